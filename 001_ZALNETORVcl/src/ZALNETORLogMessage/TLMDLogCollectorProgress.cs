@@ -1,0 +1,4 @@
+namespace ZALNETOR.Vcl.ZALNETORLogMessage
+{
+  public delegate void TLMDLogCollectorProgress(object Sender, int ACount, int ACurrent);
+}

@@ -1,0 +1,4 @@
+namespace ZALNETOR.Vcl.ZALNETORLogMessage
+{
+  public delegate void TLMDLogMessageNotify(object Sender, TLMDLogMessage ALogMessage);
+}

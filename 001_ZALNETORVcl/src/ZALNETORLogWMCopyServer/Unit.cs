@@ -1,0 +1,14 @@
+namespace ZALNETOR.Vcl.ZALNETORLogWMCopyServer
+{
+  public class Unit
+  {
+    static Unit()
+    {
+      av();
+    }
+
+    public static void av()
+    {
+    }
+  }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Runtime.CompilerServices;
+using Borland.Vcl;
+using Borland.Vcl.Design;
+using Borland.Delphi;
+
+namespace ZALNETOR.Vcl.Units
+{
+	#region pZALNETORStatusBarEditorDlg
+
+
+	/// <summary>
+	/// Unit class for the status bar editor dialog.
+	/// </summary>
+	public sealed class pZALNETORStatusBarEditorDlg
+	{
+
+		#region EditorTypes
+		private static class EditorTypes
+		{
+			private static ZALNETOR.Vcl.TLMDStatusBarEditorDlg TLMDStatusBarEditorDlg;
+		}
+		#endregion
+		static pZALNETORStatusBarEditorDlg()
+		{
+			Type[] units = new Type[] {
+				typeof(pZALNETORStatusBarEditorDlg),
+				typeof(Borland.Delphi.Units.System),
+				typeof(Borland.Vcl.Units.Windows),
+				typeof(Borland.Vcl.Units.SysUtils),
+				typeof(Borland.Vcl.Units.Messages),
+				typeof(Borland.Vcl.Units.Classes),
+				typeof(Borland.Vcl.Units.Graphics),
+				typeof(Borland.Vcl.Units.Controls),
+				typeof(Borland.Vcl.Units.Forms),
+				typeof(Borland.Vcl.Units.Dialogs),
+				typeof(Borland.Vcl.Units.StdCtrls),
+				typeof(ZALNETORClass),
+				typeof(ZALNETORBaseGraphicControl),
+				typeof(ZALNETORBaseLabel),
+				typeof(ZALNETORCustomSimpleLabel),
+				typeof(ZALNETORWndProcComponent),
+				typeof(ZALNETORSimpleLabel),
+				typeof(ZALNETORCustomComponent),
+				typeof(ZALNETORBaseControl)
+			};
+			// Runs each listed class constructor in array order before UnitInitialization. The
+			// runtime runs each one at most once, so the entry for this class itself does not
+			// recurse.
+			foreach (Type unit in units)
+				RuntimeHelpers.RunClassConstructor(unit.TypeHandle);
+			UnitInitialization();
+		}
+
+		public static void UnitInitialization()
+		{
+		}
+	}
+	#endregion
+}

@@ -1,0 +1,654 @@
+namespace ZALNETOR.Vcl.pLMDCECore {
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.ImgList;
+using ZALNETOR.Vcl.ZALNETORBaseGraphicButton;
+using ZALNETOR.Vcl.ZALNETORBaseLabel;
+using ZALNETOR.Vcl.ZALNETORButtonPanel;
+using ZALNETOR.Vcl.ZALNETORColorComboBox;
+using ZALNETOR.Vcl.ZALNETORCustomButton;
+using ZALNETOR.Vcl.ZALNETORCustomGlyphLabel;
+using ZALNETOR.Vcl.ZALNETORCustomLabel;
+using ZALNETOR.Vcl.ZALNETORCustomLImage;
+using ZALNETOR.Vcl.ZALNETORCustomSimpleLabel;
+using ZALNETOR.Vcl.ZALNETORCustomSpeedButton;
+using ZALNETOR.Vcl.ZALNETORDrawEdge;
+using ZALNETOR.Vcl.ZALNETORFontComboBox;
+using ZALNETOR.Vcl.ZALNETORFontSizeComboBox;
+using ZALNETOR.Vcl.ZALNETORFormDisplay;
+using ZALNETOR.Vcl.ZALNETORGlyphLabel;
+using ZALNETOR.Vcl.ZALNETORGraph;
+using ZALNETOR.Vcl.ZALNETORHint;
+using static Borland.Vcl.SysUtils.Unit;
+using static ZALNETOR.Vcl.ZALNETORCustomCheckListDlg.Unit;
+using static ZALNETOR.Vcl.pLMDCPGetCore.Unit;
+using static ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit;
+
+public class TLMDBaseGraphicButtonComponentEditor : TDefaultEditor
+{
+
+    static TLMDBaseGraphicButtonComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+    public TLMDBaseGraphicButtonComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
+    : base(AComponent, ADesigner) { }
+    public override string GetVerb(int Index) {
+        string __result = default;
+        switch (Index) {
+            case 0:
+                __result = "OnClick..."; break;
+            case 1:
+                __result = "Glyph"; break;
+            case 2:
+                __result = "Select Glyph"; break;
+            case 3:
+                __result = "Caption"; break;
+            case 4:
+                __result = "ButtonLayout"; break;
+            case 5:
+                __result = "Color"; break;
+            case 6:
+                // The suffix comes from BoolStr indexed 0 for false and 1 for true, so the menu
+                // text reflects the current state of the property.
+                __result = "Enabled" + Unit.BoolStr[(Component as TLMDBaseGraphicButton).Enabled ? 1 : 0]; break;
+            case 7:
+                __result = "EnterColor"; break;
+            case 8:
+                __result = "EnterColorChange" + Unit.BoolStr[(Component as TLMDBaseGraphicButton).EnterColorChange ? 1 : 0]; break;
+            case 9:
+                __result = "Font"; break;
+            case 10:
+                __result = "FontFX"; break;
+            case 11:
+                __result = "ButtonStyle"; break;
+            case 12:
+                // Indices 11 to 14 are cast to the speed-button type; they are reachable only
+                // because GetVerbCount adds them for speed buttons alone.
+                __result = "CtlXP" + Unit.BoolStr[(Component as TLMDCustomSpeedButton).CtlXP ? 1 : 0]; break;
+            case 13:
+                __result = "-"; break;
+            case 14:
+                __result = "Form: Update CtlXP property"; break;
+
+        }
+        return __result;
+    }
+
+    public override int GetVerbCount() {
+        // Base buttons get verbs 0 to 10; a speed button gets four more (11 to 14), giving 15,
+        // which must match the cases in GetVerb.
+        int __result = 11;
+        if ((Component is TLMDCustomSpeedButton))
+            __result += 4;
+        return __result;
+    }
+}
+
+
+public class TLMDColorComboBoxComponentEditor : TComponentEditor
+{
+
+    static TLMDColorComboBoxComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+    public TLMDColorComboBoxComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
+    : base(AComponent, ADesigner) { }
+    /// <summary>
+    /// Every verb falls through to Modified so the designer marks the form as changed, except when
+    /// a dialog is cancelled, which returns early and leaves the form unmodified.
+    /// </summary>
+    public override void ExecuteVerb(int Index) {
+        TLMDColorComboBox _C;
+        _C = (Component as TLMDColorComboBox);
+        switch (Index) {
+            case 0:
+                // The picker receives the current colour and its result is always assigned, so the
+                // form is marked modified even if the same colour comes back.
+                _C.Color = Unit.LMDCPGetColorCP(_C.Color); break;
+            case 1:
+                _C.Enabled = !_C.Enabled; break;
+            case 2:
+                if (!LMDCPGetFont(_C.Font))
+                    return;
+
+                break;
+
+        }
+        ((IDesigner60)Designer).Modified();
+    }
+
+    /// <summary>
+    /// Verb order and text here must match the indices handled in ExecuteVerb.
+    /// </summary>
+    public override string GetVerb(int Index) {
+        string __result = default;
+        switch (Index) {
+            case 0:
+                __result = "Color"; break;
+            case 1:
+                __result = "Enabled" + Unit.BoolStr[(Component as TLMDColorComboBox).Enabled ? 1 : 0]; break;
+            case 2:
+                __result = "Font"; break;
+
+        }
+        return __result;
+    }
+
+    public override int GetVerbCount() {
+        return 3;
+    }
+}
+
+
+public class TLMDFontComboBoxComponentEditor : TComponentEditor
+{
+
+    static TLMDFontComboBoxComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+    public TLMDFontComboBoxComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
+    : base(AComponent, ADesigner) { }
+    public override void ExecuteVerb(int Index) {
+        TLMDFontComboBox _C;
+        _C = (Component as TLMDFontComboBox);
+        switch (Index) {
+            case 0:
+                _C.Enabled = !_C.Enabled;
+                break;
+            case 1:
+                if (!LMDCPGetFont(_C.Font))
+                    return;
+                break;
+            case 2:
+                // The final false argument is passed through to the value selection dialog for the
+                // Options property.
+                LMDCPSelectValueDialog(Component, "Options", false);
+                break;
+        }
+        ((IDesigner60)Designer).Modified();
+    }
+
+    public override string GetVerb(int Index) {
+        string __result = default;
+        switch (Index) {
+            case 0:
+                __result = "Enabled" + Unit.BoolStr[(Component as TLMDFontComboBox).Enabled ? 1 : 0]; break;
+            case 1:
+                __result = "Font"; break;
+            case 2:
+                __result = "Options"; break;
+
+        }
+        return __result;
+    }
+
+    public override int GetVerbCount() {
+        return 3;
+    }
+}
+
+
+public class TLMDFontSizeComboBoxComponentEditor : TComponentEditor
+{
+
+    static TLMDFontSizeComboBoxComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+    public TLMDFontSizeComboBoxComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
+    : base(AComponent, ADesigner) { }
+    public override void ExecuteVerb(int Index) {
+        TLMDFontSizeComboBox _C;
+        _C = (Component as TLMDFontSizeComboBox);
+        switch (Index) {
+            case 0:
+                _C.Enabled = !_C.Enabled;
+                break;
+            case 1:
+                if (!LMDCPGetFont(_C.Font))
+                    return;
+                break;
+            case 2:
+                // Toggling flips the flag directly; the menu caption built in GetVerb shows the
+                // new state next time the menu opens.
+                _C.UseNearestSize = !_C.UseNearestSize;
+                break;
+        }
+        ((IDesigner60)Designer).Modified();
+    }
+
+    public override string GetVerb(int Index) {
+        string __result = default;
+        switch (Index) {
+            case 0:
+                __result = "Enabled" + Unit.BoolStr[(Component as TLMDFontSizeComboBox).Enabled ? 1 : 0]; break;
+            case 1:
+                __result = "Font"; break;
+            case 2:
+                __result = "UseNearestSize" + Unit.BoolStr[(Component as TLMDFontSizeComboBox).UseNearestSize ? 1 : 0]; break;
+
+        }
+        return __result;
+    }
+
+    public override int GetVerbCount() {
+        return 3;
+    }
+}
+
+
+public class TLMDButtonPanelEditor : TDefaultEditor
+{
+    /// <summary>
+    /// Double-clicking the component opens the Buttons property editor directly; clearing Continue
+    /// stops the default editor from looking at further properties. Other properties are skipped
+    /// without action.
+    /// </summary>
+    protected internal override void EditProperty([In] IProperty Prop, ref bool Continue) {
+        string vSt = Prop.GetName();
+        if (CompareText(vSt, "Buttons") == 0) {
+            Prop.Edit();
+            Continue = false;
+        }
+    }
+
+    public override void ExecuteVerb(int Index) {
+        TLMDButtonPanel vS;
+        vS = (Component as TLMDButtonPanel);
+        switch (Index) {
+            case 0:
+                // Edit runs the default editor, which lands in EditProperty above and so opens the
+                // Buttons editor.
+                Edit();
+                break;
+            case 1:
+                LMDCPSelectValueDialog(Component, "ButtonStyle", false);
+                break;
+            case 2:
+                vS.CtlXP = !vS.CtlXP;
+                break;
+            case 3:
+                if (!LMDCPGetBevel(vS.Bevel))
+                    return;
+                break;
+
+            case 4:
+                vS.Color = Unit.LMDCPGetColorCP(vS.Color);
+                break;
+            case 5:
+                // The list index is narrowed to ushort for the image-list dialog and written back
+                // only when the dialog confirms; the image index starts at 0 and its result is not
+                // stored.
+                ushort z;
+                ushort vImgIdx;
+                TCustomImageList vIml;
+                z = (ushort)vS.ListIndex;
+                vIml = vS.ImageList;
+                vImgIdx = 0;
+                if (!LMDCPGetIMLExt(Designer, ref vIml, ref z, ref vImgIdx))
+                    return;
+                // Image list and index are assigned together so the index always refers to the
+                // list that was picked.
+                vS.ImageList = vIml;
+                vS.ListIndex = z;
+                break;
+            case 6:
+                if (!LMDCPGetFillObject(vS.FillObject))
+                    return;
+                break;
+            case 7:
+                vS.Transparent = !vS.Transparent;
+                break;
+        }
+        ((IDesigner60)Designer).Modified();
+    }
+
+    public override string GetVerb(int Index) {
+        string __result = default;
+        switch (Index) {
+            case 0:
+                __result = "Buttons"; break;
+            case 1:
+                __result = "ButtonStyle"; break;
+            case 2:
+                // Unlike most editors here, this caption puts a space before the state suffix.
+                __result = "CtlXP " + Unit.BoolStr[(Component as TLMDButtonPanel).CtlXP ? 1 : 0]; break;
+
+            case 3:
+                __result = "Bevel"; break;
+            case 4:
+                __result = "Color"; break;
+            case 5:
+                __result = "ImageList"; break;
+            case 6:
+                __result = "FillObject"; break;
+            case 7:
+                __result = "Transparent " + Unit.BoolStr[(Component as TLMDButtonPanel).Transparent ? 1 : 0]; break;
+
+        }
+        return __result;
+    }
+
+    /// <summary>
+    /// Eight verbs, matching cases 0 to 7 in both ExecuteVerb and GetVerb.
+    /// </summary>
+    public override int GetVerbCount() {
+        return 8;
+    }
+
+    static TLMDButtonPanelEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+    public TLMDButtonPanelEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
+    : base(AComponent, ADesigner) { }
+}
+
+
+public class TLMDCustomButtonComponentEditor : TDefaultEditor
+{
+
+    static TLMDCustomButtonComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+    public TLMDCustomButtonComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
+    : base(AComponent, ADesigner) { }
+    /// <summary>
+    /// Only captions are provided; verbs are executed by the inherited editor, so the order here
+    /// must match the order it handles.
+    /// </summary>
+    public override string GetVerb(int Index) {
+        string __result = default;
+        switch (Index) {
+            case 0:
+                __result = "OnClick..."; break;
+            case 1:
+                __result = "Glyph"; break;
+            case 2:
+                __result = "SelectImage"; break;
+            case 3:
+                __result = "ButtonStyle"; break;
+            case 4:
+                __result = "Caption"; break;
+            case 5:
+                __result = "ButtonLayout"; break;
+            case 6:
+                __result = "Color"; break;
+            case 7:
+                __result = "Enabled" + Unit.BoolStr[(Component as TLMDCustomButton).Enabled ? 1 : 0]; break;
+            case 8:
+                __result = "Font"; break;
+            case 9:
+                __result = "FontFX"; break;
+            case 10:
+                __result = "CtlXP" + Unit.BoolStr[(Component as TLMDCustomButton).CtlXP ? 1 : 0]; break;
+
+            case 11:
+                __result = "-"; break;
+            case 12:
+                __result = "Form: Update CtlXP property"; break;
+
+        }
+        return __result;
+    }
+
+    /// <summary>
+    /// Thirteen verbs, covering indices 0 to 12 including the separator at 11.
+    /// </summary>
+    public override int GetVerbCount() {
+        return 13;
+    }
+}
+
+
+public class TLMDCustomLImageComponentEditor : TComponentEditor
+{
+
+    static TLMDCustomLImageComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+    public TLMDCustomLImageComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
+    : base(AComponent, ADesigner) { }
+    /// <summary>
+    /// Captions only; execution is left to the inherited editor.
+    /// </summary>
+    public override string GetVerb(int Index) {
+        string __result = default;
+        switch (Index) {
+            case 0:
+                __result = "ImageList"; break;
+            case 1:
+                __result = "Bevel"; break;
+            case 2:
+                __result = "Color"; break;
+            case 3:
+                __result = "Transparent" + Unit.BoolStr[(Component as TLMDCustomLImage).Transparent ? 1 : 0]; break;
+            case 4:
+                __result = "Style"; break;
+
+        }
+        return __result;
+    }
+
+    public override int GetVerbCount() {
+        return 5;
+    }
+}
+
+
+public class TLMDDrawEdgeComponentEditor : TComponentEditor
+{
+
+    static TLMDDrawEdgeComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+    public TLMDDrawEdgeComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
+    : base(AComponent, ADesigner) { }
+    public override void ExecuteVerb(int Index) {
+        TLMDDrawEdge _C;
+        _C = (Component as TLMDDrawEdge);
+        switch (Index) {
+            case 0:
+                _C.Filled = !_C.Filled; break;
+
+            case 1:
+            case 2:
+                // Both line verbs first switch to a plain edge with no edge style, then differ
+                // only in which side is drawn and which dimension is fixed.
+                _C.Style = TLMDDrawEdgeStyle.desEdge;
+                _C.EdgeStyle = TLMDEdgeStyle.esNone;
+                if (Index == 1) {
+                    _C.FrameSides = TLMDFrameSides.fsTop;
+                    // A horizontal line draws its top side and is set to 3 pixels high; the
+                    // vertical case draws the left side and is 3 pixels wide.
+                    _C.Height = 3;
+                }
+                else {
+                    _C.FrameSides = TLMDFrameSides.fsLeft;
+                    _C.Width = 3;
+                }
+                break;
+
+        }
+        ((IDesigner60)Designer).Modified();
+    }
+
+    public override string GetVerb(int Index) {
+        string __result = default;
+        switch (Index) {
+            case 0:
+                __result = "Filled" + Unit.BoolStr[(Component as TLMDDrawEdge).Filled ? 1 : 0]; break;
+            case 1:
+                __result = "Horizontal Line"; break;
+            case 2:
+                __result = "Vertical Line"; break;
+
+        }
+        return __result;
+    }
+
+    public override int GetVerbCount() {
+        return 3;
+    }
+}
+
+
+public class TLMDFormDisplayComponentEditor : TComponentEditor
+{
+
+    static TLMDFormDisplayComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+    public TLMDFormDisplayComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
+    : base(AComponent, ADesigner) { }
+    public override void ExecuteVerb(int Index) {
+        TLMDFormDisplay _C;
+        _C = (Component as TLMDFormDisplay);
+        switch (Index) {
+            case 0:
+                if (!LMDCPGetBevel(_C.Bevel))
+                    return;
+                break;
+            case 1:
+                _C.Color = Unit.LMDCPGetColorCP(_C.Color);
+                break;
+            case 2:
+                _C.Enabled = !_C.Enabled;
+                break;
+            case 3:
+                _C.SaveResources = !_C.SaveResources;
+                break;
+            case 4:
+                _C.UseResForms = !_C.UseResForms;
+                break;
+        }
+        ((IDesigner60)Designer).Modified();
+    }
+
+    public override string GetVerb(int Index) {
+        string __result = default;
+        switch (Index) {
+            case 0:
+                __result = "Bevel"; break;
+            case 1:
+                __result = "Color"; break;
+            case 2:
+                __result = "Enabled" + Unit.BoolStr[(Component as TLMDFormDisplay).Enabled ? 1 : 0]; break;
+
+            case 3:
+                __result = "SaveResources" + Unit.BoolStr[(Component as TLMDFormDisplay).SaveResources ? 1 : 0]; break;
+
+            case 4:
+                __result = "UseResForms" + Unit.BoolStr[(Component as TLMDFormDisplay).UseResForms ? 1 : 0]; break;
+
+        }
+        return __result;
+    }
+
+    public override int GetVerbCount() {
+        return 5;
+    }
+}
+
+
+public class TLMDHintComponentEditor : TComponentEditor
+{
+
+    static TLMDHintComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+    public TLMDHintComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
+    : base(AComponent, ADesigner) { }
+    public override void ExecuteVerb(int Index) {
+        TLMDHint _C;
+        _C = (Component as TLMDHint);
+        switch (Index) {
+            case 0:
+                if (!LMDCPGetBevel(_C.Bevel))
+                    return;
+                break;
+            case 1:
+                _C.Color = Unit.LMDCPGetColorCP(_C.Color);
+                break;
+            case 2:
+                _C.Enabled = !_C.Enabled;
+                break;
+            case 3:
+                if (!LMDCPGetFont(_C.Font))
+                    return;
+                break;
+            case 4:
+                if (!LMDCPGetFont3D(_C.Font3D))
+                    return;
+                break;
+        }
+        ((IDesigner60)Designer).Modified();
+    }
+
+    public override string GetVerb(int Index) {
+        string __result = default;
+        switch (Index) {
+            case 0:
+                __result = "Bevel"; break;
+            case 1:
+                __result = "Color"; break;
+            case 2:
+                __result = "Enabled" + Unit.BoolStr[(Component as TLMDHint).Enabled ? 1 : 0]; break;
+
+            case 3:
+                __result = "Font"; break;
+            case 4:
+                __result = "Font3D"; break;
+
+        }
+        return __result;
+    }
+
+    public override int GetVerbCount() {
+        return 5;
+    }
+}
+
+
+public class TLMDLabelComponentEditor : TComponentEditor
+{
+
+    static TLMDLabelComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+    public TLMDLabelComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
+    : base(AComponent, ADesigner) { }
+    public override string GetVerb(int Index) {
+        string __result = default;
+        switch (Index) {
+            case 0:
+                // Data-aware labels have no editable caption, so the first verb shows a notice
+                // instead.
+                if (Unit.LMDCPIsDBControl(Component))
+                    __result = "[DB] No caption available";
+                else
+                    __result = "Caption";
+                break;
+            case 1:
+                __result = "AutoSize" + Unit.BoolStr[(Component as TLMDBaseLabel).AutoSize ? 1 : 0]; break;
+            case 2:
+                __result = "Color"; break;
+            case 3:
+                __result = "Font"; break;
+            case 4:
+                // Simple and glyph labels offer Font3D at index 4; every other label offers FontFX
+                // there.
+                if ((Component is TLMDCustomSimpleLabel) || (Component is TLMDGlyphLabel))
+                    __result = "Font3D";
+                else
+                    __result = "FontFX";
+                break;
+            case 5:
+                __result = "MultiLine" + Unit.BoolStr[(Component as TLMDBaseLabel).MultiLine ? 1 : 0]; break;
+            case 6:
+                __result = "Transparent" + Unit.BoolStr[(Component as TLMDBaseLabel).Transparent ? 1 : 0]; break;
+            case 7:
+                // Glyph labels show ImageList at index 7, other custom labels show Bevel.
+                if ((Component is TLMDGlyphLabel))
+                    __result = "ImageList";
+                else
+                    __result = "Bevel";
+                break;
+            case 8:
+                __result = "Alignment"; break;
+
+        }
+        return __result;
+    }
+
+    public override int GetVerbCount() {
+        // Every label gets verbs 0 to 6; custom labels add Bevel or ImageList (8 in total) and
+        // custom glyph labels add two more so Alignment at index 8 appears. A glyph label that is
+        // also a custom label would get 10, one past the last caption.
+        int __result = 7;
+        if ((Component is TLMDCustomLabel))
+            __result++;
+        if ((Component is TLMDCustomGlyphLabel))
+            __result += 2;
+        return __result;
+    }
+}
+}

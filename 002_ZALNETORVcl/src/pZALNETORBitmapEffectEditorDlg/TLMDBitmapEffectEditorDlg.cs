@@ -1,0 +1,129 @@
+namespace ZALNETOR.Vcl.pZALNETORBitmapEffectEditorDlg
+{
+  using Borland.Vcl;
+  using Borland.Vcl.Design.DesignEditors;
+  using Borland.Vcl.Design.ComponentDesigner;
+  using Borland.Vcl.Design.FormDesigner;
+  using Borland.Vcl.Design.DesignIntf;
+
+  using Borland.Vcl.Design.DesignerServices;
+  using Borland.Vcl.ExtCtrls;
+  using Borland.Vcl.ComCtrls;
+  using Borland.Vcl.StdCtrls;
+  using Borland.Vcl.Forms;
+  using Borland.Vcl.ExtDlgs;
+  using ZALNETOR.Vcl.ZALNETORPanelFill;
+  using ZALNETOR.Vcl.ZALNETORDrawEdge;
+  using ZALNETOR.Vcl.ZALNETORSpinEdit;
+  using ZALNETOR.Vcl.ZALNETORBitmapList;
+  using ZALNETOR.Vcl.ZALNETORExtSpinEdit;
+  using ZALNETOR.Vcl.ZALNETORBmp;
+  using ZALNETOR.Vcl.pLMDCPGetBase;
+  using ZALNETOR.Vcl.pLMDCPGetCore;
+  using ZALNETOR.Vcl.ZALNETORCheckListBox;
+  using ZALNETOR.Vcl.ZALNETORBitmapUtils;
+  using ZALNETOR.Vcl.LMDBCL;
+  using Borland.Vcl.Dialogs;
+  using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
+
+  /// <summary>
+  /// Design-time dialog that edits the BackFX of the preview panel "test"; SetLabels copies those
+  /// settings back into the controls.
+  /// </summary>
+  public class TLMDBitmapEffectEditorDlg : TForm
+  {
+    public TLMDPanelFill test;
+    public TBevel Bevel1;
+    public TPageControl nb;
+    public TTabSheet TabSheet2;
+    public TButton ok;
+    public TButton Button1;
+    public TButton reset;
+    public TLMDCheckListBox clb;
+    public TLabel Label1;
+    public TLMDSpinEdit edBright;
+    public TTabSheet TabSheet1;
+    public TLabel Label10;
+    public TButton btnFillObject;
+    public TLabel Label2;
+    public TLMDExtSpinEdit edStrength;
+    public TLMDBitmapList ZALNETORBitmapList1;
+    public TLabel lbldesc;
+
+    /// <summary>
+    /// Shared change handler for the strength and brightness editors; Sender decides which BackFX
+    /// property is written.
+    /// </summary>
+    public void edbiwChange(object Sender)
+    {
+      if (Sender == edStrength)
+        test.BackFX.AlphaBlend.Strength = edStrength.AsFloat();
+      if (Sender == edBright)
+        test.BackFX.Brightness = (TLMDBrightness)edBright.Value;
+
+      // Refreshes every control from BackFX, so values the effect object changes on assignment
+      // show up in the editors.
+      SetLabels();
+    }
+
+
+    public void resetClick(object Sender)
+    {
+      // A new object created with a null owner holds the default settings; Assign copies them onto
+      // BackFX.
+      TLMDBitmapEffectObject localt = new TLMDBitmapEffectObject(null);
+      test.BackFX.Assign(localt);
+      // The temporary can be freed because Assign copied its values rather than keeping the
+      // instance.
+      localt.Free();
+     
+      SetLabels();
+    }
+
+    public void btnFillObjectClick(object Sender)
+    {
+      // The fill object of the alpha blend is edited in place by its own dialog; the caption below
+      // is then rebuilt from it.
+      pLMDCPGetCore.Unit.LMDCPGetFillObject(test.BackFX.AlphaBlend.FillObject);
+      SetLabels();
+    }
+
+    public void clbClickCheck(object Sender)
+    {
+      // Check list indices are fixed: 0 Buffered, 1 FlipHorizontal, 2 FlipVertical, 3 GrayScale, 4
+      // Invert. SetLabels uses the same order.
+      TLMDBitmapEffectObject t = test.BackFX;
+      t.Buffered = clb.get_Checked(0);
+      t.FlipHorizontal = clb.get_Checked(1);
+      t.FlipVertical = clb.get_Checked(2);
+      t.GrayScale = clb.get_Checked(3);
+      t.Invert = clb.get_Checked(4);
+    }
+
+    public void FormCreate(object Sender)
+    {
+    }
+
+    public void SetLabels()
+    {
+      TLMDBitmapEffectObject t = test.BackFX;
+
+      // Brightness is an enum shown as its integer value in the spin edit.
+      edBright.Value = (int)t.Brightness;
+      clb.set_Checked(0, t.Buffered);
+      clb.set_Checked(1, t.FlipHorizontal);
+      clb.set_Checked(2, t.FlipVertical);
+      clb.set_Checked(3, t.GrayScale);
+      clb.set_Checked(4, t.Invert);
+
+      edStrength.Value = t.AlphaBlend.Strength;
+      lbldesc.Caption = t.AlphaBlend.FillObject.GetSetStr();
+    }
+
+    public TLMDBitmapEffectEditorDlg(System.ComponentModel.Component AOwner) : base(AOwner)
+    {
+    }
+
+  }
+
+}

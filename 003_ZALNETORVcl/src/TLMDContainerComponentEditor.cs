@@ -1,0 +1,95 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+using Borland.Delphi;
+using Borland.Vcl;
+using Borland.Vcl.Units;
+using Borland.Vcl.Design;
+using ZALNETOR.Vcl.Units;
+using ZALNETOR.Vcl.Rtl.Units;
+
+namespace ZALNETOR.Vcl
+{
+  /// <summary>
+  /// Editor for container controls, with one verb for each list the container holds.
+  /// </summary>
+  [TUnitName("ZALNETOR.Vcl.pLMDCEX")]
+  public class TLMDContainerComponentEditor : TComponentEditor
+  {
+    static TLMDContainerComponentEditor()
+    {
+      RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCEX).TypeHandle);
+    }
+  
+    public TLMDContainerComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
+      : base(AComponent, ADesigner)
+    {
+    }
+
+    public override void  ExecuteVerb(int Index)
+    {
+      TLMDContainerCtrl LComp = Component as TLMDContainerCtrl;
+
+      // Each case returns early when its editor reports no change, so Designer.Modified runs only
+      // after a change. Indexes outside 0..3 fall through and still mark the designer modified.
+      switch (Index)
+      {
+        case 0:
+          if (!pZALNETORDsgnCPGetX.LMDCPGetBitmapList(LComp.Container.BitmapList))
+            return;
+          break;
+        case 1:
+          if (!pZALNETORDsgnCPGetX.LMDCPGetImageList(LComp.Container.ImageList))
+            return;
+          break;
+        case 2:
+          if (!pZALNETORDsgnCPGetX.LMDCPGetStringList(LComp.Container.StringList))
+            return;
+          break;
+        case 3:
+          if (!pZALNETORDsgnCPGetX.LMDCPGetWaveList(LComp.Container.WaveList))
+            return;
+          break;
+      }
+
+      Designer.Modified();
+    }
+
+    /// <summary>
+    /// Captions must stay in the same order as the cases in ExecuteVerb; any other index yields
+    /// null.
+    /// </summary>
+    public override string GetVerb(int Index)
+    {
+      string Result = null;
+
+      switch (Index)
+      {
+        case 0:
+          Result = "BitmapList";
+          break;
+        case 1:
+          Result = "ImageList";
+          break;
+        case 2:
+          Result = "StringList";
+          break;
+        case 3:
+          Result = "WaveList";
+          break;
+      }
+
+      return Result;
+    }
+
+    /// <summary>
+    /// Must match the number of cases in ExecuteVerb and GetVerb.
+    /// </summary>
+    public override int GetVerbCount()
+    {
+      int Result = 4;
+      return Result;
+    }
+  }
+}

@@ -1,0 +1,109 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+using Borland.Delphi;
+using Borland.Vcl;
+using Borland.Vcl.Units;
+using Borland.Vcl.Design;
+using ZALNETOR.Vcl.Units;
+using ZALNETOR.Vcl.Rtl.Units;
+
+namespace ZALNETOR.Vcl
+{
+  /// <summary>
+  /// Editor that stores the owning form's current size as limits or maximized bounds on a
+  /// TLMDFormPersistent, or clears them.
+  /// </summary>
+  [TUnitName("ZALNETOR.Vcl.pLMDCEX")]
+  public class TLMDFormComponentEditor : TComponentEditor
+  {
+    static TLMDFormComponentEditor()
+    {
+      RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCEX).TypeHandle);
+    }
+  
+    public TLMDFormComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
+      : base(AComponent, ADesigner)
+    {
+    }
+
+    public override void ExecuteVerb(int Index)
+    {
+      TForm Form;
+      TLMDFormPersistent LComp = Component as TLMDFormPersistent;
+      // The form is taken from the component's owner, so the component must sit directly on a
+      // TForm.
+      Form = TComponentHelper.get_Owner(Component) as TForm;
+
+      switch (Index)
+      {
+        case 0:
+          // Toggles the owning form's Enabled, while the caption in GetVerb reads Enabled from the
+          // component.
+          Form.Enabled = !Form.Enabled;
+          break;
+        case 1:
+          // A maximized form's size is not a useful limit, so this and the next two verbs do
+          // nothing and skip Designer.Modified.
+          if (Form.WindowState == TWindowState.wsMaximized)
+            return;
+          // The rect holds width and height in its last two fields, not right and bottom: a form
+          // at 10,20 sized 300x200 is stored as (10, 20, 300, 200).
+          LComp.SetMaximizedRect(Types.Rect(Form.Left, Form.Top, Form.Width, Form.Height));
+          break;
+        case 2:
+          if (Form.WindowState == TWindowState.wsMaximized)
+            return;
+          LComp.SetTrackMaxValues(Types.Point(Form.Width, Form.Height));
+          break;
+        case 3:
+          if (Form.WindowState == TWindowState.wsMaximized)
+            return;
+          LComp.SetTrackMinValues(Types.Point(Form.Width, Form.Height));
+          break;
+        case 4:
+          // All zero values clear the maximized bounds and both track limits.
+          LComp.SetMaximizedRect(Types.Rect(0, 0, 0, 0));
+          LComp.SetTrackMaxValues(Types.Point(0, 0));
+          LComp.SetTrackMinValues(Types.Point(0, 0));
+          break;
+      }
+      Designer.Modified();
+    }
+
+    public override string GetVerb(int Index)
+    {
+      string Result = null;
+
+      switch (Index)
+      {
+        case 0:
+          // BoolStr is indexed 1 for true and 0 for false, giving the current state in the
+          // caption.
+          Result = "Enabled" + pLMDCPGetBase.BoolStr[(Component as TLMDFormPersistent).Enabled ? 1 : 0];
+          break;
+        case 1:
+          Result = "Set maximized values";
+          break;
+        case 2:
+          Result = "Set TrackMaxWidth + Height";
+          break;
+        case 3:
+          Result = "Set TrackMinWidth + Height";
+          break;
+        case 4:
+          Result = "Reset";
+          break;
+      }
+
+      return Result;
+    }
+
+    public override int GetVerbCount()
+    {
+      int Result = 5;
+      return Result;
+    }
+  }
+}

@@ -1,0 +1,2325 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Vcl;
+using Borland.Delphi;
+using Borland.Vcl.Units;
+using ZALNETOR.Vcl.Units;
+using Borland.Delphi.Units;
+
+namespace ZALNETOR.Vcl
+{
+	/// <summary>
+	///  Standard List-Editor
+	/// </summary>
+	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORStdListEditorDlg")]
+	public class TLMDStdListEditorDlg : Borland.Vcl.TForm
+	{
+        #region Form Controls
+    	
+        public Borland.Vcl.TOpenDialog FileDialog;
+        public Borland.Vcl.TSaveDialog SaveDialog;
+        public TLMDFMDrop fm;
+        public Borland.Vcl.TPopupMenu pop;
+        public Borland.Vcl.TMenuItem Add1;
+        public Borland.Vcl.TMenuItem Remove1;
+        public Borland.Vcl.TMenuItem Clear1;
+        public Borland.Vcl.TMenuItem N1;
+        public Borland.Vcl.TMenuItem Up1;
+        public Borland.Vcl.TMenuItem Down1;
+        public Borland.Vcl.TMenuItem N2;
+        public Borland.Vcl.TMenuItem prop;
+        public Borland.Vcl.TMainMenu MainMenu1;
+        public Borland.Vcl.TMenuItem Edit1;
+        public Borland.Vcl.TMenuItem mnuCut;
+        public Borland.Vcl.TMenuItem bmp2iml;
+        public Borland.Vcl.TMenuItem avi2iml;
+        public Borland.Vcl.TMenuItem mnuCopy;
+        public Borland.Vcl.TMenuItem mnuPaste;
+        public Borland.Vcl.TMenuItem mnuDelete;
+        public Borland.Vcl.TMenuItem N4;
+        public Borland.Vcl.TMenuItem cline;
+        public Borland.Vcl.TMenuItem saveasbmp;
+        public Borland.Vcl.TMenuItem Up2;
+        public Borland.Vcl.TMenuItem down2;
+        public Borland.Vcl.TMenuItem N5;
+        public Borland.Vcl.TMenuItem mnuSelectAll;
+        public Borland.Vcl.TMenuItem ClearAll1;
+        public Borland.Vcl.TMenuItem N6;
+        public Borland.Vcl.TMenuItem Properties1;
+        public Borland.Vcl.TMenuItem Tools1;
+        public Borland.Vcl.TMenuItem comp;
+        public Borland.Vcl.TMenuItem checkall;
+        public Borland.Vcl.TMenuItem UnCheckAll;
+        public Borland.Vcl.TMenuItem mnuSave;
+        public Borland.Vcl.TMenuItem N7;
+        public Borland.Vcl.TMenuItem mnuMulti;
+        public TLMDIniCtrl ini;
+        public TLMDBaseMRUList mru;
+        public Borland.Vcl.TMenuItem Play1;
+        public Borland.Vcl.TMenuItem N8;
+        public Borland.Vcl.TMenuItem mnuLoad;
+        public Borland.Vcl.TMenuItem quit1;
+        public Borland.Vcl.TMenuItem quit2;
+        public Borland.Vcl.TPanel pnlMain;
+        public Borland.Vcl.THeaderControl header;
+        public Borland.Vcl.TListBox lb;
+        public Borland.Vcl.TCoolBar CoolBar1;
+        public Borland.Vcl.TToolBar ToolBar1;
+        public Borland.Vcl.TToolButton btnLoad;
+        public Borland.Vcl.TToolButton btnSave;
+        public Borland.Vcl.TToolButton ToolButton3;
+        public Borland.Vcl.TToolButton btnCut;
+        public Borland.Vcl.TToolButton btnCopy;
+        public Borland.Vcl.TToolButton btnPaste;
+        public Borland.Vcl.TToolButton ToolButton7;
+        public Borland.Vcl.TToolButton btnMultiSelect;
+        public Borland.Vcl.TPanel Panel1;
+        public Borland.Vcl.TButton btnOk;
+        public Borland.Vcl.TButton btnCancel;
+        public Borland.Vcl.TToolButton addfast;
+        public Borland.Vcl.TToolButton remove;
+        public Borland.Vcl.TToolButton up;
+        public Borland.Vcl.TToolButton down;
+        public Borland.Vcl.TToolButton add;
+        public Borland.Vcl.TToolButton clear;
+        public Borland.Vcl.TToolButton ToolButton1;
+        public Borland.Vcl.TToolButton btnProp;
+        public Borland.Vcl.TToolButton ToolButton4;
+        public Borland.Vcl.TToolButton playdiv;
+        public Borland.Vcl.TToolButton play;
+        public Borland.Vcl.TMenuItem mnuAddFromFile;
+        public TLMDFormPersistent fp;
+        #endregion
+		
+		#region Constructors
+		static TLMDStdListEditorDlg()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORStdListEditorDlg).TypeHandle);
+		}
+		
+		public TLMDStdListEditorDlg(System.ComponentModel.Component AOwner) : base(AOwner)
+		{
+		}
+		
+		[Borland.Delphi.TIdentifierAttribute("CreateNew")]
+		public TLMDStdListEditorDlg(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [DefaultParameterValue(default(TCustomForm.__n0be0df517a220723ab663310))] TCustomForm.__n0be0df517a220723ab663310 CreateKind) : base(AOwner, Dummy, CreateKind)
+		{
+		}
+		#endregion
+		
+		#region Fields
+		
+		internal TLMDListItemClassType FType;
+		internal TLMDBitmapList FBitmapList;
+		internal TLMDGenericList FGenericList;
+		internal TLMDStringList FStringList;
+		internal TLMDWaveList FWaveList;
+		internal TLMDImageList FImageList;
+		internal TLMDImageListItem FImageListItem;
+		internal string FDefaultExt;
+		internal string FName;
+		#endregion
+		#region Methods
+		/// <summary>
+		/// Frees only the container created for FType in SetType; the other fields were never
+		/// assigned.
+		/// </summary>
+		public void FormDestroy(object Sender)
+		{
+			switch (this.FType)
+			{
+				case TLMDListItemClassType.ltBitmaps:
+					this.FBitmapList.Free();
+					break;
+				case TLMDListItemClassType.ltWaves:
+					this.FWaveList.Free();
+					break;
+				case TLMDListItemClassType.ltStrings:
+					this.FStringList.Free();
+					break;
+				case TLMDListItemClassType.ltGeneric:
+					this.FGenericList.Free();
+					break;
+				case TLMDListItemClassType.ltImages:
+					this.FImageList.Free();
+					break;
+				case TLMDListItemClassType.ltImageItem:
+					this.FImageListItem.Free();
+					break;
+			}
+		}
+		public void lbClick(object Sender)
+		{
+			this.WriteGeneral();
+		}
+		public void PopupClick(object Sender)
+		{
+			int l_index, l_count, tmpIndex;
+			// The toolbar button and the menu item toggle multi-select from opposite sides; each
+			// branch copies the state from the one that was clicked so both stay in sync. The
+			// current index is kept because changing MultiSelect can reset the selection.
+			if (Object.Equals(Sender, this.btnMultiSelect) || Object.Equals(Sender, this.mnuMulti))
+			{
+				tmpIndex = this.lb.ItemIndex;
+				if (Object.Equals(Sender, this.mnuMulti))
+				{
+					this.mnuMulti.Checked = !this.mnuMulti.Checked;
+					this.lb.MultiSelect = this.mnuMulti.Checked;
+					this.btnMultiSelect.Down = this.lb.MultiSelect;
+				}
+				else
+				{
+					this.lb.MultiSelect = this.btnMultiSelect.Down;
+					this.mnuMulti.Checked = this.lb.MultiSelect;
+				}
+				this.lb.ItemIndex = tmpIndex;
+				// In multi-select mode ItemIndex alone does not mark the row as selected, so the
+				// row is selected explicitly to keep SelCount consistent.
+				if (((this.lb.MultiSelect) && (this.lb.ItemIndex != -1)))
+				{
+					this.lb.set_Selected(this.lb.ItemIndex, true);
+				}
+				this.SetLabels(this.lb.ItemIndex, false);
+			}
+			// The image-strip case is missing from this switch, so check-all changes nothing for
+			// strips; SetType also hides the comp menu for that type.
+			if (((Object.Equals(Sender, this.checkall)) || (Object.Equals(Sender, this.UnCheckAll))))
+			{
+				tmpIndex = this.lb.ItemIndex;
+				l_count = (this.lb.Items.Count - 1);
+				for (l_index = 0; l_index <= l_count; l_index++)
+				{
+					switch (this.FType)
+					{
+						case TLMDListItemClassType.ltBitmaps:
+							this.FBitmapList.get_Items(l_index).Compressed = Object.Equals(Sender, this.checkall);
+							break;
+						case TLMDListItemClassType.ltWaves:
+							this.FWaveList.get_Items(l_index).Compressed = Object.Equals(Sender, this.checkall);
+							break;
+						case TLMDListItemClassType.ltStrings:
+							this.FStringList.get_Items(l_index).Compressed = Object.Equals(Sender, this.checkall);
+							break;
+						case TLMDListItemClassType.ltGeneric:
+							this.FGenericList.get_Items(l_index).Compressed = Object.Equals(Sender, this.checkall);
+							break;
+						case TLMDListItemClassType.ltImages:
+							this.FImageList.get_Items(l_index).Compressed = Object.Equals(Sender, this.checkall);
+							break;
+					}
+				}
+				this.SetLabels(tmpIndex, true);
+			}
+			else
+			{
+				// Up and down move only the focused item. WriteGeneral disables them at the list
+				// edges and in multi-select mode, so tmpIndex ± 1 stays within range.
+				if (((Object.Equals(Sender, this.Up1)) || (Object.Equals(Sender, this.up)) || (Object.Equals(Sender, this.Up2))))
+				{
+					tmpIndex = this.lb.ItemIndex;
+					switch (this.FType)
+					{
+						case TLMDListItemClassType.ltBitmaps:
+							this.FBitmapList.Move(tmpIndex, (tmpIndex - 1));
+							break;
+						case TLMDListItemClassType.ltWaves:
+							this.FWaveList.Move(tmpIndex, (tmpIndex - 1));
+							break;
+						case TLMDListItemClassType.ltStrings:
+							this.FStringList.Move(tmpIndex, (tmpIndex - 1));
+							break;
+						case TLMDListItemClassType.ltGeneric:
+							this.FGenericList.Move(tmpIndex, (tmpIndex - 1));
+							break;
+						case TLMDListItemClassType.ltImages:
+							this.FImageList.Move(tmpIndex, (tmpIndex - 1));
+							break;
+						case TLMDListItemClassType.ltImageItem:
+							this.FImageListItem.Move(tmpIndex, (tmpIndex - 1));
+							break;
+					}
+					this.SetLabels((tmpIndex - 1), false);
+				}
+				else
+				{
+					if (((Object.Equals(Sender, this.Down1)) || (Object.Equals(Sender, this.down)) || (Object.Equals(Sender, this.down2))))
+					{
+						tmpIndex = this.lb.ItemIndex;
+						switch (this.FType)
+						{
+							case TLMDListItemClassType.ltBitmaps:
+								this.FBitmapList.Move(tmpIndex, (tmpIndex + 1));
+								break;
+							case TLMDListItemClassType.ltWaves:
+								this.FWaveList.Move(tmpIndex, (tmpIndex + 1));
+								break;
+							case TLMDListItemClassType.ltStrings:
+								this.FStringList.Move(tmpIndex, (tmpIndex + 1));
+								break;
+							case TLMDListItemClassType.ltGeneric:
+								this.FGenericList.Move(tmpIndex, (tmpIndex + 1));
+								break;
+							case TLMDListItemClassType.ltImages:
+								this.FImageList.Move(tmpIndex, (tmpIndex + 1));
+								break;
+							case TLMDListItemClassType.ltImageItem:
+								this.FImageListItem.Move(tmpIndex, (tmpIndex + 1));
+								break;
+						}
+						this.SetLabels((tmpIndex + 1), false);
+					}
+					else
+					{
+						// Reached only for wave lists, because the play controls are made visible
+						// only in SetType for ltWaves.
+						if (((Object.Equals(Sender, this.Play1)) || (Object.Equals(Sender, this.play))))
+						{
+							this.FWaveList.get_Items(this.lb.ItemIndex).Wave.Play();
+						}
+						else
+						{
+							if (((Object.Equals(Sender, this.Add1)) || (Object.Equals(Sender, this.add))))
+							{
+								switch (this.FType)
+								{
+									case TLMDListItemClassType.ltImages:
+										TLMDImageListItem aValue = new TLMDImageListItem(null);
+										aValue.Compressed = this.FImageList.DefaultCompressed;
+										aValue.PixelFormat = this.FImageList.DefaultPixelFormat;
+										// The new image list is added only when its properties
+										// dialog is confirmed; on cancel it is freed here, since
+										// the container never took ownership.
+										if (this.ImageListItemProp(aValue))
+										{
+											this.FImageList.Add(aValue);
+											this.SetLabels((this.FImageList.Count - 1), true);
+										}
+										else
+										{
+											object l_obj = aValue;
+											SysUtils.FreeAndNil(ref l_obj);
+											aValue = l_obj as TLMDImageListItem;
+										}
+										break;
+									case TLMDListItemClassType.ltImageItem:
+										Borland.Vcl.TOpenPictureDialog l_picDialog = new Borland.Vcl.TOpenPictureDialog(null);
+										try
+										{
+											l_picDialog.DefaultExt = Borland.Vcl.Units.Graphics.GraphicExtension(Borland.Vcl.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+											l_picDialog.FileName = ("*." + l_picDialog.DefaultExt);
+											l_picDialog.Filter = Borland.Vcl.Units.Graphics.GraphicFilter(Borland.Vcl.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+											l_picDialog.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
+											l_picDialog.Options = (TOpenOptions)((1 << (int)TOpenOption.ofHideReadOnly) | (1 << (int)TOpenOption.ofFileMustExist));
+											if (l_picDialog.Execute())
+											{
+												Borland.Vcl.TBitmap Localbmp = new Borland.Vcl.TBitmap();
+												try
+												{
+													Localbmp.LoadFromFile(l_picDialog.FileName);
+													// The bitmap's own transparent color is used as the
+													// mask color.
+													this.FImageListItem.AddMasked(Localbmp, Localbmp.TransparentColor);
+													ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(l_picDialog.FileName));
+													this.SetLabels((this.FImageListItem.Count - 1), true);
+												}
+												finally
+												{
+													Localbmp.Free();
+												}
+											}
+										}
+										finally
+										{
+											l_picDialog.Free();
+										}
+										break;
+									default:
+										TLMDStdItemForm frm = new TLMDStdItemForm(null);
+										try
+										{
+											frm.Caption = ("Add " + this.FName + "Item...");
+											switch (this.FType)
+											{
+												case TLMDListItemClassType.ltBitmaps:
+													frm.nb.ActivePage = "Picture";
+													frm.edb.Value = this.FBitmapList.Count;
+													frm.indexb.Caption = SysUtils.IntToStr(this.FBitmapList.Count);
+													frm.compressedb.Checked = this.FBitmapList.DefaultCompressed;
+													frm.cmbb.ItemIndex = (sbyte)(int)this.FBitmapList.DefaultPixelFormat;
+													frm.dimLabel.Caption = "";
+													if (frm.ShowModal() == (int)TModalResult.mrOk)
+													{
+														// The item is created only after OK, so cancelling
+														// leaves the list untouched. Ident comes from a
+														// numeric editor and is cast to ushort, so values
+														// above 65535 wrap.
+														tmpIndex = this.FBitmapList.Add(null);
+														this.FBitmapList.get_Items(tmpIndex).Compressed = frm.compressedb.Checked;
+														this.FBitmapList.get_Items(tmpIndex).PixelFormat = (TLMDSavePixelFormat)(byte)frm.cmbb.ItemIndex;
+														if (!frm.img.Picture.Bitmap.Empty)
+														{
+															this.FBitmapList.get_Items(tmpIndex).Bitmap.Assign(frm.img.Picture.Bitmap);
+														}
+														this.FBitmapList.get_Items(tmpIndex).Ident = (ushort)frm.edb.Value;
+														this.FBitmapList.get_Items(tmpIndex).Description = frm.descb.Text;
+														this.SetLabels((this.FBitmapList.Count - 1), true);
+													}
+													break;
+												case TLMDListItemClassType.ltWaves:
+													frm.nb.ActivePage = "Wave";
+													frm.edW.Value = this.FWaveList.Count;
+													frm.IndexW.Caption = SysUtils.IntToStr(this.FWaveList.Count);
+													frm.compressedw.Checked = this.FWaveList.DefaultCompressed;
+													frm.SetLabels();
+													if (frm.ShowModal() == (int)TModalResult.mrOk)
+													{
+														tmpIndex = this.FWaveList.Add(null);
+														if (!frm.cWave.Empty)
+														{
+															this.FWaveList.get_Items(tmpIndex).Wave.Assign(frm.cWave);
+														}
+														this.FWaveList.get_Items(tmpIndex).Ident = (ushort)frm.edW.Value;
+														this.FWaveList.get_Items(tmpIndex).Compressed = frm.compressedw.Checked;
+														this.FWaveList.get_Items(tmpIndex).Description = frm.descw.Text;
+														this.SetLabels((this.FWaveList.Count - 1), true);
+													}
+													break;
+												case TLMDListItemClassType.ltStrings:
+													frm.nb.ActivePage = "StringList";
+													frm.Width = 580;
+													frm.Height = 385;
+													frm.edS.Value = this.FStringList.Count;
+													frm.IndexS.Caption = SysUtils.IntToStr(this.FStringList.Count);
+													frm.compressedS.Checked = this.FStringList.DefaultCompressed;
+													frm.SetLabels();
+													if (frm.ShowModal() == (int)TModalResult.mrOk)
+													{
+														tmpIndex = this.FStringList.Add(null);
+														this.FStringList.get_Items(tmpIndex).Items = frm.Editor.Lines;
+														this.FStringList.get_Items(tmpIndex).Ident = (ushort)frm.edS.Value;
+														this.FStringList.get_Items(tmpIndex).Description = frm.descS.Text;
+														this.FStringList.get_Items(tmpIndex).Compressed = frm.compressedS.Checked;
+														this.SetLabels((this.FStringList.Count - 1), true);
+													}
+													break;
+												case TLMDListItemClassType.ltGeneric:
+													frm.nb.ActivePage = "Generic";
+													frm.edg.Value = this.FGenericList.Count;
+													frm.indexg.Caption = SysUtils.IntToStr(this.FGenericList.Count);
+													frm.compressedg.Checked = this.FGenericList.DefaultCompressed;
+													if (frm.ShowModal() == (int)TModalResult.mrOk)
+													{
+														tmpIndex = this.FGenericList.Add(null);
+														// dimlabelg holds the chosen file's path, and the
+														// data is read from that file now.
+														this.FGenericList.get_Items(tmpIndex).LoadFromFile(frm.dimlabelg.Caption);
+														this.FGenericList.get_Items(tmpIndex).Ident = (ushort)frm.edg.Value;
+														this.FGenericList.get_Items(tmpIndex).Description = frm.descg.Text;
+														this.FGenericList.get_Items(tmpIndex).Compressed = frm.compressedg.Checked;
+														this.SetLabels((this.FGenericList.Count - 1), true);
+													}
+													break;
+											}
+										}
+										finally
+										{
+											frm.Free();
+										}
+										break;
+								}
+							}
+							else
+							{
+								if (Object.Equals(Sender, this.addfast))
+								{
+									TOpenDialog l_strings;
+									l_strings = FileDialog;
+									switch (this.FType)
+									{
+										case TLMDListItemClassType.ltBitmaps:
+										case TLMDListItemClassType.ltImageItem:
+											l_strings.DefaultExt = "bmp";
+											l_strings.Filter = Borland.Vcl.Units.Graphics.GraphicFilter(Borland.Vcl.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+											l_strings.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
+											break;
+										case TLMDListItemClassType.ltWaves:
+											l_strings.DefaultExt = "wav";
+											l_strings.Filter = "Wave files (*.wav)|*.wav";
+											l_strings.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piWave);
+											break;
+										case TLMDListItemClassType.ltStrings:
+											l_strings.DefaultExt = "txt";
+											l_strings.Filter = "Text files (*.txt)|*.txt";
+											l_strings.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piText);
+											break;
+										case TLMDListItemClassType.ltGeneric:
+											l_strings.DefaultExt = "*"; 
+											l_strings.Filter = "All files (*.*)|*.*"; 
+											l_strings.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piGeneric); 
+											break;
+										case TLMDListItemClassType.ltImages:
+											l_strings.DefaultExt = ZALNETOR.Vcl.Units.ZALNETORCustomContainer.LMDICGetSuffix(this.FType, false);
+											l_strings.Filter = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPGetFilter(TLMDListItemClassType.ltImages);
+											l_strings.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreListPath(this.FType);
+											break;
+									}
+									try
+									{
+										l_strings.Options = l_strings.Options | (TOpenOptions)(1 << (int)TOpenOption.ofAllowMultiSelect);
+										l_strings.FileName = ("*." + l_strings.DefaultExt);
+										if (l_strings.Execute())
+										{
+											// The same handler serves both drag-and-drop and the
+											// multi-select open dialog, so the files are passed
+											// with their count and dummy coordinates.
+											fmFMDragDrop(null, l_strings.Files.Count, 0, 0, l_strings.Files);
+										}
+									}
+									finally
+									{
+										// FileDialog is shared with Load and Add-from-file.
+										// Multi-select, the filter and the default extension are
+										// put back to the container defaults set in SetType so
+										// those actions keep working.
+										l_strings.Options = l_strings.Options & ~(TOpenOptions)(1 << (int)TOpenOption.ofAllowMultiSelect);
+										// SaveDialog keeps the container-file filter that SetType
+										// gave both dialogs, so it serves as the source for
+										// restoring the default.
+										FileDialog.Filter = SaveDialog.Filter; //restore default Filter
+										l_strings.DefaultExt = SaveDialog.DefaultExt;
+										switch (this.FType)
+										{
+											case TLMDListItemClassType.ltBitmaps:
+											case TLMDListItemClassType.ltImageItem:
+												ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(l_strings.FileName));
+												break;
+											case TLMDListItemClassType.ltStrings:
+												ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piText, SysUtils.ExtractFilePath(l_strings.FileName));
+												break;
+											case TLMDListItemClassType.ltGeneric:
+												ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piGeneric, SysUtils.ExtractFilePath(l_strings.FileName));
+												break;
+											case TLMDListItemClassType.ltImages:
+												ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(l_strings.FileName));
+												break;
+										}
+									}
+								}
+								else
+								{
+									if (Object.Equals(Sender, this.mnuSelectAll))
+									{
+										this.lb.Items.BeginUpdate();
+										for (l_index = 0; l_index <= this.lb.Items.Count - 1; l_index++)
+										{
+											this.lb.set_Selected(l_index, true);
+										}
+										this.lb.Items.EndUpdate();
+									}
+									else
+									{
+										if (((Object.Equals(Sender, this.Clear1)) || (Object.Equals(Sender, this.clear)) || (Object.Equals(Sender, this.ClearAll1))))
+										{
+											// Returns on No, so all lists clear only after
+											// confirmation.
+											if (Borland.Vcl.Units.Dialogs.MessageDlg(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCst), "ZALNETOR.Vcl.pZALNETORPeCst:IDS_DELETELIST"), TMsgDlgType.mtConfirmation, (TMsgDlgButtons)((1 << (int)TMsgDlgBtn.mbYes) | (1 << (int)TMsgDlgBtn.mbNo)), 0) == (int)TModalResult.mrNo) return;
+											switch (this.FType)
+											{
+												case TLMDListItemClassType.ltBitmaps:
+													this.FBitmapList.Clear();
+													break;
+												case TLMDListItemClassType.ltWaves:
+													this.FWaveList.Clear();
+													break;
+												case TLMDListItemClassType.ltStrings:
+													this.FStringList.Clear();
+													break;
+												case TLMDListItemClassType.ltGeneric:
+													this.FGenericList.Clear();
+													break;
+												case TLMDListItemClassType.ltImages:
+													this.FImageList.Clear();
+													break;
+												case TLMDListItemClassType.ltImageItem:
+													this.FImageListItem.Clear();
+													break;
+											}
+											this.SetLabels(-1, true);
+										}
+										else
+										{
+											if (((Object.Equals(Sender, this.Remove1)) || (Object.Equals(Sender, this.remove)) || (Object.Equals(Sender, this.mnuDelete))))
+											{
+												int deleteIndex = this.lb.ItemIndex;
+												// A single selection deletes the focused item.
+												// Otherwise the loop runs from the end so that
+												// deleting one item does not shift the indices of
+												// selections still to be visited.
+												if (this.lb.SelCount == 1)
+												{
+													this.ItemDelete(deleteIndex);
+												}
+												else
+												{
+													for (l_index = (this.GetCount() - 1); (l_index >= 0); l_index--)
+													{
+														if (this.lb.get_Selected(l_index))
+														{
+															this.ItemDelete(l_index);
+														}
+													}
+												}
+												// deleteIndex may now be past the end; SetLabels
+												// clamps it.
+												this.SetLabels(deleteIndex, true);
+											}
+											else
+											{
+												if (((Object.Equals(Sender, this.prop)) || (Object.Equals(Sender, this.btnProp)) || (Object.Equals(Sender, this.Properties1))))
+												{
+													switch (this.FType)
+													{
+														case TLMDListItemClassType.ltImages:
+															ZALNETOR.Vcl.Units.pZALNETORStdListEditorDlg.LMDCPGetImageListItem(this.FImageList.get_Items(this.lb.ItemIndex));
+															this.SetLabels(this.lb.ItemIndex, false);
+															break;
+														case TLMDListItemClassType.ltImageItem:
+															this.ImageListItemProp(this.FImageListItem);
+															if (this.FImageListItem.Count > 0)
+															{
+																this.SetLabels(this.lb.ItemIndex, false);
+															}
+															else
+															{
+																this.SetLabels(-1, true);
+															}
+															break;
+														default:
+															TLMDStdItemForm frm = new TLMDStdItemForm(null);
+															try
+															{
+																frm.Caption = (this.FName + "Item Editor");
+																switch (this.FType)
+																{
+																	case TLMDListItemClassType.ltBitmaps:
+																		frm.nb.ActivePage = "Picture";
+																		frm.edb.Value = (int)this.FBitmapList.get_Contents(this.lb.ItemIndex).Ident;
+																		frm.img.Picture.Bitmap.Assign(this.FBitmapList.get_Items(this.lb.ItemIndex).Bitmap);
+																		frm.indexb.Caption = SysUtils.IntToStr(this.lb.ItemIndex);
+																		frm.compressedb.Checked = this.FBitmapList.get_Items(this.lb.ItemIndex).Compressed;
+																		frm.cmbb.ItemIndex = (sbyte)((int) this.FBitmapList.get_Items(this.lb.ItemIndex).PixelFormat);
+																		frm.descb.Text = this.FBitmapList.get_Items(this.lb.ItemIndex).Description;
+																		frm.dimLabel.Caption = ("(" + SysUtils.IntToStr(this.FBitmapList.get_Items(this.lb.ItemIndex).Bitmap.Width) + "x" + SysUtils.IntToStr(this.FBitmapList.get_Items(this.lb.ItemIndex).Bitmap.Height) + ")");
+																		if (frm.ShowModal() == (int)TModalResult.mrOk)
+																		{
+																			this.FBitmapList.get_Items(this.lb.ItemIndex).PixelFormat = (TLMDSavePixelFormat)(byte)frm.cmbb.ItemIndex;
+																			this.FBitmapList.get_Items(this.lb.ItemIndex).Bitmap.Assign(frm.img.Picture.Bitmap);
+																			this.FBitmapList.get_Items(this.lb.ItemIndex).Ident = (ushort) frm.edb.Value;
+																			this.FBitmapList.get_Items(this.lb.ItemIndex).Compressed = frm.compressedb.Checked;
+																			this.FBitmapList.get_Items(this.lb.ItemIndex).Description = frm.descb.Text;
+																			this.SetLabels(this.lb.ItemIndex, false);
+																		}
+																		break;
+																	case TLMDListItemClassType.ltWaves:
+																		frm.nb.ActivePage = "Wave"; 
+																		frm.IndexW.Caption = SysUtils.IntToStr(this.lb.ItemIndex);
+																		frm.edW.Value = (int)this.FWaveList.get_Items(this.lb.ItemIndex).Ident;
+																		frm.descw.Text = this.FWaveList.get_Items(this.lb.ItemIndex).Description;
+																		frm.compressedw.Checked = this.FWaveList.get_Items(this.lb.ItemIndex).Compressed;
+																		frm.cWave.Assign(this.FWaveList.get_Items(this.lb.ItemIndex).Wave);
+																		frm.SetLabels();
+																		if (frm.ShowModal() == (int)TModalResult.mrOk)
+																		{
+																			this.FWaveList.get_Items(this.lb.ItemIndex).Wave.Assign(frm.cWave);
+																			this.FWaveList.get_Items(this.lb.ItemIndex).Ident = (ushort)frm.edW.Value;
+																			this.FWaveList.get_Items(this.lb.ItemIndex).Description = frm.descw.Text;
+																			this.FWaveList.get_Items(this.lb.ItemIndex).Compressed = frm.compressedw.Checked;
+																			this.SetLabels(this.lb.ItemIndex, false);
+																		}
+																		break;
+																	case TLMDListItemClassType.ltStrings:
+																		frm.nb.ActivePage = "StringList"; 
+																		frm.Width = 580; 
+																		frm.Height = 385; 
+																		frm.IndexS.Caption = SysUtils.IntToStr(this.lb.ItemIndex);
+																		frm.edS.Value = (int)this.FStringList.get_Items(this.lb.ItemIndex).Ident;
+																		frm.descS.Text = this.FStringList.get_Items(this.lb.ItemIndex).Description;
+																		frm.compressedS.Checked = this.FStringList.get_Items(this.lb.ItemIndex).Compressed;
+																		frm.Editor.Lines.Assign(this.FStringList.get_Items(this.lb.ItemIndex).Items);
+																		frm.SetLabels();
+																		if (frm.ShowModal() == (int)TModalResult.mrOk)
+																		{
+																			this.FStringList.get_Items(this.lb.ItemIndex).Items.Assign(frm.Editor.Lines);
+																			this.FStringList.get_Items(this.lb.ItemIndex).Ident = (ushort)frm.edS.Value;
+																			this.FStringList.get_Items(this.lb.ItemIndex).Description = frm.descS.Text;
+																			this.FStringList.get_Items(this.lb.ItemIndex).Compressed = frm.compressedS.Checked;
+																			this.SetLabels(this.lb.ItemIndex, false);
+																		}
+																		break;
+																	case TLMDListItemClassType.ltGeneric:
+																		frm.nb.ActivePage = "Generic";
+																		frm.indexg.Caption = SysUtils.IntToStr(this.lb.ItemIndex);
+																		frm.edg.Value = (int)this.FGenericList.get_Items(this.lb.ItemIndex).Ident;
+																		frm.descg.Text = this.FGenericList.get_Items(this.lb.ItemIndex).Description;
+																		frm.compressedg.Checked = this.FGenericList.get_Items(this.lb.ItemIndex).Compressed;
+																		frm.dimlabelg.Caption = this.FGenericList.get_Items(this.lb.ItemIndex).FileName;
+																		if (frm.ShowModal() == (int)TModalResult.mrOk)
+																		{
+																			// Generic data is reloaded only when a different
+																			// file path was chosen, so an unchanged path keeps
+																			// the stored bytes.
+																			if (this.FGenericList.get_Items(this.lb.ItemIndex).FileName != frm.dimlabelg.Caption)
+																			{
+																				this.FGenericList.get_Items(this.lb.ItemIndex).LoadFromFile(frm.dimlabelg.Caption);
+																			}
+																			this.FGenericList.get_Items(this.lb.ItemIndex).Ident = (ushort)frm.edg.Value;
+																			this.FGenericList.get_Items(this.lb.ItemIndex).Description = frm.descg.Text;
+																			this.FGenericList.get_Items(this.lb.ItemIndex).Compressed = frm.compressedg.Checked;
+																			this.SetLabels(this.lb.ItemIndex, false);
+																		}
+																		break;
+																}
+															}
+															finally
+															{
+																frm.Free();
+															}
+															break;
+													}
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+			if (((Object.Equals(Sender, this.mnuCopy)) || (Object.Equals(Sender, this.btnCopy))))
+			{
+				// Copy builds a temporary container of the same class with copies of the selected
+				// items and puts it on the clipboard as a component. The paste handler accepts
+				// only that class.
+				if (this.lb.SelCount == 0) return;
+				switch (this.FType)
+				{
+					case TLMDListItemClassType.ltBitmaps:
+						TLMDBitmapList Localbf = new TLMDBitmapList(null);
+						try
+						{
+							for (l_index = 0; l_index <= (this.lb.Items.Count - 1); l_index++)
+							{
+								if (this.lb.get_Selected(l_index))
+								{
+									Localbf.get_Contents(Localbf.Add(null)).Assign(this.FBitmapList.get_Contents(l_index));
+									// Stops scanning once every selected item has been copied.
+									if (Localbf.Count == this.lb.SelCount)
+									{
+										break;
+									}
+								}
+							}
+							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(Localbf);
+						}
+						finally
+						{
+							Localbf.Free();
+						}
+						break;
+					case TLMDListItemClassType.ltWaves:
+						TLMDWaveList Localwv = new TLMDWaveList(null);
+						try
+						{
+							for (l_index = 0; l_index <= (this.lb.Items.Count - 1); l_index++)
+							{
+								if (this.lb.get_Selected(l_index))
+								{
+									Localwv.get_Contents(Localwv.Add(null)).Assign(this.FWaveList.get_Contents(l_index));
+									if (Localwv.Count == this.lb.SelCount)
+									{
+										break;
+									}
+								}
+							}
+							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(Localwv);
+						}
+						finally
+						{
+							Localwv.Free();
+						}
+						break;
+					case TLMDListItemClassType.ltStrings:
+						TLMDStringList Localst = new TLMDStringList(null);
+						try
+						{
+							for (l_index = 0; l_index <= (this.lb.Items.Count - 1); l_index++)
+							{
+								if (this.lb.get_Selected(l_index))
+								{
+									Localst.get_Contents(Localst.Add(null)).Assign(this.FStringList.get_Contents(l_index));
+									if (Localst.Count == this.lb.SelCount)
+									{
+										break;
+									}
+								}
+							}
+							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(Localst);
+						}
+						finally
+						{
+							Localst.Free();
+						}
+						break;
+					case TLMDListItemClassType.ltImageItem:
+						TLMDImageListItem LocalIMageItem = new TLMDImageListItem(null);
+						Borland.Vcl.TBitmap l_mask = null;
+						Borland.Vcl.TBitmap Localbmp = null;
+						try
+						{
+							// Image strips need matching Masked and dimensions before images can
+							// be added to the copy.
+							LocalIMageItem.Masked = this.FImageListItem.Masked;
+							LocalIMageItem.Width = this.FImageListItem.Width;
+							LocalIMageItem.Height = this.FImageListItem.Height;
+							for (l_index = 0; l_index <= (this.lb.Items.Count - 1); l_index++)
+							{
+								if (this.lb.get_Selected(l_index))
+								{
+									Localbmp = new Borland.Vcl.TBitmap();
+									// The mask is taken only for masked strips; otherwise null is
+									// passed and no mask is used.
+									if (this.FImageListItem.Masked)
+									{
+										l_mask = new Borland.Vcl.TBitmap();
+										this.FImageListItem.GetMaskBitmap(l_index, l_mask);
+									}
+									this.FImageListItem.GetBitmap(l_index, Localbmp);
+									LocalIMageItem.Add(Localbmp, l_mask);
+									Localbmp.Free();
+									Localbmp = null;
+									if (l_mask != null) l_mask.Free();
+									l_mask = null;
+									if (LocalIMageItem.Count == this.lb.SelCount)
+									{
+										break;
+									}
+								}
+							}
+							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(LocalIMageItem);
+							this.SetLabels(this.lb.ItemIndex, true);
+						}
+						finally
+						{
+							if (l_mask != null) l_mask.Free();
+							if (Localbmp != null) Localbmp.Free();
+							LocalIMageItem.Free();
+						}
+						break;
+					case TLMDListItemClassType.ltImages:
+						TLMDImageList LocalIL = new TLMDImageList(null);
+						try
+						{
+							for (l_index = 0; l_index <= (this.lb.Items.Count - 1); l_index++)
+							{
+								if (this.lb.get_Selected(l_index))
+								{
+									LocalIL.get_Contents(LocalIL.Add(null)).Assign(this.FImageList.get_Contents(l_index));
+									if (LocalIL.Count == this.lb.SelCount)
+									{
+										break;
+									}
+								}
+							}
+							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(LocalIL);
+						}
+						finally
+						{
+							LocalIL.Free();
+						}
+						break;
+					case TLMDListItemClassType.ltGeneric:
+						TLMDGenericList LocalGL = new TLMDGenericList(null);
+						try
+						{
+							for (l_index = 0; l_index <= (this.lb.Items.Count - 1); l_index++)
+							{
+								if (this.lb.get_Selected(l_index))
+								{
+									LocalGL.get_Contents(LocalGL.Add(null)).Assign(this.FGenericList.get_Contents(l_index));
+									if (LocalGL.Count == this.lb.SelCount)
+									{
+										break;
+									}
+								}
+							}
+							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(LocalGL);
+						}
+						finally
+						{
+							LocalGL.Free();
+						}
+						break;
+				}
+			}
+			if (((Object.Equals(Sender, this.mnuCut)) || (Object.Equals(Sender, this.btnCut))))
+			{
+				if (this.lb.SelCount == 0) return;
+				switch (this.FType)
+				{
+					case TLMDListItemClassType.ltBitmaps:
+						TLMDBitmapList Localbf = new TLMDBitmapList(null);
+						try
+						{
+							// Cut walks backwards so that deletions do not shift the indices still
+							// to visit. Inserting at 0 keeps the clipboard copy in the original
+							// order.
+							for (l_index = (this.lb.Items.Count - 1); (l_index >= 0); l_index--)
+							{
+								if (this.lb.get_Selected(l_index))
+								{
+									Localbf.Insert(0, null);
+									Localbf.get_Items(0).Assign(this.FBitmapList.get_Items(l_index));
+									this.FBitmapList.Delete(l_index);
+									if (Localbf.Count == this.lb.SelCount)
+									{
+										break;
+									}
+								}
+							}
+							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(Localbf);
+							this.SetLabels(this.lb.ItemIndex, true);
+						}
+						finally
+						{
+							Localbf.Free();
+						}
+						break;
+					case TLMDListItemClassType.ltWaves:
+						TLMDWaveList Localwv = new TLMDWaveList(null);
+						try
+						{
+							for (l_index = (this.lb.Items.Count - 1); (l_index >= 0); l_index--)
+							{
+								if (this.lb.get_Selected(l_index))
+								{
+									Localwv.Insert(0, null);
+									Localwv.get_Items(0).Assign(this.FWaveList.get_Items(l_index));
+									this.FWaveList.Delete(l_index);
+									if (Localwv.Count == this.lb.SelCount)
+									{
+										break;
+									}
+								}
+							}
+							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(Localwv);
+							this.SetLabels(this.lb.ItemIndex, true);
+						}
+						finally
+						{
+							Localwv.Free();
+						}
+						break;
+					case TLMDListItemClassType.ltImages:
+						TLMDImageList LocalIL = new TLMDImageList(null);
+						try
+						{
+							for (l_index = (this.lb.Items.Count - 1); (l_index >= 0); l_index--)
+							{
+								if (this.lb.get_Selected(l_index))
+								{
+									LocalIL.Insert(0, null);
+									LocalIL.get_Items(0).Assign(this.FImageList.get_Items(l_index));
+									this.FImageList.Delete(l_index);
+									if (LocalIL.Count == this.lb.SelCount)
+									{
+										break;
+									}
+								}
+							}
+							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(LocalIL);
+							this.SetLabels(this.lb.ItemIndex, true);
+						}
+						finally
+						{
+							LocalIL.Free();
+						}
+						break;
+					case TLMDListItemClassType.ltImageItem:
+						TLMDImageListItem LocalIMageItem = new TLMDImageListItem(null);
+						Borland.Vcl.TBitmap l_mask = null;
+						Borland.Vcl.TBitmap Localbmp = null;
+						try
+						{
+							LocalIMageItem.Masked = this.FImageListItem.Masked;
+							LocalIMageItem.Width = this.FImageListItem.Width;
+							LocalIMageItem.Height = this.FImageListItem.Height;
+							if (this.FImageListItem.Masked)
+							{
+								l_mask = new Borland.Vcl.TBitmap();
+							}
+							for (l_index = (this.lb.Items.Count - 1); (l_index >= 0); l_index--)
+							{
+								if (this.lb.get_Selected(l_index))
+								{
+									Localbmp = new Borland.Vcl.TBitmap();
+									if (this.FImageListItem.Masked)
+									{
+										l_mask = new Borland.Vcl.TBitmap();
+										this.FImageListItem.GetMaskBitmap(l_index, l_mask);
+									}
+									this.FImageListItem.GetBitmap(l_index, Localbmp);
+									LocalIMageItem.Add(Localbmp, l_mask);
+									this.FImageListItem.Delete(l_index);
+									Localbmp.Free();
+									Localbmp = null;
+									if (l_mask != null) l_mask.Free();
+									l_mask = null;
+									if (LocalIMageItem.Count == this.lb.SelCount)
+									{
+										break;
+									}
+								}
+							}
+							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(LocalIMageItem);
+							this.SetLabels(this.lb.ItemIndex, true);
+						}
+						finally
+						{
+							LocalIMageItem.Free();
+							if (l_mask != null) l_mask.Free();
+							if (Localbmp != null) Localbmp.Free();
+						}
+						break;
+					case TLMDListItemClassType.ltStrings:
+						TLMDStringList Localst = new TLMDStringList(null);
+						try
+						{
+							for (l_index = (this.lb.Items.Count - 1); (l_index >= 0); l_index--)
+							{
+								if (this.lb.get_Selected(l_index))
+								{
+									Localst.Insert(0, null);
+									Localst.get_Items(0).Assign(this.FStringList.get_Items(l_index));
+									this.FStringList.Delete(l_index);
+									if (Localst.Count == this.lb.SelCount)
+									{
+										break;
+									}
+								}
+							}
+							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(Localst);
+							this.SetLabels(this.lb.ItemIndex, true);
+						}
+						finally
+						{
+							Localst.Free();
+						}
+						break;
+					case TLMDListItemClassType.ltGeneric:
+						TLMDGenericList LocalGL = new TLMDGenericList(null);
+						try
+						{
+							for (l_index = (this.lb.Items.Count - 1); (l_index >= 0); l_index--)
+							{
+								if (this.lb.get_Selected(l_index))
+								{
+									LocalGL.Insert(0, null);
+									LocalGL.get_Items(0).Assign(this.FGenericList.get_Items(l_index));
+									this.FGenericList.Delete(l_index);
+									if (LocalGL.Count == this.lb.SelCount)
+									{
+										break;
+									}
+								}
+							}
+							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(LocalGL);
+							this.SetLabels(this.lb.ItemIndex, true);
+						}
+						finally
+						{
+							LocalGL.Free();
+						}
+						break;
+				}
+			}
+			if (((Object.Equals(Sender, this.mnuPaste)) || (Object.Equals(Sender, this.btnPaste))))
+			{
+				if (Borland.Vcl.Units.Clipbrd.Clipboard().HasFormat(Borland.Vcl.Units.Clipbrd.CF_COMPONENT))
+				{
+					System.ComponentModel.Component localComponent;
+					switch (this.FType)
+					{
+						case TLMDListItemClassType.ltBitmaps:
+							localComponent = Borland.Vcl.Units.Clipbrd.Clipboard().GetComponent(this, null);
+							if (localComponent is TLMDBitmapList)
+							{
+								TLMDBitmapList LocalTempBM = localComponent as TLMDBitmapList;
+								// With no selection or the last item selected, pasted items are
+								// appended. Otherwise they are inserted at the selected index, so
+								// the selected item ends up after them.
+								if (this.lb.ItemIndex == -1 || this.lb.ItemIndex == (this.FBitmapList.Count - 1))
+								{
+									this.FBitmapList.AddList(localComponent as TLMDBitmapList);
+									this.SetLabels((this.FBitmapList.Count - 1), true);
+								}
+								else
+								{
+									l_count = this.lb.ItemIndex;
+									// Inserting in reverse at the same index keeps the clipboard
+									// order. For example, pasting A, B at 2 inserts B, then A,
+									// giving A, B at 2 and 3.
+									for (l_index = (LocalTempBM.Count - 1); (l_index >= 0); l_index--)
+									{
+										this.FBitmapList.Insert(l_count, null);
+										this.FBitmapList.get_Items(l_count).Assign((localComponent as TLMDBitmapList).get_Items(l_index));
+									}
+									this.SetLabels(l_count, true);
+								}
+							}
+							break;
+						case TLMDListItemClassType.ltWaves:
+							localComponent = Borland.Vcl.Units.Clipbrd.Clipboard().GetComponent(this, null);
+							if (localComponent is TLMDWaveList)
+							{
+								TLMDWaveList LocalTempWVL = localComponent as TLMDWaveList;
+								if (this.lb.ItemIndex == -1 || this.lb.ItemIndex == (this.FWaveList.Count - 1))
+								{
+									this.FWaveList.AddList(localComponent as TLMDWaveList);
+									this.SetLabels((this.FWaveList.Count - 1), true);
+								}
+								else
+								{
+									l_count = this.lb.ItemIndex;
+									for (l_index = (LocalTempWVL.Count - 1); (l_index >= 0); l_index--)
+									{
+										this.FWaveList.Insert(l_count, null);
+										this.FWaveList.get_Items(l_count).Assign((localComponent as TLMDWaveList).get_Items(l_index));
+									}
+									this.SetLabels(l_count, true);
+								}
+							}
+							break;
+						case TLMDListItemClassType.ltImageItem:
+							localComponent = Borland.Vcl.Units.Clipbrd.Clipboard().GetComponent(this, null);
+							if (localComponent is TLMDImageListItem)
+							{
+								l_count = this.lb.ItemIndex;
+								// An empty selection inserts the strip images at the front.
+								if (l_count == -1)
+								{
+									l_count = 0;
+								}
+								this.FImageListItem.InsertImages(l_count, localComponent as TLMDImageListItem);
+								this.SetLabels(l_count, true);
+							}
+							break;
+						case TLMDListItemClassType.ltImages:
+							localComponent = Borland.Vcl.Units.Clipbrd.Clipboard().GetComponent(this, null);
+							if (localComponent is TLMDImageList)
+							{
+								TLMDImageList LocalIL = localComponent as TLMDImageList;
+								if (this.lb.ItemIndex == -1 || this.lb.ItemIndex == (this.FImageList.Count - 1))
+								{
+									this.FImageList.AddList(localComponent as TLMDImageList);
+									this.SetLabels((this.FImageList.Count - 1), true);
+								}
+								else
+								{
+									l_count = this.lb.ItemIndex;
+									for (l_index = (LocalIL.Count - 1); (l_index >= 0); l_index--)
+									{
+										this.FImageList.Insert(l_count, null);
+										this.FImageList.get_Items(l_count).Assign((localComponent as TLMDImageList).get_Items(l_index));
+									}
+									this.SetLabels(l_count, true);
+								}
+							}
+							break;
+						case TLMDListItemClassType.ltStrings:
+							localComponent = Borland.Vcl.Units.Clipbrd.Clipboard().GetComponent(this, null);
+							if (localComponent is TLMDStringList)
+							{
+								TLMDStringList LocaltempStr = localComponent as TLMDStringList;
+								if (this.lb.ItemIndex == -1 || this.lb.ItemIndex == (this.FStringList.Count - 1))
+								{
+									this.FStringList.AddList(localComponent as TLMDStringList);
+									this.SetLabels((this.FStringList.Count - 1), true);
+								}
+								else
+								{
+									l_count = this.lb.ItemIndex;
+									for (l_index = (LocaltempStr.Count - 1); (l_index >= 0); l_index--)
+									{
+										this.FStringList.Insert(l_count, null);
+										this.FStringList.get_Items(l_count).Assign((localComponent as TLMDStringList).get_Items(l_index));
+									}
+									this.SetLabels(l_count, true);
+								}
+							}
+							break;
+						case TLMDListItemClassType.ltGeneric:
+							localComponent = Borland.Vcl.Units.Clipbrd.Clipboard().GetComponent(this, null);
+							if (localComponent is TLMDGenericList)
+							{
+								TLMDGenericList LocalGL = localComponent as TLMDGenericList;
+								if (this.lb.ItemIndex == -1 || this.lb.ItemIndex == (this.FGenericList.Count - 1))
+								{
+									this.FGenericList.AddList(localComponent as TLMDGenericList);
+									this.SetLabels((this.FGenericList.Count - 1), true);
+								}
+								else
+								{
+									l_count = this.lb.ItemIndex;
+									for (l_index = (LocalGL.Count - 1); (l_index >= 0); l_index--)
+									{
+										this.FGenericList.Insert(l_count, null);
+										this.FGenericList.get_Items(l_count).Assign((localComponent as TLMDGenericList).get_Items(l_index));
+									}
+									this.SetLabels(l_count, true);
+								}
+							}
+							break;
+					}
+				}
+			}
+		}
+		/// <summary>
+		/// Handles file-level commands: close with OK or Cancel, load or save the container file,
+		/// add items from another file, export a bitmap, and replace a strip from a bitmap or
+		/// video.
+		/// </summary>
+		public void fileactionClick(object Sender)
+		{
+			Borland.Vcl.TOpenDialog Localdg;
+			if (Object.Equals(Sender, this.quit1))
+			{
+				this.ModalResult = TModalResult.mrOk;
+			}
+			if (Object.Equals(Sender, this.quit2))
+			{
+				this.ModalResult = TModalResult.mrCancel;
+			}
+			if (Object.Equals(Sender, this.mnuAddFromFile))
+			{
+				Localdg = this.FileDialog;
+				Localdg.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreListPath(this.FType);
+				Localdg.FileName = ("*." + this.FDefaultExt);
+				if (Localdg.Execute())
+				{
+					switch (this.FType)
+					{
+						case TLMDListItemClassType.ltBitmaps:
+							if (ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPIMLAddItemsFromFile(Localdg.FileName, this.FBitmapList, 0))
+							{
+								this.SetLabels((this.FBitmapList.Count - 1), true);
+								ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveListPath(TLMDListItemClassType.ltBitmaps, SysUtils.ExtractFilePath(Localdg.FileName));
+							}
+							break;
+						case TLMDListItemClassType.ltImageItem:
+							if (ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPIMLAddItemsFromFile(Localdg.FileName, this.FImageListItem))
+							{
+								this.SetLabels((this.FImageListItem.Count - 1), true);
+								ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(Localdg.FileName));
+							}
+							break;
+					}
+				}
+			}
+			if (Object.Equals(Sender, this.btnLoad) || Object.Equals(Sender, this.mnuLoad))
+			{
+				Localdg = this.FileDialog;
+				Localdg.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreListPath(this.FType);
+				Localdg.FileName = ("*." + this.FDefaultExt);
+				if (this.FileDialog.Execute())
+				{
+					this.LoadFromFile(this.FileDialog.FileName);
+					ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(Localdg.FileName));
+					// Only loaded or saved container files go into the recent-files list; files
+					// added as items do not.
+					this.mru.Add(this.FileDialog.FileName);
+					this.SetLabels(-1, true);
+				}
+			}
+			if (Object.Equals(Sender, this.btnSave) || Object.Equals(Sender, this.mnuSave))
+			{
+				Borland.Vcl.TSaveDialog Localsv = this.SaveDialog;
+				Localsv.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreListPath(this.FType);
+				Localsv.FileName = ("*." + this.FDefaultExt);
+				if (Localsv.Execute())
+				{
+					this.SaveToFile(Localsv.FileName);
+					this.mru.Add(Localsv.FileName);
+					ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(Localsv.FileName));
+				}
+			}
+			else
+			{
+				if (Object.Equals(Sender, this.saveasbmp))
+				{
+					Borland.Vcl.TSaveDialog iSaveDialog = new Borland.Vcl.TSaveDialog(null);
+					try
+					{
+						iSaveDialog.Title = "Save bitmap";
+						iSaveDialog.FileName = "*.bmp";
+						iSaveDialog.DefaultExt = "bmp";
+						iSaveDialog.Filter = Borland.Vcl.Units.Graphics.GraphicFilter(Borland.Vcl.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+						iSaveDialog.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
+						iSaveDialog.Options = (TOpenOptions)((1 << (int)TOpenOption.ofOverwritePrompt) | (1 << (int)TOpenOption.ofHideReadOnly));
+						if (iSaveDialog.Execute())
+						{
+							switch (this.FType)
+							{
+								case TLMDListItemClassType.ltBitmaps:
+									if (this.lb.ItemIndex != -1)
+									{
+										this.FBitmapList.get_Items(this.lb.ItemIndex).Bitmap.SaveToFile(iSaveDialog.FileName);
+									}
+									else
+									{
+										// With nothing selected, an empty bitmap is written to the
+										// chosen file.
+										Borland.Vcl.TBitmap LocalbmT = new Borland.Vcl.TBitmap();
+										try
+										{
+											LocalbmT.SaveToFile(iSaveDialog.FileName);
+										}
+										finally
+										{
+											LocalbmT.Free();
+										}
+									}
+									ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(iSaveDialog.FileName));
+									break;
+								case TLMDListItemClassType.ltImageItem:
+									Borland.Vcl.TBitmap localbmp = new Borland.Vcl.TBitmap();
+									try
+									{
+										localbmp.Assign(this.FImageListItem.GetImageBitmap());
+										localbmp.SaveToFile(iSaveDialog.FileName);
+										ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(iSaveDialog.FileName));
+									}
+									finally
+									{
+										localbmp.Free();
+									}
+									break;
+							}
+						}
+					}
+					finally
+					{
+						iSaveDialog.Free();
+					}
+				}
+				if (this.FType == TLMDListItemClassType.ltImageItem)
+				{
+					// Confirmation is asked only for the two conversions and only when the strip
+					// already has images. Every other sender passes straight through to the checks
+					// below, where they match nothing.
+					if ((this.FImageListItem.Count <= 0) || ((!Object.Equals(Sender, this.avi2iml)) && (!Object.Equals(Sender, this.bmp2iml))) || Borland.Vcl.Units.Dialogs.MessageDlg("The current list contains items. This operation will replace the list (removing all items).\rContinue?", TMsgDlgType.mtConfirmation, (TMsgDlgButtons)((1 << (int)TMsgDlgBtn.mbYes) | (1 << (int)TMsgDlgBtn.mbNo)), 0) != (int)TModalResult.mrNo)
+					{
+						if (Object.Equals(Sender, this.bmp2iml))
+						{
+							Localdg = this.FileDialog;
+							Localdg.FileName = "*.bmp";
+							Localdg.DefaultExt = "bmp";
+							Localdg.Filter = Borland.Vcl.Units.Graphics.GraphicFilter(Borland.Vcl.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+							Localdg.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
+							Borland.Vcl.TBitmap Localbmp = new Borland.Vcl.TBitmap();
+							try
+							{
+								if (Localdg.Execute())
+								{
+									Localbmp.LoadFromFile(Localdg.FileName);
+									if (!Localbmp.Empty)
+									{
+										TLMDStdItemForm Localfrm = new TLMDStdItemForm(null);
+										try
+										{
+											Localfrm.Caption = "BMP2IML, Import Options";
+											Localfrm.nb.ActivePage = "BMP2IML";
+											Localfrm.lblsize.Caption = SysUtils.Format("%d x %d pixels", new System.Object[] {Localbmp.Width, Localbmp.Height});
+											Borland.Vcl.TStringList Localtl = new Borland.Vcl.TStringList();
+											// The combo box is filled from the helper with
+											// candidate divisors of the bitmap width; the chosen
+											// value is passed to LoadFromBitmap.
+											ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiGetDivider(Localtl, Localbmp.Width);
+											Localfrm.rows.Items = Localtl;
+											Localfrm.rows.ItemIndex = 0;
+											Localfrm.ActiveControl = Localfrm.rows;
+											if (Localfrm.ShowModal() == (int)TModalResult.mrOk)
+											{
+												this.FImageListItem.LoadFromBitmap(Localdg.FileName, SysUtils.StrToInt(Localfrm.rows.Items.get_Strings(Localfrm.rows.ItemIndex)), Localfrm.mk.Checked);
+												ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(Localdg.FileName));
+												// Uses the source bitmap's full height plus 4 pixels
+												// of padding, with no 100-pixel cap.
+												this.SetItemHeight(Localbmp.Height + 4);
+												this.SetLabels(-1, true);
+											}
+										}
+										finally
+										{
+											Localfrm.Free();
+										}
+									}
+								}
+							}
+							finally
+							{
+								Localbmp.Free();
+							}
+						}
+						if (Object.Equals(Sender, this.avi2iml))
+						{
+							TLMDStdItemForm AVItoIMLFrm = new TLMDStdItemForm(null);
+							try
+							{
+								AVItoIMLFrm.Caption = "ImageList Properties";
+								AVItoIMLFrm.nb.ActivePage = "AVI2IML Converter";
+								AVItoIMLFrm.Width = 580;
+								AVItoIMLFrm.Height = 385;
+								if ((AVItoIMLFrm.ShowModal() == (int)TModalResult.mrOk) && (AVItoIMLFrm.ImageListItem != null))
+								{
+									this.FImageListItem.Clear();
+									this.FImageListItem.Assign(AVItoIMLFrm.ImageListItem);
+									this.SetItemHeight(AVItoIMLFrm.ImageListItem.Height + 4);
+									this.SetLabels(-1, true);
+								}
+							}
+							finally
+							{
+								AVItoIMLFrm.Free();
+							}
+						}
+					}
+				}
+			}
+		}
+		/// <summary>
+		/// Inserts every dropped or picked file into the active container, skipping files whose
+		/// last four characters (lower-cased) do not match the type's extension. Generic lists
+		/// accept any file. After the loop the selection moves to the last new item if the count
+		/// grew, otherwise it stays where it was.
+		/// </summary>
+		public void fmFMDragDrop(System.Object Sender, int fcount, int x, int y, Borland.Vcl.TStrings FileList)
+		{
+			Borland.Vcl.Units.Forms.Screen.Cursor = TCursor.crHourGlass;
+			// The count is taken before anything is added so the finally block can tell whether
+			// any file was accepted.
+			int l_index; int l_hint = this.GetCount();
+			this.lb.Items.BeginUpdate();
+			try
+			{
+				for (l_index = 0; l_index <= (fcount - 1); l_index++)
+				{
+					string l_file = FileList.get_Strings(l_index);
+					// The extension test only looks at the last four characters, so ".bmp" matches
+					// but longer suffixes such as ".jpeg" never do. Names shorter than four
+					// characters are compared whole.
+					string l_ext = SysUtils.LowerCase(((l_file == null) || (l_file.Length < 4)) ? l_file : l_file.Substring(l_file.Length - 4));
+					object l_obj;
+					switch (this.FType)
+					{
+						case TLMDListItemClassType.ltImages:
+							if (l_ext == ".iml")
+							{
+								TLMDImageList Localiml = new TLMDImageList(null);
+								try
+								{
+									Localiml.LoadFromFile(l_file);
+									this.FImageList.AddList(Localiml);
+								}
+								finally
+								{
+									Localiml.Free();
+								}
+							}
+							break;
+						case TLMDListItemClassType.ltStrings:
+							if (l_ext == ".txt")
+							{
+								Borland.Vcl.TStringList Localtl = new Borland.Vcl.TStringList();
+								try
+								{
+									Localtl.LoadFromFile(l_file);
+									TLMDStringListItem localSL = this.FStringList.get_Items(this.FStringList.Add(null));
+									localSL.Assign(Localtl);
+									localSL.Compressed = this.FStringList.DefaultCompressed;
+								}
+								finally
+								{
+									l_obj = Localtl;
+									SysUtils.FreeAndNil(ref l_obj);
+									Localtl = l_obj as Borland.Vcl.TStringList;
+								}
+							}
+							break;
+						case TLMDListItemClassType.ltWaves:
+							if (l_ext == ".wav")
+							{
+								TLMDWave Localwv = new TLMDWave(null);
+								try
+								{
+									Localwv.LoadFromFile(l_file);
+									TLMDWaveListItem SLW = this.FWaveList.get_Items(this.FWaveList.Add(null));
+									// The wave is freed in the finally block right after this
+									// assignment, so the item must keep its own copy for this to
+									// stay valid.
+									SLW.Wave = Localwv;
+									SLW.Compressed = this.FWaveList.DefaultCompressed;
+								}
+								finally
+								{
+									l_obj = Localwv;
+									SysUtils.FreeAndNil(ref l_obj);
+									Localwv = l_obj as TLMDWave;
+								}
+							}
+							break;
+						// Each generic file is appended first and then loaded, so a failed load
+						// shows a message and continues with the next file. The empty item
+						// appended for it stays in the list.
+						case TLMDListItemClassType.ltGeneric:
+							try
+							{
+								this.FGenericList.get_Items(this.FGenericList.Add(null)).LoadFromFile(l_file);
+							}
+							catch (System.Exception)
+							{
+								Borland.Vcl.Units.Dialogs.ShowMessage(SysUtils.Format("%s:\r%s", new System.Object[] {Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SFOpenError"), l_file}));
+							}
+							break;
+						case TLMDListItemClassType.ltBitmaps:
+						case TLMDListItemClassType.ltImageItem:
+							if (l_ext == ".bmp")
+							{
+								Borland.Vcl.TBitmap Localbmp = new Borland.Vcl.TBitmap();
+								try
+								{
+									Localbmp.LoadFromFile(l_file);
+									if (this.FType == TLMDListItemClassType.ltBitmaps)
+									{
+										this.FBitmapList.get_Items(this.FBitmapList.Add(null)).Bitmap.Assign(Localbmp);
+										this.FBitmapList.get_Items(this.FBitmapList.Count - 1).Compressed = this.FBitmapList.DefaultCompressed;
+										this.FBitmapList.get_Items(this.FBitmapList.Count - 1).PixelFormat = this.FBitmapList.DefaultPixelFormat;
+									}
+									else
+									{
+										FImageListItem.AddMasked(Localbmp, Localbmp.TransparentColor);
+									}
+								}
+								finally
+								{
+									l_obj = Localbmp;
+									SysUtils.FreeAndNil(ref l_obj);
+									Localbmp = l_obj as Borland.Vcl.TBitmap;
+								}
+							}
+							break;
+					}
+				}
+			}
+			finally
+			{
+				Borland.Vcl.Units.Forms.Screen.Cursor = TCursor.crDefault;
+				this.lb.Items.EndUpdate();
+				// If at least one item was added, select the last one. For example, with 3 items
+				// before the drop and 5 after, the hint becomes 4.
+				if (l_hint < this.GetCount())
+				{
+					l_hint = (this.GetCount() - 1);
+				}
+				else
+				{
+					l_hint = this.lb.ItemIndex;
+				}
+				this.SetLabels(l_hint, true);
+			}
+		}
+		public void lbDblClick(System.Object Sender)
+		{
+			if (this.lb.ItemIndex != -1)
+			{
+				this.PopupClick(this.prop);
+			}
+		}
+		/// <summary>
+		/// Detaches the drop target before the form goes away and saves the window position.
+		/// </summary>
+		public void FormClose(System.Object Sender, ref Borland.Vcl.TCloseAction Action)
+		{
+			this.fm.Control = null;
+			this.fp.WriteData();
+		}
+		/// <summary>
+		/// Recent entries whose file no longer exists are dropped from the list instead of being
+		/// loaded.
+		/// </summary>
+		public void mruClick(System.Object Sender, string aValue, ref bool Remove)
+		{
+			if (!SysUtils.FileExists(aValue))
+			{
+				Remove = true;
+			}
+			else
+			{
+				this.LoadFromFile(aValue);
+				this.SetLabels(-1, true);
+			}
+		}
+		/// <summary>
+		/// Owner-draws one row as header-aligned columns. Each column's rectangle starts 2 pixels
+		/// after the previous one ends and is sized from the matching header section, so the
+		/// section order created in SetType must match the column order drawn here.
+		/// </summary>
+		public void lbDrawItem(Borland.Vcl.TWinControl Control, int Index, Borland.Vcl.TRect Rect, Borland.Vcl.TOwnerDrawState State)
+		{
+			int l_i;
+			Borland.Vcl.TRect l_r;
+			Borland.Vcl.TCanvas sc = this.lb.Canvas;
+			Borland.Vcl.TColor cFont;
+			string Localrf;
+			if ((TOwnerDrawState.odSelected & State) != 0)
+			{
+				sc.Brush.Color = TColor.clHighlight;
+				cFont = TColor.clHighlightText;
+			}
+			else
+			{
+				cFont = this.lb.Font.Color;
+				sc.Brush.Color = this.lb.Color;
+			}
+			this.Canvas.Font.Color = cFont;
+			sc.Brush.Style = TBrushStyle.bsSolid;
+			sc.FillRect(Rect);
+			sc.Brush.Style = TBrushStyle.bsClear;
+			l_i = Index;
+			l_r = Rect;
+			// Column 0 is the row index, which is also the position in the container.
+			l_r.Right = (l_r.Left + this.header.Sections.get_Items(0).Width) - 2;
+			ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, SysUtils.IntToStr(l_i), null, l_r, (ushort)37);
+			l_r.Left = l_r.Right + 2;
+			l_r.Right = (l_r.Left + this.header.Sections.get_Items(1).Width) - 4;
+			Localrf = "";
+			// For image strips the row shows the whole strip image at Index. When it is taller
+			// than 100 pixels or wider than the column, it is stretched into the clipped
+			// rectangle; raster op 16 is passed only in those cases.
+			if (this.FType == TLMDListItemClassType.ltImageItem)
+			{
+				ushort RasterOp = 0;
+				l_r.Top = l_r.Top + 2;
+				// 100 matches the cap SetImageListItem applies to the row height (104 = 100 + 4
+				// padding).
+				if (this.FImageListItem.Height > 100)
+				{
+					l_r.Bottom = l_r.Top + 100;
+					RasterOp = 16;
+				}
+				else
+				{
+					l_r.Bottom = l_r.Bottom - 2;
+				}
+				if (this.FImageListItem.Width > (this.header.Sections.get_Items(1).Width - 4))
+				{
+					l_r.Right = Rect.Right - 2;
+					RasterOp = 16;
+				}
+				else
+				{
+					l_r.Right = l_r.Left + this.FImageListItem.Width;
+				}
+				this.FImageListItem.DrawExt(this.lb.Canvas, l_r, RasterOp, Index);
+			}
+			else
+			{
+				switch (this.FType)
+				{
+					case TLMDListItemClassType.ltBitmaps:
+						Localrf = SysUtils.IntToStr((int) this.FBitmapList.get_Items(l_i).Ident);
+						break;
+					case TLMDListItemClassType.ltStrings:
+						Localrf = SysUtils.IntToStr(this.FStringList.get_Items(l_i).Items.Count);
+						break;
+					case TLMDListItemClassType.ltWaves:
+						Localrf = SysUtils.IntToStr(this.FWaveList.get_Items(l_i).Wave.Size);
+						break;
+					case TLMDListItemClassType.ltGeneric:
+						Localrf = SysUtils.IntToStr(this.FGenericList.get_Items(l_i).Data.Size);
+						break;
+					case TLMDListItemClassType.ltImages:
+						Localrf = SysUtils.IntToStr(this.FImageList.get_Items(l_i).Count);
+						break;
+				}
+				ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				l_r.Left = l_r.Right + 2;
+				l_r.Right = (l_r.Left + this.header.Sections.get_Items(2).Width) - 2;
+				switch (this.FType)
+				{
+					case TLMDListItemClassType.ltBitmaps:
+						Localrf = SysUtils.IntToStr(this.FBitmapList.get_Items(l_i).Compressed ? 1 : 0);
+						break;
+					case TLMDListItemClassType.ltStrings:
+						Localrf = SysUtils.IntToStr((int) this.FStringList.get_Items(l_i).Ident);
+						break;
+					case TLMDListItemClassType.ltWaves:
+						Localrf = SysUtils.IntToStr((int) this.FWaveList.get_Items(l_i).Ident);
+						break;
+					case TLMDListItemClassType.ltGeneric:
+						Localrf = SysUtils.IntToStr((int) this.FGenericList.get_Items(l_i).Ident);
+						break;
+					case TLMDListItemClassType.ltImages:
+						// Pixel formats are shown as a color count looked up in this table,
+						// indexed by the enum's ordinal.
+						Localrf = SysUtils.IntToStr(ZALNETOR.Vcl.Units.ZALNETORCustomImageList.ZALNETORPixelFormatColors[(int)this.FImageList.get_Items(l_i).PixelFormat]);
+						break;
+				}
+				ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				l_r.Left = l_r.Right + 2;
+				l_r.Right = (l_r.Left + this.header.Sections.get_Items(3).Width) - 2;
+				switch (this.FType)
+				{
+					case TLMDListItemClassType.ltBitmaps:
+						Localrf = SysUtils.IntToStr(ZALNETOR.Vcl.Units.ZALNETORCustomImageList.ZALNETORPixelFormatColors[(int)this.FBitmapList.get_Items(l_i).PixelFormat]);
+						break;
+					case TLMDListItemClassType.ltStrings:
+						Localrf = SysUtils.IntToStr(this.FStringList.get_Items(l_i).Compressed ? 1 : 0);
+						break;
+					case TLMDListItemClassType.ltWaves:
+						Localrf = SysUtils.IntToStr(this.FWaveList.get_Items(l_i).Compressed ? 1 : 0);
+						break;
+					case TLMDListItemClassType.ltGeneric:
+						Localrf = SysUtils.IntToStr(this.FGenericList.get_Items(l_i).Compressed ? 1 : 0);
+						break;
+					case TLMDListItemClassType.ltImages:
+						Localrf = SysUtils.IntToStr(this.FImageList.get_Items(l_i).Width) + "x" + SysUtils.IntToStr(this.FImageList.get_Items(l_i).Height);
+						break;
+				}
+				ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				l_r.Left = l_r.Right + 2;
+				l_r.Right = (l_r.Left + this.header.Sections.get_Items(4).Width) - 2;
+				switch (this.FType)
+				{
+					case TLMDListItemClassType.ltBitmaps:
+						Localrf = this.FBitmapList.get_Items(l_i).Description;
+						break;
+					case TLMDListItemClassType.ltStrings:
+						Localrf = this.FStringList.get_Items(l_i).Description;
+						break;
+					case TLMDListItemClassType.ltWaves:
+						Localrf = this.FWaveList.get_Items(l_i).Description;
+						break;
+					case TLMDListItemClassType.ltGeneric:
+						Localrf = this.FGenericList.get_Items(l_i).Description;
+						break;
+					case TLMDListItemClassType.ltImages:
+						Localrf = SysUtils.IntToStr(this.FImageList.get_Items(l_i).Masked ? 1 : 0);
+						break;
+				}
+				ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				switch (this.FType)
+				{
+					case TLMDListItemClassType.ltImages:
+						l_r.Left = l_r.Right + 2;
+						l_r.Right = (l_r.Left + this.header.Sections.get_Items(5).Width) - 2;
+						ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, SysUtils.IntToStr(this.FImageList.get_Items(l_i).Compressed ? 1 : 0), null, l_r, (ushort)36);
+						break;
+					case TLMDListItemClassType.ltBitmaps:
+						l_r.Left = l_r.Right + 2;
+						// Empty bitmap entries show the localized "none" text instead of a
+						// preview.
+						if (this.FBitmapList.get_Contents(l_i).Empty)
+						{
+							l_r.Right = (l_r.Left + this.header.Sections.get_Items(5).Width) - 4;
+							ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:srNone"), null, l_r, (ushort)36);
+						}
+						else
+						{
+							l_r.Top = l_r.Top + 2;
+							// The preview is drawn at natural size while it fits inside the row
+							// and the remaining width; otherwise it is clipped to the row. The 4
+							// pixels match the padding added to ItemHeight.
+							if (this.FBitmapList.get_Items(l_i).Bitmap.Width < (Rect.Right - l_r.Left))
+							{
+								l_r.Right = l_r.Left + this.FBitmapList.get_Items(l_i).Bitmap.Width;
+							}
+							else
+							{
+								l_r.Right = Rect.Right;
+							}
+							if (this.FBitmapList.get_Items(l_i).Bitmap.Height < (this.lb.ItemHeight - 4))
+							{
+								l_r.Bottom = l_r.Top + this.FBitmapList.get_Items(l_i).Bitmap.Height;
+							}
+							else
+							{
+								l_r.Bottom = Rect.Bottom - 2;
+							}
+							this.FBitmapList.DrawExt(this.lb.Canvas, l_r, (ushort)1552, l_i, 0);
+						}
+						break;
+				}
+				// Only image-list containers have a seventh column for the description; the other
+				// types draw their description in column 4.
+				if (this.FType == TLMDListItemClassType.ltImages)
+				{
+					l_r.Left = l_r.Right + 2;
+					l_r.Right = (l_r.Left + this.header.Sections.get_Items(6).Width) - 2;
+					ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, this.FImageList.get_Items(l_i).Description, null, l_r, (ushort)36);
+				}
+			}
+		}
+		/// <summary>
+		/// Stretches the last header section to fill the remaining width. w is the total width of
+		/// the fixed sections; for example, for image lists 50+25+30+55+25+25 = 210.
+		/// </summary>
+		public void FormResize(System.Object Sender)
+		{
+			if (this.header.Sections.Count != 0)
+			{
+				int w;
+				switch (this.FType)
+				{
+					case TLMDListItemClassType.ltImages:
+						w = 210;
+						break;
+					case TLMDListItemClassType.ltImageItem:
+						w = 40;
+						break;
+					default:
+						w = 216;
+						break;
+				}
+				// The last section's width drives the description or preview column in lbDrawItem.
+				this.header.Sections.get_Items(this.header.Sections.Count - 1).Width = this.header.Width - w;
+				this.lb.Refresh();
+			}
+		}
+		internal void SetList(TLMDGenericList aValue)
+		{
+			this.FGenericList.Assign(aValue);
+		}
+		internal void SetBitmapList(TLMDBitmapList Value)
+		{
+			this.FBitmapList.Assign(Value);
+		}
+		internal void SetImageList(TLMDImageList Value)
+		{
+			this.FImageList.Assign(Value);
+		}
+		internal void SetWaves(TLMDWaveList Value)
+		{
+			this.FWaveList.Assign(Value);
+		}
+		internal void SetStrings(TLMDStringList aValue)
+		{
+			this.FStringList.Assign(aValue);
+		}
+		/// <summary>
+		/// Sets the owner-draw row height. Toggling the drop target off and on re-registers it with
+		/// the list box after the change.
+		/// </summary>
+		internal void SetItemHeight(int aValue)
+		{
+			this.lb.ItemHeight = aValue;
+			this.fm.Enabled = false;
+			this.fm.Enabled = true;
+		}
+		/// <summary>
+		/// Row height is the strip image height plus 4 pixels of padding, capped at 104 so tall
+		/// strips do not make huge rows. For example, 32-pixel images give 36.
+		/// </summary>
+		internal void SetImageListItem(TLMDImageListItem Value)
+		{
+			this.FImageListItem.Assign(Value);
+			if (this.FImageListItem.Height > 100)
+			{
+				this.SetItemHeight(104);
+			}
+			else
+			{
+				this.SetItemHeight(this.FImageListItem.Height + 4);
+			}
+		}
+		/// <summary>
+		/// Enables the commands that depend on the current selection. Move up and down stay
+		/// disabled in multi-select mode. Cut and copy follow Remove, and Paste depends on whether
+		/// the clipboard holds a component.
+		/// </summary>
+		internal void WriteGeneral()
+		{
+			//Play
+			if (this.FType == TLMDListItemClassType.ltWaves)
+			{
+				// The short-circuit order prevents reading an item when nothing is selected. Play
+				// stays disabled for waves of size 0.
+				this.play.Enabled = ((this.lb.Items.Count > 0) && (this.lb.ItemIndex != -1)) && (this.FWaveList.get_Items(this.lb.ItemIndex).Wave.Size != 0);
+				this.Play1.Enabled = this.play.Enabled;
+			}
+			//Remove
+			this.remove.Enabled = (this.lb.ItemIndex != -1) && (this.GetCount() > 0);
+			this.Remove1.Enabled = this.remove.Enabled;
+			mnuDelete.Enabled = this.remove.Enabled;
+			this.Down1.Enabled = ((this.lb.ItemIndex > -1) && (this.lb.ItemIndex < (this.lb.Items.Count - 1)) && (!this.lb.MultiSelect));
+			this.down.Enabled = this.Down1.Enabled;
+			this.down2.Enabled = this.down.Enabled;
+			this.Up1.Enabled = ((this.lb.ItemIndex > 0) && (!this.lb.MultiSelect));
+			this.up.Enabled = this.Up1.Enabled;
+			this.Up2.Enabled = this.up.Enabled;
+			if (this.FType == TLMDListItemClassType.ltImageItem)
+			{
+				// Image strips always allow Properties, which edit the strip itself rather than a
+				// row, and the caption shows the image size.
+				this.btnProp.Enabled = true;
+				this.Caption = ((this.FName + "-Editor") + SysUtils.Format(" (%d x %d)", new System.Object[] {this.FImageListItem.Width, this.FImageListItem.Height}));
+			}
+			else
+			{
+				this.btnProp.Enabled = ((this.lb.ItemIndex != -1) && (this.lb.SelCount < 2) && (this.GetCount() > 0));
+			}
+			this.Properties1.Enabled = this.btnProp.Enabled;
+			prop.Enabled = this.btnProp.Enabled;
+			this.btnCut.Enabled = this.remove.Enabled;
+			mnuCut.Enabled = this.remove.Enabled;
+			mnuCopy.Enabled = this.remove.Enabled;
+			this.btnCopy.Enabled = this.remove.Enabled;
+			this.btnPaste.Enabled = Borland.Vcl.Units.Clipbrd.Clipboard().HasFormat(Borland.Vcl.Units.Clipbrd.CF_COMPONENT);
+			mnuPaste.Enabled = this.btnPaste.Enabled;
+		}
+		/// <summary>
+		/// Edits an image list's size, allocation step, mask, pixel format, compression and
+		/// description in a modal dialog. Returns true only on OK; on Cancel aValue is left
+		/// untouched.
+		/// </summary>
+		internal bool ImageListItemProp(TLMDImageListItem aValue)
+		{
+			bool Result = false;
+			TLMDStdItemForm frm = new TLMDStdItemForm(null);
+			try
+			{
+				frm.Caption = "ImageList Properties";
+				frm.nb.ActivePage = "ImageListItem";
+				frm.ed1.Value = aValue.Height;
+				frm.ed2.Value = aValue.Width;
+				frm.ed3.Value = aValue.AllocBy;
+				frm.compress.Checked = aValue.Compressed;
+				frm.cmb.ItemIndex = (sbyte)((int) aValue.PixelFormat);
+				frm.desc.Text = aValue.Description;
+				frm.Maske.Checked = aValue.Masked;
+				frm.ActiveControl = frm.desc;
+				if (frm.ShowModal() == (int)TModalResult.mrOk)
+				{
+					Result = true;
+					aValue.PixelFormat = (TLMDSavePixelFormat)(byte)frm.cmb.ItemIndex;
+					aValue.Height = (int) frm.ed1.Value;
+					aValue.Width = (int) frm.ed2.Value;
+					aValue.Masked = frm.Maske.Checked;
+					aValue.Description = frm.desc.Text;
+					aValue.Compressed = frm.compress.Checked;
+					aValue.AllocBy = (int) frm.ed3.Value;
+				}
+			}
+			finally
+			{
+				frm.Free();
+			}
+			return Result;
+		}
+		/// <summary>
+		/// Item count of the active container, or 0 for an unknown type.
+		/// </summary>
+		internal int GetCount()
+		{
+			int l_index = 0;
+			switch (this.FType)
+			{
+				case TLMDListItemClassType.ltBitmaps:
+					l_index = this.FBitmapList.Count;
+					break;
+				case TLMDListItemClassType.ltWaves:
+					l_index = this.FWaveList.Count;
+					break;
+				case TLMDListItemClassType.ltStrings:
+					l_index = this.FStringList.Count;
+					break;
+				case TLMDListItemClassType.ltGeneric:
+					l_index = this.FGenericList.Count;
+					break;
+				case TLMDListItemClassType.ltImages:
+					l_index = this.FImageList.Count;
+					break;
+				case TLMDListItemClassType.ltImageItem:
+					l_index = this.FImageListItem.Count;
+					break;
+			}
+			return l_index;
+		}
+		/// <summary>
+		/// Any type not handled here counts as empty.
+		/// </summary>
+		internal bool GetEmpty()
+		{
+			bool Result = true;
+			switch (this.FType)
+			{
+				case TLMDListItemClassType.ltBitmaps:
+					Result = this.FBitmapList.Empty;
+					break;
+				case TLMDListItemClassType.ltWaves:
+					Result = this.FWaveList.Empty;
+					break;
+				case TLMDListItemClassType.ltStrings:
+					Result = this.FStringList.Empty;
+					break;
+				case TLMDListItemClassType.ltGeneric:
+					Result = this.FGenericList.Empty;
+					break;
+				case TLMDListItemClassType.ltImages:
+					Result = this.FImageList.Empty;
+					break;
+				case TLMDListItemClassType.ltImageItem:
+					Result = this.FImageListItem.Empty;
+					break;
+			}
+			return Result;
+		}
+		/// <summary>
+		/// Replaces the active container from a container file. For image strips the file is an
+		/// image-list container; only its first entry is taken, and an empty file clears the strip.
+		/// </summary>
+		internal void LoadFromFile([System.Runtime.InteropServices.In] string FileName)
+		{
+			switch (this.FType)
+			{
+				case TLMDListItemClassType.ltBitmaps:
+					this.FBitmapList.LoadFromFile(FileName);
+					break;
+				case TLMDListItemClassType.ltWaves:
+					this.FWaveList.LoadFromFile(FileName);
+					break;
+				case TLMDListItemClassType.ltStrings:
+					this.FStringList.LoadFromFile(FileName);
+					break;
+				case TLMDListItemClassType.ltGeneric:
+					this.FGenericList.LoadFromFile(FileName);
+					break;
+				case TLMDListItemClassType.ltImages:
+					this.FImageList.LoadFromFile(FileName);
+					break;
+				case TLMDListItemClassType.ltImageItem:
+					TLMDImageList localIml = new TLMDImageList(null);
+					try
+					{
+						localIml.LoadFromFile(FileName);
+						if (!localIml.Empty)
+						{
+							// Goes through the property setter so the row height is updated along
+							// with the contents.
+							this.ImageListItem = localIml.get_Items(0);
+						}
+						else
+						{
+							FImageListItem.Clear();
+						}
+					}
+					finally
+					{
+						localIml.Free();
+					}
+					break;
+			}
+		}
+		internal void SaveToFile([System.Runtime.InteropServices.In] string FileName)
+		{
+			switch (this.FType)
+			{
+				case TLMDListItemClassType.ltBitmaps:
+					this.FBitmapList.SaveToFile(FileName);
+					break;
+				case TLMDListItemClassType.ltWaves:
+					this.FWaveList.SaveToFile(FileName);
+					break;
+				case TLMDListItemClassType.ltStrings:
+					this.FStringList.SaveToFile(FileName);
+					break;
+				case TLMDListItemClassType.ltGeneric:
+					this.FGenericList.SaveToFile(FileName);
+					break;
+				case TLMDListItemClassType.ltImages:
+					this.FImageList.SaveToFile(FileName);
+					break;
+				case TLMDListItemClassType.ltImageItem:
+					this.FImageListItem.SaveToFile(FileName);
+					break;
+			}
+		}
+		/// <summary>
+		/// Index must be valid for the active container; the callers take it from the list box,
+		/// whose rows match it one to one.
+		/// </summary>
+		internal void ItemDelete(int index)
+		{
+			switch (this.FType)
+			{
+				case TLMDListItemClassType.ltBitmaps:
+					this.FBitmapList.Delete(index);
+					break;
+				case TLMDListItemClassType.ltWaves:
+					this.FWaveList.Delete(index);
+					break;
+				case TLMDListItemClassType.ltStrings:
+					this.FStringList.Delete(index);
+					break;
+				case TLMDListItemClassType.ltGeneric:
+					this.FGenericList.Delete(index);
+					break;
+				case TLMDListItemClassType.ltImages:
+					this.FImageList.Delete(index);
+					break;
+				case TLMDListItemClassType.ltImageItem:
+					this.FImageListItem.Delete(index);
+					break;
+			}
+		}
+		/// <summary>
+		/// Refreshes the list box. With Update true it rebuilds one empty placeholder string per
+		/// container item, because the text is owner-drawn in lbDrawItem from the container itself.
+		/// An Index past the end is clamped to the last item, and -1 leaves the selection
+		/// unchanged. It then re-enables the commands that depend on the list being non-empty.
+		/// </summary>
+		public void SetLabels(int Index, [DefaultParameterValue(false)] bool Update)
+		{
+			this.lb.Items.BeginUpdate();
+			try
+			{
+				if (Update)
+				{
+					this.lb.Clear();
+					if (!GetEmpty())
+					{
+						for (int localID = 0; localID <= (GetCount() - 1); localID++)
+						{
+							// The strings only set the row count; lbDrawItem reads all displayed
+							// values from the container by index.
+							this.lb.Items.Add("");
+						}
+					}
+				}
+				else
+				{
+					this.lb.Refresh();
+				}
+			}
+			finally
+			{
+				this.lb.Items.EndUpdate();
+			}
+			// Clamping covers callers that pass an index after deletion. For example, deleting the
+			// last of 5 items passes 4, which becomes 3.
+			if (Index > this.lb.Items.Count - 1)
+			{
+				Index = this.lb.Items.Count - 1;
+			}
+			if (Index > -1)
+			{
+				this.lb.ItemIndex = Index;
+			}
+			clear.Enabled = !GetEmpty();
+			Clear1.Enabled = clear.Enabled;
+			ClearAll1.Enabled = clear.Enabled;
+			btnSave.Enabled = !GetEmpty();
+			mnuSave.Enabled = btnSave.Enabled;
+			saveasbmp.Enabled = clear.Enabled;
+			comp.Enabled = mnuSave.Enabled;
+			mnuSelectAll.Enabled = mnuSave.Enabled && this.lb.MultiSelect;
+			this.WriteGeneral();
+		}
+		/// <summary>
+		/// Must be called once, before the dialog is shown: it creates the one container used for
+		/// this type, builds the header columns, and points both file dialogs at the container file
+		/// format. Only the container matching FType is ever created, and the other list fields
+		/// stay null.
+		/// </summary>
+		public void SetType(TLMDListItemClassType Value)
+		{
+			this.FType = Value;
+			this.FName = ZALNETOR.Vcl.Units.ZALNETORCustomContainer.ZALNETORListGetTypeName(this.FType);
+			switch (this.FType)
+			{
+				case TLMDListItemClassType.ltBitmaps:
+					this.FBitmapList = new TLMDBitmapList(null);
+					// Section order and count are read by index in lbDrawItem and FormResize;
+					// change them together.
+					AddSection(this, "Nr.", 40);
+					AddSection(this, "ID", 40);
+					AddSection(this, "C.", 22);
+					AddSection(this, "Col.", 35);
+					AddSection(this, "Description", 80);
+					AddSection(this, "Bitmap", 173);
+					this.saveasbmp.Visible = true;
+					this.mnuAddFromFile.Visible = true;
+					SetItemHeight(40);
+					break;
+				case TLMDListItemClassType.ltWaves:
+					FWaveList = new TLMDWaveList(null);
+					play.Visible = true;
+					playdiv.Visible = true;
+					Play1.Visible = true;
+					N8.Visible = true;
+					AddSection(this, "Nr.", 40);
+					//Size
+					AddSection(this, "Size (Bytes)", 75);
+					AddSection(this, "ID", 80);
+					AddSection(this, "C.", 22);
+					AddSection(this, "Description", 150);
+					break;
+				case TLMDListItemClassType.ltStrings:
+					this.FStringList = new TLMDStringList(null);
+					AddSection(this, "Nr.", 40);
+					//Size
+					AddSection(this, "Size (Lines)", 75);
+					AddSection(this, "ID", 80);
+					AddSection(this, "C.", 22);
+					AddSection(this, "Description", 150);
+					break;
+				case TLMDListItemClassType.ltGeneric:
+					this.FGenericList = new TLMDGenericList(null);
+					AddSection(this, "Nr.", 40);
+					//Size
+					AddSection(this, "Size (Bytes)", 75);
+					AddSection(this, "ID", 80);
+					AddSection(this, "C.", 22);
+					AddSection(this, "Description", 150);
+					break;
+				case TLMDListItemClassType.ltImages:
+					this.FImageList = new TLMDImageList(null);
+					AddSection(this, "Index", 50);
+					AddSection(this, "It.", 25);
+					AddSection(this, "Col.", 30);
+					AddSection(this, "Size", 55);
+					AddSection(this, "T.", 25);
+					AddSection(this, "C.", 25);
+					AddSection(this, "Description", 160);
+					break;
+				case TLMDListItemClassType.ltImageItem:
+					comp.Visible = false;
+					this.FImageListItem = new TLMDImageListItem(null);
+					mnuAddFromFile.Visible = true;
+					bmp2iml.Visible = true;
+					avi2iml.Visible = true;
+					saveasbmp.Visible = true;
+					AddSection(this, "Nr.", 40);
+					AddSection(this, "Bitmap", 330);
+					break;
+			}
+			this.Caption = (this.FName + "-Editor");
+			this.ini.RegPath = ("SOFTWARE\\ZALNETOR Innovative\\ZALNETOR-Tools 2007\\Editors\\" + this.FName);
+			this.fp.IniKey = "Position";
+			this.mru.ReadData();
+			this.FDefaultExt = ZALNETOR.Vcl.Units.ZALNETORCustomContainer.LMDICGetSuffix(this.FType, false);
+			this.SaveDialog.DefaultExt = ZALNETOR.Vcl.Units.ZALNETORCustomContainer.LMDICGetSuffix(this.FType, false);
+			this.SaveDialog.Filter = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPGetFilter(this.FType);
+			// FileDialog copies SaveDialog's settings so they can be restored after the add-files
+			// action changes them.
+			FileDialog.DefaultExt = SaveDialog.DefaultExt;
+			FileDialog.Filter = SaveDialog.Filter;
+			fp.ReadData();
+			// Index 0 is clamped to -1 by SetLabels when the list is empty.
+			this.SetLabels(0, true);
+		}
+		/// <summary>
+		/// Appends one header column. The column's position becomes its index in lbDrawItem.
+		/// </summary>
+		private static void AddSection(TLMDStdListEditorDlg Self, string capt, int width)
+		{
+			Borland.Vcl.THeaderSection l_section = Self.header.Sections.Add();
+			l_section.Text = capt;
+			l_section.Width = width;
+		}
+		#endregion
+		#region Properties
+		/// <summary>
+		/// The list setters copy the given list into the editor's own container through Assign
+		/// rather than keeping the reference. The container must already exist, so SetType must
+		/// have run for that type first.
+		/// </summary>
+		[System.ComponentModel.Browsable(false)]
+		public TLMDBitmapList BitmapList
+		{
+			get
+			{
+				return this.FBitmapList;
+			}
+			set
+			{
+				this.SetBitmapList(value);
+			}
+		}
+		[System.ComponentModel.Browsable(false)]
+		public TLMDImageList ImageList
+		{
+			get
+			{
+				return this.FImageList;
+			}
+			set
+			{
+				this.SetImageList(value);
+			}
+		}
+		[System.ComponentModel.Browsable(false)]
+		public TLMDStringList StringList
+		{
+			get
+			{
+				return this.FStringList;
+			}
+			set
+			{
+				this.SetStrings(value);
+			}
+		}
+		[System.ComponentModel.Browsable(false)]
+		public TLMDWaveList WaveList
+		{
+			get
+			{
+				return this.FWaveList;
+			}
+			set
+			{
+				this.SetWaves(value);
+			}
+		}
+		[System.ComponentModel.Browsable(false)]
+		public TLMDGenericList GenericList
+		{
+			get
+			{
+				return this.FGenericList;
+			}
+			set
+			{
+				this.SetList(value);
+			}
+		}
+		/// <summary>
+		/// Setting this property also adjusts the row height to the image height.
+		/// </summary>
+		[System.ComponentModel.Browsable(false)]
+		public TLMDImageListItem ImageListItem
+		{
+			get
+			{
+				return this.FImageListItem;
+			}
+			set
+			{
+				this.SetImageListItem(value);
+			}
+		}
+		#endregion
+	}
+}

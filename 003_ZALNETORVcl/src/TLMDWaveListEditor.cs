@@ -1,0 +1,49 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+using Borland.Delphi;
+using Borland.Vcl;
+using Borland.Vcl.Units;
+using Borland.Vcl.Design;
+using ZALNETOR.Vcl.Units;
+using ZALNETOR.Vcl.Rtl.Units;
+
+namespace ZALNETOR.Vcl
+{
+  /// <summary>
+  /// Component editor with a single verb that opens the wave list editor.
+  /// </summary>
+  [TUnitName("ZALNETOR.Vcl.pLMDCEX")]
+  public class TLMDWaveListEditor : TComponentEditor
+  {
+    static TLMDWaveListEditor()
+    {
+      RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCEX).TypeHandle);
+    }
+  
+    public TLMDWaveListEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
+      : base(AComponent, ADesigner)
+    {
+    }
+
+    public override void ExecuteVerb(int Index)
+    {
+      // Index is ignored; the designer is only marked modified when the editor reports a change.
+      if (pZALNETORDsgnCPGetX.LMDCPGetWaveList(Component as TLMDWaveList))
+        Designer.Modified();
+    }
+
+    public override string GetVerb(int Index)
+    {
+      string Result = "WaveList-Editor";
+      return Result;
+    }
+
+    public override int GetVerbCount()
+    {
+      int Result = 1;
+      return Result;
+    }
+  }
+}

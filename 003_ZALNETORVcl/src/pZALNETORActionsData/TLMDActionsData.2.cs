@@ -1,0 +1,70 @@
+using System;
+using System.ComponentModel;
+
+using Borland.Delphi;
+using Borland.Vcl;
+using Borland.Vcl.Types;
+using Borland.Vcl.Classes;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.ComCtrls;
+using Borland.Vcl.Buttons;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Dialogs;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.PPort;
+using Borland.Vcl.Printers;
+using Borland.Vcl.Grids;
+
+using Borland.Vcl.SysInit;
+using Borland.Vcl.System;
+
+namespace ZALNETOR.Vcl.pZALNETORActionsData
+{
+  public partial class TLMDActionsData : Borland.Vcl.Classes.TDataModule
+  {
+    #region Design time
+    /// <summary>
+    /// Factory that lets the designer create this data module on demand through its class
+    /// information.
+    /// </summary>
+    [System.CLSCompliant(false)][System.Runtime.InteropServices.ComVisible(false)]
+    public new class __ClassInfo : Borland.Vcl.Classes.TDataModule.__ClassInfo
+    {
+        public __ClassInfo()
+        {
+            FInstanceTypeHandle = typeof(TLMDActionsData).TypeHandle;
+            // Chains to TDataModule's class information, so this type is seen as a data module
+            // descendant.
+            FClassParent = Borland.Vcl.Classes.TDataModule.__ClassInfo.__ClassInstance;
+        }
+
+        public static __ClassInfo __ClassInst = new __ClassInfo();
+
+
+        static __ClassInfo()
+        {
+          // Runs the data module's static constructor before the factory can hand out an instance.
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDActionsData).TypeHandle); // static constructor
+        }
+
+        override public object Create(Component AOwner)
+        {
+           return new TLMDActionsData(AOwner);
+        }
+
+        /// <summary>
+        /// This overload uses DataModuleCreateOptions rather than the form options the dialog
+        /// factories use.
+        /// </summary>
+        override public object Create(Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy,
+          [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.Classes.DataModuleCreateOptions)0)]DataModuleCreateOptions CreateOptions)
+        {
+           return new TLMDActionsData(AOwner, Dummy, CreateOptions);
+        }
+    } // TLMDActionsData.__ClassInfo
+    #endregion
+  } // TLMDActionsData
+} // ZALNETOR.Vcl.pZALNETORActionsData

@@ -1,0 +1,36 @@
+using ZALNETOR.Vcl.Units;
+using Borland.Vcl;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+using System.ComponentModel;
+
+namespace ZALNETOR.Vcl
+{
+	[TUnitName("ZALNETOR.Vcl.ZALNETORFormTabControl")]
+	public abstract class TLMDCustomFormTabControl : TCustomTabControl
+	{
+		/// <summary>
+		/// Each concrete control supplies this and returns the resulting tab index.
+		/// </summary>
+		public abstract int AddFormExt(TCustomForm aValue, bool Display);
+		/// <summary>
+		/// Passes the result of AddFormExt back unchanged.
+		/// </summary>
+		public int AddForm(TCustomForm aValue, bool Display)
+		{
+			var _tmp_result_ = this.AddFormExt(aValue, Display);
+			return _tmp_result_;
+		}
+		/// <summary>
+		/// Forces the ZALNETORFormTabControl type initializer to run before this class's, so its
+		/// static setup is done before any tab control exists.
+		/// </summary>
+		static TLMDCustomFormTabControl()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORFormTabControl).TypeHandle);
+		}
+		public TLMDCustomFormTabControl(Component AOwner) : base(AOwner)
+		{
+		}
+	}
+}

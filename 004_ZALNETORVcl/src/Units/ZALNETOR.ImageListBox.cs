@@ -1,0 +1,16 @@
+using B = Borland.Delphi.Units.System;
+using ZALNETOR.Vcl;
+
+namespace ZALNETOR.Vcl.Units
+{
+    sealed public class ZALNETORImageListBox
+    {
+        /// <summary>
+        /// Private field-only type; nothing in this class creates or reads it.
+        /// </summary>
+        private class UnitTypes { 
+            public TLMDImageListBox TLMDImageListBox;
+            public TLMDLabeledImageListBox TLMDLabeledImageListBox; 
+        }
+    }
+}

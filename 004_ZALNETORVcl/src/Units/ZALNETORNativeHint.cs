@@ -1,0 +1,21 @@
+namespace ZALNETOR.Vcl.Units
+{
+    using System = global::Borland.Delphi.Units.System;
+    using Classes = global::Borland.Vcl.Units.Classes;
+    using CommCtrl = global::Borland.Vcl.Units.CommCtrl;
+    using Controls = global::Borland.Vcl.Units.Controls;
+    public sealed class ZALNETORNativeHint
+    {
+        /// <summary>
+        /// Shared by the whole process and null until other code assigns it.
+        /// </summary>
+        public static ZALNETOR.Vcl.TLMDNativeHint GNativeHintControl;
+        static ZALNETORNativeHint()
+        {
+            Init();
+        }
+        public static void Init()
+        {
+        }
+    }
+}

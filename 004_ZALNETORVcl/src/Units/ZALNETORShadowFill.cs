@@ -1,0 +1,50 @@
+using Borland.Delphi.Units;
+using Borland.Delphi;
+using Borland.Vcl.Units;
+using ZALNETOR.Vcl;
+using ZALNETOR.Vcl.Units;
+
+namespace ZALNETOR.Vcl.Units
+{
+    /// <summary>
+    /// Start-up hook for the shadow fill unit. It covers the graphic control, bevel and graph
+    /// utility units it builds on.
+    /// </summary>
+    public sealed class ZALNETORShadowFill
+    {
+        static ZALNETORShadowFill()
+        {
+          // This class's constructor is already in progress, so the runtime returns from this call
+          // without running it again.
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORShadowFill).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.Units.System).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Classes).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Windows).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Graphics).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORGraphicControl).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORTypes).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORBaseControl).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Controls).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORBevel).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Types).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORGraphUtils).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORClass).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORBaseGraphicControl).TypeHandle);
+          // Reached only after all thirteen dependency units above have finished.
+          ZALNETORShadowFill.afb();
+        }
+
+        public static void afb()
+        {
+        }
+
+        /// <summary>
+        /// Both fields stay null; nothing in this class assigns them.
+        /// </summary>
+        private static class TypeRefs
+        {
+          private static TLMDShadowFillStyle TLMDShadowFillStyle;
+          private static TLMDShadowFill TLMDShadowFill;
+        }
+    }
+}

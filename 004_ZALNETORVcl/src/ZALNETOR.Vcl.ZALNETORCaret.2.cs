@@ -1,0 +1,7 @@
+using System;
+namespace ZALNETOR.Vcl
+{
+	public partial class TLMDCaret : TLMDObject, IDisposable
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ZALNETOR.Vcl
+{
+	public partial class TLMDCustomFormFill : TLMDWndProcComponent, ILMDBackground
+	{
+	}
+}

@@ -1,0 +1,17 @@
+using Borland.Vcl;
+namespace ZALNETOR.Vcl
+{
+	/// <summary>
+	/// Declared with an empty body, so it adds nothing to TLMDBevel and behaves exactly as its
+	/// base.
+	/// </summary>
+	public class TLMDScrollBoxBevel : TLMDBevel
+	{
+	}
+}
+namespace ZALNETOR.Vcl
+{
+	public partial class TLMDCustomScrollBox : TScrollBox, ILMDBackground
+	{
+	}
+}

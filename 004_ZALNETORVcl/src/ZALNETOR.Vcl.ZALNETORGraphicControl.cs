@@ -1,0 +1,9 @@
+namespace ZALNETOR.Vcl
+{
+	/// <summary>
+	/// Declared with an empty body, so it behaves as TLMDBaseGraphicControl.
+	/// </summary>
+	public class TLMDGraphicControl : TLMDBaseGraphicControl
+	{
+	}
+}

@@ -1,0 +1,10 @@
+using Borland.Vcl;
+namespace ZALNETOR.Vcl
+{
+	/// <summary>
+	/// Declared with an empty body, so it behaves as TWinControl.
+	/// </summary>
+	public class TLMDResWinControl : TWinControl
+	{
+	}
+}

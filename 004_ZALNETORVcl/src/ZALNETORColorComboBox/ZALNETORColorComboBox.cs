@@ -1,0 +1,19 @@
+using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Dialogs;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Windows;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using ZALNETOR.Vcl.ZALNETORTypes;
+using ZALNETOR.Vcl.ZALNETORCustomComboBox;
+using ZALNETOR.Vcl.ZALNETORThemedComboBox;
+using Borland.Vcl.SysUtils;
+
+namespace ZALNETOR.Vcl.ZALNETORColorComboBox
+{
+}

@@ -1,0 +1,20 @@
+using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Classes;
+using Borland.Vcl.SysUtils;
+using Borland.Vcl.Dialogs;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Windows;
+using ZALNETOR.Vcl.ZALNETORCustomComboBox;
+using ZALNETOR.Vcl.ZALNETORTypes;
+using ZALNETOR.Vcl.ZALNETORThemedComboBox;
+using Borland.Vcl.Variants;
+
+namespace ZALNETOR.Vcl.ZALNETORComboBox
+{
+}

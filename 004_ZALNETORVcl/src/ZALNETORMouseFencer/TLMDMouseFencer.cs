@@ -1,0 +1,101 @@
+using System;
+using System.ComponentModel;
+
+using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Windows;
+using Borland.Vcl.Types;
+using ZALNETOR.Vcl.ZALNETORMouseBaseCtrl;
+
+namespace ZALNETOR.Vcl.ZALNETORMouseFencer
+{
+/// <summary>
+/// Confines the mouse cursor to the target rectangle with ClipCursor until Stop, destruction or
+/// message 31.
+/// </summary>
+public class TLMDMouseFencer : TLMDMouseBaseCtrl
+{
+
+	protected internal override void WndProc(ref TMessage Message)
+	{
+		// Handle messages
+		if (!FDestroying)
+		{
+			switch (Message.Msg)
+			{
+		  	// With AutoActive, the first message 6 fences the cursor once; Performed stops any
+		  	// repeat.
+		  	case 6:
+					if (AutoActive && !Performed)
+					{
+						Execute();
+						Performed = true;
+					}
+					break;
+				case 31:
+					// Message 31 lifts the clip so the cursor is not left confined.
+					Borland.Vcl.Windows.Unit.ClipCursor(IntPtr.Zero);
+					break;
+			}
+			base.WndProc(ref Message);
+		}
+	} // WndProc
+
+	public override void Destroy()
+	{
+		if (!Disposed_)
+		{
+			// The clip is lifted before destruction, because a ClipCursor region stays in force
+			// after the component is gone.
+			Borland.Vcl.Windows.Unit.ClipCursor(IntPtr.Zero);
+			base.Destroy();
+			Disposed_ = true;
+		}
+	} // Destroy
+
+	public bool Execute()
+	{
+		bool Execute_result;
+		// Left of -1 makes ExecuteEnh ignore this rectangle and use GetTargetRect.
+		Execute_result = ExecuteEnh(Borland.Vcl.Types.Unit.Rect( - 1,  - 50, 0, 0));
+		return Execute_result;
+	} // Execute
+
+	public bool ExecuteEnh(TRect aRect)
+	{
+		bool ExecuteEnh_result;
+
+		TRect aRect_ = default(TRect);
+		TPoint choosenPoint;
+		bool Result = false;
+		bool hasRect = true;
+		if (aRect.Left != -1 && !Borland.Vcl.Types.Unit.IsRectEmpty(aRect))
+			aRect_ = aRect;
+		else
+			hasRect = GetTargetRect(ref aRect_);
+		if (hasRect)
+		{
+			Borland.Vcl.Windows.Unit.GetCursorPos(out choosenPoint);
+			// A cursor outside the area is first moved to its top-left corner, then confined.
+			if (!Borland.Vcl.Types.Unit.PtInRect(aRect_, choosenPoint))
+				Borland.Vcl.Windows.Unit.SetCursorPos(aRect_.Left, aRect_.Top);
+			Borland.Vcl.Windows.Unit.ClipCursor(ref aRect_);
+			Result = true;
+		}
+
+		ExecuteEnh_result = Result;
+		return ExecuteEnh_result;
+	} // ExecuteEnh
+
+	public void Stop()
+	{
+	  Borland.Vcl.Windows.Unit.ClipCursor(IntPtr.Zero);
+	}
+
+	public TLMDMouseFencer(System.ComponentModel.Component AOwner)
+		: base(AOwner)
+	{
+	}
+} // TLMDMouseFencer
+} // ZALNETORMouseFencer

@@ -1,0 +1,138 @@
+using System;
+using System.ComponentModel;
+
+using ZALNETOR.Vcl.ZALNETORGraph;
+using ZALNETOR.Vcl.ZALNETORClass;
+using ZALNETOR.Vcl.ZALNETORMouseBaseCtrl;
+
+using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Windows;
+using Borland.Vcl.Types;
+
+namespace ZALNETOR.Vcl.ZALNETORMousePositioner
+{
+/// <summary>
+/// Moves the mouse cursor to a point of the target rectangle picked by Position, or to an offset
+/// inside it.
+/// </summary>
+public class TLMDMousePositioner : TLMDMouseBaseCtrl
+{
+	internal TLMDAlignment FPosition;
+
+	/// <summary>
+	/// Picks a corner, edge midpoint or centre of aRect; for Left 100, Right 200, Top 50, Bottom
+	/// 90, al_Center gives (150, 70). Any other alignment gives (0, 0).
+	/// </summary>
+	internal TPoint GetAutoPosition(TRect aRect)
+	{
+		TPoint GetAutoPosition_result;
+
+		TPoint outPoint = default(TPoint);
+		if (FPosition == TLMDAlignment.al_TopLeft)
+			outPoint = aRect.TopLeft;
+		else if (FPosition == TLMDAlignment.al_Top)
+			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Left + Math.Abs(aRect.Right - aRect.Left) / 2, aRect.Top);
+		else if (FPosition == TLMDAlignment.al_TopRight)
+			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Right, aRect.Top);
+		else if (FPosition == TLMDAlignment.al_Left)
+			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Left, aRect.Top + Math.Abs(aRect.Bottom - aRect.Top) / 2);
+		else if (FPosition == TLMDAlignment.al_Center)
+			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Left + Math.Abs(aRect.Right - aRect.Left) / 2, aRect.Top + Math.Abs(aRect.Bottom - aRect.Top) / 2);
+		else if (FPosition == TLMDAlignment.al_Right)
+			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Right, aRect.Top + Math.Abs(aRect.Bottom - aRect.Top) / 2);
+		else if (FPosition == TLMDAlignment.al_BottomLeft)
+			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Left, aRect.Bottom);
+		else if (FPosition == TLMDAlignment.al_Bottom)
+			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Left + Math.Abs(aRect.Right - aRect.Left) / 2, aRect.Bottom);
+		else if (FPosition == TLMDAlignment.al_BottomRight)
+			outPoint = aRect.BottomRight;
+		GetAutoPosition_result = outPoint;
+		return GetAutoPosition_result;
+	} // GetAutoPosition
+
+	internal void SetPosition(TLMDAlignment aValue)
+	{
+		if (aValue != FPosition)
+			FPosition = aValue;
+	}
+
+	protected internal override void WndProc(ref TMessage Message)
+	{
+		// Handle messages
+		if (!FDestroying)
+		{
+			switch (Message.Msg)
+			{
+				// With AutoActive, the first message 6 moves the cursor once; Performed stops any
+				// repeat.
+				case 6:
+					if (AutoActive && !Performed)
+					{
+						Execute();
+						Performed = true;
+					} break;
+			}
+			base.WndProc(ref Message);
+		}
+	} // WndProc
+
+	public TLMDMousePositioner(System.ComponentModel.Component AOwner)
+		: base(AOwner)
+	{
+		FPosition = TLMDAlignment.al_Center;
+	} // Create
+
+	public bool Execute()
+	{
+		bool Execute_result;
+		Execute_result = ExecuteEnh( - 1,  - 1);
+		return Execute_result;
+	} // Execute
+
+	/// <summary>
+	/// X and Y are offsets from the rectangle's top-left; X of -1 uses Position instead, and Y is
+	/// then ignored.
+	/// </summary>
+	public bool ExecuteEnh(int X, int Y)
+	{
+		bool ExecuteEnh_result;
+
+		bool Result = false;
+		TRect targetRect = default(TRect);
+		if (GetTargetRect(ref targetRect))
+		{
+			TPoint choosenPoint;
+			if (X == -1)
+				choosenPoint = GetAutoPosition(targetRect);
+			else
+			{
+				choosenPoint = Borland.Vcl.Types.Unit.Point(targetRect.Left + X, targetRect.Top + Y);
+				// An offset landing outside the rectangle falls back to its centre, so the cursor
+				// always ends inside the target.
+				if (!Borland.Vcl.Types.Unit.PtInRect(targetRect, choosenPoint))
+					choosenPoint = Borland.Vcl.Types.Unit.Point(targetRect.Left + Math.Abs(targetRect.Right - targetRect.Left) / 2, targetRect.Top + Math.Abs(targetRect.Bottom - targetRect.Top) / 2);
+			}
+			Borland.Vcl.Windows.Unit.SetCursorPos(choosenPoint.X, choosenPoint.Y);
+			Result = true;
+		}
+		ExecuteEnh_result = Result;
+		return ExecuteEnh_result;
+	} // ExecuteEnh
+
+	[Browsable(true)]
+	[DefaultValue((short)4)]
+	public TLMDAlignment Position
+	{
+		get
+		{
+			return FPosition;
+		}
+		set
+		{
+			SetPosition(value);
+		}
+	} // Position
+} // TLMDMousePositioner
+} // ZALNETORMousePositioner

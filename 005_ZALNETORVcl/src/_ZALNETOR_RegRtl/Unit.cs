@@ -1,0 +1,254 @@
+using System.Runtime.CompilerServices;
+
+using Contnrs = Borland.Vcl.Contnrs.Unit;
+using TypInfo = Borland.Vcl.TypInfo.Unit;
+
+
+using Registry = Borland.Vcl.Registry.Unit ;
+using Windows = Borland.Vcl.Windows.Unit ;
+using Messages = Borland.Vcl.Messages.Unit ;
+
+using Borland.Delphi.System; 
+using SysUtils = Borland.Vcl.SysUtils.Unit ;
+using Classes = Borland.Vcl.Classes.Unit ;
+using Controls = Borland.Vcl.Controls.Unit ;
+using Graphics = Borland.Vcl.Graphics.Unit ;
+using Forms = Borland.Vcl.Forms.Unit ;
+using Menus = Borland.Vcl.Menus.Unit ;
+using Grids = Borland.Vcl.Grids.Unit ;
+using Dialogs = Borland.Vcl.Dialogs.Unit ;
+using ComCtrls = Borland.Vcl.ComCtrls.Unit ;
+using ToolWin = Borland.Vcl.ToolWin.Unit ;
+using FileCtrl = Borland.Vcl.FileCtrl.Unit ;
+using Mask = Borland.Vcl.Mask.Unit ;
+using DesignIntf = Borland.Vcl.Design.DesignIntf.Unit ;
+using Printers = Borland.Vcl.Printers.Unit ;
+using DsgnIntf = Borland.Vcl.Design.DesignIntf.Unit ;
+using ZALNETORDateTime = ZALNETOR.Vcl.ZALNETORDateTime.Unit;
+using ZALNETORShSpinEdit = ZALNETOR.Vcl.ZALNETORShSpinEdit.Unit;
+using ZALNETORUnicodeStrings = ZALNETOR.Vcl.ZALNETORUnicodeStrings.Unit;
+using ZALNETOR.Vcl.ZALNETORTypes; 
+using ZALNETOR.Vcl.intfZALNETORBase; 
+using pZALNETORCommon = ZALNETOR.Vcl.pZALNETORCommon.Unit;
+using pZALNETORCst = ZALNETOR.Vcl.pZALNETORCst.Unit;
+using pLMDOIEnh = ZALNETOR.Vcl.pLMDOIEnh.Unit;
+using pZALNETORGlobalEditors = ZALNETOR.Vcl.pZALNETORGlobalEditors.Unit;
+using pZALNETORComAboutDlg = ZALNETOR.Vcl.pZALNETORComAboutDlg.Unit;
+using pLMDURLLabel = ZALNETOR.Vcl.pLMDURLLabel.Unit;
+using pZALNETORColorBox = ZALNETOR.Vcl.pZALNETORColorBox.Unit;
+using pZALNETORImageBox = ZALNETOR.Vcl.pZALNETORImageBox.Unit;
+using TLMDAboutVar = ZALNETOR.Vcl.ZALNETORTypes.TLMDAboutVar;
+using TLMDDateTime = ZALNETOR.Vcl.ZALNETORDateTime.TLMDDateTime;
+using TLMDAboutProperty = ZALNETOR.Vcl.pZALNETORComAboutDlg.TLMDAboutProperty;
+using TLMDURLLabel = ZALNETOR.Vcl.pLMDURLLabel.TLMDURLLabel;
+using TLMDColorBox = ZALNETOR.Vcl.pZALNETORColorBox.TLMDColorBox;
+using TLMDImageCBox = ZALNETOR.Vcl.pZALNETORImageBox.TLMDImageCBox;
+using TLMDImageLBox = ZALNETOR.Vcl.pZALNETORImageBox.TLMDImageLBox;
+using TLMDShSpinEdit = ZALNETOR.Vcl.ZALNETORShSpinEdit.TLMDShSpinEdit;
+
+using TLMDDateTimeProperty = ZALNETOR.Vcl.pZALNETORGlobalEditors.TLMDDateTimeProperty;
+using TLMDBrushProperty = ZALNETOR.Vcl.pZALNETORGlobalEditors.TLMDBrushProperty;
+using TLMDWideStringsProperty = ZALNETOR.Vcl.pZALNETORGlobalEditors.TLMDWideStringsProperty;
+using TLMDStringProperty = ZALNETOR.Vcl.pZALNETORGlobalEditors.TLMDStringProperty;
+using TLMDHintProperty = ZALNETOR.Vcl.pZALNETORGlobalEditors.TLMDHintProperty;
+using TLMDStdCaptionProperty = ZALNETOR.Vcl.pZALNETORGlobalEditors.TLMDStdCaptionProperty;
+using TLMDHotkeyProperty = ZALNETOR.Vcl.pZALNETORGlobalEditors.TLMDHotkeyProperty;
+using TLMDFontProperty = ZALNETOR.Vcl.pLMDOIEnh.TLMDFontProperty;
+using TLMDBoolProperty = ZALNETOR.Vcl.pLMDOIEnh.TLMDBoolProperty;
+using TLMDBooleanProperty = ZALNETOR.Vcl.pLMDOIEnh.TLMDBooleanProperty;
+using TLMDSetProperty = ZALNETOR.Vcl.pLMDOIEnh.TLMDSetProperty;
+using TLMDRegNameProperty = ZALNETOR.Vcl.pLMDOIEnh.TLMDRegNameProperty;
+
+using TClass = Borland.Delphi.System.__na21253d601aa31a4612b438b;
+
+using TByteBool = Borland.Delphi.System.ByteBool;
+using TBrush = Borland.Vcl.Graphics.TBrush;
+using TFont = Borland.Vcl.Graphics.TFont;
+using TConsistentAttributes = Borland.Vcl.ComCtrls.TConsistentAttributes;
+using TStrings = Borland.Vcl.Classes.TStrings;
+using TCaption = Borland.Vcl.Controls.TCaption;
+using TBevelEdges = Borland.Vcl.Controls.TBevelEdges;
+using TAnchors = Borland.Vcl.Controls.TAnchors;
+using TShortCut = Borland.Vcl.Classes.TShortCut;
+using TComponentState = Borland.Vcl.Classes.TComponentState;
+using TComponentStyle = Borland.Vcl.Classes.TComponentStyle;
+using TFontStyles = Borland.Vcl.Graphics.TFontStyles;
+using TControl = Borland.Vcl.Controls.TControl;
+using TBorderIcons = Borland.Vcl.Forms.TBorderIcons;
+using TFormState = Borland.Vcl.Forms.TFormState;
+using TMenuAnimation = Borland.Vcl.Menus.TMenuAnimation;
+using THKInvalidKeys = Borland.Vcl.ComCtrls.THKInvalidKeys;
+using THKModifiers = Borland.Vcl.ComCtrls.THKModifiers;
+using TListHotTrackStyles = Borland.Vcl.ComCtrls.TListHotTrackStyles;
+using TControlState = Borland.Vcl.Controls.TControlState;
+using TControlStyle = Borland.Vcl.Controls.TControlStyle;
+using TScalingFlags = Borland.Vcl.Controls.TScalingFlags;
+using TEdgeBorders = Borland.Vcl.ToolWin.TEdgeBorders;
+using TGridOptions = Borland.Vcl.Grids.TGridOptions;
+using TOpenOptions = Borland.Vcl.Dialogs.TOpenOptions;
+using TFontDialogOptions = Borland.Vcl.Dialogs.TFontDialogOptions;
+using TColorDialogOptions = Borland.Vcl.Dialogs.TColorDialogOptions;
+using TPrintDialogOptions = Borland.Vcl.Dialogs.TPrintDialogOptions;
+using TFindOptions = Borland.Vcl.Dialogs.TFindOptions;
+using TFileType = Borland.Vcl.FileCtrl.TFileType;
+using TMaskedState = Borland.Vcl.Mask.TMaskedState;
+using TPrinterCapabilities = Borland.Vcl.Printers.TPrinterCapabilities;
+using TBasePropertyEditor = Borland.Vcl.Design.DesignIntf.TBasePropertyEditor;
+using TPersistent = Borland.Vcl.Classes.TPersistent;
+using TNotifyEvent = Borland.Vcl.Classes.TNotifyEvent;
+using TBorderWidth = Borland.Vcl.Controls.TBorderWidth;
+
+
+
+namespace ZALNETOR.Vcl._ZALNETOR_RegRtl {
+	/// <summary>
+	/// Unit class for the registration unit; Register is the entry point the IDE calls to install
+	/// components and property editors.
+	/// </summary>
+	public class Unit {
+		static Unit() {
+			// Every unit whose classes Register names is initialized here first, including the
+			// about dialog unit, whose initialization registers the link label class for
+			// streaming.
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Classes.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Controls.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Graphics.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Forms.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Menus.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Grids.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Dialogs.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Design.DesignIntf.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORDateTime.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORUnicodeStrings.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORCommon.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORCst.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pLMDOIEnh.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORGlobalEditors.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORComAboutDlg.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pLMDURLLabel.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORColorBox.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORImageBox.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORShSpinEdit.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.ComCtrls.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.ToolWin.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.FileCtrl.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Mask.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Printers.Unit).TypeHandle);
+            initialization_part();
+		}    
+    
+		/// <summary>
+		/// Adds components and property editors to the IDE. The option flags are read each time
+		/// this runs, so a change to them takes effect the next time the package registers.
+		/// </summary>
+		public static void Register() {
+			// The About property of TLMDAboutVar type gets its own editor for every component
+			// class, since the component class argument is null. This registration is not tied to
+			// any option.
+			DesignIntf.RegisterPropertyEditor(typeof(TLMDAboutVar), null, "About",TLMDAboutProperty.w.ay); 
+
+	
+			// The editing controls appear on the palette only when the
+			// leoInstallDesignEditorControls bit is set in the tools editor options. Otherwise
+			// they stay off the palette, though the link label can still stream through the
+			// RegisterClass call.
+			if((ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDTOOLSEDITOROPTIONS & ZALNETOR.Vcl.pZALNETORCommon.TLMDToolsEditorOptions.leoInstallDesignEditorControls)!=0) {
+				// All five controls go onto a single palette page, named by this string; changing
+				// the name moves them to another page.
+				Classes.RegisterComponents("ZALNETOR EditorCtrls",new TClass[] {
+
+					TLMDURLLabel.u.aw, 
+					TLMDColorBox.a.ab, 
+					TLMDImageCBox.x.az, 
+					TLMDImageLBox.y.ba, 
+					TLMDShSpinEdit.__n90d64aeca6667c63a3dc435a.__nb235c1e93c71e7796b98d39c}); 
+			}
+
+			// Editors registered with a null component class and an empty property name apply to
+			// every property of the given type on any component.
+			DesignIntf.RegisterPropertyEditor(typeof(TLMDDateTime), null, "",TLMDDateTimeProperty.m.an); 
+
+			// Unlike the option-gated editors below, the TStrings editor is always registered.
+			DesignIntf.RegisterPropertyEditor(typeof(TStrings), null, "",TLMDWideStringsProperty.t.av); 
+
+
+	
+			// Each bit of LMDGLOBALEDITOROPTIONS turns on one editor on its own. If a bit is
+			// clear, that property type keeps whatever editor the IDE or another package provides.
+			if((ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS & ZALNETOR.Vcl.pZALNETORCommon.TLMDDsgnGlobalEditorOptions.geoBrushEditor)!=0) 
+				DesignIntf.RegisterPropertyEditor(typeof(TBrush), null, "",TLMDBrushProperty.l.am); 
+			// This covers all string properties; it is registered before the Hint editor below.
+			if((ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS & ZALNETOR.Vcl.pZALNETORCommon.TLMDDsgnGlobalEditorOptions.geoStringEditor)!=0) 
+				DesignIntf.RegisterPropertyEditor(typeof(string), null, "",TLMDStringProperty.q.ar); 
+			// Narrower than the general string editor: it is limited to TControl and its
+			// descendants and to properties named Hint. If both bits are set, the more specific
+			// registration should be the one used for Hint.
+			if((ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS & ZALNETOR.Vcl.pZALNETORCommon.TLMDDsgnGlobalEditorOptions.geoHintEditor)!=0) 
+				DesignIntf.RegisterPropertyEditor(typeof(string), TControl.__n4ca8c4fc9c8d6b046098b255.__nb235c1e93c71e7796b98d39c, "Hint",TLMDHintProperty.o.ap); 
+			// TCaption is a string type distinct from string, so it gets its own registration
+			// apart from the general string editor.
+			if((ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS & ZALNETOR.Vcl.pZALNETORCommon.TLMDDsgnGlobalEditorOptions.geoCaptionEditor)!=0) 
+				DesignIntf.RegisterPropertyEditor(typeof(TCaption), null, "",TLMDStdCaptionProperty.r.at); 
+			// Replaces the Object Inspector editor for every TFont property when geoFontOI is set.
+			if((ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS & ZALNETOR.Vcl.pZALNETORCommon.TLMDDsgnGlobalEditorOptions.geoFontOI)!=0) 
+				DesignIntf.RegisterPropertyEditor(typeof(TFont), null, "",TLMDFontProperty.j.ak); 
+			// The editor applies to every property of type TShortCut, such as menu and action
+			// shortcuts.
+			if((ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS & ZALNETOR.Vcl.pZALNETORCommon.TLMDDsgnGlobalEditorOptions.geoHotKeyEditor)!=0) 
+				DesignIntf.RegisterPropertyEditor(typeof(TShortCut), null, "",TLMDHotkeyProperty.p.aq); 
+			// Each Boolean type is its own property type and needs its own registration; only bool
+			// gets TLMDBooleanProperty, while ByteBool, LongBool and WordBool share
+			// TLMDBoolProperty.
+			if((ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS & ZALNETOR.Vcl.pZALNETORCommon.TLMDDsgnGlobalEditorOptions.geoBooleanOI)!=0) {
+				DesignIntf.RegisterPropertyEditor(typeof(TByteBool), null, "",TLMDBoolProperty.h.ai); 
+				DesignIntf.RegisterPropertyEditor(typeof(bool), null, "",TLMDBooleanProperty.i.aj); 
+				DesignIntf.RegisterPropertyEditor(typeof(LongBool), null, "",TLMDBoolProperty.h.ai); 
+				DesignIntf.RegisterPropertyEditor(typeof(WordBool), null, "",TLMDBoolProperty.h.ai); 
+			} 
+
+
+			// Set editors are registered per set type, because a registration for one set type
+			// does not carry over to others. A set type not listed here keeps the default editor,
+			// so a new set type must be added by hand. All of them share TLMDSetProperty.
+			if((ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS & ZALNETOR.Vcl.pZALNETORCommon.TLMDDsgnGlobalEditorOptions.geoSetOI)!=0) {
+				DesignIntf.RegisterPropertyEditor(typeof(TBevelEdges), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TFontStyles), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TBorderIcons), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TMenuAnimation), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TAnchors), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TGridOptions), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TOpenOptions), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TFontDialogOptions), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TColorDialogOptions), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TPrintDialogOptions), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TFindOptions), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TComponentState), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TComponentStyle), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TConsistentAttributes), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TControlState), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TControlStyle), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TEdgeBorders), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TFileType), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TFormState), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(THKInvalidKeys), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(THKModifiers), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TListHotTrackStyles), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TMaskedState), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TPrinterCapabilities), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TScalingFlags), null, "",TLMDSetProperty.f.ag); 
+			} 
+			
+
+		}
+		/// <summary>
+		/// Empty initialization section; this unit does its work only when the IDE calls Register,
+		/// not when the unit loads.
+		/// </summary>
+		public static void initialization_part() {
+
+		}
+	}
+}

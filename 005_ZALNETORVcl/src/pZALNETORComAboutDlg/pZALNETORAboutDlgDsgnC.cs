@@ -1,0 +1,247 @@
+using System;
+using System.ComponentModel;
+using System.Text;
+using System.Runtime.InteropServices;
+using Borland.Vcl.Classes;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.ComCtrls;
+using Borland.Vcl.CheckLst;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.Registry;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Forms;
+using ZALNETOR.Vcl.ZALNETORTypes;
+using ZALNETOR.Vcl.pZALNETORCommon;
+using ZALNETOR.Vcl.pLMDURLLabel;
+namespace ZALNETOR.Vcl.pZALNETORComAboutDlg
+{
+    // -------------------------------------------------------------------------- //
+    public class TLMDAboutDlg : TForm
+    {
+
+        public TButton ok;
+        public TPageControl lmdvar;
+        public TTabSheet TabSheet1;
+        public TTabSheet TabSheet2;
+        public TPanel Panel1;
+        public TImage Image1;
+        public TLabel lblversion;
+        public TLabel lblversionExt;
+        public TLabel lbldesc;
+        public TLabel lblcopyright;
+        public TBevel bv;
+        public TLMDURLLabel ZALNETORSysURLLabel1;
+        public TLabel lblquestion;
+        public TLMDURLLabel lblsupport;
+        public TLabel lblsite;
+        public TLabel lblnews;
+        public TLMDURLLabel lmdurl1;
+        public TLMDURLLabel lmdurl2;
+        public TTabSheet TabSheet3;
+        public TLabel Label1;
+        public TLMDURLLabel LMDURLLabel1;
+        public TButton btnReg;
+        public TLabel lblComponent;
+        public TCheckListBox globalbox;
+        public TLabel Label5;
+        public TLabel lblZALNETORSettings;
+        public TCheckListBox ZALNETORBox;
+        public TLabel Label4;
+        public TButton Button1;
+        internal String FClipText;
+        internal TLMDPackageID FPackageID;
+        internal String FApp;
+        internal String FPack;
+
+        public void FormShow (Object Sender)
+        {
+            Caption = "Info " + FPack + "...";
+            lblquestion.Caption = "If you have any questions or suggestions regarding " + FPack + " send email to:";
+            lblsite.Caption = FPack + " SupportSite:";
+            lblnews.Caption = FPack + " Newsgroups:";
+            lmdurl2.Caption = "news.vendor.example";
+            lmdurl2.Jump = "news://news.vendor.example";
+            // This adds a prefix to the current caption, so each extra FormShow call would add it
+            // again.
+            lblComponent.Caption = "Component: " + lblComponent.Caption;
+        }
+
+        public void FormCreate (Object Sender)
+        {
+            TLMDDsgnGlobalEditorOption I = default(TLMDDsgnGlobalEditorOption);
+            TLMDToolsEditorOption I2 = default(TLMDToolsEditorOption);
+            TLMDDsgnGlobalEditorOptions Opts = default(TLMDDsgnGlobalEditorOptions);
+            TLMDToolsEditorOptions Opts2 = default(TLMDToolsEditorOptions);
+            FPackageID = TLMDPackageID.pidZALNETOR;
+            Opts = ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS;
+            Opts2 = ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDTOOLSEDITOROPTIONS;
+            for (I = TLMDDsgnGlobalEditorOption.geoBrushEditor; I <= TLMDDsgnGlobalEditorOption.geoPropertyEditor; I++)
+            {
+                if (((int) Opts & (1 << (int) I)) != 0)
+                    globalbox.set_Checked((int) I, true);
+            }
+
+            // Only the first two tool options, bits 0 and 1, have entries in ZALNETORBox.
+            for (I2 = TLMDToolsEditorOption.leoInstallLabeledControls; (int) I2 <= 1; I2++)
+            {
+                if (((int) Opts2 & (1 << (int) I2)) != 0)
+                    ZALNETORBox.set_Checked((int) I2, true);
+            }
+
+            FApp = GetUtilityPath();
+            // The register button is shown only if the utility exists in the system directory.
+            btnReg.Visible = Borland.Vcl.SysUtils.Unit.FileExists(FApp);
+            lmdvar.ActivePage = TabSheet1;
+        }
+
+        public void FormClose (Object Sender, ref TCloseAction Action)
+        {
+            int I = 0, Far_I = 0;
+            Int32 I2 = 0, Far_I2 = 0;
+            Int32 I3 = 0;
+            // Builds the mask back from the check boxes using the same rule as FormCreate, item
+            // index = bit number. For example, items 0 and 2 checked give 1 | 4 = 5.
+            for (Far_I = (globalbox.Items.Count - 1), I = 0; I <= Far_I; I++)
+            {
+                if (globalbox.get_Checked(I) == true)
+                    I2 = 1 << (int) I | I2;
+            }
+
+            // When the box is hidden its value is not written, so the registry keeps what it
+            // already held.
+            if (ZALNETORBox.Visible)
+            {
+                for (Far_I2 = (ZALNETORBox.Items.Count - 1), I = 0; I <= Far_I2; I++)
+                {
+                    if (ZALNETORBox.get_Checked(I) == true)
+                        I3 = 1 << (int) I | I3;
+                }
+
+            }
+
+            // TRegIniFile opens this path under HKEY_CURRENT_USER, so each user keeps their own
+            // options.
+            TRegIniFile reg = new TRegIniFile("SOFTWARE\\" + "ZALNETOR Innovative" + "\\" + "ZALNETOR-Tools 2007");
+            try
+            {
+                reg.WriteInteger("Shared", "EditorOptions", I2);
+                if (ZALNETORBox.Visible) reg.WriteInteger("Shared", "ZALNETOROptions", I3);
+            }
+            finally
+            {
+                // Freeing in finally closes the key even when a write throws.
+                reg.Free();
+            }
+        }
+
+        public void btnRegClick (Object Sender)
+        {
+            // Show command 1 is SW_SHOWNORMAL. The result of ShellExecute is not checked.
+            Borland.Vcl.ShellAPI.Unit.ShellExecute(0, "open", FApp, IntPtr.Zero, "", 1);
+        }
+
+        public void Button1Click (Object Sender)
+        {
+            Borland.Vcl.Clipbrd.Unit.Clipboard().AsText = FClipText;
+        }
+
+        public TLMDAboutDlg (Component AOwner) : base(AOwner)
+        {
+        }
+
+        static String GetUtilityPath ()
+        {
+            string Result = "";
+            StringBuilder TempSysDir = new StringBuilder();
+            // Called with a zero size, GetSystemDirectoryW copies nothing and returns the buffer
+            // length it needs, so the builder is sized first and filled by the second call.
+            TempSysDir.Length = (int) Borland.Vcl.Windows.Unit.GetSystemDirectoryW(TempSysDir, 0);
+            Borland.Vcl.Windows.Unit.GetSystemDirectoryW(TempSysDir, (uint) TempSysDir.Length);
+            Result = TempSysDir.ToString();
+            // Add the separator only when the directory does not already end with one, so the path
+            // never gets a doubled backslash.
+            if (Result[Result.Length - 1] != ((char) '\\')) Result = Result + "\\";
+            Result = Result + "zalnetor07util" + ".exe";
+            return Result;
+        }
+
+    } /* TLMDAboutDlg */
+
+
+    public class TLMDAboutProperty : TStringProperty
+    {
+
+        public override TPropertyAttributes GetAttributes ()
+        {
+            // paDialog gives the ellipsis button that opens the dialog, and paReadOnly stops the
+            // value being typed in.
+            return TPropertyAttributes.paDialog | TPropertyAttributes.paReadOnly;
+        }
+
+        public override String GetValue ()
+        {
+            return "(About...)";
+        }
+
+        public TLMDAboutProperty ([In] IDesigner ADesigner, Int32 APropCount) : base(ADesigner, APropCount)
+        {
+        }
+
+        /// <summary>
+        /// Package ids not listed below fall back to "LMDTOOLS".
+        /// </summary>
+        static String GetPackageKey (TLMDPackageID APackId)
+        {
+            string result = "LMDTOOLS";
+            switch (APackId)
+            {
+                case TLMDPackageID.pidZALNETORPack :
+                case TLMDPackageID.pidZALNETORUtilPack :
+                    result = "LMDELPACK";
+                    break;
+                case TLMDPackageID.pidZALNETORSearchPack :
+                    result = "LMDSEARCHPACK";
+                    break;
+                case TLMDPackageID.pidZALNETORShellPack :
+                    result = "LMDSHELLPACK";
+                    break;
+                case TLMDPackageID.pidZALNETORDesign :
+                    result = "LMDDESIGNPACK";
+                    break;
+                case TLMDPackageID.pidLMDFXPack :
+                    result = "LMDFXPACK";
+                    break;
+                case TLMDPackageID.pidZALNETORWebPack :
+                    result = "LMDWEBPACK";
+                    break;
+                case TLMDPackageID.pidZALNETORSysPack :
+                    result = "LMDSYSPACK";
+                    break;
+                case TLMDPackageID.pidZALNETORSyntaxMemo :
+                    result = "LMDSYNTAXEDIT";
+                    break;
+                case TLMDPackageID.pidZALNETORRichEditor :
+                    result = "LMDRICHPACK";
+                    break;
+                case TLMDPackageID.pidLMDIDETools :
+                    result = "LMDIDETOOLS";
+                    break;
+                case TLMDPackageID.pidZALNETORChart :
+                    result = "LMDCHARTPACK";
+                    break;
+                case TLMDPackageID.pidZALNETORScriptPack :
+                    result = "LMDSCRIPTPACK";
+                    break;
+                case TLMDPackageID.pidZALNETORBarPack :
+                    result = "LMDBARPACK";
+                    break;
+                case TLMDPackageID.pidZALNETORStoragePack :
+                    result = "LMDSTORAGEPACK";
+                    break;
+            } /* switch */
+            return result;
+        }
+
+    } /* TLMDAboutProperty */
+} /* namespace ZALNETOR.Vcl.pZALNETORComAboutDlg */

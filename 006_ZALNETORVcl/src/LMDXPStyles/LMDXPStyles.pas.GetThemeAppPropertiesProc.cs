@@ -1,0 +1,7 @@
+namespace ZALNETOR.Vcl.LMDXPStyles
+{
+	/// <summary>
+	/// Returns the application's theme property flags as a bit mask.
+	/// </summary>
+	public delegate uint GetThemeAppPropertiesProc();
+}

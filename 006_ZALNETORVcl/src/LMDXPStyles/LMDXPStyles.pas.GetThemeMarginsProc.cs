@@ -1,0 +1,10 @@
+using Borland.Vcl.Windows;
+
+namespace ZALNETOR.Vcl.LMDXPStyles
+{
+	/// <summary>
+	/// Margins receives the four margin values.
+	/// </summary>
+	[return: HRESULT]
+	public delegate int GetThemeMarginsProc(int Theme, [HDC] uint DC, int iPartId, int iStateId, int iPropId, ref TMargins Margins);
+}

@@ -1,0 +1,7 @@
+namespace ZALNETOR.Vcl.LMDXPStyles
+{
+	/// <summary>
+	/// Plain bool return, not an HRESULT.
+	/// </summary>
+	public delegate bool IsThemeActiveProc();
+}

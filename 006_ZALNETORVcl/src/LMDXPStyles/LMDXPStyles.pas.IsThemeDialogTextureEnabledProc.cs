@@ -1,0 +1,9 @@
+using Borland.Delphi.System;
+
+namespace ZALNETOR.Vcl.LMDXPStyles
+{
+	/// <summary>
+	/// Returns a LongBool to match the 4-byte BOOL.
+	/// </summary>
+	public delegate LongBool IsThemeDialogTextureEnabledProc();
+}

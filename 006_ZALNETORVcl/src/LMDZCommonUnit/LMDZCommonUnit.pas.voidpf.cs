@@ -1,0 +1,7 @@
+namespace ZALNETOR.Vcl.LMDZCommonUnit
+{
+	/// <summary>
+	/// Callback with no arguments and no result.
+	/// </summary>
+	public delegate void voidpf();
+}

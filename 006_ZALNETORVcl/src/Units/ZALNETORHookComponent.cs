@@ -1,0 +1,69 @@
+using System;
+namespace ZALNETOR.Vcl.Units
+{
+	public sealed class ZALNETORHookComponent
+	{
+		#region fields generation
+
+		/// <summary>
+		/// Variable, saves list of hooked components
+		/// </summary>
+		internal static at HookList;
+
+		#endregion
+
+
+		#region methods generation
+
+		static ZALNETORHookComponent()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETORHookComponent).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Forms).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Messages).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Controls).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.WinUtils).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETORTypes).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETORDebugUnit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETORCustomComponent).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETORObjectList).TypeHandle);
+			// Registers Finalization so HookList is released at shutdown.
+			Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new Borland.Delphi._FinalizeHandler(ZALNETORHookComponent.Finalization));
+			ZALNETORHookComponent.InitHookComponent();
+		}
+
+		public static void Finalization()
+		{
+			// Errors during shutdown are written to the debug log and not passed on, so the other
+			// units still get finalised.
+			try
+			{
+				ZALNETORHookComponent.HookList.Free();
+				// Cleared after Free so a second call to Finalization does not act on a freed
+				// list.
+				ZALNETORHookComponent.HookList = null;
+			}
+			catch (System.Exception ex)
+			{
+				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = ex;
+				System.Exception e = Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9;
+				ZALNETORDebugUnit.ZALNETORDebug("ERROR finalization ElHook: " + e.Message);
+				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
+			}
+		}
+
+		public static void InitHookComponent()
+		{
+			ZALNETORHookComponent.HookList = null;
+		}
+ 
+
+		#endregion
+
+
+	}
+}

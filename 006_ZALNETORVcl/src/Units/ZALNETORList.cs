@@ -1,0 +1,27 @@
+namespace ZALNETOR.Vcl.Units
+{
+	/// <summary>
+	/// Only starts Classes and ZALNETORBuffer before the empty init hook.
+	/// </summary>
+	public sealed class ZALNETORList
+	{
+		static ZALNETORList()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETORList).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETORBuffer).TypeHandle);
+			ZALNETORList.InitList();
+		}
+
+
+		#region methods generation
+
+		public static void InitList()
+		{
+		}
+
+		#endregion
+
+	}
+}

@@ -1,0 +1,14 @@
+using Borland.Vcl.Graphics;
+
+namespace ZALNETOR.Vcl.ZALNETORBitmap
+{
+    /// <summary>
+    /// Bitmap type that adds nothing to TBitmap.
+    /// </summary>
+    public class TLMDBitmap : TBitmap
+    {
+        public TLMDBitmap()
+        {
+        }
+    }
+}

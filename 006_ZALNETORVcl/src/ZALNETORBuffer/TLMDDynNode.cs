@@ -1,0 +1,20 @@
+namespace ZALNETOR.Vcl.ZALNETORBuffer
+{
+    /// <summary>
+    /// Singly linked node; next is null on the last node.
+    /// </summary>
+    public class TLMDDynNode
+    {
+        public object item;
+        public TLMDDynNode next;
+
+        public TLMDDynNode()
+        {
+        }
+
+        public void Free()
+        {
+            Borland.Delphi.System.TObjectHelper.Free(this);
+        }
+    }
+}

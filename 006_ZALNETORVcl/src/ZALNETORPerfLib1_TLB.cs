@@ -1,0 +1,420 @@
+using System;
+
+namespace ZALNETOR.Vcl
+{
+	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORThreads")]
+	public partial class TLMDThreadBuffer : global::System.IDisposable
+	{
+		[global::System.ComponentModel.Browsable(false)]
+		public int Size
+		{
+			get { return this.FBufSize; }
+			set { this.SetSize(value); }
+		}
+		
+		/// <summary>
+		/// Waits on a counting semaphore in 1000 ms slices so a ResetState on another thread can
+		/// end the wait. Returns true only when the semaphore was signalled (0) while the buffer is
+		/// still initialised. WAIT_ABANDONED (128) ends the wait with false, and so does failing to
+		/// take the critical mutex within 1000 ms.
+		/// </summary>
+		protected internal bool ControlledWait(nint Semaphore)
+		{
+			bool Result = false;
+			int NewEvent;
+			do
+			{
+				NewEvent = (int) global::Borland.Vcl.Units.Windows.WaitForSingleObject(Semaphore, 1000u);
+				if (NewEvent == 0 || NewEvent == 128)
+				{
+					Result = NewEvent == 0;
+					break;
+				}
+				if (global::Borland.Vcl.Units.Windows.WaitForSingleObject(this.FCriticalMutex, 1000u) != 0u)
+				{
+					Result = false;
+					break;
+				}
+				// Keeps looping on timeout only while FBufInit is true, so a reset buffer ends
+				// every pending wait with false.
+				Result = this.FBufInit;
+				global::Borland.Vcl.Units.Windows.ReleaseMutex(this.FCriticalMutex);
+			}
+			while (Result);
+			return Result;
+		}
+		
+		public void ResetState()
+		{
+			if (this.FBufInit)
+			{
+				// The result of the mutex wait is ignored, so teardown goes ahead even if the
+				// mutex was not acquired within 1000 ms.
+				global::Borland.Vcl.Units.Windows.WaitForSingleObject(this.FCriticalMutex, 1000u);
+				this.FBufInit = false;
+				this.FBufSize = 0;
+				this.FWritePoint = 0;
+				this.FReadPoint = 0;
+				this.FBuffer = new object[0];
+				// Releases one unit on each semaphore so at most one blocked PutItem and one
+				// blocked GetItem wake up, see FBufInit false and return. Other waiters fall back
+				// to their 1000 ms poll.
+				global::Borland.Vcl.Units.Windows.ReleaseSemaphore(this.FEntriesUsed, (int) 1, (global::System.IntPtr) 0);
+				global::Borland.Vcl.Units.Windows.ReleaseSemaphore(this.FEntriesFree, (int) 1, (global::System.IntPtr) 0);
+				// The semaphore handles are closed while the mutex is still held, and the mutex is
+				// closed last, after its own release.
+				global::Borland.Vcl.Units.Windows.CloseHandle(this.FEntriesFree);
+				global::Borland.Vcl.Units.Windows.CloseHandle(this.FEntriesUsed);
+				global::Borland.Vcl.Units.Windows.ReleaseMutex(this.FCriticalMutex);
+				global::Borland.Vcl.Units.Windows.CloseHandle(this.FCriticalMutex);
+			}
+		}
+		
+		public virtual void Dispose()
+		{
+			// Disposed_ keeps the teardown to one run even if Dispose is called repeatedly.
+			if (!this.Disposed_)
+			{
+				this.ResetState();
+				this.Disposed_ = true;
+			}
+		}
+		
+		public bool PutItem(object AItem)
+		{
+			bool Result = false;
+			if (this.ControlledWait(this.FEntriesFree))
+			{
+				// FBufInit is checked again under the mutex because a reset may have run after the
+				// semaphore was granted. If the wait returns 0 but FBufInit is false, the mutex is
+				// not released here.
+				if (global::Borland.Vcl.Units.Windows.WaitForSingleObject(this.FCriticalMutex, 1000u) == 0u && this.FBufInit)
+				{
+					this.FBuffer[this.FWritePoint] = AItem;
+					// Wraps the write index round the ring. With FBufSize 4, index 3 advances to
+					// 0.
+					this.FWritePoint = (this.FWritePoint + 1) % this.FBufSize;
+					// The two counters always change in opposite directions, so used plus free
+					// stays equal to FBufSize while the mutex is held.
+					this.FEntryCountUsed = this.FEntryCountUsed + 1;
+					this.FEntryCountFree = this.FEntryCountFree - 1;
+					global::Borland.Vcl.Units.Windows.ReleaseMutex(this.FCriticalMutex);
+					// The mutex is released before signalling FEntriesUsed, so a woken reader can
+					// take the mutex at once.
+					global::Borland.Vcl.Units.Windows.ReleaseSemaphore(this.FEntriesUsed, (int) 1, (global::System.IntPtr) 0);
+					Result = true;
+				}
+			}
+			return Result;
+		}
+		
+		/// <summary>
+		/// Returns null on timeout-free failure (reset, abandoned wait, mutex timeout), so a stored
+		/// null item cannot be told apart from a failure.
+		/// </summary>
+		public object GetItem()
+		{
+			object Result = null;
+			if (this.ControlledWait(this.FEntriesUsed))
+			{
+				if (global::Borland.Vcl.Units.Windows.WaitForSingleObject(this.FCriticalMutex, 1000u) == 0u && this.FBufInit)
+				{
+					Result = this.FBuffer[this.FReadPoint];
+					// Advances in the same ring order as PutItem, so items come out in FIFO order.
+					this.FReadPoint = (this.FReadPoint + 1) % this.FBufSize;
+					this.FEntryCountFree = this.FEntryCountFree + 1;
+					this.FEntryCountUsed = this.FEntryCountUsed - 1;
+					global::Borland.Vcl.Units.Windows.ReleaseMutex(this.FCriticalMutex);
+					// Signals one free slot only after the slot has been read and the mutex
+					// released.
+					global::Borland.Vcl.Units.Windows.ReleaseSemaphore(this.FEntriesFree, (int) 1, (global::System.IntPtr) 0);
+				}
+			}
+			return Result;
+		}
+		
+		/// <summary>
+		/// AFree is left unchanged when the result is false (mutex not taken within 1000 ms, or
+		/// buffer not initialised).
+		/// </summary>
+		public bool GetFreeSlots(ref int AFree)
+		{
+			bool Result = false;
+			if (global::Borland.Vcl.Units.Windows.WaitForSingleObject(this.FCriticalMutex, 1000u) == 0u && this.FBufInit)
+			{
+				AFree = this.FEntryCountFree;
+				Result = true;
+				global::Borland.Vcl.Units.Windows.ReleaseMutex(this.FCriticalMutex);
+			}
+			return Result;
+		}
+		
+		/// <summary>
+		/// AUsed is left unchanged when the result is false. The value is a snapshot and may be
+		/// stale once the mutex is released.
+		/// </summary>
+		public bool GetUsedSlots(ref int AUsed)
+		{
+			bool Result = false;
+			if (global::Borland.Vcl.Units.Windows.WaitForSingleObject(this.FCriticalMutex, 1000u) == 0u && this.FBufInit)
+			{
+				AUsed = this.FEntryCountUsed;
+				Result = true;
+				global::Borland.Vcl.Units.Windows.ReleaseMutex(this.FCriticalMutex);
+			}
+			return Result;
+		}
+		
+		public void Free()
+		{
+			global::Borland.Delphi.TObjectHelper.Free((object) this);
+		}
+		
+		[return: global::Borland.Delphi.TAliasTypeAttribute(typeof(global::Borland.Delphi.ClassReference))]
+		public global::Borland.Delphi.ClassReference ClassType()
+		{
+			return global::Borland.Delphi.TObjectHelper.ClassType((object) this);
+		}
+		
+		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		public static string ClassName(ThreadBufferClassRef Self)
+		{
+			return global::Borland.Delphi.TObjectHelper.ClassName((global::Borland.Delphi.ClassReference) Self);
+		}
+		
+		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		public static bool ClassNameIs(ThreadBufferClassRef Self, [global::System.Runtime.InteropServices.In] string Name)
+		{
+			return global::Borland.Delphi.TObjectHelper.ClassNameIs((global::Borland.Delphi.ClassReference) Self, Name);
+		}
+		
+		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		[return: global::Borland.Delphi.TAliasTypeAttribute(typeof(global::Borland.Delphi.ClassReference))]
+		public static global::Borland.Delphi.ClassReference ClassParent(ThreadBufferClassRef Self)
+		{
+			return global::Borland.Delphi.TObjectHelper.ClassParent((global::Borland.Delphi.ClassReference) Self);
+		}
+		
+		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		public static global::System.Type ClassInfo(ThreadBufferClassRef Self)
+		{
+			return global::Borland.Delphi.TObjectHelper.ClassInfo((global::Borland.Delphi.ClassReference) Self);
+		}
+		
+		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		public static bool InheritsFrom(ThreadBufferClassRef Self, global::Borland.Delphi.ClassReference AClass)
+		{
+			return global::Borland.Delphi.TObjectHelper.InheritsFrom((global::Borland.Delphi.ClassReference) Self, AClass);
+		}
+		
+		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		public static global::System.Reflection.MemberInfo MethodAddress(ThreadBufferClassRef Self, [global::System.Runtime.InteropServices.In] string AName)
+		{
+			return global::Borland.Delphi.TObjectHelper.MethodAddress((global::Borland.Delphi.ClassReference) Self, AName);
+		}
+		
+		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		public static string MethodName(ThreadBufferClassRef Self, global::System.Reflection.MemberInfo ACode)
+		{
+			return global::Borland.Delphi.TObjectHelper.MethodName((global::Borland.Delphi.ClassReference) Self, ACode);
+		}
+		
+		public object FieldAddress([global::System.Runtime.InteropServices.In] string AName)
+		{
+			return global::Borland.Delphi.TObjectHelper.FieldAddress((object) this, AName);
+		}
+		
+		public void Dispatch(ref object Message)
+		{
+			global::Borland.Delphi.TObjectHelper.Dispatch((object) this, ref Message);
+		}
+		
+		/// <summary>
+		/// FBufInit is read and written under FCriticalMutex. Once it is false, every operation
+		/// fails instead of touching FBuffer.
+		/// </summary>
+		internal bool FBufInit;
+		
+		internal int FBufSize;
+		
+		internal object[] FBuffer;
+		
+		internal int FReadPoint;
+		
+		internal int FWritePoint;
+		
+		/// <summary>
+		/// The count on FEntriesFree tracks FEntryCountFree and the count on FEntriesUsed tracks
+		/// FEntryCountUsed, apart from the extra units released during a reset.
+		/// </summary>
+		internal nint FEntriesFree;
+		
+		internal nint FEntriesUsed;
+		
+		internal nint FCriticalMutex;
+		
+		internal int FEntryCountFree;
+		
+		internal int FEntryCountUsed;
+		
+		protected internal bool Disposed_;
+		
+		static TLMDThreadBuffer()
+		{
+			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORThreads).TypeHandle);
+		}
+		
+		public TLMDThreadBuffer()
+		{
+		}
+	}
+}
+namespace ZALNETOR.Vcl
+{
+	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORLogMessage")]
+	public partial class TLMDLogLevel
+	{
+		[global::System.ComponentModel.Browsable(false)]
+		public uint Value
+		{
+			get { return this.FValue; }
+		}
+		
+		[global::System.ComponentModel.Browsable(false)]
+		public string Name
+		{
+			get { return this.FName; }
+		}
+		
+		public TLMDLogLevel(uint ALevelValue, string ALevelName)
+		{
+			this.FValue = ALevelValue;
+			this.FName = ALevelName;
+		}
+		
+		/// <summary>
+		/// Passes when this level's Value is at or below ALevel's Value, so this acts as the
+		/// threshold. Threshold 2 allows level 2 and level 5 but not level 1. A null ALevel is
+		/// never allowed.
+		/// </summary>
+		public bool IsAllow(TLMDLogLevel ALevel)
+		{
+			bool Result = false;
+			if (ALevel != null && this.Value <= ALevel.Value)
+			{
+				Result = true;
+			}
+			return Result;
+		}
+		
+		/// <summary>
+		/// Compares only Value. Two levels with different names but the same number are equal. A
+		/// null argument throws, unlike IsAllow.
+		/// </summary>
+		public bool IsEqual(TLMDLogLevel ALevel)
+		{
+			bool Result = false;
+			if (this.Value == ALevel.Value)
+			{
+				Result = true;
+			}
+			return Result;
+		}
+		
+		/// <summary>
+		/// Strict comparison on Value. A null ALevel throws.
+		/// </summary>
+		public bool IsGreaterThan(TLMDLogLevel ALevel)
+		{
+			bool Result = false;
+			if (this.Value > ALevel.Value)
+			{
+				Result = true;
+			}
+			return Result;
+		}
+		
+		public bool IsLessThan(TLMDLogLevel Alevel)
+		{
+			bool Result = false;
+			if (this.Value < Alevel.Value)
+			{
+				Result = true;
+			}
+			return Result;
+		}
+		
+		public void Free()
+		{
+			global::Borland.Delphi.TObjectHelper.Free((object) this);
+		}
+		
+		[return: global::Borland.Delphi.TAliasTypeAttribute(typeof(global::Borland.Delphi.ClassReference))]
+		public global::Borland.Delphi.ClassReference ClassType()
+		{
+			return global::Borland.Delphi.TObjectHelper.ClassType((object) this);
+		}
+		
+		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		public static string ClassName(LogLevelClassRef Self)
+		{
+			return global::Borland.Delphi.TObjectHelper.ClassName((global::Borland.Delphi.ClassReference) Self);
+		}
+		
+		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		public static bool ClassNameIs(LogLevelClassRef Self, [global::System.Runtime.InteropServices.In] string Name)
+		{
+			return global::Borland.Delphi.TObjectHelper.ClassNameIs((global::Borland.Delphi.ClassReference) Self, Name);
+		}
+		
+		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		[return: global::Borland.Delphi.TAliasTypeAttribute(typeof(global::Borland.Delphi.ClassReference))]
+		public static global::Borland.Delphi.ClassReference ClassParent(LogLevelClassRef Self)
+		{
+			return global::Borland.Delphi.TObjectHelper.ClassParent((global::Borland.Delphi.ClassReference) Self);
+		}
+		
+		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		public static global::System.Type ClassInfo(LogLevelClassRef Self)
+		{
+			return global::Borland.Delphi.TObjectHelper.ClassInfo((global::Borland.Delphi.ClassReference) Self);
+		}
+		
+		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		public static bool InheritsFrom(LogLevelClassRef Self, global::Borland.Delphi.ClassReference AClass)
+		{
+			return global::Borland.Delphi.TObjectHelper.InheritsFrom((global::Borland.Delphi.ClassReference) Self, AClass);
+		}
+		
+		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		public static global::System.Reflection.MemberInfo MethodAddress(LogLevelClassRef Self, [global::System.Runtime.InteropServices.In] string AName)
+		{
+			return global::Borland.Delphi.TObjectHelper.MethodAddress((global::Borland.Delphi.ClassReference) Self, AName);
+		}
+		
+		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		public static string MethodName(LogLevelClassRef Self, global::System.Reflection.MemberInfo ACode)
+		{
+			return global::Borland.Delphi.TObjectHelper.MethodName((global::Borland.Delphi.ClassReference) Self, ACode);
+		}
+		
+		public object FieldAddress([global::System.Runtime.InteropServices.In] string AName)
+		{
+			return global::Borland.Delphi.TObjectHelper.FieldAddress((object) this, AName);
+		}
+		
+		public void Dispatch(ref object Message)
+		{
+			global::Borland.Delphi.TObjectHelper.Dispatch((object) this, ref Message);
+		}
+		
+		internal uint FValue;
+		
+		internal string FName;
+		
+		static TLMDLogLevel()
+		{
+			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORLogMessage).TypeHandle);
+		}
+	}
+}

@@ -1,0 +1,118 @@
+namespace ZALNETOR.Vcl.ZALNETORProcs;
+
+using System;
+using System.Management;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Dialogs;
+using Borland.Vcl.EncodeUtils;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.IniFiles;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Printers;
+using Borland.Vcl.Registry;
+using Borland.Vcl.SysInit;
+using Borland.Vcl.Windows;
+using ZALNETOR.Vcl.ZALNETORAppInfo;
+using ZALNETOR.Vcl.ZALNETORArray;
+using ZALNETOR.Vcl.ZALNETORBitmap;
+using ZALNETOR.Vcl.ZALNETORBuffer;
+using ZALNETOR.Vcl.ZALNETORCrypt;
+using ZALNETOR.Vcl.ZALNETORDynBuffer;
+using ZALNETOR.Vcl.ZALNETORGraph;
+using ZALNETOR.Vcl.ZALNETORList;
+using ZALNETOR.Vcl.ZALNETORObjectList;
+using ZALNETOR.Vcl.ZALNETORSysInfo;
+using ZALNETOR.Vcl.ZALNETORTypes;
+using ZALNETOR.Vcl.ZALNETORUnicodeStrings;
+using Microsoft.Win32;
+
+public partial class TLMDRawMemory
+{
+    [ComVisible(false)]
+    [CLSCompliant(false)]
+    public partial class bu : Borland.Delphi.System.__na21253d601aa31a4612b438b
+    {
+        /// <summary>
+        /// Creates the shared class reference for TLMDRawMemory and runs its static constructor.
+        /// </summary>
+        static bu()
+        {
+            jd = new TLMDRawMemory.bu();
+            RuntimeHelpers.RunClassConstructor(typeof(TLMDRawMemory).TypeHandle);
+        }
+
+        public bu() => FInstanceTypeHandle = typeof(TLMDRawMemory).TypeHandle;
+
+        /// <summary>
+        /// Two factories are provided: this one with no arguments, and the next one wrapping an
+        /// existing native memory pointer.
+        /// </summary>
+        public virtual object __n44d8890f883820620ec58307() => new TLMDRawMemory();
+
+        /// <summary>
+        /// Passes the nint pointer straight to the constructor.
+        /// </summary>
+        public virtual object __n44d8890f883820620ec58307(
+            nint AMemory
+        ) =>
+            new TLMDRawMemory(AMemory);
+    }
+}
+
+public partial class TLMDClassEntry
+{
+    [ComVisible(false)]
+    [CLSCompliant(false)]
+    public partial class bv : Borland.Delphi.System.__na21253d601aa31a4612b438b
+    {
+        /// <summary>
+        /// Creates the shared class reference for TLMDClassEntry and runs its static constructor.
+        /// </summary>
+        static bv()
+        {
+            je = new TLMDClassEntry.bv();
+            RuntimeHelpers.RunClassConstructor(typeof(TLMDClassEntry).TypeHandle);
+        }
+
+        public bv() => FInstanceTypeHandle = typeof(TLMDClassEntry).TypeHandle;
+
+        /// <summary>
+        /// Creates an entry bound to the given class reference. The overload below creates one
+        /// without a class reference.
+        /// </summary>
+        public virtual object __n44d8890f883820620ec58307(
+            [TAliasType(typeof(TClass))] Borland.Delphi.System.__na21253d601aa31a4612b438b AClassRef
+        ) => new TLMDClassEntry(AClassRef);
+
+        public virtual object __n44d8890f883820620ec58307() => new TLMDClassEntry();
+    }
+}
+
+internal partial class TSafeWord
+{
+    [ComVisible(false)]
+    [CLSCompliant(false)]
+    protected internal partial class bw : Borland.Delphi.System.__na21253d601aa31a4612b438b
+    {
+        /// <summary>
+        /// Creates the shared class reference for TSafeWord and runs its static constructor.
+        /// </summary>
+        static bw()
+        {
+            jf = new TSafeWord.bw();
+            RuntimeHelpers.RunClassConstructor(typeof(TSafeWord).TypeHandle);
+        }
+
+        public bw() => FInstanceTypeHandle = typeof(TSafeWord).TypeHandle;
+
+        public virtual object __n44d8890f883820620ec58307() => new TSafeWord();
+    }
+}

@@ -1,0 +1,2460 @@
+using System;
+using System.Text;
+using System.Runtime.InteropServices;
+using c = System.Char;
+using i = System.Int32;
+using b = System.Boolean;
+using d = System.Double;
+using f = System.Single;
+using l = System.Int64;
+using io = System.IO;
+using ss = System.String;
+using st = System.SByte;
+using s = System.UInt32;
+using sh = System.Int16;
+using u = System.Byte;
+using ui = System.UInt16;
+using ul = System.UInt64;
+using Borland.Vcl.Types;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Classes;
+using Borland.Vcl.SysUtils;
+using Borland.Vcl.StrUtils;
+using Borland.Delphi.System;
+using ZALNETOR.Vcl.ZALNETORTypes;
+namespace ZALNETOR.Vcl
+{
+	namespace ZALNETORStrings
+	{
+		public partial class Unit
+		{
+			/// <summary>
+			/// These character constants come as Ansi, Wide and plain variants of the same code
+			/// point. Each group must keep one value, because callers may mix the variants freely.
+			/// </summary>
+			public const char ZALNETORAnsiSpace = '\x20';
+			public const char ZALNETORWideSpace = ' ';
+			public const char ZALNETORSpace = ' ';
+			public const char ZALNETORAnsiTab = '\x9';
+			public const char ZALNETORWideTab = '\x9';
+			public const char ZALNETORTab = '\x9';
+			public const char ZALNETORAnsiCR = '\xD';
+			public const char ZALNETORWideCR = '\xD';
+			public const char LMDCR = '\xD';
+			public const char ZALNETORAnsiLF = '\xA';
+			public const char ZALNETORWideLF = '\xA';
+			public const char LMDLF = '\xA';
+			public const char ZALNETORAnsiFF = '\xC';
+			public const char ZALNETORWideFF = '\xC';
+			public const char LMDFF = '\xC';
+			public const char ZALNETORAnsiBEL = '\x7';
+			public const char ZALNETORWideBEL = '\x7';
+			public const char LMDBEL = '\x7';
+			public const char ZALNETORAnsiESCAPE = '\x1B';
+			public const char ZALNETORWideESCAPE = '\x1B';
+			public const char LMDESCAPE = '\x1B';
+			public const ss ZALNETORAnsiCRLF = "\xD" + "\xA";
+			public const ss ZALNETORWideCRLF = "\xD" + "\xA";
+			public const ss LMDCRLF = "\xD" + "\xA";
+			/// <summary>
+			/// Forces the class constructors of the units this one depends on to run first, in this
+			/// order, so their shared state exists before any routine here uses it.
+			/// </summary>
+			static Unit()
+			{
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Classes.Unit).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Windows.Unit).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Graphics.Unit).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORUnicode.Unit).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORUnicodeStrings.Unit).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.StrUtils.Unit).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORProcs.Unit).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORClass.Unit).TypeHandle);
+				os();
+				return;
+			}
+			
+			/// <summary>
+			/// Whitespace is returned as it is. Every other character goes through UpCase.
+			/// </summary>
+			public static c ZALNETORAnsiUpperChar(c c)
+			{
+				c ZALNETORAnsiUpperChar_result = default(c);
+				ZALNETORAnsiUpperChar_result = c;
+				if (!(ZALNETORAnsiIsSpace(c)))
+					ZALNETORAnsiUpperChar_result = Borland.Delphi.System.Unit.UpCase(c);
+				return ZALNETORAnsiUpperChar_result;
+			}
+			
+			public static AnsiChar ZALNETORAnsiUpperChar(AnsiChar c)
+			{
+				AnsiChar ZALNETORAnsiUpperChar_result = default(AnsiChar);
+				ZALNETORAnsiUpperChar_result = c;
+				if (!(ZALNETORAnsiIsSpace(c)))
+					ZALNETORAnsiUpperChar_result = Borland.Delphi.System.Unit.UpCase(c);
+				return ZALNETORAnsiUpperChar_result;
+			}
+			
+			public static b ZALNETORAnsiIsAlphaNumeric(c c)
+			{
+				b ZALNETORAnsiIsAlphaNumeric_result = default(b);
+				ZALNETORAnsiIsAlphaNumeric_result = c.IsLetterOrDigit(c);
+				return ZALNETORAnsiIsAlphaNumeric_result;
+			}
+			
+			public static b ZALNETORAnsiIsAlpha(c c)
+			{
+				b result = default(b);
+				result = c.IsLetter(c);
+				return result;
+			}
+			
+			public static b ZALNETORAnsiIsNumeric(c c)
+			{
+				b result = default(b);
+				result = c.IsDigit(c);
+				return result;
+			}
+			
+			/// <summary>
+			/// Every character must be a decimal digit. An empty or null string has no characters
+			/// to reject, so it counts as numeric and returns true.
+			/// </summary>
+			public static b ZALNETORAnsiIsNumericStr(ss s)
+			{
+				i i = 0;
+				i cnt = 0;
+				b ZALNETORAnsiIsNumericStr_result = default(b);
+				ZALNETORAnsiIsNumericStr_result = false;
+				cnt = (s == null ? (i)0 : s.Length);
+				for (i = (i)1; i <= cnt; i++)
+				{
+					if (!(c.IsDigit(s[i - 1])))
+						return ZALNETORAnsiIsNumericStr_result;
+				}
+				ZALNETORAnsiIsNumericStr_result = true;
+				return ZALNETORAnsiIsNumericStr_result;
+			}
+			
+			/// <summary>
+			/// Left-pads aValue with c up to a total length of i. A value already i long or longer
+			/// comes back unchanged, because the fill length is then zero or negative. Example: "7"
+			/// with i = 3 and '0' gives "007".
+			/// </summary>
+			public static ss ZALNETORAnsiAddCharL([In] ss aValue, i i, c c)
+			{
+				ss ZALNETORAnsiAddCharL_result = default(ss);
+				ZALNETORAnsiAddCharL_result = Unit.ZALNETORAnsiFillString(i - (aValue == null ? (i)0 : aValue.Length), c) + aValue;
+				return ZALNETORAnsiAddCharL_result;
+			}
+			
+			/// <summary>
+			/// Right-pad counterpart of the left-pad routine. The same rule applies: a value that
+			/// is already long enough is returned unchanged.
+			/// </summary>
+			public static ss ZALNETORAnsiAddCharR([In] ss aValue, i i, c c)
+			{
+				ss ZALNETORAnsiAddCharR_result = default(ss);
+				ZALNETORAnsiAddCharR_result = aValue + Unit.ZALNETORAnsiFillString(i - (aValue == null ? (i)0 : aValue.Length), c);
+				return ZALNETORAnsiAddCharR_result;
+			}
+			
+			public static ss ZALNETORAnsiAddSpaceL([In] ss aValue, i i)
+			{
+				ss ZALNETORAnsiAddSpaceL_result = default(ss);
+				ZALNETORAnsiAddSpaceL_result = Unit.ZALNETORAnsiAddCharL(aValue, i, '\x20');
+				return ZALNETORAnsiAddSpaceL_result;
+			}
+			
+			public static ss ZALNETORAnsiAddSpaceR([In] ss aValue, i i)
+			{
+				ss ZALNETORAnsiAddSpaceR_result = default(ss);
+				ZALNETORAnsiAddSpaceR_result = Unit.ZALNETORAnsiAddCharR(aValue, i, '\x20');
+				return ZALNETORAnsiAddSpaceR_result;
+			}
+			
+			public static ss ZALNETORAnsiAddZeroL([In] ss aValue, i i)
+			{
+				ss ZALNETORAnsiAddZeroL_result = default(ss);
+				ZALNETORAnsiAddZeroL_result = Unit.ZALNETORAnsiAddCharL(aValue, i, '\x30');
+				return ZALNETORAnsiAddZeroL_result;
+			}
+			
+			public static ss ZALNETORAnsiAddZeroR([In] ss aValue, i i)
+			{
+				ss ZALNETORAnsiAddZeroR_result = default(ss);
+				ZALNETORAnsiAddZeroR_result = Unit.ZALNETORAnsiAddCharR(aValue, i, '\x30');
+				return ZALNETORAnsiAddZeroR_result;
+			}
+			
+			/// <summary>
+			/// Joins the items with delimiter between them and none at the ends. X must hold at
+			/// least one element, because X[0] is read before any length check. Example: {"a","b"}
+			/// with ',' gives "a,b".
+			/// </summary>
+			public static ss ZALNETORAnsiCodeString([In] ss[] X, c delimiter)
+			{
+				ss ZALNETORAnsiCodeString_result = default(ss);
+				ss it = X[0];
+				if (!(System.IntPtr.Size == (i)1))
+					for (i i = 1; i <= (X == null ? (i)0 : X.Length) - 1; i++)
+					{
+						it += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter) + X[i];
+					}
+				ZALNETORAnsiCodeString_result = it;
+				return ZALNETORAnsiCodeString_result;
+			}
+			
+			/// <summary>
+			/// Integer form of the join. Example: {1,20,3} with ',' gives "1,20,3". X must not be
+			/// empty.
+			/// </summary>
+			public static ss ZALNETORAnsiCodeInt([In] i[] X, c delimiter)
+			{
+				ss ZALNETORAnsiCodeInt_result = default(ss);
+				ss it = Borland.Vcl.SysUtils.Unit.IntToStr(X[0]);
+				if (!(System.IntPtr.Size == (i)1))
+					for (i i = 1; i <= (X == null ? (i)0 : X.Length) - 1; i++)
+					{
+						it += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter) + Borland.Vcl.SysUtils.Unit.IntToStr(X[i]);
+					}
+				ZALNETORAnsiCodeInt_result = it;
+				return ZALNETORAnsiCodeInt_result;
+			}
+			
+			/// <summary>
+			/// Counts fields as delimiters plus one. An empty string has 0 fields. A non-empty
+			/// string with no delimiter has 1. Example: "a,,b" has 3 fields.
+			/// </summary>
+			public static i ZALNETORAnsiGetCodedCount([In] ss aValue, c delimiter)
+			{
+				i p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
+				i ZALNETORAnsiGetCodedCount_result = default(i);
+				ZALNETORAnsiGetCodedCount_result = (i)0;
+				if (p == (i)0)
+				{
+					if ((aValue == null ? (i)0 : aValue.Length) > (i)0)
+						ZALNETORAnsiGetCodedCount_result = (i)1;
+				}
+				else
+				{
+					ZALNETORAnsiGetCodedCount_result = (i)1;
+					ss s = aValue;
+					// The delimiter just found is overwritten in a private copy with '\x0', so the
+					// next Pos finds the following delimiter and the loop ends once none is left.
+					while (p != (i)0)
+					{
+						Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, p - 1, '\x0');
+						p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), s);
+						ZALNETORAnsiGetCodedCount_result += (i)1;
+					}
+				}
+				return ZALNETORAnsiGetCodedCount_result;
+			}
+			
+			/// <summary>
+			/// Returns -1 for a missing or empty field. A field that is present but not numeric
+			/// makes StrToInt throw. A field that really holds "-1" cannot be told apart from a
+			/// missing one.
+			/// </summary>
+			public static i ZALNETORAnsiGetCodedInt([In] ss aValue, c delimiter, i index)
+			{
+				ss t = Unit.ZALNETORAnsiGetCodedString(aValue, delimiter, index);
+				i ZALNETORAnsiGetCodedInt_result = default(i);
+				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(t, "") == (i)0)
+					ZALNETORAnsiGetCodedInt_result = (i)( - 1);
+				else
+					ZALNETORAnsiGetCodedInt_result = Borland.Vcl.SysUtils.Unit.StrToInt(t);
+				return ZALNETORAnsiGetCodedInt_result;
+			}
+			
+			/// <summary>
+			/// Returns the zero-based field index of aValue. Index 0 is everything before the first
+			/// delimiter, or the whole string when there is no delimiter. An index beyond the last
+			/// field returns "". Example: "a,b,c" with index 1 gives "b".
+			/// </summary>
+			public static ss ZALNETORAnsiGetCodedString([In] ss aValue, c delimiter, i index)
+			{
+				i posdelim1 = (i)0;
+				i p = (i)0;
+				i ps = (i)0;
+				ss ZALNETORAnsiGetCodedString_result = default(ss);
+				ZALNETORAnsiGetCodedString_result = "";
+				posdelim1 = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
+				if (index == (i)0)
+					if (posdelim1 == (i)0)
+						ZALNETORAnsiGetCodedString_result = aValue;
+					else
+						ZALNETORAnsiGetCodedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, posdelim1 - 1);
+				else if (posdelim1 != (i)0)
+				{
+					p = (i)0;
+					ss s = aValue;
+					// Each pass blanks the delimiter found last and moves ps to the first
+					// character after it. Field p therefore runs from ps up to the next delimiter,
+					// or to the end of the string.
+					while (true)
+					{
+						Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, posdelim1 - 1, '\x0');
+						ps = posdelim1 + 1;
+						posdelim1 = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), s);
+						p += (i)1;
+						if (p == index)
+						{
+							if (posdelim1 == (i)0)
+								posdelim1 = (aValue == null ? (i)0 : aValue.Length) + (i)1;
+							ZALNETORAnsiGetCodedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, ps, posdelim1 - ps);
+							break;
+						}if (posdelim1 == (i)0)
+							break;
+					}
+				}
+				return ZALNETORAnsiGetCodedString_result;
+			}
+			
+			/// <summary>
+			/// Both branches are already evaluated by the caller before this runs. Unlike an if
+			/// statement, this gives no short-circuit.
+			/// </summary>
+			public static AnsiString ZALNETORAnsiIfThen([In] b AExpression, [In] AnsiString ATrue, [In] AnsiString AFalse)
+			{
+				AnsiString ZALNETORAnsiIfThen_result = default(AnsiString);
+				if (AExpression)
+					ZALNETORAnsiIfThen_result = ATrue;
+				else
+					ZALNETORAnsiIfThen_result = AFalse;
+				return ZALNETORAnsiIfThen_result;
+			}
+			
+			public static ss ZALNETORWideIfThen([In] b AExpression, [In] ss ATrue, [In] ss AFalse)
+			{
+				ss ZALNETORWideIfThen_result = default(ss);
+				if (AExpression)
+					ZALNETORWideIfThen_result = ATrue;
+				else
+					ZALNETORWideIfThen_result = AFalse;
+				return ZALNETORWideIfThen_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORIfThen([In] b AExpression, [In] [TLMDString] ss ATrue, [In] [TLMDString] ss AFalse)
+			{
+				ss ZALNETORIfThen_result = default(ss);
+				if (AExpression)
+					ZALNETORIfThen_result = ATrue;
+				else
+					ZALNETORIfThen_result = AFalse;
+				return ZALNETORIfThen_result;
+			}
+			
+			/// <summary>
+			/// Replaces field index (zero-based) of aValue with partStr. Missing delimiters are
+			/// appended first, so the field exists. Example: "a,b" with index 3 and "x" gives
+			/// "a,b,,x".
+			/// </summary>
+			public static void ZALNETORAnsiSetCodedString(ref ss aValue, [In] ss partStr, c delimiter, i index)
+			{
+				i ps = (i)0;
+				i p = (i)0;
+				i cnt = (i)0;
+				i Len = (i)0;
+				ps = (i)1;
+				// Moves ps to the 1-based start of field index by counting delimiters.
+				while ((cnt < index) && (ps <= (aValue == null ? (i)0 : aValue.Length)))
+				{
+					if (aValue[ps - 1] == delimiter)
+						cnt += (i)1;
+					ps += (i)1;
+				}
+				p = ps;
+				// Moves p past the end of that field. The scan can stop one character beyond the
+				// closing delimiter.
+				while ((cnt < index + (i)1) && (p <= (aValue == null ? (i)0 : aValue.Length)))
+				{
+					if (aValue[p - 1] == delimiter)
+						cnt += (i)1;
+					p += (i)1;
+				}
+				// Steps back so the closing delimiter stays in place and is not deleted along with
+				// the field.
+				if ((p != ps) && (aValue[p - 1 - 1] == delimiter))
+					p = p - (i)1;
+				// The string has fewer fields than index. Appending delimiters shifts both bounds
+				// so they point at the new, empty trailing field.
+				if (index > cnt)
+				{
+					for (i i = cnt; i <= index - 1; i++)
+					{
+						aValue += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter);
+					}
+					ps += index - cnt;
+					p += index - cnt;
+				}
+				Len = p - ps;
+				// The old field text is deleted first and then partStr is inserted at the same
+				// position, so the surrounding delimiters are kept.
+				Borland.Delphi.System.Unit.__n69a0037439630d3c9fbaef53(ref aValue, ps, Len);
+				Borland.Delphi.System.Unit.__n82cadd7a30a501b551c24b94(partStr, ref aValue, ps);
+				return;
+			}
+			
+			/// <summary>
+			/// Counts exact, case-sensitive matches of one character. Empty or null input gives 0.
+			/// </summary>
+			public static i ZALNETORAnsiCount([In] ss aValue, [In] c search)
+			{
+				i i = 0;
+				System.Text.StringBuilder s = default(System.Text.StringBuilder);
+				i ZALNETORAnsiCount_result = default(i);
+				ZALNETORAnsiCount_result = (i)0;
+				if ((aValue == null ? (i)0 : aValue.Length) > (i)0)
+				{
+					s = new System.Text.StringBuilder(aValue);
+					for (i = (i)0; i <= s.Length - 1; i++)
+					{
+						if (s[i] == search)
+							ZALNETORAnsiCount_result += (i)1;
+					}
+				}
+				return ZALNETORAnsiCount_result;
+			}
+			
+			/// <summary>
+			/// Returns the 1-based position of the last occurrence of c, or 0 when c is absent or s
+			/// is empty.
+			/// </summary>
+			public static i ZALNETORAnsiBackPos(c c, [In] ss s)
+			{
+				i result = default(i);
+				result = (i)0;
+				for (i i = (s == null ? (i)0 : s.Length) - (i)1 + (i)1; i >= (i)1; i--)
+				{
+					if (s[i - 1] == c)
+					{
+						result = i;
+						break;
+					}}
+				return result;
+			}
+			
+			/// <summary>
+			/// A string counts as empty when every character is at or below code 32. This covers
+			/// control characters and spaces as well as a zero-length string. Example: " \t" is
+			/// empty.
+			/// </summary>
+			public static b ZALNETORAnsiEmpty([In] ss aValue)
+			{
+				i i = 0;
+				System.Text.StringBuilder s = default(System.Text.StringBuilder);
+				b ZALNETORAnsiEmpty_result = default(b);
+				ZALNETORAnsiEmpty_result = true;
+				if ((aValue == null ? (i)0 : aValue.Length) != (i)0)
+				{
+					s = new System.Text.StringBuilder(aValue);
+					for (i = (i)0; i <= s.Length - 1; i++)
+					{
+						if (s[i] > (i)32)
+						{
+							ZALNETORAnsiEmpty_result = false;
+							break;
+						}}
+				}
+				return ZALNETORAnsiEmpty_result;
+			}
+			
+			/// <summary>
+			/// A zero or negative count yields "". The padding routines rely on this: they pass
+			/// negative counts when no padding is needed.
+			/// </summary>
+			public static ss ZALNETORAnsiFillString(i i, c w)
+			{
+				ss ZALNETORAnsiFillString_result = default(ss);
+				if (i > (i)0)
+					ZALNETORAnsiFillString_result = new System.String(w,i);
+				else
+					ZALNETORAnsiFillString_result = "";
+				return ZALNETORAnsiFillString_result;
+			}
+			
+			/// <summary>
+			/// Centers S in a field of Len characters. The left pad is Len/2 − length/2 in integer
+			/// division, and the right side is filled up to Len. Example: "abc" with Len 10 gets 4
+			/// spaces on the left (5−1) and 3 on the right. A value at least Len long is returned
+			/// unchanged.
+			/// </summary>
+			public static ss ZALNETORAnsiCenterString([In] ss S, i Len)
+			{
+				ss ZALNETORAnsiCenterString_result = default(ss);
+				if ((S == null ? (i)0 : S.Length) < Len)
+				{
+					ZALNETORAnsiCenterString_result = (Unit.ZALNETORAnsiFillString(Len / (i)2 - (S == null ? (i)0 : S.Length) / (i)2, '\x20')) + S;
+					ZALNETORAnsiCenterString_result += Unit.ZALNETORAnsiFillString(Len - (ZALNETORAnsiCenterString_result == null ? (i)0 : ZALNETORAnsiCenterString_result.Length), '\x20');
+				}
+				else
+					ZALNETORAnsiCenterString_result = S;
+				return ZALNETORAnsiCenterString_result;
+			}
+			
+			public static ss ZALNETORAnsiTrimL([In] ss aValue)
+			{
+				ss ZALNETORAnsiTrimL_result = default(ss);
+				ZALNETORAnsiTrimL_result = Borland.Vcl.SysUtils.Unit.TrimLeft(aValue);
+				return ZALNETORAnsiTrimL_result;
+			}
+			
+			public static ss ZALNETORAnsiTrimR([In] ss aValue)
+			{
+				ss ZALNETORAnsiTrimR_result = default(ss);
+				ZALNETORAnsiTrimR_result = Borland.Vcl.SysUtils.Unit.TrimRight(aValue);
+				return ZALNETORAnsiTrimR_result;
+			}
+			
+			public static ss ZALNETORAnsiTrim([In] ss aValue)
+			{
+				ss ZALNETORAnsiTrim_result = default(ss);
+				ZALNETORAnsiTrim_result = Borland.Vcl.SysUtils.Unit.Trim(aValue);
+				return ZALNETORAnsiTrim_result;
+			}
+			
+			/// <summary>
+			/// Returns the text before the first delimiter, or the whole value when there is no
+			/// delimiter.
+			/// </summary>
+			public static ss ZALNETORAnsiGetFirstString([In] ss aValue, c delimiter)
+			{
+				i p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
+				ss ZALNETORAnsiGetFirstString_result = default(ss);
+				if (p == (i)0)
+					ZALNETORAnsiGetFirstString_result = aValue;
+				else
+					ZALNETORAnsiGetFirstString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, p - 1);
+				return ZALNETORAnsiGetFirstString_result;
+			}
+			
+			/// <summary>
+			/// Returns the text after the last delimiter. Example: "a.b.c" with '.' gives "c".
+			/// </summary>
+			public static ss ZALNETORAnsiGetLastString([In] ss aValue, c delimiter)
+			{
+				i p = Borland.Vcl.SysUtils.Unit.LastDelimiter(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
+				ss ZALNETORAnsiGetLastString_result = default(ss);
+				if (p == (i)0)
+					ZALNETORAnsiGetLastString_result = aValue;
+				else
+					ZALNETORAnsiGetLastString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, p + (i)1, (aValue == null ? (i)0 : aValue.Length));
+				return ZALNETORAnsiGetLastString_result;
+			}
+			
+			/// <summary>
+			/// Returns the text before the last delimiter. Example: "a.b.c" with '.' gives "a.b".
+			/// </summary>
+			public static ss ZALNETORAnsiGetRightTrimmedString([In] ss aValue, c delimiter)
+			{
+				i p = Borland.Vcl.SysUtils.Unit.LastDelimiter(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
+				ss ZALNETORAnsiGetRightTrimmedString_result = default(ss);
+				if (p == (i)0)
+					ZALNETORAnsiGetRightTrimmedString_result = aValue;
+				else
+					ZALNETORAnsiGetRightTrimmedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, p - 1);
+				return ZALNETORAnsiGetRightTrimmedString_result;
+			}
+			
+			/// <summary>
+			/// Appends a delimiter only to a non-empty string, so an empty value stays empty and
+			/// does not become a bare delimiter.
+			/// </summary>
+			public static ss ZALNETORAnsiAddDelimiter(ss s, c delimiter)
+			{
+				ss ZALNETORAnsiAddDelimiter_result = default(ss);
+				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(s, "") != (i)0)
+					ZALNETORAnsiAddDelimiter_result = s + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter);
+				else
+					ZALNETORAnsiAddDelimiter_result = s;
+				return ZALNETORAnsiAddDelimiter_result;
+			}
+			
+			/// <summary>
+			/// Returns everything after the first delimiter, which may itself contain more
+			/// delimiters. Example: "a,b,c" gives "b,c".
+			/// </summary>
+			public static ss ZALNETORAnsiGetSecondString([In] ss aValue, c delimiter)
+			{
+				i fp = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
+				ss ZALNETORAnsiGetSecondString_result = default(ss);
+				if (fp == (i)0)
+					ZALNETORAnsiGetSecondString_result = aValue;
+				else
+					ZALNETORAnsiGetSecondString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, fp + (i)1, (aValue == null ? (i)0 : aValue.Length));
+				return ZALNETORAnsiGetSecondString_result;
+			}
+			
+			public static ss ZALNETORAnsiReplaceChar([In] ss aValue, c toReplace, c Replace)
+			{
+				i i = 0;
+				ss s = default(ss);
+				ss ZALNETORAnsiReplaceChar_result = default(ss);
+				s = aValue;
+				for (i = (i)1; i <= (s == null ? (i)0 : s.Length); i++)
+				{
+					if (s[i - 1] == toReplace)
+						Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, i - 1, Replace);
+				}
+				ZALNETORAnsiReplaceChar_result = s;
+				return ZALNETORAnsiReplaceChar_result;
+			}
+			
+			public static ss ZALNETORAnsiMakeSpace(i i)
+			{
+				ss ZALNETORAnsiMakeSpace_result = default(ss);
+				ZALNETORAnsiMakeSpace_result = Unit.ZALNETORAnsiFillString(i, '\x20');
+				return ZALNETORAnsiMakeSpace_result;
+			}
+			
+			/// <summary>
+			/// Ensures a trailing backslash. A blank value, including one made only of spaces, also
+			/// gets a backslash appended.
+			/// </summary>
+			public static ss ZALNETORAnsiSlashAdd([In] ss aValue)
+			{
+				ss ZALNETORAnsiSlashAdd_result = default(ss);
+				ss s;
+				s = aValue;
+				if ((Unit.ZALNETORAnsiEmpty(s)) || (s[(s == null ? (i)0 : s.Length) - (i)1 + (i)1 - 1] != '\\'))
+					s = s + "\\";
+				ZALNETORAnsiSlashAdd_result = s;
+				return ZALNETORAnsiSlashAdd_result;
+			}
+			
+			/// <summary>
+			/// Removes a single trailing backslash. Blank values are returned as they are.
+			/// </summary>
+			public static ss ZALNETORAnsiSlashRemove([In] ss aValue)
+			{
+				ss s = default(ss);
+				ss ZALNETORAnsiSlashRemove_result = default(ss);
+				s = aValue;
+				if (!(Unit.ZALNETORAnsiEmpty(aValue)))
+					if (s[(s == null ? (i)0 : s.Length) - (i)1 + (i)1 - 1] == '\\')
+						s = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(s, (i)1, (s == null ? (i)0 : s.Length) - 1);
+				ZALNETORAnsiSlashRemove_result = s;
+				return ZALNETORAnsiSlashRemove_result;
+			}
+			
+			/// <summary>
+			/// Returns the 1-based position of the first ASCII digit, or 0 when there is none.
+			/// </summary>
+			public static i ZALNETORAnsiScanToNumber([In] ss aValue)
+			{
+				i i = 0;
+				i ZALNETORAnsiScanToNumber_result = default(i);
+				i = (i)1;
+				while ((i <= (aValue == null ? (i)0 : aValue.Length)) && !(((ui)aValue[i - 1] >= (ui)48) && ((ui)aValue[i - 1] < (ui)58)))
+				{
+					// A code listed in LeadBytes starts a two-position sequence, so its trailing
+					// position is skipped as well. That position can then never be reported as a
+					// digit.
+					if ((((i)aValue[i - 1] <= (i)256) && (Borland.Delphi.System.Unit.__n46ad78fe9814556cf167f535(Borland.Vcl.SysUtils.Unit.LeadBytes, (i)(u)aValue[i - 1], (i)32))))
+						i++;
+					i++;
+				}
+				if (i > (aValue == null ? (i)0 : aValue.Length))
+					i = (i)0;
+				ZALNETORAnsiScanToNumber_result = i;
+				return ZALNETORAnsiScanToNumber_result;
+			}
+			
+			/// <summary>
+			/// Reversible scrambling keyed by Key, with output the same length as the input. Only
+			/// the low byte of each character takes part, so characters above 255 do not survive a
+			/// round trip.
+			/// </summary>
+			public static ss ZALNETORAnsiEncode([In] ss aValue, s Key)
+			{
+				i i = 0;
+				ss Result = default(ss);
+				ss ZALNETORAnsiEncode_result = default(ss);
+				// Sizes Result to the input length, so characters can be written by position.
+				Result = ((aValue == null ? (i)0 : aValue.Length) > (((Result) == null) ? (i)0 : Result.Length))?((((Result) == null) ? "" : Result).PadRight((aValue == null ? (i)0 : aValue.Length))):((((Result) == null) ? "" : Result).Substring(0, (aValue == null ? (i)0 : aValue.Length)));
+				for (i = (i)1; i <= (aValue == null ? (i)0 : aValue.Length); i++)
+				{
+					Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref Result, i - 1, (c)((u)(aValue[i - 1]) ^ ((Key) >> (i)8)));
+					// The rolling key is advanced from the output character. Unsigned arithmetic
+					// wraps around, so the key always stays within 32 bits.
+					Key = ((u)(Result[i - 1]) + Key) * (s)52845 + (s)22719;
+				}
+				ZALNETORAnsiEncode_result = Result;
+				return ZALNETORAnsiEncode_result;
+			}
+			
+			/// <summary>
+			/// Inverse of the matching encode routine. It needs the same starting Key.
+			/// </summary>
+			public static ss ZALNETORAnsiDecode([In] ss aValue, s Key)
+			{
+				i i = 0;
+				ss Result = default(ss);
+				ss ZALNETORAnsiDecode_result = default(ss);
+				Result = ((aValue == null ? (i)0 : aValue.Length) > (((Result) == null) ? (i)0 : Result.Length))?((((Result) == null) ? "" : Result).PadRight((aValue == null ? (i)0 : aValue.Length))):((((Result) == null) ? "" : Result).Substring(0, (aValue == null ? (i)0 : aValue.Length)));
+				for (i = (i)1; i <= (aValue == null ? (i)0 : aValue.Length); i++)
+				{
+					Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref Result, i - 1, (c)((u)(aValue[i - 1]) ^ ((Key) >> (i)8)));
+					// The key advances from the input character here, which is the scrambled text.
+					// Encode advanced it from that same scrambled character, so both sides evolve
+					// the key identically.
+					Key = ((u)(aValue[i - 1]) + Key) * (s)52845 + (s)22719;
+				}
+				ZALNETORAnsiDecode_result = Result;
+				return ZALNETORAnsiDecode_result;
+			}
+			
+			/// <summary>
+			/// Output is "&lt;length&gt;: " followed by 4 characters for every 3 input characters.
+			/// Each character carries 6 bits offset from '0' (code 48), so each lies between codes
+			/// 48 and 111.
+			/// </summary>
+			public static ss ZALNETORAnsiEncode64([In] ss aValue)
+			{
+				i j = default(i);
+				i d = default(i);
+				ss t = default(ss);
+				ss dynStr = default(ss);
+				ss ZALNETORAnsiEncode64_result = default(ss);
+				t = Borland.Vcl.SysUtils.Unit.IntToStr(aValue == null ? (i)0 : aValue.Length) + ": ";
+				// Pads with spaces to a multiple of 3. Example: length 4 gives (4−1)%3 = 0, so 2
+				// spaces are added and 6 characters are encoded. Length 3 gives 2, so nothing is
+				// added.
+				dynStr = aValue + Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45("  ", (i)1, (i)2 - ((aValue == null ? (i)0 : aValue.Length) - (i)1) % (i)3);
+				if ((aValue == null ? (i)0 : aValue.Length) > (i)0)
+					for (d = (i)0; d <= ((((dynStr) == null) ? (i)0 : dynStr.Length) - 1) / (i)3; d++)
+					{
+						// Packs three 8-bit characters into 24 bits. Characters above 255 would
+						// spill into higher bits.
+						j = (dynStr[d * (i)3] << (i)16) + (dynStr[d * (i)3 + (i)1] << (i)8) + dynStr[d * (i)3 + (i)2];
+						t += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)48 + ((s)j >> (i)18)))
+							+ Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)48 + (((s)j >> (i)12) & (s)63)))
+							+ Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)48 + (((s)j >> (i)6) & (s)63)))
+							+ Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)48 + ((s)j & (s)63)));
+					}
+				ZALNETORAnsiEncode64_result = t;
+				return ZALNETORAnsiEncode64_result;
+			}
+			
+			/// <summary>
+			/// Reverses the length-prefixed encoding. The number before ": " cuts off the padding
+			/// added while encoding. A missing or non-numeric prefix makes StrToInt throw.
+			/// </summary>
+			public static ss ZALNETORAnsiDecode64([In] ss aValue)
+			{
+				i i = 0;
+				i j = default(i);
+				ss decoded = default(ss);
+				ss t = default(ss);
+				ss ZALNETORAnsiDecode64_result = default(ss);
+				t = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, Borland.Delphi.System.Unit.Pos(": ", aValue) + (i)2, (aValue == null ? (i)0 : aValue.Length));
+				decoded = "";
+				if ((t == null ? (i)0 : t.Length) > (i)0)
+					for (i = (i)0; i <= ((t == null ? (i)0 : t.Length) - 1) / (i)4; i++)
+					{
+						// Each group of 4 characters, minus '0', rebuilds 24 bits. The text after
+						// the prefix must come in complete groups of 4.
+						j = ((t[i * (i)4] - (i)48) << (i)18) + ((t[i * (i)4 + (i)1] - (i)48) << (i)12) + ((t[i * (i)4 + (i)2] - (i)48) << (i)6) + (t[i * (i)4 + (i)3] - (i)48);
+						decoded += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)j >> (i)16))
+							+ Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)(((s)j >> (i)8) & (s)255))
+							+ Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)j & (s)255));
+					}
+				decoded = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(decoded, (i)1, Borland.Vcl.SysUtils.Unit.StrToInt(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, Borland.Delphi.System.Unit.Pos(": ", aValue) - (i)1)));
+				ZALNETORAnsiDecode64_result = decoded;
+				return ZALNETORAnsiDecode64_result;
+			}
+			
+			/// <summary>
+			/// Expects exactly four fields: Left, Top, Right, Bottom. Any other count returns an
+			/// all-zero rect. A non-numeric field becomes 0 instead of throwing.
+			/// </summary>
+			public static TRect ZALNETORAnsiStringToRect([In] ss aValue)
+			{
+				TStrings list = default(TStrings);
+				TRect ZALNETORAnsiStringToRect_result = default(TRect);
+				ZALNETORAnsiStringToRect_result = Borland.Vcl.Types.Unit.Rect((i)0, (i)0, (i)0, (i)0);
+				list = new TStringList();
+				try
+				{
+					Unit.ZALNETORAnsiParseToStrList(aValue, ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER, list);
+					// The list is freed in finally, so it is also released on this early return.
+					if (list.Count != (i)4)
+						return ZALNETORAnsiStringToRect_result;
+					ZALNETORAnsiStringToRect_result = Borland.Vcl.Types.Unit.Rect(Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings((i)0), (i)0), Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings((i)1), (i)0), Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings((i)2), (i)0), Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings((i)3), (i)0));
+				}finally
+				{
+					list.Free();
+				}
+				return ZALNETORAnsiStringToRect_result;
+			}
+			
+			/// <summary>
+			/// Parses "X&lt;delimiter&gt;Y". Without a delimiter, or with the delimiter as the last
+			/// character, the result is (0,0). Each part is trimmed, and a part that does not parse
+			/// becomes 0.
+			/// </summary>
+			public static TPoint ZALNETORAnsiStringToPoint([In] ss aValue)
+			{
+				i spos = (i)0;
+				i slen = (i)0;
+				TPoint ZALNETORAnsiStringToPoint_result = default(TPoint);
+				ZALNETORAnsiStringToPoint_result = Borland.Vcl.Types.Unit.Point((i)0, (i)0);
+				spos = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER), aValue);
+				slen = aValue == null ? (i)0 : aValue.Length;
+				if ((spos > (i)0) && (slen > spos))
+				{
+					ZALNETORAnsiStringToPoint_result.X = Borland.Vcl.SysUtils.Unit.StrToIntDef(Unit.ZALNETORAnsiTrim(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, spos - 1)), (i)0);
+					ZALNETORAnsiStringToPoint_result.Y = Borland.Vcl.SysUtils.Unit.StrToIntDef(Unit.ZALNETORAnsiTrim(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, spos + (i)1, slen - spos)), (i)0);
+				}
+				return ZALNETORAnsiStringToPoint_result;
+			}
+			
+			/// <summary>
+			/// Any non-zero integer counts as set. A non-numeric entry throws, and that exception
+			/// leaves the font-parsing routine, though the list is still freed.
+			/// </summary>
+			internal static b IsStyleFlagSet(TStrings aList, i i)
+			{
+				return Borland.Vcl.SysUtils.Unit.StrToInt(aList.get_Strings(i)) != (i)0;
+			}
+			
+			/// <summary>
+			/// Applies a 7-field string in the format of the font-to-string routine. With any other
+			/// field count the font is left untouched. The style is reset before the flags are
+			/// applied, so styles cannot add up over repeated calls.
+			/// </summary>
+			public static void ZALNETORAnsiStringToFont([In] ss aValue, TFont aFont)
+			{
+				TStrings aList = new Borland.Vcl.Classes.TStringList();
+				try
+				{
+					Unit.ZALNETORAnsiParseToStrList(aValue, ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER, aList);
+					if (aList.Count != (i)7)
+						return;
+					aFont.Name = aList.get_Strings((i)0);
+					// A size that does not parse falls back to 10.
+					aFont.Size = Borland.Vcl.SysUtils.Unit.StrToIntDef(aList.get_Strings((i)1), (i)10);
+					aFont.Color = Borland.Vcl.Graphics.Unit.StringToColor(aList.get_Strings((i)2));
+					aFont.Style = 0;
+					if (Unit.IsStyleFlagSet(aList, (i)3))
+						aFont.Style |= (TFontStyles)(1 << (i)TFontStyle.fsBold);
+					if (Unit.IsStyleFlagSet(aList, (i)4))
+						aFont.Style |= (TFontStyles)(1 << (i)TFontStyle.fsItalic);
+					if (Unit.IsStyleFlagSet(aList, (i)5))
+						aFont.Style |= (TFontStyles)(1 << (i)TFontStyle.fsUnderline);
+					if (Unit.IsStyleFlagSet(aList, (i)6))
+						aFont.Style |= (TFontStyles)(1 << (i)TFontStyle.fsStrikeOut);
+				}finally
+				{
+					aList.Free();
+				}
+			}
+			
+			internal static ss FlagToStr(b aValue)
+			{
+				return Borland.Vcl.SysUtils.Unit.IntToStr(aValue ? 1 : 0);
+			}
+			
+			/// <summary>
+			/// Field order: name, size, color, then bold, italic, underline and strike-out as 1/0
+			/// flags. It must stay in step with the index reads in the string-to-font routine.
+			/// </summary>
+			public static ss ZALNETORAnsiFontToString(TFont aFont)
+			{
+				ss ZALNETORAnsiFontToString_result = default(ss);
+				ss[] vf = new ss[7];
+				vf[0] = aFont.Name;
+				vf[1] = Borland.Vcl.SysUtils.Unit.IntToStr(aFont.Size);
+				vf[2] = Borland.Vcl.Graphics.Unit.ColorToString(aFont.Color);
+				vf[3] = FlagToStr(((int)aFont.Style & (1 << (int)Borland.Vcl.Graphics.TFontStyle.fsBold)) != 0);
+				vf[4] = FlagToStr(((int)aFont.Style & (1 << (int)Borland.Vcl.Graphics.TFontStyle.fsItalic)) != 0);
+				vf[5] = FlagToStr(((int)aFont.Style & (1 << (int)Borland.Vcl.Graphics.TFontStyle.fsUnderline)) != 0);
+				vf[6] = FlagToStr(((int)aFont.Style & (1 << (int)Borland.Vcl.Graphics.TFontStyle.fsStrikeOut)) != 0);
+				ZALNETORAnsiFontToString_result = Unit.ZALNETORAnsiCodeString(vf, ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER);
+				return ZALNETORAnsiFontToString_result;
+			}
+			
+			public static ss ZALNETORAnsiPointToString([In] TPoint aValue)
+			{
+				ss ZALNETORAnsiPointToString_result = default(ss);
+				// Writes the same "X<delimiter>Y" layout that the string-to-point routine reads
+				// back.
+				ZALNETORAnsiPointToString_result = Borland.Vcl.SysUtils.Unit.Format("%d" + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER) + "%d", new object[] {aValue.X, aValue.Y});
+				return ZALNETORAnsiPointToString_result;
+			}
+			
+			public static ss ZALNETORAnsiRectToString([In] TRect aValue)
+			{
+				ss ZALNETORAnsiRectToString_result = default(ss);
+				// Field order Left, Top, Right, Bottom matches the string-to-rect routine.
+				ZALNETORAnsiRectToString_result = Unit.ZALNETORAnsiCodeInt(new i[] {aValue.Left, aValue.Top, aValue.Right, aValue.Bottom}, ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER);
+				return ZALNETORAnsiRectToString_result;
+			}
+			
+			/// <summary>
+			/// Returns false only for a null list. Lines that are blank after trimming are deleted.
+			/// </summary>
+			public static b ZALNETORAnsiRemoveEmptyLines(TStrings list)
+			{
+				i i = 0;
+				b ZALNETORAnsiRemoveEmptyLines_result = default(b);
+				ZALNETORAnsiRemoveEmptyLines_result = false;
+				if (list != null)
+				{
+					list.BeginUpdate();
+					try
+					{
+						// Walks backwards so deleting an item does not shift the items not yet
+						// visited. BeginUpdate/EndUpdate group the changes into one update.
+						for (i = list.Count - 1; i >= (i)0; i--)
+						{
+							if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Unit.ZALNETORAnsiTrim(list.get_Strings(i)), "") == (i)0)
+								list.Delete(i);
+						}
+					}finally
+					{
+						list.EndUpdate();
+					}  ZALNETORAnsiRemoveEmptyLines_result = true;
+				}
+				return ZALNETORAnsiRemoveEmptyLines_result;
+			}
+			
+			/// <summary>
+			/// Splits w into list, replacing its old contents. A null list or an empty w leaves the
+			/// list untouched. Example: "a,b,c" gives a/b/c. "a,b," gives a/b/"" because of the
+			/// trailing delimiter.
+			/// </summary>
+			public static void ZALNETORAnsiParseToStrList([In] ss w, [In] c delimiter, TStrings list)
+			{
+				i i = 0;
+				i firstdelimiter = (i)0;
+				if ((list != null) && (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(w, "") != (i)0))
+				{
+					list.Clear();
+					i = (i)1;
+					firstdelimiter = i;
+					while (i <= (w == null ? (i)0 : w.Length))
+					{
+						if (w[i - 1] == delimiter)
+						{
+							list.Add(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(w, firstdelimiter, i - firstdelimiter));
+							firstdelimiter = i;
+							firstdelimiter++;
+						}
+						i++;
+						// The last character is handled here, one step early. It either ends the
+						// final field or is a trailing delimiter, and i is then pushed past the
+						// end.
+						if (i == (w == null ? (i)0 : w.Length))
+						{
+							if (w[i - 1] != delimiter)
+								list.Add(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(w, firstdelimiter, i - firstdelimiter + (i)1));
+							else
+								list.Add(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(w, firstdelimiter, i - firstdelimiter));
+							i++;
+						}
+					}
+					// A one-character value never reaches the end-of-string branch inside the
+					// loop, so it is added here unless it is the delimiter.
+					if (((w == null ? (i)0 : w.Length) == (i)1) && (w[0] != delimiter))
+						list.Add(w);
+				}
+				return;
+			}
+			
+			/// <summary>
+			/// Fills dest with every divisor of aValue in ascending order. Example: 12 gives
+			/// 1,2,3,4,6,12.
+			/// </summary>
+			public static void ZALNETORAnsiGetDivider(TStrings dest, [In] i aValue)
+			{
+				i i = 0;
+				i Half = (i)0;
+				i Cofactor = (i)0;
+				TStringList temp = default(TStringList);
+				ss tstr = default(ss);
+				if (dest != null)
+				{
+					dest.Clear();
+					temp = new Borland.Vcl.Classes.TStringList();
+					try
+					{
+						temp.Sorted = true;
+						// The sorted list drops duplicates, so a square root such as 4 for 16 is
+						// listed once.
+						temp.Duplicates = TDuplicates.dupIgnore;
+						Half = aValue / (i)2;
+						for (i = (i)1; i <= Half; i++)
+						{
+							if (aValue % i == (i)0)
+							{
+								Cofactor = aValue / i;
+								tstr = Borland.Vcl.SysUtils.Unit.IntToStr(i);
+								// Entries are left-padded to width 6 so the list's text sort
+								// matches numeric order for values of up to 6 digits. The padding
+								// is trimmed off again when the entries are copied to dest.
+								temp.Add(Unit.ZALNETORAnsiMakeSpace((i)6 - (tstr == null ? (i)0 : tstr.Length)) + tstr);
+								tstr = Borland.Vcl.SysUtils.Unit.IntToStr(Cofactor);
+								temp.Add(Unit.ZALNETORAnsiMakeSpace((i)6 - (tstr == null ? (i)0 : tstr.Length)) + tstr);
+								// Once the divisor reaches its cofactor, every larger pair has
+								// already been added.
+								if (i >= Cofactor)
+								{
+									break;
+								}
+							}
+						}
+						for (i = (i)0; i <= temp.Count - 1; i++)
+						{
+							dest.Add(Unit.ZALNETORAnsiTrimL(temp.get_Strings(i)));
+						}
+					}finally
+					{
+						temp.Free();
+					}  }
+			}
+			
+			public static i ZALNETORAnsiPosEx([In] ss substr, [In] ss s, i Index)
+			{
+				i ZALNETORAnsiPosEx_result = default(i);
+				ZALNETORAnsiPosEx_result = Borland.Vcl.StrUtils.Unit.PosEx(substr, s, Index);
+				return ZALNETORAnsiPosEx_result;
+			}
+			
+			/// <summary>
+			/// Replaces every occurrence of Srch, ignoring case, while the unmatched text keeps its
+			/// original case. An empty S returns "".
+			/// </summary>
+			public static ss ZALNETORAnsiReplaceStr([In] ss S, [In] ss Srch, [In] ss Replace)
+			{
+				i p = default(i);
+				i f = default(i);
+				i l = default(i);
+				ss Result = default(ss);
+				ss su = default(ss);
+				ss ZALNETORAnsiReplaceStr_result = default(ss);
+				Result = "";
+				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(S, "") != (i)0)
+				{
+					su = Borland.Vcl.SysUtils.Unit.UpperCase(S);
+					f = (i)1;
+					l = Srch == null ? (i)0 : Srch.Length;
+					do
+					{
+						p = Unit.ZALNETORAnsiPosEx(Borland.Vcl.SysUtils.Unit.UpperCase(Srch), su, f);
+						if (p > (i)0)
+							Result += (Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(S, f, p - f) + Replace);
+						else
+							Result += Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(S, f, (S == null ? (i)0 : S.Length) - f + (i)1);
+						// Searching resumes just after the match, so replacement text is never
+						// searched again.
+						f = p + l;
+					}while (p > (i)0);
+				}
+				ZALNETORAnsiReplaceStr_result = Result;
+				return ZALNETORAnsiReplaceStr_result;
+			}
+			
+			/// <summary>
+			/// Writes raw bytes with no length prefix. The reader must know the size in advance.
+			/// </summary>
+			public static i ZALNETORAnsiStringToStream([In] ss Str, TStream Stream)
+			{
+				i ZALNETORAnsiStringToStream_result = default(i);
+				byte[] vf = Borland.Delphi.System.Unit.BytesOf(Str);
+				ZALNETORAnsiStringToStream_result = Stream.Write(vf, vf != null ? vf.Length : (i)0);
+				return ZALNETORAnsiStringToStream_result;
+			}
+			
+			/// <summary>
+			/// A negative Size allocates an empty buffer. The call still passes Size to Read.
+			/// </summary>
+			public static ss ZALNETORAnsiStreamToString(TStream Stream, i Size)
+			{
+				byte[] v;
+				i LA = default(i);
+				ss ZALNETORAnsiStreamToString_result = default(ss);
+				if (Size < (i)0)
+					LA = (i)0;
+				else
+					LA = Size;
+				v = new byte[LA];
+				Stream.Read(ref v, Size);
+				ZALNETORAnsiStreamToString_result = Borland.Delphi.System.Unit.StringOf(v);
+				return ZALNETORAnsiStreamToString_result;
+			}
+			
+			/// <summary>
+			/// Layout: a 4-byte character count, then that many bytes in the Ansi encoding. Any
+			/// exception is turned into a false return, so the stream may be left partly written.
+			/// </summary>
+			public static b ZALNETORAnsiWriteStringToStream(TStream S, [In] ss Str)
+			{
+				i l = Str == null ? (i)0 : Str.Length;
+				b ZALNETORAnsiWriteStringToStream_result = default(b);
+				try
+				{
+					S.WriteBuffer(l, 4);
+					if (l > (i)0)
+					{
+						byte[] flags = Borland.Delphi.System.Unit.AnsiEncoding.GetBytes(Str);
+						S.Write(flags, flags != null ? flags.Length : (i)0);
+					}
+					ZALNETORAnsiWriteStringToStream_result = true;
+				}catch (System.Exception)
+				{
+					ZALNETORAnsiWriteStringToStream_result = false;
+				}  return ZALNETORAnsiWriteStringToStream_result;
+			}
+			
+			/// <summary>
+			/// Reads the layout written by the Ansi write routine. A negative count is rejected,
+			/// and a 0 count gives an empty string.
+			/// </summary>
+			public static b ZALNETORAnsiReadStringFromStream(TStream S, ref AnsiString Str)
+			{
+				b ZALNETORAnsiReadStringFromStream_result = default(b);
+				i l = Str.Data != null ? Str.Data.Length : (i)0;
+				try
+				{
+					S.ReadBuffer(ref l, (i)4);
+					if (l < (i)0)
+						throw new System.Exception("Invalid string header read from the stream");
+					if (l == (i)0)
+						Str.Data = null;
+					else
+					{
+						byte[] v = new byte[l];
+						S.ReadBuffer(v, v.Length);
+						Str.Data = Borland.Delphi.System.Unit.__nb13b4484d67b9c3774c37499(Borland.Delphi.System.Unit.AnsiEncoding.GetString(v));
+					}
+					ZALNETORAnsiReadStringFromStream_result = true;
+				}catch (System.Exception)
+				{
+					ZALNETORAnsiReadStringFromStream_result = false;
+				}  return ZALNETORAnsiReadStringFromStream_result;
+			}
+			
+			/// <summary>
+			/// Parses hexadecimal with an optional leading "$", surrounding spaces and a sign.
+			/// Example: "$-1F" gives −31. Empty or invalid input throws EConvertError. Values
+			/// beyond 32 bits wrap around as the shifts go on.
+			/// </summary>
+			public static i ZALNETORAnsiH2D([In] ss S)
+			{
+				c ch = default(c);
+				i result = default(i);
+				i j = 0;
+				b edgly = default(b);
+				ss m = default(ss);
+				i ZALNETORAnsiH2D_result = default(i);
+				result = (i)0;
+				m = S;
+				// The "$" is stripped before trimming, so it must be the very first character.
+				if (Borland.Delphi.System.Unit.Pos("$", m) == (i)1)
+					Borland.Delphi.System.Unit.__n69a0037439630d3c9fbaef53(ref m, (i)1, (i)1);
+				m = Borland.Vcl.SysUtils.Unit.Trim(m);
+				if ((m == null ? (i)0 : m.Length) == (i)0)
+					throw new Borland.Delphi.System.EConvertError(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SLMDInvalidInteger"), new object[] {S}));
+				edgly = false;
+				if (m[(i)0] == '-')
+					edgly = true;
+				if ((m[(i)0] == '-') || (m[(i)0] == '+'))
+					Borland.Delphi.System.Unit.__n69a0037439630d3c9fbaef53(ref m, (i)1, (i)1);
+				// A sign on its own is rejected.
+				if ((m == null ? (i)0 : m.Length) == (i)0)
+					throw new Borland.Delphi.System.EConvertError(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SLMDInvalidInteger"), new object[] {S}));
+				for (j = (i)1; j <= (m == null ? (i)0 : m.Length); j++)
+				{
+					ch = (m[j - 1]);
+					if (((ui)ch >= (ui)48) && ((ui)ch < (ui)58))
+						result = (result << (i)4) + ch - (i)48;
+					else
+					{
+						ch = Borland.Delphi.System.Unit.UpCase(ch);
+						if (((ui)ch >= (ui)65) && ((ui)ch < (ui)71))
+							result = (result << (i)4) + ch - (i)65 + (i)10;
+						else
+							throw new Borland.Delphi.System.EConvertError(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SLMDInvalidInteger"), new object[] {S}));
+					}}
+				if (edgly)
+					result = -result;
+				ZALNETORAnsiH2D_result = result;
+				return ZALNETORAnsiH2D_result;
+			}
+			
+			/// <summary>
+			/// Returns Def instead of throwing on any parse failure.
+			/// </summary>
+			public static i ZALNETORAnsiH2DDef([In] ss S, i Def)
+			{
+				i ZALNETORAnsiH2DDef_result = default(i);
+				try
+				{
+					ZALNETORAnsiH2DDef_result = Unit.ZALNETORAnsiH2D(S);
+				}catch (System.Exception)
+				{
+					ZALNETORAnsiH2DDef_result = Def;
+				}  return ZALNETORAnsiH2DDef_result;
+			}
+			
+			/// <summary>
+			/// Checks whether Seq occurs in Source starting at the 1-based SourceIndex. An empty
+			/// Seq always matches.
+			/// </summary>
+			public static b ZALNETORAnsiStrStartsWith([In] ss Source, [In] ss Seq, [DefaultParameterValue((i)1)] i SourceIndex)
+			{
+				i Count = default(i);
+				i i = 0;
+				b ZALNETORAnsiStrStartsWith_result = default(b);
+				if ((Seq == null ? (i)0 : Seq.Length) > (i)0)
+				{
+					ZALNETORAnsiStrStartsWith_result = false;
+					Count = (Source == null ? (i)0 : Source.Length) - SourceIndex + (i)1;
+					if ((Count == (i)0) || (Count < (Seq == null ? (i)0 : Seq.Length)))
+						return ZALNETORAnsiStrStartsWith_result;
+					for (i = (i)1; i <= (Seq == null ? (i)0 : Seq.Length); i++)
+					{
+						if (Source[SourceIndex + i - 1 - (i)1] != Seq[i - 1])
+						{
+							return ZALNETORAnsiStrStartsWith_result;
+						}
+					}
+				}
+				ZALNETORAnsiStrStartsWith_result = true;
+				return ZALNETORAnsiStrStartsWith_result;
+			}
+			
+			/// <summary>
+			/// Like the starts-with check, but an Index outside 1..length of Source is false.
+			/// </summary>
+			public static b ZALNETORAnsiContainsAt([In] ss Source, i Index, [In] ss Seq)
+			{
+				i v = default(i);
+				b ZALNETORAnsiContainsAt_result = default(b);
+				if ((Index <= (i)0) || ((Index > (Source == null ? (i)0 : Source.Length)) || (!(Unit.ZALNETORAnsiStrStartsWith(Source, Seq, Index)))))
+					v = (i)0;
+				else
+					v = (i)1;
+				ZALNETORAnsiContainsAt_result = v != (i)0;
+				return ZALNETORAnsiContainsAt_result;
+			}
+			
+			/// <summary>
+			/// Returns the 1-based start of the last occurrence, scanning from the end and
+			/// comparing backwards. Empty inputs give 0.
+			/// </summary>
+			public static i ZALNETORAnsiLastPos([In] ss SubStr, [In] ss Strn)
+			{
+				i i = 0;
+				i l = (i)0;
+				i SubLen = SubStr == null ? (i)0 : SubStr.Length;
+				i n = Strn == null ? (i)0 : Strn.Length;
+				i ZALNETORAnsiLastPos_result = default(i);
+				ZALNETORAnsiLastPos_result = (i)0;
+				if ((SubLen <= n) && (SubLen != (i)0) && (n != (i)0))
+					for (l = n; l >= SubLen; l--)
+					{
+						i = SubLen;
+						if (i >= (i)1)
+							do
+							{
+								if (Strn[(l - SubLen) + i - (i)1] != SubStr[i - 1])
+								{
+									break;
+								}
+								i--;
+							}while (i >= (i)1);
+						if (i == (i)0)
+						{
+							ZALNETORAnsiLastPos_result = (l - SubLen) + (i)1;
+							break;
+						}}
+				return ZALNETORAnsiLastPos_result;
+			}
+			
+			/// <summary>
+			/// Returns the substring and removes it from S in the same call.
+			/// </summary>
+			public static ss ZALNETORAnsiExtractStr(ref ss S, i SPos, i SLen)
+			{
+				ss ZALNETORAnsiExtractStr_result = default(ss);
+				ZALNETORAnsiExtractStr_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(S, SPos, SLen);
+				Borland.Delphi.System.Unit.__n69a0037439630d3c9fbaef53(ref S, SPos, SLen);
+				return ZALNETORAnsiExtractStr_result;
+			}
+			
+			public static ss ZALNETORAnsiUpperCase([In] ss Str)
+			{
+				ss ZALNETORAnsiUpperCase_result = default(ss);
+				ZALNETORAnsiUpperCase_result = Borland.Vcl.SysUtils.Unit.UpperCase(Str);
+				return ZALNETORAnsiUpperCase_result;
+			}
+			
+			public static ss ZALNETORAnsiLowerCase([In] ss Str)
+			{
+				ss ZALNETORAnsiLowerCase_result = default(ss);
+				ZALNETORAnsiLowerCase_result = Borland.Vcl.SysUtils.Unit.LowerCase(Str);
+				return ZALNETORAnsiLowerCase_result;
+			}
+			
+			public static ss ZALNETORWideAddCharL([In] ss aValue, i i, c c)
+			{
+				ss ZALNETORWideAddCharL_result = default(ss);
+				ZALNETORWideAddCharL_result = Unit.ZALNETORWideFillString(i - (aValue == null ? (i)0 : aValue.Length), c) + aValue;
+				return ZALNETORWideAddCharL_result;
+			}
+			
+			public static ss ZALNETORWideAddCharR([In] ss aValue, i i, c c)
+			{
+				ss ZALNETORWideAddCharR_result = default(ss);
+				ZALNETORWideAddCharR_result = aValue + Unit.ZALNETORWideFillString(i - (aValue == null ? (i)0 : aValue.Length), c);
+				return ZALNETORWideAddCharR_result;
+			}
+			
+			public static ss ZALNETORWideAddSpaceL([In] ss aValue, i i)
+			{
+				ss ZALNETORWideAddSpaceL_result = default(ss);
+				ZALNETORWideAddSpaceL_result = Unit.ZALNETORWideAddCharL(aValue, i, '\x20');
+				return ZALNETORWideAddSpaceL_result;
+			}
+			
+			public static ss ZALNETORWideAddSpaceR([In] ss aValue, i i)
+			{
+				ss ZALNETORWideAddSpaceR_result = default(ss);
+				ZALNETORWideAddSpaceR_result = Unit.ZALNETORWideAddCharR(aValue, i, '\x20');
+				return ZALNETORWideAddSpaceR_result;
+			}
+			
+			public static ss ZALNETORWideAddZeroL([In] ss aValue, i i)
+			{
+				ss ZALNETORWideAddZeroL_result = default(ss);
+				ZALNETORWideAddZeroL_result = Unit.ZALNETORWideAddCharL(aValue, i, '\x30');
+				return ZALNETORWideAddZeroL_result;
+			}
+			
+			public static ss ZALNETORWideAddZeroR([In] ss aValue, i i)
+			{
+				ss ZALNETORWideAddZeroR_result = default(ss);
+				ZALNETORWideAddZeroR_result = Unit.ZALNETORWideAddCharR(aValue, i, '\x30');
+				return ZALNETORWideAddZeroR_result;
+			}
+			
+			public static ss ZALNETORWideCodeInt([In] i[] X, c delimiter)
+			{
+				ss ZALNETORWideCodeInt_result = default(ss);
+				ss it = Borland.Vcl.SysUtils.Unit.IntToStr(X[0]);
+				if (!(System.IntPtr.Size == (i)1))
+					for (i i = 1; i <= (X == null ? (i)0 : X.Length) - 1; i++)
+					{
+						it += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter) + Borland.Vcl.SysUtils.Unit.IntToStr(X[i]);
+					}
+				ZALNETORWideCodeInt_result = it;
+				return ZALNETORWideCodeInt_result;
+			}
+			
+			public static ss ZALNETORWideCodeString([In] ss[] X, c delimiter)
+			{
+				ss ZALNETORWideCodeString_result = default(ss);
+				ss it = X[0];
+				if (!(System.IntPtr.Size == (i)1))
+					for (i i = 1; i <= (X == null ? (i)0 : X.Length) - 1; i++)
+					{
+						it += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter) + X[i];
+					}
+				ZALNETORWideCodeString_result = it;
+				return ZALNETORWideCodeString_result;
+			}
+			
+			public static i ZALNETORWideGetCodedCount([In] ss aValue, c delimiter)
+			{
+				i p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
+				i ZALNETORWideGetCodedCount_result = default(i);
+				ZALNETORWideGetCodedCount_result = (i)0;
+				if (p == (i)0)
+				{
+					if ((aValue == null ? (i)0 : aValue.Length) > (i)0)
+						ZALNETORWideGetCodedCount_result = (i)1;
+				}
+				else
+				{
+					ZALNETORWideGetCodedCount_result = (i)1;
+					ss s = aValue;
+					while (p != (i)0)
+					{
+						Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, p - 1, '\x0');
+						p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), s);
+						ZALNETORWideGetCodedCount_result += (i)1;
+					}
+				}
+				return ZALNETORWideGetCodedCount_result;
+			}
+			
+			public static void ZALNETORWideSetCodedString(ref ss aValue, [In] ss partStr, c delimiter, i index)
+			{
+				i ps = (i)0;
+				i p = (i)0;
+				i cnt = (i)0;
+				i Len = (i)0;
+				ps = (i)1;
+				while ((cnt < index) && (ps <= (aValue == null ? (i)0 : aValue.Length)))
+				{
+					if (aValue[ps - 1] == delimiter)
+						cnt += (i)1;
+					ps += (i)1;
+				}
+				p = ps;
+				while ((cnt < index + (i)1) && (p <= (aValue == null ? (i)0 : aValue.Length)))
+				{
+					if (aValue[p - 1] == delimiter)
+						cnt += (i)1;
+					p += (i)1;
+				}
+				if ((p != ps) && (aValue[p - 1 - 1] == delimiter))
+					p = p - (i)1;
+				if (index > cnt)
+				{
+					for (i i = cnt; i <= index - 1; i++)
+					{
+						aValue += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter);
+					}
+					ps += index - cnt;
+					p += index - cnt;
+				}
+				Len = p - ps;
+				Borland.Delphi.System.Unit.__n69a0037439630d3c9fbaef53(ref aValue, ps, Len);
+				Borland.Delphi.System.Unit.__n82cadd7a30a501b551c24b94(partStr, ref aValue, ps);
+				return;
+			}
+			
+			public static i ZALNETORWideGetCodedInt([In] ss aValue, c delimiter, i index)
+			{
+				ss t = Unit.ZALNETORWideGetCodedString(aValue, delimiter, index);
+				i ZALNETORWideGetCodedInt_result = default(i);
+				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(t, "") == (i)0)
+					ZALNETORWideGetCodedInt_result = (i)( - 1);
+				else
+					ZALNETORWideGetCodedInt_result = Borland.Vcl.SysUtils.Unit.StrToInt(t);
+				return ZALNETORWideGetCodedInt_result;
+			}
+			
+			public static ss ZALNETORWideGetCodedString([In] ss aValue, c delimiter, i index)
+			{
+				i posdelim1 = (i)0;
+				i p = (i)0;
+				i ps = (i)0;
+				ss ZALNETORWideGetCodedString_result = default(ss);
+				ZALNETORWideGetCodedString_result = "";
+				posdelim1 = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
+				if (index == (i)0)
+					if (posdelim1 == (i)0)
+						ZALNETORWideGetCodedString_result = aValue;
+					else
+						ZALNETORWideGetCodedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, posdelim1 - 1);
+				else if (posdelim1 != (i)0)
+				{
+					p = (i)0;
+					ss s = aValue;
+					while (true)
+					{
+						Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, posdelim1 - 1, '\x0');
+						ps = posdelim1 + 1;
+						posdelim1 = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), s);
+						p += (i)1;
+						if (p == index)
+						{
+							if (posdelim1 == (i)0)
+								posdelim1 = (aValue == null ? (i)0 : aValue.Length) + (i)1;
+							ZALNETORWideGetCodedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, ps, posdelim1 - ps);
+							break;
+						}if (posdelim1 == (i)0)
+							break;
+					}
+				}
+				return ZALNETORWideGetCodedString_result;
+			}
+			
+			public static i ZALNETORWideCount([In] ss aValue, [In] c search)
+			{
+				i ZALNETORWideCount_result = default(i);
+				ZALNETORWideCount_result = Unit.ZALNETORAnsiCount(aValue, search);
+				return ZALNETORWideCount_result;
+			}
+			
+			public static i ZALNETORWideBackPos(c c, [In] ss s)
+			{
+				i ZALNETORWideBackPos_result = default(i);
+				ZALNETORWideBackPos_result = Unit.ZALNETORAnsiBackPos(c, s);
+				return ZALNETORWideBackPos_result;
+			}
+			
+			public static b ZALNETORWideEmpty([In] ss aValue)
+			{
+				b ZALNETORWideEmpty_result = default(b);
+				ZALNETORWideEmpty_result = Unit.ZALNETORAnsiEmpty(aValue);
+				return ZALNETORWideEmpty_result;
+			}
+			
+			public static ss ZALNETORWideFillString(i i, c w)
+			{
+				ss ZALNETORWideFillString_result = default(ss);
+				ZALNETORWideFillString_result = Unit.ZALNETORAnsiFillString(i, w);
+				return ZALNETORWideFillString_result;
+			}
+			
+			public static ss ZALNETORWideCenterString([In] ss S, i Len)
+			{
+				ss ZALNETORWideCenterString_result = default(ss);
+				if ((S == null ? (i)0 : S.Length) < Len)
+				{
+					ZALNETORWideCenterString_result = (Unit.ZALNETORWideFillString(Len / (i)2 - (S == null ? (i)0 : S.Length) / (i)2, '\x20')) + S;
+					ZALNETORWideCenterString_result += Unit.ZALNETORWideFillString(Len - (ZALNETORWideCenterString_result == null ? (i)0 : ZALNETORWideCenterString_result.Length), '\x20');
+				}
+				else
+					ZALNETORWideCenterString_result = S;
+				return ZALNETORWideCenterString_result;
+			}
+			
+			public static ss ZALNETORWideMakeSpace(i i)
+			{
+				ss ZALNETORWideMakeSpace_result = default(ss);
+				ZALNETORWideMakeSpace_result = Unit.ZALNETORWideFillString(i, '\x20');
+				return ZALNETORWideMakeSpace_result;
+			}
+			
+			public static ss ZALNETORWideSlashRemove([In] ss aValue)
+			{
+				ss s = default(ss);
+				ss ZALNETORWideSlashRemove_result = default(ss);
+				s = aValue;
+				if (!(Unit.ZALNETORWideEmpty(aValue)))
+					if (s[(s == null ? (i)0 : s.Length) - (i)1 + (i)1 - 1] == '\\')
+						s = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(s, (i)1, (s == null ? (i)0 : s.Length) - 1);
+				ZALNETORWideSlashRemove_result = s;
+				return ZALNETORWideSlashRemove_result;
+			}
+			
+			public static ss ZALNETORWideSlashAdd([In] ss aValue)
+			{
+				ss ZALNETORWideSlashAdd_result = default(ss);
+				ss s;
+				s = aValue;
+				if ((Unit.ZALNETORWideEmpty(s)) || (s[(s == null ? (i)0 : s.Length) - (i)1 + (i)1 - 1] != '\\'))
+					s = s + "\\";
+				ZALNETORWideSlashAdd_result = s;
+				return ZALNETORWideSlashAdd_result;
+			}
+			
+			public static ss ZALNETORWideReplaceChar([In] ss aValue, c toReplace, c Replace)
+			{
+				i i = 0;
+				ss s = default(ss);
+				ss ZALNETORWideReplaceChar_result = default(ss);
+				s = aValue;
+				for (i = (i)1; i <= (s == null ? (i)0 : s.Length); i++)
+				{
+					if (s[i - 1] == toReplace)
+						Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, i - 1, Replace);
+				}
+				ZALNETORWideReplaceChar_result = s;
+				return ZALNETORWideReplaceChar_result;
+			}
+			
+			public static ss ZALNETORWideTrimL([In] ss aValue)
+			{
+				i i = 0;
+				i length = default(i);
+				ss ZALNETORWideTrimL_result = default(ss);
+				length = aValue == null ? (i)0 : aValue.Length;
+				i = (i)1;
+				// Codes at or below 32 count as whitespace here, as in the emptiness check.
+				while ((i <= length) && (aValue[i - 1] <= '\x20'))
+				{
+					i++;
+				}
+				ZALNETORWideTrimL_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, i, length - i + (i)1);
+				return ZALNETORWideTrimL_result;
+			}
+			
+			public static ss ZALNETORWideTrimR([In] ss aValue)
+			{
+				i length = default(i);
+				ss ZALNETORWideTrimR_result = default(ss);
+				length = aValue == null ? (i)0 : aValue.Length;
+				while ((length > (i)0) && (aValue[length - 1] <= '\x20'))
+				{
+					length--;
+				}
+				ZALNETORWideTrimR_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, length);
+				return ZALNETORWideTrimR_result;
+			}
+			
+			public static ss ZALNETORWideTrim([In] ss aValue)
+			{
+				i i = 0;
+				i length = default(i);
+				ss ZALNETORWideTrim_result = default(ss);
+				length = aValue == null ? (i)0 : aValue.Length;
+				i = (i)1;
+				while ((i <= length) && (aValue[i - 1] <= '\x20'))
+				{
+					i++;
+				}
+				// The value is all whitespace. Returning here also means the right-hand loop below
+				// can rely on a non-space character and needs no lower bound.
+				if (i > length)
+					return "";
+				while (aValue[length - 1] <= '\x20')
+				{
+					length--;
+				}
+				ZALNETORWideTrim_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, i, length - i + (i)1);
+				return ZALNETORWideTrim_result;
+			}
+			
+			public static ss ZALNETORWideGetFirstString([In] ss aValue, c delimiter)
+			{
+				i p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
+				ss ZALNETORWideGetFirstString_result = default(ss);
+				if (p == (i)0)
+					ZALNETORWideGetFirstString_result = aValue;
+				else
+					ZALNETORWideGetFirstString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, p - 1);
+				return ZALNETORWideGetFirstString_result;
+			}
+			
+			public static ss ZALNETORWideGetLastString([In] ss aValue, c delimiter)
+			{
+				i p = Unit.ZALNETORWideBackPos(delimiter, aValue);
+				ss ZALNETORWideGetLastString_result = default(ss);
+				if (p == (i)0)
+					ZALNETORWideGetLastString_result = aValue;
+				else
+					ZALNETORWideGetLastString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, p + (i)1, (aValue == null ? (i)0 : aValue.Length));
+				return ZALNETORWideGetLastString_result;
+			}
+			
+			public static ss ZALNETORWideGetSecondString([In] ss aValue, c delimiter)
+			{
+				i fp = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
+				ss ZALNETORWideGetSecondString_result = default(ss);
+				if (fp == (i)0)
+					ZALNETORWideGetSecondString_result = aValue;
+				else
+					ZALNETORWideGetSecondString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, fp + (i)1, (aValue == null ? (i)0 : aValue.Length));
+				return ZALNETORWideGetSecondString_result;
+			}
+			
+			public static ss ZALNETORWideGetRightTrimmedString([In] ss aValue, c delimiter)
+			{
+				i p = Unit.ZALNETORWideBackPos(delimiter, aValue);
+				ss ZALNETORWideGetRightTrimmedString_result = default(ss);
+				if (p == (i)0)
+					ZALNETORWideGetRightTrimmedString_result = aValue;
+				else
+					ZALNETORWideGetRightTrimmedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, p - 1);
+				return ZALNETORWideGetRightTrimmedString_result;
+			}
+			
+			public static ss ZALNETORWideAddDelimiter(ss s, c delimiter)
+			{
+				ss ZALNETORWideAddDelimiter_result = default(ss);
+				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(s, "") != (i)0)
+					ZALNETORWideAddDelimiter_result = s + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter);
+				else
+					ZALNETORWideAddDelimiter_result = s;
+				return ZALNETORWideAddDelimiter_result;
+			}
+			
+			public static i ZALNETORWideScanToNumber([In] ss aValue)
+			{
+				i i = 0;
+				i ZALNETORWideScanToNumber_result = default(i);
+				i = (i)1;
+				while ((i <= (aValue == null ? (i)0 : aValue.Length)) && !(((ui)aValue[i - 1] >= (ui)48) && ((ui)aValue[i - 1] < (ui)58)))
+				{
+					if ((((i)aValue[i - 1] <= (i)256) && (Borland.Delphi.System.Unit.__n46ad78fe9814556cf167f535(Borland.Vcl.SysUtils.Unit.LeadBytes, (i)(u)aValue[i - 1], (i)32))))
+						i++;
+					i++;
+				}
+				if (i > (aValue == null ? (i)0 : aValue.Length))
+					i = (i)0;
+				ZALNETORWideScanToNumber_result = i;
+				return ZALNETORWideScanToNumber_result;
+			}
+			
+			public static b ZALNETORWideRemoveEmptyLines(TStrings list)
+			{
+				i i = 0;
+				b ZALNETORWideRemoveEmptyLines_result = default(b);
+				ZALNETORWideRemoveEmptyLines_result = false;
+				if (list != null)
+				{
+					list.BeginUpdate();
+					try
+					{
+						for (i = list.Count - 1; i >= (i)0; i--)
+						{
+							if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Unit.ZALNETORWideTrim(list.get_Strings(i)), "") == (i)0)
+								list.Delete(i);
+						}
+					}finally
+					{
+						list.EndUpdate();
+					}  ZALNETORWideRemoveEmptyLines_result = true;
+				}
+				return ZALNETORWideRemoveEmptyLines_result;
+			}
+			
+			public static void ZALNETORWideParseToStrList([In] ss w, [In] c delimiter, TStrings list)
+			{
+				Unit.ZALNETORAnsiParseToStrList(w, delimiter, list);
+				return;
+			}
+			
+			public static void ZALNETORWideGetDivider(TStrings dest, [In] i aValue)
+			{
+				i i = 0;
+				i Half = (i)0;
+				i Cofactor = (i)0;
+				TStringList temp = default(TStringList);
+				ss tstr = default(ss);
+				if (dest != null)
+				{
+					dest.Clear();
+					temp = new Borland.Vcl.Classes.TStringList();
+					try
+					{
+						temp.Sorted = true;
+						temp.Duplicates = TDuplicates.dupIgnore;
+						Half = aValue / (i)2;
+						for (i = (i)1; i <= Half; i++)
+						{
+							if (aValue % i == (i)0)
+							{
+								Cofactor = aValue / i;
+								tstr = Borland.Vcl.SysUtils.Unit.IntToStr(i);
+								temp.Add(Unit.ZALNETORWideMakeSpace((i)6 - (tstr == null ? (i)0 : tstr.Length)) + tstr);
+								tstr = Borland.Vcl.SysUtils.Unit.IntToStr(Cofactor);
+								temp.Add(Unit.ZALNETORWideMakeSpace((i)6 - (tstr == null ? (i)0 : tstr.Length)) + tstr);
+								if (i >= Cofactor)
+								{
+									break;
+								}
+							}
+						}
+						for (i = (i)0; i <= temp.Count - 1; i++)
+						{
+							dest.Add(Unit.ZALNETORWideTrimL(temp.get_Strings(i)));
+						}
+					}finally
+					{
+						temp.Free();
+					}  }
+			}
+			
+			public static i ZALNETORWidePosEx([In] ss substr, [In] ss s, i Index)
+			{
+				i i = 0;
+				i j = 0;
+				i L = default(i);
+				i l1 = default(i);
+				i ZALNETORWidePosEx_result = default(i);
+				// Index 1 is a plain Pos. Otherwise the search starts at the 1-based Index, and
+				// the first character is matched before the rest.
+				if (Index == (i)1)
+					ZALNETORWidePosEx_result = Borland.Delphi.System.Unit.Pos(substr, s);
+				else
+				{
+					i = Index;
+					L = substr == null ? (i)0 : substr.Length;
+					l1 = ((s == null ? (i)0 : s.Length) - L) + (i)1;
+					ZALNETORWidePosEx_result = (i)0;
+					while (i <= l1)
+					{
+						if (s[i - 1] == substr[(i)1 - 1])
+						{
+							for (j = (i)1; (j < L) && (s[i + j - 1] == substr[j + (i)1 - 1]); j++)
+							{
+							}
+							if (j == L)
+							{
+								ZALNETORWidePosEx_result = i;
+								break;
+							}}
+						i++;
+					}}
+				return ZALNETORWidePosEx_result;
+			}
+			
+			public static ss ZALNETORWideReplaceStr([In] ss S, [In] ss Srch, [In] ss Replace)
+			{
+				i p = default(i);
+				i f = default(i);
+				i l = default(i);
+				ss Result = default(ss);
+				ss su = default(ss);
+				ss ZALNETORWideReplaceStr_result = default(ss);
+				Result = "";
+				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(S, "") != (i)0)
+				{
+					su = Unit.ZALNETORWideUpperCase(S);
+					f = (i)1;
+					l = Srch == null ? (i)0 : Srch.Length;
+					do
+					{
+						p = Unit.ZALNETORWidePosEx(Unit.ZALNETORWideUpperCase(Srch), su, f);
+						if (p > (i)0)
+							Result += (Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(S, f, p - f) + Replace);
+						else
+							Result += Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(S, f, (S == null ? (i)0 : S.Length) - f + (i)1);
+						f = p + l;
+					}while (p > (i)0);
+				}
+				ZALNETORWideReplaceStr_result = Result;
+				return ZALNETORWideReplaceStr_result;
+			}
+			
+			/// <summary>
+			/// Layout: a 4-byte character count, then the UTF-16 bytes (2 per character). An empty
+			/// value writes only a zero count.
+			/// </summary>
+			public static b ZALNETORWideWriteStringToStream(TStream S, [In] ss Str)
+			{
+				i l = default(i);
+				b ZALNETORWideWriteStringToStream_result = default(b);
+				try
+				{
+					if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Str, "") != (i)0)
+					{
+						l = Str == null ? (i)0 : Str.Length;
+						byte[] flags = System.Text.Encoding.Unicode.GetBytes(Str);
+						S.WriteBuffer(l, 4);
+						S.WriteBuffer(flags, flags != null ? flags.Length : (i)0);
+					}
+					else
+					{
+						l = (i)0;
+						S.WriteBuffer(l, 4);
+					}
+					ZALNETORWideWriteStringToStream_result = true;
+				}catch (System.Exception)
+				{
+					ZALNETORWideWriteStringToStream_result = false;
+				}  return ZALNETORWideWriteStringToStream_result;
+			}
+			
+			/// <summary>
+			/// Reads the layout above. The byte length is count × 2. A count of 0 or less leaves
+			/// Str as "". Any failure returns false.
+			/// </summary>
+			public static b ZALNETORWideReadStringFromStream(TStream S, ref ss Str)
+			{
+				i l = default(i);
+				byte[] v;
+				i LE = default(i);
+				i G = default(i);
+				b ZALNETORWideReadStringFromStream_result = default(b);
+				try
+				{
+					Str = "";
+					S.ReadBuffer(ref l, 4);
+					if (l > (i)0)
+					{
+						G = l << (i)1;
+						if (G < (i)0)
+							LE = (i)0;
+						else
+							LE = G;
+						v = new byte[LE];
+						S.ReadBuffer(v, l << (i)1);
+						Str = System.Text.Encoding.Unicode.GetString((v));
+					}
+					ZALNETORWideReadStringFromStream_result = true;
+				}catch (System.Exception)
+				{
+					ZALNETORWideReadStringFromStream_result = false;
+				}  return ZALNETORWideReadStringFromStream_result;
+			}
+			
+			public static i ZALNETORWideH2D([In] ss S)
+			{
+				i ZALNETORWideH2D_result = default(i);
+				ZALNETORWideH2D_result = Unit.ZALNETORAnsiH2D(S);
+				return ZALNETORWideH2D_result;
+			}
+			
+			public static i ZALNETORWideH2DDef([In] ss S, i Def)
+			{
+				i ZALNETORWideH2DDef_result = default(i);
+				try
+				{
+					ZALNETORWideH2DDef_result = Unit.ZALNETORWideH2D(S);
+				}catch (System.Exception)
+				{
+					ZALNETORWideH2DDef_result = Def;
+				}  return ZALNETORWideH2DDef_result;
+			}
+			
+			public static b ZALNETORWideStrStartsWith([In] ss Source, [In] ss Seq, [DefaultParameterValue((i)1)] i SourceIndex)
+			{
+				b ZALNETORWideStrStartsWith_result = default(b);
+				ZALNETORWideStrStartsWith_result = Unit.ZALNETORAnsiStrStartsWith(Source, Seq, SourceIndex);
+				return ZALNETORWideStrStartsWith_result;
+			}
+			
+			public static b ZALNETORWideContainsAt([In] ss Source, i Index, [In] ss Seq)
+			{
+				b ZALNETORWideContainsAt_result = default(b);
+				ZALNETORWideContainsAt_result = Unit.ZALNETORAnsiContainsAt(Source, Index, Seq);
+				return ZALNETORWideContainsAt_result;
+			}
+			
+			public static i ZALNETORWideLastPos([In] ss SubStr, [In] ss Strn)
+			{
+				i ZALNETORWideLastPos_result = default(i);
+				// Searches backwards from the end of Strn and returns SearchBuf's result.
+				ZALNETORWideLastPos_result = Borland.Vcl.StrUtils.Unit.SearchBuf(Strn, (Strn == null ? (i)0 : Strn.Length), Strn == null ? (i)0 : Strn.Length, SubStr, default(TStringSearchOptions));
+				return ZALNETORWideLastPos_result;
+			}
+			
+			public static ss ZALNETORWideExtractStr(ref ss S, i SPos, i SLen)
+			{
+				ss ZALNETORWideExtractStr_result = default(ss);
+				ZALNETORWideExtractStr_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(S, SPos, SLen);
+				Borland.Delphi.System.Unit.__n69a0037439630d3c9fbaef53(ref S, SPos, SLen);
+				return ZALNETORWideExtractStr_result;
+			}
+			
+			public static ss ZALNETORWideUpperCase([In] ss Str)
+			{
+				ss ZALNETORWideUpperCase_result = default(ss);
+				ZALNETORWideUpperCase_result = Unit.ZALNETORAnsiUpperCase(Str);
+				return ZALNETORWideUpperCase_result;
+			}
+			
+			public static ss ZALNETORWideLowerCase([In] ss Str)
+			{
+				ss ZALNETORWideLowerCase_result = default(ss);
+				ZALNETORWideLowerCase_result = Unit.ZALNETORAnsiLowerCase(Str);
+				return ZALNETORWideLowerCase_result;
+			}
+			
+			public static i ZALNETORWideStringToStream([In] ss Str, TStream Stream)
+			{
+				i ZALNETORWideStringToStream_result = default(i);
+				byte[] vf = Borland.Delphi.System.Unit.WideBytesOf(Str);
+				ZALNETORWideStringToStream_result = Stream.Write(vf, vf != null ? vf.Length : (i)0);
+				return ZALNETORWideStringToStream_result;
+			}
+			
+			public static ss ZALNETORWideStreamToString(TStream Stream, i Size)
+			{
+				byte[] v;
+				i LA = default(i);
+				ss ZALNETORWideStreamToString_result = default(ss);
+				if (Size < (i)0)
+					LA = (i)0;
+				else
+					LA = Size;
+				v = new byte[LA];
+				Stream.Read(ref v, Size);
+				ZALNETORWideStreamToString_result = Borland.Delphi.System.Unit.WideStringOf(v);
+				return ZALNETORWideStreamToString_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORAddCharL([In] [TLMDString] ss aValue, i i, c c)
+			{
+				ss ZALNETORAddCharL_result = default(ss);
+				ZALNETORAddCharL_result = Unit.ZALNETORWideAddCharL(aValue, i, c);
+				return ZALNETORAddCharL_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORAddCharR([In] [TLMDString] ss aValue, i i, c c)
+			{
+				ss ZALNETORAddCharR_result = default(ss);
+				ZALNETORAddCharR_result = Unit.ZALNETORWideAddCharR(aValue, i, c);
+				return ZALNETORAddCharR_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORAddSpaceL([In] [TLMDString] ss aValue, i i)
+			{
+				ss ZALNETORAddSpaceL_result = default(ss);
+				ZALNETORAddSpaceL_result = Unit.ZALNETORWideAddSpaceL(aValue, i);
+				return ZALNETORAddSpaceL_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORAddSpaceR([In] [TLMDString] ss aValue, i i)
+			{
+				ss ZALNETORAddSpaceR_result = default(ss);
+				ZALNETORAddSpaceR_result = Unit.ZALNETORWideAddSpaceR(aValue, i);
+				return ZALNETORAddSpaceR_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORAddZeroL([In] [TLMDString] ss aValue, i i)
+			{
+				ss ZALNETORAddZeroL_result = default(ss);
+				ZALNETORAddZeroL_result = Unit.ZALNETORWideAddZeroL(aValue, i);
+				return ZALNETORAddZeroL_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORAddZeroR([In] [TLMDString] ss aValue, i i)
+			{
+				ss ZALNETORAddZeroR_result = default(ss);
+				ZALNETORAddZeroR_result = Unit.ZALNETORWideAddZeroR(aValue, i);
+				return ZALNETORAddZeroR_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORCodeInt([In] i[] X, c delimiter)
+			{
+				ss ZALNETORCodeInt_result = default(ss);
+				ZALNETORCodeInt_result = Unit.ZALNETORWideCodeInt(X, delimiter);
+				return ZALNETORCodeInt_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORCodeString([In] ss[] X, c delimiter)
+			{
+				i i = 0;
+				ss[] Xw = default(ss[]);
+				ss ZALNETORCodeString_result = default(ss);
+				// Copies the items into a new array before joining. X must not be empty.
+				Xw = new ss[X == null ? (i)0 : X.Length];
+				for (i = (i)0; i <= (X == null ? (i)0 : X.Length) - 1; i++)
+				{
+					Xw[i] = X[i];
+				}
+				ZALNETORCodeString_result = Unit.ZALNETORWideCodeString(Xw, delimiter);
+				return ZALNETORCodeString_result;
+			}
+			
+			public static i ZALNETORGetCodedCount([In] [TLMDString] ss aValue, c delimiter)
+			{
+				i ZALNETORGetCodedCount_result = default(i);
+				ZALNETORGetCodedCount_result = Unit.ZALNETORWideGetCodedCount(aValue, delimiter);
+				return ZALNETORGetCodedCount_result;
+			}
+			
+			public static void ZALNETORSetCodedString([TLMDString] ref ss aValue, [In] [TLMDString] ss partStr, c delimiter, i index)
+			{
+				ss s = aValue;
+				Unit.ZALNETORWideSetCodedString(ref s, partStr, delimiter, index);
+				aValue = s;
+				return;
+			}
+			
+			public static i ZALNETORGetCodedInt([In] [TLMDString] ss aValue, c delimiter, i index)
+			{
+				i ZALNETORGetCodedInt_result = default(i);
+				ZALNETORGetCodedInt_result = Unit.ZALNETORWideGetCodedInt(aValue, delimiter, index);
+				return ZALNETORGetCodedInt_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORGetCodedString([In] [TLMDString] ss aValue, c delimiter, i index)
+			{
+				ss ZALNETORGetCodedString_result = default(ss);
+				ZALNETORGetCodedString_result = Unit.ZALNETORWideGetCodedString(aValue, delimiter, index);
+				return ZALNETORGetCodedString_result;
+			}
+			
+			public static i ZALNETORCount([In] [TLMDString] ss aValue, [In] c search)
+			{
+				i ZALNETORCount_result = default(i);
+				ZALNETORCount_result = Unit.ZALNETORWideCount(aValue, search);
+				return ZALNETORCount_result;
+			}
+			
+			public static i ZALNETORBackPos(c c, [In] [TLMDString] ss s)
+			{
+				i ZALNETORBackPos_result = default(i);
+				ZALNETORBackPos_result = Unit.ZALNETORWideBackPos(c, s);
+				return ZALNETORBackPos_result;
+			}
+			
+			public static b ZALNETOREmpty([In] [TLMDString] ss aValue)
+			{
+				b ZALNETOREmpty_result = default(b);
+				ZALNETOREmpty_result = Unit.ZALNETORWideEmpty(aValue);
+				return ZALNETOREmpty_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORFillString(i i, c w)
+			{
+				ss ZALNETORFillString_result = default(ss);
+				ZALNETORFillString_result = Unit.ZALNETORWideFillString(i, w);
+				return ZALNETORFillString_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORCenterString([In] [TLMDString] ss S, i Len)
+			{
+				ss ZALNETORCenterString_result = default(ss);
+				ZALNETORCenterString_result = Unit.ZALNETORWideCenterString(S, Len);
+				return ZALNETORCenterString_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORMakeSpace(i i)
+			{
+				ss ZALNETORMakeSpace_result = default(ss);
+				ZALNETORMakeSpace_result = Unit.ZALNETORWideMakeSpace(i);
+				return ZALNETORMakeSpace_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORSlashRemove([In] [TLMDString] ss aValue)
+			{
+				ss ZALNETORSlashRemove_result = default(ss);
+				ZALNETORSlashRemove_result = Unit.ZALNETORWideSlashRemove(aValue);
+				return ZALNETORSlashRemove_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORSlashAdd([In] [TLMDString] ss aValue)
+			{
+				ss ZALNETORSlashAdd_result = default(ss);
+				ZALNETORSlashAdd_result = Unit.ZALNETORWideSlashAdd(aValue);
+				return ZALNETORSlashAdd_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORReplaceChar([In] [TLMDString] ss aValue, c toReplace, c Replace)
+			{
+				ss ZALNETORReplaceChar_result = default(ss);
+				ZALNETORReplaceChar_result = Unit.ZALNETORWideReplaceChar(aValue, toReplace, Replace);
+				return ZALNETORReplaceChar_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORTrimL([In] [TLMDString] ss aValue)
+			{
+				ss ZALNETORTrimL_result = default(ss);
+				ZALNETORTrimL_result = Unit.ZALNETORWideTrimL(aValue);
+				return ZALNETORTrimL_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORTrimR([In] [TLMDString] ss aValue)
+			{
+				ss ZALNETORTrimR_result = default(ss);
+				ZALNETORTrimR_result = Unit.ZALNETORWideTrimR(aValue);
+				return ZALNETORTrimR_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORTrim([In] [TLMDString] ss aValue)
+			{
+				ss ZALNETORTrim_result = default(ss);
+				ZALNETORTrim_result = Unit.ZALNETORWideTrim(aValue);
+				return ZALNETORTrim_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORGetFirstString([In] [TLMDString] ss aValue, c delimiter)
+			{
+				ss ZALNETORGetFirstString_result = default(ss);
+				ZALNETORGetFirstString_result = Unit.ZALNETORWideGetFirstString(aValue, delimiter);
+				return ZALNETORGetFirstString_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORGetLastString([In] [TLMDString] ss aValue, c delimiter)
+			{
+				ss ZALNETORGetLastString_result = default(ss);
+				ZALNETORGetLastString_result = Unit.ZALNETORWideGetLastString(aValue, delimiter);
+				return ZALNETORGetLastString_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORGetSecondString([In] [TLMDString] ss aValue, c delimiter)
+			{
+				ss ZALNETORGetSecondString_result = default(ss);
+				ZALNETORGetSecondString_result = Unit.ZALNETORWideGetSecondString(aValue, delimiter);
+				return ZALNETORGetSecondString_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORGetRightTrimmedString([In] [TLMDString] ss aValue, c delimiter)
+			{
+				ss ZALNETORGetRightTrimmedString_result = default(ss);
+				ZALNETORGetRightTrimmedString_result = Unit.ZALNETORWideGetRightTrimmedString(aValue, delimiter);
+				return ZALNETORGetRightTrimmedString_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORAddDelimiter([TLMDString] ss s, c delimiter)
+			{
+				ss ZALNETORAddDelimiter_result = default(ss);
+				ZALNETORAddDelimiter_result = Unit.ZALNETORWideAddDelimiter(s, delimiter);
+				return ZALNETORAddDelimiter_result;
+			}
+			
+			public static i ZALNETORScanToNumber([In] [TLMDString] ss aValue)
+			{
+				i ZALNETORScanToNumber_result = default(i);
+				ZALNETORScanToNumber_result = Unit.ZALNETORWideScanToNumber(aValue);
+				return ZALNETORScanToNumber_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORCharArrayToString([In] c[] Arr, i AStart, i ACount)
+			{
+				ss ZALNETORCharArrayToString_result = default(ss);
+				// An ACount of 0 returns "" without touching Arr or AStart.
+				if (ACount != (i)0)
+					ZALNETORCharArrayToString_result = new System.String(Arr, AStart, ACount);
+				else
+					ZALNETORCharArrayToString_result = "";
+				return ZALNETORCharArrayToString_result;
+			}
+			
+			public static b ZALNETORRemoveEmptyLines(TStrings list)
+			{
+				b ZALNETORRemoveEmptyLines_result = default(b);
+				ZALNETORRemoveEmptyLines_result = Unit.ZALNETORWideRemoveEmptyLines(list);
+				return ZALNETORRemoveEmptyLines_result;
+			}
+			
+			public static void ZALNETORParseToStrList([In] [TLMDString] ss w, [In] c delimiter, TStrings list)
+			{
+				Unit.ZALNETORAnsiParseToStrList(w, delimiter, list);
+				return;
+			}
+			
+			public static void ZALNETORGetDivider(TStrings dest, [In] i aValue)
+			{
+				Unit.ZALNETORWideGetDivider(dest, aValue);
+				return;
+			}
+			
+			public static i ZALNETORPosEx([In] [TLMDString] ss substr, [In] [TLMDString] ss s, i Index)
+			{
+				i ZALNETORPosEx_result = default(i);
+				ZALNETORPosEx_result = Unit.ZALNETORWidePosEx(substr, s, Index);
+				return ZALNETORPosEx_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORReplaceStr([In] [TLMDString] ss S, [In] [TLMDString] ss Srch, [In] [TLMDString] ss Replace)
+			{
+				ss ZALNETORReplaceStr_result = default(ss);
+				ZALNETORReplaceStr_result = Unit.ZALNETORWideReplaceStr(S, Srch, Replace);
+				return ZALNETORReplaceStr_result;
+			}
+			
+			public static b ZALNETORWriteStringToStream(TStream S, [In] [TLMDString] ss Str)
+			{
+				b ZALNETORWriteStringToStream_result = default(b);
+				ZALNETORWriteStringToStream_result = Unit.ZALNETORWideWriteStringToStream(S, Str);
+				return ZALNETORWriteStringToStream_result;
+			}
+			
+			public static b ZALNETORReadStringFromStream(TStream S, [TLMDString] ref ss Str)
+			{
+				b ZALNETORReadStringFromStream_result = default(b);
+				ss ws = default(ss);
+				ZALNETORReadStringFromStream_result = Unit.ZALNETORWideReadStringFromStream(S, ref ws);
+				Str = ws;
+				return ZALNETORReadStringFromStream_result;
+			}
+			
+			public static i LMDH2D([In] [TLMDString] ss S)
+			{
+				i LMDH2D_result = default(i);
+				LMDH2D_result = Unit.ZALNETORWideH2D(S);
+				return LMDH2D_result;
+			}
+			
+			public static i LMDH2DDef([In] [TLMDString] ss S, i Def)
+			{
+				i LMDH2DDef_result = default(i);
+				LMDH2DDef_result = Unit.ZALNETORWideH2DDef(S, Def);
+				return LMDH2DDef_result;
+			}
+			
+			public static b ZALNETORStrStartsWith([In] [TLMDString] ss Source, [In] [TLMDString] ss Seq, [DefaultParameterValue((i)1)] i SourceIndex)
+			{
+				b ZALNETORStrStartsWith_result = default(b);
+				ZALNETORStrStartsWith_result = Unit.ZALNETORWideStrStartsWith(Source, Seq, SourceIndex);
+				return ZALNETORStrStartsWith_result;
+			}
+			
+			public static b ZALNETORContainsAt([In] [TLMDString] ss Source, i Index, [In] [TLMDString] ss Seq)
+			{
+				b ZALNETORContainsAt_result = default(b);
+				ZALNETORContainsAt_result = Unit.ZALNETORWideContainsAt(Source, Index, Seq);
+				return ZALNETORContainsAt_result;
+			}
+			
+			public static i ZALNETORLastPos([In] [TLMDString] ss SubStr, [In] [TLMDString] ss Strn)
+			{
+				i ZALNETORLastPos_result = default(i);
+				ZALNETORLastPos_result = Unit.ZALNETORWideLastPos(SubStr, Strn);
+				return ZALNETORLastPos_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORExtractStr([TLMDString] ref ss S, i SPos, i SLen)
+			{
+				ss ZALNETORExtractStr_result = default(ss);
+				ss SWS = default(ss);
+				SWS = S;
+				ZALNETORExtractStr_result = Unit.ZALNETORWideExtractStr(ref SWS, SPos, SLen);
+				S = (SWS);
+				return ZALNETORExtractStr_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORUpperCase([In] [TLMDString] ss Str)
+			{
+				ss ZALNETORUpperCase_result = default(ss);
+				ZALNETORUpperCase_result = Unit.ZALNETORWideUpperCase(Str);
+				return ZALNETORUpperCase_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORLowerCase([In] [TLMDString] ss Str)
+			{
+				ss ZALNETORLowerCase_result = default(ss);
+				ZALNETORLowerCase_result = Unit.ZALNETORWideLowerCase(Str);
+				return ZALNETORLowerCase_result;
+			}
+			
+			public static c ZALNETORAnsiUpperCaseChar(c C)
+			{
+				c ZALNETORAnsiUpperCaseChar_result = default(c);
+				ZALNETORAnsiUpperCaseChar_result = c.ToUpper(C);
+				return ZALNETORAnsiUpperCaseChar_result;
+			}
+			
+			public static c ZALNETORAnsiLowerCaseChar(c C)
+			{
+				c ZALNETORAnsiLowerCaseChar_result = default(c);
+				ZALNETORAnsiLowerCaseChar_result = c.ToLower(C);
+				return ZALNETORAnsiLowerCaseChar_result;
+			}
+			
+			public static c ZALNETORWideUpperCaseChar(c C)
+			{
+				c ZALNETORWideUpperCaseChar_result = default(c);
+				ZALNETORWideUpperCaseChar_result = Unit.ZALNETORAnsiUpperCaseChar(C);
+				return ZALNETORWideUpperCaseChar_result;
+			}
+			
+			public static c ZALNETORWideLowerCaseChar(c C)
+			{
+				c ZALNETORWideLowerCaseChar_result = default(c);
+				ZALNETORWideLowerCaseChar_result = Unit.ZALNETORAnsiLowerCaseChar(C);
+				return ZALNETORWideLowerCaseChar_result;
+			}
+			
+			public static c ZALNETORUpperCaseChar(c C)
+			{
+				c ZALNETORUpperCaseChar_result = default(c);
+				ZALNETORUpperCaseChar_result = Unit.ZALNETORWideUpperCaseChar(C);
+				return ZALNETORUpperCaseChar_result;
+			}
+			
+			public static c ZALNETORLowerCaseChar(c C)
+			{
+				c ZALNETORLowerCaseChar_result = default(c);
+				ZALNETORLowerCaseChar_result = Unit.ZALNETORWideLowerCaseChar(C);
+				return ZALNETORLowerCaseChar_result;
+			}
+			
+			public static i ZALNETORStringToStream([In] [TLMDString] ss Str, TStream Stream)
+			{
+				i ZALNETORStringToStream_result = default(i);
+				ZALNETORStringToStream_result = Unit.ZALNETORWideStringToStream(Str, Stream);
+				return ZALNETORStringToStream_result;
+			}
+			
+			[return: TLMDString]
+			public static ss ZALNETORStreamToString(TStream Stream, i Size)
+			{
+				ss ZALNETORStreamToString_result = default(ss);
+				ZALNETORStreamToString_result = Unit.ZALNETORWideStreamToString(Stream, Size);
+				return ZALNETORStreamToString_result;
+			}
+			
+			public static b ZALNETORSameText([In] [TLMDString] ss S1, [In] [TLMDString] ss S2)
+			{
+				b ZALNETORSameText_result = default(b);
+				ZALNETORSameText_result = ZALNETOR.Vcl.ZALNETORUnicode.Unit.ZALNETORWideSameText(S1, S2);
+				return ZALNETORSameText_result;
+			}
+			
+			public static b ZALNETORAnsiSameText([In] ss Str1, [In] ss Str2)
+			{
+				b ZALNETORAnsiSameText_result = default(b);
+				ZALNETORAnsiSameText_result = Borland.Vcl.SysUtils.Unit.SameText(Str1, Str2);
+				return ZALNETORAnsiSameText_result;
+			}
+			
+			public static i ZALNETORCompareStr([In] [TLMDString] ss S1, [In] [TLMDString] ss S2)
+			{
+				i ZALNETORCompareStr_result = default(i);
+				ZALNETORCompareStr_result = Unit.ZALNETORWideCompareStr(S1, S2);
+				return ZALNETORCompareStr_result;
+			}
+			
+			public static i ZALNETORAnsiCompareStr([In] ss S1, [In] ss S2)
+			{
+				i ZALNETORAnsiCompareStr_result = default(i);
+				ZALNETORAnsiCompareStr_result = Borland.Vcl.SysUtils.Unit.AnsiCompareStr(S1, S2);
+				return ZALNETORAnsiCompareStr_result;
+			}
+			
+			public static i ZALNETORWideCompareStr([In] ss S1, [In] ss S2)
+			{
+				i ZALNETORWideCompareStr_result = default(i);
+				ZALNETORWideCompareStr_result = ZALNETOR.Vcl.ZALNETORUnicode.Unit.ZALNETORWideCompareStr(S1, S2);
+				return ZALNETORWideCompareStr_result;
+			}
+			
+			/// <summary>
+			/// Repeats Seq FLen times. A one-character Seq takes a fast path. Capacity is set ahead
+			/// of time to avoid growing the builder.
+			/// </summary>
+			public static ss ZALNETORAnsiMakeString(i FLen, ss Seq)
+			{
+				System.Text.StringBuilder sb = default(System.Text.StringBuilder);
+				ss ZALNETORAnsiMakeString_result = default(ss);
+				if ((Seq == null ? (i)0 : Seq.Length) == (i)1)
+					ZALNETORAnsiMakeString_result = Borland.Delphi.System.Unit.StringOfChar(Seq[0], FLen);
+				else
+				{
+					sb = new System.Text.StringBuilder();
+					sb.Capacity = FLen * (Seq == null ? (i)0 : Seq.Length);
+					for (FLen = FLen - 1; FLen >= (i)0; FLen--)
+					{
+						sb.Append(Seq);
+					}
+					ZALNETORAnsiMakeString_result = sb.ToString();
+				}
+				return ZALNETORAnsiMakeString_result;
+			}
+			
+			public static void os()
+			{
+			}
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace ZALNETOR.Vcl.LMDFMDrop {
+using Borland.Delphi.System;
+using Borland.Vcl.SysInit;
+using ZALNETOR.Vcl.ZALNETORComponent;
+
+using Borland.Vcl.Classes;
+using Borland.Vcl.FMShellAPI;
+/// <summary>
+/// fcount is the number of dropped files, matching FileList.Count; x and y give the drop point.
+/// </summary>
+public delegate void TLMDFMDragDropEvent(object Sender, int fcount, int x, int y, TStrings FileList);
+
+} // namespace ZALNETOR.Vcl.LMDFMDrop

@@ -1,0 +1,12 @@
+using Borland.Delphi;
+using ZALNETOR.Vcl;
+
+namespace ZALNETOR.Vcl.LMDPNGImageFilters
+{
+  /// <summary>
+  /// Unit class with no members in this file; it holds a place in the library's namespace layout.
+  /// </summary>
+  public class Unit
+  {
+  }
+}

@@ -1,0 +1,13 @@
+#pragma warning disable 1591
+
+namespace ZALNETOR.Vcl {
+	using Borland.Delphi;
+	using Borland.Vcl;
+
+	/// <summary>
+	/// Raised when files are dropped. fcount is passed alongside FileList, so a handler can read
+	/// the count without walking the list.
+	/// </summary>
+	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.LMDFMDrop")]
+	public delegate void TLMDFMDragDropEvent(object Sender, int fcount, int x, int y, TStrings FileList);
+}

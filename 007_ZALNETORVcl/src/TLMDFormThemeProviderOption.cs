@@ -1,0 +1,17 @@
+#pragma warning disable 1591
+
+namespace ZALNETOR.Vcl {
+	using Borland.Delphi;
+	using Borland.Vcl;
+
+	/// <summary>
+	/// Ordinal form of the theme provider options. It must match the bit order of
+	/// TLMDFormThemeProviderOptions.
+	/// </summary>
+	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORThemes")]
+	public enum TLMDFormThemeProviderOption : byte
+	{
+		ftpShowSysButton = 0,
+		ftpThemedNCArea
+	}
+}

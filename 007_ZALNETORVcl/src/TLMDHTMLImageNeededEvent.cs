@@ -1,0 +1,12 @@
+#pragma warning disable 1591
+
+namespace ZALNETOR.Vcl {
+	using Borland.Delphi;
+	using Borland.Vcl;
+
+	/// <summary>
+	/// Image is passed by ref so the handler can supply the picture for SourceName.
+	/// </summary>
+	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.LMDHTMLUnit")]
+	public delegate void TLMDHTMLImageNeededEvent(object Sender, [TLMDString] string SourceName, ref TPicture Image);
+}

@@ -1,0 +1,12 @@
+#pragma warning disable 1591
+
+namespace ZALNETOR.Vcl {
+	using Borland.Delphi;
+	using Borland.Vcl;
+
+	/// <summary>
+	/// State tells the handler which kinds of bounds change occurred.
+	/// </summary>
+	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBaseGraphicControl")]
+	public delegate void TLMDOnBoundsChangeEvent(object Sender, TLMDBoundsChangeStates State);
+}

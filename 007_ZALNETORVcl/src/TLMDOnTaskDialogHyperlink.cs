@@ -1,0 +1,12 @@
+#pragma warning disable 1591
+
+namespace ZALNETOR.Vcl {
+	using Borland.Delphi;
+	using Borland.Vcl;
+
+	/// <summary>
+	/// AHref is the target text of the clicked link.
+	/// </summary>
+	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
+	public delegate void TLMDOnTaskDialogHyperlink(object Sender, string AHref);
+}

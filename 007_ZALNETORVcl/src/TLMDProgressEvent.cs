@@ -1,0 +1,12 @@
+#pragma warning disable 1591
+
+namespace ZALNETOR.Vcl {
+	using Borland.Delphi;
+	using Borland.Vcl;
+
+	/// <summary>
+	/// No Sender parameter. RowNum is the only progress value passed.
+	/// </summary>
+	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBmp")]
+	public delegate void TLMDProgressEvent(int RowNum);
+}

@@ -1,0 +1,12 @@
+#pragma warning disable 1591
+
+namespace ZALNETOR.Vcl {
+	using Borland.Delphi;
+	using Borland.Vcl;
+
+	/// <summary>
+	/// Sizes and flag are ushort, so each value lies in the range 0..65535.
+	/// </summary>
+	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFormPersistent")]
+	public delegate void TLMDSizingChangeEvent(object Sender, ushort xsize, ushort ysize, ushort flag);
+}

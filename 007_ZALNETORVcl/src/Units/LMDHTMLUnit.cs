@@ -1,0 +1,236 @@
+using Borland.Delphi;
+using Borland.Vcl;
+using ZALNETOR.Vcl;
+
+namespace ZALNETOR.Vcl.Units
+{
+	public sealed partial class LMDHTMLUnit
+	{
+		/// <summary>
+		/// Pairs an entity name, without '&amp;' and ';', with its replacement character.
+		/// </summary>
+		internal struct SpecialCharEntry
+		{
+			public string spChar;
+			public char spRepl;
+
+			public SpecialCharEntry(string aChar, char aRepl)
+			{
+				spChar = aChar;
+				spRepl = aRepl;
+			}
+		}
+
+		/// <summary>
+		/// Flag bits are distinct powers of two, so they can be OR-ed together.
+		/// </summary>
+		public const byte flIsLink = 0x1;
+		public const byte flSub = 0x2;
+		public const byte flSuper = 0x4;
+		public const byte flAbsInd = 0x8;
+		/// <summary>
+		/// This flag sits in the top bit, so it needs uint rather than byte.
+		/// </summary>
+		public const uint flIsParE = 0x80000000;
+		public const TLMDLinkStyle def_ZALNETORLinkStyle = TLMDLinkStyle.fsUnderline;
+		public const TColor def_ZALNETORLinkColor = (TColor)16711680;
+		internal static int ScreenPixelsPerInch;
+		internal static TLMDHTMLRender HTMLRender;
+		internal static SpecialCharEntry[] SpecialChars;
+
+		static LMDHTMLUnit()
+		{
+			// Lookup uses only the first 98 entries, in order; with a duplicate name, the earlier
+			// entry wins.
+			SpecialChars = new SpecialCharEntry[]
+			{
+				new SpecialCharEntry("nbsp", ' '),
+				new SpecialCharEntry("quot", '"'),
+				new SpecialCharEntry("amp", '&'),
+				new SpecialCharEntry("lt", '<'),
+				new SpecialCharEntry("gt", '>'),
+				new SpecialCharEntry("iexcl", '¡'),
+				new SpecialCharEntry("cent", '¢'),
+				new SpecialCharEntry("pound", '£'),
+				new SpecialCharEntry("curren", '¤'),
+				new SpecialCharEntry("yen", '¥'),
+				new SpecialCharEntry("brvbar", '¦'),
+				new SpecialCharEntry("sect", '§'),
+				new SpecialCharEntry("uml", '¨'),
+				new SpecialCharEntry("copy", '©'),
+				new SpecialCharEntry("ordf", 'ª'),
+				new SpecialCharEntry("laquo", '«'),
+				new SpecialCharEntry("not", '¬'),
+				new SpecialCharEntry("shy", '\u00AD'),
+				new SpecialCharEntry("reg", '®'),
+				new SpecialCharEntry("macr", '¯'),
+				new SpecialCharEntry("deg", '°'),
+				new SpecialCharEntry("plusmn", '±'),
+				new SpecialCharEntry("sup2", '²'),
+				new SpecialCharEntry("sup3", '³'),
+				new SpecialCharEntry("acute", '´'),
+				new SpecialCharEntry("micro", 'µ'),
+				new SpecialCharEntry("para", '¶'),
+				new SpecialCharEntry("uml", '·'),
+				new SpecialCharEntry("middot", '¸'),
+				new SpecialCharEntry("cedil", '¹'),
+				new SpecialCharEntry("sup1", 'º'),
+				new SpecialCharEntry("ordm", '»'),
+				new SpecialCharEntry("raquo", '¼'),
+				new SpecialCharEntry("frac14", '½'),
+				new SpecialCharEntry("frac12", '¾'),
+				new SpecialCharEntry("frac34", '¿'),
+				new SpecialCharEntry("iquest", 'À'),
+				new SpecialCharEntry("Agrave", 'Á'),
+				new SpecialCharEntry("Aacute", 'Â'),
+				new SpecialCharEntry("Acirc", 'Ã'),
+				new SpecialCharEntry("Atilde", 'Ä'),
+				new SpecialCharEntry("Auml", 'Å'),
+				new SpecialCharEntry("Aring", 'Æ'),
+				new SpecialCharEntry("AElig", 'Ç'),
+				new SpecialCharEntry("Ccedil", 'È'),
+				new SpecialCharEntry("Egrave", 'É'),
+				new SpecialCharEntry("Eacute", 'Ê'),
+				new SpecialCharEntry("Ecirc", 'Ë'),
+				new SpecialCharEntry("Euml", 'Ì'),
+				new SpecialCharEntry("Igrave", 'Í'),
+				new SpecialCharEntry("Iacute", 'Î'),
+				new SpecialCharEntry("Icirc", 'Ï'),
+				new SpecialCharEntry("Iuml", 'Ð'),
+				new SpecialCharEntry("ETH", 'Ñ'),
+				new SpecialCharEntry("Ntilde", 'Ò'),
+				new SpecialCharEntry("Ograve", 'Ó'),
+				new SpecialCharEntry("Oacute", 'Ô'),
+				new SpecialCharEntry("Ocirc", 'Õ'),
+				new SpecialCharEntry("Otilde", 'Ö'),
+				new SpecialCharEntry("Ouml", '×'),
+				new SpecialCharEntry("times", 'Ø'),
+				new SpecialCharEntry("Oslash", 'Ù'),
+				new SpecialCharEntry("Ugrave", 'Ú'),
+				new SpecialCharEntry("Uacute", 'Û'),
+				new SpecialCharEntry("Ucirc", 'Ü'),
+				new SpecialCharEntry("Uuml", 'Ý'),
+				new SpecialCharEntry("Yacute", 'Þ'),
+				new SpecialCharEntry("THORN", 'ß'),
+				new SpecialCharEntry("szlig", 'à'),
+				new SpecialCharEntry("agrave", 'á'),
+				new SpecialCharEntry("aacute", 'â'),
+				new SpecialCharEntry("acirc", 'ã'),
+				new SpecialCharEntry("atilde", 'ä'),
+				new SpecialCharEntry("auml", 'å'),
+				new SpecialCharEntry("aring", 'æ'),
+				new SpecialCharEntry("aelig", 'ç'),
+				new SpecialCharEntry("ccedil", 'è'),
+				new SpecialCharEntry("egrave", 'é'),
+				new SpecialCharEntry("eacute", 'ê'),
+				new SpecialCharEntry("ecirc", 'ë'),
+				new SpecialCharEntry("euml", 'ì'),
+				new SpecialCharEntry("igrave", 'í'),
+				new SpecialCharEntry("iacute", 'î'),
+				new SpecialCharEntry("icirc", 'ï'),
+				new SpecialCharEntry("iuml", 'ð'),
+				new SpecialCharEntry("eth", 'ñ'),
+				new SpecialCharEntry("ntilde", 'ò'),
+				new SpecialCharEntry("ograve", 'ó'),
+				new SpecialCharEntry("oacute", 'ô'),
+				new SpecialCharEntry("ocirc", 'õ'),
+				new SpecialCharEntry("otilde", 'ö'),
+				new SpecialCharEntry("ouml", '÷'),
+				new SpecialCharEntry("divide", 'ø'),
+				new SpecialCharEntry("oslash", 'ù'),
+				new SpecialCharEntry("ugrave", 'ú'),
+				new SpecialCharEntry("uacute", 'û'),
+				new SpecialCharEntry("trade", '\u0099'),
+				new SpecialCharEntry("euro", '\u0088')
+			};
+			// Registers Finalization with the runtime before vb() runs, so the renderer can be
+			// freed at shutdown.
+			Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new Borland.Delphi._FinalizeHandler(Finalization));
+			vb();
+		}
+
+		internal static TColor AdjustColor(TColor Color, TColor BkColor)
+		{
+			// The background is converted to RGB and then to HLS; bits 8-15 of the result are
+			// tested as one component.
+			TColor adjustColor = (TColor)ZALNETORGraphUtils.LMDRGBtoHLS(Borland.Vcl.Units.Graphics.ColorToRGB(BkColor));
+			TColor zalneTorColorDarker;
+			// Example: a component of 180 (0xB4) is above 160, so the color is darkened by 50; 160
+			// or below lightens it instead.
+			if ((((int)adjustColor & 65280) >> 8) > 160)
+			{
+				zalneTorColorDarker = ZALNETORGraphUtils.ZALNETORColorDarker(Color, 50);
+			}
+			else
+			{
+				zalneTorColorDarker = ZALNETORGraphUtils.ZALNETORColorLighter(Color, 50);
+			}
+			return zalneTorColorDarker;
+		}
+
+		public static int LMDHTMLDrawText(TCanvas Canvas, string szStr, TRect ARect, TOwnerDrawState uFlags, int LineGap, bool bCalcOnly = false)
+		{
+			// LineGap is stored on the shared renderer, so it persists into later calls.
+			HTMLRender.Data.LineGap = LineGap;
+			// The text is laid out to the rectangle's width (Right minus Left).
+			HTMLRender.PrepareText(szStr, ARect.Right - ARect.Left, false);
+			// With bCalcOnly, only the layout is done and nothing is drawn.
+			if (!bCalcOnly)
+			{
+				HTMLRender.DrawText(Canvas, Borland.Vcl.Units.Types.Point(0, 0), ARect, (TColor)536870911);
+			}
+			// The result is always 0, whatever was drawn or measured.
+			return 0;
+		}
+
+		public static int LMDHTMLDrawText(TCanvas Canvas, string szStr, TRect ARect, TOwnerDrawState uFlags, bool bCalcOnly = false)
+		{
+			// Same as the main overload, with a line gap of 0.
+			int lMDHTMLDrawText = LMDHTMLUnit.LMDHTMLDrawText(Canvas, szStr, ARect, uFlags, 0, bCalcOnly);
+			return lMDHTMLDrawText;
+		}
+
+		public static string ZALNETORColorToRGB(TColor aValue)
+		{
+			// ColorToRGB turns system and palette colors into plain RGB before the channels are
+			// split out.
+			int num = Borland.Vcl.Units.Graphics.ColorToRGB(aValue);
+			// Gives six uppercase hex digits in R, G, B order, each padded to 2. For example, red
+			// 255, green 0 and blue 128 give "FF0080".
+			return Borland.Vcl.Units.SysUtils.IntToHex((int)Borland.Vcl.Units.Windows.GetRValue((uint)num), 2) + Borland.Vcl.Units.SysUtils.IntToHex((int)Borland.Vcl.Units.Windows.GetGValue((uint)num), 2) + Borland.Vcl.Units.SysUtils.IntToHex((int)Borland.Vcl.Units.Windows.GetBValue((uint)num), 2);
+		}
+
+		public static char SpecialCharsFunc(string aText)
+		{
+			char spRepl = '\0';
+			int num = 0;
+			// The search is exact and case-sensitive. A null or unknown name matches nothing.
+			while (aText != SpecialChars[num].spChar)
+			{
+				num++;
+				if (num == 98)
+				{
+					break;
+				}
+			}
+			// Reaching 98 means no match, so the result stays '\0'.
+			if (num < 98)
+			{
+				spRepl = SpecialChars[num].spRepl;
+			}
+			return spRepl;
+		}
+
+		public static void Finalization()
+		{
+			if (HTMLRender != null)
+			{
+				// FreeAndNil takes a ref object, so a copy is passed and then written back; this
+				// leaves the field null.
+				object o = HTMLRender;
+				Borland.Vcl.Units.SysUtils.FreeAndNil(ref o);
+				HTMLRender = (o as TLMDHTMLRender);
+			}
+		}
+	}
+}

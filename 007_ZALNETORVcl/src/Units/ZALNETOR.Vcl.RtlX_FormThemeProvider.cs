@@ -1,0 +1,30 @@
+namespace ZALNETOR.Vcl.Units {
+	using Borland.Delphi;
+	using Borland.Delphi.Units;
+	using Borland.Vcl;
+	using Borland.Vcl.Design;
+	using Borland.Vcl.Units;
+	using ZALNETOR.Vcl.Units;
+
+	/// <summary>
+	/// Summary description for ZALNETORFormThemeProvider.
+	/// </summary>
+	public sealed class ZALNETORFormThemeProvider { 
+
+		/// <summary>
+		/// Depends only on the base System unit. The list has one entry, so set-up is a single
+		/// class constructor call.
+		/// </summary>
+		static ZALNETORFormThemeProvider() { 
+			UnitInitializer.Run(
+				typeof(Borland.Delphi.Units.System));
+			InitializeUnit();
+		} 
+
+		/// <summary>
+		/// Has no state of its own to reset.
+		/// </summary>
+		public static void InitializeUnit() { 
+		}
+	}
+}

@@ -1,0 +1,19 @@
+namespace ZALNETOR.Vcl.Units {
+    using Borland.Vcl;
+    using Borland.Vcl.Units;
+    
+    
+    // ZALNETOR.Vcl.ZALNETORStringList
+    
+    // ZALNETOR.Vcl.TLMDStringListItem
+    
+    // ZALNETOR.Vcl.TLMDStringList
+    public sealed class ZALNETORStringList {
+        
+        /// <summary>
+        /// Holds no static state and does no setup.
+        /// </summary>
+        static ZALNETORStringList() {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZALNETOR.Vcl.ZALNETORBitmapEffectObject
+{
+    using Borland.Vcl.Classes;
+    using ZALNETOR.Vcl.ZALNETORBmp;
+    using Borland.Vcl.Graphics;
+    using Borland.Vcl.Windows;
+    using ZALNETOR.Vcl.ZALNETORBaseObject;
+    using ZALNETOR.Vcl.ZALNETORBaseCtrl;
+}

@@ -1,0 +1,43 @@
+namespace ZALNETOR.Vcl.ZALNETORFillObject {
+using System;
+using Borland.Delphi.System;
+using Borland.Vcl.SysInit;
+using ZALNETOR.Vcl.ZALNETORComponent;
+
+using Borland.Vcl;
+using Borland.Vcl.Windows;
+using Borland.Vcl.Types;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using ZALNETOR.Vcl.ZALNETORHandles;
+/// <summary>
+/// Element ordinals for TLMDFillOptions; bit value = 1 &lt;&lt; ordinal.
+/// </summary>
+public enum TLMDFillOption : byte {
+	foFillInner = 0,
+	foQuickDraw = 1,
+	foGrUseBitmap = 2
+}
+
+/// <summary>
+/// Bit set; foGrUseBitmap (ordinal 2) is bit 4.
+/// </summary>
+[Serializable]
+[TSetElementType(typeof(TLMDFillOption))]
+[Flags]
+public enum TLMDFillOptions : byte {
+	foFillInner = 1,
+	foQuickDraw = 2,
+	foGrUseBitmap = 4
+}
+
+/// <summary>
+/// orgC holds a colour to restore after drawing.
+/// </summary>
+struct TFillDrawVars
+{
+	public TCanvas aCanvas;
+	public TColor orgC;
+	public TRect aRect;
+}
+} // namespace ZALNETOR.Vcl.ZALNETORFillObject

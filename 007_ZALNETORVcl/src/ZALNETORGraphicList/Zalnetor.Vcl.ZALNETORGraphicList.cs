@@ -1,0 +1,27 @@
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace ZALNETOR.Vcl.ZALNETORGraphicList
+{
+    using Borland.Delphi.System;
+    using Borland.Vcl.Classes;
+    using Borland.Vcl.Graphics;
+    using Borland.Vcl.ImgList;
+    using Borland.Vcl.RTLConsts;
+    using Borland.Vcl.SysUtils;
+    using Borland.Vcl.Types;
+    using Borland.Vcl.Windows;
+    using ZALNETOR.Vcl.ZALNETORCustomComponent;
+    using ZALNETOR.Vcl.ZALNETORCustomContainer;
+    using ZALNETOR.Vcl.ZALNETORCustomImageList;
+    using ZALNETOR.Vcl.ZALNETORGraphUtils;
+    using ZALNETOR.Vcl.ZALNETORStreamUtils;
+    using ZALNETOR.Vcl.ZALNETORSysIn;
+
+    /// <summary>
+    /// Holds no members of its own; the list helpers live in the container unit.
+    /// </summary>
+    public class Unit
+    {
+    }
+}

@@ -1,0 +1,15 @@
+namespace ZALNETOR.Vcl.ZALNETORStatusBar
+{
+ using Borland.Delphi.System;
+ using Borland.Vcl.SysInit;
+ using ZALNETOR.Vcl.ZALNETORComponent;
+
+ using ZALNETOR.Vcl.ZALNETORCustomStatusBar;
+ using Borland.Vcl;
+ using Borland.Vcl.Windows;
+ using Borland.Vcl.Types;
+ using Borland.Vcl.Controls;
+ using Borland.Vcl.ComCtrls;
+ using ZALNETOR.Vcl.ZALNETORHandles;
+
+}
