@@ -1,0 +1,9 @@
+// Stand-in for Borland's unit Borland.Vcl.ActiveX (VCL for .NET): a plain stand-in for Win32 API.
+namespace Borland.Vcl.ActiveX
+{
+    public partial interface IBindCtx { }
+
+    public static partial class Unit
+    {
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for Borland's unit Borland.Vcl.Buttons (VCL for .NET): a plain stand-in for the host (windows, painting), joined so the project's code runs.
+namespace Borland.Vcl.Buttons
+{
+    public enum TButtonLayout { blGlyphLeft, blGlyphRight, blGlyphTop, blGlyphBottom }
+    public partial struct TNumGlyphs {
+        public int Value;
+        public static implicit operator TNumGlyphs(int v) { TNumGlyphs r; r.Value = (int)v; return r; }
+        public static implicit operator int(TNumGlyphs v) { return v.Value; }
+        public override string ToString() { return Value.ToString(); }
+    }
+    public partial class TSpeedButton : global::Borland.Vcl.Controls.TGraphicControl { }
+
+    public static partial class Unit
+    {
+    }
+}

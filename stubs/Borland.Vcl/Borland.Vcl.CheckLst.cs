@@ -1,0 +1,9 @@
+// Stand-in for Borland's unit Borland.Vcl.CheckLst (VCL for .NET): a plain stand-in for the host (windows, painting), joined so the project's code runs.
+namespace Borland.Vcl.CheckLst
+{
+    public partial class TCheckListBox : global::Borland.Vcl.StdCtrls.TCustomListBox { }
+
+    public static partial class Unit
+    {
+    }
+}

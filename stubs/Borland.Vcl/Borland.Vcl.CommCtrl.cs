@@ -1,0 +1,10 @@
+// Stand-in for Borland's unit Borland.Vcl.CommCtrl (VCL for .NET): a plain stand-in for Win32 API.
+namespace Borland.Vcl.CommCtrl
+{
+    public partial struct tagTCHITTESTINFO { }
+    public partial struct tagTOOLINFOW { }
+
+    public static partial class Unit
+    {
+    }
+}

@@ -1,0 +1,464 @@
+// Stand-in for Borland's unit Borland.Vcl.Controls (VCL for .NET): a plain stand-in for the host (windows, painting), joined so the project's code runs.
+namespace Borland.Vcl.Controls
+{
+    public partial interface IDockManager { }
+    public enum TAlign { alNone, alTop, alBottom, alLeft, alRight, alClient, alCustom }
+    public enum TAnchorKind { akLeft, akTop, akRight, akBottom }
+    [global::System.Flags] public enum TAnchors { akLeft = 0x1, akTop = 0x2, akRight = 0x4, akBottom = 0x8 }
+    public enum TBevelCut { bvNone, bvLowered, bvRaised, bvSpace }
+    [global::System.Flags] public enum TBevelEdges { beLeft = 0x1, beTop = 0x2, beRight = 0x4, beBottom = 0x8 }
+    public enum TBevelKind { bkNone, bkTile, bkSoft, bkFlat }
+    public partial struct TBorderWidth {
+        public int Value;
+        public static implicit operator TBorderWidth(int v) { TBorderWidth r; r.Value = (int)v; return r; }
+        public static implicit operator int(TBorderWidth v) { return v.Value; }
+        public override string ToString() { return Value.ToString(); }
+    }
+    public partial class TCMCancelMode : global::Borland.Vcl.Messages.TWMNoParams { public TCMCancelMode(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
+    public partial class TCMDockNotification : global::Borland.Vcl.Messages.TWMNoParams { public TCMDockNotification(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
+    public partial class TCMHintInfo : global::Borland.Vcl.Messages.TWMNoParams { public TCMHintInfo(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
+    public partial class TCMHitTest : global::Borland.Vcl.Messages.TWMNoParams { public TCMHitTest(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
+    public partial class TCMParentFontChanged : global::Borland.Vcl.Messages.TWMNoParams { public TCMParentFontChanged(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
+    public delegate void TCanResizeEvent(object Sender, ref int NewWidth, ref int NewHeight, ref bool Resize);
+    public delegate void TConstrainedResizeEvent(object Sender, ref int MinWidth, ref int MinHeight, ref int MaxWidth, ref int MaxHeight);
+    public delegate void TContextPopupEvent(object Sender, Borland.Vcl.Types.TPoint MousePos, ref bool Handled);
+    public partial class TControlActionLink : global::Borland.Vcl.ActnList.TActionLink { }
+    public partial class TControlActionLinkClass : global::Borland.Delphi.System.TClass { }
+    public static partial class TControlHelper { }
+    public partial class TControlScrollBar : global::Borland.Vcl.Classes.TPersistent { }
+    [global::System.Flags] public enum TControlState { csLButtonDown = 0x1, csClicked = 0x2, csPalette = 0x4, csReadingState = 0x8, csAlignmentNeeded = 0x10, csFocusing = 0x20, csCreating = 0x40, csPaintCopy = 0x80, csCustomPaint = 0x100, csDestroyingHandle = 0x200, csDocking = 0x400, csDesignerHide = 0x800, csPanning = 0x1000, csRecreating = 0x2000, csAligning = 0x4000, csGlassPaint = 0x8000, csPrintClient = 0x10000 }
+    [global::System.Flags] public enum TControlStyle { csAcceptsControls = 0x1, csCaptureMouse = 0x2, csDesignInteractive = 0x4, csClickEvents = 0x8, csFramed = 0x10, csSetCaption = 0x20, csOpaque = 0x40, csDoubleClicks = 0x80, csFixedWidth = 0x100, csFixedHeight = 0x200, csNoDesignVisible = 0x400, csReplicatable = 0x800, csNoStdEvents = 0x1000, csDisplayDragImage = 0x2000, csReflector = 0x4000, csActionClient = 0x8000, csMenuEvents = 0x10000, csNeedsBorderPaint = 0x20000, csParentBackground = 0x40000, csPannable = 0x80000, csAlignWithMargins = 0x100000, csGestures = 0x200000, csPaintBlackOpaqueOnGlass = 0x400000, csOverrideStylePaint = 0x800000 }
+    public enum TCreatingParam {  }
+    public enum TCursor : short { crDefault = 0, crNone = -1, crArrow = -2, crCross = -3, crIBeam = -4, crSize = -22, crSizeNESW = -6, crSizeNS = -7, crSizeNWSE = -8, crSizeWE = -9, crUpArrow = -10, crHourGlass = -11, crHourglass = -11, crDrag = -12, crNoDrop = -13, crHSplit = -14, crVSplit = -15, crMultiDrag = -16, crSQLWait = -17, crNo = -18, crAppStart = -19, crHelp = -20, crHandPoint = -21, crSizeAll = -22 }
+    public delegate void TDockDropEvent(object Sender, TDragDockObject Source, int X, int Y);
+    public enum TDockOrientation { doNoOrient, doHorizontal, doVertical }
+    public delegate void TDockOverEvent(object Sender, TDragDockObject Source, int X, int Y, TDragState State, ref bool Accept);
+    public partial class TDragDockObject : TDragObject { }
+    public delegate void TDragDropEvent(object Sender, object Source, int X, int Y);
+    public enum TDragKind { dkDrag, dkDock }
+    public enum TDragMode { dmManual, dmAutomatic }
+    public partial class TDragObject { }
+    public delegate void TDragOverEvent(object Sender, object Source, int X, int Y, TDragState State, ref bool Accept);
+    public enum TDragState { dsDragEnter, dsDragLeave, dsDragMove }
+    public delegate void TEndDragEvent(object Sender, object Target, int X, int Y);
+    public delegate void TGetSiteInfoEvent(object Sender, TControl DockClient, ref Borland.Vcl.Types.TRect InfluenceRect, Borland.Vcl.Types.TPoint MousePos, ref bool CanDock);
+    public partial class THintWindow : TCustomControl { }
+    public partial class THwndWrapper { }
+    public partial class TImageList : global::Borland.Vcl.ImgList.TCustomImageList { }
+    public enum TImeMode { imDisable, imClose, imOpen, imDontCare, imSAlpha, imAlpha, imHira, imSKata, imKata, imChinese, imSHanguel, imHanguel }
+    public delegate void TKeyEvent(object Sender, ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift);
+    public delegate void TKeyPressEvent(object Sender, ref char Key);
+    public partial class TMargins : global::Borland.Vcl.Classes.TPersistent { }
+    public enum TModalResult : int { mrNone = 0, mrOk = 1, mrCancel = 2, mrAbort = 3, mrRetry = 4, mrIgnore = 5, mrYes = 6, mrNo = 7, mrAll = 8, mrNoToAll = 9, mrYesToAll = 10, mrClose = 11 }
+    public enum TMouseActivate { maDefault, maActivate, maActivateAndEat, maNoActivate, maNoActivateAndEat }
+    public delegate void TMouseActivateEvent(object Sender, TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y, int HitTest, ref TMouseActivate MouseActivate);
+    public enum TMouseButton { mbLeft, mbRight, mbMiddle }
+    public delegate void TMouseEvent(object Sender, TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y);
+    public delegate void TMouseMoveEvent(object Sender, global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y);
+    public delegate void TMouseWheelEvent(object Sender, global::Borland.Vcl.Classes.TShiftState Shift, int WheelDelta, Borland.Vcl.Types.TPoint MousePos, ref bool Handled);
+    public delegate void TMouseWheelUpDownEvent(object Sender, global::Borland.Vcl.Classes.TShiftState Shift, Borland.Vcl.Types.TPoint MousePos, ref bool Handled);
+    [global::System.Flags] public enum TScalingFlags { sfLeft = 0x1, sfTop = 0x2, sfWidth = 0x4, sfHeight = 0x8, sfFont = 0x10, sfDesignSize = 0x20 }
+    public partial class TSizeConstraints : global::Borland.Vcl.Classes.TPersistent { }
+    public delegate void TStartDockEvent(object Sender, ref TDragDockObject DragObject);
+    public delegate void TStartDragEvent(object Sender, ref TDragObject DragObject);
+    public partial struct TTabOrder {
+        public short Value;
+        public static implicit operator TTabOrder(int v) { TTabOrder r; r.Value = (short)v; return r; }
+        public static implicit operator int(TTabOrder v) { return v.Value; }
+        public override string ToString() { return Value.ToString(); }
+    }
+    public delegate void TUnDockEvent(object Sender, TControl Client, TWinControl NewTarget, ref bool Allow);
+    public partial class TWinControlActionLink : TControlActionLink { }
+    public delegate void TWndMethod(ref Borland.Vcl.Messages.TMessage Message);
+    [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
+    public partial class TCaptionAttribute : global::System.Attribute { public TCaptionAttribute() { } public TCaptionAttribute(params object[] args) { } }
+    [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
+    public partial class TImeNameAttribute : global::System.Attribute { public TImeNameAttribute() { } public TImeNameAttribute(params object[] args) { } }
+    // --- TControl / TWinControl: bounds, parent, visibility, text, style, and message delivery -------------------
+
+    /// <summary>The window-creation parameters a control's CreateParams fills in.</summary>
+    public partial struct TCreateParams
+    {
+        public string Caption;
+        public int Style;
+        public int ExStyle;
+        public int X;
+        public int Y;
+        public int Width;
+        public int Height;
+        public global::System.IntPtr WndParent;
+        public global::System.IntPtr Param;
+        public global::Borland.Vcl.Windows.tagWNDCLASS WindowClass;
+        public string WinClassName;
+    }
+
+    /// <summary>
+    /// Delphi's TControl. A plain stand-in for the windowing host, joined so the project's code runs: it keeps
+    /// owner and components (through TComponentHelper), bounds, parent, visibility, text, style and state, and
+    /// Perform/WindowProc deliver a message through WndProc to the method marked with its MessageMethodAttribute.
+    /// </summary>
+    public partial class TControl : global::System.ComponentModel.Component, global::Borland.Vcl.Classes.IComponentVirtuals
+    {
+        private int FLeft, FTop, FWidth, FHeight;
+        private TWinControl FParent;
+        private bool FVisible = true, FEnabled = true;
+        private string FText = "";
+        private TAlign FAlign;
+        private TAnchors FAnchors = TAnchors.akLeft | TAnchors.akTop;
+        private global::Borland.Vcl.Graphics.TColor FColor = global::Borland.Vcl.Graphics.TColor.clWindow;
+        private global::Borland.Vcl.Graphics.TFont FFont;
+        private int FFreeState;
+        protected internal TControlStyle FControlStyle;
+        protected internal TControlState FControlState;
+        private TWndMethod FWindowProc;
+
+        public TControl() : this(null) { }
+        public TControl(global::System.ComponentModel.Component AOwner)
+        {
+            global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner);
+            FWindowProc = new TWndMethod(WndProc);
+            FControlStyle = TControlStyle.csCaptureMouse | TControlStyle.csClickEvents | TControlStyle.csSetCaption | TControlStyle.csDoubleClicks;
+        }
+
+        // TComponent's virtuals, reached by TComponentHelper through IComponentVirtuals.
+        protected internal virtual void Loaded() { global::Borland.Vcl.Classes.TComponentHelper.Loaded(this); }
+        protected internal virtual void Notification(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Classes.TOperation Operation) { global::Borland.Vcl.Classes.TComponentHelper.Notification(this, AComponent, Operation); }
+        protected internal virtual void SetName(string NewName) { global::Borland.Vcl.Classes.TComponentHelper.SetName(this, NewName); }
+        protected internal virtual void GetChildren(global::Borland.Vcl.Classes.TGetChildProc Proc, global::System.ComponentModel.Component Root) { }
+        protected internal virtual global::System.ComponentModel.Component GetChildOwner() { return null; }
+        protected internal virtual global::System.ComponentModel.Component GetChildParent() { return this; }
+        protected internal virtual void ReadState(global::Borland.Vcl.Classes.TReader Reader) { }
+        protected internal virtual void WriteState(global::Borland.Vcl.Classes.TWriter Writer) { }
+        protected internal virtual void DefineProperties(global::Borland.Vcl.Classes.TFiler Filer) { }
+        protected internal virtual void SetChildOrder(global::System.ComponentModel.Component Child, int Order) { }
+        protected internal virtual void Updating() { global::Borland.Vcl.Classes.TComponentHelper.Updating(this); }
+        protected internal virtual void Updated() { global::Borland.Vcl.Classes.TComponentHelper.Updated(this); }
+        protected internal virtual void PaletteCreated() { }
+        protected internal virtual void ValidateRename(global::System.ComponentModel.Component AComponent, string CurName, string NewName) { global::Borland.Vcl.Classes.TComponentHelper.ValidateRename(this, AComponent, CurName, NewName); }
+        protected internal virtual void ValidateContainer(global::System.ComponentModel.Component AComponent) { }
+        protected internal virtual void ValidateInsert(global::System.ComponentModel.Component AComponent) { }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.Loaded() { Loaded(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.Notification(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Classes.TOperation Operation) { Notification(AComponent, Operation); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.SetName(string NewName) { SetName(NewName); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.GetChildren(global::Borland.Vcl.Classes.TGetChildProc Proc, global::System.ComponentModel.Component Root) { GetChildren(Proc, Root); }
+        global::System.ComponentModel.Component global::Borland.Vcl.Classes.IComponentVirtuals.GetChildOwner() { return GetChildOwner(); }
+        global::System.ComponentModel.Component global::Borland.Vcl.Classes.IComponentVirtuals.GetChildParent() { return GetChildParent(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.ReadState(global::Borland.Vcl.Classes.TReader Reader) { ReadState(Reader); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.WriteState(global::Borland.Vcl.Classes.TWriter Writer) { WriteState(Writer); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.SetChildOrder(global::System.ComponentModel.Component Child, int Order) { SetChildOrder(Child, Order); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.Updating() { Updating(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.Updated() { Updated(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.PaletteCreated() { PaletteCreated(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.ValidateRename(global::System.ComponentModel.Component AComponent, string CurName, string NewName) { ValidateRename(AComponent, CurName, NewName); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.ValidateContainer(global::System.ComponentModel.Component AComponent) { ValidateContainer(AComponent); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.ValidateInsert(global::System.ComponentModel.Component AComponent) { ValidateInsert(AComponent); }
+
+        public global::System.ComponentModel.Component Owner { get { return global::Borland.Vcl.Classes.TComponentHelper.get_Owner(this); } }
+        public string Name { get { return global::Borland.Vcl.Classes.TComponentHelper.get_Name(this); } set { global::Borland.Vcl.Classes.TComponentHelper.CallSetName(this, value); } }
+        public global::Borland.Vcl.Classes.TComponentState ComponentState { get { return global::Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this); } }
+        public int Tag { get { return global::Borland.Vcl.Classes.TComponentHelper.get_Tag(this); } set { global::Borland.Vcl.Classes.TComponentHelper.SetTag(this, value); } }
+
+        /// <summary>TObject.Destroy: the control leaves its parent, its owned components are freed.</summary>
+        public virtual void Destroy()
+        {
+            if (FParent != null) FParent.RemoveControl(this);
+            global::Borland.Vcl.Classes.TComponentHelper.Destroy(this);
+            if (FFreeState == 0) { FFreeState = 1; base.Dispose(); }
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (FFreeState == 0) { FFreeState = 1; Destroy(); }
+            base.Dispose(disposing);
+        }
+        public void Free() { if (FFreeState == 0) Destroy(); }
+
+        // Style and state
+        public TControlStyle ControlStyle { get { return FControlStyle; } set { FControlStyle = value; } }
+        public TControlState ControlState { get { return FControlState; } set { FControlState = value; } }
+
+        // Bounds
+        public int Left { get { return FLeft; } set { SetBounds(value, FTop, FWidth, FHeight); } }
+        public int Top { get { return FTop; } set { SetBounds(FLeft, value, FWidth, FHeight); } }
+        public int Width { get { return FWidth; } set { SetBounds(FLeft, FTop, value, FHeight); } }
+        public int Height { get { return FHeight; } set { SetBounds(FLeft, FTop, FWidth, value); } }
+        public global::Borland.Vcl.Types.TRect BoundsRect
+        {
+            get { return new global::Borland.Vcl.Types.TRect(FLeft, FTop, FLeft + FWidth, FTop + FHeight); }
+            set { SetBounds(value.Left, value.Top, value.Right - value.Left, value.Bottom - value.Top); }
+        }
+        /// <summary>Moves and sizes the control; a change resizes it (Resize) and sends WM_SIZE/WM_MOVE through WindowProc.</summary>
+        public virtual void SetBounds(int ALeft, int ATop, int AWidth, int AHeight)
+        {
+            bool moved = ALeft != FLeft || ATop != FTop, sized = AWidth != FWidth || AHeight != FHeight;
+            if (!moved && !sized) return;
+            FLeft = ALeft; FTop = ATop; FWidth = AWidth; FHeight = AHeight;
+            if (sized) Perform(global::Borland.Vcl.Messages.Unit.WM_SIZE, global::System.IntPtr.Zero, new global::System.IntPtr((AHeight << 16) | (AWidth & 0xFFFF)));
+            if (moved) Perform(global::Borland.Vcl.Messages.Unit.WM_MOVE, global::System.IntPtr.Zero, new global::System.IntPtr((ATop << 16) | (ALeft & 0xFFFF)));
+            if (sized) Resize();
+            if (FParent != null && (FAlign != TAlign.alNone)) FParent.Realign();
+            Invalidate();
+        }
+        protected internal virtual void Resize() { }
+        public int ClientWidth { get { return GetClientRect().Right; } set { Width = value + (FWidth - ClientWidth); } }
+        public int ClientHeight { get { return GetClientRect().Bottom; } set { Height = value + (FHeight - ClientHeight); } }
+        public global::Borland.Vcl.Types.TRect ClientRect { get { return GetClientRect(); } }
+        protected internal virtual global::Borland.Vcl.Types.TRect GetClientRect() { return new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight); }
+        public global::Borland.Vcl.Types.TPoint ClientOrigin
+        {
+            get
+            {
+                global::Borland.Vcl.Types.TPoint p = FParent == null ? new global::Borland.Vcl.Types.TPoint() : FParent.ClientOrigin;
+                return new global::Borland.Vcl.Types.TPoint(p.X + FLeft, p.Y + FTop);
+            }
+        }
+        public global::Borland.Vcl.Types.TPoint ClientToScreen(global::Borland.Vcl.Types.TPoint Point) { global::Borland.Vcl.Types.TPoint o = ClientOrigin; return new global::Borland.Vcl.Types.TPoint(Point.X + o.X, Point.Y + o.Y); }
+        public global::Borland.Vcl.Types.TPoint ScreenToClient(global::Borland.Vcl.Types.TPoint Point) { global::Borland.Vcl.Types.TPoint o = ClientOrigin; return new global::Borland.Vcl.Types.TPoint(Point.X - o.X, Point.Y - o.Y); }
+        public TAlign Align { get { return FAlign; } set { if (FAlign != value) { FAlign = value; if (FParent != null) FParent.Realign(); } } }
+        public TAnchors Anchors { get { return FAnchors; } set { FAnchors = value; } }
+
+        // Parent
+        public TWinControl Parent { get { return FParent; } set { if (FParent != value) SetParent(value); } }
+        /// <summary>Moves the control into AParent's Controls (out of its old parent's).</summary>
+        protected internal virtual void SetParent(TWinControl AParent)
+        {
+            if (AParent == this) throw new global::Borland.Vcl.Classes.EInvalidOperation("A control cannot have itself as its parent");
+            if (FParent != null) FParent.RemoveControl(this);
+            if (AParent != null) AParent.InsertControl(this);
+        }
+        internal void SetParentField(TWinControl AParent) { FParent = AParent; }
+        public bool HasParent() { return FParent != null; }
+        public global::System.ComponentModel.Component GetParentComponent() { return FParent; }
+
+        // Visibility and enabling
+        public bool Visible { get { return FVisible; } set { if (FVisible != value) { FVisible = value; Perform(global::Borland.Vcl.Controls.Unit.CM_VISIBLECHANGED, new global::System.IntPtr(value ? 1 : 0), global::System.IntPtr.Zero); } } }
+        public void Show() { Visible = true; }
+        public void Hide() { Visible = false; }
+        public bool Enabled { get { return FEnabled; } set { SetEnabled(value); } }
+        protected internal virtual void SetEnabled(bool Value) { if (FEnabled != Value) { FEnabled = Value; Perform(global::Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED, global::System.IntPtr.Zero, global::System.IntPtr.Zero); } }
+        /// <summary>Visible here and in every parent.</summary>
+        public bool Showing { get { return FVisible && (FParent == null || FParent.Showing); } }
+
+        // Text
+        public string Text { get { return GetText(); } set { SetText(value); } }
+        public string Caption { get { return GetText(); } set { SetText(value); } }
+        protected internal virtual string GetText() { return FText; }
+        protected internal virtual void SetText(string Value)
+        {
+            if (Value == null) Value = "";
+            if (FText == Value) return;
+            FText = Value;
+            Perform(global::Borland.Vcl.Controls.Unit.CM_TEXTCHANGED, global::System.IntPtr.Zero, global::System.IntPtr.Zero);
+        }
+        public int GetTextLen() { return GetText().Length; }
+
+        // Appearance
+        public global::Borland.Vcl.Graphics.TColor Color { get { return FColor; } set { if (FColor != value) { FColor = value; Perform(global::Borland.Vcl.Controls.Unit.CM_COLORCHANGED, global::System.IntPtr.Zero, global::System.IntPtr.Zero); } } }
+        public global::Borland.Vcl.Graphics.TFont Font
+        {
+            get { if (FFont == null) { FFont = new global::Borland.Vcl.Graphics.TFont(); FFont.OnChange = FontChanged; } return FFont; }
+            set { Font.Assign(value); }
+        }
+        private void FontChanged(object Sender) { Perform(global::Borland.Vcl.Controls.Unit.CM_FONTCHANGED, global::System.IntPtr.Zero, global::System.IntPtr.Zero); }
+        public virtual void Invalidate() { }
+        public virtual void Repaint() { Invalidate(); Update(); }
+        public virtual void Refresh() { Repaint(); }
+        public virtual void Update() { }
+        public void BringToFront() { if (FParent != null) FParent.SetChildZOrder(this, true); }
+        public void SendToBack() { if (FParent != null) FParent.SetChildZOrder(this, false); }
+
+        // Mouse and keys
+        protected internal virtual void Click() { }
+        protected internal virtual void DblClick() { }
+        protected internal virtual void MouseDown(TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y) { }
+        protected internal virtual void MouseUp(TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y) { }
+        protected internal virtual void MouseMove(global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y) { }
+        protected internal virtual bool DoMouseWheel(global::Borland.Vcl.Classes.TShiftState Shift, int WheelDelta, global::Borland.Vcl.Types.TPoint MousePos) { return false; }
+        protected internal virtual void ChangeScale(int M, int D)
+        {
+            if (M == D) return;
+            SetBounds(FLeft * M / D, FTop * M / D, FWidth * M / D, FHeight * M / D);
+        }
+
+        // Messages
+        /// <summary>The method a message sent to the control goes to first; WndProc unless replaced (subclassing).</summary>
+        public TWndMethod WindowProc { get { return FWindowProc; } set { FWindowProc = value; } }
+        /// <summary>Sends a message straight to the control: through WindowProc, returning the handler's Result.</summary>
+        public global::System.IntPtr Perform(int Msg, global::System.IntPtr WParam, global::System.IntPtr LParam)
+        {
+            global::Borland.Vcl.Messages.TMessage Message = new global::Borland.Vcl.Messages.TMessage(Msg, WParam, LParam);
+            if (FWindowProc != null) FWindowProc(ref Message); else WndProc(ref Message);
+            return Message.Result;
+        }
+        public global::System.IntPtr Perform(int Msg, int WParam, int LParam) { return Perform(Msg, new global::System.IntPtr(WParam), new global::System.IntPtr(LParam)); }
+        public global::System.IntPtr Perform(uint Msg, int WParam, int LParam) { return Perform(unchecked((int)Msg), new global::System.IntPtr(WParam), new global::System.IntPtr(LParam)); }
+        public global::System.IntPtr Perform(uint Msg, global::System.IntPtr WParam, global::System.IntPtr LParam) { return Perform(unchecked((int)Msg), WParam, LParam); }
+        public global::System.IntPtr Perform(int Msg, int WParam, global::System.IntPtr LParam) { return Perform(Msg, new global::System.IntPtr(WParam), LParam); }
+        /// <summary>The control's window procedure: hands the message to Dispatch.</summary>
+        protected internal virtual void WndProc(ref global::Borland.Vcl.Messages.TMessage Message)
+        {
+            object o = Message;
+            global::Borland.Delphi.System.TObjectHelper.Dispatch(this, ref o);
+        }
+        /// <summary>Where a message with no handler of its own ends.</summary>
+        public virtual void DefaultHandler(ref object Message) { }
+    }
+
+    /// <summary>Delphi's TWinControl: a control that can hold other controls and has a (stand-in) window handle.</summary>
+    public partial class TWinControl : TControl
+    {
+        private readonly global::System.Collections.Generic.List<TControl> FControls = new global::System.Collections.Generic.List<TControl>();
+        private global::System.IntPtr FHandle;
+        private static int FNextHandle = 0x10000;
+        private TTabOrder FTabOrder = -1;
+        private bool FTabStop;
+        public TWinControl() : this(null) { }
+        public TWinControl(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        public TWinControl(TWinControl ParentControl, int Dummy) : this((global::System.ComponentModel.Component)null) { Parent = ParentControl; }
+
+        public int ControlCount { get { return FControls.Count; } }
+        public TControl get_Controls(int Index) { return FControls[Index]; }
+        public global::System.Collections.Generic.IList<TControl> Controls { get { return FControls.AsReadOnly(); } }
+        public void InsertControl(TControl AControl)
+        {
+            AControl.SetParentField(this);
+            FControls.Add(AControl);
+            Perform(global::Borland.Vcl.Controls.Unit.CM_CONTROLCHANGE, global::System.IntPtr.Zero, new global::System.IntPtr(1));
+            if (AControl.Align != TAlign.alNone) Realign();
+        }
+        public void RemoveControl(TControl AControl)
+        {
+            if (!FControls.Remove(AControl)) return;
+            AControl.SetParentField(null);
+            Perform(global::Borland.Vcl.Controls.Unit.CM_CONTROLCHANGE, global::System.IntPtr.Zero, global::System.IntPtr.Zero);
+            Realign();
+        }
+        internal void SetChildZOrder(TControl AControl, bool TopMost)
+        {
+            if (!FControls.Remove(AControl)) return;
+            if (TopMost) FControls.Add(AControl); else FControls.Insert(0, AControl);
+        }
+        public bool ContainsControl(TControl Control) { for (TControl c = Control; c != null; c = c.Parent) if (c == this) return true; return false; }
+        public TControl FindChildControl(string ControlName)
+        {
+            foreach (TControl c in FControls) if (string.Equals(c.Name, ControlName, global::System.StringComparison.OrdinalIgnoreCase)) return c;
+            return null;
+        }
+
+        /// <summary>Places the aligned children in the client area (alTop, alBottom, alLeft, alRight, then alClient).</summary>
+        public void Realign() { global::Borland.Vcl.Types.TRect r = ClientRect; AdjustClientRect(ref r); AlignControls(null, ref r); }
+        protected internal virtual void AdjustClientRect(ref global::Borland.Vcl.Types.TRect Rect) { }
+        protected internal virtual void AlignControls(TControl AControl, ref global::Borland.Vcl.Types.TRect Rect)
+        {
+            foreach (TAlign a in new TAlign[] { TAlign.alTop, TAlign.alBottom, TAlign.alLeft, TAlign.alRight, TAlign.alClient })
+                foreach (TControl c in FControls.ToArray())
+                {
+                    if (c.Align != a || !c.Visible) continue;
+                    switch (a)
+                    {
+                        case TAlign.alTop: c.SetBounds(Rect.Left, Rect.Top, Rect.Right - Rect.Left, c.Height); Rect.Top += c.Height; break;
+                        case TAlign.alBottom: c.SetBounds(Rect.Left, Rect.Bottom - c.Height, Rect.Right - Rect.Left, c.Height); Rect.Bottom -= c.Height; break;
+                        case TAlign.alLeft: c.SetBounds(Rect.Left, Rect.Top, c.Width, Rect.Bottom - Rect.Top); Rect.Left += c.Width; break;
+                        case TAlign.alRight: c.SetBounds(Rect.Right - c.Width, Rect.Top, c.Width, Rect.Bottom - Rect.Top); Rect.Right -= c.Width; break;
+                        case TAlign.alClient: c.SetBounds(Rect.Left, Rect.Top, Rect.Right - Rect.Left, Rect.Bottom - Rect.Top); break;
+                    }
+                }
+        }
+
+        /// <summary>The control's window handle: a stand-in number, made on first use (CreateParams and CreateWnd run then).</summary>
+        public global::System.IntPtr Handle { get { HandleNeeded(); return FHandle; } }
+        public bool HandleAllocated() { return FHandle != global::System.IntPtr.Zero; }
+        public void HandleNeeded() { if (FHandle == global::System.IntPtr.Zero) CreateHandle(); }
+        protected internal virtual void CreateHandle() { if (FHandle == global::System.IntPtr.Zero) CreateWnd(); }
+        protected internal virtual void CreateWnd()
+        {
+            TCreateParams Params = new TCreateParams();
+            Params.Caption = Text; Params.X = Left; Params.Y = Top; Params.Width = Width; Params.Height = Height;
+            CreateParams(ref Params);
+            FHandle = new global::System.IntPtr(global::System.Threading.Interlocked.Increment(ref FNextHandle));
+        }
+        protected internal virtual void CreateParams(ref TCreateParams Params) { }
+        protected internal virtual void DestroyWnd() { FHandle = global::System.IntPtr.Zero; }
+        protected internal virtual void DestroyHandle() { if (FHandle != global::System.IntPtr.Zero) DestroyWnd(); }
+        public void RecreateWnd() { if (FHandle != global::System.IntPtr.Zero) { DestroyHandle(); CreateHandle(); } }
+
+        public TTabOrder TabOrder { get { return FTabOrder; } set { FTabOrder = value; } }
+        public bool TabStop { get { return FTabStop; } set { FTabStop = value; } }
+        public virtual bool CanFocus() { for (TControl c = this; c != null; c = c.Parent) if (!c.Visible || !c.Enabled) return false; return true; }
+        public virtual bool Focused() { return FFocusedControl == this; }
+        public virtual void SetFocus()
+        {
+            if (FFocusedControl == this) return;
+            TWinControl old = FFocusedControl;
+            FFocusedControl = this;
+            if (old != null) { old.Perform(global::Borland.Vcl.Messages.Unit.WM_KILLFOCUS, HandleAllocated() ? FHandle : global::System.IntPtr.Zero, global::System.IntPtr.Zero); old.DoExit(); }
+            Perform(global::Borland.Vcl.Messages.Unit.WM_SETFOCUS, old != null && old.HandleAllocated() ? old.FHandle : global::System.IntPtr.Zero, global::System.IntPtr.Zero);
+            DoEnter();
+        }
+        private static TWinControl FFocusedControl;
+        protected internal virtual void DoEnter() { }
+        protected internal virtual void DoExit() { }
+        protected internal virtual void KeyDown(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { }
+        protected internal virtual void KeyUp(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { }
+        protected internal virtual void KeyPress(ref char Key) { }
+        protected internal virtual void PaintWindow(global::System.IntPtr DC) { }
+        public override void Destroy()
+        {
+            foreach (TControl c in FControls.ToArray()) RemoveControl(c);
+            if (FFocusedControl == this) FFocusedControl = null;
+            base.Destroy();
+        }
+    }
+
+    /// <summary>A windowed control that paints itself on its Canvas.</summary>
+    public partial class TCustomControl : TWinControl
+    {
+        private global::Borland.Vcl.Graphics.TCanvas FCanvas;
+        public TCustomControl() : this(null) { }
+        public TCustomControl(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
+        protected internal virtual void Paint() { }
+    }
+
+    /// <summary>A control without a window of its own that paints on its parent's surface.</summary>
+    public partial class TGraphicControl : TControl
+    {
+        private global::Borland.Vcl.Graphics.TCanvas FCanvas;
+        public TGraphicControl() : this(null) { }
+        public TGraphicControl(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
+        protected internal virtual void Paint() { }
+    }
+
+
+    public static partial class Unit
+    {
+        public const int CM_BASE = 0xB000;
+        public const int CM_ACTIVATE = CM_BASE + 0, CM_DEACTIVATE = CM_BASE + 1, CM_GOTFOCUS = CM_BASE + 2, CM_LOSTFOCUS = CM_BASE + 3,
+            CM_CANCELMODE = CM_BASE + 4, CM_DIALOGKEY = CM_BASE + 5, CM_DIALOGCHAR = CM_BASE + 6, CM_FOCUSCHANGED = CM_BASE + 7,
+            CM_PARENTFONTCHANGED = CM_BASE + 8, CM_PARENTCOLORCHANGED = CM_BASE + 9, CM_HITTEST = CM_BASE + 10, CM_VISIBLECHANGED = CM_BASE + 11,
+            CM_ENABLEDCHANGED = CM_BASE + 12, CM_COLORCHANGED = CM_BASE + 13, CM_FONTCHANGED = CM_BASE + 14, CM_CURSORCHANGED = CM_BASE + 15,
+            CM_CTL3DCHANGED = CM_BASE + 16, CM_PARENTCTL3DCHANGED = CM_BASE + 17, CM_TEXTCHANGED = CM_BASE + 18, CM_MOUSEENTER = CM_BASE + 19,
+            CM_MOUSELEAVE = CM_BASE + 20, CM_MENUCHANGED = CM_BASE + 21, CM_APPKEYDOWN = CM_BASE + 22, CM_APPSYSCOMMAND = CM_BASE + 23,
+            CM_BUTTONPRESSED = CM_BASE + 24, CM_SHOWINGCHANGED = CM_BASE + 25, CM_ENTER = CM_BASE + 26, CM_EXIT = CM_BASE + 27,
+            CM_DESIGNHITTEST = CM_BASE + 28, CM_ICONCHANGED = CM_BASE + 29, CM_WANTSPECIALKEY = CM_BASE + 30, CM_INVOKEHELP = CM_BASE + 31,
+            CM_WINDOWHOOK = CM_BASE + 32, CM_RELEASE = CM_BASE + 33, CM_SHOWHINTCHANGED = CM_BASE + 34, CM_PARENTSHOWHINTCHANGED = CM_BASE + 35,
+            CM_SYSCOLORCHANGE = CM_BASE + 36, CM_WININICHANGE = CM_BASE + 37, CM_FONTCHANGE = CM_BASE + 38, CM_TIMECHANGE = CM_BASE + 39,
+            CM_TABSTOPCHANGED = CM_BASE + 40, CM_UIACTIVATE = CM_BASE + 41, CM_UIDEACTIVATE = CM_BASE + 42, CM_DOCWINDOWACTIVATE = CM_BASE + 43,
+            CM_CONTROLLISTCHANGE = CM_BASE + 44, CM_GETDATALINK = CM_BASE + 45, CM_CHILDKEY = CM_BASE + 46, CM_DRAG = CM_BASE + 47,
+            CM_HINTSHOW = CM_BASE + 48, CM_DIALOGHANDLE = CM_BASE + 49, CM_ISTOOLCONTROL = CM_BASE + 50, CM_RECREATEWND = CM_BASE + 51,
+            CM_INVALIDATE = CM_BASE + 52, CM_SYSFONTCHANGED = CM_BASE + 53, CM_CONTROLCHANGE = CM_BASE + 54, CM_CHANGED = CM_BASE + 55,
+            CM_DOCKCLIENT = CM_BASE + 56, CM_UNDOCKCLIENT = CM_BASE + 57, CM_FLOAT = CM_BASE + 58, CM_BORDERCHANGED = CM_BASE + 59,
+            CM_BIDIMODECHANGED = CM_BASE + 60, CM_PARENTBIDIMODECHANGED = CM_BASE + 61, CM_ALLCHILDRENFLIPPED = CM_BASE + 62,
+            CM_ACTIONUPDATE = CM_BASE + 63, CM_ACTIONEXECUTE = CM_BASE + 64, CM_HINTSHOWPAUSE = CM_BASE + 65, CM_DOCKNOTIFICATION = CM_BASE + 66,
+            CM_MOUSEWHEEL = CM_BASE + 67, CM_ISSHORTCUT = CM_BASE + 68, CM_INVALIDATEDOCKHOST = CM_BASE + 70, CM_SETACTIVECONTROL = CM_BASE + 71,
+            CM_POPUPHWNDDESTROY = CM_BASE + 72, CM_CREATEPOPUP = CM_BASE + 73, CM_DESTROYHANDLE = CM_BASE + 74, CM_MOUSEACTIVATE = CM_BASE + 75,
+            CM_CONTROLLISTCHANGING = CM_BASE + 76, CM_BUFFEREDPRINTCLIENT = CM_BASE + 77, CM_UNTHEMECONTROL = CM_BASE + 78;
+        public const int CN_BASE = 0xBC00;
+        public const int CN_CHARTOITEM = CN_BASE + 0x002F, CN_COMMAND = CN_BASE + 0x0111, CN_COMPAREITEM = CN_BASE + 0x0039, CN_CTLCOLORBTN = CN_BASE + 0x0135,
+            CN_CTLCOLORDLG = CN_BASE + 0x0136, CN_CTLCOLOREDIT = CN_BASE + 0x0133, CN_CTLCOLORLISTBOX = CN_BASE + 0x0134, CN_CTLCOLORMSGBOX = CN_BASE + 0x0132,
+            CN_CTLCOLORSCROLLBAR = CN_BASE + 0x0137, CN_CTLCOLORSTATIC = CN_BASE + 0x0138, CN_DELETEITEM = CN_BASE + 0x002D, CN_DRAWITEM = CN_BASE + 0x002B,
+            CN_HSCROLL = CN_BASE + 0x0114, CN_MEASUREITEM = CN_BASE + 0x002C, CN_PARENTNOTIFY = CN_BASE + 0x0210, CN_VKEYTOITEM = CN_BASE + 0x002E,
+            CN_VSCROLL = CN_BASE + 0x0115, CN_KEYDOWN = CN_BASE + 0x0100, CN_KEYUP = CN_BASE + 0x0101, CN_CHAR = CN_BASE + 0x0102,
+            CN_SYSKEYDOWN = CN_BASE + 0x0104, CN_SYSCHAR = CN_BASE + 0x0106, CN_NOTIFY = CN_BASE + 0x004E;
+    }
+}

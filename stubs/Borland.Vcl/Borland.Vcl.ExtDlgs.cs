@@ -1,0 +1,10 @@
+// Stand-in for Borland's unit Borland.Vcl.ExtDlgs (VCL for .NET): a plain stand-in for the host (windows, painting), joined so the project's code runs.
+namespace Borland.Vcl.ExtDlgs
+{
+    public partial class TOpenPictureDialog : global::Borland.Vcl.Dialogs.TOpenDialog { }
+    public partial class TSavePictureDialog : TOpenPictureDialog { }
+
+    public static partial class Unit
+    {
+    }
+}

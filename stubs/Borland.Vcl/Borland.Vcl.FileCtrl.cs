@@ -1,0 +1,9 @@
+// Stand-in for Borland's unit Borland.Vcl.FileCtrl (VCL for .NET): a plain stand-in for the host (windows, painting), joined so the project's code runs.
+namespace Borland.Vcl.FileCtrl
+{
+    public enum TFileType { ftReadOnly, ftHidden, ftSystem, ftVolumeID, ftDirectory, ftArchive, ftNormal }
+
+    public static partial class Unit
+    {
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for Borland's unit Borland.Vcl.MMSystem (VCL for .NET): a plain stand-in for Win32 API.
+namespace Borland.Vcl.MMSystem
+{
+    public partial class timecaps_tag { }
+    public partial class waveformat_tag { }
+
+    public static partial class Unit
+    {
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Borland's unit Borland.Vcl.Mask (VCL for .NET): a plain stand-in for the host (windows, painting), joined so the project's code runs.
+namespace Borland.Vcl.Mask
+{
+    public enum TMaskedState {  }
+
+    public static partial class Unit
+    {
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for Borland's unit Borland.Vcl.ShlObj (VCL for .NET): a plain stand-in for Win32 API.
+namespace Borland.Vcl.ShlObj
+{
+    public partial interface IMalloc { }
+    public partial interface IShellFolder { }
+    public partial class _browseinfo { }
+
+    public static partial class Unit
+    {
+    }
+}

@@ -1,0 +1,39 @@
+// Stand-in for Borland's unit Borland.Vcl.StdCtrls (VCL for .NET): a plain stand-in for the host (windows, painting), joined so the project's code runs.
+namespace Borland.Vcl.StdCtrls
+{
+    public partial class TButton : TButtonControl { }
+    public partial class TButtonControl : global::Borland.Vcl.Controls.TWinControl { }
+    public partial class TCheckBox : TCustomCheckBox { }
+    public enum TCheckBoxState { cbUnchecked, cbChecked, cbGrayed }
+    public partial class TComboBox : TCustomComboBox { }
+    public enum TComboBoxStyle { csDropDown, csSimple, csDropDownList, csOwnerDrawFixed, csOwnerDrawVariable }
+    public partial class TCustomCheckBox : TButtonControl { }
+    public partial class TCustomComboBox : global::Borland.Vcl.Controls.TWinControl { }
+    public partial class TCustomEdit : global::Borland.Vcl.Controls.TWinControl { }
+    public partial class TCustomGroupBox : global::Borland.Vcl.Controls.TCustomControl { }
+    public partial class TCustomLabel : global::Borland.Vcl.Controls.TGraphicControl { }
+    public partial class TCustomListBox : global::Borland.Vcl.Controls.TWinControl { }
+    public partial class TCustomMemo : TCustomEdit { }
+    public delegate void TDrawItemEvent(Borland.Vcl.Controls.TWinControl Control, int Index, Borland.Vcl.Types.TRect Rect, Borland.Vcl.Windows.TOwnerDrawState State);
+    public partial class TEdit : TCustomEdit { }
+    public enum TEditCharCase { ecNormal, ecUpperCase, ecLowerCase }
+    public partial class TGroupBox : TCustomGroupBox { }
+    public delegate int TLBFindDataEvent(Borland.Vcl.Controls.TWinControl Control, string FindString);
+    public delegate void TLBGetDataEvent(Borland.Vcl.Controls.TWinControl Control, int Index, ref string Data);
+    public delegate void TLBGetDataObjectEvent(Borland.Vcl.Controls.TWinControl Control, int Index, ref object DataObject);
+    public partial class TLabel : TCustomLabel { }
+    public partial class TListBox : TCustomListBox { }
+    public enum TListBoxStyle { lbStandard, lbOwnerDrawFixed, lbOwnerDrawVariable, lbVirtual, lbVirtualOwnerDraw }
+    public delegate void TMeasureItemEvent(Borland.Vcl.Controls.TWinControl Control, int Index, ref int Height);
+    public partial class TMemo : TCustomMemo { }
+    public partial class TRadioButton : TButtonControl { }
+    public enum TScrollCode { scLineUp, scLineDown, scPageUp, scPageDown, scPosition, scTrack, scTop, scBottom, scEndScroll }
+    public delegate void TScrollEvent(object Sender, TScrollCode ScrollCode, ref int ScrollPos);
+    public enum TScrollStyle { ssNone, ssHorizontal, ssVertical, ssBoth }
+    public partial class TStaticText : global::Borland.Vcl.Controls.TWinControl { }
+    public enum TTextLayout { tlTop, tlCenter, tlBottom }
+
+    public static partial class Unit
+    {
+    }
+}

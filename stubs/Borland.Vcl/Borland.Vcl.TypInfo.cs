@@ -1,0 +1,14 @@
+// Stand-in for Borland's unit Borland.Vcl.TypInfo (VCL for .NET): real, as it is RTL library code the project relies on for results.
+namespace Borland.Vcl.TypInfo
+{
+    public delegate void TGetPropProc(Borland.Vcl.Design.DesignIntf.IProperty Prop);
+    public static partial class TPropInfoHelper { }
+    public partial struct TTypeData { }
+    public static partial class TTypeInfoHelper { }
+    public enum TTypeKind { tkUnknown, tkInteger, tkChar, tkEnumeration, tkFloat, tkString, tkSet, tkClass, tkMethod, tkWChar, tkLString, tkWString, tkVariant, tkArray, tkRecord, tkInterface, tkInt64, tkDynArray }
+    [global::System.Flags] public enum TTypeKinds { tkUnknown = 0x1, tkInteger = 0x2, tkChar = 0x4, tkEnumeration = 0x8, tkFloat = 0x10, tkString = 0x20, tkSet = 0x40, tkClass = 0x80, tkMethod = 0x100, tkWChar = 0x200, tkLString = 0x400, tkWString = 0x800, tkVariant = 0x1000, tkArray = 0x2000, tkRecord = 0x4000, tkInterface = 0x8000, tkInt64 = 0x10000, tkDynArray = 0x20000 }
+
+    public static partial class Unit
+    {
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Borland's unit Borland.Vcl.UxTheme (VCL for .NET): a plain stand-in for Win32 API.
+namespace Borland.Vcl.UxTheme
+{
+    public enum TThemeErrorContext {  }
+
+    public static partial class Unit
+    {
+    }
+}
