@@ -284,8 +284,13 @@ namespace ZALNETOR.DesignPack
         if ((lvi.Tag as ToolboxItem) == toolboxItem) {
           if(htItemImageInd[toolboxItem] != null) {
             // The stored index is a boxed int, converted back before use.
-            this.lvComponents.SmallImageList.Images.RemoveAt(Convert.ToInt32(htItemImageInd[toolboxItem]));
+            int imageInd = Convert.ToInt32(htItemImageInd[toolboxItem]);
+            this.lvComponents.SmallImageList.Images.RemoveAt(imageInd);
             htItemImageInd.Remove(toolboxItem);
+            // The images after it move down one place, and so do the indexes pointing at them.
+            foreach (ListViewItem other in this.lvComponents.Items)
+              if (other.Tag != null && Convert.ToInt32(htItemImageInd[other.Tag]) > imageInd)
+                other.ImageIndex = (int)(htItemImageInd[other.Tag] = Convert.ToInt32(htItemImageInd[other.Tag]) - 1);
           }
           this.lvComponents.Items.Remove(lvi);
           break;

@@ -6,6 +6,7 @@ using System.ComponentModel.Design.Serialization;
 using System.Drawing;
 using System.Drawing.Design;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
@@ -163,6 +164,30 @@ namespace ZALNETOR.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        // Faults in the rules the jobs rest on.
+
+        [Fact]
+        public void ToolboxRemovesItemsInAnyOrder()
+        {
+            var toolbox = ToolboxBehindLicence();
+            var button = Item(typeof(Button));
+            var label = Item(typeof(Label));
+            var panel = Item(typeof(Panel));
+            foreach (var item in new[] { button, label, panel })
+                toolbox.AddToolboxItem(item);
+
+            toolbox.RemoveToolboxItem(button);
+            toolbox.RemoveToolboxItem(panel);
+            Assert.Equal(new[] { label }, Items(toolbox));
+            Assert.Equal(1, toolbox.Controls[0].Controls.OfType<ListView>().Single().SmallImageList.Images.Count);
+        }
+
+        [Fact]
+        public void CSharpProcessorFindsNoFieldForANameBeforeTheClass()
+        {
+            Assert.Equal(-1, new CSharpLanguageProcessor().GetMemberDeclarationStart("using System;\nclass EventHandlers\n{\n}", "Sys", true));
         }
     }
 }

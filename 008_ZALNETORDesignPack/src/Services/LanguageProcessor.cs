@@ -11,7 +11,7 @@ namespace ZALNETOR.DesignPack.Services
 		/// </summary>
 		public static int LastIndexOf(string s,char c,int start,int end )
 		{
-		    int i=start;
+		    int i=Math.Max(start,0);
 		    int rtnIndex=-1;
 		    for(;i<s.Length && i<end;i++)
 		    {
