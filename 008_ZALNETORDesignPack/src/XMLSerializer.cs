@@ -35,7 +35,10 @@ namespace ZALNETOR.DesignPack
 			m_graph = new XMLGraph();
 			AddToGraph(obj);
 
+			// Whitespace is kept as written, so texts made of spaces or line breaks come back as they
+			// were.
 			XmlDocument doc = new XmlDocument();
+			doc.PreserveWhitespace = true;
 			XmlElement root = doc.CreateElement("Design");
 			doc.AppendChild(root);
 			if (eventHandlersSource != null)
@@ -163,9 +166,13 @@ namespace ZALNETOR.DesignPack
 			return converter.CanConvertTo(typeof(string)) && converter.CanConvertFrom(typeof(string));
 		}
 
+		/// <summary>
+		/// The control's name, or the name of its site while it has none of its own (a component
+		/// made by the designer host).
+		/// </summary>
 		private static string GetName(object obj)
 		{
-			if (obj is Control)
+			if (obj is Control && ((Control)obj).Name.Length > 0)
 				return ((Control)obj).Name;
 			if (obj is IComponent && ((IComponent)obj).Site != null)
 				return ((IComponent)obj).Site.Name;
@@ -198,6 +205,7 @@ namespace ZALNETOR.DesignPack
 			m_references = new ArrayList();
 
 			XmlDocument doc = new XmlDocument();
+			doc.PreserveWhitespace = true;
 			doc.Load(fileName);
 			XmlElement root = doc.DocumentElement;
 
@@ -219,8 +227,6 @@ namespace ZALNETOR.DesignPack
 			Type type = Type.GetType(element.GetAttribute("type"), true);
 			object obj = Activator.CreateInstance(type);
 			m_graph.Add(obj, int.Parse(element.GetAttribute("index")));
-			if (element.HasAttribute("name") && obj is Control)
-				((Control)obj).Name = element.GetAttribute("name");
 
 			PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(obj);
 			foreach (XmlElement property in element.SelectNodes("Property"))
@@ -248,6 +254,9 @@ namespace ZALNETOR.DesignPack
 				else
 					pd.SetValue(obj, pd.Converter.ConvertFromInvariantString(info.Value));
 			}
+			// The name comes last, over a Name property written by a designer.
+			if (element.HasAttribute("name") && obj is Control)
+				((Control)obj).Name = element.GetAttribute("name");
 			return obj;
 		}
 

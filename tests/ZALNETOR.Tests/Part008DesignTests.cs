@@ -108,6 +108,35 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void HostServicesDeclareAndOfferEventHandlersInTheScript()
+        {
+            var host = new DesignerHost();
+            host.CreateComponent(typeof(Form));
+            var button = (Button)host.CreateComponent(typeof(Button));
+            var dictionary = (IDictionaryService)host.GetService(typeof(IDictionaryService));
+            var binding = (IEventBindingService)host.GetService(typeof(IEventBindingService));
+            var code = (ICodeProcessingService)host.GetService(typeof(ICodeProcessingService));
+            int changes = 0;
+            code.SourceCodeChanged += (s, e) => changes++;
+            dictionary.SetValue("ZALNETORUseScript", true);
+
+            var click = TypeDescriptor.GetEvents(button)["Click"];
+            string handler = binding.CreateUniqueMethodName(button, click);
+            binding.GetEventProperty(click).SetValue(button, handler);
+            code.AddFieldDeclaration(typeof(int), "count");
+            Assert.Equal(2, changes);
+            Assert.Equal("EventHandlers.Button1_Click", handler);
+            Assert.Equal(handler, ((IDictionaryService)button.Site.GetService(typeof(IDictionaryService))).GetValue("Click"));
+            Assert.Equal(new[] { handler }, binding.GetCompatibleMethods(click).Cast<string>().ToArray());
+            Assert.Equal("", dictionary.GetValue("ZALNETORSourceCodeErrors"));
+
+            code.RemoveFieldDeclaration("count");
+            string source = (string)dictionary.GetValue("ZALNETOREventHandlersSource");
+            Assert.DoesNotContain("count", source);
+            Assert.Contains("public void Button1_Click(System.Object sender, System.EventArgs e)", source);
+        }
+
+        [Fact]
         public void LanguageProcessorsFindMemberDeclarations()
         {
             string cs = "using System;\nnamespace N\n{\n\tpublic class EventHandlers\n\t{\n\t\tpublic int count;\n\t\tpublic void Go(object s, EventArgs e)\n\t\t{\n\t\t\tif (count > 0) { count--; }\n\t\t}\n\t}\n}";
