@@ -1,9 +1,7 @@
 using System;
-using System.Drawing;
 using System.Collections;
 using System.Reflection;
 using System.ComponentModel;
-using System.ComponentModel.Design;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 

@@ -1,11 +1,9 @@
 namespace ZALNETOR.DesignPack
 {
 	using System;
-	using System.Drawing.Design;
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Windows.Forms.Design;
-	using System.Drawing.Drawing2D;
 	using System.ComponentModel.Design;
 	using System.Runtime.InteropServices;
 

@@ -14,7 +14,6 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 

@@ -12,7 +12,6 @@ using System.Runtime.InteropServices;
 
 using ZALNETOR.DesignPack.Services;
 using ZALNETOR.DesignPack.DesignSurfaceSupport;
-using Microsoft.Win32;  
 using ZALNETOR.Common;
 
 namespace ZALNETOR.DesignPack

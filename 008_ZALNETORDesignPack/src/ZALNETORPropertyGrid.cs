@@ -1,7 +1,6 @@
 using ZALNETOR.Common;
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Runtime.InteropServices;

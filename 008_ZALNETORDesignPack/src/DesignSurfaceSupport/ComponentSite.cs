@@ -1,11 +1,9 @@
 namespace ZALNETOR.DesignPack.DesignSurfaceSupport
 {
 	using System;
-	using System.Windows.Forms; 
 	using System.ComponentModel;
 	using System.ComponentModel.Design;
 	using System.ComponentModel.Design.Serialization;
-	using ZALNETOR.DesignPack; 
 	using ZALNETOR.DesignPack.Services;
    
 	/// <summary>

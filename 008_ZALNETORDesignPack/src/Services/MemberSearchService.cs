@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.ComponentModel.Design;
 using System.Reflection;

@@ -5,7 +5,6 @@ namespace ZALNETOR.DesignPack.Services
 	using System.Drawing.Design;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using System.Drawing.Drawing2D;
 	using System.ComponentModel.Design;
 	using System.Runtime.CompilerServices;
 

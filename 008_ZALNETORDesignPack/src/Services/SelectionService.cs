@@ -1,9 +1,7 @@
 namespace ZALNETOR.DesignPack.Services
 {
 	using System;
-	using System.Drawing.Design;
 	using System.ComponentModel.Design;
-	using System.Windows.Forms;
 	using System.Collections;
 
 	/// <summary>
