@@ -86,7 +86,7 @@ namespace ZALNETOR.Tests
             Assert.Equal(new object[] { form, first, second }, added.ToArray());
             Assert.Equal("Button1", first.Site.Name);
             Assert.Equal("Button2", second.Site.Name);
-            Assert.Same(host, first.Site.Container == host.Container ? host : null);
+            Assert.Same(host.Container, first.Site.Container);
 
             var selection = (ISelectionService)host.GetService(typeof(ISelectionService));
             int changed = 0;
@@ -209,8 +209,10 @@ namespace ZALNETOR.Tests
 
             toolbox.RemoveToolboxItem(button);
             toolbox.RemoveToolboxItem(panel);
+            var list = toolbox.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<ListView>()).Single();
             Assert.Equal(new[] { label }, Items(toolbox));
-            Assert.Equal(1, toolbox.Controls[0].Controls.OfType<ListView>().Single().SmallImageList.Images.Count);
+            Assert.Equal(1, list.SmallImageList.Images.Count);
+            Assert.Equal(0, list.Items[0].ImageIndex);
         }
 
         [Fact]
