@@ -1,27 +1,7 @@
 #pragma warning disable 1591
 namespace ZALNETOR.Vcl.ZALNETORCallStack
 {
-    using System;
     
-    using Borland.Delphi.System;
-    using Borland.Delphi;
-    using Borland.Vcl.Classes;
-    using Borland.Vcl.Controls;
-    using Borland.Vcl.Forms;
-    using Borland.Vcl.Graphics;
-    using Borland.Vcl.Messages;
-    using Borland.Vcl.Printers;
-    using Borland.Vcl.SysUtils;
-    using Borland.Vcl.Windows;
-    using ZALNETOR.Vcl.ZALNETORMapFile;
-    using ZALNETOR.Vcl.ZALNETORProcs;
-    using ZALNETOR.Vcl.ZALNETORStrings;
-    using ZALNETOR.Vcl.ZALNETORTypes;
-    using static ZALNETOR.Vcl.ZALNETORMapFile.Unit;
-    using static Borland.Vcl.Math.Unit;
-    using static Borland.Vcl.Classes.Unit;
-    using static Borland.Vcl.SysUtils.Unit;
-    using static Borland.Vcl.Windows.Unit;
 
     public class Unit
     {
@@ -33,13 +13,13 @@ namespace ZALNETOR.Vcl.ZALNETORCallStack
         /// </summary>
         public static int GetCallStack(ref TLMDStackFrame[] ACallStack)
         {
-            var CallStack = TLMDCallStack.Instance(LMDCSTapMap);
+            var CallStack = TLMDCallStack.Instance(TLMDCallStack.MetaClass.ClassRef);
             int Count = CallStack.FillCallStack(ACallStack != null ? ACallStack.Length : 0);
             for (int I = 0; I < Count; I++)
             {
                 // The frames are read back from the shared instance's FCallStack, so this is not
                 // safe to call from two threads at once.
-                ACallStack[I] = TLMDCallStack.Instance(LMDCSTapMap).FCallStack[I];
+                ACallStack[I] = TLMDCallStack.Instance(TLMDCallStack.MetaClass.ClassRef).FCallStack[I];
             }
             return Count;
         }

@@ -7,19 +7,19 @@ namespace ZALNETOR.Vcl.ZALNETORCallStack
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class TLMDCallStackClass : Borland.Delphi.System.TClass
+		public class MetaClass : Borland.Delphi.System.TClass
 		{
-			public static TLMDCallStackClass ClassRef;
+			public static MetaClass ClassRef;
 			
-			public TLMDCallStackClass() : base()
+			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TLMDCallStack).TypeHandle;
 			}
 			
-			static TLMDCallStackClass()
+			static MetaClass()
 			{
 				// ClassRef is assigned before the class constructor of the described type is run.
-				ClassRef = new TLMDCallStack.TLMDCallStackClass();
+				ClassRef = new TLMDCallStack.MetaClass();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDCallStack).TypeHandle);
 			}
 			
@@ -35,18 +35,18 @@ namespace ZALNETOR.Vcl.ZALNETORCallStack
 	{
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class TLMDStackFrameClass : Borland.Delphi.System.TClass
+		public class MetaClass : Borland.Delphi.System.TClass
 		{
-			public static TLMDStackFrameClass ClassRef;
+			public static MetaClass ClassRef;
 			
-			public TLMDStackFrameClass() : base()
+			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TLMDStackFrame).TypeHandle;
 			}
 			
-			static TLMDStackFrameClass()
+			static MetaClass()
 			{
-				ClassRef = new TLMDStackFrame.TLMDStackFrameClass();
+				ClassRef = new TLMDStackFrame.MetaClass();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDStackFrame).TypeHandle);
 			}
 			

@@ -1,10 +1,7 @@
 namespace ZALNETOR.Vcl.ZALNETORCallStack
 {
-	using ZALNETOR.Vcl.ZALNETORTypes;
 
 	using Borland.Delphi.System;
-	using ZALNETOR.Vcl;
-	using Borland.Vcl.SysUtils;
 
 	public partial class TLMDCallStack : System.IDisposable
 	{

@@ -1,18 +1,10 @@
 using System;
-using System.ComponentModel;
 using System.Runtime.InteropServices;
-using Borland.Vcl;
 using Borland.Vcl.Classes;
-using Borland.Vcl.StdCtrls;
-using Borland.Vcl.SysUtils;
-using Borland.Vcl.Grids;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORLogMessage;
-using ZALNETOR.Vcl.ZALNETORStrings;
 using ZALNETOR.Vcl.ZALNETORIniCtrl;
 using Borland.Vcl.Db;
-using Borland.Vcl.IniFiles;
-using Borland.Vcl.TypInfo;
 
 namespace ZALNETOR.Vcl.ZALNETORLogDBSession
 {
@@ -32,20 +24,21 @@ namespace ZALNETOR.Vcl.ZALNETORLogDBSession
         /// </summary>
         [CLSCompliantAttribute(false)]
         [ComVisibleAttribute(false)]
-        public class n : TLMDLogCustomSession.f
+        public new class MetaClass : TLMDLogCustomSession.MetaClass
         {
-            public n()
+            public static MetaClass Instance;
+            public MetaClass()
                 : base()
             {
                 // This class reference is what AddSession uses to create "zalnetor_db_session"
                 // sessions.
                 FInstanceTypeHandle = typeof(TLMDLogDBSession).TypeHandle;
-                FClassParent = TLMDLogCustomSession.f.aa;
+                FClassParent = TLMDLogCustomSession.MetaClass.aa;
             }
-            static n()
+            static MetaClass()
             {
                 // A single shared instance is made when the type is first used.
-                ai = new TLMDLogDBSession.n();
+                Instance = new TLMDLogDBSession.MetaClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDLogDBSession).TypeHandle);
             }
             public override string GetName()

@@ -1,4 +1,3 @@
-using Borland.Vcl;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
@@ -13,6 +12,10 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
       [param: In]
       set;
     }
+
+    bool GetActive();
+
+    void SetActive([In] bool AValue);
 
     string GetType();
 

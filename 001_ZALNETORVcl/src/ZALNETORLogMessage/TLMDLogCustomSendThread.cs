@@ -1,21 +1,6 @@
 #pragma warning disable 1591
 namespace ZALNETOR.Vcl.ZALNETORLogMessage
 {
-    using Borland.Delphi.System;
-    using Borland.Delphi;
-    using Borland.Vcl.Classes;
-    using Borland.Vcl.Controls;
-    using Borland.Vcl.Forms;
-    using Borland.Vcl.Graphics;
-    using Borland.Vcl.Messages;
-    using Borland.Vcl.Printers;
-    using Borland.Vcl.SysUtils;
-    using Borland.Vcl.Windows;
-    using ZALNETOR.Vcl.ZALNETORProcs;
-    using ZALNETOR.Vcl.ZALNETORStrings;
-    using ZALNETOR.Vcl.ZALNETORThreads;
-    using ZALNETOR.Vcl.ZALNETORTypes;
-    using ZALNETOR.Vcl.ZALNETORUnicode;
     
     /// <summary>
     /// The base for the transport send threads. It drains the shared buffer of its owning transport

@@ -1,5 +1,18 @@
 namespace ZALNETOR.Vcl.ZALNETORLogMessage {
-    public class TLMDLogCustomSession : System.MarshalByRefObject, System.IDisposable, Borland.Vcl.Classes.__n25f2fd84ce619450d147d096 {
+    public partial class TLMDLogCustomSession : System.MarshalByRefObject, System.IDisposable, Borland.Vcl.Classes.__n25f2fd84ce619450d147d096 {
+        protected internal TLMDLogManager FLogManager;
+        protected internal string FSessionName;
+        protected internal string FUserName;
+        protected internal string FComputerName;
+        protected internal string FAppName;
+        protected internal uint FProcessId;
+        protected internal ILMDLogTransport FTransport;
+        protected internal bool FFiltered;
+        protected internal Borland.Vcl.Graphics.TColor FCurrentBackgroundColor;
+        protected internal TLMDLogLevel FAllowLogLevel;
+        protected internal TLMDLogLevel FDefaultLogLevel;
+        protected internal TLMDFilterLogMessageEvent FOnFilterMessage;
+        protected internal bool Disposed_;
         protected internal virtual void TriggerFilterMessage(TLMDLogMessage ALogMsg, ref bool ARejected) {
             // The flag is cleared before the handler runs, so with no handler assigned the message
             // is always accepted.
@@ -202,12 +215,13 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage {
         static TLMDLogCustomSession() => System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
         [System.CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]public class MetaClass : Borland.Delphi.System.__na21253d601aa31a4612b438b {
+            public static MetaClass aa;
             public MetaClass() => FInstanceTypeHandle = typeof(TLMDLogCustomSession).TypeHandle;
             static MetaClass() {
                 aa = new TLMDLogCustomSession.MetaClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDLogCustomSession).TypeHandle);
             }
-            public virtual object Create(TLMDLogManager AOwner, [System.Runtime.InteropServices.In][ZALNETOR.Vcl.ZALNETORTypes.TLMDString] string AName, ILMDLogTransport ATransport) => new TLMDLogCustomSession(AOwner, AName, ATransport);
+            public virtual object __n44d8890f883820620ec58307(TLMDLogManager AOwner, [System.Runtime.InteropServices.In][ZALNETOR.Vcl.ZALNETORTypes.TLMDString] string AName, ILMDLogTransport ATransport) => new TLMDLogCustomSession(AOwner, AName, ATransport);
             /// <summary>
             /// Subclasses must override this; the base metaclass always throws.
             /// </summary>

@@ -2,21 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Borland.Vcl;
 using Borland.Vcl.Classes;
 using Borland.Delphi.System;
-using Borland.Vcl.StdCtrls;
-using Borland.Vcl.SysUtils;
-using Borland.Vcl.Dialogs;
-using Borland.Vcl.Db;
-using Borland.Vcl.Grids;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORObjectList;
 using ZALNETOR.Vcl.LMDXML;
-using ZALNETOR.Vcl.ZALNETORRegExpr;
 using ZALNETOR.Vcl.ZALNETORProcs;
-using Borland.Vcl.IniFiles;
-using ZALNETOR.Vcl.ZALNETORIniCtrl;
 
 namespace ZALNETOR.Vcl.ZALNETORLogMessage
 {
@@ -28,6 +19,13 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
     /// </summary>
     public partial class TLMDLogManager : MarshalByRefObject, IDisposable, Borland.Vcl.Classes.__n25f2fd84ce619450d147d096
     {
+        internal TLMDObjectList FSessionList;
+        internal TLMDObjectList FTransportList;
+        internal TLMDObjectList FSessionClasses;
+        internal TLMDObjectList FTransportClasses;
+        internal TLMDObjectList FLogLevelList;
+        protected internal bool Disposed_;
+
         //------------------------------------------------------------------------------
         // Locates log session in list of sessions
         // PARAMS:      AName - log session name
@@ -85,19 +83,19 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
         /// Returns session class by classname, and nil if session class isn't found
         /// </summary>
         [return: TAliasTypeAttribute(typeof(TLMDLogSessionClass))]
-        internal TLMDLogCustomSession.f GetSessionClass([In] [TLMDString] string ASessionClassType)
+        internal TLMDLogCustomSession.MetaClass GetSessionClass([In] [TLMDString] string ASessionClassType)
         {
             int _i;
             // Lookup is by the registered GetName() string, not by the .NET type name, so two
             // classes reporting the same name cannot both be found.
-            TLMDLogCustomSession.f Result = null;
+            TLMDLogCustomSession.MetaClass Result = null;
             for (_i = (int)0; _i <= FSessionClasses.Count - 1; _i++)
             {
                 // Each class entry's ClassRef must be a session class reference; otherwise the
                 // cast gives null and GetName() throws.
-                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(((object)(FSessionClasses.get_Items(_i) as TLMDClassEntry).ClassRef as TLMDLogCustomSession.f).GetName(), ASessionClassType) == 0)
+                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(((object)(FSessionClasses.get_Items(_i) as TLMDClassEntry).ClassRef as TLMDLogCustomSession.MetaClass).GetName(), ASessionClassType) == 0)
                 {
-                    Result = (object)(FSessionClasses.get_Items(_i) as TLMDClassEntry).ClassRef as TLMDLogCustomSession.f;
+                    Result = (object)(FSessionClasses.get_Items(_i) as TLMDClassEntry).ClassRef as TLMDLogCustomSession.MetaClass;
                     break;
                 }
             }
@@ -112,17 +110,17 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
         /// Returns transport class by classname, and nil if transport class isn't found
         /// </summary>
         [return: TAliasTypeAttribute(typeof(TLMDLogTransportClass))]
-        internal TLMDLogCustomTransport.h GetTransportClass([In] [TLMDString] string ATransportName)
+        internal TLMDLogCustomTransport.MetaClass GetTransportClass([In] [TLMDString] string ATransportName)
         {
             int _i;
             // Same scheme as GetSessionClass: matched by the GetName() string, and the first match
             // wins.
-            TLMDLogCustomTransport.h Result = null;
+            TLMDLogCustomTransport.MetaClass Result = null;
             for (_i = (int)0; _i <= FTransportClasses.Count - 1; _i++)
             {
-                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(((object)(FTransportClasses.get_Items(_i) as TLMDClassEntry).ClassRef as TLMDLogCustomTransport.h).GetName(), ATransportName) == 0)
+                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(((object)(FTransportClasses.get_Items(_i) as TLMDClassEntry).ClassRef as TLMDLogCustomTransport.MetaClass).GetName(), ATransportName) == 0)
                 {
-                    Result = (object)(FTransportClasses.get_Items(_i) as TLMDClassEntry).ClassRef as TLMDLogCustomTransport.h;
+                    Result = (object)(FTransportClasses.get_Items(_i) as TLMDClassEntry).ClassRef as TLMDLogCustomTransport.MetaClass;
                     break;
                 }
             }
@@ -172,7 +170,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
                     // Any failure, including fewer than four "|" parts leaving an index out of
                     // range, is turned into a single ELMDLogException that names the whole connect
                     // string.
-                    throw ELMDLogException.CreateFmt(ELMDLogException.i.ad, "Error parsing \"%s\" connect string", new object[]{ASessionConnectString});
+                    throw ELMDLogException.CreateFmt(ELMDLogException.MetaClass.ClassRef, "Error parsing \"%s\" connect string", new object[]{ASessionConnectString});
                 }
             }
             finally
@@ -271,14 +269,14 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
                     // The type attribute is the registered session class name taken from the
                     // instance's class reference. This is the same name GetSessionClass later
                     // matches on.
-                    LSessionNode.SetAttr("type", (((object)Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc((object)(FSessionList.get_Items(_i) as TLMDLogCustomSession)) as object) as TLMDLogCustomSession.f).GetName());
+                    LSessionNode.SetAttr("type", (((object)Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc((object)(FSessionList.get_Items(_i) as TLMDLogCustomSession)) as object) as TLMDLogCustomSession.MetaClass).GetName());
                     ILMDXmlElement LTransportNode = LSessionNode.AppendElement("transport");
                     LTransportNode.SetAttr("type", (FSessionList.get_Items(_i) as TLMDLogCustomSession).FTransport.GetType());
                     LParams = new TStringList();
                     // Context of local exception block
                     try
                     {
-                        LParams.Text = (FSessionList.get_Items(_i) as TLMDLogCustomSession).FTransport.Parameters;
+                        LParams.Text = ((FSessionList.get_Items(_i) as TLMDLogCustomSession).FTransport as TLMDLogCustomTransport).Parameters;
                         for (_j = (int)0; _j <= LParams.Count - 1; _j++)
                         {
                             ILMDXmlElement LParamNode = LTransportNode.AppendElement("parameter");
@@ -399,14 +397,14 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
         /// <param name="ATransportClass">Transport class reference</param>
         /// <remarks>
         /// </remarks>
-        public void RegisterTransportClass([TAliasTypeAttribute(typeof(TLMDLogTransportClass))] TLMDLogCustomTransport.h ATransportClass)
+        public void RegisterTransportClass([TAliasTypeAttribute(typeof(TLMDLogTransportClass))] TLMDLogCustomTransport.MetaClass ATransportClass)
         {
             // Registering a duplicate name throws, so a name maps to exactly one class.
             if (GetTransportClass(ATransportClass.GetName()) == null)
                 FTransportClasses.Add(new TLMDClassEntry((Borland.Delphi.System.__na21253d601aa31a4612b438b)ATransportClass));
             else
             {
-                throw ELMDLogException.CreateFmt(ELMDLogException.i.ad, "Transport %s is already registered", new object[]{ATransportClass.GetName()});
+                throw ELMDLogException.CreateFmt(ELMDLogException.MetaClass.ClassRef, "Transport %s is already registered", new object[]{ATransportClass.GetName()});
             }
         }
         //------------------------------------------------------------------------------
@@ -419,13 +417,13 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
         /// <param name="ASessionClass">Session class reference</param>
         /// <remarks>
         /// </remarks>
-        public void RegisterSessionClass([TAliasTypeAttribute(typeof(TLMDLogSessionClass))] TLMDLogCustomSession.f ASessionClass)
+        public void RegisterSessionClass([TAliasTypeAttribute(typeof(TLMDLogSessionClass))] TLMDLogCustomSession.MetaClass ASessionClass)
         {
             if (GetSessionClass(ASessionClass.GetName()) == null)
                 FSessionClasses.Add(new TLMDClassEntry((Borland.Delphi.System.__na21253d601aa31a4612b438b)ASessionClass));
             else
             {
-                throw ELMDLogException.CreateFmt(ELMDLogException.i.ad, "Class %s is already registered", new object[]{ASessionClass.GetName()});
+                throw ELMDLogException.CreateFmt(ELMDLogException.MetaClass.ClassRef, "Class %s is already registered", new object[]{ASessionClass.GetName()});
             }
         }
         //------------------------------------------------------------------------------
@@ -447,7 +445,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
                 // objects with the same value are both accepted.
                 if (FLogLevelList.IndexOf(ALogLevel) >= 0)
                 {
-                    throw ELMDLogException.CreateFmt(ELMDLogException.i.ad, "This Log Level (%s) is already registered", new object[]{ALogLevel.Name});
+                    throw ELMDLogException.CreateFmt(ELMDLogException.MetaClass.ClassRef, "This Log Level (%s) is already registered", new object[]{ALogLevel.Name});
                 }
                 else
                     FLogLevelList.Add(ALogLevel);
@@ -527,8 +525,8 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
         public TLMDLogCustomSession AddSession([In] [TLMDString] string ASessionConnectString)
         {
             TLMDLogCustomSession Result = null;
-            TLMDLogCustomSession.f LSessionClass;
-            TLMDLogCustomTransport.h LTransEntry;
+            TLMDLogCustomSession.MetaClass LSessionClass;
+            TLMDLogCustomTransport.MetaClass LTransEntry;
             TLMDLogCustomTransport LTransArg;
             string LSessionName = null;
             string LSessionType = null;
@@ -544,12 +542,12 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
                 // type therefore adds nothing to either list.
                 if (LSessionClass == null)
                 {
-                    throw ELMDLogException.CreateFmt(ELMDLogException.i.ad, "Session type %s isn't registered", new object[]{LSessionType});
+                    throw ELMDLogException.CreateFmt(ELMDLogException.MetaClass.ClassRef, "Session type %s isn't registered", new object[]{LSessionType});
                 }
                 LTransEntry = GetTransportClass(LTransportType);
                 if (LTransEntry == null)
                 {
-                    throw ELMDLogException.CreateFmt(ELMDLogException.i.ad, "Transport type %s isn't registered", new object[]{LTransportType});
+                    throw ELMDLogException.CreateFmt(ELMDLogException.MetaClass.ClassRef, "Transport type %s isn't registered", new object[]{LTransportType});
                 }
                 // The transport is added to FTransportList before the session is built. If the
                 // session constructor throws, the transport remains in the list.

@@ -1477,20 +1477,21 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 
         [System.Runtime.InteropServices.ComVisible(false)]
         [System.CLSCompliant(false)]
-        new public partial class Meta : TLMDLogCustomSession.Meta
+        new public partial class MetaClass : TLMDLogCustomSession.MetaClass
         {
-            public Meta()
+            public static MetaClass Instance;
+            public MetaClass()
             {
                 // Ties this metaclass to the session type, with the base session's metaclass as
                 // its parent.
                 FInstanceTypeHandle = typeof(TLMDLogSession).TypeHandle;
-                FClassParent = TLMDLogCustomSession.Meta.Instance;
+                FClassParent = TLMDLogCustomSession.MetaClass.aa;
             }
 
-            static Meta()
+            static MetaClass()
             {
                 // Instance is set once, when the type is first used.
-                Instance = new Meta();
+                Instance = new MetaClass();
             }
 
             public override string GetName()
@@ -1504,7 +1505,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             /// Factory used when a session is made through the metaclass rather than the
             /// constructor.
             /// </summary>
-            public override object NewInstance(TLMDLogManager AOwner, [System.Runtime.InteropServices.In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString] string AName, ILMDLogTransport ATransport)
+            public override object __n44d8890f883820620ec58307(TLMDLogManager AOwner, [System.Runtime.InteropServices.In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString] string AName, ILMDLogTransport ATransport)
             {
                 return new TLMDLogSession(AOwner, AName, ATransport);
             }

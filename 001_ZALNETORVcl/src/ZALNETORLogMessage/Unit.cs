@@ -1,5 +1,3 @@
-using Borland.Vcl;
-using ZALNETOR.Vcl.ZALNETORCustomComponent;
 using System;
 
 namespace ZALNETOR.Vcl.ZALNETORLogMessage
@@ -62,6 +60,8 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
     public static TLMDLogLevel LogFatal;
     public static TLMDLogLevel LogAll;
     public static TLMDLogLevel LogOff;
+    public static TLMDLogManager ZALNETORLogManager;
+    public static TLMDLogSession ZALNETORLog;
     public const char CMSeparator = '|';
     public const char CPSeparator = ';';
     public const string CRootConnectString = "Root|zalnetor_general_session|zalnetor_wmcopydata_log|WindowClass=TLMDLogHelperWindow;WindowName=ZALNETORLogHelper";

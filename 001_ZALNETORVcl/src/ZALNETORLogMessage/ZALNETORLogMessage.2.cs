@@ -6,26 +6,13 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
     using System.Runtime.InteropServices;
     
     using Borland.Delphi.System;
-    using Borland.Delphi;
-    using Borland.Vcl.Controls;
-    using Borland.Vcl.Forms;
-    using Borland.Vcl.Graphics;
-    using Borland.Vcl.Messages;
-    using Borland.Vcl.Printers;
-    using Borland.Vcl.SysUtils;
-    using Borland.Vcl.Windows;
-    using ZALNETOR.Vcl.ZALNETORProcs;
-    using ZALNETOR.Vcl.ZALNETORStrings;
-    using ZALNETOR.Vcl.ZALNETORThreads;
-    using ZALNETOR.Vcl.ZALNETORTypes;
-    using ZALNETOR.Vcl.ZALNETORUnicode;
     
     
     // This class represents a single log message. It is responsible for the
     // initialization of all common message fields. The message content is stored
     // in the Storage stream. All packed format details are encapsulated in
     // the LoadFromStream and SaveToStream methods.
-    public class TLMDLogMessage : System.IDisposable, ILMDStreamed
+    public partial class TLMDLogMessage : System.IDisposable, ILMDStreamed
     {
         protected internal bool Disposed_;
         

@@ -4,18 +4,18 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 	{
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class TLMDLogLevelClass : Borland.Delphi.System.TClass
+		public class MetaClass : Borland.Delphi.System.TClass
 		{
-			public static TLMDLogLevelClass ClassRef;
+			public static MetaClass ClassRef;
 			
-			public TLMDLogLevelClass() : base()
+			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TLMDLogLevel).TypeHandle;
 			}
 			
-			static TLMDLogLevelClass()
+			static MetaClass()
 			{
-				ClassRef = new TLMDLogLevel.TLMDLogLevelClass();
+				ClassRef = new TLMDLogLevel.MetaClass();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDLogLevel).TypeHandle);
 			}
 			
@@ -34,23 +34,23 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 	{
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class TLMDLogCustomTransportClass : Borland.Delphi.System.TClass
+		public class MetaClass : Borland.Delphi.System.TClass
 		{
-			public static TLMDLogCustomTransportClass ClassRef;
+			public static MetaClass ClassRef;
 			
-			public TLMDLogCustomTransportClass() : base()
+			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TLMDLogCustomTransport).TypeHandle;
 			}
 			
-			static TLMDLogCustomTransportClass()
+			static MetaClass()
 			{
-				ClassRef = new TLMDLogCustomTransport.TLMDLogCustomTransportClass();
+				ClassRef = new TLMDLogCustomTransport.MetaClass();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDLogCustomTransport).TypeHandle);
 			}
 			
 			
-			public virtual System.Object Create()
+			public virtual System.Object __n44d8890f883820620ec58307()
 			{
 				// TLMDLogCustomTransport is abstract, so Activator.CreateInstance throws on this
 				// call; only overrides in subclasses can create a transport.
@@ -69,18 +69,18 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 	{
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class ELMDLogExceptionClass : Borland.Delphi.System.TClass
+		public class MetaClass : Borland.Delphi.System.TClass
 		{
-			public static ELMDLogExceptionClass ClassRef;
+			public static MetaClass ClassRef;
 			
-			public ELMDLogExceptionClass() : base()
+			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(ELMDLogException).TypeHandle;
 			}
 			
-			static ELMDLogExceptionClass()
+			static MetaClass()
 			{
-				ClassRef = new ELMDLogException.ELMDLogExceptionClass();
+				ClassRef = new ELMDLogException.MetaClass();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ELMDLogException).TypeHandle);
 			}
 			

@@ -1,12 +1,7 @@
 namespace ZALNETOR.Vcl.ZALNETORLogMessage
 {
-	using ZALNETOR.Vcl.ZALNETORTypes;
 
 	using Borland.Delphi.System;
-	using Borland.Vcl.Classes;
-	using ZALNETOR.Vcl;
-	using Borland.Vcl.SysUtils;
-	using ZALNETOR.Vcl.ZALNETORThreads;
 
 	// Log Level Type
 	public partial class TLMDLogLevel
@@ -177,6 +172,10 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 		/// message sent while the channel is active.
 		/// </summary>
 		protected internal abstract Borland.Vcl.Classes.TThread CreateSendThread();
+		
+		protected internal abstract System.String GetParameters();
+		
+		protected internal abstract void SetParameters([System.Runtime.InteropServices.In]System.String Value);
 		
 		protected internal virtual void SetActive([System.Runtime.InteropServices.In]System.Boolean AValue)
 		{
@@ -482,6 +481,10 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 	    }
 
 	    public ELMDLogException(string message, System.Exception innerException) : base(message, innerException)
+	    {
+	    }
+
+	    public ELMDLogException(string format, object[] args) : base(Borland.Vcl.SysUtils.Unit.Format(format, args))
 	    {
 	    }
 

@@ -1,37 +1,12 @@
 #pragma warning disable 1591
 namespace ZALNETOR.Vcl.ZALNETORLogWMCopyTransport
 {
-    using Borland.Delphi;
     // The Windows Message (WM_COPYDATA) protocol uses the Windows message system
     // to send log messages. Communication partners need to find each other through
     // well known names. During message send WM_COPYDATA messages are used to
     // transport the ZALNETORLog messages.
     
     
-    using Borland.Delphi.System;
-    using Borland.Vcl.Classes;
-    using Borland.Vcl.Controls;
-    using Borland.Vcl.Forms;
-    using Borland.Vcl.Graphics;
-    using Borland.Vcl.Messages;
-    using Borland.Vcl.Printers;
-    using Borland.Vcl.SysUtils;
-    using Borland.Vcl.Windows;
-    using ZALNETOR.Vcl.ZALNETORLogMessage;
-    using ZALNETOR.Vcl.ZALNETORProcs;
-    using ZALNETOR.Vcl.ZALNETORShUtils;
-    using ZALNETOR.Vcl.ZALNETORStrings;
-    using ZALNETOR.Vcl.ZALNETORThreads;
-    using ZALNETOR.Vcl.ZALNETORTypes;
-    using static ZALNETOR.Vcl.ZALNETORLogMessage.Unit;
-    using static Borland.Vcl.Classes.Unit;
-    using static Borland.Vcl.Messages.Unit;
-    using static Borland.Vcl.SysUtils.Unit;
-    using static Borland.Vcl.Windows.Unit;
-    using static ZALNETOR.Vcl.ZALNETORProcs.Unit;
-    using static ZALNETOR.Vcl.ZALNETORShUtils.Unit;
-    using static ZALNETOR.Vcl.ZALNETORThreads.Unit;
-    using static ZALNETOR.Vcl.ZALNETORTypes.Unit;
     
     public class Unit
     {

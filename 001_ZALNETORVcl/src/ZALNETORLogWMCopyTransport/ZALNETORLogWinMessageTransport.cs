@@ -5,23 +5,9 @@ namespace ZALNETOR.Vcl.ZALNETORLogWMCopyTransport
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     
-    using Borland.Delphi.System;
-    using Borland.Vcl.Classes;
-    using Borland.Vcl.Controls;
-    using Borland.Vcl.Forms;
-    using Borland.Vcl.Graphics;
-    using Borland.Vcl.Messages;
-    using Borland.Vcl.Printers;
-    using Borland.Vcl.SysUtils;
-    using Borland.Vcl.Windows;
     using ZALNETOR.Vcl.ZALNETORLogMessage;
-    using ZALNETOR.Vcl.ZALNETORProcs;
-    using ZALNETOR.Vcl.ZALNETORShUtils;
-    using ZALNETOR.Vcl.ZALNETORStrings;
-    using ZALNETOR.Vcl.ZALNETORThreads;
-    using ZALNETOR.Vcl.ZALNETORTypes;
     
-    public class TLMDWMCopyDataTransport : ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogCustomTransport, ZALNETOR.Vcl.ZALNETORLogMessage.ILMDLogTransport
+    public partial class TLMDWMCopyDataTransport : ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogCustomTransport, ZALNETOR.Vcl.ZALNETORLogMessage.ILMDLogTransport
     {
         internal string FWindowClass;
         internal string FWindowName;

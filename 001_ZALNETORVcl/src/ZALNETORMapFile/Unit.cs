@@ -1,14 +1,6 @@
 #pragma warning disable 1591
 namespace ZALNETOR.Vcl.ZALNETORMapFile
 {
-    using Borland.Vcl.Controls;
-    using Borland.Vcl.Forms;
-    using Borland.Vcl.Graphics;
-    using Borland.Vcl.Messages;
-    using Borland.Vcl.Printers;
-    using Borland.Vcl.Windows;
-    using ZALNETOR.Vcl.ZALNETORStrings;
-    using ZALNETOR.Vcl.ZALNETORTypes;
 
     public class Unit
     {
