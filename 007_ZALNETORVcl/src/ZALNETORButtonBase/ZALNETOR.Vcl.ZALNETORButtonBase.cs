@@ -77,4 +77,12 @@ public enum TLMDUserButtonStyle : byte {
 	ubsWin40Ext = 13
 }
 
+/// <summary>
+/// Which image of which list a button face shows: both are 16-bit indexes.
+/// </summary>
+public struct TLMDButtonFaceIndex {
+	public ushort ListIndex;
+	public ushort ImageIndex;
+}
+
 } // namespace ZALNETOR.Vcl.ZALNETORButtonBase

@@ -59,6 +59,17 @@ public enum TLMDBevelWidth : byte {
 	MaxValue = 50
 }
 
+/// <summary>
+/// Border width in pixels, limited to 0 to 50 by the subrange; lbwNone is no border.
+/// </summary>
+[TUnsignedSubrangeAttribute(0, 50, typeof(byte))]
+[TSubrange]
+public enum TLMDBorderWidth : byte {
+	lbwNone = 0,
+	MinValue = 0,
+	MaxValue = 50
+}
+
 public enum TLMDTextArrange : byte {
 	taLeft = 0,
 	taLeftTop = 1,
