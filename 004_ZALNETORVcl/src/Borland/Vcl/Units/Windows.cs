@@ -14,7 +14,7 @@ namespace Borland.Vcl.Units
     /// Marshal.GetLastWin32Error is valid right after a failed call. SuppressUnmanagedCodeSecurity
     /// skips the per-call stack walk for unmanaged code permission.
     /// </summary>
-    internal sealed class Windows
+    internal sealed partial class Windows
     {
         
         #region method ExpandEnvironmentStrings (External)

@@ -14,10 +14,7 @@ using Borland.Delphi;
 
 namespace Borland.Vcl.Units
 {
-   sealed class CommCtrl   {
-   static CommCtrl()
-   {
-   }
+   sealed partial class CommCtrl   {
    /// <summary>
    /// ExactSpelling makes the runtime bind to this export name as written, without trying A or W
    /// suffixed variants.
@@ -34,12 +31,9 @@ namespace Borland.Vcl.Units
       static private tagTCHITTESTINFO TC_HITTESTINFO;
    }
 }
-   sealed class ActiveX {
-   static ActiveX()
-   {
-   }
+   sealed partial class ActiveX {
 }
-   sealed class ShellAPI   {
+   sealed partial class ShellAPI   {
    /// <summary>
    /// Operation, Parameters and Directory are raw pointers, so the caller must pass native strings
    /// or zero. A return value of 32 or less means failure.
@@ -55,16 +49,13 @@ namespace Borland.Vcl.Units
    [DllImport("shell32.dll", CharSet=CharSet.Auto, SetLastError=true)]
    [SuppressUnmanagedCodeSecurity]
    internal unsafe static extern LongBool Shell_NotifyIcon(uint dwMessage, [In] ref _NOTIFYICONDATA lpData);
-   static ShellAPI()
-   {
-   }
 
    static private class TypeAliases {
       static private _NOTIFYICONDATA TNotifyIconData;
       static private _NOTIFYICONDATA NOTIFYICONDATA;
    }
 }
-   sealed class MMSystem   {
+   sealed partial class MMSystem   {
    /// <summary>
    /// Every timeBeginPeriod call must be paired with a timeEndPeriod call using the same period.
    /// </summary>
@@ -90,9 +81,6 @@ namespace Borland.Vcl.Units
    [DllImport("winmm.dll", CharSet=CharSet.Ansi, SetLastError=true)]
    [SuppressUnmanagedCodeSecurity]
    internal unsafe static extern uint timeSetEvent(uint uDelay, uint uResolution, TFNTimeCallBack lpFunction, [THandle] nint dwUser, uint uFlags);
-   static MMSystem()
-   {
-   }
 
    static private class TypeAliases {
       static private timecaps_tag TTimeCaps;

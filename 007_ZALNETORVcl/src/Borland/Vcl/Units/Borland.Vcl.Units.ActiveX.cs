@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
 
-internal sealed class ActiveX
+internal sealed partial class ActiveX
 {
     /// <summary>
     /// The listed units start before rj runs. Naming its own type here returns at once instead of

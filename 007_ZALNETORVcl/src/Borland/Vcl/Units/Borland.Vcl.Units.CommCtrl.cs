@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
 
-internal sealed class CommCtrl
+internal sealed partial class CommCtrl
 {
     /// <summary>
     /// Runs each dependent unit's static constructor before ri, so their state is ready before

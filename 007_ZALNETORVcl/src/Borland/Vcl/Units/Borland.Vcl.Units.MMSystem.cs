@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
 
-internal sealed class MMSystem
+internal sealed partial class MMSystem
 {
     static MMSystem()
     {

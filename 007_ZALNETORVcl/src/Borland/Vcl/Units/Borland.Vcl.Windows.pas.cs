@@ -13,17 +13,8 @@ namespace Borland.Vcl.Units
     /// <summary>
     /// Only static members are used here; the sealed class is never instantiated.
     /// </summary>
-    internal sealed class Windows
+    internal sealed partial class Windows
     {
-        /// <summary>
-        /// Forces the class constructors of the Delphi System unit and the Types unit to run before
-        /// any member of this class is used, so their static state is already set up.
-        /// </summary>
-        static Windows()
-        {
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
-        }
 
         // kernel32
 
@@ -73,13 +64,6 @@ namespace Borland.Vcl.Units
         internal static extern IntPtr GetProcAddress(IntPtr hModule, string lpProcName);
 
         /// <summary>
-        /// The millisecond count wraps to zero after about 49.7 days. Compare two readings by
-        /// unsigned subtraction so the difference stays right across the wrap.
-        /// </summary>
-        [DllImport("kernel32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern uint GetTickCount();
-
-        /// <summary>
         /// Each successful LoadLibrary adds a reference to the module, so it must be matched by one
         /// FreeLibrary. GetModuleHandle adds no reference and must not be freed.
         /// </summary>
@@ -104,9 +88,6 @@ namespace Borland.Vcl.Units
         [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern LongBool BeginPath(IntPtr DC);
 
-        [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern LongBool BitBlt(IntPtr DestDC, int X, int Y, int Width, int Height, IntPtr SrcDC, int XSrc, int YSrc, uint Rop);
-
         /// <summary>
         /// The destination region p1 must already exist; this call overwrites its contents and does
         /// not create a new region.
@@ -121,15 +102,6 @@ namespace Borland.Vcl.Units
         internal static extern IntPtr CreateBrushIndirect([In] ref tagLOGBRUSH p1);
 
         [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern IntPtr CreateCompatibleBitmap(IntPtr DC, int Width, int Height);
-
-        [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern IntPtr CreateCompatibleDC(IntPtr DC);
-
-        [DllImport("gdi32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern IntPtr CreateFontIndirect([In] ref tagLOGFONT p1);
-
-        [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern IntPtr CreatePalette([In] ref TMaxLogPalette LogPalette);
 
         [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
@@ -139,21 +111,6 @@ namespace Borland.Vcl.Units
         internal static extern IntPtr CreatePen(int Style, int Width, uint Color);
 
         [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern IntPtr CreateRectRgn(int p1, int p2, int p3, int p4);
-
-        [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern IntPtr CreateRectRgnIndirect([In] ref TRect p1);
-
-        [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern IntPtr CreateSolidBrush(uint p1);
-
-        [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern LongBool DeleteDC(IntPtr DC);
-
-        [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern LongBool DeleteObject(IntPtr p1);
-
-        [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern LongBool Ellipse(IntPtr DC, int X1, int Y1, int X2, int Y2);
 
         [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
@@ -161,9 +118,6 @@ namespace Borland.Vcl.Units
 
         [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern int ExcludeClipRect(IntPtr DC, int LeftRect, int TopRect, int RightRect, int BottomRect);
-
-        [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern int ExtSelectClipRgn(IntPtr DC, IntPtr Region, int Mode);
 
         /// <summary>
         /// Count is a number of characters in the marshalled string. The IntPtr overload below lets
@@ -182,9 +136,6 @@ namespace Borland.Vcl.Units
         internal static extern int GetDIBits(IntPtr DC, IntPtr Bitmap, uint StartScan, uint NumScans, IntPtr Bits, ref tagBITMAPINFO BitInfo, uint Usage);
 
         [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern int GetDeviceCaps(IntPtr DC, int Index);
-
-        [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern int GetMapMode(IntPtr DC);
 
         /// <summary>
@@ -199,9 +150,6 @@ namespace Borland.Vcl.Units
 
         [DllImport("gdi32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern int GetObject(IntPtr Handle, int cbBuffer, out tagDIBSECTION lpvObject);
-
-        [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern IntPtr GetStockObject(int Index);
 
         [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern uint GetTextAlign(IntPtr DC);
@@ -219,9 +167,6 @@ namespace Borland.Vcl.Units
         internal static extern LongBool PatBlt(IntPtr DC, int X, int Y, int Width, int Height, uint Rop);
 
         [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern uint RealizePalette(IntPtr DC);
-
-        [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern LongBool Rectangle(IntPtr DC, int X1, int Y1, int X2, int Y2);
 
         /// <summary>
@@ -235,22 +180,6 @@ namespace Borland.Vcl.Units
         internal static extern int SaveDC(IntPtr DC);
 
         [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern int SelectClipRgn(IntPtr DC, IntPtr Region);
-
-        /// <summary>
-        /// Returns the object that was previously selected. Select it back before deleting the new
-        /// object or the DC.
-        /// </summary>
-        [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern IntPtr SelectObject(IntPtr DC, IntPtr p2);
-
-        /// <summary>
-        /// The palette takes effect for drawing only after RealizePalette is called on the same DC.
-        /// </summary>
-        [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern IntPtr SelectPalette(IntPtr DC, IntPtr Palette, LongBool ForceBackground);
-
-        [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern uint SetBkColor(IntPtr DC, uint Color);
 
         [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
@@ -261,12 +190,6 @@ namespace Borland.Vcl.Units
 
         [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern uint SetTextAlign(IntPtr DC, uint Flags);
-
-        [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern uint SetTextColor(IntPtr DC, uint Color);
-
-        [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern int SetTextCharacterExtra(IntPtr DC, int CharExtra);
 
         [DllImport("gdi32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern LongBool StretchBlt(IntPtr DestDC, int X, int Y, int Width, int Height, IntPtr SrcDC, int XSrc, int YSrc, int SrcWidth, int SrcHeight, uint Rop);
@@ -288,52 +211,14 @@ namespace Borland.Vcl.Units
         [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern IntPtr CreateIconIndirect([In] ref _ICONINFO piconinfo);
 
-        [DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern IntPtr DefWindowProc(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
-
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern LongBool DrawEdge(IntPtr hdc, ref TRect qrc, uint edge, uint grfFlags);
-
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern LongBool DrawFocusRect(IntPtr hDC, [In] ref TRect lprc);
-
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern LongBool DrawFrameControl(IntPtr DC, [In] ref TRect Rect, uint uType, uint uState);
-
         [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern LongBool DrawIconEx(IntPtr hdc, int xLeft, int yTop, IntPtr hIcon, int cxWidth, int cyWidth, uint istepIfAniCur, IntPtr hbrFlickerFreeDraw, uint diFlags);
-
-        /// <summary>
-        /// An nCount of -1 means the string is read up to its terminator. With the
-        /// calculate-rectangle format flag, lpRect is written back and nothing is drawn.
-        /// </summary>
-        [DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern int DrawText(IntPtr hDC, string lpString, int nCount, ref TRect lpRect, uint uFormat);
 
         [DllImport("user32.dll", CharSet = CharSet.Unicode, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern int DrawTextW(IntPtr hDC, string lpString, int nCount, ref TRect lpRect, uint uFormat);
 
         [DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern int DrawTextEx(IntPtr DC, string lpchText, int cchText, ref TRect p4, uint dwDTFormat, IntPtr DTParams);
-
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern int FillRect(IntPtr hDC, [In] ref TRect lprc, IntPtr hbr);
-
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern int FrameRect(IntPtr hDC, [In] ref TRect lprc, IntPtr hbr);
-
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern LongBool GetClientRect(IntPtr hWnd, out TRect lpRect);
-
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern LongBool GetCursorPos(out TPoint lpPoint);
-
-        /// <summary>
-        /// A DC obtained from GetDC or GetWindowDC must be returned with ReleaseDC. DCs from
-        /// CreateCompatibleDC are freed with DeleteDC instead.
-        /// </summary>
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern IntPtr GetDC(IntPtr hWnd);
 
         [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern IntPtr GetFocus();
@@ -346,25 +231,7 @@ namespace Borland.Vcl.Units
         internal static extern LongBool GetIconInfo(IntPtr hIcon, out _ICONINFO piconinfo);
 
         [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern uint GetSysColor(int nIndex);
-
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern int GetSystemMetrics(int nIndex);
-
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern IntPtr GetWindowDC(IntPtr hWnd);
-
-        [DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern IntPtr GetWindowLong(IntPtr hWnd, int nIndex);
-
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern LongBool GetWindowPlacement(IntPtr hWnd, out tagWINDOWPLACEMENT WindowPlacement);
-
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern LongBool GetWindowRect(IntPtr hWnd, out TRect lpRect);
-
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern LongBool InflateRect(ref TRect lprc, int dx, int dy);
 
         [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern LongBool IsZoomed(IntPtr hWnd);
@@ -372,54 +239,13 @@ namespace Borland.Vcl.Units
         [DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern IntPtr LoadIcon(IntPtr hInstance, int lpIconId);
 
-        [DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern LongBool PostMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
-
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
-
-        [DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
-
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern LongBool SetRectEmpty(out TRect lprc);
-
-        /// <summary>
-        /// Returns the previous value of the slot. Zero is also returned on failure, so
-        /// GetLastError is needed to tell the two apart.
-        /// </summary>
-        [DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern IntPtr SetWindowLong(IntPtr hWnd, int nIndex, IntPtr dwNewLong);
-
         [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern LongBool SetWindowPlacement(IntPtr hWnd, [In] ref tagWINDOWPLACEMENT WindowPlacement);
 
         [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern LongBool SetWindowPos(IntPtr hWnd, IntPtr hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags);
-
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern LongBool ShowWindow(IntPtr hWnd, int nCmdShow);
-
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
         internal static extern LongBool SubtractRect(out TRect lprcDst, [In] ref TRect lprcSrc1, [In] ref TRect lprcSrc2);
 
-        [DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
-        internal static extern LongBool SystemParametersInfo(uint uiAction, uint uiParam, ref TRect pvParam, uint fWinIni);
-
         // helpers
-
-        internal static int MakeLong(ushort a, ushort b)
-        {
-            return a | b << 16;
-        }
-
-        /// <summary>
-        /// Returns bits 16 to 31 and drops the low word. For example, 0x00051234 gives 5.
-        /// </summary>
-        internal static ushort HiWord(uint l)
-        {
-            return (ushort)(l >> 16);
-        }
 
         /// <summary>
         /// Builds a GDI COLORREF laid out as 0x00BBGGRR, with red in the lowest byte. For example,
@@ -458,16 +284,6 @@ namespace Borland.Vcl.Units
         internal static byte GetBValue(uint rgb)
         {
             return (byte)(rgb >> 16);
-        }
-
-        /// <summary>
-        /// Same packing as MakeLong, for the lParam of window messages. For example, l = 10 and h =
-        /// 20 give 0x0014000A. The int is passed to the IntPtr constructor, which sign-extends it
-        /// on a 64-bit process, so when h is 0x8000 or more the upper half is all ones.
-        /// </summary>
-        internal static IntPtr MakeLParam(ushort l, ushort h)
-        {
-            return new IntPtr(l | h << 16);
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace Borland.Vcl.Units
 	using Borland.Delphi;
 	using Borland.Delphi.Units;
 
-	sealed class ShellAPI
+	sealed partial class ShellAPI
 	{
 		/// <summary>
 		/// Turns the window's acceptance of dropped files on or off.
