@@ -1,10 +1,9 @@
-using ZALNETOR.Vcl.Units;
 using Borland.Vcl;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using System.ComponentModel;
 
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.ZALNETORFormTabControl
 {
 	[TUnitName("ZALNETOR.Vcl.ZALNETORFormTabControl")]
 	public abstract class TLMDCustomFormTabControl : TCustomTabControl
@@ -27,7 +26,7 @@ namespace ZALNETOR.Vcl
 		/// </summary>
 		static TLMDCustomFormTabControl()
 		{
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORFormTabControl).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
 		}
 		public TLMDCustomFormTabControl(Component AOwner) : base(AOwner)
 		{

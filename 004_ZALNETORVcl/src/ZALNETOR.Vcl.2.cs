@@ -1,10 +1,18 @@
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.ZALNETORMaskEdit
 {
 using Borland.Vcl;
 
 using Borland.Delphi;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
+using ZALNETOR.Vcl.ZALNETORCustomMaskEdit;
+using ZALNETOR.Vcl.ZALNETORCustomEdit;
+using ZALNETOR.Vcl.LMDSBtn;
+using ZALNETOR.Vcl.ZALNETORBaseEdit;
+using ZALNETOR.Vcl.ZALNETORDateFormat;
+using ZALNETOR.Vcl.ZALNETORCurrencySettings;
+using ZALNETOR.Vcl.ZALNETORCaret;
+using ZALNETOR.Vcl.ZALNETORBoundLabel;
 
 /// <summary>
 /// Publishing layer. Every member here forwards to TLMDCustomMaskEdit without adding logic. The
@@ -579,11 +587,11 @@ public class TLMDMaskEdit : TLMDCustomMaskEdit
         }
         static TLMDMaskEdit()
         {
-            // Runs the class constructor of the ZALNETOR.Vcl.Units.ZALNETORMaskEdit unit type before
+            // Runs the class constructor of the ZALNETOR.Vcl.ZALNETORMaskEdit unit type before
             // this class is used, so that unit's static setup has finished before any instance is
             // created. Leaving this out would let a form build the control while that unit is
             // still uninitialized.
-            RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORMaskEdit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORMaskEdit.Unit).TypeHandle);
         }
         public TLMDMaskEdit(System.ComponentModel.Component aOwner) : base(aOwner)
         {
@@ -668,7 +676,7 @@ public class TLMDLabeledMaskEdit : TLMDMaskEdit
     {
         // The labeled variant triggers the same unit initialization for itself. Initialization is
         // per type, so it cannot count on the TLMDMaskEdit static constructor having run first.
-        RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORMaskEdit).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORMaskEdit.Unit).TypeHandle);
     }
 
 }

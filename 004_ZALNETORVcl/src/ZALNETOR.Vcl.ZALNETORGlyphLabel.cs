@@ -1,18 +1,19 @@
 using Borland.Delphi;
 using Borland.Vcl;
 using System;
+using ZALNETOR.Vcl.ZALNETORCustomGlyphLabel;
 
-namespace ZALNETOR.Vcl {
+namespace ZALNETOR.Vcl.ZALNETORGlyphLabel {
 	[TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGlyphLabel")]
 	public class TLMDGlyphLabel : TLMDCustomGlyphLabel {
 		
 		/// <summary>
-		/// Forces the class constructor of ZALNETOR.Vcl.Units.ZALNETORGlyphLabel to run before this
+		/// Forces the class constructor of ZALNETOR.Vcl.ZALNETORGlyphLabel.Unit to run before this
 		/// type is first used, so that unit's initialization has already happened when any instance
 		/// is created or a static member is read.
 		/// </summary>
 		static TLMDGlyphLabel() {
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORGlyphLabel).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORGlyphLabel.Unit).TypeHandle);
 		}
 
 		/// <summary>

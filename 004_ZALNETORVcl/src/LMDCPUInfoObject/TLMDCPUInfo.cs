@@ -1,8 +1,6 @@
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using ZALNETOR.Vcl.ZALNETORCustomParentComponent;
-using ZALNETOR.Vcl.ZALNETORCustomGraphicControl;
 using ZALNETOR.Vcl.ZALNETORCustomControl;
 using Borland.Vcl.Variants;
 

@@ -10,7 +10,6 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.ZALNETORObject;
-using ZALNETOR.Vcl.ZALNETORClasses;
 using ZALNETOR.Vcl.ZALNETORUtils;
 using VclSysUtils = Borland.Vcl.SysUtils.Unit;
 

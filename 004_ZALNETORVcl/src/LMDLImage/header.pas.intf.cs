@@ -1,15 +1,7 @@
-using ZALNETOR.Vcl.ZALNETORCompTypes;
 using ZALNETOR.Vcl.ZALNETORCont;
-using ZALNETOR.Vcl.LMDDDWnd;
-using ZALNETOR.Vcl.ZALNETORGifClient;
-using ZALNETOR.Vcl.ZALNETORGifTypes;
-using ZALNETOR.Vcl.LMDLSPlay;
-using ZALNETOR.Vcl.ZALNETORPopupCommon;
 using ZALNETOR.Vcl.ZALNETORSysIn;
-using ZALNETOR.Vcl.ZALNETORSysLa;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORUtils;
-using ZALNETOR.Vcl.LMDDXF;
 using Borland.Vcl.Types;
 using Borland.Vcl.Graphics;
 using System.ComponentModel;

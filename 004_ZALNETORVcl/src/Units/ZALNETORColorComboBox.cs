@@ -1,18 +1,15 @@
 using System.Runtime.CompilerServices;
-using Borland.Vcl;
-using Borland.Vcl.Units;
-
-namespace ZALNETOR.Vcl.Units
+namespace ZALNETOR.Vcl.ZALNETORColorComboBox
 {
-    public sealed class ZALNETORColorComboBox 
+    public sealed class Unit 
     {
-        static ZALNETORColorComboBox() 
+        static Unit() 
         {
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORColorComboBox).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.Units.System).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Delphi.System.Unit).TypeHandle);
             // This is the only dependency besides System. The custom color combo box unit brings
             // in the rest, including the combo box and themed combo box units.
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomColorComboBox).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORCustomColorComboBox.Unit).TypeHandle);
             Initialize();
         }
 
@@ -22,7 +19,7 @@ namespace ZALNETOR.Vcl.Units
 
         private class UnitTypes
         {
-            private ZALNETOR.Vcl.TLMDColorComboBox TLMDColorComboBox;
+            private global::ZALNETOR.Vcl.ZALNETORColorComboBox.TLMDColorComboBox TLMDColorComboBox;
         }
     }
 }

@@ -1,37 +1,34 @@
 using System.Runtime.CompilerServices;
-using Borland.Vcl;
-using Borland.Vcl.Units;
-
-namespace ZALNETOR.Vcl.Units
+namespace ZALNETOR.Vcl.ZALNETORColorEdit
 {
-    public sealed class ZALNETORColorEdit 
+    public sealed class Unit 
     {
-        static ZALNETORColorEdit() 
+        static Unit() 
         {
             // Returns immediately, since this constructor is already running on the current
             // thread.
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORColorEdit).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.Units.System).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Classes).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Graphics).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Dialogs).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Delphi.System.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Classes.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Graphics.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Dialogs.Unit).TypeHandle);
             // Runs before ZALNETORBaseEdit and ZALNETORCustomEdit are reached in this list. If its
             // startup touches them, they initialize then, and their own lines below only check.
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomBrowseEdit).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (LMDXPThemeManager).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ExtCtrls).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORBaseEdit).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORBoundLabel).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Forms).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (SysUtils).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (LMDXPStyles).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORButtonBase).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORBase).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomEdit).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomControl).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Controls).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Types).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (LMDSBtn).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORCustomBrowseEdit.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.LMDXPThemeManager.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.ExtCtrls.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORBaseEdit.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORBoundLabel.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Forms.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.SysUtils.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.LMDXPStyles.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORButtonBase.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORBase.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORCustomEdit.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORCustomControl.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Controls.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Types.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.LMDSBtn.Unit).TypeHandle);
             // Called once every unit above has run its startup.
             Initialize();
         }
@@ -45,9 +42,9 @@ namespace ZALNETOR.Vcl.Units
         /// </summary>
         private class UnitTypes
         {
-            private ZALNETOR.Vcl.TLMDColorEditPaint TLMDColorEditPaint;
-            private ZALNETOR.Vcl.TLMDColorEdit TLMDColorEdit;
-            private ZALNETOR.Vcl.TLMDLabeledColorEdit TLMDLabeledColorEdit;
+            private global::ZALNETOR.Vcl.ZALNETORColorEdit.TLMDColorEditPaint TLMDColorEditPaint;
+            private global::ZALNETOR.Vcl.ZALNETORColorEdit.TLMDColorEdit TLMDColorEdit;
+            private global::ZALNETOR.Vcl.ZALNETORColorEdit.TLMDLabeledColorEdit TLMDLabeledColorEdit;
         }
     }
 }

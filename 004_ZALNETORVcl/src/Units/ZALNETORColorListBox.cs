@@ -1,22 +1,19 @@
 using System.Runtime.CompilerServices;
-using Borland.Vcl;
-using Borland.Vcl.Units;
-
-namespace ZALNETOR.Vcl.Units
+namespace ZALNETOR.Vcl.ZALNETORColorListBox
 {
-    public sealed class ZALNETORColorListBox 
+    public sealed class Unit 
     {
-        static ZALNETORColorListBox() 
+        static Unit() 
         {
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORColorListBox).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.Units.System).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Classes).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Delphi.System.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Classes.Unit).TypeHandle);
             // The custom color list box unit also lists ZALNETORCustomListBox. That unit is
             // therefore already initialized when its own line below is reached.
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomColorListBox).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ExtCtrls).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomListBox).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORBoundLabel).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORCustomColorListBox.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.ExtCtrls.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORCustomListBox.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORBoundLabel.Unit).TypeHandle);
             Initialize();
         }
 
@@ -29,8 +26,8 @@ namespace ZALNETOR.Vcl.Units
             /// <summary>
             /// Names the two component types this unit declares.
             /// </summary>
-            private ZALNETOR.Vcl.TLMDColorListBox TLMDColorListBox;
-            private ZALNETOR.Vcl.TLMDLabeledColorListBox TLMDLabeledColorListBox;
+            private global::ZALNETOR.Vcl.ZALNETORColorListBox.TLMDColorListBox TLMDColorListBox;
+            private global::ZALNETOR.Vcl.ZALNETORColorListBox.TLMDLabeledColorListBox TLMDLabeledColorListBox;
         }
     }
 }

@@ -1,26 +1,23 @@
 using System.Runtime.CompilerServices;
-using Borland.Vcl;
-using Borland.Vcl.Units;
-
-namespace ZALNETOR.Vcl.Units
+namespace ZALNETOR.Vcl.ZALNETORComboBox
 {
-    public sealed class ZALNETORComboBox 
+    public sealed class Unit 
     {
-        static ZALNETORComboBox() 
+        static Unit() 
         {
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORComboBox).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.Units.System).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Delphi.System.Unit).TypeHandle);
             // The custom combo box unit already runs ZALNETORTypes and ZALNETORThemedComboBox. The
             // next two lines therefore find both initialized and do nothing more.
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomComboBox).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORTypes).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORThemedComboBox).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Graphics).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Controls).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (StdCtrls).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Classes).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Menus).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Variants).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORCustomComboBox.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORThemedComboBox.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Graphics.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Controls.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.StdCtrls.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Classes.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Menus.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Variants.Unit).TypeHandle);
             // Called once all the units above are initialized.
             Initialize();
         }
@@ -34,7 +31,7 @@ namespace ZALNETOR.Vcl.Units
         /// </summary>
         private class UnitTypes
         {
-            private ZALNETOR.Vcl.TLMDComboBox TLMDComboBox;
+            private global::ZALNETOR.Vcl.ZALNETORComboBox.TLMDComboBox TLMDComboBox;
         }
     }
 }

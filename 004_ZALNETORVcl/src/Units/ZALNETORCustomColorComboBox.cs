@@ -1,36 +1,33 @@
 using System.Runtime.CompilerServices;
-using Borland.Vcl;
-using Borland.Vcl.Units;
-
-namespace ZALNETOR.Vcl.Units
+namespace ZALNETOR.Vcl.ZALNETORCustomColorComboBox
 {
-    public sealed class ZALNETORCustomColorComboBox 
+    public sealed class Unit 
     {
-        static ZALNETORCustomColorComboBox() 
+        static Unit() 
         {
             // Returns immediately, because this constructor is already running on this thread.
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomColorComboBox).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.Units.System).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Graphics).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Messages).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Classes).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Dialogs).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Controls).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Windows).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (StdCtrls).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Delphi.System.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Graphics.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Messages.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Classes.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Dialogs.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Controls.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Windows.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.StdCtrls.Unit).TypeHandle);
             // The custom combo box unit itself runs ZALNETORTypes and ZALNETORThemedComboBox. The
             // explicit calls for those two below then find them already done.
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomComboBox).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORTypes).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORThemedComboBox).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Menus).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Types).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (SysUtils).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Consts).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORGraph).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORStrings).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORUtils).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORGraphUtils).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORCustomComboBox.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORThemedComboBox.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Menus.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Types.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.SysUtils.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Consts.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORGraph.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORStrings.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORUtils.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORGraphUtils.Unit).TypeHandle);
             // Runs only after every unit listed above has been initialized.
             Initialize();
         }
@@ -45,11 +42,11 @@ namespace ZALNETOR.Vcl.Units
         /// </summary>
         private class UnitTypes
         {
-            private ZALNETOR.Vcl.TLMDColorCBStyle TLMDColorCBStyle;
-            private ZALNETOR.Vcl.TLMDColorCBOption TLMDColorCBOption;
-            private ZALNETOR.Vcl.TLMDColorCBOptions TLMDColorCBOptions;
-            private ZALNETOR.Vcl.TLMDOnColorDialogEvent TLMDOnColorDialogEvent;
-            private ZALNETOR.Vcl.TLMDCustomColorComboBox TLMDCustomColorComboBox;
+            private global::ZALNETOR.Vcl.ZALNETORCustomColorComboBox.TLMDColorCBStyle TLMDColorCBStyle;
+            private global::ZALNETOR.Vcl.ZALNETORCustomColorComboBox.TLMDColorCBOption TLMDColorCBOption;
+            private global::ZALNETOR.Vcl.ZALNETORCustomColorComboBox.TLMDColorCBOptions TLMDColorCBOptions;
+            private global::ZALNETOR.Vcl.ZALNETORCustomColorComboBox.TLMDOnColorDialogEvent TLMDOnColorDialogEvent;
+            private global::ZALNETOR.Vcl.ZALNETORCustomColorComboBox.TLMDCustomColorComboBox TLMDCustomColorComboBox;
         }
     }
 }

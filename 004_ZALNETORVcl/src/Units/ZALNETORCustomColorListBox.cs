@@ -1,37 +1,34 @@
 using System.Runtime.CompilerServices;
-using Borland.Vcl;
-using Borland.Vcl.Units;
-
-namespace ZALNETOR.Vcl.Units
+namespace ZALNETOR.Vcl.ZALNETORCustomColorListBox
 {
-    public sealed class ZALNETORCustomColorListBox 
+    public sealed class Unit 
     {
-        static ZALNETORCustomColorListBox() 
+        static Unit() 
         {
             // Returns at once, because this constructor is already in progress on this thread.
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomColorListBox).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.Units.System).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Graphics).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Messages).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Classes).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Dialogs).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Controls).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Windows).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (StdCtrls).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Delphi.System.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Graphics.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Messages.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Classes.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Dialogs.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Controls.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Windows.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.StdCtrls.Unit).TypeHandle);
             // Running the custom color combo box unit also runs ZALNETORCustomComboBox and
             // ZALNETORThemedComboBox through its own list, although neither is named here.
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomColorComboBox).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomImageListBox).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomListBox).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORTypes).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Menus).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Types).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (SysUtils).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Consts).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORGraph).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORStrings).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORUtils).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (ZALNETORGraphUtils).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORCustomColorComboBox.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORCustomImageListBox.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORCustomListBox.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Menus.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Types.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.SysUtils.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::Borland.Vcl.Consts.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORGraph.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORStrings.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORUtils.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (global::ZALNETOR.Vcl.ZALNETORGraphUtils.Unit).TypeHandle);
             // Runs only after all dependencies above have been initialized.
             Initialize();
         }
@@ -45,7 +42,7 @@ namespace ZALNETOR.Vcl.Units
         /// </summary>
         private class UnitTypes
         {
-            private ZALNETOR.Vcl.TLMDCustomColorListBox TLMDCustomColorListBox;
+            private global::ZALNETOR.Vcl.ZALNETORCustomColorListBox.TLMDCustomColorListBox TLMDCustomColorListBox;
         }
     }
 }

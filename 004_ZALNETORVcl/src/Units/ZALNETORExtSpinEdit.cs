@@ -1,32 +1,32 @@
 using System.Runtime.CompilerServices;
 
-namespace ZALNETOR.Vcl.Units
+namespace ZALNETOR.Vcl.ZALNETORExtSpinEdit
 {
-	public sealed class ZALNETORExtSpinEdit
+	public sealed class Unit
 	{
 		private static class UnitTypes
 		{
-			private static ZALNETOR.Vcl.TLMDExtSpinEdit TLMDExtSpinEdit;
-			private static ZALNETOR.Vcl.TLMDLabeledExtSpinEdit TLMDLabeledExtSpinEdit;
+			private static global::ZALNETOR.Vcl.ZALNETORExtSpinEdit.TLMDExtSpinEdit TLMDExtSpinEdit;
+			private static global::ZALNETOR.Vcl.ZALNETORExtSpinEdit.TLMDLabeledExtSpinEdit TLMDLabeledExtSpinEdit;
 		}
 
 		/// <summary>
 		/// Each dependency finishes its own chain before the next one starts, so _Init_Module_ runs
 		/// only after all of them are set up.
 		/// </summary>
-		static ZALNETORExtSpinEdit()
+		static Unit()
 		{
 			// Requesting a type whose constructor is already running on this thread returns
 			// immediately, with no second run.
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORExtSpinEdit).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORCustomExtSpinEdit).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORCurrencySettings).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORCustomMaskEdit).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORBaseEdit).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.ExtCtrls).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORBoundLabel).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.System.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Classes.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORCustomExtSpinEdit.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORCurrencySettings.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORCustomMaskEdit.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORBaseEdit.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.ExtCtrls.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORBoundLabel.Unit).TypeHandle);
 			_Init_Module_();
 		}
 

@@ -1,13 +1,13 @@
 using System.Runtime.CompilerServices;
 
-namespace ZALNETOR.Vcl.Units
+namespace ZALNETOR.Vcl.ZALNETORFileOpenEdit
 {
-	public sealed class ZALNETORFileOpenEdit
+	public sealed class Unit
 	{
 		private static class UnitTypes
 		{
-			private static ZALNETOR.Vcl.TLMDFileOpenEdit TLMDFileOpenEdit;
-			private static ZALNETOR.Vcl.TLMDLabeledFileOpenEdit TLMDLabeledFileOpenEdit;
+			private static global::ZALNETOR.Vcl.ZALNETORFileOpenEdit.TLMDFileOpenEdit TLMDFileOpenEdit;
+			private static global::ZALNETOR.Vcl.ZALNETORFileOpenEdit.TLMDLabeledFileOpenEdit TLMDLabeledFileOpenEdit;
 		}
 
 		/// <summary>
@@ -15,29 +15,29 @@ namespace ZALNETOR.Vcl.Units
 		/// up in the listed order, each running its own dependencies first, and _Init_Module_ comes
 		/// last.
 		/// </summary>
-		static ZALNETORFileOpenEdit()
+		static Unit()
 		{
 			// This type's constructor is already running, so the runtime returns at once instead
 			// of recursing.
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORFileOpenEdit).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Dialogs).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORCustomFileEdit).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORCustomEdit).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.ExtCtrls).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORBaseEdit).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORBoundLabel).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.WinUtils).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Forms).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Graphics).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.FileCtrl).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORBase).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORCustomBrowseEdit).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Controls).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(LMDSBtn).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.System.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Classes.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Dialogs.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORCustomFileEdit.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORCustomEdit.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.ExtCtrls.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORBaseEdit.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORBoundLabel.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.WinUtils.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Windows.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Forms.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Graphics.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.FileCtrl.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.SysUtils.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORBase.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORCustomBrowseEdit.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Controls.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.LMDSBtn.Unit).TypeHandle);
 			_Init_Module_();
 		}
 

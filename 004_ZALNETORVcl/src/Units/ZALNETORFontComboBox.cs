@@ -1,16 +1,16 @@
 using System.Runtime.CompilerServices;
 
-namespace ZALNETOR.Vcl.Units
+namespace ZALNETOR.Vcl.ZALNETORFontComboBox
 {
-	public sealed class ZALNETORFontComboBox
+	public sealed class Unit
 	{
 		private static class UnitTypes
 		{
-			private static ZALNETOR.Vcl.TLMDFontCBOption TLMDFontCBOption;
-			private static ZALNETOR.Vcl.TLMDFontCBOptions TLMDFontCBOptions;
-			private static ZALNETOR.Vcl.TLMDFontComboExampleAlign TLMDFontComboExampleAlign;
-			private static ZALNETOR.Vcl.IFontChangingControl IFontChangingControl;
-			private static ZALNETOR.Vcl.TLMDFontComboBox TLMDFontComboBox;
+			private static global::ZALNETOR.Vcl.ZALNETORFontComboBox.TLMDFontCBOption TLMDFontCBOption;
+			private static global::ZALNETOR.Vcl.ZALNETORFontComboBox.TLMDFontCBOptions TLMDFontCBOptions;
+			private static global::ZALNETOR.Vcl.ZALNETORFontComboBox.TLMDFontComboExampleAlign TLMDFontComboExampleAlign;
+			private static global::ZALNETOR.Vcl.ZALNETORFontComboBox.IFontChangingControl IFontChangingControl;
+			private static global::ZALNETOR.Vcl.ZALNETORFontComboBox.TLMDFontComboBox TLMDFontComboBox;
 		}
 
 		/// <summary>
@@ -18,33 +18,33 @@ namespace ZALNETOR.Vcl.Units
 		/// listed here requested them back, the cycle would let one of them observe the other half
 		/// set up, without waiting.
 		/// </summary>
-		static ZALNETORFontComboBox()
+		static Unit()
 		{
 			// The constructor is already running on this thread, so this returns at once.
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORFontComboBox).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Graphics).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Messages).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Controls).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.StdCtrls).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORCustomComboBox).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORTypes).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORThemedComboBox).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Menus).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.WinUtils).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Printers).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Forms).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.System.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Windows.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Graphics.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Messages.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Classes.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Controls.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.StdCtrls.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORCustomComboBox.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORThemedComboBox.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Menus.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Types.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.WinUtils.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.SysUtils.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Printers.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Forms.Unit).TypeHandle);
 			// The library modules are requested after the VCL units, so those VCL units are
 			// complete by the time these modules start.
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORClass).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORBase).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORUtils).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORGraphUtils).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORGraph).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORClass.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORBase.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORUtils.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORGraphUtils.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORGraph.Unit).TypeHandle);
 			_Init_Module_();
 		}
 

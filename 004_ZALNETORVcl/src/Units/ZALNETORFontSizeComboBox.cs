@@ -1,41 +1,41 @@
 using System.Runtime.CompilerServices;
 
-namespace ZALNETOR.Vcl.Units
+namespace ZALNETOR.Vcl.ZALNETORFontSizeComboBox
 {
-	public sealed class ZALNETORFontSizeComboBox
+	public sealed class Unit
 	{
 		private static class UnitTypes
 		{
-			private static ZALNETOR.Vcl.TLMDFontSizeComboBox TLMDFontSizeComboBox;
+			private static global::ZALNETOR.Vcl.ZALNETORFontSizeComboBox.TLMDFontSizeComboBox TLMDFontSizeComboBox;
 		}
 
 		/// <summary>
 		/// If any dependency throws, the rest are skipped and _Init_Module_ never runs. Every later
 		/// access to this type rethrows.
 		/// </summary>
-		static ZALNETORFontSizeComboBox()
+		static Unit()
 		{
 			// This returns at once, because this constructor is already running.
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORFontSizeComboBox).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Messages).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Graphics).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Controls).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.System.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Windows.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Classes.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Messages.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Graphics.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Controls.Unit).TypeHandle);
 			// ZALNETORFontComboBox finishes first. ZALNETORFontListBox then requests it again, and
 			// that request returns immediately because it is already complete.
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORFontComboBox).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORFontListBox).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORCustomComboBox).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORTypes).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORThemedComboBox).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.StdCtrls).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Menus).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Printers).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Forms).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORUtils).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORFontComboBox.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORFontListBox.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORCustomComboBox.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORThemedComboBox.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.StdCtrls.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Menus.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.SysUtils.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Printers.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Forms.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORUtils.Unit).TypeHandle);
 			_Init_Module_();
 		}
 

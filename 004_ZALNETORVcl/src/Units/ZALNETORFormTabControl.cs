@@ -1,40 +1,40 @@
 using System.Runtime.CompilerServices;
 
-namespace ZALNETOR.Vcl.Units
+namespace ZALNETOR.Vcl.ZALNETORFormTabControl
 {
-	public sealed class ZALNETORFormTabControl
+	public sealed class Unit
 	{
 		private static class UnitTypes
 		{
-			private static ZALNETOR.Vcl.TLMDCustomFormTabControl TLMDCustomFormTabControl;
-			private static ZALNETOR.Vcl.TLMDFormTabControl TLMDFormTabControl;
+			private static global::ZALNETOR.Vcl.ZALNETORFormTabControl.TLMDCustomFormTabControl TLMDCustomFormTabControl;
+			private static global::ZALNETOR.Vcl.ZALNETORFormTabControl.TLMDFormTabControl TLMDFormTabControl;
 		}
 
 		/// <summary>
 		/// Dependencies are set up in the listed order. A failure in any one aborts the rest and
 		/// leaves this type failed for the application domain.
 		/// </summary>
-		static ZALNETORFormTabControl()
+		static Unit()
 		{
 			// The constructor is already running, so this request returns without recursing.
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORFormTabControl).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Messages).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Controls).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Forms).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.ComCtrls).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORBase).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORTypes).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.System.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Windows.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Classes.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Messages.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Controls.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Forms.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.ComCtrls.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORBase.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
 			// If ZALNETORFormDisplay's start-up reaches back into this module on the same thread,
 			// it gets no wait and finds _Init_Module_ not yet run.
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORFormDisplay).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Graphics).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Menus).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.ImgList).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORResWinControl).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORFormDisplay.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Types.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Graphics.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Menus.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.ImgList.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORResWinControl.Unit).TypeHandle);
 			_Init_Module_();
 		}
 

@@ -1,36 +1,36 @@
 using System.Runtime.CompilerServices;
 
-namespace ZALNETOR.Vcl.Units
+namespace ZALNETOR.Vcl.ZALNETORGlyphLabel
 {
-	public sealed class ZALNETORGlyphLabel
+	public sealed class Unit
 	{
 		private static class UnitTypes
 		{
-			private static ZALNETOR.Vcl.TLMDGlyphLabel TLMDGlyphLabel;
+			private static global::ZALNETOR.Vcl.ZALNETORGlyphLabel.TLMDGlyphLabel TLMDGlyphLabel;
 		}
 
 		/// <summary>
 		/// Each dependency is fully set up before the next starts, so _Init_Module_ sees all of
 		/// them ready.
 		/// </summary>
-		static ZALNETORGlyphLabel()
+		static Unit()
 		{
 			// This is a no-op, since this type's constructor is already in progress.
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORGlyphLabel).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORCustomGlyphLabel).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORTypes).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORBaseControl).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Controls).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORGlyphTextLayout).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORBaseLabel).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORBevel).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Graphics).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR3DCaption).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.ImgList).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORBaseGraphicControl).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Menus).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.System.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORCustomGlyphLabel.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORBaseControl.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Controls.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORGlyphTextLayout.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORBaseLabel.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORBevel.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Graphics.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETOR3DCaption.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.ImgList.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORBaseGraphicControl.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Menus.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Classes.Unit).TypeHandle);
 			_Init_Module_();
 		}
 

@@ -32,9 +32,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 	using ZALNETOR.Vcl.ZALNETORTypes;
 	using ZALNETOR.Vcl.ZALNETORBuffer;
 	using ZALNETOR.Vcl.ZALNETORObject;
-	using ZALNETOR.Vcl.RtlConsts;
 	using ZALNETOR.Vcl.ZALNETORConst;
-	using ZALNETOR.Vcl.SysConst;
 	using ZALNETOR.Vcl.ZALNETOR3DCaption;
 	using ZALNETOR.Vcl.ZALNETORDynLIFOBuffer;
 	using ZALNETOR.Vcl.ZALNETORCustomBevelPanel;
@@ -48,7 +46,6 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 	using ZALNETOR.Vcl.ZALNETORCustomComponent;
 	using ZALNETOR.Vcl.LMDXPThemeManager;
 	using ZALNETOR.Vcl.LMDXPStyles;
-	using ZALNETOR.Vcl.LMDBEUtils;
 	using Borland.Vcl.RTLConsts;
 	
 	using ZALNETOR.Vcl;

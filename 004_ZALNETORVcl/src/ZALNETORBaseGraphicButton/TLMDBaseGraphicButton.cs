@@ -1,6 +1,5 @@
 namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
 {
-    using ZALNETOR.Vcl.LMDDClibInt;
     using ZALNETOR.Vcl.ZALNETORCont;
     using ZALNETOR.Vcl.ZALNETORUtils;
     using ZALNETOR.Vcl.ZALNETORGraph;
@@ -10,7 +9,6 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
     using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
     using ZALNETOR.Vcl.ZALNETORBaseGraphicControl;
     using ZALNETOR.Vcl.ZALNETORBaseControl;
-    using ZALNETOR.Vcl.ZALNETORBaseParentControl;
     using ZALNETOR.Vcl.ZALNETORButtonLayout;
     using ZALNETOR.Vcl.LMDFXCaption;
     using Borland.Vcl.Controls;

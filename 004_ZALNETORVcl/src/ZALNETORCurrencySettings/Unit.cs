@@ -7,8 +7,6 @@ using Borland.Vcl.Forms;
 using Borland.Vcl.Classes;
 using Borland.Vcl.SysUtils;
 using ZALNETOR.Vcl.ZALNETORObject;
-using ZALNETOR.Vcl.ZALNETORClasses;
-using ZALNETOR.Vcl.ZALNETORMessages;
 using VclSysUtils = Borland.Vcl.SysUtils.Unit;
 
 namespace ZALNETOR.Vcl.ZALNETORCurrencySettings

@@ -23,7 +23,6 @@ using ZALNETOR.Vcl.ZALNETORProcs;
 using ZALNETOR.Vcl.ZALNETORUtils;
 using ZALNETOR.Vcl.ZALNETORCustomImageListBox;
 using ZALNETOR.Vcl.ZALNETORClass;
-using ZALNETOR.Vcl.ZALNETORSystem;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.LMDXPThemeManager;
 using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;

@@ -394,11 +394,6 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
         gcaRightCenter = 10,
         gcaRightBottom = 11
     }
-    [StructLayout(LayoutKind.Auto)]
-    internal struct GroupBorder
-    {  /* Hidden record */
-        public Borland.Vcl.Types.TRect borderRect;
-    }
 }
 namespace ZALNETOR.Vcl.ZALNETORCustomImageListBox
 {
@@ -547,30 +542,6 @@ namespace ZALNETOR.Vcl.ZALNETORDateFormat
         dfLongSystem = 1,
         dfCustom = 2
     }
-    /// <summary>
-    /// Pairs a source string with its formatted text.
-    /// </summary>
-    [StructLayout(LayoutKind.Auto)]
-    internal struct DateFormatStrings
-    {  /* Hidden record */
-        public string str;
-        public string FormatText;
-    }
-    [StructLayout(LayoutKind.Auto)]
-    internal struct DateFormatFlags
-    {  /* Hidden record */
-        public bool IsLeadingZero;
-        public string Separator;
-    }
-    /// <summary>
-    /// A parsed date token: its index and its text.
-    /// </summary>
-    [StructLayout(LayoutKind.Auto)]
-    internal struct DateFormatToken
-    {  /* Hidden record */
-        public int TokenIndex;
-        public string text;
-    }
 }
 namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 {
@@ -590,17 +561,6 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
         skBoth = 2,
         skAuto = 3,
         skNone = 4
-    }
-    /// <summary>
-    /// Per-row data for margin painting: the row rectangle, y, a count, and the canvas used.
-    /// </summary>
-    [StructLayout(LayoutKind.Auto)]
-    internal struct MemoRowInfo
-    {  /* Hidden record */
-        public Borland.Vcl.Types.TRect aRect;
-        public int y;
-        public int count;
-        public Borland.Vcl.Graphics.TCanvas myCanvas;
     }
     /// <summary>
     /// firstChar and length give the span of text on the row being painted.
@@ -808,14 +768,6 @@ namespace ZALNETOR.Vcl.ZALNETORFontComboBox
         foDisplayFont = 8,
         foDisplaySymbol = 16,
         foDisplaySelectedFont = 32
-    }
-    /// <summary>
-    /// The device context is held as a uint handle.
-    /// </summary>
-    [StructLayout(LayoutKind.Auto)]
-    internal struct FontComboDeviceContext
-    {  /* Hidden record */
-        public uint DC;
     }
 }
 namespace ZALNETOR.Vcl.ZALNETORFontListBox

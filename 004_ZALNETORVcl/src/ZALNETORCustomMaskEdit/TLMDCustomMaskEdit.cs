@@ -15,9 +15,7 @@ using Traits = Borland.Delphi.System.Unit;
 using Borland.Vcl.Messages;
 using ZALNETOR.Vcl.ZALNETORClass;
 using ZALNETOR.Vcl.ZALNETORCustomEdit;
-using ZALNETOR.Vcl.ZALNETORManipulation;
 using ZALNETOR.Vcl.ZALNETORDateFormat;
-using ZALNETOR.Vcl.Consts;
 using ZALNETOR.Vcl.ZALNETORCurrencySettings;
 
 

@@ -8,15 +8,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 using ZALNETOR.Vcl.ZALNETORObject;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORGraph;
-using ZALNETOR.Vcl.ZALNETORSystem;
-using ZALNETOR.Vcl.ZALNETORMessages;
 using ZALNETOR.Vcl.ZALNETORGraphUtils;
 using ZALNETOR.Vcl.ZALNETORFillObject;
-using ZALNETOR.Vcl.ZALNETORPropTextObject;
 
 using Borland.Vcl;
 using Borland.Vcl.SysUtils;
-using ZALNETOR.Vcl.ZALNETOREditBaseConst;
 
 
 // TLMDMarginObject ///////////////////////////////////////////////////

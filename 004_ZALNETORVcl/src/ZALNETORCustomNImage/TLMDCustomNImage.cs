@@ -21,8 +21,6 @@ using Borland.Vcl.Types;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Classes;
-using ZALNETOR.Vcl.ZALNETOREditBaseConst;
-using ZALNETOR.Vcl.LMDNControls;
 
 
 // TLMDCustomNImage /////////////////////////////////////////////////

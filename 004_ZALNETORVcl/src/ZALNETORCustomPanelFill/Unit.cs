@@ -34,7 +34,6 @@ using ZALNETOR.Vcl.ZALNETORFaceController;
 using ZALNETOR.Vcl.ZALNETORBevel;
 using ZALNETOR.Vcl.ZALNETORObject;
 using Borland.Vcl.Forms;
-using ZALNETOR.Vcl.ZALNETORBaseValueRange;
 namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
 {
   public class Unit

@@ -15,15 +15,12 @@ using Borland.Vcl;
 using ZALNETOR.Vcl.ZALNETORBase;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORBevel;
-using ZALNETOR.Vcl.ZALNETORCaptionList;
 using ZALNETOR.Vcl.ZALNETORClass;
-using ZALNETOR.Vcl.ZALNETORContainer;
 using ZALNETOR.Vcl.ZALNETORCustomComponent;
 using ZALNETOR.Vcl.ZALNETORCustomContainer;
 using ZALNETOR.Vcl.ZALNETORCustomPanel;
 using ZALNETOR.Vcl.ZALNETORCustomPanelFill;
 using ZALNETOR.Vcl.ZALNETORCustomSheetControl;
-using ZALNETOR.Vcl.ZALNETORRectEdges;
 using ZALNETOR.Vcl.ZALNETORStrings;
 using ZALNETOR.Vcl.ZALNETORThemes;
 

@@ -16,7 +16,6 @@ using Borland.Vcl.Types;
 using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
 using ZALNETOR.Vcl.ZALNETORClass;
-using ZALNETOR.Vcl.ZALNETORContainer;
 using ZALNETOR.Vcl.ZALNETORCont;
 using ZALNETOR.Vcl.ZALNETORCustomContainer;
 using ZALNETOR.Vcl.ZALNETORCustomPanel;

@@ -12,7 +12,6 @@ using Borland.Vcl.StdCtrls;
 
 using ZALNETOR.Vcl.ZALNETORBoundLabel;
 using ZALNETOR.Vcl.ZALNETORCustomListBox;
-using ZALNETOR.Vcl.ZALNETORPlacemnt;
 
 
 namespace ZALNETOR.Vcl.ZALNETORExtListBox

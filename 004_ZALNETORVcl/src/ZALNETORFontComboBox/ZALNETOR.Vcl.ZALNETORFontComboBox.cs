@@ -18,8 +18,6 @@ using Borland.Delphi.System;
 
 using ZALNETOR.Vcl.ZALNETORCustomComboBox;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using ZALNETOR.Vcl.ZALNETORSystem;
-using ZALNETOR.Vcl.ZALNETORCollections;
 
 namespace ZALNETOR.Vcl.ZALNETORFontComboBox
 {

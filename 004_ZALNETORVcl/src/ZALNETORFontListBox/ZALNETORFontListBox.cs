@@ -41,11 +41,9 @@ using Borland.Vcl.Types;
 using Borland.Vcl.Dialogs;
 using System.ComponentModel;
 using ZALNETOR.Vcl.ZALNETORCustomImageListBox;
-using ZALNETOR.Vcl.ZALNETORComparer;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORGraphUtils;
 using ZALNETOR.Vcl.ZALNETORBoundLabel;
-using ZALNETOR.Vcl.ZALNETORCustomBoundLabel;
 using ZALNETOR.Vcl.ZALNETORFontComboBox;
 using ZALNETOR.Vcl.ZALNETORClass;
 

@@ -15,7 +15,6 @@ using ZALNETOR.Vcl.ZALNETORBevel;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORGraphUtils;
 using ZALNETOR.Vcl.ZALNETORProcs;
-using ZALNETOR.Vcl.ZALNETORResBase;
 using ZALNETOR.Vcl.ZALNETORResWinControl;
 using ZALNETOR.Vcl.ZALNETORStrings;
 using ZALNETOR.Vcl.ZALNETORTypes;

@@ -7,7 +7,7 @@ namespace ZALNETOR.Vcl.ZALNETORHint
 	/// Start-up unit for the hint component. Its static constructor runs the class constructors of
 	/// every unit it relies on, so they are initialized before this one finishes.
 	/// </summary>
-	public class Unit
+	public partial class Unit
 	{
 		/// <summary>
 		/// Shared hint instance. It starts null and nothing shown here assigns it.

@@ -20,7 +20,6 @@ using ZALNETOR.Vcl.ZALNETORGraphUtils;
 using ZALNETOR.Vcl.ZALNETORHint;
 using ZALNETOR.Vcl.ZALNETORSysIn;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using ZALNETOR.Vcl.RtlX;
 
 /// <summary>
 /// Hint component. At run time, enabling it makes it the single global Unit.HintControl used by
@@ -125,5 +124,5 @@ public class TLMDHint : TLMDCustomHint {
     }
 }
 
-internal partial class Unit
+partial class Unit
 {}

@@ -23,7 +23,6 @@ using ZALNETOR.Vcl.ZALNETORGraphUtils;
 using ZALNETOR.Vcl.ZALNETORHint;
 using ZALNETOR.Vcl.ZALNETORSysIn;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using ZALNETOR.Vcl.RtlX;
 
 public partial class TLMDCustomHintWindow : THintWindow {
     /// <summary>
@@ -128,5 +127,5 @@ public partial class TLMDCustomHintWindow : THintWindow {
     }
 }
 
-internal partial class Unit
+partial class Unit
 {}

@@ -17,7 +17,6 @@ using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.intfZALNETORBase;
 using ZALNETOR.Vcl.ZALNETORBoundLabel;
-using ZALNETOR.Vcl.ZALNETORCustomBoundLabel;
 using ZALNETOR.Vcl.ZALNETORCustomImageList;
 using ZALNETOR.Vcl.ZALNETORCustomImageListBox;
 using ZALNETOR.Vcl.ZALNETORCustomListBox;

@@ -1,11 +1,8 @@
 using ZALNETOR.Vcl.ZALNETORBevel;
 using ZALNETOR.Vcl.ZALNETORCont;
 using ZALNETOR.Vcl.LMDFXCaption;
-using ZALNETOR.Vcl.ZALNETORHook;
 using ZALNETOR.Vcl.ZALNETORSysIn;
-using ZALNETOR.Vcl.ZALNETORSysLa;
 using ZALNETOR.Vcl.ZALNETORTimer;
-using ZALNETOR.Vcl.ZALNETORUnit;
 using ZALNETOR.Vcl.ZALNETORUtils;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;

@@ -2,18 +2,12 @@ using ZALNETOR.Vcl.ZALNETORBase;
 using ZALNETOR.Vcl.ZALNETORBevel;
 using ZALNETOR.Vcl.ZALNETORCont;
 using ZALNETOR.Vcl.ZALNETORCustomEdit;
-using ZALNETOR.Vcl.ZALNETORDsgn;
 using ZALNETOR.Vcl.ZALNETORGraph;
-using ZALNETOR.Vcl.ZALNETORHook;
-using ZALNETOR.Vcl.ZALNETORImgLst;
 using ZALNETOR.Vcl.ZALNETORIniCtrl;
-using ZALNETOR.Vcl.ZALNETORListEditors;
 using ZALNETOR.Vcl.ZALNETORProcs;
-using ZALNETOR.Vcl.ZALNETORRepUtil;
 using ZALNETOR.Vcl.ZALNETORSysIn;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORUtils;
-using ZALNETOR.Vcl.ZALNETORVirtualObject;
 using System.ComponentModel;
 using Borland.Vcl.ComCtrls;
  

@@ -28,7 +28,6 @@ namespace ZALNETOR.Vcl.ZALNETORRadioButton {
     using ZALNETOR.Vcl.ZALNETORTypes;
     using ZALNETOR.Vcl.LMDXPStyles;
     using ZALNETOR.Vcl.LMDXPThemeManager;
-    using ZALNETOR.Vcl.LMDXPThemes;
 
     public class TLMDRadioButton : TLMDButtonControl {
         internal bool FTurnSibling;

@@ -14,7 +14,6 @@ using ZALNETOR.Vcl.ZALNETORBevel;
 using ZALNETOR.Vcl.ZALNETORClass;
 using ZALNETOR.Vcl.ZALNETORCustomStatusBar;
 using ZALNETOR.Vcl.ZALNETORGraph;
-using ZALNETOR.Vcl.ZALNETORSysInf;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORStatusBar;
 
