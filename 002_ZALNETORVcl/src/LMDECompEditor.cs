@@ -3,7 +3,11 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Design;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Forms;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl
@@ -209,7 +213,7 @@ namespace ZALNETOR.Vcl
 		protected internal override void EditProperty(IProperty Prop, ref bool Continue)
 		{
 			string str = Prop.GetName();
-			if (SysUtils.CompareText(str, "CustomButtons") == 0)
+			if (Borland.Vcl.SysUtils.Unit.CompareText(str, "CustomButtons") == 0)
 			{
 				Prop.Edit();
 				Continue = false;

@@ -1,33 +1,31 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using ZALNETOR.Vcl.Units;
-using Borland.Delphi.Units;
 namespace ZALNETOR.Vcl
 {
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORBevelEditorDlg")]
-	public class TLMDBevelEditorDlg : Borland.Vcl.TForm
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORBevelEditorDlg")]
+	public class TLMDBevelEditorDlg : Borland.Vcl.Forms.TForm
 	{
-		public Borland.Vcl.TBevel Bevel1;
-		public Borland.Vcl.TPageControl nb;
-		public Borland.Vcl.TTabSheet TabSheet1;
-		public Borland.Vcl.TLabel Label10;
-		public Borland.Vcl.TComboBox cmbStandard;
-		public Borland.Vcl.TTabSheet TabSheet2;
-		public Borland.Vcl.TLabel Label1;
-		public Borland.Vcl.TLabel Label2;
+		public Borland.Vcl.ExtCtrls.TBevel Bevel1;
+		public Borland.Vcl.ComCtrls.TPageControl nb;
+		public Borland.Vcl.ComCtrls.TTabSheet TabSheet1;
+		public Borland.Vcl.StdCtrls.TLabel Label10;
+		public Borland.Vcl.StdCtrls.TComboBox cmbStandard;
+		public Borland.Vcl.ComCtrls.TTabSheet TabSheet2;
+		public Borland.Vcl.StdCtrls.TLabel Label1;
+		public Borland.Vcl.StdCtrls.TLabel Label2;
 		public TLMDDockSpeedButton bt3;
 		public TLMDDockSpeedButton bt2;
 		public TLMDDockSpeedButton bt1;
-		public Borland.Vcl.TLabel Label6;
-		public Borland.Vcl.TLabel Label5;
-		public Borland.Vcl.TLabel Label4;
-		public Borland.Vcl.TLabel Label3;
-		public Borland.Vcl.TLabel Label7;
-		public Borland.Vcl.TLabel Label8;
-		public Borland.Vcl.TLabel Label9;
-		public Borland.Vcl.TComboBox cmb;
-		public Borland.Vcl.TComboBox cmb1;
+		public Borland.Vcl.StdCtrls.TLabel Label6;
+		public Borland.Vcl.StdCtrls.TLabel Label5;
+		public Borland.Vcl.StdCtrls.TLabel Label4;
+		public Borland.Vcl.StdCtrls.TLabel Label3;
+		public Borland.Vcl.StdCtrls.TLabel Label7;
+		public Borland.Vcl.StdCtrls.TLabel Label8;
+		public Borland.Vcl.StdCtrls.TLabel Label9;
+		public Borland.Vcl.StdCtrls.TComboBox cmb;
+		public Borland.Vcl.StdCtrls.TComboBox cmb1;
 		public TLMDColorComboBox cmbs;
 		public TLMDColorComboBox cmbb;
 		public TLMDColorComboBox cmbL;
@@ -35,34 +33,34 @@ namespace ZALNETOR.Vcl
 		public TLMDSpinEdit edbw;
 		public TLMDSpinEdit edwi;
 		public TLMDSpinEdit edwo;
-		public Borland.Vcl.TTabSheet TabSheet3;
-		public Borland.Vcl.TGroupBox ZALNETORGroupBox1;
-		public Borland.Vcl.TLabel Label11;
+		public Borland.Vcl.ComCtrls.TTabSheet TabSheet3;
+		public Borland.Vcl.StdCtrls.TGroupBox ZALNETORGroupBox1;
+		public Borland.Vcl.StdCtrls.TLabel Label11;
 		public TLMDColorComboBox cmbb2;
-		public Borland.Vcl.TLabel Label12;
+		public Borland.Vcl.StdCtrls.TLabel Label12;
 		public TLMDSpinEdit edbiw2;
-		public Borland.Vcl.TLabel Label13;
+		public Borland.Vcl.StdCtrls.TLabel Label13;
 		public TLMDColorComboBox cmbb3;
-		public Borland.Vcl.TLabel Label14;
+		public Borland.Vcl.StdCtrls.TLabel Label14;
 		public TLMDSpinEdit edbiw3;
-		public Borland.Vcl.TTabSheet tb4;
+		public Borland.Vcl.ComCtrls.TTabSheet tb4;
 		public TLMDDockSpeedButton bt1_2;
 		public TLMDDockSpeedButton bt1_3;
-		public Borland.Vcl.TRadioButton rbStandard;
-		public Borland.Vcl.TRadioButton rbCustom;
-		public Borland.Vcl.TRadioButton rbEdge;
-		public Borland.Vcl.TRadioButton rbWindow;
-		public Borland.Vcl.TButton ok;
-		public Borland.Vcl.TButton Button1;
-		public Borland.Vcl.TButton reset;
-		public Borland.Vcl.TCheckBox cbLeft;
-		public Borland.Vcl.TCheckBox cbTop;
-		public Borland.Vcl.TCheckBox cbRight;
-		public Borland.Vcl.TCheckBox cbBottom;
-		public Borland.Vcl.TStaticText st;
+		public Borland.Vcl.StdCtrls.TRadioButton rbStandard;
+		public Borland.Vcl.StdCtrls.TRadioButton rbCustom;
+		public Borland.Vcl.StdCtrls.TRadioButton rbEdge;
+		public Borland.Vcl.StdCtrls.TRadioButton rbWindow;
+		public Borland.Vcl.StdCtrls.TButton ok;
+		public Borland.Vcl.StdCtrls.TButton Button1;
+		public Borland.Vcl.StdCtrls.TButton reset;
+		public Borland.Vcl.StdCtrls.TCheckBox cbLeft;
+		public Borland.Vcl.StdCtrls.TCheckBox cbTop;
+		public Borland.Vcl.StdCtrls.TCheckBox cbRight;
+		public Borland.Vcl.StdCtrls.TCheckBox cbBottom;
+		public Borland.Vcl.StdCtrls.TStaticText st;
 		public TLMDSimplePanel test;
-		public Borland.Vcl.TComboBox cmbEdge;
-		public Borland.Vcl.TLabel Label15;
+		public Borland.Vcl.StdCtrls.TComboBox cmbEdge;
+		public Borland.Vcl.StdCtrls.TLabel Label15;
 		public void rbclick(object Sender)
 		{
 			// Only the sender's mode is applied. SetLabels then re-checks the radio buttons from
@@ -340,8 +338,8 @@ namespace ZALNETOR.Vcl
 		public TLMDBevelEditorDlg(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
 		}
-		[Borland.Delphi.TIdentifierAttribute("CreateNew")]
-		public TLMDBevelEditorDlg(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 a) : base(AOwner, Dummy, a)
+		[Borland.Delphi.System.TIdentifierAttribute("CreateNew")]
+		public TLMDBevelEditorDlg(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.Forms.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.Forms.TCustomForm.__n0be0df517a220723ab663310 a) : base(AOwner, Dummy, a)
 		{
 		}
 	}

@@ -1,30 +1,28 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using ZALNETOR.Vcl.Units;
-using Borland.Delphi.Units;
 namespace ZALNETOR.Vcl
 {
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORBitmapEffectEditorDlg")]
-	public class TLMDBitmapEffectEditorDlg : Borland.Vcl.TForm
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORBitmapEffectEditorDlg")]
+	public class TLMDBitmapEffectEditorDlg : Borland.Vcl.Forms.TForm
 	{
-		public Borland.Vcl.TBevel Bevel1;
-		public Borland.Vcl.TPageControl nb;
-		public Borland.Vcl.TTabSheet TabSheet2;
-		public Borland.Vcl.TButton ok;
-		public Borland.Vcl.TButton Button1;
-		public Borland.Vcl.TButton reset;
+		public Borland.Vcl.ExtCtrls.TBevel Bevel1;
+		public Borland.Vcl.ComCtrls.TPageControl nb;
+		public Borland.Vcl.ComCtrls.TTabSheet TabSheet2;
+		public Borland.Vcl.StdCtrls.TButton ok;
+		public Borland.Vcl.StdCtrls.TButton Button1;
+		public Borland.Vcl.StdCtrls.TButton reset;
 		public TLMDCheckListBox clb;
-		public Borland.Vcl.TLabel Label1;
+		public Borland.Vcl.StdCtrls.TLabel Label1;
 		public TLMDSpinEdit edBright;
-		public Borland.Vcl.TTabSheet TabSheet1;
-		public Borland.Vcl.TLabel Label10;
-		public Borland.Vcl.TButton btnFillObject;
+		public Borland.Vcl.ComCtrls.TTabSheet TabSheet1;
+		public Borland.Vcl.StdCtrls.TLabel Label10;
+		public Borland.Vcl.StdCtrls.TButton btnFillObject;
 		public TLMDPanelFill test;
-		public Borland.Vcl.TLabel Label2;
+		public Borland.Vcl.StdCtrls.TLabel Label2;
 		public TLMDExtSpinEdit edStrength;
 		public TLMDBitmapList ZALNETORBitmapList1;
-		public Borland.Vcl.TLabel lbldesc;
+		public Borland.Vcl.StdCtrls.TLabel lbldesc;
 		public void edbiwChange(object Sender)
 		{
 			if (Equals(Sender, edStrength))
@@ -89,8 +87,8 @@ namespace ZALNETOR.Vcl
 		public TLMDBitmapEffectEditorDlg(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
 		}
-		[Borland.Delphi.TIdentifierAttribute("CreateNew")]
-		public TLMDBitmapEffectEditorDlg(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 a) : base(AOwner, Dummy, a)
+		[Borland.Delphi.System.TIdentifierAttribute("CreateNew")]
+		public TLMDBitmapEffectEditorDlg(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.Forms.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.Forms.TCustomForm.__n0be0df517a220723ab663310 a) : base(AOwner, Dummy, a)
 		{
 		}
 	}

@@ -4,6 +4,11 @@ namespace ZALNETOR.Vcl
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using Borland.Vcl;
+    using Borland.Delphi.System;
+    using Borland.Vcl.ComCtrls;
+    using Borland.Vcl.ExtCtrls;
+    using Borland.Vcl.Forms;
+    using Borland.Vcl.StdCtrls;
     using ZALNETOR.Vcl.Units;
     /// <summary>
     /// Design-time dialog for a button layout. Every edit goes straight to the ButtonLayout of the
@@ -162,7 +167,7 @@ namespace ZALNETOR.Vcl
             ((TLMDCustomColorComboBox)(acmb)).Execute();
         }
 
-        public void FormClose(object Sender, ref Borland.Vcl.TCloseAction Action)
+        public void FormClose(object Sender, ref Borland.Vcl.Forms.TCloseAction Action)
         {
             pZALNETORCommon.ZALNETORComSaveDelphiCustomColor(((TLMDCustomColorComboBox)(acmb)).CustomColors);
         }

@@ -1,37 +1,35 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using ZALNETOR.Vcl.Units;
-using Borland.Delphi.Units;
 namespace ZALNETOR.Vcl
 {
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORFillObjectEditorDlg")]
-	public class TLMDFillEditorDlg : Borland.Vcl.TForm
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORFillObjectEditorDlg")]
+	public class TLMDFillEditorDlg : Borland.Vcl.Forms.TForm
 	{
-		public Borland.Vcl.TBevel Bevel1;
-		public Borland.Vcl.TPageControl nb;
-		public Borland.Vcl.TTabSheet TabSheet1;
-		public Borland.Vcl.TTabSheet TabSheet2;
-		public Borland.Vcl.TTabSheet TabSheet3;
-		public Borland.Vcl.TLabel Label2;
-		public Borland.Vcl.TComboBox cmbStyle;
-		public Borland.Vcl.TLabel Label4;
-		public Borland.Vcl.TComboBox cmbTile;
+		public Borland.Vcl.ExtCtrls.TBevel Bevel1;
+		public Borland.Vcl.ComCtrls.TPageControl nb;
+		public Borland.Vcl.ComCtrls.TTabSheet TabSheet1;
+		public Borland.Vcl.ComCtrls.TTabSheet TabSheet2;
+		public Borland.Vcl.ComCtrls.TTabSheet TabSheet3;
+		public Borland.Vcl.StdCtrls.TLabel Label2;
+		public Borland.Vcl.StdCtrls.TComboBox cmbStyle;
+		public Borland.Vcl.StdCtrls.TLabel Label4;
+		public Borland.Vcl.StdCtrls.TComboBox cmbTile;
 		public TLMDFill test;
 		public TLMDNImage iTest;
 		public TLMDFill btest;
-		public Borland.Vcl.TTabSheet TabSheet4;
+		public Borland.Vcl.ComCtrls.TTabSheet TabSheet4;
 		public TLMDSimpleLabel info;
 		public TLMDFill gTest;
-		public Borland.Vcl.TButton ok;
-		public Borland.Vcl.TButton Button1;
-		public Borland.Vcl.TButton reset;
-		public Borland.Vcl.TCheckBox ck1;
-		public Borland.Vcl.TCheckBox ck2;
-		public Borland.Vcl.TCheckBox ck3;
-		public Borland.Vcl.TButton btnBitmap;
-		public Borland.Vcl.TButton btnbrush;
-		public Borland.Vcl.TButton btnGradient;
+		public Borland.Vcl.StdCtrls.TButton ok;
+		public Borland.Vcl.StdCtrls.TButton Button1;
+		public Borland.Vcl.StdCtrls.TButton reset;
+		public Borland.Vcl.StdCtrls.TCheckBox ck1;
+		public Borland.Vcl.StdCtrls.TCheckBox ck2;
+		public Borland.Vcl.StdCtrls.TCheckBox ck3;
+		public Borland.Vcl.StdCtrls.TButton btnBitmap;
+		public Borland.Vcl.StdCtrls.TButton btnbrush;
+		public Borland.Vcl.StdCtrls.TButton btnGradient;
 		/// <summary>
 		/// False until the first activation. cmbChange only refreshes the controls after that.
 		/// </summary>
@@ -172,8 +170,8 @@ namespace ZALNETOR.Vcl
 		public TLMDFillEditorDlg(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
 		}
-		[Borland.Delphi.TIdentifierAttribute("CreateNew")]
-		public TLMDFillEditorDlg(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 a) : base(AOwner, Dummy, a)
+		[Borland.Delphi.System.TIdentifierAttribute("CreateNew")]
+		public TLMDFillEditorDlg(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.Forms.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.Forms.TCustomForm.__n0be0df517a220723ab663310 a) : base(AOwner, Dummy, a)
 		{
 		}
 	}

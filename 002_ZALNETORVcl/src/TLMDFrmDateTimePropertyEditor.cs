@@ -4,6 +4,9 @@ namespace ZALNETOR.Vcl
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using Borland.Vcl;
+    using Borland.Delphi.System;
+    using Borland.Vcl.Forms;
+    using Borland.Vcl.StdCtrls;
     /// <summary>
     /// Dialog for choosing a date/time format string. Edit1 holds the format, and the information
     /// label previews it.

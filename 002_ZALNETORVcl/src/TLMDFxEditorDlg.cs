@@ -4,6 +4,11 @@ namespace ZALNETOR.Vcl
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using Borland.Vcl;
+    using Borland.Delphi.System;
+    using Borland.Vcl.ComCtrls;
+    using Borland.Vcl.ExtCtrls;
+    using Borland.Vcl.Forms;
+    using Borland.Vcl.StdCtrls;
     using ZALNETOR.Vcl.Units;
     /// <summary>
     /// Dialog for 3D caption effects on the preview label test. Most properties are reached by
@@ -151,7 +156,7 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        public void FormClose(object Sender, ref Borland.Vcl.TCloseAction Action)
+        public void FormClose(object Sender, ref Borland.Vcl.Forms.TCloseAction Action)
         {
             // Only cmbL's custom colours are saved. cmbs borrows them when its dialog opens.
             pZALNETORCommon.ZALNETORComSaveDelphiCustomColor(((TLMDCustomColorComboBox)(cmbL)).CustomColors);

@@ -1,22 +1,21 @@
 using System;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Vcl.Forms;
 using ZALNETOR.Vcl.Units;
-using Borland.Delphi.Units;
 namespace ZALNETOR.Vcl
 {
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORGradientEditorDlg")]
-	public class TLMDGradientEditorDlg : Borland.Vcl.TForm
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORGradientEditorDlg")]
+	public class TLMDGradientEditorDlg : Borland.Vcl.Forms.TForm
 	{
-		public Borland.Vcl.TBevel Bevel1;
-		public Borland.Vcl.TBevel Bevel2;
-		public Borland.Vcl.TLabel Label3;
+		public Borland.Vcl.ExtCtrls.TBevel Bevel1;
+		public Borland.Vcl.ExtCtrls.TBevel Bevel2;
+		public Borland.Vcl.StdCtrls.TLabel Label3;
 		public TLMDSpinEdit edbiw;
-		public Borland.Vcl.TLabel Label4;
-		public Borland.Vcl.TLabel Label5;
-		public Borland.Vcl.TLabel Label1;
-		public Borland.Vcl.TComboBox direct;
+		public Borland.Vcl.StdCtrls.TLabel Label4;
+		public Borland.Vcl.StdCtrls.TLabel Label5;
+		public Borland.Vcl.StdCtrls.TLabel Label1;
+		public Borland.Vcl.StdCtrls.TComboBox direct;
 		public TLMDColorComboBox cmbb;
 		public TLMDColorComboBox cmbL;
 		public TLMDFill test;
@@ -27,11 +26,11 @@ namespace ZALNETOR.Vcl
 		public TLMDColorListBox clb;
 		public TLMDSpeedButton addBtn;
 		public TLMDSpeedButton delBtn;
-		public Borland.Vcl.TColorDialog cd;
-		public Borland.Vcl.TButton ok;
-		public Borland.Vcl.TButton cancel;
-		public Borland.Vcl.TButton reset;
-		public Borland.Vcl.TCheckBox chk;
+		public Borland.Vcl.Dialogs.TColorDialog cd;
+		public Borland.Vcl.StdCtrls.TButton ok;
+		public Borland.Vcl.StdCtrls.TButton cancel;
+		public Borland.Vcl.StdCtrls.TButton reset;
+		public Borland.Vcl.StdCtrls.TCheckBox chk;
 		internal bool FShow;
 		public void FormCreate(object Sender)
 		{
@@ -163,7 +162,7 @@ namespace ZALNETOR.Vcl
 		{
 			if (cd.Execute())
 			{
-				clb.Items.Add(Borland.Vcl.Units.Graphics.ColorToString(cd.Color));
+				clb.Items.Add(Borland.Vcl.Graphics.Unit.ColorToString(cd.Color));
 				clbClick(null);
 			}
 		}
@@ -195,7 +194,7 @@ namespace ZALNETOR.Vcl
 				bs++;
 				do
 				{
-					clb.Items.Add(Borland.Vcl.Units.Graphics.ColorToString((Borland.Vcl.TColor)(int)(object)test.FillObject.Gradient.Colors.get_Items(cs)));
+					clb.Items.Add(Borland.Vcl.Graphics.Unit.ColorToString((Borland.Vcl.Graphics.TColor)(int)(object)test.FillObject.Gradient.Colors.get_Items(cs)));
 					cs++;
 				}
 				while (cs != bs);
@@ -230,8 +229,8 @@ namespace ZALNETOR.Vcl
 		public TLMDGradientEditorDlg(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
 		}
-		[Borland.Delphi.TIdentifierAttribute("CreateNew")]
-		public TLMDGradientEditorDlg(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 a) : base(AOwner, Dummy, a)
+		[Borland.Delphi.System.TIdentifierAttribute("CreateNew")]
+		public TLMDGradientEditorDlg(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.Forms.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.Forms.TCustomForm.__n0be0df517a220723ab663310 a) : base(AOwner, Dummy, a)
 		{
 		}
 	}

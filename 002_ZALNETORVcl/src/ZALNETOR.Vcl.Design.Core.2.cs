@@ -2,8 +2,10 @@ namespace ZALNETOR.Vcl
 {
     using Borland.Delphi;
     using Borland.Vcl;
-    using Borland.Vcl.Units;
     using Borland.Vcl.Design;
+    using Borland.Delphi.System;
+    using Borland.Vcl.Design.DesignEditors;
+    using Borland.Vcl.Design.DesignIntf;
     using System.Drawing;
     using Borland.Studio.ToolsAPI;
     using System;
@@ -82,7 +84,7 @@ namespace ZALNETOR.Vcl
             return 3;
         }
 
-        public TLMDFontSizeComboBoxComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner): base (AComponent, ADesigner)
+        public TLMDFontSizeComboBoxComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner): base (AComponent, ADesigner)
         {
         }
 
@@ -103,7 +105,7 @@ namespace ZALNETOR.Vcl
         protected internal override void EditProperty([In] IProperty Prop, ref bool Continue)
         {
             string s = Prop.GetName();
-            if (SysUtils.CompareText(s, "Buttons") == 0)
+            if (Borland.Vcl.SysUtils.Unit.CompareText(s, "Buttons") == 0)
             {
                 Prop.Edit();
                 Continue = false;
@@ -135,7 +137,7 @@ namespace ZALNETOR.Vcl
                 case 4:
                     // The colour picker result is cast and assigned with no cancel check, so this
                     // verb always marks the form modified.
-                    bp.Color = (Borland.Vcl.TColor) ZALNETOR.Vcl.Units.pLMDCECore.LMDCPGetColorCP(bp.Color);
+                    bp.Color = (Borland.Vcl.Graphics.TColor) ZALNETOR.Vcl.Units.pLMDCECore.LMDCPGetColorCP(bp.Color);
                     break; // case
 
                 case 5:
@@ -145,7 +147,7 @@ namespace ZALNETOR.Vcl
                     // pass through unchanged.
                     ushort lb = (ushort) bp.ListIndex;
                     ushort rb;
-                    Borland.Vcl.TCustomImageList imgtmp = bp.ImageList;
+                    Borland.Vcl.ImgList.TCustomImageList imgtmp = bp.ImageList;
                     // rb is an in/out argument the picker requires. Its returned value is not used
                     // here.
                     rb = 0;
@@ -214,7 +216,7 @@ namespace ZALNETOR.Vcl
             return 8;
         }
 
-        public TLMDButtonPanelEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner): base (AComponent, ADesigner)
+        public TLMDButtonPanelEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner): base (AComponent, ADesigner)
         {
         }
 
@@ -292,7 +294,7 @@ namespace ZALNETOR.Vcl
             return 13;
         }
 
-        public TLMDCustomButtonComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner): base (AComponent, ADesigner)
+        public TLMDCustomButtonComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner): base (AComponent, ADesigner)
         {
         }
 
@@ -337,7 +339,7 @@ namespace ZALNETOR.Vcl
             return 5;
         }
 
-        public TLMDCustomLImageComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner): base (AComponent, ADesigner)
+        public TLMDCustomLImageComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner): base (AComponent, ADesigner)
         {
         }
 
@@ -407,7 +409,7 @@ namespace ZALNETOR.Vcl
             return 3;
         }
 
-        public TLMDDrawEdgeComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner): base (AComponent, ADesigner)
+        public TLMDDrawEdgeComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner): base (AComponent, ADesigner)
         {
         }
 
@@ -430,7 +432,7 @@ namespace ZALNETOR.Vcl
                     break; // case
 
                 case 1:
-                    fd.Color = (Borland.Vcl.TColor) ZALNETOR.Vcl.Units.pLMDCECore.LMDCPGetColorCP(fd.Color);
+                    fd.Color = (Borland.Vcl.Graphics.TColor) ZALNETOR.Vcl.Units.pLMDCECore.LMDCPGetColorCP(fd.Color);
                     break; // case
 
                 case 2:
@@ -491,7 +493,7 @@ namespace ZALNETOR.Vcl
             return 5;
         }
 
-        public TLMDFormDisplayComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner): base (AComponent, ADesigner)
+        public TLMDFormDisplayComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner): base (AComponent, ADesigner)
         {
         }
 
@@ -516,7 +518,7 @@ namespace ZALNETOR.Vcl
                     break; // case
 
                 case 1:
-                    h.Color = (Borland.Vcl.TColor) ZALNETOR.Vcl.Units.pLMDCECore.LMDCPGetColorCP(h.Color);
+                    h.Color = (Borland.Vcl.Graphics.TColor) ZALNETOR.Vcl.Units.pLMDCECore.LMDCPGetColorCP(h.Color);
                     break; // case
 
                 case 2:
@@ -573,7 +575,7 @@ namespace ZALNETOR.Vcl
             return 5;
         }
 
-        public TLMDHintComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner): base (AComponent, ADesigner)
+        public TLMDHintComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner): base (AComponent, ADesigner)
         {
         }
 

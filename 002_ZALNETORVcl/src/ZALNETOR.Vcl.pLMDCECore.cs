@@ -5,11 +5,13 @@ namespace ZALNETOR.Vcl {
   using Borland.Delphi;
   using Borland.Vcl.Design;
   using Borland.Vcl;
-  using Borland.Vcl.Units;
+  using Borland.Vcl.Classes;
+  using Borland.Vcl.Design.DesignEditors;
+  using Borland.Vcl.Design.DesignIntf;
   using Borland.Studio.ToolsAPI;
   using ZALNETOR.Vcl;
   using ZALNETOR.Vcl.Units;
-  [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
+  [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
   public class TLMDLabelComponentEditor : TComponentEditor {
     static TLMDLabelComponentEditor() {
       // Forces pLMDCECore's class constructor to run first, so BoolStr and its helpers are set up
@@ -25,7 +27,7 @@ namespace ZALNETOR.Vcl {
         case 1:
           // BoolStr is indexed 0 for false and 1 for true, so the caption shows the current state
           // of the toggle.
-          result = "AutoSize"+Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(pLMDCECore.BoolStr[((((TComponentEditor)this).Component as TLMDBaseLabel).AutoSize ? 1 : 0)]);
+          result = "AutoSize"+Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(pLMDCECore.BoolStr[((((TComponentEditor)this).Component as TLMDBaseLabel).AutoSize ? 1 : 0)]);
           break;
         case 2:
           result = "Color";
@@ -38,10 +40,10 @@ namespace ZALNETOR.Vcl {
           if ((((TComponentEditor)this).Component is TLMDCustomSimpleLabel)||(((TComponentEditor)this).Component is TLMDGlyphLabel)) result = "Font3D"; else result = "FontFX";
           break;
         case 5:
-          result = "MultiLine"+Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(pLMDCECore.BoolStr[((((TComponentEditor)this).Component as TLMDBaseLabel).MultiLine ? 1 : 0)]);
+          result = "MultiLine"+Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(pLMDCECore.BoolStr[((((TComponentEditor)this).Component as TLMDBaseLabel).MultiLine ? 1 : 0)]);
           break;
         case 6:
-          result = "Transparent"+Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(pLMDCECore.BoolStr[((((TComponentEditor)this).Component as TLMDBaseLabel).Transparent ? 1 : 0)]);
+          result = "Transparent"+Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(pLMDCECore.BoolStr[((((TComponentEditor)this).Component as TLMDBaseLabel).Transparent ? 1 : 0)]);
           break;
         case 7:
           if (((TComponentEditor)this).Component is TLMDGlyphLabel) result = "ImageList"; else result = "Bevel";
@@ -68,14 +70,14 @@ namespace ZALNETOR.Vcl {
     public TLMDLabelComponentEditor(Component AComponent, IDesigner ADesigner) : base(AComponent, ADesigner) {
       }
     }
-  [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
+  [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
   public class TLMDListBoxComponentEditor : TDefaultEditor {
     protected internal override void EditProperty([System.Runtime.InteropServices.In]IProperty Prop, ref bool Continue) {
       string propName;
       propName = Prop.GetName();
       // Case-insensitive match. Double-clicking opens the HeaderSections editor and stops the
       // default editor from looking at further properties.
-      if (SysUtils.CompareText(propName, "HeaderSections")==0) {
+      if (Borland.Vcl.SysUtils.Unit.CompareText(propName, "HeaderSections")==0) {
         Prop.Edit();
         Continue = false;
         }
@@ -172,7 +174,7 @@ namespace ZALNETOR.Vcl {
           result = "Color";
           break;
         case 4:
-          result = "Enabled"+Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(pLMDCECore.BoolStr[((TLMDListBox)((TComponentEditor)this).Component).Enabled ? 1 : 0]);
+          result = "Enabled"+Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(pLMDCECore.BoolStr[((TLMDListBox)((TComponentEditor)this).Component).Enabled ? 1 : 0]);
           break;
         case 5:
           result = "Font";
@@ -200,7 +202,7 @@ namespace ZALNETOR.Vcl {
     public TLMDListBoxComponentEditor(Component AComponent, IDesigner ADesigner) : base(AComponent, ADesigner) {
       }
     }
-  [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
+  [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
   public class TLMDMousePosEditor : TComponentEditor {
     public override void ExecuteVerb(int Index) {
       (((TComponentEditor)this).Component as TLMDMousePositioner).Execute();
@@ -221,7 +223,7 @@ namespace ZALNETOR.Vcl {
     public TLMDMousePosEditor(Component AComponent, IDesigner ADesigner) : base(AComponent, ADesigner) {
       }
     }
-  [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
+  [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
   public class TLMDNImageComponentEditor : TComponentEditor {
     public override void ExecuteVerb(int Index) {
       TLMDCustomNImage Component;
@@ -267,7 +269,7 @@ namespace ZALNETOR.Vcl {
           result = "Style";
           break;
         case 4:
-          result = "Transparent"+Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(pLMDCECore.BoolStr[(((((TComponentEditor)this).Component as TLMDNImage)) as TLMDNImage).Transparent ? 1 : 0]);
+          result = "Transparent"+Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(pLMDCECore.BoolStr[(((((TComponentEditor)this).Component as TLMDNImage)) as TLMDNImage).Transparent ? 1 : 0]);
           break;
         case 5:
           result = "TransparentStyle";
@@ -289,7 +291,7 @@ namespace ZALNETOR.Vcl {
     public TLMDNImageComponentEditor(Component AComponent, IDesigner ADesigner) : base(AComponent, ADesigner) {
       }
     }
-  [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
+  [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
   public class TLMDPageControlEditor : TComponentEditor {
     protected internal TLMDPageControl GetPageControl() {
       Component Comp;

@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using Borland.Vcl.Design;
 using ZALNETOR.Vcl.Units;
 namespace ZALNETOR.Vcl
@@ -12,8 +10,8 @@ namespace ZALNETOR.Vcl
     /// Editor for custom list boxes. Image-list list boxes lose the last verb, Items, because
     /// GetVerbCount returns 3 for them.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDCustomListBoxComponentEditor : global::Borland.Vcl.Design.TComponentEditor
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDCustomListBoxComponentEditor : global::Borland.Vcl.Design.DesignEditors.TComponentEditor
     {
         public override void ExecuteVerb(int Index)
         {
@@ -41,7 +39,7 @@ namespace ZALNETOR.Vcl
                 case 3:
                     // Builds the module name from the root name, the component name and ".Items",
                     // so an editor already open for these items can be found and reused.
-                    System.String fn = Borland.Vcl.TComponentHelper.get_Name(((Borland.Vcl.Design.IDesigner60)(Designer)).GetRoot()) + "." + Borland.Vcl.TComponentHelper.get_Name(Component) + ".Items";
+                    System.String fn = Borland.Vcl.Classes.TComponentHelper.get_Name(((Borland.Vcl.Design.DesignIntf.IDesigner60)(Designer)).GetRoot()) + "." + Borland.Vcl.Classes.TComponentHelper.get_Name(Component) + ".Items";
                     Borland.Studio.ToolsAPI.IOTAModule M = ((Borland.Studio.ToolsAPI.IOTAModuleServices)(Borland.Studio.ToolsAPI.BorlandIDE.GetService(typeof(Borland.Studio.ToolsAPI.IOTAModuleServices)))).FindModule(fn);
                     // If an editor is already open, it is brought to the front and the string
                     // dialog is not shown; Modified is still raised.
@@ -49,13 +47,13 @@ namespace ZALNETOR.Vcl
                     {
                         M.ModuleFileEditors(0).Show();
                     }
-                    else if (!ZALNETOR.Vcl.Units.pZALNETORPeCore.LMDCPGetStrings(((Borland.Vcl.TCustomListBox)(((TLMDCustomListBox)(Component)))).Items, fn))
+                    else if (!ZALNETOR.Vcl.Units.pZALNETORPeCore.LMDCPGetStrings(((Borland.Vcl.StdCtrls.TCustomListBox)(((TLMDCustomListBox)(Component)))).Items, fn))
                     {
                         return;
                     }
                     break;
             }
-            ((Borland.Vcl.Design.IDesigner60)(Designer)).Modified();
+            ((Borland.Vcl.Design.DesignIntf.IDesigner60)(Designer)).Modified();
         }
         
         public override string GetVerb(int Index)
@@ -72,7 +70,7 @@ namespace ZALNETOR.Vcl
                     result = "Font3D";
                     break;
                 case 2:
-                    result = "Transparent" + Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(ZALNETOR.Vcl.Units.pLMDCECore.BoolStr[((TLMDCustomListBox)(Component)).Transparent ? 1 : 0]);
+                    result = "Transparent" + Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(ZALNETOR.Vcl.Units.pLMDCECore.BoolStr[((TLMDCustomListBox)(Component)).Transparent ? 1 : 0]);
                     break;
                 case 3:
                     result = "Items";
@@ -95,7 +93,7 @@ namespace ZALNETOR.Vcl
             return result;
         }
         
-        public TLMDCustomListBoxComponentEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.IDesigner ADesigner)
+        public TLMDCustomListBoxComponentEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
             : base(AComponent, ADesigner)
         {
         }

@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using Borland.Vcl.Design;
 using ZALNETOR.Vcl.Units;
 namespace ZALNETOR.Vcl
@@ -12,8 +10,8 @@ namespace ZALNETOR.Vcl
     /// Editor for image list boxes: five verbs, including glyph/text Layout at index 3 and Items at
     /// index 4.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDImageListBoxComponentEditor : global::Borland.Vcl.Design.TComponentEditor
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDImageListBoxComponentEditor : global::Borland.Vcl.Design.DesignEditors.TComponentEditor
     {
         public override void ExecuteVerb(int Index)
         {
@@ -53,7 +51,7 @@ namespace ZALNETOR.Vcl
                     // The module name is built from the root name, the component name and
                     // ".Items", the same form the custom list box editor uses, so both reuse any
                     // editor already open for the items.
-                    System.String fn = Borland.Vcl.TComponentHelper.get_Name(((Borland.Vcl.Design.IDesigner60)(Designer)).GetRoot()) + "." + Borland.Vcl.TComponentHelper.get_Name(Component) + ".Items";
+                    System.String fn = Borland.Vcl.Classes.TComponentHelper.get_Name(((Borland.Vcl.Design.DesignIntf.IDesigner60)(Designer)).GetRoot()) + "." + Borland.Vcl.Classes.TComponentHelper.get_Name(Component) + ".Items";
                     Borland.Studio.ToolsAPI.IOTAModule M = ((Borland.Studio.ToolsAPI.IOTAModuleServices)(Borland.Studio.ToolsAPI.BorlandIDE.GetService(typeof(Borland.Studio.ToolsAPI.IOTAModuleServices)))).FindModule(fn);
                     M = ((Borland.Studio.ToolsAPI.IOTAModuleServices)(Borland.Studio.ToolsAPI.BorlandIDE.GetService(typeof(Borland.Studio.ToolsAPI.IOTAModuleServices)))).FindModule(fn);
                     // Showing an existing editor still marks the form modified; only a cancelled
@@ -68,7 +66,7 @@ namespace ZALNETOR.Vcl
                     }
                     break;
             }
-            ((Borland.Vcl.Design.IDesigner60)(Designer)).Modified();
+            ((Borland.Vcl.Design.DesignIntf.IDesigner60)(Designer)).Modified();
         }
         
         public override string GetVerb(int Index)
@@ -85,7 +83,7 @@ namespace ZALNETOR.Vcl
                 case 2:
                     // The menu text shows the current Transparent state through BoolStr, indexed 0
                     // for false and 1 for true.
-                    result = "Transparent" + Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(ZALNETOR.Vcl.Units.pLMDCECore.BoolStr[((TLMDCustomListBox)(((TLMDCustomImageListBox)(Component)))).Transparent ? 1 : 0]);
+                    result = "Transparent" + Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(ZALNETOR.Vcl.Units.pLMDCECore.BoolStr[((TLMDCustomListBox)(((TLMDCustomImageListBox)(Component)))).Transparent ? 1 : 0]);
                     break;
                 
                 
@@ -109,7 +107,7 @@ namespace ZALNETOR.Vcl
             return result;
         }
         
-        public TLMDImageListBoxComponentEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.IDesigner ADesigner)
+        public TLMDImageListBoxComponentEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
             : base(AComponent, ADesigner)
         {
         }

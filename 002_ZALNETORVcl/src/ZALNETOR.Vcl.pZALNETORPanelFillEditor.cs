@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using Borland.Vcl.Design;
 using ZALNETOR.Vcl.Units;
 namespace ZALNETOR.Vcl
@@ -12,8 +10,8 @@ namespace ZALNETOR.Vcl
     /// Context-menu editor for TLMDPanelFill: seven verbs whose indices must stay aligned between
     /// GetVerb, ExecuteVerb and GetVerbCount.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDPanelFillComponentEditor : global::Borland.Vcl.Design.TComponentEditor
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDPanelFillComponentEditor : global::Borland.Vcl.Design.DesignEditors.TComponentEditor
     {
         public override void ExecuteVerb(int Index)
         {
@@ -26,7 +24,7 @@ namespace ZALNETOR.Vcl
                     // line 30.
                     ushort LI = ((ushort)(panel.ListIndex));
                     ushort II = ((ushort)(panel.ImageIndex));
-                    Borland.Vcl.TCustomImageList imageList = panel.ImageList;
+                    Borland.Vcl.ImgList.TCustomImageList imageList = panel.ImageList;
                     // Only when the picker reports success are the three values written back, so
                     // cancelling leaves the panel unchanged.
                     if (ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPGetIMLExt(Designer, ref imageList, ref LI, ref II))
@@ -72,7 +70,7 @@ namespace ZALNETOR.Vcl
                     }
                     break;
             }
-            ((Borland.Vcl.Design.IDesigner60)(Designer)).Modified();
+            ((Borland.Vcl.Design.DesignIntf.IDesigner60)(Designer)).Modified();
         }
         
         public override string GetVerb(int Index)
@@ -95,7 +93,7 @@ namespace ZALNETOR.Vcl
                 case 4:
                     // The caption shows the current state by indexing BoolStr with 0 for false and
                     // 1 for true, so BoolStr needs at least two entries.
-                    result = "Enabled" + Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(ZALNETOR.Vcl.Units.pLMDCECore.BoolStr[((TLMDPanelFill)(Component)).Enabled ? 1 : 0]);
+                    result = "Enabled" + Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(ZALNETOR.Vcl.Units.pLMDCECore.BoolStr[((TLMDPanelFill)(Component)).Enabled ? 1 : 0]);
                     break;
                 case 5:
                     result = "Font";
@@ -118,7 +116,7 @@ namespace ZALNETOR.Vcl
             return result;
         }
         
-        public TLMDPanelFillComponentEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.IDesigner ADesigner)
+        public TLMDPanelFillComponentEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
             : base(AComponent, ADesigner)
         {
         }

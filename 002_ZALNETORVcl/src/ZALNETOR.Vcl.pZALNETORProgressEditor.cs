@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using Borland.Vcl.Design;
 using ZALNETOR.Vcl.Units;
 namespace ZALNETOR.Vcl
@@ -12,8 +10,8 @@ namespace ZALNETOR.Vcl
     /// Editor for meters and progress bars; the SmallBar verb casts to TLMDCustomProgress, so it
     /// needs a component of that type, while the other verbs only need TLMDBaseMeter.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDProgressComponentEditor : global::Borland.Vcl.Design.TComponentEditor
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDProgressComponentEditor : global::Borland.Vcl.Design.DesignEditors.TComponentEditor
     {
         public override void ExecuteVerb(int Index)
         {
@@ -57,7 +55,7 @@ namespace ZALNETOR.Vcl
                     meter.UseFontColor = !meter.UseFontColor;
                     break;
             }
-            ((Borland.Vcl.Design.IDesigner60)(Designer)).Modified();
+            ((Borland.Vcl.Design.DesignIntf.IDesigner60)(Designer)).Modified();
         }
         
         public override string GetVerb(int Index)
@@ -82,7 +80,7 @@ namespace ZALNETOR.Vcl
                     break;
                 
                 case 5:
-                    result = "UseFontColor" + Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(ZALNETOR.Vcl.Units.pLMDCECore.BoolStr[((TLMDBaseMeter)(Component)).UseFontColor ? 1 : 0]);
+                    result = "UseFontColor" + Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(ZALNETOR.Vcl.Units.pLMDCECore.BoolStr[((TLMDBaseMeter)(Component)).UseFontColor ? 1 : 0]);
                     break;
             }
             return result;
@@ -99,7 +97,7 @@ namespace ZALNETOR.Vcl
             return result;
         }
         
-        public TLMDProgressComponentEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.IDesigner ADesigner)
+        public TLMDProgressComponentEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
             : base(AComponent, ADesigner)
         {
         }

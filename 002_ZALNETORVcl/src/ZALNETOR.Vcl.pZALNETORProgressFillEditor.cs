@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using Borland.Vcl.Design;
 using ZALNETOR.Vcl.Units;
 namespace ZALNETOR.Vcl
@@ -13,7 +11,7 @@ namespace ZALNETOR.Vcl
     /// Index 1 here shows base index 0 (SmallBar) under the name FillObject, and indices 2 to 6 map
     /// to base indices 1 to 5.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
     public class TLMDProgressFillComponentEditor : TLMDProgressComponentEditor
     {
         public override string GetVerb(int Index)
@@ -53,7 +51,7 @@ namespace ZALNETOR.Vcl
         }
         
         
-        public TLMDProgressFillComponentEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.IDesigner ADesigner)
+        public TLMDProgressFillComponentEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
             : base(AComponent, ADesigner)
         {
         }

@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using Borland.Vcl.Design;
 using ZALNETOR.Vcl.Units;
 namespace ZALNETOR.Vcl
@@ -11,8 +9,8 @@ namespace ZALNETOR.Vcl
     /// <summary>
     /// Opens a dialog that resizes the list box's header sections; the only verb ignores Index.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDSectionEditor : global::Borland.Vcl.Design.TComponentEditor
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDSectionEditor : global::Borland.Vcl.Design.DesignEditors.TComponentEditor
     {
         public override void ExecuteVerb(int Index)
         {
@@ -21,7 +19,7 @@ namespace ZALNETOR.Vcl
             TLMDListBox pList = ((TLMDListBox)(Component));
             // The dialog refuses to open with fewer than two sections, even though the error
             // message says one or more.
-            if (((Borland.Vcl.TCollection)(((Borland.Vcl.THeaderControl)(pList.Header)).Sections)).Count < 2)
+            if (((Borland.Vcl.Classes.TCollection)(((Borland.Vcl.ComCtrls.THeaderControl)(pList.Header)).Sections)).Count < 2)
             {
                 throw new System.Exception("One or more Sections required to start Section-Editor dialog!");
             }
@@ -32,34 +30,34 @@ namespace ZALNETOR.Vcl
             TSectionEditor = new e((System.ComponentModel.Component)(null));
             try
             {
-                ((Borland.Vcl.TControl)(TSectionEditor.lb)).Width = ((Borland.Vcl.TControl)(pList)).Width;
-                ((Borland.Vcl.TCollection)(((Borland.Vcl.THeaderControl)(TSectionEditor.lb.Header)).Sections)).Assign(((Borland.Vcl.THeaderControl)(pList.Header)).Sections);
-                int count = ((Borland.Vcl.TCollection)(((Borland.Vcl.THeaderControl)(pList.Header)).Sections)).Count;
+                ((Borland.Vcl.Controls.TControl)(TSectionEditor.lb)).Width = ((Borland.Vcl.Controls.TControl)(pList)).Width;
+                ((Borland.Vcl.Classes.TCollection)(((Borland.Vcl.ComCtrls.THeaderControl)(TSectionEditor.lb.Header)).Sections)).Assign(((Borland.Vcl.ComCtrls.THeaderControl)(pList.Header)).Sections);
+                int count = ((Borland.Vcl.Classes.TCollection)(((Borland.Vcl.ComCtrls.THeaderControl)(pList.Header)).Sections)).Count;
                 for (i = 0; i < count; i++)
                 {
-                    ((Borland.Vcl.THeaderControl)(TSectionEditor.lb.Header)).Sections[i].Width = ((Borland.Vcl.THeaderControl)(pList.Header)).Sections[i].Width;
+                    ((Borland.Vcl.ComCtrls.THeaderControl)(TSectionEditor.lb.Header)).Sections[i].Width = ((Borland.Vcl.ComCtrls.THeaderControl)(pList.Header)).Sections[i].Width;
                 }
                 // Forces an initial layout pass after the widths are copied, so the dialog shows
                 // the sizes it was given.
                 TSectionEditor.sized(TSectionEditor.lb, 0, 0);
                 // Widths are written back only when ShowModal returns 1; any other result keeps
                 // the old widths.
-                if (((Borland.Vcl.TCustomForm)(TSectionEditor)).ShowModal() == 1)
+                if (((Borland.Vcl.Forms.TCustomForm)(TSectionEditor)).ShowModal() == 1)
                 {
                     // The count is read again from the component and used to index the dialog's
                     // copy, which assumes both still hold the same number of sections.
-                    count = ((Borland.Vcl.TCollection)(((Borland.Vcl.THeaderControl)(pList.Header)).Sections)).Count;
+                    count = ((Borland.Vcl.Classes.TCollection)(((Borland.Vcl.ComCtrls.THeaderControl)(pList.Header)).Sections)).Count;
                     for (i = 0; i < count; i++)
                     {
-                        ((Borland.Vcl.THeaderControl)(pList.Header)).Sections[i].Width = ((Borland.Vcl.THeaderControl)(TSectionEditor.lb.Header)).Sections[i].Width;
+                        ((Borland.Vcl.ComCtrls.THeaderControl)(pList.Header)).Sections[i].Width = ((Borland.Vcl.ComCtrls.THeaderControl)(TSectionEditor.lb.Header)).Sections[i].Width;
                     }
                 }
                 
-                ((Borland.Vcl.TControl)(pList)).Refresh();
+                ((Borland.Vcl.Controls.TControl)(pList)).Refresh();
             }
             finally
             {
-                ((Borland.Vcl.TControl)(TSectionEditor)).Free();
+                ((Borland.Vcl.Controls.TControl)(TSectionEditor)).Free();
             }
         }
         
@@ -78,7 +76,7 @@ namespace ZALNETOR.Vcl
         }
         
         
-        public TLMDSectionEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.IDesigner ADesigner)
+        public TLMDSectionEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
             : base(AComponent, ADesigner)
         {
         }

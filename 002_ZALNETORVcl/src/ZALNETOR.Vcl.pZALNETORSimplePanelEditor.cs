@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using Borland.Vcl.Design;
 using ZALNETOR.Vcl.Units;
 namespace ZALNETOR.Vcl
@@ -12,8 +10,8 @@ namespace ZALNETOR.Vcl
     /// Shared editor for TLMDSimplePanel and TLMDBackPanel. For a back panel every index is shifted
     /// down by one, so ImageList becomes case -1 and the other verbs keep the same case numbers.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDSimplePanelComponentEditor : global::Borland.Vcl.Design.TComponentEditor
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDSimplePanelComponentEditor : global::Borland.Vcl.Design.DesignEditors.TComponentEditor
     {
         public override void ExecuteVerb(int Index)
         {
@@ -35,7 +33,7 @@ namespace ZALNETOR.Vcl
                     TLMDBackPanel wp = ((TLMDBackPanel)(Component));
                     ushort LI = ((ushort)(wp.ListIndex));
                     ushort II = ((ushort)(wp.ImageIndex));
-                    Borland.Vcl.TCustomImageList imageList = wp.ImageList;
+                    Borland.Vcl.ImgList.TCustomImageList imageList = wp.ImageList;
                     // ListIndex and ImageIndex pass through ushort as in the panel-fill editor;
                     // they are written back only if the picker succeeds.
                     if (ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPGetIMLExt(Designer, ref imageList, ref LI, ref II))
@@ -70,7 +68,7 @@ namespace ZALNETOR.Vcl
                     panel.Transparent = !panel.Transparent;
                     break;
             }
-            ((Borland.Vcl.Design.IDesigner60)(Designer)).Modified();
+            ((Borland.Vcl.Design.DesignIntf.IDesigner60)(Designer)).Modified();
         }
         
         public override string GetVerb(int Index)
@@ -95,13 +93,13 @@ namespace ZALNETOR.Vcl
                     result = "Color";
                     break;
                 case 2:
-                    result = "Enabled" + Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(ZALNETOR.Vcl.Units.pLMDCECore.BoolStr[((TLMDSimplePanel)(Component)).Enabled ? 1 : 0]);
+                    result = "Enabled" + Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(ZALNETOR.Vcl.Units.pLMDCECore.BoolStr[((TLMDSimplePanel)(Component)).Enabled ? 1 : 0]);
                     break;
                 case 3:
                     result = "Font";
                     break;
                 case 4:
-                    result = "Transparent" + Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(ZALNETOR.Vcl.Units.pLMDCECore.BoolStr[((TLMDSimplePanel)(Component)).Transparent ? 1 : 0]);
+                    result = "Transparent" + Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(ZALNETOR.Vcl.Units.pLMDCECore.BoolStr[((TLMDSimplePanel)(Component)).Transparent ? 1 : 0]);
                     break;
             }
             return result;
@@ -122,7 +120,7 @@ namespace ZALNETOR.Vcl
             return result;
         }
         
-        public TLMDSimplePanelComponentEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.IDesigner ADesigner)
+        public TLMDSimplePanelComponentEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
             : base(AComponent, ADesigner)
         {
         }

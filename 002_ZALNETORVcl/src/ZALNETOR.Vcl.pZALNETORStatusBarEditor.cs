@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using Borland.Vcl.Design;
 using ZALNETOR.Vcl.Units;
 namespace ZALNETOR.Vcl
@@ -14,8 +12,8 @@ namespace ZALNETOR.Vcl
     /// 5, or three entries for the new style. OldStyle must not change while a menu is open, or
     /// indices will be read against the wrong table.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDStatusBarComponentEditor : global::Borland.Vcl.Design.TComponentEditor
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDStatusBarComponentEditor : global::Borland.Vcl.Design.DesignEditors.TComponentEditor
     {
         public override void ExecuteVerb(int Index)
         {
@@ -28,7 +26,7 @@ namespace ZALNETOR.Vcl
                     {
                         // The preset dialog is owned by Application and is still freed explicitly
                         // in the finally block.
-                        TLMDStatusBarEditorDlg f = new TLMDStatusBarEditorDlg((System.ComponentModel.Component)Borland.Vcl.Units.Forms.Application);
+                        TLMDStatusBarEditorDlg f = new TLMDStatusBarEditorDlg((System.ComponentModel.Component)Borland.Vcl.Forms.Unit.Application);
                         try
                         {
                             // Only a result of 1 applies a preset; the selected list item picks
@@ -41,18 +39,18 @@ namespace ZALNETOR.Vcl
                                     // left default label and then right-aligned date/time, Num,
                                     // Scroll and Caps labels, with Caps framed on both sides.
                                     case 0:
-                                        LMDSBMakeDefault(this, "HintText", Borland.Vcl.TAlign.alLeft);
-                                        LMDSBAdd(this, TLMDInfoType.itDateTime, "", "hh:mm:ss", false, Borland.Vcl.TAlign.alRight, default(TLMDFrameSides));
-                                        LMDSBAdd(this, TLMDInfoType.itNum, "Num:", "", false, Borland.Vcl.TAlign.alRight, TLMDFrameSides.fsRight);
-                                        LMDSBAdd(this, TLMDInfoType.itScroll, "Scroll:", "", false, Borland.Vcl.TAlign.alRight, TLMDFrameSides.fsRight);
-                                        LMDSBAdd(this, TLMDInfoType.itCaps, "Caps:", "", false, Borland.Vcl.TAlign.alRight, TLMDFrameSides.fsLeft | TLMDFrameSides.fsRight);
+                                        LMDSBMakeDefault(this, "HintText", Borland.Vcl.Controls.TAlign.alLeft);
+                                        LMDSBAdd(this, TLMDInfoType.itDateTime, "", "hh:mm:ss", false, Borland.Vcl.Controls.TAlign.alRight, default(TLMDFrameSides));
+                                        LMDSBAdd(this, TLMDInfoType.itNum, "Num:", "", false, Borland.Vcl.Controls.TAlign.alRight, TLMDFrameSides.fsRight);
+                                        LMDSBAdd(this, TLMDInfoType.itScroll, "Scroll:", "", false, Borland.Vcl.Controls.TAlign.alRight, TLMDFrameSides.fsRight);
+                                        LMDSBAdd(this, TLMDInfoType.itCaps, "Caps:", "", false, Borland.Vcl.Controls.TAlign.alRight, TLMDFrameSides.fsLeft | TLMDFrameSides.fsRight);
                                         break;
                                     case 1:
-                                        LMDSBMakeDefault(this, "HintText", Borland.Vcl.TAlign.alLeft);
-                                        LMDSBAdd(this, TLMDInfoType.itDateTime, "", "dd/mm/yy hh:mm:ss", false, Borland.Vcl.TAlign.alRight, default(TLMDFrameSides));
-                                        LMDSBAdd(this, TLMDInfoType.itNum, "Num:", "", false, Borland.Vcl.TAlign.alRight, TLMDFrameSides.fsRight);
-                                        LMDSBAdd(this, TLMDInfoType.itScroll, "Scroll:", "", false, Borland.Vcl.TAlign.alRight, TLMDFrameSides.fsRight);
-                                        LMDSBAdd(this, TLMDInfoType.itCaps, "Caps:", "", false, Borland.Vcl.TAlign.alRight, TLMDFrameSides.fsLeft | TLMDFrameSides.fsRight);
+                                        LMDSBMakeDefault(this, "HintText", Borland.Vcl.Controls.TAlign.alLeft);
+                                        LMDSBAdd(this, TLMDInfoType.itDateTime, "", "dd/mm/yy hh:mm:ss", false, Borland.Vcl.Controls.TAlign.alRight, default(TLMDFrameSides));
+                                        LMDSBAdd(this, TLMDInfoType.itNum, "Num:", "", false, Borland.Vcl.Controls.TAlign.alRight, TLMDFrameSides.fsRight);
+                                        LMDSBAdd(this, TLMDInfoType.itScroll, "Scroll:", "", false, Borland.Vcl.Controls.TAlign.alRight, TLMDFrameSides.fsRight);
+                                        LMDSBAdd(this, TLMDInfoType.itCaps, "Caps:", "", false, Borland.Vcl.Controls.TAlign.alRight, TLMDFrameSides.fsLeft | TLMDFrameSides.fsRight);
                                         break;
                                     // This preset adds no labels; it switches the bar to
                                     // simple-panel mode with centred text.
@@ -62,22 +60,22 @@ namespace ZALNETOR.Vcl
                                         sb.Alignment = TLMDAlignment.agCenter;
                                         break;
                                     case 3:
-                                        LMDSBAdd(this, TLMDInfoType.itNum, "Num:", "", false, Borland.Vcl.TAlign.alLeft, TLMDFrameSides.fsRight);
-                                        LMDSBAdd(this, TLMDInfoType.itScroll, "Scroll:", "", false, Borland.Vcl.TAlign.alLeft, TLMDFrameSides.fsRight);
-                                        LMDSBAdd(this, TLMDInfoType.itCaps, "Caps:", "", false, Borland.Vcl.TAlign.alLeft, TLMDFrameSides.fsRight);
+                                        LMDSBAdd(this, TLMDInfoType.itNum, "Num:", "", false, Borland.Vcl.Controls.TAlign.alLeft, TLMDFrameSides.fsRight);
+                                        LMDSBAdd(this, TLMDInfoType.itScroll, "Scroll:", "", false, Borland.Vcl.Controls.TAlign.alLeft, TLMDFrameSides.fsRight);
+                                        LMDSBAdd(this, TLMDInfoType.itCaps, "Caps:", "", false, Borland.Vcl.Controls.TAlign.alLeft, TLMDFrameSides.fsRight);
                                         break;
                                     case 4:
-                                        LMDSBAdd(this, TLMDInfoType.itDateTime, "", "dd/mm/yy hh:mm:ss", false, Borland.Vcl.TAlign.alLeft, TLMDFrameSides.fsRight);
+                                        LMDSBAdd(this, TLMDInfoType.itDateTime, "", "dd/mm/yy hh:mm:ss", false, Borland.Vcl.Controls.TAlign.alLeft, TLMDFrameSides.fsRight);
                                         break;
                                     case 5:
-                                        LMDSBAdd(this, TLMDInfoType.itNone, "", "", true, Borland.Vcl.TAlign.alLeft, TLMDFrameSides.fsRight);
+                                        LMDSBAdd(this, TLMDInfoType.itNone, "", "", true, Borland.Vcl.Controls.TAlign.alLeft, TLMDFrameSides.fsRight);
                                         break;
                                 }
                             }
                         }
                         finally
                         {
-                            ((Borland.Vcl.TControl)(f)).Free();
+                            ((Borland.Vcl.Controls.TControl)(f)).Free();
                         }
                         break;
                     }
@@ -102,24 +100,24 @@ namespace ZALNETOR.Vcl
                         }
                         break;
                     case 6:
-                        LMDSBAdd(this, TLMDInfoType.itDateTime, "", "dd/mm/yy hh:mm:ss", false, Borland.Vcl.TAlign.alLeft, TLMDFrameSides.fsRight);
+                        LMDSBAdd(this, TLMDInfoType.itDateTime, "", "dd/mm/yy hh:mm:ss", false, Borland.Vcl.Controls.TAlign.alLeft, TLMDFrameSides.fsRight);
                         break;
                     case 7:
-                        LMDSBAdd(this, TLMDInfoType.itCaps, "Caps:", "", false, Borland.Vcl.TAlign.alLeft, TLMDFrameSides.fsRight);
+                        LMDSBAdd(this, TLMDInfoType.itCaps, "Caps:", "", false, Borland.Vcl.Controls.TAlign.alLeft, TLMDFrameSides.fsRight);
                         break;
                     case 8:
-                        LMDSBAdd(this, TLMDInfoType.itNum, "Num:", "", false, Borland.Vcl.TAlign.alLeft, TLMDFrameSides.fsRight);
+                        LMDSBAdd(this, TLMDInfoType.itNum, "Num:", "", false, Borland.Vcl.Controls.TAlign.alLeft, TLMDFrameSides.fsRight);
                         break;
                     case 9:
-                        LMDSBAdd(this, TLMDInfoType.itScroll, "Scroll:", "", false, Borland.Vcl.TAlign.alLeft, TLMDFrameSides.fsRight);
+                        LMDSBAdd(this, TLMDInfoType.itScroll, "Scroll:", "", false, Borland.Vcl.Controls.TAlign.alLeft, TLMDFrameSides.fsRight);
                         break;
                     case 10:
-                        LMDSBAdd(this, TLMDInfoType.itNone, "", "", true, Borland.Vcl.TAlign.alLeft, TLMDFrameSides.fsRight);
+                        LMDSBAdd(this, TLMDInfoType.itNone, "", "", true, Borland.Vcl.Controls.TAlign.alLeft, TLMDFrameSides.fsRight);
                         break;
                     // The default label is given an empty caption, and LMDSBMakeDefault skips
                     // assigning it in that case.
                     case 11:
-                        LMDSBMakeDefault(this, "", Borland.Vcl.TAlign.alLeft);
+                        LMDSBMakeDefault(this, "", Borland.Vcl.Controls.TAlign.alLeft);
                         break;
                 }
             }
@@ -149,7 +147,7 @@ namespace ZALNETOR.Vcl
                         break;
                 }
             }
-            ((Borland.Vcl.Design.IDesigner60)(Designer)).Modified();
+            ((Borland.Vcl.Design.DesignIntf.IDesigner60)(Designer)).Modified();
         }
         
         public override string GetVerb(int Index)
@@ -233,7 +231,7 @@ namespace ZALNETOR.Vcl
             return result;
         }
         
-        public TLMDStatusBarComponentEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.IDesigner ADesigner)
+        public TLMDStatusBarComponentEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
             : base(AComponent, ADesigner)
         {
         }
@@ -243,13 +241,13 @@ namespace ZALNETOR.Vcl
         /// Creates one information label owned by the designer root, named uniquely from its class
         /// name and placed in the status bar. Info is set last, after the caption and format.
         /// </summary>
-        private static void LMDSBAdd([In] TLMDStatusBarComponentEditor Self, TLMDInfoType it, String capt, String dt, System.Boolean use, Borland.Vcl.TAlign a, TLMDFrameSides bs)
+        private static void LMDSBAdd([In] TLMDStatusBarComponentEditor Self, TLMDInfoType it, String capt, String dt, System.Boolean use, Borland.Vcl.Controls.TAlign a, TLMDFrameSides bs)
         {
-            TLMDInformationLabel tmp = new TLMDInformationLabel(((Borland.Vcl.Design.IDesigner60)(Self.Designer)).GetRoot());
+            TLMDInformationLabel tmp = new TLMDInformationLabel(((Borland.Vcl.Design.DesignIntf.IDesigner60)(Self.Designer)).GetRoot());
             
             
-            tmp.Name = ((Borland.Vcl.Design.IDesigner60)(Self.Designer)).UniqueName(Borland.Vcl.TControl.ClassName((Borland.Vcl.TControl.__n4ca8c4fc9c8d6b046098b255)((object)Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object)tmp) as TLMDInformationLabel.__n651c69e530a7b12497727a67)));
-            tmp.Parent = ((Borland.Vcl.TWinControl)(((TLMDStatusBar)(Self.Component))));
+            tmp.Name = ((Borland.Vcl.Design.DesignIntf.IDesigner60)(Self.Designer)).UniqueName(Borland.Vcl.Controls.TControl.ClassName((Borland.Vcl.Controls.TControl.__n4ca8c4fc9c8d6b046098b255)((object)Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc((object)tmp) as TLMDInformationLabel.__n651c69e530a7b12497727a67)));
+            tmp.Parent = ((Borland.Vcl.Controls.TWinControl)(((TLMDStatusBar)(Self.Component))));
             tmp.Align = a;
             tmp.Alignment = TLMDAlignment.agCenter;
             // When use is false, InsertTabs is set to 0 so the given caption is shown as-is.
@@ -267,7 +265,7 @@ namespace ZALNETOR.Vcl
             tmp.Caption = capt;
             // An empty format string keeps the label's default DateTimeFormat, so only non-empty
             // formats are applied.
-            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(dt, "") != 0)
+            if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(dt, "") != 0)
             {
                 tmp.DateTimeFormat = dt;
             }
@@ -280,17 +278,17 @@ namespace ZALNETOR.Vcl
         /// Adds a plain centred label to the status bar. An empty caption leaves the label's
         /// default caption in place.
         /// </summary>
-        private static void LMDSBMakeDefault([In] TLMDStatusBarComponentEditor Self, String capt, Borland.Vcl.TAlign a)
+        private static void LMDSBMakeDefault([In] TLMDStatusBarComponentEditor Self, String capt, Borland.Vcl.Controls.TAlign a)
         {
             TLMDSimpleLabel tmpL;
-            tmpL = new TLMDSimpleLabel(((Borland.Vcl.Design.IDesigner60)(Self.Designer)).GetRoot());
-            tmpL.Name = ((Borland.Vcl.Design.IDesigner60)(Self.Designer)).UniqueName(Borland.Vcl.TControl.ClassName((Borland.Vcl.TControl.__n4ca8c4fc9c8d6b046098b255)((object)Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object)tmpL) as TLMDSimpleLabel.__n51d004c4536ed99f250f1450)));
-            tmpL.Parent = ((Borland.Vcl.TWinControl)(((TLMDStatusBar)(Self.Component))));
+            tmpL = new TLMDSimpleLabel(((Borland.Vcl.Design.DesignIntf.IDesigner60)(Self.Designer)).GetRoot());
+            tmpL.Name = ((Borland.Vcl.Design.DesignIntf.IDesigner60)(Self.Designer)).UniqueName(Borland.Vcl.Controls.TControl.ClassName((Borland.Vcl.Controls.TControl.__n4ca8c4fc9c8d6b046098b255)((object)Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc((object)tmpL) as TLMDSimpleLabel.__n51d004c4536ed99f250f1450)));
+            tmpL.Parent = ((Borland.Vcl.Controls.TWinControl)(((TLMDStatusBar)(Self.Component))));
             tmpL.Font3D.DisabledStyle = TLMDDisabledStyle.dsGlyph;
             ((TLMDCustomSimpleLabel)(tmpL)).Transparent = false;
             tmpL.Align = a;
             ((TLMDCustomSimpleLabel)(tmpL)).Alignment = TLMDAlignment.agCenter;
-            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(capt, "") != 0)
+            if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(capt, "") != 0)
             {
                 tmpL.Caption = capt;
             }

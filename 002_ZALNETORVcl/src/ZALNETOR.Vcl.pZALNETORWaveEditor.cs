@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using Borland.Vcl.Design;
 using ZALNETOR.Vcl.Units;
 namespace ZALNETOR.Vcl
@@ -11,8 +9,8 @@ namespace ZALNETOR.Vcl
     /// <summary>
     /// Single-verb editor; any Index opens the wave dialog.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDWaveEditor : global::Borland.Vcl.Design.TComponentEditor
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDWaveEditor : global::Borland.Vcl.Design.DesignEditors.TComponentEditor
     {
         public override void ExecuteVerb(int Index)
         {
@@ -20,7 +18,7 @@ namespace ZALNETOR.Vcl
             // form unchanged.
             if (ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPGetWave(((TLMDWaveComp)(Component)).Wave))
             {
-                ((Borland.Vcl.Design.IDesigner60)(Designer)).Modified();
+                ((Borland.Vcl.Design.DesignIntf.IDesigner60)(Designer)).Modified();
             }
             
         }
@@ -39,7 +37,7 @@ namespace ZALNETOR.Vcl
             return result;
         }
         
-        public TLMDWaveEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.IDesigner ADesigner)
+        public TLMDWaveEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
             : base(AComponent, ADesigner)
         {
         }

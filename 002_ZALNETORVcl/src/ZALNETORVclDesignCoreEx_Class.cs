@@ -5,13 +5,13 @@ namespace ZALNETOR.Vcl {
     /// <summary>
     /// Class TLMDGlyphKindProperty
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORExDsgnOIEnh")]
-    public class TLMDGlyphKindProperty : global::Borland.Vcl.Design.TEnumProperty, global::Borland.Vcl.Design.ICustomPropertyListDrawing {
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORExDsgnOIEnh")]
+    public class TLMDGlyphKindProperty : global::Borland.Vcl.Design.DesignEditors.TEnumProperty, global::Borland.Vcl.Design.DesignIntf.ICustomPropertyListDrawing {
         
         /// <summary>
         /// Method ListMeasureHeight
         /// </summary>
-        public void ListMeasureHeight([In()] string Value, global::Borland.Vcl.TCanvas ACanvas, ref int AHeight) {
+        public void ListMeasureHeight([In()] string Value, global::Borland.Vcl.Graphics.TCanvas ACanvas, ref int AHeight) {
             // Rows are at least 18 pixels tall, or the text height if that is larger.
             AHeight = global::ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORMax(
                         new int[] {
@@ -22,31 +22,31 @@ namespace ZALNETOR.Vcl {
         /// <summary>
         /// Method ListMeasureWidth
         /// </summary>
-        public void ListMeasureWidth([In()] string Value, global::Borland.Vcl.TCanvas ACanvas, ref int AWidth) {
+        public void ListMeasureWidth([In()] string Value, global::Borland.Vcl.Graphics.TCanvas ACanvas, ref int AWidth) {
             AWidth += 20;
         }
         
         /// <summary>
         /// Method ListDrawValue
         /// </summary>
-        public void ListDrawValue([In()] string Value, global::Borland.Vcl.TCanvas ACanvas, [In()] global::Borland.Vcl.TRect ARect, bool ASelected) {
-            global::Borland.Vcl.TBitmap Glyph = default(global::Borland.Vcl.TBitmap);
+        public void ListDrawValue([In()] string Value, global::Borland.Vcl.Graphics.TCanvas ACanvas, [In()] global::Borland.Vcl.Types.TRect ARect, bool ASelected) {
+            global::Borland.Vcl.Graphics.TBitmap Glyph = default(global::Borland.Vcl.Graphics.TBitmap);
             // The text starts 20 pixels to the right, the same width ListMeasureWidth adds for the
             // glyph.
             int TextLeft = ARect.Left + 20;
-            Glyph = new global::Borland.Vcl.TBitmap();
+            Glyph = new global::Borland.Vcl.Graphics.TBitmap();
             try {
                 // The whole row is cleared first, so the transparent glyph is not drawn over
                 // earlier content.
                 ACanvas.FillRect(ARect);
-                global::ZALNETOR.Vcl.Units.ZALNETORBase.ZALNETORGetGlyphKind(Glyph, (TLMDGlyphKind)(byte)global::Borland.Vcl.Units.TypInfo.GetEnumValue(typeof(TLMDGlyphKind), Value));
+                global::ZALNETOR.Vcl.Units.ZALNETORBase.ZALNETORGetGlyphKind(Glyph, (TLMDGlyphKind)(byte)global::Borland.Vcl.TypInfo.Unit.GetEnumValue(typeof(TLMDGlyphKind), Value));
                 Glyph.Transparent = true;
                 ACanvas.Draw((ARect.Left + 2), (ARect.Top + 2), Glyph);
             }
             finally {
                 // The name is drawn in the finally block, so it still appears if fetching or
                 // drawing the glyph throws.
-                global::Borland.Vcl.Design.Units.VCLEditors.DefaultPropertyListDrawValue(Value, ACanvas, global::Borland.Vcl.Units.Types.Rect(TextLeft, ARect.Top, ARect.Right, ARect.Bottom), ASelected);
+                global::Borland.Vcl.Design.VCLEditors.Unit.DefaultPropertyListDrawValue(Value, ACanvas, global::Borland.Vcl.Types.Unit.Rect(TextLeft, ARect.Top, ARect.Right, ARect.Bottom), ASelected);
                 Glyph.Free();
             }
         }
@@ -58,7 +58,7 @@ namespace ZALNETOR.Vcl {
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public TLMDGlyphKindProperty([In()] global::Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : 
+        public TLMDGlyphKindProperty([In()] global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : 
                 base(ADesigner, APropCount) {
         }
     }
@@ -66,7 +66,7 @@ namespace ZALNETOR.Vcl {
     /// <summary>
     /// Class TLMDExtSetProperty
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORExDsgnOIEnh")]
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORExDsgnOIEnh")]
     public class TLMDExtSetProperty : global::ZALNETOR.Vcl.TLMDSetProperty {
         
         internal global::System.ComponentModel.Component FDlg;
@@ -101,12 +101,12 @@ namespace ZALNETOR.Vcl {
                 int I;
                 int _I1;
                 int _I2;
-                global::Borland.Vcl.TTypeData T = global::Borland.Vcl.Units.TypInfo.GetTypeData(FEnumInfo);
+                global::Borland.Vcl.TypInfo.TTypeData T = global::Borland.Vcl.TypInfo.Unit.GetTypeData(FEnumInfo);
                 // Both bounds are cast to byte, so only ordinals 0 to 255 are listed.
                 _I1 = (byte)T.MinValue();
                 _I2 = (byte)T.MaxValue();
                 for (I = _I1; I <= _I2; I++) {
-                    Dlg.Items.Add(global::Borland.Vcl.Units.TypInfo.GetEnumName(FEnumInfo, I));
+                    Dlg.Items.Add(global::Borland.Vcl.TypInfo.Unit.GetEnumName(FEnumInfo, I));
                 }
                 Dlg.DefaultValue = this.GetOrdValue();
                 // FDefault keeps the value the property had when the dialog opened, which is the
@@ -142,9 +142,9 @@ namespace ZALNETOR.Vcl {
         /// <summary>
         /// Method GetAttributes
         /// </summary>
-        public override global::Borland.Vcl.Design.TPropertyAttributes GetAttributes() {
-            global::Borland.Vcl.Design.TPropertyAttributes result = default(global::Borland.Vcl.Design.TPropertyAttributes);
-            result = (base.GetAttributes() | global::Borland.Vcl.Design.TPropertyAttributes.paDialog);
+        public override global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() {
+            global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes result = default(global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes);
+            result = (base.GetAttributes() | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog);
             return result;
         }
         
@@ -154,7 +154,7 @@ namespace ZALNETOR.Vcl {
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public TLMDExtSetProperty([In()] global::Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : 
+        public TLMDExtSetProperty([In()] global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : 
                 base(ADesigner, APropCount) {
         }
     }

@@ -4,6 +4,7 @@ using Borland.Delphi;
 using Borland.Vcl;
 using System.ComponentModel;
 using Borland.Vcl.Design;
+using Borland.Delphi.System;
 using Borland.Studio.ToolsAPI;
 using ZALNETOR.Vcl.Units;
 
@@ -12,8 +13,8 @@ namespace ZALNETOR.Vcl
     /// <summary>
     /// Context-menu editor for the image combo box: font, 3D font, glyph/text layout and items.
     /// </summary>
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDImageComboBoxComponentEditor : Borland.Vcl.Design.TComponentEditor
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDImageComboBoxComponentEditor : Borland.Vcl.Design.DesignEditors.TComponentEditor
     {
         /// <summary>
         /// Each index here must match the label GetVerb returns for the same index. A dialog that
@@ -39,7 +40,7 @@ namespace ZALNETOR.Vcl
                     // The key is root name, component name and ".Items", e.g.
                     // "Form1.ComboBox1.Items". The same string finds an open editor module and
                     // titles the string-list dialog, so both must be built identically.
-                    string AName = Borland.Vcl.TComponentHelper.get_Name(((Borland.Vcl.Design.IDesigner60)this.Designer).GetRoot()) + "." + Borland.Vcl.TComponentHelper.get_Name(this.Component) + ".Items";
+                    string AName = Borland.Vcl.Classes.TComponentHelper.get_Name(((Borland.Vcl.Design.DesignIntf.IDesigner60)this.Designer).GetRoot()) + "." + Borland.Vcl.Classes.TComponentHelper.get_Name(this.Component) + ".Items";
                     Borland.Studio.ToolsAPI.IOTAModule AModule = ((Borland.Studio.ToolsAPI.IOTAModuleServices)Borland.Studio.ToolsAPI.BorlandIDE.GetService(typeof(Borland.Studio.ToolsAPI.IOTAModuleServices))).FindModule(AName);
                     // If an editor module for these items is already open, it is brought forward
                     // instead of opening a second dialog over the same list. A module with no
@@ -57,7 +58,7 @@ namespace ZALNETOR.Vcl
                     }
                     break;
             }
-            ((Borland.Vcl.Design.IDesigner60)this.Designer).Modified();
+            ((Borland.Vcl.Design.DesignIntf.IDesigner60)this.Designer).Modified();
         }
 
         public override string GetVerb(int Index)
@@ -101,7 +102,7 @@ namespace ZALNETOR.Vcl
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCECore).TypeHandle);
         }
 
-        public TLMDImageComboBoxComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner)
+        public TLMDImageComboBoxComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
           : base(AComponent, ADesigner)
         {
         }
@@ -111,8 +112,8 @@ namespace ZALNETOR.Vcl
     /// Context-menu editor for button-style controls, including check boxes and radio buttons.
     /// Index 4 assumes one of those two types.
     /// </summary>
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDButtonControlComponentEditor : Borland.Vcl.Design.TDefaultEditor
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDButtonControlComponentEditor : Borland.Vcl.Design.DesignEditors.TDefaultEditor
     {
         public override void ExecuteVerb(int Index)
         {
@@ -138,7 +139,7 @@ namespace ZALNETOR.Vcl
                         // of -1 becomes 65535 before it goes to the dialog.
                         ushort AListIndex = (ushort)AControl.ListIndex;
                         ushort AImageIndex = (ushort)AControl.ImageIndex;
-                        Borland.Vcl.TCustomImageList AImageList = AControl.ImageList;
+                        Borland.Vcl.ImgList.TCustomImageList AImageList = AControl.ImageList;
                         // The image list and both indexes are written back only when the dialog
                         // confirms. All three are assigned together so that the list and indexes
                         // stay consistent.
@@ -173,7 +174,7 @@ namespace ZALNETOR.Vcl
                     break;
             }
 
-            ((Borland.Vcl.Design.IDesigner60)this.Designer).Modified();
+            ((Borland.Vcl.Design.DesignIntf.IDesigner60)this.Designer).Modified();
         }
 
         public override string GetVerb(int Index)
@@ -231,7 +232,7 @@ namespace ZALNETOR.Vcl
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCECore).TypeHandle);
         }
 
-        public TLMDButtonControlComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner)
+        public TLMDButtonControlComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
           : base(AComponent, ADesigner)
         {
         }
@@ -241,8 +242,8 @@ namespace ZALNETOR.Vcl
     /// Context-menu editor for button groups. It covers two separate image lists plus caption fonts
     /// and CtlXP settings.
     /// </summary>
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDCustomButtonGroupComponentEditor : Borland.Vcl.Design.TComponentEditor
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDCustomButtonGroupComponentEditor : Borland.Vcl.Design.DesignEditors.TComponentEditor
     {
         public override void ExecuteVerb(int Index)
         {
@@ -250,7 +251,7 @@ namespace ZALNETOR.Vcl
             // image list and the glyph image list.
             TLMDCustomButtonGroup AGroup;
             ushort AListIndex, AImageIndex;
-            Borland.Vcl.TCustomImageList AImageList;
+            Borland.Vcl.ImgList.TCustomImageList AImageList;
             switch (Index)
             {
                 case 0:
@@ -304,7 +305,7 @@ namespace ZALNETOR.Vcl
                 case 8:
                     // Same key scheme as the image combo box editor: root name, component name,
                     // ".Items".
-                    string AName = Borland.Vcl.TComponentHelper.get_Name(((Borland.Vcl.Design.IDesigner60)this.Designer).GetRoot()) + "." + Borland.Vcl.TComponentHelper.get_Name(this.Component) + ".Items";
+                    string AName = Borland.Vcl.Classes.TComponentHelper.get_Name(((Borland.Vcl.Design.DesignIntf.IDesigner60)this.Designer).GetRoot()) + "." + Borland.Vcl.Classes.TComponentHelper.get_Name(this.Component) + ".Items";
                     Borland.Studio.ToolsAPI.IOTAModule AModule = ((Borland.Studio.ToolsAPI.IOTAModuleServices)Borland.Studio.ToolsAPI.BorlandIDE.GetService(typeof(Borland.Studio.ToolsAPI.IOTAModuleServices))).FindModule(AName);
                     if (AModule != null && AModule.ModuleFileCount > 0)
                     {
@@ -327,11 +328,11 @@ namespace ZALNETOR.Vcl
                     // The owner is used as the form. If the owner is not a TCustomForm, the "as"
                     // cast yields null for that argument. The group box's own CtlXP value is the
                     // one passed to the form.
-                    ZALNETOR.Vcl.Units.intfZALNETORThemes.ZALNETORSetCtlXP(Borland.Vcl.TComponentHelper.get_Owner(this.Component) as Borland.Vcl.TCustomForm, ((TLMDCustomGroupBox)((TLMDCustomButtonGroup)this.Component)).CtlXP);
+                    ZALNETOR.Vcl.Units.intfZALNETORThemes.ZALNETORSetCtlXP(Borland.Vcl.Classes.TComponentHelper.get_Owner(this.Component) as Borland.Vcl.Forms.TCustomForm, ((TLMDCustomGroupBox)((TLMDCustomButtonGroup)this.Component)).CtlXP);
                     break;
             }
 
-            ((Borland.Vcl.Design.IDesigner60)this.Designer).Modified();
+            ((Borland.Vcl.Design.DesignIntf.IDesigner60)this.Designer).Modified();
         }
 
         public override string GetVerb(int Index)
@@ -400,7 +401,7 @@ namespace ZALNETOR.Vcl
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCECore).TypeHandle);
         }
 
-        public TLMDCustomButtonGroupComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner)
+        public TLMDCustomButtonGroupComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
           : base(AComponent, ADesigner)
         {
         }
@@ -410,8 +411,8 @@ namespace ZALNETOR.Vcl
     /// Context-menu editor for group boxes. Labels and actions line up by index, including
     /// separators.
     /// </summary>
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDGroupBoxComponentEditor : Borland.Vcl.Design.TComponentEditor
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDGroupBoxComponentEditor : Borland.Vcl.Design.DesignEditors.TComponentEditor
     {
         public override void ExecuteVerb(int Index)
         {
@@ -422,7 +423,7 @@ namespace ZALNETOR.Vcl
                         TLMDGroupBox AGroupBox = (TLMDGroupBox)this.Component;
                         ushort AListIndex = (ushort)AGroupBox.ListIndex;
                         ushort AImageIndex = (ushort)AGroupBox.ImageIndex;
-                        Borland.Vcl.TCustomImageList AImageList = AGroupBox.ImageList;
+                        Borland.Vcl.ImgList.TCustomImageList AImageList = AGroupBox.ImageList;
                         if (ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPGetIMLExt(this.Designer, ref AImageList, ref AListIndex, ref AImageIndex))
                         {
                             AGroupBox.ImageList = AImageList;
@@ -464,11 +465,11 @@ namespace ZALNETOR.Vcl
                     // The form is taken from the component's owner, as in the button group editor.
                     // Use verb 9 to set the group box's own CtlXP before this one if that value
                     // should spread to the form.
-                    ZALNETOR.Vcl.Units.intfZALNETORThemes.ZALNETORSetCtlXP(Borland.Vcl.TComponentHelper.get_Owner(this.Component) as Borland.Vcl.TCustomForm, ((TLMDCustomGroupBox)((TLMDGroupBox)this.Component)).CtlXP);
+                    ZALNETOR.Vcl.Units.intfZALNETORThemes.ZALNETORSetCtlXP(Borland.Vcl.Classes.TComponentHelper.get_Owner(this.Component) as Borland.Vcl.Forms.TCustomForm, ((TLMDCustomGroupBox)((TLMDGroupBox)this.Component)).CtlXP);
                     break;
             }
 
-            ((Borland.Vcl.Design.IDesigner60)this.Designer).Modified();
+            ((Borland.Vcl.Design.DesignIntf.IDesigner60)this.Designer).Modified();
         }
 
         public override string GetVerb(int Index)
@@ -529,7 +530,7 @@ namespace ZALNETOR.Vcl
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCECore).TypeHandle);
         }
 
-        public TLMDGroupBoxComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner)
+        public TLMDGroupBoxComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
           : base(AComponent, ADesigner)
         {
         }
@@ -538,8 +539,8 @@ namespace ZALNETOR.Vcl
     /// <summary>
     /// Context-menu editor for back panels: image list, font, bevel and transparency.
     /// </summary>
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDBackPanelComponentEditor : Borland.Vcl.Design.TComponentEditor
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDBackPanelComponentEditor : Borland.Vcl.Design.DesignEditors.TComponentEditor
     {
         public override void ExecuteVerb(int Index)
         {
@@ -550,7 +551,7 @@ namespace ZALNETOR.Vcl
                         TLMDBackPanel APanel = (TLMDBackPanel)this.Component;
                         ushort AListIndex = (ushort)APanel.ListIndex;
                         ushort AImageIndex = (ushort)APanel.ImageIndex;
-                        Borland.Vcl.TCustomImageList AImageList = APanel.ImageList;
+                        Borland.Vcl.ImgList.TCustomImageList AImageList = APanel.ImageList;
                         if (ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPGetIMLExt(this.Designer, ref AImageList, ref AListIndex, ref AImageIndex))
                         {
                             APanel.ImageList = AImageList;
@@ -573,7 +574,7 @@ namespace ZALNETOR.Vcl
                     break;
             }
 
-            ((Borland.Vcl.Design.IDesigner60)this.Designer).Modified();
+            ((Borland.Vcl.Design.DesignIntf.IDesigner60)this.Designer).Modified();
         }
 
         public override string GetVerb(int Index)
@@ -609,7 +610,7 @@ namespace ZALNETOR.Vcl
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCECore).TypeHandle);
         }
 
-        public TLMDBackPanelComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner)
+        public TLMDBackPanelComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
           : base(AComponent, ADesigner)
         {
         }
@@ -618,8 +619,8 @@ namespace ZALNETOR.Vcl
     /// <summary>
     /// Context-menu editor for track bars.
     /// </summary>
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDTrackBarComponentEditor : Borland.Vcl.Design.TComponentEditor
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDTrackBarComponentEditor : Borland.Vcl.Design.DesignEditors.TComponentEditor
     {
         public override void ExecuteVerb(int Index)
         {
@@ -630,7 +631,7 @@ namespace ZALNETOR.Vcl
                         TLMDCustomTrackBar ATrackBar = (TLMDCustomTrackBar)this.Component;
                         ushort AListIndex = (ushort)ATrackBar.ListIndex;
                         ushort AImageIndex = (ushort)ATrackBar.ImageIndex;
-                        Borland.Vcl.TCustomImageList AImageList = ATrackBar.ImageList;
+                        Borland.Vcl.ImgList.TCustomImageList AImageList = ATrackBar.ImageList;
                         if (ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPGetIMLExt(this.Designer, ref AImageList, ref AListIndex, ref AImageIndex))
                         {
                             ATrackBar.ImageList = AImageList;
@@ -649,7 +650,7 @@ namespace ZALNETOR.Vcl
                     break;
             }
 
-            ((Borland.Vcl.Design.IDesigner60)this.Designer).Modified();
+            ((Borland.Vcl.Design.DesignIntf.IDesigner60)this.Designer).Modified();
         }
 
         public override string GetVerb(int Index)
@@ -692,7 +693,7 @@ namespace ZALNETOR.Vcl
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCECore).TypeHandle);
         }
 
-        public TLMDTrackBarComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner)
+        public TLMDTrackBarComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
           : base(AComponent, ADesigner)
         {
         }
@@ -701,8 +702,8 @@ namespace ZALNETOR.Vcl
     /// <summary>
     /// Context-menu editor for the information label. It can pick which status the label shows.
     /// </summary>
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDInfoLabelComponentEditor : Borland.Vcl.Design.TComponentEditor
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDInfoLabelComponentEditor : Borland.Vcl.Design.DesignEditors.TComponentEditor
     {
         public override void ExecuteVerb(int Index)
         {
@@ -752,7 +753,7 @@ namespace ZALNETOR.Vcl
                     break;
             }
 
-            ((Borland.Vcl.Design.IDesigner60)this.Designer).Modified();
+            ((Borland.Vcl.Design.DesignIntf.IDesigner60)this.Designer).Modified();
         }
 
         public override string GetVerb(int Index)
@@ -810,7 +811,7 @@ namespace ZALNETOR.Vcl
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCECore).TypeHandle);
         }
 
-        public TLMDInfoLabelComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner)
+        public TLMDInfoLabelComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
           : base(AComponent, ADesigner)
         {
         }
@@ -820,7 +821,7 @@ namespace ZALNETOR.Vcl
     /// Context-menu editor for a single splitter pane. Adding and rotating act on its parent panel.
     /// </summary>
     [TUnitName("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDSplitterPaneEditor : Borland.Vcl.Design.TDefaultEditor
+    public class TLMDSplitterPaneEditor : Borland.Vcl.Design.DesignEditors.TDefaultEditor
     {
         public override int GetVerbCount()
         {
@@ -860,7 +861,7 @@ namespace ZALNETOR.Vcl
 
         public override void ExecuteVerb(int Index)
         {
-            Borland.Vcl.Design.IDesigner ADesigner = this.Designer;
+            Borland.Vcl.Design.DesignIntf.IDesigner ADesigner = this.Designer;
             // ParentControl is read before the switch, so every verb relies on the pane having a
             // parent.
             TLMDSplitterPanel AParent = (this.Component as TLMDSplitterPane).ParentControl;
@@ -876,14 +877,14 @@ namespace ZALNETOR.Vcl
                             return;
                         // The new pane gets the clicked pane's owner, so it belongs to the same
                         // form as its sibling.
-                        TLMDSplitterPane ASplitterPane = new TLMDSplitterPane(Borland.Vcl.TComponentHelper.get_Owner(ASplitter));
+                        TLMDSplitterPane ASplitterPane = new TLMDSplitterPane(Borland.Vcl.Classes.TComponentHelper.get_Owner(ASplitter));
                         // The designer supplies a name not yet used on the form, based on the type
                         // name, e.g. "TLMDSplitterPane1". Names must be unique within the owner.
-                        ASplitterPane.Name = ((Borland.Vcl.Design.IDesigner60)ADesigner).UniqueName(typeof(TLMDSplitterPane).Name);
+                        ASplitterPane.Name = ((Borland.Vcl.Design.DesignIntf.IDesigner60)ADesigner).UniqueName(typeof(TLMDSplitterPane).Name);
                         // Setting ParentControl attaches the pane to the splitter panel. After
                         // that, it is selected in the designer.
                         ASplitterPane.ParentControl = AParent;
-                        ((Borland.Vcl.Design.IDesigner60)ADesigner).SelectComponent(ASplitterPane);
+                        ((Borland.Vcl.Design.DesignIntf.IDesigner60)ADesigner).SelectComponent(ASplitterPane);
                     }
                     else
                         ZALNETOR.Vcl.Units.pZALNETORPeCore.LMDCPShowBarItemDlg(AParent, ADesigner);
@@ -902,7 +903,7 @@ namespace ZALNETOR.Vcl
                     break;
             }
 
-            ((Borland.Vcl.Design.IDesigner60)ADesigner).Modified();
+            ((Borland.Vcl.Design.DesignIntf.IDesigner60)ADesigner).Modified();
         }
 
         /// <summary>
@@ -913,7 +914,7 @@ namespace ZALNETOR.Vcl
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCECore).TypeHandle);
         }
 
-        public TLMDSplitterPaneEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner)
+        public TLMDSplitterPaneEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
           : base(AComponent, ADesigner)
         {
         }

@@ -4,8 +4,8 @@ using Borland.Vcl;
 using ZALNETOR.Vcl.Units;
 namespace ZALNETOR.Vcl
 {
-        [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDBaseGraphicButtonComponentEditor  : Borland.Vcl.Design.TDefaultEditor 
+        [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDBaseGraphicButtonComponentEditor  : Borland.Vcl.Design.DesignEditors.TDefaultEditor 
     {
         public override string GetVerb(int Index)
         {
@@ -33,13 +33,13 @@ namespace ZALNETOR.Vcl
                 case 6:
                     // BoolStr is indexed 0 for false and 1 for true, and the result is appended to
                     // the caption to show the current state.
-                    Result = "Enabled" + Borland.Delphi.Units.System.systemS(pLMDCECore.BoolStr[((TLMDBaseGraphicButton)(this.Component as TLMDBaseGraphicButton)).Enabled == true ? 1 : 0]);
+                    Result = "Enabled" + Borland.Delphi.System.Unit.systemS(pLMDCECore.BoolStr[((TLMDBaseGraphicButton)(this.Component as TLMDBaseGraphicButton)).Enabled == true ? 1 : 0]);
                     break;
                 case 7:
                     Result = "EnterColor";
                     break;
                 case 8:
-                    Result = "EnterColorChange" + Borland.Delphi.Units.System.systemS(pLMDCECore.BoolStr[((TLMDBaseGraphicButton)(this.Component as TLMDBaseGraphicButton)).EnterColorChange == true ? 1 : 0]);
+                    Result = "EnterColorChange" + Borland.Delphi.System.Unit.systemS(pLMDCECore.BoolStr[((TLMDBaseGraphicButton)(this.Component as TLMDBaseGraphicButton)).EnterColorChange == true ? 1 : 0]);
                     break;
                 case 9:
                     Result = "Font";
@@ -51,7 +51,7 @@ namespace ZALNETOR.Vcl
                     Result = "ButtonStyle";
                     break;
                 case 12:
-                    Result = "CtlXP" + Borland.Delphi.Units.System.systemS(pLMDCECore.BoolStr[((TLMDCustomSpeedButton)(this.Component as TLMDCustomSpeedButton)).CtlXP == true ? 1 : 0]);
+                    Result = "CtlXP" + Borland.Delphi.System.Unit.systemS(pLMDCECore.BoolStr[((TLMDCustomSpeedButton)(this.Component as TLMDCustomSpeedButton)).CtlXP == true ? 1 : 0]);
                     break;
                 // A caption of "-" is shown as a menu separator.
                 case 13:
@@ -81,10 +81,10 @@ namespace ZALNETOR.Vcl
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCECore).TypeHandle);
         }
 
-        public TLMDBaseGraphicButtonComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner) : base(AComponent, ADesigner) { }
+        public TLMDBaseGraphicButtonComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner) : base(AComponent, ADesigner) { }
     }
-        [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDColorComboBoxComponentEditor  : Borland.Vcl.Design.TComponentEditor 
+        [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDColorComboBoxComponentEditor  : Borland.Vcl.Design.DesignEditors.TComponentEditor 
     {
 	/// <summary>
 	/// Indices must match GetVerb and GetVerbCount. Every verb marks the form modified except a
@@ -120,7 +120,7 @@ namespace ZALNETOR.Vcl
 				Result = "Color";
 				break;
 			case 1:
-				Result = "Enabled" + Borland.Delphi.Units.System.systemS(pLMDCECore.BoolStr[((TLMDColorComboBox)(this.Component as TLMDColorComboBox)).Enabled == true ? 1 : 0]);
+				Result = "Enabled" + Borland.Delphi.System.Unit.systemS(pLMDCECore.BoolStr[((TLMDColorComboBox)(this.Component as TLMDColorComboBox)).Enabled == true ? 1 : 0]);
 				break;
 			case 2:
 				Result = "Font";
@@ -139,10 +139,10 @@ namespace ZALNETOR.Vcl
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCECore).TypeHandle);
         }
 
-        public TLMDColorComboBoxComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner) : base(AComponent, ADesigner) { }
+        public TLMDColorComboBoxComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner) : base(AComponent, ADesigner) { }
     }
-     [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
-    public class TLMDFontComboBoxComponentEditor  : Borland.Vcl.Design.TComponentEditor 
+     [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pLMDCECore")]
+    public class TLMDFontComboBoxComponentEditor  : Borland.Vcl.Design.DesignEditors.TComponentEditor 
     {
 	/// <summary>
 	/// Indices must match GetVerb. The Options dialog is followed by Modified even when it changes
@@ -173,7 +173,7 @@ namespace ZALNETOR.Vcl
 		switch(Index)
 		{
 			case 0:
-				Result = "Enabled" + Borland.Delphi.Units.System.systemS(pLMDCECore.BoolStr[((TLMDFontComboBox)(this.Component as TLMDFontComboBox)).Enabled == true ? 1 : 0]);
+				Result = "Enabled" + Borland.Delphi.System.Unit.systemS(pLMDCECore.BoolStr[((TLMDFontComboBox)(this.Component as TLMDFontComboBox)).Enabled == true ? 1 : 0]);
 				break;
 			case 1:
 				Result = "Font";
@@ -195,6 +195,6 @@ namespace ZALNETOR.Vcl
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCECore).TypeHandle);
         }
 
-        public TLMDFontComboBoxComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.IDesigner ADesigner) : base(AComponent, ADesigner) { }
+        public TLMDFontComboBoxComponentEditor(System.ComponentModel.Component AComponent, Borland.Vcl.Design.DesignIntf.IDesigner ADesigner) : base(AComponent, ADesigner) { }
     }
 }

@@ -3,10 +3,14 @@ using Borland.Vcl.Design;
 using ZALNETOR.Vcl.Units;
 using Borland.Studio.ToolsAPI;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
 namespace ZALNETOR.Vcl
 {
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDButtonLayoutProperty  : Borland.Vcl.Design.TClassProperty 
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    public class TLMDButtonLayoutProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty 
     {
         	/// <summary>
         	/// Edits a temporary copy, so a cancelled dialog leaves the property untouched. The
@@ -32,10 +36,10 @@ namespace ZALNETOR.Vcl
 	/// button that calls Edit. paMultiSelect keeps the editor available when several components are
 	/// selected.
 	/// </summary>
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-		Borland.Vcl.Design.TPropertyAttributes Result;
-		Result = Borland.Vcl.Design.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paMultiSelect;
+		Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+		Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect;
 		return Result;
 	}
 
@@ -48,10 +52,10 @@ namespace ZALNETOR.Vcl
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
         }
 
-        public TLMDButtonLayoutProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
+        public TLMDButtonLayoutProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDFillObjectProperty  : Borland.Vcl.Design.TClassProperty , ICustomPropertyDrawing 
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    public class TLMDFillObjectProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty , ICustomPropertyDrawing 
     {
         public override void Edit() 
         {
@@ -67,10 +71,10 @@ namespace ZALNETOR.Vcl
                 vAValue.Free();
             }
         }
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-            Borland.Vcl.Design.TPropertyAttributes Result;
-            Result = Borland.Vcl.Design.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paMultiSelect;
+            Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+            Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect;
             return Result;
 	}
 
@@ -117,8 +121,8 @@ namespace ZALNETOR.Vcl
 								// Renders into an offscreen bitmap the size of the swatch, so the
 								// fill's own coordinates start at 0,0 rather than at the cell's
 								// position.
-								ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpCreateFromRect(VBitmap, VRect, Borland.Vcl.Units.Graphics.clBtnFace);
-								VFill.FillCanvas(VBitmap.Canvas, Borland.Vcl.Units.Types.Rect(0, 0, VBitmap.Width, VBitmap.Height), Borland.Vcl.Units.Graphics.clBtnFace);
+								ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpCreateFromRect(VBitmap, VRect, Borland.Vcl.Graphics.Unit.clBtnFace);
+								VFill.FillCanvas(VBitmap.Canvas, Borland.Vcl.Types.Unit.Rect(0, 0, VBitmap.Width, VBitmap.Height), Borland.Vcl.Graphics.Unit.clBtnFace);
 								ACanvas.Draw(VRect.Left, VRect.Top, VBitmap);
 							}
 							finally
@@ -139,7 +143,7 @@ namespace ZALNETOR.Vcl
 
 	public void PropDrawName(TCanvas ACanvas, TRect ARect, bool ASelected) 
 	{
-		Borland.Vcl.Design.Units.VCLEditors.DefaultPropertyDrawName(this, ACanvas, ARect);
+		Borland.Vcl.Design.VCLEditors.Unit.DefaultPropertyDrawName(this, ACanvas, ARect);
 	}
 
         static TLMDFillObjectProperty()
@@ -147,10 +151,10 @@ namespace ZALNETOR.Vcl
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
         }
 
-        public TLMDFillObjectProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
+        public TLMDFillObjectProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDFxProperty  : Borland.Vcl.Design.TClassProperty , ICustomPropertyDrawing 
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    public class TLMDFxProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty , ICustomPropertyDrawing 
     {
 	public override void Edit() 
 	{
@@ -167,10 +171,10 @@ namespace ZALNETOR.Vcl
 		}
 	}
 
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-		Borland.Vcl.Design.TPropertyAttributes Result;
-		Result = Borland.Vcl.Design.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paMultiSelect;
+		Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+		Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect;
 		return Result;
 	}
 
@@ -188,7 +192,7 @@ namespace ZALNETOR.Vcl
 
 	public void PropDrawName(TCanvas ACanvas, TRect ARect, bool ASelected) 
 	{
-		Borland.Vcl.Design.Units.VCLEditors.DefaultPropertyDrawName(this, ACanvas, ARect);
+		Borland.Vcl.Design.VCLEditors.Unit.DefaultPropertyDrawName(this, ACanvas, ARect);
 	}
 
         static TLMDFxProperty()
@@ -196,10 +200,10 @@ namespace ZALNETOR.Vcl
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
         }
 
-        public TLMDFxProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
+        public TLMDFxProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDGradientProperty  : Borland.Vcl.Design.TClassProperty , ICustomPropertyDrawing 
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    public class TLMDGradientProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty , ICustomPropertyDrawing 
     {
 	public override void Edit() 
 	{
@@ -216,10 +220,10 @@ namespace ZALNETOR.Vcl
 		}
 	}
 
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-		Borland.Vcl.Design.TPropertyAttributes Result;
-		Result = Borland.Vcl.Design.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paMultiSelect;
+		Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+		Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect;
 		return Result;
 	}
 
@@ -264,7 +268,7 @@ namespace ZALNETOR.Vcl
 
 	public void PropDrawName(TCanvas ACanvas, TRect ARect, bool ASelected) 
 	{
-		Borland.Vcl.Design.Units.VCLEditors.DefaultPropertyDrawName(this, ACanvas, ARect);
+		Borland.Vcl.Design.VCLEditors.Unit.DefaultPropertyDrawName(this, ACanvas, ARect);
 	}
 
         static TLMDGradientProperty()
@@ -272,10 +276,10 @@ namespace ZALNETOR.Vcl
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
         }
 
-        public TLMDGradientProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
+        public TLMDGradientProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDSmallBarProperty  : Borland.Vcl.Design.TClassProperty 
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    public class TLMDSmallBarProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty 
     {
 	public override void Edit() 
 	{
@@ -292,10 +296,10 @@ namespace ZALNETOR.Vcl
 		}
 	}
 
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-		Borland.Vcl.Design.TPropertyAttributes Result;
-		Result = Borland.Vcl.Design.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paMultiSelect;
+		Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+		Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect;
 		return Result;
 	}
 
@@ -303,10 +307,10 @@ namespace ZALNETOR.Vcl
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
         }
-        public TLMDSmallBarProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
+        public TLMDSmallBarProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDSplitterBarItemProperty  : Borland.Vcl.Design.TClassProperty 
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    public class TLMDSplitterBarItemProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty 
     {
       /// <summary>
       /// Opens the bar-item dialog for the first selected component, taken as a TLMDSplitterPanel.
@@ -319,10 +323,10 @@ namespace ZALNETOR.Vcl
 	/// <summary>
 	/// paReadOnly stops typing in the value cell, so the dialog is the only way to edit it.
 	/// </summary>
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-		Borland.Vcl.Design.TPropertyAttributes Result;
-		Result = Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paReadOnly;
+		Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+		Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paReadOnly;
 		return Result;
 	}
 
@@ -330,10 +334,10 @@ namespace ZALNETOR.Vcl
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
         }
-        public TLMDSplitterBarItemProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDSplitterBarItemProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDTransparentProperty  : Borland.Vcl.Design.TClassProperty 
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    public class TLMDTransparentProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty 
     {
         public override void Edit()
         {
@@ -350,10 +354,10 @@ namespace ZALNETOR.Vcl
             }
         }
 
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-            Borland.Vcl.Design.TPropertyAttributes Result;
-            Result = Borland.Vcl.Design.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paMultiSelect;
+            Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+            Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect;
             return Result;
 	}
 
@@ -361,10 +365,10 @@ namespace ZALNETOR.Vcl
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
         }
-        public TLMDTransparentProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDTransparentProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDMemoLinesProperty : Borland.Vcl.Design.TClassProperty
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    public class TLMDMemoLinesProperty : Borland.Vcl.Design.DesignEditors.TClassProperty
     {
         /// <summary>
         /// Only the Text is copied out and back. Lines are written into the existing
@@ -386,10 +390,10 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        public override Borland.Vcl.Design.TPropertyAttributes GetAttributes()
+        public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes()
         {
-            Borland.Vcl.Design.TPropertyAttributes Result;
-            Result = Borland.Vcl.Design.TPropertyAttributes.paDialog;
+            Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+            Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog;
             return Result;
         }
 
@@ -397,10 +401,10 @@ namespace ZALNETOR.Vcl
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
         }
-        public TLMDMemoLinesProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDMemoLinesProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDMaskProperty : Borland.Vcl.Design.TStringProperty
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    public class TLMDMaskProperty : Borland.Vcl.Design.DesignEditors.TStringProperty
     {
         /// <summary>
         /// The dialog is owned by Application and freed in finally. The mask is written back only
@@ -409,11 +413,11 @@ namespace ZALNETOR.Vcl
         public override void Edit()
         {
             string vAValue = GetStrValue();
-            var vDialog = new TLMDfrmMaskEditDlg((System.ComponentModel.Component)Borland.Vcl.Units.Forms.Application);
+            var vDialog = new TLMDfrmMaskEditDlg((System.ComponentModel.Component)Borland.Vcl.Forms.Unit.Application);
             try
             {
                 vDialog.MaskEdit.Text = vAValue;
-                if (vDialog.ShowModal() == Borland.Vcl.Units.Controls.mrOk)
+                if (vDialog.ShowModal() == Borland.Vcl.Controls.Unit.mrOk)
                     SetStrValue(vDialog.MaskEdit.Text);
             }
             finally
@@ -421,28 +425,28 @@ namespace ZALNETOR.Vcl
                 vDialog.Free();
             }
         }
-        public override Borland.Vcl.Design.TPropertyAttributes GetAttributes()
+        public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes()
         {
-            Borland.Vcl.Design.TPropertyAttributes Result;
-            Result = Borland.Vcl.Design.TPropertyAttributes.paDialog;
+            Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+            Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog;
             return Result;
         }
         static TLMDMaskProperty()
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
         }
-        public TLMDMaskProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDMaskProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDTabSheetProperty  : Borland.Vcl.Design.TComponentProperty 
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    public class TLMDTabSheetProperty  : Borland.Vcl.Design.DesignEditors.TComponentProperty 
     {
         /// <summary>
         /// paValueList gives a drop-down of choices built by GetValues.
         /// </summary>
-        public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+        public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-            Borland.Vcl.Design.TPropertyAttributes Result;
-            Result = Borland.Vcl.Design.TPropertyAttributes.paValueList;
+            Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+            Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paValueList;
             return Result;
 	}
 
@@ -461,15 +465,15 @@ namespace ZALNETOR.Vcl
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
         }
-        public TLMDTabSheetProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDTabSheetProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDBitmapFXObjectProperty  : Borland.Vcl.Design.TClassProperty , ICustomPropertyDrawing 
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    public class TLMDBitmapFXObjectProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty , ICustomPropertyDrawing 
     {
-        public override Borland.Vcl.Design.TPropertyAttributes GetAttributes()
+        public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes()
         {
-            Borland.Vcl.Design.TPropertyAttributes Result;
-            Result = Borland.Vcl.Design.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paMultiSelect;
+            Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+            Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect;
             return Result;
         }
         public override void Edit()
@@ -498,26 +502,26 @@ namespace ZALNETOR.Vcl
 
 	public void PropDrawName(TCanvas ACanvas, TRect ARect, bool ASelected) 
 	{
-		Borland.Vcl.Design.Units.VCLEditors.DefaultPropertyDrawName(this, ACanvas, ARect);
+		Borland.Vcl.Design.VCLEditors.Unit.DefaultPropertyDrawName(this, ACanvas, ARect);
 	}
 
         static TLMDBitmapFXObjectProperty()
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
         }
-        public TLMDBitmapFXObjectProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDBitmapFXObjectProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDAlphaObjectProperty  : Borland.Vcl.Design.TClassProperty , ICustomPropertyDrawing 
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    public class TLMDAlphaObjectProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty , ICustomPropertyDrawing 
     {
         /// <summary>
         /// No paDialog is set, so the value can only be expanded and edited through its
         /// sub-properties.
         /// </summary>
-        public override Borland.Vcl.Design.TPropertyAttributes GetAttributes()
+        public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes()
         {
-            Borland.Vcl.Design.TPropertyAttributes Result;
-            Result = Borland.Vcl.Design.TPropertyAttributes.paMultiSelect | Borland.Vcl.Design.TPropertyAttributes.paSubProperties;
+            Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+            Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties;
             return Result;
         }
 	public void PropDrawValue(TCanvas ACanvas, TRect ARect, bool ASelected) 
@@ -532,17 +536,17 @@ namespace ZALNETOR.Vcl
 
 	public void PropDrawName(TCanvas ACanvas, TRect ARect, bool ASelected) 
 	{
-		Borland.Vcl.Design.Units.VCLEditors.DefaultPropertyDrawName(this, ACanvas, ARect);
+		Borland.Vcl.Design.VCLEditors.Unit.DefaultPropertyDrawName(this, ACanvas, ARect);
 	}
 
         static TLMDAlphaObjectProperty()
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
         }
-        public TLMDAlphaObjectProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDAlphaObjectProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDStringListProperty  : Borland.Vcl.Design.TClassProperty 
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    public class TLMDStringListProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty 
     {
 	public override void Edit() 
 	{
@@ -550,7 +554,7 @@ namespace ZALNETOR.Vcl
 		
 		// The key has the form Root.Component.Property. It is used both to find an open editor
 		// module and to name the dialog.
-		string vModuleName = Borland.Vcl.TComponentHelper.get_Name(this.Designer.GetRoot()) + "." + Borland.Vcl.TComponentHelper.get_Name(this.GetComponent(0) as System.ComponentModel.Component) + "." + this.GetName();
+		string vModuleName = Borland.Vcl.Classes.TComponentHelper.get_Name(this.Designer.GetRoot()) + "." + Borland.Vcl.Classes.TComponentHelper.get_Name(this.GetComponent(0) as System.ComponentModel.Component) + "." + this.GetName();
 
 		IOTAModule vModule = ((IOTAModuleServices)BorlandIDE.GetService(typeof(IOTAModuleServices))).FindModule(vModuleName);
 		// If a module with this name is already open, its first file editor is brought forward
@@ -575,10 +579,10 @@ namespace ZALNETOR.Vcl
 		}
 	}
 
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-		Borland.Vcl.Design.TPropertyAttributes Result;
-		Result = Borland.Vcl.Design.TPropertyAttributes.paDialog;
+		Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+		Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog;
 		return Result;
 	}
 
@@ -586,10 +590,10 @@ namespace ZALNETOR.Vcl
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
         }
-        public TLMDStringListProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDStringListProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDHTMLStringProperty  : Borland.Vcl.Design.TStringProperty 
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    public class TLMDHTMLStringProperty  : Borland.Vcl.Design.DesignEditors.TStringProperty 
     {
 	public override void Edit() 
 	{
@@ -605,10 +609,10 @@ namespace ZALNETOR.Vcl
 	/// <summary>
 	/// paRevertable lets the Inspector offer to revert the value to its inherited one.
 	/// </summary>
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-		Borland.Vcl.Design.TPropertyAttributes Result;
-		Result = Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paMultiSelect | Borland.Vcl.Design.TPropertyAttributes.paRevertable;
+		Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+		Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paRevertable;
 		return Result;
 	}
 
@@ -617,6 +621,6 @@ namespace ZALNETOR.Vcl
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
         }
 
-        public TLMDHTMLStringProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDHTMLStringProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
 }

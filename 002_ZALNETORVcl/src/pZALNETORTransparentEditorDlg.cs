@@ -4,6 +4,10 @@ namespace ZALNETOR.Vcl
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using Borland.Vcl;
+    using Borland.Delphi.System;
+    using Borland.Vcl.ExtCtrls;
+    using Borland.Vcl.Forms;
+    using Borland.Vcl.StdCtrls;
     using ZALNETOR.Vcl.Units;
     /// <summary>
     /// Dialog for transparency settings on the preview image test.
@@ -69,7 +73,7 @@ namespace ZALNETOR.Vcl
             ((TLMDCustomColorComboBox)(cmbc)).Execute();
         }
 
-        public void FormClose(object Sender, ref Borland.Vcl.TCloseAction Action)
+        public void FormClose(object Sender, ref Borland.Vcl.Forms.TCloseAction Action)
         {
             pZALNETORCommon.ZALNETORComSaveDelphiCustomColor(((TLMDCustomColorComboBox)(cmbc)).CustomColors);
         }
@@ -174,7 +178,7 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        public void FormClose(object Sender, ref Borland.Vcl.TCloseAction Action)
+        public void FormClose(object Sender, ref Borland.Vcl.Forms.TCloseAction Action)
         {
             // Saving here keeps colours defined in the colour dialog for the next session.
             pZALNETORCommon.ZALNETORComSaveDelphiCustomColor(((TLMDCustomColorComboBox)(cmbb)).CustomColors);

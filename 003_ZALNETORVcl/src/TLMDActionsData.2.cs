@@ -1,5 +1,7 @@
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
 using ZALNETOR.Vcl;
 using System;
 using System.ComponentModel;

@@ -2,6 +2,9 @@ namespace ZALNETOR.Vcl
 {
     using Borland.Delphi;
     using Borland.Vcl;
+    using Borland.Delphi.System;
+    using Borland.Vcl.Classes;
+    using Borland.Vcl.Controls;
 
     [TUnitName("ZALNETOR.Vcl.pZALNETORActionsData")]
     public class TLMDActionsData : TDataModule

@@ -5,10 +5,21 @@ namespace ZALNETOR.Vcl
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using Borland.Vcl;
     using Borland.Vcl.Design;
-    using Borland.Vcl.Units;
+    using Borland.Delphi.System;
+    using Borland.Vcl.Classes;
+    using Borland.Vcl.ComCtrls;
+    using Borland.Vcl.Controls;
+    using Borland.Vcl.Design.DesignIntf;
+    using Borland.Vcl.ExtCtrls;
+    using Borland.Vcl.Forms;
+    using Borland.Vcl.Graphics;
+    using Borland.Vcl.ImgList;
+    using Borland.Vcl.StdCtrls;
+    using Borland.Vcl.TypInfo;
+    using Borland.Vcl.Types;
+    using Borland.Vcl.Windows;
     using ZALNETOR.Vcl.Units;
 
     /// <summary>
@@ -70,7 +81,7 @@ namespace ZALNETOR.Vcl
             TRect LRect = Rect;
             // Number column. The two pixels taken off keep the text clear of the next column.
             LRect.Right = LRect.Left + this.Header.Sections[0].Width - 2;
-            ZALNETORGraphUtils.ZALNETORDrawText(this.lv.Canvas, SysUtils.IntToStr(i), ((TLMD3DCaption)(null)), LRect, DrawTextFlags);
+            ZALNETORGraphUtils.ZALNETORDrawText(this.lv.Canvas, Borland.Vcl.SysUtils.Unit.IntToStr(i), ((TLMD3DCaption)(null)), LRect, DrawTextFlags);
             // Single-item lists get an extra ID column, and the row itself is the image index. For
             // other lists, the combo chooses the sub-list and the row chooses the image within it.
             if (ZALNETORCont.ZALNETORIsSingleItemImageList(this.ImageList))
@@ -79,17 +90,17 @@ namespace ZALNETOR.Vcl
                 LRect.Right = LRect.Left + this.Header.Sections[1].Width - 4;
                 if (this.ImageList is TLMDBitmapList)
                 {
-                    ZALNETORGraphUtils.ZALNETORDrawText(this.lv.Canvas, SysUtils.IntToStr(((TLMDBitmapList)this.ImageList).Items[i].Ident), ((TLMD3DCaption)(null)), LRect, DrawTextFlags);
+                    ZALNETORGraphUtils.ZALNETORDrawText(this.lv.Canvas, Borland.Vcl.SysUtils.Unit.IntToStr(((TLMDBitmapList)this.ImageList).Items[i].Ident), ((TLMD3DCaption)(null)), LRect, DrawTextFlags);
                 }
                 else
                 {
                     if (this.ImageList is TLMDGraphicList)
                     {
-                        ZALNETORGraphUtils.ZALNETORDrawText(this.lv.Canvas, SysUtils.IntToStr(((TLMDGraphicList)this.ImageList).Graphics.Items[i].Index), ((TLMD3DCaption)(null)), LRect, DrawTextFlags);
+                        ZALNETORGraphUtils.ZALNETORDrawText(this.lv.Canvas, Borland.Vcl.SysUtils.Unit.IntToStr(((TLMDGraphicList)this.ImageList).Graphics.Items[i].Index), ((TLMD3DCaption)(null)), LRect, DrawTextFlags);
                     }
                     else
                     {
-                        ZALNETORGraphUtils.ZALNETORDrawText(this.lv.Canvas, SysUtils.IntToStr(i), ((TLMD3DCaption)(null)), LRect, DrawTextFlags);
+                        ZALNETORGraphUtils.ZALNETORDrawText(this.lv.Canvas, Borland.Vcl.SysUtils.Unit.IntToStr(i), ((TLMD3DCaption)(null)), LRect, DrawTextFlags);
                     }
                 }
                 LIndex = i;
@@ -103,7 +114,7 @@ namespace ZALNETOR.Vcl
             if (!(ZALNETORCont.LMDIMLIsValidItem(this.ImageList, LIndex, i)))
             {
                 LRect.Right = LRect.Left + this.Header.Sections[2].Width - 4;
-                ZALNETORGraphUtils.ZALNETORDrawText(this.lv.Canvas, Borland.Vcl.Units.Consts.srNone, ((TLMD3DCaption)(null)), LRect, DrawTextFlags);
+                ZALNETORGraphUtils.ZALNETORDrawText(this.lv.Canvas, Borland.Vcl.Consts.Unit.srNone, ((TLMD3DCaption)(null)), LRect, DrawTextFlags);
             }
             else
             {
@@ -291,7 +302,7 @@ namespace ZALNETOR.Vcl
             TListItem LItem = this.ll.Items.Add();
             LItem.Caption = sType;
             LItem.Data = sData;
-            LItem.SubItems.Add(SysUtils.IntToStr(sCount));
+            LItem.SubItems.Add(Borland.Vcl.SysUtils.Unit.IntToStr(sCount));
             LItem.SubItems.Add(sName);
         }
 
@@ -306,7 +317,7 @@ namespace ZALNETOR.Vcl
             this.AddItem("LMDL", ZALNETORCont.ZALNETORContainer.ImageList.Count, ZALNETORCont.ZALNETOR_ICGLOBALIML, ZALNETORCont.ZALNETORContainer.ImageList);
             if (this.FDesigner != null)
             {
-                TTypeData LData = TypInfo.GetTypeData(TCustomImageList.ClassInfo());
+                TTypeData LData = Borland.Vcl.TypInfo.Unit.GetTypeData(TCustomImageList.ClassInfo());
                 ((IDesigner60)this.FDesigner).GetComponentNames(LData, new TGetStrProc(this.GetLists));
             }
             this.ll.Selected = this.ll.FindData(0, ((object)(this.FImageList)), true, false);
@@ -350,7 +361,7 @@ namespace ZALNETOR.Vcl
                         }
                         else
                         {
-                            this.cmb.Items.Add("NoName " + SysUtils.IntToStr(i));
+                            this.cmb.Items.Add("NoName " + Borland.Vcl.SysUtils.Unit.IntToStr(i));
                         }
                     }
                 }
@@ -360,7 +371,7 @@ namespace ZALNETOR.Vcl
                     {
                         // Row text only serves as a placeholder. The actual content comes from
                         // lbDrawItem.
-                        this.lv.Items.Add(SysUtils.IntToStr(i + 1));
+                        this.lv.Items.Add(Borland.Vcl.SysUtils.Unit.IntToStr(i + 1));
                     }
                 }
             }
@@ -386,7 +397,7 @@ namespace ZALNETOR.Vcl
                     this.lv.Items.Clear();
                     for (int i = 0; i <= LImageList.ItemCount(nr) - 1; i++)
                     {
-                        this.lv.Items.Add(SysUtils.IntToStr(i + 1));
+                        this.lv.Items.Add(Borland.Vcl.SysUtils.Unit.IntToStr(i + 1));
                     }
                 }
                 if (this.lv.Items.Count > 0)

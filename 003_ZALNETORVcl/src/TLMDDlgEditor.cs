@@ -4,8 +4,11 @@ using System.Windows.Forms;
 
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using Borland.Vcl.Design;
+using Borland.Delphi.System;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Dialogs;
 using ZALNETOR.Vcl.Units;
 using ZALNETOR.Vcl.Rtl.Units;
 

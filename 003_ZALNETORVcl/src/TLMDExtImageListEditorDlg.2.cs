@@ -5,6 +5,9 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Design;
+using Borland.Delphi.System;
+using Borland.Vcl.Design.DesignWindows;
+using Borland.Vcl.Forms;
 
 namespace ZALNETOR.Vcl
 {

@@ -4,8 +4,22 @@ namespace ZALNETOR.Vcl
 	using Borland.Delphi;
 	using Borland.Vcl.Design;
 	using Borland.Vcl;
-	using Borland.Delphi.Units;
 	using Borland.Vcl.Units;
+	using Borland.Delphi.System;
+	using Borland.Vcl.ActnList;
+	using Borland.Vcl.Classes;
+	using Borland.Vcl.ComCtrls;
+	using Borland.Vcl.Controls;
+	using Borland.Vcl.Design.DesignWindows;
+	using Borland.Vcl.Dialogs;
+	using Borland.Vcl.ExtCtrls;
+	using Borland.Vcl.ExtDlgs;
+	using Borland.Vcl.Forms;
+	using Borland.Vcl.Graphics;
+	using Borland.Vcl.ImgList;
+	using Borland.Vcl.Menus;
+	using Borland.Vcl.Registry;
+	using Borland.Vcl.Types;
 	using ZALNETOR.Vcl.Units;
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
@@ -116,7 +130,7 @@ namespace ZALNETOR.Vcl
 		internal TTreeNode FRoot;
 		internal TLMDExtImageListClassType FListType;
 		public Component Comp;
-		public Borland.Vcl.Design.IDesigner Designer;
+		public Borland.Vcl.Design.DesignIntf.IDesigner Designer;
 		public void FormCreate(object Sender)
 		{
 			// Set before the form's position data is read or written under this key.
@@ -246,7 +260,7 @@ namespace ZALNETOR.Vcl
 				S.WriteComponent(this.ImageList);
 				S.Free();
 				this.MRUList.Add(Dialog.FileName);
-				this.SaveListPath(SysUtils.ExtractFilePath(Dialog.FileName));
+				this.SaveListPath(Borland.Vcl.SysUtils.Unit.ExtractFilePath(Dialog.FileName));
 			}
 		}
 		public void actLoadExecute(object Sender)
@@ -262,7 +276,7 @@ namespace ZALNETOR.Vcl
 		public void actClearAllExecute(object Sender)
 		{
 			// 4 is a Yes/No message box and 6 is the Yes result of the Windows MessageBox API.
-			if (Forms.Application.MessageBox(pZALNETORPeCst.IDS_CONFIRMDELETE,pZALNETORPeCst.IDS_CONFIRM,4) == 6)
+			if (Borland.Vcl.Forms.Unit.Application.MessageBox(pZALNETORPeCst.IDS_CONFIRMDELETE,pZALNETORPeCst.IDS_CONFIRM,4) == 6)
 			{
 				// BeginUpdate and EndUpdate bracket the bulk delete so the tree repaints once.
 				this.ItemTreeView.Items.BeginUpdate();
@@ -349,7 +363,7 @@ namespace ZALNETOR.Vcl
 		}
 		public void actPasteUpdate(object Sender)
 		{
-			((TAction)Sender).Enabled = Clipbrd.Clipboard().HasFormat(Clipbrd.CF_COMPONENT);
+			((TAction)Sender).Enabled = Borland.Vcl.Clipbrd.Unit.Clipboard().HasFormat(Borland.Vcl.Clipbrd.Unit.CF_COMPONENT);
 		}
 		/// <summary>
 		/// Shared by Cut and Copy. Selected items are copied into a temporary list of the same
@@ -422,7 +436,7 @@ namespace ZALNETOR.Vcl
 					}
 					ItemTreeView.Items.EndUpdate();
 				}
-				Clipbrd.Clipboard().SetComponent(Dummy);
+				Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(Dummy);
 			}
 			finally
 			{
@@ -431,9 +445,9 @@ namespace ZALNETOR.Vcl
 		}
 		public void actPasteExecute(object Sender)
 		{
-			if(Clipbrd.Clipboard().HasFormat(Clipbrd.CF_COMPONENT))
+			if(Borland.Vcl.Clipbrd.Unit.Clipboard().HasFormat(Borland.Vcl.Clipbrd.Unit.CF_COMPONENT))
 			{
-				Object SrcObject = Clipbrd.Clipboard().GetComponent(this,null);
+				Object SrcObject = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this,null);
 				if(SrcObject is TLMDGraphicList)
 				{
 					TLMDGraphicList SrcList = SrcObject as TLMDGraphicList;
@@ -468,7 +482,7 @@ namespace ZALNETOR.Vcl
 				}
 				else
 				{
-					Dir = SysUtils.ExtractFilePath(SavePictureDialog.FileName);
+					Dir = Borland.Vcl.SysUtils.Unit.ExtractFilePath(SavePictureDialog.FileName);
 					for(int i = 0; i <= (ItemTreeView.Items.Count - 1); i++)
 					{
 						if(ItemTreeView.Items[i].Selected)
@@ -556,7 +570,7 @@ namespace ZALNETOR.Vcl
 		/// </summary>
 		public void MRUListClick(object Sender,[In]string aValue,ref bool Remove)
 		{
-			if(!SysUtils.FileExists(aValue))
+			if(!Borland.Vcl.SysUtils.Unit.FileExists(aValue))
 			{
 				Remove = true;
 				return;
@@ -640,7 +654,7 @@ namespace ZALNETOR.Vcl
 		{
 			Object Obj = null;
 			TTreeNode Node;
-			string Name = SysUtils.ExtractFileName(FileName);
+			string Name = Borland.Vcl.SysUtils.Unit.ExtractFileName(FileName);
 			switch(FListType)
 			{
 				case TLMDExtImageListClassType.icGraphicList:
@@ -743,7 +757,7 @@ namespace ZALNETOR.Vcl
 				// Reads into the existing list component, then rebuilds the tree from the loaded
 				// items.
 				S.ReadComponent(this.ImageList);
-				SaveListPath(SysUtils.ExtractFilePath(FileName));
+				SaveListPath(Borland.Vcl.SysUtils.Unit.ExtractFilePath(FileName));
 				MRUList.Add(FileName);
 				BuildItemTreeView();
 				this.UpdateView();
@@ -775,7 +789,7 @@ namespace ZALNETOR.Vcl
 			switch(this.FListType)
 			{
 				case TLMDExtImageListClassType.icGraphicList:
-					StatusBar.Panels[1].Text = SysUtils.Format("ImageIndex: %d",new object[] {(ItemTreeView.Selected.Data as TLMDGraphicListItem).Index});
+					StatusBar.Panels[1].Text = Borland.Vcl.SysUtils.Unit.Format("ImageIndex: %d",new object[] {(ItemTreeView.Selected.Data as TLMDGraphicListItem).Index});
 					break;
 			}
 		}
@@ -907,7 +921,7 @@ namespace ZALNETOR.Vcl
 				FBmp.Height = CntH * Count;
 				FBmp.Canvas.Brush.Color = ((TColor)(-16777201));
 				FBmp.Canvas.Brush.Style = TBrushStyle.bsSolid;
-				FBmp.Canvas.FillRect(Types.Rect(0, 0, FBmp.Width, FBmp.Height));
+				FBmp.Canvas.FillRect(Borland.Vcl.Types.Unit.Rect(0, 0, FBmp.Width, FBmp.Height));
 				
 				int Left, Top, w = 0, h = 0;
 				TRect r = default(TRect);
@@ -929,7 +943,7 @@ namespace ZALNETOR.Vcl
 					Top = i / pCntW * CntH;
 					this.Scale(w,h,CntW,CntH,Left,Top,4,4,ref r);
 					FBmp.Canvas.Brush.Color = ((TColor)8421504);
-					FBmp.Canvas.FillRect(Types.Rect(Left + 1, Top + 1, Left + CntW - 1, Top + CntH - 1));
+					FBmp.Canvas.FillRect(Borland.Vcl.Types.Unit.Rect(Left + 1, Top + 1, Left + CntW - 1, Top + CntH - 1));
 
 					switch(FListType)
 					{
@@ -982,7 +996,7 @@ namespace ZALNETOR.Vcl
 		/// </summary>
 		internal void SaveListPath(string AValue)
 		{
-			Borland.Vcl.TRegIniFile Ini = new TRegIniFile(@"SOFTWARE\ZALNETOR Innovative\ZALNETOR-Tools 2007\Editors");
+			Borland.Vcl.Registry.TRegIniFile Ini = new TRegIniFile(@"SOFTWARE\ZALNETOR Innovative\ZALNETOR-Tools 2007\Editors");
 			try
 			{
 				Ini.WriteString(pZALNETORExtImageListEditorDlg.ListTypeName[((int)this.FListType)],"Path",AValue);
@@ -1035,8 +1049,8 @@ namespace ZALNETOR.Vcl
 			}
 			else
 			{
-				SavePictureDialog.Filter = Graphics.GraphicFilter(TGraphic.__n74807abc91a3f6f35d8a4ebf.__nb235c1e93c71e7796b98d39c);
-				OpenPictureDialog.DefaultExt = Graphics.GraphicExtension(TGraphic.__n74807abc91a3f6f35d8a4ebf.__nb235c1e93c71e7796b98d39c);
+				SavePictureDialog.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(TGraphic.__n74807abc91a3f6f35d8a4ebf.__nb235c1e93c71e7796b98d39c);
+				OpenPictureDialog.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(TGraphic.__n74807abc91a3f6f35d8a4ebf.__nb235c1e93c71e7796b98d39c);
 			}
 			// The open and save picture dialogs always share one filter.
 			this.OpenPictureDialog.Filter = this.SavePictureDialog.Filter;
@@ -1161,7 +1175,7 @@ namespace ZALNETOR.Vcl
 		/// Any designer change rebuilds the tree and the view, since items may have been edited
 		/// elsewhere.
 		/// </summary>
-		public override void ItemsModified([In]Borland.Vcl.Design.IDesigner ADesigner)
+		public override void ItemsModified([In]Borland.Vcl.Design.DesignIntf.IDesigner ADesigner)
 		{
 			base.ItemsModified(ADesigner);
 			this.BuildItemTreeView();

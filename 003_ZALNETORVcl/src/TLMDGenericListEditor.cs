@@ -4,8 +4,10 @@ using System.Windows.Forms;
 
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using Borland.Vcl.Design;
+using Borland.Delphi.System;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
 using ZALNETOR.Vcl.Units;
 using ZALNETOR.Vcl.Rtl.Units;
 

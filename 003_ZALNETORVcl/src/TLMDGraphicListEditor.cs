@@ -4,8 +4,12 @@ using System.Windows.Forms;
 
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using Borland.Vcl.Design;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Forms;
 using ZALNETOR.Vcl.Units;
 using ZALNETOR.Vcl.Rtl.Units;
 
@@ -34,7 +38,7 @@ namespace ZALNETOR.Vcl
         // The dialog is created once, owned by the application, and reused on later calls, so
         // every invocation retargets the same window.
         if (pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg == null)
-          pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg = new TLMDExtImageListEditorDlg(Forms.Application);
+          pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg = new TLMDExtImageListEditorDlg(Borland.Vcl.Forms.Unit.Application);
 
         // Component and designer are set on each call because the shared dialog may still point at
         // the previous component.

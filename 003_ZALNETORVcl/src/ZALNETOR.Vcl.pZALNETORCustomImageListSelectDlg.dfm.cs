@@ -15,8 +15,8 @@ using ZALNETOR.Vcl;
 
 namespace ZALNETOR.Vcl
 {
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg")]
-	public partial class TLMDCustImgListSelectDlg : Borland.Vcl.TForm
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg")]
+	public partial class TLMDCustImgListSelectDlg : Borland.Vcl.Forms.TForm
 	{
 		/// <summary>
 		/// This metaclass lets the VCL's class-reference system create the select dialog, with the
@@ -24,12 +24,12 @@ namespace ZALNETOR.Vcl
 		/// </summary>
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaClass : Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+		public class MetaClass : Borland.Vcl.Forms.TForm.__n5b1e0a34e8ae09a62a0eb5a3
 		{
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(TLMDCustImgListSelectDlg).TypeHandle;
-				FClassParent = Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
+				FClassParent = Borland.Vcl.Forms.TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
 			}
 			static MetaClass()
 			{
@@ -48,7 +48,7 @@ namespace ZALNETOR.Vcl
 			/// Dummy and APosition are passed straight to the form constructor. By default, the
 			/// position comes from the designed form.
 			/// </summary>
-			public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310.poDesigned)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 APosition)
+			public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(Borland.Vcl.Forms.TCustomForm.__n0be0df517a220723ab663310.poDesigned)] Borland.Vcl.Forms.TCustomForm.__n0be0df517a220723ab663310 APosition)
 			{
 				object Result = default;
 				Result = new TLMDCustImgListSelectDlg(AOwner, Dummy, APosition);

@@ -6,7 +6,7 @@ namespace ZALNETOR.Vcl
 	/// <summary>
 	/// The values are stored as a byte, in declaration order, from 0 to 4.
 	/// </summary>
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORDsgnCPGetX")]
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORDsgnCPGetX")]
 	public enum TLMDPathItemType : byte
 	{
 		piBitmap = 0,

@@ -6,7 +6,7 @@ namespace ZALNETOR.Vcl
 	/// <summary>
 	/// The values are stored as a byte, in declaration order.
 	/// </summary>
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg")]
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg")]
 	public enum TLMDExtImageListClassType : byte
 	{
 		icGraphicList = 0,

@@ -6,7 +6,14 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Vcl.ActnList;
+using Borland.Vcl.Buttons;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Dialogs;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.Menus;
+using Borland.Vcl.StdActns;
+using Borland.Vcl.StdCtrls;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.Units;
 namespace ZALNETOR.Vcl{
@@ -14,7 +21,7 @@ namespace ZALNETOR.Vcl{
 /// Caption markup editor dialog. Edits happen in the htmledit memo, and the preview control, if one
 /// is set, mirrors the memo text through its Caption property.
 /// </summary>
-[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pLMDHTMLEditDlg")]public class TfrmZALNETORMiniHTMLEditor : global::Borland.Vcl.TForm
+[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pLMDHTMLEditDlg")]public class TfrmZALNETORMiniHTMLEditor : global::Borland.Vcl.Forms.TForm
 {
 	public TPanel Panel1;
 	public TColorDialog colordlg;
@@ -87,7 +94,7 @@ namespace ZALNETOR.Vcl{
 		// Read before any case runs, because pasting replaces the selection. With no selection V
 		// is empty, so the wrap cases insert an empty tag pair.
 		V = htmledit.SelText;
-		tag = (int) global::Borland.Vcl.TComponentHelper.get_Tag(Sender as System.ComponentModel.Component);
+		tag = (int) global::Borland.Vcl.Classes.TComponentHelper.get_Tag(Sender as System.ComponentModel.Component);
 		switch (tag)
 		{
 			case 20: 
@@ -175,7 +182,7 @@ namespace ZALNETOR.Vcl{
 					// Only the opening FONT COLOR tag is built here. It goes in through the
 					// clipboard like InsertTag, but with no caret adjustment, so the caret ends
 					// after the tag.
-					global::Borland.Vcl.Units.Clipbrd.Clipboard().AsText = "<FONT COLOR=\"#" + ZALNETOR.Vcl.Units.pLMDHTMLEditDlg.ZALNETORColorToRGB(colordlg.Color) + "\">";
+					global::Borland.Vcl.Clipbrd.Unit.Clipboard().AsText = "<FONT COLOR=\"#" + ZALNETOR.Vcl.Units.pLMDHTMLEditDlg.ZALNETORColorToRGB(colordlg.Color) + "\">";
 					htmledit.PasteFromClipboard();
 					htmledit.SetFocus();
 				}
@@ -205,7 +212,7 @@ namespace ZALNETOR.Vcl{
 		if ((FView != null) 
 		 && (FCaptionPropInfo != null))
 		{
-			global::Borland.Vcl.Units.TypInfo.SetStrProp(FView, FCaptionPropInfo, htmledit.Text);
+			global::Borland.Vcl.TypInfo.Unit.SetStrProp(FView, FCaptionPropInfo, htmledit.Text);
 		}
 	} // SetPreviewText
 	
@@ -222,7 +229,7 @@ namespace ZALNETOR.Vcl{
 	/// Creates the preview control from the given class, hosts it in Panel2 and caches its Caption
 	/// property info. Call it before the form is shown so FormShow can fill the preview.
 	/// </summary>
-	public void SetViewControlClass(global::Borland.Vcl.TGraphicControl.__n1c5ec5da141d933a6ea26611 aControlClass)
+	public void SetViewControlClass(global::Borland.Vcl.Controls.TGraphicControl.__n1c5ec5da141d933a6ea26611 aControlClass)
 	{
 		FView = aControlClass.__n44d8890f883820620ec58307(this) as TGraphicControl;
 		// Parent is set before alignment so that alClient fills Panel2.
@@ -232,7 +239,7 @@ namespace ZALNETOR.Vcl{
 		global::ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORSetProperty(FView, "Align", TAlign.alClient);
 		// The Caption lookup uses FView's runtime class, so a descendant class's published Caption
 		// is found.
-		FCaptionPropInfo = global::Borland.Vcl.Units.TypInfo.GetPropInfo(TControl.ClassInfo((TControl.__n4ca8c4fc9c8d6b046098b255) (global::Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(FView) as TGraphicControl.__n1c5ec5da141d933a6ea26611)), "Caption");
+		FCaptionPropInfo = global::Borland.Vcl.TypInfo.Unit.GetPropInfo(TControl.ClassInfo((TControl.__n4ca8c4fc9c8d6b046098b255) (global::Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc(FView) as TGraphicControl.__n1c5ec5da141d933a6ea26611)), "Caption");
 	} // SetViewControlClass
 	
 	/// <summary>
@@ -248,7 +255,7 @@ namespace ZALNETOR.Vcl{
 			{
 				;
 			}
-	[global::Borland.Delphi.TIdentifierAttribute("CreateNew")]public TfrmZALNETORMiniHTMLEditor(System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValueAttribute(0)] System.Int32 Dummy, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute(default(global::Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310))] global::Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 l) : 
+	[global::Borland.Delphi.System.TIdentifierAttribute("CreateNew")]public TfrmZALNETORMiniHTMLEditor(System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValueAttribute(0)] System.Int32 Dummy, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute(default(global::Borland.Vcl.Forms.TCustomForm.__n0be0df517a220723ab663310))] global::Borland.Vcl.Forms.TCustomForm.__n0be0df517a220723ab663310 l) : 
 			base(AOwner, Dummy, l)
 			{
 				;
@@ -261,7 +268,7 @@ namespace ZALNETOR.Vcl{
 	/// </summary>
 	private static void InsertTag([global::System.Runtime.InteropServices.InAttribute()] TfrmZALNETORMiniHTMLEditor Self, [global::System.Runtime.InteropServices.InAttribute()] System.String aValue, [global::System.Runtime.InteropServices.DefaultParameterValueAttribute(0)] System.Int32 goback)
 	{
-		global::Borland.Vcl.Units.Clipbrd.Clipboard().AsText = aValue;
+		global::Borland.Vcl.Clipbrd.Unit.Clipboard().AsText = aValue;
 		Self.htmledit.PasteFromClipboard();
 		Self.htmledit.SelStart = Self.htmledit.SelStart - goback;
 		// Focus returns to the memo because the trigger may have been a button or menu item.
@@ -284,8 +291,8 @@ internal sealed class Windows
 	static Windows()
 	{
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Windows).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.Units.System).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Types).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.System.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Types.Unit).TypeHandle);
 		Borland.Vcl.Units.Windows.Initialization();
 	}
 	/// <summary>
@@ -338,31 +345,31 @@ public sealed class pZALNETORCustomImageListSelectDlg
 	static pZALNETORCustomImageListSelectDlg()
 	{
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORCustomImageListSelectDlg).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.Units.System).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Design.Units.DesignIntf).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.System.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Design.DesignIntf.Unit).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Windows).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Consts).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Classes).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Graphics).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Forms).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Controls).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Messages).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Dialogs).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Buttons).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.TypInfo).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.StdCtrls).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.ExtCtrls).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.ComCtrls).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.ImgList).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Consts.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Classes.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Graphics.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Forms.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Controls.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Messages.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Dialogs.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Buttons.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.TypInfo.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.StdCtrls.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.ExtCtrls.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.ComCtrls.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.ImgList.Unit).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.Units.ZALNETORCustomImageList).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.Units.ZALNETORCont).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.SysUtils).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.SysUtils.Unit).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.Units.ZALNETORUtils).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.Units.ZALNETORGraphUtils).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.Units.ZALNETORBitmapList).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.Units.ZALNETORGraphicList).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.Units.ZALNETORCustomContainer).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Types).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Types.Unit).TypeHandle);
 		ZALNETOR.Vcl.Units.pZALNETORCustomImageListSelectDlg.Initialization();
 	}
 	public static void Initialization()
@@ -389,17 +396,17 @@ public sealed class pZALNETORActionsData
 	static pZALNETORActionsData()
 	{
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORActionsData).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.Units.System).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.System.Unit).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Windows).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Messages).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.SysUtils).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Classes).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Graphics).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Controls).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Forms).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Dialogs).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.ImgList).TypeHandle);
-		global::Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new global::Borland.Delphi._FinalizeHandler(ZALNETOR.Vcl.Units.pZALNETORActionsData.Finalization));
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Messages.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.SysUtils.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Classes.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Graphics.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Controls.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Forms.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Dialogs.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.ImgList.Unit).TypeHandle);
+		global::Borland.Delphi.System.Unit.__na72c6c8fc57917a5275fac75(new global::Borland.Delphi.System._FinalizeHandler(ZALNETOR.Vcl.Units.pZALNETORActionsData.Finalization));
 		ZALNETOR.Vcl.Units.pZALNETORActionsData.Initialization();
 	}
 	/// <summary>
@@ -410,7 +417,7 @@ public sealed class pZALNETORActionsData
 	{
 		System.Object __finalZALNETORActionsData = default(System.Object);
 		__finalZALNETORActionsData = pZALNETORActionsData.ZALNETORActionsData;
-		global::Borland.Vcl.Units.SysUtils.FreeAndNil(ref __finalZALNETORActionsData);
+		global::Borland.Vcl.SysUtils.Unit.FreeAndNil(ref __finalZALNETORActionsData);
 		pZALNETORActionsData.ZALNETORActionsData = __finalZALNETORActionsData as ZALNETOR.Vcl.TLMDActionsData;
 	} // Finalization
 	
@@ -436,35 +443,35 @@ public sealed class pZALNETORPeCst
 	/// Resource keys take the form "unit:identifier". Changing either part changes the key used to
 	/// look up the localised string.
 	/// </summary>
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_LOAD = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_LOAD";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_SAVE = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_SAVE";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_SAVEFILEAS = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_SAVEFILEAS";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_CLEAR = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_CLEAR";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_ADD = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_ADD";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_REMOVE = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_REMOVE";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_PATHS = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_PATHS";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_CLEARLIST = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_CLEARLIST";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_DELETELIST = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_DELETELIST";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_SAVEBMPAS = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_SAVEBMPAS";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_PLAY = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_PLAY";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_ACTUALWAVE = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_ACTUALWAVE";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_WAVECAPTION = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_WAVECAPTION";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_WAVEFILTER = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_WAVEFILTER";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_NOWAVESELECTED = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_NOWAVESELECTED";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_LOADLIST = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_LOADLIST";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_SAVELIST = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_SAVELIST";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_CHANGE = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_CHANGE";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_UP = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_UP";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_DOWN = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_DOWN";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_TESTDIALOG = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_TESTDIALOG";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_HELPFILTER = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_HELPFILTER";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_HELPTITLE = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_HELPTITLE";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_CONFIRM = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_CONFIRM";
-	[global::Borland.Delphi.TResourceKeyStringAttribute()] public const string IDS_CONFIRMDELETE = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_CONFIRMDELETE";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_LOAD = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_LOAD";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_SAVE = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_SAVE";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_SAVEFILEAS = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_SAVEFILEAS";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_CLEAR = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_CLEAR";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_ADD = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_ADD";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_REMOVE = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_REMOVE";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_PATHS = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_PATHS";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_CLEARLIST = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_CLEARLIST";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_DELETELIST = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_DELETELIST";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_SAVEBMPAS = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_SAVEBMPAS";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_PLAY = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_PLAY";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_ACTUALWAVE = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_ACTUALWAVE";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_WAVECAPTION = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_WAVECAPTION";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_WAVEFILTER = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_WAVEFILTER";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_NOWAVESELECTED = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_NOWAVESELECTED";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_LOADLIST = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_LOADLIST";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_SAVELIST = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_SAVELIST";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_CHANGE = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_CHANGE";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_UP = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_UP";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_DOWN = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_DOWN";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_TESTDIALOG = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_TESTDIALOG";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_HELPFILTER = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_HELPFILTER";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_HELPTITLE = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_HELPTITLE";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_CONFIRM = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_CONFIRM";
+	[global::Borland.Delphi.System.TResourceKeyStringAttribute()] public const string IDS_CONFIRMDELETE = "ZALNETOR.Vcl.pZALNETORPeCst:IDS_CONFIRMDELETE";
 	static pZALNETORPeCst()
 	{
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCst).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.Units.System).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.System.Unit).TypeHandle);
 		ZALNETOR.Vcl.Units.pZALNETORPeCst.Initialization();
 	}
 	public static void Initialization()
@@ -486,29 +493,29 @@ public sealed class pZALNETORStdItemPropertiesEditorDlg
 	static pZALNETORStdItemPropertiesEditorDlg()
 	{
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORStdItemPropertiesEditorDlg).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.Units.System).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.System.Unit).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Windows).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Messages).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Classes).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Controls).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Forms).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Dialogs).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.StdCtrls).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.ExtCtrls).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Messages.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Classes.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Controls.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Forms.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Dialogs.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.StdCtrls.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.ExtCtrls.Unit).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.Units.ZALNETORCustomComponent).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.Units.ZALNETORCustomContainer).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.Units.ZALNETORWave).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.Units.ZALNETORShSpinEdit).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Menus).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.ComCtrls).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.ToolWin).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Menus.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.ComCtrls.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.ToolWin.Unit).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.Units.ZALNETORImageList).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Consts).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.ExtDlgs).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Graphics).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.SysUtils).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Clipbrd).TypeHandle);
-		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Units.Types).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Consts.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.ExtDlgs.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Graphics.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.SysUtils.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Clipbrd.Unit).TypeHandle);
+		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Types.Unit).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.Units.ZALNETORGraphUtils).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.Units.ZALNETORExtDialogs).TypeHandle);
 		global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.Units.pZALNETORPeCst).TypeHandle);

@@ -3,9 +3,17 @@ namespace ZALNETOR.Vcl {
     using System.Drawing;
     using System.Runtime.InteropServices;
     using Borland.Vcl;
-    using Borland.Vcl.Units;
+    using Borland.Vcl.ComCtrls;
+    using Borland.Vcl.Controls;
+    using Borland.Vcl.Dialogs;
+    using Borland.Vcl.ExtCtrls;
+    using Borland.Vcl.ExtDlgs;
+    using Borland.Vcl.Forms;
+    using Borland.Vcl.Graphics;
+    using Borland.Vcl.Menus;
+    using Borland.Vcl.StdCtrls;
 
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg")]
     public class TLMDStdItemForm : TForm {
         private const ushort CF_TEXT = 1;
 
@@ -132,7 +140,7 @@ namespace ZALNETOR.Vcl {
                     OpenDialog.Options = TOpenOptions.ofFileMustExist | TOpenOptions.ofHideReadOnly;
                     if (OpenDialog.Execute()) {
                         this.Ani.FileName = OpenDialog.FileName;
-                        ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piAVI, SysUtils.ExtractFilePath(OpenDialog.FileName));
+                        ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piAVI, Borland.Vcl.SysUtils.Unit.ExtractFilePath(OpenDialog.FileName));
                     }
                 } finally {
                     OpenDialog.Free();
@@ -147,12 +155,12 @@ namespace ZALNETOR.Vcl {
                 try {
                     OpenDialog2.DefaultExt = "*";
                     OpenDialog2.FileName = ("*." + OpenDialog2.DefaultExt);
-                    OpenDialog2.Filter = Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:SDefaultFilter");
+                    OpenDialog2.Filter = Borland.Delphi.System.Unit.LoadResString(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:SDefaultFilter");
                     OpenDialog2.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piGeneric);
                     OpenDialog2.Options = TOpenOptions.ofFileMustExist | TOpenOptions.ofHideReadOnly;
                     if (OpenDialog2.Execute()) {
                         this.dimlabelg.Caption = OpenDialog2.FileName;
-                        ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piGeneric, SysUtils.ExtractFilePath(OpenDialog2.FileName));
+                        ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piGeneric, Borland.Vcl.SysUtils.Unit.ExtractFilePath(OpenDialog2.FileName));
                     }
                 } finally {
                     OpenDialog2.Free();
@@ -161,18 +169,18 @@ namespace ZALNETOR.Vcl {
             if ((object.Equals(Sender, this.btnbChange))) {
                 TOpenPictureDialog PictureDialog = new TOpenPictureDialog((System.ComponentModel.Component) null);
                 try {
-                    PictureDialog.DefaultExt = Borland.Vcl.Units.Graphics.GraphicExtension(TBitmap.MetaTBitmap.Instance);
+                    PictureDialog.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(TBitmap.MetaTBitmap.Instance);
                     PictureDialog.FileName = ("*." + PictureDialog.DefaultExt);
-                    PictureDialog.Filter = Borland.Vcl.Units.Graphics.GraphicFilter(TBitmap.MetaTBitmap.Instance);
+                    PictureDialog.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(TBitmap.MetaTBitmap.Instance);
                     PictureDialog.Options = TOpenOptions.ofFileMustExist | TOpenOptions.ofHideReadOnly;
                     PictureDialog.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
                     if (PictureDialog.Execute()) {
                         this.img.Picture.Bitmap.LoadFromFile(PictureDialog.FileName);
-                        ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(PictureDialog.FileName));
+                        ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(PictureDialog.FileName));
                     }
                     // The size caption is refreshed even when the dialog is cancelled, so it
                     // always shows the current picture's size.
-                    this.dimLabel.Caption = (("(" + SysUtils.IntToStr(this.img.Picture.Bitmap.Width)) + ("x" + (SysUtils.IntToStr(this.img.Picture.Bitmap.Height) + ")")));
+                    this.dimLabel.Caption = (("(" + Borland.Vcl.SysUtils.Unit.IntToStr(this.img.Picture.Bitmap.Width)) + ("x" + (Borland.Vcl.SysUtils.Unit.IntToStr(this.img.Picture.Bitmap.Height) + ")")));
                 } finally {
                     PictureDialog.Free();
                 }
@@ -186,7 +194,7 @@ namespace ZALNETOR.Vcl {
                     WAVOpen.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piWave);
                     if (WAVOpen.Execute()) {
                         this.cWave.LoadFromFile(WAVOpen.FileName);
-                        ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piWave, SysUtils.ExtractFilePath(WAVOpen.FileName));
+                        ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piWave, Borland.Vcl.SysUtils.Unit.ExtractFilePath(WAVOpen.FileName));
                     }
                     // Labels are refreshed after the dialog closes whether or not a file was
                     // loaded.
@@ -203,7 +211,7 @@ namespace ZALNETOR.Vcl {
                     WAVSave.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piWave);
                     if (WAVSave.Execute()) {
                         this.cWave.SaveToFile(WAVSave.FileName);
-                        ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piWave, SysUtils.ExtractFilePath(WAVSave.FileName));
+                        ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piWave, Borland.Vcl.SysUtils.Unit.ExtractFilePath(WAVSave.FileName));
                     }
                     this.SetLabels();
                 } finally {
@@ -228,7 +236,7 @@ namespace ZALNETOR.Vcl {
                     OpenDialog3.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piText);
                     if (OpenDialog3.Execute()) {
                         this.Editor.Lines.LoadFromFile(OpenDialog3.FileName);
-                        ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piText, SysUtils.ExtractFilePath(OpenDialog3.FileName));
+                        ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piText, Borland.Vcl.SysUtils.Unit.ExtractFilePath(OpenDialog3.FileName));
                     }
                     this.SetLabels();
                 } finally {
@@ -245,7 +253,7 @@ namespace ZALNETOR.Vcl {
                     SaveDialog.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piText);
                     if (SaveDialog.Execute()) {
                         this.Editor.Lines.SaveToFile(SaveDialog.FileName);
-                        ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piText, SysUtils.ExtractFilePath(SaveDialog.FileName));
+                        ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piText, Borland.Vcl.SysUtils.Unit.ExtractFilePath(SaveDialog.FileName));
                     }
                     this.SetLabels();
                 } finally {
@@ -255,9 +263,9 @@ namespace ZALNETOR.Vcl {
             if ((object.Equals(Sender, this.ZALNETORButton1))) {
                 TOpenPictureDialog PictureDialog2 = new TOpenPictureDialog((System.ComponentModel.Component) null);
                 try {
-                    PictureDialog2.DefaultExt = Borland.Vcl.Units.Graphics.GraphicExtension(TBitmap.MetaTBitmap.Instance);
+                    PictureDialog2.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(TBitmap.MetaTBitmap.Instance);
                     PictureDialog2.FileName = ("*." + PictureDialog2.DefaultExt);
-                    PictureDialog2.Filter = Borland.Vcl.Units.Graphics.GraphicFilter(TBitmap.MetaTBitmap.Instance);
+                    PictureDialog2.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(TBitmap.MetaTBitmap.Instance);
                     PictureDialog2.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
                     if (PictureDialog2.Execute()) {
                         // The picture is loaded only to read its size into the width and height
@@ -268,7 +276,7 @@ namespace ZALNETOR.Vcl {
                             // Width goes to ed2 and height to ed1.
                             this.ed2.Value = Bmp.Width;
                             this.ed1.Value = Bmp.Height;
-                            ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(PictureDialog2.FileName));
+                            ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(PictureDialog2.FileName));
                         } finally {
                             Bmp.Free();
                         }
@@ -309,12 +317,12 @@ namespace ZALNETOR.Vcl {
             // after destruction.
             if ((this.cWave != null)) {
                 tempobj = this.cWave;
-                SysUtils.FreeAndNil(ref tempobj);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tempobj);
                 this.cWave = tempobj as TLMDWave;
             }
             if ((this.ImageListItem != null)) {
                 tempobj = this.ImageListItem;
-                SysUtils.FreeAndNil(ref tempobj);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tempobj);
                 this.ImageListItem = tempobj as TLMDImageListItem;
             }
         }
@@ -323,7 +331,7 @@ namespace ZALNETOR.Vcl {
         {
             // The menu item's Tag picks the action: 0 cut, 1 copy, 2 paste, 3 delete, 4 select
             // all; any other tag does nothing.
-            switch ((int) Borland.Vcl.TComponentHelper.get_Tag(Sender as System.ComponentModel.Component)) {
+            switch ((int) Borland.Vcl.Classes.TComponentHelper.get_Tag(Sender as System.ComponentModel.Component)) {
                 case 0:
                     this.Editor.CutToClipboard();
                     break;
@@ -345,7 +353,7 @@ namespace ZALNETOR.Vcl {
         public void editmenuPopup(Object Sender)
         {
             // Paste is offered only while the clipboard holds plain text.
-            this.Paste1.Enabled = Borland.Vcl.Units.Clipbrd.Clipboard().HasFormat(CF_TEXT);
+            this.Paste1.Enabled = Borland.Vcl.Clipbrd.Unit.Clipboard().HasFormat(CF_TEXT);
             bool tempbool;
             // Cut, Copy and Delete need a non-empty selection.
             tempbool = (this.Editor.SelLength > 0);
@@ -400,10 +408,10 @@ namespace ZALNETOR.Vcl {
                             // Each frame is grabbed from the screen at the control's client
                             // origin, so the animation must be visible and uncovered while
                             // converting; anything drawn over it ends up in the image list.
-                            ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpFromDesktop(Bmp, Types.Bounds(animate.ClientOrigin.X, animate.ClientOrigin.Y, animate.FrameWidth, animate.FrameHeight));
+                            ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpFromDesktop(Bmp, Borland.Vcl.Types.Unit.Bounds(animate.ClientOrigin.X, animate.ClientOrigin.Y, animate.FrameWidth, animate.FrameHeight));
                             // Lets the animation repaint after StartFrame changes, so the screen
                             // grab below captures the new frame and not the one shown before.
-                            Borland.Vcl.Units.Forms.Application.ProcessMessages();
+                            Borland.Vcl.Forms.Unit.Application.ProcessMessages();
                             this.ImageListItem.Add(Bmp, (TBitmap) null);
                             ++i;
                         } while ((i != tempint));
@@ -414,7 +422,7 @@ namespace ZALNETOR.Vcl {
             }
             // Reports the count held by the image list, which equals the number of frames captured
             // in this run.
-            this.lblframes.Caption = SysUtils.Format("%d frame(s)", new object[] {
+            this.lblframes.Caption = Borland.Vcl.SysUtils.Unit.Format("%d frame(s)", new object[] {
                         this.ImageListItem.Count});
         }
 
@@ -433,7 +441,7 @@ namespace ZALNETOR.Vcl {
                 TLMDWave w = this.cWave;
                 // An empty wave shows a placeholder format text and dashes for every detail.
                 if (w.Empty) {
-                    this.format.Caption = Borland.Delphi.Units.System.LoadResString(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCst), "ZALNETOR.Vcl.pZALNETORPeCst:IDS_NOWAVESELECTED");
+                    this.format.Caption = Borland.Delphi.System.Unit.LoadResString(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCst), "ZALNETOR.Vcl.pZALNETORPeCst:IDS_NOWAVESELECTED");
                     this.samplerate.Caption = "---";
                     this.size.Caption = "---";
                     this.bits.Caption = "---";
@@ -445,7 +453,7 @@ namespace ZALNETOR.Vcl {
                     if ((x == TLMDWaveFormat.wfPCMWave)) {
                         this.format.Caption = "PCM-Wave";
                     } else {
-                        this.format.Caption = Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:srUnknown");
+                        this.format.Caption = Borland.Delphi.System.Unit.LoadResString(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srUnknown");
                     }
                     switch (w.ChannelMode) {
                         case TLMDChannelMode.TLMDMono:
@@ -457,18 +465,18 @@ namespace ZALNETOR.Vcl {
                         // An unrecognised channel mode overwrites the format caption with the
                         // unknown text and leaves the channel caption as it was.
                         default:
-                            this.format.Caption = Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:srUnknown");
+                            this.format.Caption = Borland.Delphi.System.Unit.LoadResString(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srUnknown");
                             break;
                     }
-                    this.samplerate.Caption = (SysUtils.IntToStr(w.SampleRate) + " Hz");
-                    this.size.Caption = (SysUtils.IntToStr(w.Size) + " Bytes");
-                    this.bits.Caption = (SysUtils.IntToStr(w.Bits) + " Bit");
+                    this.samplerate.Caption = (Borland.Vcl.SysUtils.Unit.IntToStr(w.SampleRate) + " Hz");
+                    this.size.Caption = (Borland.Vcl.SysUtils.Unit.IntToStr(w.Size) + " Bytes");
+                    this.bits.Caption = (Borland.Vcl.SysUtils.Unit.IntToStr(w.Bits) + " Bit");
                 }
             }
             // The line count is refreshed only while the string list page is active, which is
             // where the editor's changes call this method.
             if ((string.CompareOrdinal(this.nb.ActivePage, "StringList") == 0)) {
-                this.l.Caption = SysUtils.IntToStr(this.Editor.Lines.Count);
+                this.l.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(this.Editor.Lines.Count);
             }
         }
         static TLMDStdItemForm() {
@@ -480,8 +488,8 @@ namespace ZALNETOR.Vcl {
         public TLMDStdItemForm(System.ComponentModel.Component AOwner) : 
                 base(AOwner) {
         }
-        [Borland.Delphi.TIdentifier("CreateNew")]
-        public TLMDStdItemForm(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(Borland.Vcl.TCustomForm.TFormErrorMode.bfwError)] TCustomForm.TFormErrorMode w) : 
+        [Borland.Delphi.System.TIdentifier("CreateNew")]
+        public TLMDStdItemForm(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(Borland.Vcl.Forms.TCustomForm.TFormErrorMode.bfwError)] TCustomForm.TFormErrorMode w) : 
                 base(AOwner, Dummy, w) {
         }
     }

@@ -4,7 +4,12 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Design;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Dialogs;
 using ZALNETOR.Vcl.Units;
 namespace ZALNETOR.Vcl
 {
@@ -27,8 +32,8 @@ namespace ZALNETOR.Vcl
             d = new TOpenDialog((System.ComponentModel.Component) null);
             try
             {
-                d.Filter = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(pZALNETORPeCst), "ZALNETOR.Vcl.pZALNETORPeCst:IDS_HELPFILTER");
-                d.Title = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(pZALNETORPeCst), "ZALNETOR.Vcl.pZALNETORPeCst:IDS_HELPTITLE");
+                d.Filter = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(pZALNETORPeCst), "ZALNETOR.Vcl.pZALNETORPeCst:IDS_HELPFILTER");
+                d.Title = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(pZALNETORPeCst), "ZALNETOR.Vcl.pZALNETORPeCst:IDS_HELPTITLE");
                 // The chosen path and file must already exist, so only an existing help file can
                 // be assigned.
                 d.Options = TOpenOptions.ofHideReadOnly | TOpenOptions.ofExtensionDifferent | TOpenOptions.ofPathMustExist | TOpenOptions.ofFileMustExist;
@@ -95,11 +100,11 @@ namespace ZALNETOR.Vcl
         {
             // The global list names are tested before the base lookup, so these two names always
             // resolve to the shared container lists and never to a component.
-            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Value, ZALNETORCont.ZALNETOR_ICGLOBALBML) == 0)
+            if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Value, ZALNETORCont.ZALNETOR_ICGLOBALBML) == 0)
             {
                 this.SetObjValue(ZALNETORCont.ZALNETORContainer.BitmapList);
             }
-            else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Value, ZALNETORCont.ZALNETOR_ICGLOBALIML) == 0)
+            else if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Value, ZALNETORCont.ZALNETOR_ICGLOBALIML) == 0)
             {
                 this.SetObjValue(ZALNETORCont.ZALNETORContainer.ImageList);
             }
@@ -146,7 +151,7 @@ namespace ZALNETOR.Vcl
 
         public override void SetValue([In] string Value)
         {
-            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Value, ZALNETORCont.ZALNETOR_ICGLOBALIML) == 0)
+            if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Value, ZALNETORCont.ZALNETOR_ICGLOBALIML) == 0)
             {
                 this.SetObjValue(ZALNETORCont.ZALNETORContainer.ImageList);
             }
@@ -222,7 +227,7 @@ namespace ZALNETOR.Vcl
             // index 1 runs the dialog as a preview.
             if (Index == 0)
             {
-                ZALNETORTaskDialogDsgn.ZALNETORTaskDialogDesigner = new TLMDTaskDialogDesigner(Forms.Application);
+                ZALNETORTaskDialogDsgn.ZALNETORTaskDialogDesigner = new TLMDTaskDialogDesigner(Borland.Vcl.Forms.Unit.Application);
                 try
                 {
                     ZALNETORTaskDialogDsgn.ZALNETORTaskDialogDesigner.TaskDialog = this.Component as TLMDTaskDialog;
@@ -242,7 +247,7 @@ namespace ZALNETOR.Vcl
                     // goes through this local and is written back. The field then holds null and
                     // no stale reference to the freed form is left behind.
                     object designerObj = ZALNETORTaskDialogDsgn.ZALNETORTaskDialogDesigner;
-                    SysUtils.FreeAndNil(ref designerObj);
+                    Borland.Vcl.SysUtils.Unit.FreeAndNil(ref designerObj);
                     ZALNETORTaskDialogDsgn.ZALNETORTaskDialogDesigner = designerObj as TLMDTaskDialogDesigner;
                 }
             }

@@ -1,6 +1,9 @@
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Design;
+using Borland.Delphi.System;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

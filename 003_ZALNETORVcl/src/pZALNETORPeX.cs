@@ -4,6 +4,9 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Design;
+using Borland.Delphi.System;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
 
 
 namespace ZALNETOR.Vcl

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Management;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl
 {

@@ -1,7 +1,6 @@
 namespace ZALNETOR.Vcl
 {
 	using Borland.Vcl;
-	using Borland.Vcl.Units;
 	using ZALNETOR.Vcl.Units;
 	using System;
 	using System.ComponentModel;
@@ -11,11 +10,12 @@ namespace ZALNETOR.Vcl
 	using System.Security;
 	using System.Security.Permissions;
 	using Borland.Delphi;
+	using Borland.Delphi.System;
 	
 	/// <summary>
 	///      Scroll bar
 	/// </summary>
-	[Borland.Delphi.TUnitName("ZALNETOR.Vcl.LMDSBar")]
+	[Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.LMDSBar")]
 	public class TLMDScrollBar 
 		: ZALNETOR.Vcl.TLMDCustomBevelPanel
 	{
@@ -39,8 +39,8 @@ namespace ZALNETOR.Vcl
 		internal TLMDThumbMode FThumbMode;
 		
 		internal ZALNETOR.Vcl.TLMDBackStyle FBackStyle;
-		internal Borland.Vcl.TScrollEvent FOnScroll;
-		internal Borland.Vcl.TCursor FThumbCursor;
+		internal Borland.Vcl.StdCtrls.TScrollEvent FOnScroll;
+		internal Borland.Vcl.Controls.TCursor FThumbCursor;
 		internal ZALNETOR.Vcl.TLMDBevel FThumbBevel;
 		internal bool FThumbFlat;
 		internal bool FAllowMousePos;
@@ -51,12 +51,12 @@ namespace ZALNETOR.Vcl
 		internal ZALNETOR.Vcl.TLMDSpinButton FBtn1;
 		internal ZALNETOR.Vcl.TLMDSpinButton FBtn2;
 		
-		internal Borland.Vcl.TRect FPaintRect;
-		internal Borland.Vcl.TBitmap FB;
+		internal Borland.Vcl.Types.TRect FPaintRect;
+		internal Borland.Vcl.Graphics.TBitmap FB;
 		internal bool FMoveThumb;
 		internal int FTrackLength;
-		internal Borland.Vcl.TPoint FMousePos;
-		internal Borland.Vcl.TColor FThumbColor;
+		internal Borland.Vcl.Types.TPoint FMousePos;
+		internal Borland.Vcl.Graphics.TColor FThumbColor;
 		internal bool FUseGlobalTimer;
 		internal bool FHideFocus;
 		/// <summary>
@@ -76,7 +76,7 @@ namespace ZALNETOR.Vcl
 				// Only when editing in the designer, and not while loading, are width and height
 				// swapped. This lets a newly flipped bar keep its shape, while streamed sizes stay
 				// as stored.
-				if ( (((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & 16/*csDesigning*/) != 0) && (((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & 1/*csLoading*/) == 0) )
+				if ( (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 16/*csDesigning*/) != 0) && (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 1/*csLoading*/) == 0) )
 				{
 					int lv = Width;
 					Width = Height;
@@ -89,7 +89,7 @@ namespace ZALNETOR.Vcl
 					RefreshBackground();
 				}
 				SetButtons();
-				if ( (((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & 16/*csDesigning*/) != 0) && (((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & 1/*csLoading*/) == 0) )
+				if ( (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 16/*csDesigning*/) != 0) && (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 1/*csLoading*/) == 0) )
 				{
 					Invalidate();
 				}
@@ -232,7 +232,7 @@ namespace ZALNETOR.Vcl
 			SetButtons();
 		}
 		
-		internal void SetColor(Borland.Vcl.TColor aValue)
+		internal void SetColor(Borland.Vcl.Graphics.TColor aValue)
 		{
 			if ( aValue != FThumbColor )
 			{
@@ -252,26 +252,26 @@ namespace ZALNETOR.Vcl
 			}
 		}
 		
-		internal void DoThumbMouseDown(object Sender, Borland.Vcl.TMouseButton Button,
-		                               Borland.Vcl.TShiftState Shift, int X, int Y)
+		internal void DoThumbMouseDown(object Sender, Borland.Vcl.Controls.TMouseButton Button,
+		                               Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
 		{
 			// Dragging starts only on a left press and only when AllowMousePos is set. Otherwise
 			// the thumb does not follow the mouse.
-			if ( ( Button == Borland.Vcl.TMouseButton.mbLeft ) && ( FAllowMousePos ) )
+			if ( ( Button == Borland.Vcl.Controls.TMouseButton.mbLeft ) && ( FAllowMousePos ) )
 			{
 				FMoveThumb = true;
 				// The press point is stored in this control's coordinates, adding the thumb's
 				// offset, because MouseMove compares it with coordinates already shifted the same
 				// way.
-				FMousePos = Borland.Vcl.Units.Types.Point(FBtnS.Left+X, FBtnS.Top+Y);
+				FMousePos = Borland.Vcl.Types.Unit.Point(FBtnS.Left+X, FBtnS.Top+Y);
 			}
 			base.MouseDown(Button, Shift, X, Y);
 		}
 		
-		internal void DoThumbMouseUp(object Sender, Borland.Vcl.TMouseButton Button,
-		                             Borland.Vcl.TShiftState Shift, int X, int Y)
+		internal void DoThumbMouseUp(object Sender, Borland.Vcl.Controls.TMouseButton Button,
+		                             Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
 		{
-			if ( Button == Borland.Vcl.TMouseButton.mbLeft )
+			if ( Button == Borland.Vcl.Controls.TMouseButton.mbLeft )
 			{
 				FMoveThumb = false;
 			}
@@ -279,7 +279,7 @@ namespace ZALNETOR.Vcl
 		}
 		
 		
-		internal void DoThumbMouseMove(object Sender, Borland.Vcl.TShiftState Shift, int X,
+		internal void DoThumbMouseMove(object Sender, Borland.Vcl.Classes.TShiftState Shift, int X,
 		                               int Y)
 		{
 			// Thumb events arrive in thumb coordinates. They are shifted into this control's space
@@ -293,7 +293,7 @@ namespace ZALNETOR.Vcl
 		/// Some internal routines
 		/// </summary>
 		[MessageMethod(0xB00C/*CM_ENABLEDCHANGED*/)]
-		public virtual void CMEnabledChanged(ref Borland.Vcl.TMessage Msg)
+		public virtual void CMEnabledChanged(ref Borland.Vcl.Messages.TMessage Msg)
 		{
 			base.CMEnabledChanged(ref Msg);
 			// When disabled, the thumb is hidden rather than disabled, while both arrow buttons
@@ -304,11 +304,11 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[MessageMethod(0x7/*WM_SETFOCUS*/)]
-		public virtual void WMSetFocus(ref Borland.Vcl.TWMSetFocus Msg)
+		public virtual void WMSetFocus(ref Borland.Vcl.Messages.TWMSetFocus Msg)
 		{
 			// Focus is ignored while loading or when CanBeFocused is off. Only then is the thumb
 			// marked as entered.
-			if ( (((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & 1/*csLoading*/) == 0) && (CanBeFocused) )
+			if ( (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 1/*csLoading*/) == 0) && (CanBeFocused) )
 			{
 				base.WMSETFOCUS(ref Msg);
 				ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORSetProperty(FBtnS, "Entered", true);
@@ -317,7 +317,7 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[MessageMethod(0x8/*WM_KILLFOCUS*/)]
-		public virtual void WMKillFocus(ref Borland.Vcl.TWMKillFocus Msg)
+		public virtual void WMKillFocus(ref Borland.Vcl.Messages.TWMKillFocus Msg)
 		{
 			// The caret is destroyed before the base handler runs, so no caret remains on an
 			// unfocused bar.
@@ -327,7 +327,7 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[MessageMethod(0x100/*WM_KEYDOWN*/)]
-		public virtual void WMKeyDown(ref Borland.Vcl.TWMKey Msg)
+		public virtual void WMKeyDown(ref Borland.Vcl.Messages.TWMKey Msg)
 		{
 			base.WMKeyDown(ref Msg);
 			
@@ -336,12 +336,12 @@ namespace ZALNETOR.Vcl
 				case 33/*VK_PRIOR*/ :
 					Position = FPosition-FLarge;
 					if ( FOnScroll != null )
-						FOnScroll(this, Borland.Vcl.TScrollCode.scPageUp, ref FPosition);
+						FOnScroll(this, Borland.Vcl.StdCtrls.TScrollCode.scPageUp, ref FPosition);
 					break;
 				case 34/*VK_NEXT*/ :
 					Position = FPosition+FLarge;
 					if ( FOnScroll != null )
-						FOnScroll(this, Borland.Vcl.TScrollCode.scPageDown, ref FPosition);
+						FOnScroll(this, Borland.Vcl.StdCtrls.TScrollCode.scPageDown, ref FPosition);
 					break;
 				case 37/*VK_LEFT*/ :
 				case 38/*VK_UP*/ :
@@ -360,11 +360,11 @@ namespace ZALNETOR.Vcl
 			{
 				if ( FPosition == FMin )
 				{
-					ExecuteEvent(Borland.Vcl.TScrollCode.scTop);
+					ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scTop);
 				}
 				if ( FPosition == FMax )
 				{
-					ExecuteEvent(Borland.Vcl.TScrollCode.scBottom);
+					ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scBottom);
 				}
 			}
 		}
@@ -375,7 +375,7 @@ namespace ZALNETOR.Vcl
 		{
 			// Each timer tick replays a left press at the last known mouse point, which repeats
 			// the page step while the button is held over the track.
-			MouseDown(Borland.Vcl.TMouseButton.mbLeft, (Borland.Vcl.TShiftState)0, MX, MY);
+			MouseDown(Borland.Vcl.Controls.TMouseButton.mbLeft, (Borland.Vcl.Classes.TShiftState)0, MX, MY);
 		}
 		
 		protected internal override void DoThemeChanged()
@@ -391,19 +391,19 @@ namespace ZALNETOR.Vcl
 			base.DoThemeChanged();
 		}
 		
-		protected internal void ExecuteEvent(Borland.Vcl.TScrollCode @event)
+		protected internal void ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode @event)
 		{
 			if ( FOnScroll != null )
 			{
 				// Every reported step is followed at once by an end-of-scroll notification sent
 				// first, so handlers always receive the pair in that order.
-				FOnScroll(this, Borland.Vcl.TScrollCode.scEndScroll, ref FPosition);
+				FOnScroll(this, Borland.Vcl.StdCtrls.TScrollCode.scEndScroll, ref FPosition);
 				FOnScroll(this, @event, ref FPosition);
 			}
 		}
 		
-		protected internal override void MouseDown(Borland.Vcl.TMouseButton Button,
-		                                           Borland.Vcl.TShiftState Shift, int X, int Y)
+		protected internal override void MouseDown(Borland.Vcl.Controls.TMouseButton Button,
+		                                           Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
 		{
 			ai black = default(ai);
 			black.FBlackSpace = false;
@@ -417,7 +417,7 @@ namespace ZALNETOR.Vcl
 				}
 			}
 			base.MouseDown(Button, Shift, X, Y);
-			if ( Button == Borland.Vcl.TMouseButton.mbLeft )
+			if ( Button == Borland.Vcl.Controls.TMouseButton.mbLeft )
 			{
 				// The timer is created before the page step runs, so holding the button keeps
 				// stepping until MouseUp removes it.
@@ -429,13 +429,13 @@ namespace ZALNETOR.Vcl
 						{
 							Paint_Black(this, ref black, FPaintRect.Left, FPaintRect.Top+FButtonWidth, FPaintRect.Right, FBtnS.Top);
 							Position = FPosition-FLarge;
-							ExecuteEvent(Borland.Vcl.TScrollCode.scPageUp);
+							ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scPageUp);
 						}
 						else if ( Y > FBtnS.Top+FBtnS.Height )
 						{
 							Paint_Black(this, ref black, FPaintRect.Left, FBtnS.Top+FBtnS.Height, FPaintRect.Right, FPaintRect.Bottom-FButtonWidth);
 							Position = FPosition+FLarge;
-							ExecuteEvent(Borland.Vcl.TScrollCode.scPageDown);
+							ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scPageDown);
 						}
 						break;
 					case TLMDScrollBarKind.skHorizontal :
@@ -443,13 +443,13 @@ namespace ZALNETOR.Vcl
 						{
 							Paint_Black(this, ref black, FPaintRect.Left+FButtonWidth, FPaintRect.Top, FBtnS.Left, FPaintRect.Bottom);
 							Position = FPosition-FLarge;
-							ExecuteEvent(Borland.Vcl.TScrollCode.scPageUp);
+							ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scPageUp);
 						}
 						else if ( X > FBtnS.Left+FBtnS.Width )
 						{
 							Paint_Black(this, ref black, FBtnS.Left+FBtnS.Width, FPaintRect.Top, FPaintRect.Right-FButtonWidth, FPaintRect.Bottom);
 							Position = FPosition+FLarge;
-							ExecuteEvent(Borland.Vcl.TScrollCode.scPageDown);
+							ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scPageDown);
 						}
 						break;
 				}
@@ -466,14 +466,14 @@ namespace ZALNETOR.Vcl
 			CheckBounds();
 		}
 		
-		protected internal override void MouseUp(Borland.Vcl.TMouseButton Button,
-		                                         Borland.Vcl.TShiftState Shift, int X, int Y)
+		protected internal override void MouseUp(Borland.Vcl.Controls.TMouseButton Button,
+		                                         Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
 		{
 			base.MouseUp(Button, Shift, X, Y);
 			RemoveTimer();
 		}
 		
-		protected internal override void MouseMove(Borland.Vcl.TShiftState Shift, int X, int Y)
+		protected internal override void MouseMove(Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
 		{
 			
 			double GP, GP2;
@@ -549,20 +549,20 @@ namespace ZALNETOR.Vcl
 				// A track event is sent for each drag move even when the rounded step is zero.
 				if ( FOnScroll != null )
 				{
-					FOnScroll(this, Borland.Vcl.TScrollCode.scTrack, ref FPosition);
+					FOnScroll(this, Borland.Vcl.StdCtrls.TScrollCode.scTrack, ref FPosition);
 				}
 				
 				// The anchor moves to the current point after each step, so the next move is
 				// measured from here and not from where the drag began.
-				FMousePos = Borland.Vcl.Units.Types.Point(X, Y);
+				FMousePos = Borland.Vcl.Types.Unit.Point(X, Y);
 				if ( FPosition == FMin )
 				{
-					ExecuteEvent(Borland.Vcl.TScrollCode.scTop);
+					ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scTop);
 					
 				}
 				if ( FPosition == FMax )
 				{
-					ExecuteEvent(Borland.Vcl.TScrollCode.scBottom);
+					ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scBottom);
 				}
 			}
 		}
@@ -586,7 +586,7 @@ namespace ZALNETOR.Vcl
 		
 		protected internal void RefreshBackground()
 		{
-			Borland.Vcl.TRect r;
+			Borland.Vcl.Types.TRect r;
 			int lv;
 			
 			// Theme drawing needs the parent's window handle, so nothing is redrawn before the
@@ -595,7 +595,7 @@ namespace ZALNETOR.Vcl
 			{
 				FB.Width = Width;
 				FB.Height = Height;
-				r = Borland.Vcl.Units.Types.Rect(0, 0, FB.Width, FB.Height);
+				r = Borland.Vcl.Types.Unit.Rect(0, 0, FB.Width, FB.Height);
 				// The themed part index differs for the two orientations. FB is redrawn at the
 				// full control size.
 				if ( FKind == TLMDScrollBarKind.skVertical )
@@ -630,7 +630,7 @@ namespace ZALNETOR.Vcl
 			if ( FPosition != FMax )
 			{
 				Position = FPosition+FSmall;
-				ExecuteEvent(Borland.Vcl.TScrollCode.scLineDown);
+				ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scLineDown);
 			}
 		}
 		
@@ -647,21 +647,21 @@ namespace ZALNETOR.Vcl
 			if ( FPosition != FMin )
 			{
 				Position = FPosition-FSmall;
-				ExecuteEvent(Borland.Vcl.TScrollCode.scLineUp);
+				ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scLineUp);
 			}
 		}
 		
-		protected internal void DoSpinBtnMouseUp(object Sender, Borland.Vcl.TMouseButton Button,
-		                                         Borland.Vcl.TShiftState Shift, int X, int Y)
+		protected internal void DoSpinBtnMouseUp(object Sender, Borland.Vcl.Controls.TMouseButton Button,
+		                                         Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
 		{
 			// Pressing or releasing an arrow button rechecks both limits, reporting top or bottom
 			// when reached.
 			CheckBounds();
-			base.MouseUp((Borland.Vcl.TMouseButton)(Button), Shift, X, Y);
+			base.MouseUp((Borland.Vcl.Controls.TMouseButton)(Button), Shift, X, Y);
 		}
 		
-		protected internal void DoSpinBtnMouseDown(object Sender, Borland.Vcl.TMouseButton Button,
-		                                           Borland.Vcl.TShiftState Shift, int X, int Y)
+		protected internal void DoSpinBtnMouseDown(object Sender, Borland.Vcl.Controls.TMouseButton Button,
+		                                           Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
 		{
 			CheckBounds();
 			base.MouseDown(Button, Shift, X, Y);
@@ -673,11 +673,11 @@ namespace ZALNETOR.Vcl
 		{
 			if ( FPosition == FMin )
 			{
-				ExecuteEvent(Borland.Vcl.TScrollCode.scTop);
+				ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scTop);
 			}
 			if ( FPosition == FMax )
 			{
-				ExecuteEvent(Borland.Vcl.TScrollCode.scBottom);
+				ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scBottom);
 			}
 		}
 		
@@ -687,7 +687,7 @@ namespace ZALNETOR.Vcl
 			{
 				// At most one timer exists at a time, so repeated presses while one is already
 				// running do not stack extra timers.
-				FTimerId = new ZALNETOR.Vcl.TLMDTimer(100, new Borland.Vcl.TNotifyEvent(DoTimerEvent), true, FUseGlobalTimer);
+				FTimerId = new ZALNETOR.Vcl.TLMDTimer(100, new Borland.Vcl.Classes.TNotifyEvent(DoTimerEvent), true, FUseGlobalTimer);
 			}
 		}
 		
@@ -700,7 +700,7 @@ namespace ZALNETOR.Vcl
 			{
 				FTimerId.Enabled = false;
 				tmp000003 = FTimerId;
-				SysUtils.FreeAndNil(ref tmp000003);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tmp000003);
 				FTimerId = tmp000003 as TLMDTimer;
 			}
 		}
@@ -772,7 +772,7 @@ namespace ZALNETOR.Vcl
 		{
 			// The bar accepts no child controls from the designer and does not paint its parent's
 			// background. It declares itself opaque because Paint fills the whole area.
-			ControlStyle = (Borland.Vcl.TControlStyle)(((uint)(ControlStyle) & ~
+			ControlStyle = (Borland.Vcl.Controls.TControlStyle)(((uint)(ControlStyle) & ~
 			                                            (uint)(1 /* csAcceptsControls */ + 262144
 			                                             /* csParentBackground */)) | 64/* csOpaque */);
 			TabStop = true;
@@ -781,7 +781,7 @@ namespace ZALNETOR.Vcl
 			FKind = TLMDScrollBarKind.skHorizontal;
 			FThumbLength = 16;
 			FThumbMode = TLMDThumbMode.tmFixed;
-			FThumbCursor = (Borland.Vcl.TCursor)(0);
+			FThumbCursor = (Borland.Vcl.Controls.TCursor)(0);
 			FMin = 0;
 			FMax = 100;
 			FSmall = 1;
@@ -789,14 +789,14 @@ namespace ZALNETOR.Vcl
 			FPosition = 0;
 			FMoveThumb = false;
 			FThumbFlat = false;
-			FThumbColor = unchecked((Borland.Vcl.TColor)(-16777201));
+			FThumbColor = unchecked((Borland.Vcl.Graphics.TColor)(-16777201));
 			FTrackLength = 100;
 			FCanBeFocused = true;
 			FBackStyle = ZALNETOR.Vcl.TLMDBackStyle.bsDefault;
 			FBack = new TLMDFillObject(null);
 			FBack.OnChange = GetChange;
 			FBack.Style = ZALNETOR.Vcl.TLMDFillStyle.fsTile;
-			FB = new Borland.Vcl.TBitmap();
+			FB = new Borland.Vcl.Graphics.TBitmap();
 			FB.Width = 8;
 			FB.Height = 8;
 			// This builds an 8x8 checker tile mixing the control colour with a fixed colour. The
@@ -810,7 +810,7 @@ namespace ZALNETOR.Vcl
 					{
 						if ( a%2 != 0 )
 						{
-							FB.Canvas.set_Pixels(a, b, (Borland.Vcl.TColor)(16777215));
+							FB.Canvas.set_Pixels(a, b, (Borland.Vcl.Graphics.TColor)(16777215));
 						}
 						else
 						{
@@ -828,7 +828,7 @@ namespace ZALNETOR.Vcl
 						}
 						else
 						{
-							FB.Canvas.set_Pixels(a, b, (Borland.Vcl.TColor)(16777215));
+							FB.Canvas.set_Pixels(a, b, (Borland.Vcl.Graphics.TColor)(16777215));
 						}
 					}
 				}
@@ -883,31 +883,31 @@ namespace ZALNETOR.Vcl
 				RemoveTimer();
 				object tmp000004;
 				tmp000004 = FThumbBevel;
-				SysUtils.FreeAndNil(ref tmp000004);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tmp000004);
 				FThumbBevel = tmp000004 as TLMDBevel;
 				object tmp000009;
 				tmp000009 = FCaret;
-				SysUtils.FreeAndNil(ref tmp000009);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tmp000009);
 				FCaret = tmp000009 as TLMDCaret;
 				object tmp000011;
 				tmp000011 = FBtnS;
-				SysUtils.FreeAndNil(ref tmp000011);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tmp000011);
 				FBtnS = tmp000011 as TLMDScrollBarThumb;
 				object tmp000012;
 				tmp000012 = FB;
-				SysUtils.FreeAndNil(ref tmp000012);
-				FB = tmp000012 as Borland.Vcl.TBitmap;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tmp000012);
+				FB = tmp000012 as Borland.Vcl.Graphics.TBitmap;
 				object tmp000013;
 				tmp000013 = FBtn2;
-				SysUtils.FreeAndNil(ref tmp000013);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tmp000013);
 				FBtn2 = tmp000013 as TLMDSpinButton;
 				object tmp000014;
 				tmp000014 = FBtn1;
-				SysUtils.FreeAndNil(ref tmp000014);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tmp000014);
 				FBtn1 = tmp000014 as TLMDSpinButton;
 				object tmp000015;
 				tmp000015 = FBack;
-				SysUtils.FreeAndNil(ref tmp000015);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tmp000015);
 				FBack = tmp000015 as TLMDFillObject;
 				base.Destroy();
 				Disposed_ = true;
@@ -967,11 +967,11 @@ namespace ZALNETOR.Vcl
 		
 		[System.ComponentModel.Browsable(true)]
 		[DefaultValue((short)0)]
-		public new Borland.Vcl.TAlign Align
+		public new Borland.Vcl.Controls.TAlign Align
 		{
 			get
 			{
-				Borland.Vcl.TAlign Result = base.Align;
+				Borland.Vcl.Controls.TAlign Result = base.Align;
 				return Result;
 			}
 			set
@@ -1023,12 +1023,12 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TColor Color
+		public new Borland.Vcl.Graphics.TColor Color
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			get
 			{
-				Borland.Vcl.TColor Result = base.Color;
+				Borland.Vcl.Graphics.TColor Result = base.Color;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1266,11 +1266,11 @@ namespace ZALNETOR.Vcl
 		
 		[System.ComponentModel.Browsable(true)]
 		[DefaultValue(-16777201)]
-		public Borland.Vcl.TColor ThumbColor
+		public Borland.Vcl.Graphics.TColor ThumbColor
 		{
 			get
 			{
-				Borland.Vcl.TColor Result = FThumbColor;
+				Borland.Vcl.Graphics.TColor Result = FThumbColor;
 				return Result;
 			}
 			set
@@ -1295,11 +1295,11 @@ namespace ZALNETOR.Vcl
 		
 		[DefaultValue((short)0)]
 		[Browsable(true)]
-		public Borland.Vcl.TCursor ThumbCursor
+		public Borland.Vcl.Controls.TCursor ThumbCursor
 		{
 			get
 			{
-				Borland.Vcl.TCursor Result = FThumbCursor;
+				Borland.Vcl.Controls.TCursor Result = FThumbCursor;
 				return Result;
 			}
 			set
@@ -1372,11 +1372,11 @@ namespace ZALNETOR.Vcl
 		
 		[System.ComponentModel.Browsable(true)]
 		[DefaultValue((short)(-1))]
-		public new Borland.Vcl.TTabOrder TabOrder
+		public new Borland.Vcl.Controls.TTabOrder TabOrder
 		{
 			get
 			{
-				Borland.Vcl.TTabOrder Result = base.TabOrder;
+				Borland.Vcl.Controls.TTabOrder Result = base.TabOrder;
 				return Result;
 			}
 			set
@@ -1489,11 +1489,11 @@ namespace ZALNETOR.Vcl
 		
 		[System.ComponentModel.DefaultValue((short)0)]
 		[System.ComponentModel.Browsable(true)]
-		public new Borland.Vcl.TCursor Cursor
+		public new Borland.Vcl.Controls.TCursor Cursor
 		{
 			get
 			{
-				Borland.Vcl.TCursor Result = base.Cursor;
+				Borland.Vcl.Controls.TCursor Result = base.Cursor;
 				return Result;
 			}
 			set
@@ -1504,11 +1504,11 @@ namespace ZALNETOR.Vcl
 		
 		[System.ComponentModel.Browsable(true)]
 		[DefaultValue((short)(-12))]
-		public new Borland.Vcl.TCursor DragCursor
+		public new Borland.Vcl.Controls.TCursor DragCursor
 		{
 			get
 			{
-				Borland.Vcl.TCursor Result = base.DragCursor;
+				Borland.Vcl.Controls.TCursor Result = base.DragCursor;
 				return Result;
 			}
 			set
@@ -1519,11 +1519,11 @@ namespace ZALNETOR.Vcl
 		
 		[Browsable(true)]
 		[DefaultValue((short)0)]
-		public new Borland.Vcl.TDragMode DragMode
+		public new Borland.Vcl.Controls.TDragMode DragMode
 		{
 			get
 			{
-				Borland.Vcl.TDragMode Result = base.DragMode;
+				Borland.Vcl.Controls.TDragMode Result = base.DragMode;
 				return Result;
 			}
 			set
@@ -1533,12 +1533,12 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.THelpContext HelpContext
+		public new Borland.Vcl.Classes.THelpContext HelpContext
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			get
 			{
-				Borland.Vcl.THelpContext Result = base.HelpContext;
+				Borland.Vcl.Classes.THelpContext Result = base.HelpContext;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1590,11 +1590,11 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[System.ComponentModel.Browsable(true)]
-		public new Borland.Vcl.TPopupMenu PopupMenu
+		public new Borland.Vcl.Menus.TPopupMenu PopupMenu
 		{
 			get
 			{
-				Borland.Vcl.TPopupMenu Result = base.PopupMenu;
+				Borland.Vcl.Menus.TPopupMenu Result = base.PopupMenu;
 				return Result;
 			}
 			set
@@ -1640,13 +1640,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TNotifyEvent OnEnter
+		public new Borland.Vcl.Classes.TNotifyEvent OnEnter
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TNotifyEvent Result = base.OnEnter;
+				Borland.Vcl.Classes.TNotifyEvent Result = base.OnEnter;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1658,13 +1658,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TNotifyEvent OnExit
+		public new Borland.Vcl.Classes.TNotifyEvent OnExit
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TNotifyEvent Result = base.OnExit;
+				Borland.Vcl.Classes.TNotifyEvent Result = base.OnExit;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1676,13 +1676,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TKeyEvent OnKeyDown
+		public new Borland.Vcl.Controls.TKeyEvent OnKeyDown
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TKeyEvent Result = base.OnKeyDown;
+				Borland.Vcl.Controls.TKeyEvent Result = base.OnKeyDown;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1694,13 +1694,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TKeyEvent OnKeyUp
+		public new Borland.Vcl.Controls.TKeyEvent OnKeyUp
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TKeyEvent Result = base.OnKeyUp;
+				Borland.Vcl.Controls.TKeyEvent Result = base.OnKeyUp;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1712,13 +1712,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TKeyPressEvent OnKeyPress
+		public new Borland.Vcl.Controls.TKeyPressEvent OnKeyPress
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TKeyPressEvent Result = base.OnKeyPress;
+				Borland.Vcl.Controls.TKeyPressEvent Result = base.OnKeyPress;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1730,13 +1730,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TMouseWheelEvent OnMouseWheel
+		public new Borland.Vcl.Controls.TMouseWheelEvent OnMouseWheel
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TMouseWheelEvent Result = base.OnMouseWheel;
+				Borland.Vcl.Controls.TMouseWheelEvent Result = base.OnMouseWheel;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1748,13 +1748,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TNotifyEvent OnMouseEnter
+		public new Borland.Vcl.Classes.TNotifyEvent OnMouseEnter
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TNotifyEvent Result = base.OnMouseEnter;
+				Borland.Vcl.Classes.TNotifyEvent Result = base.OnMouseEnter;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1766,13 +1766,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TNotifyEvent OnMouseExit
+		public new Borland.Vcl.Classes.TNotifyEvent OnMouseExit
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TNotifyEvent Result = base.OnMouseExit;
+				Borland.Vcl.Classes.TNotifyEvent Result = base.OnMouseExit;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1784,13 +1784,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TEndDragEvent OnEndDrag
+		public new Borland.Vcl.Controls.TEndDragEvent OnEndDrag
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TEndDragEvent Result = base.OnEndDrag;
+				Borland.Vcl.Controls.TEndDragEvent Result = base.OnEndDrag;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1802,13 +1802,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TDragOverEvent OnDragOver
+		public new Borland.Vcl.Controls.TDragOverEvent OnDragOver
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TDragOverEvent Result = base.OnDragOver;
+				Borland.Vcl.Controls.TDragOverEvent Result = base.OnDragOver;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1820,13 +1820,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TStartDragEvent OnStartDrag
+		public new Borland.Vcl.Controls.TStartDragEvent OnStartDrag
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TStartDragEvent Result = base.OnStartDrag;
+				Borland.Vcl.Controls.TStartDragEvent Result = base.OnStartDrag;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1838,13 +1838,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TDragDropEvent OnDragDrop
+		public new Borland.Vcl.Controls.TDragDropEvent OnDragDrop
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TDragDropEvent Result = base.OnDragDrop;
+				Borland.Vcl.Controls.TDragDropEvent Result = base.OnDragDrop;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1857,13 +1857,13 @@ namespace ZALNETOR.Vcl
 		
 		[System.ComponentModel.Browsable(true)]
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TNotifyEvent OnAfterEnter
+		public new Borland.Vcl.Classes.TNotifyEvent OnAfterEnter
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TNotifyEvent Result = base.OnAfterEnter;
+				Borland.Vcl.Classes.TNotifyEvent Result = base.OnAfterEnter;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1875,13 +1875,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TNotifyEvent OnAfterExit
+		public new Borland.Vcl.Classes.TNotifyEvent OnAfterExit
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TNotifyEvent Result = base.OnAfterExit;
+				Borland.Vcl.Classes.TNotifyEvent Result = base.OnAfterExit;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1893,13 +1893,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TMouseMoveEvent OnMouseMove
+		public new Borland.Vcl.Controls.TMouseMoveEvent OnMouseMove
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TMouseMoveEvent Result = base.OnMouseMove;
+				Borland.Vcl.Controls.TMouseMoveEvent Result = base.OnMouseMove;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1911,13 +1911,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TMouseEvent OnMouseDown
+		public new Borland.Vcl.Controls.TMouseEvent OnMouseDown
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TMouseEvent Result = base.OnMouseDown;
+				Borland.Vcl.Controls.TMouseEvent Result = base.OnMouseDown;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1929,13 +1929,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TMouseEvent OnMouseUp
+		public new Borland.Vcl.Controls.TMouseEvent OnMouseUp
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TMouseEvent Result = base.OnMouseUp;
+				Borland.Vcl.Controls.TMouseEvent Result = base.OnMouseUp;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -1947,20 +1947,20 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		public Borland.Vcl.TScrollEvent get_OnScroll()
+		public Borland.Vcl.StdCtrls.TScrollEvent get_OnScroll()
 		{
-			Borland.Vcl.TScrollEvent Result = FOnScroll;
+			Borland.Vcl.StdCtrls.TScrollEvent Result = FOnScroll;
 			return Result;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		public void set_OnScroll(Borland.Vcl.TScrollEvent Value)
+		public void set_OnScroll(Borland.Vcl.StdCtrls.TScrollEvent Value)
 		{
 			FOnScroll = Value;
 		}
 		
 		[System.ComponentModel.Browsable(true)]
-		public event Borland.Vcl.TScrollEvent OnScroll
+		public event Borland.Vcl.StdCtrls.TScrollEvent OnScroll
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
@@ -1981,12 +1981,12 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TAnchors Anchors
+		public new Borland.Vcl.Controls.TAnchors Anchors
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			get
 			{
-				Borland.Vcl.TAnchors Result = base.Anchors;
+				Borland.Vcl.Controls.TAnchors Result = base.Anchors;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -2002,27 +2002,27 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[System.ComponentModel.Browsable(true)]
-		public new Borland.Vcl.TSizeConstraints Constraints
+		public new Borland.Vcl.Controls.TSizeConstraints Constraints
 		{
 			get
 			{
-				Borland.Vcl.TSizeConstraints Result = base.Constraints;
+				Borland.Vcl.Controls.TSizeConstraints Result = base.Constraints;
 				return Result;
 			}
 			[param: In]
 			set
 			{
-				base.Constraints = (Borland.Vcl.TSizeConstraints)(value);
+				base.Constraints = (Borland.Vcl.Controls.TSizeConstraints)(value);
 			}
 		}
 		
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.DefaultValue((short)0)]
-		public new Borland.Vcl.TDragKind DragKind
+		public new Borland.Vcl.Controls.TDragKind DragKind
 		{
 			get
 			{
-				Borland.Vcl.TDragKind Result = base.DragKind;
+				Borland.Vcl.Controls.TDragKind Result = base.DragKind;
 				return Result;
 			}
 			set
@@ -2032,12 +2032,12 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TBiDiMode BiDiMode
+		public new Borland.Vcl.Classes.TBiDiMode BiDiMode
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			get
 			{
-				Borland.Vcl.TBiDiMode Result = base.BiDiMode;
+				Borland.Vcl.Classes.TBiDiMode Result = base.BiDiMode;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -2068,13 +2068,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TEndDragEvent OnEndDock
+		public new Borland.Vcl.Controls.TEndDragEvent OnEndDock
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TEndDragEvent Result = base.OnEndDock;
+				Borland.Vcl.Controls.TEndDragEvent Result = base.OnEndDock;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -2086,13 +2086,13 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Always)]
-		public new Borland.Vcl.TStartDockEvent OnStartDock
+		public new Borland.Vcl.Controls.TStartDockEvent OnStartDock
 		{
 			[EditorBrowsable(EditorBrowsableState.Always)]
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				Borland.Vcl.TStartDockEvent Result = base.OnStartDock;
+				Borland.Vcl.Controls.TStartDockEvent Result = base.OnStartDock;
 				return Result;
 			}
 			[EditorBrowsable(EditorBrowsableState.Always)]
@@ -2140,16 +2140,16 @@ namespace ZALNETOR.Vcl
 		{
 			if ( a.FBlackSpace )
 			{
-				a.FSaveBack = new Borland.Vcl.TBitmap();
+				a.FSaveBack = new Borland.Vcl.Graphics.TBitmap();
 				try
 				{
 					a.FSaveBack.Width = X2-X1;
 					a.FSaveBack.Height = Y2-Y1;
-					a.FSaveBack.Canvas.CopyRect(Borland.Vcl.Units.Types.Rect(0, 0, X2-X1, Y2-Y1), Self.Canvas, Borland.Vcl.Units.Types.Rect(X1, Y1, X2, Y2));
-					Self.Canvas.Brush.Color = (Borland.Vcl.TColor)(0);
-					Self.Canvas.Brush.Style = (Borland.Vcl.TBrushStyle)(0);
-					Self.Canvas.FillRect(Borland.Vcl.Units.Types.Rect(X1, Y1, X2, Y2));
-					Self.Canvas.CopyRect(Borland.Vcl.Units.Types.Rect(X1, Y1, X2, Y2), a.FSaveBack.Canvas, Borland.Vcl.Units.Types.Rect(0, 0, X2-X1, Y2-Y1));
+					a.FSaveBack.Canvas.CopyRect(Borland.Vcl.Types.Unit.Rect(0, 0, X2-X1, Y2-Y1), Self.Canvas, Borland.Vcl.Types.Unit.Rect(X1, Y1, X2, Y2));
+					Self.Canvas.Brush.Color = (Borland.Vcl.Graphics.TColor)(0);
+					Self.Canvas.Brush.Style = (Borland.Vcl.Graphics.TBrushStyle)(0);
+					Self.Canvas.FillRect(Borland.Vcl.Types.Unit.Rect(X1, Y1, X2, Y2));
+					Self.Canvas.CopyRect(Borland.Vcl.Types.Unit.Rect(X1, Y1, X2, Y2), a.FSaveBack.Canvas, Borland.Vcl.Types.Unit.Rect(0, 0, X2-X1, Y2-Y1));
 				}
 				finally
 				{

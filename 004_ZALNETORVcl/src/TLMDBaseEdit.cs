@@ -1,7 +1,17 @@
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Dialogs;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Types;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,8 +20,8 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using ZALNETOR.Vcl.Units;
-using static Borland.Vcl.Units.Messages;
-using static Borland.Vcl.Units.Controls;
+using static Borland.Vcl.Messages.Unit;
+using static Borland.Vcl.Controls.Unit;
 using static Borland.Vcl.Units.Windows;
 using static ZALNETOR.Vcl.Units.ZALNETORConst;
 using static ZALNETOR.Vcl.Units.ZALNETORClass;
@@ -150,13 +160,13 @@ namespace ZALNETOR.Vcl
                     switch (Value)
                     {
                         case TLabelPosition.lpAbove:
-                            pos = Types.Point(Left, Top - FEditLabel.Height - FLabelSpacing); break;
+                            pos = Borland.Vcl.Types.Unit.Point(Left, Top - FEditLabel.Height - FLabelSpacing); break;
                         case TLabelPosition.lpBelow:
-                            pos = Types.Point(Left, Top + Height + FLabelSpacing); break;
+                            pos = Borland.Vcl.Types.Unit.Point(Left, Top + Height + FLabelSpacing); break;
                         case TLabelPosition.lpLeft:
-                            pos = Types.Point(Left - FEditLabel.Width - FLabelSpacing, Top); break;
+                            pos = Borland.Vcl.Types.Unit.Point(Left - FEditLabel.Width - FLabelSpacing, Top); break;
                         case TLabelPosition.lpRight:
-                            pos = Types.Point(Left + Width + FLabelSpacing, Top); break;
+                            pos = Borland.Vcl.Types.Unit.Point(Left + Width + FLabelSpacing, Top); break;
                     }
                     // With LabelSync the label is stretched to the control: to its width for
                     // lpAbove and lpBelow, to its height for lpLeft and lpRight. The test relies
@@ -190,7 +200,7 @@ namespace ZALNETOR.Vcl
                     // FreeAndNil takes an object reference, so the label goes through temp and the
                     // cast gives back null.
                     temp = FEditLabel;
-                    Borland.Vcl.Units.SysUtils.FreeAndNil(ref temp);
+                    Borland.Vcl.SysUtils.Unit.FreeAndNil(ref temp);
                     FEditLabel = temp as TLMDBoundLabel;
                     FHasBoundLabel = false;
                 };
@@ -560,9 +570,9 @@ namespace ZALNETOR.Vcl
             // position or its end. The screen cursor is saved for WMLButtonUp to restore.
             if (FDraggingAllowed && !FDragging && Pos > FSelStart && Pos < FSelStart + FSelLength)
             {
-                FCursor = Forms.Screen.Cursor;
+                FCursor = Borland.Vcl.Forms.Unit.Screen.Cursor;
                 FDragging = true;
-                Forms.Screen.Cursor = crDrag;
+                Borland.Vcl.Forms.Unit.Screen.Cursor = crDrag;
             };
             CurrentChar = Pos;
             // A redraw from the caret is needed only when the caret move changed the selection
@@ -638,9 +648,9 @@ namespace ZALNETOR.Vcl
                         case TEditCharCase.ecNormal:
                             SelText = ((char)Msg.CharCode).ToString(); break;
                         case TEditCharCase.ecUpperCase:
-                            SelText = Borland.Vcl.Units.SysUtils.AnsiUpperCase(((char)Msg.CharCode).ToString()); break;
+                            SelText = Borland.Vcl.SysUtils.Unit.AnsiUpperCase(((char)Msg.CharCode).ToString()); break;
                         case TEditCharCase.ecLowerCase:
-                            SelText = Borland.Vcl.Units.SysUtils.AnsiLowerCase(((char)Msg.CharCode).ToString()); break;
+                            SelText = Borland.Vcl.SysUtils.Unit.AnsiLowerCase(((char)Msg.CharCode).ToString()); break;
                     };
                     FInsert = false;
                 };
@@ -731,7 +741,7 @@ namespace ZALNETOR.Vcl
             // caret there; a drop anywhere else moves the selected text.
             if (FDragging)
             {
-                Forms.Screen.Cursor = FCursor;
+                Borland.Vcl.Forms.Unit.Screen.Cursor = FCursor;
                 // Cleared before the edits below, because SetSelection ignores caret moves while
                 // FDragging is set.
                 FDragging = false;
@@ -777,7 +787,7 @@ namespace ZALNETOR.Vcl
             {
                 TMenuItem m;
                 TPopupMenu PopupM;
-                TPoint Pos = Types.Point(Msg.XPos, Msg.YPos);
+                TPoint Pos = Borland.Vcl.Types.Unit.Point(Msg.XPos, Msg.YPos);
                 bool Done = false;
                 // OnContextPopup may set Done to take over the right click. eoSuppressDefaultMenu
                 // turns the built-in menu off, and an assigned PopupMenu gets the base handling.
@@ -794,7 +804,7 @@ namespace ZALNETOR.Vcl
                             try
                             {
                                 // TPopupMenu.Popup takes screen coordinates.
-                                Pos = ClientToScreen(Types.Point(Pos.X, Pos.Y));
+                                Pos = ClientToScreen(Borland.Vcl.Types.Unit.Point(Pos.X, Pos.Y));
                                 PopupM = new TPopupMenu(this);
                                 m = new TMenuItem(PopupM);
                                 m.Caption = IDS_UNDO;
@@ -816,7 +826,7 @@ namespace ZALNETOR.Vcl
                                 PopupM.Items.Add(m);
                                 m = new TMenuItem(PopupM);
                                 m.Caption = IDS_INSERT;
-                                m.Enabled = Clipbrd.Clipboard().HasFormat(CF_TEXT) && ReadOnly == false;
+                                m.Enabled = Borland.Vcl.Clipbrd.Unit.Clipboard().HasFormat(CF_TEXT) && ReadOnly == false;
                                 m.OnClick = DoPaste;
                                 PopupM.Items.Add(m);
                                 m = new TMenuItem(PopupM);
@@ -839,7 +849,7 @@ namespace ZALNETOR.Vcl
                                 // ProcessMessages lets the chosen item's command be dispatched
                                 // while the menu and its items still exist, before the finally
                                 // block frees them.
-                                Forms.Application.ProcessMessages();
+                                Borland.Vcl.Forms.Unit.Application.ProcessMessages();
                             }
                             finally
                             {
@@ -1413,7 +1423,7 @@ namespace ZALNETOR.Vcl
             bool found = false;
             bool stop = false;
             if (!caseSensitive)
-                s = Borland.Vcl.Units.SysUtils.AnsiUpperCase(s);
+                s = Borland.Vcl.SysUtils.Unit.AnsiUpperCase(s);
             int searchLength = s?.Length ?? 0;
             int pos = 0;
             switch (from)
@@ -1442,7 +1452,7 @@ namespace ZALNETOR.Vcl
                     if (caseSensitive)
                         found = window == s;
                     else
-                        found = Borland.Vcl.Units.SysUtils.AnsiUpperCase(window) == s;
+                        found = Borland.Vcl.SysUtils.Unit.AnsiUpperCase(window) == s;
                     // For sdDown, pos is one past the match here, so Text[pos - 1] is the
                     // character after it and Text[pos - searchLength - 2] the one before. The
                     // delimiter test is made only when the match is away from both ends of the
@@ -1463,7 +1473,7 @@ namespace ZALNETOR.Vcl
                 {
                     if (pos == 0)
                     {
-                        if (FAskForLoop && Forms.Application.MessageBox(int_Ref(IDS_SEARCHMSG1), int_Ref(IDS_SEARCH), MB_YESNO) == IDYES)
+                        if (FAskForLoop && Borland.Vcl.Forms.Unit.Application.MessageBox(int_Ref(IDS_SEARCHMSG1), int_Ref(IDS_SEARCH), MB_YESNO) == IDYES)
                         {
                             pos = Text?.Length ?? 0;
                             window = "";
@@ -1476,7 +1486,7 @@ namespace ZALNETOR.Vcl
                 {
                     if (pos > (Text?.Length ?? 0))
                     {
-                        if (FAskForLoop && Forms.Application.MessageBox(int_Ref(IDS_SEARCHMSG2), int_Ref(IDS_SEARCH), MB_YESNO) == IDYES)
+                        if (FAskForLoop && Borland.Vcl.Forms.Unit.Application.MessageBox(int_Ref(IDS_SEARCHMSG2), int_Ref(IDS_SEARCH), MB_YESNO) == IDYES)
                         {
                             pos = 1;
                             window = "";
@@ -1518,9 +1528,9 @@ namespace ZALNETOR.Vcl
                 {
                     // The All button is offered only while all is still false.
                     TMsgDlgButtons buttons = all
-                        ? Dialogs.mbYesNoCancel
-                        : (TMsgDlgButtons)((int)Dialogs.mbYesNoCancel | (1 << (int)TMsgDlgBtn.mbAll));
-                    int answer = Dialogs.MessageDlg(IDS_REPLACE + "?", TMsgDlgType.mtConfirmation, buttons, 0);
+                        ? Borland.Vcl.Dialogs.Unit.mbYesNoCancel
+                        : (TMsgDlgButtons)((int)Borland.Vcl.Dialogs.Unit.mbYesNoCancel | (1 << (int)TMsgDlgBtn.mbAll));
+                    int answer = Borland.Vcl.Dialogs.Unit.MessageDlg(IDS_REPLACE + "?", TMsgDlgType.mtConfirmation, buttons, 0);
                     if (answer == mrCancel)
                         return false;
                     if (answer == mrYes)
@@ -1663,12 +1673,12 @@ namespace ZALNETOR.Vcl
 
         public void Upper(int start, int count)
         {
-            Replace(start, count, Borland.Vcl.Units.SysUtils.AnsiUpperCase(SubStr(FText, start, count)));
+            Replace(start, count, Borland.Vcl.SysUtils.Unit.AnsiUpperCase(SubStr(FText, start, count)));
         }
 
         public void Lower(int start, int count)
         {
-            Replace(start, count, Borland.Vcl.Units.SysUtils.AnsiLowerCase(SubStr(FText, start, count)));
+            Replace(start, count, Borland.Vcl.SysUtils.Unit.AnsiLowerCase(SubStr(FText, start, count)));
         }
 
         public string Cut(int start, int count)
@@ -1731,14 +1741,14 @@ namespace ZALNETOR.Vcl
         public void CopyToClipboard()
         {
             if (AllowCopyPaste())
-                Clipbrd.Clipboard().AsText = SelText;
+                Borland.Vcl.Clipbrd.Unit.Clipboard().AsText = SelText;
         }
 
         public virtual void CutToClipboard()
         {
             if (AllowCopyPaste())
             {
-                Clipbrd.Clipboard().AsText = SelText;
+                Borland.Vcl.Clipbrd.Unit.Clipboard().AsText = SelText;
                 SelText = "";
             };
         }
@@ -1747,7 +1757,7 @@ namespace ZALNETOR.Vcl
         {
             // Empty clipboard text deletes the selection, as SelText = "" does.
             if (AllowCopyPaste())
-                SelText = Clipbrd.Clipboard().AsText;
+                SelText = Borland.Vcl.Clipbrd.Unit.Clipboard().AsText;
         }
 
         /// <summary>
@@ -2111,7 +2121,7 @@ namespace ZALNETOR.Vcl
             ZALNETORDrawTextCalcExt(Canvas, s, FFont3D, ref aRect, GetFont(), false, false, 0, 0);
             // An empty string measures 0 wide, whatever the calculation returned.
             if (string.IsNullOrEmpty(s))
-                aRect = Types.Rect(0, 0, 0, 0);
+                aRect = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
             result = (int)aRect.Right - (int)aRect.Left;
             return result;
         }
@@ -2165,7 +2175,7 @@ namespace ZALNETOR.Vcl
             try
             {
                 // When optimized background drawing succeeds, nothing else is painted.
-                if (CheckOptimized() && BackDrawArea(aCanvas, aRect, Types.Point(0, 0), 0)) { return; };
+                if (CheckOptimized() && BackDrawArea(aCanvas, aRect, Borland.Vcl.Types.Unit.Point(0, 0), 0)) { return; };
                 if (UseXP)
                 {
                     try
@@ -2272,7 +2282,7 @@ namespace ZALNETOR.Vcl
                 FTimerID.Enabled = false;
                 FTimerID.OnTimer = null;
                 temp = FTimerID;
-                Borland.Vcl.Units.SysUtils.FreeAndNil(ref temp);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref temp);
                 FTimerID = temp as TLMDTimer;
             };
         }
@@ -2398,7 +2408,7 @@ namespace ZALNETOR.Vcl
                 // changes Name.
                 if (InComponentState(StateDesigning))
                 {
-                    if (FEditLabel.GetTextLen() == 0 || Borland.Vcl.Units.SysUtils.CompareText(FEditLabel.Caption, Name) == 0)
+                    if (FEditLabel.GetTextLen() == 0 || Borland.Vcl.SysUtils.Unit.CompareText(FEditLabel.Caption, Name) == 0)
                         FEditLabel.Caption = Value;
                 };
             };

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Delphi.System;
 using ZALNETOR.Vcl;
 
 namespace ZALNETOR.Vcl
@@ -101,7 +102,7 @@ namespace ZALNETOR.Vcl
 			// for display.
 			FQuickDraw = true;
 			FStyle = TLMDBitmapStyle.@bsNormal;
-			ControlStyle = ControlStyle | Borland.Vcl.TControlStyle.@csReplicatable;
+			ControlStyle = ControlStyle | Borland.Vcl.Controls.TControlStyle.@csReplicatable;
 		}
 		public string About
 		{

@@ -2,9 +2,15 @@ using System;
 using System.ComponentModel;
 using Borland.Vcl;
 using Borland.Delphi;
-using _Messages_ = Borland.Vcl.Units.Messages;
-using _SysUtils_ = Borland.Vcl.Units.SysUtils;
-using Types = Borland.Vcl.Units.Types;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
+using _Messages_ = Borland.Vcl.Messages.Unit;
+using _SysUtils_ = Borland.Vcl.SysUtils.Unit;
+using Types = Borland.Vcl.Types.Unit;
 using static Borland.Vcl.Units.Windows;
 using static ZALNETOR.Vcl.Units.ZALNETORBaseMeter;
 using static ZALNETOR.Vcl.Units.ZALNETORGraphUtils;
@@ -508,7 +514,7 @@ namespace ZALNETOR.Vcl
 		{
 			base.DisableTransMode();
 			// Caption is not set from the component name; the control is replicatable.
-			ControlStyle = ControlStyle & ~Borland.Vcl.TControlStyle.@csSetCaption | Borland.Vcl.TControlStyle.@csReplicatable;
+			ControlStyle = ControlStyle & ~Borland.Vcl.Controls.TControlStyle.@csSetCaption | Borland.Vcl.Controls.TControlStyle.@csReplicatable;
 			FAlignment = TAlignment.@taCenter;
 			Bevel.BeginUpdate();
 			Bevel.StyleOuter = TLMDBevelStyle.@bsLowered;

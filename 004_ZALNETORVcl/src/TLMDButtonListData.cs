@@ -1,5 +1,7 @@
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.StdCtrls;
 
 namespace ZALNETOR.Vcl
 {

@@ -9,6 +9,9 @@ using System.Runtime.InteropServices;
 
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Messages;
 
 using ZALNETOR.Vcl.Units;
 

@@ -3,7 +3,7 @@ namespace ZALNETOR.Vcl
 	using Borland.Delphi;
 	using Borland.Vcl;
 	
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORColorComboBox")]
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORColorComboBox")]
 	public class TLMDColorComboBox : TLMDCustomColorComboBox
 	{
 		/// <summary>

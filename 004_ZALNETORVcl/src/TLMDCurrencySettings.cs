@@ -3,6 +3,7 @@ using Borland.Vcl;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
+using Borland.Delphi.System;
 using Borland.Vcl.Types;
 
 namespace ZALNETOR.Vcl
@@ -73,7 +74,7 @@ namespace ZALNETOR.Vcl
         /// </summary>
         internal void SetNegativeFormatStr([In] string Value)
         {
-            if (Borland.Delphi.Units.System.StrCompare(Value, FNegFormatStr) != 0)
+            if (Borland.Delphi.System.Unit.StrCompare(Value, FNegFormatStr) != 0)
             {
                 FNegFormatStr = Value;
                 GetChange(null);
@@ -82,7 +83,7 @@ namespace ZALNETOR.Vcl
 
         internal void SetPositiveFormatStr([In] string Value)
         {
-            if (Borland.Delphi.Units.System.StrCompare(Value, FPosFormatStr) != 0)
+            if (Borland.Delphi.System.Unit.StrCompare(Value, FPosFormatStr) != 0)
             {
                 FPosFormatStr = Value;
                 GetChange(null);
@@ -91,7 +92,7 @@ namespace ZALNETOR.Vcl
 
         internal void SetSymbol([In] string Value)
         {
-            if (Borland.Delphi.Units.System.StrCompare(Value, FSymbol) != 0)
+            if (Borland.Delphi.System.Unit.StrCompare(Value, FSymbol) != 0)
             {
                 FSymbol = Value;
                 GetChange(null);
@@ -119,7 +120,7 @@ namespace ZALNETOR.Vcl
             string s = ZALNETOR.Vcl.Units.ZALNETORSysIn.ZALNETORGetLocalInfo(8);
             // A value that isn't a number becomes mode 0, the parenthesised pattern. Values
             // outside 0 to 15 leave FNegFormatStr unchanged.
-            int nMode = Borland.Vcl.Units.SysUtils.StrToIntDef(s, 0);
+            int nMode = Borland.Vcl.SysUtils.Unit.StrToIntDef(s, 0);
             switch (nMode)
             {
                 case 0:
@@ -174,7 +175,7 @@ namespace ZALNETOR.Vcl
             s = ZALNETOR.Vcl.Units.ZALNETORSysIn.ZALNETORGetLocalInfo(2);
             // Same rule for the positive pattern: non-numeric means mode 0, and values outside 0
             // to 3 keep the previous pattern.
-            switch (Borland.Vcl.Units.SysUtils.StrToIntDef(s, 0))
+            switch (Borland.Vcl.SysUtils.Unit.StrToIntDef(s, 0))
             {
                 case 0:
                     FPosFormatStr = "¤1,1";
@@ -192,9 +193,9 @@ namespace ZALNETOR.Vcl
             s = ZALNETOR.Vcl.Units.ZALNETORSysIn.ZALNETORGetLocalInfo(20);
             // Only the part before the first ';' is used. For example "3;2;0" gives 3. With no
             // ';', Pos returns 0 and Copy takes 0 characters, so the result is the fallback 3.
-            FGroup = (byte)Borland.Vcl.Units.SysUtils.StrToIntDef(Borland.Delphi.Units.System.Copy(s, 1, Borland.Delphi.Units.System.Pos(";", s) - 1), 3);
+            FGroup = (byte)Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.Copy(s, 1, Borland.Delphi.System.Unit.Pos(";", s) - 1), 3);
             s = ZALNETOR.Vcl.Units.ZALNETORSysIn.ZALNETORGetLocalInfo(1);
-            FDigits = (byte)Borland.Vcl.Units.SysUtils.StrToIntDef(s, 2);
+            FDigits = (byte)Borland.Vcl.SysUtils.Unit.StrToIntDef(s, 2);
             s = ZALNETOR.Vcl.Units.ZALNETORSysIn.ZALNETORGetLocalInfo(15);
             // Only the first character is kept. An empty regional value would make s[0] throw.
             FFractionDelim = s[0];
@@ -252,7 +253,7 @@ namespace ZALNETOR.Vcl
         {
             int i, neg, sgn;
             Currency Result;
-            if (Borland.Delphi.Units.System.StrCompare(s, "") == 0)
+            if (Borland.Delphi.System.Unit.StrCompare(s, "") == 0)
             {
                 Result = (Currency)0;
             }
@@ -261,9 +262,9 @@ namespace ZALNETOR.Vcl
                 // i is 1-based, as Delphi's Pos and Delete are, while indexing into s is 0-based,
                 // hence i - 1.
                 i = 1;
-                if (Borland.Delphi.Units.System.Pos(get_Symbol(), s) != 0)
+                if (Borland.Delphi.System.Unit.Pos(get_Symbol(), s) != 0)
                 {
-                    int pStart = Borland.Delphi.Units.System.Pos(get_Symbol(), s);
+                    int pStart = Borland.Delphi.System.Unit.Pos(get_Symbol(), s);
                     string sym = get_Symbol();
                     int symLen;
                     if (sym == null)
@@ -274,7 +275,7 @@ namespace ZALNETOR.Vcl
                     {
                         symLen = sym.Length;
                     }
-                    Borland.Delphi.Units.System.Delete(ref s, pStart, symLen);
+                    Borland.Delphi.System.Unit.Delete(ref s, pStart, symLen);
                 }
                 neg = 0;
                 // The loop advances i only when it keeps a character. After Delete, the next
@@ -298,12 +299,12 @@ namespace ZALNETOR.Vcl
                             // The fraction delimiter is replaced by the runtime's DecimalSeparator
                             // so that StrToFloat accepts it. For example "1.234,5" with ',' as the
                             // delimiter becomes "1234.5" when '.' is the separator.
-                            Borland.Delphi.Units.System.PutElement(ref s, i - 1, Borland.Vcl.Units.SysUtils.DecimalSeparator[0]);
+                            Borland.Delphi.System.Unit.PutElement(ref s, i - 1, Borland.Vcl.SysUtils.Unit.DecimalSeparator[0]);
                             i++;
                         }
                         else
                         {
-                            Borland.Delphi.Units.System.Delete(ref s, i, 1);
+                            Borland.Delphi.System.Unit.Delete(ref s, i, 1);
                         }
                     }
                     else
@@ -313,9 +314,9 @@ namespace ZALNETOR.Vcl
                 }
                 try
                 {
-                    if (Borland.Delphi.Units.System.StrCompare(s, "") != 0)
+                    if (Borland.Delphi.System.Unit.StrCompare(s, "") != 0)
                     {
-                        Result = (Currency)Borland.Vcl.Units.SysUtils.StrToFloat(s);
+                        Result = (Currency)Borland.Vcl.SysUtils.Unit.StrToFloat(s);
                         // An even count gives 1 and an odd count gives -1. For example, 3 minus
                         // signs give 3 % 2 = 1, so sgn = -2 + 1 = -1.
                         sgn = -2 * (neg % 2) + 1;

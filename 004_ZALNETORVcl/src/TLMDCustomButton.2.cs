@@ -2,9 +2,14 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.ActnList;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Windows;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.Units;
 using System.ComponentModel;
@@ -12,7 +17,7 @@ using System.ComponentModel;
 namespace ZALNETOR.Vcl
 {
 	[TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomButton")]
-	public partial class TLMDCustomButton : Borland.Vcl.TButton, ILMDBackground, ILMDThemes, ILMDComponent
+	public partial class TLMDCustomButton : Borland.Vcl.StdCtrls.TButton, ILMDBackground, ILMDThemes, ILMDComponent
 	{
         private const int StateLoading = 1;
         private const int StateLoadingOrReading = 3;
@@ -21,8 +26,8 @@ namespace ZALNETOR.Vcl
 
         internal string FAbout;
         internal TLMDButtonLayout FButtonLayout;
-        internal Borland.Vcl.TCanvas FCanvas;
-        internal Borland.Vcl.TPopupMenu FDropDown;
+        internal Borland.Vcl.Graphics.TCanvas FCanvas;
+        internal Borland.Vcl.Menus.TPopupMenu FDropDown;
         internal int FDropDownIndent;
         internal bool FDropDownRight;
         internal bool FDropped;
@@ -40,18 +45,18 @@ namespace ZALNETOR.Vcl
         internal bool FHideHint;
         internal bool FUseCaption;
         internal bool FXP;
-        internal Borland.Vcl.TNotifyEvent FOnDropDown;
-        internal Borland.Vcl.TNotifyEvent FOnMouseEnter;
-        internal Borland.Vcl.TNotifyEvent FOnMouseExit;
-        internal Borland.Vcl.TCustomImageList FImageList;
+        internal Borland.Vcl.Classes.TNotifyEvent FOnDropDown;
+        internal Borland.Vcl.Classes.TNotifyEvent FOnMouseEnter;
+        internal Borland.Vcl.Classes.TNotifyEvent FOnMouseExit;
+        internal Borland.Vcl.ImgList.TCustomImageList FImageList;
         internal int FIndex;
         internal int FListIndex;
-        internal Borland.Vcl.TChangeLink FChangeLink;
+        internal Borland.Vcl.ImgList.TChangeLink FChangeLink;
         internal bool FUseGlobalTimer;
         protected internal object/*TObject*/ FGlyph;
         protected internal TLMDGlyphKind FGlyphKind;
 
-        internal void SetImageList(Borland.Vcl.TCustomImageList aValue)
+        internal void SetImageList(Borland.Vcl.ImgList.TCustomImageList aValue)
 		{
 			// The change link is moved from the old list to the new one so that only the current
 			// list sends change notices; FreeNotification lets Notification drop the list when it
@@ -99,17 +104,17 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        internal void ReadIdent(Borland.Vcl.TReader Reader)
+        internal void ReadIdent(Borland.Vcl.Classes.TReader Reader)
 		{
 			SetImageList(ZALNETORCont.ZALNETORReadGlobalIdent(Reader));
 		}
 
-        internal void WriteIdent(Borland.Vcl.TWriter Writer)
+        internal void WriteIdent(Borland.Vcl.Classes.TWriter Writer)
 		{
 			ZALNETORCont.ZALNETORWriteGlobalIdent(Writer, FImageList);
 		}
 
-        internal void ReadStyle(Borland.Vcl.TReader Reader)
+        internal void ReadStyle(Borland.Vcl.Classes.TReader Reader)
 		{
 			// The identifier is matched against the style name table for every style from
 			// nbsClassic to nbsNormal; the first style value is then cast straight into the
@@ -132,7 +137,7 @@ namespace ZALNETOR.Vcl
 			}
 		}
 
-        internal void ReadExtStyle(Borland.Vcl.TReader Reader)
+        internal void ReadExtStyle(Borland.Vcl.Classes.TReader Reader)
         {
             // Reading can change the XP flag as well as the style; CtlXP is set only on a real
             // change so the theme handler runs just once.
@@ -181,7 +186,7 @@ namespace ZALNETOR.Vcl
 
 					// The item is copied into a temporary bitmap that is freed afterwards, so the
 					// glyph setter has to keep its own copy of the image.
-					Borland.Vcl.TBitmap buff = new Borland.Vcl.TBitmap();
+					Borland.Vcl.Graphics.TBitmap buff = new Borland.Vcl.Graphics.TBitmap();
 					try
 					{
 						ZALNETORCont.LMDIMLItemBitmap(ImageList, ListIndex, ImageIndex, buff);
@@ -192,7 +197,7 @@ namespace ZALNETOR.Vcl
 						buff.Free();
 					}
 				}
-				else ((TLMDGlyph)FGlyph).Glyph = (Borland.Vcl.TBitmap)null;
+				else ((TLMDGlyph)FGlyph).Glyph = (Borland.Vcl.Graphics.TBitmap)null;
 				Invalidate();
 			}
 		}
@@ -203,7 +208,7 @@ namespace ZALNETOR.Vcl
             {
                 // Outside of loading, changing the kind clears the current glyph first so the old
                 // image never shows under the new kind. During loading the streamed glyph is kept.
-                if (((int)TComponentHelper.get_ComponentState(this) & StateLoading) == 0) Glyph = (Borland.Vcl.TBitmap)null;
+                if (((int)TComponentHelper.get_ComponentState(this) & StateLoading) == 0) Glyph = (Borland.Vcl.Graphics.TBitmap)null;
                 FGlyphKind = aValue;
 
                 if (((int)TComponentHelper.get_ComponentState(this) & StateLoading) == 0)
@@ -223,7 +228,7 @@ namespace ZALNETOR.Vcl
             FButtonLayout.Assign(aValue);
         }
 
-        internal void SetDropDown(Borland.Vcl.TPopupMenu aValue)
+        internal void SetDropDown(Borland.Vcl.Menus.TPopupMenu aValue)
 		{
 			if (object.Equals(aValue, FDropDown) == false)
 			{
@@ -257,7 +262,7 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        internal void SetGlyph(Borland.Vcl.TBitmap aValue)
+        internal void SetGlyph(Borland.Vcl.Graphics.TBitmap aValue)
         {
             // Setting a glyph by hand outside of loading detaches the image list, so a later list
             // change cannot overwrite the glyph. SetImageList(null) clears the glyph first, and
@@ -345,9 +350,9 @@ namespace ZALNETOR.Vcl
             return @result;
         }
 
-        internal Borland.Vcl.TBitmap GetGlyph()
+        internal Borland.Vcl.Graphics.TBitmap GetGlyph()
         {
-            Borland.Vcl.TBitmap @result = ((TLMDGlyph)FGlyph).Glyph;
+            Borland.Vcl.Graphics.TBitmap @result = ((TLMDGlyph)FGlyph).Glyph;
             return @result;
         }
 
@@ -367,13 +372,13 @@ namespace ZALNETOR.Vcl
 		}
 
         [MessageMethodAttribute(CM_LMDTHEMECHANGED)]
-        public virtual void CMLMDThemeChanged(ref Borland.Vcl.TMessage Message)
+        public virtual void CMLMDThemeChanged(ref Borland.Vcl.Messages.TMessage Message)
         {
             DoThemeChanged();
         }
 
-        [MessageMethodAttribute(Borland.Vcl.Units.Controls.CM_MOUSEENTER)]
-        public virtual void CMMouseEnter(ref Borland.Vcl.TMessage Message)
+        [MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_MOUSEENTER)]
+        public virtual void CMMouseEnter(ref Borland.Vcl.Messages.TMessage Message)
         {
             bool flag = true;
             base.CMMouseEnter(ref Message);
@@ -392,8 +397,8 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        [MessageMethodAttribute(Borland.Vcl.Units.Controls.CM_MOUSELEAVE)]
-        public virtual void CMMouseLeave(ref Borland.Vcl.TMessage Message)
+        [MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_MOUSELEAVE)]
+        public virtual void CMMouseLeave(ref Borland.Vcl.Messages.TMessage Message)
         {
             base.CMMouseLeave(ref Message);
             if (((int)TComponentHelper.get_ComponentState(this) & StateDesigning) == 0)
@@ -408,12 +413,12 @@ namespace ZALNETOR.Vcl
                     if (isTransparentSet()) Invalidate();
                     else Repaint();
                 }
-                if (FHideHint) Borland.Vcl.Units.Forms.Application.HideHint();
+                if (FHideHint) Borland.Vcl.Forms.Unit.Application.HideHint();
             }
         }
 
-        [MessageMethodAttribute(Borland.Vcl.Units.Controls.CN_DRAWITEM)]
-        public virtual void CNDrawItem(ref Borland.Vcl.TWMDrawItem Message)
+        [MessageMethodAttribute(Borland.Vcl.Controls.Unit.CN_DRAWITEM)]
+        public virtual void CNDrawItem(ref Borland.Vcl.Messages.TWMDrawItem Message)
         {
             // A stock glyph kind with an empty bitmap has its bitmap made here instead of being
             // painted. Setting Glyph invalidates, so the next paint message draws it; this message
@@ -425,8 +430,8 @@ namespace ZALNETOR.Vcl
             else DrawItem(Message.DrawItemStruct);
         }
 
-        [MessageMethodAttribute(Borland.Vcl.Units.Controls.CN_MEASUREITEM)]
-        public virtual void CNMeasureItem(ref Borland.Vcl.TWMMeasureItem Message)
+        [MessageMethodAttribute(Borland.Vcl.Controls.Unit.CN_MEASUREITEM)]
+        public virtual void CNMeasureItem(ref Borland.Vcl.Messages.TWMMeasureItem Message)
         {
             tagMEASUREITEMSTRUCT ptr = Message.MeasureItemStruct;
             ptr.itemWidth = ((uint)(Width));
@@ -434,32 +439,32 @@ namespace ZALNETOR.Vcl
             Message.MeasureItemStruct = ptr;
         }
 
-        [MessageMethodAttribute(Borland.Vcl.Units.Controls.CM_ENABLEDCHANGED)]
-        public virtual void CMEnabledChanged(ref Borland.Vcl.TMessage Message)
+        [MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED)]
+        public virtual void CMEnabledChanged(ref Borland.Vcl.Messages.TMessage Message)
         {
             base.CMEnabledChanged(ref Message);
             Invalidate();
         }
 
-        [MessageMethodAttribute(Borland.Vcl.Units.Controls.CM_FONTCHANGED)]
-        public virtual void CMFontChanged(ref Borland.Vcl.TMessage Message)
+        [MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_FONTCHANGED)]
+        public virtual void CMFontChanged(ref Borland.Vcl.Messages.TMessage Message)
         {
             GetChange(Font);
         }
 
-        [MessageMethodAttribute(Borland.Vcl.Units.Messages.WM_LBUTTONDBLCLK)]
+        [MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_LBUTTONDBLCLK)]
         public virtual void WMLButtonDblClk(ref TWMMouse Message)
         {
             // A double-click is re-sent as a plain button-down so that a fast second click still
             // presses the button and starts repeat clicking; without it the second click of a pair
             // would be lost. The position is repacked into one value with X in the low 16 bits and
             // Y in the high 16 bits, so X = 10, Y = 20 gives 20 * 65536 + 10 = 1310730.
-            int wMSG = Borland.Vcl.Units.Messages.WM_LBUTTONDOWN;
+            int wMSG = Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN;
             nint wParam = Message.Keys;
             Perform((uint)(wMSG), wParam, THandleHelper.op_Implicit((Message.Pos.X & 65535) | (Message.Pos.Y << 16)));
         }
 
-        [MessageMethodAttribute(Borland.Vcl.Units.Messages.WM_LBUTTONDOWN)]
+        [MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN)]
         public virtual void WMLButtonDown(ref TWMMouse Message)
         {
             base.WMLButtonDown(ref Message);
@@ -468,10 +473,10 @@ namespace ZALNETOR.Vcl
             // by default); DoRepeatedClick then sets the timer to RepeatingInterval (100 by
             // default) for the ticks after it.
             if (FRepeatedClick && (FTimerID == null))
-                FTimerID = new TLMDTimer(FRepeatingDelay, new Borland.Vcl.TNotifyEvent(ExecuteRepeatedClick), true, FUseGlobalTimer);
+                FTimerID = new TLMDTimer(FRepeatingDelay, new Borland.Vcl.Classes.TNotifyEvent(ExecuteRepeatedClick), true, FUseGlobalTimer);
         }
 
-        [MessageMethodAttribute(Borland.Vcl.Units.Messages.WM_LBUTTONUP)]
+        [MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_LBUTTONUP)]
         public virtual void WMLButtonUp(ref TWMMouse Message)
         {
             base.WMLButtonUp(ref Message);
@@ -481,8 +486,8 @@ namespace ZALNETOR.Vcl
             if (FRepeatedClick) FreeTimer();
         }
 
-        [MessageMethodAttribute(Borland.Vcl.Units.Messages.WM_ERASEBKGND)]
-        public virtual void WMEraseBackground(ref Borland.Vcl.TWMEraseBkgnd Message)
+        [MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_ERASEBKGND)]
+        public virtual void WMEraseBackground(ref Borland.Vcl.Messages.TWMEraseBkgnd Message)
         {
             // When the style is transparent, erasing is reported as done so that the default erase
             // does not flash over the background that DrawItem paints.
@@ -494,14 +499,14 @@ namespace ZALNETOR.Vcl
                 base.WMEraseBkgnd(ref Message);
         }
 
-        [MessageMethodAttribute(Borland.Vcl.Units.Messages.WM_THEMECHANGED)]
-        public virtual void WMThemeChanged(ref Borland.Vcl.TMessage Message)
+        [MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_THEMECHANGED)]
+        public virtual void WMThemeChanged(ref Borland.Vcl.Messages.TMessage Message)
         {
             // The default handling runs first so the window can take in the new theme before the
             // button repaints; the result is then marked as handled except at design time.
             object obj = Message;
             DefaultHandler(ref obj);
-            Message = (Borland.Vcl.TMessage)obj;
+            Message = (Borland.Vcl.Messages.TMessage)obj;
             if (((int)TComponentHelper.get_ComponentState(this) & StateDesigning) == 0)
             {
                 DoThemeChanged();
@@ -509,7 +514,7 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        protected internal override void DefineProperties(Borland.Vcl.TFiler Filer)
+        protected internal override void DefineProperties(Borland.Vcl.Classes.TFiler Filer)
 		{
 			base.DefineProperties(Filer);
             // "Internal" is written only when the image list is a global one. "Style" and
@@ -585,9 +590,9 @@ namespace ZALNETOR.Vcl
             if (Operation == TOperation.opRemove)
             {
                 if (object.Equals(AComponent, FDropDown))
-                    FDropDown = (Borland.Vcl.TPopupMenu)null;
+                    FDropDown = (Borland.Vcl.Menus.TPopupMenu)null;
                 if (object.Equals(AComponent, FImageList))
-                    SetImageList((Borland.Vcl.TCustomImageList)null);
+                    SetImageList((Borland.Vcl.ImgList.TCustomImageList)null);
             }
         }
 
@@ -605,7 +610,7 @@ namespace ZALNETOR.Vcl
 					(act.ImageIndex < ((TContainedAction)act).ActionList.Images.Count)))
 					CustomAssignBitmap(this, ((TContainedAction)act).ActionList.Images, act.ImageIndex);
                 else if (((int)TComponentHelper.get_ComponentState(act) & StateLoading) == 0)
-                    Glyph = (Borland.Vcl.TBitmap)null;
+                    Glyph = (Borland.Vcl.Graphics.TBitmap)null;
 			}
 		}
 
@@ -621,13 +626,13 @@ namespace ZALNETOR.Vcl
 			Params.Style = Params.Style | 11;
 		}
 
-        protected internal virtual void DrawCaptionAndGlyph(Borland.Vcl.TCanvas aCanvas, Borland.Vcl.TRect aRect, int flags)
+        protected internal virtual void DrawCaptionAndGlyph(Borland.Vcl.Graphics.TCanvas aCanvas, Borland.Vcl.Types.TRect aRect, int flags)
 		{
             ((TLMDGlyph)FGlyph).DrawButtonGlyphAndText(aCanvas, GetCaption(), FFontFx, aRect, FState, ButtonLayout, (TLMDDrawTextStyles)(ushort)(4 | 1 << (Enabled ? 1 : 0)),
                     FMultiLine, flags);
 		}
 
-        protected internal virtual void DrawItem([System.Runtime.InteropServices.In] Borland.Vcl.tagDRAWITEMSTRUCT DrawItemStruct)
+        protected internal virtual void DrawItem([System.Runtime.InteropServices.In] Borland.Vcl.Windows.tagDRAWITEMSTRUCT DrawItemStruct)
 		{
 			FCanvas.Handle = DrawItemStruct.hDC;
 			try
@@ -635,7 +640,7 @@ namespace ZALNETOR.Vcl
 				int Flags;
 				bool bXP;
 				bool bSelected;
-				Borland.Vcl.TRect rc = base.ClientRect;
+				Borland.Vcl.Types.TRect rc = base.ClientRect;
 				// Bit 1 of the item state marks the button as pressed and bit 16 as disabled.
 				bSelected = (DrawItemStruct.itemState & 1) != 0;
 				bool bDisabled = ((DrawItemStruct.itemState & 16) != 0);
@@ -673,13 +678,13 @@ namespace ZALNETOR.Vcl
 					//Background
 					if (BackBitmapCheck())
 					{
-						BackDrawArea(FCanvas, rc, Types.Point(0, 0), 0);
+						BackDrawArea(FCanvas, rc, Borland.Vcl.Types.Unit.Point(0, 0), 0);
 					}
 					else
 					{
-						Borland.Vcl.TCanvas Canvas = FCanvas;
+						Borland.Vcl.Graphics.TCanvas Canvas = FCanvas;
 						Canvas.Brush.Color = Color;
-						Canvas.Brush.Style = Borland.Vcl.TBrushStyle.bsSolid;
+						Canvas.Brush.Style = Borland.Vcl.Graphics.TBrushStyle.bsSolid;
 						Canvas.FillRect(GetClientRect());
 					}
 				}
@@ -706,7 +711,7 @@ namespace ZALNETOR.Vcl
 							layout.ArrowSize = TLMDDDArrowSize.adsNormal;
 							layout.ArrowIndent = -1;
 							if (FState == TLMDButtonState.lbsOver)
-								layout.ArrowColor = Borland.Vcl.Units.Graphics.clHighlight;
+								layout.ArrowColor = Borland.Vcl.Graphics.Unit.clHighlight;
 
 							ZALNETORGraphUtils.ZALNETORDrawTextAndGlyph(FCanvas, "", FFontFx,
 								rc, null, null, layout,
@@ -761,7 +766,7 @@ namespace ZALNETOR.Vcl
 			}
 		}
 
-        [return: Borland.Vcl.THandle]
+        [return: Borland.Vcl.Windows.THandle]
 
         protected internal override nint GetPalette()
         {
@@ -782,7 +787,7 @@ namespace ZALNETOR.Vcl
                 GetIMLChange(null);
         }
 
-        protected internal override void MouseDown(Borland.Vcl.TMouseButton Button, Borland.Vcl.TShiftState Shift, int X, int Y)
+        protected internal override void MouseDown(Borland.Vcl.Controls.TMouseButton Button, Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
         {
             base.MouseDown(Button, Shift, X, Y);
         }
@@ -793,7 +798,7 @@ namespace ZALNETOR.Vcl
         /// </summary>
         protected internal void RequestDefaultGlyph()
 		{
-			Borland.Vcl.TBitmap bi = new Borland.Vcl.TBitmap();
+			Borland.Vcl.Graphics.TBitmap bi = new Borland.Vcl.Graphics.TBitmap();
 			try
 			{
                 NumGlyphs = TLMDNumGlyphs.ngOne;
@@ -817,7 +822,7 @@ namespace ZALNETOR.Vcl
                 FTimerID.OnTimer = null;
                 FTimerID.Enabled = false;
                 Object o = (object) FTimerID;
-                SysUtils.FreeAndNil(ref o);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o);
                 FTimerID = (TLMDTimer)o;
             }
         }
@@ -839,7 +844,7 @@ namespace ZALNETOR.Vcl
         {
             // Defaults set here must agree with the DefaultValue attributes on the properties,
             // since values equal to those defaults are not streamed.
-            FCanvas = new Borland.Vcl.TCanvas();
+            FCanvas = new Borland.Vcl.Graphics.TCanvas();
             ControlStyle = ControlStyle | TControlStyle.csReplicatable;
             FHideHint = true;
             FGlyph = new TLMDGlyph();
@@ -896,7 +901,7 @@ namespace ZALNETOR.Vcl
         public override void SetBounds(int ALeft, int ATop, int AWidth, int AHeight)
         {
             TLMDBoundsChangeStates State;
-            Borland.Vcl.TRect OldRect = Types.Rect(Left, Top, Width, Height);
+            Borland.Vcl.Types.TRect OldRect = Borland.Vcl.Types.Unit.Rect(Left, Top, Width, Height);
 
             State = TLMDBoundsChangeStates.locNone;
             base.SetBounds(ALeft, ATop, AWidth, AHeight);
@@ -927,9 +932,9 @@ namespace ZALNETOR.Vcl
 				base.Click();
 		}
 
-        public Borland.Vcl.TBitmap BackBitmap()
+        public Borland.Vcl.Graphics.TBitmap BackBitmap()
         {
-            Borland.Vcl.TBitmap @result = intfZALNETORBackGround.ZALNETORBackBitmap(this);
+            Borland.Vcl.Graphics.TBitmap @result = intfZALNETORBackGround.ZALNETORBackBitmap(this);
             return @result;
         }
 
@@ -939,11 +944,11 @@ namespace ZALNETOR.Vcl
             return @result;
         }
 
-        public bool BackDrawArea(Borland.Vcl.TCanvas Canvas, [System.Runtime.InteropServices.In] Borland.Vcl.TRect dest, [System.Runtime.InteropServices.In] Borland.Vcl.TPoint src, ushort flags)
+        public bool BackDrawArea(Borland.Vcl.Graphics.TCanvas Canvas, [System.Runtime.InteropServices.In] Borland.Vcl.Types.TRect dest, [System.Runtime.InteropServices.In] Borland.Vcl.Types.TPoint src, ushort flags)
         {
             bool @result;
-            Borland.Vcl.TPoint pt = BackMapPoint(src);
-            Canvas.CopyRect(dest, BackBitmap().Canvas, Borland.Vcl.Units.Types.Bounds(pt.X, pt.Y, dest.Right - dest.Left, dest.Bottom - dest.Top));
+            Borland.Vcl.Types.TPoint pt = BackMapPoint(src);
+            Canvas.CopyRect(dest, BackBitmap().Canvas, Borland.Vcl.Types.Unit.Bounds(pt.X, pt.Y, dest.Right - dest.Left, dest.Bottom - dest.Top));
             @result = true;
             return @result;
         }
@@ -960,13 +965,13 @@ namespace ZALNETOR.Vcl
             return @result;
         }
 
-        public Borland.Vcl.TPoint BackMapPoint([System.Runtime.InteropServices.In] Borland.Vcl.TPoint aValue)
+        public Borland.Vcl.Types.TPoint BackMapPoint([System.Runtime.InteropServices.In] Borland.Vcl.Types.TPoint aValue)
         {
-            Borland.Vcl.TPoint @result = intfZALNETORBackGround.ZALNETORBackMapPoint(this, aValue);
+            Borland.Vcl.Types.TPoint @result = intfZALNETORBackGround.ZALNETORBackMapPoint(this, aValue);
             return @result;
         }
 
-        [return: Borland.Vcl.THandle]
+        [return: Borland.Vcl.Windows.THandle]
         public nint BackBitmapPalette()
         {
             nint @result = intfZALNETORBackGround.ZALNETORBackBitmapPalette(this);
@@ -978,9 +983,9 @@ namespace ZALNETOR.Vcl
             base.Invalidate();
         }
 
-        public virtual Borland.Vcl.TControl BackControl(int index)
+        public virtual Borland.Vcl.Controls.TControl BackControl(int index)
         {
-            Borland.Vcl.TControl @result;
+            Borland.Vcl.Controls.TControl @result;
             @result = null;
             return @result;
         }
@@ -1054,11 +1059,11 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        public Borland.Vcl.TPopupMenu DropDownMenu
+        public Borland.Vcl.Menus.TPopupMenu DropDownMenu
         {
             get
             {
-                Borland.Vcl.TPopupMenu @result = FDropDown;
+                Borland.Vcl.Menus.TPopupMenu @result = FDropDown;
                 return @result;
             }
             set
@@ -1102,7 +1107,7 @@ namespace ZALNETOR.Vcl
         }
 
         [System.ComponentModel.Browsable(false)]
-        public event Borland.Vcl.TNotifyEvent OnDropDown
+        public event Borland.Vcl.Classes.TNotifyEvent OnDropDown
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
@@ -1126,7 +1131,7 @@ namespace ZALNETOR.Vcl
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnDropDown(Borland.Vcl.TNotifyEvent Value)
+        public void set_OnDropDown(Borland.Vcl.Classes.TNotifyEvent Value)
         {
             FOnDropDown = Value;
         }
@@ -1232,11 +1237,11 @@ namespace ZALNETOR.Vcl
             return @result;
         }
 
-        public new Borland.Vcl.TColor Color
+        public new Borland.Vcl.Graphics.TColor Color
         {
             get
             {
-                Borland.Vcl.TColor result = base.Color;
+                Borland.Vcl.Graphics.TColor result = base.Color;
                 return result;
             }
             set
@@ -1285,11 +1290,11 @@ namespace ZALNETOR.Vcl
         }
 
         [System.ComponentModel.Browsable(true)]
-        public new Borland.Vcl.TFont Font
+        public new Borland.Vcl.Graphics.TFont Font
         {
             get
             {
-                Borland.Vcl.TFont @result = base.Font;
+                Borland.Vcl.Graphics.TFont @result = base.Font;
                 return @result;
             }
             set
@@ -1319,11 +1324,11 @@ namespace ZALNETOR.Vcl
         }
 
         [System.ComponentModel.Browsable(true)]
-        public Borland.Vcl.TBitmap Glyph
+        public Borland.Vcl.Graphics.TBitmap Glyph
         {
             get
             {
-                Borland.Vcl.TBitmap @result = GetGlyph();
+                Borland.Vcl.Graphics.TBitmap @result = GetGlyph();
                 return @result;
             }
             set
@@ -1366,11 +1371,11 @@ namespace ZALNETOR.Vcl
         }
 
         [System.ComponentModel.Browsable(true)]
-        public Borland.Vcl.TCustomImageList ImageList
+        public Borland.Vcl.ImgList.TCustomImageList ImageList
         {
             get
             {
-                Borland.Vcl.TCustomImageList @result = FImageList;
+                Borland.Vcl.ImgList.TCustomImageList @result = FImageList;
                 return @result;
             }
             set
@@ -1413,11 +1418,11 @@ namespace ZALNETOR.Vcl
         }
 
         [System.ComponentModel.Browsable(true), DefaultValue(0)]
-        public Borland.Vcl.TModalResult ModalResult
+        public Borland.Vcl.Controls.TModalResult ModalResult
         {
             get
             {
-                Borland.Vcl.TModalResult result = base.ModalResult;
+                Borland.Vcl.Controls.TModalResult result = base.ModalResult;
                 return result;
             }
             set
@@ -1558,11 +1563,11 @@ namespace ZALNETOR.Vcl
         }
 
         [DefaultValue((short)(-1)), System.ComponentModel.Browsable(true)]
-        public new Borland.Vcl.TTabOrder TabOrder
+        public new Borland.Vcl.Controls.TTabOrder TabOrder
         {
             get
             {
-                Borland.Vcl.TTabOrder result = base.TabOrder;
+                Borland.Vcl.Controls.TTabOrder result = base.TabOrder;
                 return result;
             }
             set
@@ -1613,7 +1618,7 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        public event Borland.Vcl.TNotifyEvent OnMouseEnter
+        public event Borland.Vcl.Classes.TNotifyEvent OnMouseEnter
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
@@ -1636,12 +1641,12 @@ namespace ZALNETOR.Vcl
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnMouseEnter(Borland.Vcl.TNotifyEvent Value)
+        public void set_OnMouseEnter(Borland.Vcl.Classes.TNotifyEvent Value)
         {
             FOnMouseEnter = Value;
         }
 
-        public event Borland.Vcl.TNotifyEvent OnMouseExit
+        public event Borland.Vcl.Classes.TNotifyEvent OnMouseExit
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
@@ -1664,21 +1669,21 @@ namespace ZALNETOR.Vcl
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnMouseExit(Borland.Vcl.TNotifyEvent Value)
+        public void set_OnMouseExit(Borland.Vcl.Classes.TNotifyEvent Value)
         {
             FOnMouseExit = Value;
         }
 
-        private static void CustomAssignBitmap([System.Runtime.InteropServices.In] TLMDCustomButton Self, Borland.Vcl.TCustomImageList ImageList, int Index)
+        private static void CustomAssignBitmap([System.Runtime.InteropServices.In] TLMDCustomButton Self, Borland.Vcl.ImgList.TCustomImageList ImageList, int Index)
         {
             // The image is drawn straight into the bitmap owned by the glyph, sized to the list
             // and first filled with clFuchsia so that areas the image leaves unpainted can act as
             // the transparent colour.
-            Borland.Vcl.TBitmap bmp = Self.Glyph;
+            Borland.Vcl.Graphics.TBitmap bmp = Self.Glyph;
             bmp.Width = ImageList.Width;
             bmp.Height = ImageList.Height;
-            bmp.Canvas.Brush.Color = Borland.Vcl.Units.Graphics.clFuchsia;
-            bmp.Canvas.FillRect(Types.Rect(0, 0, bmp.Width, bmp.Height));
+            bmp.Canvas.Brush.Color = Borland.Vcl.Graphics.Unit.clFuchsia;
+            bmp.Canvas.FillRect(Borland.Vcl.Types.Unit.Rect(0, 0, bmp.Width, bmp.Height));
             ImageList.Draw(bmp.Canvas, 0, 0, Index, true);
         }
     }

@@ -4,8 +4,17 @@ using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.Units;
-using Borland.Vcl.Units;
 
 namespace ZALNETOR.Vcl
 {
@@ -67,7 +76,7 @@ namespace ZALNETOR.Vcl
         DrawGlyph(null);
         // While streaming from a form file, state changes stay silent so loading does not trigger
         // user handlers.
-        if ((Borland.Vcl.TComponentHelper.get_ComponentState(this) & TComponentState.csLoading) == 0) {
+        if ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & TComponentState.csLoading) == 0) {
           if (get_OnChange() != null)
           {
             get_OnChange()(this);
@@ -83,7 +92,7 @@ namespace ZALNETOR.Vcl
     [MessageMethod(WMessages.CmDialogChar)]
     public virtual void CMDialogChar(ref TWMKey Message)
     {
-      if (Borland.Vcl.Units.Forms.IsAccel(Message.CharCode, Caption) && this.CanFocus())
+      if (Borland.Vcl.Forms.Unit.IsAccel(Message.CharCode, Caption) && this.CanFocus())
       {
         this.SetFocus();
         if (this.Focused())
@@ -194,7 +203,7 @@ namespace ZALNETOR.Vcl
         // Frames are drawn on the transparent colour, so GlyphTransparent can later drop the area
         // around each box.
         vBmp.Canvas.Brush.Color = FTransparentColor;
-        vBmp.Canvas.FillRect(Borland.Vcl.Units.Types.Rect(0, 0, ((TGraphic)(vBmp)).Width, ((TGraphic)(vBmp)).Height));
+        vBmp.Canvas.FillRect(Borland.Vcl.Types.Unit.Rect(0, 0, ((TGraphic)(vBmp)).Width, ((TGraphic)(vBmp)).Height));
         vBmp.Canvas.Brush.Style = TBrushStyle.bsClear;
         aFlag = 0;
         // GlyphFlat changes how each box is drawn. Flat changes how many sets the strip holds. The
@@ -209,30 +218,30 @@ namespace ZALNETOR.Vcl
         TempVar = -1;
         if (Flat)
         {
-          aRect = Borland.Vcl.Units.Types.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+          aRect = Borland.Vcl.Types.Unit.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
           Borland.Vcl.Units.Windows.DrawFrameControl(vBmp.Canvas.Handle, ref aRect, DFC_BUTTON, aFlag | DFCS_BUTTONCHECK);
-          aRect = Borland.Vcl.Units.Types.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+          aRect = Borland.Vcl.Types.Unit.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
           Borland.Vcl.Units.Windows.DrawFrameControl(vBmp.Canvas.Handle, ref aRect, DFC_BUTTON, aFlag | DFCS_BUTTONCHECK | DFCS_INACTIVE);
-          aRect = Borland.Vcl.Units.Types.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+          aRect = Borland.Vcl.Types.Unit.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
           Borland.Vcl.Units.Windows.DrawFrameControl(vBmp.Canvas.Handle, ref aRect, DFC_BUTTON, aFlag | DFCS_BUTTONCHECK | DFCS_CHECKED);
-          aRect = Borland.Vcl.Units.Types.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+          aRect = Borland.Vcl.Types.Unit.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
           Borland.Vcl.Units.Windows.DrawFrameControl(vBmp.Canvas.Handle, ref aRect, DFC_BUTTON, aFlag | DFCS_BUTTONCHECK | DFCS_CHECKED | DFCS_INACTIVE);
-          aRect = Borland.Vcl.Units.Types.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+          aRect = Borland.Vcl.Types.Unit.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
           Borland.Vcl.Units.Windows.DrawFrameControl(vBmp.Canvas.Handle, ref aRect, DFC_BUTTON, aFlag | DFCS_BUTTON3STATE | DFCS_CHECKED);
-          aRect = Borland.Vcl.Units.Types.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+          aRect = Borland.Vcl.Types.Unit.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
           Borland.Vcl.Units.Windows.DrawFrameControl(vBmp.Canvas.Handle, ref aRect, DFC_BUTTON, aFlag | DFCS_BUTTON3STATE | DFCS_CHECKED | DFCS_INACTIVE);
         }
-        aRect = Borland.Vcl.Units.Types.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+        aRect = Borland.Vcl.Types.Unit.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
         Borland.Vcl.Units.Windows.DrawFrameControl(vBmp.Canvas.Handle, ref aRect, DFC_BUTTON, aFlag | DFCS_BUTTONCHECK);
-        aRect = Borland.Vcl.Units.Types.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+        aRect = Borland.Vcl.Types.Unit.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
         Borland.Vcl.Units.Windows.DrawFrameControl(vBmp.Canvas.Handle, ref aRect, DFC_BUTTON, aFlag | DFCS_BUTTONCHECK | DFCS_INACTIVE);
-        aRect = Borland.Vcl.Units.Types.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+        aRect = Borland.Vcl.Types.Unit.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
         Borland.Vcl.Units.Windows.DrawFrameControl(vBmp.Canvas.Handle, ref aRect, DFC_BUTTON, aFlag | DFCS_BUTTONCHECK | DFCS_CHECKED);
-        aRect = Borland.Vcl.Units.Types.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+        aRect = Borland.Vcl.Types.Unit.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
         Borland.Vcl.Units.Windows.DrawFrameControl(vBmp.Canvas.Handle, ref aRect, DFC_BUTTON, aFlag | DFCS_BUTTONCHECK | DFCS_CHECKED | DFCS_INACTIVE);
-        aRect = Borland.Vcl.Units.Types.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+        aRect = Borland.Vcl.Types.Unit.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
         Borland.Vcl.Units.Windows.DrawFrameControl(vBmp.Canvas.Handle, ref aRect, DFC_BUTTON, aFlag | DFCS_BUTTON3STATE | DFCS_CHECKED);
-        aRect = Borland.Vcl.Units.Types.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+        aRect = Borland.Vcl.Types.Unit.Bounds(ZALNETORProcs.ZALNETORInc(ref TempVar) * FGlyphSize, 0, FGlyphSize, FGlyphSize);
         Borland.Vcl.Units.Windows.DrawFrameControl(vBmp.Canvas.Handle, ref aRect, DFC_BUTTON, aFlag | DFCS_BUTTON3STATE | DFCS_CHECKED | DFCS_INACTIVE);
         // Derives the frame width back from the strip. With GlyphSize 13, Flat on and an empty
         // start bitmap, 156 / 12 = 13.
@@ -405,12 +414,12 @@ namespace ZALNETOR.Vcl
       // a frame offset.
       if (UseXP || FGlyph == null)
       {
-        Result = Borland.Vcl.Units.Types.Rect(0, 0, FInternal, FGlyphHeight);
+        Result = Borland.Vcl.Types.Unit.Rect(0, 0, FInternal, FGlyphHeight);
       }
       else {
-        Result = Borland.Vcl.Units.Types.Rect(Index * FInternal, 0, (Index + 1) * FInternal, ((TGraphic)FGlyph).Height);
+        Result = Borland.Vcl.Types.Unit.Rect(Index * FInternal, 0, (Index + 1) * FInternal, ((TGraphic)FGlyph).Height);
       }
-      TRect temp_rect_info_1 = Borland.Vcl.Units.Types.Rect(0, 0, Width, Height);
+      TRect temp_rect_info_1 = Borland.Vcl.Types.Unit.Rect(0, 0, Width, Height);
       // The one-pixel left inset keeps the glyph off the control's edge.
       temp_rect_info_1.Left = temp_rect_info_1.Left + 1;
       if (toDraw)
@@ -461,7 +470,7 @@ namespace ZALNETOR.Vcl
       // fill so the parent shows through.
       if (this.CheckOptimized())
       {
-        BackDrawArea(tmpCanvas, FItemPositions.GlyphRect, Borland.Vcl.Units.Types.Point(0, 0), 0);
+        BackDrawArea(tmpCanvas, FItemPositions.GlyphRect, Borland.Vcl.Types.Unit.Point(0, 0), 0);
       }
       else if (!UseXP || !IsNotOpaque()) {
         tmpCanvas.Brush.Color = Color;
@@ -507,7 +516,7 @@ namespace ZALNETOR.Vcl
         }
         // The source rectangle is frame Index of width FInternal. This must match the layout
         // produced by CreateGlyph or CreateStandardGlyph.
-        TRect aRect = Borland.Vcl.Units.Types.Rect(Index * FInternal, 0, (Index + 1) * FInternal, ((TGraphic)FGlyph).Height);
+        TRect aRect = Borland.Vcl.Types.Unit.Rect(Index * FInternal, 0, (Index + 1) * FInternal, ((TGraphic)FGlyph).Height);
         if (GlyphTransparent)
         {
           Units.ZALNETORGraphUtils.ZALNETORBmpDrawExt(tmpCanvas, FItemPositions.GlyphRect, FGlyph.Canvas, aRect, 0x40, FTransparentColor, IntPtr.Zero, null);

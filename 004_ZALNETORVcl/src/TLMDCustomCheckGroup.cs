@@ -3,6 +3,13 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
 using ZALNETOR.Vcl.Units;
 using Windows = Borland.Vcl.Units.Windows;
 

@@ -8,6 +8,15 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Messages;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 
 using ZALNETOR.Vcl.Units;
 
@@ -418,7 +427,7 @@ public class TLMDCustomCheckListBox : TLMDCustomImageListBox
         if (FSaveStates != null)
         {
             object a = (object)FSaveStates;
-            SysUtils.FreeAndNil(ref a);
+            Borland.Vcl.SysUtils.Unit.FreeAndNil(ref a);
             FSaveStates = a as TList;
         }
     }
@@ -620,7 +629,7 @@ public class TLMDCustomCheckListBox : TLMDCustomImageListBox
         base.MouseDown(Button, Shift, X, Y);
         if (Button == TMouseButton.mbLeft && !ReadOnly)
         {
-            int Index = ItemAtPos(Types.Point(X, Y), true);
+            int Index = ItemAtPos(Borland.Vcl.Types.Unit.Point(X, Y), true);
             if (Index != -1 && GetItemEnabled(Index))
             {
                 if (!UseRightToLeftAlignment())
@@ -674,7 +683,7 @@ public class TLMDCustomCheckListBox : TLMDCustomImageListBox
             if (FSaveStates != null)
             {
                 object a = (object)FSaveStates;
-                SysUtils.FreeAndNil(ref a);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref a);
                 FSaveStates = a as TList;
             }
 

@@ -3,11 +3,19 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Dialogs;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.Units;
-using DelphiSystem = Borland.Delphi.Units.System;
+using DelphiSystem = Borland.Delphi.System.Unit;
 namespace ZALNETOR.Vcl
 {
 	[TUnitName("ZALNETOR.Vcl.ZALNETORCustomColorComboBox")]
@@ -223,7 +231,7 @@ namespace ZALNETOR.Vcl
 				if ((FOptions & TLMDColorCBOptions.coDefaultColors) != 0
 				    || (FOptions & TLMDColorCBOptions.coSystemColors) != 0)
 				{
-					Graphics.GetColorValues(new TGetStrProc(FillColorList));
+					Borland.Vcl.Graphics.Unit.GetColorValues(new TGetStrProc(FillColorList));
 				}
 				if ((FOptions & TLMDColorCBOptions.coCustomColors) != 0
 				    && this.FCustomColors.Count > 0)
@@ -263,15 +271,15 @@ namespace ZALNETOR.Vcl
 				TCanvas vCanvas = base.Canvas;
 				if ((State & TOwnerDrawState.odSelected) != 0)
 				{
-					vCanvas.Brush.Color = Graphics.clHighlight;
-					vCanvas.Font.Color = Graphics.clHighlightText;
+					vCanvas.Brush.Color = Borland.Vcl.Graphics.Unit.clHighlight;
+					vCanvas.Font.Color = Borland.Vcl.Graphics.Unit.clHighlightText;
 				}
 				else
 				{
 					vCanvas.Brush.Color = Color;
 					if ((State & TOwnerDrawState.odDisabled) != 0)
 					{
-						vCanvas.Font.Color = Graphics.clInactiveCaption;
+						vCanvas.Font.Color = Borland.Vcl.Graphics.Unit.clInactiveCaption;
 					}
 					else
 					{
@@ -289,29 +297,29 @@ namespace ZALNETOR.Vcl
 					// GetColorValue instead of the item text, so a descendant must override
 					// GetColorValue to make anything appear; the base value skips drawing below.
 					vColor = (int) GetColorValue();
-					vCaption = Graphics.ColorToString((TColor) vColor);
+					vCaption = Borland.Vcl.Graphics.Unit.ColorToString((TColor) vColor);
 				}
 				else if (DelphiSystem.Pos("=", base.Items[Index]) > 0)
 				{
 					vCaption = base.Items.get_Names(Index);
 					if (DelphiSystem.Pos("cl", base.Items[Index]) > 0)
 					{
-						Graphics.IdentToColor(base.Items.get_Values(vCaption), ref vColor);
+						Borland.Vcl.Graphics.Unit.IdentToColor(base.Items.get_Values(vCaption), ref vColor);
 					}
 					else
 					{
-						vColor = SysUtils.StrToInt(base.Items.get_Values(vCaption));
+						vColor = Borland.Vcl.SysUtils.Unit.StrToInt(base.Items.get_Values(vCaption));
 					}
 				}
 				else if (!string.IsNullOrEmpty(base.Items[Index]))
 				{
 					if (base.Items[Index][0] == '$')
 					{
-						vColor = SysUtils.StrToInt(base.Items[Index]);
+						vColor = Borland.Vcl.SysUtils.Unit.StrToInt(base.Items[Index]);
 					}
 					else
 					{
-						Graphics.IdentToColor(base.Items[Index], ref vColor);
+						Borland.Vcl.Graphics.Unit.IdentToColor(base.Items[Index], ref vColor);
 					}
 					if (FDisplayStyle != TLMDColorCBStyle.csColor)
 					{
@@ -350,7 +358,7 @@ namespace ZALNETOR.Vcl
 						// swatch roughly square: with Left 0, Top 0 and Bottom 20 the swatch spans
 						// 4 to 28 and the caption starts at 34.
 						vColor = aRect.Left + 8 + (aRect.Bottom - aRect.Top);
-						TRect vRect = Types.Rect(aRect.Left + 4, aRect.Top + 2, vColor, 
+						TRect vRect = Borland.Vcl.Types.Unit.Rect(aRect.Left + 4, aRect.Top + 2, vColor, 
 						                          aRect.Bottom - 2);
 						if (this.FDisplayStyle == TLMDColorCBStyle.csColor3DText)
 						{
@@ -483,7 +491,7 @@ namespace ZALNETOR.Vcl
 			}
 			try
 			{
-				result_ = Graphics.StringToColor(vColorName);
+				result_ = Borland.Vcl.Graphics.Unit.StringToColor(vColorName);
 			}
 			catch (Exception)
 			{
@@ -588,7 +596,7 @@ namespace ZALNETOR.Vcl
 				}
 				try
 				{
-					result_ = Graphics.StringToColor(vEntryText);
+					result_ = Borland.Vcl.Graphics.Unit.StringToColor(vEntryText);
 				}
 				catch (Exception)
 				{
@@ -627,7 +635,7 @@ namespace ZALNETOR.Vcl
 			}
 			else
 			{
-				string vNewColor = Graphics.ColorToString(aValue);
+				string vNewColor = Borland.Vcl.Graphics.Unit.ColorToString(aValue);
 				if (vNewColor != Text)
 				{
 					// Outside custom mode a colour missing from the list is appended as its
@@ -1210,7 +1218,7 @@ namespace ZALNETOR.Vcl
 								// purely as a check: a value that does not parse throws and is
 								// silently skipped, so bad entries never reach FCustomColors.
 								vValue = DelphiToCs.Copy(vValue, 1, 6);
-								SysUtils.StrToInt(vValue);
+								Borland.Vcl.SysUtils.Unit.StrToInt(vValue);
 								FCustomColors.set_Values(vPrefix + vColors[1 + i - 1], vValue);
 							}
 							catch (Exception)

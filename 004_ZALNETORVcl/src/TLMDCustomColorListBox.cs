@@ -2,6 +2,15 @@ using System;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Dialogs;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl
@@ -9,7 +18,7 @@ namespace ZALNETOR.Vcl
     //**************************************************************************
     //  Derives a color listbox from our smart listbox
     //**************************************************************************
-    [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomColorListBox")]
+    [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomColorListBox")]
     public class TLMDCustomColorListBox : TLMDCustomDerivedImageListBox
     {
         internal Int32 FCounter;
@@ -88,13 +97,13 @@ namespace ZALNETOR.Vcl
             if (this.ItemIndex != -1)
             {
                 String S = this.Items[this.ItemIndex];
-                if (this.FCustomMode && Borland.Delphi.Units.System.Pos((String)("="), (String)(S)) > 0)
+                if (this.FCustomMode && Borland.Delphi.System.Unit.Pos((String)("="), (String)(S)) > 0)
                 {
                     S = ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiGetSecondString((String)(S), (char)('='));
                 }
                 try
                 {
-                    result = Borland.Vcl.Units.Graphics.StringToColor((String)(S));
+                    result = Borland.Vcl.Graphics.Unit.StringToColor((String)(S));
                 }
                 catch (Exception)
                 {
@@ -108,7 +117,7 @@ namespace ZALNETOR.Vcl
             result = "";
             if (this.ItemIndex > -1)
             {
-                if (this.FCustomMode && Borland.Delphi.Units.System.Pos((String)("="), (String)(this.Items[this.ItemIndex])) > 0)
+                if (this.FCustomMode && Borland.Delphi.System.Unit.Pos((String)("="), (String)(this.Items[this.ItemIndex])) > 0)
                 {
                     result = this.Items.get_Names(this.ItemIndex);
                 }
@@ -127,7 +136,7 @@ namespace ZALNETOR.Vcl
         {
             TColor result;
             String S;
-            if (this.FCustomMode && Borland.Delphi.Units.System.Pos((String)("="), (String)(this.Items[index])) > 0)
+            if (this.FCustomMode && Borland.Delphi.System.Unit.Pos((String)("="), (String)(this.Items[index])) > 0)
             {
                 S = this.Items.get_Values(this.Items.get_Names(index));
             }
@@ -137,7 +146,7 @@ namespace ZALNETOR.Vcl
             }
             try
             {
-                result = Borland.Vcl.Units.Graphics.StringToColor((String)(S));
+                result = Borland.Vcl.Graphics.Unit.StringToColor((String)(S));
             }
             catch (Exception)
             {
@@ -152,7 +161,7 @@ namespace ZALNETOR.Vcl
         internal String GetColorName(Int32 index)
         {
             String result;
-            if (this.FCustomMode && Borland.Delphi.Units.System.Pos((String)("="), (String)(this.Items[index])) > 0)
+            if (this.FCustomMode && Borland.Delphi.System.Unit.Pos((String)("="), (String)(this.Items[index])) > 0)
             {
                 result = this.Items.get_Names(index);
             }
@@ -169,7 +178,7 @@ namespace ZALNETOR.Vcl
                 this.FCustomMode = aValue;
                 // During streaming the rebuild is deferred, because Loaded calls CreateColorList
                 // once all properties are set.
-                if ((Borland.Vcl.TComponentHelper.get_ComponentState(this) & TComponentState.csLoading) == 0)
+                if ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & TComponentState.csLoading) == 0)
                     this.GetChange(this.FCustomColors);
             }
         }
@@ -192,8 +201,8 @@ namespace ZALNETOR.Vcl
                 {
                     this.FCustomColors.Clear();
                     Int32 j;
-                    String Prefix = Borland.Vcl.Units.Consts.SColorPrefix ;
-                    String Chars = Borland.Vcl.Units.Consts.SColorTags ;
+                    String Prefix = Borland.Vcl.Consts.Unit.SColorPrefix ;
+                    String Chars = Borland.Vcl.Consts.Unit.SColorTags ;
                     for (j = 0; j < 16; j++)
                     {
                         String S = aValue.get_Values(Prefix + Chars[j]);
@@ -202,7 +211,7 @@ namespace ZALNETOR.Vcl
                             try
                             {
                                 S = S.Substring(0, Math.Min(S.Length, 6));
-                                Borland.Vcl.Units.SysUtils.StrToInt(S);
+                                Borland.Vcl.SysUtils.Unit.StrToInt(S);
                                 this.FCustomColors.set_Values(Prefix + Chars[j], S);
                             }
                             catch (Exception)
@@ -263,7 +272,7 @@ namespace ZALNETOR.Vcl
             }
             else
             {
-                String S = (String)(Borland.Vcl.Units.Graphics.ColorToString((TColor)(aValue)));
+                String S = (String)(Borland.Vcl.Graphics.Unit.ColorToString((TColor)(aValue)));
                 if (!Object.Equals((Object)(S), (Object)(this.Text)))
                 {
                     this.ItemIndex = this.Items.IndexOf(S);
@@ -301,14 +310,14 @@ namespace ZALNETOR.Vcl
             else
             {
                 if ((this.FOptions & TLMDColorCBOptions.coDefaultColors) != 0 || (this.FOptions & TLMDColorCBOptions.coSystemColors) != 0)
-                    Borland.Vcl.Units.Graphics.GetColorValues(new TGetStrProc(this.FillColorList));
+                    Borland.Vcl.Graphics.Unit.GetColorValues(new TGetStrProc(this.FillColorList));
                 // Custom colours are formatted as "$" plus the value left-padded with zeros to 8
                 // characters. For example, "FF" becomes "$000000FF". Entries equal to "FFFFFFFF"
                 // are skipped. A value longer than 8 characters gets no padding.
                 if ((this.FOptions & TLMDColorCBOptions.coCustomColors) != 0 && this.FCustomColors.Count > 0)
                 {
-                    String Prefix = Borland.Vcl.Units.Consts.SColorPrefix ;
-                    String Chars = Borland.Vcl.Units.Consts.SColorTags ;
+                    String Prefix = Borland.Vcl.Consts.Unit.SColorPrefix ;
+                    String Chars = Borland.Vcl.Consts.Unit.SColorTags ;
                     for (i = 0; i < 16; i++)
                     {
                         String S1 = this.FCustomColors.get_Values(Prefix + Chars[i]);
@@ -344,7 +353,7 @@ namespace ZALNETOR.Vcl
             if ((this.ControlState & TControlState.csPaintCopy) != 0)
             {
                 NewColor = (Int32)(this.GetColorValue());
-                Txt = Borland.Vcl.Units.Graphics.ColorToString((TColor)(NewColor));
+                Txt = Borland.Vcl.Graphics.Unit.ColorToString((TColor)(NewColor));
             }
             else
             {
@@ -352,18 +361,18 @@ namespace ZALNETOR.Vcl
                 // If the item contains "cl" anywhere, the value is resolved as a colour
                 // identifier; otherwise it is parsed as a number. A value that is neither raises
                 // from StrToInt here, because nothing catches it.
-                if (Borland.Delphi.Units.System.Pos((String)("="), (String)(this.Items[Index])) > 0)
+                if (Borland.Delphi.System.Unit.Pos((String)("="), (String)(this.Items[Index])) > 0)
                 {
                     Txt = this.Items.get_Names(Index);
-                    if (Borland.Delphi.Units.System.Pos((String)("cl"), (String)(this.Items[Index])) > 0)
+                    if (Borland.Delphi.System.Unit.Pos((String)("cl"), (String)(this.Items[Index])) > 0)
                     {
                         // IdentToColor leaves NewColor at zero when the identifier is unknown, so
                         // an unrecognised name draws in colour 0 rather than failing.
-                        Borland.Vcl.Units.Graphics.IdentToColor(this.Items.get_Values(Txt), ref NewColor);
+                        Borland.Vcl.Graphics.Unit.IdentToColor(this.Items.get_Values(Txt), ref NewColor);
                     }
                     else
                     {
-                        NewColor = Borland.Vcl.Units.SysUtils.StrToInt(this.Items.get_Values(Txt));
+                        NewColor = Borland.Vcl.SysUtils.Unit.StrToInt(this.Items.get_Values(Txt));
                     }
                 }
                 else if (!String.IsNullOrEmpty(this.Items[Index]))
@@ -372,11 +381,11 @@ namespace ZALNETOR.Vcl
                     // by CreateColorList). All other items are taken as colour identifiers.
                     if (this.Items[Index][0] == '$')
                     {
-                        NewColor = Borland.Vcl.Units.SysUtils.StrToInt(this.Items[Index]);
+                        NewColor = Borland.Vcl.SysUtils.Unit.StrToInt(this.Items[Index]);
                     }
                     else
                     {
-                        Borland.Vcl.Units.Graphics.IdentToColor(this.Items[Index], ref NewColor);
+                        Borland.Vcl.Graphics.Unit.IdentToColor(this.Items[Index], ref NewColor);
                     }
                     // In csColor style Txt stays null, so no label is drawn. Otherwise a leading
                     // "c" is taken as a two-character prefix and dropped, and at most 100
@@ -421,7 +430,7 @@ namespace ZALNETOR.Vcl
                         // height 16, the right edge is 24, the swatch covers 4..24, and the text
                         // starts at 30.
                         NewColor = (Int32)(aRect.Left + 8 + (aRect.Bottom - aRect.Top));
-                        R = Borland.Vcl.Units.Types.Rect((Int32)(aRect.Left + 4), (Int32)(aRect.Top + 2), (Int32)(NewColor), (Int32)(aRect.Bottom - 2));
+                        R = Borland.Vcl.Types.Unit.Rect((Int32)(aRect.Left + 4), (Int32)(aRect.Top + 2), (Int32)(NewColor), (Int32)(aRect.Bottom - 2));
                         if (this.FDisplayStyle == TLMDColorCBStyle.csColor3DText)
                         {
                             // The 3D style fills the swatch and then draws a lowered frame around
@@ -461,7 +470,7 @@ namespace ZALNETOR.Vcl
         {
             // A right click opens the colour dialog only at run time and only when coAllowDialog
             // is set; otherwise it is passed to the base handler.
-            if (Button == TMouseButton.mbRight && (Borland.Vcl.TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0 && (this.FOptions & TLMDColorCBOptions.coAllowDialog) != 0)
+            if (Button == TMouseButton.mbRight && (Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0 && (this.FOptions & TLMDColorCBOptions.coAllowDialog) != 0)
                 this.Execute();
             else
                 base.MouseDown(Button, Shift, X, Y);
@@ -609,18 +618,18 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        [Borland.Vcl.TCaption]
+        [Borland.Vcl.Controls.TCaption]
         [System.ComponentModel.Browsable(false)]
         public new String Text
         {
-            [return: Borland.Vcl.TCaption]
+            [return: Borland.Vcl.Controls.TCaption]
             get
             {
                 String result = base.Text;
                 return result;
             }
 
-            [param: Borland.Vcl.TCaption]
+            [param: Borland.Vcl.Controls.TCaption]
             [param: In]
             set
             {

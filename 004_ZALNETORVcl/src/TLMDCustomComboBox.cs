@@ -4,6 +4,14 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Messages;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 
 namespace ZALNETOR.Vcl
 {
@@ -91,7 +99,7 @@ namespace ZALNETOR.Vcl
                         // A width of 0 is passed through as it stands. The same message is posted
                         // again in Loaded, because a value streamed in before the handle exists
                         // must be applied after loading.
-                        Windows.PostMessage(Handle, Messages.CB_SETDROPPEDWIDTH, new IntPtr(FWidth), IntPtr.Zero);
+                        Windows.PostMessage(Handle, Borland.Vcl.Messages.Unit.CB_SETDROPPEDWIDTH, new IntPtr(FWidth), IntPtr.Zero);
                     }
 					break;
 				}
@@ -119,7 +127,7 @@ namespace ZALNETOR.Vcl
         /// OnSelect and runs the validator, then updates the MRU block when MRUList is on, then may
         /// move focus to FocusControl.
         /// </summary>
-        [MessageMethodAttribute(Controls.CN_COMMAND)]
+        [MessageMethodAttribute(Borland.Vcl.Controls.Unit.CN_COMMAND)]
 		public virtual void CNCommand(ref TWMCommand Message)
         {
             int i;
@@ -127,7 +135,7 @@ namespace ZALNETOR.Vcl
 
             base.CNCommand(ref Message);
             
-            if(Message.NotifyCode == Messages.CBN_SELCHANGE) {
+            if(Message.NotifyCode == Borland.Vcl.Messages.Unit.CBN_SELCHANGE) {
                 DoSelect();
                 if(FMRUList) {
                     i = 0;
@@ -176,8 +184,8 @@ namespace ZALNETOR.Vcl
                     if (GetTopParentHandle() != GetTopParentHandleFocusCtrl())
                     {
                         FFocused = false;
-                        Windows.PostMessage(FFocusCtrl.ParentWindow, Messages.WM_SETFOCUS, IntPtr.Zero, IntPtr.Zero);
-                        Windows.PostMessage(FFocusCtrl.Handle, Messages.WM_SETFOCUS, IntPtr.Zero, IntPtr.Zero);
+                        Windows.PostMessage(FFocusCtrl.ParentWindow, Borland.Vcl.Messages.Unit.WM_SETFOCUS, IntPtr.Zero, IntPtr.Zero);
+                        Windows.PostMessage(FFocusCtrl.Handle, Borland.Vcl.Messages.Unit.WM_SETFOCUS, IntPtr.Zero, IntPtr.Zero);
                     }
                     else
                         FFocusCtrl.SetFocus();
@@ -185,7 +193,7 @@ namespace ZALNETOR.Vcl
                 }
             }
         }
-        [MessageMethodAttribute(Controls.CM_MOUSEENTER)]
+        [MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_MOUSEENTER)]
 		public virtual void CMMouseEnter(ref TMessage Message)
         {
             base.CMMouseEnter(ref Message);
@@ -195,7 +203,7 @@ namespace ZALNETOR.Vcl
                 RepaintBorder();
             }
         }
-        [MessageMethodAttribute(Controls.CM_MOUSELEAVE)]
+        [MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_MOUSELEAVE)]
 		public virtual void CMMouseLeave(ref TMessage Message)
         {
             base.CMMouseLeave(ref Message);
@@ -207,7 +215,7 @@ namespace ZALNETOR.Vcl
                 RepaintBorder();
             }
         }
-        [MessageMethodAttribute(Messages.WM_PAINT)]
+        [MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_PAINT)]
 		public virtual void WMPaint(ref TWMPaint Msg)
         {
             base.WMPaint(ref Msg);
@@ -216,12 +224,12 @@ namespace ZALNETOR.Vcl
             if(!UseXP())
                 RepaintBorder();
         }
-        [MessageMethodAttribute(Messages.WM_LBUTTONDOWN)]
+        [MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN)]
 		public virtual void WMLButtonDown(ref TWMMouse Msg)
         {
             base.WMLButtonDown(ref Msg);
         }
-        [MessageMethodAttribute(Messages.WM_THEMECHANGED)]
+        [MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_THEMECHANGED)]
 		public virtual void WMThemeChanged(ref TMessage Msg)
         {
             base.WMThemeChanged(ref Msg);
@@ -233,13 +241,13 @@ namespace ZALNETOR.Vcl
                 Msg.Result = new IntPtr(1);
             }
         }
-        [MessageMethodAttribute(Controls.CM_ENTER)]
+        [MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_ENTER)]
 		public virtual void CMEnter(ref TWMNoParams Message)
         {
             base.CMEnter(ref Message);
             RepaintBorder();
         }
-        [MessageMethodAttribute(Controls.CM_EXIT)]
+        [MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_EXIT)]
 		public virtual void CMExit(ref TWMNoParams Message)
         {
             base.CMExit(ref Message);
@@ -350,7 +358,7 @@ namespace ZALNETOR.Vcl
             if (FTimerId != null)
             {
                 object tmpObject = FTimerId;
-                SysUtils.FreeAndNil(ref tmpObject);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tmpObject);
                 FTimerId = tmpObject as TLMDTimer;
             }
         }
@@ -437,7 +445,7 @@ namespace ZALNETOR.Vcl
                     value = Text;
                     break;
                 case TLMDValidatedListValue.lmdvtIndex:
-                    value = SysUtils.IntToStr(ItemIndex);
+                    value = Borland.Vcl.SysUtils.Unit.IntToStr(ItemIndex);
                     break;
             }
             return value;
@@ -511,17 +519,17 @@ namespace ZALNETOR.Vcl
 			    {
 				    // Tracks focus of the inner edit window, which the border logic reads as
 				    // FFocused.
-				    case Messages.WM_SETFOCUS :
+				    case Borland.Vcl.Messages.Unit.WM_SETFOCUS :
 				    {
 					    FFocused = true;
 					    break;
 				    }
-				    case Messages.WM_KILLFOCUS :
+				    case Borland.Vcl.Messages.Unit.WM_KILLFOCUS :
 				    {
 					    FFocused = false;
 					    break;
 				    }
-				    case Messages.WM_LBUTTONDOWN :
+				    case Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN :
 				    {
 					    if(FOnEditClick != null)
 					        FOnEditClick(this);
@@ -589,7 +597,7 @@ namespace ZALNETOR.Vcl
                 if (GetTopParentHandle() != GetTopParentHandleFocusCtrl())
                 {
                     FFocused = false;
-                    Windows.PostMessage(FFocusCtrl.Handle, Messages.WM_SETFOCUS, IntPtr.Zero, IntPtr.Zero);
+                    Windows.PostMessage(FFocusCtrl.Handle, Borland.Vcl.Messages.Unit.WM_SETFOCUS, IntPtr.Zero, IntPtr.Zero);
                 }
                 else
                 {
@@ -611,7 +619,7 @@ namespace ZALNETOR.Vcl
         protected internal override void Loaded()
         {
             base.Loaded();
-            Windows.PostMessage(Handle, Messages.CB_SETDROPPEDWIDTH, new IntPtr(FWidth), IntPtr.Zero);
+            Windows.PostMessage(Handle, Borland.Vcl.Messages.Unit.CB_SETDROPPEDWIDTH, new IntPtr(FWidth), IntPtr.Zero);
         }
         public TLMDCustomComboBox(Component aOwner)
             : base(aOwner)

@@ -1,10 +1,11 @@
 using System;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Vcl.Messages;
 
 namespace ZALNETOR.Vcl
 {
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomDockLabel")]
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomDockLabel")]
 	public class TLMDCustomDockLabel : ZALNETOR.Vcl.TLMDCustomSimpleLabel
 	{
 
@@ -55,7 +56,7 @@ namespace ZALNETOR.Vcl
 		}
 
 		[System.ComponentModel.Browsable(true)]
-		public new Borland.Vcl.TBasicAction Action
+		public new Borland.Vcl.Classes.TBasicAction Action
 		{
 			get
 			{
@@ -69,7 +70,7 @@ namespace ZALNETOR.Vcl
 
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.DefaultValue((short) 0)]
-		public new Borland.Vcl.TAlign Align
+		public new Borland.Vcl.Controls.TAlign Align
 		{
 			get
 			{
@@ -99,11 +100,11 @@ namespace ZALNETOR.Vcl
 		/// <summary>
 		/// The control the label docks to.
 		/// </summary>
-		protected internal Borland.Vcl.TWinControl FocusControl
+		protected internal Borland.Vcl.Controls.TWinControl FocusControl
 		{
 			get
 			{
-				Borland.Vcl.TWinControl Result;
+				Borland.Vcl.Controls.TWinControl Result;
 
 				Result = base.GetControl();
 				return Result;
@@ -171,7 +172,7 @@ namespace ZALNETOR.Vcl
 		internal bool FReflect;
 		internal TLMDDockPosition FPosition;
 		internal int FMargin;
-		internal Borland.Vcl.TFNWndProc FWndProc = default(Borland.Vcl.TFNWndProc);
+		internal Borland.Vcl.Windows.TFNWndProc FWndProc = default(Borland.Vcl.Windows.TFNWndProc);
 		internal System.IntPtr FWndProcOld;
 		#endregion Fields
 
@@ -223,7 +224,7 @@ namespace ZALNETOR.Vcl
 			}
 		}
 
-		internal void SetControl(Borland.Vcl.TWinControl aValue)
+		internal void SetControl(Borland.Vcl.Controls.TWinControl aValue)
 		{
 			object lComponnent = default(object);
 			if(!object.Equals(aValue, base.GetControl()))
@@ -236,13 +237,13 @@ namespace ZALNETOR.Vcl
 					if(lnDockState != 0)
 					{
 						lComponnent = null;
-						Borland.Vcl.TControl lFocusControl = FControl;
+						Borland.Vcl.Controls.TControl lFocusControl = FControl;
 						FControl = null;
 						ZALNETOR.Vcl.Units.ZALNETORBase.ZALNETORRaiseDockError((System.ComponentModel.Component) lComponnent, (System.ComponentModel.Component) lFocusControl);
 					}
 					else
 					{
-						((Borland.Vcl.TControl) base.GetControl()).FreeNotification(this);
+						((Borland.Vcl.Controls.TControl) base.GetControl()).FreeNotification(this);
 						DockControl();
 					}
 				}
@@ -275,7 +276,7 @@ namespace ZALNETOR.Vcl
 
 		internal void AdjustToControl()
 		{
-			Borland.Vcl.TWinControl lblControl = default(Borland.Vcl.TWinControl);
+			Borland.Vcl.Controls.TWinControl lblControl = default(Borland.Vcl.Controls.TWinControl);
 			int lnHeight = 0;
 			int lnWidth = 0;
 
@@ -284,8 +285,8 @@ namespace ZALNETOR.Vcl
 				return;
 			}
 			lblControl = FControl;
-			Borland.Vcl.TRect lrBound = Borland.Vcl.Units.Types.Rect(lblControl.Left, lblControl.Top, lblControl.Width, lblControl.Height);
-			if(FControl.Align == Borland.Vcl.TAlign.alNone)
+			Borland.Vcl.Types.TRect lrBound = Borland.Vcl.Types.Unit.Rect(lblControl.Left, lblControl.Top, lblControl.Width, lblControl.Height);
+			if(FControl.Align == Borland.Vcl.Controls.TAlign.alNone)
 			{
 				FChanging = true;
 				try
@@ -357,7 +358,7 @@ namespace ZALNETOR.Vcl
 			int lnHeight = 0;
 			int lnWidth = 0;
 
-			if(FChanging || FControl.Align != Borland.Vcl.TAlign.alNone)
+			if(FChanging || FControl.Align != Borland.Vcl.Controls.TAlign.alNone)
 			{
 				return;
 			}
@@ -395,7 +396,7 @@ namespace ZALNETOR.Vcl
 						break;
 					}
 				} // end of switch
-				Borland.Vcl.TRect lrBound = BoundsRect;
+				Borland.Vcl.Types.TRect lrBound = BoundsRect;
 				switch(FPosition)
 				{
 					case TLMDDockPosition.Left:
@@ -469,7 +470,7 @@ namespace ZALNETOR.Vcl
 			return Result;
 		}
 
-		internal void ReadIdent(Borland.Vcl.TReader Reader)
+		internal void ReadIdent(Borland.Vcl.Classes.TReader Reader)
 		{
 			FAdjustSize = Reader.ReadBoolean();
 		}
@@ -482,15 +483,15 @@ namespace ZALNETOR.Vcl
 			}
 		}
 
-		protected internal override void DefineProperties(Borland.Vcl.TFiler Filer)
+		protected internal override void DefineProperties(Borland.Vcl.Classes.TFiler Filer)
 		{
 			base.DefineProperties(Filer);
-			Filer.DefineProperty("AdjustSize", ReadIdent, default(Borland.Vcl.TWriterProc) , false);
+			Filer.DefineProperty("AdjustSize", ReadIdent, default(Borland.Vcl.Classes.TWriterProc) , false);
 		}
 
 		protected internal void DockControl()
 		{
-			if(!HasControl() || (((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & CS_LOADING) != 0))
+			if(!HasControl() || (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & CS_LOADING) != 0))
 			{
 				return;
 			}
@@ -505,7 +506,7 @@ namespace ZALNETOR.Vcl
 			DockControl();
 		}
 
-		protected internal override void MouseDown(Borland.Vcl.TMouseButton Button, Borland.Vcl.TShiftState Shift, int X, int Y)
+		protected internal override void MouseDown(Borland.Vcl.Controls.TMouseButton Button, Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
 		{
 			base.MouseDown(Button, Shift, X, Y);
 			try
@@ -517,20 +518,20 @@ namespace ZALNETOR.Vcl
 			}
 			catch (System.Exception)
 			{
-				Borland.Vcl.Units.SysUtils.Abort();
+				Borland.Vcl.SysUtils.Unit.Abort();
 			}
 		}
 
-		protected internal override void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation)
+		protected internal override void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.Classes.TOperation Operation)
 		{
 			base.Notification(AComponent, Operation);
-			if(object.Equals(AComponent, FControl) && Operation == Borland.Vcl.TOperation.opRemove)
+			if(object.Equals(AComponent, FControl) && Operation == Borland.Vcl.Classes.TOperation.opRemove)
 			{
 				SetControl(null);
 			}
 		}
 
-		protected internal void OwnWndProc(ref Borland.Vcl.TMessage Message)
+		protected internal void OwnWndProc(ref Borland.Vcl.Messages.TMessage Message)
 		{
 			if(!FDestroying)
 			{
@@ -540,10 +541,10 @@ namespace ZALNETOR.Vcl
 				}
 				switch(Message.Msg)
 				{
-					case Borland.Vcl.Units.Messages.WM_DESTROY:
+					case Borland.Vcl.Messages.Unit.WM_DESTROY:
 					{
 						RestoreWndProc();
-						if(((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & CS_DESTROYING) == 0)
+						if(((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & CS_DESTROYING) == 0)
 						{
 							FControl = null;
 						}
@@ -553,24 +554,24 @@ namespace ZALNETOR.Vcl
 						}
 						break;
 					}
-					case Borland.Vcl.Units.Messages.WM_MOVE:
-					case Borland.Vcl.Units.Messages.WM_SIZE:
+					case Borland.Vcl.Messages.Unit.WM_MOVE:
+					case Borland.Vcl.Messages.Unit.WM_SIZE:
 					{
 						AdjustToControl();
 						break;
 					}
-					case Borland.Vcl.Units.Messages.WM_ENABLE:
+					case Borland.Vcl.Messages.Unit.WM_ENABLE:
 					{
-						Borland.Vcl.TWMEnable lMessage = new TWMEnable(Message);
+						Borland.Vcl.Messages.TWMEnable lMessage = new TWMEnable(Message);
 						Enabled = (int)lMessage.Enabled != 0;
 						break;
 					}
-					case Borland.Vcl.Units.Messages.WM_SHOWWINDOW:
+					case Borland.Vcl.Messages.Unit.WM_SHOWWINDOW:
 					{
-						if(((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & CS_DESIGNING) == 0)
+						if(((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & CS_DESIGNING) == 0)
 						{
-							Borland.Vcl.TWMShowWindow lMessage = new TWMShowWindow(Message);
-							if(lMessage.Show == ((Borland.Delphi.LongBool) 0))
+							Borland.Vcl.Messages.TWMShowWindow lMessage = new TWMShowWindow(Message);
+							if(lMessage.Show == ((Borland.Delphi.System.LongBool) 0))
 							{
 								Visible = false;
 							}
@@ -607,7 +608,7 @@ namespace ZALNETOR.Vcl
 			FPosition = TLMDDockPosition.Left;
 			FReflect = false;
 			FChanging = false;
-			FWndProc = Borland.Vcl.Units.WinUtils.MakeObjectInstance(OwnWndProc);
+			FWndProc = Borland.Vcl.WinUtils.Unit.MakeObjectInstance(OwnWndProc);
 			FWndProcOld = ((System.IntPtr) 0);
 		}
 
@@ -617,8 +618,8 @@ namespace ZALNETOR.Vcl
 			{
 				RestoreWndProc();
 				FControl = null;
-				Borland.Vcl.Units.WinUtils.FreeObjectInstance(FWndProc);
-				FWndProc = default(Borland.Vcl.TFNWndProc) ;
+				Borland.Vcl.WinUtils.Unit.FreeObjectInstance(FWndProc);
+				FWndProc = default(Borland.Vcl.Windows.TFNWndProc) ;
 				base.Destroy();
 				Disposed_ = true;
 			}
@@ -635,9 +636,9 @@ namespace ZALNETOR.Vcl
 				base.CorrectBounds();
 				return;
 			}
-			if(Align == Borland.Vcl.TAlign.alNone && AutoSize && (((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & CS_LOADING) == 0))
+			if(Align == Borland.Vcl.Controls.TAlign.alNone && AutoSize && (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & CS_LOADING) == 0))
 			{
-				Borland.Vcl.TRect lrText = GetClientRect();
+				Borland.Vcl.Types.TRect lrText = GetClientRect();
 				int lnFormat = 0;
 				lnFormat = DrawTextBiDiModeFlags(lnFormat);
 				ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawTextCalcExt(Canvas, GetLabelText(), Font3D, ref lrText, Font, MultiLine, ShowAccelChar, 0, lnFormat);

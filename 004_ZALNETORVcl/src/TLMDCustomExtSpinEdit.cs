@@ -4,9 +4,16 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Messages;
+using Borland.Vcl.SysUtils;
+using Borland.Vcl.Types;
 namespace ZALNETOR.Vcl
 {
-    [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomExtSpinEdit")]
+    [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomExtSpinEdit")]
     public class TLMDCustomExtSpinEdit : TLMDCustomMaskEdit
     {
         internal TLMDSpinButton FSpinBtn;
@@ -195,7 +202,7 @@ namespace ZALNETOR.Vcl
                     // For the currency type the text is rewritten only when it differs from the
                     // formatted value. This keeps the currency format after editing without
                     // causing a needless text change.
-                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(GetOutString(FValue), FText) != 0)
+                    if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(GetOutString(FValue), FText) != 0)
                         Text = GetOutString(FValue);
                     break;
             }
@@ -210,7 +217,7 @@ namespace ZALNETOR.Vcl
                     MaskType = TLMDMaskType.meInteger;
                     // After loading, the integer type rounds MinValue so that the integer limit
                     // tests compare whole numbers.
-                    MinValue = (double)Borland.Delphi.Units.System.__nc995c433d07adee8dfab3c3e(MinValue);
+                    MinValue = (double)Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(MinValue);
                     break;
                 case TLMDNumberType.ntFloat:
                     MaskType = TLMDMaskType.meFloat;
@@ -271,8 +278,8 @@ namespace ZALNETOR.Vcl
                         // limit cannot be overshot; with MaxValue 100 and Step 1, a value of 99
                         // steps to the limit through the else branch and stays there. The rounded
                         // step is added in checked long arithmetic.
-                        if (InfiniteMax || (AsInteger() + checked((long)System.Math.Round(by))) < Borland.Delphi.Units.System.__nc995c433d07adee8dfab3c3e(MaxValue)) SetValue((double)(AsInteger() + checked((long)System.Math.Round(by))));
-                        else SetValue((double)Borland.Delphi.Units.System.__nc995c433d07adee8dfab3c3e(MaxValue));
+                        if (InfiniteMax || (AsInteger() + checked((long)System.Math.Round(by))) < Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(MaxValue)) SetValue((double)(AsInteger() + checked((long)System.Math.Round(by))));
+                        else SetValue((double)Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(MaxValue));
                         break;
                     case TLMDNumberType.ntFloat:
                     case TLMDNumberType.ntFloatFixed:
@@ -286,7 +293,7 @@ namespace ZALNETOR.Vcl
                         // with no separator in the text, the main step applies. After it,
                         // FractionStep applies, so with FractionStep 0.1 the value 2.50 goes to
                         // 2.60 rather than 3.50.
-                        if ((Borland.Delphi.Units.System.Pos(Borland.Vcl.Units.SysUtils.DecimalSeparator, FText) == 0) || (CurrentChar <= Borland.Delphi.Units.System.Pos(Borland.Vcl.Units.SysUtils.DecimalSeparator, FText)))
+                        if ((Borland.Delphi.System.Unit.Pos(Borland.Vcl.SysUtils.Unit.DecimalSeparator, FText) == 0) || (CurrentChar <= Borland.Delphi.System.Unit.Pos(Borland.Vcl.SysUtils.Unit.DecimalSeparator, FText)))
                         {
                             if (InfiniteMax || (AsFloat() + by) < MaxValue) SetValue(AsFloat() + by);
                             else SetValue(MaxValue);
@@ -299,7 +306,7 @@ namespace ZALNETOR.Vcl
 
                         break;
                     case TLMDNumberType.ntCurrency:
-                        if ((Borland.Delphi.Units.System.Pos(Borland.Vcl.Units.SysUtils.DecimalSeparator, FText) == 0) || (CurrentChar <= Borland.Delphi.Units.System.Pos(Borland.Vcl.Units.SysUtils.DecimalSeparator, FText)))
+                        if ((Borland.Delphi.System.Unit.Pos(Borland.Vcl.SysUtils.Unit.DecimalSeparator, FText) == 0) || (CurrentChar <= Borland.Delphi.System.Unit.Pos(Borland.Vcl.SysUtils.Unit.DecimalSeparator, FText)))
                         {
                             if (InfiniteMax || (AsCurrency() + by) < MaxValue) SetValue(AsCurrency() + by);
                             else SetValue(MaxValue);
@@ -330,11 +337,11 @@ namespace ZALNETOR.Vcl
                         // Unlike the increment path, this test subtracts the unrounded step, but
                         // the new value subtracts the rounded step, so a Step of 0.6 tests against
                         // value minus 0.6 and then moves by 1.
-                        if (InfiniteMin || (AsInteger() - by) > (double)Borland.Delphi.Units.System.__nc995c433d07adee8dfab3c3e(MinValue)) SetValue((double)(AsInteger() - checked((long)System.Math.Round(by))));
-                        else SetValue((double)Borland.Delphi.Units.System.__nc995c433d07adee8dfab3c3e(MinValue));
+                        if (InfiniteMin || (AsInteger() - by) > (double)Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(MinValue)) SetValue((double)(AsInteger() - checked((long)System.Math.Round(by))));
+                        else SetValue((double)Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(MinValue));
                         break;
                     case TLMDNumberType.ntCurrency:
-                        if ((Borland.Delphi.Units.System.Pos(Borland.Vcl.Units.SysUtils.DecimalSeparator, FText) == 0) || (CurrentChar <= Borland.Delphi.Units.System.Pos(Borland.Vcl.Units.SysUtils.DecimalSeparator, FText)))
+                        if ((Borland.Delphi.System.Unit.Pos(Borland.Vcl.SysUtils.Unit.DecimalSeparator, FText) == 0) || (CurrentChar <= Borland.Delphi.System.Unit.Pos(Borland.Vcl.SysUtils.Unit.DecimalSeparator, FText)))
                         {
                             if (InfiniteMin || (AsCurrency() - by) > MinValue) SetValue(AsCurrency() - by);
                             else SetValue(MinValue);
@@ -353,7 +360,7 @@ namespace ZALNETOR.Vcl
                         // the limit before the step is taken.
                         if (!InfiniteMax)
                             if (AsFloat() > MaxValue) SetValue(MaxValue);
-                        if ((Borland.Delphi.Units.System.Pos(Borland.Vcl.Units.SysUtils.DecimalSeparator, FText) == 0) || (CurrentChar <= Borland.Delphi.Units.System.Pos(Borland.Vcl.Units.SysUtils.DecimalSeparator, FText)))
+                        if ((Borland.Delphi.System.Unit.Pos(Borland.Vcl.SysUtils.Unit.DecimalSeparator, FText) == 0) || (CurrentChar <= Borland.Delphi.System.Unit.Pos(Borland.Vcl.SysUtils.Unit.DecimalSeparator, FText)))
                         {
                             if (InfiniteMin || (AsFloat() - by) > MinValue) SetValue(AsFloat() - by);
                             else SetValue(MinValue);
@@ -421,7 +428,7 @@ namespace ZALNETOR.Vcl
                     Value = AsCurrency();
                     // The text is rewritten only when it differs from the formatted value, so the
                     // assignment does not set off repeated text changes.
-                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(GetOutString(Value), FText) != 0)
+                    if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(GetOutString(Value), FText) != 0)
                         Text = GetOutString(Value);
 
                     break;
@@ -454,10 +461,10 @@ namespace ZALNETOR.Vcl
             switch (FType)
             {
                 case TLMDNumberType.ntInteger:
-                    result = ZALNETOR.Vcl.Units.ZALNETORCustomMaskEdit.ZALNETORGetBaseString((byte)NumberBase, (int)Borland.Delphi.Units.System.__nc995c433d07adee8dfab3c3e(aValue));
+                    result = ZALNETOR.Vcl.Units.ZALNETORCustomMaskEdit.ZALNETORGetBaseString((byte)NumberBase, (int)Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(aValue));
                     break;
                 case TLMDNumberType.ntCurrency:
-                    result = Borland.Vcl.Units.SysUtils.FloatToStrF(aValue, Borland.Vcl.TFloatFormat.ffCurrency, 15, (int)Borland.Vcl.Units.SysUtils.CurrencyDecimals);
+                    result = Borland.Vcl.SysUtils.Unit.FloatToStrF(aValue, Borland.Vcl.SysUtils.TFloatFormat.ffCurrency, 15, (int)Borland.Vcl.SysUtils.Unit.CurrencyDecimals);
                     break;
                 case TLMDNumberType.ntFloat:
                     result = ZALNETOR.Vcl.Units.ZALNETORCustomMaskEdit.ZALNETORFloatToStrF(aValue, TFloatFormat.ffGeneral, (byte)NumberBase, Decimals, 1);
@@ -674,7 +681,7 @@ namespace ZALNETOR.Vcl
                 if (FSpinBtn != null)
                 {
                     object FSpinBtn_ = FSpinBtn;
-                    Borland.Vcl.Units.SysUtils.FreeAndNil(ref FSpinBtn_);
+                    Borland.Vcl.SysUtils.Unit.FreeAndNil(ref FSpinBtn_);
                     FSpinBtn = FSpinBtn_ as TLMDSpinButton;
                 }
 

@@ -9,7 +9,7 @@ namespace ZALNETOR.Vcl
     ///Description:
     ///  TLMDCustomFileEdit is custom edit for entering and selecting file from a disk.
     /// </summary>
-    [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomFileEdit")]
+    [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomFileEdit")]
     public class TLMDCustomFileEdit : TLMDCustomBrowseEdit
     {
         internal bool FFilenameOnly;
@@ -87,11 +87,11 @@ namespace ZALNETOR.Vcl
             FFullText = Text;
             if (FFilenameOnly)
             {
-                Text = Borland.Vcl.Units.SysUtils.ExtractFileName(Text);
+                Text = Borland.Vcl.SysUtils.Unit.ExtractFileName(Text);
             }
 
             if (FEllipse)
-                Text = Borland.Vcl.Units.FileCtrl.MinimizeName(Text, Canvas, FTextRect.Right - FTextRect.Left);
+                Text = Borland.Vcl.FileCtrl.Unit.MinimizeName(Text, Canvas, FTextRect.Right - FTextRect.Left);
         }
 
         protected internal override void SetNewText()
@@ -101,7 +101,7 @@ namespace ZALNETOR.Vcl
                 // When the control is unfocused, text set from outside becomes the new full path.
                 // The one exception is text that equals the shortened form of the stored path,
                 // which would otherwise overwrite the full path with its own shortened display.
-                if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FFullText, "") == 0 || Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FFullText, Text) != 0 && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Text, Borland.Vcl.Units.FileCtrl.MinimizeName(FullText, Canvas, FTextRect.Right - FTextRect.Left)) != 0)
+                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(FFullText, "") == 0 || Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(FFullText, Text) != 0 && Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Text, Borland.Vcl.FileCtrl.Unit.MinimizeName(FullText, Canvas, FTextRect.Right - FTextRect.Left)) != 0)
                     FFullText = Text;
             }
 

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
+using Borland.Vcl.Forms;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl {

@@ -1,6 +1,9 @@
 using Borland.Vcl;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.ComCtrls;
+using Borland.Vcl.Forms;
 using System.ComponentModel;
 
 namespace ZALNETOR.Vcl.ZALNETORFormTabControl

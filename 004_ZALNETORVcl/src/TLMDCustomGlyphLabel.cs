@@ -2,8 +2,13 @@ using System;
 using System.ComponentModel;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.Units;
-using Borland.Vcl.Units;
 namespace ZALNETOR.Vcl{
 [TUnitName("ZALNETOR.Vcl.ZALNETORCustomGlyphLabel")]
 public class TLMDCustomGlyphLabel : TLMDBaseLabel
@@ -199,7 +204,7 @@ public override void CorrectBounds ()
     }
     else
     {
-      Glyph = Types.Rect(0, 0, 0, 0);
+      Glyph = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
     };
     switch (this.FGlyphTextLayout.AlignText2Glyph)
     {

@@ -4,7 +4,10 @@ namespace ZALNETOR.Vcl{
 using System;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
 using ZALNETOR.Vcl.Units;
 
 [TUnitName("ZALNETOR.Vcl.ZALNETORCustomHint")]
@@ -46,21 +49,21 @@ protected internal virtual void SetEnabled (bool aValue)
   // form in the designer leaves the IDE hints alone.
   if ((this.ComponentState & TComponentState.csDesigning) == 0)
   {
-    OldShowHint = Forms.Application.ShowHint;
+    OldShowHint = Borland.Vcl.Forms.Unit.Application.ShowHint;
     if (this.FEnabled)
     {
       // Enabled installs this component's hint window class; disabled restores the stock
       // THintWindow for the whole application.
-      Forms.HintWindowClass = this.FHintClass;
+      Borland.Vcl.Forms.Unit.HintWindowClass = this.FHintClass;
     }
     else
     {
-      Forms.HintWindowClass = THintWindow.Meta.Instance;
+      Borland.Vcl.Forms.Unit.HintWindowClass = THintWindow.Meta.Instance;
     };
     // Flipping ShowHint and then restoring it makes the application rebuild its hint window with
     // the new class while keeping the user's setting.
-    Forms.Application.ShowHint = (!Forms.Application.ShowHint);
-    Forms.Application.ShowHint = OldShowHint;
+    Borland.Vcl.Forms.Unit.Application.ShowHint = (!Borland.Vcl.Forms.Unit.Application.ShowHint);
+    Borland.Vcl.Forms.Unit.Application.ShowHint = OldShowHint;
   };
 }
 // -----------------------------------------------------------------------------

@@ -5,11 +5,20 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using static ZALNETOR.Vcl.Units.ZALNETORCont;
 using static ZALNETOR.Vcl.Units.ZALNETORStrings;
 
 namespace ZALNETOR.Vcl {
-  [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomImageComboBox")]
+  [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomImageComboBox")]
   public class TLMDCustomImageComboBox : TLMDCustomComboBox {
 
     internal TCustomImageList FImageList;
@@ -115,7 +124,7 @@ namespace ZALNETOR.Vcl {
     internal void SetImageIndex(int Index, int aValue) {
       if(((Index < Items.Count)
         && (Index > (- (1))))) {
-        Items[Index] = ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiGetFirstString(Items[Index], FDelimiter) + FDelimiter + Borland.Vcl.Units.SysUtils.IntToStr(aValue);
+        Items[Index] = ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiGetFirstString(Items[Index], FDelimiter) + FDelimiter + Borland.Vcl.SysUtils.Unit.IntToStr(aValue);
         if(base.HandleAllocated()) {
           (this).Repaint();
         }
@@ -213,7 +222,7 @@ namespace ZALNETOR.Vcl {
             // unchanged. In that case the item falls back to DefaultItem, and stays -1 if
             // DefaultItem is -1.
             if((S != Items[aValue])) {
-              result = Borland.Vcl.Units.SysUtils.StrToInt(S);
+              result = Borland.Vcl.SysUtils.Unit.StrToInt(S);
             }
             else if((FDefaultItem != (- (1)))) {
               result =  FDefaultItem;
@@ -262,16 +271,16 @@ namespace ZALNETOR.Vcl {
       }
     }
 
-    [Borland.Vcl.TCaption]
+    [Borland.Vcl.Controls.TCaption]
     [System.ComponentModel.Browsable(false)]
     new public string Text {
-      [return: Borland.Vcl.TCaption]
+      [return: Borland.Vcl.Controls.TCaption]
       get {
         string result = base.Text;
         return result;
       }
       [param: In]
-      [param: Borland.Vcl.TCaption]
+      [param: Borland.Vcl.Controls.TCaption]
       set {
         base.Text = value;
       }
@@ -683,15 +692,15 @@ namespace ZALNETOR.Vcl {
       }
     }
 
-    [Borland.Vcl.TImeName]
+    [Borland.Vcl.Controls.TImeName]
     [System.ComponentModel.Browsable(true)]
     new public string ImeName {
-      [return: Borland.Vcl.TImeName]
+      [return: Borland.Vcl.Controls.TImeName]
       get {
         string result = base.ImeName;
         return result;
       }
-      [param: Borland.Vcl.TImeName]
+      [param: Borland.Vcl.Controls.TImeName]
       set {
         base.ImeName = value;
       }
@@ -1273,7 +1282,7 @@ namespace ZALNETOR.Vcl {
     /// released at the end. Keep that reset last, or the canvas would hold a context the system
     /// reclaims.
     /// </summary>
-    [Borland.Delphi.MessageMethodAttribute(48171)]
+    [Borland.Delphi.System.MessageMethodAttribute(48171)]
     public virtual void CNDrawItem(ref TWMDrawItem Message) {
       TOwnerDrawState S;
       tagDRAWITEMSTRUCT DrawInfo = Message.DrawItemStruct;
@@ -1285,8 +1294,8 @@ namespace ZALNETOR.Vcl {
       // rectangle is still filled and may still get a focus frame.
       if((((int)(DrawInfo.itemID)) >= 0)
         && ((S & TOwnerDrawState.odSelected) != 0)) {
-        this.Canvas.Brush.Color = Borland.Vcl.Units.Graphics.clHighlight;
-        this.Canvas.Font.Color = Borland.Vcl.Units.Graphics.clHighlightText;
+        this.Canvas.Brush.Color = Borland.Vcl.Graphics.Unit.clHighlight;
+        this.Canvas.Font.Color = Borland.Vcl.Graphics.Unit.clHighlightText;
       }
       this.Canvas.FillRect(DrawInfo.rcItem);
       if((((int)(DrawInfo.itemID)) >= 0)) {
@@ -1300,7 +1309,7 @@ namespace ZALNETOR.Vcl {
     /// <summary>
     /// At design time the default handler answers the hit test, bypassing the inherited override.
     /// </summary>
-    [Borland.Delphi.MessageMethodAttribute(132)]
+    [Borland.Delphi.System.MessageMethodAttribute(132)]
     public virtual void WMNCHitTest(ref TWMPosition Message) {
       if((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0) {
         object Msg = Message;
@@ -1340,7 +1349,7 @@ namespace ZALNETOR.Vcl {
       }
       // BoundRect stays all zero when no glyph slicing happens. DT_NOPREFIX keeps "&" in item text
       // from being shown as an accelerator underline.
-      TRect BoundRect = Borland.Vcl.Units.Types.Rect(0, 0, 0, 0); Flags = Borland.Vcl.Units.Windows.DT_NOPREFIX;
+      TRect BoundRect = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0); Flags = Borland.Vcl.Units.Windows.DT_NOPREFIX;
       Flags = base.DrawTextBiDiModeFlags(Flags);
       if((Image > (- (1)))) {
         TmpBitmap = new TBitmap();
@@ -1354,7 +1363,7 @@ namespace ZALNETOR.Vcl {
             LMDIMLItemBitmap(FImageList, FListIndex, Image, TmpBitmap);
           }
           if((FGlyphNumber > 1)) {
-            BoundRect = Borland.Vcl.Units.Types.Rect(0, 0, TmpBitmap.Width, TmpBitmap.Height);
+            BoundRect = Borland.Vcl.Types.Unit.Rect(0, 0, TmpBitmap.Width, TmpBitmap.Height);
             BoundRect=GlyphRect(BoundRect);
             if((ZALNETORIsSingleItemImageList(FImageList))) {
               // The draw style is 1 shifted by 1 when enabled (2) or by 0 when disabled (1).
@@ -1470,7 +1479,7 @@ namespace ZALNETOR.Vcl {
           if((StringValue != "")) {
             // Wrapping width is the control width minus 14 and minus the reserved image width. An
             // item with no image measures text across the full width less 14.
-            rcBounds = Borland.Vcl.Units.Types.Rect(0, 0, Width - 14 - ImageWidth, 0);
+            rcBounds = Borland.Vcl.Types.Unit.Rect(0, 0, Width - 14 - ImageWidth, 0);
             ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawTextCalc(StringValue, FFont3D, ref rcBounds, Font, MultiLine, false, 0, 80);
           }
           if((rcBounds.Bottom > ImageHeight)) {
@@ -1581,7 +1590,7 @@ namespace ZALNETOR.Vcl {
     /// </summary>
     private TRect GlyphRect(TRect Value) {
       int GlyphWidth = (Value.Right - Value.Left) / FGlyphNumber;
-      TRect result = Borland.Vcl.Units.Types.Rect(Value.Left + FGlyphColumn * GlyphWidth, Value.Top, Value.Left + (FGlyphColumn + 1) * GlyphWidth, Value.Bottom);
+      TRect result = Borland.Vcl.Types.Unit.Rect(Value.Left + FGlyphColumn * GlyphWidth, Value.Top, Value.Left + (FGlyphColumn + 1) * GlyphWidth, Value.Bottom);
       // If the column would fall outside the source bitmap, the whole bitmap is used instead of a
       // partial or out-of-range slice.
       if((result.Left < Value.Left) || (result.Right > Value.Right)) {

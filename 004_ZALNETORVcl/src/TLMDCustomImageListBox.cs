@@ -2,6 +2,13 @@ using System;
 using System.Linq;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 
 namespace ZALNETOR.Vcl
 {
@@ -128,7 +135,7 @@ namespace ZALNETOR.Vcl
 		{
 			if (Index < this.Items.Count && Index > -1)
 			{
-				this.Items[Index] = ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiGetFirstString(this.Items[Index], FDelimiter) + FDelimiter.ToString() + Borland.Vcl.Units.SysUtils.IntToStr(aValue);
+				this.Items[Index] = ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiGetFirstString(this.Items[Index], FDelimiter) + FDelimiter.ToString() + Borland.Vcl.SysUtils.Unit.IntToStr(aValue);
 				if (this.HandleAllocated())
 					this.Repaint();
 			}
@@ -199,7 +206,7 @@ namespace ZALNETOR.Vcl
 						// In that case DefaultItem is used.
 						s = ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiGetSecondString(this.Items[aValue], FDelimiter);
 						if ((s ?? "") != (this.Items[aValue] ?? ""))
-							result = Borland.Vcl.Units.SysUtils.StrToInt(s);
+							result = Borland.Vcl.SysUtils.Unit.StrToInt(s);
 						else
 						{
 							if (FDefaultItem != -1)
@@ -419,7 +426,7 @@ namespace ZALNETOR.Vcl
 			// Goes through the indexer, so the same rules as GetImageIndex apply. -1 draws the
 			// text alone.
 			i = this[Index];
-			r = Borland.Vcl.Units.Types.Rect(0, 0, 0, 0);
+			r = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
 			if (i > -1)
 			{
 				TBitmap b = new TBitmap();
@@ -434,7 +441,7 @@ namespace ZALNETOR.Vcl
 					// Only the current GlyphColumn slice of the bitmap is drawn. See GetGlyphRect.
 					if (FGlyphNumber > 1)
 					{
-						r = Borland.Vcl.Units.Types.Rect(0, 0, b.Width, b.Height);
+						r = Borland.Vcl.Types.Unit.Rect(0, 0, b.Width, b.Height);
 						r = GetGlyphRect(this, r);
 						if (ZALNETOR.Vcl.Units.ZALNETORCont.ZALNETORIsSingleItemImageList(FImageList) == true)
 							ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawTextAndGlyphExt(this.Canvas, s, this.Font3D, aRect, b.Canvas, ref r, null, ZALNETOR.Vcl.Units.ZALNETORCont.LMDIMLTransparentColor(FImageList, i, 0), FLayout, MultiLine, false, (FOptions & TLMDImageBoxOptions.lboTransparentImages) != 0, ts, ms);
@@ -532,12 +539,12 @@ namespace ZALNETOR.Vcl
 				{
 					// Wrapped text gets the client width minus the image width and 4 pixels of
 					// padding.
-					r = Borland.Vcl.Units.Types.Rect(0, 0, ClientWidth - this.GetImageWidth(Index) - 4, 0);
+					r = Borland.Vcl.Types.Unit.Rect(0, 0, ClientWidth - this.GetImageWidth(Index) - 4, 0);
 					ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawTextCalc(txt, this.Font3D, ref r, Font, MultiLine, false, 0, DT_EXPANDTABS | DT_WORDBREAK);
 				}
 				else
 				{
-					r = Borland.Vcl.Units.Types.Rect(0, 0, 0, 0);
+					r = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
 					ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawTextCalc(txt, this.Font3D, ref r, Font, MultiLine, false, 0, DT_EXPANDTABS);
 				}
 
@@ -873,7 +880,7 @@ namespace ZALNETOR.Vcl
 		private static TRect GetGlyphRect([System.Runtime.InteropServices.In] TLMDCustomImageListBox Self, [System.Runtime.InteropServices.In] TRect Value)
 		{
 			int ms = (Value.Right - Value.Left) / Self.FGlyphNumber;
-			TRect r = Borland.Vcl.Units.Types.Rect(Value.Left + Self.FGlyphColumn * ms, Value.Top, Value.Left + (Self.FGlyphColumn + 1) * ms, Value.Bottom);
+			TRect r = Borland.Vcl.Types.Unit.Rect(Value.Left + Self.FGlyphColumn * ms, Value.Top, Value.Left + (Self.FGlyphColumn + 1) * ms, Value.Bottom);
 			if (r.Left < Value.Left || r.Right > Value.Right)
 				r = Value;
 			return r;

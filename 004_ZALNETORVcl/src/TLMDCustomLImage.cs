@@ -1,6 +1,12 @@
 using System;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Menus;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;

@@ -5,10 +5,10 @@ using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Messages;
 using Borland.Delphi.System;
 using Borland.Delphi.System;
-using Borland.Vcl.Units;
-using Borland.Delphi.Units;
 using ZALNETOR.Vcl.Units;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.Units;
@@ -35,7 +35,7 @@ namespace ZALNETOR.Vcl
 			FFontFx.Assign(aValue);
 		}
 		
-		[MessageMethod(Borland.Vcl.Units.Messages.CM_FONTCHANGED)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.CM_FONTCHANGED)]
 		public virtual void CMFontChanged(ref TMessage Message)
 		{
 			base.CMFontChanged(ref  Message);
@@ -128,7 +128,7 @@ namespace ZALNETOR.Vcl
 		{
 			ushort flags;
 			TLMDDrawTextStyles tx;
-			Borland.Vcl.TRect shadowrect = default(Borland.Vcl.TRect), rect = default(Borland.Vcl.TRect);
+			Borland.Vcl.Types.TRect shadowrect = default(Borland.Vcl.Types.TRect), rect = default(Borland.Vcl.Types.TRect);
 			// The Painting flag guards against re-entrance, for example a repaint triggered while
 			// text is being drawn. Painting is also skipped during loading, while properties may
 			// still be incomplete.
@@ -154,7 +154,7 @@ namespace ZALNETOR.Vcl
 						{
 							base.FillControl();
 						}
-						rect = Borland.Vcl.Units.Controls.TControlHelper.GetClientRect(this);
+						rect = Borland.Vcl.Controls.Unit.TControlHelper.GetClientRect(this);
 						// Inside a status bar, the text starts after the bar's control gap.
 						// CorrectBounds adds the same gap to the width, so the two must stay in
 						// step.
@@ -175,7 +175,7 @@ namespace ZALNETOR.Vcl
 							// Top, because the text effects are drawn relative to the parent. It
 							// is only filled when a bevel is present; otherwise it stays at the
 							// default all-zero rectangle.
-							shadowrect = Borland.Vcl.TRect.Bounds(Left + rect.Left, Top + rect.Top, rect.Right - rect.Left, rect.Bottom - rect.Top);
+							shadowrect = Borland.Vcl.Types.TRect.Bounds(Left + rect.Left, Top + rect.Top, rect.Right - rect.Left, rect.Bottom - rect.Top);
 							tx |= TLMDDrawTextStyles.dtsSoft;
 						}
 						flags = 0;
@@ -239,7 +239,7 @@ namespace ZALNETOR.Vcl
 						}
 						else
 						{
-							if ((int) (TwinkleColor) != (int) Borland.Vcl.Units.Graphics.clNone)
+							if ((int) (TwinkleColor) != (int) Borland.Vcl.Graphics.Unit.clNone)
 							{
 								Canvas.Font.Color = TwinkleColor;
 								ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawTextExt(Canvas, s, FFontFx, rect, flags, tx, ref  shadowrect);
@@ -274,10 +274,10 @@ namespace ZALNETOR.Vcl
 				FBevel.OnChange = null;
 				FFontFx.OnChange = null;
 				object tmp0 = FFontFx;
-				Borland.Vcl.Units.SysUtils.FreeAndNil(ref tmp0);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tmp0);
 				FFontFx = (TLMDFxCaption) (tmp0);
 				object tmp1 = FBevel;
-				Borland.Vcl.Units.SysUtils.FreeAndNil(ref tmp1);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tmp1);
 				FBevel = (TLMDBevel) (tmp1);
 				base.Destroy();
 				// Disposed_ makes repeated Destroy calls harmless.
@@ -288,10 +288,10 @@ namespace ZALNETOR.Vcl
 		public override void CorrectBounds()
 		{
 			int flags_;
-			Borland.Vcl.TRect br = default(Borland.Vcl.TRect);
+			Borland.Vcl.Types.TRect br = default(Borland.Vcl.Types.TRect);
 			// Auto-sizing applies only to unaligned controls that are not loading. An aligned
 			// control's size is set by its parent, so measuring would fight the alignment.
-			if ((Align == Borland.Vcl.TAlign.alNone) && AutoSize && ((int) TComponentHelper.get_ComponentState(this) & ComponentStateLoading) == 0)
+			if ((Align == Borland.Vcl.Controls.TAlign.alNone) && AutoSize && ((int) TComponentHelper.get_ComponentState(this) & ComponentStateLoading) == 0)
 			{
 				br = ClientRect;
 				flags_ = GetOptionsFlag();
@@ -364,13 +364,13 @@ namespace ZALNETOR.Vcl
 			return result;
 		}
 		
-		[DefaultValue((short) Borland.Vcl.TAlign.alNone)]
+		[DefaultValue((short) Borland.Vcl.Controls.TAlign.alNone)]
 		[Browsable(true)]
-		new public Borland.Vcl.TAlign Align
+		new public Borland.Vcl.Controls.TAlign Align
 		{
 			get
 			{
-				Borland.Vcl.TAlign result;
+				Borland.Vcl.Controls.TAlign result;
 				result = base.Align;
 				return result;
 			}
@@ -416,15 +416,15 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[SpecialName]
-		new public Borland.Vcl.TColor get_Color()
+		new public Borland.Vcl.Graphics.TColor get_Color()
 		{
-			Borland.Vcl.TColor result;
+			Borland.Vcl.Graphics.TColor result;
 			result = base.Color;
 			return result;
 		}
 		
 		[SpecialName]
-		new public void set_Color(Borland.Vcl.TColor Value)
+		new public void set_Color(Borland.Vcl.Graphics.TColor Value)
 		{
 			base.Color = Value;
 		}
@@ -438,11 +438,11 @@ namespace ZALNETOR.Vcl
 		
 		[DefaultValue((short) (-12))]
 		[Browsable(true)]
-		new public Borland.Vcl.TCursor DragCursor
+		new public Borland.Vcl.Controls.TCursor DragCursor
 		{
 			get
 			{
-				Borland.Vcl.TCursor result;
+				Borland.Vcl.Controls.TCursor result;
 				result = base.DragCursor;
 				return result;
 			}
@@ -453,12 +453,12 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[Browsable(true)]
-		[DefaultValue((short) Borland.Vcl.TDragMode.dmManual)]
-		new public Borland.Vcl.TDragMode DragMode
+		[DefaultValue((short) Borland.Vcl.Controls.TDragMode.dmManual)]
+		new public Borland.Vcl.Controls.TDragMode DragMode
 		{
 			get
 			{
-				Borland.Vcl.TDragMode result;
+				Borland.Vcl.Controls.TDragMode result;
 				result = base.DragMode;
 				return result;
 			}
@@ -490,11 +490,11 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[Browsable(true)]
-		new public Borland.Vcl.TWinControl FocusControl
+		new public Borland.Vcl.Controls.TWinControl FocusControl
 		{
 			get
 			{
-				Borland.Vcl.TWinControl result;
+				Borland.Vcl.Controls.TWinControl result;
 				result = base.FocusControl;
 				return result;
 			}
@@ -505,15 +505,15 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[SpecialName]
-		new public Borland.Vcl.TFont get_Font()
+		new public Borland.Vcl.Graphics.TFont get_Font()
 		{
-			Borland.Vcl.TFont result;
+			Borland.Vcl.Graphics.TFont result;
 			result = base.Font;
 			return result;
 		}
 		
 		[SpecialName]
-		new public void set_Font(Borland.Vcl.TFont Value)
+		new public void set_Font(Borland.Vcl.Graphics.TFont Value)
 		{
 			base.Font = Value;
 		}
@@ -605,11 +605,11 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[Browsable(true)]
-		new public Borland.Vcl.TPopupMenu PopupMenu
+		new public Borland.Vcl.Menus.TPopupMenu PopupMenu
 		{
 			get
 			{
-				Borland.Vcl.TPopupMenu result;
+				Borland.Vcl.Menus.TPopupMenu result;
 				result = base.PopupMenu;
 				return result;
 			}
@@ -694,15 +694,15 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public Borland.Vcl.TNotifyEvent get_OnClick()
+		new public Borland.Vcl.Classes.TNotifyEvent get_OnClick()
 		{
-			Borland.Vcl.TNotifyEvent result;
+			Borland.Vcl.Classes.TNotifyEvent result;
 			result = base.OnClick;
 			return result;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public void set_OnClick(Borland.Vcl.TNotifyEvent Value)
+		new public void set_OnClick(Borland.Vcl.Classes.TNotifyEvent Value)
 		{
 			base.OnClick = Value;
 		}
@@ -716,155 +716,155 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public Borland.Vcl.TNotifyEvent get_OnDblClick()
+		new public Borland.Vcl.Classes.TNotifyEvent get_OnDblClick()
 		{
-			Borland.Vcl.TNotifyEvent result;
+			Borland.Vcl.Classes.TNotifyEvent result;
 			result = base.OnDblClick;
 			return result;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public void set_OnDblClick(Borland.Vcl.TNotifyEvent Value)
+		new public void set_OnDblClick(Borland.Vcl.Classes.TNotifyEvent Value)
 		{
 			base.OnDblClick = Value;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public Borland.Vcl.TDragDropEvent get_OnDragDrop()
+		new public Borland.Vcl.Controls.TDragDropEvent get_OnDragDrop()
 		{
-			Borland.Vcl.TDragDropEvent result;
+			Borland.Vcl.Controls.TDragDropEvent result;
 			result = base.OnDragDrop;
 			return result;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public void set_OnDragDrop(Borland.Vcl.TDragDropEvent Value)
+		new public void set_OnDragDrop(Borland.Vcl.Controls.TDragDropEvent Value)
 		{
 			base.OnDragDrop = Value;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public Borland.Vcl.TDragOverEvent get_OnDragOver()
+		new public Borland.Vcl.Controls.TDragOverEvent get_OnDragOver()
 		{
-			Borland.Vcl.TDragOverEvent result;
+			Borland.Vcl.Controls.TDragOverEvent result;
 			result = base.OnDragOver;
 			return result;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public void set_OnDragOver(Borland.Vcl.TDragOverEvent Value)
+		new public void set_OnDragOver(Borland.Vcl.Controls.TDragOverEvent Value)
 		{
 			base.OnDragOver = Value;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public Borland.Vcl.TEndDragEvent get_OnEndDrag()
+		new public Borland.Vcl.Controls.TEndDragEvent get_OnEndDrag()
 		{
-			Borland.Vcl.TEndDragEvent result;
+			Borland.Vcl.Controls.TEndDragEvent result;
 			result = base.OnEndDrag;
 			return result;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public void set_OnEndDrag(Borland.Vcl.TEndDragEvent Value)
+		new public void set_OnEndDrag(Borland.Vcl.Controls.TEndDragEvent Value)
 		{
 			base.OnEndDrag = Value;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public Borland.Vcl.TMouseEvent get_OnMouseDown()
+		new public Borland.Vcl.Controls.TMouseEvent get_OnMouseDown()
 		{
-			Borland.Vcl.TMouseEvent result;
+			Borland.Vcl.Controls.TMouseEvent result;
 			result = base.OnMouseDown;
 			return result;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public void set_OnMouseDown(Borland.Vcl.TMouseEvent Value)
+		new public void set_OnMouseDown(Borland.Vcl.Controls.TMouseEvent Value)
 		{
 			base.OnMouseDown = Value;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public Borland.Vcl.TNotifyEvent get_OnMouseEnter()
+		new public Borland.Vcl.Classes.TNotifyEvent get_OnMouseEnter()
 		{
-			Borland.Vcl.TNotifyEvent result;
+			Borland.Vcl.Classes.TNotifyEvent result;
 			result = base.OnMouseEnter;
 			return result;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public void set_OnMouseEnter(Borland.Vcl.TNotifyEvent Value)
+		new public void set_OnMouseEnter(Borland.Vcl.Classes.TNotifyEvent Value)
 		{
 			base.OnMouseEnter = Value;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public Borland.Vcl.TNotifyEvent get_OnMouseExit()
+		new public Borland.Vcl.Classes.TNotifyEvent get_OnMouseExit()
 		{
-			Borland.Vcl.TNotifyEvent result;
+			Borland.Vcl.Classes.TNotifyEvent result;
 			result = base.OnMouseExit;
 			return result;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public void set_OnMouseExit(Borland.Vcl.TNotifyEvent Value)
+		new public void set_OnMouseExit(Borland.Vcl.Classes.TNotifyEvent Value)
 		{
 			base.OnMouseExit = Value;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public Borland.Vcl.TMouseMoveEvent get_OnMouseMove()
+		new public Borland.Vcl.Controls.TMouseMoveEvent get_OnMouseMove()
 		{
-			Borland.Vcl.TMouseMoveEvent result;
+			Borland.Vcl.Controls.TMouseMoveEvent result;
 			result = base.OnMouseMove;
 			return result;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public void set_OnMouseMove(Borland.Vcl.TMouseMoveEvent Value)
+		new public void set_OnMouseMove(Borland.Vcl.Controls.TMouseMoveEvent Value)
 		{
 			base.OnMouseMove = Value;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public Borland.Vcl.TMouseEvent get_OnMouseUp()
+		new public Borland.Vcl.Controls.TMouseEvent get_OnMouseUp()
 		{
-			Borland.Vcl.TMouseEvent result;
+			Borland.Vcl.Controls.TMouseEvent result;
 			result = base.OnMouseUp;
 			return result;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public void set_OnMouseUp(Borland.Vcl.TMouseEvent Value)
+		new public void set_OnMouseUp(Borland.Vcl.Controls.TMouseEvent Value)
 		{
 			base.OnMouseUp = Value;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public Borland.Vcl.TStartDragEvent get_OnStartDrag()
+		new public Borland.Vcl.Controls.TStartDragEvent get_OnStartDrag()
 		{
-			Borland.Vcl.TStartDragEvent result;
+			Borland.Vcl.Controls.TStartDragEvent result;
 			result = base.OnStartDrag;
 			return result;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public void set_OnStartDrag(Borland.Vcl.TStartDragEvent Value)
+		new public void set_OnStartDrag(Borland.Vcl.Controls.TStartDragEvent Value)
 		{
 			base.OnStartDrag = Value;
 		}
 		
 		[SpecialName]
-		new public Borland.Vcl.TAnchors get_Anchors()
+		new public Borland.Vcl.Controls.TAnchors get_Anchors()
 		{
-			Borland.Vcl.TAnchors result;
+			Borland.Vcl.Controls.TAnchors result;
 			result = base.Anchors;
 			return result;
 		}
 		
 		[SpecialName]
-		new public void set_Anchors(Borland.Vcl.TAnchors Value)
+		new public void set_Anchors(Borland.Vcl.Controls.TAnchors Value)
 		{
 			base.Anchors = Value;
 		}
@@ -877,15 +877,15 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[SpecialName]
-		new public Borland.Vcl.TBiDiMode get_BiDiMode()
+		new public Borland.Vcl.Classes.TBiDiMode get_BiDiMode()
 		{
-			Borland.Vcl.TBiDiMode result;
+			Borland.Vcl.Classes.TBiDiMode result;
 			result = base.BiDiMode;
 			return result;
 		}
 		
 		[SpecialName]
-		new public void set_BiDiMode(Borland.Vcl.TBiDiMode Value)
+		new public void set_BiDiMode(Borland.Vcl.Classes.TBiDiMode Value)
 		{
 			base.BiDiMode = Value;
 		}
@@ -897,13 +897,13 @@ namespace ZALNETOR.Vcl
 			return result;
 		}
 		
-		[DefaultValue((short) Borland.Vcl.TDragKind.dkDrag)]
+		[DefaultValue((short) Borland.Vcl.Controls.TDragKind.dkDrag)]
 		[Browsable(true)]
-		new public Borland.Vcl.TDragKind DragKind
+		new public Borland.Vcl.Controls.TDragKind DragKind
 		{
 			get
 			{
-				Borland.Vcl.TDragKind result;
+				Borland.Vcl.Controls.TDragKind result;
 				result = base.DragKind;
 				return result;
 			}
@@ -914,11 +914,11 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[Browsable(true)]
-		new public Borland.Vcl.TSizeConstraints Constraints
+		new public Borland.Vcl.Controls.TSizeConstraints Constraints
 		{
 			get
 			{
-				Borland.Vcl.TSizeConstraints result;
+				Borland.Vcl.Controls.TSizeConstraints result;
 				result = base.Constraints;
 				return result;
 			}
@@ -945,57 +945,57 @@ namespace ZALNETOR.Vcl
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public Borland.Vcl.TEndDragEvent get_OnEndDock()
+		new public Borland.Vcl.Controls.TEndDragEvent get_OnEndDock()
 		{
-			Borland.Vcl.TEndDragEvent result;
+			Borland.Vcl.Controls.TEndDragEvent result;
 			result = base.OnEndDock;
 			return result;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public void set_OnEndDock(Borland.Vcl.TEndDragEvent Value)
+		new public void set_OnEndDock(Borland.Vcl.Controls.TEndDragEvent Value)
 		{
 			base.OnEndDock = Value;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public Borland.Vcl.TStartDockEvent get_OnStartDock()
+		new public Borland.Vcl.Controls.TStartDockEvent get_OnStartDock()
 		{
-			Borland.Vcl.TStartDockEvent result;
+			Borland.Vcl.Controls.TStartDockEvent result;
 			result = base.OnStartDock;
 			return result;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public void set_OnStartDock(Borland.Vcl.TStartDockEvent Value)
+		new public void set_OnStartDock(Borland.Vcl.Controls.TStartDockEvent Value)
 		{
 			base.OnStartDock = Value;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public Borland.Vcl.TContextPopupEvent get_OnContextPopup()
+		new public Borland.Vcl.Controls.TContextPopupEvent get_OnContextPopup()
 		{
-			Borland.Vcl.TContextPopupEvent result;
+			Borland.Vcl.Controls.TContextPopupEvent result;
 			result = base.OnContextPopup;
 			return result;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public void set_OnContextPopup(Borland.Vcl.TContextPopupEvent Value)
+		new public void set_OnContextPopup(Borland.Vcl.Controls.TContextPopupEvent Value)
 		{
 			base.OnContextPopup = Value;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public Borland.Vcl.TMouseActivateEvent get_OnMouseActivate()
+		new public Borland.Vcl.Controls.TMouseActivateEvent get_OnMouseActivate()
 		{
-			Borland.Vcl.TMouseActivateEvent result;
+			Borland.Vcl.Controls.TMouseActivateEvent result;
 			result = base.OnMouseActivate;
 			return result;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		new public void set_OnMouseActivate(Borland.Vcl.TMouseActivateEvent Value)
+		new public void set_OnMouseActivate(Borland.Vcl.Controls.TMouseActivateEvent Value)
 		{
 			base.OnMouseActivate = Value;
 		}

@@ -4,9 +4,14 @@ using System.Runtime.InteropServices;
 
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Messages;
+using Borland.Vcl.SysUtils;
+using Borland.Vcl.Types;
 using ZALNETOR.Vcl.Units;
-using Sys = Borland.Delphi.Units.System;
-using SysUtils = Borland.Vcl.Units.SysUtils;
+using Sys = Borland.Delphi.System.Unit;
+using SysUtils = Borland.Vcl.SysUtils.Unit;
 using Windows = Borland.Vcl.Units.Windows;
 
 namespace ZALNETOR.Vcl

@@ -6,6 +6,13 @@ namespace ZALNETOR.Vcl
 	using Borland.Delphi;
 	using Borland.Vcl;
 	using Borland.Vcl.Units;
+	using Borland.Delphi.System;
+	using Borland.Vcl.Classes;
+	using Borland.Vcl.Controls;
+	using Borland.Vcl.Graphics;
+	using Borland.Vcl.Messages;
+	using Borland.Vcl.StdCtrls;
+	using Borland.Vcl.Types;
 	using ZALNETOR.Vcl.Units;
 
 	/// <summary>
@@ -379,7 +386,7 @@ namespace ZALNETOR.Vcl
                 // The layout is redone and repainted unless the component is being destroyed.
                 if (((int)TComponentHelper.get_ComponentState(this) & ComponentStateDestroying) == 0)
                 {
-                    TRect r = Borland.Vcl.Units.Types.Rect(0, 0, 0, 0);
+                    TRect r = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
                     AlignControls(null, ref r);
                     Paint();
                 }
@@ -936,7 +943,7 @@ namespace ZALNETOR.Vcl
                 }
 
                 string str = "\t";
-                TRect r = Borland.Vcl.Units.Types.Rect(0, 0, 0, 0);
+                TRect r = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
                 // The tab width is measured with DrawText and tab expansion. It is then used as
                 // the step for every tab-stop calculation here.
                 Windows.DrawText(Canvas.Handle, ZALNETORProcs.int_Ref(str), 1, ref r, Windows.DT_CALCRECT | Windows.DT_EXPANDTABS);
@@ -1296,19 +1303,19 @@ namespace ZALNETOR.Vcl
 
                 if (FMargin.Alignment == TAlignment.taLeftJustify)
                 {
-                    toCanvas.Pen.Color = Graphics.clWhite;
+                    toCanvas.Pen.Color = Borland.Vcl.Graphics.Unit.clWhite;
                     toCanvas.MoveTo(FMarginRect.Right - 2, FMarginRect.Top);
                     toCanvas.LineTo(FMarginRect.Right - 2, FMarginRect.Bottom);
-                    toCanvas.Pen.Color = Graphics.clGray;
+                    toCanvas.Pen.Color = Borland.Vcl.Graphics.Unit.clGray;
                     toCanvas.MoveTo(FMarginRect.Right - 1, FMarginRect.Top);
                     toCanvas.LineTo(FMarginRect.Right - 1, FMarginRect.Bottom);
                 }
                 else
                 {
-                    toCanvas.Pen.Color = Graphics.clWhite;
+                    toCanvas.Pen.Color = Borland.Vcl.Graphics.Unit.clWhite;
                     toCanvas.MoveTo(FMarginRect.Left + 1, FMarginRect.Top);
                     toCanvas.LineTo(FMarginRect.Left + 1, FMarginRect.Bottom);
-                    toCanvas.Pen.Color = Graphics.clGray;
+                    toCanvas.Pen.Color = Borland.Vcl.Graphics.Unit.clGray;
                     toCanvas.MoveTo(FMarginRect.Left, FMarginRect.Top);
                     toCanvas.LineTo(FMarginRect.Left, FMarginRect.Bottom);
                 }
@@ -1902,7 +1909,7 @@ namespace ZALNETOR.Vcl
                     state.y = state.aRect.Top;
                     while (state.y + RowHeight("") < FTextRect.Bottom)
                     {
-                        RepaintBack(Borland.Vcl.Units.Types.Rect(state.aRect.Left, state.y, state.aRect.Right, state.y + RowHeight("") - FLineStyle.Width));
+                        RepaintBack(Borland.Vcl.Types.Unit.Rect(state.aRect.Left, state.y, state.aRect.Right, state.y + RowHeight("") - FLineStyle.Width));
                         state.y = state.y + RowHeight("");
                     }
                 }
@@ -2053,13 +2060,13 @@ namespace ZALNETOR.Vcl
                         {
                             while (state.y + RowHeight("") < state.aRect.Bottom)
                             {
-                                RepaintBack(Borland.Vcl.Units.Types.Rect(state.aRect.Left, state.y, state.aRect.Right, state.y + RowHeight("") - FLineStyle.Width));
+                                RepaintBack(Borland.Vcl.Types.Unit.Rect(state.aRect.Left, state.y, state.aRect.Right, state.y + RowHeight("") - FLineStyle.Width));
                                 state.y = state.y + RowHeight("");
                             }
                         }
                         else
                         {
-                            RepaintBack(Borland.Vcl.Units.Types.Rect(state.aRect.Left, state.y, state.aRect.Right, state.aRect.Bottom));
+                            RepaintBack(Borland.Vcl.Types.Unit.Rect(state.aRect.Left, state.y, state.aRect.Right, state.aRect.Bottom));
                         }
                     }
 
@@ -2536,14 +2543,14 @@ namespace ZALNETOR.Vcl
             UpdateVScrollBar();
             if (FMargin.Alignment == TAlignment.taLeftJustify)
             {
-                FMarginRect = Borland.Vcl.Units.Types.Rect(FPaintRect.Left - 2, FPaintRect.Top - 2, FPaintRect.Left + FMargin.Width - 2, FPaintRect.Bottom + 2);
+                FMarginRect = Borland.Vcl.Types.Unit.Rect(FPaintRect.Left - 2, FPaintRect.Top - 2, FPaintRect.Left + FMargin.Width - 2, FPaintRect.Bottom + 2);
                 // The margin takes its width from the text area on the aligned side, so rows are
                 // counted again for the new width.
                 FTextRect.Left = FTextRect.Left + FMargin.Width;
             }
             else
             {
-                FMarginRect = Borland.Vcl.Units.Types.Rect(FPaintRect.Right - FMargin.Width + 2, FPaintRect.Top - 2, FPaintRect.Right + 2, FPaintRect.Bottom + 2);
+                FMarginRect = Borland.Vcl.Types.Unit.Rect(FPaintRect.Right - FMargin.Width + 2, FPaintRect.Top - 2, FPaintRect.Right + 2, FPaintRect.Bottom + 2);
                 FTextRect.Right = FTextRect.Right - FMargin.Width;
             }
             RowLength = 0;
@@ -2851,7 +2858,7 @@ namespace ZALNETOR.Vcl
             {
                 bottom = state.aRect.Bottom;
             }
-            Self.RepaintBack(Borland.Vcl.Units.Types.Rect(state.aRect.Left, state.y, state.aRect.Right, bottom));
+            Self.RepaintBack(Borland.Vcl.Types.Unit.Rect(state.aRect.Left, state.y, state.aRect.Right, bottom));
             if (Self.SelLength != 0 && !Self.FNoSelection)
             {
                 // The row is highlighted when the selection starts inside it, or begins before it
@@ -2908,19 +2915,19 @@ namespace ZALNETOR.Vcl
                 }
             }
             state.myCanvas.Font.Color = Self.Font.Color;
-            ZALNETORGraphUtils.ZALNETORDrawTextExt(state.myCanvas, s, Self.Font3D, Borland.Vcl.Units.Types.Rect(rowRect.Left, state.y, state.aRect.Right, bottom),
+            ZALNETORGraphUtils.ZALNETORDrawTextExt(state.myCanvas, s, Self.Font3D, Borland.Vcl.Types.Unit.Rect(rowRect.Left, state.y, state.aRect.Right, bottom),
                 DrawRowTextFlags, (TLMDDrawTextStyles)(1 << (Self.Enabled ? 1 : 0)), IntPtr.Zero);
             if (Self.SelLength != 0 && !Self.FNoSelection && selLeft != -1)
             {
                 state.myCanvas.Font.Color = Self.HighlightText;
-                ZALNETORGraphUtils.ZALNETORDrawTextExt(state.myCanvas, CopyString(s, selFirst, selCount), Self.Font3D, Borland.Vcl.Units.Types.Rect(selLeft, state.y, selRight, bottom),
+                ZALNETORGraphUtils.ZALNETORDrawTextExt(state.myCanvas, CopyString(s, selFirst, selCount), Self.Font3D, Borland.Vcl.Types.Unit.Rect(selLeft, state.y, selRight, bottom),
                     DrawRowTextFlags, (TLMDDrawTextStyles)(1 << (Self.Enabled ? 1 : 0)), IntPtr.Zero);
             }
             // The margin callback gets the row rectangle inside the margin, the row's start
             // position in the text and its drawn length.
             if (Self.FOnMarginRowPaint != null)
             {
-                Self.FOnMarginRowPaint(Self, state.myCanvas, Borland.Vcl.Units.Types.Rect(Self.FMarginRect.Left + 2, state.y, Self.FMarginRect.Right - 1, bottom),
+                Self.FOnMarginRowPaint(Self, state.myCanvas, Borland.Vcl.Types.Unit.Rect(Self.FMarginRect.Left + 2, state.y, Self.FMarginRect.Right - 1, bottom),
                     Self.LA[state.count - 1], s?.Length ?? 0);
             }
         }

@@ -7,6 +7,10 @@ using System.Windows.Forms;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Menus;
 
 namespace ZALNETOR.Vcl
 {

@@ -4,9 +4,13 @@ using System.Runtime.CompilerServices;
 using System.ComponentModel;
 
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Types;
 
 using ZALNETOR.Vcl.Units;
 
@@ -292,7 +296,7 @@ namespace ZALNETOR.Vcl
             {
                 if (this.CheckOptimized())
                 {
-                    BackDrawArea(Canvas, data.aRect, Borland.Vcl.Units.Types.Point(0, 0), 0);
+                    BackDrawArea(Canvas, data.aRect, Borland.Vcl.Types.Unit.Point(0, 0), 0);
                 }
             }
             else
@@ -432,7 +436,7 @@ namespace ZALNETOR.Vcl
         /// </summary>
         protected internal void RequestDefaultGlyph()
         {
-            Borland.Vcl.TBitmap aGlyph = new Borland.Vcl.TBitmap();
+            Borland.Vcl.Graphics.TBitmap aGlyph = new Borland.Vcl.Graphics.TBitmap();
             try
             {
                 NumGlyphs = TLMDNumGlyphs.ng1;
@@ -758,7 +762,7 @@ namespace ZALNETOR.Vcl
             rects.aRect = Self.ClientRect;
             if (Self.FUsed)
             {
-                rects.bRect = Borland.Vcl.Units.Types.Rect(rects.aRect.Right - Self.DropDownComboWidth, rects.aRect.Top, rects.aRect.Right, rects.aRect.Bottom);
+                rects.bRect = Borland.Vcl.Types.Unit.Rect(rects.aRect.Right - Self.DropDownComboWidth, rects.aRect.Top, rects.aRect.Right, rects.aRect.Bottom);
                 rects.aRect.Right = rects.bRect.Left;
                 if (rects.ti > 1)
                 {

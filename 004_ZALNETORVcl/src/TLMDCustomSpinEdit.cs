@@ -1,5 +1,9 @@
 using System;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Menus;
 using System.ComponentModel;
 
 namespace ZALNETOR.Vcl
@@ -57,13 +61,13 @@ namespace ZALNETOR.Vcl
 				case 0:
 					// The base Step, LargeStep, MinValue and MaxValue pass through a helper and
 					// are then cast to int, so this control only exposes whole numbers.
-					return (int)Borland.Delphi.Units.System.__nc995c433d07adee8dfab3c3e(Step);
+					return (int)Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(Step);
 				case 1:
-					return (int)Borland.Delphi.Units.System.__nc995c433d07adee8dfab3c3e(LargeStep);
+					return (int)Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(LargeStep);
 				case 2:
-					return (int)Borland.Delphi.Units.System.__nc995c433d07adee8dfab3c3e(base.MinValue);
+					return (int)Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(base.MinValue);
 				case 3:
-					return (int)Borland.Delphi.Units.System.__nc995c433d07adee8dfab3c3e(base.MaxValue);
+					return (int)Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(base.MaxValue);
 				case 4:
 					// Value is read through AsInteger rather than base.Value, unlike the other
 					// indices.
@@ -85,7 +89,7 @@ namespace ZALNETOR.Vcl
 			// runs in finally, so a failed read cannot leave Bevel stuck in update mode.
 			Bevel.BeginUpdate();
 			try {
-				if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Name, "bsSingle") == 0)
+				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Name, "bsSingle") == 0)
 					Bevel.Mode = TLMDBevelMode.bmDarkBorder;
 				else {
 					Bevel.StandardStyle = TLMDBorderStyle.bsNone;

@@ -4,7 +4,17 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using static Borland.Vcl.Units.Graphics;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.ComCtrls;
+using Borland.Vcl.Contnrs;
+using Borland.Vcl.Controls;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
+using static Borland.Vcl.Graphics.Unit;
 using static ZALNETOR.Vcl.Units.ZALNETORGraph;
 using static ZALNETOR.Vcl.Units.ZALNETORProcs;
 using static ZALNETOR.Vcl.Units.ZALNETORBase;
@@ -201,7 +211,7 @@ namespace ZALNETOR.Vcl
              case TLMDTabStyle.tsNetTabs: {
              } break;
              default: {
-               throw new EInvalidOperation(Consts.SInvalidTabPosition);
+               throw new EInvalidOperation(Borland.Vcl.Consts.Unit.SInvalidTabPosition);
              }
            }
          } break;
@@ -225,7 +235,7 @@ namespace ZALNETOR.Vcl
              case TLMDTabStyle.tsNetTabs: {
              } break;
              default: {
-                 throw new EInvalidOperation(Consts.SInvalidTabPosition);
+                 throw new EInvalidOperation(Borland.Vcl.Consts.Unit.SInvalidTabPosition);
              }
            }
          } break;
@@ -261,16 +271,16 @@ namespace ZALNETOR.Vcl
       if (ShowTabs) {
         switch (FTabPosition) {
           case TTabPosition.tpTop: {
-            result = Types.Rect(result.Left, R.Bottom + iAds, result.Right, result.Bottom);
+            result = Borland.Vcl.Types.Unit.Rect(result.Left, R.Bottom + iAds, result.Right, result.Bottom);
           } break;
           case TTabPosition.tpBottom: {
-            result = Types.Rect(result.Left, result.Top, result.Right, R.Top - iAds);
+            result = Borland.Vcl.Types.Unit.Rect(result.Left, result.Top, result.Right, R.Top - iAds);
           } break;
           case TTabPosition.tpLeft: {
-            result = Types.Rect(R.Right + iAds, result.Top, result.Right - R.Left, result.Bottom);
+            result = Borland.Vcl.Types.Unit.Rect(R.Right + iAds, result.Top, result.Right - R.Left, result.Bottom);
           } break;
           case TTabPosition.tpRight: {
-            result = Types.Rect(result.Left, result.Top, R.Left - iAds, result.Bottom);
+            result = Borland.Vcl.Types.Unit.Rect(result.Left, result.Top, R.Left - iAds, result.Bottom);
           } break;
         }
       }
@@ -316,23 +326,23 @@ namespace ZALNETOR.Vcl
     /// </summary>
     internal TRect GetTabAreaRect()
     {
-      TRect result = Types.Rect(0, 0, 0, 0);
+      TRect result = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
       if (ShowTabs) {
         switch (FTabPosition) {
           case TTabPosition.tpTop: {
-            result = Types.Rect(0, 0, ClientWidth, GetIntTabHeight() + FOffset.Y + 2);
+            result = Borland.Vcl.Types.Unit.Rect(0, 0, ClientWidth, GetIntTabHeight() + FOffset.Y + 2);
 
           } break;
           case TTabPosition.tpLeft: {
-            result = Types.Rect(0, 0, GetIntTabHeight() + FOffset.X + 2, ClientHeight);
+            result = Borland.Vcl.Types.Unit.Rect(0, 0, GetIntTabHeight() + FOffset.X + 2, ClientHeight);
 
           } break;
           case TTabPosition.tpBottom: {
-            result = Types.Rect(0, ClientHeight - (GetIntTabHeight() + 2 + FOffset.Y), ClientWidth, ClientHeight);
+            result = Borland.Vcl.Types.Unit.Rect(0, ClientHeight - (GetIntTabHeight() + 2 + FOffset.Y), ClientWidth, ClientHeight);
 
           } break;
           case TTabPosition.tpRight: {
-            result = Types.Rect(ClientWidth - 2 - GetIntTabHeight() - FOffset.X, 0, ClientWidth, ClientHeight);
+            result = Borland.Vcl.Types.Unit.Rect(ClientWidth - 2 - GetIntTabHeight() - FOffset.X, 0, ClientWidth, ClientHeight);
 
           } break;
         }
@@ -412,17 +422,17 @@ namespace ZALNETOR.Vcl
       TLMDTabButtonKind tResult = TLMDTabButtonKind.tbkNone;
       if ( !FMultiline) {
         if ((FOptions & TLMDTabOptions.toCloseButton) != 0 && FEnabledButton[(int)TLMDTabButtonKind.tbkClose]
-            && Types.PtInRect(GetButtonRect(TLMDTabButtonKind.tbkClose), Types.Point(X, Y))) {
+            && Borland.Vcl.Types.Unit.PtInRect(GetButtonRect(TLMDTabButtonKind.tbkClose), Borland.Vcl.Types.Unit.Point(X, Y))) {
           tResult = TLMDTabButtonKind.tbkClose;
 
         }
         else {
           if (CanScroll(TLMDTabButtonKind.tbkNone)) {
-           if (FEnabledButton[(int)TLMDTabButtonKind.tbkScrollLeft] && Types.PtInRect(GetButtonRect(TLMDTabButtonKind.tbkScrollLeft), Types.Point(X, Y))) {
+           if (FEnabledButton[(int)TLMDTabButtonKind.tbkScrollLeft] && Borland.Vcl.Types.Unit.PtInRect(GetButtonRect(TLMDTabButtonKind.tbkScrollLeft), Borland.Vcl.Types.Unit.Point(X, Y))) {
               tResult = TLMDTabButtonKind.tbkScrollLeft;
 
             }
-            else if (FEnabledButton[(int)TLMDTabButtonKind.tbkScrollRight] && Types.PtInRect(GetButtonRect(TLMDTabButtonKind.tbkScrollRight),Types.Point(X, Y))) {
+            else if (FEnabledButton[(int)TLMDTabButtonKind.tbkScrollRight] && Borland.Vcl.Types.Unit.PtInRect(GetButtonRect(TLMDTabButtonKind.tbkScrollRight),Borland.Vcl.Types.Unit.Point(X, Y))) {
               tResult = TLMDTabButtonKind.tbkScrollRight;
 
             }
@@ -443,7 +453,7 @@ namespace ZALNETOR.Vcl
     {
       TPoint p = default(TPoint);
       int Start;
-      TRect Result = Types.Rect(0, 0, 0, 0);
+      TRect Result = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
 
       if ((Kind == TLMDTabButtonKind.tbkTab) && (FHotTabIndex != -1)) {
         Result = TabRect(FHotTabIndex);
@@ -481,23 +491,23 @@ namespace ZALNETOR.Vcl
           case TTabPosition.tpTop: {
             // Button and flat button styles need 2 more pixels of inset from the strip edge than
             // tab styles.
-            p = Types.Point(Start, FTabRect.Bottom - 16 - (2 + (((FTabStyle == TLMDTabStyle.tsButtons || FTabStyle == TLMDTabStyle.tsFlatButtons) ? 1 : 0) << 1)));
+            p = Borland.Vcl.Types.Unit.Point(Start, FTabRect.Bottom - 16 - (2 + (((FTabStyle == TLMDTabStyle.tsButtons || FTabStyle == TLMDTabStyle.tsFlatButtons) ? 1 : 0) << 1)));
 
           } break;
           case TTabPosition.tpBottom: {
-            p = Types.Point(Start, FTabRect.Top + 2 + (((FTabStyle == TLMDTabStyle.tsButtons || FTabStyle == TLMDTabStyle.tsFlatButtons) ? 1 : 0) << 1));
+            p = Borland.Vcl.Types.Unit.Point(Start, FTabRect.Top + 2 + (((FTabStyle == TLMDTabStyle.tsButtons || FTabStyle == TLMDTabStyle.tsFlatButtons) ? 1 : 0) << 1));
 
           } break;
           case TTabPosition.tpLeft: {
-            p = Types.Point(FTabRect.Right - 16 - 2, Start);
+            p = Borland.Vcl.Types.Unit.Point(FTabRect.Right - 16 - 2, Start);
 
           } break;
           case TTabPosition.tpRight: {
-            p = Types.Point(FTabRect.Left + 2, Start);
+            p = Borland.Vcl.Types.Unit.Point(FTabRect.Left + 2, Start);
 
           } break;
         }
-        Result = Types.Rect(p.X, p.Y, p.X + 16, p.Y + 16);
+        Result = Borland.Vcl.Types.Unit.Rect(p.X, p.Y, p.X + 16, p.Y + 16);
 
       }
 
@@ -712,8 +722,8 @@ namespace ZALNETOR.Vcl
               }
               break;
           }
-          lpRect = Types.Rect(0, 0, bmp1.Width, bmp1.Height);
-          if (Types.IsRectEmpty(clipRect)) {
+          lpRect = Borland.Vcl.Types.Unit.Rect(0, 0, bmp1.Width, bmp1.Height);
+          if (Borland.Vcl.Types.Unit.IsRectEmpty(clipRect)) {
             clipRect = R;
 
           }
@@ -754,7 +764,7 @@ namespace ZALNETOR.Vcl
     {
       
       if (CheckOptimized()) {
-        BackDrawArea(Canvas, r1, Types.Point(0, 0), 0);
+        BackDrawArea(Canvas, r1, Borland.Vcl.Types.Unit.Point(0, 0), 0);
 
       }
       else {
@@ -1008,7 +1018,7 @@ namespace ZALNETOR.Vcl
     {
       if ((object)FTimer != null) {
         object timer = FTimer;
-        SysUtils.FreeAndNil(ref timer);
+        Borland.Vcl.SysUtils.Unit.FreeAndNil(ref timer);
         FTimer = timer as TTimer;
       }
     }
@@ -1100,7 +1110,7 @@ namespace ZALNETOR.Vcl
     /// In the designer, clicks on tabs and buttons go to the control so tabs can be switched at
     /// design time.
     /// </summary>
-    [MessageMethod(Borland.Vcl.Units.Controls.CM_DESIGNHITTEST)]
+    [MessageMethod(Borland.Vcl.Controls.Unit.CM_DESIGNHITTEST)]
     public virtual void CMDesignHitTest( ref TWMMouse Message)
     {
       if ((IndexOfTabAt(Message.XPos, Message.YPos) != -1) || (KindOfButtonAt(Message.XPos, Message.YPos) != TLMDTabButtonKind.tbkNone)) {
@@ -1118,14 +1128,14 @@ namespace ZALNETOR.Vcl
     /// Alt accelerators pick the first other tab that is visible and enabled and whose caption
     /// matches. Result 1 marks the key as handled.
     /// </summary>
-    [MessageMethod(Borland.Vcl.Units.Controls.CM_DIALOGCHAR)]
+    [MessageMethod(Borland.Vcl.Controls.Unit.CM_DIALOGCHAR)]
     public virtual void CMDialogChar( ref TWMKey Message)
     {
       base.CMDialogChar(ref Message);
       int cnt = GetTabCount();
       for (int i = 0; i < cnt; i++)
       {
-          if (i != TabIndex && Forms.IsAccel(Message.CharCode, GetTabText(i)) && this.CanFocus()
+          if (i != TabIndex && Borland.Vcl.Forms.Unit.IsAccel(Message.CharCode, GetTabText(i)) && this.CanFocus()
                && GetVisible(i) && GetTabEnabled(i)) {
             TabIndex = i;
             Message.Result = new IntPtr(1);
@@ -1135,7 +1145,7 @@ namespace ZALNETOR.Vcl
 
     }
 
-    [MessageMethod(Borland.Vcl.Units.Messages.WM_KEYDOWN)]
+    [MessageMethod(Borland.Vcl.Messages.Unit.WM_KEYDOWN)]
     public virtual void WMKeyDown( ref TWMKey Msg)
     {
       base.WMKeyDown(ref Msg);
@@ -1165,7 +1175,7 @@ namespace ZALNETOR.Vcl
       }
     }
 
-    [MessageMethod(Borland.Vcl.Units.Messages.WM_KILLFOCUS)]
+    [MessageMethod(Borland.Vcl.Messages.Unit.WM_KILLFOCUS)]
     public virtual void WMKillFocus( ref TWMKillFocus Msg)
     {
       base.WMKILLFOCUS(ref Msg);
@@ -1181,7 +1191,7 @@ namespace ZALNETOR.Vcl
     /// With AutoFocus, focus passes on to the active sheet. The tab strip is then repainted to show
     /// the focus rectangle, as on focus loss.
     /// </summary>
-    [MessageMethod(Borland.Vcl.Units.Messages.WM_SETFOCUS)]
+    [MessageMethod(Borland.Vcl.Messages.Unit.WM_SETFOCUS)]
     public virtual void WMSetFocus( ref TWMSetFocus Message)
     {
       TRect r;
@@ -1535,7 +1545,7 @@ namespace ZALNETOR.Vcl
     /// </summary>
     protected internal void DrawTabs( TCanvas Canvas,  ref TRect bRect, bool CalcOnly = false)
     {
-          TRect pRect = Types.Rect(0,0,0,0);
+          TRect pRect = Borland.Vcl.Types.Unit.Rect(0,0,0,0);
           bool horz;
           bool clipping;
           int i, j, k;
@@ -1670,11 +1680,11 @@ namespace ZALNETOR.Vcl
                 {
                   if (horz)
                   {
-                    pRect = Types.Rect(X, Y, X + Width, Y + Height);
+                    pRect = Borland.Vcl.Types.Unit.Rect(X, Y, X + Width, Y + Height);
                   }
                   else
                   {
-                    pRect = Types.Rect(X, Y, X + Height, Y + Width);
+                    pRect = Borland.Vcl.Types.Unit.Rect(X, Y, X + Height, Y + Width);
                   }
                   AddTab(pRect, row, i);
                 } else
@@ -1837,7 +1847,7 @@ namespace ZALNETOR.Vcl
             for (int n = 1; n <= rc - 1; n++) {
               TLMDInternTabRecord rec = (TLMDInternTabRecord)FTabList[FTabList.Count - rc + n];
               r = rec.pRect;
-              Types.OffsetRect(ref r, n * delta, 0);
+              Borland.Vcl.Types.Unit.OffsetRect(ref r, n * delta, 0);
               r.Right = r.Right + delta;
               if (r.Right > MaxWidth - 2) {
                 r.Right = MaxWidth - 2;
@@ -1851,7 +1861,7 @@ namespace ZALNETOR.Vcl
             for (int n = 1; n <= rc - 1; n++) {
               TLMDInternTabRecord rec = (TLMDInternTabRecord)FTabList[FTabList.Count - rc + n];
               r = rec.pRect;
-              Types.OffsetRect(ref r, 0, n * delta);
+              Borland.Vcl.Types.Unit.OffsetRect(ref r, 0, n * delta);
               r.Bottom = r.Bottom + delta;
               if (r.Bottom > MaxWidth - 2) {
                 r.Bottom = MaxWidth - 2;
@@ -1919,7 +1929,7 @@ namespace ZALNETOR.Vcl
             // Flat buttons draw an etched separator at the right edge of every tab except the last
             // laid-out one.
             if (TabIndex != ((TLMDInternTabRecord)FTabList[FTabList.Count-1]).RefIndex) {
-              r1 = Types.Rect(r1.Right - 1, r1.Top + 1, r1.Right, r1.Bottom - 1);
+              r1 = Borland.Vcl.Types.Unit.Rect(r1.Right - 1, r1.Top + 1, r1.Right, r1.Bottom - 1);
               Windows.DrawEdge(Canvas.Handle, ref r1, Windows.EDGE_ETCHED, Windows.BF_LEFT);
 
             }
@@ -1947,7 +1957,7 @@ namespace ZALNETOR.Vcl
                 ZALNETORAdjustRectExt(ref r1, -2, -2, 2, 2);
                 CorrectXPRect(true);
                 if (xp) {
-                  clip = Types.Rect(r1.Left, r1.Top, r1.Right - 1, r1.Bottom);
+                  clip = Borland.Vcl.Types.Unit.Rect(r1.Left, r1.Top, r1.Right - 1, r1.Bottom);
                 }
               }
             } break;
@@ -1956,7 +1966,7 @@ namespace ZALNETOR.Vcl
                 ZALNETORAdjustRectExt(ref r1, -2 - 2 * (xp ? 1 : 0), -2, 2, 2);
                 CorrectXPRect(true);
                 if (xp) {
-                  clip = Types.Rect(r1.Left + 1, r1.Top, r1.Right, r1.Bottom);
+                  clip = Borland.Vcl.Types.Unit.Rect(r1.Left + 1, r1.Top, r1.Right, r1.Bottom);
                 }
               }
               else if (xp) {
@@ -1968,7 +1978,7 @@ namespace ZALNETOR.Vcl
                 ZALNETORAdjustRectExt(ref r1, -2, -2, 2, 2);
                 CorrectXPRect(false);
                 if (xp) {
-                  clip = Types.Rect(r1.Left, r1.Top, r1.Right, r1.Bottom - 1);
+                  clip = Borland.Vcl.Types.Unit.Rect(r1.Left, r1.Top, r1.Right, r1.Bottom - 1);
                 }
               }
             } break;
@@ -1977,7 +1987,7 @@ namespace ZALNETOR.Vcl
                 ZALNETORAdjustRectExt(ref r1, -2, -2 - (xp ? 1 : 0), 2, 2);
                 CorrectXPRect(false);
                 if (xp) {
-                  clip = Types.Rect(r1.Left, r1.Top + 1, r1.Right, r1.Bottom);
+                  clip = Borland.Vcl.Types.Unit.Rect(r1.Left, r1.Top + 1, r1.Right, r1.Bottom);
                 }
               }
               else if (xp) {
@@ -2173,7 +2183,7 @@ namespace ZALNETOR.Vcl
             TabIndex = i;
             FDownButton = TLMDTabButtonKind.tbkTab;
             if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0) {
-              var form = Forms.GetParentForm(this, true);
+              var form = Borland.Vcl.Forms.Unit.GetParentForm(this, true);
               if ((object)form != null && (object)form.Designer != null) {
                 form.Designer.Modified();
               }
@@ -2373,13 +2383,13 @@ namespace ZALNETOR.Vcl
         RemoveTimer();
         FFont3D.OnChange = null;
         object font3D = FFont3D;
-        SysUtils.FreeAndNil(ref font3D);
+        Borland.Vcl.SysUtils.Unit.FreeAndNil(ref font3D);
         FFont3D = font3D as TLMDFxCaption;
         object tabList = FTabList;
-        SysUtils.FreeAndNil(ref tabList);
+        Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tabList);
         FTabList = tabList as TObjectList;
         object closeBtnBitmap = FCloseBtnBitmap;
-        SysUtils.FreeAndNil(ref closeBtnBitmap);
+        Borland.Vcl.SysUtils.Unit.FreeAndNil(ref closeBtnBitmap);
         FCloseBtnBitmap = closeBtnBitmap as TBitmap;
         base.Destroy();
         Disposed_ = true;
@@ -2394,12 +2404,12 @@ namespace ZALNETOR.Vcl
     {
       TLMDInternTabRecord tabr;
       var result = -1;
-      if (Types.PtInRect(FTabRect, Types.Point(X, Y)))
+      if (Borland.Vcl.Types.Unit.PtInRect(FTabRect, Borland.Vcl.Types.Unit.Point(X, Y)))
       {
         for (int i = 0; i <= FTabList.Count - 1; i++)
         {
             tabr = ((TLMDInternTabRecord)FTabList[i]);
-            if (Types.PtInRect(tabr.pRect, Types.Point(X, Y)))
+            if (Borland.Vcl.Types.Unit.PtInRect(tabr.pRect, Borland.Vcl.Types.Unit.Point(X, Y)))
             {
               result = tabr.RefIndex;
               break;
@@ -2413,7 +2423,7 @@ namespace ZALNETOR.Vcl
     public THitTests GetHitTestInfoAt( int X,  int Y)
     {
       THitTests tmp = 0;
-      if (Types.PtInRect(ClientRect, Types.Point(X, Y)))
+      if (Borland.Vcl.Types.Unit.PtInRect(ClientRect, Borland.Vcl.Types.Unit.Point(X, Y)))
       {
         if (IndexOfTabAt(X, Y) == -1)
         {
@@ -2486,7 +2496,7 @@ namespace ZALNETOR.Vcl
 
     public TRect TabRect( int Index)
     {
-      TRect result = Types.Rect(0,0,0,0);
+      TRect result = Borland.Vcl.Types.Unit.Rect(0,0,0,0);
       for (int i = 0; i <= FTabList.Count - 1; i++)
       {
           if (Index == ((TLMDInternTabRecord)FTabList[i]).RefIndex) {

@@ -4,19 +4,28 @@ namespace ZALNETOR.Vcl
 using System;
 using ZALNETOR.Vcl.Units;
 using Borland.Delphi;
-using static Borland.Vcl.Units.Types;
-using static Borland.Vcl.Units.Forms;
-using static Borland.Vcl.Units.Graphics;
+using static Borland.Vcl.Types.Unit;
+using static Borland.Vcl.Forms.Unit;
+using static Borland.Vcl.Graphics.Unit;
 using Windows = Borland.Vcl.Units.Windows;
-using SysUtils = Borland.Vcl.Units.SysUtils;
+using SysUtils = Borland.Vcl.SysUtils.Unit;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Types;
 /// <summary>
 /// The TLMDCustomTrackBar is a normal Panel, with added trackbar functionality.
 /// </summary>
-  [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomTrackBar")]
+  [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomTrackBar")]
   public class TLMDCustomTrackBar
   : TLMDCustomPanel
   {

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using Borland.Vcl;
 using Windows = Borland.Vcl.Units.Windows;
-using Mmsystem = Borland.Vcl.Units.Mmsystem;
+using Mmsystem = Borland.Vcl.Mmsystem.Unit;
 using Borland.Delphi;
 
 namespace ZALNETOR.Vcl
@@ -9,7 +9,7 @@ namespace ZALNETOR.Vcl
 	/// <summary>
 	/// play .wav files
 	/// </summary>
-	[Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORWaveComp")]
+	[Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORWaveComp")]
 	public abstract class TLMDCustomWaveComp : TLMDCustomComponent 
 	{
 		/// <summary>

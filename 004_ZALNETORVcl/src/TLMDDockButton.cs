@@ -3,7 +3,12 @@ using System.ComponentModel;
 
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 
 using ZALNETOR;
 using ZALNETOR.Vcl;
@@ -113,7 +118,7 @@ namespace ZALNETOR.Vcl
       control = FControl;
       // Rect is built from Left, Top, Width and Height, so rect.Right holds the width and
       // rect.Bottom the height, not the far edges.
-      TRect rect = Borland.Vcl.Units.Types.Rect(FControl.Left, FControl.Top, FControl.Width, FControl.Height);
+      TRect rect = Borland.Vcl.Types.Unit.Rect(FControl.Left, FControl.Top, FControl.Width, FControl.Height);
       // An aligned control is left alone, so the button is not moved beside it.
       if (FControl.Align != TAlign.alNone) return;
       // FChanging stops the loop in which SetBounds fires BoundsChange, then AdjustToButton, then
@@ -520,7 +525,7 @@ namespace ZALNETOR.Vcl
           // At design time the button stays visible whatever the control does.
           if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0) {
             wmShowWindow = new TWMShowWindow(Message);
-            if (wmShowWindow.Show == Borland.Delphi.LongBool.False)
+            if (wmShowWindow.Show == Borland.Delphi.System.LongBool.False)
               Visible = false;
             else {
               // A hidden button may have missed moves, so it is placed again before it is shown.

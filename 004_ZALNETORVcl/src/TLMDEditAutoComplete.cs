@@ -5,6 +5,12 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Messages;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Windows;
 
 using ZALNETOR.Vcl.Units;
 
@@ -96,7 +102,7 @@ namespace ZALNETOR.Vcl
 			{
 				// Comparisons ignore case by upper-casing both sides, so "abc" and "ABC" compare
 				// equal.
-				Result = SysUtils.UpperCase(s);
+				Result = Borland.Vcl.SysUtils.Unit.UpperCase(s);
 			}
 			return Result;
 		}
@@ -129,14 +135,14 @@ namespace ZALNETOR.Vcl
 					// from the front, then everything after the last run of matches is dropped
 					// from the back. With "ab" and sorted "aa","ab1","ab2","b", only "ab1","ab2"
 					// remain.
-					while (SList.Count > 0 && Borland.Delphi.Units.System.Pos(getS(aText), getS(SList.get_Strings(0))) != 1)
+					while (SList.Count > 0 && Borland.Delphi.System.Unit.Pos(getS(aText), getS(SList.get_Strings(0))) != 1)
 					{
 						SList.Delete(0);
 					}
 					int i = 0;
 					// Pos returning 1 means aText is a prefix of the entry under the current case
 					// rule.
-					while (SList.Count > 0 && i < SList.Count && Borland.Delphi.Units.System.Pos(getS(aText), getS(SList.get_Strings(i))) == 1)
+					while (SList.Count > 0 && i < SList.Count && Borland.Delphi.System.Unit.Pos(getS(aText), getS(SList.get_Strings(i))) == 1)
 					{
 						i++;
 					}
@@ -352,12 +358,12 @@ namespace ZALNETOR.Vcl
 				Windows.SetWindowLong(FEdit.Handle, -4, (int)FControlOldWndProc);
 				FControlOldWndProc = System.IntPtr.Zero;
 				FEdit = null;
-				WinUtils.FreeObjectInstance(FControlWndProc);
+				Borland.Vcl.WinUtils.Unit.FreeObjectInstance(FControlWndProc);
 				FControlWndProc = null;
 				if (FPopupWindow != null)
 				{
 					object Temp_ConvVar_1 = FPopupWindow;
-					SysUtils.FreeAndNil(ref Temp_ConvVar_1);
+					Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Temp_ConvVar_1);
 					FPopupWindow = (TWinControl)Temp_ConvVar_1;
 				}
 			}
@@ -488,7 +494,7 @@ namespace ZALNETOR.Vcl
 			// Stops at the first matching entry in list order, not sorted order, unlike the popup.
 			for (j = 0; Result == -1 && j < Self.FStringList.get_Items(Self.FStrListIndex).Items.Count; j++)
 			{
-				if (Borland.Delphi.Units.System.Pos(Self.getS(aText), Self.getS(Self.FStringList.get_Items(Self.FStrListIndex).Items.get_Strings(j))) == 1)
+				if (Borland.Delphi.System.Unit.Pos(Self.getS(aText), Self.getS(Self.FStringList.get_Items(Self.FStrListIndex).Items.get_Strings(j))) == 1)
 				{
 					Result = j;
 				}

@@ -8,6 +8,14 @@ namespace ZALNETOR.Vcl
 	using Borland.Vcl;
 	using Borland.Delphi;
 	using Borland.Vcl.Units;
+	using Borland.Delphi.System;
+	using Borland.Vcl.Classes;
+	using Borland.Vcl.Controls;
+	using Borland.Vcl.Graphics;
+	using Borland.Vcl.ImgList;
+	using Borland.Vcl.Menus;
+	using Borland.Vcl.Types;
+	using Borland.Vcl.Windows;
 
 	/// <summary>
 	/// This is a graphic control that paints a bevel, then a fill, then a caption. It takes an

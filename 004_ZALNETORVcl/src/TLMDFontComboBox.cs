@@ -1,8 +1,12 @@
 using System;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.Units;
-using Borland.Vcl.Units;
 
 namespace ZALNETOR.Vcl
 {
@@ -13,7 +17,7 @@ namespace ZALNETOR.Vcl
     /// font-type flags, stored as an IntPtr. The list is sorted, and in FastMode a null slot means
     /// the font has not been classified yet.
     /// </summary>
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORFontComboBox")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORFontComboBox")]
     public class TLMDFontComboBox : TLMDCustomComboBox, IFontChangingControl
     {
         #region protected fields ...
@@ -21,14 +25,14 @@ namespace ZALNETOR.Vcl
         /// Symbol strip with two glyphs side by side: the left half marks TrueType fonts and the
         /// right half marks device fonts. DrawItem splits it at Width / 2.
         /// </summary>
-        internal Borland.Vcl.TBitmap FBuffer;
+        internal Borland.Vcl.Graphics.TBitmap FBuffer;
         internal TLMDFontCBOptions FOptions;
 
         /// <summary>
         /// Single callback that IFontChangingControl.SetFontChange installs. Change invokes it
         /// before the inherited change handling.
         /// </summary>
-        internal Borland.Vcl.TNotifyEvent FSizeChange;
+        internal Borland.Vcl.Classes.TNotifyEvent FSizeChange;
         
         internal bool FShowExample;
         /// <summary>
@@ -56,7 +60,7 @@ namespace ZALNETOR.Vcl
         /// when the name differs from the current Text, so assigning the same value twice raises no
         /// event.
         /// </summary>
-        internal void SetSelectedFont([In] [Borland.Vcl.TFontName] string aValue)
+        internal void SetSelectedFont([In] [Borland.Vcl.Graphics.TFontName] string aValue)
         {
             int I; 
             if (SelectedFont != aValue) 
@@ -64,7 +68,7 @@ namespace ZALNETOR.Vcl
                 bool J = false; 
 
                 for(I = 0; I <= Items.Count - 1; I++)
-                  if (Borland.Vcl.Units.SysUtils.CompareText(aValue, Items.get_Strings(I)) == 0)
+                  if (Borland.Vcl.SysUtils.Unit.CompareText(aValue, Items.get_Strings(I)) == 0)
                   {
                       ItemIndex = I; 
                       J = true; 
@@ -96,7 +100,7 @@ namespace ZALNETOR.Vcl
                 {
                     // At design time the list is not built, so a rebuild here would only produce
                     // an empty list.
-                    if ((Borland.Vcl.TComponentHelper.get_ComponentState(this) & TComponentStates.csDesigning) == 0)
+                    if ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & TComponentStates.csDesigning) == 0)
                     {
                         string vFN; 
                         // The rebuild clears Items and loses the selection, so the name is
@@ -110,7 +114,7 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        [return: Borland.Vcl.TFontName]
+        [return: Borland.Vcl.Graphics.TFontName]
         internal string GetSelectedFont()
         {
             // The selected font is whatever the edit portion shows. After a successful
@@ -122,7 +126,7 @@ namespace ZALNETOR.Vcl
 
         #region Message handlers
 
-        [Borland.Delphi.MessageMethod(45070)]
+        [Borland.Delphi.System.MessageMethod(45070)]
         public virtual void CMFontChanged(ref TMessage Message) 
         {
             // The control's own font changed, so the item height must follow it. The font list
@@ -131,7 +135,7 @@ namespace ZALNETOR.Vcl
             InitFontHeight();
         }
 
-        [Borland.Delphi.MessageMethod(45094)]
+        [Borland.Delphi.System.MessageMethod(45094)]
         public virtual void CMFontChange(ref TMessage Message) 
         {
             // The set of installed fonts changed, so the list is rebuilt. The current name is kept
@@ -145,7 +149,7 @@ namespace ZALNETOR.Vcl
             SetSelectedFont(vFN);
         }
 
-        [Borland.Delphi.MessageMethod(48401)]
+        [Borland.Delphi.System.MessageMethod(48401)]
         public virtual void CNCommand(ref TWMCommand Message) 
         {
             base.CNCommand(ref Message);
@@ -161,7 +165,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Enumeration callback shared by the screen pass and the printer pass.
         /// </summary>
-        internal int EnumFontsProc(ref Borland.Vcl.tagLOGFONT LogFont, ref Borland.Vcl.tagTEXTMETRIC TextMetric, uint FontType, [Borland.Vcl.THandle] System.IntPtr Data)
+        internal int EnumFontsProc(ref Borland.Vcl.Windows.tagLOGFONT LogFont, ref Borland.Vcl.Windows.tagTEXTMETRIC TextMetric, uint FontType, [Borland.Vcl.Windows.THandle] System.IntPtr Data)
         {
             // A face that the screen already reported is skipped when the printer reports it
             // again, so each name appears only once. The first pass to report it decides its
@@ -205,7 +209,7 @@ namespace ZALNETOR.Vcl
         protected internal void CreateFontList()
         {
             // At design time and in FastMode the existing items are left untouched.
-            if (((Borland.Vcl.TComponentHelper.get_ComponentState(this) & TComponentStates.csDesigning) != 0) || FFastMode)
+            if (((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & TComponentStates.csDesigning) != 0) || FFastMode)
             {
                 return;
             }
@@ -252,9 +256,9 @@ namespace ZALNETOR.Vcl
             {
                 try
                 {
-                   if(Borland.Vcl.Units.Printers.Printer().Printers.Count > 0 && Borland.Vcl.Units.Printers.Printer().PrinterIndex != -1)
+                   if(Borland.Vcl.Printers.Unit.Printer().Printers.Count > 0 && Borland.Vcl.Printers.Unit.Printer().PrinterIndex != -1)
                    {
-                      Borland.Vcl.Units.Windows.EnumFonts(Borland.Vcl.Units.Printers.Printer().Handle, System.IntPtr.Zero, new TFNOldFontEnumProc(EnumFontsProc), 0);
+                      Borland.Vcl.Units.Windows.EnumFonts(Borland.Vcl.Printers.Unit.Printer().Handle, System.IntPtr.Zero, new TFNOldFontEnumProc(EnumFontsProc), 0);
                    }
                 }
                 catch (System.Exception)
@@ -296,7 +300,7 @@ namespace ZALNETOR.Vcl
                         FHintWnd.Canvas.Font.Size = FExampleFontSize;
                         FHintWnd.Canvas.Font.Charset = Font.Charset;
                         
-                        vHintRect = Types.Rect(vPoint.X, vPoint.Y, Left + Width + 100, Top + Height);
+                        vHintRect = Borland.Vcl.Types.Unit.Rect(vPoint.X, vPoint.Y, Left + Width + 100, Top + Height);
                         // The sample rectangle is measured for ExampleText with a maximum width of
                         // 200 pixels, at the origin. It is moved to screen coordinates below.
                         vHintRect = FHintWnd.CalcHintRect(200, FExampleText, null);
@@ -307,7 +311,7 @@ namespace ZALNETOR.Vcl
                             {
                                 // eaComboBox places the sample's top-left at the combo's top-right
                                 // corner, in screen coordinates.
-                                vPoint = ClientToScreen(Types.Point(Width, 0)); 
+                                vPoint = ClientToScreen(Borland.Vcl.Types.Unit.Point(Width, 0)); 
                      
                                 break;
                             }        
@@ -319,11 +323,11 @@ namespace ZALNETOR.Vcl
                                 // control.
                                 if (Width > DropDownWidth)
                                 {
-                                    vPoint = ClientToScreen(Types.Point(Width, Height)); 
+                                    vPoint = ClientToScreen(Borland.Vcl.Types.Unit.Point(Width, Height)); 
                                 }
                                 else
                                 {
-                                    vPoint = ClientToScreen(Types.Point(DropDownWidth, Height)); 
+                                    vPoint = ClientToScreen(Borland.Vcl.Types.Unit.Point(DropDownWidth, Height)); 
                                 }
                                 break;
                             }
@@ -332,7 +336,7 @@ namespace ZALNETOR.Vcl
                         // The rectangle is shifted from the origin to the chosen anchor. For
                         // example, a 60x20 rectangle with the anchor at (500,300) becomes
                         // (500,300)-(560,320).
-                        Types.OffsetRect(ref vHintRect, vPoint.X, vPoint.Y);
+                        Borland.Vcl.Types.Unit.OffsetRect(ref vHintRect, vPoint.X, vPoint.Y);
                         
                         FHintWnd.ActivateHint(vHintRect, FExampleText);
                         
@@ -384,15 +388,15 @@ namespace ZALNETOR.Vcl
                         // TrueType glyph.
                         if((_with1.ToInt32() & Borland.Vcl.Units.Windows.TRUETYPE_FONTTYPE) == Borland.Vcl.Units.Windows.TRUETYPE_FONTTYPE) 
                         {
-                            ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpDrawExt(Canvas,  Borland.Vcl.Units.Types.Bounds(pRect.Left + 2,pRect.Top,4 + vOffset,pRect.Bottom - pRect.Top),  FBuffer.Canvas, 
-                                                                      Borland.Vcl.Units.Types.Bounds(0,0,vOffset,FBuffer.Height), 72,  FBuffer.TransparentColor, System.IntPtr.Zero, null);                    
+                            ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpDrawExt(Canvas,  Borland.Vcl.Types.Unit.Bounds(pRect.Left + 2,pRect.Top,4 + vOffset,pRect.Bottom - pRect.Top),  FBuffer.Canvas, 
+                                                                      Borland.Vcl.Types.Unit.Bounds(0,0,vOffset,FBuffer.Height), 72,  FBuffer.TransparentColor, System.IntPtr.Zero, null);                    
                         }
                         else if((_with1.ToInt32() & Borland.Vcl.Units.Windows.DEVICE_FONTTYPE) == Borland.Vcl.Units.Windows.DEVICE_FONTTYPE) 
                         {
                             // The device glyph is taken from the right half of the strip, starting
                             // one pixel past the split.
-                            ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpDrawExt(Canvas,  Borland.Vcl.Units.Types.Bounds(pRect.Left + 2,pRect.Top,4 + vOffset,pRect.Bottom - pRect.Top), FBuffer.Canvas, 
-                                                                      Borland.Vcl.Units.Types.Rect(vOffset + 1,0,vOffset * 2, FBuffer.Height), 72,  FBuffer.TransparentColor, System.IntPtr.Zero, null);
+                            ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpDrawExt(Canvas,  Borland.Vcl.Types.Unit.Bounds(pRect.Left + 2,pRect.Top,4 + vOffset,pRect.Bottom - pRect.Top), FBuffer.Canvas, 
+                                                                      Borland.Vcl.Types.Unit.Rect(vOffset + 1,0,vOffset * 2, FBuffer.Height), 72,  FBuffer.TransparentColor, System.IntPtr.Zero, null);
                         }
                     }
                     
@@ -463,7 +467,7 @@ namespace ZALNETOR.Vcl
             {
                 // FastMode fills the list straight from Screen.Fonts, with no objects attached.
                 // DrawItem classifies each entry later.
-                Items.Assign(Forms.Screen.Fonts);
+                Items.Assign(Borland.Vcl.Forms.Unit.Screen.Fonts);
             }
             else
             {
@@ -473,7 +477,7 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        protected internal void SetFontChange(Borland.Vcl.TNotifyEvent AEvent)
+        protected internal void SetFontChange(Borland.Vcl.Classes.TNotifyEvent AEvent)
         {
             // Assigning replaces any earlier callback, and null removes it.
             FSizeChange = AEvent;
@@ -481,7 +485,7 @@ namespace ZALNETOR.Vcl
         
         #endregion
     
-        void IFontChangingControl.SetFontChange(Borland.Vcl.TNotifyEvent AEvent)
+        void IFontChangingControl.SetFontChange(Borland.Vcl.Classes.TNotifyEvent AEvent)
         {
             SetFontChange(AEvent);
         }
@@ -492,7 +496,7 @@ namespace ZALNETOR.Vcl
 public TLMDFontComboBox(System.ComponentModel.Component AOwner)
  : base(AOwner)
 {
- FBuffer = new Borland.Vcl.TBitmap(); 
+ FBuffer = new Borland.Vcl.Graphics.TBitmap(); 
  // The symbol strip is loaded from this assembly's resources. DrawItem relies on its halves when
  // foDisplaySymbol is set.
  FBuffer.LoadFromResourceName("LMDBMPFONT", "LMDBMPCore", System.Reflection.Assembly.GetExecutingAssembly(), null);
@@ -501,7 +505,7 @@ public TLMDFontComboBox(System.ComponentModel.Component AOwner)
  FOptions = TLMDFontCBOptions.foScreenFonts | TLMDFontCBOptions.foDisplaySymbol | TLMDFontCBOptions.foDisplaySelectedFont;
  Sorted = true;
  // The owner-draw fixed style is what routes painting through DrawItem with a uniform ItemHeight.
- Style  = Borland.Vcl.TComboBoxStyle.csOwnerDrawFixed;
+ Style  = Borland.Vcl.StdCtrls.TComboBoxStyle.csOwnerDrawFixed;
  ItemHeight = 15; 
  FHintWnd = new THintWindow(this);
  FExampleFontSize = 12;
@@ -535,16 +539,16 @@ public
         #region Properties realisation
 
         [System.ComponentModel.Browsable(false)]
-        [Borland.Vcl.TFontName]
+        [Borland.Vcl.Graphics.TFontName]
         public string SelectedFont
         {
-            [return: Borland.Vcl.TFontName]
+            [return: Borland.Vcl.Graphics.TFontName]
             get
             {
                 string _temp_Result = GetSelectedFont();
                 return _temp_Result;
             }
-            [param: In] [param: Borland.Vcl.TFontName]
+            [param: In] [param: Borland.Vcl.Graphics.TFontName]
             set
             {
                 SetSelectedFont(value);
@@ -552,17 +556,17 @@ public
         }    
 
 
-        [Borland.Vcl.TCaption]
+        [Borland.Vcl.Controls.TCaption]
         [System.ComponentModel.Browsable(false)]
         public string Text
         {
-            [return: Borland.Vcl.TCaption]
+            [return: Borland.Vcl.Controls.TCaption]
             get
             {
                 string _temp_Result = base.Text;
                 return _temp_Result;
             }
-            [param: In] [param: Borland.Vcl.TCaption]
+            [param: In] [param: Borland.Vcl.Controls.TCaption]
             set
             {
                 base.Text = value;
@@ -609,11 +613,11 @@ public
                     return _temp_Result;
         }
 
-        public Borland.Vcl.TColor Color
+        public Borland.Vcl.Graphics.TColor Color
         {
             get
             {
-                Borland.Vcl.TColor _temp_Result = base.Color;
+                Borland.Vcl.Graphics.TColor _temp_Result = base.Color;
                 return _temp_Result;
             }
             set
@@ -665,11 +669,11 @@ public
         [System.ComponentModel.DefaultValue((short)0)]
         [System.ComponentModel.Browsable(true)]
 
-        public Borland.Vcl.TDragMode DragMode
+        public Borland.Vcl.Controls.TDragMode DragMode
         {
             get
             {
-                Borland.Vcl.TDragMode _temp_Result = base.DragMode;
+                Borland.Vcl.Controls.TDragMode _temp_Result = base.DragMode;
                 return _temp_Result;
             }
             set
@@ -681,11 +685,11 @@ public
 
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.DefaultValue((short)(-12))]
-        public Borland.Vcl.TCursor DragCursor
+        public Borland.Vcl.Controls.TCursor DragCursor
         {
             get
             {
-                Borland.Vcl.TCursor _temp_Result = base.DragCursor;
+                Borland.Vcl.Controls.TCursor _temp_Result = base.DragCursor;
                 return _temp_Result;
             }
             set
@@ -833,11 +837,11 @@ public
         
 
         [System.ComponentModel.Browsable(true)]
-        public Borland.Vcl.TWinControl FocusControl
+        public Borland.Vcl.Controls.TWinControl FocusControl
         {
             get
             {
-                Borland.Vcl.TWinControl _temp_Result = base.FocusControl;
+                Borland.Vcl.Controls.TWinControl _temp_Result = base.FocusControl;
                 return _temp_Result;
             }
             set
@@ -848,11 +852,11 @@ public
         
 
         
-        public Borland.Vcl.TFont Font
+        public Borland.Vcl.Graphics.TFont Font
         {
             get
             {
-                Borland.Vcl.TFont _temp_Result = base.Font;
+                Borland.Vcl.Graphics.TFont _temp_Result = base.Font;
                 return _temp_Result;
             }
             set
@@ -991,11 +995,11 @@ public
         [System.ComponentModel.Browsable(true)]
 
         
-        public Borland.Vcl.TPopupMenu PopupMenu
+        public Borland.Vcl.Menus.TPopupMenu PopupMenu
         {
             get
             {
-                Borland.Vcl.TPopupMenu _temp_Result = base.PopupMenu;
+                Borland.Vcl.Menus.TPopupMenu _temp_Result = base.PopupMenu;
                 return _temp_Result;
             }
             set
@@ -1046,11 +1050,11 @@ public
         [System.ComponentModel.DefaultValue((short)(-1))]
         [System.ComponentModel.Browsable(true)]
 
-        public Borland.Vcl.TTabOrder TabOrder
+        public Borland.Vcl.Controls.TTabOrder TabOrder
         {
             get
             {
-                Borland.Vcl.TTabOrder _temp_Result = base.TabOrder;
+                Borland.Vcl.Controls.TTabOrder _temp_Result = base.TabOrder;
                 return _temp_Result;
             }
             set
@@ -1114,26 +1118,26 @@ public
 
         
 
-        public Borland.Vcl.TNotifyEvent get_OnSelect()
+        public Borland.Vcl.Classes.TNotifyEvent get_OnSelect()
         {
-            Borland.Vcl.TNotifyEvent _temp_Result = base.get_OnSelect();
+            Borland.Vcl.Classes.TNotifyEvent _temp_Result = base.get_OnSelect();
             return _temp_Result;
         }
 
-        public void set_OnSelect(Borland.Vcl.TNotifyEvent Value)
+        public void set_OnSelect(Borland.Vcl.Classes.TNotifyEvent Value)
         {
             base.set_OnSelect(Value);
         }
 
-        public event Borland.Vcl.TNotifyEvent OnSelect    
+        public event Borland.Vcl.Classes.TNotifyEvent OnSelect    
          { add { base.OnSelect += value;} 
            remove { base.OnSelect-= value;} }
         
-        public new Borland.Vcl.TNotifyEvent OnChange
+        public new Borland.Vcl.Classes.TNotifyEvent OnChange
         {
             get
             {
-                Borland.Vcl.TNotifyEvent _temp_Result = base.OnChange;
+                Borland.Vcl.Classes.TNotifyEvent _temp_Result = base.OnChange;
                 return _temp_Result;
             }
             set
@@ -1144,11 +1148,11 @@ public
 
         
 
-        public new Borland.Vcl.TNotifyEvent OnClick
+        public new Borland.Vcl.Classes.TNotifyEvent OnClick
         {
             get
             {
-                Borland.Vcl.TNotifyEvent _temp_Result = base.OnClick;
+                Borland.Vcl.Classes.TNotifyEvent _temp_Result = base.OnClick;
                 return _temp_Result;
             }
             set
@@ -1163,11 +1167,11 @@ public
         }
 
         
-        public new Borland.Vcl.TNotifyEvent OnDblClick
+        public new Borland.Vcl.Classes.TNotifyEvent OnDblClick
         {
             get
             {
-                Borland.Vcl.TNotifyEvent _temp_Result = base.OnDblClick;
+                Borland.Vcl.Classes.TNotifyEvent _temp_Result = base.OnDblClick;
                 return _temp_Result;
             }
             set
@@ -1178,11 +1182,11 @@ public
         
 
         
-        public new Borland.Vcl.TDragDropEvent OnDragDrop
+        public new Borland.Vcl.Controls.TDragDropEvent OnDragDrop
         {
             get
             {
-                Borland.Vcl.TDragDropEvent _temp_Result = base.OnDragDrop;
+                Borland.Vcl.Controls.TDragDropEvent _temp_Result = base.OnDragDrop;
                 return _temp_Result;
             }
             set
@@ -1193,11 +1197,11 @@ public
         
 
         
-        public new Borland.Vcl.TDragOverEvent OnDragOver
+        public new Borland.Vcl.Controls.TDragOverEvent OnDragOver
         {
             get
             {
-                Borland.Vcl.TDragOverEvent _temp_Result = base.OnDragOver;
+                Borland.Vcl.Controls.TDragOverEvent _temp_Result = base.OnDragOver;
                 return _temp_Result;
             }
             set
@@ -1207,29 +1211,29 @@ public
         }
         
 
-        public Borland.Vcl.TNotifyEvent get_OnDropDown()
+        public Borland.Vcl.Classes.TNotifyEvent get_OnDropDown()
         {
-            Borland.Vcl.TNotifyEvent _temp_Result = base.get_OnDropDown();
+            Borland.Vcl.Classes.TNotifyEvent _temp_Result = base.get_OnDropDown();
             return _temp_Result;
         }
 
-        public void set_OnDropDown(Borland.Vcl.TNotifyEvent Value)
+        public void set_OnDropDown(Borland.Vcl.Classes.TNotifyEvent Value)
         {
             base.set_OnDropDown(Value);
         }
         
-        public event Borland.Vcl.TNotifyEvent OnDropDown    
+        public event Borland.Vcl.Classes.TNotifyEvent OnDropDown    
          { add { base.OnDropDown += value;} 
            remove { base.OnDropDown-= value;} }
         
         
 
         
-        public new Borland.Vcl.TEndDragEvent OnEndDrag
+        public new Borland.Vcl.Controls.TEndDragEvent OnEndDrag
         {
             get
             {
-                Borland.Vcl.TEndDragEvent _temp_Result = base.OnEndDrag;
+                Borland.Vcl.Controls.TEndDragEvent _temp_Result = base.OnEndDrag;
                 return _temp_Result;
             }
             set
@@ -1240,11 +1244,11 @@ public
         
 
         
-        public new Borland.Vcl.TNotifyEvent OnEnter
+        public new Borland.Vcl.Classes.TNotifyEvent OnEnter
         {
             get
             {
-                Borland.Vcl.TNotifyEvent _temp_Result = base.OnEnter;
+                Borland.Vcl.Classes.TNotifyEvent _temp_Result = base.OnEnter;
                 return _temp_Result;
             }
             set
@@ -1255,11 +1259,11 @@ public
         
 
         
-        public new Borland.Vcl.TNotifyEvent OnExit
+        public new Borland.Vcl.Classes.TNotifyEvent OnExit
         {
             get
             {
-                Borland.Vcl.TNotifyEvent _temp_Result = base.OnExit;
+                Borland.Vcl.Classes.TNotifyEvent _temp_Result = base.OnExit;
                 return _temp_Result;
             }
             set
@@ -1269,11 +1273,11 @@ public
         }
         
 
-        public new Borland.Vcl.TKeyEvent OnKeyDown
+        public new Borland.Vcl.Controls.TKeyEvent OnKeyDown
         {
             get
             {
-                Borland.Vcl.TKeyEvent _temp_Result = base.OnKeyDown;
+                Borland.Vcl.Controls.TKeyEvent _temp_Result = base.OnKeyDown;
                 return _temp_Result;
             }
             set
@@ -1282,11 +1286,11 @@ public
             }
         }
 
-        public new Borland.Vcl.TKeyPressEvent OnKeyPress
+        public new Borland.Vcl.Controls.TKeyPressEvent OnKeyPress
         {
             get
             {
-                Borland.Vcl.TKeyPressEvent _temp_Result = base.OnKeyPress;
+                Borland.Vcl.Controls.TKeyPressEvent _temp_Result = base.OnKeyPress;
                 return _temp_Result;
             }
             set
@@ -1295,11 +1299,11 @@ public
             }
         }
 
-        public new Borland.Vcl.TKeyEvent OnKeyUp
+        public new Borland.Vcl.Controls.TKeyEvent OnKeyUp
         {
             get
             {
-                Borland.Vcl.TKeyEvent _temp_Result = base.OnKeyUp;
+                Borland.Vcl.Controls.TKeyEvent _temp_Result = base.OnKeyUp;
                 return _temp_Result;
             }
             set
@@ -1308,11 +1312,11 @@ public
             }
         }
 
-        public new Borland.Vcl.TStartDragEvent OnStartDrag
+        public new Borland.Vcl.Controls.TStartDragEvent OnStartDrag
         {
             get
             {
-                Borland.Vcl.TStartDragEvent _temp_Result = base.OnStartDrag;
+                Borland.Vcl.Controls.TStartDragEvent _temp_Result = base.OnStartDrag;
                 return _temp_Result;
             }
             set
@@ -1322,11 +1326,11 @@ public
         }
 
         
-        public Borland.Vcl.TAnchors Anchors
+        public Borland.Vcl.Controls.TAnchors Anchors
         {
             get
             {
-                Borland.Vcl.TAnchors _temp_Result = base.Anchors;
+                Borland.Vcl.Controls.TAnchors _temp_Result = base.Anchors;
                 return _temp_Result;
             }
             set
@@ -1343,11 +1347,11 @@ public
         
         [System.ComponentModel.Browsable(true)]
 
-        public Borland.Vcl.TSizeConstraints Constraints
+        public Borland.Vcl.Controls.TSizeConstraints Constraints
         {
             get
             {
-                Borland.Vcl.TSizeConstraints _temp_Result = base.Constraints;
+                Borland.Vcl.Controls.TSizeConstraints _temp_Result = base.Constraints;
                 return _temp_Result;
             }
             [param: In]
@@ -1361,11 +1365,11 @@ public
         [System.ComponentModel.Browsable(true)]
 
         [System.ComponentModel.DefaultValue((short)0)]
-        public Borland.Vcl.TDragKind DragKind
+        public Borland.Vcl.Controls.TDragKind DragKind
         {
             get
             {
-                Borland.Vcl.TDragKind _temp_Result = base.DragKind;
+                Borland.Vcl.Controls.TDragKind _temp_Result = base.DragKind;
                 return _temp_Result;
             }
             set
@@ -1376,11 +1380,11 @@ public
         
 
         
-        public Borland.Vcl.TBiDiMode BiDiMode
+        public Borland.Vcl.Classes.TBiDiMode BiDiMode
         {
             get
             {
-                Borland.Vcl.TBiDiMode _temp_Result = base.BiDiMode;
+                Borland.Vcl.Classes.TBiDiMode _temp_Result = base.BiDiMode;
                 return _temp_Result;
             }
             set
@@ -1412,11 +1416,11 @@ public
         }
         
 
-        public new Borland.Vcl.TEndDragEvent OnEndDock
+        public new Borland.Vcl.Controls.TEndDragEvent OnEndDock
         {
             get
             {
-                Borland.Vcl.TEndDragEvent _temp_Result = base.OnEndDock;
+                Borland.Vcl.Controls.TEndDragEvent _temp_Result = base.OnEndDock;
                 return _temp_Result;
             }
             set
@@ -1425,11 +1429,11 @@ public
             }
         }
 
-        public new Borland.Vcl.TStartDockEvent OnStartDock
+        public new Borland.Vcl.Controls.TStartDockEvent OnStartDock
         {
             get
             {
-                Borland.Vcl.TStartDockEvent _temp_Result = base.OnStartDock;
+                Borland.Vcl.Controls.TStartDockEvent _temp_Result = base.OnStartDock;
                 return _temp_Result;
             }
             set
@@ -1439,11 +1443,11 @@ public
         }
         
 
-        public new Borland.Vcl.TContextPopupEvent OnContextPopup
+        public new Borland.Vcl.Controls.TContextPopupEvent OnContextPopup
         {
             get
             {
-                Borland.Vcl.TContextPopupEvent _temp_Result = base.OnContextPopup;
+                Borland.Vcl.Controls.TContextPopupEvent _temp_Result = base.OnContextPopup;
                 return _temp_Result;
             }
             set
@@ -1452,11 +1456,11 @@ public
             }
         }
 
-        public new Borland.Vcl.TNotifyEvent OnCloseUp
+        public new Borland.Vcl.Classes.TNotifyEvent OnCloseUp
         {
             get
             {
-                Borland.Vcl.TNotifyEvent _temp_Result = base.OnCloseUp;
+                Borland.Vcl.Classes.TNotifyEvent _temp_Result = base.OnCloseUp;
                 return _temp_Result;
             }
             set

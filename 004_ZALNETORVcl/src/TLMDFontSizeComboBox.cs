@@ -201,7 +201,7 @@ namespace ZALNETOR.Vcl
 		/// </summary>
 		internal void GetNearestValue(ref int aValue)
 		{
-			if (System.__n5c13c701d68c16d38d30a747(FFontName, "") == 0 || (((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & 16) != 0))
+			if (System.__n5c13c701d68c16d38d30a747(FFontName, "") == 0 || (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 16) != 0))
 			{
 				return;
 			}
@@ -398,7 +398,7 @@ namespace ZALNETOR.Vcl
 		/// </summary>
 		protected internal void CreateFontSizeList()
 		{
-			if (((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & 16) == 0)
+			if (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 16) == 0)
 			{
 				Items.BeginUpdate();
 				try
@@ -575,15 +575,15 @@ namespace ZALNETOR.Vcl
 		}
 
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public Borland.Vcl.TColor get_Color()
+		public Borland.Vcl.Graphics.TColor get_Color()
 		{
-			Borland.Vcl.TColor retResult = default(Borland.Vcl.TColor);
+			Borland.Vcl.Graphics.TColor retResult = default(Borland.Vcl.Graphics.TColor);
 			retResult = base.Color;
 			return retResult;
 		}
 
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public void set_Color(Borland.Vcl.TColor Value)
+		public void set_Color(Borland.Vcl.Graphics.TColor Value)
 		{
 			base.Color = Value;
 		}
@@ -670,7 +670,7 @@ namespace ZALNETOR.Vcl
 
 		[Browsable(true)]
 		[DefaultValue((short)(-12))]
-		public Borland.Vcl.TCursor DragCursor
+		public Borland.Vcl.Controls.TCursor DragCursor
 		{
 			set
 			{
@@ -678,7 +678,7 @@ namespace ZALNETOR.Vcl
 			}
 			get
 			{
-				Borland.Vcl.TCursor retResult = default(Borland.Vcl.TCursor);
+				Borland.Vcl.Controls.TCursor retResult = default(Borland.Vcl.Controls.TCursor);
 				retResult = base.DragCursor;
 				return retResult;
 			}

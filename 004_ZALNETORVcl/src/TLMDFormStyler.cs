@@ -3,6 +3,13 @@ namespace ZALNETOR.Vcl
     using Borland.Delphi;
     using Borland.Vcl;
     using Borland.Vcl.Units;
+    using Borland.Delphi.System;
+    using Borland.Vcl.Classes;
+    using Borland.Vcl.Forms;
+    using Borland.Vcl.Graphics;
+    using Borland.Vcl.Messages;
+    using Borland.Vcl.Types;
+    using Borland.Vcl.Windows;
     using ZALNETOR.Vcl.Units;
     using System;
     using System.ComponentModel;
@@ -263,7 +270,7 @@ namespace ZALNETOR.Vcl
             }
             // Painting needs a live, visible window with an allocated handle. A minimized window
             // is skipped only when NewStyleControls is false.
-            if ((!this.Enabled || (this.FPaintMode == TLMDPaintMode.pcNoPaint)) || (((Windows.IsIconic(this.WndHandle) && !Controls.NewStyleControls) || !Windows.IsWindow(this.WndHandle)) || (!Windows.IsWindowVisible(this.WndHandle) || !this.WndOwner.HandleAllocated())))
+            if ((!this.Enabled || (this.FPaintMode == TLMDPaintMode.pcNoPaint)) || (((Windows.IsIconic(this.WndHandle) && !Borland.Vcl.Controls.Unit.NewStyleControls) || !Windows.IsWindow(this.WndHandle)) || (!Windows.IsWindowVisible(this.WndHandle) || !this.WndOwner.HandleAllocated())))
             {
                 return;
             }
@@ -333,7 +340,7 @@ namespace ZALNETOR.Vcl
                             // Example: if rect spans left 4 to top 4 and bottom 22, and rect2.Left
                             // is 24, the icon bitmap becomes 20 wide and 18 high.
                             fIconBitmap.Width = rect2.Left - rect.Left;
-                            fIconBitmap.Canvas.CopyRect(Types.Rect(0, 0, fIconBitmap.Width, fIconBitmap.Height), this.FCanvas, Types.Bounds(rect.Left, rect.Top, fIconBitmap.Width, fIconBitmap.Height));
+                            fIconBitmap.Canvas.CopyRect(Borland.Vcl.Types.Unit.Rect(0, 0, fIconBitmap.Width, fIconBitmap.Height), this.FCanvas, Borland.Vcl.Types.Unit.Bounds(rect.Left, rect.Top, fIconBitmap.Width, fIconBitmap.Height));
                         }
                     }
                     if (this.FWNDActive || (!this.FWNDActive && ((this.FOptions & TLMDFormStyleOptions.fsInactiveGradient) != 0)))
@@ -349,7 +356,7 @@ namespace ZALNETOR.Vcl
                         ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORGradientPaint(this.FCanvas, rect, (TColor) 0, color, this.FColors, TLMDGradientStyle.gsHorizontal, 0, 0);
                         // The saved icon is drawn back over the gradient only when an icon area
                         // exists and NewStyleControls is true.
-                        if (((flags & 8) == 8) && Controls.NewStyleControls)
+                        if (((flags & 8) == 8) && Borland.Vcl.Controls.Unit.NewStyleControls)
                         {
                             fIconBitmap = this.FIconBitmap;
                             ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpDraw(this.FCanvas, TRect.Bounds(rect.Left, rect.Top, fIconBitmap.Width, fIconBitmap.Height), this.FIconBitmap, 0x40, fIconBitmap.TransparentColor);
@@ -361,7 +368,7 @@ namespace ZALNETOR.Vcl
                 if ((this.FOptions & TLMDFormStyleOptions.fsUseDefaultFont) != 0)
                 {
                     canvas.Font.Style = TFontStyles.fsBold;
-                    if (!Controls.NewStyleControls)
+                    if (!Borland.Vcl.Controls.Unit.NewStyleControls)
                     {
                         Windows.SelectObject(canvas.Handle, Windows.GetStockObject(13));
                         canvas.Font.Height = rect2.Bottom - rect2.Top;
@@ -397,7 +404,7 @@ namespace ZALNETOR.Vcl
                 {
                     // If the chosen caption text colour renders the same as the value compared
                     // against, white is used instead so the text stays readable.
-                    if (Graphics.ColorToRGB((TColor) 0) != Graphics.ColorToRGB((TColor) (-16777207)))
+                    if (Borland.Vcl.Graphics.Unit.ColorToRGB((TColor) 0) != Borland.Vcl.Graphics.Unit.ColorToRGB((TColor) (-16777207)))
                     {
                         canvas.Font.Color = (TColor) (-16777207);
                     }

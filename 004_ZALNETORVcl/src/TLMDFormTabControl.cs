@@ -4,9 +4,18 @@ namespace ZALNETOR.Vcl
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using Borland.Vcl;
     using Borland.Vcl.Units;
+    using Borland.Delphi.System;
+    using Borland.Vcl.Classes;
+    using Borland.Vcl.ComCtrls;
+    using Borland.Vcl.Controls;
+    using Borland.Vcl.Forms;
+    using Borland.Vcl.Graphics;
+    using Borland.Vcl.ImgList;
+    using Borland.Vcl.Menus;
+    using Borland.Vcl.Messages;
+    using Borland.Vcl.Types;
     using ZALNETOR.Vcl.Units;
 
     [TUnitName("ZALNETOR.Vcl.ZALNETORFormTabControl")]

@@ -5,6 +5,11 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
 
 namespace ZALNETOR.Vcl
 {
@@ -233,7 +238,7 @@ namespace ZALNETOR.Vcl
 			FDivide = 0;
 			// The date format starts as the system short date format, read once at construction
 			// time.
-			FDateTimeFormat = Borland.Vcl.Units.SysUtils.ShortDateFormat;
+			FDateTimeFormat = Borland.Vcl.SysUtils.Unit.ShortDateFormat;
 			FStandartCaption = true;
 			FFont3D = new TLMD3DCaption(null);
 			// Font3D changes go through FontChange, while bevel changes go straight to GetChange
@@ -255,17 +260,17 @@ namespace ZALNETOR.Vcl
 			{
 				object timer;
 				timer = FTimerID;
-				Borland.Vcl.Units.SysUtils.FreeAndNil(ref timer);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref timer);
 				FTimerID = timer as TLMDTimer;
 				FFont3D.OnChange = null;
 				object font3D;
 				font3D = FFont3D;
-				Borland.Vcl.Units.SysUtils.FreeAndNil(ref font3D);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref font3D);
 				FFont3D = font3D as TLMD3DCaption;
 				FBevel.OnChange = null;
 				object bevel;
 				bevel = FBevel;
-				Borland.Vcl.Units.SysUtils.FreeAndNil(ref bevel);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref bevel);
 				FBevel = bevel as TLMDBevel;
 				base.Destroy();
 				Disposed_ = true;

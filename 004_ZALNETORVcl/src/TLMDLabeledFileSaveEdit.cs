@@ -5,7 +5,8 @@ namespace ZALNETOR.Vcl
 {
 	using Borland.Vcl;
 	using Borland.Delphi;
-	using Borland.Vcl.Units;
+	using Borland.Delphi.System;
+	using Borland.Vcl.ExtCtrls;
 
 	/// <summary>
 	/// This is a file-save edit that owns a bound label. It publishes the inherited label settings

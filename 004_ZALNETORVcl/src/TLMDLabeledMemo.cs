@@ -5,16 +5,16 @@ namespace ZALNETOR.Vcl
 /// Memo with a caption label bound to it. The constructor turns the bound label on, and the label
 /// properties are republished here so the designer shows them, each forwarding to the base.
 /// </summary>
-[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMemo")]
+[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMemo")]
 public class TLMDLabeledMemo : TLMDMemo
 {
     [System.ComponentModel.Browsable(true)]
     [System.ComponentModel.DefaultValue((short)0)]
-    public new Borland.Vcl.TLabelPosition LabelPosition
+    public new Borland.Vcl.ExtCtrls.TLabelPosition LabelPosition
     {
         get
         {
-            Borland.Vcl.TLabelPosition result;
+            Borland.Vcl.ExtCtrls.TLabelPosition result;
             result = base.LabelPosition;
             return result;
         }

@@ -4,16 +4,25 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.ComCtrls;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.Units;
 
 #pragma warning disable 108 // Disable "CS0108 - Member hides inherited member; missing new keyword"
 #pragma warning disable 162 // Disable "CS0162 - Unreachable code"
 
 namespace ZALNETOR.Vcl {
-[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORListBox")]
+[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORListBox")]
 public class TLMDListBox : TLMDCustomScrollBox, ILMDValidatingMsgControl {
   /**
    * <summary>Referenz auf den internen Header Control</summary>
@@ -173,7 +182,7 @@ public class TLMDListBox : TLMDCustomScrollBox, ILMDValidatingMsgControl {
   /**
    * <summary>Liest die ZALNETORListBox-Eigenschaften aus und gibt diese als "ImeName" zurück</summary>
    */
-  [return: Borland.Vcl.TImeName]
+  [return: Borland.Vcl.Controls.TImeName]
   internal string GetImeName() {
     string result = FListBox.ImeName;
     return result;
@@ -534,7 +543,7 @@ public class TLMDListBox : TLMDCustomScrollBox, ILMDValidatingMsgControl {
   /**
    * <summary>Weist der Eigenschaft "ImeName" einen Wert zu</summary>
    */
-  internal void SetImeName([Borland.Vcl.TImeName] string aValue) {
+  internal void SetImeName([Borland.Vcl.Controls.TImeName] string aValue) {
     FListBox.ImeName = aValue;
   }
 
@@ -694,7 +703,7 @@ public class TLMDListBox : TLMDCustomScrollBox, ILMDValidatingMsgControl {
     // In virtual mode the rectangle that is invalidated reaches from 0 to the scroll offset plus
     // the client width, so the part currently scrolled into view is repainted.
     if (VirtualWidth > 0)
-      IRect = Types.Rect(0, 0, HorzScrollBar.Position+ClientWidth, ClientHeight);
+      IRect = Borland.Vcl.Types.Unit.Rect(0, 0, HorzScrollBar.Position+ClientWidth, ClientHeight);
     else
       IRect = Bevel.ClientRect(ClientRect);
     ZALNETORUtils.ZALNETORInvalidateRect(FListBox.Handle, IRect, true);
@@ -870,7 +879,7 @@ public class TLMDListBox : TLMDCustomScrollBox, ILMDValidatingMsgControl {
     return result;
   }
 
-  [Borland.Delphi.MessageMethod(45261)]
+  [Borland.Delphi.System.MessageMethod(45261)]
   public virtual void CMTRANSPARENTCHANGED(ref TMessage Message) {
     // The message is boxed for DefaultHandler and then unboxed, so any change the handler makes to
     // the message is kept.
@@ -881,7 +890,7 @@ public class TLMDListBox : TLMDCustomScrollBox, ILMDValidatingMsgControl {
     FListBox.Transparent = Transparent;
   }
 
-  [Borland.Delphi.MessageMethod(20 /*WM_ERASEBKGND*/)]
+  [Borland.Delphi.System.MessageMethod(20 /*WM_ERASEBKGND*/)]
   public virtual void WMEraseBkgnd(ref TWMEraseBkgnd Message) {
     // Returning 1 marks the background as erased, so the box itself never erases and flicker is
     // avoided.
@@ -1147,10 +1156,10 @@ public class TLMDListBox : TLMDCustomScrollBox, ILMDValidatingMsgControl {
       // into this object.
       FListBox.set_OnDrawItem(null);
       object tmp0 = FHeader;
-      SysUtils.FreeAndNil(ref tmp0);
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tmp0);
       FHeader = tmp0 as TLMDHeaderControl;
       object tmp1 = FListBox;
-      SysUtils.FreeAndNil(ref tmp1);
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tmp1);
       FListBox = tmp1 as TLMDExtListBox;
       base.Destroy();
       Disposed_ = true;
@@ -1223,9 +1232,9 @@ public class TLMDListBox : TLMDCustomScrollBox, ILMDValidatingMsgControl {
     int i;
     string result = "";
     if (FHeader.Sections.Count != 0) {
-      result = SysUtils.IntToStr(FHeader.Sections.get_Items(0).Width);
+      result = Borland.Vcl.SysUtils.Unit.IntToStr(FHeader.Sections.get_Items(0).Width);
       for (i = 1; i <= FHeader.Sections.Count - 1; i++) {
-        result += "," + SysUtils.IntToStr(FHeader.Sections.get_Items(i).Width);
+        result += "," + Borland.Vcl.SysUtils.Unit.IntToStr(FHeader.Sections.get_Items(i).Width);
       }
     }
     return result;
@@ -1245,9 +1254,9 @@ public class TLMDListBox : TLMDCustomScrollBox, ILMDValidatingMsgControl {
       for (i = 0; i <= Lines.Count - 1; i++) {
         if (FHeader.Sections.Count < (i + 1)) {
           FHeader.Sections.Add();
-          FHeader.Sections.get_Items(FHeader.Sections.Count - 1).Text = SysUtils.Format("S. %d",new object[] {i+1});
+          FHeader.Sections.get_Items(FHeader.Sections.Count - 1).Text = Borland.Vcl.SysUtils.Unit.Format("S. %d",new object[] {i+1});
         }
-        FHeader.Sections.get_Items(i).Width = SysUtils.StrToInt(Lines.get_Strings(i));
+        FHeader.Sections.get_Items(i).Width = Borland.Vcl.SysUtils.Unit.StrToInt(Lines.get_Strings(i));
       }
     }
   }
@@ -1725,15 +1734,15 @@ public class TLMDListBox : TLMDCustomScrollBox, ILMDValidatingMsgControl {
   }
 
   [Browsable(true)]
-  [Borland.Vcl.TImeName]
+  [Borland.Vcl.Controls.TImeName]
   public string ImeName {
-    [return: Borland.Vcl.TImeName]
+    [return: Borland.Vcl.Controls.TImeName]
 
     get {
       string result = GetImeName();
       return result;
     }
-    [param: Borland.Vcl.TImeName]
+    [param: Borland.Vcl.Controls.TImeName]
     set {
       SetImeName(value);
     }

@@ -3,8 +3,6 @@ using System.Security;
 using System.Security.Permissions;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Delphi.Units;
-using Borland.Vcl.Units;
 
 namespace ZALNETOR.Vcl
 {
@@ -12,7 +10,7 @@ namespace ZALNETOR.Vcl
 /// Message balloon shown on demand at a point or beside a control. At most one window exists at a
 /// time.
 /// </summary>
-[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMessageHint")]
+[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMessageHint")]
 public class TLMDMessageHint : ZALNETOR.Vcl.TLMDCustomShapeHint
 {
     internal bool FSetCapture;
@@ -73,7 +71,7 @@ public class TLMDMessageHint : ZALNETOR.Vcl.TLMDCustomShapeHint
     {
         if (FControl != null)
         {
-            ((Borland.Vcl.TControl)(FControl as ZALNETOR.Vcl.TLMDShapeHintWindow)).Free();
+            ((Borland.Vcl.Controls.TControl)(FControl as ZALNETOR.Vcl.TLMDShapeHintWindow)).Free();
             FControl = null;
         }
     }
@@ -86,11 +84,11 @@ public class TLMDMessageHint : ZALNETOR.Vcl.TLMDCustomShapeHint
         // The window is owned by this hint. Passing this as caller puts it in custom mode with
         // this hint's settings.
         FControl = new ZALNETOR.Vcl.TLMDShapeHintWindow(this);
-        (FControl as ZALNETOR.Vcl.TLMDShapeHintWindow).ActivateHintExt(Borland.Vcl.Units.Types.Rect(x, y, -1, -1), Msg, this);
+        (FControl as ZALNETOR.Vcl.TLMDShapeHintWindow).ActivateHintExt(Borland.Vcl.Types.Unit.Rect(x, y, -1, -1), Msg, this);
     }
-    public void ShowControlMessage([System.Runtime.InteropServices.In]  string Msg, Borland.Vcl.TControl aControl)
+    public void ShowControlMessage([System.Runtime.InteropServices.In]  string Msg, Borland.Vcl.Controls.TControl aControl)
     {
-        Borland.Vcl.TPoint P = default(Borland.Vcl.TPoint);
+        Borland.Vcl.Types.TPoint P = default(Borland.Vcl.Types.TPoint);
         int W, Wt;
         if (FControl != null)
         {    
@@ -100,11 +98,11 @@ public class TLMDMessageHint : ZALNETOR.Vcl.TLMDCustomShapeHint
         // screen coordinates.
         if (aControl.Visible && aControl.Parent != null)
         {
-            P = aControl.Parent.ClientToScreen(Borland.Vcl.Units.Types.Point(aControl.Left, aControl.Top));
+            P = aControl.Parent.ClientToScreen(Borland.Vcl.Types.Unit.Point(aControl.Left, aControl.Top));
             W = P.X + aControl.Width / 2;
-            Wt = aControl.Parent.ClientToScreen(Borland.Vcl.Units.Types.Point(aControl.Left, aControl.Top)).Y + aControl.Height / 2;
+            Wt = aControl.Parent.ClientToScreen(Borland.Vcl.Types.Unit.Point(aControl.Left, aControl.Top)).Y + aControl.Height / 2;
             // When Msg compares equal to an empty string, the control's own Hint is shown instead.
-            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Msg, "") == 0)
+            if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Msg, "") == 0)
             {
                 ShowMessage(aControl.Hint, W, Wt);
             }

@@ -4,15 +4,16 @@ using Borland.Delphi;
 using Borland.Delphi.Classes;
 using Borland.Delphi.Sensitive;
 using Borland.Delphi.System;
-using Borland.Delphi.Units;
 using Borland.Vcl;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Menus;
 using Borland.Vcl.StdCtrls;
-using Borland.Vcl.Units;
 using ZALNETOR.Vcl.Units;
 using System.ComponentModel;
 using System.Globalization;
@@ -892,7 +893,7 @@ public class TLMDPrinterComboBox : TLMDCustomComboBox
 			bool Found = false;
 			for (int I = 0; I <= Items.Count - 1; I++)
 			{
-				if (SysUtils.CompareText(aValue, Items[I]) == 0)
+				if (Borland.Vcl.SysUtils.Unit.CompareText(aValue, Items[I]) == 0)
 				{
 					ItemIndex = I;
 					Found = true;
@@ -944,13 +945,13 @@ public class TLMDPrinterComboBox : TLMDCustomComboBox
 	/// </summary>
 	public void InitPrinterList()
 	{
-		Items.Assign(Printers.Printer().Printers);
+		Items.Assign(Borland.Vcl.Printers.Unit.Printer().Printers);
 		if ((FOptions & TLMDPrinterCBOptions.poStartWithActive) != 0)
 		{
-			int ActiveIndex = Printers.Printer().PrinterIndex;
-			if (ActiveIndex >= 0 && ActiveIndex < Printers.Printer().Printers.Count)
+			int ActiveIndex = Borland.Vcl.Printers.Unit.Printer().PrinterIndex;
+			if (ActiveIndex >= 0 && ActiveIndex < Borland.Vcl.Printers.Unit.Printer().Printers.Count)
 			{
-				ItemIndex = Items.IndexOf(Printers.Printer().Printers[ActiveIndex]);
+				ItemIndex = Items.IndexOf(Borland.Vcl.Printers.Unit.Printer().Printers[ActiveIndex]);
 			}
 			else
 			{
@@ -977,7 +978,7 @@ public class TLMDPrinterComboBox : TLMDCustomComboBox
 		ushort Code = Message.NotifyCode;
 		if (Code == 1 && (FOptions & TLMDPrinterCBOptions.poActivatePrinter) != 0)
 		{
-			Printers.Printer().PrinterIndex = Printers.Printer().Printers.IndexOf(Text);
+			Borland.Vcl.Printers.Unit.Printer().PrinterIndex = Borland.Vcl.Printers.Unit.Printer().Printers.IndexOf(Text);
 		}
 	}
 	

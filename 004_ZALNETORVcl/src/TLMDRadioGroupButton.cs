@@ -2,10 +2,12 @@ using System;
 using System.Runtime.InteropServices;
 using ZALNETOR.Vcl.RtlConsts;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using Borland.Delphi.System;
 using ZALNETOR.Vcl.Units;
 using Borland.Delphi;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Messages;
 using Borland.Delphi.Classes;
 using System.Windows.Forms;
 namespace ZALNETOR.Vcl

@@ -2,6 +2,13 @@ using System;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Messages;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Types;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -73,7 +80,7 @@ namespace ZALNETOR.Vcl
                 if ((bool)Units.ZALNETORProcs.ZALNETORGetProperty(this.Owner as TLMDScrollBar, "UseXP"))
                 {
                     FillControl();
-                    R = Types.Rect(0, 0, Width, Height);
+                    R = Borland.Vcl.Types.Unit.Rect(0, 0, Width, Height);
                     if (((TLMDScrollBar)Owner).Kind == TLMDScrollBarStyle.sbHorizontal)
                         Detail = Units.LMDSBar.SBP_THUMBBTNHORZ;
                     else
@@ -96,7 +103,7 @@ namespace ZALNETOR.Vcl
                         Detail = Units.LMDSBar.SBP_GRIPPERVERT;
                     // The gripper box is a 4 by 4 square centred on the thumb. For a 17 by 40
                     // vertical thumb the centre is (8, 20), so the box is (6, 18, 10, 22).
-                    R = Types.Rect(R.Left + (R.Right - R.Left) / 2 - 2,
+                    R = Borland.Vcl.Types.Unit.Rect(R.Left + (R.Right - R.Left) / 2 - 2,
                         R.Top + ((R.Bottom - R.Top)) / 2 - 2, R.Left + (R.Right - R.Left) / 2 + 2, R.Top + (R.Bottom - R.Top) / 2 + 2);
                     // The box grows by 2 on an axis only when there is more than 4 pixels of room
                     // on that side. On a 17 by 40 thumb the top of 18 grows to 16 through 24,
@@ -134,7 +141,7 @@ namespace ZALNETOR.Vcl
                 B.Height = Height;
                 if ((bool)Units.ZALNETORProcs.ZALNETORGetProperty(this.Owner as TLMDScrollBar, "UseXP"))
                 {
-                    R = Types.Rect(0, 0, B.Width, B.Height);
+                    R = Borland.Vcl.Types.Unit.Rect(0, 0, B.Width, B.Height);
                     if (vertical)
                         Detail = Units.LMDSBar.SBP_GRIPPERVERT;
                     else
@@ -148,7 +155,7 @@ namespace ZALNETOR.Vcl
                     {
                         // The shift binds after the addition, so the filled band is (5+1)<<1 = 12
                         // pixels, enough for five lines at 1, 3, 5, 7 and 9.
-                        B.Canvas.FillRect(Types.Rect(0, 0, Width - 2, DefSize + 1 << 1));
+                        B.Canvas.FillRect(Borland.Vcl.Types.Unit.Rect(0, 0, Width - 2, DefSize + 1 << 1));
                         B.Canvas.Pen.Color = TColor.clGray;
                         for (i = 0; i <= DefSize - 1; i++)
                         {
@@ -161,7 +168,7 @@ namespace ZALNETOR.Vcl
                     }
                     else
                     {
-                        B.Canvas.FillRect(Types.Rect(0, 0, DefSize + 1 << 1, Height - 2));
+                        B.Canvas.FillRect(Borland.Vcl.Types.Unit.Rect(0, 0, DefSize + 1 << 1, Height - 2));
                         B.Canvas.Pen.Color = TColor.clGray;
                         for (j = 0; j <= DefSize - 1; j++)
                         {

@@ -5,6 +5,14 @@ using System.Security.Permissions;
 using System.Resources;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 
 namespace ZALNETOR.Vcl
 {
@@ -22,7 +30,7 @@ namespace ZALNETOR.Vcl
             // With NewStyleControls on and a new-style bevel, a Ctl3D change rebuilds the window
             // handle, so the non-client area is measured again by WMNCCalcSize; in any other mode
             // the base handler deals with the change instead.
-            if ((Borland.Vcl.Units.Controls.NewStyleControls) && (base.Bevel.Mode == TLMDBevelMode.bvNewStyle))
+            if ((Borland.Vcl.Controls.Unit.NewStyleControls) && (base.Bevel.Mode == TLMDBevelMode.bvNewStyle))
             {
                 // Only a new window makes Windows send WM_NCCALCSIZE again, so the one-pixel
                 // border trim below is applied to the rebuilt handle.
@@ -51,7 +59,7 @@ namespace ZALNETOR.Vcl
             // Each side moves in by one pixel, so a client area of 0,0,200,100 becomes 1,1,199,99
             // and leaves a one-pixel frame in which the bevel is drawn. Nothing here checks for a
             // very small window, so width or height can end up zero or negative.
-            CP.rgrc0 = Borland.Vcl.Units.Types.Rect(
+            CP.rgrc0 = Borland.Vcl.Types.Unit.Rect(
                                 CP.rgrc0.Left + 1, CP.rgrc0.Top + 1,
                                 CP.rgrc0.Right - 1, CP.rgrc0.Bottom - 1);
 

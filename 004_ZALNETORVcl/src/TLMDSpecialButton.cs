@@ -6,20 +6,20 @@ using Borland.Vcl;
 
 namespace ZALNETOR.Vcl
 {
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.LMDSBtn")]
-	public class TLMDSpecialButton : Borland.Vcl.TCollectionItem
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.LMDSBtn")]
+	public class TLMDSpecialButton : Borland.Vcl.Classes.TCollectionItem
 	{
 		internal string FHint;
 		internal string FCaption;
-		internal Borland.Vcl.TBitmap FGlyph;
-		internal Borland.Vcl.TCursor FCursor;
+		internal Borland.Vcl.Graphics.TBitmap FGlyph;
+		internal Borland.Vcl.Controls.TCursor FCursor;
 		internal ZALNETOR.Vcl.TLMDSpeedButton FBtn;
 		internal int FGroupIndex;
 		internal bool FParentFont;
 		internal bool FEnabled;
 		internal ZALNETOR.Vcl.TLMDOnCustomBtnClick FOnClick;
 		internal ZALNETOR.Vcl.TLMDButtonLayout FLayout;
-		internal Borland.Vcl.TFont FFont;
+		internal Borland.Vcl.Graphics.TFont FFont;
 		internal ZALNETOR.Vcl.TLMDFxCaption FFontFX;
 
 		internal void SetEnabled(bool aValue)
@@ -50,7 +50,7 @@ namespace ZALNETOR.Vcl
 		/// The bitmap is copied into FGlyph, which keeps its own handler. The copy fires GetChange,
 		/// which also updates the button.
 		/// </summary>
-		internal void SetGlyph(Borland.Vcl.TBitmap aValue)
+		internal void SetGlyph(Borland.Vcl.Graphics.TBitmap aValue)
 		{
 			this.FGlyph.Assign((System.MarshalByRefObject)aValue);
 			this.FBtn.Glyph = this.FGlyph;
@@ -65,7 +65,7 @@ namespace ZALNETOR.Vcl
 			this.FBtn.Assign((System.MarshalByRefObject)aValue);
 		}
 		
-		internal void SetCursor(Borland.Vcl.TCursor aValue)
+		internal void SetCursor(Borland.Vcl.Controls.TCursor aValue)
 		{
 			this.FCursor = aValue;
 			this.FBtn.Cursor = this.FCursor;
@@ -80,7 +80,7 @@ namespace ZALNETOR.Vcl
 			this.FLayout.Assign((System.MarshalByRefObject)aValue);
 		}
 		
-		internal void SetFont(Borland.Vcl.TFont aValue)
+		internal void SetFont(Borland.Vcl.Graphics.TFont aValue)
 		{
 			this.FFont.Assign((System.MarshalByRefObject)aValue);
 		}
@@ -190,29 +190,29 @@ namespace ZALNETOR.Vcl
 		/// otherwise the real button gets a null owner and parent. All four sub-objects hook
 		/// GetChange, so any edit to them is pushed onto the button.
 		/// </summary>
-		public TLMDSpecialButton(Borland.Vcl.TCollection Collection) : base(Collection)
+		public TLMDSpecialButton(Borland.Vcl.Classes.TCollection Collection) : base(Collection)
 		{
-			this.FGlyph = new Borland.Vcl.TBitmap();
-			this.FGlyph.OnChange = new Borland.Vcl.TNotifyEvent(GetChange);
+			this.FGlyph = new Borland.Vcl.Graphics.TBitmap();
+			this.FGlyph.OnChange = new Borland.Vcl.Classes.TNotifyEvent(GetChange);
 			this.FEnabled = true;
-			this.FCursor = Borland.Vcl.TCursor.crArrow;
+			this.FCursor = Borland.Vcl.Controls.TCursor.crArrow;
 			this.FLayout = new ZALNETOR.Vcl.TLMDButtonLayout((System.MarshalByRefObject)null);
-			this.FLayout.OnChange = new Borland.Vcl.TNotifyEvent(GetChange);
+			this.FLayout.OnChange = new Borland.Vcl.Classes.TNotifyEvent(GetChange);
 			this.FGroupIndex = 0;
-			this.FFont = new Borland.Vcl.TFont();
-			this.FFont.OnChange = new Borland.Vcl.TNotifyEvent(GetChange);
+			this.FFont = new Borland.Vcl.Graphics.TFont();
+			this.FFont.OnChange = new Borland.Vcl.Classes.TNotifyEvent(GetChange);
 			this.FParentFont = true;
 			this.FFontFX = new ZALNETOR.Vcl.TLMDFxCaption((System.MarshalByRefObject)null);
-			this.FFontFX.OnChange = new Borland.Vcl.TNotifyEvent(GetChange);
+			this.FFontFX.OnChange = new Borland.Vcl.Classes.TNotifyEvent(GetChange);
 			// The real button is created and parented here, so every setter below may assume FBtn
 			// exists.
-			this.FBtn = new ZALNETOR.Vcl.TLMDSpeedButton(((Collection as ZALNETOR.Vcl.TLMDSpecialButtons).GetOwner()) as Borland.Vcl.TWinControl);
+			this.FBtn = new ZALNETOR.Vcl.TLMDSpeedButton(((Collection as ZALNETOR.Vcl.TLMDSpecialButtons).GetOwner()) as Borland.Vcl.Controls.TWinControl);
 			this.FBtn.CtlXP = false;
-			this.FBtn.Parent = ((Collection as ZALNETOR.Vcl.TLMDSpecialButtons).GetOwner()) as Borland.Vcl.TWinControl;
-			this.FBtn.set_OnClick(new Borland.Vcl.TNotifyEvent(DoOnClick));
+			this.FBtn.Parent = ((Collection as ZALNETOR.Vcl.TLMDSpecialButtons).GetOwner()) as Borland.Vcl.Controls.TWinControl;
+			this.FBtn.set_OnClick(new Borland.Vcl.Classes.TNotifyEvent(DoOnClick));
 			this.FBtn.Enabled = true;
-			this.FBtn.Color = Borland.Vcl.TColor.clBtnFace;
-			this.FBtn.Cursor = Borland.Vcl.TCursor.crArrow;
+			this.FBtn.Color = Borland.Vcl.Graphics.TColor.clBtnFace;
+			this.FBtn.Cursor = Borland.Vcl.Controls.TCursor.crArrow;
 			// Tag holds the index at creation time only; it is not updated if the item is later
 			// moved.
 			this.FBtn.Tag = this.Index;
@@ -227,15 +227,15 @@ namespace ZALNETOR.Vcl
 		{
 			if (!Disposed_)
 			{
-				this.FFontFX.OnChange = (Borland.Vcl.TNotifyEvent)null;
+				this.FFontFX.OnChange = (Borland.Vcl.Classes.TNotifyEvent)null;
 				this.FFontFX.Free();
-				this.FFont.OnChange = (Borland.Vcl.TNotifyEvent)null;
+				this.FFont.OnChange = (Borland.Vcl.Classes.TNotifyEvent)null;
 				this.FFont.Free();
-				this.FLayout.OnChange = (Borland.Vcl.TNotifyEvent)null;
+				this.FLayout.OnChange = (Borland.Vcl.Classes.TNotifyEvent)null;
 				this.FLayout.Free();
 				this.FBtn.set_OnClick(null);
 				this.FBtn.Free();
-				this.FGlyph.OnChange = (Borland.Vcl.TNotifyEvent)null;
+				this.FGlyph.OnChange = (Borland.Vcl.Classes.TNotifyEvent)null;
 				this.FGlyph.Free();
 				base.Destroy();
 				Disposed_ = true;
@@ -345,7 +345,7 @@ namespace ZALNETOR.Vcl
 		}
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.DefaultValue((short)(-2))]
-		public Borland.Vcl.TCursor Cursor
+		public Borland.Vcl.Controls.TCursor Cursor
 		{
 			get
 			{
@@ -369,7 +369,7 @@ namespace ZALNETOR.Vcl
 			}
 		}
 		[System.ComponentModel.Browsable(true)]
-		public Borland.Vcl.TBitmap Glyph
+		public Borland.Vcl.Graphics.TBitmap Glyph
 		{
 			get
 			{
@@ -419,7 +419,7 @@ namespace ZALNETOR.Vcl
 			}
 		}
 		[System.ComponentModel.Browsable(true)]
-		public Borland.Vcl.TFont Font
+		public Borland.Vcl.Graphics.TFont Font
 		{
 			get
 			{

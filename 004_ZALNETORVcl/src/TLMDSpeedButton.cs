@@ -2,9 +2,10 @@ using System.Runtime.CompilerServices;
 using System.ComponentModel;
 
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Menus;
 
 using ZALNETOR.Vcl.Units;
 

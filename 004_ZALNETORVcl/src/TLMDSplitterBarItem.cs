@@ -5,6 +5,9 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
 using ZALNETOR.Vcl.Dockside;
 using ZALNETOR.Vcl.Tools;
 using ZALNETOR.Vcl.Units;
@@ -562,7 +565,7 @@ namespace ZALNETOR.Vcl
 			FBorderStyle = TLMDBorderStyle.lsNone;
 			FSplitterJmp = TLMDSplitterJump.sjUpLeft;
 			FOldPos = -1;
-			FBtnRect = Borland.Vcl.Units.Types.Rect(0, 0, 0, 0);
+			FBtnRect = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
 			FBtnColor = unchecked((TColor)(-16777201));
 			FMouseBtn = false;
 			FMoved = false;

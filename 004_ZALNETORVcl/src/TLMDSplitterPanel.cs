@@ -6,6 +6,13 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl {
@@ -110,11 +117,11 @@ public class TLMDSplitterPanel : TLMDCustomBevelPanel {
         case TLMDSplitterOrientation.spHorzDown  :
           // Bar rectangles are offset by FBevelExtend on each side because positions are measured
           // inside the bevel.
-          result = Types.Bounds(FBevelExtend, FBevelExtend + FBars[0].Position, ClientWidth - DblBevelExt(), FBars[0].Width);
+          result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend, FBevelExtend + FBars[0].Position, ClientWidth - DblBevelExt(), FBars[0].Width);
           break;
         case TLMDSplitterOrientation.spVertRight  :
         case TLMDSplitterOrientation.spVertLeft  :
-          result = Types.Bounds(FBevelExtend + FBars[0].Position, FBevelExtend, FBars[0].Width, ClientHeight - DblBevelExt());
+          result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend + FBars[0].Position, FBevelExtend, FBars[0].Width, ClientHeight - DblBevelExt());
           break;
       }
       break;
@@ -125,7 +132,7 @@ public class TLMDSplitterPanel : TLMDCustomBevelPanel {
           //bar 1 horz
           if (index == 0)
           {
-            result = Types.Bounds(FBevelExtend, FBevelExtend + FBars[0].Position, ClientWidth - DblBevelExt(), FBars[0].Width);
+            result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend, FBevelExtend + FBars[0].Position, ClientWidth - DblBevelExt(), FBars[0].Width);
           }
           else
             //bar 2
@@ -133,45 +140,45 @@ public class TLMDSplitterPanel : TLMDCustomBevelPanel {
             {
               // In this layout the second bar spans only the top region, so its height equals bar
               // 0's position.
-              result = Types.Bounds(FBevelExtend + FBars[1].Position, FBevelExtend, FBars[1].Width, FBars[0].Position);
+              result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend + FBars[1].Position, FBevelExtend, FBars[1].Width, FBars[0].Position);
             }
           break;
         case TLMDSplitterOrientation.spHorzDown  :
           //bar 1 horz
           if (index == 0)
           {
-            result = Types.Bounds(FBevelExtend, FBevelExtend + FBars[0].Position, ClientWidth - DblBevelExt(), FBars[0].Width);
+            result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend, FBevelExtend + FBars[0].Position, ClientWidth - DblBevelExt(), FBars[0].Width);
           }
           else
             //bar 2 vert
             if (index == 1)
             {
               // The second bar starts below bar 0 and fills the remaining height.
-              result = Types.Bounds(FBevelExtend + FBars[1].Position, FBevelExtend + FBars[0].Position + FBars[0].Width, FBars[1].Width, ClientHeight - DblBevelExt() - FBars[0].Position - FBars[0].Width);
+              result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend + FBars[1].Position, FBevelExtend + FBars[0].Position + FBars[0].Width, FBars[1].Width, ClientHeight - DblBevelExt() - FBars[0].Position - FBars[0].Width);
             }
           break;
         case TLMDSplitterOrientation.spVertRight  :
           //bar 1 vert
           if (index == 0)
           {
-            result = Types.Bounds(FBevelExtend + FBars[0].Position, FBevelExtend, FBars[0].Width, ClientHeight - DblBevelExt());
+            result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend + FBars[0].Position, FBevelExtend, FBars[0].Width, ClientHeight - DblBevelExt());
           }
           else
             //bar 2 horz
             if (index == 1)
             {
-              result = Types.Bounds(FBevelExtend + FBars[0].Position + FBars[0].Width, FBevelExtend + FBars[1].Position, ClientWidth - DblBevelExt() - FBars[0].Position - FBars[0].Width, FBars[1].Width);
+              result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend + FBars[0].Position + FBars[0].Width, FBevelExtend + FBars[1].Position, ClientWidth - DblBevelExt() - FBars[0].Position - FBars[0].Width, FBars[1].Width);
             }
           break;
         case TLMDSplitterOrientation.spVertLeft  :
           if (index == 0)
           {
-            result = Types.Bounds(FBevelExtend + FBars[0].Position, FBevelExtend, FBars[0].Width, ClientHeight - DblBevelExt());
+            result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend + FBars[0].Position, FBevelExtend, FBars[0].Width, ClientHeight - DblBevelExt());
           }
           else
             if (index == 1)
             {
-              result = Types.Bounds(FBevelExtend, FBevelExtend + FBars[1].Position, FBars[0].Position, FBars[1].Width);
+              result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend, FBevelExtend + FBars[1].Position, FBars[0].Position, FBars[1].Width);
             }
           break;
       }
@@ -184,17 +191,17 @@ public class TLMDSplitterPanel : TLMDCustomBevelPanel {
           //bar 1 horz
           if (index == 0)
           {
-            result = Types.Bounds(FBevelExtend, FBevelExtend + FBars[0].Position, ClientWidth - DblBevelExt(), FBars[0].Width);
+            result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend, FBevelExtend + FBars[0].Position, ClientWidth - DblBevelExt(), FBars[0].Width);
           }
           else
             if (index == 1)
             {
-              result = Types.Bounds(FBevelExtend + FBars[1].Position, FBevelExtend, FBars[1].Width, FBars[0].Position);
+              result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend + FBars[1].Position, FBevelExtend, FBars[1].Width, FBars[0].Position);
             }
             else
               if (index == 2)
               {
-                result = Types.Bounds(FBevelExtend + FBars[2].Position, FBevelExtend + FBars[0].Position + FBars[0].Width, FBars[2].Width, ClientHeight - DblBevelExt() - FBars[0].Position - FBars[0].Width);
+                result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend + FBars[2].Position, FBevelExtend + FBars[0].Position + FBars[0].Width, FBars[2].Width, ClientHeight - DblBevelExt() - FBars[0].Position - FBars[0].Width);
               }
           break;
         case TLMDSplitterOrientation.spVertRight  :
@@ -202,28 +209,28 @@ public class TLMDSplitterPanel : TLMDCustomBevelPanel {
           //bar 1
           if (index == 0)
           {
-            result = Types.Bounds(FBevelExtend + FBars[0].Position, FBevelExtend, FBars[0].Width, ClientHeight - DblBevelExt());
+            result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend + FBars[0].Position, FBevelExtend, FBars[0].Width, ClientHeight - DblBevelExt());
           }
           else
             if (index == 1)
             {
-              result = Types.Bounds(FBevelExtend, FBevelExtend + FBars[1].Position, FBars[0].Position, FBars[1].Width);
+              result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend, FBevelExtend + FBars[1].Position, FBars[0].Position, FBars[1].Width);
             }
             else
               if (index == 2)
               {
-                result = Types.Bounds(FBevelExtend + FBars[0].Position + FBars[0].Width, FBevelExtend + FBars[2].Position, ClientWidth - DblBevelExt() - FBars[0].Position - FBars[0].Width, FBars[2].Width);
+                result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend + FBars[0].Position + FBars[0].Width, FBevelExtend + FBars[2].Position, ClientWidth - DblBevelExt() - FBars[0].Position - FBars[0].Width, FBars[2].Width);
               }
           break;
         case TLMDSplitterOrientation.spCross  :
           if (index == 0)
           {
-            result = Types.Bounds(FBevelExtend + FBars[0].Position, FBevelExtend, FBars[0].Width, ClientHeight - DblBevelExt());
+            result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend + FBars[0].Position, FBevelExtend, FBars[0].Width, ClientHeight - DblBevelExt());
           }
           else
             if (index == 1)
             {
-              result = Types.Bounds(FBevelExtend, FBevelExtend + FBars[1].Position, ClientWidth - DblBevelExt(), FBars[1].Width);
+              result = Borland.Vcl.Types.Unit.Bounds(FBevelExtend, FBevelExtend + FBars[1].Position, ClientWidth - DblBevelExt(), FBars[1].Width);
             }
             else
               if (index == 2)
@@ -411,7 +418,7 @@ public class TLMDSplitterPanel : TLMDCustomBevelPanel {
   }
 }
 
-[MessageMethod(Messages.WM_NCHITTEST)]
+[MessageMethod(Borland.Vcl.Messages.Unit.WM_NCHITTEST)]
 public virtual void WMNCHitTest(ref TWMPosition Message)
 {
   base.WMNCHitTest(ref Message);
@@ -419,7 +426,7 @@ public virtual void WMNCHitTest(ref TWMPosition Message)
   FHitTest = ScreenToClient(Windows.SmallPointToPoint(Message.Pos));
 }
 
-[MessageMethod(Messages.WM_SIZE)]
+[MessageMethod(Borland.Vcl.Messages.Unit.WM_SIZE)]
 public virtual void WMSize(ref TWMSize Message)
 {
   base.WMSize(ref Message);
@@ -429,7 +436,7 @@ public virtual void WMSize(ref TWMSize Message)
   }
 }
 
-[MessageMethod(Messages.WM_SETCURSOR)]
+[MessageMethod(Borland.Vcl.Messages.Unit.WM_SETCURSOR)]
 public virtual void WMSetCursor(ref TWMSetCursor Message)
 {
   Boolean procd = false;
@@ -438,7 +445,7 @@ public virtual void WMSetCursor(ref TWMSetCursor Message)
     Int32 barCounter = 0;
     for (int i = 0; i <= VisibleBarCount - 1; i++)
     {
-      if (!FBars[i].Locked && Types.PtInRect(this[i], FHitTest))
+      if (!FBars[i].Locked && Borland.Vcl.Types.Unit.PtInRect(this[i], FHitTest))
       {
         barCounter = barCounter + 1;
       }
@@ -450,36 +457,36 @@ public virtual void WMSetCursor(ref TWMSetCursor Message)
       if (barCounter == 2)
       {
         procd = true;
-        Windows.SetCursor(Forms.Screen.get_Cursors(Controls.crCross));
+        Windows.SetCursor(Borland.Vcl.Forms.Unit.Screen.get_Cursors(Borland.Vcl.Controls.Unit.crCross));
       }
       else
         for (int i = 0; i <= VisibleBarCount - 1; i++)
         {
-          if (!FBars[i].Locked && Types.PtInRect(this[i], FHitTest))
+          if (!FBars[i].Locked && Borland.Vcl.Types.Unit.PtInRect(this[i], FHitTest))
           {
             procd = true;
             if (FBars[i].Horizontal)
             {
               // Over the resize button the arrow cursor is shown, because a click there acts as a
               // button rather than a drag.
-              if ( (FBars[i].ResizeButtonStyle != TLMDResizeButtonStyle.rbsNone) && Types.PtInRect(FBars[i].FBtnRect, FHitTest))
+              if ( (FBars[i].ResizeButtonStyle != TLMDResizeButtonStyle.rbsNone) && Borland.Vcl.Types.Unit.PtInRect(FBars[i].FBtnRect, FHitTest))
               {
-                Windows.SetCursor(Forms.Screen.get_Cursors(Controls.crArrow));
+                Windows.SetCursor(Borland.Vcl.Forms.Unit.Screen.get_Cursors(Borland.Vcl.Controls.Unit.crArrow));
               }
               else
               {
-                Windows.SetCursor(Forms.Screen.get_Cursors(Controls.crVSplit));
+                Windows.SetCursor(Borland.Vcl.Forms.Unit.Screen.get_Cursors(Borland.Vcl.Controls.Unit.crVSplit));
               }
             }
             else
             {
-              if ( (FBars[i].ResizeButtonStyle != TLMDResizeButtonStyle.rbsNone) && Types.PtInRect(FBars[i].FBtnRect, FHitTest))
+              if ( (FBars[i].ResizeButtonStyle != TLMDResizeButtonStyle.rbsNone) && Borland.Vcl.Types.Unit.PtInRect(FBars[i].FBtnRect, FHitTest))
               {
-                Windows.SetCursor(Forms.Screen.get_Cursors(Controls.crArrow));
+                Windows.SetCursor(Borland.Vcl.Forms.Unit.Screen.get_Cursors(Borland.Vcl.Controls.Unit.crArrow));
               }
               else
               {
-                Windows.SetCursor(Forms.Screen.get_Cursors(Controls.crHSplit));
+                Windows.SetCursor(Borland.Vcl.Forms.Unit.Screen.get_Cursors(Borland.Vcl.Controls.Unit.crHSplit));
               }
             }
             break;
@@ -491,7 +498,7 @@ public virtual void WMSetCursor(ref TWMSetCursor Message)
   {
     // At run time the hit point is reset after each use, so a stale position cannot select a bar
     // on the next cursor request.
-    FHitTest = Types.Point(-1, -1);
+    FHitTest = Borland.Vcl.Types.Unit.Point(-1, -1);
   }
   if (! procd)
   {
@@ -664,11 +671,11 @@ finally
   if (Button == TMouseButton.mbLeft)
   {
     MouseCapture = true;
-    FActPt = Types.Point(X, Y);
+    FActPt = Borland.Vcl.Types.Unit.Point(X, Y);
     FMouseDownPt = FActPt;
     for (int i = 0; i <= VisibleBarCount - 1; i++)
     {
-      if (!FBars[i].Locked && Types.PtInRect(this[i], FActPt))
+      if (!FBars[i].Locked && Borland.Vcl.Types.Unit.PtInRect(this[i], FActPt))
       {
         FMoving = true;
         FMovingBar = i;
@@ -704,7 +711,7 @@ finally
       {
         // A release within 5 pixels of the drag start on the resize button counts as a button
         // click, and the bar is not repositioned.
-        if (! FInstantUpdate && System.Math.Abs(Bars[i].Position - Bars[i].FGhostPosition) <= 5 && Types.PtInRect(Bars[i].FBtnRect, Types.Point(X, Y)))
+        if (! FInstantUpdate && System.Math.Abs(Bars[i].Position - Bars[i].FGhostPosition) <= 5 && Borland.Vcl.Types.Unit.PtInRect(Bars[i].FBtnRect, Borland.Vcl.Types.Unit.Point(X, Y)))
         {
           Bars[i].FMoving = false;
           Bars[i].Selected = false;
@@ -721,7 +728,7 @@ finally
           Bars[i].Selected = false;
           // FMoved is set by any drag movement, so a click on the button after a real drag does
           // not fire DoClick.
-          if (Types.PtInRect(Bars[i].FBtnRect, Types.Point(X, Y)) && (!Bars[i].FMoved))
+          if (Borland.Vcl.Types.Unit.PtInRect(Bars[i].FBtnRect, Borland.Vcl.Types.Unit.Point(X, Y)) && (!Bars[i].FMoved))
             Bars[i].DoClick(this);
           if (get_OnSplitChange() != null)
           {
@@ -742,7 +749,7 @@ finally
   if ( (TShiftState.ssLeft & Shift) != 0 && FMoving)
   {
     TPoint oldPt = FActPt;
-    TPoint tmpActPt = Types.Point(X, Y);
+    TPoint tmpActPt = Borland.Vcl.Types.Unit.Point(X, Y);
     // The point is clamped before FActPt is stored, so the deltas below can never push a bar out
     // of its range.
     ValidatePoint(ref tmpActPt, oldPt);
@@ -786,7 +793,7 @@ finally
     {
       for (int i = 0; i <= VisibleBarCount - 1; i++)
       {
-        Bars[i].MouseAboveBtn = Types.PtInRect(Bars[i].FBtnRect, Types.Point(X, Y));
+        Bars[i].MouseAboveBtn = Borland.Vcl.Types.Unit.PtInRect(Bars[i].FBtnRect, Borland.Vcl.Types.Unit.Point(X, Y));
       }
     }
   base.MouseMove(Shift, X, Y);
@@ -855,16 +862,16 @@ finally
 {
   if (bar.Horizontal)
   {
-    aPt = ClientToScreen(Types.Point(this[i].Left, FBevelExtend + bar.FGhostPosition));
-    bPt = ClientToScreen(Types.Point(this[i].Right, FBevelExtend + bar.FGhostPosition + Bars[i].Width));
+    aPt = ClientToScreen(Borland.Vcl.Types.Unit.Point(this[i].Left, FBevelExtend + bar.FGhostPosition));
+    bPt = ClientToScreen(Borland.Vcl.Types.Unit.Point(this[i].Right, FBevelExtend + bar.FGhostPosition + Bars[i].Width));
     // DSTINVERT on the screen DC inverts the pixels in place, so applying it twice at the same
     // rectangle restores the screen.
     Windows.BitBlt(DC, aPt.X, aPt.Y, bPt.X - aPt.X, bPt.Y - aPt.Y, IntPtr.Zero, 0, 0, Windows.DSTINVERT);
   }
   else
   {
-    aPt = ClientToScreen(Types.Point(FBevelExtend + bar.FGhostPosition, this[i].Top));
-    bPt = ClientToScreen(Types.Point(FBevelExtend + bar.FGhostPosition + Bars[i].Width, this[i].Bottom));
+    aPt = ClientToScreen(Borland.Vcl.Types.Unit.Point(FBevelExtend + bar.FGhostPosition, this[i].Top));
+    bPt = ClientToScreen(Borland.Vcl.Types.Unit.Point(FBevelExtend + bar.FGhostPosition + Bars[i].Width, this[i].Bottom));
     Windows.BitBlt(DC, aPt.X, aPt.Y, bPt.X - aPt.X, bPt.Y - aPt.Y, IntPtr.Zero, 0, 0, Windows.DSTINVERT);
   }
 }
@@ -924,7 +931,7 @@ finally
   }
   else
   {
-    BackDrawArea(Canvas, info.aRect, Types.Point(0, 0), 0);
+    BackDrawArea(Canvas, info.aRect, Borland.Vcl.Types.Unit.Point(0, 0), 0);
   }
   if ( (FBars[Index].ResizeButtonStyle != TLMDResizeButtonStyle.rbsNone) && (info.aRect.Right - info.aRect.Left > 0) && (info.aRect.Bottom - info.aRect.Top > 0))
   {
@@ -962,11 +969,11 @@ finally
     {
       if (FBars[Index].Horizontal)
       {
-        Types.OffsetRect(ref info.aRect, -info.w / 2, 0);
+        Borland.Vcl.Types.Unit.OffsetRect(ref info.aRect, -info.w / 2, 0);
       }
       else
       {
-        Types.OffsetRect(ref info.aRect, 0, -info.w / 2);
+        Borland.Vcl.Types.Unit.OffsetRect(ref info.aRect, 0, -info.w / 2);
       }
       savedRect = info.aRect;
     }
@@ -979,11 +986,11 @@ finally
       info.w = 50;
       if (FBars[Index].Horizontal)
       {
-        Types.OffsetRect(ref info.aRect, info.w, 0);
+        Borland.Vcl.Types.Unit.OffsetRect(ref info.aRect, info.w, 0);
       }
       else
       {
-        Types.OffsetRect(ref info.aRect, 0, info.w);
+        Borland.Vcl.Types.Unit.OffsetRect(ref info.aRect, 0, info.w);
       }
       DrawResizeButton(ref info, this, true);
     }
@@ -1061,7 +1068,7 @@ finally
   CtlXP = false;
   if (! ZALNETORSplt.Registered)
   {
-    Classes.RegisterClass(typeof(TLMDSplitterPane));
+    Borland.Vcl.Classes.Unit.RegisterClass(typeof(TLMDSplitterPane));
     ZALNETORSplt.Registered = true;
   }
   FAutoResize = true;
@@ -2160,7 +2167,7 @@ public void set_OnUnDock(TUnDockEvent Value)
   private static void SetPaneBounds([In]TLMDSplitterPanel Self, int index, int x1, int y1, int x2, int y2)
 {
   // index counts visible panes only. Hidden panes get no bounds and keep their old ones.
-  Self.get_VisiblePanes(index).BoundsRect = Types.Rect(x1, y1, x2, y2);
+  Self.get_VisiblePanes(index).BoundsRect = Borland.Vcl.Types.Unit.Rect(x1, y1, x2, y2);
 }
 
   private static void LoadFromIni([In]TLMDSplitterPanel Self, TLMDIniCtrl aLink)
@@ -2188,7 +2195,7 @@ public void set_OnUnDock(TUnDockEvent Value)
               // that was at that index. For example, "2,0,1" puts old pane 2 first, then old 0,
               // then old 1. A value that does not parse or is out of range ends the reorder before
               // the swap, and the existing order is kept.
-              newPanes.Add(Self.FPanes.get_Items(SysUtils.StrToInt(list.get_Strings(i))));
+              newPanes.Add(Self.FPanes.get_Items(Borland.Vcl.SysUtils.Unit.StrToInt(list.get_Strings(i))));
             }
             Self.FPanes.Free();
             Self.FPanes = newPanes;
@@ -2227,7 +2234,7 @@ public void set_OnUnDock(TUnDockEvent Value)
           {
             // Bar positions are restored as percentages, not pixels, so they follow the current
             // client size.
-            Self.FBars[i].PosPercent = (TLMDPercent)(byte)SysUtils.StrToInt(list.get_Strings(i));
+            Self.FBars[i].PosPercent = (TLMDPercent)(byte)Borland.Vcl.SysUtils.Unit.StrToInt(list.get_Strings(i));
           }
         }
       }
@@ -2239,7 +2246,7 @@ public void set_OnUnDock(TUnDockEvent Value)
         {
           for (int i = 0; i <= list.Count - 1; i++)
           {
-            Self.FBars[i].OldPosition = SysUtils.StrToInt(list.get_Strings(i));
+            Self.FBars[i].OldPosition = Borland.Vcl.SysUtils.Unit.StrToInt(list.get_Strings(i));
           }
         }
       }
@@ -2254,7 +2261,7 @@ public void set_OnUnDock(TUnDockEvent Value)
         {
           for (int i = 0; i <= list.Count - 1; i++)
           {
-            Self.get_Panes(i).Color = Graphics.StringToColor(list.get_Strings(i));
+            Self.get_Panes(i).Color = Borland.Vcl.Graphics.Unit.StringToColor(list.get_Strings(i));
           }
         }
       }
@@ -2299,8 +2306,8 @@ public void set_OnUnDock(TUnDockEvent Value)
     {
       // Stores each pane's PaneIndex in list order. LoadFromIni reads these values back as
       // positions into the pane list.
-      line += SysUtils.IntToStr(Self.get_Panes(i).PaneIndex);
-      secondLine += SysUtils.IntToStr(Self.get_Panes(i).Visible ? 1 : 0);
+      line += Borland.Vcl.SysUtils.Unit.IntToStr(Self.get_Panes(i).PaneIndex);
+      secondLine += Borland.Vcl.SysUtils.Unit.IntToStr(Self.get_Panes(i).Visible ? 1 : 0);
       if (i < Self.FPanes.Count - 1)
       {
         line += ZALNETORClass.IDS_DEFAULTDELIMITER;
@@ -2322,7 +2329,7 @@ public void set_OnUnDock(TUnDockEvent Value)
     {
       // Only visible bars are written, while LoadFromIni compares against all bars. A saved line
       // is restored only if those two counts agree.
-      line += SysUtils.IntToStr((int)Self.FBars[i].PosPercent);
+      line += Borland.Vcl.SysUtils.Unit.IntToStr((int)Self.FBars[i].PosPercent);
       if (i < Self.VisibleBarCount - 1)
       {
         line += ZALNETORClass.IDS_DEFAULTDELIMITER;
@@ -2332,7 +2339,7 @@ public void set_OnUnDock(TUnDockEvent Value)
     line = "";
     for (int i = 0; i <= Self.VisibleBarCount - 1; i++)
     {
-      line += SysUtils.IntToStr(Self.FBars[i].OldPosition);
+      line += Borland.Vcl.SysUtils.Unit.IntToStr(Self.FBars[i].OldPosition);
       if (i < Self.VisibleBarCount - 1)
       {
         line += ZALNETORClass.IDS_DEFAULTDELIMITER;
@@ -2354,7 +2361,7 @@ public void set_OnUnDock(TUnDockEvent Value)
     {
       if ((Self.FIniOptions & TLMDSplitterIniSaveOptions.soColor) != 0)
       {
-        line += Graphics.ColorToString(Self.get_Panes(i).Color);
+        line += Borland.Vcl.Graphics.Unit.ColorToString(Self.get_Panes(i).Color);
       }
       if ((Self.FIniOptions & TLMDSplitterIniSaveOptions.soFont) != 0)
       {
@@ -2400,19 +2407,19 @@ public void set_OnUnDock(TUnDockEvent Value)
   Self.Canvas.Brush.Color = Self.FBars[info.Index].ResizeColor;
   Cnvs.FillRect(info.aRect);
   Self.Canvas.Brush.Style = TBrushStyle.bsClear;
-  Cnvs.Pen.Color = Graphics.clGray;
+  Cnvs.Pen.Color = Borland.Vcl.Graphics.Unit.clGray;
   if (Self.FBars[info.Index].FResizeBtn == TLMDResizeButtonStyle.rbsGrip || Self.FBars[info.Index].FResizeBtn == TLMDResizeButtonStyle.rbsFlatGrip || Self.FBars[info.Index].FMouseBtn)
   {
     Cnvs.Rectangle(info.aRect.Left, info.aRect.Top, info.aRect.Right, info.aRect.Bottom);
-    Cnvs.Pen.Color = Graphics.clWhite;
+    Cnvs.Pen.Color = Borland.Vcl.Graphics.Unit.clWhite;
     Cnvs.MoveTo(info.aRect.Left + 1, info.aRect.Bottom - 2);
     Cnvs.LineTo(info.aRect.Left + 1, info.aRect.Top + 1);
     Cnvs.LineTo(info.aRect.Right - 1, info.aRect.Top + 1);
-    Cnvs.Pen.Color = Graphics.clBlack;
+    Cnvs.Pen.Color = Borland.Vcl.Graphics.Unit.clBlack;
   }
   if ((Self.FBars[info.Index].FResizeBtn == TLMDResizeButtonStyle.rbsGrip || Self.FBars[info.Index].FResizeBtn == TLMDResizeButtonStyle.rbsFlatGrip) && Self.FBars[info.Index].FMouseBtn)
   {
-    Cnvs.Brush.Color = Graphics.clBlue;
+    Cnvs.Brush.Color = Borland.Vcl.Graphics.Unit.clBlue;
     // The hot grip is filled with a pattern brush built from the window's long value at offset 4.
     ZALNETORGraphUtils.ZALNETORFillPattern(Self.Canvas.Handle, info.aRect, ZALNETORClass.ZALNETORApplication.GetBrushBitmap((TColor)(int)Windows.GetWindowLong(Self.Handle, 4)));
   }
@@ -2444,11 +2451,11 @@ public void set_OnUnDock(TUnDockEvent Value)
   {
     info.y = info.aRect.Top + (info.aRect.Bottom - info.aRect.Top) / 2;
     info.x = info.aRect.Left + (info.w << 1);
-    Cnvs.Pen.Color = Graphics.clBtnShadow;
+    Cnvs.Pen.Color = Borland.Vcl.Graphics.Unit.clBtnShadow;
     while (info.x < info.aRect.Right - info.w)
     {
       Cnvs.Rectangle(info.x, info.y, info.x + 2, info.y + 2);
-      Cnvs.set_Pixels(info.x, info.y, Graphics.clWhite);
+      Cnvs.set_Pixels(info.x, info.y, Borland.Vcl.Graphics.Unit.clWhite);
       info.x += info.w;
     }
   }
@@ -2456,16 +2463,16 @@ public void set_OnUnDock(TUnDockEvent Value)
   {
     info.y = info.aRect.Top + (info.w << 1);
     info.x = info.aRect.Left + (info.aRect.Right - info.aRect.Left) / 2 - 1;
-    Cnvs.Pen.Color = Graphics.clBtnShadow;
+    Cnvs.Pen.Color = Borland.Vcl.Graphics.Unit.clBtnShadow;
     while (info.y < info.aRect.Bottom - info.w)
     {
       Cnvs.Rectangle(info.x, info.y, info.x + 2, info.y + 2);
-      Cnvs.set_Pixels(info.x, info.y, Graphics.clWhite);
+      Cnvs.set_Pixels(info.x, info.y, Borland.Vcl.Graphics.Unit.clWhite);
       info.y += info.w;
     }
   }
-  Cnvs.Pen.Color = Graphics.clBlack;
-  Cnvs.Brush.Color = Graphics.clBlack;
+  Cnvs.Pen.Color = Borland.Vcl.Graphics.Unit.clBlack;
+  Cnvs.Brush.Color = Borland.Vcl.Graphics.Unit.clBlack;
   if (Self.FBars[info.Index].FResizeBtn != TLMDResizeButtonStyle.rbsGripWithArrows && Self.FBars[info.Index].FResizeBtn != TLMDResizeButtonStyle.rbsFlatGripWithArrows)
   {
     return;
@@ -2476,13 +2483,13 @@ public void set_OnUnDock(TUnDockEvent Value)
     // and on ResizeDirection. invDir forces the opposite pair.
     if ((Self.FBars[info.Index].ResizeDirection == TLMDSplitterResizeDirection.rdPrevNext && Self.FBars[info.Index].FOldPos == -1 || Self.FBars[info.Index].ResizeDirection != TLMDSplitterResizeDirection.rdPrevNext && Self.FBars[info.Index].FOldPos != -1) && ! invDir)
     {
-      Cnvs.Polygon(new TPoint[] { Types.Point(info.aRect.Left + info.w / 2, info.y - info.w / 2 + 1), Types.Point(info.aRect.Left, info.y + 1), Types.Point(info.aRect.Left + info.w, info.y + 1) });
-      Cnvs.Polygon(new TPoint[] { Types.Point(info.aRect.Right - info.w / 2, info.y - info.w / 2 + 1), Types.Point(info.aRect.Right, info.y + 1), Types.Point(info.aRect.Right - info.w, info.y + 1) });
+      Cnvs.Polygon(new TPoint[] { Borland.Vcl.Types.Unit.Point(info.aRect.Left + info.w / 2, info.y - info.w / 2 + 1), Borland.Vcl.Types.Unit.Point(info.aRect.Left, info.y + 1), Borland.Vcl.Types.Unit.Point(info.aRect.Left + info.w, info.y + 1) });
+      Cnvs.Polygon(new TPoint[] { Borland.Vcl.Types.Unit.Point(info.aRect.Right - info.w / 2, info.y - info.w / 2 + 1), Borland.Vcl.Types.Unit.Point(info.aRect.Right, info.y + 1), Borland.Vcl.Types.Unit.Point(info.aRect.Right - info.w, info.y + 1) });
     }
     else
     {
-      Cnvs.Polygon(new TPoint[] { Types.Point(info.aRect.Left + info.w / 2, info.y + info.w / 2), Types.Point(info.aRect.Left, info.y), Types.Point(info.aRect.Left + info.w, info.y) });
-      Cnvs.Polygon(new TPoint[] { Types.Point(info.aRect.Right - info.w / 2, info.y + info.w / 2), Types.Point(info.aRect.Right, info.y), Types.Point(info.aRect.Right - info.w, info.y) });
+      Cnvs.Polygon(new TPoint[] { Borland.Vcl.Types.Unit.Point(info.aRect.Left + info.w / 2, info.y + info.w / 2), Borland.Vcl.Types.Unit.Point(info.aRect.Left, info.y), Borland.Vcl.Types.Unit.Point(info.aRect.Left + info.w, info.y) });
+      Cnvs.Polygon(new TPoint[] { Borland.Vcl.Types.Unit.Point(info.aRect.Right - info.w / 2, info.y + info.w / 2), Borland.Vcl.Types.Unit.Point(info.aRect.Right, info.y), Borland.Vcl.Types.Unit.Point(info.aRect.Right - info.w, info.y) });
     }
   }
   else
@@ -2490,13 +2497,13 @@ public void set_OnUnDock(TUnDockEvent Value)
     {
       if ((Self.FBars[info.Index].ResizeDirection == TLMDSplitterResizeDirection.rdPrevNext && Self.FBars[info.Index].FOldPos == -1 || Self.FBars[info.Index].ResizeDirection != TLMDSplitterResizeDirection.rdPrevNext && Self.FBars[info.Index].FOldPos != -1) && ! invDir)
       {
-        Cnvs.Polygon(new TPoint[] { Types.Point(info.x, info.aRect.Top + info.w / 2), Types.Point(info.x + info.w / 2, info.aRect.Top), Types.Point(info.x + info.w / 2, info.aRect.Top + info.w) });
-        Cnvs.Polygon(new TPoint[] { Types.Point(info.x, info.aRect.Bottom - info.w / 2), Types.Point(info.x + info.w / 2, info.aRect.Bottom), Types.Point(info.x + info.w / 2, info.aRect.Bottom - info.w) });
+        Cnvs.Polygon(new TPoint[] { Borland.Vcl.Types.Unit.Point(info.x, info.aRect.Top + info.w / 2), Borland.Vcl.Types.Unit.Point(info.x + info.w / 2, info.aRect.Top), Borland.Vcl.Types.Unit.Point(info.x + info.w / 2, info.aRect.Top + info.w) });
+        Cnvs.Polygon(new TPoint[] { Borland.Vcl.Types.Unit.Point(info.x, info.aRect.Bottom - info.w / 2), Borland.Vcl.Types.Unit.Point(info.x + info.w / 2, info.aRect.Bottom), Borland.Vcl.Types.Unit.Point(info.x + info.w / 2, info.aRect.Bottom - info.w) });
       }
       else
       {
-        Cnvs.Polygon(new TPoint[] { Types.Point(info.x, info.aRect.Top + info.w / 2), Types.Point(info.x - info.w / 2, info.aRect.Top), Types.Point(info.x - info.w / 2, info.aRect.Top + info.w) });
-        Cnvs.Polygon(new TPoint[] { Types.Point(info.x, info.aRect.Bottom - info.w / 2), Types.Point(info.x - info.w / 2, info.aRect.Bottom), Types.Point(info.x - info.w / 2, info.aRect.Bottom - info.w) });
+        Cnvs.Polygon(new TPoint[] { Borland.Vcl.Types.Unit.Point(info.x, info.aRect.Top + info.w / 2), Borland.Vcl.Types.Unit.Point(info.x - info.w / 2, info.aRect.Top), Borland.Vcl.Types.Unit.Point(info.x - info.w / 2, info.aRect.Top + info.w) });
+        Cnvs.Polygon(new TPoint[] { Borland.Vcl.Types.Unit.Point(info.x, info.aRect.Bottom - info.w / 2), Borland.Vcl.Types.Unit.Point(info.x - info.w / 2, info.aRect.Bottom), Borland.Vcl.Types.Unit.Point(info.x - info.w / 2, info.aRect.Bottom - info.w) });
       }
     }
 }

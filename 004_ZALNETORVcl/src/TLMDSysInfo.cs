@@ -4,6 +4,11 @@ using System.Text;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.SysUtils;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.Units;
 using System.Runtime.InteropServices;
 
@@ -99,16 +104,16 @@ namespace ZALNETOR.Vcl
                 case 6:
                     // The resource percentages are formatted as "<n> %". The doubled %% is the
                     // escape for a literal percent sign, so 42 gives "42 %".
-                    Result = SysUtils.Format("%d %%", new object[] { FreeGDI() });
+                    Result = Borland.Vcl.SysUtils.Unit.Format("%d %%", new object[] { FreeGDI() });
                     break;
                 case 7:
-                    Result = SysUtils.Format("%d %%", new object[] { FreeUSR() });
+                    Result = Borland.Vcl.SysUtils.Unit.Format("%d %%", new object[] { FreeUSR() });
                     break;
                 case 8:
-                    Result = SysUtils.Format("%d %%", new object[] { FreeSys() });
+                    Result = Borland.Vcl.SysUtils.Unit.Format("%d %%", new object[] { FreeSys() });
                     break;
                 case 9:
-                    Result = SysUtils.Format("%d %%", new object[] { ZALNETORSysIn.LMDSIMemLoaded() });
+                    Result = Borland.Vcl.SysUtils.Unit.Format("%d %%", new object[] { ZALNETORSysIn.LMDSIMemLoaded() });
                     break;
                 case 10:
                     Result = ZALNETORSysIn.LMDSIPlatformStr();
@@ -158,13 +163,13 @@ namespace ZALNETOR.Vcl
                     Result = ZALNETORSysIn.LMDSIGetTimeZoneBias();
                     break;
                 case 10:
-                    Result = Forms.Screen.Width;
+                    Result = Borland.Vcl.Forms.Unit.Screen.Width;
                     break;
                 case 11:
-                    Result = Forms.Screen.Height;
+                    Result = Borland.Vcl.Forms.Unit.Screen.Height;
                     break;
                 case 12:
-                    Result = Forms.Screen.PixelsPerInch;
+                    Result = Borland.Vcl.Forms.Unit.Screen.PixelsPerInch;
                     break;
             }
             return Result;
@@ -213,7 +218,7 @@ namespace ZALNETOR.Vcl
         /// </summary>
         internal TStringList GetFonts()
         {
-            var Result = Forms.Screen.Fonts as TStringList;
+            var Result = Borland.Vcl.Forms.Unit.Screen.Fonts as TStringList;
             Result.Sorted = true;
             return Result;
         }
@@ -224,7 +229,7 @@ namespace ZALNETOR.Vcl
         /// </summary>
         internal TStringList GetPrinters()
         {
-            var Result = Printers.Printer().Printers as TStringList;
+            var Result = Borland.Vcl.Printers.Unit.Printer().Printers as TStringList;
             Result.Sorted = true;
             return Result;
         }
@@ -608,8 +613,8 @@ namespace ZALNETOR.Vcl
             var Unnamed = new TRect();
             Unnamed.Left = 0;
             Unnamed.Top = 0;
-            Unnamed.Right = Forms.Screen.Width;
-            Unnamed.Bottom = Forms.Screen.Height;
+            Unnamed.Right = Borland.Vcl.Forms.Unit.Screen.Width;
+            Unnamed.Bottom = Borland.Vcl.Forms.Unit.Screen.Height;
             return Unnamed;
         }
 

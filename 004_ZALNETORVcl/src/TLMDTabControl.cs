@@ -4,11 +4,14 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using ZALNETOR.Vcl.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
 #pragma warning disable 1591
 namespace ZALNETOR.Vcl
 {
-    [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORPageControl")]
+    [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORPageControl")]
     public class TLMDTabControl : TLMDCustomTabControl {
         internal int FTabIndex;
         internal TStrings FTabs;
@@ -70,7 +73,7 @@ namespace ZALNETOR.Vcl
         protected internal override TColor GetTabColor(int Index) { 
            // Starts from the control's Color. The handler may replace it through the ref
            // parameter.
-           Borland.Vcl.TColor Result = Color; 
+           Borland.Vcl.Graphics.TColor Result = Color; 
            if( (Object)(FOnTabGetColor) != null )
             {
              FOnTabGetColor(this, Index, ref Result);
@@ -168,7 +171,7 @@ namespace ZALNETOR.Vcl
             if (! Disposed_) {
                 ((TStringList) FTabs).OnChange = null;
                 object tempRefParam_ = FTabs;
-                SysUtils.FreeAndNil(ref tempRefParam_);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tempRefParam_);
                 FTabs = (TStrings) tempRefParam_;
                 base.Destroy();
                 Disposed_ = true;

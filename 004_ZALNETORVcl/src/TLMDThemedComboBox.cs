@@ -4,6 +4,14 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Messages;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl
@@ -39,20 +47,20 @@ namespace ZALNETOR.Vcl
 
         internal IntPtr FListBoxWndProcOld;
 
-        [MessageMethod(Messages.CM_MOUSELEAVE)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.CM_MOUSELEAVE)]
         public virtual void CMMouseLeave(ref TMessage Message)
         {
             base.CMMouseLeave(ref Message);
             MouseExit();
         }
 
-        [MessageMethod(Messages.CM_MOUSEENTER)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.CM_MOUSEENTER)]
         public virtual void CMMouseEnter(ref TMessage Message)
         {
             MouseEnter();
         }
 
-        [MessageMethod(Messages.CM_RECREATEWND)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.CM_RECREATEWND)]
         public virtual void CMRecreateWnd(ref TMessage Message)
         {
             base.CMRecreateWnd(ref Message);
@@ -61,7 +69,7 @@ namespace ZALNETOR.Vcl
             FListBoxHandle = IntPtr.Zero;
         }
 
-        [MessageMethod(Messages.WM_PAINT)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_PAINT)]
         public virtual void WMPaint(ref TWMPaint Msg)
         {
             IntPtr DestDC = IntPtr.Zero;
@@ -85,7 +93,7 @@ namespace ZALNETOR.Vcl
                 DestDC = Windows.BeginPaint(Handle, out aPS);
                 // The background is erased into the memory DC first, so the inherited paint lands
                 // on a filled surface rather than on leftover bitmap contents.
-                Perform(Messages.WM_ERASEBKGND, SrcDC, SrcDC);
+                Perform(Borland.Vcl.Messages.Unit.WM_ERASEBKGND, SrcDC, SrcDC);
                 Msg.DC = SrcDC;
                 // The inherited handler paints into SrcDC because Msg.DC points at it. The DC is
                 // cleared afterwards so nothing later reuses the memory DC as the message's
@@ -117,7 +125,7 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        [MessageMethod(Messages.WM_THEMECHANGED)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_THEMECHANGED)]
         public virtual void WMThemeChanged(ref TMessage Msg)
         {
             // At design time the theme change is ignored and the message result is left unchanged.
@@ -191,7 +199,7 @@ namespace ZALNETOR.Vcl
             // The list background is filled once per request. FFillListBoxBgr is set by
             // DoThemeChanged and cleared here, so later paints go straight to the previous
             // procedure.
-            if ((Message.Msg == Messages.WM_PAINT) && FFillListBoxBgr) {
+            if ((Message.Msg == Borland.Vcl.Messages.Unit.WM_PAINT) && FFillListBoxBgr) {
                 IntPtr DC = IntPtr.Zero;
                 TRect r = new TRect();
                 // A window DC is used, so coordinates are relative to the window rather than the
@@ -222,7 +230,7 @@ namespace ZALNETOR.Vcl
             TRect R;
             base.MouseDown(Button, Shift, X, Y);
             R = GetBtnRect();
-            if (Windows.PtInRect(ref R, Types.Point(X, Y)) != false) {
+            if (Windows.PtInRect(ref R, Borland.Vcl.Types.Unit.Point(X, Y)) != false) {
                 FPressed = true;
                 Invalidate();
             }
@@ -235,7 +243,7 @@ namespace ZALNETOR.Vcl
             // move.
             bool tmpBool1 = FMouseAboveBtn;
             TRect r = GetBtnRect();
-            if (Windows.PtInRect(ref r, Types.Point(X, Y)) != false) {
+            if (Windows.PtInRect(ref r, Borland.Vcl.Types.Unit.Point(X, Y)) != false) {
                 FMouseAboveBtn = true;
             }
             else {
@@ -361,7 +369,7 @@ namespace ZALNETOR.Vcl
             }
             FListBoxInstance.Handle = FListBoxHandle;
             FListBoxWndProcOld = Windows.GetWindowLong(FListBoxHandle, Windows.GWL_WNDPROC);
-            FListBoxInstance.FObjInstance = WinUtils.MakeObjectInstance(new TWndMethod(ListBoxWndProc));
+            FListBoxInstance.FObjInstance = Borland.Vcl.WinUtils.Unit.MakeObjectInstance(new TWndMethod(ListBoxWndProc));
             Windows.SetWindowLong(FListBoxHandle, Windows.GWL_WNDPROC, FListBoxInstance.FObjInstance);
         }
 
@@ -377,13 +385,13 @@ namespace ZALNETOR.Vcl
             Windows.SetWindowLong(FListBoxInstance.Handle, Windows.GWL_WNDPROC, FListBoxWndProcOld);
             FListBoxInstance.Handle = IntPtr.Zero;
             if (FListBoxInstance.FObjInstance != null) {
-                WinUtils.FreeObjectInstance(FListBoxInstance.FObjInstance);
+                Borland.Vcl.WinUtils.Unit.FreeObjectInstance(FListBoxInstance.FObjInstance);
             }
             FListBoxInstance.FObjInstance = null;
             FListBoxWndProcOld = IntPtr.Zero;
         }
 
-        [MessageMethod(Messages.CM_COLORCHANGED)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.CM_COLORCHANGED)]
         public virtual void CMColorChanged(ref TMessage Message)
         {
             base.CMColorChanged(ref Message);

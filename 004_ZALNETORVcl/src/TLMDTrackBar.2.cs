@@ -9,7 +9,7 @@ namespace ZALNETOR.Vcl
     /// <summary>
     /// TLMDTrackBar
     /// </summary>
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORTrackBar")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORTrackBar")]
     public partial class TLMDTrackBar : TLMDCustomTrackBar
     {
         /// <summary>

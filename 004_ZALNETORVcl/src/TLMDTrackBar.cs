@@ -1,5 +1,6 @@
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl
 {

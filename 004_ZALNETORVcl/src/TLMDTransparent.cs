@@ -5,6 +5,8 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Graphics;
 using Borland.Delphi.Classes;
 
 

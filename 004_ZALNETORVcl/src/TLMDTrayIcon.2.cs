@@ -9,7 +9,7 @@ namespace ZALNETOR.Vcl
     /// <summary>
     /// TLMDTrayIcon
     /// </summary>
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORTrayIcon")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORTrayIcon")]
     public partial class TLMDTrayIcon : TLMDWndProcComponent
     {
         /// <summary>

@@ -1,6 +1,15 @@
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using Borland.Vcl.ShellAPI;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.Units;
 using System;
 using System.ComponentModel;
@@ -83,7 +92,7 @@ namespace ZALNETOR.Vcl
 		internal void SetActive(bool aValue)
 		{
 			// Nothing happens unless NewStyleControls is true and the value actually changes.
-			if (Controls.NewStyleControls && (aValue != FActive))
+			if (Borland.Vcl.Controls.Unit.NewStyleControls && (aValue != FActive))
 			{
 				FActive = aValue;
 				// At design time only the flag is stored; the tray icon and the main window are
@@ -97,9 +106,9 @@ namespace ZALNETOR.Vcl
 						// Activation order matters: the main form and application window are
 						// hidden first, pending messages are pumped, the timer object is created,
 						// and only then is the icon added (0) and the timer enabled.
-						Forms.Application.ShowMainForm = false;
-						Windows.ShowWindow(Forms.Application.Handle, 0);
-						Forms.Application.ProcessMessages();
+						Borland.Vcl.Forms.Unit.Application.ShowMainForm = false;
+						Windows.ShowWindow(Borland.Vcl.Forms.Unit.Application.Handle, 0);
+						Borland.Vcl.Forms.Unit.Application.ProcessMessages();
 						ActivateTimer();
 						NotifyIcon(0);
 						EnableTimer(true);
@@ -107,8 +116,8 @@ namespace ZALNETOR.Vcl
 					else
 					{
 						Enabled = false;
-						Forms.Application.ShowMainForm = true;
-						Windows.ShowWindow(Forms.Application.Handle, 1);
+						Borland.Vcl.Forms.Unit.Application.ShowMainForm = true;
+						Windows.ShowWindow(Borland.Vcl.Forms.Unit.Application.Handle, 1);
 						// Deactivation shows the application window (1), removes the tray icon (2)
 						// and frees the timer of the current mode.
 						NotifyIcon(2);
@@ -294,7 +303,7 @@ namespace ZALNETOR.Vcl
 					if (FTimerId is not null)
 					{
 						object o = FTimerId;
-						SysUtils.FreeAndNil(ref o);
+						Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o);
 						FTimerId = o as TLMDTimer;
 					}
 					break;
@@ -392,7 +401,7 @@ namespace ZALNETOR.Vcl
 				{
 					FActive = false;
 					Enabled = false;
-					Windows.ShowWindow(Forms.Application.Handle, 1);
+					Windows.ShowWindow(Borland.Vcl.Forms.Unit.Application.Handle, 1);
 					DeActivateTimer(FTimerMode);
 					Active = true;
 				}
@@ -408,11 +417,11 @@ namespace ZALNETOR.Vcl
 							{
 								if (!(FMinimized))
 								{
-									Windows.ShowWindow(Forms.Application.Handle, 0);
+									Windows.ShowWindow(Borland.Vcl.Forms.Unit.Application.Handle, 0);
 								}
 								else
 								{
-									Windows.ShowWindow(Forms.Application.Handle, 5);
+									Windows.ShowWindow(Borland.Vcl.Forms.Unit.Application.Handle, 5);
 								}
 								base.WndProc(ref Message);
 							}
@@ -433,7 +442,7 @@ namespace ZALNETOR.Vcl
 									base.WndProc(ref Message);
 									if (!(FMinimized))
 									{
-										Windows.ShowWindow(Forms.Application.Handle, 0);
+										Windows.ShowWindow(Borland.Vcl.Forms.Unit.Application.Handle, 0);
 										WndOwner.Visible = false;
 									}
 									break;
@@ -443,7 +452,7 @@ namespace ZALNETOR.Vcl
 								case 61536:
 									if (FNoClose && FActive)
 									{
-										Windows.ShowWindow(Forms.Application.Handle, 0);
+										Windows.ShowWindow(Borland.Vcl.Forms.Unit.Application.Handle, 0);
 										WndOwner.Visible = false;
 										if (FOnNoClose is not null)
 										{
@@ -511,7 +520,7 @@ namespace ZALNETOR.Vcl
 			HandleApp = false;
 			FIcon = new TIcon();
 			FIcon.OnChange = IconChanged;
-			FWindowHandle = WinUtils.AllocateHWnd(NewWndProc);
+			FWindowHandle = Borland.Vcl.WinUtils.Unit.AllocateHWnd(NewWndProc);
 			// This sets FActive directly, so no tray work happens in the constructor; Loaded or a
 			// later Active assignment does it.
 			FActive = true;
@@ -540,11 +549,11 @@ namespace ZALNETOR.Vcl
 				Enabled = false;
 				FHint = "";
 				NotifyIcon(2);
-				WinUtils.DeallocateHWnd(FWindowHandle);
+				Borland.Vcl.WinUtils.Unit.DeallocateHWnd(FWindowHandle);
 				FWindowHandle = IntPtr.Zero;
 				NotifyIcon(2);
 				object o = FIcon;
-				SysUtils.FreeAndNil(ref o);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o);
 				FIcon = o as TIcon;
 				base.Destroy();
 				Disposed_ = true;

@@ -17,7 +17,7 @@ namespace ZALNETOR.Vcl {
   /// <summary>
   /// TLMDTripleClick
   /// </summary>
-  [Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORTripleClick")]
+  [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORTripleClick")]
   public partial class TLMDTripleClick : TLMDCustomComponent, System.IDisposable {
     [System.CLSCompliantAttribute(false)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]

@@ -3,16 +3,20 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Borland.Vcl;
 using Windows = Borland.Vcl.Units.Windows;
-using Messages = Borland.Vcl.Units.Messages;
-using SysUtils = Borland.Vcl.Units.SysUtils;
+using Messages = Borland.Vcl.Messages.Unit;
+using SysUtils = Borland.Vcl.SysUtils.Unit;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Messages;
 
 namespace ZALNETOR.Vcl
 {
 	/// <summary>
 	/// triple click support
 	/// </summary>
-	[Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORTripleClick")]
+	[Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORTripleClick")]
 	public class TLMDTripleClick : TLMDCustomComponent , IDisposable
 	{
 		internal TControl FControl;
@@ -21,7 +25,7 @@ namespace ZALNETOR.Vcl
 		internal int FDoubleClickCX;
 		internal int FDoubleClickCY;
 		internal TWndMethod FNativeWinProc;
-		internal Borland.Delphi.TDateTime FLastClickTime;
+		internal Borland.Delphi.System.TDateTime FLastClickTime;
 		internal byte FClickCount;
 		internal TNotifyEvent FOnTripleClick;
 		internal bool FHideDoubleClickEvent;
@@ -127,7 +131,7 @@ namespace ZALNETOR.Vcl
 							// Zeroing the count and the time makes the next press start again at
 							// one, so a fourth quick click cannot fire the event.
 							FClickCount = 0;
-							FLastClickTime = (Borland.Delphi.TDateTime)0;
+							FLastClickTime = (Borland.Delphi.System.TDateTime)0;
 							break;
 					}
 				}
@@ -143,14 +147,14 @@ namespace ZALNETOR.Vcl
 		/// <summary>
 		/// get time difference
 		/// </summary>
-		protected internal Borland.Delphi.TDateTime getTimeDelta(ushort AMilliseconds)
+		protected internal Borland.Delphi.System.TDateTime getTimeDelta(ushort AMilliseconds)
 		{
-			Borland.Delphi.TDateTime result;
+			Borland.Delphi.System.TDateTime result;
 			
 				double Value_;
 				// TDateTime counts days, so milliseconds are divided by 86,400,000; for example,
 				// 500 ms gives about 0.0000058 days.
-				result = (Borland.Delphi.TDateTime)(
+				result = (Borland.Delphi.System.TDateTime)(
 					(!double.IsInfinity(Value_ = AMilliseconds / 86400000.0)) ? Value_ : throw new System.OverflowException()
 				);
 			return result;
@@ -174,7 +178,7 @@ namespace ZALNETOR.Vcl
 		public TLMDTripleClick(Component AOwner)
 			: base(AOwner)
 		{
-			FLastClickTime = (Borland.Delphi.TDateTime)0;
+			FLastClickTime = (Borland.Delphi.System.TDateTime)0;
 			FClickCount = 0;
 		}
 

@@ -3,6 +3,11 @@ namespace ZALNETOR.Vcl.ZALNETORMaskEdit
 using Borland.Vcl;
 
 using Borland.Delphi;
+using Borland.Vcl.Classes;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.StdCtrls;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using ZALNETOR.Vcl.ZALNETORCustomMaskEdit;
@@ -19,7 +24,7 @@ using ZALNETOR.Vcl.ZALNETORBoundLabel;
 /// 'new' declarations exist only to expose the inherited members with Browsable(true) and a
 /// DefaultValue, so behaviour and validation belong in the base class.
 /// </summary>
-[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMaskEdit")]
+[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMaskEdit")]
 public class TLMDMaskEdit : TLMDCustomMaskEdit
 {
 	/// <summary>
@@ -597,7 +602,7 @@ public class TLMDMaskEdit : TLMDCustomMaskEdit
         {
         }
     }
-[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMaskEdit")]
+[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMaskEdit")]
 public class TLMDLabeledMaskEdit : TLMDMaskEdit
 {
 	public TLMDLabeledMaskEdit(System.ComponentModel.Component AOwner) : base(AOwner)

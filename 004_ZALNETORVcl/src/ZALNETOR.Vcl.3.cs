@@ -1,9 +1,14 @@
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Types;
 using System;
 using System.ComponentModel;
-using Borland.Vcl.Units;
 using System.Drawing;
 using System.Drawing.Design;
 using ZALNETOR.Vcl;
@@ -17,7 +22,7 @@ namespace ZALNETOR.Vcl
 	/// <p/>
 	///  Aligns components inside it. Beveled presentation. Allows aligning of caption. Drag'n'Drop support.
 	/// </summary>
-	[Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORPanelFill")]
+	[Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORPanelFill")]
 	public class TLMDPanelFill : TLMDCustomPanelFill
 	{
 		/// <summary>
@@ -1111,7 +1116,7 @@ namespace ZALNETOR.Vcl
 	/// <summary>
 	///  Holds a list of points
 	/// </summary>
-	[Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORPointList")]
+	[Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORPointList")]
 	public class TLMDPointList : TList
 	{
 		internal TNotifyEvent FOnChange;
@@ -1125,7 +1130,7 @@ namespace ZALNETOR.Vcl
 		{
 			TPoint result = default(TPoint);
 			int i = 0;
-			result = Types.Point(0, 0);
+			result = Borland.Vcl.Types.Unit.Point(0, 0);
 			if (Index <= Count - 1)
 			{
 				// The stored item is unboxed back to the packed integer written by AddPoint or

@@ -1,13 +1,13 @@
 namespace ZALNETOR.Vcl {
-    [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomSheetControl")]
+    [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomSheetControl")]
     public abstract class TLMDCustomSheetControl : TLMDCustomPanel {
         internal bool FAutoFocus;
         
         internal TLMDCustomSheet FActivePage;
         
-        internal Borland.Vcl.TNotifyEvent FOnChange;
+        internal Borland.Vcl.Classes.TNotifyEvent FOnChange;
         
-        internal Borland.Vcl.TList FPages;
+        internal Borland.Vcl.Classes.TList FPages;
         
         internal bool FSaveResources;
         
@@ -35,7 +35,7 @@ namespace ZALNETOR.Vcl {
             // streamed, the assignment runs even when the sheet is already active, so the stored
             // page always gets applied.
             if ((!object.Equals(ActiveSheet, a) || (0 
-                        != (3 & ((int)(Borland.Vcl.TComponentHelper.get_ComponentState(this))))))) {
+                        != (3 & ((int)(Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this))))))) {
                 ActiveSheet = a;
             }
         }
@@ -50,7 +50,7 @@ namespace ZALNETOR.Vcl {
                 // Mask 8 is csDestroying. A sheet that is being destroyed gets no OnAfterShowPage
                 // event and no Visible change.
                 if (((FActivePage != null) 
-                            && (0 == (8 & ((int)(Borland.Vcl.TComponentHelper.get_ComponentState(FActivePage))))))) {
+                            && (0 == (8 & ((int)(Borland.Vcl.Classes.TComponentHelper.get_ComponentState(FActivePage))))))) {
                     if ((FActivePage.FOnAfterShowPage != null)) {
                         FActivePage.FOnAfterShowPage(FActivePage);
                     }
@@ -89,7 +89,7 @@ namespace ZALNETOR.Vcl {
             // Mask 16 is csDesigning. Focus moves only at run time, and only when AutoFocus is on
             // and the sheet can take focus.
             if ((0 
-                        == (16 & ((int)(Borland.Vcl.TComponentHelper.get_ComponentState(aValue)))))) {
+                        == (16 & ((int)(Borland.Vcl.Classes.TComponentHelper.get_ComponentState(aValue)))))) {
                 if ((aValue.CanFocus() && FAutoFocus)) {
                     this.SelectFirst();
                 }
@@ -139,8 +139,8 @@ namespace ZALNETOR.Vcl {
             return a;
         }
         
-        [Borland.Delphi.MessageMethodAttribute(45068)]
-        public virtual void CMEnabledChanged(ref Borland.Vcl.TMessage Message) {
+        [Borland.Delphi.System.MessageMethodAttribute(45068)]
+        public virtual void CMEnabledChanged(ref Borland.Vcl.Messages.TMessage Message) {
             base.CMEnabledChanged(ref Message);
         }
         
@@ -149,27 +149,27 @@ namespace ZALNETOR.Vcl {
         /// result tells Windows the background is erased. Without that, the default erase would
         /// paint over the theme.
         /// </summary>
-        [Borland.Delphi.MessageMethodAttribute(20)]
-        public virtual void WMERASEBKGND(ref Borland.Vcl.TWMEraseBkgnd Message) {
+        [Borland.Delphi.System.MessageMethodAttribute(20)]
+        public virtual void WMERASEBKGND(ref Borland.Vcl.Messages.TWMEraseBkgnd Message) {
             if (this.UseXP) {
-                Borland.Vcl.TRect r = this.ClientRect;
+                Borland.Vcl.Types.TRect r = this.ClientRect;
                 // The rectangle grows by 4 pixels on each side so the theme's tab-body border
                 // falls outside the client area. For example, a 100x50 client area becomes a
                 // 108x58 rectangle starting at (-4,-4).
                 Borland.Vcl.Units.Windows.InflateRect(ref r, 4, 4);
                 ZALNETOR.Vcl.Units.LMDXPStyles.DrawThemeBackground(ZALNETOR.Vcl.Units.LMDXPThemeManager.ZALNETORThemeService().get_Theme(ZALNETOR.Vcl.Units.LMDXPStyles.TLMDThemedItem.ttTab), Message.DC, ((int)(ZALNETOR.Vcl.Units.LMDXPStyles.TLMDThemedTab.ttTabBody)), 0, r, System.IntPtr.Zero);
-                ((Borland.Vcl.TWMNoParams)(Message)).Result = Borland.Vcl.THandleHelper.op_Implicit(((byte)(1)));
+                ((Borland.Vcl.Messages.TWMNoParams)(Message)).Result = Borland.Vcl.Windows.THandleHelper.op_Implicit(((byte)(1)));
             }
             else {
                 base.WMERASEBKGND(ref Message);
             }
         }
         
-        protected internal override void AlignControls(Borland.Vcl.TControl aControl, ref Borland.Vcl.TRect Rect) {
+        protected internal override void AlignControls(Borland.Vcl.Controls.TControl aControl, ref Borland.Vcl.Types.TRect Rect) {
             base.AlignControls(aControl, ref Rect);
         }
         
-        protected internal override void CreateParams(ref Borland.Vcl.TCreateParams Params) {
+        protected internal override void CreateParams(ref Borland.Vcl.Controls.TCreateParams Params) {
             base.CreateParams(ref Params);
             // 33554432 is 0x02000000, WS_CLIPCHILDREN. The panel never paints over its sheets,
             // which reduces flicker.
@@ -282,7 +282,7 @@ namespace ZALNETOR.Vcl {
         protected internal override void Loaded() {
             base.Loaded();
             if ((FStartFirstPage && (0 
-                        == (16 & ((int)(Borland.Vcl.TComponentHelper.get_ComponentState(this))))))) {
+                        == (16 & ((int)(Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this))))))) {
                 this.InitPages();
             }
             if (FSaveResources) {
@@ -306,7 +306,7 @@ namespace ZALNETOR.Vcl {
                 }
             }
             if ((0 
-                        != (16 & ((int)(Borland.Vcl.TComponentHelper.get_ComponentState(this)))))) {
+                        != (16 & ((int)(Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this)))))) {
                 // At design time the base background is painted only when it would not be covered
                 // by the theme.
                 if ((!this.UseXP || this.Transparent)) {
@@ -345,7 +345,7 @@ namespace ZALNETOR.Vcl {
         protected internal virtual bool GetVisible(int Index) {
             bool result;
             if ((0 
-                        != (16 & ((int)(Borland.Vcl.TComponentHelper.get_ComponentState(this)))))) {
+                        != (16 & ((int)(Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this)))))) {
                 result = true;
             }
             else {
@@ -397,12 +397,12 @@ namespace ZALNETOR.Vcl {
         public TLMDCustomSheetControl(System.ComponentModel.Component AnOwner) : 
                 base(AnOwner) {
             // Clears two bits from the inherited control style: 524289 is bit 0 plus bit 19.
-            this.ControlStyle = ((Borland.Vcl.TControlStyle)(((int)(base.ControlStyle)) & (~524289)));
+            this.ControlStyle = ((Borland.Vcl.Controls.TControlStyle)(((int)(base.ControlStyle)) & (~524289)));
             // Defaults: focus follows page changes, and the first included page is shown after
             // loading.
             FAutoFocus = true;
             FStartFirstPage = true;
-            FPages = new Borland.Vcl.TList();
+            FPages = new Borland.Vcl.Classes.TList();
         }
 
         /// <summary>
@@ -432,7 +432,7 @@ namespace ZALNETOR.Vcl {
         /// Hands every sheet to the streaming system in list order, so sheets are written and read
         /// back in page order.
         /// </summary>
-        public override void GetChildren(Borland.Vcl.TGetChildProc Proc, System.ComponentModel.Component Root) {
+        public override void GetChildren(Borland.Vcl.Classes.TGetChildProc Proc, System.ComponentModel.Component Root) {
             System.Int32 last;
             System.Int32 I;
             last = (FPages.Count - 1);
@@ -536,7 +536,7 @@ namespace ZALNETOR.Vcl {
             aValue.FSheetControl = this;
             // Mask 11 is csLoading, csReading and csDestroying. No sheet is activated while
             // streaming or tearing down. Loaded then chooses the page.
-            if ((Active && ((11 & ((int)(Borland.Vcl.TComponentHelper.get_ComponentState(this)))) == 0))) {
+            if ((Active && ((11 & ((int)(Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this)))) == 0))) {
                 ActiveSheet = aValue;
             }
         }
@@ -617,7 +617,7 @@ namespace ZALNETOR.Vcl {
                 FPages.Delete(idx);
                 aValue.FSheetControl = null;
                 if ((0 
-                            == (8 & ((int)(Borland.Vcl.TComponentHelper.get_ComponentState(this)))))) {
+                            == (8 & ((int)(Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this)))))) {
                     ActiveSheet = NewActiveSheet;
                 }
             }
@@ -625,7 +625,7 @@ namespace ZALNETOR.Vcl {
             // a sheet that is no longer listed.
             if (((((FPages != null) 
                         && (0 
-                        == (8 & ((int)(Borland.Vcl.TComponentHelper.get_ComponentState(this)))))) 
+                        == (8 & ((int)(Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this)))))) 
                         && (FPages.Count == 0)) 
                         && (ActiveSheet != null))) {
                 ActiveSheet = null;
@@ -644,7 +644,7 @@ namespace ZALNETOR.Vcl {
                 if ((idx != -1)) {
                     this.RemovePage(aValue);
                     System.Object o = aValue;
-                    Borland.Vcl.Units.SysUtils.FreeAndNil(ref o);
+                    Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o);
                     aValue = (o as TLMDCustomSheet);
                 }
             }
@@ -671,9 +671,9 @@ namespace ZALNETOR.Vcl {
         /// and active-sheet upkeep.
         /// </summary>
         [System.ComponentModel.Browsable(false)]
-        public Borland.Vcl.TList Sheets {
+        public Borland.Vcl.Classes.TList Sheets {
             get {
-                Borland.Vcl.TList result = FPages;
+                Borland.Vcl.Classes.TList result = FPages;
                 return result;
             }
         }
@@ -779,13 +779,13 @@ namespace ZALNETOR.Vcl {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TNotifyEvent get_OnChange() {
-            Borland.Vcl.TNotifyEvent result = FOnChange;
+        public Borland.Vcl.Classes.TNotifyEvent get_OnChange() {
+            Borland.Vcl.Classes.TNotifyEvent result = FOnChange;
             return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnChange(Borland.Vcl.TNotifyEvent Value) {
+        public void set_OnChange(Borland.Vcl.Classes.TNotifyEvent Value) {
             FOnChange = Value;
         }
 
@@ -793,7 +793,7 @@ namespace ZALNETOR.Vcl {
         /// Single-handler event: adding replaces any earlier handler. Removing clears it only when
         /// the same delegate is passed.
         /// </summary>
-        public event Borland.Vcl.TNotifyEvent OnChange {
+        public event Borland.Vcl.Classes.TNotifyEvent OnChange {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
                 this.set_OnChange(value);
@@ -808,9 +808,9 @@ namespace ZALNETOR.Vcl {
         
         [System.ComponentModel.DefaultValue((short)(0))]
         [System.ComponentModel.Browsable(true)]
-        public Borland.Vcl.TAlign Align {
+        public Borland.Vcl.Controls.TAlign Align {
             get {
-                Borland.Vcl.TAlign result;
+                Borland.Vcl.Controls.TAlign result;
                 result = base.Align;
                 return result;
             }
@@ -820,14 +820,14 @@ namespace ZALNETOR.Vcl {
         }
 
         [System.Runtime.CompilerServices.SpecialName()]
-        public Borland.Vcl.TColor get_Color() {
-            Borland.Vcl.TColor result;
+        public Borland.Vcl.Graphics.TColor get_Color() {
+            Borland.Vcl.Graphics.TColor result;
             result = base.Color;
             return result;
         }
 
         [System.Runtime.CompilerServices.SpecialName()]
-        public void set_Color(Borland.Vcl.TColor Value) {
+        public void set_Color(Borland.Vcl.Graphics.TColor Value) {
             base.Color = Value;
         }
 
@@ -838,9 +838,9 @@ namespace ZALNETOR.Vcl {
         
         [System.ComponentModel.DefaultValue((short)(-12))]
         [System.ComponentModel.Browsable(true)]
-        public Borland.Vcl.TCursor DragCursor {
+        public Borland.Vcl.Controls.TCursor DragCursor {
             get {
-                Borland.Vcl.TCursor result;
+                Borland.Vcl.Controls.TCursor result;
                 result = base.DragCursor;
                 return result;
             }
@@ -851,9 +851,9 @@ namespace ZALNETOR.Vcl {
         
         [System.ComponentModel.DefaultValue((short)(0))]
         [System.ComponentModel.Browsable(true)]
-        public Borland.Vcl.TDragMode DragMode {
+        public Borland.Vcl.Controls.TDragMode DragMode {
             get {
-                Borland.Vcl.TDragMode result;
+                Borland.Vcl.Controls.TDragMode result;
                 result = base.DragMode;
                 return result;
             }
@@ -880,14 +880,14 @@ namespace ZALNETOR.Vcl {
         }
 
         [System.Runtime.CompilerServices.SpecialName()]
-        public Borland.Vcl.TFont get_Font() {
-            Borland.Vcl.TFont result;
+        public Borland.Vcl.Graphics.TFont get_Font() {
+            Borland.Vcl.Graphics.TFont result;
             result = base.Font;
             return result;
         }
 
         [System.Runtime.CompilerServices.SpecialName()]
-        public void set_Font(Borland.Vcl.TFont Value) {
+        public void set_Font(Borland.Vcl.Graphics.TFont Value) {
             base.Font = Value;
         }
 
@@ -936,9 +936,9 @@ namespace ZALNETOR.Vcl {
         }
 
         [System.ComponentModel.Browsable(true)]
-        public Borland.Vcl.TPopupMenu PopupMenu {
+        public Borland.Vcl.Menus.TPopupMenu PopupMenu {
             get {
-                Borland.Vcl.TPopupMenu result;
+                Borland.Vcl.Menus.TPopupMenu result;
                 result = base.PopupMenu;
                 return result;
             }
@@ -966,9 +966,9 @@ namespace ZALNETOR.Vcl {
         
         [System.ComponentModel.DefaultValue((short)(-1))]
         [System.ComponentModel.Browsable(true)]
-        public Borland.Vcl.TTabOrder TabOrder {
+        public Borland.Vcl.Controls.TTabOrder TabOrder {
             get {
-                Borland.Vcl.TTabOrder result;
+                Borland.Vcl.Controls.TTabOrder result;
                 result = base.TabOrder;
                 return result;
             }
@@ -1008,146 +1008,146 @@ namespace ZALNETOR.Vcl {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TDragDropEvent get_OnDragDrop() {
-            Borland.Vcl.TDragDropEvent result;
+        public Borland.Vcl.Controls.TDragDropEvent get_OnDragDrop() {
+            Borland.Vcl.Controls.TDragDropEvent result;
             result = base.OnDragDrop;
             return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnDragDrop(Borland.Vcl.TDragDropEvent Value) {
+        public void set_OnDragDrop(Borland.Vcl.Controls.TDragDropEvent Value) {
             base.OnDragDrop = Value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TDragOverEvent get_OnDragOver() {
-            Borland.Vcl.TDragOverEvent result;
+        public Borland.Vcl.Controls.TDragOverEvent get_OnDragOver() {
+            Borland.Vcl.Controls.TDragOverEvent result;
             result = base.OnDragOver;
             return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnDragOver(Borland.Vcl.TDragOverEvent Value) {
+        public void set_OnDragOver(Borland.Vcl.Controls.TDragOverEvent Value) {
             base.OnDragOver = Value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TEndDragEvent get_OnEndDrag() {
-            Borland.Vcl.TEndDragEvent result;
+        public Borland.Vcl.Controls.TEndDragEvent get_OnEndDrag() {
+            Borland.Vcl.Controls.TEndDragEvent result;
             result = base.OnEndDrag;
             return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnEndDrag(Borland.Vcl.TEndDragEvent Value) {
+        public void set_OnEndDrag(Borland.Vcl.Controls.TEndDragEvent Value) {
             base.OnEndDrag = Value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TNotifyEvent get_OnEnter() {
-            Borland.Vcl.TNotifyEvent result;
+        public Borland.Vcl.Classes.TNotifyEvent get_OnEnter() {
+            Borland.Vcl.Classes.TNotifyEvent result;
             result = base.OnEnter;
             return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnEnter(Borland.Vcl.TNotifyEvent Value) {
+        public void set_OnEnter(Borland.Vcl.Classes.TNotifyEvent Value) {
             base.OnEnter = Value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TNotifyEvent get_OnExit() {
-            Borland.Vcl.TNotifyEvent result;
+        public Borland.Vcl.Classes.TNotifyEvent get_OnExit() {
+            Borland.Vcl.Classes.TNotifyEvent result;
             result = base.OnExit;
             return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnExit(Borland.Vcl.TNotifyEvent Value) {
+        public void set_OnExit(Borland.Vcl.Classes.TNotifyEvent Value) {
             base.OnExit = Value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TMouseEvent get_OnMouseDown() {
-            Borland.Vcl.TMouseEvent result;
+        public Borland.Vcl.Controls.TMouseEvent get_OnMouseDown() {
+            Borland.Vcl.Controls.TMouseEvent result;
             result = base.OnMouseDown;
             return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnMouseDown(Borland.Vcl.TMouseEvent Value) {
+        public void set_OnMouseDown(Borland.Vcl.Controls.TMouseEvent Value) {
             base.OnMouseDown = Value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TMouseMoveEvent get_OnMouseMove() {
-            Borland.Vcl.TMouseMoveEvent result;
+        public Borland.Vcl.Controls.TMouseMoveEvent get_OnMouseMove() {
+            Borland.Vcl.Controls.TMouseMoveEvent result;
             result = base.OnMouseMove;
             return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnMouseMove(Borland.Vcl.TMouseMoveEvent Value) {
+        public void set_OnMouseMove(Borland.Vcl.Controls.TMouseMoveEvent Value) {
             base.OnMouseMove = Value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TMouseEvent get_OnMouseUp() {
-            Borland.Vcl.TMouseEvent result;
+        public Borland.Vcl.Controls.TMouseEvent get_OnMouseUp() {
+            Borland.Vcl.Controls.TMouseEvent result;
             result = base.OnMouseUp;
             return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnMouseUp(Borland.Vcl.TMouseEvent Value) {
+        public void set_OnMouseUp(Borland.Vcl.Controls.TMouseEvent Value) {
             base.OnMouseUp = Value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TStartDragEvent get_OnStartDrag() {
-            Borland.Vcl.TStartDragEvent result;
+        public Borland.Vcl.Controls.TStartDragEvent get_OnStartDrag() {
+            Borland.Vcl.Controls.TStartDragEvent result;
             result = base.OnStartDrag;
             return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnStartDrag(Borland.Vcl.TStartDragEvent Value) {
+        public void set_OnStartDrag(Borland.Vcl.Controls.TStartDragEvent Value) {
             base.OnStartDrag = Value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TContextPopupEvent get_OnContextPopup() {
-            Borland.Vcl.TContextPopupEvent result;
+        public Borland.Vcl.Controls.TContextPopupEvent get_OnContextPopup() {
+            Borland.Vcl.Controls.TContextPopupEvent result;
             result = base.OnContextPopup;
             return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnContextPopup(Borland.Vcl.TContextPopupEvent Value) {
+        public void set_OnContextPopup(Borland.Vcl.Controls.TContextPopupEvent Value) {
             base.OnContextPopup = Value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TMouseActivateEvent get_OnMouseActivate() {
-            Borland.Vcl.TMouseActivateEvent result;
+        public Borland.Vcl.Controls.TMouseActivateEvent get_OnMouseActivate() {
+            Borland.Vcl.Controls.TMouseActivateEvent result;
             result = base.OnMouseActivate;
             return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnMouseActivate(Borland.Vcl.TMouseActivateEvent Value) {
+        public void set_OnMouseActivate(Borland.Vcl.Controls.TMouseActivateEvent Value) {
             base.OnMouseActivate = Value;
         }
 
         [System.Runtime.CompilerServices.SpecialName()]
-        public Borland.Vcl.TAnchors get_Anchors() {
-            Borland.Vcl.TAnchors result;
+        public Borland.Vcl.Controls.TAnchors get_Anchors() {
+            Borland.Vcl.Controls.TAnchors result;
             result = base.Anchors;
             return result;
         }
 
         [System.Runtime.CompilerServices.SpecialName()]
-        public void set_Anchors(Borland.Vcl.TAnchors Value) {
+        public void set_Anchors(Borland.Vcl.Controls.TAnchors Value) {
             base.Anchors = Value;
         }
 
@@ -1157,9 +1157,9 @@ namespace ZALNETOR.Vcl {
         }
 
         [System.ComponentModel.Browsable(true)]
-        public Borland.Vcl.TSizeConstraints Constraints {
+        public Borland.Vcl.Controls.TSizeConstraints Constraints {
             get {
-                Borland.Vcl.TSizeConstraints result;
+                Borland.Vcl.Controls.TSizeConstraints result;
                 result = base.Constraints;
                 return result;
             }
@@ -1171,9 +1171,9 @@ namespace ZALNETOR.Vcl {
         
         [System.ComponentModel.DefaultValue((short)(0))]
         [System.ComponentModel.Browsable(true)]
-        public Borland.Vcl.TDragKind DragKind {
+        public Borland.Vcl.Controls.TDragKind DragKind {
             get {
-                Borland.Vcl.TDragKind result;
+                Borland.Vcl.Controls.TDragKind result;
                 result = base.DragKind;
                 return result;
             }
@@ -1183,14 +1183,14 @@ namespace ZALNETOR.Vcl {
         }
 
         [System.Runtime.CompilerServices.SpecialName()]
-        public Borland.Vcl.TBiDiMode get_BiDiMode() {
-            Borland.Vcl.TBiDiMode result;
+        public Borland.Vcl.Classes.TBiDiMode get_BiDiMode() {
+            Borland.Vcl.Classes.TBiDiMode result;
             result = base.BiDiMode;
             return result;
         }
 
         [System.Runtime.CompilerServices.SpecialName()]
-        public void set_BiDiMode(Borland.Vcl.TBiDiMode Value) {
+        public void set_BiDiMode(Borland.Vcl.Classes.TBiDiMode Value) {
             base.BiDiMode = Value;
         }
 
@@ -1213,26 +1213,26 @@ namespace ZALNETOR.Vcl {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TEndDragEvent get_OnEndDock() {
-            Borland.Vcl.TEndDragEvent result;
+        public Borland.Vcl.Controls.TEndDragEvent get_OnEndDock() {
+            Borland.Vcl.Controls.TEndDragEvent result;
             result = base.OnEndDock;
             return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnEndDock(Borland.Vcl.TEndDragEvent Value) {
+        public void set_OnEndDock(Borland.Vcl.Controls.TEndDragEvent Value) {
             base.OnEndDock = Value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TStartDockEvent get_OnStartDock() {
-            Borland.Vcl.TStartDockEvent result;
+        public Borland.Vcl.Controls.TStartDockEvent get_OnStartDock() {
+            Borland.Vcl.Controls.TStartDockEvent result;
             result = base.OnStartDock;
             return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnStartDock(Borland.Vcl.TStartDockEvent Value) {
+        public void set_OnStartDock(Borland.Vcl.Controls.TStartDockEvent Value) {
             base.OnStartDock = Value;
         }
 
@@ -1241,7 +1241,7 @@ namespace ZALNETOR.Vcl {
         /// inflated by 4 pixels for the same reason.
         /// </summary>
         private static void rf([System.Runtime.InteropServices.In()] TLMDCustomSheetControl Self) {
-            Borland.Vcl.TRect r = Self.ClientRect;
+            Borland.Vcl.Types.TRect r = Self.ClientRect;
             Borland.Vcl.Units.Windows.InflateRect(ref r, 4, 4);
             ZALNETOR.Vcl.Units.LMDXPStyles.DrawThemeBackground(ZALNETOR.Vcl.Units.LMDXPThemeManager.ZALNETORThemeService().get_Theme(ZALNETOR.Vcl.Units.LMDXPStyles.TLMDThemedItem.ttTab), Self.Canvas.Handle, ((int)(ZALNETOR.Vcl.Units.LMDXPStyles.TLMDThemedTab.ttTabBody)), 0, r, System.IntPtr.Zero);
         }

@@ -5,7 +5,12 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Messages;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Types;
 
 namespace ZALNETOR.Vcl
 {
@@ -177,7 +182,7 @@ namespace ZALNETOR.Vcl
         [MessageMethod(45062)]
         public virtual void CMDialogChar(ref TWMKey Message)
         {
-            if (Borland.Vcl.Units.Forms.IsAccel(Message.CharCode, Caption))
+            if (Borland.Vcl.Forms.Unit.IsAccel(Message.CharCode, Caption))
                 if (this.CanFocus())
                 {
                     SelectFirst();
@@ -347,19 +352,19 @@ namespace ZALNETOR.Vcl
                     case TLMDGroupCaptionAlign.gcaTopLeft:
                     case TLMDGroupCaptionAlign.gcaTopRight:
                     case TLMDGroupCaptionAlign.gcaTopCenter:
-                        textRect = Types.Rect(leftOffset, 0, Width - rightOffset, CaptionHeight);
+                        textRect = Borland.Vcl.Types.Unit.Rect(leftOffset, 0, Width - rightOffset, CaptionHeight);
                         // The frame starts at half the caption height, so the line runs through
                         // the middle of the text band. For example, a caption 16 high puts the
                         // frame's top edge at 7.
-                        ZALNETORPaintToGroup(this, Types.Rect(0, CaptionHeight / 2 - 1, Width, Height));
+                        ZALNETORPaintToGroup(this, Borland.Vcl.Types.Unit.Rect(0, CaptionHeight / 2 - 1, Width, Height));
                         break;
                     case TLMDGroupCaptionAlign.gcaBottomLeft:
                     case TLMDGroupCaptionAlign.gcaBottomRight:
                     case TLMDGroupCaptionAlign.gcaBottomCenter:
-                        textRect = Types.Rect(leftOffset, Height - CaptionHeight, Width - rightOffset, Height);
+                        textRect = Borland.Vcl.Types.Unit.Rect(leftOffset, Height - CaptionHeight, Width - rightOffset, Height);
                         // This mirrors the top case: with a caption 16 high, the frame's bottom
                         // edge sits 7 pixels above Height.
-                        ZALNETORPaintToGroup(this, Types.Rect(0, 0, Width, Height - (CaptionHeight / 2 - 1)));
+                        ZALNETORPaintToGroup(this, Borland.Vcl.Types.Unit.Rect(0, 0, Width, Height - (CaptionHeight / 2 - 1)));
                         break;
                     case TLMDGroupCaptionAlign.gcaLeftBottom:
                     case TLMDGroupCaptionAlign.gcaLeftTop:
@@ -367,8 +372,8 @@ namespace ZALNETOR.Vcl
                         // On the left side the text runs bottom to top, rotated 90 degrees, so the
                         // offset that applies at the "left" end of the text is measured up from
                         // the bottom edge and the "right" offset from the top.
-                        textRect = Types.Rect(0, rightOffset, CaptionHeight, Height - leftOffset);
-                        ZALNETORPaintToGroup(this, Types.Rect(CaptionHeight / 2 - 1, 0, Width, Height));
+                        textRect = Borland.Vcl.Types.Unit.Rect(0, rightOffset, CaptionHeight, Height - leftOffset);
+                        ZALNETORPaintToGroup(this, Borland.Vcl.Types.Unit.Rect(CaptionHeight / 2 - 1, 0, Width, Height));
                         break;
                     case TLMDGroupCaptionAlign.gcaRightTop:
                     case TLMDGroupCaptionAlign.gcaRightBottom:
@@ -376,8 +381,8 @@ namespace ZALNETOR.Vcl
                         // The right-side caption rectangle starts two pixels below the offset,
                         // which no other side does, so right-side captions sit lower than their
                         // mirror images on the left.
-                        textRect = Types.Rect(Width - CaptionHeight, leftOffset + 2, Width, Height - rightOffset);
-                        ZALNETORPaintToGroup(this, Types.Rect(0, 0, Width - (CaptionHeight / 2 - 1), Height));
+                        textRect = Borland.Vcl.Types.Unit.Rect(Width - CaptionHeight, leftOffset + 2, Width, Height - rightOffset);
+                        ZALNETORPaintToGroup(this, Borland.Vcl.Types.Unit.Rect(0, 0, Width - (CaptionHeight / 2 - 1), Height));
                         break;
                 }
                 bool useXP = UseXP;
@@ -419,7 +424,7 @@ namespace ZALNETOR.Vcl
 
                 // The fill below is needed only when optimized back-drawing is off or fails.
                 // Otherwise the frame line would show through the caption.
-                if (!CheckOptimized() || !BackDrawArea(Canvas, fillRect, Types.Point(0, 0), 0))
+                if (!CheckOptimized() || !BackDrawArea(Canvas, fillRect, Borland.Vcl.Types.Unit.Point(0, 0), 0))
                 {
                     if (useXP != false)
                         if (GetTransparent() != false || ParentBackground == true)

@@ -1,9 +1,9 @@
 using ZALNETOR.Vcl.Units;
-using Types = Borland.Vcl.Units.Types;
+using Types = Borland.Vcl.Types.Unit;
 
 namespace ZALNETOR.Vcl
 {
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORSpinButton")]
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORSpinButton")]
     public partial class TLMDSpinButton : TLMDGraphicControl
     {
         internal TLMDTimer FTimerId;
@@ -12,10 +12,10 @@ namespace ZALNETOR.Vcl
         internal TLMDExtSpinBtnStyle FExtStyle;
         internal bool FSkew;
         internal bool FDragging;
-        internal global::Borland.Vcl.TNotifyEvent FOnLeftClick;
-        internal global::Borland.Vcl.TNotifyEvent FOnRightClick;
-        internal global::Borland.Vcl.TNotifyEvent FOnTopClick;
-        internal global::Borland.Vcl.TNotifyEvent FOnBottomClick;
+        internal global::Borland.Vcl.Classes.TNotifyEvent FOnLeftClick;
+        internal global::Borland.Vcl.Classes.TNotifyEvent FOnRightClick;
+        internal global::Borland.Vcl.Classes.TNotifyEvent FOnTopClick;
+        internal global::Borland.Vcl.Classes.TNotifyEvent FOnBottomClick;
         internal TLMDSpinButtons FSpinButtons;
         internal int FBtnMode;
         internal TLMDBorderStyle FBorderStyle;
@@ -24,14 +24,14 @@ namespace ZALNETOR.Vcl
         internal TLMDButtonPartState FRBtnState;
         internal TLMDButtonPartState FLBtnState;
         internal ushort FInterval;
-        internal global::Borland.Vcl.TBitmap FCache = new global::Borland.Vcl.TBitmap();
-        internal global::Borland.Vcl.TPoint FCacheDim;
+        internal global::Borland.Vcl.Graphics.TBitmap FCache = new global::Borland.Vcl.Graphics.TBitmap();
+        internal global::Borland.Vcl.Types.TPoint FCacheDim;
         internal global::System.IntPtr FUpRgn;
         internal global::System.IntPtr FDnRgn;
         internal global::System.IntPtr FRightRgn;
         internal global::System.IntPtr FLeftRgn;
         internal bool FUseGlobalTimer;
-        internal global::Borland.Vcl.TColor FHotColor;
+        internal global::Borland.Vcl.Graphics.TColor FHotColor;
         internal void SetDown(TLMDSpinButtonState Value)
         {
             TLMDSpinButtonState Old;
@@ -94,17 +94,17 @@ namespace ZALNETOR.Vcl
             a.bps = TLMDButtonPartState.bpsNormal;
             for (; ; )
             {
-                global::Borland.Vcl.TBitmap btn1;
-                btn1 = new global::Borland.Vcl.TBitmap();
+                global::Borland.Vcl.Graphics.TBitmap btn1;
+                btn1 = new global::Borland.Vcl.Graphics.TBitmap();
                 try
                 {
                     btn1.Height = this.Height;
                     btn1.Width = this.Width;
                     btn1.Canvas.Brush.Color = this.Color;
-                    btn1.Canvas.Brush.Style = global::Borland.Vcl.TBrushStyle.bsSolid;
+                    btn1.Canvas.Brush.Style = global::Borland.Vcl.Graphics.TBrushStyle.bsSolid;
                     btn1.Canvas.FillRect(Types.Rect(0, 0, this.Width, this.Height));
                     int c, f;
-                    global::Borland.Vcl.TRect h;
+                    global::Borland.Vcl.Types.TRect h;
                     // The scroll-bar style keeps the full width and trims only the bottom row;
                     // other styles trim one pixel from both the right and the bottom.
                     if (this.ExtStyle == TLMDExtSpinBtnStyle.seSpinScrollBar) h = Types.Rect(0, 0, this.Width, this.Height - 1)
@@ -138,36 +138,36 @@ namespace ZALNETOR.Vcl
                             ZALNETORUtils.ZALNETORDrawTriangle(btn1.Canvas, (int)(h.Left + (long)global::System.Math.Round(f / 4.00 - 2.00)), (int)(h.Top + (long)global::System.Math.Round(c / 4.00 - 2.00)), 3, ArrowColor(this, ref a), false, !(a.bps == TLMDButtonPartState.bpsDisabled));
                             if (a.bps == TLMDButtonPartState.bpsPressed)
                             {
-                                btn1.Canvas.Pen.Color = global::Borland.Vcl.Units.Graphics.clGray;
+                                btn1.Canvas.Pen.Color = global::Borland.Vcl.Graphics.Unit.clGray;
                                 btn1.Canvas.MoveTo(h.Right - 1, h.Top);
                                 btn1.Canvas.LineTo(h.Left, h.Bottom - 1);
                             }
                             ;
                             btn1.Canvas.MoveTo(h.Right - 1, h.Top);
-                            if (a.bps == TLMDButtonPartState.bpsPressed) btn1.Canvas.Pen.Color = global::Borland.Vcl.Units.Graphics.clWhite
+                            if (a.bps == TLMDButtonPartState.bpsPressed) btn1.Canvas.Pen.Color = global::Borland.Vcl.Graphics.Unit.clWhite
                             ;
-                            else btn1.Canvas.Pen.Color = global::Borland.Vcl.Units.Graphics.clSilver
+                            else btn1.Canvas.Pen.Color = global::Borland.Vcl.Graphics.Unit.clSilver
                             ;
                             btn1.Canvas.LineTo(h.Left - 1, h.Bottom);
                         }
                         else
                         {
                             ZALNETORUtils.ZALNETORDrawTriangle(btn1.Canvas, (int)(h.Left + (long)global::System.Math.Round((3 * f) / 4.00 - 2.00)), (int)(h.Top + (long)global::System.Math.Round((3 * c) / 4.00 - 2.00)), 3, ArrowColor(this, ref a), true, !(a.bps == TLMDButtonPartState.bpsDisabled));
-                            if (a.bps == TLMDButtonPartState.bpsPressed) btn1.Canvas.Pen.Color = global::Borland.Vcl.Units.Graphics.clWhite
+                            if (a.bps == TLMDButtonPartState.bpsPressed) btn1.Canvas.Pen.Color = global::Borland.Vcl.Graphics.Unit.clWhite
                             ;
-                            else btn1.Canvas.Pen.Color = global::Borland.Vcl.Units.Graphics.clGray
+                            else btn1.Canvas.Pen.Color = global::Borland.Vcl.Graphics.Unit.clGray
                             ;
                             // This assignment overrides the pen colour chosen just above, so only
                             // this pair decides the colour of the diagonal.
-                            if (a.bps == TLMDButtonPartState.bpsPressed) btn1.Canvas.Pen.Color = global::Borland.Vcl.Units.Graphics.clGray
+                            if (a.bps == TLMDButtonPartState.bpsPressed) btn1.Canvas.Pen.Color = global::Borland.Vcl.Graphics.Unit.clGray
                             ;
-                            else btn1.Canvas.Pen.Color = global::Borland.Vcl.Units.Graphics.clWhite
+                            else btn1.Canvas.Pen.Color = global::Borland.Vcl.Graphics.Unit.clWhite
                             ;
                             btn1.Canvas.MoveTo(h.Right, h.Top - 1);
                             btn1.Canvas.LineTo(h.Left - 1, h.Bottom);
                             if (a.bps == TLMDButtonPartState.bpsPressed)
                             {
-                                btn1.Canvas.Pen.Color = global::Borland.Vcl.Units.Graphics.clSilver;
+                                btn1.Canvas.Pen.Color = global::Borland.Vcl.Graphics.Unit.clSilver;
                                 btn1.Canvas.MoveTo(h.Right, h.Top);
                                 btn1.Canvas.LineTo(h.Left, h.Bottom);
                             };
@@ -216,7 +216,7 @@ namespace ZALNETOR.Vcl
                 FSkew = Value;
                 // While the component is loading from a stream, the repaint is skipped; other
                 // properties may not be set yet.
-                if ((global::Borland.Vcl.TComponentHelper.get_ComponentState(this) & global::Borland.Vcl.TComponentState.csLoading) == 0) Repaint();
+                if ((global::Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & global::Borland.Vcl.Classes.TComponentState.csLoading) == 0) Repaint();
             };
         }
 
@@ -233,7 +233,7 @@ namespace ZALNETOR.Vcl
             this.Width = 20;
             this.FSpinButtons = TLMDSpinButtons.sbUp;
             this.FTimerId = null;
-            this.FHotColor = global::Borland.Vcl.Units.Graphics.clTeal;
+            this.FHotColor = global::Borland.Vcl.Graphics.Unit.clTeal;
             this.FExtStyle = TLMDExtSpinBtnStyle.seSpinEdit;
             this.FBorderStyle = TLMDBorderStyle.bsSingle;
             this.FUpRgn = global::System.IntPtr.Zero;
@@ -257,8 +257,8 @@ namespace ZALNETOR.Vcl
                 FreeRegions();
                 RemoveTimer();
                 object cache = this.FCache;
-                global::Borland.Vcl.Units.SysUtils.FreeAndNil(ref cache);
-                this.FCache = cache as global::Borland.Vcl.TBitmap;
+                global::Borland.Vcl.SysUtils.Unit.FreeAndNil(ref cache);
+                this.FCache = cache as global::Borland.Vcl.Graphics.TBitmap;
                 base.Destroy();
                 Disposed_ = true;
             };
@@ -365,7 +365,7 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        public new global::Borland.Vcl.TColor Color 
+        public new global::Borland.Vcl.Graphics.TColor Color 
         {get {var result = base.Color;return result;} set {base.Color = value;}}
 
         public new bool stored_Color()
@@ -375,7 +375,7 @@ namespace ZALNETOR.Vcl
         }
 
         [global::System.ComponentModel.Browsable(false)]
-        public global::Borland.Vcl.TColor HotColor
+        public global::Borland.Vcl.Graphics.TColor HotColor
         {
             get
             {
@@ -418,14 +418,14 @@ namespace ZALNETOR.Vcl
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public global::Borland.Vcl.TNotifyEvent get_OnBottomClick()
+        public global::Borland.Vcl.Classes.TNotifyEvent get_OnBottomClick()
         {
             var OnBottomClick_result = this.FOnBottomClick;
             return OnBottomClick_result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnBottomClick(global::Borland.Vcl.TNotifyEvent Value)
+        public void set_OnBottomClick(global::Borland.Vcl.Classes.TNotifyEvent Value)
         {
             this.FOnBottomClick = Value;
         }
@@ -435,7 +435,7 @@ namespace ZALNETOR.Vcl
         /// removing clears the slot only if the given handler is the current one.
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
-        public event global::Borland.Vcl.TNotifyEvent OnBottomClick
+        public event global::Borland.Vcl.Classes.TNotifyEvent OnBottomClick
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
@@ -451,20 +451,20 @@ namespace ZALNETOR.Vcl
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public global::Borland.Vcl.TNotifyEvent get_OnTopClick()
+        public global::Borland.Vcl.Classes.TNotifyEvent get_OnTopClick()
         {
             var OnTopClick_result = this.FOnTopClick;
             return OnTopClick_result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnTopClick(global::Borland.Vcl.TNotifyEvent Value)
+        public void set_OnTopClick(global::Borland.Vcl.Classes.TNotifyEvent Value)
         {
             this.FOnTopClick = Value;
         }
 
         [global::System.ComponentModel.Browsable(false)]
-        public event global::Borland.Vcl.TNotifyEvent OnTopClick
+        public event global::Borland.Vcl.Classes.TNotifyEvent OnTopClick
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
@@ -480,20 +480,20 @@ namespace ZALNETOR.Vcl
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public global::Borland.Vcl.TNotifyEvent get_OnLeftClick()
+        public global::Borland.Vcl.Classes.TNotifyEvent get_OnLeftClick()
         {
             var OnLeftClick_result = this.FOnLeftClick;
             return OnLeftClick_result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnLeftClick(global::Borland.Vcl.TNotifyEvent Value)
+        public void set_OnLeftClick(global::Borland.Vcl.Classes.TNotifyEvent Value)
         {
             this.FOnLeftClick = Value;
         }
 
         [global::System.ComponentModel.Browsable(false)]
-        public event global::Borland.Vcl.TNotifyEvent OnLeftClick
+        public event global::Borland.Vcl.Classes.TNotifyEvent OnLeftClick
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
@@ -509,20 +509,20 @@ namespace ZALNETOR.Vcl
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public global::Borland.Vcl.TNotifyEvent get_OnRightClick()
+        public global::Borland.Vcl.Classes.TNotifyEvent get_OnRightClick()
         {
             var OnRightClick_result = this.FOnRightClick;
             return OnRightClick_result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnRightClick(global::Borland.Vcl.TNotifyEvent Value)
+        public void set_OnRightClick(global::Borland.Vcl.Classes.TNotifyEvent Value)
         {
             this.FOnRightClick = Value;
         }
 
         [global::System.ComponentModel.Browsable(false)]
-        public event global::Borland.Vcl.TNotifyEvent OnRightClick
+        public event global::Borland.Vcl.Classes.TNotifyEvent OnRightClick
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
@@ -538,40 +538,40 @@ namespace ZALNETOR.Vcl
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public new global::Borland.Vcl.TMouseEvent get_OnMouseDown()
+        public new global::Borland.Vcl.Controls.TMouseEvent get_OnMouseDown()
         {
             var OnMouseDown_result = base.get_OnMouseDown();
             return OnMouseDown_result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public new void set_OnMouseDown(global::Borland.Vcl.TMouseEvent Value)
+        public new void set_OnMouseDown(global::Borland.Vcl.Controls.TMouseEvent Value)
         {
             base.set_OnMouseDown(Value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public new global::Borland.Vcl.TMouseEvent get_OnMouseUp()
+        public new global::Borland.Vcl.Controls.TMouseEvent get_OnMouseUp()
         {
             var OnMouseUp_result = base.get_OnMouseUp();
             return OnMouseUp_result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public new void set_OnMouseUp(global::Borland.Vcl.TMouseEvent Value)
+        public new void set_OnMouseUp(global::Borland.Vcl.Controls.TMouseEvent Value)
         {
             base.set_OnMouseUp(Value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public new global::Borland.Vcl.TMouseMoveEvent get_OnMouseMove()
+        public new global::Borland.Vcl.Controls.TMouseMoveEvent get_OnMouseMove()
         {
             var OnMouseMove_result = base.get_OnMouseMove();
             return OnMouseMove_result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public new void set_OnMouseMove(global::Borland.Vcl.TMouseMoveEvent Value)
+        public new void set_OnMouseMove(global::Borland.Vcl.Controls.TMouseMoveEvent Value)
         {
             base.set_OnMouseMove(Value);
         }
@@ -650,7 +650,7 @@ namespace ZALNETOR.Vcl
         /// Draws the four consecutive theme states, stateIdBase to stateIdBase + 3, side by side.
         /// aRect.Right is used as the slot width, so aRect is expected to start at x = 0.
         /// </summary>
-        private static void DrawThemedTrackStates([global::System.Runtime.InteropServices.In] TLMDSpinButton Self, global::Borland.Vcl.TRect aRect, int stateIdBase)
+        private static void DrawThemedTrackStates([global::System.Runtime.InteropServices.In] TLMDSpinButton Self, global::Borland.Vcl.Types.TRect aRect, int stateIdBase)
         {
             int f;
             int i, _to;
@@ -658,7 +658,7 @@ namespace ZALNETOR.Vcl
             _to = stateIdBase + 3;
             if (_to >= f) for (i = f; ; ++i)
             {
-                global::Borland.Vcl.TRect r;
+                global::Borland.Vcl.Types.TRect r;
                 r = Types.Bounds(aRect.Left + (i - stateIdBase) * aRect.Right, aRect.Top, aRect.Right, aRect.Bottom);
                 LMDXPStyles.DrawThemeBackground(LMDXPThemeManager.ZALNETORThemeService().get_Theme(TLMDThemedItem.track), Self.FCache.Canvas.Handle, 1, i, r, global::System.IntPtr.Zero);
                 if (i == _to) break;
@@ -669,20 +669,20 @@ namespace ZALNETOR.Vcl
         /// Draws theme states 1 to 4 for one button part, each one control width apart, matching
         /// the four state slots per button.
         /// </summary>
-        private static void DrawThemedButtonStates([global::System.Runtime.InteropServices.In] TLMDSpinButton Self, global::Borland.Vcl.TRect aRect, int partId)
+        private static void DrawThemedButtonStates([global::System.Runtime.InteropServices.In] TLMDSpinButton Self, global::Borland.Vcl.Types.TRect aRect, int partId)
         {
             int aa;
             aa = 1;
             do
             {
-                global::Borland.Vcl.TRect aaa;
+                global::Borland.Vcl.Types.TRect aaa;
                 aaa = Types.Bounds(aRect.Left + ((aa) - 1) * Self.Width, aRect.Top, Self.Width, aRect.Bottom);
-                LMDXPStyles.DrawThemeBackground(LMDXPThemeManager.ZALNETORThemeService().get_Theme(TLMDThemedItem.button), Self.FCache.Canvas.Handle, partId, aa, new global::Borland.Vcl.TRect { Left = aaa.Left, Top = aaa.Top, Right = aaa.Right, Bottom = aaa.Bottom}, global::System.IntPtr.Zero);
+                LMDXPStyles.DrawThemeBackground(LMDXPThemeManager.ZALNETORThemeService().get_Theme(TLMDThemedItem.button), Self.FCache.Canvas.Handle, partId, aa, new global::Borland.Vcl.Types.TRect { Left = aaa.Left, Top = aaa.Top, Right = aaa.Right, Bottom = aaa.Bottom}, global::System.IntPtr.Zero);
                 aa++;
             } while (aa != 5);
         }
 
-        private static void DrawFlatEdge([global::System.Runtime.InteropServices.In] TLMDSpinButton Self, global::Borland.Vcl.TRect aRect, bool Pressed)
+        private static void DrawFlatEdge([global::System.Runtime.InteropServices.In] TLMDSpinButton Self, global::Borland.Vcl.Types.TRect aRect, bool Pressed)
         {
             if (Pressed)
             {
@@ -700,18 +700,18 @@ namespace ZALNETOR.Vcl
         /// Each state is drawn in a slot that is FCacheDim.X wide. The arrow is nudged left by the
         /// mode's ordinal so that the up and down triangles line up.
         /// </summary>
-        private static void DrawFlatArrowStates([global::System.Runtime.InteropServices.In] TLMDSpinButton Self, TLMDSingleSpinButton Mode, global::Borland.Vcl.TRect aRect)
+        private static void DrawFlatArrowStates([global::System.Runtime.InteropServices.In] TLMDSpinButton Self, TLMDSingleSpinButton Mode, global::Borland.Vcl.Types.TRect aRect)
         {
             var TLMDButtonPartState_bp = TLMDButtonPartState.bpsNormal;
             for (; ; )
             {
-                global::Borland.Vcl.TColor clr;
-                global::Borland.Vcl.TRect r;
+                global::Borland.Vcl.Graphics.TColor clr;
+                global::Borland.Vcl.Types.TRect r;
                 r = Types.Rect(aRect.Left + ((int)(TLMDButtonPartState_bp)) * Self.FCacheDim.X, 0, aRect.Left + (((int)(TLMDButtonPartState_bp) + 1) * Self.FCacheDim.X), aRect.Bottom);
                 DrawFlatEdge(Self, r, TLMDButtonPartState_bp == TLMDButtonPartState.bpsPressed);
                 if (TLMDButtonPartState_bp == TLMDButtonPartState.bpsHot) clr = Self.FHotColor
                 ;
-                else clr = global::Borland.Vcl.Units.Graphics.clBlack
+                else clr = global::Borland.Vcl.Graphics.Unit.clBlack
                 ;
                 // A value of true in the fifth argument draws the triangle pointing down; the last
                 // argument draws it enabled for every state except disabled.
@@ -721,42 +721,42 @@ namespace ZALNETOR.Vcl
             };
         }
 
-        private static global::Borland.Vcl.TColor ArrowColor([global::System.Runtime.InteropServices.In] TLMDSpinButton Self, [global::System.Runtime.InteropServices.In] ref ah a)
+        private static global::Borland.Vcl.Graphics.TColor ArrowColor([global::System.Runtime.InteropServices.In] TLMDSpinButton Self, [global::System.Runtime.InteropServices.In] ref ah a)
         {
-            global::Borland.Vcl.TColor ArrowColor_result;
+            global::Borland.Vcl.Graphics.TColor ArrowColor_result;
             switch (a.bps)
             {
                 case TLMDButtonPartState.bpsHot:
                     ArrowColor_result = Self.FHotColor;
                     break;
                 case TLMDButtonPartState.bpsDisabled:
-                    ArrowColor_result = global::Borland.Vcl.Units.Graphics.clGray;
+                    ArrowColor_result = global::Borland.Vcl.Graphics.Unit.clGray;
                     break;
                 default:
-                    ArrowColor_result = global::Borland.Vcl.Units.Graphics.clBlack;
+                    ArrowColor_result = global::Borland.Vcl.Graphics.Unit.clBlack;
                     break;
             };
             return ArrowColor_result;
         }
 
-        private static void DrawLeftArrow([global::System.Runtime.InteropServices.In] ref ah a, [global::System.Runtime.InteropServices.In] TLMDSpinButton Self, global::Borland.Vcl.TCanvas Canvas, int x, int y, int s)
+        private static void DrawLeftArrow([global::System.Runtime.InteropServices.In] ref ah a, [global::System.Runtime.InteropServices.In] TLMDSpinButton Self, global::Borland.Vcl.Graphics.TCanvas Canvas, int x, int y, int s)
         {
-            Canvas.Brush.Style = global::Borland.Vcl.TBrushStyle.bsSolid;
+            Canvas.Brush.Style = global::Borland.Vcl.Graphics.TBrushStyle.bsSolid;
             Canvas.Brush.Color = ArrowColor(Self, ref a);
             Canvas.Pen.Color = ArrowColor(Self, ref a);
             // The closed outline is drawn first and then flood-filled inside up to the arrow
             // colour; the fill point sits one pixel inside the tip, so s must be at least 1.
-            Canvas.Polyline(new global::Borland.Vcl.TPoint[]{Types.Point(x, y), Types.Point(x + s, y - s), Types.Point(x + s, y + s), Types.Point(x, y)});
-            Canvas.FloodFill(x + 1, y, ArrowColor(Self, ref a), global::Borland.Vcl.TFillStyle.fsBorder);
+            Canvas.Polyline(new global::Borland.Vcl.Types.TPoint[]{Types.Point(x, y), Types.Point(x + s, y - s), Types.Point(x + s, y + s), Types.Point(x, y)});
+            Canvas.FloodFill(x + 1, y, ArrowColor(Self, ref a), global::Borland.Vcl.Graphics.TFillStyle.fsBorder);
         }
 
-        private static void DrawRightArrow([global::System.Runtime.InteropServices.In] ref ah a, [global::System.Runtime.InteropServices.In] TLMDSpinButton Self, global::Borland.Vcl.TCanvas Canvas, int x, int y, int s)
+        private static void DrawRightArrow([global::System.Runtime.InteropServices.In] ref ah a, [global::System.Runtime.InteropServices.In] TLMDSpinButton Self, global::Borland.Vcl.Graphics.TCanvas Canvas, int x, int y, int s)
         {
-            Canvas.Brush.Style = global::Borland.Vcl.TBrushStyle.bsSolid;
+            Canvas.Brush.Style = global::Borland.Vcl.Graphics.TBrushStyle.bsSolid;
             Canvas.Brush.Color = ArrowColor(Self, ref a);
             Canvas.Pen.Color = ArrowColor(Self, ref a);
-            Canvas.Polyline(new global::Borland.Vcl.TPoint[]{Types.Point(x, y), Types.Point(x - s, y - s), Types.Point(x - s, y + s), Types.Point(x, y)});
-            Canvas.FloodFill(x - 1, y, ArrowColor(Self, ref a), global::Borland.Vcl.TFillStyle.fsBorder);
+            Canvas.Polyline(new global::Borland.Vcl.Types.TPoint[]{Types.Point(x, y), Types.Point(x - s, y - s), Types.Point(x - s, y + s), Types.Point(x, y)});
+            Canvas.FloodFill(x - 1, y, ArrowColor(Self, ref a), global::Borland.Vcl.Graphics.TFillStyle.fsBorder);
         }
 
         static TLMDSpinButton()
@@ -764,8 +764,8 @@ namespace ZALNETOR.Vcl
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORSpinButton).TypeHandle);
         }
 
-        [global::Borland.Delphi.MessageMethodAttribute(0xB00C)]
-        public virtual void CMEnabledChanged(ref global::Borland.Vcl.TMessage Msg)
+        [global::Borland.Delphi.System.MessageMethodAttribute(0xB00C)]
+        public virtual void CMEnabledChanged(ref global::Borland.Vcl.Messages.TMessage Msg)
         {
             base.CMEnabledChanged(ref Msg);
             // Enabling or disabling resets all four parts at once, which also drops any hot or
@@ -787,8 +787,8 @@ namespace ZALNETOR.Vcl
             this.Paint();
         }
 
-        [global::Borland.Delphi.MessageMethodAttribute(0x47)]
-        public virtual void WMWINDOWPOSCHANGED(ref global::Borland.Vcl.TWMWindowPosMsg Msg)
+        [global::Borland.Delphi.System.MessageMethodAttribute(0x47)]
+        public virtual void WMWINDOWPOSCHANGED(ref global::Borland.Vcl.Messages.TWMWindowPosMsg Msg)
         {
             base.WMWindowPosChanged(ref Msg);
         }
@@ -845,10 +845,10 @@ namespace ZALNETOR.Vcl
             this.Invalidate();
         }
 
-        protected internal override void MouseDown(global::Borland.Vcl.TMouseButton Button, global::Borland.Vcl.TShiftState Shift, int X, int Y)
+        protected internal override void MouseDown(global::Borland.Vcl.Controls.TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
         {
             base.MouseDown(Button, Shift, X, Y);
-            if (Button == global::Borland.Vcl.TMouseButton.mbLeft && Enabled == true)
+            if (Button == global::Borland.Vcl.Controls.TMouseButton.mbLeft && Enabled == true)
             {
                 // Each part is tested on its own, so one press can fire several click events if
                 // the regions overlap.
@@ -868,7 +868,7 @@ namespace ZALNETOR.Vcl
             };
         }
 
-        protected internal override void MouseMove(global::Borland.Vcl.TShiftState Shift, int X, int Y)
+        protected internal override void MouseMove(global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
         {
             base.MouseMove(Shift, X, Y);
             var repaint = false;
@@ -885,7 +885,7 @@ namespace ZALNETOR.Vcl
             if (repaint) Paint();
         }
 
-        protected internal override void MouseUp(global::Borland.Vcl.TMouseButton Button, global::Borland.Vcl.TShiftState Shift, int X, int Y)
+        protected internal override void MouseUp(global::Borland.Vcl.Controls.TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
         {
             base.MouseUp(Button, Shift, X, Y);
             if (FDragging)
@@ -893,7 +893,7 @@ namespace ZALNETOR.Vcl
                 FDragging = false;
                 // The pressed state and the timer are cleared only when the release happens inside
                 // the client area.
-                if (Borland.Vcl.Units.Types.PtInRect(ClientRect, Types.Point(X, Y)))
+                if (Borland.Vcl.Types.Unit.PtInRect(ClientRect, Types.Point(X, Y)))
                 {
                     FDown = TLMDSpinButtonState.sbUpper;
                     FLastDown = TLMDSpinButtonState.sbUpper;
@@ -907,13 +907,13 @@ namespace ZALNETOR.Vcl
         {
             // Painting is skipped while the parent is hidden, loading, reading or being destroyed,
             // so the cache and regions are not rebuilt too early.
-            if (Parent != null && (!Parent.Showing || (global::Borland.Vcl.TComponentHelper.get_ComponentState(Parent) & (global::Borland.Vcl.TComponentState.csLoading | global::Borland.Vcl.TComponentState.csReading | global::Borland.Vcl.TComponentState.csDestroying)) != 0))
+            if (Parent != null && (!Parent.Showing || (global::Borland.Vcl.Classes.TComponentHelper.get_ComponentState(Parent) & (global::Borland.Vcl.Classes.TComponentState.csLoading | global::Borland.Vcl.Classes.TComponentState.csReading | global::Borland.Vcl.Classes.TComponentState.csDestroying)) != 0))
             {
             }
             else
             {
                 {
-                    if (!Enabled && (global::Borland.Vcl.TComponentHelper.get_ComponentState(this) & global::Borland.Vcl.TComponentState.csDesigning) == 0)
+                    if (!Enabled && (global::Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & global::Borland.Vcl.Classes.TComponentState.csDesigning) == 0)
                     {
                         FDragging = false;
                     }
@@ -926,10 +926,10 @@ namespace ZALNETOR.Vcl
                         {
                             if ((((byte)(aForLoopVar)) < 8 ? ((byte)FSpinButtons) & (1 << (int)(aForLoopVar)) : 0) != 0)
                             {
-                                global::Borland.Vcl.TBitmap sb;
+                                global::Borland.Vcl.Graphics.TBitmap sb;
                                 global::System.IntPtr ur;
-                                global::Borland.Vcl.TRect RR;
-                                global::Borland.Vcl.TRect rgnR;
+                                global::Borland.Vcl.Types.TRect RR;
+                                global::Borland.Vcl.Types.TRect rgnR;
                                 var btnState = TLMDButtonPartState.bpsNormal;
                                 switch (aForLoopVar)
                                 {
@@ -969,7 +969,7 @@ namespace ZALNETOR.Vcl
                                 }
                                 else
                                 {
-                                    sb = new global::Borland.Vcl.TBitmap();
+                                    sb = new global::Borland.Vcl.Graphics.TBitmap();
                                     try
                                     {
                                         sb.Width = this.Width;
@@ -1009,7 +1009,7 @@ namespace ZALNETOR.Vcl
                 // The timer is disabled before it is freed, so no tick can arrive during teardown.
                 FTimerId.Enabled = false;
                 object timer = this.FTimerId;
-                global::Borland.Vcl.Units.SysUtils.FreeAndNil(ref timer);
+                global::Borland.Vcl.SysUtils.Unit.FreeAndNil(ref timer);
                 this.FTimerId = timer as TLMDTimer;
             };
         }

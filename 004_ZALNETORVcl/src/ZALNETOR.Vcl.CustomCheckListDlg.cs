@@ -2,16 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
-using Borland.Delphi.Units;
 using ZALNETOR.Vcl.Units;
 using Borland.Delphi;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Types;
 
 namespace ZALNETOR.Vcl
 {
     /// <summary>
     /// Represents the TLMDCustomCheckListDlg class. Defined in unit ZALNETOR.Vcl.ZALNETORCustomCheckListDlg.
     /// </summary>
-    [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomCheckListDlg")]
+    [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomCheckListDlg")]
     public class TLMDCustomCheckListDlg: TLMDBaseDialog {
       internal TStrings FItems;
       internal byte FMargin;
@@ -107,7 +112,7 @@ namespace ZALNETOR.Vcl
           else
             bw = 0;
           frm.BorderStyle = TFormBorderStyle.bsDialog;
-          frm.Font.Color = Borland.Vcl.Units.Graphics.clWindowText;
+          frm.Font.Color = Borland.Vcl.Graphics.Unit.clWindowText;
           frm.Font.Name = "MS Sans Serif";
           frm.Font.Height = -11;
           frm.Position = TPosition.poDefault;
@@ -210,12 +215,12 @@ namespace ZALNETOR.Vcl
             AddRemAllBtn.Height = 22;
             AddRemAllBtn.Left = (cb.BoundsRect).Right + 2 - 1;
             AddRemAllBtn.Top = cb.Top;
-            AddRemAllBtn.set_OnClick(new Borland.Vcl.TNotifyEvent(GetCheckClick));
+            AddRemAllBtn.set_OnClick(new Borland.Vcl.Classes.TNotifyEvent(GetCheckClick));
             AddRemAllBtn.Name = "C";
             AddRemAllBtn.Tag = cb.GetHashCode();
             // R is handed by reference to both DrawFrameControl calls. Each glyph is assigned
             // before BMP is freed in the finally block.
-            R = Borland.Vcl.Units.Types.Rect(0,1,12,13);
+            R = Borland.Vcl.Types.Unit.Rect(0,1,12,13);
             RemRemAllBtn = new TLMDSpeedButton(frm);
             RemRemAllBtn.Parent = frm;
             RemRemAllBtn.Style = AddRemAllBtn.Style;
@@ -223,12 +228,12 @@ namespace ZALNETOR.Vcl
             RemRemAllBtn.Height = 22;
             RemRemAllBtn.Left = AddRemAllBtn.Left;
             RemRemAllBtn.Top = (AddRemAllBtn.BoundsRect).Bottom + 2 - 1;
-            RemRemAllBtn.set_OnClick(new Borland.Vcl.TNotifyEvent(GetCheckClick));
+            RemRemAllBtn.set_OnClick(new Borland.Vcl.Classes.TNotifyEvent(GetCheckClick));
             RemRemAllBtn.Name = "U";
             RemRemAllBtn.Tag = cb.GetHashCode();
             BMP = new TBitmap();
             try {
-              ZALNETORGraphUtils.ZALNETORBmpCreateFromRect(BMP,Borland.Vcl.Units.Types.Rect(0,0,12,14),Borland.Vcl.Units.Graphics.clFuchsia);
+              ZALNETORGraphUtils.ZALNETORBmpCreateFromRect(BMP,Borland.Vcl.Types.Unit.Rect(0,0,12,14),Borland.Vcl.Graphics.Unit.clFuchsia);
               Borland.Vcl.Units.Windows.DrawFrameControl(BMP.Canvas.Handle,ref R,4,17408 /* DFCS_FLAT | DFCS_CHECKED */);
               AddRemAllBtn.Glyph = BMP;
               Borland.Vcl.Units.Windows.DrawFrameControl(BMP.Canvas.Handle,ref R,4,16384 /* DFCS_FLAT */);
@@ -359,7 +364,7 @@ namespace ZALNETOR.Vcl
       object temp0 = FItems;
       
       if (!Disposed_) {
-        Borland.Vcl.Units.SysUtils.FreeAndNil(ref temp0);
+        Borland.Vcl.SysUtils.Unit.FreeAndNil(ref temp0);
         FItems = temp0 as TStrings;
         base.Destroy();
         Disposed_ = true;

@@ -2,6 +2,14 @@ using System;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Types;
 
 namespace ZALNETOR.Vcl
 {
@@ -196,7 +204,7 @@ namespace ZALNETOR.Vcl
             base.MouseEnter();
             // Captured before any link hover changes the cursor, so it holds the cursor to use off
             // links.
-            FCursor = Borland.Vcl.Units.Forms.Screen.Cursor;
+            FCursor = Borland.Vcl.Forms.Unit.Screen.Cursor;
         }
         protected internal override void MouseMove(/*[In]*/TShiftState Shift, Int32 X, Int32 Y)
         {
@@ -216,7 +224,7 @@ namespace ZALNETOR.Vcl
         protected internal override void MouseExit()
         {
             base.MouseExit();
-            Borland.Vcl.Units.Forms.Screen.Cursor = FCursor;
+            Borland.Vcl.Forms.Unit.Screen.Cursor = FCursor;
         }
         protected internal override void Loaded()
         {
@@ -263,7 +271,7 @@ namespace ZALNETOR.Vcl
                     // back into client coordinates.
                     ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORCenterRects(ClientWidth - (BevelOffset << 1), ClientWidth - (BevelOffset << 1),
                                     FRender.Data.TextSize.cy, ClientHeight - (BevelOffset << 1), ref DrawRect);
-                    Borland.Vcl.Units.Types.OffsetRect(ref DrawRect, BevelOffset, BevelOffset);
+                    Borland.Vcl.Types.Unit.OffsetRect(ref DrawRect, BevelOffset, BevelOffset);
                 }
                 else if (Layout == TTextLayout.tlBottom)
                 {
@@ -302,7 +310,7 @@ namespace ZALNETOR.Vcl
                     rcClip = DrawRect;
                     // Moves the clip to the bitmap origin, e.g. DrawRect (10,5)-(70,25) gives
                     // (0,0)-(60,20).
-                    Borland.Vcl.Units.Types.OffsetRect(ref rcClip, -rcClip.Left, -rcClip.Top);
+                    Borland.Vcl.Types.Unit.OffsetRect(ref rcClip, -rcClip.Left, -rcClip.Top);
                     AMemBitmap.Canvas.Brush.Color = Color;// fill background with label's background
 
                     FRender.DrawText(AMemBitmap.Canvas, new TPoint(0, 0), rcClip, TColor.clNone); // draw text to temporary canvas
@@ -380,7 +388,7 @@ namespace ZALNETOR.Vcl
                 // FreeAndNil takes an Object by reference, so the field goes through a local.
                 // FRender ends up null, which makes later DoUpdate calls return early.
                 Object render = FRender;
-                Borland.Vcl.Units.SysUtils.FreeAndNil(ref render);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref render);
                 FRender = render as TLMDHTMLRender;
                 base.Destroy();
                 Disposed_ = true;

@@ -3,7 +3,7 @@ namespace ZALNETOR.Vcl
     /// <summary>
     /// Recent-files list whose popup menu can be shown as the drop-down menu of a graphic button.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.LMDMRUList")]
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.LMDMRUList")]
     public class TLMDMRUList
         : global::ZALNETOR.Vcl.TLMDBaseMRUList
     {
@@ -22,7 +22,7 @@ namespace ZALNETOR.Vcl
                 this.FButton = aValue;
                 if (this.FButton != null)
                 {
-                    ((global::Borland.Vcl.TControl)this.FButton).FreeNotification(this);
+                    ((global::Borland.Vcl.Controls.TControl)this.FButton).FreeNotification(this);
                 }
                 // Rebuild the menu so the new button gets it attached.
                 this.UpdateMenu();
@@ -40,13 +40,13 @@ namespace ZALNETOR.Vcl
         }
 
         protected internal override void Notification(global::System.ComponentModel.Component AComponent,
-                                                      global::Borland.Vcl.TOperation Operation)
+                                                      global::Borland.Vcl.Classes.TOperation Operation)
         {
             base.Notification(AComponent, Operation);
 
             if (global::System.Object.Equals(AComponent, this.FButton))
             {
-                if (Operation == global::Borland.Vcl.TOperation.opRemove)
+                if (Operation == global::Borland.Vcl.Classes.TOperation.opRemove)
                 {
                     // Going through the Button setter also runs UpdateMenu.
                     this.Button = null;

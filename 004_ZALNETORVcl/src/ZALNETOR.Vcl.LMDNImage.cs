@@ -3,7 +3,7 @@ namespace ZALNETOR.Vcl
     /// <summary>
     /// Image component that publishes the Bitmap and Control properties of the base.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.LMDNImage")]
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.LMDNImage")]
     public class TLMDNImage
         : global::ZALNETOR.Vcl.TLMDCustomNImage
     {
@@ -13,9 +13,9 @@ namespace ZALNETOR.Vcl
         }
 
         [global::System.ComponentModel.Browsable(true)]
-        public new global::Borland.Vcl.TBitmap Bitmap
+        public new global::Borland.Vcl.Graphics.TBitmap Bitmap
         {
-            get { global::Borland.Vcl.TBitmap result = base.Bitmap; return result; }
+            get { global::Borland.Vcl.Graphics.TBitmap result = base.Bitmap; return result; }
             set { base.Bitmap = value; }
         }
         [global::System.ComponentModel.Browsable(true)]

@@ -6,7 +6,10 @@ using System.Drawing.Design;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Borland.Vcl;
-using static Borland.Vcl.Units.Graphics;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using static Borland.Vcl.Graphics.Unit;
 
 namespace ZALNETOR.Vcl
 {

@@ -1,5 +1,6 @@
 using System;
 using Borland.Vcl;
+using Borland.Vcl.Graphics;
 namespace ZALNETOR.Vcl
 {
 	/// <summary>

@@ -1,16 +1,18 @@
 using System;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
-using Borland.Delphi.Units;
 using ZALNETOR.Vcl.Units;
 using Borland.Delphi;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
 
 namespace ZALNETOR.Vcl
 {
     /// <summary>
     /// Represents the TLMDSimpleLabel class. Defined in unit ZALNETOR.Vcl.ZALNETORSimpleLabel.
     /// </summary>
-    [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORSimpleLabel")]
+    [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORSimpleLabel")]
     public  class TLMDSimpleLabel: TLMDCustomSimpleLabel {
       /// <summary>
       /// The About, Caption and Font accessor triples (get, set, stored) only forward to the base

@@ -4,6 +4,13 @@ namespace ZALNETOR.Vcl {
     using System.Runtime.CompilerServices;
     using Borland.Delphi;
     using Borland.Vcl;
+    using Borland.Delphi.System;
+    using Borland.Vcl.Classes;
+    using Borland.Vcl.Controls;
+    using Borland.Vcl.Forms;
+    using Borland.Vcl.Graphics;
+    using Borland.Vcl.Menus;
+    using Borland.Vcl.Types;
     using ZALNETOR.Vcl.Units;
     
     
@@ -14,9 +21,9 @@ namespace ZALNETOR.Vcl {
         
         internal string FJump;
         
-        internal Borland.Vcl.TColor FActiveColor;
+        internal Borland.Vcl.Graphics.TColor FActiveColor;
         
-        internal Borland.Vcl.TColor FInActiveColor;
+        internal Borland.Vcl.Graphics.TColor FInActiveColor;
         
         internal bool FUseAsJump;
         
@@ -115,7 +122,7 @@ namespace ZALNETOR.Vcl {
             TPopupMenu Popup = this.GetPopupMenu();
             this.Click();
             object tempvar = Popup;
-            Borland.Vcl.Units.SysUtils.FreeAndNil(ref tempvar);
+            Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tempvar);
             Popup = ((TPopupMenu)(tempvar));
         }
         
@@ -127,7 +134,7 @@ namespace ZALNETOR.Vcl {
             TPopupMenu Popup = this.GetPopupMenu();
             this.CopyURL();
             object tempvar = Popup;
-            Borland.Vcl.Units.SysUtils.FreeAndNil(ref tempvar);
+            Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tempvar);
             Popup = ((TPopupMenu)(tempvar));
         }
         
@@ -1048,7 +1055,7 @@ namespace ZALNETOR.Vcl {
             // The last argument, 1, is the show command for a normal window. ShellExecute opens
             // the string with its associated program, so a path, a document or an address all work
             // here.
-            int Result = (int)(Borland.Vcl.Units.ShellAPI.ShellExecute(Borland.Vcl.Units.Forms.Application.Handle, IntPtr.Zero, ZALNETOR.Vcl.Units.ZALNETORProcs.int_Ref(URL), IntPtr.Zero, IntPtr.Zero, 1));
+            int Result = (int)(Borland.Vcl.Units.ShellAPI.ShellExecute(Borland.Vcl.Forms.Unit.Application.Handle, IntPtr.Zero, ZALNETOR.Vcl.Units.ZALNETORProcs.int_Ref(URL), IntPtr.Zero, IntPtr.Zero, 1));
             return Result;
         }
     }

@@ -5,6 +5,9 @@ using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.SysUtils;
+using Borland.Vcl.Windows;
 
 /// <summary>
 /// Formats dates as text and parses text back into dates using the short or long system date format
@@ -173,11 +176,11 @@ public class TLMDDateFormat : TLMDObject {
   /// </summary>
   public string GetFormatStr() {
     string  result = default(string );//Get short date format
-    result = Borland.Vcl.Units.SysUtils.ShortDateFormat;
+    result = Borland.Vcl.SysUtils.Unit.ShortDateFormat;
     switch (this.FFormat) {
     //Long date format
     case TLMDDateFormats.dfLongSystem:
-      result = Borland.Vcl.Units.SysUtils.LongDateFormat;
+      result = Borland.Vcl.SysUtils.Unit.LongDateFormat;
       break;
     //User defined format
     case TLMDDateFormats.dfCustom:
@@ -195,7 +198,7 @@ public class TLMDDateFormat : TLMDObject {
   //  - Parameters:
   //      - DateTime: date to convert
   //==================================================================================================
-  public string DateToStr(Borland.Delphi.TDateTime date) {
+  public string DateToStr(Borland.Delphi.System.TDateTime date) {
     // Letters other than D, M and Y are copied through unchanged, and runs of one letter pick the
     // field style, for example "DD.MM.YYYY" gives "05.03.2024".
     string  result = default(string );//Result string
@@ -205,10 +208,10 @@ public class TLMDDateFormat : TLMDObject {
     string fs = default(string);//Format string
     string s = default(string);//Pattern string
     //Extract year, month and day from the DateTime value
-    fs = Borland.Vcl.Units.SysUtils.UpperCase(this.GetFormatStr());
+    fs = Borland.Vcl.SysUtils.Unit.UpperCase(this.GetFormatStr());
     //Set result to empty string
     result = "";
-    Borland.Vcl.Units.SysUtils.DecodeDate(date, ref Y, ref M, ref D);
+    Borland.Vcl.SysUtils.Unit.DecodeDate(date, ref Y, ref M, ref D);
     //Loop until the format string is empty
     while (!string.IsNullOrEmpty(fs)) {
       //If the first character in the format string is not D, Y or M then
@@ -235,23 +238,23 @@ public class TLMDDateFormat : TLMDObject {
         switch (s == null ? 0 : s.Length) {
         //Day format is only a number from 1 to 31
         case 1:
-          result = result + Borland.Vcl.Units.SysUtils.IntToStr(D);
+          result = result + Borland.Vcl.SysUtils.Unit.IntToStr(D);
           break;
         //Day format is a 2 digit number from 01 to 31
         case 2:
-          if ((Borland.Vcl.Units.SysUtils.IntToStr(D) == null ? 0 : Borland.Vcl.Units.SysUtils.IntToStr(D).Length) == 1)
-            result = result + "0" + Borland.Vcl.Units.SysUtils.IntToStr(D);
+          if ((Borland.Vcl.SysUtils.Unit.IntToStr(D) == null ? 0 : Borland.Vcl.SysUtils.Unit.IntToStr(D).Length) == 1)
+            result = result + "0" + Borland.Vcl.SysUtils.Unit.IntToStr(D);
           else
-            result = result + Borland.Vcl.Units.SysUtils.IntToStr(D);
+            result = result + Borland.Vcl.SysUtils.Unit.IntToStr(D);
           break;
         //Day format is a 3 character string with the weekday abbreviation Mon, Tue, Wed etc.
         case 3:
           // DayOfWeek counts from 1, so one is subtracted to index the day name table from 0.
-          result = result + Borland.Vcl.Units.SysUtils.ShortDayNames[Borland.Vcl.Units.SysUtils.DayOfWeek(date) - 1];
+          result = result + Borland.Vcl.SysUtils.Unit.ShortDayNames[Borland.Vcl.SysUtils.Unit.DayOfWeek(date) - 1];
           break;
         //Day format is a string with the full weekday name Monday, Tuesday, Wednesday etc.
         case 4:
-          result = result + Borland.Vcl.Units.SysUtils.LongDayNames[Borland.Vcl.Units.SysUtils.DayOfWeek(date) - 1];
+          result = result + Borland.Vcl.SysUtils.Unit.LongDayNames[Borland.Vcl.SysUtils.Unit.DayOfWeek(date) - 1];
           break;
         }
         break;
@@ -261,23 +264,23 @@ public class TLMDDateFormat : TLMDObject {
         switch (s == null ? 0 : s.Length) {
         //Month format is only a number from 1 to 12
         case 1:
-          result = result + Borland.Vcl.Units.SysUtils.IntToStr(M);
+          result = result + Borland.Vcl.SysUtils.Unit.IntToStr(M);
           break;
         //Month format is a 2 digit number from 01 to 12
         case 2:
-          if ((Borland.Vcl.Units.SysUtils.IntToStr(M) == null ? 0 : Borland.Vcl.Units.SysUtils.IntToStr(M).Length) == 1)
-            result = result + "0" + Borland.Vcl.Units.SysUtils.IntToStr(M);
+          if ((Borland.Vcl.SysUtils.Unit.IntToStr(M) == null ? 0 : Borland.Vcl.SysUtils.Unit.IntToStr(M).Length) == 1)
+            result = result + "0" + Borland.Vcl.SysUtils.Unit.IntToStr(M);
           else
-            result = result + Borland.Vcl.Units.SysUtils.IntToStr(M);
+            result = result + Borland.Vcl.SysUtils.Unit.IntToStr(M);
           break;
         //Month format is a 3 character string with the month abbreviation Jan, Feb, Mar etc.
         case 3:
           // Months count from 1, so one is subtracted to index the name table.
-          result = result + Borland.Vcl.Units.SysUtils.ShortMonthNames[M - 1];
+          result = result + Borland.Vcl.SysUtils.Unit.ShortMonthNames[M - 1];
           break;
         //Month format is a string with the full month name January, February, March etc.
         case 4:
-          result = result + Borland.Vcl.Units.SysUtils.LongMonthNames[M - 1];
+          result = result + Borland.Vcl.SysUtils.Unit.LongMonthNames[M - 1];
           break;
         }
         break;
@@ -286,20 +289,20 @@ public class TLMDDateFormat : TLMDObject {
         switch (s == null ? 0 : s.Length) {
         //Year format is the full year number
         case 1:
-          result = result + Borland.Vcl.Units.SysUtils.IntToStr(Y);
+          result = result + Borland.Vcl.SysUtils.Unit.IntToStr(Y);
           break;
 
         //Year format is a 2 digit number. If Year is below 10 one additional 0 is added
         case 2:
           // For two-digit years only the last two digits are used, so 2005 gives "05".
-          if ((Borland.Vcl.Units.SysUtils.IntToStr(Y % 100) == null ? 0 : Borland.Vcl.Units.SysUtils.IntToStr(Y % 100).Length) == 1)
-            result = result + "0" + Borland.Vcl.Units.SysUtils.IntToStr(Y % 100);
+          if ((Borland.Vcl.SysUtils.Unit.IntToStr(Y % 100) == null ? 0 : Borland.Vcl.SysUtils.Unit.IntToStr(Y % 100).Length) == 1)
+            result = result + "0" + Borland.Vcl.SysUtils.Unit.IntToStr(Y % 100);
           else
-            result = result + Borland.Vcl.Units.SysUtils.IntToStr(Y % 100);
+            result = result + Borland.Vcl.SysUtils.Unit.IntToStr(Y % 100);
           break;
         //Year format is a 4 digits number from 0000 to 9999
         case 4:
-          result = result + Borland.Vcl.Units.SysUtils.IntToStr(Y);
+          result = result + Borland.Vcl.SysUtils.Unit.IntToStr(Y);
           break;
         }
         break;
@@ -327,7 +330,7 @@ public class TLMDDateFormat : TLMDObject {
     Y = 1900;
     M = 1;
     D = 1;
-    fmt = Borland.Vcl.Units.SysUtils.UpperCase(this.GetFormatStr());
+    fmt = Borland.Vcl.SysUtils.Unit.UpperCase(this.GetFormatStr());
     i = 1;
     // The loop stops before the last format character, and fmt is indexed from 1 as i minus one.
     while (i < (fmt == null ? 0 : fmt.Length))
@@ -357,7 +360,7 @@ public class TLMDDateFormat : TLMDObject {
         fs = fs + fmt[len - 1];
         len = len + 1;
       }
-      fs = Borland.Vcl.Units.SysUtils.UpperCase(fs);
+      fs = Borland.Vcl.SysUtils.Unit.UpperCase(fs);
       // Day names are skipped and not stored, because the day is taken from the day number.
       if (fs != "DDDD" && fs != "DDD") {
         //Read a number or a month name
@@ -427,9 +430,9 @@ public class TLMDDateFormat : TLMDObject {
   //==================================================================================================
   //  TLMDDateFormat.StrToDate
   //==================================================================================================
-  public Borland.Delphi.TDateTime  StrToDate(string str) {
+  public Borland.Delphi.System.TDateTime  StrToDate(string str) {
     // Returns 0 when the parsed parts do not form a valid date.
-    Borland.Delphi.TDateTime  result = default(Borland.Delphi.TDateTime );//Result
+    Borland.Delphi.System.TDateTime  result = default(Borland.Delphi.System.TDateTime );//Result
     {
       ushort  Y = default(ushort);//Year
       ushort  M = default(ushort);//Month
@@ -442,12 +445,12 @@ public class TLMDDateFormat : TLMDObject {
       // A February day past the month end is clamped to 28, or to 29 in a leap year, before
       // encoding; other months are not clamped.
       maxD = 28;
-      if (Borland.Vcl.Units.SysUtils.IsLeapYear(Y))
+      if (Borland.Vcl.SysUtils.Unit.IsLeapYear(Y))
         ++maxD;
     //Check the date
       if ((M == 2) && (D > maxD))
         D = maxD;
-      result = Borland.Vcl.Units.SysUtils.EncodeDate(Y, M, D);}
+      result = Borland.Vcl.SysUtils.Unit.EncodeDate(Y, M, D);}
     catch (Exception) {
       //This happens if the date is invalid
       result = 0;
@@ -501,21 +504,21 @@ public class TLMDDateFormat : TLMDObject {
             case 2:
               //Add day (between 01 and 31)
               if (D < 10)
-                result = result + PadToLength("0" + Borland.Vcl.Units.SysUtils.IntToStr(D), 2);
+                result = result + PadToLength("0" + Borland.Vcl.SysUtils.Unit.IntToStr(D), 2);
               else
-                result = result + PadToLength(Borland.Vcl.Units.SysUtils.IntToStr(D), 2);
+                result = result + PadToLength(Borland.Vcl.SysUtils.Unit.IntToStr(D), 2);
               break;
             //Add long day name (between Monday and Sunday)
             case 4:
               // EncodeDate throws if Y, M and D do not form a valid date.
-              result = result + PadToLength(Borland.Vcl.Units.SysUtils.LongDayNames[Borland.Vcl.Units.SysUtils.DayOfWeek(Borland.Vcl.Units.SysUtils.EncodeDate(Y, M, D)) - 1], longD);
+              result = result + PadToLength(Borland.Vcl.SysUtils.Unit.LongDayNames[Borland.Vcl.SysUtils.Unit.DayOfWeek(Borland.Vcl.SysUtils.Unit.EncodeDate(Y, M, D)) - 1], longD);
               break;
             //Add short day name (between Mon and Sun)
             case 3:
-              result = result + PadToLength(Borland.Vcl.Units.SysUtils.ShortDayNames[Borland.Vcl.Units.SysUtils.DayOfWeek(Borland.Vcl.Units.SysUtils.EncodeDate(Y, M, D)) - 1], shortD);
+              result = result + PadToLength(Borland.Vcl.SysUtils.Unit.ShortDayNames[Borland.Vcl.SysUtils.Unit.DayOfWeek(Borland.Vcl.SysUtils.Unit.EncodeDate(Y, M, D)) - 1], shortD);
               break;
             default:
-              result = result + PadToLength(Borland.Vcl.Units.SysUtils.IntToStr(D), 2);
+              result = result + PadToLength(Borland.Vcl.SysUtils.Unit.IntToStr(D), 2);
               break;
           }
           break;
@@ -524,20 +527,20 @@ public class TLMDDateFormat : TLMDObject {
             case 2:
               //Add month (between 01 and 12)
               if (M < 10)
-                result = result + PadToLength("0" + Borland.Vcl.Units.SysUtils.IntToStr(M), 2);
+                result = result + PadToLength("0" + Borland.Vcl.SysUtils.Unit.IntToStr(M), 2);
               else
-                result = result + PadToLength(Borland.Vcl.Units.SysUtils.IntToStr(M), 2);
+                result = result + PadToLength(Borland.Vcl.SysUtils.Unit.IntToStr(M), 2);
               break;
             //Add long month name (between January and December)
             case 4:
-              result = result + PadToLength(Borland.Vcl.Units.SysUtils.LongMonthNames[M - 1], longM);
+              result = result + PadToLength(Borland.Vcl.SysUtils.Unit.LongMonthNames[M - 1], longM);
               break;
             //Add short month name (between Jan and Dec)
             case 3:
-              result = result + PadToLength(Borland.Vcl.Units.SysUtils.ShortMonthNames[M - 1], shortM);
+              result = result + PadToLength(Borland.Vcl.SysUtils.Unit.ShortMonthNames[M - 1], shortM);
               break;
             default:
-              result = result + PadToLength(Borland.Vcl.Units.SysUtils.IntToStr(M), 2);
+              result = result + PadToLength(Borland.Vcl.SysUtils.Unit.IntToStr(M), 2);
               break;
           }
           break;
@@ -547,13 +550,13 @@ public class TLMDDateFormat : TLMDObject {
           if (pat_type == 2)
             {
             //Add two digits of the year
-            if ((Borland.Vcl.Units.SysUtils.IntToStr(Y % 100) == null ? 0 : Borland.Vcl.Units.SysUtils.IntToStr(Y % 100).Length) < 2)
-              result = result + "0" + Borland.Vcl.Units.SysUtils.IntToStr(Y % 100);
+            if ((Borland.Vcl.SysUtils.Unit.IntToStr(Y % 100) == null ? 0 : Borland.Vcl.SysUtils.Unit.IntToStr(Y % 100).Length) < 2)
+              result = result + "0" + Borland.Vcl.SysUtils.Unit.IntToStr(Y % 100);
             else
-              result = result + Borland.Vcl.Units.SysUtils.IntToStr(Y % 100);
+              result = result + Borland.Vcl.SysUtils.Unit.IntToStr(Y % 100);
             }
           else//Add 4 digits year
-            result = result + Borland.Vcl.Units.SysUtils.IntToStr(Y);
+            result = result + Borland.Vcl.SysUtils.Unit.IntToStr(Y);
           break;
         }
         break;
@@ -570,13 +573,13 @@ public class TLMDDateFormat : TLMDObject {
   //==================================================================================================
   //  TLMDDateFormat.GetDTEditString
   //==================================================================================================
-  public string GetDTEditString(Borland.Delphi.TDateTime  dt) {
+  public string GetDTEditString(Borland.Delphi.System.TDateTime  dt) {
     string  result = default(string );
     ushort  Y = default(ushort);
     ushort  M = default(ushort);
     ushort  D = default(ushort);
     // Splits the date and formats it with GetEditString.
-    Borland.Vcl.Units.SysUtils.DecodeDate(dt, ref Y, ref M, ref D);
+    Borland.Vcl.SysUtils.Unit.DecodeDate(dt, ref Y, ref M, ref D);
     result = this.GetEditString(Y, M, D);
     return result;
   }
@@ -588,10 +591,10 @@ public class TLMDDateFormat : TLMDObject {
     // Longest long month name, used as the field width when padding.
     int  result = default(int);
     int  i = default(int);
-    result = Borland.Vcl.Units.SysUtils.LongMonthNames[0] == null ? 0 : Borland.Vcl.Units.SysUtils.LongMonthNames[0].Length;
+    result = Borland.Vcl.SysUtils.Unit.LongMonthNames[0] == null ? 0 : Borland.Vcl.SysUtils.Unit.LongMonthNames[0].Length;
     for (i = 2; i <= 12; ++i)
-      if (result < (Borland.Vcl.Units.SysUtils.LongMonthNames[(i) - 1] == null ? 0 : Borland.Vcl.Units.SysUtils.LongMonthNames[(i) - 1].Length))
-        result = Borland.Vcl.Units.SysUtils.LongMonthNames[(i) - 1].Length;
+      if (result < (Borland.Vcl.SysUtils.Unit.LongMonthNames[(i) - 1] == null ? 0 : Borland.Vcl.SysUtils.Unit.LongMonthNames[(i) - 1].Length))
+        result = Borland.Vcl.SysUtils.Unit.LongMonthNames[(i) - 1].Length;
     return result;
   }
 
@@ -601,10 +604,10 @@ public class TLMDDateFormat : TLMDObject {
   public int  GetShortMonthExtend() {
     int  result = default(int);
     int  i = default(int);
-    result = Borland.Vcl.Units.SysUtils.ShortMonthNames[0] == null ? 0 : Borland.Vcl.Units.SysUtils.ShortMonthNames[0].Length;
+    result = Borland.Vcl.SysUtils.Unit.ShortMonthNames[0] == null ? 0 : Borland.Vcl.SysUtils.Unit.ShortMonthNames[0].Length;
     for (i = 2; i <= 12; ++i)
-      if (result < (Borland.Vcl.Units.SysUtils.ShortMonthNames[(i) - 1] == null ? 0 : Borland.Vcl.Units.SysUtils.ShortMonthNames[(i) - 1].Length))
-        result = Borland.Vcl.Units.SysUtils.ShortMonthNames[(i) - 1].Length;
+      if (result < (Borland.Vcl.SysUtils.Unit.ShortMonthNames[(i) - 1] == null ? 0 : Borland.Vcl.SysUtils.Unit.ShortMonthNames[(i) - 1].Length))
+        result = Borland.Vcl.SysUtils.Unit.ShortMonthNames[(i) - 1].Length;
     return result;
   }
 
@@ -614,10 +617,10 @@ public class TLMDDateFormat : TLMDObject {
   public int  GetLongDayExtend() {
     int  result = default(int);
     int  i = default(int);
-    result = Borland.Vcl.Units.SysUtils.LongDayNames[0] == null ? 0 : Borland.Vcl.Units.SysUtils.LongDayNames[0].Length;
+    result = Borland.Vcl.SysUtils.Unit.LongDayNames[0] == null ? 0 : Borland.Vcl.SysUtils.Unit.LongDayNames[0].Length;
     for (i = 2; i <= 7; ++i)
-      if (result < (Borland.Vcl.Units.SysUtils.LongDayNames[(i) - 1] == null ? 0 : Borland.Vcl.Units.SysUtils.LongDayNames[(i) - 1].Length))
-        result = Borland.Vcl.Units.SysUtils.LongDayNames[(i) - 1].Length;
+      if (result < (Borland.Vcl.SysUtils.Unit.LongDayNames[(i) - 1] == null ? 0 : Borland.Vcl.SysUtils.Unit.LongDayNames[(i) - 1].Length))
+        result = Borland.Vcl.SysUtils.Unit.LongDayNames[(i) - 1].Length;
     return result;
   }
 
@@ -627,10 +630,10 @@ public class TLMDDateFormat : TLMDObject {
   public int  GetShortDayExtend() {
     int  result = default(int);
     int  i = default(int);
-    result = Borland.Vcl.Units.SysUtils.ShortDayNames[0] == null ? 0 : Borland.Vcl.Units.SysUtils.ShortDayNames[0].Length;
+    result = Borland.Vcl.SysUtils.Unit.ShortDayNames[0] == null ? 0 : Borland.Vcl.SysUtils.Unit.ShortDayNames[0].Length;
     for (i = 2; i <= 7; ++i)
-      if (result < (Borland.Vcl.Units.SysUtils.ShortDayNames[(i) - 1] == null ? 0 : Borland.Vcl.Units.SysUtils.ShortDayNames[(i) - 1].Length))
-        result = Borland.Vcl.Units.SysUtils.ShortDayNames[(i) - 1].Length;
+      if (result < (Borland.Vcl.SysUtils.Unit.ShortDayNames[(i) - 1] == null ? 0 : Borland.Vcl.SysUtils.Unit.ShortDayNames[(i) - 1].Length))
+        result = Borland.Vcl.SysUtils.Unit.ShortDayNames[(i) - 1].Length;
     return result;
   }
 
@@ -819,11 +822,11 @@ public class TLMDDateFormat : TLMDObject {
             break;
 
           case 3:
-            ConsumeName(ref pat_end, ref text, Borland.Vcl.Units.SysUtils.ShortDayNames);
+            ConsumeName(ref pat_end, ref text, Borland.Vcl.SysUtils.Unit.ShortDayNames);
             break;
 
           case 4:
-            ConsumeName(ref pat_end, ref text, Borland.Vcl.Units.SysUtils.LongDayNames);
+            ConsumeName(ref pat_end, ref text, Borland.Vcl.SysUtils.Unit.LongDayNames);
             break;
         }
         break;
@@ -843,11 +846,11 @@ public class TLMDDateFormat : TLMDObject {
             break;
 
           case 3:
-            ConsumeName(ref pat_end, ref text, Borland.Vcl.Units.SysUtils.ShortMonthNames);
+            ConsumeName(ref pat_end, ref text, Borland.Vcl.SysUtils.Unit.ShortMonthNames);
             break;
 
           case 4:
-            ConsumeName(ref pat_end, ref text, Borland.Vcl.Units.SysUtils.LongMonthNames);
+            ConsumeName(ref pat_end, ref text, Borland.Vcl.SysUtils.Unit.LongMonthNames);
             break;
         }
         // Month types are offset by 10 and year types by 20, so the three field kinds never share
@@ -891,7 +894,7 @@ public class TLMDDateFormat : TLMDObject {
     ushort result;
     // -1 selects the system TwoDigitYearCenturyWindow, and any other value is cast to ushort.
     if (this.YearDelta == -1)
-      result = Borland.Vcl.Units.SysUtils.TwoDigitYearCenturyWindow;
+      result = Borland.Vcl.SysUtils.Unit.TwoDigitYearCenturyWindow;
     else
       result = (ushort)this.FYearDelta;
     return result;
@@ -912,7 +915,7 @@ public class TLMDDateFormat : TLMDObject {
     string  Result = default(string );
     // "/" in a custom format stands for the system date separator, so "dd/mm/yyyy" follows the
     // locale.
-    Result = Borland.Vcl.Units.SysUtils.StringReplace(Self.FFormatStr, "/", Borland.Vcl.Units.SysUtils.DateSeparator, TReplaceFlags.rfReplaceAll);
+    Result = Borland.Vcl.SysUtils.Unit.StringReplace(Self.FFormatStr, "/", Borland.Vcl.SysUtils.Unit.DateSeparator, TReplaceFlags.rfReplaceAll);
     return Result;
   }
   private static int ReadNumber(ref string str, string pattern) {
@@ -968,12 +971,12 @@ public class TLMDDateFormat : TLMDObject {
     {
       ++Result;
       if (Result == 13 || (shortNames
-        && Borland.Vcl.Units.SysUtils.UpperCase(Borland.Vcl.Units.SysUtils.ShortMonthNames[Result - 1]) == Borland.Vcl.Units.SysUtils.UpperCase(s)))
+        && Borland.Vcl.SysUtils.Unit.UpperCase(Borland.Vcl.SysUtils.Unit.ShortMonthNames[Result - 1]) == Borland.Vcl.SysUtils.Unit.UpperCase(s)))
         break;
     }
     while (
         shortNames
-     || Borland.Vcl.Units.SysUtils.UpperCase(Borland.Vcl.Units.SysUtils.LongMonthNames[Result - 1]) != Borland.Vcl.Units.SysUtils.UpperCase(s));
+     || Borland.Vcl.SysUtils.Unit.UpperCase(Borland.Vcl.SysUtils.Unit.LongMonthNames[Result - 1]) != Borland.Vcl.SysUtils.Unit.UpperCase(s));
     if (Result == 13)
       Result = 0;
     return Result;
@@ -989,12 +992,12 @@ public class TLMDDateFormat : TLMDObject {
     do
     {
       ++i;
-      if (i == 8 || (l && Borland.Vcl.Units.SysUtils.UpperCase(Borland.Vcl.Units.SysUtils.ShortDayNames[i - 1]) == Borland.Vcl.Units.SysUtils.UpperCase(s)))
+      if (i == 8 || (l && Borland.Vcl.SysUtils.Unit.UpperCase(Borland.Vcl.SysUtils.Unit.ShortDayNames[i - 1]) == Borland.Vcl.SysUtils.Unit.UpperCase(s)))
         break;
     }
     while (
         l
-     || Borland.Vcl.Units.SysUtils.UpperCase(Borland.Vcl.Units.SysUtils.LongDayNames[i - 1]) != Borland.Vcl.Units.SysUtils.UpperCase(s));
+     || Borland.Vcl.SysUtils.Unit.UpperCase(Borland.Vcl.SysUtils.Unit.LongDayNames[i - 1]) != Borland.Vcl.SysUtils.Unit.UpperCase(s));
     Result = true;
     if (i == 8)
       Result = false;
@@ -1026,7 +1029,7 @@ public class TLMDDateFormat : TLMDObject {
     int  n = 0;
     // The first name in table order that starts the text is consumed; if none matches, nothing
     // moves.
-    while ((n <= ((names == null ? 0 : names.Length)) - 1 && Borland.Delphi.Units.System.Pos(names[n], text) != 1))
+    while ((n <= ((names == null ? 0 : names.Length)) - 1 && Borland.Delphi.System.Unit.Pos(names[n], text) != 1))
       n = n + 1;
     if (n <= ((names == null ? 0 : names.Length)) - 1)
       Consume(ref pat_end, ref text, 1, names[n] == null ? 0 : names[n].Length);

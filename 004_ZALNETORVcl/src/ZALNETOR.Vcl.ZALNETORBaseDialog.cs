@@ -3,9 +3,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Security.Permissions;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Types;
 using ZALNETOR.Vcl.Units;
 using Borland.Delphi.Types;
 
@@ -306,10 +312,10 @@ namespace ZALNETOR.Vcl
 			// Guarded so a second Destroy call does not free the font and hint list twice.
 			if (!this.Disposed_) {
 				object TempObj = this.FFont;
-				SysUtils.FreeAndNil(ref TempObj);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref TempObj);
 				this.FFont = TempObj as TFont;
 				TempObj = this.FHints;
-				SysUtils.FreeAndNil(ref TempObj);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref TempObj);
 				this.FHints = TempObj as TStringList;
 				base.Destroy();
 				this.Disposed_ = true;

@@ -5,9 +5,19 @@ using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.ActnList;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 
 namespace ZALNETOR.Vcl
 {
@@ -314,11 +324,11 @@ namespace ZALNETOR.Vcl
                 FTransparent = aValue;
                 if (FTransparent)
                 {
-                    base.ControlStyle &= ~Borland.Vcl.TControlStyle.csOpaque;
+                    base.ControlStyle &= ~Borland.Vcl.Controls.TControlStyle.csOpaque;
                 }
                 else
                 {
-                    base.ControlStyle |= Borland.Vcl.TControlStyle.csOpaque;
+                    base.ControlStyle |= Borland.Vcl.Controls.TControlStyle.csOpaque;
                 }
                 Invalidate();
             }
@@ -399,7 +409,7 @@ namespace ZALNETOR.Vcl
         [MessageMethod(45062)]
         public virtual void CMDialogChar(ref TWMKey Message)
         {
-            if (Forms.IsAccel(Message.CharCode, Caption) && Enabled && Visible && base.Parent != null && ((TControl)base.Parent).Enabled && base.Parent.Showing)
+            if (Borland.Vcl.Forms.Unit.IsAccel(Message.CharCode, Caption) && Enabled && Visible && base.Parent != null && ((TControl)base.Parent).Enabled && base.Parent.Showing)
             {
                 if (FDropDown != null)
                 {
@@ -488,7 +498,7 @@ namespace ZALNETOR.Vcl
         {
             if (!Transparent && CheckOptimized())
             {
-                if ((Visible || (TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0 && (base.ControlStyle & Borland.Vcl.TControlStyle.csNoDesignVisible) == 0) && base.Parent != null && base.Parent.HandleAllocated())
+                if ((Visible || (TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0 && (base.ControlStyle & Borland.Vcl.Controls.TControlStyle.csNoDesignVisible) == 0) && base.Parent != null && base.Parent.HandleAllocated())
                 {
                     Paint();
                 }
@@ -790,7 +800,7 @@ namespace ZALNETOR.Vcl
                     // FDropdownComboWidth pixels wide) opens the menu. A click in the rest of the
                     // button behaves as a normal press.
                     CalcComboRects(this, ref temp);
-                    if (Types.PtInRect(temp.bRect, Types.Point(X, Y)))
+                    if (Borland.Vcl.Types.Unit.PtInRect(temp.bRect, Borland.Vcl.Types.Unit.Point(X, Y)))
                     {
                         DropDown();
                         return;
@@ -859,7 +869,7 @@ namespace ZALNETOR.Vcl
                 }
                 if (FHideHint)
                 {
-                    Forms.Application.HideHint();
+                    Borland.Vcl.Forms.Unit.Application.HideHint();
                 }
             }
         }
@@ -1062,7 +1072,7 @@ namespace ZALNETOR.Vcl
                 // inactive, state changes are dropped, except the hover request made from
                 // CheckStateAfterMouseUp (FInternal == 1). That request becomes bsUp so the button
                 // does not stay highlighted.
-                if ((uint)(formStyle - 1) <= 1u && !Forms.Application.Active)
+                if ((uint)(formStyle - 1) <= 1u && !Borland.Vcl.Forms.Unit.Application.Active)
                 {
                     if (FInternal == 1 && NewState == TLMDButtonState.bsMouseOver)
                     {
@@ -1188,7 +1198,7 @@ namespace ZALNETOR.Vcl
         {
             FTimerID = new TLMDTimer[2];
             FHideHint = true;
-            base.ControlStyle = (base.ControlStyle | Borland.Vcl.TControlStyle.csCaptureMouse | Borland.Vcl.TControlStyle.csOpaque | Borland.Vcl.TControlStyle.csDoubleClicks) & ~Borland.Vcl.TControlStyle.csSetCaption;
+            base.ControlStyle = (base.ControlStyle | Borland.Vcl.Controls.TControlStyle.csCaptureMouse | Borland.Vcl.Controls.TControlStyle.csOpaque | Borland.Vcl.Controls.TControlStyle.csDoubleClicks) & ~Borland.Vcl.Controls.TControlStyle.csSetCaption;
             FDropdownComboWidth = 12;
             FFontFx = new TLMDFxCaption(null);
             ((TLMDObject)FFontFx).OnChange = FontChange;
@@ -1238,10 +1248,10 @@ namespace ZALNETOR.Vcl
             (FGlyph as TLMDGlyph).OnChange = null;
             ((TLMDObject)FFontFx).OnChange = null;
             object Obj = FButtonLayout;
-            SysUtils.FreeAndNil(ref Obj);
+            Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Obj);
             FButtonLayout = Obj as TLMDButtonLayout;
             object Obj2 = FFontFx;
-            SysUtils.FreeAndNil(ref Obj2);
+            Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Obj2);
             FFontFx = Obj2 as TLMDFxCaption;
             (FGlyph as TLMDGlyph).Free();
             FGlyph = null;
@@ -1279,7 +1289,7 @@ namespace ZALNETOR.Vcl
         public virtual TRect GetNeededSizeRect()
         {
             TRect tRect = default(TRect);
-            TRect rect = Types.Rect(0, 0, ((TGraphic)(FGlyph as TLMDGlyph).Glyph).Width, ((TGraphic)(FGlyph as TLMDGlyph).Glyph).Height);
+            TRect rect = Borland.Vcl.Types.Unit.Rect(0, 0, ((TGraphic)(FGlyph as TLMDGlyph).Glyph).Width, ((TGraphic)(FGlyph as TLMDGlyph).Glyph).Height);
             tRect = ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawTextAndGlyphExt(base.Canvas, GetCaption(), FontFX, tRect, (FGlyph as TLMDGlyph).Glyph.Canvas, ref rect, null, (TColor)536870911, (TLMDGlyphTextLayout)ButtonLayout, MultiLine, true, Transparent, (TLMDDrawTextStyles)512, 0).CompleteRect;
             return tRect;
         }
@@ -2141,7 +2151,7 @@ namespace ZALNETOR.Vcl
             ((TGraphic)glyph).Width = ImageList.Width;
             ((TGraphic)glyph).Height = ImageList.Height;
             glyph.Canvas.Brush.Color = (TColor)0xFF00FF;
-            glyph.Canvas.FillRect(Types.Rect(0, 0, ((TGraphic)glyph).Width, ((TGraphic)glyph).Height));
+            glyph.Canvas.FillRect(Borland.Vcl.Types.Unit.Rect(0, 0, ((TGraphic)glyph).Width, ((TGraphic)glyph).Height));
             ImageList.Draw(glyph.Canvas, 0, 0, Index, true);
         }
 
@@ -2150,7 +2160,7 @@ namespace ZALNETOR.Vcl
             a.aRect = Self.ClientRect;
             if (Self.FUsed)
             {
-                a.bRect = Types.Rect(a.aRect.Right - Self.FDropdownComboWidth, a.aRect.Top, a.aRect.Right, a.aRect.Bottom);
+                a.bRect = Borland.Vcl.Types.Unit.Rect(a.aRect.Right - Self.FDropdownComboWidth, a.aRect.Top, a.aRect.Right, a.aRect.Bottom);
                 a.aRect.Right = a.bRect.Left;
             }
         }

@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl
@@ -26,7 +28,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         ///  <para> Specifies the drop-down menu that is displayed after the button is clicked.</para>
         /// </summary>
-        public new Borland.Vcl.TPopupMenu DropDownMenu { get { return base.DropDownMenu; } set { base.DropDownMenu = value; } }
+        public new Borland.Vcl.Menus.TPopupMenu DropDownMenu { get { return base.DropDownMenu; } set { base.DropDownMenu = value; } }
         /// <summary>
         /// Reports whether DropDownMenu is written to the form stream; the decision is left to the
         /// base class.

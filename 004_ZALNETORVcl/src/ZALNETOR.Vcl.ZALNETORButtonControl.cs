@@ -5,6 +5,14 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.ActnList;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl
@@ -476,7 +484,7 @@ namespace ZALNETOR.Vcl
             if (FGlyph != null)
             {
                 Object t = FGlyph;
-                SysUtils.FreeAndNil(ref t);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref t);
                 FGlyph = t as TBitmap;
             }
             FGlyphHeight = 0;
@@ -692,12 +700,12 @@ namespace ZALNETOR.Vcl
                      // bitmap; otherwise it is filled with Color.
                      if (this.CheckOptimized())
                      {
-                         BackDrawArea(b.Canvas, Types.Rect(0, 0, Width, Height), Types.Point(0, 0), 0);
+                         BackDrawArea(b.Canvas, Borland.Vcl.Types.Unit.Rect(0, 0, Width, Height), Borland.Vcl.Types.Unit.Point(0, 0), 0);
                      }
                      else
                      {
                          b.Canvas.Brush.Color = Color;
-                         b.Canvas.FillRect(Types.Rect(0, 0, Width, Height));
+                         b.Canvas.FillRect(Borland.Vcl.Types.Unit.Rect(0, 0, Width, Height));
                      }
                      DrawItem(b.Canvas, true, flag);
                      Canvas.Draw(0, 0, b);

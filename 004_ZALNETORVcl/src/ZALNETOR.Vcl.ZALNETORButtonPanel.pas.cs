@@ -2,9 +2,15 @@ namespace ZALNETOR.Vcl
 {
     using System.Runtime.InteropServices;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using Borland.Vcl;
     using Borland.Vcl.Units;
+    using Borland.Delphi.System;
+    using Borland.Vcl.Classes;
+    using Borland.Vcl.Controls;
+    using Borland.Vcl.Graphics;
+    using Borland.Vcl.ImgList;
+    using Borland.Vcl.Menus;
+    using Borland.Vcl.Messages;
     using ZALNETOR.Vcl.Units;
 
 
@@ -12,7 +18,7 @@ namespace ZALNETOR.Vcl
     public class TLMDButtonPanel : TLMDCustomPanelFill
     {
         internal TLMDSpecialButtons FButtons;
-        internal Borland.Vcl.TPoint FBtnSize;
+        internal Borland.Vcl.Types.TPoint FBtnSize;
         internal TLMDUserButtonStyle FBtnStyle;
         internal TLMDBtnClickEvent FOnBtnClick;
         internal bool FSetBorders;
@@ -103,7 +109,7 @@ namespace ZALNETOR.Vcl
         /// Relayouts on every resize, except while the component is loading or being destroyed.
         /// Loaded does the first layout once streaming ends.
         /// </summary>
-        [MessageMethod(Messages.WM_SIZE)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_SIZE)]
         public virtual void WMSize(ref TWMSize Msg)
         {
             base.WMSIZE(ref Msg);
@@ -239,7 +245,7 @@ namespace ZALNETOR.Vcl
             FButtons.OnChange += GetBtnsChange;
             // The defaults here match the DefaultValue attributes on ButtonWidth, ButtonHeight,
             // ButtonStyle and ButtonParentCtlXP.
-            FBtnSize = Types.Point(20, 20);
+            FBtnSize = Borland.Vcl.Types.Unit.Point(20, 20);
             FBtnStyle = TLMDUserButtonStyle.ubsRoundRect;
             FSetBorders = false;
             FCustomXP = true;
@@ -257,7 +263,7 @@ namespace ZALNETOR.Vcl
                 FButtons.OnChange = null;
                 {
                     object __tmp0 = FButtons;
-                    SysUtils.FreeAndNil(ref __tmp0);
+                    Borland.Vcl.SysUtils.Unit.FreeAndNil(ref __tmp0);
                     FButtons = __tmp0 as TLMDSpecialButtons;
                 }
                 base.Destroy();
@@ -282,7 +288,7 @@ namespace ZALNETOR.Vcl
                     int j = default(int), i = default(int), k = default(int);
                     // The grid is laid out inside the client rect, shrunk on every side by the
                     // bevel extent unless the bevel mode is custom.
-                    Borland.Vcl.TRect r = ClientRect;
+                    Borland.Vcl.Types.TRect r = ClientRect;
                     if (Bevel.Mode != TLMDBevelMode.bmCustom)
                     {
                         Windows.InflateRect(ref r, -Bevel.BevelExtend, -Bevel.BevelExtend);

@@ -4,6 +4,11 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.Units;
 namespace ZALNETOR.Vcl

@@ -3,9 +3,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Types;
 using ZALNETOR.Vcl.Units;
 using Borland.Delphi.Types;
 
@@ -189,7 +193,7 @@ namespace ZALNETOR.Vcl
 					this.FHBmp = new TBitmap();
 					this.FHBmp.Height = (int) this.FHeight;
 					this.FHBmp.Width = (int) this.FWidth;
-					ZALNETORGraphUtils.ZALNETORBmpDraw(this.FHBmp.Canvas, Borland.Vcl.Units.Types.Rect(0, 0, (int) this.FWidth, (int) this.FHeight),
+					ZALNETORGraphUtils.ZALNETORBmpDraw(this.FHBmp.Canvas, Borland.Vcl.Types.Unit.Rect(0, 0, (int) this.FWidth, (int) this.FHeight),
 						this.FBitmap, (ushort) 32, (TColor) 0);
 					Windows.CreateCaret(this.FOwner.Handle, this.FHBmp.Handle, 0, 0);
 					break;
@@ -202,7 +206,7 @@ namespace ZALNETOR.Vcl
 					this.FHBmp = new TBitmap();
 					this.FHBmp.Height = (int) this.FHeight;
 					this.FHBmp.Width = (int) this.FWidth;
-					ZALNETORGraphUtils.ZALNETORBmpDraw(this.FHBmp.Canvas, Borland.Vcl.Units.Types.Rect(0, 0, (int) this.FWidth, (int) this.FHeight),
+					ZALNETORGraphUtils.ZALNETORBmpDraw(this.FHBmp.Canvas, Borland.Vcl.Types.Unit.Rect(0, 0, (int) this.FWidth, (int) this.FHeight),
 						this.FBitmap, (ushort) 16, (TColor) 0);
 					Windows.CreateCaret(this.FOwner.Handle, this.FHBmp.Handle, 0, 0);
 					break;

@@ -1,6 +1,8 @@
 using System.ComponentModel;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.ExtCtrls;
 
 namespace ZALNETOR.Vcl {
 	#region TLMDColorListBox

@@ -5,7 +5,7 @@ namespace ZALNETOR.Vcl
 	using System.Runtime.InteropServices;
 	using System.ComponentModel;
 
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomButtonGroup")]
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomButtonGroup")]
 	public abstract class TLMDCustomButtonGroup : TLMDCustomGroupBox
 	{
 		internal TLMDGlyphTextLayout FBtnAlignment;
@@ -19,22 +19,22 @@ namespace ZALNETOR.Vcl
 		internal bool FReadOnly;
 		internal TLMD3DCaption FFont3D;
 		internal TLMDGlyphTextFocusStyle FFocusStyle;
-		internal Borland.Vcl.TColor FFocusColor;
+		internal Borland.Vcl.Graphics.TColor FFocusColor;
 		internal TLMDChildBtnClick FOnChange;
-		internal Borland.Vcl.TCustomImageList FGlyphImageList;
+		internal Borland.Vcl.ImgList.TCustomImageList FGlyphImageList;
 		internal int FGlyphListIndex;
-		internal Borland.Vcl.TChangeLink FGlyphChangeLink;
+		internal Borland.Vcl.ImgList.TChangeLink FGlyphChangeLink;
 		internal bool FIgnoreItemCount;
 		internal bool FMultiLine;
 		protected internal bool FUpdating;
 		protected internal bool FGlyphTransparent;
 		protected internal bool FReading;
 		protected internal int FResult;
-		protected internal Borland.Vcl.TList FButtons;
+		protected internal Borland.Vcl.Classes.TList FButtons;
 		protected internal int FGlyphIndex;
-		protected internal Borland.Vcl.TStringList FItems;
+		protected internal Borland.Vcl.Classes.TStringList FItems;
 		protected internal byte FGlyphSize;
-		protected internal Borland.Vcl.TColor FTransparentColor;
+		protected internal Borland.Vcl.Graphics.TColor FTransparentColor;
 		protected internal TLMDChildHelpContextID FID;
 
 		protected internal abstract void SetButtonCount(int aValue);
@@ -106,11 +106,11 @@ namespace ZALNETOR.Vcl
 			}
 		}
 
-		protected internal Borland.Vcl.TColor GlyphTransparentColor
+		protected internal Borland.Vcl.Graphics.TColor GlyphTransparentColor
 		{
 			get
 			{
-				Borland.Vcl.TColor result;
+				Borland.Vcl.Graphics.TColor result;
 				result = FTransparentColor;
 				return result;
 			}
@@ -250,16 +250,16 @@ namespace ZALNETOR.Vcl
 		{
 			// Buttons are made by the group from Items, so child controls cannot be dropped into
 			// it at design time.
-			ControlStyle = ControlStyle & ~Borland.Vcl.TControlStyle.csAcceptsControls;
+			ControlStyle = ControlStyle & ~Borland.Vcl.Controls.TControlStyle.csAcceptsControls;
 			FFont3D = new TLMD3DCaption(null);
 			((TLMDObject)FFont3D).OnChange = GetIMLGlyphChange;
-			FTransparentColor = (Borland.Vcl.TColor)0x008080;
+			FTransparentColor = (Borland.Vcl.Graphics.TColor)0x008080;
 			FMultiLine = true;
 			FFocusStyle = TLMDGlyphTextFocusStyle.fsDashed;
-			FFocusColor = (Borland.Vcl.TColor)0x808080;
+			FFocusColor = (Borland.Vcl.Graphics.TColor)0x808080;
 			FUseFocusColor = false;
-			FButtons = new Borland.Vcl.TList();
-			FItems = new Borland.Vcl.TStringList();
+			FButtons = new Borland.Vcl.Classes.TList();
+			FItems = new Borland.Vcl.Classes.TStringList();
 			// -1 marks an automatic item height, which ArrangeButtons and CanAutoSize both test
 			// for.
 			FItemHeight = -1;
@@ -272,7 +272,7 @@ namespace ZALNETOR.Vcl
 			FGlyphListIndex = 0;
 			FGlyphIndex = 0;
 			FGlyphImageList = null;
-			FGlyphChangeLink = new Borland.Vcl.TChangeLink();
+			FGlyphChangeLink = new Borland.Vcl.ImgList.TChangeLink();
 			FGlyphChangeLink.OnChange = GetIMLGlyphChange;
 			FBtnAlignment = new TLMDGlyphTextLayout(null);
 			FBtnAlignment.Alignment = TLMDAlignment.Left;
@@ -293,14 +293,14 @@ namespace ZALNETOR.Vcl
 				((TLMDObject)FFont3D).OnChange = null;
 				((TLMDObject)FFont3D).Free();
 				FItems.OnChange = null;
-				((Borland.Vcl.TStrings)FItems).Free();
+				((Borland.Vcl.Classes.TStrings)FItems).Free();
 				FButtons.Free();
 				base.Destroy();
 				Disposed_ = true;
 			}
 		}
 
-		public override void GetChildren(Borland.Vcl.TGetChildProc Proc, Component Root)
+		public override void GetChildren(Borland.Vcl.Classes.TGetChildProc Proc, Component Root)
 		{
 		}
 
@@ -324,11 +324,11 @@ namespace ZALNETOR.Vcl
 		}
 
 		[Browsable(false)]
-		public Borland.Vcl.TList Buttons
+		public Borland.Vcl.Classes.TList Buttons
 		{
 			get
 			{
-				Borland.Vcl.TList result = FButtons;
+				Borland.Vcl.Classes.TList result = FButtons;
 				return result;
 			}
 		}
@@ -364,11 +364,11 @@ namespace ZALNETOR.Vcl
 		}
 
 		[Browsable(false)]
-		public Borland.Vcl.TStringList Items
+		public Borland.Vcl.Classes.TStringList Items
 		{
 			get
 			{
-				Borland.Vcl.TStringList result = FItems;
+				Borland.Vcl.Classes.TStringList result = FItems;
 				return result;
 			}
 			set
@@ -378,14 +378,14 @@ namespace ZALNETOR.Vcl
 		}
 
 		[SpecialName]
-		public Borland.Vcl.TCustomImageList get_GlyphImageList()
+		public Borland.Vcl.ImgList.TCustomImageList get_GlyphImageList()
 		{
-			Borland.Vcl.TCustomImageList result = FGlyphImageList;
+			Borland.Vcl.ImgList.TCustomImageList result = FGlyphImageList;
 			return result;
 		}
 
 		[SpecialName]
-		public void set_GlyphImageList(Borland.Vcl.TCustomImageList aValue)
+		public void set_GlyphImageList(Borland.Vcl.ImgList.TCustomImageList aValue)
 		{
 			SetGlyphImageList(aValue);
 		}
@@ -425,14 +425,14 @@ namespace ZALNETOR.Vcl
 		}
 
 		[SpecialName]
-		public Borland.Vcl.TFont get_Font()
+		public Borland.Vcl.Graphics.TFont get_Font()
 		{
-			Borland.Vcl.TFont result = base.Font;
+			Borland.Vcl.Graphics.TFont result = base.Font;
 			return result;
 		}
 
 		[SpecialName]
-		public void set_Font(Borland.Vcl.TFont Value)
+		public void set_Font(Borland.Vcl.Graphics.TFont Value)
 		{
 			base.Font = Value;
 		}
@@ -458,7 +458,7 @@ namespace ZALNETOR.Vcl
 		}
 
 		[SpecialName]
-		[return: Borland.Vcl.TCaption]
+		[return: Borland.Vcl.Controls.TCaption]
 		public string get_Caption()
 		{
 			string result = base.Caption;
@@ -466,7 +466,7 @@ namespace ZALNETOR.Vcl
 		}
 
 		[SpecialName]
-		public void set_Caption([In][Borland.Vcl.TCaption] string Value)
+		public void set_Caption([In][Borland.Vcl.Controls.TCaption] string Value)
 		{
 			base.Caption = Value;
 		}
@@ -478,11 +478,11 @@ namespace ZALNETOR.Vcl
 		}
 
 		[Browsable(false)]
-		public Borland.Vcl.TFont CaptionFont
+		public Borland.Vcl.Graphics.TFont CaptionFont
 		{
 			get
 			{
-				Borland.Vcl.TFont result = base.CaptionFont;
+				Borland.Vcl.Graphics.TFont result = base.CaptionFont;
 				return result;
 			}
 			set
@@ -534,14 +534,14 @@ namespace ZALNETOR.Vcl
 		}
 
 		[SpecialName]
-		public Borland.Vcl.TCustomImageList get_ImageList()
+		public Borland.Vcl.ImgList.TCustomImageList get_ImageList()
 		{
-			Borland.Vcl.TCustomImageList result = base.ImageList;
+			Borland.Vcl.ImgList.TCustomImageList result = base.ImageList;
 			return result;
 		}
 
 		[SpecialName]
-		public void set_ImageList(Borland.Vcl.TCustomImageList aValue)
+		public void set_ImageList(Borland.Vcl.ImgList.TCustomImageList aValue)
 		{
 			base.ImageList = aValue;
 		}
@@ -611,11 +611,11 @@ namespace ZALNETOR.Vcl
 		}
 
 		[Browsable(false)]
-		public Borland.Vcl.TColor FocusColor
+		public Borland.Vcl.Graphics.TColor FocusColor
 		{
 			get
 			{
-				Borland.Vcl.TColor result;
+				Borland.Vcl.Graphics.TColor result;
 				result = FFocusColor;
 				return result;
 			}
@@ -635,7 +635,7 @@ namespace ZALNETOR.Vcl
 			}
 		}
 
-		internal void  SetGlyphImageList(Borland.Vcl.TCustomImageList aValue)
+		internal void  SetGlyphImageList(Borland.Vcl.ImgList.TCustomImageList aValue)
 		{
 			// Unregisters from the old list before switching, so its changes no longer reach this
 			// control. FreeNotification lets Notification clear the reference when the list is
@@ -677,12 +677,12 @@ namespace ZALNETOR.Vcl
 				GetIMLGlyphChange(null);
 		}
 
-		internal void  ReadGIdent(Borland.Vcl.TReader Reader)
+		internal void  ReadGIdent(Borland.Vcl.Classes.TReader Reader)
 		{
 			SetGlyphImageList(ZALNETOR.Vcl.Units.ZALNETORCont.ZALNETORReadGlobalIdent(Reader));
 		}
 
-		internal void  WriteGIdent(Borland.Vcl.TWriter Writer)
+		internal void  WriteGIdent(Borland.Vcl.Classes.TWriter Writer)
 		{
 			ZALNETOR.Vcl.Units.ZALNETORCont.ZALNETORWriteGlobalIdent(Writer, FGlyphImageList);
 		}
@@ -697,7 +697,7 @@ namespace ZALNETOR.Vcl
 		{
 			// Lists owned by the global container are written through the GlyphInternal property
 			// instead of as a normal reference.
-			bool result = FGlyphImageList != null && !System.Object.Equals(Borland.Vcl.TComponentHelper.get_Owner(FGlyphImageList), ZALNETOR.Vcl.Units.ZALNETORCont.ZALNETORContainer);
+			bool result = FGlyphImageList != null && !System.Object.Equals(Borland.Vcl.Classes.TComponentHelper.get_Owner(FGlyphImageList), ZALNETOR.Vcl.Units.ZALNETORCont.ZALNETORContainer);
 			return result;
 		}
 
@@ -760,11 +760,11 @@ namespace ZALNETOR.Vcl
 				// time this throws.
 				if (this is TLMDCustomCheckGroup && !FIgnoreItemCount && FItems.Count > 31)
 				{
-					throw Borland.Vcl.ExceptionHelper.CreateFmt(typeof(System.Exception), Borland.Vcl.Units.RTLConsts.SListCountError, new System.Object[]{FItems.Count});
+					throw Borland.Vcl.SysUtils.ExceptionHelper.CreateFmt(typeof(System.Exception), Borland.Vcl.RTLConsts.Unit.SListCountError, new System.Object[]{FItems.Count});
 				}
 				// While loading, buttons are built once in Loaded instead of once for each item
 				// change.
-				if ((Borland.Vcl.TComponentHelper.get_ComponentState(this) & Borland.Vcl.TComponentState.csLoading) == 0)
+				if ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & Borland.Vcl.Classes.TComponentState.csLoading) == 0)
 					UpdateButtons();
 			}
 		}
@@ -786,7 +786,7 @@ namespace ZALNETOR.Vcl
 			}
 		}
 
-		internal void  SetItems(Borland.Vcl.TStringList aValue)
+		internal void  SetItems(Borland.Vcl.Classes.TStringList aValue)
 		{
 			FItems.Assign(aValue);
 		}
@@ -837,12 +837,12 @@ namespace ZALNETOR.Vcl
 			}
 		}
 
-		internal void  SetFocusColor(Borland.Vcl.TColor aValue)
+		internal void  SetFocusColor(Borland.Vcl.Graphics.TColor aValue)
 		{
 			if (aValue != FFocusColor)
 			{
 				FFocusColor = aValue;
-				if ((Borland.Vcl.TComponentHelper.get_ComponentState(this) & Borland.Vcl.TComponentState.csDesigning) == 0)
+				if ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & Borland.Vcl.Classes.TComponentState.csDesigning) == 0)
 					GetIMLGlyphChange(null);
 			}
 		}
@@ -852,7 +852,7 @@ namespace ZALNETOR.Vcl
 			if (aValue != FUseFocusColor)
 			{
 				FUseFocusColor = aValue;
-				if ((Borland.Vcl.TComponentHelper.get_ComponentState(this) & Borland.Vcl.TComponentState.csDesigning) == 0)
+				if ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & Borland.Vcl.Classes.TComponentState.csDesigning) == 0)
 					GetIMLGlyphChange(null);
 			}
 		}
@@ -867,7 +867,7 @@ namespace ZALNETOR.Vcl
 				FGlyphFlat = aValue;
 				// Per-button flatness is set only when IMLEmpty() holds and the control is not
 				// loading.
-				if ((Borland.Vcl.TComponentHelper.get_ComponentState(this) & Borland.Vcl.TComponentState.csLoading) == 0 && IMLEmpty())
+				if ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & Borland.Vcl.Classes.TComponentState.csLoading) == 0 && IMLEmpty())
 				{
 					for (idx=0; idx <= FButtons.Count-1; idx++)
 					{
@@ -899,7 +899,7 @@ namespace ZALNETOR.Vcl
 			if (aValue != FGlyphSize)
 			{
 				FGlyphSize = aValue;
-				if ((Borland.Vcl.TComponentHelper.get_ComponentState(this) & Borland.Vcl.TComponentState.csLoading) == 0 && IMLEmpty())
+				if ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & Borland.Vcl.Classes.TComponentState.csLoading) == 0 && IMLEmpty())
 				{
 					for (i=0; i<=FButtons.Count-1; i++)
 					{
@@ -917,7 +917,7 @@ namespace ZALNETOR.Vcl
 			if (aValue != FFlatGlyphs)
 			{
 				FFlatGlyphs = aValue;
-				if ((Borland.Vcl.TComponentHelper.get_ComponentState(this) & Borland.Vcl.TComponentState.csLoading) == 0)
+				if ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & Borland.Vcl.Classes.TComponentState.csLoading) == 0)
 				{
 					for (i=0; i<=FButtons.Count-1; i++)
 					{
@@ -963,7 +963,7 @@ namespace ZALNETOR.Vcl
 			if (aValue != FFocusStyle)
 			{
 				FFocusStyle = aValue;
-				if ((Borland.Vcl.TComponentHelper.get_ComponentState(this) & Borland.Vcl.TComponentState.csDesigning) == 0)
+				if ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & Borland.Vcl.Classes.TComponentState.csDesigning) == 0)
 					GetIMLGlyphChange(null);
 			}
 		}
@@ -973,7 +973,7 @@ namespace ZALNETOR.Vcl
 			FFont3D.Assign(aValue);
 		}
 
-		internal void  SetTransparentColor(Borland.Vcl.TColor aValue)
+		internal void  SetTransparentColor(Borland.Vcl.Graphics.TColor aValue)
 		{
 			if (aValue != FTransparentColor)
 			{
@@ -982,7 +982,7 @@ namespace ZALNETOR.Vcl
 			}
 		}
 
-		[Borland.Delphi.MessageMethod(45068)]public virtual void CMEnabledChanged(ref Borland.Vcl.TMessage Message)
+		[Borland.Delphi.System.MessageMethod(45068)]public virtual void CMEnabledChanged(ref Borland.Vcl.Messages.TMessage Message)
 		{
 			int i;
 
@@ -993,13 +993,13 @@ namespace ZALNETOR.Vcl
 			}
 		}
 
-		[Borland.Delphi.MessageMethod(45070)]public virtual void CMFontChanged(ref Borland.Vcl.TMessage Message)
+		[Borland.Delphi.System.MessageMethod(45070)]public virtual void CMFontChanged(ref Borland.Vcl.Messages.TMessage Message)
 		{
 			base.CMFontChanged(ref Message);
 			ArrangeButtons();
 		}
 
-		[Borland.Delphi.MessageMethod(0x0005)]public virtual void WMSize(ref Borland.Vcl.TWMSize Message)
+		[Borland.Delphi.System.MessageMethod(0x0005)]public virtual void WMSize(ref Borland.Vcl.Messages.TWMSize Message)
 		{
 			base.WMSIZE(ref Message);
 			ArrangeButtons();
@@ -1013,15 +1013,15 @@ namespace ZALNETOR.Vcl
 			UpdateButtons();
 			// Every owned component is cast to TLMDButtonControl, so the group must own nothing
 			// else.
-			for (i=0; i<=Borland.Vcl.TComponentHelper.get_ComponentCount(this)-1; i++)
+			for (i=0; i<=Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(this)-1; i++)
 			{
-				((TLMDButtonControl) (Borland.Vcl.TComponentHelper.get_Components(this, i))).Invalidate();
+				((TLMDButtonControl) (Borland.Vcl.Classes.TComponentHelper.get_Components(this, i))).Invalidate();
 			}
 		}
 
 		protected internal void  ArrangeButtons()
 		{
-			Borland.Vcl.TRect r = new Borland.Vcl.TRect();
+			Borland.Vcl.Types.TRect r = new Borland.Vcl.Types.TRect();
 			TLMDButtonControl btn;
 			int cnt, ih, i, w, icnt;
 			int bw = BevelExt();
@@ -1046,24 +1046,24 @@ namespace ZALNETOR.Vcl
 				case TLMDGroupCaptionAlign.cgLeft: 
 				case TLMDGroupCaptionAlign.cgRight: 
 				case TLMDGroupCaptionAlign.cgCenter: 
-					r = Borland.Vcl.Units.Types.Rect(bw, System.Math.Max(bw, icnt), Width - bw, Height - bw);
+					r = Borland.Vcl.Types.Unit.Rect(bw, System.Math.Max(bw, icnt), Width - bw, Height - bw);
 					break;
 				
 				case TLMDGroupCaptionAlign.cgLeftTop: 
 				case TLMDGroupCaptionAlign.cgCenterTop: 
 				case TLMDGroupCaptionAlign.cgRightTop: 
-					r = Borland.Vcl.Units.Types.Rect(ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORMax(new int[] {bw, icnt}), bw, Width - bw, Height - bw);
+					r = Borland.Vcl.Types.Unit.Rect(ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORMax(new int[] {bw, icnt}), bw, Width - bw, Height - bw);
 					break;
 				
 				case TLMDGroupCaptionAlign.cgLeftBottom: 
 				case TLMDGroupCaptionAlign.cgCenterBottom: 
 				case TLMDGroupCaptionAlign.cgRightBottom: 
-					r = Borland.Vcl.Units.Types.Rect(bw, bw, Width - bw, Height - ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORMax(new int[] {bw, icnt}));
+					r = Borland.Vcl.Types.Unit.Rect(bw, bw, Width - bw, Height - ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORMax(new int[] {bw, icnt}));
 					break;
 				
 				case TLMDGroupCaptionAlign.cgCenterLeft: 
 				case TLMDGroupCaptionAlign.cgCenterRight: 
-					r = Borland.Vcl.Units.Types.Rect(bw, bw, Width - ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORMax(new int[] {bw, icnt}), Height - bw);
+					r = Borland.Vcl.Types.Unit.Rect(bw, bw, Width - ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORMax(new int[] {bw, icnt}), Height - bw);
 					break;
 				}
 			Borland.Vcl.Units.Windows.InflateRect(ref r, - 1, - 1);
@@ -1118,13 +1118,13 @@ namespace ZALNETOR.Vcl
 			return result;
 		}
 
-		protected internal override void DefineProperties(Borland.Vcl.TFiler Filer)
+		protected internal override void DefineProperties(Borland.Vcl.Classes.TFiler Filer)
 		{
 			base.DefineProperties(Filer);
 			Filer.DefineProperty("GlyphInternal", ReadGIdent, WriteGIdent, CheckGCont());
 		}
 
-		protected internal override void ReadState(Borland.Vcl.TReader Reader)
+		protected internal override void ReadState(Borland.Vcl.Classes.TReader Reader)
 		{
 			// While this is set, ItemsChange and ArrangeButtons do nothing and GetIMLGlyphChange
 			// only updates buttons, so streaming in Items does not rebuild controls each time.
@@ -1165,15 +1165,15 @@ namespace ZALNETOR.Vcl
 			if (!FReading)
 			{
 				GetChange(Sender);
-				for (i=0; i<=Borland.Vcl.TComponentHelper.get_ComponentCount(this)-1; i++)
-					((TLMDButtonControl) (Borland.Vcl.TComponentHelper.get_Components(this, i))).Invalidate();
+				for (i=0; i<=Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(this)-1; i++)
+					((TLMDButtonControl) (Borland.Vcl.Classes.TComponentHelper.get_Components(this, i))).Invalidate();
 			}
 		}
 
-		protected internal override void Notification(Component AComponent, Borland.Vcl.TOperation Operation)
+		protected internal override void Notification(Component AComponent, Borland.Vcl.Classes.TOperation Operation)
 		{
 			base.Notification(AComponent, Operation);
-			if (Operation == Borland.Vcl.TOperation.opRemove && System.Object.Equals(AComponent, FGlyphImageList))
+			if (Operation == Borland.Vcl.Classes.TOperation.opRemove && System.Object.Equals(AComponent, FGlyphImageList))
 			{
 				SetGlyphImageList(null);
 			}

@@ -7,7 +7,7 @@ using Borland.Vcl.Types;
 
 namespace ZALNETOR.Vcl
 {
-    [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomExtCombo")]
+    [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomExtCombo")]
     public abstract class TLMDCustomExtCombo : TLMDCustomMaskEdit
     {
         internal bool FClickHandled;
@@ -15,14 +15,14 @@ namespace ZALNETOR.Vcl
         internal int FDropDownHeight;
         internal int FDropDownWidth;
         internal TLMDAllowDropEvent FOnCanDropDown;
-        internal Borland.Vcl.TNotifyEvent FOnBeforeDropDown;
-        internal Borland.Vcl.TNotifyEvent FOnDropDownAccept;
-        internal Borland.Vcl.TNotifyEvent FOnDropDownCancel;
-        internal Borland.Vcl.TNotifyEvent FOnDropDown;
-        internal Borland.Vcl.TWndMethod FOldControlProc;
+        internal Borland.Vcl.Classes.TNotifyEvent FOnBeforeDropDown;
+        internal Borland.Vcl.Classes.TNotifyEvent FOnDropDownAccept;
+        internal Borland.Vcl.Classes.TNotifyEvent FOnDropDownCancel;
+        internal Borland.Vcl.Classes.TNotifyEvent FOnDropDown;
+        internal Borland.Vcl.Controls.TWndMethod FOldControlProc;
         internal bool FAllowDownKey;
         internal ZALNETOR.Vcl.TLMDDropDownStyle FDropDownStyle;
-        protected internal Borland.Vcl.TWinControl FControl;
+        protected internal Borland.Vcl.Controls.TWinControl FControl;
 
         protected internal abstract void CreateControl();
         internal void SetBoolean(bool aValue)
@@ -58,8 +58,8 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        [Borland.Delphi.MessageMethodAttribute(0x0100)]
-        public virtual void WMKEYDown(ref Borland.Vcl.TWMKey Msg)
+        [Borland.Delphi.System.MessageMethodAttribute(0x0100)]
+        public virtual void WMKEYDown(ref Borland.Vcl.Messages.TWMKey Msg)
         {
             if (!DroppedDown)
             {
@@ -92,21 +92,21 @@ namespace ZALNETOR.Vcl
                 // selection; the edit still gets it below through the base handler.
                 if (FControl != null)
                 {
-                    FControl.Perform(Msg.Msg, ((Borland.Vcl.TMessageCracker)Msg).OriginalMessage.WParam, ((Borland.Vcl.TMessageCracker)Msg).OriginalMessage.LParam);
+                    FControl.Perform(Msg.Msg, ((Borland.Vcl.Messages.TMessageCracker)Msg).OriginalMessage.WParam, ((Borland.Vcl.Messages.TMessageCracker)Msg).OriginalMessage.LParam);
                 }
             }
 
             base.WMKeyDown(ref Msg);
         }
 
-        [Borland.Delphi.MessageMethodAttribute(0x0104)]
-        public virtual void WMSYSKEYDOWN(ref Borland.Vcl.TWMKey Msg)
+        [Borland.Delphi.System.MessageMethodAttribute(0x0104)]
+        public virtual void WMSYSKEYDOWN(ref Borland.Vcl.Messages.TWMKey Msg)
         {
             base.WMSysKeyDown(ref Msg);
         }
 
-        [Borland.Delphi.MessageMethodAttribute(0x0101)]
-        public virtual void WMKEYUP(ref Borland.Vcl.TWMKey Msg)
+        [Borland.Delphi.System.MessageMethodAttribute(0x0101)]
+        public virtual void WMKEYUP(ref Borland.Vcl.Messages.TWMKey Msg)
         {
             // Up and down key releases go to DoUpKey and DoDownKey only while dropped down.
             if (DroppedDown)
@@ -125,15 +125,15 @@ namespace ZALNETOR.Vcl
             {
                 if (FControl != null)
                 {
-                    FControl.Perform(Msg.Msg, ((Borland.Vcl.TMessageCracker)Msg).OriginalMessage.WParam, ((Borland.Vcl.TMessageCracker)Msg).OriginalMessage.LParam);
+                    FControl.Perform(Msg.Msg, ((Borland.Vcl.Messages.TMessageCracker)Msg).OriginalMessage.WParam, ((Borland.Vcl.Messages.TMessageCracker)Msg).OriginalMessage.LParam);
                 }
             }
 
             base.WMKeyUp(ref Msg);
         }
 
-        [Borland.Delphi.MessageMethodAttribute(0x0102)]
-        public virtual void WMCHAR(ref Borland.Vcl.TWMKey Msg)
+        [Borland.Delphi.System.MessageMethodAttribute(0x0102)]
+        public virtual void WMCHAR(ref Borland.Vcl.Messages.TWMKey Msg)
         {
             if (DroppedDown)
             {
@@ -141,7 +141,7 @@ namespace ZALNETOR.Vcl
                 // Close hides it.
                 if (FControl != null)
                 {
-                    FControl.Perform(Msg.Msg, ((Borland.Vcl.TMessageCracker)Msg).OriginalMessage.WParam, ((Borland.Vcl.TMessageCracker)Msg).OriginalMessage.LParam);
+                    FControl.Perform(Msg.Msg, ((Borland.Vcl.Messages.TMessageCracker)Msg).OriginalMessage.WParam, ((Borland.Vcl.Messages.TMessageCracker)Msg).OriginalMessage.LParam);
                 }
 
                 switch (Msg.CharCode)
@@ -167,8 +167,8 @@ namespace ZALNETOR.Vcl
             base.WMChar(ref Msg);
         }
 
-        [Borland.Delphi.MessageMethodAttribute(0x0008)]
-        public virtual void WMKillFocus(ref Borland.Vcl.TWMKillFocus Msg)
+        [Borland.Delphi.System.MessageMethodAttribute(0x0008)]
+        public virtual void WMKillFocus(ref Borland.Vcl.Messages.TWMKillFocus Msg)
         {
             if (DroppedDown)
             {
@@ -179,8 +179,8 @@ namespace ZALNETOR.Vcl
             base.WMKILLFOCUS(ref Msg);
         }
 
-        [Borland.Delphi.MessageMethodAttribute(0xB104)]
-        public virtual void CMCancelMode(ref Borland.Vcl.TCMCancelMode Message)
+        [Borland.Delphi.System.MessageMethodAttribute(0xB104)]
+        public virtual void CMCancelMode(ref Borland.Vcl.Controls.TCMCancelMode Message)
         {
             // Closes only when the cancel comes from another control. The edit itself, the panel,
             // a direct child of the panel and the arrow button are skipped, so clicking inside the
@@ -192,8 +192,8 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        [Borland.Delphi.MessageMethodAttribute(0x001F)]
-        public virtual void WMCancelMode(ref Borland.Vcl.TWMNoParams Msg)
+        [Borland.Delphi.System.MessageMethodAttribute(0x001F)]
+        public virtual void WMCancelMode(ref Borland.Vcl.Messages.TWMNoParams Msg)
         {
             if (DroppedDown)
             {
@@ -207,7 +207,7 @@ namespace ZALNETOR.Vcl
         /// Hook on the panel's window procedure. It only forwards, so descendants can override
         /// message handling here without losing default behaviour.
         /// </summary>
-        protected internal void NewControlProc(ref Borland.Vcl.TMessage Msg)
+        protected internal void NewControlProc(ref Borland.Vcl.Messages.TMessage Msg)
         {
             FOldControlProc(ref Msg);
         }
@@ -218,7 +218,7 @@ namespace ZALNETOR.Vcl
             return a;
         }
 
-        protected internal override void DrawSpecialTextBackground(Borland.Vcl.TCanvas aCanvas, Borland.Vcl.TRect aRect)
+        protected internal override void DrawSpecialTextBackground(Borland.Vcl.Graphics.TCanvas aCanvas, Borland.Vcl.Types.TRect aRect)
         {
             // The highlight is drawn only in list mode while focused. The rectangle is shrunk by
             // one pixel on each side before the fill and the focus rectangle.
@@ -228,8 +228,8 @@ namespace ZALNETOR.Vcl
             }
 
             Borland.Vcl.Units.Windows.InflateRect(ref aRect, -1, -1);
-            aCanvas.Brush.Color = (Borland.Vcl.TColor)0xC0C0C0;
-            aCanvas.Brush.Style = Borland.Vcl.TBrushStyle.bsSolid;
+            aCanvas.Brush.Color = (Borland.Vcl.Graphics.TColor)0xC0C0C0;
+            aCanvas.Brush.Style = Borland.Vcl.Graphics.TBrushStyle.bsSolid;
             aCanvas.FillRect(aRect);
             aCanvas.DrawFocusRect(aRect);
         }
@@ -246,11 +246,11 @@ namespace ZALNETOR.Vcl
             // The old procedure is kept because NewControlProc forwards every message to it;
             // replacing it without saving would drop the panel's own handling.
             FOldControlProc = FControl.WindowProc;
-            FControl.WindowProc = new Borland.Vcl.TWndMethod(NewControlProc);
+            FControl.WindowProc = new Borland.Vcl.Controls.TWndMethod(NewControlProc);
             ModifyControl();
         }
 
-        protected internal override void MouseDown(Borland.Vcl.TMouseButton Button, Borland.Vcl.TShiftState Shift, int X, int Y)
+        protected internal override void MouseDown(Borland.Vcl.Controls.TMouseButton Button, Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
         {
             if (DroppedDown)
             {
@@ -261,7 +261,7 @@ namespace ZALNETOR.Vcl
             base.MouseDown(Button, Shift, X, Y);
         }
 
-        protected internal override void MouseUp(Borland.Vcl.TMouseButton Button, Borland.Vcl.TShiftState Shift, int X, int Y)
+        protected internal override void MouseUp(Borland.Vcl.Controls.TMouseButton Button, Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
         {
             base.MouseUp(Button, Shift, X, Y);
         }
@@ -271,11 +271,11 @@ namespace ZALNETOR.Vcl
             base.MouseEnter();
         }
 
-        protected internal void DoBtnMouseUp(object Sender, Borland.Vcl.TMouseButton Button, Borland.Vcl.TShiftState Shift, int X, int Y)
+        protected internal void DoBtnMouseUp(object Sender, Borland.Vcl.Controls.TMouseButton Button, Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
         {
         }
 
-        protected internal void DoBtnMouseDown(object Sender, Borland.Vcl.TMouseButton Button, Borland.Vcl.TShiftState Shift, int X, int Y)
+        protected internal void DoBtnMouseDown(object Sender, Borland.Vcl.Controls.TMouseButton Button, Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
         {
             // Pressing the arrow button while open closes with cancel. The following click is then
             // handled by DoDropDownClick, which can use FClickHandled, set by Close, to avoid
@@ -358,9 +358,9 @@ namespace ZALNETOR.Vcl
             base.Loaded();
         }
 
-        protected internal virtual Borland.Vcl.TWinControl GetControl()
+        protected internal virtual Borland.Vcl.Controls.TWinControl GetControl()
         {
-            Borland.Vcl.TWinControl a = FControl;
+            Borland.Vcl.Controls.TWinControl a = FControl;
             return a;
         }
 
@@ -420,9 +420,9 @@ namespace ZALNETOR.Vcl
             CustomButtons[0].Btn.ButtonLayout.ArrowIndent = 0;
             // Clicking the arrow opens the panel through DoDropDownClick, the same path as F4 and
             // Open.
-            CustomButtons[0].Btn.set_OnClick(new Borland.Vcl.TNotifyEvent(DoDropDownClick));
-            CustomButtons[0].Btn.set_OnMouseDown(new Borland.Vcl.TMouseEvent(DoBtnMouseDown));
-            CustomButtons[0].Btn.set_OnMouseUp(new Borland.Vcl.TMouseEvent(DoBtnMouseUp));
+            CustomButtons[0].Btn.set_OnClick(new Borland.Vcl.Classes.TNotifyEvent(DoDropDownClick));
+            CustomButtons[0].Btn.set_OnMouseDown(new Borland.Vcl.Controls.TMouseEvent(DoBtnMouseDown));
+            CustomButtons[0].Btn.set_OnMouseUp(new Borland.Vcl.Controls.TMouseEvent(DoBtnMouseUp));
             FDropDownWidth = 0;
             FDropDownHeight = 0;
         }
@@ -434,8 +434,8 @@ namespace ZALNETOR.Vcl
             if (!Disposed_)
             {
                 System.Object a = FControl;
-                Borland.Vcl.Units.SysUtils.FreeAndNil(ref a);
-                FControl = a as Borland.Vcl.TWinControl;
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref a);
+                FControl = a as Borland.Vcl.Controls.TWinControl;
                 base.Destroy();
                 Disposed_ = true;
             }
@@ -514,11 +514,11 @@ namespace ZALNETOR.Vcl
         }
 
         [System.ComponentModel.Browsable(false)]
-        public Borland.Vcl.TWinControl Control
+        public Borland.Vcl.Controls.TWinControl Control
         {
             get
             {
-                Borland.Vcl.TWinControl Result = GetControl();
+                Borland.Vcl.Controls.TWinControl Result = GetControl();
                 return Result;
             }
         }
@@ -590,14 +590,14 @@ namespace ZALNETOR.Vcl
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TNotifyEvent get_OnDropDown()
+        public Borland.Vcl.Classes.TNotifyEvent get_OnDropDown()
         {
-            Borland.Vcl.TNotifyEvent Result = FOnDropDown;
+            Borland.Vcl.Classes.TNotifyEvent Result = FOnDropDown;
             return Result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnDropDown(Borland.Vcl.TNotifyEvent Value)
+        public void set_OnDropDown(Borland.Vcl.Classes.TNotifyEvent Value)
         {
             FOnDropDown = Value;
         }
@@ -606,7 +606,7 @@ namespace ZALNETOR.Vcl
         /// Only add is given, and it replaces the single stored handler instead of combining
         /// handlers; the last one attached wins and there is no remove.
         /// </summary>
-        public event Borland.Vcl.TNotifyEvent OnDropDown { 
+        public event Borland.Vcl.Classes.TNotifyEvent OnDropDown { 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] add { set_OnDropDown(value); } 
         }
 
@@ -628,53 +628,53 @@ namespace ZALNETOR.Vcl
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TNotifyEvent get_OnBeforeDropDown()
+        public Borland.Vcl.Classes.TNotifyEvent get_OnBeforeDropDown()
         {
-            Borland.Vcl.TNotifyEvent Result = FOnBeforeDropDown;
+            Borland.Vcl.Classes.TNotifyEvent Result = FOnBeforeDropDown;
             return Result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnBeforeDropDown(Borland.Vcl.TNotifyEvent Value)
+        public void set_OnBeforeDropDown(Borland.Vcl.Classes.TNotifyEvent Value)
         {
             FOnBeforeDropDown = Value;
         }
 
-        public event Borland.Vcl.TNotifyEvent OnBeforeDropDown { 
+        public event Borland.Vcl.Classes.TNotifyEvent OnBeforeDropDown { 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] add { set_OnBeforeDropDown(value); } 
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TNotifyEvent get_OnDropDownAccept()
+        public Borland.Vcl.Classes.TNotifyEvent get_OnDropDownAccept()
         {
-            Borland.Vcl.TNotifyEvent Result = FOnDropDownAccept;
+            Borland.Vcl.Classes.TNotifyEvent Result = FOnDropDownAccept;
             return Result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnDropDownAccept(Borland.Vcl.TNotifyEvent Value)
+        public void set_OnDropDownAccept(Borland.Vcl.Classes.TNotifyEvent Value)
         {
             FOnDropDownAccept = Value;
         }
 
-        public event Borland.Vcl.TNotifyEvent OnDropDownAccept { 
+        public event Borland.Vcl.Classes.TNotifyEvent OnDropDownAccept { 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] add { set_OnDropDownAccept(value); } 
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TNotifyEvent get_OnDropDownCancel()
+        public Borland.Vcl.Classes.TNotifyEvent get_OnDropDownCancel()
         {
-            Borland.Vcl.TNotifyEvent Result = FOnDropDownCancel;
+            Borland.Vcl.Classes.TNotifyEvent Result = FOnDropDownCancel;
             return Result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnDropDownCancel(Borland.Vcl.TNotifyEvent Value)
+        public void set_OnDropDownCancel(Borland.Vcl.Classes.TNotifyEvent Value)
         {
             FOnDropDownCancel = Value;
         }
 
-        public event Borland.Vcl.TNotifyEvent OnDropDownCancel { 
+        public event Borland.Vcl.Classes.TNotifyEvent OnDropDownCancel { 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] add { set_OnDropDownCancel(value); } 
         }
 

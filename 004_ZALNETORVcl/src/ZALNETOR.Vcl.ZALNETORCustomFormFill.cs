@@ -4,22 +4,24 @@ namespace ZALNETOR.Vcl {
 	using System.Runtime.InteropServices;
 	using Borland.Delphi;
     using Borland.Vcl;
+    using Borland.Vcl.Forms;
+    using Borland.Vcl.Graphics;
     using ZALNETOR.Vcl.Units;
-	[Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORCustomFormFill")]
+	[Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORCustomFormFill")]
 	public class TLMDCustomFormFill : TLMDWndProcComponent, ILMDBackground
 	{
-		internal Borland.Vcl.TCustomImageList FImageList;
+		internal Borland.Vcl.ImgList.TCustomImageList FImageList;
 		internal int FIndex;
 		internal int FListIndex;
-		internal Borland.Vcl.TChangeLink FChangeLink;
+		internal Borland.Vcl.ImgList.TChangeLink FChangeLink;
 		internal bool FDefaultFill;
 		internal TLMDPaintMode FPaintMode;
 		internal TLMDPaintEvent FOnPaint;
 		internal bool FBuffered;
 		protected internal bool FFlag;
 		protected internal bool EraseBack;
-		protected internal Borland.Vcl.TBitmap FBack;
-		internal void SetImageList(Borland.Vcl.TCustomImageList aValue)
+		protected internal Borland.Vcl.Graphics.TBitmap FBack;
+		internal void SetImageList(Borland.Vcl.ImgList.TCustomImageList aValue)
 		{
 			if (FImageList != null)
 			{
@@ -71,12 +73,12 @@ namespace ZALNETOR.Vcl {
 			}
 		}
 
-		internal void ReadIdent(Borland.Vcl.TReader Reader)
+		internal void ReadIdent(Borland.Vcl.Classes.TReader Reader)
 		{
 			SetImageList(Units.ZALNETORCont.ZALNETORReadGlobalIdent(Reader));
 		}
 
-		internal void WriteIdent(Borland.Vcl.TWriter Writer)
+		internal void WriteIdent(Borland.Vcl.Classes.TWriter Writer)
 		{
 			Units.ZALNETORCont.ZALNETORWriteGlobalIdent(Writer, FImageList);
 		}
@@ -94,7 +96,7 @@ namespace ZALNETOR.Vcl {
 			// Stored only when an image list is set and its owner is not the shared
 			// ZALNETORContainer; a list owned by that container is saved through the "Internal"
 			// property instead.
-			Result = !(FImageList == null || Object.Equals(Borland.Vcl.TComponentHelper.get_Owner(FImageList), Units.ZALNETORCont.ZALNETORContainer));
+			Result = !(FImageList == null || Object.Equals(Borland.Vcl.Classes.TComponentHelper.get_Owner(FImageList), Units.ZALNETORCont.ZALNETORContainer));
 			return Result;
 		}
 
@@ -120,7 +122,7 @@ namespace ZALNETOR.Vcl {
 		{
 			// Skipped at design time and while disabled; otherwise the buffer is dropped and FFlag
 			// is set so the next paint rebuilds it.
-			if (Enabled && ((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & (int)Borland.Vcl.TComponentState.csDesigning) == 0)
+			if (Enabled && ((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & (int)Borland.Vcl.Classes.TComponentState.csDesigning) == 0)
 			{
 				DestroyBuffer();
 				FFlag = true;
@@ -140,7 +142,7 @@ namespace ZALNETOR.Vcl {
 				base.Init();
 				// While loading, the form is not ready to paint, so the repaint is left to the end
 				// of loading.
-				if (((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & (int)Borland.Vcl.TComponentState.csLoading) == 0)
+				if (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & (int)Borland.Vcl.Classes.TComponentState.csLoading) == 0)
 				{
 					Invalidate(true);
 				}
@@ -152,18 +154,18 @@ namespace ZALNETOR.Vcl {
 			if (!Object.Equals(FBack, null))
 			{
 				System.Object a = FBack;
-				Borland.Vcl.Units.SysUtils.FreeAndNil(ref a);
-				FBack = (Borland.Vcl.TBitmap)a;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref a);
+				FBack = (Borland.Vcl.Graphics.TBitmap)a;
 			}
 		}
 
-		protected internal virtual bool PaintClientArea([Borland.Vcl.THandle] IntPtr DC)
+		protected internal virtual bool PaintClientArea([Borland.Vcl.Windows.THandle] IntPtr DC)
 		{
 			bool Result = false;
 			TCanvas c = null;
 			// No painting while the component is loading or being destroyed, since the owner form
 			// may not be complete.
-			if (((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & (int)(Borland.Vcl.TComponentState.csLoading | Borland.Vcl.TComponentState.csDestroying)) == 0)
+			if (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & (int)(Borland.Vcl.Classes.TComponentState.csLoading | Borland.Vcl.Classes.TComponentState.csDestroying)) == 0)
 			{
 				TLMDPaintMode a;
 				TForm b;
@@ -171,7 +173,7 @@ namespace ZALNETOR.Vcl {
 				// Returns false in every other case, and the caller then does its own fill.
 				if (a == TLMDPaintMode.pcOwnerDraw && FOnPaint != null)
 				{
-					c = new Borland.Vcl.TCanvas();
+					c = new Borland.Vcl.Graphics.TCanvas();
 					// The canvas borrows the caller's DC; it is detached in finally so Free does
 					// not release a handle it does not own.
 					c.Handle = DC;
@@ -187,7 +189,7 @@ namespace ZALNETOR.Vcl {
 						}
 						// The rectangle always starts at 0,0 and covers the whole client area of
 						// the owner form.
-						FOnPaint(this, c, Borland.Vcl.Units.Types.Rect(0, 0, WndOwner.ClientWidth, WndOwner.ClientHeight));
+						FOnPaint(this, c, Borland.Vcl.Types.Unit.Rect(0, 0, WndOwner.ClientWidth, WndOwner.ClientHeight));
 						Result = true;
 					}
 					finally
@@ -206,18 +208,18 @@ namespace ZALNETOR.Vcl {
 			Invalidate(true);
 		}
 
-		protected internal override void DefineProperties(Borland.Vcl.TFiler Filer)
+		protected internal override void DefineProperties(Borland.Vcl.Classes.TFiler Filer)
 		{
 			base.DefineProperties(Filer);
 			// The hidden "Internal" property is written only when CheckCont reports the image list
 			// as a global ident, so that reference survives loading through ReadIdent.
-			Filer.DefineProperty("Internal", new Borland.Vcl.TReaderProc(ReadIdent), new Borland.Vcl.TWriterProc(WriteIdent), CheckCont());
+			Filer.DefineProperty("Internal", new Borland.Vcl.Classes.TReaderProc(ReadIdent), new Borland.Vcl.Classes.TWriterProc(WriteIdent), CheckCont());
 		}
 
-		protected internal override void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation)
+		protected internal override void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.Classes.TOperation Operation)
 		{
 			base.Notification(AComponent, Operation);
-			if (Operation == Borland.Vcl.TOperation.opRemove && Object.Equals(AComponent, FImageList))
+			if (Operation == Borland.Vcl.Classes.TOperation.opRemove && Object.Equals(AComponent, FImageList))
 			{
 				SetImageList(null);
 			}
@@ -243,7 +245,7 @@ namespace ZALNETOR.Vcl {
 			FDefaultFill = true;
 			FFlag = false;
 			EraseBack = false;
-			FChangeLink = new Borland.Vcl.TChangeLink();
+			FChangeLink = new Borland.Vcl.ImgList.TChangeLink();
 			FChangeLink.OnChange = GetIMLChange;
 			FImageList = null;
 			FIndex = 0;
@@ -262,17 +264,17 @@ namespace ZALNETOR.Vcl {
 				// destroyed component.
 				FChangeLink.OnChange = null;
 				System.Object a = FChangeLink;
-				Borland.Vcl.Units.SysUtils.FreeAndNil(ref a);
-				FChangeLink = (Borland.Vcl.TChangeLink)a;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref a);
+				FChangeLink = (Borland.Vcl.ImgList.TChangeLink)a;
 				DestroyBuffer();
 				base.Destroy();
 				Disposed_ = true;
 			}
 		}
 
-		public Borland.Vcl.TBitmap BackBitmap()
+		public Borland.Vcl.Graphics.TBitmap BackBitmap()
 		{
-			Borland.Vcl.TBitmap Result;
+			Borland.Vcl.Graphics.TBitmap Result;
 			Result = FBack;
 			return Result;
 		}
@@ -289,15 +291,15 @@ namespace ZALNETOR.Vcl {
 		/// 10,10-60,40 and src 5,5 copy a 50x30 block from 5,5. Returns false when there is no
 		/// buffer.
 		/// </summary>
-		public bool BackDrawArea(Borland.Vcl.TCanvas Canvas, [In] Borland.Vcl.TRect dest, [In] Borland.Vcl.TPoint src, UInt16 flags)
+		public bool BackDrawArea(Borland.Vcl.Graphics.TCanvas Canvas, [In] Borland.Vcl.Types.TRect dest, [In] Borland.Vcl.Types.TPoint src, UInt16 flags)
 		{
 			bool Result = false;
-			Borland.Vcl.TPoint a = default(Borland.Vcl.TPoint);
+			Borland.Vcl.Types.TPoint a = default(Borland.Vcl.Types.TPoint);
 			if (this.BackBitmapCheck())
 			{
 				Result = true;
 				a = this.BackMapPoint(src);
-				Canvas.CopyRect(dest, this.FBack.Canvas, Borland.Vcl.Units.Types.Bounds(a.X, a.Y, dest.Right - dest.Left, dest.Bottom - dest.Top));
+				Canvas.CopyRect(dest, this.FBack.Canvas, Borland.Vcl.Types.Unit.Bounds(a.X, a.Y, dest.Right - dest.Left, dest.Bottom - dest.Top));
 			}
 			return Result;
 		}
@@ -311,14 +313,14 @@ namespace ZALNETOR.Vcl {
 		/// <summary>
 		/// Identity mapping: buffer coordinates equal client coordinates of the owner form.
 		/// </summary>
-		public Borland.Vcl.TPoint BackMapPoint([In] Borland.Vcl.TPoint aValue)
+		public Borland.Vcl.Types.TPoint BackMapPoint([In] Borland.Vcl.Types.TPoint aValue)
 		{
-			Borland.Vcl.TPoint Result;
+			Borland.Vcl.Types.TPoint Result;
 			Result = aValue;
 			return Result;
 		}
 
-		[return: Borland.Vcl.THandle]
+		[return: Borland.Vcl.Windows.THandle]
 		public IntPtr BackBitmapPalette()
 		{
 			IntPtr Result;
@@ -335,9 +337,9 @@ namespace ZALNETOR.Vcl {
 			Units.intfZALNETORBackGround.ZALNETORBackUpdate(this, WndOwner);
 		}
 
-		public Borland.Vcl.TControl BackControl(int index)
+		public Borland.Vcl.Controls.TControl BackControl(int index)
 		{
-			Borland.Vcl.TControl Result;
+			Borland.Vcl.Controls.TControl Result;
 			Result = WndOwner.get_Controls(index);
 			return Result;
 		}
@@ -399,14 +401,14 @@ namespace ZALNETOR.Vcl {
 			}
 		}
 
-		public Borland.Vcl.TCustomImageList get_ImageList()
+		public Borland.Vcl.ImgList.TCustomImageList get_ImageList()
 		{
-			Borland.Vcl.TCustomImageList Result;
+			Borland.Vcl.ImgList.TCustomImageList Result;
 			Result = FImageList;
 			return Result;
 		}
 
-		public void set_ImageList(Borland.Vcl.TCustomImageList aValue)
+		public void set_ImageList(Borland.Vcl.ImgList.TCustomImageList aValue)
 		{
 			SetImageList(aValue);
 		}

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
 using Borland.Vcl.Menus;
 using Borland.Vcl.ComCtrls;
 using Borland.Vcl.Forms;

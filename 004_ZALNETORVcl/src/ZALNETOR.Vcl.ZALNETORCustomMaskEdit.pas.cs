@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
 using Borland.Vcl.Menus;
 using Borland.Vcl.ComCtrls;
 using Borland.Vcl.Forms;
@@ -23,7 +24,7 @@ namespace ZALNETOR.Vcl
 	public partial class ELMDWrongDataType : Exception
 	{
 		[CLSCompliant(false), ComVisible(false)]
-		public new partial class eg : Borland.Delphi.__na21253d601aa31a4612b438b
+		public new partial class eg : Borland.Delphi.System.__na21253d601aa31a4612b438b
 		{
 			/// <summary>
 			/// No parent record is set, because the base here is Exception rather than a library
@@ -68,7 +69,7 @@ namespace ZALNETOR.Vcl
 	public partial class TLMDParsedMaskRecord
 	{
 		[CLSCompliant(false), ComVisible(false)]
-		public partial class eh : Borland.Delphi.__na21253d601aa31a4612b438b
+		public partial class eh : Borland.Delphi.System.__na21253d601aa31a4612b438b
 		{
 			/// <summary>
 			/// A plain class with no base record, so only the instance type is recorded.

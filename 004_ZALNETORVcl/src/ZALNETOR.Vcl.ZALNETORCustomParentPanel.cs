@@ -11,6 +11,7 @@ namespace ZALNETOR.Vcl
     using Borland.Vcl.Types;
     using Borland.Vcl.Controls;
     using Borland.Vcl.Units;
+    using Borland.Vcl.Graphics;
     using ZALNETOR.Vcl.Units;
 
     using Borland.Vcl.TypesRec;
@@ -24,10 +25,10 @@ namespace ZALNETOR.Vcl
 
         internal bool FFDSupport;
 
-        protected internal Borland.Vcl.TBitmap FBack;
+        protected internal Borland.Vcl.Graphics.TBitmap FBack;
 
         [MessageMethod(Win.WM_SIZE)]
-        public virtual void WMSIZE(ref Borland.Vcl.TWMSize Message)
+        public virtual void WMSIZE(ref Borland.Vcl.Messages.TWMSize Message)
         {
             // While loading, the cache is not built, because Loaded builds it once all properties
             // have been read.
@@ -38,7 +39,7 @@ namespace ZALNETOR.Vcl
         }
 
         [MessageMethod(45262)]
-        public virtual void CMLMDBackChanged(ref Borland.Vcl.TMessage Message)
+        public virtual void CMLMDBackChanged(ref Borland.Vcl.Messages.TMessage Message)
         {
             // Background changes are passed on only when a form display is in use and the
             // component is neither loading, reading nor being destroyed.
@@ -92,7 +93,7 @@ namespace ZALNETOR.Vcl
                 if ((object)(FBack) != null)
                 {
                     object tempFBack = (FBack);
-                    SysUtils.FreeAndNil(ref tempFBack);
+                    Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tempFBack);
                     FBack = tempFBack as TBitmap;
                 }
                 NeedInvalidate = true;
@@ -100,11 +101,11 @@ namespace ZALNETOR.Vcl
             }
 
             if ((object)(FBack) == null)
-                FBack = new Borland.Vcl.TBitmap();
+                FBack = new Borland.Vcl.Graphics.TBitmap();
             // Rebuilds only when forced or when the client area no longer fits inside the cached
             // bitmap, so shrinking the panel never reallocates. For example, a cache of 200x100
             // and a client area of 180x90 are kept as they are.
-            if ((aValue) || (!(ZALNETORProcs.ZALNETORRectinRect(ClientRect, Types.Rect(0, 0, FBack.Width, FBack.Height)))))
+            if ((aValue) || (!(ZALNETORProcs.ZALNETORRectinRect(ClientRect, Borland.Vcl.Types.Unit.Rect(0, 0, FBack.Width, FBack.Height)))))
             {
                 FBack.Width = this.Width;
                 FBack.Height = this.Height;
@@ -122,7 +123,7 @@ namespace ZALNETOR.Vcl
                     FBack = null;
                     if ((object)(BackBitmap()) != null)
                     {
-                        Borland.Vcl.TBitmap NewBack = new Borland.Vcl.TBitmap();
+                        Borland.Vcl.Graphics.TBitmap NewBack = new Borland.Vcl.Graphics.TBitmap();
                         try
                         {
                             // The temporary bitmap is one pixel larger than the panel in each
@@ -132,8 +133,8 @@ namespace ZALNETOR.Vcl
                             NewBack.Height = this.Height + 1;
                             // This runs while FBack is null, so BackDrawArea takes the inherited
                             // or form display path rather than reading the cache it is rebuilding.
-                            BackDrawArea(NewBack.Canvas, ClientRect, Types.Point(0, 0), 0);
-                            FBack = new Borland.Vcl.TBitmap();
+                            BackDrawArea(NewBack.Canvas, ClientRect, Borland.Vcl.Types.Unit.Point(0, 0), 0);
+                            FBack = new Borland.Vcl.Graphics.TBitmap();
                             FBack.Assign(NewBack);
                         }
                         finally
@@ -144,7 +145,7 @@ namespace ZALNETOR.Vcl
                     return;
                 }
 
-                ZALNETORCont.LMDIMLClipDraw(FBack.Canvas, Types.Rect(0, 0, FBack.Width, FBack.Height), Flags, 0, (TColor)0, ImageList, ListIndex, ImageIndex);
+                ZALNETORCont.LMDIMLClipDraw(FBack.Canvas, Borland.Vcl.Types.Unit.Rect(0, 0, FBack.Width, FBack.Height), Flags, 0, (TColor)0, ImageList, ListIndex, ImageIndex);
             }
         }
 
@@ -235,14 +236,14 @@ namespace ZALNETOR.Vcl
                     // and the source origin equals the clip origin. Otherwise the source starts at
                     // dest offset by src, so a dest of (10,10) and a src of (5,0) read from
                     // (15,10).
-                    if ((Types.EqualRect(ClientRect, dest)))
+                    if ((Borland.Vcl.Types.Unit.EqualRect(ClientRect, dest)))
                     {
                         Windows.GetClipBox(Canvas.Handle, out r);
-                        Org = Types.Point(r.Left, r.Top);
+                        Org = Borland.Vcl.Types.Unit.Point(r.Left, r.Top);
                     }
                     else
                     {
-                        Org = Types.Point(dest.Left + src.X, dest.Top + src.Y);
+                        Org = Borland.Vcl.Types.Unit.Point(dest.Left + src.X, dest.Top + src.Y);
                         r = dest;
                     }
 
@@ -254,7 +255,7 @@ namespace ZALNETOR.Vcl
                         Windows.RealizePalette(Canvas.Handle);
                     }
 
-                    Canvas.CopyRect(r, BackBitmap().Canvas, Types.Bounds(Org.X, Org.Y, r.Right - r.Left, r.Bottom - r.Top));
+                    Canvas.CopyRect(r, BackBitmap().Canvas, Borland.Vcl.Types.Unit.Bounds(Org.X, Org.Y, r.Right - r.Left, r.Bottom - r.Top));
                     Result = true;
                 }
             }
@@ -291,7 +292,7 @@ namespace ZALNETOR.Vcl
         {
             // Normal filling is used when nothing optimized is available or when drawing the
             // background reports failure.
-            if (((!(CheckOptimized())) || (!(BackDrawArea(Canvas, ClientRect, Types.Point(0, 0), 0)))))
+            if (((!(CheckOptimized())) || (!(BackDrawArea(Canvas, ClientRect, Borland.Vcl.Types.Unit.Point(0, 0), 0)))))
                 base.FillControl();
         }
 

@@ -1,4 +1,6 @@
 using Borland.Vcl;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
 namespace ZALNETOR.Vcl
 {
 	/// <summary>

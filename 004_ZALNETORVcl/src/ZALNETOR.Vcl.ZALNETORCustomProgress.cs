@@ -3,7 +3,10 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.ComponentModel.Design;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
 using ZALNETOR.Vcl.Units;
 using System.Runtime;
 using System.Diagnostics.CodeAnalysis;
@@ -11,7 +14,7 @@ using System.Runtime.InteropServices;
 
 namespace ZALNETOR.Vcl
 {
-	[Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORCustomProgress")]
+	[Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORCustomProgress")]
 	public class TLMDCustomProgress : TLMDBaseMeter
 	{
 		internal TColor FBarColor;
@@ -240,14 +243,14 @@ namespace ZALNETOR.Vcl
 		}
 
 		[SpecialName]
-		public Borland.Vcl.TFont get_Font()
+		public Borland.Vcl.Graphics.TFont get_Font()
 		{
-			Borland.Vcl.TFont Result = base.Font;
+			Borland.Vcl.Graphics.TFont Result = base.Font;
 			return Result;
 		}
 
 		[SpecialName]
-		public void set_Font(Borland.Vcl.TFont Value)
+		public void set_Font(Borland.Vcl.Graphics.TFont Value)
 		{
 			base.Font = Value;
 		}
@@ -357,11 +360,11 @@ namespace ZALNETOR.Vcl
 		}
 
 		[Browsable(true)]
-		public Borland.Vcl.TPopupMenu PopupMenu
+		public Borland.Vcl.Menus.TPopupMenu PopupMenu
 		{
 			get
 			{
-				Borland.Vcl.TPopupMenu Result = base.PopupMenu;
+				Borland.Vcl.Menus.TPopupMenu Result = base.PopupMenu;
 				return Result;
 			}
 			set
@@ -664,14 +667,14 @@ namespace ZALNETOR.Vcl
 		}
 
 		[SpecialName]
-		public Borland.Vcl.TAnchors get_Anchors()
+		public Borland.Vcl.Controls.TAnchors get_Anchors()
 		{
-			Borland.Vcl.TAnchors Result = base.Anchors;
+			Borland.Vcl.Controls.TAnchors Result = base.Anchors;
 			return Result;
 		}
 
 		[SpecialName]
-		public void set_Anchors(Borland.Vcl.TAnchors Value)
+		public void set_Anchors(Borland.Vcl.Controls.TAnchors Value)
 		{
 			base.Anchors = Value;
 		}
@@ -683,14 +686,14 @@ namespace ZALNETOR.Vcl
 		}
 
 		[SpecialName]
-		public Borland.Vcl.TBiDiMode get_BiDiMode()
+		public Borland.Vcl.Classes.TBiDiMode get_BiDiMode()
 		{
-			Borland.Vcl.TBiDiMode Result = base.BiDiMode;
+			Borland.Vcl.Classes.TBiDiMode Result = base.BiDiMode;
 			return Result;
 		}
 
 		[SpecialName]
-		public void set_BiDiMode(Borland.Vcl.TBiDiMode Value)
+		public void set_BiDiMode(Borland.Vcl.Classes.TBiDiMode Value)
 		{
 			base.BiDiMode = Value;
 		}
@@ -716,11 +719,11 @@ namespace ZALNETOR.Vcl
 		}
 
 		[Browsable(true)]
-		public Borland.Vcl.TSizeConstraints Constraints
+		public Borland.Vcl.Controls.TSizeConstraints Constraints
 		{
 			get
 			{
-				Borland.Vcl.TSizeConstraints Result = base.Constraints;
+				Borland.Vcl.Controls.TSizeConstraints Result = base.Constraints;
 				return Result;
 			}
 			[param: In]
@@ -982,7 +985,7 @@ namespace ZALNETOR.Vcl
 					int BarExtend = this.FSmBar.GetBarExtend(this.Direction, aRect.Right - aRect.Left, aRect.Bottom - aRect.Top);
 					// The number of lit segments is the draw value taken as a percentage of
 					// BarCount. For example, a draw value of 47 with 10 segments gives 4.7, which
-					// rounds to 5. Math.Round rounds halves to even, so 2.5 gives 2.
+					// rounds to 5. Borland.Vcl.Math.Unit.Round rounds halves to even, so 2.5 gives 2.
 					double value = (double)this.GetDrawValue() * 0.01 * (double)((int)bar.BarCount);
 					ushort drawCount = unchecked((ushort)System.Convert.ToInt32(System.Math.Round(value)));
 
@@ -992,7 +995,7 @@ namespace ZALNETOR.Vcl
 					// minus the spacing on each side, is filled as one block.
 					if (BarExtend == 0)
 					{
-						aCanvas.FillRect(Borland.Vcl.Units.Types.Rect(dest.Left + bar.HSpace, dest.Top + bar.VSpace, dest.Right - bar.HSpace, dest.Bottom - bar.VSpace));
+						aCanvas.FillRect(Borland.Vcl.Types.Unit.Rect(dest.Left + bar.HSpace, dest.Top + bar.VSpace, dest.Right - bar.HSpace, dest.Bottom - bar.VSpace));
 					}
 					else
 					{
@@ -1016,25 +1019,25 @@ namespace ZALNETOR.Vcl
 									// Segments are laid out from the left edge. Segment i spans
 									// one gap plus one extent per step, and its left gap is
 									// skipped inside the fill.
-									aCanvas.FillRect(Borland.Vcl.Units.Types.Rect(aRect.Left + i * (BarExtend + bar.HSpace) + bar.HSpace, dest.Top + bar.VSpace, aRect.Left + (i + 1) * (BarExtend + bar.HSpace), aRect.Bottom - bar.VSpace));
+									aCanvas.FillRect(Borland.Vcl.Types.Unit.Rect(aRect.Left + i * (BarExtend + bar.HSpace) + bar.HSpace, dest.Top + bar.VSpace, aRect.Left + (i + 1) * (BarExtend + bar.HSpace), aRect.Bottom - bar.VSpace));
 
 									break;
 								case TLMDMeterDirection.Right:
 									// For Right, the segments are counted from the far end, so the
 									// first lit segment is the last slot.
-									aCanvas.FillRect(Borland.Vcl.Units.Types.Rect(aRect.Left + (bar.BarCount - i - 1) * (BarExtend + bar.HSpace) + bar.HSpace, dest.Top + bar.VSpace, aRect.Left + (bar.BarCount - i) * (BarExtend + bar.HSpace), aRect.Bottom - bar.VSpace));
+									aCanvas.FillRect(Borland.Vcl.Types.Unit.Rect(aRect.Left + (bar.BarCount - i - 1) * (BarExtend + bar.HSpace) + bar.HSpace, dest.Top + bar.VSpace, aRect.Left + (bar.BarCount - i) * (BarExtend + bar.HSpace), aRect.Bottom - bar.VSpace));
 
 									break;
 								case TLMDMeterDirection.Up:
 									// For Up, the segments are laid out from the top edge, using
 									// VSpace as the gap.
-									aCanvas.FillRect(Borland.Vcl.Units.Types.Rect(aRect.Left + bar.HSpace, aRect.Top + i * (BarExtend + bar.VSpace) + bar.VSpace, aRect.Right - bar.HSpace, aRect.Top + (i + 1) * (BarExtend + bar.VSpace)));
+									aCanvas.FillRect(Borland.Vcl.Types.Unit.Rect(aRect.Left + bar.HSpace, aRect.Top + i * (BarExtend + bar.VSpace) + bar.VSpace, aRect.Right - bar.HSpace, aRect.Top + (i + 1) * (BarExtend + bar.VSpace)));
 
 									break;
 								case TLMDMeterDirection.Down:
 									// For Down, the segments are counted from the bottom slot
 									// upward.
-									aCanvas.FillRect(Borland.Vcl.Units.Types.Rect(aRect.Left + bar.HSpace, aRect.Top + (bar.BarCount - i - 1) * (BarExtend + bar.VSpace) + bar.VSpace, aRect.Right - bar.HSpace, aRect.Top + (bar.BarCount - i) * (BarExtend + bar.VSpace)));
+									aCanvas.FillRect(Borland.Vcl.Types.Unit.Rect(aRect.Left + bar.HSpace, aRect.Top + (bar.BarCount - i - 1) * (BarExtend + bar.VSpace) + bar.VSpace, aRect.Right - bar.HSpace, aRect.Top + (bar.BarCount - i) * (BarExtend + bar.VSpace)));
 
 									break;
 							}

@@ -1,4 +1,5 @@
 using Borland.Vcl;
+using Borland.Vcl.Forms;
 namespace ZALNETOR.Vcl
 {
 	/// <summary>

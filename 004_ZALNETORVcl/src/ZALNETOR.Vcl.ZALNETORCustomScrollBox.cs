@@ -6,9 +6,17 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using ZALNETOR.Vcl.Units;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl.Units;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.CommCtrl;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 
 /// <summary>
 /// Bevel for the scroll box that starts in Windows mode, so the native border from CreateParams is
@@ -192,7 +200,7 @@ public partial class TLMDCustomScrollBox : TScrollBox, ILMDBackground
 	{
 		tagTCHITTESTINFO HTI = default;
 		HTI.pt = Windows.SmallPointToPoint( Message.Pos );
-		Messages.SendStructMessage( Handle, TCM_HITTEST, IntPtr.Zero, HTI );
+		Borland.Vcl.Messages.Unit.SendStructMessage( Handle, TCM_HITTEST, IntPtr.Zero, HTI );
 	}
 	
 	[MessageMethod( WM_THEMECHANGED )]
@@ -212,7 +220,7 @@ public partial class TLMDCustomScrollBox : TScrollBox, ILMDBackground
 	{
 		// The border style comes from CreateParams, so a Ctl3D change needs a new window only when
 		// the bevel is in Windows mode.
-		if ( Borland.Vcl.Units.Controls.NewStyleControls && ( FBevel.Mode == TLMDBevelMode.bmWindows ) )
+		if ( Borland.Vcl.Controls.Unit.NewStyleControls && ( FBevel.Mode == TLMDBevelMode.bmWindows ) )
 		{
 			RecreateWnd();		
 		}
@@ -228,13 +236,13 @@ public partial class TLMDCustomScrollBox : TScrollBox, ILMDBackground
 		{
 			// A themed border widens the client rectangle by one pixel on each side, because the
 			// theme draws its edge over that pixel instead of the native client edge.
-			C.rgrc0 = Types.Rect( C.rgrc0.Left - 1, C.rgrc0.Top - 1, C.rgrc0.Right + 1, C.rgrc0.Bottom + 1 );
+			C.rgrc0 = Borland.Vcl.Types.Unit.Rect( C.rgrc0.Left - 1, C.rgrc0.Top - 1, C.rgrc0.Right + 1, C.rgrc0.Bottom + 1 );
 		}
 		else
 		{
 			// Otherwise the client area shrinks by the bevel width, left/top and right/bottom
 			// separately.
-			C.rgrc0 = Types.Rect( C.rgrc0.Left + FBevel.BevelExtend, C.rgrc0.Top + FBevel.BevelExtend, C.rgrc0.Right - FBevel.BevelExtendRight, C.rgrc0.Bottom - FBevel.BevelExtendRight );
+			C.rgrc0 = Borland.Vcl.Types.Unit.Rect( C.rgrc0.Left + FBevel.BevelExtend, C.rgrc0.Top + FBevel.BevelExtend, C.rgrc0.Right - FBevel.BevelExtendRight, C.rgrc0.Bottom - FBevel.BevelExtendRight );
 		}
 		Message.CalcSize_Params = C;
 	}
@@ -429,7 +437,7 @@ public partial class TLMDCustomScrollBox : TScrollBox, ILMDBackground
 				if ( get_Controls( I ) is TWinControl )
 				{
 					TRect R;
-					if ( Types.IntersectRect(out R, get_Controls( I ).BoundsRect, ClientRect) )
+					if ( Borland.Vcl.Types.Unit.IntersectRect(out R, get_Controls( I ).BoundsRect, ClientRect) )
 					{
 						TLMDResWinControl WinControl = get_Controls( I ) as TLMDResWinControl;
 						if ( !WinControl.HandleAllocated() )
@@ -499,7 +507,7 @@ public partial class TLMDCustomScrollBox : TScrollBox, ILMDBackground
 		// Windows mode uses a native border: a client edge when 3D, otherwise a thin border.
 		if ( Bevel.Mode == TLMDBevelMode.bmWindows )
 		{
-			if ( Borland.Vcl.Units.Controls.NewStyleControls && Ctl3D )
+			if ( Borland.Vcl.Controls.Unit.NewStyleControls && Ctl3D )
 			{
 				Params.ExStyle = Params.ExStyle | WS_EX_CLIENTEDGE;
 			}
@@ -539,7 +547,7 @@ public partial class TLMDCustomScrollBox : TScrollBox, ILMDBackground
 	{
 		if ( Transparent && BackBitmapCheck() )
 		{
-			BackDrawArea( Canvas, ClientRect, Types.Point( 0, 0 ), 0 );		
+			BackDrawArea( Canvas, ClientRect, Borland.Vcl.Types.Unit.Point( 0, 0 ), 0 );		
 		}
 		if ( FOnPaint != null )
 		{
@@ -599,12 +607,12 @@ public partial class TLMDCustomScrollBox : TScrollBox, ILMDBackground
 		{
 			if ( UseXP() )
 			{
-				BevelXP( Canvas, Types.Rect( 0, 0, Width, Height ) );		
+				BevelXP( Canvas, Borland.Vcl.Types.Unit.Rect( 0, 0, Width, Height ) );		
 			}
 			else
 			{
 				Canvas.Brush.Color = Color;
-				Bevel.PaintBevel( Canvas, Types.Rect( 0, 0, Width, Height ), false );
+				Bevel.PaintBevel( Canvas, Borland.Vcl.Types.Unit.Rect( 0, 0, Width, Height ), false );
 			}
 		}
 	}
@@ -688,10 +696,10 @@ public partial class TLMDCustomScrollBox : TScrollBox, ILMDBackground
 			// half-destroyed control.
 			FBevel.OnChange = null;
 			object TempBevel = FBevel;
-			Borland.Vcl.Units.SysUtils.FreeAndNil( ref TempBevel );
+			Borland.Vcl.SysUtils.Unit.FreeAndNil( ref TempBevel );
 			FBevel = TempBevel as TLMDScrollBoxBevel;
 			object TempCanvas = FCanvas;
-			Borland.Vcl.Units.SysUtils.FreeAndNil( ref TempCanvas );
+			Borland.Vcl.SysUtils.Unit.FreeAndNil( ref TempCanvas );
 			FCanvas = TempCanvas as TCanvas;
 			base.Destroy();
 			Disposed_ = true;
@@ -757,9 +765,9 @@ public partial class TLMDCustomScrollBox : TScrollBox, ILMDBackground
 		}
 		if ( BackBitmap() != null )
 		{
-			R.TopLeft = BackMapPoint( Types.Point( src.X, src.Y ) );
+			R.TopLeft = BackMapPoint( Borland.Vcl.Types.Unit.Point( src.X, src.Y ) );
 			// The source rectangle has the same size as dest, starting at the mapped origin.
-			R = Types.Bounds( R.Left, R.Top, dest.Right - dest.Left, dest.Bottom - dest.Top );
+			R = Borland.Vcl.Types.Unit.Bounds( R.Left, R.Top, dest.Right - dest.Left, dest.Bottom - dest.Top );
 			Canvas.CopyRect( dest, BackBitmap().Canvas, R );
 		}
 		return Result;
@@ -805,7 +813,7 @@ public partial class TLMDCustomScrollBox : TScrollBox, ILMDBackground
 		get
 		{
 			TCanvas Result;
-			Result = ( FCanvas as Borland.Vcl.TCanvas );
+			Result = ( FCanvas as Borland.Vcl.Graphics.TCanvas );
 			return Result;
 		}
 		// no setter

@@ -7,10 +7,15 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.Units;
-using static Borland.Vcl.Units.Messages;
+using static Borland.Vcl.Messages.Unit;
 using static Borland.Vcl.Units.Windows;
-using static Borland.Vcl.Units.SysUtils;
+using static Borland.Vcl.SysUtils.Unit;
 
 public class TLMDDockSpeedButton : TLMDCustomSpeedButton
 {
@@ -131,7 +136,7 @@ public class TLMDDockSpeedButton : TLMDCustomSpeedButton
     // The rectangle is built from Left, Top, Width and Height, so CR.Right holds the control's
     // width and CR.Bottom its height, not its edge coordinates. For a control at 50,20 sized
     // 100x21 with Margin 1 and Position Right, the button's X is 50 + 100 + 1 = 151.
-    TRect CR = Types.Rect(AC.Left, AC.Top, AC.Width, AC.Height);
+    TRect CR = Borland.Vcl.Types.Unit.Rect(AC.Left, AC.Top, AC.Width, AC.Height);
     // Aligned controls are positioned by their parent, so the button is not moved for them.
     if (FControl.Align == TAlign.alNone)
     {
@@ -449,7 +454,7 @@ public class TLMDDockSpeedButton : TLMDCustomSpeedButton
     FChanging = false;
     FWndProcOld = IntPtr.Zero;
     // This procedure instance is freed in Destroy, after the control has been unhooked.
-    FWndProc = WinUtils.MakeObjectInstance(OwnWndProc);
+    FWndProc = Borland.Vcl.WinUtils.Unit.MakeObjectInstance(OwnWndProc);
     FGlyphKind = TLMDGlyphKind.gkArrow;
     Width = 22;
     Height = 22;
@@ -463,7 +468,7 @@ public class TLMDDockSpeedButton : TLMDCustomSpeedButton
       FControl = null;
       // The instance is freed only after RestoreWndProc, because a still-hooked control would call
       // freed code.
-      WinUtils.FreeObjectInstance(FWndProc);
+      Borland.Vcl.WinUtils.Unit.FreeObjectInstance(FWndProc);
       FWndProc = null;
       base.Destroy();
       Disposed_ = true;

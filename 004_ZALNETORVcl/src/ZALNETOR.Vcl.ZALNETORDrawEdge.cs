@@ -3,6 +3,9 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Types;
 using ZALNETOR.Vcl.Units;
 using System.ComponentModel;
 

@@ -2,6 +2,7 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
+using Borland.Vcl.ExtCtrls;
 using ZALNETOR.Vcl.Units;
 using System.ComponentModel;
 

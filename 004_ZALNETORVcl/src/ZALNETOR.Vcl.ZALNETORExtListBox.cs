@@ -1,5 +1,9 @@
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.StdCtrls;
 using ZALNETOR.Vcl.Units;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

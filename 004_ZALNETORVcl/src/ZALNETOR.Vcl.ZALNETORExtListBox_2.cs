@@ -1,5 +1,7 @@
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.ExtCtrls;
 using ZALNETOR.Vcl.Units;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

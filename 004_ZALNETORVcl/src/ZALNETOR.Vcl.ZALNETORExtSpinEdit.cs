@@ -1,5 +1,6 @@
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
 using ZALNETOR.Vcl.Units;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

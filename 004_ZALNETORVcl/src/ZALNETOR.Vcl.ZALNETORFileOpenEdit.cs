@@ -1,6 +1,8 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Dialogs;
+using Borland.Vcl.Graphics;
 using ZALNETOR.Vcl.Units;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -39,16 +41,16 @@ namespace ZALNETOR.Vcl
         SetFocus();
       }
       // A new dialog is made for every browse and freed in finally, even when a handler throws.
-      TOpenDialog DlgCtrl = new TOpenDialog(global::Borland.Vcl.Units.Forms.Application);
+      TOpenDialog DlgCtrl = new TOpenDialog(global::Borland.Vcl.Forms.Unit.Application);
       try
       {
         DlgCtrl.Options = FOptions;
         DlgCtrl.Title = FTitle;
         // The last path is used only if that folder still exists; if not, the InitialDir property
         // applies.
-        if (StartWithLastPath && !string.IsNullOrEmpty(FullText) && SysUtils.DirectoryExists(SysUtils.ExtractFilePath(FullText)))
+        if (StartWithLastPath && !string.IsNullOrEmpty(FullText) && Borland.Vcl.SysUtils.Unit.DirectoryExists(Borland.Vcl.SysUtils.Unit.ExtractFilePath(FullText)))
         {
-          DlgCtrl.InitialDir = SysUtils.ExtractFilePath(FullText);
+          DlgCtrl.InitialDir = Borland.Vcl.SysUtils.Unit.ExtractFilePath(FullText);
         }
         else
         {
@@ -56,7 +58,7 @@ namespace ZALNETOR.Vcl
         }
         if (StartWithLastName && !string.IsNullOrEmpty(FullText))
         {
-          DlgCtrl.FileName = SysUtils.ExtractFileName(FullText);
+          DlgCtrl.FileName = Borland.Vcl.SysUtils.Unit.ExtractFileName(FullText);
         }
         else
         {

@@ -1,6 +1,9 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Dialogs;
+using Borland.Vcl.Graphics;
 using ZALNETOR.Vcl.Units;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -35,14 +38,14 @@ namespace ZALNETOR.Vcl
       {
         SetFocus();
       }
-      TSaveDialog DlgCtrl = new TSaveDialog(global::Borland.Vcl.Units.Forms.Application);
+      TSaveDialog DlgCtrl = new TSaveDialog(global::Borland.Vcl.Forms.Unit.Application);
       try
       {
         DlgCtrl.Options = FOptions;
         DlgCtrl.Title = FTitle;
-        if (StartWithLastPath && !string.IsNullOrEmpty(FullText) && SysUtils.DirectoryExists(SysUtils.ExtractFilePath(FullText)))
+        if (StartWithLastPath && !string.IsNullOrEmpty(FullText) && Borland.Vcl.SysUtils.Unit.DirectoryExists(Borland.Vcl.SysUtils.Unit.ExtractFilePath(FullText)))
         {
-          DlgCtrl.InitialDir = SysUtils.ExtractFilePath(FullText);
+          DlgCtrl.InitialDir = Borland.Vcl.SysUtils.Unit.ExtractFilePath(FullText);
         }
         else
         {
@@ -50,7 +53,7 @@ namespace ZALNETOR.Vcl
         }
         if (StartWithLastName && !string.IsNullOrEmpty(FullText))
         {
-          DlgCtrl.FileName = SysUtils.ExtractFileName(FullText);
+          DlgCtrl.FileName = Borland.Vcl.SysUtils.Unit.ExtractFileName(FullText);
         }
         else
         {
@@ -97,8 +100,8 @@ namespace ZALNETOR.Vcl
     //
     protected internal void SetFile(string fileWithPath)
     {
-      FPath = SysUtils.ExtractFilePath(fileWithPath);
-      Filename = SysUtils.ExtractFileName(fileWithPath);
+      FPath = Borland.Vcl.SysUtils.Unit.ExtractFilePath(fileWithPath);
+      Filename = Borland.Vcl.SysUtils.Unit.ExtractFileName(fileWithPath);
       if (FilenameOnly)
       {
         Text = Filename;
@@ -119,7 +122,7 @@ namespace ZALNETOR.Vcl
           Bmp.LoadFromResourceName("LMDBMPFILE", "LMDBMPCore", System.Reflection.Assembly.GetExecutingAssembly(), (CultureInfo)null);
           // Copies the right half of the bitmap onto the left half before cutting the width in
           // half, so the glyph is the right half, not the left half the open field uses.
-          Bmp.Canvas.CopyRect(Types.Rect(0, 0, Bmp.Width / 2, Bmp.Height), Bmp.Canvas, Types.Rect(Bmp.Width / 2, 0, Bmp.Width, Bmp.Height));
+          Bmp.Canvas.CopyRect(Borland.Vcl.Types.Unit.Rect(0, 0, Bmp.Width / 2, Bmp.Height), Bmp.Canvas, Borland.Vcl.Types.Unit.Rect(Bmp.Width / 2, 0, Bmp.Width, Bmp.Height));
           Bmp.Width = Bmp.Width / 2;
           CustomButtons[0].Glyph.Assign(Bmp);
         }
@@ -139,7 +142,7 @@ namespace ZALNETOR.Vcl
       }
       else
       {
-        Result = SysUtils.ExtractFilePath(Text);
+        Result = Borland.Vcl.SysUtils.Unit.ExtractFilePath(Text);
       }
       return Result;
     }

@@ -2,6 +2,12 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Menus;
 namespace ZALNETOR.Vcl
 {	[TUnitName("ZALNETOR.Vcl.ZALNETORMemo")]
 	public class TLMDMemo : TLMDCustomMemo

@@ -4,19 +4,19 @@ namespace ZALNETOR.Vcl
     /// Base for components that act on the mouse pointer relative to a target area chosen by Style:
     /// a control, the owner form's default button, or the owner form's client area.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMouseBaseCtrl")]
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMouseBaseCtrl")]
     public class TLMDMouseBaseCtrl
         : global::ZALNETOR.Vcl.TLMDWndProcComponent
     {
         internal bool FAutoActive;
-        internal global::Borland.Vcl.TControl FControl;
+        internal global::Borland.Vcl.Controls.TControl FControl;
         internal global::ZALNETOR.Vcl.TLMDMousePosStyle FPosStyle;
         /// <summary>
         /// Set after the automatic run on activation, so AutoActive fires only once per component.
         /// </summary>
         public bool Performed;
 
-        internal void SetControl(global::Borland.Vcl.TControl aControl)
+        internal void SetControl(global::Borland.Vcl.Controls.TControl aControl)
         {
             if (!global::System.Object.Equals((object)aControl, (object)this.FControl))
             {
@@ -39,9 +39,9 @@ namespace ZALNETOR.Vcl
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]
-        public global::Borland.Vcl.TControl get_Control() { global::Borland.Vcl.TControl result = this.FControl; return result; }
+        public global::Borland.Vcl.Controls.TControl get_Control() { global::Borland.Vcl.Controls.TControl result = this.FControl; return result; }
         [global::System.Runtime.CompilerServices.SpecialName]
-        public void set_Control(global::Borland.Vcl.TControl aControl) { this.SetControl(aControl); }
+        public void set_Control(global::Borland.Vcl.Controls.TControl aControl) { this.SetControl(aControl); }
         /// <summary>
         /// The control is written to the form file only when one is assigned.
         /// </summary>
@@ -67,10 +67,10 @@ namespace ZALNETOR.Vcl
         /// Fills aRect with the target area in screen coordinates and returns false when there is
         /// no target.
         /// </summary>
-        protected internal bool GetTargetRect(ref global::Borland.Vcl.TRect aRect)
+        protected internal bool GetTargetRect(ref global::Borland.Vcl.Types.TRect aRect)
         {
-            global::Borland.Vcl.TForm tobj;
-            global::Borland.Vcl.TPoint p;
+            global::Borland.Vcl.Forms.TForm tobj;
+            global::Borland.Vcl.Types.TPoint p;
             bool result = false;
 
             switch (this.FPosStyle)
@@ -94,22 +94,22 @@ namespace ZALNETOR.Vcl
 
                 case global::ZALNETOR.Vcl.TLMDMousePosStyle.mpDefaultButton:
                     {
-                        if (global::Borland.Vcl.TComponentHelper.get_Owner(this) != null)
+                        if (global::Borland.Vcl.Classes.TComponentHelper.get_Owner(this) != null)
                         {
                             // The owner is expected to be a form; the first Default button among
                             // its components is used.
-                            tobj = global::Borland.Vcl.TComponentHelper.get_Owner(this) as global::Borland.Vcl.TForm;
+                            tobj = global::Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as global::Borland.Vcl.Forms.TForm;
                             // If no default button exists the loop ends with result still false
                             // and aRect unchanged.
-                            for (int idx4 = 0, idx3 = global::Borland.Vcl.TComponentHelper.get_ComponentCount(tobj) - 1; idx4 <= idx3; idx4++)
+                            for (int idx4 = 0, idx3 = global::Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(tobj) - 1; idx4 <= idx3; idx4++)
                             {
-                                if ((global::Borland.Vcl.TComponentHelper.get_Components(tobj, idx4) is global::Borland.Vcl.TButton)
-                                     && (((global::Borland.Vcl.TButton)global::Borland.Vcl.TComponentHelper.get_Components(tobj, idx4)).Default == true))
+                                if ((global::Borland.Vcl.Classes.TComponentHelper.get_Components(tobj, idx4) is global::Borland.Vcl.StdCtrls.TButton)
+                                     && (((global::Borland.Vcl.StdCtrls.TButton)global::Borland.Vcl.Classes.TComponentHelper.get_Components(tobj, idx4)).Default == true))
                                 {
-                                    p = ((global::Borland.Vcl.TControl)((global::Borland.Vcl.TButton)global::Borland.Vcl.TComponentHelper.get_Components(tobj, idx4))).ClientOrigin;
+                                    p = ((global::Borland.Vcl.Controls.TControl)((global::Borland.Vcl.StdCtrls.TButton)global::Borland.Vcl.Classes.TComponentHelper.get_Components(tobj, idx4))).ClientOrigin;
                                     aRect.TopLeft = p;
-                                    aRect.Right = aRect.Left + ((global::Borland.Vcl.TButton)global::Borland.Vcl.TComponentHelper.get_Components(tobj, idx4)).Width;
-                                    aRect.Bottom = aRect.Top + ((global::Borland.Vcl.TButton)global::Borland.Vcl.TComponentHelper.get_Components(tobj, idx4)).Height;
+                                    aRect.Right = aRect.Left + ((global::Borland.Vcl.StdCtrls.TButton)global::Borland.Vcl.Classes.TComponentHelper.get_Components(tobj, idx4)).Width;
+                                    aRect.Bottom = aRect.Top + ((global::Borland.Vcl.StdCtrls.TButton)global::Borland.Vcl.Classes.TComponentHelper.get_Components(tobj, idx4)).Height;
                                     result = true;
                                     break;
                                 }
@@ -123,13 +123,13 @@ namespace ZALNETOR.Vcl
                     break;
 
                 case global::ZALNETOR.Vcl.TLMDMousePosStyle.mpClientArea:
-                    if (global::Borland.Vcl.TComponentHelper.get_Owner(this) != null)
+                    if (global::Borland.Vcl.Classes.TComponentHelper.get_Owner(this) != null)
                     {
-                        tobj = global::Borland.Vcl.TComponentHelper.get_Owner(this) as global::Borland.Vcl.TForm;
+                        tobj = global::Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as global::Borland.Vcl.Forms.TForm;
                         // Both client corners are converted to screen coordinates so the rect can
                         // feed the cursor functions directly.
-                        aRect.TopLeft = ((global::Borland.Vcl.TControl)tobj).ClientToScreen(global::Borland.Vcl.Units.Types.Point(((global::Borland.Vcl.TControl)tobj).ClientRect.Left, ((global::Borland.Vcl.TControl)tobj).ClientRect.Top));
-                        aRect.BottomRight = ((global::Borland.Vcl.TControl)tobj).ClientToScreen(global::Borland.Vcl.Units.Types.Point(((global::Borland.Vcl.TControl)tobj).ClientRect.Right, ((global::Borland.Vcl.TControl)tobj).ClientRect.Bottom));
+                        aRect.TopLeft = ((global::Borland.Vcl.Controls.TControl)tobj).ClientToScreen(global::Borland.Vcl.Types.Unit.Point(((global::Borland.Vcl.Controls.TControl)tobj).ClientRect.Left, ((global::Borland.Vcl.Controls.TControl)tobj).ClientRect.Top));
+                        aRect.BottomRight = ((global::Borland.Vcl.Controls.TControl)tobj).ClientToScreen(global::Borland.Vcl.Types.Unit.Point(((global::Borland.Vcl.Controls.TControl)tobj).ClientRect.Right, ((global::Borland.Vcl.Controls.TControl)tobj).ClientRect.Bottom));
                         result = true;
                     }
                     else
@@ -150,7 +150,7 @@ namespace ZALNETOR.Vcl
         }
 
         protected internal override void Notification(global::System.ComponentModel.Component AComponent,
-                                                      global::Borland.Vcl.TOperation Operation)
+                                                      global::Borland.Vcl.Classes.TOperation Operation)
         {
             // Clear the reference when the target control is removed, so GetTargetRect never reads
             // a freed control.
@@ -158,7 +158,7 @@ namespace ZALNETOR.Vcl
 
             if (global::System.Object.Equals(AComponent, this.FControl))
             {
-                if (Operation == global::Borland.Vcl.TOperation.opRemove)
+                if (Operation == global::Borland.Vcl.Classes.TOperation.opRemove)
                 {
                     this.FControl = null;
                 }

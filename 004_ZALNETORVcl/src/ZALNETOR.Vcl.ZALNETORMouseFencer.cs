@@ -4,11 +4,11 @@ namespace ZALNETOR.Vcl
     /// Confines the mouse pointer to the target area; with AutoActive it does so once, when the
     /// owning window gets message 6.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMouseFencer")]
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMouseFencer")]
     public class TLMDMouseFencer
         : global::ZALNETOR.Vcl.TLMDMouseBaseCtrl
     {
-        protected internal override void WndProc(ref global::Borland.Vcl.TMessage Message)
+        protected internal override void WndProc(ref global::Borland.Vcl.Messages.TMessage Message)
         {
             if (!this.FDestroying)
             {
@@ -37,7 +37,7 @@ namespace ZALNETOR.Vcl
         {
             // A left of -1 tells ExecuteEnh to compute the area from Style instead of using the
             // rect.
-            bool result = this.ExecuteEnh(global::Borland.Vcl.Units.Types.Rect(unchecked((int)0xFFFFFFFF), unchecked((int)0xFFFFFFCE), 0, 0));
+            bool result = this.ExecuteEnh(global::Borland.Vcl.Types.Unit.Rect(unchecked((int)0xFFFFFFFF), unchecked((int)0xFFFFFFCE), 0, 0));
 
             return result;
         }
@@ -46,15 +46,15 @@ namespace ZALNETOR.Vcl
         /// Confines the pointer to aRect, or to the target area when aRect is the -1 sentinel or
         /// empty; returns false when no area can be found.
         /// </summary>
-        public bool ExecuteEnh(global::Borland.Vcl.TRect aRect)
+        public bool ExecuteEnh(global::Borland.Vcl.Types.TRect aRect)
         {
-            global::Borland.Vcl.TRect aNewRect = default(global::Borland.Vcl.TRect);
-            global::Borland.Vcl.TPoint aCursorPos;
+            global::Borland.Vcl.Types.TRect aNewRect = default(global::Borland.Vcl.Types.TRect);
+            global::Borland.Vcl.Types.TPoint aCursorPos;
             bool result = false;
 
             // skip getting rect if needed area is provided
             if ((aRect.Left != unchecked((int)0xFFFFFFFF)) &&
-                (!global::Borland.Vcl.Units.Types.IsRectEmpty(aRect)))
+                (!global::Borland.Vcl.Types.Unit.IsRectEmpty(aRect)))
             {
                 aNewRect = aRect;
             }
@@ -69,7 +69,7 @@ namespace ZALNETOR.Vcl
             global::Borland.Vcl.Units.Windows.GetCursorPos(out aCursorPos);
             // A pointer outside the area is moved to its top-left corner before the clip is
             // applied.
-            if (!global::Borland.Vcl.Units.Types.PtInRect(aNewRect, aCursorPos))
+            if (!global::Borland.Vcl.Types.Unit.PtInRect(aNewRect, aCursorPos))
             {
                 global::Borland.Vcl.Units.Windows.SetCursorPos(aNewRect.Left, aNewRect.Top);
             }

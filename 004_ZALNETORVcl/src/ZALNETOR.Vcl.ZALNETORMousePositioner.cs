@@ -4,7 +4,7 @@ namespace ZALNETOR.Vcl
     /// Moves the mouse pointer to a point in the target area, either an aligned anchor or an offset
     /// inside it.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMousePositioner")]
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMousePositioner")]
     public class TLMDMousePositioner
         : global::ZALNETOR.Vcl.TLMDMouseBaseCtrl
     {
@@ -14,9 +14,9 @@ namespace ZALNETOR.Vcl
         /// Maps Position to a point of aRect; for example laMC on left 10, top 20, right 110,
         /// bottom 60 gives 60, 40.
         /// </summary>
-        internal global::Borland.Vcl.TPoint GetAutoPosition(global::Borland.Vcl.TRect aRect)
+        internal global::Borland.Vcl.Types.TPoint GetAutoPosition(global::Borland.Vcl.Types.TRect aRect)
         {
-            global::Borland.Vcl.TPoint result;
+            global::Borland.Vcl.Types.TPoint result;
 
             switch (this.FPosition)
             {
@@ -26,32 +26,32 @@ namespace ZALNETOR.Vcl
 
                 case global::ZALNETOR.Vcl.TLMDAlignment.laTC:
                     // Abs makes the half width correct even if right is less than left.
-                    result = global::Borland.Vcl.Units.Types.Point(aRect.Left + (global::System.Math.Abs(aRect.Right - aRect.Left) / 2), aRect.Top);
+                    result = global::Borland.Vcl.Types.Unit.Point(aRect.Left + (global::System.Math.Abs(aRect.Right - aRect.Left) / 2), aRect.Top);
                     break;
 
                 case global::ZALNETOR.Vcl.TLMDAlignment.laTR:
-                    result = global::Borland.Vcl.Units.Types.Point(aRect.Right, aRect.Top);
+                    result = global::Borland.Vcl.Types.Unit.Point(aRect.Right, aRect.Top);
                     break;
 
                 case global::ZALNETOR.Vcl.TLMDAlignment.laML:
-                    result = global::Borland.Vcl.Units.Types.Point(aRect.Left, aRect.Top + (global::System.Math.Abs(aRect.Bottom - aRect.Top) / 2));
+                    result = global::Borland.Vcl.Types.Unit.Point(aRect.Left, aRect.Top + (global::System.Math.Abs(aRect.Bottom - aRect.Top) / 2));
                     break;
 
                 case global::ZALNETOR.Vcl.TLMDAlignment.laMC:
-                    result = global::Borland.Vcl.Units.Types.Point(aRect.Left + (global::System.Math.Abs(aRect.Right - aRect.Left) / 2),
+                    result = global::Borland.Vcl.Types.Unit.Point(aRect.Left + (global::System.Math.Abs(aRect.Right - aRect.Left) / 2),
                                                                    aRect.Top + (global::System.Math.Abs(aRect.Bottom - aRect.Top) / 2));
                     break;
 
                 case global::ZALNETOR.Vcl.TLMDAlignment.laMR:
-                    result = global::Borland.Vcl.Units.Types.Point(aRect.Right, aRect.Top + (global::System.Math.Abs(aRect.Bottom - aRect.Top) / 2));
+                    result = global::Borland.Vcl.Types.Unit.Point(aRect.Right, aRect.Top + (global::System.Math.Abs(aRect.Bottom - aRect.Top) / 2));
                     break;
 
                 case global::ZALNETOR.Vcl.TLMDAlignment.laBL:
-                    result = global::Borland.Vcl.Units.Types.Point(aRect.Left, aRect.Bottom);
+                    result = global::Borland.Vcl.Types.Unit.Point(aRect.Left, aRect.Bottom);
                     break;
 
                 case global::ZALNETOR.Vcl.TLMDAlignment.laBC:
-                    result = global::Borland.Vcl.Units.Types.Point(aRect.Left + (global::System.Math.Abs(aRect.Right - aRect.Left) / 2), aRect.Bottom);
+                    result = global::Borland.Vcl.Types.Unit.Point(aRect.Left + (global::System.Math.Abs(aRect.Right - aRect.Left) / 2), aRect.Bottom);
                     break;
 
                 case global::ZALNETOR.Vcl.TLMDAlignment.laBR:
@@ -60,7 +60,7 @@ namespace ZALNETOR.Vcl
 
                 // An unknown alignment gives screen point 0, 0.
                 default:
-                    result = global::Borland.Vcl.Units.Types.Point(0, 0);
+                    result = global::Borland.Vcl.Types.Unit.Point(0, 0);
                     break;
             }
             return result;
@@ -96,8 +96,8 @@ namespace ZALNETOR.Vcl
         public bool ExecuteEnh(int X, int Y)
         {
             bool result = false;
-            global::Borland.Vcl.TRect aRect = default(global::Borland.Vcl.TRect);
-            global::Borland.Vcl.TPoint p;
+            global::Borland.Vcl.Types.TRect aRect = default(global::Borland.Vcl.Types.TRect);
+            global::Borland.Vcl.Types.TPoint p;
 
             if (this.GetTargetRect(ref aRect))
             {
@@ -107,12 +107,12 @@ namespace ZALNETOR.Vcl
                 }
                 else
                 {
-                    p = global::Borland.Vcl.Units.Types.Point(aRect.Left + X, aRect.Top + Y);
+                    p = global::Borland.Vcl.Types.Unit.Point(aRect.Left + X, aRect.Top + Y);
                     // An offset falling outside the area falls back to the centre; for left 0, top
                     // 0, 100x40 and offset 150, 10 the pointer goes to 50, 20.
-                    if (!global::Borland.Vcl.Units.Types.PtInRect(aRect, p))
+                    if (!global::Borland.Vcl.Types.Unit.PtInRect(aRect, p))
                     {
-                        p = global::Borland.Vcl.Units.Types.Point(aRect.Left + (global::System.Math.Abs(aRect.Right - aRect.Left) / 2), aRect.Top + (global::System.Math.Abs(aRect.Bottom - aRect.Top) / 2));
+                        p = global::Borland.Vcl.Types.Unit.Point(aRect.Left + (global::System.Math.Abs(aRect.Right - aRect.Left) / 2), aRect.Top + (global::System.Math.Abs(aRect.Bottom - aRect.Top) / 2));
                     }
                 }
 
@@ -123,7 +123,7 @@ namespace ZALNETOR.Vcl
             return result;
         }
 
-        protected internal override void WndProc(ref global::Borland.Vcl.TMessage Message)
+        protected internal override void WndProc(ref global::Borland.Vcl.Messages.TMessage Message)
         {
             if (!this.FDestroying)
             {

@@ -3,7 +3,7 @@ namespace ZALNETOR.Vcl
     /// <summary>
     /// Native hint that, when enabled, registers itself as the shared native hint control.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORNativeHint")]
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORNativeHint")]
     public class TLMDNativeHint
         : global::ZALNETOR.Vcl.TLMDCustomHint
     {
@@ -41,7 +41,7 @@ namespace ZALNETOR.Vcl
             this.FHintClass = global::ZALNETOR.Vcl.TLMDNativeHintWindow.hf.yc;
 
             // At design time only one component of this class may sit on the same owner.
-            if (((int)global::Borland.Vcl.TComponentHelper.get_ComponentState(this) & 16) != 0)
+            if (((int)global::Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 16) != 0)
             {
                 if (global::ZALNETOR.Vcl.Units.ZALNETORClass.ZALNETORCheckForSameClass(AOwner, this.ClassType(), true))
                     throw new global::ZALNETOR.Vcl.ELMDOneInstError(this.GetType().Name, 0);

@@ -3,18 +3,18 @@ namespace ZALNETOR.Vcl
     /// <summary>
     /// Hint window that destroys a separate native window handle when it is hidden.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORNativeHintWindow")]
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORNativeHintWindow")]
     public class TLMDNativeHintWindow
-        : global::Borland.Vcl.THintWindow
+        : global::Borland.Vcl.Controls.THintWindow
     {
         protected internal global::System.IntPtr FHintWindow;
 
-        [global::Borland.Delphi.MessageMethod(24)]
-        public virtual void WMShowWindow(ref global::Borland.Vcl.TWMShowWindow Message)
+        [global::Borland.Delphi.System.MessageMethod(24)]
+        public virtual void WMShowWindow(ref global::Borland.Vcl.Messages.TWMShowWindow Message)
         {
             // Destroy only when hiding and when the handle is still a live window.
-            if ((Message.Show == (global::Borland.Delphi.LongBool)0) &&
-                (global::Borland.Vcl.Units.Windows.IsWindow(this.FHintWindow) != (global::Borland.Delphi.LongBool)0))
+            if ((Message.Show == (global::Borland.Delphi.System.LongBool)0) &&
+                (global::Borland.Vcl.Units.Windows.IsWindow(this.FHintWindow) != (global::Borland.Delphi.System.LongBool)0))
                 global::Borland.Vcl.Units.Windows.DestroyWindow(this.FHintWindow);
         }
 

@@ -4,14 +4,14 @@ namespace ZALNETOR.Vcl
     /// Checks at load time whether another copy of the application is running and, if so, reacts by
     /// Mode and ends this copy.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETOROneInstance")]
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETOROneInstance")]
     public class TLMDOneInstance
         : global::ZALNETOR.Vcl.TLMDCustomComponent,
           global::System.IDisposable
     {
         internal global::ZALNETOR.Vcl.TLMDOneInstanceMode FMode;
         internal bool FEnabled;
-        internal global::Borland.Vcl.TNotifyEvent FCustomEvent;
+        internal global::Borland.Vcl.Classes.TNotifyEvent FCustomEvent;
         protected internal bool Disposed_;
 
         protected internal override void Loaded()
@@ -20,8 +20,8 @@ namespace ZALNETOR.Vcl
             // Runs only when enabled, outside design time and in an executable rather than a
             // library.
             if ((this.FEnabled) &&
-                 (((int)global::Borland.Vcl.TComponentHelper.get_ComponentState(this) & 16) == 0) &&
-                 (!global::Borland.Delphi.Units.System.IsLibrary()) &&
+                 (((int)global::Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 16) == 0) &&
+                 (!global::Borland.Delphi.System.Unit.IsLibrary()) &&
                  (global::ZALNETOR.Vcl.Units.ZALNETORClass.ZALNETORApplication.IsPrevRunning))
             {
                 switch (this.FMode)
@@ -34,9 +34,9 @@ namespace ZALNETOR.Vcl
                     case ZALNETOR.Vcl.TLMDOneInstanceMode.oiDefaultMessage:
                         // Shows the application title in quotes followed by the localized
                         // already-started text, then activates the earlier copy.
-                        global::Borland.Vcl.Units.Dialogs.MessageDlg(
-                            "\"" + global::Borland.Vcl.Units.Forms.Application.Title + "\" " +
-                            global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::ZALNETOR.Vcl.Units.ZALNETORConst), "ZALNETOR.Vcl.ZALNETORConst:IDS_ALREADYSTARTED"), global::Borland.Vcl.TMsgDlgType.mtInformation, (global::Borland.Vcl.TMsgDlgButtons)(1 << (int)global::Borland.Vcl.TMsgDlgBtn.mbOK), 0);
+                        global::Borland.Vcl.Dialogs.Unit.MessageDlg(
+                            "\"" + global::Borland.Vcl.Forms.Unit.Application.Title + "\" " +
+                            global::Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(global::ZALNETOR.Vcl.Units.ZALNETORConst), "ZALNETOR.Vcl.ZALNETORConst:IDS_ALREADYSTARTED"), global::Borland.Vcl.Dialogs.TMsgDlgType.mtInformation, (global::Borland.Vcl.Dialogs.TMsgDlgButtons)(1 << (int)global::Borland.Vcl.Dialogs.TMsgDlgBtn.mbOK), 0);
                         global::ZALNETOR.Vcl.Units.ZALNETORUtils.ZALNETORActivatePrevInstance();
                         break;
 
@@ -54,18 +54,18 @@ namespace ZALNETOR.Vcl
                         break;
                 }
                 // Every mode ends this copy; a custom handler cannot keep it running.
-                global::Borland.Vcl.Units.Forms.Application.Terminate();
+                global::Borland.Vcl.Forms.Unit.Application.Terminate();
             }
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public global::Borland.Vcl.TNotifyEvent get_OnCustom() { global::Borland.Vcl.TNotifyEvent result = this.FCustomEvent; return result; }
+        public global::Borland.Vcl.Classes.TNotifyEvent get_OnCustom() { global::Borland.Vcl.Classes.TNotifyEvent result = this.FCustomEvent; return result; }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnCustom(global::Borland.Vcl.TNotifyEvent Value) { this.FCustomEvent = Value; }
+        public void set_OnCustom(global::Borland.Vcl.Classes.TNotifyEvent Value) { this.FCustomEvent = Value; }
         /// <summary>
         /// The event keeps a single handler; adding one replaces the previous one.
         /// </summary>
-        public event global::Borland.Vcl.TNotifyEvent OnCustom
+        public event global::Borland.Vcl.Classes.TNotifyEvent OnCustom
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add { this.set_OnCustom(value); }

@@ -4,9 +4,11 @@ using System.ComponentModel.Design;
 using System.Security.Permissions;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
 
 namespace ZALNETOR.Vcl {
-    [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORPageControl")]
+    [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORPageControl")]
     public class TLMDPageControl : TLMDCustomTabControl {
         internal TLMDPageChangeEvent FOnPageChanging;
         internal TLMDPageCloseEvent FOnPageClose;
@@ -153,7 +155,7 @@ namespace ZALNETOR.Vcl {
 			// class registry once, by the first control created, not once per control.
 			if (!ZALNETOR.Vcl.Units.ZALNETORPageControl.tsRegistered)
 			{
-				Borland.Vcl.Units.Classes.RegisterClass(TLMDTabSheet.MetaTLMDTabSheet.Instance);
+				Borland.Vcl.Classes.Unit.RegisterClass(TLMDTabSheet.MetaTLMDTabSheet.Instance);
 				ZALNETOR.Vcl.Units.ZALNETORPageControl.tsRegistered = true;
 			}
 		}

@@ -4,7 +4,7 @@ namespace ZALNETOR.Vcl
     /// Tab page of a page control; tab visibility maps to Included and the owner is held in
     /// SheetControl.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORPageControl")]
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORPageControl")]
     public class TLMDTabSheet
         : global::ZALNETOR.Vcl.TLMDCustomSheet
     {
@@ -47,8 +47,8 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        [global::Borland.Delphi.MessageMethod(global::Borland.Vcl.Units.Messages.CM_COLORCHANGED)]
-        public virtual void CMColorChanged(ref global::Borland.Vcl.TMessage Message)
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.CM_COLORCHANGED)]
+        public virtual void CMColorChanged(ref global::Borland.Vcl.Messages.TMessage Message)
         {
             base.CMColorChanged(ref Message);
 
@@ -66,8 +66,8 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        [global::Borland.Delphi.MessageMethod(global::Borland.Vcl.Units.Messages.CM_TEXTCHANGED)]
-        public virtual void CMTextChanged(ref global::Borland.Vcl.TMessage Message)
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.CM_TEXTCHANGED)]
+        public virtual void CMTextChanged(ref global::Borland.Vcl.Messages.TMessage Message)
         {
             if (this.Included &&
                  (this.PageControl != null))
@@ -81,7 +81,7 @@ namespace ZALNETOR.Vcl
         {
             // Skip painting while loading or at design time (state bits 1 and 2) or when not
             // showing.
-            if (((3 & (int)global::Borland.Vcl.TComponentHelper.get_ComponentState(this)) != 0)
+            if (((3 & (int)global::Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this)) != 0)
                  || (!this.Showing))
                 return;
 
@@ -98,15 +98,15 @@ namespace ZALNETOR.Vcl
         }
         [global::System.ComponentModel.Browsable(true)]
         [global::System.ComponentModel.DefaultValue(0)]
-        public global::Borland.Vcl.TBorderWidth BorderWidth
+        public global::Borland.Vcl.Controls.TBorderWidth BorderWidth
         {
-            get { global::Borland.Vcl.TBorderWidth result = base.BorderWidth; return result; }
+            get { global::Borland.Vcl.Controls.TBorderWidth result = base.BorderWidth; return result; }
             set { base.BorderWidth = value; }
         }
         [global::System.Runtime.CompilerServices.SpecialName]
-        public new global::Borland.Vcl.TCustomImageList get_ImageList() { global::Borland.Vcl.TCustomImageList result = base.ImageList; return result; }
+        public new global::Borland.Vcl.ImgList.TCustomImageList get_ImageList() { global::Borland.Vcl.ImgList.TCustomImageList result = base.ImageList; return result; }
         [global::System.Runtime.CompilerServices.SpecialName]
-        public new void set_ImageList(global::Borland.Vcl.TCustomImageList aValue) { base.ImageList = aValue; }
+        public new void set_ImageList(global::Borland.Vcl.ImgList.TCustomImageList aValue) { base.ImageList = aValue; }
         public new bool stored_ImageList() { bool result = base.stored_ImageList(); return result; }
 
         [global::System.ComponentModel.Browsable(true)]

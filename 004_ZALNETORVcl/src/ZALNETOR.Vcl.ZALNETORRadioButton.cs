@@ -6,11 +6,20 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl
 {
-[Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORRadioButton")]
+[Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORRadioButton")]
 public class TLMDRadioButton : ZALNETOR.Vcl.TLMDButtonControl
 {
   internal Boolean FTurnSibling;
@@ -18,12 +27,12 @@ public class TLMDRadioButton : ZALNETOR.Vcl.TLMDButtonControl
   #region Message methods
 
   #region  public virtual void CMDialogChar(ref TWMKey Message)
-  [MessageMethod(Messages.CM_DIALOGCHAR)]
+  [MessageMethod(Borland.Vcl.Messages.Unit.CM_DIALOGCHAR)]
   public virtual void CMDialogChar(ref TWMKey Message)
   {
     // The accelerator in the caption moves focus only when the control can take focus. DoEnter
     // then checks it, and the message is marked as handled.
-    if (Forms.IsAccel(Message.CharCode, Caption) && CanFocus())
+    if (Borland.Vcl.Forms.Unit.IsAccel(Message.CharCode, Caption) && CanFocus())
     {
       SetFocus();
       Message.Result = 1;
@@ -124,7 +133,7 @@ public class TLMDRadioButton : ZALNETOR.Vcl.TLMDButtonControl
       // The strip is first filled with the transparent color so that any pixel DrawFrameControl
       // leaves untouched is dropped when the glyph is drawn transparently.
       bm.Canvas.Brush.Color = FTransparentColor;
-      bm.Canvas.FillRect(Types.Rect(0, 0, bm.Width, bm.Height));
+      bm.Canvas.FillRect(Borland.Vcl.Types.Unit.Rect(0, 0, bm.Width, bm.Height));
       bm.Canvas.Brush.Style = TBrushStyle.bsClear;
       bm.Canvas.Pen.Style = TPenStyle.psClear;
 
@@ -137,29 +146,29 @@ public class TLMDRadioButton : ZALNETOR.Vcl.TLMDButtonControl
       if (Flat)
       {
         count = 8;
-        rect = Types.Bounds(++counter * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+        rect = Borland.Vcl.Types.Unit.Bounds(++counter * FGlyphSize, 0, FGlyphSize, FGlyphSize);
         Windows.DrawFrameControl(bm.Canvas.Handle, ref rect,
           Windows.DFC_BUTTON, flags | Windows.DFCS_BUTTONRADIO);
-        rect = Types.Bounds(++counter * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+        rect = Borland.Vcl.Types.Unit.Bounds(++counter * FGlyphSize, 0, FGlyphSize, FGlyphSize);
         Windows.DrawFrameControl(bm.Canvas.Handle, ref rect,
           Windows.DFC_BUTTON, flags | Windows.DFCS_BUTTONRADIO | Windows.DFCS_INACTIVE);
-        rect = Types.Bounds(++counter * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+        rect = Borland.Vcl.Types.Unit.Bounds(++counter * FGlyphSize, 0, FGlyphSize, FGlyphSize);
         Windows.DrawFrameControl(bm.Canvas.Handle, ref rect,
           Windows.DFC_BUTTON, flags | Windows.DFCS_BUTTONRADIO | Windows.DFCS_CHECKED);
-        rect = Types.Bounds(++counter * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+        rect = Borland.Vcl.Types.Unit.Bounds(++counter * FGlyphSize, 0, FGlyphSize, FGlyphSize);
         Windows.DrawFrameControl(bm.Canvas.Handle, ref rect,
           Windows.DFC_BUTTON, flags | Windows.DFCS_BUTTONRADIO | Windows.DFCS_CHECKED | Windows.DFCS_INACTIVE);
       }
-      rect = Types.Bounds(++counter * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+      rect = Borland.Vcl.Types.Unit.Bounds(++counter * FGlyphSize, 0, FGlyphSize, FGlyphSize);
       Windows.DrawFrameControl(bm.Canvas.Handle, ref rect,
         Windows.DFC_BUTTON, flags | Windows.DFCS_BUTTONRADIO);
-      rect = Types.Bounds(++counter * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+      rect = Borland.Vcl.Types.Unit.Bounds(++counter * FGlyphSize, 0, FGlyphSize, FGlyphSize);
       Windows.DrawFrameControl(bm.Canvas.Handle, ref rect,
         Windows.DFC_BUTTON, flags | Windows.DFCS_BUTTONRADIO | Windows.DFCS_INACTIVE);
-      rect = Types.Bounds(++counter * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+      rect = Borland.Vcl.Types.Unit.Bounds(++counter * FGlyphSize, 0, FGlyphSize, FGlyphSize);
       Windows.DrawFrameControl(bm.Canvas.Handle, ref rect,
         Windows.DFC_BUTTON, flags | Windows.DFCS_BUTTONRADIO | Windows.DFCS_CHECKED);
-      rect = Types.Bounds(++counter * FGlyphSize, 0, FGlyphSize, FGlyphSize);
+      rect = Borland.Vcl.Types.Unit.Bounds(++counter * FGlyphSize, 0, FGlyphSize, FGlyphSize);
       Windows.DrawFrameControl(bm.Canvas.Handle, ref rect,
         Windows.DFC_BUTTON, flags | Windows.DFCS_BUTTONRADIO | Windows.DFCS_CHECKED | Windows.DFCS_INACTIVE);
 
@@ -294,11 +303,11 @@ public class TLMDRadioButton : ZALNETOR.Vcl.TLMDButtonControl
     // Themed drawing, or a glyph that is still missing, uses a square of one column at the origin
     // instead of a column of the strip.
     if (UseXP || FGlyph == null)
-      glyphRect = Types.Rect(0, 0, FInternal, FInternal);
+      glyphRect = Borland.Vcl.Types.Unit.Rect(0, 0, FInternal, FInternal);
     else
-      glyphRect = Types.Rect(GlyphNumber * FInternal, 0, (GlyphNumber + 1) * FInternal, FGlyph.Height);
+      glyphRect = Borland.Vcl.Types.Unit.Rect(GlyphNumber * FInternal, 0, (GlyphNumber + 1) * FInternal, FGlyph.Height);
 
-    TRect DestRect = Types.Rect(0, 0, Width, Height);
+    TRect DestRect = Borland.Vcl.Types.Unit.Rect(0, 0, Width, Height);
     DestRect.Left = DestRect.Left + 1;
     DestRect.Right = DestRect.Right - 1;
 
@@ -365,7 +374,7 @@ public class TLMDRadioButton : ZALNETOR.Vcl.TLMDButtonControl
     // The glyph area is cleared before drawing: from the parent background when optimized,
     // otherwise with the control color. Themed drawing over a parent background is left as it is.
     if (CheckOptimized())
-      BackDrawArea(tmpCanvas, FItemPositions.GlyphRect, Types.Point(0, 0), 0);
+      BackDrawArea(tmpCanvas, FItemPositions.GlyphRect, Borland.Vcl.Types.Unit.Point(0, 0), 0);
     else if ((!UseXP) || (!ParentBackground))
     {
       tmpCanvas.Brush.Color = Color;
@@ -427,7 +436,7 @@ public class TLMDRadioButton : ZALNETOR.Vcl.TLMDButtonControl
         CreateGlyph();
       // Picks one column of the strip by index. Example: index 2 with a width of 13 gives the
       // source rectangle 26..39.
-      TRect glyphRect = Types.Rect(GlyphNumber * FInternal, 0, (GlyphNumber + 1) * FInternal, FGlyph.Height);
+      TRect glyphRect = Borland.Vcl.Types.Unit.Rect(GlyphNumber * FInternal, 0, (GlyphNumber + 1) * FInternal, FGlyph.Height);
       if (GlyphTransparent)
         ZALNETORGraphUtils.ZALNETORBmpDrawExt(tmpCanvas, FItemPositions.GlyphRect, FGlyph.Canvas, glyphRect, 64, 
           FTransparentColor, IntPtr.Zero, null);

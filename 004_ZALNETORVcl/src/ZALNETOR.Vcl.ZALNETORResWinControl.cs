@@ -1,4 +1,5 @@
 using Borland.Vcl;
+using Borland.Vcl.Controls;
 namespace ZALNETOR.Vcl
 {
 	/// <summary>

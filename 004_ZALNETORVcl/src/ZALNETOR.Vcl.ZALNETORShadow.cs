@@ -2,9 +2,8 @@ namespace ZALNETOR.Vcl
 {
 using System;
 
-using Borland.Delphi.Units;
-using Borland.Vcl.Units;
 using Borland.Vcl;
+using Borland.Vcl.Graphics;
 
 using System.ComponentModel;
 using ZALNETOR.Vcl.Units;
@@ -80,7 +79,7 @@ public class TLMDShadow : TLMDObject
 	public override string GetSetStr()
 	{
 		string Result;
-		Result = TypInfo.GetEnumName( typeof( TLMDShadowStyle ), ( sbyte ) FStyle );
+		Result = Borland.Vcl.TypInfo.Unit.GetEnumName( typeof( TLMDShadowStyle ), ( sbyte ) FStyle );
 		// Drops the first two characters of the enum name, so a name of two characters or fewer
 		// yields an empty label.
 		Result = "{" + ( Result.Length > 2 ? Result.Substring( 2 ) : string.Empty );
@@ -88,7 +87,7 @@ public class TLMDShadow : TLMDObject
 		{
 			// Depth is only included when a shadow is drawn, giving for example "{Soft, 6}" but
 			// "{None}".
-			Result = Result + ", " + SysUtils.IntToStr( ( int ) FDepth );
+			Result = Result + ", " + Borland.Vcl.SysUtils.Unit.IntToStr( ( int ) FDepth );
 		}
 		Result = Result + "}";
 		return Result;

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.Units;
 
@@ -76,7 +77,7 @@ namespace ZALNETOR.Vcl
                 case TLMDShadowFillStyle.sfFullShadow:
                     // Full shadow ignores the bevel area and covers the whole control. For a 100
                     // by 50 control the rectangle is 0,0 to 101,51, one pixel past each edge.
-                    ZALNETORGraphUtils.ZALNETORFillPattern(Canvas.Handle, Types.Rect(0, 0, Width + 1, Height + 1), FBrushBitmap);
+                    ZALNETORGraphUtils.ZALNETORFillPattern(Canvas.Handle, Borland.Vcl.Types.Unit.Rect(0, 0, Width + 1, Height + 1), FBrushBitmap);
                     break;
             }
         }

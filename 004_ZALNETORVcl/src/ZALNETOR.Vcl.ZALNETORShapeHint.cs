@@ -4,7 +4,7 @@ namespace ZALNETOR.Vcl
     /// A shape hint that, while enabled and outside design time, registers itself as the shared
     /// shape hint control so hint windows use its settings.
     /// </summary>
-    [global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORShapeHint")]
+    [global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORShapeHint")]
     public class TLMDShapeHint
         : global::ZALNETOR.Vcl.TLMDCustomShapeHint
     {
@@ -14,7 +14,7 @@ namespace ZALNETOR.Vcl
 
             // Bit 16 of ComponentState is the design-time flag; the shared control is only
             // switched at run time.
-            if (((int)global::Borland.Vcl.TComponentHelper.get_ComponentState(this) & 16) == 0)
+            if (((int)global::Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 16) == 0)
             {
                 if (this.Enabled)
                 {
@@ -40,7 +40,7 @@ namespace ZALNETOR.Vcl
 
             // At design time only one component of this class may sit on the same owner; a second
             // one raises ELMDOneInstError.
-            if (((int)global::Borland.Vcl.TComponentHelper.get_ComponentState(this) & 16) != 0)
+            if (((int)global::Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 16) != 0)
             {
                 if (global::ZALNETOR.Vcl.Units.ZALNETORClass.ZALNETORCheckForSameClass(AOwner, this.ClassType(), true))
                     throw new global::ZALNETOR.Vcl.ELMDOneInstError(this.GetType().Name, 0);
@@ -84,7 +84,7 @@ namespace ZALNETOR.Vcl
             {
                 // Right and bottom of -1 pass only the position; the size is left to the hint
                 // window.
-                aHint.ActivateHint(global::Borland.Vcl.Units.Types.Rect(x, y, -1, -1), Msg);
+                aHint.ActivateHint(global::Borland.Vcl.Types.Unit.Rect(x, y, -1, -1), Msg);
                 global::ZALNETOR.Vcl.Units.ZALNETORUtils.ZALNETORWait((uint)ms);
             }
             finally
@@ -98,20 +98,20 @@ namespace ZALNETOR.Vcl
         /// control because its screen position cannot be found.
         /// </summary>
         public void ShowControlHint([global::System.Runtime.InteropServices.In] string Msg,
-                                    global::Borland.Vcl.TControl aControl,
+                                    global::Borland.Vcl.Controls.TControl aControl,
                                     ushort ms)
         {
             int _xValue, _yValue;
-            global::Borland.Vcl.TPoint p;
+            global::Borland.Vcl.Types.TPoint p;
 
             if ((aControl != null)
                 && (aControl.Visible == true)
-                && (((global::Borland.Vcl.TControl)aControl).Parent != null))
+                && (((global::Borland.Vcl.Controls.TControl)aControl).Parent != null))
             {
-                p = ((global::Borland.Vcl.TControl)((global::Borland.Vcl.TControl)aControl).Parent).ClientToScreen(global::Borland.Vcl.Units.Types.Point(aControl.Left, aControl.Top));
+                p = ((global::Borland.Vcl.Controls.TControl)((global::Borland.Vcl.Controls.TControl)aControl).Parent).ClientToScreen(global::Borland.Vcl.Types.Unit.Point(aControl.Left, aControl.Top));
                 // Example: control at screen 100,50 with size 80x20 gives a hint point of 140,60.
                 _xValue = (p.X) + (aControl.Width / 2);
-                _yValue = ((global::Borland.Vcl.TControl)((global::Borland.Vcl.TControl)aControl).Parent).ClientToScreen(global::Borland.Vcl.Units.Types.Point(aControl.Left, aControl.Top)).Y + (aControl.Height / 2);
+                _yValue = ((global::Borland.Vcl.Controls.TControl)((global::Borland.Vcl.Controls.TControl)aControl).Parent).ClientToScreen(global::Borland.Vcl.Types.Unit.Point(aControl.Left, aControl.Top)).Y + (aControl.Height / 2);
 
                 // An empty or null Msg falls back to the control's own Hint text.
                 if (string.IsNullOrEmpty(Msg))

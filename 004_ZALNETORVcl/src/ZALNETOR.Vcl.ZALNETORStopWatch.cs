@@ -4,6 +4,9 @@ using System.Runtime.CompilerServices;
 using Borland.Vcl;
 using Borland.Delphi;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Controls;
+using Borland.Vcl.SysUtils;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl
@@ -36,7 +39,7 @@ namespace ZALNETOR.Vcl
             string result = default(string);
             // This formats the time with FDigits decimals and thousands separators. For example,
             // 1234.5 with 2 digits gives "1,234.50" under the current locale.
-            result = SysUtils.FloatToStrF(FResult, TFloatFormat.ffNumber, 16, FDigits);
+            result = Borland.Vcl.SysUtils.Unit.FloatToStrF(FResult, TFloatFormat.ffNumber, 16, FDigits);
             return result;
         } //function GetTimeString;
 
@@ -89,7 +92,7 @@ namespace ZALNETOR.Vcl
             FResult = 0.0;
             FRunning = true;
             if (FWaitCursor)
-                Forms.Screen.Cursor = TCursor.crHourglass;
+                Borland.Vcl.Forms.Unit.Screen.Cursor = TCursor.crHourglass;
             if (FControl != null)
             {
                 // Set watch control caption to Caption value
@@ -128,7 +131,7 @@ namespace ZALNETOR.Vcl
                     FResult = (double)(FStop - FStart) / ZALNETORClass.ZALNETORApplication.TimerFrequency;
                 FRunning = false;
                 if (FWaitCursor)
-                    Forms.Screen.Cursor = TCursor.crDefault;
+                    Borland.Vcl.Forms.Unit.Screen.Cursor = TCursor.crDefault;
                 if (FControl != null)
                 {
                     // The control shows Caption, then the formatted time, then Suffix. For

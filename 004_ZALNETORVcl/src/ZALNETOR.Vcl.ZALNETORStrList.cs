@@ -3,7 +3,8 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Borland.Vcl;
 using Borland.Delphi;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl

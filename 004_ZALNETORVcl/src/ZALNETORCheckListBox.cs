@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Vcl.ExtCtrls;
 
 using ZALNETOR.Vcl.Units;
 

@@ -1,8 +1,15 @@
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Windows;
 
 namespace ZALNETOR.Vcl
 {
-    [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomRadioGroup")]
+    [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomRadioGroup")]
     public class TLMDCustomRadioGroup : TLMDCustomButtonGroup
     {
         /// <summary>
@@ -30,19 +37,19 @@ namespace ZALNETOR.Vcl
         /// Handles the dialog-character message, so the group's caption accelerator takes the user
         /// to the chosen option.
         /// </summary>
-        [Borland.Delphi.MessageMethod(45062)]
+        [Borland.Delphi.System.MessageMethod(45062)]
         public virtual void CMDialogChar(ref TWMKey Message)
         {
             // The group's own accelerator key (matched against Caption) focuses the current
             // option, or the first option when none is chosen. Result 1 marks the message as
             // handled, so no other control acts on the same key.
-            if (Borland.Vcl.Units.Forms.IsAccel(Message.CharCode, Caption) && CanFocus()) { ((TWMNoParams)Message).Result = THandleHelper.op_Implicit((byte)1); if (ItemIndex == -1) SelectFirst(); else if ((Buttons.get_Items(ItemIndex) as TLMDRadioGroupButton).CanFocus()) (Buttons.get_Items(ItemIndex) as TLMDRadioGroupButton).SetFocus(); }
+            if (Borland.Vcl.Forms.Unit.IsAccel(Message.CharCode, Caption) && CanFocus()) { ((TWMNoParams)Message).Result = THandleHelper.op_Implicit((byte)1); if (ItemIndex == -1) SelectFirst(); else if ((Buttons.get_Items(ItemIndex) as TLMDRadioGroupButton).CanFocus()) (Buttons.get_Items(ItemIndex) as TLMDRadioGroupButton).SetFocus(); }
             else base.CMDialogChar(ref Message);
         }
         /// <summary>
         /// Handles WM_SETFOCUS for the group window.
         /// </summary>
-        [Borland.Delphi.MessageMethod(7)]
+        [Borland.Delphi.System.MessageMethod(7)]
         public virtual void WMSetFocus(ref TWMSetFocus Message)
         {
             // The group window itself should never hold focus while an option is chosen. Focus is

@@ -7,6 +7,14 @@ namespace ZALNETOR.Vcl
 	using Borland.Delphi;
 	using Borland.Vcl;
 	using Borland.Vcl.Units;
+	using Borland.Delphi.System;
+	using Borland.Vcl.Classes;
+	using Borland.Vcl.Controls;
+	using Borland.Vcl.ExtCtrls;
+	using Borland.Vcl.Graphics;
+	using Borland.Vcl.Messages;
+	using Borland.Vcl.Types;
+	using Borland.Vcl.Windows;
 	using ZALNETOR.Vcl.Units;
 
 	[TUnitName("ZALNETOR.Vcl.ZALNETORFontListBox")]
@@ -62,7 +70,7 @@ namespace ZALNETOR.Vcl
 				for (int i = 0; i < base.Items.Count; i++)
 				{
 					// CompareText ignores case, so "arial" selects an item stored as "Arial".
-					if (SysUtils.CompareText(aValue, ((TStrings)base.Items)[i]) == 0)
+					if (Borland.Vcl.SysUtils.Unit.CompareText(aValue, ((TStrings)base.Items)[i]) == 0)
 					{
 						base.ItemIndex = i;
 						found = true;
@@ -93,10 +101,10 @@ namespace ZALNETOR.Vcl
 			return result;
 		}
 
-		[MessageMethod(Messages.WM_MOUSEMOVE)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_MOUSEMOVE)]
 		public virtual void WMMOUSEMOVE(ref TWMMouse Msg)
 		{
-			FMousePos = Types.Point((int)((TWMPosition)(Msg)).XPos, (int)((TWMPosition)(Msg)).YPos);
+			FMousePos = Borland.Vcl.Types.Unit.Point((int)((TWMPosition)(Msg)).XPos, (int)((TWMPosition)(Msg)).YPos);
 			int index = base.ItemAtPos(FMousePos, true);
 			if (index != -1)
 			{
@@ -108,7 +116,7 @@ namespace ZALNETOR.Vcl
 			}
 		}
 
-		[MessageMethod(Messages.WM_CAPTURECHANGED)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_CAPTURECHANGED)]
 		public virtual void WMCAPTURECHANGED(ref TMessage Msg)
 		{
 			object message = (object)(Msg);
@@ -117,14 +125,14 @@ namespace ZALNETOR.Vcl
 			FHintWnd.ReleaseHandle();
 		}
 
-		[MessageMethod(Controls.CM_MOUSELEAVE)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_MOUSELEAVE)]
 		public virtual void CMMouseLeave(ref TMessage Msg)
 		{
 			base.CMMouseLeave(ref Msg);
 			FHintWnd.ReleaseHandle();
 		}
 
-		[MessageMethod(Controls.CM_FONTCHANGE)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_FONTCHANGE)]
 		public virtual void CMFontChange(ref TMessage Message)
 		{
 			string oldFont = SelectedFont;
@@ -174,11 +182,11 @@ namespace ZALNETOR.Vcl
 				IntPtr fontType = (IntPtr)base.Items.get_Objects(Index);
 				if ((fontType.ToInt32() & 4) == 4)
 				{
-					ZALNETORGraphUtils.ZALNETORBmpDrawExt(Canvas, Types.Bounds(pRect.Left + 2, pRect.Top, 4 + textOffset, pRect.Bottom - pRect.Top), FBuffer.Canvas, Types.Bounds(0, 0, textOffset, FBuffer.Height), 72, FBuffer.TransparentColor, IntPtr.Zero, null);
+					ZALNETORGraphUtils.ZALNETORBmpDrawExt(Canvas, Borland.Vcl.Types.Unit.Bounds(pRect.Left + 2, pRect.Top, 4 + textOffset, pRect.Bottom - pRect.Top), FBuffer.Canvas, Borland.Vcl.Types.Unit.Bounds(0, 0, textOffset, FBuffer.Height), 72, FBuffer.TransparentColor, IntPtr.Zero, null);
 				}
 				else if ((((IntPtr)base.Items.get_Objects(Index)).ToInt32() & 2) == 2)
 				{
-					ZALNETORGraphUtils.ZALNETORBmpDrawExt(Canvas, Types.Bounds(pRect.Left + 2, pRect.Top, 4 + textOffset, pRect.Bottom - pRect.Top), FBuffer.Canvas, Types.Rect(textOffset + 1, 0, 2 * textOffset, FBuffer.Height), 72, FBuffer.TransparentColor, IntPtr.Zero, null);
+					ZALNETORGraphUtils.ZALNETORBmpDrawExt(Canvas, Borland.Vcl.Types.Unit.Bounds(pRect.Left + 2, pRect.Top, 4 + textOffset, pRect.Bottom - pRect.Top), FBuffer.Canvas, Borland.Vcl.Types.Unit.Rect(textOffset + 1, 0, 2 * textOffset, FBuffer.Height), 72, FBuffer.TransparentColor, IntPtr.Zero, null);
 				}
 				// The text offset is applied even when neither bit is set, so names stay aligned
 				// whether or not a row shows a symbol.
@@ -236,26 +244,26 @@ namespace ZALNETOR.Vcl
 					{
 						case TLMDFontListExampleAlign.eaListRightTop:
 						{
-							hintPos = ClientToScreen(Types.Point(base.Width, 0));
+							hintPos = ClientToScreen(Borland.Vcl.Types.Unit.Point(base.Width, 0));
 							break;
 						}
 
 						case TLMDFontListExampleAlign.eaMousePos:
 						{
-							hintPos = ClientToScreen(Types.Point(FMousePos.X + 10, FMousePos.Y));
+							hintPos = ClientToScreen(Borland.Vcl.Types.Unit.Point(FMousePos.X + 10, FMousePos.Y));
 							break;
 						}
 
 						case TLMDFontListExampleAlign.eaRow:
 						{
-							hintPos = ClientToScreen(Types.Point(base.Width, FMousePos.Y));
+							hintPos = ClientToScreen(Borland.Vcl.Types.Unit.Point(base.Width, FMousePos.Y));
 							break;
 						}
 					}
 					// CalcHintRect returns a rectangle at the origin; shifting it to the chosen
 					// screen point places it. For eaRow it sits at the list's right edge at the
 					// mouse's height.
-					Types.OffsetRect(ref hintRect, hintPos.X, hintPos.Y);
+					Borland.Vcl.Types.Unit.OffsetRect(ref hintRect, hintPos.X, hintPos.Y);
 					FHintWnd.ActivateHint(hintRect, FExampleText);
 				}
 			}
@@ -447,9 +455,9 @@ namespace ZALNETOR.Vcl
 					// With no printers installed or none selected there is no printer DC, so
 					// printer fonts are skipped; any exception from the printer subsystem is
 					// swallowed and leaves just the screen fonts.
-					if (Printers.Printer().Printers.Count > 0 && Printers.Printer().PrinterIndex != -1)
+					if (Borland.Vcl.Printers.Unit.Printer().Printers.Count > 0 && Borland.Vcl.Printers.Unit.Printer().PrinterIndex != -1)
 					{
-						Windows.EnumFonts(Printers.Printer().Handle, IntPtr.Zero, new TFNOldFontEnumProc(Self.EnumFontsProc), 0);
+						Windows.EnumFonts(Borland.Vcl.Printers.Unit.Printer().Handle, IntPtr.Zero, new TFNOldFontEnumProc(Self.EnumFontsProc), 0);
 					}
 				}
 				catch (Exception)

@@ -3,6 +3,11 @@ using System.ComponentModel;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.ComCtrls;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
 using ZALNETOR.Vcl.RtlX; // utility
 using ZALNETOR.Vcl.Units;
 using ZALNETOR.Vcl.Rtl;
@@ -12,7 +17,7 @@ namespace ZALNETOR.Vcl
   /// <summary>
   /// Label with bevel, font effects and blinking; all members forward directly to the base label.
   /// </summary>
-  [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORLabel")]
+  [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORLabel")]
   public class TLMDLabel : TLMDCustomLabel
   {
     public string About
@@ -38,11 +43,11 @@ namespace ZALNETOR.Vcl
 
     [Browsable(true)]
     [DefaultValue((short)0)]
-    public Borland.Vcl.TAlign Align
+    public Borland.Vcl.Controls.TAlign Align
     {
       get
       {
-        Borland.Vcl.TAlign Result = base.Align;
+        Borland.Vcl.Controls.TAlign Result = base.Align;
         return Result;
       }
       set
@@ -116,11 +121,11 @@ namespace ZALNETOR.Vcl
       return Result;
     } // function stored_Caption
 
-    public Borland.Vcl.TColor Color
+    public Borland.Vcl.Graphics.TColor Color
     {
       get
       {
-        Borland.Vcl.TColor Result = base.Color;
+        Borland.Vcl.Graphics.TColor Result = base.Color;
         return Result;
       }
       set
@@ -135,11 +140,11 @@ namespace ZALNETOR.Vcl
       return Result;
     } // function stored_Color
 
-    public Borland.Vcl.TFont Font
+    public Borland.Vcl.Graphics.TFont Font
     {
       get
       {
-        Borland.Vcl.TFont Result = base.Font;
+        Borland.Vcl.Graphics.TFont Result = base.Font;
         return Result;
       }
       set
@@ -278,11 +283,11 @@ namespace ZALNETOR.Vcl
 
     [DefaultValue(536870911)]
     [Browsable(true)]
-    public Borland.Vcl.TColor TwinkleColor
+    public Borland.Vcl.Graphics.TColor TwinkleColor
     {
       get
       {
-        Borland.Vcl.TColor Result = base.TwinkleColor;
+        Borland.Vcl.Graphics.TColor Result = base.TwinkleColor;
         return Result;
       }
       set
@@ -312,7 +317,7 @@ namespace ZALNETOR.Vcl
   /// Image control that draws one picture, chosen by ListIndex and ImageIndex, from an image list,
   /// with optional transparency, bevel and flicker-free redraw.
   /// </summary>
-  [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.LMDLImage")]
+  [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.LMDLImage")]
   public class TLMDLImage : TLMDCustomLImage
   {
     protected internal override void Paint()
@@ -369,9 +374,9 @@ namespace ZALNETOR.Vcl
                 // The background behind the control is copied into the bitmap first, offset by the
                 // paint rectangle's top-left corner, so transparent image pixels show what lies
                 // behind the control.
-                BackDrawArea(ABmp.Canvas, Types.Rect(0, 0, ABmp.Width, ABmp.Height), 
-                Types.Point(PaintRect.Left, PaintRect.Top), 0);
-                ZALNETORCont.LMDIMLClipDraw(ABmp.Canvas, Types.Rect(0, 0, ABmp.Width, ABmp.Height), Flags, 
+                BackDrawArea(ABmp.Canvas, Borland.Vcl.Types.Unit.Rect(0, 0, ABmp.Width, ABmp.Height), 
+                Borland.Vcl.Types.Unit.Point(PaintRect.Left, PaintRect.Top), 0);
+                ZALNETORCont.LMDIMLClipDraw(ABmp.Canvas, Borland.Vcl.Types.Unit.Rect(0, 0, ABmp.Width, ABmp.Height), Flags, 
                   0, ZALNETORCont.LMDIMLTransparentColor(ImageList, ListIndex, ImageIndex), ImageList, ListIndex, 
                   ImageIndex);
                 // Unless QuickDraw is set, the bitmap's palette is selected and realized on the
@@ -427,11 +432,11 @@ namespace ZALNETOR.Vcl
       }
     } // function ForceTransparent
 
-    public Borland.Vcl.TCustomImageList ImageList
+    public Borland.Vcl.ImgList.TCustomImageList ImageList
     {
       get
       {
-        Borland.Vcl.TCustomImageList Result = base.ImageList;
+        Borland.Vcl.ImgList.TCustomImageList Result = base.ImageList;
         return Result;
       }
       set
@@ -537,7 +542,7 @@ namespace ZALNETOR.Vcl
   /// <summary>
   /// TLMDHeaderControl is a HeaderControl with an indexed property for accessing section widths.
   /// </summary>
-  [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORListBox")]
+  [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORListBox")]
   public class TLMDHeaderControl : THeaderControl
   {
     /// <summary>

@@ -3,6 +3,9 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
 
 namespace ZALNETOR.Vcl
 {
@@ -59,9 +62,9 @@ namespace ZALNETOR.Vcl
     /// <summary>
     /// Always reports alNone, whatever alignment the base control holds.
     /// </summary>
-    internal Borland.Vcl.TAlign GetAlign()
+    internal Borland.Vcl.Controls.TAlign GetAlign()
     {
-      Borland.Vcl.TAlign result=TAlign.alNone;
+      Borland.Vcl.Controls.TAlign result=TAlign.alNone;
       
       return result;
     }
@@ -71,12 +74,12 @@ namespace ZALNETOR.Vcl
     /// changed to spVertRight first, so after this the panel's orientation is never spCross.
     /// </summary>
     [MessageMethod(45067)]
-    public virtual void CMVisibleChanged(ref Borland.Vcl.TMessage Message)
+    public virtual void CMVisibleChanged(ref Borland.Vcl.Messages.TMessage Message)
     {
       base.CMVisibleChanged(ref Message);
       // Skipped while bit 0 of ComponentState is set, so streaming in the form does not rearrange
       // the panel.
-      if ((((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & 1) == 0))
+      if ((((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 1) == 0))
       {
         if ((ParentControl != null))
         {
@@ -92,14 +95,14 @@ namespace ZALNETOR.Vcl
     /// ComponentState is clear. Otherwise the pane's own CtlXP stays as it is.
     /// </summary>
     [MessageMethod(45272)]
-    public virtual void CMLMDParentCtlXPChanged(ref Borland.Vcl.TMessage Message)
+    public virtual void CMLMDParentCtlXPChanged(ref Borland.Vcl.Messages.TMessage Message)
     {
-      if (((((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & 1) == 0) & ParentControl != null) & FParentCtlXP)
+      if (((((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 1) == 0) & ParentControl != null) & FParentCtlXP)
         CtlXP = ParentControl.CtlXP;
     }
     
     #region ReadState
-    protected internal override void ReadState(Borland.Vcl.TReader Reader)
+    protected internal override void ReadState(Borland.Vcl.Classes.TReader Reader)
     {
       base.ReadState(Reader);
       // While a form is read, the reader's parent re-links the pane to its panel through
@@ -165,7 +168,7 @@ namespace ZALNETOR.Vcl
     }
     
     [Browsable(true)]
-    public new Borland.Vcl.TAlign Align
+    public new Borland.Vcl.Controls.TAlign Align
     {
       get { return GetAlign();  }
     }
@@ -197,7 +200,7 @@ namespace ZALNETOR.Vcl
       set { base.ParentColor = value;  }
     }
     
-    public new Borland.Vcl.TTabOrder TabOrder
+    public new Borland.Vcl.Controls.TTabOrder TabOrder
     {
       get { return base.TabOrder;  }
       set { base.TabOrder = value;  }
@@ -273,7 +276,7 @@ namespace ZALNETOR.Vcl
     /// A non-null item redraws just the bar at that item's index. A null item means the whole
     /// collection changed, so all bars are redrawn. FSplitControl must not be null here.
     /// </summary>
-    protected internal override void Update(Borland.Vcl.TCollectionItem Item)
+    protected internal override void Update(Borland.Vcl.Classes.TCollectionItem Item)
     {
       if ((Item != null))
         FSplitControl.UpdateBar(Item.Index);

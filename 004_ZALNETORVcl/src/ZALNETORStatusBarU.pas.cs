@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
 
 
 namespace ZALNETOR.Vcl
@@ -122,13 +123,13 @@ namespace ZALNETOR.Vcl
     }
     
     [DefaultValue((short)0), Browsable(true)]
-    public new Borland.Vcl.TAlign Align
+    public new Borland.Vcl.Controls.TAlign Align
     {
       get { return base.Align;  }
       set { base.Align = value;  }
     }
     
-    public new Borland.Vcl.TColor Color
+    public new Borland.Vcl.Graphics.TColor Color
     {
       get { return base.Color;  }
       set { base.Color = value;  }
@@ -141,27 +142,27 @@ namespace ZALNETOR.Vcl
     public new bool stored_Color() { return base.stored_Color();  }
     
     [DefaultValue((short)0), Browsable(true)]
-    public new Borland.Vcl.TCursor Cursor
+    public new Borland.Vcl.Controls.TCursor Cursor
     {
       get { return base.Cursor;  }
       set { base.Cursor = value;  }
     }
     
     [DefaultValue((short)0), Browsable(true)]
-    public new Borland.Vcl.TDragMode DragMode
+    public new Borland.Vcl.Controls.TDragMode DragMode
     {
       get { return base.DragMode;  }
       set { base.DragMode = value;  }
     }
 
     [DefaultValue((short)(-12)), Browsable(true)]
-    public new Borland.Vcl.TCursor DragCursor
+    public new Borland.Vcl.Controls.TCursor DragCursor
     {
       get { return base.DragCursor;  }
       set { base.DragCursor = value;  }
     }
     
-    public new Borland.Vcl.TFont Font
+    public new Borland.Vcl.Graphics.TFont Font
     {
       get { return base.Font;  }
       set { base.Font = value;  }
@@ -176,7 +177,7 @@ namespace ZALNETOR.Vcl
       set { base.Height = value;  }
     }
     
-    public new Borland.Vcl.THelpContext HelpContext
+    public new Borland.Vcl.Classes.THelpContext HelpContext
     {
       get { return base.HelpContext;  }
       [param: In]
@@ -215,7 +216,7 @@ namespace ZALNETOR.Vcl
     }
 
     [Browsable(true)]
-    public new Borland.Vcl.TPopupMenu PopupMenu
+    public new Borland.Vcl.Menus.TPopupMenu PopupMenu
     {
       get { return base.PopupMenu;  }
       set { base.PopupMenu = value;  }
@@ -251,7 +252,7 @@ namespace ZALNETOR.Vcl
       set { base.Width = value;  }
     }
     
-    public new Borland.Vcl.TNotifyEvent OnClick
+    public new Borland.Vcl.Classes.TNotifyEvent OnClick
     {
       [MethodImpl(MethodImplOptions.Synchronized)]
       get { return base.OnClick;  }
@@ -265,7 +266,7 @@ namespace ZALNETOR.Vcl
     [MethodImpl(MethodImplOptions.Synchronized)]
     public new bool stored_OnClick() { return base.stored_OnClick();  }
     
-    public new Borland.Vcl.TNotifyEvent OnDblClick
+    public new Borland.Vcl.Classes.TNotifyEvent OnDblClick
     {
       [MethodImpl(MethodImplOptions.Synchronized)]
       get { return base.OnDblClick;  }
@@ -273,7 +274,7 @@ namespace ZALNETOR.Vcl
       set { base.OnDblClick = value;  }
     }
 
-    public new Borland.Vcl.TDragDropEvent OnDragDrop
+    public new Borland.Vcl.Controls.TDragDropEvent OnDragDrop
     {
       [MethodImpl(MethodImplOptions.Synchronized)]
       get { return base.OnDragDrop;  }
@@ -281,7 +282,7 @@ namespace ZALNETOR.Vcl
       set { base.OnDragDrop = value;  }
     }
 
-    public new Borland.Vcl.TDragOverEvent OnDragOver
+    public new Borland.Vcl.Controls.TDragOverEvent OnDragOver
     {
       [MethodImpl(MethodImplOptions.Synchronized)]
       get { return base.OnDragOver;  }
@@ -289,7 +290,7 @@ namespace ZALNETOR.Vcl
       set { base.OnDragOver = value;  }
     }
     
-    public new Borland.Vcl.TEndDragEvent OnEndDrag
+    public new Borland.Vcl.Controls.TEndDragEvent OnEndDrag
     {
       [MethodImpl(MethodImplOptions.Synchronized)]
       get { return base.OnEndDrag;  }
@@ -297,7 +298,7 @@ namespace ZALNETOR.Vcl
       set { base.OnEndDrag = value;  }
     }
     
-    public new Borland.Vcl.TMouseEvent OnMouseDown
+    public new Borland.Vcl.Controls.TMouseEvent OnMouseDown
     {
       [MethodImpl(MethodImplOptions.Synchronized)]
       get { return base.OnMouseDown;  }
@@ -305,7 +306,7 @@ namespace ZALNETOR.Vcl
       set { base.OnMouseDown = value;  }
     }
 
-    public new Borland.Vcl.TMouseMoveEvent OnMouseMove
+    public new Borland.Vcl.Controls.TMouseMoveEvent OnMouseMove
     {
       [MethodImpl(MethodImplOptions.Synchronized)]
       get { return base.OnMouseMove;  }
@@ -313,7 +314,7 @@ namespace ZALNETOR.Vcl
       set { base.OnMouseMove = value;  }
     }
 
-    public new Borland.Vcl.TMouseEvent OnMouseUp
+    public new Borland.Vcl.Controls.TMouseEvent OnMouseUp
     {
       [MethodImpl(MethodImplOptions.Synchronized)]
       get { return base.OnMouseUp;  }
@@ -321,7 +322,7 @@ namespace ZALNETOR.Vcl
       set { base.OnMouseUp = value;  }
     }
 
-    public new Borland.Vcl.TNotifyEvent OnResize
+    public new Borland.Vcl.Classes.TNotifyEvent OnResize
     {
       [MethodImpl(MethodImplOptions.Synchronized)]
       get { return base.OnResize;  }
@@ -329,7 +330,7 @@ namespace ZALNETOR.Vcl
       set { base.OnResize = value;  }
     }
 
-    public new Borland.Vcl.TStartDragEvent OnStartDrag
+    public new Borland.Vcl.Controls.TStartDragEvent OnStartDrag
     {
       [MethodImpl(MethodImplOptions.Synchronized)]
       get { return base.OnStartDrag;  }
@@ -337,7 +338,7 @@ namespace ZALNETOR.Vcl
       set { base.OnStartDrag = value;  }
     }
     
-    public new Borland.Vcl.TAnchors Anchors
+    public new Borland.Vcl.Controls.TAnchors Anchors
     {
       get { return base.Anchors;  }
       set { base.Anchors = value;  }
@@ -346,7 +347,7 @@ namespace ZALNETOR.Vcl
     public new bool stored_Anchors() { return base.stored_Anchors();  }
 
     [Browsable(true)]
-    public new Borland.Vcl.TSizeConstraints Constraints
+    public new Borland.Vcl.Controls.TSizeConstraints Constraints
     {
       get { return base.Constraints;  }
       [param: In]
@@ -354,13 +355,13 @@ namespace ZALNETOR.Vcl
     }
     
     [DefaultValue((short)0), Browsable(true)]
-    public new Borland.Vcl.TDragKind DragKind
+    public new Borland.Vcl.Controls.TDragKind DragKind
     {
       get { return base.DragKind;  }
       set { base.DragKind = value;  }
     }
     
-    public new Borland.Vcl.TBiDiMode BiDiMode
+    public new Borland.Vcl.Classes.TBiDiMode BiDiMode
     {
       get { return base.BiDiMode;  }
       set { base.BiDiMode = value;  }
@@ -375,7 +376,7 @@ namespace ZALNETOR.Vcl
       set { base.ParentBiDiMode = value;  }
     }
 
-    public new Borland.Vcl.TEndDragEvent OnEndDock
+    public new Borland.Vcl.Controls.TEndDragEvent OnEndDock
     {
       [MethodImpl(MethodImplOptions.Synchronized)]
       get { return base.OnEndDock;  }
@@ -383,7 +384,7 @@ namespace ZALNETOR.Vcl
       set { base.OnEndDock = value;  }
     }
     
-    public new Borland.Vcl.TStartDockEvent OnStartDock
+    public new Borland.Vcl.Controls.TStartDockEvent OnStartDock
     {
       [MethodImpl(MethodImplOptions.Synchronized)]
       get { return base.OnStartDock;  }
@@ -391,7 +392,7 @@ namespace ZALNETOR.Vcl
       set { base.OnStartDock = value;  }
     }
     
-    public new Borland.Vcl.TContextPopupEvent OnContextPopup
+    public new Borland.Vcl.Controls.TContextPopupEvent OnContextPopup
     {
       [MethodImpl(MethodImplOptions.Synchronized)]
       get { return base.OnContextPopup;  }
@@ -399,7 +400,7 @@ namespace ZALNETOR.Vcl
       set { base.OnContextPopup = value;  }
     }
     
-    public new Borland.Vcl.TMouseActivateEvent OnMouseActivate
+    public new Borland.Vcl.Controls.TMouseActivateEvent OnMouseActivate
     {
       [MethodImpl(MethodImplOptions.Synchronized)]
       get { return base.OnMouseActivate;  }

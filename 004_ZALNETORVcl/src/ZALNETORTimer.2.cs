@@ -3,13 +3,14 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 
 using Borland.Vcl;
+using Borland.Vcl.Classes;
 
 namespace ZALNETOR.Vcl
 {
     /// <summary>
     /// TLMDThreadedTimer
     /// </summary>
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORTimer")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORTimer")]
     public partial class TLMDThreadedTimer : TThread
     {
         /// <summary>
@@ -61,7 +62,7 @@ namespace ZALNETOR.Vcl
     /// <summary>
     /// TLMDHiTimer
     /// </summary>
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORTimer")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORTimer")]
     public partial class TLMDHiTimer : TLMDCustomComponent, IDisposable
     {
         /// <summary>

@@ -2,6 +2,10 @@ using System;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.MMSystem;
+using Borland.Vcl.Messages;
 
 namespace ZALNETOR.Vcl
 {
@@ -10,7 +14,7 @@ namespace ZALNETOR.Vcl
     /// method, either directly or through Synchronize.
     /// </summary>
     [TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTimer")]
-    public class TLMDThreadedTimer : global::Borland.Vcl.TThread
+    public class TLMDThreadedTimer : global::Borland.Vcl.Classes.TThread
     {
         internal TLMDHiTimer FTimer;
         internal TLMDTimerInterval FInterval;
@@ -22,7 +26,7 @@ namespace ZALNETOR.Vcl
         private static bool ShouldStop(TLMDThreadedTimer Self)
         {
             int flag;
-            if (!Self.Terminated && !Forms.Application.Terminated && Self.FTimer != null)
+            if (!Self.Terminated && !Borland.Vcl.Forms.Unit.Application.Terminated && Self.FTimer != null)
             {
                 flag = 0;
             }
@@ -194,7 +198,7 @@ namespace ZALNETOR.Vcl
                 {
                     // Handler exceptions are routed to the application handler rather than
                     // escaping the window procedure. FInternalFlag is not reset on this path.
-                    Forms.Application.HandleException(this);
+                    Borland.Vcl.Forms.Unit.Application.HandleException(this);
                 }
                 return;
             }

@@ -20,7 +20,7 @@ namespace ZALNETOR.Vcl {
   /// <summary>
   /// TLMDCustomWaveComp
   /// </summary>
-  [Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORWaveComp")]
+  [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORWaveComp")]
   public partial class TLMDCustomWaveComp : TLMDCustomComponent {
     [System.CLSCompliantAttribute(false)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
@@ -51,7 +51,7 @@ namespace ZALNETOR.Vcl {
   /// <summary>
   /// TLMDWaveComp
   /// </summary>
-  [Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORWaveComp")]
+  [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORWaveComp")]
   public partial class TLMDWaveComp : TLMDCustomWaveComp, System.IDisposable {
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     [System.CLSCompliantAttribute(false)]

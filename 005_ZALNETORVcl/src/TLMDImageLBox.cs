@@ -1,4 +1,5 @@
 using Borland.Vcl;
+using Borland.Vcl.StdCtrls;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -6,7 +7,7 @@ using System.Runtime.InteropServices;
 
 namespace ZALNETOR.Vcl
 {
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORImageBox")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORImageBox")]
     public partial class TLMDImageLBox : TCustomListBox
     {
         [ComVisible(false), CLSCompliant(false)]

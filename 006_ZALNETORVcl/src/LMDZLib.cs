@@ -5,6 +5,8 @@ using System.Runtime.InteropServices;
 using ZALNETOR.Vcl.Units;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
 using c_int = System.Int32;
 
 namespace ZALNETOR.Vcl
@@ -31,7 +33,7 @@ public abstract class TLMDCustomZlibStream : TStream
 	/// </summary>
 	protected internal override void SetSize(long NewSize)
 	{
-	throw new Exception(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SZLibInvalidStreamOp"));
+	throw new Exception(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SZLibInvalidStreamOp"));
 	}
 
 	protected internal virtual void Progress(object Sender)
@@ -166,7 +168,7 @@ public class TLMDCompressionStream : TLMDCustomZlibStream
 	/// </summary>
 	public override int Read(ref byte[] Buffer, int Offset, int Count)
 	{
-	throw new Exception(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SZLibInvalidStreamOp"));
+	throw new Exception(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SZLibInvalidStreamOp"));
 	}
 
 	public override int Read(ref byte[] Buffer, int Count)
@@ -225,7 +227,7 @@ public class TLMDCompressionStream : TLMDCustomZlibStream
 	}
 	else
 	{
-	throw new Exception(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SZLibInvalidStreamOp"));
+	throw new Exception(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SZLibInvalidStreamOp"));
 	}
 	}
 

@@ -8,6 +8,9 @@ using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Delphi.Types;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Messages;
 using ZALNETOR.Vcl.Units;
 
 /// <summary>

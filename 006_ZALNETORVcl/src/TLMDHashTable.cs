@@ -50,7 +50,7 @@ namespace ZALNETOR.Vcl
 						// released here; a bucket holding a single item stores the item itself and
 						// has no link to release.
 						if (isColl)
-							Borland.Delphi.TObjectHelper.Free(cur);
+							Borland.Delphi.System.TObjectHelper.Free(cur);
 					}
 				}
 			}
@@ -79,7 +79,7 @@ namespace ZALNETOR.Vcl
 				bool result;
 				result = ACur != null;
 				if (result)
-					AIsCol = object.Equals(Borland.Delphi.TObjectHelper.ClassType(ACur), TLMDHashTableColl.CollClassRef.CollClass);
+					AIsCol = object.Equals(Borland.Delphi.System.TObjectHelper.ClassType(ACur), TLMDHashTableColl.CollClassRef.CollClass);
 				else
 					AIsCol = false;
 				if (result)
@@ -151,11 +151,11 @@ namespace ZALNETOR.Vcl
 					for (; DecodeEntry(cur, out item, out next, out isColl); cur = next)
 					{
 						if (isColl)
-							Borland.Delphi.TObjectHelper.Free(cur);
+							Borland.Delphi.System.TObjectHelper.Free(cur);
 						// Items are released only when the table owns them; chain links are always
 						// released because the table creates them.
 						if (FOwnItems)
-							Borland.Delphi.TObjectHelper.Free(item);
+							Borland.Delphi.System.TObjectHelper.Free(item);
 					}
 				}
 				// The array is left empty rather than null, and a zero mask makes Find and Remove
@@ -203,9 +203,9 @@ namespace ZALNETOR.Vcl
 						else
 							(prev as TLMDHashTableColl).Next = next;
 						if (isColl)
-							Borland.Delphi.TObjectHelper.Free(cur);
+							Borland.Delphi.System.TObjectHelper.Free(cur);
 						if (FOwnItems)
-							Borland.Delphi.TObjectHelper.Free(item);
+							Borland.Delphi.System.TObjectHelper.Free(item);
 						FCount--;
 						return true;
 					}
@@ -232,7 +232,7 @@ namespace ZALNETOR.Vcl
 				return null;
 			}
       
-			public void GetAll(Borland.Vcl.TList AResult)
+			public void GetAll(Borland.Vcl.Classes.TList AResult)
 			{
 				object cur, item, next;
 				bool isColl;
@@ -268,9 +268,9 @@ namespace ZALNETOR.Vcl
 								else
 									(prev as TLMDHashTableColl).Next = next;
 								if (isColl)
-									Borland.Delphi.TObjectHelper.Free(cur);
+									Borland.Delphi.System.TObjectHelper.Free(cur);
 								if (FOwnItems)
-									Borland.Delphi.TObjectHelper.Free(item);
+									Borland.Delphi.System.TObjectHelper.Free(item);
 								FCount--;
 								break;
 							case TLMDHashUpdateAction.uaRehash:
@@ -286,7 +286,7 @@ namespace ZALNETOR.Vcl
 								{
 									FItems[newIndex] = item;
 									if (isColl)
-										Borland.Delphi.TObjectHelper.Free(cur);
+										Borland.Delphi.System.TObjectHelper.Free(cur);
 								}
 								else if (isColl)
 								{
@@ -302,7 +302,7 @@ namespace ZALNETOR.Vcl
 								prev = cur;
 								break;
 							default:
-								Borland.Delphi.Units.System.AssertionFailed("Assertion failure", "C:\\DOKUME~1\\DEVUSER\\LOKALE~1\\Temp\\ZALNETORWkspcInstall\\ZALNETOR.Vcl.ZALNETORHashTable.pas", 475);
+								Borland.Delphi.System.Unit.AssertionFailed("Assertion failure", "C:\\DOKUME~1\\DEVUSER\\LOKALE~1\\Temp\\ZALNETORWkspcInstall\\ZALNETOR.Vcl.ZALNETORHashTable.pas", 475);
 								break;
 						}
 					}
@@ -317,57 +317,57 @@ namespace ZALNETOR.Vcl
       
 			public void Free()
 			{
-				Borland.Delphi.TObjectHelper.Free(this);
+				Borland.Delphi.System.TObjectHelper.Free(this);
 			}
 
-			public Borland.Delphi.ClassReference ClassType()
+			public Borland.Delphi.System.ClassReference ClassType()
 			{
-				return Borland.Delphi.TObjectHelper.ClassType(this);
+				return Borland.Delphi.System.TObjectHelper.ClassType(this);
 			}
 
 			public static string ClassName(ZALNETOR.Vcl.TLMDHashTable.HashTableFactory Self)
 			{
-				return Borland.Delphi.TObjectHelper.ClassName(Self);
+				return Borland.Delphi.System.TObjectHelper.ClassName(Self);
 			}
 
 			public static bool ClassNameIs(ZALNETOR.Vcl.TLMDHashTable.HashTableFactory Self, string Name)
 			{
-				return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
+				return Borland.Delphi.System.TObjectHelper.ClassNameIs(Self, Name);
 			}
 
-			public static Borland.Delphi.ClassReference ClassParent(ZALNETOR.Vcl.TLMDHashTable.HashTableFactory Self)
+			public static Borland.Delphi.System.ClassReference ClassParent(ZALNETOR.Vcl.TLMDHashTable.HashTableFactory Self)
 			{
-				return Borland.Delphi.TObjectHelper.ClassParent(Self);
+				return Borland.Delphi.System.TObjectHelper.ClassParent(Self);
 			}
 
 			public static Type ClassInfo(ZALNETOR.Vcl.TLMDHashTable.HashTableFactory Self)
 			{
-				return Borland.Delphi.TObjectHelper.ClassInfo(Self);
+				return Borland.Delphi.System.TObjectHelper.ClassInfo(Self);
 			}
 
-			public static bool InheritsFrom(ZALNETOR.Vcl.TLMDHashTable.HashTableFactory Self, Borland.Delphi.ClassReference AClass)
+			public static bool InheritsFrom(ZALNETOR.Vcl.TLMDHashTable.HashTableFactory Self, Borland.Delphi.System.ClassReference AClass)
 			{
-				return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
+				return Borland.Delphi.System.TObjectHelper.InheritsFrom(Self, AClass);
 			}
 
 			public static System.Reflection.MemberInfo MethodAddress(ZALNETOR.Vcl.TLMDHashTable.HashTableFactory Self, string AName)
 			{
-				return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
+				return Borland.Delphi.System.TObjectHelper.MethodAddress(Self, AName);
 			}
 
 			public static string MethodName(ZALNETOR.Vcl.TLMDHashTable.HashTableFactory Self, System.Reflection.MemberInfo ACode)
 			{
-				return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
+				return Borland.Delphi.System.TObjectHelper.MethodName(Self, ACode);
 			}
 
 			public object FieldAddress(string AName)
 			{
-				return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+				return Borland.Delphi.System.TObjectHelper.FieldAddress(this, AName);
 			}
 
 			public void Dispatch(ref object Message)
 			{
-				Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+				Borland.Delphi.System.TObjectHelper.Dispatch(this, ref Message);
 			}
 	}
    
@@ -379,57 +379,57 @@ namespace ZALNETOR.Vcl
       
 			public void Free()
 			{
-				Borland.Delphi.TObjectHelper.Free(this);
+				Borland.Delphi.System.TObjectHelper.Free(this);
 			}
 
-			public Borland.Delphi.ClassReference ClassType()
+			public Borland.Delphi.System.ClassReference ClassType()
 			{
-				return Borland.Delphi.TObjectHelper.ClassType(this);
+				return Borland.Delphi.System.TObjectHelper.ClassType(this);
 			}
 
 			public static string ClassName(ZALNETOR.Vcl.TLMDHashTableColl.CollClassRef Self)
 			{
-				return Borland.Delphi.TObjectHelper.ClassName(Self);
+				return Borland.Delphi.System.TObjectHelper.ClassName(Self);
 			}
 
 			public static bool ClassNameIs(ZALNETOR.Vcl.TLMDHashTableColl.CollClassRef Self, string Name)
 			{
-				return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
+				return Borland.Delphi.System.TObjectHelper.ClassNameIs(Self, Name);
 			}
 
-			public static Borland.Delphi.ClassReference ClassParent(ZALNETOR.Vcl.TLMDHashTableColl.CollClassRef Self)
+			public static Borland.Delphi.System.ClassReference ClassParent(ZALNETOR.Vcl.TLMDHashTableColl.CollClassRef Self)
 			{
-				return Borland.Delphi.TObjectHelper.ClassParent(Self);
+				return Borland.Delphi.System.TObjectHelper.ClassParent(Self);
 			}
 
 			public static Type ClassInfo(ZALNETOR.Vcl.TLMDHashTableColl.CollClassRef Self)
 			{
-				return Borland.Delphi.TObjectHelper.ClassInfo(Self);
+				return Borland.Delphi.System.TObjectHelper.ClassInfo(Self);
 			}
 
-			public static bool InheritsFrom(ZALNETOR.Vcl.TLMDHashTableColl.CollClassRef Self, Borland.Delphi.ClassReference AClass)
+			public static bool InheritsFrom(ZALNETOR.Vcl.TLMDHashTableColl.CollClassRef Self, Borland.Delphi.System.ClassReference AClass)
 			{
-				return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
+				return Borland.Delphi.System.TObjectHelper.InheritsFrom(Self, AClass);
 			}
 
 			public static System.Reflection.MemberInfo MethodAddress(ZALNETOR.Vcl.TLMDHashTableColl.CollClassRef Self, string AName)
 			{
-				return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
+				return Borland.Delphi.System.TObjectHelper.MethodAddress(Self, AName);
 			}
 
 			public static string MethodName(ZALNETOR.Vcl.TLMDHashTableColl.CollClassRef Self, System.Reflection.MemberInfo ACode)
 			{
-				return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
+				return Borland.Delphi.System.TObjectHelper.MethodName(Self, ACode);
 			}
 
 			public object FieldAddress(string AName)
 			{
-				return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+				return Borland.Delphi.System.TObjectHelper.FieldAddress(this, AName);
 			}
 
 			public void Dispatch(ref object Message)
 			{
-				Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+				Borland.Delphi.System.TObjectHelper.Dispatch(this, ref Message);
 			}
 
 			public TLMDHashTableColl()

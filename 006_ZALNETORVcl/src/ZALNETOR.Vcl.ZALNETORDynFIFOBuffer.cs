@@ -2,6 +2,7 @@ namespace ZALNETOR.Vcl
 {
     using Borland.Delphi;
     using Borland.Vcl;
+    using Borland.Delphi.System;
     using System;
     using System.Runtime.InteropServices;
     

@@ -2,6 +2,7 @@ namespace ZALNETOR.Vcl
 {
     using Borland.Delphi;
     using Borland.Vcl;
+    using Borland.Delphi.System;
     using System;
     using System.Runtime.InteropServices;
     
@@ -62,7 +63,7 @@ namespace ZALNETOR.Vcl
             if (FOnDestroyItem != null)
                 FOnDestroyItem(this, item);
             else if (item != null)
-                Borland.Delphi.TObjectHelper.Free(item);
+                Borland.Delphi.System.TObjectHelper.Free(item);
         }
         
         public override bool IsEmpty()
@@ -114,7 +115,7 @@ namespace ZALNETOR.Vcl
                         if (OnDestroyItem != null)
                             OnDestroyItem(this, P.item);
                         else if (P.item != null)
-                            Borland.Delphi.TObjectHelper.Free(P.item);
+                            Borland.Delphi.System.TObjectHelper.Free(P.item);
                         P.Free();
                         FCount = FCount - 1;
                     }
@@ -165,7 +166,7 @@ namespace ZALNETOR.Vcl
                 if (FOnDestroyItem != null)
                     FOnDestroyItem(this, FTop.item);
                 else if (FTop.item != null)
-                    Borland.Delphi.TObjectHelper.Free(FTop.item);
+                    Borland.Delphi.System.TObjectHelper.Free(FTop.item);
                 FTop.Free();
                 FTop = P;
             }

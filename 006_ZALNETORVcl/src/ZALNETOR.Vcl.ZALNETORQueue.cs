@@ -6,6 +6,7 @@ using ZALNETOR.Vcl.Units;
 using Borland.Delphi;
 
 using Borland.Vcl;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl
 {

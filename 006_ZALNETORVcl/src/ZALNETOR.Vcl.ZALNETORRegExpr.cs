@@ -2,12 +2,14 @@ namespace ZALNETOR.Vcl
 {
     using Borland.Delphi;
     using Borland.Vcl;
+    using Borland.Delphi.System;
+    using Borland.Vcl.SysUtils;
     using ZALNETOR.Vcl.Units;
     using System;
     using System.Reflection;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using DelphiSystem = Borland.Delphi.Units.System;
+    using DelphiSystem = Borland.Delphi.System.Unit;
 
     [TUnitName("ZALNETOR.Vcl.ZALNETORRegExpr")]
     public partial class ELMDCharSetError : Exception

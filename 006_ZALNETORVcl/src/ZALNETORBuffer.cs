@@ -4,11 +4,12 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
 
 namespace ZALNETOR.Vcl
 {
 	/// <summary>Class definitions for TLMDBuffer + TLMDBufferClass.</summary>
-	[Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORBuffer")]
+	[Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORBuffer")]
 	public abstract partial class TLMDBuffer : TLMDObject, System.IDisposable
 	{
 	  /// <summary>Returns the size of Item.</summary>
@@ -68,7 +69,7 @@ namespace ZALNETOR.Vcl
       string AHeader;
       byte[] HeaderBytes = new byte[ASize > 0 ? ASize : 0];
       Stream.ReadBuffer(HeaderBytes, ASize);
-      AHeader = Borland.Delphi.Units.System.StringOf(HeaderBytes);
+      AHeader = Borland.Delphi.System.Unit.StringOf(HeaderBytes);
       if (AHeader.CompareTo("@ZALNETORBufferStream-V0.1@") == 0)
       {
         Clear();
@@ -82,7 +83,7 @@ namespace ZALNETOR.Vcl
           CheckReadSize(Stream, ASize);
           byte[] AObject = new byte[ASize > 0 ? ASize : 0];
           Stream.ReadBuffer(AObject, ASize);
-          Put(ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORBytesToObject(AObject, System.Type.GetType(Borland.Delphi.Units.System.__n16eb5097114ff07bbe98cdfa(ObjectClassName))));
+          Put(ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORBytesToObject(AObject, System.Type.GetType(Borland.Delphi.System.Unit.__n16eb5097114ff07bbe98cdfa(ObjectClassName))));
         } // while
       } // if
     }
@@ -102,14 +103,14 @@ namespace ZALNETOR.Vcl
       Stream.Write(ASize, 4/*sizeof(ASize)*/);
       byte[] ClassNameBytes;
       object node = null;
-      byte[] Data = Borland.Delphi.Units.System.BytesOf("@ZALNETORBufferStream-V0.1@");
+      byte[] Data = Borland.Delphi.System.Unit.BytesOf("@ZALNETORBufferStream-V0.1@");
       Stream.Write(Data, ASize - 1);
       Stream.Write((Byte) 0, 1/*sizeof(Byte)*/);
       FirstNode(ref node);
       while (!EOFBuffer(node))
       {
         AObject = GetItem(node);
-        ClassNameBytes = Borland.Delphi.Units.System.BytesOf(AObject.GetType().FullName);
+        ClassNameBytes = Borland.Delphi.System.Unit.BytesOf(AObject.GetType().FullName);
         Stream.Write(ClassNameBytes != null ? ClassNameBytes.Length : 0, 2);
         Stream.Write(ClassNameBytes, ClassNameBytes != null ? ClassNameBytes.Length : 0);
         ASize = ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORSizeOfStruct(AObject);
@@ -123,28 +124,28 @@ namespace ZALNETOR.Vcl
     /// <summary>Loads from file</summary>
     public void LoadFromFile([In] String Filename)
     {
-      Borland.Vcl.TFileStream Stream = new Borland.Vcl.TFileStream(Filename, 0);
+      Borland.Vcl.Classes.TFileStream Stream = new Borland.Vcl.Classes.TFileStream(Filename, 0);
       try
       {
         LoadFromStream(Stream);
       } // try
       finally
       {
-        ((Borland.Vcl.TStream) Stream).Free();
+        ((Borland.Vcl.Classes.TStream) Stream).Free();
       } // finally
     }
 
     /// <summary>Save to file</summary>
     public void SaveToFile([In] String Filename)
     {
-      Borland.Vcl.TFileStream Stream = new Borland.Vcl.TFileStream(Filename, 65535);
+      Borland.Vcl.Classes.TFileStream Stream = new Borland.Vcl.Classes.TFileStream(Filename, 65535);
       try
       {
         SaveToStream(Stream);
       } // try
       finally
       {
-        ((Borland.Vcl.TStream) Stream).Free();
+        ((Borland.Vcl.Classes.TStream) Stream).Free();
       } // finally
     }
 

@@ -5,9 +5,7 @@ namespace ZALNETOR.Vcl
   using System.Runtime.InteropServices;
   using System.Windows.Forms;
   using ZALNETOR.Vcl.Units;
-  using Borland.Vcl.Units;
   using Borland.Delphi;
-  using Borland.Delphi.Units;
 
   /// <summary>
   /// Singly linked queue: FRoot is the oldest node and the one Get removes, FTop is the newest and

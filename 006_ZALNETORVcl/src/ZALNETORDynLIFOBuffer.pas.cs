@@ -5,9 +5,8 @@ namespace ZALNETOR.Vcl
   using System.Runtime.InteropServices;
   using System.Windows.Forms;
   using ZALNETOR.Vcl.Units;
-  using Borland.Vcl.Units;
   using Borland.Delphi;
-  using Borland.Delphi.Units;
+  using Borland.Delphi.System;
 
   /// <summary>
   /// Stack held as a chain from FTop (newest) down to the oldest node. Enumeration runs oldest

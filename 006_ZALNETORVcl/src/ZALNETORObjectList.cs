@@ -4,6 +4,8 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
 
 namespace ZALNETOR.Vcl
 {
@@ -11,7 +13,7 @@ namespace ZALNETOR.Vcl
 public delegate void TLMDListDeleteEvent(System.MarshalByRefObject Sender, ref object Item);
 /// Type : TLMDObjectList
 [TUnitName("ZALNETOR.Vcl.ZALNETORObjectList")]
-public partial class TLMDObjectList : System.MarshalByRefObject, System.IDisposable, Borland.Vcl.IPersistent
+public partial class TLMDObjectList : System.MarshalByRefObject, System.IDisposable, Borland.Vcl.Classes.IPersistent
 {
     /// Method: Get (MethodKind.Virtual)
     /// Delphi:
@@ -50,13 +52,13 @@ public partial class TLMDObjectList : System.MarshalByRefObject, System.IDisposa
             {
                 try 
                 {
-                    Borland.Delphi.TObjectHelper.Free(FList[Index]);
+                    Borland.Delphi.System.TObjectHelper.Free(FList[Index]);
                 }
                 catch (Exception E)
                 {
-                    Borland.Delphi.Units.System.E = E;
+                    Borland.Delphi.System.Unit.E = E;
                     FList[Index] = null;
-                    Borland.Delphi.Units.System.E = null;
+                    Borland.Delphi.System.Unit.E = null;
                 }
             }
         }
@@ -124,7 +126,7 @@ public partial class TLMDObjectList : System.MarshalByRefObject, System.IDisposa
         }
         catch (Exception E)
         {
-            Borland.Delphi.Units.System.E = E;
+            Borland.Delphi.System.Unit.E = E;
             try 
             {
                 if ((Item == null) && (Index >= 0) && (Index < FCount) && (FList != null))
@@ -132,11 +134,11 @@ public partial class TLMDObjectList : System.MarshalByRefObject, System.IDisposa
             }
             catch (Exception IgnoredE)
             {
-                Borland.Delphi.Units.System.E = IgnoredE;
-                Borland.Delphi.Units.System.E = null;
+                Borland.Delphi.System.Unit.E = IgnoredE;
+                Borland.Delphi.System.Unit.E = null;
             }
             
-            Borland.Delphi.Units.System.E = null;
+            Borland.Delphi.System.Unit.E = null;
         }
         
     }
@@ -146,7 +148,7 @@ public partial class TLMDObjectList : System.MarshalByRefObject, System.IDisposa
     ///   constructor Create;
     public TLMDObjectList()
     {
-        Borland.Vcl.TPersistentHelper.Create(this);
+        Borland.Vcl.Classes.TPersistentHelper.Create(this);
         
         FList = null;
         FCount = 0;
@@ -223,7 +225,7 @@ public partial class TLMDObjectList : System.MarshalByRefObject, System.IDisposa
                 System.Array.Copy(((TLMDObjectList)Source).FList, FList, FCount);
         }
         else
-            Borland.Vcl.TPersistentHelper.Assign(this, Source);
+            Borland.Vcl.Classes.TPersistentHelper.Assign(this, Source);
         
     }
     
@@ -243,7 +245,7 @@ public partial class TLMDObjectList : System.MarshalByRefObject, System.IDisposa
                 }
                 catch (Exception E)
                 {
-                    Borland.Delphi.Units.System.E = E;
+                    Borland.Delphi.System.Unit.E = E;
                     throw;
                 }
                 
@@ -258,13 +260,13 @@ public partial class TLMDObjectList : System.MarshalByRefObject, System.IDisposa
                     {
                         try 
                         {
-                            Borland.Delphi.TObjectHelper.Free(FList[I]);
+                            Borland.Delphi.System.TObjectHelper.Free(FList[I]);
                         }
                         catch (Exception E)
                         {
-                            Borland.Delphi.Units.System.E = E;
+                            Borland.Delphi.System.Unit.E = E;
                             FList[I] = null;
-                            Borland.Delphi.Units.System.E = null;
+                            Borland.Delphi.System.Unit.E = null;
                         }
                     }
                 }
@@ -293,13 +295,13 @@ public partial class TLMDObjectList : System.MarshalByRefObject, System.IDisposa
             {
                 try 
                 {
-                    Borland.Delphi.TObjectHelper.Free(FList[Index]);
+                    Borland.Delphi.System.TObjectHelper.Free(FList[Index]);
                 }
                 catch (Exception E)
                 {
-                    Borland.Delphi.Units.System.E = E;
+                    Borland.Delphi.System.Unit.E = E;
                     FList[Index] = null;
-                    Borland.Delphi.Units.System.E = null;
+                    Borland.Delphi.System.Unit.E = null;
                 }
             }
         }
@@ -670,47 +672,47 @@ public partial class TLMDObjectList : System.MarshalByRefObject, System.IDisposa
     
     protected internal virtual void AssignTo(MarshalByRefObject Dest)
     {
-        Borland.Vcl.TPersistentHelper.AssignTo(this, Dest);
+        Borland.Vcl.Classes.TPersistentHelper.AssignTo(this, Dest);
     }
     
-    void Borland.Vcl.IPersistent.AssignTo(MarshalByRefObject Dest)
+    void Borland.Vcl.Classes.IPersistent.AssignTo(MarshalByRefObject Dest)
     {
         this.AssignTo(Dest);
     }
     
     protected internal virtual void DefineProperties(TFiler Filer)
     {
-        Borland.Vcl.TPersistentHelper.DefineProperties(this, Filer);
+        Borland.Vcl.Classes.TPersistentHelper.DefineProperties(this, Filer);
     }
     
-    void Borland.Vcl.IPersistent.DefineProperties(Borland.Vcl.TFiler Filer)
+    void Borland.Vcl.Classes.IPersistent.DefineProperties(Borland.Vcl.Classes.TFiler Filer)
     {
         this.DefineProperties(Filer);
     }
     
     protected internal virtual MarshalByRefObject GetOwner()
     {
-        return Borland.Vcl.TPersistentHelper.GetOwner(this);
+        return Borland.Vcl.Classes.TPersistentHelper.GetOwner(this);
     }
     
-    MarshalByRefObject Borland.Vcl.IPersistent.GetOwner()
+    MarshalByRefObject Borland.Vcl.Classes.IPersistent.GetOwner()
     {
         return this.GetOwner();
     }
     
     public virtual string GetNamePath()
     {
-        return Borland.Vcl.TPersistentHelper.GetNamePath(this);
+        return Borland.Vcl.Classes.TPersistentHelper.GetNamePath(this);
     }
 
     public virtual IDesignerNotify GetRootDesigner()
     {
-        return Borland.Vcl.TPersistentHelper.GetRootDesigner(this);
+        return Borland.Vcl.Classes.TPersistentHelper.GetRootDesigner(this);
     }
     
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public partial class ClassReference : Borland.Delphi.ClassReference
+    public partial class ClassReference : Borland.Delphi.System.ClassReference
     {
         public ClassReference()
         {
@@ -731,63 +733,63 @@ public partial class TLMDObjectList : System.MarshalByRefObject, System.IDisposa
     }
     public void Free()
     {
-        Borland.Delphi.TObjectHelper.Free(this);
+        Borland.Delphi.System.TObjectHelper.Free(this);
     }
     
-    [return: TAliasType(typeof(Borland.Delphi.ClassReference))]
-    public Borland.Delphi.ClassReference ClassType() {
-        return Borland.Delphi.TObjectHelper.ClassType(this);
+    [return: TAliasType(typeof(Borland.Delphi.System.ClassReference))]
+    public Borland.Delphi.System.ClassReference ClassType() {
+        return Borland.Delphi.System.TObjectHelper.ClassType(this);
     }
     
     [TMethod(4)]
     public static System.String ClassName(TLMDObjectList.ClassReference Self)
     {
-        return Borland.Delphi.TObjectHelper.ClassName(Self);
+        return Borland.Delphi.System.TObjectHelper.ClassName(Self);
     }
     
     [TMethod(4)]
     public static System.Boolean ClassNameIs(TLMDObjectList.ClassReference Self, [In] System.String Name)
     {
-        return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
+        return Borland.Delphi.System.TObjectHelper.ClassNameIs(Self, Name);
     }
     
     [TMethod(4)]
-    [return: TAliasType(typeof(Borland.Delphi.ClassReference))]
-    public static Borland.Delphi.ClassReference ClassParent(TLMDObjectList.ClassReference Self) {
-        return Borland.Delphi.TObjectHelper.ClassParent(Self);
+    [return: TAliasType(typeof(Borland.Delphi.System.ClassReference))]
+    public static Borland.Delphi.System.ClassReference ClassParent(TLMDObjectList.ClassReference Self) {
+        return Borland.Delphi.System.TObjectHelper.ClassParent(Self);
     }
     
     [TMethod(4)]
     public static System.Type ClassInfo(TLMDObjectList.ClassReference Self) {
-        return Borland.Delphi.TObjectHelper.ClassInfo(Self);
+        return Borland.Delphi.System.TObjectHelper.ClassInfo(Self);
     }
     
     [TMethod(4)]
-    public static System.Boolean InheritsFrom(TLMDObjectList.ClassReference Self, Borland.Delphi.ClassReference AClass)
+    public static System.Boolean InheritsFrom(TLMDObjectList.ClassReference Self, Borland.Delphi.System.ClassReference AClass)
     {
-        return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
+        return Borland.Delphi.System.TObjectHelper.InheritsFrom(Self, AClass);
     }
     
     [TMethod(4)]
     public static System.Reflection.MemberInfo MethodAddress(TLMDObjectList.ClassReference Self, [In] System.String AName)
     {
-        return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
+        return Borland.Delphi.System.TObjectHelper.MethodAddress(Self, AName);
     }
     
     [TMethod(4)]
     public static System.String MethodName(TLMDObjectList.ClassReference Self, System.Reflection.MemberInfo ACode)
     {
-        return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
+        return Borland.Delphi.System.TObjectHelper.MethodName(Self, ACode);
     }
     
     public System.Object FieldAddress([In] System.String AName)
     {
-        return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+        return Borland.Delphi.System.TObjectHelper.FieldAddress(this, AName);
     }
     
     public void Dispatch(ref System.Object Message)
     {
-        Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+        Borland.Delphi.System.TObjectHelper.Dispatch(this, ref Message);
     }
     
     /// <summary>

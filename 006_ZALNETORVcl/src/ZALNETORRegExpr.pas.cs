@@ -4,6 +4,9 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Math;
+using Borland.Vcl.SysUtils;
 
 namespace ZALNETOR.Vcl
 {
@@ -91,7 +94,7 @@ namespace ZALNETOR.Vcl
       // runs before any table lookup.
       if ((AOffset >= AInput.BaseIndex + AInput.Count) || (AOffset < AInput.BaseIndex))
       {
-        throw( ExceptionHelper.CreateFmt( (ClassReference)EInvalidArgument.InvalidArgumentClassRef.Instance, Borland.Delphi.Units.System.GetResourceString( typeof(ZALNETOR.Vcl.Units.LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds" ), new object[] { AOffset } ) );
+        throw( ExceptionHelper.CreateFmt( (ClassReference)EInvalidArgument.InvalidArgumentClassRef.Instance, Borland.Delphi.System.Unit.GetResourceString( typeof(ZALNETOR.Vcl.Units.LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds" ), new object[] { AOffset } ) );
       }
 
       Int32

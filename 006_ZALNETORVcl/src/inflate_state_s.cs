@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using c_int = System.Int32;
 using c_uint = System.UInt32;
 using Borland.Delphi;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl
 {

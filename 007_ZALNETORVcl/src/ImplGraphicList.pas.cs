@@ -1,5 +1,5 @@
-using Borland.Delphi.Units;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -10,7 +10,7 @@ namespace ZALNETOR.Vcl
     ///<remarks>Use for adding, deleting, getting, or setting a graphic
     ///	items in a TLMDGraphicList object.  The entries are indexed starting
     ///	with 0.</remarks>
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORGraphicList")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORGraphicList")]
     public class TLMDGraphicListItems : TCollection
     {
         #region TLMDGraphicListItems

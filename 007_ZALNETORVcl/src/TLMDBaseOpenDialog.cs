@@ -1,6 +1,8 @@
 using System;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Dialogs;
 
 namespace ZALNETOR.Vcl
 {

@@ -5,7 +5,7 @@ namespace ZALNETOR.Vcl
     using Borland.Delphi;
     using Borland.Vcl;
 
-    [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBevel")]
+    [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBevel")]
     public class TLMDBevel : 
         TLMDObject
     {
@@ -21,9 +21,9 @@ namespace ZALNETOR.Vcl
         {
             this.FBevelWidthOuter = TLMDBevelWidth.lbwNormal;
             this.FBevelWidthInner = TLMDBevelWidth.lbwNormal;
-            this.FBorderColor = ((Borland.Vcl.TColor)(((- 16777201))));
-            this.FShadowColor = ((Borland.Vcl.TColor)(((- 16777200))));
-            this.FLightColor = ((Borland.Vcl.TColor)(((- 16777196))));
+            this.FBorderColor = ((Borland.Vcl.Graphics.TColor)(((- 16777201))));
+            this.FShadowColor = ((Borland.Vcl.Graphics.TColor)(((- 16777200))));
+            this.FLightColor = ((Borland.Vcl.Graphics.TColor)(((- 16777196))));
             this.FBevelStyleInner = TLMDBevelStyle.bvNone;
             this.FBevelStyleOuter = TLMDBevelStyle.bvNone;
             this.FBorderWidth = TLMDBorderWidth.lbwNone;
@@ -77,8 +77,8 @@ namespace ZALNETOR.Vcl
         public override System.String GetSetStr()
         {
             System.String @Result = default(System.String);
-            @Result = Borland.Vcl.Units.TypInfo.GetEnumName(typeof(TLMDBevelMode), ((int)((sbyte)(((System.Byte)(this.FMode)))))) ;
-            @Result = ("{" + Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(@Result, 3, (@Result == null ? 0 : (@Result.Length)) - 2)) + "}";
+            @Result = Borland.Vcl.TypInfo.Unit.GetEnumName(typeof(TLMDBevelMode), ((int)((sbyte)(((System.Byte)(this.FMode)))))) ;
+            @Result = ("{" + Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(@Result, 3, (@Result == null ? 0 : (@Result.Length)) - 2)) + "}";
             return @Result;
         }
         
@@ -87,9 +87,9 @@ namespace ZALNETOR.Vcl
         /// asymmetric because the shadow takes only the right and bottom sides. Example: inner 1,
         /// outer 2, space 1 on (0,0,100,50) gives (2,2,96,46). Other modes shrink evenly by FExt.
         /// </summary>
-        public Borland.Vcl.TRect @ClientRect(Borland.Vcl.TRect ControlRect)
+        public Borland.Vcl.Types.TRect @ClientRect(Borland.Vcl.Types.TRect ControlRect)
         {
-            Borland.Vcl.TRect @Result = default(Borland.Vcl.TRect);
+            Borland.Vcl.Types.TRect @Result = default(Borland.Vcl.Types.TRect);
             @Result = ControlRect;
             if (this.FMode == TLMDBevelMode.bmCustom && this.FBevelStyleOuter == TLMDBevelStyle.bvShadow)
             {
@@ -110,11 +110,11 @@ namespace ZALNETOR.Vcl
         /// (BorderInnerWidth). Returns the rectangle left for content. When the cached extent FExt
         /// is 0, nothing is drawn and aRect is returned unchanged.
         /// </summary>
-        public Borland.Vcl.TRect @PaintBevel(Borland.Vcl.TCanvas @aCanvas, Borland.Vcl.TRect @aRect, System.Boolean Transparent)
+        public Borland.Vcl.Types.TRect @PaintBevel(Borland.Vcl.Graphics.TCanvas @aCanvas, Borland.Vcl.Types.TRect @aRect, System.Boolean Transparent)
         {
             var @context = new PaintContext(Transparent, aRect, aCanvas);
             System.Int32 @edge;
-            Borland.Vcl.TRect @Result = default(Borland.Vcl.TRect);
+            Borland.Vcl.Types.TRect @Result = default(Borland.Vcl.Types.TRect);
             if (this.FExt == 0)
             {
                 @Result = @context.aRect;
@@ -406,11 +406,11 @@ namespace ZALNETOR.Vcl
         
         [System.ComponentModel.DefaultValueAttribute(-16777201)]
         [System.ComponentModel.BrowsableAttribute(true)]
-        public Borland.Vcl.TColor BorderColor
+        public Borland.Vcl.Graphics.TColor BorderColor
         {
             get
             {
-                Borland.Vcl.TColor @Result = this.FBorderColor;
+                Borland.Vcl.Graphics.TColor @Result = this.FBorderColor;
                 return @Result;
             }
             set
@@ -481,11 +481,11 @@ namespace ZALNETOR.Vcl
         
         [System.ComponentModel.DefaultValueAttribute(-16777196)]
         [System.ComponentModel.BrowsableAttribute(true)]
-        public Borland.Vcl.TColor LightColor
+        public Borland.Vcl.Graphics.TColor LightColor
         {
             get
             {
-                Borland.Vcl.TColor @Result = this.FLightColor;
+                Borland.Vcl.Graphics.TColor @Result = this.FLightColor;
                 return @Result;
             }
             set
@@ -510,11 +510,11 @@ namespace ZALNETOR.Vcl
         
         [System.ComponentModel.DefaultValueAttribute(-16777200)]
         [System.ComponentModel.BrowsableAttribute(true)]
-        public Borland.Vcl.TColor ShadowColor
+        public Borland.Vcl.Graphics.TColor ShadowColor
         {
             get
             {
-                Borland.Vcl.TColor @Result = this.FShadowColor;
+                Borland.Vcl.Graphics.TColor @Result = this.FShadowColor;
                 return @Result;
             }
             set
@@ -543,16 +543,16 @@ namespace ZALNETOR.Vcl
         internal TLMDBevelStyle FBevelStyleOuter;
         internal TLMDBevelWidth FBevelWidthInner;
         internal TLMDBevelWidth FBevelWidthOuter;
-        internal Borland.Vcl.TColor FBorderColor;
+        internal Borland.Vcl.Graphics.TColor FBorderColor;
         internal TLMDBorderWidth FBorderSpace;
         internal TLMDBorderWidth FBorderWidth;
         internal TLMDFrameSides FBorderSides;
         internal TLMDEdgeStyle FEdgeStyle;
         internal System.Int32 FExt;
         internal System.Int32 FExtr;
-        internal Borland.Vcl.TColor FLightColor;
+        internal Borland.Vcl.Graphics.TColor FLightColor;
         internal TLMDBevelMode FMode;
-        internal Borland.Vcl.TColor FShadowColor;
+        internal Borland.Vcl.Graphics.TColor FShadowColor;
         internal TLMDBorderStyle FStyle;
         internal System.Boolean FSupport;
         #endregion fields
@@ -561,13 +561,13 @@ namespace ZALNETOR.Vcl
         {
             public bool Transparent;
 
-            public Borland.Vcl.TRect aRect;
+            public Borland.Vcl.Types.TRect aRect;
 
-            public Borland.Vcl.TCanvas aCanvas;
+            public Borland.Vcl.Graphics.TCanvas aCanvas;
 
             public System.UInt16 flags;
 
-            public PaintContext(bool Transparent, Borland.Vcl.TRect aRect, Borland.Vcl.TCanvas aCanvas)
+            public PaintContext(bool Transparent, Borland.Vcl.Types.TRect aRect, Borland.Vcl.Graphics.TCanvas aCanvas)
             {
                 this.Transparent = Transparent;
                 this.aRect = aRect;
@@ -642,7 +642,7 @@ namespace ZALNETOR.Vcl
         /// Index 0 is BorderColor, 1 is LightColor and 2 is ShadowColor. An unchanged colour
         /// returns without a notification.
         /// </summary>
-        internal void SetColor(System.Int32 Index, Borland.Vcl.TColor aValue)
+        internal void SetColor(System.Int32 Index, Borland.Vcl.Graphics.TColor aValue)
         {
             switch (Index)
             {

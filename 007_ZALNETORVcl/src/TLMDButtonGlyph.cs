@@ -6,6 +6,13 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Buttons;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl
@@ -233,13 +240,13 @@ namespace ZALNETOR.Vcl
 				{
 					bitmap.Width = glyphWidth;
 					bitmap.Height = glyphHeight;
-					TRect arect = Types.Rect(0, 0, glyphWidth, glyphHeight);
+					TRect arect = Borland.Vcl.Types.Unit.Rect(0, 0, glyphWidth, glyphHeight);
 					bitmap.Canvas.Brush.Color = TColor.clBtnFace;
 					if (FOriginal.PixelFormat != TPixelFormat.pfCustom)
 					{
 						bitmap.PixelFormat = FOriginal.PixelFormat;
 					}
-					bitmap.Palette = Graphics.CopyPalette(FOriginal.Palette);
+					bitmap.Palette = Borland.Vcl.Graphics.Unit.CopyPalette(FOriginal.Palette);
 					// A state that has no frame of its own in the strip is cut from the first
 					// frame instead.
 					TLMDExButtonState sourceState = State;
@@ -248,7 +255,7 @@ namespace ZALNETOR.Vcl
 						sourceState = TLMDExButtonState.ebsUp;
 					}
 					// For example, state index 2 with 16 pixel frames copies columns 32 to 48.
-					TRect sourceRect = Types.Rect((int)sourceState * glyphWidth, 0, ((int)sourceState + 1) * glyphWidth, glyphHeight);
+					TRect sourceRect = Borland.Vcl.Types.Unit.Rect((int)sourceState * glyphWidth, 0, ((int)sourceState + 1) * glyphWidth, glyphHeight);
 					switch (State)
 					{
 					case TLMDExButtonState.ebsUp:
@@ -332,7 +339,7 @@ namespace ZALNETOR.Vcl
 						}
 						else
 						{
-							CommCtrl.ImageList_DrawEx(FImageList.Handle, ImageIndex, buffer.Canvas.Handle, 0, 0, 0, 0, (uint)Graphics.ColorToRGB(TColor.clBtnFace), 536870911u, 0u);
+							CommCtrl.ImageList_DrawEx(FImageList.Handle, ImageIndex, buffer.Canvas.Handle, 0, 0, 0, 0, (uint)Borland.Vcl.Graphics.Unit.ColorToRGB(TColor.clBtnFace), 536870911u, 0u);
 						}
 						TBrushStyle oldStyle = Canvas.Brush.Style;
 						// The bottom-left pixel of the buffer serves as the transparent colour for
@@ -354,17 +361,17 @@ namespace ZALNETOR.Vcl
 									CommCtrl.ImageList_DrawEx(FAlphaImageList.Handle, ImageIndex, alphaMask.Canvas.Handle, 0, 0, 0, 0, 536870911u, 536870911u, 0u);
 									// FStrW and FStrH come from the last GetPaintGlyphSize call,
 									// so that call must run before a stretched draw.
-									ZALNETORGraphUtils.ZALNETORAlphaCopyRect2(Canvas.Handle, Types.Rect(GlyphPos.X, GlyphPos.Y, FStrW + GlyphPos.X, FStrH + GlyphPos.Y), buffer.Canvas.Handle, Types.Rect(0, 0, buffer.Width, buffer.Height), alphaMask, 255);
+									ZALNETORGraphUtils.ZALNETORAlphaCopyRect2(Canvas.Handle, Borland.Vcl.Types.Unit.Rect(GlyphPos.X, GlyphPos.Y, FStrW + GlyphPos.X, FStrH + GlyphPos.Y), buffer.Canvas.Handle, Borland.Vcl.Types.Unit.Rect(0, 0, buffer.Width, buffer.Height), alphaMask, 255);
 									alphaMask.Free();
 								}
 								else
 								{
-									ZALNETORGraphUtils.ZALNETORAlphaCopyRect(Canvas.Handle, Types.Rect(GlyphPos.X, GlyphPos.Y, FStrW + GlyphPos.X, FStrH + GlyphPos.Y), buffer.Canvas.Handle, Types.Rect(0, 0, buffer.Width, buffer.Height), 255, false);
+									ZALNETORGraphUtils.ZALNETORAlphaCopyRect(Canvas.Handle, Borland.Vcl.Types.Unit.Rect(GlyphPos.X, GlyphPos.Y, FStrW + GlyphPos.X, FStrH + GlyphPos.Y), buffer.Canvas.Handle, Borland.Vcl.Types.Unit.Rect(0, 0, buffer.Width, buffer.Height), 255, false);
 								}
 							}
 							else
 							{
-								Canvas.BrushCopy(Types.Rect(GlyphPos.X, GlyphPos.Y, FStrW + GlyphPos.X, FStrH + GlyphPos.Y), buffer, Types.Rect(0, 0, buffer.Width, buffer.Height), maskColor);
+								Canvas.BrushCopy(Borland.Vcl.Types.Unit.Rect(GlyphPos.X, GlyphPos.Y, FStrW + GlyphPos.X, FStrH + GlyphPos.Y), buffer, Borland.Vcl.Types.Unit.Rect(0, 0, buffer.Width, buffer.Height), maskColor);
 							}
 						}
 						else
@@ -375,7 +382,7 @@ namespace ZALNETOR.Vcl
 							maskColor = buffer.Canvas.get_Pixels(0, buffer.Height - 1);
 							Canvas.Brush.Color = maskColor;
 							Canvas.Brush.Style = TBrushStyle.bsClear;
-							ZALNETORGraphUtils.ZALNETORDrawTransparentBitmapEx(Canvas.Handle, buffer, GlyphPos.X, GlyphPos.Y, Types.Rect(0, 0, buffer.Width, buffer.Height), maskColor);
+							ZALNETORGraphUtils.ZALNETORDrawTransparentBitmapEx(Canvas.Handle, buffer, GlyphPos.X, GlyphPos.Y, Borland.Vcl.Types.Unit.Rect(0, 0, buffer.Width, buffer.Height), maskColor);
 						}
 						// Brush colour and style are restored so the caller's canvas state is left
 						// as it was.
@@ -396,12 +403,12 @@ namespace ZALNETOR.Vcl
 							alphaMask.Height = FAlphaImageList.Height;
 							alphaMask.PixelFormat = TPixelFormat.pf32bit;
 							CommCtrl.ImageList_DrawEx(FAlphaImageList.Handle, ImageIndex, alphaMask.Canvas.Handle, 0, 0, 0, 0, 536870911u, 536870911u, 0u);
-							ZALNETORGraphUtils.ZALNETORAlphaCopyRect2(Canvas.Handle, Types.Rect(GlyphPos.X, GlyphPos.Y, buffer.Width + GlyphPos.X, buffer.Height + GlyphPos.Y), buffer.Canvas.Handle, Types.Rect(0, 0, buffer.Width, buffer.Height), alphaMask, 255);
+							ZALNETORGraphUtils.ZALNETORAlphaCopyRect2(Canvas.Handle, Borland.Vcl.Types.Unit.Rect(GlyphPos.X, GlyphPos.Y, buffer.Width + GlyphPos.X, buffer.Height + GlyphPos.Y), buffer.Canvas.Handle, Borland.Vcl.Types.Unit.Rect(0, 0, buffer.Width, buffer.Height), alphaMask, 255);
 							alphaMask.Free();
 						}
 						else
 						{
-							ZALNETORGraphUtils.ZALNETORAlphaCopyRect(Canvas.Handle, Types.Rect(GlyphPos.X, GlyphPos.Y, buffer.Width + GlyphPos.X, buffer.Height + GlyphPos.Y), buffer.Canvas.Handle, Types.Rect(0, 0, buffer.Width, buffer.Height), 255, false);
+							ZALNETORGraphUtils.ZALNETORAlphaCopyRect(Canvas.Handle, Borland.Vcl.Types.Unit.Rect(GlyphPos.X, GlyphPos.Y, buffer.Width + GlyphPos.X, buffer.Height + GlyphPos.Y), buffer.Canvas.Handle, Borland.Vcl.Types.Unit.Rect(0, 0, buffer.Width, buffer.Height), 255, false);
 						}
 						buffer.Free();
 					}
@@ -411,7 +418,7 @@ namespace ZALNETOR.Vcl
 					}
 					else
 					{
-						CommCtrl.ImageList_DrawEx(FImageList.Handle, ImageIndex, Canvas.Handle, GlyphPos.X, GlyphPos.Y, 0, 0, (uint)Graphics.ColorToRGB(Color), 536870911u, 0u);
+						CommCtrl.ImageList_DrawEx(FImageList.Handle, ImageIndex, Canvas.Handle, GlyphPos.X, GlyphPos.Y, 0, 0, (uint)Borland.Vcl.Graphics.Unit.ColorToRGB(Color), 536870911u, 0u);
 					}
 				}
 			}
@@ -425,11 +432,11 @@ namespace ZALNETOR.Vcl
 					strW = FPngGlyph.Width;
 					if (FStretched)
 					{
-						Canvas.StretchDraw(Types.Rect(GlyphPos.X, GlyphPos.Y, GlyphPos.X + FStrW, GlyphPos.Y + FStrH), FPngGlyph);
+						Canvas.StretchDraw(Borland.Vcl.Types.Unit.Rect(GlyphPos.X, GlyphPos.Y, GlyphPos.X + FStrW, GlyphPos.Y + FStrH), FPngGlyph);
 						return;
 					}
 					// An unstretched PNG is drawn at its own size.
-					Canvas.StretchDraw(Types.Rect(GlyphPos.X, GlyphPos.Y, GlyphPos.X + strW, GlyphPos.Y + strH), FPngGlyph);
+					Canvas.StretchDraw(Borland.Vcl.Types.Unit.Rect(GlyphPos.X, GlyphPos.Y, GlyphPos.X + strW, GlyphPos.Y + strH), FPngGlyph);
 				}
 				else if (FUseIcon)
 				{
@@ -473,7 +480,7 @@ namespace ZALNETOR.Vcl
 						}
 						else
 						{
-							CommCtrl.ImageList_DrawEx(FGlyphList.Handle, glyphIndex, buffer.Canvas.Handle, 0, 0, 0, 0, (uint)Graphics.ColorToRGB(TColor.clBtnFace), 536870911u, 0u);
+							CommCtrl.ImageList_DrawEx(FGlyphList.Handle, glyphIndex, buffer.Canvas.Handle, 0, 0, 0, 0, (uint)Borland.Vcl.Graphics.Unit.ColorToRGB(TColor.clBtnFace), 536870911u, 0u);
 						}
 						TBrushStyle oldStyle = Canvas.Brush.Style;
 						TColor maskColor = buffer.Canvas.get_Pixels(0, buffer.Height - 1);
@@ -482,11 +489,11 @@ namespace ZALNETOR.Vcl
 						Canvas.Brush.Style = TBrushStyle.bsClear;
 						if (AlphaBlended)
 						{
-							ZALNETORGraphUtils.ZALNETORAlphaCopyRect(Canvas.Handle, Types.Rect(GlyphPos.X, GlyphPos.Y, FStrW + GlyphPos.X, FStrH + GlyphPos.Y), buffer.Canvas.Handle, Types.Rect(0, 0, buffer.Width, buffer.Height), 255, false);
+							ZALNETORGraphUtils.ZALNETORAlphaCopyRect(Canvas.Handle, Borland.Vcl.Types.Unit.Rect(GlyphPos.X, GlyphPos.Y, FStrW + GlyphPos.X, FStrH + GlyphPos.Y), buffer.Canvas.Handle, Borland.Vcl.Types.Unit.Rect(0, 0, buffer.Width, buffer.Height), 255, false);
 						}
 						else
 						{
-							Canvas.BrushCopy(Types.Rect(GlyphPos.X, GlyphPos.Y, FStrW + GlyphPos.X, FStrH + GlyphPos.Y), buffer, Types.Rect(0, 0, buffer.Width, buffer.Height), maskColor);
+							Canvas.BrushCopy(Borland.Vcl.Types.Unit.Rect(GlyphPos.X, GlyphPos.Y, FStrW + GlyphPos.X, FStrH + GlyphPos.Y), buffer, Borland.Vcl.Types.Unit.Rect(0, 0, buffer.Width, buffer.Height), maskColor);
 						}
 						Canvas.Brush.Color = oldColor;
 						Canvas.Brush.Style = oldStyle;
@@ -499,7 +506,7 @@ namespace ZALNETOR.Vcl
 						buffer.Height = FGlyphList.Height;
 						buffer.PixelFormat = TPixelFormat.pf32bit;
 						CommCtrl.ImageList_DrawEx(FGlyphList.Handle, glyphIndex, buffer.Canvas.Handle, 0, 0, 0, 0, 536870911u, 536870911u, 0u);
-						ZALNETORGraphUtils.ZALNETORAlphaCopyRect(Canvas.Handle, Types.Rect(GlyphPos.X, GlyphPos.Y, buffer.Width + GlyphPos.X, buffer.Height + GlyphPos.Y), buffer.Canvas.Handle, Types.Rect(0, 0, buffer.Width, buffer.Height), 255, false);
+						ZALNETORGraphUtils.ZALNETORAlphaCopyRect(Canvas.Handle, Borland.Vcl.Types.Unit.Rect(GlyphPos.X, GlyphPos.Y, buffer.Width + GlyphPos.X, buffer.Height + GlyphPos.Y), buffer.Canvas.Handle, Borland.Vcl.Types.Unit.Rect(0, 0, buffer.Width, buffer.Height), 255, false);
 						buffer.Free();
 					}
 					else if (Transparent || State == TLMDExButtonState.ebsExclusive || Color == TColor.clNone)
@@ -508,7 +515,7 @@ namespace ZALNETOR.Vcl
 					}
 					else
 					{
-						CommCtrl.ImageList_DrawEx(FGlyphList.Handle, glyphIndex, Canvas.Handle, GlyphPos.X, GlyphPos.Y, 0, 0, (uint)Graphics.ColorToRGB(Color), 536870911u, 0u);
+						CommCtrl.ImageList_DrawEx(FGlyphList.Handle, glyphIndex, Canvas.Handle, GlyphPos.X, GlyphPos.Y, 0, 0, (uint)Borland.Vcl.Graphics.Unit.ColorToRGB(Color), 536870911u, 0u);
 					}
 				}
 			}
@@ -523,18 +530,18 @@ namespace ZALNETOR.Vcl
 			tagBITMAP bitmapInfo = default(tagBITMAP);
 			if (FUseImageList)
 			{
-				return Types.Rect(0, 0, FImageList.Width, FImageList.Height);
+				return Borland.Vcl.Types.Unit.Rect(0, 0, FImageList.Width, FImageList.Height);
 			}
 			if (UseIcon)
 			{
 				Windows.GetIconInfo(Icon.Handle, out var piconinfo);
 				Windows.GetObject(piconinfo.hbmColor, Marshal.SizeOf(typeof(tagBITMAP)), out bitmapInfo);
-				TRect result = Types.Rect(0, 0, bitmapInfo.bmWidth, bitmapInfo.bmHeight);
+				TRect result = Borland.Vcl.Types.Unit.Rect(0, 0, bitmapInfo.bmWidth, bitmapInfo.bmHeight);
 				Windows.DeleteObject(piconinfo.hbmColor);
 				Windows.DeleteObject(piconinfo.hbmMask);
 				return result;
 			}
-			return Types.Rect(0, 0, FOriginal.Width / (int)FNumGlyphs, FOriginal.Height);
+			return Borland.Vcl.Types.Unit.Rect(0, 0, FOriginal.Width / (int)FNumGlyphs, FOriginal.Height);
 		}
 
 		protected internal void SetUseIcon(bool NewValue)
@@ -930,11 +937,11 @@ namespace ZALNETOR.Vcl
 					FStrW = width;
 					FStrH = height;
 				}
-				Size = Types.Point(width, height);
+				Size = Borland.Vcl.Types.Unit.Point(width, height);
 			}
 			else
 			{
-				Size = Types.Point(0, 0);
+				Size = Borland.Vcl.Types.Unit.Point(0, 0);
 			}
 			if (UseImageList && FImageList != null)
 			{

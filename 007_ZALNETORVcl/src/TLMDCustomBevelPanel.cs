@@ -3,7 +3,11 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl;
@@ -67,7 +71,7 @@ public class TLMDCustomBevelPanel : TLMDCustomPanel
 	[MessageMethod(45072)]
 	public virtual void CMCtl3DChanged(ref TMessage Message)
 	{
-		if (Borland.Vcl.Units.Controls.NewStyleControls && GetBevel().Mode == TLMDBevelMode.bmWindows && !UseXP)
+		if (Borland.Vcl.Controls.Unit.NewStyleControls && GetBevel().Mode == TLMDBevelMode.bmWindows && !UseXP)
 		{
 			RecreateWnd();
 		}
@@ -101,7 +105,7 @@ public class TLMDCustomBevelPanel : TLMDCustomPanel
 		object obj = FBevel;
 		// FreeAndNil works on an object reference, so FBevel goes through a local variable and is
 		// then reset to null.
-		Borland.Vcl.Units.SysUtils.FreeAndNil(ref obj);
+		Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj);
 		FBevel = obj as TLMDBevel;
 		base.Destroy();
 		Disposed_ = true;
@@ -188,10 +192,10 @@ public class TLMDCustomBevelPanel : TLMDCustomPanel
 			}
 			// The four strips cover the top, left, bottom and right borders. The bottom and right
 			// strips use BevelExtendRight, which may differ from BevelExtend.
-			RepBack(Types.Rect(0, 0, base.Width, GetBevel().BevelExtend));
-			RepBack(Types.Rect(0, GetBevel().BevelExtend, GetBevel().BevelExtend, base.Height));
-			RepBack(Types.Rect(GetBevel().BevelExtend, base.Height - GetBevel().BevelExtendRight - 1, base.Width, base.Height));
-			RepBack(Types.Rect(base.Width - GetBevel().BevelExtendRight, GetBevel().BevelExtend, base.Width, base.Height - GetBevel().BevelExtendRight));
+			RepBack(Borland.Vcl.Types.Unit.Rect(0, 0, base.Width, GetBevel().BevelExtend));
+			RepBack(Borland.Vcl.Types.Unit.Rect(0, GetBevel().BevelExtend, GetBevel().BevelExtend, base.Height));
+			RepBack(Borland.Vcl.Types.Unit.Rect(GetBevel().BevelExtend, base.Height - GetBevel().BevelExtendRight - 1, base.Width, base.Height));
+			RepBack(Borland.Vcl.Types.Unit.Rect(base.Width - GetBevel().BevelExtendRight, GetBevel().BevelExtend, base.Width, base.Height - GetBevel().BevelExtendRight));
 		}
 	}
 
@@ -236,7 +240,7 @@ public class TLMDCustomBevelPanel : TLMDCustomPanel
 		base.CreateParams(ref Params);
 		if (GetBevel().Mode == TLMDBevelMode.bmWindows)
 		{
-			if (Borland.Vcl.Units.Controls.NewStyleControls && base.Ctl3D)
+			if (Borland.Vcl.Controls.Unit.NewStyleControls && base.Ctl3D)
 			{
 				// The Windows bevel mode uses a sunken 3D edge when Ctl3D is on and a plain border
 				// otherwise.

@@ -5,9 +5,9 @@ namespace ZALNETOR.Vcl
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using Borland.Vcl;
-    using Borland.Vcl.Units;
+    using Borland.Delphi.System;
+    using Borland.Vcl.Windows;
     using ZALNETOR.Vcl.Units;
 
     /// <summary>Ancestor for the Vista-style file dialog components.</summary>
@@ -331,13 +331,13 @@ namespace ZALNETOR.Vcl
 
         internal TLMDFileDialogShareViolationEvent FOnShareViolation;
 
-        internal Borland.Vcl.TNotifyEvent FOnExecute;
+        internal Borland.Vcl.Classes.TNotifyEvent FOnExecute;
 
-        internal Borland.Vcl.TNotifyEvent FOnFolderChange;
+        internal Borland.Vcl.Classes.TNotifyEvent FOnFolderChange;
 
-        internal Borland.Vcl.TNotifyEvent FOnSelectionChange;
+        internal Borland.Vcl.Classes.TNotifyEvent FOnSelectionChange;
 
-        internal Borland.Vcl.TNotifyEvent FOnTypeChange;
+        internal Borland.Vcl.Classes.TNotifyEvent FOnTypeChange;
 
         internal string FFileNameLabel;
 
@@ -353,7 +353,7 @@ namespace ZALNETOR.Vcl
 
         internal IFileDialog FDialog;
 
-        internal Borland.Vcl.TStrings FFiles;
+        internal Borland.Vcl.Classes.TStrings FFiles;
 
         internal IntPtr FHandle;
 
@@ -378,7 +378,7 @@ namespace ZALNETOR.Vcl
             this.FFavoriteLinksPlace = TLMDFileDialogAddPlace.fdapBottom;
             this.FFavoriteLinks = new TLMDFavoritePlaces(TLMDFavoritePlace.fo.pz);
             this.FFileTypes = new TLMDFileTypeItems(TLMDFileTypeItem.fq.qb);
-            this.FFiles = new Borland.Vcl.TStringList();
+            this.FFiles = new Borland.Vcl.Classes.TStringList();
             this.FDialog = null;
             this.FShellItem = null;
             this.FShellItems = null;
@@ -431,7 +431,7 @@ namespace ZALNETOR.Vcl
                     {
                         // StringToGUID throws on text that is not in GUID format. The finally
                         // block still destroys the dialog when that happens.
-                        this.FDialog.SetClientGuid(Borland.Vcl.Units.SysUtils.StringToGUID(this.FClientGuid));
+                        this.FDialog.SetClientGuid(Borland.Vcl.SysUtils.Unit.StringToGUID(this.FClientGuid));
                     }
 
                     if (!string.IsNullOrEmpty(this.FDefaultExt))
@@ -728,11 +728,11 @@ namespace ZALNETOR.Vcl
 
         /// <summary>List of selected files</summary>
         [Browsable(false)]
-        public Borland.Vcl.TStrings Files
+        public Borland.Vcl.Classes.TStrings Files
         {
             get
             {
-                Borland.Vcl.TStrings Result = this.FFiles;
+                Borland.Vcl.Classes.TStrings Result = this.FFiles;
                 return Result;
             }
         }
@@ -825,21 +825,21 @@ namespace ZALNETOR.Vcl
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TNotifyEvent get_OnExecute()
+        public Borland.Vcl.Classes.TNotifyEvent get_OnExecute()
         {
-            Borland.Vcl.TNotifyEvent Result = this.FOnExecute;
+            Borland.Vcl.Classes.TNotifyEvent Result = this.FOnExecute;
             return Result;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnExecute(Borland.Vcl.TNotifyEvent Value)
+        public void set_OnExecute(Borland.Vcl.Classes.TNotifyEvent Value)
         {
             this.FOnExecute = Value;
         }
 
         /// <summary>Fired before the dialog is shown.</summary>
         [Browsable(false)]
-        public event Borland.Vcl.TNotifyEvent OnExecute
+        public event Borland.Vcl.Classes.TNotifyEvent OnExecute
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
@@ -883,21 +883,21 @@ namespace ZALNETOR.Vcl
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TNotifyEvent get_OnFolderChange()
+        public Borland.Vcl.Classes.TNotifyEvent get_OnFolderChange()
         {
-            Borland.Vcl.TNotifyEvent Result = this.FOnFolderChange;
+            Borland.Vcl.Classes.TNotifyEvent Result = this.FOnFolderChange;
             return Result;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnFolderChange(Borland.Vcl.TNotifyEvent Value)
+        public void set_OnFolderChange(Borland.Vcl.Classes.TNotifyEvent Value)
         {
             this.FOnFolderChange = Value;
         }
 
         /// <summary>Fired after the directory was changed.</summary>
         [Browsable(false)]
-        public event Borland.Vcl.TNotifyEvent OnFolderChange
+        public event Borland.Vcl.Classes.TNotifyEvent OnFolderChange
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
@@ -970,21 +970,21 @@ namespace ZALNETOR.Vcl
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TNotifyEvent get_OnSelectionChange()
+        public Borland.Vcl.Classes.TNotifyEvent get_OnSelectionChange()
         {
-            Borland.Vcl.TNotifyEvent Result = this.FOnSelectionChange;
+            Borland.Vcl.Classes.TNotifyEvent Result = this.FOnSelectionChange;
             return Result;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnSelectionChange(Borland.Vcl.TNotifyEvent Value)
+        public void set_OnSelectionChange(Borland.Vcl.Classes.TNotifyEvent Value)
         {
             this.FOnSelectionChange = Value;
         }
 
         /// <summary>Fired when the selection in the dialog changes.</summary>
         [Browsable(false)]
-        public event Borland.Vcl.TNotifyEvent OnSelectionChange
+        public event Borland.Vcl.Classes.TNotifyEvent OnSelectionChange
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
@@ -1028,21 +1028,21 @@ namespace ZALNETOR.Vcl
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TNotifyEvent get_OnTypeChange()
+        public Borland.Vcl.Classes.TNotifyEvent get_OnTypeChange()
         {
-            Borland.Vcl.TNotifyEvent Result = this.FOnTypeChange;
+            Borland.Vcl.Classes.TNotifyEvent Result = this.FOnTypeChange;
             return Result;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnTypeChange(Borland.Vcl.TNotifyEvent Value)
+        public void set_OnTypeChange(Borland.Vcl.Classes.TNotifyEvent Value)
         {
             this.FOnTypeChange = Value;
         }
 
         /// <summary>Fired when the user changed the filter type.</summary>
         [Browsable(false)]
-        public event Borland.Vcl.TNotifyEvent OnTypeChange
+        public event Borland.Vcl.Classes.TNotifyEvent OnTypeChange
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add

@@ -3,9 +3,9 @@ namespace ZALNETOR.Vcl
     using System;
     using System.ComponentModel;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using Borland.Vcl;
-    using Borland.Vcl.Units;
+    using Borland.Delphi.System;
+    using Borland.Vcl.Windows;
     using ZALNETOR.Vcl.Units;
 
     /// <summary>Base component for opening files (<see cref="T:ZALNETOR.Vcl.TLMDCustomFileDialog">T:ZALNETOR.Vcl.TLMDCustomFileDialog</see>)</summary>
@@ -93,7 +93,7 @@ namespace ZALNETOR.Vcl
             {
                 // A temporary classic dialog, owned by this component's owner. DestroyDialog frees
                 // it after Execute.
-                this.FOpenDialog = new TLMDOpenDialog(Borland.Vcl.TComponentHelper.get_Owner(this));
+                this.FOpenDialog = new TLMDOpenDialog(Borland.Vcl.Classes.TComponentHelper.get_Owner(this));
                 this.FExteranlDialog = false;
             }
         }
@@ -110,7 +110,7 @@ namespace ZALNETOR.Vcl
                 LOpenDialogObj = this.FOpenDialog;
                 // FreeAndNil works on a local object. It is copied back so FOpenDialog is null
                 // afterwards and the next Execute creates a fresh one.
-                Borland.Vcl.Units.SysUtils.FreeAndNil(ref LOpenDialogObj);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref LOpenDialogObj);
                 this.FOpenDialog = (LOpenDialogObj as TLMDOpenDialog);
             }
         }
@@ -137,7 +137,7 @@ namespace ZALNETOR.Vcl
                     {
                         // The OK-click handler is wrapped as the classic dialog's close-query
                         // event, so it can stop the dialog from closing.
-                        LOldDialog.OnCanClose = new Borland.Vcl.TCloseQueryEvent(this.FOnFileOkClick.Invoke);
+                        LOldDialog.OnCanClose = new Borland.Vcl.Forms.TCloseQueryEvent(this.FOnFileOkClick.Invoke);
                     }
 
                     if (this.FOnFolderChange != null)

@@ -1,6 +1,11 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using ZALNETOR.Vcl.Units;
@@ -153,15 +158,15 @@ public class TLMDCustomPanel : TLMDCustomControl
 			rect.Top = base.Top;
 			// TopLeft overwrites Left and Top with the mapped origin, so the two lines above only
 			// matter if the mapping leaves them unchanged.
-			rect.TopLeft = BackMapPoint(Types.Point(0, 0));
-			rect.BottomRight = Types.Point(rect.Left + base.Width - (base.Width - base.ClientWidth), rect.Top + base.Height - (base.Height - base.ClientHeight));
+			rect.TopLeft = BackMapPoint(Borland.Vcl.Types.Unit.Point(0, 0));
+			rect.BottomRight = Borland.Vcl.Types.Unit.Point(rect.Left + base.Width - (base.Width - base.ClientWidth), rect.Top + base.Height - (base.Height - base.ClientHeight));
 			TRect rect2 = dest;
-			Types.OffsetRect(ref rect2, rect.Left + src.X, rect.Top + src.Y);
+			Borland.Vcl.Types.Unit.OffsetRect(ref rect2, rect.Left + src.X, rect.Top + src.Y);
 			if (GetBackFX().Enabled() && !base.BackFXPass)
 			{
 				// The effect output is local to this control, so the source rectangle is moved
 				// back to control coordinates.
-				Types.OffsetRect(ref rect2, -rect.Left, -rect.Top);
+				Borland.Vcl.Types.Unit.OffsetRect(ref rect2, -rect.Left, -rect.Top);
 				if (!GetBackFX().BufferValid)
 				{
 					TBitmap tBitmap = new TBitmap();

@@ -1,5 +1,9 @@
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
 using ZALNETOR.Vcl.Units;
 using System;
 using System.ComponentModel;
@@ -451,19 +455,19 @@ namespace ZALNETOR.Vcl
 			if (!Disposed_)
 			{
 				object obj = FDefinedStates;
-				Borland.Vcl.Units.SysUtils.FreeAndNil(ref obj);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj);
 				FDefinedStates = obj as TLMDCFCStateObjects;
 				object obj2 = FSettingObjects;
-				Borland.Vcl.Units.SysUtils.FreeAndNil(ref obj2);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj2);
 				FSettingObjects = obj2 as TLMDCFCSettingObjects;
 				object obj3 = FControls;
-				Borland.Vcl.Units.SysUtils.FreeAndNil(ref obj3);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj3);
 				FControls = obj3 as TList;
 				object obj4 = FStyleManager;
-				Borland.Vcl.Units.SysUtils.FreeAndNil(ref obj4);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj4);
 				FStyleManager = obj4 as TLMDStyleManager;
 				object obj5 = FStyleMgrLink;
-				Borland.Vcl.Units.SysUtils.FreeAndNil(ref obj5);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj5);
 				FStyleMgrLink = obj5 as TLMDChangeLink;
 				((Component)this).Dispose();
 				Disposed_ = true;

@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// Says where a custom place is inserted in the dialog's place list. The byte values 0 and 1
 	/// are stored, so keep this order.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
 	public enum TLMDFileDialogAddPlace : byte
 	{
 		fdapBottom = 0,

@@ -8,6 +8,6 @@ namespace ZALNETOR.Vcl {
 	/// dwIDCtl identifies the check button that was toggled. AChecked carries its state after the
 	/// toggle.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
 	public delegate void TLMDFileDialogCheckButtonToggled(object Sender, int dwIDCtl, bool AChecked);
 }

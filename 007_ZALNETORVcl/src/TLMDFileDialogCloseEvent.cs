@@ -7,6 +7,6 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// CanClose is passed by ref so the handler can veto closing by setting it to false.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
 	public delegate void TLMDFileDialogCloseEvent(object Sender, ref bool CanClose);
 }

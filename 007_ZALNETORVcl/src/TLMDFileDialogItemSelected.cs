@@ -8,6 +8,6 @@ namespace ZALNETOR.Vcl {
 	/// dwIDItem is the item chosen within the control dwIDCtl. Both ids are needed, since item ids
 	/// are only meaningful inside their control.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
 	public delegate void TLMDFileDialogItemSelected(object Sender, int dwIDCtl, int dwIDItem);
 }

@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// Ordinal form of the file dialog options. Each ordinal n must match bit 1 &lt;&lt; n in
 	/// TLMDFileDialogOptions, so new members go at the end in both types.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
 	public enum TLMDFileDialogOption : byte
 	{
 		fdoOverWritePrompt = 0,

@@ -4,6 +4,7 @@ namespace ZALNETOR.Vcl {
 	using System;
 	using Borland.Delphi;
 	using Borland.Vcl;
+	using Borland.Delphi.System;
 
 	/// <summary>
 	/// Set form of TLMDFileDialogOption, where each member is 1 &lt;&lt; ordinal. For example,
@@ -12,7 +13,7 @@ namespace ZALNETOR.Vcl {
 	/// </summary>
 	[Serializable]
 	[Flags]
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
 	[TSetElementTypeAttribute(typeof(global::ZALNETOR.Vcl.TLMDFileDialogOption))]
 	public enum TLMDFileDialogOptions : uint
 	{

@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// Answer to an overwrite prompt. forDefault is 0, so a response that is never assigned means
 	/// default handling.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
 	public enum TLMDFileDialogOverwriteResponse : byte
 	{
 		forDefault = 0,

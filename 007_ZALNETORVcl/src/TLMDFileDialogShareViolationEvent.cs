@@ -8,6 +8,6 @@ namespace ZALNETOR.Vcl {
 	/// Response is passed by ref. A handler that does nothing leaves the value the caller passed
 	/// in.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
 	public delegate void TLMDFileDialogShareViolationEvent(object Sender, ref TLMDFileDialogShareViolationResponse Response);
 }

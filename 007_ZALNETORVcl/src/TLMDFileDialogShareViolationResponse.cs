@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// Answer to a sharing violation. fsrDefault is 0, so an unset value defers to default
 	/// handling.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
 	public enum TLMDFileDialogShareViolationResponse : byte
 	{
 		fsrDefault = 0,

@@ -4,8 +4,9 @@ namespace ZALNETOR.Vcl
 {
     using Borland.Delphi;
     using Borland.Vcl;
+    using Borland.Vcl.Graphics;
 
-    [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFillObject")]
+    [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFillObject")]
     public class TLMDFillObject : 
         TLMDShapeFill
     {
@@ -27,7 +28,7 @@ namespace ZALNETOR.Vcl
             this.Style = TLMDFillStyle.sfNone;
             this.FAlignment = TLMDAlignment.agTopLeft;
             this.EndUpdate(false);
-            FBrush.OnChange = new Borland.Vcl.TNotifyEvent(this.@GetChange);
+            FBrush.OnChange = new Borland.Vcl.Classes.TNotifyEvent(this.@GetChange);
         }
         
         public override void Dispose()
@@ -74,7 +75,7 @@ namespace ZALNETOR.Vcl
         /// a bitmap skip clipping and fill directly. Returns what FillCanvas returns; on the
         /// gradient-with-bitmap path the result is always false, whatever FillCanvas reported.
         /// </summary>
-        public bool @ClipFill(Borland.Vcl.TCanvas aCanvas, Borland.Vcl.TRect aRect, Borland.Vcl.TColor @orgC, System.Int32 @pos)
+        public bool @ClipFill(Borland.Vcl.Graphics.TCanvas aCanvas, Borland.Vcl.Types.TRect aRect, Borland.Vcl.Graphics.TColor @orgC, System.Int32 @pos)
         {
             bool @Result = false;
             if (this.Style == TLMDFillStyle.sfGradient && (this.FOptions & TLMDFillOptions.foGrUseBitmap) != ((TLMDFillOptions)0))
@@ -120,7 +121,7 @@ namespace ZALNETOR.Vcl
         /// brushes and around unstretched pictures. Returns false when Style is sfNone or the
         /// chosen bitmap is empty, so the caller can fall back to its own painting.
         /// </summary>
-        public bool @FillCanvas(Borland.Vcl.TCanvas aCanvas, Borland.Vcl.TRect aRect, Borland.Vcl.TColor @orgC)
+        public bool @FillCanvas(Borland.Vcl.Graphics.TCanvas aCanvas, Borland.Vcl.Types.TRect aRect, Borland.Vcl.Graphics.TColor @orgC)
         {
             var @context = new FillContext(aCanvas, aRect, orgC);
             TBitmap @Bmp;
@@ -128,19 +129,19 @@ namespace ZALNETOR.Vcl
             @Bmp = null;
             TLMDGradient @TmpGradient;
             System.UInt16 @Flags;
-            Borland.Vcl.TRect @tmpR;
+            Borland.Vcl.Types.TRect @tmpR;
             switch (this.Style)
             {
                 case TLMDFillStyle.sfBrush:
                 {
                     @context.aCanvas.Brush = this.Brush;
                     @context.aCanvas.Pen.@Color = @context.orgC;
-                    if (@context.aCanvas.Brush.Style != Borland.Vcl.TBrushStyle.bsSolid)
+                    if (@context.aCanvas.Brush.Style != Borland.Vcl.Graphics.TBrushStyle.bsSolid)
                     {
                         // Hatched and other non-solid brushes paint their gaps in the background
                         // colour, so it is set to orgC instead of whatever the device context last
                         // held.
-                        Borland.Vcl.Units.Windows.SetBkColor(@context.aCanvas.Handle, ((System.UInt32)(Borland.Vcl.Units.Graphics.ColorToRGB(@context.orgC))));
+                        Borland.Vcl.Units.Windows.SetBkColor(@context.aCanvas.Handle, ((System.UInt32)(Borland.Vcl.Graphics.Unit.ColorToRGB(@context.orgC))));
                     };
                     @context.aCanvas.FillRect(@context.aRect);
                     break;
@@ -164,7 +165,7 @@ namespace ZALNETOR.Vcl
                                     @Bmp = new TBitmap();
                                     @Bmp.Width = 8;
                                     @Bmp.Height = 8;
-                                    @Bmp.Canvas.CopyRect(Borland.Vcl.Units.Types.Rect(0, 0, 8, 8), this.Bitmap.Canvas, Borland.Vcl.Units.Types.Rect(0, 0, 8, 8));
+                                    @Bmp.Canvas.CopyRect(Borland.Vcl.Types.Unit.Rect(0, 0, 8, 8), this.Bitmap.Canvas, Borland.Vcl.Types.Unit.Rect(0, 0, 8, 8));
                                     @context.aCanvas.Brush.Bitmap = @Bmp;
                                 };
                             };
@@ -229,10 +230,10 @@ namespace ZALNETOR.Vcl
                                 // background, because stretch and tile cover the whole rectangle
                                 // themselves.
                                 FillInnerBackground(ref @context, this);
-                                @tmpR = ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORAlignRect(this.FAlignment, Borland.Vcl.Units.Types.Rect(0, 0, @Bmp.Width, @Bmp.Height), @context.aRect);
+                                @tmpR = ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORAlignRect(this.FAlignment, Borland.Vcl.Types.Unit.Rect(0, 0, @Bmp.Width, @Bmp.Height), @context.aRect);
                                 // The offsets move the aligned picture and may push it partly
                                 // outside aRect. They apply only in tmNone.
-                                Borland.Vcl.Units.Types.OffsetRect(ref @tmpR, this.FOffsetX, this.FOffsetY);
+                                Borland.Vcl.Types.Unit.OffsetRect(ref @tmpR, this.FOffsetX, this.FOffsetY);
                                 ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpDraw(@context.aCanvas, @tmpR, @Bmp, @Flags, 0);
                                 break;
                             };
@@ -316,11 +317,11 @@ namespace ZALNETOR.Vcl
         }
         
         [System.ComponentModel.BrowsableAttribute(true)]
-        public Borland.Vcl.TBrush Brush
+        public Borland.Vcl.Graphics.TBrush Brush
         {
             get
             {
-                Borland.Vcl.TBrush @Result = this.FBrush;
+                Borland.Vcl.Graphics.TBrush @Result = this.FBrush;
                 return @Result;
             }
             set
@@ -402,13 +403,13 @@ namespace ZALNETOR.Vcl
         #region nested types
         private struct FillContext
         {
-            public Borland.Vcl.TColor @orgC;
+            public Borland.Vcl.Graphics.TColor @orgC;
 
-            public Borland.Vcl.TRect @aRect;
+            public Borland.Vcl.Types.TRect @aRect;
 
-            public Borland.Vcl.TCanvas @aCanvas;
+            public Borland.Vcl.Graphics.TCanvas @aCanvas;
 
-            public FillContext(Borland.Vcl.TCanvas aCanvas, Borland.Vcl.TRect aRect, Borland.Vcl.TColor @orgC)
+            public FillContext(Borland.Vcl.Graphics.TCanvas aCanvas, Borland.Vcl.Types.TRect aRect, Borland.Vcl.Graphics.TColor @orgC)
             {
                 this.@orgC = @orgC;
                 this.@aRect = aRect;
@@ -440,7 +441,7 @@ namespace ZALNETOR.Vcl
             };
         }
         
-        internal void SetBrush(Borland.Vcl.TBrush aValue)
+        internal void SetBrush(Borland.Vcl.Graphics.TBrush aValue)
         {
             this.FBrush.Assign(aValue);
         }
@@ -510,7 +511,7 @@ namespace ZALNETOR.Vcl
                 }
                 else if (_Case6 == TLMDFillStyle.sfBrush)
                 {
-                    @Result = !(this.Brush.@Style == Borland.Vcl.TBrushStyle.bsSolid || (this.FOptions & TLMDFillOptions.foFillInner) != ((TLMDFillOptions)0));
+                    @Result = !(this.Brush.@Style == Borland.Vcl.Graphics.TBrushStyle.bsSolid || (this.FOptions & TLMDFillOptions.foFillInner) != ((TLMDFillOptions)0));
                 }
                 else if ((_Case6 == TLMDFillStyle.sfBitmap || _Case6 == TLMDFillStyle.sfTiledBitmap))
                 {

@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// Ordinal form of the fill options. Ordinal n corresponds to bit 1 &lt;&lt; n in
 	/// TLMDFillOptions.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFillObject")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFillObject")]
 	public enum TLMDFillOption : byte
 	{
 		foFillInner = 0,

@@ -4,6 +4,7 @@ namespace ZALNETOR.Vcl {
 	using System;
 	using Borland.Delphi;
 	using Borland.Vcl;
+	using Borland.Delphi.System;
 
 	/// <summary>
 	/// Set form of TLMDFillOption: foFillInner = 1 &lt;&lt; 0, foQuickDraw = 1 &lt;&lt; 1,
@@ -11,7 +12,7 @@ namespace ZALNETOR.Vcl {
 	/// </summary>
 	[Serializable]
 	[Flags]
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFillObject")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFillObject")]
 	[TSetElementTypeAttribute(typeof(global::ZALNETOR.Vcl.TLMDFillOption))]
 	public enum TLMDFillOptions : byte
 	{

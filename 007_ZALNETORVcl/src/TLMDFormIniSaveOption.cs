@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// Ordinal form of what form persistence saves. It must match the bit order of
 	/// TLMDFormIniSaveOptions.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFormPersistent")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFormPersistent")]
 	public enum TLMDFormIniSaveOption : byte
 	{
 		soColor = 0,

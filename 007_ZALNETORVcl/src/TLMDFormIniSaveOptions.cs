@@ -4,6 +4,7 @@ namespace ZALNETOR.Vcl {
 	using System;
 	using Borland.Delphi;
 	using Borland.Vcl;
+	using Borland.Delphi.System;
 
 	/// <summary>
 	/// Set form: bit 1 &lt;&lt; ordinal. For example, soSize is ordinal 3, giving 0x8. Saving
@@ -11,7 +12,7 @@ namespace ZALNETOR.Vcl {
 	/// </summary>
 	[Serializable]
 	[Flags]
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFormPersistent")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFormPersistent")]
 	[TSetElementTypeAttribute(typeof(global::ZALNETOR.Vcl.TLMDFormIniSaveOption))]
 	public enum TLMDFormIniSaveOptions : byte
 	{

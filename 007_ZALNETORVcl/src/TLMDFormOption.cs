@@ -7,7 +7,7 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// Ordinal form of the form behaviour options. It is paired by position with TLMDFormOptions.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFormPersistent")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFormPersistent")]
 	public enum TLMDFormOption : byte
 	{
 		foAutoCenter = 0,

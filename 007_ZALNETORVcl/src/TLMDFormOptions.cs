@@ -4,6 +4,7 @@ namespace ZALNETOR.Vcl {
 	using System;
 	using Borland.Delphi;
 	using Borland.Vcl;
+	using Borland.Delphi.System;
 
 	/// <summary>
 	/// Set form: foRestoreOnce is ordinal 3, so 1 &lt;&lt; 3 = 0x8. Only the low four bits are
@@ -11,7 +12,7 @@ namespace ZALNETOR.Vcl {
 	/// </summary>
 	[Serializable]
 	[Flags]
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFormPersistent")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFormPersistent")]
 	[TSetElementTypeAttribute(typeof(global::ZALNETOR.Vcl.TLMDFormOption))]
 	public enum TLMDFormOptions : byte
 	{

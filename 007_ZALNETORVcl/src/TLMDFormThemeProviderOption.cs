@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// Ordinal form of the theme provider options. It must match the bit order of
 	/// TLMDFormThemeProviderOptions.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORThemes")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORThemes")]
 	public enum TLMDFormThemeProviderOption : byte
 	{
 		ftpShowSysButton = 0,

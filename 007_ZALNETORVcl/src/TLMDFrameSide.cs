@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// Ordinal form of a frame side. The members are in alphabetical order, not drawing order, and
 	/// TLMDFrameSides depends on this order.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
 	public enum TLMDFrameSide : byte
 	{
 		fsBottom = 0,

@@ -4,13 +4,14 @@ namespace ZALNETOR.Vcl {
 	using System;
 	using Borland.Delphi;
 	using Borland.Vcl;
+	using Borland.Delphi.System;
 
 	/// <summary>
 	/// Set form of TLMDFrameSide. All four sides are 0xF. An empty set, 0, draws no side.
 	/// </summary>
 	[Serializable]
 	[Flags]
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
 	[TSetElementTypeAttribute(typeof(global::ZALNETOR.Vcl.TLMDFrameSide))]
 	public enum TLMDFrameSides : byte
 	{

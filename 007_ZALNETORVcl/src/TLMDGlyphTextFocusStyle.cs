@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// What part of the control gets the focus indication. fcNone is last, so it is not the zero
 	/// default.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
 	public enum TLMDGlyphTextFocusStyle : byte
 	{
 		fcControl = 0,

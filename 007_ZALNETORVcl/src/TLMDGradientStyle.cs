@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// Direction or shape of a gradient. Values are stored by ordinal, so append new styles rather
 	/// than insert them.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
 	public enum TLMDGradientStyle : byte
 	{
 		gstHorizontal = 0,

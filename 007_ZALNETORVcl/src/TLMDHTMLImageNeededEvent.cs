@@ -3,10 +3,11 @@
 namespace ZALNETOR.Vcl {
 	using Borland.Delphi;
 	using Borland.Vcl;
+	using Borland.Vcl.Graphics;
 
 	/// <summary>
 	/// Image is passed by ref so the handler can supply the picture for SourceName.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.LMDHTMLUnit")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.LMDHTMLUnit")]
 	public delegate void TLMDHTMLImageNeededEvent(object Sender, [TLMDString] string SourceName, ref TPicture Image);
 }

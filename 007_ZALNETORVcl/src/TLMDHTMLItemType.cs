@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// Kind of item in parsed HTML-like text. Ordinals are compared and stored, so order matters.
 	/// hitChar is 0 and is the zero default.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.LMDHTMLUnit")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.LMDHTMLUnit")]
 	public enum TLMDHTMLItemType : byte
 	{
 		hitChar = 0,

@@ -7,6 +7,6 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// Raised when a link is clicked. HRef carries the link target text as given.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.LMDHTMLUnit")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.LMDHTMLUnit")]
 	public delegate void TLMDHTMLLinkClickEvent(object Sender, [TLMDString] string HRef);
 }

@@ -22,7 +22,7 @@ namespace ZALNETOR.Vcl
 		}
 
 		[TIdentifier(@"CreateSize")]
-		public TLMDImageList(int AWidth, int AHeight, Borland.Vcl.TCustomImageList.__nd949bbf04837c28ed2eea5b7 Dummy = default(Borland.Vcl.TCustomImageList.__nd949bbf04837c28ed2eea5b7)) : base(AWidth, AHeight, Dummy)
+		public TLMDImageList(int AWidth, int AHeight, Borland.Vcl.ImgList.TCustomImageList.__nd949bbf04837c28ed2eea5b7 Dummy = default(Borland.Vcl.ImgList.TCustomImageList.__nd949bbf04837c28ed2eea5b7)) : base(AWidth, AHeight, Dummy)
 		{
 		}
 
@@ -51,7 +51,7 @@ namespace ZALNETOR.Vcl
 		/// Hands each stored strip to the streaming system so the strips are written as children of
 		/// this list; nothing is passed when the list is empty.
 		/// </summary>
-		protected internal override void GetChildren(Borland.Vcl.TGetChildProc Proc, System.ComponentModel.Component Root)
+		protected internal override void GetChildren(Borland.Vcl.Classes.TGetChildProc Proc, System.ComponentModel.Component Root)
 		{
 			int g = 0;
 			int a = FList.Count - 1;
@@ -122,7 +122,7 @@ namespace ZALNETOR.Vcl
 			if (! ZALNETOR.Vcl.Units.ZALNETORCustomContainer.ZALNETOR_ICRegistered[(int)(byte)FListType])
 			{
 				ZALNETOR.Vcl.Units.ZALNETORCustomContainer.ZALNETOR_ICRegistered[(int)(byte)FListType] = true;
-				Borland.Vcl.Units.Classes.RegisterClass(typeof(ZALNETOR.Vcl.TLMDImageListItem));
+				Borland.Vcl.Classes.Unit.RegisterClass(typeof(ZALNETOR.Vcl.TLMDImageListItem));
 			}
 
 		}
@@ -137,15 +137,15 @@ namespace ZALNETOR.Vcl
 
 		}
 
-		public override Borland.Vcl.TCanvas BmpCanvas(int index)
+		public override Borland.Vcl.Graphics.TCanvas BmpCanvas(int index)
 		{
-			Borland.Vcl.TCanvas result = (FList[index] as TLMDImageListItem).GetImageBitmap().Canvas;
+			Borland.Vcl.Graphics.TCanvas result = (FList[index] as TLMDImageListItem).GetImageBitmap().Canvas;
 			return result;
 		}
 
-		public override Borland.Vcl.TRect ItemRect(int index, int item)
+		public override Borland.Vcl.Types.TRect ItemRect(int index, int item)
 		{
-			Borland.Vcl.TRect result = (FList[index] as TLMDImageListItem).GetImageRect(item);
+			Borland.Vcl.Types.TRect result = (FList[index] as TLMDImageListItem).GetImageRect(item);
 			return result;
 		}
 
@@ -175,7 +175,7 @@ namespace ZALNETOR.Vcl
 			return result;
 		}
 
-		public override void GetBitmapItem(int index, int item, Borland.Vcl.TBitmap tb)
+		public override void GetBitmapItem(int index, int item, Borland.Vcl.Graphics.TBitmap tb)
 		{
 			if (tb != null)
 			{
@@ -227,10 +227,10 @@ namespace ZALNETOR.Vcl
 			return result;
 		}
 
-		public override Borland.Vcl.TColor TransparentColor(int index, int item)
+		public override Borland.Vcl.Graphics.TColor TransparentColor(int index, int item)
 		{
 			// White (0x00FFFFFF) is returned when index is past the end.
-			Borland.Vcl.TColor result = (Borland.Vcl.TColor)0x00FFFFFF;
+			Borland.Vcl.Graphics.TColor result = (Borland.Vcl.Graphics.TColor)0x00FFFFFF;
 			if (index < FList.Count)
 			{
 				result = this[index].TransparentColor(item);
@@ -239,9 +239,9 @@ namespace ZALNETOR.Vcl
 			return result;
 		}
 
-		public override Borland.Vcl.TColor GetColorAtPoint(Borland.Vcl.TPoint aPoint, int index, int item)
+		public override Borland.Vcl.Graphics.TColor GetColorAtPoint(Borland.Vcl.Types.TPoint aPoint, int index, int item)
 		{
-			Borland.Vcl.TColor result = (Borland.Vcl.TColor)0x00FFFFFF;
+			Borland.Vcl.Graphics.TColor result = (Borland.Vcl.Graphics.TColor)0x00FFFFFF;
 			if (index < FList.Count)
 			{
 				result = this[index].GetColorAtPoint(aPoint, item);
@@ -250,18 +250,18 @@ namespace ZALNETOR.Vcl
 			return result;
 		}
 
-		public override void Draw(Borland.Vcl.TCanvas Canvas, int X, int Y, int ListIndex, int Index)
+		public override void Draw(Borland.Vcl.Graphics.TCanvas Canvas, int X, int Y, int ListIndex, int Index)
 		{
 			(FList[ListIndex] as TLMDImageListItem).Draw(Canvas, X, Y, Index);
 		}
 
-		public override Borland.Vcl.TRect DrawExt(Borland.Vcl.TCanvas Canvas, Borland.Vcl.TRect target, ushort flags, int ListIndex, int Index)
+		public override Borland.Vcl.Types.TRect DrawExt(Borland.Vcl.Graphics.TCanvas Canvas, Borland.Vcl.Types.TRect target, ushort flags, int ListIndex, int Index)
 		{
-			Borland.Vcl.TRect result = (FList[ListIndex] as TLMDImageListItem).DrawExt(Canvas, target, flags, Index);
+			Borland.Vcl.Types.TRect result = (FList[ListIndex] as TLMDImageListItem).DrawExt(Canvas, target, flags, Index);
 			return result;
 		}
 
-		public override void ClipDraw(Borland.Vcl.TCanvas Canvas, Borland.Vcl.TRect target, ushort flags, int pos, Borland.Vcl.TColor transColor, int ListIndex, int index)
+		public override void ClipDraw(Borland.Vcl.Graphics.TCanvas Canvas, Borland.Vcl.Types.TRect target, ushort flags, int pos, Borland.Vcl.Graphics.TColor transColor, int ListIndex, int index)
 		{
 			(FList[ListIndex] as TLMDImageListItem).ClipDraw(Canvas, target, flags, pos, transColor, index);
 		}

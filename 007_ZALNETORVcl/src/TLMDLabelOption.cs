@@ -7,7 +7,7 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// Ordinal form of the label options. It is paired by position with TLMDLabelOptions.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBaseLabel")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBaseLabel")]
 	public enum TLMDLabelOption : byte
 	{
 		loPathEllipsis = 0,

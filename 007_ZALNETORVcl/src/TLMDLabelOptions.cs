@@ -4,6 +4,7 @@ namespace ZALNETOR.Vcl {
 	using System;
 	using Borland.Delphi;
 	using Borland.Vcl;
+	using Borland.Delphi.System;
 
 	/// <summary>
 	/// Set form: loShowLabelHint is ordinal 3, so 1 &lt;&lt; 3 = 0x8. loPathEllipsis and
@@ -11,7 +12,7 @@ namespace ZALNETOR.Vcl {
 	/// </summary>
 	[Serializable]
 	[Flags]
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBaseLabel")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBaseLabel")]
 	[TSetElementTypeAttribute(typeof(global::ZALNETOR.Vcl.TLMDLabelOption))]
 	public enum TLMDLabelOptions : byte
 	{

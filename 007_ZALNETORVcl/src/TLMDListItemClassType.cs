@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// Class of an item stored in a container. icInvalid is last and does not equal 0, so a zeroed
 	/// value reads as icImageList, not as invalid.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomContainer")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomContainer")]
 	public enum TLMDListItemClassType : byte
 	{
 		icImageList = 0,

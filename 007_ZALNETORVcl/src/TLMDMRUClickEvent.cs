@@ -8,6 +8,6 @@ namespace ZALNETOR.Vcl {
 	/// Remove is passed by ref so the handler can ask for the clicked entry aValue to be dropped
 	/// from the list.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBaseMRUList")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBaseMRUList")]
 	public delegate void TLMDMRUClickEvent(object Sender, string aValue, ref bool Remove);
 }

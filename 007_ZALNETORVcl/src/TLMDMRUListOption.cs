@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// Ordinal form of the recent-file list options. It must match the bit order of
 	/// TLMDMRUListOptions.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBaseMRUList")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBaseMRUList")]
 	public enum TLMDMRUListOption : byte
 	{
 		moFileNameOnly = 0,

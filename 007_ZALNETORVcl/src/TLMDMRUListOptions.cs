@@ -4,6 +4,7 @@ namespace ZALNETOR.Vcl {
 	using System;
 	using Borland.Delphi;
 	using Borland.Vcl;
+	using Borland.Delphi.System;
 
 	/// <summary>
 	/// Set form: moFileNameOnly = 0x1, moShowAccel = 0x2, moSubIfEmpty = 0x4, moSubClearOption =
@@ -11,7 +12,7 @@ namespace ZALNETOR.Vcl {
 	/// </summary>
 	[Serializable]
 	[Flags]
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBaseMRUList")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBaseMRUList")]
 	[TSetElementTypeAttribute(typeof(global::ZALNETOR.Vcl.TLMDMRUListOption))]
 	public enum TLMDMRUListOptions : byte
 	{

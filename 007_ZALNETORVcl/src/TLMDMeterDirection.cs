@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// Direction in which the meter fills. Each reverse variant is ordinal 2 above its forward
 	/// variant.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
 	public enum TLMDMeterDirection : byte
 	{
 		mdHorizontal = 0,

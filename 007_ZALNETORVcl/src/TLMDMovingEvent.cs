@@ -7,6 +7,6 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// Cancel is passed by ref. Setting it to true asks that the move to x, y not happen.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFormPersistent")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFormPersistent")]
 	public delegate void TLMDMovingEvent(object Sender, int x, int y, ref bool Cancel);
 }

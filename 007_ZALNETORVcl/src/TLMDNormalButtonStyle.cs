@@ -7,7 +7,7 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// Button style. nbsAutoDetect is 0, so the zero default picks a style itself.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORButtonBase")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORButtonBase")]
 	public enum TLMDNormalButtonStyle : byte
 	{
 		nbsAutoDetect = 0,

@@ -7,6 +7,6 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// State tells the handler which kinds of bounds change occurred.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBaseGraphicControl")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBaseGraphicControl")]
 	public delegate void TLMDOnBoundsChangeEvent(object Sender, TLMDBoundsChangeStates State);
 }

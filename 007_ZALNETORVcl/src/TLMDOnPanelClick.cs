@@ -7,6 +7,6 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// Nr is the number of the clicked panel.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomStatusBar")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomStatusBar")]
 	public delegate void TLMDOnPanelClick(object Sender, int Nr);
 }

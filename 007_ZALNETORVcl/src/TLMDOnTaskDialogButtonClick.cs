@@ -7,6 +7,6 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// ANoCloseDialog is passed by ref. Setting it to true keeps the dialog open after the click.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
 	public delegate void TLMDOnTaskDialogButtonClick(object Sender, ref bool ANoCloseDialog);
 }

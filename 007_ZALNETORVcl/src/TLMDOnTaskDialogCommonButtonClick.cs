@@ -8,6 +8,6 @@ namespace ZALNETOR.Vcl {
 	/// AButtonId is the common button that was clicked. As in the plain click event, ANoCloseDialog
 	/// lets the handler keep the dialog open.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
 	public delegate void TLMDOnTaskDialogCommonButtonClick(object Sender, TLMDTaskDialogCommonButton AButtonId, ref bool ANoCloseDialog);
 }

@@ -7,6 +7,6 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// Timer callback. ATickCount is unsigned, so it cannot go negative.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
 	public delegate void TLMDOnTaskDialogTimer(object Sender, uint ATickCount);
 }

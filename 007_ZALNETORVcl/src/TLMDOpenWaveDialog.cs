@@ -3,6 +3,14 @@ using System.ComponentModel;
 using System.Security.Permissions;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Buttons;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Dialogs;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 
 namespace ZALNETOR.Vcl
 {
@@ -47,7 +55,7 @@ namespace ZALNETOR.Vcl
     protected internal override void DoClose() 
     {
       base.DoClose();
-      Borland.Vcl.Units.Forms.Application.HideHint();
+      Borland.Vcl.Forms.Unit.Application.HideHint();
     }
 
     /// <summary>
@@ -59,7 +67,7 @@ namespace ZALNETOR.Vcl
       bool res = default( bool );
       String fn = default( String );
       fn = this.FileName;
-      if (Borland.Vcl.Units.SysUtils.FileExists(fn) && FileExistsEx(fn)) 
+      if (Borland.Vcl.SysUtils.Unit.FileExists(fn) && FileExistsEx(fn)) 
       {
         res = true;
       }
@@ -74,7 +82,7 @@ namespace ZALNETOR.Vcl
           FWave.LoadFromFile(fn);
           // ChannelMode and Format index the name tables as byte values, so a value past the
           // table's end throws and counts as a failed load.
-          FInfoLabel.Caption = Borland.Vcl.Units.SysUtils.Format("Size: %d\r\nBits: %d\r\nSample rate: %d\r\nChannel mode: %s\r\nFormat: %s", new object[] {FWave.Size, FWave.Bits, FWave.SampleRate, ZALNETOR.Vcl.Units.ZALNETORExtDialogs.ChannelModes[(int)(byte)(FWave.ChannelMode)], ZALNETOR.Vcl.Units.ZALNETORExtDialogs.WaveFormats[(int)(byte)(FWave.Format)]});
+          FInfoLabel.Caption = Borland.Vcl.SysUtils.Unit.Format("Size: %d\r\nBits: %d\r\nSample rate: %d\r\nChannel mode: %s\r\nFormat: %s", new object[] {FWave.Size, FWave.Bits, FWave.SampleRate, ZALNETOR.Vcl.Units.ZALNETORExtDialogs.ChannelModes[(int)(byte)(FWave.ChannelMode)], ZALNETOR.Vcl.Units.ZALNETORExtDialogs.WaveFormats[(int)(byte)(FWave.Format)]});
           FPlayButton.Enabled = true;
         }
         catch
@@ -190,7 +198,7 @@ namespace ZALNETOR.Vcl
       bool Execute_result = default( bool );
       // The resource template that holds the space for the side panel is used only with the
       // new-style dialog; old-style dialogs get no template.
-      if (Borland.Vcl.Units.Controls.NewStyleControls && ((uint)this.Options & (uint)TOpenOptions.ofOldStyleDialog) == 0) 
+      if (Borland.Vcl.Controls.Unit.NewStyleControls && ((uint)this.Options & (uint)TOpenOptions.ofOldStyleDialog) == 0) 
       {
         this.Template = "DLGTEMPLATE";
       }
@@ -231,7 +239,7 @@ namespace ZALNETOR.Vcl
     private static Boolean FileExistsEx(String AFileName) 
     {
       bool FileExistsEx_result = default( bool );
-      FileExistsEx_result = Borland.Vcl.Units.SysUtils.FileGetAttr(AFileName) != -1;
+      FileExistsEx_result = Borland.Vcl.SysUtils.Unit.FileGetAttr(AFileName) != -1;
       return FileExistsEx_result;
     }
   }

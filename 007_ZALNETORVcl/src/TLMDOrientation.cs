@@ -7,7 +7,7 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// Horizontal or vertical orientation. toHorizontal is 0 and is the zero default.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
 	public enum TLMDOrientation : byte
 	{
 		toHorizontal = 0,

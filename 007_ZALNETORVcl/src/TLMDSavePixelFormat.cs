@@ -7,7 +7,7 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// Pixel format used when saving. spfDefault is 0 and is the zero default.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
 	public enum TLMDSavePixelFormat : byte
 	{
 		spfDefault = 0,

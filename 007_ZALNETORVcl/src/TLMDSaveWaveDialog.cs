@@ -1,6 +1,7 @@
 using System;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl
 {

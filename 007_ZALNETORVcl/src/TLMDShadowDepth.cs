@@ -3,12 +3,13 @@
 namespace ZALNETOR.Vcl {
 	using Borland.Delphi;
 	using Borland.Vcl;
+	using Borland.Delphi.System;
 
 	/// <summary>
 	/// Subrange type 0..40 stored in a byte. Only the bounds are named, and every value in between
 	/// is valid.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
 	[TUInt32SubrangeAttribute(0, 40, typeof(byte))]
 	[TSubrangeAttribute]
 	public enum TLMDShadowDepth : byte

@@ -7,6 +7,6 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// Sizes and flag are ushort, so each value lies in the range 0..65535.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFormPersistent")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFormPersistent")]
 	public delegate void TLMDSizingChangeEvent(object Sender, ushort xsize, ushort ysize, ushort flag);
 }

@@ -7,7 +7,7 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// Control states. Ordinals are kept in this order and may index per-state data.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.LMDCFCStateObject")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.LMDCFCStateObject")]
 	public enum TLMDStateKind : byte
 	{
 		skFocused = 0,

@@ -2,6 +2,9 @@ using System;
 using System.ComponentModel;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
 
 namespace ZALNETOR.Vcl
 {

@@ -9,7 +9,7 @@ namespace ZALNETOR.Vcl {
 	/// every member after it. Names such as bfoInternetChache and bfpProfiles are part of the
 	/// interface and stay as they are.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBrowseDlg")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBrowseDlg")]
 	public enum TLMDSystemFolders : byte
 	{
 		bfoDesktop = 0,

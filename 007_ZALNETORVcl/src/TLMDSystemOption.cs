@@ -7,7 +7,7 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// Ordinal form of the system font options. It must match the bit order of TLMDSystemOptions.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORApplicationCtrl")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORApplicationCtrl")]
 	public enum TLMDSystemOption : byte
 	{
 		soSetHintFont = 0,

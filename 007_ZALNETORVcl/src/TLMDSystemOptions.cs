@@ -4,13 +4,14 @@ namespace ZALNETOR.Vcl {
 	using System;
 	using Borland.Delphi;
 	using Borland.Vcl;
+	using Borland.Delphi.System;
 
 	/// <summary>
 	/// Set form: 1 &lt;&lt; ordinal. All three options together are 0x7.
 	/// </summary>
 	[Serializable]
 	[Flags]
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORApplicationCtrl")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORApplicationCtrl")]
 	[TSetElementTypeAttribute(typeof(global::ZALNETOR.Vcl.TLMDSystemOption))]
 	public enum TLMDSystemOptions : byte
 	{

@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// Common buttons by ordinal. Each ordinal n maps to bit 1 &lt;&lt; n in
 	/// TLMDTaskDialogCommonButtons.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
 	public enum TLMDTaskDialogCommonButton : byte
 	{
 		tdcbOk = 0,

@@ -4,13 +4,14 @@ namespace ZALNETOR.Vcl {
 	using System;
 	using Borland.Delphi;
 	using Borland.Vcl;
+	using Borland.Delphi.System;
 
 	/// <summary>
 	/// Set form: tdcbClose is ordinal 5, so 1 &lt;&lt; 5 = 0x20. All six buttons together are 0x3F.
 	/// </summary>
 	[Serializable]
 	[Flags]
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
 	[TSetElementTypeAttribute(typeof(global::ZALNETOR.Vcl.TLMDTaskDialogCommonButton))]
 	public enum TLMDTaskDialogCommonButtons : byte
 	{

@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// Sixteen ordinals, 0..15. This is exactly the number of bits in the ushort set type, so one
 	/// more member would need a wider backing type.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
 	public enum TLMDTaskDialogFlag : byte
 	{
 		tdfEnableHyperlinks = 0,

@@ -4,6 +4,7 @@ namespace ZALNETOR.Vcl {
 	using System;
 	using Borland.Delphi;
 	using Borland.Vcl;
+	using Borland.Delphi.System;
 
 	/// <summary>
 	/// Set form of TLMDTaskDialogFlag, where each member is 1 &lt;&lt; ordinal. tdfCanBeMinimized
@@ -11,7 +12,7 @@ namespace ZALNETOR.Vcl {
 	/// </summary>
 	[Serializable]
 	[Flags]
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
 	[TSetElementTypeAttribute(typeof(global::ZALNETOR.Vcl.TLMDTaskDialogFlag))]
 	public enum TLMDTaskDialogFlags : ushort
 	{

@@ -4,6 +4,8 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
 [TUnitName("ZALNETOR.Vcl.ZALNETORTaskDlg")]
 public abstract class TLMDTaskDlgBaseButton : TCollectionItem
 {

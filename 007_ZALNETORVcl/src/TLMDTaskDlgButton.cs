@@ -6,6 +6,8 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
 [TUnitName("ZALNETOR.Vcl.ZALNETORTaskDlg")]
 public class TLMDTaskDlgButton : TLMDTaskDlgBaseButton
 {

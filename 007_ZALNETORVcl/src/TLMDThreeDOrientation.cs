@@ -7,7 +7,7 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// Corner toward which a 3D effect is oriented.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
 	public enum TLMDThreeDOrientation : byte
 	{
 		toBottomLeft = 0,

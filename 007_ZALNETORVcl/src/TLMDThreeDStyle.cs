@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// 3D effect style. tdNone is 0, so a zeroed value draws no effect. Values are stored by
 	/// ordinal, so new styles are appended.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGraph")]
 	public enum TLMDThreeDStyle : byte
 	{
 		tdNone = 0,

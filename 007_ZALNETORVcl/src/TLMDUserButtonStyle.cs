@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl {
 	/// Button style. Ordinals are stored, so ubsWin40Ext is appended at the end rather than placed
 	/// next to ubsWin40.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORButtonBase")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORButtonBase")]
 	public enum TLMDUserButtonStyle : byte
 	{
 		ubsWin31 = 0,

@@ -7,7 +7,7 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// Wave data format. wfUnknown is 0, so a zeroed value is treated as unknown.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORWave")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORWave")]
 	public enum TLMDWaveFormat : byte
 	{
 		wfUnknown = 0,

@@ -1,11 +1,15 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.TypInfo;
 using ZALNETOR.Vcl.Units;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using DelphiSystem = Borland.Delphi.Units.System;
+using DelphiSystem = Borland.Delphi.System.Unit;
 
 namespace ZALNETOR.Vcl
 {
@@ -109,7 +113,7 @@ namespace ZALNETOR.Vcl
 								PropName = Copy(s, 1, PP - 1);
 								s = Copy(s, PP + 1, s != null ? s.Length : 0);
 							}
-							PropInfo = TypInfo.GetPropInfo(TObjectHelper.ClassInfo(TObjectHelper.ClassType(t1)), PropName);
+							PropInfo = Borland.Vcl.TypInfo.Unit.GetPropInfo(TObjectHelper.ClassInfo(TObjectHelper.ClassType(t1)), PropName);
 							if (PropInfo == null)
 							{
 								NAS = true;
@@ -124,17 +128,17 @@ namespace ZALNETOR.Vcl
 								break;
 							}
 							PropName = s;
-							t1 = TypInfo.GetObjectProp(t1, PropInfo, null);
+							t1 = Borland.Vcl.TypInfo.Unit.GetObjectProp(t1, PropInfo, null);
 						} while (DelphiSystem.Pos(".", s) != 0);
 					}
 					if (!NAS)
 					{
-						PropInfo = TypInfo.GetPropInfo(TObjectHelper.ClassInfo(TObjectHelper.ClassType(t1)), PropName);
+						PropInfo = Borland.Vcl.TypInfo.Unit.GetPropInfo(TObjectHelper.ClassInfo(TObjectHelper.ClassType(t1)), PropName);
 						if (PropInfo != null)
 						{
 							// An empty type name matches any property type; otherwise the stored
 							// type must equal the property type name, case-insensitively.
-							if (System.String.IsNullOrEmpty(TypeName) || CompareStrings(SysUtils.UpperCase(TPropInfoHelper.PropType(PropInfo).Name), SysUtils.UpperCase(TypeName)) == 0)
+							if (System.String.IsNullOrEmpty(TypeName) || CompareStrings(Borland.Vcl.SysUtils.Unit.UpperCase(TPropInfoHelper.PropType(PropInfo).Name), Borland.Vcl.SysUtils.Unit.UpperCase(TypeName)) == 0)
 							{
 								s = FStyles.ReadString(StyleName, Key, "");
 								switch (TTypeInfoHelper.Kind(TPropInfoHelper.PropType(PropInfo)))
@@ -147,15 +151,15 @@ namespace ZALNETOR.Vcl
 										// StringToColor; other ordinals are read as integers,
 										// defaulting to 0.
 										if (CompareStrings(TPropInfoHelper.PropType(PropInfo).Name, "TColor") == 0)
-											PP = (int)Graphics.StringToColor(s);
+											PP = (int)Borland.Vcl.Graphics.Unit.StringToColor(s);
 										else
 											PP = FStyles.ReadInteger(StyleName, Key, 0);
-										TypInfo.SetOrdProp(t1, PropInfo, PP);
+										Borland.Vcl.TypInfo.Unit.SetOrdProp(t1, PropInfo, PP);
 										break;
 									case TTypeKind.tkFloat:
 										{
 											double fL = FStyles.ReadFloat(StyleName, Key, 0);
-											TypInfo.SetFloatProp(t1, PropInfo, fL);
+											Borland.Vcl.TypInfo.Unit.SetFloatProp(t1, PropInfo, fL);
 											break;
 										}
 									case TTypeKind.tkSet:
@@ -164,14 +168,14 @@ namespace ZALNETOR.Vcl
 											// property is cleared rather than the parse failing.
 											if (System.String.IsNullOrEmpty(s))
 												s = "[]";
-											TypInfo.SetSetProp(t1, PropInfo, s);
+											Borland.Vcl.TypInfo.Unit.SetSetProp(t1, PropInfo, s);
 											break;
 										}
 									case TTypeKind.tkChar:
 									case TTypeKind.tkString:
 									case TTypeKind.tkLString:
 									case TTypeKind.tkWString:
-										TypInfo.SetStrProp(t1, PropInfo, s);
+										Borland.Vcl.TypInfo.Unit.SetStrProp(t1, PropInfo, s);
 										break;
 									case TTypeKind.tkClass:
 										{
@@ -185,7 +189,7 @@ namespace ZALNETOR.Vcl
 													// The stream is rewound after filling so
 													// LoadFromStream reads from the start.
 													SS.Seek(0, TSeekOrigin.soBeginning);
-													object P = TypInfo.GetObjectProp(t1, PropInfo, null);
+													object P = Borland.Vcl.TypInfo.Unit.GetObjectProp(t1, PropInfo, null);
 													if (P is TBitmap)
 														(P as TBitmap).LoadFromStream(SS);
 													else if (P is TIcon)
@@ -194,7 +198,7 @@ namespace ZALNETOR.Vcl
 												finally
 												{
 													object Obj = SS;
-													SysUtils.FreeAndNil(ref Obj);
+													Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Obj);
 													SS = Obj as TStream;
 												}
 											break;
@@ -246,7 +250,7 @@ namespace ZALNETOR.Vcl
 		{
 			TTypeData TypeData;
 
-			TypeData = TypInfo.GetTypeData(Info);
+			TypeData = Borland.Vcl.TypInfo.Unit.GetTypeData(Info);
 			return (TObjectHelper.InheritsFrom(TypeData.ClassType(), DelphiSystem.GetMetaFromHandle(typeof(TBitmap).TypeHandle)) || TObjectHelper.InheritsFrom(TypeData.ClassType(), DelphiSystem.GetMetaFromHandle(typeof(TIcon).TypeHandle)));
 		}
 
@@ -254,7 +258,7 @@ namespace ZALNETOR.Vcl
 		{
 			TTypeData TypeData;
 
-			TypeData = TypInfo.GetTypeData(Info);
+			TypeData = Borland.Vcl.TypInfo.Unit.GetTypeData(Info);
 			return TObjectHelper.InheritsFrom(TypeData.ClassType(), DelphiSystem.GetMetaFromHandle(typeof(Component).TypeHandle));
 		}
 
@@ -500,17 +504,17 @@ namespace ZALNETOR.Vcl
 			if (!Disposed_)
 			{
 				object Obj = FStyleNames;
-				SysUtils.FreeAndNil(ref Obj);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Obj);
 				FStyleNames = Obj as TStringList;
 				Obj = FUsesList;
-				SysUtils.FreeAndNil(ref Obj);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Obj);
 				FUsesList = Obj as TStringList;
 				Obj = FValues;
-				SysUtils.FreeAndNil(ref Obj);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Obj);
 				FValues = Obj as TStringList;
 				FStyles.Clear();
 				Obj = FStyles;
-				SysUtils.FreeAndNil(ref Obj);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Obj);
 				FStyles = Obj as TLMDIniCtrl;
 				base.Dispose();
 				Disposed_ = true;
@@ -531,7 +535,7 @@ namespace ZALNETOR.Vcl
 			TStream F = null;
 			try
 			{
-				F = new TFileStream(FileName, (ushort)(SysUtils.fmOpenRead | SysUtils.fmShareDenyWrite));
+				F = new TFileStream(FileName, (ushort)(Borland.Vcl.SysUtils.Unit.fmOpenRead | Borland.Vcl.SysUtils.Unit.fmShareDenyWrite));
 				LoadFromStream(F);
 			}
 			finally
@@ -563,7 +567,7 @@ namespace ZALNETOR.Vcl
 			TStream F = null;
 			try
 			{
-				F = new TFileStream(FileName, (ushort)Classes.fmCreate);
+				F = new TFileStream(FileName, (ushort)Borland.Vcl.Classes.Unit.fmCreate);
 				SaveToStream(F);
 			}
 			finally
@@ -659,7 +663,7 @@ namespace ZALNETOR.Vcl
 			TLMDStateKind I;
 			bool Found;
 
-			AStyleName = SysUtils.LowerCase(AStyleName);
+			AStyleName = Borland.Vcl.SysUtils.Unit.LowerCase(AStyleName);
 			I = TLMDStateKind.skFocused;
 			Found = false;
 			do

@@ -2,14 +2,15 @@ namespace ZALNETOR.Vcl
 {
   using System;
   using ZALNETOR.Vcl.Units;
-  using Borland.Vcl.Units;
   using Borland.Delphi;
   using Borland.Vcl;
+  using Borland.Delphi.System;
+  using Borland.Vcl.Classes;
   using System.Runtime.InteropServices;
   using System.ComponentModel;
 
-  [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.LMDCFCSettingObject")]
-  public partial class TLMDCFCSettingObjects : System.ComponentModel.Component, System.IDisposable, Borland.Vcl.__n540d45434920155a96117943, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+  [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.LMDCFCSettingObject")]
+  public partial class TLMDCFCSettingObjects : System.ComponentModel.Component, System.IDisposable, Borland.Vcl.Classes.__n540d45434920155a96117943, Borland.Vcl.Classes.__n55dcf512b8b3d981086a5e3e
   {
     [System.Runtime.InteropServices.ComVisible(false)]
     [System.CLSCompliant(false)]
@@ -88,9 +89,9 @@ namespace ZALNETOR.Vcl
     /// Reads the "Settings" data. Each entry is a list holding the class name and the entry name,
     /// then a list of property values applied to the new object. The order must match WriteData.
     /// </summary>
-    internal void ReadData(Borland.Vcl.TReader Reader)
+    internal void ReadData(Borland.Vcl.Classes.TReader Reader)
     {
-      Borland.Vcl.TReader locReader;
+      Borland.Vcl.Classes.TReader locReader;
       System.MarshalByRefObject locCmp = default;
       locReader = Reader;
       locReader.ReadListBegin();
@@ -99,7 +100,7 @@ namespace ZALNETOR.Vcl
         locReader.ReadListBegin();
         System.String locClassName = locReader.ReadString();
         // A class name that is not registered or not known to CreateCFCObject leaves locCmp null.
-        CreateCFCObject(Borland.Delphi.TObjectHelper.ClassType(this) as TLMDCFCSettingObjects.MetaClass, Borland.Vcl.Units.Classes.GetClass(locClassName), ref locCmp);
+        CreateCFCObject(Borland.Delphi.System.TObjectHelper.ClassType(this) as TLMDCFCSettingObjects.MetaClass, Borland.Vcl.Classes.Unit.GetClass(locClassName), ref locCmp);
         System.String locObjName = Reader.ReadString();
         locReader.ReadListEnd();
         // The object is added before its properties are read. A null object is not added.
@@ -116,11 +117,11 @@ namespace ZALNETOR.Vcl
     /// of the stored published properties of that object. Only properties for which IsStoredProp is
     /// true are written.
     /// </summary>
-    internal void WriteData(Borland.Vcl.TWriter Writer)
+    internal void WriteData(Borland.Vcl.Classes.TWriter Writer)
     {
-      Borland.Vcl.TWriter locWriter;
+      Borland.Vcl.Classes.TWriter locWriter;
       System.Type locInfo;
-      Borland.Vcl.TTypeData locData;
+      Borland.Vcl.TypInfo.TTypeData locData;
       System.Reflection.MemberInfo[] locProps;
       locWriter = Writer;
       locWriter.WriteListBegin();
@@ -134,15 +135,15 @@ namespace ZALNETOR.Vcl
           System.MarshalByRefObject locCmp;
           locCmp = FList.get_Objects(i) as System.MarshalByRefObject;
           locWriter.WriteListBegin();
-          locWriter.WriteString(Borland.Delphi.TObjectHelper.ClassName(Borland.Delphi.TObjectHelper.ClassType(locCmp)));
+          locWriter.WriteString(Borland.Delphi.System.TObjectHelper.ClassName(Borland.Delphi.System.TObjectHelper.ClassType(locCmp)));
           locWriter.WriteString(FList.get_Strings(i));
           locWriter.WriteListEnd();
-          locInfo = Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.TObjectHelper.ClassType(locCmp));
-          locData = Borland.Vcl.Units.TypInfo.GetTypeData(locInfo);
+          locInfo = Borland.Delphi.System.TObjectHelper.ClassInfo(Borland.Delphi.System.TObjectHelper.ClassType(locCmp));
+          locData = Borland.Vcl.TypInfo.Unit.GetTypeData(locInfo);
           // The property list is written only when the class has published properties.
           if (locData.PropCount() > 0)
           {
-            locProps = Borland.Vcl.Units.TypInfo.GetPropInfos(locInfo);
+            locProps = Borland.Vcl.TypInfo.Unit.GetPropInfos(locInfo);
             locWriter.WriteListBegin();
             int Result1 = locData.PropCount() - 1;
             int LocRec_TypeInfo1 = 0;
@@ -153,7 +154,7 @@ namespace ZALNETOR.Vcl
               {
                 System.Reflection.MemberInfo locPI;
                 locPI = locProps[LocRec_TypeInfo1];
-                if (Borland.Vcl.Units.TypInfo.IsStoredProp(locCmp, locPI))
+                if (Borland.Vcl.TypInfo.Unit.IsStoredProp(locCmp, locPI))
                   ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORInvokeMethod(locWriter, "WriteProperty", new object[] { locCmp, locPI });
                 LocRec_TypeInfo1++;
               } while (LocRec_TypeInfo1 != Result1);
@@ -166,14 +167,14 @@ namespace ZALNETOR.Vcl
       locWriter.WriteListEnd();
     }
     
-    protected internal virtual void DefineProperties(Borland.Vcl.TFiler Filer)
+    protected internal virtual void DefineProperties(Borland.Vcl.Classes.TFiler Filer)
     {
-      Borland.Vcl.TComponentHelper.DefineProperties(this, Filer);
+      Borland.Vcl.Classes.TComponentHelper.DefineProperties(this, Filer);
       // The "Settings" data is stored with the owner's streamed data only when the list has at
       // least one entry, so an empty set writes nothing.
-      Filer.DefineProperty("Settings", new Borland.Vcl.TReaderProc(ReadData), new Borland.Vcl.TWriterProc(WriteData), FList.Count > 0);
+      Filer.DefineProperty("Settings", new Borland.Vcl.Classes.TReaderProc(ReadData), new Borland.Vcl.Classes.TWriterProc(WriteData), FList.Count > 0);
     }
-    void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(Borland.Vcl.TFiler Filer)
+    void Borland.Vcl.Classes.__n55dcf512b8b3d981086a5e3e.DefineProperties(Borland.Vcl.Classes.TFiler Filer)
     {
       DefineProperties(Filer);
     }
@@ -184,8 +185,8 @@ namespace ZALNETOR.Vcl
     /// </summary>
     public TLMDCFCSettingObjects(Component aOwner) : base()
     {
-      Borland.Vcl.TComponentHelper.Create(this, aOwner);
-      FList = new Borland.Vcl.TStringList();
+      Borland.Vcl.Classes.TComponentHelper.Create(this, aOwner);
+      FList = new Borland.Vcl.Classes.TStringList();
     }
     
     /// <summary>
@@ -199,8 +200,8 @@ namespace ZALNETOR.Vcl
         Clear();
         object TempBase1;
         TempBase1 = FList;
-        Borland.Vcl.Units.SysUtils.FreeAndNil(ref TempBase1);
-        FList = TempBase1 as Borland.Vcl.TStringList;
+        Borland.Vcl.SysUtils.Unit.FreeAndNil(ref TempBase1);
+        FList = TempBase1 as Borland.Vcl.Classes.TStringList;
         base.Dispose();
         Disposed_ = true;
       }
@@ -236,13 +237,13 @@ namespace ZALNETOR.Vcl
             {
               // The class is looked up by its name through the class registry, so the copy gets
               // the registered class of that name.
-              locCls = Borland.Vcl.Units.Classes.GetClass(Borland.Delphi.TObjectHelper.ClassName(Borland.Delphi.TObjectHelper.ClassType(locCFCSet[i])));
+              locCls = Borland.Vcl.Classes.Unit.GetClass(Borland.Delphi.System.TObjectHelper.ClassName(Borland.Delphi.System.TObjectHelper.ClassType(locCFCSet[i])));
               // Only the classes known to CreateCFCObject are built; for any other class locCmp
               // stays null and the entry is left out, because Add ignores null objects.
-              CreateCFCObject(Borland.Delphi.TObjectHelper.ClassType(this) as TLMDCFCSettingObjects.MetaClass, locCls, ref locCmp);
+              CreateCFCObject(Borland.Delphi.System.TObjectHelper.ClassType(this) as TLMDCFCSettingObjects.MetaClass, locCls, ref locCmp);
               if (locCmp != null)
               {
-                (locCmp as Borland.Vcl.__n55dcf512b8b3d981086a5e3e).Assign(locCFCSet[i]);
+                (locCmp as Borland.Vcl.Classes.__n55dcf512b8b3d981086a5e3e).Assign(locCFCSet[i]);
               }
               Add(locCmp, locCFCSet.get_Names(i));
             }
@@ -274,7 +275,7 @@ namespace ZALNETOR.Vcl
       {
         if (string.IsNullOrEmpty(aName))
         {
-          aName = UniqueName(Borland.Delphi.TObjectHelper.ClassName(Borland.Delphi.TObjectHelper.ClassType(aObject)));
+          aName = UniqueName(Borland.Delphi.System.TObjectHelper.ClassName(Borland.Delphi.System.TObjectHelper.ClassType(aObject)));
         }
         // The name is not checked for duplicates here, so a given name that is already used is
         // stored as is.
@@ -290,7 +291,7 @@ namespace ZALNETOR.Vcl
     {
       int result;
       System.MarshalByRefObject locObj = default;
-      CreateCFCObject(Borland.Delphi.TObjectHelper.ClassType(this) as TLMDCFCSettingObjects.MetaClass, ZALNETOR.Vcl.Units.LMDCFCSettingObject.LMDCFCGetSettingsClass(aKind), ref locObj);
+      CreateCFCObject(Borland.Delphi.System.TObjectHelper.ClassType(this) as TLMDCFCSettingObjects.MetaClass, ZALNETOR.Vcl.Units.LMDCFCSettingObject.LMDCFCGetSettingsClass(aKind), ref locObj);
       result = Add(locObj);
       return result;
     }
@@ -311,13 +312,13 @@ namespace ZALNETOR.Vcl
     /// so a subclass gives no object. A null or unknown class leaves anObject null. Callers must
     /// check for null.
     /// </summary>
-    [Borland.Delphi.TMethodAttribute(4u)]
+    [Borland.Delphi.System.TMethodAttribute(4u)]
     public static void CreateCFCObject(TLMDCFCSettingObjects.MetaClass Self, [TAliasType(typeof(TClass))] TClass aClass, ref System.MarshalByRefObject anObject)
     {
       anObject = null;
-      if (System.Object.Equals(aClass?.InstanceType(), typeof(Borland.Vcl.TFont)))
+      if (System.Object.Equals(aClass?.InstanceType(), typeof(Borland.Vcl.Graphics.TFont)))
       {
-        anObject = new Borland.Vcl.TFont();
+        anObject = new Borland.Vcl.Graphics.TFont();
       }
       if (System.Object.Equals(aClass?.InstanceType(), typeof(TLMD3DCaption)))
       {
@@ -370,7 +371,7 @@ namespace ZALNETOR.Vcl
         Result++;
         do
         {
-          if (AExact && System.Object.Equals(Borland.Delphi.TObjectHelper.ClassType(this[i]), AClass) || !AExact && Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.TObjectHelper.ClassType(this[i]), AClass))
+          if (AExact && System.Object.Equals(Borland.Delphi.System.TObjectHelper.ClassType(this[i]), AClass) || !AExact && Borland.Delphi.System.TObjectHelper.InheritsFrom(Borland.Delphi.System.TObjectHelper.ClassType(this[i]), AClass))
           {
             result = i;
             break;
@@ -429,7 +430,7 @@ namespace ZALNETOR.Vcl
       {
         object TempBase1;
         TempBase1 = aObject;
-        Borland.Vcl.Units.SysUtils.FreeAndNil(ref TempBase1);
+        Borland.Vcl.SysUtils.Unit.FreeAndNil(ref TempBase1);
         aObject = TempBase1 as System.MarshalByRefObject;
         FList.Delete(locIsofs);
       }
@@ -449,7 +450,7 @@ namespace ZALNETOR.Vcl
       while (result == "")
       {
         System.String locTestName;
-        locTestName = BaseName + Borland.Vcl.Units.SysUtils.IntToStr(locIdx);
+        locTestName = BaseName + Borland.Vcl.SysUtils.Unit.IntToStr(locIdx);
         if (FList.IndexOf(locTestName) > -1)
         {
           locIdx++;
@@ -465,7 +466,7 @@ namespace ZALNETOR.Vcl
     /// <summary>
     /// The whole component is written, including the "Settings" data from DefineProperties.
     /// </summary>
-    public void SaveToStream(Borland.Vcl.TStream Stream)
+    public void SaveToStream(Borland.Vcl.Classes.TStream Stream)
     {
       Stream.WriteComponent(this);
     }
@@ -473,7 +474,7 @@ namespace ZALNETOR.Vcl
     public void SaveToFile([In] System.String aFilename)
     {
       // 0xFFFF is the create mode for a file stream, so an existing file is overwritten.
-      Borland.Vcl.TStream S = new TFileStream(aFilename, (ushort)0xFFFF);
+      Borland.Vcl.Classes.TStream S = new TFileStream(aFilename, (ushort)0xFFFF);
       try
       {
         SaveToStream(S);
@@ -485,7 +486,7 @@ namespace ZALNETOR.Vcl
       }
     }
     
-    public void LoadFromStream(Borland.Vcl.TStream Stream)
+    public void LoadFromStream(Borland.Vcl.Classes.TStream Stream)
     {
       // Reading into this instance applies the stored "Settings" through ReadData, which adds
       // entries to those already present.
@@ -495,7 +496,7 @@ namespace ZALNETOR.Vcl
     public void LoadFromFile([In] System.String aFilename)
     {
       // Mode 0 opens the file read-only; the file must exist.
-      Borland.Vcl.TStream S = new TFileStream(aFilename, (ushort)0);
+      Borland.Vcl.Classes.TStream S = new TFileStream(aFilename, (ushort)0);
       try
       {
         LoadFromStream(S);
@@ -576,7 +577,7 @@ namespace ZALNETOR.Vcl
     {
       TComponentHelper.SetName(this, NewName);
     }
-    void Borland.Vcl.__n540d45434920155a96117943.SetName(System.String NewName)
+    void Borland.Vcl.Classes.__n540d45434920155a96117943.SetName(System.String NewName)
     {
       SetName(NewName);
     }
@@ -624,11 +625,11 @@ namespace ZALNETOR.Vcl
       TComponentHelper.ChangeName(this, NewName);
     }
     
-    protected internal virtual void GetChildren(Borland.Vcl.TGetChildProc Proc, Component Root)
+    protected internal virtual void GetChildren(Borland.Vcl.Classes.TGetChildProc Proc, Component Root)
     {
       TComponentHelper.GetChildren(this, Proc, Root);
     }
-    void Borland.Vcl.__n540d45434920155a96117943.GetChildren(Borland.Vcl.TGetChildProc Proc, Component Root)
+    void Borland.Vcl.Classes.__n540d45434920155a96117943.GetChildren(Borland.Vcl.Classes.TGetChildProc Proc, Component Root)
     {
       GetChildren(Proc, Root);
     }
@@ -637,7 +638,7 @@ namespace ZALNETOR.Vcl
     {
       return TComponentHelper.GetChildOwner(this);
     }
-    Component Borland.Vcl.__n540d45434920155a96117943.GetChildOwner()
+    Component Borland.Vcl.Classes.__n540d45434920155a96117943.GetChildOwner()
     {
       return GetChildOwner();
     }
@@ -646,7 +647,7 @@ namespace ZALNETOR.Vcl
     {
       return TComponentHelper.GetChildParent(this);
     }
-    Component Borland.Vcl.__n540d45434920155a96117943.GetChildParent()
+    Component Borland.Vcl.Classes.__n540d45434920155a96117943.GetChildParent()
     {
       return GetChildParent();
     }
@@ -655,12 +656,12 @@ namespace ZALNETOR.Vcl
     {
       return TComponentHelper.GetOwner(this);
     }
-    System.MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+    System.MarshalByRefObject Borland.Vcl.Classes.__n55dcf512b8b3d981086a5e3e.GetOwner()
     {
       return GetOwner();
     }
     
-    protected internal Borland.Vcl.TComponentSite GetSiteObject()
+    protected internal Borland.Vcl.Classes.TComponentSite GetSiteObject()
     {
       return TComponentHelper.GetSiteObject(this);
     }
@@ -674,16 +675,16 @@ namespace ZALNETOR.Vcl
     {
       TComponentHelper.Loaded(this);
     }
-    void Borland.Vcl.__n540d45434920155a96117943.Loaded()
+    void Borland.Vcl.Classes.__n540d45434920155a96117943.Loaded()
     {
       Loaded();
     }
     
-    protected internal virtual void Notification(Component AComponent, Borland.Vcl.TOperation Operation)
+    protected internal virtual void Notification(Component AComponent, Borland.Vcl.Classes.TOperation Operation)
     {
       TComponentHelper.Notification(this, AComponent, Operation);
     }
-    void Borland.Vcl.__n540d45434920155a96117943.Notification(Component AComponent, Borland.Vcl.TOperation Operation)
+    void Borland.Vcl.Classes.__n540d45434920155a96117943.Notification(Component AComponent, Borland.Vcl.Classes.TOperation Operation)
     {
       Notification(AComponent, Operation);
     }
@@ -692,16 +693,16 @@ namespace ZALNETOR.Vcl
     {
       TComponentHelper.PaletteCreated(this);
     }
-    void Borland.Vcl.__n540d45434920155a96117943.PaletteCreated()
+    void Borland.Vcl.Classes.__n540d45434920155a96117943.PaletteCreated()
     {
       PaletteCreated();
     }
     
-    protected internal virtual void ReadState(Borland.Vcl.TReader Reader)
+    protected internal virtual void ReadState(Borland.Vcl.Classes.TReader Reader)
     {
       TComponentHelper.ReadState(this, Reader);
     }
-    void Borland.Vcl.__n540d45434920155a96117943.ReadState(Borland.Vcl.TReader Reader)
+    void Borland.Vcl.Classes.__n540d45434920155a96117943.ReadState(Borland.Vcl.Classes.TReader Reader)
     {
       ReadState(Reader);
     }
@@ -730,7 +731,7 @@ namespace ZALNETOR.Vcl
     {
       TComponentHelper.SetChildOrder(this, Child, Order);
     }
-    void Borland.Vcl.__n540d45434920155a96117943.SetChildOrder(Component Child, int Order)
+    void Borland.Vcl.Classes.__n540d45434920155a96117943.SetChildOrder(Component Child, int Order)
     {
       SetChildOrder(Child, Order);
     }
@@ -739,7 +740,7 @@ namespace ZALNETOR.Vcl
     {
       TComponentHelper.Updating(this);
     }
-    void Borland.Vcl.__n540d45434920155a96117943.Updating()
+    void Borland.Vcl.Classes.__n540d45434920155a96117943.Updating()
     {
       Updating();
     }
@@ -748,7 +749,7 @@ namespace ZALNETOR.Vcl
     {
       TComponentHelper.Updated(this);
     }
-    void Borland.Vcl.__n540d45434920155a96117943.Updated()
+    void Borland.Vcl.Classes.__n540d45434920155a96117943.Updated()
     {
       Updated();
     }
@@ -757,7 +758,7 @@ namespace ZALNETOR.Vcl
     {
       TComponentHelper.ValidateRename(this, AComponent, CurName, NewName);
     }
-    void Borland.Vcl.__n540d45434920155a96117943.ValidateRename(Component AComponent, System.String CurName, System.String NewName)
+    void Borland.Vcl.Classes.__n540d45434920155a96117943.ValidateRename(Component AComponent, System.String CurName, System.String NewName)
     {
       ValidateRename(AComponent, CurName, NewName);
     }
@@ -766,7 +767,7 @@ namespace ZALNETOR.Vcl
     {
       TComponentHelper.ValidateContainer(this, AComponent);
     }
-    void Borland.Vcl.__n540d45434920155a96117943.ValidateContainer(Component AComponent)
+    void Borland.Vcl.Classes.__n540d45434920155a96117943.ValidateContainer(Component AComponent)
     {
       ValidateContainer(AComponent);
     }
@@ -775,16 +776,16 @@ namespace ZALNETOR.Vcl
     {
       TComponentHelper.ValidateInsert(this, AComponent);
     }
-    void Borland.Vcl.__n540d45434920155a96117943.ValidateInsert(Component AComponent)
+    void Borland.Vcl.Classes.__n540d45434920155a96117943.ValidateInsert(Component AComponent)
     {
       ValidateInsert(AComponent);
     }
     
-    protected internal virtual void WriteState(Borland.Vcl.TWriter Writer)
+    protected internal virtual void WriteState(Borland.Vcl.Classes.TWriter Writer)
     {
       TComponentHelper.WriteState(this, Writer);
     }
-    void Borland.Vcl.__n540d45434920155a96117943.WriteState(Borland.Vcl.TWriter Writer)
+    void Borland.Vcl.Classes.__n540d45434920155a96117943.WriteState(Borland.Vcl.Classes.TWriter Writer)
     {
       WriteState(Writer);
     }
@@ -799,7 +800,7 @@ namespace ZALNETOR.Vcl
       TComponentHelper.Destroying(this);
     }
     
-    public virtual bool ExecuteAction(Borland.Vcl.TBasicAction Action)
+    public virtual bool ExecuteAction(Borland.Vcl.Classes.TBasicAction Action)
     {
       return TComponentHelper.ExecuteAction(this, Action);
     }
@@ -819,7 +820,7 @@ namespace ZALNETOR.Vcl
       TComponentHelper.RemoveFreeNotification(this, AComponent);
     }
     
-    public Borland.Vcl.TComponentEnumerator GetEnumerator()
+    public Borland.Vcl.Classes.TComponentEnumerator GetEnumerator()
     {
       return TComponentHelper.GetEnumerator(this);
     }
@@ -859,7 +860,7 @@ namespace ZALNETOR.Vcl
       TComponentHelper.SetSubComponent(this, IsSubComponent);
     }
     
-    public virtual bool UpdateAction(Borland.Vcl.TBasicAction Action)
+    public virtual bool UpdateAction(Borland.Vcl.Classes.TBasicAction Action)
     {
       return TComponentHelper.UpdateAction(this, Action);
     }
@@ -869,7 +870,7 @@ namespace ZALNETOR.Vcl
       return TComponentHelper.IsImplementorOf(this, I);
     }
     
-    public bool ReferenceInterface([In][IInterface()] object I, Borland.Vcl.TOperation Operation)
+    public bool ReferenceInterface([In][IInterface()] object I, Borland.Vcl.Classes.TOperation Operation)
     {
       return TComponentHelper.ReferenceInterface(this, I, Operation);
     }
@@ -888,78 +889,78 @@ namespace ZALNETOR.Vcl
     {
       TPersistentHelper.AssignTo(this, Dest);
     }
-    void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(System.MarshalByRefObject Dest)
+    void Borland.Vcl.Classes.__n55dcf512b8b3d981086a5e3e.AssignTo(System.MarshalByRefObject Dest)
     {
       AssignTo(Dest);
     }
     
-    public virtual Borland.Vcl.IDesignerNotify GetRootDesigner()
+    public virtual Borland.Vcl.Classes.IDesignerNotify GetRootDesigner()
     {
       return TPersistentHelper.GetRootDesigner(this);
     }
     
     public void Free()
     {
-      Borland.Delphi.TObjectHelper.Free(this);
+      Borland.Delphi.System.TObjectHelper.Free(this);
     }
     
     [return: TAliasType(typeof(TClass))]
     public TClass ClassType()
     {
-      return Borland.Delphi.TObjectHelper.ClassType(this);
+      return Borland.Delphi.System.TObjectHelper.ClassType(this);
     }
     
-    [Borland.Delphi.TMethodAttribute(4u)]
+    [Borland.Delphi.System.TMethodAttribute(4u)]
     public static System.String ClassName(TLMDCFCSettingObjects.MetaClass Self)
     {
-      return Borland.Delphi.TObjectHelper.ClassName(Self);
+      return Borland.Delphi.System.TObjectHelper.ClassName(Self);
     }
     
-    [Borland.Delphi.TMethodAttribute(4u)]
+    [Borland.Delphi.System.TMethodAttribute(4u)]
     public static bool ClassNameIs(TLMDCFCSettingObjects.MetaClass Self, [In] System.String Name)
     {
-      return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
+      return Borland.Delphi.System.TObjectHelper.ClassNameIs(Self, Name);
     }
     
-    [Borland.Delphi.TMethodAttribute(4u)]
+    [Borland.Delphi.System.TMethodAttribute(4u)]
     [return: TAliasType(typeof(TClass))]
     public static TClass ClassParent(TLMDCFCSettingObjects.MetaClass Self)
     {
-      return Borland.Delphi.TObjectHelper.ClassParent(Self);
+      return Borland.Delphi.System.TObjectHelper.ClassParent(Self);
     }
     
-    [Borland.Delphi.TMethodAttribute(4u)]
+    [Borland.Delphi.System.TMethodAttribute(4u)]
     public static Type ClassInfo(TLMDCFCSettingObjects.MetaClass Self)
     {
-      return Borland.Delphi.TObjectHelper.ClassInfo(Self);
+      return Borland.Delphi.System.TObjectHelper.ClassInfo(Self);
     }
     
-    [Borland.Delphi.TMethodAttribute(4u)]
+    [Borland.Delphi.System.TMethodAttribute(4u)]
     public static bool InheritsFrom(TLMDCFCSettingObjects.MetaClass Self, TClass AClass)
     {
-      return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
+      return Borland.Delphi.System.TObjectHelper.InheritsFrom(Self, AClass);
     }
     
-    [Borland.Delphi.TMethodAttribute(4u)]
+    [Borland.Delphi.System.TMethodAttribute(4u)]
     public static System.Reflection.MemberInfo MethodAddress(TLMDCFCSettingObjects.MetaClass Self, [In] System.String AName)
     {
-      return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
+      return Borland.Delphi.System.TObjectHelper.MethodAddress(Self, AName);
     }
     
-    [Borland.Delphi.TMethodAttribute(4u)]
+    [Borland.Delphi.System.TMethodAttribute(4u)]
     public static System.String MethodName(TLMDCFCSettingObjects.MetaClass Self, System.Reflection.MemberInfo ACode)
     {
-      return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
+      return Borland.Delphi.System.TObjectHelper.MethodName(Self, ACode);
     }
     
     public object FieldAddress([In] System.String AName)
     {
-      return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+      return Borland.Delphi.System.TObjectHelper.FieldAddress(this, AName);
     }
     
     public void Dispatch(ref object Message)
     {
-      Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+      Borland.Delphi.System.TObjectHelper.Dispatch(this, ref Message);
     }
 
     /// <summary>

@@ -14,9 +14,9 @@ internal class CFCStateHelper
 /// One state entry, created inside a TLMDCFCStateObjects collection.
 /// </summary>
 [TUnitName("ZALNETOR.Vcl.LMDCFCStateObject")]
-public class TLMDCFCStateObject : Borland.Vcl.TCollectionItem
+public class TLMDCFCStateObject : Borland.Vcl.Classes.TCollectionItem
 {
-	public TLMDCFCStateObject(Borland.Vcl.TCollection Collection) : base(Collection)
+	public TLMDCFCStateObject(Borland.Vcl.Classes.TCollection Collection) : base(Collection)
 	{
 	}
 }

@@ -3,7 +3,7 @@ namespace ZALNETOR.Vcl
     using System;
     using System.Runtime.CompilerServices;
 
-    [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.LMDCFCStateObject")]
+    [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.LMDCFCStateObject")]
     public partial class TLMDCFCStateObjects : ZALNETOR.Vcl.TLMDCollection
     {
         /// <summary>
@@ -28,7 +28,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Left empty so that changing one item does not make the collection rebuild anything.
         /// </summary>
-        protected internal override void Update(Borland.Vcl.TCollectionItem Item)
+        protected internal override void Update(Borland.Vcl.Classes.TCollectionItem Item)
         {
         }
 

@@ -5,6 +5,10 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using Windows = Borland.Vcl.Units.Windows;
 
 [TUnitName("ZALNETOR.Vcl.LMDHTMLUnit")]

@@ -5,10 +5,10 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 using Borland.Delphi;
-using Borland.Delphi.Units;
 
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Types;
 
 namespace ZALNETOR.Vcl {
 	[TUnitName("ZALNETOR.Vcl.LMDHTMLUnit")]
@@ -17,8 +17,8 @@ namespace ZALNETOR.Vcl {
 		internal struct ff {
 			public string FontName;
 			public int Height;
-			public Borland.Vcl.TColor Color;
-			public Borland.Vcl.TColor BgColor;
+			public Borland.Vcl.Graphics.TColor Color;
+			public Borland.Vcl.Graphics.TColor BgColor;
 			static ff() {
 				RuntimeHelpers.RunClassConstructor((typeof(ZALNETOR.Vcl.Units.LMDHTMLUnit)).TypeHandle);
 			}
@@ -29,8 +29,8 @@ namespace ZALNETOR.Vcl {
 		internal int FCurListItem;
 		internal TLMDHTMLData FIntData;
 		internal TLMDHTMLData FData;
-		internal Borland.Vcl.TCanvas FCanvas;
-		internal Borland.Vcl.TBitmap FBitmap;
+		internal Borland.Vcl.Graphics.TCanvas FCanvas;
+		internal Borland.Vcl.Graphics.TBitmap FBitmap;
 		internal System.IntPtr FSaveObj;
 		protected internal bool FDoubleBuffered;
 		protected internal bool Disposed_;
@@ -57,7 +57,7 @@ namespace ZALNETOR.Vcl {
 		/// added), then walks that line's items using the same alignment rules as DrawTextEx.
 		/// Returns null when no item contains the point.
 		/// </summary>
-		protected internal TLMDHTMLItem FindItemAt(Borland.Vcl.TPoint Point, Borland.Vcl.TPoint SrcPoint, TRect R) {
+		protected internal TLMDHTMLItem FindItemAt(Borland.Vcl.Types.TPoint Point, Borland.Vcl.Types.TPoint SrcPoint, TRect R) {
 			int i;
 			TLMDHTMLItem FCurItem;
 			int Shift = 0;
@@ -81,9 +81,9 @@ namespace ZALNETOR.Vcl {
 								if (Align != 0) {
 									if (Align != 2) {
 										if (Align == 1)
-											i = (Borland.Vcl.Units.Math.Max(R.Right - R.Left, ((int)(BreakItem.FWidth))) - FCurItem.FWidth - 1) / 2;
+											i = (Borland.Vcl.Math.Unit.Max(R.Right - R.Left, ((int)(BreakItem.FWidth))) - FCurItem.FWidth - 1) / 2;
 									} else
-										i = Borland.Vcl.Units.Math.Max(R.Right - R.Left, ((int)(BreakItem.FWidth))) - FCurItem.FWidth - 1;
+										i = Borland.Vcl.Math.Unit.Max(R.Right - R.Left, ((int)(BreakItem.FWidth))) - FCurItem.FWidth - 1;
 								} else
 									i = BreakItem.FIndent;
 								NextIndex = ItemIndex + 1;
@@ -129,10 +129,10 @@ namespace ZALNETOR.Vcl {
 		/// Width is the widest line and height is the sum of line heights plus LineGap per line.
 		/// With no FData, or no lines, the result is 0 x 0.
 		/// </summary>
-		protected internal Borland.Vcl.TSize GetTextSize() {
+		protected internal Borland.Vcl.Types.TSize GetTextSize() {
 			TLMDHTMLItem FCurItem;
 			int ItemIndex, LastIndex;
-			Borland.Vcl.TSize Result = new Borland.Vcl.TSize();
+			Borland.Vcl.Types.TSize Result = new Borland.Vcl.Types.TSize();
 			Result.cx = 0;
 			Result.cy = 0;
 			if (FData != null) {
@@ -143,7 +143,7 @@ namespace ZALNETOR.Vcl {
 					do {
 						FCurItem = (FData.FArray.get_Items(ItemIndex + 1)) as TLMDHTMLItem;
 						if (FCurItem is TLMDHTMLBreakItem) {
-							Result.cx = Borland.Vcl.Units.Math.Max(Result.cx, ((int)(FCurItem.FWidth)));
+							Result.cx = Borland.Vcl.Math.Unit.Max(Result.cx, ((int)(FCurItem.FWidth)));
 							Result.cy = Result.cy + FCurItem.FHeight + FData.LineGap;
 						};
 						ItemIndex++;
@@ -159,9 +159,9 @@ namespace ZALNETOR.Vcl {
 		/// handler is called only when no plain handler is set. Exceptions from the Ex handler are
 		/// swallowed so a failing image lookup cannot stop parsing or drawing.
 		/// </summary>
-		protected internal virtual void TriggerImageNeededEvent([TLMDString] string Src, ref Borland.Vcl.TPicture Image) {
+		protected internal virtual void TriggerImageNeededEvent([TLMDString] string Src, ref Borland.Vcl.Graphics.TPicture Image) {
 			if (FOnImageNeeded != null) {
-				Borland.Vcl.TBitmap P = null;
+				Borland.Vcl.Graphics.TBitmap P = null;
 				FOnImageNeeded(this, Src, ref P);
 				if (P != null)
 					Image.Bitmap.Assign(P);
@@ -174,7 +174,7 @@ namespace ZALNETOR.Vcl {
 			}
 		}
 		
-		protected internal virtual void TriggerImageNeededEvent([TLMDString] string Src, ref Borland.Vcl.TBitmap Image) {
+		protected internal virtual void TriggerImageNeededEvent([TLMDString] string Src, ref Borland.Vcl.Graphics.TBitmap Image) {
 			// Image is always reset first, so callers get null when no handler is assigned or the
 			// handler throws.
 			Image = null;
@@ -287,14 +287,14 @@ namespace ZALNETOR.Vcl {
 			Parser.LCurPos = Parser.LCurPos - 1;
 		}
 		
-		private static int IndexOfName(Borland.Vcl.TStringList SL, string Name) {
+		private static int IndexOfName(Borland.Vcl.Classes.TStringList SL, string Name) {
 			int i, LastIndex;
 			int Result = -1;
 			LastIndex = SL.Count - 1;
 			i = 0;
 			if (i <= LastIndex)
 				do {
-					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SL.get_Names(i), Name) == 0) {
+					if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(SL.get_Names(i), Name) == 0) {
 						Result = i;
 						return Result;
 					};
@@ -309,7 +309,7 @@ namespace ZALNETOR.Vcl {
 		/// lowercased, and the value keeps its '=' prefix, so get_Values returns just the value.
 		/// Quoted values may contain spaces and '&gt;'.
 		/// </summary>
-		private static void ParseAttributes(ref bb Parser, Borland.Vcl.TStringList SL) {
+		private static void ParseAttributes(ref bb Parser, Borland.Vcl.Classes.TStringList SL) {
 			char C;
 			bool IsInValue;
 			char ValueQuote;
@@ -330,17 +330,17 @@ namespace ZALNETOR.Vcl {
 				};
 				if (!IsInValue && ((C == ' ') || (C == '>'))) {
 					if (ZALNETOR.Vcl.Units.ZALNETORUnicode.ZALNETORWideStrScan(Value, '=', 1) > 0) {
-						AttrName = ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORWideTrim(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Value, 1, Borland.Delphi.Units.System.Pos("=", Value) - 1));
-						AttrValue = ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORWideTrim(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Value, Borland.Delphi.Units.System.Pos("=", Value), Value.Length));
-						SL.Add(Borland.Vcl.Units.SysUtils.LowerCase(AttrName) + AttrValue);
+						AttrName = ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORWideTrim(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(Value, 1, Borland.Delphi.System.Unit.Pos("=", Value) - 1));
+						AttrValue = ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORWideTrim(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(Value, Borland.Delphi.System.Unit.Pos("=", Value), Value.Length));
+						SL.Add(Borland.Vcl.SysUtils.Unit.LowerCase(AttrName) + AttrValue);
 					}
 					Value = "";
 					if (C == '>')
 						return;
 				} else {
 					// Runs of spaces outside quotes are collapsed into one.
-					if ((C != ' ') || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Value, "") == 0) || (Value[Value.Length - 1] != ' '))
-						Value = Value + Borland.Delphi.Units.System.__n52585a4b315c98648166f32b(C);
+					if ((C != ' ') || (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Value, "") == 0) || (Value[Value.Length - 1] != ' '))
+						Value = Value + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(C);
 				};
 				Parser.LCurPos = Parser.LCurPos + 1;
 			};
@@ -366,7 +366,7 @@ namespace ZALNETOR.Vcl {
 				Result = "";
 			else {
 				if ((S[0] == '\'') || (S[0] == '"')) {
-					Result = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(S, 2, i - 1);
+					Result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(S, 2, i - 1);
 					if (S[i - 1] == S[0]) {
 						int NewLength = i - 2;
 						if (Result == null)
@@ -389,7 +389,7 @@ namespace ZALNETOR.Vcl {
 		/// </summary>
 		private static void ParseTag(TLMDHTMLRender Self, ref bb Parser) {
 			bc Tag = default(bc);
-			Borland.Vcl.TPicture Picture = null;
+			Borland.Vcl.Graphics.TPicture Picture = null;
 			int ColorValue = 0;
 			TLMDHTMLBreakItem BreakItem;
 			TLMDHTMLItem LastItem;
@@ -397,8 +397,8 @@ namespace ZALNETOR.Vcl {
 			Parser.LCurPos = Parser.LCurPos + 1;
 			Tag.S = "";
 			while ((Parser.LCurPos <= (Parser.Text ?? "").Length) && (Parser.Text[Parser.LCurPos - 1] != '>') && (Parser.Text[Parser.LCurPos - 1] != ' ')) {
-				Tag.S = Tag.S + Borland.Delphi.Units.System.__n52585a4b315c98648166f32b(Parser.Text[Parser.LCurPos - 1]);
-				if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "!--") == 0) {
+				Tag.S = Tag.S + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(Parser.Text[Parser.LCurPos - 1]);
+				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "!--") == 0) {
 					SkipComment(ref Parser);
 					return;
 				};
@@ -410,30 +410,30 @@ namespace ZALNETOR.Vcl {
 				Tag.SL = null;
 				try {
 					if (Parser.Text[Parser.LCurPos - 1] == ' ') {
-						Tag.SL = new Borland.Vcl.TStringList();
+						Tag.SL = new Borland.Vcl.Classes.TStringList();
 						ParseAttributes(ref Parser, Tag.SL);
 					};
-					Tag.S = Borland.Vcl.Units.SysUtils.LowerCase(Tag.S);
+					Tag.S = Borland.Vcl.SysUtils.Unit.LowerCase(Tag.S);
 					// Tag.b is true when the pending item holds content worth keeping: it is not
 					// text, or it is non-empty text.
 					Tag.b = ((Parser.CurPrp.ItemType != TLMDHTMLItemType.hitChar) || ((Parser.CurPrp.Text ?? "").Length > 0));
-					if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "sub") == 0) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "/sub") == 0)) {
+					if ((Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "sub") == 0) || (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "/sub") == 0)) {
 						ApplyBoolStyle(ref Parser, ref Tag, 2);
-					} else if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "sup") == 0) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "/sup") == 0)) {
+					} else if ((Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "sup") == 0) || (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "/sup") == 0)) {
 						ApplyBoolStyle(ref Parser, ref Tag, 4);
-					} else if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "b") == 0) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "/b") == 0)) {
-						lx(ref Parser, ref Tag, Borland.Vcl.TFontStyle.fsBold);
-					} else if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "strong") == 0) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "/strong") == 0)) {
-						lx(ref Parser, ref Tag, Borland.Vcl.TFontStyle.fsBold);
-					} else if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "i") == 0) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "/i") == 0)) {
-						lx(ref Parser, ref Tag, Borland.Vcl.TFontStyle.fsItalic);
-					} else if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "em") == 0) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "/em") == 0)) {
-						lx(ref Parser, ref Tag, Borland.Vcl.TFontStyle.fsItalic);
-					} else if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "strikeout") == 0) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "/strikeout") == 0) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "s") == 0) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "/s") == 0)) {
-						lx(ref Parser, ref Tag, Borland.Vcl.TFontStyle.fsStrikeOut);
-					} else if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "u") == 0) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "/u") == 0)) {
-						lx(ref Parser, ref Tag, Borland.Vcl.TFontStyle.fsUnderline);
-					} else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "ul") == 0) {
+					} else if ((Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "b") == 0) || (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "/b") == 0)) {
+						lx(ref Parser, ref Tag, Borland.Vcl.Graphics.TFontStyle.fsBold);
+					} else if ((Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "strong") == 0) || (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "/strong") == 0)) {
+						lx(ref Parser, ref Tag, Borland.Vcl.Graphics.TFontStyle.fsBold);
+					} else if ((Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "i") == 0) || (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "/i") == 0)) {
+						lx(ref Parser, ref Tag, Borland.Vcl.Graphics.TFontStyle.fsItalic);
+					} else if ((Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "em") == 0) || (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "/em") == 0)) {
+						lx(ref Parser, ref Tag, Borland.Vcl.Graphics.TFontStyle.fsItalic);
+					} else if ((Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "strikeout") == 0) || (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "/strikeout") == 0) || (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "s") == 0) || (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "/s") == 0)) {
+						lx(ref Parser, ref Tag, Borland.Vcl.Graphics.TFontStyle.fsStrikeOut);
+					} else if ((Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "u") == 0) || (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "/u") == 0)) {
+						lx(ref Parser, ref Tag, Borland.Vcl.Graphics.TFontStyle.fsUnderline);
+					} else if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "ul") == 0) {
 						// A list opening straight after another list break adds no extra break.
 						if ((Parser.CurPrp is TLMDHTMLBreakItem) && ((Parser.CurPrp.ItemType == TLMDHTMLItemType.hitUL) || (Parser.CurPrp.ItemType == TLMDHTMLItemType.hitOL))) {
 							Tag.b = false;
@@ -443,7 +443,7 @@ namespace ZALNETOR.Vcl {
 								// If the previous list has nothing but blank text since its break,
 								// that break and everything after it are removed, so an empty list
 								// does not leave an empty line.
-								if ((Parser.CurPrp != null) && (Parser.CurPrp.ItemType == TLMDHTMLItemType.hitChar) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Vcl.Units.SysUtils.Trim(Parser.CurPrp.Text), "") == 0)) {
+								if ((Parser.CurPrp != null) && (Parser.CurPrp.ItemType == TLMDHTMLItemType.hitChar) && (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Borland.Vcl.SysUtils.Unit.Trim(Parser.CurPrp.Text), "") == 0)) {
 									Tag.b = false;
 									StartIndex = Parser.CurData.FArray.IndexOf(BreakItem) + 1;
 									LastIndex = Parser.CurData.FArray.Count - 1;
@@ -451,7 +451,7 @@ namespace ZALNETOR.Vcl {
 									if (LastIndex >= j) {
 										do {
 											Tag.APrp = (Parser.CurData.FArray.get_Items(j + 1)) as TLMDHTMLItem;
-											if (((Tag.APrp.ItemType != TLMDHTMLItemType.hitChar) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Vcl.Units.SysUtils.Trim(Tag.APrp.Text), "") != 0))    ) {
+											if (((Tag.APrp.ItemType != TLMDHTMLItemType.hitChar) || (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Borland.Vcl.SysUtils.Unit.Trim(Tag.APrp.Text), "") != 0))    ) {
 												Tag.b = true;
 												break;
 											};
@@ -490,7 +490,7 @@ namespace ZALNETOR.Vcl {
 						Tag.APrp.FIndent = Parser.CurPrp.FIndent;
 						Tag.APrp.FItemType = TLMDHTMLItemType.hitChar;
 						Parser.CurPrp = Tag.APrp;
-					} else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "/ul") == 0) {
+					} else if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "/ul") == 0) {
 						if ((Tag.b && (Parser.CurPrp.ItemType != TLMDHTMLItemType.hitBreak)))
 							Parser.CurData.FArray.Add(Parser.CurPrp);
 						Tag.APrp = new TLMDHTMLItem(Parser.CurData);
@@ -511,13 +511,13 @@ namespace ZALNETOR.Vcl {
 						Parser.CurData.FArray.Add(Parser.CurPrp);
 						Tag.APrp.FItemType = TLMDHTMLItemType.hitChar;
 						Parser.CurPrp = Tag.APrp;
-					} else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "ol") == 0) {
+					} else if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "ol") == 0) {
 						if ((Parser.CurPrp is TLMDHTMLBreakItem) && ((Parser.CurPrp.ItemType == TLMDHTMLItemType.hitUL) || (Parser.CurPrp.ItemType == TLMDHTMLItemType.hitOL))) {
 							Tag.b = false;
 						} else {
 							BreakItem = FindLastBreakItem(Parser.CurData.FArray);
 							if ((BreakItem != null) && ((BreakItem.ItemType == TLMDHTMLItemType.hitUL) || (BreakItem.ItemType == TLMDHTMLItemType.hitOL))) {
-								if ((Parser.CurPrp != null) && (Parser.CurPrp.ItemType == TLMDHTMLItemType.hitChar) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Vcl.Units.SysUtils.Trim(Parser.CurPrp.Text), "") == 0)) {
+								if ((Parser.CurPrp != null) && (Parser.CurPrp.ItemType == TLMDHTMLItemType.hitChar) && (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Borland.Vcl.SysUtils.Unit.Trim(Parser.CurPrp.Text), "") == 0)) {
 									Tag.b = false;
 									StartIndex = Parser.CurData.FArray.IndexOf(BreakItem) + 1;
 									LastIndex = Parser.CurData.FArray.Count - 1;
@@ -525,7 +525,7 @@ namespace ZALNETOR.Vcl {
 									if (LastIndex >= j) {
 										do {
 											Tag.APrp = (Parser.CurData.FArray.get_Items(j + 1)) as TLMDHTMLItem;
-											if (((Tag.APrp.ItemType != TLMDHTMLItemType.hitChar) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Vcl.Units.SysUtils.Trim(Tag.APrp.Text), "") != 0))    ) {
+											if (((Tag.APrp.ItemType != TLMDHTMLItemType.hitChar) || (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Borland.Vcl.SysUtils.Unit.Trim(Tag.APrp.Text), "") != 0))    ) {
 												Tag.b = true;
 												break;
 											};
@@ -564,7 +564,7 @@ namespace ZALNETOR.Vcl {
 						Tag.APrp.FIndent = Parser.CurPrp.FIndent;
 						Tag.APrp.FItemType = TLMDHTMLItemType.hitChar;
 						Parser.CurPrp = Tag.APrp;
-					} else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "/ol") == 0) {
+					} else if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "/ol") == 0) {
 						if ((Tag.b && (Parser.CurPrp.ItemType != TLMDHTMLItemType.hitBreak)))
 							Parser.CurData.FArray.Add(Parser.CurPrp);
 						Tag.APrp = new TLMDHTMLItem(Parser.CurData);
@@ -584,7 +584,7 @@ namespace ZALNETOR.Vcl {
 						Parser.CurData.FArray.Add(Parser.CurPrp);
 						Tag.APrp.FItemType = TLMDHTMLItemType.hitChar;
 						Parser.CurPrp = Tag.APrp;
-					} else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "li") == 0) {
+					} else if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "li") == 0) {
 						if ((Tag.b && (Parser.CurPrp.ItemType != TLMDHTMLItemType.hitBreak)))
 							Parser.CurData.FArray.Add(Parser.CurPrp);
 						Tag.APrp = new TLMDHTMLItem(Parser.CurData);
@@ -605,8 +605,8 @@ namespace ZALNETOR.Vcl {
 						Parser.CurData.FArray.Add(Parser.CurPrp);
 						Tag.APrp.FItemType = TLMDHTMLItemType.hitChar;
 						Parser.CurPrp = Tag.APrp;
-					} else if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "p") == 0) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "/p") == 0)) {
-						if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "p") == 0) && (Parser.CurData.FArray.Count > 0)) {
+					} else if ((Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "p") == 0) || (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "/p") == 0)) {
+						if ((Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "p") == 0) && (Parser.CurData.FArray.Count > 0)) {
 							LastItem = (Parser.CurData.FArray.LastItem()) as TLMDHTMLItem;
 							// The top bit of FBoolState marks a break made by </p>, so a <p> right
 							// after it reuses that break instead of adding a second one (the mark
@@ -615,7 +615,7 @@ namespace ZALNETOR.Vcl {
 								LastItem.FBoolState = LastItem.FBoolState & int.MaxValue;
 								return;
 							}
-						} else if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "/p") == 0) && (Parser.CurData.FArray.Count > 0)) {
+						} else if ((Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "/p") == 0) && (Parser.CurData.FArray.Count > 0)) {
 							LastItem = (Parser.CurData.FArray.LastItem()) as TLMDHTMLItem;
 							if ((LastItem.ItemType == TLMDHTMLItemType.hitBreak) && ((LastItem.FBoolState & int.MinValue) != 0))
 								return;
@@ -630,30 +630,30 @@ namespace ZALNETOR.Vcl {
 						Parser.CurPrp = new TLMDHTMLBreakItem(Parser.CurData);
 						Parser.CurPrp.FItemType = TLMDHTMLItemType.hitPara;
 						Parser.CurPrp.Assign(Tag.APrp);
-						if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "/p") == 0) {
+						if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "/p") == 0) {
 							Parser.CurPrp.FBoolState = Parser.CurPrp.FBoolState | int.MinValue;
 						};
 						(Parser.CurPrp as TLMDHTMLBreakItem).FParams = 0;
 						if (Tag.SL != null) {
-							Tag.S = Borland.Vcl.Units.SysUtils.LowerCase(Unquote(Tag.SL.get_Values("align")));
+							Tag.S = Borland.Vcl.SysUtils.Unit.LowerCase(Unquote(Tag.SL.get_Values("align")));
 							(Parser.CurPrp as TLMDHTMLBreakItem).FParams = 0;
-							if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "") != 0) {
-								if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "left") == 0)
+							if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "") != 0) {
+								if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "left") == 0)
 									(Parser.CurPrp as TLMDHTMLBreakItem).FParams = 0;
-								else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "center") == 0)
+								else if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "center") == 0)
 									(Parser.CurPrp as TLMDHTMLBreakItem).FParams = 1;
-								else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "right") == 0)
+								else if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "right") == 0)
 									(Parser.CurPrp as TLMDHTMLBreakItem).FParams = 2;
 							};
 							Tag.S = Unquote(Tag.SL.get_Values("indent"));
 							if ((Tag.S ?? "").Length > 0)
-								(Parser.CurPrp as TLMDHTMLBreakItem).FIndent = Borland.Vcl.Units.SysUtils.StrToIntDef(Tag.S, 0);
+								(Parser.CurPrp as TLMDHTMLBreakItem).FIndent = Borland.Vcl.SysUtils.Unit.StrToIntDef(Tag.S, 0);
 						};
 						Tag.APrp.Assign(Parser.CurPrp);
 						Parser.CurData.FArray.Add(Parser.CurPrp);
 						Tag.APrp.FItemType = TLMDHTMLItemType.hitChar;
 						Parser.CurPrp = Tag.APrp;
-					} else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "br") == 0) {
+					} else if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "br") == 0) {
 						if (Tag.b)
 							Parser.CurData.FArray.Add(Parser.CurPrp);
 						Tag.APrp = new TLMDHTMLItem(Parser.CurData);
@@ -674,7 +674,7 @@ namespace ZALNETOR.Vcl {
 						};
 						Parser.CurData.FArray.Add(Parser.CurPrp);
 						Parser.CurPrp = Tag.APrp;
-					} else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "ind") == 0) {
+					} else if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "ind") == 0) {
 						if (Tag.SL != null) {
 							Tag.S = Unquote(Tag.SL.get_Values("width"));
 							if ((Tag.S ?? "").Length > 0) {
@@ -684,9 +684,9 @@ namespace ZALNETOR.Vcl {
 								Tag.APrp.Assign(Parser.CurPrp);
 								Tag.APrp.FItemType = TLMDHTMLItemType.hitIndent;
 								Tag.APrp.Text = "";
-								Tag.APrp.FWidth = (System.UInt16)Borland.Vcl.Units.SysUtils.StrToIntDef(Tag.S, 0);
-								Tag.S = Borland.Vcl.Units.SysUtils.LowerCase(Unquote(Tag.SL.get_Values("pos")));
-								if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "abs") == 0) {
+								Tag.APrp.FWidth = (System.UInt16)Borland.Vcl.SysUtils.Unit.StrToIntDef(Tag.S, 0);
+								Tag.S = Borland.Vcl.SysUtils.Unit.LowerCase(Unquote(Tag.SL.get_Values("pos")));
+								if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "abs") == 0) {
 									// FBoolState bit 8 marks an absolute indent: the x position is
 									// set to the width rather than moved by it.
 									Tag.APrp.FBoolState = Tag.APrp.FBoolState | 8;
@@ -703,7 +703,7 @@ namespace ZALNETOR.Vcl {
 								Parser.CurPrp = Tag.APrp;
 							}
 						}
-					} else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "img") == 0) {
+					} else if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "img") == 0) {
 						if (Tag.SL != null) {
 							Tag.S = Unquote(Tag.SL.get_Values("src"));
 							if ((Tag.S ?? "").Length > 0) {
@@ -714,24 +714,24 @@ namespace ZALNETOR.Vcl {
 								Tag.APrp.FItemType = TLMDHTMLItemType.hitBitmap;
 								Tag.APrp.Text = Tag.S;
 								try {
-									Picture = new Borland.Vcl.TPicture();
+									Picture = new Borland.Vcl.Graphics.TPicture();
 									Self.TriggerImageNeededEvent(Tag.S, ref Picture);
 									Tag.S = Unquote(Tag.SL.get_Values("transparent"));
 									// Transparent drawing is the default; only transparent=solid
 									// turns it off.
-									Tag.APrp.Transparent = Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "solid") != 0;
+									Tag.APrp.Transparent = Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "solid") != 0;
 									Tag.S = Unquote(Tag.SL.get_Values("width"));
 									// Explicit width and height attributes win; otherwise the
 									// image's own size is used, and 0 when no image is provided.
 									if ((Picture.Graphic != null) && !(Picture.Graphic.Empty))
-										Tag.APrp.FWidth = (System.UInt16)Borland.Vcl.Units.SysUtils.StrToIntDef(Tag.S, Picture.Graphic.Width);
+										Tag.APrp.FWidth = (System.UInt16)Borland.Vcl.SysUtils.Unit.StrToIntDef(Tag.S, Picture.Graphic.Width);
 									else
-										Tag.APrp.FWidth = (System.UInt16)Borland.Vcl.Units.SysUtils.StrToIntDef(Tag.S, 0);
+										Tag.APrp.FWidth = (System.UInt16)Borland.Vcl.SysUtils.Unit.StrToIntDef(Tag.S, 0);
 									Tag.S = Unquote(Tag.SL.get_Values("height"));
 									if ((Picture.Graphic != null) && !(Picture.Graphic.Empty)) {
-										Tag.APrp.FHeight = (System.UInt16)Borland.Vcl.Units.SysUtils.StrToIntDef(Tag.S, Picture.Graphic.Height);
+										Tag.APrp.FHeight = (System.UInt16)Borland.Vcl.SysUtils.Unit.StrToIntDef(Tag.S, Picture.Graphic.Height);
 									} else {
-										Tag.APrp.FHeight = (System.UInt16)Borland.Vcl.Units.SysUtils.StrToIntDef(Tag.S, 0);
+										Tag.APrp.FHeight = (System.UInt16)Borland.Vcl.SysUtils.Unit.StrToIntDef(Tag.S, 0);
 									}
 								}
 								finally {Picture.Free();}
@@ -745,7 +745,7 @@ namespace ZALNETOR.Vcl {
 								Parser.CurPrp = Tag.APrp;
 							}
 						}
-					} else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "a") == 0) {
+					} else if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "a") == 0) {
 						if (Tag.SL != null) {
 							Tag.S = Unquote(Tag.SL.get_Values("href"));
 							// The pending item is always stored here, even when empty, unlike the
@@ -759,7 +759,7 @@ namespace ZALNETOR.Vcl {
 							Tag.APrp.FontStyle = Parser.CurData.FLinkStyle;
 							Parser.CurPrp = Tag.APrp;
 						}
-					} else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "/a") == 0) {
+					} else if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "/a") == 0) {
 						if (Tag.b)
 							Parser.CurData.FArray.Add(Parser.CurPrp);
 						Tag.APrp = new TLMDHTMLItem(Parser.CurData);
@@ -780,7 +780,7 @@ namespace ZALNETOR.Vcl {
 							Parser.CurPrp.Free();
 						};
 						Parser.CurPrp = Tag.APrp;
-					} else if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "html") != 0) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "hr") == 0)) {
+					} else if ((Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "html") != 0) && (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "hr") == 0)) {
 						if (Tag.b)
 							Parser.CurData.FArray.Add(Parser.CurPrp);
 						Tag.APrp = new TLMDHTMLBreakItem(Parser.CurData);
@@ -800,14 +800,14 @@ namespace ZALNETOR.Vcl {
 						Tag.APrp.FItemType = TLMDHTMLItemType.hitHR;
 						if (Tag.SL != null) {
 							Tag.S = Unquote(Tag.SL.get_Values("width"));
-							Tag.APrp.FWidth = (System.UInt16)Borland.Vcl.Units.SysUtils.StrToIntDef(Tag.S, 0);
+							Tag.APrp.FWidth = (System.UInt16)Borland.Vcl.SysUtils.Unit.StrToIntDef(Tag.S, 0);
 						};
 						Tag.APrp = new TLMDHTMLBreakItem(Parser.CurData);
 						Tag.APrp.Assign(Parser.CurPrp);
 						Tag.APrp.FItemType = TLMDHTMLItemType.hitBreak;
 						Parser.CurData.FArray.Add(Tag.APrp);
 					};
-					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "/font") == 0) {
+					if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "/font") == 0) {
 						if (Tag.b)
 							Parser.CurData.FArray.Add(Parser.CurPrp);
 						Tag.APrp = new TLMDHTMLItem(Parser.CurData);
@@ -824,7 +824,7 @@ namespace ZALNETOR.Vcl {
 						Parser.CurPrp = Tag.APrp;
 						if (Tag.SL != null)
 							SkipToTagEnd(ref Parser);
-					} else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "font") == 0) {
+					} else if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "font") == 0) {
 						if (Tag.b)
 							Parser.CurData.FArray.Add(Parser.CurPrp);
 						Tag.APrp = new TLMDHTMLItem(Parser.CurData);
@@ -835,10 +835,10 @@ namespace ZALNETOR.Vcl {
 						ReadFont(Parser.CurPrp, Parser.FCurFont);
 						if (Tag.SL != null) {
 							Tag.S = Unquote(Tag.SL.get_Values("face"));
-							if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "") != 0)
+							if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "") != 0)
 								Parser.FCurFont.FontName = Tag.S;
 							Tag.S = Unquote(Tag.SL.get_Values("name"));
-							if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag.S, "") != 0)
+							if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Tag.S, "") != 0)
 								Parser.FCurFont.FontName = Tag.S;
 							Tag.S = Unquote(Tag.SL.get_Values("size"));
 							if ((Tag.S ?? "").Length > 0) {
@@ -846,9 +846,9 @@ namespace ZALNETOR.Vcl {
 									// A relative size such as +2 is added in points to the default
 									// height, converted to pixels at the screen DPI, and keeps the
 									// sign convention of the current height.
-									Parser.FCurFont.Height = ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORSign(Parser.FCurFont.Height) * (System.Math.Abs(Parser.CurData.FDefaultHeight) + Borland.Vcl.Units.Windows.MulDiv(Borland.Vcl.Units.SysUtils.StrToIntDef(Tag.S, 0), ZALNETOR.Vcl.Units.LMDHTMLUnit.ScreenPixelsPerInch, 72));
+									Parser.FCurFont.Height = ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORSign(Parser.FCurFont.Height) * (System.Math.Abs(Parser.CurData.FDefaultHeight) + Borland.Vcl.Units.Windows.MulDiv(Borland.Vcl.SysUtils.Unit.StrToIntDef(Tag.S, 0), ZALNETOR.Vcl.Units.LMDHTMLUnit.ScreenPixelsPerInch, 72));
 								} else {
-									Parser.h = Borland.Vcl.Units.SysUtils.StrToIntDef(Tag.S, Parser.CurData.FDefaultHeight);
+									Parser.h = Borland.Vcl.SysUtils.Unit.StrToIntDef(Tag.S, Parser.CurData.FDefaultHeight);
 									// Sizes 1 to 9 are treated as HTML steps that each add 5
 									// pixels to the default height; other values are used as the
 									// raw font height.
@@ -862,19 +862,19 @@ namespace ZALNETOR.Vcl {
 							Tag.S = Unquote(Tag.SL.get_Values("color"));
 							if ((Tag.S ?? "").Length > 0) {
 								if (Tag.S[0] == '#') {
-									Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Tag.S, 1, 1);
+									Borland.Delphi.System.Unit.__n69a0037439630d3c9fbaef53(ref Tag.S, 1, 1);
 									// #RRGGBB is parsed as hex, and then shifted and byte-swapped
 									// into the BGR order TColor uses. A bad value falls back to
 									// the default color.
-									Parser.FCurFont.Color = (Borland.Vcl.TColor)ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORSwapInt32(ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiH2DDef(Tag.S, ((int)(Parser.CurData.FDefaultColor))) << 8);
+									Parser.FCurFont.Color = (Borland.Vcl.Graphics.TColor)ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORSwapInt32(ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiH2DDef(Tag.S, ((int)(Parser.CurData.FDefaultColor))) << 8);
 								} else {
 									// Color names may be written without the cl prefix, for
 									// example red becomes clRed. Unknown names leave the color
 									// unchanged.
 									if (!ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiContainsAt(Tag.S, 1, "cl"))
 										Tag.S = "cl" + Tag.S;
-									if (Borland.Vcl.Units.Graphics.IdentToColor(Tag.S, ref ColorValue)) {
-										Parser.FCurFont.Color = (Borland.Vcl.TColor)ColorValue;
+									if (Borland.Vcl.Graphics.Unit.IdentToColor(Tag.S, ref ColorValue)) {
+										Parser.FCurFont.Color = (Borland.Vcl.Graphics.TColor)ColorValue;
 									}
 								}
 							}
@@ -883,13 +883,13 @@ namespace ZALNETOR.Vcl {
 								Tag.S = Unquote(Tag.SL.get_Values("background"));
 							if ((Tag.S ?? "").Length > 0) {
 								if (Tag.S[0] == '#') {
-									Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Tag.S, 1, 1);
-									Parser.FCurFont.BgColor = (Borland.Vcl.TColor)ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORSwapInt32(ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiH2DDef(Tag.S, ((int)(Parser.CurData.FDefaultBgColor))) << 8);
+									Borland.Delphi.System.Unit.__n69a0037439630d3c9fbaef53(ref Tag.S, 1, 1);
+									Parser.FCurFont.BgColor = (Borland.Vcl.Graphics.TColor)ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORSwapInt32(ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiH2DDef(Tag.S, ((int)(Parser.CurData.FDefaultBgColor))) << 8);
 								} else {
 									if (!ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiContainsAt(Tag.S, 1, "cl"))
 										Tag.S = "cl" + Tag.S;
-									if (Borland.Vcl.Units.Graphics.IdentToColor(Tag.S, ref ColorValue)) {
-										Parser.FCurFont.BgColor = (Borland.Vcl.TColor)ColorValue;
+									if (Borland.Vcl.Graphics.Unit.IdentToColor(Tag.S, ref ColorValue)) {
+										Parser.FCurFont.BgColor = (Borland.Vcl.Graphics.TColor)ColorValue;
 									}
 								}
 							}
@@ -985,7 +985,7 @@ namespace ZALNETOR.Vcl {
 			// this class, whereas IndexOf and Delete use the plain index.
 			AItem = Frame.FCurData.FArray.get_Items(StartI + 1) as TLMDHTMLItem;
 			if (AItem == null)
-				Borland.Delphi.Units.System.__na9e2653a6652c9751c5e0669("Assertion failure", "C:\\DOKUME~1\\BUILD~1\\LOKALE~1\\Temp\\ZALNETORWkspcInstall\\ZALNETOR.Vcl.LMDHTMLUnit.pas", 1971);
+				Borland.Delphi.System.Unit.__na9e2653a6652c9751c5e0669("Assertion failure", "C:\\DOKUME~1\\BUILD~1\\LOKALE~1\\Temp\\ZALNETORWkspcInstall\\ZALNETOR.Vcl.LMDHTMLUnit.pas", 1971);
 			do {
 				AItem.FWidth = (System.UInt16)AItem.GetWidth();
 				r = r + AItem.FWidth;
@@ -1008,8 +1008,8 @@ namespace ZALNETOR.Vcl {
 						AItem.FHeight = (System.UInt16)(AItem.FHeight + (System.UInt16)(((AItem.FHeight << 1)  ) / 3));
 					};
 				};
-				MaxShift = Borland.Vcl.Units.Math.Max(MaxShift, Shift);
-				h = Borland.Vcl.Units.Math.Max(h, ((int)(AItem.FHeight)));
+				MaxShift = Borland.Vcl.Math.Unit.Max(MaxShift, Shift);
+				h = Borland.Vcl.Math.Unit.Max(h, ((int)(AItem.FHeight)));
 				Result++;
 				// Stops at the end of the array, so the last line needs no closing break item.
 				if (Result == (Frame.FCurData.FArray.Count))
@@ -1036,12 +1036,12 @@ namespace ZALNETOR.Vcl {
 			FData.FRender = this;
 			FIntData = FData;
 			FDoubleBuffered = true;
-			FBitmap = new Borland.Vcl.TBitmap();
-			FCanvas = new Borland.Vcl.TCanvas();
-			System.IntPtr DC = Borland.Vcl.Units.Windows.GetDC(Borland.Vcl.Units.Forms.Application.Handle);
+			FBitmap = new Borland.Vcl.Graphics.TBitmap();
+			FCanvas = new Borland.Vcl.Graphics.TCanvas();
+			System.IntPtr DC = Borland.Vcl.Units.Windows.GetDC(Borland.Vcl.Forms.Unit.Application.Handle);
 			FCanvas.Handle = Borland.Vcl.Units.Windows.CreateCompatibleDC(DC);
 			FSaveObj = Borland.Vcl.Units.Windows.SelectObject(FCanvas.Handle, FBitmap.Handle);
-			Borland.Vcl.Units.Windows.ReleaseDC(Borland.Vcl.Units.Forms.Application.Handle, DC);
+			Borland.Vcl.Units.Windows.ReleaseDC(Borland.Vcl.Forms.Unit.Application.Handle, DC);
 		}
 		
 		public TLMDHTMLData CreateData() {
@@ -1075,8 +1075,8 @@ namespace ZALNETOR.Vcl {
 				FData = null;
 		}
 		
-		public void DrawText(Borland.Vcl.TCanvas Canvas, Borland.Vcl.TPoint SrcPoint, TRect R, Borland.Vcl.TColor AdjustFromColor) {
-			DrawTextEx(Canvas, SrcPoint, R, false, (Borland.Vcl.TColor)0, (Borland.Vcl.TColor)0, (Borland.Vcl.TColor)0, (Borland.Vcl.TColor)0, AdjustFromColor);
+		public void DrawText(Borland.Vcl.Graphics.TCanvas Canvas, Borland.Vcl.Types.TPoint SrcPoint, TRect R, Borland.Vcl.Graphics.TColor AdjustFromColor) {
+			DrawTextEx(Canvas, SrcPoint, R, false, (Borland.Vcl.Graphics.TColor)0, (Borland.Vcl.Graphics.TColor)0, (Borland.Vcl.Graphics.TColor)0, (Borland.Vcl.Graphics.TColor)0, AdjustFromColor);
 		}
 		
 		/// <summary>
@@ -1084,16 +1084,16 @@ namespace ZALNETOR.Vcl {
 		/// line at its alignment x; text sits on the line bottom minus the stored baseline shift.
 		/// Colors come from the override parameters unless an item is inside a colored font tag.
 		/// </summary>
-		public void DrawTextEx(Borland.Vcl.TCanvas ACanvas, Borland.Vcl.TPoint ASrcPoint, TRect AR, bool UseOverColors, Borland.Vcl.TColor AColor, Borland.Vcl.TColor ABkColor, Borland.Vcl.TColor ASelColor, Borland.Vcl.TColor ASelBkColor, Borland.Vcl.TColor AAdjustFromColor) {
+		public void DrawTextEx(Borland.Vcl.Graphics.TCanvas ACanvas, Borland.Vcl.Types.TPoint ASrcPoint, TRect AR, bool UseOverColors, Borland.Vcl.Graphics.TColor AColor, Borland.Vcl.Graphics.TColor ABkColor, Borland.Vcl.Graphics.TColor ASelColor, Borland.Vcl.Graphics.TColor ASelBkColor, Borland.Vcl.Graphics.TColor AAdjustFromColor) {
 			const int NoColor = 0x1FFFFFFF;
 			TLMDHTMLItem FCurItem;
-			Borland.Vcl.TCanvas ICanvas;
+			Borland.Vcl.Graphics.TCanvas ICanvas;
 			TLMDHTMLBreakItem LastBreakItem;
 			int ACurLineX, ACurLineY, LastIndex, ItemIndex, TextX, TextY, OffsetX, OffsetY;
-			Borland.Vcl.TPicture Picture;
+			Borland.Vcl.Graphics.TPicture Picture;
 			TRect ItemRect = new TRect();
 			uint SavedAlign;
-			Borland.Vcl.TColor ItemColor;
+			Borland.Vcl.Graphics.TColor ItemColor;
 			int BaseLine = default(int);
 			if (FData != null) {
 				if (DoubleBuffered) {
@@ -1111,7 +1111,7 @@ namespace ZALNETOR.Vcl {
 					OffsetX = AR.Left;
 					OffsetY = AR.Top;
 				};
-				Borland.Vcl.TColor LastBkColor = ICanvas.Brush.Color;
+				Borland.Vcl.Graphics.TColor LastBkColor = ICanvas.Brush.Color;
 				ACurLineX = 0;
 				ACurLineY = 0;
 				LastBreakItem = null;
@@ -1142,10 +1142,10 @@ namespace ZALNETOR.Vcl {
 									ACurLineX = (FCurItem as TLMDHTMLBreakItem).FIndent;
 									break;
 								case 2:
-									ACurLineX = Borland.Vcl.Units.Math.Max(((int)(LastBreakItem.FWidth)), AR.Right - AR.Left + 1) - FCurItem.FWidth - 1;
+									ACurLineX = Borland.Vcl.Math.Unit.Max(((int)(LastBreakItem.FWidth)), AR.Right - AR.Left + 1) - FCurItem.FWidth - 1;
 									break;
 								case 1:
-									ACurLineX = (Borland.Vcl.Units.Math.Max(((int)(LastBreakItem.FWidth)), (AR.Right - AR.Left + 1)) - 1 - FCurItem.FWidth) / 2;
+									ACurLineX = (Borland.Vcl.Math.Unit.Max(((int)(LastBreakItem.FWidth)), (AR.Right - AR.Left + 1)) - 1 - FCurItem.FWidth) / 2;
 									break;
 							};
 							LastBreakItem = (FCurItem as TLMDHTMLBreakItem);
@@ -1170,7 +1170,7 @@ namespace ZALNETOR.Vcl {
 								} else {
 									ICanvas.Brush.Color = ItemColor;
 								};
-								Borland.Vcl.Units.Types.OffsetRect(ref ItemRect, OffsetX, OffsetY);
+								Borland.Vcl.Types.Unit.OffsetRect(ref ItemRect, OffsetX, OffsetY);
 								if (((FCurItem as TLMDHTMLBreakItem).FListItemN) > 0) {
 									TextX = ACurLineX - ASrcPoint.X;
 									TextY = ACurLineY - ASrcPoint.Y;
@@ -1179,8 +1179,8 @@ namespace ZALNETOR.Vcl {
 									} else if (FCurItem.IsSub) {
 										TextY = TextY + FCurItem.GetHeight(ref BaseLine) / 4;
 									};
-									ICanvas.TextOut(OffsetX + TextX, OffsetY + TextY + LastBreakItem.FHeight - Borland.Vcl.Units.Windows.HiWord((uint)(LastBreakItem.FParams)), Borland.Vcl.Units.SysUtils.IntToStr(((FCurItem as TLMDHTMLBreakItem).FListItemN)) + (".")    );
-									ACurLineX = ACurLineX + ICanvas.TextWidth(Borland.Vcl.Units.SysUtils.IntToStr(((FCurItem as TLMDHTMLBreakItem).FListItemN)) + (".")    );
+									ICanvas.TextOut(OffsetX + TextX, OffsetY + TextY + LastBreakItem.FHeight - Borland.Vcl.Units.Windows.HiWord((uint)(LastBreakItem.FParams)), Borland.Vcl.SysUtils.Unit.IntToStr(((FCurItem as TLMDHTMLBreakItem).FListItemN)) + (".")    );
+									ACurLineX = ACurLineX + ICanvas.TextWidth(Borland.Vcl.SysUtils.Unit.IntToStr(((FCurItem as TLMDHTMLBreakItem).FListItemN)) + (".")    );
 								} else {
 									ICanvas.Ellipse(ItemRect.Left - 5, ItemRect.Top, ItemRect.Right - 5, ItemRect.Bottom);
 								}
@@ -1193,8 +1193,8 @@ namespace ZALNETOR.Vcl {
 									ItemColor = FData.FHighlightBgColor;
 								};
 								// NoColor means no background fill, so the brush is cleared.
-								if (ItemColor == ((Borland.Vcl.TColor)NoColor)) {
-									ICanvas.Brush.Style = Borland.Vcl.TBrushStyle.bsClear;
+								if (ItemColor == ((Borland.Vcl.Graphics.TColor)NoColor)) {
+									ICanvas.Brush.Style = Borland.Vcl.Graphics.TBrushStyle.bsClear;
 								} else {
 									ICanvas.Brush.Color = ItemColor;
 								}
@@ -1204,8 +1204,8 @@ namespace ZALNETOR.Vcl {
 								} else {
 									ItemColor = FCurItem.FontBgColor;
 								};
-								if (ItemColor == ((Borland.Vcl.TColor)NoColor)) {
-									ICanvas.Brush.Style = Borland.Vcl.TBrushStyle.bsClear;
+								if (ItemColor == ((Borland.Vcl.Graphics.TColor)NoColor)) {
+									ICanvas.Brush.Style = Borland.Vcl.Graphics.TBrushStyle.bsClear;
 								} else {
 									ICanvas.Brush.Color = ItemColor;
 								}
@@ -1216,7 +1216,7 @@ namespace ZALNETOR.Vcl {
 								} else {
 									ItemColor = FData.FHighlightColor;
 								};
-								if (AAdjustFromColor != ((Borland.Vcl.TColor)NoColor)) {
+								if (AAdjustFromColor != ((Borland.Vcl.Graphics.TColor)NoColor)) {
 									ICanvas.Font.Color = ZALNETOR.Vcl.Units.LMDHTMLUnit.AdjustColor(ItemColor, AAdjustFromColor);
 								} else {
 									ICanvas.Font.Color = ItemColor;
@@ -1224,18 +1224,18 @@ namespace ZALNETOR.Vcl {
 								ICanvas.Font.Style = FCurItem.FontStyle;
 							} else {
 								if (UseOverColors && (FCurItem.FFntCnt == 0)) {
-									if (AAdjustFromColor != ((Borland.Vcl.TColor)NoColor)) {
+									if (AAdjustFromColor != ((Borland.Vcl.Graphics.TColor)NoColor)) {
 										ICanvas.Font.Color = ZALNETOR.Vcl.Units.LMDHTMLUnit.AdjustColor(AColor, AAdjustFromColor);
 									} else {
 										ICanvas.Font.Color = AColor;
 									}
-								} else if (AAdjustFromColor != ((Borland.Vcl.TColor)NoColor)) {
+								} else if (AAdjustFromColor != ((Borland.Vcl.Graphics.TColor)NoColor)) {
 									ICanvas.Font.Color = ZALNETOR.Vcl.Units.LMDHTMLUnit.AdjustColor(FCurItem.FontColor, AAdjustFromColor);
 								} else
 									ICanvas.Font.Color = FCurItem.FontColor;
 								ICanvas.Font.Style = FCurItem.FontStyle;
 								if (FCurItem.IsLink) {
-									if (AAdjustFromColor != ((Borland.Vcl.TColor)NoColor)) {
+									if (AAdjustFromColor != ((Borland.Vcl.Graphics.TColor)NoColor)) {
 										ICanvas.Font.Color = ZALNETOR.Vcl.Units.LMDHTMLUnit.AdjustColor(FData.FLinkColor, AAdjustFromColor);
 									} else {
 										ICanvas.Font.Color = FData.FLinkColor;
@@ -1267,14 +1267,14 @@ namespace ZALNETOR.Vcl {
 								ACurLineX = FCurItem.FWidth;
 							}
 						} else if (FCurItem.ItemType == TLMDHTMLItemType.hitBitmap) {
-							Picture = new Borland.Vcl.TPicture();
+							Picture = new Borland.Vcl.Graphics.TPicture();
 							try {
 								TriggerImageNeededEvent(FCurItem.Text, ref Picture);
 								if (Picture.Graphic != null) {
-									if (((Picture.Graphic is Borland.Vcl.TBitmap) && (FCurItem.Transparent))) {
-										ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawTransparentBitmapEx(ICanvas.Handle, Picture.Bitmap, OffsetX + ACurLineX - ASrcPoint.X, OffsetY + ACurLineY - ASrcPoint.Y + FData.LineGap, Borland.Vcl.Units.Types.Rect(0, 0, (int)(FCurItem.FWidth), FCurItem.FHeight - FData.LineGap), Picture.Bitmap.Canvas.get_Pixels(0, Picture.Bitmap.Height - 1));
+									if (((Picture.Graphic is Borland.Vcl.Graphics.TBitmap) && (FCurItem.Transparent))) {
+										ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawTransparentBitmapEx(ICanvas.Handle, Picture.Bitmap, OffsetX + ACurLineX - ASrcPoint.X, OffsetY + ACurLineY - ASrcPoint.Y + FData.LineGap, Borland.Vcl.Types.Unit.Rect(0, 0, (int)(FCurItem.FWidth), FCurItem.FHeight - FData.LineGap), Picture.Bitmap.Canvas.get_Pixels(0, Picture.Bitmap.Height - 1));
 									} else
-										ICanvas.StretchDraw(Borland.Vcl.Units.Types.Rect(OffsetX + ACurLineX - ASrcPoint.X, OffsetY + ACurLineY + LastBreakItem.FHeight - FCurItem.FHeight - ASrcPoint.Y + FData.LineGap, OffsetX + (ACurLineX - ASrcPoint.X) + FCurItem.FWidth, OffsetY + ACurLineY - ASrcPoint.Y + FCurItem.FHeight), Picture.Graphic);
+										ICanvas.StretchDraw(Borland.Vcl.Types.Unit.Rect(OffsetX + ACurLineX - ASrcPoint.X, OffsetY + ACurLineY + LastBreakItem.FHeight - FCurItem.FHeight - ASrcPoint.Y + FData.LineGap, OffsetX + (ACurLineX - ASrcPoint.X) + FCurItem.FWidth, OffsetY + ACurLineY - ASrcPoint.Y + FCurItem.FHeight), Picture.Graphic);
 								}
 							}
 							finally {
@@ -1284,12 +1284,12 @@ namespace ZALNETOR.Vcl {
 							ACurLineX = ACurLineX + FCurItem.FWidth + 1;
 						} else if (FCurItem.ItemType == TLMDHTMLItemType.hitHR) {
 							if (FCurItem.FWidth == 0) {
-								ItemRect = Borland.Vcl.Units.Types.Rect(ACurLineX - ASrcPoint.X, ACurLineY + (LastBreakItem.FHeight >> 1) - ASrcPoint.Y, Borland.Vcl.Units.Math.Max(((int)(LastBreakItem.FWidth)), AR.Right - AR.Left + 1), ACurLineY + (LastBreakItem.FHeight >> 1) + 2 - ASrcPoint.Y);
+								ItemRect = Borland.Vcl.Types.Unit.Rect(ACurLineX - ASrcPoint.X, ACurLineY + (LastBreakItem.FHeight >> 1) - ASrcPoint.Y, Borland.Vcl.Math.Unit.Max(((int)(LastBreakItem.FWidth)), AR.Right - AR.Left + 1), ACurLineY + (LastBreakItem.FHeight >> 1) + 2 - ASrcPoint.Y);
 							} else {
-								ItemRect = Borland.Vcl.Units.Types.Rect(ACurLineX - ASrcPoint.X, ACurLineY + (LastBreakItem.FHeight >> 1) - ASrcPoint.Y, (ACurLineX - ASrcPoint.X) + FCurItem.FWidth, ACurLineY + (LastBreakItem.FHeight >> 1) + 2 - ASrcPoint.Y);
+								ItemRect = Borland.Vcl.Types.Unit.Rect(ACurLineX - ASrcPoint.X, ACurLineY + (LastBreakItem.FHeight >> 1) - ASrcPoint.Y, (ACurLineX - ASrcPoint.X) + FCurItem.FWidth, ACurLineY + (LastBreakItem.FHeight >> 1) + 2 - ASrcPoint.Y);
 							};
-							Borland.Vcl.Units.Types.OffsetRect(ref ItemRect, OffsetX, OffsetY);
-							ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawFrame3D(ICanvas, ref ItemRect, TLMDBevelStyle.bvRaised, (Borland.Vcl.TColor)(-16777200), (Borland.Vcl.TColor)(-16777201), 1);
+							Borland.Vcl.Types.Unit.OffsetRect(ref ItemRect, OffsetX, OffsetY);
+							ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawFrame3D(ICanvas, ref ItemRect, TLMDBevelStyle.bvRaised, (Borland.Vcl.Graphics.TColor)(-16777200), (Borland.Vcl.Graphics.TColor)(-16777201), 1);
 						};
 						ItemIndex++;
 					}
@@ -1307,7 +1307,7 @@ namespace ZALNETOR.Vcl {
 		/// <summary>
 		/// href is cleared first, so it is empty whenever the result is false.
 		/// </summary>
-		public bool IsCursorOverLink(Borland.Vcl.TPoint Point, Borland.Vcl.TPoint SrcPoint, TRect R, [TLMDString] ref string href) {
+		public bool IsCursorOverLink(Borland.Vcl.Types.TPoint Point, Borland.Vcl.Types.TPoint SrcPoint, TRect R, [TLMDString] ref string href) {
 			href = "";
 			TLMDHTMLItem CursorOpt = FindItemAt(Point, SrcPoint, R);
 			bool Result;
@@ -1342,7 +1342,7 @@ namespace ZALNETOR.Vcl {
 			}
 		}
 		
-		public void SelectLinkAt(Borland.Vcl.TPoint Point, Borland.Vcl.TPoint SrcPoint, TRect R) {
+		public void SelectLinkAt(Borland.Vcl.Types.TPoint Point, Borland.Vcl.Types.TPoint SrcPoint, TRect R) {
 			if (FData != null) {
 				TLMDHTMLItem CursorOpt = FindItemAt(Point, SrcPoint, R);
 				FData.FSelectedItem = CursorOpt;
@@ -1424,56 +1424,56 @@ namespace ZALNETOR.Vcl {
 		}
 		
 		public void Free() {
-			Borland.Delphi.TObjectHelper.Free(this);
+			Borland.Delphi.System.TObjectHelper.Free(this);
 		}
 		
-		[return: TAliasTypeAttribute( typeof( Borland.Delphi.__na21253d601aa31a4612b438b ) )]
-		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType() {
-			return Borland.Delphi.TObjectHelper.ClassType(this);
+		[return: TAliasTypeAttribute( typeof( Borland.Delphi.System.__na21253d601aa31a4612b438b ) )]
+		public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType() {
+			return Borland.Delphi.System.TObjectHelper.ClassType(this);
 		}
 		
 		[TMethodAttribute( 4 )]
 		public static string ClassName( TLMDHTMLRender.fe Self ) {
-			return Borland.Delphi.TObjectHelper.ClassName( (Borland.Delphi.__na21253d601aa31a4612b438b)Self );
+			return Borland.Delphi.System.TObjectHelper.ClassName( (Borland.Delphi.System.__na21253d601aa31a4612b438b)Self );
 		}
 		
 		[TMethodAttribute( 4 )]
 		public static bool ClassNameIs( TLMDHTMLRender.fe Self , [In] string Name ) {
-			return Borland.Delphi.TObjectHelper.ClassNameIs( (Borland.Delphi.__na21253d601aa31a4612b438b)Self , Name );
+			return Borland.Delphi.System.TObjectHelper.ClassNameIs( (Borland.Delphi.System.__na21253d601aa31a4612b438b)Self , Name );
 		}
 		
 		[TMethodAttribute( 4 )]
-		[return: TAliasTypeAttribute( typeof( Borland.Delphi.__na21253d601aa31a4612b438b ) )]
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent( TLMDHTMLRender.fe Self ) {
-			return Borland.Delphi.TObjectHelper.ClassParent( (Borland.Delphi.__na21253d601aa31a4612b438b)Self );
+		[return: TAliasTypeAttribute( typeof( Borland.Delphi.System.__na21253d601aa31a4612b438b ) )]
+		public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent( TLMDHTMLRender.fe Self ) {
+			return Borland.Delphi.System.TObjectHelper.ClassParent( (Borland.Delphi.System.__na21253d601aa31a4612b438b)Self );
 		}
 		
 		[TMethodAttribute( 4 )]
 		public static Type ClassInfo( TLMDHTMLRender.fe Self ) {
-			return Borland.Delphi.TObjectHelper.ClassInfo( (Borland.Delphi.__na21253d601aa31a4612b438b)Self );
+			return Borland.Delphi.System.TObjectHelper.ClassInfo( (Borland.Delphi.System.__na21253d601aa31a4612b438b)Self );
 		}
 		
 		[TMethodAttribute( 4 )]
-		public static bool InheritsFrom( TLMDHTMLRender.fe Self , Borland.Delphi.__na21253d601aa31a4612b438b AClass ) {
-			return Borland.Delphi.TObjectHelper.InheritsFrom( (Borland.Delphi.__na21253d601aa31a4612b438b)Self , AClass );
+		public static bool InheritsFrom( TLMDHTMLRender.fe Self , Borland.Delphi.System.__na21253d601aa31a4612b438b AClass ) {
+			return Borland.Delphi.System.TObjectHelper.InheritsFrom( (Borland.Delphi.System.__na21253d601aa31a4612b438b)Self , AClass );
 		}
 		
 		[TMethodAttribute( 4 )]
 		public static MemberInfo MethodAddress( TLMDHTMLRender.fe Self , [In] string AName ) {
-			return Borland.Delphi.TObjectHelper.MethodAddress( (Borland.Delphi.__na21253d601aa31a4612b438b)Self , AName );
+			return Borland.Delphi.System.TObjectHelper.MethodAddress( (Borland.Delphi.System.__na21253d601aa31a4612b438b)Self , AName );
 		}
 		
 		[TMethodAttribute( 4 )]
 		public static string MethodName( TLMDHTMLRender.fe Self , MemberInfo ACode ) {
-			return Borland.Delphi.TObjectHelper.MethodName( (Borland.Delphi.__na21253d601aa31a4612b438b)Self , ACode );
+			return Borland.Delphi.System.TObjectHelper.MethodName( (Borland.Delphi.System.__na21253d601aa31a4612b438b)Self , ACode );
 		}
 		
 		public object FieldAddress( [In] string AName ) {
-			return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+			return Borland.Delphi.System.TObjectHelper.FieldAddress(this, AName);
 		}
 		
 		public void Dispatch(ref object Message) {
-			Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+			Borland.Delphi.System.TObjectHelper.Dispatch(this, ref Message);
 		}
 		
 		[Browsable(false)]

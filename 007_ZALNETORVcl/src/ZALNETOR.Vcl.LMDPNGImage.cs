@@ -1,6 +1,8 @@
 using ZALNETOR.Vcl.Units;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Graphics;
 
 /* unit ZALNETOR.Vcl.LMDPNGImage */
 namespace ZALNETOR.Vcl

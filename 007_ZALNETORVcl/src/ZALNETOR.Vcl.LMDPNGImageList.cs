@@ -3,6 +3,8 @@ using Borland.Vcl;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.ImgList;
 
 /* unit ZALNETOR.Vcl.LMDPNGImageList */
 namespace ZALNETOR.Vcl

@@ -5,6 +5,8 @@ namespace ZALNETOR.Vcl
 
 	using Borland.Delphi;
 	using Borland.Vcl;
+	using Borland.Delphi.System;
+	using Borland.Vcl.Windows;
 
 	/// <summary>
 	/// With InterfaceIsIUnknown, the GUID must match the native interface exactly or the cast from

@@ -2,6 +2,12 @@ using System;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.ActiveX;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 
 namespace ZALNETOR.Vcl
 {
@@ -18,7 +24,7 @@ namespace ZALNETOR.Vcl
         [return: HRESULT] int AddPushButton(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] string pszLabel);
         [return: HRESULT] int AddComboBox(uint dwIDCtl);
         [return: HRESULT] int AddRadioButtonList(uint dwIDCtl);
-        [return: HRESULT] int AddCheckButton(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] string pszLabel, Borland.Delphi.LongBool bChecked);
+        [return: HRESULT] int AddCheckButton(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] string pszLabel, Borland.Delphi.System.LongBool bChecked);
         [return: HRESULT] int AddEditBox(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] string pszText);
         [return: HRESULT] int AddText(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] string pszText);
         [return: HRESULT] int AddSeparator(uint dwIDCtl);
@@ -27,8 +33,8 @@ namespace ZALNETOR.Vcl
         [return: HRESULT] int SetControlLabel(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] string pszLabel);
         [return: HRESULT] int GetControlState(uint dwIDCtl, out uint pdwState);
         [return: HRESULT] int SetControlState(uint dwIDCtl, uint dwState);
-        [return: HRESULT] int GetCheckButtonState(uint dwIDCtl, out Borland.Delphi.LongBool pbChecked);
-        [return: HRESULT] int SetCheckButtonState(uint dwIDCtl, Borland.Delphi.LongBool bChecked);
+        [return: HRESULT] int GetCheckButtonState(uint dwIDCtl, out Borland.Delphi.System.LongBool pbChecked);
+        [return: HRESULT] int SetCheckButtonState(uint dwIDCtl, Borland.Delphi.System.LongBool bChecked);
         [return: HRESULT] int AddControlItem(uint dwIDCtl, uint dwIDItem, [MarshalAs(UnmanagedType.LPWStr)] string pszLabel);
         [return: HRESULT] int RemoveControlItem(uint dwIDCtl, uint dwIDItem);
         [return: HRESULT] int RemoveAllControlItems(uint dwIDCtl);
@@ -125,7 +131,7 @@ namespace ZALNETOR.Vcl
         int SetProperties([MarshalAs(UnmanagedType.IUnknown)] object pStore);
 
         [return: HRESULT]
-        int SetCollectedProperties([MarshalAs(UnmanagedType.IUnknown)] object pList, Borland.Delphi.LongBool fAppendDefault);
+        int SetCollectedProperties([MarshalAs(UnmanagedType.IUnknown)] object pList, Borland.Delphi.System.LongBool fAppendDefault);
 
         [return: HRESULT]
         int GetProperties([MarshalAs(UnmanagedType.IUnknown)] out object ppStore);

@@ -2,7 +2,10 @@ using System;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
 using ZALNETOR.Vcl.Units;
 using System.ComponentModel;
 
@@ -145,7 +148,7 @@ namespace ZALNETOR.Vcl
             if ((aValue ?? "") != (FLogName ?? ""))
             {
                 FLogName = aValue;
-                if (!ZALNETORStrings.ZALNETORAnsiEmpty(FLogName) && ZALNETORStrings.ZALNETORAnsiEmpty(SysUtils.ExtractFileExt(FLogName)))
+                if (!ZALNETORStrings.ZALNETORAnsiEmpty(FLogName) && ZALNETORStrings.ZALNETORAnsiEmpty(Borland.Vcl.SysUtils.Unit.ExtractFileExt(FLogName)))
                 {
                     FLogName = FLogName + ".LOG";
                 }
@@ -184,7 +187,7 @@ namespace ZALNETOR.Vcl
                 // in place.
                 if ((ZALNETORClass.ZALNETORApplication.Options & TLMDApplicationOptions.aoExceptionLogging) != 0 || FOnException != null)
                 {
-                    Borland.Vcl.Units.Forms.Application.OnException = ZALNETORClass.ZALNETORApplication.HandleException;
+                    Borland.Vcl.Forms.Unit.Application.OnException = ZALNETORClass.ZALNETORApplication.HandleException;
                 }
 
                 if (FOnException != null)
@@ -204,121 +207,121 @@ namespace ZALNETOR.Vcl
 
                 // If the help file does not exist as given, Application.HelpFile is cut down to
                 // its bare file name. For example, a path ending in "app.chm" becomes "app.chm".
-                if (SysUtils.FileExists(FHelpFile))
+                if (Borland.Vcl.SysUtils.Unit.FileExists(FHelpFile))
                 {
-                    Borland.Vcl.Units.Forms.Application.HelpFile = FHelpFile;
+                    Borland.Vcl.Forms.Unit.Application.HelpFile = FHelpFile;
                 }
                 else
                 {
-                    Borland.Vcl.Units.Forms.Application.HelpFile = SysUtils.ExtractFileName(Borland.Vcl.Units.Forms.Application.HelpFile);
+                    Borland.Vcl.Forms.Unit.Application.HelpFile = Borland.Vcl.SysUtils.Unit.ExtractFileName(Borland.Vcl.Forms.Unit.Application.HelpFile);
                 }
 
                 // An empty icon is skipped, so the application keeps its current icon.
                 if (!((TGraphic)FPicture.Icon).Empty)
                 {
-                    Borland.Vcl.Units.Forms.Application.Icon.Assign(FPicture.Icon);
+                    Borland.Vcl.Forms.Unit.Application.Icon.Assign(FPicture.Icon);
                 }
 
                 // The picture exists only to carry the icon to the application. It is released
                 // once the icon is copied, and FPicture is null from this point on.
                 object picture = FPicture;
-                SysUtils.FreeAndNil(ref picture);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref picture);
                 FPicture = picture as TPicture;
-                Borland.Vcl.Units.Forms.Application.ShowHint = FShowHint;
+                Borland.Vcl.Forms.Unit.Application.ShowHint = FShowHint;
                 // An empty or null title leaves the application's existing title unchanged.
                 if (!string.IsNullOrEmpty(FTitle))
                 {
-                    Borland.Vcl.Units.Forms.Application.Title = FTitle;
+                    Borland.Vcl.Forms.Unit.Application.Title = FTitle;
                 }
 
-                Borland.Vcl.Units.Forms.Application.HintPause = FHintPause;
-                Borland.Vcl.Units.Forms.Application.HintColor = FHintColor;
-                Borland.Vcl.Units.Forms.Application.HintShortPause = FHintShortPause;
-                Borland.Vcl.Units.Forms.Application.HintHidePause = FHintHidePause;
-                Borland.Vcl.Units.Forms.Application.UpdateFormatSettings = FUpdateFormatSettings;
-                Borland.Vcl.Units.Forms.Application.UpdateMetricSettings = FUpdateMetricSettings;
+                Borland.Vcl.Forms.Unit.Application.HintPause = FHintPause;
+                Borland.Vcl.Forms.Unit.Application.HintColor = FHintColor;
+                Borland.Vcl.Forms.Unit.Application.HintShortPause = FHintShortPause;
+                Borland.Vcl.Forms.Unit.Application.HintHidePause = FHintHidePause;
+                Borland.Vcl.Forms.Unit.Application.UpdateFormatSettings = FUpdateFormatSettings;
+                Borland.Vcl.Forms.Unit.Application.UpdateMetricSettings = FUpdateMetricSettings;
                 // Each handler is assigned only when set, so handlers already attached to
                 // Application or Screen are not cleared by an empty property.
                 if (FOnHint != null)
                 {
-                    Borland.Vcl.Units.Forms.Application.OnHint = FOnHint;
+                    Borland.Vcl.Forms.Unit.Application.OnHint = FOnHint;
                 }
 
                 if (FOnShowHint != null)
                 {
-                    Borland.Vcl.Units.Forms.Application.OnShowHint = FOnShowHint;
+                    Borland.Vcl.Forms.Unit.Application.OnShowHint = FOnShowHint;
                 }
 
                 if (FOnActivate != null)
                 {
-                    Borland.Vcl.Units.Forms.Application.OnActivate = FOnActivate;
+                    Borland.Vcl.Forms.Unit.Application.OnActivate = FOnActivate;
                 }
 
                 if (FOnDeactivate != null)
                 {
-                    Borland.Vcl.Units.Forms.Application.OnDeactivate = FOnDeactivate;
+                    Borland.Vcl.Forms.Unit.Application.OnDeactivate = FOnDeactivate;
                 }
 
                 if (FOnMessage != null)
                 {
-                    Borland.Vcl.Units.Forms.Application.OnMessage = FOnMessage;
+                    Borland.Vcl.Forms.Unit.Application.OnMessage = FOnMessage;
                 }
 
                 if (FOnHelp != null)
                 {
-                    Borland.Vcl.Units.Forms.Application.OnHelp = FOnHelp;
+                    Borland.Vcl.Forms.Unit.Application.OnHelp = FOnHelp;
                 }
 
                 if (FOnIdle != null)
                 {
-                    Borland.Vcl.Units.Forms.Application.OnIdle = FOnIdle;
+                    Borland.Vcl.Forms.Unit.Application.OnIdle = FOnIdle;
                 }
 
                 if (FOnRestore != null)
                 {
-                    Borland.Vcl.Units.Forms.Application.OnRestore = FOnRestore;
+                    Borland.Vcl.Forms.Unit.Application.OnRestore = FOnRestore;
                 }
 
                 if (FOnMinimize != null)
                 {
-                    Borland.Vcl.Units.Forms.Application.OnMinimize = FOnMinimize;
+                    Borland.Vcl.Forms.Unit.Application.OnMinimize = FOnMinimize;
                 }
 
                 if (FOnActionUpdate != null)
                 {
-                    Borland.Vcl.Units.Forms.Application.OnActionUpdate = FOnActionUpdate;
+                    Borland.Vcl.Forms.Unit.Application.OnActionUpdate = FOnActionUpdate;
                 }
 
                 if (FOnActionExecute != null)
                 {
-                    Borland.Vcl.Units.Forms.Application.OnActionExecute = FOnActionExecute;
+                    Borland.Vcl.Forms.Unit.Application.OnActionExecute = FOnActionExecute;
                 }
 
                 if (FOnActiveFormChange != null)
                 {
-                    Borland.Vcl.Units.Forms.Screen.OnActiveFormChange = FOnActiveFormChange;
+                    Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = FOnActiveFormChange;
                 }
 
                 if (FOnActiveControlChange != null)
                 {
-                    Borland.Vcl.Units.Forms.Screen.OnActiveControlChange = FOnActiveControlChange;
+                    Borland.Vcl.Forms.Unit.Screen.OnActiveControlChange = FOnActiveControlChange;
                 }
 
                 // The SystemOptions bits decide which screen fonts are overwritten. With the
                 // default value of 0, no screen font is touched.
                 if ((int)(FSystemOptions & TLMDSystemOptions.soSetIconFont) != 0)
                 {
-                    Borland.Vcl.Units.Forms.Screen.IconFont.Assign(FIconFont);
+                    Borland.Vcl.Forms.Unit.Screen.IconFont.Assign(FIconFont);
                 }
 
                 if ((int)(FSystemOptions & TLMDSystemOptions.soSetHintFont) != 0)
                 {
-                    Borland.Vcl.Units.Forms.Screen.HintFont.Assign(FHintFont);
+                    Borland.Vcl.Forms.Unit.Screen.HintFont.Assign(FHintFont);
                 }
 
                 if ((int)(FSystemOptions & TLMDSystemOptions.soSetMenuFont) != 0)
                 {
-                    Borland.Vcl.Units.Forms.Screen.MenuFont.Assign(FMenuFont);
+                    Borland.Vcl.Forms.Unit.Screen.MenuFont.Assign(FMenuFont);
                 }
 
             }
@@ -370,14 +373,14 @@ namespace ZALNETOR.Vcl
 
             FMenuFont = new TFont();
 
-            FShowHint = Borland.Vcl.Units.Forms.Application.ShowHint;
+            FShowHint = Borland.Vcl.Forms.Unit.Application.ShowHint;
             FTitle = "";
-            FHintPause = Borland.Vcl.Units.Forms.Application.HintPause;
-            FHintColor = Borland.Vcl.Units.Forms.Application.HintColor;
-            FHintShortPause = Borland.Vcl.Units.Forms.Application.HintShortPause;
-            FHintHidePause = Borland.Vcl.Units.Forms.Application.HintHidePause;
-            FUpdateFormatSettings = Borland.Vcl.Units.Forms.Application.UpdateFormatSettings;
-            FUpdateMetricSettings = Borland.Vcl.Units.Forms.Application.UpdateMetricSettings;
+            FHintPause = Borland.Vcl.Forms.Unit.Application.HintPause;
+            FHintColor = Borland.Vcl.Forms.Unit.Application.HintColor;
+            FHintShortPause = Borland.Vcl.Forms.Unit.Application.HintShortPause;
+            FHintHidePause = Borland.Vcl.Forms.Unit.Application.HintHidePause;
+            FUpdateFormatSettings = Borland.Vcl.Forms.Unit.Application.UpdateFormatSettings;
+            FUpdateMetricSettings = Borland.Vcl.Forms.Unit.Application.UpdateMetricSettings;
             FIconFont.Assign(IconFont);
             FMenuFont.Assign(MenuFont);
             FHintFont.Assign(IconFont);
@@ -402,19 +405,19 @@ namespace ZALNETOR.Vcl
             if (!this.Disposed_)
             {
                 object picture = FPicture;
-                SysUtils.FreeAndNil(ref picture);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref picture);
                 FPicture = picture as TPicture;
                 object iconFont = FIconFont;
-                SysUtils.FreeAndNil(ref iconFont);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref iconFont);
                 FIconFont = iconFont as TFont;
                 object hintFont = FHintFont;
-                SysUtils.FreeAndNil(ref hintFont);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref hintFont);
                 FHintFont = hintFont as TFont;
                 object menuFont = FMenuFont;
-                SysUtils.FreeAndNil(ref menuFont);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref menuFont);
                 FMenuFont = menuFont as TFont;
                 object checkBitmap = FCheckBitmap;
-                SysUtils.FreeAndNil(ref checkBitmap);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref checkBitmap);
                 FCheckBitmap = checkBitmap as TBitmap;
                 ((System.ComponentModel.Component)this).Dispose();
                 Disposed_ = true;
@@ -841,11 +844,11 @@ namespace ZALNETOR.Vcl
         /// Setting this copies the icon, and reading it returns the owned instance.
         /// </summary>
         [Browsable(true)]
-        public Borland.Vcl.TIcon Icon
+        public Borland.Vcl.Graphics.TIcon Icon
         {
             get
             {
-                Borland.Vcl.TIcon Result;
+                Borland.Vcl.Graphics.TIcon Result;
                 Result = GetIcon();
 
                 return Result;
@@ -859,10 +862,10 @@ namespace ZALNETOR.Vcl
         }
 
         [Browsable(true)]
-        [Borland.Vcl.TFileName]
+        [Borland.Vcl.SysUtils.TFileName]
         public /* String */ string HelpFile
         {
-            [return: Borland.Vcl.TFileName]get
+            [return: Borland.Vcl.SysUtils.TFileName]get
             {
                 string Result;
                 Result = FHelpFile;
@@ -870,7 +873,7 @@ namespace ZALNETOR.Vcl
                 return Result;
             }
 
-            [param: Borland.Vcl.TFileName]set
+            [param: Borland.Vcl.SysUtils.TFileName]set
             {
                 FHelpFile = value;
             }

@@ -10,15 +10,14 @@ using System.Resources;
 using Microsoft.Win32;
 
 using Borland.Vcl;
-using Borland.Vcl.Units;
 
 using Borland.Delphi;
 
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl {
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
-	public class TLMDFavoritePlaces : Borland.Vcl.TCollection
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
+	public class TLMDFavoritePlaces : Borland.Vcl.Classes.TCollection
 	{
 		internal TLMDFavoritePlace GetItem(int Index)
 		{
@@ -68,20 +67,20 @@ namespace ZALNETOR.Vcl {
 			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORVistaDialogs).TypeHandle);
 		}
 		
-		public TLMDFavoritePlaces([Borland.Delphi.TAliasType(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(ItemClass)
+		public TLMDFavoritePlaces([Borland.Delphi.System.TAliasType(typeof(Borland.Vcl.Classes.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.Classes.TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(ItemClass)
 		{
 		}
 		
 		[global::System.CLSCompliant(false)]
 		[global::System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaTLMDFavoritePlaces : Borland.Vcl.TCollection.__n9b6f30f05d18bef4c68d63d9
+		public class MetaTLMDFavoritePlaces : Borland.Vcl.Classes.TCollection.__n9b6f30f05d18bef4c68d63d9
 		{
 			public static MetaTLMDFavoritePlaces Instance;
 			
 			public MetaTLMDFavoritePlaces()
 			{
 				this.FInstanceTypeHandle = typeof(ZALNETOR.Vcl.TLMDFavoritePlaces).TypeHandle;
-				this.FClassParent = Borland.Vcl.TCollection.__n9b6f30f05d18bef4c68d63d9.__nb235c1e93c71e7796b98d39c;
+				this.FClassParent = Borland.Vcl.Classes.TCollection.__n9b6f30f05d18bef4c68d63d9.__nb235c1e93c71e7796b98d39c;
 			}
 			
 			/// <summary>
@@ -98,7 +97,7 @@ namespace ZALNETOR.Vcl {
 			/// Creates a new collection of this exact type for the given item class; used when the
 			/// collection is made through its metaclass.
 			/// </summary>
-			public virtual System.Object __n44d8890f883820620ec58307([Borland.Delphi.TAliasType(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+			public virtual System.Object __n44d8890f883820620ec58307([Borland.Delphi.System.TAliasType(typeof(Borland.Vcl.Classes.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.Classes.TCollectionItem.__n60825413b35711fca7359582 ItemClass)
 			{
 				System.Object __result;
 				__result = new ZALNETOR.Vcl.TLMDFavoritePlaces(ItemClass);
@@ -108,8 +107,8 @@ namespace ZALNETOR.Vcl {
 		
 	}
 	
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
-	public class TLMDFileTypeItems : Borland.Vcl.TCollection
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
+	public class TLMDFileTypeItems : Borland.Vcl.Classes.TCollection
 	{
 		internal TLMDFileTypeItem GetItem(int Index)
 		{
@@ -166,7 +165,7 @@ namespace ZALNETOR.Vcl {
 				// The filter specs hold references to the items' own name and mask strings at this
 				// point. Any failure while building or copying the buffer is caught, and Zero is
 				// returned instead of an exception, so callers must check for Zero.
-				Result = Borland.Vcl.Units.WinUtils.ArrayToNativeBuf(Items , System.IntPtr.Zero);
+				Result = Borland.Vcl.WinUtils.Unit.ArrayToNativeBuf(Items , System.IntPtr.Zero);
 			}
 			catch (System.Exception)
 			{
@@ -227,20 +226,20 @@ namespace ZALNETOR.Vcl {
 			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORVistaDialogs).TypeHandle);
 		}
 		
-		public TLMDFileTypeItems([Borland.Delphi.TAliasType(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(ItemClass)
+		public TLMDFileTypeItems([Borland.Delphi.System.TAliasType(typeof(Borland.Vcl.Classes.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.Classes.TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(ItemClass)
 		{
 		}
 		
 		[global::System.CLSCompliant(false)]
 		[global::System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaTLMDFileTypeItems : Borland.Vcl.TCollection.__n9b6f30f05d18bef4c68d63d9
+		public class MetaTLMDFileTypeItems : Borland.Vcl.Classes.TCollection.__n9b6f30f05d18bef4c68d63d9
 		{
 			public static MetaTLMDFileTypeItems Instance;
 			
 			public MetaTLMDFileTypeItems()
 			{
 				this.FInstanceTypeHandle = typeof(ZALNETOR.Vcl.TLMDFileTypeItems).TypeHandle;
-				this.FClassParent = Borland.Vcl.TCollection.__n9b6f30f05d18bef4c68d63d9.__nb235c1e93c71e7796b98d39c;
+				this.FClassParent = Borland.Vcl.Classes.TCollection.__n9b6f30f05d18bef4c68d63d9.__nb235c1e93c71e7796b98d39c;
 			}
 			
 			static MetaTLMDFileTypeItems()
@@ -249,7 +248,7 @@ namespace ZALNETOR.Vcl {
 				global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.TLMDFileTypeItems).TypeHandle);
 			}
 			
-			public virtual System.Object __n44d8890f883820620ec58307([Borland.Delphi.TAliasType(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+			public virtual System.Object __n44d8890f883820620ec58307([Borland.Delphi.System.TAliasType(typeof(Borland.Vcl.Classes.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.Classes.TCollectionItem.__n60825413b35711fca7359582 ItemClass)
 			{
 				System.Object __result;
 				__result = new ZALNETOR.Vcl.TLMDFileTypeItems(ItemClass);
@@ -259,8 +258,8 @@ namespace ZALNETOR.Vcl {
 		
 	}
 	
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
-	public abstract partial class TLMDTaskDlgControl : System.MarshalByRefObject, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
+	public abstract partial class TLMDTaskDlgControl : System.MarshalByRefObject, Borland.Vcl.Classes.__n55dcf512b8b3d981086a5e3e
 	{
 		/// <summary>
 		/// AOwner is kept as the dialog that every native message is sent through, so it must not
@@ -270,7 +269,7 @@ namespace ZALNETOR.Vcl {
 		{
 			// Sets up the persistence helper state before anything else uses this object as a
 			// persistent.
-			Borland.Vcl.TPersistentHelper.Create(this);
+			Borland.Vcl.Classes.TPersistentHelper.Create(this);
 			this.FOwner = AOwner;
 		}
 		
@@ -280,20 +279,20 @@ namespace ZALNETOR.Vcl {
 		/// </summary>
 		protected internal virtual void AssignTo(System.MarshalByRefObject Dest)
 		{
-			Borland.Vcl.TPersistentHelper.AssignTo(this, Dest);
+			Borland.Vcl.Classes.TPersistentHelper.AssignTo(this, Dest);
 		}
 		
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(System.MarshalByRefObject Dest)
+		void Borland.Vcl.Classes.__n55dcf512b8b3d981086a5e3e.AssignTo(System.MarshalByRefObject Dest)
 		{
 			this.AssignTo(Dest);
 		}
 		
-		protected internal virtual void DefineProperties(Borland.Vcl.TFiler Filer)
+		protected internal virtual void DefineProperties(Borland.Vcl.Classes.TFiler Filer)
 		{
-			Borland.Vcl.TPersistentHelper.DefineProperties(this, Filer);
+			Borland.Vcl.Classes.TPersistentHelper.DefineProperties(this, Filer);
 		}
 		
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(Borland.Vcl.TFiler Filer)
+		void Borland.Vcl.Classes.__n55dcf512b8b3d981086a5e3e.DefineProperties(Borland.Vcl.Classes.TFiler Filer)
 		{
 			this.DefineProperties(Filer);
 		}
@@ -301,11 +300,11 @@ namespace ZALNETOR.Vcl {
 		protected internal virtual System.MarshalByRefObject GetOwner()
 		{
 			System.MarshalByRefObject Result;
-			Result = Borland.Vcl.TPersistentHelper.GetOwner(this);
+			Result = Borland.Vcl.Classes.TPersistentHelper.GetOwner(this);
 			return Result;
 		}
 		
-		System.MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+		System.MarshalByRefObject Borland.Vcl.Classes.__n55dcf512b8b3d981086a5e3e.GetOwner()
 		{
 			System.MarshalByRefObject __result = default(System.MarshalByRefObject);
 			__result = this.GetOwner();
@@ -314,103 +313,103 @@ namespace ZALNETOR.Vcl {
 		
 		public virtual void Assign(System.MarshalByRefObject Source)
 		{
-			Borland.Vcl.TPersistentHelper.Assign(this, Source);
+			Borland.Vcl.Classes.TPersistentHelper.Assign(this, Source);
 		}
 		
 		public virtual string GetNamePath()
 		{
 			string Result;
-			Result = Borland.Vcl.TPersistentHelper.GetNamePath((System.MarshalByRefObject)this);
+			Result = Borland.Vcl.Classes.TPersistentHelper.GetNamePath((System.MarshalByRefObject)this);
 			return Result;
 		}
 		
-		public virtual Borland.Vcl.IDesignerNotify GetRootDesigner()
+		public virtual Borland.Vcl.Classes.IDesignerNotify GetRootDesigner()
 		{
-			Borland.Vcl.IDesignerNotify Result;
-			Result = Borland.Vcl.TPersistentHelper.GetRootDesigner(this);
+			Borland.Vcl.Classes.IDesignerNotify Result;
+			Result = Borland.Vcl.Classes.TPersistentHelper.GetRootDesigner(this);
 			return Result;
 		}
 		
 		public void Free()
 		{
-			Borland.Delphi.TObjectHelper.Free(this);
+			Borland.Delphi.System.TObjectHelper.Free(this);
 		}
 		
-		[return:Borland.Delphi.TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+		[return:Borland.Delphi.System.TAliasType(typeof(Borland.Delphi.System.__na21253d601aa31a4612b438b))]
+		public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
 		{
-			Borland.Delphi.__na21253d601aa31a4612b438b __result = default(Borland.Delphi.__na21253d601aa31a4612b438b);
-			__result = Borland.Delphi.TObjectHelper.ClassType(this);
+			Borland.Delphi.System.__na21253d601aa31a4612b438b __result = default(Borland.Delphi.System.__na21253d601aa31a4612b438b);
+			__result = Borland.Delphi.System.TObjectHelper.ClassType(this);
 			return __result;
 		}
 		
-		[Borland.Delphi.TMethod(4)]
+		[Borland.Delphi.System.TMethod(4)]
 		public static string ClassName(TLMDTaskDlgControl.MetaTLMDTaskDlgControl Self)
 		{
 			string Result;
-			Result = Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+			Result = Borland.Delphi.System.TObjectHelper.ClassName((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self);
 			return Result;
 		}
 		
-		[Borland.Delphi.TMethod(4)]
+		[Borland.Delphi.System.TMethod(4)]
 		public static bool ClassNameIs(TLMDTaskDlgControl.MetaTLMDTaskDlgControl Self, [System.Runtime.InteropServices.In] string Name)
 		{
 			bool Result;
-			Result = Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+			Result = Borland.Delphi.System.TObjectHelper.ClassNameIs((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self, Name);
 			return Result;
 		}
 		
-		[Borland.Delphi.TMethod(4)]
-		[return:Borland.Delphi.TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TLMDTaskDlgControl.MetaTLMDTaskDlgControl Self)
+		[Borland.Delphi.System.TMethod(4)]
+		[return:Borland.Delphi.System.TAliasType(typeof(Borland.Delphi.System.__na21253d601aa31a4612b438b))]
+		public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(TLMDTaskDlgControl.MetaTLMDTaskDlgControl Self)
 		{
-			Borland.Delphi.__na21253d601aa31a4612b438b Result = default(Borland.Delphi.__na21253d601aa31a4612b438b);
-			Result = Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+			Borland.Delphi.System.__na21253d601aa31a4612b438b Result = default(Borland.Delphi.System.__na21253d601aa31a4612b438b);
+			Result = Borland.Delphi.System.TObjectHelper.ClassParent((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self);
 			return Result;
 		}
 		
-		[Borland.Delphi.TMethod(4)]
+		[Borland.Delphi.System.TMethod(4)]
 		public static System.Type ClassInfo(TLMDTaskDlgControl.MetaTLMDTaskDlgControl Self)
 		{
 			System.Type Result;
-			Result = Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+			Result = Borland.Delphi.System.TObjectHelper.ClassInfo((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self);
 			return Result;
 		}
 		
-		[Borland.Delphi.TMethod(4)]
-		public static bool InheritsFrom(TLMDTaskDlgControl.MetaTLMDTaskDlgControl Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+		[Borland.Delphi.System.TMethod(4)]
+		public static bool InheritsFrom(TLMDTaskDlgControl.MetaTLMDTaskDlgControl Self, Borland.Delphi.System.__na21253d601aa31a4612b438b AClass)
 		{
 			bool Result;
-			Result = Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+			Result = Borland.Delphi.System.TObjectHelper.InheritsFrom((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self, AClass);
 			return Result;
 		}
 		
-		[Borland.Delphi.TMethod(4)]
+		[Borland.Delphi.System.TMethod(4)]
 		public static System.Reflection.MemberInfo MethodAddress(TLMDTaskDlgControl.MetaTLMDTaskDlgControl Self, [System.Runtime.InteropServices.In] string AName)
 		{
 			System.Reflection.MemberInfo Result;
-			Result = Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+			Result = Borland.Delphi.System.TObjectHelper.MethodAddress((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self, AName);
 			return Result;
 		}
 		
-		[Borland.Delphi.TMethod(4)]
+		[Borland.Delphi.System.TMethod(4)]
 		public static string MethodName(TLMDTaskDlgControl.MetaTLMDTaskDlgControl Self, System.Reflection.MemberInfo ACode)
 		{
 			string Result;
-			Result = Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+			Result = Borland.Delphi.System.TObjectHelper.MethodName((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self, ACode);
 			return Result;
 		}
 		
 		public object FieldAddress([System.Runtime.InteropServices.In] string AName)
 		{
 			object Result;
-			Result = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+			Result = Borland.Delphi.System.TObjectHelper.FieldAddress(this, AName);
 			return Result;
 		}
 		
 		public void Dispatch(ref System.Object Message)
 		{
-			Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+			Borland.Delphi.System.TObjectHelper.Dispatch(this, ref Message);
 		}
 		
 		static TLMDTaskDlgControl()
@@ -420,7 +419,7 @@ namespace ZALNETOR.Vcl {
 		
 		[global::System.CLSCompliant(false)]
 		[global::System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaTLMDTaskDlgControl : Borland.Delphi.__na21253d601aa31a4612b438b
+		public class MetaTLMDTaskDlgControl : Borland.Delphi.System.__na21253d601aa31a4612b438b
 		{
 			public static MetaTLMDTaskDlgControl Instance;
 			
@@ -448,7 +447,7 @@ namespace ZALNETOR.Vcl {
 		}
 	}
 	
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
 	public partial class TLMDTaskProgressBar : TLMDTaskDlgControl
 	{
 		private const uint TDM_SET_PROGRESS_BAR_STATE = 1128;
@@ -715,8 +714,8 @@ namespace ZALNETOR.Vcl {
 		
 	}
 	
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
-	public class TLMDTaskDlgButtons : Borland.Vcl.TOwnedCollection
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTaskDlg")]
+	public class TLMDTaskDlgButtons : Borland.Vcl.Classes.TOwnedCollection
 	{
 		/// <summary>
 		/// The owner is returned only when it is a TLMDTaskDialog; any other owner gives null.
@@ -757,11 +756,11 @@ namespace ZALNETOR.Vcl {
 		protected internal System.IntPtr GetNativeArray()
 		{
 			System.IntPtr Result;
-			Borland.Vcl.TASKDIALOG_BUTTON[] Items;
+			Borland.Vcl.Windows.TASKDIALOG_BUTTON[] Items;
 			int I;
 			int Size;
 			Size = Count;
-			Items = (Borland.Vcl.TASKDIALOG_BUTTON[])System.Array.CreateInstance(typeof(Borland.Vcl.TASKDIALOG_BUTTON), Size);
+			Items = (Borland.Vcl.Windows.TASKDIALOG_BUTTON[])System.Array.CreateInstance(typeof(Borland.Vcl.Windows.TASKDIALOG_BUTTON), Size);
 			int _I_ = 0;
 			I = Count - 1;
 			if (_I_ <= I)
@@ -777,7 +776,7 @@ namespace ZALNETOR.Vcl {
 					_I_ = _I_ + 1;
 				} while (_I_ != _Cond_);
 			}
-			Result = Borland.Vcl.Units.WinUtils.ArrayToNativeBuf(Items , System.IntPtr.Zero);
+			Result = Borland.Vcl.WinUtils.Unit.ArrayToNativeBuf(Items , System.IntPtr.Zero);
 			return Result;
 		}
 		
@@ -811,20 +810,20 @@ namespace ZALNETOR.Vcl {
 			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORTaskDlg).TypeHandle);
 		}
 		
-		public TLMDTaskDlgButtons(System.MarshalByRefObject AOwner, [Borland.Delphi.TAliasType(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(AOwner, ItemClass)
+		public TLMDTaskDlgButtons(System.MarshalByRefObject AOwner, [Borland.Delphi.System.TAliasType(typeof(Borland.Vcl.Classes.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.Classes.TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(AOwner, ItemClass)
 		{
 		}
 		
 		[global::System.CLSCompliant(false)]
 		[global::System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaTLMDTaskDlgButtons : Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73
+		public class MetaTLMDTaskDlgButtons : Borland.Vcl.Classes.TOwnedCollection.__n8a68af197ef94bce945cea73
 		{
 			public static MetaTLMDTaskDlgButtons Instance;
 			
 			public MetaTLMDTaskDlgButtons()
 			{
 				this.FInstanceTypeHandle = typeof(ZALNETOR.Vcl.TLMDTaskDlgButtons).TypeHandle;
-				this.FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+				this.FClassParent = Borland.Vcl.Classes.TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
 			}
 			
 			static MetaTLMDTaskDlgButtons()
@@ -833,7 +832,7 @@ namespace ZALNETOR.Vcl {
 				global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.TLMDTaskDlgButtons).TypeHandle);
 			}
 			
-			public virtual System.Object __n44d8890f883820620ec58307(System.MarshalByRefObject AOwner, [Borland.Delphi.TAliasType(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+			public virtual System.Object __n44d8890f883820620ec58307(System.MarshalByRefObject AOwner, [Borland.Delphi.System.TAliasType(typeof(Borland.Vcl.Classes.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.Classes.TCollectionItem.__n60825413b35711fca7359582 ItemClass)
 			{
 				System.Object __result;
 				__result = new ZALNETOR.Vcl.TLMDTaskDlgButtons(AOwner, ItemClass);
@@ -843,7 +842,7 @@ namespace ZALNETOR.Vcl {
 		
 	}
 	
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBmp")]
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBmp")]
 	public class ELMDWrongPixelFormat : System.Exception
 	{
 		public ELMDWrongPixelFormat()
@@ -861,7 +860,7 @@ namespace ZALNETOR.Vcl {
 		
 		[global::System.CLSCompliant(false)]
 		[global::System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaELMDWrongPixelFormat : Borland.Delphi.__na21253d601aa31a4612b438b
+		public class MetaELMDWrongPixelFormat : Borland.Delphi.System.__na21253d601aa31a4612b438b
 		{
 			public static MetaELMDWrongPixelFormat Instance;
 			
@@ -903,7 +902,7 @@ namespace ZALNETOR.Vcl {
 		
 	}
 	
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBmp")]
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBmp")]
 	public class ELMDWrongBmpSize : System.Exception
 	{
 		public ELMDWrongBmpSize()
@@ -921,7 +920,7 @@ namespace ZALNETOR.Vcl {
 		
 		[global::System.CLSCompliant(false)]
 		[global::System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaELMDWrongBmpSize : Borland.Delphi.__na21253d601aa31a4612b438b
+		public class MetaELMDWrongBmpSize : Borland.Delphi.System.__na21253d601aa31a4612b438b
 		{
 			public static MetaELMDWrongBmpSize Instance;
 			
@@ -960,7 +959,7 @@ namespace ZALNETOR.Vcl {
 		
 	}
 	
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETOR3DCaption")]
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETOR3DCaption")]
 	public partial class TLMD3DCaption : TLMDObject
 	{
 		[global::System.CLSCompliant(false)]
@@ -994,7 +993,7 @@ namespace ZALNETOR.Vcl {
 		
 	}
 	
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.LMDFXCaption")]
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.LMDFXCaption")]
 	public partial class TLMDFxCaption : TLMD3DCaption
 	{
 		[global::System.CLSCompliant(false)]
@@ -1028,12 +1027,12 @@ namespace ZALNETOR.Vcl {
 		
 	}
 	
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORButtonBase")]
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORButtonBase")]
 	public class TLMDButtonFace
 	{
 		[global::System.CLSCompliant(false)]
 		[global::System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaTLMDButtonFace : Borland.Delphi.__na21253d601aa31a4612b438b
+		public class MetaTLMDButtonFace : Borland.Delphi.System.__na21253d601aa31a4612b438b
 		{
 			public static MetaTLMDButtonFace Instance;
 			
@@ -1058,7 +1057,7 @@ namespace ZALNETOR.Vcl {
 		
 	}
 	
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGlyphTextLayout")]
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGlyphTextLayout")]
 	public partial class TLMDGlyphTextLayout : TLMDObject
 	{
 		[global::System.CLSCompliant(false)]
@@ -1089,7 +1088,7 @@ namespace ZALNETOR.Vcl {
 		
 	}
 	
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORButtonLayout")]
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORButtonLayout")]
 	public partial class TLMDButtonLayout : TLMDGlyphTextLayout
 	{
 		[global::System.CLSCompliant(false)]
@@ -1122,7 +1121,7 @@ namespace ZALNETOR.Vcl {
 		
 	}
 	
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGradient")]
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGradient")]
 	public partial class TLMDGradient : TLMDObject, System.IDisposable
 	{
 		[global::System.CLSCompliant(false)]

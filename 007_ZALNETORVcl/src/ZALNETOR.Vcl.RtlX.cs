@@ -5,14 +5,13 @@ namespace ZALNETOR.Vcl {
     using Borland.Delphi;
     using Borland.Vcl;
     using ZALNETOR.Vcl.Units;
-    using Borland.Vcl.Units;
     using System.Runtime.CompilerServices;
     
     
-    [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBitmapList")]
+    [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBitmapList")]
     public class TLMDBitmapListItem : ZALNETOR.Vcl.TLMDListItem, System.IDisposable {
         
-        internal Borland.Vcl.TBitmap FBitmap;
+        internal Borland.Vcl.Graphics.TBitmap FBitmap;
         
         internal ZALNETOR.Vcl.TLMDSavePixelFormat FPixelFormat;
         
@@ -22,17 +21,17 @@ namespace ZALNETOR.Vcl {
         /// Returns the stored bitmap, loading it only when it is still empty at run time; the same
         /// object is returned whether or not loading succeeded.
         /// </summary>
-        internal Borland.Vcl.TBitmap GetBitmap() {
+        internal Borland.Vcl.Graphics.TBitmap GetBitmap() {
             ZALNETOR.Vcl.TLMDCustomContainer lCont;
             string aFileString;
-            Borland.Vcl.TBitmap Result = FBitmap;
+            Borland.Vcl.Graphics.TBitmap Result = FBitmap;
             // At design time and while streaming, the bitmap is never loaded from outside, so the
             // form keeps only what was streamed in.
-            if ((((Borland.Vcl.TComponentHelper.get_ComponentState(this) 
-                        & Borland.Vcl.TComponentState.csDesigning) 
+            if ((((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) 
+                        & Borland.Vcl.Classes.TComponentState.csDesigning) 
                         != 0) 
-                        || ((Borland.Vcl.TComponentHelper.get_ComponentState(this) 
-                        & Borland.Vcl.TComponentState.csLoading) 
+                        || ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) 
+                        & Borland.Vcl.Classes.TComponentState.csLoading) 
                         != 0))) {
                 return Result;
             }
@@ -51,7 +50,7 @@ namespace ZALNETOR.Vcl {
                     }
                     switch (lCont.Source) {
                         case ZALNETOR.Vcl.TLMDContainerSource.sdAppResource:
-                            FBitmap.LoadFromResourceID(Borland.Vcl.Units.WinUtils.HInstance(), ((int)(this.Ident)));
+                            FBitmap.LoadFromResourceID(Borland.Vcl.WinUtils.Unit.HInstance(), ((int)(this.Ident)));
                             break;
                         case ZALNETOR.Vcl.TLMDContainerSource.sdComponent:
                             // With sdComponent the image lives in the form data only, so nothing
@@ -69,13 +68,13 @@ namespace ZALNETOR.Vcl {
                                     aFileString = ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORCreatePathPrefix(lCont.FilePrefix, true);
                                 }
                                 else {
-                                    aFileString = ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiSlashAdd(Borland.Vcl.Units.SysUtils.ExtractFilePath(lCont.FileName));
+                                    aFileString = ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiSlashAdd(Borland.Vcl.SysUtils.Unit.ExtractFilePath(lCont.FileName));
                                 }
                                 // The name is the folder, the first three characters of the file
                                 // name, the Ident in decimal and the bitmap suffix; for FileName
                                 // "C:\App\images.lib" and Ident 12 this gives "C:\App\ima12" plus
                                 // the suffix.
-                                aFileString = string.Concat(aFileString, Borland.Delphi.Units.System.Copy(Borland.Vcl.Units.SysUtils.ExtractFileName(lCont.FileName), 1, 3), Borland.Vcl.Units.SysUtils.IntToStr(((int)(this.Ident))), ZALNETOR.Vcl.Units.ZALNETORCustomContainer.LMDICGetItemSuffix(ZALNETOR.Vcl.TLMDListItemClassType.icBitmap, true));
+                                aFileString = string.Concat(aFileString, Borland.Delphi.System.Unit.Copy(Borland.Vcl.SysUtils.Unit.ExtractFileName(lCont.FileName), 1, 3), Borland.Vcl.SysUtils.Unit.IntToStr(((int)(this.Ident))), ZALNETOR.Vcl.Units.ZALNETORCustomContainer.LMDICGetItemSuffix(ZALNETOR.Vcl.TLMDListItemClassType.icBitmap, true));
                                 ZALNETOR.Vcl.Units.ZALNETORCustomImageList.ZALNETORBmpLoadFromFile(aFileString, this.Ident, FBitmap);
                             }
                             break;
@@ -91,9 +90,9 @@ namespace ZALNETOR.Vcl {
                                 aFileString = ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORCreatePathPrefix(lCont.FilePrefix, true);
                             }
                             else {
-                                aFileString = ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiSlashAdd(Borland.Vcl.Units.SysUtils.ExtractFilePath(lCont.FileName));
+                                aFileString = ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiSlashAdd(Borland.Vcl.SysUtils.Unit.ExtractFilePath(lCont.FileName));
                             }
-                            aFileString = string.Concat(aFileString, Borland.Delphi.Units.System.Copy(Borland.Vcl.Units.SysUtils.ExtractFileName(lCont.FileName), 1, 3), Borland.Vcl.Units.SysUtils.IntToStr(((int)(this.Ident))), ZALNETOR.Vcl.Units.ZALNETORCustomContainer.LMDICGetItemSuffix(ZALNETOR.Vcl.TLMDListItemClassType.icBitmap, true));
+                            aFileString = string.Concat(aFileString, Borland.Delphi.System.Unit.Copy(Borland.Vcl.SysUtils.Unit.ExtractFileName(lCont.FileName), 1, 3), Borland.Vcl.SysUtils.Unit.IntToStr(((int)(this.Ident))), ZALNETOR.Vcl.Units.ZALNETORCustomContainer.LMDICGetItemSuffix(ZALNETOR.Vcl.TLMDListItemClassType.icBitmap, true));
                             // sdPath reads one plain image file per item, named as for library
                             // resources.
                             FBitmap.LoadFromFile(aFileString);
@@ -107,7 +106,7 @@ namespace ZALNETOR.Vcl {
             return Result;
         }
         
-        internal void SetBitmap(Borland.Vcl.TBitmap aValue) {
+        internal void SetBitmap(Borland.Vcl.Graphics.TBitmap aValue) {
             // Copies the image into the bitmap this item owns, so the caller keeps ownership of
             // aValue.
             FBitmap.Assign(aValue);
@@ -121,7 +120,7 @@ namespace ZALNETOR.Vcl {
             return Result;
         }
         
-        protected internal override void DefineProperties(Borland.Vcl.TFiler Filer) {
+        protected internal override void DefineProperties(Borland.Vcl.Classes.TFiler Filer) {
             base.DefineProperties(Filer);
             // The bitmap is written as one binary "Internal" property rather than as a published
             // Bitmap property.
@@ -132,7 +131,7 @@ namespace ZALNETOR.Vcl {
         /// The flag byte packs the colour depth into bits 16, 32, 64 and 128, tested in that order,
         /// so the first bit set wins; bit 8 means bitmap data follows.
         /// </summary>
-        protected internal override void ReadData(Borland.Vcl.TStream Stream) {
+        protected internal override void ReadData(Borland.Vcl.Classes.TStream Stream) {
             byte aFlag = this.ReadStd(Stream);
             if ((((int)(aFlag)) 
                         & 16) 
@@ -171,7 +170,7 @@ namespace ZALNETOR.Vcl {
             }
         }
         
-        protected internal override void WriteData(Borland.Vcl.TStream Stream) {
+        protected internal override void WriteData(Borland.Vcl.Classes.TStream Stream) {
             this.WriteStd(Stream);
             // An empty bitmap writes no data; WriteFlag leaves bit 8 clear in that case, which
             // keeps ReadData from reading past the record.
@@ -212,7 +211,7 @@ namespace ZALNETOR.Vcl {
             return Result;
         }
         
-        protected internal override void ReadState(Borland.Vcl.TReader Reader) {
+        protected internal override void ReadState(Borland.Vcl.Classes.TReader Reader) {
             base.ReadState(Reader);
             // An item read from a stream is added to the list it is read into.
             if ((Reader.Parent is TLMDBitmapList)) {
@@ -222,7 +221,7 @@ namespace ZALNETOR.Vcl {
         
         public TLMDBitmapListItem(System.ComponentModel.Component aOwner) : 
                 base(aOwner) {
-            FBitmap = new Borland.Vcl.TBitmap();
+            FBitmap = new Borland.Vcl.Graphics.TBitmap();
         }
         
         /// <summary>
@@ -256,12 +255,12 @@ namespace ZALNETOR.Vcl {
         /// </summary>
         public override void FreeData() {
             FBitmap.Free();
-            FBitmap = new Borland.Vcl.TBitmap();
+            FBitmap = new Borland.Vcl.Graphics.TBitmap();
         }
         
-        public Borland.Vcl.TBitmap Bitmap {
+        public Borland.Vcl.Graphics.TBitmap Bitmap {
             get {
-                Borland.Vcl.TBitmap Result = this.GetBitmap();
+                Borland.Vcl.Graphics.TBitmap Result = this.GetBitmap();
                 return Result;
             }
             set {
@@ -336,7 +335,7 @@ namespace ZALNETOR.Vcl {
         }
     }
     
-    [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBitmapList")]
+    [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORBitmapList")]
     public class TLMDBitmapList : ZALNETOR.Vcl.TLMDCustomImageList {
         
         internal string FBaseName;
@@ -354,8 +353,8 @@ namespace ZALNETOR.Vcl {
         /// <summary>
         /// Image of the entry at FIndex; there is no range check here.
         /// </summary>
-        internal Borland.Vcl.TBitmap GetBitmap() {
-            Borland.Vcl.TBitmap Result = (FList[FIndex] as ZALNETOR.Vcl.TLMDBitmapListItem).Bitmap;
+        internal Borland.Vcl.Graphics.TBitmap GetBitmap() {
+            Borland.Vcl.Graphics.TBitmap Result = (FList[FIndex] as ZALNETOR.Vcl.TLMDBitmapListItem).Bitmap;
             return Result;
         }
         
@@ -368,7 +367,7 @@ namespace ZALNETOR.Vcl {
             // list is created first.
             if ((ZALNETOR.Vcl.Units.ZALNETORCustomContainer.ZALNETOR_ICRegistered[((byte)(FListType))] == false)) {
                 ZALNETOR.Vcl.Units.ZALNETORCustomContainer.ZALNETOR_ICRegistered[((byte)(FListType))] = true;
-                Borland.Vcl.Units.Classes.RegisterClass(typeof(ZALNETOR.Vcl.TLMDBitmapListItem));
+                Borland.Vcl.Classes.Unit.RegisterClass(typeof(ZALNETOR.Vcl.TLMDBitmapListItem));
             }
         }
         
@@ -383,13 +382,13 @@ namespace ZALNETOR.Vcl {
         /// The list methods below index entries without a range check, except where index is
         /// compared with the count first.
         /// </summary>
-        public override Borland.Vcl.TCanvas BmpCanvas(int index) {
-            Borland.Vcl.TCanvas Result = this[index].Bitmap.Canvas;
+        public override Borland.Vcl.Graphics.TCanvas BmpCanvas(int index) {
+            Borland.Vcl.Graphics.TCanvas Result = this[index].Bitmap.Canvas;
             return Result;
         }
         
-        public override Borland.Vcl.TRect ItemRect(int index, int item) {
-            Borland.Vcl.TRect Result = Borland.Vcl.Units.Types.Rect(0, 0, this[index].Bitmap.Width, this[index].Bitmap.Height);
+        public override Borland.Vcl.Types.TRect ItemRect(int index, int item) {
+            Borland.Vcl.Types.TRect Result = Borland.Vcl.Types.Unit.Rect(0, 0, this[index].Bitmap.Width, this[index].Bitmap.Height);
             return Result;
         }
         
@@ -428,7 +427,7 @@ namespace ZALNETOR.Vcl {
             return Result;
         }
         
-        public override void GetBitmapItem(int index, int item, Borland.Vcl.TBitmap tb) {
+        public override void GetBitmapItem(int index, int item, Borland.Vcl.Graphics.TBitmap tb) {
             if ((tb != null)) {
                 tb.Assign(this[index].Bitmap);
             }
@@ -454,7 +453,7 @@ namespace ZALNETOR.Vcl {
             return Result;
         }
         
-        [return: Borland.Vcl.THandle]
+        [return: Borland.Vcl.Windows.THandle]
         public override System.IntPtr Palette(int index) {
             System.IntPtr Result = System.IntPtr.Zero;
             if ((index < FList.Count)) {
@@ -463,17 +462,17 @@ namespace ZALNETOR.Vcl {
             return Result;
         }
         
-        public override Borland.Vcl.TColor TransparentColor(int index, int item) {
+        public override Borland.Vcl.Graphics.TColor TransparentColor(int index, int item) {
             // White, 16777215, is returned when index is past the end.
-            Borland.Vcl.TColor Result = ((Borland.Vcl.TColor)(16777215));
+            Borland.Vcl.Graphics.TColor Result = ((Borland.Vcl.Graphics.TColor)(16777215));
             if ((index < FList.Count)) {
                 Result = this[index].Bitmap.TransparentColor;
             }
             return Result;
         }
         
-        public override Borland.Vcl.TColor GetColorAtPoint(Borland.Vcl.TPoint aPoint, int index, int item) {
-            Borland.Vcl.TColor Result = ((Borland.Vcl.TColor)(16777215));
+        public override Borland.Vcl.Graphics.TColor GetColorAtPoint(Borland.Vcl.Types.TPoint aPoint, int index, int item) {
+            Borland.Vcl.Graphics.TColor Result = ((Borland.Vcl.Graphics.TColor)(16777215));
             if ((index < FList.Count)) {
                 // Reading the pixel goes through Bitmap, so at run time it can load the image
                 // first.
@@ -482,28 +481,28 @@ namespace ZALNETOR.Vcl {
             return Result;
         }
         
-        public override void Draw(Borland.Vcl.TCanvas Canvas, int X, int Y, int ListIndex, int Index) {
+        public override void Draw(Borland.Vcl.Graphics.TCanvas Canvas, int X, int Y, int ListIndex, int Index) {
             // Draws at the bitmap's own size with no flags and colour 0.
-            ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpDraw(Canvas, Borland.Vcl.Units.Types.Bounds(X, Y, this[ListIndex].Bitmap.Width, this[ListIndex].Bitmap.Height), this[ListIndex].Bitmap, ((ushort)(0)), ((Borland.Vcl.TColor)(0)));
+            ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpDraw(Canvas, Borland.Vcl.Types.Unit.Bounds(X, Y, this[ListIndex].Bitmap.Width, this[ListIndex].Bitmap.Height), this[ListIndex].Bitmap, ((ushort)(0)), ((Borland.Vcl.Graphics.TColor)(0)));
         }
         
         /// <summary>
         /// Draws into target with the caller's flags and the entry's own transparent colour, and
         /// returns the rectangle the draw reports.
         /// </summary>
-        public override Borland.Vcl.TRect DrawExt(Borland.Vcl.TCanvas Canvas, Borland.Vcl.TRect target, ushort flags, int ListIndex, int Index) {
-            Borland.Vcl.TRect Result = ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpDraw(Canvas, target, this[ListIndex].Bitmap, flags, this[ListIndex].Bitmap.TransparentColor);
+        public override Borland.Vcl.Types.TRect DrawExt(Borland.Vcl.Graphics.TCanvas Canvas, Borland.Vcl.Types.TRect target, ushort flags, int ListIndex, int Index) {
+            Borland.Vcl.Types.TRect Result = ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpDraw(Canvas, target, this[ListIndex].Bitmap, flags, this[ListIndex].Bitmap.TransparentColor);
             return Result;
         }
         
-        public override void ClipDraw(Borland.Vcl.TCanvas Canvas, Borland.Vcl.TRect target, ushort flags, int pos, Borland.Vcl.TColor transColor, int ListIndex, int index) {
+        public override void ClipDraw(Borland.Vcl.Graphics.TCanvas Canvas, Borland.Vcl.Types.TRect target, ushort flags, int pos, Borland.Vcl.Graphics.TColor transColor, int ListIndex, int index) {
             ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpClipDraw(Canvas, target, this[ListIndex].Bitmap, flags, pos, transColor);
         }
         
         [System.ComponentModel.Browsable(false)]
-        public new Borland.Vcl.TBitmap Item {
+        public new Borland.Vcl.Graphics.TBitmap Item {
             get {
-                Borland.Vcl.TBitmap Result = this.GetBitmap();
+                Borland.Vcl.Graphics.TBitmap Result = this.GetBitmap();
                 return Result;
             }
         }

@@ -7,25 +7,25 @@ namespace ZALNETOR.Vcl
     /// <summary>
     /// Holds a strip of equally sized images with optional masks.
     /// </summary>
-    [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORImageList")]
+    [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORImageList")]
     public class TLMDImageListItem : TLMDListItem, System.IDisposable
     {
         private const ushort FileModeOpenRead = 32;
         private const ushort FileModeCreate = 65535;
-        private const Borland.Vcl.TColor ColorNone = (Borland.Vcl.TColor)536870911;
-        private const Borland.Vcl.TColor ColorBlack = (Borland.Vcl.TColor)0;
+        private const Borland.Vcl.Graphics.TColor ColorNone = (Borland.Vcl.Graphics.TColor)536870911;
+        private const Borland.Vcl.Graphics.TColor ColorBlack = (Borland.Vcl.Graphics.TColor)0;
 
         internal int FAllocBy;
         internal int FHeight;
         internal int FUsed;
         internal int FWidth;
         internal TLMDSavePixelFormat FPixelFormat;
-        internal Borland.Vcl.TColor FBKColor;
-        internal Borland.Vcl.TColor FBlendColor;
+        internal Borland.Vcl.Graphics.TColor FBKColor;
+        internal Borland.Vcl.Graphics.TColor FBlendColor;
         internal TLMDDrawingStyle FDrawingStyle;
-        internal Borland.Vcl.TBitmap FImage;
-        internal Borland.Vcl.TBitmap FMask;
-        internal Borland.Vcl.TList FInfo;
+        internal Borland.Vcl.Graphics.TBitmap FImage;
+        internal Borland.Vcl.Graphics.TBitmap FMask;
+        internal Borland.Vcl.Classes.TList FInfo;
         internal TLMDImageType FImageType;
         internal bool FMasked;
         internal bool FShareImages;
@@ -117,7 +117,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Creates a pattern on the bitmap based on the parity of the indices.
         /// </summary>
-        internal void CreatePattern(Borland.Vcl.TBitmap value, byte pattern)
+        internal void CreatePattern(Borland.Vcl.Graphics.TBitmap value, byte pattern)
         {
             // Nothing is painted when BlendColor is ColorNone. That is the default, so selected
             // and focused drawing shows no overlay until a blend color is set.
@@ -154,7 +154,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Reads the stream data and builds the image info list.
         /// </summary>
-        internal void ReadStream(Borland.Vcl.TStream Stream)
+        internal void ReadStream(Borland.Vcl.Classes.TStream Stream)
         {
             Clear();
             int count = 0;
@@ -178,7 +178,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Writes the images and mask bitmaps to the stream.
         /// </summary>
-        internal void WriteStream(Borland.Vcl.TStream Stream)
+        internal void WriteStream(Borland.Vcl.Classes.TStream Stream)
         {
             // The strip is cut down to count * FWidth before writing, so spare allocated columns
             // are not saved. Three 16-pixel pictures in a 112-pixel strip are written as 48
@@ -213,7 +213,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Checks the provided image against the expected dimensions.
         /// </summary>
-        protected internal bool CheckImage(Borland.Vcl.TBitmap value)
+        protected internal bool CheckImage(Borland.Vcl.Graphics.TBitmap value)
         {
             bool result = false;
             if (value != null)
@@ -224,7 +224,7 @@ namespace ZALNETOR.Vcl
                 if (value.Height == FHeight && (value.Width % FWidth) == 0)
                     result = true;
                 else
-                    ZALNETOR.Vcl.Units.ZALNETORImageList.InvalidOperation(Borland.Vcl.Units.Consts.SInvalidImageSize);
+                    ZALNETOR.Vcl.Units.ZALNETORImageList.InvalidOperation(Borland.Vcl.Consts.Unit.SInvalidImageSize);
             }
             return result;
         }
@@ -232,7 +232,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Converts a bitmap into an IML image list.
         /// </summary>
-        protected internal void ConvertBmpToIML(Borland.Vcl.TBitmap value, int count, bool masked)
+        protected internal void ConvertBmpToIML(Borland.Vcl.Graphics.TBitmap value, int count, bool masked)
         {
             Clear();
             FHeight = value.Height;
@@ -242,10 +242,10 @@ namespace ZALNETOR.Vcl
             FMasked = masked;
             if (masked)
             {
-                Borland.Vcl.TBitmap tempBitmap = new Borland.Vcl.TBitmap();
+                Borland.Vcl.Graphics.TBitmap tempBitmap = new Borland.Vcl.Graphics.TBitmap();
                 try
                 {
-                    Borland.Vcl.TBitmap tempMask = new Borland.Vcl.TBitmap();
+                    Borland.Vcl.Graphics.TBitmap tempMask = new Borland.Vcl.Graphics.TBitmap();
                     try
                     {
                         // The mask and the image are built from the bitmap's own transparent color
@@ -280,13 +280,13 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Defines properties for custom filer.
         /// </summary>
-        protected internal override void DefineProperties(Borland.Vcl.TFiler Filer)
+        protected internal override void DefineProperties(Borland.Vcl.Classes.TFiler Filer)
         {
             base.DefineProperties(Filer);
             // The "Bitmap" property is only read, never written. Picture data is saved only under
             // "Internal".
-            Filer.DefineBinaryProperty("Bitmap", new Borland.Vcl.TStreamProc(ReadStream), null, false);
-            Filer.DefineBinaryProperty("Internal", new Borland.Vcl.TStreamProc(ReadData), new Borland.Vcl.TStreamProc(WriteData), true);
+            Filer.DefineBinaryProperty("Bitmap", new Borland.Vcl.Classes.TStreamProc(ReadStream), null, false);
+            Filer.DefineBinaryProperty("Internal", new Borland.Vcl.Classes.TStreamProc(ReadData), new Borland.Vcl.Classes.TStreamProc(WriteData), true);
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ namespace ZALNETOR.Vcl
                 // Offsets are stored as 16-bit values, so the strip width is capped at 32768
                 // pixels.
                 if (newWidth > 32768)
-                    ZALNETOR.Vcl.Units.ZALNETORImageList.InvalidOperation(Borland.Vcl.Units.Consts.STooManyImages);
+                    ZALNETOR.Vcl.Units.ZALNETORImageList.InvalidOperation(Borland.Vcl.Consts.Unit.STooManyImages);
                 FImage.Width = newWidth;
                 if (FMasked)
                     FMask.Width = FImage.Width;
@@ -330,7 +330,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Reads additional data from the stream.
         /// </summary>
-        protected internal override void ReadData(Borland.Vcl.TStream Stream)
+        protected internal override void ReadData(Borland.Vcl.Classes.TStream Stream)
         {
             // The fields must be read in exactly the order WriteData writes them: flag, height,
             // width, AllocBy, masked byte, then the picture stream.
@@ -360,7 +360,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Reads state from the reader.
         /// </summary>
-        protected internal override void ReadState(Borland.Vcl.TReader Reader)
+        protected internal override void ReadState(Borland.Vcl.Classes.TReader Reader)
         {
             base.ReadState(Reader);
             // An item loaded under an image list adds itself to that list.
@@ -373,7 +373,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Writes additional data to the stream.
         /// </summary>
-        protected internal override void WriteData(Borland.Vcl.TStream Stream)
+        protected internal override void WriteData(Borland.Vcl.Classes.TStream Stream)
         {
             // The order must stay in step with ReadData.
             WriteStd(Stream);
@@ -413,9 +413,9 @@ namespace ZALNETOR.Vcl
         /// </summary>
         protected internal void InitAttributes(int aWidth = 16, int aHeight = 16)
         {
-            FInfo = new Borland.Vcl.TList();
-            FImage = new Borland.Vcl.TBitmap();
-            FMask = new Borland.Vcl.TBitmap();
+            FInfo = new Borland.Vcl.Classes.TList();
+            FImage = new Borland.Vcl.Graphics.TBitmap();
+            FMask = new Borland.Vcl.Graphics.TBitmap();
             // Defaults: empty strip, strip grows four pictures at a time, no background or blend
             // color, normal style, unmasked.
             FUsed = 0;
@@ -486,7 +486,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Alternative constructor with specified size.
         /// </summary>
-        [Borland.Delphi.TIdentifierAttribute("CreateSize")]
+        [Borland.Delphi.System.TIdentifierAttribute("CreateSize")]
         public TLMDImageListItem(int AWidth, int AHeight, TLMDImageListItem.gs arg = TLMDImageListItem.gs.re)
             : base(null)
         {
@@ -494,7 +494,7 @@ namespace ZALNETOR.Vcl
             // The attributes are set first, so a size below 1 raises only after the bitmaps
             // already exist.
             if (AHeight < 1 || AWidth < 1)
-                ZALNETOR.Vcl.Units.ZALNETORImageList.InvalidOperation(Borland.Vcl.Units.Consts.SInvalidImageSize);
+                ZALNETOR.Vcl.Units.ZALNETORImageList.InvalidOperation(Borland.Vcl.Consts.Unit.SInvalidImageSize);
         }
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace ZALNETOR.Vcl
         public bool LoadFromBitmap(string FileName, int Count, bool Masked)
         {
             bool result = false;
-            Borland.Vcl.TBitmap tempBitmap = new Borland.Vcl.TBitmap();
+            Borland.Vcl.Graphics.TBitmap tempBitmap = new Borland.Vcl.Graphics.TBitmap();
             try
             {
                 tempBitmap.LoadFromFile(FileName);
@@ -539,11 +539,11 @@ namespace ZALNETOR.Vcl
                 {
                     ConvertBmpToIML(tempBitmap, Count, Masked);
                     // The description becomes the file name without its folder.
-                    Description = Borland.Vcl.Units.SysUtils.ExtractFileName(FileName);
+                    Description = Borland.Vcl.SysUtils.Unit.ExtractFileName(FileName);
                 }
                 else
                 {
-                    throw new System.Exception(Borland.Vcl.Units.SysUtils.Format("%s: %s", new object[] { Borland.Vcl.Units.RTLConsts.SFOpenError, FileName }));
+                    throw new System.Exception(Borland.Vcl.SysUtils.Unit.Format("%s: %s", new object[] { Borland.Vcl.RTLConsts.Unit.SFOpenError, FileName }));
                 }
                 result = true;
             }
@@ -557,7 +557,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Copies a bitmap from the image list.
         /// </summary>
-        public void GetBitmap(int Index, Borland.Vcl.TBitmap Image)
+        public void GetBitmap(int Index, Borland.Vcl.Graphics.TBitmap Image)
         {
             if (Image != null)
             {
@@ -565,15 +565,15 @@ namespace ZALNETOR.Vcl
                 Image.Width = FWidth;
                 Image.Height = FHeight;
                 var info = FInfo.get_Items(Index) as p;
-                Image.Canvas.CopyRect(Borland.Vcl.Units.Types.Rect(0, 0, FWidth, FHeight), FImage.Canvas,
-                    Borland.Vcl.Units.Types.Bounds(info.Offset, 0, FWidth, FHeight));
+                Image.Canvas.CopyRect(Borland.Vcl.Types.Unit.Rect(0, 0, FWidth, FHeight), FImage.Canvas,
+                    Borland.Vcl.Types.Unit.Bounds(info.Offset, 0, FWidth, FHeight));
             }
         }
 
         /// <summary>
         /// Copies a bitmap mask from the image list.
         /// </summary>
-        public void GetMaskBitmap(int Index, Borland.Vcl.TBitmap MaskBmp)
+        public void GetMaskBitmap(int Index, Borland.Vcl.Graphics.TBitmap MaskBmp)
         {
             // For an unmasked list, MaskBmp is left untouched.
             if (!FMasked || FMask == null)
@@ -581,14 +581,14 @@ namespace ZALNETOR.Vcl
             MaskBmp.Width = FWidth;
             MaskBmp.Height = FHeight;
             var info = FInfo.get_Items(Index) as p;
-            MaskBmp.Canvas.CopyRect(Borland.Vcl.Units.Types.Rect(0, 0, FWidth, FHeight), FMask.Canvas,
-                Borland.Vcl.Units.Types.Bounds(info.Offset, 0, FWidth, FHeight));
+            MaskBmp.Canvas.CopyRect(Borland.Vcl.Types.Unit.Rect(0, 0, FWidth, FHeight), FMask.Canvas,
+                Borland.Vcl.Types.Unit.Bounds(info.Offset, 0, FWidth, FHeight));
         }
 
         /// <summary>
         /// Returns the source image bitmap.
         /// </summary>
-        public Borland.Vcl.TBitmap GetImageBitmap()
+        public Borland.Vcl.Graphics.TBitmap GetImageBitmap()
         {
             return FImage;
         }
@@ -596,7 +596,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Returns the mask bitmap of the image list.
         /// </summary>
-        public Borland.Vcl.TBitmap GetImageMaskBitmap()
+        public Borland.Vcl.Graphics.TBitmap GetImageMaskBitmap()
         {
             return FMask;
         }
@@ -604,17 +604,17 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Returns the bounding rectangle for a given image index.
         /// </summary>
-        public Borland.Vcl.TRect GetImageRect(int Index)
+        public Borland.Vcl.Types.TRect GetImageRect(int Index)
         {
             var info = FInfo.get_Items(Index) as p;
-            Borland.Vcl.TRect rect = Borland.Vcl.Units.Types.Bounds(info.Offset, 0, FWidth, FHeight);
+            Borland.Vcl.Types.TRect rect = Borland.Vcl.Types.Unit.Bounds(info.Offset, 0, FWidth, FHeight);
             return rect;
         }
 
         /// <summary>
         /// Adds an image to the image list.
         /// </summary>
-        public int Add(Borland.Vcl.TBitmap Image, Borland.Vcl.TBitmap Mask)
+        public int Add(Borland.Vcl.Graphics.TBitmap Image, Borland.Vcl.Graphics.TBitmap Mask)
         {
             int result = -1;
             // When both bitmaps are null, a slot is reserved and no pixels are copied into it.
@@ -638,7 +638,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Adds a masked image based on a given mask color.
         /// </summary>
-        public int AddMasked(Borland.Vcl.TBitmap Image, Borland.Vcl.TColor MaskColor)
+        public int AddMasked(Borland.Vcl.Graphics.TBitmap Image, Borland.Vcl.Graphics.TColor MaskColor)
         {
             int result = -1;
             if (CheckImage(Image))
@@ -655,7 +655,7 @@ namespace ZALNETOR.Vcl
         public void AddImages(TLMDImageListItem aValue)
         {
             if (FWidth != aValue.Width || FHeight != aValue.Height)
-                ZALNETOR.Vcl.Units.ZALNETORImageList.InvalidOperation(Borland.Vcl.Units.Consts.SInvalidImageSize);
+                ZALNETOR.Vcl.Units.ZALNETORImageList.InvalidOperation(Borland.Vcl.Consts.Unit.SInvalidImageSize);
             if (aValue.Count > 0)
             {
                 BeginUpdate();
@@ -663,23 +663,23 @@ namespace ZALNETOR.Vcl
                 // 32768 cap applies as in PrepareSpace, because offsets are 16-bit.
                 int requiredWidth = FUsed + aValue.Count * FWidth;
                 if (requiredWidth > 32768)
-                    ZALNETOR.Vcl.Units.ZALNETORImageList.InvalidOperation(Borland.Vcl.Units.Consts.STooManyImages);
+                    ZALNETOR.Vcl.Units.ZALNETORImageList.InvalidOperation(Borland.Vcl.Consts.Unit.STooManyImages);
                 if (FImage.Width < requiredWidth)
                 {
                     FImage.Width = requiredWidth;
                     if (FMasked)
                         FMask.Width = FImage.Width;
                 }
-                FImage.Canvas.CopyRect(Borland.Vcl.Units.Types.Bounds(FUsed, 0, aValue.Count * FWidth, FHeight),
+                FImage.Canvas.CopyRect(Borland.Vcl.Types.Unit.Bounds(FUsed, 0, aValue.Count * FWidth, FHeight),
                     aValue.GetImageBitmap().Canvas,
-                    Borland.Vcl.Units.Types.Rect(0, 0, aValue.Count * FWidth, FHeight));
+                    Borland.Vcl.Types.Unit.Rect(0, 0, aValue.Count * FWidth, FHeight));
                 // Mask pixels are copied only when both lists are masked. Otherwise the mask
                 // columns of the new slots keep whatever they held before.
                 if (FMasked && aValue.Masked)
                 {
-                    FMask.Canvas.CopyRect(Borland.Vcl.Units.Types.Bounds(FUsed, 0, aValue.Count * FWidth, FHeight),
+                    FMask.Canvas.CopyRect(Borland.Vcl.Types.Unit.Bounds(FUsed, 0, aValue.Count * FWidth, FHeight),
                         aValue.GetImageMaskBitmap().Canvas,
-                        Borland.Vcl.Units.Types.Rect(0, 0, aValue.Count * FWidth, FHeight));
+                        Borland.Vcl.Types.Unit.Rect(0, 0, aValue.Count * FWidth, FHeight));
                 }
                 for (int i = 0; i < aValue.Count; i++)
                 {
@@ -745,14 +745,14 @@ namespace ZALNETOR.Vcl
                 FUsed = FUsed - FWidth;
                 // Every picture after the deleted one moves one slot left. The used width is
                 // reduced first, so FUsed + FWidth still covers the old used extent.
-                FImage.Canvas.CopyRect(Borland.Vcl.Units.Types.Bounds(info.Offset, 0, FUsed + FWidth, FHeight),
+                FImage.Canvas.CopyRect(Borland.Vcl.Types.Unit.Bounds(info.Offset, 0, FUsed + FWidth, FHeight),
                     FImage.Canvas,
-                    Borland.Vcl.Units.Types.Bounds(info.Offset + FWidth, 0, FUsed + FWidth, FHeight));
+                    Borland.Vcl.Types.Unit.Bounds(info.Offset + FWidth, 0, FUsed + FWidth, FHeight));
                 if (FMasked)
                 {
-                    FMask.Canvas.CopyRect(Borland.Vcl.Units.Types.Bounds(info.Offset, 0, FUsed + FWidth, FHeight),
+                    FMask.Canvas.CopyRect(Borland.Vcl.Types.Unit.Bounds(info.Offset, 0, FUsed + FWidth, FHeight),
                         FMask.Canvas,
-                        Borland.Vcl.Units.Types.Bounds(info.Offset + FWidth, 0, FUsed + FWidth, FHeight));
+                        Borland.Vcl.Types.Unit.Bounds(info.Offset + FWidth, 0, FUsed + FWidth, FHeight));
                 }
                 if (FInfo.Count > 1)
                 {
@@ -776,7 +776,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Inserts an image at the given index.
         /// </summary>
-        public void Insert(int Index, Borland.Vcl.TBitmap Image, Borland.Vcl.TBitmap Mask)
+        public void Insert(int Index, Borland.Vcl.Graphics.TBitmap Image, Borland.Vcl.Graphics.TBitmap Mask)
         {
             if (Index >= FInfo.Count)
             {
@@ -791,14 +791,14 @@ namespace ZALNETOR.Vcl
                     // The pixels from the insert point to the end of the used width move one slot
                     // right, opening a gap at the insert point. PrepareSpace has already made room
                     // for the extra slot.
-                    FImage.Canvas.CopyRect(Borland.Vcl.Units.Types.Bounds(info.Offset + FWidth, 0, FUsed, FHeight),
+                    FImage.Canvas.CopyRect(Borland.Vcl.Types.Unit.Bounds(info.Offset + FWidth, 0, FUsed, FHeight),
                         FImage.Canvas,
-                        Borland.Vcl.Units.Types.Bounds(info.Offset, 0, FUsed, FHeight));
+                        Borland.Vcl.Types.Unit.Bounds(info.Offset, 0, FUsed, FHeight));
                     if (FMasked)
                     {
-                        FMask.Canvas.CopyRect(Borland.Vcl.Units.Types.Bounds(info.Offset + FWidth, 0, FUsed, FHeight),
+                        FMask.Canvas.CopyRect(Borland.Vcl.Types.Unit.Bounds(info.Offset + FWidth, 0, FUsed, FHeight),
                             FMask.Canvas,
-                            Borland.Vcl.Units.Types.Bounds(info.Offset, 0, FUsed, FHeight));
+                            Borland.Vcl.Types.Unit.Bounds(info.Offset, 0, FUsed, FHeight));
                     }
                     // PrepareSpace appended the new entry at the end. Swapping it into place and
                     // then recomputing every offset from the index restores the rule that entry i
@@ -824,13 +824,13 @@ namespace ZALNETOR.Vcl
         public void InsertImages(int Index, TLMDImageListItem aValue)
         {
             if (FWidth != aValue.Width || FHeight != aValue.Height)
-                ZALNETOR.Vcl.Units.ZALNETORImageList.InvalidOperation(Borland.Vcl.Units.Consts.SInvalidImageSize);
+                ZALNETOR.Vcl.Units.ZALNETORImageList.InvalidOperation(Borland.Vcl.Consts.Unit.SInvalidImageSize);
             if (aValue.Count > 0)
             {
-                Borland.Vcl.TBitmap bmp = new Borland.Vcl.TBitmap();
-                Borland.Vcl.TBitmap maskBmp = null;
+                Borland.Vcl.Graphics.TBitmap bmp = new Borland.Vcl.Graphics.TBitmap();
+                Borland.Vcl.Graphics.TBitmap maskBmp = null;
                 if (FMasked)
-                    maskBmp = new Borland.Vcl.TBitmap();
+                    maskBmp = new Borland.Vcl.Graphics.TBitmap();
                 BeginUpdate();
                 try
                 {
@@ -873,7 +873,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Inserts a masked image at the given index using a specific transparent color.
         /// </summary>
-        public void InsertMasked(int Index, Borland.Vcl.TBitmap Image, Borland.Vcl.TColor MaskColor)
+        public void InsertMasked(int Index, Borland.Vcl.Graphics.TBitmap Image, Borland.Vcl.Graphics.TColor MaskColor)
         {
             if (CheckImage(Image))
             {
@@ -883,10 +883,10 @@ namespace ZALNETOR.Vcl
                 }
                 else
                 {
-                    Borland.Vcl.TBitmap bmp = new Borland.Vcl.TBitmap();
+                    Borland.Vcl.Graphics.TBitmap bmp = new Borland.Vcl.Graphics.TBitmap();
                     try
                     {
-                        Borland.Vcl.TBitmap mask = new Borland.Vcl.TBitmap();
+                        Borland.Vcl.Graphics.TBitmap mask = new Borland.Vcl.Graphics.TBitmap();
                         try
                         {
                             ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpCreateMasks(Image, mask, bmp, MaskColor);
@@ -913,25 +913,25 @@ namespace ZALNETOR.Vcl
             if (OldIndex != NewIndex)
             {
                 var info = FInfo.get_Items(OldIndex) as p;
-                Borland.Vcl.TBitmap bmp = new Borland.Vcl.TBitmap();
-                Borland.Vcl.TBitmap maskBmp = null;
+                Borland.Vcl.Graphics.TBitmap bmp = new Borland.Vcl.Graphics.TBitmap();
+                Borland.Vcl.Graphics.TBitmap maskBmp = null;
                 if (FMasked)
-                    maskBmp = new Borland.Vcl.TBitmap();
+                    maskBmp = new Borland.Vcl.Graphics.TBitmap();
                 try
                 {
                     bmp.Width = FWidth;
                     bmp.Height = FHeight;
                     // The picture and its mask are copied out before Delete, because Delete
                     // overwrites that slot with the pictures that follow it.
-                    bmp.Canvas.CopyRect(Borland.Vcl.Units.Types.Rect(0, 0, FWidth, FHeight), FImage.Canvas,
-                        Borland.Vcl.Units.Types.Bounds(info.Offset, 0, FWidth, FHeight));
+                    bmp.Canvas.CopyRect(Borland.Vcl.Types.Unit.Rect(0, 0, FWidth, FHeight), FImage.Canvas,
+                        Borland.Vcl.Types.Unit.Bounds(info.Offset, 0, FWidth, FHeight));
                     if (FMasked)
                     {
                         maskBmp.Width = FWidth;
                         maskBmp.Height = FHeight;
                         maskBmp.Monochrome = true;
-                        maskBmp.Canvas.CopyRect(Borland.Vcl.Units.Types.Rect(0, 0, FWidth, FHeight), FMask.Canvas,
-                            Borland.Vcl.Units.Types.Bounds(info.Offset, 0, FWidth, FHeight));
+                        maskBmp.Canvas.CopyRect(Borland.Vcl.Types.Unit.Rect(0, 0, FWidth, FHeight), FMask.Canvas,
+                            Borland.Vcl.Types.Unit.Bounds(info.Offset, 0, FWidth, FHeight));
                     }
                     // Delete and Insert each signal a change. The update bracket groups them into
                     // one.
@@ -951,16 +951,16 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Replaces an image at the specified index.
         /// </summary>
-        public void Replace(int Index, Borland.Vcl.TBitmap Image, Borland.Vcl.TBitmap Mask)
+        public void Replace(int Index, Borland.Vcl.Graphics.TBitmap Image, Borland.Vcl.Graphics.TBitmap Mask)
         {
             if (CheckImage(Image))
             {
                 if (!FMasked || Mask == null || CheckImage(Mask))
                 {
                     var info = FInfo.get_Items(Index) as p;
-                    FImage.Canvas.CopyRect(Borland.Vcl.Units.Types.Bounds(info.Offset, 0, FWidth, FHeight),
+                    FImage.Canvas.CopyRect(Borland.Vcl.Types.Unit.Bounds(info.Offset, 0, FWidth, FHeight),
                         Image.Canvas,
-                        Borland.Vcl.Units.Types.Rect(0, 0, FWidth, FHeight));
+                        Borland.Vcl.Types.Unit.Rect(0, 0, FWidth, FHeight));
                     if (FMasked)
                     {
                         // HasMask records whether this slot got a real mask. Without one, the
@@ -971,14 +971,14 @@ namespace ZALNETOR.Vcl
                             // The strip mask is forced to monochrome before the copy, so the
                             // incoming mask is reduced to two colors.
                             FMask.Monochrome = true;
-                            FMask.Canvas.CopyRect(Borland.Vcl.Units.Types.Bounds(info.Offset, 0, FWidth, FHeight),
+                            FMask.Canvas.CopyRect(Borland.Vcl.Types.Unit.Bounds(info.Offset, 0, FWidth, FHeight),
                                 Mask.Canvas,
-                                Borland.Vcl.Units.Types.Rect(0, 0, FWidth, FHeight));
+                                Borland.Vcl.Types.Unit.Rect(0, 0, FWidth, FHeight));
                         }
                         else
                         {
                             FMask.Canvas.Brush.Color = ColorBlack;
-                            FMask.Canvas.FillRect(Borland.Vcl.Units.Types.Bounds(info.Offset, 0, FWidth, FHeight));
+                            FMask.Canvas.FillRect(Borland.Vcl.Types.Unit.Bounds(info.Offset, 0, FWidth, FHeight));
                         }
                     }
                     FInfo.set_Items(Index, info);
@@ -990,7 +990,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Replaces an image at the given index using a transparent color to create a mask.
         /// </summary>
-        public void ReplaceMasked(int Index, Borland.Vcl.TBitmap Image, Borland.Vcl.TColor MaskColor)
+        public void ReplaceMasked(int Index, Borland.Vcl.Graphics.TBitmap Image, Borland.Vcl.Graphics.TColor MaskColor)
         {
             if (CheckImage(Image))
             {
@@ -1002,10 +1002,10 @@ namespace ZALNETOR.Vcl
                 }
                 else
                 {
-                    Borland.Vcl.TBitmap bmp = new Borland.Vcl.TBitmap();
+                    Borland.Vcl.Graphics.TBitmap bmp = new Borland.Vcl.Graphics.TBitmap();
                     try
                     {
-                        Borland.Vcl.TBitmap mask = new Borland.Vcl.TBitmap();
+                        Borland.Vcl.Graphics.TBitmap mask = new Borland.Vcl.Graphics.TBitmap();
                         try
                         {
                             ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpCreateMasks(Image, mask, bmp, MaskColor);
@@ -1029,7 +1029,7 @@ namespace ZALNETOR.Vcl
         /// </summary>
         public void LoadFromFile(string Filename)
         {
-            Borland.Vcl.TStream stream = new Borland.Vcl.TFileStream(Filename, FileModeOpenRead);
+            Borland.Vcl.Classes.TStream stream = new Borland.Vcl.Classes.TFileStream(Filename, FileModeOpenRead);
             try
             {
                 int version = 0;
@@ -1048,7 +1048,7 @@ namespace ZALNETOR.Vcl
                 }
                 else
                 {
-                    throw new System.Exception(Borland.Vcl.Units.SysUtils.Format("%s: %s", new object[] { Borland.Vcl.Units.RTLConsts.SFOpenError, GetType().Name }));
+                    throw new System.Exception(Borland.Vcl.SysUtils.Unit.Format("%s: %s", new object[] { Borland.Vcl.RTLConsts.Unit.SFOpenError, GetType().Name }));
                 }
             }
             finally
@@ -1062,7 +1062,7 @@ namespace ZALNETOR.Vcl
         /// </summary>
         public void SaveToFile(string Filename)
         {
-            Borland.Vcl.TStream stream = new Borland.Vcl.TFileStream(Filename, FileModeCreate);
+            Borland.Vcl.Classes.TStream stream = new Borland.Vcl.Classes.TFileStream(Filename, FileModeCreate);
             try
             {
                 int iOne = 1;
@@ -1085,7 +1085,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Draws the specified image from the list onto the given canvas.
         /// </summary>
-        public void Draw(Borland.Vcl.TCanvas Canvas, int X, int Y, int Index)
+        public void Draw(Borland.Vcl.Graphics.TCanvas Canvas, int X, int Y, int Index)
         {
             DrawFrame local;
             local.Y = Y;
@@ -1107,14 +1107,14 @@ namespace ZALNETOR.Vcl
                         }
                         else
                         {
-                            Borland.Vcl.TBitmap bmp = new Borland.Vcl.TBitmap();
+                            Borland.Vcl.Graphics.TBitmap bmp = new Borland.Vcl.Graphics.TBitmap();
                             try
                             {
-                                ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpCreateFromRect(bmp, Borland.Vcl.Units.Types.Rect(0, 0, FWidth, FHeight), FBKColor);
+                                ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpCreateFromRect(bmp, Borland.Vcl.Types.Unit.Rect(0, 0, FWidth, FHeight), FBKColor);
                                 DrawMasked(this, ref local, bmp.Canvas, null);
-                                Canvas.CopyRect(Borland.Vcl.Units.Types.Bounds(local.X, local.Y, FWidth, FHeight),
+                                Canvas.CopyRect(Borland.Vcl.Types.Unit.Bounds(local.X, local.Y, FWidth, FHeight),
                                     bmp.Canvas,
-                                    Borland.Vcl.Units.Types.Rect(0, 0, FWidth, FHeight));
+                                    Borland.Vcl.Types.Unit.Rect(0, 0, FWidth, FHeight));
                             }
                             finally
                             {
@@ -1124,21 +1124,21 @@ namespace ZALNETOR.Vcl
                         break;
                     case TLMDDrawingStyle.dsSelected:
                     case TLMDDrawingStyle.dsFocused:
-                        Borland.Vcl.TBitmap bmpDSF = new Borland.Vcl.TBitmap();
+                        Borland.Vcl.Graphics.TBitmap bmpDSF = new Borland.Vcl.Graphics.TBitmap();
                         var canvasDSF = bmpDSF.Canvas;
                         try
                         {
                             // Selected and focused styles compose on a BKColor background, then
                             // lay the blend pattern over it before copying to the target.
-                            ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpCreateFromRect(bmpDSF, Borland.Vcl.Units.Types.Rect(0, 0, FWidth, FHeight), FBKColor);
+                            ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpCreateFromRect(bmpDSF, Borland.Vcl.Types.Unit.Rect(0, 0, FWidth, FHeight), FBKColor);
                             DrawMasked(this, ref local, bmpDSF.Canvas, null);
                             if (FDrawingStyle == TLMDDrawingStyle.dsSelected)
                                 CreatePattern(bmpDSF, 1);
                             else
                                 CreatePattern(bmpDSF, 0);
-                            Canvas.CopyRect(Borland.Vcl.Units.Types.Bounds(local.X, local.Y, FWidth, FHeight),
+                            Canvas.CopyRect(Borland.Vcl.Types.Unit.Bounds(local.X, local.Y, FWidth, FHeight),
                                 bmpDSF.Canvas,
-                                Borland.Vcl.Units.Types.Rect(0, 0, FWidth, FHeight));
+                                Borland.Vcl.Types.Unit.Rect(0, 0, FWidth, FHeight));
                         }
                         finally
                         {
@@ -1152,22 +1152,22 @@ namespace ZALNETOR.Vcl
             }
             else if (FMasked)
             {
-                Canvas.CopyRect(Borland.Vcl.Units.Types.Bounds(local.X, local.Y, FWidth, FHeight), FMask.Canvas,
-                    Borland.Vcl.Units.Types.Bounds(local.Info.Offset, 0, FWidth, FHeight));
+                Canvas.CopyRect(Borland.Vcl.Types.Unit.Bounds(local.X, local.Y, FWidth, FHeight), FMask.Canvas,
+                    Borland.Vcl.Types.Unit.Bounds(local.Info.Offset, 0, FWidth, FHeight));
             }
             else
             {
-                Canvas.CopyRect(Borland.Vcl.Units.Types.Bounds(local.X, local.Y, FWidth, FHeight), FImage.Canvas,
-                    Borland.Vcl.Units.Types.Bounds(local.Info.Offset, 0, FWidth, FHeight));
+                Canvas.CopyRect(Borland.Vcl.Types.Unit.Bounds(local.X, local.Y, FWidth, FHeight), FImage.Canvas,
+                    Borland.Vcl.Types.Unit.Bounds(local.Info.Offset, 0, FWidth, FHeight));
             }
         }
 
         /// <summary>
         /// Draws an image with extended drawing options.
         /// </summary>
-        public Borland.Vcl.TRect DrawExt(Borland.Vcl.TCanvas Canvas, Borland.Vcl.TRect target, System.UInt16 flags, int Index)
+        public Borland.Vcl.Types.TRect DrawExt(Borland.Vcl.Graphics.TCanvas Canvas, Borland.Vcl.Types.TRect target, System.UInt16 flags, int Index)
         {
-            Borland.Vcl.TRect result;
+            Borland.Vcl.Types.TRect result;
             Borland.Vcl.Units.Windows.SetRectEmpty(out result);
             var info = FInfo.get_Items(Index) as p;
             if (FMasked)
@@ -1175,7 +1175,7 @@ namespace ZALNETOR.Vcl
                 // Masked drawing adds flag 256 and passes the mask canvas with black as the color.
                 flags = (System.UInt16)(flags | 256);
                 result = ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpDrawExt(Canvas, target, FImage.Canvas,
-                    Borland.Vcl.Units.Types.Bounds(info.Offset, 0, FWidth, FHeight), flags, ColorBlack,
+                    Borland.Vcl.Types.Unit.Bounds(info.Offset, 0, FWidth, FHeight), flags, ColorBlack,
                     System.IntPtr.Zero, FMask.Canvas);
             }
             else
@@ -1183,8 +1183,8 @@ namespace ZALNETOR.Vcl
                 // Unmasked drawing takes the transparent color from the slot's bottom-left pixel,
                 // the same pixel TransparentColor returns.
                 result = ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpDrawExt(Canvas, target, FImage.Canvas,
-                    Borland.Vcl.Units.Types.Bounds(info.Offset, 0, FWidth, FHeight), flags,
-                    (Borland.Vcl.TColor)((int)FImage.Canvas.get_Pixels(info.Offset, FHeight - 1) | 33554432),
+                    Borland.Vcl.Types.Unit.Bounds(info.Offset, 0, FWidth, FHeight), flags,
+                    (Borland.Vcl.Graphics.TColor)((int)FImage.Canvas.get_Pixels(info.Offset, FHeight - 1) | 33554432),
                     System.IntPtr.Zero, null);
             }
             return result;
@@ -1193,21 +1193,21 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Draws an image with clipping and extended options.
         /// </summary>
-        public void ClipDraw(Borland.Vcl.TCanvas Canvas, Borland.Vcl.TRect target, System.UInt16 flags, int pos,
-            Borland.Vcl.TColor transColor, int index)
+        public void ClipDraw(Borland.Vcl.Graphics.TCanvas Canvas, Borland.Vcl.Types.TRect target, System.UInt16 flags, int pos,
+            Borland.Vcl.Graphics.TColor transColor, int index)
         {
             var info = FInfo.get_Items(index) as p;
             if (FMasked)
             {
                 flags = (System.UInt16)(flags | 256);
                 ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpClipDrawExt(Canvas, target, FImage.Canvas,
-                    Borland.Vcl.Units.Types.Bounds(info.Offset, 0, FWidth, FHeight), flags, pos,
+                    Borland.Vcl.Types.Unit.Bounds(info.Offset, 0, FWidth, FHeight), flags, pos,
                     ColorBlack, FMask.Canvas);
             }
             else
             {
                 ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpClipDrawExt(Canvas, target, FImage.Canvas,
-                    Borland.Vcl.Units.Types.Bounds(info.Offset, 0, FWidth, FHeight), flags, pos,
+                    Borland.Vcl.Types.Unit.Bounds(info.Offset, 0, FWidth, FHeight), flags, pos,
                     transColor, null);
             }
         }
@@ -1215,22 +1215,22 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Returns the transparent color for a given image.
         /// </summary>
-        public Borland.Vcl.TColor TransparentColor(int Index)
+        public Borland.Vcl.Graphics.TColor TransparentColor(int Index)
         {
             var info = FInfo.get_Items(Index) as p;
             // The transparent color is the bottom-left pixel of the picture's slot.
-            Borland.Vcl.TColor result = FImage.Canvas.get_Pixels(info.Offset, FHeight - 1);
+            Borland.Vcl.Graphics.TColor result = FImage.Canvas.get_Pixels(info.Offset, FHeight - 1);
             return result;
         }
 
         /// <summary>
         /// Returns the color at a specific point in an image.
         /// </summary>
-        public Borland.Vcl.TColor GetColorAtPoint(Borland.Vcl.TPoint aPoint, int Index)
+        public Borland.Vcl.Graphics.TColor GetColorAtPoint(Borland.Vcl.Types.TPoint aPoint, int Index)
         {
             var info = FInfo.get_Items(Index) as p;
             // The point is relative to the picture, so its offset in the strip is added to x.
-            Borland.Vcl.TColor result = FImage.Canvas.get_Pixels(info.Offset + aPoint.X, aPoint.Y);
+            Borland.Vcl.Graphics.TColor result = FImage.Canvas.get_Pixels(info.Offset + aPoint.X, aPoint.Y);
             return result;
         }
 
@@ -1251,7 +1251,7 @@ namespace ZALNETOR.Vcl
         /// Gets the image list info container.
         /// </summary>
         [Browsable(false)]
-        public Borland.Vcl.TList Info
+        public Borland.Vcl.Classes.TList Info
         {
             get { return FInfo; }
         }
@@ -1260,7 +1260,7 @@ namespace ZALNETOR.Vcl
         /// Gets or sets the background color for drawing.
         /// </summary>
         [Browsable(false)]
-        public Borland.Vcl.TColor BKColor
+        public Borland.Vcl.Graphics.TColor BKColor
         {
             get { return FBKColor; }
             set { FBKColor = value; }
@@ -1270,7 +1270,7 @@ namespace ZALNETOR.Vcl
         /// Gets or sets the blend color for patterns.
         /// </summary>
         [Browsable(false)]
-        public Borland.Vcl.TColor BlendColor
+        public Borland.Vcl.Graphics.TColor BlendColor
         {
             get { return FBlendColor; }
             set { FBlendColor = value; }
@@ -1387,30 +1387,30 @@ namespace ZALNETOR.Vcl
         }
 
         // Draws an image through its mask onto the canvas, optionally taking the image from aBmp.
-        private static void DrawMasked(TLMDImageListItem Self, ref DrawFrame frame, Borland.Vcl.TCanvas aCanvas, Borland.Vcl.TBitmap aBmp)
+        private static void DrawMasked(TLMDImageListItem Self, ref DrawFrame frame, Borland.Vcl.Graphics.TCanvas aCanvas, Borland.Vcl.Graphics.TBitmap aBmp)
         {
             // Drawing takes two passes with different copy modes, first the mask and then the
             // image. The canvas's own copy mode is restored at the end, so callers see it
             // unchanged.
             int origCopyMode = aCanvas.CopyMode;
             aCanvas.CopyMode = 8913094;
-            aCanvas.CopyRect(Borland.Vcl.Units.Types.Bounds(frame.X, frame.Y, Self.FWidth, Self.FHeight),
+            aCanvas.CopyRect(Borland.Vcl.Types.Unit.Bounds(frame.X, frame.Y, Self.FWidth, Self.FHeight),
                 Self.FMask.Canvas,
-                Borland.Vcl.Units.Types.Bounds(frame.Info.Offset, 0, Self.FWidth, Self.FHeight));
+                Borland.Vcl.Types.Unit.Bounds(frame.Info.Offset, 0, Self.FWidth, Self.FHeight));
             aCanvas.CopyMode = 15597702;
             // When aBmp is given, its pixels are drawn through the mask in place of the strip
             // slot.
             if (aBmp != null)
             {
-                aCanvas.CopyRect(Borland.Vcl.Units.Types.Bounds(frame.X, frame.Y, Self.FWidth, Self.FHeight),
+                aCanvas.CopyRect(Borland.Vcl.Types.Unit.Bounds(frame.X, frame.Y, Self.FWidth, Self.FHeight),
                     aBmp.Canvas,
-                    Borland.Vcl.Units.Types.Rect(0, 0, Self.FWidth, Self.FHeight));
+                    Borland.Vcl.Types.Unit.Rect(0, 0, Self.FWidth, Self.FHeight));
             }
             else
             {
-                aCanvas.CopyRect(Borland.Vcl.Units.Types.Bounds(frame.X, frame.Y, Self.FWidth, Self.FHeight),
+                aCanvas.CopyRect(Borland.Vcl.Types.Unit.Bounds(frame.X, frame.Y, Self.FWidth, Self.FHeight),
                     Self.FImage.Canvas,
-                    Borland.Vcl.Units.Types.Bounds(frame.Info.Offset, 0, Self.FWidth, Self.FHeight));
+                    Borland.Vcl.Types.Unit.Bounds(frame.Info.Offset, 0, Self.FWidth, Self.FHeight));
             }
             aCanvas.CopyMode = origCopyMode;
         }

@@ -7,6 +7,7 @@ using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl.SysConst;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
 using ZALNETOR.Vcl;
 
 #pragma warning disable 1591
@@ -40,7 +41,7 @@ public class ELMDCabError : Exception
 [TUnitName("ZALNETOR.Vcl.ZALNETORCabSupport")]
 public class TLMDCabinetItem : TCollectionItem
 {
-	public TLMDCabinetItem(Borland.Vcl.TCollection Collection) : base(Collection)
+	public TLMDCabinetItem(Borland.Vcl.Classes.TCollection Collection) : base(Collection)
 	{
 	}
 }

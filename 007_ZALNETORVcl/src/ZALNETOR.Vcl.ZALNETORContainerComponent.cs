@@ -1,13 +1,15 @@
 namespace ZALNETOR.Vcl
 {
     using Borland.Vcl;
+    using Borland.Vcl.Classes;
+    using Borland.Vcl.ImgList;
     using ZALNETOR.Vcl.Units;
     using System;
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORContainerComponent")]
+    [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORContainerComponent")]
     public class TLMDContainerComponent : ZALNETOR.Vcl.TLMDCustomComponent, IDisposable
     {
         internal TCustomImageList FImageList;

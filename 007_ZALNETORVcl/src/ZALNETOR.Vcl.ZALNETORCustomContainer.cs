@@ -4,9 +4,10 @@ namespace ZALNETOR.Vcl {
   using System.ComponentModel;
   using System.Windows.Forms;
   using System.Runtime.InteropServices;
-  using Borland.Delphi.Units;
   using Borland.Vcl;
-  using Borland.Vcl.Units;
+  using Borland.Delphi.System;
+  using Borland.Vcl.Classes;
+  using Borland.Vcl.SysUtils;
   using ZALNETOR.Vcl;
   using ZALNETOR.Vcl.Units;
   using ZALNETOR.Units;
@@ -444,7 +445,7 @@ namespace ZALNETOR.Vcl {
         // file raises an open error naming this class.
         if (global::System.Text.Encoding.Default.GetString(s) == Units.ZALNETORCustomContainer.ZALNETOR_ICInfo[(int)FListType]) {
           ReadData(Stream, true);
-        } else throw new Exception(Borland.Vcl.Units.SysUtils.Format("%s: %s", new object[] { RTLConsts.SFOpenError, TObjectHelper.ClassName(ClassType()) }));
+        } else throw new Exception(Borland.Vcl.SysUtils.Unit.Format("%s: %s", new object[] { Borland.Vcl.RTLConsts.Unit.SFOpenError, TObjectHelper.ClassName(ClassType()) }));
       }
       finally {
         Stream.Free();

@@ -35,11 +35,11 @@ public class TLMDCustomStatusBar : TLMDCustomBevelPanel, ILMDValidatingMsgContro
 }
 
 /// <summary>
-/// The status bar is passed to the base collection, which derives from Borland.Vcl.TCollection, not
+/// The status bar is passed to the base collection, which derives from Borland.Vcl.Classes.TCollection, not
 /// from TLMDCollection.
 /// </summary>
 [TUnitName("ZALNETOR.Vcl.ZALNETORCustomStatusBar")]
-public class TLMDStatusPanels : Borland.Vcl.TCollection
+public class TLMDStatusPanels : Borland.Vcl.Classes.TCollection
 {
 	public TLMDStatusPanels(TLMDCustomStatusBar StatusBar) : base(StatusBar)
 	{
@@ -50,9 +50,9 @@ public class TLMDStatusPanels : Borland.Vcl.TCollection
 /// One status bar section, held in TLMDStatusPanels.
 /// </summary>
 [TUnitName("ZALNETOR.Vcl.ZALNETORCustomStatusBar")]
-public class TLMDStatusPanel : Borland.Vcl.TCollectionItem
+public class TLMDStatusPanel : Borland.Vcl.Classes.TCollectionItem
 {
-	public TLMDStatusPanel(Borland.Vcl.TCollection Collection) : base(Collection)
+	public TLMDStatusPanel(Borland.Vcl.Classes.TCollection Collection) : base(Collection)
 	{
 	}
 }

@@ -1,10 +1,13 @@
 using ZALNETOR.Vcl.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
 
 /* unit ZALNETOR.Vcl.ZALNETORGlyph */
 namespace ZALNETOR.Vcl
@@ -95,54 +98,54 @@ namespace ZALNETOR.Vcl
         [TMethod(4)]
         public static string ClassName(MetaClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassName(((__na21253d601aa31a4612b438b)(Self)));
+            return Borland.Delphi.System.TObjectHelper.ClassName(((__na21253d601aa31a4612b438b)(Self)));
         }
 
         [TMethod(4)]
         public static bool ClassNameIs(MetaClass Self, [In]string @Name)
         {
-            return Borland.Delphi.TObjectHelper.ClassNameIs(((__na21253d601aa31a4612b438b)(Self)), @Name);
+            return Borland.Delphi.System.TObjectHelper.ClassNameIs(((__na21253d601aa31a4612b438b)(Self)), @Name);
         }
 
         [TMethod(4)]
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(MetaClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassParent(((__na21253d601aa31a4612b438b)(Self)));
+            return Borland.Delphi.System.TObjectHelper.ClassParent(((__na21253d601aa31a4612b438b)(Self)));
         }
 
         [TMethod(4)]
         public static System.Type ClassInfo(MetaClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassInfo(((__na21253d601aa31a4612b438b)(Self)));
+            return Borland.Delphi.System.TObjectHelper.ClassInfo(((__na21253d601aa31a4612b438b)(Self)));
         }
 
         [TMethod(4)]
         public static bool InheritsFrom(MetaClass Self, __na21253d601aa31a4612b438b @AClass)
         {
-            return Borland.Delphi.TObjectHelper.InheritsFrom(((__na21253d601aa31a4612b438b)(Self)), @AClass);
+            return Borland.Delphi.System.TObjectHelper.InheritsFrom(((__na21253d601aa31a4612b438b)(Self)), @AClass);
         }
 
         [TMethod(4)]
         public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [In]string @AName)
         {
-            return Borland.Delphi.TObjectHelper.MethodAddress(((__na21253d601aa31a4612b438b)(Self)), @AName);
+            return Borland.Delphi.System.TObjectHelper.MethodAddress(((__na21253d601aa31a4612b438b)(Self)), @AName);
         }
 
         [TMethod(4)]
         public static string MethodName(MetaClass Self, System.Reflection.MemberInfo @ACode)
         {
-            return Borland.Delphi.TObjectHelper.MethodName(((__na21253d601aa31a4612b438b)(Self)), @ACode);
+            return Borland.Delphi.System.TObjectHelper.MethodName(((__na21253d601aa31a4612b438b)(Self)), @ACode);
         }
 
         public object FieldAddress([In]string @AName)
         {
-            return Borland.Delphi.TObjectHelper.FieldAddress(this, @AName);
+            return Borland.Delphi.System.TObjectHelper.FieldAddress(this, @AName);
         }
 
         public void Dispatch(ref object @Message)
         {
-            Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+            Borland.Delphi.System.TObjectHelper.Dispatch(this, ref Message);
         }
 
         static TLMDXGlyphCache()
@@ -409,7 +412,7 @@ namespace ZALNETOR.Vcl
                 bool MultiLine, int flags)
         {
             int i = GetButtonGlyph(State);
-            TRect SourceRect = Types.Rect(0, 0, 0, 0);
+            TRect SourceRect = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
             if (i != -1)
             {
                 SourceRect = FGlyphList.GetImageRect(i);
@@ -467,7 +470,7 @@ namespace ZALNETOR.Vcl
                 {
                     b.Width = aWidth;
                     b.Height = aHeight;
-                    TRect bRect = Types.Rect(0, 0, aWidth, aHeight);
+                    TRect bRect = Borland.Vcl.Types.Unit.Rect(0, 0, aWidth, aHeight);
                     int index = (sbyte)((byte)(State));
                     TRect aSource;
                     // Copies the state's own frame from the strip. In Explorer style, frame 0 is
@@ -475,21 +478,21 @@ namespace ZALNETOR.Vcl
                     if ((index < (byte)(FNumGlyphs) &&
                          ((FStyle != TLMDGlyphStyle.gsExplorer) || (index != 0))))
                     {
-                        aSource = Types.Rect(index * aWidth, 0, (index + 1) * aWidth, aHeight);
+                        aSource = Borland.Vcl.Types.Unit.Rect(index * aWidth, 0, (index + 1) * aWidth, aHeight);
                         b.Canvas.CopyRect(bRect, FBitmap.Canvas, aSource);
                         FIndexs[(int)(State)] = FGlyphList.AddMasked(b, FTransparentColor);
                     }
                     else
                     {
-                        aSource = Types.Rect(0, 0, aWidth, aHeight);
+                        aSource = Borland.Vcl.Types.Unit.Rect(0, 0, aWidth, aHeight);
                         switch (State)
                         {
                             case TLMDButtonState.bsUp:
                                 TColor x = FBitmap.Canvas.get_Pixels(1, 1);
                                 b.Canvas.CopyRect(
-                                        Types.Rect(0, 0, b.Width, b.Height),
+                                        Borland.Vcl.Types.Unit.Rect(0, 0, b.Width, b.Height),
                                         FBitmap.Canvas,
-                                        Types.Bounds(aSource.Left, aSource.Top, b.Width,
+                                        Borland.Vcl.Types.Unit.Bounds(aSource.Left, aSource.Top, b.Width,
                                                 b.Height));
                                 // Explorer style shows the normal state in grey. In standard style
                                 // this branch stores nothing, so the index stays -1.
@@ -510,7 +513,7 @@ namespace ZALNETOR.Vcl
                                 break;
                             case TLMDButtonState.bsDisabledUp:
                             case TLMDButtonState.bsDisabledDown:
-                                aSource = Types.Rect(0, 0, aWidth, aHeight);
+                                aSource = Borland.Vcl.Types.Unit.Rect(0, 0, aWidth, aHeight);
                                 b.Canvas.CopyRect(bRect, FBitmap.Canvas, aSource);
                                 TBitmap Temp2 = new TBitmap();
                                 try
@@ -533,9 +536,9 @@ namespace ZALNETOR.Vcl
                             case TLMDButtonState.bsMouseOver:
                                 x = FBitmap.Canvas.get_Pixels(1, 1);
                                 b.Canvas.CopyRect(
-                                        Types.Rect(0, 0, b.Width, b.Height),
+                                        Borland.Vcl.Types.Unit.Rect(0, 0, b.Width, b.Height),
                                         FBitmap.Canvas,
-                                        Types.Bounds(aSource.Left, aSource.Top, b.Width,
+                                        Borland.Vcl.Types.Unit.Bounds(aSource.Left, aSource.Top, b.Width,
                                                 b.Height));
                                 FIndexs[(int)(State)] = FGlyphList.AddMasked(b, FTransparentColor);
                                 break;
@@ -567,7 +570,7 @@ namespace ZALNETOR.Vcl
                 RealRect = r;
                 // Moves the rectangle to the origin, so Right and Bottom give the frame width and
                 // height.
-                Types.OffsetRect(ref RealRect, -RealRect.Left, -RealRect.Top);
+                Borland.Vcl.Types.Unit.OffsetRect(ref RealRect, -RealRect.Left, -RealRect.Top);
                 bmp.Width = RealRect.Right;
                 bmp.Height = RealRect.Bottom;
                 bmp.Canvas.CopyRect(RealRect, FGlyphList.GetImageBitmap().Canvas, r);
@@ -680,54 +683,54 @@ namespace ZALNETOR.Vcl
         [TMethod(4)]
         public static string ClassName(MetaClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassName(((__na21253d601aa31a4612b438b)(Self)));
+            return Borland.Delphi.System.TObjectHelper.ClassName(((__na21253d601aa31a4612b438b)(Self)));
         }
 
         [TMethod(4)]
         public static bool ClassNameIs(MetaClass Self, [In]string @Name)
         {
-            return Borland.Delphi.TObjectHelper.ClassNameIs(((__na21253d601aa31a4612b438b)(Self)), @Name);
+            return Borland.Delphi.System.TObjectHelper.ClassNameIs(((__na21253d601aa31a4612b438b)(Self)), @Name);
         }
 
         [TMethod(4)]
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
         public static __na21253d601aa31a4612b438b ClassParent(MetaClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassParent(((__na21253d601aa31a4612b438b)(Self)));
+            return Borland.Delphi.System.TObjectHelper.ClassParent(((__na21253d601aa31a4612b438b)(Self)));
         }
 
         [TMethod(4)]
         public static System.Type ClassInfo(MetaClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassInfo(((__na21253d601aa31a4612b438b)(Self)));
+            return Borland.Delphi.System.TObjectHelper.ClassInfo(((__na21253d601aa31a4612b438b)(Self)));
         }
 
         [TMethod(4)]
         public static bool InheritsFrom(MetaClass Self, __na21253d601aa31a4612b438b @AClass)
         {
-            return Borland.Delphi.TObjectHelper.InheritsFrom(((__na21253d601aa31a4612b438b)(Self)), @AClass);
+            return Borland.Delphi.System.TObjectHelper.InheritsFrom(((__na21253d601aa31a4612b438b)(Self)), @AClass);
         }
 
         [TMethod(4)]
         public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [In]string @AName)
         {
-            return Borland.Delphi.TObjectHelper.MethodAddress(((__na21253d601aa31a4612b438b)(Self)), @AName);
+            return Borland.Delphi.System.TObjectHelper.MethodAddress(((__na21253d601aa31a4612b438b)(Self)), @AName);
         }
 
         [TMethod(4)]
         public static string MethodName(MetaClass Self, System.Reflection.MemberInfo @ACode)
         {
-            return Borland.Delphi.TObjectHelper.MethodName(((__na21253d601aa31a4612b438b)(Self)), @ACode);
+            return Borland.Delphi.System.TObjectHelper.MethodName(((__na21253d601aa31a4612b438b)(Self)), @ACode);
         }
 
         public object FieldAddress([In]string @AName)
         {
-            return Borland.Delphi.TObjectHelper.FieldAddress(this, @AName);
+            return Borland.Delphi.System.TObjectHelper.FieldAddress(this, @AName);
         }
 
         public void Dispatch(ref object @Message)
         {
-            Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+            Borland.Delphi.System.TObjectHelper.Dispatch(this, ref Message);
         }
 
         static TLMDGlyph()

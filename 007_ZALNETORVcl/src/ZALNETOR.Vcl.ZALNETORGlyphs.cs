@@ -5,6 +5,11 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
 using Windows = Borland.Vcl.Units.Windows;
 
 [TUnitName("ZALNETOR.Vcl.ZALNETORGlyphs")]

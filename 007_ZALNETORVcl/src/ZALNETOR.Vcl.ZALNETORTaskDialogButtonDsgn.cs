@@ -2,6 +2,9 @@ namespace ZALNETOR.Vcl
 {
     using System.ComponentModel;
     using Borland.Vcl;
+    using Borland.Vcl.ComCtrls;
+    using Borland.Vcl.Forms;
+    using Borland.Vcl.StdCtrls;
     using Borland.VclX;
     using System.Runtime.InteropServices;
 

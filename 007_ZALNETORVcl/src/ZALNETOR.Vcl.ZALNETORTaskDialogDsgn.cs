@@ -7,6 +7,14 @@ using ZALNETOR.Vcl.Units;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.ComCtrls;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Dialogs;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.StdCtrls;
 
 namespace ZALNETOR.Vcl {
     /// <summary>
@@ -408,7 +416,7 @@ namespace ZALNETOR.Vcl {
             object LFormObj = LFrm;
             // CreateForm fills LFormObj through the ref parameter. The typed LFrm is then taken
             // from it.
-            Forms.Application.CreateForm(TfrmButtonDesigner.MetaTfrmButtonDesigner.Instance, ref LFormObj);
+            Borland.Vcl.Forms.Unit.Application.CreateForm(TfrmButtonDesigner.MetaTfrmButtonDesigner.Instance, ref LFormObj);
             LFrm = LFormObj as TfrmButtonDesigner;
             try {
                 LNewButton = (TLMDTaskDlgButton)TaskDialog.Buttons.Add();
@@ -428,7 +436,7 @@ namespace ZALNETOR.Vcl {
                     LItem.Caption = LTaskButton.Caption;
                     LItem.Checked = LTaskButton.Enabled;
                     LItem.Data = TaskDialog.Buttons[TaskDialog.Buttons.Count - 1];
-                    LItem.SubItems.Add(SysUtils.Format("%d", new object[] { TaskDialog.Buttons[TaskDialog.Buttons.Count - 1].ButtonId }));
+                    LItem.SubItems.Add(Borland.Vcl.SysUtils.Unit.Format("%d", new object[] { TaskDialog.Buttons[TaskDialog.Buttons.Count - 1].ButtonId }));
                     cmbDefaultButton.Items.AddObject(LTaskButton.Caption, TaskDialog.Buttons[TaskDialog.Buttons.Count - 1]);
                 } else {
                     TaskDialog.Buttons.Delete(TaskDialog.Buttons.Count - 1);
@@ -474,7 +482,7 @@ namespace ZALNETOR.Vcl {
             if (lstvButtons.Selected != null) {
                 LTaskButton = lstvButtons.Selected.Data as TLMDTaskDlgButton;
                 object LFormObj = LFrm;
-                Forms.Application.CreateForm(TfrmButtonDesigner.MetaTfrmButtonDesigner.Instance, ref LFormObj);
+                Borland.Vcl.Forms.Unit.Application.CreateForm(TfrmButtonDesigner.MetaTfrmButtonDesigner.Instance, ref LFormObj);
                 LFrm = LFormObj as TfrmButtonDesigner;
                 try {
                     LFrm.edtButtonCaption.Text = LTaskButton.Caption;
@@ -485,7 +493,7 @@ namespace ZALNETOR.Vcl {
                         lstvButtons.Selected.Caption = LTaskButton.Caption;
                         // Replaces all sub-item text with the id alone, since the id is the row's
                         // only sub-item.
-                        lstvButtons.Selected.SubItems.Text = SysUtils.IntToStr(LTaskButton.ButtonId);
+                        lstvButtons.Selected.SubItems.Text = Borland.Vcl.SysUtils.Unit.IntToStr(LTaskButton.ButtonId);
                     }
                 } finally {
                     LFrm.Free();
@@ -533,7 +541,7 @@ namespace ZALNETOR.Vcl {
             TListItem LItem;
             TfrmButtonDesigner LFrm = null;
             object LFormObj = LFrm;
-            Forms.Application.CreateForm(TfrmButtonDesigner.MetaTfrmButtonDesigner.Instance, ref LFormObj);
+            Borland.Vcl.Forms.Unit.Application.CreateForm(TfrmButtonDesigner.MetaTfrmButtonDesigner.Instance, ref LFormObj);
             LFrm = LFormObj as TfrmButtonDesigner;
             try {
                 LNewButton = (TLMDTaskDlgRadioButton)TaskDialog.RadioButtons.Add();
@@ -547,7 +555,7 @@ namespace ZALNETOR.Vcl {
                     LItem.Caption = LTaskButton.Caption;
                     LItem.Checked = LTaskButton.Enabled;
                     LItem.Data = TaskDialog.RadioButtons[TaskDialog.RadioButtons.Count - 1];
-                    LItem.SubItems.Add(SysUtils.Format("%d", new object[] { TaskDialog.RadioButtons[TaskDialog.RadioButtons.Count - 1].ButtonId }));
+                    LItem.SubItems.Add(Borland.Vcl.SysUtils.Unit.Format("%d", new object[] { TaskDialog.RadioButtons[TaskDialog.RadioButtons.Count - 1].ButtonId }));
                     cmbDefaultRadioBtn.Items.AddObject(LTaskButton.Caption, TaskDialog.RadioButtons[TaskDialog.RadioButtons.Count - 1]);
                 } else {
                     // Cancelled: drops the radio button that was appended before the editor
@@ -567,7 +575,7 @@ namespace ZALNETOR.Vcl {
             if (lstvRadionButton.Selected != null) {
                 LTaskButton = lstvRadionButton.Selected.Data as TLMDTaskDlgRadioButton;
                 object LFormObj = LFrm;
-                Forms.Application.CreateForm(TfrmButtonDesigner.MetaTfrmButtonDesigner.Instance, ref LFormObj);
+                Borland.Vcl.Forms.Unit.Application.CreateForm(TfrmButtonDesigner.MetaTfrmButtonDesigner.Instance, ref LFormObj);
                 LFrm = LFormObj as TfrmButtonDesigner;
                 try {
                     LFrm.edtButtonCaption.Text = LTaskButton.Caption;
@@ -576,7 +584,7 @@ namespace ZALNETOR.Vcl {
                         LTaskButton.Caption = LFrm.edtButtonCaption.Text;
                         LTaskButton.ButtonId = LFrm.updId.Position;
                         lstvRadionButton.Selected.Caption = LTaskButton.Caption;
-                        lstvRadionButton.Selected.SubItems.Text = SysUtils.IntToStr(LTaskButton.ButtonId);
+                        lstvRadionButton.Selected.SubItems.Text = Borland.Vcl.SysUtils.Unit.IntToStr(LTaskButton.ButtonId);
                     }
                 } finally {
                     LFrm.Free();
@@ -787,7 +795,7 @@ namespace ZALNETOR.Vcl {
                 for (var I = 0; I <= LTo; I++) {
                     var LItem = lstvButtons.Items.Add();
                     LItem.Caption = TaskDialog.Buttons[I].Caption;
-                    LItem.SubItems.Add(SysUtils.Format("%d", new object[] { TaskDialog.Buttons[I].ButtonId }));
+                    LItem.SubItems.Add(Borland.Vcl.SysUtils.Unit.Format("%d", new object[] { TaskDialog.Buttons[I].ButtonId }));
                     LItem.Data = TaskDialog.Buttons[I];
                     // Combo entries are added in the same order as list rows so that their indexes
                     // match.
@@ -804,7 +812,7 @@ namespace ZALNETOR.Vcl {
                 for (var I = 0; I <= LTo; I++) {
                     var LItem = lstvRadionButton.Items.Add();
                     LItem.Caption = TaskDialog.RadioButtons[I].Caption;
-                    LItem.SubItems.Add(SysUtils.Format("%d", new object[] { TaskDialog.RadioButtons[I].ButtonId }));
+                    LItem.SubItems.Add(Borland.Vcl.SysUtils.Unit.Format("%d", new object[] { TaskDialog.RadioButtons[I].ButtonId }));
                     LItem.Data = TaskDialog.RadioButtons[I];
                     cmbDefaultRadioBtn.Items.AddObject(TaskDialog.RadioButtons[I].Caption, TaskDialog.RadioButtons[I]);
                     if (TaskDialog.RadioButtons[I].IsDefault) {
@@ -815,10 +823,10 @@ namespace ZALNETOR.Vcl {
             cmbDefaultRadioBtn.ItemIndex = LDefault;
             chbShowProgressbar.Checked = ((TaskDialog.Flags & TLMDTaskDialogFlags.tdfShowProgressBar) != 0);
             chbMarqueBar.Checked = ((TaskDialog.Flags & TLMDTaskDialogFlags.tdfShowMarqueeProgressBar) != 0);
-            edtMin.Text = SysUtils.IntToStr(TaskDialog.ProgressBar.Min);
-            edtMax.Text = SysUtils.IntToStr(TaskDialog.ProgressBar.Max);
-            edtPosition.Text = SysUtils.IntToStr(TaskDialog.ProgressBar.Position);
-            edtMarqueeSpeed.Text = SysUtils.IntToStr(TaskDialog.ProgressBar.MarqueSpeed);
+            edtMin.Text = Borland.Vcl.SysUtils.Unit.IntToStr(TaskDialog.ProgressBar.Min);
+            edtMax.Text = Borland.Vcl.SysUtils.Unit.IntToStr(TaskDialog.ProgressBar.Max);
+            edtPosition.Text = Borland.Vcl.SysUtils.Unit.IntToStr(TaskDialog.ProgressBar.Position);
+            edtMarqueeSpeed.Text = Borland.Vcl.SysUtils.Unit.IntToStr(TaskDialog.ProgressBar.MarqueSpeed);
             // Reverse of the cmbState mapping. A state outside these three leaves the combo as it
             // was.
             switch (TaskDialog.ProgressBar.State) {
@@ -874,7 +882,7 @@ namespace ZALNETOR.Vcl {
         public override void Destroy() {
             if (!Disposed_) {
                 object LObj = FTaskDialog;
-                SysUtils.FreeAndNil(ref LObj);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref LObj);
                 FTaskDialog = LObj as TLMDTaskDialog;
                 base.Destroy();
                 Disposed_ = true;

@@ -5,8 +5,8 @@ using System.Runtime.CompilerServices;
 namespace ZALNETOR.Vcl
 {
 	/// <summary> TLMDCustomTaskDialog implements ZALNETOR custom window</summary>
-	[Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORTaskDialogTemplate")]
-	public partial class TLMDCustomTaskDialog : Borland.Vcl.TForm
+	[Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORTaskDialogTemplate")]
+	public partial class TLMDCustomTaskDialog : Borland.Vcl.Forms.TForm
 	{
 		internal int FVericalControlPadding;
 
@@ -16,13 +16,13 @@ namespace ZALNETOR.Vcl
 
 		internal int FLeftMargin;
 
-		internal Borland.Vcl.TBitmap FShieldBmp;
+		internal Borland.Vcl.Graphics.TBitmap FShieldBmp;
 
-		internal Borland.Vcl.TBitmap FSmallShield;
+		internal Borland.Vcl.Graphics.TBitmap FSmallShield;
 
-		internal Borland.Vcl.TASKDIALOG_BUTTON[] LButtonArray;
+		internal Borland.Vcl.Windows.TASKDIALOG_BUTTON[] LButtonArray;
 
-		internal Borland.Vcl.TASKDIALOG_BUTTON[] LRadioButtonArray;
+		internal Borland.Vcl.Windows.TASKDIALOG_BUTTON[] LRadioButtonArray;
 
 		protected internal TLMDWideLabel FMainInstruction;
 
@@ -32,35 +32,35 @@ namespace ZALNETOR.Vcl
 
 		protected internal TLMDProgressBar FProgressBar;
 
-		protected internal Borland.Vcl.TPanel FButtonPanel;
+		protected internal Borland.Vcl.ExtCtrls.TPanel FButtonPanel;
 
-		protected internal Borland.Vcl.TPanel FFooterPanel;
+		protected internal Borland.Vcl.ExtCtrls.TPanel FFooterPanel;
 
-		protected internal Borland.Vcl.TPanel FExpandedInfo;
+		protected internal Borland.Vcl.ExtCtrls.TPanel FExpandedInfo;
 
 		protected internal TLMDWideLabel FFooterText;
 
-		protected internal Borland.Vcl.TList FCommonButtons;
+		protected internal Borland.Vcl.Classes.TList FCommonButtons;
 
-		protected internal Borland.Vcl.TList FButtons;
+		protected internal Borland.Vcl.Classes.TList FButtons;
 
-		protected internal Borland.Vcl.TList FRadioButtons;
+		protected internal Borland.Vcl.Classes.TList FRadioButtons;
 
-		protected internal Borland.Vcl.TList FGarbageList;
+		protected internal Borland.Vcl.Classes.TList FGarbageList;
 
-		protected internal Borland.Vcl.TTimer FCallbackTimer;
+		protected internal Borland.Vcl.ExtCtrls.TTimer FCallbackTimer;
 
 		protected internal uint FTimerCount;
 
 		protected internal TASKDIALOGCONFIG FConfig;
 
-		protected internal Borland.Vcl.TCheckBox FVerification;
+		protected internal Borland.Vcl.StdCtrls.TCheckBox FVerification;
 
 		protected internal TLMDCollapseButton FCollapse;
 
-		protected internal Borland.Vcl.TImage FFooterIcon;
+		protected internal Borland.Vcl.ExtCtrls.TImage FFooterIcon;
 
-		protected internal Borland.Vcl.TImage FMainIcon;
+		protected internal Borland.Vcl.ExtCtrls.TImage FMainIcon;
 
 		protected internal int FResultButton;
 
@@ -88,14 +88,14 @@ namespace ZALNETOR.Vcl
 			return FConfig.cRadioButtons > 0u && FConfig.pRadioButtons != System.IntPtr.Zero;
 		}
 
-		internal void FreeListObjects(Borland.Vcl.TList ATempList)
+		internal void FreeListObjects(Borland.Vcl.Classes.TList ATempList)
 		{
 			int count = ATempList.Count;
 			for (int index = 0; index < count; index++)
 			{
 				// Each object is freed and then the list is cleared, so the list never keeps
 				// references to freed objects.
-				Borland.Delphi.TObjectHelper.Free((object)ATempList.get_Items(index));
+				Borland.Delphi.System.TObjectHelper.Free((object)ATempList.get_Items(index));
 			}
 
 			ATempList.Clear();
@@ -105,14 +105,14 @@ namespace ZALNETOR.Vcl
 		{
 			FVerification.Visible = FConfig.pszVerificationText != null;
 			FVerification.Checked = IsSetFlag(256u);
-			((Borland.Vcl.TControl)FVerification).Left = FHorzPadding + 2;
+			((Borland.Vcl.Controls.TControl)FVerification).Left = FHorzPadding + 2;
 			FVerification.Caption = FConfig.pszVerificationText;
-			((Borland.Vcl.TControl)FVerification).Width = ((Borland.Vcl.TControl)FVerification).Width + 100;
+			((Borland.Vcl.Controls.TControl)FVerification).Width = ((Borland.Vcl.Controls.TControl)FVerification).Width + 100;
 		}
 
 		internal void SetupCommonButtons(ref int ALeftPos)
 		{
-			Borland.Vcl.TButton button;
+			Borland.Vcl.StdCtrls.TButton button;
 			int buttonFlag = 1;
 			int shift = 5;
 			FreeListObjects(FCommonButtons);
@@ -125,39 +125,39 @@ namespace ZALNETOR.Vcl
 				shift = shift - 1;
 				if (IsCommonButtonExists(buttonFlag))
 				{
-					button = new Borland.Vcl.TButton((System.ComponentModel.Component)this);
-					((Borland.Vcl.TControl)button).Parent = (Borland.Vcl.TWinControl)FButtonPanel;
+					button = new Borland.Vcl.StdCtrls.TButton((System.ComponentModel.Component)this);
+					((Borland.Vcl.Controls.TControl)button).Parent = (Borland.Vcl.Controls.TWinControl)FButtonPanel;
 					// This is a placeholder result. The switch below overrides it for each known
 					// flag.
-					button.ModalResult = unchecked((Borland.Vcl.TModalResult)(-1));
-					button.OnClick = new Borland.Vcl.TNotifyEvent(TriggerButtonClick);
-					((Borland.Vcl.TControl)button).Tag = (object)Borland.Vcl.VariantHelper.op_Implicit(buttonFlag);
+					button.ModalResult = unchecked((Borland.Vcl.Controls.TModalResult)(-1));
+					button.OnClick = new Borland.Vcl.Classes.TNotifyEvent(TriggerButtonClick);
+					((Borland.Vcl.Controls.TControl)button).Tag = (object)Borland.Vcl.Variants.VariantHelper.op_Implicit(buttonFlag);
 					switch (buttonFlag)
 					{
 						case 1:
 							button.Caption = "OK";
-							button.ModalResult = (Borland.Vcl.TModalResult)1;
+							button.ModalResult = (Borland.Vcl.Controls.TModalResult)1;
 							break;
 						case 2:
 							button.Caption = "&Yes";
-							button.ModalResult = (Borland.Vcl.TModalResult)6;
+							button.ModalResult = (Borland.Vcl.Controls.TModalResult)6;
 							break;
 						case 4:
 							button.Caption = "&No";
-							button.ModalResult = (Borland.Vcl.TModalResult)7;
+							button.ModalResult = (Borland.Vcl.Controls.TModalResult)7;
 							break;
 						case 8:
 							button.Caption = "Cancel";
 							button.Cancel = true;
-							button.ModalResult = (Borland.Vcl.TModalResult)2;
+							button.ModalResult = (Borland.Vcl.Controls.TModalResult)2;
 							break;
 						case 16:
 							button.Caption = "&Retry";
-							button.ModalResult = (Borland.Vcl.TModalResult)4;
+							button.ModalResult = (Borland.Vcl.Controls.TModalResult)4;
 							break;
 						case 32:
 							button.Caption = "Close";
-							button.ModalResult = (Borland.Vcl.TModalResult)3;
+							button.ModalResult = (Borland.Vcl.Controls.TModalResult)3;
 							break;
 					}
 
@@ -165,8 +165,8 @@ namespace ZALNETOR.Vcl
 					// client width of 400 and 75-pixel buttons, the first button lands at 320 and
 					// the second at 240. ALeftPos can go negative, and PrepareTaskDialog widens
 					// the form when it does.
-					ALeftPos = ALeftPos - (((Borland.Vcl.TControl)button).Width + 5);
-					((Borland.Vcl.TControl)button).Left = ALeftPos;
+					ALeftPos = ALeftPos - (((Borland.Vcl.Controls.TControl)button).Width + 5);
+					((Borland.Vcl.Controls.TControl)button).Left = ALeftPos;
 					FCommonButtons.Add((object)button);
 				}
 			}
@@ -179,36 +179,36 @@ namespace ZALNETOR.Vcl
 			if (!IsSetFlag(48u))
 			{
 				FreeListObjects(FButtons);
-				Borland.Vcl.TButton button;
+				Borland.Vcl.StdCtrls.TButton button;
 				// The loop runs from the last index down. Because each button goes left of the
 				// previous one, the array order reads left to right. If cButtons is 0, the
 				// unsigned subtraction wraps and the cast gives -1, so the loop is skipped.
 				for (int index = (int)(FConfig.cButtons - 1u); index >= 0; index--)
 				{
-					button = new Borland.Vcl.TButton((System.ComponentModel.Component)this);
-					ALeftPos = ALeftPos - (((Borland.Vcl.TControl)button).Width + 5);
-					((Borland.Vcl.TControl)button).Parent = (Borland.Vcl.TWinControl)FButtonPanel;
-					((Borland.Vcl.TControl)button).Left = ALeftPos;
+					button = new Borland.Vcl.StdCtrls.TButton((System.ComponentModel.Component)this);
+					ALeftPos = ALeftPos - (((Borland.Vcl.Controls.TControl)button).Width + 5);
+					((Borland.Vcl.Controls.TControl)button).Parent = (Borland.Vcl.Controls.TWinControl)FButtonPanel;
+					((Borland.Vcl.Controls.TControl)button).Left = ALeftPos;
 					button.Caption = System.Runtime.InteropServices.Marshal.PtrToStringUni(LButtonArray[index].pszButtonText);
-					((Borland.Vcl.TControl)button).Tag = (object)Borland.Vcl.VariantHelper.op_Implicit(LButtonArray[index].nButtonID);
+					((Borland.Vcl.Controls.TControl)button).Tag = (object)Borland.Vcl.Variants.VariantHelper.op_Implicit(LButtonArray[index].nButtonID);
 					// ModalResult starts at 0 so that a click alone never closes the form.
 					// TriggerButtonClick sets the result only when the callback allows closing.
-					button.ModalResult = (Borland.Vcl.TModalResult)0;
+					button.ModalResult = (Borland.Vcl.Controls.TModalResult)0;
 					if (LButtonArray[index].nButtonID == FConfig.nDefaultButton)
 					{
 						button.Default = true;
 					}
 
-					button.OnClick = new Borland.Vcl.TNotifyEvent(TriggerButtonClick);
+					button.OnClick = new Borland.Vcl.Classes.TNotifyEvent(TriggerButtonClick);
 					FButtons.Add((object)button);
 				}
 			}
 		}
 
-		internal bool ClickButton(Borland.Vcl.TList AList, int AButtonId)
+		internal bool ClickButton(Borland.Vcl.Classes.TList AList, int AButtonId)
 		{
 			bool found = false;
-			Borland.Vcl.TControl button = GetButtonById(AList, AButtonId);
+			Borland.Vcl.Controls.TControl button = GetButtonById(AList, AButtonId);
 			if ((object)button != null)
 			{
 				found = true;
@@ -218,10 +218,10 @@ namespace ZALNETOR.Vcl
 			return found;
 		}
 
-		internal bool EnableButton(Borland.Vcl.TList AList, int AButtonId, bool AEnabled)
+		internal bool EnableButton(Borland.Vcl.Classes.TList AList, int AButtonId, bool AEnabled)
 		{
 			bool found = false;
-			Borland.Vcl.TControl button = GetButtonById(AList, AButtonId);
+			Borland.Vcl.Controls.TControl button = GetButtonById(AList, AButtonId);
 			if ((object)button != null)
 			{
 				found = true;
@@ -233,17 +233,17 @@ namespace ZALNETOR.Vcl
 
 		internal void SetupCollapse()
 		{
-			((Borland.Vcl.TControl)FCollapse).Visible = FConfig.pszExpandedInformation != null;
+			((Borland.Vcl.Controls.TControl)FCollapse).Visible = FConfig.pszExpandedInformation != null;
 			FCollapse.CollapsedText = FConfig.pszCollapsedControlText;
 			FCollapse.ExpandedText = FConfig.pszExpandedControlText;
 			FCollapse.Checked = IsSetFlag(128u);
-			((Borland.Vcl.TControl)FCollapse).Left = FHorzPadding;
+			((Borland.Vcl.Controls.TControl)FCollapse).Left = FHorzPadding;
 		}
 
 		internal void SetupFooterContent()
 		{
 			FFooterText.Caption = FConfig.pszFooter;
-			((Borland.Vcl.TControl)FFooterIcon).Left = FHorzPadding;
+			((Borland.Vcl.Controls.TControl)FFooterIcon).Left = FHorzPadding;
 		}
 
 		internal void SetupExpandInfo()
@@ -251,17 +251,17 @@ namespace ZALNETOR.Vcl
 			FExpandText.Caption = FConfig.pszExpandedInformation;
 			if (IsSetFlag(64u))
 			{
-				((Borland.Vcl.TControl)FExpandText).Parent = (Borland.Vcl.TWinControl)FExpandedInfo;
+				((Borland.Vcl.Controls.TControl)FExpandText).Parent = (Borland.Vcl.Controls.TWinControl)FExpandedInfo;
 				FExpandText.IsHTML = true;
-				((Borland.Vcl.TControl)FExpandText).Left = FHorzPadding;
-				((Borland.Vcl.TControl)FExpandText).Width = ((Borland.Vcl.TControl)FExpandedInfo).ClientWidth - (FHorzPadding << 1);
+				((Borland.Vcl.Controls.TControl)FExpandText).Left = FHorzPadding;
+				((Borland.Vcl.Controls.TControl)FExpandText).Width = ((Borland.Vcl.Controls.TControl)FExpandedInfo).ClientWidth - (FHorzPadding << 1);
 				FExpandedInfo.Visible = IsSetFlag(128u) || FCollapse.Checked;
 			}
 			else
 			{
-				((Borland.Vcl.TControl)FExpandText).Parent = (Borland.Vcl.TWinControl)this;
+				((Borland.Vcl.Controls.TControl)FExpandText).Parent = (Borland.Vcl.Controls.TWinControl)this;
 				FExpandText.IsHTML = true;
-				((Borland.Vcl.TControl)FExpandText).Visible = IsSetFlag(128u) || FCollapse.Checked;
+				((Borland.Vcl.Controls.TControl)FExpandText).Visible = IsSetFlag(128u) || FCollapse.Checked;
 				FExpandedInfo.Visible = false;
 			}
 		}
@@ -276,12 +276,12 @@ namespace ZALNETOR.Vcl
 				for (int index = 0; index <= lastIndex; index++)
 				{
 					linkButton = new TLMDCommandLinkButton(this);
-					((Borland.Vcl.TControl)linkButton).Parent = (Borland.Vcl.TWinControl)this;
+					((Borland.Vcl.Controls.TControl)linkButton).Parent = (Borland.Vcl.Controls.TWinControl)this;
 					linkButton.Caption = System.Runtime.InteropServices.Marshal.PtrToStringUni(LButtonArray[index].pszButtonText);
-					((Borland.Vcl.TControl)linkButton).Tag = (object)Borland.Vcl.VariantHelper.op_Implicit(LButtonArray[index].nButtonID);
+					((Borland.Vcl.Controls.TControl)linkButton).Tag = (object)Borland.Vcl.Variants.VariantHelper.op_Implicit(LButtonArray[index].nButtonID);
 					linkButton.ShowIcon = !IsSetFlag(32u);
-					linkButton.ModalResult = (Borland.Vcl.TModalResult)0;
-					linkButton.set_OnClick(new Borland.Vcl.TNotifyEvent(TriggerButtonClick));
+					linkButton.ModalResult = (Borland.Vcl.Controls.TModalResult)0;
+					linkButton.set_OnClick(new Borland.Vcl.Classes.TNotifyEvent(TriggerButtonClick));
 					if (LButtonArray[index].nButtonID == FConfig.nDefaultButton)
 					{
 						linkButton.IsDefault = true;
@@ -292,14 +292,14 @@ namespace ZALNETOR.Vcl
 			}
 		}
 
-		internal void ClearList(Borland.Vcl.TList LList)
+		internal void ClearList(Borland.Vcl.Classes.TList LList)
 		{
 			int count = LList.Count;
 			for (int index = 0; index < count; index++)
 			{
-				if (LList.get_Items(index) is Borland.Vcl.TControl)
+				if (LList.get_Items(index) is Borland.Vcl.Controls.TControl)
 				{
-					(LList.get_Items(index) as Borland.Vcl.TControl).Visible = false;
+					(LList.get_Items(index) as Borland.Vcl.Controls.TControl).Visible = false;
 				}
 
 				// Items are hidden and kept in FGarbageList instead of being freed now. They are
@@ -314,12 +314,12 @@ namespace ZALNETOR.Vcl
 		{
 			if (IsSetFlag(8u))
 			{
-				base.BorderIcons |= (Borland.Vcl.TBorderIcons)1;
+				base.BorderIcons |= (Borland.Vcl.Forms.TBorderIcons)1;
 			}
 
 			if (IsSetFlag(32768u))
 			{
-				base.BorderIcons |= (Borland.Vcl.TBorderIcons)2;
+				base.BorderIcons |= (Borland.Vcl.Forms.TBorderIcons)2;
 			}
 
 			base.Caption = FConfig.pszWindowTitle;
@@ -339,7 +339,7 @@ namespace ZALNETOR.Vcl
 				int commonCount = FCommonButtons.Count;
 				for (int index = 0; index < commonCount; index++)
 				{
-					(FCommonButtons.get_Items(index) as Borland.Vcl.TControl).Left = (FCommonButtons.get_Items(index) as Borland.Vcl.TControl).Left + System.Math.Abs(base.ClientWidth - LOldClientWidth);
+					(FCommonButtons.get_Items(index) as Borland.Vcl.Controls.TControl).Left = (FCommonButtons.get_Items(index) as Borland.Vcl.Controls.TControl).Left + System.Math.Abs(base.ClientWidth - LOldClientWidth);
 				}
 
 				// Command links are laid out vertically, so only push buttons in the panel are
@@ -349,7 +349,7 @@ namespace ZALNETOR.Vcl
 					int buttonCount = FButtons.Count;
 					for (int index = 0; index < buttonCount; index++)
 					{
-						(FButtons.get_Items(index) as Borland.Vcl.TControl).Left = (FButtons.get_Items(index) as Borland.Vcl.TControl).Left + System.Math.Abs(base.ClientWidth - LOldClientWidth);
+						(FButtons.get_Items(index) as Borland.Vcl.Controls.TControl).Left = (FButtons.get_Items(index) as Borland.Vcl.Controls.TControl).Left + System.Math.Abs(base.ClientWidth - LOldClientWidth);
 					}
 				}
 			}
@@ -364,7 +364,7 @@ namespace ZALNETOR.Vcl
 			int count = FRadioButtons.Count;
 			for (int index = 0; index < count; index++)
 			{
-				if ((FRadioButtons.get_Items(index) as Borland.Vcl.TRadioButton).Checked)
+				if ((FRadioButtons.get_Items(index) as Borland.Vcl.StdCtrls.TRadioButton).Checked)
 				{
 					result = index;
 					break;
@@ -402,7 +402,7 @@ namespace ZALNETOR.Vcl
 		{
 			if (base.HandleAllocated() && FConfig.pfCallback != null)
 			{
-				FConfig.pfCallback.Invoke(base.Handle, 6u, (System.IntPtr)((Borland.Vcl.TControl)(Borland.Vcl.TRadioButton)Sender).Tag, System.IntPtr.Zero, FConfig.lpCallbackData);
+				FConfig.pfCallback.Invoke(base.Handle, 6u, (System.IntPtr)((Borland.Vcl.Controls.TControl)(Borland.Vcl.StdCtrls.TRadioButton)Sender).Tag, System.IntPtr.Zero, FConfig.lpCallbackData);
 			}
 		}
 
@@ -411,41 +411,41 @@ namespace ZALNETOR.Vcl
 			// If there is no handle or no callback, keepOpen stays true. In that case a custom
 			// button click never closes the form.
 			bool keepOpen = true;
-			FResultButton = Borland.Vcl.VariantHelper.op_Implicit((object)((Borland.Vcl.TControl)Sender).Tag);
+			FResultButton = Borland.Vcl.Variants.VariantHelper.op_Implicit((object)((Borland.Vcl.Controls.TControl)Sender).Tag);
 			if (base.HandleAllocated() && FConfig.pfCallback != null)
 			{
 				// A nonzero callback result keeps the dialog open. Zero lets the clicked id become
 				// the modal result.
-				keepOpen = FConfig.pfCallback.Invoke(base.Handle, 2u, Borland.Vcl.THandleHelper.op_Implicit(FResultButton), System.IntPtr.Zero, FConfig.lpCallbackData) != 0;
+				keepOpen = FConfig.pfCallback.Invoke(base.Handle, 2u, Borland.Vcl.Windows.THandleHelper.op_Implicit(FResultButton), System.IntPtr.Zero, FConfig.lpCallbackData) != 0;
 			}
 
 			if (!keepOpen)
 			{
 				if (Sender is TLMDCommandLinkButton)
 				{
-					((TLMDCommandLinkButton)Sender).ModalResult = (Borland.Vcl.TModalResult)FResultButton;
+					((TLMDCommandLinkButton)Sender).ModalResult = (Borland.Vcl.Controls.TModalResult)FResultButton;
 				}
 				else
 				{
-					((Borland.Vcl.TButton)Sender).ModalResult = (Borland.Vcl.TModalResult)FResultButton;
+					((Borland.Vcl.StdCtrls.TButton)Sender).ModalResult = (Borland.Vcl.Controls.TModalResult)FResultButton;
 				}
 
 				// Setting the parent form's ModalResult is what actually ends the modal loop.
 				// Setting only the button's result after the click has already been handled would
 				// not end it.
-				Borland.Vcl.TCustomForm parentForm = Borland.Vcl.Units.Forms.GetParentForm(Sender as Borland.Vcl.TControl, true);
+				Borland.Vcl.Forms.TCustomForm parentForm = Borland.Vcl.Forms.Unit.GetParentForm(Sender as Borland.Vcl.Controls.TControl, true);
 				if ((object)parentForm != null)
 				{
-					parentForm.ModalResult = (Borland.Vcl.TModalResult)FResultButton;
+					parentForm.ModalResult = (Borland.Vcl.Controls.TModalResult)FResultButton;
 				}
 			}
 			else if (Sender is TLMDCommandLinkButton)
 			{
-				((TLMDCommandLinkButton)Sender).ModalResult = (Borland.Vcl.TModalResult)0;
+				((TLMDCommandLinkButton)Sender).ModalResult = (Borland.Vcl.Controls.TModalResult)0;
 			}
 			else
 			{
-				((Borland.Vcl.TButton)Sender).ModalResult = (Borland.Vcl.TModalResult)0;
+				((Borland.Vcl.StdCtrls.TButton)Sender).ModalResult = (Borland.Vcl.Controls.TModalResult)0;
 			}
 		}
 
@@ -457,7 +457,7 @@ namespace ZALNETOR.Vcl
 				// FTimerCount starts at 0, so until the first reset the value is the full tick
 				// count. A nonzero return restarts the count. GetTickCount is unsigned, so the
 				// subtraction still works across wraparound.
-				bool resetTimer = FConfig.pfCallback.Invoke(base.Handle, 4u, Borland.Vcl.THandleHelper.op_Implicit(Borland.Vcl.Units.Windows.GetTickCount() - FTimerCount), System.IntPtr.Zero, FConfig.lpCallbackData) != 0;
+				bool resetTimer = FConfig.pfCallback.Invoke(base.Handle, 4u, Borland.Vcl.Windows.THandleHelper.op_Implicit(Borland.Vcl.Units.Windows.GetTickCount() - FTimerCount), System.IntPtr.Zero, FConfig.lpCallbackData) != 0;
 				if (resetTimer)
 				{
 					FTimerCount = Borland.Vcl.Units.Windows.GetTickCount();
@@ -471,7 +471,7 @@ namespace ZALNETOR.Vcl
 			{
 				// The href is copied into unmanaged memory and its pointer is passed as the third
 				// argument.
-				FConfig.pfCallback.Invoke(base.Handle, 3u, System.IntPtr.Zero, Borland.Vcl.THandleHelper.op_Implicit((int)(System.IntPtr)System.Runtime.InteropServices.Marshal.StringToHGlobalUni(AHref)), FConfig.lpCallbackData);
+				FConfig.pfCallback.Invoke(base.Handle, 3u, System.IntPtr.Zero, Borland.Vcl.Windows.THandleHelper.op_Implicit((int)(System.IntPtr)System.Runtime.InteropServices.Marshal.StringToHGlobalUni(AHref)), FConfig.lpCallbackData);
 			}
 		}
 
@@ -480,7 +480,7 @@ namespace ZALNETOR.Vcl
 			// With flag 64, the details text lives in the bottom panel. Without it, the details
 			// text sits inline under the content. The layout is redone because heights change.
 			FExpandedInfo.Visible = IsSetFlag(64u) && FCollapse.Checked;
-			((Borland.Vcl.TControl)FExpandText).Visible = FCollapse.Checked;
+			((Borland.Vcl.Controls.TControl)FExpandText).Visible = FCollapse.Checked;
 			VerticalRealignControls();
 		}
 
@@ -518,27 +518,27 @@ namespace ZALNETOR.Vcl
 			int topMargin = 10;
 			int panelPadding;
 			int verificationSpace;
-			((Borland.Vcl.TControl)FMainIcon).Top = topMargin;
-			((Borland.Vcl.TControl)FMainInstruction).Top = topMargin;
+			((Borland.Vcl.Controls.TControl)FMainIcon).Top = topMargin;
+			((Borland.Vcl.Controls.TControl)FMainInstruction).Top = topMargin;
 			// Controls are stacked top to bottom, each placed below the previous bottom edge plus
 			// FVericalControlPadding. For example, if the instruction bottom is 30, the content
 			// top is 43.
-			top = ((Borland.Vcl.TControl)FMainInstruction).BoundsRect.Bottom;
-			((Borland.Vcl.TControl)FContent).Top = top + FVericalControlPadding;
-			top = ((Borland.Vcl.TControl)FContent).BoundsRect.Bottom;
+			top = ((Borland.Vcl.Controls.TControl)FMainInstruction).BoundsRect.Bottom;
+			((Borland.Vcl.Controls.TControl)FContent).Top = top + FVericalControlPadding;
+			top = ((Borland.Vcl.Controls.TControl)FContent).BoundsRect.Bottom;
 			if (!IsSetFlag(64u))
 			{
 				if (FCollapse.Checked || IsSetFlag(128u))
 				{
-					((Borland.Vcl.TControl)FExpandText).Top = top + FVericalControlPadding;
-					top = ((Borland.Vcl.TControl)FExpandText).BoundsRect.Bottom;
+					((Borland.Vcl.Controls.TControl)FExpandText).Top = top + FVericalControlPadding;
+					top = ((Borland.Vcl.Controls.TControl)FExpandText).BoundsRect.Bottom;
 				}
 			}
 
 			if (IsSetFlag(1536u))
 			{
-				((Borland.Vcl.TControl)FProgressBar).Top = top + FVericalControlPadding;
-				top = ((Borland.Vcl.TControl)FProgressBar).BoundsRect.Bottom + FVericalControlPadding;
+				((Borland.Vcl.Controls.TControl)FProgressBar).Top = top + FVericalControlPadding;
+				top = ((Borland.Vcl.Controls.TControl)FProgressBar).BoundsRect.Bottom + FVericalControlPadding;
 			}
 
 			if (IsRadioButtonsExists())
@@ -546,15 +546,15 @@ namespace ZALNETOR.Vcl
 				int radioCount = FRadioButtons.Count;
 				for (int index = 0; index < radioCount; index++)
 				{
-					Borland.Vcl.TRadioButton radioButton = FRadioButtons.get_Items(index) as Borland.Vcl.TRadioButton;
-					((Borland.Vcl.TControl)radioButton).Top = top;
+					Borland.Vcl.StdCtrls.TRadioButton radioButton = FRadioButtons.get_Items(index) as Borland.Vcl.StdCtrls.TRadioButton;
+					((Borland.Vcl.Controls.TControl)radioButton).Top = top;
 					// Radio buttons are stacked with a 5-pixel gap.
-					top = ((Borland.Vcl.TControl)radioButton).BoundsRect.Bottom + 5;
+					top = ((Borland.Vcl.Controls.TControl)radioButton).BoundsRect.Bottom + 5;
 				}
 			}
 
 			panelPadding = 20;
-			((Borland.Vcl.TControl)FButtonPanel).Height = ((Borland.Vcl.TControl)FCollapse).Height + ((Borland.Vcl.TControl)FVerification).Height + panelPadding;
+			((Borland.Vcl.Controls.TControl)FButtonPanel).Height = ((Borland.Vcl.Controls.TControl)FCollapse).Height + ((Borland.Vcl.Controls.TControl)FVerification).Height + panelPadding;
 			// Command links continue the vertical stack. Push buttons sit inside the button panel
 			// at a fixed top of 10.
 			top += 20;
@@ -564,13 +564,13 @@ namespace ZALNETOR.Vcl
 				if (IsSetFlag(48u))
 				{
 					TLMDCommandLinkButton linkButton = FButtons.get_Items(index) as TLMDCommandLinkButton;
-					((Borland.Vcl.TControl)linkButton).Top = top;
-					top = ((Borland.Vcl.TControl)linkButton).BoundsRect.Bottom;
+					((Borland.Vcl.Controls.TControl)linkButton).Top = top;
+					top = ((Borland.Vcl.Controls.TControl)linkButton).BoundsRect.Bottom;
 				}
 				else
 				{
-					Borland.Vcl.TButton button = FButtons.get_Items(index) as Borland.Vcl.TButton;
-					((Borland.Vcl.TControl)button).Top = panelPadding / 2;
+					Borland.Vcl.StdCtrls.TButton button = FButtons.get_Items(index) as Borland.Vcl.StdCtrls.TButton;
+					((Borland.Vcl.Controls.TControl)button).Top = panelPadding / 2;
 				}
 			}
 
@@ -582,47 +582,47 @@ namespace ZALNETOR.Vcl
 			int commonCount = FCommonButtons.Count;
 			for (int index = 0; index < commonCount; index++)
 			{
-				Borland.Vcl.TButton commonButton = FCommonButtons.get_Items(index) as Borland.Vcl.TButton;
-				((Borland.Vcl.TControl)commonButton).Top = panelPadding / 2;
+				Borland.Vcl.StdCtrls.TButton commonButton = FCommonButtons.get_Items(index) as Borland.Vcl.StdCtrls.TButton;
+				((Borland.Vcl.Controls.TControl)commonButton).Top = panelPadding / 2;
 			}
 
-			((Borland.Vcl.TControl)FButtonPanel).Top = top + FVericalControlPadding;
+			((Borland.Vcl.Controls.TControl)FButtonPanel).Top = top + FVericalControlPadding;
 			if (FVerification.Visible)
 			{
-				verificationSpace = ((Borland.Vcl.TControl)FVerification).Height + 5;
+				verificationSpace = ((Borland.Vcl.Controls.TControl)FVerification).Height + 5;
 			}
 			else
 			{
 				verificationSpace = 0;
 			}
 
-			((Borland.Vcl.TControl)FCollapse).Top = (((Borland.Vcl.TControl)FButtonPanel).Height - (((Borland.Vcl.TControl)FCollapse).Height + verificationSpace)) / 2;
-			if (((Borland.Vcl.TControl)FCollapse).Visible)
+			((Borland.Vcl.Controls.TControl)FCollapse).Top = (((Borland.Vcl.Controls.TControl)FButtonPanel).Height - (((Borland.Vcl.Controls.TControl)FCollapse).Height + verificationSpace)) / 2;
+			if (((Borland.Vcl.Controls.TControl)FCollapse).Visible)
 			{
-				((Borland.Vcl.TControl)FVerification).Top = ((Borland.Vcl.TControl)FCollapse).BoundsRect.Bottom + 5;
+				((Borland.Vcl.Controls.TControl)FVerification).Top = ((Borland.Vcl.Controls.TControl)FCollapse).BoundsRect.Bottom + 5;
 			}
 			else
 			{
-				((Borland.Vcl.TControl)FVerification).Top = (((Borland.Vcl.TControl)FButtonPanel).Height - ((Borland.Vcl.TControl)FVerification).Height) / 2;
+				((Borland.Vcl.Controls.TControl)FVerification).Top = (((Borland.Vcl.Controls.TControl)FButtonPanel).Height - ((Borland.Vcl.Controls.TControl)FVerification).Height) / 2;
 			}
 
-			top = ((Borland.Vcl.TControl)FButtonPanel).BoundsRect.Bottom;
+			top = ((Borland.Vcl.Controls.TControl)FButtonPanel).BoundsRect.Bottom;
 			if (FConfig.pszFooter != null)
 			{
-				((Borland.Vcl.TControl)FFooterPanel).Top = top;
-				((Borland.Vcl.TControl)FFooterPanel).Height = panelPadding + ((Borland.Vcl.TControl)FFooterText).Height;
-				top = ((Borland.Vcl.TControl)FFooterPanel).BoundsRect.Bottom;
-				((Borland.Vcl.TControl)FFooterText).Top = (((Borland.Vcl.TControl)FFooterPanel).Height - ((Borland.Vcl.TControl)FFooterText).Height) / 2;
-				((Borland.Vcl.TControl)FFooterIcon).Top = (((Borland.Vcl.TControl)FFooterPanel).Height - ((Borland.Vcl.TControl)FFooterIcon).Height) / 2;
+				((Borland.Vcl.Controls.TControl)FFooterPanel).Top = top;
+				((Borland.Vcl.Controls.TControl)FFooterPanel).Height = panelPadding + ((Borland.Vcl.Controls.TControl)FFooterText).Height;
+				top = ((Borland.Vcl.Controls.TControl)FFooterPanel).BoundsRect.Bottom;
+				((Borland.Vcl.Controls.TControl)FFooterText).Top = (((Borland.Vcl.Controls.TControl)FFooterPanel).Height - ((Borland.Vcl.Controls.TControl)FFooterText).Height) / 2;
+				((Borland.Vcl.Controls.TControl)FFooterIcon).Top = (((Borland.Vcl.Controls.TControl)FFooterPanel).Height - ((Borland.Vcl.Controls.TControl)FFooterIcon).Height) / 2;
 			}
 
 			// The bottom details panel is placed last, below the footer, and only while expanded.
 			if (IsSetFlag(64u) && FCollapse.Checked)
 			{
-				((Borland.Vcl.TControl)FExpandedInfo).Height = panelPadding + ((Borland.Vcl.TControl)FExpandText).Height;
-				((Borland.Vcl.TControl)FExpandedInfo).Top = top;
-				top = ((Borland.Vcl.TControl)FExpandedInfo).BoundsRect.Bottom;
-				((Borland.Vcl.TControl)FExpandText).Top = (((Borland.Vcl.TControl)FExpandedInfo).Height - ((Borland.Vcl.TControl)FExpandText).Height) / 2;
+				((Borland.Vcl.Controls.TControl)FExpandedInfo).Height = panelPadding + ((Borland.Vcl.Controls.TControl)FExpandText).Height;
+				((Borland.Vcl.Controls.TControl)FExpandedInfo).Top = top;
+				top = ((Borland.Vcl.Controls.TControl)FExpandedInfo).BoundsRect.Bottom;
+				((Borland.Vcl.Controls.TControl)FExpandText).Top = (((Borland.Vcl.Controls.TControl)FExpandedInfo).Height - ((Borland.Vcl.Controls.TControl)FExpandText).Height) / 2;
 			}
 
 			// The extra pixel keeps the last control clear of the one-pixel border drawn in Paint.
@@ -633,15 +633,15 @@ namespace ZALNETOR.Vcl
 		{
 			if (FMainIcon.Visible)
 			{
-				((Borland.Vcl.TControl)FMainIcon).Left = FHorzPadding;
+				((Borland.Vcl.Controls.TControl)FMainIcon).Left = FHorzPadding;
 				// The usable width excludes both paddings and the icon. For example, 400 - (20 +
 				// 32) = 348.
-				FCalculatedWidth = base.ClientWidth - ((FHorzPadding << 1) + ((Borland.Vcl.TControl)FMainIcon).Width);
+				FCalculatedWidth = base.ClientWidth - ((FHorzPadding << 1) + ((Borland.Vcl.Controls.TControl)FMainIcon).Width);
 				// The margin is increased only while it is still smaller than the icon width. This
 				// stops repeated relayouts from adding the icon width again and again.
-				if (FLeftMargin < ((Borland.Vcl.TControl)FMainIcon).Width)
+				if (FLeftMargin < ((Borland.Vcl.Controls.TControl)FMainIcon).Width)
 				{
-					FLeftMargin += ((Borland.Vcl.TControl)FMainIcon).Width;
+					FLeftMargin += ((Borland.Vcl.Controls.TControl)FMainIcon).Width;
 				}
 			}
 			else
@@ -650,22 +650,22 @@ namespace ZALNETOR.Vcl
 				FLeftMargin = FHorzPadding;
 			}
 
-			((Borland.Vcl.TControl)FMainInstruction).Left = FLeftMargin + FHorzPadding;
-			((Borland.Vcl.TControl)FMainInstruction).Width = FCalculatedWidth - FHorzPadding;
-			((Borland.Vcl.TControl)FContent).Left = FLeftMargin + FHorzPadding;
-			((Borland.Vcl.TControl)FContent).Width = FCalculatedWidth - FHorzPadding;
+			((Borland.Vcl.Controls.TControl)FMainInstruction).Left = FLeftMargin + FHorzPadding;
+			((Borland.Vcl.Controls.TControl)FMainInstruction).Width = FCalculatedWidth - FHorzPadding;
+			((Borland.Vcl.Controls.TControl)FContent).Left = FLeftMargin + FHorzPadding;
+			((Borland.Vcl.Controls.TControl)FContent).Width = FCalculatedWidth - FHorzPadding;
 			if (!IsSetFlag(64u))
 			{
-				((Borland.Vcl.TControl)FExpandText).Left = FLeftMargin + FHorzPadding;
-				((Borland.Vcl.TControl)FExpandText).Width = FCalculatedWidth - FHorzPadding;
+				((Borland.Vcl.Controls.TControl)FExpandText).Left = FLeftMargin + FHorzPadding;
+				((Borland.Vcl.Controls.TControl)FExpandText).Width = FCalculatedWidth - FHorzPadding;
 			}
 
-			((Borland.Vcl.TControl)FProgressBar).Width = FCalculatedWidth - FHorzPadding;
-			((Borland.Vcl.TControl)FProgressBar).Left = FLeftMargin + FHorzPadding;
+			((Borland.Vcl.Controls.TControl)FProgressBar).Width = FCalculatedWidth - FHorzPadding;
+			((Borland.Vcl.Controls.TControl)FProgressBar).Left = FLeftMargin + FHorzPadding;
 			int radioCount = FRadioButtons.Count;
 			for (int index = 0; index < radioCount; index++)
 			{
-				((Borland.Vcl.TControl)(FRadioButtons.get_Items(index) as Borland.Vcl.TRadioButton)).Left = FLeftMargin + FHorzPadding + 8;
+				((Borland.Vcl.Controls.TControl)(FRadioButtons.get_Items(index) as Borland.Vcl.StdCtrls.TRadioButton)).Left = FLeftMargin + FHorzPadding + 8;
 			}
 
 			if (IsSetFlag(48u))
@@ -673,34 +673,34 @@ namespace ZALNETOR.Vcl
 				int buttonCount = FButtons.Count;
 				for (int index = 0; index < buttonCount; index++)
 				{
-					((Borland.Vcl.TControl)(FButtons.get_Items(index) as TLMDCommandLinkButton)).Left = FLeftMargin + FHorzPadding;
-					((Borland.Vcl.TControl)(FButtons.get_Items(index) as TLMDCommandLinkButton)).Width = FCalculatedWidth - FHorzPadding;
+					((Borland.Vcl.Controls.TControl)(FButtons.get_Items(index) as TLMDCommandLinkButton)).Left = FLeftMargin + FHorzPadding;
+					((Borland.Vcl.Controls.TControl)(FButtons.get_Items(index) as TLMDCommandLinkButton)).Width = FCalculatedWidth - FHorzPadding;
 				}
 			}
 
-			((Borland.Vcl.TControl)FButtonPanel).Left = 1;
-			((Borland.Vcl.TControl)FButtonPanel).Width = base.ClientWidth - 2;
-			((Borland.Vcl.TControl)FFooterPanel).Left = 1;
-			((Borland.Vcl.TControl)FFooterPanel).Width = base.ClientWidth - 2;
-			((Borland.Vcl.TControl)FExpandedInfo).Left = 1;
-			((Borland.Vcl.TControl)FExpandedInfo).Width = base.ClientWidth - 2;
-			((Borland.Vcl.TControl)FFooterText).Width = ((Borland.Vcl.TControl)FFooterPanel).ClientWidth - (FHorzPadding << 1);
-			((Borland.Vcl.TControl)FFooterIcon).Left = FHorzPadding;
+			((Borland.Vcl.Controls.TControl)FButtonPanel).Left = 1;
+			((Borland.Vcl.Controls.TControl)FButtonPanel).Width = base.ClientWidth - 2;
+			((Borland.Vcl.Controls.TControl)FFooterPanel).Left = 1;
+			((Borland.Vcl.Controls.TControl)FFooterPanel).Width = base.ClientWidth - 2;
+			((Borland.Vcl.Controls.TControl)FExpandedInfo).Left = 1;
+			((Borland.Vcl.Controls.TControl)FExpandedInfo).Width = base.ClientWidth - 2;
+			((Borland.Vcl.Controls.TControl)FFooterText).Width = ((Borland.Vcl.Controls.TControl)FFooterPanel).ClientWidth - (FHorzPadding << 1);
+			((Borland.Vcl.Controls.TControl)FFooterIcon).Left = FHorzPadding;
 			if (FFooterIcon.Visible)
 			{
-				((Borland.Vcl.TControl)FFooterText).Left = FHorzPadding + ((Borland.Vcl.TControl)FFooterIcon).Width + FHorzPadding;
-				((Borland.Vcl.TControl)FFooterText).Width = ((Borland.Vcl.TControl)FFooterText).Width - (((Borland.Vcl.TControl)FFooterIcon).Width + FHorzPadding);
+				((Borland.Vcl.Controls.TControl)FFooterText).Left = FHorzPadding + ((Borland.Vcl.Controls.TControl)FFooterIcon).Width + FHorzPadding;
+				((Borland.Vcl.Controls.TControl)FFooterText).Width = ((Borland.Vcl.Controls.TControl)FFooterText).Width - (((Borland.Vcl.Controls.TControl)FFooterIcon).Width + FHorzPadding);
 			}
 			else
 			{
-				((Borland.Vcl.TControl)FFooterText).Left = FHorzPadding;
+				((Borland.Vcl.Controls.TControl)FFooterText).Left = FHorzPadding;
 			}
 		}
 
-		protected internal override void WndProc(ref Borland.Vcl.TMessage Message)
+		protected internal override void WndProc(ref Borland.Vcl.Messages.TMessage Message)
 		{
 			base.WndProc(ref Message);
-			Borland.Vcl.TControl button;
+			Borland.Vcl.Controls.TControl button;
 			// The message code is taken as an offset from 1125, the same value TriggerNavigated
 			// passes to the callback. So case 0 is 1125, case 1 is 1126, and so on. The base
 			// handler runs first, so the form has already processed the message before these cases
@@ -725,9 +725,9 @@ namespace ZALNETOR.Vcl
 				case 1:
 					// Custom buttons are searched first. Common buttons are tried only when no
 					// custom button carries this id. If both share an id, the custom one wins.
-					if (!ClickButton(FButtons, (int)Borland.Vcl.THandleHelper.op_Implicit(Message.WParam)))
+					if (!ClickButton(FButtons, (int)Borland.Vcl.Windows.THandleHelper.op_Implicit(Message.WParam)))
 					{
-						ClickButton(FCommonButtons, (int)Borland.Vcl.THandleHelper.op_Implicit(Message.WParam));
+						ClickButton(FCommonButtons, (int)Borland.Vcl.Windows.THandleHelper.op_Implicit(Message.WParam));
 					}
 
 					break;
@@ -738,7 +738,7 @@ namespace ZALNETOR.Vcl
 					FProgressBar.Max = (int)Message.LParamHi;
 					break;
 				case 5:
-					FProgressBar.Position = (int)Borland.Vcl.THandleHelper.op_Implicit(Message.WParam);
+					FProgressBar.Position = (int)Borland.Vcl.Windows.THandleHelper.op_Implicit(Message.WParam);
 					break;
 				case 7:
 					// WParam selects which text to replace. Values other than 0 to 3 change no
@@ -766,28 +766,28 @@ namespace ZALNETOR.Vcl
 					VerticalRealignControls();
 					break;
 				case 9:
-					ClickButton(FRadioButtons, (int)Borland.Vcl.THandleHelper.op_Implicit(Message.WParam));
+					ClickButton(FRadioButtons, (int)Borland.Vcl.Windows.THandleHelper.op_Implicit(Message.WParam));
 					break;
 				case 10:
-					if (!EnableButton(FButtons, (int)Borland.Vcl.THandleHelper.op_Implicit(Message.WParam), Borland.Vcl.THandleHelper.op_Explicit(Message.LParam)))
+					if (!EnableButton(FButtons, (int)Borland.Vcl.Windows.THandleHelper.op_Implicit(Message.WParam), Borland.Vcl.Windows.THandleHelper.op_Explicit(Message.LParam)))
 					{
-						EnableButton(FCommonButtons, (int)Borland.Vcl.THandleHelper.op_Implicit(Message.WParam), Borland.Vcl.THandleHelper.op_Explicit(Message.LParam));
+						EnableButton(FCommonButtons, (int)Borland.Vcl.Windows.THandleHelper.op_Implicit(Message.WParam), Borland.Vcl.Windows.THandleHelper.op_Explicit(Message.LParam));
 					}
 
 					break;
 				case 11:
-					EnableButton(FRadioButtons, (int)Borland.Vcl.THandleHelper.op_Implicit(Message.WParam), Borland.Vcl.THandleHelper.op_Explicit(Message.LParam));
+					EnableButton(FRadioButtons, (int)Borland.Vcl.Windows.THandleHelper.op_Implicit(Message.WParam), Borland.Vcl.Windows.THandleHelper.op_Explicit(Message.LParam));
 					break;
 				case 12:
 					ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORInvokeMethod((object)FVerification, "Click", new object[0]);
 					break;
 				case 14:
-					button = GetButtonById(FButtons, (int)Borland.Vcl.THandleHelper.op_Implicit(Message.WParam));
+					button = GetButtonById(FButtons, (int)Borland.Vcl.Windows.THandleHelper.op_Implicit(Message.WParam));
 					// The elevation state is applied only in command-link mode, where FButtons
 					// holds command-link buttons.
 					if ((object)button != null && IsSetFlag(48u))
 					{
-						((object)button as TLMDCommandLinkButton).IsElevationButton = Borland.Vcl.THandleHelper.op_Explicit(Message.LParam);
+						((object)button as TLMDCommandLinkButton).IsElevationButton = Borland.Vcl.Windows.THandleHelper.op_Explicit(Message.LParam);
 					}
 
 					break;
@@ -830,7 +830,7 @@ namespace ZALNETOR.Vcl
 				case 29:
 					// Only the flags are replaced. No control is rebuilt, so the new flags take
 					// effect the next time a setup or layout method reads them.
-					FConfig.dwFlags = (uint)Borland.Vcl.THandleHelper.op_Implicit(Message.LParam);
+					FConfig.dwFlags = (uint)Borland.Vcl.Windows.THandleHelper.op_Implicit(Message.LParam);
 					break;
 			}
 		}
@@ -840,7 +840,7 @@ namespace ZALNETOR.Vcl
 			uint buttonCount = FConfig.cButtons;
 			// The arrays are resized to the new counts before being filled from the native buffers
 			// below. Existing entries are copied only up to the smaller of the two lengths.
-			Borland.Vcl.TASKDIALOG_BUTTON[] newButtons = new Borland.Vcl.TASKDIALOG_BUTTON[(int)buttonCount < 0 ? 0 : (int)buttonCount];
+			Borland.Vcl.Windows.TASKDIALOG_BUTTON[] newButtons = new Borland.Vcl.Windows.TASKDIALOG_BUTTON[(int)buttonCount < 0 ? 0 : (int)buttonCount];
 			if ((int)buttonCount > 0 && LButtonArray != null)
 			{
 				int copyCount = System.Math.Min(LButtonArray.Length, (int)buttonCount);
@@ -852,7 +852,7 @@ namespace ZALNETOR.Vcl
 
 			LButtonArray = newButtons;
 			uint radioCount = FConfig.cRadioButtons;
-			Borland.Vcl.TASKDIALOG_BUTTON[] newRadioButtons = new Borland.Vcl.TASKDIALOG_BUTTON[(int)radioCount < 0 ? 0 : (int)radioCount];
+			Borland.Vcl.Windows.TASKDIALOG_BUTTON[] newRadioButtons = new Borland.Vcl.Windows.TASKDIALOG_BUTTON[(int)radioCount < 0 ? 0 : (int)radioCount];
 			if ((int)radioCount > 0 && LRadioButtonArray != null)
 			{
 				int copyCount = System.Math.Min(LRadioButtonArray.Length, (int)radioCount);
@@ -863,8 +863,8 @@ namespace ZALNETOR.Vcl
 			}
 
 			LRadioButtonArray = newRadioButtons;
-			Borland.Vcl.Units.WinUtils.NativeBufToArray(FConfig.pButtons, (System.Array)LButtonArray);
-			Borland.Vcl.Units.WinUtils.NativeBufToArray(FConfig.pRadioButtons, (System.Array)LRadioButtonArray);
+			Borland.Vcl.WinUtils.Unit.NativeBufToArray(FConfig.pButtons, (System.Array)LButtonArray);
+			Borland.Vcl.WinUtils.Unit.NativeBufToArray(FConfig.pRadioButtons, (System.Array)LRadioButtonArray);
 			// The constructed notification is sent before any controls are built, so the callback
 			// sees an empty layout.
 			TriggerDialogConstructed();
@@ -883,7 +883,7 @@ namespace ZALNETOR.Vcl
 			// widened by the overlap.
 			if (FConfig.pszExpandedInformation != null && FConfig.pszVerificationText != null)
 			{
-				int rightEdge = Borland.Vcl.Units.Math.Max(((Borland.Vcl.TControl)FCollapse).BoundsRect.Right, ((Borland.Vcl.TControl)FVerification).BoundsRect.Right);
+				int rightEdge = Borland.Vcl.Math.Unit.Max(((Borland.Vcl.Controls.TControl)FCollapse).BoundsRect.Right, ((Borland.Vcl.Controls.TControl)FVerification).BoundsRect.Right);
 				if (rightEdge > leftPos)
 				{
 					base.ClientWidth = base.ClientWidth + System.Math.Abs(leftPos - rightEdge);
@@ -929,7 +929,7 @@ namespace ZALNETOR.Vcl
 		{
 			base.Paint();
 			// A gray one-pixel frame is drawn around the client area.
-			base.Canvas.Pen.Color = (Borland.Vcl.TColor)(int)Borland.Vcl.Units.Windows.RGB(140, 140, 140);
+			base.Canvas.Pen.Color = (Borland.Vcl.Graphics.TColor)(int)Borland.Vcl.Units.Windows.RGB(140, 140, 140);
 			base.Canvas.Rectangle(base.ClientRect);
 		}
 
@@ -938,71 +938,71 @@ namespace ZALNETOR.Vcl
 			FVericalControlPadding = 13;
 			FHorzPadding = 10;
 			FLeftMargin = FHorzPadding;
-			FShieldBmp = new Borland.Vcl.TBitmap();
+			FShieldBmp = new Borland.Vcl.Graphics.TBitmap();
 			FShieldBmp.LoadFromResourceName("LMDBMPSHIELD_BIG", "LMDBMPX", System.Reflection.Assembly.GetExecutingAssembly(), (System.Globalization.CultureInfo)null);
-			FSmallShield = new Borland.Vcl.TBitmap();
+			FSmallShield = new Borland.Vcl.Graphics.TBitmap();
 			FSmallShield.LoadFromResourceName("LMDBMPSHIELD_SMALL", "LMDBMPX", System.Reflection.Assembly.GetExecutingAssembly(), (System.Globalization.CultureInfo)null);
-			FMainIcon = new Borland.Vcl.TImage((System.ComponentModel.Component)this);
-			((Borland.Vcl.TControl)FMainIcon).Parent = (Borland.Vcl.TWinControl)this;
+			FMainIcon = new Borland.Vcl.ExtCtrls.TImage((System.ComponentModel.Component)this);
+			((Borland.Vcl.Controls.TControl)FMainIcon).Parent = (Borland.Vcl.Controls.TWinControl)this;
 			FMainIcon.Visible = false;
 			FMainIcon.AutoSize = true;
 			FProgressBar = new TLMDProgressBar(this);
-			((Borland.Vcl.TControl)FProgressBar).Parent = (Borland.Vcl.TWinControl)this;
+			((Borland.Vcl.Controls.TControl)FProgressBar).Parent = (Borland.Vcl.Controls.TWinControl)this;
 			FProgressBar.Visible = false;
 			FMainInstruction = new TLMDWideLabel(this);
-			((Borland.Vcl.TControl)FMainInstruction).Parent = (Borland.Vcl.TWinControl)this;
+			((Borland.Vcl.Controls.TControl)FMainInstruction).Parent = (Borland.Vcl.Controls.TWinControl)this;
 			FMainInstruction.WordWrap = true;
 			FMainInstruction.AutoSize = true;
 			FMainInstruction.IsHTML = true;
 			FMainInstruction.set_OnLinkClick(new TLMDHTMLLinkClickEvent(TriggerLinkClick));
 			FMainInstruction.Font.Size = 11;
-			FMainInstruction.Font.Color = (Borland.Vcl.TColor)(-16777190);
+			FMainInstruction.Font.Color = (Borland.Vcl.Graphics.TColor)(-16777190);
 			FContent = new TLMDWideLabel(this);
-			((Borland.Vcl.TControl)FContent).Parent = (Borland.Vcl.TWinControl)this;
+			((Borland.Vcl.Controls.TControl)FContent).Parent = (Borland.Vcl.Controls.TWinControl)this;
 			FContent.IsHTML = true;
 			FContent.set_OnLinkClick(new TLMDHTMLLinkClickEvent(TriggerLinkClick));
 			FContent.WordWrap = true;
 			FContent.AutoSize = true;
-			FButtonPanel = new Borland.Vcl.TPanel((System.ComponentModel.Component)this);
-			((Borland.Vcl.TControl)FButtonPanel).Parent = (Borland.Vcl.TWinControl)this;
-			FButtonPanel.BorderStyle = (Borland.Vcl.TBorderStyle)0;
-			FButtonPanel.BevelKind = Borland.Vcl.TBevelKind.bkFlat;
-			FButtonPanel.BevelEdges = (Borland.Vcl.TBevelEdges)2;
-			((Borland.Vcl.TControl)FButtonPanel).Parent = (Borland.Vcl.TWinControl)this;
-			FButtonPanel.Color = (Borland.Vcl.TColor)(int)Borland.Vcl.Units.Windows.RGB(240, 240, 240);
-			FButtonPanel.BevelOuter = Borland.Vcl.TBevelCut.bvNone;
+			FButtonPanel = new Borland.Vcl.ExtCtrls.TPanel((System.ComponentModel.Component)this);
+			((Borland.Vcl.Controls.TControl)FButtonPanel).Parent = (Borland.Vcl.Controls.TWinControl)this;
+			FButtonPanel.BorderStyle = (Borland.Vcl.Forms.TBorderStyle)0;
+			FButtonPanel.BevelKind = Borland.Vcl.Controls.TBevelKind.bkFlat;
+			FButtonPanel.BevelEdges = (Borland.Vcl.Controls.TBevelEdges)2;
+			((Borland.Vcl.Controls.TControl)FButtonPanel).Parent = (Borland.Vcl.Controls.TWinControl)this;
+			FButtonPanel.Color = (Borland.Vcl.Graphics.TColor)(int)Borland.Vcl.Units.Windows.RGB(240, 240, 240);
+			FButtonPanel.BevelOuter = Borland.Vcl.Controls.TBevelCut.bvNone;
 			FButtonPanel.ParentBackground = false;
-			FVerification = new Borland.Vcl.TCheckBox((System.ComponentModel.Component)this);
-			((Borland.Vcl.TControl)FVerification).Parent = (Borland.Vcl.TWinControl)FButtonPanel;
+			FVerification = new Borland.Vcl.StdCtrls.TCheckBox((System.ComponentModel.Component)this);
+			((Borland.Vcl.Controls.TControl)FVerification).Parent = (Borland.Vcl.Controls.TWinControl)FButtonPanel;
 			FCollapse = new TLMDCollapseButton(this);
-			((Borland.Vcl.TControl)FCollapse).Parent = (Borland.Vcl.TWinControl)FButtonPanel;
+			((Borland.Vcl.Controls.TControl)FCollapse).Parent = (Borland.Vcl.Controls.TWinControl)FButtonPanel;
 			// FConfig is not yet loaded at this point, so this reads whatever flags FConfig
 			// currently holds. SetupCollapse sets the value again later.
 			FCollapse.Checked = IsSetFlag(128u);
-			FCollapse.set_OnClick(new Borland.Vcl.TNotifyEvent(TriggerExpandArea));
-			FFooterPanel = new Borland.Vcl.TPanel((System.ComponentModel.Component)this);
-			((Borland.Vcl.TControl)FFooterPanel).Parent = (Borland.Vcl.TWinControl)this;
-			FFooterPanel.BevelKind = Borland.Vcl.TBevelKind.bkFlat;
-			FFooterPanel.BevelEdges = (Borland.Vcl.TBevelEdges)2;
-			FFooterPanel.Color = (Borland.Vcl.TColor)(int)Borland.Vcl.Units.Windows.RGB(240, 240, 240);
-			FFooterPanel.BevelOuter = Borland.Vcl.TBevelCut.bvNone;
+			FCollapse.set_OnClick(new Borland.Vcl.Classes.TNotifyEvent(TriggerExpandArea));
+			FFooterPanel = new Borland.Vcl.ExtCtrls.TPanel((System.ComponentModel.Component)this);
+			((Borland.Vcl.Controls.TControl)FFooterPanel).Parent = (Borland.Vcl.Controls.TWinControl)this;
+			FFooterPanel.BevelKind = Borland.Vcl.Controls.TBevelKind.bkFlat;
+			FFooterPanel.BevelEdges = (Borland.Vcl.Controls.TBevelEdges)2;
+			FFooterPanel.Color = (Borland.Vcl.Graphics.TColor)(int)Borland.Vcl.Units.Windows.RGB(240, 240, 240);
+			FFooterPanel.BevelOuter = Borland.Vcl.Controls.TBevelCut.bvNone;
 			FFooterPanel.ParentBackground = false;
 			FFooterText = new TLMDWideLabel(this);
-			((Borland.Vcl.TControl)FFooterText).Parent = (Borland.Vcl.TWinControl)FFooterPanel;
+			((Borland.Vcl.Controls.TControl)FFooterText).Parent = (Borland.Vcl.Controls.TWinControl)FFooterPanel;
 			FFooterText.IsHTML = true;
 			FFooterText.set_OnLinkClick(new TLMDHTMLLinkClickEvent(TriggerLinkClick));
 			FFooterText.WordWrap = true;
-			FFooterIcon = new Borland.Vcl.TImage((System.ComponentModel.Component)this);
-			((Borland.Vcl.TControl)FFooterIcon).Parent = (Borland.Vcl.TWinControl)FFooterPanel;
+			FFooterIcon = new Borland.Vcl.ExtCtrls.TImage((System.ComponentModel.Component)this);
+			((Borland.Vcl.Controls.TControl)FFooterIcon).Parent = (Borland.Vcl.Controls.TWinControl)FFooterPanel;
 			FFooterIcon.Visible = false;
-			((Borland.Vcl.TControl)FFooterIcon).Width = 16;
-			((Borland.Vcl.TControl)FFooterIcon).Height = 16;
-			FExpandedInfo = new Borland.Vcl.TPanel((System.ComponentModel.Component)this);
-			((Borland.Vcl.TControl)FExpandedInfo).Parent = (Borland.Vcl.TWinControl)this;
-			FExpandedInfo.BevelKind = Borland.Vcl.TBevelKind.bkFlat;
-			FExpandedInfo.BevelEdges = (Borland.Vcl.TBevelEdges)2;
-			FExpandedInfo.Color = (Borland.Vcl.TColor)(int)Borland.Vcl.Units.Windows.RGB(240, 240, 240);
-			FExpandedInfo.BevelOuter = Borland.Vcl.TBevelCut.bvNone;
+			((Borland.Vcl.Controls.TControl)FFooterIcon).Width = 16;
+			((Borland.Vcl.Controls.TControl)FFooterIcon).Height = 16;
+			FExpandedInfo = new Borland.Vcl.ExtCtrls.TPanel((System.ComponentModel.Component)this);
+			((Borland.Vcl.Controls.TControl)FExpandedInfo).Parent = (Borland.Vcl.Controls.TWinControl)this;
+			FExpandedInfo.BevelKind = Borland.Vcl.Controls.TBevelKind.bkFlat;
+			FExpandedInfo.BevelEdges = (Borland.Vcl.Controls.TBevelEdges)2;
+			FExpandedInfo.Color = (Borland.Vcl.Graphics.TColor)(int)Borland.Vcl.Units.Windows.RGB(240, 240, 240);
+			FExpandedInfo.BevelOuter = Borland.Vcl.Controls.TBevelCut.bvNone;
 			FExpandedInfo.ParentBackground = false;
 			FExpandedInfo.Visible = false;
 			// FExpandText gets no parent here. SetupExpandInfo assigns either the bottom panel or
@@ -1010,17 +1010,17 @@ namespace ZALNETOR.Vcl
 			FExpandText = new TLMDWideLabel(this);
 			FExpandText.WordWrap = true;
 			FExpandText.set_OnLinkClick(new TLMDHTMLLinkClickEvent(TriggerLinkClick));
-			FCallbackTimer = new Borland.Vcl.TTimer((System.ComponentModel.Component)this);
+			FCallbackTimer = new Borland.Vcl.ExtCtrls.TTimer((System.ComponentModel.Component)this);
 			FCallbackTimer.Enabled = false;
 			// The timer ticks as often as the system allows. Its handler reports elapsed time
 			// rather than counting ticks.
 			FCallbackTimer.Interval = 1u;
-			FCallbackTimer.OnTimer = new Borland.Vcl.TNotifyEvent(TriggerTimer);
+			FCallbackTimer.OnTimer = new Borland.Vcl.Classes.TNotifyEvent(TriggerTimer);
 			FTimerCount = 0u;
-			FButtons = new Borland.Vcl.TList();
-			FCommonButtons = new Borland.Vcl.TList();
-			FRadioButtons = new Borland.Vcl.TList();
-			FGarbageList = new Borland.Vcl.TList();
+			FButtons = new Borland.Vcl.Classes.TList();
+			FCommonButtons = new Borland.Vcl.Classes.TList();
+			FRadioButtons = new Borland.Vcl.Classes.TList();
+			FGarbageList = new Borland.Vcl.Classes.TList();
 		}
 
 		public override void Destroy()
@@ -1045,18 +1045,18 @@ namespace ZALNETOR.Vcl
 					FGarbageList.Free();
 				}
 
-				((Borland.Vcl.TGraphic)FShieldBmp).Free();
-				((Borland.Vcl.TGraphic)FSmallShield).Free();
-				((Borland.Vcl.TControl)FFooterIcon).Free();
-				((Borland.Vcl.TControl)FMainIcon).Free();
-				((Borland.Vcl.TControl)FVerification).Free();
-				((Borland.Vcl.TControl)FCollapse).Free();
-				((Borland.Vcl.TControl)FMainInstruction).Free();
-				((Borland.Vcl.TControl)FProgressBar).Free();
-				((Borland.Vcl.TControl)FButtonPanel).Free();
-				((Borland.Vcl.TControl)FFooterPanel).Free();
-				((Borland.Vcl.TControl)FExpandText).Free();
-				((Borland.Vcl.TControl)FExpandedInfo).Free();
+				((Borland.Vcl.Graphics.TGraphic)FShieldBmp).Free();
+				((Borland.Vcl.Graphics.TGraphic)FSmallShield).Free();
+				((Borland.Vcl.Controls.TControl)FFooterIcon).Free();
+				((Borland.Vcl.Controls.TControl)FMainIcon).Free();
+				((Borland.Vcl.Controls.TControl)FVerification).Free();
+				((Borland.Vcl.Controls.TControl)FCollapse).Free();
+				((Borland.Vcl.Controls.TControl)FMainInstruction).Free();
+				((Borland.Vcl.Controls.TControl)FProgressBar).Free();
+				((Borland.Vcl.Controls.TControl)FButtonPanel).Free();
+				((Borland.Vcl.Controls.TControl)FFooterPanel).Free();
+				((Borland.Vcl.Controls.TControl)FExpandText).Free();
+				((Borland.Vcl.Controls.TControl)FExpandedInfo).Free();
 				base.Destroy();
 				Disposed_ = true;
 			}
@@ -1067,8 +1067,8 @@ namespace ZALNETOR.Vcl
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORTaskDialogTemplate).TypeHandle);
 		}
 
-		[Borland.Delphi.TIdentifier("CreateNew")]
-		public TLMDCustomTaskDialog(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In][DefaultParameterValue((Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 ACreateOption) : base(AOwner, Dummy, ACreateOption)
+		[Borland.Delphi.System.TIdentifier("CreateNew")]
+		public TLMDCustomTaskDialog(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In][DefaultParameterValue((Borland.Vcl.Forms.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.Forms.TCustomForm.__n0be0df517a220723ab663310 ACreateOption) : base(AOwner, Dummy, ACreateOption)
 		{
 		}
 	}

@@ -10,6 +10,10 @@ using Borland.Vcl.Types;
 using ZALNETOR.Vcl.Units;
 
 using Borland.Vcl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Windows;
 using System.Runtime.InteropServices;
 
 namespace ZALNETOR.Vcl {
@@ -475,19 +479,19 @@ namespace ZALNETOR.Vcl {
     public virtual void Dispose() {
       if (!Disposed_) {
         object Temp = FButtons;
-        SysUtils.FreeAndNil(ref Temp);
+        Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Temp);
         FButtons = null;
         Temp = FRadioButtons;
-        SysUtils.FreeAndNil(ref Temp);
+        Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Temp);
         FRadioButtons = null;
         Temp = FCustomFooterIcon;
-        SysUtils.FreeAndNil(ref Temp);
+        Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Temp);
         FCustomFooterIcon = null;
         Temp = FCustomMainIcon;
-        SysUtils.FreeAndNil(ref Temp);
+        Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Temp);
         FCustomMainIcon = null;
         Temp = FProgressBar;
-        SysUtils.FreeAndNil(ref Temp);
+        Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Temp);
         FProgressBar = null;
         base.Dispose();
         Disposed_ = true;
@@ -581,7 +585,7 @@ namespace ZALNETOR.Vcl {
         Content = Src.Content;
         ProgressBar.Assign(Src.ProgressBar);
         RadioButtons.Assign(Src.RadioButtons);
-        Buttons.Assign(Src.Buttons);
+        Borland.Vcl.Buttons.Unit.Assign(Src.Buttons);
         VerificationText = Src.VerificationText;
         CollapsedControlText = Src.CollapsedControlText;
         ExpandedControlText = Src.ExpandedControlText;

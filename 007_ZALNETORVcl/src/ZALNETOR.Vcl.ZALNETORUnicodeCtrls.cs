@@ -1,6 +1,5 @@
 using Borland.Delphi;
 
-using Borland.Delphi.Units;
 
 using Borland.Vcl;
 
@@ -19,13 +18,13 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 
 namespace ZALNETOR.Vcl {
-[global::Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORUnicodeCtrls")]
+[global::Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORUnicodeCtrls")]
 
     /// <summary>
     /// Delphi class:  TLMDWideLabel
     /// (TCustomLabel, ILMDComponent)
     /// </summary>
-    public class TLMDWideLabel : Borland.Vcl.TCustomLabel, ILMDComponent {
+    public class TLMDWideLabel : Borland.Vcl.StdCtrls.TCustomLabel, ILMDComponent {
         /// <summary>
         /// Bit masks tested against ComponentState; they must agree with the bit positions the base
         /// framework uses for its loading and reading states.
@@ -80,7 +79,7 @@ namespace ZALNETOR.Vcl {
                 base.AutoSize = value;
             }
         }
-        public Borland.Vcl.TFont Font {
+        public Borland.Vcl.Graphics.TFont Font {
             get {
                 return base.Font;
             }
@@ -109,7 +108,7 @@ namespace ZALNETOR.Vcl {
                 SetCaption(value);
             }
         }
-        public Borland.Vcl.TColor Color {
+        public Borland.Vcl.Graphics.TColor Color {
             get {
                 return base.Color;
             }
@@ -148,7 +147,7 @@ namespace ZALNETOR.Vcl {
         protected internal bool FIsHTML;
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.DefaultValue(0)]
-        public Borland.Vcl.TBorderWidth BorderWidth {
+        public Borland.Vcl.Controls.TBorderWidth BorderWidth {
             get {
                 return FBorderWidth;
             }
@@ -225,7 +224,7 @@ namespace ZALNETOR.Vcl {
                 base.WordWrap = value;
             }
         }
-        protected internal Borland.Vcl.TBorderWidth FBorderWidth;
+        protected internal Borland.Vcl.Controls.TBorderWidth FBorderWidth;
         /// <summary>
         /// For HTML the size comes from the renderer's measured text; otherwise it is measured with
         /// DrawText on the screen DC. The border is added on both sides, e.g. BorderWidth 3 with
@@ -234,9 +233,9 @@ namespace ZALNETOR.Vcl {
         protected override void AdjustBounds() {
             int left;
             System.IntPtr dc;
-            Borland.Vcl.TRect textRect;
+            Borland.Vcl.Types.TRect textRect;
             if (FIsHTML) {
-                if (( ((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & csLoadingFlag) == 0 )) {
+                if (( ((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & csLoadingFlag) == 0 )) {
                     if (AutoSize) {
                         // A width of zero means the text has not been measured yet, so it is
                         // prepared first unless PrepareText is already the caller.
@@ -250,8 +249,8 @@ namespace ZALNETOR.Vcl {
                 }
             }
             else {
-                if (( ((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & csReadingFlag) == 0 )) {
-                    if (( ((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & csLoadingFlag) == 0 )) {
+                if (( ((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & csReadingFlag) == 0 )) {
+                    if (( ((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & csLoadingFlag) == 0 )) {
                         if (AutoSize) {
                             textRect = ClientRect;
                             // Borrows the screen DC only for measuring; Canvas.Handle is reset
@@ -269,7 +268,7 @@ namespace ZALNETOR.Vcl {
                             left = Left;
                             // With right alignment the right edge stays put. Example: Left 50,
                             // Width 200, text width 120 gives a new Left of 130.
-                            if (Alignment == Borland.Vcl.TAlignment.taRightJustify) {
+                            if (Alignment == Borland.Vcl.Classes.TAlignment.taRightJustify) {
                                 left += Width - textRect.Right;
                             }
                             SetBounds(left, Top, textRect.Right, textRect.Bottom);
@@ -299,18 +298,18 @@ namespace ZALNETOR.Vcl {
                 Repaint();
             }
         }
-        protected override void MouseMove(Borland.Vcl.TShiftState Shift, int X, int Y) {
+        protected override void MouseMove(Borland.Vcl.Classes.TShiftState Shift, int X, int Y) {
             string linkRef = default;
             base.MouseMove(Shift, X, Y);
-            if (FRender.IsCursorOverLink(Borland.Vcl.Units.Types.Point(X, Y), Borland.Vcl.Units.Types.Point(0, 0), ClientRect, ref linkRef)) {
-                Cursor = unchecked((Borland.Vcl.TCursor)(crHandPoint));
+            if (FRender.IsCursorOverLink(Borland.Vcl.Types.Unit.Point(X, Y), Borland.Vcl.Types.Unit.Point(0, 0), ClientRect, ref linkRef)) {
+                Cursor = unchecked((Borland.Vcl.Controls.TCursor)(crHandPoint));
             }
             else {
-                Cursor = (Borland.Vcl.TCursor)(crDefault);
+                Cursor = (Borland.Vcl.Controls.TCursor)(crDefault);
             }
         }
-        [global::Borland.Delphi.MessageMethodAttribute(CM_TEXTCHANGED)]
-        public virtual void CMTextChanged(ref Borland.Vcl.TMessage Message) {
+        [global::Borland.Delphi.System.MessageMethodAttribute(CM_TEXTCHANGED)]
+        public virtual void CMTextChanged(ref Borland.Vcl.Messages.TMessage Message) {
             // Runs both when the base caption was changed directly and after SetCaption; because
             // SetCaption sets FCaption first, this branch does nothing in that case, which stops
             // recursion.
@@ -344,7 +343,7 @@ namespace ZALNETOR.Vcl {
                 Invalidate();
             }
         }
-        protected internal virtual void SetBorderWidth(Borland.Vcl.TBorderWidth Value) {
+        protected internal virtual void SetBorderWidth(Borland.Vcl.Controls.TBorderWidth Value) {
             if (FBorderWidth != Value) {
                 FBorderWidth = Value;
                 AdjustBounds();
@@ -352,26 +351,26 @@ namespace ZALNETOR.Vcl {
         }
         protected override void Paint() {
             System.IntPtr dc;
-            Borland.Vcl.TRect textRect;
+            Borland.Vcl.Types.TRect textRect;
             System.String text = default;
-            Borland.Vcl.TCanvas canvas;
+            Borland.Vcl.Graphics.TCanvas canvas;
             canvas = Canvas;
             if (!Transparent) {
                 canvas.Brush.Color = Color;
-                canvas.Brush.Style = Borland.Vcl.TBrushStyle.bsSolid;
+                canvas.Brush.Style = Borland.Vcl.Graphics.TBrushStyle.bsSolid;
                 canvas.FillRect(ClientRect);
             }
-            canvas.Brush.Style = Borland.Vcl.TBrushStyle.bsClear;
+            canvas.Brush.Style = Borland.Vcl.Graphics.TBrushStyle.bsClear;
             int flags;
             textRect = ClientRect;
             Windows.InflateRect(ref textRect, -(int)BorderWidth, -(int)BorderWidth);
             flags = DT_EXPANDTABS | ZALNETOR.Vcl.Units.ZALNETORUnicodeCtrls.WordWraps[WordWrap ? 1 : 0] | ZALNETOR.Vcl.Units.ZALNETORUnicodeCtrls.Alignments[(int)Alignment];
             // For bottom or centre layout the text height is measured first. Example: a 100-tall
             // area with 30-tall text gives Top 35 and Bottom 65 when centred.
-            if (Layout != Borland.Vcl.TTextLayout.tlTop) {
-                Borland.Vcl.TRect calcRect = ClientRect;
+            if (Layout != Borland.Vcl.StdCtrls.TTextLayout.tlTop) {
+                Borland.Vcl.Types.TRect calcRect = ClientRect;
                 DoDrawText(ref calcRect, flags | DT_CALCRECT);
-                if (Layout == Borland.Vcl.TTextLayout.tlBottom) {
+                if (Layout == Borland.Vcl.StdCtrls.TTextLayout.tlBottom) {
                     textRect.Top = textRect.Bottom - calcRect.Bottom;
                 }
                 else {
@@ -382,7 +381,7 @@ namespace ZALNETOR.Vcl {
             if (FIsHTML) {
                 // HTML is drawn over the whole ClientRect, so the border and layout worked out
                 // above do not apply to it.
-                FRender.DrawText(canvas, Borland.Vcl.Units.Types.Point(0, 0), ClientRect, unchecked((Borland.Vcl.TColor)(255)));
+                FRender.DrawText(canvas, Borland.Vcl.Types.Unit.Point(0, 0), ClientRect, unchecked((Borland.Vcl.Graphics.TColor)(255)));
             }
             else {
                 dc = canvas.Handle;
@@ -406,10 +405,10 @@ namespace ZALNETOR.Vcl {
                 SetUseXPThemes(value);
             }
         }
-        protected override void MouseUp(Borland.Vcl.TMouseButton Button, Borland.Vcl.TShiftState Shift, int X, int Y) {
+        protected override void MouseUp(Borland.Vcl.Controls.TMouseButton Button, Borland.Vcl.Classes.TShiftState Shift, int X, int Y) {
             string linkRef = default;
             base.MouseUp(Button, Shift, X, Y);
-            if (FRender.IsCursorOverLink(Borland.Vcl.Units.Types.Point(X, Y), Borland.Vcl.Units.Types.Point(0, 0), ClientRect, ref linkRef)) {
+            if (FRender.IsCursorOverLink(Borland.Vcl.Types.Unit.Point(X, Y), Borland.Vcl.Types.Unit.Point(0, 0), ClientRect, ref linkRef)) {
                 if (FOnLinkClick != null) {
                     FOnLinkClick(this, linkRef);
                 }
@@ -421,7 +420,7 @@ namespace ZALNETOR.Vcl {
         /// borders.
         /// </summary>
         protected internal virtual void PrepareText() {
-            if (( ((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & csLoadingFlag) == 0 )) {
+            if (( ((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & csLoadingFlag) == 0 )) {
                 if (FIsHTML) {
                     FRender.Data.DefaultBgColor = Color;
                     FRender.Data.DefaultColor = Font.Color;
@@ -439,19 +438,19 @@ namespace ZALNETOR.Vcl {
                 Invalidate();
             }
         }
-        [global::Borland.Delphi.MessageMethodAttribute(CM_FONTCHANGED)]
-        public virtual void CMFontchanged(ref Borland.Vcl.TMessage Message) {
+        [global::Borland.Delphi.System.MessageMethodAttribute(CM_FONTCHANGED)]
+        public virtual void CMFontchanged(ref Borland.Vcl.Messages.TMessage Message) {
             base.CMFontChanged(ref Message);
             PrepareText();
         }
-        [global::Borland.Delphi.MessageMethodAttribute(WM_SIZE)]
-        public virtual void WMSize(ref Borland.Vcl.TWMSize Message) {
+        [global::Borland.Delphi.System.MessageMethodAttribute(WM_SIZE)]
+        public virtual void WMSize(ref Borland.Vcl.Messages.TWMSize Message) {
             // The message record is boxed for DefaultHandler and then unboxed again, so whatever
             // the default handling changes in it is copied back before the text is prepared again
             // for the new size.
             object message = Message;
             DefaultHandler(ref message);
-            Message = message as Borland.Vcl.TWMSize;
+            Message = message as Borland.Vcl.Messages.TWMSize;
             PrepareText();
         }
         static TLMDWideLabel () {

@@ -1,10 +1,8 @@
 using Borland.Delphi;
 
-using Borland.Delphi.Units;
 
 using Borland.Vcl;
 
-using Borland.Vcl.Units;
 
 using Borland.VclX;
 
@@ -18,7 +16,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 
 namespace ZALNETOR.Vcl {
-[global::Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
+[global::Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
 
     /// <summary>
     /// Delphi class:  TLMDFileSaveDialog
@@ -225,18 +223,18 @@ namespace ZALNETOR.Vcl {
         /// up that thread too.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TNotifyEvent get_OnExecute() {
+        public Borland.Vcl.Classes.TNotifyEvent get_OnExecute() {
             return base.get_OnExecute();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnExecute(Borland.Vcl.TNotifyEvent Value) {
+        public void set_OnExecute(Borland.Vcl.Classes.TNotifyEvent Value) {
             base.set_OnExecute(Value);
         }
         /// <summary>
         /// add and remove forward to the base event with += and -=, so adding the same handler
         /// twice means it must be removed twice, the same as for any multicast delegate.
         /// </summary>
-        public event Borland.Vcl.TNotifyEvent OnExecute{
+        public event Borland.Vcl.Classes.TNotifyEvent OnExecute{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
                 base.OnExecute += value;
@@ -271,14 +269,14 @@ namespace ZALNETOR.Vcl {
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TNotifyEvent get_OnFolderChange() {
+        public Borland.Vcl.Classes.TNotifyEvent get_OnFolderChange() {
             return base.get_OnFolderChange();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnFolderChange(Borland.Vcl.TNotifyEvent Value) {
+        public void set_OnFolderChange(Borland.Vcl.Classes.TNotifyEvent Value) {
             base.set_OnFolderChange(Value);
         }
-        public event Borland.Vcl.TNotifyEvent OnFolderChange{
+        public event Borland.Vcl.Classes.TNotifyEvent OnFolderChange{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
                 base.OnFolderChange += value;
@@ -313,14 +311,14 @@ namespace ZALNETOR.Vcl {
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TNotifyEvent get_OnSelectionChange() {
+        public Borland.Vcl.Classes.TNotifyEvent get_OnSelectionChange() {
             return base.get_OnSelectionChange();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnSelectionChange(Borland.Vcl.TNotifyEvent Value) {
+        public void set_OnSelectionChange(Borland.Vcl.Classes.TNotifyEvent Value) {
             base.set_OnSelectionChange(Value);
         }
-        public event Borland.Vcl.TNotifyEvent OnSelectionChange{
+        public event Borland.Vcl.Classes.TNotifyEvent OnSelectionChange{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
                 base.OnSelectionChange += value;
@@ -355,14 +353,14 @@ namespace ZALNETOR.Vcl {
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public Borland.Vcl.TNotifyEvent get_OnTypeChange() {
+        public Borland.Vcl.Classes.TNotifyEvent get_OnTypeChange() {
             return base.get_OnTypeChange();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public void set_OnTypeChange(Borland.Vcl.TNotifyEvent Value) {
+        public void set_OnTypeChange(Borland.Vcl.Classes.TNotifyEvent Value) {
             base.set_OnTypeChange(Value);
         }
-        public event Borland.Vcl.TNotifyEvent OnTypeChange{
+        public event Borland.Vcl.Classes.TNotifyEvent OnTypeChange{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
                 base.OnTypeChange += value;

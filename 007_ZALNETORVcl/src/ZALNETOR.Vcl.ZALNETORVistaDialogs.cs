@@ -4,6 +4,8 @@ namespace ZALNETOR.Vcl
     using Borland.Delphi.Imports;
     using Borland.Delphi.System;
     using Borland.Vcl;
+    using Borland.Vcl.Classes;
+    using Borland.Vcl.Forms;
     using ZALNETOR.Vcl.Units;
     using System;
     using System.CodeDom.Compiler;
@@ -13,7 +15,7 @@ namespace ZALNETOR.Vcl
     using System.Runtime.InteropServices;
     using System.Security.Permissions;
 
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
     public class TLMDCustomFileSaveDialog : TLMDCustomFileDialog
     {
         /// <summary>
@@ -59,7 +61,7 @@ namespace ZALNETOR.Vcl
             {
                 // Gets the same owner as this component, so the VCL component tree also knows
                 // about it.
-                this.FSaveDialog = new TLMDSaveDialog(Borland.Vcl.TComponentHelper.get_Owner(this));
+                this.FSaveDialog = new TLMDSaveDialog(Borland.Vcl.Classes.TComponentHelper.get_Owner(this));
                 this.FExternalDialog = false;
             }
         }
@@ -69,7 +71,7 @@ namespace ZALNETOR.Vcl
         /// exists or the user cancels. FileName and Files are only updated when the dialog returns
         /// true.
         /// </summary>
-        protected internal override bool ExecuteOldDialog([Borland.Vcl.THandle] IntPtr AParent)
+        protected internal override bool ExecuteOldDialog([Borland.Vcl.Windows.THandle] IntPtr AParent)
         {
             bool flag = false;
             TLMDSaveDialog dialog2;
@@ -140,7 +142,7 @@ namespace ZALNETOR.Vcl
                 // FreeAndNil needs an object-typed ref. The round trip through obj frees the
                 // dialog and then writes null back into FSaveDialog.
                 object obj = this.FSaveDialog;
-                Borland.Vcl.Units.SysUtils.FreeAndNil(ref obj);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj);
                 this.FSaveDialog = obj as TLMDSaveDialog;
             }
         }
@@ -162,7 +164,7 @@ namespace ZALNETOR.Vcl
     /// Publishing wrapper for the open dialog. Each member forwards to the base class and is marked
     /// Browsable so it shows in the designer.
     /// </summary>
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORVistaDialogs")]
     public class TLMDFileOpenDialog : TLMDCustomFileOpenDialog
     {
         static TLMDFileOpenDialog()

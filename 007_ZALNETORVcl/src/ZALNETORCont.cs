@@ -2,6 +2,11 @@ using System;
 using System.ComponentModel;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Types;
 using ZALNETOR.Vcl.Units;
 namespace ZALNETOR.Vcl
 {
@@ -43,7 +48,7 @@ namespace ZALNETOR.Vcl
 			// Only when bit 16 of the component state is set, and only on a container other than
 			// the shared ZALNETORContainer, each changed list is copied into the matching list of
 			// the shared container. The base handler still runs in every case.
-			if (((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & 16) != 0 && !object.Equals(this, ZALNETOR.Vcl.Units.ZALNETORCont.ZALNETORContainer))
+			if (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 16) != 0 && !object.Equals(this, ZALNETOR.Vcl.Units.ZALNETORCont.ZALNETORContainer))
 			{
 				if (object.Equals(Sender, this.FBitmapList))
 				{
@@ -171,7 +176,7 @@ namespace ZALNETOR.Vcl
 		/// FInternal selects the list that ReadStream and WriteStream act on: 1 is bitmap, 2 is
 		/// image, 3 is wave and 4 is string. Any other value reads or writes nothing.
 		/// </summary>
-		internal void ReadStream(Borland.Vcl.TStream Stream)
+		internal void ReadStream(Borland.Vcl.Classes.TStream Stream)
 		{
 			switch (FInternal)
 			{
@@ -197,7 +202,7 @@ namespace ZALNETOR.Vcl
 			}
 		}
 
-		internal void WriteStream(Borland.Vcl.TStream Stream)
+		internal void WriteStream(Borland.Vcl.Classes.TStream Stream)
 		{
 			switch (FInternal)
 			{
@@ -236,27 +241,27 @@ namespace ZALNETOR.Vcl
 			return name.Substring(4, Math.Min(30, name.Length - 4));
 		}
 
-		protected internal override void DefineProperties(Borland.Vcl.TFiler Filer)
+		protected internal override void DefineProperties(Borland.Vcl.Classes.TFiler Filer)
 		{
 			base.DefineProperties(Filer);
 			// FInternal is set just before each binary property is defined, so each definition
 			// pairs with one list. Each list is written only when it is not Empty.
 			FInternal = 1;
-			Filer.DefineBinaryProperty(GetStreamName(FContainer.BitmapList), new Borland.Vcl.TStreamProc(this.ReadStream), new Borland.Vcl.TStreamProc(this.WriteStream), !FContainer.BitmapList.Empty);
+			Filer.DefineBinaryProperty(GetStreamName(FContainer.BitmapList), new Borland.Vcl.Classes.TStreamProc(this.ReadStream), new Borland.Vcl.Classes.TStreamProc(this.WriteStream), !FContainer.BitmapList.Empty);
 			FInternal = 2;
-			Filer.DefineBinaryProperty(GetStreamName(FContainer.ImageList), new Borland.Vcl.TStreamProc(this.ReadStream), new Borland.Vcl.TStreamProc(this.WriteStream), !FContainer.ImageList.Empty);
+			Filer.DefineBinaryProperty(GetStreamName(FContainer.ImageList), new Borland.Vcl.Classes.TStreamProc(this.ReadStream), new Borland.Vcl.Classes.TStreamProc(this.WriteStream), !FContainer.ImageList.Empty);
 			FInternal = 3;
-			Filer.DefineBinaryProperty(GetStreamName(FContainer.WaveList), new Borland.Vcl.TStreamProc(this.ReadStream), new Borland.Vcl.TStreamProc(this.WriteStream), !FContainer.WaveList.Empty);
+			Filer.DefineBinaryProperty(GetStreamName(FContainer.WaveList), new Borland.Vcl.Classes.TStreamProc(this.ReadStream), new Borland.Vcl.Classes.TStreamProc(this.WriteStream), !FContainer.WaveList.Empty);
 			FInternal = 4;
-			Filer.DefineBinaryProperty(GetStreamName(FContainer.StringList), new Borland.Vcl.TStreamProc(this.ReadStream), new Borland.Vcl.TStreamProc(this.WriteStream), !FContainer.StringList.Empty);
+			Filer.DefineBinaryProperty(GetStreamName(FContainer.StringList), new Borland.Vcl.Classes.TStreamProc(this.ReadStream), new Borland.Vcl.Classes.TStreamProc(this.WriteStream), !FContainer.StringList.Empty);
 		}
 
-		protected internal override void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation)
+		protected internal override void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.Classes.TOperation Operation)
 		{
 			base.Notification(AComponent, Operation);
 			// Setting FInternal to 255 stops the shared lists from being cleared when this
 			// component is removed.
-			if (((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & 16) != 0 && object.Equals(AComponent, this) && Operation == TOperation.opRemove && FInternal != 255)
+			if (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 16) != 0 && object.Equals(AComponent, this) && Operation == TOperation.opRemove && FInternal != 255)
 			{
 				ZALNETOR.Vcl.Units.ZALNETORCont.ZALNETORContainer.BitmapList.Clear();
 				ZALNETOR.Vcl.Units.ZALNETORCont.ZALNETORContainer.ImageList.Clear();
@@ -270,7 +275,7 @@ namespace ZALNETOR.Vcl
 			FInternal = 0;
 			// With bit 16 set, this component creates its own container and Dispose frees it.
 			// Otherwise it uses the shared container and Dispose leaves it alone.
-			if (((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & 16) != 0)
+			if (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 16) != 0)
 			{
 				FContainer = new TLMDContainer(this);
 			}
@@ -284,7 +289,7 @@ namespace ZALNETOR.Vcl
 		{
 			if (!Disposed_)
 			{
-				if (((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & 16) != 0)
+				if (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 16) != 0)
 				{
 					FContainer.Free();
 				}
@@ -437,20 +442,20 @@ namespace ZALNETOR.Vcl
 			base.GetChange(null);
 		}
 
-		protected internal override void DefineProperties(Borland.Vcl.TFiler Filer)
+		protected internal override void DefineProperties(Borland.Vcl.Classes.TFiler Filer)
 		{
 			base.DefineProperties(Filer);
 			// The Internal property is written only when CheckCont reports the image list as a
 			// global ident.
-			Filer.DefineProperty("Internal", new Borland.Vcl.TReaderProc(this.ReadIdent), new Borland.Vcl.TWriterProc(this.WriteIdent), CheckCont());
+			Filer.DefineProperty("Internal", new Borland.Vcl.Classes.TReaderProc(this.ReadIdent), new Borland.Vcl.Classes.TWriterProc(this.WriteIdent), CheckCont());
 		}
 
-		protected internal void ReadIdent(Borland.Vcl.TReader Reader)
+		protected internal void ReadIdent(Borland.Vcl.Classes.TReader Reader)
 		{
 			SetImageList(ZALNETOR.Vcl.Units.ZALNETORCont.ZALNETORReadGlobalIdent(Reader));
 		}
 
-		protected internal void WriteIdent(Borland.Vcl.TWriter Writer)
+		protected internal void WriteIdent(Borland.Vcl.Classes.TWriter Writer)
 		{
 			ZALNETOR.Vcl.Units.ZALNETORCont.ZALNETORWriteGlobalIdent(Writer, FImageList);
 		}
@@ -467,7 +472,7 @@ namespace ZALNETOR.Vcl
 			Boolean Result;
 			// The image list is stored normally only when it exists and its owner is not the
 			// shared container.
-			Result = this.FImageList != null && !object.Equals(Borland.Vcl.TComponentHelper.get_Owner(this.FImageList), ZALNETOR.Vcl.Units.ZALNETORCont.ZALNETORContainer);
+			Result = this.FImageList != null && !object.Equals(Borland.Vcl.Classes.TComponentHelper.get_Owner(this.FImageList), ZALNETOR.Vcl.Units.ZALNETORCont.ZALNETORContainer);
 			return Result;
 		}
 
@@ -571,7 +576,7 @@ namespace ZALNETOR.Vcl
 						break;
 				}
 				// Fixed format with 3 digits, so a strength of 0.6 shows as "0.600".
-				Result = Result + "), strength: " + Borland.Vcl.Units.SysUtils.FloatToStrF(FStrength, Borland.Vcl.TFloatFormat.ffFixed, 5, 3) + "}";
+				Result = Result + "), strength: " + Borland.Vcl.SysUtils.Unit.FloatToStrF(FStrength, Borland.Vcl.SysUtils.TFloatFormat.ffFixed, 5, 3) + "}";
 			}
 			else
 			{
@@ -588,7 +593,7 @@ namespace ZALNETOR.Vcl
 			return Result;
 		}
 
-		[return: Borland.Vcl.THandle]
+		[return: Borland.Vcl.Windows.THandle]
 		public System.IntPtr GetPalette()
 		{
 			System.IntPtr Result = (IntPtr.Zero);
@@ -606,7 +611,7 @@ namespace ZALNETOR.Vcl
 			{
 				// Copy is an inclusive rectangle, and Temp adds 1 back to each side. For a 100x50
 				// target, Copy is (0,0,99,49) and Temp is 100x50.
-				TRect Copy = Borland.Vcl.Units.Types.Rect(0, 0, Target.Width - 1, Target.Height - 1);
+				TRect Copy = Borland.Vcl.Types.Unit.Rect(0, 0, Target.Width - 1, Target.Height - 1);
 				TBitmap Temp = new TBitmap();
 				try
 				{
@@ -619,7 +624,7 @@ namespace ZALNETOR.Vcl
 					Target.PixelFormat = TPixelFormat.pf24bit;
 					Temp.PixelFormat = TPixelFormat.pf24bit;
 					if (!Target.Empty)
-						ZALNETOR.Vcl.Units.ZALNETORBmp.ZALNETORBmpAlphaBlend(Target, Temp, Copy, Borland.Vcl.Units.Types.Point(0, 0), Target, FStrength, Borland.Vcl.Units.Types.Point(Copy.Left, Copy.Top));
+						ZALNETOR.Vcl.Units.ZALNETORBmp.ZALNETORBmpAlphaBlend(Target, Temp, Copy, Borland.Vcl.Types.Unit.Point(0, 0), Target, FStrength, Borland.Vcl.Types.Unit.Point(Copy.Left, Copy.Top));
 				}
 				finally
 				{

@@ -1,7 +1,13 @@
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.SysUtils;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -213,7 +219,7 @@ namespace ZALNETOR.Vcl
                 if (aValue < FList.Count) {
                     FIndex = aValue;
                 } else {
-                    ZALNETORCustomImageList.InvalidOperation(Borland.Vcl.Units.RTLConsts.SListIndexError);
+                    ZALNETORCustomImageList.InvalidOperation(Borland.Vcl.RTLConsts.Unit.SListIndexError);
                 }
             }
         }
@@ -689,7 +695,7 @@ namespace ZALNETOR.Vcl
             // File layout: one byte giving the signature length, the signature bytes, then the
             // ReadStream format with its offset table.
             byte[] lc = null;
-            TStream fsStream = new TFileStream(Filename, SysUtils.fmOpenRead);
+            TStream fsStream = new TFileStream(Filename, Borland.Vcl.SysUtils.Unit.fmOpenRead);
             try {
                 int tc = ZALNETORStreamUtils.stReadByte(fsStream);
                 // A negative result from the byte read is treated as an empty signature.
@@ -707,7 +713,7 @@ namespace ZALNETOR.Vcl
                 }
                 else
                 {
-                    throw new Exception(SysUtils.Format("%s: %s", new object[]{ Borland.Vcl.Units.RTLConsts.SFOpenError,
+                    throw new Exception(Borland.Vcl.SysUtils.Unit.Format("%s: %s", new object[]{ Borland.Vcl.RTLConsts.Unit.SFOpenError,
                          GetType().Name }));
                 }
               }
@@ -754,11 +760,11 @@ namespace ZALNETOR.Vcl
         public void SaveToFile([In] string Filename)
         {
             // fmCreate creates the file, or overwrites an existing file.
-            TStream fsStream = new TFileStream(Filename, Classes.fmCreate);
+            TStream fsStream = new TFileStream(Filename, Borland.Vcl.Classes.Unit.fmCreate);
             try {
                 byte[] b;
                 AnsiString tmpField_1 = new AnsiString(); tmpField_1.Data = ZALNETORCustomContainer.ZALNETOR_ICInfo[(int)FListType] ;
-                b = Borland.Delphi.Units.System.BytesOf(tmpField_1);
+                b = Borland.Delphi.System.Unit.BytesOf(tmpField_1);
                 // One length byte, then the signature bytes, mirroring what LoadFromFile expects.
                 fsStream.Write(b != null ? b.Length : 0, 1);
                 fsStream.Write(b, b != null ? b.Length : 0);

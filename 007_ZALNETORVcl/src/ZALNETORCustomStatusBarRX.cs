@@ -2,11 +2,18 @@ using System;
 using System.Runtime.CompilerServices;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl {
 
-[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomStatusBar")]
+[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomStatusBar")]
 public class TLMDCustomStatusBar : TLMDCustomBevelPanel, ILMDValidatingMsgControl {
   private const Int32 WM_LBUTTONDOWN = 0x0201;
   private const Int32 WM_SIZE = 0x0005;
@@ -66,7 +73,7 @@ public class TLMDCustomStatusBar : TLMDCustomBevelPanel, ILMDValidatingMsgContro
         if (this.FOldStyle != aValue) {
           // The warning appears only at design time and only when switching from new style to old
           // style.
-          if (!this.FOldStyle && (TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0) Borland.Vcl.Units.Dialogs.ShowMessage("Switching to OldStyle is not recommended. It's only implemented for being compatible to our old ZALNETORStatusBar!");
+          if (!this.FOldStyle && (TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0) Borland.Vcl.Dialogs.Unit.ShowMessage("Switching to OldStyle is not recommended. It's only implemented for being compatible to our old ZALNETORStatusBar!");
           this.FOldStyle = aValue;
           GetChange(null);
         }
@@ -173,7 +180,7 @@ public class TLMDCustomStatusBar : TLMDCustomBevelPanel, ILMDValidatingMsgContro
   internal protected override void CreateParams(ref TCreateParams Params) {
     // The common-control bar classes must be loaded before the window is subclassed from
     // msctls_statusbar32.
-    Borland.Vcl.Units.ComCtrls.InitCommonControl(ICC_BAR_CLASSES);
+    Borland.Vcl.ComCtrls.Unit.InitCommonControl(ICC_BAR_CLASSES);
     base.CreateParams(ref Params);
     CreateSubClass(ref Params, "msctls_statusbar32");
     if (SizeGrip) {
@@ -216,13 +223,13 @@ public class TLMDCustomStatusBar : TLMDCustomBevelPanel, ILMDValidatingMsgContro
       // Classic grip: clear a 13 x 13 square, then draw three diagonal strokes 4 px apart (i << 2)
       // in shadow, white and face colours, offset by a pixel each for a raised look.
       Canvas.Rectangle(area.aRect.Right - 13, area.aRect.Bottom - 13, area.aRect.Right, area.aRect.Bottom);
-      Canvas.Pen.Color = Borland.Vcl.Units.Graphics.clBtnShadow;
+      Canvas.Pen.Color = Borland.Vcl.Graphics.Unit.clBtnShadow;
       Canvas.Pen.Width = 2;
       for (i = 0; i <= 2; i++) {
         Canvas.MoveTo(area.aRect.Right - 1 - 1, area.aRect.Bottom - 1 - 13 + (i << 2) + 1 + 1);
         Canvas.LineTo(area.aRect.Right - 1 - 13 + (i << 2) + 1 + 1, area.aRect.Bottom - 1 - 1);
       }
-      Canvas.Pen.Color = Borland.Vcl.Units.Graphics.clWhite;
+      Canvas.Pen.Color = Borland.Vcl.Graphics.Unit.clWhite;
       Canvas.Pen.Width = 1;
       for (i = 0; i <= 2; i++) {
         Canvas.MoveTo(area.aRect.Right - 1 - 1, area.aRect.Bottom - 1 - 13 + (i << 2) + 1);
@@ -236,11 +243,11 @@ public class TLMDCustomStatusBar : TLMDCustomBevelPanel, ILMDValidatingMsgContro
       // With an outer bevel the grip's right and bottom edges are redrawn in button face so they
       // blend with the border.
       if (Bevel.BevelExtend > 0) {
-        Canvas.Pen.Color = Borland.Vcl.Units.Graphics.clBtnFace;
+        Canvas.Pen.Color = Borland.Vcl.Graphics.Unit.clBtnFace;
         Canvas.MoveTo(area.aRect.Right - 1, area.aRect.Bottom - 1 - 13 + 1);
         Canvas.LineTo(area.aRect.Right - 1, area.aRect.Bottom - 1);
         Canvas.LineTo(area.aRect.Right - 1 - 13, area.aRect.Bottom - 1);
-        Canvas.set_Pixels(area.aRect.Right - 1, area.aRect.Bottom - 1, Borland.Vcl.Units.Graphics.clBtnFace);
+        Canvas.set_Pixels(area.aRect.Right - 1, area.aRect.Bottom - 1, Borland.Vcl.Graphics.Unit.clBtnFace);
       }
     }
   }
@@ -287,7 +294,7 @@ public class TLMDCustomStatusBar : TLMDCustomBevelPanel, ILMDValidatingMsgContro
           right = area.aRect.Left + panel.Size;
           // Only the last panel grows, and only to fill space, never shrinking below its Size.
           if (FAutoSizeLastPanel && i == FPanels.Count - 1 && right < area.aRect.Right) right = area.aRect.Right;
-          panelRect = panel.Bevel.PaintBevel(Canvas, Borland.Vcl.Units.Types.Rect(area.aRect.Left, area.aRect.Top, right, area.aRect.Bottom), CheckOptimized());
+          panelRect = panel.Bevel.PaintBevel(Canvas, Borland.Vcl.Types.Unit.Rect(area.aRect.Left, area.aRect.Top, right, area.aRect.Bottom), CheckOptimized());
           Canvas.Font = panel.Font;
           switch (panel.Style) {
             case TLMDStatusPanelStyle.spText : 
@@ -440,7 +447,7 @@ public class TLMDCustomStatusBar : TLMDCustomBevelPanel, ILMDValidatingMsgContro
     // The panel control class is registered once per process so it can be streamed in from form
     // files.
     if (!ZALNETORCustomStatusBar.Registered) {
-      Borland.Vcl.Units.Classes.RegisterClass(typeof(TLMDStatusCustomPanel));
+      Borland.Vcl.Classes.Unit.RegisterClass(typeof(TLMDStatusCustomPanel));
       ZALNETORCustomStatusBar.Registered = true;
     }
   }
@@ -553,7 +560,7 @@ public class TLMDCustomStatusBar : TLMDCustomBevelPanel, ILMDValidatingMsgContro
   }
 }
 
-[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomStatusBar")]
+[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORCustomStatusBar")]
 public class TLMDStatusPanels : TCollection {
   internal TLMDCustomStatusBar FStatusBar;
   internal TLMDStatusPanel GetItem(Int32 Index) {

@@ -3,8 +3,14 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using static Borland.Vcl.Units.Forms;
+using static Borland.Vcl.Forms.Unit;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl
@@ -131,7 +137,7 @@ namespace ZALNETOR.Vcl
 				if (ZALNETORFormVista.ZALNETORMainFormHelper != null)
 				{
 					object o = ZALNETORFormVista.ZALNETORMainFormHelper;
-					SysUtils.FreeAndNil(ref o);
+					Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o);
 					ZALNETORFormVista.ZALNETORMainFormHelper = o as ZALNETORMainFormHooker;
 				}
 			}

@@ -2,8 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl
@@ -145,10 +146,10 @@ namespace ZALNETOR.Vcl
 		public void LoadFromFile(string FileName)
 		{
 			// A missing or empty path clears the data and name instead of throwing.
-			if (SysUtils.FileExists(FileName) && !string.IsNullOrEmpty(FileName))
+			if (Borland.Vcl.SysUtils.Unit.FileExists(FileName) && !string.IsNullOrEmpty(FileName))
 			{
 				FMemoryStream.LoadFromFile(FileName);
-				FFilename = SysUtils.ExtractFileName(FileName);
+				FFilename = Borland.Vcl.SysUtils.Unit.ExtractFileName(FileName);
 			}
 			else
 			{
@@ -270,7 +271,7 @@ namespace ZALNETOR.Vcl
 			if (!ZALNETORCustomContainer.ZALNETOR_ICRegistered[(int) FListType])
 			{
 				ZALNETORCustomContainer.ZALNETOR_ICRegistered[(int) FListType] = true;
-				Classes.RegisterClass(TLMDGenericListItem.Meta.Instance);
+				Borland.Vcl.Classes.Unit.RegisterClass(TLMDGenericListItem.Meta.Instance);
 			}
 		}
 

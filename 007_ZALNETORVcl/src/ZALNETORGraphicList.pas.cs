@@ -1,6 +1,9 @@
-using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -255,7 +258,7 @@ namespace ZALNETOR.Vcl
             TRect result;
             Windows.SetRectEmpty(out result);
 			if (IsValidItem(index, 0)) {
-				result = Types.Rect(0, 0, FImageList[index].Picture.Graphic.Width, FImageList[index].Picture.Graphic.Height);
+				result = Borland.Vcl.Types.Unit.Rect(0, 0, FImageList[index].Picture.Graphic.Width, FImageList[index].Picture.Graphic.Height);
             }
             return result;
         }
@@ -286,7 +289,7 @@ namespace ZALNETOR.Vcl
                 if (FImageList[index].Picture.Graphic is TBitmap) {
                     tb.Assign(FImageList[index].Picture.Bitmap);
                 } else {
-                    ZALNETORGraphUtils.ZALNETORBmpCreateFromRect(tb, ItemRect(index, 0), Borland.Vcl.Units.Graphics.clWhite);
+                    ZALNETORGraphUtils.ZALNETORBmpCreateFromRect(tb, ItemRect(index, 0), Borland.Vcl.Graphics.Unit.clWhite);
                     tb.Canvas.Draw(0, 0, FImageList[index].Picture.Graphic);
                 }
             }
@@ -328,7 +331,7 @@ namespace ZALNETOR.Vcl
         public override TColor TransparentColor(int index, int item)
         {
             // clNone for an invalid index.
-            TColor Result = Borland.Vcl.Units.Graphics.clNone;
+            TColor Result = Borland.Vcl.Graphics.Unit.clNone;
 			if (IsValidItem(index, 0)) {
                 if (FImageList[index].Picture.Graphic is TBitmap) {
                     Result = FImageList[index].Picture.Bitmap.TransparentColor;
@@ -349,7 +352,7 @@ namespace ZALNETOR.Vcl
         public override TColor GetColorAtPoint(TPoint aPoint, int index, int item)
         {
             // Always white, whatever the point or indexes.
-            TColor Result = Borland.Vcl.Units.Graphics.clWhite;
+            TColor Result = Borland.Vcl.Graphics.Unit.clWhite;
             return Result;
         }
         /**

@@ -4,6 +4,8 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.ImgList;
 using ZALNETOR.Vcl;
 
 namespace ZALNETOR.Vcl
@@ -189,7 +191,7 @@ namespace ZALNETOR.Vcl
 		}
 
 		[TIdentifier(@"CreateSize")]
-		public TLMDImageListConnector(int AWidth, int AHeight, Borland.Vcl.TCustomImageList.__nd949bbf04837c28ed2eea5b7 Dummy = default(Borland.Vcl.TCustomImageList.__nd949bbf04837c28ed2eea5b7)) : base(AWidth, AHeight, Dummy)
+		public TLMDImageListConnector(int AWidth, int AHeight, Borland.Vcl.ImgList.TCustomImageList.__nd949bbf04837c28ed2eea5b7 Dummy = default(Borland.Vcl.ImgList.TCustomImageList.__nd949bbf04837c28ed2eea5b7)) : base(AWidth, AHeight, Dummy)
 		{
 		}
 
@@ -225,7 +227,7 @@ namespace ZALNETOR.Vcl
 			return result;
 		}
 
-		protected internal override void Notification(System.ComponentModel.Component aComponent, Borland.Vcl.TOperation Operation)
+		protected internal override void Notification(System.ComponentModel.Component aComponent, Borland.Vcl.Classes.TOperation Operation)
 		{
 			base.Notification(aComponent, Operation);
 			var AsTCustomImageList = aComponent as TCustomImageList;
@@ -276,18 +278,18 @@ namespace ZALNETOR.Vcl
 
 		}
 
-		public override Borland.Vcl.TCanvas BmpCanvas(int index)
+		public override Borland.Vcl.Graphics.TCanvas BmpCanvas(int index)
 		{
 			// The connector keeps no strip bitmap of its own, so there is no canvas to return.
-			Borland.Vcl.TCanvas result = null;
+			Borland.Vcl.Graphics.TCanvas result = null;
 			return result;
 		}
 
-		public override Borland.Vcl.TRect ItemRect(int index, int item)
+		public override Borland.Vcl.Types.TRect ItemRect(int index, int item)
 		{
 			// The rectangle always starts at 0,0 and spans one image of the linked list; e.g. a 16
 			// by 16 list gives Rect(0, 0, 16, 16).
-			Borland.Vcl.TRect result = Borland.Vcl.Units.Types.Rect(0, 0, FImageLists[index].ImageList.Width, FImageLists[index].ImageList.Height);
+			Borland.Vcl.Types.TRect result = Borland.Vcl.Types.Unit.Rect(0, 0, FImageLists[index].ImageList.Width, FImageLists[index].ImageList.Height);
 			return result;
 		}
 
@@ -316,7 +318,7 @@ namespace ZALNETOR.Vcl
 			return result;
 		}
 
-		public override void GetBitmapItem(int index, int item, Borland.Vcl.TBitmap tb)
+		public override void GetBitmapItem(int index, int item, Borland.Vcl.Graphics.TBitmap tb)
 		{
 			if (tb != null)
 			{
@@ -359,11 +361,11 @@ namespace ZALNETOR.Vcl
 			return result;
 		}
 
-		public override Borland.Vcl.TColor TransparentColor(int index, int item)
+		public override Borland.Vcl.Graphics.TColor TransparentColor(int index, int item)
 		{
 			// The image is copied into a temporary bitmap to read its transparent colour; the
 			// bitmap is freed even if the copy throws.
-			Borland.Vcl.TBitmap tb = new Borland.Vcl.TBitmap();
+			Borland.Vcl.Graphics.TBitmap tb = new Borland.Vcl.Graphics.TBitmap();
 			try 
 			{
 				GetBitmapItem(index, item, tb);
@@ -375,23 +377,23 @@ namespace ZALNETOR.Vcl
 			}
 		}
 
-		public override Borland.Vcl.TColor GetColorAtPoint(Borland.Vcl.TPoint aPoint, int index, int item)
+		public override Borland.Vcl.Graphics.TColor GetColorAtPoint(Borland.Vcl.Types.TPoint aPoint, int index, int item)
 		{
-			Borland.Vcl.TColor result = (Borland.Vcl.TColor)0x00FFFFFF;
+			Borland.Vcl.Graphics.TColor result = (Borland.Vcl.Graphics.TColor)0x00FFFFFF;
 			return result;
 		}
 
-		public override void Draw(Borland.Vcl.TCanvas Canvas, int X, int Y, int ListIndex, int Index)
+		public override void Draw(Borland.Vcl.Graphics.TCanvas Canvas, int X, int Y, int ListIndex, int Index)
 		{
 			// The final true asks for the image in its enabled state.
 			FImageLists[ListIndex].ImageList.Draw(Canvas, X, Y, Index, true);
 		}
 
-		public override Borland.Vcl.TRect DrawExt(Borland.Vcl.TCanvas Canvas, Borland.Vcl.TRect target, ushort flags, int ListIndex, int Index)
+		public override Borland.Vcl.Types.TRect DrawExt(Borland.Vcl.Graphics.TCanvas Canvas, Borland.Vcl.Types.TRect target, ushort flags, int ListIndex, int Index)
 		{
 			// Works on a temporary copy of the image so the shared bitmap routine handles flags
 			// and transparency; the rectangle it returns is passed back unchanged.
-			Borland.Vcl.TBitmap tb = new Borland.Vcl.TBitmap();
+			Borland.Vcl.Graphics.TBitmap tb = new Borland.Vcl.Graphics.TBitmap();
 			try 
 			{
 				GetBitmapItem(ListIndex, Index, tb);
@@ -403,9 +405,9 @@ namespace ZALNETOR.Vcl
 			}
 		}
 
-		public override void ClipDraw(Borland.Vcl.TCanvas Canvas, Borland.Vcl.TRect target, ushort flags, int pos, Borland.Vcl.TColor transColor, int ListIndex, int index)
+		public override void ClipDraw(Borland.Vcl.Graphics.TCanvas Canvas, Borland.Vcl.Types.TRect target, ushort flags, int pos, Borland.Vcl.Graphics.TColor transColor, int ListIndex, int index)
 		{
-			Borland.Vcl.TBitmap tb = new Borland.Vcl.TBitmap();
+			Borland.Vcl.Graphics.TBitmap tb = new Borland.Vcl.Graphics.TBitmap();
 			try 
 			{
 				GetBitmapItem(ListIndex, index, tb);

@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl
@@ -31,12 +32,12 @@ namespace ZALNETOR.Vcl
 		{
 			((TStrings)FStrList).Assign(aValue);
 		}
-		protected internal override void DefineProperties(Borland.Vcl.TFiler Filer)
+		protected internal override void DefineProperties(Borland.Vcl.Classes.TFiler Filer)
 		{
 			base.DefineProperties(Filer);
 			// The lines are streamed through a binary property named Internal; stored_Items
 			// returns false, so this is the only path by which they reach the form.
-			Filer.DefineBinaryProperty("Internal", new Borland.Vcl.TStreamProc(this.ReadData), new Borland.Vcl.TStreamProc(this.WriteData), true);
+			Filer.DefineBinaryProperty("Internal", new Borland.Vcl.Classes.TStreamProc(this.ReadData), new Borland.Vcl.Classes.TStreamProc(this.WriteData), true);
 		}
 
 		protected internal override bool GetEmpty()
@@ -45,7 +46,7 @@ namespace ZALNETOR.Vcl
 			return result;
 		}
 
-		protected internal override void ReadData(Borland.Vcl.TStream Stream)
+		protected internal override void ReadData(Borland.Vcl.Classes.TStream Stream)
 		{
 			// Flag bit 8 marks stored lines; without it the list is cleared, so no earlier lines
 			// survive the read.
@@ -60,7 +61,7 @@ namespace ZALNETOR.Vcl
 
 		}
 
-		protected internal override void WriteData(Borland.Vcl.TStream Stream)
+		protected internal override void WriteData(Borland.Vcl.Classes.TStream Stream)
 		{
 			WriteStd(Stream);
 			// Lines are written only when there are some, the same condition under which WriteFlag
@@ -224,7 +225,7 @@ namespace ZALNETOR.Vcl
 			if (! ZALNETOR.Vcl.Units.ZALNETORCustomContainer.ZALNETOR_ICRegistered[(int)(byte)FListType])
 			{
 				ZALNETOR.Vcl.Units.ZALNETORCustomContainer.ZALNETOR_ICRegistered[(int)(byte)FListType] = true;
-				Borland.Vcl.Units.Classes.RegisterClass(typeof(ZALNETOR.Vcl.TLMDStringListItem));
+				Borland.Vcl.Classes.Unit.RegisterClass(typeof(ZALNETOR.Vcl.TLMDStringListItem));
 			}
 
 		}

@@ -5,7 +5,15 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.ComCtrls;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl
@@ -64,7 +72,7 @@ namespace ZALNETOR.Vcl
 			{
 				// The parent form's active control changes whenever the flag changes, including
 				// when it is cleared.
-				MyForm = Forms.GetParentForm(Parent, true);
+				MyForm = Borland.Vcl.Forms.Unit.GetParentForm(Parent, true);
 				if ((MyForm != null))
 				{
 					MyForm.ActiveControl = this;
@@ -188,7 +196,7 @@ namespace ZALNETOR.Vcl
 			// The caption starts 10 pixels right of the icon column and is vertically centred from
 			// the text height at size 11. Example: a height of 45 and a text height of 19 give a
 			// top of 13.
-			R = Borland.Vcl.Units.Types.Rect(FImages.Width + 10, (Height - FCanvas.TextHeight(Caption)) / 2, Width, Height);
+			R = Borland.Vcl.Types.Unit.Rect(FImages.Width + 10, (Height - FCanvas.TextHeight(Caption)) / 2, Width, Height);
 			// The first call only measures the text and narrows R to the text extent; the second
 			// draws into that measured rectangle.
 			ZALNETORGraphUtils.LMDDDrawText(FCanvas.Handle, FCaption, FCaption?.Length ?? 0, ref R, Borland.Vcl.Units.Windows.DT_CALCRECT | Borland.Vcl.Units.Windows.DT_EXPANDTABS | Borland.Vcl.Units.Windows.DT_VCENTER);
@@ -201,7 +209,7 @@ namespace ZALNETOR.Vcl
 			if ((FNotes ?? string.Empty) != (Value ?? string.Empty))
 			{
 				FNotes = Value;
-				R = Borland.Vcl.Units.Types.Rect(0, 0, Width, Height);
+				R = Borland.Vcl.Types.Unit.Rect(0, 0, Width, Height);
 				// Measures the notes into R with word wrapping; R is local and nothing reads it
 				// afterwards, so only the invalidate has a lasting effect.
 				ZALNETORGraphUtils.LMDDDrawText(FCanvas.Handle, FNotes, FNotes?.Length ?? 0, ref R, Borland.Vcl.Units.Windows.DT_CALCRECT | Borland.Vcl.Units.Windows.DT_WORDBREAK);
@@ -283,9 +291,9 @@ namespace ZALNETOR.Vcl
 			DrawCaption();
 		}
 
-		[MessageMethod(Borland.Vcl.Units.Messages.WM_ERASEBKGND)]public virtual void WMEraseBkgnd(ref TWMEraseBkgnd Message)
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_ERASEBKGND)]public virtual void WMEraseBkgnd(ref TWMEraseBkgnd Message)
 		{
-			FCanvas.Brush.Color = Borland.Vcl.Units.Graphics.clWindow;
+			FCanvas.Brush.Color = Borland.Vcl.Graphics.Unit.clWindow;
 			FCanvas.FillRect(ClientRect);
 			// Returning 1 tells Windows the background is already erased, so it does no second
 			// fill that would cause flicker.
@@ -297,13 +305,13 @@ namespace ZALNETOR.Vcl
 			FCaption = Value;
 		}
 
-		[MessageMethod(Borland.Vcl.Units.Controls.CM_MOUSEENTER)]public virtual void CMMouseenter(ref TMessage Message)
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_MOUSEENTER)]public virtual void CMMouseenter(ref TMessage Message)
 		{
 			FMouseInControl = true;
 			Invalidate();
 		}
 
-		[MessageMethod(Borland.Vcl.Units.Controls.CM_MOUSELEAVE)]public virtual void CMMouseleave(ref TMessage Message)
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_MOUSELEAVE)]public virtual void CMMouseleave(ref TMessage Message)
 		{
 			FMouseInControl = false;
 			// Leaving the control drops the pressed state too, so a release outside the button
@@ -312,7 +320,7 @@ namespace ZALNETOR.Vcl
 			Invalidate();
 		}
 
-		[MessageMethod(Borland.Vcl.Units.Controls.CM_DIALOGCHAR)]public virtual void CMDialogChar(ref TWMKey Message)
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_DIALOGCHAR)]public virtual void CMDialogChar(ref TWMKey Message)
 		{
 			// Every dialog character reaches this handler and clicks the button; the key is not
 			// checked against an accelerator.
@@ -343,7 +351,7 @@ namespace ZALNETOR.Vcl
 		{
 			TCustomForm F = default;
 			base.Click();
-			F = Forms.GetParentForm(this, true);
+			F = Borland.Vcl.Forms.Unit.GetParentForm(this, true);
 			if ((F != null))
 			{
 				if (((int)FModalResult >= 0))
@@ -371,7 +379,7 @@ namespace ZALNETOR.Vcl
 				// The arrows bitmap is cut into 16x16 images; Paint expects at least indices 0 to
 				// 3.
 				Bmp.LoadFromResourceName("LMDBMPCL_ARROWS", "LMDBMPX", Assembly.GetExecutingAssembly(), null);
-				FImages.AddMasked(Bmp, Borland.Vcl.Units.Graphics.clNone);
+				FImages.AddMasked(Bmp, Borland.Vcl.Graphics.Unit.clNone);
 			}
 			finally
 			{
@@ -576,7 +584,7 @@ namespace ZALNETOR.Vcl
 			try
 			{
 				Bmp.LoadFromResourceName("LMDBMPCOL_BUTTON", "LMDBMPX", Assembly.GetExecutingAssembly(), null);
-				FImages.AddMasked(Bmp, Borland.Vcl.Units.Graphics.clNone);
+				FImages.AddMasked(Bmp, Borland.Vcl.Graphics.Unit.clNone);
 			}
 			finally
 			{
@@ -593,12 +601,12 @@ namespace ZALNETOR.Vcl
 			TRect R = default;
 			// DT_CALCRECT grows R from an empty rectangle to the text extent without drawing
 			// anything.
-			R = Borland.Vcl.Units.Types.Rect(0, 0, 0, 0);
+			R = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
 			ZALNETORGraphUtils.LMDDDrawText(Canvas.Handle, FCaption, FCaption?.Length ?? 0, ref R, Borland.Vcl.Units.Windows.DT_CALCRECT);
 			FTextWidth = R.Right - R.Left;
 			Width = FImages.Width + FCaptionPadding + FTextWidth;
 			FTextHeight = R.Bottom - R.Top;
-			Height = Borland.Vcl.Units.Math.Max(FImages.Height, FTextHeight);
+			Height = Borland.Vcl.Math.Unit.Max(FImages.Height, FTextHeight);
 		}
 
 		[TLMDString()]
@@ -690,14 +698,14 @@ namespace ZALNETOR.Vcl
 			}
 		}
 
-		[MessageMethod(Borland.Vcl.Units.Controls.CM_MOUSEENTER)]public virtual void CMMouseEnter(ref TMessage Message)
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_MOUSEENTER)]public virtual void CMMouseEnter(ref TMessage Message)
 		{
 			base.CMMouseEnter(ref Message);
 			FMouseAbove = true;
 			Repaint();
 		}
 
-		[MessageMethod(Borland.Vcl.Units.Controls.CM_MOUSELEAVE)]public virtual void CMMouseLeave(ref TMessage Message)
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_MOUSELEAVE)]public virtual void CMMouseLeave(ref TMessage Message)
 		{
 			base.CMMouseLeave(ref Message);
 			FMouseAbove = false;
@@ -780,7 +788,7 @@ namespace ZALNETOR.Vcl
 			return Result;
 		}
 
-		[MessageMethod(Borland.Vcl.Units.Controls.CM_TEXTCHANGED)]public virtual void CMTextchanged(ref TMessage Message)
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_TEXTCHANGED)]public virtual void CMTextchanged(ref TMessage Message)
 		{
 			// Resizes on a text change but does not repaint.
 			CalcNewSize();

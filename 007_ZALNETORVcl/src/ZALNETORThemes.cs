@@ -2,6 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl

@@ -16,70 +16,70 @@ namespace ZALNETOR.Vcl
 		/// </summary>
 		public void Free()
 		{
-			Borland.Delphi.TObjectHelper.Free(this);
+			Borland.Delphi.System.TObjectHelper.Free(this);
 		}
 		
 		/// <summary>
 		/// Returns the runtime class reference used by ClassParent and InheritsFrom, not a
 		/// System.Type.
 		/// </summary>
-		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+		public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
 		{
-			return Borland.Delphi.TObjectHelper.ClassType(this);
+			return Borland.Delphi.System.TObjectHelper.ClassType(this);
 		}
 		
 		/// <summary>
 		/// Static class-level helpers take the instance as Self and forward it unchanged to
 		/// TObjectHelper.
 		/// </summary>
-		[Borland.Delphi.TMethod(4u)]
+		[Borland.Delphi.System.TMethod(4u)]
 		public new static string ClassName(gm Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassName(Self);
+			return Borland.Delphi.System.TObjectHelper.ClassName(Self);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
+		[Borland.Delphi.System.TMethod(4u)]
 		public new static bool ClassNameIs(gm Self, [In] string Name)
 		{
-			return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
+			return Borland.Delphi.System.TObjectHelper.ClassNameIs(Self, Name);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
-		public new static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(gm Self)
+		[Borland.Delphi.System.TMethod(4u)]
+		public new static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(gm Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassParent(Self);
+			return Borland.Delphi.System.TObjectHelper.ClassParent(Self);
 		}
 		
 		/// <summary>
 		/// Returns the .NET System.Type for Self, unlike ClassType, which returns the runtime class
 		/// reference.
 		/// </summary>
-		[Borland.Delphi.TMethod(4u)]
+		[Borland.Delphi.System.TMethod(4u)]
 		public new static System.Type ClassInfo(gm Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassInfo(Self);
+			return Borland.Delphi.System.TObjectHelper.ClassInfo(Self);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
-		public new static bool InheritsFrom(gm Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+		[Borland.Delphi.System.TMethod(4u)]
+		public new static bool InheritsFrom(gm Self, Borland.Delphi.System.__na21253d601aa31a4612b438b AClass)
 		{
-			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
+			return Borland.Delphi.System.TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		
 		/// <summary>
 		/// The name lookup and the null-or-throw behaviour for an unknown name are decided by
 		/// TObjectHelper, not here.
 		/// </summary>
-		[Borland.Delphi.TMethod(4u)]
+		[Borland.Delphi.System.TMethod(4u)]
 		public new static System.Reflection.MemberInfo MethodAddress(gm Self, [In] string AName)
 		{
-			return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
+			return Borland.Delphi.System.TObjectHelper.MethodAddress(Self, AName);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
+		[Borland.Delphi.System.TMethod(4u)]
 		public new static string MethodName(gm Self, System.Reflection.MemberInfo ACode)
 		{
-			return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
+			return Borland.Delphi.System.TObjectHelper.MethodName(Self, ACode);
 		}
 		
 		/// <summary>
@@ -87,7 +87,7 @@ namespace ZALNETOR.Vcl
 		/// </summary>
 		public object FieldAddress([In] string AName)
 		{
-			return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+			return Borland.Delphi.System.TObjectHelper.FieldAddress(this, AName);
 		}
 		
 		/// <summary>
@@ -96,7 +96,7 @@ namespace ZALNETOR.Vcl
 		/// </summary>
 		public void Dispatch(ref object Message)
 		{
-			Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+			Borland.Delphi.System.TObjectHelper.Dispatch(this, ref Message);
 		}
 	}
 	
@@ -111,64 +111,64 @@ namespace ZALNETOR.Vcl
 		/// </summary>
 		public void Free()
 		{
-			Borland.Delphi.TObjectHelper.Free(this);
+			Borland.Delphi.System.TObjectHelper.Free(this);
 		}
 		
-		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+		public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
 		{
-			return Borland.Delphi.TObjectHelper.ClassType(this);
+			return Borland.Delphi.System.TObjectHelper.ClassType(this);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
+		[Borland.Delphi.System.TMethod(4u)]
 		public new static string ClassName(gn Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassName(Self);
+			return Borland.Delphi.System.TObjectHelper.ClassName(Self);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
+		[Borland.Delphi.System.TMethod(4u)]
 		public new static bool ClassNameIs(gn Self, [In] string Name)
 		{
-			return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
+			return Borland.Delphi.System.TObjectHelper.ClassNameIs(Self, Name);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
-		public new static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(gn Self)
+		[Borland.Delphi.System.TMethod(4u)]
+		public new static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(gn Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassParent(Self);
+			return Borland.Delphi.System.TObjectHelper.ClassParent(Self);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
+		[Borland.Delphi.System.TMethod(4u)]
 		public new static System.Type ClassInfo(gn Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassInfo(Self);
+			return Borland.Delphi.System.TObjectHelper.ClassInfo(Self);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
-		public new static bool InheritsFrom(gn Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+		[Borland.Delphi.System.TMethod(4u)]
+		public new static bool InheritsFrom(gn Self, Borland.Delphi.System.__na21253d601aa31a4612b438b AClass)
 		{
-			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
+			return Borland.Delphi.System.TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
+		[Borland.Delphi.System.TMethod(4u)]
 		public new static System.Reflection.MemberInfo MethodAddress(gn Self, [In] string AName)
 		{
-			return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
+			return Borland.Delphi.System.TObjectHelper.MethodAddress(Self, AName);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
+		[Borland.Delphi.System.TMethod(4u)]
 		public new static string MethodName(gn Self, System.Reflection.MemberInfo ACode)
 		{
-			return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
+			return Borland.Delphi.System.TObjectHelper.MethodName(Self, ACode);
 		}
 		
 		public object FieldAddress([In] string AName)
 		{
-			return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+			return Borland.Delphi.System.TObjectHelper.FieldAddress(this, AName);
 		}
 		
 		public void Dispatch(ref object Message)
 		{
-			Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+			Borland.Delphi.System.TObjectHelper.Dispatch(this, ref Message);
 		}
 	}
 	
@@ -182,64 +182,64 @@ namespace ZALNETOR.Vcl
 		/// </summary>
 		public void Free()
 		{
-			Borland.Delphi.TObjectHelper.Free(this);
+			Borland.Delphi.System.TObjectHelper.Free(this);
 		}
 		
-		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+		public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
 		{
-			return Borland.Delphi.TObjectHelper.ClassType(this);
+			return Borland.Delphi.System.TObjectHelper.ClassType(this);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
+		[Borland.Delphi.System.TMethod(4u)]
 		public new static string ClassName(go Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassName(Self);
+			return Borland.Delphi.System.TObjectHelper.ClassName(Self);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
+		[Borland.Delphi.System.TMethod(4u)]
 		public new static bool ClassNameIs(go Self, [In] string Name)
 		{
-			return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
+			return Borland.Delphi.System.TObjectHelper.ClassNameIs(Self, Name);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
-		public new static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(go Self)
+		[Borland.Delphi.System.TMethod(4u)]
+		public new static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(go Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassParent(Self);
+			return Borland.Delphi.System.TObjectHelper.ClassParent(Self);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
+		[Borland.Delphi.System.TMethod(4u)]
 		public new static System.Type ClassInfo(go Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassInfo(Self);
+			return Borland.Delphi.System.TObjectHelper.ClassInfo(Self);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
-		public new static bool InheritsFrom(go Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+		[Borland.Delphi.System.TMethod(4u)]
+		public new static bool InheritsFrom(go Self, Borland.Delphi.System.__na21253d601aa31a4612b438b AClass)
 		{
-			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
+			return Borland.Delphi.System.TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
+		[Borland.Delphi.System.TMethod(4u)]
 		public new static System.Reflection.MemberInfo MethodAddress(go Self, [In] string AName)
 		{
-			return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
+			return Borland.Delphi.System.TObjectHelper.MethodAddress(Self, AName);
 		}
 		
-		[Borland.Delphi.TMethod(4u)]
+		[Borland.Delphi.System.TMethod(4u)]
 		public new static string MethodName(go Self, System.Reflection.MemberInfo ACode)
 		{
-			return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
+			return Borland.Delphi.System.TObjectHelper.MethodName(Self, ACode);
 		}
 		
 		public object FieldAddress([In] string AName)
 		{
-			return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+			return Borland.Delphi.System.TObjectHelper.FieldAddress(this, AName);
 		}
 		
 		public void Dispatch(ref object Message)
 		{
-			Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+			Borland.Delphi.System.TObjectHelper.Dispatch(this, ref Message);
 		}
 	}
 }

@@ -27,12 +27,12 @@ namespace ZALNETOR.Vcl
 			// Copies the content into the item's own wave, so the caller keeps its own object.
 			FWave.Assign(aValue);
 		}
-		protected internal override void DefineProperties(Borland.Vcl.TFiler Filer)
+		protected internal override void DefineProperties(Borland.Vcl.Classes.TFiler Filer)
 		{
 			base.DefineProperties(Filer);
 			// The wave is streamed through a binary property named Internal; stored_Wave returns
 			// false, so this is the only path by which the wave reaches the form.
-			Filer.DefineBinaryProperty("Internal", new Borland.Vcl.TStreamProc(this.ReadData), new Borland.Vcl.TStreamProc(this.WriteData), true);
+			Filer.DefineBinaryProperty("Internal", new Borland.Vcl.Classes.TStreamProc(this.ReadData), new Borland.Vcl.Classes.TStreamProc(this.WriteData), true);
 		}
 
 		protected internal override bool GetEmpty()
@@ -41,7 +41,7 @@ namespace ZALNETOR.Vcl
 			return result;
 		}
 
-		protected internal override void ReadData(Borland.Vcl.TStream Stream)
+		protected internal override void ReadData(Borland.Vcl.Classes.TStream Stream)
 		{
 			// Flag bit 8, set by WriteFlag when the wave is not empty, marks stored wave data;
 			// without it the wave is freed, so no earlier content survives the read.
@@ -56,7 +56,7 @@ namespace ZALNETOR.Vcl
 
 		}
 
-		protected internal override void WriteData(Borland.Vcl.TStream Stream)
+		protected internal override void WriteData(Borland.Vcl.Classes.TStream Stream)
 		{
 			WriteStd(Stream);
 			ZALNETORStreamUtils.stWriteWave(Stream, FWave, FCompressed);
@@ -210,7 +210,7 @@ namespace ZALNETOR.Vcl
 			if (! ZALNETOR.Vcl.Units.ZALNETORCustomContainer.ZALNETOR_ICRegistered[(int)(byte)FListType])
 			{
 				ZALNETOR.Vcl.Units.ZALNETORCustomContainer.ZALNETOR_ICRegistered[(int)(byte)FListType] = true;
-				Borland.Vcl.Units.Classes.RegisterClass(typeof(ZALNETOR.Vcl.TLMDWaveListItem));
+				Borland.Vcl.Classes.Unit.RegisterClass(typeof(ZALNETOR.Vcl.TLMDWaveListItem));
 			}
 
 		}

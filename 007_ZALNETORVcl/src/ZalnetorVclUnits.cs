@@ -6,6 +6,15 @@ namespace ZALNETOR.Vcl {
     using Borland.Delphi;
     using Borland.Vcl;
     using Borland.Vcl.Units;
+    using Borland.Delphi.System;
+    using Borland.Vcl.Classes;
+    using Borland.Vcl.Controls;
+    using Borland.Vcl.Forms;
+    using Borland.Vcl.Graphics;
+    using Borland.Vcl.ImgList;
+    using Borland.Vcl.Messages;
+    using Borland.Vcl.Types;
+    using Borland.Vcl.Windows;
 
 
     [TUnitName("ZALNETOR.Vcl.ZALNETORBaseGraphicControl")]
@@ -260,8 +269,8 @@ namespace ZALNETOR.Vcl {
 
         protected internal TRect GetScreenRect(TRect aRect) {
             TRect Result = default(TRect);
-            Result.TopLeft = ClientToScreen(Borland.Vcl.Units.Types.Point(aRect.Left, aRect.Top));
-            Result.BottomRight = ClientToScreen(Borland.Vcl.Units.Types.Point(aRect.Right, aRect.Bottom));
+            Result.TopLeft = ClientToScreen(Borland.Vcl.Types.Unit.Point(aRect.Left, aRect.Top));
+            Result.BottomRight = ClientToScreen(Borland.Vcl.Types.Unit.Point(aRect.Right, aRect.Bottom));
             return Result;
         }
 
@@ -415,7 +424,7 @@ namespace ZALNETOR.Vcl {
             // PrevBounds stores Width and Height in the Right and Bottom slots, so the compare
             // below checks Width against Right and Height against Bottom, not against edge
             // coordinates.
-            TRect PrevBounds = Borland.Vcl.Units.Types.Rect(this.Left, this.Top, this.Width, this.Height);
+            TRect PrevBounds = Borland.Vcl.Types.Unit.Rect(this.Left, this.Top, this.Width, this.Height);
             base.SetBounds(ALeft, ATop, AWidth, AHeight);
             Tmp = 0;
             if (Left != PrevBounds.Left || Top != PrevBounds.Top) {
@@ -483,7 +492,7 @@ namespace ZALNETOR.Vcl {
             TPoint RealSrc;
             if (BackBitmap() != null) {
                 RealSrc = BackMapPoint(src);
-                Canvas.CopyRect(dest, BackBitmap().Canvas, Borland.Vcl.Units.Types.Bounds(RealSrc.X, RealSrc.Y, dest.Right - dest.Left, dest.Bottom - dest.Top));
+                Canvas.CopyRect(dest, BackBitmap().Canvas, Borland.Vcl.Types.Unit.Bounds(RealSrc.X, RealSrc.Y, dest.Right - dest.Left, dest.Bottom - dest.Top));
             }
             Result = true;
             return Result;
@@ -653,13 +662,13 @@ namespace ZALNETOR.Vcl {
                         if (FTwinkle && ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0)) {
                             if (FTwinkleTimerId != null) {
                                 object x = FTwinkleTimerId;
-                                Borland.Vcl.Units.SysUtils.FreeAndNil(ref x);
+                                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref x);
                                 FTwinkleTimerId = x as TLMDTimer;
                             }
                             FTwinkleTimerId = new TLMDTimer((ushort)FTwinkleVisible, OnTwinkleTimer, Enabled, FUseGlobalTimer);
                         } else {
                             object x = FTwinkleTimerId;
-                            Borland.Vcl.Units.SysUtils.FreeAndNil(ref x);
+                            Borland.Vcl.SysUtils.Unit.FreeAndNil(ref x);
                             FTwinkleTimerId = x as TLMDTimer;
                             // Once blinking stops, the flag is left true and the control repaints
                             // in its resting state.
@@ -707,7 +716,7 @@ namespace ZALNETOR.Vcl {
             // The hotkey moves focus to FocusControl only if ShowAccelChar is on, the label is
             // enabled, the key matches the caption's accelerator and the target can take focus.
             // Result 1 marks the key as consumed.
-            if (FAccelChar && (FControl != null) && Enabled && Borland.Vcl.Units.Forms.IsAccel(Message.CharCode, Caption) && FControl.CanFocus()) {
+            if (FAccelChar && (FControl != null) && Enabled && Borland.Vcl.Forms.Unit.IsAccel(Message.CharCode, Caption) && FControl.CanFocus()) {
                 FControl.SetFocus();
                 ((TWMNoParams)Message).Result = new IntPtr(1);
             }
@@ -883,7 +892,7 @@ namespace ZALNETOR.Vcl {
             if (!this.Disposed_) {
                 if (FTwinkleTimerId != null) {
                     object x = FTwinkleTimerId;
-                    Borland.Vcl.Units.SysUtils.FreeAndNil(ref x);
+                    Borland.Vcl.SysUtils.Unit.FreeAndNil(ref x);
                     FTwinkleTimerId = x as TLMDTimer;
                 }
                 base.Destroy();

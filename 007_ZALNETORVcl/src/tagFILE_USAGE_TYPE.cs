@@ -7,7 +7,7 @@ namespace ZALNETOR.Vcl {
 	/// <summary>
 	/// Usage type values. FUT_PLAYING is 0 and is the zero default.
 	/// </summary>
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.intfZALNETORFileDialog")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.intfZALNETORFileDialog")]
 	public enum tagFILE_USAGE_TYPE : byte
 	{
 		FUT_PLAYING = 0,

@@ -1,7 +1,7 @@
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Design;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
 using ZALNETOR.Vcl;
 
 namespace ZALNETOR.Vcl.Units {
@@ -18,11 +18,11 @@ public sealed class _ZALNETOR_RegCore {
   {
     // Groups TLMDCustomComponent and its descendants with TWinControl. The palette then shows them
     // only alongside VCL controls, not for forms of another framework.
-    Borland.Vcl.Units.Classes.GroupDescendentsWith(TLMDCustomComponent.MetaTLMDCustomComponent.Instance, Borland.Vcl.TWinControl.MetaTWinControl.Instance);
+    Borland.Vcl.Classes.Unit.GroupDescendentsWith(TLMDCustomComponent.MetaTLMDCustomComponent.Instance, Borland.Vcl.Controls.TWinControl.MetaTWinControl.Instance);
     // Components registered under the same page string share one palette tab. A change of spelling
     // here creates a new tab.
     string stdPage = "ZALNETOR Std";
-    Borland.Vcl.Units.Classes.RegisterComponents(stdPage, new TClass[] {
+    Borland.Vcl.Classes.Unit.RegisterComponents(stdPage, new TClass[] {
       TLMDSimpleLabel.MetaTLMDSimpleLabel.Instance,
       TLMDLabel.MetaTLMDLabel.Instance,
       TLMDHTMLLabel.MetaTLMDHTMLLabel.Instance,
@@ -46,23 +46,23 @@ public sealed class _ZALNETOR_RegCore {
     // This editor is registered on a base class, so it covers every descendant that has no
     // registration of its own. TLMDInformationLabel has its own entry on the next line, and that
     // entry is used for it instead.
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDBaseLabel.MetaTLMDBaseLabel.Instance, TLMDLabelComponentEditor.MetaTLMDLabelComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDInformationLabel.MetaTLMDInformationLabel.Instance, TLMDInfoLabelComponentEditor.MetaTLMDInfoLabelComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDBaseGraphicButton.MetaTLMDBaseGraphicButton.Instance, TLMDBaseGraphicButtonComponentEditor.MetaTLMDBaseGraphicButtonComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDHTMLLabel.MetaTLMDHTMLLabel.Instance, TLMDHTMLLabelComponentEditor.MetaTLMDHTMLLabelComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDBaseLabel.MetaTLMDBaseLabel.Instance, TLMDLabelComponentEditor.MetaTLMDLabelComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDInformationLabel.MetaTLMDInformationLabel.Instance, TLMDInfoLabelComponentEditor.MetaTLMDInfoLabelComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDBaseGraphicButton.MetaTLMDBaseGraphicButton.Instance, TLMDBaseGraphicButtonComponentEditor.MetaTLMDBaseGraphicButtonComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDHTMLLabel.MetaTLMDHTMLLabel.Instance, TLMDHTMLLabelComponentEditor.MetaTLMDHTMLLabelComponentEditor.Instance);
     // Base-class registrations such as this one and the button group and button control editors
     // act as fallbacks. A descendant keeps its own editor only if it is registered separately.
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDCustomButton.MetaTLMDCustomButton.Instance, TLMDCustomButtonComponentEditor.MetaTLMDCustomButtonComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDDrawEdge.MetaTLMDDrawEdge.Instance, TLMDDrawEdgeComponentEditor.MetaTLMDDrawEdgeComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDSimplePanel.MetaTLMDSimplePanel.Instance, TLMDSimplePanelComponentEditor.MetaTLMDSimplePanelComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDBackPanel.MetaTLMDBackPanel.Instance, TLMDBackPanelComponentEditor.MetaTLMDBackPanelComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDProgress.MetaTLMDProgress.Instance, TLMDProgressComponentEditor.MetaTLMDProgressComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDCustomButtonGroup.MetaTLMDCustomButtonGroup.Instance, TLMDCustomButtonGroupComponentEditor.MetaTLMDCustomButtonGroupComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDGroupBox.MetaTLMDGroupBox.Instance, TLMDGroupBoxComponentEditor.MetaTLMDGroupBoxComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDButtonControl.MetaTLMDButtonControl.Instance, TLMDButtonControlComponentEditor.MetaTLMDButtonControlComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDScrollBar.MetaTLMDScrollBar.Instance, TLMDScrollBarComponentEditor.MetaTLMDScrollBarComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDCustomButton.MetaTLMDCustomButton.Instance, TLMDCustomButtonComponentEditor.MetaTLMDCustomButtonComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDDrawEdge.MetaTLMDDrawEdge.Instance, TLMDDrawEdgeComponentEditor.MetaTLMDDrawEdgeComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDSimplePanel.MetaTLMDSimplePanel.Instance, TLMDSimplePanelComponentEditor.MetaTLMDSimplePanelComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDBackPanel.MetaTLMDBackPanel.Instance, TLMDBackPanelComponentEditor.MetaTLMDBackPanelComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDProgress.MetaTLMDProgress.Instance, TLMDProgressComponentEditor.MetaTLMDProgressComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDCustomButtonGroup.MetaTLMDCustomButtonGroup.Instance, TLMDCustomButtonGroupComponentEditor.MetaTLMDCustomButtonGroupComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDGroupBox.MetaTLMDGroupBox.Instance, TLMDGroupBoxComponentEditor.MetaTLMDGroupBoxComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDButtonControl.MetaTLMDButtonControl.Instance, TLMDButtonControlComponentEditor.MetaTLMDButtonControlComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDScrollBar.MetaTLMDScrollBar.Instance, TLMDScrollBarComponentEditor.MetaTLMDScrollBarComponentEditor.Instance);
     string extPage = "ZALNETOR Ext";
-    Borland.Vcl.Units.Classes.RegisterComponents(extPage, new TClass[] {
+    Borland.Vcl.Classes.Unit.RegisterComponents(extPage, new TClass[] {
       TLMDTrackBar.MetaTLMDTrackBar.Instance,
       TLMDStatusBar.MetaTLMDStatusBar.Instance,
       TLMDPageControl.MetaTLMDPageControl.Instance,
@@ -78,35 +78,35 @@ public sealed class _ZALNETOR_RegCore {
       TLMDPanelFill.MetaTLMDPanelFill.Instance,
       TLMDShadowFill.MetaTLMDShadowFill.Instance,
       TLMDProgressFill.MetaTLMDProgressFill.Instance });
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDCustomTrackBar.MetaTLMDCustomTrackBar.Instance, TLMDTrackBarComponentEditor.MetaTLMDTrackBarComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDCustomLImage.MetaTLMDCustomLImage.Instance, TLMDCustomLImageComponentEditor.MetaTLMDCustomLImageComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDCustomNImage.MetaTLMDCustomNImage.Instance, TLMDNImageComponentEditor.MetaTLMDNImageComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDPanelFill.MetaTLMDPanelFill.Instance, TLMDPanelFillComponentEditor.MetaTLMDPanelFillComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDStatusBar.MetaTLMDStatusBar.Instance, TLMDStatusBarComponentEditor.MetaTLMDStatusBarComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDFormDisplay.MetaTLMDFormDisplay.Instance, TLMDFormDisplayComponentEditor.MetaTLMDFormDisplayComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDProgressFill.MetaTLMDProgressFill.Instance, TLMDProgressFillComponentEditor.MetaTLMDProgressFillComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDShadowFill.MetaTLMDShadowFill.Instance, TLMDShadowFillComponentEditor.MetaTLMDShadowFillComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDSplitterPane.MetaTLMDSplitterPane.Instance, TLMDSplitterPaneEditor.MetaTLMDSplitterPaneEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDSplitterPanel.MetaTLMDSplitterPanel.Instance, TLMDSplitterPanelEditor.MetaTLMDSplitterPanelEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDButtonPanel.MetaTLMDButtonPanel.Instance, TLMDButtonPanelEditor.MetaTLMDButtonPanelEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDCustomTrackBar.MetaTLMDCustomTrackBar.Instance, TLMDTrackBarComponentEditor.MetaTLMDTrackBarComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDCustomLImage.MetaTLMDCustomLImage.Instance, TLMDCustomLImageComponentEditor.MetaTLMDCustomLImageComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDCustomNImage.MetaTLMDCustomNImage.Instance, TLMDNImageComponentEditor.MetaTLMDNImageComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDPanelFill.MetaTLMDPanelFill.Instance, TLMDPanelFillComponentEditor.MetaTLMDPanelFillComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDStatusBar.MetaTLMDStatusBar.Instance, TLMDStatusBarComponentEditor.MetaTLMDStatusBarComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDFormDisplay.MetaTLMDFormDisplay.Instance, TLMDFormDisplayComponentEditor.MetaTLMDFormDisplayComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDProgressFill.MetaTLMDProgressFill.Instance, TLMDProgressFillComponentEditor.MetaTLMDProgressFillComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDShadowFill.MetaTLMDShadowFill.Instance, TLMDShadowFillComponentEditor.MetaTLMDShadowFillComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDSplitterPane.MetaTLMDSplitterPane.Instance, TLMDSplitterPaneEditor.MetaTLMDSplitterPaneEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDSplitterPanel.MetaTLMDSplitterPanel.Instance, TLMDSplitterPanelEditor.MetaTLMDSplitterPanelEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDButtonPanel.MetaTLMDButtonPanel.Instance, TLMDButtonPanelEditor.MetaTLMDButtonPanelEditor.Instance);
     // TLMDTabSheet is registered for streaming without a palette icon. Sheets are not dropped from
     // the palette; they are created through the page control.
-    Borland.Vcl.Units.Classes.RegisterNoIcon(new TClass[] { TLMDTabSheet.MetaTLMDTabSheet.Instance });
+    Borland.Vcl.Classes.Unit.RegisterNoIcon(new TClass[] { TLMDTabSheet.MetaTLMDTabSheet.Instance });
     // With no component class given, this property editor applies to TLMDTabSheet-typed properties
     // on any component, not only on TLMDPageControl.
-    Borland.Vcl.Design.Units.DesignIntf.RegisterPropertyEditor(typeof(TLMDTabSheet), null, "", TLMDTabSheetProperty.MetaTLMDTabSheetProperty.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDPageControl.MetaTLMDPageControl.Instance, TLMDPageControlEditor.MetaTLMDPageControlEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(TLMDTabSheet), null, "", TLMDTabSheetProperty.MetaTLMDTabSheetProperty.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDPageControl.MetaTLMDPageControl.Instance, TLMDPageControlEditor.MetaTLMDPageControlEditor.Instance);
     // The tab sheet shares the page control editor. A right-click on a sheet offers the same verbs
     // as one on its page control.
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDTabSheet.MetaTLMDTabSheet.Instance, TLMDPageControlEditor.MetaTLMDPageControlEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDTabSheet.MetaTLMDTabSheet.Instance, TLMDPageControlEditor.MetaTLMDPageControlEditor.Instance);
     string contPage = "ZALNETOR Cont";
-    Borland.Vcl.Units.Classes.RegisterComponents(contPage, new TClass[] {
+    Borland.Vcl.Classes.Unit.RegisterComponents(contPage, new TClass[] {
       TLMDImageListVCLConnector.MetaTLMDImageListVCLConnector.Instance,
       TLMDStrList.MetaTLMDStrList.Instance,
       TLMDWaveComp.MetaTLMDWaveComp.Instance });
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDWaveComp.MetaTLMDWaveComp.Instance, TLMDWaveEditor.MetaTLMDWaveEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDWaveComp.MetaTLMDWaveComp.Instance, TLMDWaveEditor.MetaTLMDWaveEditor.Instance);
     string editPage = "ZALNETOR Edit";
-    Borland.Vcl.Units.Classes.RegisterComponents(editPage, new TClass[] {
+    Borland.Vcl.Classes.Unit.RegisterComponents(editPage, new TClass[] {
       TLMDEdit.MetaTLMDEdit.Instance,
       TLMDMemo.MetaTLMDMemo.Instance,
       TLMDMaskEdit.MetaTLMDMaskEdit.Instance,
@@ -116,18 +116,18 @@ public sealed class _ZALNETOR_RegCore {
       TLMDColorEdit.MetaTLMDColorEdit.Instance,
       TLMDFileOpenEdit.MetaTLMDFileOpenEdit.Instance,
       TLMDFileSaveEdit.MetaTLMDFileSaveEdit.Instance });
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDBaseEdit.MetaTLMDBaseEdit.Instance, TLMDEditComponentEditor.MetaTLMDEditComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDCustomMemo.MetaTLMDCustomMemo.Instance, TLMDMemoComponentEditor.MetaTLMDMemoComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDBaseEdit.MetaTLMDBaseEdit.Instance, TLMDEditComponentEditor.MetaTLMDEditComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDCustomMemo.MetaTLMDCustomMemo.Instance, TLMDMemoComponentEditor.MetaTLMDMemoComponentEditor.Instance);
     // Only string properties named Filter on TLMDCustomFileEdit and its descendants get the
     // standard filter editor. Other Filter properties are left alone.
-    Borland.Vcl.Design.Units.DesignIntf.RegisterPropertyEditor(typeof(string), TLMDCustomFileEdit.MetaTLMDCustomFileEdit.Instance, "Filter", Borland.Vcl.Design.TFilterProperty.MetaTFilterProperty.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(string), TLMDCustomFileEdit.MetaTLMDCustomFileEdit.Instance, "Filter", Borland.Vcl.Design.FiltEdit.TFilterProperty.MetaTFilterProperty.Instance);
     // Bit 0 of LMDTOOLSEDITOROPTIONS turns on the labeled variants. The option is read each time
     // Register runs, so a change takes effect only on the next registration.
     if (((int)pZALNETORCommon.LMDTOOLSEDITOROPTIONS & 1) != 0) {
       // This is the same page name as the labeled list boxes below. Both blocks fill one tab, and
       // their conditions must stay identical or the tab holds only half the set.
       string labeledEditPage = "ZALNETOR Labeled";
-      Borland.Vcl.Units.Classes.RegisterComponents(labeledEditPage, new TClass[] {
+      Borland.Vcl.Classes.Unit.RegisterComponents(labeledEditPage, new TClass[] {
         TLMDLabeledEdit.MetaTLMDLabeledEdit.Instance,
         TLMDLabeledMaskEdit.MetaTLMDLabeledMaskEdit.Instance,
         TLMDLabeledExtSpinEdit.MetaTLMDLabeledExtSpinEdit.Instance,
@@ -138,7 +138,7 @@ public sealed class _ZALNETOR_RegCore {
         TLMDLabeledFileSaveEdit.MetaTLMDLabeledFileSaveEdit.Instance });
     }
     string listPage = "ZALNETOR List";
-    Borland.Vcl.Units.Classes.RegisterComponents(listPage, new TClass[] {
+    Borland.Vcl.Classes.Unit.RegisterComponents(listPage, new TClass[] {
       TLMDListBox.MetaTLMDListBox.Instance,
       TLMDImageListBox.MetaTLMDImageListBox.Instance,
       TLMDExtListBox.MetaTLMDExtListBox.Instance,
@@ -151,20 +151,20 @@ public sealed class _ZALNETOR_RegCore {
       TLMDFontSizeComboBox.MetaTLMDFontSizeComboBox.Instance,
       TLMDPrinterComboBox.MetaTLMDPrinterComboBox.Instance,
       TLMDFontListBox.MetaTLMDFontListBox.Instance });
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDColorComboBox.MetaTLMDColorComboBox.Instance, TLMDColorComboBoxComponentEditor.MetaTLMDColorComboBoxComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDFontComboBox.MetaTLMDFontComboBox.Instance, TLMDFontComboBoxComponentEditor.MetaTLMDFontComboBoxComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDFontSizeComboBox.MetaTLMDFontSizeComboBox.Instance, TLMDFontSizeComboBoxComponentEditor.MetaTLMDFontSizeComboBoxComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDImageComboBox.MetaTLMDImageComboBox.Instance, TLMDImageComboBoxComponentEditor.MetaTLMDImageComboBoxComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDImageListBox.MetaTLMDImageListBox.Instance, TLMDImageListBoxComponentEditor.MetaTLMDImageListBoxComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDColorComboBox.MetaTLMDColorComboBox.Instance, TLMDColorComboBoxComponentEditor.MetaTLMDColorComboBoxComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDFontComboBox.MetaTLMDFontComboBox.Instance, TLMDFontComboBoxComponentEditor.MetaTLMDFontComboBoxComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDFontSizeComboBox.MetaTLMDFontSizeComboBox.Instance, TLMDFontSizeComboBoxComponentEditor.MetaTLMDFontSizeComboBoxComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDImageComboBox.MetaTLMDImageComboBox.Instance, TLMDImageComboBoxComponentEditor.MetaTLMDImageComboBoxComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDImageListBox.MetaTLMDImageListBox.Instance, TLMDImageListBoxComponentEditor.MetaTLMDImageListBoxComponentEditor.Instance);
     // TLMDCustomListBox gets a general editor. TLMDListBox is registered on the next line and uses
     // its more specific editor instead. List boxes without their own entry fall back to this one.
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDCustomListBox.MetaTLMDCustomListBox.Instance, TLMDCustomListBoxComponentEditor.MetaTLMDCustomListBoxComponentEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDListBox.MetaTLMDListBox.Instance, TLMDListBoxComponentEditor.MetaTLMDListBoxComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDCustomListBox.MetaTLMDCustomListBox.Instance, TLMDCustomListBoxComponentEditor.MetaTLMDCustomListBoxComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDListBox.MetaTLMDListBox.Instance, TLMDListBoxComponentEditor.MetaTLMDListBoxComponentEditor.Instance);
     // This repeats the condition at the labeled edit block, so the list boxes are added to the
     // existing "ZALNETOR Labeled" tab rather than a separate one.
     if (((int)pZALNETORCommon.LMDTOOLSEDITOROPTIONS & 1) != 0) {
       string labeledListPage = "ZALNETOR Labeled";
-      Borland.Vcl.Units.Classes.RegisterComponents(labeledListPage, new TClass[] {
+      Borland.Vcl.Classes.Unit.RegisterComponents(labeledListPage, new TClass[] {
         TLMDLabeledCheckListBox.MetaTLMDLabeledCheckListBox.Instance,
         TLMDLabeledExtListBox.MetaTLMDLabeledExtListBox.Instance,
         TLMDLabeledImageListBox.MetaTLMDLabeledImageListBox.Instance,
@@ -173,7 +173,7 @@ public sealed class _ZALNETOR_RegCore {
     // The system page mixes non-visual helpers and hint components. Only the mouse positioner and
     // TLMDHint get component editors; the rest use the default editor.
     string sysPage = "ZALNETOR Sys";
-    Borland.Vcl.Units.Classes.RegisterComponents(sysPage, new TClass[] {
+    Borland.Vcl.Classes.Unit.RegisterComponents(sysPage, new TClass[] {
       TLMDTimerPool.MetaTLMDTimerPool.Instance,
       TLMDMRUList.MetaTLMDMRUList.Instance,
       TLMDStopWatch.MetaTLMDStopWatch.Instance,
@@ -187,8 +187,8 @@ public sealed class _ZALNETOR_RegCore {
       TLMDMouseFencer.MetaTLMDMouseFencer.Instance,
       TLMDTripleClick.MetaTLMDTripleClick.Instance,
       TLMDTrayIcon.MetaTLMDTrayIcon.Instance });
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDMousePositioner.MetaTLMDMousePositioner.Instance, TLMDMousePosEditor.MetaTLMDMousePosEditor.Instance);
-    Borland.Vcl.Design.Units.DesignIntf.RegisterComponentEditor(TLMDHint.MetaTLMDHint.Instance, TLMDHintComponentEditor.MetaTLMDHintComponentEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDMousePositioner.MetaTLMDMousePositioner.Instance, TLMDMousePosEditor.MetaTLMDMousePosEditor.Instance);
+    Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(TLMDHint.MetaTLMDHint.Instance, TLMDHintComponentEditor.MetaTLMDHintComponentEditor.Instance);
   }
 }
 }

@@ -3,6 +3,8 @@ using System.Runtime.CompilerServices;
 using Borland.Vcl;
 using Borland.Vcl.Design;
 using Borland.Delphi;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Design.DesignIntf;
 
 namespace ZALNETOR.Vcl.Units
 {
@@ -44,17 +46,17 @@ namespace ZALNETOR.Vcl.Units
 		{
 			Type[] units = new Type[] {
 				typeof(pZALNETORPeCore),
-				typeof(Borland.Delphi.Units.System),
-				typeof(Borland.Vcl.Design.Units.DesignIntf),
-				typeof(Borland.Vcl.Design.Units.DesignEditors),
-				typeof(Borland.Vcl.Design.Units.VCLEditors),
+				typeof(Borland.Delphi.System.Unit),
+				typeof(Borland.Vcl.Design.DesignIntf.Unit),
+				typeof(Borland.Vcl.Design.DesignEditors.Unit),
+				typeof(Borland.Vcl.Design.VCLEditors.Unit),
 				typeof(Borland.Vcl.Units.Windows),
-				typeof(Borland.Vcl.Units.Classes),
-				typeof(Borland.Vcl.Units.SysUtils),
-				typeof(Borland.Vcl.Units.Dialogs),
-				typeof(Borland.Vcl.Units.Graphics),
-				typeof(Borland.Vcl.Units.TypInfo),
-				typeof(Borland.Vcl.Units.Forms),
+				typeof(Borland.Vcl.Classes.Unit),
+				typeof(Borland.Vcl.SysUtils.Unit),
+				typeof(Borland.Vcl.Dialogs.Unit),
+				typeof(Borland.Vcl.Graphics.Unit),
+				typeof(Borland.Vcl.TypInfo.Unit),
+				typeof(Borland.Vcl.Forms.Unit),
 				typeof(ZALNETORBase),
 				typeof(ZALNETORClass),
 				typeof(ZALNETORGraph),
@@ -64,15 +66,15 @@ namespace ZALNETOR.Vcl.Units
 				typeof(ZALNETORStrings),
 				typeof(ZALNETORShadow),
 				typeof(pZALNETORCommon),
-				typeof(Borland.Vcl.Design.Units.DesignConst),
-				typeof(Borland.Vcl.Units.Types),
-				typeof(Borland.Vcl.Units.Consts),
-				typeof(Borland.Vcl.Units.StdCtrls),
-				typeof(Borland.Vcl.Units.ExtCtrls),
-				typeof(Borland.Vcl.Units.Buttons),
-				typeof(Borland.Vcl.Units.Controls),
-				typeof(Borland.Vcl.Units.Registry),
-				typeof(Borland.Vcl.Units.ExtDlgs),
+				typeof(Borland.Vcl.Design.DesignConst.Unit),
+				typeof(Borland.Vcl.Types.Unit),
+				typeof(Borland.Vcl.Consts.Unit),
+				typeof(Borland.Vcl.StdCtrls.Unit),
+				typeof(Borland.Vcl.ExtCtrls.Unit),
+				typeof(Borland.Vcl.Buttons.Unit),
+				typeof(Borland.Vcl.Controls.Unit),
+				typeof(Borland.Vcl.Registry.Unit),
+				typeof(Borland.Vcl.ExtDlgs.Unit),
 				typeof(ZALNETORFillObject),
 				typeof(ZALNETORGradient),
 				typeof(ZALNETORShapeFill),

@@ -8,6 +8,11 @@ using Borland.Delphi;
 using Borland.Vcl;
 
 using Borland.Vcl.Design;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Registry;
 
 namespace ZALNETOR.Vcl.Units
 {
@@ -37,7 +42,7 @@ namespace ZALNETOR.Vcl.Units
         // The dialog is created once, owned by Application, and reused across calls, so a second
         // call retargets the window that is already open.
         if (pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg == null)
-          pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg = new TLMDExtImageListEditorDlg(Borland.Vcl.Units.Forms.Application);
+          pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg = new TLMDExtImageListEditorDlg(Borland.Vcl.Forms.Unit.Application);
 
         pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg.Comp = aEditor.Component;
         pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg.Designer = aEditor.Designer;
@@ -170,7 +175,7 @@ namespace ZALNETOR.Vcl.Units
         dlg.SetType(TLMDListItemClassType.cgGeneric);
         dlg.GenericList.Assign(aValue);
         dlg.SetLabels(-1, true);
-        if (dlg.ShowModal() == Borland.Vcl.Units.Controls.mrOk) {
+        if (dlg.ShowModal() == Borland.Vcl.Controls.Unit.mrOk) {
           (aValue).Assign(dlg.GenericList);
           Result = true;
         }
@@ -193,7 +198,7 @@ namespace ZALNETOR.Vcl.Units
         // so OK copies the dialog's StringList back onto aValue.
         dlg.StringList = aValue;
         dlg.SetLabels(-1, true);
-        if (dlg.ShowModal() == Borland.Vcl.Units.Controls.mrOk) {
+        if (dlg.ShowModal() == Borland.Vcl.Controls.Unit.mrOk) {
           (aValue).Assign(dlg.StringList);
           Result = true;
         }
@@ -214,7 +219,7 @@ namespace ZALNETOR.Vcl.Units
 
         dlg.BitmapList.Assign(aValue);
         dlg.SetLabels(-1, true);
-        if (dlg.ShowModal() == Borland.Vcl.Units.Controls.mrOk) {
+        if (dlg.ShowModal() == Borland.Vcl.Controls.Unit.mrOk) {
           (aValue).Assign(dlg.BitmapList);
           Result = true;
         }
@@ -235,7 +240,7 @@ namespace ZALNETOR.Vcl.Units
 
         dlg.ImageList.Assign(aValue);
         dlg.SetLabels(-1, true);
-        if (dlg.ShowModal() == Borland.Vcl.Units.Controls.mrOk) {
+        if (dlg.ShowModal() == Borland.Vcl.Controls.Unit.mrOk) {
           aValue.Assign(dlg.ImageList);
           Result = true;
         }
@@ -256,7 +261,7 @@ namespace ZALNETOR.Vcl.Units
 
         dlg.WaveList.Assign(aValue);
         dlg.SetLabels(-1, true);
-        if (dlg.ShowModal() == Borland.Vcl.Units.Controls.mrOk) {
+        if (dlg.ShowModal() == Borland.Vcl.Controls.Unit.mrOk) {
           (aValue).Assign(dlg.WaveList);
           Result = true;
         }
@@ -271,7 +276,7 @@ namespace ZALNETOR.Vcl.Units
     /// through ListIndex only. Other image lists report the combo choice in ListIndex and the item
     /// in ItemIndex. An index stays unchanged when nothing is selected.
     /// </summary>
-    public static bool LMDCPGetIMLExt(Borland.Vcl.Design.IDesigner FDesigner,
+    public static bool LMDCPGetIMLExt(Borland.Vcl.Design.DesignIntf.IDesigner FDesigner,
       ref TCustomImageList aValue, ref ushort ListIndex, ref ushort ItemIndex)
     {
       TLMDCustImgListSelectDlg dlg;
@@ -297,7 +302,7 @@ namespace ZALNETOR.Vcl.Units
         }
         catch (Exception) {
         }
-        if (dlg.ShowModal() == Borland.Vcl.Units.Controls.mrOk) {
+        if (dlg.ShowModal() == Borland.Vcl.Controls.Unit.mrOk) {
           aValue = dlg.FImageList;
           if ((aValue is TLMDBitmapList) || (aValue is TLMDGraphicList)) {
             aValue = dlg.FImageList;
@@ -329,7 +334,7 @@ namespace ZALNETOR.Vcl.Units
       ref ushort ItemIndex)
     {
       bool Result;
-      Borland.Vcl.TCustomImageList _aValue = aValue;
+      Borland.Vcl.ImgList.TCustomImageList _aValue = aValue;
       Result = LMDCPGetIMLExt(null, ref _aValue, ref ListIndex, ref ItemIndex);
       return Result;
     }
@@ -348,7 +353,7 @@ namespace ZALNETOR.Vcl.Units
       bool Result = false;
       if ((src == null) || (target == null))
         return Result;
-      dlg = new TLMDCustImgListSelectDlg(Borland.Vcl.Units.Forms.Application);
+      dlg = new TLMDCustImgListSelectDlg(Borland.Vcl.Forms.Unit.Application);
 
       bmp = null;
       try {
@@ -358,7 +363,7 @@ namespace ZALNETOR.Vcl.Units
         if (!ZALNETORCont.ZALNETORIsSingleItemImageList(src))
           dlg.SetListIndex(0);
         (dlg.lv).ItemIndex = 0;
-        if (dlg.ShowModal() == Borland.Vcl.Units.Controls.mrOk) {
+        if (dlg.ShowModal() == Borland.Vcl.Controls.Unit.mrOk) {
           if ((dlg.lv).SelCount == 0)
             return Result;
           // A scratch bitmap is needed only for the frame-copy path; the bitmap-list path copies
@@ -429,7 +434,7 @@ namespace ZALNETOR.Vcl.Units
       try {
 
         src.LoadFromFile(srcName);
-        dlg = new TLMDCustImgListSelectDlg(Borland.Vcl.Units.Forms.Application);
+        dlg = new TLMDCustImgListSelectDlg(Borland.Vcl.Forms.Unit.Application);
 
         try {
           dlg.MultiSelect = true;
@@ -437,7 +442,7 @@ namespace ZALNETOR.Vcl.Units
           dlg.SetLabels();
           dlg.SetListIndex(0);
           (dlg.lv).ItemIndex = 0;
-          if (dlg.ShowModal() == Borland.Vcl.Units.Controls.mrOk) {
+          if (dlg.ShowModal() == Borland.Vcl.Controls.Unit.mrOk) {
             if ((dlg.lv).SelCount == 0)
               return Result;
             bmp = new TBitmap();
@@ -487,7 +492,7 @@ namespace ZALNETOR.Vcl.Units
         StdWaveForm.cWave.Assign(aWave);
         StdWaveForm.SetLabels();
 
-        if (StdWaveForm.ShowModal() == Borland.Vcl.Units.Controls.mrOk) {
+        if (StdWaveForm.ShowModal() == Borland.Vcl.Controls.Unit.mrOk) {
           (aWave).Assign(StdWaveForm.cWave);
           Result = true;
         }

@@ -1,8 +1,8 @@
 namespace ZALNETOR.Vcl.Units
 {
     using Borland.Delphi;
+    using Borland.Delphi.System;
     using Borland.Vcl.Design.Units;
-    using Borland.Vcl.Units;
     using System.Runtime.CompilerServices;
 
     /// <summary>
@@ -36,7 +36,7 @@ namespace ZALNETOR.Vcl.Units
             Status = new string[] { "Status: Unmodified", "Status: Modified" };
             ListTypeName = new string[] { "TLMDGraphicList", "TLMDPNGImageList" };
             ListFileExt = new string[] { "grl", "pnl" };
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(DesignIntf).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(DesignEditors).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(VCLEditors).TypeHandle);
@@ -78,7 +78,7 @@ namespace ZALNETOR.Vcl.Units
             RuntimeHelpers.RunClassConstructor(typeof(pZALNETORCst).TypeHandle);
             // Hooks Finalization into unit shutdown so the shared dialogs are freed and the
             // classes unregistered when the unit unloads.
-            Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new _FinalizeHandler(Finalization));
+            Borland.Delphi.System.Unit.__na72c6c8fc57917a5275fac75(new _FinalizeHandler(Finalization));
             Initialization();
         }
 
@@ -90,19 +90,19 @@ namespace ZALNETOR.Vcl.Units
             if (ZALNETORGraphicListEditorDlg != null)
             {
                 object extImageListEditorDlg = ZALNETORGraphicListEditorDlg;
-                SysUtils.FreeAndNil(ref extImageListEditorDlg);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref extImageListEditorDlg);
                 ZALNETORGraphicListEditorDlg = extImageListEditorDlg as TLMDExtImageListEditorDlg;
             }
             if (LMDPNGImageListEditorDlg != null)
             {
                 object extImageListEditorDlg2 = LMDPNGImageListEditorDlg;
-                SysUtils.FreeAndNil(ref extImageListEditorDlg2);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref extImageListEditorDlg2);
                 LMDPNGImageListEditorDlg = extImageListEditorDlg2 as TLMDExtImageListEditorDlg;
             }
             // Classes are unregistered only after the dialogs are freed, matching the reverse of
             // Initialization's order.
-            Classes.UnRegisterClass(TLMDGraphicList.__n5669e9c59e7e9cf81c6b1981.__nb235c1e93c71e7796b98d39c);
-            Classes.UnRegisterClass(TLMDPNGImageList.__n032b6202c58ed5ea199a4384.__nb235c1e93c71e7796b98d39c);
+            Borland.Vcl.Classes.Unit.UnRegisterClass(TLMDGraphicList.__n5669e9c59e7e9cf81c6b1981.__nb235c1e93c71e7796b98d39c);
+            Borland.Vcl.Classes.Unit.UnRegisterClass(TLMDPNGImageList.__n032b6202c58ed5ea199a4384.__nb235c1e93c71e7796b98d39c);
         }
 
         public static void Initialization()
@@ -111,8 +111,8 @@ namespace ZALNETOR.Vcl.Units
             // ones that are non-null.
             ZALNETORGraphicListEditorDlg = null;
             LMDPNGImageListEditorDlg = null;
-            Classes.RegisterClass(TLMDGraphicList.__n5669e9c59e7e9cf81c6b1981.__nb235c1e93c71e7796b98d39c);
-            Classes.RegisterClass(TLMDPNGImageList.__n032b6202c58ed5ea199a4384.__nb235c1e93c71e7796b98d39c);
+            Borland.Vcl.Classes.Unit.RegisterClass(TLMDGraphicList.__n5669e9c59e7e9cf81c6b1981.__nb235c1e93c71e7796b98d39c);
+            Borland.Vcl.Classes.Unit.RegisterClass(TLMDPNGImageList.__n032b6202c58ed5ea199a4384.__nb235c1e93c71e7796b98d39c);
         }
     }
 }

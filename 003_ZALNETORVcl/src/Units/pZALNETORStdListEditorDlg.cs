@@ -1,7 +1,7 @@
 namespace ZALNETOR.Vcl.Units
 {
     using Borland.Delphi;
-    using Borland.Vcl.Units;
+    using Borland.Delphi.System;
     using System.Runtime.CompilerServices;
 
     /// <summary>
@@ -16,7 +16,7 @@ namespace ZALNETOR.Vcl.Units
             // initialization has run before this unit's Initialization touches classes they
             // register or set up.
             RuntimeHelpers.RunClassConstructor(typeof(pZALNETORStdListEditorDlg).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(RTLConsts).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Consts).TypeHandle);
@@ -64,7 +64,7 @@ namespace ZALNETOR.Vcl.Units
             RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
             // Hands Finalization to the runtime as a finalize handler before Initialization runs,
             // so the registrations made below are paired with a later unregistration.
-            Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new _FinalizeHandler(Finalization));
+            Borland.Delphi.System.Unit.__na72c6c8fc57917a5275fac75(new _FinalizeHandler(Finalization));
             Initialization();
         }
 
@@ -86,7 +86,7 @@ namespace ZALNETOR.Vcl.Units
                 zalneTorStdListEditorDlg.SetType(TLMDListItemClassType.lictImageListItem);
                 zalneTorStdListEditorDlg.ImageListItem = aValue;
                 zalneTorStdListEditorDlg.SetLabels(-1, true);
-                if (zalneTorStdListEditorDlg.ShowModal() == Controls.mrOk)
+                if (zalneTorStdListEditorDlg.ShowModal() == Borland.Vcl.Controls.Unit.mrOk)
                 {
                     // Assign copies the edited state back into the caller's object rather than
                     // replacing the reference, so existing references to aValue see the change.
@@ -109,12 +109,12 @@ namespace ZALNETOR.Vcl.Units
         /// </summary>
         public static void Finalization()
         {
-            Classes.UnRegisterClass(TLMDBitmapList.__nabd4ae90a6001304529dd8a4.__nb235c1e93c71e7796b98d39c);
-            Classes.UnRegisterClass(TLMDStringList.__n133094af68bb62c45a2823e3.__nb235c1e93c71e7796b98d39c);
-            Classes.UnRegisterClass(TLMDGenericList.__n9582ff65086c4be7d46374c3.__nb235c1e93c71e7796b98d39c);
-            Classes.UnRegisterClass(TLMDWaveList.__ne8fc9ab252333fafd156d1f0.__nb235c1e93c71e7796b98d39c);
-            Classes.UnRegisterClass(TLMDImageList.__n0c1feb7047eee208740dd007.__nb235c1e93c71e7796b98d39c);
-            Classes.UnRegisterClass(TLMDImageListItem.__n20c1fe5ac04bc67c7246617b.__nb235c1e93c71e7796b98d39c);
+            Borland.Vcl.Classes.Unit.UnRegisterClass(TLMDBitmapList.__nabd4ae90a6001304529dd8a4.__nb235c1e93c71e7796b98d39c);
+            Borland.Vcl.Classes.Unit.UnRegisterClass(TLMDStringList.__n133094af68bb62c45a2823e3.__nb235c1e93c71e7796b98d39c);
+            Borland.Vcl.Classes.Unit.UnRegisterClass(TLMDGenericList.__n9582ff65086c4be7d46374c3.__nb235c1e93c71e7796b98d39c);
+            Borland.Vcl.Classes.Unit.UnRegisterClass(TLMDWaveList.__ne8fc9ab252333fafd156d1f0.__nb235c1e93c71e7796b98d39c);
+            Borland.Vcl.Classes.Unit.UnRegisterClass(TLMDImageList.__n0c1feb7047eee208740dd007.__nb235c1e93c71e7796b98d39c);
+            Borland.Vcl.Classes.Unit.UnRegisterClass(TLMDImageListItem.__n20c1fe5ac04bc67c7246617b.__nb235c1e93c71e7796b98d39c);
         }
 
         /// <summary>
@@ -123,12 +123,12 @@ namespace ZALNETOR.Vcl.Units
         /// </summary>
         public static void Initialization()
         {
-            Classes.RegisterClass(TLMDBitmapList.__nabd4ae90a6001304529dd8a4.__nb235c1e93c71e7796b98d39c);
-            Classes.RegisterClass(TLMDStringList.__n133094af68bb62c45a2823e3.__nb235c1e93c71e7796b98d39c);
-            Classes.RegisterClass(TLMDGenericList.__n9582ff65086c4be7d46374c3.__nb235c1e93c71e7796b98d39c);
-            Classes.RegisterClass(TLMDWaveList.__ne8fc9ab252333fafd156d1f0.__nb235c1e93c71e7796b98d39c);
-            Classes.RegisterClass(TLMDImageList.__n0c1feb7047eee208740dd007.__nb235c1e93c71e7796b98d39c);
-            Classes.RegisterClass(TLMDImageListItem.__n20c1fe5ac04bc67c7246617b.__nb235c1e93c71e7796b98d39c);
+            Borland.Vcl.Classes.Unit.RegisterClass(TLMDBitmapList.__nabd4ae90a6001304529dd8a4.__nb235c1e93c71e7796b98d39c);
+            Borland.Vcl.Classes.Unit.RegisterClass(TLMDStringList.__n133094af68bb62c45a2823e3.__nb235c1e93c71e7796b98d39c);
+            Borland.Vcl.Classes.Unit.RegisterClass(TLMDGenericList.__n9582ff65086c4be7d46374c3.__nb235c1e93c71e7796b98d39c);
+            Borland.Vcl.Classes.Unit.RegisterClass(TLMDWaveList.__ne8fc9ab252333fafd156d1f0.__nb235c1e93c71e7796b98d39c);
+            Borland.Vcl.Classes.Unit.RegisterClass(TLMDImageList.__n0c1feb7047eee208740dd007.__nb235c1e93c71e7796b98d39c);
+            Borland.Vcl.Classes.Unit.RegisterClass(TLMDImageListItem.__n20c1fe5ac04bc67c7246617b.__nb235c1e93c71e7796b98d39c);
         }
     }
 }

@@ -1,9 +1,9 @@
 namespace ZALNETOR.Vcl.Units
 {
-    using System = global::Borland.Delphi.Units.System;
-    using Classes = global::Borland.Vcl.Units.Classes;
-    using Menus = global::Borland.Vcl.Units.Menus;
-    using Controls = global::Borland.Vcl.Units.Controls;
+    using System = global::Borland.Delphi.System.Unit;
+    using Classes = global::Borland.Vcl.Classes.Unit;
+    using Menus = global::Borland.Vcl.Menus.Unit;
+    using Controls = global::Borland.Vcl.Controls.Unit;
     public sealed class LMDMRUList
     {
         /// <summary>

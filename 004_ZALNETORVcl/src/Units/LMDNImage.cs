@@ -1,7 +1,7 @@
 namespace ZALNETOR.Vcl.Units
 {
-    using System = global::Borland.Delphi.Units.System;
-    using Graphics = global::Borland.Vcl.Units.Graphics;
+    using System = global::Borland.Delphi.System.Unit;
+    using Graphics = global::Borland.Vcl.Graphics.Unit;
     public sealed class LMDNImage
     {
         /// <summary>

@@ -1,4 +1,4 @@
-using B = Borland.Delphi.Units.System;
+using B = Borland.Delphi.System.Unit;
 using ZALNETOR.Vcl;
 
 namespace ZALNETOR.Vcl.Units

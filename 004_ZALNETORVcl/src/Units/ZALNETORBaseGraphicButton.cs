@@ -3,8 +3,7 @@ namespace ZALNETOR.Vcl.Units
     using System.Collections;
     using System.Runtime.CompilerServices;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
-    using Borland.Vcl.Units;
+    using Borland.Delphi.System;
 
     public sealed class ZALNETORBaseGraphicButton
     {
@@ -43,7 +42,7 @@ namespace ZALNETOR.Vcl.Units
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORBaseGraphicControl).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORTypes).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORBaseControl).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Forms).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Consts).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(SysUtils).TypeHandle);

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 
 namespace ZALNETOR.Vcl.Units
 {
@@ -9,7 +8,7 @@ namespace ZALNETOR.Vcl.Units
         static ZALNETORCheckGroup() 
         {
             RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCheckGroup).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.Units.System).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.System.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomCheckGroup).TypeHandle);
             // Runs the button group unit and its own list of dependencies. That list includes
             // ZALNETORCustomCheckGroup, which was already initialized just above.

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 
 namespace ZALNETOR.Vcl.Units
 {
@@ -9,7 +8,7 @@ namespace ZALNETOR.Vcl.Units
         static ZALNETORCheckListBox() 
         {
             RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCheckListBox).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.Units.System).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.System.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof (Classes).TypeHandle);
             // Brings up the custom check list box unit, and with it that unit's longer dependency
             // list, before anything declared here is used.

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 
 namespace ZALNETOR.Vcl.Units
 {
@@ -17,7 +16,7 @@ namespace ZALNETOR.Vcl.Units
             RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomButtonGroup).TypeHandle);
             // Each call runs that type's static constructor only if it has not run yet. Repeating
             // a shared dependency such as Classes in many units costs only a check.
-            RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.Units.System).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.System.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof (Windows).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof (Messages).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof (Classes).TypeHandle);

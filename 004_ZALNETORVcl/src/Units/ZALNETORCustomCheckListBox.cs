@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 
 namespace ZALNETOR.Vcl.Units
 {
@@ -13,7 +12,7 @@ namespace ZALNETOR.Vcl.Units
             RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomCheckListBox).TypeHandle);
             // Dependencies run in the listed order, each at most once. Reordering changes which
             // unit starts first, not how often it runs.
-            RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.Units.System).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.System.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof (Graphics).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof (Messages).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof (Classes).TypeHandle);

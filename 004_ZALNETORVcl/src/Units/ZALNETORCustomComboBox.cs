@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 
 namespace ZALNETOR.Vcl.Units
 {
@@ -18,7 +17,7 @@ namespace ZALNETOR.Vcl.Units
         static ZALNETORCustomComboBox() 
         {
             RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomComboBox).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.Units.System).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.System.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof (StdCtrls).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof (Classes).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof (Controls).TypeHandle);

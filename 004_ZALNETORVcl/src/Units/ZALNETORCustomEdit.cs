@@ -2,8 +2,6 @@ namespace ZALNETOR.Vcl.Units
 {
     using System.Runtime.CompilerServices;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
-    using Borland.Vcl.Units;
 
     public sealed class ZALNETORCustomEdit
     {
@@ -25,7 +23,7 @@ namespace ZALNETOR.Vcl.Units
             RuntimeHelpers.RunClassConstructor(typeof(Forms).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Dialogs).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(StdCtrls).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORUtils).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORClass).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORGraph).TypeHandle);

@@ -2,8 +2,6 @@ namespace ZALNETOR.Vcl.Units
 {
     using System.Runtime.CompilerServices;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
-    using Borland.Vcl.Units;
 
     public sealed class ZALNETORCustomScrollBox
     {
@@ -29,7 +27,7 @@ namespace ZALNETOR.Vcl.Units
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORBevel).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORGraph).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORTypes).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(SysUtils).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(CommCtrl).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORClass).TypeHandle);

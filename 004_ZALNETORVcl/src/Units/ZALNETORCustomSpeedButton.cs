@@ -2,8 +2,6 @@ namespace ZALNETOR.Vcl.Units
 {
     using System.Runtime.CompilerServices;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
-    using Borland.Vcl.Units;
 
     public sealed class ZALNETORCustomSpeedButton
     {
@@ -30,7 +28,7 @@ namespace ZALNETOR.Vcl.Units
             RuntimeHelpers.RunClassConstructor(typeof(ImgList).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORGlyph).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(LMDFXCaption).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(TypInfo).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORBase).TypeHandle);

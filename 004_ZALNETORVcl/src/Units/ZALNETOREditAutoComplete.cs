@@ -2,8 +2,6 @@ namespace ZALNETOR.Vcl.Units
 {
     using System.Runtime.CompilerServices;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
-    using Borland.Vcl.Units;
 
     public sealed class ZALNETOREditAutoComplete
     {
@@ -26,7 +24,7 @@ namespace ZALNETOR.Vcl.Units
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORCustomComponent).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORTypes).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(WinUtils).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Forms).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(SysUtils).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(StdCtrls).TypeHandle);

@@ -1,14 +1,14 @@
 namespace ZALNETOR.Vcl.Units
 {
-    using System = global::Borland.Delphi.Units.System;
+    using System = global::Borland.Delphi.System.Unit;
     using Windows = global::Borland.Vcl.Units.Windows;
-    using Messages = global::Borland.Vcl.Units.Messages;
-    using SysUtils = global::Borland.Vcl.Units.SysUtils;
-    using Classes = global::Borland.Vcl.Units.Classes;
-    using Graphics = global::Borland.Vcl.Units.Graphics;
-    using Controls = global::Borland.Vcl.Units.Controls;
-    using Forms = global::Borland.Vcl.Units.Forms;
-    using Dialogs = global::Borland.Vcl.Units.Dialogs;
+    using Messages = global::Borland.Vcl.Messages.Unit;
+    using SysUtils = global::Borland.Vcl.SysUtils.Unit;
+    using Classes = global::Borland.Vcl.Classes.Unit;
+    using Graphics = global::Borland.Vcl.Graphics.Unit;
+    using Controls = global::Borland.Vcl.Controls.Unit;
+    using Forms = global::Borland.Vcl.Forms.Unit;
+    using Dialogs = global::Borland.Vcl.Dialogs.Unit;
     public sealed class ZALNETORMemo
     {
         /// <summary>

@@ -1,12 +1,12 @@
 namespace ZALNETOR.Vcl.Units
 {
-    using System = global::Borland.Delphi.Units.System;
+    using System = global::Borland.Delphi.System.Unit;
     using Windows = global::Borland.Vcl.Units.Windows;
-    using Classes = global::Borland.Vcl.Units.Classes;
-    using Controls = global::Borland.Vcl.Units.Controls;
-    using Types = global::Borland.Vcl.Units.Types;
-    using StdCtrls = global::Borland.Vcl.Units.StdCtrls;
-    using Forms = global::Borland.Vcl.Units.Forms;
+    using Classes = global::Borland.Vcl.Classes.Unit;
+    using Controls = global::Borland.Vcl.Controls.Unit;
+    using Types = global::Borland.Vcl.Types.Unit;
+    using StdCtrls = global::Borland.Vcl.StdCtrls.Unit;
+    using Forms = global::Borland.Vcl.Forms.Unit;
     public sealed class ZALNETORMouseBaseCtrl
     {
         /// <summary>

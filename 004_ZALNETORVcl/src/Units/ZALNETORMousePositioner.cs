@@ -1,10 +1,10 @@
 namespace ZALNETOR.Vcl.Units
 {
-    using System = global::Borland.Delphi.Units.System;
+    using System = global::Borland.Delphi.System.Unit;
     using Windows = global::Borland.Vcl.Units.Windows;
-    using Messages = global::Borland.Vcl.Units.Messages;
-    using Types = global::Borland.Vcl.Units.Types;
-    using Classes = global::Borland.Vcl.Units.Classes;
+    using Messages = global::Borland.Vcl.Messages.Unit;
+    using Types = global::Borland.Vcl.Types.Unit;
+    using Classes = global::Borland.Vcl.Classes.Unit;
     public sealed class ZALNETORMousePositioner
     {
         /// <summary>

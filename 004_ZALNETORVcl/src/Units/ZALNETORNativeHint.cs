@@ -1,9 +1,9 @@
 namespace ZALNETOR.Vcl.Units
 {
-    using System = global::Borland.Delphi.Units.System;
-    using Classes = global::Borland.Vcl.Units.Classes;
+    using System = global::Borland.Delphi.System.Unit;
+    using Classes = global::Borland.Vcl.Classes.Unit;
     using CommCtrl = global::Borland.Vcl.Units.CommCtrl;
-    using Controls = global::Borland.Vcl.Units.Controls;
+    using Controls = global::Borland.Vcl.Controls.Unit;
     public sealed class ZALNETORNativeHint
     {
         /// <summary>

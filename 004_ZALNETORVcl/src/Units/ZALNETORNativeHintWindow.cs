@@ -1,14 +1,14 @@
 namespace ZALNETOR.Vcl.Units
 {
-    using System = global::Borland.Delphi.Units.System;
+    using System = global::Borland.Delphi.System.Unit;
     using Windows = global::Borland.Vcl.Units.Windows;
-    using Controls = global::Borland.Vcl.Units.Controls;
+    using Controls = global::Borland.Vcl.Controls.Unit;
     using CommCtrl = global::Borland.Vcl.Units.CommCtrl;
-    using Messages = global::Borland.Vcl.Units.Messages;
-    using Forms = global::Borland.Vcl.Units.Forms;
-    using WinUtils = global::Borland.Vcl.Units.WinUtils;
-    using Classes = global::Borland.Vcl.Units.Classes;
-    using Types = global::Borland.Vcl.Units.Types;
+    using Messages = global::Borland.Vcl.Messages.Unit;
+    using Forms = global::Borland.Vcl.Forms.Unit;
+    using WinUtils = global::Borland.Vcl.WinUtils.Unit;
+    using Classes = global::Borland.Vcl.Classes.Unit;
+    using Types = global::Borland.Vcl.Types.Unit;
     public sealed class ZALNETORNativeHintWindow
     {
         static ZALNETORNativeHintWindow()
@@ -21,7 +21,7 @@ namespace ZALNETOR.Vcl.Units
         /// </summary>
         public static void Init()
         {
-            Borland.Vcl.Units.Forms.HintWindowClass = ZALNETOR.Vcl.TLMDNativeHintWindow.hf.yc;
+            Borland.Vcl.Forms.Unit.HintWindowClass = ZALNETOR.Vcl.TLMDNativeHintWindow.hf.yc;
         }
     }
 }

@@ -1,10 +1,10 @@
 namespace ZALNETOR.Vcl.Units
 {
-    using System = global::Borland.Delphi.Units.System;
-    using Classes = global::Borland.Vcl.Units.Classes;
-    using Forms = global::Borland.Vcl.Units.Forms;
-    using SysUtils = global::Borland.Vcl.Units.SysUtils;
-    using Dialogs = global::Borland.Vcl.Units.Dialogs;
+    using System = global::Borland.Delphi.System.Unit;
+    using Classes = global::Borland.Vcl.Classes.Unit;
+    using Forms = global::Borland.Vcl.Forms.Unit;
+    using SysUtils = global::Borland.Vcl.SysUtils.Unit;
+    using Dialogs = global::Borland.Vcl.Dialogs.Unit;
     public sealed class ZALNETOROneInstance
     {
         /// <summary>

@@ -1,20 +1,20 @@
 namespace ZALNETOR.Vcl.Units
 {
-    using System = global::Borland.Delphi.Units.System;
+    using System = global::Borland.Delphi.System.Unit;
     using Windows = global::Borland.Vcl.Units.Windows;
-    using SysUtils = global::Borland.Vcl.Units.SysUtils;
-    using Classes = global::Borland.Vcl.Units.Classes;
-    using Graphics = global::Borland.Vcl.Units.Graphics;
-    using Controls = global::Borland.Vcl.Units.Controls;
-    using Menus = global::Borland.Vcl.Units.Menus;
-    using Forms = global::Borland.Vcl.Units.Forms;
-    using Messages = global::Borland.Vcl.Units.Messages;
-    using Contnrs = global::Borland.Vcl.Units.Contnrs;
-    using ComCtrls = global::Borland.Vcl.Units.ComCtrls;
-    using ExtCtrls = global::Borland.Vcl.Units.ExtCtrls;
-    using ImgList = global::Borland.Vcl.Units.ImgList;
-    using Types = global::Borland.Vcl.Units.Types;
-    using Consts = global::Borland.Vcl.Units.Consts;
+    using SysUtils = global::Borland.Vcl.SysUtils.Unit;
+    using Classes = global::Borland.Vcl.Classes.Unit;
+    using Graphics = global::Borland.Vcl.Graphics.Unit;
+    using Controls = global::Borland.Vcl.Controls.Unit;
+    using Menus = global::Borland.Vcl.Menus.Unit;
+    using Forms = global::Borland.Vcl.Forms.Unit;
+    using Messages = global::Borland.Vcl.Messages.Unit;
+    using Contnrs = global::Borland.Vcl.Contnrs.Unit;
+    using ComCtrls = global::Borland.Vcl.ComCtrls.Unit;
+    using ExtCtrls = global::Borland.Vcl.ExtCtrls.Unit;
+    using ImgList = global::Borland.Vcl.ImgList.Unit;
+    using Types = global::Borland.Vcl.Types.Unit;
+    using Consts = global::Borland.Vcl.Consts.Unit;
     public sealed class ZALNETORPageControl
     {
         /// <summary>

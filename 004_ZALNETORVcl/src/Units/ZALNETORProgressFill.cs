@@ -1,6 +1,4 @@
-using Borland.Delphi.Units;
 using Borland.Delphi;
-using Borland.Vcl.Units;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.Units;
 
@@ -15,7 +13,7 @@ namespace ZALNETOR.Vcl.Units
         static ZALNETORProgressFill()
         {
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORProgressFill).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.Units.System).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.System.Unit).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomProgressFill).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORTypes).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORBaseMeter).TypeHandle);

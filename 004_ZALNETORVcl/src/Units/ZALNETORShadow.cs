@@ -2,8 +2,6 @@ namespace ZALNETOR.Vcl.Units
 {
     using System.Runtime.CompilerServices;
     using Borland.Delphi;
-    using Borland.Delphi.Units;
-    using Borland.Vcl.Units;
 
     public sealed class ZALNETORShadow
     {

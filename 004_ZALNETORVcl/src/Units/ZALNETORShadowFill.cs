@@ -1,6 +1,4 @@
-using Borland.Delphi.Units;
 using Borland.Delphi;
-using Borland.Vcl.Units;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.Units;
 
@@ -17,16 +15,16 @@ namespace ZALNETOR.Vcl.Units
           // This class's constructor is already in progress, so the runtime returns from this call
           // without running it again.
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORShadowFill).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.Units.System).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Classes).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.System.Unit).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Classes.Unit).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Windows).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Graphics).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Graphics.Unit).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORGraphicControl).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORTypes).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORBaseControl).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Controls).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Controls.Unit).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORBevel).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Types).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Types.Unit).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORGraphUtils).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORClass).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORBaseGraphicControl).TypeHandle);

@@ -1,9 +1,9 @@
 namespace ZALNETOR.Vcl.Units
 {
-    using System = global::Borland.Delphi.Units.System;
-    using Classes = global::Borland.Vcl.Units.Classes;
-    using Controls = global::Borland.Vcl.Units.Controls;
-    using Types = global::Borland.Vcl.Units.Types;
+    using System = global::Borland.Delphi.System.Unit;
+    using Classes = global::Borland.Vcl.Classes.Unit;
+    using Controls = global::Borland.Vcl.Controls.Unit;
+    using Types = global::Borland.Vcl.Types.Unit;
     public sealed class ZALNETORShapeHint
     {
         /// <summary>

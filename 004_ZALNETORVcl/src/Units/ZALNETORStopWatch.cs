@@ -1,7 +1,7 @@
-using Borland.Delphi.Units;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Vcl.Controls;
+using Borland.Vcl.TypInfo;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.Units;
 using System.Reflection;
@@ -18,15 +18,15 @@ namespace ZALNETOR.Vcl.Units
         static ZALNETORStopWatch()
         {
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORStopWatch).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.Units.System).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.System.Unit).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Windows).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Classes).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Controls).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Classes.Unit).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Controls.Unit).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomComponent).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORTypes).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.SysUtils).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Forms).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.TypInfo).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.SysUtils.Unit).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Forms.Unit).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.TypInfo.Unit).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORClass).TypeHandle);
           // Runs after the ten units above. These include the type information unit that
           // SetCaption calls into.
@@ -40,11 +40,11 @@ namespace ZALNETOR.Vcl.Units
           TControl AControl,
           [In] [TCaption] string Caption)
         {
-          MemberInfo propInfo = Borland.Vcl.Units.TypInfo.GetPropInfo((object) AControl, "Caption", default (TTypeKinds));
+          MemberInfo propInfo = Borland.Vcl.TypInfo.Unit.GetPropInfo((object) AControl, "Caption", default (TTypeKinds));
           // A control with no Caption property is left unchanged, and no error is raised.
           if ((object) propInfo == null)
             return;
-          Borland.Vcl.Units.TypInfo.SetStrProp((object) AControl, propInfo, Caption);
+          Borland.Vcl.TypInfo.Unit.SetStrProp((object) AControl, propInfo, Caption);
         }
 
         public static void afg()

@@ -1,6 +1,4 @@
-using Borland.Delphi.Units;
 using Borland.Delphi;
-using Borland.Vcl.Units;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.Units;
 
@@ -16,18 +14,18 @@ namespace ZALNETOR.Vcl.Units
         {
           // This constructor is already running, so the runtime returns from this call at once.
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORSysInfo).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.Units.System).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Delphi.System.Unit).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Windows).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Classes).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.SysUtils).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Classes.Unit).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.SysUtils.Unit).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORTypes).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORSysIn).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (LMDCPUInfoObject).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORCustomComponent).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Printers).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Forms).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Printers.Unit).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Forms.Unit).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORProcs).TypeHandle);
-          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Units.Types).TypeHandle);
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (Borland.Vcl.Types.Unit).TypeHandle);
           System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (ZALNETORObject).TypeHandle);
           // Reached after all thirteen units above have finished.
           ZALNETORSysInfo.afi();

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
-using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl.Units
@@ -17,7 +17,7 @@ namespace ZALNETOR.Vcl.Units
 		static ZALNETORTimer()
 		{  
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORTimer).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Classes).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Messages).TypeHandle);

@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using Borland.Delphi.Units;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl.Units
@@ -14,7 +13,7 @@ namespace ZALNETOR.Vcl.Units
 		static ZALNETORTrackBar()
 		{  
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORTrackBar).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORCustomTrackBar).TypeHandle);
 			InitializeStaticFields();
 		}

@@ -14,7 +14,7 @@ namespace ZALNETOR.Vcl.Units
 		static ZALNETORTrayIcon()
 		{  
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETORTrayIcon).TypeHandle);
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Graphics).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Menus).TypeHandle);
@@ -48,7 +48,7 @@ namespace ZALNETOR.Vcl.Units
 		
 		public static void InitializeStaticFields()
 		{
-			if (ComCtrls.GetComCtlVersion() >= 0x00040047)
+			if (Borland.Vcl.ComCtrls.Unit.GetComCtlVersion() >= 0x00040047)
 			{
 				WM_TASKBARCREATED = (int)Windows.RegisterWindowMessage("TaskbarCreated");
 			}

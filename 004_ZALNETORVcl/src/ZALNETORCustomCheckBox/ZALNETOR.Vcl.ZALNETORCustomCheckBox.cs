@@ -7,6 +7,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 using Borland.Delphi;
+using Borland.Delphi.System;
 
 using Borland.Vcl.Designtimeint;
 

@@ -31,7 +31,7 @@ using Borland.Vcl.Graphics;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Messages;
 using Borland.Vcl.Printers;
-using Borland.Vcl.RtlConsts;
+using Borland.Vcl.RTLConsts;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.Windows;
 using StrUtils = Borland.Vcl.StrUtils;

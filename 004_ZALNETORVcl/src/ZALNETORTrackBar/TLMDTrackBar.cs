@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
-using Borland.Vcl.Commctrl;
+using Borland.Vcl.CommCtrl;
 using Borland.Vcl.Dlgs;
 using ZALNETOR.Vcl.ZALNETORUtils;
 using ZALNETOR.Vcl.ZALNETORBaseControl;

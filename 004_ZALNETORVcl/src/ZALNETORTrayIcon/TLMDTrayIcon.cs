@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi.System;
 using Borland.Vcl;
+using Borland.Vcl.ShellAPI;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Messages;

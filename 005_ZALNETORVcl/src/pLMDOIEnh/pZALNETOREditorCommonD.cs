@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Vcl.TypInfo;
 using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;

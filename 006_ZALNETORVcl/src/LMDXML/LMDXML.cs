@@ -27,7 +27,7 @@ using Borland.Vcl.ExtDlgs;
 using Borland.Vcl.Dialogs;
 using Borland.Vcl.Printers;
 using Borland.Vcl.Grids;
-using Borland.Vcl.RtlConsts;
+using Borland.Vcl.RTLConsts;
 using Borland.Vcl.FileCtrl;
 using Borland.Vcl.ExtGraphics;
 using Borland.Vcl.ImageList;

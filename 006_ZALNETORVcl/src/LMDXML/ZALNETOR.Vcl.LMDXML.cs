@@ -4,7 +4,7 @@ using System.Reflection;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
-using Borland.Vcl.Sysinit;
+using Borland.Vcl.SysInit;
 using Borland.Vcl.Variants;
 using ZALNETOR.Vcl.ZALNETORClasses;
 using ZALNETOR.Vcl.ZALNETORFileUtils;

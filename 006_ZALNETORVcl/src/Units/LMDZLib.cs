@@ -1,6 +1,4 @@
 using Borland.Delphi;
-using Borland.Delphi.Units;
-using Borland.Vcl.Units;
 
 namespace ZALNETOR.Vcl.Units
 {

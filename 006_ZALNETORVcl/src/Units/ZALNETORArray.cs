@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 namespace ZALNETOR.Vcl.Units
 {
 	/// <summary>
@@ -13,7 +12,7 @@ namespace ZALNETOR.Vcl.Units
 	{
 		internal static void RaiseOutOfBoundsError(int Ind)
 		{
-			throw SysUtils.CreateFmt(LMDRTLConst.SLMDListIndexOutOfBounds, new object[] { Ind });
+			throw Borland.Vcl.SysUtils.Unit.CreateFmt(LMDRTLConst.SLMDListIndexOutOfBounds, new object[] { Ind });
 		}
 		/// <summary>
 		/// Sorts SortList[L..R] in place; Cargo is passed unchanged to every SCompare call.
@@ -100,7 +99,7 @@ namespace ZALNETOR.Vcl.Units
 		static ZALNETORArray()
 		{
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORArray).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(SysUtils).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(LMDRTLConst).TypeHandle);

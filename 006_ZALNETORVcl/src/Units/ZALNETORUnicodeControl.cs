@@ -5,6 +5,14 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Messages;
+using Borland.Vcl.TypInfo;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 
 namespace ZALNETOR.Vcl.Units
 {
@@ -27,7 +35,7 @@ namespace ZALNETOR.Vcl.Units
       // Runs the class constructors of every unit this one uses before InitializeModule, so their
       // state is ready when this unit starts.
       RuntimeHelpers.RunClassConstructor(typeof(ZALNETORUnicodeControl).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+      RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(Messages).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(SysUtils).TypeHandle);
@@ -91,7 +99,7 @@ namespace ZALNETOR.Vcl.Units
       PlainObject definer = new PlainObject();
       // The list is sorted and filtered to wide-string kinds; a null list gives a count of zero
       // and the loop does nothing.
-      MemberInfo[] props = TypInfo.GetPropList(TObjectHelper.ClassInfo(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((Object)AInstance)), WideStringKinds, true);
+      MemberInfo[] props = Borland.Vcl.TypInfo.Unit.GetPropList(TObjectHelper.ClassInfo(Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc((Object)AInstance)), WideStringKinds, true);
       int count = props != null ? props.Length : 0;
       try
       {
@@ -106,7 +114,7 @@ namespace ZALNETOR.Vcl.Units
           if (TTypeInfoHelper.Kind(TPropInfoHelper.PropType(props[i])) == TTypeKind.tkWString)
           {
             AnsiString propName = new AnsiString();
-            propName.Data = Borland.Delphi.Units.System.__nb13b4484d67b9c3774c37499(props[i].Name);
+            propName.Data = Borland.Delphi.System.Unit.__nb13b4484d67b9c3774c37499(props[i].Name);
             definer.DefineProperties(AFiler, AInstance, propName);
           }
         }

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 namespace ZALNETOR.Vcl.Units
 {
 	/// <summary>
@@ -25,7 +24,7 @@ namespace ZALNETOR.Vcl.Units
 			// This is set before the other units' static constructors run, so any of them that
 			// reads U_UTF_FIRST during startup sees it filled in.
 			U_UTF_FIRST = new char[] { '\u00EF', '\u00BB', '\u00BF' };
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Classes).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(SysUtils).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Consts).TypeHandle);

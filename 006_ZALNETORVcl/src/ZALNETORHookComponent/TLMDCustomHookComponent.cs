@@ -9,7 +9,7 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.Classes.Graphics;
 using Borland.Vcl.Forms;
 using Borland.Vcl;
-using Borland.Vcl.Comctrls;
+using Borland.Vcl.ComCtrls;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Messages;

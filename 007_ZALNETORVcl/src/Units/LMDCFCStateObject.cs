@@ -1,9 +1,9 @@
 using System;
 using ms2xdelphi;
 using Borland.Delphi;
+using Borland.Delphi.System;
 using Borland.Delphi.Classes;
 using Borland.Delphi.Text;
-using Borland.Vcl.Units;
 using ZALNETOR.Vcl;
 
 namespace ZALNETOR.Vcl.Units {

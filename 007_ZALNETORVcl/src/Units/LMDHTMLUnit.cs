@@ -1,5 +1,8 @@
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using ZALNETOR.Vcl;
 
 namespace ZALNETOR.Vcl.Units
@@ -145,7 +148,7 @@ namespace ZALNETOR.Vcl.Units
 			};
 			// Registers Finalization with the runtime before vb() runs, so the renderer can be
 			// freed at shutdown.
-			Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new Borland.Delphi._FinalizeHandler(Finalization));
+			Borland.Delphi.System.Unit.__na72c6c8fc57917a5275fac75(new Borland.Delphi.System._FinalizeHandler(Finalization));
 			vb();
 		}
 
@@ -153,7 +156,7 @@ namespace ZALNETOR.Vcl.Units
 		{
 			// The background is converted to RGB and then to HLS; bits 8-15 of the result are
 			// tested as one component.
-			TColor adjustColor = (TColor)ZALNETORGraphUtils.LMDRGBtoHLS(Borland.Vcl.Units.Graphics.ColorToRGB(BkColor));
+			TColor adjustColor = (TColor)ZALNETORGraphUtils.LMDRGBtoHLS(Borland.Vcl.Graphics.Unit.ColorToRGB(BkColor));
 			TColor zalneTorColorDarker;
 			// Example: a component of 180 (0xB4) is above 160, so the color is darkened by 50; 160
 			// or below lightens it instead.
@@ -177,7 +180,7 @@ namespace ZALNETOR.Vcl.Units
 			// With bCalcOnly, only the layout is done and nothing is drawn.
 			if (!bCalcOnly)
 			{
-				HTMLRender.DrawText(Canvas, Borland.Vcl.Units.Types.Point(0, 0), ARect, (TColor)536870911);
+				HTMLRender.DrawText(Canvas, Borland.Vcl.Types.Unit.Point(0, 0), ARect, (TColor)536870911);
 			}
 			// The result is always 0, whatever was drawn or measured.
 			return 0;
@@ -194,10 +197,10 @@ namespace ZALNETOR.Vcl.Units
 		{
 			// ColorToRGB turns system and palette colors into plain RGB before the channels are
 			// split out.
-			int num = Borland.Vcl.Units.Graphics.ColorToRGB(aValue);
+			int num = Borland.Vcl.Graphics.Unit.ColorToRGB(aValue);
 			// Gives six uppercase hex digits in R, G, B order, each padded to 2. For example, red
 			// 255, green 0 and blue 128 give "FF0080".
-			return Borland.Vcl.Units.SysUtils.IntToHex((int)Borland.Vcl.Units.Windows.GetRValue((uint)num), 2) + Borland.Vcl.Units.SysUtils.IntToHex((int)Borland.Vcl.Units.Windows.GetGValue((uint)num), 2) + Borland.Vcl.Units.SysUtils.IntToHex((int)Borland.Vcl.Units.Windows.GetBValue((uint)num), 2);
+			return Borland.Vcl.SysUtils.Unit.IntToHex((int)Borland.Vcl.Units.Windows.GetRValue((uint)num), 2) + Borland.Vcl.SysUtils.Unit.IntToHex((int)Borland.Vcl.Units.Windows.GetGValue((uint)num), 2) + Borland.Vcl.SysUtils.Unit.IntToHex((int)Borland.Vcl.Units.Windows.GetBValue((uint)num), 2);
 		}
 
 		public static char SpecialCharsFunc(string aText)
@@ -228,7 +231,7 @@ namespace ZALNETOR.Vcl.Units
 				// FreeAndNil takes a ref object, so a copy is passed and then written back; this
 				// leaves the field null.
 				object o = HTMLRender;
-				Borland.Vcl.Units.SysUtils.FreeAndNil(ref o);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o);
 				HTMLRender = (o as TLMDHTMLRender);
 			}
 		}

@@ -1,4 +1,5 @@
 using Borland.Delphi;
+using Borland.Delphi.System;
 
 
 namespace ZALNETOR.Vcl.Units
@@ -197,7 +198,7 @@ namespace ZALNETOR.Vcl.Units
             // anything that runs after this constructor sees the runtime already initialised. Keep
             // this order: moving it below rt() would let rt() run against an uninitialised runtime
             // unit.
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
             rt();
         }
 

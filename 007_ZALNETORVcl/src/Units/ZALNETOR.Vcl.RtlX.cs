@@ -2,10 +2,8 @@ namespace ZALNETOR.Vcl.Units {
 	using System;
 	using System.Drawing;
 	using Borland.Delphi;
-	using Borland.Delphi.Units;
 	using Borland.Vcl;
 	using Borland.Vcl.Design;
-	using Borland.Vcl.Units;
 	using ZALNETOR.Vcl.Units;
 
 	/// <summary>
@@ -36,14 +34,14 @@ namespace ZALNETOR.Vcl.Units {
 			// Dependencies are set up before this unit's own InitializeUnit, so its set-up code
 			// can rely on them.
 			UnitInitializer.Run(
-				typeof(Borland.Delphi.Units.System),
-				typeof(Borland.Vcl.Units.Controls),
-				typeof(Borland.Vcl.Units.Classes),
-				typeof(Borland.Vcl.Units.Messages),
+				typeof(Borland.Delphi.System.Unit),
+				typeof(Borland.Vcl.Controls.Unit),
+				typeof(Borland.Vcl.Classes.Unit),
+				typeof(Borland.Vcl.Messages.Unit),
 				typeof(Borland.Vcl.Units.Windows),
-				typeof(Borland.Vcl.Units.Graphics),
-				typeof(Borland.Vcl.Units.Forms),
-				typeof(Borland.Vcl.Units.ImgList),
+				typeof(Borland.Vcl.Graphics.Unit),
+				typeof(Borland.Vcl.Forms.Unit),
+				typeof(Borland.Vcl.ImgList.Unit),
 				typeof(intfZALNETORBackGround),
 				typeof(intfZALNETORControlPosSize),
 				typeof(intfZALNETORFaceController),
@@ -62,8 +60,8 @@ namespace ZALNETOR.Vcl.Units {
 				typeof(ZALNETORBaseController),
 				typeof(LMDXPThemeManager),
 				typeof(ZALNETORTypes),
-				typeof(Borland.Vcl.Units.Types),
-				typeof(Borland.Vcl.Units.SysUtils),
+				typeof(Borland.Vcl.Types.Unit),
+				typeof(Borland.Vcl.SysUtils.Unit),
 				typeof(ZALNETORUtils),
 				typeof(ZALNETORCustomComponent),
 				typeof(ZALNETORAlphaObject),

@@ -1,10 +1,8 @@
 namespace ZALNETOR.Vcl.Units {
 	using System.Drawing;
 	using Borland.Delphi;
-	using Borland.Delphi.Units;
 	using Borland.Vcl;
 	using Borland.Vcl.Design;
-	using Borland.Vcl.Units;
 	using ZALNETOR.Vcl.Units;
 
 	/// <summary>
@@ -18,22 +16,22 @@ namespace ZALNETOR.Vcl.Units {
 		/// </summary>
 		static ZALNETORCustomBevelPanel() { 
 			UnitInitializer.Run(
-				typeof(Borland.Delphi.Units.System),
+				typeof(Borland.Delphi.System.Unit),
 				typeof(Borland.Vcl.Units.Windows),
-				typeof(Borland.Vcl.Units.Messages),
-				typeof(Borland.Vcl.Units.Classes),
-				typeof(Borland.Vcl.Units.Controls),
+				typeof(Borland.Vcl.Messages.Unit),
+				typeof(Borland.Vcl.Classes.Unit),
+				typeof(Borland.Vcl.Controls.Unit),
 				typeof(LMDXPStyles),
 				typeof(ZALNETORCustomPanel),
 				typeof(ZALNETORBevel),
 				typeof(ZALNETORGraph),
 				typeof(ZALNETORClass),
 				typeof(ZALNETORCustomControl),
-				typeof(Borland.Vcl.Units.Types),
-				typeof(Borland.Vcl.Units.SysUtils),
+				typeof(Borland.Vcl.Types.Unit),
+				typeof(Borland.Vcl.SysUtils.Unit),
 				typeof(LMDXPThemeManager),
 				typeof(ZALNETORControl),
-				typeof(Borland.Vcl.Units.Graphics),
+				typeof(Borland.Vcl.Graphics.Unit),
 				typeof(ZALNETORObject));
 			InitializeUnit();
 		} 

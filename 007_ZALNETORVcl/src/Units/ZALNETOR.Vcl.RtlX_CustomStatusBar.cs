@@ -1,10 +1,8 @@
 namespace ZALNETOR.Vcl.Units {
 	using System.Drawing;
 	using Borland.Delphi;
-	using Borland.Delphi.Units;
 	using Borland.Vcl;
 	using Borland.Vcl.Design;
-	using Borland.Vcl.Units;
 	using ZALNETOR.Vcl.Units;
 
 	/// <summary>
@@ -18,13 +16,13 @@ namespace ZALNETOR.Vcl.Units {
 		/// </summary>
 		static ZALNETORCustomStatusBar() { 
 			UnitInitializer.Run(
-				typeof(Borland.Delphi.Units.System),
+				typeof(Borland.Delphi.System.Unit),
 				typeof(Borland.Vcl.Units.Windows),
-				typeof(Borland.Vcl.Units.Classes),
-				typeof(Borland.Vcl.Units.Controls),
-				typeof(Borland.Vcl.Units.Dialogs),
-				typeof(Borland.Vcl.Units.Graphics),
-				typeof(Borland.Vcl.Units.Messages),
+				typeof(Borland.Vcl.Classes.Unit),
+				typeof(Borland.Vcl.Controls.Unit),
+				typeof(Borland.Vcl.Dialogs.Unit),
+				typeof(Borland.Vcl.Graphics.Unit),
+				typeof(Borland.Vcl.Messages.Unit),
 				typeof(ZALNETORGraph),
 				typeof(ZALNETORBevel),
 				typeof(ZALNETOR3DCaption),
@@ -32,14 +30,14 @@ namespace ZALNETOR.Vcl.Units {
 				typeof(ZALNETORCustomBevelPanel),
 				typeof(ZALNETORVldBase),
 				typeof(LMDXPStyles),
-				typeof(Borland.Vcl.Units.Types),
+				typeof(Borland.Vcl.Types.Unit),
 				typeof(ZALNETORCustomControl),
 				typeof(ZALNETORTypes),
 				typeof(ZALNETORControl),
-				typeof(Borland.Vcl.Units.ComCtrls),
+				typeof(Borland.Vcl.ComCtrls.Unit),
 				typeof(Borland.Vcl.Units.CommCtrl),
 				typeof(Borland.Vcl.Units.ShellAPI),
-				typeof(Borland.Vcl.Units.Forms),
+				typeof(Borland.Vcl.Forms.Unit),
 				typeof(ZALNETORBaseLabel),
 				typeof(ZALNETORUtils),
 				typeof(ZALNETORGraphUtils),

@@ -1,10 +1,8 @@
 namespace ZALNETOR.Vcl.Units {
 	using System.Drawing;
 	using Borland.Delphi;
-	using Borland.Delphi.Units;
 	using Borland.Vcl;
 	using Borland.Vcl.Design;
-	using Borland.Vcl.Units;
 	using ZALNETOR.Vcl.Units;
 
 	/// <summary>
@@ -26,29 +24,29 @@ namespace ZALNETOR.Vcl.Units {
 			// Example: index 2 gives "Stereo". An index past the end of the array throws.
 			ChannelModes = new string[]{"Unknown", "Mono", "Stereo"};
 			UnitInitializer.Run(
-				typeof(Borland.Delphi.Units.System),
-				typeof(Borland.Vcl.Units.Messages),
+				typeof(Borland.Delphi.System.Unit),
+				typeof(Borland.Vcl.Messages.Unit),
 				typeof(Borland.Vcl.Units.Windows),
-				typeof(Borland.Vcl.Units.SysUtils),
-				typeof(Borland.Vcl.Units.Classes),
-				typeof(Borland.Vcl.Units.Controls),
-				typeof(Borland.Vcl.Units.StdCtrls),
-				typeof(Borland.Vcl.Units.Graphics),
-				typeof(Borland.Vcl.Units.ExtCtrls),
-				typeof(Borland.Vcl.Units.Buttons),
-				typeof(Borland.Vcl.Units.Dialogs),
+				typeof(Borland.Vcl.SysUtils.Unit),
+				typeof(Borland.Vcl.Classes.Unit),
+				typeof(Borland.Vcl.Controls.Unit),
+				typeof(Borland.Vcl.StdCtrls.Unit),
+				typeof(Borland.Vcl.Graphics.Unit),
+				typeof(Borland.Vcl.ExtCtrls.Unit),
+				typeof(Borland.Vcl.Buttons.Unit),
+				typeof(Borland.Vcl.Dialogs.Unit),
 				typeof(ZALNETORWave),
 				typeof(intfZALNETORBase),
 				typeof(ZALNETORTypes),
-				typeof(Borland.Vcl.Units.Consts),
-				typeof(Borland.Vcl.Units.Forms),
+				typeof(Borland.Vcl.Consts.Unit),
+				typeof(Borland.Vcl.Forms.Unit),
 				typeof(Borland.Vcl.Units.CommDlg),
-				typeof(Borland.Vcl.Units.Dlgs),
-				typeof(Borland.Vcl.Units.WinUtils),
+				typeof(Borland.Vcl.Dlgs.Unit),
+				typeof(Borland.Vcl.WinUtils.Unit),
 				typeof(ZALNETORSysIn),
 				typeof(LMDRTLXConst),
 				typeof(ZALNETORBmp),
-				typeof(Borland.Vcl.Units.Types),
+				typeof(Borland.Vcl.Types.Unit),
 				typeof(ZALNETORObject));
 			InitializeUnit();
 		} 

@@ -1,6 +1,5 @@
 namespace ZALNETOR.Vcl.Units {
 	using Borland.Delphi;
-	using Borland.Delphi.Units;
 	using Borland.Vcl;
 	using Borland.Vcl.Design;
 	using Borland.Vcl.Units;
@@ -17,23 +16,23 @@ namespace ZALNETOR.Vcl.Units {
 		/// </summary>
 		static LMDFMDrop() { 
 			UnitInitializer.Run(
-				typeof(Borland.Delphi.Units.System),
-				typeof(Borland.Vcl.Units.Classes),
-				typeof(Borland.Vcl.Units.Messages),
-				typeof(Borland.Vcl.Units.Controls),
+				typeof(Borland.Delphi.System.Unit),
+				typeof(Borland.Vcl.Classes.Unit),
+				typeof(Borland.Vcl.Messages.Unit),
+				typeof(Borland.Vcl.Controls.Unit),
 				typeof(ZALNETORSysIn),
 				typeof(ZALNETORClass),
 				typeof(ZALNETORHookComponent),
-				typeof(Borland.Vcl.Units.Dialogs),
+				typeof(Borland.Vcl.Dialogs.Unit),
 				typeof(ZALNETORTypes),
 				typeof(ZALNETORCustomComponent),
 				typeof(Borland.Vcl.Units.Windows),
 				typeof(Borland.Vcl.Units.ShellAPI),
-				typeof(Borland.Vcl.Units.SysUtils),
+				typeof(Borland.Vcl.SysUtils.Unit),
 				typeof(ZALNETORUtils),
 				typeof(ZALNETORStrings),
 				typeof(ZALNETORShUtils),
-				typeof(Borland.Vcl.Units.Types));
+				typeof(Borland.Vcl.Types.Unit));
 			InitializeUnit();
 		} 
 

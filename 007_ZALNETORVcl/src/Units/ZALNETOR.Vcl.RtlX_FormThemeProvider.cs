@@ -1,9 +1,7 @@
 namespace ZALNETOR.Vcl.Units {
 	using Borland.Delphi;
-	using Borland.Delphi.Units;
 	using Borland.Vcl;
 	using Borland.Vcl.Design;
-	using Borland.Vcl.Units;
 	using ZALNETOR.Vcl.Units;
 
 	/// <summary>
@@ -17,7 +15,7 @@ namespace ZALNETOR.Vcl.Units {
 		/// </summary>
 		static ZALNETORFormThemeProvider() { 
 			UnitInitializer.Run(
-				typeof(Borland.Delphi.Units.System));
+				typeof(Borland.Delphi.System.Unit));
 			InitializeUnit();
 		} 
 

@@ -1,10 +1,8 @@
 namespace ZALNETOR.Vcl.Units {
 	using System.Drawing;
 	using Borland.Delphi;
-	using Borland.Delphi.Units;
 	using Borland.Vcl;
 	using Borland.Vcl.Design;
-	using Borland.Vcl.Units;
 	using ZALNETOR.Vcl.Units;
 
 	/// <summary>
@@ -24,12 +22,12 @@ namespace ZALNETOR.Vcl.Units {
 
 		static ZALNETORFormVista() { 
 			UnitInitializer.Run(
-				typeof(Borland.Delphi.Units.System),
-				typeof(Borland.Vcl.Units.Classes),
+				typeof(Borland.Delphi.System.Unit),
+				typeof(Borland.Vcl.Classes.Unit),
 				typeof(Borland.Vcl.Units.Windows),
-				typeof(Borland.Vcl.Units.SysUtils),
-				typeof(Borland.Vcl.Units.Messages),
-				typeof(Borland.Vcl.Units.Forms),
+				typeof(Borland.Vcl.SysUtils.Unit),
+				typeof(Borland.Vcl.Messages.Unit),
+				typeof(Borland.Vcl.Forms.Unit),
 				typeof(ZALNETORSysIn),
 				typeof(ZALNETORCustomComponent),
 				typeof(ZALNETORWndProcComponent),
@@ -37,9 +35,9 @@ namespace ZALNETOR.Vcl.Units {
 				typeof(ZALNETORTypes),
 				typeof(ZALNETORClass),
 				typeof(ZALNETORUtils),
-				typeof(Borland.Vcl.Units.Controls),
-				typeof(Borland.Vcl.Units.Graphics),
-				typeof(Borland.Vcl.Units.Types));
+				typeof(Borland.Vcl.Controls.Unit),
+				typeof(Borland.Vcl.Graphics.Unit),
+				typeof(Borland.Vcl.Types.Unit));
 			InitializeUnit();
 		} 
 

@@ -1,9 +1,7 @@
 namespace ZALNETOR.Vcl.Units {
 	using Borland.Delphi;
-	using Borland.Delphi.Units;
 	using Borland.Vcl;
 	using Borland.Vcl.Design;
-	using Borland.Vcl.Units;
 	using ZALNETOR.Vcl.Units;
 
 	/// <summary>
@@ -17,12 +15,12 @@ namespace ZALNETOR.Vcl.Units {
 		/// </summary>
 		static ZALNETORForms() { 
 			UnitInitializer.Run(
-				typeof(Borland.Delphi.Units.System),
-				typeof(Borland.Vcl.Units.Classes),
-				typeof(Borland.Vcl.Units.Controls),
+				typeof(Borland.Delphi.System.Unit),
+				typeof(Borland.Vcl.Classes.Unit),
+				typeof(Borland.Vcl.Controls.Unit),
 				typeof(Borland.Vcl.Units.Windows),
-				typeof(Borland.Vcl.Units.Forms),
-				typeof(Borland.Vcl.Units.RTLConsts),
+				typeof(Borland.Vcl.Forms.Unit),
+				typeof(Borland.Vcl.RTLConsts.Unit),
 				typeof(ZALNETORTypes),
 				typeof(ZALNETORUnicodeControl));
 			InitializeUnit();

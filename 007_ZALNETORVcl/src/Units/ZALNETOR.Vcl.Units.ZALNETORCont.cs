@@ -4,6 +4,11 @@ using System.Runtime.CompilerServices;
 using System.Linq;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 
 #pragma warning disable 219, 414
 namespace ZALNETOR.Vcl.Units
@@ -26,14 +31,14 @@ namespace ZALNETOR.Vcl.Units
 		RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORCont).TypeHandle);
 		ZALNETOR_ICGLOBALBML = "Global BitmapList";
 		ZALNETOR_ICGLOBALIML = "Global ImageList";
-		RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+		RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 		RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
-		RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
-		RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
-		RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Graphics).TypeHandle);
-		RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Consts).TypeHandle);
-		RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Controls).TypeHandle);
-		RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.ImgList).TypeHandle);
+		RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
+		RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Classes.Unit).TypeHandle);
+		RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Graphics.Unit).TypeHandle);
+		RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Consts.Unit).TypeHandle);
+		RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Controls.Unit).TypeHandle);
+		RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.ImgList.Unit).TypeHandle);
 		RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORGraphicList).TypeHandle);
 		RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORCustomImageList).TypeHandle);
 		RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORBitmapList).TypeHandle);
@@ -43,13 +48,13 @@ namespace ZALNETOR.Vcl.Units
 		RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORCustomComponent).TypeHandle);
 		RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORBaseController).TypeHandle);
 		RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORTypes).TypeHandle);
-		RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
+		RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
 		RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORCustomContainer).TypeHandle);
 		RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORImageListConnector).TypeHandle);
 		RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORGraphUtils).TypeHandle);
 		// Finalization, which frees ZALNETORContainer, is passed as a _FinalizeHandler before
 		// Initialization creates the container.
-		Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new Borland.Delphi._FinalizeHandler(Finalization));
+		Borland.Delphi.System.Unit.__na72c6c8fc57917a5275fac75(new Borland.Delphi.System._FinalizeHandler(Finalization));
 		//#UC START# *4427A49300D9_INIT*
 		//#UC END# *4427A49300D9_INIT*
 		Initialization();
@@ -69,7 +74,7 @@ namespace ZALNETOR.Vcl.Units
 		}
 		else
 		{
-			result = Borland.Vcl.Units.Graphics.clNone;
+			result = Borland.Vcl.Graphics.Unit.clNone;
 		}
 		//#UC END# *4427A4930110*
 		return result;
@@ -116,7 +121,7 @@ namespace ZALNETOR.Vcl.Units
 	{
 		TRect result = default(TRect);
 		//#UC START# *4427A493019F*
-		result = Borland.Vcl.Units.Types.Rect(0, 0, 0, 0);
+		result = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
 		if (aList != null)
 		{
 			if (aList is TLMDCustomImageList)
@@ -149,7 +154,7 @@ namespace ZALNETOR.Vcl.Units
 	{
 		TColor result = default(TColor);
 		//#UC START# *4427A49301D7*
-		result = Borland.Vcl.Units.Graphics.clNone;
+		result = Borland.Vcl.Graphics.Unit.clNone;
 		// For null and for standard lists the result stays clNone.
 		if (aList != null)
 			if (aList is TLMDCustomImageList)
@@ -276,7 +281,7 @@ namespace ZALNETOR.Vcl.Units
 	{
 		TRect result = default(TRect);
 		//#UC START# *4427A493031F*
-		result = Borland.Vcl.Units.Types.Rect(0, 0, 0, 0);
+		result = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
 		if (aList != null)
 			if (aList is TLMDCustomImageList)
 			{
@@ -284,7 +289,7 @@ namespace ZALNETOR.Vcl.Units
 			}
 			else
 			{
-				result = Borland.Vcl.Units.Types.Rect(0, 0, aList.Width, aList.Height);
+				result = Borland.Vcl.Types.Unit.Rect(0, 0, aList.Width, aList.Height);
 			}
 		//#UC END# *4427A493031F*
 		return result;
@@ -352,11 +357,11 @@ namespace ZALNETOR.Vcl.Units
 		//#UC START# *4427A49303E1*
 		if (System.Object.Equals((aList), (ZALNETORContainer.BitmapList)))
 		{
-			Writer.WriteString(Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(ZALNETORCustomContainer.ZALNETOR_ICInfo[1]));
+			Writer.WriteString(Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(ZALNETORCustomContainer.ZALNETOR_ICInfo[1]));
 		}
 		if (System.Object.Equals((aList), (ZALNETORContainer.ImageList)))
 		{
-			Writer.WriteString(Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(ZALNETORCustomContainer.ZALNETOR_ICInfo[0]));
+			Writer.WriteString(Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(ZALNETORCustomContainer.ZALNETOR_ICInfo[0]));
 		}
 		//#UC END# *4427A49303E1*
 	}
@@ -372,12 +377,12 @@ namespace ZALNETOR.Vcl.Units
 		//#UC START# *4427A493041F*
 		result = null;
 		string s = Reader.ReadString();
-		if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(s, Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(ZALNETORCustomContainer.ZALNETOR_ICInfo[1])) == 0)
+		if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(s, Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(ZALNETORCustomContainer.ZALNETOR_ICInfo[1])) == 0)
 		{
 			result = ZALNETORContainer.BitmapList;
 		}
 
-		if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(s, Borland.Delphi.Units.System.__n433a4fb8f6cf7cb9320e9275(ZALNETORCustomContainer.ZALNETOR_ICInfo[0])) == 0)
+		if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(s, Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(ZALNETORCustomContainer.ZALNETOR_ICInfo[0])) == 0)
 		{
 			result = ZALNETORContainer.ImageList;
 		}

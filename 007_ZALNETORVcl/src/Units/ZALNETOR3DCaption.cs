@@ -1,6 +1,4 @@
 using Borland.Delphi;
-using Borland.Delphi.Units;
-using Borland.Vcl.Units;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.Units;
 using System.Runtime.CompilerServices;
@@ -20,7 +18,7 @@ namespace ZALNETOR.Vcl.Units
 		static ZALNETOR3DCaption()
 		{
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR3DCaption).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Classes).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Graphics).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORGraph).TypeHandle);

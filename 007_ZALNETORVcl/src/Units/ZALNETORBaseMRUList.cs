@@ -1,7 +1,5 @@
 namespace ZALNETOR.Vcl.Units {
-    using Borland.Delphi.Units;
     using Borland.Vcl;
-    using Borland.Vcl.Units;
     using System.Runtime.CompilerServices;
 
     /// <summary>

@@ -1,7 +1,7 @@
 namespace ZALNETOR.Vcl.Units {
     using System.Runtime.InteropServices;
     using Borland.Vcl;
-    using Borland.Vcl.Units;
+    using Borland.Vcl.Graphics;
     
     
     // ZALNETOR.Vcl.ZALNETORBitmapList

@@ -1,21 +1,23 @@
 using System;
 using System.Runtime.InteropServices;
 
-using static Borland.Vcl.Units.Classes;
-using static Borland.Vcl.Units.Graphics;
-using static Borland.Vcl.Units.Math;
-using static Borland.Vcl.Units.SysUtils;
-using static Borland.Vcl.Units.Types;
+using static Borland.Vcl.Classes.Unit;
+using static Borland.Vcl.Graphics.Unit;
+using static Borland.Vcl.Math.Unit;
+using static Borland.Vcl.SysUtils.Unit;
+using static Borland.Vcl.Types.Unit;
 using static Borland.Vcl.Units.Windows;
-using static Borland.Vcl.Units.WinUtils;
+using static Borland.Vcl.WinUtils.Unit;
 
-using TRGBTriple = Borland.Vcl.tagRGBTRIPLE;
-using TDIBSection = Borland.Vcl.tagDIBSECTION;
+using TRGBTriple = Borland.Vcl.Windows.tagRGBTRIPLE;
+using TDIBSection = Borland.Vcl.Windows.tagDIBSECTION;
 
 using static ZALNETOR.Vcl.Units.ZALNETORProcs;
 using static ZALNETOR.Vcl.Units.ZALNETORTypes;
 
 using Borland.Vcl;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
 
 namespace ZALNETOR.Vcl.Units {
     /// <summary>

@@ -2,9 +2,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using ZALNETOR.Vcl;
 using Borland.Delphi;
-using Borland.Vcl.Units;
 using ZALNETOR.Vcl.Units;
-using Borland.Delphi.Units;
 
 namespace ZALNETOR.Vcl.Units
 {
@@ -52,7 +50,7 @@ namespace ZALNETOR.Vcl.Units
 		static ZALNETORButtonBase()
 		{
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORButtonBase).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Classes).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Graphics).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORGraph).TypeHandle);
@@ -66,7 +64,7 @@ namespace ZALNETOR.Vcl.Units
 		/// <summary>
 		/// This routine takes style in Ident and returns corresponded ExtStyle and XP flag
 		/// </summary>
-		public static void ZALNETORButtonReadExtStyle(Borland.Vcl.TReader Reader, ref TLMDUserButtonStyle aExtStyle, ref bool aXP)
+		public static void ZALNETORButtonReadExtStyle(Borland.Vcl.Classes.TReader Reader, ref TLMDUserButtonStyle aExtStyle, ref bool aXP)
 		{
 			// Legacy XP style names are mapped to a current style plus the XP flag; other names go
 			// to the enum lookup.
@@ -87,7 +85,7 @@ namespace ZALNETOR.Vcl.Units
 				aXP = true;
 			}
 			else
-			aExtStyle = (TLMDUserButtonStyle)TypInfo.GetEnumValue(typeof(TLMDUserButtonStyle), s);
+			aExtStyle = (TLMDUserButtonStyle)Borland.Vcl.TypInfo.Unit.GetEnumValue(typeof(TLMDUserButtonStyle), s);
 		}
 		
 		//Returns whether given button style is xp-tool style button

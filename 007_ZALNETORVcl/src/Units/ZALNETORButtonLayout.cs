@@ -1,6 +1,4 @@
 using Borland.Delphi;
-using Borland.Delphi.Units;
-using Borland.Vcl.Units;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.Units;
 using System.Runtime.CompilerServices;
@@ -17,7 +15,7 @@ namespace ZALNETOR.Vcl.Units
 		{
 			// ZALNETORButtonBase and ZALNETORGlyphTextLayout are initialised before ZALNETORObject.
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORButtonLayout).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Classes).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Graphics).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORButtonBase).TypeHandle);

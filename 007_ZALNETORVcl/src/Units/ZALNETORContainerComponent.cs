@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using ms2xdelphi;
 using Borland.Delphi;
-using Borland.Vcl.Units;
 using Borland.Delphi.Classes;
 using ZALNETOR.Vcl;
 

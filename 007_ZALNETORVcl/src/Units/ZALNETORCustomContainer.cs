@@ -2,7 +2,7 @@ namespace ZALNETOR.Vcl.Units {
     using System;
     using System.Runtime.InteropServices;
     using Borland.Vcl;
-    using Borland.Vcl.Units;
+    using Borland.Vcl.Classes;
     
     
     // ZALNETOR.Vcl.ZALNETORCustomContainer
@@ -244,7 +244,7 @@ namespace ZALNETOR.Vcl.Units {
             typ = ZALNETOR.Vcl.TLMDListItemClassType.icInvalid;
             aCount = -1;
             // The file is opened read-only and writers are denied while the header is read.
-            st = new TFileStream(FileName, ((System.UInt16)(SysUtils.fmOpenRead | SysUtils.fmShareDenyWrite)));
+            st = new TFileStream(FileName, ((System.UInt16)(Borland.Vcl.SysUtils.Unit.fmOpenRead | Borland.Vcl.SysUtils.Unit.fmShareDenyWrite)));
             try {
                 // The first byte sets how many signature bytes to read, so a file with a short or
                 // empty signature matches no row.
@@ -324,8 +324,8 @@ namespace ZALNETOR.Vcl.Units {
                 // temporary list is freed.
                 if (ZALNETORListGetFileType(FileName, ref count, l) != aType) {
                     l.Free();
-                    throw new System.Exception(SysUtils.Format("%s: %s", new object[] {
-                                    RTLConsts.SFOpenError,
+                    throw new System.Exception(Borland.Vcl.SysUtils.Unit.Format("%s: %s", new object[] {
+                                    Borland.Vcl.RTLConsts.Unit.SFOpenError,
                                     FileName}));
                 }
             }

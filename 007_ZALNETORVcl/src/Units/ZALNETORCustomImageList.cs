@@ -2,7 +2,7 @@ namespace ZALNETOR.Vcl.Units {
     using System;
     using System.Runtime.InteropServices;
     using Borland.Vcl;
-    using Borland.Vcl.Units;
+    using Borland.Vcl.Graphics;
     
     
     // ZALNETOR.Vcl.ZALNETORCustomImageList

@@ -2,7 +2,6 @@ using ms2xdelphi;
 using Borland.Delphi;
 using Borland.Delphi.Classes;
 using Borland.Delphi.Text;
-using Borland.Vcl.Units;
 using ZALNETOR.Vcl;
 using ZALNETOR.ClassLinks;
 

@@ -1,6 +1,4 @@
 using Borland.Delphi;
-using Borland.Delphi.Units;
-using Borland.Vcl.Units;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.Units;
 using System.Runtime.CompilerServices;
@@ -17,7 +15,7 @@ namespace ZALNETOR.Vcl.Units
 		{
 			// Dependency order: System, Classes, ZALNETORGraph, then ZALNETORObject.
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORGlyphTextLayout).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Classes).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORGraph).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETORObject).TypeHandle);

@@ -1,4 +1,5 @@
 using Borland.Vcl;
+using Borland.Vcl.Classes;
 
 namespace ZALNETOR.Vcl.Units
 {

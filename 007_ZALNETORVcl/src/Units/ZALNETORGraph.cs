@@ -3,7 +3,7 @@ namespace ZALNETOR.Vcl.Units
 	using System;
 	using System.Runtime.CompilerServices;
 	using Borland.Vcl;
-	using Borland.Vcl.Units;
+	using Borland.Vcl.Graphics;
 	using ZALNETOR.Vcl;
 
 	public sealed class ZALNETORGraph
@@ -91,15 +91,15 @@ namespace ZALNETOR.Vcl.Units
 			// Forces the static constructors of dependent units to run, so their static data is
 			// initialised before this unit is used.
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORGraph).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Graphics).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Math).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Graphics.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Classes.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Math.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.LMDXPStyles).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.WinUtils).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.TypInfo).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.WinUtils.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.TypInfo.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORUnicode).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORSysIn).TypeHandle);
 		}
@@ -131,44 +131,44 @@ namespace ZALNETOR.Vcl.Units
 			{
 				case TLMDLightColor.lcNone:
 				{
-					aC1 = Graphics.clBtnFace;
-					aC2 = Graphics.clBtnFace;
+					aC1 = Borland.Vcl.Graphics.Unit.clBtnFace;
+					aC2 = Borland.Vcl.Graphics.Unit.clBtnFace;
 					return;
 				}
 				case TLMDLightColor.lcRed:
 				{
-					aC1 = Graphics.clRed;
-					aC2 = Graphics.clMaroon;
+					aC1 = Borland.Vcl.Graphics.Unit.clRed;
+					aC2 = Borland.Vcl.Graphics.Unit.clMaroon;
 					return;
 				}
 				case TLMDLightColor.lcGreen:
 				{
-					aC1 = Graphics.clLime;
-					aC2 = Graphics.clGreen;
+					aC1 = Borland.Vcl.Graphics.Unit.clLime;
+					aC2 = Borland.Vcl.Graphics.Unit.clGreen;
 					return;
 				}
 				case TLMDLightColor.lcBlue:
 				{
-					aC1 = Graphics.clBlue;
-					aC2 = Graphics.clNavy;
+					aC1 = Borland.Vcl.Graphics.Unit.clBlue;
+					aC2 = Borland.Vcl.Graphics.Unit.clNavy;
 					return;
 				}
 				case TLMDLightColor.lcYellow:
 				{
-					aC1 = Graphics.clYellow;
-					aC2 = Graphics.clOlive;
+					aC1 = Borland.Vcl.Graphics.Unit.clYellow;
+					aC2 = Borland.Vcl.Graphics.Unit.clOlive;
 					return;
 				}
 				case TLMDLightColor.lcMarine:
 				{
-					aC1 = Graphics.clAqua;
-					aC2 = Graphics.clTeal;
+					aC1 = Borland.Vcl.Graphics.Unit.clAqua;
+					aC2 = Borland.Vcl.Graphics.Unit.clTeal;
 					return;
 				}
 				case TLMDLightColor.lcPurple:
 				{
-					aC1 = Graphics.clFuchsia;
-					aC2 = Graphics.clPurple;
+					aC1 = Borland.Vcl.Graphics.Unit.clFuchsia;
+					aC2 = Borland.Vcl.Graphics.Unit.clPurple;
 					return;
 				}
 			}

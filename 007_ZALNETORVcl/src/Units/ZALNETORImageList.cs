@@ -1,7 +1,7 @@
 namespace ZALNETOR.Vcl.Units {
     using System.Runtime.InteropServices;
     using Borland.Vcl;
-    using Borland.Vcl.Units;
+    using Borland.Vcl.Graphics;
     
     
     // ZALNETOR.Vcl.ZALNETORImageList
@@ -51,7 +51,7 @@ namespace ZALNETOR.Vcl.Units {
         internal static void DisposeImageInfo(ZALNETOR.Vcl.p Info) {
             if (Info != null) {
                 object obj = Info;
-                SysUtils.FreeAndNil(ref obj);
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj);
                 Info = obj as ZALNETOR.Vcl.p;
             }
         }

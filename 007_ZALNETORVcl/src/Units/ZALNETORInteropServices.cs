@@ -1,5 +1,4 @@
 namespace ZALNETOR.Vcl.Units {
-    using Borland.Delphi.Units;
     using System.Runtime.CompilerServices;
 
     /// <summary>

@@ -1,5 +1,7 @@
 using System;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Windows;
 using System.Runtime.InteropServices;
 
 namespace ZALNETOR.Vcl.Units
@@ -10,9 +12,9 @@ namespace ZALNETOR.Vcl.Units
         /// Reports the header size, including any colour table, and the image byte count for the
         /// bitmap at the given colour depth.
         /// </summary>
-        internal static void ZALNETORBmpGetDIBInfo([Borland.Vcl.THandle] System.IntPtr Bitmap,ref int InfoHeaderSize,ref int ImageSize,int Colors)
+        internal static void ZALNETORBmpGetDIBInfo([Borland.Vcl.Windows.THandle] System.IntPtr Bitmap,ref int InfoHeaderSize,ref int ImageSize,int Colors)
         {
-            Borland.Vcl.tagBITMAPINFOHEADER bm = default(Borland.Vcl.tagBITMAPINFOHEADER);
+            Borland.Vcl.Windows.tagBITMAPINFOHEADER bm = default(Borland.Vcl.Windows.tagBITMAPINFOHEADER);
             ZALNETORBmpInitInfoHeader(Bitmap,ref bm,Colors);
 
             // A 24-bit image carries no colour table. For other depths the table holds 1<<bits
@@ -30,7 +32,7 @@ namespace ZALNETOR.Vcl.Units
         /// <summary>
         /// Writes the DIB bytes, preceded by a 4-byte length only when WriteLength is set.
         /// </summary>
-        internal static void ZALNETORBitmapToDIBStream(Borland.Vcl.TStream Stream,[Borland.Vcl.THandle] System.IntPtr Bitmap,[Borland.Vcl.THandle] System.IntPtr Pal,bool WriteLength,int Colors)
+        internal static void ZALNETORBitmapToDIBStream(Borland.Vcl.Classes.TStream Stream,[Borland.Vcl.Windows.THandle] System.IntPtr Bitmap,[Borland.Vcl.Windows.THandle] System.IntPtr Pal,bool WriteLength,int Colors)
         {
             byte[] v=null;
 
@@ -52,7 +54,7 @@ namespace ZALNETOR.Vcl.Units
          }
        }
 
-        public static void ZALNETORBmpSaveDIBStream(Borland.Vcl.TStream Stream, Borland.Vcl.TBitmap Bitmap, int Colors)
+        public static void ZALNETORBmpSaveDIBStream(Borland.Vcl.Classes.TStream Stream, Borland.Vcl.Graphics.TBitmap Bitmap, int Colors)
         {
             // A monochrome bitmap always gets a two-colour table, whatever Colors was passed.
             if (Bitmap.Monochrome)
@@ -66,13 +68,13 @@ namespace ZALNETOR.Vcl.Units
             Stream.Seek(0L,TSeekOrigin.soBeginning);
        }
 
-        public static void stWriteInteger(Borland.Vcl.TStream Stream,int aValue)
+        public static void stWriteInteger(Borland.Vcl.Classes.TStream Stream,int aValue)
         {
             int v=aValue;
             Stream.Write(v,4);
        }
 
-        public static void stWriteString(Borland.Vcl.TStream Stream, [System.Runtime.InteropServices.In] string aValue)
+        public static void stWriteString(Borland.Vcl.Classes.TStream Stream, [System.Runtime.InteropServices.In] string aValue)
         {
             // A null value counts as zero length.
             int len = aValue!=null ? aValue.Length : 0;
@@ -89,16 +91,16 @@ namespace ZALNETOR.Vcl.Units
 
             Stream.Write(v,1);
 
-          s=Borland.Delphi.Units.System.BytesOf(aValue);
+          s=Borland.Delphi.System.Unit.BytesOf(aValue);
 
             Stream.Write(s,(int)v);
        }
 
-        public static void stWriteStringList(Borland.Vcl.TStream Stream,Borland.Vcl.TStrings aValue,bool Compressed)
+        public static void stWriteStringList(Borland.Vcl.Classes.TStream Stream,Borland.Vcl.Classes.TStrings aValue,bool Compressed)
         {
             if (Compressed)
              {
-            Borland.Vcl.TMemoryStream TempStream = new Borland.Vcl.TMemoryStream();
+            Borland.Vcl.Classes.TMemoryStream TempStream = new Borland.Vcl.Classes.TMemoryStream();
 
             try {
             aValue.SaveToStream(TempStream);
@@ -134,19 +136,19 @@ namespace ZALNETOR.Vcl.Units
          }
        }
 
-        public static void stWriteByte(Borland.Vcl.TStream Stream,byte aValue)
+        public static void stWriteByte(Borland.Vcl.Classes.TStream Stream,byte aValue)
         {
             byte v=aValue;
             Stream.Write(v,1);
        }
 
-        public static void stWriteWord(Borland.Vcl.TStream Stream,ushort aValue)
+        public static void stWriteWord(Borland.Vcl.Classes.TStream Stream,ushort aValue)
         {
             ushort v=aValue;
             Stream.Write(v,2);
        }
 
-        public static void stWriteWave(Borland.Vcl.TStream Stream,TLMDWave aValue,bool Compressed)
+        public static void stWriteWave(Borland.Vcl.Classes.TStream Stream,TLMDWave aValue,bool Compressed)
         {
             if (Compressed)
              {
@@ -157,11 +159,11 @@ namespace ZALNETOR.Vcl.Units
             aValue.SaveToStreamEx(Stream);
        }
 
-        public static void stWriteBitmap(Borland.Vcl.TStream Stream,Borland.Vcl.TBitmap aValue,bool Compressed,int Colors)
+        public static void stWriteBitmap(Borland.Vcl.Classes.TStream Stream,Borland.Vcl.Graphics.TBitmap aValue,bool Compressed,int Colors)
         {
             if (Compressed)
              {
-            Borland.Vcl.TMemoryStream TempStream = new Borland.Vcl.TMemoryStream();
+            Borland.Vcl.Classes.TMemoryStream TempStream = new Borland.Vcl.Classes.TMemoryStream();
 
             try {
             // Colors of -1 keeps the bitmap's own stream format instead of a DIB.
@@ -196,14 +198,14 @@ namespace ZALNETOR.Vcl.Units
             ZALNETORBitmapToDIBStream(Stream,aValue.Handle,aValue.Palette,true,Colors);
        }
 
-        public static int stReadInteger(Borland.Vcl.TStream Stream)
+        public static int stReadInteger(Borland.Vcl.Classes.TStream Stream)
         {
             int Result=0;
             Stream.Read(ref Result,4);
             return Result;
         }
 
-        public static string stReadString(Borland.Vcl.TStream Stream)
+        public static string stReadString(Borland.Vcl.Classes.TStream Stream)
         {
             string Result=null;
             byte size = 0;
@@ -213,13 +215,13 @@ namespace ZALNETOR.Vcl.Units
             byte[] buffer = new byte[size];
 
             Stream.Read(ref buffer,(int)size);
-            Result=Borland.Delphi.Units.System.StringOf(buffer);
+            Result=Borland.Delphi.System.Unit.StringOf(buffer);
             return Result;
         }
 
-        public static void stReadStringList(Borland.Vcl.TStream Stream,Borland.Vcl.TStrings aValue,bool Compressed)
+        public static void stReadStringList(Borland.Vcl.Classes.TStream Stream,Borland.Vcl.Classes.TStrings aValue,bool Compressed)
         {
-            Borland.Vcl.TMemoryStream TempStream = new Borland.Vcl.TMemoryStream();
+            Borland.Vcl.Classes.TMemoryStream TempStream = new Borland.Vcl.Classes.TMemoryStream();
             int size = 0;
 
             try {
@@ -246,21 +248,21 @@ namespace ZALNETOR.Vcl.Units
          }
        }
 
-        public static byte stReadByte(Borland.Vcl.TStream Stream)
+        public static byte stReadByte(Borland.Vcl.Classes.TStream Stream)
         {
             byte Result=0;
             Stream.Read(ref Result,1);
             return Result;
         }
 
-        public static ushort stReadWord(Borland.Vcl.TStream Stream)
+        public static ushort stReadWord(Borland.Vcl.Classes.TStream Stream)
         {
             ushort Result=0;
             Stream.Read(ref Result,2);
             return Result;
         }
 
-        public static void stReadWave(Borland.Vcl.TStream Stream,TLMDWave aValue,bool Compressed)
+        public static void stReadWave(Borland.Vcl.Classes.TStream Stream,TLMDWave aValue,bool Compressed)
         {
             if (Compressed)
              {
@@ -271,9 +273,9 @@ namespace ZALNETOR.Vcl.Units
             aValue.LoadFromStreamEx(Stream);
        }
 
-        public static void stReadBitmap(Borland.Vcl.TStream Stream,Borland.Vcl.TBitmap aValue,bool Compressed)
+        public static void stReadBitmap(Borland.Vcl.Classes.TStream Stream,Borland.Vcl.Graphics.TBitmap aValue,bool Compressed)
         {
-            Borland.Vcl.TMemoryStream TempStream = new Borland.Vcl.TMemoryStream();
+            Borland.Vcl.Classes.TMemoryStream TempStream = new Borland.Vcl.Classes.TMemoryStream();
             int size = 0;
 
             try {

@@ -1,6 +1,5 @@
 namespace ZALNETOR.Vcl.Units {
     using Borland.Vcl;
-    using Borland.Vcl.Units;
     
     
     // ZALNETOR.Vcl.ZALNETORStringList

@@ -3,7 +3,6 @@ using ms2xdelphi;
 using Borland.Delphi;
 using Borland.Delphi.Text;
 using Borland.Delphi.System;
-using Borland.Vcl.Units;
 using Borland.Delphi.Classes;
 using ZALNETOR.Vcl;
 

@@ -1,15 +1,15 @@
 namespace ZALNETOR.Vcl.Units {
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using Borland.Vcl;
-    using Borland.Vcl.Units;
+    using Borland.Delphi.System;
+    using Borland.Vcl.Classes;
 
     using static global::System.Runtime.CompilerServices.RuntimeHelpers;
-    using static Borland.Delphi.Units.System;
-    using static Borland.Vcl.Units.SysUtils;
-    using static Borland.Vcl.Units.Graphics;
-    using static Borland.Vcl.Units.Forms;
-    using static Borland.Vcl.Units.Classes;
+    using static Borland.Delphi.System.Unit;
+    using static Borland.Vcl.SysUtils.Unit;
+    using static Borland.Vcl.Graphics.Unit;
+    using static Borland.Vcl.Forms.Unit;
+    using static Borland.Vcl.Classes.Unit;
     using static Borland.Vcl.Units.Windows;
     using static ZALNETOR.Vcl.Units.intfZALNETORBase;
     using static ZALNETOR.Vcl.Units.ZALNETORProcs;
@@ -19,8 +19,8 @@ namespace ZALNETOR.Vcl.Units {
     using static ZALNETOR.Vcl.Units.ZALNETORCustomComponent;
     using static ZALNETOR.Vcl.Units.ZALNETORTaskDialog;
     using static ZALNETOR.Vcl.Units.ZALNETORTaskDlg;
-    using static Borland.Vcl.Units.WinUtils;
-    using static Borland.Vcl.Units.Controls;
+    using static Borland.Vcl.WinUtils.Unit;
+    using static Borland.Vcl.Controls.Unit;
 
     public sealed class ZALNETORTaskDlg {
         /// <summary>
@@ -53,15 +53,15 @@ namespace ZALNETOR.Vcl.Units {
 
             // Each dependency's constructor runs to the end here, unless it is already in progress
             // on this thread. That way its static state is set before this unit's Initialization.
-            RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Graphics).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Graphics.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Forms).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Forms.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Classes.Unit).TypeHandle);
 
             RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
 
@@ -79,16 +79,16 @@ namespace ZALNETOR.Vcl.Units {
 
             RunClassConstructor(typeof(ZALNETORTaskDialog).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.WinUtils).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.WinUtils.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Controls).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Controls.Unit).TypeHandle);
 
             // Finalization is handed on before Initialization runs, so it is already registered by
             // the time the list exists.
             _FinalizeHandler
                 finalizeMethod =
                     Finalization;
-            Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(
+            Borland.Delphi.System.Unit.__na72c6c8fc57917a5275fac75(
                 finalizeMethod);
 
             // This comes last, after every dependency is set up. LTaskDialogList stays null until
@@ -156,29 +156,29 @@ namespace ZALNETOR.Vcl.Units {
             // afterwards.
             ZALNETORTaskDialogDesigner = null;
 
-            RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 
             RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Messages).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Messages.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Classes.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Graphics).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Graphics.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Controls).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Controls.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Forms).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Forms.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Dialogs).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Dialogs.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.ComCtrls).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.ComCtrls.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.StdCtrls).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.StdCtrls.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.ImgList).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.ImgList.Unit).TypeHandle);
 
             // ZALNETORTaskDlg's constructor creates LTaskDialogList, so the list already exists
             // before this unit's Initialization runs.
@@ -186,7 +186,7 @@ namespace ZALNETOR.Vcl.Units {
 
             RunClassConstructor(typeof(ZALNETORTaskDialogButtonDsgn).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.ExtCtrls).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.ExtCtrls.Unit).TypeHandle);
 
             Initialization();
         }
@@ -208,15 +208,15 @@ namespace ZALNETOR.Vcl.Units {
         static ZALNETORThemesGeneral() {
             RunClassConstructor(typeof(ZALNETORThemesGeneral).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 
             RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Classes.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
 
             RunClassConstructor(typeof(LMDXPStyles).TypeHandle);
 
@@ -259,15 +259,15 @@ namespace ZALNETOR.Vcl.Units {
             ZALNETORNativeThemeEngine =
                 false;
 
-            RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Classes.Unit).TypeHandle);
 
             RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Graphics).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Graphics.Unit).TypeHandle);
 
             RunClassConstructor(typeof(ZALNETORDebugUnit).TypeHandle);
 
@@ -286,11 +286,11 @@ namespace ZALNETOR.Vcl.Units {
 
             RunClassConstructor(typeof(ZALNETORThemesGeneral).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Messages).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Messages.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Controls).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Controls.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Forms).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Forms.Unit).TypeHandle);
 
             RunClassConstructor(typeof(ZALNETORClass).TypeHandle);
 
@@ -311,7 +311,7 @@ namespace ZALNETOR.Vcl.Units {
             _FinalizeHandler
                 finalizeMethod =
                     Finalization;
-            Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(
+            Borland.Delphi.System.Unit.__na72c6c8fc57917a5275fac75(
                 finalizeMethod);
 
             Initialization();
@@ -356,7 +356,7 @@ namespace ZALNETOR.Vcl.Units {
         static ZALNETORThemesWindowsXPConsts() {
             RunClassConstructor(typeof(ZALNETORThemesWindowsXPConsts).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 
             RunClassConstructor(typeof(LMDXPStyles).TypeHandle);
 
@@ -371,13 +371,13 @@ namespace ZALNETOR.Vcl.Units {
         static ZALNETORThemesWindowsXPTypes() {
             RunClassConstructor(typeof(ZALNETORThemesWindowsXPTypes).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 
             RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Classes.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Graphics).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Graphics.Unit).TypeHandle);
 
             RunClassConstructor(typeof(LMDXPStyles).TypeHandle);
 
@@ -392,15 +392,15 @@ namespace ZALNETOR.Vcl.Units {
         static ZALNETORThemesWindowsXPUtils() {
             RunClassConstructor(typeof(ZALNETORThemesWindowsXPUtils).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 
             RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Graphics).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Graphics.Unit).TypeHandle);
 
             RunClassConstructor(typeof(ZALNETORThemesWindowsXPTypes).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
 
             Initialization();
         }
@@ -413,13 +413,13 @@ namespace ZALNETOR.Vcl.Units {
         static ZALNETORThemesGraphics() {
             RunClassConstructor(typeof(ZALNETORThemesGraphics).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Classes.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
 
             RunClassConstructor(typeof(ZALNETORGraphUtils).TypeHandle);
 
@@ -436,7 +436,7 @@ namespace ZALNETOR.Vcl.Units {
         static ZALNETORThemesWindowsXPParts() {
             RunClassConstructor(typeof(ZALNETORThemesWindowsXPParts).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 
             RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
 
@@ -466,19 +466,19 @@ namespace ZALNETOR.Vcl.Units {
         static ZALNETORThemesWindowsXP() {
             RunClassConstructor(typeof(ZALNETORThemesWindowsXP).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 
             RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Classes.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Graphics).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Graphics.Unit).TypeHandle);
 
             RunClassConstructor(typeof(Borland.Vcl.Units.CommCtrl).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
 
             RunClassConstructor(typeof(LMDRTLXConst).TypeHandle);
 
@@ -529,9 +529,9 @@ namespace ZALNETOR.Vcl.Units {
         static ZALNETORThemesMain() {
             RunClassConstructor(typeof(ZALNETORThemesMain).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.Classes.Unit).TypeHandle);
 
             RunClassConstructor(typeof(ZALNETORTypes).TypeHandle);
 
@@ -541,7 +541,7 @@ namespace ZALNETOR.Vcl.Units {
 
             RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
 
-            RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
+            RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
 
             RunClassConstructor(typeof(ZALNETORUnicode).TypeHandle);
 

@@ -1,5 +1,6 @@
 using System;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
 
 namespace ZALNETOR.Vcl.Units
 {
@@ -18,15 +19,15 @@ namespace ZALNETOR.Vcl.Units
         /// <summary>
         /// Returns false without opening anything when the file does not exist.
         /// </summary>
-        public static bool ZALNETORGetWaveFileInfo([System.Runtime.InteropServices.In][Borland.Vcl.TFileName] string FileName,ref TLMDWaveInfo info)
+        public static bool ZALNETORGetWaveFileInfo([System.Runtime.InteropServices.In][Borland.Vcl.SysUtils.TFileName] string FileName,ref TLMDWaveInfo info)
         {
             bool Result=false;
 
-            if (Borland.Vcl.Units.SysUtils.FileExists(FileName))
+            if (Borland.Vcl.SysUtils.Unit.FileExists(FileName))
              {
             TFileStream stream = null;
 
-            stream=new Borland.Vcl.TFileStream(FileName,0);
+            stream=new Borland.Vcl.Classes.TFileStream(FileName,0);
 
             try {
             // The stream is freed whether or not the header check succeeds.
@@ -45,7 +46,7 @@ namespace ZALNETOR.Vcl.Units
             return Result;
        }
 
-        public static unsafe bool ZALNETORGetWaveStreamInfo(Borland.Vcl.TStream Stream,ref TLMDWaveInfo info)
+        public static unsafe bool ZALNETORGetWaveStreamInfo(Borland.Vcl.Classes.TStream Stream,ref TLMDWaveInfo info)
         {
             bool Result=false;
 
@@ -56,7 +57,7 @@ namespace ZALNETOR.Vcl.Units
 
           else
             {
-            Borland.Vcl.waveformat_tag F = default(Borland.Vcl.waveformat_tag);
+            Borland.Vcl.MMSystem.waveformat_tag F = default(Borland.Vcl.MMSystem.waveformat_tag);
             byte[] buff = default(byte[]);
             uint t = 0;
             try {
@@ -79,11 +80,11 @@ namespace ZALNETOR.Vcl.Units
             // Skips the chunk length. The format block is read directly afterwards.
             Stream.ReadBuffer(ref t,4);
 
-            buff=new byte[sizeof(Borland.Vcl.waveformat_tag)];
+            buff=new byte[sizeof(Borland.Vcl.MMSystem.waveformat_tag)];
             // Reads the format block except its final 2 bytes, because the bit depth is read
             // separately below.
-            Stream.ReadBuffer(buff,sizeof(Borland.Vcl.waveformat_tag)-2);
-            F=(Borland.Vcl.waveformat_tag)ZALNETORProcs.ZALNETORBytesToStructure(buff,typeof(Borland.Vcl.waveformat_tag));
+            Stream.ReadBuffer(buff,sizeof(Borland.Vcl.MMSystem.waveformat_tag)-2);
+            F=(Borland.Vcl.MMSystem.waveformat_tag)ZALNETORProcs.ZALNETORBytesToStructure(buff,typeof(Borland.Vcl.MMSystem.waveformat_tag));
 
           // Only format tag 1 is recognised as PCM. All other tags are reported as unknown.
           switch (F.wFormatTag)
@@ -130,7 +131,7 @@ namespace ZALNETOR.Vcl.Units
             {
             // Any failure while reading is reported as this single error type with an open-error
             // message.
-            throw new ELMDErrorCheckingWave(System.String.Concat("GetWaveData: ",Borland.Vcl.Units.RTLConsts.SFOpenError));
+            throw new ELMDErrorCheckingWave(System.String.Concat("GetWaveData: ",Borland.Vcl.RTLConsts.Unit.SFOpenError));
          }
          }
 

@@ -1,7 +1,6 @@
 namespace ZALNETOR.Vcl.Units {
     using System.Runtime.InteropServices;
     using Borland.Vcl;
-    using Borland.Vcl.Units;
     
     
     // ZALNETOR.Vcl.ZALNETORWaveList

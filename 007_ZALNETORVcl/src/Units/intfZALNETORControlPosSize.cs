@@ -3,7 +3,11 @@ namespace ZALNETOR.Vcl.Units
 	using System;
 	using System.Runtime.CompilerServices;
 	using Borland.Vcl;
-	using Borland.Vcl.Units;
+	using Borland.Vcl.Classes;
+	using Borland.Vcl.Controls;
+	using Borland.Vcl.Forms;
+	using Borland.Vcl.Types;
+	using Borland.Vcl.Windows;
 	using ZALNETOR.Vcl;
 
 	public sealed class intfZALNETORControlPosSize
@@ -16,15 +20,15 @@ namespace ZALNETOR.Vcl.Units
 		static intfZALNETORControlPosSize()
 		{
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.intfZALNETORControlPosSize).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Graphics).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Controls).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Forms).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Classes.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Graphics.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Controls.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Forms.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.intfZALNETORBase).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
 		}
 
 		/// <summary>
@@ -77,7 +81,7 @@ namespace ZALNETOR.Vcl.Units
 			uint result;
 			// Shrinks the control rectangle by the border width bs on every side, so anything
 			// outside the inner rect falls in the sizing border.
-			TRect rect = Types.Rect(CRect.Left + bs, CRect.Top + bs, CRect.Right - bs, CRect.Bottom - bs);
+			TRect rect = Borland.Vcl.Types.Unit.Rect(CRect.Left + bs, CRect.Top + bs, CRect.Right - bs, CRect.Bottom - bs);
 			result = 0;
 			// Bottom edge is tested first, so a point in a bottom corner never reaches the
 			// side-only returns below.

@@ -1,7 +1,7 @@
 namespace ZALNETOR.Vcl.Units {
-    using Borland.Delphi.Units;
     using Borland.Vcl;
-    using Borland.Vcl.Units;
+    using Borland.Vcl.ActiveX;
+    using Borland.Vcl.Windows;
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;

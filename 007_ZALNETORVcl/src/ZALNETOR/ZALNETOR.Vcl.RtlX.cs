@@ -8,6 +8,12 @@ namespace ZALNETOR
     using Borland.Delphi;
     using Borland.Vcl;
     using Borland.Vcl.Units;
+    using Borland.Delphi.System;
+    using Borland.Vcl.Classes;
+    using Borland.Vcl.Controls;
+    using Borland.Vcl.Forms;
+    using Borland.Vcl.Messages;
+    using Borland.Vcl.Types;
     using ZALNETOR.Vcl.Units;
 
 #pragma warning disable 109
@@ -89,11 +95,11 @@ namespace ZALNETOR
         {
           if ((vertical))
           {
-            realValue = (int)(((double)(Forms.Screen.DesktopHeight / System.Math.Abs(aValue))));
+            realValue = (int)(((double)(Borland.Vcl.Forms.Unit.Screen.DesktopHeight / System.Math.Abs(aValue))));
           }
           else
           {
-            realValue = (int)(((double)(Forms.Screen.DesktopWidth / System.Math.Abs(aValue))));
+            realValue = (int)(((double)(Borland.Vcl.Forms.Unit.Screen.DesktopWidth / System.Math.Abs(aValue))));
           };
         };
         return realValue;
@@ -262,7 +268,7 @@ namespace ZALNETOR
       /// automatically only if the form holds exactly one ini control, so the choice is never
       /// ambiguous.
       /// </summary>
-      protected internal override void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation)
+      protected internal override void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.Classes.TOperation Operation)
       {
         base.Notification(AComponent, Operation);
         if ((Operation == TOperation.opRemove) && (Object.Equals( AComponent , FIniLink  )))
@@ -302,7 +308,7 @@ namespace ZALNETOR
       /// previous handlers are kept so they can still be chained. FRestored is reset so a restore
       /// can happen on the next show.
       /// </summary>
-      protected internal override void ReadState(Borland.Vcl.TReader Reader)
+      protected internal override void ReadState(Borland.Vcl.Classes.TReader Reader)
       {
         base.ReadState(Reader);
         if (((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0) && (Enabled))
@@ -322,14 +328,14 @@ namespace ZALNETOR
       /// </summary>
       protected internal void SetRunTimeValues()
       {
-        FTrackInfo = Types.Rect(GetRealValue(FMaxWidth, false), GetRealValue(FMaxHeight, true), GetRealValue(FMinWidth, false), GetRealValue(FMinHeight, true));
-        if (FTrackInfo.Left > Forms.Screen.DesktopWidth)
+        FTrackInfo = Borland.Vcl.Types.Unit.Rect(GetRealValue(FMaxWidth, false), GetRealValue(FMaxHeight, true), GetRealValue(FMinWidth, false), GetRealValue(FMinHeight, true));
+        if (FTrackInfo.Left > Borland.Vcl.Forms.Unit.Screen.DesktopWidth)
         {
-          FTrackInfo.Left = Forms.Screen.DesktopWidth;
+          FTrackInfo.Left = Borland.Vcl.Forms.Unit.Screen.DesktopWidth;
         };
-        if (FTrackInfo.Top > Forms.Screen.DesktopHeight)
+        if (FTrackInfo.Top > Borland.Vcl.Forms.Unit.Screen.DesktopHeight)
         {
-          FTrackInfo.Top = Forms.Screen.DesktopHeight;
+          FTrackInfo.Top = Borland.Vcl.Forms.Unit.Screen.DesktopHeight;
         };
         if (((FTrackInfo.Right > FTrackInfo.Left) && (FTrackInfo.Left != 0)))
         {
@@ -339,7 +345,7 @@ namespace ZALNETOR
         {
           FTrackInfo.Bottom = FTrackInfo.Top;
         };
-        FMaximized = Types.Rect(GetRealValue(FMaximizedPosX, false), GetRealValue(FMaximizedPosY, true), GetRealValue(FMaximizedWidth, false), GetRealValue(FMaximizedHeight, true));
+        FMaximized = Borland.Vcl.Types.Unit.Rect(GetRealValue(FMaximizedPosX, false), GetRealValue(FMaximizedPosY, true), GetRealValue(FMaximizedWidth, false), GetRealValue(FMaximizedHeight, true));
       }
       /// <summary>
       /// Handlers here run before the owner's window procedure. Every message is still passed on to
@@ -355,25 +361,25 @@ namespace ZALNETOR
         };
         switch (Message.Msg)
         {
-          case Messages.WM_GETMINMAXINFO:
+          case Borland.Vcl.Messages.Unit.WM_GETMINMAXINFO:
             HandleMessage(ref Message);
             break;;
-          case Messages.WM_WINDOWPOSCHANGING:
+          case Borland.Vcl.Messages.Unit.WM_WINDOWPOSCHANGING:
             if (FOnMoving != null)
             {
               HandleMessage(ref Message);
             };
             break;;
-          case Messages.WM_DISPLAYCHANGE:
+          case Borland.Vcl.Messages.Unit.WM_DISPLAYCHANGE:
             HandleMessage(ref Message);
             break;;
-          case Messages.WM_MOVE:
+          case Borland.Vcl.Messages.Unit.WM_MOVE:
             if (FOnMove != null)
             {
               FOnMove(this);
             };
             break;;
-          case Messages.WM_SIZE:
+          case Borland.Vcl.Messages.Unit.WM_SIZE:
             if (FOnSize != null)
             {
               TWMSize wMSize = new TWMSize(Message);
@@ -381,13 +387,13 @@ namespace ZALNETOR
               FOnSize(this, wMSize.Width, wMSize.Height, (ushort)wMSize.SizeType.ToInt32());
             };
             break;;
-          case Messages.WM_FONTCHANGE:
+          case Borland.Vcl.Messages.Unit.WM_FONTCHANGE:
             if (FOnFontChange != null)
             {
               FOnFontChange(this);
             };
             break;;
-          case Messages.WM_SYSCOLORCHANGE:
+          case Borland.Vcl.Messages.Unit.WM_SYSCOLORCHANGE:
             if (FOnSysColorChange != null)
             {
               FOnSysColorChange(this);
@@ -431,7 +437,7 @@ namespace ZALNETOR
           tempStr = aLink.ReadString(Self.FSection, Self.FKey + "Color", "");
           if ((System.String.Compare(tempStr, "") != 0))
           {
-            aForm.Color = Graphics.StringToColor(tempStr);
+            aForm.Color = Borland.Vcl.Graphics.Unit.StringToColor(tempStr);
           };
         };
         if ((Self.FIniOptions & TLMDFormIniSaveOptions.soFont) != 0)
@@ -453,7 +459,7 @@ namespace ZALNETOR
         aLink.WriteString(Self.FSection, Self.FKey, Self.GetIniString());
         if ((Self.FIniOptions & TLMDFormIniSaveOptions.soColor) != 0)
         {
-          aLink.WriteString(Self.FSection, Self.FKey + "Color", Graphics.ColorToString(aForm.Color));
+          aLink.WriteString(Self.FSection, Self.FKey + "Color", Borland.Vcl.Graphics.Unit.ColorToString(aForm.Color));
         }
         else
         {
@@ -542,7 +548,7 @@ namespace ZALNETOR
         if ((FInternal) || (!((self.Scaled))))
           return;
         FInternal = true;
-        self.PixelsPerInch = Forms.Screen.PixelsPerInch;
+        self.PixelsPerInch = Borland.Vcl.Forms.Unit.Screen.PixelsPerInch;
         if (self.PixelsPerInch == FDesignPPI)
           return;
         int actualPPI = self.PixelsPerInch;

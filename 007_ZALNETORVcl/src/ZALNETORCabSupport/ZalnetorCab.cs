@@ -5,6 +5,8 @@ using System.IO;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Vcl.SysUtils;
+using Borland.Vcl.Windows;
 using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 using ZALNETOR.Vcl.ZALNETORInteropServices;

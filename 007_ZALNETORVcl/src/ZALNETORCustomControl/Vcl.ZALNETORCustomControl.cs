@@ -1,6 +1,7 @@
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Delphi.System;
 using Classes = Borland.Vcl.Classes;
 using Controls = Borland.Vcl.Controls;
 using Graphics = Borland.Vcl.Graphics;

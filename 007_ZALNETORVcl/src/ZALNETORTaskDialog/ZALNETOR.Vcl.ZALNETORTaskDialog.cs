@@ -1,5 +1,6 @@
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Vcl.Windows;
 using ZALNETOR.Vcl;
 using System;
 using System.Runtime.InteropServices;

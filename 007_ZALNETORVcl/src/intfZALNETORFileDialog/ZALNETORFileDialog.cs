@@ -1,5 +1,4 @@
 using Borland.Delphi;
-using Borland.Delphi.Units;
 
 namespace ZALNETOR.Vcl.intfZALNETORFileDialog {
     /// <summary>

@@ -3,7 +3,9 @@ namespace Borland.Vcl.Units
     using System.Runtime.InteropServices;
     using System.Runtime.CompilerServices;
     using Borland.Delphi;
-    using Borland.Vcl.Units;
+    using Borland.Delphi.System;
+    using Borland.Vcl.Types;
+    using Borland.Vcl.Windows;
     using System.Text;
     using System;
     

@@ -1,16 +1,21 @@
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using System.Security;
-using static Borland.Delphi.Units.System;
-using static Borland.Vcl.Units.SysUtils;
-using static Borland.Vcl.Units.Messages;
-using static Borland.Vcl.Units.Controls;
+using static Borland.Delphi.System.Unit;
+using static Borland.Vcl.SysUtils.Unit;
+using static Borland.Vcl.Messages.Unit;
+using static Borland.Vcl.Controls.Unit;
 using static Borland.Vcl.Units.Windows;
-using static Borland.Vcl.Units.Classes;
-using static Borland.Vcl.Units.Graphics;
-using static Borland.Vcl.Units.StdCtrls;
-using static Borland.Vcl.Units.ExtCtrls;
+using static Borland.Vcl.Classes.Unit;
+using static Borland.Vcl.Graphics.Unit;
+using static Borland.Vcl.StdCtrls.Unit;
+using static Borland.Vcl.ExtCtrls.Unit;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.CommCtrl;
+using Borland.Vcl.MMSystem;
+using Borland.Vcl.ShellAPI;
+using Borland.Vcl.Windows;
 
 namespace Borland.Vcl.Units
 {

@@ -3,9 +3,9 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Windows;
 using Borland.Vcl.Types;
 
 namespace Borland.Vcl.Units
@@ -294,7 +294,7 @@ namespace Borland.Vcl.Units
         /// </summary>
         internal static uint GetLastError()
         {
-            return (uint)Borland.Delphi.Units.System.GetLastError();
+            return (uint)Borland.Delphi.System.Unit.GetLastError();
         }
     }
 }
