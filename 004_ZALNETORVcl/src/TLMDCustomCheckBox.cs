@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Vcl.Variants;
 using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;

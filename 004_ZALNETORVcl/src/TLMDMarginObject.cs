@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 using Borland.Vcl;
 using Borland.Delphi;
 using Borland.Delphi.System;
-using Borland.Delphi.Classes;
+using Borland.Vcl.Classes;
 
 
 namespace ZALNETOR.Vcl

@@ -1,8 +1,6 @@
 namespace ZALNETOR.Vcl
 {
 using Borland.Delphi;
-using Borland.Delphi.Classes;
-using Borland.Delphi.Sensitive;
 using Borland.Delphi.System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

@@ -8,7 +8,6 @@ using Borland.Delphi;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Messages;
-using Borland.Delphi.Classes;
 using System.Windows.Forms;
 namespace ZALNETOR.Vcl
 {
@@ -16,7 +15,7 @@ namespace ZALNETOR.Vcl
 	public class TLMDRadioGroupButton : TLMDRadioButton
 	{
 	//TLMDRadioGroupButton
-		[MessageMethod(Borland.Vcl.Messages.WM_KEYDOWN)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_KEYDOWN)]
 		public virtual void WMKeyDown(ref TWMKey Msg)
 		{
 			base.WMKeyDown(ref Msg);
@@ -24,13 +23,13 @@ namespace ZALNETOR.Vcl
 			// handling sees every key typed on a button.
 			Borland.Vcl.Units.Windows.SendMessage((Parent as TLMDCustomRadioGroup).Handle, Msg.Msg, (IntPtr)Msg.CharCode, Msg.KeyData);
 		} // WMKeyDown
-		[MessageMethod(Borland.Vcl.Messages.WM_KEYUP)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_KEYUP)]
 		public virtual void WMKeyUp(ref TWMKey Msg)
 		{
 			base.WMKeyUp(ref Msg);
 			Borland.Vcl.Units.Windows.SendMessage((Parent as TLMDCustomRadioGroup).Handle, Msg.Msg, (IntPtr)Msg.CharCode, Msg.KeyData);
 		} // WMKeyUp
-		[MessageMethod(Borland.Vcl.Messages.WM_CHAR)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_CHAR)]
 		public virtual void WMKey(ref TWMKey Msg)
 		{
 			base.WMChar(ref Msg);
@@ -48,7 +47,7 @@ namespace ZALNETOR.Vcl
 				}
 			}
 		} // WMKey
-		[MessageMethod(Borland.Vcl.Messages.WM_LBUTTONDOWN)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN)]
 		public virtual void WMLMouseDown(ref TWMMouse Msg)
 		{
 			// The group sees the press before the button handles it, keeping the group's mouse
@@ -56,7 +55,7 @@ namespace ZALNETOR.Vcl
 			Borland.Vcl.Units.Windows.SendMessage((Parent as TLMDCustomRadioGroup).Handle, Msg.Msg, Msg.OriginalMessage.WParam, Msg.OriginalMessage.LParam);
 			base.WMLButtonDown(ref Msg);
 		} // WMLMouseDown
-		[MessageMethod(Borland.Vcl.Messages.WM_LBUTTONUP)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_LBUTTONUP)]
 		public virtual void WMLMouseUp(ref TWMMouse Msg)
 		{
 			Borland.Vcl.Units.Windows.SendMessage((Parent as TLMDCustomRadioGroup).Handle, Msg.Msg, Msg.OriginalMessage.WParam, Msg.OriginalMessage.LParam);
@@ -75,19 +74,19 @@ namespace ZALNETOR.Vcl
 						Click();
 				}
 		} // WMLMouseUp
-		[MessageMethod(Borland.Vcl.Messages.WM_RBUTTONDOWN)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_RBUTTONDOWN)]
 		public virtual void WMRMouseDown(ref TWMMouse Msg)
 		{
 			Borland.Vcl.Units.Windows.SendMessage((Parent as TLMDCustomRadioGroup).Handle, Msg.Msg, Msg.OriginalMessage.WParam, Msg.OriginalMessage.LParam);
 			base.WMRButtonDown(ref Msg);
 		} // WMRMouseDown
-		[MessageMethod(Borland.Vcl.Messages.WM_RBUTTONUP)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_RBUTTONUP)]
 		public virtual void WMRMouseUp(ref TWMMouse Msg)
 		{
 			Borland.Vcl.Units.Windows.SendMessage((Parent as TLMDCustomRadioGroup).Handle, Msg.Msg, Msg.OriginalMessage.WParam, Msg.OriginalMessage.LParam);
 			base.WMRButtonUp(ref Msg);
 		} // WMRMouseUp
-		[MessageMethod(Borland.Vcl.Messages.WM_MOUSEMOVE)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_MOUSEMOVE)]
 		public virtual void WMMouseMove(ref TWMMouse Msg)
 		{
 			Borland.Vcl.Units.Windows.SendMessage((Parent as TLMDCustomRadioGroup).Handle, Msg.Msg, Msg.OriginalMessage.WParam, Msg.OriginalMessage.LParam);

@@ -7,7 +7,7 @@ using Borland.Vcl;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl.Graphics;
-using Borland.Delphi.Classes;
+using Borland.Vcl.Classes;
 
 
 namespace ZALNETOR.Vcl

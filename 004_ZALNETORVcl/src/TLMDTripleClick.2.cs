@@ -11,7 +11,6 @@ using System.ComponentModel;
 using Graphics;
 using ZALNETORGraph;
 using ActnList;
-using Borland.Pascal;
 
 namespace ZALNETOR.Vcl {
   /// <summary>

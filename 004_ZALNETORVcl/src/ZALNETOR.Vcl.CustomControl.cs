@@ -14,7 +14,6 @@ using Borland.Vcl.Menus;
 using Borland.Vcl.Types;
 using Borland.Vcl.Windows;
 using Borland.Delphi.System;
-using Borland.Delphi.Classes;
 using ZALNETOR.Vcl.Units;
 
 

@@ -13,7 +13,6 @@ using Borland.Vcl.ImgList;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Types;
 using ZALNETOR.Vcl.Units;
-using Borland.Delphi.Types;
 
 namespace ZALNETOR.Vcl
 {

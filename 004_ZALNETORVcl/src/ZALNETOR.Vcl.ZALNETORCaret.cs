@@ -11,7 +11,6 @@ using Borland.Vcl.Graphics;
 using Borland.Vcl.ImgList;
 using Borland.Vcl.Types;
 using ZALNETOR.Vcl.Units;
-using Borland.Delphi.Types;
 
 namespace ZALNETOR.Vcl
 {

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Vcl.Variants;
 using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;

@@ -14,7 +14,6 @@ namespace ZALNETOR.Vcl
     using Borland.Vcl.Graphics;
     using ZALNETOR.Vcl.Units;
 
-    using Borland.Vcl.TypesRec;
     using Borland.Vcl.ComCtrls;
     using Borland.Vcl.ActnList;
     using Borland.Vcl.ImgList;

@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Vcl.Variants;
 using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;

@@ -14,7 +14,6 @@ using Messages;
 using Forms;
 using System.ComponentModel;
 using ActnList;
-using Borland.Pascal;
 
 namespace ZALNETOR.Vcl {
   /// <summary>

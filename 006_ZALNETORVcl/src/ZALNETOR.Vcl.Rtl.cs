@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Vcl.Variants;
 using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;

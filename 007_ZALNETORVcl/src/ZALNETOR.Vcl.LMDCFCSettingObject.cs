@@ -4,6 +4,7 @@ namespace ZALNETOR.Vcl
   using ZALNETOR.Vcl.Units;
   using Borland.Delphi;
   using Borland.Vcl;
+  using Borland.Vcl.Variants;
   using Borland.Delphi.System;
   using Borland.Vcl.Classes;
   using System.Runtime.InteropServices;

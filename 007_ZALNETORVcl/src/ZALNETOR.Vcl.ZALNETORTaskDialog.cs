@@ -1,7 +1,7 @@
 namespace ZALNETOR.Vcl
 {
     using System;
-    using Borland.Delphi.Windows;
+    using Borland.Vcl.Windows;
     using Borland.Vcl;
     using System.Runtime.InteropServices;
 

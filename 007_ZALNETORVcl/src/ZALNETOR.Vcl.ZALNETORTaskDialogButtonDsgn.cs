@@ -5,7 +5,6 @@ namespace ZALNETOR.Vcl
     using Borland.Vcl.ComCtrls;
     using Borland.Vcl.Forms;
     using Borland.Vcl.StdCtrls;
-    using Borland.VclX;
     using System.Runtime.InteropServices;
 
     /// <summary>

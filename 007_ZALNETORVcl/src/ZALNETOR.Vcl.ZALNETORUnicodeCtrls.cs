@@ -5,9 +5,7 @@ using Borland.Vcl;
 
 using Borland.Vcl.Units;
 
-using Borland.VclX;
 
-using Borland.VclX.Units;
 
 using ZALNETOR.Vcl.Units;
 

@@ -4,9 +4,7 @@ using Borland.Delphi;
 using Borland.Vcl;
 
 
-using Borland.VclX;
 
-using Borland.VclX.Units;
 
 using ZALNETOR.Vcl.Units;
 

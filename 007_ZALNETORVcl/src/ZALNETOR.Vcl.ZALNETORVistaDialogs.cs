@@ -1,7 +1,6 @@
 namespace ZALNETOR.Vcl
 {
     using Borland.Delphi;
-    using Borland.Delphi.Imports;
     using Borland.Delphi.System;
     using Borland.Vcl;
     using Borland.Vcl.Classes;

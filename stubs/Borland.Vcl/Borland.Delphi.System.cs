@@ -42,8 +42,6 @@ namespace Borland.Delphi.System
     public partial class TUnitNameAttribute : global::System.Attribute { public TUnitNameAttribute() { } public TUnitNameAttribute(params object[] args) { } }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
     public partial class TUnsignedSubrangeAttribute : global::System.Attribute { public TUnsignedSubrangeAttribute() { } public TUnsignedSubrangeAttribute(params object[] args) { } }
-    [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
-    public partial class VariantAttribute : global::System.Attribute { public VariantAttribute() { } public VariantAttribute(params object[] args) { } }
     // --- Delphi's ordinal and string types as .NET shapes them -------------------------------------------------
 
     /// <summary>Delphi's 8-bit character.</summary>
@@ -321,5 +319,8 @@ namespace Borland.Delphi.System
 
     public static partial class Unit
     {
+        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
+        public static void Initialize() { }
+        public static void _Initialization() { }
     }
 }

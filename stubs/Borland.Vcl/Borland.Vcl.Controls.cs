@@ -70,6 +70,8 @@ namespace Borland.Vcl.Controls
     public delegate void TUnDockEvent(object Sender, TControl Client, TWinControl NewTarget, ref bool Allow);
     public partial class TWinControlActionLink : TControlActionLink { }
     public delegate void TWndMethod(ref Borland.Vcl.Messages.TMessage Message);
+    /// <summary>The caption type (a string): property editors are registered for it.</summary>
+    public sealed partial class TCaption { }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
     public partial class TCaptionAttribute : global::System.Attribute { public TCaptionAttribute() { } public TCaptionAttribute(params object[] args) { } }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
@@ -432,6 +434,9 @@ namespace Borland.Vcl.Controls
 
     public static partial class Unit
     {
+        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
+        public static void Initialize() { }
+        public static void _Initialization() { }
         public const int CM_BASE = 0xB000;
         public const int CM_ACTIVATE = CM_BASE + 0, CM_DEACTIVATE = CM_BASE + 1, CM_GOTFOCUS = CM_BASE + 2, CM_LOSTFOCUS = CM_BASE + 3,
             CM_CANCELMODE = CM_BASE + 4, CM_DIALOGKEY = CM_BASE + 5, CM_DIALOGCHAR = CM_BASE + 6, CM_FOCUSCHANGED = CM_BASE + 7,

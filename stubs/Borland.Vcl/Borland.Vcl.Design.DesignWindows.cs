@@ -5,5 +5,8 @@ namespace Borland.Vcl.Design.DesignWindows
 
     public static partial class Unit
     {
+        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
+        public static void Initialize() { }
+        public static void _Initialization() { }
     }
 }

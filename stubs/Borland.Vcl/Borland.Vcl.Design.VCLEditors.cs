@@ -6,5 +6,8 @@ namespace Borland.Vcl.Design.VCLEditors
 
     public static partial class Unit
     {
+        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
+        public static void Initialize() { }
+        public static void _Initialization() { }
     }
 }

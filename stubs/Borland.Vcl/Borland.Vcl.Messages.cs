@@ -64,6 +64,9 @@ namespace Borland.Vcl.Messages
 
     public static partial class Unit
     {
+        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
+        public static void Initialize() { }
+        public static void _Initialization() { }
         public const int WM_NULL = 0x0000;
         public const int WM_CREATE = 0x0001;
         public const int WM_DESTROY = 0x0002;

@@ -14,6 +14,9 @@ namespace Borland.Vcl.SysUtils
 
     public static partial class Unit
     {
+        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
+        public static void Initialize() { }
+        public static void _Initialization() { }
         /// <summary>Date and time as text in the current short date and long time formats.</summary>
         public static string DateTimeToStr(global::Borland.Delphi.System.TDateTime DateTime)
         {

@@ -51,6 +51,9 @@ namespace Borland.Vcl.Types
 
     public static partial class Unit
     {
+        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
+        public static void Initialize() { }
+        public static void _Initialization() { }
         public static TRect Rect(int ALeft, int ATop, int ARight, int ABottom) { return new TRect(ALeft, ATop, ARight, ABottom); }
         public static TRect Rect(TPoint ATopLeft, TPoint ABottomRight) { return new TRect(ATopLeft, ABottomRight); }
         public static TRect Bounds(int ALeft, int ATop, int AWidth, int AHeight) { return TRect.Bounds(ALeft, ATop, AWidth, AHeight); }

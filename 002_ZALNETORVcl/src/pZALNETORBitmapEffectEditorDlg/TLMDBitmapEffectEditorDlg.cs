@@ -2,11 +2,8 @@ namespace ZALNETOR.Vcl.pZALNETORBitmapEffectEditorDlg
 {
   using Borland.Vcl;
   using Borland.Vcl.Design.DesignEditors;
-  using Borland.Vcl.Design.ComponentDesigner;
-  using Borland.Vcl.Design.FormDesigner;
   using Borland.Vcl.Design.DesignIntf;
 
-  using Borland.Vcl.Design.DesignerServices;
   using Borland.Vcl.ExtCtrls;
   using Borland.Vcl.ComCtrls;
   using Borland.Vcl.StdCtrls;

@@ -16,8 +16,6 @@ using ZALNETOR.Vcl;
 using Borland.Vcl.Design.ColnEdit;
 using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl.Design.DesignIntf;
-using Borland.Vcl.Design.DesignMenus;
-using Borland.Vcl.Design.ExptIntf;
 using Borland.Vcl.Design.VCLEditors;
 using Borland.Vcl.Dialogs;
 using __DLStub;

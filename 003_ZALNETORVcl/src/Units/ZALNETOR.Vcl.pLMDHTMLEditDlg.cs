@@ -20,7 +20,6 @@ using Borland.Vcl.ActnList;
 using Borland.Vcl.ComCtrls;
 using Borland.Vcl.Buttons;
 using Borland.Vcl.ExtCtrls;
-using Borland.Vcl.BaseImageCollection;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.Forms;
 using Borland.Vcl.StdActns;

@@ -15,8 +15,6 @@ using Borland.Vcl.Controls;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.Design.DesignConst;
 using ZALNETOR.Vcl;
-using Borland.Vcl.Design.DesignMenus;
-using Borland.Vcl.Design.ExptIntf;
 using Borland.Vcl.Design.VCLEditors;
 using Borland.Delphi.System;
 using Borland.Vcl.Variants;

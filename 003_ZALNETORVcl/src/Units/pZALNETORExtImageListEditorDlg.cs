@@ -2,7 +2,6 @@ namespace ZALNETOR.Vcl.Units
 {
     using Borland.Delphi;
     using Borland.Delphi.System;
-    using Borland.Vcl.Design.Units;
     using System.Runtime.CompilerServices;
 
     /// <summary>

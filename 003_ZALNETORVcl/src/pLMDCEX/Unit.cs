@@ -1,6 +1,4 @@
-using Borland.Delphi.Classes;
 using Borland.Delphi.System;
-using Borland.Delphi.SysUtils;
 using Borland.Vcl.CheckLst;
 using Borland.Vcl.ComCtrls;
 using Borland.Vcl.ExtCtrls;

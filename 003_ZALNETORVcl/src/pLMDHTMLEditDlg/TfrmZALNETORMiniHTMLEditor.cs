@@ -12,7 +12,7 @@ using Borland.Vcl.Menus;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Buttons;
 using Borland.Vcl.Dialogs;
-using Borland.Vcl.System;
+using Borland.Delphi.System;
 using Borland.Vcl.SysInit;
 
 using sysutils = Borland.Vcl.SysUtils.SysUtilsImpl;

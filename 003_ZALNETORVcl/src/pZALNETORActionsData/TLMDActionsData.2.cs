@@ -14,12 +14,11 @@ using Borland.Vcl.Dialogs;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;
-using Borland.Vcl.PPort;
 using Borland.Vcl.Printers;
 using Borland.Vcl.Grids;
 
 using Borland.Vcl.SysInit;
-using Borland.Vcl.System;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl.pZALNETORActionsData
 {

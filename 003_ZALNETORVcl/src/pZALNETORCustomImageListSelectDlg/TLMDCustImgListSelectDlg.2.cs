@@ -10,17 +10,15 @@ using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.ComCtrls;
 using Borland.Vcl.Buttons;
 using Borland.Vcl.Menus;
-using Borland.Vcl.Diagnostics;
 using Borland.Vcl.Dialogs;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;
-using Borland.Vcl.PPort;
 using Borland.Vcl.Printers;
 using Borland.Vcl.Grids;
 
 using Borland.Vcl.SysInit;
-using Borland.Vcl.System;
+using Borland.Delphi.System;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.Design.DesignIntf;
 

@@ -1,7 +1,5 @@
 using System;
-using Borland.Delphi.Classes;
 using Borland.Delphi.System;
-using Borland.Delphi.SysUtils;
 using Borland.Vcl.CheckLst;
 using Borland.Vcl.ComCtrls;
 using Borland.Vcl.ExtCtrls;

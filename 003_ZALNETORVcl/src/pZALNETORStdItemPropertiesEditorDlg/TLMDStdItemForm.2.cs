@@ -9,20 +9,17 @@ using Borland.Vcl.StdCtrls;
 using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.ComCtrls;
 using Borland.Vcl.Buttons;
-using Borland.Vcl.Controls.VDTUtils;
 using Borland.Vcl.Menus;
-using Borland.Vcl.Diagnostics;
 using Borland.Vcl.Dialogs;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;
-using Borland.Vcl.PPort;
 using Borland.Vcl.Printers;
 using Borland.Vcl.Grids;
 using Borland.Vcl.CheckLst;
 
 using Borland.Vcl.SysInit;
-using Borland.Vcl.System;
+using Borland.Delphi.System;
 
 using sysutils = Borland.Vcl.SysUtils.SysUtilsImpl;
 

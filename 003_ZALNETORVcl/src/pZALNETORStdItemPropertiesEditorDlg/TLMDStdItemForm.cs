@@ -12,7 +12,6 @@ using Borland.Vcl.StdCtrls;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.Types;
 using Borland.Vcl.Windows;
-using Borland.Vcl.XPMan;
 using ZALNETOR.Vcl.ZALNETORExtDialogs;
 using ZALNETOR.Vcl.ZALNETORGraphUtils;
 using ZALNETOR.Vcl.ZALNETORImageList;

@@ -17,7 +17,6 @@ using Borland.Vcl.Dialogs;
 using Borland.Vcl.Registry;
 using Borland.Vcl.Menus;
 using Borland.Vcl.ActnList;
-using Borland.Vcl.Design.DesignMenus;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Consts;
 

@@ -28,13 +28,10 @@ using Borland.Vcl.StdCtrls;
 using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.Dialogs;
 using Borland.Vcl.Buttons;
-using Borland.Vcl.DBGrids;
 using Borland.Vcl.Variants;
-using Borland.Vcl.MaskUtils;
 using Borland.Vcl.ImgList;
 using Borland.Vcl.Menus;
 using Borland.Vcl.ComCtrls;
-using Borland.Vcl.Imaging.Jpeg;
 using Borland.Vcl.CheckLst;
 
 namespace ZALNETOR.Vcl.ZALNETORButtonPanel

@@ -6,8 +6,7 @@ using System.Xml.Serialization;
 
 using Borland.Vcl;
 using Borland.Delphi;
-using Borland.Delphi.Classes;
-using Borland.Delphi.SysUtils;
+using Borland.Vcl.SysUtils;
 using Borland.Delphi.System;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Classes;

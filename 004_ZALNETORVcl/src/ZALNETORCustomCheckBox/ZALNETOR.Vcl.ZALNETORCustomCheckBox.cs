@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
 
-using Borland.Vcl.Designtimeint;
 
 using Borland.Vcl.Graphics;
 

@@ -6,7 +6,6 @@ using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.ImgList;
-using Borland.Vcl.MaskUtils;
 using Borland.Vcl.Messages;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.SysConst;

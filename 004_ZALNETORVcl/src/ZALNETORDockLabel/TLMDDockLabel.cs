@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using Borland.Delphi;
 using Borland.Delphi.System;
-using Borland.Delphi.SysUtils;
+using Borland.Vcl.SysUtils;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Types;
 using Borland.Vcl.Controls;

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
 using Borland.Vcl.ExtCtrls;
-using Borland.VclX;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.ComCtrls;

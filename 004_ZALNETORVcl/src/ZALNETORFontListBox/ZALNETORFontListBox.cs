@@ -104,7 +104,7 @@ namespace ZALNETOR.Vcl.ZALNETORFontListBox
 				// At design time the list is not rebuilt; Loaded fills it once the component is
 				// streamed in. At run time the selection is saved by name and restored after the
 				// rebuild, and it becomes -1 if the new options drop that font.
-				if (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState((Component)this) & (int)Borland.Vcl.Classes.Symbols.csDesigning) == 0)
+				if (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState((Component)this) & (int)Borland.Vcl.Classes.Unit.csDesigning) == 0)
 				{
 					string Fnt;
 					Fnt = SelectedFont;
@@ -219,7 +219,7 @@ namespace ZALNETOR.Vcl.ZALNETORFontListBox
 			// Returning 1 keeps the enumeration going. A face name already listed is skipped, so a
 			// font reported by both the screen and the printer appears once, and the first
 			// FontType seen for it is the one kept.
-			if (Items.IndexOf(LogFont.lfFaceName) == -1) if ((Options & TLMDFontCBOptions.foTrueTypeOnly) == 0 || (FontType & Borland.Vcl.Windows.Symbols.TRUETYPE_FONTTYPE) != 0) Items.AddObject(LogFont.lfFaceName, (object)new System.IntPtr((long)FontType));
+			if (Items.IndexOf(LogFont.lfFaceName) == -1) if ((Options & TLMDFontCBOptions.foTrueTypeOnly) == 0 || (FontType & Borland.Vcl.Windows.Unit.TRUETYPE_FONTTYPE) != 0) Items.AddObject(LogFont.lfFaceName, (object)new System.IntPtr((long)FontType));
 			return result;
 		}
 		
@@ -244,7 +244,7 @@ namespace ZALNETOR.Vcl.ZALNETORFontListBox
 				// The item's object holds the FontType flags stored at enumeration; a TrueType
 				// font takes the left half of the symbol bitmap, a device font the right half, and
 				// a font with neither flag gets no symbol but still keeps the indent.
-				if ((((System.IntPtr)Items.get_Objects(Index)).ToInt32() & Borland.Vcl.Windows.Symbols.TRUETYPE_FONTTYPE) == Borland.Vcl.Windows.Symbols.TRUETYPE_FONTTYPE) ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORBmpDrawExt(Canvas, Borland.Vcl.Types.Unit.Bounds(pRect.Left + 2, pRect.Top, 4 + MHIcon, pRect.Bottom - pRect.Top), FBuffer.Canvas, Borland.Vcl.Types.Unit.Bounds(0, 0, MHIcon, FBuffer.Height), (ushort)72, FBuffer.TransparentColor, 0, null); else if ((((System.IntPtr)Items.get_Objects(Index)).ToInt32() & Borland.Vcl.Windows.Symbols.DEVICE_FONTTYPE) == Borland.Vcl.Windows.Symbols.DEVICE_FONTTYPE) ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORBmpDrawExt(Canvas, Borland.Vcl.Types.Unit.Bounds(pRect.Left + 2, pRect.Top, 4 + MHIcon, pRect.Bottom - pRect.Top), FBuffer.Canvas, Borland.Vcl.Types.Unit.Rect(MHIcon + 1, 0, 2 * MHIcon, FBuffer.Height), (ushort)72, FBuffer.TransparentColor, 0, null);
+				if ((((System.IntPtr)Items.get_Objects(Index)).ToInt32() & Borland.Vcl.Windows.Unit.TRUETYPE_FONTTYPE) == Borland.Vcl.Windows.Unit.TRUETYPE_FONTTYPE) ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORBmpDrawExt(Canvas, Borland.Vcl.Types.Unit.Bounds(pRect.Left + 2, pRect.Top, 4 + MHIcon, pRect.Bottom - pRect.Top), FBuffer.Canvas, Borland.Vcl.Types.Unit.Bounds(0, 0, MHIcon, FBuffer.Height), (ushort)72, FBuffer.TransparentColor, 0, null); else if ((((System.IntPtr)Items.get_Objects(Index)).ToInt32() & Borland.Vcl.Windows.Unit.DEVICE_FONTTYPE) == Borland.Vcl.Windows.Unit.DEVICE_FONTTYPE) ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORBmpDrawExt(Canvas, Borland.Vcl.Types.Unit.Bounds(pRect.Left + 2, pRect.Top, 4 + MHIcon, pRect.Bottom - pRect.Top), FBuffer.Canvas, Borland.Vcl.Types.Unit.Rect(MHIcon + 1, 0, 2 * MHIcon, FBuffer.Height), (ushort)72, FBuffer.TransparentColor, 0, null);
 				// With symbols, the text starts 10 pixels past one icon width; with a
 				// 32-pixel-wide bitmap, MHIcon is 16 and the text is indented 26. Without symbols
 				// the indent is 3.
@@ -255,13 +255,13 @@ namespace ZALNETOR.Vcl.ZALNETORFontListBox
 			// When names are not drawn in their own font, the list font is restored only if the
 			// canvas still holds a different name, which avoids resetting the font on every item.
 			if ((FOptions & TLMDFontCBOptions.foDisplayFont) != 0) Cnv.Font.Name = Items.get_Strings(Index); else if (Borland.Vcl.Graphics.Unit.CompareFontName(Cnv.Font.Name, Font.Name) != 0) Cnv.Font.Name = Font.Name;
-			R = Borland.Vcl.Windows.Symbols.DT_SINGLELINE | Borland.Vcl.Windows.Symbols.DT_NOPREFIX;
+			R = Borland.Vcl.Windows.Unit.DT_SINGLELINE | Borland.Vcl.Windows.Unit.DT_NOPREFIX;
 			R = (uint)(R | DrawTextBiDiModeFlags((int)R));
 			pRect.Left = pRect.Left + MHIcon;
 			pRect.Top = pRect.Top + 1;
 			TLMDDrawTextStyles tStyle = ZALNETOR.Vcl.ZALNETORGraph.Symbols.uoBiDi;
 			// Unicode output is requested only for enabled items.
-			if (((int)State & Borland.Vcl.Windows.Symbols.ODS_DISABLED) == 0) tStyle |= ZALNETOR.Vcl.ZALNETORGraph.Symbols.uoUnicode;
+			if (((int)State & Borland.Vcl.Windows.Unit.ODS_DISABLED) == 0) tStyle |= ZALNETOR.Vcl.ZALNETORGraph.Symbols.uoUnicode;
 			ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(Canvas, Items.get_Strings(Index), Font3D, pRect, (int)R, tStyle, System.IntPtr.Zero);
 		}
 		
@@ -277,7 +277,7 @@ namespace ZALNETOR.Vcl.ZALNETORFontListBox
 				FLastExample = i;
 				if (FShowExample)
                 {
-					FHintWnd.Color = Borland.Vcl.Graphics.Symbols.clWhite;
+					FHintWnd.Color = Borland.Vcl.Graphics.Unit.clWhite;
 					FHintWnd.ReleaseHandle();
 					FHintWnd.Canvas.Font.Name = Items.get_Strings(i);
 					FHintWnd.Canvas.Font.Size = FExampleFontSize;
@@ -308,7 +308,7 @@ namespace ZALNETOR.Vcl.ZALNETORFontListBox
 			}
 		}
 		
-		[MessageMethodAttribute((int)Borland.Vcl.Messages.Symbols.WM_MOUSEMOVE)]
+		[MessageMethodAttribute((int)Borland.Vcl.Messages.Unit.WM_MOUSEMOVE)]
 		public virtual void WMMOUSEMOVE(ref TWMMouse Msg)
 		{
 			int I;
@@ -334,7 +334,7 @@ namespace ZALNETOR.Vcl.ZALNETORFontListBox
 			Init();
 		}
 		
-		[MessageMethodAttribute((int)Borland.Vcl.Messages.Symbols.WM_CAPTURECHANGED)]
+		[MessageMethodAttribute((int)Borland.Vcl.Messages.Unit.WM_CAPTURECHANGED)]
 		public virtual void WMCAPTURECHANGED(ref TMessage Msg)
 		{
 			// The message is boxed so DefaultHandler can take it by reference, and it is copied
@@ -345,14 +345,14 @@ namespace ZALNETOR.Vcl.ZALNETORFontListBox
 			FHintWnd.ReleaseHandle();
 		}
 		
-		[MessageMethodAttribute((int)Borland.Vcl.Messages.Symbols.CM_MOUSELEAVE)]
+		[MessageMethodAttribute((int)Borland.Vcl.Messages.Unit.CM_MOUSELEAVE)]
 		public virtual void CMMouseLeave(ref TMessage Msg)
 		{
 			base.CMMouseLeave(ref Msg);
 			FHintWnd.ReleaseHandle();
 		}
 		
-		[MessageMethodAttribute((int)Borland.Vcl.Messages.Symbols.CM_FONTCHANGE)]
+		[MessageMethodAttribute((int)Borland.Vcl.Messages.Unit.CM_FONTCHANGE)]
 		public virtual void CMFontChange(ref TMessage Message)
 		{
 			string Fnt;

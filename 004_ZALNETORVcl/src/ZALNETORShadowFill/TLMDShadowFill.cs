@@ -3,7 +3,6 @@ using System.Drawing;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
-using Borland.Vcl.Designtime;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;

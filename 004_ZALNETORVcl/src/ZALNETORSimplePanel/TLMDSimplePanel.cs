@@ -4,7 +4,6 @@ using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Controls;
-using Borland.Vcl.LinkedControls;
 using Borland.Vcl.Menus;
 using Borland.Vcl.Messages;
 using Borland.Vcl.Types;

@@ -14,7 +14,6 @@ using Borland.Vcl.Grids;
 using Borland.Vcl.Messages;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Windows;
-using Borland.Delphi.Rtl;
 using Borland.Vcl.ComCtrls;
 using ZALNETOR.Vcl.ZALNETORShSpinEdit;
 using ZALNETOR.Vcl.ZALNETORShLbxEditor;

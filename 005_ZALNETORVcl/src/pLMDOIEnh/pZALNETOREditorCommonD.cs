@@ -18,10 +18,7 @@ using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.ZALNETORShSpinEdit;
 using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
-using Borland.Vcl.Design.ComponentDesigner;
 using Borland.Vcl.Design.VCLEditors;
-using Borland.Delphi.Rtl;
-using Borland.Vcl.Design.Consts;
 
 namespace ZALNETOR.Vcl.pLMDOIEnh
 {

@@ -18,7 +18,6 @@ using Borland.Vcl.Messages;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.TypInfo;
 using Borland.Vcl.Windows;
-using Borland.Delphi.Rtl;
 
 namespace ZALNETOR.Vcl.pZALNETORComBrushDlg
 {

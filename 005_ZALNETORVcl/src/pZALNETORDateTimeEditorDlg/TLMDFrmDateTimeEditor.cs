@@ -13,7 +13,6 @@ using Borland.Vcl.Graphics;
 using Borland.Vcl.Messages;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Windows;
-using Borland.Delphi.Rtl;
 using Borland.Vcl.SysUtils;
 using ZALNETOR.Vcl.ZALNETORShSpinEdit;
 

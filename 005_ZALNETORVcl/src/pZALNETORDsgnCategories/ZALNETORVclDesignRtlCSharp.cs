@@ -7,7 +7,7 @@ namespace ZALNETOR.Vcl.pZALNETORDsgnCategories
   using System.Runtime.CompilerServices;
   using Borland.Delphi;
   using Borland.Delphi.System;
-  using Borland.Delphi.Classes;
+  using Borland.Vcl.Classes;
   using Borland.Vcl;
   using Borland.Vcl.SysConst;
 
@@ -74,7 +74,6 @@ namespace ZALNETOR.Vcl.pZALNETORCommon
   using System.Runtime.InteropServices;
   using Borland.Delphi;
   using Borland.Delphi.System;
-  using Borland.Delphi.Classes;
   using Borland.Vcl;
 
   /// <summary>
@@ -155,7 +154,6 @@ namespace ZALNETOR.Vcl.pZALNETORColorBox
   using System.Runtime.CompilerServices;
   using Borland.Delphi;
   using Borland.Delphi.System;
-  using Borland.Delphi.Classes;
   using Borland.Vcl;
   using Borland.Vcl.ExtCtrls;
 
@@ -215,7 +213,7 @@ namespace ZALNETOR.Vcl.pZALNETORComBrushDlg
   using Borland.Vcl.Forms;
   using Borland.Vcl.Controls;
   using Borland.Vcl.Grids;
-  using Borland.Delphi.Types;
+  using Borland.Vcl.Types;
   using ZALNETOR.Vcl.pZALNETORComBrushDlg;
 
   public partial class TLMDComBrushEditorDlg : TForm
@@ -279,8 +277,6 @@ namespace ZALNETOR.Vcl.pZALNETORDateTimeEditorDlg
   using Borland.Vcl.Forms;
   using Borland.Vcl.Controls;
   using Borland.Vcl.Mask;
-  using Borland.Vcl.Editors;
-  using Borland.Delphi.Types;
   using ZALNETOR.Vcl.pZALNETORDateTimeEditorDlg;
 
   public partial class TLMDFrmDateTimeEditor : TForm
@@ -341,7 +337,6 @@ namespace ZALNETOR.Vcl.pZALNETORHotkeyEditorDlg
   using Borland.Vcl.Graphics;
   using Borland.Vcl.Forms;
   using Borland.Vcl.Controls;
-  using Borland.Delphi.Types;
   using Borland.Vcl.Design.DesignIntf;
   using Borland.Vcl.Design.DesignEditors;
   using Borland.Vcl.Design.VCLEditors;
@@ -406,7 +401,6 @@ namespace ZALNETOR.Vcl.pLMDCPGetBase
   using Borland.Vcl.Forms;
   using Borland.Vcl.Controls;
   using Borland.Vcl.Mask;
-  using Borland.Delphi.Types;
   using ZALNETOR.Vcl.pLMDCPGetBase;
 
   public partial class TLMDStrEditorDlg : TForm
@@ -458,7 +452,6 @@ namespace ZALNETOR.Vcl.pLMDOIEnh
   using System.Runtime.InteropServices;
   using System.Runtime.CompilerServices;
   using Borland.Delphi;
-  using Borland.Delphi.Classes;
   using Borland.Vcl;
   using Borland.Vcl.Design.DesignIntf;
   using Borland.Vcl.Design.DesignEditors;
@@ -636,7 +629,6 @@ namespace ZALNETOR.Vcl.pZALNETORWideStringsEditDlg
   using Borland.Vcl.Graphics;
   using Borland.Vcl.Forms;
   using Borland.Vcl.Controls;
-  using Borland.Delphi.Types;
   using ZALNETOR.Vcl.pZALNETORWideStringsEditDlg;
 
   public partial class TLMDFrmWideStringsEditor : TForm
@@ -689,7 +681,6 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
   using System.Runtime.CompilerServices;
   using Borland.Delphi;
   using Borland.Delphi.System;
-  using Borland.Delphi.Classes;
   using Borland.Vcl;
   using Borland.Vcl.Design.DesignIntf;
   using Borland.Vcl.Design.DesignEditors;
@@ -967,7 +958,6 @@ namespace ZALNETOR.Vcl.pLMDURLLabel
   using System.Runtime.CompilerServices;
   using Borland.Delphi;
   using Borland.Delphi.System;
-  using Borland.Delphi.Classes;
   using Borland.Vcl;
   using Borland.Vcl.ExtCtrls;
   using Borland.Vcl.Dialogs;
@@ -1029,11 +1019,9 @@ namespace ZALNETOR.Vcl.pZALNETORComAboutDlg
   using Borland.Vcl.Graphics;
   using Borland.Vcl.Forms;
   using Borland.Vcl.Controls;
-  using Borland.Vcl.Imaging.Jpeg;
   using Borland.Vcl.Design.DesignIntf;
   using Borland.Vcl.Design.DesignEditors;
   using ZALNETOR.Vcl.pLMDURLLabel;
-  using Borland.Delphi.Types;
   using ZALNETOR.Vcl.pZALNETORComAboutDlg;
 
   public partial class TLMDAboutDlg : TForm

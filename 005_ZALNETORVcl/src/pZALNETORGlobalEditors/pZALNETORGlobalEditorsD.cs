@@ -22,12 +22,9 @@ using ZALNETOR.Vcl.ZALNETORObject;
 using ZALNETOR.Vcl.ZALNETORShLbxEditor;
 using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
-using Borland.Vcl.Design.ComponentDesigner;
 using Borland.Vcl.Design.VCLEditors;
-using Borland.Delphi.Rtl;
 using Borland.Vcl.Consts;
 using ZALNETOR.Vcl.pZALNETORComBrushDlg;
-using Borland.Vcl.Design.Consts;
 using ZALNETOR.Vcl.pLMDCPGetBase;
 using Borland.Vcl.SysUtils;
 

@@ -12,7 +12,6 @@ using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Windows;
-using Borland.Delphi.Rtl;
 
 namespace ZALNETOR.Vcl.pZALNETORHotkeyEditorDlg
 {

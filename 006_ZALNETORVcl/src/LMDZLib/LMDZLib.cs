@@ -8,7 +8,6 @@ using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
-using Borland.Vcl.LibC;
 using Borland.Vcl.SysInit;
 using ZALNETOR.Vcl.ZALNETORProcs;
 using ZALNETOR.Vcl.LMDZCommonUnit;

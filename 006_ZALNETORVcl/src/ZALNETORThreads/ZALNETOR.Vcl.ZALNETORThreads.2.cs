@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.Windows;
 using Borland.Vcl.Windows;
 using Borland.Vcl.Messages;
 using Borland.Vcl.Classes;

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using Borland.Delphi.Windows;
+using Borland.Vcl.Windows;
 using Borland.Delphi.System;
 using System.Runtime.CompilerServices;
 

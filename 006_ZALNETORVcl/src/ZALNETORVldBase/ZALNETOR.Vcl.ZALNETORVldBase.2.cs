@@ -6,7 +6,6 @@ using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;
 using Borland.Delphi;
-using Borland.Delphi.Windows;
 using Borland.Vcl.Windows;
 using Borland.Vcl.Messages;
 using Borland.Delphi.System;

@@ -4,7 +4,6 @@ using Borland.Vcl.SysInit;
 using ZALNETOR.Vcl.ZALNETORComponent;
 
 using Borland.Vcl.Classes;
-using Borland.Vcl.FMShellAPI;
 /// <summary>
 /// fcount is the number of dropped files, matching FileList.Count; x and y give the drop point.
 /// </summary>

@@ -14,10 +14,8 @@ using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Clipbrd;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Graphics;
-using Borland.Vcl.Imaging.JPeg;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORStack;
-using Borland.Vcl.IMEServ;
 /// <summary>
 /// Kinds of parsed items; the trailing comments name the tag or text each comes from.
 /// </summary>

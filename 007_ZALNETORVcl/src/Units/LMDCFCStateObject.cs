@@ -2,8 +2,7 @@ using System;
 using ms2xdelphi;
 using Borland.Delphi;
 using Borland.Delphi.System;
-using Borland.Delphi.Classes;
-using Borland.Delphi.Text;
+using Borland.Vcl.Classes;
 using ZALNETOR.Vcl;
 
 namespace ZALNETOR.Vcl.Units {

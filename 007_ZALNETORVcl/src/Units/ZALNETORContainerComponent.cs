@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using ms2xdelphi;
 using Borland.Delphi;
-using Borland.Delphi.Classes;
+using Borland.Vcl.Classes;
 using ZALNETOR.Vcl;
 
 namespace ZALNETOR.Vcl.Units {

@@ -2,7 +2,7 @@ using System;
 using ms2xdelphi;
 using Borland.Delphi;
 using Borland.Vcl.Units;
-using Borland.Delphi.Classes;
+using Borland.Vcl.Classes;
 using ZALNETOR.Vcl;
 
 namespace ZALNETOR.Vcl.Units {

@@ -1,7 +1,6 @@
 using ms2xdelphi;
 using Borland.Delphi;
-using Borland.Delphi.Classes;
-using Borland.Delphi.Text;
+using Borland.Vcl.Classes;
 using ZALNETOR.Vcl;
 using ZALNETOR.ClassLinks;
 

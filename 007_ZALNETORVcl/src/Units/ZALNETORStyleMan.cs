@@ -1,9 +1,8 @@
 using System.Windows.Forms;
 using ms2xdelphi;
 using Borland.Delphi;
-using Borland.Delphi.Text;
 using Borland.Delphi.System;
-using Borland.Delphi.Classes;
+using Borland.Vcl.Classes;
 using ZALNETOR.Vcl;
 
 namespace ZALNETOR.Vcl.Units {

@@ -12,7 +12,6 @@ using Borland.Vcl.Controls;
 using Borland.Vcl.Classes;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Graphics;
-using Borland.Vcl.FMShellAPI;
 using ZALNETOR.Vcl.ZALNETORTypes;
 /// <summary>
 /// Row-major 3x3 grid: ordinal / 3 is the row, ordinal % 3 the column, e.g. agCenterRight 5 is row

@@ -2,8 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
-using Borland.Delphi.Windows;
-using Borland.Delphi.SysUtils;
 using Borland.Vcl;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.Types;

@@ -7,7 +7,6 @@ using ZALNETOR.Vcl.ZALNETORComponent;
 using Borland.Vcl;
 using Borland.Vcl.Windows;
 using Borland.Vcl.Types;
-using Borland.Vcl.Application;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Dialogs;
 

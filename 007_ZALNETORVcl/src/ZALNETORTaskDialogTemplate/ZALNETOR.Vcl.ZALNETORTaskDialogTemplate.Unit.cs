@@ -11,7 +11,6 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.Types;
 using Borland.Vcl.Messages;
 using Borland.Vcl.Graphics;
-using Borland.Vcl.OleCtrls;
 using Borland.Vcl.Menus;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Windows;

@@ -5,7 +5,6 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
     using System.Runtime.InteropServices;
     using Borland.Delphi.System;
     using Borland.Vcl.Classes;
-    using Borland.Vcl.ComObj;
     using Borland.Vcl.Controls;
     using Borland.Vcl.Forms;
     using Borland.Vcl.SysInit;
