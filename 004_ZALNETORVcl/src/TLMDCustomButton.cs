@@ -1,4 +1,15 @@
 using System;
+using Borland.Vcl.ActnList;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl
 {

@@ -12,6 +12,14 @@ namespace ZALNETOR.Vcl
 	using global::ZALNETOR.Vcl.Units;
 	using global::Borland.Delphi.Units;
 	using global::Borland.Vcl.Units;
+	using Borland.Vcl.Classes;
+	using Borland.Vcl.Controls;
+	using Borland.Vcl.Graphics;
+	using Borland.Vcl.Menus;
+	using Borland.Vcl.Messages;
+	using Borland.Vcl.StdCtrls;
+	using Borland.Vcl.Windows;
+	using Borland.Delphi.System;
 
 	[TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORFontSizeComboBox")]
 	public class TLMDFontSizeComboBox : TLMDCustomComboBox

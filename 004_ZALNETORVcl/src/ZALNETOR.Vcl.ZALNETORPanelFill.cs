@@ -1,4 +1,9 @@
 using System;using System.Collections;using System.ComponentModel;using System.Diagnostics;using System.Threading;using System.Runtime.CompilerServices;using System.Runtime.InteropServices;using Borland.Vcl;using Borland.Vcl.Consts;using ZALNETOR.Vcl;using Borland.Vcl.Classes;using Borland.Vcl.Controls;using Borland.Vcl.ActnList;using Borland.Vcl.Contnrs;using Borland.Vcl.Graphics;using Borland.Vcl.ImgList;using Borland.Vcl.Menus;using Borland.Vcl.StdCtrls;using Borland.Vcl.Forms;using Borland.Vcl.Dialogs;using Borland.Vcl.Types;namespace ZALNETOR.Vcl.ZALNETORPanelFill {
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.Menus;
 /// <summary>
 /// Panel that republishes inherited properties and events so the form designer shows them; each
 /// member only forwards to the base class, so behaviour lives there.

@@ -1,4 +1,6 @@
 using System;using System.Collections;using System.ComponentModel;using System.Diagnostics;using System.Threading;using System.Runtime.CompilerServices;using System.Runtime.InteropServices;using Borland.Vcl;using Borland.Vcl.Consts;using ZALNETOR.Vcl;using Borland.Vcl.Types;using Borland.Vcl.Classes;using Borland.Vcl.Controls;using Borland.Vcl.ActnList;using Borland.Vcl.Contnrs;using Borland.Vcl.Graphics;using Borland.Vcl.ImgList;using Borland.Vcl.Menus;using Borland.Vcl.Forms;using Borland.Vcl.Dialogs;namespace ZALNETOR.Vcl.ZALNETORPointList {
+using Borland.Vcl.Classes;
+using Borland.Vcl.Types;
 /// <summary>
 /// List of points, each packed into one integer: X in the low 16 bits and Y in the high 16 bits.
 /// Coordinates are cut to unsigned 16 bits, so -1 is read back as 65535 and 70000 as 4464.

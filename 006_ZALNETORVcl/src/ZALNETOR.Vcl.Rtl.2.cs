@@ -1,3 +1,4 @@
+using Borland.Vcl.Classes;
 namespace ZALNETOR.Vcl
 {
 using System.Runtime.InteropServices;

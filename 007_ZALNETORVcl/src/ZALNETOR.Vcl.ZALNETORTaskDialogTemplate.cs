@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
+using Borland.Vcl.Windows;
 namespace ZALNETOR.Vcl
 {
 	/// <summary> TLMDCustomTaskDialog implements ZALNETOR custom window</summary>

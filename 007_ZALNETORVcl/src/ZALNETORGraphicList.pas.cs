@@ -10,6 +10,7 @@ using System.Runtime.CompilerServices;
 using System.Security.Permissions;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.Units;
+using Borland.Delphi.System;
 
 
 namespace ZALNETOR.Vcl

@@ -1,3 +1,4 @@
+using Borland.Delphi.System;
 namespace ZALNETOR.Vcl.ZALNETORCallStack
 {
 	public partial class TLMDCallStack : System.IDisposable

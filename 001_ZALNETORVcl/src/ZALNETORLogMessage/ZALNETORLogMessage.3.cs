@@ -1,3 +1,4 @@
+using Borland.Delphi.System;
 namespace ZALNETOR.Vcl.ZALNETORLogMessage
 {
 	public partial class TLMDLogLevel

@@ -2,6 +2,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 {
 
 	using Borland.Delphi.System;
+	using Borland.Vcl.SysUtils;
 
 	// Log Level Type
 	public partial class TLMDLogLevel

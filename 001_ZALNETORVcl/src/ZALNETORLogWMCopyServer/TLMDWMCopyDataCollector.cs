@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl.ZALNETORLogWMCopyServer
 {

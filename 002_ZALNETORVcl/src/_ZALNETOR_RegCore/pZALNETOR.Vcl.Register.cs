@@ -119,6 +119,7 @@ using ZALNETOR.Vcl.ZALNETORTripleClick;
 using ZALNETOR.Vcl.pLMDCECore;
 using ZALNETOR.Vcl.pZALNETORPeCore;
 using ZALNETOR.Vcl.pZALNETORCommon;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl._ZALNETOR_RegCore
 {

@@ -1,3 +1,4 @@
+using Borland.Delphi.System;
 namespace ZALNETOR.Vcl.pZALNETORPeX
 {
 	using ZALNETOR.Vcl;

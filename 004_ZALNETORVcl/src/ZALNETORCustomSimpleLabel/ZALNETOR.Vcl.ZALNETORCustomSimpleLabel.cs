@@ -1,4 +1,10 @@
 using ZALNETOR.Vcl.ZALNETOR3DCaption;using ZALNETOR.Vcl.ZALNETORBaseLabel;using Borland.Vcl.Graphics;using ZALNETOR.Vcl.ZALNETORGraph;using Borland.Vcl.Controls;using Borland.Vcl.Classes;using System.ComponentModel;using ZALNETOR.Vcl.ZALNETORGraphUtils;using Borland.Vcl.Types;using Borland.Vcl.Menus;using Borland.Vcl.Clipbrd;using ZALNETOR.Vcl.ZALNETORProcs;using ZALNETOR.Vcl.ZALNETORStrings;using ZALNETOR.Vcl.ZALNETORConst;using Borland.Vcl.Messages;using System.Runtime.CompilerServices;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Types;
 using ZALNETORStringsUnit=ZALNETOR.Vcl.ZALNETORStrings.Unit;using ZALNETORProcsUnit=ZALNETOR.Vcl.ZALNETORProcs.Unit;using ZALNETORGraphUnit=ZALNETOR.Vcl.ZALNETORGraph.Unit;using ZALNETORGraphUtilsUnit=ZALNETOR.Vcl.ZALNETORGraphUtils.Unit;using ZALNETORConstUnit=ZALNETOR.Vcl.ZALNETORConst.Unit;using SysUtilsUnit=Borland.Vcl.SysUtils.Unit;using ShellAPIUnit=Borland.Vcl.ShellAPI.Unit;using FormsUnit=Borland.Vcl.Forms.Unit;
 namespace ZALNETOR.Vcl.ZALNETORCustomSimpleLabel{public class TLMDCustomSimpleLabel:TLMDBaseLabel{internal TLMD3DCaption FFont3D;
 internal string FJump;

@@ -6,6 +6,7 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Messages;
 using Borland.Vcl.Types;
+using Borland.Delphi.System;
 using LongBool = Borland.Delphi.System.LongBool;
 
 namespace ZALNETOR.Vcl.ZALNETORFormStyler

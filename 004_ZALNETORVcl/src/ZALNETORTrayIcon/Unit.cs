@@ -21,6 +21,7 @@ using ZALNETOR.Vcl.ZALNETORTimer;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORUtils;
 using ZALNETOR.Vcl.ZALNETORWndProcComponent;
+using Borland.Vcl.ShellAPI;
 using static System.Runtime.CompilerServices.RuntimeHelpers;
 namespace ZALNETOR.Vcl.ZALNETORTrayIcon
 {

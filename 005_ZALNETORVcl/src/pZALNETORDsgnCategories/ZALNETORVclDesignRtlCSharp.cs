@@ -1,3 +1,12 @@
+using Borland.Delphi.System;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Design.ColnEdit;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Design.VCLEditors;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.StdCtrls;
 namespace ZALNETOR.Vcl.pZALNETORDsgnCategories
 {
   using System;

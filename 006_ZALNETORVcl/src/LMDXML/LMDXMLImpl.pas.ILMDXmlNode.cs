@@ -1,6 +1,7 @@
 using System.Runtime.InteropServices;
 using Borland.Vcl.Variants;
 using ZALNETOR.Vcl.ZALNETORTypes;
+using Borland.Delphi.System;
 using TDateTime = Borland.Delphi.System.TDateTime;
 
 namespace ZALNETOR.Vcl.LMDXML

@@ -1,4 +1,5 @@
 using Borland.Vcl.Windows;
+using Borland.Vcl.Classes;
 
 namespace ZALNETOR.Vcl.LMDXPStyles
 {

@@ -1,3 +1,7 @@
+using Borland.Vcl.Types;
+using Borland.Vcl.Usp10;
+using Borland.Vcl.Windows;
+using Borland.Delphi.System;
 namespace ZALNETOR.Vcl.Units {
     using Borland.Delphi;
     using Borland.Vcl;

@@ -1,4 +1,5 @@
 using System;
+using Borland.Vcl.Contnrs;
 
 namespace ZALNETOR.Vcl.Units
 {

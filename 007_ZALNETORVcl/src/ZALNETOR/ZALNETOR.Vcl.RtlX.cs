@@ -1,3 +1,9 @@
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Types;
+using Borland.Delphi.System;
 namespace ZALNETOR
 {
   namespace Vcl

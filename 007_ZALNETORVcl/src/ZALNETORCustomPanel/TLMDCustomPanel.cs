@@ -8,6 +8,7 @@ using Borland.Vcl.Messages;
 using Borland.Vcl.Windows;
 using Borland.Vcl.Types;
 using Borland.Vcl.Graphics;
+using Borland.Vcl.Classes;
 
 
 namespace ZALNETOR.Vcl.ZALNETORCustomPanel {
