@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using __Special = Borland.Delphi.Special;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Windows;
 using Borland.Vcl.Messages;

@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using Borland.Vcl;
-using Windows = Borland.Vcl.Units.Windows;
-using Mmsystem = Borland.Vcl.MMSystem.Unit;
 using Borland.Delphi;
 
 namespace ZALNETOR.Vcl

@@ -4,13 +4,13 @@ using ZALNETORUtils;
 using ZALNETORLang;
 using ZALNETORThreading;
 using ZALNETORCustomComponent;
-using Windows;
-using Messages;
-using Forms;
+using Borland.Vcl.Windows;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Forms;
 using System.ComponentModel;
-using Graphics;
+using Borland.Vcl.Graphics;
 using ZALNETORGraph;
-using ActnList;
+using Borland.Vcl.ActnList;
 
 namespace ZALNETOR.Vcl {
   /// <summary>

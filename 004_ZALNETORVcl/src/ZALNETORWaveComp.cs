@@ -3,17 +3,17 @@ using ZALNETORSystem;
 using ZALNETORUtils;
 using ActiveXCntrImpl;
 using ZALNETORGraph;
-using Graphics;
+using Borland.Vcl.Graphics;
 using ZALNETORWave;
 using ZALNETORThreading;
 using LMDRTTI;
 using ZALNETORClasses;
 using ZALNETORCustomComponent;
-using Windows;
-using Messages;
-using Forms;
+using Borland.Vcl.Windows;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Forms;
 using System.ComponentModel;
-using ActnList;
+using Borland.Vcl.ActnList;
 
 namespace ZALNETOR.Vcl {
   /// <summary>

@@ -130,6 +130,7 @@ namespace Borland.Delphi.System
     public partial class TClass
     {
         protected internal global::System.RuntimeTypeHandle FInstanceTypeHandle;
+        protected internal TClass FClassParent;
         public TClass() { }
         public TClass(global::System.Type t) { FInstanceTypeHandle = t.TypeHandle; }
         public global::System.RuntimeTypeHandle InstanceTypeHandle { get { return FInstanceTypeHandle; } }
@@ -169,6 +170,26 @@ namespace Borland.Delphi.System
             }
         }
         public static implicit operator global::System.Type(TClass c) { return ReferenceEquals(c, null) ? null : c.InstanceType; }
+
+        // The virtual constructors a metaclass offers, under the names the callers use: each makes an
+        // instance of the class through its constructor taking these arguments.
+        protected object CreateWith(params object[] args)
+        {
+            try { return global::System.Activator.CreateInstance(InstanceType, global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.OptionalParamBinding, null, args, null); }
+            catch (global::System.Reflection.TargetInvocationException e) { global::System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+        }
+        public virtual object __n44d8890f883820620ec58307() { return CreateWith(); }
+        public virtual object __n44d8890f883820620ec58307(global::System.ComponentModel.Component AOwner) { return CreateWith(AOwner); }
+        public virtual object __n44d8890f883820620ec58307([global::System.Runtime.InteropServices.DefaultParameterValue(null)] global::System.MarshalByRefObject Owner) { return CreateWith(Owner); }
+        public virtual object __n44d8890f883820620ec58307(global::Borland.Vcl.Classes.TCollection Collection) { return CreateWith(Collection); }
+        public virtual object NewInstance(global::System.ComponentModel.Component AOwner) { return CreateWith(AOwner); }
+        public virtual object NewInstance(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) { return CreateWith(ADesigner, APropCount); }
+        public virtual object CreateInstance(global::System.ComponentModel.Component AOwner) { return CreateWith(AOwner); }
+        public virtual object CreateInstance([global::System.Runtime.InteropServices.DefaultParameterValue(null)] global::System.MarshalByRefObject AOwner) { return CreateWith(AOwner); }
+        public virtual object Create(global::System.ComponentModel.Component AOwner) { return CreateWith(AOwner); }
+        public virtual object Create(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner) { return CreateWith(AComponent, ADesigner); }
+        public virtual object Create(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy) { return CreateWith(AOwner, Dummy); }
+        public virtual object CreateNew(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy) { return CreateWith(AOwner, Dummy); }
     }
 
     /// <summary>The base of the project's alias types (a distinct name for a class reference type).</summary>

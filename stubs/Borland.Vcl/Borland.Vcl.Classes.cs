@@ -428,6 +428,98 @@ namespace Borland.Vcl.Classes
     }
 
 
+    // Nested metaclasses and option types, under the names the callers give them.
+    public partial class TCollectionItem
+    {
+        /// <summary>The metaclass of TCollectionItem.</summary>
+        public partial class CollectionItemClass : global::Borland.Delphi.System.TClass
+        {
+            public CollectionItemClass() { FInstanceTypeHandle = typeof(TCollectionItem).TypeHandle; }
+            public static CollectionItemClass __nb235c1e93c71e7796b98d39c = new CollectionItemClass();
+        }
+        /// <summary>The metaclass of TCollectionItem.</summary>
+        public partial class __n60825413b35711fca7359582 : global::Borland.Delphi.System.TClass
+        {
+            public __n60825413b35711fca7359582() { FInstanceTypeHandle = typeof(TCollectionItem).TypeHandle; }
+            public static __n60825413b35711fca7359582 __nb235c1e93c71e7796b98d39c = new __n60825413b35711fca7359582();
+        }
+    }
+    public partial class TOwnedCollection
+    {
+        /// <summary>The metaclass of TOwnedCollection.</summary>
+        public partial class OwnedCollectionMetaclass : global::Borland.Delphi.System.TClass
+        {
+            public OwnedCollectionMetaclass() { FInstanceTypeHandle = typeof(TOwnedCollection).TypeHandle; }
+            public static OwnedCollectionMetaclass __nb235c1e93c71e7796b98d39c = new OwnedCollectionMetaclass();
+        }
+        /// <summary>The metaclass of TOwnedCollection.</summary>
+        public partial class __n8a68af197ef94bce945cea73 : global::Borland.Delphi.System.TClass
+        {
+            public __n8a68af197ef94bce945cea73() { FInstanceTypeHandle = typeof(TOwnedCollection).TypeHandle; }
+            public static __n8a68af197ef94bce945cea73 __nb235c1e93c71e7796b98d39c = new __n8a68af197ef94bce945cea73();
+        }
+    }
+    public partial class TCollection
+    {
+        /// <summary>The metaclass of TCollection.</summary>
+        public partial class __Class : global::Borland.Delphi.System.TClass
+        {
+            public __Class() { FInstanceTypeHandle = typeof(TCollection).TypeHandle; }
+            public static __Class Instance = new __Class();
+        }
+        /// <summary>The metaclass of TCollection.</summary>
+        public partial class __n9b6f30f05d18bef4c68d63d9 : global::Borland.Delphi.System.TClass
+        {
+            public __n9b6f30f05d18bef4c68d63d9() { FInstanceTypeHandle = typeof(TCollection).TypeHandle; }
+            public static __n9b6f30f05d18bef4c68d63d9 __nb235c1e93c71e7796b98d39c = new __n9b6f30f05d18bef4c68d63d9();
+        }
+    }
+    public partial class TDataModule
+    {
+        /// <summary>The metaclass of TDataModule.</summary>
+        public partial class __ClassInfo : global::Borland.Delphi.System.TClass
+        {
+            public __ClassInfo() { FInstanceTypeHandle = typeof(TDataModule).TypeHandle; }
+            public static __ClassInfo __ClassInstance = new __ClassInfo();
+        }
+        public enum __TCreateOption {  }
+        /// <summary>The metaclass of TDataModule.</summary>
+        public partial class __TDataModuleClass : global::Borland.Delphi.System.TClass
+        {
+            public __TDataModuleClass() { FInstanceTypeHandle = typeof(TDataModule).TypeHandle; }
+            public static __TDataModuleClass __ClassInstance = new __TDataModuleClass();
+        }
+        public enum __nd1a772a4158d8e747f033a34 { poCreated }
+    }
+    public partial class TStream
+    {
+        /// <summary>The metaclass of TStream.</summary>
+        public partial class __n1c0dd6dac780f440f92f6aac : global::Borland.Delphi.System.TClass
+        {
+            public __n1c0dd6dac780f440f92f6aac() { FInstanceTypeHandle = typeof(TStream).TypeHandle; }
+            public static __n1c0dd6dac780f440f92f6aac __nb235c1e93c71e7796b98d39c = new __n1c0dd6dac780f440f92f6aac();
+        }
+    }
+    public partial class TThread
+    {
+        /// <summary>The metaclass of TThread.</summary>
+        public partial class __n91075248e8f09c5a3bfe1d5a : global::Borland.Delphi.System.TClass
+        {
+            public __n91075248e8f09c5a3bfe1d5a() { FInstanceTypeHandle = typeof(TThread).TypeHandle; }
+            public static __n91075248e8f09c5a3bfe1d5a __nb235c1e93c71e7796b98d39c = new __n91075248e8f09c5a3bfe1d5a();
+        }
+    }
+    public partial class TStrings
+    {
+        /// <summary>The metaclass of TStrings.</summary>
+        public partial class __ndff25befea2e956425b51f52 : global::Borland.Delphi.System.TClass
+        {
+            public __ndff25befea2e956425b51f52() { FInstanceTypeHandle = typeof(TStrings).TypeHandle; }
+            public static __ndff25befea2e956425b51f52 __nb235c1e93c71e7796b98d39c = new __ndff25befea2e956425b51f52();
+            public const int SetUpdateStateMethodId = 0;
+        }
+    }
+
     public static partial class Unit
     {
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>

@@ -432,6 +432,26 @@ namespace Borland.Vcl.Controls
     }
 
 
+    // Nested metaclasses and option types, under the names the callers give them.
+    public partial class TGraphicControl
+    {
+        /// <summary>The metaclass of TGraphicControl.</summary>
+        public partial class __n1c5ec5da141d933a6ea26611 : global::Borland.Delphi.System.TClass
+        {
+            public __n1c5ec5da141d933a6ea26611() { FInstanceTypeHandle = typeof(TGraphicControl).TypeHandle; }
+            public static __n1c5ec5da141d933a6ea26611 __nb235c1e93c71e7796b98d39c = new __n1c5ec5da141d933a6ea26611();
+        }
+    }
+    public partial class TControlActionLink
+    {
+        /// <summary>The metaclass of TControlActionLink.</summary>
+        public partial class __n4f31168109e193225ace31bf : global::Borland.Delphi.System.TClass
+        {
+            public __n4f31168109e193225ace31bf() { FInstanceTypeHandle = typeof(TControlActionLink).TypeHandle; }
+            public static __n4f31168109e193225ace31bf __nb235c1e93c71e7796b98d39c = new __n4f31168109e193225ace31bf();
+        }
+    }
+
     public static partial class Unit
     {
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>

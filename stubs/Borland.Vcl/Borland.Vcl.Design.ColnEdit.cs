@@ -3,6 +3,17 @@ namespace Borland.Vcl.Design.ColnEdit
 {
     public partial class TCollectionEditor : global::Borland.Vcl.Design.DesignWindows.TDesignWindow { }
 
+    // Nested metaclasses and option types, under the names the callers give them.
+    public partial class TCollectionEditor
+    {
+        /// <summary>The metaclass of TCollectionEditor.</summary>
+        public partial class __ClassInfo__ : global::Borland.Delphi.System.TClass
+        {
+            public __ClassInfo__() { FInstanceTypeHandle = typeof(TCollectionEditor).TypeHandle; }
+            public static __ClassInfo__ Instance = new __ClassInfo__();
+        }
+    }
+
     public static partial class Unit
     {
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>

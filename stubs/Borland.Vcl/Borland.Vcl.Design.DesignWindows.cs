@@ -3,6 +3,23 @@ namespace Borland.Vcl.Design.DesignWindows
 {
     public partial class TDesignWindow : global::Borland.Vcl.Forms.TForm { }
 
+    // Nested metaclasses and option types, under the names the callers give them.
+    public partial class TDesignWindow
+    {
+        /// <summary>The metaclass of TDesignWindow.</summary>
+        public partial class __ClassInfo : global::Borland.Delphi.System.TClass
+        {
+            public __ClassInfo() { FInstanceTypeHandle = typeof(TDesignWindow).TypeHandle; }
+            public static __ClassInfo __ClassInstance = new __ClassInfo();
+        }
+        /// <summary>The metaclass of TDesignWindow.</summary>
+        public partial class __TDesignWindowClass : global::Borland.Delphi.System.TClass
+        {
+            public __TDesignWindowClass() { FInstanceTypeHandle = typeof(TDesignWindow).TypeHandle; }
+            public static __TDesignWindowClass __ClassInstance = new __TDesignWindowClass();
+        }
+    }
+
     public static partial class Unit
     {
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>

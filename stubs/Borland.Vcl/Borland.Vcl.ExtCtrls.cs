@@ -13,6 +13,17 @@ namespace Borland.Vcl.ExtCtrls
     public partial class TSplitter : global::Borland.Vcl.Controls.TGraphicControl { }
     public partial class TTimer : global::System.ComponentModel.Component { }
 
+    // Nested metaclasses and option types, under the names the callers give them.
+    public partial class TColorBox
+    {
+        /// <summary>The metaclass of TColorBox.</summary>
+        public partial class __ClassInfo__ : global::Borland.Delphi.System.TClass
+        {
+            public __ClassInfo__() { FInstanceTypeHandle = typeof(TColorBox).TypeHandle; }
+            public static __ClassInfo__ Instance = new __ClassInfo__();
+        }
+    }
+
     public static partial class Unit
     {
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>

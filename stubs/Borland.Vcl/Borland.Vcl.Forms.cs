@@ -26,6 +26,48 @@ namespace Borland.Vcl.Forms
     public enum TWindowState { wsNormal, wsMinimized, wsMaximized }
     public enum __n5282dcb73b7e25acd120ba7d { fsNormal }
 
+    // Nested metaclasses and option types, under the names the callers give them.
+    public partial class TForm
+    {
+        /// <summary>The metaclass of TForm.</summary>
+        public partial class FormClassRef : global::Borland.Delphi.System.TClass
+        {
+            public FormClassRef() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
+            public static FormClassRef __nb235c1e93c71e7796b98d39c = new FormClassRef();
+        }
+        /// <summary>The metaclass of TForm.</summary>
+        public partial class __ClassInfo : global::Borland.Delphi.System.TClass
+        {
+            public __ClassInfo() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
+            public static __ClassInfo __ClassInstance = new __ClassInfo();
+        }
+        /// <summary>The metaclass of TForm.</summary>
+        public partial class __ClassInfo__ : global::Borland.Delphi.System.TClass
+        {
+            public __ClassInfo__() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
+            public static __ClassInfo__ Instance = new __ClassInfo__();
+        }
+        /// <summary>The metaclass of TForm.</summary>
+        public partial class __TFormClass : global::Borland.Delphi.System.TClass
+        {
+            public __TFormClass() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
+            public static __TFormClass __ClassInstance = new __TFormClass();
+        }
+        /// <summary>The metaclass of TForm.</summary>
+        public partial class __n5b1e0a34e8ae09a62a0eb5a3 : global::Borland.Delphi.System.TClass
+        {
+            public __n5b1e0a34e8ae09a62a0eb5a3() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
+            public static __n5b1e0a34e8ae09a62a0eb5a3 __nb235c1e93c71e7796b98d39c = new __n5b1e0a34e8ae09a62a0eb5a3();
+        }
+    }
+    public partial class TCustomForm
+    {
+        public enum TFormCtorState { wcCreateNewRes }
+        public enum TFormErrorMode { bfwError }
+        public enum __TCreateOption {  }
+        public enum __n0be0df517a220723ab663310 { poDesigned }
+    }
+
     public static partial class Unit
     {
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>

@@ -211,6 +211,17 @@ namespace Borland.Vcl.Graphics
     }
 
 
+    // Nested metaclasses and option types, under the names the callers give them.
+    public partial class TBitmap
+    {
+        /// <summary>The metaclass of TBitmap.</summary>
+        public partial class __n9f8f9c3004f0a7bd20f55826 : global::Borland.Delphi.System.TClass
+        {
+            public __n9f8f9c3004f0a7bd20f55826() { FInstanceTypeHandle = typeof(TBitmap).TypeHandle; }
+            public static __n9f8f9c3004f0a7bd20f55826 __nb235c1e93c71e7796b98d39c = new __n9f8f9c3004f0a7bd20f55826();
+        }
+    }
+
     public static partial class Unit
     {
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>

@@ -13,6 +13,12 @@ namespace Borland.Vcl.ImgList
     public enum TImageType { itImage, itMask }
     public partial class __n8237f5502e21c9b92304abaa { }
 
+    // Nested metaclasses and option types, under the names the callers give them.
+    public partial class TCustomImageList
+    {
+        public enum __nd949bbf04837c28ed2eea5b7 {  }
+    }
+
     public static partial class Unit
     {
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>

@@ -33,6 +33,35 @@ namespace Borland.Vcl.StdCtrls
     public partial class TStaticText : global::Borland.Vcl.Controls.TWinControl { }
     public enum TTextLayout { tlTop, tlCenter, tlBottom }
 
+    // Nested metaclasses and option types, under the names the callers give them.
+    public partial class TCustomLabel
+    {
+        /// <summary>The metaclass of TCustomLabel.</summary>
+        public partial class __ClassInfo__ : global::Borland.Delphi.System.TClass
+        {
+            public __ClassInfo__() { FInstanceTypeHandle = typeof(TCustomLabel).TypeHandle; }
+            public static __ClassInfo__ Instance = new __ClassInfo__();
+        }
+    }
+    public partial class TCustomEdit
+    {
+        /// <summary>The metaclass of TCustomEdit.</summary>
+        public partial class __n06901dfa213556ccbfac644c : global::Borland.Delphi.System.TClass
+        {
+            public __n06901dfa213556ccbfac644c() { FInstanceTypeHandle = typeof(TCustomEdit).TypeHandle; }
+            public static __n06901dfa213556ccbfac644c __nb235c1e93c71e7796b98d39c = new __n06901dfa213556ccbfac644c();
+        }
+    }
+    public partial class TCustomListBox
+    {
+        /// <summary>The metaclass of TCustomListBox.</summary>
+        public partial class __n5afdc34f78a814b0e2751639 : global::Borland.Delphi.System.TClass
+        {
+            public __n5afdc34f78a814b0e2751639() { FInstanceTypeHandle = typeof(TCustomListBox).TypeHandle; }
+            public static __n5afdc34f78a814b0e2751639 __nb235c1e93c71e7796b98d39c = new __n5afdc34f78a814b0e2751639();
+        }
+    }
+
     public static partial class Unit
     {
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>

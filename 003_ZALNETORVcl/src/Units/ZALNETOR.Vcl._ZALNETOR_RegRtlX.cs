@@ -1,5 +1,4 @@
 using Borland.Delphi;
-using __Special = Borland.Delphi.Special;
 using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.ActnList;

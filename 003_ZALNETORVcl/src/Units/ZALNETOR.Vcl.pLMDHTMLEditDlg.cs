@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using Borland.Delphi;
-using __Special = Borland.Delphi.Special;
 using Borland.Delphi.System;
 using Borland.Vcl.Dialogs;
 using Borland.Vcl.Menus;

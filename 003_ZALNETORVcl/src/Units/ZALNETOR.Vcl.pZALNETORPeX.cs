@@ -1,6 +1,5 @@
 using System.Drawing;
 using Borland.Delphi;
-using __Special = Borland.Delphi.Special;
 using Borland.Delphi.System;
 using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl.Design.DesignIntf;

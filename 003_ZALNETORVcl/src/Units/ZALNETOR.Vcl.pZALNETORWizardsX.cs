@@ -18,7 +18,6 @@ using ZALNETOR.Vcl;
 using Borland.Vcl.Design.VCLEditors;
 using Borland.Delphi.System;
 using Borland.Vcl.Variants;
-using __Special = Borland.Delphi.Special;
 using Borland.Vcl.ActnList;
 using Borland.Vcl.ComCtrls;
 using Borland.Vcl.StdCtrls;

@@ -38,10 +38,8 @@ using Borland.Vcl.SysUtils;
 
 using Borland.Vcl.Design.DesignWindows;
 
-using VariantDesignMessageEvent2=Borland.Vcl.StdVCL.VariantDesignMessageEvent3;
 
 using ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg;
-using sysutils = Borland.Vcl.SysUtils.SysUtilsImpl;
 
 namespace ZALNETOR.Vcl.pLMDCEX
 {

@@ -15,7 +15,6 @@ using Borland.Vcl.Dialogs;
 using Borland.Delphi.System;
 using Borland.Vcl.SysInit;
 
-using sysutils = Borland.Vcl.SysUtils.SysUtilsImpl;
 
 namespace ZALNETOR.Vcl.pLMDHTMLEditDlg
 {

@@ -18,7 +18,6 @@ using Borland.Vcl.SysInit;
 using Borland.Delphi.System;
 using Borland.Vcl.Design.DesignWindows;
 
-using sysutils = Borland.Vcl.SysUtils.SysUtilsImpl;
 
 namespace ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg
 {

@@ -37,7 +37,6 @@ using Borland.Vcl.SysUtils;
 
 using Borland.Vcl.Design.DesignWindows;
 
-using VariantDesignMessageEvent2=Borland.Vcl.StdVCL.VariantDesignMessageEvent3;
 
 namespace ZALNETOR.Vcl.pZALNETORPeX
 {

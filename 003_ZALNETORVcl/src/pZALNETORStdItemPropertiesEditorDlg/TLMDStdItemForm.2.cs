@@ -21,7 +21,6 @@ using Borland.Vcl.CheckLst;
 using Borland.Vcl.SysInit;
 using Borland.Delphi.System;
 
-using sysutils = Borland.Vcl.SysUtils.SysUtilsImpl;
 
 
 namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg

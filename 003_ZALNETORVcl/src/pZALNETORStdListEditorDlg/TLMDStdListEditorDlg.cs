@@ -22,7 +22,6 @@ using Borland.Vcl.SysInit;
 using Borland.Delphi.System;
 using Borland.Vcl.Design.DesignIntf;
 
-using sysutils = Borland.Vcl.SysUtils.SysUtilsImpl;
 
 using ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg;
 

@@ -1,4 +1,3 @@
-using B = Borland.Delphi.System.Unit;
 using ZALNETOR.Vcl;
 
 namespace ZALNETOR.Vcl.Units

@@ -34,7 +34,6 @@ using Borland.Vcl.Printers;
 using Borland.Vcl.RTLConsts;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.Windows;
-using StrUtils = Borland.Vcl.StrUtils;
 using Borland.Vcl.Classes;
 using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.Types;

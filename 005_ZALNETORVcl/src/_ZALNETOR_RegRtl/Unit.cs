@@ -1,29 +1,11 @@
 using System.Runtime.CompilerServices;
 
-using Contnrs = Borland.Vcl.Contnrs.Unit;
-using TypInfo = Borland.Vcl.TypInfo.Unit;
 
 
-using Registry = Borland.Vcl.Registry.Unit ;
-using Windows = Borland.Vcl.Windows.Unit ;
-using Messages = Borland.Vcl.Messages.Unit ;
 
 using Borland.Delphi.System; 
-using SysUtils = Borland.Vcl.SysUtils.Unit ;
 using Classes = Borland.Vcl.Classes.Unit ;
-using Controls = Borland.Vcl.Controls.Unit ;
-using Graphics = Borland.Vcl.Graphics.Unit ;
-using Forms = Borland.Vcl.Forms.Unit ;
-using Menus = Borland.Vcl.Menus.Unit ;
-using Grids = Borland.Vcl.Grids.Unit ;
-using Dialogs = Borland.Vcl.Dialogs.Unit ;
-using ComCtrls = Borland.Vcl.ComCtrls.Unit ;
-using ToolWin = Borland.Vcl.ToolWin.Unit ;
-using FileCtrl = Borland.Vcl.FileCtrl.Unit ;
-using Mask = Borland.Vcl.Mask.Unit ;
 using DesignIntf = Borland.Vcl.Design.DesignIntf.Unit ;
-using Printers = Borland.Vcl.Printers.Unit ;
-using DsgnIntf = Borland.Vcl.Design.DesignIntf.Unit ;
 using ZALNETORDateTime = ZALNETOR.Vcl.ZALNETORDateTime.Unit;
 using ZALNETORShSpinEdit = ZALNETOR.Vcl.ZALNETORShSpinEdit.Unit;
 using ZALNETORUnicodeStrings = ZALNETOR.Vcl.ZALNETORUnicodeStrings.Unit;
@@ -105,10 +87,6 @@ using TFindOptions = Borland.Vcl.Dialogs.TFindOptions;
 using TFileType = Borland.Vcl.FileCtrl.TFileType;
 using TMaskedState = Borland.Vcl.Mask.TMaskedState;
 using TPrinterCapabilities = Borland.Vcl.Printers.TPrinterCapabilities;
-using TBasePropertyEditor = Borland.Vcl.Design.DesignIntf.TBasePropertyEditor;
-using TPersistent = Borland.Vcl.Classes.TPersistent;
-using TNotifyEvent = Borland.Vcl.Classes.TNotifyEvent;
-using TBorderWidth = Borland.Vcl.Controls.TBorderWidth;
 
 
 

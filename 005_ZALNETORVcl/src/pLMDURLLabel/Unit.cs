@@ -3,12 +3,6 @@ using System.Runtime.CompilerServices;
 using pZALNETORCommon = ZALNETOR.Vcl.pZALNETORCommon.Unit;
 
 using Borland.Delphi.System; 
-using Types = Borland.Vcl.Types.Unit ;
-using SysUtils = Borland.Vcl.SysUtils.Unit ;
-using Graphics = Borland.Vcl.Graphics.Unit ;
-using Controls = Borland.Vcl.Controls.Unit ;
-using Forms = Borland.Vcl.Forms.Unit ;
-using ExtCtrls = Borland.Vcl.ExtCtrls.Unit ;
 
 namespace ZALNETOR.Vcl.pLMDURLLabel {
 

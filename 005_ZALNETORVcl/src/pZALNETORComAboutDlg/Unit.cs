@@ -1,29 +1,6 @@
 using System.Runtime.CompilerServices;
 
-using Contnrs = Borland.Vcl.Contnrs.Unit;
-using TypInfo = Borland.Vcl.TypInfo.Unit;
 
-using SysUtils = Borland.Vcl.SysUtils.Unit;
-using Classes = Borland.Vcl.Classes.Unit;
-using Controls = Borland.Vcl.Controls.Unit;
-using Types = Borland.Vcl.Types.Unit;
-using Graphics = Borland.Vcl.Graphics.Unit;
-using Buttons = Borland.Vcl.Buttons.Unit;
-using ExtCtrls = Borland.Vcl.ExtCtrls.Unit;
-using WinUtils = Borland.Vcl.WinUtils.Unit;
-using Clipbrd = Borland.Vcl.Clipbrd.Unit;
-using Forms = Borland.Vcl.Forms.Unit;
-using ComCtrls = Borland.Vcl.ComCtrls.Unit;
-using CheckLst = Borland.Vcl.CheckLst.Unit;
-using StdCtrls = Borland.Vcl.StdCtrls.Unit;
-using Menus = Borland.Vcl.Menus.Unit;
-using Dialogs = Borland.Vcl.Dialogs.Unit;
-using Registry = Borland.Vcl.Registry.Unit;
-using Windows = Borland.Vcl.Windows.Unit;
-using ShellAPI = Borland.Vcl.ShellAPI.Unit;
-using Messages = Borland.Vcl.Messages.Unit;
-using DesignIntf = Borland.Vcl.Design.DesignIntf.Unit;
-using DesignEditors = Borland.Vcl.Design.DesignEditors.Unit;
 using pZALNETORCst = ZALNETOR.Vcl.pZALNETORCst.Unit;
 using pZALNETORCommon = ZALNETOR.Vcl.pZALNETORCommon.Unit;
 
@@ -32,7 +9,6 @@ using System;
 using ZALNETOR.Vcl.ZALNETORTypes; 
 using ZALNETOR.Vcl.intfZALNETORBase; 
 using TObject = System.Object;
-using TStrings = Borland.Vcl.Classes.TStrings;
 
 namespace ZALNETOR.Vcl.pZALNETORComAboutDlg {
 	/// <summary>

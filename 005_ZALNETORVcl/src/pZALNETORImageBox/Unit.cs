@@ -1,26 +1,13 @@
 using System.Runtime.CompilerServices;
 
-using Contnrs = Borland.Vcl.Contnrs.Unit;
-using Types = Borland.Vcl.Types.Unit;
-using Messages = Borland.Vcl.Messages.Unit;
 
 using pZALNETORCommon = ZALNETOR.Vcl.pZALNETORCommon.Unit ;
 
 using Borland.Delphi.System; 
-using SysUtils = Borland.Vcl.SysUtils.Unit ;
-using Windows = Borland.Vcl.Windows.Unit ;
-using Graphics = Borland.Vcl.Graphics.Unit ;
-using Classes = Borland.Vcl.Classes.Unit ;
-using Controls = Borland.Vcl.Controls.Unit ;
-using ExtCtrls = Borland.Vcl.ExtCtrls.Unit ;
-using StdCtrls = Borland.Vcl.StdCtrls.Unit ;
-using Menus = Borland.Vcl.Menus.Unit ;
-using ImgList = Borland.Vcl.ImgList.Unit ;
 using System; 
 using ZALNETOR.Vcl.ZALNETORTypes; 
 using ZALNETOR.Vcl.intfZALNETORBase; 
 using TObject = System.Object;
-using TPicture = Borland.Vcl.Graphics.TPicture;
 
 namespace ZALNETOR.Vcl.pZALNETORImageBox {
 
