@@ -10,7 +10,6 @@ namespace ZALNETOR.Vcl
 	using global::Borland.Delphi;
 	using global::Borland.Vcl;
 	using global::ZALNETOR.Vcl.Units;
-	using global::Borland.Delphi.Units;
 	using global::Borland.Vcl.Units;
 	using Borland.Vcl.Classes;
 	using Borland.Vcl.Controls;

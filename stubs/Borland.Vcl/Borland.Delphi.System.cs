@@ -114,6 +114,14 @@ namespace Borland.Delphi.System
         public override string ToString() { return Value.ToString(); }
     }
 
+    /// <summary>Delphi's text file variable (Text): the file's name and its reader or writer.</summary>
+    public partial class Text
+    {
+        public string Name;
+        public global::System.IO.TextReader Reader;
+        public global::System.IO.TextWriter Writer;
+    }
+
     /// <summary>A method pointer as Delphi keeps it: code and the object it is bound to.</summary>
     public partial struct TMethod
     {

@@ -124,7 +124,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 		/// The accelerator key gives focus and toggles only if focus actually arrived. Result 1
 		/// marks the key as handled, so it is not passed on.
 		/// </summary>
-		[MessageMethod(Borland.Vcl.Messages.Messages.CM_DIALOGCHAR)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_DIALOGCHAR)]
 		public virtual void CMDialogChar(ref TWMKey Message)
 		{
 			unchecked
@@ -143,7 +143,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 		/// The base handler runs first. Space toggles only when the control is focused and
 		/// modifiable.
 		/// </summary>
-		[MessageMethod(Borland.Vcl.Messages.Messages.WM_KEYDOWN)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_KEYDOWN)]
 		public virtual void WMKeyDown(ref TWMKey Message)
 		{
 			base.WMKeyDown(ref Message);
