@@ -2,6 +2,9 @@ using Borland.Vcl;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using System.ComponentModel;
+using Borland.Delphi.System;
+using Borland.Vcl.Forms;
+using Borland.Vcl.ComCtrls;
 
 namespace ZALNETOR.Vcl.ZALNETORFormTabControl
 {

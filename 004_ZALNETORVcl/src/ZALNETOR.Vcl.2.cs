@@ -13,13 +13,24 @@ using ZALNETOR.Vcl.ZALNETORDateFormat;
 using ZALNETOR.Vcl.ZALNETORCurrencySettings;
 using ZALNETOR.Vcl.ZALNETORCaret;
 using ZALNETOR.Vcl.ZALNETORBoundLabel;
+using ZALNETOR.Vcl.ZALNETOR3DCaption;
+using ZALNETOR.Vcl.ZALNETORBevel;
+using ZALNETOR.Vcl.ZALNETORButtonBase;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.ImgList;
+using ZALNETOR.Vcl.ZALNETORTypes;
 
 /// <summary>
 /// Publishing layer. Every member here forwards to TLMDCustomMaskEdit without adding logic. The
 /// 'new' declarations exist only to expose the inherited members with Browsable(true) and a
 /// DefaultValue, so behaviour and validation belong in the base class.
 /// </summary>
-[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMaskEdit")]
+[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMaskEdit")]
 public class TLMDMaskEdit : TLMDCustomMaskEdit
 {
 	/// <summary>
@@ -597,7 +608,7 @@ public class TLMDMaskEdit : TLMDCustomMaskEdit
         {
         }
     }
-[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMaskEdit")]
+[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMaskEdit")]
 public class TLMDLabeledMaskEdit : TLMDMaskEdit
 {
 	public TLMDLabeledMaskEdit(System.ComponentModel.Component AOwner) : base(AOwner)

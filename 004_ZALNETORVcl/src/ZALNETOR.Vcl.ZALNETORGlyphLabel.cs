@@ -2,6 +2,12 @@ using Borland.Delphi;
 using Borland.Vcl;
 using System;
 using ZALNETOR.Vcl.ZALNETORCustomGlyphLabel;
+using ZALNETOR.Vcl.ZALNETOR3DCaption;
+using ZALNETOR.Vcl.ZALNETORBevel;
+using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
+using Borland.Vcl.Controls;
+using Borland.Delphi.System;
+using ZALNETOR.Vcl.ZALNETORTypes;
 
 namespace ZALNETOR.Vcl.ZALNETORGlyphLabel {
 	[TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGlyphLabel")]
@@ -56,7 +62,7 @@ namespace ZALNETOR.Vcl.ZALNETORGlyphLabel {
 		/// </summary>
 		[System.ComponentModel.DefaultValue((short)0)]
 		[System.ComponentModel.Browsable(true)]
-		public new Borland.Vcl.TAlign Align {
+		public new Borland.Vcl.Controls.TAlign Align {
 			get { return base.Align; }
 			set { base.Align = value; }
 		}
@@ -106,12 +112,12 @@ namespace ZALNETOR.Vcl.ZALNETORGlyphLabel {
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
-		public new Borland.Vcl.TColor get_Color() {
+		public new Borland.Vcl.Graphics.TColor get_Color() {
 			return base.Color;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
-		public new void set_Color(Borland.Vcl.TColor Value) {
+		public new void set_Color(Borland.Vcl.Graphics.TColor Value) {
 			base.Color = Value;
 		}
 		
@@ -121,21 +127,21 @@ namespace ZALNETOR.Vcl.ZALNETORGlyphLabel {
 		
 		[System.ComponentModel.DefaultValue((short)0)]
 		[System.ComponentModel.Browsable(true)]
-		public new Borland.Vcl.TCursor Cursor {
+		public new Borland.Vcl.Controls.TCursor Cursor {
 			get { return base.Cursor; }
 			set { base.Cursor = value; }
 		}
 		
 		[System.ComponentModel.DefaultValue((short)(-12))]
 		[System.ComponentModel.Browsable(true)]
-		public new Borland.Vcl.TCursor DragCursor {
+		public new Borland.Vcl.Controls.TCursor DragCursor {
 			get { return base.DragCursor; }
 			set { base.DragCursor = value; }
 		}
 		
 		[System.ComponentModel.DefaultValue((short)0)]
 		[System.ComponentModel.Browsable(true)]
-		public new Borland.Vcl.TDragMode DragMode {
+		public new Borland.Vcl.Controls.TDragMode DragMode {
 			get { return base.DragMode; }
 			set { base.DragMode = value; }
 		}
@@ -160,18 +166,18 @@ namespace ZALNETOR.Vcl.ZALNETORGlyphLabel {
 		}
 		
 		[System.ComponentModel.Browsable(true)]
-		public new Borland.Vcl.TWinControl FocusControl {
+		public new Borland.Vcl.Controls.TWinControl FocusControl {
 			get { return base.FocusControl; }
 			set { base.FocusControl = value; }
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
-		public new Borland.Vcl.TFont get_Font() {
+		public new Borland.Vcl.Graphics.TFont get_Font() {
 			return base.Font;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
-		public new void set_Font(Borland.Vcl.TFont Value) {
+		public new void set_Font(Borland.Vcl.Graphics.TFont Value) {
 			base.Font = Value;
 		}
 		
@@ -200,12 +206,12 @@ namespace ZALNETOR.Vcl.ZALNETORGlyphLabel {
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
-		public new Borland.Vcl.TCustomImageList get_ImageList() {
+		public new Borland.Vcl.ImgList.TCustomImageList get_ImageList() {
 			return base.ImageList;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
-		public new void set_ImageList(Borland.Vcl.TCustomImageList aValue) {
+		public new void set_ImageList(Borland.Vcl.ImgList.TCustomImageList aValue) {
 			base.ImageList = aValue;
 		}
 		
@@ -265,7 +271,7 @@ namespace ZALNETOR.Vcl.ZALNETORGlyphLabel {
 		}
 		
 		[System.ComponentModel.Browsable(true)]
-		public new Borland.Vcl.TPopupMenu PopupMenu {
+		public new Borland.Vcl.Menus.TPopupMenu PopupMenu {
 			get { return base.PopupMenu; }
 			set { base.PopupMenu = value; }
 		}
@@ -319,12 +325,12 @@ namespace ZALNETOR.Vcl.ZALNETORGlyphLabel {
 		/// thread will block these calls until it is released.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new Borland.Vcl.TNotifyEvent get_OnClick() {
+		public new Borland.Vcl.Classes.TNotifyEvent get_OnClick() {
 			return base.OnClick;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new void set_OnClick(Borland.Vcl.TNotifyEvent Value) {
+		public new void set_OnClick(Borland.Vcl.Classes.TNotifyEvent Value) {
 			base.OnClick = Value;
 		}
 		
@@ -338,112 +344,112 @@ namespace ZALNETOR.Vcl.ZALNETORGlyphLabel {
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new Borland.Vcl.TNotifyEvent get_OnDblClick() {
+		public new Borland.Vcl.Classes.TNotifyEvent get_OnDblClick() {
 			return base.OnDblClick;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new void set_OnDblClick(Borland.Vcl.TNotifyEvent Value) {
+		public new void set_OnDblClick(Borland.Vcl.Classes.TNotifyEvent Value) {
 			base.OnDblClick = Value;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new Borland.Vcl.TDragDropEvent get_OnDragDrop() {
+		public new Borland.Vcl.Controls.TDragDropEvent get_OnDragDrop() {
 			return base.OnDragDrop;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new void set_OnDragDrop(Borland.Vcl.TDragDropEvent Value) {
+		public new void set_OnDragDrop(Borland.Vcl.Controls.TDragDropEvent Value) {
 			base.OnDragDrop = Value;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new Borland.Vcl.TDragOverEvent get_OnDragOver() {
+		public new Borland.Vcl.Controls.TDragOverEvent get_OnDragOver() {
 			return base.OnDragOver;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new void set_OnDragOver(Borland.Vcl.TDragOverEvent Value) {
+		public new void set_OnDragOver(Borland.Vcl.Controls.TDragOverEvent Value) {
 			base.OnDragOver = Value;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new Borland.Vcl.TEndDragEvent get_OnEndDrag() {
+		public new Borland.Vcl.Controls.TEndDragEvent get_OnEndDrag() {
 			return base.OnEndDrag;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new void set_OnEndDrag(Borland.Vcl.TEndDragEvent Value) {
+		public new void set_OnEndDrag(Borland.Vcl.Controls.TEndDragEvent Value) {
 			base.OnEndDrag = Value;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new Borland.Vcl.TMouseEvent get_OnMouseDown() {
+		public new Borland.Vcl.Controls.TMouseEvent get_OnMouseDown() {
 			return base.OnMouseDown;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new void set_OnMouseDown(Borland.Vcl.TMouseEvent Value) {
+		public new void set_OnMouseDown(Borland.Vcl.Controls.TMouseEvent Value) {
 			base.OnMouseDown = Value;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new Borland.Vcl.TNotifyEvent get_OnMouseEnter() {
+		public new Borland.Vcl.Classes.TNotifyEvent get_OnMouseEnter() {
 			return base.OnMouseEnter;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new void set_OnMouseEnter(Borland.Vcl.TNotifyEvent Value) {
+		public new void set_OnMouseEnter(Borland.Vcl.Classes.TNotifyEvent Value) {
 			base.OnMouseEnter = Value;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new Borland.Vcl.TNotifyEvent get_OnMouseExit() {
+		public new Borland.Vcl.Classes.TNotifyEvent get_OnMouseExit() {
 			return base.OnMouseExit;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new void set_OnMouseExit(Borland.Vcl.TNotifyEvent Value) {
+		public new void set_OnMouseExit(Borland.Vcl.Classes.TNotifyEvent Value) {
 			base.OnMouseExit = Value;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new Borland.Vcl.TMouseMoveEvent get_OnMouseMove() {
+		public new Borland.Vcl.Controls.TMouseMoveEvent get_OnMouseMove() {
 			return base.OnMouseMove;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new void set_OnMouseMove(Borland.Vcl.TMouseMoveEvent Value) {
+		public new void set_OnMouseMove(Borland.Vcl.Controls.TMouseMoveEvent Value) {
 			base.OnMouseMove = Value;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new Borland.Vcl.TMouseEvent get_OnMouseUp() {
+		public new Borland.Vcl.Controls.TMouseEvent get_OnMouseUp() {
 			return base.OnMouseUp;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new void set_OnMouseUp(Borland.Vcl.TMouseEvent Value) {
+		public new void set_OnMouseUp(Borland.Vcl.Controls.TMouseEvent Value) {
 			base.OnMouseUp = Value;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new Borland.Vcl.TStartDragEvent get_OnStartDrag() {
+		public new Borland.Vcl.Controls.TStartDragEvent get_OnStartDrag() {
 			return base.OnStartDrag;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new void set_OnStartDrag(Borland.Vcl.TStartDragEvent Value) {
+		public new void set_OnStartDrag(Borland.Vcl.Controls.TStartDragEvent Value) {
 			base.OnStartDrag = Value;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
-		public new Borland.Vcl.TAnchors get_Anchors() {
+		public new Borland.Vcl.Controls.TAnchors get_Anchors() {
 			return base.Anchors;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
-		public new void set_Anchors(Borland.Vcl.TAnchors Value) {
+		public new void set_Anchors(Borland.Vcl.Controls.TAnchors Value) {
 			base.Anchors = Value;
 		}
 		
@@ -452,12 +458,12 @@ namespace ZALNETOR.Vcl.ZALNETORGlyphLabel {
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
-		public new Borland.Vcl.TBiDiMode get_BiDiMode() {
+		public new Borland.Vcl.Classes.TBiDiMode get_BiDiMode() {
 			return base.BiDiMode;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
-		public new void set_BiDiMode(Borland.Vcl.TBiDiMode Value) {
+		public new void set_BiDiMode(Borland.Vcl.Classes.TBiDiMode Value) {
 			base.BiDiMode = Value;
 		}
 		
@@ -467,7 +473,7 @@ namespace ZALNETOR.Vcl.ZALNETORGlyphLabel {
 		
 		[System.ComponentModel.DefaultValue((short)0)]
 		[System.ComponentModel.Browsable(true)]
-		public new Borland.Vcl.TDragKind DragKind {
+		public new Borland.Vcl.Controls.TDragKind DragKind {
 			get { return base.DragKind; }
 			set { base.DragKind = value; }
 		}
@@ -479,7 +485,7 @@ namespace ZALNETOR.Vcl.ZALNETORGlyphLabel {
 		/// is passed.
 		/// </summary>
 		[System.ComponentModel.Browsable(true)]
-		public new Borland.Vcl.TSizeConstraints Constraints {
+		public new Borland.Vcl.Controls.TSizeConstraints Constraints {
 			get { return base.Constraints; }
 			[param: System.Runtime.InteropServices.In()]
 			set { base.Constraints = value; }
@@ -497,42 +503,42 @@ namespace ZALNETOR.Vcl.ZALNETORGlyphLabel {
 		/// can be attached to both.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new Borland.Vcl.TEndDragEvent get_OnEndDock() {
+		public new Borland.Vcl.Controls.TEndDragEvent get_OnEndDock() {
 			return base.OnEndDock;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new void set_OnEndDock(Borland.Vcl.TEndDragEvent Value) {
+		public new void set_OnEndDock(Borland.Vcl.Controls.TEndDragEvent Value) {
 			base.OnEndDock = Value;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new Borland.Vcl.TStartDockEvent get_OnStartDock() {
+		public new Borland.Vcl.Controls.TStartDockEvent get_OnStartDock() {
 			return base.OnStartDock;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new void set_OnStartDock(Borland.Vcl.TStartDockEvent Value) {
+		public new void set_OnStartDock(Borland.Vcl.Controls.TStartDockEvent Value) {
 			base.OnStartDock = Value;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new Borland.Vcl.TContextPopupEvent get_OnContextPopup() {
+		public new Borland.Vcl.Controls.TContextPopupEvent get_OnContextPopup() {
 			return base.OnContextPopup;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new void set_OnContextPopup(Borland.Vcl.TContextPopupEvent Value) {
+		public new void set_OnContextPopup(Borland.Vcl.Controls.TContextPopupEvent Value) {
 			base.OnContextPopup = Value;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new Borland.Vcl.TMouseActivateEvent get_OnMouseActivate() {
+		public new Borland.Vcl.Controls.TMouseActivateEvent get_OnMouseActivate() {
 			return base.OnMouseActivate;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public new void set_OnMouseActivate(Borland.Vcl.TMouseActivateEvent Value) {
+		public new void set_OnMouseActivate(Borland.Vcl.Controls.TMouseActivateEvent Value) {
 			base.OnMouseActivate = Value;
 		}
 	}
