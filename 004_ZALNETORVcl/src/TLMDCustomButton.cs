@@ -174,10 +174,10 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 	internal void ReadExtStyle(TReader Reader)
 	{
 		// The reader may also change the XP flag; it is applied only when it differs.
-		bool bTmp = get_CtlXP();
+		bool bTmp = CtlXP;
 		ZALNETORButtonReadExtStyle(Reader, ref FExtStyle, ref bTmp);
-		if (bTmp != get_CtlXP())
-			set_CtlXP(bTmp);
+		if (bTmp != CtlXP)
+			CtlXP = bTmp;
 	}
 
 	internal bool CheckCont()
@@ -945,17 +945,15 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		set { SetExtStyle(value); }
 	}
 
-	public void set_CtlXP(bool aValue)
-	{
-		if (aValue != FXP) {
-			FXP = aValue;
-			DoThemeChanged();
+	[Browsable(false)]
+	public bool CtlXP {
+		get { return FXP; }
+		set {
+			if (value != FXP) {
+				FXP = value;
+				DoThemeChanged();
+			}
 		}
-	}
-
-	public bool get_CtlXP()
-	{
-		return FXP;
 	}
 
 	[Browsable(false)]

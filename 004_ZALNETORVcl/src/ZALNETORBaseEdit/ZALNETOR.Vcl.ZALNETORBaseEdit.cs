@@ -1435,50 +1435,34 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			FValidationMsgString = val;
 		}
 		
-		void ILMDValidatedControl.SetValidationMsgString(string val)
-		{
-			this.SetValidationMsgString(val);
-		}
 		
 		protected internal string GetValidationMsgString()
 		{
 			return FValidationMsgString;
 		}
 		
-		string ILMDValidatedControl.GetValidationMsgString()
-		{
-			return this.GetValidationMsgString();
-		}
+		string ILMDValidatedControl.ValidationMsgString { get { return this.GetValidationMsgString(); } set { this.SetValidationMsgString(value); } }
 		
 		protected internal TControl GetControl()
 		{
 			return this;
 		}
 		
-		TControl ILMDValidatedControl.GetControl()
-		{
-			return this.GetControl();
-		}
+		TControl ILMDValidatedControl.Control { get { return this.GetControl(); } }
 		
 		protected internal Borland.Vcl.Graphics.TBrush GetControlBackBrush()
 		{
 			return Brush;
 		}
 		
-		Borland.Vcl.Graphics.TBrush ILMDValidatedControl.GetControlBackBrush()
-		{
-			return this.GetControlBackBrush();
-		}
+		Borland.Vcl.Graphics.TBrush ILMDValidatedControl.ControlBackBrush { get { return this.GetControlBackBrush(); } }
 		
 		protected internal Borland.Vcl.Graphics.TFont GetControlFont()
 		{
 			return Font;
 		}
 		
-		Borland.Vcl.Graphics.TFont ILMDValidatedControl.GetControlFont()
-		{
-			return this.GetControlFont();
-		}
+		Borland.Vcl.Graphics.TFont ILMDValidatedControl.ControlFont { get { return this.GetControlFont(); } }
 		
 		protected internal string GetValueToValidate()
 		{

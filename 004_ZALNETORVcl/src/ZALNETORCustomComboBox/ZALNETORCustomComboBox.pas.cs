@@ -432,10 +432,6 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 			FValidationMsgString = val;
 		}
 
-		void ILMDValidatedControl.SetValidationMsgString(string val)
-		{
-			SetValidationMsgString(val);
-		}
 
 
 		protected internal string GetValidationMsgString()
@@ -443,10 +439,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 			return FValidationMsgString;
 		}
 
-		string ILMDValidatedControl.GetValidationMsgString()
-		{
-			return GetValidationMsgString();
-		}
+		string ILMDValidatedControl.ValidationMsgString { get { return this.GetValidationMsgString(); } set { this.SetValidationMsgString(value); } }
 
 
 		protected internal TControl GetControl()
@@ -454,10 +447,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 			return this;
 		}
 
-		TControl ILMDValidatedControl.GetControl()
-		{
-			return GetControl();
-		}
+		TControl ILMDValidatedControl.Control { get { return this.GetControl(); } }
 
 
 		protected internal TBrush GetControlBackBrush()
@@ -465,10 +455,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 			return Brush;
 		}
 
-		TBrush ILMDValidatedControl.GetControlBackBrush()
-		{
-			return GetControlBackBrush();
-		}
+		TBrush ILMDValidatedControl.ControlBackBrush { get { return this.GetControlBackBrush(); } }
 
 
 		protected internal TFont GetControlFont()
@@ -476,10 +463,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 			return Font;
 		}
 
-		TFont ILMDValidatedControl.GetControlFont()
-		{
-			return GetControlFont();
-		}
+		TFont ILMDValidatedControl.ControlFont { get { return this.GetControlFont(); } }
 
 
 		protected internal string GetValueToValidate()
