@@ -580,7 +580,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		(FGlyph as TLMDGlyph).DrawButtonGlyphAndText(
 			aCanvas, GetCaption(), FFontFx, aRect, FState,
 			ButtonLayout,
-			(TLMDDrawTextStyle.tgdtCalcRect | TLMDDrawTextStyle.tgdtEnabled) + 1 + (UInt16)(Convert.ToUInt16(Enabled) << 1),
+			(TLMDDrawTextStyle.tgdtCalcRect | TLMDDrawTextStyle.dtEnabled) + 1 + (UInt16)(Convert.ToUInt16(Enabled) << 1),
 			FMultiLine,
 			flags);
 	}
@@ -664,7 +664,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 						false,
 						false,
 						false,
-						(TLMDDrawTextStyle.tgdtCalcRect | TLMDDrawTextStyle.tgdtEnabled) + 1 + (UInt16)(Convert.ToUInt16(Enabled) << 1),
+						(TLMDDrawTextStyle.tgdtCalcRect | TLMDDrawTextStyle.dtEnabled) + 1 + (UInt16)(Convert.ToUInt16(Enabled) << 1),
 						flags
 						);
 				} finally {ButtonLayout.Free();}

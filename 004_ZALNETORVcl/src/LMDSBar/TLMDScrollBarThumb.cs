@@ -207,7 +207,7 @@ namespace ZALNETOR.Vcl.LMDSBar
                 ABitmap.Free();
             }
             ((TLMDShapeFill)FillObject).TileMode = TLMDTileMode.tmTiled;
-            FillObject.Style = TLMDFillStyle.fsBitmap;
+            FillObject.Style = TLMDFillStyle.sfBitmap;
         }
 
         /// <summary>
@@ -218,9 +218,9 @@ namespace ZALNETOR.Vcl.LMDSBar
         {
             ControlStyle = ControlStyle & ~TControlStyle.csAcceptsControls;
             Bevel.Mode = TLMDBevelMode.bmStandard;
-            Bevel.StandardStyle = TLMDBorderStyle.bsRaised;
+            Bevel.StandardStyle = TLMDBorderStyle.lsRaised;
             TabStop = false;
-            FillObject.Style = TLMDFillStyle.fsBitmap;
+            FillObject.Style = TLMDFillStyle.sfBitmap;
         }
 
         public override void Destroy()

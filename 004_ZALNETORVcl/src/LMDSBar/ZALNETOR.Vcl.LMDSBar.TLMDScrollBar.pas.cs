@@ -641,7 +641,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 				{
 					b = SBP_LOWERTRACKHORZ;
 				}
-				ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.ttScrollBar), this.FB.Canvas.Handle, b, 0, c, System.IntPtr.Zero);
+				ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiScrollBar), this.FB.Canvas.Handle, b, 0, c, System.IntPtr.Zero);
 			}
 		}
 
@@ -751,7 +751,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 				this.FPaintRect = this.ClientRect;
 				// The track area is the client rect shrunk by the bevel width on every side.
 				Borland.Vcl.Windows.Unit.InflateRect(ref this.FPaintRect, -this.GetBevel().BevelExtend, -this.GetBevel().BevelExtend);
-				if (this.GetFillObject().Style  !=  ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.fsNone & this.Transparent == false)
+				if (this.GetFillObject().Style  !=  ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfNone & this.Transparent == false)
 				{
 					// The default style tiles FB as a solid-style bitmap fill. OnChange is
 					// detached meanwhile so the temporary Bitmap and Style changes do not trigger
@@ -866,7 +866,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 			this.Bevel.StandardStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.bsPanelRaised;
 			this.Height = 16;
 			this.FThumbBevel = new ZALNETOR.Vcl.ZALNETORBevel.TLMDBevel(null);
-			this.FThumbBevel.StyleOuter = ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelStyle.bsRaised;
+			this.FThumbBevel.StyleOuter = ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelStyle.bvRaised;
 			this.FTimerId = null;
 			this.SetButtons();
 		}

@@ -94,7 +94,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
         
         internal bool GetMouseOver()
         {
-            return FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover;
+            return FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver;
         }
         
         internal void SetButtonLayout(ZALNETOR.Vcl.ZALNETORButtonLayout.TLMDButtonLayout aValue)
@@ -334,7 +334,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                             // The state after release depends on hover and enabled state, so a
                             // button under the cursor keeps its hot look instead of jumping to
                             // bsUp.
-                            if(MouseOver && IsHotState()) FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover; else if(Enabled) FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp; else FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabled;
+                            if(MouseOver && IsHotState()) FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver; else if(Enabled) FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp; else FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabled;
                             Invalidate();
                         }
                         // AllowAllUp is copied from the sender, so the whole group follows the
@@ -352,7 +352,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             {
                 // The accelerator key behaves like a click: it toggles the menu if there is one,
                 // toggles a grouped button, or fires Click on a plain button.
-                if(FDropDown != null) if (FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDropped) StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover, false); else DropDown(); else
+                if(FDropDown != null) if (FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDropped) StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver, false); else DropDown(); else
                 {
                     // A pressed grouped button without AllowAllUp ignores the key, the same way it
                     // ignores a mouse click.
@@ -553,7 +553,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                 // Whichever window still holds the mouse capture after the popup returns gets this
                 // message before the state goes back to mouseover.
                 if (Borland.Vcl.Windows.Unit.GetCapture() != 0) Borland.Vcl.Windows.Unit.SendMessage(Borland.Vcl.Windows.Unit.GetCapture(), 31, 0, 0);
-                StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover, false);
+                StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver, false);
             }
         }
         
@@ -1021,7 +1021,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                     // FInternal marks this call so StateChange still allows a mouseover on an
                     // inactive MDI form and turns it into bsUp there.
                     Self.FInternal = 1;
-                    if(Hit.NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp) Hit.NewState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover;
+                    if(Hit.NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp) Hit.NewState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver;
                     Self.StateChange(Hit.NewState, false);
                     Self.FInternal = 0;
                 }
@@ -1137,12 +1137,12 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             aCanvas.Font = Font;
             // The enter colour applies only to the states from mouseover up to, but not including,
             // bsPressed_disabled, and only when both hover and colour change are on.
-            if (((int)FState) >= ((int)ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover) && ((int)FState) < ((int)ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed_disabled) && FAllowMouseOver && FEnterColorChange)aCanvas.Font.Color = FEnterColor;
+            if (((int)FState) >= ((int)ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver) && ((int)FState) < ((int)ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed_disabled) && FAllowMouseOver && FEnterColorChange)aCanvas.Font.Color = FEnterColor;
             int DrawTextFormat = 0;
             DrawTextFormat = DrawTextBiDiModeFlags(DrawTextFormat);
-            ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyle AEnabled = Enabled ? ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyle.dsEnabled : ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyle.dsDisabled;
+            ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyle AEnabled = Enabled ? ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyle.dtEnabled : ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyle.dtDisabled;
             // With DisabledGrayed off, a disabled button is drawn like an enabled one.
-            if (!FDisabledGrayed) AEnabled = ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyle.dsEnabled;
+            if (!FDisabledGrayed) AEnabled = ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyle.dtEnabled;
             (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).DrawButtonGlyphAndText(aCanvas, GetCaption(), FFontFx, aRect, FState, ButtonLayout, ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.dsTransparent | (ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles)(1 << (int)AEnabled), FMultiLine, DrawTextFormat);
         }
         
@@ -1216,7 +1216,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                         {
                             // Clicking while the menu is open only resets the state. The return
                             // still passes through the finally, which applies AState.
-                            if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDropped){AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover; return;}
+                            if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDropped){AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver; return;}
                             else
                             {
                                 // Without a split area the whole button opens the menu. With one,
@@ -1234,7 +1234,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                         FPrepareDrag = true;
                         // A grouped button that was pressed and is now hovered stays pressed on
                         // mouse down. The toggle itself happens in MouseUp.
-                        if(FOldState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover && FGroupIndex != 0) AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed; else if (!FPressed) 
+                        if(FOldState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && FGroupIndex != 0) AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed; else if (!FPressed) 
                         {
                             AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown;
                             if(FRepeatedClick) 
@@ -1264,7 +1264,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             if(!FAllowTransparency)
             {
                 base.MouseEnter();
-                if((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0) if (FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp || FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed && IsHotOptionsetMode()) if(FAllowMouseOver && Enabled) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed) StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed, true); else StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover, false);
+                if((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0) if (FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp || FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed && IsHotOptionsetMode()) if(FAllowMouseOver && Enabled) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed) StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed, true); else StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver, false);
             }
         }
         
@@ -1276,7 +1276,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                 // In hot option-set mode a pressed button is repainted, with the update forced, to
                 // drop its hot look. Otherwise the button goes back to the state it had before
                 // hovering.
-                if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover || FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed && IsHotOptionsetMode()) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed) StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed, true); else StateChange(FOldState, false);
+                if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver || FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed && IsHotOptionsetMode()) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed) StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed, true); else StateChange(FOldState, false);
                 if(FHideHint) Borland.Vcl.Forms.Unit.Application.HideHint();
             }
         }
@@ -1297,8 +1297,8 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                         // shifted by the shadow depth less one, so the pressed image, which is
                         // offset by the shadow, still counts as a hit.
                         if (FAllowShadow && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown && !InRect) InRect = VerifyTransparency(X + (int)FShadowDepth - 1, Y + (int)FShadowDepth - 1);
-                        if(FAllowMouseOver && InRect && (FGroupIndex == 0 || FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed)) AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover;
-                        else if (FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover) AState = FOldState;
+                        if(FAllowMouseOver && InRect && (FGroupIndex == 0 || FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed)) AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver;
+                        else if (FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver) AState = FOldState;
                     }
                     else InRect = (!(X < 0 || X > ClientWidth || Y < 0 || Y > ClientHeight));
                     // During a press, moving off the button shows it as up, and moving back on
@@ -1311,7 +1311,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                     if(InRect && !MouseOver)
                     {
                         base.MouseEnter();
-                        if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp && FAllowMouseOver) StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover, false);
+                        if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp && FAllowMouseOver) StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver, false);
                     }
                 }
             }
@@ -1355,7 +1355,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                             }
                         }
                         else if(FPressed) Hit.NewState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed;
-                    } else if(Hit.InRect && AllowMouseOver && (FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed_disabled) && (FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabled)) Hit.NewState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover;
+                    } else if(Hit.InRect && AllowMouseOver && (FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed_disabled) && (FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabled)) Hit.NewState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver;
                     if (!Hit.InRect && !Hit.NoChange) StateChange(Hit.NewState, false);
                     if(Hit.InRect)
                     {
@@ -1390,7 +1390,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                 // is turned into bsUp so no hover look is shown on an inactive window.
                 if((Style == TFormStyle.fsMDIChild || Style == TFormStyle.fsMDIForm) && !Borland.Vcl.Forms.Unit.Application.Active)
                 {
-                    if(FInternal != 1 || NewState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover) return;
+                    if(FInternal != 1 || NewState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver) return;
                     else NewState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp;
                 }
             }
@@ -1399,14 +1399,14 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                 // With fewer than three glyph frames, no hot animation, no enter colour and no
                 // colour change, mouseover and up look the same, so the repaint between them is
                 // skipped.
-                if ((FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).Style != ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyphStyle.gsHotAnimated && !RepaintOnMouse() && ((int)NumGlyphs) < 3) if (!FAllowMouseOver || !FEnterColorChange) if(!ButtonColorChange()) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover && NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp || NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp) Redraw = false;
+                if ((FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).Style != ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyphStyle.gsHotAnimated && !RepaintOnMouse() && ((int)NumGlyphs) < 3) if (!FAllowMouseOver || !FEnterColorChange) if(!ButtonColorChange()) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp || NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp) Redraw = false;
                 // Also with fewer than three frames, switching between mouseover and pressed
                 // repaints nothing.
-                if(((int)NumGlyphs) < 3) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover && NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed || NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed) Redraw = false;
+                if(((int)NumGlyphs) < 3) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed || NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed) Redraw = false;
                 // FOldState is the state MouseExit and MouseMove fall back to. Entering hover from
                 // anything other than pressed records bsUp, so leaving the button returns it to up
                 // instead of to a transient state.
-                if (NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover && FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed) FOldState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp; else FOldState = FState;
+                if (NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed) FOldState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp; else FOldState = FState;
                 FState = NewState;
                 // A transparent button that cannot use the optimized back bitmap must be
                 // invalidated so its parent repaints behind it. Otherwise it paints directly,
@@ -1417,8 +1417,8 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                     // Timer 0 polls the cursor every 100 ms while hovering, because the exit
                     // notice can be missed. It runs only in the mouseover state and never while
                     // the button is pressed.
-                    if(FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover && FTimerID[0] != null) DeActivateTimer(0);
-                    if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseover && !Pressed) ActivateTimer(0, 100, VerifyMouseOver);
+                    if(FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && FTimerID[0] != null) DeActivateTimer(0);
+                    if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && !Pressed) ActivateTimer(0, 100, VerifyMouseOver);
                 }
             }
         }

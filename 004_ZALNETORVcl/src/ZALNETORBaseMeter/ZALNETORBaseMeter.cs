@@ -453,7 +453,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMeter
 			ControlStyle = ControlStyle & ~TControlStyle.csSetCaption | TControlStyle.csReplicatable;
 			FAlignment = TAlignment.taCenter;
 			Bevel.BeginUpdate();
-			Bevel.StyleOuter = TLMDBevelStyle.bsLowered;
+			Bevel.StyleOuter = TLMDBevelStyle.bvLowered;
 			Bevel.EndUpdate(false);
 			FUpdate = false;
 			FOldValue = 0;

@@ -371,12 +371,12 @@ namespace ZALNETOR.Vcl.ZALNETORButtonControl
 			Borland.Vcl.Types.TRect Result = FItemPositions.CompleteRect;
 			switch (FocusStyle)
 			{
-				case ZALNETOR.Vcl.ZALNETORGraph.TLMDGlyphTextFocusStyle.fsText:
+				case ZALNETOR.Vcl.ZALNETORGraph.TLMDGlyphTextFocusStyle.fcText:
 				{
 					Result = FItemPositions.TextRect;
 				}
 				break;
-				case ZALNETOR.Vcl.ZALNETORGraph.TLMDGlyphTextFocusStyle.fsGlyph:
+				case ZALNETOR.Vcl.ZALNETORGraph.TLMDGlyphTextFocusStyle.fcGlyph:
 				{
 					Result = FItemPositions.GlyphRect;
 				}
@@ -651,7 +651,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonControl
 			FAlignment.Spacing = 4;
 			FAlignment.OnChange = new Borland.Vcl.Classes.TNotifyEvent(GetChange);
 			FTransparentColor = (Borland.Vcl.Graphics.TColor)(0x008080);
-			FFocusStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDGlyphTextFocusStyle.fsText;
+			FFocusStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDGlyphTextFocusStyle.fcText;
 			FFocusColor = (Borland.Vcl.Graphics.TColor)(0x808080);
 			FUseFocusColor = false;
 			FUpdating = false;

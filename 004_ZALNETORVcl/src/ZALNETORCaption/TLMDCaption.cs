@@ -82,7 +82,7 @@ namespace ZALNETOR.Vcl.ZALNETORCaption
             FFont.OnChange = FontChanged;
             FFontFx = new TLMDFxCaption(null);
             FFontFx.OnChange = FontChanged;
-            FAlignment = TLMDAlignment.AgCenter;
+            FAlignment = TLMDAlignment.agCenter;
             FMultiLine = false;
         }
 
@@ -204,7 +204,7 @@ namespace ZALNETOR.Vcl.ZALNETORCaption
             	else 
             	if (FAlignment >= TLMDAlignment.HACenter)
                     aRect = ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(FAlignment, aCaption, FFontFx, aRect, FFont, FMultiLine, ((int) extflags & (1 << (int) TLMDDrawTextStyle.DrawAll)) != 0, Flags);
-            aCanvas.Brush.Style = TBrushStyle.BsClear;
+            aCanvas.Brush.Style = TBrushStyle.bsClear;
             aCanvas.Brush.Color = BackColor;
             aCanvas.Font = FFont;
             ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(aCanvas, aCaption, FFontFx, aRect, Flags, extflags, ref R);

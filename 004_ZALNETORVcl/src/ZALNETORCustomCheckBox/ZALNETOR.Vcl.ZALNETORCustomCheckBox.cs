@@ -452,8 +452,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 				// The caption and glyph start one pixel in from the left edge.
 				ZALNETORInc(ref destRect.Left);
 
-				if (toDraw) buf = ZALNETORConvertFocusStyle(FocusStyle) | new TLMDDrawTextStyles(TLMDDrawTextStyle.txtWordWrap, (Enabled) ? TLMDDrawTextStyle.txtEnabled : TLMDDrawTextStyle.txtDisabled);
-				else buf = new TLMDDrawTextStyles(TLMDDrawTextStyle.txtWordWrap, TLMDDrawTextStyle.txtCalcOnly, (Enabled) ? TLMDDrawTextStyle.txtEnabled : TLMDDrawTextStyle.txtDisabled);
+				if (toDraw) buf = ZALNETORConvertFocusStyle(FocusStyle) | new TLMDDrawTextStyles(TLMDDrawTextStyle.txtWordWrap, (Enabled) ? TLMDDrawTextStyle.dtEnabled : TLMDDrawTextStyle.dtDisabled);
+				else buf = new TLMDDrawTextStyles(TLMDDrawTextStyle.txtWordWrap, TLMDDrawTextStyle.txtCalcOnly, (Enabled) ? TLMDDrawTextStyle.dtEnabled : TLMDDrawTextStyle.dtDisabled);
 				iPrevMode = 0;
 				iPrevMode = DrawTextBiDiModeFlags(iPrevMode);
 
@@ -468,7 +468,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 				else DrawFace(target, Caption, Font3D, destRect, FGlyph.Canvas, ref srcRect, null, FTransparentColor, Alignment, MultiLine, true, GlyphTransparent, buf, iPrevMode);
 				if (toDraw && Focused())
 				{
-					if (FocusStyle != TLMDGlyphTextFocusStyle.gtfsNone)
+					if (FocusStyle != TLMDGlyphTextFocusStyle.fcNone)
 					{
 						target.Brush.Style = Borland.Vcl.Graphics.TBrushStyle.bsSolid;
 						if (FocusStyle == TLMDGlyphTextFocusStyle.gtfsTextBound) srcRect = ClientRect;

@@ -436,7 +436,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 							j = Font3D.LightDepth;
 							l = Font3D.ShadowDepth;
 							break;
-						case TLMDThreeDStyle.tsRaised:
+						case TLMDThreeDStyle.tdRaised:
 							l = Font3D.LightDepth;
 							break;
 						case TLMDThreeDStyle.tsLowered:
@@ -468,13 +468,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 				}
 
 				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(b, aTxt, Font3D, w, 
-				                    DT_SINGLELINE | DT_NOPREFIX, Enabled ? TLMDDrawTextStyles.dsEnabled : TLMDDrawTextStyles.dsDisabled, IntPtr.Zero);
+				                    DT_SINGLELINE | DT_NOPREFIX, Enabled ? TLMDDrawTextStyles.dtEnabled : TLMDDrawTextStyles.dtDisabled, IntPtr.Zero);
 				// The selected part is drawn a second time in HighlightText color over the
 				// highlight box, using the same 1-based SubText range.
 				if (SelLength != 0 && !FNoSelection)
 				{
 					b.Font.Color = HighlightText;
-					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(b, SubText(aTxt, SelStart, SelLength), Font3D, Borland.Vcl.Types.Unit.Rect(s, w.Top, h + j + l, w.Bottom), DT_SINGLELINE | DT_NOPREFIX, Enabled ? TLMDDrawTextStyles.dsEnabled : TLMDDrawTextStyles.dsDisabled, IntPtr.Zero);
+					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(b, SubText(aTxt, SelStart, SelLength), Font3D, Borland.Vcl.Types.Unit.Rect(s, w.Top, h + j + l, w.Bottom), DT_SINGLELINE | DT_NOPREFIX, Enabled ? TLMDDrawTextStyles.dtEnabled : TLMDDrawTextStyles.dtDisabled, IntPtr.Zero);
 				}
 
 				if (FHiddenLeft != 0) Borland.Vcl.Windows.Unit.DeleteObject(i);
@@ -571,7 +571,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 
 				switch (Font3D.Style)
 				{
-					case TLMDThreeDStyle.tsRaised:
+					case TLMDThreeDStyle.tdRaised:
 					case TLMDThreeDStyle.tsLowered:
 						c += Font3D.ShadowDepth;
 						break;

@@ -354,7 +354,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 						GetThemeColor(ZALNETORThemeService().get_Theme(TLMDThemedItem.lxtDefault), 4, RetState, 3803, ref ZALNETORTmpCardinal);
 						Canvas.Font.Color = (TColor)(int)ZALNETORTmpCardinal;
 					}
-					ZALNETORDrawTextExt(Canvas, Caption, FFontFX, ZALNETORExcludeRect, AlignFlags, Enabled ? TLMDDrawTextStyles.dtsEnabled : TLMDDrawTextStyles.dtsDisabled, IntPtr.Zero);
+					ZALNETORDrawTextExt(Canvas, Caption, FFontFX, ZALNETORExcludeRect, AlignFlags, Enabled ? TLMDDrawTextStyles.dtEnabled : TLMDDrawTextStyles.dtDisabled, IntPtr.Zero);
 					Canvas.Font = Font;
 				}
 				else

@@ -1013,7 +1013,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 		{
 			if (FMargin.Width != 0)
 			{
-				if (FMargin.FillObject.Style == TLMDFillStyle.fsNone)
+				if (FMargin.FillObject.Style == TLMDFillStyle.sfNone)
 					RepaintBack(FMarginRect);
 				else
 					FMargin.FillObject.FillCanvas(toCanvas, FMarginRect, Color);
@@ -2202,7 +2202,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			memo.FVScroll.CtlXP = memo.CtlXP;
 			memo.FVScroll.ThumbMode = TLMDThumbMode.tmAuto;
 			memo.FVScroll.set_OnScroll(new TScrollEvent(memo.DoOnVScroll));
-			memo.FVScroll.Bevel.StandardStyle = TLMDBorderStyle.bsNone;
+			memo.FVScroll.Bevel.StandardStyle = TLMDBorderStyle.lsNone;
 			memo.FVScrollObj.AssignToScrollBar(memo.FVScroll);
 		}
 
@@ -2223,7 +2223,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 				if (memo.FScrollBars == TLMDMemoScrollBarKind.skAuto)
 					memo.FHScroll.Visible = false;
 			}
-			memo.FHScroll.Bevel.StandardStyle = TLMDBorderStyle.bsNone;
+			memo.FHScroll.Bevel.StandardStyle = TLMDBorderStyle.lsNone;
 			memo.FHScrollObj.AssignToScrollBar(memo.FHScroll);
 		}
 

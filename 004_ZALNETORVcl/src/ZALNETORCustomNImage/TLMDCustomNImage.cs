@@ -73,7 +73,7 @@ public class TLMDCustomNImage : TLMDBaseImage
         do
         {
 
-            if (Style == TLMDBitmapStyle.bsAutoSize)
+            if (Style == TLMDBitmapStyle.sbAutosize)
             {
                 if (GetEmpty())
                 {

@@ -113,7 +113,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
                     FBack = new Borland.Vcl.Graphics.TBitmap();
                 // The size test lets a smaller resize reuse the old bitmap, while a gradient must
                 // always be painted again at the new size.
-                if ((((aValue || (GetFillObject().Style == ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.zalnetorGradient)) || !ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORRectinRect(this.ClientRect, Borland.Vcl.Types.Unit.Rect(0, 0, FBack.Width, FBack.Height)))))
+                if ((((aValue || (GetFillObject().Style == ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfGradient)) || !ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORRectinRect(this.ClientRect, Borland.Vcl.Types.Unit.Rect(0, 0, FBack.Width, FBack.Height)))))
                 {
                     FBack.Width = this.Width;
                     FBack.Height = this.Height;
@@ -311,7 +311,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
             base.Resize();
             // Children are told to realign after a resize only for gradient fills, since a
             // gradient's look changes with the panel's size.
-            if ((FillObject.Style == ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.zalnetorGradient))
+            if ((FillObject.Style == ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfGradient))
             {
                 this.NotifyControls(45069);
             }
@@ -389,7 +389,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
             FTransparentBorder = ((bool)(false));
             FFillObject = new ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject(null);
             FFillObject.OnChange = GetChange;
-            FAlignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.zalnetorCenter;
+            FAlignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agCenter;
             FFontFx = new ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption(null);
             FFontFx.OnChange = GetChange;
         }

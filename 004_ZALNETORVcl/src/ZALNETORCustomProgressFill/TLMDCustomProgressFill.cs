@@ -44,8 +44,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgressFill
                 // For bitmap, gradient, textured and water fills there is no single brush colour
                 // to base the caption on, so the caption is drawn with the flag off and black is
                 // passed as its colour.
-                case ZALNETORGraph.TLMDFillStyle.fsBitmap:
-                case ZALNETORGraph.TLMDFillStyle.fsGradient:
+                case ZALNETORGraph.TLMDFillStyle.sfBitmap:
+                case ZALNETORGraph.TLMDFillStyle.sfGradient:
                 case ZALNETORGraph.TLMDFillStyle.fsTextured:
                 case ZALNETORGraph.TLMDFillStyle.fsWater:
                     DrawCaption(aCanvas, dest, notDest, aRect, false, Borland.Vcl.Graphics.TColor.clBlack);
@@ -92,7 +92,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgressFill
             // the control.
             FFillObject.OnChange = GetChange;
             FBack = Borland.Vcl.Graphics.TColor.clBtnFace;
-            FBar3D = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.bsNone;
+            FBar3D = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.lsNone;
             // csReplicatable lets the control be painted as a copy of itself.
             ControlStyle |= Borland.Vcl.Controls.TControlStyle.csReplicatable;
         }

@@ -445,7 +445,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	{
 	try 
 	{
-	if (FOrientation == TLMDOrientation.tkVertical)
+	if (FOrientation == TLMDOrientation.toVertical)
 	{
 	// An empty range gives infinity or NaN; this is turned into an exception, which also stops the
 	// timer below.
@@ -549,7 +549,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	TrackBarThemeInfo info = default(TrackBarThemeInfo);
 	// The thumb is 8 pixels longer across the track than along it. Example: track width 10 gives a
 	// horizontal thumb of 10 by 18.
-	if (FOrientation == TLMDOrientation.tkVertical)
+	if (FOrientation == TLMDOrientation.toVertical)
 	info.aRect = VclTypes.Rect(0, 0, FTrackWidth + 8, FTrackWidth);
 	else
 	info.aRect = VclTypes.Rect(0, 0, FTrackWidth, FTrackWidth + 8);
@@ -587,10 +587,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	info.partId = 3;
 	info.stateId = 1;
 	info.bRect = VclTypes.Rect(0, 0, info.TrackBarBitmap.Width, info.TrackBarBitmap.Height);
-	LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.ttTrackbar), info.TrackBarBitmap.Canvas.Handle, info.partId, info.stateId, info.bRect, IntPtr.Zero);
+	LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.tiTrackBar), info.TrackBarBitmap.Canvas.Handle, info.partId, info.stateId, info.bRect, IntPtr.Zero);
 	FThumb.Canvas.Draw(0, 0, info.TrackBarBitmap);
 	info.stateId = 2;
-	LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.ttTrackbar), info.TrackBarBitmap.Canvas.Handle, info.partId, info.stateId, info.bRect, IntPtr.Zero);
+	LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.tiTrackBar), info.TrackBarBitmap.Canvas.Handle, info.partId, info.stateId, info.bRect, IntPtr.Zero);
 	FThumb.Canvas.Draw(info.TrackBarBitmap.Width, 0, info.TrackBarBitmap);
 	}
 	else
@@ -617,7 +617,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 
 	// A vertical thumb's bitmap lies across the track, so its dimensions swap: FThumbWidth is
 	// always the size along the track.
-	if (FOrientation == TLMDOrientation.tkVertical)
+	if (FOrientation == TLMDOrientation.toVertical)
 	{
 	FThumbHeight = FThumb.Width / 2;
 	FThumbWidth = FThumb.Height;
@@ -734,7 +734,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	int d;
 	TBitmap hl;
 	TRect aRect = default(TRect);
-	if (FOrientation == TLMDOrientation.tkVertical)
+	if (FOrientation == TLMDOrientation.toVertical)
 	{
 	// Vertical tracks grow upwards: d is measured from the bottom. Example: area height 100, thumb
 	// width 10, range 0..10, fpos 4 gives d = 90*4/10 = 36. Integer division by FMax - FMin throws
@@ -839,7 +839,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	it = FTickLength;
 	Canvas.Font = Font;
 	Canvas.Pen.Color = FTickColor;
-	if (FOrientation == TLMDOrientation.tkVertical)
+	if (FOrientation == TLMDOrientation.toVertical)
 	{
 	px = (double)(FTrackAreaHeight - FThumbWidth) / (double)(FMax - FMin);
 	// An empty range gives a zero divisor; this is raised as an overflow rather than drawing at
@@ -1084,7 +1084,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	{
 	FTimerId.Enabled = true;
 	double verticalRatio = default(double), horizontalRatio = default(double);
-	if (FOrientation == TLMDOrientation.tkVertical)
+	if (FOrientation == TLMDOrientation.toVertical)
 	{
 	verticalRatio = (double)(FTrackAreaHeight - FThumbWidth) / (double)(FMax - FMin);
 	if (double.IsInfinity(verticalRatio) || double.IsNaN(verticalRatio))
@@ -1197,7 +1197,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	if (FSliding)
 	{
 	int T = 0;
-	if (FOrientation == TLMDOrientation.tkVertical)
+	if (FOrientation == TLMDOrientation.toVertical)
 	{
 	T = FTrackAreaHeight - FHalfThumbWidth;
 	double d = (double)(T - y) / (double)T * (FMax - FMin) + FMin;
@@ -1260,7 +1260,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	VclWindows.InflateRect(ref FCRect, -FMargin, -FMargin);
 	FTrackAreaWidth = FCRect.Right - FCRect.Left;
 	FTrackAreaHeight = FCRect.Bottom - FCRect.Top;
-	if (FOrientation == TLMDOrientation.tkVertical)
+	if (FOrientation == TLMDOrientation.toVertical)
 	{
 	// The track sits against the side away from the ticks, or centred when ticks are on both
 	// sides. It is shortened by a thumb width so the thumb centre can reach both ends.
@@ -1293,14 +1293,14 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	else
 	{
 	int partId = 0, stateId = 0;
-	if (Orientation != TLMDOrientation.tkVertical)
+	if (Orientation != TLMDOrientation.toVertical)
 	partId = 1;
 	else
 	partId = 2;
 	stateId = 1;
-	LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.ttTrackbar), Canvas.Handle, partId, stateId, aRect, IntPtr.Zero);
+	LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.tiTrackBar), Canvas.Handle, partId, stateId, aRect, IntPtr.Zero);
 	// give the border a scrollbar thickness
-	LMDXPStyles.Unit.GetThemeBackgroundContentRect(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.ttTrackbar), Canvas.Handle, partId, stateId, aRect, ref aRect);
+	LMDXPStyles.Unit.GetThemeBackgroundContentRect(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.tiTrackBar), Canvas.Handle, partId, stateId, aRect, ref aRect);
 	}
 
 	if (!FTrackTransparent)
@@ -1378,7 +1378,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	FMin = 0;
 	FMargin = 1;
 	FMax = 10;
-	FOrientation = TLMDOrientation.tkHorizontal;
+	FOrientation = TLMDOrientation.toHorizontal;
 	FPosition = 0;
 	FLineSize = 1;
 	FPageSize = 2;
@@ -2745,7 +2745,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	{
 	// Theme parts: 4 or 5 for horizontal thumbs pointing down or up, 8 or 7 for vertical thumbs
 	// pointing right or left.
-	if (Self.Orientation != TLMDOrientation.tkVertical)
+	if (Self.Orientation != TLMDOrientation.toVertical)
 	if (Self.FTickMarks == TLMDTickMarks.tmTopLeft)
 	{
 	info.partId = 5;
@@ -2775,7 +2775,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	info.stateId = 2;
 	}
 
-	LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.ttTrackbar), info.TrackBarBitmap.Canvas.Handle, info.partId, info.stateId, info.bRect, IntPtr.Zero);
+	LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.tiTrackBar), info.TrackBarBitmap.Canvas.Handle, info.partId, info.stateId, info.bRect, IntPtr.Zero);
 	}
 	else
 	{
@@ -2790,7 +2790,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 
 	byte bulge;
 	TCanvas LCanv = info.TrackBarBitmap.Canvas;
-	if (Self.FOrientation == TLMDOrientation.tkVertical)
+	if (Self.FOrientation == TLMDOrientation.toVertical)
 	{
 	// The point sits at half the thumb size. Example: a bottom of 11 gives a bulge of 5.
 	bulge = (byte)(info.aRect.Bottom / 2);

@@ -146,13 +146,13 @@ namespace ZALNETOR.Vcl.ZALNETORDockButton
                 int newHeight = 0;
                 switch (FPosition)
                 {
-                    case TLMDDockPosition.dkpBottom:
-                    case TLMDDockPosition.dkpTop:
+                    case TLMDDockPosition.dpBottom:
+                    case TLMDDockPosition.dpTop:
                         newHeight = Height;
                         newWidth = FAdjustSize ? controlWidth : Width;
                         break;
-                    case TLMDDockPosition.dkpLeft:
-                    case TLMDDockPosition.dkpRight:
+                    case TLMDDockPosition.dpLeft:
+                    case TLMDDockPosition.dpRight:
                         newWidth = Width;
                         newHeight = FAdjustSize ? controlHeight : Height;
                         break;
@@ -160,19 +160,19 @@ namespace ZALNETOR.Vcl.ZALNETORDockButton
 
                 switch (FPosition)
                 {
-                    case TLMDDockPosition.dkpLeft:
+                    case TLMDDockPosition.dpLeft:
                         // Example: control at Left 100, button width 22, margin 1 gives button
                         // Left 100 - 22 - 1 = 77.
                         SetBounds(controlLeft - newWidth - FMargin, controlTop, newWidth, newHeight);
                         break;
-                    case TLMDDockPosition.dkpRight:
+                    case TLMDDockPosition.dpRight:
                         // Example: control Left 100, Width 80, margin 1 gives button Left 181.
                         SetBounds(controlLeft + controlWidth + FMargin, controlTop, newWidth, newHeight);
                         break;
-                    case TLMDDockPosition.dkpTop:
+                    case TLMDDockPosition.dpTop:
                         SetBounds(controlLeft, controlTop - newHeight - FMargin, newWidth, newHeight);
                         break;
-                    case TLMDDockPosition.dkpBottom:
+                    case TLMDDockPosition.dpBottom:
                         SetBounds(controlLeft, controlTop + controlHeight + FMargin, newWidth, newHeight);
                         break;
                 }
@@ -197,15 +197,15 @@ namespace ZALNETOR.Vcl.ZALNETORDockButton
                 int newHeight = 0;
                 switch (FPosition)
                 {
-                    case TLMDDockPosition.dkpBottom:
-                    case TLMDDockPosition.dkpTop:
+                    case TLMDDockPosition.dpBottom:
+                    case TLMDDockPosition.dpTop:
                         newHeight = FControl.Height;
                         // With FAdjustSize the control takes the button's length along the docked
                         // side; otherwise it keeps its own.
                         newWidth = FAdjustSize ? Width : FControl.Width;
                         break;
-                    case TLMDDockPosition.dkpLeft:
-                    case TLMDDockPosition.dkpRight:
+                    case TLMDDockPosition.dpLeft:
+                    case TLMDDockPosition.dpRight:
                         newWidth = FControl.Width;
                         newHeight = FAdjustSize ? Height : FControl.Height;
                         break;
@@ -214,18 +214,18 @@ namespace ZALNETOR.Vcl.ZALNETORDockButton
                 TRect buttonRect = BoundsRect;
                 switch (FPosition)
                 {
-                    case TLMDDockPosition.dkpLeft:
+                    case TLMDDockPosition.dpLeft:
                         // With the button on the left, the control starts FMargin pixels past the
                         // button's right edge.
                         FControl.SetBounds(buttonRect.Right + FMargin, buttonRect.Top, newWidth, newHeight);
                         break;
-                    case TLMDDockPosition.dkpRight:
+                    case TLMDDockPosition.dpRight:
                         FControl.SetBounds(buttonRect.Left - newWidth - FMargin, buttonRect.Top, newWidth, newHeight);
                         break;
-                    case TLMDDockPosition.dkpTop:
+                    case TLMDDockPosition.dpTop:
                         FControl.SetBounds(buttonRect.Left, buttonRect.Bottom + FMargin, newWidth, newHeight);
                         break;
-                    case TLMDDockPosition.dkpBottom:
+                    case TLMDDockPosition.dpBottom:
                         FControl.SetBounds(buttonRect.Left, buttonRect.Top - newHeight - FMargin, newWidth, newHeight);
                         break;
                 }
@@ -403,7 +403,7 @@ namespace ZALNETOR.Vcl.ZALNETORDockButton
             FAdjustSize = true;
             FDocked = true;
             FMargin = 1;
-            FPosition = TLMDDockPosition.dkpRight;
+            FPosition = TLMDDockPosition.dpRight;
             FReflect = true;
             FChanging = false;
             FWndProcOld = null;

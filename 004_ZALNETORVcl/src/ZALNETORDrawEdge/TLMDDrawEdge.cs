@@ -112,10 +112,10 @@ namespace ZALNETOR.Vcl.ZALNETORDrawEdge
             if (FStyle != TLMDDrawEdgeStyle.esStandard)
                 switch (FEdgeStyle)
                 {
-                    case TLMDEdgeStyle.esRaisedInner:
+                    case TLMDEdgeStyle.etRaisedInner:
                         g = Windows.Unit.BDR_RAISEDINNER;
                         break;
-                    case TLMDEdgeStyle.esRaisedOuter:
+                    case TLMDEdgeStyle.etRaisedOuter:
                         g = Windows.Unit.BDR_RAISEDOUTER;
                         break;
                     case TLMDEdgeStyle.esLoweredInner:
@@ -124,15 +124,15 @@ namespace ZALNETOR.Vcl.ZALNETORDrawEdge
                     case TLMDEdgeStyle.esLoweredOuter:
                         g = Windows.Unit.BDR_SUNKENOUTER;
                         break;
-                    case TLMDEdgeStyle.esBump:
+                    case TLMDEdgeStyle.etBump:
                         // Bump and etched pair an inner and an outer edge of opposite kinds.
                         // Raised and lowered pair two of the same kind.
                         g = Windows.Unit.BDR_SUNKENINNER | Windows.Unit.BDR_RAISEDOUTER;
                         break;
-                    case TLMDEdgeStyle.esEtched:
+                    case TLMDEdgeStyle.etEtched:
                         g = Windows.Unit.BDR_RAISEDINNER | Windows.Unit.BDR_SUNKENOUTER;
                         break;
-                    case TLMDEdgeStyle.esRaised:
+                    case TLMDEdgeStyle.etRaised:
                         g = Windows.Unit.BDR_RAISEDINNER | Windows.Unit.BDR_RAISEDOUTER;
                         break;
                     case TLMDEdgeStyle.esLowered:
@@ -144,13 +144,13 @@ namespace ZALNETOR.Vcl.ZALNETORDrawEdge
                 case TLMDDrawEdgeStyle.esEdge:
                     // Only the sides set in FrameSides are drawn; with none set, DrawEdge draws no
                     // border lines.
-                    if ((FFrame & TLMDFrameSides.foBottom) != 0)
+                    if ((FFrame & TLMDFrameSides.fsBottom) != 0)
                         f |= Windows.Unit.BF_BOTTOM;
-                    if ((FFrame & TLMDFrameSides.foTop) != 0)
+                    if ((FFrame & TLMDFrameSides.fsTop) != 0)
                         f |= Windows.Unit.BF_TOP;
-                    if ((FFrame & TLMDFrameSides.foRight) != 0)
+                    if ((FFrame & TLMDFrameSides.fsRight) != 0)
                         f |= Windows.Unit.BF_RIGHT;
-                    if ((FFrame & TLMDFrameSides.foLeft) != 0)
+                    if ((FFrame & TLMDFrameSides.fsLeft) != 0)
                         f |= Windows.Unit.BF_LEFT;
                     Windows.Unit.DrawEdge(Canvas.Handle, ref r, (uint)g, (uint)f);
                     break;
@@ -188,9 +188,9 @@ namespace ZALNETOR.Vcl.ZALNETORDrawEdge
             // panels.
             ControlStyle |= TControlStyle.csReplicatable;
             FDiagonal = TLMDDiagonalStyle.dsEndBottomLeft;
-            FEdgeStyle = TLMDEdgeStyle.esEtched;
+            FEdgeStyle = TLMDEdgeStyle.etEtched;
             FFrame = TLMDFrameSides.foAll;
-            FShape = TLMDBorderStyle.bsLowered;
+            FShape = TLMDBorderStyle.lsLowered;
             FStyle = TLMDDrawEdgeStyle.esEdge;
             FSoft = false;
             FFilled = false;

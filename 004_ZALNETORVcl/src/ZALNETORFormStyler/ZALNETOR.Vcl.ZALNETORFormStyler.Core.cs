@@ -173,7 +173,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
 
                                         // Horizontal gradient from colour 0 (black) to the system
                                         // caption colour for the current activation state.
-                                        Vcl.ZALNETORGraphUtils.Unit.ZALNETORGradientPaint(FCanvas, WndRect, (TColor)0, IconColor, FColors, Vcl.ZALNETORGraph.TLMDGradientStyle.gsHorizontal, 0, 0);
+                                        Vcl.ZALNETORGraphUtils.Unit.ZALNETORGradientPaint(FCanvas, WndRect, (TColor)0, IconColor, FColors, Vcl.ZALNETORGraph.TLMDGradientStyle.gstHorizontal, 0, 0);
                                         // The saved icon is drawn back over the gradient using the
                                         // bitmap's transparent colour. If no paint with CreateIcon
                                         // true has happened yet, the bitmap is empty.

@@ -1200,7 +1200,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
       FAltColor = (TColor)0x00c0c0c0;
       FAltFontColor = unchecked((TColor)0x80000008);
       FKey = "ListBoxData";
-      FIniUse = TLMDIniUse.ldiNone;
+      FIniUse = TLMDIniUse.ioNone;
       FSection = ZALNETOR.Vcl.ZALNETORIniCtrl.Unit.IDS_COMMON;
       base.TabStop = false;
       base.AutoScroll = true;
@@ -1643,7 +1643,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
     }
 
     [Browsable(true)]
-    [DefaultValue((int)TLMDIniUse.ldiNone)]
+    [DefaultValue((int)TLMDIniUse.ioNone)]
     public TLMDIniUse IniUse
     {
       get

@@ -500,7 +500,7 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     /// Both scroll bars are the declared default. Any other kind is persisted.
     /// </summary>
     [System.ComponentModel.BrowsableAttribute(true)]
-    [System.ComponentModel.DefaultValueAttribute(TLMDMemoScrollBarKind.mbBoth)]
+    [System.ComponentModel.DefaultValueAttribute(TLMDMemoScrollBarKind.skBoth)]
     new public TLMDMemoScrollBarKind ScrollBars
     { 
       get{ return base.ScrollBars;}

@@ -30,23 +30,23 @@ public class TLMDMousePositioner : TLMDMouseBaseCtrl
 		TPoint GetAutoPosition_result;
 
 		TPoint outPoint = default(TPoint);
-		if (FPosition == TLMDAlignment.al_TopLeft)
+		if (FPosition == TLMDAlignment.agTopLeft)
 			outPoint = aRect.TopLeft;
 		else if (FPosition == TLMDAlignment.al_Top)
 			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Left + Math.Abs(aRect.Right - aRect.Left) / 2, aRect.Top);
-		else if (FPosition == TLMDAlignment.al_TopRight)
+		else if (FPosition == TLMDAlignment.agTopRight)
 			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Right, aRect.Top);
 		else if (FPosition == TLMDAlignment.al_Left)
 			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Left, aRect.Top + Math.Abs(aRect.Bottom - aRect.Top) / 2);
-		else if (FPosition == TLMDAlignment.al_Center)
+		else if (FPosition == TLMDAlignment.agCenter)
 			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Left + Math.Abs(aRect.Right - aRect.Left) / 2, aRect.Top + Math.Abs(aRect.Bottom - aRect.Top) / 2);
 		else if (FPosition == TLMDAlignment.al_Right)
 			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Right, aRect.Top + Math.Abs(aRect.Bottom - aRect.Top) / 2);
-		else if (FPosition == TLMDAlignment.al_BottomLeft)
+		else if (FPosition == TLMDAlignment.agBottomLeft)
 			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Left, aRect.Bottom);
 		else if (FPosition == TLMDAlignment.al_Bottom)
 			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Left + Math.Abs(aRect.Right - aRect.Left) / 2, aRect.Bottom);
-		else if (FPosition == TLMDAlignment.al_BottomRight)
+		else if (FPosition == TLMDAlignment.agBottomRight)
 			outPoint = aRect.BottomRight;
 		GetAutoPosition_result = outPoint;
 		return GetAutoPosition_result;
@@ -81,7 +81,7 @@ public class TLMDMousePositioner : TLMDMouseBaseCtrl
 	public TLMDMousePositioner(System.ComponentModel.Component AOwner)
 		: base(AOwner)
 	{
-		FPosition = TLMDAlignment.al_Center;
+		FPosition = TLMDAlignment.agCenter;
 	} // Create
 
 	public bool Execute()

@@ -1620,11 +1620,11 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                         ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORAdjustRectExt(ref paint.ClipRect, 0, (FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpBottom ? 1 : 0) << 2, 0, (FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpTop ? 1 : 0) * -4);
                         if (Active)
                         {
-                            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawBtnFace(Canvas, false, ref paint.ClipRect, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.lusUser, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.lbsDown, (ushort)4, unchecked ((Borland.Vcl.Graphics.TColor)(-16777201)));
+                            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawBtnFace(Canvas, false, ref paint.ClipRect, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.lusUser, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown, (ushort)4, unchecked ((Borland.Vcl.Graphics.TColor)(-16777201)));
                         }
                         else
                         {
-                            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawBtnFace(Canvas, false, ref paint.ClipRect, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.lusUser, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.lbsUp, (ushort)4, unchecked ((Borland.Vcl.Graphics.TColor)(-16777201)));
+                            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawBtnFace(Canvas, false, ref paint.ClipRect, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.lusUser, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp, (ushort)4, unchecked ((Borland.Vcl.Graphics.TColor)(-16777201)));
                         }
                         break;
                     case TLMDTabStyle.tsFlatButtons:
@@ -1639,7 +1639,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                         ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORAdjustRectExt(ref paint.ClipRect, 4, (FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpBottom ? 1 : 0) << 2, -4, (FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpTop ? 1 : 0) * -4);
                         if (Active)
                         {
-                            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawBtnFace(Canvas, false, ref paint.ClipRect, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.lusUser, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.lbsDown, (ushort)4, unchecked ((Borland.Vcl.Graphics.TColor)(-16777201)));
+                            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawBtnFace(Canvas, false, ref paint.ClipRect, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.lusUser, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown, (ushort)4, unchecked ((Borland.Vcl.Graphics.TColor)(-16777201)));
                         }
                         break;
                     case TLMDTabStyle.tsTabs:
@@ -1862,11 +1862,11 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                         case Borland.Vcl.ComCtrls.TTabPosition.tpLeft:
                             FFont3D.SetPosXY((ushort)0, (ushort)0);
                             FFont3D.Angle = ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle.la90;
-                            paint.ClipRect = ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.faBottomRight, text, (ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption)FFont3D, paint.ClipRect, Canvas.Font, false, false, (int)flags);
+                            paint.ClipRect = ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agBottomRight, text, (ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption)FFont3D, paint.ClipRect, Canvas.Font, false, false, (int)flags);
                             break;
                         case Borland.Vcl.ComCtrls.TTabPosition.tpRight:
                             FFont3D.Angle = ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle.la270;
-                            paint.ClipRect = ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.faTopRight, text, (ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption)FFont3D, paint.ClipRect, Canvas.Font, false, false, (int)flags);
+                            paint.ClipRect = ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agTopRight, text, (ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption)FFont3D, paint.ClipRect, Canvas.Font, false, false, (int)flags);
                             break;
                     }
                     ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles prefixState = GetTabEnabled(TabIndex) ? ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.fsShowPrefixState2 : ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.fsShowPrefixState1;
@@ -2682,21 +2682,21 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                 case TLMDTabButtonKind.tbkScrollRight:
                     if (vertical)
                     {
-                        ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawArrow(Self.Canvas, ZALNETOR.Vcl.ZALNETORGraphUtils.TLMDArrowDir.ddRight, info.aRect, (Borland.Vcl.Graphics.TColor)0, Self.FEnabledButton[(int)info.Kind]);
+                        ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawArrow(Self.Canvas, ZALNETOR.Vcl.ZALNETORGraphUtils.TLMDArrowDir.eadRight, info.aRect, (Borland.Vcl.Graphics.TColor)0, Self.FEnabledButton[(int)info.Kind]);
                     }
                     else
                     {
-                        ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawArrow(Self.Canvas, ZALNETOR.Vcl.ZALNETORGraphUtils.TLMDArrowDir.ddDown, info.aRect, (Borland.Vcl.Graphics.TColor)0, Self.FEnabledButton[(int)info.Kind]);
+                        ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawArrow(Self.Canvas, ZALNETOR.Vcl.ZALNETORGraphUtils.TLMDArrowDir.eadDown, info.aRect, (Borland.Vcl.Graphics.TColor)0, Self.FEnabledButton[(int)info.Kind]);
                     }
                     break;
                 case TLMDTabButtonKind.tbkScrollLeft:
                     if (vertical)
                     {
-                        ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawArrow(Self.Canvas, ZALNETOR.Vcl.ZALNETORGraphUtils.TLMDArrowDir.ddLeft, info.aRect, (Borland.Vcl.Graphics.TColor)0, Self.FEnabledButton[(int)info.Kind]);
+                        ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawArrow(Self.Canvas, ZALNETOR.Vcl.ZALNETORGraphUtils.TLMDArrowDir.eadLeft, info.aRect, (Borland.Vcl.Graphics.TColor)0, Self.FEnabledButton[(int)info.Kind]);
                     }
                     else
                     {
-                        ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawArrow(Self.Canvas, ZALNETOR.Vcl.ZALNETORGraphUtils.TLMDArrowDir.ddUp, info.aRect, (Borland.Vcl.Graphics.TColor)0, Self.FEnabledButton[(int)info.Kind]);
+                        ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawArrow(Self.Canvas, ZALNETOR.Vcl.ZALNETORGraphUtils.TLMDArrowDir.eadUp, info.aRect, (Borland.Vcl.Graphics.TColor)0, Self.FEnabledButton[(int)info.Kind]);
                     }
                     break;
             }
@@ -2725,7 +2725,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                 {
                     stateId = 2u;
                 }
-                int theme = ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.twWindow);
+                int theme = ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiWindow);
                 partId = 19u;
                 switch (info.Kind)
                 {

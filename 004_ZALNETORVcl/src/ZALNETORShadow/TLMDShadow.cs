@@ -99,7 +99,7 @@ namespace ZALNETOR.Vcl.ZALNETORShadow
             // Drops the first two characters of the enum name by copying from position 3 for
             // Length minus 2 characters.
             str = "{" + Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(str, 3, (str?.Length ?? 0) - 2);
-            if (this.FStyle != TLMDShadowStyle.None)
+            if (this.FStyle != TLMDShadowStyle.hssNone)
             {
                 str = str + ", " + Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FDepth);
             }

@@ -158,7 +158,7 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
             LState.LPntRgn = 0;
             try
             {
-                if (!(((TLMDCustomShapeHint)FCaller).Shadow.Style == TLMDShadowStyle.ssNone) &&
+                if (!(((TLMDCustomShapeHint)FCaller).Shadow.Style == TLMDShadowStyle.hssNone) &&
                     (!(UseSystemShadow())))
                     BuildShadowRegions(ref LState, this); //shadow
                 // First pass: on NT-family systems this builds LRgn from a filled path joined with

@@ -1308,7 +1308,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 				aCanvas.Brush.Color = FBars[b.Index].Color;
 				// Single and 3D borders leave an edge on one side, so the fill is widened by one
 				// pixel on that side.
-				if (FBars[b.Index].BorderStyle == TLMDBorderStyle.bsSingle)
+				if (FBars[b.Index].BorderStyle == TLMDBorderStyle.lsSingle)
 				{
 					b.aRect.Right += 1;
 					b.aRect.Bottom += 1;
@@ -1428,7 +1428,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 			FMovable = true;
 			
 			FKey = Unit.IDS_SPLITTERSAVE;
-			FIniUse = TLMDIniUse.luNone;
+			FIniUse = TLMDIniUse.ioNone;
 			FIniOptions = TLMDSplitterIniSaveOptions.ssOrderVisible | TLMDSplitterIniSaveOptions.ssPosition;
 			FSection = ZALNETOR.Vcl.ZALNETORIniCtrl.Unit.IDS_COMMON;
 		}

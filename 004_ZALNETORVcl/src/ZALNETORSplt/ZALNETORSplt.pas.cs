@@ -265,7 +265,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 			FLocked = false;
 			FMoving = false;
 			
-			FBorderStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.bsNone;
+			FBorderStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.lsNone;
 			
 			FSplitterJmp = TLMDSplitterJump.sjUpLeft;
 			// -1 marks the panel as open (not collapsed by the resize button).
