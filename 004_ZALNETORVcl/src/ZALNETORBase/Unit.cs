@@ -18,6 +18,13 @@ namespace ZALNETOR.Vcl.ZALNETORBase
 {
   public class Unit
   {
+    /// <summary>
+    /// The unit's start-up step, which the units that use it call; it has nothing to set up.
+    /// </summary>
+    public static void Initialize()
+    {
+    }
+
     public const string ZALNETORCoreResourceName = "LMDBMPCore";
     public const string IDB_GLYPHBMP = "LMDBMPGLYPH";
     public const string IDB_FONTBMP = "LMDBMPFONT";

@@ -28,15 +28,15 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			Borland.Vcl.Clipbrd.Unit.Initialize();
 			Borland.Vcl.Menus.Unit.Initialize();
 			ZALNETOR.Vcl.LMDXPStyles.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORCaret.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORConst.Unit.Initialize();
+			ZALNETOR.Vcl.ZALNETORCaret.Unit.InitializeCaret();
+			ZALNETOR.Vcl.ZALNETORConst.Unit.InitializeConst();
 			ZALNETOR.Vcl.ZALNETORUtils.Unit.Initialize();
 			ZALNETOR.Vcl.ZALNETORProcs.Unit.Initialize();
 			ZALNETOR.Vcl.ZALNETORGraph.Unit.Initialize();
 			ZALNETOR.Vcl.ZALNETORClass.Unit.Initialize();
 			ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.Unit.Initialize();
 			ZALNETOR.Vcl.ZALNETORBase.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORBoundLabel.Unit.Initialize();
+			ZALNETOR.Vcl.ZALNETORBoundLabel.Unit.InitializeBoundLabel();
 			ZALNETOR.Vcl.ZALNETOR3DCaption.Unit.Initialize();
 			ZALNETOR.Vcl.ZALNETORDynLIFOBuffer.Unit.Initialize();
 			ZALNETOR.Vcl.ZALNETORVldBase.Unit.Initialize();
@@ -55,7 +55,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			ZALNETOR.Vcl.ZALNETORStrings.Unit.Initialize();
 			ZALNETOR.Vcl.LMDXPThemeManager.Unit.Initialize();
 			ZALNETOR.Vcl.ZALNETORBaseGraphicControl.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORCustomSimpleLabel.Unit.Initialize();
+			ZALNETOR.Vcl.ZALNETORCustomSimpleLabel.Unit.InitializeCustomSimpleLabel();
 			ZALNETOR.Vcl.ZALNETORBuffer.Unit.Initialize();
 			ZALNETOR.Vcl.ZALNETORObject.Unit.Initialize();
 			ZALNETOR.Vcl.ZALNETORCustomComponent.Unit.Initialize();

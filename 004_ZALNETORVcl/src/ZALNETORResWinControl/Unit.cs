@@ -8,6 +8,13 @@ namespace ZALNETOR.Vcl.ZALNETORResWinControl
   public class Unit
   {
     /// <summary>
+    /// The unit's start-up step, which the units that use it call; it has nothing to set up.
+    /// </summary>
+    public static void Initialize()
+    {
+    }
+
+    /// <summary>
     /// Asks the control to release its resources through a custom message. A null control is
     /// ignored.
     /// </summary>
