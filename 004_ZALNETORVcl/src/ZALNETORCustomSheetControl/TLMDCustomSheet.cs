@@ -250,5 +250,17 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSheetControl
 				Disposed_ = true;
 			}
 		}
+
+		/// <summary>
+		/// The class reference of the sheets, which a sheet control's GetSheetClass gives.
+		/// </summary>
+		public partial class SheetFactory : TClass
+		{
+			public static readonly SheetFactory Instance = new SheetFactory();
+			public SheetFactory()
+			{
+				FInstanceTypeHandle = typeof(TLMDCustomSheet).TypeHandle;
+			}
+		}
 	}
 }

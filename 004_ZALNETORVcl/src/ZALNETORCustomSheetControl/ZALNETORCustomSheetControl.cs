@@ -40,6 +40,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSheetControl
 		internal bool FStartFirstPage;
 		
 		protected internal abstract void DoPageChange( TLMDCustomSheet NewPage, ref bool Cancel );
+		/// <summary>
+		/// The class of the pages this control holds, or null where it builds no sheet objects.
+		/// </summary>
+		[return: TAliasType( typeof( TLMDSheetClass ) )]
+		public abstract TLMDCustomSheet.SheetFactory GetSheetClass();
 		
 		internal void SetPageIndex(int aValue)
 		{

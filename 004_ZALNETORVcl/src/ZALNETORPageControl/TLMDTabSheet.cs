@@ -199,5 +199,18 @@ public class TLMDTabSheet : TLMDCustomSheet
 			SetTabVisible(value);
 		}
 	}
+
+	/// <summary>
+	/// The class reference of the tab sheets: the page control gives it as its sheet class and
+	/// registers it for streaming.
+	/// </summary>
+	public partial class TabSheetClass : TLMDCustomSheet.SheetFactory
+	{
+		public static readonly new TabSheetClass Instance = new TabSheetClass();
+		public TabSheetClass()
+		{
+			FInstanceTypeHandle = typeof(TLMDTabSheet).TypeHandle;
+		}
+	}
 } // TLMDTabSheet
 }
