@@ -633,7 +633,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 				FaceCol.FillRect(GetClientRect());
 			}
 
-		ZALNETORDrawBtnFaceExt(this, FCanvas, FMouseOver, ref r, FExtStyle, FState, (ushort)flags, Color, ZALNETORThemeService().get_Theme(GetXPThemedClass()));
+		ZALNETORDrawBtnFaceExt(this, FCanvas, FMouseOver, ref r, FExtStyle, FState, (ushort)flags, Color, ZALNETORThemeService()[GetXPThemedClass()]);
 		// ubsFlatSpeedButtonGrayed draws no caption or glyph. It gets a drop-down arrow only when
 		// not themed, highlighted while hot.
 		if (FExtStyle != TLMDUserButtonStyle.ubsFlatSpeedButtonGrayed) {

@@ -251,7 +251,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
         /// </summary>
         protected internal override bool GetEmpty()
         {
-            return (string.IsNullOrEmpty(FCaption) && (Bevel.BevelExtend == TLMDBevelExtendKind.beNone));
+            return (string.IsNullOrEmpty(FCaption) && (Bevel.BevelExtend == 0));
         }
 
         protected internal override void MouseEnter()

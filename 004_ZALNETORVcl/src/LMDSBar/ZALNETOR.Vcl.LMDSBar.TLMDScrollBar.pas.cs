@@ -641,7 +641,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 				{
 					b = SBP_LOWERTRACKHORZ;
 				}
-				ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiScrollBar), this.FB.Canvas.Handle, b, 0, c, System.IntPtr.Zero);
+				ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiScrollBar], this.FB.Canvas.Handle, b, 0, c, System.IntPtr.Zero);
 			}
 		}
 
@@ -852,9 +852,9 @@ namespace ZALNETOR.Vcl.LMDSBar
 			this.FBtn2.ExtStyle = ZALNETOR.Vcl.ZALNETORSpinButton.TLMDExtSpinBtnStyle.seSpinScrollBar;
 			this.FBtnS = new ZALNETOR.Vcl.LMDSBar.TLMDScrollBarThumb(this);
 			this.FBtnS.Parent = this;
-			this.FBtnS.set_OnMouseDown(this.DoThumbMouseDown);
-			this.FBtnS.set_OnMouseUp(this.DoThumbMouseUp);
-			this.FBtnS.set_OnMouseMove(this.DoThumbMouseMove);
+			this.FBtnS.OnMouseDown = this.DoThumbMouseDown;
+			this.FBtnS.OnMouseUp = this.DoThumbMouseUp;
+			this.FBtnS.OnMouseMove = this.DoThumbMouseMove;
 			// The caret is attached to the thumb and tiles FB.
 			this.FCaret = new ZALNETOR.Vcl.ZALNETORCaret.TLMDCaret(this.FBtnS, ZALNETOR.Vcl.ZALNETORCaret.CaretFlags.cmAlways);
 			this.FCaret.Width = (ushort)this.Width;

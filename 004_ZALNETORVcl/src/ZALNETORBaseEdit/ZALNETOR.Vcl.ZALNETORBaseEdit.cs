@@ -3155,7 +3155,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 				State = 6;
 			if (!Self.Enabled)
 				State = 4;
-			ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemeBackgroundContentRect(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.ti_EditBox), Self.Canvas.Handle, 1, State, Self.FInnerRect, ref Self.FInnerRect);
+			ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemeBackgroundContentRect(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.ti_EditBox], Self.Canvas.Handle, 1, State, Self.FInnerRect, ref Self.FInnerRect);
 		}
 		
 		/// <summary>

@@ -220,10 +220,10 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMeter
 										break;
 									}
 								}
-								ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.ThemeProgress), aBmp.Canvas.Handle, iTheme, 0, aRect, IntPtr.Zero);
+								ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.ThemeProgress], aBmp.Canvas.Handle, iTheme, 0, aRect, IntPtr.Zero);
 								// Shrinks aRect to the theme's content area so the bar is drawn
 								// inside the frame.
-								ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemeBackgroundContentRect(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.ThemeProgress), aBmp.Canvas.Handle, iTheme, 0, aRect, ref aRect);
+								ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemeBackgroundContentRect(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.ThemeProgress], aBmp.Canvas.Handle, iTheme, 0, aRect, ref aRect);
 							}
 							else
 							{

@@ -192,7 +192,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 				{
 					// A zero return is success. The themed checked-normal part size then becomes
 					// the cell width and height.
-					if (ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemePartSize(ZALNETORThemeService().get_Theme(TLMDThemedItem.tiButton),
+					if (ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemePartSize(ZALNETORThemeService()[TLMDThemedItem.tiButton],
 																  Canvas.Handle,
 																  (int)Borland.Vcl.Windows.Unit.BP_CHECKBOX,
 																  (int)Borland.Vcl.Windows.Unit.CBS_CHECKEDNORMAL,
@@ -1798,7 +1798,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 		/// </summary>
 		private static void DrawCheckBoxTheme( [In] TLMDCustomCheckBox Self,  [In]  ref CheckBoxDrawState b, ushort stateId)
 		{
-			ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETORThemeService().get_Theme(TLMDThemedItem.tiButton), b.tmpCanvas.Handle, 3, stateId, Self.FItemPositions.GlyphRect, System.IntPtr.Zero);
+			ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETORThemeService()[TLMDThemedItem.tiButton], b.tmpCanvas.Handle, 3, stateId, Self.FItemPositions.GlyphRect, System.IntPtr.Zero);
 		}
 	}
 }

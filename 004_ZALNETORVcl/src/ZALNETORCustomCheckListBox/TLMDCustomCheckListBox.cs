@@ -415,7 +415,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 					Enabled_Renamed = true;
 				ZALNETOR.Vcl.ZALNETORButtonListData.Unit.ZALNETORDrawButtonListItem(this, Canvas, R, get_State(Index), FBtnMode, 
 					Enabled_Renamed, FBtnFlat, FBtnDefault, 
-					ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(default(TLMDThemedItem)));
+					ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[default(TLMDThemedItem)]);
 				if (!Enabled_Renamed)
 					Canvas.Font.Color = Borland.Vcl.Graphics.Unit.clGrayText;
 			}

@@ -413,12 +413,12 @@ public class TLMDCustomColorComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDC
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 	public Borland.Vcl.Classes.TNotifyEvent get_OnDropDown()
 	{
-		return base.get_OnDropDown();
+		return base.OnDropDown;
 	}
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 	public void set_OnDropDown(Borland.Vcl.Classes.TNotifyEvent Value)
 	{
-		base.set_OnDropDown(Value);
+		base.OnDropDown = Value;
 	}
 	public event Borland.Vcl.Classes.TNotifyEvent OnDropDown
 	{

@@ -351,7 +351,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 						if (!Enabled) RetState = 2;
 						else RetState = 1;
 						uint ZALNETORTmpCardinal = 0;
-						GetThemeColor(ZALNETORThemeService().get_Theme(TLMDThemedItem.lxtDefault), 4, RetState, 3803, ref ZALNETORTmpCardinal);
+						GetThemeColor(ZALNETORThemeService()[TLMDThemedItem.lxtDefault], 4, RetState, 3803, ref ZALNETORTmpCardinal);
 						Canvas.Font.Color = (TColor)(int)ZALNETORTmpCardinal;
 					}
 					ZALNETORDrawTextExt(Canvas, Caption, FFontFX, ZALNETORExcludeRect, AlignFlags, Enabled ? TLMDDrawTextStyles.dtEnabled : TLMDDrawTextStyles.dtDisabled, IntPtr.Zero);
@@ -523,7 +523,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 		{
 			Self.Bevel.SupportWindowsMode = false;
 			if ((Self.UseXP) && (Self.Bevel.Mode == TLMDBevelMode.bmClassicWindows))
-				DrawThemeBackground(ZALNETORThemeService().get_Theme(TLMDThemedItem.lxtDefault), Self.Canvas.Handle, 4, Self.Enabled ? 1 : 2, b.borderRect, IntPtr.Zero);
+				DrawThemeBackground(ZALNETORThemeService()[TLMDThemedItem.lxtDefault], Self.Canvas.Handle, 4, Self.Enabled ? 1 : 2, b.borderRect, IntPtr.Zero);
 			else
 				if (Self.Bevel.Mode != TLMDBevelMode.bmClassicWindows)
 					Self.Bevel.PaintBevel(Self.Canvas, b.borderRect, true);

@@ -807,7 +807,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                                 msk |= 2;
                             if (!Enabled)
                                 msk |= 4;
-                            XPStyles.DrawThemeBackground(ThemeManager.ZALNETORThemeService().get_Theme(TLMDThemedItem.tiListBox), dc, 1,
+                            XPStyles.DrawThemeBackground(ThemeManager.ZALNETORThemeService()[TLMDThemedItem.tiListBox], dc, 1,
                               msk, r, IntPtr.Zero);
                         }
                         finally

@@ -245,16 +245,16 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgress {
                     // chooses the orientation.
                     switch (Direction) {
                         case TLMDMeterDirection.mdLeftToRight:
-                            DrawThemeBackground(ZALNETORThemeService().get_Theme(TLMDThemedItem.tiProgress), aCanvas.Handle, 3, 0, dest, IntPtr.Zero);
+                            DrawThemeBackground(ZALNETORThemeService()[TLMDThemedItem.tiProgress], aCanvas.Handle, 3, 0, dest, IntPtr.Zero);
                             break;
                         case TLMDMeterDirection.mdRightToLeft:
-                            DrawThemeBackground(ZALNETORThemeService().get_Theme(TLMDThemedItem.tiProgress), aCanvas.Handle, 3, 0, dest, IntPtr.Zero);
+                            DrawThemeBackground(ZALNETORThemeService()[TLMDThemedItem.tiProgress], aCanvas.Handle, 3, 0, dest, IntPtr.Zero);
                             break;
                         case TLMDMeterDirection.mdTopToBottom:
-                            DrawThemeBackground(ZALNETORThemeService().get_Theme(TLMDThemedItem.tiProgress), aCanvas.Handle, 4, 0, dest, IntPtr.Zero);
+                            DrawThemeBackground(ZALNETORThemeService()[TLMDThemedItem.tiProgress], aCanvas.Handle, 4, 0, dest, IntPtr.Zero);
                             break;
                         case TLMDMeterDirection.mdBottomToTop:
-                            DrawThemeBackground(ZALNETORThemeService().get_Theme(TLMDThemedItem.tiProgress), aCanvas.Handle, 4, 0, dest, IntPtr.Zero);
+                            DrawThemeBackground(ZALNETORThemeService()[TLMDThemedItem.tiProgress], aCanvas.Handle, 4, 0, dest, IntPtr.Zero);
                             break;
                     }
 

@@ -608,8 +608,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             try
             {
                 this.GetXPBevelParams(ref aThemedClass, ref aItemId);
-                ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.tiEdit), aCanvas.Handle, aThemedClass, aItemId, aRect, IntPtr.Zero);
-                ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemeBackgroundContentRect(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.tiEdit), aCanvas.Handle, aThemedClass, aItemId, aRect, ref rect);
+                ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiEdit], aCanvas.Handle, aThemedClass, aItemId, aRect, IntPtr.Zero);
+                ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemeBackgroundContentRect(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiEdit], aCanvas.Handle, aThemedClass, aItemId, aRect, ref rect);
             }
             finally
             {

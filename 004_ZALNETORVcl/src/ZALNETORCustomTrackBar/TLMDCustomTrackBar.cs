@@ -587,10 +587,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	info.partId = 3;
 	info.stateId = 1;
 	info.bRect = VclTypes.Rect(0, 0, info.TrackBarBitmap.Width, info.TrackBarBitmap.Height);
-	LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.tiTrackBar), info.TrackBarBitmap.Canvas.Handle, info.partId, info.stateId, info.bRect, IntPtr.Zero);
+	LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiTrackBar], info.TrackBarBitmap.Canvas.Handle, info.partId, info.stateId, info.bRect, IntPtr.Zero);
 	FThumb.Canvas.Draw(0, 0, info.TrackBarBitmap);
 	info.stateId = 2;
-	LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.tiTrackBar), info.TrackBarBitmap.Canvas.Handle, info.partId, info.stateId, info.bRect, IntPtr.Zero);
+	LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiTrackBar], info.TrackBarBitmap.Canvas.Handle, info.partId, info.stateId, info.bRect, IntPtr.Zero);
 	FThumb.Canvas.Draw(info.TrackBarBitmap.Width, 0, info.TrackBarBitmap);
 	}
 	else
@@ -1298,9 +1298,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	else
 	partId = 2;
 	stateId = 1;
-	LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.tiTrackBar), Canvas.Handle, partId, stateId, aRect, IntPtr.Zero);
+	LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiTrackBar], Canvas.Handle, partId, stateId, aRect, IntPtr.Zero);
 	// give the border a scrollbar thickness
-	LMDXPStyles.Unit.GetThemeBackgroundContentRect(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.tiTrackBar), Canvas.Handle, partId, stateId, aRect, ref aRect);
+	LMDXPStyles.Unit.GetThemeBackgroundContentRect(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiTrackBar], Canvas.Handle, partId, stateId, aRect, ref aRect);
 	}
 
 	if (!FTrackTransparent)
@@ -2775,7 +2775,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	info.stateId = 2;
 	}
 
-	LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.tiTrackBar), info.TrackBarBitmap.Canvas.Handle, info.partId, info.stateId, info.bRect, IntPtr.Zero);
+	LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiTrackBar], info.TrackBarBitmap.Canvas.Handle, info.partId, info.stateId, info.bRect, IntPtr.Zero);
 	}
 	else
 	{

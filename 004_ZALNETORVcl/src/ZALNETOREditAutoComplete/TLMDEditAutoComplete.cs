@@ -197,7 +197,7 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
             i = FindFirstMatchIndex(ref state, this);
 
           if (i != -1)
-            result = FStringList.get_Items(FStrListIndex).Items.get_Strings(i);
+            result = FStringList[FStrListIndex].Items.get_Strings(i);
         }
         if ((FMode & TLMDAutoCompleteModes.amPopup) != 0)
         {
@@ -237,7 +237,7 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
 
           if (((FSource & TLMDAutoCompleteSources.asStringList) != 0) && (FStringList != null))
           {
-            strings.Assign(FStringList.get_Items(FStrListIndex).Items);
+            strings.Assign(FStringList[FStrListIndex].Items);
             strings.Sort();
             // The list is sorted, so matching entries form one contiguous run. This loop drops
             // everything before the run. Pos == 1 means the entry starts with aText, ignoring case
@@ -280,9 +280,9 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
           {
             // If the word is already present, Add returns before OnAdd fires. The handler is
             // called only for new text.
-            for (i = 0; i < FStringList.get_Items(FStrListIndex).Items.Count; i++)
+            for (i = 0; i < FStringList[FStrListIndex].Items.Count; i++)
             {
-              if (string.CompareOrdinal(getS(aText), getS(FStringList.get_Items(FStrListIndex).Items.get_Strings(i))) == 0)
+              if (string.CompareOrdinal(getS(aText), getS(FStringList[FStrListIndex].Items.get_Strings(i))) == 0)
               {
                 return;
               }
@@ -295,7 +295,7 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
             FOnAdd(this, anEditControl, ref aText, ref add, ref newsource);
 
           if (add  &&  newsource == TLMDAutoCompleteSource.asStringList && FStringList != null)
-            FStringList.get_Items(FStrListIndex).Items.Add(aText);
+            FStringList[FStrListIndex].Items.Add(aText);
         }
       }
 
@@ -447,9 +447,9 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
       int result = -1;
       // The loop condition stops the search at the first entry that starts with the typed text.
       // List order decides which completion wins.
-      for (int i = 0; result == -1 && i < self.FStringList.get_Items(self.FStrListIndex).Items.Count; i++)
+      for (int i = 0; result == -1 && i < self.FStringList[self.FStrListIndex].Items.Count; i++)
       {
-        if (DelphiSystem.Pos(self.getS(state.aText), self.getS(self.FStringList.get_Items(self.FStrListIndex).Items.get_Strings(i))) == 1)
+        if (DelphiSystem.Pos(self.getS(state.aText), self.getS(self.FStringList[self.FStrListIndex].Items.get_Strings(i))) == 1)
           result = i;
       }
       return result;

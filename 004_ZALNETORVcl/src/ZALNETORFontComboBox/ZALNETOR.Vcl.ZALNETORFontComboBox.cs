@@ -1028,13 +1028,13 @@ namespace ZALNETOR.Vcl.ZALNETORFontComboBox
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TNotifyEvent get_OnDropDown()
     {
-      return base.get_OnDropDown();
+      return base.OnDropDown;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnDropDown(TNotifyEvent Value)
     {
-      base.set_OnDropDown(Value);
+      base.OnDropDown = Value;
     }
 
     public event TNotifyEvent OnDropDown

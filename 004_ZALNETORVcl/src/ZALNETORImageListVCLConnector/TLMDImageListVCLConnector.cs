@@ -137,8 +137,8 @@ namespace ZALNETOR.Vcl.ZALNETORImageListVCLConnector
 				Clear();
 				if (aList?.Count > aIndex)
 				{
-					Width = aList.get_Items(aIndex).Width;
-					Height = aList.get_Items(aIndex).Height;
+					Width = aList[aIndex].Width;
+					Height = aList[aIndex].Height;
 
 					TBitmap Image = new TBitmap();
 					try
@@ -149,7 +149,7 @@ namespace ZALNETOR.Vcl.ZALNETORImageListVCLConnector
 						// A source with its own masks copies each picture with its mask; otherwise
 						// FMasked picks a mask built from the picture's transparent colour or no
 						// mask at all.
-						if (aList.get_Items(aIndex).Masked)
+						if (aList[aIndex].Masked)
 						{
 							TBitmap Mask = new TBitmap();
 							try
@@ -161,8 +161,8 @@ namespace ZALNETOR.Vcl.ZALNETORImageListVCLConnector
 
 								for (int i = 0, loopTo = aList.ItemCount(aIndex) - 1; i <= loopTo; i++)
 								{
-									aList.get_Items(aIndex).GetBitmap(i, Image);
-									aList.get_Items(aIndex).GetMaskBitmap(i, Mask);
+									aList[aIndex].GetBitmap(i, Image);
+									aList[aIndex].GetMaskBitmap(i, Mask);
 									Add(Image, Mask);
 								}
 							}
@@ -177,7 +177,7 @@ namespace ZALNETOR.Vcl.ZALNETORImageListVCLConnector
 							{
 								for (int i = 0, loopTo1 = aList.ItemCount(aIndex) - 1; i <= loopTo1; i++)
 								{
-									aList.get_Items(aIndex).GetBitmap(i, Image);
+									aList[aIndex].GetBitmap(i, Image);
 									AddMasked(Image, Image.TransparentColor);
 								}
 							}
@@ -185,7 +185,7 @@ namespace ZALNETOR.Vcl.ZALNETORImageListVCLConnector
 							{
 								for (int i = 0, loopTo2 = aList.ItemCount(aIndex) - 1; i <= loopTo2; i++)
 								{
-									aList.get_Items(aIndex).GetBitmap(i, Image);
+									aList[aIndex].GetBitmap(i, Image);
 									Add(Image, null);
 								}
 							}

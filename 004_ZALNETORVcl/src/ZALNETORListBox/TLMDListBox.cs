@@ -1187,7 +1187,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
       // One default section is added so the header shows a column. ReadState clears it when
       // streaming.
       FHeader.Sections.Add();
-      FListBox = new TLMDMyListBox(this);
+      FListBox = new TLMDExtListBox(this);
       TLMDExtListBox oListBox = FListBox;
       oListBox.ParentCtl3D = false;
       oListBox.Ctl3D = false;

@@ -43,7 +43,7 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [System.Runtime.CompilerServices.SpecialName]
     public void set_About([ZALNETOR.Vcl.ZALNETORTypes.TLMDAboutVarAttribute] string Value)
     {
-      base.set_About(Value);
+      base.About = Value;
     }
 
     /// <summary>
@@ -54,7 +54,7 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [System.Runtime.CompilerServices.SpecialName]
     public string get_About()
     {
-      return base.get_About();
+      return base.About;
     }
         
     /// <summary>
@@ -116,13 +116,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [System.Runtime.CompilerServices.SpecialName]
     public void set_Color(TColor Value)
     {
-      base.set_Color(Value);
+      base.Color = Value;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     public TColor get_Color()
     {
-      return base.get_Color();
+      return base.Color;
     }
         
     /// <summary>
@@ -164,13 +164,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [System.Runtime.CompilerServices.SpecialName]
     public void set_Enabled(bool Value)
     {
-      base.set_Enabled(Value);
+      base.Enabled = Value;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     public bool get_Enabled()
     {
-      return base.get_Enabled();
+      return base.Enabled;
     }
         
     public bool stored_Enabled()
@@ -201,13 +201,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [System.Runtime.CompilerServices.SpecialName]
     public void set_Font(TFont Value)
     {
-      base.set_Font(Value);
+      base.Font = Value;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     public TFont get_Font()
     {
-      return base.get_Font();
+      return base.Font;
     }
         
     public bool stored_Font()
@@ -291,13 +291,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [System.Runtime.CompilerServices.SpecialName]
     public void set_Hint(string Value)
     {
-      base.set_Hint(Value);
+      base.Hint = Value;
     }
    
     [System.Runtime.CompilerServices.SpecialName]
     public string get_Hint()
     {
-      return base.get_Hint();
+      return base.Hint;
     }
         
     public bool stored_Hint()
@@ -510,13 +510,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [System.Runtime.CompilerServices.SpecialName]
     public void set_ShowHint(bool Value)
     {
-      base.set_ShowHint(Value);
+      base.ShowHint = Value;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     public bool get_ShowHint()
     {
-      return base.get_ShowHint();
+      return base.ShowHint;
     }
         
     public bool stored_ShowHint()
@@ -577,13 +577,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [System.Runtime.CompilerServices.SpecialName]
     public void set_Text([In] string aValue)
     {
-      base.set_Text(aValue);
+      base.Text = aValue;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     public string get_Text()
     {
-      return base.get_Text();
+      return base.Text;
     }
         
     public bool stored_Text()
@@ -608,13 +608,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [System.Runtime.CompilerServices.SpecialName]
     public void set_Visible(bool Value)
     {
-      base.set_Visible(Value);
+      base.Visible = Value;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     public bool get_Visible()
     {
-      return base.get_Visible();
+      return base.Visible;
     }
         
     public bool stored_Visible()
@@ -769,13 +769,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TNotifyEvent get_OnClick()
     {
-      return base.get_OnClick();
+      return base.OnClick;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnClick(TNotifyEvent Value)
     {
-      base.set_OnClick(Value);
+      base.OnClick = Value;
     }
 
     /// <summary>
@@ -835,13 +835,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TNotifyEvent get_OnDblClick()
     {
-      return base.get_OnDblClick();
+      return base.OnDblClick;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnDblClick(TNotifyEvent Value)
     {
-      base.set_OnDblClick(Value);
+      base.OnDblClick = Value;
     }
 
     public new event TNotifyEvent OnDblClick 
@@ -861,13 +861,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TDragDropEvent get_OnDragDrop()
     {
-      return base.get_OnDragDrop();
+      return base.OnDragDrop;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnDragDrop(TDragDropEvent Value)
     {
-      base.set_OnDragDrop(Value);
+      base.OnDragDrop = Value;
     }
 
     public new event TDragDropEvent OnDragDrop 
@@ -887,13 +887,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TDragOverEvent get_OnDragOver()
     {
-      return base.get_OnDragOver();
+      return base.OnDragOver;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnDragOver(TDragOverEvent Value)
     {
-      base.set_OnDragOver(Value);
+      base.OnDragOver = Value;
     }
 
     public new event TDragOverEvent OnDragOver 
@@ -913,13 +913,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TEndDragEvent get_OnEndDrag()
     {
-      return base.get_OnEndDrag();
+      return base.OnEndDrag;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnEndDrag(TEndDragEvent Value)
     {
-      base.set_OnEndDrag(Value);
+      base.OnEndDrag = Value;
     }
 
     public new event TEndDragEvent OnEndDrag 
@@ -939,13 +939,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TNotifyEvent get_OnEnter()
     {
-      return base.get_OnEnter();
+      return base.OnEnter;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnEnter(TNotifyEvent Value)
     {
-      base.set_OnEnter(Value);
+      base.OnEnter = Value;
     }
 
     public new event TNotifyEvent OnEnter 
@@ -965,13 +965,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TNotifyEvent get_OnExit()
     {
-      return base.get_OnExit();
+      return base.OnExit;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnExit(TNotifyEvent Value)
     {
-      base.set_OnExit(Value);
+      base.OnExit = Value;
     }
 
     public new event TNotifyEvent OnExit 
@@ -991,13 +991,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TKeyEvent get_OnKeyDown()
     {
-      return base.get_OnKeyDown();
+      return base.OnKeyDown;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnKeyDown(TKeyEvent Value)
     {
-      base.set_OnKeyDown(Value);
+      base.OnKeyDown = Value;
     }
 
     public new event TKeyEvent OnKeyDown 
@@ -1017,13 +1017,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TKeyPressEvent get_OnKeyPress()
     {
-      return base.get_OnKeyPress();
+      return base.OnKeyPress;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnKeyPress(TKeyPressEvent Value)
     {
-      base.set_OnKeyPress(Value);
+      base.OnKeyPress = Value;
     }
 
     public new event TKeyPressEvent OnKeyPress 
@@ -1043,13 +1043,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TKeyEvent get_OnKeyUp()
     {
-      return base.get_OnKeyUp();
+      return base.OnKeyUp;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnKeyUp(TKeyEvent Value)
     {
-      base.set_OnKeyUp(Value);
+      base.OnKeyUp = Value;
     }
 
     public new event TKeyEvent OnKeyUp 
@@ -1125,13 +1125,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TMouseEvent get_OnMouseDown()
     {
-      return base.get_OnMouseDown();
+      return base.OnMouseDown;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnMouseDown(TMouseEvent Value)
     {
-      base.set_OnMouseDown(Value);
+      base.OnMouseDown = Value;
     }
 
     public new event TMouseEvent OnMouseDown 
@@ -1151,13 +1151,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TNotifyEvent get_OnMouseEnter()
     {
-      return base.get_OnMouseEnter();
+      return base.OnMouseEnter;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnMouseEnter(TNotifyEvent Value)
     {
-      base.set_OnMouseEnter(Value);
+      base.OnMouseEnter = Value;
     }
 
     public event TNotifyEvent OnMouseEnter 
@@ -1177,13 +1177,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TNotifyEvent get_OnMouseExit()
     {
-      return base.get_OnMouseExit();
+      return base.OnMouseExit;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnMouseExit(TNotifyEvent Value)
     {
-      base.set_OnMouseExit(Value);
+      base.OnMouseExit = Value;
     }
 
     public event TNotifyEvent OnMouseExit 
@@ -1203,13 +1203,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TMouseMoveEvent get_OnMouseMove()
     {
-      return base.get_OnMouseMove();
+      return base.OnMouseMove;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnMouseMove(TMouseMoveEvent Value)
     {
-      base.set_OnMouseMove(Value);
+      base.OnMouseMove = Value;
     }
 
     public new event TMouseMoveEvent OnMouseMove 
@@ -1229,13 +1229,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TMouseEvent get_OnMouseUp()
     {
-      return base.get_OnMouseUp();
+      return base.OnMouseUp;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnMouseUp(TMouseEvent Value)
     {
-      base.set_OnMouseUp(Value);
+      base.OnMouseUp = Value;
     }
 
     public new event TMouseEvent OnMouseUp 
@@ -1255,13 +1255,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TMouseWheelEvent get_OnMouseWheel()
     {
-      return base.get_OnMouseWheel();
+      return base.OnMouseWheel;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnMouseWheel(TMouseWheelEvent Value)
     {
-      base.set_OnMouseWheel(Value);
+      base.OnMouseWheel = Value;
     }
 
     public new event TMouseWheelEvent OnMouseWheel 
@@ -1306,13 +1306,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TStartDragEvent get_OnStartDrag()
     {
-      return base.get_OnStartDrag();
+      return base.OnStartDrag;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void set_OnStartDrag(TStartDragEvent Value)
     {
-      base.set_OnStartDrag(Value);
+      base.OnStartDrag = Value;
     }
 
     public new event TStartDragEvent OnStartDrag 

@@ -557,7 +557,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
         {
             if (FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpTop)
             {
-                ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.twTabControl), Canvas.Handle, iPartId, iStateId, R, clipRect);
+                ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.twTabControl], Canvas.Handle, iPartId, iStateId, R, clipRect);
             }
             else
             {
@@ -585,7 +585,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                         clipRect = R;
                     }
                     tmpBmp.PixelFormat = Borland.Vcl.Graphics.TPixelFormat.pf32bit;
-                    ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.twTabControl), tmpBmp.Canvas.Handle, iPartId, iStateId, rc, System.IntPtr.Zero);
+                    ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.twTabControl], tmpBmp.Canvas.Handle, iPartId, iStateId, rc, System.IntPtr.Zero);
                     // rotate tab if needed
                     switch (FTabPosition)
                     {
@@ -2725,12 +2725,12 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                 {
                     stateId = 2u;
                 }
-                int theme = ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiWindow);
+                int theme = ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiWindow];
                 partId = 19u;
                 switch (info.Kind)
                 {
                     case TLMDTabButtonKind.tbkClose:
-                        theme = ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.twSmallCloseButton);
+                        theme = ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.twSmallCloseButton];
                         break;
                     case TLMDTabButtonKind.tbkScrollRight:
                         partId = horizontal ? 3u : 2u;
@@ -2944,7 +2944,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
         {
             if (Self.UseXP)
             {
-                ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.twTabControl), Self.Canvas.Handle, 9, 0, background.bRect, System.IntPtr.Zero);
+                ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.twTabControl], Self.Canvas.Handle, 9, 0, background.bRect, System.IntPtr.Zero);
             }
             else
             {

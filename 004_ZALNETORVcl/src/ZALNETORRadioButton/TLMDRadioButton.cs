@@ -95,7 +95,7 @@ namespace ZALNETOR.Vcl.ZALNETORRadioButton {
                 R = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
                 // Asks the theme for the true size of the radio part. A nonzero return means
                 // failure, and then FGlyphSize is used for both dimensions.
-                if (ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemePartSize(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.tiButton), Canvas.Handle, (Int32)(ZALNETOR.Vcl.LMDXPStyles.Unit.BP_RADIOBUTTON), (Int32)(ZALNETOR.Vcl.LMDXPStyles.Unit.RBS_UNCHECKEDNORMAL), R, THEMESIZE.TS_TRUE, ref sz) == (Int32)(0)) {
+                if (ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemePartSize(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiButton], Canvas.Handle, (Int32)(ZALNETOR.Vcl.LMDXPStyles.Unit.BP_RADIOBUTTON), (Int32)(ZALNETOR.Vcl.LMDXPStyles.Unit.RBS_UNCHECKEDNORMAL), R, THEMESIZE.TS_TRUE, ref sz) == (Int32)(0)) {
                     FInternal = sz.cx;
                     FGlyphHeight = sz.cy;
                 } else {
@@ -1179,7 +1179,7 @@ namespace ZALNETOR.Vcl.ZALNETORRadioButton {
         }
 
         private static void DrawButtonBackground([In] TLMDRadioButton Self, [In] ref RadioButtonDrawState b, UInt16 stateId) {
-            ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.tiButton), b.tmpCanvas.Handle, (Int32)(ZALNETOR.Vcl.LMDXPStyles.Unit.BP_RADIOBUTTON), unchecked((Int32)(stateId)), Self.FItemPositions.GlyphRect, IntPtr.Zero);
+            ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiButton], b.tmpCanvas.Handle, (Int32)(ZALNETOR.Vcl.LMDXPStyles.Unit.BP_RADIOBUTTON), unchecked((Int32)(stateId)), Self.FItemPositions.GlyphRect, IntPtr.Zero);
         }
 
     }

@@ -980,7 +980,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       do
       {
         TRect aRect1 = Borland.Vcl.Types.Unit.Bounds(aRect.Left + (num - stateIdBase) * aRect.Right, aRect.Top, aRect.Right, aRect.Bottom);
-        LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.tiScrollBar), Self.FCache.Canvas.Handle, 1, num, aRect1, IntPtr.Zero);
+        LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiScrollBar], Self.FCache.Canvas.Handle, 1, num, aRect1, IntPtr.Zero);
         ++num;
       }
       while (num != index3);
@@ -995,7 +995,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       do
       {
         TRect aRect1 = Borland.Vcl.Types.Unit.Bounds(aRect.Left + (num - 1) * Self.Width, aRect.Top, Self.Width, aRect.Bottom);
-        LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.tiSpin), Self.FCache.Canvas.Handle, partId, num, aRect1, IntPtr.Zero);
+        LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiSpin], Self.FCache.Canvas.Handle, partId, num, aRect1, IntPtr.Zero);
         ++num;
       }
       while (num != 5);

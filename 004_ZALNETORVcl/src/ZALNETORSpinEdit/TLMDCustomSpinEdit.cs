@@ -487,12 +487,12 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.Classes.TNotifyEvent get_OnClick() {
-			return base.get_OnClick();
+			return base.OnClick;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnClick(Borland.Vcl.Classes.TNotifyEvent Value) {
-			base.set_OnClick(Value);
+			base.OnClick = Value;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -514,12 +514,12 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.Classes.TNotifyEvent get_OnDblClick() {
-			return base.get_OnDblClick();
+			return base.OnDblClick;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnDblClick(Borland.Vcl.Classes.TNotifyEvent Value) {
-			base.set_OnDblClick(Value);
+			base.OnDblClick = Value;
 		}
 
 		new public event Borland.Vcl.Classes.TNotifyEvent OnDblClick
@@ -536,12 +536,12 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.Controls.TDragDropEvent get_OnDragDrop() {
-			return base.get_OnDragDrop();
+			return base.OnDragDrop;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnDragDrop(Borland.Vcl.Controls.TDragDropEvent Value) {
-			base.set_OnDragDrop(Value);
+			base.OnDragDrop = Value;
 		}
 
 		new public event Borland.Vcl.Controls.TDragDropEvent OnDragDrop
@@ -558,12 +558,12 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.Controls.TDragOverEvent get_OnDragOver() {
-			return base.get_OnDragOver();
+			return base.OnDragOver;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnDragOver(Borland.Vcl.Controls.TDragOverEvent Value) {
-			base.set_OnDragOver(Value);
+			base.OnDragOver = Value;
 		}
 
 		new public event Borland.Vcl.Controls.TDragOverEvent OnDragOver
@@ -580,12 +580,12 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.Controls.TEndDragEvent get_OnEndDrag() {
-			return base.get_OnEndDrag();
+			return base.OnEndDrag;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnEndDrag(Borland.Vcl.Controls.TEndDragEvent Value) {
-			base.set_OnEndDrag(Value);
+			base.OnEndDrag = Value;
 		}
 
 		new public event Borland.Vcl.Controls.TEndDragEvent OnEndDrag
@@ -602,12 +602,12 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.Classes.TNotifyEvent get_OnEnter() {
-			return base.get_OnEnter();
+			return base.OnEnter;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnEnter(Borland.Vcl.Classes.TNotifyEvent Value) {
-			base.set_OnEnter(Value);
+			base.OnEnter = Value;
 		}
 
 		new public event Borland.Vcl.Classes.TNotifyEvent OnEnter
@@ -624,12 +624,12 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.Classes.TNotifyEvent get_OnExit() {
-			return base.get_OnExit();
+			return base.OnExit;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnExit(Borland.Vcl.Classes.TNotifyEvent Value) {
-			base.set_OnExit(Value);
+			base.OnExit = Value;
 		}
 
 		new public event Borland.Vcl.Classes.TNotifyEvent OnExit
@@ -646,12 +646,12 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.Controls.TKeyEvent get_OnKeyDown() {
-			return base.get_OnKeyDown();
+			return base.OnKeyDown;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnKeyDown(Borland.Vcl.Controls.TKeyEvent Value) {
-			base.set_OnKeyDown(Value);
+			base.OnKeyDown = Value;
 		}
 
 		new public event Borland.Vcl.Controls.TKeyEvent OnKeyDown
@@ -668,12 +668,12 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.Controls.TKeyPressEvent get_OnKeyPress() {
-			return base.get_OnKeyPress();
+			return base.OnKeyPress;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnKeyPress(Borland.Vcl.Controls.TKeyPressEvent Value) {
-			base.set_OnKeyPress(Value);
+			base.OnKeyPress = Value;
 		}
 
 		new public event Borland.Vcl.Controls.TKeyPressEvent OnKeyPress
@@ -690,12 +690,12 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.Controls.TKeyEvent get_OnKeyUp() {
-			return base.get_OnKeyUp();
+			return base.OnKeyUp;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnKeyUp(Borland.Vcl.Controls.TKeyEvent Value) {
-			base.set_OnKeyUp(Value);
+			base.OnKeyUp = Value;
 		}
 
 		new public event Borland.Vcl.Controls.TKeyEvent OnKeyUp
@@ -712,12 +712,12 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.Controls.TMouseEvent get_OnMouseDown() {
-			return base.get_OnMouseDown();
+			return base.OnMouseDown;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnMouseDown(Borland.Vcl.Controls.TMouseEvent Value) {
-			base.set_OnMouseDown(Value);
+			base.OnMouseDown = Value;
 		}
 
 		new public event Borland.Vcl.Controls.TMouseEvent OnMouseDown
@@ -734,12 +734,12 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.Controls.TMouseMoveEvent get_OnMouseMove() {
-			return base.get_OnMouseMove();
+			return base.OnMouseMove;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnMouseMove(Borland.Vcl.Controls.TMouseMoveEvent Value) {
-			base.set_OnMouseMove(Value);
+			base.OnMouseMove = Value;
 		}
 
 		new public event Borland.Vcl.Controls.TMouseMoveEvent OnMouseMove
@@ -756,12 +756,12 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.Controls.TMouseEvent get_OnMouseUp() {
-			return base.get_OnMouseUp();
+			return base.OnMouseUp;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnMouseUp(Borland.Vcl.Controls.TMouseEvent Value) {
-			base.set_OnMouseUp(Value);
+			base.OnMouseUp = Value;
 		}
 
 		new public event Borland.Vcl.Controls.TMouseEvent OnMouseUp
@@ -778,12 +778,12 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.Controls.TStartDragEvent get_OnStartDrag() {
-			return base.get_OnStartDrag();
+			return base.OnStartDrag;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void set_OnStartDrag(Borland.Vcl.Controls.TStartDragEvent Value) {
-			base.set_OnStartDrag(Value);
+			base.OnStartDrag = Value;
 		}
 
 		new public event Borland.Vcl.Controls.TStartDragEvent OnStartDrag
@@ -855,12 +855,12 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		new public Borland.Vcl.Controls.TEndDragEvent get_OnEndDock() {
-			return base.get_OnEndDock();
+			return base.OnEndDock;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		new public void set_OnEndDock(Borland.Vcl.Controls.TEndDragEvent Value) {
-			base.set_OnEndDock(Value);
+			base.OnEndDock = Value;
 		}
 
 		new public event Borland.Vcl.Controls.TEndDragEvent OnEndDock
@@ -877,12 +877,12 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		new public  Borland.Vcl.Controls.TStartDockEvent get_OnStartDock() {
-			return base.get_OnStartDock();
+			return base.OnStartDock;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		new public void set_OnStartDock(Borland.Vcl.Controls.TStartDockEvent Value) {
-			base.set_OnStartDock(Value);
+			base.OnStartDock = Value;
 		}
 
 		new public event Borland.Vcl.Controls.TStartDockEvent OnStartDock

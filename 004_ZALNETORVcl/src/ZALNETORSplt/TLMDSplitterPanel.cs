@@ -1911,8 +1911,8 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 				// Arrow direction flips once the bar has a saved old position, and a non-default
 				// ResizeDirection reverses that rule. invDir forces the alternate direction.
 				Boolean defaultDirection = 
-					(bar.ResizeDirection == default(TLMDSplitterDirection) && bar.FOldPos == -1) || 
-					(bar.ResizeDirection != default(TLMDSplitterDirection) && bar.FOldPos != -1);
+					(bar.ResizeDirection == default(TLMDSplitterJump) && bar.FOldPos == -1) || 
+					(bar.ResizeDirection != default(TLMDSplitterJump) && bar.FOldPos != -1);
 				// Arrows are drawn only when the grip is at least as long as one dot step.
 				if (bar.Horizontal && b.aRect.Right - b.aRect.Left >= b.w)
 				{

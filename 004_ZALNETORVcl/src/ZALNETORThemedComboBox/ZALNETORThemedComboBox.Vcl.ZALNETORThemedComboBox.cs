@@ -399,10 +399,10 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
             }
 
             ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(
-                ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiComboBox), num
+                ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiComboBox], num
                 , 0, num2, clientRect, System.IntPtr.Zero);
             ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(
-                ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiComboBox), num
+                ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiComboBox], num
                 , 1, num3, GetBtnRect(), System.IntPtr.Zero);
             this.FPainting = false;
         }
