@@ -372,7 +372,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		base.CMMouseEnter(ref Message);
 		if ((ComponentState & TComponentState.csDesigning) == 0) {
 			// OnMouseEnter fires only from the normal state.
-			if (FState == TLMDButtonState.bsNormal && FOnMouseEnter != null) FOnMouseEnter(this);
+			if (FState == TLMDButtonState.bsUp && FOnMouseEnter != null) FOnMouseEnter(this);
 			if (FMouseOver != PrBo) {
 				FMouseOver = true;
 				// Transparent styles invalidate so the background is repainted with the button;
@@ -391,7 +391,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 			if (FMouseOver) {
 				FMouseOver = false;
 				// Leaving the button drops any hot or pressed look.
-				FState = TLMDButtonState.bsNormal;
+				FState = TLMDButtonState.bsUp;
 				if (isTransparentSet()) Invalidate(); else Repaint();
 			}
 			if (FHideHint) Application.HideHint();
@@ -609,10 +609,10 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		selected = ((DrawItemStruct.itemState & (uint)TOwnerDrawState.odFocused) > 0);
 
 		// Priority: disabled, then pressed, then hot, then normal.
-		if (!Enabled) FState = TLMDButtonState.bsDisabled; else
+		if (!Enabled) FState = TLMDButtonState.bsDisabledUp; else
 			if (MouseOver) FState = TLMDButtonState.bsDown; else
-				if (FMouseOver) FState = TLMDButtonState.bsHot; else
-					FState = TLMDButtonState.bsNormal;
+				if (FMouseOver) FState = TLMDButtonState.bsMouseOver; else
+					FState = TLMDButtonState.bsUp;
 
 		flags = (int)TLMDButtonAttributes.bsaPaintText;                   // draw caption enabled
 		if (IsFocused && Enabled) flags |= (int)TLMDButtonAttributes.bsaFocused;                   // draw focused
@@ -656,7 +656,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 					ButtonLayout.Arrow = true;
 					ButtonLayout.ArrowSize = TLMDDDArrowSize.ddaMiddle;
 					ButtonLayout.ArrowIndent = -1;
-					if (FState == TLMDButtonState.bsHot)
+					if (FState == TLMDButtonState.bsMouseOver)
 						ButtonLayout.ArrowColor = clHighlight;
 					ZALNETORDrawTextAndGlyph(
 						FCanvas, "", FFontFx,
@@ -778,7 +778,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		FRepeatingDelay = 500;
 		FStyle = TLMDNormalButtonStyle.nbsNormal;
 		FExtStyle = TLMDUserButtonStyle.ubsAutoDetect;
-		FState = TLMDButtonState.bsNormal;
+		FState = TLMDButtonState.bsUp;
 		FTimerID = null;
 		IsFocused = false;
 		FUseCaption = true;
@@ -865,7 +865,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 				SendMessage(GetCapture(), (uint)(WM_CANCELMODE), 0, 0);
 			// The pressed look is cleared only here, after the menu has closed.
 			FDropped = false;
-			FState = TLMDButtonState.bsNormal;
+			FState = TLMDButtonState.bsUp;
 			SendMessage(Handle, (uint)(BM_SETSTATE), 0, 0);
 		}
 	}

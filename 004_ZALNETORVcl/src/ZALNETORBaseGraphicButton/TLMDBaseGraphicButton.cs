@@ -251,7 +251,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
         
         internal bool GetDroppedState()
         {
-            return FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDropped;
+            return FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDropDownOpen;
         }
         
         internal TBitmap GetGlyph()
@@ -334,7 +334,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                             // The state after release depends on hover and enabled state, so a
                             // button under the cursor keeps its hot look instead of jumping to
                             // bsUp.
-                            if(MouseOver && IsHotState()) FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver; else if(Enabled) FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp; else FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabled;
+                            if(MouseOver && IsHotState()) FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver; else if(Enabled) FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp; else FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabledUp;
                             Invalidate();
                         }
                         // AllowAllUp is copied from the sender, so the whole group follows the
@@ -352,16 +352,16 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             {
                 // The accelerator key behaves like a click: it toggles the menu if there is one,
                 // toggles a grouped button, or fires Click on a plain button.
-                if(FDropDown != null) if (FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDropped) StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver, false); else DropDown(); else
+                if(FDropDown != null) if (FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDropDownOpen) StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver, false); else DropDown(); else
                 {
                     // A pressed grouped button without AllowAllUp ignores the key, the same way it
                     // ignores a mouse click.
-                    if (GroupIndex != 0) if(FAllowAllUp || FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed)
+                    if (GroupIndex != 0) if(FAllowAllUp || FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown)
                     {
                         if(FAllowMouseOver) 
                         {
                              SetPressed(!FPressed);
-                             if(FPressed) {StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed, false);
+                             if(FPressed) {StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown, false);
                                 Click();}
                              else StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp, false);
                          }
@@ -381,9 +381,9 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
            // Enabling again loses any hover state. The button returns to pressed or up depending
            // only on FPressed.
            if(!Enabled)
-               if(FPressed) FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed_disabled; else FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabled;
+               if(FPressed) FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabledDown; else FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabledUp;
            else 
-               if(FPressed) FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed; else FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp;
+               if(FPressed) FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown; else FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp;
            Invalidate();
         }
         
@@ -422,7 +422,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                 FPressed = Value;
                 if (Value)
                 {
-                    FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed;
+                    FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown;
                     Invalidate();
                     // Siblings are told only when a button becomes pressed. Releasing one does not
                     // affect the others.
@@ -529,7 +529,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             {
                 // The state becomes bsDropped before the popup is shown, so MouseMove and MouseUp
                 // ignore input while the menu is open and Dropped blocks a second DropDown.
-                StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDropped, false);
+                StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDropDownOpen, false);
                 if (FOnDropDown != null) FOnDropDown(this);
                 if(FDropDownRight)
                 {
@@ -1016,7 +1016,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                 // The right and bottom edges differ: x must be less than the width, while y may
                 // equal the height.
                 if (Self.FAllowTransparency) Hit.InRect = Self.VerifyTransparency(Hit.CursorPos.X, Hit.CursorPos.Y); else Hit.InRect = (!(Hit.CursorPos.X < 0 || Hit.CursorPos.X >= Self.ClientWidth || Hit.CursorPos.Y < 0 || Hit.CursorPos.Y > Self.ClientHeight));
-                if(Hit.InRect && !Hit.NoChange && (Self.FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabled) && (Self.FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed_disabled))
+                if(Hit.InRect && !Hit.NoChange && (Self.FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabledUp) && (Self.FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabledDown))
                 {
                     // FInternal marks this call so StateChange still allows a mouseover on an
                     // inactive MDI form and turns it into bsUp there.
@@ -1025,7 +1025,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                     Self.StateChange(Hit.NewState, false);
                     Self.FInternal = 0;
                 }
-                if(!Hit.InRect && !Hit.NoChange && (Self.FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabled) && (Self.FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed_disabled)) Self.StateChange(Hit.NewState, false);
+                if(!Hit.InRect && !Hit.NoChange && (Self.FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabledUp) && (Self.FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabledDown)) Self.StateChange(Hit.NewState, false);
             }
         }
         protected internal bool DisabledGrayed { get { return FDisabledGrayed; } set { FDisabledGrayed = value; }}
@@ -1137,7 +1137,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             aCanvas.Font = Font;
             // The enter colour applies only to the states from mouseover up to, but not including,
             // bsPressed_disabled, and only when both hover and colour change are on.
-            if (((int)FState) >= ((int)ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver) && ((int)FState) < ((int)ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed_disabled) && FAllowMouseOver && FEnterColorChange)aCanvas.Font.Color = FEnterColor;
+            if (((int)FState) >= ((int)ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver) && ((int)FState) < ((int)ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabledDown) && FAllowMouseOver && FEnterColorChange)aCanvas.Font.Color = FEnterColor;
             int DrawTextFormat = 0;
             DrawTextFormat = DrawTextBiDiModeFlags(DrawTextFormat);
             ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyle AEnabled = Enabled ? ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyle.dtEnabled : ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyle.dtDisabled;
@@ -1216,7 +1216,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                         {
                             // Clicking while the menu is open only resets the state. The return
                             // still passes through the finally, which applies AState.
-                            if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDropped){AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver; return;}
+                            if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDropDownOpen){AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver; return;}
                             else
                             {
                                 // Without a split area the whole button opens the menu. With one,
@@ -1234,7 +1234,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                         FPrepareDrag = true;
                         // A grouped button that was pressed and is now hovered stays pressed on
                         // mouse down. The toggle itself happens in MouseUp.
-                        if(FOldState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && FGroupIndex != 0) AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed; else if (!FPressed) 
+                        if(FOldState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && FGroupIndex != 0) AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown; else if (!FPressed) 
                         {
                             AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown;
                             if(FRepeatedClick) 
@@ -1264,7 +1264,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             if(!FAllowTransparency)
             {
                 base.MouseEnter();
-                if((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0) if (FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp || FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed && IsHotOptionsetMode()) if(FAllowMouseOver && Enabled) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed) StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed, true); else StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver, false);
+                if((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0) if (FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp || FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown && IsHotOptionsetMode()) if(FAllowMouseOver && Enabled) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown) StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown, true); else StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver, false);
             }
         }
         
@@ -1276,14 +1276,14 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                 // In hot option-set mode a pressed button is repainted, with the update forced, to
                 // drop its hot look. Otherwise the button goes back to the state it had before
                 // hovering.
-                if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver || FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed && IsHotOptionsetMode()) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed) StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed, true); else StateChange(FOldState, false);
+                if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver || FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown && IsHotOptionsetMode()) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown) StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown, true); else StateChange(FOldState, false);
                 if(FHideHint) Borland.Vcl.Forms.Unit.Application.HideHint();
             }
         }
         
         protected internal override void MouseMove(TShiftState Shift, int X, int Y)
         {
-            if(FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDropped)
+            if(FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDropDownOpen)
             {
                 base.MouseMove(Shift, X, Y);
                 if(Enabled)
@@ -1297,14 +1297,14 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                         // shifted by the shadow depth less one, so the pressed image, which is
                         // offset by the shadow, still counts as a hit.
                         if (FAllowShadow && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown && !InRect) InRect = VerifyTransparency(X + (int)FShadowDepth - 1, Y + (int)FShadowDepth - 1);
-                        if(FAllowMouseOver && InRect && (FGroupIndex == 0 || FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed)) AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver;
+                        if(FAllowMouseOver && InRect && (FGroupIndex == 0 || FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown)) AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver;
                         else if (FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver) AState = FOldState;
                     }
                     else InRect = (!(X < 0 || X > ClientWidth || Y < 0 || Y > ClientHeight));
                     // During a press, moving off the button shows it as up, and moving back on
                     // restores down or pressed. A pressed grouped button stays pressed when the
                     // cursor leaves.
-                    if (FPrepareDrag) if (InRect) if (FPressed) AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed; else AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown; else if (FGroupIndex == 0 || FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown) AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp;
+                    if (FPrepareDrag) if (InRect) if (FPressed) AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown; else AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown; else if (FGroupIndex == 0 || FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown) AState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp;
                     StateChange(AState, false);
                     // With transparency testing, the enter notice is raised here the first time
                     // the cursor lands on an opaque pixel.
@@ -1319,7 +1319,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
         
         protected internal override void MouseUp(TMouseButton Button, TShiftState Shift, int X, int Y)
         {
-            if(FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDropped)
+            if(FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDropDownOpen)
             {
                 base.MouseUp(Button, Shift, X, Y);
                 if(FPrepareDrag)
@@ -1333,14 +1333,14 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                     if(RepeatedClick) DeActivateTimer(1);
                     if (FAllowTransparency) Hit.InRect = VerifyTransparency(X, Y);
                     if(FAllowShadow && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown && !Hit.InRect) Hit.InRect = VerifyTransparency(X + (int)FShadowDepth - 1, Y + (int)FShadowDepth - 1); else Hit.InRect = (!(X < 0 || X >= ClientWidth || Y < 0 || Y > ClientHeight));
-                    if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed_disabled || FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabled) Hit.NewState = FState; else Hit.NewState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp;
+                    if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabledDown || FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabledUp) Hit.NewState = FState; else Hit.NewState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp;
                     if(FGroupIndex != 0)
                     {
                         if(Hit.InRect)
                         {
                             // A pressed grouped button that cannot be released ignores the click:
                             // no state change and no Click event.
-                            if (FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed && !FAllowAllUp) {return;}
+                            if (FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown && !FAllowAllUp) {return;}
                             if (FAllowMouseOver) 
                             {
                                 SetPressed(!FPressed);
@@ -1354,8 +1354,8 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                                 Hit.NoChange = true;
                             }
                         }
-                        else if(FPressed) Hit.NewState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed;
-                    } else if(Hit.InRect && AllowMouseOver && (FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed_disabled) && (FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabled)) Hit.NewState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver;
+                        else if(FPressed) Hit.NewState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown;
+                    } else if(Hit.InRect && AllowMouseOver && (FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabledDown) && (FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabledUp)) Hit.NewState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver;
                     if (!Hit.InRect && !Hit.NoChange) StateChange(Hit.NewState, false);
                     if(Hit.InRect)
                     {
@@ -1402,11 +1402,11 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                 if ((FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).Style != ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyphStyle.gsHotAnimated && !RepaintOnMouse() && ((int)NumGlyphs) < 3) if (!FAllowMouseOver || !FEnterColorChange) if(!ButtonColorChange()) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp || NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp) Redraw = false;
                 // Also with fewer than three frames, switching between mouseover and pressed
                 // repaints nothing.
-                if(((int)NumGlyphs) < 3) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed || NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed) Redraw = false;
+                if(((int)NumGlyphs) < 3) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown || NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown) Redraw = false;
                 // FOldState is the state MouseExit and MouseMove fall back to. Entering hover from
                 // anything other than pressed records bsUp, so leaving the button returns it to up
                 // instead of to a transient state.
-                if (NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsPressed) FOldState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp; else FOldState = FState;
+                if (NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && FState != ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown) FOldState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp; else FOldState = FState;
                 FState = NewState;
                 // A transparent button that cannot use the optimized back bitmap must be
                 // invalidated so its parent repaints behind it. Otherwise it paints directly,

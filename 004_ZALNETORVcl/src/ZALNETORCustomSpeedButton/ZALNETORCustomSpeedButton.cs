@@ -260,7 +260,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 				// Flag bits start from a fixed base and are only ever ORed in below, so a later
 				// branch never clears a bit set by an earlier step.
 				ushort _flags = 5;
-				if (FState == TLMDButtonState.bsNormal) _flags |= 64;
+				if (FState == TLMDButtonState.bsUp) _flags |= 64;
 				bool doXP = UseXP();
 				if (doXP) _flags |= 512;
 				TLMDButtonState VirtualState;
@@ -268,13 +268,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 				// At design time with Design set, every face is drawn in bsNormal so the form
 				// shows the button at rest whatever its state.
 				if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0 && FDesign) {
-					ZALNETORDrawBtnFaceExt(Parent, Canvas, MouseOver, ref rects.aRect, FStyle, TLMDButtonState.bsNormal, _flags, Color, ZALNETORThemeService()[GetXPThemedClass()]);
+					ZALNETORDrawBtnFaceExt(Parent, Canvas, MouseOver, ref rects.aRect, FStyle, TLMDButtonState.bsUp, _flags, Color, ZALNETORThemeService()[GetXPThemedClass()]);
 					if (FUsed) {
 						rects.aRect = rects.bRect;
 						// Both bits are added to the flags already used for the main part, so the
 						// drop-down part is drawn with the main part's flags plus these two.
 						_flags |= 256 | 128;
-						ZALNETORDrawBtnFaceExt(Parent, Canvas, MouseOver, ref rects.aRect, FStyle, TLMDButtonState.bsNormal, _flags, Color, ZALNETORThemeService()[GetXPThemedClass()]);
+						ZALNETORDrawBtnFaceExt(Parent, Canvas, MouseOver, ref rects.aRect, FStyle, TLMDButtonState.bsUp, _flags, Color, ZALNETORThemeService()[GetXPThemedClass()]);
 						if (FStyle != TLMDUserButtonStyle.stToolDownButton && (!doXP || !ZALNETORIsXPToolButton(FStyle))) {
 							// The arrow is centred in the drop-down strip: with DropDownComboWidth
 							// 12 it starts (12 - 3) / 2 = 4 pixels into the strip, and with Height
@@ -293,12 +293,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 					}
 					else {
 						if (ZALNETORIsXPToolButton(FStyle))
-							VirtualState = TLMDButtonState.bsNormal;
+							VirtualState = TLMDButtonState.bsUp;
 						else
 							VirtualState = TLMDButtonState.bsUp;
 					}
 					_flags |= 128;
-					ZALNETORDrawBtnFaceExt(Parent, Canvas, VirtualState == TLMDButtonState.bsNormal || MouseOver, ref rects.aRect, FStyle, VirtualState, _flags, Color, ZALNETORThemeService()[GetXPThemedClass()]);
+					ZALNETORDrawBtnFaceExt(Parent, Canvas, VirtualState == TLMDButtonState.bsUp || MouseOver, ref rects.aRect, FStyle, VirtualState, _flags, Color, ZALNETORThemeService()[GetXPThemedClass()]);
 					// The drop-down part takes the real state except bsInv, which is drawn as
 					// normal for XP tool styles and as up otherwise.
 					if (FState != TLMDButtonState.bsInv) {
@@ -306,7 +306,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 					}
 					else {
 						if (ZALNETORIsXPToolButton(FStyle))
-							VirtualState = TLMDButtonState.bsNormal;
+							VirtualState = TLMDButtonState.bsUp;
 						else
 							VirtualState = TLMDButtonState.bsUp;
 					}
@@ -314,7 +314,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 					// the second SplitDropDownArea call after the faces are drawn.
 					rects.aRect = rects.bRect;
 					_flags |= 256;
-					ZALNETORDrawBtnFaceExt(Parent, Canvas, VirtualState == TLMDButtonState.bsNormal, ref rects.aRect, FStyle, VirtualState, _flags, Color, ZALNETORThemeService()[GetXPThemedClass()]);
+					ZALNETORDrawBtnFaceExt(Parent, Canvas, VirtualState == TLMDButtonState.bsUp, ref rects.aRect, FStyle, VirtualState, _flags, Color, ZALNETORThemeService()[GetXPThemedClass()]);
 					// The arrow is skipped for stToolDownButton, and for XP tool styles when
 					// theming is on.
 					if (FStyle != TLMDUserButtonStyle.stToolDownButton && (!doXP || !ZALNETORIsXPToolButton(FStyle))) {
