@@ -172,7 +172,7 @@ namespace Borland.Vcl.Db
         /// <summary>Adds a record with the given values (in field order) and makes it current.</summary>
         public void AppendRecord(params object[] Values)
         {
-            object[] rec = new object[Math.Max(Fields.Count, Values.Length)];
+            object[] rec = new object[global::System.Math.Max(Fields.Count, Values.Length)];
             Array.Copy(Values, rec, Values.Length);
             FRecords.Add(rec);
             FCurrent = FRecords.Count - 1;
