@@ -2,18 +2,20 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using ZALNETOR.Vcl.Units;
-using Borland.Vcl;
+using Borland.Vcl.Classes;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using ZALNETOR.Vcl.LMDZCommonUnit;
+using ZALNETOR.Vcl.LMDZCompressUnit;
 using c_int = System.Int32;
 
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.LMDZLib
 {
 
 /// <summary><c>ZALNETOR.Vcl.LMDZLib/TLMDCustomZlibStream</c>
 /// </summary>
 [TUnitName("ZALNETOR.Vcl.LMDZLib")]
-public abstract class TLMDCustomZlibStream : TStream
+public partial class TLMDCustomZlibStream : TStream
 {
 	internal TStream FStrm;
 	internal c_int FStrmPos;
@@ -23,7 +25,7 @@ public abstract class TLMDCustomZlibStream : TStream
 
 	static TLMDCustomZlibStream()
 	{
-	RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.LMDZLib).TypeHandle);
+	RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
 	}
 
 	/// <summary>
@@ -31,7 +33,7 @@ public abstract class TLMDCustomZlibStream : TStream
 	/// </summary>
 	protected internal override void SetSize(long NewSize)
 	{
-	throw new Exception(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SZLibInvalidStreamOp"));
+	throw new Exception(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SZLibInvalidStreamOp"));
 	}
 
 	protected internal virtual void Progress(object Sender)
@@ -77,22 +79,22 @@ public abstract class TLMDCustomZlibStream : TStream
 	FZRec.@internal = new internal_state_s();
 	}
 	FZRec.next_in_index = 0;
-	FZRec.zalloc = LMDZCommonUnit.zlibAllocMem;
-	FZRec.zfree = LMDZCommonUnit.zlibFreeMem;
+	FZRec.zalloc = LMDZCommonUnit.Unit.zlibAllocMem;
+	FZRec.zfree = LMDZCommonUnit.Unit.zlibFreeMem;
 	}
 }
 
 /// <summary><c>ZALNETOR.Vcl.LMDZLib/TLMDCompressionStream</c>
 /// </summary>
 [TUnitName("ZALNETOR.Vcl.LMDZLib")]
-public class TLMDCompressionStream : TLMDCustomZlibStream
+public partial class TLMDCompressionStream : TLMDCustomZlibStream
 , IDisposable
 {
 	protected internal bool Disposed_;
 
 	static TLMDCompressionStream()
 	{
-	RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.LMDZLib).TypeHandle);
+	RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
 	}
 
 	// not a property
@@ -116,7 +118,7 @@ public class TLMDCompressionStream : TLMDCustomZlibStream
 	// The whole buffer is free for output at the start.
 	FZRec.next_out = FBuffer;
 	FZRec.avail_out = FBuffer.Length;
-	LMDZCommonUnit.CCheck(ZALNETOR.Vcl.Units.LMDZCompressUnit.deflateInit_
+	LMDZCommonUnit.Unit.CCheck(ZALNETOR.Vcl.LMDZCompressUnit.Unit.deflateInit_
 	(ref FZRec,
 	ZlibLevelTable.Levels[(int)(CompressionLevel)]
 	,
@@ -139,7 +141,7 @@ public class TLMDCompressionStream : TLMDCustomZlibStream
 		}
 		// The loop continues while deflate has not returned 1, meaning stream end, and has filled
 		// the buffer. Each full buffer is written out and reused.
-		while (LMDZCommonUnit.CCheck(ZALNETOR.Vcl.Units.LMDZCompressUnit.deflate(ref FZRec, 4 /*Z_FINISH*/)) != 1
+		while (LMDZCommonUnit.Unit.CCheck(ZALNETOR.Vcl.LMDZCompressUnit.Unit.deflate(ref FZRec, 4 /*Z_FINISH*/)) != 1
 		  && FZRec.avail_out == 0)
 		{
 			FStrm.WriteBuffer(FBuffer, FBuffer.Length);
@@ -155,7 +157,7 @@ public class TLMDCompressionStream : TLMDCustomZlibStream
 	finally
 	{
 		// Runs even if a write throws, so deflate's state is always released.
-		ZALNETOR.Vcl.Units.LMDZCompressUnit.deflateEnd(ref FZRec);
+		ZALNETOR.Vcl.LMDZCompressUnit.Unit.deflateEnd(ref FZRec);
 	}
 	Disposed_ = true;
 	}
@@ -166,7 +168,7 @@ public class TLMDCompressionStream : TLMDCustomZlibStream
 	/// </summary>
 	public override int Read(ref byte[] Buffer, int Offset, int Count)
 	{
-	throw new Exception(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SZLibInvalidStreamOp"));
+	throw new Exception(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SZLibInvalidStreamOp"));
 	}
 
 	public override int Read(ref byte[] Buffer, int Count)
@@ -180,6 +182,7 @@ public class TLMDCompressionStream : TLMDCustomZlibStream
 	] byte[] Buffer, int Offset, int Count)
 	{
 	FZRec.next_in = Buffer;
+	FZRec.next_in_index = Offset;
 	FZRec.avail_in = Count;
 	if (FStrm.Position != FStrmPos)
 	{
@@ -189,7 +192,7 @@ public class TLMDCompressionStream : TLMDCustomZlibStream
 	// fills or Dispose runs.
 	while (FZRec.avail_in > 0)
 	{
-	LMDZCommonUnit.CCheck(ZALNETOR.Vcl.Units.LMDZCompressUnit.deflate(ref FZRec, 0 /*Z_NO_FLUSH*/));
+	LMDZCommonUnit.Unit.CCheck(ZALNETOR.Vcl.LMDZCompressUnit.Unit.deflate(ref FZRec, 0 /*Z_NO_FLUSH*/));
 	if (FZRec.avail_out == 0)
 	{
 		FStrm.WriteBuffer(FBuffer, FBuffer.Length);
@@ -225,7 +228,7 @@ public class TLMDCompressionStream : TLMDCustomZlibStream
 	}
 	else
 	{
-	throw new Exception(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SZLibInvalidStreamOp"));
+	throw new Exception(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SZLibInvalidStreamOp"));
 	}
 	}
 
@@ -258,4 +261,113 @@ public class TLMDCompressionStream : TLMDCustomZlibStream
 	}
 }
 
-} // namespace ZALNETOR.Vcl
+
+/// <summary><c>ZALNETOR.Vcl.LMDZLib/TLMDDecompressionStream</c>
+/// </summary>
+[TUnitName("ZALNETOR.Vcl.LMDZLib")]
+public partial class TLMDDecompressionStream : TLMDCustomZlibStream
+, IDisposable
+{
+	protected internal bool Disposed_;
+
+	static TLMDDecompressionStream()
+	{
+	RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+	}
+
+	public TLMDDecompressionStream(TStream Source) : base(Source)
+	{
+	// Nothing has been read from Source yet.
+	FZRec.next_in = FBuffer;
+	FZRec.avail_in = 0;
+	LMDZCommonUnit.Unit.DCheck(ZALNETOR.Vcl.LMDZUncompressUnit.Unit.inflateInit_
+	(ref FZRec,
+	new AnsiString { Data = new byte[]{49, 46, 50, 46, 51} }
+	, IntPtr.Size));
+	}
+
+	public virtual void Dispose()
+	{
+	if (!Disposed_)
+	{
+	ZALNETOR.Vcl.LMDZUncompressUnit.Unit.inflateEnd(ref FZRec);
+	Disposed_ = true;
+	}
+	}
+
+	/// <summary>
+	/// Fills Buffer from Offset with up to Count uncompressed bytes; fewer only at the end of the
+	/// compressed data.
+	/// </summary>
+	public override int Read(ref byte[] Buffer, int Offset, int Count)
+	{
+	FZRec.next_out = Buffer;
+	FZRec.next_out_index = Offset;
+	FZRec.avail_out = Count;
+	if (FStrm.Position != FStrmPos)
+	{
+	FStrm.Position = FStrmPos;
+	}
+	while (FZRec.avail_out > 0)
+	{
+	if (FZRec.avail_in == 0)
+	{
+		FZRec.avail_in = FStrm.Read(ref FBuffer, 0, FBuffer.Length);
+		if (FZRec.avail_in == 0)
+		{
+			return Count - FZRec.avail_out;
+		}
+		FZRec.next_in = FBuffer;
+		FStrmPos = (int)(FStrm.Position);
+		Progress(this);
+	}
+	// Stream end (1) with output room left means the data is used up.
+	if (LMDZCommonUnit.Unit.DCheck(ZALNETOR.Vcl.LMDZUncompressUnit.Unit.inflate(ref FZRec, 0 /*Z_NO_FLUSH*/)) == 1)
+	{
+		return Count - FZRec.avail_out;
+	}
+	}
+	return Count;
+	}
+
+	public override int Read(ref byte[] Buffer, int Count)
+	{
+	return Read(ref Buffer, 0, Count);
+	}
+
+	/// <summary>
+	/// The stream is read-only, so any write raises an error.
+	/// </summary>
+	public override int Write([In] byte[] Buffer, int Offset, int Count)
+	{
+	throw new Exception(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SZLibInvalidStreamOp"));
+	}
+
+	public override int Write([In] byte[] Buffer, int Count)
+	{
+	return Write(Buffer, 0, Count);
+	}
+
+	/// <summary>
+	/// Only Seek(0, soBeginning), which starts decompression again from the start of the source,
+	/// and Seek(0, soCurrent), which reads Position as uncompressed bytes given out, are allowed.
+	/// </summary>
+	public override long Seek([In] long Offset, TSeekOrigin Origin)
+	{
+	if ((Offset == 0) && Origin == TSeekOrigin.soBeginning)
+	{
+	LMDZCommonUnit.Unit.DCheck(ZALNETOR.Vcl.LMDZUncompressUnit.Unit.inflateReset(ref FZRec));
+	FZRec.next_in = FBuffer;
+	FZRec.avail_in = 0;
+	FStrm.Position = 0;
+	FStrmPos = 0;
+	}
+	else if (!((Offset == 0) && Origin == TSeekOrigin.soCurrent))
+	{
+	throw new Exception(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SZLibInvalidStreamOp"));
+	}
+	return FZRec.total_out;
+	}
+}
+
+} // namespace ZALNETOR.Vcl.LMDZLib

@@ -1,9 +1,11 @@
 using System;
 
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.ZALNETORHashTable
 {
 	public partial class TLMDHashTable : IDisposable
 	{
+		internal TLMDHashTableTraits.cu FTraits;
+
 		internal bool FOwnItems;
       
 			internal object[] FItems;
@@ -50,7 +52,7 @@ namespace ZALNETOR.Vcl
 						// released here; a bucket holding a single item stores the item itself and
 						// has no link to release.
 						if (isColl)
-							Borland.Delphi.TObjectHelper.Free(cur);
+							Borland.Delphi.System.TObjectHelper.Free(cur);
 					}
 				}
 			}
@@ -79,7 +81,7 @@ namespace ZALNETOR.Vcl
 				bool result;
 				result = ACur != null;
 				if (result)
-					AIsCol = object.Equals(Borland.Delphi.TObjectHelper.ClassType(ACur), TLMDHashTableColl.CollClassRef.CollClass);
+					AIsCol = object.Equals(Borland.Delphi.System.TObjectHelper.ClassType(ACur), TLMDHashTableColl.cw.kc);
 				else
 					AIsCol = false;
 				if (result)
@@ -103,7 +105,7 @@ namespace ZALNETOR.Vcl
 				return result;
 			}
       
-			public TLMDHashTable(TLMDHashTableTraits.HashTableTraitsClassRef ATraits, [System.Runtime.InteropServices.DefaultParameterValue(false)] bool AOwnItems)
+			public TLMDHashTable(TLMDHashTableTraits.cu ATraits, [System.Runtime.InteropServices.DefaultParameterValue(false)] bool AOwnItems)
 			{
 				FTraits = ATraits;
 				FOwnItems = AOwnItems;
@@ -118,7 +120,7 @@ namespace ZALNETOR.Vcl
 				}
 			}
       
-			public static int IntHash(TLMDHashTable.HashTableFactory Self, int AKey)
+			public static int IntHash(TLMDHashTable.cv Self, int AKey)
 			{
 				int hash = AKey;
 				// Shifts, adds and xors spread the key bits so that nearby keys land in different
@@ -130,7 +132,7 @@ namespace ZALNETOR.Vcl
 				return hash;
 			}
       
-			public static int StrHash(TLMDHashTable.HashTableFactory Self, string AKey)
+			public static int StrHash(TLMDHashTable.cv Self, string AKey)
 			{
 				int hash = 0;
 				int length = AKey != null ? AKey.Length : 0;
@@ -151,11 +153,11 @@ namespace ZALNETOR.Vcl
 					for (; DecodeEntry(cur, out item, out next, out isColl); cur = next)
 					{
 						if (isColl)
-							Borland.Delphi.TObjectHelper.Free(cur);
+							Borland.Delphi.System.TObjectHelper.Free(cur);
 						// Items are released only when the table owns them; chain links are always
 						// released because the table creates them.
 						if (FOwnItems)
-							Borland.Delphi.TObjectHelper.Free(item);
+							Borland.Delphi.System.TObjectHelper.Free(item);
 					}
 				}
 				// The array is left empty rather than null, and a zero mask makes Find and Remove
@@ -203,9 +205,9 @@ namespace ZALNETOR.Vcl
 						else
 							(prev as TLMDHashTableColl).Next = next;
 						if (isColl)
-							Borland.Delphi.TObjectHelper.Free(cur);
+							Borland.Delphi.System.TObjectHelper.Free(cur);
 						if (FOwnItems)
-							Borland.Delphi.TObjectHelper.Free(item);
+							Borland.Delphi.System.TObjectHelper.Free(item);
 						FCount--;
 						return true;
 					}
@@ -232,7 +234,7 @@ namespace ZALNETOR.Vcl
 				return null;
 			}
       
-			public void GetAll(Borland.Vcl.TList AResult)
+			public void GetAll(Borland.Vcl.Classes.TList AResult)
 			{
 				object cur, item, next;
 				bool isColl;
@@ -268,9 +270,9 @@ namespace ZALNETOR.Vcl
 								else
 									(prev as TLMDHashTableColl).Next = next;
 								if (isColl)
-									Borland.Delphi.TObjectHelper.Free(cur);
+									Borland.Delphi.System.TObjectHelper.Free(cur);
 								if (FOwnItems)
-									Borland.Delphi.TObjectHelper.Free(item);
+									Borland.Delphi.System.TObjectHelper.Free(item);
 								FCount--;
 								break;
 							case TLMDHashUpdateAction.uaRehash:
@@ -286,7 +288,7 @@ namespace ZALNETOR.Vcl
 								{
 									FItems[newIndex] = item;
 									if (isColl)
-										Borland.Delphi.TObjectHelper.Free(cur);
+										Borland.Delphi.System.TObjectHelper.Free(cur);
 								}
 								else if (isColl)
 								{
@@ -302,7 +304,7 @@ namespace ZALNETOR.Vcl
 								prev = cur;
 								break;
 							default:
-								Borland.Delphi.Units.System.AssertionFailed("Assertion failure", "C:\\DOKUME~1\\DEVUSER\\LOKALE~1\\Temp\\ZALNETORWkspcInstall\\ZALNETOR.Vcl.ZALNETORHashTable.pas", 475);
+								Borland.Delphi.System.Unit.__na9e2653a6652c9751c5e0669("Assertion failure", "C:\\DOKUME~1\\DEVUSER\\LOKALE~1\\Temp\\ZALNETORWkspcInstall\\ZALNETOR.Vcl.ZALNETORHashTable.pas", 475);
 								break;
 						}
 					}
@@ -317,57 +319,57 @@ namespace ZALNETOR.Vcl
       
 			public void Free()
 			{
-				Borland.Delphi.TObjectHelper.Free(this);
+				Borland.Delphi.System.TObjectHelper.Free(this);
 			}
 
-			public Borland.Delphi.ClassReference ClassType()
+			public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
 			{
-				return Borland.Delphi.TObjectHelper.ClassType(this);
+				return Borland.Delphi.System.TObjectHelper.ClassType(this);
 			}
 
-			public static string ClassName(ZALNETOR.Vcl.TLMDHashTable.HashTableFactory Self)
+			public static string ClassName(TLMDHashTable.cv Self)
 			{
-				return Borland.Delphi.TObjectHelper.ClassName(Self);
+				return Borland.Delphi.System.TObjectHelper.ClassName(Self);
 			}
 
-			public static bool ClassNameIs(ZALNETOR.Vcl.TLMDHashTable.HashTableFactory Self, string Name)
+			public static bool ClassNameIs(TLMDHashTable.cv Self, string Name)
 			{
-				return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
+				return Borland.Delphi.System.TObjectHelper.ClassNameIs(Self, Name);
 			}
 
-			public static Borland.Delphi.ClassReference ClassParent(ZALNETOR.Vcl.TLMDHashTable.HashTableFactory Self)
+			public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(TLMDHashTable.cv Self)
 			{
-				return Borland.Delphi.TObjectHelper.ClassParent(Self);
+				return Borland.Delphi.System.TObjectHelper.ClassParent(Self);
 			}
 
-			public static Type ClassInfo(ZALNETOR.Vcl.TLMDHashTable.HashTableFactory Self)
+			public static Type ClassInfo(TLMDHashTable.cv Self)
 			{
-				return Borland.Delphi.TObjectHelper.ClassInfo(Self);
+				return Borland.Delphi.System.TObjectHelper.ClassInfo(Self);
 			}
 
-			public static bool InheritsFrom(ZALNETOR.Vcl.TLMDHashTable.HashTableFactory Self, Borland.Delphi.ClassReference AClass)
+			public static bool InheritsFrom(TLMDHashTable.cv Self, Borland.Delphi.System.__na21253d601aa31a4612b438b AClass)
 			{
-				return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
+				return Borland.Delphi.System.TObjectHelper.InheritsFrom(Self, AClass);
 			}
 
-			public static System.Reflection.MemberInfo MethodAddress(ZALNETOR.Vcl.TLMDHashTable.HashTableFactory Self, string AName)
+			public static System.Reflection.MemberInfo MethodAddress(TLMDHashTable.cv Self, string AName)
 			{
-				return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
+				return Borland.Delphi.System.TObjectHelper.MethodAddress(Self, AName);
 			}
 
-			public static string MethodName(ZALNETOR.Vcl.TLMDHashTable.HashTableFactory Self, System.Reflection.MemberInfo ACode)
+			public static string MethodName(TLMDHashTable.cv Self, System.Reflection.MemberInfo ACode)
 			{
-				return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
+				return Borland.Delphi.System.TObjectHelper.MethodName(Self, ACode);
 			}
 
 			public object FieldAddress(string AName)
 			{
-				return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+				return Borland.Delphi.System.TObjectHelper.FieldAddress(this, AName);
 			}
 
 			public void Dispatch(ref object Message)
 			{
-				Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+				Borland.Delphi.System.TObjectHelper.Dispatch(this, ref Message);
 			}
 	}
    
@@ -379,57 +381,57 @@ namespace ZALNETOR.Vcl
       
 			public void Free()
 			{
-				Borland.Delphi.TObjectHelper.Free(this);
+				Borland.Delphi.System.TObjectHelper.Free(this);
 			}
 
-			public Borland.Delphi.ClassReference ClassType()
+			public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
 			{
-				return Borland.Delphi.TObjectHelper.ClassType(this);
+				return Borland.Delphi.System.TObjectHelper.ClassType(this);
 			}
 
-			public static string ClassName(ZALNETOR.Vcl.TLMDHashTableColl.CollClassRef Self)
+			public static string ClassName(TLMDHashTableColl.cw Self)
 			{
-				return Borland.Delphi.TObjectHelper.ClassName(Self);
+				return Borland.Delphi.System.TObjectHelper.ClassName(Self);
 			}
 
-			public static bool ClassNameIs(ZALNETOR.Vcl.TLMDHashTableColl.CollClassRef Self, string Name)
+			public static bool ClassNameIs(TLMDHashTableColl.cw Self, string Name)
 			{
-				return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
+				return Borland.Delphi.System.TObjectHelper.ClassNameIs(Self, Name);
 			}
 
-			public static Borland.Delphi.ClassReference ClassParent(ZALNETOR.Vcl.TLMDHashTableColl.CollClassRef Self)
+			public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(TLMDHashTableColl.cw Self)
 			{
-				return Borland.Delphi.TObjectHelper.ClassParent(Self);
+				return Borland.Delphi.System.TObjectHelper.ClassParent(Self);
 			}
 
-			public static Type ClassInfo(ZALNETOR.Vcl.TLMDHashTableColl.CollClassRef Self)
+			public static Type ClassInfo(TLMDHashTableColl.cw Self)
 			{
-				return Borland.Delphi.TObjectHelper.ClassInfo(Self);
+				return Borland.Delphi.System.TObjectHelper.ClassInfo(Self);
 			}
 
-			public static bool InheritsFrom(ZALNETOR.Vcl.TLMDHashTableColl.CollClassRef Self, Borland.Delphi.ClassReference AClass)
+			public static bool InheritsFrom(TLMDHashTableColl.cw Self, Borland.Delphi.System.__na21253d601aa31a4612b438b AClass)
 			{
-				return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
+				return Borland.Delphi.System.TObjectHelper.InheritsFrom(Self, AClass);
 			}
 
-			public static System.Reflection.MemberInfo MethodAddress(ZALNETOR.Vcl.TLMDHashTableColl.CollClassRef Self, string AName)
+			public static System.Reflection.MemberInfo MethodAddress(TLMDHashTableColl.cw Self, string AName)
 			{
-				return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
+				return Borland.Delphi.System.TObjectHelper.MethodAddress(Self, AName);
 			}
 
-			public static string MethodName(ZALNETOR.Vcl.TLMDHashTableColl.CollClassRef Self, System.Reflection.MemberInfo ACode)
+			public static string MethodName(TLMDHashTableColl.cw Self, System.Reflection.MemberInfo ACode)
 			{
-				return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
+				return Borland.Delphi.System.TObjectHelper.MethodName(Self, ACode);
 			}
 
 			public object FieldAddress(string AName)
 			{
-				return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+				return Borland.Delphi.System.TObjectHelper.FieldAddress(this, AName);
 			}
 
 			public void Dispatch(ref object Message)
 			{
-				Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+				Borland.Delphi.System.TObjectHelper.Dispatch(this, ref Message);
 			}
 
 			public TLMDHashTableColl()

@@ -4,7 +4,6 @@ using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using Borland.Delphi.System;
-using Borland.Vcl.SysInit;
 using Borland.Vcl;
 using Borland.Vcl.SysConst;
 using Borland.Vcl.SysUtils;

@@ -21,6 +21,8 @@ namespace ZALNETOR.Vcl.LMDXML
 				FClassParent = TLMDXmlBase.ei.li;
 			}
 
+			public static eh lh;
+
 			static eh()
 			{
 				lh = new eh();
@@ -43,6 +45,8 @@ namespace ZALNETOR.Vcl.LMDXML
 		protected internal partial class ei : __na21253d601aa31a4612b438b
 		{
 			public ei() => FInstanceTypeHandle = typeof(TLMDXmlBase).TypeHandle;
+			public static ei li;
+
 			static ei()
 			{
 				li = new ei();
@@ -60,6 +64,8 @@ namespace ZALNETOR.Vcl.LMDXML
 		protected internal partial class ej : __na21253d601aa31a4612b438b
 		{
 			public ej() => FInstanceTypeHandle = typeof(TLMDBinXmlReader).TypeHandle;
+			public static ej lj;
+
 			static ej()
 			{
 				lj = new ej();
@@ -81,6 +87,8 @@ namespace ZALNETOR.Vcl.LMDXML
 		protected internal partial class ek : __na21253d601aa31a4612b438b
 		{
 			public ek() => FInstanceTypeHandle = typeof(TLMDBinXmlWriter).TypeHandle;
+			public static ek lk;
+
 			static ek()
 			{
 				lk = new ek();
@@ -109,6 +117,8 @@ namespace ZALNETOR.Vcl.LMDXML
 				FClassParent = TLMDXmlNode.em.lm;
 			}
 
+			public static el ll;
+
 			static el()
 			{
 				ll = new el();
@@ -135,6 +145,8 @@ namespace ZALNETOR.Vcl.LMDXML
 				FInstanceTypeHandle = typeof(TLMDXmlNode).TypeHandle;
 				FClassParent = TLMDXmlBase.ei.li;
 			}
+
+			public static em lm;
 
 			static em()
 			{
@@ -163,6 +175,8 @@ namespace ZALNETOR.Vcl.LMDXML
 				FClassParent = TLMDXmlBase.ei.li;
 			}
 
+			public static en ln;
+
 			static en()
 			{
 				ln = new en();
@@ -184,6 +198,8 @@ namespace ZALNETOR.Vcl.LMDXML
 		protected internal partial class eo : __na21253d601aa31a4612b438b
 		{
 			public eo() => FInstanceTypeHandle = typeof(TLMDXmlSource).TypeHandle;
+			public static eo lo;
+
 			static eo()
 			{
 				lo = new eo();
@@ -204,6 +220,8 @@ namespace ZALNETOR.Vcl.LMDXML
 		protected internal partial class ep : __na21253d601aa31a4612b438b
 		{
 			public ep() => FInstanceTypeHandle = typeof(TLMDXmlToken).TypeHandle;
+			public static ep lp;
+
 			static ep()
 			{
 				lp = new ep();
@@ -225,6 +243,8 @@ namespace ZALNETOR.Vcl.LMDXML
 				FInstanceTypeHandle = typeof(TLMDXmlText).TypeHandle;
 				FClassParent = TLMDXmlNode.em.lm;
 			}
+
+			public static eq lq;
 
 			static eq()
 			{
@@ -253,6 +273,8 @@ namespace ZALNETOR.Vcl.LMDXML
 				FClassParent = TLMDXmlNode.em.lm;
 			}
 
+			public static er lr;
+
 			static er()
 			{
 				lr = new er();
@@ -278,6 +300,8 @@ namespace ZALNETOR.Vcl.LMDXML
 				FInstanceTypeHandle = typeof(TLMDXmlProcessingInstruction).TypeHandle;
 				FClassParent = TLMDXmlNode.em.lm;
 			}
+
+			public static es ls;
 
 			static es()
 			{
@@ -308,6 +332,8 @@ namespace ZALNETOR.Vcl.LMDXML
 				FClassParent = TLMDXmlCharacterData.eu.lu;
 			}
 
+			public static et lt;
+
 			static et()
 			{
 				lt = new et();
@@ -330,6 +356,8 @@ namespace ZALNETOR.Vcl.LMDXML
 				FInstanceTypeHandle = typeof(TLMDXmlCharacterData).TypeHandle;
 				FClassParent = TLMDXmlNode.em.lm;
 			}
+
+			public static eu lu;
 
 			static eu()
 			{
@@ -359,6 +387,8 @@ namespace ZALNETOR.Vcl.LMDXML
 				// sections, so both pass as character data in ancestry checks.
 				FClassParent = TLMDXmlCharacterData.eu.lu;
 			}
+
+			public static ev lv;
 
 			static ev()
 			{

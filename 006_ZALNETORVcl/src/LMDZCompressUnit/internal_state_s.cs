@@ -8,19 +8,25 @@ using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
 using Borland.Vcl.LibC;
-using Borland.Vcl.SysInit;
 using ZALNETOR.Vcl.ZALNETORProcs;
 using ZALNETOR.Vcl.LMDZCommonUnit;
 
 /// <summary>
 /// The compression state type, with a class reference that creates empty instances.
 /// </summary>
-public class internal_state_s
+public partial class internal_state_s
 {
+    /// <summary>
+    /// The native z_stream that zlib works on for this record (see LMDZCommonUnit.Unit).
+    /// </summary>
+    internal IntPtr NativeStream;
+
     [ComVisible(false)]
     [CLSCompliant(false)]
     public partial class bi : Borland.Delphi.System.__na21253d601aa31a4612b438b
     {
+        public static internal_state_s.bi iq;
+
         /// <summary>
         /// Creates the shared class reference and runs the static constructor of internal_state_s.
         /// </summary>

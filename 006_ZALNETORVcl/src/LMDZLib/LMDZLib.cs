@@ -9,7 +9,6 @@ using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
 using Borland.Vcl.LibC;
-using Borland.Vcl.SysInit;
 using ZALNETOR.Vcl.ZALNETORProcs;
 using ZALNETOR.Vcl.LMDZCommonUnit;
 using ZALNETOR.Vcl.LMDZUncompressUnit;
@@ -21,6 +20,8 @@ public partial class TLMDCustomZlibStream : TStream
     [CLSCompliant(false)]
     public partial class br : TStream.__n1c0dd6dac780f440f92f6aac
     {
+        public static TLMDCustomZlibStream.br ja;
+
         /// <summary>
         /// Creates the base class reference for the zlib streams. The compression and decompression
         /// references below use this instance as their parent.
@@ -52,6 +53,8 @@ public partial class TLMDCompressionStream : TLMDCustomZlibStream, System.IDispo
     [CLSCompliant(false)]
     public partial class bs : TLMDCustomZlibStream.br
     {
+        public static TLMDCompressionStream.bs jb;
+
         /// <summary>
         /// Creates the shared class reference for TLMDCompressionStream and runs its static
         /// constructor.
@@ -88,6 +91,8 @@ public partial class TLMDDecompressionStream : TLMDCustomZlibStream, System.IDis
     [CLSCompliant(false)]
     public partial class bt : TLMDCustomZlibStream.br
     {
+        public static TLMDDecompressionStream.bt jc;
+
         /// <summary>
         /// Creates the shared class reference for TLMDDecompressionStream and runs its static
         /// constructor.

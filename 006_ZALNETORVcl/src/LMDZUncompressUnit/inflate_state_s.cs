@@ -15,6 +15,8 @@ public class inflate_state_s
     [CLSCompliant(false)]
     public partial class bq : Borland.Delphi.System.__na21253d601aa31a4612b438b
     {
+        public static inflate_state_s.bq iz;
+
         /// <summary>
         /// Creates the shared class reference and runs the static constructor of inflate_state_s.
         /// </summary>

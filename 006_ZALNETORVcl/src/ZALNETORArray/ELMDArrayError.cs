@@ -32,7 +32,7 @@ namespace ZALNETOR.Vcl.ZALNETORArray
 		/// Builds the exception from a format string and arguments through the runtime exception
 		/// helper, using the class passed as Self.
 		/// </summary>
-		public static Exception CreateFmt(ELMDArrayError.MetaClass Self, [In] string Msg, [In] params object[] Args)
+		public static Exception CreateFmt(ELMDArrayError.bz Self, [In] string Msg, [In] params object[] Args)
 		{
 			return Borland.Vcl.SysUtils.ExceptionHelper.CreateFmt((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self, Msg, Args);
 		}
@@ -40,7 +40,7 @@ namespace ZALNETOR.Vcl.ZALNETORArray
 		/// <summary>
 		/// Like the plain message constructor but also records a help context number.
 		/// </summary>
-		public static Exception CreateHelp(ELMDArrayError.MetaClass Self, [In] string Msg, int AHelpContext)
+		public static Exception CreateHelp(ELMDArrayError.bz Self, [In] string Msg, int AHelpContext)
 		{
 			return Borland.Vcl.SysUtils.ExceptionHelper.CreateHelp((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self, Msg, AHelpContext);
 		}
@@ -48,7 +48,7 @@ namespace ZALNETOR.Vcl.ZALNETORArray
 		/// <summary>
 		/// Combines formatted message building with a help context number.
 		/// </summary>
-		public static Exception CreateFmtHelp(ELMDArrayError.MetaClass Self, [In] string Msg, [In] object[] Args, int AHelpContext)
+		public static Exception CreateFmtHelp(ELMDArrayError.bz Self, [In] string Msg, [In] object[] Args, int AHelpContext)
 		{
 			return Borland.Vcl.SysUtils.ExceptionHelper.CreateFmtHelp((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self, Msg, Args, AHelpContext);
 		}
@@ -83,38 +83,38 @@ namespace ZALNETOR.Vcl.ZALNETORArray
 
 	internal partial class ELMDArrayError
 	{
-		public static string ClassName(ZALNETOR.Vcl.ZALNETORArray.ELMDArrayError.MetaClass Self)
+		public static string ClassName(ZALNETOR.Vcl.ZALNETORArray.ELMDArrayError.bz Self)
 		{
 			return Borland.Delphi.System.TObjectHelper.ClassName((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self);
 		}
 
-		public static bool ClassNameIs(ZALNETOR.Vcl.ZALNETORArray.ELMDArrayError.MetaClass Self, [In] string Name)
+		public static bool ClassNameIs(ZALNETOR.Vcl.ZALNETORArray.ELMDArrayError.bz Self, [In] string Name)
 		{
 			return Borland.Delphi.System.TObjectHelper.ClassNameIs((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self, Name);
 		}
 
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(ZALNETOR.Vcl.ZALNETORArray.ELMDArrayError.MetaClass Self)
+		public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(ZALNETOR.Vcl.ZALNETORArray.ELMDArrayError.bz Self)
 		{
 			return Borland.Delphi.System.TObjectHelper.ClassParent((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self);
 		}
 
-		public static global::System.Type ClassInfo(ZALNETOR.Vcl.ZALNETORArray.ELMDArrayError.MetaClass Self)
+		public static global::System.Type ClassInfo(ZALNETOR.Vcl.ZALNETORArray.ELMDArrayError.bz Self)
 		{
 			return Borland.Delphi.System.TObjectHelper.ClassInfo((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self);
 		}
 
-		public static bool InheritsFrom(ZALNETOR.Vcl.ZALNETORArray.ELMDArrayError.MetaClass Self, Borland.Delphi.System.__na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(ZALNETOR.Vcl.ZALNETORArray.ELMDArrayError.bz Self, Borland.Delphi.System.__na21253d601aa31a4612b438b AClass)
 		{
 			return Borland.Delphi.System.TObjectHelper.InheritsFrom((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self, AClass);
 		}
 
-		public static global::System.Reflection.MemberInfo MethodAddress(ZALNETOR.Vcl.ZALNETORArray.ELMDArrayError.MetaClass Self, [In] string AName)
+		public static global::System.Reflection.MemberInfo MethodAddress(ZALNETOR.Vcl.ZALNETORArray.ELMDArrayError.bz Self, [In] string AName)
 		{
 			return Borland.Delphi.System.TObjectHelper.MethodAddress((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self, AName);
 		}
 
-		public static string MethodName(ZALNETOR.Vcl.ZALNETORArray.ELMDArrayError.MetaClass Self, global::System.Reflection.MemberInfo ACode)
+		public static string MethodName(ZALNETOR.Vcl.ZALNETORArray.ELMDArrayError.bz Self, global::System.Reflection.MemberInfo ACode)
 		{
 			return Borland.Delphi.System.TObjectHelper.MethodName((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self, ACode);
 		}

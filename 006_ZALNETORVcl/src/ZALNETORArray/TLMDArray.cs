@@ -571,38 +571,38 @@ namespace ZALNETOR.Vcl.ZALNETORArray
 
 	public partial class TLMDArray
 	{
-		public static string ClassName(ZALNETOR.Vcl.ZALNETORArray.TLMDArray.MetaClass Self)
+		public static string ClassName(ZALNETOR.Vcl.ZALNETORArray.TLMDArray.bx Self)
 		{
 			return Borland.Delphi.System.TObjectHelper.ClassName((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self);
 		}
 
-		public static bool ClassNameIs(ZALNETOR.Vcl.ZALNETORArray.TLMDArray.MetaClass Self, [In] string Name)
+		public static bool ClassNameIs(ZALNETOR.Vcl.ZALNETORArray.TLMDArray.bx Self, [In] string Name)
 		{
 			return Borland.Delphi.System.TObjectHelper.ClassNameIs((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self, Name);
 		}
 
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(ZALNETOR.Vcl.ZALNETORArray.TLMDArray.MetaClass Self)
+		public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(ZALNETOR.Vcl.ZALNETORArray.TLMDArray.bx Self)
 		{
 			return Borland.Delphi.System.TObjectHelper.ClassParent((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self);
 		}
 
-		public static global::System.Type ClassInfo(ZALNETOR.Vcl.ZALNETORArray.TLMDArray.MetaClass Self)
+		public static global::System.Type ClassInfo(ZALNETOR.Vcl.ZALNETORArray.TLMDArray.bx Self)
 		{
 			return Borland.Delphi.System.TObjectHelper.ClassInfo((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self);
 		}
 
-		public static bool InheritsFrom(ZALNETOR.Vcl.ZALNETORArray.TLMDArray.MetaClass Self, Borland.Delphi.System.__na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(ZALNETOR.Vcl.ZALNETORArray.TLMDArray.bx Self, Borland.Delphi.System.__na21253d601aa31a4612b438b AClass)
 		{
 			return Borland.Delphi.System.TObjectHelper.InheritsFrom((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self, AClass);
 		}
 
-		public static global::System.Reflection.MemberInfo MethodAddress(ZALNETOR.Vcl.ZALNETORArray.TLMDArray.MetaClass Self, [In] string AName)
+		public static global::System.Reflection.MemberInfo MethodAddress(ZALNETOR.Vcl.ZALNETORArray.TLMDArray.bx Self, [In] string AName)
 		{
 			return Borland.Delphi.System.TObjectHelper.MethodAddress((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self, AName);
 		}
 
-		public static string MethodName(ZALNETOR.Vcl.ZALNETORArray.TLMDArray.MetaClass Self, global::System.Reflection.MemberInfo ACode)
+		public static string MethodName(ZALNETOR.Vcl.ZALNETORArray.TLMDArray.bx Self, global::System.Reflection.MemberInfo ACode)
 		{
 			return Borland.Delphi.System.TObjectHelper.MethodName((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self, ACode);
 		}

@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
-using Borland.Vcl.SysInit;
 
 public partial class TLMDArray : System.IDisposable
 {
@@ -18,6 +17,8 @@ public partial class TLMDArray : System.IDisposable
         /// Creates the shared class reference for TLMDArray and runs its static constructor before
         /// any instance is made.
         /// </summary>
+        public static bx jg;
+
         static bx()
         {
             jg = new TLMDArray.bx();
@@ -42,6 +43,8 @@ internal partial class ELMDArrayError : System.Exception
         /// <summary>
         /// Creates the shared class reference for ELMDArrayError and runs its static constructor.
         /// </summary>
+        public static bz jh;
+
         static bz()
         {
             jh = new ELMDArrayError.bz();

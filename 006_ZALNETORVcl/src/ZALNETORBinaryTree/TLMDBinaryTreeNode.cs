@@ -1,5 +1,9 @@
 namespace ZALNETOR.Vcl.ZALNETORBinaryTree {
     public partial class TLMDBinaryTreeNode : System.MarshalByRefObject, Borland.Vcl.Classes.__n25f2fd84ce619450d147d096 {
+        internal object FData;
+        internal TLMDBinaryTreeNode FLeft;
+        internal TLMDBinaryTreeNode FRight;
+
         /// <summary>
         /// A node is a leaf only when both children are null; a node with just one child is not a
         /// leaf.
@@ -101,6 +105,8 @@ namespace ZALNETOR.Vcl.ZALNETORBinaryTree {
             /// The shared class instance is set before the node type's static constructor runs, so
             /// that code can already see it.
             /// </summary>
+            public static TLMDBinaryTreeNodeClass BinaryTreeNodeClassInstance;
+
             static TLMDBinaryTreeNodeClass() {
                 BinaryTreeNodeClassInstance = new TLMDBinaryTreeNode.TLMDBinaryTreeNodeClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDBinaryTreeNode).TypeHandle);

@@ -8,12 +8,11 @@ using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
-using Borland.Vcl.SysInit;
 
 /// <summary>
 /// A class with a parameterless class-reference factory.
 /// </summary>
-public class TLMDCompareMethod
+public partial class TLMDCompareMethod
 {
     [ComVisible(false)]
     [CLSCompliant(false)]
@@ -23,6 +22,8 @@ public class TLMDCompareMethod
         /// Creates the shared class reference for TLMDCompareMethod and runs its static
         /// constructor.
         /// </summary>
+        public static cf jn;
+
         static cf()
         {
             jn = new TLMDCompareMethod.cf();

@@ -5,7 +5,7 @@ namespace ZALNETOR.Vcl.ZALNETORBinaryTree
     /// <summary>
     /// Describes a comparison operator by its symbol character and a priority byte.
     /// </summary>
-    public class TLMDCompareMethod
+    public partial class TLMDCompareMethod
     {
         private byte FPriority;
         private char FSymbol;

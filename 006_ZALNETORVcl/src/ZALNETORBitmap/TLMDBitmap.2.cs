@@ -15,7 +15,6 @@ using Borland.Vcl.IniFiles;
 using Borland.Vcl.Messages;
 using Borland.Vcl.Printers;
 using Borland.Vcl.Registry;
-using Borland.Vcl.SysInit;
 using Borland.Vcl.Windows;
 
 public partial class TLMDBitmap : TBitmap
@@ -27,6 +26,8 @@ public partial class TLMDBitmap : TBitmap
         /// <summary>
         /// Creates the shared class reference for TLMDBitmap and runs its static constructor.
         /// </summary>
+        public static cb jj;
+
         static cb()
         {
             jj = new TLMDBitmap.cb();

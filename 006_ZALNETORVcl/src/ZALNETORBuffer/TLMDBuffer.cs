@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi.System;
-using ZALNETOR.Vcl.ZALNETORStrUtils;
 
 using ZALNETOR.Vcl.ZALNETORObject;
 using ZALNETOR.Vcl.ZALNETORTypes;
@@ -26,6 +25,26 @@ namespace ZALNETOR.Vcl.ZALNETORBuffer
   /// 
   public abstract partial class TLMDBuffer : TLMDObject, System.IDisposable
   {
+    protected internal int FCount;
+    protected internal int FUpdateCount;
+    protected internal int FMaxEntries;
+    protected internal TLMDDestroyItemEvent FOnDestroyItem;
+    protected internal TLMDGetItemSizeEvent FOnGetItemSize;
+    protected internal bool Disposed_;
+
+    /// <summary>
+    /// A buffer walks its items from FirstNode along NextNode until EOFBuffer; GetItem reads the
+    /// item a node holds.
+    /// </summary>
+    protected internal abstract void FirstNode(ref object node);
+    protected internal abstract void NextNode(ref object node);
+    protected internal abstract bool EOFBuffer(object node);
+    protected internal abstract object GetItem(object node);
+    public abstract bool IsEmpty();
+    public abstract bool IsFull();
+    public abstract void Put(object item);
+    public abstract object Get();
+    public abstract void Clear();
 
     protected internal int GetItemSize(object node)
     {
@@ -274,6 +293,8 @@ namespace ZALNETOR.Vcl.ZALNETORBuffer
       {
         throw new InvalidOperationException();
       }
+
+    public static cd jl;
 
     static cd()
      {

@@ -7,7 +7,6 @@ using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
-using Borland.Vcl.SysInit;
 
 public partial class TLMDDynNode
 {
@@ -18,6 +17,8 @@ public partial class TLMDDynNode
         /// <summary>
         /// Creates the shared class reference for TLMDDynNode and runs its static constructor.
         /// </summary>
+        public static cc jk;
+
         static cc()
         {
             jk = new TLMDDynNode.cc();

@@ -3,7 +3,7 @@ namespace ZALNETOR.Vcl.ZALNETORBuffer
     /// <summary>
     /// Singly linked node; next is null on the last node.
     /// </summary>
-    public class TLMDDynNode
+    public partial class TLMDDynNode
     {
         public object item;
         public TLMDDynNode next;

@@ -1,6 +1,12 @@
 namespace ZALNETOR.Vcl.ZALNETORDynFIFOBuffer {
     public partial class TLMDDynFIFOBuffer : ZALNETOR.Vcl.ZALNETORBuffer.TLMDBuffer {
         /// <summary>
+        /// FRoot is the oldest node (taken by Get), FTop the newest (Put appends after it).
+        /// </summary>
+        internal ZALNETOR.Vcl.ZALNETORBuffer.TLMDDynNode FRoot;
+        internal ZALNETOR.Vcl.ZALNETORBuffer.TLMDDynNode FTop;
+
+        /// <summary>
         /// Releases only the node; Get and Clear read the item out before this call, so the item is
         /// never freed here.
         /// </summary>
@@ -132,16 +138,18 @@ namespace ZALNETOR.Vcl.ZALNETORDynFIFOBuffer {
         static TLMDDynFIFOBuffer() => System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliantAttribute(false)]
-        public partial class TLMDDynFIFOBufferClass : ZALNETOR.Vcl.ZALNETORBuffer.TLMDBuffer.TLMDBufferClass {
+        public partial class TLMDDynFIFOBufferClass : ZALNETOR.Vcl.ZALNETORBuffer.TLMDBuffer.cd {
             public TLMDDynFIFOBufferClass() {
                 FInstanceTypeHandle = typeof(TLMDDynFIFOBuffer).TypeHandle;
-                FClassParent = ZALNETOR.Vcl.ZALNETORBuffer.TLMDBuffer.TLMDBufferClass.BufferClassInstance;
+                FClassParent = ZALNETOR.Vcl.ZALNETORBuffer.TLMDBuffer.cd.jl;
             }
+            public static TLMDDynFIFOBufferClass DynFIFOBufferClassInstance;
+
             static TLMDDynFIFOBufferClass() {
                 DynFIFOBufferClassInstance = new TLMDDynFIFOBuffer.TLMDDynFIFOBufferClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDDynFIFOBuffer).TypeHandle);
             }
-            public override object CreateInstance(
+            public override object __n44d8890f883820620ec58307(
                 [System.Runtime.InteropServices.DefaultParameterValue(null)]
                 System.MarshalByRefObject AOwner) => new TLMDDynFIFOBuffer(AOwner);
         }

@@ -1,6 +1,13 @@
 namespace ZALNETOR.Vcl.ZALNETORDynLIFOBuffer {
     public partial class TLMDDynLIFOBuffer : ZALNETOR.Vcl.ZALNETORBuffer.TLMDBuffer {
         /// <summary>
+        /// FTop is the newest node; each node's next is the one put before it.
+        /// </summary>
+        internal ZALNETOR.Vcl.ZALNETORBuffer.TLMDDynNode FTop;
+        internal ZALNETOR.Vcl.ZALNETORBuffer.TLMDDynNode FCurrent;
+        internal bool FCircleMode;
+
+        /// <summary>
         /// FTop is the newest entry, so the walk to the end of the chain starts enumeration at the
         /// oldest item. This takes O(n) steps.
         /// </summary>
@@ -63,8 +70,8 @@ namespace ZALNETOR.Vcl.ZALNETORDynLIFOBuffer {
                     for (; a.next != null; a = a.next)
                         b = a;
                     b.next = null;
-                    if ((object) OnDestroyItem != null)
-                        OnDestroyItem(this, a.item);
+                    if ((object) FOnDestroyItem != null)
+                        FOnDestroyItem(this, a.item);
                     else if (a.item != null)
                         Borland.Delphi.System.TObjectHelper.Free(a.item);
                     a.Free();
@@ -139,16 +146,18 @@ namespace ZALNETOR.Vcl.ZALNETORDynLIFOBuffer {
         static TLMDDynLIFOBuffer() => System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliantAttribute(false)]
-        public partial class TLMDDynLIFOBufferClass : ZALNETOR.Vcl.ZALNETORBuffer.TLMDBuffer.TLMDBufferClass {
+        public partial class TLMDDynLIFOBufferClass : ZALNETOR.Vcl.ZALNETORBuffer.TLMDBuffer.cd {
             public TLMDDynLIFOBufferClass() {
                 FInstanceTypeHandle = typeof(TLMDDynLIFOBuffer).TypeHandle;
-                FClassParent = ZALNETOR.Vcl.ZALNETORBuffer.TLMDBuffer.TLMDBufferClass.BufferClassInstance;
+                FClassParent = ZALNETOR.Vcl.ZALNETORBuffer.TLMDBuffer.cd.jl;
             }
+            public static TLMDDynLIFOBufferClass DynLIFOBufferClassInstance;
+
             static TLMDDynLIFOBufferClass() {
                 DynLIFOBufferClassInstance = new TLMDDynLIFOBuffer.TLMDDynLIFOBufferClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDDynLIFOBuffer).TypeHandle);
             }
-            public override object CreateInstance(
+            public override object __n44d8890f883820620ec58307(
                 [System.Runtime.InteropServices.DefaultParameterValue(null)]
                 System.MarshalByRefObject AOwner) => new TLMDDynLIFOBuffer(AOwner);
         }

@@ -466,44 +466,44 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 			TObjectHelper.Free(this);
 		}
 		
-		[return: TAliasType(typeof(TClass))]
-		public _TClass ClassType()
+		[return: TAliasType(typeof(Borland.Delphi.System.TClass))]
+		public __na21253d601aa31a4612b438b ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
 		
-		public static string ClassName(TMetaClass Self)
+		public static string ClassName(da Self)
 		{
 			return TObjectHelper.ClassName(Self);
 		}
 
-		public static bool ClassNameIs(TMetaClass Self, [In] string Name)
+		public static bool ClassNameIs(da Self, [In] string Name)
 		{
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
-		[return: TAliasType(typeof(TClass))]
-		public static _TClass ClassParent(TMetaClass Self)
+		[return: TAliasType(typeof(Borland.Delphi.System.TClass))]
+		public static __na21253d601aa31a4612b438b ClassParent(da Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
 
-		public static Type ClassInfo(TMetaClass Self)
+		public static Type ClassInfo(da Self)
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
 
-		public static bool InheritsFrom(TMetaClass Self, _TClass AClass)
+		public static bool InheritsFrom(da Self, __na21253d601aa31a4612b438b AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
-		public static System.Reflection.MemberInfo MethodAddress(TMetaClass Self, [In] string AName)
+		public static System.Reflection.MemberInfo MethodAddress(da Self, [In] string AName)
 		{
 			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
-		public static string MethodName(TMetaClass Self, System.Reflection.MemberInfo ACode)
+		public static string MethodName(da Self, System.Reflection.MemberInfo ACode)
 		{
 			return TObjectHelper.MethodName(Self, ACode);
 		}

@@ -16,6 +16,8 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 			/// runtime can map a class reference back to that type.
 			/// </summary>
 			public cu() => FInstanceTypeHandle = typeof(TLMDHashTableTraits).TypeHandle;
+			public static cu ka;
+
 			static cu()
 			{
 				// The static constructor stores the single shared class-reference instance before
@@ -99,6 +101,8 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 		public partial class cv : __na21253d601aa31a4612b438b
 		{
 			public cv() => FInstanceTypeHandle = typeof(TLMDHashTable).TypeHandle;
+			public static cv kb;
+
 			static cv()
 			{
 				kb = new cv();
@@ -108,7 +112,7 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 			/// AOwnItems defaults to false, so unless asked the table does not take ownership of
 			/// the items it holds.
 			/// </summary>
-			public virtual object __n44d8890f883820620ec58307([Borland.Delphi.System.TAliasTypeAttribute(typeof(TLMDHashTableTraitsClass))]  TLMDHashTableTraits.cu ATraits, [System.Runtime.InteropServices.DefaultParameterValue(false)] bool AOwnItems) => new TLMDHashTable(ATraits, AOwnItems);
+			public virtual object __n44d8890f883820620ec58307([Borland.Delphi.System.TAliasTypeAttribute(typeof(TLMDHashTableTraits.cu))]  TLMDHashTableTraits.cu ATraits, [System.Runtime.InteropServices.DefaultParameterValue(false)] bool AOwnItems) => new TLMDHashTable(ATraits, AOwnItems);
 		}
 	}
 
@@ -120,6 +124,8 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 		public partial class cw : __na21253d601aa31a4612b438b
 		{
 			public cw() => FInstanceTypeHandle = typeof(TLMDHashTableColl).TypeHandle;
+			public static cw kc;
+
 			static cw()
 			{
 				kc = new cw();
@@ -137,6 +143,8 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 		public partial class cz : __na21253d601aa31a4612b438b
 		{
 			public cz() => FInstanceTypeHandle = typeof(TLMDStringHashNode).TypeHandle;
+			public static cz kd;
+
 			static cz()
 			{
 				kd = new cz();
@@ -154,6 +162,8 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 		public partial class da : __na21253d601aa31a4612b438b
 		{
 			public da() => FInstanceTypeHandle = typeof(TLMDStringHashTable).TypeHandle;
+			public static da ke;
+
 			static da()
 			{
 				ke = new da();

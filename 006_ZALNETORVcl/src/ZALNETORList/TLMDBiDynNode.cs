@@ -13,12 +13,17 @@ using Borland.Vcl.Forms;
 using Borland.Vcl.IniFiles;
 using Borland.Vcl.Printers;
 using Borland.Vcl.Registry;
-using Borland.Vcl.SysInit;
 using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.ZALNETORSysIn;
 
 public partial class TLMDBiDynNode
 {
+    public object item;
+    public TLMDBiDynNode next;
+    public TLMDBiDynNode prev;
+
+    public void Free() => Borland.Delphi.System.TObjectHelper.Free(this);
+
     [ComVisible(false)]
     [CLSCompliant(false)]
     public partial class cr : Borland.Delphi.System.__na21253d601aa31a4612b438b
@@ -26,6 +31,8 @@ public partial class TLMDBiDynNode
         /// <summary>
         /// Creates the shared class reference for TLMDBiDynNode and runs its static constructor.
         /// </summary>
+        public static cr jy;
+
         static cr()
         {
             jy = new TLMDBiDynNode.cr();

@@ -10,6 +10,14 @@ namespace ZALNETOR.Vcl.ZALNETORList
 {
     public partial class TLMDList : ZALNETOR.Vcl.ZALNETORBuffer.TLMDBuffer
     {
+        /// <summary>
+        /// Doubly linked: FRoot is the first node, FLast the last, FCurrent the cursor.
+        /// </summary>
+        internal TLMDBiDynNode FRoot;
+        internal TLMDBiDynNode FLast;
+        internal TLMDBiDynNode FCurrent;
+        internal TLMDCompareItemEvent FOnCompareItem;
+
         internal TLMDBiDynNode AllocNode()
         {
             return new TLMDBiDynNode();

@@ -14,7 +14,6 @@ using Borland.Vcl.Forms;
 using Borland.Vcl.IniFiles;
 using Borland.Vcl.Printers;
 using Borland.Vcl.Registry;
-using Borland.Vcl.SysInit;
 using Borland.Vcl.Windows;
 using Debug = System.Diagnostics.Debug;
 
@@ -27,6 +26,8 @@ internal partial class ELMDListError : System.Exception
         /// <summary>
         /// Creates the shared class reference for ELMDListError and runs its static constructor.
         /// </summary>
+        public static cm jt;
+
         static cm()
         {
             jt = new ELMDListError.cm();

@@ -5,7 +5,7 @@ namespace ZALNETOR.Vcl.ZALNETORObjectList
     /// <summary>
     /// Exception raised for errors in the object list.
     /// </summary>
-    class ELMDListError : Exception
+    partial class ELMDListError : Exception
     {
         public ELMDListError()
         {
@@ -17,6 +17,11 @@ namespace ZALNETOR.Vcl.ZALNETORObjectList
 
         public ELMDListError(string message, Exception innerException) : base(message, innerException)
         {
+        }
+
+        public static Exception CreateFmt(ELMDListError.cm Self, string Msg, params object[] Args)
+        {
+            return Borland.Vcl.SysUtils.ExceptionHelper.CreateFmt((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self, Msg, Args);
         }
     }
 }

@@ -4,20 +4,25 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
-using Borland.Delphi.Classes;
 using Borland.Vcl.Classes;
-using Borland.Vcl.Classes.Graphics;
 using Borland.Vcl.Forms;
 using Borland.Vcl;
 using ZALNETOR.Vcl.ZALNETORProcs;
 using Borland.Vcl.Math;
 namespace ZALNETOR.Vcl.ZALNETORObjectList
 {
-	public delegate void TLMDListDeleteEvent(object Sender, ref object Item  );
-	public delegate int TLMDListSortCompare(object Sender, object Item1, object Item2  );
-	public delegate int TLMDListSortCompareEx(object Sender, object Item1, object Item2, object Cargo  );
 	public partial class TLMDObjectList : System.MarshalByRefObject, IDisposable, __n25f2fd84ce619450d147d096
 	{
+		/// <summary>
+		/// Slots below FCount hold the items; FCapacity is the length of FList.
+		/// </summary>
+		protected internal object[] FList;
+		protected internal int FCount;
+		protected internal int FCapacity;
+		protected internal bool FAutoClearObjects;
+		protected internal TLMDListDeleteEvent FOnDelete;
+		protected internal bool Disposed_;
+
 		protected  internal virtual Object Get(int Index)
 		{
 			if ((Index < 0)  ||  (Index >= FCount)) Unit.RaiseOutOfBoundsError(Index);
@@ -954,6 +959,8 @@ namespace ZALNETOR.Vcl.ZALNETORObjectList
 				FInstanceTypeHandle = typeof(TLMDObjectList).TypeHandle;
 			}
 			
+			public static cl js;
+
 			static cl()
 			{
 				js = new cl();

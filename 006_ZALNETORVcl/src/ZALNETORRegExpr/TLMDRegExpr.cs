@@ -14,7 +14,6 @@ using Borland.Vcl.Forms;
 using Borland.Vcl.IniFiles;
 using Borland.Vcl.Printers;
 using Borland.Vcl.Registry;
-using Borland.Vcl.SysInit;
 using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.ZALNETORCustomComponent;
 using ZALNETOR.Vcl.ZALNETORProcs;
@@ -352,6 +351,8 @@ public partial class TLMDRegExpr : TLMDCustomComponent, IDisposable
         /// Creates the shared class-reference instance, then forces the component type's static
         /// constructor to run.
         /// </summary>
+        public static fs mr;
+
         static fs()
         {
             mr = new TLMDRegExpr.fs();

@@ -26,6 +26,8 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeControl
 			/// inside this assembly.
 			/// </summary>
 			public dl() => FInstanceTypeHandle = typeof(TLMDWideStringFiler).TypeHandle;
+			public static dl kp;
+
 			static dl()
 			{
 				kp = new dl();

@@ -18,6 +18,8 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings
 			/// The exception's class reference lets the runtime raise the encoding error by class.
 			/// </summary>
 			public dm() => FInstanceTypeHandle = typeof(ELMDEncodingError).TypeHandle;
+			public static dm kq;
+
 			static dm()
 			{
 				kq = new dm();
@@ -41,6 +43,8 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings
 		public partial class dn : __na21253d601aa31a4612b438b
 		{
 			public dn() => FInstanceTypeHandle = typeof(TLMDEncoding).TypeHandle;
+			public static dn kr;
+
 			static dn()
 			{
 				kr = new dn();

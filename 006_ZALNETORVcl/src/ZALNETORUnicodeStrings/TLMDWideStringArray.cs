@@ -15,7 +15,6 @@ using Borland.Vcl.Graphics;
 using Borland.Vcl.IniFiles;
 using Borland.Vcl.Printers;
 using Borland.Vcl.Registry;
-using Borland.Vcl.SysInit;
 using Borland.Vcl.Windows;
 
 // --------------------------------------------------------------------
@@ -31,6 +30,8 @@ public partial class TLMDWideStringArray : TStrings, System.IDisposable
         /// Creates the shared class reference for TLMDWideStringArray and runs its static
         /// constructor.
         /// </summary>
+        public static ca ji;
+
         static ca()
         {
             ji = new TLMDWideStringArray.ca();
