@@ -1,13 +1,12 @@
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.ZALNETORRegExpr
 {
-    using Borland.Delphi;
-    using Borland.Vcl;
-    using ZALNETOR.Vcl.Units;
+    using Borland.Delphi.System;
+    using Borland.Vcl.SysUtils;
     using System;
     using System.Reflection;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using DelphiSystem = Borland.Delphi.Units.System;
+    using DelphiSystem = Borland.Delphi.System.Unit;
 
     [TUnitName("ZALNETOR.Vcl.ZALNETORRegExpr")]
     public partial class ELMDCharSetError : Exception
@@ -47,8 +46,8 @@ namespace ZALNETOR.Vcl
             TObjectHelper.Free(this);
         }
 
-        [return: TAliasType(typeof(ClassReference))]
-        public ClassReference ClassType()
+        [return: TAliasType(typeof(TClass))]
+        public __na21253d601aa31a4612b438b ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -66,8 +65,8 @@ namespace ZALNETOR.Vcl
         }
 
         [TMethod(4u)]
-        [return: TAliasType(typeof(ClassReference))]
-        public static ClassReference ClassParent(CharSetErrorFactory Self)
+        [return: TAliasType(typeof(TClass))]
+        public static __na21253d601aa31a4612b438b ClassParent(CharSetErrorFactory Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -79,7 +78,7 @@ namespace ZALNETOR.Vcl
         }
 
         [TMethod(4u)]
-        public static bool InheritsFrom(CharSetErrorFactory Self, ClassReference AClass)
+        public static bool InheritsFrom(CharSetErrorFactory Self, __na21253d601aa31a4612b438b AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
@@ -111,7 +110,7 @@ namespace ZALNETOR.Vcl
         /// </summary>
         static ELMDCharSetError()
         {
-            RuntimeHelpers.RunClassConstructor(typeof(ZALNETORRegExpr).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
         }
 
         public ELMDCharSetError()
@@ -186,7 +185,7 @@ namespace ZALNETOR.Vcl
                     result = false;
                     if (this.FHaveCategories)
                     {
-                        var cat = ZALNETORUnicode.ZALNETORWideGetCharCategory((char)probe.ACh);
+                        var cat = ZALNETORUnicode.Unit.ZALNETORWideGetCharCategory((char)probe.ACh);
                         // The shift is limited to categories below 32 because C# masks a uint
                         // shift count to five bits, so a larger category would wrongly test a low
                         // bit.
@@ -208,7 +207,7 @@ namespace ZALNETOR.Vcl
                 result = true;
                 if (this.FHaveCategories)
                 {
-                    var cat = ZALNETORUnicode.ZALNETORWideGetCharCategory((char)probe.ACh);
+                    var cat = ZALNETORUnicode.Unit.ZALNETORWideGetCharCategory((char)probe.ACh);
                     result = !((byte)cat < 32u && ((uint)this.FCategories & (1u << (byte)cat)) != 0);
                 }
                 if (result)
@@ -387,8 +386,8 @@ namespace ZALNETOR.Vcl
             TObjectHelper.Free(this);
         }
 
-        [return: TAliasType(typeof(ClassReference))]
-        public ClassReference ClassType()
+        [return: TAliasType(typeof(TClass))]
+        public __na21253d601aa31a4612b438b ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -406,8 +405,8 @@ namespace ZALNETOR.Vcl
         }
 
         [TMethod(4u)]
-        [return: TAliasType(typeof(ClassReference))]
-        public static ClassReference ClassParent(CharSetFactory Self)
+        [return: TAliasType(typeof(TClass))]
+        public static __na21253d601aa31a4612b438b ClassParent(CharSetFactory Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -419,7 +418,7 @@ namespace ZALNETOR.Vcl
         }
 
         [TMethod(4u)]
-        public static bool InheritsFrom(CharSetFactory Self, ClassReference AClass)
+        public static bool InheritsFrom(CharSetFactory Self, __na21253d601aa31a4612b438b AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
@@ -448,7 +447,7 @@ namespace ZALNETOR.Vcl
 
         static TLMDCharSet()
         {
-            RuntimeHelpers.RunClassConstructor(typeof(ZALNETORRegExpr).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
         }
 
         /// <summary>

@@ -8,9 +8,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicode
 	using Borland.Vcl.Forms;
 	using Borland.Vcl.Windows;
 	using Borland.Vcl.Messages;
-	using ZALNETOR.Vcl.ZALNETOROsUtils;
 	using ZALNETOR.Vcl.ZALNETORTypes;
-	using ZALNETOR.Vcl.ZALNETORHash;
 
 	public partial class Unit
 	{
@@ -383,7 +381,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicode
 			return result;
 		}
 
-		internal static bool IsTailEmpty(/* [const] */ ref g state)
+		internal static bool IsTailEmpty(/* [const] */ ref Utf7TailLocals state)
 		{
 			int empty;
 			if (state.LTail != 0 || state.LTailLen != 0)
@@ -405,7 +403,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicode
 		/// </summary>
 		public static AnsiString ZALNETORConvertUTF16ToUTF7(/* [const] */ string ASrc, /* [const] */ bool AEncodeOptionalChars)
 		{
-			g state;
+			Utf7TailLocals state;
 			int index, shift;
 			TLMDUTF7EncoderState encoderState;
 			AnsiString result;

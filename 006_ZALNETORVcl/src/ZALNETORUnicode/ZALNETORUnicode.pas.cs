@@ -5,7 +5,6 @@ using Borland.Delphi.System;
 using ZALNETOR.Vcl.ZALNETORStrings;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORUnicodeEncodings;
-using ZALNETOR.Vcl.ZALNETORUnicodeTables;
 
 using System;
 using Borland.Vcl.Classes;
