@@ -8,7 +8,6 @@ using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORUnicodeEncodings;
 using ZALNETOR.Vcl.ZALNETORUnicodeStrings;
 using Borland.Vcl.Windows;
-using Borland.Delphi.Windows;
 using Borland.Vcl.Messages;
 using Borland.Vcl.Graphics;
 using Borland.Delphi.System;

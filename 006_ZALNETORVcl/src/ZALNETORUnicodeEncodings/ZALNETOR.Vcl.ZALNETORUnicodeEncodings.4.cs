@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using Borland.Delphi.Windows;
 using Borland.Delphi.System;
 using System.Runtime.CompilerServices;
 

@@ -376,7 +376,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
             Result = TLMDNamedEncoding.neUndefined;
             // Walks the named encodings in enum order and returns the first whose code equals
             // ACodePage, or neUndefined when none does.
-            for (N = TLMDNamedEncoding.neACP; N <= TLMDNamedEncoding.neUTF32BENoBOM; N = (TLMDNamedEncoding)(byte)((byte)N + 1)) {
+            for (N = TLMDNamedEncoding.neACP; N <= TLMDNamedEncoding.neUTF32BE; N = (TLMDNamedEncoding)(byte)((byte)N + 1)) {
                 if (Unit.NamedEncodingCodes[(int)((int)(byte)N)] == ACodePage) {
                     Result = N;
                     break;
@@ -520,7 +520,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
             TLMDNamedEncoding UT = default(TLMDNamedEncoding);
             int Idx = 0;
             bool Cont = false;
-            for (En = TLMDNamedEncoding.neACP; En <= TLMDNamedEncoding.neUTF32BENoBOM; En = (TLMDNamedEncoding)(byte)((byte)En + 1)) {
+            for (En = TLMDNamedEncoding.neACP; En <= TLMDNamedEncoding.neUTF32BE; En = (TLMDNamedEncoding)(byte)((byte)En + 1)) {
                 SrchPreamble[(int)((int)(byte)En)] = false;
             }
             SrchPreamble[((int)(byte)TLMDNamedEncoding.neUTF8)] = true;
@@ -538,7 +538,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
             // running; a candidate drops out at its first mismatching byte.
             for (Idx = AStart; Idx <= (AStart + ACount) - 1; Idx++) {
                 Cont = false;
-                for (En = TLMDNamedEncoding.neACP; En <= TLMDNamedEncoding.neUTF32BENoBOM; En = (TLMDNamedEncoding)(byte)((byte)En + 1)) {
+                for (En = TLMDNamedEncoding.neACP; En <= TLMDNamedEncoding.neUTF32BE; En = (TLMDNamedEncoding)(byte)((byte)En + 1)) {
                     if (SrchPreamble[(int)((int)(byte)En)]) {
                         // This indexes a preamble by the position before checking its length, so a
                         // candidate still active past the end of its preamble would be read out of

@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 
 using Borland.Delphi.System;
-using ZALNETOR.Vcl.ZALNETORSysInfo;
 using ZALNETOR.Vcl.ZALNETORUnicode;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Windows;

@@ -22,7 +22,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeStrings
     /// String list backed by a TLMDArray of string/object pairs, with optional sorting, duplicate
     /// control, change events and a binary save/load format.
     /// </summary>
-    public class TLMDWideStringArray : TStrings, IDisposable
+    public partial class TLMDWideStringArray : TStrings, IDisposable
     {
         private bool FStoreAssociatedData;
         private TDuplicates FDuplicates;
