@@ -8,7 +8,6 @@ using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORUnicodeEncodings;
 using ZALNETOR.Vcl.ZALNETORUnicodeStrings;
 using Borland.Vcl.Windows;
-using Borland.Delphi.Windows;
 using Borland.Vcl.Messages;
 using Borland.Vcl.Graphics;
 using Borland.Delphi.System;
@@ -26,6 +25,8 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeControl
 			/// inside this assembly.
 			/// </summary>
 			public dl() => FInstanceTypeHandle = typeof(TLMDWideStringFiler).TypeHandle;
+			public static dl kp;
+
 			static dl()
 			{
 				kp = new dl();

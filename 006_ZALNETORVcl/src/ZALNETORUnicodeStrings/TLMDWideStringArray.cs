@@ -9,13 +9,11 @@ using Borland.Vcl;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Dialogs;
-using Borland.Vcl.EncodeUtils;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.IniFiles;
 using Borland.Vcl.Printers;
 using Borland.Vcl.Registry;
-using Borland.Vcl.SysInit;
 using Borland.Vcl.Windows;
 
 // --------------------------------------------------------------------
@@ -31,6 +29,8 @@ public partial class TLMDWideStringArray : TStrings, System.IDisposable
         /// Creates the shared class reference for TLMDWideStringArray and runs its static
         /// constructor.
         /// </summary>
+        public static ca ji;
+
         static ca()
         {
             ji = new TLMDWideStringArray.ca();
