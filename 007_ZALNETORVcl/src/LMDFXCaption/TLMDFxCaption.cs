@@ -1,8 +1,6 @@
 using Borland.Delphi;
 using Borland.Vcl.Classes;
 using ZALNETOR.Vcl.ZALNETOR3DCaption;
-using ZALNETOR.Vcl.ZALNETORCall;
-using ZALNETOR.Vcl.ZALNETORCollection;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;

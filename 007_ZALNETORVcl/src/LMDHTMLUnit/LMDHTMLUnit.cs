@@ -7,7 +7,6 @@ using Borland.Vcl.Controls;
 using Borland.Vcl.Windows;
 using Borland.Vcl.Types;
 using Borland.Vcl.SysUtils;
-using Borland.Vcl.Consts;
 using Borland.Vcl.Math;
 using Borland.Vcl.Forms;
 using Borland.Delphi.System;

@@ -5,11 +5,7 @@ using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Controls;
 using ZALNETOR.Vcl.ZALNETORGlyph;
-using ZALNETOR.Vcl.LMDHTMLSections;
-using ZALNETOR.Vcl.LMDHTMLPars;
 using ZALNETOR.Vcl.ZALNETORGraphUtils;
-using ZALNETOR.Vcl.LMDHTMLTags;
-using ZALNETOR.Vcl.ZALNETORLinkLabel;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using System.Runtime.InteropServices;
 namespace ZALNETOR.Vcl.LMDHTMLUnit

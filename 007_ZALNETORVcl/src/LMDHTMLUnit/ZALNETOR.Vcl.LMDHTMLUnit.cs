@@ -1,8 +1,6 @@
 namespace ZALNETOR.Vcl.LMDHTMLUnit {
 using System;
 using Borland.Delphi.System;
-using Borland.Vcl.SysInit;
-using ZALNETOR.Vcl.ZALNETORComponent;
 
 using Borland.Vcl;
 using Borland.Vcl.Windows;
@@ -11,13 +9,10 @@ using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Messages;
 using Borland.Vcl.StdCtrls;
-using Borland.Vcl.Clipbrd;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Graphics;
-using Borland.Vcl.Imaging.JPeg;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORStack;
-using Borland.Vcl.IMEServ;
 /// <summary>
 /// Kinds of parsed items; the trailing comments name the tag or text each comes from.
 /// </summary>

@@ -6,7 +6,6 @@ using Borland.Vcl.Menus;
 using Borland.Vcl.Windows;
 using Borland.Vcl.Types;
 using Borland.Vcl.SysUtils;
-using Borland.Vcl.Consts;
 using ZALNETOR.Vcl.LMDZLib;
 using ZALNETOR.Vcl.LMDZCommonUnit;
 using ZALNETOR.Vcl.LMDZCompressUnit;

@@ -1,7 +1,5 @@
 using Borland.Delphi;
 using Borland.Vcl.Classes;
-using ZALNETOR.Vcl.ZALNETORCall;
-using ZALNETOR.Vcl.ZALNETORCollection;
 using ZALNETOR.Vcl.ZALNETORObject;
 using System;
 using System.Runtime.CompilerServices;

@@ -6,7 +6,6 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Messages;
-using ZALNETOR.Vcl.ZALNETORCommon;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORObject;
 using Borland.Vcl.SysUtils;

@@ -5,7 +5,6 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.TypInfo;
 using Borland.Vcl.Variants;
-using Borland.Vcl.VarUtils;
 using System;
 using System.ComponentModel;
 using System.Reflection;

@@ -8,7 +8,6 @@ using Borland.Vcl.SysUtils;
 using Borland.Vcl.TypInfo;
 using Borland.Vcl.Types;
 using Borland.Vcl.Variants;
-using Borland.Vcl.VarUtils;
 using Borland.Vcl.Windows;
 using System;
 using System.ComponentModel;

@@ -7,7 +7,6 @@ using ZALNETOR.Vcl.ZALNETORObject;
 using System.Runtime.CompilerServices;
 using ZALNETOR.Vcl.ZALNETORGraphUtils;
 using Borland.Vcl.Windows;
-using Borland.Vcl.MaskUtils;
 using Borland.Vcl.TypInfo;
 using Borland.Vcl.Types;
 using Borland.Vcl.Controls;

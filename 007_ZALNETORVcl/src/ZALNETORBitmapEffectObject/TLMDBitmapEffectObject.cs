@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Graphics;

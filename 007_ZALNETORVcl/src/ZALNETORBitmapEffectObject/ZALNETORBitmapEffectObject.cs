@@ -4,6 +4,4 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapEffectObject
     using ZALNETOR.Vcl.ZALNETORBmp;
     using Borland.Vcl.Graphics;
     using Borland.Vcl.Windows;
-    using ZALNETOR.Vcl.ZALNETORBaseObject;
-    using ZALNETOR.Vcl.ZALNETORBaseCtrl;
 }

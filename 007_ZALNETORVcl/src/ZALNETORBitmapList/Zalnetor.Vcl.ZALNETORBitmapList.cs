@@ -5,15 +5,12 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapList
 {
     using Borland.Delphi.System;
     using Borland.Vcl.Classes;
-    using Borland.Vcl.Consts;
     using Borland.Vcl.Controls;
     using Borland.Vcl.Graphics;
     using Borland.Vcl.ImgList;
-    using Borland.Vcl.RTLConsts;
     using Borland.Vcl.SysUtils;
     using Borland.Vcl.Types;
     using Borland.Vcl.Windows;
-    using Borland.Vcl.WinUtils;
     using ZALNETOR.Vcl.intfZALNETORBase;
     using ZALNETOR.Vcl.ZALNETORClass;
     using ZALNETOR.Vcl.ZALNETORCustomComponent;

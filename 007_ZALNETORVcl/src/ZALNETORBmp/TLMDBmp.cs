@@ -2,8 +2,6 @@ using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
-using Borland.Vcl.StdConvs;
-using Borland.Vcl.WinUtils;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;

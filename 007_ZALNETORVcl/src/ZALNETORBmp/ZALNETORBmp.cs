@@ -6,7 +6,6 @@ namespace ZALNETOR.Vcl.ZALNETORBmp
     using Borland.Vcl.Classes;
     using Borland.Delphi;
     using Borland.Vcl;
-    using ZALNETOR.Vcl.ZALNETORDsgnSrv;
     using Borland.Vcl.Messages;
     using Borland.Vcl.SysUtils;
     using ZALNETOR.Vcl.ZALNETORTypes;

@@ -10,7 +10,6 @@ using Borland.Vcl.Graphics;
 using Borland.Vcl.ImgList;
 using Borland.Vcl.Messages;
 using Borland.Vcl.StdCtrls;
-using ZALNETOR.Vcl.ZALNETORCommon;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.Types;

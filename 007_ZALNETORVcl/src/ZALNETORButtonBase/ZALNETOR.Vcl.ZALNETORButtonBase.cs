@@ -1,7 +1,5 @@
 namespace ZALNETOR.Vcl.ZALNETORButtonBase {
 using Borland.Delphi.System;
-using Borland.Vcl.SysInit;
-using ZALNETOR.Vcl.ZALNETORComponent;
 
 using Borland.Vcl;
 using Borland.Vcl.Windows;

@@ -8,7 +8,6 @@ using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Messages;
 using ZALNETOR.Vcl.ZALNETORButtonBase;
-using ZALNETOR.Vcl.ZALNETORCommon;
 using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORObject;

@@ -1,7 +1,6 @@
 using ZALNETOR.Vcl.ZALNETORCustomComponent;
 using System.Runtime.InteropServices;
 using Borland.Vcl.ImgList;
-using ZALNETOR.Vcl.ZALNETORHook;
 using ZALNETOR.Vcl.ZALNETORClass;
 using ZALNETOR.Vcl.ZALNETORCont;
 using System;

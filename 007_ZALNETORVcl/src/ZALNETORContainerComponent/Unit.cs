@@ -17,7 +17,6 @@ using ZALNETOR.Vcl.ZALNETORCont;
 using ZALNETOR.Vcl.ZALNETORBaseController;
 using ZALNETOR.Vcl.ZALNETORCustomComponent;
 using ZALNETOR.Vcl.ZALNETORCustomImageList;
-using ZALNETOR.Vcl.ZALNETORCustomParentForm;
 using ZALNETOR.Vcl.ZALNETORClass;
 using ZALNETOR.Vcl.LMDXPStyles;
 

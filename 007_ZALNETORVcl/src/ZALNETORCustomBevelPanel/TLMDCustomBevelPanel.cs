@@ -6,7 +6,6 @@ using ZALNETOR.Vcl.LMDXPThemeManager;
 using ZALNETOR.Vcl.LMDXPStyles;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
-using Borland.Vcl.Stdctrls;
 using Borland.Vcl.Messages;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Types;

@@ -1,7 +1,5 @@
 namespace ZALNETOR.Vcl.ZALNETORCustomContainer {
 using Borland.Delphi.System;
-using Borland.Vcl.SysInit;
-using ZALNETOR.Vcl.ZALNETORComponent;
 
 using Borland.Vcl.Dialogs;
 using Borland.Vcl.Classes;

@@ -5,7 +5,6 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
 {
     using Borland.Delphi.System;
     using Borland.Vcl.Classes;
-    using Borland.Vcl.Consts;
     using Borland.Vcl.Controls;
     using Borland.Vcl.Graphics;
     using Borland.Vcl.RTLConsts;

@@ -9,9 +9,7 @@ using Borland.Vcl;
 using Borland.Vcl.Classes;
 
 
-using Borland.Vcl.OleCtrls;
 
-using Borland.Vcl.OleConst;
 
 using Borland.Vcl.ImgList;
 

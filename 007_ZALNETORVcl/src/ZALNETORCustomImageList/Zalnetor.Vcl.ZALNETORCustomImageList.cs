@@ -5,11 +5,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomImageList
 {
     using Borland.Delphi.System;
     using Borland.Vcl.Classes;
-    using Borland.Vcl.Consts;
     using Borland.Vcl.Controls;
     using Borland.Vcl.Graphics;
     using Borland.Vcl.ImgList;
-    using Borland.Vcl.RTLConsts;
     using Borland.Vcl.SysUtils;
     using Borland.Vcl.Windows;
     using ZALNETOR.Vcl.intfZALNETORBase;

@@ -1,4 +1,3 @@
-using ZALNETOR.Vcl.ZALNETORBackGround;
 using ZALNETOR.Vcl.ZALNETORClass;
 using ZALNETOR.Vcl.LMDXPThemeManager;
 using ZALNETOR.Vcl.LMDXPStyles;

@@ -1,8 +1,6 @@
 using System.Drawing;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Delphi.Units;
-using Borland.Delphi.Classes;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;

@@ -1,15 +1,12 @@
 namespace ZALNETOR.Vcl.ZALNETORFillObject {
 using System;
 using Borland.Delphi.System;
-using Borland.Vcl.SysInit;
-using ZALNETOR.Vcl.ZALNETORComponent;
 
 using Borland.Vcl;
 using Borland.Vcl.Windows;
 using Borland.Vcl.Types;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Graphics;
-using ZALNETOR.Vcl.ZALNETORHandles;
 /// <summary>
 /// Element ordinals for TLMDFillOptions; bit value = 1 &lt;&lt; ordinal.
 /// </summary>

@@ -4,7 +4,6 @@ using Borland.Vcl;
 using Borland.Vcl.Windows;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.Classes;
-using Borland.Vcl.Consts;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Dialogs;
 

@@ -5,7 +5,6 @@ using Borland.Vcl;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Messages;
-using ZALNETOR.Vcl.ZALNETORCommon;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORObject;
 using Borland.Vcl.SysUtils;

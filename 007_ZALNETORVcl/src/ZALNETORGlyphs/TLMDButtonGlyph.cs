@@ -7,7 +7,6 @@ using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Buttons;
 using Borland.Vcl.Classes;
-using Borland.VclX;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.ImgList;
 using Borland.Vcl.Types;

@@ -15,7 +15,6 @@ using Borland.Vcl.CommCtrl;
 using Borland.Vcl.ImgList;
 using Borland.Vcl.Variants;
 using Borland.Vcl.ActnList;
-using Borland.Vcl.AppEvnts;
 using Borland.Vcl.Types;
 using ZALNETOR.Vcl.LMDXPStyles;
 using ZALNETOR.Vcl.ZALNETORClass;

@@ -1,7 +1,5 @@
 namespace ZALNETOR.Vcl.ZALNETORGradient {
 using Borland.Delphi.System;
-using Borland.Vcl.SysInit;
-using ZALNETOR.Vcl.ZALNETORComponent;
 
 using Borland.Vcl;
 using Borland.Vcl.Windows;
@@ -10,8 +8,6 @@ using Borland.Vcl.Graphics;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Types;
 using Borland.Vcl.Controls;
-using ZALNETOR.Vcl.LMDintfZALNETORAbstractControl;
-using ZALNETOR.Vcl.ZALNETORHandles;
 /// <summary>
 /// gmTwoColors blends two colours; gmColorArray uses a list of colours.
 /// </summary>

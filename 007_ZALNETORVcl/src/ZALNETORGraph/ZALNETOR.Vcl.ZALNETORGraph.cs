@@ -1,8 +1,6 @@
 namespace ZALNETOR.Vcl.ZALNETORGraph {
 using System;
 using Borland.Delphi.System;
-using Borland.Vcl.SysInit;
-using ZALNETOR.Vcl.ZALNETORComponent;
 
 using Borland.Vcl;
 using Borland.Vcl.Windows;
@@ -12,7 +10,6 @@ using Borland.Vcl.Controls;
 using Borland.Vcl.Classes;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Graphics;
-using Borland.Vcl.FMShellAPI;
 using ZALNETOR.Vcl.ZALNETORTypes;
 /// <summary>
 /// Row-major 3x3 grid: ordinal / 3 is the row, ordinal % 3 the column, e.g. agCenterRight 5 is row

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Delphi.Units;
-using Borland.Delphi.Classes;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;

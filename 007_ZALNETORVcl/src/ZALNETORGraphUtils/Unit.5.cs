@@ -2,8 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
-using Borland.Delphi.Windows;
-using Borland.Delphi.SysUtils;
 using Borland.Vcl;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.Types;
@@ -14,18 +12,13 @@ using ZALNETOR.Vcl.ZALNETORClass;
 using ZALNETOR.Vcl.ZALNETORProcs;
 using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
 using ZALNETOR.Vcl.LMDFXCaption;
-using ZALNETOR.Vcl.LMDFXShape;
 using Borland.Vcl.Graphics;
-using ZALNETOR.Vcl.LMDJPG;
-using ZALNETOR.Vcl.ZALNETORPng;
 using ZALNETOR.Vcl.ZALNETORWave;
-using ZALNETOR.Vcl.ZALNETORGif;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using ZALNETOR.Vcl.ZALNETORButtonBase;
 using ZALNETOR.Vcl.ZALNETORButtonLayout;
 using ZALNETOR.Vcl.LMDXPStyles;
-using ZALNETOR.Vcl.ZALNETORCoreControl;
 
 namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 {

@@ -12,7 +12,6 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
 	using Borland.Vcl.Types;
 	using Borland.Vcl.Windows;
 
-	using ZALNETOR.Vcl.CommonVCL;
 	using ZALNETOR.Vcl.ZALNETORClass;
 	using ZALNETOR.Vcl.ZALNETORGraph;
 	using ZALNETOR.Vcl.ZALNETORSysIn;

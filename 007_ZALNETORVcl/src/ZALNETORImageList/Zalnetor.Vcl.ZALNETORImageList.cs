@@ -7,10 +7,8 @@ namespace ZALNETOR.Vcl.ZALNETORImageList
 {
     using Borland.Delphi.System;
     using Borland.Vcl.Classes;
-    using Borland.Vcl.Consts;
     using Borland.Vcl.Graphics;
     using Borland.Vcl.ImgList;
-    using Borland.Vcl.RTLConsts;
     using Borland.Vcl.SysUtils;
     using Borland.Vcl.Types;
     using Borland.Vcl.Windows;

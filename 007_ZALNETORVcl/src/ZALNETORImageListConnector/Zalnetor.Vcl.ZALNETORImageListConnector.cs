@@ -7,7 +7,6 @@ namespace ZALNETOR.Vcl.ZALNETORImageListConnector
     using Borland.Vcl.Classes;
     using Borland.Vcl.Graphics;
     using Borland.Vcl.ImgList;
-    using Borland.Vcl.RTLConsts;
     using Borland.Vcl.SysUtils;
     using Borland.Vcl.Types;
     using Borland.Vcl.Windows;

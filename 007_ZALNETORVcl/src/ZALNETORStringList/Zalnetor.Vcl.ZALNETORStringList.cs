@@ -5,10 +5,8 @@ namespace ZALNETOR.Vcl.ZALNETORStringList
 {
     using Borland.Delphi.System;
     using Borland.Vcl.Classes;
-    using Borland.Vcl.Consts;
     using Borland.Vcl.Controls;
     using Borland.Vcl.Graphics;
-    using Borland.Vcl.RTLConsts;
     using Borland.Vcl.SysUtils;
     using Borland.Vcl.Windows;
     using ZALNETOR.Vcl.ZALNETORBaseController;
