@@ -25,4 +25,13 @@ public enum TLMDBrightness : short
 /// Progress handlers receive the current row number.
 /// </summary>
 public delegate void TLMDProgressEvent(int RowNum);
+/// <summary>
+/// Locals of the transparent-colour scan: Buf takes the three bytes of the pixel read, BufP holds
+/// the bytes of the colour looked for.
+/// </summary>
+internal struct d {
+	public byte[] Buf;
+	public byte[] BufP;
+}
+
 }

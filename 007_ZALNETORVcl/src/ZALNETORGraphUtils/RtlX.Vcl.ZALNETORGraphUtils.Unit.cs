@@ -441,7 +441,7 @@ public static  void ZALNETORFillSolidRect ([Borland.Vcl.Windows.HDC] uint DC, in
 /// <param name="R">Bounds of the arrow</param>
 /// <param name="Color">Color of the arrow</param>
 /// <param name="Enabled">Indicates wether arrow should be enabled or disabled</param>
-public static  void ZALNETORDrawArrow (Borland.Vcl.Graphics.TCanvas Canvas, ZALNETOR.Vcl.ZALNETORGraph.TLMDArrowDir Dir, Borland.Vcl.Types.TRect R, Borland.Vcl.Graphics.TColor Color, bool Enabled)
+public static  void ZALNETORDrawArrow (Borland.Vcl.Graphics.TCanvas Canvas, ZALNETOR.Vcl.ZALNETORGraphUtils.TLMDArrowDir Dir, Borland.Vcl.Types.TRect R, Borland.Vcl.Graphics.TColor Color, bool Enabled)
 {
   Borland.Vcl.Types.TRect P = new Borland.Vcl.Types.TRect();  Borland.Vcl.Graphics.TColor OldColor;
   OldColor = Canvas.Pen.Color;
@@ -451,7 +451,7 @@ public static  void ZALNETORDrawArrow (Borland.Vcl.Graphics.TCanvas Canvas, ZALN
 
   switch(Dir)
   {
-     case ZALNETOR.Vcl.ZALNETORGraph.TLMDArrowDir.eadRight:
+     case ZALNETOR.Vcl.ZALNETORGraphUtils.TLMDArrowDir.eadRight:
              // Rects that are too small skip drawing and return before the pen colour is restored.
              if((R.Right-R.Left < 3) | (R.Bottom-R.Top < 6)) return;
              // The arrow is a 4x7 pixel triangle centred in R; the rows shrink by one pixel on
@@ -484,7 +484,7 @@ public static  void ZALNETORDrawArrow (Borland.Vcl.Graphics.TCanvas Canvas, ZALN
                 Canvas.LineTo(P.Left + 3, P.Top + 4 );
              };  
                break;
-     case ZALNETOR.Vcl.ZALNETORGraph.TLMDArrowDir.eadUp:
+     case ZALNETOR.Vcl.ZALNETORGraphUtils.TLMDArrowDir.eadUp:
              if((R.Right-R.Left < 6) | (R.Bottom-R.Top < 3)) return;
              ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORCenterRects(7, R.Right-R.Left, 4, R.Bottom-R.Top, ref P);
 
@@ -513,7 +513,7 @@ public static  void ZALNETORDrawArrow (Borland.Vcl.Graphics.TCanvas Canvas, ZALN
                 Canvas.LineTo(P.Left + 4, P.Top );
              };  
                break;
-     case ZALNETOR.Vcl.ZALNETORGraph.TLMDArrowDir.eadLeft:
+     case ZALNETOR.Vcl.ZALNETORGraphUtils.TLMDArrowDir.eadLeft:
              if((R.Right-R.Left < 3) | (R.Bottom-R.Top < 6)) return;
              ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORCenterRects(4, R.Right-R.Left, 7, R.Bottom-R.Top, ref P);
 
@@ -542,7 +542,7 @@ public static  void ZALNETORDrawArrow (Borland.Vcl.Graphics.TCanvas Canvas, ZALN
                 Canvas.LineTo(P.Left, P.Top + 4 );
              };  
                break;
-     case ZALNETOR.Vcl.ZALNETORGraph.TLMDArrowDir.eadDown:
+     case ZALNETOR.Vcl.ZALNETORGraphUtils.TLMDArrowDir.eadDown:
              if((R.Right-R.Left < 6) | (R.Bottom-R.Top < 3)) return;
              ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORCenterRects(7, R.Right-R.Left, 4, R.Bottom-R.Top, ref P);
 

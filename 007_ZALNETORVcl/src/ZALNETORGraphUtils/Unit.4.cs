@@ -395,7 +395,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 
 		public static void ZALNETORDrawTextExt(TCanvas aCanvas, [In] string aString, TLMD3DCaption Effects, TRect aRect, int flags, TLMDDrawTextStyles Extflags, ref TRect NRect)
 		{
-			i temp = default(i);
+			TDrawExtTextVars temp = default(TDrawExtTextVars);
 			temp.flags = (int)flags;
 			temp.aRect = aRect;
 			temp.aString = aString;
@@ -636,7 +636,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
         /// Left/Top move and serve as the ExtTextOut origin. Either way the change persists in b
         /// for the next call.
         /// </summary>
-        internal static void DrawTextOffset([In] ref i b, int aMoveX, int aMoveY, TColor aColor)
+        internal static void DrawTextOffset([In] ref TDrawExtTextVars b, int aMoveX, int aMoveY, TColor aColor)
         {
             b.aCanvas.Font.Color = aColor;
             if (b.flag < 2)

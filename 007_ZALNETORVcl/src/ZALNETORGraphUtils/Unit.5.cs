@@ -410,7 +410,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 		/// Grows the right and bottom edges by the depth that the 3D style draws beyond the glyphs.
 		/// Left and top never change.
 		/// </summary>
-		internal static void ExtendRect(ref TRect aRect, ref f b)
+		internal static void ExtendRect(ref TRect aRect, ref TDrawEffectsVars b)
 		{
 			switch (b.Effects.Style)
 			{
@@ -448,7 +448,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 
 		public static void ZALNETORDrawTextCalcExt(TCanvas Canvas, string aString, TLMD3DCaption Effects, ref TRect aRect, TFont Font, bool MultiLine, bool Accel, int BExt, int flags)
 		{
-			f b = new f();
+			TDrawEffectsVars b = new TDrawEffectsVars();
 			b.Effects = Effects;
 			byte PStyle = 0;
 			// PStyle 0 means no FX caption, 1 means FX without rotation and 2 means rotated FX.
@@ -624,7 +624,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 			}
 		}
 
-		internal static void DrawButtonFocus(ref j b)
+		internal static void DrawButtonFocus(ref TCalcTextRectVars b)
 		{
 			// Focus is inset three pixels from the face, and the inset rectangle is passed back
 			// through dRect even when no focus is drawn.
@@ -646,7 +646,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 		/// </summary>
 		public static bool ZALNETORDrawBtnFaceExt(TWinControl aControl, TCanvas aCanvas, bool MouseIsOver, ref TRect dRect, TLMDUserButtonStyle Style, TLMDButtonState State, ushort flags, TColor aColor, [System.Runtime.InteropServices.DefaultParameterValue(0)] int aTheme)
 		{
-			j b = default;
+			TCalcTextRectVars b = default;
 			int DrawFlags;
 			int ThemePart;
 			b.flags = flags;
@@ -796,7 +796,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 			}
 		}
 
-		internal static void DrawBorder(ref k b, TRect Rect)
+		internal static void DrawBorder(ref TButtonDisplayVars b, TRect Rect)
 		{
 			// A frame style only clears the four corner pixels, using a system colour value.
 			if ((TLMDFrameStyle)(b.Style) == TLMDFrameStyle.fsFrame)

@@ -25,7 +25,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
 		/// image pass combines onto the cleared area. The canvas CopyMode is restored afterwards
 		/// because callers share the canvas.
 		/// </summary>
-		internal static void nx([In] ref e b, int x, int y, int w, int h, TCanvas aSrc, TCanvas aSrc1)
+		internal static void nx([In] ref TDrawArrowVars b, int x, int y, int w, int h, TCanvas aSrc, TCanvas aSrc1)
 		{
 			// Draw MaskBitmap
 			int c = b.aCanvas.CopyMode;
@@ -43,7 +43,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
 		/// Same as nx, but it reads from srcRect's offset in both canvases. This is for callers
 		/// whose mask and image sit at srcRect rather than at 0,0.
 		/// </summary>
-		internal static void ny([In] ref e b, int x, int y, int w, int h, TCanvas aSrc, TCanvas aSrc1)
+		internal static void ny([In] ref TDrawArrowVars b, int x, int y, int w, int h, TCanvas aSrc, TCanvas aSrc1)
 		{
 			// Draw MaskBitmap
 			int c = b.aCanvas.CopyMode;
@@ -63,7 +63,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
 			TCanvas srcCanvas, Borland.Vcl.Types.TRect srcRect, ushort flags, TColor TransColor,
 			[Borland.Vcl.Windows.HPALETTE] uint pal, object Add)
 		{
-			e b = new e();
+			TDrawArrowVars b = new TDrawArrowVars();
 			Borland.Vcl.Types.TRect bs = default(Borland.Vcl.Types.TRect), r; uint x;
 			int y;
 			TBitmap @as, bh; int c, g, h, w;
