@@ -15,6 +15,17 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapList
 {
     public class TLMDBitmapListItem : TLMDListItem, IDisposable
     {
+        /// <summary>Class reference of TLMDBitmapListItem, as the list registers it and creates its items.</summary>
+        public class MetaTLMDBitmapListItem : TLMDListItem.bp {
+            public static readonly MetaTLMDBitmapListItem Instance = new MetaTLMDBitmapListItem();
+            public MetaTLMDBitmapListItem() {
+                FInstanceTypeHandle = typeof(TLMDBitmapListItem).TypeHandle;
+            }
+            public override TLMDListItem Create(Component AOwner) {
+                return new TLMDBitmapListItem(AOwner);
+            }
+        }
+
         /// <summary>
         /// <para>
         /// Bitmap holds the bitmap for the item.

@@ -23,6 +23,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
     protected internal string FFileName;
     protected internal TList FList;
     protected internal TLMDListItemClassType FListType;
+    /// <summary>The class of the items Add, Insert and the loaders create.</summary>
+    protected internal TLMDListItem.bp FListClass;
 
     internal void SetSource(TLMDContainerSource aValue)
     {

@@ -9,6 +9,19 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
   // (ZALNETOR.Vcl.ZALNETORCustomContainer.cs), which is out of the build.
   public class TLMDListItem : TLMDCustomComponent {
     /// <summary>
+    /// Class reference of list items: what a container's FListClass holds. Create makes an item of
+    /// the class referred to; each item class has its own, named as its callers name it.
+    /// </summary>
+    public partial class bp : Borland.Delphi.System.TClass {
+      public bp() {
+        FInstanceTypeHandle = typeof(TLMDListItem).TypeHandle;
+      }
+      public virtual TLMDListItem Create(Component AOwner) {
+        return new TLMDListItem(AOwner);
+      }
+    }
+
+    /// <summary>
     /// Returns -1 when the owner isn't a container. It also returns -1 when the item isn't in that
     /// container's list.
     /// </summary>

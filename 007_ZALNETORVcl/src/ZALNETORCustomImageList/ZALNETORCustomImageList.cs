@@ -683,6 +683,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomImageList
 		protected internal Borland.Vcl.Classes.TList FList;
 
 		protected internal ZALNETOR.Vcl.ZALNETORCustomContainer.TLMDListItemClassType FListType;
+		/// <summary>The class of the items Add, Insert and the loaders create.</summary>
+		protected internal ZALNETOR.Vcl.ZALNETORCustomContainer.TLMDListItem.bp FListClass;
 
 		protected internal int FIndex;
 

@@ -14,6 +14,20 @@ namespace ZALNETOR.Vcl.ZALNETORGenericList
   public partial class TLMDGenericListItem
   : TLMDListItem, System.IDisposable
   {
+    /// <summary>Class reference of TLMDGenericListItem, as the list registers it and creates its items.</summary>
+    public class MetaClass : TLMDListItem.bp
+    {
+      public static readonly MetaClass Instance = new MetaClass();
+      public MetaClass()
+      {
+        FInstanceTypeHandle = typeof(TLMDGenericListItem).TypeHandle;
+      }
+      public override TLMDListItem Create(System.ComponentModel.Component AOwner)
+      {
+        return new TLMDGenericListItem(AOwner);
+      }
+    }
+
     /// <summary>
     /// Owned by the item: created in the constructor and freed in Dispose.
     /// </summary>

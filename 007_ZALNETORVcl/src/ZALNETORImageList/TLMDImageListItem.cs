@@ -18,6 +18,17 @@ namespace ZALNETOR.Vcl.ZALNETORImageList
     /// </summary>
     public class TLMDImageListItem : TLMDListItem, IDisposable
     {
+        /// <summary>Class reference of TLMDImageListItem, as the list registers it and creates its items.</summary>
+        public class Meta : TLMDListItem.bp {
+            public static readonly Meta Instance = new Meta();
+            public Meta() {
+                FInstanceTypeHandle = typeof(TLMDImageListItem).TypeHandle;
+            }
+            public override TLMDListItem Create(Component AOwner) {
+                return new TLMDImageListItem(AOwner);
+            }
+        }
+
         /// <summary>
         /// Pairs a target position with one image's info, so DrawMasked can take the position and
         /// the strip offset by reference.

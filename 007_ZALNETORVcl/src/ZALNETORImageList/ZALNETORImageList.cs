@@ -22,6 +22,13 @@ using Single = System.Single;
 namespace ZALNETOR.Vcl.ZALNETORImageList {
     internal partial class TLMDImageInfo {
 
+        /// <summary>Class reference of TLMDImageInfo.</summary>
+        public class Meta : TClass {
+            public Meta() {
+                FInstanceTypeHandle = typeof(TLMDImageInfo).TypeHandle;
+            }
+        }
+
         public void Free() {
             TObjectHelper.Free(this);
         }

@@ -12,6 +12,17 @@ using ZALNETOR.Vcl.ZALNETORStreamUtils;
 
 namespace ZALNETOR.Vcl.ZALNETORStringList {
     public class TLMDStringListItem : TLMDListItem, IDisposable {
+        /// <summary>Class reference of TLMDStringListItem, as the list registers it and creates its items.</summary>
+        public class Meta : TLMDListItem.bp {
+            public static readonly Meta Instance = new Meta();
+            public Meta() {
+                FInstanceTypeHandle = typeof(TLMDStringListItem).TypeHandle;
+            }
+            public override TLMDListItem Create(Component AOwner) {
+                return new TLMDStringListItem(AOwner);
+            }
+        }
+
 
         #region Properties
 

@@ -15,6 +15,17 @@ using ZALNETOR.Vcl.ZALNETORWave;
 
 namespace ZALNETOR.Vcl.ZALNETORWaveList {
     public class TLMDWaveListItem : TLMDListItem, IDisposable {
+        /// <summary>Class reference of TLMDWaveListItem, as the list registers it and creates its items.</summary>
+        public class Meta : TLMDListItem.bp {
+            public static readonly Meta Instance = new Meta();
+            public Meta() {
+                FInstanceTypeHandle = typeof(TLMDWaveListItem).TypeHandle;
+            }
+            public override TLMDListItem Create(Component AOwner) {
+                return new TLMDWaveListItem(AOwner);
+            }
+        }
+
 
         #region Properties
 
