@@ -31,7 +31,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 		/// </summary>
 		protected internal void CalcTokenSizes(TLMDHTMLData FCurData)
 		{
-			an state = default(an);
+			TParseDataVars state = default(TParseDataVars);
 			state.FCurData = FCurData;
 			int startI = 0;
 			int startY = 0;
@@ -820,7 +820,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 		/// Advances to the closing "--&gt;" of a comment and leaves LCurPos on its '&gt;'. On
 		/// unterminated input it stops at the last character.
 		/// </summary>
-		private static void SkipComment(ref ao b)
+		private static void SkipComment(ref TAssignDataVars b)
 		{
 			int length = b.Text?.Length ?? 0;
 			while (b.LCurPos <= length)
@@ -869,7 +869,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 		/// Reads attributes up to the closing '&gt;', leaving LCurPos on it. Spaces inside quotes
 		/// are kept, and runs of spaces outside quotes collapse to one.
 		/// </summary>
-		private static void ParseAttributes(ref ao b, TStringList SL)
+		private static void ParseAttributes(ref TAssignDataVars b, TStringList SL)
 		{
 			char c;
 			bool inQuote = false;
@@ -916,7 +916,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 			}
 		}
 
-		private static void SkipToTagEnd(ref ao b)
+		private static void SkipToTagEnd(ref TAssignDataVars b)
 		{
 			while (b.LCurPos <= (b.Text?.Length ?? 0) && b.Text[b.LCurPos - 1] != '>')
 			{
@@ -968,9 +968,9 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 		/// if it holds anything. A fresh item copying its properties then carries the tag's change
 		/// forward.
 		/// </summary>
-		private static void ParseTag(TLMDHTMLRender Self, ref ao b)
+		private static void ParseTag(TLMDHTMLRender Self, ref TAssignDataVars b)
 		{
-			aq c = default(aq);
+			TReadHTMLVars c = default(TReadHTMLVars);
 			TPicture picture = null;
 			b.LCurPos = b.LCurPos + 1;
 			c.S = "";
@@ -1574,7 +1574,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 			}
 		}
 
-		private static void ApplyFontAttributes(ref ao b, ref aq c)
+		private static void ApplyFontAttributes(ref TAssignDataVars b, ref TReadHTMLVars c)
 		{
 			if (c.SL != null)
 			{
@@ -1673,7 +1673,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 			}
 		}
 
-		private static void ApplyFontStyle(TLMDHTMLRender Self, ref ao b, ref aq c, TFontStyles Style)
+		private static void ApplyFontStyle(TLMDHTMLRender Self, ref TAssignDataVars b, ref TReadHTMLVars c, TFontStyles Style)
 		{
 			if (c.b)
 			{
@@ -1700,7 +1700,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 			}
 		}
 
-		private static void ApplyBoolState(ref ao b, ref aq c, int Style)
+		private static void ApplyBoolState(ref TAssignDataVars b, ref TReadHTMLVars c, int Style)
 		{
 			if (c.b)
 			{
@@ -1731,7 +1731,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 		/// Width of the line being built: the pending item plus every item back to the last break,
 		/// plus that break's indent.
 		/// </summary>
-		private static int CurrentLineWidth(ref ao b)
+		private static int CurrentLineWidth(ref TAssignDataVars b)
 		{
 			int width = b.CurPrp.FWidth;
 			for (int i = ((TLMDBuffer)b.CurData.FArray).Count - 1; i >= 0; i--)
@@ -1750,7 +1750,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 		/// <summary>
 		/// Pops until ExtractTop returns null, leaving the font stack empty.
 		/// </summary>
-		private static void ClearFontStack(ref ao b)
+		private static void ClearFontStack(ref TAssignDataVars b)
 		{
 			object font = b.FStack.ExtractTop();
 			while (font != null)
@@ -1764,7 +1764,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 		/// foreSize are written into that item. The return value is the index of the next break, or
 		/// Count at the end.
 		/// </summary>
-		private static int CalcLineSize(ref an b, int StartI, ref int StartY)
+		private static int CalcLineSize(ref TParseDataVars b, int StartI, ref int StartY)
 		{
 			TLMDHTMLItem item;
 			int index = StartI;
