@@ -6,7 +6,6 @@ using Borland.Vcl.SysUtils;
 using ZALNETOR.Vcl.LMDCFCSettingObject;
 using ZALNETOR.Vcl.ZALNETORClass;
 using ZALNETOR.Vcl.ZALNETORCustomComponent;
-using ZALNETOR.Vcl.ZALNETORHook;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;

@@ -18,7 +18,6 @@ using Borland.Vcl.ExtCtrls;
 using ZALNETOR.Vcl.ZALNETORHookComponent;
 using ZALNETOR.Vcl.ZALNETORStrings;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using ZALNETOR.Vcl.ZALNETOREvent;
 using ZALNETOR.Vcl.ZALNETORShUtils;
 using ZALNETOR.Vcl.ZALNETORControl;
 

@@ -1,7 +1,6 @@
 namespace ZALNETOR.Vcl.LMDFMDrop {
 using Borland.Delphi.System;
 using Borland.Vcl.SysInit;
-using ZALNETOR.Vcl.ZALNETORComponent;
 
 using Borland.Vcl.Classes;
 using Borland.Vcl.FMShellAPI;

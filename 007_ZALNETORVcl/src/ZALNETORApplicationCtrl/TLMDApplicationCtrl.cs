@@ -8,7 +8,6 @@ using Borland.Delphi;
 using Borland.Delphi.System;
 using ZALNETOR.Vcl.ZALNETORCustomComponent;
 using ZALNETOR.Vcl.ZALNETORStrings;
-using ZALNETOR.Vcl.ZALNETORFileCtrl;
 using ZALNETOR.Vcl.ZALNETORClass;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORIniCtrl;

@@ -9,7 +9,6 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMRUList
     using Borland.Vcl.WinUtils;
     using Borland.Vcl.Menus;
     using Borland.Vcl.Graphics;
-    using ZALNETOR.Vcl.ZALNETORDsgnSrv;
     using Borland.Vcl.Classes;
 
 using ZALNETOR.Vcl.ZALNETORTypes;
@@ -59,5 +58,16 @@ public enum TLMDMRUListStyle : byte
 	msAfterItem = 0,
 	msBeforeItem = 1,
 	msCreateSubMenu = 2
+}
+
+/// <summary>
+/// The menu insertion state shared by UpdateMenu and its helpers: the menu item inserted into,
+/// the next insert position in it, and the item just created.
+/// </summary>
+internal struct t
+{
+	public TMenuItem Main;
+	public int pos;
+	public TLMDMRUItem MyMenu;
 }
 }

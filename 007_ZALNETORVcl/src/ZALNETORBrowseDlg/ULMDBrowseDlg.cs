@@ -32,7 +32,6 @@ using ZALNETOR.Vcl.ZALNETORClass;
 using ZALNETOR.Vcl.ZALNETORGraphUtils;
 using ZALNETOR.Vcl.ZALNETORUtils;
 using ZALNETOR.Vcl.ZALNETORProcs;
-using ZALNETOR.Vcl.ZALNETORGraphics;
 
 namespace ZALNETOR.Vcl.ZALNETORBrowseDlg
 {

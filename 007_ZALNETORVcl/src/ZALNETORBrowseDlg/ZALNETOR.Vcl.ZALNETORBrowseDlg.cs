@@ -2,7 +2,6 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseDlg {
 using System;
 using Borland.Delphi.System;
 using Borland.Vcl.SysInit;
-using ZALNETOR.Vcl.ZALNETORComponent;
 
 using Borland.Vcl;
 using Borland.Vcl.Windows;

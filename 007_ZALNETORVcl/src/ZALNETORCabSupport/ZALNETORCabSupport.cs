@@ -37,8 +37,8 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
 
   public class Unit
   {
-    public const gi
-      defCabOptions = gi.dcoForceDirectories | gi.dcoOverwriteFiles;
+    public const TLMDCabDeCompressOptions
+      defCabOptions = TLMDCabDeCompressOptions.dcoForceDirectories | TLMDCabDeCompressOptions.dcoOverwriteFiles;
     internal static int hCabinetDll = 0;
     internal static string[] LMDFDIErrorStr;
     internal static string[] LMDFCIErrorStr;

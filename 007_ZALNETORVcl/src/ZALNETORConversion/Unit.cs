@@ -16,7 +16,6 @@ using Borland.Vcl.WinSpool;
 
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using ZALNETOR.Vcl.ZALNETORResEx;
 using ZALNETOR.Vcl.LMDRTLXConst;
 
 

@@ -1,7 +1,6 @@
 namespace ZALNETOR.Vcl.ZALNETORCustomStatusBar {
 using Borland.Delphi.System;
 using Borland.Vcl.SysInit;
-using ZALNETOR.Vcl.ZALNETORComponent;
 
 using Borland.Vcl;
 using Borland.Vcl.Windows;

@@ -16,7 +16,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomStatusBar
 {
     public partial class TLMDCustomStatusBar
     {
-        private static void ZALNETORDrawGrip(ref ZALNETOR.Vcl.ZALNETORTypes.ak b, TLMDCustomStatusBar Self, Borland.Vcl.Graphics.TCanvas toC)
+        private static void ZALNETORDrawGrip(ref TPanelRectVars b, TLMDCustomStatusBar Self, Borland.Vcl.Graphics.TCanvas toC)
         {
             int i;
             // With themes on, the grip is drawn by the theme service over the rightmost 19 pixels.

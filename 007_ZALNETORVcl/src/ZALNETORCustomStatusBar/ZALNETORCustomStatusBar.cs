@@ -3,7 +3,6 @@ using ZALNETOR.Vcl.ZALNETORBaseLabel;
 using ZALNETOR.Vcl.ZALNETORCustomBevelPanel;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORGraphUtils;
-using ZALNETOR.Vcl.ZALNETORResStrings;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORVldBase;
 using ZALNETOR.Vcl.LMDXPStyles;
@@ -333,7 +332,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomStatusBar
 
         protected internal override void Paint()
         {
-            ZALNETOR.Vcl.ZALNETORTypes.ak ARect;
+            TPanelRectVars ARect;
             TLMDStatusPanel Panel;
             int i, j;
             Borland.Vcl.Types.TRect R;

@@ -15,7 +15,6 @@ using Borland.Vcl.Forms;
 using Borland.Vcl.Menus;
 using Borland.Vcl.Types;
 using ZALNETOR.Vcl;
-using ZALNETOR.Vcl.LMDCTGPanel;
 using ZALNETOR.Vcl.ZALNETORBevel;
 using ZALNETOR.Vcl.ZALNETOR3DCaption;
 using ZALNETOR.Vcl.ZALNETORGraph;

@@ -13,8 +13,6 @@ using ZALNETOR.Vcl.ZALNETORWndProcComponent;
 using ZALNETOR.Vcl.ZALNETORDwmApi;
 using Borland.Vcl.Forms;
 using ZALNETOR.Vcl.LMDXPStyles;
-using ZALNETOR.Vcl.ZALNETORDraw;
-using ZALNETOR.Vcl.ZALNETORCanvas;
 using ZALNETOR.Vcl.ZALNETORGraphUtils;
 
 namespace ZALNETOR.Vcl.ZALNETORFormVista

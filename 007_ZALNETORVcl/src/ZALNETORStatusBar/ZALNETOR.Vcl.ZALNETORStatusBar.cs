@@ -2,7 +2,6 @@ namespace ZALNETOR.Vcl.ZALNETORStatusBar
 {
  using Borland.Delphi.System;
  using Borland.Vcl.SysInit;
- using ZALNETOR.Vcl.ZALNETORComponent;
 
  using ZALNETOR.Vcl.ZALNETORCustomStatusBar;
  using Borland.Vcl;
@@ -10,6 +9,5 @@ namespace ZALNETOR.Vcl.ZALNETORStatusBar
  using Borland.Vcl.Types;
  using Borland.Vcl.Controls;
  using Borland.Vcl.ComCtrls;
- using ZALNETOR.Vcl.ZALNETORHandles;
 
 }

@@ -24,10 +24,8 @@ using Borland.Vcl.ImgList;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.ZALNETORProcs;
 using ZALNETOR.Vcl.ZALNETORTaskDialog;
-using ZALNETOR.Vcl.ZALNETORSpin;
 using ZALNETOR.Vcl.ZALNETORStrings;
 using ZALNETOR.Vcl.ZALNETORUnicodeCtrls;
-using ZALNETOR.Vcl.LMDHTMLCanvas;
 using ZALNETOR.Vcl.LMDHTMLUnit;
 
 namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate

@@ -2,7 +2,6 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg {
 using System;
 using Borland.Delphi.System;
 using Borland.Vcl.SysInit;
-using ZALNETOR.Vcl.ZALNETORComponent;
 
 using Borland.Vcl;
 using Borland.Vcl.Controls;
@@ -10,7 +9,6 @@ using Borland.Vcl.Dialogs;
 using ZALNETOR.Vcl.ZALNETORTaskDialog;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Windows;
-using ZALNETOR.Vcl.ZALNETORHandles;
 using Borland.Vcl.Forms;
 /// <summary>
 /// Ordinals map to bits 1 to 32 in TLMDTaskDialogCommonButtons.

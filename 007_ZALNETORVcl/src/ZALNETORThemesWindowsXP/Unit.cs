@@ -14,7 +14,6 @@ namespace ZALNETOR.Vcl.ZALNETORThemesWindowsXP
     using ZALNETOR.Vcl.LMDRTLXConst;
     using ZALNETOR.Vcl.ZALNETORClass;
     using ZALNETOR.Vcl.ZALNETORIniCtrl;
-    using ZALNETOR.Vcl.LMDXPWUtils;
     using ZALNETOR.Vcl.LMDXPStyles;
     using ZALNETOR.Vcl.ZALNETORBaseEdit;
     using ZALNETOR.Vcl.ZALNETORDebugUnit;

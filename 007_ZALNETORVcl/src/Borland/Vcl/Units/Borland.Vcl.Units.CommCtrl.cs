@@ -48,9 +48,9 @@ internal sealed partial class CommCtrl
 
         private static System.IntPtr PTaskDialogButton;
 
-        private static Borland.Vcl.TASKDIALOG_BUTTON _TASKDIALOG_BUTTON;
+        private static ZALNETOR.Vcl.ZALNETORTaskDialog.TASKDIALOG_BUTTON _TASKDIALOG_BUTTON;
 
-        private static Borland.Vcl.TASKDIALOG_BUTTON TTaskDialogButton;
+        private static ZALNETOR.Vcl.ZALNETORTaskDialog.TASKDIALOG_BUTTON TTaskDialogButton;
 
         private static System.IntPtr PInteger;
 
