@@ -185,10 +185,10 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 	internal void ReadExtStyle(TReader Reader)
 	{
 		// The reader may also change the XP flag; it is applied only when it differs.
-		bool bTmp = get_CtlXP();
+		bool bTmp = CtlXP;
 		ZALNETORButtonReadExtStyle(Reader, ref FExtStyle, ref bTmp);
-		if (bTmp != get_CtlXP())
-			set_CtlXP(bTmp);
+		if (bTmp != CtlXP)
+			CtlXP = bTmp;
 	}
 
 	internal bool CheckCont()
@@ -383,7 +383,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		base.CMMouseEnter(ref Message);
 		if ((ComponentState & TComponentState.csDesigning) == 0) {
 			// OnMouseEnter fires only from the normal state.
-			if (FState == TLMDButtonState.bsNormal && FOnMouseEnter != null) FOnMouseEnter(this);
+			if (FState == TLMDButtonState.bsUp && FOnMouseEnter != null) FOnMouseEnter(this);
 			if (FMouseOver != PrBo) {
 				FMouseOver = true;
 				// Transparent styles invalidate so the background is repainted with the button;
@@ -402,7 +402,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 			if (FMouseOver) {
 				FMouseOver = false;
 				// Leaving the button drops any hot or pressed look.
-				FState = TLMDButtonState.bsNormal;
+				FState = TLMDButtonState.bsUp;
 				if (isTransparentSet()) Invalidate(); else Repaint();
 			}
 			if (FHideHint) Application.HideHint();
@@ -591,7 +591,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		(FGlyph as TLMDGlyph).DrawButtonGlyphAndText(
 			aCanvas, GetCaption(), FFontFx, aRect, FState,
 			ButtonLayout,
-			(TLMDDrawTextStyle.tgdtCalcRect | TLMDDrawTextStyle.tgdtEnabled) + 1 + (UInt16)(Convert.ToUInt16(Enabled) << 1),
+			(TLMDDrawTextStyle.tgdtCalcRect | TLMDDrawTextStyle.dtEnabled) + 1 + (UInt16)(Convert.ToUInt16(Enabled) << 1),
 			FMultiLine,
 			flags);
 	}
@@ -620,10 +620,10 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		selected = ((DrawItemStruct.itemState & (uint)TOwnerDrawState.odFocused) > 0);
 
 		// Priority: disabled, then pressed, then hot, then normal.
-		if (!Enabled) FState = TLMDButtonState.bsDisabled; else
+		if (!Enabled) FState = TLMDButtonState.bsDisabledUp; else
 			if (MouseOver) FState = TLMDButtonState.bsDown; else
-				if (FMouseOver) FState = TLMDButtonState.bsHot; else
-					FState = TLMDButtonState.bsNormal;
+				if (FMouseOver) FState = TLMDButtonState.bsMouseOver; else
+					FState = TLMDButtonState.bsUp;
 
 		flags = (int)TLMDButtonAttributes.bsaPaintText;                   // draw caption enabled
 		if (IsFocused && Enabled) flags |= (int)TLMDButtonAttributes.bsaFocused;                   // draw focused
@@ -644,7 +644,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 				FaceCol.FillRect(GetClientRect());
 			}
 
-		ZALNETORDrawBtnFaceExt(this, FCanvas, FMouseOver, ref r, FExtStyle, FState, (ushort)flags, Color, ZALNETORThemeService().get_Theme(GetXPThemedClass()));
+		ZALNETORDrawBtnFaceExt(this, FCanvas, FMouseOver, ref r, FExtStyle, FState, (ushort)flags, Color, ZALNETORThemeService()[GetXPThemedClass()]);
 		// ubsFlatSpeedButtonGrayed draws no caption or glyph. It gets a drop-down arrow only when
 		// not themed, highlighted while hot.
 		if (FExtStyle != TLMDUserButtonStyle.ubsFlatSpeedButtonGrayed) {
@@ -667,7 +667,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 					ButtonLayout.Arrow = true;
 					ButtonLayout.ArrowSize = TLMDDDArrowSize.ddaMiddle;
 					ButtonLayout.ArrowIndent = -1;
-					if (FState == TLMDButtonState.bsHot)
+					if (FState == TLMDButtonState.bsMouseOver)
 						ButtonLayout.ArrowColor = clHighlight;
 					ZALNETORDrawTextAndGlyph(
 						FCanvas, "", FFontFx,
@@ -675,7 +675,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 						false,
 						false,
 						false,
-						(TLMDDrawTextStyle.tgdtCalcRect | TLMDDrawTextStyle.tgdtEnabled) + 1 + (UInt16)(Convert.ToUInt16(Enabled) << 1),
+						(TLMDDrawTextStyle.tgdtCalcRect | TLMDDrawTextStyle.dtEnabled) + 1 + (UInt16)(Convert.ToUInt16(Enabled) << 1),
 						flags
 						);
 				} finally {ButtonLayout.Free();}
@@ -789,7 +789,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		FRepeatingDelay = 500;
 		FStyle = TLMDNormalButtonStyle.nbsNormal;
 		FExtStyle = TLMDUserButtonStyle.ubsAutoDetect;
-		FState = TLMDButtonState.bsNormal;
+		FState = TLMDButtonState.bsUp;
 		FTimerID = null;
 		IsFocused = false;
 		FUseCaption = true;
@@ -876,7 +876,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 				SendMessage(GetCapture(), (uint)(WM_CANCELMODE), 0, 0);
 			// The pressed look is cleared only here, after the menu has closed.
 			FDropped = false;
-			FState = TLMDButtonState.bsNormal;
+			FState = TLMDButtonState.bsUp;
 			SendMessage(Handle, (uint)(BM_SETSTATE), 0, 0);
 		}
 	}
@@ -956,17 +956,15 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		set { SetExtStyle(value); }
 	}
 
-	public void set_CtlXP(bool aValue)
-	{
-		if (aValue != FXP) {
-			FXP = aValue;
-			DoThemeChanged();
+	[Browsable(false)]
+	public bool CtlXP {
+		get { return FXP; }
+		set {
+			if (value != FXP) {
+				FXP = value;
+				DoThemeChanged();
+			}
 		}
-	}
-
-	public bool get_CtlXP()
-	{
-		return FXP;
 	}
 
 	[Browsable(false)]

@@ -7,6 +7,7 @@ using Borland.Vcl.Messages;
 using Borland.Vcl.Types;
 using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.Units;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl
 {

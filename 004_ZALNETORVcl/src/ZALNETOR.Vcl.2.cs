@@ -18,6 +18,17 @@ using ZALNETOR.Vcl.ZALNETORDateFormat;
 using ZALNETOR.Vcl.ZALNETORCurrencySettings;
 using ZALNETOR.Vcl.ZALNETORCaret;
 using ZALNETOR.Vcl.ZALNETORBoundLabel;
+using ZALNETOR.Vcl.ZALNETOR3DCaption;
+using ZALNETOR.Vcl.ZALNETORBevel;
+using ZALNETOR.Vcl.ZALNETORButtonBase;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.ImgList;
+using ZALNETOR.Vcl.ZALNETORTypes;
 
 /// <summary>
 /// Publishing layer. Every member here forwards to TLMDCustomMaskEdit without adding logic. The

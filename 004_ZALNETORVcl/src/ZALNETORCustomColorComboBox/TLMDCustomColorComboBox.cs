@@ -1,6 +1,7 @@
 using ZALNETOR.Vcl;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
+using Borland.Delphi.System;
 namespace ZALNETOR.Vcl.ZALNETORCustomColorComboBox
 {
 public class TLMDCustomColorComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDCustomComboBox
@@ -413,12 +414,12 @@ public class TLMDCustomColorComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDC
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 	public Borland.Vcl.Classes.TNotifyEvent get_OnDropDown()
 	{
-		return base.get_OnDropDown();
+		return base.OnDropDown;
 	}
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 	public void set_OnDropDown(Borland.Vcl.Classes.TNotifyEvent Value)
 	{
-		base.set_OnDropDown(Value);
+		base.OnDropDown = Value;
 	}
 	public event Borland.Vcl.Classes.TNotifyEvent OnDropDown
 	{

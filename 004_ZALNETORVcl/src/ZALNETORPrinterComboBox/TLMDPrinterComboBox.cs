@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl.ZALNETORPrinterComboBox {
 	/// <summary>
@@ -577,11 +578,11 @@ namespace ZALNETOR.Vcl.ZALNETORPrinterComboBox {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public Borland.Vcl.Classes.TNotifyEvent get_OnDropDown() {
-      return base.get_OnDropDown();
+      return base.OnDropDown;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public void set_OnDropDown(Borland.Vcl.Classes.TNotifyEvent Value) {
-      base.set_OnDropDown(Value);
+      base.OnDropDown = Value;
     }
     public event Borland.Vcl.Classes.TNotifyEvent OnDropDown {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]

@@ -1,8 +1,6 @@
 namespace ZALNETOR.Vcl.LMDHTMLUnit {
 using System;
 using Borland.Delphi.System;
-using Borland.Vcl.SysInit;
-using ZALNETOR.Vcl.ZALNETORComponent;
 
 using Borland.Vcl;
 using Borland.Vcl.Windows;
@@ -11,7 +9,6 @@ using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Messages;
 using Borland.Vcl.StdCtrls;
-using Borland.Vcl.Clipbrd;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Graphics;
 using ZALNETOR.Vcl.ZALNETORTypes;

@@ -15,7 +15,6 @@ using Borland.Vcl.Printers;
 
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using ZALNETOR.Vcl.ZALNETORResEx;
 using ZALNETOR.Vcl.LMDRTLXConst;
 
 
