@@ -10,8 +10,6 @@ namespace Borland.Vcl.Classes
     public partial class TBasicAction : global::System.ComponentModel.Component { }
     public enum TBiDiMode { bdLeftToRight, bdRightToLeft, bdRightToLeftNoAlign, bdRightToLeftReadingOnly }
     public partial class TBits { }
-    public partial class TCollection : TPersistent { }
-    public partial class TCollectionItem : TPersistent { }
     public partial class TCollectionItemClass : global::Borland.Delphi.System.TClass { }
     public partial class TComponentEnumerator { }
     public partial class TComponentSite { }
@@ -20,7 +18,6 @@ namespace Borland.Vcl.Classes
     [global::System.Flags] public enum TComponentStyle { csInheritable = 0x1, csCheckPropAvail = 0x2, csSubComponent = 0x4, csTransient = 0x8 }
     public partial class TDataModule : global::System.ComponentModel.Component { }
     public enum TDuplicates { dupIgnore, dupAccept, dupError }
-    public partial class TFileStream : TStream { }
     public partial class TFiler { }
     public delegate void TGetChildProc(System.ComponentModel.Component Child);
     public delegate void TGetStrProc(string S);
@@ -32,11 +29,8 @@ namespace Borland.Vcl.Classes
     }
     public delegate bool THelpEvent(ushort Command, int Data, ref bool CallHelp);
     public partial class TIntList { }
-    public partial class TList { }
-    public partial class TMemoryStream : TStream { }
     public delegate void TNotifyEvent(object Sender);
     public enum TOperation { opInsert, opRemove }
-    public partial class TOwnedCollection : TCollection { }
     public partial class TPersistentClass : global::Borland.Delphi.System.TClass { }
     public partial class TReader : TFiler { }
     public delegate void TReaderProc(TReader Reader);
@@ -48,12 +42,7 @@ namespace Borland.Vcl.Classes
         public static implicit operator int(TShortCut v) { return v.Value; }
         public override string ToString() { return Value.ToString(); }
     }
-    public partial class TStream : global::System.MarshalByRefObject { }
     public delegate void TStreamProc(TStream Stream);
-    public partial struct TStringItem { }
-    public partial class TStringList : TStrings { }
-    public partial class TStringStream : TStream { }
-    public partial class TStrings : TPersistent { }
     public partial class TThread { }
     public enum TThreadPriority { tpIdle, tpLowest, tpLower, tpNormal, tpHigher, tpHighest, tpTimeCritical }
     public enum TValueType { vaNull, vaList, vaInt8, vaInt16, vaInt32, vaExtended, vaString, vaIdent, vaFalse, vaTrue, vaBinary, vaSet, vaLString, vaNil, vaCollection, vaSingle, vaCurrency, vaDate, vaWString, vaInt64, vaUTF8String }
@@ -427,6 +416,815 @@ namespace Borland.Vcl.Classes
         }
     }
 
+    // --- Lists, strings, streams and collections: real ------------------------------------------------------------
+
+    public delegate int TListSortCompare(object Item1, object Item2);
+    public delegate int TStringListSortCompare(TStringList List, int Index1, int Index2);
+    public enum TListNotification { lnAdded, lnExtracted, lnDeleted }
+    public partial class EListError : global::System.Exception { public EListError() { } public EListError(string Msg) : base(Msg) { } }
+    public partial class EStringListError : global::System.Exception { public EStringListError() { } public EStringListError(string Msg) : base(Msg) { } }
+    public partial class EStreamError : global::System.Exception { public EStreamError() { } public EStreamError(string Msg) : base(Msg) { } }
+    public partial class EReadError : EStreamError { public EReadError() { } public EReadError(string Msg) : base(Msg) { } }
+    public partial class EWriteError : EStreamError { public EWriteError() { } public EWriteError(string Msg) : base(Msg) { } }
+    public partial class EFOpenError : EStreamError { public EFOpenError() { } public EFOpenError(string Msg) : base(Msg) { } }
+    public partial class EFCreateError : EStreamError { public EFCreateError() { } public EFCreateError(string Msg) : base(Msg) { } }
+
+    /// <summary>Delphi's TList: an ordered list of objects, index errors raising EListError.</summary>
+    public partial class TList
+    {
+        private readonly global::System.Collections.Generic.List<object> FList = new global::System.Collections.Generic.List<object>();
+        public TList() { }
+        public int Count { get { return FList.Count; } set { SetCount(value); } }
+        public int Capacity { get { return FList.Capacity; } set { if (value < FList.Count) Error("List capacity out of bounds ({0})", value); FList.Capacity = value; } }
+        public object this[int Index] { get { return get_Items(Index); } set { set_Items(Index, value); } }
+        public object get_Items(int Index) { if (Index < 0 || Index >= FList.Count) Error("List index out of bounds ({0})", Index); return FList[Index]; }
+        public void set_Items(int Index, object Item)
+        {
+            if (Index < 0 || Index >= FList.Count) Error("List index out of bounds ({0})", Index);
+            object old = FList[Index];
+            if (old == Item) return;
+            FList[Index] = Item;
+            if (old != null) Notify(old, TListNotification.lnDeleted);
+            if (Item != null) Notify(Item, TListNotification.lnAdded);
+        }
+        public object[] List { get { return FList.ToArray(); } }
+        public int Add(object Item) { FList.Add(Item); if (Item != null) Notify(Item, TListNotification.lnAdded); return FList.Count - 1; }
+        public void Insert(int Index, object Item)
+        {
+            if (Index < 0 || Index > FList.Count) Error("List index out of bounds ({0})", Index);
+            FList.Insert(Index, Item);
+            if (Item != null) Notify(Item, TListNotification.lnAdded);
+        }
+        public void Delete(int Index)
+        {
+            if (Index < 0 || Index >= FList.Count) Error("List index out of bounds ({0})", Index);
+            object old = FList[Index];
+            FList.RemoveAt(Index);
+            if (old != null) Notify(old, TListNotification.lnDeleted);
+        }
+        public int Remove(object Item) { int i = IndexOf(Item); if (i >= 0) Delete(i); return i; }
+        public object Extract(object Item)
+        {
+            int i = IndexOf(Item);
+            if (i < 0) return null;
+            FList.RemoveAt(i);
+            Notify(Item, TListNotification.lnExtracted);
+            return Item;
+        }
+        public virtual void Clear() { SetCount(0); FList.Capacity = 0; }
+        public int IndexOf(object Item) { for (int i = 0; i < FList.Count; i++) if (FList[i] == Item) return i; return -1; }
+        public object First() { return get_Items(0); }
+        public object Last() { return get_Items(FList.Count - 1); }
+        public void Exchange(int Index1, int Index2)
+        {
+            if (Index1 < 0 || Index1 >= FList.Count) Error("List index out of bounds ({0})", Index1);
+            if (Index2 < 0 || Index2 >= FList.Count) Error("List index out of bounds ({0})", Index2);
+            object t = FList[Index1]; FList[Index1] = FList[Index2]; FList[Index2] = t;
+        }
+        public void Move(int CurIndex, int NewIndex)
+        {
+            if (CurIndex == NewIndex) return;
+            if (NewIndex < 0 || NewIndex >= FList.Count) Error("List index out of bounds ({0})", NewIndex);
+            object item = get_Items(CurIndex);
+            FList.RemoveAt(CurIndex);
+            FList.Insert(NewIndex, item);
+        }
+        /// <summary>Removes the nil entries.</summary>
+        public void Pack() { FList.RemoveAll(x => x == null); }
+        public TList Expand() { return this; }
+        /// <summary>Sorts with the given comparison (a quicksort, as Delphi's: not stable).</summary>
+        public void Sort(TListSortCompare Compare) { if (FList.Count > 1) QuickSort(0, FList.Count - 1, Compare); }
+        private void QuickSort(int L, int R, TListSortCompare SCompare)
+        {
+            int I, J;
+            do
+            {
+                I = L; J = R;
+                object P = FList[(L + R) >> 1];
+                do
+                {
+                    while (SCompare(FList[I], P) < 0) I++;
+                    while (SCompare(FList[J], P) > 0) J--;
+                    if (I <= J)
+                    {
+                        object T = FList[I]; FList[I] = FList[J]; FList[J] = T;
+                        I++; J--;
+                    }
+                } while (I <= J);
+                if (L < J) QuickSort(L, J, SCompare);
+                L = I;
+            } while (I < R);
+        }
+        public void Assign(TList ListA) { Clear(); for (int i = 0; i < ListA.Count; i++) Add(ListA.get_Items(i)); }
+        private void SetCount(int NewCount)
+        {
+            if (NewCount < 0) Error("List count out of bounds ({0})", NewCount);
+            while (FList.Count > NewCount) Delete(FList.Count - 1);
+            while (FList.Count < NewCount) FList.Add(null);
+        }
+        protected internal virtual void Notify(object Ptr, TListNotification Action) { }
+        public static void Error(string Msg, int Data) { throw new EListError(string.Format(Msg, Data)); }
+        public global::System.Collections.IEnumerator GetEnumerator() { return FList.GetEnumerator(); }
+        public void Free() { }
+    }
+
+    /// <summary>Delphi's TStrings: strings with associated objects, names=values, CommaText, Text, updates.</summary>
+    public partial class TStrings : TPersistent
+    {
+        private int FUpdateCount;
+        private char FDelimiter = ',';
+        private char FQuoteChar = '"';
+        private char FNameValueSeparator = '=';
+        public TStrings() { }
+
+        // The storage a descendant provides.
+        protected internal virtual string Get(int Index) { throw new EStringListError("Abstract"); }
+        protected internal virtual void Put(int Index, string S) { object o = GetObject(Index); Delete(Index); InsertObject(Index, S, o); }
+        protected internal virtual object GetObject(int Index) { return null; }
+        protected internal virtual void PutObject(int Index, object AObject) { }
+        protected internal virtual int GetCount() { return 0; }
+        protected internal virtual int GetCapacity() { return GetCount(); }
+        protected internal virtual void SetCapacity(int NewCapacity) { }
+        protected internal virtual void SetUpdateState(bool Updating) { }
+        public virtual void Clear() { }
+        public virtual void Delete(int Index) { }
+        public virtual void Insert(int Index, string S) { }
+
+        public int Count { get { return GetCount(); } }
+        public int Capacity { get { return GetCapacity(); } set { SetCapacity(value); } }
+        public string this[int Index] { get { return Get(Index); } set { Put(Index, value); } }
+        public string get_Strings(int Index) { return Get(Index); }
+        public void set_Strings(int Index, string Value) { Put(Index, Value); }
+        public object get_Objects(int Index) { return GetObject(Index); }
+        public void set_Objects(int Index, object Value) { PutObject(Index, Value); }
+        public int UpdateCount { get { return FUpdateCount; } }
+        public char Delimiter { get { return FDelimiter; } set { FDelimiter = value; } }
+        public char QuoteChar { get { return FQuoteChar; } set { FQuoteChar = value; } }
+        public char NameValueSeparator { get { return FNameValueSeparator; } set { FNameValueSeparator = value; } }
+
+        public virtual int Add(string S) { int r = GetCount(); Insert(r, S); return r; }
+        public virtual int AddObject(string S, object AObject) { int r = Add(S); PutObject(r, AObject); return r; }
+        public void Append(string S) { Add(S); }
+        public virtual void AddStrings(TStrings Strings)
+        {
+            BeginUpdate();
+            try { for (int i = 0; i < Strings.Count; i++) AddObject(Strings.Get(i), Strings.GetObject(i)); }
+            finally { EndUpdate(); }
+        }
+        public virtual void InsertObject(int Index, string S, object AObject) { Insert(Index, S); PutObject(Index, AObject); }
+        public virtual void Exchange(int Index1, int Index2)
+        {
+            BeginUpdate();
+            try
+            {
+                string s = Get(Index1); object o = GetObject(Index1);
+                Put(Index1, Get(Index2)); PutObject(Index1, GetObject(Index2));
+                Put(Index2, s); PutObject(Index2, o);
+            }
+            finally { EndUpdate(); }
+        }
+        public virtual void Move(int CurIndex, int NewIndex)
+        {
+            if (CurIndex == NewIndex) return;
+            BeginUpdate();
+            try { string s = Get(CurIndex); object o = GetObject(CurIndex); Delete(CurIndex); InsertObject(NewIndex, s, o); }
+            finally { EndUpdate(); }
+        }
+        /// <summary>The index of S (case-insensitive, as Delphi's AnsiCompareText), or -1.</summary>
+        public virtual int IndexOf(string S) { for (int i = 0; i < GetCount(); i++) if (CompareStrings(Get(i), S) == 0) return i; return -1; }
+        public virtual int IndexOfObject(object AObject) { for (int i = 0; i < GetCount(); i++) if (GetObject(i) == AObject) return i; return -1; }
+        public virtual int IndexOfName(string Name)
+        {
+            for (int i = 0; i < GetCount(); i++)
+            {
+                string s = Get(i); int p = s.IndexOf(FNameValueSeparator);
+                if (p >= 0 && CompareStrings(s.Substring(0, p), Name) == 0) return i;
+            }
+            return -1;
+        }
+        protected internal virtual int CompareStrings(string S1, string S2) { return string.Compare(S1, S2, global::System.StringComparison.CurrentCultureIgnoreCase); }
+        public string get_Names(int Index) { return ExtractName(Get(Index)); }
+        public string ExtractName(string S) { int p = S.IndexOf(FNameValueSeparator); return p >= 0 ? S.Substring(0, p) : ""; }
+        public string get_Values(string Name) { int i = IndexOfName(Name); return i >= 0 ? Get(i).Substring(Name.Length + 1) : ""; }
+        /// <summary>Sets Name's value; an empty value deletes the entry.</summary>
+        public void set_Values(string Name, string Value)
+        {
+            int i = IndexOfName(Name);
+            if (!string.IsNullOrEmpty(Value)) { if (i < 0) i = Add(""); Put(i, Name + FNameValueSeparator + Value); }
+            else if (i >= 0) Delete(i);
+        }
+        public string get_ValueFromIndex(int Index) { string s = Get(Index); int p = s.IndexOf(FNameValueSeparator); return p >= 0 ? s.Substring(p + 1) : ""; }
+        public void set_ValueFromIndex(int Index, string Value)
+        {
+            if (!string.IsNullOrEmpty(Value)) { if (Index < 0) Index = Add(""); Put(Index, get_Names(Index) + FNameValueSeparator + Value); }
+            else if (Index >= 0) Delete(Index);
+        }
+
+        /// <summary>The lines joined by CR LF, each ending with one.</summary>
+        public virtual string Text { get { return GetTextStr(); } set { SetTextStr(value); } }
+        protected internal virtual string GetTextStr()
+        {
+            global::System.Text.StringBuilder b = new global::System.Text.StringBuilder();
+            for (int i = 0; i < GetCount(); i++) b.Append(Get(i)).Append("\r\n");
+            return b.ToString();
+        }
+        /// <summary>Splits at CR LF, CR or LF; a last line without an ending counts.</summary>
+        protected internal virtual void SetTextStr(string Value)
+        {
+            BeginUpdate();
+            try
+            {
+                Clear();
+                if (string.IsNullOrEmpty(Value)) return;
+                int start = 0, i = 0;
+                while (i < Value.Length)
+                {
+                    char c = Value[i];
+                    if (c == '\r' || c == '\n')
+                    {
+                        Add(Value.Substring(start, i - start));
+                        if (c == '\r' && i + 1 < Value.Length && Value[i + 1] == '\n') i++;
+                        start = i + 1;
+                    }
+                    i++;
+                }
+                if (start < Value.Length) Add(Value.Substring(start));
+            }
+            finally { EndUpdate(); }
+        }
+        /// <summary>Comma-separated; an item with a space, comma, quote or control character is quoted (quotes doubled).</summary>
+        public string CommaText
+        {
+            get { char d = FDelimiter, q = FQuoteChar; FDelimiter = ','; FQuoteChar = '"'; try { return DelimitedText; } finally { FDelimiter = d; FQuoteChar = q; } }
+            set { char d = FDelimiter, q = FQuoteChar; FDelimiter = ','; FQuoteChar = '"'; try { DelimitedText = value; } finally { FDelimiter = d; FQuoteChar = q; } }
+        }
+        public string DelimitedText
+        {
+            get
+            {
+                int n = GetCount();
+                if (n == 1 && Get(0) == "") return new string(FQuoteChar, 2);
+                global::System.Text.StringBuilder b = new global::System.Text.StringBuilder();
+                for (int i = 0; i < n; i++)
+                {
+                    string s = Get(i);
+                    bool quote = false;
+                    foreach (char c in s) if (c <= ' ' || c == FQuoteChar || c == FDelimiter) { quote = true; break; }
+                    if (i > 0) b.Append(FDelimiter);
+                    if (quote) b.Append(FQuoteChar).Append(s.Replace(FQuoteChar.ToString(), new string(FQuoteChar, 2))).Append(FQuoteChar);
+                    else b.Append(s);
+                }
+                return b.ToString();
+            }
+            set
+            {
+                BeginUpdate();
+                try
+                {
+                    Clear();
+                    string v = value ?? "";
+                    int p = 0;
+                    while (p < v.Length && v[p] > '\0' && v[p] <= ' ') p++;
+                    while (p < v.Length)
+                    {
+                        string s;
+                        if (v[p] == FQuoteChar)
+                        {
+                            global::System.Text.StringBuilder b = new global::System.Text.StringBuilder();
+                            p++;
+                            while (p < v.Length)
+                            {
+                                if (v[p] == FQuoteChar) { if (p + 1 < v.Length && v[p + 1] == FQuoteChar) { b.Append(FQuoteChar); p += 2; continue; } p++; break; }
+                                b.Append(v[p]); p++;
+                            }
+                            s = b.ToString();
+                        }
+                        else
+                        {
+                            int st = p;
+                            while (p < v.Length && v[p] > ' ' && v[p] != FDelimiter) p++;
+                            s = v.Substring(st, p - st);
+                        }
+                        Add(s);
+                        while (p < v.Length && v[p] > '\0' && v[p] <= ' ') p++;
+                        if (p < v.Length && v[p] == FDelimiter)
+                        {
+                            int p1 = p; p++;
+                            while (p < v.Length && v[p] > '\0' && v[p] <= ' ') p++;
+                            if (p >= v.Length && p1 < v.Length) Add("");
+                        }
+                    }
+                }
+                finally { EndUpdate(); }
+            }
+        }
+
+        public void BeginUpdate() { if (FUpdateCount == 0) SetUpdateState(true); FUpdateCount++; }
+        public void EndUpdate() { FUpdateCount--; if (FUpdateCount == 0) SetUpdateState(false); }
+        public override void Assign(TPersistent Source)
+        {
+            TStrings s = Source as TStrings;
+            if (s == null) { base.Assign(Source); return; }
+            BeginUpdate();
+            try { Clear(); FDelimiter = s.FDelimiter; FQuoteChar = s.FQuoteChar; FNameValueSeparator = s.FNameValueSeparator; AddStrings(s); }
+            finally { EndUpdate(); }
+        }
+        public bool Equals(TStrings Strings)
+        {
+            if (Strings == null || Strings.Count != Count) return false;
+            for (int i = 0; i < Count; i++) if (Get(i) != Strings.Get(i)) return false;
+            return true;
+        }
+        public string[] ToStringArray() { string[] r = new string[Count]; for (int i = 0; i < r.Length; i++) r[i] = Get(i); return r; }
+        public virtual void LoadFromFile(string FileName) { SetTextStr(global::System.IO.File.ReadAllText(FileName, global::System.Text.Encoding.Default)); }
+        public virtual void SaveToFile(string FileName) { global::System.IO.File.WriteAllText(FileName, GetTextStr(), global::System.Text.Encoding.Default); }
+        public virtual void LoadFromStream(TStream Stream)
+        {
+            byte[] b = new byte[Stream.Size - Stream.Position];
+            Stream.ReadBuffer(b, b.Length);
+            SetTextStr(global::System.Text.Encoding.Default.GetString(b));
+        }
+        public virtual void SaveToStream(TStream Stream) { byte[] b = global::System.Text.Encoding.Default.GetBytes(GetTextStr()); Stream.WriteBuffer(b, b.Length); }
+        public global::System.Collections.IEnumerator GetEnumerator() { return ToStringArray().GetEnumerator(); }
+    }
+
+    /// <summary>One entry of a TStringList.</summary>
+    public partial struct TStringItem
+    {
+        public string FString;
+        public object FObject;
+    }
+
+    /// <summary>Delphi's TStringList: strings kept in an array, optionally sorted (duplicates by Duplicates), OnChange/OnChanging.</summary>
+    public partial class TStringList : TStrings
+    {
+        private readonly global::System.Collections.Generic.List<TStringItem> FList = new global::System.Collections.Generic.List<TStringItem>();
+        private bool FSorted, FCaseSensitive, FUpdating;
+        private TDuplicates FDuplicates;
+        public TNotifyEvent OnChange;
+        public TNotifyEvent OnChanging;
+        public TStringList() { }
+        public TStringList(bool OwnsObjects) { }
+
+        protected internal override string Get(int Index) { CheckIndex(Index); return FList[Index].FString; }
+        protected internal override object GetObject(int Index) { CheckIndex(Index); return FList[Index].FObject; }
+        protected internal override int GetCount() { return FList.Count; }
+        protected internal override int GetCapacity() { return FList.Capacity; }
+        protected internal override void SetCapacity(int NewCapacity) { if (NewCapacity >= FList.Count) FList.Capacity = NewCapacity; }
+        protected internal override void Put(int Index, string S)
+        {
+            if (FSorted) throw new EStringListError("Operation not allowed on sorted list");
+            CheckIndex(Index);
+            Changing();
+            TStringItem it = FList[Index]; it.FString = S; FList[Index] = it;
+            Changed();
+        }
+        protected internal override void PutObject(int Index, object AObject)
+        {
+            CheckIndex(Index);
+            Changing();
+            TStringItem it = FList[Index]; it.FObject = AObject; FList[Index] = it;
+            Changed();
+        }
+        protected internal override void SetUpdateState(bool Updating) { FUpdating = Updating; if (Updating) Changing(); else Changed(); }
+        protected internal virtual void Changed() { if (!FUpdating && OnChange != null) OnChange(this); }
+        protected internal virtual void Changing() { if (!FUpdating && OnChanging != null) OnChanging(this); }
+
+        public bool Sorted { get { return FSorted; } set { if (FSorted != value) { if (value) Sort(); FSorted = value; } } }
+        public bool CaseSensitive { get { return FCaseSensitive; } set { if (FCaseSensitive != value) { FCaseSensitive = value; if (FSorted) Sort(); } } }
+        public TDuplicates Duplicates { get { return FDuplicates; } set { FDuplicates = value; } }
+
+        public override int Add(string S) { return AddObject(S, null); }
+        /// <summary>Adds S; in a sorted list at its place, where a duplicate is ignored, accepted or an error as Duplicates says.</summary>
+        public override int AddObject(string S, object AObject)
+        {
+            int Result;
+            if (!FSorted) Result = FList.Count;
+            else if (Find(S, out Result))
+            {
+                switch (FDuplicates)
+                {
+                    case TDuplicates.dupIgnore: return Result;
+                    case TDuplicates.dupError: throw new EStringListError("String list does not allow duplicates");
+                }
+            }
+            InsertItem(Result, S, AObject);
+            return Result;
+        }
+        public override void Insert(int Index, string S) { InsertObject(Index, S, null); }
+        public override void InsertObject(int Index, string S, object AObject)
+        {
+            if (FSorted) throw new EStringListError("Operation not allowed on sorted list");
+            if (Index < 0 || Index > FList.Count) throw new EStringListError(string.Format("List index out of bounds ({0})", Index));
+            InsertItem(Index, S, AObject);
+        }
+        protected internal virtual void InsertItem(int Index, string S, object AObject)
+        {
+            Changing();
+            TStringItem it; it.FString = S; it.FObject = AObject;
+            FList.Insert(Index, it);
+            Changed();
+        }
+        public override void Delete(int Index) { CheckIndex(Index); Changing(); FList.RemoveAt(Index); Changed(); }
+        public override void Clear() { if (FList.Count == 0) return; Changing(); FList.Clear(); Changed(); }
+        public override void Exchange(int Index1, int Index2)
+        {
+            CheckIndex(Index1); CheckIndex(Index2);
+            Changing();
+            TStringItem t = FList[Index1]; FList[Index1] = FList[Index2]; FList[Index2] = t;
+            Changed();
+        }
+        public override int IndexOf(string S)
+        {
+            if (!FSorted) return base.IndexOf(S);
+            int r; return Find(S, out r) ? r : -1;
+        }
+        protected internal override int CompareStrings(string S1, string S2)
+        {
+            return FCaseSensitive ? string.Compare(S1, S2, global::System.StringComparison.CurrentCulture) : string.Compare(S1, S2, global::System.StringComparison.CurrentCultureIgnoreCase);
+        }
+        /// <summary>Binary search of a sorted list: true when S is there; Index is where it is or would go.</summary>
+        public virtual bool Find(string S, out int Index)
+        {
+            bool Result = false;
+            int L = 0, H = FList.Count - 1;
+            while (L <= H)
+            {
+                int I = (L + H) >> 1;
+                int C = CompareStrings(FList[I].FString, S);
+                if (C < 0) L = I + 1;
+                else
+                {
+                    H = I - 1;
+                    if (C == 0) { Result = true; if (FDuplicates != TDuplicates.dupAccept) L = I; }
+                }
+            }
+            Index = L;
+            return Result;
+        }
+        public virtual void Sort() { CustomSort((List, I1, I2) => List.CompareStrings(List.FList[I1].FString, List.FList[I2].FString)); }
+        public virtual void CustomSort(TStringListSortCompare Compare)
+        {
+            if (FSorted || FList.Count <= 1) return;
+            Changing();
+            QuickSort(0, FList.Count - 1, Compare);
+            Changed();
+        }
+        private void QuickSort(int L, int R, TStringListSortCompare SCompare)
+        {
+            int I, J, P;
+            do
+            {
+                I = L; J = R; P = (L + R) >> 1;
+                do
+                {
+                    while (SCompare(this, I, P) < 0) I++;
+                    while (SCompare(this, J, P) > 0) J--;
+                    if (I <= J)
+                    {
+                        if (I != J) { TStringItem t = FList[I]; FList[I] = FList[J]; FList[J] = t; }
+                        if (P == I) P = J; else if (P == J) P = I;
+                        I++; J--;
+                    }
+                } while (I <= J);
+                if (L < J) QuickSort(L, J, SCompare);
+                L = I;
+            } while (I < R);
+        }
+        private void CheckIndex(int Index) { if (Index < 0 || Index >= FList.Count) throw new EStringListError(string.Format("List index out of bounds ({0})", Index)); }
+    }
+
+    /// <summary>Delphi's TStream: Read/Write/Seek over bytes, with the typed overloads and ReadBuffer/WriteBuffer that raise on short transfers.</summary>
+    public partial class TStream : global::System.MarshalByRefObject
+    {
+        public virtual int Read(ref byte[] Buffer, int Offset, int Count) { throw new EStreamError("Read not supported"); }
+        public virtual int Write(byte[] Buffer, int Offset, int Count) { throw new EStreamError("Write not supported"); }
+        public virtual long Seek(long Offset, TSeekOrigin Origin) { throw new EStreamError("Seek not supported"); }
+        public long Seek(int Offset, ushort Origin) { return Seek((long)Offset, (TSeekOrigin)Origin); }
+        protected internal virtual void SetSize(long NewSize) { }
+        public long Position { get { return Seek(0L, TSeekOrigin.soCurrent); } set { Seek(value, TSeekOrigin.soBeginning); } }
+        public virtual long Size
+        {
+            get { long p = Seek(0L, TSeekOrigin.soCurrent); long r = Seek(0L, TSeekOrigin.soEnd); Seek(p, TSeekOrigin.soBeginning); return r; }
+            set { SetSize(value); }
+        }
+
+        public virtual int Read(ref byte[] Buffer, int Count) { return Read(ref Buffer, 0, Count); }
+        public virtual int Write(byte[] Buffer, int Count) { return Write(Buffer, 0, Count); }
+        private int ReadN(int n, out byte[] b) { b = new byte[n]; return Read(ref b, 0, n); }
+        public virtual int Read(ref byte Buffer) { byte[] b; int r = ReadN(1, out b); if (r == 1) Buffer = b[0]; return r; }
+        public virtual int Read(ref sbyte Buffer) { byte[] b; int r = ReadN(1, out b); if (r == 1) Buffer = (sbyte)b[0]; return r; }
+        public virtual int Read(ref bool Buffer) { byte[] b; int r = ReadN(1, out b); if (r == 1) Buffer = b[0] != 0; return r; }
+        public virtual int Read(ref global::Borland.Delphi.System.AnsiChar Buffer) { byte[] b; int r = ReadN(1, out b); if (r == 1) Buffer = (global::Borland.Delphi.System.AnsiChar)b[0]; return r; }
+        public virtual int Read(ref char Buffer) { byte[] b; int r = ReadN(2, out b); if (r == 2) Buffer = global::System.BitConverter.ToChar(b, 0); return r; }
+        public virtual int Read(ref short Buffer) { byte[] b; int r = ReadN(2, out b); if (r == 2) Buffer = global::System.BitConverter.ToInt16(b, 0); return r; }
+        public virtual int Read(ref ushort Buffer) { byte[] b; int r = ReadN(2, out b); if (r == 2) Buffer = global::System.BitConverter.ToUInt16(b, 0); return r; }
+        public virtual int Read(ref int Buffer) { byte[] b; int r = ReadN(4, out b); if (r == 4) Buffer = global::System.BitConverter.ToInt32(b, 0); return r; }
+        public virtual int Read(ref uint Buffer) { byte[] b; int r = ReadN(4, out b); if (r == 4) Buffer = global::System.BitConverter.ToUInt32(b, 0); return r; }
+        public virtual int Read(ref long Buffer) { byte[] b; int r = ReadN(8, out b); if (r == 8) Buffer = global::System.BitConverter.ToInt64(b, 0); return r; }
+        public virtual int Read(ref ulong Buffer) { byte[] b; int r = ReadN(8, out b); if (r == 8) Buffer = global::System.BitConverter.ToUInt64(b, 0); return r; }
+        public virtual int Read(ref float Buffer) { byte[] b; int r = ReadN(4, out b); if (r == 4) Buffer = global::System.BitConverter.ToSingle(b, 0); return r; }
+        public virtual int Read(ref double Buffer) { byte[] b; int r = ReadN(8, out b); if (r == 8) Buffer = global::System.BitConverter.ToDouble(b, 0); return r; }
+        public virtual int Write(byte Buffer) { return Write(new byte[] { Buffer }, 0, 1); }
+        public virtual int Write(sbyte Buffer) { return Write(new byte[] { (byte)Buffer }, 0, 1); }
+        public virtual int Write(bool Buffer) { return Write(new byte[] { (byte)(Buffer ? 1 : 0) }, 0, 1); }
+        public virtual int Write(global::Borland.Delphi.System.AnsiChar Buffer) { return Write(new byte[] { (byte)Buffer }, 0, 1); }
+        public virtual int Write(char Buffer) { return Write(global::System.BitConverter.GetBytes(Buffer), 0, 2); }
+        public virtual int Write(short Buffer) { return Write(global::System.BitConverter.GetBytes(Buffer), 0, 2); }
+        public virtual int Write(ushort Buffer) { return Write(global::System.BitConverter.GetBytes(Buffer), 0, 2); }
+        public virtual int Write(int Buffer) { return Write(global::System.BitConverter.GetBytes(Buffer), 0, 4); }
+        public virtual int Write(uint Buffer) { return Write(global::System.BitConverter.GetBytes(Buffer), 0, 4); }
+        public virtual int Write(long Buffer) { return Write(global::System.BitConverter.GetBytes(Buffer), 0, 8); }
+        public virtual int Write(ulong Buffer) { return Write(global::System.BitConverter.GetBytes(Buffer), 0, 8); }
+        public virtual int Write(float Buffer) { return Write(global::System.BitConverter.GetBytes(Buffer), 0, 4); }
+        public virtual int Write(double Buffer) { return Write(global::System.BitConverter.GetBytes(Buffer), 0, 8); }
+
+        private static void Need(int got, int want) { if (got != want) throw new EReadError("Stream read error"); }
+        private static void Wrote(int put, int want) { if (put != want) throw new EWriteError("Stream write error"); }
+        public void ReadBuffer(ref byte[] Buffer, int Count) { Need(Count == 0 ? 0 : Read(ref Buffer, 0, Count), Count); }
+        public void ReadBuffer(byte[] Buffer, int Count) { Need(Count == 0 ? 0 : Read(ref Buffer, 0, Count), Count); }
+        public void ReadBuffer(byte[] Buffer, int Offset, int Count) { Need(Count == 0 ? 0 : Read(ref Buffer, Offset, Count), Count); }
+        public void ReadBuffer(ref byte Buffer, int Count) { Need(Read(ref Buffer), Count); }
+        public void ReadBuffer(ref sbyte Buffer, int Count) { Need(Read(ref Buffer), Count); }
+        public void ReadBuffer(ref bool Buffer, int Count) { Need(Read(ref Buffer), Count); }
+        public void ReadBuffer(ref char Buffer, int Count) { Need(Read(ref Buffer), Count); }
+        public void ReadBuffer(ref short Buffer, int Count) { Need(Read(ref Buffer), Count); }
+        public void ReadBuffer(ref ushort Buffer, int Count) { Need(Read(ref Buffer), Count); }
+        public void ReadBuffer(ref int Buffer, int Count) { Need(Read(ref Buffer), Count); }
+        public void ReadBuffer(ref uint Buffer, int Count) { Need(Read(ref Buffer), Count); }
+        public void ReadBuffer(ref long Buffer, int Count) { Need(Read(ref Buffer), Count); }
+        public void ReadBuffer(ref ulong Buffer, int Count) { Need(Read(ref Buffer), Count); }
+        public void ReadBuffer(ref float Buffer, int Count) { Need(Read(ref Buffer), Count); }
+        public void ReadBuffer(ref double Buffer, int Count) { Need(Read(ref Buffer), Count); }
+        public void WriteBuffer(byte[] Buffer, int Count) { Wrote(Count == 0 ? 0 : Write(Buffer, 0, Count), Count); }
+        public void WriteBuffer(byte[] Buffer, int Offset, int Count) { Wrote(Count == 0 ? 0 : Write(Buffer, Offset, Count), Count); }
+        public void WriteBuffer(byte Buffer, int Count) { Wrote(Write(Buffer), Count); }
+        public void WriteBuffer(sbyte Buffer, int Count) { Wrote(Write(Buffer), Count); }
+        public void WriteBuffer(bool Buffer, int Count) { Wrote(Write(Buffer), Count); }
+        public void WriteBuffer(char Buffer, int Count) { Wrote(Write(Buffer), Count); }
+        public void WriteBuffer(short Buffer, int Count) { Wrote(Write(Buffer), Count); }
+        public void WriteBuffer(ushort Buffer, int Count) { Wrote(Write(Buffer), Count); }
+        public void WriteBuffer(int Buffer, int Count) { Wrote(Write(Buffer), Count); }
+        public void WriteBuffer(uint Buffer, int Count) { Wrote(Write(Buffer), Count); }
+        public void WriteBuffer(long Buffer, int Count) { Wrote(Write(Buffer), Count); }
+        public void WriteBuffer(ulong Buffer, int Count) { Wrote(Write(Buffer), Count); }
+        public void WriteBuffer(float Buffer, int Count) { Wrote(Write(Buffer), Count); }
+        public void WriteBuffer(double Buffer, int Count) { Wrote(Write(Buffer), Count); }
+        /// <summary>Copies Count bytes from Source (all of it from the start when Count is 0).</summary>
+        public long CopyFrom(TStream Source, long Count)
+        {
+            if (Count == 0) { Source.Position = 0; Count = Source.Size; }
+            long Result = Count;
+            byte[] buf = new byte[(int)global::System.Math.Min(Count, 0xF000)];
+            while (Count != 0)
+            {
+                int n = (int)global::System.Math.Min(Count, buf.Length);
+                Source.ReadBuffer(buf, n);
+                WriteBuffer(buf, n);
+                Count -= n;
+            }
+            return Result;
+        }
+        public void Free() { global::System.IDisposable d = this as global::System.IDisposable; if (d != null) d.Dispose(); }
+    }
+
+    /// <summary>A stream over a growable byte array.</summary>
+    public partial class TMemoryStream : TStream
+    {
+        private byte[] FMemory = new byte[0];
+        private long FSize, FPosition;
+        public TMemoryStream() { }
+        public byte[] Memory { get { return FMemory; } }
+        public override int Read(ref byte[] Buffer, int Offset, int Count)
+        {
+            if (FPosition < 0 || Count <= 0) return 0;
+            long n = global::System.Math.Min(FSize - FPosition, Count);
+            if (n <= 0) return 0;
+            global::System.Array.Copy(FMemory, FPosition, Buffer, Offset, n);
+            FPosition += n;
+            return (int)n;
+        }
+        public override int Write(byte[] Buffer, int Offset, int Count)
+        {
+            if (FPosition < 0 || Count <= 0) return 0;
+            long end = FPosition + Count;
+            if (end > FMemory.LongLength) SetCapacity(global::System.Math.Max(end, FMemory.LongLength + FMemory.LongLength / 4));
+            global::System.Array.Copy(Buffer, Offset, FMemory, FPosition, Count);
+            if (end > FSize) FSize = end;
+            FPosition = end;
+            return Count;
+        }
+        public override long Seek(long Offset, TSeekOrigin Origin)
+        {
+            switch (Origin)
+            {
+                case TSeekOrigin.soBeginning: FPosition = Offset; break;
+                case TSeekOrigin.soCurrent: FPosition += Offset; break;
+                case TSeekOrigin.soEnd: FPosition = FSize + Offset; break;
+            }
+            return FPosition;
+        }
+        protected internal override void SetSize(long NewSize)
+        {
+            long old = FPosition;
+            SetCapacity(NewSize);
+            FSize = NewSize;
+            if (old > NewSize) Seek(0L, TSeekOrigin.soEnd);
+        }
+        public override long Size { get { return FSize; } set { SetSize(value); } }
+        private void SetCapacity(long NewCapacity) { if (NewCapacity > FMemory.LongLength) global::System.Array.Resize(ref FMemory, (int)NewCapacity); }
+        public void Clear() { FMemory = new byte[0]; FSize = 0; FPosition = 0; }
+        public void LoadFromStream(TStream Stream)
+        {
+            Stream.Position = 0;
+            long count = Stream.Size;
+            SetSize(count);
+            if (count != 0) Stream.ReadBuffer(FMemory, (int)count);
+            FPosition = 0;
+        }
+        public void SaveToStream(TStream Stream) { if (FSize != 0) Stream.WriteBuffer(FMemory, (int)FSize); }
+        public void LoadFromFile(string FileName) { byte[] b = global::System.IO.File.ReadAllBytes(FileName); FMemory = b; FSize = b.Length; FPosition = 0; }
+        public void SaveToFile(string FileName) { byte[] b = new byte[FSize]; global::System.Array.Copy(FMemory, b, FSize); global::System.IO.File.WriteAllBytes(FileName, b); }
+    }
+
+    /// <summary>A stream over a file (System.IO.FileStream), opened as Delphi's fmXxx mode says.</summary>
+    public partial class TFileStream : TStream, global::System.IDisposable
+    {
+        private global::System.IO.FileStream FStream;
+        private readonly string FFileName;
+        public TFileStream(string AFileName, int Mode) : this(AFileName, Mode, 0) { }
+        public TFileStream(string AFileName, int Mode, uint Rights)
+        {
+            FFileName = AFileName;
+            global::System.IO.FileShare share;
+            switch (Mode & 0xF0)
+            {
+                case 0x10: share = global::System.IO.FileShare.None; break;
+                case 0x20: share = global::System.IO.FileShare.Read; break;
+                case 0x30: share = global::System.IO.FileShare.Write; break;
+                case 0x40: share = global::System.IO.FileShare.ReadWrite; break;
+                default: share = global::System.IO.FileShare.Read; break;
+            }
+            try
+            {
+                if ((Mode & 0xFF00) == Unit.fmCreate)
+                    FStream = new global::System.IO.FileStream(AFileName, global::System.IO.FileMode.Create, global::System.IO.FileAccess.ReadWrite, share);
+                else
+                {
+                    global::System.IO.FileAccess access = (Mode & 3) == 1 ? global::System.IO.FileAccess.Write : (Mode & 3) == 2 ? global::System.IO.FileAccess.ReadWrite : global::System.IO.FileAccess.Read;
+                    FStream = new global::System.IO.FileStream(AFileName, global::System.IO.FileMode.Open, access, share);
+                }
+            }
+            catch (global::System.Exception e)
+            {
+                if ((Mode & 0xFF00) == Unit.fmCreate) throw new EFCreateError(string.Format("Cannot create file \"{0}\". {1}", AFileName, e.Message));
+                throw new EFOpenError(string.Format("Cannot open file \"{0}\". {1}", AFileName, e.Message));
+            }
+        }
+        public string FileName { get { return FFileName; } }
+        public global::System.IntPtr Handle { get { return FStream.SafeFileHandle.DangerousGetHandle(); } }
+        public override int Read(ref byte[] Buffer, int Offset, int Count) { return FStream.Read(Buffer, Offset, Count); }
+        public override int Write(byte[] Buffer, int Offset, int Count) { FStream.Write(Buffer, Offset, Count); return Count; }
+        public override long Seek(long Offset, TSeekOrigin Origin) { return FStream.Seek(Offset, (global::System.IO.SeekOrigin)(int)Origin); }
+        protected internal override void SetSize(long NewSize) { FStream.SetLength(NewSize); }
+        public void Dispose() { if (FStream != null) { FStream.Dispose(); FStream = null; } }
+        public void Destroy() { Dispose(); }
+    }
+
+    /// <summary>A stream over a string's characters (read and written through the system ANSI code page).</summary>
+    public partial class TStringStream : TStream
+    {
+        private readonly TMemoryStream FData = new TMemoryStream();
+        public TStringStream() { }
+        public TStringStream(string AString) { WriteString(AString ?? ""); FData.Position = 0; }
+        public string DataString { get { byte[] b = new byte[FData.Size]; global::System.Array.Copy(FData.Memory, b, b.Length); return global::System.Text.Encoding.Default.GetString(b); } }
+        public override int Read(ref byte[] Buffer, int Offset, int Count) { return FData.Read(ref Buffer, Offset, Count); }
+        public override int Write(byte[] Buffer, int Offset, int Count) { return FData.Write(Buffer, Offset, Count); }
+        public override long Seek(long Offset, TSeekOrigin Origin) { return FData.Seek(Offset, Origin); }
+        protected internal override void SetSize(long NewSize) { FData.Size = NewSize; }
+        public string ReadString(int Count) { byte[] b = new byte[Count]; int n = Read(ref b, 0, Count); return global::System.Text.Encoding.Default.GetString(b, 0, n); }
+        public void WriteString(string AString) { byte[] b = global::System.Text.Encoding.Default.GetBytes(AString); Write(b, 0, b.Length); }
+    }
+
+    /// <summary>Delphi's TCollectionItem: an item that belongs to a TCollection, with an index and an ID.</summary>
+    public partial class TCollectionItem : TPersistent
+    {
+        private TCollection FCollection;
+        private int FID;
+        public TCollectionItem() { }
+        public TCollectionItem(TCollection Collection) { SetCollection(Collection); }
+        public TCollection Collection { get { return FCollection; } set { SetCollection(value); } }
+        protected internal virtual void SetCollection(TCollection Value)
+        {
+            if (FCollection == Value) return;
+            if (FCollection != null) FCollection.RemoveItem(this);
+            if (Value != null) Value.InsertItem(this);
+        }
+        internal void SetCollectionField(TCollection c, int id) { FCollection = c; if (id >= 0) FID = id; }
+        public int ID { get { return FID; } }
+        public int Index { get { return FCollection == null ? -1 : FCollection.IndexOfItem(this); } set { SetIndex(value); } }
+        protected internal virtual void SetIndex(int Value) { int cur = Index; if (cur >= 0 && cur != Value) { FCollection.MoveItem(cur, Value); Changed(true); } }
+        public string DisplayName { get { return GetDisplayName(); } set { SetDisplayName(value); } }
+        protected internal virtual string GetDisplayName() { return GetType().Name; }
+        protected internal virtual void SetDisplayName(string Value) { Changed(false); }
+        protected internal virtual void Changed(bool AllItems) { if (FCollection != null && FCollection.UpdateCount == 0) FCollection.CallUpdate(AllItems ? null : this); }
+        protected internal override global::System.MarshalByRefObject GetOwner() { return FCollection; }
+        public override string GetNamePath() { return FCollection == null ? GetType().Name : string.Format("{0}[{1}]", FCollection.GetNamePath(), Index); }
+        public override void Destroy() { SetCollection(null); }
+    }
+
+    /// <summary>Delphi's TCollection: items of one class, made by Add/Insert, kept in order, Update called on changes.</summary>
+    public partial class TCollection : TPersistent
+    {
+        private readonly global::System.Collections.Generic.List<TCollectionItem> FItems = new global::System.Collections.Generic.List<TCollectionItem>();
+        private readonly global::Borland.Delphi.System.TClass FItemClass;
+        private int FNextID, FUpdateCount;
+        public TCollection() { }
+        public TCollection(global::Borland.Delphi.System.TClass ItemClass) { FItemClass = ItemClass; }
+        public TCollection(global::System.Type ItemClass) { FItemClass = global::Borland.Delphi.System.TClass.Of(ItemClass); }
+        public global::Borland.Delphi.System.TClass ItemClass { get { return FItemClass; } }
+        public int Count { get { return FItems.Count; } }
+        public int UpdateCount { get { return FUpdateCount; } }
+        public TCollectionItem this[int Index] { get { return get_Items(Index); } set { set_Items(Index, value); } }
+        public TCollectionItem get_Items(int Index) { if (Index < 0 || Index >= FItems.Count) TList.Error("List index out of bounds ({0})", Index); return FItems[Index]; }
+        public void set_Items(int Index, TCollectionItem Value) { get_Items(Index).Assign(Value); }
+        /// <summary>Makes a new item of ItemClass (through its metaclass) at the end.</summary>
+        public TCollectionItem Add()
+        {
+            object o = FItemClass != null ? FItemClass.__n44d8890f883820620ec58307(this) : null;
+            TCollectionItem item = o as TCollectionItem;
+            if (item == null) throw new EInvalidOperation("Collection item class cannot be created");
+            if (item.Collection != this) item.Collection = this;
+            Added(item);
+            return item;
+        }
+        public TCollectionItem Insert(int Index) { TCollectionItem item = Add(); item.Index = Index; return item; }
+        public void Delete(int Index) { Notify(get_Items(Index), TCollectionNotification.cnDeleting); RemoveItem(FItems[Index]); }
+        public void Clear()
+        {
+            if (FItems.Count == 0) return;
+            BeginUpdate();
+            try { while (FItems.Count > 0) { TCollectionItem it = FItems[FItems.Count - 1]; RemoveItem(it); } }
+            finally { EndUpdate(); }
+        }
+        public TCollectionItem FindItemID(int ID) { foreach (TCollectionItem it in FItems) if (it.ID == ID) return it; return null; }
+        internal int IndexOfItem(TCollectionItem Item) { return FItems.IndexOf(Item); }
+        internal void MoveItem(int CurIndex, int NewIndex)
+        {
+            if (NewIndex < 0) NewIndex = 0;
+            if (NewIndex >= FItems.Count) NewIndex = FItems.Count - 1;
+            TCollectionItem it = FItems[CurIndex]; FItems.RemoveAt(CurIndex); FItems.Insert(NewIndex, it);
+        }
+        internal void InsertItem(TCollectionItem Item)
+        {
+            FItems.Add(Item);
+            Item.SetCollectionField(this, FNextID++);
+            Notify(Item, TCollectionNotification.cnAdded);
+            Changed();
+        }
+        internal void RemoveItem(TCollectionItem Item)
+        {
+            Notify(Item, TCollectionNotification.cnExtracting);
+            FItems.Remove(Item);
+            Item.SetCollectionField(null, -1);
+            Changed();
+        }
+        protected internal virtual void Added(TCollectionItem Item) { }
+        protected internal virtual void Notify(TCollectionItem Item, TCollectionNotification Action) { }
+        public virtual void BeginUpdate() { FUpdateCount++; }
+        public virtual void EndUpdate() { FUpdateCount--; Changed(); }
+        protected internal void Changed() { if (FUpdateCount == 0) CallUpdate(null); }
+        internal void CallUpdate(TCollectionItem Item) { Update(Item); }
+        /// <summary>Called after a change: Item is the item changed, or null when more did.</summary>
+        protected internal virtual void Update(TCollectionItem Item) { }
+        public override void Assign(TPersistent Source)
+        {
+            TCollection c = Source as TCollection;
+            if (c == null) { base.Assign(Source); return; }
+            BeginUpdate();
+            try { Clear(); foreach (TCollectionItem it in c.FItems) Add().Assign(it); }
+            finally { EndUpdate(); }
+        }
+        public override string GetNamePath()
+        {
+            global::System.MarshalByRefObject o = GetOwner();
+            if (o == null) return GetType().Name;
+            string s = global::Borland.Vcl.Classes.TPersistentHelper.GetNamePath(o);
+            return s;
+        }
+        public global::System.Collections.IEnumerator GetEnumerator() { return FItems.ToArray().GetEnumerator(); }
+    }
+    public enum TCollectionNotification { cnAdded, cnExtracting, cnDeleting }
+
+    /// <summary>A collection that knows its owner (for the name path and the designer).</summary>
+    public partial class TOwnedCollection : TCollection
+    {
+        private readonly global::System.MarshalByRefObject FOwner;
+        public TOwnedCollection(global::System.MarshalByRefObject AOwner, global::Borland.Delphi.System.TClass ItemClass) : base(ItemClass) { FOwner = AOwner; }
+        public TOwnedCollection(global::System.MarshalByRefObject AOwner, global::System.Type ItemClass) : base(ItemClass) { FOwner = AOwner; }
+        protected internal override global::System.MarshalByRefObject GetOwner() { return FOwner; }
+    }
+
 
     // Nested metaclasses and option types, under the names the callers give them.
     public partial class TCollectionItem
@@ -522,6 +1320,8 @@ namespace Borland.Vcl.Classes
 
     public static partial class Unit
     {
+        /// <summary>TFileStream mode: create the file (or empty it).</summary>
+        public const int fmCreate = 0xFF00;
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }

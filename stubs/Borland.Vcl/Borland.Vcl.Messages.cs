@@ -31,36 +31,116 @@ namespace Borland.Vcl.Messages
         protected int LHi { get { return OriginalMessage.LParamHi; } }
         public static implicit operator TMessage(TMessageCracker m) { return m == null ? null : m.OriginalMessage; }
     }
-    public partial class TWMCommand : global::Borland.Vcl.Messages.TWMNoParams { public TWMCommand(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMCopyData : global::Borland.Vcl.Messages.TWMNoParams { public TWMCopyData(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMDrawItem : global::Borland.Vcl.Messages.TWMNoParams { public TWMDrawItem(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMEnable : global::Borland.Vcl.Messages.TWMNoParams { public TWMEnable(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMEraseBkgnd : global::Borland.Vcl.Messages.TWMNoParams { public TWMEraseBkgnd(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMGetText : global::Borland.Vcl.Messages.TWMNoParams { public TWMGetText(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMKey : global::Borland.Vcl.Messages.TWMNoParams { public TWMKey(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMKillFocus : global::Borland.Vcl.Messages.TWMNoParams { public TWMKillFocus(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMMeasureItem : global::Borland.Vcl.Messages.TWMNoParams { public TWMMeasureItem(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMMouse : global::Borland.Vcl.Messages.TWMNoParams { public TWMMouse(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMMouseActivate : global::Borland.Vcl.Messages.TWMNoParams { public TWMMouseActivate(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMNCCalcSize : global::Borland.Vcl.Messages.TWMNoParams { public TWMNCCalcSize(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMNCPaint : global::Borland.Vcl.Messages.TWMNoParams { public TWMNCPaint(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
+    public partial class TWMCommand : global::Borland.Vcl.Messages.TWMNoParams { public TWMCommand(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMCommand(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public ushort ItemID { get { return (ushort)WLo; } }
+        public ushort NotifyCode { get { return (ushort)WHi; } }
+        public global::System.IntPtr Ctl { get { return OriginalMessage.LParam; } }
+    }
+    public partial class TWMCopyData : global::Borland.Vcl.Messages.TWMNoParams { public TWMCopyData(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMCopyData(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public global::System.IntPtr From { get { return OriginalMessage.WParam; } }
+        public global::System.IntPtr CopyDataStruct { get { return OriginalMessage.LParam; } }
+    }
+    public partial class TWMDrawItem : global::Borland.Vcl.Messages.TWMNoParams { public TWMDrawItem(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMDrawItem(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public int Ctl { get { return (int)OriginalMessage.WParam.ToInt64(); } }
+        public global::System.IntPtr DrawItemStruct { get { return OriginalMessage.LParam; } }
+    }
+    public partial class TWMEnable : global::Borland.Vcl.Messages.TWMNoParams { public TWMEnable(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMEnable(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public bool Enabled { get { return OriginalMessage.WParam != global::System.IntPtr.Zero; } }
+    }
+    public partial class TWMEraseBkgnd : global::Borland.Vcl.Messages.TWMNoParams { public TWMEraseBkgnd(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMEraseBkgnd(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public global::System.IntPtr DC { get { return OriginalMessage.WParam; } }
+    }
+    public partial class TWMGetText : global::Borland.Vcl.Messages.TWMNoParams { public TWMGetText(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMGetText(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public int TextMax { get { return (int)OriginalMessage.WParam.ToInt64(); } }
+        public global::System.IntPtr Text { get { return OriginalMessage.LParam; } }
+    }
+    public partial class TWMKey : global::Borland.Vcl.Messages.TWMNoParams { public TWMKey(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMKey(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public ushort CharCode { get { return (ushort)WLo; } set { OriginalMessage.WParam = new global::System.IntPtr(value); } }
+        public int KeyData { get { return (int)OriginalMessage.LParam.ToInt64(); } }
+    }
+    public partial class TWMKillFocus : global::Borland.Vcl.Messages.TWMNoParams { public TWMKillFocus(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMKillFocus(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public global::System.IntPtr FocusedWnd { get { return OriginalMessage.WParam; } }
+    }
+    public partial class TWMMeasureItem : global::Borland.Vcl.Messages.TWMNoParams { public TWMMeasureItem(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMMeasureItem(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public int IDCtl { get { return (int)OriginalMessage.WParam.ToInt64(); } }
+        public global::System.IntPtr MeasureItemStruct { get { return OriginalMessage.LParam; } }
+    }
+    public partial class TWMMouse : global::Borland.Vcl.Messages.TWMNoParams { public TWMMouse(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMMouse(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public int Keys { get { return (int)OriginalMessage.WParam.ToInt64(); } }
+        public short XPos { get { return (short)LLo; } }
+        public short YPos { get { return (short)LHi; } }
+        public global::Borland.Vcl.Types.TSmallPoint Pos { get { global::Borland.Vcl.Types.TSmallPoint p; p.x = XPos; p.y = YPos; return p; } }
+    }
+    public partial class TWMMouseActivate : global::Borland.Vcl.Messages.TWMNoParams { public TWMMouseActivate(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMMouseActivate(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public global::System.IntPtr TopLevel { get { return OriginalMessage.WParam; } }
+        public short HitTestCode { get { return (short)LLo; } }
+        public ushort MouseMsg { get { return (ushort)LHi; } }
+    }
+    public partial class TWMNCCalcSize : global::Borland.Vcl.Messages.TWMNoParams { public TWMNCCalcSize(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMNCCalcSize(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public bool CalcValidRects { get { return OriginalMessage.WParam != global::System.IntPtr.Zero; } }
+        public global::System.IntPtr CalcSize_Params { get { return OriginalMessage.LParam; } }
+    }
+    public partial class TWMNCPaint : global::Borland.Vcl.Messages.TWMNoParams { public TWMNCPaint(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMNCPaint(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public global::System.IntPtr RGN { get { return OriginalMessage.WParam; } }
+    }
+    public partial class TWMSysCommand : global::Borland.Vcl.Messages.TWMNoParams { public TWMSysCommand(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMSysCommand(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public int CmdType { get { return (int)OriginalMessage.WParam.ToInt64(); } }
+        public short XPos { get { return (short)LLo; } }
+        public short YPos { get { return (short)LHi; } }
+    }
+    public partial class TWMNCActivate : global::Borland.Vcl.Messages.TWMNoParams { public TWMNCActivate(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMNCActivate(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public bool Active { get { return OriginalMessage.WParam != global::System.IntPtr.Zero; } }
+    }
     public partial class TWMNoParams : TMessageCracker
     {
         public TWMNoParams(TMessage Message) : base(Message) { }
         public TWMNoParams(TMessageCracker Message) : base(Message) { }
         public static explicit operator TWMNoParams(TMessage m) { return new TWMNoParams(m); }
     }
-    public partial class TWMPaint : global::Borland.Vcl.Messages.TWMNoParams { public TWMPaint(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMPosition : global::Borland.Vcl.Messages.TWMNoParams { public TWMPosition(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMPrint : global::Borland.Vcl.Messages.TWMNoParams { public TWMPrint(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMQuit : global::Borland.Vcl.Messages.TWMNoParams { public TWMQuit(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMScroll : global::Borland.Vcl.Messages.TWMNoParams { public TWMScroll(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMSetCursor : global::Borland.Vcl.Messages.TWMNoParams { public TWMSetCursor(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMSetFocus : global::Borland.Vcl.Messages.TWMNoParams { public TWMSetFocus(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMSetText : global::Borland.Vcl.Messages.TWMNoParams { public TWMSetText(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMShowWindow : global::Borland.Vcl.Messages.TWMNoParams { public TWMShowWindow(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMSize : global::Borland.Vcl.Messages.TWMNoParams { public TWMSize(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMWindowPosMsg : global::Borland.Vcl.Messages.TWMNoParams { public TWMWindowPosMsg(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
+    public partial class TWMPaint : global::Borland.Vcl.Messages.TWMNoParams { public TWMPaint(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMPaint(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public global::System.IntPtr DC { get { return OriginalMessage.WParam; } }
+        public global::System.IntPtr PaintStruct { get { return OriginalMessage.LParam; } }
+    }
+    public partial class TWMPosition : global::Borland.Vcl.Messages.TWMNoParams { public TWMPosition(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMPosition(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public short XPos { get { return (short)LLo; } }
+        public short YPos { get { return (short)LHi; } }
+        public global::Borland.Vcl.Types.TSmallPoint Pos { get { global::Borland.Vcl.Types.TSmallPoint p; p.x = XPos; p.y = YPos; return p; } }
+    }
+    public partial class TWMPrint : global::Borland.Vcl.Messages.TWMNoParams { public TWMPrint(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMPrint(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public global::System.IntPtr DC { get { return OriginalMessage.WParam; } }
+        public int Flags { get { return (int)OriginalMessage.LParam.ToInt64(); } }
+    }
+    public partial class TWMQuit : global::Borland.Vcl.Messages.TWMNoParams { public TWMQuit(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMQuit(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public int ExitCode { get { return (int)OriginalMessage.WParam.ToInt64(); } }
+    }
+    public partial class TWMScroll : global::Borland.Vcl.Messages.TWMNoParams { public TWMScroll(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMScroll(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public short ScrollCode { get { return (short)WLo; } }
+        public short Pos { get { return (short)WHi; } }
+        public global::System.IntPtr ScrollBar { get { return OriginalMessage.LParam; } }
+    }
+    public partial class TWMSetCursor : global::Borland.Vcl.Messages.TWMNoParams { public TWMSetCursor(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMSetCursor(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public global::System.IntPtr CursorWnd { get { return OriginalMessage.WParam; } }
+        public short HitTest { get { return (short)LLo; } }
+        public ushort MouseMsg { get { return (ushort)LHi; } }
+    }
+    public partial class TWMSetFocus : global::Borland.Vcl.Messages.TWMNoParams { public TWMSetFocus(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMSetFocus(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public global::System.IntPtr FocusedWnd { get { return OriginalMessage.WParam; } }
+    }
+    public partial class TWMSetText : global::Borland.Vcl.Messages.TWMNoParams { public TWMSetText(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMSetText(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public global::System.IntPtr Text { get { return OriginalMessage.LParam; } }
+    }
+    public partial class TWMShowWindow : global::Borland.Vcl.Messages.TWMNoParams { public TWMShowWindow(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMShowWindow(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public global::Borland.Delphi.System.LongBool Show { get { return (global::Borland.Delphi.System.LongBool)(int)OriginalMessage.WParam.ToInt64(); } }
+        public int Status { get { return (int)OriginalMessage.LParam.ToInt64(); } }
+    }
+    public partial class TWMSize : global::Borland.Vcl.Messages.TWMNoParams { public TWMSize(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMSize(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public int SizeType { get { return (int)OriginalMessage.WParam.ToInt64(); } }
+        public ushort Width { get { return (ushort)LLo; } }
+        public ushort Height { get { return (ushort)LHi; } }
+    }
+    public partial class TWMWindowPosMsg : global::Borland.Vcl.Messages.TWMNoParams { public TWMWindowPosMsg(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMWindowPosMsg(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        public global::System.IntPtr WindowPos { get { return OriginalMessage.LParam; } }
+    }
 
     public static partial class Unit
     {
