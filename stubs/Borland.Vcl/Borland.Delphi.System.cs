@@ -351,5 +351,187 @@ namespace Borland.Delphi.System
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+
+        // --- Strings: Delphi's 1-based routines --------------------------------------------------------------------
+        /// <summary>1-based position of SubStr in S; 0 where it is not there (or either is empty).</summary>
+        public static int Pos(string SubStr, string S)
+        {
+            if (string.IsNullOrEmpty(SubStr) || string.IsNullOrEmpty(S)) return 0;
+            return S.IndexOf(SubStr, global::System.StringComparison.Ordinal) + 1;
+        }
+        public static int Pos(char SubStr, string S) { return string.IsNullOrEmpty(S) ? 0 : S.IndexOf(SubStr) + 1; }
+        /// <summary>Count characters of S from the 1-based Index, cut to what is there.</summary>
+        public static string Copy(string S, int Index, int Count)
+        {
+            if (S == null) return "";
+            if (Index < 1) Index = 1;
+            if (Index > S.Length || Count <= 0) return "";
+            if (Count > S.Length - Index + 1) Count = S.Length - Index + 1;
+            return S.Substring(Index - 1, Count);
+        }
+        public static string __n96faef23f3f411bd0cf79c45(string S, int Index, int Count) { return Copy(S, Index, Count); }
+        /// <summary>Removes Count characters of S from the 1-based Index (nothing where Index is outside S).</summary>
+        public static void Delete(ref string S, int Index, int Count)
+        {
+            if (S == null || Index < 1 || Index > S.Length || Count <= 0) return;
+            if (Count > S.Length - Index + 1) Count = S.Length - Index + 1;
+            S = S.Remove(Index - 1, Count);
+        }
+        public static void __n69a0037439630d3c9fbaef53(ref string S, int Index, int Count) { Delete(ref S, Index, Count); }
+        /// <summary>Inserts Source into S before the 1-based Index (appends where Index is past the end).</summary>
+        public static void Insert(string Source, ref string S, int Index)
+        {
+            if (string.IsNullOrEmpty(Source)) return;
+            if (S == null) S = "";
+            if (Index < 1) Index = 1;
+            if (Index > S.Length + 1) Index = S.Length + 1;
+            S = S.Insert(Index - 1, Source);
+        }
+        public static void __n82cadd7a30a501b551c24b94(string Source, ref string S, int Index) { Insert(Source, ref S, Index); }
+        public static void __n82cadd7a30a501b551c24b94(char Source, ref string S, int Index) { Insert(Source.ToString(), ref S, Index); }
+        public static int get_Length(string S) { return S == null ? 0 : S.Length; }
+        public static int get_Length(global::System.Array A) { return A == null ? 0 : A.Length; }
+        /// <summary>Sets the character at 0-based Index of S.</summary>
+        public static void SetStringChar(ref string S, int Index, char Ch)
+        {
+            char[] c = (S ?? "").ToCharArray();
+            c[Index] = Ch;
+            S = new string(c);
+        }
+        public static void __ncafe2d68e7e29d260da0ace1(ref string S, int Index, char Ch) { SetStringChar(ref S, Index, Ch); }
+        public static string __n52585a4b315c98648166f32b(char Ch) { return Ch.ToString(); }
+        public static char UpCase(char Ch) { return Ch >= 'a' && Ch <= 'z' ? (char)(Ch - 32) : Ch; }
+        public static string StringOfChar(char Ch, int Count) { return Count <= 0 ? "" : new string(Ch, Count); }
+        /// <summary>Ordinal comparison (nil counts as empty): negative, zero or positive.</summary>
+        public static int CompareStr(string S1, string S2) { return string.CompareOrdinal(S1 ?? "", S2 ?? ""); }
+        public static int StrCompare(string S1, string S2) { return CompareStr(S1, S2); }
+        public static int CompareStrings(string S1, string S2) { return CompareStr(S1, S2); }
+        public static int __n5c13c701d68c16d38d30a747(string S1, string S2) { return CompareStr(S1, S2); }
+        public static bool op_Equality(string S1, string S2) { return (S1 ?? "") == (S2 ?? ""); }
+        public static bool op_NotEquals(string S1, string S2) { return !op_Equality(S1, S2); }
+
+        // --- 8-bit strings ------------------------------------------------------------------------------------------
+        /// <summary>The system ANSI code page.</summary>
+        public static global::System.Text.Encoding AnsiEncoding { get { return global::System.Text.Encoding.Default; } }
+        public static byte[] BytesOf(string S) { return AnsiEncoding.GetBytes(S ?? ""); }
+        public static byte[] BytesOf(char C) { return AnsiEncoding.GetBytes(new char[] { C }); }
+        public static string StringOf(byte[] Bytes) { return Bytes == null ? "" : AnsiEncoding.GetString(Bytes); }
+        public static byte[] WideBytesOf(string S) { return global::System.Text.Encoding.Unicode.GetBytes(S ?? ""); }
+        public static string WideStringOf(byte[] Bytes) { return Bytes == null ? "" : global::System.Text.Encoding.Unicode.GetString(Bytes); }
+        public static byte[] __nb13b4484d67b9c3774c37499(string S) { return BytesOf(S); }
+        public static string __n16eb5097114ff07bbe98cdfa(byte[] Bytes) { return StringOf(Bytes); }
+        public static byte[] ToAnsiString(char C) { return BytesOf(C); }
+        public static byte[] ToAnsiString(string S) { return BytesOf(S); }
+        public static byte[] AnsiCat(byte[] S1, byte[] S2)
+        {
+            byte[] r = new byte[(S1 == null ? 0 : S1.Length) + (S2 == null ? 0 : S2.Length)];
+            if (S1 != null) global::System.Array.Copy(S1, r, S1.Length);
+            if (S2 != null) global::System.Array.Copy(S2, 0, r, S1 == null ? 0 : S1.Length, S2.Length);
+            return r;
+        }
+        /// <summary>A short string (its bytes; a leading length byte where it has one) as a string.</summary>
+        public static string ShortStringToString(byte[] S)
+        {
+            if (S == null || S.Length == 0) return "";
+            int n = S[0];
+            return n < S.Length ? AnsiEncoding.GetString(S, 1, n) : AnsiEncoding.GetString(S);
+        }
+        public static string ShortStringToString(string S) { return S ?? ""; }
+        public static string systemS(byte[] S) { return ShortStringToString(S); }
+        public static string systemS(string S) { return S ?? ""; }
+        public static string __n433a4fb8f6cf7cb9320e9275(byte[] S) { return ShortStringToString(S); }
+        public static string __n433a4fb8f6cf7cb9320e9275(string S) { return S ?? ""; }
+
+        // --- Numbers -----------------------------------------------------------------------------------------------
+        public static double Int(double X) { return global::System.Math.Truncate(X); }
+        public static double Frac(double X) { return X - global::System.Math.Truncate(X); }
+        public static long Trunc(double X) { return (long)global::System.Math.Truncate(X); }
+        public static long __nc995c433d07adee8dfab3c3e(double X) { return Trunc(X); }
+        /// <summary>Rounds half to even, as Delphi's Round does.</summary>
+        public static long Round(double X) { return (long)global::System.Math.Round(X, global::System.MidpointRounding.ToEven); }
+        public static double Sin(double X) { return global::System.Math.Sin(X); }
+        public static double Cos(double X) { return global::System.Math.Cos(X); }
+        public static double Sqrt(double X) { return global::System.Math.Sqrt(X); }
+        public static double Pi() { return global::System.Math.PI; }
+
+        // --- Classes ------------------------------------------------------------------------------------------------
+        public static global::Borland.Delphi.System.TClass Meta(object Obj) { return Obj == null ? null : TClass.Of(Obj.GetType()); }
+        public static global::Borland.Delphi.System.TClass GetMetaFromObject(object Obj) { return Meta(Obj); }
+        public static global::Borland.Delphi.System.TClass __nef0726f7190bd53527b35cfc(object Obj) { return Meta(Obj); }
+        public static global::Borland.Delphi.System.TClass GetClassRef(global::System.RuntimeTypeHandle Handle) { return TClass.Of(global::System.Type.GetTypeFromHandle(Handle)); }
+        public static global::Borland.Delphi.System.TClass GetClassRef(global::System.Type T) { return TClass.Of(T); }
+
+        // --- Exceptions, assertions, program ------------------------------------------------------------------------
+        /// <summary>The exception being handled (set by the handlers that record it).</summary>
+        public static object ExceptObject;
+        public static object E;
+        public static object __n27183e02080b4dd4d85181a9;
+        /// <summary>A failed assertion: raises EAssertionFailed with the message, file and line.</summary>
+        public static void AssertionFailed(string Message, string FileName, int LineNumber)
+        {
+            throw new global::Borland.Vcl.SysUtils.EAssertionFailed(string.Format("{0} ({1}, line {2})", Message, FileName, LineNumber));
+        }
+        public static void __na9e2653a6652c9751c5e0669(string Message, string FileName, int LineNumber) { AssertionFailed(Message, FileName, LineNumber); }
+        public static void Assert(string Message, string FileName, int LineNumber) { AssertionFailed(Message, FileName, LineNumber); }
+        public static bool IsLibrary = true;
+        public static int GetLastError() { return global::System.Runtime.InteropServices.Marshal.GetLastWin32Error(); }
+        /// <summary>The program's path (0) or its Index'th command-line parameter ("" past the last).</summary>
+        public static string ParamStr(int Index)
+        {
+            string[] a = global::System.Environment.GetCommandLineArgs();
+            if (Index == 0) return global::System.Reflection.Assembly.GetEntryAssembly() != null ? global::System.Reflection.Assembly.GetEntryAssembly().Location : (a.Length > 0 ? a[0] : "");
+            return Index < a.Length ? a[Index] : "";
+        }
+        public static int ParamCount() { return global::System.Environment.GetCommandLineArgs().Length - 1; }
+        private static readonly global::System.Collections.Generic.List<_FinalizeHandler> FFinalizers = new global::System.Collections.Generic.List<_FinalizeHandler>();
+        /// <summary>Registers a unit's finalization, run (last registered first) when the process ends.</summary>
+        public static void AddFinalization(_FinalizeHandler Handler)
+        {
+            lock (FFinalizers)
+            {
+                if (FFinalizers.Count == 0) global::System.AppDomain.CurrentDomain.ProcessExit += (s, e) => RunFinalizations();
+                FFinalizers.Add(Handler);
+            }
+        }
+        public static void __na72c6c8fc57917a5275fac75(_FinalizeHandler Handler) { AddFinalization(Handler); }
+        private static void RunFinalizations()
+        {
+            _FinalizeHandler[] a; lock (FFinalizers) { a = FFinalizers.ToArray(); FFinalizers.Clear(); }
+            for (int i = a.Length - 1; i >= 0; i--) { try { a[i](); } catch (global::System.Exception) { } }
+        }
+
+        // --- Resource strings -----------------------------------------------------------------------------------------
+        /// <summary>
+        /// A resource string by its key "Unit:Name": the text from the resources of the assembly that declares
+        /// AType where it has them; else the name part of the key.
+        /// </summary>
+        public static string GetResourceString(global::System.Type AType, string Key)
+        {
+            string r = LookupResource(AType, Key);
+            if (r != null) return r;
+            int p = Key == null ? -1 : Key.IndexOf(':');
+            return p >= 0 ? Key.Substring(p + 1) : (Key ?? "");
+        }
+        public static string LoadResString(global::System.Type AType, string Key) { return GetResourceString(AType, Key); }
+        public static string LoadResourceString(global::System.Type AType, string Key) { return GetResourceString(AType, Key); }
+        public static string Translate(global::System.Type AType, string Key) { return GetResourceString(AType, Key); }
+        public static string __n1ed976cf218efd4876055e6d(global::System.Type AType, string Key) { return GetResourceString(AType, Key); }
+        private static string LookupResource(global::System.Type AType, string Key)
+        {
+            if (AType == null || Key == null) return null;
+            global::System.Reflection.Assembly asm = AType.Assembly;
+            foreach (string name in asm.GetManifestResourceNames())
+            {
+                if (!name.EndsWith(".resources")) continue;
+                try
+                {
+                    global::System.Resources.ResourceManager rm = new global::System.Resources.ResourceManager(name.Substring(0, name.Length - ".resources".Length), asm);
+                    string s = rm.GetString(Key);
+                    if (s != null) return s;
+                }
+                catch (global::System.Exception) { }
+            }
+            return null;
+        }
     }
 }

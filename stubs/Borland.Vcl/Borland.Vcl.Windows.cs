@@ -23,7 +23,18 @@ namespace Borland.Vcl.Windows
     public partial struct _MARGINS { }
     public partial struct _OSVERSIONINFO { }
     public partial struct _SECURITY_ATTRIBUTES { }
-    public partial struct _SYSTEMTIME { }
+    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
+    public partial struct _SYSTEMTIME
+    {
+        public ushort wYear;
+        public ushort wMonth;
+        public ushort wDayOfWeek;
+        public ushort wDay;
+        public ushort wHour;
+        public ushort wMinute;
+        public ushort wSecond;
+        public ushort wMilliseconds;
+    }
     public partial struct _SYSTEM_INFO { }
     public partial struct _TIME_ZONE_INFORMATION { }
     public partial struct _TOKEN_PRIVILEGES { }
