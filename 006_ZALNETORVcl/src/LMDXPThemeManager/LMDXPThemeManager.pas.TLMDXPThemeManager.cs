@@ -124,8 +124,10 @@ namespace ZALNETOR.Vcl.LMDXPThemeManager
 
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class ba : TLMDCustomComponent.bb
+		public class ba : TLMDCustomComponent.__n6241404096c4706152b3bc25
 		{
+			public static ba ih;
+
 			/// <summary>
 			/// Factory that builds the manager for an owner.
 			/// </summary>
@@ -137,7 +139,7 @@ namespace ZALNETOR.Vcl.LMDXPThemeManager
 			public ba()
 			{
 				FInstanceTypeHandle = typeof(TLMDXPThemeManager).TypeHandle;
-				FClassParent = ba.ii;
+				FClassParent = TLMDCustomComponent.__n6241404096c4706152b3bc25.__nb235c1e93c71e7796b98d39c;
 			}
 
 			static ba()

@@ -88,7 +88,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseControl {
             if (Enabled && FOnMouseExit != null) FOnMouseExit(this);
         }
 
-        protected override void Paint() {
+        protected internal override void Paint() {
             // The base control draws only the design-time frame. At run time it paints nothing.
             if (((int)TComponentHelper.get_ComponentState(this) & DesigningState) != 0)
                 DrawDashedFrame();

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using ZALNETOR.Vcl.ZALNETORProcs;
-using ZALNETOR.Vcl.ZALNETORTimer;
 
 namespace ZALNETOR.Vcl.ZALNETORClass
 {
@@ -970,7 +969,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         /// </summary>
         public void LogWrite([System.Runtime.InteropServices.In] string aValue)
         {
-            ZALNETORClass_StackFrame F = default(ZALNETORClass_StackFrame);
+            TextFileHolder F = default(TextFileHolder);
             bool Rename = false;
             string sNewName, fullStr;
 
@@ -1244,7 +1243,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         /// The OnHeaderWrite handler writes into the open file after the version line and before
         /// the line of asterisks.
         /// </summary>
-        private static void WriteLogHeader([System.Runtime.InteropServices.In] TLMDApplication Self, [System.Runtime.InteropServices.In] ref ZALNETORClass_StackFrame F)
+        private static void WriteLogHeader([System.Runtime.InteropServices.In] TLMDApplication Self, [System.Runtime.InteropServices.In] ref TextFileHolder F)
         {
             F.T.WriteLn();
             Borland.Delphi.System.Unit.__n59b97438b7f5db8dad1b3afd();

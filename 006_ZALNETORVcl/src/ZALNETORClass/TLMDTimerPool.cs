@@ -20,6 +20,14 @@ using Messages = Borland.Vcl.Messages.Unit;
 namespace ZALNETOR.Vcl.ZALNETORClass
 {
   /// <summary>
+  /// Tells the TLMDTimerPool constructor that takes a minimum interval apart from the inherited
+  /// one; it carries no data, and callers pass 0.
+  /// </summary>
+  public enum fu
+  {
+  }
+
+  /// <summary>
   /// TTimerPool
   /// </summary>
   public partial class TLMDTimerPool : TLMDCustomComponent, System.IDisposable
@@ -370,12 +378,14 @@ namespace ZALNETOR.Vcl.ZALNETORClass
 
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public new partial class bg : ZALNETORCustomComponent.TLMDCustomComponent.bb
+    public new partial class bg : ZALNETORCustomComponent.TLMDCustomComponent.__n6241404096c4706152b3bc25
     {
+      public static bg io;
+
       public bg()
       {
         FInstanceTypeHandle = typeof(TLMDTimerPool).TypeHandle;
-        FClassParent = ZALNETORCustomComponent.TLMDCustomComponent.bb.ii;
+        FClassParent = ZALNETORCustomComponent.TLMDCustomComponent.__n6241404096c4706152b3bc25.__nb235c1e93c71e7796b98d39c;
       }
 
       public override object __n44d8890f883820620ec58307(Component AOwner)

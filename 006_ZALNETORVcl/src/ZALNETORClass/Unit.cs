@@ -29,7 +29,6 @@ using Borland.Vcl.TypInfo;
 using Borland.Vcl.Consts;
 using Borland.Vcl.RTLConsts;
 using Borland.Vcl.Variants;
-using ZALNETOR.Vcl.ZALNETORUnicode;
 using ZALNETOR.Vcl.ZALNETORStrings;
 using ZALNETOR.Vcl.LMDRTLConst;
 namespace ZALNETOR.Vcl.ZALNETORClass

@@ -15,7 +15,6 @@ using Borland.Vcl.Printers;
 using Borland.Vcl.Registry;
 using Borland.Vcl.SysInit;
 using Borland.Vcl.Windows;
-using ZALNETOR.Vcl.LMDZCommonUnit;
 
 public partial class TLMDTimerItem : System.IDisposable
 {
@@ -23,6 +22,7 @@ public partial class TLMDTimerItem : System.IDisposable
     [CLSCompliant(false)]
     public partial class bh : Borland.Delphi.System.__na21253d601aa31a4612b438b
     {
+        public static bh ip;
         /// <summary>
         /// Creates the shared class reference for TLMDTimerItem and runs its static constructor.
         /// </summary>
@@ -51,6 +51,7 @@ public partial class TLMDTimer : System.IDisposable
     [CLSCompliant(false)]
     public partial class bm : Borland.Delphi.System.__na21253d601aa31a4612b438b
     {
+        public static bm iv;
         /// <summary>
         /// Creates the shared class reference for TLMDTimer and runs its static constructor.
         /// </summary>
@@ -82,6 +83,7 @@ public partial class ELMDOneInstError : System.Exception
     [CLSCompliant(false)]
     public partial class bn : Borland.Delphi.System.__na21253d601aa31a4612b438b
     {
+        public static bn iw;
         /// <summary>
         /// Creates the shared class reference for ELMDOneInstError and runs its static constructor.
         /// </summary>

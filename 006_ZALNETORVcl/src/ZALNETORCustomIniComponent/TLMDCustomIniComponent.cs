@@ -146,10 +146,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomIniComponent {
         static TLMDCustomIniComponent() => System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliantAttribute(false)]
-        public partial class TLMDCustomIniComponentClass : ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.TLMDCustomComponentClass {
+        public partial class TLMDCustomIniComponentClass : ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.__n6241404096c4706152b3bc25 {
+            public static TLMDCustomIniComponentClass CustomIniComponentClassInstance;
+
             public TLMDCustomIniComponentClass() {
                 FInstanceTypeHandle = typeof(TLMDCustomIniComponent).TypeHandle;
-                FClassParent = ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.TLMDCustomComponentClass.CustomComponentClassInstance;
+                FClassParent = ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.__n6241404096c4706152b3bc25.__nb235c1e93c71e7796b98d39c;
             }
 
             static TLMDCustomIniComponentClass() {
@@ -157,7 +159,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomIniComponent {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDCustomIniComponent).TypeHandle);
             }
 
-            public override object CreateInstance(System.ComponentModel.Component aOwner) => new TLMDCustomIniComponent(aOwner);
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component aOwner) => new TLMDCustomIniComponent(aOwner);
         }
     }
 }

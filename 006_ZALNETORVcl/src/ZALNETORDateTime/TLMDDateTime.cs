@@ -222,10 +222,12 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
         static TLMDDateTime() => System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliantAttribute(false)]
-        public partial class TLMDDateTimeClass : ZALNETOR.Vcl.ZALNETORObject.TLMDObject.TLMDObjectClass {
+        public partial class TLMDDateTimeClass : ZALNETOR.Vcl.ZALNETORObject.TLMDObject.bk {
+            public static TLMDDateTimeClass DateTimeClassInstance;
+
             public TLMDDateTimeClass() {
                 FInstanceTypeHandle = typeof(TLMDDateTime).TypeHandle;
-                FClassParent = ZALNETOR.Vcl.ZALNETORObject.TLMDObject.TLMDObjectClass.ObjectClassInstance;
+                FClassParent = ZALNETOR.Vcl.ZALNETORObject.TLMDObject.bk.it;
             }
 
             static TLMDDateTimeClass() {
@@ -233,7 +235,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDDateTime).TypeHandle);
             }
 
-            public override object CreateInstance(
+            public override object __n44d8890f883820620ec58307(
                 [System.Runtime.InteropServices.DefaultParameterValue(null)]
                 System.MarshalByRefObject AOwner) => new TLMDDateTime(AOwner);
         }

@@ -754,7 +754,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
         day = 0;
       return day;
     }
-    internal static void OffsetMonths([In] ref ao offset)
+    internal static void OffsetMonths([In] ref DateShiftFrame offset)
     {
       ushort year = default(ushort), month = default(ushort), day = default(ushort);
       Borland.Vcl.SysUtils.Unit.DecodeDate(offset.dateval, ref year, ref month, ref day);
@@ -764,18 +764,18 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
       month = (ushort)(month + offset.byMonths % 12);
       offset.dateval = Borland.Vcl.SysUtils.Unit.EncodeDate(year, month, day);
     }
-    internal static void OffsetYears([In] ref ao offset)
+    internal static void OffsetYears([In] ref DateShiftFrame offset)
     {
       ushort year = default(ushort), month = default(ushort), day = default(ushort);
       Borland.Vcl.SysUtils.Unit.DecodeDate(offset.dateval, ref year, ref month, ref day);
       year = (ushort)(year + offset.byYears);
       offset.dateval = Borland.Vcl.SysUtils.Unit.EncodeDate(year, month, day);
     }
-    internal static void OffsetDays([In] ref ao offset)
+    internal static void OffsetDays([In] ref DateShiftFrame offset)
     {
       offset.dateval = offset.dateval + (double)offset.byDays;
     }
-    internal static void OffsetHours([In] ref ao offset)
+    internal static void OffsetHours([In] ref DateShiftFrame offset)
     {
       ushort hour = default(ushort), minute = default(ushort), second = default(ushort), msec = default(ushort);
       Borland.Vcl.SysUtils.Unit.DecodeTime(offset.timeval, ref hour, ref minute, ref second, ref msec);
@@ -786,7 +786,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
       hour = (ushort)(hour + offset.byHours % 24);
       offset.timeval = Borland.Vcl.SysUtils.Unit.EncodeTime(hour, minute, second, msec);
     }
-    internal static void OffsetMinutes([In] ref ao offset)
+    internal static void OffsetMinutes([In] ref DateShiftFrame offset)
     {
       ushort hour = default(ushort), minute = default(ushort), second = default(ushort), msec = default(ushort);
       Borland.Vcl.SysUtils.Unit.DecodeTime(offset.timeval, ref hour, ref minute, ref second, ref msec);
@@ -794,7 +794,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
       minute = (ushort)(minute + offset.byMinutes % 60);
       offset.timeval = Borland.Vcl.SysUtils.Unit.EncodeTime(hour, minute, second, msec);
     }
-    internal static void OffsetSeconds([In] ref ao offset)
+    internal static void OffsetSeconds([In] ref DateShiftFrame offset)
     {
       ushort hour = default(ushort), minute = default(ushort), second = default(ushort), msec = default(ushort);
       Borland.Vcl.SysUtils.Unit.DecodeTime(offset.timeval, ref hour, ref minute, ref second, ref msec);
@@ -802,7 +802,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
       second = (ushort)(second + offset.bySeconds % 60);
       offset.timeval = Borland.Vcl.SysUtils.Unit.EncodeTime(hour, minute, second, msec);
     }
-    internal static void OffsetMSeconds([In] ref ao offset)
+    internal static void OffsetMSeconds([In] ref DateShiftFrame offset)
     {
       ushort hour = default(ushort), minute = default(ushort), second = default(ushort), msec = default(ushort);
       Borland.Vcl.SysUtils.Unit.DecodeTime(offset.timeval, ref hour, ref minute, ref second, ref msec);
@@ -814,7 +814,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
     (TDateTime DT, int byYears, int byMonths, int byDays, int byHours, int byMinutes, int bySeconds, 
       int byMSeconds)
     {
-      ao offset;
+      DateShiftFrame offset;
       offset.byMSeconds = byMSeconds;
       offset.bySeconds = bySeconds;
       offset.byMinutes = byMinutes;

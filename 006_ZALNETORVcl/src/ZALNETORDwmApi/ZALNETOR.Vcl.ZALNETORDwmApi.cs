@@ -17,8 +17,6 @@ using ZALNETOR.Vcl.LMDXPStyles;
 using ZALNETOR.Vcl.ZALNETORSysIn;
 using ZALNETOR.Vcl.ZALNETORProcs;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using ZALNETOR.Vcl.ZALNETORSysStringTable;
-using ZALNETOR.Vcl.ZALNETORSysInfo;
 
 namespace ZALNETOR.Vcl.ZALNETORDwmApi
 {

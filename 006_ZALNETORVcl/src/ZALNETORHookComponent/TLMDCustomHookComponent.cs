@@ -4,12 +4,9 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
-using Borland.Delphi.Classes;
 using Borland.Vcl.Classes;
-using Borland.Vcl.Classes.Graphics;
 using Borland.Vcl.Forms;
 using Borland.Vcl;
-using Borland.Vcl.Comctrls;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Messages;
@@ -348,12 +345,14 @@ namespace ZALNETOR.Vcl.ZALNETORHookComponent
 		}
 		
 		[System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
-		public class cp : ZALNETORCustomComponent.TLMDCustomComponent.bb
+		public class cp : ZALNETORCustomComponent.TLMDCustomComponent.__n6241404096c4706152b3bc25
 		{
+			public static cp jw;
+
 			public cp()
 			{
 				FInstanceTypeHandle = typeof(TLMDCustomHookComponent).TypeHandle;
-				FClassParent = ii;
+				FClassParent = __nb235c1e93c71e7796b98d39c;
 			}
 			
 			static cp()

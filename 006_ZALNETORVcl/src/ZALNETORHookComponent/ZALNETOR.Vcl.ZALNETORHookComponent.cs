@@ -13,7 +13,6 @@ using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORDebugUnit;
 using ZALNETOR.Vcl.ZALNETORCustomComponent;
-using ZALNETOR.Vcl.ZALNETORObjectList;
 
 namespace ZALNETOR.Vcl.ZALNETORHookComponent
 {

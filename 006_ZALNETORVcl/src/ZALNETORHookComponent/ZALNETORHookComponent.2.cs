@@ -24,6 +24,7 @@ internal partial class TLMDHookList : System.IDisposable
     [CLSCompliant(false)]
     protected internal partial class cn : Borland.Delphi.System.__na21253d601aa31a4612b438b
     {
+        public static cn ju;
         /// <summary>
         /// Creates the shared class reference for TLMDHookList and runs its static constructor
         /// before use.
@@ -50,6 +51,7 @@ internal partial class TCtlHook : System.IDisposable
     [CLSCompliant(false)]
     protected internal partial class co : Borland.Delphi.System.__na21253d601aa31a4612b438b
     {
+        public static co jv;
         /// <summary>
         /// Creates the shared class reference for TCtlHook and runs its static constructor.
         /// </summary>

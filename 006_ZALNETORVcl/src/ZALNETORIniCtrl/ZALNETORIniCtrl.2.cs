@@ -22,6 +22,7 @@ public partial class TLMDMemIniFile : TMemIniFile
     [CLSCompliant(false)]
     public partial class be : TMemIniFile.__n66e0308e8c2d9fa866ccd456
     {
+        public static be il;
         /// <summary>
         /// Creates the shared class reference for TLMDMemIniFile and runs that type's static
         /// constructor.
@@ -53,6 +54,7 @@ internal partial class TLMDRegIniFile : TRegIniFile
     [CLSCompliant(false)]
     protected internal partial class bf : TRegIniFile.__n56894243889d94b66a095d2c
     {
+        public static bf im;
         /// <summary>
         /// Creates the shared class reference for TLMDRegIniFile and runs that type's static
         /// constructor.

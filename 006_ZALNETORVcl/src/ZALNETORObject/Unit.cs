@@ -8,7 +8,6 @@ namespace ZALNETOR.Vcl.ZALNETORObject
 	using Borland.Vcl.Windows;
 	using Borland.Vcl.Messages;
 	using ZALNETOR.Vcl.ZALNETORTypes;
-	using ZALNETOR.Vcl.ZALNETORUnicodeStrings;
 
 	public class Unit
 	{

@@ -264,6 +264,8 @@ namespace ZALNETOR.Vcl.ZALNETORObject
     [CLSCompliant(false)]
     public partial class bk : TClassRef
     {
+      public static bk it;
+
       public bk()
       {
         FInstanceTypeHandle = typeof(TLMDObject).TypeHandle;
@@ -305,6 +307,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
     [CLSCompliant(false)]
     public new partial class bl : TOwnedCollection.__n8a68af197ef94bce945cea73
     {
+        public static bl iu;
       public bl()
       {
         FInstanceTypeHandle = typeof(TLMDCollection).TypeHandle;

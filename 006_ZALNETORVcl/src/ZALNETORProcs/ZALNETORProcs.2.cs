@@ -20,18 +20,7 @@ using Borland.Vcl.Printers;
 using Borland.Vcl.Registry;
 using Borland.Vcl.SysInit;
 using Borland.Vcl.Windows;
-using ZALNETOR.Vcl.ZALNETORAppInfo;
-using ZALNETOR.Vcl.ZALNETORArray;
-using ZALNETOR.Vcl.ZALNETORBitmap;
-using ZALNETOR.Vcl.ZALNETORBuffer;
-using ZALNETOR.Vcl.ZALNETORCrypt;
-using ZALNETOR.Vcl.ZALNETORDynBuffer;
-using ZALNETOR.Vcl.ZALNETORGraph;
-using ZALNETOR.Vcl.ZALNETORList;
-using ZALNETOR.Vcl.ZALNETORObjectList;
-using ZALNETOR.Vcl.ZALNETORSysInfo;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using ZALNETOR.Vcl.ZALNETORUnicodeStrings;
 using Microsoft.Win32;
 
 public partial class TLMDRawMemory
@@ -40,6 +29,7 @@ public partial class TLMDRawMemory
     [CLSCompliant(false)]
     public partial class bu : Borland.Delphi.System.__na21253d601aa31a4612b438b
     {
+        public static bu jd;
         /// <summary>
         /// Creates the shared class reference for TLMDRawMemory and runs its static constructor.
         /// </summary>
@@ -73,6 +63,7 @@ public partial class TLMDClassEntry
     [CLSCompliant(false)]
     public partial class bv : Borland.Delphi.System.__na21253d601aa31a4612b438b
     {
+        public static bv je;
         /// <summary>
         /// Creates the shared class reference for TLMDClassEntry and runs its static constructor.
         /// </summary>
@@ -102,6 +93,7 @@ internal partial class TSafeWord
     [CLSCompliant(false)]
     protected internal partial class bw : Borland.Delphi.System.__na21253d601aa31a4612b438b
     {
+        public static bw jf;
         /// <summary>
         /// Creates the shared class reference for TSafeWord and runs its static constructor.
         /// </summary>

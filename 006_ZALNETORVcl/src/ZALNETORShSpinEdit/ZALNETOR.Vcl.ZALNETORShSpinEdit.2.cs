@@ -49,6 +49,7 @@ namespace ZALNETOR.Vcl.ZALNETORShSpinEdit
 		[System.CLSCompliantAttribute(false)]
 		protected internal partial class dd : TGraphicControl.__n1c5ec5da141d933a6ea26611
 		{
+			public static dd kh;
 			public dd()
 			{
 				FInstanceTypeHandle = typeof(TLMDSpinButton).TypeHandle;

@@ -114,4 +114,10 @@ public enum TLMDSystemFolder : byte {
   sfSystem,
   sfCustomFolder
 }
+/// <summary>
+/// Marks a string declared as TLMDRoot, the name of a root folder (a string alias).
+/// </summary>
+[System.AttributeUsage(System.AttributeTargets.All, AllowMultiple = false, Inherited = true)]
+public sealed class TLMDRootAttribute : System.Attribute {
+}
 } // namespace ZALNETOR.Vcl.ZALNETORShUtils

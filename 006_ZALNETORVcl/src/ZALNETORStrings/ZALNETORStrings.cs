@@ -18,10 +18,7 @@ using Borland.Vcl.Printers;
 using Borland.Vcl.Registry;
 using Borland.Vcl.SysInit;
 using Borland.Vcl.Windows;
-using ZALNETOR.Vcl.ZALNETORCrypt;
-using ZALNETOR.Vcl.ZALNETORFileUtils;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using ZALNETOR.Vcl.LMDU3;
 
 public partial class TLMDStringsProxy : TStrings
 {
@@ -29,6 +26,7 @@ public partial class TLMDStringsProxy : TStrings
     [CLSCompliant(false)]
     public partial class bo : TStrings.__ndff25befea2e956425b51f52
     {
+        public static bo ix;
         /// <summary>
         /// Creates the shared class reference for TLMDStringsProxy and runs its static constructor.
         /// </summary>
@@ -62,6 +60,7 @@ public partial class TLMDAnsiStringsProxy : TStrings
     [CLSCompliant(false)]
     public partial class bp : TStrings.__ndff25befea2e956425b51f52
     {
+        public static bp iy;
         /// <summary>
         /// Creates the shared class reference for TLMDAnsiStringsProxy and runs its static
         /// constructor.

@@ -87,4 +87,16 @@ internal enum TLMDVersionInfoTypes : byte {
   viSuiteMask,
   viProductType
 }
+/// <summary>
+/// What LMDSIDriveInfo reports for a drive: its type as GetDriveType gives it, the cluster
+/// geometry, and the total and free space in bytes (all 0 for a drive that cannot be read).
+/// </summary>
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto)]
+public struct TLMDDriveInfo {
+  public uint ditype;
+  public uint diSectorsPerCluster;
+  public uint diBytesPerSector;
+  public long diTotalSpace;
+  public long diFreeSpace;
+}
 } // namespace ZALNETOR.Vcl.ZALNETORSysIn

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.Windows;
 using Borland.Vcl.Windows;
 using Borland.Vcl.Messages;
 using Borland.Vcl.Classes;
@@ -32,6 +31,7 @@ namespace ZALNETOR.Vcl.ZALNETORThreads
 		[System.CLSCompliantAttribute(false)]
 		public partial class dg : __na21253d601aa31a4612b438b
 		{
+			public static dg kk;
 			public dg() => FInstanceTypeHandle = typeof(TLMDCriticalSection).TypeHandle;
 			static dg()
 			{
@@ -49,6 +49,7 @@ namespace ZALNETOR.Vcl.ZALNETORThreads
 		[System.CLSCompliantAttribute(false)]
 		public partial class dh : __na21253d601aa31a4612b438b
 		{
+			public static dh kl;
 			public dh() => FInstanceTypeHandle = typeof(TLMDEvent).TypeHandle;
 			static dh()
 			{
@@ -66,6 +67,7 @@ namespace ZALNETOR.Vcl.ZALNETORThreads
 		[System.CLSCompliantAttribute(false)]
 		public partial class di : TLMDHandledObject.df
 		{
+			public static di km;
 			/// <summary>
 			/// The mutex class reference is chained to the handled-object class reference, matching
 			/// the inheritance of TLMDMutex.
@@ -114,6 +116,7 @@ namespace ZALNETOR.Vcl.ZALNETORThreads
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		public partial class dj : TLMDHandledObject.df
 		{
+			public static dj kn;
 			public dj()
 			{
 				FInstanceTypeHandle = typeof(TLMDSemaphore).TypeHandle;
@@ -143,6 +146,7 @@ namespace ZALNETOR.Vcl.ZALNETORThreads
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		public partial class dk : __na21253d601aa31a4612b438b
 		{
+			public static dk ko;
 			public dk() => FInstanceTypeHandle = typeof(TLMDThreadBuffer).TypeHandle;
 			static dk()
 			{

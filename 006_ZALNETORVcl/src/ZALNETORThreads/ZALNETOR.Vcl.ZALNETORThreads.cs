@@ -6,7 +6,6 @@ using Borland.Vcl.Windows;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.intfZALNETORBase;
 using ZALNETOR.Vcl.ZALNETORProcs;
-using ZALNETOR.Vcl.ZALNETORUnicode;
 using ZALNETOR.Vcl.ZALNETORTypes;
 
 namespace ZALNETOR.Vcl.ZALNETORThreads

@@ -8,8 +8,6 @@ namespace ZALNETOR.Vcl.ZALNETORTypes
 	using Borland.Vcl.Forms;
 	using Borland.Vcl.Windows;
 	using Borland.Vcl.Messages;
-	using ZALNETOR.Vcl.ZALNETORUnicode;
-	using ZALNETOR.Vcl.ZALNETORUnicodeStrings;
 
 	public class Unit
 	{

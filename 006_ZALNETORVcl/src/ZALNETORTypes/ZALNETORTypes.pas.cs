@@ -17,6 +17,15 @@ public enum TLMDBOM : byte {
 }
 public delegate void TLMDIndexEvent(object Sender, int Index);
 /// <summary>
+/// One row of the package table ZALNETORPackageInfo: name, version and release date, as text.
+/// </summary>
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto)]
+public struct j {
+  public string Name;
+  public string Version;
+  public string ReleaseDate;
+}
+/// <summary>
 /// Subrange of TLMDUnits without unPoints, so the ordinals start at 1 and match TLMDUnits (unInches
 /// = 1, unAuto = 3).
 /// </summary>

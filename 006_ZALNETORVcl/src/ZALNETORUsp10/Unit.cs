@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using ZALNETOR.Vcl;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Vcl.Usp10;
 
 namespace ZALNETOR.Vcl.ZALNETORUsp10
 {

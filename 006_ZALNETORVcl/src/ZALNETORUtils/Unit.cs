@@ -787,7 +787,7 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 			ZALNETORExplodeFormExt(aForm, -1, 0, 40, ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.DlgEffectDelay);
 		}
 		
-		internal static void DrawExplodeSteps([In] ref af a)
+		internal static void DrawExplodeSteps([In] ref MoveRectLocals a)
 		{
 			int step = 1;
 			int stop = a.Steps;
@@ -826,7 +826,7 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 		
 		public static void ZALNETORExplodeFormExt(TCustomForm aForm, int X, int Y, int Steps, int Delay)
 		{
-			af a = default(af);
+			MoveRectLocals a = default(MoveRectLocals);
 			a.Delay = Delay;
 			a.Steps = Steps;
 			a.Y = Y;
@@ -905,7 +905,7 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 			ZALNETORExplodeFormExt2(aForm, -1, 0, 40, 20, 10, ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.DlgEffectDelay, true);
 		}
 		
-		internal static void DrawExplodeSteps2([In] ref ag a, int x1, int y1)
+		internal static void DrawExplodeSteps2([In] ref ResizeRectLocals a, int x1, int y1)
 		{
 			int step = 1;
 			int stop = a.Steps;
@@ -940,7 +940,7 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 		
 		public static void ZALNETORExplodeFormExt2(TCustomForm aForm, int X, int Y, int Steps, int smWidth, int smHeight, int Delay, bool flag)
 		{
-			ag a = default(ag);
+			ResizeRectLocals a = default(ResizeRectLocals);
 			a.Delay = Delay;
 			a.smHeight = smHeight;
 			a.smWidth = smWidth;

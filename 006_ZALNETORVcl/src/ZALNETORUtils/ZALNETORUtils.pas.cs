@@ -2,7 +2,6 @@ namespace ZALNETOR.Vcl.ZALNETORUtils {
 using System.Runtime.InteropServices;
 
 using Borland.Delphi.System;
-using ZALNETOR.Vcl.ZALNETORSysInfo;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;

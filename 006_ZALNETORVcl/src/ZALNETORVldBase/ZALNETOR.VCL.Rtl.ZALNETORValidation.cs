@@ -12,6 +12,24 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase
     // Class TLMDValidationEntity
     public abstract partial class TLMDValidationEntity : ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent
     {
+        internal int FErrorLevel;
+        internal bool FActive;
+
+        /// <summary>
+        /// Checks the control's value and returns the error level found, 0 when the value passes.
+        /// </summary>
+        public abstract int Validate(ILMDValidatedControl Sender, bool doIndication);
+
+        public abstract string GetMessage(ILMDValidatedControl Sender, int errorLevel);
+
+        public virtual void AcceptControl(ILMDValidatedControl Control)
+        {
+        }
+
+        public virtual void ReleaseControl(ILMDValidatedControl Control)
+        {
+        }
+
         protected internal int ErrorLevel {
             get {
                 return FErrorLevel;
@@ -57,6 +75,15 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase
     /// </summary>
     public abstract partial class TLMDCustomErrorProvider : ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent, IDisposable
     {
+        internal int FMinErrorLevel;
+        internal int FMaxErrorLevel;
+        internal bool FActive;
+
+        /// <summary>
+        /// Shows (or, with an empty message, clears) the error on the control.
+        /// </summary>
+        protected internal abstract void DoDisplayError(ILMDValidatedControl control, string ErrorMsg, int ErrorLevel);
+
         /// <summary>
         /// By default a provider shows every level from 0 to 100.
         /// </summary>
@@ -190,6 +217,26 @@ internal void SetErrorProviders([In] TLMDErrorProviders Value){FErrorProviders.A
         protected internal TLMDErrorProviders ErrorProviders{ get { return FErrorProviders;} [param: In] set { SetErrorProviders(value); } }
 
         protected internal bool FirstErrorOnly{ get { return FFirstErrorOnly;} set { FFirstErrorOnly = value; } }
+
+        [CLSCompliant(false), ComVisible(false)]
+        public partial class eb : ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.__n6241404096c4706152b3bc25
+        {
+            public static eb la;
+
+            public eb()
+            {
+                FInstanceTypeHandle = typeof(TLMDCustomValidationGroup).TypeHandle;
+                FClassParent = ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.__n6241404096c4706152b3bc25.__nb235c1e93c71e7796b98d39c;
+            }
+
+            static eb()
+            {
+                la = new eb();
+                RuntimeHelpers.RunClassConstructor(typeof(TLMDCustomValidationGroup).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(Component AOwner) => new TLMDCustomValidationGroup(AOwner);
+        }
 
         public TLMDCustomValidationGroup(Component AOwner) : base(AOwner)
         {
@@ -353,6 +400,26 @@ if(Value!=null)
                 if (FControl != null && Borland.Vcl.Classes.TComponentHelper.IsImplementorOf(AComponent, FControl)) FControl = null;
                 if ((Operation == TOperation.opRemove) && object.Equals(AComponent, ErrorProvider)) FErrorProvider = null;
             }
+        }
+
+        [CLSCompliant(false), ComVisible(false)]
+        public partial class ec : ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.__n6241404096c4706152b3bc25
+        {
+            public static ec lb;
+
+            public ec()
+            {
+                FInstanceTypeHandle = typeof(TLMDCustomValidator).TypeHandle;
+                FClassParent = ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.__n6241404096c4706152b3bc25.__nb235c1e93c71e7796b98d39c;
+            }
+
+            static ec()
+            {
+                lb = new ec();
+                RuntimeHelpers.RunClassConstructor(typeof(TLMDCustomValidator).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(Component AOwner) => Activator.CreateInstance(typeof(TLMDCustomValidator), AOwner);
         }
 
         public TLMDCustomValidator(Component AOwner) : base(AOwner)

@@ -6,7 +6,6 @@ using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;
 using Borland.Delphi;
-using Borland.Delphi.Windows;
 using Borland.Vcl.Windows;
 using Borland.Vcl.Messages;
 using Borland.Delphi.System;
@@ -19,6 +18,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase
 		[System.CLSCompliantAttribute(false)]
 		public partial class dq : TCollectionItem.__n60825413b35711fca7359582
 		{
+			public static dq kt;
 			public dq()
 			{
 				FInstanceTypeHandle = typeof(TLMDValidatorItem).TypeHandle;
@@ -47,6 +47,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		public partial class dr : TCollection.__n9b6f30f05d18bef4c68d63d9
 		{
+			public static dr ku;
 			public dr()
 			{
 				FInstanceTypeHandle = typeof(TLMDValidators).TypeHandle;
@@ -63,7 +64,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase
 			/// <summary>
 			/// The validator collection is owned by a component, which decides its lifetime.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent) => new TLMDValidators(AComponent);
+			public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent) => new TLMDValidators(AComponent);
 		}
 	}
 
@@ -74,6 +75,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		public partial class ds : TCollectionItem.__n60825413b35711fca7359582
 		{
+			public static ds kv;
 			public ds()
 			{
 				FInstanceTypeHandle = typeof(TLMDErrorProviderItem).TypeHandle;
@@ -100,6 +102,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		public partial class dw : TCollection.__n9b6f30f05d18bef4c68d63d9
 		{
+			public static dw kx;
 			public dw()
 			{
 				FInstanceTypeHandle = typeof(TLMDErrorProviders).TypeHandle;
@@ -115,7 +118,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase
 			/// <summary>
 			/// The error provider collection takes its owning component as its only argument.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component Owner) => new TLMDErrorProviders(Owner);
+			public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component Owner) => new TLMDErrorProviders(Owner);
 		}
 	}
 
@@ -126,6 +129,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		public partial class dz : TCollectionItem.__n60825413b35711fca7359582
 		{
+			public static dz ky;
 			public dz()
 			{
 				FInstanceTypeHandle = typeof(TLMDValidatedControlItem).TypeHandle;

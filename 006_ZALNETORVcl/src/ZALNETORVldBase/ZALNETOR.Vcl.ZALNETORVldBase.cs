@@ -4,11 +4,8 @@ using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
-using ZALNETOR.Vcl.ZALNETORFormat;
 using ZALNETOR.Vcl.LMDRTLConst;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using ZALNETOR.Vcl.ZALNETORValidate;
-using ZALNETOR.Vcl.ZALNETORWorkingState;
 
 namespace ZALNETOR.Vcl.ZALNETORVldBase {
     public partial class TLMDValidatorItem : TCollectionItem {
@@ -44,7 +41,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase {
         }
     }
     
-    public class TLMDValidators : TCollection {
+    public partial class TLMDValidators : TCollection {
         protected internal Component FOwnerComponent = null;
         internal TLMDValidatorItem GetItem(int Index) {
             return base.GetItem(Index) as TLMDValidatorItem;
@@ -105,7 +102,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase {
         }
     }
     
-    public class TLMDErrorProviders : TCollection {
+    public partial class TLMDErrorProviders : TCollection {
         protected internal Component FOwner = null;
         protected internal TLMDErrorProviderItem GetItem(int Index) {
             return base.GetItem(Index) as TLMDErrorProviderItem;
@@ -155,7 +152,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase {
         }
     }
     
-    public class TLMDValidatedControlItem : TCollectionItem {
+    public partial class TLMDValidatedControlItem : TCollectionItem {
         protected internal ILMDValidatedControl FControl;
         protected internal void SetControl([System.Runtime.InteropServices.In()] ILMDValidatedControl Value) {
             this.FControl = Value;

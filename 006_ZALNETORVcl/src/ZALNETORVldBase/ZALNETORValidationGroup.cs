@@ -25,6 +25,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase
 		[CLSCompliant(false), ComVisible(false)]
 		public partial class ed : TLMDCustomValidationGroup.eb
 		{
+			public static ed ld;
 			
 			public ed()
 			{
@@ -98,6 +99,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase
 		[CLSCompliant(false), ComVisible(false)]
 		public partial class ee : TLMDCustomValidator.ec
 		{
+			public static ee le;
 			
 			public ee()
 			{
@@ -135,6 +137,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase
 		[CLSCompliant(false), ComVisible(false)]
 		public partial class ef : TLMDTypedValidator.ee
 		{
+			public static ef lf;
 			
 			public ef()
 			{
@@ -528,13 +531,14 @@ namespace ZALNETOR.Vcl.ZALNETORWndProcComponent
 		}
 		
 		[ComVisible(false), CLSCompliant(false)]
-		public partial class eg : TLMDCustomComponent.bb
+		public partial class eg : TLMDCustomComponent.__n6241404096c4706152b3bc25
 		{
+			public static eg lg;
 			
 			public eg()
 			{
 				base.FInstanceTypeHandle = typeof(TLMDWndProcComponent).TypeHandle;
-				base.FClassParent = TLMDCustomComponent.bb.ii;
+				base.FClassParent = TLMDCustomComponent.__n6241404096c4706152b3bc25.__nb235c1e93c71e7796b98d39c;
 			}
 			
 			
@@ -724,6 +728,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 		[ComVisible(false), CLSCompliant(false)]
 		public partial class fr : __na21253d601aa31a4612b438b
 		{
+			public static fr mq;
 			
 			public fr() => base.FInstanceTypeHandle = typeof(TLMDRegOptions).TypeHandle;
 			
