@@ -6,8 +6,11 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
-using Borland.Delphi.Types;
+using Borland.Vcl.Types;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Messages;
 using ZALNETOR.Vcl.Units;
 
 /// <summary>

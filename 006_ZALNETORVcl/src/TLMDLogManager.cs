@@ -5,6 +5,8 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl
@@ -38,7 +40,7 @@ namespace ZALNETOR.Vcl
             FComputerName = ZALNETORSysIn.LMDSIComputerName();
             // ParamStr(0) is the executable path, and only the file name part is kept, so
             // "dir\app.exe" becomes "app.exe".
-            FAppName      = SysUtils.ExtractFileName(Borland.Delphi.Units.System.ParamStr(0));
+            FAppName      = Borland.Vcl.SysUtils.Unit.ExtractFileName(Borland.Delphi.System.Unit.ParamStr(0));
             FProcessId    = Windows.GetCurrentProcessId();
             // The root session is created and given its back-reference to this manager before the
             // transport exists, so the session is wired up before it gets a sender link.

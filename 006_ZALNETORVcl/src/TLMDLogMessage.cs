@@ -1,10 +1,13 @@
 using System;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
 using ZALNETOR.Vcl.Units;
-using static Borland.Delphi.Units.System;
-using static Borland.Vcl.Units.Graphics;
-using static Borland.Vcl.Units.Messages;
+using static Borland.Delphi.System.Unit;
+using static Borland.Vcl.Graphics.Unit;
+using static Borland.Vcl.Messages.Unit;
 using static Borland.Vcl.Units.Windows;
 using static ZALNETOR.Vcl.Units.ZALNETORLogMessage;
 using static ZALNETOR.Vcl.Units.ZALNETORProcs;
@@ -69,7 +72,7 @@ namespace ZALNETOR.Vcl
 		{
 			// The sent time and thread id are taken on the thread that creates the message, not
 			// the one that later sends it.
-			FDateTimeSent = Borland.Vcl.Units.SysUtils.Now();
+			FDateTimeSent = Borland.Vcl.SysUtils.Unit.Now();
 			FThreadId = GetCurrentThreadId();
 			FStorage = new TMemoryStream();
 		}

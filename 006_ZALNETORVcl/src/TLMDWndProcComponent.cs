@@ -2,6 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Messages;
 
 namespace ZALNETOR.Vcl
 {
@@ -27,7 +31,7 @@ internal bool NewWndProc()
 						FDestroying = false;
                         if (FHandleApp)
                         {
-                            Borland.Vcl.Units.Forms.Application.HookMainWindow(new TWindowHook(AppWndProc));
+                            Borland.Vcl.Forms.Unit.Application.HookMainWindow(new TWindowHook(AppWndProc));
                             FHooked = true;
                         }
 						// An MDI parent (FMDIForm 2) without FHandleMDI subclasses the client
@@ -42,7 +46,7 @@ internal bool NewWndProc()
 							FClientInstance.Handle = GetOwnerHandle();
 
 							FClientWndProcOld = new IntPtr(Borland.Vcl.Units.Windows.GetWindowLong(FClientInstance.Handle, -4));
-							FClientInstance.FObjInstance = Borland.Vcl.Units.WinUtils.MakeObjectInstance(new TWndMethod(WndProc));
+							FClientInstance.FObjInstance = Borland.Vcl.WinUtils.Unit.MakeObjectInstance(new TWndMethod(WndProc));
 							Borland.Vcl.Units.Windows.SetWindowLong(FClientInstance.Handle, -4, FClientInstance.FObjInstance);
 						}
 						else 
@@ -98,7 +102,7 @@ internal bool NewWndProc()
 			return result;
 		}
 
-		[return: Borland.Vcl.HWND]
+		[return: Borland.Vcl.Windows.HWND]
 		protected internal uint GetOwnerHandle()
 		{
 			uint result;
@@ -153,7 +157,7 @@ internal bool NewWndProc()
 				 {
 					Borland.Vcl.Units.Windows.SetWindowLong(FClientInstance.Handle, -4, (int)FClientWndProcOld);
 					FClientInstance.Handle = 0;
-                    if (FClientInstance.FObjInstance!=null) Borland.Vcl.Units.WinUtils.FreeObjectInstance(FClientInstance.FObjInstance);
+                    if (FClientInstance.FObjInstance!=null) Borland.Vcl.WinUtils.Unit.FreeObjectInstance(FClientInstance.FObjInstance);
                     FClientInstance.FObjInstance = null;
 					FClientWndProcOld = IntPtr.Zero;
 				}
@@ -166,7 +170,7 @@ internal bool NewWndProc()
 
             if (FHandleApp && FHooked)
             {
-                Borland.Vcl.Units.Forms.Application.UnhookMainWindow(new TWindowHook(AppWndProc));
+                Borland.Vcl.Forms.Unit.Application.UnhookMainWindow(new TWindowHook(AppWndProc));
                 FHooked = false;
             }
 			FSilent = false;
@@ -288,7 +292,7 @@ internal bool NewWndProc()
 				if (FClientInstance != null)
 				{
 					object instance = FClientInstance;
-					Borland.Vcl.Units.SysUtils.FreeAndNil(ref instance);
+					Borland.Vcl.SysUtils.Unit.FreeAndNil(ref instance);
 					FClientInstance = instance as THwndWrapper;
 				}
 				base.Dispose();
@@ -351,10 +355,10 @@ internal bool NewWndProc()
 		}
 
 		[Browsable(false)]
-		[Borland.Vcl.HWND]
+		[Borland.Vcl.Windows.HWND]
 		public uint WndHandle
 		{
-			[return: Borland.Vcl.HWND]
+			[return: Borland.Vcl.Windows.HWND]
 			get { return GetOwnerHandle(); }
 		}
 

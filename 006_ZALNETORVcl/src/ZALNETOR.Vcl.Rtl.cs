@@ -2,6 +2,12 @@ using System;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Vcl.Variants;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 
 namespace ZALNETOR.Vcl
 {
@@ -150,22 +156,22 @@ namespace ZALNETOR.Vcl
 		/// BackBitmapCheck should be consulted before BackBitmap is used, since a background may
 		/// have no bitmap.
 		/// </summary>
-		Borland.Vcl.TBitmap BackBitmap();
+		Borland.Vcl.Graphics.TBitmap BackBitmap();
 		Boolean BackBitmapCheck();
 		/// <summary>
 		/// flags defaults to 0. dest is the target area on Canvas, and src is the point in the
 		/// background that maps to it.
 		/// </summary>
-		Boolean BackDrawArea(Borland.Vcl.TCanvas Canvas, [In] Borland.Vcl.TRect dest, [In] Borland.Vcl.TPoint src, [DefaultParameterValue((UInt16)0)] UInt16 flags);
+		Boolean BackDrawArea(Borland.Vcl.Graphics.TCanvas Canvas, [In] Borland.Vcl.Types.TRect dest, [In] Borland.Vcl.Types.TPoint src, [DefaultParameterValue((UInt16)0)] UInt16 flags);
 		Boolean isTransparentSet();
-		Borland.Vcl.TPoint BackMapPoint([In] Borland.Vcl.TPoint aValue);
+		Borland.Vcl.Types.TPoint BackMapPoint([In] Borland.Vcl.Types.TPoint aValue);
 		[return:THandle]
 		IntPtr BackBitmapPalette();
 		void BackUpdate();
 		/// <summary>
 		/// Valid indexes run from 0 to BackControlCount() - 1.
 		/// </summary>
-		Borland.Vcl.TControl BackControl(Int32 index);
+		Borland.Vcl.Controls.TControl BackControl(Int32 index);
 		Int32 BackControlCount();
 	}
 
@@ -197,8 +203,8 @@ namespace ZALNETOR.Vcl
 	[Guid("CFDA3B56-D4D8-4174-A9BF-8D863DE0308B")]
 	public interface ILMDStreamed
 	{
-		void SaveToStream(Borland.Vcl.TStream AStream);
-		void LoadFromStream(Borland.Vcl.TStream AStream);
+		void SaveToStream(Borland.Vcl.Classes.TStream AStream);
+		void LoadFromStream(Borland.Vcl.Classes.TStream AStream);
 	}
 
 	/// <summary>
@@ -232,11 +238,11 @@ namespace ZALNETOR.Vcl
 		[System.ComponentModel.Browsable(false)]
 		String ValidationMsgString { get; set; }
 		[System.ComponentModel.Browsable(false)]
-		Borland.Vcl.TControl Control { get; }
+		Borland.Vcl.Controls.TControl Control { get; }
 		[System.ComponentModel.Browsable(false)]
-		Borland.Vcl.TBrush ControlBackBrush { get; }
+		Borland.Vcl.Graphics.TBrush ControlBackBrush { get; }
 		[System.ComponentModel.Browsable(false)]
-		Borland.Vcl.TFont ControlFont { get; }
+		Borland.Vcl.Graphics.TFont ControlFont { get; }
 		String GetValueToValidate();
 		Boolean SupportsDefaultIndication();
 		/// <summary>
@@ -281,15 +287,15 @@ namespace ZALNETOR.Vcl
 		/// binary form produced by SaveBinary.
 		/// </summary>
 		void LoadBinaryXML([In] string aXML);
-		void Load(Borland.Vcl.TStream aStream);
+		void Load(Borland.Vcl.Classes.TStream aStream);
 		void Load([In] [TLMDString] string aFileName);
 		void LoadResource(String aType, String aName);
-		void Save(Borland.Vcl.TStream aStream);
+		void Save(Borland.Vcl.Classes.TStream aStream);
 		void Save([In] [TLMDString] string aFileName);
 		/// <summary>
 		/// anOptions defaults to 0 in both SaveBinary overloads.
 		/// </summary>
-		void SaveBinary(Borland.Vcl.TStream aStream, [DefaultParameterValue((UInt32)0)] UInt32 anOptions);
+		void SaveBinary(Borland.Vcl.Classes.TStream aStream, [DefaultParameterValue((UInt32)0)] UInt32 anOptions);
 		void SaveBinary([In] [TLMDString] string aFileName, [DefaultParameterValue((UInt32)0)] UInt32 anOptions);
 	}
 
@@ -403,10 +409,10 @@ namespace ZALNETOR.Vcl
 		/// <summary>
 		/// When aDefault is omitted, it is the zero TDateTime value.
 		/// </summary>
-		Borland.Delphi.TDateTime GetDateTimeAttr(Int32 aNameID, [Optional] Borland.Delphi.TDateTime aDefault);
-		Borland.Delphi.TDateTime GetDateTimeAttr([In] [TLMDString] string aName, [Optional] Borland.Delphi.TDateTime aDefault);
-		void SetDateTimeAttr(Int32 aNameID, Borland.Delphi.TDateTime aValue);
-		void SetDateTimeAttr([In] [TLMDString] string aName, Borland.Delphi.TDateTime aValue);
+		Borland.Delphi.System.TDateTime GetDateTimeAttr(Int32 aNameID, [Optional] Borland.Delphi.System.TDateTime aDefault);
+		Borland.Delphi.System.TDateTime GetDateTimeAttr([In] [TLMDString] string aName, [Optional] Borland.Delphi.System.TDateTime aDefault);
+		void SetDateTimeAttr(Int32 aNameID, Borland.Delphi.System.TDateTime aValue);
+		void SetDateTimeAttr([In] [TLMDString] string aName, Borland.Delphi.System.TDateTime aValue);
 		Double GetFloatAttr(Int32 aNameID, [DefaultParameterValue(0d)] Double aDefault);
 		Double GetFloatAttr([In] [TLMDString] string aName, [DefaultParameterValue(0d)] Double aDefault);
 		void SetFloatAttr(Int32 aNameID, Double aValue);

@@ -1,6 +1,8 @@
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Messages;
 using ZALNETOR.Vcl.Units;
 using static ZALNETOR.Vcl.Units.ZALNETORClass;
 using System;
@@ -655,7 +657,7 @@ namespace ZALNETOR.Vcl
 			FSystemThemeIsChanging = false;
 			// A hidden window is created so this component receives broadcast messages such as the
 			// theme change; it is released in Dispose.
-			FHWND = WinUtils.AllocateHWnd(WndProc);
+			FHWND = Borland.Vcl.WinUtils.Unit.AllocateHWnd(WndProc);
 		}
 
 		static TLMDXPThemeManager()
@@ -672,7 +674,7 @@ namespace ZALNETOR.Vcl
 			// Disposed_ guards against a second call freeing the window and the handles twice.
 			if (!Disposed_)
 			{
-				WinUtils.DeallocateHWnd(FHWND);
+				Borland.Vcl.WinUtils.Unit.DeallocateHWnd(FHWND);
 				ResetList();
 				base.Dispose();
 				Disposed_ = true;
@@ -683,7 +685,7 @@ namespace ZALNETOR.Vcl
 		[IndexerName("Theme")]
 		public nint this[TLMDThemedItem Index]
 		{
-			[return: Borland.Vcl.THandle]
+			[return: Borland.Vcl.Windows.THandle]
 			get
 			{
 				nint themeItem = GetThemeItem(Index);

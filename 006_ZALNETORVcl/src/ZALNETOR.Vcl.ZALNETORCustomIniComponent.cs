@@ -4,6 +4,8 @@ namespace ZALNETOR.Vcl
     using System.Runtime.InteropServices;
     using Borland.Delphi;
     using Borland.Vcl;
+    using Borland.Delphi.System;
+    using Borland.Vcl.Classes;
     
     
     [TUnitName("ZALNETOR.Vcl.ZALNETORCustomIniComponent")]
@@ -18,7 +20,7 @@ namespace ZALNETOR.Vcl
         {
             // Only at run time. In the designer the form is being edited, so nothing is loaded
             // from storage.
-            if ((Borland.Vcl.TComponentHelper.get_ComponentState(this) & TComponentStateSet.csDesigning) == TComponentStateSet.None)
+            if ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & TComponentStateSet.csDesigning) == TComponentStateSet.None)
             {
                 RestoreState();
             }
@@ -33,7 +35,7 @@ namespace ZALNETOR.Vcl
         /// </summary>
         internal void OwnerFormDestroy(object Sender)
         {
-            if ((Borland.Vcl.TComponentHelper.get_ComponentState(this) & TComponentStateSet.csDesigning) == TComponentStateSet.None)
+            if ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & TComponentStateSet.csDesigning) == TComponentStateSet.None)
             {
                 SaveState();
             }
@@ -90,7 +92,7 @@ namespace ZALNETOR.Vcl
             base.Notification(aComponent, Operation);
             // Drops the reference once the linked control is removed, so no freed control is used
             // later.
-            if ((Operation == Borland.Vcl.TOperation.opRemove) && Object.Equals(aComponent, FIniLink))
+            if ((Operation == Borland.Vcl.Classes.TOperation.opRemove) && Object.Equals(aComponent, FIniLink))
             {
                 FIniLink = null;
             }
@@ -114,16 +116,16 @@ namespace ZALNETOR.Vcl
                     this.IniLink = ((ZALNETOR.Vcl.TLMDIniCtrl)(aComponent));
                 }
             }
-            if ((Borland.Vcl.TComponentHelper.get_Owner(this) is Borland.Vcl.TForm) && (Object.Equals(aComponent, this)))
+            if ((Borland.Vcl.Classes.TComponentHelper.get_Owner(this) is Borland.Vcl.Forms.TForm) && (Object.Equals(aComponent, this)))
             {
                 aLink = 0;
                 if (FIniUse == TLMDIniUse.ioUseGlobal)
                 {
                     intfCounter = 0;
-                    i = Borland.Vcl.TComponentHelper.get_ComponentCount((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))) - 1;
+                    i = Borland.Vcl.Classes.TComponentHelper.get_ComponentCount((Borland.Vcl.Forms.TForm)(Borland.Vcl.Classes.TComponentHelper.get_Owner(this))) - 1;
                     for (int ii = 0; ii <= i; ii++)
                     {
-                        if (Borland.Vcl.TComponentHelper.get_Components((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)), ii) is ZALNETOR.Vcl.TLMDIniCtrl)
+                        if (Borland.Vcl.Classes.TComponentHelper.get_Components((Borland.Vcl.Forms.TForm)(Borland.Vcl.Classes.TComponentHelper.get_Owner(this)), ii) is ZALNETOR.Vcl.TLMDIniCtrl)
                         {
                             aLink = ii;
                             intfCounter = intfCounter + 1;
@@ -131,7 +133,7 @@ namespace ZALNETOR.Vcl
                     }
                     if (intfCounter == 1)
                     {
-                        FIniLink = ((ZALNETOR.Vcl.TLMDIniCtrl)(Borland.Vcl.TComponentHelper.get_Components((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)), aLink)));
+                        FIniLink = ((ZALNETOR.Vcl.TLMDIniCtrl)(Borland.Vcl.Classes.TComponentHelper.get_Components((Borland.Vcl.Forms.TForm)(Borland.Vcl.Classes.TComponentHelper.get_Owner(this)), aLink)));
                     }
                 }
             }
@@ -144,12 +146,12 @@ namespace ZALNETOR.Vcl
         protected internal override void ReadState(TReader Reader)
         {
             base.ReadState(Reader);
-            if ((Borland.Vcl.TComponentHelper.get_ComponentState(this) & TComponentStateSet.csDesigning) == TComponentStateSet.None)
+            if ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & TComponentStateSet.csDesigning) == TComponentStateSet.None)
             {
-                FOwnerFormCreate = ((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).OnCreate;
-                ((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).OnCreate = OwnerFormCreate;
-                FOwnerFormDestroy = ((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).OnDestroy;
-                ((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).OnDestroy = OwnerFormDestroy;
+                FOwnerFormCreate = ((Borland.Vcl.Forms.TForm)(Borland.Vcl.Classes.TComponentHelper.get_Owner(this))).OnCreate;
+                ((Borland.Vcl.Forms.TForm)(Borland.Vcl.Classes.TComponentHelper.get_Owner(this))).OnCreate = OwnerFormCreate;
+                FOwnerFormDestroy = ((Borland.Vcl.Forms.TForm)(Borland.Vcl.Classes.TComponentHelper.get_Owner(this))).OnDestroy;
+                ((Borland.Vcl.Forms.TForm)(Borland.Vcl.Classes.TComponentHelper.get_Owner(this))).OnDestroy = OwnerFormDestroy;
             }
         }
         
@@ -160,9 +162,9 @@ namespace ZALNETOR.Vcl
         public TLMDCustomIniComponent(System.ComponentModel.Component aOwner) : 
                 base(aOwner)
         {
-            if (!(Borland.Vcl.TComponentHelper.get_Owner(this) is Borland.Vcl.TForm) && !(Borland.Vcl.TComponentHelper.get_Owner(this) is Borland.Vcl.TDataModule))
+            if (!(Borland.Vcl.Classes.TComponentHelper.get_Owner(this) is Borland.Vcl.Forms.TForm) && !(Borland.Vcl.Classes.TComponentHelper.get_Owner(this) is Borland.Vcl.Classes.TDataModule))
             {
-                throw new System.Exception(System.String.Concat(TLMDCustomComponent.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TLMDCustomIniComponent.IniComponentFactory), "\rInvalid Owner (<>TForm and <>TDataModule)"));
+                throw new System.Exception(System.String.Concat(TLMDCustomComponent.ClassName(Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc(this) as TLMDCustomIniComponent.IniComponentFactory), "\rInvalid Owner (<>TForm and <>TDataModule)"));
             }
             // Global ini use is the default.
             FIniUse = TLMDIniUse.ioUseGlobal;

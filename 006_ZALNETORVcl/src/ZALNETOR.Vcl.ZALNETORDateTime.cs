@@ -4,6 +4,7 @@ namespace ZALNETOR.Vcl
     using System.Runtime.InteropServices;
     using Borland.Delphi;
     using Borland.Vcl;
+    using Borland.Delphi.System;
     
     
     [TUnitName("ZALNETOR.Vcl.ZALNETORDateTime")]
@@ -21,9 +22,9 @@ namespace ZALNETOR.Vcl
             ushort aY = default(ushort);
             ushort aM = default(ushort);
             ushort aD = default(ushort);
-            Borland.Vcl.Units.SysUtils.DecodeDate(FDateTime, ref aY, ref aM, ref aD);
+            Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref aY, ref aM, ref aD);
             if (aValue != aD)
-                FDateTime = (TDateTime)(Borland.Delphi.Units.System.Int((double)Borland.Vcl.Units.SysUtils.EncodeDate(aY, aM, aValue)) + Borland.Delphi.Units.System.Frac((double)Borland.Vcl.Units.SysUtils.EncodeTime((ushort)Hour, (ushort)Minute, (ushort)Second, 0)));
+                FDateTime = (TDateTime)(Borland.Delphi.System.Unit.Int((double)Borland.Vcl.SysUtils.Unit.EncodeDate(aY, aM, aValue)) + Borland.Delphi.System.Unit.Frac((double)Borland.Vcl.SysUtils.Unit.EncodeTime((ushort)Hour, (ushort)Minute, (ushort)Second, 0)));
         }
         
         /// <summary>
@@ -34,9 +35,9 @@ namespace ZALNETOR.Vcl
             ushort aY = default(ushort);
             ushort aM = default(ushort);
             ushort aD = default(ushort);
-            Borland.Vcl.Units.SysUtils.DecodeDate(FDateTime, ref aY, ref aM, ref aD);
+            Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref aY, ref aM, ref aD);
             if (aValue != aM)
-                FDateTime = (TDateTime)(Borland.Delphi.Units.System.Int((double)Borland.Vcl.Units.SysUtils.EncodeDate(aY, (ushort)aValue, aD)) + Borland.Delphi.Units.System.Frac((double)Borland.Vcl.Units.SysUtils.EncodeTime((ushort)Hour, (ushort)Minute, (ushort)Second, 0)));
+                FDateTime = (TDateTime)(Borland.Delphi.System.Unit.Int((double)Borland.Vcl.SysUtils.Unit.EncodeDate(aY, (ushort)aValue, aD)) + Borland.Delphi.System.Unit.Frac((double)Borland.Vcl.SysUtils.Unit.EncodeTime((ushort)Hour, (ushort)Minute, (ushort)Second, 0)));
         }
         
         /// <summary>
@@ -47,9 +48,9 @@ namespace ZALNETOR.Vcl
             ushort aY = default(ushort);
             ushort aM = default(ushort);
             ushort aD = default(ushort);
-            Borland.Vcl.Units.SysUtils.DecodeDate(FDateTime, ref aY, ref aM, ref aD);
+            Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref aY, ref aM, ref aD);
             if (aValue != aY)
-                FDateTime = (TDateTime)(Borland.Delphi.Units.System.Int((double)Borland.Vcl.Units.SysUtils.EncodeDate((ushort)aValue, aM, aD)) + Borland.Delphi.Units.System.Frac((double)Borland.Vcl.Units.SysUtils.EncodeTime((ushort)Hour, (ushort)Minute, (ushort)Second, 0)));
+                FDateTime = (TDateTime)(Borland.Delphi.System.Unit.Int((double)Borland.Vcl.SysUtils.Unit.EncodeDate((ushort)aValue, aM, aD)) + Borland.Delphi.System.Unit.Frac((double)Borland.Vcl.SysUtils.Unit.EncodeTime((ushort)Hour, (ushort)Minute, (ushort)Second, 0)));
         }
         
         /// <summary>
@@ -62,9 +63,9 @@ namespace ZALNETOR.Vcl
             ushort aM = default(ushort);
             ushort aS = default(ushort);
             ushort aMS = default(ushort);
-            Borland.Vcl.Units.SysUtils.DecodeTime(FDateTime, ref aH, ref aM, ref aS, ref aMS);
+            Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref aH, ref aM, ref aS, ref aMS);
             if (aValue != aM)
-                FDateTime = (TDateTime)(Borland.Delphi.Units.System.Int((double)FDateTime) + Borland.Delphi.Units.System.Frac((double)Borland.Vcl.Units.SysUtils.EncodeTime(aH, (ushort)aValue, aS, aMS)));
+                FDateTime = (TDateTime)(Borland.Delphi.System.Unit.Int((double)FDateTime) + Borland.Delphi.System.Unit.Frac((double)Borland.Vcl.SysUtils.Unit.EncodeTime(aH, (ushort)aValue, aS, aMS)));
         }
         
         /// <summary>
@@ -76,9 +77,9 @@ namespace ZALNETOR.Vcl
             ushort aM = default(ushort);
             ushort aS = default(ushort);
             ushort aMS = default(ushort);
-            Borland.Vcl.Units.SysUtils.DecodeTime(FDateTime, ref aH, ref aM, ref aS, ref aMS);
+            Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref aH, ref aM, ref aS, ref aMS);
             if (aValue != aH)
-                FDateTime = (TDateTime)(Borland.Delphi.Units.System.Int((double)FDateTime) + Borland.Delphi.Units.System.Frac((double)Borland.Vcl.Units.SysUtils.EncodeTime((ushort)aValue, aM, aS, aMS)));
+                FDateTime = (TDateTime)(Borland.Delphi.System.Unit.Int((double)FDateTime) + Borland.Delphi.System.Unit.Frac((double)Borland.Vcl.SysUtils.Unit.EncodeTime((ushort)aValue, aM, aS, aMS)));
         }
         
         /// <summary>
@@ -90,9 +91,9 @@ namespace ZALNETOR.Vcl
             ushort aM = default(ushort);
             ushort aS = default(ushort);
             ushort aMS = default(ushort);
-            Borland.Vcl.Units.SysUtils.DecodeTime(FDateTime, ref aH, ref aM, ref aS, ref aMS);
+            Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref aH, ref aM, ref aS, ref aMS);
             if (aValue != aS)
-                FDateTime = (TDateTime)(Borland.Delphi.Units.System.Int((double)FDateTime) + Borland.Delphi.Units.System.Frac((double)Borland.Vcl.Units.SysUtils.EncodeTime(aH, aM, (ushort)aValue, aMS)));
+                FDateTime = (TDateTime)(Borland.Delphi.System.Unit.Int((double)FDateTime) + Borland.Delphi.System.Unit.Frac((double)Borland.Vcl.SysUtils.Unit.EncodeTime(aH, aM, (ushort)aValue, aMS)));
         }
         
         /// <summary>
@@ -110,7 +111,7 @@ namespace ZALNETOR.Vcl
             ushort aY = default(ushort);
             ushort aM = default(ushort);
             ushort aD = default(ushort);
-            Borland.Vcl.Units.SysUtils.DecodeDate(FDateTime, ref aY, ref aM, ref aD);
+            Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref aY, ref aM, ref aD);
             _GetDay_result_ = (byte)aD;
             return _GetDay_result_;
         }
@@ -121,7 +122,7 @@ namespace ZALNETOR.Vcl
             ushort aY = default(ushort);
             ushort aM = default(ushort);
             ushort aD = default(ushort);
-            Borland.Vcl.Units.SysUtils.DecodeDate(FDateTime, ref aY, ref aM, ref aD);
+            Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref aY, ref aM, ref aD);
             _GetMonth_result_ = (byte)aM;
             return _GetMonth_result_;
         }
@@ -132,7 +133,7 @@ namespace ZALNETOR.Vcl
             ushort aY = default(ushort);
             ushort aM = default(ushort);
             ushort aD = default(ushort);
-            Borland.Vcl.Units.SysUtils.DecodeDate(FDateTime, ref aY, ref aM, ref aD);
+            Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref aY, ref aM, ref aD);
             _GetYear_result_ = aY;
             return _GetYear_result_;
         }
@@ -144,7 +145,7 @@ namespace ZALNETOR.Vcl
             ushort aM = default(ushort);
             ushort aS = default(ushort);
             ushort aMS = default(ushort);
-            Borland.Vcl.Units.SysUtils.DecodeTime(FDateTime, ref aH, ref aM, ref aS, ref aMS);
+            Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref aH, ref aM, ref aS, ref aMS);
             _GetHour_result_ = (byte)aH;
             return _GetHour_result_;
         }
@@ -156,7 +157,7 @@ namespace ZALNETOR.Vcl
             ushort aM = default(ushort);
             ushort aS = default(ushort);
             ushort aMS = default(ushort);
-            Borland.Vcl.Units.SysUtils.DecodeTime(FDateTime, ref aH, ref aM, ref aS, ref aMS);
+            Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref aH, ref aM, ref aS, ref aMS);
             _GetMinute_result_ = (byte)aM;
             return _GetMinute_result_;
         }
@@ -168,7 +169,7 @@ namespace ZALNETOR.Vcl
             ushort aM = default(ushort);
             ushort aS = default(ushort);
             ushort aMS = default(ushort);
-            Borland.Vcl.Units.SysUtils.DecodeTime(FDateTime, ref aH, ref aM, ref aS, ref aMS);
+            Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref aH, ref aM, ref aS, ref aMS);
             _GetSecond_result_ = (byte)aS;
             return _GetSecond_result_;
         }
@@ -180,7 +181,7 @@ namespace ZALNETOR.Vcl
         public TLMDDateTime([DefaultParameterValue(null)] System.MarshalByRefObject AOwner) : 
                 base(AOwner)
         {
-            FDateTime = Borland.Vcl.Units.SysUtils.EncodeDate(1990, 1, 1);
+            FDateTime = Borland.Vcl.SysUtils.Unit.EncodeDate(1990, 1, 1);
         }
         
         /// <summary>

@@ -2,6 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.IniFiles;
 
 namespace ZALNETOR.Vcl
 {

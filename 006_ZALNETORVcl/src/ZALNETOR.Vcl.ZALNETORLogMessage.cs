@@ -5,7 +5,9 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Messages;
 
 namespace ZALNETOR.Vcl
 {
@@ -116,7 +118,7 @@ namespace ZALNETOR.Vcl
 
    protected internal virtual void DispatchMessage(TLMDLogMessage ALogMsg)
     {
-     ALogMsg.FDateTimeReceived = SysUtils.Now();
+     ALogMsg.FDateTimeReceived = Borland.Vcl.SysUtils.Unit.Now();
      if (FLogged)
       {
        FMessageList.Add(ALogMsg);
@@ -176,7 +178,7 @@ namespace ZALNETOR.Vcl
      if (!Disposed_)
       {
        Object _obj0 = FMessageList;
-       SysUtils.FreeAndNil(ref _obj0);
+       Borland.Vcl.SysUtils.Unit.FreeAndNil(ref _obj0);
        FMessageList = _obj0 as TLMDObjectList;
        Disposed_ = true;
       }
@@ -522,10 +524,10 @@ namespace ZALNETOR.Vcl
      catch (Exception Ex)
        {
         Object E = Ex is RuntimeWrappedException ? (Ex as RuntimeWrappedException).WrappedException : Ex;
-        Borland.Delphi.Units.System.ExceptObject = E;
-        if (Classes.ApplicationHandleException != null)
-          Classes.ApplicationHandleException(this);
-        Borland.Delphi.Units.System.ExceptObject = null;
+        Borland.Delphi.System.Unit.ExceptObject = E;
+        if (Borland.Vcl.Classes.Unit.ApplicationHandleException != null)
+          Borland.Vcl.Classes.Unit.ApplicationHandleException(this);
+        Borland.Delphi.System.Unit.ExceptObject = null;
         }
     }
 

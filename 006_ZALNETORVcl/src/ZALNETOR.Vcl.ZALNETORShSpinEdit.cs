@@ -1,6 +1,16 @@
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Messages;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -147,7 +157,7 @@ namespace ZALNETOR.Vcl
 		{
 			// Every write goes through CheckValue, so the displayed number is always clamped when
 			// the range is non-empty. The suffix is appended directly, with no separator.
-			Text = SysUtils.IntToStr(CheckValue(aValue)) + Suffix;
+			Text = Borland.Vcl.SysUtils.Unit.IntToStr(CheckValue(aValue)) + Suffix;
 		}
 
 		/// <summary>
@@ -220,15 +230,15 @@ namespace ZALNETOR.Vcl
 			 int ret;
 			if (string.IsNullOrEmpty(FSuffix))
 			{
-				if (string.IsNullOrEmpty(Text)) Text = SysUtils.IntToStr(FMinValue);
+				if (string.IsNullOrEmpty(Text)) Text = Borland.Vcl.SysUtils.Unit.IntToStr(FMinValue);
 				try
 				{
-					ret = SysUtils.StrToInt(Text);
+					ret = Borland.Vcl.SysUtils.Unit.StrToInt(Text);
 				}
 				catch (Exception)
 				{
 					ret = FMinValue;
-					Text = SysUtils.IntToStr(FMinValue);
+					Text = Borland.Vcl.SysUtils.Unit.IntToStr(FMinValue);
 				}
 			}
 			else
@@ -247,10 +257,10 @@ namespace ZALNETOR.Vcl
 					if (ch == '+' || ch == '-' || (ch >= '0' && ch <= '9'))
 						aText += text[i];
 				}
-				if (aText == "") aText = SysUtils.IntToStr(FMinValue);
+				if (aText == "") aText = Borland.Vcl.SysUtils.Unit.IntToStr(FMinValue);
 				try
 				{
-					ret = SysUtils.StrToInt(aText);
+					ret = Borland.Vcl.SysUtils.Unit.StrToInt(aText);
 					// Normalizes the text to the parsed digits plus the suffix, which removes any
 					// other characters the user typed.
 					Text = aText + FSuffix;
@@ -258,7 +268,7 @@ namespace ZALNETOR.Vcl
 				catch (Exception)
 				{
 					ret = FMinValue;
-					Text = SysUtils.IntToStr(FMinValue) + FSuffix;
+					Text = Borland.Vcl.SysUtils.Unit.IntToStr(FMinValue) + FSuffix;
 				}
 			}
 			return ret;
@@ -278,7 +288,7 @@ namespace ZALNETOR.Vcl
 				Height = aSize;
 			else
 			{
-				if (Borland.Vcl.Units.Controls.NewStyleControls && Ctl3D && (BorderStyle == TBorderStyle.bsSingle))
+				if (Borland.Vcl.Controls.Unit.NewStyleControls && Ctl3D && (BorderStyle == TBorderStyle.bsSingle))
 				{
 					// With a 3D single border, the button area is square, sized to the height
 					// minus four times system metric 6. It sits at the right edge, starting Height
@@ -461,7 +471,7 @@ namespace ZALNETOR.Vcl
 				{
 					// Enter and Escape are forwarded to the parent form. Enter is then cleared so
 					// the edit itself does not act on it, while Escape keeps its value.
-					Forms.GetParentForm(this, true).Perform(45061, (IntPtr)(byte)Key, IntPtr.Zero);
+					Borland.Vcl.Forms.Unit.GetParentForm(this, true).Perform(45061, (IntPtr)(byte)Key, IntPtr.Zero);
 					if (Key == '\r')
 						Key = (char)0;
 				}

@@ -4,7 +4,8 @@ using System.Runtime.InteropServices;
 
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.SysUtils;
 
 namespace ZALNETOR.Vcl
 {
@@ -527,7 +528,7 @@ namespace ZALNETOR.Vcl
 			{
 				// The control is cleared when the removed component implements it, so the
 				// validator never keeps a reference to a freed control.
-				if (FControl != null && Borland.Vcl.TComponentHelper.IsImplementorOf(AComponent, FControl))
+				if (FControl != null && Borland.Vcl.Classes.TComponentHelper.IsImplementorOf(AComponent, FControl))
 					FControl = null;
 				if (Operation == TOperation.opRemove && object.Equals(AComponent, ErrorProvider))
 					FErrorProvider = null;
@@ -595,7 +596,7 @@ namespace ZALNETOR.Vcl
 			// %F is replaced in any letter case by the control's message string. Levels of 0 or
 			// below give an empty message.
 			if (errorLevel > 0)
-				return SysUtils.StringReplace(ErrorMessage, "%F", Sender.ValidationMsgString, TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase);
+				return Borland.Vcl.SysUtils.Unit.StringReplace(ErrorMessage, "%F", Sender.ValidationMsgString, TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase);
 			else
 				return "";
 		}

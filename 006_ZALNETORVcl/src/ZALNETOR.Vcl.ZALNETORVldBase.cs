@@ -1,6 +1,7 @@
 using Borland.Delphi;
 
 using Borland.Vcl;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl
 {

@@ -3,6 +3,12 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Windows;
 
 namespace ZALNETOR.Vcl
 {
@@ -117,7 +123,7 @@ namespace ZALNETOR.Vcl
 					Borland.Vcl.Units.Windows.SetWindowLong(FClientInstance.Handle, GWL_WNDPROC, FClientWndProcOld);
 					FClientInstance.Handle = IntPtr.Zero;
 					if (FClientInstance.FObjInstance != null)
-						Borland.Vcl.Units.WinUtils.FreeObjectInstance(FClientInstance.FObjInstance);
+						Borland.Vcl.WinUtils.Unit.FreeObjectInstance(FClientInstance.FObjInstance);
 					FClientInstance.FObjInstance = null;
 					FClientWndProcOld = IntPtr.Zero;
 				}
@@ -131,7 +137,7 @@ namespace ZALNETOR.Vcl
 			FWndProcOld = null;
 			if (FHandleApp && FHooked)
 			{
-				Borland.Vcl.Units.Forms.Application.UnhookMainWindow(new TWindowHook(AppWndProc));
+				Borland.Vcl.Forms.Unit.Application.UnhookMainWindow(new TWindowHook(AppWndProc));
 				FHooked = false;
 			}
 			// Both flags reset here, so after any restore the next WndProc call handles messages
@@ -274,7 +280,7 @@ namespace ZALNETOR.Vcl
 				if (FClientInstance != null)
 				{
 					object clientInstance = FClientInstance;
-					Borland.Vcl.Units.SysUtils.FreeAndNil(ref clientInstance);
+					Borland.Vcl.SysUtils.Unit.FreeAndNil(ref clientInstance);
 					FClientInstance = clientInstance as THwndWrapper;
 				}
 				base.Dispose();

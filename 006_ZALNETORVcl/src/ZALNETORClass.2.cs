@@ -3,11 +3,13 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
 
 namespace ZALNETOR.Vcl
 {
 	/// <summary>Class definitions for TLMDCollection.</summary>
-	[Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORClass")]
+	[Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORClass")]
 	public partial class TLMDCollection : TOwnedCollection
 	{
     /// <summary>Runs the unit initialization.</summary>
@@ -31,7 +33,7 @@ namespace ZALNETOR.Vcl
       public ZalnetorCollectionMetaclass()
       {
         FInstanceTypeHandle = typeof(TLMDCollection).TypeHandle;
-        FClassParent = Borland.Vcl.TOwnedCollection.OwnedCollectionMetaclass.__nb235c1e93c71e7796b98d39c;
+        FClassParent = Borland.Vcl.Classes.TOwnedCollection.OwnedCollectionMetaclass.__nb235c1e93c71e7796b98d39c;
       }
 
       /// <summary>Class initialization.</summary>

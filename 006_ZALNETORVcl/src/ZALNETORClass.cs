@@ -4,6 +4,10 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.SysUtils;
 
 namespace ZALNETOR.Vcl
 {
@@ -104,7 +108,7 @@ public partial class TLMDTimer : IDisposable
 	// FreeAndNil takes an object by reference, so the field goes through a local. The cast writes
 	// back null after the free.
 	object timer = FTimer;
-	Borland.Vcl.Units.SysUtils.FreeAndNil(ref timer);
+	Borland.Vcl.SysUtils.Unit.FreeAndNil(ref timer);
 	FTimer = timer as TTimer;
 	}
 	}
@@ -122,7 +126,7 @@ public partial class TLMDTimer : IDisposable
 	if (FTimerID == 0)
 	{
 		throw new EOutOfResources(
-		Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:SNoTimers"));
+		Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:SNoTimers"));
 	}
 	// A new pool entry takes the current enabled state. This is how the constructor's gEnabled
 	// reaches it.

@@ -3,11 +3,12 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
 
 namespace ZALNETOR.Vcl
 {
 	/// <summary>Class definitions for TLMDCustomIniComponent.</summary>
-	[Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORCustomIniComponent")]
+	[Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORCustomIniComponent")]
 	public partial class TLMDCustomIniComponent : TLMDCustomComponent, System.IDisposable
 	{
 	  /// <summary>Restores the state when the owner form is created, then calls its original handler.</summary>
@@ -39,7 +40,7 @@ namespace ZALNETOR.Vcl
     /// <summary>set section for ini file.</summary>
     internal void SetSection([In] String aValue)
     {
-      if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(aValue, FSection) != 0)
+      if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(aValue, FSection) != 0)
       {
         FSection = aValue;
         SetSectionDefault();
@@ -64,10 +65,10 @@ namespace ZALNETOR.Vcl
     }
 
     /// <summary>Clears the ini link when the linked control is removed.</summary>
-    protected internal override void Notification(System.ComponentModel.Component aComponent, Borland.Vcl.TOperation Operation)
+    protected internal override void Notification(System.ComponentModel.Component aComponent, Borland.Vcl.Classes.TOperation Operation)
     {
       base.Notification(aComponent, Operation);
-      if ((Operation == Borland.Vcl.TOperation.opRemove) && object.Equals(aComponent, FIniLink))
+      if ((Operation == Borland.Vcl.Classes.TOperation.opRemove) && object.Equals(aComponent, FIniLink))
         FIniLink = null;
     }
 
@@ -76,9 +77,9 @@ namespace ZALNETOR.Vcl
     {
       if ((FIniUse == TLMDIniUse.ioUseGlobal) && ((object) aComponent is TLMDIniCtrl) && (FIniLink == null))
         IniLink = (TLMDIniCtrl) aComponent;
-      if (((object) TComponentHelper.get_Owner(this) is Borland.Vcl.TForm) && object.Equals(aComponent, this))
+      if (((object) TComponentHelper.get_Owner(this) is Borland.Vcl.Forms.TForm) && object.Equals(aComponent, this))
       {
-        Borland.Vcl.TForm OwnerForm = TComponentHelper.get_Owner(this) as Borland.Vcl.TForm;
+        Borland.Vcl.Forms.TForm OwnerForm = TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm;
         int AIndex = 0;
         if (FIniUse == TLMDIniUse.ioUseGlobal)
         {
@@ -99,10 +100,10 @@ namespace ZALNETOR.Vcl
     }
 
     /// <summary>Hooks the owner form's create and destroy events.</summary>
-    protected internal override void ReadState(Borland.Vcl.TReader Reader)
+    protected internal override void ReadState(Borland.Vcl.Classes.TReader Reader)
     {
       base.ReadState(Reader);
-      Borland.Vcl.TForm OwnerForm = TComponentHelper.get_Owner(this) as Borland.Vcl.TForm;
+      Borland.Vcl.Forms.TForm OwnerForm = TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm;
       if (((((int) TComponentHelper.get_ComponentState(this)) & 16) == 0) && (OwnerForm != null))
       {
         FOwnerFormCreate = OwnerForm.OnCreate;
@@ -116,8 +117,8 @@ namespace ZALNETOR.Vcl
     public TLMDCustomIniComponent(System.ComponentModel.Component aOwner)
       : base(aOwner)
     {
-      if (!(TComponentHelper.get_Owner(this) is Borland.Vcl.TForm) && !(TComponentHelper.get_Owner(this) is Borland.Vcl.TDataModule))
-        throw new System.Exception(TLMDCustomComponent.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TLMDCustomIniComponent.ZalnetorCustomIniComponentMetaclass) + "\rInvalid Owner (<>TForm and <>TDataModule)");
+      if (!(TComponentHelper.get_Owner(this) is Borland.Vcl.Forms.TForm) && !(TComponentHelper.get_Owner(this) is Borland.Vcl.Classes.TDataModule))
+        throw new System.Exception(TLMDCustomComponent.ClassName(Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc(this) as TLMDCustomIniComponent.ZalnetorCustomIniComponentMetaclass) + "\rInvalid Owner (<>TForm and <>TDataModule)");
       FIniUse = TLMDIniUse.ioUseGlobal;
     }
 

@@ -6,9 +6,8 @@ namespace ZALNETOR.Vcl
   using System.Runtime.InteropServices;
   using System.Windows.Forms;
   using ZALNETOR.Vcl.Units;
-  using Borland.Vcl.Units;
   using Borland.Delphi;
-  using Borland.Delphi.Units;
+  using Borland.Delphi.System;
 
   /// <summary>
   /// Holds one TDateTime and exposes its calendar and clock parts as separate designer properties;
@@ -20,15 +19,15 @@ namespace ZALNETOR.Vcl
     {
       ushort MYear = 0, MonthV = 0, DayV = 0;
       TLMDDateTime DateTimer = this;
-      SysUtils.DecodeDate(FDateTime, ref MYear, ref MonthV, ref DayV);
+      Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref MYear, ref MonthV, ref DayV);
       if (aValue != DayV)
       {
         // The date part and time part are rebuilt separately and added: Int keeps the whole days,
         // Frac keeps the time of day. Milliseconds are passed as 0 here, so changing the day drops
         // any milliseconds. EncodeDate raises for a day the month does not have, such as 31 in a
         // 30-day month.
-        FDateTime = (TDateTime)(System.Int((double)SysUtils.EncodeDate(MYear, MonthV, aValue)) +
-          System.Frac((double)SysUtils.EncodeTime((ushort)DateTimer.Hour, (ushort)DateTimer.Minute, (ushort)DateTimer.Second, 0)));
+        FDateTime = (TDateTime)(System.Int((double)Borland.Vcl.SysUtils.Unit.EncodeDate(MYear, MonthV, aValue)) +
+          System.Frac((double)Borland.Vcl.SysUtils.Unit.EncodeTime((ushort)DateTimer.Hour, (ushort)DateTimer.Minute, (ushort)DateTimer.Second, 0)));
       }
     }
 
@@ -36,13 +35,13 @@ namespace ZALNETOR.Vcl
     {
       ushort MYear = 0, MonthV = 0, DayV = 0;
       TLMDDateTime DateTimer = this;
-      SysUtils.DecodeDate(FDateTime, ref MYear, ref MonthV, ref DayV);
+      Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref MYear, ref MonthV, ref DayV);
       if (aValue != MonthV)
       {
         // Setting the month keeps the current day, so moving from the 31st to a shorter month
         // makes EncodeDate raise; set Day first when that can happen.
-        FDateTime = (TDateTime)(System.Int((double)SysUtils.EncodeDate(MYear, aValue, DayV)) +
-          System.Frac((double)SysUtils.EncodeTime((ushort)DateTimer.Hour, (ushort)DateTimer.Minute, (ushort)DateTimer.Second, 0)));
+        FDateTime = (TDateTime)(System.Int((double)Borland.Vcl.SysUtils.Unit.EncodeDate(MYear, aValue, DayV)) +
+          System.Frac((double)Borland.Vcl.SysUtils.Unit.EncodeTime((ushort)DateTimer.Hour, (ushort)DateTimer.Minute, (ushort)DateTimer.Second, 0)));
       }
     }
 
@@ -50,45 +49,45 @@ namespace ZALNETOR.Vcl
     {
       ushort MYear = 0, MonthV = 0, DayV = 0;
       TLMDDateTime DateTimer = this;
-      SysUtils.DecodeDate(FDateTime, ref MYear, ref MonthV, ref DayV);
+      Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref MYear, ref MonthV, ref DayV);
       if (aValue != MYear)
       {
         // The year is cast to ushort, so negative or very large values wrap before EncodeDate sees
         // them. A 29 February date fails when moved to a year that is not a leap year.
-        FDateTime = (TDateTime)(System.Int((double)SysUtils.EncodeDate((ushort)aValue, MonthV, DayV)) +
-          System.Frac((double)SysUtils.EncodeTime((ushort)DateTimer.Hour, (ushort)DateTimer.Minute, (ushort)DateTimer.Second, 0)));
+        FDateTime = (TDateTime)(System.Int((double)Borland.Vcl.SysUtils.Unit.EncodeDate((ushort)aValue, MonthV, DayV)) +
+          System.Frac((double)Borland.Vcl.SysUtils.Unit.EncodeTime((ushort)DateTimer.Hour, (ushort)DateTimer.Minute, (ushort)DateTimer.Second, 0)));
       }
     }
 
     internal void SetMinute(byte aValue)
     {
       ushort Hourv = 0, MinuteV = 0, SecondV = 0, MSecond = 0;
-      SysUtils.DecodeTime(FDateTime, ref Hourv, ref MinuteV, ref SecondV, ref MSecond);
+      Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref Hourv, ref MinuteV, ref SecondV, ref MSecond);
       if (aValue != MinuteV)
       {
         // Only the time of day is replaced; Int keeps the date and the existing milliseconds are
         // carried over, unlike the date setters.
-        FDateTime = (TDateTime)(System.Int((double)FDateTime) + System.Frac((double)SysUtils.EncodeTime(Hourv, aValue, SecondV, MSecond)));
+        FDateTime = (TDateTime)(System.Int((double)FDateTime) + System.Frac((double)Borland.Vcl.SysUtils.Unit.EncodeTime(Hourv, aValue, SecondV, MSecond)));
       }
     }
 
     internal void SetHour(byte aValue)
     {
       ushort Hourv = 0, MinuteV = 0, SecondV = 0, MSecond = 0;
-      SysUtils.DecodeTime(FDateTime, ref Hourv, ref MinuteV, ref SecondV, ref MSecond);
+      Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref Hourv, ref MinuteV, ref SecondV, ref MSecond);
       if (aValue != Hourv)
       {
-        FDateTime = (TDateTime)(System.Int((double)FDateTime) + System.Frac((double)SysUtils.EncodeTime(aValue, MinuteV, SecondV, MSecond)));
+        FDateTime = (TDateTime)(System.Int((double)FDateTime) + System.Frac((double)Borland.Vcl.SysUtils.Unit.EncodeTime(aValue, MinuteV, SecondV, MSecond)));
       }
     }
 
     internal void SetSecond(byte aValue)
     {
       ushort Hourv = 0, MinuteV = 0, SecondV = 0, MSecond = 0;
-      SysUtils.DecodeTime(FDateTime, ref Hourv, ref MinuteV, ref SecondV, ref MSecond);
+      Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref Hourv, ref MinuteV, ref SecondV, ref MSecond);
       if (aValue != SecondV)
       {
-        FDateTime = (TDateTime)(System.Int((double)FDateTime) + System.Frac((double)SysUtils.EncodeTime(Hourv, MinuteV, aValue, MSecond)));
+        FDateTime = (TDateTime)(System.Int((double)FDateTime) + System.Frac((double)Borland.Vcl.SysUtils.Unit.EncodeTime(Hourv, MinuteV, aValue, MSecond)));
       }
     }
 
@@ -104,7 +103,7 @@ namespace ZALNETOR.Vcl
     {
       byte RESULT;
       ushort MYearv = 0, MonthV = 0, DayV = 0;
-      SysUtils.DecodeDate(FDateTime, ref MYearv, ref MonthV, ref DayV);
+      Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref MYearv, ref MonthV, ref DayV);
       RESULT = (byte)DayV;
       return RESULT;
     }
@@ -113,7 +112,7 @@ namespace ZALNETOR.Vcl
     {
       byte RESULT;
       ushort MYearv = 0, MonthV = 0, DayV = 0;
-      SysUtils.DecodeDate(FDateTime, ref MYearv, ref MonthV, ref DayV);
+      Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref MYearv, ref MonthV, ref DayV);
       RESULT = (byte)MonthV;
       return RESULT;
     }
@@ -125,7 +124,7 @@ namespace ZALNETOR.Vcl
     {
       int RESULT;
       ushort MYearv = 0, MonthV = 0, DayV = 0;
-      SysUtils.DecodeDate(FDateTime, ref MYearv, ref MonthV, ref DayV);
+      Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref MYearv, ref MonthV, ref DayV);
       RESULT = MYearv;
       return RESULT;
     }
@@ -134,7 +133,7 @@ namespace ZALNETOR.Vcl
     {
       byte RESULT;
       ushort Hourv = 0, MinuteV = 0, SecondV = 0, MSecond = 0;
-      SysUtils.DecodeTime(FDateTime, ref Hourv, ref MinuteV, ref SecondV, ref MSecond);
+      Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref Hourv, ref MinuteV, ref SecondV, ref MSecond);
       RESULT = (byte)Hourv;
       return RESULT;
     }
@@ -143,7 +142,7 @@ namespace ZALNETOR.Vcl
     {
       byte RESULT;
       ushort Hourv = 0, MinuteV = 0, SecondV = 0, MSecond = 0;
-      SysUtils.DecodeTime(FDateTime, ref Hourv, ref MinuteV, ref SecondV, ref MSecond);
+      Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref Hourv, ref MinuteV, ref SecondV, ref MSecond);
       RESULT = (byte)MinuteV;
       return RESULT;
     }
@@ -152,7 +151,7 @@ namespace ZALNETOR.Vcl
     {
       byte RESULT;
       ushort Hourv = 0, MinuteV = 0, SecondV = 0, MSecond = 0;
-      SysUtils.DecodeTime(FDateTime, ref Hourv, ref MinuteV, ref SecondV, ref MSecond);
+      Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref Hourv, ref MinuteV, ref SecondV, ref MSecond);
       RESULT = (byte)SecondV;
       return RESULT;
     }
@@ -161,7 +160,7 @@ namespace ZALNETOR.Vcl
     {
       // Starts at 1 January 1990, midnight, which matches the DefaultValue attributes on Year,
       // Month, Day and the time parts.
-      FDateTime = SysUtils.EncodeDate(1990, 1, 1);
+      FDateTime = Borland.Vcl.SysUtils.Unit.EncodeDate(1990, 1, 1);
     }
 
     public override void Assign(MarshalByRefObject Source)

@@ -4,15 +4,18 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
 
 using ZALNETOR;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl {
-[Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORIniCtrl")]
+[Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORIniCtrl")]
 public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 {
 	/// <summary>
@@ -59,8 +62,8 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 	/// </summary>
 	internal void SetIniFile([In] string aValue)
 	{
-		if (ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiEmpty(SysUtils.ExtractFileExt(aValue)))
-			FIniFile = SysUtils.ChangeFileExt(aValue, ".INI");
+		if (ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiEmpty(Borland.Vcl.SysUtils.Unit.ExtractFileExt(aValue)))
+			FIniFile = Borland.Vcl.SysUtils.Unit.ChangeFileExt(aValue, ".INI");
 		else
 			FIniFile = aValue;
 		// An in-memory copy that is already loaded is renamed to the new file, so that a later
@@ -119,7 +122,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 		if (AlphaCounter)
 			__result = ((char)(65 + aValue)).ToString();
 		else
-			__result = Borland.Vcl.Units.SysUtils.IntToStr(aValue);
+			__result = Borland.Vcl.SysUtils.Unit.IntToStr(aValue);
 		return __result;
 	}
 	
@@ -154,7 +157,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 			else if (FMemIniFile != null) {
 				FMemIniFile.Clear();
 				object __o1 = (object)FMemIniFile;
-				Borland.Vcl.Units.SysUtils.FreeAndNil(ref __o1);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref __o1);
 				FMemIniFile = __o1 as TLMDMemIniFile;
 			}
 		}
@@ -240,7 +243,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 		{
 			if (FMemIniFile != null) {
 				object __o1 = (object)FMemIniFile;
-				Borland.Vcl.Units.SysUtils.FreeAndNil(ref __o1);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref __o1);
 				FMemIniFile = __o1 as TLMDMemIniFile;
 			}
 			base.Dispose();
@@ -267,7 +270,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 			if (FMemIniFile != null) {
 				FMemIniFile.Clear();
 				object __o1 = (object)FMemIniFile;
-				Borland.Vcl.Units.SysUtils.FreeAndNil(ref __o1);
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref __o1);
 				FMemIniFile = __o1 as TLMDMemIniFile;
 			}
 			FMemIniFile = new ZALNETOR.Vcl.TLMDMemIniFile(GetIniName());
@@ -295,9 +298,9 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 		bool __result = false;
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
-					__result = ((Borland.Vcl.TCustomIniFile)IniFile).SectionExists(Section);
+					__result = ((Borland.Vcl.IniFiles.TCustomIniFile)IniFile).SectionExists(Section);
 				}
 				finally {
 					IniFile.Free();
@@ -307,7 +310,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 				{
 					var Reg = new ZALNETOR.Vcl.RegistryIniFile(ZALNETOR.Vcl.Units.ZALNETORIniCtrl.ZALNETORGetRootKey(FRootKey), false, GetRegPath(), FRemoteComputer);
 					try {
-						__result = ((Borland.Vcl.TRegistry)Reg).KeyExists(Section);
+						__result = ((Borland.Vcl.Registry.TRegistry)Reg).KeyExists(Section);
 					}
 					finally {
 						Reg.Free();
@@ -316,7 +319,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 				break;
 			case TLMDIniTarget.itMemIniFile:
 				if (FMemIniFile != null)
-					__result = ((Borland.Vcl.TCustomIniFile)FMemIniFile).SectionExists(Section);
+					__result = ((Borland.Vcl.IniFiles.TCustomIniFile)FMemIniFile).SectionExists(Section);
 				break;
 		}
 		return __result;
@@ -330,10 +333,10 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 	public string GetIniName()
 	{
 		if (string.IsNullOrEmpty(FIniFile))
-			FIniFile = SysUtils.ChangeFileExt(Borland.Delphi.Units.System.ParamStr(0), ".INI");
+			FIniFile = Borland.Vcl.SysUtils.Unit.ChangeFileExt(Borland.Delphi.System.Unit.ParamStr(0), ".INI");
 		string __result;
 		if (FIniPrefix != TLMDPathPrefix.ppFixed)
-			__result = ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORCreatePathPrefix(FIniPrefix, true) + SysUtils.ExtractFileName(FIniFile);
+			__result = ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORCreatePathPrefix(FIniPrefix, true) + Borland.Vcl.SysUtils.Unit.ExtractFileName(FIniFile);
 		else
 			__result = FIniFile;
 		return __result;
@@ -404,7 +407,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 	{
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
 					IniFile.ReadSection(GetSectionName(Section), Strings);
 				}
@@ -434,7 +437,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 	{
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
 					IniFile.ReadSections(Strings);
 				}
@@ -461,7 +464,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 	{
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
 					IniFile.ReadSectionValues(GetSectionName(Section), Strings);
 				}
@@ -488,7 +491,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 	{
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
 					IniFile.DeleteKey(GetSectionName(Section), Ident);
 				}
@@ -515,7 +518,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 	{
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
 					IniFile.EraseSection(GetSectionName(Section));
 				}
@@ -543,7 +546,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 		bool __result = ADefault;
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
 					__result = IniFile.ReadBool(GetSectionName(Section), Ident, ADefault);
 				}
@@ -576,7 +579,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 		Strings.Clear();
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
 					IniFile.ReadSectionValues(Section, Strings);
 				}
@@ -604,20 +607,20 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 		// The default is formatted with the same date functions and then parsed back. A stored
 		// value that does not match the current date format raises an error instead of falling
 		// back to ADefault.
-		TDateTime __result = SysUtils.StrToDate(ReadString(Section, Ident, SysUtils.DateToStr(ADefault)));
+		TDateTime __result = Borland.Vcl.SysUtils.Unit.StrToDate(ReadString(Section, Ident, Borland.Vcl.SysUtils.Unit.DateToStr(ADefault)));
 		return __result;
 	}
 	
 	public TDateTime ReadDateTime([In] string Section, [In] string Ident, TDateTime ADefault)
 	{
-		TDateTime __result = SysUtils.StrToDateTime(ReadString(Section, Ident, SysUtils.DateTimeToStr(ADefault)));
+		TDateTime __result = Borland.Vcl.SysUtils.Unit.StrToDateTime(ReadString(Section, Ident, Borland.Vcl.SysUtils.Unit.DateTimeToStr(ADefault)));
 		return __result;
 	}
 	
 	[return: Extended]
 	public double ReadFloat([In] string Section, [In] string Ident, [Extended] double ADefault)
 	{
-		double __result = SysUtils.StrToFloat(ReadString(Section, Ident, SysUtils.FloatToStr(ADefault)));
+		double __result = Borland.Vcl.SysUtils.Unit.StrToFloat(ReadString(Section, Ident, Borland.Vcl.SysUtils.Unit.FloatToStr(ADefault)));
 		return __result;
 	}
 	
@@ -626,7 +629,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 		int __result = ADefault;
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
 					__result = IniFile.ReadInteger(GetSectionName(Section), Ident, ADefault);
 				}
@@ -659,7 +662,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 		string __result = default(string);
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
 					if (FCoded)
 						__result = DoDecode(IniFile.ReadString(GetSectionName(Section), Ident, DoEncode(ADefault)));
@@ -708,7 +711,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 		int i;
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
 					Strings.Clear();
 					if (FCoded) {
@@ -788,13 +791,13 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 	
 	public TDateTime ReadTime([In] string Section, [In] string Ident, TDateTime ADefault)
 	{
-		TDateTime __result = SysUtils.StrToTime(ReadString(Section, Ident, SysUtils.TimeToStr(ADefault)));
+		TDateTime __result = Borland.Vcl.SysUtils.Unit.StrToTime(ReadString(Section, Ident, Borland.Vcl.SysUtils.Unit.TimeToStr(ADefault)));
 		return __result;
 	}
 	
 	public TColor ReadColor([In] string Section, [In] string Ident, TColor ADefault)
 	{
-		TColor __result = Borland.Vcl.Units.Graphics.StringToColor(ReadString(Section, Ident, Borland.Vcl.Units.Graphics.ColorToString(ADefault)));
+		TColor __result = Borland.Vcl.Graphics.Unit.StringToColor(ReadString(Section, Ident, Borland.Vcl.Graphics.Unit.ColorToString(ADefault)));
 		return __result;
 	}
 	
@@ -829,7 +832,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 	{
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
 					ZALNETOR.Vcl.Units.ZALNETORIniCtrl.ZALNETORLoadObjectProperties(IniFile, GetSectionName(Section), aValue);
 				}
@@ -841,10 +844,10 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 				// TRegistryIniFile opens the path under the current user. For any other root, the
 				// root key is changed and the key is reopened read-only. This happens before the
 				// try block, so an error there does not free RegFile.
-				var RegFile = new Borland.Vcl.TRegistryIniFile(GetRegPath());
+				var RegFile = new Borland.Vcl.Registry.TRegistryIniFile(GetRegPath());
 				if (FRootKey != TLMDRegRootKey.rpCurrentUser) {
-					(RegFile as Borland.Vcl.TRegistryIniFile).RegIniFile.RootKey = ZALNETOR.Vcl.Units.ZALNETORIniCtrl.ZALNETORGetRootKey(FRootKey);
-					(RegFile as Borland.Vcl.TRegistryIniFile).RegIniFile.OpenKeyReadOnly(GetRegPath());
+					(RegFile as Borland.Vcl.Registry.TRegistryIniFile).RegIniFile.RootKey = ZALNETOR.Vcl.Units.ZALNETORIniCtrl.ZALNETORGetRootKey(FRootKey);
+					(RegFile as Borland.Vcl.Registry.TRegistryIniFile).RegIniFile.OpenKeyReadOnly(GetRegPath());
 				}
 				try {
 					ZALNETOR.Vcl.Units.ZALNETORIniCtrl.ZALNETORLoadObjectProperties(RegFile, GetSectionName(Section), aValue);
@@ -861,7 +864,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 	
 	public void WriteColor([In] string Section, [In] string Ident, TColor aValue)
 	{
-		WriteString(Section, Ident, Borland.Vcl.Units.Graphics.ColorToString(aValue));
+		WriteString(Section, Ident, Borland.Vcl.Graphics.Unit.ColorToString(aValue));
 	}
 	
 	/// <summary>
@@ -876,12 +879,12 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 		string S;
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
 					for (int i1 = 0, stop = Strings.Count - 1; i1 <= stop; i1++) {
 						i = i1;
 						S = Strings[i];
-						j = Borland.Delphi.Units.System.Pos("=", S);
+						j = Borland.Delphi.System.Unit.Pos("=", S);
 						if (j != 0) {
 							S = S.Substring(0, j - 1);
 							IniFile.WriteString(Section, S, Strings.get_Values(S));
@@ -898,7 +901,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 					for (int i1 = 0, stop = Strings.Count - 1; i1 <= stop; i1++) {
 						i = i1;
 						S = Strings[i];
-						j = Borland.Delphi.Units.System.Pos("=", S);
+						j = Borland.Delphi.System.Unit.Pos("=", S);
 						if (j != 0) {
 							S = S.Substring(0, j - 1);
 							Reg.WriteString(Section, S, Strings.get_Values(S));
@@ -914,7 +917,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 				for (int i1 = 0, stop = Strings.Count - 1; i1 <= stop; i1++) {
 					i = i1;
 					S = Strings[i];
-					j = Borland.Delphi.Units.System.Pos("=", S);
+					j = Borland.Delphi.System.Unit.Pos("=", S);
 					if (j != 0) {
 						S = S.Substring(0, j - 1);
 						MemIniFile.WriteString(Section, S, Strings.get_Values(S));
@@ -943,7 +946,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 	{
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
 					IniFile.WriteBool(GetSectionName(Section), Ident, Value);
 				}
@@ -968,19 +971,19 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 	
 	public void WriteDate([In] string Section, [In] string Ident, TDateTime Value)
 	{
-		WriteString(Section, Ident, SysUtils.DateToStr(Value));
+		WriteString(Section, Ident, Borland.Vcl.SysUtils.Unit.DateToStr(Value));
 	}
 	
 	public void WriteDateTime([In] string Section, [In] string Ident, TDateTime Value)
 	{
-		WriteString(Section, Ident, SysUtils.DateTimeToStr(Value));
+		WriteString(Section, Ident, Borland.Vcl.SysUtils.Unit.DateTimeToStr(Value));
 	}
 	
 	public void WriteInteger([In] string Section, [In] string Ident, int Value)
 	{
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
 					IniFile.WriteInteger(GetSectionName(Section), Ident, Value);
 				}
@@ -1005,14 +1008,14 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 	
 	public void WriteFloat([In] string Section, [In] string Ident, [Extended] double Value)
 	{
-		WriteString(Section, Ident, SysUtils.FloatToStr(Value));
+		WriteString(Section, Ident, Borland.Vcl.SysUtils.Unit.FloatToStr(Value));
 	}
 	
 	public void WriteString([In] string Section, [In] string Ident, [In] string Value)
 	{
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
 					if (FCoded)
 						IniFile.WriteString(GetSectionName(Section), Ident, DoEncode(Value));
@@ -1060,7 +1063,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 		int i;
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
 					IniFile.EraseSection(GetSectionName(Section));
 					if (FCoded)
@@ -1116,14 +1119,14 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 	
 	public void WriteTime([In] string Section, [In] string Ident, TDateTime Value)
 	{
-		WriteString(Section, Ident, SysUtils.TimeToStr(Value));
+		WriteString(Section, Ident, Borland.Vcl.SysUtils.Unit.TimeToStr(Value));
 	}
 	
 	public void WriteObject([In] string Section, object aValue)
 	{
 		switch (FTarget) {
 			case TLMDIniTarget.itIniFile:
-				var IniFile = new Borland.Vcl.TIniFile(GetIniName());
+				var IniFile = new Borland.Vcl.IniFiles.TIniFile(GetIniName());
 				try {
 					ZALNETOR.Vcl.Units.ZALNETORIniCtrl.ZALNETORSaveObjectProperties(IniFile, GetSectionName(Section), aValue);
 				}
@@ -1134,11 +1137,11 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 			case TLMDIniTarget.itRegistry:
 				// For a root other than the current user, the root key is switched and the path is
 				// opened with create set to true, so that the write can make the key.
-				var RegFile = new Borland.Vcl.TRegistryIniFile(GetRegPath());
+				var RegFile = new Borland.Vcl.Registry.TRegistryIniFile(GetRegPath());
 				try {
 					if (FRootKey != TLMDRegRootKey.rpCurrentUser) {
-						(RegFile as Borland.Vcl.TRegistryIniFile).RegIniFile.RootKey = ZALNETOR.Vcl.Units.ZALNETORIniCtrl.ZALNETORGetRootKey(FRootKey);
-						(RegFile as Borland.Vcl.TRegistryIniFile).RegIniFile.OpenKey(GetRegPath(), true);
+						(RegFile as Borland.Vcl.Registry.TRegistryIniFile).RegIniFile.RootKey = ZALNETOR.Vcl.Units.ZALNETORIniCtrl.ZALNETORGetRootKey(FRootKey);
+						(RegFile as Borland.Vcl.Registry.TRegistryIniFile).RegIniFile.OpenKey(GetRegPath(), true);
 					}
 					ZALNETOR.Vcl.Units.ZALNETORIniCtrl.ZALNETORSaveObjectProperties(RegFile, GetSectionName(Section), aValue);
 				}

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using Borland.Delphi;
 
 using ZALNETOR;

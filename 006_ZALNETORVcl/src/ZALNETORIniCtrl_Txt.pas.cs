@@ -1,5 +1,4 @@
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using Borland.Delphi;
 
 using ZALNETOR;

@@ -5,11 +5,13 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
 
 namespace ZALNETOR.Vcl
 {
 	/// <summary>Class definitions for TLMDObject\TLMDObjectClass.</summary>
-	[Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORObject")]
+	[Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORObject")]
 	public partial class TLMDObject : System.MarshalByRefObject, IPersistent
 	{
 	  /// <summary>Notify change </summary>
@@ -75,22 +77,22 @@ namespace ZALNETOR.Vcl
 
     /// <summary>Reads the OnChange handler.</summary>
     [MethodImpl(MethodImplOptions.Synchronized)]
-    public Borland.Vcl.TNotifyEvent get_OnChange()
+    public Borland.Vcl.Classes.TNotifyEvent get_OnChange()
     {
-      Borland.Vcl.TNotifyEvent result = FOnChange;
+      Borland.Vcl.Classes.TNotifyEvent result = FOnChange;
       return result;
     }
 
     /// <summary>Assigns the OnChange handler.</summary>
     [MethodImpl(MethodImplOptions.Synchronized)]
-    public void set_OnChange(Borland.Vcl.TNotifyEvent Value)
+    public void set_OnChange(Borland.Vcl.Classes.TNotifyEvent Value)
     {
       FOnChange = Value;
     }
 
     /// <summary>OnChange Assign/Read Event</summary>
     [Browsable(false)]
-    public event Borland.Vcl.TNotifyEvent OnChange
+    public event Borland.Vcl.Classes.TNotifyEvent OnChange
     {
       [MethodImpl(MethodImplOptions.Synchronized)]
       add

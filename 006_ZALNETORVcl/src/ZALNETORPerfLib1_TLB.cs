@@ -2,7 +2,7 @@ using System;
 
 namespace ZALNETOR.Vcl
 {
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORThreads")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORThreads")]
 	public partial class TLMDThreadBuffer : global::System.IDisposable
 	{
 		[global::System.ComponentModel.Browsable(false)]
@@ -167,66 +167,66 @@ namespace ZALNETOR.Vcl
 		
 		public void Free()
 		{
-			global::Borland.Delphi.TObjectHelper.Free((object) this);
+			global::Borland.Delphi.System.TObjectHelper.Free((object) this);
 		}
 		
-		[return: global::Borland.Delphi.TAliasTypeAttribute(typeof(global::Borland.Delphi.ClassReference))]
-		public global::Borland.Delphi.ClassReference ClassType()
+		[return: global::Borland.Delphi.System.TAliasTypeAttribute(typeof(global::Borland.Delphi.System.ClassReference))]
+		public global::Borland.Delphi.System.ClassReference ClassType()
 		{
-			return global::Borland.Delphi.TObjectHelper.ClassType((object) this);
+			return global::Borland.Delphi.System.TObjectHelper.ClassType((object) this);
 		}
 		
-		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		[global::Borland.Delphi.System.TMethodAttribute((ushort) 4)]
 		public static string ClassName(ThreadBufferClassRef Self)
 		{
-			return global::Borland.Delphi.TObjectHelper.ClassName((global::Borland.Delphi.ClassReference) Self);
+			return global::Borland.Delphi.System.TObjectHelper.ClassName((global::Borland.Delphi.System.ClassReference) Self);
 		}
 		
-		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		[global::Borland.Delphi.System.TMethodAttribute((ushort) 4)]
 		public static bool ClassNameIs(ThreadBufferClassRef Self, [global::System.Runtime.InteropServices.In] string Name)
 		{
-			return global::Borland.Delphi.TObjectHelper.ClassNameIs((global::Borland.Delphi.ClassReference) Self, Name);
+			return global::Borland.Delphi.System.TObjectHelper.ClassNameIs((global::Borland.Delphi.System.ClassReference) Self, Name);
 		}
 		
-		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
-		[return: global::Borland.Delphi.TAliasTypeAttribute(typeof(global::Borland.Delphi.ClassReference))]
-		public static global::Borland.Delphi.ClassReference ClassParent(ThreadBufferClassRef Self)
+		[global::Borland.Delphi.System.TMethodAttribute((ushort) 4)]
+		[return: global::Borland.Delphi.System.TAliasTypeAttribute(typeof(global::Borland.Delphi.System.ClassReference))]
+		public static global::Borland.Delphi.System.ClassReference ClassParent(ThreadBufferClassRef Self)
 		{
-			return global::Borland.Delphi.TObjectHelper.ClassParent((global::Borland.Delphi.ClassReference) Self);
+			return global::Borland.Delphi.System.TObjectHelper.ClassParent((global::Borland.Delphi.System.ClassReference) Self);
 		}
 		
-		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		[global::Borland.Delphi.System.TMethodAttribute((ushort) 4)]
 		public static global::System.Type ClassInfo(ThreadBufferClassRef Self)
 		{
-			return global::Borland.Delphi.TObjectHelper.ClassInfo((global::Borland.Delphi.ClassReference) Self);
+			return global::Borland.Delphi.System.TObjectHelper.ClassInfo((global::Borland.Delphi.System.ClassReference) Self);
 		}
 		
-		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
-		public static bool InheritsFrom(ThreadBufferClassRef Self, global::Borland.Delphi.ClassReference AClass)
+		[global::Borland.Delphi.System.TMethodAttribute((ushort) 4)]
+		public static bool InheritsFrom(ThreadBufferClassRef Self, global::Borland.Delphi.System.ClassReference AClass)
 		{
-			return global::Borland.Delphi.TObjectHelper.InheritsFrom((global::Borland.Delphi.ClassReference) Self, AClass);
+			return global::Borland.Delphi.System.TObjectHelper.InheritsFrom((global::Borland.Delphi.System.ClassReference) Self, AClass);
 		}
 		
-		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		[global::Borland.Delphi.System.TMethodAttribute((ushort) 4)]
 		public static global::System.Reflection.MemberInfo MethodAddress(ThreadBufferClassRef Self, [global::System.Runtime.InteropServices.In] string AName)
 		{
-			return global::Borland.Delphi.TObjectHelper.MethodAddress((global::Borland.Delphi.ClassReference) Self, AName);
+			return global::Borland.Delphi.System.TObjectHelper.MethodAddress((global::Borland.Delphi.System.ClassReference) Self, AName);
 		}
 		
-		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		[global::Borland.Delphi.System.TMethodAttribute((ushort) 4)]
 		public static string MethodName(ThreadBufferClassRef Self, global::System.Reflection.MemberInfo ACode)
 		{
-			return global::Borland.Delphi.TObjectHelper.MethodName((global::Borland.Delphi.ClassReference) Self, ACode);
+			return global::Borland.Delphi.System.TObjectHelper.MethodName((global::Borland.Delphi.System.ClassReference) Self, ACode);
 		}
 		
 		public object FieldAddress([global::System.Runtime.InteropServices.In] string AName)
 		{
-			return global::Borland.Delphi.TObjectHelper.FieldAddress((object) this, AName);
+			return global::Borland.Delphi.System.TObjectHelper.FieldAddress((object) this, AName);
 		}
 		
 		public void Dispatch(ref object Message)
 		{
-			global::Borland.Delphi.TObjectHelper.Dispatch((object) this, ref Message);
+			global::Borland.Delphi.System.TObjectHelper.Dispatch((object) this, ref Message);
 		}
 		
 		/// <summary>
@@ -271,7 +271,7 @@ namespace ZALNETOR.Vcl
 }
 namespace ZALNETOR.Vcl
 {
-	[global::Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORLogMessage")]
+	[global::Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORLogMessage")]
 	public partial class TLMDLogLevel
 	{
 		[global::System.ComponentModel.Browsable(false)]
@@ -346,66 +346,66 @@ namespace ZALNETOR.Vcl
 		
 		public void Free()
 		{
-			global::Borland.Delphi.TObjectHelper.Free((object) this);
+			global::Borland.Delphi.System.TObjectHelper.Free((object) this);
 		}
 		
-		[return: global::Borland.Delphi.TAliasTypeAttribute(typeof(global::Borland.Delphi.ClassReference))]
-		public global::Borland.Delphi.ClassReference ClassType()
+		[return: global::Borland.Delphi.System.TAliasTypeAttribute(typeof(global::Borland.Delphi.System.ClassReference))]
+		public global::Borland.Delphi.System.ClassReference ClassType()
 		{
-			return global::Borland.Delphi.TObjectHelper.ClassType((object) this);
+			return global::Borland.Delphi.System.TObjectHelper.ClassType((object) this);
 		}
 		
-		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		[global::Borland.Delphi.System.TMethodAttribute((ushort) 4)]
 		public static string ClassName(LogLevelClassRef Self)
 		{
-			return global::Borland.Delphi.TObjectHelper.ClassName((global::Borland.Delphi.ClassReference) Self);
+			return global::Borland.Delphi.System.TObjectHelper.ClassName((global::Borland.Delphi.System.ClassReference) Self);
 		}
 		
-		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		[global::Borland.Delphi.System.TMethodAttribute((ushort) 4)]
 		public static bool ClassNameIs(LogLevelClassRef Self, [global::System.Runtime.InteropServices.In] string Name)
 		{
-			return global::Borland.Delphi.TObjectHelper.ClassNameIs((global::Borland.Delphi.ClassReference) Self, Name);
+			return global::Borland.Delphi.System.TObjectHelper.ClassNameIs((global::Borland.Delphi.System.ClassReference) Self, Name);
 		}
 		
-		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
-		[return: global::Borland.Delphi.TAliasTypeAttribute(typeof(global::Borland.Delphi.ClassReference))]
-		public static global::Borland.Delphi.ClassReference ClassParent(LogLevelClassRef Self)
+		[global::Borland.Delphi.System.TMethodAttribute((ushort) 4)]
+		[return: global::Borland.Delphi.System.TAliasTypeAttribute(typeof(global::Borland.Delphi.System.ClassReference))]
+		public static global::Borland.Delphi.System.ClassReference ClassParent(LogLevelClassRef Self)
 		{
-			return global::Borland.Delphi.TObjectHelper.ClassParent((global::Borland.Delphi.ClassReference) Self);
+			return global::Borland.Delphi.System.TObjectHelper.ClassParent((global::Borland.Delphi.System.ClassReference) Self);
 		}
 		
-		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		[global::Borland.Delphi.System.TMethodAttribute((ushort) 4)]
 		public static global::System.Type ClassInfo(LogLevelClassRef Self)
 		{
-			return global::Borland.Delphi.TObjectHelper.ClassInfo((global::Borland.Delphi.ClassReference) Self);
+			return global::Borland.Delphi.System.TObjectHelper.ClassInfo((global::Borland.Delphi.System.ClassReference) Self);
 		}
 		
-		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
-		public static bool InheritsFrom(LogLevelClassRef Self, global::Borland.Delphi.ClassReference AClass)
+		[global::Borland.Delphi.System.TMethodAttribute((ushort) 4)]
+		public static bool InheritsFrom(LogLevelClassRef Self, global::Borland.Delphi.System.ClassReference AClass)
 		{
-			return global::Borland.Delphi.TObjectHelper.InheritsFrom((global::Borland.Delphi.ClassReference) Self, AClass);
+			return global::Borland.Delphi.System.TObjectHelper.InheritsFrom((global::Borland.Delphi.System.ClassReference) Self, AClass);
 		}
 		
-		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		[global::Borland.Delphi.System.TMethodAttribute((ushort) 4)]
 		public static global::System.Reflection.MemberInfo MethodAddress(LogLevelClassRef Self, [global::System.Runtime.InteropServices.In] string AName)
 		{
-			return global::Borland.Delphi.TObjectHelper.MethodAddress((global::Borland.Delphi.ClassReference) Self, AName);
+			return global::Borland.Delphi.System.TObjectHelper.MethodAddress((global::Borland.Delphi.System.ClassReference) Self, AName);
 		}
 		
-		[global::Borland.Delphi.TMethodAttribute((ushort) 4)]
+		[global::Borland.Delphi.System.TMethodAttribute((ushort) 4)]
 		public static string MethodName(LogLevelClassRef Self, global::System.Reflection.MemberInfo ACode)
 		{
-			return global::Borland.Delphi.TObjectHelper.MethodName((global::Borland.Delphi.ClassReference) Self, ACode);
+			return global::Borland.Delphi.System.TObjectHelper.MethodName((global::Borland.Delphi.System.ClassReference) Self, ACode);
 		}
 		
 		public object FieldAddress([global::System.Runtime.InteropServices.In] string AName)
 		{
-			return global::Borland.Delphi.TObjectHelper.FieldAddress((object) this, AName);
+			return global::Borland.Delphi.System.TObjectHelper.FieldAddress((object) this, AName);
 		}
 		
 		public void Dispatch(ref object Message)
 		{
-			global::Borland.Delphi.TObjectHelper.Dispatch((object) this, ref Message);
+			global::Borland.Delphi.System.TObjectHelper.Dispatch((object) this, ref Message);
 		}
 		
 		internal uint FValue;

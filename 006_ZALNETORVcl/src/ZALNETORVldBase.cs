@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.SysUtils;
 
 namespace ZALNETOR.Vcl
 {
@@ -475,7 +477,7 @@ public abstract partial class TLMDCustomValidator: TLMDValidationEntity
 		{
 			string result;
 			if (errorLevel > 0) {
-				result = Borland.Vcl.Units.SysUtils.StringReplace(ErrorMessage, "%F", Sender.ValidationMsgString, TReplaceFlags.rfIgnoreCase | TReplaceFlags.rfReplaceAll);
+				result = Borland.Vcl.SysUtils.Unit.StringReplace(ErrorMessage, "%F", Sender.ValidationMsgString, TReplaceFlags.rfIgnoreCase | TReplaceFlags.rfReplaceAll);
 			}
 			else result = "";
 			return result;

@@ -80,6 +80,14 @@ namespace ZALNETOR.Vcl
 			}
 			
 			/// <summary>
+			/// Space, tab, carriage return, line feed and form feed count as white space.
+			/// </summary>
+			public static b ZALNETORAnsiIsSpace(c c)
+			{
+				return c == ZALNETORAnsiSpace || c == ZALNETORAnsiTab || c == ZALNETORAnsiCR || c == ZALNETORAnsiLF || c == ZALNETORAnsiFF;
+			}
+			
+			/// <summary>
 			/// Whitespace is returned as it is. Every other character goes through UpCase.
 			/// </summary>
 			public static c ZALNETORAnsiUpperChar(c c)

@@ -9,6 +9,8 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
 using Borland.Vcl.Types;
 using Borland.Vcl.Windows;
 using Borland.Vcl.Messages;

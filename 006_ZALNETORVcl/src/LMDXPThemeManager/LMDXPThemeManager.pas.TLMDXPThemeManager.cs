@@ -19,6 +19,11 @@ namespace ZALNETOR.Vcl.LMDXPThemeManager
 	/// </summary>
 	public class TLMDXPThemeManager : TLMDCustomComponent, IDisposable
 	{
+		internal int FHWND;
+		internal bool FSystemThemeIsChanging;
+		internal int[] FThemeHandles;
+		internal bool FUseThemes;
+
 		/// <summary>
 		/// Opens the handle on first use only, and only while themes are enabled. A 0 result means
 		/// the handle is not open or themes are off.

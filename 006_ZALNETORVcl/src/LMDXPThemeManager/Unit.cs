@@ -18,6 +18,8 @@ using Borland.Vcl.WinUtils;
 
 public partial class Unit
 {
+    public static TLMDXPThemeManager XPThemeManager;
+
     internal static string[] TLMDThemedItemName;
     static Unit()
     {

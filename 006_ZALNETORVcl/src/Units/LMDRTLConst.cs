@@ -1,4 +1,5 @@
 using Borland.Delphi;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl.Units
 {
@@ -542,7 +543,7 @@ namespace ZALNETOR.Vcl.Units
 			// Forces the class constructor of the Delphi System unit to run now. Code called from
 			// InitializeConstants can then rely on that unit being initialized, whatever order
 			// types are first touched in.
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			// Must stay after the two RunClassConstructor calls so it sees fully initialized
 			// units.
 			InitializeConstants();

@@ -6,9 +6,14 @@ using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Security;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Types;
+using Borland.Vcl.UxTheme;
+using Borland.Vcl.Windows;
 
 namespace ZALNETOR.Vcl.Units
 {
@@ -662,86 +667,86 @@ public sealed partial class LMDXPStyles
   /// </summary>
   [SuppressUnmanagedCodeSecurity]
   [return: THandle]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "OpenThemeData", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "OpenThemeData", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern IntPtr OpenThemeData_([THandle] IntPtr hwnd, string pszClassList);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "CloseThemeData", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "CloseThemeData", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int CloseThemeData_([THandle] IntPtr Theme);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "EnableTheming", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "EnableTheming", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int EnableTheming_(bool fEnable);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "EnableThemeDialogTexture", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "EnableThemeDialogTexture", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int EnableThemeDialogTexture_([THandle] IntPtr hwnd, uint fEnable);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetCurrentThemeName", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetCurrentThemeName", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetCurrentThemeName_(StringBuilder pszThemeFileName, int cchMaxNameChars, StringBuilder pszColorBuff, int cchMaxColorChars, StringBuilder pszSizeBuff, int cchMaxSizeChars);
 
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeAppProperties", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeAppProperties", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern uint GetThemeAppProperties_();
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeColor", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeColor", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeColor_([THandle] IntPtr Theme, int iPartId, int iStateId, int iPropId, ref uint Color);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeDocumentationProperty", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeDocumentationProperty", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeDocumentationProperty_(string pszThemeName, string pszPropertyName, StringBuilder pszValueBuff, int cchMaxValChars);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeBackgroundExtent", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeBackgroundExtent", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeBackgroundExtent_([THandle] IntPtr Theme, [THandle] IntPtr hdc, int iPartId, int iStateId, [In] ref TRect pBoundingRect, ref TRect pContentRect);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeBool", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeBool", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeBool_([THandle] IntPtr Theme, int iPartId, int iStateId, int iPropId, ref LongBool pfVal);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeEnumValue", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeEnumValue", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeEnumValue_([THandle] IntPtr Theme, int iPartId, int iStateId, int iPropId, ref int pfVal);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeFilename", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeFilename", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeFilename_([THandle] IntPtr Theme, int iPartId, int iStateId, int iPropId, StringBuilder pszThemeFileName, int cchMaxBuffChars);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeFont", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeFont", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeFont_([THandle] IntPtr Theme, [THandle] IntPtr DC, int iPartId, int iStateId, int iPropId, ref tagLOGFONTW pFont);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeInt", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeInt", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeInt_([THandle] IntPtr Theme, int iPartId, int iStateId, int iPropId, ref int pfVal);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeIntList", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeIntList", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeIntList_([THandle] IntPtr Theme, int iPartId, int iStateId, int iPropId, ref TIntList pIntList);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeMargins", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeMargins", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeMargins_([THandle] IntPtr Theme, [THandle] IntPtr DC, int iPartId, int iStateId, int iPropId, ref TMargins Margins);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeMetric", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeMetric", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeMetric_([THandle] IntPtr Theme, [THandle] IntPtr DC, int iPartId, int iStateId, int iPropId, ref int piVal);
 
   /// <summary>
@@ -751,7 +756,7 @@ public sealed partial class LMDXPStyles
   /// </summary>
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemePartSize", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemePartSize", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemePartSize_([THandle] IntPtr Theme, [THandle] IntPtr hdc, int iPartId, int iStateId, TRect rect, THEMESIZE eSize, ref TSize psz);
 
   /// <summary>
@@ -760,123 +765,123 @@ public sealed partial class LMDXPStyles
   /// </summary>
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemePartSize", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemePartSize", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemePartSize_([THandle] IntPtr Theme, [THandle] IntPtr hdc, int iPartId, int iStateId, IntPtr rect, THEMESIZE eSize, ref TSize psz);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemePosition", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemePosition", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemePosition_([THandle] IntPtr Theme, int iPartId, int iStateId, int iPropId, ref TPoint pPoint);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemePropertyOrigin", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemePropertyOrigin", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemePropertyOrigin_([THandle] IntPtr Theme, int iPartId, int iStateId, int iPropId, ref int pOrigin);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeRect", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeRect", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeRect_([THandle] IntPtr Theme, int iPartId, int iStateId, int iPropId, ref TRect Rect);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeString", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeString", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeString_([THandle] IntPtr Theme, int iPartId, int iStateId, int iPropId, StringBuilder pszBuff, int cchMaxBuffChars);
 
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeSysColor", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeSysColor", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern uint GetThemeSysColor_([THandle] IntPtr Theme, int iColorId);
 
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeSysBool", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeSysBool", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern LongBool GetThemeSysBool_([THandle] IntPtr Theme, int iBoolId);
 
   [SuppressUnmanagedCodeSecurity]
   [return: THandle]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeSysColorBrush", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeSysColorBrush", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern IntPtr GetThemeSysColorBrush_([THandle] IntPtr Theme, int iColorId);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeSysFont", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeSysFont", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeSysFont_([THandle] IntPtr Theme, int iFontId, ref tagLOGFONTW plf);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeSysInt", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeSysInt", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeSysInt_([THandle] IntPtr Theme, int iIntId, ref int piValue);
 
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeSysSize", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeSysSize", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeSysSize_([THandle] IntPtr Theme, int iSizeId);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeSysString", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeSysString", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeSysString_([THandle] IntPtr Theme, int iStringId, StringBuilder pszStringBuff, int cchMaxStringChars);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeTextMetrics", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeTextMetrics", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeTextMetrics_([THandle] IntPtr Theme, [THandle] IntPtr hdc, int iPartId, int iStateId, ref tagTEXTMETRICW ptm);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeBackgroundRegion", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeBackgroundRegion", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeBackgroundRegion_([THandle] IntPtr Theme, [THandle] IntPtr DC, int iPartId, int iStateId, TRect pRect, [THandle] ref IntPtr pRegion);
 
   [SuppressUnmanagedCodeSecurity]
   [return: THandle]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetWindowTheme", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetWindowTheme", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern IntPtr GetWindowTheme_([THandle] IntPtr hwnd);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "HitTestThemeBackground", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "HitTestThemeBackground", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int HitTestThemeBackground_([THandle] IntPtr Theme, [THandle] IntPtr hdc, int iPartId, int iStateId, uint dwOptions, TRect pRect, [THandle] IntPtr hrgn, TPoint ptTest, ref ushort pwHitTestCode);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "DrawThemeText", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "DrawThemeText", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int DrawThemeText_([THandle] IntPtr Theme, [THandle] IntPtr hDC, int iPartId, int iStateId, string pszText, int iCharCount, uint dwTextFlags, uint dwTextFlags2, [In] ref TRect Rect);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "DrawThemeEdge", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "DrawThemeEdge", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int DrawThemeEdge_([THandle] IntPtr Theme, [THandle] IntPtr hdc, int iPartId, int iStateId, [In] ref TRect DestRect, uint uEdge, uint uFlags, ref TRect ContentRect);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "DrawThemeIcon", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "DrawThemeIcon", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int DrawThemeIcon_([THandle] IntPtr Theme, [THandle] IntPtr hdc, int iPartId, int iStateId, TRect pRect, [THandle] IntPtr himl, int iImageIndex);
 
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "IsAppThemed", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "IsAppThemed", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern bool IsAppThemed_();
 
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "IsThemeActive", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "IsThemeActive", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern bool IsThemeActive_();
 
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "IsThemePartDefined", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "IsThemePartDefined", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern bool IsThemePartDefined_([THandle] IntPtr Theme, int iPartId, int iStateId);
 
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "IsThemeBackgroundPartiallyTransparent", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "IsThemeBackgroundPartiallyTransparent", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern bool IsThemeBackgroundPartiallyTransparent_([THandle] IntPtr Theme, int iPartId, int iStateId);
 
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "IsThemeDialogTextureEnabled", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "IsThemeDialogTextureEnabled", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern LongBool IsThemeDialogTextureEnabled_();
 
   [SuppressUnmanagedCodeSecurity]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "SetThemeAppProperties", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "SetThemeAppProperties", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern void SetThemeAppProperties_(uint dwFlags);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "SetWindowTheme", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "SetWindowTheme", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int SetWindowTheme_([THandle] IntPtr hwnd, string pszSubAppName, string pszSubIdList);
 
   /// <summary>
@@ -885,12 +890,12 @@ public sealed partial class LMDXPStyles
   /// </summary>
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "DrawThemeParentBackground", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "DrawThemeParentBackground", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int DrawThemeParentBackground_([THandle] IntPtr hwnd, [THandle] IntPtr hDC, [In] ref TRect Rect);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "DrawThemeParentBackground", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "DrawThemeParentBackground", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int DrawThemeParentBackground_([THandle] IntPtr hwnd, [THandle] IntPtr hDC, IntPtr Rect);
 
   /// <summary>
@@ -899,22 +904,22 @@ public sealed partial class LMDXPStyles
   /// </summary>
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "DrawThemeBackground", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "DrawThemeBackground", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int DrawThemeBackground_([THandle] IntPtr Theme, [THandle] IntPtr hDC, int iPartId, int iStateId, [In] ref TRect Rect, [In] ref TRect ClipRect);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "DrawThemeBackground", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "DrawThemeBackground", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int DrawThemeBackground_([THandle] IntPtr Theme, [THandle] IntPtr hDC, int iPartId, int iStateId, [In] ref TRect Rect, IntPtr ClipRect);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeTextExtent", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeTextExtent", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeTextExtent_([THandle] IntPtr Theme, [THandle] IntPtr hdc, int iPartId, int iStateId, string pszText, int iCharCount, uint dwTextFlags, [In] ref TRect BoundingRect, ref TRect ExtentRect);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
-  [DllImport("UxTheme.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeBackgroundContentRect", CharSet = CharSet.Auto, SetLastError = true)]
+  [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeBackgroundContentRect", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern int GetThemeBackgroundContentRect_([THandle] IntPtr Theme, [THandle] IntPtr hdc, int iPartId, int iStateId, [In] ref TRect BoundingRect, ref TRect ContentRect);
 
   /// <summary>
@@ -928,17 +933,17 @@ public sealed partial class LMDXPStyles
     // The class constructor of this very type is forced here as well. The runtime runs a type
     // initializer only once, so the call does not start a second pass.
     RuntimeHelpers.RunClassConstructor(typeof(LMDXPStyles).TypeHandle);
-    RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-    RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Messages).TypeHandle);
+    RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
+    RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Messages.Unit).TypeHandle);
     RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
-    RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
+    RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
     RuntimeHelpers.RunClassConstructor(typeof(ZALNETORDebugUnit).TypeHandle);
     RuntimeHelpers.RunClassConstructor(typeof(ZALNETORTypes).TypeHandle);
-    RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
+    RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
     // The delegate wraps Finalization, which clears the availability flags when the runtime
     // finalizes units. Finalization catches every exception itself, so a failure there cannot stop
     // the rest of shutdown.
-    Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new _FinalizeHandler(Finalization));
+    Borland.Delphi.System.Unit.__na72c6c8fc57917a5275fac75(new _FinalizeHandler(Finalization));
     // This must follow the dependency constructors above, because it switches the custom engine
     // off and then calls InitializeUxTheme.
     ResetThemeEngine();
@@ -1025,7 +1030,7 @@ public sealed partial class LMDXPStyles
   /// <summary>
   /// Every wrapper below follows the same rule. The custom delegate is called only when
   /// ZALNETORThemeEngineEnabled is true and that delegate is not null. In every other case the
-  /// matching UxTheme.dll import is called. A theme engine may therefore supply only some of the
+  /// matching Borland.Vcl.UxTheme.Unit.dll import is called. A theme engine may therefore supply only some of the
   /// functions, and the rest fall back one by one to the system. Assigning a delegate while the
   /// flag is false has no effect.
   /// </summary>
@@ -1671,15 +1676,15 @@ public sealed partial class LMDXPStyles
     {
       // The exception is stored in a runtime field only while the message is logged, and the field
       // is set back to null right after.
-      Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = ex;
+      Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 = ex;
       ZALNETORDebugUnit.ZALNETORDebug("ERROR finalization ZALNETORUxTheme: " + ex.Message);
-      Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
+      Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 = null;
     }
   }
 
   /// <summary>
   /// Puts theming back on the system library. The flag is cleared before InitializeUxTheme runs, so
-  /// every wrapper called during setup goes straight to UxTheme.dll. No custom delegate is
+  /// every wrapper called during setup goes straight to Borland.Vcl.UxTheme.Unit.dll. No custom delegate is
   /// consulted during that time, even if one is still assigned.
   /// </summary>
   public static void ResetThemeEngine()

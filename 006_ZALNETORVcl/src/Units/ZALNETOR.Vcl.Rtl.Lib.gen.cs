@@ -2,13 +2,16 @@ using System;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Forms;
+using Borland.Vcl.ShellAPI;
 using System.ComponentModel;
 using System.Collections.Generic;
 using SetOfChars = System.Collections.Generic.List<System.Char>;
 using SetOfSmall8 = System.Collections.Generic.List<System.Byte>;
 using SetOfSmall32 = System.Collections.Generic.List<System.Int32>;
 using SetOfSmall64 = System.Collections.Generic.List<System.Int64>;
-using Borland.Vcl.Units;
 using ZALNETOR.Vcl.Units;
 
 namespace ZALNETOR.Vcl.Units
@@ -38,7 +41,7 @@ namespace ZALNETOR.Vcl.Units
 		{
 			// Finalization is registered before the application object is created so the object is
 			// freed when the unit unloads.
-			Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new Borland.Delphi._FinalizeHandler(Finalization));
+			Borland.Delphi.System.Unit.__na72c6c8fc57917a5275fac75(new Borland.Delphi.System._FinalizeHandler(Finalization));
 			CreateApplication();
 		}
 		
@@ -62,10 +65,10 @@ namespace ZALNETOR.Vcl.Units
 			if (aClass != null)
 			{
 				n = 0;
-				I = Borland.Vcl.TComponentHelper.get_ComponentCount(aOwner) - 1;
+				I = Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(aOwner) - 1;
 				while (I >= n)
 				{
-					if (aClass.InstanceType().IsInstanceOfType(Borland.Vcl.TComponentHelper.get_Components(aOwner, n)))
+					if (aClass.InstanceType().IsInstanceOfType(Borland.Vcl.Classes.TComponentHelper.get_Components(aOwner, n)))
 					{
 						++cnt;
 					}
@@ -95,17 +98,17 @@ namespace ZALNETOR.Vcl.Units
 		internal static System.Boolean[] TimerField = new System.Boolean[250];
 		[DllImport("advapi32.dll", CharSet=CharSet.Auto, SetLastError=true)]
 		internal static extern bool OpenProcessToken(
-			[Borland.Vcl.THandle] System.IntPtr ProcessHandle, 
+			[Borland.Vcl.Windows.THandle] System.IntPtr ProcessHandle, 
 			System.UInt32 DesiredAccess, 
-			[Borland.Vcl.THandle] out System.IntPtr TokenHandle);
+			[Borland.Vcl.Windows.THandle] out System.IntPtr TokenHandle);
 		
 		[DllImport("advapi32.dll", CharSet=CharSet.Auto, SetLastError=true)]
-		internal static extern Borland.Delphi.LongBool AdjustTokenPrivileges(
-			[Borland.Vcl.THandle] System.IntPtr TokenHandle, 
-			Borland.Delphi.LongBool DisableAllPrivileges, 
-			[In] ref Borland.Vcl._TOKEN_PRIVILEGES NewState, 
+		internal static extern Borland.Delphi.System.LongBool AdjustTokenPrivileges(
+			[Borland.Vcl.Windows.THandle] System.IntPtr TokenHandle, 
+			Borland.Delphi.System.LongBool DisableAllPrivileges, 
+			[In] ref Borland.Vcl.Windows._TOKEN_PRIVILEGES NewState, 
 			System.UInt32 BufferLength, 
-			out Borland.Vcl._TOKEN_PRIVILEGES PreviousState, 
+			out Borland.Vcl.Windows._TOKEN_PRIVILEGES PreviousState, 
 			out System.UInt32 ReturnLength);
 	}
 }
@@ -117,7 +120,7 @@ namespace ZALNETOR.Vcl.Units
 		
 		static ZALNETORShUtils()
 		{
-			Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new Borland.Delphi._FinalizeHandler(Finalization));
+			Borland.Delphi.System.Unit.__na72c6c8fc57917a5275fac75(new Borland.Delphi.System._FinalizeHandler(Finalization));
 			Startup();
 		}
 		
@@ -128,7 +131,7 @@ namespace ZALNETOR.Vcl.Units
 			// 260 bytes is the buffer handed to SHGetPathFromIDList; PtrToStringAuto reads it back
 			// with the platform character size.
 			System.IntPtr buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(260);
-			Borland.Vcl.IMalloc alloc = null;
+			Borland.Vcl.ShlObj.IMalloc alloc = null;
 			// SYSFOLDERS is indexed by the enum ordinal, so it must keep exactly one entry per
 			// TLMDSystemFolder value, in enum order; reordering either side maps a folder to the
 			// wrong shell id.
@@ -152,13 +155,13 @@ namespace ZALNETOR.Vcl.Units
 			System.IntPtr R = System.IntPtr.Zero;
 			// A value holding a drive colon or a backslash is treated as a literal path, not a
 			// root folder name, and yields IntPtr.Zero.
-			if ((Borland.Delphi.Units.System.Pos(":", aValue) > 0) || (Borland.Delphi.Units.System.Pos("\\", aValue) > 0))
+			if ((Borland.Delphi.System.Unit.Pos(":", aValue) > 0) || (Borland.Delphi.System.Unit.Pos("\\", aValue) > 0))
 			{
 				I = -1;
 			}
 			else
 			{
-				I = Borland.Vcl.Units.TypInfo.GetEnumValue(typeof(TLMDRootFolder), aValue);
+				I = Borland.Vcl.TypInfo.Unit.GetEnumValue(typeof(TLMDRootFolder), aValue);
 			}
 			// GetEnumValue returns -1 for an unknown name, so unknown names and paths both skip
 			// the shell call and return IntPtr.Zero.
@@ -187,7 +190,7 @@ namespace ZALNETOR.Vcl.Units
 		
 		public static unsafe System.UInt32 LMDSHGetFileInfo([In] System.String pszPath, System.UInt32 dwFileAttributes, out _SHFILEINFO psfi, System.UInt32 uFlags)
 		{
-			System.UInt32 Result = (uint)(Borland.Vcl.THandleHelper.op_Implicit(Borland.Vcl.Units.ShellAPI.SHGetFileInfo(pszPath, dwFileAttributes, out psfi, (System.UInt32)sizeof(Borland.Vcl._SHFILEINFO), uFlags)));
+			System.UInt32 Result = (uint)(Borland.Vcl.Windows.THandleHelper.op_Implicit(Borland.Vcl.Units.ShellAPI.SHGetFileInfo(pszPath, dwFileAttributes, out psfi, (System.UInt32)sizeof(Borland.Vcl.ShellAPI._SHFILEINFO), uFlags)));
 			return Result;
 		}
 		
@@ -199,11 +202,11 @@ namespace ZALNETOR.Vcl.Units
 			uFlags = uFlags | (uint)8;
 			// The attribute field is seeded with the final flags before the call.
 			psfi.dwAttributes = uFlags;
-			Result = (uint)(Borland.Vcl.THandleHelper.op_Implicit(Borland.Vcl.Units.ShellAPI.SHGetFileInfo(aPIDL, dwFileAttributes, out psfi, (System.UInt32)sizeof(Borland.Vcl._SHFILEINFO), uFlags)));
+			Result = (uint)(Borland.Vcl.Windows.THandleHelper.op_Implicit(Borland.Vcl.Units.ShellAPI.SHGetFileInfo(aPIDL, dwFileAttributes, out psfi, (System.UInt32)sizeof(Borland.Vcl.ShellAPI._SHFILEINFO), uFlags)));
 			return Result;
 		}
 		
-		public static System.UInt32 ZALNETORExtractIconEx([In] System.String lpszFile, System.Int32 nIconIndex, [Borland.Vcl.THandle] ref System.IntPtr phiconLarge, [Borland.Vcl.THandle] ref System.IntPtr phiconSmall)
+		public static System.UInt32 ZALNETORExtractIconEx([In] System.String lpszFile, System.Int32 nIconIndex, [Borland.Vcl.Windows.THandle] ref System.IntPtr phiconLarge, [Borland.Vcl.Windows.THandle] ref System.IntPtr phiconSmall)
 		{
 			System.UInt32 Result = 0;
 			System.IntPtr[] SmallIcons = new System.IntPtr[1];
@@ -228,23 +231,23 @@ namespace ZALNETOR.Vcl.Units
 		public static System.Int64 ZALNETORGetFileSize([In] [TLMDString] System.String FileName)
 		{
 			System.Int64 Result = 0;
-			Borland.Vcl.TStream F = null;
+			Borland.Vcl.Classes.TStream F = null;
 			// Mode 32 opens the file for size reading; a missing or locked file throws here, and
 			// the stream is then not freed.
-			F = new Borland.Vcl.TFileStream(FileName, 32);
+			F = new Borland.Vcl.Classes.TFileStream(FileName, 32);
 			Result = F.Size;
 			F.Free();
 			return Result;
 		}
 		
-		internal static System.Int32 _BrowseCallbackProc([Borland.Vcl.THandle] System.IntPtr hwnd, System.UInt32 uMsg, [Borland.Vcl.THandle] System.IntPtr lParam, [Borland.Vcl.THandle] System.IntPtr lpData)
+		internal static System.Int32 _BrowseCallbackProc([Borland.Vcl.Windows.THandle] System.IntPtr hwnd, System.UInt32 uMsg, [Borland.Vcl.Windows.THandle] System.IntPtr lParam, [Borland.Vcl.Windows.THandle] System.IntPtr lpData)
 		{
 			System.Int32 Result = 0;
 			// Message 1 arrives once the browse dialog has initialised; it then sends message 1127
 			// with wParam 1 so lpData is taken as the folder to preselect.
 			if (uMsg == 1)
 			{
-				Borland.Vcl.Units.Windows.SendMessage(hwnd, (uint)1127, Borland.Vcl.THandleHelper.op_Implicit((byte)1), lpData);
+				Borland.Vcl.Units.Windows.SendMessage(hwnd, (uint)1127, Borland.Vcl.Windows.THandleHelper.op_Implicit((byte)1), lpData);
 			}
 			Result = 0;
 			return Result;
@@ -256,9 +259,9 @@ namespace ZALNETOR.Vcl.Units
 			Result = -1;
 			// Only names starting with "sf" and holding no drive colon are looked up; anything
 			// else returns -1.
-			if ((Borland.Delphi.Units.System.Pos(":", AName) == 0) && ZALNETORStrings.ZALNETORStrStartsWith(AName, "sf", 1))
+			if ((Borland.Delphi.System.Unit.Pos(":", AName) == 0) && ZALNETORStrings.ZALNETORStrStartsWith(AName, "sf", 1))
 			{
-				Result = Borland.Vcl.Units.TypInfo.GetEnumValue(typeof(TLMDRootFolder), AName);
+				Result = Borland.Vcl.TypInfo.Unit.GetEnumValue(typeof(TLMDRootFolder), AName);
 			}
 			return Result;
 		}
@@ -280,7 +283,7 @@ namespace ZALNETOR.Vcl.Units
 				else
 				{
 					System.IntPtr TokenInformation = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
-					if (Borland.Vcl.Units.Windows.GetTokenInformation(hToken, Borland.Vcl.TTokenInformationClass.TokenElevationType, TokenInformation, 4, ref ReturnLength) == false)
+					if (Borland.Vcl.Units.Windows.GetTokenInformation(hToken, Borland.Vcl.Windows.TTokenInformationClass.TokenElevationType, TokenInformation, 4, ref ReturnLength) == false)
 					{
 						Result = false;
 					}
@@ -320,11 +323,11 @@ namespace ZALNETOR.Vcl.Units
 			return Result;
 		}
 		
-		public static unsafe System.Boolean ZALNETORRunElevated([Borland.Vcl.THandle] System.IntPtr AWindow, [In] [TLMDString] System.String APath, [In] [TLMDString] System.String AParams, [In] [TLMDString] System.String AWorkDir)
+		public static unsafe System.Boolean ZALNETORRunElevated([Borland.Vcl.Windows.THandle] System.IntPtr AWindow, [In] [TLMDString] System.String APath, [In] [TLMDString] System.String AParams, [In] [TLMDString] System.String AWorkDir)
 		{
 			System.Boolean Result = false;
 			_SHELLEXECUTEINFOW ExecInfo = new _SHELLEXECUTEINFOW();
-			ExecInfo.cbSize = (uint)sizeof(Borland.Vcl._SHELLEXECUTEINFOW);
+			ExecInfo.cbSize = (uint)sizeof(Borland.Vcl.ShellAPI._SHELLEXECUTEINFOW);
 			ExecInfo.fMask = (uint)0;
 			ExecInfo.Wnd = AWindow;
 			// The "runas" verb makes the shell request elevation, which the user can decline; the

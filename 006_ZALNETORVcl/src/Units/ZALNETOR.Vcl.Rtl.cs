@@ -1,8 +1,10 @@
 namespace ZALNETOR.Vcl.Units {
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using Borland.Vcl;
-    using Borland.Vcl.Units;
+    using Borland.Delphi.System;
+    using Borland.Vcl.Types;
+    using Borland.Vcl.Usp10;
+    using Borland.Vcl.Windows;
     using System;
     using System.Drawing;
     using System.Runtime.CompilerServices;
@@ -289,7 +291,7 @@ namespace ZALNETOR.Vcl.Units {
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptCPtoX", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptCPtoX(int iCP, Borland.Delphi.LongBool fTrailing, int cChars, int cGlyphs, ushort pwLogClust, ref SCRIPT_VISATTR[] psva, ref int[] piAdvance, ref SCRIPT_ANALYSIS psa, ref int piX);
+        public static extern int ScriptCPtoX(int iCP, Borland.Delphi.System.LongBool fTrailing, int cChars, int cGlyphs, ushort pwLogClust, ref SCRIPT_VISATTR[] psva, ref int[] piAdvance, ref SCRIPT_ANALYSIS psa, ref int piX);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptXtoCP", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -379,7 +381,7 @@ namespace ZALNETOR.Vcl.Units {
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptStringCPtoX", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptStringCPtoX(IntPtr ssa, int icp, Borland.Delphi.LongBool fTrailing, ref int pX);
+        public static extern int ScriptStringCPtoX(IntPtr ssa, int icp, Borland.Delphi.System.LongBool fTrailing, ref int pX);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptStringXtoCP", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -395,7 +397,7 @@ namespace ZALNETOR.Vcl.Units {
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptStringOut", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptStringOut(ref IntPtr ssa, int iX, int iY, uint uOptions, ref TRect prc, int iMinSel, int iMaxSel, Borland.Delphi.LongBool fDisabled);
+        public static extern int ScriptStringOut(ref IntPtr ssa, int iX, int iY, uint uOptions, ref TRect prc, int iMinSel, int iMaxSel, Borland.Delphi.System.LongBool fDisabled);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptIsComplex", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -418,7 +420,7 @@ namespace ZALNETOR.Vcl.Units {
         /// </summary>
         static ZALNETORUsp10() {
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETORUsp10).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
             Initialize();
         }
@@ -527,9 +529,7 @@ namespace ZALNETOR.Vcl.Units {
 namespace ZALNETOR.Vcl
 {
     using Borland.Delphi;
-    using Borland.Delphi.Units;
     using Borland.Vcl;
-    using Borland.Vcl.Units;
     using ZALNETOR.Vcl.Units;
     using System;
     using System.Drawing;
@@ -689,7 +689,7 @@ namespace ZALNETOR.Vcl
         int iPartId, 
         int iStateId, 
         int iPropId, 
-        ref Borland.Delphi.LongBool pfVal);
+        ref Borland.Delphi.System.LongBool pfVal);
     
     [TUnitName("ZALNETOR.Vcl.LMDXPStyles")]
     [return: HRESULT()]

@@ -4,15 +4,20 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
-namespace ZALNETOR.Vcl.Units
+using ZALNETOR.Vcl.ZALNETORTypes;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.ShellAPI;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
+namespace ZALNETOR.Vcl.ZALNETORProcs
 {
     
-    public sealed partial class ZALNETORProcs
+    public partial class Unit
     {
         public const ushort MaxBufferSize = 32767;
         public const ushort MaxBufferIndex = 32781;
-        static ZALNETORProcs()
+        static Unit()
         {
             InitUnits();
         }
@@ -26,7 +31,7 @@ namespace ZALNETOR.Vcl.Units
             __fn__ = ((AlignItem)Item1).alignRect.index - ((AlignItem)Item2).alignRect.index;
             return __fn__;
         }
-        internal static void AddAlignRectItem(ref AlignContext A_Ref, int ARef_, TLMDAlignRect anItem, int index)
+        internal static void AddAlignRectItem(ref RectListFrame A_Ref, int ARef_, TLMDAlignRect anItem, int index)
         {
             TList L = A_Ref.list[ARef_] as TList;
             AlignItem I = new AlignItem();
@@ -39,13 +44,13 @@ namespace ZALNETOR.Vcl.Units
             l.Sort(CompareAlignRects);
         }
 
-        internal static void AlignRectsRight(ref AlignContext A_Ref, TList l)
+        internal static void AlignRectsRight(ref RectListFrame A_Ref, TList l)
         {
             int W = MaxWidth(l);
             PlaceVert(A_Ref.inRect.Right - W, l);
         }
 
-        internal static void AlignRectsCenter(ref AlignContext A_Ref, TList l)
+        internal static void AlignRectsCenter(ref RectListFrame A_Ref, TList l)
         {
             int W = MaxWidth(l);
             // The offset is half the space left over, measured from zero rather than from
@@ -72,7 +77,7 @@ namespace ZALNETOR.Vcl.Units
             }
         }
 
-        internal static void FreeAlignList(ref AlignContext A_Ref, int ri)
+        internal static void FreeAlignList(ref RectListFrame A_Ref, int ri)
         {
             int c = default;
             int i_ = default;
@@ -125,7 +130,7 @@ namespace ZALNETOR.Vcl.Units
         /// </summary>
         public static void ZALNETORAlignRects(TRect inRect, ref TLMDAlignRect[] a)
         {
-            AlignContext A__ref = new AlignContext();
+            RectListFrame A__ref = new RectListFrame();
             TLMDRectAlignment align = default;
             int i = default;
             int c = default;
@@ -188,8 +193,8 @@ namespace ZALNETOR.Vcl.Units
                 c++;
                 do
                 {
-                    if (Types.IsRectEmpty(a[i].rect))
-                        a[i].rect = Types.Rect(0, 0, 1, 1);
+                    if (Borland.Vcl.Types.Unit.IsRectEmpty(a[i].rect))
+                        a[i].rect = Borland.Vcl.Types.Unit.Rect(0, 0, 1, 1);
                     i = i + 1;
                 }
                 while (i != c);
@@ -200,7 +205,7 @@ namespace ZALNETOR.Vcl.Units
         {
             TRect __fn__ = aRect;
             // Grows the rectangle by aValue on every side; a negative value shrinks it.
-            ZALNETORProcs.ZALNETORAdjustRectExt(ref __fn__, -aValue, -aValue, aValue, aValue);
+            Unit.ZALNETORAdjustRectExt(ref __fn__, -aValue, -aValue, aValue, aValue);
             return __fn__;
         }
 
@@ -233,7 +238,7 @@ namespace ZALNETOR.Vcl.Units
             ratio = ZALNETORMinR((double)destW / (double)srcW, (double)destH / (double)srcH);
             TRect rect0 = default;
             Windows.SetRect(out rect0, 0, 0, checked((int)System.Math.Round(srcW * ratio)), checked((int)System.Math.Round(srcH * ratio)));
-            Types.OffsetRect(ref rect0, destRect.Left, destRect.Top);
+            Borland.Vcl.Types.Unit.OffsetRect(ref rect0, destRect.Left, destRect.Top);
             return rect0;
         }
 
@@ -243,7 +248,7 @@ namespace ZALNETOR.Vcl.Units
             __fn__ = false;
             // Only the two corners are tested. PtInRect excludes the right and bottom edges, so a
             // rectangle equal to second does not count as inside.
-            if ((Types.PtInRect(second, first.TopLeft)) && Types.PtInRect(second, first.BottomRight))
+            if ((Borland.Vcl.Types.Unit.PtInRect(second, first.TopLeft)) && Borland.Vcl.Types.Unit.PtInRect(second, first.BottomRight))
             {
                 __fn__ = true;
             }
@@ -327,8 +332,8 @@ namespace ZALNETOR.Vcl.Units
                 b = (aRect.Bottom - aRect.Top) / 2;
                 X1 = aRect.Left + a;
                 Y1 = aRect.Top + b;
-                sinus = Borland.Delphi.Units.System.Sin(angle);
-                cosinus = Borland.Delphi.Units.System.Cos(angle);
+                sinus = Borland.Delphi.System.Unit.Sin(angle);
+                cosinus = Borland.Delphi.System.Unit.Cos(angle);
                 px1 = (int)(X1 - checked((long)System.Math.Round(a * cosinus - b * sinus)));
                 px2 = (int)(X1 - checked((long)System.Math.Round(a * cosinus + b * sinus)));
                 px3 = (int)(X1 + checked((long)System.Math.Round(a * cosinus + b * sinus)));
@@ -337,13 +342,13 @@ namespace ZALNETOR.Vcl.Units
                 py2 = (int)(Y1 + checked((long)System.Math.Round(a * sinus + b * cosinus)));
                 py3 = (int)(Y1 - checked((long)System.Math.Round(a * sinus + b * cosinus)));
                 py4 = (int)(Y1 - checked((long)System.Math.Round(a * sinus - b * cosinus)));
-                aRect.Left = ZALNETORProcs.ZALNETORMin(px1, px2, px3, px4);
-                aRect.Right = ZALNETORProcs.ZALNETORMax(px1, px2, px3, px4);
-                aRect.Top = ZALNETORProcs.ZALNETORMin(py1, py2, py3, py4);
-                aRect.Bottom = ZALNETORProcs.ZALNETORMax(py1, py2, py3, py4);
+                aRect.Left = Unit.ZALNETORMin(px1, px2, px3, px4);
+                aRect.Right = Unit.ZALNETORMax(px1, px2, px3, px4);
+                aRect.Top = Unit.ZALNETORMin(py1, py2, py3, py4);
+                aRect.Bottom = Unit.ZALNETORMax(py1, py2, py3, py4);
                 // The box is moved so its top-left corner is at (0,0), which drops the original
                 // position.
-                Types.OffsetRect(ref aRect, -aRect.Left, -aRect.Top);
+                Borland.Vcl.Types.Unit.OffsetRect(ref aRect, -aRect.Left, -aRect.Top);
             }
         }
 
@@ -356,17 +361,17 @@ namespace ZALNETOR.Vcl.Units
             int __fn__ = default;
             double angle = default;
             __fn__ = 0;
-            angle = Borland.Delphi.Units.System.Sin(Anangle * System.Math.PI / 180.00);
+            angle = Borland.Delphi.System.Unit.Sin(Anangle * System.Math.PI / 180.00);
             switch (Anangle)
             {
                 case int case0 when 91 <= case0 && case0 <= 180:
-                    __fn__ = (int)checked((long)System.Math.Round(AWidth * Borland.Delphi.Units.System.Sin((Anangle - 90) * System.Math.PI / 180.00)));
+                    __fn__ = (int)checked((long)System.Math.Round(AWidth * Borland.Delphi.System.Unit.Sin((Anangle - 90) * System.Math.PI / 180.00)));
                     break;
                 case int case1 when 181 <= case1 && case1 <= 270:
                     __fn__ = AWidth;
                     break;
                 case int case2 when 271 <= case2 && case2 <= 359:
-                    __fn__ = (int)(AWidth + checked((long)System.Math.Round(AWidth * Borland.Delphi.Units.System.Sin((Anangle - 90) * System.Math.PI / 180.00))));
+                    __fn__ = (int)(AWidth + checked((long)System.Math.Round(AWidth * Borland.Delphi.System.Unit.Sin((Anangle - 90) * System.Math.PI / 180.00))));
                     break;
             }
             __fn__ = (int)checked((long)System.Math.Round(__fn__ + AHeight * angle));
@@ -378,17 +383,17 @@ namespace ZALNETOR.Vcl.Units
             int __fn__ = default;
             double angle = default;
             __fn__ = 0;
-            angle = Borland.Delphi.Units.System.Cos(Anangle * System.Math.PI / 180.00);
+            angle = Borland.Delphi.System.Unit.Cos(Anangle * System.Math.PI / 180.00);
             switch (Anangle)
             {
                 case int case3 when 0 <= case3 && case3 <= 90:
-                    __fn__ = (int)checked((long)System.Math.Round(AHeight * Borland.Delphi.Units.System.Sin(Anangle * System.Math.PI / 180.00)));
+                    __fn__ = (int)checked((long)System.Math.Round(AHeight * Borland.Delphi.System.Unit.Sin(Anangle * System.Math.PI / 180.00)));
                     break;
                 case int case4 when 91 <= case4 && case4 <= 180:
                     __fn__ = AHeight;
                     break;
                 case int case5 when 181 <= case5 && case5 <= 270:
-                    __fn__ = (int)(AHeight + checked((long)System.Math.Round(AHeight * Borland.Delphi.Units.System.Sin(Anangle * System.Math.PI / 180.00))));
+                    __fn__ = (int)(AHeight + checked((long)System.Math.Round(AHeight * Borland.Delphi.System.Unit.Sin(Anangle * System.Math.PI / 180.00))));
                     break;
             }
             __fn__ = (int)checked((long)System.Math.Round(__fn__ + AHeight * angle));
@@ -662,7 +667,7 @@ namespace ZALNETOR.Vcl.Units
                 j++;
                 do
                 {
-                    ZALNETORProcs.ZALNETORSetBit(ref Holder, (byte)i, true);
+                    Unit.ZALNETORSetBit(ref Holder, (byte)i, true);
                     i = i + 1;
                 }
                 while (i != j);
@@ -733,7 +738,7 @@ namespace ZALNETOR.Vcl.Units
         public static IntPtr int_RefA(string Str)
         {
             IntPtr __fn__ = default;
-            ZALNETORProcs.int_RefA(Str, ref __fn__);
+            Unit.int_RefA(Str, ref __fn__);
             return __fn__;
         }
 
@@ -804,7 +809,7 @@ namespace ZALNETOR.Vcl.Units
             if (APtr == IntPtr.Zero)
                 __fn__ = "";
             else
-                __fn__ = SysUtils.Trim(Marshal.PtrToStringAuto(APtr));
+                __fn__ = Borland.Vcl.SysUtils.Unit.Trim(Marshal.PtrToStringAuto(APtr));
             return __fn__;
         }
 
@@ -819,7 +824,7 @@ namespace ZALNETOR.Vcl.Units
             int c = default;
             if (Ptr != 0)
             {
-                B = WinUtils.StructureToBytes(Struct);
+                B = Borland.Vcl.WinUtils.Unit.StructureToBytes(Struct);
                 IntPtr P = (IntPtr)Ptr;
                 i = 0;
                 c = (B != null ? B.Length : 0) - 1;
@@ -898,12 +903,12 @@ namespace ZALNETOR.Vcl.Units
         {
             Guid __fn__ = default;
             if (string.IsNullOrEmpty(psz))
-                __fn__ = SysUtils.StringToGUID("00000000-0000-0000-0000-000000000000");
+                __fn__ = Borland.Vcl.SysUtils.Unit.StringToGUID("00000000-0000-0000-0000-000000000000");
             else
                 if (psz[0] == '{')
-                __fn__ = SysUtils.StringToGUID(Copy(psz, 2, psz.Length - 2));
+                __fn__ = Borland.Vcl.SysUtils.Unit.StringToGUID(Copy(psz, 2, psz.Length - 2));
             else
-                __fn__ = SysUtils.StringToGUID(psz);
+                __fn__ = Borland.Vcl.SysUtils.Unit.StringToGUID(psz);
             return __fn__;
         }
 
@@ -913,7 +918,7 @@ namespace ZALNETOR.Vcl.Units
             if (Stream != null)
             {
 
-                byte[] B = WinUtils.StructureToBytes(Struct);
+                byte[] B = Borland.Vcl.WinUtils.Unit.StructureToBytes(Struct);
 
                 __fn__ = Stream.Write(B, B != null ? B.Length : 0);
             }
@@ -932,7 +937,7 @@ namespace ZALNETOR.Vcl.Units
             // The read count is ignored; a short stream leaves trailing zero bytes in the
             // structure.
             Stream.Read(ref B, B.Length);
-            __fn__ = ZALNETORProcs.ZALNETORBytesToStructure(B, AType);
+            __fn__ = Unit.ZALNETORBytesToStructure(B, AType);
             return __fn__;
         }
 
@@ -1161,7 +1166,7 @@ namespace ZALNETOR.Vcl.Units
         {
             byte[] __fn__ = default;
             __fn__ = new byte[Count < 0 ? 0 : Count];
-            ZALNETORProcs.ZALNETORMove(Src, Offset, __fn__, 0, Count);
+            Unit.ZALNETORMove(Src, Offset, __fn__, 0, Count);
             return __fn__;
         }
 
@@ -1248,7 +1253,7 @@ namespace ZALNETOR.Vcl.Units
         public static string ZALNETORAppPath()
         {
             string __fn__ = default;
-            __fn__ = SysUtils.ExtractFilePath(Borland.Delphi.Units.System.ParamStr(0));
+            __fn__ = Borland.Vcl.SysUtils.Unit.ExtractFilePath(Borland.Delphi.System.Unit.ParamStr(0));
             return __fn__;
         }
 
@@ -1256,14 +1261,14 @@ namespace ZALNETOR.Vcl.Units
         {
             string __fn__ = default;
             // Builds a registry key name of the form "SOFTWARE\<exe name without extension>".
-            __fn__ = "SOFTWARE\\" + SysUtils.ChangeFileExt(SysUtils.ExtractFileName(Borland.Delphi.Units.System.ParamStr(0)), "");
+            __fn__ = "SOFTWARE\\" + Borland.Vcl.SysUtils.Unit.ChangeFileExt(Borland.Vcl.SysUtils.Unit.ExtractFileName(Borland.Delphi.System.Unit.ParamStr(0)), "");
             return __fn__;
         }
 
         public static string ZALNETORExtractFileName(string FileName)
         {
             string __fn__ = default;
-            __fn__ = SysUtils.ChangeFileExt(SysUtils.ExtractFileName(FileName), "");
+            __fn__ = Borland.Vcl.SysUtils.Unit.ChangeFileExt(Borland.Vcl.SysUtils.Unit.ExtractFileName(FileName), "");
             return __fn__;
         }
 
@@ -1274,13 +1279,13 @@ namespace ZALNETOR.Vcl.Units
             switch (aValue)
             {
                 case TLMDPathPrefix.ppWindows:
-                    __fn__ = ZALNETORProcs.ZALNETORWindowsDirectory();
+                    __fn__ = Unit.ZALNETORWindowsDirectory();
                     break;
                 case TLMDPathPrefix.ppSystem:
-                    __fn__ = ZALNETORProcs.ZALNETORSystemDirectory();
+                    __fn__ = Unit.ZALNETORSystemDirectory();
                     break;
                 case TLMDPathPrefix.ppProgram:
-                    __fn__ = ZALNETORProcs.ZALNETORAppPath();
+                    __fn__ = Unit.ZALNETORAppPath();
                     break;
             }
             // Only the three known prefixes get the trailing slash adjusted; any other value
@@ -1288,9 +1293,9 @@ namespace ZALNETOR.Vcl.Units
             if (aValue == TLMDPathPrefix.ppWindows || aValue == TLMDPathPrefix.ppSystem || aValue == TLMDPathPrefix.ppProgram)
             {
                 if (Slash)
-                    __fn__ = ZALNETORStrings.ZALNETORAnsiSlashAdd(__fn__);
+                    __fn__ = ZALNETORStrings.Unit.ZALNETORAnsiSlashAdd(__fn__);
                 else
-                    __fn__ = ZALNETORStrings.ZALNETORAnsiSlashRemove(__fn__);
+                    __fn__ = ZALNETORStrings.Unit.ZALNETORAnsiSlashRemove(__fn__);
             }
             return __fn__;
         }
@@ -1339,7 +1344,7 @@ namespace ZALNETOR.Vcl.Units
                 // earlier pass, and those 4 characters are dropped before the next level is cut.
                 if (S[0] == '.')
                     Delete(ref S, 1, 4);
-                I = Borland.Delphi.Units.System.Pos("\\", S);
+                I = Borland.Delphi.System.Unit.Pos("\\", S);
                 if (I != 0)
                 {
                     Delete(ref S, 1, I);
@@ -1364,8 +1369,8 @@ namespace ZALNETOR.Vcl.Units
             string FPath = default;
             string FFileName = default;
             __fn__ = Filename;
-            FPath = SysUtils.ExtractFilePath(__fn__);
-            FFileName = SysUtils.ExtractFileName(__fn__);
+            FPath = Borland.Vcl.SysUtils.Unit.ExtractFilePath(__fn__);
+            FFileName = Borland.Vcl.SysUtils.Unit.ExtractFileName(__fn__);
             // Splits off a drive letter such as "C:" so it can be kept until the path part is
             // exhausted.
             if ((FPath?.Length ?? 0) >= 2 && FPath[1] == ':')
@@ -1388,7 +1393,7 @@ namespace ZALNETOR.Vcl.Units
                     if (string.IsNullOrEmpty(FPath))
                     FDrive = "";
                 else
-                    ZALNETORProcs.ShortenPathPart(ref FPath);
+                    Unit.ShortenPathPart(ref FPath);
                 __fn__ = FDrive + FPath + FFileName;
             }
             return __fn__;
@@ -1469,7 +1474,7 @@ namespace ZALNETOR.Vcl.Units
             TBufferIndex group_ptr = default;
             ushort control = default;
             ushort control_bits = default;
-            BaseObject lZRWHelperClass = default;
+            TSafeWord lZRWHelperClass = default;
             ushort sublen = default;
             TBufferIndex pos = default;
             // Every hash slot starts at -1, the "empty" marker that FindLZMatch tests for.
@@ -1481,7 +1486,7 @@ namespace ZALNETOR.Vcl.Units
                 i++;
             }
             while (i != 4096);
-            lZRWHelperClass = new BaseObject();
+            lZRWHelperClass = new TSafeWord();
             try
             {
                 Dest[0] = 64;
@@ -1717,7 +1722,7 @@ namespace ZALNETOR.Vcl.Units
                     if (Size < 0 || Size > source.Length)
                         throw new FormatException("Invalid compressed block size");
                     src.ReadBuffer(source, Size);
-                    len2 = (ushort)ZALNETORProcs.LMDLZRWDecompress(ref source, ref Dest, (TBufferSize)(ushort)Size);
+                    len2 = (ushort)Unit.LMDLZRWDecompress(ref source, ref Dest, (TBufferSize)(ushort)Size);
                     target.WriteBuffer(Dest, len2);
                     // The total length counts each block's 4-byte size header, so the header is
                     // subtracted along with the block.
@@ -1755,7 +1760,7 @@ namespace ZALNETOR.Vcl.Units
                     // The chunk size comes from the actual read count, so a short read still
                     // compresses exactly what was read.
                     Len2 = src.Read(ref source, MaxBufferIndex);
-                    Len1 = (ushort)ZALNETORProcs.LMDLZRWCompress(ref source, ref Dest, (TBufferSize)(ushort)Len2);
+                    Len1 = (ushort)Unit.LMDLZRWCompress(ref source, ref Dest, (TBufferSize)(ushort)Len2);
                     target.Write(Len1, 4);
                     target.WriteBuffer(Dest, Len1);
                     ResultLen = ResultLen + Len1 + 4;
@@ -1801,12 +1806,12 @@ namespace ZALNETOR.Vcl.Units
             mail = "";
             // The "mailto:" prefix is only added when it is not already present anywhere in the
             // address.
-            if (Borland.Delphi.Units.System.Pos("mailto:", aAddress) == 0)
+            if (Borland.Delphi.System.Unit.Pos("mailto:", aAddress) == 0)
                 mail = "mailto:";
             mail = mail + aAddress;
             if (!string.IsNullOrEmpty(aSubject))
                 mail = mail + "?subject=" + aSubject;
-            ZALNETORProcs.ZALNETORFireURL(mail, false);
+            Unit.ZALNETORFireURL(mail, false);
         }
 
         public static bool ZALNETORFireURL(
@@ -1820,21 +1825,21 @@ namespace ZALNETOR.Vcl.Units
             // A URL without a scheme is given one from its start: "www" becomes http unless
             // ALocal, "ftp" becomes ftp, and text with an "@" after the first character becomes
             // mailto.
-            if (Borland.Delphi.Units.System.Pos(":", l) == 0)
+            if (Borland.Delphi.System.Unit.Pos(":", l) == 0)
             {
-                if (ZALNETORStrings.ZALNETORAnsiContainsAt(l, 1, "www"))
+                if (ZALNETORStrings.Unit.ZALNETORAnsiContainsAt(l, 1, "www"))
                 {
                     if (!ALocal)
                         l = "http://" + l;
                 }
                 else
-                    if (ZALNETORStrings.ZALNETORAnsiContainsAt(l, 1, "ftp"))
+                    if (ZALNETORStrings.Unit.ZALNETORAnsiContainsAt(l, 1, "ftp"))
                     l = "ftp://" + l;
                 else
-                    if (Borland.Delphi.Units.System.Pos("@", l) > 1)
+                    if (Borland.Delphi.System.Unit.Pos("@", l) > 1)
                     l = "mailto:" + l;
             }
-            if (ZALNETORSysIn.LMDSIWindowsNT)
+            if (ZALNETORSysIn.Unit.LMDSIWindowsNT)
             {
                 lExec1.cbSize = (uint)Marshal.SizeOf(typeof(_SHELLEXECUTEINFOW));
                 lExec1.fMask = ShellAPI.SEE_MASK_NOCLOSEPROCESS | ShellAPI.SEE_MASK_FLAG_DDEWAIT;
@@ -1978,13 +1983,13 @@ namespace ZALNETOR.Vcl.Units
             TRect __fn__ = default;
             // Uses the virtual screen spanning all monitors, whose origin can be negative, where
             // the system supports it. Otherwise it uses the primary screen.
-            if (ZALNETORSysIn.LMDSIWindows98 || ZALNETORSysIn.LMDSIWindows2000Up)
+            if (ZALNETORSysIn.Unit.LMDSIWindows98 || ZALNETORSysIn.Unit.LMDSIWindows2000Up)
             {
                 __fn__.Left = 0;
                 __fn__.Top = 0;
                 __fn__.Right = Windows.GetSystemMetrics(Windows.SM_CXVIRTUALSCREEN);
                 __fn__.Bottom = Windows.GetSystemMetrics(Windows.SM_CYVIRTUALSCREEN);
-                Types.OffsetRect(ref __fn__, Windows.GetSystemMetrics(Windows.SM_XVIRTUALSCREEN), Windows.GetSystemMetrics(Windows.SM_YVIRTUALSCREEN));
+                Borland.Vcl.Types.Unit.OffsetRect(ref __fn__, Windows.GetSystemMetrics(Windows.SM_XVIRTUALSCREEN), Windows.GetSystemMetrics(Windows.SM_YVIRTUALSCREEN));
             }
             else
             {
@@ -2004,7 +2009,7 @@ namespace ZALNETOR.Vcl.Units
             int c = default;
             // Output format: the "454C" tag, the length in hex, then each byte as two hex digits,
             // separated by spaces. Two bytes 0x0A 0xFF give "454C 2 0A FF ".
-            __fn__ = "454C " + SysUtils.IntToHex(BufLen, 1) + " ";
+            __fn__ = "454C " + Borland.Vcl.SysUtils.Unit.IntToHex(BufLen, 1) + " ";
             i = 0;
             c = BufLen - 1;
             if (c >= i)
@@ -2012,7 +2017,7 @@ namespace ZALNETOR.Vcl.Units
                 c++;
                 do
                 {
-                    __fn__ = __fn__ + SysUtils.IntToHex(Buffer[i], 2) + " ";
+                    __fn__ = __fn__ + Borland.Vcl.SysUtils.Unit.IntToHex(Buffer[i], 2) + " ";
                     i = i + 1;
                 }
                 while (i != c);
@@ -2037,17 +2042,17 @@ namespace ZALNETOR.Vcl.Units
             __fn__ = false;
             BufLen = -1;
             Buffer = null;
-            if (Borland.Delphi.Units.System.Pos("454C", S) == 1)
+            if (Borland.Delphi.System.Unit.Pos("454C", S) == 1)
             {
                 // Removes "454C" and the space that follows it.
                 Delete(ref S, 1, 5);
-                lItem = ZALNETORStrings.ZALNETORExtractStr(ref S, 1, Borland.Delphi.Units.System.Pos(" ", S) - 1);
+                lItem = ZALNETORStrings.Unit.ZALNETORExtractStr(ref S, 1, Borland.Delphi.System.Unit.Pos(" ", S) - 1);
                 Delete(ref S, 1, 1);
                 if (!string.IsNullOrEmpty(lItem))
                 {
                     try
                     {
-                        c = ZALNETORStrings.LMDH2D(lItem);
+                        c = ZALNETORStrings.Unit.LMDH2D(lItem);
                     }
                     catch (Exception)
                     {
@@ -2064,9 +2069,9 @@ namespace ZALNETOR.Vcl.Units
                             last++;
                             do
                             {
-                                if (Borland.Delphi.Units.System.Pos(" ", S) > 0)
+                                if (Borland.Delphi.System.Unit.Pos(" ", S) > 0)
                                 {
-                                    lItem = ZALNETORStrings.ZALNETORExtractStr(ref S, 1, Borland.Delphi.Units.System.Pos(" ", S) - 1);
+                                    lItem = ZALNETORStrings.Unit.ZALNETORExtractStr(ref S, 1, Borland.Delphi.System.Unit.Pos(" ", S) - 1);
                                     Delete(ref S, 1, 1);
                                     lastIter = false;
                                 }
@@ -2075,7 +2080,7 @@ namespace ZALNETOR.Vcl.Units
                                     lItem = S;
                                     lastIter = true;
                                 }
-                                Buffer[i] = (byte)ZALNETORStrings.LMDH2D(lItem);
+                                Buffer[i] = (byte)ZALNETORStrings.Unit.LMDH2D(lItem);
                                 // Running out of items before the declared count ends the loop
                                 // early, and the count check below then fails.
                                 if (lastIter && i < c - 1)

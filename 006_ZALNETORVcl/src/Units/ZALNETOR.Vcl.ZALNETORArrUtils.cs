@@ -1,7 +1,7 @@
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Vcl.Math;
+using Borland.Vcl.SysUtils;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.Units;
 using System;
@@ -24,19 +24,19 @@ namespace ZALNETOR.Vcl.Units
 		{
 			if (!ZALNETORProcs.ZALNETORInRange(AStart, 0, ASrcLn - 1))
 			{
-				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AStart });
+				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AStart });
 			}
 			if (!ZALNETORProcs.ZALNETORInRange(AStart + ACount, 0, ASrcLn) || ACount < 0)
 			{
-				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDInvalidCount"), new object[] { ACount });
+				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDInvalidCount"), new object[] { ACount });
 			}
 			if (!ZALNETORProcs.ZALNETORInRange(ADstStart, 0, ADstLn - 1))
 			{
-				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { ADstStart });
+				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { ADstStart });
 			}
 			if (!ZALNETORProcs.ZALNETORInRange(ADstStart + ACount, 0, ADstLn) || ACount < 0)
 			{
-				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDInvalidCount"), new object[] { ACount });
+				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDInvalidCount"), new object[] { ACount });
 			}
 		}
 
@@ -48,11 +48,11 @@ namespace ZALNETOR.Vcl.Units
 		{
 			if (!ZALNETORProcs.ZALNETORInRange(AIdx, 0, ArrCount - 1))
 			{
-				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AIdx });
+				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AIdx });
 			}
 			if (!ZALNETORProcs.ZALNETORInRange(AIdx + ACount, 0, ArrCount) || ACount < 0)
 			{
-				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDInvalidCount"), new object[] { ACount });
+				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDInvalidCount"), new object[] { ACount });
 			}
 		}
 
@@ -63,12 +63,12 @@ namespace ZALNETOR.Vcl.Units
         static ZALNETORArrayUtils()
         {
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORArrayUtils).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORTypes).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORProcs).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Math).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Math.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(LMDRTLConst).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
             InitializeArrayUtils();
         }
 
@@ -163,11 +163,11 @@ namespace ZALNETOR.Vcl.Units
 			int num = AOps.Invoke(-1, -1, TLMDArrayOperation.aoGetSize);
 			if (!ZALNETORProcs.ZALNETORInRange(AStart, 0, num - 1))
 			{
-				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AStart });
+				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AStart });
 			}
 			if (!ZALNETORProcs.ZALNETORInRange(AEnd, 0, num - 1))
 			{
-				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AEnd });
+				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AEnd });
 			}
 			while (AEnd > AStart)
 			{
@@ -201,7 +201,7 @@ namespace ZALNETOR.Vcl.Units
 			// AIdx may equal the current size, which appends at the end.
 			if (!ZALNETORProcs.ZALNETORInRange(AIdx, 0, num))
 			{
-				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AIdx });
+				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AIdx });
 			}
 			// Grows first so the backward copy in ZALNETORArrayCopy has room; the new slots at AIdx
 			// keep whatever assignment left there.
@@ -220,11 +220,11 @@ namespace ZALNETOR.Vcl.Units
 			int num = AOps.Invoke(-1, -1, TLMDArrayOperation.aoGetSize);
 			if (!ZALNETORProcs.ZALNETORInRange(AStart, -1, num))
 			{
-				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AStart });
+				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AStart });
 			}
 			if (!ZALNETORProcs.ZALNETORInRange(AEnd, -1, num))
 			{
-				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AEnd });
+				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AEnd });
 			}
 			int num2;
 			if (num > 0 && AStart != AEnd)
@@ -274,7 +274,7 @@ namespace ZALNETOR.Vcl.Units
 			num = AOps.Invoke(-1, -1, TLMDArrayOperation.aoGetSize);
 			// Max keeps the end at 0 for an empty array, so the range check passes and AStart 0 is
 			// returned.
-			return ArrayFindBound(0, Borland.Vcl.Units.Math.Max(0, num - 1), ALower, AOps);
+			return ArrayFindBound(0, Borland.Vcl.Math.Unit.Max(0, num - 1), ALower, AOps);
 		}
 
 		public static int ZALNETORArrayLowerBound(TLMDArrayFunc AOps)
@@ -360,7 +360,7 @@ namespace ZALNETOR.Vcl.Units
 			num = Arr != null ? Arr.Length : 0;
 			if (!ZALNETORProcs.ZALNETORInRange(AIdx, 0, num))
 			{
-				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AIdx });
+				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AIdx });
 			}
             int[] dst;
             int Len1 = num + 1;
@@ -396,7 +396,7 @@ namespace ZALNETOR.Vcl.Units
 			num = Arr != null ? Arr.Length : 0;
 			if (!ZALNETORProcs.ZALNETORInRange(AIdx, 0, num))
 			{
-				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AIdx });
+				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AIdx });
 			}
 			int[] dst;
             int Len1 = num + ACount;
@@ -430,11 +430,11 @@ namespace ZALNETOR.Vcl.Units
 			int num = Arr != null ? Arr.Length : 0;
 			if (!ZALNETORProcs.ZALNETORInRange(AStart, 0, num - 1))
 			{
-				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AStart });
+				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AStart });
 			}
 			if (!ZALNETORProcs.ZALNETORInRange(AEnd, 0, num - 1))
 			{
-				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AEnd });
+				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AEnd });
 			}
 			if (AStart < AEnd)
 			{
@@ -448,20 +448,20 @@ namespace ZALNETOR.Vcl.Units
 					{
 						if (num3 > 0)
 						{
-                            AEnd = Borland.Vcl.Units.Math.Max(AStart, num2);
+                            AEnd = Borland.Vcl.Math.Unit.Max(AStart, num2);
 						}
 						else
 						{
-                            AStart = Borland.Vcl.Units.Math.Min(AEnd, num2 + 1);
+                            AStart = Borland.Vcl.Math.Unit.Min(AEnd, num2 + 1);
 						}
 					}
 					else if (num3 < 0)
 					{
-                        AStart = Borland.Vcl.Units.Math.Min(AEnd, num2 + 1);
+                        AStart = Borland.Vcl.Math.Unit.Min(AEnd, num2 + 1);
 					}
 					else
 					{
-                        AEnd = Borland.Vcl.Units.Math.Max(AStart, num2);
+                        AEnd = Borland.Vcl.Math.Unit.Max(AStart, num2);
 					}
 				}
 				while (AStart < AEnd);
@@ -531,11 +531,11 @@ namespace ZALNETOR.Vcl.Units
 			int num = Arr != null ? Arr.Length : 0;
 			if (!ZALNETORProcs.ZALNETORInRange(AStart, 0, num - 1))
 			{
-				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AStart });
+				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AStart });
 			}
 			if (!ZALNETORProcs.ZALNETORInRange(AEnd, 0, num - 1))
 			{
-				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AEnd });
+				throw ExceptionHelper.CreateFmt(EInvalidArgument.__n54c279808e3554130091cc44.__nb235c1e93c71e7796b98d39c, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:SLMDIndexOutOfBounds"), new object[] { AEnd });
 			}
 			while (AEnd > AStart)
 			{

@@ -1,7 +1,5 @@
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.Units;
 using System.Runtime.CompilerServices;
@@ -17,13 +15,13 @@ namespace ZALNETOR.Vcl.Units
         static ZALNETORCustomIniComponent()
         {
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORCustomIniComponent).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Classes.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORCustomComponent).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORIniCtrl).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORClass).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Forms).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Forms.Unit).TypeHandle);
             InitializeCustomIniComponent();
         }
 

@@ -2,9 +2,11 @@ using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.IniFiles;
+using Borland.Vcl.TypInfo;
+using Borland.Vcl.Windows;
 
 namespace ZALNETOR.Vcl.Units
 {
@@ -57,13 +59,13 @@ namespace ZALNETOR.Vcl.Units
 		/// </summary>
 		internal static bool IsOrdPropDefault([In] ref SaveTarget target, [In] ref OrdValueBox value)
 		{
-			return value.Value == TypInfo.GetOrdPropDefault(target.APropInfo);
+			return value.Value == Borland.Vcl.TypInfo.Unit.GetOrdPropDefault(target.APropInfo);
 		}
 
 		internal static void SaveOrdProperty([In] ref IniSaveContext context, [In] ref SaveTarget target)
 		{
 			OrdValueBox value = default(OrdValueBox);
-			value.Value = TypInfo.GetOrdProp(target.ALInstance, target.APropInfo);
+			value.Value = Borland.Vcl.TypInfo.Unit.GetOrdProp(target.ALInstance, target.APropInfo);
 			if (!IsOrdPropDefault(ref target, ref value))
 			{
 				context.IniFile.WriteInteger(context.szSection, target.APropInfo.Name, value.Value);
@@ -82,7 +84,7 @@ namespace ZALNETOR.Vcl.Units
 		internal static void SaveFloatProperty([In] ref IniSaveContext context, [In] ref SaveTarget target)
 		{
 			FloatValueBox value = default(FloatValueBox);
-			value.Value = TypInfo.GetFloatProp(target.ALInstance, target.APropInfo);
+			value.Value = Borland.Vcl.TypInfo.Unit.GetFloatProp(target.ALInstance, target.APropInfo);
 			if (!IsFloatPropDefault(ref value))
 			{
 				context.IniFile.WriteFloat(context.szSection, target.APropInfo.Name, value.Value);
@@ -101,7 +103,7 @@ namespace ZALNETOR.Vcl.Units
 		internal static void SaveStrProperty([In] ref IniSaveContext context, [In] ref SaveTarget target)
 		{
 			StrValueBox value = default(StrValueBox);
-			value.Value = TypInfo.GetStrProp(target.ALInstance, target.APropInfo);
+			value.Value = Borland.Vcl.TypInfo.Unit.GetStrProp(target.ALInstance, target.APropInfo);
 			if (!IsStrPropEmpty(ref value))
 			{
 				context.IniFile.WriteString(context.szSection, target.APropInfo.Name, value.Value);
@@ -117,7 +119,7 @@ namespace ZALNETOR.Vcl.Units
 			SaveTarget target = default(SaveTarget);
 			target.APropInfo = APropInfo;
 			target.ALInstance = ALInstance;
-			if (!TypInfo.CanWrite(target.APropInfo))
+			if (!Borland.Vcl.TypInfo.Unit.CanWrite(target.APropInfo))
 			{
 				return;
 			}
@@ -153,13 +155,13 @@ namespace ZALNETOR.Vcl.Units
 			IniSaveContext context = default(IniSaveContext);
 			context.szSection = szSection;
 			context.IniFile = IniFile;
-			Type classInfo = TObjectHelper.ClassInfo(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(AInstance));
-			int propCount = TypInfo.GetTypeData(classInfo).PropCount();
+			Type classInfo = TObjectHelper.ClassInfo(Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc(AInstance));
+			int propCount = Borland.Vcl.TypInfo.Unit.GetTypeData(classInfo).PropCount();
 			if (propCount <= 0)
 			{
 				return;
 			}
-			MemberInfo[] propList = TypInfo.GetPropInfos(classInfo);
+			MemberInfo[] propList = Borland.Vcl.TypInfo.Unit.GetPropInfos(classInfo);
 			// The loop is bounded by propCount and also stops at the first null entry. Properties
 			// listed after a null entry are never reached.
 			for (int index = 0; index < propCount; index++)
@@ -169,7 +171,7 @@ namespace ZALNETOR.Vcl.Units
 				{
 					break;
 				}
-				if (TypInfo.IsStoredProp(AInstance, propInfo))
+				if (Borland.Vcl.TypInfo.Unit.IsStoredProp(AInstance, propInfo))
 				{
 					SaveProperty(ref context, AInstance, propInfo);
 				}
@@ -184,23 +186,23 @@ namespace ZALNETOR.Vcl.Units
 		/// </summary>
 		internal static void LoadOrdProperty([In] ref IniLoadContext context, [In] ref LoadTarget target)
 		{
-			int num = TypInfo.GetOrdProp(target.ALInstance, target.APropInfo);
+			int num = Borland.Vcl.TypInfo.Unit.GetOrdProp(target.ALInstance, target.APropInfo);
 			num = context.IniFile.ReadInteger(context.szSection, target.APropInfo.Name, num);
-			TypInfo.SetOrdProp(target.ALInstance, target.APropInfo, num);
+			Borland.Vcl.TypInfo.Unit.SetOrdProp(target.ALInstance, target.APropInfo, num);
 		}
 
 		internal static void LoadFloatProperty([In] ref IniLoadContext context, [In] ref LoadTarget target)
 		{
-			double num = TypInfo.GetFloatProp(target.ALInstance, target.APropInfo);
+			double num = Borland.Vcl.TypInfo.Unit.GetFloatProp(target.ALInstance, target.APropInfo);
 			num = context.IniFile.ReadFloat(context.szSection, target.APropInfo.Name, num);
-			TypInfo.SetFloatProp(target.ALInstance, target.APropInfo, num);
+			Borland.Vcl.TypInfo.Unit.SetFloatProp(target.ALInstance, target.APropInfo, num);
 		}
 
 		internal static void LoadStrProperty([In] ref IniLoadContext context, [In] ref LoadTarget target)
 		{
-			string text = TypInfo.GetStrProp(target.ALInstance, target.APropInfo);
+			string text = Borland.Vcl.TypInfo.Unit.GetStrProp(target.ALInstance, target.APropInfo);
 			text = context.IniFile.ReadString(context.szSection, target.APropInfo.Name, text);
-			TypInfo.SetStrProp(target.ALInstance, target.APropInfo, text);
+			Borland.Vcl.TypInfo.Unit.SetStrProp(target.ALInstance, target.APropInfo, text);
 		}
 
 		internal static void LoadProperty([In] ref IniLoadContext context, object ALInstance, MemberInfo APropInfo)
@@ -208,7 +210,7 @@ namespace ZALNETOR.Vcl.Units
 			LoadTarget target = default(LoadTarget);
 			target.APropInfo = APropInfo;
 			target.ALInstance = ALInstance;
-			if (!TypInfo.CanWrite(target.APropInfo))
+			if (!Borland.Vcl.TypInfo.Unit.CanWrite(target.APropInfo))
 			{
 				return;
 			}
@@ -243,13 +245,13 @@ namespace ZALNETOR.Vcl.Units
 			IniLoadContext context = default(IniLoadContext);
 			context.szSection = szSection;
 			context.IniFile = IniFile;
-			Type classInfo = TObjectHelper.ClassInfo(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(AInstance));
-			int propCount = TypInfo.GetTypeData(classInfo).PropCount();
+			Type classInfo = TObjectHelper.ClassInfo(Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc(AInstance));
+			int propCount = Borland.Vcl.TypInfo.Unit.GetTypeData(classInfo).PropCount();
 			if (propCount <= 0)
 			{
 				return;
 			}
-			MemberInfo[] propList = TypInfo.GetPropInfos(classInfo);
+			MemberInfo[] propList = Borland.Vcl.TypInfo.Unit.GetPropInfos(classInfo);
 			for (int index = 0; index < propCount; index++)
 			{
 				MemberInfo propInfo = propList[index];

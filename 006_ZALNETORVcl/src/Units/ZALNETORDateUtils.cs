@@ -1,7 +1,8 @@
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Windows;
 using System;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -43,7 +44,7 @@ namespace ZALNETOR.Vcl.Units {
 			ushort dayOfMonth1 = 0;
 			ushort month = 0;
 			ushort year = 0;
-			SysUtils.DecodeDate(ADate, ref year, ref month, ref dayOfMonth1);
+			Borland.Vcl.SysUtils.Unit.DecodeDate(ADate, ref year, ref month, ref dayOfMonth1);
 			num1 = year;
 			num = month;
 			dayOfMonth = dayOfMonth1;
@@ -66,7 +67,7 @@ namespace ZALNETOR.Vcl.Units {
 				dayOfMonth = ZALNETORDateUtils.ZALNETORDaysPerMonth(num1, num);
 			}
 			// Frac keeps the original time of day, because EncodeDate returns midnight.
-			tDateTime = SysUtils.EncodeDate((ushort)num1, (ushort)num, (ushort)dayOfMonth) + Days + Borland.Delphi.Units.System.Frac((double)ADate);
+			tDateTime = Borland.Vcl.SysUtils.Unit.EncodeDate((ushort)num1, (ushort)num, (ushort)dayOfMonth) + Days + Borland.Delphi.System.Unit.Frac((double)ADate);
 			return tDateTime;
 		}
 
@@ -74,7 +75,7 @@ namespace ZALNETOR.Vcl.Units {
 			TDateTime tDateTime;
 			_SYSTEMTIME systemTime;
 			Windows.GetSystemTime(out systemTime);
-			tDateTime = SysUtils.SystemTimeToDateTime(systemTime);
+			tDateTime = Borland.Vcl.SysUtils.Unit.SystemTimeToDateTime(systemTime);
 			return tDateTime;
 		}
 
@@ -87,9 +88,9 @@ namespace ZALNETOR.Vcl.Units {
 			int num;
 			ATime.wYear = (ushort)aYear;
 			if (ATime.wDay >= 1 && ATime.wDay <= 4) {
-				// SysUtils.DayOfWeek counts Sunday as 1, so subtracting 1 gives the 0-based Sunday
+				// Borland.Vcl.SysUtils.Unit.DayOfWeek counts Sunday as 1, so subtracting 1 gives the 0-based Sunday
 				// numbering that wDayOfWeek uses.
-				num = SysUtils.DayOfWeek(SysUtils.EncodeDate(ATime.wYear, ATime.wMonth, 1)) - 1;
+				num = Borland.Vcl.SysUtils.Unit.DayOfWeek(Borland.Vcl.SysUtils.Unit.EncodeDate(ATime.wYear, ATime.wMonth, 1)) - 1;
 				// This gives the day of the month of the first matching weekday. If the 1st is a
 				// Tuesday (2) and the rule asks for Sunday (0), the result is 0 - 2 + 1 = -1,
 				// which becomes 6 after adding 7.
@@ -107,7 +108,7 @@ namespace ZALNETOR.Vcl.Units {
 			// For "last", the count goes backward from the last day of the month. A result past
 			// that last day is pulled back one week.
 			int num1 = ZALNETORDateUtils.ZALNETORDaysPerMonth(ATime.wYear, ATime.wMonth);
-			num = SysUtils.DayOfWeek(SysUtils.EncodeDate(ATime.wYear, ATime.wMonth, (ushort)num1)) - 1;
+			num = Borland.Vcl.SysUtils.Unit.DayOfWeek(Borland.Vcl.SysUtils.Unit.EncodeDate(ATime.wYear, ATime.wMonth, (ushort)num1)) - 1;
 			num = num1 + (ATime.wDayOfWeek - num);
 			if (num > num1) {
 				num = num - 7;
@@ -127,12 +128,12 @@ namespace ZALNETOR.Vcl.Units {
 				if (lpTimeZoneInformation.StandardDate.wYear == 0) {
 					ZALNETORDateUtils.ZALNETORToAbsoluteDate(lpLocalTime.wYear, ref lpTimeZoneInformation.StandardDate);
 				}
-				TDateTime tDateTime = SysUtils.SystemTimeToDateTime(lpTimeZoneInformation.StandardDate);
+				TDateTime tDateTime = Borland.Vcl.SysUtils.Unit.SystemTimeToDateTime(lpTimeZoneInformation.StandardDate);
 				if (lpTimeZoneInformation.DaylightDate.wYear == 0) {
 					ZALNETORDateUtils.ZALNETORToAbsoluteDate(lpLocalTime.wYear, ref lpTimeZoneInformation.DaylightDate);
 				}
-				TDateTime tDateTime1 = SysUtils.SystemTimeToDateTime(lpTimeZoneInformation.DaylightDate);
-				TDateTime tDateTime2 = SysUtils.SystemTimeToDateTime(lpLocalTime);
+				TDateTime tDateTime1 = Borland.Vcl.SysUtils.Unit.SystemTimeToDateTime(lpTimeZoneInformation.DaylightDate);
+				TDateTime tDateTime2 = Borland.Vcl.SysUtils.Unit.SystemTimeToDateTime(lpLocalTime);
 				// In the northern pattern daylight time starts before standard time within the
 				// year, and the daylight span lies between the two dates. Otherwise, as in the
 				// southern hemisphere, the standard span lies between them and daylight time is
@@ -168,15 +169,15 @@ namespace ZALNETOR.Vcl.Units {
 			TDateTime tDateTime;
 			lpLocalTime = lpUniversalTime;
 			// The bias is negated because Bias is defined as UTC minus local, in minutes.
-			tDateTime = ZALNETORDateUtils.ZALNETORIncTime(SysUtils.SystemTimeToDateTime(lpLocalTime), 0, -lpTimeZoneInformation.Bias, 0, 0);
-			SysUtils.DateTimeToSystemTime(tDateTime, ref lpLocalTime);
+			tDateTime = ZALNETORDateUtils.ZALNETORIncTime(Borland.Vcl.SysUtils.Unit.SystemTimeToDateTime(lpLocalTime), 0, -lpTimeZoneInformation.Bias, 0, 0);
+			Borland.Vcl.SysUtils.Unit.DateTimeToSystemTime(tDateTime, ref lpLocalTime);
 			if (!ZALNETORDateUtils.ZALNETORIsInDaylightTime(lpTimeZoneInformation, lpLocalTime)) {
 				tDateTime = ZALNETORDateUtils.ZALNETORIncTime(tDateTime, 0, -lpTimeZoneInformation.StandardBias, 0, 0);
 			}
 			else {
 				tDateTime = ZALNETORDateUtils.ZALNETORIncTime(tDateTime, 0, -lpTimeZoneInformation.DaylightBias, 0, 0);
 			}
-			SysUtils.DateTimeToSystemTime(tDateTime, ref lpLocalTime);
+			Borland.Vcl.SysUtils.Unit.DateTimeToSystemTime(tDateTime, ref lpLocalTime);
 		}
 
 		/// <summary>
@@ -186,14 +187,14 @@ namespace ZALNETOR.Vcl.Units {
 		public static void ZALNETORZoneLocalToUTC(_TIME_ZONE_INFORMATION lpTimeZoneInformation, ref _SYSTEMTIME lpUniversalTime, _SYSTEMTIME lpLocalTime) {
 			TDateTime tDateTime;
 			lpUniversalTime = lpLocalTime;
-			tDateTime = ZALNETORDateUtils.ZALNETORIncTime(SysUtils.SystemTimeToDateTime(lpUniversalTime), 0, lpTimeZoneInformation.Bias, 0, 0);
+			tDateTime = ZALNETORDateUtils.ZALNETORIncTime(Borland.Vcl.SysUtils.Unit.SystemTimeToDateTime(lpUniversalTime), 0, lpTimeZoneInformation.Bias, 0, 0);
 			if (!ZALNETORDateUtils.ZALNETORIsInDaylightTime(lpTimeZoneInformation, lpLocalTime)) {
 				tDateTime = ZALNETORDateUtils.ZALNETORIncTime(tDateTime, 0, lpTimeZoneInformation.StandardBias, 0, 0);
 			}
 			else {
 				tDateTime = ZALNETORDateUtils.ZALNETORIncTime(tDateTime, 0, lpTimeZoneInformation.DaylightBias, 0, 0);
 			}
-			SysUtils.DateTimeToSystemTime(tDateTime, ref lpUniversalTime);
+			Borland.Vcl.SysUtils.Unit.DateTimeToSystemTime(tDateTime, ref lpUniversalTime);
 		}
 
 		public static void ZALNETORSystemTimeToTzSpecificLocalTime(_TIME_ZONE_INFORMATION lpTimeZoneInformation, ref _SYSTEMTIME lpUniversalTime, ref _SYSTEMTIME lpLocalTime) {
@@ -208,7 +209,7 @@ namespace ZALNETOR.Vcl.Units {
 		/// </summary>
 		public static int ZALNETORZoneIDtoBias(string ZoneID) {
 			int num;
-			ZoneID = SysUtils.UpperCase(ZoneID);
+			ZoneID = Borland.Vcl.SysUtils.Unit.UpperCase(ZoneID);
 			int num1 = 0;
 			if ((ZoneID != null ? ZoneID.Length : 0) == 0) {
 				num1 = 0;
@@ -258,11 +259,11 @@ namespace ZALNETOR.Vcl.Units {
 			else if (ZoneID[0] >= '0' && ZoneID[0] <= '9') {
 				// This reads Delphi-style 1-based substrings, taking characters 1-2 and then 3-4.
 				// Digits that do not parse count as 0.
-				num1 = SysUtils.StrToIntDef(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(ZoneID, 1, 2), 0) + SysUtils.StrToIntDef(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(ZoneID, 3, 2), 0);
+				num1 = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 1, 2), 0) + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 3, 2), 0);
 			}
 			else if (ZoneID[0] == '+' || ZoneID[0] == '-') {
 				// With a sign character present, the digits start one position later.
-				num1 = SysUtils.StrToIntDef(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(ZoneID, 2, 2), 0) + SysUtils.StrToIntDef(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(ZoneID, 4, 2), 0);
+				num1 = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 2, 2), 0) + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 4, 2), 0);
 				if (ZoneID[0] == '-') {
 					num1 = -num1;
 				}
@@ -271,7 +272,7 @@ namespace ZALNETOR.Vcl.Units {
 				num1 = 0;
 				num = 0;
 				do {
-					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ZoneID, ZALNETORDateUtils.ZoneNames[num]) == 0) {
+					if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(ZoneID, ZALNETORDateUtils.ZoneNames[num]) == 0) {
 						num1 = ZALNETORDateUtils.ZoneBiasMinutes[num];
 						break;
 					}
@@ -283,12 +284,12 @@ namespace ZALNETOR.Vcl.Units {
 		}
 
 		public static TDateTime ZALNETORExtractTime(TDateTime ATime) {
-			TDateTime tDateTime = (TDateTime)Borland.Delphi.Units.System.Frac((double)ATime);
+			TDateTime tDateTime = (TDateTime)Borland.Delphi.System.Unit.Frac((double)ATime);
 			return tDateTime;
 		}
 
 		public static TDateTime ZALNETORExtractDate(TDateTime ATime) {
-			TDateTime tDateTime = (TDateTime)Borland.Delphi.Units.System.Int((double)ATime);
+			TDateTime tDateTime = (TDateTime)Borland.Delphi.System.Unit.Int((double)ATime);
 			return tDateTime;
 		}
 
@@ -333,7 +334,7 @@ namespace ZALNETOR.Vcl.Units {
 			ushort year = 0;
 			ushort month = 0;
 			ushort day = 0;
-			SysUtils.DecodeDate(tDateTime, ref year, ref month, ref day);
+			Borland.Vcl.SysUtils.Unit.DecodeDate(tDateTime, ref year, ref month, ref day);
 			ADay = day;
 			AMonth = month;
 			AYear = year;
@@ -352,8 +353,8 @@ namespace ZALNETOR.Vcl.Units {
 			}
 			// The library routine applied to the products is assumed to truncate. The constant
 			// 621050 aligns the day count so that the modulo-7 step gives a fixed weekday origin.
-			num = (int)(Borland.Delphi.Units.System.__nc995c433d07adee8dfab3c3e(365.25 * (double)AYear) + Borland.Delphi.Units.System.__nc995c433d07adee8dfab3c3e(30.6 * (double)AMonth) + (long)ADay - (long)621050);
-			num = (int)(num - Borland.Delphi.Units.System.__nc995c433d07adee8dfab3c3e((double)num / 7) * (long)7 + (long)1);
+			num = (int)(Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(365.25 * (double)AYear) + Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(30.6 * (double)AMonth) + (long)ADay - (long)621050);
+			num = (int)(num - Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e((double)num / 7) * (long)7 + (long)1);
 			// The final value ranges from 1 to 7, because the step folds 7 back to 0 and then adds
 			// 1.
 			if (num == 7) {
@@ -366,7 +367,7 @@ namespace ZALNETOR.Vcl.Units {
 		public static int ZALNETORDaysPerMonth(int AYear, int AMonth) {
 			// AMonth must be between 1 and 12, or the array index throws.
 			int num = ZALNETORDateUtils.DaysInMonth[AMonth - 1];
-			if (AMonth == 2 && SysUtils.IsLeapYear((ushort)AYear)) {
+			if (AMonth == 2 && Borland.Vcl.SysUtils.Unit.IsLeapYear((ushort)AYear)) {
 				num = num + 1;
 			}
 			return num;
@@ -480,7 +481,7 @@ namespace ZALNETOR.Vcl.Units {
 			num = 0;
 			uint threadLocale = Windows.GetThreadLocale();
 			string empty1 = string.Empty;
-			if (SysUtils.StrToIntDef(empty, 0) == 0) {
+			if (Borland.Vcl.SysUtils.Unit.StrToIntDef(empty, 0) == 0) {
 				str = string.Concat("hh", locale, "mm", locale, "ss tt");
 			}
 			else {
@@ -527,10 +528,10 @@ namespace ZALNETOR.Vcl.Units {
 			string format1 = format;
 			TDateTime dateTime = ADate;
 			_SYSTEMTIME systemTime = new _SYSTEMTIME();
-			SysUtils.DateTimeToSystemTime(dateTime, ref systemTime);
+			Borland.Vcl.SysUtils.Unit.DateTimeToSystemTime(dateTime, ref systemTime);
 			// Win32 numbers weekdays from 0 for Sunday, while Delphi's DayOfWeek starts at 1,
 			// hence the subtraction.
-			systemTime.wDayOfWeek = (ushort)(SysUtils.DayOfWeek(dateTime) - 1);
+			systemTime.wDayOfWeek = (ushort)(Borland.Vcl.SysUtils.Unit.DayOfWeek(dateTime) - 1);
 			while (num <= (format != null ? format.Length : 0)) {
 				string str;
 				if (format[num - 1] == '\'') {
@@ -541,7 +542,7 @@ namespace ZALNETOR.Vcl.Units {
 					else {
 						num = num + 1;
 						while (num <= (format != null ? format.Length : 0) && format[num - 1] != '\'') {
-							empty = empty + Borland.Delphi.Units.System.__n52585a4b315c98648166f32b(format[num - 1]);
+							empty = empty + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(format[num - 1]);
 							num = num + 1;
 						}
 					}
@@ -558,75 +559,75 @@ namespace ZALNETOR.Vcl.Units {
 				else if (format[num - 1] == '|') {
 					empty = empty + "\r\n";
 				}
-				else if (Borland.Delphi.Units.System.Pos("nn", format1) == 1) {
-					str = SysUtils.IntToStr(ZALNETORDateUtils.ZALNETORDayNumber(systemTime.wYear, systemTime.wMonth, systemTime.wDay));
+				else if (Borland.Delphi.System.Unit.Pos("nn", format1) == 1) {
+					str = Borland.Vcl.SysUtils.Unit.IntToStr(ZALNETORDateUtils.ZALNETORDayNumber(systemTime.wYear, systemTime.wMonth, systemTime.wDay));
 					empty = empty + str.PadLeft(3, '0');
 					num = num + 1;
 				}
 				else if (format[num - 1] == 'n') {
-					empty = empty + SysUtils.IntToStr(ZALNETORDateUtils.ZALNETORDayNumber(systemTime.wYear, systemTime.wMonth, systemTime.wDay));
+					empty = empty + Borland.Vcl.SysUtils.Unit.IntToStr(ZALNETORDateUtils.ZALNETORDayNumber(systemTime.wYear, systemTime.wMonth, systemTime.wDay));
 				}
-				else if (Borland.Delphi.Units.System.Pos("YY", format1) == 1) {
-					str = SysUtils.IntToStr(ZALNETORDateUtils.ZALNETORWeekNumber(systemTime.wYear, systemTime.wMonth, systemTime.wDay));
+				else if (Borland.Delphi.System.Unit.Pos("YY", format1) == 1) {
+					str = Borland.Vcl.SysUtils.Unit.IntToStr(ZALNETORDateUtils.ZALNETORWeekNumber(systemTime.wYear, systemTime.wMonth, systemTime.wDay));
 					empty = empty + str.PadLeft(2, '0');
 					num = num + 1;
 				}
 				else if (format[num - 1] == 'Y') {
-					empty = empty + SysUtils.IntToStr(ZALNETORDateUtils.ZALNETORWeekNumber(systemTime.wYear, systemTime.wMonth, systemTime.wDay));
+					empty = empty + Borland.Vcl.SysUtils.Unit.IntToStr(ZALNETORDateUtils.ZALNETORWeekNumber(systemTime.wYear, systemTime.wMonth, systemTime.wDay));
 				}
-				else if (Borland.Delphi.Units.System.Pos("yy", format1) == 1) {
+				else if (Borland.Delphi.System.Unit.Pos("yy", format1) == 1) {
 					// "yy" prints the full four-digit year and a single 'y' prints the two-digit
 					// year, the reverse of the usual convention. The short form drops any leading
 					// zero, so 2005 prints as 5.
-					empty = empty + SysUtils.IntToStr((int)systemTime.wYear);
+					empty = empty + Borland.Vcl.SysUtils.Unit.IntToStr((int)systemTime.wYear);
 					num = num + 1;
 				}
 				else if (format[num - 1] == 'y') {
-					empty = empty + SysUtils.IntToStr(systemTime.wYear % 100);
+					empty = empty + Borland.Vcl.SysUtils.Unit.IntToStr(systemTime.wYear % 100);
 				}
-				else if (Borland.Delphi.Units.System.Pos("mmmm", format1) == 1) {
-					empty = empty + SysUtils.LongMonthNames[systemTime.wMonth - 1];
+				else if (Borland.Delphi.System.Unit.Pos("mmmm", format1) == 1) {
+					empty = empty + Borland.Vcl.SysUtils.Unit.LongMonthNames[systemTime.wMonth - 1];
 					// The step of 3 here, plus the increment at the bottom of the loop, moves past
 					// all four characters.
 					num = num + 3;
 				}
-				else if (Borland.Delphi.Units.System.Pos("mmm", format1) == 1) {
-					empty = empty + SysUtils.ShortMonthNames[systemTime.wMonth - 1];
+				else if (Borland.Delphi.System.Unit.Pos("mmm", format1) == 1) {
+					empty = empty + Borland.Vcl.SysUtils.Unit.ShortMonthNames[systemTime.wMonth - 1];
 					num = num + 2;
 				}
-				else if (Borland.Delphi.Units.System.Pos("mm", format1) == 1) {
-					str = SysUtils.IntToStr((int)systemTime.wMonth);
+				else if (Borland.Delphi.System.Unit.Pos("mm", format1) == 1) {
+					str = Borland.Vcl.SysUtils.Unit.IntToStr((int)systemTime.wMonth);
 					empty = empty + str.PadLeft(2, '0');
 					num = num + 1;
 				}
 				else if (format[num - 1] == 'm') {
-					empty = empty + SysUtils.IntToStr((int)systemTime.wMonth);
+					empty = empty + Borland.Vcl.SysUtils.Unit.IntToStr((int)systemTime.wMonth);
 				}
-				else if (Borland.Delphi.Units.System.Pos("TT", format1) == 1) {
-					empty = empty + SysUtils.UpperCase(ZALNETORDateUtils.GetAmPmDesignator((int)(systemTime.wHour / 12)));
+				else if (Borland.Delphi.System.Unit.Pos("TT", format1) == 1) {
+					empty = empty + Borland.Vcl.SysUtils.Unit.UpperCase(ZALNETORDateUtils.GetAmPmDesignator((int)(systemTime.wHour / 12)));
 					num = num + 1;
 				}
-				else if (Borland.Delphi.Units.System.Pos("tt", format1) == 1) {
-					empty = empty + SysUtils.LowerCase(ZALNETORDateUtils.GetAmPmDesignator((int)(systemTime.wHour / 12)));
+				else if (Borland.Delphi.System.Unit.Pos("tt", format1) == 1) {
+					empty = empty + Borland.Vcl.SysUtils.Unit.LowerCase(ZALNETORDateUtils.GetAmPmDesignator((int)(systemTime.wHour / 12)));
 					num = num + 1;
 				}
-				else if (Borland.Delphi.Units.System.Pos("ww", format1) == 1) {
-					empty = empty + SysUtils.LongDayNames[systemTime.wDayOfWeek];
+				else if (Borland.Delphi.System.Unit.Pos("ww", format1) == 1) {
+					empty = empty + Borland.Vcl.SysUtils.Unit.LongDayNames[systemTime.wDayOfWeek];
 					num = num + 1;
 				}
 				else if (format[num - 1] == 'w') {
-					empty = empty + SysUtils.ShortDayNames[systemTime.wDayOfWeek];
+					empty = empty + Borland.Vcl.SysUtils.Unit.ShortDayNames[systemTime.wDayOfWeek];
 				}
 				else if (format[num - 1] == 'W') {
-					empty = empty + SysUtils.IntToStr((int)systemTime.wDayOfWeek);
+					empty = empty + Borland.Vcl.SysUtils.Unit.IntToStr((int)systemTime.wDayOfWeek);
 				}
-				else if (Borland.Delphi.Units.System.Pos("hh", format1) == 1) {
+				else if (Borland.Delphi.System.Unit.Pos("hh", format1) == 1) {
 					// The 12-hour clock shows midnight and noon as 12.
 					if (systemTime.wHour == 0 || systemTime.wHour == 12) {
 						str = "12";
 					}
 					else {
-						str = SysUtils.IntToStr(systemTime.wHour % 12);
+						str = Borland.Vcl.SysUtils.Unit.IntToStr(systemTime.wHour % 12);
 					}
 					empty = empty + str.PadLeft(2, '0');
 					num = num + 1;
@@ -636,62 +637,62 @@ namespace ZALNETOR.Vcl.Units {
 						empty = empty + "12";
 					}
 					else {
-						empty = empty + SysUtils.IntToStr(systemTime.wHour % 12);
+						empty = empty + Borland.Vcl.SysUtils.Unit.IntToStr(systemTime.wHour % 12);
 					}
 				}
-				else if (Borland.Delphi.Units.System.Pos("HH", format1) == 1) {
-					str = SysUtils.IntToStr((int)systemTime.wHour);
+				else if (Borland.Delphi.System.Unit.Pos("HH", format1) == 1) {
+					str = Borland.Vcl.SysUtils.Unit.IntToStr((int)systemTime.wHour);
 					empty = empty + str.PadLeft(2, '0');
 					num = num + 1;
 				}
 				else if (format[num - 1] == 'H') {
-					empty = empty + SysUtils.IntToStr((int)systemTime.wHour);
+					empty = empty + Borland.Vcl.SysUtils.Unit.IntToStr((int)systemTime.wHour);
 				}
-				else if (Borland.Delphi.Units.System.Pos("MM", format1) == 1) {
-					str = SysUtils.IntToStr((int)systemTime.wMinute);
+				else if (Borland.Delphi.System.Unit.Pos("MM", format1) == 1) {
+					str = Borland.Vcl.SysUtils.Unit.IntToStr((int)systemTime.wMinute);
 					empty = empty + str.PadLeft(2, '0');
 					num = num + 1;
 				}
 				else if (format[num - 1] == 'M') {
-					empty = empty + SysUtils.IntToStr((int)systemTime.wMinute);
+					empty = empty + Borland.Vcl.SysUtils.Unit.IntToStr((int)systemTime.wMinute);
 				}
-				else if (Borland.Delphi.Units.System.Pos("SS", format1) == 1) {
-					str = SysUtils.IntToStr((int)systemTime.wSecond);
+				else if (Borland.Delphi.System.Unit.Pos("SS", format1) == 1) {
+					str = Borland.Vcl.SysUtils.Unit.IntToStr((int)systemTime.wSecond);
 					empty = empty + str.PadLeft(2, '0');
 					num = num + 1;
 				}
 				else if (format[num - 1] == 'S') {
-					empty = empty + SysUtils.IntToStr((int)systemTime.wSecond);
+					empty = empty + Borland.Vcl.SysUtils.Unit.IntToStr((int)systemTime.wSecond);
 				}
-				else if (Borland.Delphi.Units.System.Pos("dd", format1) == 1) {
-					str = SysUtils.IntToStr((int)systemTime.wDay);
+				else if (Borland.Delphi.System.Unit.Pos("dd", format1) == 1) {
+					str = Borland.Vcl.SysUtils.Unit.IntToStr((int)systemTime.wDay);
 					empty = empty + str.PadLeft(2, '0');
 					num = num + 1;
 				}
 				else if (format[num - 1] == 'd') {
-					empty = empty + SysUtils.IntToStr((int)systemTime.wDay);
+					empty = empty + Borland.Vcl.SysUtils.Unit.IntToStr((int)systemTime.wDay);
 				}
-				else if (Borland.Delphi.Units.System.Pos("xx", format1) == 1) {
+				else if (Borland.Delphi.System.Unit.Pos("xx", format1) == 1) {
 					empty = empty + ZALNETORDateUtils.GetTimeFormatString(ref systemTime);
 					num = num + 1;
 				}
 				else if (format[num - 1] == 'x') {
-					empty = empty + SysUtils.FormatDateTime(SysUtils.ShortTimeFormat, dateTime);
+					empty = empty + Borland.Vcl.SysUtils.Unit.FormatDateTime(Borland.Vcl.SysUtils.Unit.ShortTimeFormat, dateTime);
 				}
-				else if (Borland.Delphi.Units.System.Pos("DD", format1) == 1) {
+				else if (Borland.Delphi.System.Unit.Pos("DD", format1) == 1) {
 					empty = empty + ZALNETORDateUtils.GetLongDateString(ref systemTime);
 					num = num + 1;
 				}
 				else if (format[num - 1] == 'D') {
-					empty = empty + SysUtils.DateToStr(dateTime);
+					empty = empty + Borland.Vcl.SysUtils.Unit.DateToStr(dateTime);
 				}
 				else {
-					empty = empty + Borland.Delphi.Units.System.__n52585a4b315c98648166f32b(format[num - 1]);
+					empty = empty + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(format[num - 1]);
 				}
 				num = num + 1;
 				// Delphi strings are 1-based, so this copies from the next character, num, to the
 				// end.
-				format1 = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(format, num, format != null ? format.Length : 0);
+				format1 = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(format, num, format != null ? format.Length : 0);
 			}
 			return empty;
 		}
@@ -708,7 +709,7 @@ namespace ZALNETOR.Vcl.Units {
 			string localeStr = ZALNETORDateUtils.GetLocaleStr(1024, 4108, "0");
 			// LOCALE_IFIRSTDAYOFWEEK (4108) uses 0 for Monday. Adding 1 and folding 7 to 0 gives a
 			// 0-based Sunday-first day.
-			int num = SysUtils.StrToIntDef(localeStr, 0) + 1;
+			int num = Borland.Vcl.SysUtils.Unit.StrToIntDef(localeStr, 0) + 1;
 			if (num == 7) {
 				num = 0;
 			}
@@ -719,19 +720,19 @@ namespace ZALNETOR.Vcl.Units {
 			ushort dayOfMonth = 0;
 			ushort month = 0;
 			ushort year = 0;
-			SysUtils.DecodeDate(offset.dateval, ref year, ref month, ref dayOfMonth);
+			Borland.Vcl.SysUtils.Unit.DecodeDate(offset.dateval, ref year, ref month, ref dayOfMonth);
 			year = (ushort)(year + offset.byMonths / 12);
 			month = (ushort)(month + offset.byMonths % 12);
-			offset.dateval = SysUtils.EncodeDate(year, month, dayOfMonth);
+			offset.dateval = Borland.Vcl.SysUtils.Unit.EncodeDate(year, month, dayOfMonth);
 		}
 
 		internal static void AddYears([In] ref DateOffset offset) {
 			ushort num = 0;
 			ushort dayOfMonth = 0;
 			ushort month = 0;
-			SysUtils.DecodeDate(offset.dateval, ref num, ref month, ref dayOfMonth);
+			Borland.Vcl.SysUtils.Unit.DecodeDate(offset.dateval, ref num, ref month, ref dayOfMonth);
 			num = (ushort)(num + offset.byYears);
-			offset.dateval = SysUtils.EncodeDate(num, month, dayOfMonth);
+			offset.dateval = Borland.Vcl.SysUtils.Unit.EncodeDate(num, month, dayOfMonth);
 		}
 
 		internal static void AddDays([In] ref DateOffset offset) {
@@ -743,10 +744,10 @@ namespace ZALNETOR.Vcl.Units {
 			ushort minute = 0;
 			ushort millisecond = 0;
 			ushort hour = 0;
-			SysUtils.DecodeTime(offset.timeval, ref hour, ref minute, ref second, ref millisecond);
+			Borland.Vcl.SysUtils.Unit.DecodeTime(offset.timeval, ref hour, ref minute, ref second, ref millisecond);
 			offset.byDays = offset.byDays + offset.byHours / 24;
 			hour = (ushort)(hour + offset.byHours % 24);
-			offset.timeval = SysUtils.EncodeTime(hour, minute, second, millisecond);
+			offset.timeval = Borland.Vcl.SysUtils.Unit.EncodeTime(hour, minute, second, millisecond);
 		}
 
 		internal static void AddMinutes([In] ref DateOffset offset) {
@@ -754,10 +755,10 @@ namespace ZALNETOR.Vcl.Units {
 			ushort minute = 0;
 			ushort millisecond = 0;
 			ushort hour = 0;
-			SysUtils.DecodeTime(offset.timeval, ref hour, ref minute, ref second, ref millisecond);
+			Borland.Vcl.SysUtils.Unit.DecodeTime(offset.timeval, ref hour, ref minute, ref second, ref millisecond);
 			offset.byHours = offset.byHours + offset.byMinutes / 60;
 			minute = (ushort)(minute + offset.byMinutes % 60);
-			offset.timeval = SysUtils.EncodeTime(hour, minute, second, millisecond);
+			offset.timeval = Borland.Vcl.SysUtils.Unit.EncodeTime(hour, minute, second, millisecond);
 		}
 
 		internal static void AddSeconds([In] ref DateOffset offset) {
@@ -765,10 +766,10 @@ namespace ZALNETOR.Vcl.Units {
 			ushort minute = 0;
 			ushort millisecond = 0;
 			ushort num = 0;
-			SysUtils.DecodeTime(offset.timeval, ref num, ref minute, ref second, ref millisecond);
+			Borland.Vcl.SysUtils.Unit.DecodeTime(offset.timeval, ref num, ref minute, ref second, ref millisecond);
 			offset.byMinutes = offset.byMinutes + offset.bySeconds / 60;
 			second = (ushort)(second + offset.bySeconds % 60);
-			offset.timeval = SysUtils.EncodeTime(num, minute, second, millisecond);
+			offset.timeval = Borland.Vcl.SysUtils.Unit.EncodeTime(num, minute, second, millisecond);
 		}
 
 		internal static void AddMilliseconds([In] ref DateOffset offset) {
@@ -776,10 +777,10 @@ namespace ZALNETOR.Vcl.Units {
 			ushort minute = 0;
 			ushort millisecond = 0;
 			ushort hour = 0;
-			SysUtils.DecodeTime(offset.timeval, ref hour, ref minute, ref second, ref millisecond);
+			Borland.Vcl.SysUtils.Unit.DecodeTime(offset.timeval, ref hour, ref minute, ref second, ref millisecond);
 			offset.bySeconds = offset.bySeconds + offset.byMSeconds / 1000;
 			millisecond = (ushort)(millisecond + offset.byMSeconds % 1000);
-			offset.timeval = SysUtils.EncodeTime(hour, minute, second, millisecond);
+			offset.timeval = Borland.Vcl.SysUtils.Unit.EncodeTime(hour, minute, second, millisecond);
 		}
 
 		/// <summary>
@@ -798,8 +799,8 @@ namespace ZALNETOR.Vcl.Units {
 			offset.byDays = byDays;
 			offset.byMonths = byMonths;
 			offset.byYears = byYears;
-			offset.dateval = (TDateTime)Borland.Delphi.Units.System.Int((double)DT);
-			offset.timeval = (TDateTime)Borland.Delphi.Units.System.Frac((double)DT);
+			offset.dateval = (TDateTime)Borland.Delphi.System.Unit.Int((double)DT);
+			offset.timeval = (TDateTime)Borland.Delphi.System.Unit.Frac((double)DT);
 			ZALNETORDateUtils.AddMilliseconds(ref offset);
 			ZALNETORDateUtils.AddSeconds(ref offset);
 			ZALNETORDateUtils.AddMinutes(ref offset);
@@ -828,11 +829,11 @@ namespace ZALNETOR.Vcl.Units {
 			else {
 				m = m + 1;
 			}
-			double num2 = Borland.Delphi.Units.System.Int(1461 * y / 4.0) + Borland.Delphi.Units.System.Int(153 * m / 5.0) + d + 1720995;
+			double num2 = Borland.Delphi.System.Unit.Int(1461 * y / 4.0) + Borland.Delphi.System.Unit.Int(153 * m / 5.0) + d + 1720995;
 			double num3 = d + 31 * (m + 12 * y);
 			if (num3 > num1) {
-				double num4 = Borland.Delphi.Units.System.Int(y / 100.0);
-				num2 = num2 + 2 - num4 + Borland.Delphi.Units.System.Int(num4 / 4);
+				double num4 = Borland.Delphi.System.Unit.Int(y / 100.0);
+				num2 = num2 + 2 - num4 + Borland.Delphi.System.Unit.Int(num4 / 4);
 			}
 			num = num2;
 			return num;
@@ -843,7 +844,7 @@ namespace ZALNETOR.Vcl.Units {
 			ushort dayOfMonth = 0;
 			ushort month = 0;
 			ushort year = 0;
-			SysUtils.DecodeDate(ADate, ref year, ref month, ref dayOfMonth);
+			Borland.Vcl.SysUtils.Unit.DecodeDate(ADate, ref year, ref month, ref dayOfMonth);
 			num = ZALNETORDateUtils.LMDYMDToJulian(year, month, dayOfMonth);
 			return num;
 		}
@@ -858,14 +859,14 @@ namespace ZALNETOR.Vcl.Units {
 			// inverse expects, so a round trip returns the same date.
 			jul = jul + 1;
 			if (jul >= num2) {
-				double num3 = Borland.Delphi.Units.System.Int((jul - 1867216.25) / 36524.25);
-				jul = jul + 1 + num3 - Borland.Delphi.Units.System.Int(num3 / 4);
+				double num3 = Borland.Delphi.System.Unit.Int((jul - 1867216.25) / 36524.25);
+				jul = jul + 1 + num3 - Borland.Delphi.System.Unit.Int(num3 / 4);
 			}
 			double num4 = jul + 1524;
-			double num5 = Borland.Delphi.Units.System.Int((num4 - 122.1) / 365.25);
-			double num6 = Borland.Delphi.Units.System.Int(1461 * num5 / 4);
-			double num7 = Borland.Delphi.Units.System.Int((num4 - num6) / 30.6001);
-			double num8 = num4 - num6 - Borland.Delphi.Units.System.Int(30.6001 * num7) - 1;
+			double num5 = Borland.Delphi.System.Unit.Int((num4 - 122.1) / 365.25);
+			double num6 = Borland.Delphi.System.Unit.Int(1461 * num5 / 4);
+			double num7 = Borland.Delphi.System.Unit.Int((num4 - num6) / 30.6001);
+			double num8 = num4 - num6 - Borland.Delphi.System.Unit.Int(30.6001 * num7) - 1;
 			if (num7 < 13.5) {
 				num1 = num7 - 1;
 			}
@@ -878,7 +879,7 @@ namespace ZALNETOR.Vcl.Units {
 			else {
 				num = num5 - 4715;
 			}
-			TDateTime tDateTime = SysUtils.EncodeDate((ushort)Borland.Delphi.Units.System.__nc995c433d07adee8dfab3c3e(num), (ushort)Borland.Delphi.Units.System.__nc995c433d07adee8dfab3c3e(num1), (ushort)Borland.Delphi.Units.System.__nc995c433d07adee8dfab3c3e(num8));
+			TDateTime tDateTime = Borland.Vcl.SysUtils.Unit.EncodeDate((ushort)Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(num), (ushort)Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(num1), (ushort)Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(num8));
 			return tDateTime;
 		}
 
@@ -896,9 +897,9 @@ namespace ZALNETOR.Vcl.Units {
 			_SYSTEMTIME systemTime = new _SYSTEMTIME();
 			_FILETIME fileTime1;
 			_FILETIME fileTime2;
-			SysUtils.DateTimeToSystemTime(Time1, ref systemTime);
+			Borland.Vcl.SysUtils.Unit.DateTimeToSystemTime(Time1, ref systemTime);
 			Windows.SystemTimeToFileTime(ref systemTime, out fileTime1);
-			SysUtils.DateTimeToSystemTime(Time2, ref systemTime);
+			Borland.Vcl.SysUtils.Unit.DateTimeToSystemTime(Time2, ref systemTime);
 			Windows.SystemTimeToFileTime(ref systemTime, out fileTime2);
 			dwHighDateTime = fileTime1.dwHighDateTime;
 			num = fileTime2.dwHighDateTime;
@@ -921,7 +922,7 @@ namespace ZALNETOR.Vcl.Units {
 				// that year to 1900, near the TDateTime zero of 1899-12-30, so a small difference
 				// becomes a small value about 2 days above 0.
 				systemTime.wYear = (ushort)(299 + systemTime.wYear);
-				tDateTime = SysUtils.SystemTimeToDateTime(systemTime);
+				tDateTime = Borland.Vcl.SysUtils.Unit.SystemTimeToDateTime(systemTime);
 			}
 			return tDateTime;
 		}

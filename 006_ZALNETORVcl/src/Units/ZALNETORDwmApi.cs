@@ -11,7 +11,7 @@ namespace ZALNETOR.Vcl.Units
 		/// Process-wide flag for whether desktop composition is on; it is set once when the class
 		/// loads and only changes when ZALNETORDwmUpdate or UpdateDwmState runs again.
 		/// </summary>
-		public static Borland.Delphi.LongBool ZALNETORDwmEnabled;
+		public static Borland.Delphi.System.LongBool ZALNETORDwmEnabled;
 
 
 		#region methods generation
@@ -21,17 +21,17 @@ namespace ZALNETOR.Vcl.Units
 			// Forces this class's own static setup before anything else, so the field
 			// initialisation below happens inside this constructor.
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETORDwmApi).TypeHandle);
-			ZALNETORDwmApi.ZALNETORDwmEnabled = new Borland.Delphi.LongBool();
+			ZALNETORDwmApi.ZALNETORDwmEnabled = new Borland.Delphi.System.LongBool();
 			// The units this one relies on are initialised first, in this order, so the DWM and
 			// theme calls below find their classes ready.
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETORSysIn).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.DwmApi).TypeHandle);
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.UxTheme).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.UxTheme.Unit).TypeHandle);
 			// Registers Finalization to be called when the runtime shuts the units down; here it
 			// does nothing.
-			Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new Borland.Delphi._FinalizeHandler(ZALNETORDwmApi.Finalization));
+			Borland.Delphi.System.Unit.__na72c6c8fc57917a5275fac75(new Borland.Delphi.System._FinalizeHandler(ZALNETORDwmApi.Finalization));
 			// Reads composition state last, after DwmApi has been initialised, so the flag is
 			// valid as soon as the class is usable.
 			ZALNETORDwmApi.UpdateDwmState();
@@ -51,7 +51,7 @@ namespace ZALNETOR.Vcl.Units
 		/// <returns>
 		/// true on success, false on failure
 		/// </returns>
-		public static bool ZALNETORWndDwmDisable([Borland.Vcl.THandle] IntPtr Handle)
+		public static bool ZALNETORWndDwmDisable([Borland.Vcl.Windows.THandle] IntPtr Handle)
 		{
 			bool __TempZALNETORWndDwmDisable = false;
 			// Attribute 2 takes a rendering policy; value 1 is the one this wrapper writes to turn
@@ -87,7 +87,7 @@ namespace ZALNETOR.Vcl.Units
 		/// <returns>
 		/// true on success, false on failure
 		/// </returns>
-		public static bool ZALNETORWndDwmEnable([Borland.Vcl.THandle] IntPtr Handle)
+		public static bool ZALNETORWndDwmEnable([Borland.Vcl.Windows.THandle] IntPtr Handle)
 		{
 			bool __TempZALNETORWndDwmEnable = false;
 			// Same attribute as the disable wrapper, but with policy value 2 to turn composition
@@ -125,7 +125,7 @@ namespace ZALNETOR.Vcl.Units
 		/// <returns>
 		/// true when DWM is enabled for the given window, false otherwise
 		/// </returns>
-		public static bool ZALNETORWndIsDwmEnabled([Borland.Vcl.THandle] IntPtr Handle)
+		public static bool ZALNETORWndIsDwmEnabled([Borland.Vcl.Windows.THandle] IntPtr Handle)
 		{
 			bool __TempZALNETORWndIsDwmEnabled = false;
 			uint value;
@@ -188,8 +188,8 @@ namespace ZALNETOR.Vcl.Units
 		/// <returns>
 		/// S_OK on success, an error HRESULT otherwise
 		/// </returns>
-		[return: Borland.Vcl.HRESULT]
-		public static int ZALNETORDwmExtendFrameIntoClientArea([Borland.Vcl.THandle] IntPtr AHandle, [System.Runtime.InteropServices.In] Borland.Vcl._MARGINS AMargins)
+		[return: Borland.Vcl.Windows.HRESULT]
+		public static int ZALNETORDwmExtendFrameIntoClientArea([Borland.Vcl.Windows.THandle] IntPtr AHandle, [System.Runtime.InteropServices.In] Borland.Vcl.Windows._MARGINS AMargins)
 		{
 			int __TempZALNETORDwmExtendFrameIntoClientArea = 0;
 			int hr;
@@ -209,7 +209,7 @@ namespace ZALNETOR.Vcl.Units
 		{
 			// Stores -1 for true and 0 for false, which is how the LongBool is built from the
 			// boolean result.
-			ZALNETORDwmApi.ZALNETORDwmEnabled = (Borland.Delphi.LongBool)(-(Borland.Vcl.Units.DwmApi.DwmCompositionEnabled() != false ? 1 : 0));
+			ZALNETORDwmApi.ZALNETORDwmEnabled = (Borland.Delphi.System.LongBool)(-(Borland.Vcl.Units.DwmApi.DwmCompositionEnabled() != false ? 1 : 0));
 		}
  
 

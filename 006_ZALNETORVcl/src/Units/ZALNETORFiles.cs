@@ -14,7 +14,7 @@ namespace ZALNETOR.Vcl.Units
         /// </summary>
         private sealed class FileStreamHolder
         {
-            private Borland.Vcl.TFileStream TLMDFileStream;
+            private Borland.Vcl.Classes.TFileStream TLMDFileStream;
         } /* FileStreamHolder */
         /// <summary>
         /// Система ввода-вывода
@@ -39,11 +39,11 @@ namespace ZALNETOR.Vcl.Units
         /// </summary>
         static ZALNETORFiles()
         {
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Classes.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(LMDRTLConst).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORTypes).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETORProcs).TypeHandle);
@@ -66,7 +66,7 @@ namespace ZALNETOR.Vcl.Units
                 // CreateFile opens only an existing file (creation disposition 3); the low two
                 // bits of Mode pick the access rights and bits 4..7 pick the share mode, e.g. Mode
                 // 0x12 gives write access with share entry 1.
-                Result = (int)Borland.Vcl.THandleHelper.op_Implicit(Borland.Vcl.Units.Windows.CreateFile(FileName, ZALNETORFiles.AccessModes[(int)Mode & 3], ZALNETORFiles.ShareModes[((int)Mode & 240) >> 4], IntPtr.Zero, 3u, 128u, IntPtr.Zero));
+                Result = (int)Borland.Vcl.Windows.THandleHelper.op_Implicit(Borland.Vcl.Units.Windows.CreateFile(FileName, ZALNETORFiles.AccessModes[(int)Mode & 3], ZALNETORFiles.ShareModes[((int)Mode & 240) >> 4], IntPtr.Zero, 3u, 128u, IntPtr.Zero));
             }
             return Result;
         }
@@ -80,7 +80,7 @@ namespace ZALNETOR.Vcl.Units
         {
             // Creation disposition 2 creates the file or truncates an existing one; it opens for
             // read and write with no sharing.
-            int Result = (int)Borland.Vcl.THandleHelper.op_Implicit(Borland.Vcl.Units.Windows.CreateFile(FileName, 3221225472u, 0u, IntPtr.Zero, 2u, 128u, IntPtr.Zero));
+            int Result = (int)Borland.Vcl.Windows.THandleHelper.op_Implicit(Borland.Vcl.Units.Windows.CreateFile(FileName, 3221225472u, 0u, IntPtr.Zero, 2u, 128u, IntPtr.Zero));
             return Result;
         }
         //-----------------------------------
@@ -92,7 +92,7 @@ namespace ZALNETOR.Vcl.Units
         /// <param name="AStream">The stream</param>
         /// <param name="ARestorePos">Restore the position in the stream</param>
         /// <returns>The byte order mark</returns>
-		public static TLMDBOM ZALNETORReadBOM([In] Borland.Vcl.TStream AStream, [DefaultParameterValue(false)] bool ARestorePos)
+		public static TLMDBOM ZALNETORReadBOM([In] Borland.Vcl.Classes.TStream AStream, [DefaultParameterValue(false)] bool ARestorePos)
         {
             TLMDBOM Result;
             int i;
@@ -136,10 +136,10 @@ namespace ZALNETOR.Vcl.Units
                     i = 3;
                 }
                 // reset the current pointer
-                AStream.Seek((long)(-(4 - i)), Borland.Vcl.TSeekOrigin.soCurrent);
+                AStream.Seek((long)(-(4 - i)), Borland.Vcl.Classes.TSeekOrigin.soCurrent);
                 // With no mark found, the reader steps back over all four bytes to where it began.
                 if (ARestorePos || Result == TLMDBOM.bomNone)
-                    AStream.Seek(-4L, Borland.Vcl.TSeekOrigin.soCurrent);
+                    AStream.Seek(-4L, Borland.Vcl.Classes.TSeekOrigin.soCurrent);
             }
             return Result;
         }
@@ -149,7 +149,7 @@ namespace ZALNETOR.Vcl.Units
         /// </summary>
         /// <param name="AStream">The stream</param>
         /// <param name="ABOM">The byte order mark</param>
-		public static void ZALNETORWriteBOM([In] Borland.Vcl.TStream AStream, [In] TLMDBOM ABOM)
+		public static void ZALNETORWriteBOM([In] Borland.Vcl.Classes.TStream AStream, [In] TLMDBOM ABOM)
         {
             // A null stream is ignored without error.
             if (AStream != null)

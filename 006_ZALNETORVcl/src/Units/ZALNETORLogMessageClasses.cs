@@ -79,12 +79,12 @@ namespace ZALNETOR.Vcl.Units
 						, 0x4F, 0x47};
 			// Block marker; this value must stay fixed for the same reason as the header bytes.
 			ZALNETORLogMessage.ZALNETORLogMarker = 1279544652;
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Graphics).TypeHandle);
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Messages).TypeHandle);
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Graphics.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Messages.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Classes.Unit).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(LMDZLib).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETORShUtils).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETORDebugUnit).TypeHandle);
@@ -98,12 +98,12 @@ namespace ZALNETOR.Vcl.Units
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETORStrings).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETORSysIn).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETORThreads).TypeHandle);
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.IniFiles).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.IniFiles.Unit).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETORCustomComponent).TypeHandle);
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
 			// Finalization later undoes InitializeLevels, so the levels and the logger exist only
 			// between unit start-up and shutdown.
-			Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new Borland.Delphi._FinalizeHandler(ZALNETORLogMessage.Finalization));
+			Borland.Delphi.System.Unit.__na72c6c8fc57917a5275fac75(new Borland.Delphi.System._FinalizeHandler(ZALNETORLogMessage.Finalization));
 			ZALNETORLogMessage.InitLogMessage();
 		}
 
@@ -143,34 +143,34 @@ namespace ZALNETOR.Vcl.Units
 			// Each level is passed as an object ref so FreeAndNil can clear it, then it is stored
 			// back, which leaves the field null.
 			object traceLevel = ZALNETORLogMessage.LogTrace;
-			Borland.Vcl.Units.SysUtils.FreeAndNil(ref traceLevel);
+			Borland.Vcl.SysUtils.Unit.FreeAndNil(ref traceLevel);
 			ZALNETORLogMessage.LogTrace = traceLevel as TLMDLogLevel;
 			object debugLevel = ZALNETORLogMessage.LogDebug;
-			Borland.Vcl.Units.SysUtils.FreeAndNil(ref debugLevel);
+			Borland.Vcl.SysUtils.Unit.FreeAndNil(ref debugLevel);
 			ZALNETORLogMessage.LogDebug = debugLevel as TLMDLogLevel;
 			object informationLevel = ZALNETORLogMessage.LogInformation;
-			Borland.Vcl.Units.SysUtils.FreeAndNil(ref informationLevel);
+			Borland.Vcl.SysUtils.Unit.FreeAndNil(ref informationLevel);
 			ZALNETORLogMessage.LogInformation = informationLevel as TLMDLogLevel;
 			object warningLevel = ZALNETORLogMessage.LogWarning;
-			Borland.Vcl.Units.SysUtils.FreeAndNil(ref warningLevel);
+			Borland.Vcl.SysUtils.Unit.FreeAndNil(ref warningLevel);
 			ZALNETORLogMessage.LogWarning = warningLevel as TLMDLogLevel;
 			object errorLevel = ZALNETORLogMessage.LogError;
-			Borland.Vcl.Units.SysUtils.FreeAndNil(ref errorLevel);
+			Borland.Vcl.SysUtils.Unit.FreeAndNil(ref errorLevel);
 			ZALNETORLogMessage.LogError = errorLevel as TLMDLogLevel;
 			object fatalLevel = ZALNETORLogMessage.LogFatal;
-			Borland.Vcl.Units.SysUtils.FreeAndNil(ref fatalLevel);
+			Borland.Vcl.SysUtils.Unit.FreeAndNil(ref fatalLevel);
 			ZALNETORLogMessage.LogFatal = fatalLevel as TLMDLogLevel;
 			object allLevel = ZALNETORLogMessage.LogAll;
-			Borland.Vcl.Units.SysUtils.FreeAndNil(ref allLevel);
+			Borland.Vcl.SysUtils.Unit.FreeAndNil(ref allLevel);
 			ZALNETORLogMessage.LogAll = allLevel as TLMDLogLevel;
 			object offLevel = ZALNETORLogMessage.LogOff;
-			Borland.Vcl.Units.SysUtils.FreeAndNil(ref offLevel);
+			Borland.Vcl.SysUtils.Unit.FreeAndNil(ref offLevel);
 			ZALNETORLogMessage.LogOff = offLevel as TLMDLogLevel;
 			// The session reference is dropped before its manager is freed, so nothing keeps
 			// pointing at a freed root session.
 			ZALNETORLogMessage.ZALNETORLog = null;
 			object globalLogger = ZALNETORLogMessage.ZALNETORGlobalLogger;
-			Borland.Vcl.Units.SysUtils.FreeAndNil(ref globalLogger);
+			Borland.Vcl.SysUtils.Unit.FreeAndNil(ref globalLogger);
 			ZALNETORLogMessage.ZALNETORGlobalLogger = globalLogger as TLMDLogManager;
 		}
 

@@ -4,10 +4,12 @@ using System.Text;
 using System.Runtime.InteropServices;
 using System.IO;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Vcl.Units;
-using DelphiSystem = Borland.Delphi.Units.System;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
+using DelphiSystem = Borland.Delphi.System.Unit;
 
 namespace ZALNETOR.Vcl.Units
 {
@@ -211,11 +213,11 @@ namespace ZALNETOR.Vcl.Units
 
     public static string ZALNETORAnsiCodeInt([In] int[] X, char delimiter)
     {
-      string result = SysUtils.IntToStr(X[0]);
+      string result = Borland.Vcl.SysUtils.Unit.IntToStr(X[0]);
       if ((X == null ? 0 : X.Length) > 1)
       {
         for (int i = 1, _end_ = (X == null ? 0 : X.Length) - 1; i <= _end_; ++i)
-          result = result + delimiter + SysUtils.IntToStr(X[i]);
+          result = result + delimiter + Borland.Vcl.SysUtils.Unit.IntToStr(X[i]);
       }
       return result;
     }
@@ -265,7 +267,7 @@ namespace ZALNETOR.Vcl.Units
       if (string.IsNullOrEmpty(s))
         result = -1;
       else
-        result = SysUtils.StrToInt(s);
+        result = Borland.Vcl.SysUtils.Unit.StrToInt(s);
       return result;
     }
 
@@ -463,19 +465,19 @@ namespace ZALNETOR.Vcl.Units
 
     public static string ZALNETORAnsiTrimL([In] string aValue)
     {
-      string result = SysUtils.TrimLeft(aValue);
+      string result = Borland.Vcl.SysUtils.Unit.TrimLeft(aValue);
       return result;
     }
 
     public static string ZALNETORAnsiTrimR([In] string aValue)
     {
-      string result = SysUtils.TrimRight(aValue);
+      string result = Borland.Vcl.SysUtils.Unit.TrimRight(aValue);
       return result;
     }
 
     public static string ZALNETORAnsiTrim([In] string aValue)
     {
-      string result = SysUtils.Trim(aValue);
+      string result = Borland.Vcl.SysUtils.Unit.Trim(aValue);
       return result;
     }
 
@@ -496,7 +498,7 @@ namespace ZALNETOR.Vcl.Units
     public static string ZALNETORAnsiGetLastString([In] string aValue, char delimiter)
     {
       string result;
-      int i = SysUtils.LastDelimiter(delimiter.ToString(), aValue);
+      int i = Borland.Vcl.SysUtils.Unit.LastDelimiter(delimiter.ToString(), aValue);
       if (i == 0)
         result = aValue;
       else
@@ -511,7 +513,7 @@ namespace ZALNETOR.Vcl.Units
     public static string ZALNETORAnsiGetRightTrimmedString([In] string aValue, char delimiter)
     {
       string result;
-      int i = SysUtils.LastDelimiter(delimiter.ToString(), aValue);
+      int i = Borland.Vcl.SysUtils.Unit.LastDelimiter(delimiter.ToString(), aValue);
       if (i == 0)
         result = aValue;
       else
@@ -602,7 +604,7 @@ namespace ZALNETOR.Vcl.Units
         ushort l = aValue[i - 1];
         if (l >= 48 && l < 58)
           break;
-        if (aValue[i - 1] <= 256U && TLeadBytes.op_In((AnsiChar)(int)(byte)aValue[i - 1], SysUtils.LeadBytes))
+        if (aValue[i - 1] <= 256U && TLeadBytes.op_In((AnsiChar)(int)(byte)aValue[i - 1], Borland.Vcl.SysUtils.Unit.LeadBytes))
           ++i;
         ++i;
       }
@@ -657,7 +659,7 @@ namespace ZALNETOR.Vcl.Units
       int _1;
       string s;
       // The original length goes in front, so that the decoder can drop the padding spaces.
-      string result = SysUtils.IntToStr(aValue == null ? 0 : aValue.Length) + ": ";
+      string result = Borland.Vcl.SysUtils.Unit.IntToStr(aValue == null ? 0 : aValue.Length) + ": ";
       // This adds 2 − ((Length − 1) mod 3) spaces. Lengths 3, 4 and 5 get 0, 2 and 1 spaces, which
       // always reaches the next multiple of 3.
       s = aValue + CopyString("  ", 1, 2 - ((aValue == null ? 0 : aValue.Length) - 1) % 3);
@@ -694,7 +696,7 @@ namespace ZALNETOR.Vcl.Units
           result = result + (char)((uint)j >> 16) + (char)((uint)j >> 8 & 255) + (char)(j & 255);
         }
       }
-      result = CopyString(result, 1, SysUtils.StrToInt(CopyString(aValue, 1, DelphiSystem.Pos(": ", aValue) - 1)));
+      result = CopyString(result, 1, Borland.Vcl.SysUtils.Unit.StrToInt(CopyString(aValue, 1, DelphiSystem.Pos(": ", aValue) - 1)));
       return result;
     }
 
@@ -705,13 +707,13 @@ namespace ZALNETOR.Vcl.Units
     public static TRect ZALNETORAnsiStringToRect([In] string aValue)
     {
       TStrings aList;
-      TRect result = Types.Rect(0, 0, 0, 0);
+      TRect result = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
       aList = new TStringList();
       try
       {
         ZALNETORAnsiParseToStrList(aValue, ZALNETORClass.IDS_DEFAULTDELIMITER, aList);
         if (aList.Count == 4)
-          result = Types.Rect(SysUtils.StrToIntDef(aList[0], 0), SysUtils.StrToIntDef(aList[1], 0), SysUtils.StrToIntDef(aList[2], 0), SysUtils.StrToIntDef(aList[3], 0));
+          result = Borland.Vcl.Types.Unit.Rect(Borland.Vcl.SysUtils.Unit.StrToIntDef(aList[0], 0), Borland.Vcl.SysUtils.Unit.StrToIntDef(aList[1], 0), Borland.Vcl.SysUtils.Unit.StrToIntDef(aList[2], 0), Borland.Vcl.SysUtils.Unit.StrToIntDef(aList[3], 0));
       }
       finally
       {
@@ -728,13 +730,13 @@ namespace ZALNETOR.Vcl.Units
     {
       int i;
       int j;
-      TPoint result = Types.Point(0, 0);
+      TPoint result = Borland.Vcl.Types.Unit.Point(0, 0);
       i = DelphiSystem.Pos(ZALNETORClass.IDS_DEFAULTDELIMITER.ToString(), aValue);
       j = aValue == null ? 0 : aValue.Length;
       if (i > 0 && j > i)
       {
-        result.X = SysUtils.StrToIntDef(ZALNETORAnsiTrim(CopyString(aValue, 1, i - 1)), 0);
-        result.Y = SysUtils.StrToIntDef(ZALNETORAnsiTrim(CopyString(aValue, i + 1, j - i)), 0);
+        result.X = Borland.Vcl.SysUtils.Unit.StrToIntDef(ZALNETORAnsiTrim(CopyString(aValue, 1, i - 1)), 0);
+        result.Y = Borland.Vcl.SysUtils.Unit.StrToIntDef(ZALNETORAnsiTrim(CopyString(aValue, i + 1, j - i)), 0);
       }
       return result;
     }
@@ -744,7 +746,7 @@ namespace ZALNETOR.Vcl.Units
     /// </summary>
     internal static bool IsFlagEnabled(TStrings list, int i)
     {
-      return SysUtils.StrToInt(list[i]) != 0;
+      return Borland.Vcl.SysUtils.Unit.StrToInt(list[i]) != 0;
     }
 
     /// <summary>
@@ -761,8 +763,8 @@ namespace ZALNETOR.Vcl.Units
         if (aList.Count != 7)
           return;
         aFont.Name = aList[0];
-        aFont.Size = SysUtils.StrToIntDef(aList[1], 10);
-        aFont.Color = Graphics.StringToColor(aList[2]);
+        aFont.Size = Borland.Vcl.SysUtils.Unit.StrToIntDef(aList[1], 10);
+        aFont.Color = Borland.Vcl.Graphics.Unit.StringToColor(aList[2]);
         // The style is cleared before the flags are applied, so styles the font had before do not
         // survive.
         aFont.Style = 0;
@@ -783,7 +785,7 @@ namespace ZALNETOR.Vcl.Units
 
     internal static string BoolToFlagString(bool aValue)
     {
-      string result = SysUtils.IntToStr(aValue ? 1 : 0);
+      string result = Borland.Vcl.SysUtils.Unit.IntToStr(aValue ? 1 : 0);
       return result;
     }
 
@@ -792,13 +794,13 @@ namespace ZALNETOR.Vcl.Units
     /// </summary>
     public static string ZALNETORAnsiFontToString(TFont aFont)
     {
-      string result = ZALNETORAnsiCodeString(new string[] {aFont.Name, SysUtils.IntToStr(aFont.Size), Graphics.ColorToString(aFont.Color), BoolToFlagString((aFont.Style & TFontStyles.fsBold) != 0), BoolToFlagString((aFont.Style & TFontStyles.fsItalic) != 0), BoolToFlagString((aFont.Style & TFontStyles.fsUnderline) != 0), BoolToFlagString((aFont.Style & TFontStyles.fsStrikeOut) != 0)}, ZALNETORClass.IDS_DEFAULTDELIMITER);
+      string result = ZALNETORAnsiCodeString(new string[] {aFont.Name, Borland.Vcl.SysUtils.Unit.IntToStr(aFont.Size), Borland.Vcl.Graphics.Unit.ColorToString(aFont.Color), BoolToFlagString((aFont.Style & TFontStyles.fsBold) != 0), BoolToFlagString((aFont.Style & TFontStyles.fsItalic) != 0), BoolToFlagString((aFont.Style & TFontStyles.fsUnderline) != 0), BoolToFlagString((aFont.Style & TFontStyles.fsStrikeOut) != 0)}, ZALNETORClass.IDS_DEFAULTDELIMITER);
       return result;
     }
 
     public static string ZALNETORAnsiPointToString([In] TPoint aValue)
     {
-      string result = SysUtils.Format("%d" + ZALNETORClass.IDS_DEFAULTDELIMITER + "%d", new object[] {aValue.X, aValue.Y});
+      string result = Borland.Vcl.SysUtils.Unit.Format("%d" + ZALNETORClass.IDS_DEFAULTDELIMITER + "%d", new object[] {aValue.X, aValue.Y});
       return result;
     }
 
@@ -911,9 +913,9 @@ namespace ZALNETOR.Vcl.Units
           if (aValue % i == 0)
           {
             int k = aValue / i;
-            string s = SysUtils.IntToStr(i);
+            string s = Borland.Vcl.SysUtils.Unit.IntToStr(i);
             aTemp.Add(ZALNETORAnsiMakeSpace(6 - (s == null ? 0 : s.Length)) + s);
-            s = SysUtils.IntToStr(k);
+            s = Borland.Vcl.SysUtils.Unit.IntToStr(k);
             aTemp.Add(ZALNETORAnsiMakeSpace(6 - (s == null ? 0 : s.Length)) + s);
             // Divisors are added in pairs (i, aValue/i). Once i reaches the paired value, every
             // pair has been seen.
@@ -933,7 +935,7 @@ namespace ZALNETOR.Vcl.Units
 
     public static int ZALNETORAnsiPosEx([In] string substr, [In] string s, int Index)
     {
-      int result = StrUtils.PosEx(substr, s, Index);
+      int result = Borland.Vcl.StrUtils.Unit.PosEx(substr, s, Index);
       return result;
     }
 
@@ -950,7 +952,7 @@ namespace ZALNETOR.Vcl.Units
       string result = "";
       if (!string.IsNullOrEmpty(S))
       {
-        string s = SysUtils.UpperCase(S);
+        string s = Borland.Vcl.SysUtils.Unit.UpperCase(S);
         j = 1;
         k = Srch == null ? 0 : Srch.Length;
         do
@@ -1065,16 +1067,16 @@ namespace ZALNETOR.Vcl.Units
       // rejected.
       if (DelphiSystem.Pos("$", value) == 1)
         DeleteString(ref value, 1, 1);
-      value = SysUtils.Trim(value);
+      value = Borland.Vcl.SysUtils.Unit.Trim(value);
       if ((value == null ? 0 : value.Length) == 0)
-        throw new EConvertError(SysUtils.Format(LMDRTLConst.SLMDInvalidInteger, new object[] {S}));
+        throw new EConvertError(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.SLMDInvalidInteger, new object[] {S}));
       negative = false;
       if (value[0] == '-')
         negative = true;
       if (value[0] == '-' || value[0] == '+')
         DeleteString(ref value, 1, 1);
       if ((value == null ? 0 : value.Length) == 0)
-        throw new EConvertError(SysUtils.Format(LMDRTLConst.SLMDInvalidInteger, new object[] {S}));
+        throw new EConvertError(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.SLMDInvalidInteger, new object[] {S}));
       for (i = 1; i <= value.Length; ++i)
       {
         ch = value[i - 1];
@@ -1086,7 +1088,7 @@ namespace ZALNETOR.Vcl.Units
           if (ch >= 'A' && ch <= 'F')
             result = (result << 4) + ch - 65 + 10;
           else
-            throw new EConvertError(SysUtils.Format(LMDRTLConst.SLMDInvalidInteger, new object[] {S}));
+            throw new EConvertError(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.SLMDInvalidInteger, new object[] {S}));
         }
       }
       if (negative)
@@ -1188,13 +1190,13 @@ namespace ZALNETOR.Vcl.Units
 
     public static string ZALNETORAnsiUpperCase([In] string Str)
     {
-      string result = SysUtils.UpperCase(Str);
+      string result = Borland.Vcl.SysUtils.Unit.UpperCase(Str);
       return result;
     }
 
     public static string ZALNETORAnsiLowerCase([In] string Str)
     {
-      string result = SysUtils.LowerCase(Str);
+      string result = Borland.Vcl.SysUtils.Unit.LowerCase(Str);
       return result;
     }
 
@@ -1236,11 +1238,11 @@ namespace ZALNETOR.Vcl.Units
 
     public static string ZALNETORWideCodeInt([In] int[] X, char delimiter)
     {
-      string result = SysUtils.IntToStr(X[0]);
+      string result = Borland.Vcl.SysUtils.Unit.IntToStr(X[0]);
       if ((X == null ? 0 : X.Length) > 1)
       {
         for (int i = 1, _end_ = (X == null ? 0 : X.Length) - 1; i <= _end_; ++i)
-          result = result + delimiter + SysUtils.IntToStr(X[i]);
+          result = result + delimiter + Borland.Vcl.SysUtils.Unit.IntToStr(X[i]);
       }
       return result;
     }
@@ -1321,7 +1323,7 @@ namespace ZALNETOR.Vcl.Units
       if (string.IsNullOrEmpty(s))
         result = -1;
       else
-        result = SysUtils.StrToInt(s);
+        result = Borland.Vcl.SysUtils.Unit.StrToInt(s);
       return result;
     }
 
@@ -1549,7 +1551,7 @@ namespace ZALNETOR.Vcl.Units
         ushort l = aValue[i - 1];
         if (l >= 48 && l < 58)
           break;
-        if (aValue[i - 1] <= 256U && TLeadBytes.op_In((AnsiChar)(int)(byte)aValue[i - 1], SysUtils.LeadBytes))
+        if (aValue[i - 1] <= 256U && TLeadBytes.op_In((AnsiChar)(int)(byte)aValue[i - 1], Borland.Vcl.SysUtils.Unit.LeadBytes))
           ++i;
         ++i;
       }
@@ -1605,9 +1607,9 @@ namespace ZALNETOR.Vcl.Units
           if (aValue % i == 0)
           {
             int k = aValue / i;
-            string s = SysUtils.IntToStr(i);
+            string s = Borland.Vcl.SysUtils.Unit.IntToStr(i);
             aTemp.Add(ZALNETORWideMakeSpace(6 - (s == null ? 0 : s.Length)) + s);
-            s = SysUtils.IntToStr(k);
+            s = Borland.Vcl.SysUtils.Unit.IntToStr(k);
             aTemp.Add(ZALNETORWideMakeSpace(6 - (s == null ? 0 : s.Length)) + s);
             if (i >= k)
               break;
@@ -1774,7 +1776,7 @@ namespace ZALNETOR.Vcl.Units
 
     public static int ZALNETORWideLastPos([In] string SubStr, [In] string Strn)
     {
-      int result = StrUtils.SearchBuf(Strn, Strn == null ? 0 : Strn.Length, Strn == null ? 0 : Strn.Length, SubStr, 0);
+      int result = Borland.Vcl.StrUtils.Unit.SearchBuf(Strn, Strn == null ? 0 : Strn.Length, Strn == null ? 0 : Strn.Length, SubStr, 0);
       return result;
     }
 
@@ -2168,7 +2170,7 @@ namespace ZALNETOR.Vcl.Units
 
     public static bool ZALNETORAnsiSameText([In] string Str1, [In] string Str2)
     {
-      bool result = SysUtils.SameText(Str1, Str2);
+      bool result = Borland.Vcl.SysUtils.Unit.SameText(Str1, Str2);
       return result;
     }
 
@@ -2180,7 +2182,7 @@ namespace ZALNETOR.Vcl.Units
 
     public static int ZALNETORAnsiCompareStr([In] string S1, [In] string S2)
     {
-      int result = SysUtils.AnsiCompareStr(S1, S2);
+      int result = Borland.Vcl.SysUtils.Unit.AnsiCompareStr(S1, S2);
       return result;
     }
 

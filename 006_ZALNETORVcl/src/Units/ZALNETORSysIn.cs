@@ -5,12 +5,18 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Delphi;
-using Borland.Delphi.Units;
 using ZALNETOR;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.Units;
 
 using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Registry;
+using Borland.Vcl.ShellAPI;
+using Borland.Vcl.SysUtils;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using static Borland.Vcl.Units.Windows;
 
 namespace ZALNETOR.Vcl.Units
@@ -103,7 +109,7 @@ namespace ZALNETOR.Vcl.Units
             int nRef;
             bool bSmall;
 
-            TRect result = Types.Rect(0, 0, 0, 0);
+            TRect result = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
 
             // A destroyed or hidden window gets an all-zero rectangle, and sflag is left
             // unchanged.
@@ -126,7 +132,7 @@ namespace ZALNETOR.Vcl.Units
             // the left for an icon. Windows without one only get a left inset.
             if ((Style & WS_SYSMENU) == WS_SYSMENU)
             {
-                if (!Controls.NewStyleControls)
+                if (!Borland.Vcl.Controls.Unit.NewStyleControls)
                 {
                     result.Right = result.Right - 2 * nRight;
                 }
@@ -139,8 +145,8 @@ namespace ZALNETOR.Vcl.Units
 
                 if (((Style & WS_THICKFRAME) == WS_THICKFRAME && !bSmall) ||
                     ((sflag & NC_SINGLEBORDER) == NC_SINGLEBORDER ||
-                    (!Controls.NewStyleControls && ((Style & WS_POPUPWINDOW) == WS_POPUPWINDOW)) ||
-                    (!Controls.NewStyleControls && ((ExStyle & WS_EX_TOOLWINDOW) == (WS_EX_TOOLWINDOW))))
+                    (!Borland.Vcl.Controls.Unit.NewStyleControls && ((Style & WS_POPUPWINDOW) == WS_POPUPWINDOW)) ||
+                    (!Borland.Vcl.Controls.Unit.NewStyleControls && ((ExStyle & WS_EX_TOOLWINDOW) == (WS_EX_TOOLWINDOW))))
                 )
                 {
                     // NC_HASICON is set before the left inset is applied. LMDNCCalcDrawingArea
@@ -148,7 +154,7 @@ namespace ZALNETOR.Vcl.Units
                     sflag |= NC_HASICON;
 
 
-                    if (Controls.NewStyleControls)
+                    if (Borland.Vcl.Controls.Unit.NewStyleControls)
                     {
                         // The left edge skips the small icon width plus the sizing frame. A
                         // minimized window is marked NC_ISICONIC, so the caller trims the caption
@@ -169,7 +175,7 @@ namespace ZALNETOR.Vcl.Units
                 if ((Style & WS_MAXIMIZEBOX) == WS_MAXIMIZEBOX ||
                     (Style & WS_MINIMIZEBOX) == WS_MINIMIZEBOX)
                 {
-                    if (Controls.NewStyleControls)
+                    if (Borland.Vcl.Controls.Unit.NewStyleControls)
                         result.Right = result.Right - 2 * nRef;
                     else
                         result.Right = result.Right - (((Style & WS_MAXIMIZEBOX) == WS_MAXIMIZEBOX ? 1 : 0) * nRef +
@@ -177,7 +183,7 @@ namespace ZALNETOR.Vcl.Units
                 }
                 else if ((ExStyle & WS_EX_CONTEXTHELP) == WS_EX_CONTEXTHELP)
                 {
-                    if (Controls.NewStyleControls)
+                    if (Borland.Vcl.Controls.Unit.NewStyleControls)
                         result.Right = result.Right - nRight;
 
                     result.Right = result.Right - nRef;
@@ -186,7 +192,7 @@ namespace ZALNETOR.Vcl.Units
                 // A new-style tool window insets the text by 4 borders on the left, 3 on top and 2
                 // on the right. For example, with a border of 1 the text starts 4 pixels in and 3
                 // pixels down.
-                if (Controls.NewStyleControls && (ExStyle & WS_EX_TOOLWINDOW) == WS_EX_TOOLWINDOW)
+                if (Borland.Vcl.Controls.Unit.NewStyleControls && (ExStyle & WS_EX_TOOLWINDOW) == WS_EX_TOOLWINDOW)
                 {
                     result.Left = result.Left + 4 * nRight;
                     result.Top = result.Top + 3 * nRight;
@@ -197,7 +203,7 @@ namespace ZALNETOR.Vcl.Units
             {
                 result.Left = result.Left + 2 * nRight;
 
-                if (!Controls.NewStyleControls)
+                if (!Borland.Vcl.Controls.Unit.NewStyleControls)
                 {
                     result.Right = result.Right - nRight;
                     result.Right = result.Right - (((Style & WS_MAXIMIZEBOX) == WS_MAXIMIZEBOX ? 1 : 0) * nRef +
@@ -228,18 +234,18 @@ namespace ZALNETOR.Vcl.Units
             // The caption strip is window-relative: its origin is at 0,0, its width is the full
             // outer window width, and its height is one caption height. For example, a window rect
             // from 100 to 500 gives a strip 400 wide.
-            dRecT = Types.Rect(0, 0, dRecT.Right - dRecT.Left, LMDNCCAPTIONHEIGHT());
+            dRecT = Borland.Vcl.Types.Unit.Rect(0, 0, dRecT.Right - dRecT.Left, LMDNCCAPTIONHEIGHT());
 
             // New-style tool windows draw the smaller caption. NC_SMALLCAPTION records this so
             // LMDNCCalcTextArea picks the small button width.
-            if ((nEStyle & WS_EX_TOOLWINDOW) == WS_EX_TOOLWINDOW && Controls.NewStyleControls)
+            if ((nEStyle & WS_EX_TOOLWINDOW) == WS_EX_TOOLWINDOW && Borland.Vcl.Controls.Unit.NewStyleControls)
             {
-                dRecT = Types.Rect(0, 0, dRecT.Right, LMDNCSMALLCAPTIONHEIGHT());
+                dRecT = Borland.Vcl.Types.Unit.Rect(0, 0, dRecT.Right, LMDNCSMALLCAPTIONHEIGHT());
                 sflag |= NC_SMALLCAPTION;
             }
 
             // --- fixed border ---
-            if (done == 0 && !Controls.NewStyleControls && (sflag & NC_SINGLEBORDER) == NC_SINGLEBORDER)
+            if (done == 0 && !Borland.Vcl.Controls.Unit.NewStyleControls && (sflag & NC_SINGLEBORDER) == NC_SINGLEBORDER)
             {
                 ZALNETORProcs.ZALNETORAdjustRectExt(ref dRecT, LMDNCFIXBORDERWIDTH(), LMDNCFIXBORDERHEIGHT(), -LMDNCFIXBORDERWIDTH(), -LMDNCFIXBORDERWIDTH());
                 done = 1;
@@ -252,7 +258,7 @@ namespace ZALNETOR.Vcl.Units
                 // a frame of 4 and a border of 1 give +3.
                 ZALNETORProcs.ZALNETORAdjustRectExt(ref dRecT, LMDNCSIZEBORDERWIDTH(), LMDNCSIZEBORDERHEIGHT(), -LMDNCSIZEBORDERWIDTH(), LMDNCSIZEBORDERHEIGHT() - LMDNCFIXBORDERHEIGHT());
 
-                if (!Controls.NewStyleControls)
+                if (!Borland.Vcl.Controls.Unit.NewStyleControls)
                     dRecT.Bottom = dRecT.Bottom - LMDNCFIXBORDERWIDTH();
 
                 done = 1;
@@ -266,7 +272,7 @@ namespace ZALNETOR.Vcl.Units
             }
 
             // --- tool window ---
-            if (done == 0 && !Controls.NewStyleControls && (nEStyle & WS_EX_TOOLWINDOW) == WS_EX_TOOLWINDOW)
+            if (done == 0 && !Borland.Vcl.Controls.Unit.NewStyleControls && (nEStyle & WS_EX_TOOLWINDOW) == WS_EX_TOOLWINDOW)
             {
                 ZALNETORProcs.ZALNETORAdjustRectExt(ref dRecT, LMDNCFIXBORDERWIDTH(), LMDNCFIXBORDERHEIGHT(), -LMDNCFIXBORDERWIDTH(), -LMDNCFIXBORDERWIDTH());
                 done = 1;
@@ -295,7 +301,7 @@ namespace ZALNETOR.Vcl.Units
 
             // When an icon is drawn, the drawing area starts where the text area starts. The text
             // is then shifted two more border widths so it does not touch the icon.
-            if ((sflag & NC_HASICON) == NC_HASICON && ((sflag & NC_ADJUSTLEFT) == NC_ADJUSTLEFT || !Controls.NewStyleControls))
+            if ((sflag & NC_HASICON) == NC_HASICON && ((sflag & NC_ADJUSTLEFT) == NC_ADJUSTLEFT || !Borland.Vcl.Controls.Unit.NewStyleControls))
             {
                 dRecT.Left = rText.Left;
                 rText.Left = rText.Left + 2 * LMDNCFIXBORDERWIDTH();
@@ -336,15 +342,15 @@ namespace ZALNETOR.Vcl.Units
         /// Old-style controls have no small caption metrics, so the normal caption height is used
         /// instead. The same fallback applies to the small-bitmap and caption-icon helpers below.
         /// </summary>
-        public static int LMDNCSMALLCAPTIONHEIGHT() { return Controls.NewStyleControls ? Windows.GetSystemMetrics(SM_CYSMCAPTION) : LMDNCCAPTIONHEIGHT(); }
+        public static int LMDNCSMALLCAPTIONHEIGHT() { return Borland.Vcl.Controls.Unit.NewStyleControls ? Windows.GetSystemMetrics(SM_CYSMCAPTION) : LMDNCCAPTIONHEIGHT(); }
 
-        public static int LMDNCSMALLBITMAPHEIGHT() { return Controls.NewStyleControls ? Windows.GetSystemMetrics(SM_CYSMSIZE) : LMDNCBITMAPHEIGHT(); }
+        public static int LMDNCSMALLBITMAPHEIGHT() { return Borland.Vcl.Controls.Unit.NewStyleControls ? Windows.GetSystemMetrics(SM_CYSMSIZE) : LMDNCBITMAPHEIGHT(); }
 
-        public static int LMDNCSMALLBITMAPWIDTH() { return Controls.NewStyleControls ? Windows.GetSystemMetrics(SM_CXSMSIZE) : LMDNCBITMAPWIDTH(); }
+        public static int LMDNCSMALLBITMAPWIDTH() { return Borland.Vcl.Controls.Unit.NewStyleControls ? Windows.GetSystemMetrics(SM_CXSMSIZE) : LMDNCBITMAPWIDTH(); }
 
-        public static int LMDNCCAPTIONICONHEIGHT() { return Controls.NewStyleControls ? Windows.GetSystemMetrics(SM_CYSMICON) : LMDNCBITMAPHEIGHT(); }
+        public static int LMDNCCAPTIONICONHEIGHT() { return Borland.Vcl.Controls.Unit.NewStyleControls ? Windows.GetSystemMetrics(SM_CYSMICON) : LMDNCBITMAPHEIGHT(); }
 
-        public static int LMDNCCAPTIONICONWIDTH() { return Controls.NewStyleControls ? Windows.GetSystemMetrics(SM_CXSMICON) : LMDNCBITMAPWIDTH(); }
+        public static int LMDNCCAPTIONICONWIDTH() { return Borland.Vcl.Controls.Unit.NewStyleControls ? Windows.GetSystemMetrics(SM_CXSMICON) : LMDNCBITMAPWIDTH(); }
         #endregion
 
         public static bool LMDSIStretchBltPossible()
@@ -469,9 +475,9 @@ namespace ZALNETOR.Vcl.Units
         /// <summary>
         /// Major of the windows version
         /// </summary>
-        public static ushort LMDSIMajorVersionNr() { return (ushort)SysUtils.Win32MajorVersion; }
+        public static ushort LMDSIMajorVersionNr() { return (ushort)Borland.Vcl.SysUtils.Unit.Win32MajorVersion; }
 
-        public static ushort LMDSIMinorVersionNr() { return (ushort)SysUtils.Win32MinorVersion; }
+        public static ushort LMDSIMinorVersionNr() { return (ushort)Borland.Vcl.SysUtils.Unit.Win32MinorVersion; }
 
         public static ushort LMDSIProductType() { return (ushort)ZALNETORGetVersionInfo(VersionInfoKind.viProductType); }
 
@@ -482,14 +488,14 @@ namespace ZALNETOR.Vcl.Units
         /// <summary>
         /// Build number of windows version
         /// </summary>
-        public static ushort LMDSIBuildNr() { return (ushort)SysUtils.Win32BuildNumber; }
+        public static ushort LMDSIBuildNr() { return (ushort)Borland.Vcl.SysUtils.Unit.Win32BuildNumber; }
 
 
         /// <summary>
         /// Version string of system version
         /// </summary>
         /// <remarks>Such as service pack 2</remarks>
-        public static string LMDSIVersionString() { return SysUtils.Win32CSDVersion; }
+        public static string LMDSIVersionString() { return Borland.Vcl.SysUtils.Unit.Win32CSDVersion; }
 
         internal static void GetMemoryStatus(ref TMemoryStatusEx MS)
         {
@@ -628,7 +634,7 @@ namespace ZALNETOR.Vcl.Units
         /// <summary>
         /// Platform ID
         /// </summary>
-        public static uint LMDSIPlatformID() { return (uint)SysUtils.Win32Platform; }
+        public static uint LMDSIPlatformID() { return (uint)Borland.Vcl.SysUtils.Unit.Win32Platform; }
 
         /// <summary>
         /// Platform string
@@ -636,7 +642,7 @@ namespace ZALNETOR.Vcl.Units
         public static string LMDSIPlatformStr()
         {
             // This is the fallback text, kept when the platform id matches none of the cases.
-            string result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:srUnknown");
+            string result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srUnknown");
 
             _OSVERSIONINFO szInfo = default;
             InitOSVersionInfo(ref szInfo);
@@ -701,14 +707,14 @@ namespace ZALNETOR.Vcl.Units
                 // number appended. For example, 2000 gives "Mips R2000".
                 case 3000:
                 case 2000:
-                    result = "Mips R" + SysUtils.IntToStr(SI.dwProcessorType);
+                    result = "Mips R" + Borland.Vcl.SysUtils.Unit.IntToStr(SI.dwProcessorType);
                     break;
                 case (uint)Windows.PROCESSOR_ALPHA_21064:
                     result = "Alpha 21064";
                     break;
                 default:
                     // Unknown processor types are returned as their decimal number.
-                    result = SysUtils.IntToStr(SI.dwProcessorType);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(SI.dwProcessorType);
                     break;
             }
 
@@ -756,13 +762,13 @@ namespace ZALNETOR.Vcl.Units
             // sizes.
             if (result.ditype > 1)
             {
-                string sDrive = SysUtils.UpperCase(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(aDrive, 1, 3));
+                string sDrive = Borland.Vcl.SysUtils.Unit.UpperCase(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aDrive, 1, 3));
                 Windows.GetDiskFreeSpace(sDrive, out result.diSectorsPerCluster, out result.diBytesPerSector,
                     out uint dwKBytesPerClusterHIGHBITS, out uint dwKBytesPerClusterLOWBITS);
 
                 // DiskSize and DiskFree take a 1-based drive number: A is 1, so C is 3.
-                result.diTotalSpace = SysUtils.DiskSize((byte)((byte)sDrive[0] - 'A' + 1));
-                result.diFreeSpace = SysUtils.DiskFree((byte)((byte)sDrive[0] - 'A' + 1));
+                result.diTotalSpace = Borland.Vcl.SysUtils.Unit.DiskSize((byte)((byte)sDrive[0] - 'A' + 1));
+                result.diFreeSpace = Borland.Vcl.SysUtils.Unit.DiskFree((byte)((byte)sDrive[0] - 'A' + 1));
             }
             return result;
         }
@@ -790,28 +796,28 @@ namespace ZALNETOR.Vcl.Units
             switch (aType)
             {
                 case Windows.DRIVE_UNKNOWN:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:srUnknown");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srUnknown");
                     break;
                 case Windows.DRIVE_NO_ROOT_DIR:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_NOROOTDIR");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_NOROOTDIR");
                     break;
                 case Windows.DRIVE_REMOVABLE:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_REMOVABLE");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_REMOVABLE");
                     break;
                 case Windows.DRIVE_FIXED:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_FIXEDDRIVE");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_FIXEDDRIVE");
                     break;
                 case Windows.DRIVE_REMOTE:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_REMOTE");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_REMOTE");
                     break;
                 case Windows.DRIVE_CDROM:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_CDROM");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_CDROM");
                     break;
                 case Windows.DRIVE_RAMDISK:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_RAMDISK");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_RAMDISK");
                     break;
                 default:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:srUnknown");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srUnknown");
                     break;
             }
 
@@ -821,35 +827,35 @@ namespace ZALNETOR.Vcl.Units
         internal static string ZALNETORGetLongPathName([In] string PathName)
         {
             string result;
-            string Drive = SysUtils.ExtractFileDrive(PathName);
-            string path = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(PathName, (Drive?.Length ?? 0) + 1, PathName?.Length ?? 0); // skip drive letter and colon
+            string Drive = Borland.Vcl.SysUtils.Unit.ExtractFileDrive(PathName);
+            string path = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(PathName, (Drive?.Length ?? 0) + 1, PathName?.Length ?? 0); // skip drive letter and colon
             var SR = default(TSearchRec);
-            if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(path, "") == 0) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(path, "\\") == 0))
+            if ((Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(path, "") == 0) || (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(path, "\\") == 0))
             {
                 result = PathName;
                 // Base case of the recursion: a bare drive or root is returned as given, minus one
                 // trailing backslash. This lets callers append "\\" plus a name without doubling
                 // the separator.
                 if (result[(result?.Length ?? 0) - 1] == '\\')
-                    Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref result, result?.Length ?? 0, 1);
+                    Borland.Delphi.System.Unit.__n69a0037439630d3c9fbaef53(ref result, result?.Length ?? 0, 1);
             }
             else
             {
                 // The parent directory is resolved first, recursively, and then the long name of
                 // the last component is appended. For example, a short-form path under C: is
                 // rebuilt one level at a time from C: downward.
-                path = ZALNETORGetLongPathName(SysUtils.ExtractFileDir(PathName));
+                path = ZALNETORGetLongPathName(Borland.Vcl.SysUtils.Unit.ExtractFileDir(PathName));
 
                 // Get long name of file
-                if (SysUtils.FindFirst(PathName, SysUtils.faAnyFile, ref SR) == 0)
+                if (Borland.Vcl.SysUtils.Unit.FindFirst(PathName, Borland.Vcl.SysUtils.Unit.faAnyFile, ref SR) == 0)
                 {
                     result = path + "\\" + SR.FindData.cFileName;
                     // FindClose runs only when FindFirst succeeded, which is the only case where a
                     // search handle was opened.
-                    SysUtils.FindClose(ref SR);
+                    Borland.Vcl.SysUtils.Unit.FindClose(ref SR);
                 }
                 else
-                    result = path + "\\" + SysUtils.ExtractFileName(PathName);
+                    result = path + "\\" + Borland.Vcl.SysUtils.Unit.ExtractFileName(PathName);
             }
             return result;
         }
@@ -937,7 +943,7 @@ namespace ZALNETOR.Vcl.Units
                 }
                 else
                 {
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:srUnknown");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srUnknown");
                 }
             }
             finally
@@ -975,7 +981,7 @@ namespace ZALNETOR.Vcl.Units
                 }
                 else
                 {
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:srUnknown");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srUnknown");
                 }
 
             }
@@ -995,7 +1001,7 @@ namespace ZALNETOR.Vcl.Units
             _OSVERSIONINFO Vi = default;
             InitOSVersionInfo(ref Vi);
             Windows.GetVersionEx(ref Vi);
-            result = SysUtils.Format("%d.%d", new object[] { Vi.dwMajorVersion, Vi.dwMinorVersion });
+            result = Borland.Vcl.SysUtils.Unit.Format("%d.%d", new object[] { Vi.dwMajorVersion, Vi.dwMinorVersion });
             return result;
         }
 
@@ -1012,7 +1018,7 @@ namespace ZALNETOR.Vcl.Units
             Windows.GetVersionEx(ref Vi);
             // The minor version is scaled by its decimal digit count. For example, 5.1 gives 5 +
             // 1/10 = 5.1, 4.10 gives 4 + 10/100 = 4.1, and 4.90 gives 4 + 90/100 = 4.9.
-            result = Vi.dwMajorVersion + Vi.dwMinorVersion / (double)ZALNETORProcs.ZALNETORExp(10, SysUtils.IntToStr(Vi.dwMinorVersion).Length);
+            result = Vi.dwMajorVersion + Vi.dwMinorVersion / (double)ZALNETORProcs.ZALNETORExp(10, Borland.Vcl.SysUtils.Unit.IntToStr(Vi.dwMinorVersion).Length);
             return result;
         }
 
@@ -1030,7 +1036,7 @@ namespace ZALNETOR.Vcl.Units
             }
             catch (System.Exception)
             {
-                result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:srUnknown");
+                result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srUnknown");
             }
 
             return result;
@@ -1050,7 +1056,7 @@ namespace ZALNETOR.Vcl.Units
             }
             catch (System.Exception)
             {
-                result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:srUnknown");
+                result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srUnknown");
             }
 
             return result;
@@ -1123,7 +1129,7 @@ namespace ZALNETOR.Vcl.Units
             string result = "";
             // Version data is read from the running executable's file version resource. Fields
             // that are not present come back as null or empty from FileVersionInfo.
-            System.Diagnostics.FileVersionInfo versionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(Forms.Application.ExeName);
+            System.Diagnostics.FileVersionInfo versionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(Borland.Vcl.Forms.Unit.Application.ExeName);
 
             // Translate fileinfo
             switch (inf)
@@ -1150,20 +1156,20 @@ namespace ZALNETOR.Vcl.Units
                     result = versionInfo.Comments;
                     break;
                 case TLMDVersionInfoType.viFileVersionFull:
-                    result = SysUtils.IntToStr(versionInfo.FileMajorPart) + "." +
-                        SysUtils.IntToStr(versionInfo.FileMinorPart) + "." +
-                        SysUtils.IntToStr(versionInfo.FileBuildPart) + "." +
-                        SysUtils.IntToStr(versionInfo.FilePrivatePart);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(versionInfo.FileMajorPart) + "." +
+                        Borland.Vcl.SysUtils.Unit.IntToStr(versionInfo.FileMinorPart) + "." +
+                        Borland.Vcl.SysUtils.Unit.IntToStr(versionInfo.FileBuildPart) + "." +
+                        Borland.Vcl.SysUtils.Unit.IntToStr(versionInfo.FilePrivatePart);
                     break;
                 case TLMDVersionInfoType.viFileVersion:
-                    result = SysUtils.IntToStr(versionInfo.FileMajorPart) + "." +
-                        SysUtils.IntToStr(versionInfo.FileMinorPart);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(versionInfo.FileMajorPart) + "." +
+                        Borland.Vcl.SysUtils.Unit.IntToStr(versionInfo.FileMinorPart);
                     break;
                 case TLMDVersionInfoType.viFileVersionBuild:
-                    result = SysUtils.IntToStr(versionInfo.FileMajorPart) + "." +
-                        SysUtils.IntToStr(versionInfo.FileMinorPart) + " (Build " +
-                        SysUtils.IntToStr(versionInfo.FileBuildPart) + "." +
-                        SysUtils.IntToStr(versionInfo.FilePrivatePart) + ")";
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(versionInfo.FileMajorPart) + "." +
+                        Borland.Vcl.SysUtils.Unit.IntToStr(versionInfo.FileMinorPart) + " (Build " +
+                        Borland.Vcl.SysUtils.Unit.IntToStr(versionInfo.FileBuildPart) + "." +
+                        Borland.Vcl.SysUtils.Unit.IntToStr(versionInfo.FilePrivatePart) + ")";
                     break;
             }
 
@@ -1198,17 +1204,17 @@ namespace ZALNETOR.Vcl.Units
                     break;
 
                 case TLMDInfoType.itCurrentDir32:
-                    result = SysUtils.GetCurrentDir();
+                    result = Borland.Vcl.SysUtils.Unit.GetCurrentDir();
                     break;
 
                 case TLMDInfoType.itCurrentDiskFree32:
-                    Drive = LMDSIDriveInfo(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(SysUtils.GetCurrentDir(), 1, 3));
-                    result = SysUtils.IntToStr(Drive.diFreeSpace / Devide);
+                    Drive = LMDSIDriveInfo(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(Borland.Vcl.SysUtils.Unit.GetCurrentDir(), 1, 3));
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(Drive.diFreeSpace / Devide);
                     break;
 
                 case TLMDInfoType.itCurrentDiskSize32:
-                    Drive = LMDSIDriveInfo(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(SysUtils.GetCurrentDir(), 1, 3));
-                    result = SysUtils.IntToStr(Drive.diTotalSpace / Devide);
+                    Drive = LMDSIDriveInfo(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(Borland.Vcl.SysUtils.Unit.GetCurrentDir(), 1, 3));
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(Drive.diTotalSpace / Devide);
                     break;
 
                 case TLMDInfoType.itSystemDir:
@@ -1230,27 +1236,27 @@ namespace ZALNETOR.Vcl.Units
                 case TLMDInfoType.itColorDepth:
                     // Integer division truncates. For example, a depth of 32 with DevideBy 10
                     // gives "3".
-                    result = SysUtils.IntToStr(LMDSIColorDepth() / Devide);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIColorDepth() / Devide);
                     break;
 
                 case TLMDInfoType.itScreenSaverDelay:
-                    result = SysUtils.IntToStr(((uint)LMDSIScreenSaverDelay() / Devide));
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(((uint)LMDSIScreenSaverDelay() / Devide));
                     break;
 
                 case TLMDInfoType.itMemSize:
-                    result = SysUtils.IntToStr(LMDSIMemTotal() / Devide);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemTotal() / Devide);
                     break;
 
                 case TLMDInfoType.itFreeSysRes:
-                    result = SysUtils.IntToStr(LMDSIFreeSysRes() / Devide);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIFreeSysRes() / Devide);
                     break;
 
                 case TLMDInfoType.itFreeGDIRes:
-                    result = SysUtils.IntToStr(LMDSIFreeGDIRes() / Devide);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIFreeGDIRes() / Devide);
                     break;
 
                 case TLMDInfoType.itFreeUserRes:
-                    result = SysUtils.IntToStr(LMDSIFreeUserRes() / Devide);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIFreeUserRes() / Devide);
                     break;
 
                 case TLMDInfoType.itComputerName32:
@@ -1258,39 +1264,39 @@ namespace ZALNETOR.Vcl.Units
                     break;
 
                 case TLMDInfoType.itMajorVerNr32:
-                    result = SysUtils.IntToStr((ushort)SysUtils.Win32MajorVersion / Devide);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr((ushort)Borland.Vcl.SysUtils.Unit.Win32MajorVersion / Devide);
                     break;
 
                 case TLMDInfoType.itBuildNr32:
-                    result = SysUtils.IntToStr((ushort)SysUtils.Win32BuildNumber / Devide);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr((ushort)Borland.Vcl.SysUtils.Unit.Win32BuildNumber / Devide);
                     break;
 
                 case TLMDInfoType.itMemLoaded32:
-                    result = SysUtils.IntToStr(LMDSIMemLoaded() / Devide);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemLoaded() / Devide);
                     break;
 
                 case TLMDInfoType.itMemFree32:
-                    result = SysUtils.IntToStr(LMDSIMemFree() / Devide);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemFree() / Devide);
                     break;
 
                 case TLMDInfoType.itMemPageFree32:
-                    result = SysUtils.IntToStr(LMDSIMemPageFree() / Devide);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemPageFree() / Devide);
                     break;
 
                 case TLMDInfoType.itMemPageTotal32:
-                    result = SysUtils.IntToStr(LMDSIMemPageTotal() / Devide);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemPageTotal() / Devide);
                     break;
 
                 case TLMDInfoType.itMemVirtFree32:
-                    result = SysUtils.IntToStr(LMDSIMemVirtFree() / Devide);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemVirtFree() / Devide);
                     break;
 
                 case TLMDInfoType.itMemVirtTotal32:
-                    result = SysUtils.IntToStr(LMDSIMemVirtTotal() / Devide);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemVirtTotal() / Devide);
                     break;
 
                 case TLMDInfoType.itPlatformID32:
-                    result = SysUtils.IntToStr(LMDSIPlatformID() / Devide);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIPlatformID() / Devide);
                     break;
 
                 case TLMDInfoType.itPlatform32:
@@ -1298,7 +1304,7 @@ namespace ZALNETOR.Vcl.Units
                     break;
 
                 case TLMDInfoType.itProcessorCont32:
-                    result = SysUtils.IntToStr(LMDSIProcessorCount() / Devide);
+                    result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIProcessorCount() / Devide);
                     break;
 
                 case TLMDInfoType.itProcessor32:
@@ -1315,27 +1321,27 @@ namespace ZALNETOR.Vcl.Units
 
                 case TLMDInfoType.itNumLock:
                     if (LMDSINumLock())
-                        result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_ON");
+                        result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_ON");
                     else
-                        result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_OFF");
+                        result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_OFF");
                     break;
 
                 case TLMDInfoType.itCapsLock:
                     if (LMDSICapsLock())
-                        result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_ON");
+                        result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_ON");
                     else
-                        result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_OFF");
+                        result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_OFF");
                     break;
 
                 case TLMDInfoType.itScroll:
                     if (LMDSIScrollLock())
-                        result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_ON");
+                        result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_ON");
                     else
-                        result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_OFF");
+                        result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_OFF");
                     break;
 
                 case TLMDInfoType.itCurrentDateTime:
-                    result = SysUtils.FormatDateTime(DateTimeFormat, SysUtils.Now());
+                    result = Borland.Vcl.SysUtils.Unit.FormatDateTime(DateTimeFormat, Borland.Vcl.SysUtils.Unit.Now());
                     break;
 
                 case TLMDInfoType.itProgCompany:
@@ -1381,15 +1387,15 @@ namespace ZALNETOR.Vcl.Units
                 case TLMDInfoType.itCPUSpeed:
                     // The CPU speed is divided as floating point, so 2400 MHz with DevideBy 1000
                     // gives "2.4".
-                    result = SysUtils.Trim(SysUtils.FloatToStr((double)LMDSIGetCPUSpeed() / Devide));
+                    result = Borland.Vcl.SysUtils.Unit.Trim(Borland.Vcl.SysUtils.Unit.FloatToStr((double)LMDSIGetCPUSpeed() / Devide));
                     break;
 
                 case TLMDInfoType.itTimeElapsedSinceBoot:
-                    result = SysUtils.Trim(SysUtils.FloatToStr(LMDSITimeElapsedSinceBoot()));
+                    result = Borland.Vcl.SysUtils.Unit.Trim(Borland.Vcl.SysUtils.Unit.FloatToStr(LMDSITimeElapsedSinceBoot()));
                     break;
 
                 case TLMDInfoType.itLastBootTime:
-                    result = SysUtils.FormatDateTime(DateTimeFormat, LMDSILastBootTime());
+                    result = Borland.Vcl.SysUtils.Unit.FormatDateTime(DateTimeFormat, LMDSILastBootTime());
                     break;
             }
 
@@ -1406,133 +1412,133 @@ namespace ZALNETOR.Vcl.Units
             switch (aValue)
             {
                 case TLMDInfoType.itUser:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_USERNAME");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_USERNAME");
                     break;
                 case TLMDInfoType.itWinDir:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_WINDOWSDIR");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_WINDOWSDIR");
                     break;
                 case TLMDInfoType.itCurrentDir32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_CURRDIR");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_CURRDIR");
                     break;
                 case TLMDInfoType.itCurrentDiskFree32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_FREESPACE");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_FREESPACE");
                     break;
                 case TLMDInfoType.itCurrentDiskSize32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_DISKSIZE");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_DISKSIZE");
                     break;
                 case TLMDInfoType.itSystemDir:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_SYSTEMDIR");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_SYSTEMDIR");
                     break;
                 case TLMDInfoType.itReg_Owner32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_REGISTEREDOWNER");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_REGISTEREDOWNER");
                     break;
                 case TLMDInfoType.itReg_Company32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_REGISTEREDCOMPANY");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_REGISTEREDCOMPANY");
                     break;
                 case TLMDInfoType.itVersion:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_VERSION");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_VERSION");
                     break;
                 case TLMDInfoType.itColorDepth:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_COLORDEPTH");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_COLORDEPTH");
                     break;
                 case TLMDInfoType.itScreenSaverDelay:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_SCREENSAVERDELAY");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_SCREENSAVERDELAY");
                     break;
                 case TLMDInfoType.itMemSize:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_MEMORYSIZE");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_MEMORYSIZE");
                     break;
                 case TLMDInfoType.itFreeSysRes:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_FREESYSTEMRESOURCES");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_FREESYSTEMRESOURCES");
                     break;
                 case TLMDInfoType.itFreeGDIRes:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_FREEGDIRES");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_FREEGDIRES");
                     break;
                 case TLMDInfoType.itFreeUserRes:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_FREEUSERRES");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_FREEUSERRES");
                     break;
                 case TLMDInfoType.itComputerName32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_COMPUTERNAME");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_COMPUTERNAME");
                     break;
                 case TLMDInfoType.itMajorVerNr32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_MAJORVERSION");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_MAJORVERSION");
                     break;
                 case TLMDInfoType.itBuildNr32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_BUILD");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_BUILD");
                     break;
                 case TLMDInfoType.itMemLoaded32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_MEMORYLOADED");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_MEMORYLOADED");
                     break;
                 case TLMDInfoType.itMemFree32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_MEMORYFREE");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_MEMORYFREE");
                     break;
                 case TLMDInfoType.itMemPageFree32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_MEMORYFREEPAGES");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_MEMORYFREEPAGES");
                     break;
                 case TLMDInfoType.itMemPageTotal32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_MEMORYTOTALPAGES");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_MEMORYTOTALPAGES");
                     break;
                 case TLMDInfoType.itMemVirtFree32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_MEMORYVIRTUALFREE");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_MEMORYVIRTUALFREE");
                     break;
                 case TLMDInfoType.itMemVirtTotal32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_MEMORYVIRTUALTOTAL");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_MEMORYVIRTUALTOTAL");
                     break;
                 case TLMDInfoType.itPlatformID32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_PLATFORMID");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_PLATFORMID");
                     break;
                 case TLMDInfoType.itPlatform32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_PLATFORM");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_PLATFORM");
                     break;
                 case TLMDInfoType.itProcessorCont32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_PROCESSORNUMBER");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_PROCESSORNUMBER");
                     break;
                 case TLMDInfoType.itProcessor32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_PROCESSOR");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_PROCESSOR");
                     break;
                 case TLMDInfoType.itTempPath32:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_TEMPPATH");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_TEMPPATH");
                     break;
                 case TLMDInfoType.itDOSVersion:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_DOSVERSION");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_DOSVERSION");
                     break;
                 case TLMDInfoType.itNumLock:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_NUMLOCK");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_NUMLOCK");
                     break;
                 case TLMDInfoType.itCapsLock:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_CAPSLOCK");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_CAPSLOCK");
                     break;
                 case TLMDInfoType.itScroll:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_SCROLL");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_SCROLL");
                     break;
                 case TLMDInfoType.itCurrentDateTime:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_DATETIME");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_DATETIME");
                     break;
                 case TLMDInfoType.itProgCompany:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_COMPANYNAME");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_COMPANYNAME");
                     break;
                 case TLMDInfoType.itProgName:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_PRODUCTNAME");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_PRODUCTNAME");
                     break;
                 case TLMDInfoType.itProgVersion:
                 case TLMDInfoType.itFileVersion:
                 case TLMDInfoType.itFileVersionFull:
                 case TLMDInfoType.itFileVersionBuild:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_PRODUCTVERSION");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_PRODUCTVERSION");
                     break;
                 case TLMDInfoType.itProgCopyright:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_LEGALCOPYRIGHT");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_LEGALCOPYRIGHT");
                     break;
                 case TLMDInfoType.itProgTrademark:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_TRADEMARK");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_TRADEMARK");
                     break;
                 case TLMDInfoType.itProgDescription:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_FILEDESCRIPTION");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_FILEDESCRIPTION");
                     break;
                 case TLMDInfoType.itProgComments:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_COMMENTS");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_COMMENTS");
                     break;
                 case TLMDInfoType.itCPUSpeed:
-                    result = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_CPUSPEED");
+                    result = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(LMDRTLConst), "ZALNETOR.Vcl.LMDRTLConst:IDS_CPUSPEED");
                     break;
                 default:
                     result = "";
@@ -1678,7 +1684,7 @@ namespace ZALNETOR.Vcl.Units
             objMOS.Get().CopyTo(mbObjects, 0);
 
             // MaxClockSpeed is given in MHz.
-            double result = SysUtils.StrToInt(mbObjects[0]["MaxClockSpeed"].ToString());
+            double result = Borland.Vcl.SysUtils.Unit.StrToInt(mbObjects[0]["MaxClockSpeed"].ToString());
             return result;
         }
 
@@ -1721,7 +1727,7 @@ namespace ZALNETOR.Vcl.Units
             // zero result means the boot time could not be determined.
             if (ElapsedTime > (TDateTime)0)
             {
-                result = (TDateTime)(SysUtils.Now() - ElapsedTime);
+                result = (TDateTime)(Borland.Vcl.SysUtils.Unit.Now() - ElapsedTime);
             }
             return result;
         }
@@ -1729,16 +1735,16 @@ namespace ZALNETOR.Vcl.Units
         internal static void InitVersions()
         {
             // defaults
-            if (SysUtils.Win32Platform == Windows.VER_PLATFORM_WIN32_WINDOWS)
+            if (Borland.Vcl.SysUtils.Unit.Win32Platform == Windows.VER_PLATFORM_WIN32_WINDOWS)
             {
                 // In the 9x family, minor version 90 and above is ME, 10 and above is 98, and
                 // anything lower is 95.
-                if ((SysUtils.Win32MajorVersion >= 4) && (SysUtils.Win32MinorVersion >= 90))
+                if ((Borland.Vcl.SysUtils.Unit.Win32MajorVersion >= 4) && (Borland.Vcl.SysUtils.Unit.Win32MinorVersion >= 90))
                 {
                     ZALNETORSysPlatform = TLMDSysPlatform.pfWinME;
                     LMDSIWindowsME = true;
                 }
-                else if (SysUtils.Win32MinorVersion >= 10)
+                else if (Borland.Vcl.SysUtils.Unit.Win32MinorVersion >= 10)
                 {
                     ZALNETORSysPlatform = TLMDSysPlatform.pfWin98;
                     LMDSIWindows98 = true;
@@ -1755,11 +1761,11 @@ namespace ZALNETOR.Vcl.Units
             else
             {
                 LMDSIWindowsExtension = true;
-                LMDSIWindowsNT = SysUtils.Win32Platform == Windows.VER_PLATFORM_WIN32_NT;
+                LMDSIWindowsNT = Borland.Vcl.SysUtils.Unit.Win32Platform == Windows.VER_PLATFORM_WIN32_NT;
 
-                if (SysUtils.Win32MajorVersion == 5)
+                if (Borland.Vcl.SysUtils.Unit.Win32MajorVersion == 5)
                 {
-                    if (SysUtils.Win32MinorVersion == 0)
+                    if (Borland.Vcl.SysUtils.Unit.Win32MinorVersion == 0)
                     {
                         LMDSIWindows2000 = true;
                         ZALNETORSysPlatform = TLMDSysPlatform.pfWin2K;
@@ -1797,7 +1803,7 @@ namespace ZALNETOR.Vcl.Units
                         }
                     }
                 }
-                else if (SysUtils.Win32MajorVersion == 6)
+                else if (Borland.Vcl.SysUtils.Unit.Win32MajorVersion == 6)
                 {
                     // Every major version 6 release sets the Vista flag, whatever the minor
                     // version.
@@ -1807,16 +1813,16 @@ namespace ZALNETOR.Vcl.Units
                 else
                     ZALNETORSysPlatform = TLMDSysPlatform.pfWinNT;
 
-                LMDSIWindows2000Up = SysUtils.Win32MajorVersion >= 5;
+                LMDSIWindows2000Up = Borland.Vcl.SysUtils.Unit.Win32MajorVersion >= 5;
                 LMDSIWindowsNTUp = LMDSIWindowsNT || LMDSIWindows2000Up;
                 // Vista is added explicitly because its minor version 0 fails the minor >= 2 test
                 // on its own.
-                LMDSIWindows2003Up = ((SysUtils.Win32MajorVersion >= 5) && (SysUtils.Win32MinorVersion >= 2)) || LMDSIWindowsVista;
-                LMDSIWindowsXPSP2 = LMDSIWindowsXP && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SysUtils.Win32CSDVersion, "Service Pack 2") == 0);
+                LMDSIWindows2003Up = ((Borland.Vcl.SysUtils.Unit.Win32MajorVersion >= 5) && (Borland.Vcl.SysUtils.Unit.Win32MinorVersion >= 2)) || LMDSIWindowsVista;
+                LMDSIWindowsXPSP2 = LMDSIWindowsXP && (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Borland.Vcl.SysUtils.Unit.Win32CSDVersion, "Service Pack 2") == 0);
                 // The SP2-or-later flag is true for XP SP2 itself and for anything at 2003 level
                 // or above. Plain XP with an earlier service pack stays false.
                 LMDSIWindowsXPSP2Up = LMDSIWindowsXPSP2 || LMDSIWindows2003Up;
-                LMDSIWindowsVistaUp = SysUtils.Win32MajorVersion >= 6;
+                LMDSIWindowsVistaUp = Borland.Vcl.SysUtils.Unit.Win32MajorVersion >= 6;
             }
         }
 

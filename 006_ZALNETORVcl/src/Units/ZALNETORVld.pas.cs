@@ -1,6 +1,4 @@
 using System;
-using Borland.Vcl.Units;
-using Borland.Delphi.Units;
 namespace ZALNETOR.Vcl.Units
 {
     public sealed class ZALNETORVldBase

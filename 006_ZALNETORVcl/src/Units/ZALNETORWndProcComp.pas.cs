@@ -1,5 +1,3 @@
-using Borland.Vcl.Units;
-using Borland.Delphi.Units;
 namespace ZALNETOR.Vcl.Units
 {
     public sealed class ZALNETORWndProcComponent

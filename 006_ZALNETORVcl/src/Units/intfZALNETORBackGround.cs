@@ -4,7 +4,11 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
 namespace ZALNETOR.Vcl.Units
 {
 	/// <summary>
@@ -150,7 +154,7 @@ namespace ZALNETOR.Vcl.Units
 				aSelfControl = TmpControl as ILMDBackground;
 				if (SelfOK)
 				{
-					Result = Types.Point(aControl.Left + aValue.X, aControl.Top + aValue.Y);
+					Result = Borland.Vcl.Types.Unit.Point(aControl.Left + aValue.X, aControl.Top + aValue.Y);
 				}
 			}
 			else
@@ -160,13 +164,13 @@ namespace ZALNETOR.Vcl.Units
 				aParentControl = Tmp as ILMDBackground;
 				if (ParentOK)
 				{
-					TPoint R = aParentControl.BackMapPoint(Types.Point(aControl.Left, aControl.Top));
-					Result = Types.Point(R.X + aValue.X, R.Y + aValue.Y);
+					TPoint R = aParentControl.BackMapPoint(Borland.Vcl.Types.Unit.Point(aControl.Left, aControl.Top));
+					Result = Borland.Vcl.Types.Unit.Point(R.X + aValue.X, R.Y + aValue.Y);
 				}
 			}
 			return Result;
 		}
-		[return: Borland.Vcl.THandle()]
+		[return: Borland.Vcl.Windows.THandle()]
 		public static IntPtr ZALNETORBackBitmapPalette(TControl aControl)
 		{
 			IntPtr Result;
@@ -232,7 +236,7 @@ namespace ZALNETOR.Vcl.Units
 		static intfZALNETORBackGround()
 		{
 			RuntimeHelpers.RunClassConstructor(typeof(intfZALNETORBackGround).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Graphics).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Controls).TypeHandle);

@@ -11,9 +11,9 @@ namespace ZALNETOR.Vcl.Units
         /// Returns true and sets Intf when Instance supports the interface identified by IID; the
         /// outcome, including a null Instance, follows SysUtils.Supports.
         /// </summary>
-        public static System.Boolean ZALNETORSupports([In] System.Object Instance, [In][Borland.Delphi.TAliasType(typeof(System.RuntimeTypeHandle))] System.RuntimeTypeHandle IID, [Out] out System.Object Intf)
+        public static System.Boolean ZALNETORSupports([In] System.Object Instance, [In][Borland.Delphi.System.TAliasType(typeof(System.RuntimeTypeHandle))] System.RuntimeTypeHandle IID, [Out] out System.Object Intf)
         {
-            System.Boolean result = Borland.Vcl.Units.SysUtils.Supports(Instance, IID, out Intf);
+            System.Boolean result = Borland.Vcl.SysUtils.Unit.Supports(Instance, IID, out Intf);
             return result;
         }
         #endregion
@@ -34,8 +34,8 @@ namespace ZALNETOR.Vcl.Units
         {
             // Returns at once because this type is already initializing.
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.intfZALNETORBase).TypeHandle);
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.SysUtils.Unit).TypeHandle);
             // ZALNETORTypes is started here, so its package table and dependencies are ready before
             // InitializeInterfaces runs.
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORTypes).TypeHandle);

@@ -1,7 +1,9 @@
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
 namespace ZALNETOR.Vcl.Units
 {
 	/// <summary>
@@ -72,7 +74,7 @@ namespace ZALNETOR.Vcl.Units
 		static intfZALNETORThemes()
 		{
 			RuntimeHelpers.RunClassConstructor(typeof(intfZALNETORThemes).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Forms).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Graphics).TypeHandle);

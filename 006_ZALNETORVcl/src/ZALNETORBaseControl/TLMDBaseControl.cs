@@ -10,6 +10,8 @@ using ZALNETOR.Vcl.ZALNETORTypes;
 namespace ZALNETOR.Vcl.ZALNETORBaseControl {
 
     public class TLMDBaseControl : TGraphicControl, ILMDComponent {
+        protected internal bool Disposed_;
+
         // csDesigning flag of the component state
         private const int DesigningState = 16;
 

@@ -15,6 +15,42 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         private const uint STAP_ALLOW_NONCLIENT = 1;
         private const uint STAP_ALLOW_CONTROLS = 2;
 
+        protected internal bool Disposed_;
+        internal Borland.Vcl.Graphics.TBitmap FCheckBitmap;
+        internal int FCheckHeight;
+        internal int FCheckWidth;
+        internal string FCompany;
+        internal int FCounter;
+        internal TLMDEditModes FEditMode;
+        internal System.Byte FEffectDelay;
+        internal ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl FIniCtrl;
+        internal bool FIsPrevRunning;
+        internal bool FLMDOnly;
+        internal Borland.Vcl.Graphics.TColor FLastColor;
+        internal int FLogMaxSize;
+        internal string FLogName;
+        internal ZALNETOR.Vcl.ZALNETORProcs.TLMDPathPrefix FLogPrefix;
+        internal int FMHandle;
+        internal bool FManifest;
+        internal string FMask;
+        internal Borland.Vcl.Graphics.TBitmap FMonoPattern;
+        internal object FMsgBoxStyle;
+        internal Borland.Vcl.Classes.TNotifyEvent FOnEditModeChange;
+        internal TLMDExceptionEvent FOnException;
+        internal ZALNETORClass.TLMDOnHeaderWrite FOnHeaderWrite;
+        internal ZALNETORClass.TLMDMaxLogSizeEvent FOnMaxLogSize;
+        internal ZALNETOR.Vcl.ZALNETORClass.TLMDApplicationOptions FOptions;
+        internal Borland.Vcl.Graphics.TBitmap FPatternBitmap;
+        internal int FPreviouseAppWin;
+        internal long FStartTime;
+        internal bool FThemeUseColorProperty;
+        internal long FTimerFrequency;
+        internal TLMDTimerPool FTimerPool;
+        internal int FUpdate;
+        internal bool FUseXPThemes;
+        internal string FVersion;
+        internal TLMDLogAction FlogAction;
+
         static TLMDApplication()
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
@@ -601,7 +637,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         {
 				Borland.Vcl.Classes.TComponentHelper.SetName(this, NewName);
 		  }
-        void __nf5c2e5201f92e8f1eee2e061.SetName(string NewName)
+        void Borland.Vcl.Classes.IComponentVirtuals.SetName(string NewName)
         {
             this.SetName(NewName);
         }
@@ -654,7 +690,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         {
 				Borland.Vcl.Classes.TComponentHelper.GetChildren(this, Proc, Root);
 		  }
-        void __nf5c2e5201f92e8f1eee2e061.GetChildren(Borland.Vcl.Classes.TGetChildProc Proc, System.ComponentModel.Component Root)
+        void Borland.Vcl.Classes.IComponentVirtuals.GetChildren(Borland.Vcl.Classes.TGetChildProc Proc, System.ComponentModel.Component Root)
         {
             this.GetChildren(Proc, Root);
         }
@@ -662,7 +698,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         {
 		return Borland.Vcl.Classes.TComponentHelper.GetChildOwner(this);
    	}
-        System.ComponentModel.Component __nf5c2e5201f92e8f1eee2e061.GetChildOwner()
+        System.ComponentModel.Component Borland.Vcl.Classes.IComponentVirtuals.GetChildOwner()
         {
             return this.GetChildOwner();
         }
@@ -670,7 +706,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         {
 		return Borland.Vcl.Classes.TComponentHelper.GetChildParent(this);
    	}
-        System.ComponentModel.Component __nf5c2e5201f92e8f1eee2e061.GetChildParent()
+        System.ComponentModel.Component Borland.Vcl.Classes.IComponentVirtuals.GetChildParent()
         {
             return this.GetChildParent();
         }
@@ -694,7 +730,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         {
 		Borland.Vcl.Classes.TComponentHelper.Loaded(this);
    	}
-        void __nf5c2e5201f92e8f1eee2e061.Loaded()
+        void Borland.Vcl.Classes.IComponentVirtuals.Loaded()
         {
             this.Loaded();
         }
@@ -702,7 +738,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         {
 				Borland.Vcl.Classes.TComponentHelper.Notification(this, AComponent, Operation);
 		  }
-        void __nf5c2e5201f92e8f1eee2e061.Notification(System.ComponentModel.Component AComponent, Borland.Vcl.Classes.TOperation Operation)
+        void Borland.Vcl.Classes.IComponentVirtuals.Notification(System.ComponentModel.Component AComponent, Borland.Vcl.Classes.TOperation Operation)
         {
             this.Notification(AComponent, Operation);
         }
@@ -710,7 +746,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         {
 		Borland.Vcl.Classes.TComponentHelper.PaletteCreated(this);
 	}
-        void __nf5c2e5201f92e8f1eee2e061.PaletteCreated()
+        void Borland.Vcl.Classes.IComponentVirtuals.PaletteCreated()
         {
             this.PaletteCreated();
         }
@@ -718,7 +754,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         {
 				Borland.Vcl.Classes.TComponentHelper.ReadState(this, Reader);
 		  }
-        void __nf5c2e5201f92e8f1eee2e061.ReadState(Borland.Vcl.Classes.TReader Reader)
+        void Borland.Vcl.Classes.IComponentVirtuals.ReadState(Borland.Vcl.Classes.TReader Reader)
         {
             this.ReadState(Reader);
         }
@@ -742,7 +778,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         {
 				Borland.Vcl.Classes.TComponentHelper.SetChildOrder(this, Child, Order);
 		  }
-        void __nf5c2e5201f92e8f1eee2e061.SetChildOrder(System.ComponentModel.Component Child, int Order)
+        void Borland.Vcl.Classes.IComponentVirtuals.SetChildOrder(System.ComponentModel.Component Child, int Order)
         {
             this.SetChildOrder(Child, Order);
         }
@@ -750,7 +786,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         {
 		Borland.Vcl.Classes.TComponentHelper.Updating(this);
    	}
-        void __nf5c2e5201f92e8f1eee2e061.Updating()
+        void Borland.Vcl.Classes.IComponentVirtuals.Updating()
         {
             this.Updating();
         }
@@ -758,7 +794,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         {
 		Borland.Vcl.Classes.TComponentHelper.Updated(this);
    	}
-        void __nf5c2e5201f92e8f1eee2e061.Updated()
+        void Borland.Vcl.Classes.IComponentVirtuals.Updated()
         {
             this.Updated();
         }
@@ -766,7 +802,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         {
 				Borland.Vcl.Classes.TComponentHelper.ValidateRename(this, AComponent, CurName, NewName);
 		  }
-        void __nf5c2e5201f92e8f1eee2e061.ValidateRename(System.ComponentModel.Component AComponent, string CurName, string NewName)
+        void Borland.Vcl.Classes.IComponentVirtuals.ValidateRename(System.ComponentModel.Component AComponent, string CurName, string NewName)
         {
             this.ValidateRename(AComponent, CurName, NewName);
         }
@@ -774,7 +810,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         {
 		Borland.Vcl.Classes.TComponentHelper.ValidateContainer(this, AComponent);
    	}
-        void __nf5c2e5201f92e8f1eee2e061.ValidateContainer(System.ComponentModel.Component AComponent)
+        void Borland.Vcl.Classes.IComponentVirtuals.ValidateContainer(System.ComponentModel.Component AComponent)
         {
             this.ValidateContainer(AComponent);
         }
@@ -782,7 +818,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         {
 		Borland.Vcl.Classes.TComponentHelper.ValidateInsert(this, AComponent);
    	}
-        void __nf5c2e5201f92e8f1eee2e061.ValidateInsert(System.ComponentModel.Component AComponent)
+        void Borland.Vcl.Classes.IComponentVirtuals.ValidateInsert(System.ComponentModel.Component AComponent)
         {
             this.ValidateInsert(AComponent);
         }
@@ -790,7 +826,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         {
 				Borland.Vcl.Classes.TComponentHelper.WriteState(this, Writer);
 		  }
-        void __nf5c2e5201f92e8f1eee2e061.WriteState(Borland.Vcl.Classes.TWriter Writer)
+        void Borland.Vcl.Classes.IComponentVirtuals.WriteState(Borland.Vcl.Classes.TWriter Writer)
         {
             this.WriteState(Writer);
         }
@@ -959,6 +995,15 @@ namespace ZALNETOR.Vcl.ZALNETORClass
                 if ((FOptions & ZALNETORClass.TLMDApplicationOptions.aoLogException) != 0) LogException(Sender);
                 Borland.Vcl.Forms.Unit.Application.ShowException(E);
             }
+        }
+
+        /// <summary>
+        /// Writes the exception being handled (the one raised last) to the log.
+        /// </summary>
+        protected internal void LogException(object Sender)
+        {
+            System.Exception E = Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 as System.Exception;
+            if (E != null) LogWrite(E.Message);
         }
 
         /// <summary>

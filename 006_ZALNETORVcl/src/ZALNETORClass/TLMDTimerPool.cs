@@ -32,6 +32,15 @@ namespace ZALNETOR.Vcl.ZALNETORClass
   /// </summary>
   public partial class TLMDTimerPool : TLMDCustomComponent, System.IDisposable
   {
+    internal bool FActive;
+    internal bool FFLag;
+    internal int FHWND;
+    internal TLMDTimerInterval FInterval;
+    internal TList FList;
+    internal TLMDTimerPoolEvent FOnTimerEvent;
+    internal int FPCounter;
+    internal int FUpdate;
+
 
     internal void SetInterval(TLMDTimerInterval aValue)
     {

@@ -36,6 +36,11 @@ namespace ZALNETOR.Vcl.ZALNETORClass
   public partial class Unit
   {
     /// <summary>
+    /// The shared application object, created when the unit starts and freed when it finishes.
+    /// </summary>
+    public static TLMDApplication ZALNETORApplication;
+
+    /// <summary>
     /// Default delimiter for lists, shared as a mutable static.
     /// </summary>
     public static char IDS_DEFAULTDELIMITER = ',';
@@ -120,7 +125,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
 
     public static void nx()
     {
-      Unit.ZALNETORApplication = new TLMDApplication((TComponent) null);
+      Unit.ZALNETORApplication = new TLMDApplication((System.ComponentModel.Component) null);
     }
   }
 }

@@ -11,6 +11,18 @@ namespace ZALNETOR.Vcl.ZALNETORClass
     rkNone = 0
   };
 
+  /// <summary>
+  /// The block an instance shares through its named file mapping: the first instance's module
+  /// handle, application window and main window, read by the instances that start after it.
+  /// </summary>
+  [StructLayout(LayoutKind.Sequential)]
+  internal struct TLMDMemMapArr
+  {
+    public System.IntPtr hPrevInst;
+    public int hPrevAppWin;
+    public int hPrevMainWin;
+  }
+
   [StructLayout(LayoutKind.Auto)]
   internal struct TextFileHolder
   {

@@ -56,14 +56,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComponent
         {
             return Borland.Vcl.Classes.TComponentHelper.GetName(this);
         }
-        [return: Borland.Vcl.Classes.TComponentName()]
-        public string get_Name()
+        [Browsable(false)]
+        public string Name
         {
-            return GetName();
-        }
-        public void set_Name([In][Borland.Vcl.Classes.TComponentName()] string NewName)
-        {
-            SetName(NewName);
+            [return: Borland.Vcl.Classes.TComponentName()]
+            get { return GetName(); }
+            [param: In][param: Borland.Vcl.Classes.TComponentName()]
+            set { SetName(value); }
         }
         protected internal virtual void SetName([In][Borland.Vcl.Classes.TComponentName()] string NewName)
         {

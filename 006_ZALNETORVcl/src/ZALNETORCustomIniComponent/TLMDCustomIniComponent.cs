@@ -1,5 +1,11 @@
 namespace ZALNETOR.Vcl.ZALNETORCustomIniComponent {
     public partial class TLMDCustomIniComponent : ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent, System.IDisposable {
+        internal ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl FIniLink;
+        internal ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniUse FIniUse;
+        internal Borland.Vcl.Classes.TNotifyEvent FOwnerFormCreate;
+        internal Borland.Vcl.Classes.TNotifyEvent FOwnerFormDestroy;
+        internal string FSection;
+
         /// <summary>
         /// Bit 16 of the component state is tested, and state is restored only when it is clear;
         /// the owner's original create handler is then still called.

@@ -1,5 +1,7 @@
 namespace ZALNETOR.Vcl.ZALNETORDateTime {
     public partial class TLMDDateTime : ZALNETOR.Vcl.ZALNETORObject.TLMDObject {
+        internal Borland.Delphi.System.TDateTime FDateTime;
+
         /// <summary>
         /// The date part is rebuilt from year, month and the new day, and the time is re-encoded
         /// from hour, minute and second, so any milliseconds are lost. For example, setting Day to

@@ -7,6 +7,7 @@ using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Forms;
 using Borland.Vcl;
+using Borland.Vcl.ComCtrls;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Messages;

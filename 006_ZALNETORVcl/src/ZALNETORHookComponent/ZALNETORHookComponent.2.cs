@@ -9,7 +9,6 @@ using Borland.Vcl;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Dialogs;
-using Borland.Vcl.EncodeUtils;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.IniFiles;

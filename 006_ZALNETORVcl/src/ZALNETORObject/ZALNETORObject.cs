@@ -22,6 +22,10 @@ namespace ZALNETOR.Vcl.ZALNETORObject
   /// </summary>
   public partial class TLMDObject : MarshalByRefObject, TPersistent
   {
+    internal TNotifyEvent FOnChange;
+    internal System.MarshalByRefObject FOwner;
+    internal int FUpdate;
+
 
     /// <summary>
     /// OnChange event handler

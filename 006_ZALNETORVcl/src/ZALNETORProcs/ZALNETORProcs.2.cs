@@ -11,7 +11,6 @@ using Borland.Vcl;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Dialogs;
-using Borland.Vcl.EncodeUtils;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.IniFiles;
@@ -89,6 +88,15 @@ public partial class TLMDClassEntry
 
 internal partial class TSafeWord
 {
+    /// <summary>
+    /// A 16-bit word that hands out its high and low bytes (the LZRW coder writes them in that order).
+    /// </summary>
+    public ushort Value;
+    public byte Hi => (byte)(Value >> 8);
+    public byte Lo => (byte)(Value & 0xFF);
+    public void Free() => Borland.Delphi.System.TObjectHelper.Free(this);
+    
+
     [ComVisible(false)]
     [CLSCompliant(false)]
     protected internal partial class bw : Borland.Delphi.System.__na21253d601aa31a4612b438b

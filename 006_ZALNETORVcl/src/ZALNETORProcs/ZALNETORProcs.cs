@@ -13,6 +13,27 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
     public TList list;
     public Borland.Vcl.Types.TRect inRect;
   }
+
+  /// <summary>
+  /// A rectangle for ZALNETORAlignRects: where it is, how it is aligned, and its order among the
+  /// rectangles of the same alignment.
+  /// </summary>
+  [StructLayout(LayoutKind.Auto)]
+  public struct TLMDAlignRect
+  {
+    public Borland.Vcl.Types.TRect rect;
+    public TLMDRectAlignment align;
+    public int index;
+  }
+
+  /// <summary>
+  /// A rectangle held in one of ZALNETORAlignRects' lists, with the array slot it came from.
+  /// </summary>
+  internal class AlignItem
+  {
+    public TLMDAlignRect alignRect;
+    public int index;
+  }
   
   /// <summary>
   /// Upper bound 32781 is 14 above TBufferSize's 32767, leaving index room past the largest buffer

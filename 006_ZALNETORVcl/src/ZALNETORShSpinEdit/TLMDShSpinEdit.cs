@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
+using Borland.Delphi.System;
 using Borland.Vcl.Types;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Messages;

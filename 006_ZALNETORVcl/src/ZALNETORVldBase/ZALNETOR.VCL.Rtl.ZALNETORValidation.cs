@@ -129,6 +129,8 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase
     // Class TLMDValidatedControls
     public partial class TLMDValidatedControls : TCollection
     {
+        internal TLMDCustomValidationGroup FValidationGroup;
+
                                 /// <summary>
                                 /// Returns null instead of failing when the item is not a
                                 /// TLMDValidatedControlItem.
@@ -176,6 +178,10 @@ internal void SetItem(int Index, [In] TLMDValidatedControlItem Value) { base.Set
     // Class TLMDCustomValidationGroup
     public partial class TLMDCustomValidationGroup : TLMDValidationEntity, IDisposable
     {
+        internal TLMDErrorProviders FErrorProviders;
+        internal bool FFirstErrorOnly;
+        internal TLMDValidators FValidators;
+
                                 internal void SetValidators([In] TLMDValidators Value){FValidators.Assign(Value);} 
 internal void SetErrorProviders([In] TLMDErrorProviders Value){FErrorProviders.Assign(Value);} 
 
@@ -381,6 +387,15 @@ internal void SetErrorProviders([In] TLMDErrorProviders Value){FErrorProviders.A
     // Class TLMDCustomValidator
     public abstract partial class TLMDCustomValidator : TLMDValidationEntity
     {
+        internal ILMDValidatedControl FControl;
+        internal string FErrorMessage;
+        internal TLMDCustomErrorProvider FErrorProvider;
+        
+        /// <summary>
+        /// Checks the value and returns the error level it earns, 0 when it passes.
+        /// </summary>
+        protected internal abstract int PerformValidation(string ValueToValidate);
+
                                 /// <summary>
                                 /// Registers for free notification, so that Notification can clear
                                 /// the reference when the provider is destroyed.

@@ -9,6 +9,8 @@ using ZALNETOR.Vcl.ZALNETORTypes;
 
 namespace ZALNETOR.Vcl.ZALNETORVldBase {
     public partial class TLMDValidatorItem : TCollectionItem {
+        internal TLMDValidationEntity FValidator;
+
         protected internal int FTag = 0;
         internal void SetValidator([System.Runtime.InteropServices.In()] TLMDValidationEntity Value) {
             if ((object)FValidator != null) FValidator.RemoveFreeNotification(((TLMDValidators)base.Collection).FOwnerComponent);
@@ -81,6 +83,8 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase {
     }
     
     public partial class TLMDErrorProviderItem : TCollectionItem {
+        internal TLMDCustomErrorProvider FErrorProvider;
+
         protected internal void SetErrorProvider([System.Runtime.InteropServices.In()] TLMDCustomErrorProvider Value) {
             if ((object)FErrorProvider != null) FErrorProvider.RemoveFreeNotification(((TLMDErrorProviders)base.Collection).FOwner);
             FErrorProvider = Value;
@@ -153,6 +157,8 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase {
     }
     
     public partial class TLMDValidatedControlItem : TCollectionItem {
+        protected internal bool Disposed_;
+
         protected internal ILMDValidatedControl FControl;
         protected internal void SetControl([System.Runtime.InteropServices.In()] ILMDValidatedControl Value) {
             this.FControl = Value;

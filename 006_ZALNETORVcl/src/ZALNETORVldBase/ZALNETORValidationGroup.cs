@@ -166,6 +166,18 @@ namespace ZALNETOR.Vcl.ZALNETORWndProcComponent
 {
 	public partial class TLMDWndProcComponent : TLMDCustomComponent, IDisposable
 	{
+		internal THwndWrapper FClientInstance;
+		internal IntPtr FClientWndProcOld;
+		internal bool FDesignEnabled;
+		internal bool FDestroying;
+		internal bool FEnabled;
+		internal bool FHandleApp;
+		internal bool FHandleMDI;
+		internal bool FHooked;
+		internal byte FMDIForm;
+		internal bool FSilent;
+		internal TWndMethod FWndProcOld;
+
 		
 		internal bool NewWndProc()
 		{
@@ -603,6 +615,9 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 {
 	public partial class TLMDRegOptions : MarshalByRefObject, __n25f2fd84ce619450d147d096
 	{
+		internal int FFlags;
+		internal TNotifyEvent FOnChange;
+
 		
 		/// <summary>
 		/// Bit layout of FFlags: 1 CaseLess, 2 MultiLine, 4 SingleLine, 8 Extended, 512 Ungreedy,

@@ -24,6 +24,14 @@ public interface ILMDValidatedControl {
   TFont ControlFont {
     get;
   }
+  /// <summary>
+  /// The validation entity the control is enlisted with; TLMDValidatedControlItem sets it.
+  /// </summary>
+  [Browsable(false)]
+  TLMDValidationEntity Validator {
+    get;
+    set;
+  }
   string GetValueToValidate();
   bool SupportsDefaultIndication();
   void RespondToError(int ErrorLevel);

@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 using Borland.Delphi;
+using Borland.Vcl.Windows;
 
 namespace Borland.Vcl
 {
@@ -26,7 +27,7 @@ namespace Borland.Vcl
 				[In, THandleAttribute()]
 				System.IntPtr hWnd,
 				[In]
-				ref Borland.Vcl._MARGINS pMarInset
+				ref Borland.Vcl.Windows._MARGINS pMarInset
 			);
 			
 			/// <summary>
@@ -49,7 +50,7 @@ namespace Borland.Vcl
 			[DllImport("DWMAPI.DLL", CharSet = CharSet.Ansi, SetLastError = true, EntryPoint = "DwmIsCompositionEnabled"), SuppressUnmanagedCodeSecurity]
 			[return: HRESULTAttribute()]
 			extern unsafe static internal int _DwmIsCompositionEnabled(
-				out Borland.Delphi.LongBool pfEnabled
+				out Borland.Delphi.System.LongBool pfEnabled
 			);
 			
 			[DllImport("DWMAPI.DLL", CharSet = CharSet.Ansi, SetLastError = true, EntryPoint = "DwmSetWindowAttribute"), SuppressUnmanagedCodeSecurity]
@@ -66,13 +67,13 @@ namespace Borland.Vcl
 			);
 			
 			static internal System.IntPtr hDWMAPI;
-			static internal Borland.Vcl.TSafeModuleHandle DwmApiHandle;
+			static internal Borland.Vcl.Windows.TSafeModuleHandle DwmApiHandle;
 			
 			static DwmApi()
 			{
 				RuntimeHelpers.RunClassConstructor(typeof(DwmApi).TypeHandle);
 				// Runs the static constructors of the units this one depends on before Initialize.
-				RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+				RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 				RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
 				RuntimeHelpers.RunClassConstructor(typeof(UxTheme).TypeHandle);
 				RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
@@ -84,7 +85,7 @@ namespace Borland.Vcl
 			static internal bool DwmCompositionEnabled()
 			{
 				bool result;
-				Borland.Delphi.LongBool LEnabled;
+				Borland.Delphi.System.LongBool LEnabled;
 				// Version 6 is Vista, so the version test comes first. The short circuit then
 				// never calls into DWMAPI.DLL on older Windows. A nonzero HRESULT counts as
 				// composition off, and LEnabled is read only after a zero return.
