@@ -7,13 +7,13 @@ using Borland.Vcl;
 using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.ZALNETORStrings
 {
 
 /// <summary><c>ZALNETOR.Vcl.ZALNETORStrings/TLMDStringsProxy</c>
 /// </summary>
 [TUnitName("ZALNETOR.Vcl.ZALNETORStrings")]
-public class TLMDStringsProxy : TStrings
+public partial class TLMDStringsProxy : TStrings
 {
 	// not a property
 	internal TStrings FOrigin;
@@ -24,7 +24,7 @@ public class TLMDStringsProxy : TStrings
 	/// </summary>
 	static TLMDStringsProxy()
 	{
-	RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORStrings).TypeHandle);
+	RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
 	}
 
 	// not a property
@@ -72,7 +72,7 @@ public class TLMDStringsProxy : TStrings
 	{
 	// SetUpdateState is protected on TStrings and cannot be called on FOrigin directly. It is
 	// invoked by method id and name so that begin and end update reach the origin.
-	ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORInvokeMethodEx(FOrigin, TStrings.__ndff25befea2e956425b51f52.SetUpdateStateMethodId, "SetUpdateState", new object[] { Updating });
+	ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInvokeMethodEx(FOrigin, TStrings.__ndff25befea2e956425b51f52.SetUpdateStateMethodId, "SetUpdateState", new object[] { Updating });
 	}
 
 	/// <summary>
@@ -115,14 +115,14 @@ public class TLMDStringsProxy : TStrings
 /// <summary><c>ZALNETOR.Vcl.ZALNETORStrings/TLMDAnsiStringsProxy</c>
 /// </summary>
 [TUnitName("ZALNETOR.Vcl.ZALNETORStrings")]
-public class TLMDAnsiStringsProxy : TStrings
+public partial class TLMDAnsiStringsProxy : TStrings
 {
 	// not a property
 	internal TStrings FOrigin;
 
 	static TLMDAnsiStringsProxy()
 	{
-	RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORStrings).TypeHandle);
+	RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
 	}
 
 	// not a property
@@ -168,7 +168,7 @@ public class TLMDAnsiStringsProxy : TStrings
 	protected internal override void SetUpdateState(Boolean Updating)
 	{
 	// This forwards the update state exactly as TLMDStringsProxy does.
-	ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORInvokeMethodEx(FOrigin, TStrings.__ndff25befea2e956425b51f52.SetUpdateStateMethodId, "SetUpdateState", new object[] { Updating });
+	ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInvokeMethodEx(FOrigin, TStrings.__ndff25befea2e956425b51f52.SetUpdateStateMethodId, "SetUpdateState", new object[] { Updating });
 	}
 
 	public TLMDAnsiStringsProxy(TStrings AOrigin)
@@ -204,4 +204,4 @@ public class TLMDAnsiStringsProxy : TStrings
 	}
 }
 
-} // namespace ZALNETOR.Vcl
+} // namespace ZALNETOR.Vcl.ZALNETORStrings

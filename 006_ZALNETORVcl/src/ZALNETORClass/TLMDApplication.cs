@@ -931,7 +931,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
 		Borland.Delphi.System.TObjectHelper.Free(this);
    	}
         [return: Borland.Delphi.System.TAliasType(typeof(Borland.Delphi.System.TClass))]
-        public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
+        public Borland.Delphi.System.TClass ClassType()
         {
             return Borland.Delphi.System.TObjectHelper.ClassType(this);
         }
@@ -947,7 +947,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
 				return Borland.Delphi.System.TObjectHelper.ClassNameIs(Self, Name);
 		  }
         [return: Borland.Delphi.System.TAliasType(typeof(Borland.Delphi.System.TClass))]
-        public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(MetaClass Self)
+        public static Borland.Delphi.System.TClass ClassParent(MetaClass Self)
         {
             return Borland.Delphi.System.TObjectHelper.ClassParent(Self);
         }

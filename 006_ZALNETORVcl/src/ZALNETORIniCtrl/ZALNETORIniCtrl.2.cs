@@ -18,6 +18,11 @@ using Borland.Vcl.Windows;
 
 public partial class TLMDMemIniFile : TMemIniFile
 {
+    public TLMDMemIniFile([In] string FileName) : base(FileName)
+    {
+    }
+    
+
     [ComVisible(false)]
     [CLSCompliant(false)]
     public partial class be : TMemIniFile.__n66e0308e8c2d9fa866ccd456
@@ -50,6 +55,18 @@ public partial class TLMDMemIniFile : TMemIniFile
 
 internal partial class TLMDRegIniFile : TRegIniFile
 {
+    /// <summary>
+    /// Opens FileName under the root Key, on RemoteComputer when one is named; ReadOnly opens the key
+    /// without creating it.
+    /// </summary>
+    public TLMDRegIniFile([HKEY] uint Key, bool ReadOnly, [In] string FileName, [In] string RemoteComputer) : base("")
+    {
+        RootKey = Key;
+        if (!ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiEmpty(RemoteComputer)) RegistryConnect(RemoteComputer);
+        if (ReadOnly) OpenKeyReadOnly(FileName); else OpenKey(FileName, true);
+    }
+    
+
     [ComVisible(false)]
     [CLSCompliant(false)]
     protected internal partial class bf : TRegIniFile.__n56894243889d94b66a095d2c

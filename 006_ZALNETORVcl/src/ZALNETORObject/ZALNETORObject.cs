@@ -208,7 +208,7 @@ namespace ZALNETOR.Vcl.ZALNETORObject
     }
 
     [return: TAliasType(typeof(TClass))]
-    public TClassRef ClassType()
+    public TClass ClassType()
     {
       return TObjectHelper.ClassType(this);
     }
@@ -224,7 +224,7 @@ namespace ZALNETOR.Vcl.ZALNETORObject
     }
 
     [return: TAliasType(typeof(TClass))]
-    public static TClassRef ClassParent(bk Self)
+    public static TClass ClassParent(bk Self)
     {
       return TObjectHelper.ClassParent(Self);
     }

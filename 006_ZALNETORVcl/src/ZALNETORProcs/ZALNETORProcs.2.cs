@@ -24,6 +24,23 @@ using Microsoft.Win32;
 
 public partial class TLMDRawMemory
 {
+    /// <summary>
+    /// Reads and writes bytes, words and double words in unmanaged memory: item Index lies Index *
+    /// OffsetSize bytes after Memory (OffsetSize 1 unless set).
+    /// </summary>
+    public nint Memory;
+    public int OffsetSize = 1;
+    public TLMDRawMemory() { }
+    public TLMDRawMemory(nint AMemory) { Memory = AMemory; }
+    public byte get_Byte(int Index) => Marshal.ReadByte((System.IntPtr)Memory, Index * OffsetSize);
+    public void set_Byte(int Index, byte Value) => Marshal.WriteByte((System.IntPtr)Memory, Index * OffsetSize, Value);
+    public ushort get_Word(int Index) => (ushort)Marshal.ReadInt16((System.IntPtr)Memory, Index * OffsetSize);
+    public void set_Word(int Index, ushort Value) => Marshal.WriteInt16((System.IntPtr)Memory, Index * OffsetSize, (short)Value);
+    public uint get_DWord(int Index) => (uint)Marshal.ReadInt32((System.IntPtr)Memory, Index * OffsetSize);
+    public void set_DWord(int Index, uint Value) => Marshal.WriteInt32((System.IntPtr)Memory, Index * OffsetSize, (int)Value);
+    public void Free() => Borland.Delphi.System.TObjectHelper.Free(this);
+    
+
     [ComVisible(false)]
     [CLSCompliant(false)]
     public partial class bu : Borland.Delphi.System.__na21253d601aa31a4612b438b
@@ -58,6 +75,15 @@ public partial class TLMDRawMemory
 
 public partial class TLMDClassEntry
 {
+    /// <summary>
+    /// A list entry that holds a class reference.
+    /// </summary>
+    public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassRef;
+    public TLMDClassEntry() { }
+    public TLMDClassEntry([TAliasType(typeof(TClass))] Borland.Delphi.System.__na21253d601aa31a4612b438b AClassRef) { ClassRef = AClassRef; }
+    public void Free() => Borland.Delphi.System.TObjectHelper.Free(this);
+    
+
     [ComVisible(false)]
     [CLSCompliant(false)]
     public partial class bv : Borland.Delphi.System.__na21253d601aa31a4612b438b

@@ -848,7 +848,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 		}
 		
 		
-		static TLMDRegOptions() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+		static TLMDRegOptions() => RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORRegExpr.Unit).TypeHandle);
 		
 		
 		protected internal virtual void AssignTo(MarshalByRefObject Dest)
@@ -890,14 +890,14 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 		public void Free() => TObjectHelper.Free(this);
 		
 		[return: TAliasType(typeof(TClass))]
-		public __na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType(this);
+		public TClass ClassType() => TObjectHelper.ClassType(this);
 		
 		public static string ClassName(fr Self) => TObjectHelper.ClassName(Self);
 		
 		public static bool ClassNameIs(fr Self, [In] string Name) => TObjectHelper.ClassNameIs(Self, Name);
 		
 		[return: TAliasType(typeof(TClass))]
-		public static __na21253d601aa31a4612b438b ClassParent(fr Self) => TObjectHelper.ClassParent(Self);
+		public static TClass ClassParent(fr Self) => TObjectHelper.ClassParent(Self);
 		
 		public static Type ClassInfo(fr Self) => TObjectHelper.ClassInfo(Self);
 		
