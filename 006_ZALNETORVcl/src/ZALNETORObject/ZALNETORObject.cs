@@ -22,6 +22,10 @@ namespace ZALNETOR.Vcl.ZALNETORObject
   /// </summary>
   public partial class TLMDObject : MarshalByRefObject, TPersistent
   {
+    internal TNotifyEvent FOnChange;
+    internal System.MarshalByRefObject FOwner;
+    internal int FUpdate;
+
 
     /// <summary>
     /// OnChange event handler
@@ -204,7 +208,7 @@ namespace ZALNETOR.Vcl.ZALNETORObject
     }
 
     [return: TAliasType(typeof(TClass))]
-    public TClassRef ClassType()
+    public TClass ClassType()
     {
       return TObjectHelper.ClassType(this);
     }
@@ -220,7 +224,7 @@ namespace ZALNETOR.Vcl.ZALNETORObject
     }
 
     [return: TAliasType(typeof(TClass))]
-    public static TClassRef ClassParent(bk Self)
+    public static TClass ClassParent(bk Self)
     {
       return TObjectHelper.ClassParent(Self);
     }
@@ -264,6 +268,8 @@ namespace ZALNETOR.Vcl.ZALNETORObject
     [CLSCompliant(false)]
     public partial class bk : TClassRef
     {
+      public static bk it;
+
       public bk()
       {
         FInstanceTypeHandle = typeof(TLMDObject).TypeHandle;
@@ -305,6 +311,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
     [CLSCompliant(false)]
     public new partial class bl : TOwnedCollection.__n8a68af197ef94bce945cea73
     {
+        public static bl iu;
       public bl()
       {
         FInstanceTypeHandle = typeof(TLMDCollection).TypeHandle;
