@@ -5,19 +5,20 @@ using System.Text;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using ZALNETOR.Vcl.ZALNETORTypes;
 using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 using Borland.Vcl.ShellAPI;
 using Borland.Vcl.Types;
 using Borland.Vcl.Windows;
-namespace ZALNETOR.Vcl.Units
+namespace ZALNETOR.Vcl.ZALNETORProcs
 {
     
-    public sealed partial class ZALNETORProcs
+    public partial class Unit
     {
         public const ushort MaxBufferSize = 32767;
         public const ushort MaxBufferIndex = 32781;
-        static ZALNETORProcs()
+        static Unit()
         {
             InitUnits();
         }
@@ -31,7 +32,7 @@ namespace ZALNETOR.Vcl.Units
             __fn__ = ((AlignItem)Item1).alignRect.index - ((AlignItem)Item2).alignRect.index;
             return __fn__;
         }
-        internal static void AddAlignRectItem(ref AlignContext A_Ref, int ARef_, TLMDAlignRect anItem, int index)
+        internal static void AddAlignRectItem(ref RectListFrame A_Ref, int ARef_, TLMDAlignRect anItem, int index)
         {
             TList L = A_Ref.list[ARef_] as TList;
             AlignItem I = new AlignItem();
@@ -44,13 +45,13 @@ namespace ZALNETOR.Vcl.Units
             l.Sort(CompareAlignRects);
         }
 
-        internal static void AlignRectsRight(ref AlignContext A_Ref, TList l)
+        internal static void AlignRectsRight(ref RectListFrame A_Ref, TList l)
         {
             int W = MaxWidth(l);
             PlaceVert(A_Ref.inRect.Right - W, l);
         }
 
-        internal static void AlignRectsCenter(ref AlignContext A_Ref, TList l)
+        internal static void AlignRectsCenter(ref RectListFrame A_Ref, TList l)
         {
             int W = MaxWidth(l);
             // The offset is half the space left over, measured from zero rather than from
@@ -77,7 +78,7 @@ namespace ZALNETOR.Vcl.Units
             }
         }
 
-        internal static void FreeAlignList(ref AlignContext A_Ref, int ri)
+        internal static void FreeAlignList(ref RectListFrame A_Ref, int ri)
         {
             int c = default;
             int i_ = default;
@@ -130,7 +131,7 @@ namespace ZALNETOR.Vcl.Units
         /// </summary>
         public static void ZALNETORAlignRects(TRect inRect, ref TLMDAlignRect[] a)
         {
-            AlignContext A__ref = new AlignContext();
+            RectListFrame A__ref = new RectListFrame();
             TLMDRectAlignment align = default;
             int i = default;
             int c = default;
@@ -205,7 +206,7 @@ namespace ZALNETOR.Vcl.Units
         {
             TRect __fn__ = aRect;
             // Grows the rectangle by aValue on every side; a negative value shrinks it.
-            ZALNETORProcs.ZALNETORAdjustRectExt(ref __fn__, -aValue, -aValue, aValue, aValue);
+            Unit.ZALNETORAdjustRectExt(ref __fn__, -aValue, -aValue, aValue, aValue);
             return __fn__;
         }
 
@@ -342,10 +343,10 @@ namespace ZALNETOR.Vcl.Units
                 py2 = (int)(Y1 + checked((long)System.Math.Round(a * sinus + b * cosinus)));
                 py3 = (int)(Y1 - checked((long)System.Math.Round(a * sinus + b * cosinus)));
                 py4 = (int)(Y1 - checked((long)System.Math.Round(a * sinus - b * cosinus)));
-                aRect.Left = ZALNETORProcs.ZALNETORMin(px1, px2, px3, px4);
-                aRect.Right = ZALNETORProcs.ZALNETORMax(px1, px2, px3, px4);
-                aRect.Top = ZALNETORProcs.ZALNETORMin(py1, py2, py3, py4);
-                aRect.Bottom = ZALNETORProcs.ZALNETORMax(py1, py2, py3, py4);
+                aRect.Left = Unit.ZALNETORMin(px1, px2, px3, px4);
+                aRect.Right = Unit.ZALNETORMax(px1, px2, px3, px4);
+                aRect.Top = Unit.ZALNETORMin(py1, py2, py3, py4);
+                aRect.Bottom = Unit.ZALNETORMax(py1, py2, py3, py4);
                 // The box is moved so its top-left corner is at (0,0), which drops the original
                 // position.
                 Borland.Vcl.Types.Unit.OffsetRect(ref aRect, -aRect.Left, -aRect.Top);
@@ -667,7 +668,7 @@ namespace ZALNETOR.Vcl.Units
                 j++;
                 do
                 {
-                    ZALNETORProcs.ZALNETORSetBit(ref Holder, (byte)i, true);
+                    Unit.ZALNETORSetBit(ref Holder, (byte)i, true);
                     i = i + 1;
                 }
                 while (i != j);
@@ -738,7 +739,7 @@ namespace ZALNETOR.Vcl.Units
         public static IntPtr int_RefA(string Str)
         {
             IntPtr __fn__ = default;
-            ZALNETORProcs.int_RefA(Str, ref __fn__);
+            Unit.int_RefA(Str, ref __fn__);
             return __fn__;
         }
 
@@ -937,7 +938,7 @@ namespace ZALNETOR.Vcl.Units
             // The read count is ignored; a short stream leaves trailing zero bytes in the
             // structure.
             Stream.Read(ref B, B.Length);
-            __fn__ = ZALNETORProcs.ZALNETORBytesToStructure(B, AType);
+            __fn__ = Unit.ZALNETORBytesToStructure(B, AType);
             return __fn__;
         }
 
@@ -1166,7 +1167,7 @@ namespace ZALNETOR.Vcl.Units
         {
             byte[] __fn__ = default;
             __fn__ = new byte[Count < 0 ? 0 : Count];
-            ZALNETORProcs.ZALNETORMove(Src, Offset, __fn__, 0, Count);
+            Unit.ZALNETORMove(Src, Offset, __fn__, 0, Count);
             return __fn__;
         }
 
@@ -1279,13 +1280,13 @@ namespace ZALNETOR.Vcl.Units
             switch (aValue)
             {
                 case TLMDPathPrefix.ppWindows:
-                    __fn__ = ZALNETORProcs.ZALNETORWindowsDirectory();
+                    __fn__ = Unit.ZALNETORWindowsDirectory();
                     break;
                 case TLMDPathPrefix.ppSystem:
-                    __fn__ = ZALNETORProcs.ZALNETORSystemDirectory();
+                    __fn__ = Unit.ZALNETORSystemDirectory();
                     break;
                 case TLMDPathPrefix.ppProgram:
-                    __fn__ = ZALNETORProcs.ZALNETORAppPath();
+                    __fn__ = Unit.ZALNETORAppPath();
                     break;
             }
             // Only the three known prefixes get the trailing slash adjusted; any other value
@@ -1293,9 +1294,9 @@ namespace ZALNETOR.Vcl.Units
             if (aValue == TLMDPathPrefix.ppWindows || aValue == TLMDPathPrefix.ppSystem || aValue == TLMDPathPrefix.ppProgram)
             {
                 if (Slash)
-                    __fn__ = ZALNETORStrings.ZALNETORAnsiSlashAdd(__fn__);
+                    __fn__ = ZALNETORStrings.Unit.ZALNETORAnsiSlashAdd(__fn__);
                 else
-                    __fn__ = ZALNETORStrings.ZALNETORAnsiSlashRemove(__fn__);
+                    __fn__ = ZALNETORStrings.Unit.ZALNETORAnsiSlashRemove(__fn__);
             }
             return __fn__;
         }
@@ -1393,7 +1394,7 @@ namespace ZALNETOR.Vcl.Units
                     if (string.IsNullOrEmpty(FPath))
                     FDrive = "";
                 else
-                    ZALNETORProcs.ShortenPathPart(ref FPath);
+                    Unit.ShortenPathPart(ref FPath);
                 __fn__ = FDrive + FPath + FFileName;
             }
             return __fn__;
@@ -1474,7 +1475,7 @@ namespace ZALNETOR.Vcl.Units
             TBufferIndex group_ptr = default;
             ushort control = default;
             ushort control_bits = default;
-            BaseObject lZRWHelperClass = default;
+            TSafeWord lZRWHelperClass = default;
             ushort sublen = default;
             TBufferIndex pos = default;
             // Every hash slot starts at -1, the "empty" marker that FindLZMatch tests for.
@@ -1486,7 +1487,7 @@ namespace ZALNETOR.Vcl.Units
                 i++;
             }
             while (i != 4096);
-            lZRWHelperClass = new BaseObject();
+            lZRWHelperClass = new TSafeWord();
             try
             {
                 Dest[0] = 64;
@@ -1722,7 +1723,7 @@ namespace ZALNETOR.Vcl.Units
                     if (Size < 0 || Size > source.Length)
                         throw new FormatException("Invalid compressed block size");
                     src.ReadBuffer(source, Size);
-                    len2 = (ushort)ZALNETORProcs.LMDLZRWDecompress(ref source, ref Dest, (TBufferSize)(ushort)Size);
+                    len2 = (ushort)Unit.LMDLZRWDecompress(ref source, ref Dest, (TBufferSize)(ushort)Size);
                     target.WriteBuffer(Dest, len2);
                     // The total length counts each block's 4-byte size header, so the header is
                     // subtracted along with the block.
@@ -1760,7 +1761,7 @@ namespace ZALNETOR.Vcl.Units
                     // The chunk size comes from the actual read count, so a short read still
                     // compresses exactly what was read.
                     Len2 = src.Read(ref source, MaxBufferIndex);
-                    Len1 = (ushort)ZALNETORProcs.LMDLZRWCompress(ref source, ref Dest, (TBufferSize)(ushort)Len2);
+                    Len1 = (ushort)Unit.LMDLZRWCompress(ref source, ref Dest, (TBufferSize)(ushort)Len2);
                     target.Write(Len1, 4);
                     target.WriteBuffer(Dest, Len1);
                     ResultLen = ResultLen + Len1 + 4;
@@ -1811,7 +1812,7 @@ namespace ZALNETOR.Vcl.Units
             mail = mail + aAddress;
             if (!string.IsNullOrEmpty(aSubject))
                 mail = mail + "?subject=" + aSubject;
-            ZALNETORProcs.ZALNETORFireURL(mail, false);
+            Unit.ZALNETORFireURL(mail, false);
         }
 
         public static bool ZALNETORFireURL(
@@ -1827,19 +1828,19 @@ namespace ZALNETOR.Vcl.Units
             // mailto.
             if (Borland.Delphi.System.Unit.Pos(":", l) == 0)
             {
-                if (ZALNETORStrings.ZALNETORAnsiContainsAt(l, 1, "www"))
+                if (ZALNETORStrings.Unit.ZALNETORAnsiContainsAt(l, 1, "www"))
                 {
                     if (!ALocal)
                         l = "http://" + l;
                 }
                 else
-                    if (ZALNETORStrings.ZALNETORAnsiContainsAt(l, 1, "ftp"))
+                    if (ZALNETORStrings.Unit.ZALNETORAnsiContainsAt(l, 1, "ftp"))
                     l = "ftp://" + l;
                 else
                     if (Borland.Delphi.System.Unit.Pos("@", l) > 1)
                     l = "mailto:" + l;
             }
-            if (ZALNETORSysIn.LMDSIWindowsNT)
+            if (ZALNETORSysIn.Unit.LMDSIWindowsNT)
             {
                 lExec1.cbSize = (uint)Marshal.SizeOf(typeof(_SHELLEXECUTEINFOW));
                 lExec1.fMask = ShellAPI.SEE_MASK_NOCLOSEPROCESS | ShellAPI.SEE_MASK_FLAG_DDEWAIT;
@@ -1983,7 +1984,7 @@ namespace ZALNETOR.Vcl.Units
             TRect __fn__ = default;
             // Uses the virtual screen spanning all monitors, whose origin can be negative, where
             // the system supports it. Otherwise it uses the primary screen.
-            if (ZALNETORSysIn.LMDSIWindows98 || ZALNETORSysIn.LMDSIWindows2000Up)
+            if (ZALNETORSysIn.Unit.LMDSIWindows98 || ZALNETORSysIn.Unit.LMDSIWindows2000Up)
             {
                 __fn__.Left = 0;
                 __fn__.Top = 0;
@@ -2046,13 +2047,13 @@ namespace ZALNETOR.Vcl.Units
             {
                 // Removes "454C" and the space that follows it.
                 Delete(ref S, 1, 5);
-                lItem = ZALNETORStrings.ZALNETORExtractStr(ref S, 1, Borland.Delphi.System.Unit.Pos(" ", S) - 1);
+                lItem = ZALNETORStrings.Unit.ZALNETORExtractStr(ref S, 1, Borland.Delphi.System.Unit.Pos(" ", S) - 1);
                 Delete(ref S, 1, 1);
                 if (!string.IsNullOrEmpty(lItem))
                 {
                     try
                     {
-                        c = ZALNETORStrings.LMDH2D(lItem);
+                        c = ZALNETORStrings.Unit.LMDH2D(lItem);
                     }
                     catch (Exception)
                     {
@@ -2071,7 +2072,7 @@ namespace ZALNETOR.Vcl.Units
                             {
                                 if (Borland.Delphi.System.Unit.Pos(" ", S) > 0)
                                 {
-                                    lItem = ZALNETORStrings.ZALNETORExtractStr(ref S, 1, Borland.Delphi.System.Unit.Pos(" ", S) - 1);
+                                    lItem = ZALNETORStrings.Unit.ZALNETORExtractStr(ref S, 1, Borland.Delphi.System.Unit.Pos(" ", S) - 1);
                                     Delete(ref S, 1, 1);
                                     lastIter = false;
                                 }
@@ -2080,7 +2081,7 @@ namespace ZALNETOR.Vcl.Units
                                     lItem = S;
                                     lastIter = true;
                                 }
-                                Buffer[i] = (byte)ZALNETORStrings.LMDH2D(lItem);
+                                Buffer[i] = (byte)ZALNETORStrings.Unit.LMDH2D(lItem);
                                 // Running out of items before the declared count ends the loop
                                 // early, and the count check below then fails.
                                 if (lastIter && i < c - 1)

@@ -29,13 +29,17 @@ using Borland.Vcl.TypInfo;
 using Borland.Vcl.Consts;
 using Borland.Vcl.RTLConsts;
 using Borland.Vcl.Variants;
-using ZALNETOR.Vcl.ZALNETORUnicode;
 using ZALNETOR.Vcl.ZALNETORStrings;
 using ZALNETOR.Vcl.LMDRTLConst;
 namespace ZALNETOR.Vcl.ZALNETORClass
 {
   public partial class Unit
   {
+    /// <summary>
+    /// The shared application object, created when the unit starts and freed when it finishes.
+    /// </summary>
+    public static TLMDApplication ZALNETORApplication;
+
     /// <summary>
     /// Default delimiter for lists, shared as a mutable static.
     /// </summary>
@@ -121,7 +125,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
 
     public static void nx()
     {
-      Unit.ZALNETORApplication = new TLMDApplication((TComponent) null);
+      Unit.ZALNETORApplication = new TLMDApplication((System.ComponentModel.Component) null);
     }
   }
 }

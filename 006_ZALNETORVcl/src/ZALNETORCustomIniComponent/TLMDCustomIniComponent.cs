@@ -1,5 +1,11 @@
 namespace ZALNETOR.Vcl.ZALNETORCustomIniComponent {
     public partial class TLMDCustomIniComponent : ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent, System.IDisposable {
+        internal ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl FIniLink;
+        internal ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniUse FIniUse;
+        internal Borland.Vcl.Classes.TNotifyEvent FOwnerFormCreate;
+        internal Borland.Vcl.Classes.TNotifyEvent FOwnerFormDestroy;
+        internal string FSection;
+
         /// <summary>
         /// Bit 16 of the component state is tested, and state is restored only when it is clear;
         /// the owner's original create handler is then still called.
@@ -146,10 +152,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomIniComponent {
         static TLMDCustomIniComponent() => System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliantAttribute(false)]
-        public partial class TLMDCustomIniComponentClass : ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.TLMDCustomComponentClass {
+        public partial class TLMDCustomIniComponentClass : ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.__n6241404096c4706152b3bc25 {
+            public static TLMDCustomIniComponentClass CustomIniComponentClassInstance;
+
             public TLMDCustomIniComponentClass() {
                 FInstanceTypeHandle = typeof(TLMDCustomIniComponent).TypeHandle;
-                FClassParent = ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.TLMDCustomComponentClass.CustomComponentClassInstance;
+                FClassParent = ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.__n6241404096c4706152b3bc25.__nb235c1e93c71e7796b98d39c;
             }
 
             static TLMDCustomIniComponentClass() {
@@ -157,7 +165,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomIniComponent {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDCustomIniComponent).TypeHandle);
             }
 
-            public override object CreateInstance(System.ComponentModel.Component aOwner) => new TLMDCustomIniComponent(aOwner);
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component aOwner) => new TLMDCustomIniComponent(aOwner);
         }
     }
 }

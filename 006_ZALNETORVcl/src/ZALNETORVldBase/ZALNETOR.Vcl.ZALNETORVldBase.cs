@@ -4,14 +4,13 @@ using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
-using ZALNETOR.Vcl.ZALNETORFormat;
 using ZALNETOR.Vcl.LMDRTLConst;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using ZALNETOR.Vcl.ZALNETORValidate;
-using ZALNETOR.Vcl.ZALNETORWorkingState;
 
 namespace ZALNETOR.Vcl.ZALNETORVldBase {
     public partial class TLMDValidatorItem : TCollectionItem {
+        internal TLMDValidationEntity FValidator;
+
         protected internal int FTag = 0;
         internal void SetValidator([System.Runtime.InteropServices.In()] TLMDValidationEntity Value) {
             if ((object)FValidator != null) FValidator.RemoveFreeNotification(((TLMDValidators)base.Collection).FOwnerComponent);
@@ -44,7 +43,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase {
         }
     }
     
-    public class TLMDValidators : TCollection {
+    public partial class TLMDValidators : TCollection {
         protected internal Component FOwnerComponent = null;
         internal TLMDValidatorItem GetItem(int Index) {
             return base.GetItem(Index) as TLMDValidatorItem;
@@ -84,6 +83,8 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase {
     }
     
     public partial class TLMDErrorProviderItem : TCollectionItem {
+        internal TLMDCustomErrorProvider FErrorProvider;
+
         protected internal void SetErrorProvider([System.Runtime.InteropServices.In()] TLMDCustomErrorProvider Value) {
             if ((object)FErrorProvider != null) FErrorProvider.RemoveFreeNotification(((TLMDErrorProviders)base.Collection).FOwner);
             FErrorProvider = Value;
@@ -105,7 +106,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase {
         }
     }
     
-    public class TLMDErrorProviders : TCollection {
+    public partial class TLMDErrorProviders : TCollection {
         protected internal Component FOwner = null;
         protected internal TLMDErrorProviderItem GetItem(int Index) {
             return base.GetItem(Index) as TLMDErrorProviderItem;
@@ -155,7 +156,9 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase {
         }
     }
     
-    public class TLMDValidatedControlItem : TCollectionItem {
+    public partial class TLMDValidatedControlItem : TCollectionItem {
+        protected internal bool Disposed_;
+
         protected internal ILMDValidatedControl FControl;
         protected internal void SetControl([System.Runtime.InteropServices.In()] ILMDValidatedControl Value) {
             this.FControl = Value;
