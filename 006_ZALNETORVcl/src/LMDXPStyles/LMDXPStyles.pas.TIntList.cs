@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using Borland.Vcl.Classes;
 
 namespace ZALNETOR.Vcl.LMDXPStyles
 {

@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using Borland.Vcl.Controls;
 
 namespace ZALNETOR.Vcl.LMDXPStyles
 {
