@@ -28,7 +28,6 @@ namespace Borland.Vcl.Classes
         public override string ToString() { return Value.ToString(); }
     }
     public delegate bool THelpEvent(ushort Command, int Data, ref bool CallHelp);
-    public partial class TIntList { }
     public delegate void TNotifyEvent(object Sender);
     public enum TOperation { opInsert, opRemove }
     public partial class TPersistentClass : global::Borland.Delphi.System.TClass { }

@@ -48,7 +48,6 @@ namespace Borland.Vcl.Controls
     public enum TImeMode { imDisable, imClose, imOpen, imDontCare, imSAlpha, imAlpha, imHira, imSKata, imKata, imChinese, imSHanguel, imHanguel }
     public delegate void TKeyEvent(object Sender, ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift);
     public delegate void TKeyPressEvent(object Sender, ref char Key);
-    public partial class TMargins : global::Borland.Vcl.Classes.TPersistent { }
     public enum TModalResult : int { mrNone = 0, mrOk = 1, mrCancel = 2, mrAbort = 3, mrRetry = 4, mrIgnore = 5, mrYes = 6, mrNo = 7, mrAll = 8, mrNoToAll = 9, mrYesToAll = 10, mrClose = 11 }
     public enum TMouseActivate { maDefault, maActivate, maActivateAndEat, maNoActivate, maNoActivateAndEat }
     public delegate void TMouseActivateEvent(object Sender, TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y, int HitTest, ref TMouseActivate MouseActivate);
