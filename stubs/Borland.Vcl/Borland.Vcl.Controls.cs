@@ -302,6 +302,166 @@ namespace Borland.Vcl.Controls
         }
         /// <summary>Where a message with no handler of its own ends.</summary>
         public virtual void DefaultHandler(ref object Message) { }
+
+        // --- The control's own message handlers (descendants call them as "inherited") ---------------------------
+        private static global::Borland.Vcl.Classes.TShiftState KeysToShiftState(int Keys)
+        {
+            global::Borland.Vcl.Classes.TShiftState s = 0;
+            if ((Keys & 4) != 0) s |= global::Borland.Vcl.Classes.TShiftState.ssShift;
+            if ((Keys & 8) != 0) s |= global::Borland.Vcl.Classes.TShiftState.ssCtrl;
+            if ((Keys & 1) != 0) s |= global::Borland.Vcl.Classes.TShiftState.ssLeft;
+            if ((Keys & 2) != 0) s |= global::Borland.Vcl.Classes.TShiftState.ssRight;
+            if ((Keys & 0x10) != 0) s |= global::Borland.Vcl.Classes.TShiftState.ssMiddle;
+            return s;
+        }
+        private void DoMouseDown(global::Borland.Vcl.Messages.TWMMouse Message, TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Extra)
+        {
+            if (Button == TMouseButton.mbLeft) FControlState |= TControlState.csClicked;
+            MouseDown(Button, KeysToShiftState(Message.Keys) | Extra, Message.XPos, Message.YPos);
+        }
+        private void DoMouseUp(global::Borland.Vcl.Messages.TWMMouse Message, TMouseButton Button)
+        {
+            bool clicked = Button == TMouseButton.mbLeft && (FControlState & TControlState.csClicked) != 0;
+            if (Button == TMouseButton.mbLeft) FControlState &= ~TControlState.csClicked;
+            if (clicked && (FControlStyle & TControlStyle.csClickEvents) != 0 && global::Borland.Vcl.Types.Unit.PtInRect(ClientRect, new global::Borland.Vcl.Types.TPoint(Message.XPos, Message.YPos))) Click();
+            MouseUp(Button, KeysToShiftState(Message.Keys), Message.XPos, Message.YPos);
+        }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN)]
+        public virtual void WMLButtonDown(ref global::Borland.Vcl.Messages.TWMMouse Message) { DoMouseDown(Message, TMouseButton.mbLeft, 0); }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_LBUTTONUP)]
+        public virtual void WMLButtonUp(ref global::Borland.Vcl.Messages.TWMMouse Message) { DoMouseUp(Message, TMouseButton.mbLeft); }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_LBUTTONDBLCLK)]
+        public virtual void WMLButtonDblClk(ref global::Borland.Vcl.Messages.TWMMouse Message)
+        {
+            if ((FControlStyle & TControlStyle.csDoubleClicks) != 0) DblClick();
+            DoMouseDown(Message, TMouseButton.mbLeft, global::Borland.Vcl.Classes.TShiftState.ssDouble);
+        }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_RBUTTONDOWN)]
+        public virtual void WMRButtonDown(ref global::Borland.Vcl.Messages.TWMMouse Message) { DoMouseDown(Message, TMouseButton.mbRight, 0); }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_RBUTTONUP)]
+        public virtual void WMRButtonUp(ref global::Borland.Vcl.Messages.TWMMouse Message) { DoMouseUp(Message, TMouseButton.mbRight); }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_MOUSEMOVE)]
+        public virtual void WMMouseMove(ref global::Borland.Vcl.Messages.TWMMouse Message) { MouseMove(KeysToShiftState(Message.Keys), Message.XPos, Message.YPos); }
+        public virtual void WMMOUSEMOVE(ref global::Borland.Vcl.Messages.TWMMouse Message) { WMMouseMove(ref Message); }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_KEYDOWN)]
+        public virtual void WMKeyDown(ref global::Borland.Vcl.Messages.TWMKey Message)
+        {
+            TWinControl w = this as TWinControl;
+            if (w == null) return;
+            ushort k = Message.CharCode;
+            w.KeyDown(ref k, KeysToShiftState(0));
+            Message.CharCode = k;
+        }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_SYSKEYDOWN)]
+        public virtual void WMSysKeyDown(ref global::Borland.Vcl.Messages.TWMKey Message) { WMKeyDown(ref Message); }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_KEYUP)]
+        public virtual void WMKeyUp(ref global::Borland.Vcl.Messages.TWMKey Message)
+        {
+            TWinControl w = this as TWinControl;
+            if (w == null) return;
+            ushort k = Message.CharCode;
+            w.KeyUp(ref k, KeysToShiftState(0));
+            Message.CharCode = k;
+        }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_CHAR)]
+        public virtual void WMChar(ref global::Borland.Vcl.Messages.TWMKey Message)
+        {
+            TWinControl w = this as TWinControl;
+            if (w == null) return;
+            char c = (char)Message.CharCode;
+            w.KeyPress(ref c);
+            Message.CharCode = c;
+        }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_PAINT)]
+        public virtual void WMPaint(ref global::Borland.Vcl.Messages.TWMPaint Message)
+        {
+            TCustomControl cc = this as TCustomControl;
+            if (cc != null) { cc.Paint(); return; }
+            TGraphicControl gc = this as TGraphicControl;
+            if (gc != null) gc.Paint();
+        }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_ERASEBKGND)]
+        public virtual void WMEraseBkgnd(ref global::Borland.Vcl.Messages.TWMEraseBkgnd Message) { Message.Result = new global::System.IntPtr(1); }
+        public virtual void WMERASEBKGND(ref global::Borland.Vcl.Messages.TWMEraseBkgnd Message) { WMEraseBkgnd(ref Message); }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_NCHITTEST)]
+        public virtual void WMNCHitTest(ref global::Borland.Vcl.Messages.TWMPosition Message) { Message.Result = new global::System.IntPtr(1); }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_SIZE)]
+        public virtual void WMSize(ref global::Borland.Vcl.Messages.TWMSize Message) { }
+        public virtual void WMSIZE(ref global::Borland.Vcl.Messages.TWMSize Message) { WMSize(ref Message); }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_MOVE)]
+        public virtual void WMMove(ref global::Borland.Vcl.Messages.TWMPosition Message) { }
+        public virtual void WMMOVE(ref global::Borland.Vcl.Messages.TWMPosition Message) { WMMove(ref Message); }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_SETFOCUS)]
+        public virtual void WMSetFocus(ref global::Borland.Vcl.Messages.TWMSetFocus Message) { }
+        public virtual void WMSETFOCUS(ref global::Borland.Vcl.Messages.TWMSetFocus Message) { WMSetFocus(ref Message); }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_KILLFOCUS)]
+        public virtual void WMKillFocus(ref global::Borland.Vcl.Messages.TWMKillFocus Message) { }
+        public virtual void WMKILLFOCUS(ref global::Borland.Vcl.Messages.TWMKillFocus Message) { WMKillFocus(ref Message); }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_SETCURSOR)]
+        public virtual void WMSetCursor(ref global::Borland.Vcl.Messages.TWMSetCursor Message) { }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_MOUSEACTIVATE)]
+        public virtual void WMMouseActivate(ref global::Borland.Vcl.Messages.TWMMouseActivate Message) { }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_NCPAINT)]
+        public virtual void WMNCPaint(ref global::Borland.Vcl.Messages.TWMNCPaint Message) { }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_NCCALCSIZE)]
+        public virtual void WMNCCalcSize(ref global::Borland.Vcl.Messages.TWMNCCalcSize Message) { }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_HSCROLL)]
+        public virtual void WMHScroll(ref global::Borland.Vcl.Messages.TWMScroll Message) { }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_VSCROLL)]
+        public virtual void WMVScroll(ref global::Borland.Vcl.Messages.TWMScroll Message) { }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_GETDLGCODE)]
+        public virtual void WMGetDlgCode(ref global::Borland.Vcl.Messages.TWMNoParams Message) { }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_CANCELMODE)]
+        public virtual void WMCancelMode(ref global::Borland.Vcl.Messages.TWMNoParams Message) { }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_DESTROY)]
+        public virtual void WMDestroy(ref global::Borland.Vcl.Messages.TWMNoParams Message) { }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_WINDOWPOSCHANGED)]
+        public virtual void WMWindowPosChanged(ref global::Borland.Vcl.Messages.TWMWindowPosMsg Message) { }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_THEMECHANGED)]
+        public virtual void WMThemeChanged(ref global::Borland.Vcl.Messages.TMessage Message) { }
+        public virtual void WMThemeChanged(ref global::Borland.Vcl.Messages.TWMKey Message) { }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_ENABLEDCHANGED)]
+        public virtual void CMEnabledChanged(ref global::Borland.Vcl.Messages.TMessage Message) { Invalidate(); }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_FONTCHANGED)]
+        public virtual void CMFontChanged(ref global::Borland.Vcl.Messages.TMessage Message) { Invalidate(); }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_FONTCHANGE)]
+        public virtual void CMFontChange(ref global::Borland.Vcl.Messages.TMessage Message) { }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_TEXTCHANGED)]
+        public virtual void CMTextChanged(ref global::Borland.Vcl.Messages.TMessage Message) { Invalidate(); }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_COLORCHANGED)]
+        public virtual void CMColorChanged(ref global::Borland.Vcl.Messages.TMessage Message) { Invalidate(); }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_VISIBLECHANGED)]
+        public virtual void CMVisibleChanged(ref global::Borland.Vcl.Messages.TMessage Message) { Invalidate(); }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_PARENTCOLORCHANGED)]
+        public virtual void CMParentColorChanged(ref global::Borland.Vcl.Messages.TMessage Message) { }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_PARENTFONTCHANGED)]
+        public virtual void CMParentFontChanged(ref TCMParentFontChanged Message) { }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_SYSCOLORCHANGE)]
+        public virtual void CMSysColorChange(ref global::Borland.Vcl.Messages.TMessage Message) { }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_BIDIMODECHANGED)]
+        public virtual void CMBiDiModeChanged(ref global::Borland.Vcl.Messages.TMessage Message) { }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_MOUSEENTER)]
+        public virtual void CMMouseEnter(ref global::Borland.Vcl.Messages.TMessage Message) { }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_MOUSELEAVE)]
+        public virtual void CMMouseLeave(ref global::Borland.Vcl.Messages.TMessage Message) { }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_HINTSHOW)]
+        public virtual void CMHintShow(ref TCMHintInfo Message) { }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_DESIGNHITTEST)]
+        public virtual void CMDesignHitTest(ref global::Borland.Vcl.Messages.TWMMouse Message) { }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_DIALOGCHAR)]
+        public virtual void CMDialogChar(ref global::Borland.Vcl.Messages.TWMKey Message) { }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_DIALOGKEY)]
+        public virtual void CMDialogKey(ref global::Borland.Vcl.Messages.TWMKey Message) { }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_ENTER)]
+        public virtual void CMEnter(ref global::Borland.Vcl.Messages.TWMNoParams Message) { TWinControl w = this as TWinControl; if (w != null) w.DoEnter(); }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_EXIT)]
+        public virtual void CMExit(ref global::Borland.Vcl.Messages.TWMNoParams Message) { TWinControl w = this as TWinControl; if (w != null) w.DoExit(); }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_RECREATEWND)]
+        public virtual void CMRecreateWnd(ref global::Borland.Vcl.Messages.TMessage Message) { TWinControl w = this as TWinControl; if (w != null) w.RecreateWnd(); }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CN_COMMAND)]
+        public virtual void CNCommand(ref global::Borland.Vcl.Messages.TWMCommand Message) { }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CN_DRAWITEM)]
+        public virtual void CNDrawItem(ref global::Borland.Vcl.Messages.TWMDrawItem Message) { }
     }
 
     /// <summary>Delphi's TWinControl: a control that can hold other controls and has a (stand-in) window handle.</summary>
@@ -391,9 +551,13 @@ namespace Borland.Vcl.Controls
             if (FFocusedControl == this) return;
             TWinControl old = FFocusedControl;
             FFocusedControl = this;
-            if (old != null) { old.Perform(global::Borland.Vcl.Messages.Unit.WM_KILLFOCUS, HandleAllocated() ? FHandle : global::System.IntPtr.Zero, global::System.IntPtr.Zero); old.DoExit(); }
+            if (old != null)
+            {
+                old.Perform(global::Borland.Vcl.Messages.Unit.WM_KILLFOCUS, HandleAllocated() ? FHandle : global::System.IntPtr.Zero, global::System.IntPtr.Zero);
+                old.Perform(Unit.CM_EXIT, global::System.IntPtr.Zero, global::System.IntPtr.Zero);
+            }
             Perform(global::Borland.Vcl.Messages.Unit.WM_SETFOCUS, old != null && old.HandleAllocated() ? old.FHandle : global::System.IntPtr.Zero, global::System.IntPtr.Zero);
-            DoEnter();
+            Perform(Unit.CM_ENTER, global::System.IntPtr.Zero, global::System.IntPtr.Zero);
         }
         private static TWinControl FFocusedControl;
         protected internal virtual void DoEnter() { }
