@@ -5,14 +5,10 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using Borland.Delphi.System;
 using Borland.Vcl;
-using Borland.Vcl.SysConst;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.Classes;
 using Borland.Vcl.TypInfo;
-using Borland.Vcl.Consts;
-using Borland.Vcl.ComObj;
 using Borland.Vcl.Controls;
-using Borland.Vcl.GraphType;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Menus;
@@ -21,20 +17,13 @@ using Borland.Vcl.StdCtrls;
 using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.CommCtrl;
 using Borland.Vcl.UxTheme;
-using Borland.Vcl.OleDrag;
 using Borland.Vcl.ExtDlgs;
 using Borland.Vcl.Dialogs;
 using Borland.Vcl.Printers;
 using Borland.Vcl.Grids;
-using Borland.Vcl.RtlConsts;
 using Borland.Vcl.FileCtrl;
-using Borland.Vcl.ExtGraphics;
-using Borland.Vcl.ImageList;
 using Borland.Vcl.Buttons;
-using Borland.Vcl.RichEdit;
-using Borland.Vcl.OleConst;
 using Borland.Vcl.Variants;
-using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORTypes;
 namespace ZALNETOR.Vcl.LMDXML
 {
@@ -42,7 +31,7 @@ namespace ZALNETOR.Vcl.LMDXML
 	/// Comment node in the document tree. Only the node name, node type, markup and clone are its
 	/// own; every tree, text and attribute operation is passed to TLMDXmlCharacterData.
 	/// </summary>
-	internal class TLMDXmlComment:TLMDXmlCharacterData, ILMDXmlComment, ILMDXmlNode, ILMDXmlBase, ILMDXmlCharacterData
+	internal partial class TLMDXmlComment:TLMDXmlCharacterData, ILMDXmlComment, ILMDXmlNode, ILMDXmlBase, ILMDXmlCharacterData
 	{
 		protected internal override int get_NodeNameID()
 		{
@@ -125,7 +114,7 @@ namespace ZALNETOR.Vcl.LMDXML
 		protected internal string get_NodeName()
 		{
 			// Looks the name up by ID on every call, so the result always matches get_NodeNameID.
-			return FNames.get_Items(get_NodeNameID());
+			return FNames.GetName(get_NodeNameID());
 		}
 
 		[return: ZALNETOR.Vcl.ZALNETORTypes.TLMDString]
@@ -146,14 +135,14 @@ namespace ZALNETOR.Vcl.LMDXML
 			return base.get_DataType();
 		}
 
-		[return: Borland.Vcl.Variants.Variant]
+		[return: Borland.Delphi.System.Variant]
 		protected internal override object get_TypedValue()
 		{
 			// The value is returned as the stored string, never converted to another variant type.
 			return FData;
 		}
 
-		protected internal override void set_TypedValue([In] [Borland.Vcl.Variants.Variant]object aValue)
+		protected internal override void set_TypedValue([In] [Borland.Delphi.System.Variant]object aValue)
 		{
 			base.set_TypedValue(aValue);
 		}
@@ -421,7 +410,7 @@ namespace ZALNETOR.Vcl.LMDXML
 		}
 		
 		
-		protected internal ILMDXmlElement FindElement([In] string anElementName,  [In] string anAttrName,  [In] [Borland.Vcl.Variants.Variant]object anAttrValue)
+		protected internal ILMDXmlElement FindElement([In] string anElementName,  [In] string anAttrName,  [In] [Borland.Delphi.System.Variant]object anAttrValue)
 		{
 			return base.FindElement(anElementName, anAttrName, anAttrValue);
 		}
@@ -522,8 +511,8 @@ namespace ZALNETOR.Vcl.LMDXML
 			return this.GetAttrType(aName);
 		}
 		
-		[return: Borland.Vcl.Variants.Variant]
-		protected internal object GetVarAttr(int aNameID,  [In] [Borland.Vcl.Variants.Variant]object aDefault)
+		[return: Borland.Delphi.System.Variant]
+		protected internal object GetVarAttr(int aNameID,  [In] [Borland.Delphi.System.Variant]object aDefault)
 		{
 			return base.GetVarAttr(aNameID, aDefault);
 		}
@@ -533,8 +522,8 @@ namespace ZALNETOR.Vcl.LMDXML
 			return this.GetVarAttr(aNameID,  /* param */ aDefault);
 		}
 		
-		[return: Borland.Vcl.Variants.Variant]
-		protected internal object GetVarAttr([In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString]string aName,  [In] [Borland.Vcl.Variants.Variant]object aDefault)
+		[return: Borland.Delphi.System.Variant]
+		protected internal object GetVarAttr([In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString]string aName,  [In] [Borland.Delphi.System.Variant]object aDefault)
 		{
 			return base.GetVarAttr(aName, aDefault);
 		}
@@ -544,7 +533,7 @@ namespace ZALNETOR.Vcl.LMDXML
 			return this.GetVarAttr(aName,  /* param */ aDefault);
 		}
 		
-		protected internal void SetVarAttr(int aNameID,  [In] [Borland.Vcl.Variants.Variant]object aValue)
+		protected internal void SetVarAttr(int aNameID,  [In] [Borland.Delphi.System.Variant]object aValue)
 		{
 			base.SetVarAttr(aNameID, aValue);
 		}
@@ -554,7 +543,7 @@ namespace ZALNETOR.Vcl.LMDXML
 			this.SetVarAttr(aNameID,  /* param */ aValue);
 		}
 		
-		protected internal void SetVarAttr([In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString]string aName,  [Borland.Vcl.Variants.Variant]object aValue)
+		protected internal void SetVarAttr([In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString]string aName,  [Borland.Delphi.System.Variant]object aValue)
 		{
 			base.SetVarAttr(aName, aValue);
 		}
@@ -872,7 +861,7 @@ namespace ZALNETOR.Vcl.LMDXML
 			return this.NeedEnumAttr(aNameID,  /* param */ aValues);
 		}
 		
-		[return: Borland.Vcl.Variants.Variant]
+		[return: Borland.Delphi.System.Variant]
 		protected internal object get_Values([In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString]string aName)
 		{
 			return base.get_Values(aName);
@@ -883,7 +872,7 @@ namespace ZALNETOR.Vcl.LMDXML
 			return this.get_Values(aName);
 		}
 		
-		protected internal void set_Values([In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString]string aName,  [In] [Borland.Vcl.Variants.Variant]object aValue)
+		protected internal void set_Values([In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString]string aName,  [In] [Borland.Delphi.System.Variant]object aValue)
 		{
 			base.set_Values(aName, aValue);
 		}
@@ -969,8 +958,8 @@ namespace ZALNETOR.Vcl.LMDXML
 			FSource = aSource;
 			// Reading starts at position 1, which is the first character under the 1-based scheme.
 			FSourcePtr = 1;
-			// A null source is treated as length 0.
-			this.FSourceEnd = (FSource != null?FSource.Length:0);
+			// A null source is treated as length 0. The end is one past the last character.
+			this.FSourceEnd = (FSource != null?FSource.Length:0) + 1;
 			// When the position equals FSourceEnd, CurChar is set to '\0', the value the reader
 			// sees once input is finished.
 			if (FSourcePtr == FSourceEnd)

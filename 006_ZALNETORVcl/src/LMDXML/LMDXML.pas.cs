@@ -30,6 +30,7 @@ public interface ILMDXmlBase {
 /// table and one that takes a string, so callers can skip repeated name lookups.
 /// </summary>
 public interface ILMDXmlDocument : ILMDXmlNode, ILMDXmlBase {
+  ILMDXmlElement DocumentElement { get; }
   ILMDXmlElement NewDocument([In] [TLMDString] string aVersion, [In] [TLMDString] string anEncoding, int aRootElementNameID);
   ILMDXmlElement NewDocument([In] [TLMDString] string aVersion, [In] [TLMDString] string anEncoding, [In] [TLMDString] string aRootElementName);
   ILMDXmlElement CreateElement(int aNameID);

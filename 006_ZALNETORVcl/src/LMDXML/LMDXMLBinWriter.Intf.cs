@@ -55,6 +55,9 @@ namespace ZALNETOR.Vcl.LMDXML {
         
         public abstract int Write(
                     [In()] float Buffer);
+
+        public abstract int Write(
+                    [In()] double Buffer);
         
         /// <summary>
         /// Writes the byte count as a 32-bit integer, then each byte as one AnsiChar. Null data is
@@ -256,7 +259,7 @@ namespace ZALNETOR.Vcl.LMDXML {
         /// follow.
         /// </summary>
         public void WriteVariant(
-                    [In()] [Borland.Vcl.Variants.Variant()] object AVar) {
+                    [In()] [Borland.Delphi.System.Variant()] object AVar) {
             int T;
             T = Borland.Vcl.Variants.Unit.VarType(AVar);
             this.WriteLongint(T);
@@ -331,30 +334,30 @@ namespace ZALNETOR.Vcl.LMDXML {
         public __na21253d601aa31a4612b438b ClassType() {
             return TObjectHelper.ClassType(this);
         }
-        public static string ClassName(MetaClass Self) {
+        public static string ClassName(TLMDBinXmlWriter.ek Self) {
             return TObjectHelper.ClassName(Self);
         }
-        public static bool ClassNameIs(MetaClass Self, [In()] string Name) {
+        public static bool ClassNameIs(TLMDBinXmlWriter.ek Self, [In()] string Name) {
             return TObjectHelper.ClassNameIs(Self, Name);
         }
         [return: TAliasTypeAttribute(typeof(TClass))]
-        public static __na21253d601aa31a4612b438b ClassParent(MetaClass Self) {
+        public static __na21253d601aa31a4612b438b ClassParent(TLMDBinXmlWriter.ek Self) {
             return TObjectHelper.ClassParent(Self);
         }
-        public static System.Type ClassInfo(MetaClass Self) {
+        public static System.Type ClassInfo(TLMDBinXmlWriter.ek Self) {
             return TObjectHelper.ClassInfo(Self);
         }
         public static bool InheritsFrom(
-                    MetaClass Self, 
+                    TLMDBinXmlWriter.ek Self, 
                     __na21253d601aa31a4612b438b AClass) {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
         public static System.Reflection.MemberInfo MethodAddress(
-                    MetaClass Self, [In()] string AName) {
+                    TLMDBinXmlWriter.ek Self, [In()] string AName) {
             return TObjectHelper.MethodAddress(Self, AName);
         }
         public static string MethodName(
-                    MetaClass Self, 
+                    TLMDBinXmlWriter.ek Self, 
                     System.Reflection.MemberInfo ACode) {
             return TObjectHelper.MethodName(Self, ACode);
         }

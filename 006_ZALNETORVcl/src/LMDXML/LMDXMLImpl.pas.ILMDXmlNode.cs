@@ -1,5 +1,5 @@
 using System.Runtime.InteropServices;
-using Borland.Vcl.Variants;
+using Borland.Delphi.System;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using TDateTime = Borland.Delphi.System.TDateTime;
 
@@ -11,6 +11,8 @@ namespace ZALNETOR.Vcl.LMDXML
 	/// </summary>
 	public interface ILMDXmlNode : ILMDXmlBase
 	{
+		[TLMDString]
+		string Text { get; }
 		/// <summary>
 		/// aDeep defaults to true, so a call with no argument copies the whole subtree.
 		/// </summary>

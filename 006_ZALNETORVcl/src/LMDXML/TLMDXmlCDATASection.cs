@@ -11,7 +11,7 @@ namespace ZALNETOR.Vcl.LMDXML
     /// explicit member forwards to a hiding "new" member, which in turn calls the base class, so
     /// calls made through the interface and calls made on the class reach the same base code.
     /// </summary>
-    internal class TLMDXmlCDATASection : TLMDXmlCharacterData, ILMDXmlCDATASection, ILMDXmlNode, ILMDXmlBase,
+    internal partial class TLMDXmlCDATASection : TLMDXmlCharacterData, ILMDXmlCDATASection, ILMDXmlNode, ILMDXmlBase,
         ILMDXmlCharacterData
     {
 

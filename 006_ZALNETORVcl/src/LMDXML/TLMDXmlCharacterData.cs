@@ -17,7 +17,6 @@ using Borland.Vcl.ActnList;
 using Borland.Vcl.ImgList;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Variants;
-using Borland.Vcl.Consts;
 using ZALNETOR.Vcl.LMDXML;
 using ZALNETOR.Vcl.ZALNETORTypes;
 
@@ -28,7 +27,7 @@ namespace ZALNETOR.Vcl.LMDXML {
 	/// member calls the protected internal wrapper of the same name, so an interface call and a
 	/// direct call end up in the same base method.
 	/// </summary>
-	internal abstract class TLMDXmlCharacterData : TLMDXmlNode, ILMDXmlCharacterData, ILMDXmlBase, ILMDXmlNode {
+	internal abstract partial class TLMDXmlCharacterData : TLMDXmlNode, ILMDXmlCharacterData, ILMDXmlBase, ILMDXmlNode {
 		/// <summary>
 		/// Raw character data exactly as given to the constructor or to set_Text. Trimming is
 		/// applied only when Text is read.

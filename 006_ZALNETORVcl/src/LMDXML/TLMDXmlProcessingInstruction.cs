@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace ZALNETOR.Vcl.LMDXML
 {
-    internal class TLMDXmlProcessingInstruction : TLMDXmlNode, ILMDXmlProcessingInstruction, ILMDXmlBase, ILMDXmlNode
+    internal partial class TLMDXmlProcessingInstruction : TLMDXmlNode, ILMDXmlProcessingInstruction, ILMDXmlBase, ILMDXmlNode
     {
         internal int FTargetID;
 

@@ -12,7 +12,7 @@ namespace ZALNETOR.Vcl.LMDXML
     /// from that value on each read. All tree, child and attribute operations are passed unchanged
     /// to TLMDXmlNode.
     /// </summary>
-    internal class TLMDXmlText : TLMDXmlNode, ILMDXmlText, ILMDXmlNode, ILMDXmlBase, ILMDXmlCharacterData
+    internal partial class TLMDXmlText : TLMDXmlNode, ILMDXmlText, ILMDXmlNode, ILMDXmlBase, ILMDXmlCharacterData
     {
         internal object FData;
         /// <summary>

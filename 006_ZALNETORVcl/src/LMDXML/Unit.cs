@@ -16,7 +16,7 @@ using System.Runtime.CompilerServices;
 
 namespace ZALNETOR.Vcl.LMDXML
 {
-	static public class Unit
+	static public partial class Unit
 	{
 		/// <summary>
 		/// Must equal the length of ZALNETORBinXmlSignature, since the signature test copies exactly
@@ -371,7 +371,7 @@ namespace ZALNETOR.Vcl.LMDXML
 
 			throw Borland.Vcl.SysUtils.ExceptionHelper.CreateFmt(Borland.Delphi.System.Unit.__nd4cd7ea24a2e75b168225417(typeof(System.Exception).TypeHandle),
 				Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SLMDXmlError6"),
-				new object[] {aNode.FNames.GetName(anAttrData.NameID), aNode.NodeName, list});
+				new object[] {aNode.FNames.GetName(anAttrData.NameID), aNode.get_NodeName(), list});
 		} // EnumAttrValue
 
 		/// <summary>

@@ -6,7 +6,7 @@ namespace ZALNETOR.Vcl.LMDXML {
 /// protected member of the same name. Behaviour therefore lives in the base class unless it is
 /// overridden here.
 /// </summary>
-internal class TLMDXmlDocument:ZALNETOR.Vcl.LMDXML.TLMDXmlNode,ZALNETOR.Vcl.LMDXML.ILMDXmlDocument,ZALNETOR.Vcl.LMDXML.ILMDXmlBase,ZALNETOR.Vcl.LMDXML.ILMDXmlNode {
+internal partial class TLMDXmlDocument:ZALNETOR.Vcl.LMDXML.TLMDXmlNode,ZALNETOR.Vcl.LMDXML.ILMDXmlDocument,ZALNETOR.Vcl.LMDXML.ILMDXmlBase,ZALNETOR.Vcl.LMDXML.ILMDXmlNode {
 /// <summary>
 /// These values follow the node type numbers that get_NodeType returns. get_Text and
 /// get_DocumentElement compare against them, so they must stay in step with the node classes.

@@ -129,7 +129,7 @@ namespace ZALNETOR.Vcl.LMDXML
 			/// An element is identified by a name ID into the shared name table, not by its name
 			/// string.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(TLMDXmlNameTable aNames, int aNameID) => new TLMDXmlElement(aNames, aNameID);
+			public virtual object __n44d8890f883820620ec58307(TLMDXmlNameTable aNames, int aNameID) => new TLMDXmlElement(aNames, aNameID);
 		}
 	}
 
@@ -256,7 +256,7 @@ namespace ZALNETOR.Vcl.LMDXML
 			/// Text data is passed as a Variant, so the node may hold a value of any type rather
 			/// than only a string.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(TLMDXmlNameTable aNames, [System.Runtime.InteropServices.In] [Borland.Vcl.Variants.Variant] object aData) => new TLMDXmlText(aNames, aData);
+			public virtual object __n44d8890f883820620ec58307(TLMDXmlNameTable aNames, [System.Runtime.InteropServices.In] [Borland.Delphi.System.Variant] object aData) => new TLMDXmlText(aNames, aData);
 		}
 	}
 
@@ -313,7 +313,7 @@ namespace ZALNETOR.Vcl.LMDXML
 			/// The target is stored as an ID into the name table; only the data is kept as a
 			/// string.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(TLMDXmlNameTable aNames, int aTargetID, [System.Runtime.InteropServices.In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString] string aData) => new TLMDXmlProcessingInstruction(aNames, aTargetID, aData);
+			public virtual object __n44d8890f883820620ec58307(TLMDXmlNameTable aNames, int aTargetID, [System.Runtime.InteropServices.In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString] string aData) => new TLMDXmlProcessingInstruction(aNames, aTargetID, aData);
 		}
 	}
 
@@ -369,7 +369,7 @@ namespace ZALNETOR.Vcl.LMDXML
 			/// Character data is abstract; creating it from this class reference throws, so CDATA
 			/// and comment class references override it.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(TLMDXmlNameTable aNames, [System.Runtime.InteropServices.In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString] string aData) => System.Activator.CreateInstance(typeof(TLMDXmlCharacterData), aNames, aData);
+			public virtual object __n44d8890f883820620ec58307(TLMDXmlNameTable aNames, [System.Runtime.InteropServices.In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString] string aData) => System.Activator.CreateInstance(typeof(TLMDXmlCharacterData), aNames, aData);
 		}
 	}
 

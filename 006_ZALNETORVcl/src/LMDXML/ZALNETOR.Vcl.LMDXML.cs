@@ -4,17 +4,13 @@ using System.Reflection;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
-using Borland.Vcl.Sysinit;
 using Borland.Vcl.Variants;
-using ZALNETOR.Vcl.ZALNETORClasses;
-using ZALNETOR.Vcl.ZALNETORFileUtils;
-using ZALNETOR.Vcl.ZALNETORIntList;
 using ZALNETOR.Vcl.LMDRTLConst;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORUnicode;
 
 namespace ZALNETOR.Vcl.LMDXML {
-    internal class TLMDXmlNameTable : TLMDXmlBase, ILMDXmlNameTable, ILMDXmlBase {
+    internal partial class TLMDXmlNameTable : TLMDXmlBase, ILMDXmlNameTable, ILMDXmlBase {
         internal string[] FNames = null;
         internal int[][] FHashTable = null;
         internal int FXmlTextNameID = 0;
@@ -173,32 +169,32 @@ namespace ZALNETOR.Vcl.LMDXML {
             return TObjectHelper.ClassType(this);
         }
         
-        public static string ClassName(MetaTLMDXmlBase Self) {
+        public static string ClassName(TLMDXmlBase.ei Self) {
             return TObjectHelper.ClassName(Self);
         }
         
-        public static bool ClassNameIs(MetaTLMDXmlBase Self, [System.Runtime.InteropServices.In()] string Name) {
+        public static bool ClassNameIs(TLMDXmlBase.ei Self, [System.Runtime.InteropServices.In()] string Name) {
             return TObjectHelper.ClassNameIs(Self, Name);
         }
         
         [return: Borland.Delphi.System.TAliasType(typeof(TClass))]
-        public static _TClass ClassParent(MetaTLMDXmlBase Self) {
+        public static _TClass ClassParent(TLMDXmlBase.ei Self) {
             return TObjectHelper.ClassParent(Self);
         }
         
-        public static Type ClassInfo(MetaTLMDXmlBase Self) {
+        public static Type ClassInfo(TLMDXmlBase.ei Self) {
             return TObjectHelper.ClassInfo(Self);
         }
         
-        public static bool InheritsFrom(MetaTLMDXmlBase Self, _TClass AClass) {
+        public static bool InheritsFrom(TLMDXmlBase.ei Self, _TClass AClass) {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
         
-        public static MemberInfo MethodAddress(MetaTLMDXmlBase Self, [System.Runtime.InteropServices.In()] string AName) {
+        public static MemberInfo MethodAddress(TLMDXmlBase.ei Self, [System.Runtime.InteropServices.In()] string AName) {
             return TObjectHelper.MethodAddress(Self, AName);
         }
         
-        public static string MethodName(MetaTLMDXmlBase Self, MemberInfo ACode) {
+        public static string MethodName(TLMDXmlBase.ei Self, MemberInfo ACode) {
             return TObjectHelper.MethodName(Self, ACode);
         }
         
@@ -222,32 +218,32 @@ namespace ZALNETOR.Vcl.LMDXML {
             return TObjectHelper.ClassType(this);
         }
         
-        public static string ClassName(MetaTLMDBinXmlReader Self) {
+        public static string ClassName(TLMDBinXmlReader.ej Self) {
             return TObjectHelper.ClassName(Self);
         }
         
-        public static bool ClassNameIs(MetaTLMDBinXmlReader Self, [System.Runtime.InteropServices.In()] string Name) {
+        public static bool ClassNameIs(TLMDBinXmlReader.ej Self, [System.Runtime.InteropServices.In()] string Name) {
             return TObjectHelper.ClassNameIs(Self, Name);
         }
         
         [return: Borland.Delphi.System.TAliasType(typeof(TClass))]
-        public static _TClass ClassParent(MetaTLMDBinXmlReader Self) {
+        public static _TClass ClassParent(TLMDBinXmlReader.ej Self) {
             return TObjectHelper.ClassParent(Self);
         }
         
-        public static Type ClassInfo(MetaTLMDBinXmlReader Self) {
+        public static Type ClassInfo(TLMDBinXmlReader.ej Self) {
             return TObjectHelper.ClassInfo(Self);
         }
         
-        public static bool InheritsFrom(MetaTLMDBinXmlReader Self, _TClass AClass) {
+        public static bool InheritsFrom(TLMDBinXmlReader.ej Self, _TClass AClass) {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
         
-        public static MemberInfo MethodAddress(MetaTLMDBinXmlReader Self, [System.Runtime.InteropServices.In()] string AName) {
+        public static MemberInfo MethodAddress(TLMDBinXmlReader.ej Self, [System.Runtime.InteropServices.In()] string AName) {
             return TObjectHelper.MethodAddress(Self, AName);
         }
         
-        public static string MethodName(MetaTLMDBinXmlReader Self, MemberInfo ACode) {
+        public static string MethodName(TLMDBinXmlReader.ej Self, MemberInfo ACode) {
             return TObjectHelper.MethodName(Self, ACode);
         }
         
@@ -273,6 +269,7 @@ namespace ZALNETOR.Vcl.LMDXML {
         public abstract int Read(ref long Buffer);
         public abstract int Read(ref ulong Buffer);
         public abstract int Read(ref float Buffer);
+        public abstract int Read(ref double Buffer);
         public int ReadLongint() {
             int ReadLongintTmp0 = default(int);
             Read(ref ReadLongintTmp0);
@@ -376,6 +373,19 @@ namespace ZALNETOR.Vcl.LMDXML {
             return TDateTime.FromOADate(ReadDateTimeTmp0);
         }
         
+        /// <summary>
+        /// Reads what WriteAnsiString writes: the byte count as a 32-bit integer, then the bytes.
+        /// </summary>
+        public AnsiString ReadAnsiString() {
+            AnsiString Result = default(AnsiString);
+            int Count = ReadLongint();
+            Result.Data = new byte[Count < 0 ? 0 : Count];
+            for (int i = 0; i < Count; i++) {
+                Result.Data[i] = ReadByte();
+            }
+            return Result;
+        }
+
         public string ReadWideString() {
             int LengthA;
             char[] A;
@@ -400,7 +410,7 @@ namespace ZALNETOR.Vcl.LMDXML {
             return (AnsiData != null) ? System.Text.Encoding.Default.GetString(AnsiData) : "";
         }
         
-        public void ReadVariant([Borland.Vcl.Variants.Variant()] ref object AVar) {
+        public void ReadVariant([Borland.Delphi.System.Variant()] ref object AVar) {
             ushort VType = 0;
             int Size;
             byte[] AByteStream;

@@ -46,3 +46,29 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings
         }
     }
 }
+
+namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings
+{
+    /// <summary>
+    /// Raised for a bad range or a failed conversion.
+    /// </summary>
+    public partial class ELMDEncodingError
+    {
+        public ELMDEncodingError()
+        {
+        }
+
+        public ELMDEncodingError(string message) : base(message)
+        {
+        }
+
+        public ELMDEncodingError(string message, System.Exception innerException) : base(message, innerException)
+        {
+        }
+
+        public static System.Exception CreateFmt(ELMDEncodingError.dm Self, string Msg, params object[] Args)
+        {
+            return Borland.Vcl.SysUtils.ExceptionHelper.CreateFmt((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self, Msg, Args);
+        }
+    }
+}

@@ -487,7 +487,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
             int I = 0;
             I = 0;
             do {
-                Result = ACodePage == Unit.NamedEncodingCodes[(int)((int)(byte)an.UnicodePages[I])];
+                Result = ACodePage == Unit.NamedEncodingCodes[(int)((int)(byte)UnicodeEncodingData.UnicodePages[I])];
                 if (Result) {
                     break;
                 }
