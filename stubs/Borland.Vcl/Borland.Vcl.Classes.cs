@@ -428,6 +428,194 @@ namespace Borland.Vcl.Classes
     }
 
 
+        // --- Streams: real, as Delphi's TStream/TMemoryStream/TFileStream/TStringStream ---
+
+    public partial class EStreamError : global::System.Exception { public EStreamError() { } public EStreamError(string Msg) : base(Msg) { } }
+    public partial class EReadError : EStreamError { public EReadError() { } public EReadError(string Msg) : base(Msg) { } }
+    public partial class EWriteError : EStreamError { public EWriteError() { } public EWriteError(string Msg) : base(Msg) { } }
+
+    /// <summary>
+    /// A stream of bytes read and written at a position. Descendants override Read, Write, Seek
+    /// and SetSize; the typed and buffer forms all go through them.
+    /// </summary>
+    public partial class TStream : global::System.IDisposable
+    {
+        public virtual int Read(ref byte[] Buffer, int Offset, int Count) { throw new global::System.NotSupportedException(); }
+        public virtual int Write(byte[] Buffer, int Offset, int Count) { throw new global::System.NotSupportedException(); }
+        public virtual long Seek(long Offset, TSeekOrigin Origin) { throw new global::System.NotSupportedException(); }
+        protected internal virtual void SetSize(long NewSize) { }
+
+        public virtual int Read(ref byte[] Buffer, int Count) { return Read(ref Buffer, 0, Count); }
+        public virtual int Write(byte[] Buffer, int Count) { return Write(Buffer, 0, Count); }
+
+        /// <summary>Reads Count bytes (at most 8) into a value, lowest byte first.</summary>
+        private int ReadValue(int Count, out ulong Value)
+        {
+            byte[] b = new byte[Count];
+            int n = Read(ref b, 0, Count);
+            Value = 0;
+            for (int i = global::System.Math.Min(n, 8) - 1; i >= 0; i--) Value = (Value << 8) | b[i];
+            return n;
+        }
+        private int WriteValue(ulong Value, int Count)
+        {
+            byte[] b = new byte[Count];
+            for (int i = 0; i < Count && i < 8; i++) { b[i] = (byte)Value; Value >>= 8; }
+            return Write(b, 0, Count);
+        }
+        public int Read(ref byte Buffer, int Count) { ulong v; int n = ReadValue(Count, out v); Buffer = (byte)v; return n; }
+        public int Read(ref sbyte Buffer, int Count) { ulong v; int n = ReadValue(Count, out v); Buffer = (sbyte)v; return n; }
+        public int Read(ref bool Buffer, int Count) { ulong v; int n = ReadValue(Count, out v); Buffer = v != 0; return n; }
+        public int Read(ref char Buffer, int Count) { ulong v; int n = ReadValue(Count, out v); Buffer = (char)v; return n; }
+        public int Read(ref short Buffer, int Count) { ulong v; int n = ReadValue(Count, out v); Buffer = (short)v; return n; }
+        public int Read(ref ushort Buffer, int Count) { ulong v; int n = ReadValue(Count, out v); Buffer = (ushort)v; return n; }
+        public int Read(ref int Buffer, int Count) { ulong v; int n = ReadValue(Count, out v); Buffer = (int)v; return n; }
+        public int Read(ref uint Buffer, int Count) { ulong v; int n = ReadValue(Count, out v); Buffer = (uint)v; return n; }
+        public int Read(ref long Buffer, int Count) { ulong v; int n = ReadValue(Count, out v); Buffer = (long)v; return n; }
+        public int Read(ref ulong Buffer, int Count) { ulong v; int n = ReadValue(Count, out v); Buffer = v; return n; }
+        public int Read(ref float Buffer, int Count) { ulong v; int n = ReadValue(Count, out v); Buffer = global::System.BitConverter.ToSingle(global::System.BitConverter.GetBytes((uint)v), 0); return n; }
+        public int Read(ref double Buffer, int Count) { ulong v; int n = ReadValue(Count, out v); Buffer = global::System.BitConverter.Int64BitsToDouble((long)v); return n; }
+        public int Write(byte Buffer, int Count) { return WriteValue(Buffer, Count); }
+        public int Write(sbyte Buffer, int Count) { return WriteValue((ulong)Buffer, Count); }
+        public int Write(bool Buffer, int Count) { return WriteValue(Buffer ? 1UL : 0UL, Count); }
+        public int Write(char Buffer, int Count) { return WriteValue(Buffer, Count); }
+        public int Write(short Buffer, int Count) { return WriteValue((ulong)Buffer, Count); }
+        public int Write(ushort Buffer, int Count) { return WriteValue(Buffer, Count); }
+        public int Write(int Buffer, int Count) { return WriteValue((ulong)Buffer, Count); }
+        public int Write(uint Buffer, int Count) { return WriteValue(Buffer, Count); }
+        public int Write(long Buffer, int Count) { return WriteValue((ulong)Buffer, Count); }
+        public int Write(ulong Buffer, int Count) { return WriteValue(Buffer, Count); }
+        public int Write(float Buffer, int Count) { return WriteValue(global::System.BitConverter.ToUInt32(global::System.BitConverter.GetBytes(Buffer), 0), Count); }
+        public int Write(double Buffer, int Count) { return WriteValue((ulong)global::System.BitConverter.DoubleToInt64Bits(Buffer), Count); }
+
+        public long Position { get { return Seek(0, TSeekOrigin.soCurrent); } set { Seek(value, TSeekOrigin.soBeginning); } }
+        public long Size
+        {
+            get { long pos = Seek(0, TSeekOrigin.soCurrent); long size = Seek(0, TSeekOrigin.soEnd); Seek(pos, TSeekOrigin.soBeginning); return size; }
+            set { SetSize(value); }
+        }
+
+        /// <summary>Reads exactly Count bytes; fewer raise EReadError.</summary>
+        public void ReadBuffer(byte[] Buffer, int Count) { if (Count != 0 && Read(ref Buffer, 0, Count) != Count) throw new EReadError("Stream read error"); }
+        public void ReadBuffer(ref byte[] Buffer, int Count) { ReadBuffer(Buffer, Count); }
+        public void ReadBuffer(ref int Buffer, int Count) { if (Count != 0 && Read(ref Buffer, Count) != Count) throw new EReadError("Stream read error"); }
+        public void ReadBuffer(ref short Buffer, int Count) { if (Count != 0 && Read(ref Buffer, Count) != Count) throw new EReadError("Stream read error"); }
+        public void ReadBuffer(ref ushort Buffer, int Count) { if (Count != 0 && Read(ref Buffer, Count) != Count) throw new EReadError("Stream read error"); }
+        public void ReadBuffer(ref byte Buffer, int Count) { if (Count != 0 && Read(ref Buffer, Count) != Count) throw new EReadError("Stream read error"); }
+        /// <summary>Writes exactly Count bytes; fewer raise EWriteError.</summary>
+        public void WriteBuffer(byte[] Buffer, int Count) { if (Count != 0 && Write(Buffer, 0, Count) != Count) throw new EWriteError("Stream write error"); }
+        public void WriteBuffer(int Buffer, int Count) { if (Count != 0 && Write(Buffer, Count) != Count) throw new EWriteError("Stream write error"); }
+
+        /// <summary>Copies Count bytes from Source; Count 0 copies all of Source from its start.</summary>
+        public long CopyFrom(TStream Source, long Count)
+        {
+            if (Count == 0) { Source.Position = 0; Count = Source.Size; }
+            long result = Count;
+            byte[] buffer = new byte[(int)global::System.Math.Min(Count, 61440)];
+            while (Count != 0)
+            {
+                int n = (int)global::System.Math.Min(Count, buffer.Length);
+                Source.ReadBuffer(buffer, n);
+                WriteBuffer(buffer, n);
+                Count -= n;
+            }
+            return result;
+        }
+
+        public virtual void Dispose() { }
+        public void Free() { Borland.Delphi.System.TObjectHelper.Free(this); }
+    }
+
+    /// <summary>A stream held in memory; Memory is the bytes, Size of them in use.</summary>
+    public partial class TMemoryStream
+    {
+        private byte[] FMemory = new byte[0];
+        private long FSize;
+        private long FPosition;
+
+        public byte[] Memory { get { return FMemory; } }
+        public override int Read(ref byte[] Buffer, int Offset, int Count)
+        {
+            long n = global::System.Math.Max(0, global::System.Math.Min(Count, FSize - FPosition));
+            if (n > 0) global::System.Array.Copy(FMemory, FPosition, Buffer, Offset, n);
+            FPosition += n;
+            return (int)n;
+        }
+        public override int Write(byte[] Buffer, int Offset, int Count)
+        {
+            if (Count <= 0) return 0;
+            long end = FPosition + Count;
+            if (end > FMemory.Length) global::System.Array.Resize(ref FMemory, (int)global::System.Math.Max(end, FMemory.Length * 2L));
+            global::System.Array.Copy(Buffer, Offset, FMemory, FPosition, Count);
+            FPosition = end;
+            if (end > FSize) FSize = end;
+            return Count;
+        }
+        public override long Seek(long Offset, TSeekOrigin Origin)
+        {
+            switch (Origin)
+            {
+                case TSeekOrigin.soBeginning: FPosition = Offset; break;
+                case TSeekOrigin.soCurrent: FPosition += Offset; break;
+                case TSeekOrigin.soEnd: FPosition = FSize + Offset; break;
+            }
+            return FPosition;
+        }
+        protected internal override void SetSize(long NewSize)
+        {
+            if (NewSize > FMemory.Length) global::System.Array.Resize(ref FMemory, (int)NewSize);
+            FSize = NewSize;
+            if (FPosition > NewSize) FPosition = NewSize;
+        }
+        public void Clear() { FMemory = new byte[0]; FSize = 0; FPosition = 0; }
+        public void LoadFromStream(TStream Stream) { Stream.Position = 0; long count = Stream.Size; SetSize(count); if (count != 0) Stream.ReadBuffer(FMemory, (int)count); FPosition = 0; }
+        public void SaveToStream(TStream Stream) { if (FSize != 0) Stream.WriteBuffer(FMemory, (int)FSize); }
+        public void LoadFromFile(string FileName) { TFileStream s = new TFileStream(FileName, (ushort)0); try { LoadFromStream(s); } finally { s.Free(); } }
+        public void SaveToFile(string FileName) { TFileStream s = new TFileStream(FileName, (ushort)0xFFFF); try { SaveToStream(s); } finally { s.Free(); } }
+    }
+
+    /// <summary>A stream on a file. Mode fmCreate (0xFFFF) creates or empties the file; otherwise its low bits open it for reading (0), writing (1) or both (2).</summary>
+    public partial class TFileStream
+    {
+        private global::System.IO.FileStream FFile;
+        public TFileStream(string FileName, ushort Mode) : this(FileName, Mode, 0) { }
+        public TFileStream(string FileName, ushort Mode, uint Rights)
+        {
+            if (Mode == 0xFFFF)
+                FFile = new global::System.IO.FileStream(FileName, global::System.IO.FileMode.Create, global::System.IO.FileAccess.ReadWrite, global::System.IO.FileShare.Read);
+            else
+            {
+                int access = Mode & 3;
+                FFile = new global::System.IO.FileStream(FileName, global::System.IO.FileMode.Open,
+                    access == 0 ? global::System.IO.FileAccess.Read : access == 1 ? global::System.IO.FileAccess.Write : global::System.IO.FileAccess.ReadWrite,
+                    global::System.IO.FileShare.ReadWrite);
+            }
+        }
+        public string FileName { get { return FFile.Name; } }
+        public override int Read(ref byte[] Buffer, int Offset, int Count) { return FFile.Read(Buffer, Offset, Count); }
+        public override int Write(byte[] Buffer, int Offset, int Count) { FFile.Write(Buffer, Offset, Count); return Count; }
+        public override long Seek(long Offset, TSeekOrigin Origin) { return FFile.Seek(Offset, (global::System.IO.SeekOrigin)(int)Origin); }
+        protected internal override void SetSize(long NewSize) { FFile.SetLength(NewSize); }
+        public override void Dispose() { if (FFile != null) { FFile.Dispose(); FFile = null; } }
+    }
+
+    /// <summary>A memory stream whose bytes are a string in the system code page.</summary>
+    public partial class TStringStream
+    {
+        private readonly TMemoryStream FData = new TMemoryStream();
+        public TStringStream(string AString)
+        {
+            byte[] b = global::System.Text.Encoding.Default.GetBytes(AString ?? "");
+            FData.Write(b, 0, b.Length);
+            FData.Position = 0;
+        }
+        public string DataString { get { return global::System.Text.Encoding.Default.GetString(FData.Memory, 0, (int)FData.Size); } }
+        public override int Read(ref byte[] Buffer, int Offset, int Count) { return FData.Read(ref Buffer, Offset, Count); }
+        public override int Write(byte[] Buffer, int Offset, int Count) { return FData.Write(Buffer, Offset, Count); }
+        public override long Seek(long Offset, TSeekOrigin Origin) { return FData.Seek(Offset, Origin); }
+        protected internal override void SetSize(long NewSize) { FData.SetSize(NewSize); }
+    }
+
     public static partial class Unit
     {
     }

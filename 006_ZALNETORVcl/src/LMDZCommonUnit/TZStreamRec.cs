@@ -15,7 +15,6 @@ using Borland.Vcl.IniFiles;
 using Borland.Vcl.Printers;
 using Borland.Vcl.Registry;
 using Borland.Vcl.Windows;
-using ZALNETOR.Vcl.ZALNETORCustomComponent;
 using ZALNETOR.Vcl.ZALNETORProcs;
 using ZALNETOR.Vcl.ZALNETORStrings;
 using ZALNETOR.Vcl.LMDZUncompressUnit;

@@ -7,7 +7,6 @@ using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
-using Borland.Vcl.LibC;
 using ZALNETOR.Vcl.ZALNETORProcs;
 using ZALNETOR.Vcl.LMDZCommonUnit;
 

@@ -8,7 +8,6 @@ using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
-using Borland.Vcl.LibC;
 using ZALNETOR.Vcl.ZALNETORProcs;
 using ZALNETOR.Vcl.LMDZCommonUnit;
 using ZALNETOR.Vcl.LMDZUncompressUnit;
@@ -77,7 +76,7 @@ public partial class TLMDCompressionStream : TLMDCustomZlibStream, System.IDispo
         /// Overrides the base factory with a level and a destination stream, and returns a new
         /// compression stream.
         /// </summary>
-        public override object __n44d8890f883820620ec58307(
+        public virtual object __n44d8890f883820620ec58307(
             TLMDCompressionLevel CompressionLevel,
             TStream Dest
         ) =>
@@ -113,6 +112,6 @@ public partial class TLMDDecompressionStream : TLMDCustomZlibStream, System.IDis
         /// <summary>
         /// Creates a decompression stream that reads from Source.
         /// </summary>
-        public override object __n44d8890f883820620ec58307(TStream Source) => new TLMDDecompressionStream(Source);
+        protected internal override object __n44d8890f883820620ec58307(TStream Source) => new TLMDDecompressionStream(Source);
     }
 }
