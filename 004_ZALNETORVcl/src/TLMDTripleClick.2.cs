@@ -4,20 +4,19 @@ using ZALNETORUtils;
 using ZALNETORLang;
 using ZALNETORThreading;
 using ZALNETORCustomComponent;
-using Windows;
-using Messages;
-using Forms;
+using Borland.Vcl.Windows;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Forms;
 using System.ComponentModel;
-using Graphics;
+using Borland.Vcl.Graphics;
 using ZALNETORGraph;
-using ActnList;
-using Borland.Pascal;
+using Borland.Vcl.ActnList;
 
 namespace ZALNETOR.Vcl {
   /// <summary>
   /// TLMDTripleClick
   /// </summary>
-  [Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORTripleClick")]
+  [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORTripleClick")]
   public partial class TLMDTripleClick : TLMDCustomComponent, System.IDisposable {
     [System.CLSCompliantAttribute(false)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]

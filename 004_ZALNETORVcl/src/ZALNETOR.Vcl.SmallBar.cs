@@ -5,7 +5,9 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Borland.Vcl;
 using Borland.Delphi;
-using Borland.Delphi.Classes;
+using Borland.Delphi.System;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Classes;
 
 
 namespace ZALNETOR.Vcl
