@@ -35,7 +35,7 @@ namespace ZALNETOR.Vcl
 			FFontFx.Assign(aValue);
 		}
 		
-		[MessageMethod(Borland.Vcl.Messages.Unit.CM_FONTCHANGED)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_FONTCHANGED)]
 		public virtual void CMFontChanged(ref TMessage Message)
 		{
 			base.CMFontChanged(ref  Message);

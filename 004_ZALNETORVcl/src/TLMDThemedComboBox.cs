@@ -47,20 +47,20 @@ namespace ZALNETOR.Vcl
 
         internal IntPtr FListBoxWndProcOld;
 
-        [MessageMethod(Borland.Vcl.Messages.Unit.CM_MOUSELEAVE)]
+        [MessageMethod(Borland.Vcl.Controls.Unit.CM_MOUSELEAVE)]
         public virtual void CMMouseLeave(ref TMessage Message)
         {
             base.CMMouseLeave(ref Message);
             MouseExit();
         }
 
-        [MessageMethod(Borland.Vcl.Messages.Unit.CM_MOUSEENTER)]
+        [MessageMethod(Borland.Vcl.Controls.Unit.CM_MOUSEENTER)]
         public virtual void CMMouseEnter(ref TMessage Message)
         {
             MouseEnter();
         }
 
-        [MessageMethod(Borland.Vcl.Messages.Unit.CM_RECREATEWND)]
+        [MessageMethod(Borland.Vcl.Controls.Unit.CM_RECREATEWND)]
         public virtual void CMRecreateWnd(ref TMessage Message)
         {
             base.CMRecreateWnd(ref Message);
@@ -391,7 +391,7 @@ namespace ZALNETOR.Vcl
             FListBoxWndProcOld = IntPtr.Zero;
         }
 
-        [MessageMethod(Borland.Vcl.Messages.Unit.CM_COLORCHANGED)]
+        [MessageMethod(Borland.Vcl.Controls.Unit.CM_COLORCHANGED)]
         public virtual void CMColorChanged(ref TMessage Message)
         {
             base.CMColorChanged(ref Message);

@@ -47,7 +47,7 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.CM_COLORCHANGED)]
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Controls.Unit.CM_COLORCHANGED)]
         public virtual void CMColorChanged(ref global::Borland.Vcl.Messages.TMessage Message)
         {
             base.CMColorChanged(ref Message);
@@ -66,7 +66,7 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.CM_TEXTCHANGED)]
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Controls.Unit.CM_TEXTCHANGED)]
         public virtual void CMTextChanged(ref global::Borland.Vcl.Messages.TMessage Message)
         {
             if (this.Included &&

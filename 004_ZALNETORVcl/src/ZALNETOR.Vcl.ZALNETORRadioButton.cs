@@ -28,7 +28,7 @@ public class TLMDRadioButton : ZALNETOR.Vcl.TLMDButtonControl
   #region Message methods
 
   #region  public virtual void CMDialogChar(ref TWMKey Message)
-  [MessageMethod(Borland.Vcl.Messages.Unit.CM_DIALOGCHAR)]
+  [MessageMethod(Borland.Vcl.Controls.Unit.CM_DIALOGCHAR)]
   public virtual void CMDialogChar(ref TWMKey Message)
   {
     // The accelerator in the caption moves focus only when the control can take focus. DoEnter

@@ -344,14 +344,14 @@ namespace ZALNETOR.Vcl.ZALNETORFontListBox
 			FHintWnd.ReleaseHandle();
 		}
 		
-		[MessageMethodAttribute((int)Borland.Vcl.Messages.Unit.CM_MOUSELEAVE)]
+		[MessageMethodAttribute((int)Borland.Vcl.Controls.Unit.CM_MOUSELEAVE)]
 		public virtual void CMMouseLeave(ref TMessage Msg)
 		{
 			base.CMMouseLeave(ref Msg);
 			FHintWnd.ReleaseHandle();
 		}
 		
-		[MessageMethodAttribute((int)Borland.Vcl.Messages.Unit.CM_FONTCHANGE)]
+		[MessageMethodAttribute((int)Borland.Vcl.Controls.Unit.CM_FONTCHANGE)]
 		public virtual void CMFontChange(ref TMessage Message)
 		{
 			string Fnt;

@@ -33,7 +33,7 @@ namespace ZALNETOR.Vcl.ZALNETORRadioButton {
         internal bool FTurnSibling;
         internal bool FChecked;
 
-        [MessageMethod(Borland.Vcl.Messages.Unit.CM_DIALOGCHAR)]
+        [MessageMethod(Borland.Vcl.Controls.Unit.CM_DIALOGCHAR)]
         public virtual void CMDialogChar(ref TWMKey Message) {
             // An accelerator match focuses the button, and focusing checks it through DoEnter.
             // Result 1 marks the key as handled, so it is not passed on.

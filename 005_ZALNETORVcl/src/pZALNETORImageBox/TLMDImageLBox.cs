@@ -85,7 +85,7 @@ namespace ZALNETOR.Vcl.pZALNETORImageBox {
                 if (HandleAllocated()) ItemIndex = FImageIndex;
             }
         }
-        [Borland.Delphi.System.MessageMethod(Borland.Vcl.Messages.Unit.CN_COMMAND)]
+        [Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CN_COMMAND)]
         public virtual void CNCommand(ref TWMCommand Message) {
             base.CNCommand(ref Message);
             // On a selection change the text mirrors the chosen row, then Click runs before

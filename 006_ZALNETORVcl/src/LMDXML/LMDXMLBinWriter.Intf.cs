@@ -259,7 +259,7 @@ namespace ZALNETOR.Vcl.LMDXML {
         /// follow.
         /// </summary>
         public void WriteVariant(
-                    [In()] [Borland.Delphi.System.Variant()] object AVar) {
+                    [In()] [Borland.Vcl.Variants.Variant()] object AVar) {
             int T;
             T = Borland.Vcl.Variants.Unit.VarType(AVar);
             this.WriteLongint(T);

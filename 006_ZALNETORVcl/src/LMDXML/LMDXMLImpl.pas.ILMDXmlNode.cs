@@ -2,6 +2,7 @@ using System.Runtime.InteropServices;
 using Borland.Delphi.System;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using Borland.Delphi.System;
+using Borland.Vcl.Variants;
 using TDateTime = Borland.Delphi.System.TDateTime;
 
 namespace ZALNETOR.Vcl.LMDXML

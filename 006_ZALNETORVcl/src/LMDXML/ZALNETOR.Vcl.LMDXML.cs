@@ -410,7 +410,7 @@ namespace ZALNETOR.Vcl.LMDXML {
             return (AnsiData != null) ? System.Text.Encoding.Default.GetString(AnsiData) : "";
         }
         
-        public void ReadVariant([Borland.Delphi.System.Variant()] ref object AVar) {
+        public void ReadVariant([Borland.Vcl.Variants.Variant()] ref object AVar) {
             ushort VType = 0;
             int Size;
             byte[] AByteStream;
