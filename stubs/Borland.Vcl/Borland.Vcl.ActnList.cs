@@ -1,12 +1,32 @@
 // Stand-in for Borland's unit Borland.Vcl.ActnList (VCL for .NET): a plain stand-in for the host (windows, painting), joined so the project's code runs.
 namespace Borland.Vcl.ActnList
 {
-    public partial class TAction : TCustomAction { }
+    public partial class TAction : TCustomAction
+    {
+        public TAction() : this(null) { }
+        public TAction(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public partial class TActionLink { }
-    public partial class TActionList : TCustomActionList { }
-    public partial class TContainedAction : global::Borland.Vcl.Classes.TBasicAction { }
-    public partial class TCustomAction : TContainedAction { }
-    public partial class TCustomActionList : global::System.ComponentModel.Component { }
+    public partial class TActionList : TCustomActionList
+    {
+        public TActionList() : this(null) { }
+        public TActionList(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TContainedAction : global::Borland.Vcl.Classes.TBasicAction
+    {
+        public TContainedAction() : this(null) { }
+        public TContainedAction(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TCustomAction : TContainedAction
+    {
+        public TCustomAction() : this(null) { }
+        public TCustomAction(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TCustomActionList : global::System.ComponentModel.Component
+    {
+        public TCustomActionList() : this(null) { }
+        public TCustomActionList(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
+    }
 
     public static partial class Unit
     {

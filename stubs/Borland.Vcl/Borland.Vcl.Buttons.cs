@@ -8,7 +8,11 @@ namespace Borland.Vcl.Buttons
         public static implicit operator int(TNumGlyphs v) { return v.Value; }
         public override string ToString() { return Value.ToString(); }
     }
-    public partial class TSpeedButton : global::Borland.Vcl.Controls.TGraphicControl { }
+    public partial class TSpeedButton : global::Borland.Vcl.Controls.TGraphicControl
+    {
+        public TSpeedButton() : this(null) { }
+        public TSpeedButton(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
 
     public static partial class Unit
     {

@@ -7,7 +7,11 @@ namespace Borland.Vcl.Classes
     public partial interface IDesignerNotify { }
     public partial interface IPersistent { }
     public enum TAlignment { taLeftJustify, taRightJustify, taCenter }
-    public partial class TBasicAction : global::System.ComponentModel.Component { }
+    public partial class TBasicAction : global::System.ComponentModel.Component
+    {
+        public TBasicAction() : this(null) { }
+        public TBasicAction(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
+    }
     public enum TBiDiMode { bdLeftToRight, bdRightToLeft, bdRightToLeftNoAlign, bdRightToLeftReadingOnly }
     public partial class TBits { }
     public partial class TCollectionItemClass : global::Borland.Delphi.System.TClass { }
@@ -16,7 +20,11 @@ namespace Borland.Vcl.Classes
     [global::System.Flags] public enum TComponentState { csLoading = 0x1, csReading = 0x2, csWriting = 0x4, csDestroying = 0x8, csDesigning = 0x10, csAncestor = 0x20, csUpdating = 0x40, csFixups = 0x80, csFreeNotification = 0x100, csInline = 0x200, csDesignInstance = 0x400 }
     public enum TComponentStateEnum { csDesigning, csLoading }
     [global::System.Flags] public enum TComponentStyle { csInheritable = 0x1, csCheckPropAvail = 0x2, csSubComponent = 0x4, csTransient = 0x8 }
-    public partial class TDataModule : global::System.ComponentModel.Component { }
+    public partial class TDataModule : global::System.ComponentModel.Component
+    {
+        public TDataModule() : this(null) { }
+        public TDataModule(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
+    }
     public enum TDuplicates { dupIgnore, dupAccept, dupError }
     public partial class TFiler { }
     public delegate void TGetChildProc(System.ComponentModel.Component Child);

@@ -1,42 +1,106 @@
 // Stand-in for Borland's unit Borland.Vcl.ComCtrls (VCL for .NET): a plain stand-in for the host (windows, painting), joined so the project's code runs.
 namespace Borland.Vcl.ComCtrls
 {
-    public partial class TAnimate : global::Borland.Vcl.Controls.TWinControl { }
+    public partial class TAnimate : global::Borland.Vcl.Controls.TWinControl
+    {
+        public TAnimate() : this(null) { }
+        public TAnimate(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     [global::System.Flags] public enum TConsistentAttributes { caBold = 0x1, caColor = 0x2, caFace = 0x4, caItalic = 0x8, caSize = 0x10, caStrikeOut = 0x20, caUnderline = 0x40, caProtected = 0x80 }
-    public partial class TCoolBar : global::Borland.Vcl.Controls.TWinControl { }
+    public partial class TCoolBar : global::Borland.Vcl.Controls.TWinControl
+    {
+        public TCoolBar() : this(null) { }
+        public TCoolBar(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     [global::System.Flags] public enum TCustomDrawState { cdsSelected = 0x1, cdsGrayed = 0x2, cdsDisabled = 0x4, cdsChecked = 0x8, cdsFocused = 0x10, cdsDefault = 0x20, cdsHot = 0x40, cdsMarked = 0x80, cdsIndeterminate = 0x100, cdsShowKeyboardCues = 0x200, cdsNearHot = 0x400, cdsOtherSideHot = 0x800, cdsDropHilited = 0x1000 }
-    public partial class TCustomListView : global::Borland.Vcl.Controls.TWinControl { }
-    public partial class TCustomTabControl : global::Borland.Vcl.Controls.TWinControl { }
-    public partial class TCustomTreeView : global::Borland.Vcl.Controls.TWinControl { }
+    public partial class TCustomListView : global::Borland.Vcl.Controls.TWinControl
+    {
+        public TCustomListView() : this(null) { }
+        public TCustomListView(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TCustomTabControl : global::Borland.Vcl.Controls.TWinControl
+    {
+        public TCustomTabControl() : this(null) { }
+        public TCustomTabControl(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TCustomTreeView : global::Borland.Vcl.Controls.TWinControl
+    {
+        public TCustomTreeView() : this(null) { }
+        public TCustomTreeView(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public delegate void TDrawSectionEvent(Borland.Vcl.ComCtrls.THeaderControl HeaderControl, Borland.Vcl.ComCtrls.THeaderSection Section, Borland.Vcl.Types.TRect Rect, bool Pressed);
     public delegate void TDrawTabEvent(Borland.Vcl.ComCtrls.TCustomTabControl Control, int TabIndex, Borland.Vcl.Types.TRect Rect, bool Active);
     [global::System.Flags] public enum THKInvalidKeys { hcNone = 0x1, hcShift = 0x2, hcCtrl = 0x4, hcAlt = 0x8, hcShiftCtrl = 0x10, hcShiftAlt = 0x20, hcCtrlAlt = 0x40, hcShiftCtrlAlt = 0x80 }
     [global::System.Flags] public enum THKModifiers { hkShift = 0x1, hkCtrl = 0x2, hkAlt = 0x4, hkExt = 0x8 }
-    public partial class THeaderControl : global::Borland.Vcl.Controls.TWinControl { }
+    public partial class THeaderControl : global::Borland.Vcl.Controls.TWinControl
+    {
+        public THeaderControl() : this(null) { }
+        public THeaderControl(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public partial class THeaderSection : global::Borland.Vcl.Classes.TCollectionItem { }
     public partial class THeaderSections : global::Borland.Vcl.Classes.TCollection { }
     [global::System.Flags] public enum THitTests { htAbove = 0x1, htBelow = 0x2, htNowhere = 0x4, htOnItem = 0x8, htOnButton = 0x10, htOnIcon = 0x20, htOnIndent = 0x40, htOnLabel = 0x80, htOnRight = 0x100, htOnStateIcon = 0x200, htToLeft = 0x400, htToRight = 0x800 }
-    public partial class THotKey : global::Borland.Vcl.Controls.TWinControl { }
+    public partial class THotKey : global::Borland.Vcl.Controls.TWinControl
+    {
+        public THotKey() : this(null) { }
+        public THotKey(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public enum TItemChange { ctText, ctImage, ctState }
     [global::System.Flags] public enum TListHotTrackStyles { htHandPoint = 0x1, htUnderlineCold = 0x2, htUnderlineHot = 0x4 }
     public partial class TListItem : global::Borland.Vcl.Classes.TPersistent { }
-    public partial class TListView : TCustomListView { }
-    public partial class TPageControl : TCustomTabControl { }
-    public partial class TProgressBar : global::Borland.Vcl.Controls.TWinControl { }
+    public partial class TListView : TCustomListView
+    {
+        public TListView() : this(null) { }
+        public TListView(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TPageControl : TCustomTabControl
+    {
+        public TPageControl() : this(null) { }
+        public TPageControl(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TProgressBar : global::Borland.Vcl.Controls.TWinControl
+    {
+        public TProgressBar() : this(null) { }
+        public TProgressBar(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public delegate void TSectionEvent(Borland.Vcl.ComCtrls.THeaderControl HeaderControl, Borland.Vcl.ComCtrls.THeaderSection Section);
     public delegate void TSectionNotifyEvent(Borland.Vcl.ComCtrls.THeaderControl HeaderControl, Borland.Vcl.ComCtrls.THeaderSection Section);
     public delegate void TSectionTrackEvent(Borland.Vcl.ComCtrls.THeaderControl HeaderControl, Borland.Vcl.ComCtrls.THeaderSection Section, int Width, int State);
-    public partial class TStatusBar : global::Borland.Vcl.Controls.TWinControl { }
+    public partial class TStatusBar : global::Borland.Vcl.Controls.TWinControl
+    {
+        public TStatusBar() : this(null) { }
+        public TStatusBar(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public delegate void TTabChangingEvent(object Sender, ref bool AllowChange);
     public delegate void TTabGetImageEvent(object Sender, int TabIndex, ref int ImageIndex);
     public enum TTabPosition { tpTop, tpBottom, tpLeft, tpRight }
-    public partial class TTabSheet : global::Borland.Vcl.Controls.TWinControl { }
+    public partial class TTabSheet : global::Borland.Vcl.Controls.TWinControl
+    {
+        public TTabSheet() : this(null) { }
+        public TTabSheet(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public enum TTabStyle { tsTabs, tsButtons, tsFlatButtons }
-    public partial class TToolBar : global::Borland.Vcl.Controls.TWinControl { }
-    public partial class TToolButton : global::Borland.Vcl.Controls.TGraphicControl { }
+    public partial class TToolBar : global::Borland.Vcl.Controls.TWinControl
+    {
+        public TToolBar() : this(null) { }
+        public TToolBar(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TToolButton : global::Borland.Vcl.Controls.TGraphicControl
+    {
+        public TToolButton() : this(null) { }
+        public TToolButton(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public partial class TTreeNode : global::Borland.Vcl.Classes.TPersistent { }
-    public partial class TTreeView : TCustomTreeView { }
-    public partial class TUpDown : global::Borland.Vcl.Controls.TWinControl { }
+    public partial class TTreeView : TCustomTreeView
+    {
+        public TTreeView() : this(null) { }
+        public TTreeView(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TUpDown : global::Borland.Vcl.Controls.TWinControl
+    {
+        public TUpDown() : this(null) { }
+        public TUpDown(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
 
     public static partial class Unit
     {

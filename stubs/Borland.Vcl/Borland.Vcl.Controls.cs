@@ -42,9 +42,17 @@ namespace Borland.Vcl.Controls
     public enum TDragState { dsDragEnter, dsDragLeave, dsDragMove }
     public delegate void TEndDragEvent(object Sender, object Target, int X, int Y);
     public delegate void TGetSiteInfoEvent(object Sender, TControl DockClient, ref Borland.Vcl.Types.TRect InfluenceRect, Borland.Vcl.Types.TPoint MousePos, ref bool CanDock);
-    public partial class THintWindow : TCustomControl { }
+    public partial class THintWindow : TCustomControl
+    {
+        public THintWindow() : this(null) { }
+        public THintWindow(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public partial class THwndWrapper { }
-    public partial class TImageList : global::Borland.Vcl.ImgList.TCustomImageList { }
+    public partial class TImageList : global::Borland.Vcl.ImgList.TCustomImageList
+    {
+        public TImageList() : this(null) { }
+        public TImageList(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public enum TImeMode { imDisable, imClose, imOpen, imDontCare, imSAlpha, imAlpha, imHira, imSKata, imKata, imChinese, imSHanguel, imHanguel }
     public delegate void TKeyEvent(object Sender, ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift);
     public delegate void TKeyPressEvent(object Sender, ref char Key);

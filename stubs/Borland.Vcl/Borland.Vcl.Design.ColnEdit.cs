@@ -1,7 +1,11 @@
 // Stand-in for Borland's unit Borland.Vcl.Design.ColnEdit (VCL for .NET): a plain stand-in for the IDE.
 namespace Borland.Vcl.Design.ColnEdit
 {
-    public partial class TCollectionEditor : global::Borland.Vcl.Design.DesignWindows.TDesignWindow { }
+    public partial class TCollectionEditor : global::Borland.Vcl.Design.DesignWindows.TDesignWindow
+    {
+        public TCollectionEditor() : this(null) { }
+        public TCollectionEditor(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
 
     // Nested metaclasses and option types, under the names the callers give them.
     public partial class TCollectionEditor

@@ -1,7 +1,11 @@
 // Stand-in for Borland's unit Borland.Vcl.Design.DesignWindows (VCL for .NET): a plain stand-in for the IDE.
 namespace Borland.Vcl.Design.DesignWindows
 {
-    public partial class TDesignWindow : global::Borland.Vcl.Forms.TForm { }
+    public partial class TDesignWindow : global::Borland.Vcl.Forms.TForm
+    {
+        public TDesignWindow() : this(null) { }
+        public TDesignWindow(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
 
     // Nested metaclasses and option types, under the names the callers give them.
     public partial class TDesignWindow

@@ -1,17 +1,57 @@
 // Stand-in for Borland's unit Borland.Vcl.ExtCtrls (VCL for .NET): a plain stand-in for the host (windows, painting), joined so the project's code runs.
 namespace Borland.Vcl.ExtCtrls
 {
-    public partial class TBevel : global::Borland.Vcl.Controls.TGraphicControl { }
-    public partial class TColorBox : global::Borland.Vcl.StdCtrls.TCustomComboBox { }
-    public partial class TCustomPanel : global::Borland.Vcl.Controls.TCustomControl { }
-    public partial class TCustomRadioGroup : global::Borland.Vcl.StdCtrls.TCustomGroupBox { }
-    public partial class TImage : global::Borland.Vcl.Controls.TGraphicControl { }
+    public partial class TBevel : global::Borland.Vcl.Controls.TGraphicControl
+    {
+        public TBevel() : this(null) { }
+        public TBevel(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TColorBox : global::Borland.Vcl.StdCtrls.TCustomComboBox
+    {
+        public TColorBox() : this(null) { }
+        public TColorBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TCustomPanel : global::Borland.Vcl.Controls.TCustomControl
+    {
+        public TCustomPanel() : this(null) { }
+        public TCustomPanel(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TCustomRadioGroup : global::Borland.Vcl.StdCtrls.TCustomGroupBox
+    {
+        public TCustomRadioGroup() : this(null) { }
+        public TCustomRadioGroup(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TImage : global::Borland.Vcl.Controls.TGraphicControl
+    {
+        public TImage() : this(null) { }
+        public TImage(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public enum TLabelPosition { lpAbove, lpBelow, lpLeft, lpRight }
-    public partial class TNotebook : global::Borland.Vcl.Controls.TCustomControl { }
-    public partial class TPanel : TCustomPanel { }
-    public partial class TShape : global::Borland.Vcl.Controls.TGraphicControl { }
-    public partial class TSplitter : global::Borland.Vcl.Controls.TGraphicControl { }
-    public partial class TTimer : global::System.ComponentModel.Component { }
+    public partial class TNotebook : global::Borland.Vcl.Controls.TCustomControl
+    {
+        public TNotebook() : this(null) { }
+        public TNotebook(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TPanel : TCustomPanel
+    {
+        public TPanel() : this(null) { }
+        public TPanel(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TShape : global::Borland.Vcl.Controls.TGraphicControl
+    {
+        public TShape() : this(null) { }
+        public TShape(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TSplitter : global::Borland.Vcl.Controls.TGraphicControl
+    {
+        public TSplitter() : this(null) { }
+        public TSplitter(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TTimer : global::System.ComponentModel.Component
+    {
+        public TTimer() : this(null) { }
+        public TTimer(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
+    }
 
     // Nested metaclasses and option types, under the names the callers give them.
     public partial class TColorBox

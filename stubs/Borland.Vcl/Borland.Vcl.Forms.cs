@@ -3,13 +3,15 @@ namespace Borland.Vcl.Forms
 {
     public enum FormCreateOptions {  }
     public delegate void TActionEvent(Borland.Vcl.Classes.TBasicAction Action, ref bool Handled);
-    public partial class TApplication : global::System.ComponentModel.Component { }
     [global::System.Flags] public enum TBorderIcons { biSystemMenu = 0x1, biMinimize = 0x2, biMaximize = 0x4, biHelp = 0x8 }
     public enum TBorderStyle { bsNone, bsSingle }
     public enum TCloseAction { caNone, caHide, caFree, caMinimize }
     public delegate void TCloseQueryEvent(object Sender, ref bool CanClose);
-    public partial class TCustomForm : TScrollingWinControl { }
-    public partial class TForm : TCustomForm { }
+    public partial class TForm : TCustomForm
+    {
+        public TForm() : this(null) { }
+        public TForm(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public enum TFormBorderStyle { bsNone, bsSingle, bsSizeable, bsDialog, bsToolWindow, bsSizeToolWin }
     public partial class TFormClass : global::Borland.Delphi.System.TClass { }
     [global::System.Flags] public enum TFormState { fsCreating = 0x1, fsVisible = 0x2, fsShowing = 0x4, fsModal = 0x8, fsCreatedMDIChild = 0x10, fsActivated = 0x20 }
@@ -18,13 +20,181 @@ namespace Borland.Vcl.Forms
     public delegate void TIdleEvent(object Sender, ref bool Done);
     public delegate void TMessageEvent(ref Borland.Vcl.Windows.tagMSG Msg, ref bool Handled);
     public enum TPosition { poDesigned, poDefault, poDefaultPosOnly, poDefaultSizeOnly, poScreenCenter, poDesktopCenter, poMainFormCenter, poOwnerFormCenter }
-    public partial class TScreen : global::System.ComponentModel.Component { }
     public enum TScrollBarKind { sbHorizontal, sbVertical }
-    public partial class TScrollBox : TScrollingWinControl { }
-    public partial class TScrollingWinControl : global::Borland.Vcl.Controls.TWinControl { }
+    public partial class TScrollBox : TScrollingWinControl
+    {
+        public TScrollBox() : this(null) { }
+        public TScrollBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TScrollingWinControl : global::Borland.Vcl.Controls.TWinControl
+    {
+        public TScrollingWinControl() : this(null) { }
+        public TScrollingWinControl(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public delegate void TShowHintEvent(ref string HintStr, ref bool CanShow, ref THintInfo HintInfo);
     public enum TWindowState { wsNormal, wsMinimized, wsMaximized }
-    public enum __n5282dcb73b7e25acd120ba7d { fsNormal }
+    public enum __n5282dcb73b7e25acd120ba7d { fsNormal, Default = fsNormal }
+    /// <summary>
+    /// Delphi's TCustomForm. Plain: no window is shown. ShowModal shows the form (OnShow), and returns the
+    /// ModalResult once it is set (by the form's own code, e.g. a button or OnShow); a form nobody answers is
+    /// closed as cancelled. Close asks CloseQuery/OnCloseQuery, then OnClose decides what happens.
+    /// </summary>
+    public partial class TCustomForm : TScrollingWinControl
+    {
+        private int FModalResult;
+        private TFormState FFormState;
+        private global::Borland.Vcl.Controls.TWinControl FActiveControl;
+        public global::Borland.Vcl.Classes.TNotifyEvent OnShow, OnHide, OnCreate, OnDestroy, OnActivate, OnDeactivate, OnResize, OnPaint;
+        public TCloseEvent OnClose;
+        public TCloseQueryEvent OnCloseQuery;
+        public TCustomForm() : this(null) { }
+        public TCustomForm(global::System.ComponentModel.Component AOwner) : base(AOwner) { Visible = false; Unit.Screen.AddForm(this); }
+        /// <summary>CreateNew: a form without a form resource.</summary>
+        public TCustomForm(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy) : this(AOwner) { }
+        public TCustomForm(global::System.ComponentModel.Component AOwner, int Dummy, __n0be0df517a220723ab663310 a) : this(AOwner) { }
+        public TCustomForm(global::System.ComponentModel.Component AOwner, int Dummy, TFormCtorState State) : this(AOwner) { }
+        public TCustomForm(global::System.ComponentModel.Component AOwner, int Dummy, __TCreateOption createOption) : this(AOwner) { }
+        public int ModalResult { get { return FModalResult; } set { FModalResult = value; } }
+        public TFormState FormState { get { return FFormState; } }
+        public TFormStyle FormStyle { get; set; }
+        public TFormBorderStyle BorderStyle { get; set; } = TFormBorderStyle.bsSizeable;
+        public TBorderIcons BorderIcons { get; set; } = TBorderIcons.biSystemMenu | TBorderIcons.biMinimize | TBorderIcons.biMaximize;
+        public TPosition Position { get; set; }
+        public TWindowState WindowState { get; set; }
+        public bool KeyPreview { get; set; }
+        public global::Borland.Vcl.Controls.TWinControl ActiveControl
+        {
+            get { return FActiveControl; }
+            set { FActiveControl = value; if (value != null && (FFormState & TFormState.fsShowing) != 0 && value.CanFocus()) value.SetFocus(); }
+        }
+        public bool Active { get { return Unit.Screen.ActiveForm == this; } }
+        protected internal virtual void DoShow() { if (OnShow != null) OnShow(this); }
+        protected internal virtual void DoHide() { if (OnHide != null) OnHide(this); }
+        protected internal virtual void Activate() { if (OnActivate != null) OnActivate(this); }
+        protected internal virtual void Deactivate() { if (OnDeactivate != null) OnDeactivate(this); }
+        public virtual void Show() { Visible = true; FFormState |= TFormState.fsShowing | TFormState.fsVisible; DoShow(); Unit.Screen.SetActiveForm(this); Activate(); }
+        public virtual void Hide() { Visible = false; FFormState &= ~(TFormState.fsShowing | TFormState.fsVisible); DoHide(); }
+        /// <summary>Shows the form modally and returns its ModalResult (mrCancel where nothing set one).</summary>
+        public virtual int ShowModal()
+        {
+            FModalResult = 0;
+            FFormState |= TFormState.fsModal;
+            try
+            {
+                Show();
+                if (FModalResult == 0) FModalResult = (int)global::Borland.Vcl.Controls.TModalResult.mrCancel;
+                CloseModal();
+                return FModalResult;
+            }
+            finally { FFormState &= ~TFormState.fsModal; Hide(); }
+        }
+        /// <summary>Ends a modal show: OnCloseQuery may refuse (the result is cleared), OnClose may keep the form.</summary>
+        protected internal void CloseModal()
+        {
+            TCloseAction action = TCloseAction.caNone;
+            if (CloseQuery()) { action = TCloseAction.caHide; DoClose(ref action); }
+            if (action == TCloseAction.caNone) FModalResult = 0;
+        }
+        public virtual bool CloseQuery()
+        {
+            bool can = true;
+            if (OnCloseQuery != null) OnCloseQuery(this, ref can);
+            return can;
+        }
+        protected internal virtual void DoClose(ref TCloseAction Action) { if (OnClose != null) OnClose(this, ref Action); }
+        /// <summary>Closes the form: a modal one by setting ModalResult to mrCancel; else as OnClose says (hide, free, ...).</summary>
+        public void Close()
+        {
+            if ((FFormState & TFormState.fsModal) != 0) { FModalResult = (int)global::Borland.Vcl.Controls.TModalResult.mrCancel; return; }
+            if (!CloseQuery()) return;
+            TCloseAction action = TCloseAction.caHide;
+            DoClose(ref action);
+            if (action == TCloseAction.caHide || action == TCloseAction.caMinimize) Hide();
+            else if (action == TCloseAction.caFree) Release();
+        }
+        public void Release() { Hide(); Free(); }
+        public override void Destroy() { if (OnDestroy != null) OnDestroy(this); Unit.Screen.RemoveForm(this); base.Destroy(); }
+    }
+    public delegate void TCloseEvent(object Sender, ref TCloseAction Action);
+
+    public partial class TForm : TCustomForm
+    {
+        public TForm(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy) : base(AOwner, Dummy) { }
+    }
+
+    /// <summary>The application object: its main form, title and exe name; ProcessMessages has no queue to empty here.</summary>
+    public partial class TApplication : global::System.ComponentModel.Component
+    {
+        public TCustomForm MainForm { get; set; }
+        public string Title { get; set; } = global::System.IO.Path.GetFileNameWithoutExtension(global::Borland.Delphi.System.Unit.ParamStr(0));
+        public string ExeName { get { return global::Borland.Delphi.System.Unit.ParamStr(0); } }
+        public string HelpFile { get; set; } = "";
+        public string Hint { get; set; } = "";
+        public bool ShowHint { get; set; } = true;
+        public bool Terminated { get; private set; }
+        public global::System.IntPtr Handle { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnActivate, OnDeactivate, OnHint;
+        public void ProcessMessages() { }
+        public void Terminate() { Terminated = true; }
+        public void HandleException(object Sender) { }
+    }
+
+    /// <summary>The screen: its forms and size (this machine's primary screen where there is one).</summary>
+    public partial class TScreen : global::System.ComponentModel.Component
+    {
+        private readonly global::System.Collections.Generic.List<TCustomForm> FForms = new global::System.Collections.Generic.List<TCustomForm>();
+        private TCustomForm FActiveForm;
+        private global::Borland.Vcl.Classes.TStrings FFonts;
+        internal void AddForm(TCustomForm f) { FForms.Add(f); }
+        internal void RemoveForm(TCustomForm f) { FForms.Remove(f); if (FActiveForm == f) FActiveForm = null; }
+        internal void SetActiveForm(TCustomForm f) { FActiveForm = f; }
+        public int FormCount { get { return FForms.Count; } }
+        public TCustomForm get_Forms(int Index) { return FForms[Index]; }
+        public TCustomForm ActiveForm { get { return FActiveForm; } }
+        public global::Borland.Vcl.Controls.TCursor Cursor { get; set; }
+        private static global::System.Drawing.Rectangle Bounds()
+        {
+            try { return global::System.Windows.Forms.Screen.PrimaryScreen.Bounds; }
+            catch (global::System.Exception) { return new global::System.Drawing.Rectangle(0, 0, 1024, 768); }
+        }
+        public int Width { get { return Bounds().Width; } }
+        public int Height { get { return Bounds().Height; } }
+        public int DesktopLeft { get { return Bounds().Left; } }
+        public int DesktopTop { get { return Bounds().Top; } }
+        public int DesktopWidth { get { return Bounds().Width; } }
+        public int DesktopHeight { get { return Bounds().Height; } }
+        public int PixelsPerInch { get { return 96; } }
+        /// <summary>The font families installed on this machine, sorted.</summary>
+        public global::Borland.Vcl.Classes.TStrings Fonts
+        {
+            get
+            {
+                if (FFonts == null)
+                {
+                    global::Borland.Vcl.Classes.TStringList l = new global::Borland.Vcl.Classes.TStringList();
+                    try { foreach (global::System.Drawing.FontFamily f in global::System.Drawing.FontFamily.Families) l.Add(f.Name); } catch (global::System.Exception) { }
+                    l.Sorted = true;
+                    FFonts = l;
+                }
+                return FFonts;
+            }
+        }
+        public global::Borland.Vcl.Graphics.TFont HintFont { get; } = new global::Borland.Vcl.Graphics.TFont();
+        public global::Borland.Vcl.Graphics.TFont IconFont { get; } = new global::Borland.Vcl.Graphics.TFont();
+        public global::Borland.Vcl.Graphics.TFont MenuFont { get; } = new global::Borland.Vcl.Graphics.TFont();
+        public global::Borland.Vcl.Classes.TNotifyEvent OnActiveControlChange, OnActiveFormChange;
+    }
+
+    public partial class TApplication
+    {
+        public TApplication() : this(null) { }
+        public TApplication(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
+    }
+    public partial class TScreen
+    {
+        public TScreen() : this(null) { }
+        public TScreen(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
+    }
 
     // Nested metaclasses and option types, under the names the callers give them.
     public partial class TForm
@@ -70,6 +240,26 @@ namespace Borland.Vcl.Forms
 
     public static partial class Unit
     {
+        /// <summary>The application object.</summary>
+        public static TApplication Application { get { return FApplication ?? (FApplication = new TApplication()); } }
+        private static TApplication FApplication;
+        /// <summary>The screen object.</summary>
+        public static TScreen Screen { get { return FScreen ?? (FScreen = new TScreen()); } }
+        private static TScreen FScreen;
+        /// <summary>The form that (through its parents) holds Control, or null.</summary>
+        public static TCustomForm GetParentForm(global::Borland.Vcl.Controls.TControl Control)
+        {
+            while (Control != null && !(Control is TCustomForm)) Control = Control.Parent;
+            return Control as TCustomForm;
+        }
+        /// <summary>Whether VK is the accelerator character (after an "&amp;") in Str.</summary>
+        public static bool IsAccel(ushort VK, string Str)
+        {
+            if (Str == null) return false;
+            for (int i = 0; i < Str.Length - 1; i++)
+                if (Str[i] == '&') { if (Str[i + 1] == '&') { i++; continue; } return char.ToUpperInvariant(Str[i + 1]) == char.ToUpperInvariant((char)VK); }
+            return false;
+        }
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }

@@ -3,7 +3,11 @@ namespace Borland.Vcl.ImgList
 {
     public partial class TChangeLink { }
     public enum TCreateSize { csSmall, csLarge }
-    public partial class TCustomImageList : global::System.ComponentModel.Component { }
+    public partial class TCustomImageList : global::System.ComponentModel.Component
+    {
+        public TCustomImageList() : this(null) { }
+        public TCustomImageList(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
+    }
     public partial struct TImageIndex {
         public int Value;
         public static implicit operator TImageIndex(int v) { TImageIndex r; r.Value = (int)v; return r; }

@@ -1,36 +1,108 @@
 // Stand-in for Borland's unit Borland.Vcl.StdCtrls (VCL for .NET): a plain stand-in for the host (windows, painting), joined so the project's code runs.
 namespace Borland.Vcl.StdCtrls
 {
-    public partial class TButton : TButtonControl { }
-    public partial class TButtonControl : global::Borland.Vcl.Controls.TWinControl { }
-    public partial class TCheckBox : TCustomCheckBox { }
+    public partial class TButton : TButtonControl
+    {
+        public TButton() : this(null) { }
+        public TButton(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TButtonControl : global::Borland.Vcl.Controls.TWinControl
+    {
+        public TButtonControl() : this(null) { }
+        public TButtonControl(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TCheckBox : TCustomCheckBox
+    {
+        public TCheckBox() : this(null) { }
+        public TCheckBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public enum TCheckBoxState { cbUnchecked, cbChecked, cbGrayed }
-    public partial class TComboBox : TCustomComboBox { }
+    public partial class TComboBox : TCustomComboBox
+    {
+        public TComboBox() : this(null) { }
+        public TComboBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public enum TComboBoxStyle { csDropDown, csSimple, csDropDownList, csOwnerDrawFixed, csOwnerDrawVariable }
-    public partial class TCustomCheckBox : TButtonControl { }
-    public partial class TCustomComboBox : global::Borland.Vcl.Controls.TWinControl { }
-    public partial class TCustomEdit : global::Borland.Vcl.Controls.TWinControl { }
-    public partial class TCustomGroupBox : global::Borland.Vcl.Controls.TCustomControl { }
-    public partial class TCustomLabel : global::Borland.Vcl.Controls.TGraphicControl { }
-    public partial class TCustomListBox : global::Borland.Vcl.Controls.TWinControl { }
-    public partial class TCustomMemo : TCustomEdit { }
+    public partial class TCustomCheckBox : TButtonControl
+    {
+        public TCustomCheckBox() : this(null) { }
+        public TCustomCheckBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TCustomComboBox : global::Borland.Vcl.Controls.TWinControl
+    {
+        public TCustomComboBox() : this(null) { }
+        public TCustomComboBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TCustomEdit : global::Borland.Vcl.Controls.TWinControl
+    {
+        public TCustomEdit() : this(null) { }
+        public TCustomEdit(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TCustomGroupBox : global::Borland.Vcl.Controls.TCustomControl
+    {
+        public TCustomGroupBox() : this(null) { }
+        public TCustomGroupBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TCustomLabel : global::Borland.Vcl.Controls.TGraphicControl
+    {
+        public TCustomLabel() : this(null) { }
+        public TCustomLabel(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TCustomListBox : global::Borland.Vcl.Controls.TWinControl
+    {
+        public TCustomListBox() : this(null) { }
+        public TCustomListBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TCustomMemo : TCustomEdit
+    {
+        public TCustomMemo() : this(null) { }
+        public TCustomMemo(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public delegate void TDrawItemEvent(Borland.Vcl.Controls.TWinControl Control, int Index, Borland.Vcl.Types.TRect Rect, Borland.Vcl.Windows.TOwnerDrawState State);
-    public partial class TEdit : TCustomEdit { }
+    public partial class TEdit : TCustomEdit
+    {
+        public TEdit() : this(null) { }
+        public TEdit(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public enum TEditCharCase { ecNormal, ecUpperCase, ecLowerCase }
-    public partial class TGroupBox : TCustomGroupBox { }
+    public partial class TGroupBox : TCustomGroupBox
+    {
+        public TGroupBox() : this(null) { }
+        public TGroupBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public delegate int TLBFindDataEvent(Borland.Vcl.Controls.TWinControl Control, string FindString);
     public delegate void TLBGetDataEvent(Borland.Vcl.Controls.TWinControl Control, int Index, ref string Data);
     public delegate void TLBGetDataObjectEvent(Borland.Vcl.Controls.TWinControl Control, int Index, ref object DataObject);
-    public partial class TLabel : TCustomLabel { }
-    public partial class TListBox : TCustomListBox { }
+    public partial class TLabel : TCustomLabel
+    {
+        public TLabel() : this(null) { }
+        public TLabel(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TListBox : TCustomListBox
+    {
+        public TListBox() : this(null) { }
+        public TListBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public enum TListBoxStyle { lbStandard, lbOwnerDrawFixed, lbOwnerDrawVariable, lbVirtual, lbVirtualOwnerDraw }
     public delegate void TMeasureItemEvent(Borland.Vcl.Controls.TWinControl Control, int Index, ref int Height);
-    public partial class TMemo : TCustomMemo { }
-    public partial class TRadioButton : TButtonControl { }
+    public partial class TMemo : TCustomMemo
+    {
+        public TMemo() : this(null) { }
+        public TMemo(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TRadioButton : TButtonControl
+    {
+        public TRadioButton() : this(null) { }
+        public TRadioButton(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public enum TScrollCode { scLineUp, scLineDown, scPageUp, scPageDown, scPosition, scTrack, scTop, scBottom, scEndScroll }
     public delegate void TScrollEvent(object Sender, TScrollCode ScrollCode, ref int ScrollPos);
     public enum TScrollStyle { ssNone, ssHorizontal, ssVertical, ssBoth }
-    public partial class TStaticText : global::Borland.Vcl.Controls.TWinControl { }
+    public partial class TStaticText : global::Borland.Vcl.Controls.TWinControl
+    {
+        public TStaticText() : this(null) { }
+        public TStaticText(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public enum TTextLayout { tlTop, tlCenter, tlBottom }
 
     // Nested metaclasses and option types, under the names the callers give them.
