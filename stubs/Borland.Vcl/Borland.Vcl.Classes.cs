@@ -428,6 +428,7 @@ namespace Borland.Vcl.Classes
     public delegate int TListSortCompare(object Item1, object Item2);
     public delegate int TStringListSortCompare(TStringList List, int Index1, int Index2);
     public enum TListNotification { lnAdded, lnExtracted, lnDeleted }
+    public partial class EClassNotFound : global::System.Exception { public EClassNotFound() { } public EClassNotFound(string Msg) : base(Msg) { } }
     public partial class EListError : global::System.Exception { public EListError() { } public EListError(string Msg) : base(Msg) { } }
     public partial class EStringListError : global::System.Exception { public EStringListError() { } public EStringListError(string Msg) : base(Msg) { } }
     public partial class EStreamError : global::System.Exception { public EStreamError() { } public EStreamError(string Msg) : base(Msg) { } }
@@ -1234,6 +1235,21 @@ namespace Borland.Vcl.Classes
 
 
     // Nested metaclasses and option types, under the names the callers give them.
+    public partial class TReader
+    {
+        /// <summary>The metaclass of TReader.</summary>
+        public partial class MetaTReader : global::Borland.Delphi.System.TClass
+        {
+            public MetaTReader() { FInstanceTypeHandle = typeof(TReader).TypeHandle; }
+            public static MetaTReader Instance = new MetaTReader();
+        }
+        /// <summary>The metaclass of TReader.</summary>
+        public partial class __n6de1cbdacaea3c5b84daa09d : global::Borland.Delphi.System.TClass
+        {
+            public __n6de1cbdacaea3c5b84daa09d() { FInstanceTypeHandle = typeof(TReader).TypeHandle; }
+            public static __n6de1cbdacaea3c5b84daa09d __nb235c1e93c71e7796b98d39c = new __n6de1cbdacaea3c5b84daa09d();
+        }
+    }
     public partial class TCollectionItem
     {
         /// <summary>The metaclass of TCollectionItem.</summary>
@@ -1327,6 +1343,48 @@ namespace Borland.Vcl.Classes
 
     public static partial class Unit
     {
+        // --- Class registration (streaming and the IDE's palette) -------------------------------------------------
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::Borland.Delphi.System.TClass> FClasses =
+            new global::System.Collections.Generic.Dictionary<string, global::Borland.Delphi.System.TClass>(global::System.StringComparer.OrdinalIgnoreCase);
+        private static readonly global::System.Collections.Generic.List<global::System.Collections.Generic.KeyValuePair<string, global::Borland.Delphi.System.TClass>> FPalette =
+            new global::System.Collections.Generic.List<global::System.Collections.Generic.KeyValuePair<string, global::Borland.Delphi.System.TClass>>();
+        /// <summary>Registers a class by its name for GetClass/FindClass.</summary>
+        public static void RegisterClass(global::Borland.Delphi.System.TClass AClass) { if (AClass != null) lock (FClasses) FClasses[AClass.InstanceType.Name] = AClass; }
+        public static void RegisterClass(global::System.RuntimeTypeHandle AClass) { RegisterClass(global::Borland.Delphi.System.TClass.Of(global::System.Type.GetTypeFromHandle(AClass))); }
+        public static void RegisterClass(global::System.Type AClass) { RegisterClass(global::Borland.Delphi.System.TClass.Of(AClass)); }
+        public static void RegisterClasses(params global::Borland.Delphi.System.TClass[] AClasses) { if (AClasses != null) foreach (global::Borland.Delphi.System.TClass c in AClasses) RegisterClass(c); }
+        public static void UnRegisterClass(global::Borland.Delphi.System.TClass AClass) { if (AClass != null) lock (FClasses) FClasses.Remove(AClass.InstanceType.Name); }
+        /// <summary>The registered class of that name, or null.</summary>
+        public static global::Borland.Delphi.System.TClass GetClass(string AClassName)
+        {
+            global::Borland.Delphi.System.TClass r;
+            lock (FClasses) return AClassName != null && FClasses.TryGetValue(AClassName, out r) ? r : null;
+        }
+        /// <summary>The registered class of that name; EClassNotFound where there is none.</summary>
+        public static global::Borland.Delphi.System.TClass FindClass(string ClassName)
+        {
+            global::Borland.Delphi.System.TClass r = GetClass(ClassName);
+            if (r == null) throw new EClassNotFound(string.Format("Class {0} not found", ClassName));
+            return r;
+        }
+        /// <summary>Puts the component classes on a page of the IDE's component palette (and registers them).</summary>
+        public static void RegisterComponents(string Page, global::Borland.Delphi.System.TClass[] ComponentClasses)
+        {
+            if (ComponentClasses == null) return;
+            lock (FPalette) foreach (global::Borland.Delphi.System.TClass c in ComponentClasses) FPalette.Add(new global::System.Collections.Generic.KeyValuePair<string, global::Borland.Delphi.System.TClass>(Page, c));
+            RegisterClasses(ComponentClasses);
+        }
+        /// <summary>The palette page a component class was registered on, or null.</summary>
+        public static string GetComponentPage(global::System.Type ComponentType)
+        {
+            lock (FPalette) foreach (global::System.Collections.Generic.KeyValuePair<string, global::Borland.Delphi.System.TClass> e in FPalette) if (e.Value != null && e.Value.InstanceType == ComponentType) return e.Key;
+            return null;
+        }
+        public static void RegisterNoIcon(global::Borland.Delphi.System.TClass[] ComponentClasses) { RegisterClasses(ComponentClasses); }
+        public static void GroupDescendentsWith(global::Borland.Delphi.System.TClass AClass, global::Borland.Delphi.System.TClass AClassGroup) { }
+        public static void StartClassGroup(global::Borland.Delphi.System.TClass AClass) { }
+        public static void ActivateClassGroup(global::Borland.Delphi.System.TClass AClass) { }
+
         /// <summary>TFileStream mode: create the file (or empty it).</summary>
         public const int fmCreate = 0xFF00;
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>

@@ -604,6 +604,36 @@ namespace Borland.Vcl.Controls
 
 
     // Nested metaclasses and option types, under the names the callers give them.
+    public partial class TControl
+    {
+        /// <summary>The metaclass of TControl.</summary>
+        public partial class MetaTControl : global::Borland.Delphi.System.TClass
+        {
+            public MetaTControl() { FInstanceTypeHandle = typeof(TControl).TypeHandle; }
+            public static MetaTControl Instance = new MetaTControl();
+        }
+        /// <summary>The metaclass of TControl.</summary>
+        public partial class __n4ca8c4fc9c8d6b046098b255 : global::Borland.Delphi.System.TClass
+        {
+            public __n4ca8c4fc9c8d6b046098b255() { FInstanceTypeHandle = typeof(TControl).TypeHandle; }
+            public static __n4ca8c4fc9c8d6b046098b255 __nb235c1e93c71e7796b98d39c = new __n4ca8c4fc9c8d6b046098b255();
+        }
+    }
+    public partial class TWinControl
+    {
+        /// <summary>The metaclass of TWinControl.</summary>
+        public partial class MetaTWinControl : global::Borland.Delphi.System.TClass
+        {
+            public MetaTWinControl() { FInstanceTypeHandle = typeof(TWinControl).TypeHandle; }
+            public static MetaTWinControl Instance = new MetaTWinControl();
+        }
+        /// <summary>The metaclass of TWinControl.</summary>
+        public partial class __n5ba6374a88a2a02f3be7817a : global::Borland.Delphi.System.TClass
+        {
+            public __n5ba6374a88a2a02f3be7817a() { FInstanceTypeHandle = typeof(TWinControl).TypeHandle; }
+            public static __n5ba6374a88a2a02f3be7817a __nb235c1e93c71e7796b98d39c = new __n5ba6374a88a2a02f3be7817a();
+        }
+    }
     public partial class TGraphicControl
     {
         /// <summary>The metaclass of TGraphicControl.</summary>

@@ -1,17 +1,174 @@
 // Stand-in for Borland's unit Borland.Vcl.Design.DesignEditors (VCL for .NET): a plain stand-in for the IDE.
 namespace Borland.Vcl.Design.DesignEditors
 {
-    public partial class TClassProperty : TPropertyEditor { }
-    public partial class TComponentEditor { }
-    public partial class TComponentProperty : TPropertyEditor { }
-    public partial class TDefaultEditor : TComponentEditor { }
-    public partial class TEnumProperty : TOrdinalProperty { }
-    public partial class TIntegerProperty : TOrdinalProperty { }
-    public partial class TOrdinalProperty : TPropertyEditor { }
-    public partial class TPropertyEditor : global::Borland.Vcl.Design.DesignIntf.TBasePropertyEditor { }
-    public partial class TSetElementProperty : TPropertyEditor { }
-    public partial class TSetProperty : TOrdinalProperty { }
-    public partial class TStringProperty : TPropertyEditor { }
+    /// <summary>Delphi's TComponentEditor: the verbs of a component's context menu in the designer, and its double-click.</summary>
+    public partial class TComponentEditor
+    {
+        private readonly global::System.ComponentModel.Component FComponent;
+        private readonly global::Borland.Vcl.Design.DesignIntf.IDesigner FDesigner;
+        public TComponentEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner) { FComponent = AComponent; FDesigner = ADesigner; }
+        public global::System.ComponentModel.Component Component { get { return FComponent; } }
+        public global::Borland.Vcl.Design.DesignIntf.IDesigner Designer { get { return FDesigner; } }
+        public global::Borland.Vcl.Design.DesignIntf.IDesigner GetDesigner() { return FDesigner; }
+        public global::System.ComponentModel.Component GetComponent() { return FComponent; }
+        /// <summary>The double-click: runs the first verb where there is one.</summary>
+        public virtual void Edit() { if (GetVerbCount() > 0) ExecuteVerb(0); }
+        public virtual void ExecuteVerb(int Index) { }
+        public virtual string GetVerb(int Index) { return ""; }
+        public virtual int GetVerbCount() { return 0; }
+        public virtual void Copy() { }
+        public virtual bool IsInInlined() { return false; }
+    }
+
+    /// <summary>Delphi's TDefaultEditor: Edit goes to the OnChange/OnCreate/OnClick-like event editor (EditProperty).</summary>
+    public partial class TDefaultEditor : TComponentEditor
+    {
+        public TDefaultEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner) : base(AComponent, ADesigner) { }
+        protected internal virtual void EditProperty(global::Borland.Vcl.Design.DesignIntf.IProperty Prop, ref bool Continue) { }
+    }
+
+    /// <summary>
+    /// Delphi's TPropertyEditor: one property of the selected components. The host sets the entries
+    /// (SetPropEntry); the value is read and written through reflection on the first (or every) instance.
+    /// </summary>
+    public partial class TPropertyEditor : global::Borland.Vcl.Design.DesignIntf.TBasePropertyEditor, global::Borland.Vcl.Design.DesignIntf.IProperty
+    {
+        private readonly global::Borland.Vcl.Design.DesignIntf.IDesigner FDesigner;
+        private readonly object[] FInstances;
+        private readonly global::System.Reflection.PropertyInfo[] FProps;
+        public TPropertyEditor(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount)
+        {
+            FDesigner = ADesigner;
+            FInstances = new object[APropCount];
+            FProps = new global::System.Reflection.PropertyInfo[APropCount];
+        }
+        public global::Borland.Vcl.Design.DesignIntf.IDesigner Designer { get { return FDesigner; } }
+        public int PropCount { get { return FInstances.Length; } }
+        public void SetPropEntry(int Index, object AInstance, global::System.Reflection.PropertyInfo APropInfo) { FInstances[Index] = AInstance; FProps[Index] = APropInfo; }
+        public object GetComponent(int Index) { return FInstances[Index]; }
+        public global::System.Reflection.PropertyInfo GetPropInfo() { return FProps.Length > 0 ? FProps[0] : null; }
+        public global::System.Type GetPropType() { global::System.Reflection.PropertyInfo p = GetPropInfo(); return p == null ? null : p.PropertyType; }
+        public virtual global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() { return global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paRevertable; }
+        public virtual string GetName() { global::System.Reflection.PropertyInfo p = GetPropInfo(); return p == null ? "" : p.Name; }
+        public virtual string GetValue() { return "(unknown)"; }
+        public virtual void SetValue(string Value) { }
+        public virtual void GetValues(global::Borland.Vcl.Classes.TGetStrProc Proc) { }
+        public virtual void GetProperties(global::Borland.Vcl.Design.DesignIntf.TGetPropProc Proc) { }
+        public virtual void Edit() { }
+        public virtual void Activate() { }
+        public virtual void Initialize() { }
+        public virtual bool AllEqual() { return FInstances.Length == 1; }
+        public virtual int GetEditLimit() { return 255; }
+        public virtual bool GetIsDefault() { return false; }
+        public string Value { get { return GetValue(); } set { SetValue(value); } }
+        /// <summary>Tells the designer the form changed.</summary>
+        public void Modified() { if (FDesigner != null) FDesigner.Modified(); }
+        protected object GetRaw(int Index) { return FProps[Index] == null ? null : FProps[Index].GetValue(FInstances[Index], null); }
+        protected void SetRaw(object Value)
+        {
+            for (int i = 0; i < FInstances.Length; i++)
+                if (FProps[i] != null) FProps[i].SetValue(FInstances[i], Value is global::System.IConvertible && !FProps[i].PropertyType.IsInstanceOfType(Value) && !FProps[i].PropertyType.IsEnum ? global::System.Convert.ChangeType(Value, FProps[i].PropertyType) : Value, null);
+            Modified();
+        }
+        public int GetOrdValue() { return GetOrdValueAt(0); }
+        public int GetOrdValueAt(int Index) { object v = GetRaw(Index); return v == null ? 0 : global::System.Convert.ToInt32(v); }
+        public void SetOrdValue(int Value)
+        {
+            global::System.Type t = GetPropType();
+            SetRaw(t != null && t.IsEnum ? global::System.Enum.ToObject(t, Value) : (object)Value);
+        }
+        public string GetStrValue() { return GetStrValueAt(0); }
+        public string GetStrValueAt(int Index) { object v = GetRaw(Index); return v == null ? "" : v.ToString(); }
+        public void SetStrValue(string Value) { SetRaw(Value); }
+        public double GetFloatValue() { object v = GetRaw(0); return v == null ? 0 : global::System.Convert.ToDouble(v); }
+        public void SetFloatValue(double Value) { SetRaw(Value); }
+        public object GetVarValue() { return GetRaw(0); }
+        public void SetVarValue(object Value) { SetRaw(Value); }
+        public object GetObjValue() { return GetRaw(0); }
+        public void SetObjValue(object Value) { SetRaw(Value); }
+    }
+
+    public partial class TOrdinalProperty : TPropertyEditor
+    {
+        public TOrdinalProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public override bool AllEqual() { int v = GetOrdValue(); for (int i = 1; i < PropCount; i++) if (GetOrdValueAt(i) != v) return false; return true; }
+    }
+    /// <summary>An integer property: shown and typed in decimal.</summary>
+    public partial class TIntegerProperty : TOrdinalProperty
+    {
+        public TIntegerProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public override string GetValue() { return GetOrdValue().ToString(); }
+        public override void SetValue(string Value) { SetOrdValue(global::Borland.Vcl.SysUtils.Unit.StrToInt(Value)); }
+    }
+    /// <summary>An enumerated property: its value's name, the names as the value list.</summary>
+    public partial class TEnumProperty : TOrdinalProperty
+    {
+        public TEnumProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public override global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() { return base.GetAttributes() | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paValueList | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSortList; }
+        public override string GetValue() { object v = GetRaw(0); return v == null ? "" : v.ToString(); }
+        public override void GetValues(global::Borland.Vcl.Classes.TGetStrProc Proc) { global::System.Type t = GetPropType(); if (t != null && t.IsEnum) foreach (string n in global::System.Enum.GetNames(t)) Proc(n); }
+        public override void SetValue(string Value)
+        {
+            global::System.Type t = GetPropType();
+            try { SetRaw(global::System.Enum.Parse(t, Value, true)); }
+            catch (global::System.ArgumentException) { throw new global::Borland.Delphi.System.EConvertError("Invalid property value"); }
+        }
+    }
+    public partial class TSetProperty : TOrdinalProperty
+    {
+        public TSetProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public override global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() { return global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paReadOnly | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paRevertable; }
+        public override string GetValue() { object v = GetRaw(0); return "[" + (v == null ? "" : v.ToString()) + "]"; }
+    }
+    public partial class TSetElementProperty : TPropertyEditor
+    {
+        public TSetElementProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+    }
+    /// <summary>A string property: its text, at most GetEditLimit characters.</summary>
+    public partial class TStringProperty : TPropertyEditor
+    {
+        public TStringProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public override string GetValue() { return GetStrValue(); }
+        public override void SetValue(string Value) { SetStrValue(Value); }
+        public override bool AllEqual() { string v = GetStrValue(); for (int i = 1; i < PropCount; i++) if (GetStrValueAt(i) != v) return false; return true; }
+    }
+    /// <summary>An object property: "(ClassName)", edited through its sub-properties.</summary>
+    public partial class TClassProperty : TPropertyEditor
+    {
+        public TClassProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public override global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() { return global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paReadOnly; }
+        public override string GetValue() { global::System.Type t = GetPropType(); return "(" + (t == null ? "" : t.Name) + ")"; }
+    }
+    /// <summary>A component reference: the component's name, the owner's components of that class as the value list.</summary>
+    public partial class TComponentProperty : TPropertyEditor
+    {
+        public TComponentProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public override global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() { return global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paValueList | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSortList | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paRevertable; }
+        public override string GetValue()
+        {
+            global::System.ComponentModel.Component c = GetRaw(0) as global::System.ComponentModel.Component;
+            return c == null ? "" : global::Borland.Vcl.Classes.TComponentHelper.get_Name(c);
+        }
+        public override void GetValues(global::Borland.Vcl.Classes.TGetStrProc Proc)
+        {
+            global::System.ComponentModel.Component root = Designer == null ? null : Designer.GetRoot();
+            global::System.Type t = GetPropType();
+            if (root == null) return;
+            for (int i = 0; i < global::Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(root); i++)
+            {
+                global::System.ComponentModel.Component c = global::Borland.Vcl.Classes.TComponentHelper.get_Components(root, i);
+                if (t == null || t.IsInstanceOfType(c)) Proc(global::Borland.Vcl.Classes.TComponentHelper.get_Name(c));
+            }
+        }
+        public override void SetValue(string Value)
+        {
+            global::System.ComponentModel.Component root = Designer == null ? null : Designer.GetRoot();
+            global::System.ComponentModel.Component c = string.IsNullOrEmpty(Value) || root == null ? null : global::Borland.Vcl.Classes.TComponentHelper.FindComponent(root, Value);
+            if (!string.IsNullOrEmpty(Value) && c == null) throw new global::Borland.Delphi.System.EConvertError("Invalid property value");
+            SetRaw(c);
+        }
+    }
+
 
     // Nested metaclasses and option types, under the names the callers give them.
     public partial class TComponentEditor

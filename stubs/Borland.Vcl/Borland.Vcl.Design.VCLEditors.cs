@@ -1,8 +1,14 @@
 // Stand-in for Borland's unit Borland.Vcl.Design.VCLEditors (VCL for .NET): a plain stand-in for the IDE.
 namespace Borland.Vcl.Design.VCLEditors
 {
-    public partial class TFontProperty : global::Borland.Vcl.Design.DesignEditors.TClassProperty { }
-    public partial class TShortCutProperty : global::Borland.Vcl.Design.DesignEditors.TOrdinalProperty { }
+    public partial class TFontProperty : global::Borland.Vcl.Design.DesignEditors.TClassProperty
+    {
+        public TFontProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+    }
+    public partial class TShortCutProperty : global::Borland.Vcl.Design.DesignEditors.TOrdinalProperty
+    {
+        public TShortCutProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+    }
 
     // Nested metaclasses and option types, under the names the callers give them.
     public partial class TFontProperty

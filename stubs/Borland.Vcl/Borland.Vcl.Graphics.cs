@@ -215,6 +215,45 @@ namespace Borland.Vcl.Graphics
     public partial class TBitmap
     {
         /// <summary>The metaclass of TBitmap.</summary>
+        public partial class MetaTBitmap : global::Borland.Delphi.System.TClass
+        {
+            public MetaTBitmap() { FInstanceTypeHandle = typeof(TBitmap).TypeHandle; }
+            public static MetaTBitmap Instance = new MetaTBitmap();
+        }
+    }
+    public partial class TFont
+    {
+        /// <summary>The metaclass of TFont.</summary>
+        public partial class MetaClass : global::Borland.Delphi.System.TClass
+        {
+            public MetaClass() { FInstanceTypeHandle = typeof(TFont).TypeHandle; }
+            public static MetaClass Instance = new MetaClass();
+        }
+        /// <summary>The metaclass of TFont.</summary>
+        public partial class MetaTFont : global::Borland.Delphi.System.TClass
+        {
+            public MetaTFont() { FInstanceTypeHandle = typeof(TFont).TypeHandle; }
+            public static MetaTFont Instance = new MetaTFont();
+        }
+        /// <summary>The metaclass of TFont.</summary>
+        public partial class __nb539674dc4bf9c96fa2d5bf7 : global::Borland.Delphi.System.TClass
+        {
+            public __nb539674dc4bf9c96fa2d5bf7() { FInstanceTypeHandle = typeof(TFont).TypeHandle; }
+            public static __nb539674dc4bf9c96fa2d5bf7 __nb235c1e93c71e7796b98d39c = new __nb539674dc4bf9c96fa2d5bf7();
+        }
+    }
+    public partial class TGraphic
+    {
+        /// <summary>The metaclass of TGraphic.</summary>
+        public partial class __n74807abc91a3f6f35d8a4ebf : global::Borland.Delphi.System.TClass
+        {
+            public __n74807abc91a3f6f35d8a4ebf() { FInstanceTypeHandle = typeof(TGraphic).TypeHandle; }
+            public static __n74807abc91a3f6f35d8a4ebf __nb235c1e93c71e7796b98d39c = new __n74807abc91a3f6f35d8a4ebf();
+        }
+    }
+    public partial class TBitmap
+    {
+        /// <summary>The metaclass of TBitmap.</summary>
         public partial class __n9f8f9c3004f0a7bd20f55826 : global::Borland.Delphi.System.TClass
         {
             public __n9f8f9c3004f0a7bd20f55826() { FInstanceTypeHandle = typeof(TBitmap).TypeHandle; }

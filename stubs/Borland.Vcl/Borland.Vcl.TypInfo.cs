@@ -1,7 +1,6 @@
 // Stand-in for Borland's unit Borland.Vcl.TypInfo (VCL for .NET): real, as it is RTL library code the project relies on for results.
 namespace Borland.Vcl.TypInfo
 {
-    public delegate void TGetPropProc(Borland.Vcl.Design.DesignIntf.IProperty Prop);
     public static partial class TPropInfoHelper { }
     public partial struct TTypeData { }
     public static partial class TTypeInfoHelper { }
