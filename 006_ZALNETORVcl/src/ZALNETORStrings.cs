@@ -72,7 +72,7 @@ public partial class TLMDStringsProxy : TStrings
 	{
 	// SetUpdateState is protected on TStrings and cannot be called on FOrigin directly. It is
 	// invoked by method id and name so that begin and end update reach the origin.
-	ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInvokeMethodEx(FOrigin, TStrings.__ndff25befea2e956425b51f52.SetUpdateStateMethodId, "SetUpdateState", new object[] { Updating });
+	ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInvokeMethodEx(FOrigin, TStrings.__ndff25befea2e956425b51f52.__nb235c1e93c71e7796b98d39c, "SetUpdateState", new object[] { Updating });
 	}
 
 	/// <summary>
@@ -168,7 +168,7 @@ public partial class TLMDAnsiStringsProxy : TStrings
 	protected internal override void SetUpdateState(Boolean Updating)
 	{
 	// This forwards the update state exactly as TLMDStringsProxy does.
-	ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInvokeMethodEx(FOrigin, TStrings.__ndff25befea2e956425b51f52.SetUpdateStateMethodId, "SetUpdateState", new object[] { Updating });
+	ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInvokeMethodEx(FOrigin, TStrings.__ndff25befea2e956425b51f52.__nb235c1e93c71e7796b98d39c, "SetUpdateState", new object[] { Updating });
 	}
 
 	public TLMDAnsiStringsProxy(TStrings AOrigin)

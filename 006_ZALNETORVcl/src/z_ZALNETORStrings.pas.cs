@@ -87,6 +87,11 @@ namespace ZALNETOR.Vcl
 				return c == ZALNETORAnsiSpace || c == ZALNETORAnsiTab || c == ZALNETORAnsiCR || c == ZALNETORAnsiLF || c == ZALNETORAnsiFF;
 			}
 			
+			public static b ZALNETORAnsiIsSpace(AnsiChar c)
+			{
+				return ZALNETORAnsiIsSpace((System.Char)(byte)c);
+			}
+			
 			/// <summary>
 			/// Whitespace is returned as it is. Every other character goes through UpCase.
 			/// </summary>

@@ -29,9 +29,9 @@ public partial class Unit
         Borland.Vcl.Messages.Unit._Initialization();
         Borland.Vcl.Classes.Unit._Initialization();
         Borland.Vcl.Forms.Unit._Initialization();
-        ZALNETOR.Vcl.LMDXPStyles.Unit._Initialization();
-        ZALNETOR.Vcl.ZALNETORCustomComponent.Unit._Initialization();
-        ZALNETOR.Vcl.ZALNETORClass.Unit._Initialization();
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.LMDXPStyles.Unit).TypeHandle);
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORCustomComponent.Unit).TypeHandle);
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORClass.Unit).TypeHandle);
         Borland.Vcl.WinUtils.Unit._Initialization();
         // Registers Finalization to run at shutdown so the shared manager is freed along with the
         // other units.

@@ -5,6 +5,8 @@ using System.Text;
 using Borland.Delphi;
 using Borland.Vcl;
 using ZALNETOR.Vcl.ZALNETORTypes;
+using Windows = Borland.Vcl.Windows.Unit;
+using ShellAPI = Borland.Vcl.ShellAPI.Unit;
 using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 using Borland.Vcl.ShellAPI;
@@ -42,6 +44,36 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         internal static void SortAlignRects(TList l)
         {
             l.Sort(CompareAlignRects);
+        }
+
+        /// <summary>
+        /// The widest rectangle of the list.
+        /// </summary>
+        internal static int MaxWidth(TList l)
+        {
+            int W = 0;
+            for (int i_ = 0; i_ < l.Count; i_++)
+            {
+                TLMDAlignRect r = ((AlignItem)l[i_]).alignRect;
+                if (r.rect.Right - r.rect.Left > W)
+                    W = r.rect.Right - r.rect.Left;
+            }
+            return W;
+        }
+
+        /// <summary>
+        /// Moves every rectangle of the list to start at x, keeping its width, so the list forms one
+        /// column.
+        /// </summary>
+        internal static void PlaceVert(int x, TList l)
+        {
+            for (int i_ = 0; i_ < l.Count; i_++)
+            {
+                AlignItem I = (AlignItem)l[i_];
+                int W = I.alignRect.rect.Right - I.alignRect.rect.Left;
+                I.alignRect.rect.Left = x;
+                I.alignRect.rect.Right = x + W;
+            }
         }
 
         internal static void AlignRectsRight(ref RectListFrame A_Ref, TList l)
@@ -1087,7 +1119,7 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
             return __fn__;
         }
 
-        public static object ZALNETORInvokeMethodEx(object AInstance, [TAliasType(typeof(ClassReference))] ClassReference AMethodClass, string AMethodName,
+        public static object ZALNETORInvokeMethodEx(object AInstance, [TAliasType(typeof(ClassReference))] TClass AMethodClass, string AMethodName,
                                                params object[] AParams)
         {
             MethodInfo myMethodInfo = default;

@@ -31,9 +31,9 @@ public class Unit
         Borland.Vcl.Windows.Unit._Initialization();
         Borland.Vcl.SysUtils.Unit._Initialization();
         Borland.Vcl.Types.Unit._Initialization();
-        ZALNETOR.Vcl.LMDRTLConst.Unit._Initialization();
-        ZALNETOR.Vcl.ZALNETORTypes.Unit._Initialization();
-        ZALNETOR.Vcl.ZALNETORProcs.Unit._Initialization();
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit).TypeHandle);
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORProcs.Unit).TypeHandle);
 
         CUTF32BE = new byte[4] {0, 0, 254, 255};
         CUTF32LE = new byte[4] {255, 254, 0, 0};
