@@ -1,8 +1,6 @@
 using ms2xdelphi;
 using Borland.Delphi;
-using Borland.Delphi.Classes;
-using Borland.Delphi.Text;
-using Borland.Vcl.Units;
+using Borland.Vcl.Classes;
 using ZALNETOR.Vcl;
 using ZALNETOR.ClassLinks;
 
