@@ -1255,6 +1255,7 @@ namespace Borland.Vcl.Classes
         {
             public __n8a68af197ef94bce945cea73() { FInstanceTypeHandle = typeof(TOwnedCollection).TypeHandle; }
             public static __n8a68af197ef94bce945cea73 __nb235c1e93c71e7796b98d39c = new __n8a68af197ef94bce945cea73();
+            public virtual object __n44d8890f883820620ec58307(global::System.MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass) { return new TOwnedCollection(AOwner, ItemClass); }
         }
     }
     public partial class TCollection

@@ -76,5 +76,7 @@ namespace Borland.Vcl.Windows
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+        /// <summary>Closes a registry key handle (those the Registry stand-in hands out).</summary>
+        public static int RegCloseKey([HKEY] uint hKey) { return global::Borland.Vcl.Registry.Unit.CloseKey(hKey); }
     }
 }
