@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using Windows = Borland.Vcl.Windows.Unit;
 using ShellAPI = Borland.Vcl.ShellAPI.Unit;

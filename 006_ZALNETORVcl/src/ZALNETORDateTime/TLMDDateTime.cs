@@ -1,5 +1,10 @@
 namespace ZALNETOR.Vcl.ZALNETORDateTime {
     public partial class TLMDDateTime : ZALNETOR.Vcl.ZALNETORObject.TLMDObject {
+        /// <summary>
+        /// True for a number that is neither infinite nor NaN.
+        /// </summary>
+        private static bool IsFinite(double d) => !double.IsNaN(d) && !double.IsInfinity(d);
+
         internal Borland.Delphi.System.TDateTime FDateTime;
 
         /// <summary>
@@ -14,7 +19,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
             // The assignment is skipped when the day is unchanged, so milliseconds survive only in
             // that case.
             if (aValue != c)
-                FDateTime = (Borland.Delphi.System.TDateTime) (double.IsFinite(d = Borland.Delphi.System.Unit.Int(
+                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(d = Borland.Delphi.System.Unit.Int(
                                                                                       Borland.Vcl.SysUtils.Unit.
                                                                                           EncodeDate(a, b,
                                                                                               (ushort) aValue))
@@ -37,7 +42,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
             Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref a, ref b, ref c);
             double d = default;
             if (aValue != b)
-                FDateTime = (Borland.Delphi.System.TDateTime) (double.IsFinite(d = Borland.Delphi.System.Unit.Int(
+                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(d = Borland.Delphi.System.Unit.Int(
                                                                                       Borland.Vcl.SysUtils.Unit.
                                                                                           EncodeDate(a,
                                                                                               (ushort) aValue,
@@ -61,7 +66,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
             Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref a, ref b, ref c);
             double d = default;
             if (aValue != a)
-                FDateTime = (Borland.Delphi.System.TDateTime) (double.IsFinite(d = Borland.Delphi.System.Unit.Int(
+                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(d = Borland.Delphi.System.Unit.Int(
                                                                                       Borland.Vcl.SysUtils.Unit.
                                                                                           EncodeDate(
                                                                                               (ushort) aValue, b,
@@ -85,7 +90,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
             Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref a, ref b, ref c, ref d);
             double f = default;
             if (aValue != b)
-                FDateTime = (Borland.Delphi.System.TDateTime) (double.IsFinite(f =
+                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(f =
                                                                                     Borland.Delphi.System.Unit.Int(
                                                                                         FDateTime) +
                                                                                     Borland.Delphi.System.Unit.Frac(
@@ -104,7 +109,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
             Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref a, ref b, ref c, ref d);
             double f = default;
             if (aValue != a)
-                FDateTime = (Borland.Delphi.System.TDateTime) (double.IsFinite(f =
+                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(f =
                                                                                     Borland.Delphi.System.Unit.Int(
                                                                                         FDateTime) +
                                                                                     Borland.Delphi.System.Unit.Frac(
@@ -123,7 +128,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
             Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref a, ref b, ref c, ref d);
             double f = default;
             if (aValue != c)
-                FDateTime = (Borland.Delphi.System.TDateTime) (double.IsFinite(f =
+                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(f =
                                                                                     Borland.Delphi.System.Unit.Int(
                                                                                         FDateTime) +
                                                                                     Borland.Delphi.System.Unit.Frac(

@@ -61,7 +61,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase {
             base.Update(Item);
         }
         
-        public TLMDValidators(Component AComponent)  : base(TLMDValidatorItem.MetaTLMDValidatorItem.Instance) {
+        public TLMDValidators(Component AComponent)  : base(TLMDValidatorItem.dq.kt) {
             FOwnerComponent = AComponent;
         }
 
@@ -124,7 +124,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase {
             base.Update(Item);
         }
         
-        public TLMDErrorProviders(Component Owner)  : base(TLMDErrorProviderItem.MetaTLMDErrorProviderItem.Instance) {
+        public TLMDErrorProviders(Component Owner)  : base(TLMDErrorProviderItem.ds.kv) {
             FOwner = Owner;
         }
 
