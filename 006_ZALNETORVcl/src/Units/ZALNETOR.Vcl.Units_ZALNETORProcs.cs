@@ -1808,6 +1808,19 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
             target.Position = len2;
         }
 
+        /// <summary>
+        /// Removes from the system menu hMenu the entries that aFlag leaves out (by their SC_
+        /// command, so the order of the menu does not matter). aApplication tells the application
+        /// window's menu from a form's; both carry the same commands.
+        /// </summary>
+        public static void ZALNETORCheckSystemMenu(TLMDSysMenuEntries aFlag, int hMenu, bool aApplication)
+        {
+            uint[] commands = { 0xF120, 0xF010, 0xF000, 0xF020, 0xF030, 0xF060, 0xF130 };
+            for (int i = 0; i < commands.Length; i++)
+                if (((int)aFlag & (1 << i)) == 0)
+                    Windows.DeleteMenu((IntPtr)hMenu, commands[i], 0);
+        }
+
         internal static void DeleteSysMenuEntries([THandle] IntPtr h, int aValue)
         {
             // Deletes by position, aValue first and then aValue - 1. Removing the higher item

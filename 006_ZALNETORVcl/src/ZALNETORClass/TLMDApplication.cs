@@ -605,7 +605,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
                         return false;
                     }
                 }
-                if (aValue != TLMDExitCode.ecShutdown)
+                if (aValue != TLMDExitCode.ecQuit)
                 {
                     if (aValue == TLMDExitCode.ecReboot) fuFlags = Borland.Vcl.Windows.Unit.EWX_FORCE + Borland.Vcl.Windows.Unit.EWX_REBOOT;
                 }
