@@ -4,8 +4,9 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
 using ZALNETOR.Vcl.ZALNETORTypes;
+using Windows = Borland.Vcl.Windows.Unit;
+using ShellAPI = Borland.Vcl.ShellAPI.Unit;
 using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 using Borland.Vcl.ShellAPI;
@@ -43,6 +44,36 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         internal static void SortAlignRects(TList l)
         {
             l.Sort(CompareAlignRects);
+        }
+
+        /// <summary>
+        /// The widest rectangle of the list.
+        /// </summary>
+        internal static int MaxWidth(TList l)
+        {
+            int W = 0;
+            for (int i_ = 0; i_ < l.Count; i_++)
+            {
+                TLMDAlignRect r = ((AlignItem)l[i_]).alignRect;
+                if (r.rect.Right - r.rect.Left > W)
+                    W = r.rect.Right - r.rect.Left;
+            }
+            return W;
+        }
+
+        /// <summary>
+        /// Moves every rectangle of the list to start at x, keeping its width, so the list forms one
+        /// column.
+        /// </summary>
+        internal static void PlaceVert(int x, TList l)
+        {
+            for (int i_ = 0; i_ < l.Count; i_++)
+            {
+                AlignItem I = (AlignItem)l[i_];
+                int W = I.alignRect.rect.Right - I.alignRect.rect.Left;
+                I.alignRect.rect.Left = x;
+                I.alignRect.rect.Right = x + W;
+            }
         }
 
         internal static void AlignRectsRight(ref RectListFrame A_Ref, TList l)
@@ -1088,7 +1119,7 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
             return __fn__;
         }
 
-        public static object ZALNETORInvokeMethodEx(object AInstance, [TAliasType(typeof(ClassReference))] ClassReference AMethodClass, string AMethodName,
+        public static object ZALNETORInvokeMethodEx(object AInstance, [TAliasType(typeof(ClassReference))] TClass AMethodClass, string AMethodName,
                                                params object[] AParams)
         {
             MethodInfo myMethodInfo = default;
@@ -1775,6 +1806,19 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
             target.Position = P;
             target.Write(ResultLen, 4);
             target.Position = len2;
+        }
+
+        /// <summary>
+        /// Removes from the system menu hMenu the entries that aFlag leaves out (by their SC_
+        /// command, so the order of the menu does not matter). aApplication tells the application
+        /// window's menu from a form's; both carry the same commands.
+        /// </summary>
+        public static void ZALNETORCheckSystemMenu(TLMDSysMenuEntries aFlag, int hMenu, bool aApplication)
+        {
+            uint[] commands = { 0xF120, 0xF010, 0xF000, 0xF020, 0xF030, 0xF060, 0xF130 };
+            for (int i = 0; i < commands.Length; i++)
+                if (((int)aFlag & (1 << i)) == 0)
+                    Windows.DeleteMenu((IntPtr)hMenu, commands[i], 0);
         }
 
         internal static void DeleteSysMenuEntries([THandle] IntPtr h, int aValue)
