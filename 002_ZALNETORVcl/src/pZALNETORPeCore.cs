@@ -1,12 +1,27 @@
 using System;
-using Borland.Vcl.Design;
-using ZALNETOR.Vcl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.VCLEditors;
+using ZALNETOR.Vcl.ZALNETORButtonLayout;
+using ZALNETOR.Vcl.ZALNETORFillObject;
+using ZALNETOR.Vcl.LMDFXCaption;
+using ZALNETOR.Vcl.ZALNETORGradient;
+using ZALNETOR.Vcl.ZALNETORSmallBar;
+using ZALNETOR.Vcl.ZALNETORTransparent;
+using ZALNETOR.Vcl.ZALNETORCustomMemo;
+using ZALNETOR.Vcl.ZALNETORPageControl;
+using ZALNETOR.Vcl.ZALNETORSplt;
+using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
+using ZALNETOR.Vcl.ZALNETORAlphaObject;
 using Borland.Studio.ToolsAPI;
 using Borland.Vcl;
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.pZALNETORPeCore
 {
     [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDButtonLayoutProperty  : Borland.Vcl.Design.TClassProperty 
+    public partial class TLMDButtonLayoutProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty 
     {
         	/// <summary>
         	/// Edits a temporary copy, so a cancelled dialog leaves the property untouched. The
@@ -18,7 +33,7 @@ namespace ZALNETOR.Vcl
 		try
 		{ 
 			vAValue.Assign(GetObjValue() as TLMDButtonLayout);
-			if (ZALNETOR.Vcl.Units.pLMDCPGetCore.LMDCPGetButtonLayout(vAValue))
+			if (ZALNETOR.Vcl.pLMDCPGetCore.Unit.LMDCPGetButtonLayout(vAValue))
 				SetObjValue(vAValue);
 		}
 		finally
@@ -32,10 +47,10 @@ namespace ZALNETOR.Vcl
 	/// button that calls Edit. paMultiSelect keeps the editor available when several components are
 	/// selected.
 	/// </summary>
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-		Borland.Vcl.Design.TPropertyAttributes Result;
-		Result = Borland.Vcl.Design.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paMultiSelect;
+		Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+		Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect;
 		return Result;
 	}
 
@@ -45,21 +60,21 @@ namespace ZALNETOR.Vcl
         /// </summary>
         static TLMDButtonLayoutProperty()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORPeCore.Unit).TypeHandle);
         }
 
-        public TLMDButtonLayoutProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
+        public TLMDButtonLayoutProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
     }
     [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDFillObjectProperty  : Borland.Vcl.Design.TClassProperty , ICustomPropertyDrawing 
+    public partial class TLMDFillObjectProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty , ICustomPropertyDrawing 
     {
         public override void Edit() 
         {
-            TLMDFillObject vAValue = new ZALNETOR.Vcl.TLMDFillObject((MarshalByRefObject)null);
+            TLMDFillObject vAValue = new ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject((MarshalByRefObject)null);
             try
             {
                 vAValue.Assign(GetObjValue() as TLMDFillObject);
-                if (pLMDCPGetCore.LMDCPGetFillObject(vAValue))
+                if (pLMDCPGetCore.Unit.LMDCPGetFillObject(vAValue))
                     SetObjValue(vAValue);
             }
             finally
@@ -67,10 +82,10 @@ namespace ZALNETOR.Vcl
                 vAValue.Free();
             }
         }
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-            Borland.Vcl.Design.TPropertyAttributes Result;
-            Result = Borland.Vcl.Design.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paMultiSelect;
+            Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+            Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect;
             return Result;
 	}
 
@@ -105,7 +120,7 @@ namespace ZALNETOR.Vcl
 							// it. For example, with ARect.Left = 0 the swatch covers 1..25 and the
 							// text starts at 27.
 							TRect VRect = ARect;
-							Borland.Vcl.Units.Windows.InflateRect(ref VRect, - 1, - 1);
+							Borland.Vcl.Windows.Unit.InflateRect(ref VRect, - 1, - 1);
 							VRect.Right = VRect.Left + 24;
 							ACanvas.TextOut(VRect.Right + 2, ARect.Top + 1, VFill.GetSetStr());
 							
@@ -117,8 +132,8 @@ namespace ZALNETOR.Vcl
 								// Renders into an offscreen bitmap the size of the swatch, so the
 								// fill's own coordinates start at 0,0 rather than at the cell's
 								// position.
-								ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpCreateFromRect(VBitmap, VRect, Borland.Vcl.Units.Graphics.clBtnFace);
-								VFill.FillCanvas(VBitmap.Canvas, Borland.Vcl.Units.Types.Rect(0, 0, VBitmap.Width, VBitmap.Height), Borland.Vcl.Units.Graphics.clBtnFace);
+								ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORBmpCreateFromRect(VBitmap, VRect, Borland.Vcl.Graphics.Unit.clBtnFace);
+								VFill.FillCanvas(VBitmap.Canvas, Borland.Vcl.Types.Unit.Rect(0, 0, VBitmap.Width, VBitmap.Height), Borland.Vcl.Graphics.Unit.clBtnFace);
 								ACanvas.Draw(VRect.Left, VRect.Top, VBitmap);
 							}
 							finally
@@ -139,18 +154,18 @@ namespace ZALNETOR.Vcl
 
 	public void PropDrawName(TCanvas ACanvas, TRect ARect, bool ASelected) 
 	{
-		Borland.Vcl.Design.Units.VCLEditors.DefaultPropertyDrawName(this, ACanvas, ARect);
+		Borland.Vcl.Design.VCLEditors.Unit.DefaultPropertyDrawName(this, ACanvas, ARect);
 	}
 
         static TLMDFillObjectProperty()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORPeCore.Unit).TypeHandle);
         }
 
-        public TLMDFillObjectProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
+        public TLMDFillObjectProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
     }
     [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDFxProperty  : Borland.Vcl.Design.TClassProperty , ICustomPropertyDrawing 
+    public partial class TLMDFxProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty , ICustomPropertyDrawing 
     {
 	public override void Edit() 
 	{
@@ -158,7 +173,7 @@ namespace ZALNETOR.Vcl
 		try
 		{ 
 			vAValue.Assign(GetObjValue() as TLMDFxCaption);
-			if (ZALNETOR.Vcl.Units.pLMDCPGetCore.LMDCPGetFontFx(vAValue))
+			if (ZALNETOR.Vcl.pLMDCPGetCore.Unit.LMDCPGetFontFx(vAValue))
 				SetObjValue(vAValue);
 		}
 		finally
@@ -167,10 +182,10 @@ namespace ZALNETOR.Vcl
 		}
 	}
 
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-		Borland.Vcl.Design.TPropertyAttributes Result;
-		Result = Borland.Vcl.Design.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paMultiSelect;
+		Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+		Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect;
 		return Result;
 	}
 
@@ -188,18 +203,18 @@ namespace ZALNETOR.Vcl
 
 	public void PropDrawName(TCanvas ACanvas, TRect ARect, bool ASelected) 
 	{
-		Borland.Vcl.Design.Units.VCLEditors.DefaultPropertyDrawName(this, ACanvas, ARect);
+		Borland.Vcl.Design.VCLEditors.Unit.DefaultPropertyDrawName(this, ACanvas, ARect);
 	}
 
         static TLMDFxProperty()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORPeCore.Unit).TypeHandle);
         }
 
-        public TLMDFxProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
+        public TLMDFxProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
     }
     [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDGradientProperty  : Borland.Vcl.Design.TClassProperty , ICustomPropertyDrawing 
+    public partial class TLMDGradientProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty , ICustomPropertyDrawing 
     {
 	public override void Edit() 
 	{
@@ -207,7 +222,7 @@ namespace ZALNETOR.Vcl
 		try
 		{ 
 			vAValue.Assign(GetObjValue() as TLMDGradient);
-			if (ZALNETOR.Vcl.Units.pLMDCPGetCore.LMDCPGetGradient(vAValue))
+			if (ZALNETOR.Vcl.pLMDCPGetCore.Unit.LMDCPGetGradient(vAValue))
 				SetObjValue(vAValue);
 		}
 		finally
@@ -216,10 +231,10 @@ namespace ZALNETOR.Vcl
 		}
 	}
 
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-		Borland.Vcl.Design.TPropertyAttributes Result;
-		Result = Borland.Vcl.Design.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paMultiSelect;
+		Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+		Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect;
 		return Result;
 	}
 
@@ -233,26 +248,26 @@ namespace ZALNETOR.Vcl
 				ACanvas.FillRect(ARect);
 				vGradient.Assign(GetObjValue() as TLMDGradient);
 				TRect VRect = ARect;
-				Borland.Vcl.Units.Windows.InflateRect(ref VRect, - 1, - 1);
+				Borland.Vcl.Windows.Unit.InflateRect(ref VRect, - 1, - 1);
 				VRect.Right = VRect.Left + 24;
 				ACanvas.TextOut(VRect.Right + 2, VRect.Top, "(" + typeof(TLMDGradient).Name + ")");
 				// GetClipRgn copies into an existing region, so a placeholder 1x1 region is
 				// created to receive the canvas's current clip.
-				IntPtr ClipRgn = Borland.Vcl.Units.Windows.CreateRectRgn(0, 0, 1, 1);
+				IntPtr ClipRgn = Borland.Vcl.Windows.Unit.CreateRectRgn(0, 0, 1, 1);
 				try
 				{ 
-					Borland.Vcl.Units.Windows.GetClipRgn(ACanvas.Handle, ClipRgn);
+					Borland.Vcl.Windows.Unit.GetClipRgn(ACanvas.Handle, ClipRgn);
 					// Limits painting to the 24-pixel swatch so the gradient cannot spill over the
 					// caption text. The saved region is selected back afterwards.
-					Borland.Vcl.Units.Windows.IntersectClipRect(ACanvas.Handle, VRect.Left, VRect.Top, VRect.Right, VRect.Bottom);
+					Borland.Vcl.Windows.Unit.IntersectClipRect(ACanvas.Handle, VRect.Left, VRect.Top, VRect.Right, VRect.Bottom);
 					vGradient.PaintGradient(ACanvas, VRect);
-					Borland.Vcl.Units.Windows.SelectClipRgn(ACanvas.Handle, ClipRgn);
+					Borland.Vcl.Windows.Unit.SelectClipRgn(ACanvas.Handle, ClipRgn);
 				}
 				finally
 				{
 					// SelectClipRgn keeps its own copy of the region, so the handle can be deleted
 					// here even after being reselected.
-					Borland.Vcl.Units.Windows.DeleteObject(ClipRgn);
+					Borland.Vcl.Windows.Unit.DeleteObject(ClipRgn);
 				}
 			}
 			finally
@@ -264,18 +279,18 @@ namespace ZALNETOR.Vcl
 
 	public void PropDrawName(TCanvas ACanvas, TRect ARect, bool ASelected) 
 	{
-		Borland.Vcl.Design.Units.VCLEditors.DefaultPropertyDrawName(this, ACanvas, ARect);
+		Borland.Vcl.Design.VCLEditors.Unit.DefaultPropertyDrawName(this, ACanvas, ARect);
 	}
 
         static TLMDGradientProperty()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORPeCore.Unit).TypeHandle);
         }
 
-        public TLMDGradientProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
+        public TLMDGradientProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
     }
     [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDSmallBarProperty  : Borland.Vcl.Design.TClassProperty 
+    public partial class TLMDSmallBarProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty 
     {
 	public override void Edit() 
 	{
@@ -283,7 +298,7 @@ namespace ZALNETOR.Vcl
 		try
 		{ 
 			vAValue.Assign(GetObjValue() as TLMDSmallBar);
-			if (ZALNETOR.Vcl.Units.pLMDCPGetCore.LMDCPGetSmallBar(vAValue))
+			if (ZALNETOR.Vcl.pLMDCPGetCore.Unit.LMDCPGetSmallBar(vAValue))
 				SetObjValue(vAValue);
 		}
 		finally
@@ -292,48 +307,48 @@ namespace ZALNETOR.Vcl
 		}
 	}
 
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-		Borland.Vcl.Design.TPropertyAttributes Result;
-		Result = Borland.Vcl.Design.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paMultiSelect;
+		Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+		Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect;
 		return Result;
 	}
 
         static TLMDSmallBarProperty()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORPeCore.Unit).TypeHandle);
         }
-        public TLMDSmallBarProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
+        public TLMDSmallBarProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
     }
     [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDSplitterBarItemProperty  : Borland.Vcl.Design.TClassProperty 
+    public partial class TLMDSplitterBarItemProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty 
     {
       /// <summary>
       /// Opens the bar-item dialog for the first selected component, taken as a TLMDSplitterPanel.
       /// </summary>
       public override void Edit() 
 	{
-		ZALNETOR.Vcl.Units.pZALNETORPeCore.LMDCPShowBarItemDlg(GetComponent(0) as TLMDSplitterPanel, Designer);
+		ZALNETOR.Vcl.pZALNETORPeCore.Unit.LMDCPShowBarItemDlg(GetComponent(0) as TLMDSplitterPanel, Designer);
 	}
 
 	/// <summary>
 	/// paReadOnly stops typing in the value cell, so the dialog is the only way to edit it.
 	/// </summary>
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-		Borland.Vcl.Design.TPropertyAttributes Result;
-		Result = Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paReadOnly;
+		Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+		Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paReadOnly;
 		return Result;
 	}
 
         static TLMDSplitterBarItemProperty()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORPeCore.Unit).TypeHandle);
         }
-        public TLMDSplitterBarItemProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDSplitterBarItemProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
     [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDTransparentProperty  : Borland.Vcl.Design.TClassProperty 
+    public partial class TLMDTransparentProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty 
     {
         public override void Edit()
         {
@@ -341,7 +356,7 @@ namespace ZALNETOR.Vcl
             try
             {
                 vAValue.Assign(GetObjValue() as TLMDTransparent);
-                if (pLMDCPGetCore.LMDCPGetTransparent(vAValue))
+                if (pLMDCPGetCore.Unit.LMDCPGetTransparent(vAValue))
                     SetObjValue(vAValue);
             }
             finally
@@ -350,21 +365,21 @@ namespace ZALNETOR.Vcl
             }
         }
 
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-            Borland.Vcl.Design.TPropertyAttributes Result;
-            Result = Borland.Vcl.Design.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paMultiSelect;
+            Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+            Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect;
             return Result;
 	}
 
         static TLMDTransparentProperty()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORPeCore.Unit).TypeHandle);
         }
-        public TLMDTransparentProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDTransparentProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
     [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDMemoLinesProperty : Borland.Vcl.Design.TClassProperty
+    public partial class TLMDMemoLinesProperty : Borland.Vcl.Design.DesignEditors.TClassProperty
     {
         /// <summary>
         /// Only the Text is copied out and back. Lines are written into the existing
@@ -377,7 +392,7 @@ namespace ZALNETOR.Vcl
             try
             {
                 vAValue.Text = (GetObjValue() as TLMDMemoStrings).Text;
-                if (pLMDCPGetCore.LMDCPGetStrings((TStrings)vAValue))
+                if (pLMDCPGetCore.Unit.LMDCPGetStrings((TStrings)vAValue))
                     (GetObjValue() as TLMDMemoStrings).Text = vAValue.Text;
             }
             finally
@@ -386,21 +401,21 @@ namespace ZALNETOR.Vcl
             }
         }
 
-        public override Borland.Vcl.Design.TPropertyAttributes GetAttributes()
+        public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes()
         {
-            Borland.Vcl.Design.TPropertyAttributes Result;
-            Result = Borland.Vcl.Design.TPropertyAttributes.paDialog;
+            Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+            Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog;
             return Result;
         }
 
         static TLMDMemoLinesProperty()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORPeCore.Unit).TypeHandle);
         }
-        public TLMDMemoLinesProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDMemoLinesProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
     [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDMaskProperty : Borland.Vcl.Design.TStringProperty
+    public partial class TLMDMaskProperty : Borland.Vcl.Design.DesignEditors.TStringProperty
     {
         /// <summary>
         /// The dialog is owned by Application and freed in finally. The mask is written back only
@@ -409,11 +424,11 @@ namespace ZALNETOR.Vcl
         public override void Edit()
         {
             string vAValue = GetStrValue();
-            var vDialog = new TLMDfrmMaskEditDlg((System.ComponentModel.Component)Borland.Vcl.Units.Forms.Application);
+            var vDialog = new TLMDfrmMaskEditDlg((System.ComponentModel.Component)Borland.Vcl.Forms.Unit.Application);
             try
             {
                 vDialog.MaskEdit.Text = vAValue;
-                if (vDialog.ShowModal() == Borland.Vcl.Units.Controls.mrOk)
+                if (vDialog.ShowModal() == Borland.Vcl.Controls.Unit.mrOk)
                     SetStrValue(vDialog.MaskEdit.Text);
             }
             finally
@@ -421,28 +436,28 @@ namespace ZALNETOR.Vcl
                 vDialog.Free();
             }
         }
-        public override Borland.Vcl.Design.TPropertyAttributes GetAttributes()
+        public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes()
         {
-            Borland.Vcl.Design.TPropertyAttributes Result;
-            Result = Borland.Vcl.Design.TPropertyAttributes.paDialog;
+            Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+            Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog;
             return Result;
         }
         static TLMDMaskProperty()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORPeCore.Unit).TypeHandle);
         }
-        public TLMDMaskProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDMaskProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
     [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDTabSheetProperty  : Borland.Vcl.Design.TComponentProperty 
+    public partial class TLMDTabSheetProperty  : Borland.Vcl.Design.DesignEditors.TComponentProperty 
     {
         /// <summary>
         /// paValueList gives a drop-down of choices built by GetValues.
         /// </summary>
-        public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+        public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-            Borland.Vcl.Design.TPropertyAttributes Result;
-            Result = Borland.Vcl.Design.TPropertyAttributes.paValueList;
+            Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+            Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paValueList;
             return Result;
 	}
 
@@ -459,17 +474,17 @@ namespace ZALNETOR.Vcl
 
         static TLMDTabSheetProperty()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORPeCore.Unit).TypeHandle);
         }
-        public TLMDTabSheetProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDTabSheetProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
     [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDBitmapFXObjectProperty  : Borland.Vcl.Design.TClassProperty , ICustomPropertyDrawing 
+    public partial class TLMDBitmapFXObjectProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty , ICustomPropertyDrawing 
     {
-        public override Borland.Vcl.Design.TPropertyAttributes GetAttributes()
+        public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes()
         {
-            Borland.Vcl.Design.TPropertyAttributes Result;
-            Result = Borland.Vcl.Design.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paMultiSelect;
+            Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+            Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect;
             return Result;
         }
         public override void Edit()
@@ -478,7 +493,7 @@ namespace ZALNETOR.Vcl
             try
             {
                 vAValue.Assign(GetObjValue() as TLMDBitmapEffectObject);
-                if (pLMDCPGetCore.LMDCPGetBitmapEffectObject(vAValue))
+                if (pLMDCPGetCore.Unit.LMDCPGetBitmapEffectObject(vAValue))
                     SetObjValue(vAValue);
             }
             finally
@@ -498,26 +513,26 @@ namespace ZALNETOR.Vcl
 
 	public void PropDrawName(TCanvas ACanvas, TRect ARect, bool ASelected) 
 	{
-		Borland.Vcl.Design.Units.VCLEditors.DefaultPropertyDrawName(this, ACanvas, ARect);
+		Borland.Vcl.Design.VCLEditors.Unit.DefaultPropertyDrawName(this, ACanvas, ARect);
 	}
 
         static TLMDBitmapFXObjectProperty()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORPeCore.Unit).TypeHandle);
         }
-        public TLMDBitmapFXObjectProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDBitmapFXObjectProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
     [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDAlphaObjectProperty  : Borland.Vcl.Design.TClassProperty , ICustomPropertyDrawing 
+    public partial class TLMDAlphaObjectProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty , ICustomPropertyDrawing 
     {
         /// <summary>
         /// No paDialog is set, so the value can only be expanded and edited through its
         /// sub-properties.
         /// </summary>
-        public override Borland.Vcl.Design.TPropertyAttributes GetAttributes()
+        public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes()
         {
-            Borland.Vcl.Design.TPropertyAttributes Result;
-            Result = Borland.Vcl.Design.TPropertyAttributes.paMultiSelect | Borland.Vcl.Design.TPropertyAttributes.paSubProperties;
+            Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+            Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties;
             return Result;
         }
 	public void PropDrawValue(TCanvas ACanvas, TRect ARect, bool ASelected) 
@@ -532,17 +547,17 @@ namespace ZALNETOR.Vcl
 
 	public void PropDrawName(TCanvas ACanvas, TRect ARect, bool ASelected) 
 	{
-		Borland.Vcl.Design.Units.VCLEditors.DefaultPropertyDrawName(this, ACanvas, ARect);
+		Borland.Vcl.Design.VCLEditors.Unit.DefaultPropertyDrawName(this, ACanvas, ARect);
 	}
 
         static TLMDAlphaObjectProperty()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORPeCore.Unit).TypeHandle);
         }
-        public TLMDAlphaObjectProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDAlphaObjectProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
     [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDStringListProperty  : Borland.Vcl.Design.TClassProperty 
+    public partial class TLMDStringListProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty 
     {
 	public override void Edit() 
 	{
@@ -550,7 +565,7 @@ namespace ZALNETOR.Vcl
 		
 		// The key has the form Root.Component.Property. It is used both to find an open editor
 		// module and to name the dialog.
-		string vModuleName = Borland.Vcl.TComponentHelper.get_Name(this.Designer.GetRoot()) + "." + Borland.Vcl.TComponentHelper.get_Name(this.GetComponent(0) as System.ComponentModel.Component) + "." + this.GetName();
+		string vModuleName = Borland.Vcl.Classes.TComponentHelper.get_Name(this.Designer.GetRoot()) + "." + Borland.Vcl.Classes.TComponentHelper.get_Name(this.GetComponent(0) as System.ComponentModel.Component) + "." + this.GetName();
 
 		IOTAModule vModule = ((IOTAModuleServices)BorlandIDE.GetService(typeof(IOTAModuleServices))).FindModule(vModuleName);
 		// If a module with this name is already open, its first file editor is brought forward
@@ -565,7 +580,7 @@ namespace ZALNETOR.Vcl
 		try
 		{ 
 			vAValue.Assign(GetObjValue() as TStrings);
-			if (ZALNETOR.Vcl.Units.pZALNETORPeCore.LMDCPGetStrings(vAValue, vModuleName))
+			if (ZALNETOR.Vcl.pZALNETORPeCore.Unit.LMDCPGetStrings(vAValue, vModuleName))
 				SetObjValue(vAValue);
 		}
 		finally
@@ -575,21 +590,21 @@ namespace ZALNETOR.Vcl
 		}
 	}
 
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-		Borland.Vcl.Design.TPropertyAttributes Result;
-		Result = Borland.Vcl.Design.TPropertyAttributes.paDialog;
+		Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+		Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog;
 		return Result;
 	}
 
         static TLMDStringListProperty()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORPeCore.Unit).TypeHandle);
         }
-        public TLMDStringListProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDStringListProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
     [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
-    public class TLMDHTMLStringProperty  : Borland.Vcl.Design.TStringProperty 
+    public partial class TLMDHTMLStringProperty  : Borland.Vcl.Design.DesignEditors.TStringProperty 
     {
 	public override void Edit() 
 	{
@@ -598,25 +613,25 @@ namespace ZALNETOR.Vcl
 		vValue = GetStrValue();
 		// The dialog edits the string through the ref argument. The property is written only when
 		// the dialog returns true.
-		if (pLMDCPGetCore.LMDCPGetHTMLString(ref vValue))
+		if (pLMDCPGetCore.Unit.LMDCPGetHTMLString(ref vValue))
 			SetStrValue(vValue);
 	}
 
 	/// <summary>
 	/// paRevertable lets the Inspector offer to revert the value to its inherited one.
 	/// </summary>
-	public override Borland.Vcl.Design.TPropertyAttributes GetAttributes() 
+	public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() 
 	{
-		Borland.Vcl.Design.TPropertyAttributes Result;
-		Result = Borland.Vcl.Design.TPropertyAttributes.paDialog | Borland.Vcl.Design.TPropertyAttributes.paMultiSelect | Borland.Vcl.Design.TPropertyAttributes.paRevertable;
+		Borland.Vcl.Design.DesignIntf.TPropertyAttributes Result;
+		Result = Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect | Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paRevertable;
 		return Result;
 	}
 
         static TLMDHTMLStringProperty()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCore).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORPeCore.Unit).TypeHandle);
         }
 
-        public TLMDHTMLStringProperty(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public TLMDHTMLStringProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
 }

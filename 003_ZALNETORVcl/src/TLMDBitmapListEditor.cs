@@ -1,27 +1,26 @@
 using System;
 using System.Runtime.CompilerServices;
-using System.Windows.Forms;
 
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
-using Borland.Vcl.Design;
-using ZALNETOR.Vcl.Units;
-using ZALNETOR.Vcl.Rtl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Design.DesignEditors;
+using ZALNETOR.Vcl.ZALNETORBitmapList;
 
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.pLMDCEX
 {
   /// <summary>
   /// Component editor with a single verb that opens the bitmap list editor on the selected
   /// component.
   /// </summary>
   [TUnitName("ZALNETOR.Vcl.pLMDCEX")]
-  public class TLMDBitmapListEditor : TComponentEditor
+  public partial class TLMDBitmapListEditor : TComponentEditor
   {
     static TLMDBitmapListEditor()
     {
       // Forces the pLMDCEX unit's class constructor to run before this editor is used.
-      RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCEX).TypeHandle);
+      RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
     }
   
     public TLMDBitmapListEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
@@ -33,7 +32,7 @@ namespace ZALNETOR.Vcl
     {
       // Index is ignored because there is one verb; the designer is only marked modified when the
       // editor reports a change.
-      if (pZALNETORDsgnCPGetX.LMDCPGetBitmapList(Component as TLMDBitmapList))
+      if (pZALNETORDsgnCPGetX.Unit.LMDCPGetBitmapList(Component as TLMDBitmapList))
         Designer.Modified();
     }
 

@@ -1,25 +1,24 @@
 using System;
 using System.Runtime.CompilerServices;
-using System.Windows.Forms;
 
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
-using Borland.Vcl.Design;
-using ZALNETOR.Vcl.Units;
-using ZALNETOR.Vcl.Rtl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Design.DesignEditors;
+using ZALNETOR.Vcl.ZALNETORCont;
 
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.pLMDCEX
 {
   /// <summary>
   /// Editor for container controls, with one verb for each list the container holds.
   /// </summary>
   [TUnitName("ZALNETOR.Vcl.pLMDCEX")]
-  public class TLMDContainerComponentEditor : TComponentEditor
+  public partial class TLMDContainerComponentEditor : TComponentEditor
   {
     static TLMDContainerComponentEditor()
     {
-      RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCEX).TypeHandle);
+      RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
     }
   
     public TLMDContainerComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
@@ -36,19 +35,19 @@ namespace ZALNETOR.Vcl
       switch (Index)
       {
         case 0:
-          if (!pZALNETORDsgnCPGetX.LMDCPGetBitmapList(LComp.Container.BitmapList))
+          if (!pZALNETORDsgnCPGetX.Unit.LMDCPGetBitmapList(LComp.Container.BitmapList))
             return;
           break;
         case 1:
-          if (!pZALNETORDsgnCPGetX.LMDCPGetImageList(LComp.Container.ImageList))
+          if (!pZALNETORDsgnCPGetX.Unit.LMDCPGetImageList(LComp.Container.ImageList))
             return;
           break;
         case 2:
-          if (!pZALNETORDsgnCPGetX.LMDCPGetStringList(LComp.Container.StringList))
+          if (!pZALNETORDsgnCPGetX.Unit.LMDCPGetStringList(LComp.Container.StringList))
             return;
           break;
         case 3:
-          if (!pZALNETORDsgnCPGetX.LMDCPGetWaveList(LComp.Container.WaveList))
+          if (!pZALNETORDsgnCPGetX.Unit.LMDCPGetWaveList(LComp.Container.WaveList))
             return;
           break;
       }

@@ -1,26 +1,26 @@
 using System;
 using System.Runtime.CompilerServices;
-using System.Windows.Forms;
 
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
-using Borland.Vcl.Design;
-using ZALNETOR.Vcl.Units;
-using ZALNETOR.Vcl.Rtl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Forms;
+using ZALNETOR.Vcl.ZALNETORFormPersistent;
 
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.pLMDCEX
 {
   /// <summary>
   /// Editor that stores the owning form's current size as limits or maximized bounds on a
   /// TLMDFormPersistent, or clears them.
   /// </summary>
   [TUnitName("ZALNETOR.Vcl.pLMDCEX")]
-  public class TLMDFormComponentEditor : TComponentEditor
+  public partial class TLMDFormComponentEditor : TComponentEditor
   {
     static TLMDFormComponentEditor()
     {
-      RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCEX).TypeHandle);
+      RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
     }
   
     public TLMDFormComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
@@ -50,23 +50,23 @@ namespace ZALNETOR.Vcl
             return;
           // The rect holds width and height in its last two fields, not right and bottom: a form
           // at 10,20 sized 300x200 is stored as (10, 20, 300, 200).
-          LComp.SetMaximizedRect(Types.Rect(Form.Left, Form.Top, Form.Width, Form.Height));
+          LComp.SetMaximizedRect(Borland.Vcl.Types.Unit.Rect(Form.Left, Form.Top, Form.Width, Form.Height));
           break;
         case 2:
           if (Form.WindowState == TWindowState.wsMaximized)
             return;
-          LComp.SetTrackMaxValues(Types.Point(Form.Width, Form.Height));
+          LComp.SetTrackMaxValues(Borland.Vcl.Types.Unit.Point(Form.Width, Form.Height));
           break;
         case 3:
           if (Form.WindowState == TWindowState.wsMaximized)
             return;
-          LComp.SetTrackMinValues(Types.Point(Form.Width, Form.Height));
+          LComp.SetTrackMinValues(Borland.Vcl.Types.Unit.Point(Form.Width, Form.Height));
           break;
         case 4:
           // All zero values clear the maximized bounds and both track limits.
-          LComp.SetMaximizedRect(Types.Rect(0, 0, 0, 0));
-          LComp.SetTrackMaxValues(Types.Point(0, 0));
-          LComp.SetTrackMinValues(Types.Point(0, 0));
+          LComp.SetMaximizedRect(Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0));
+          LComp.SetTrackMaxValues(Borland.Vcl.Types.Unit.Point(0, 0));
+          LComp.SetTrackMinValues(Borland.Vcl.Types.Unit.Point(0, 0));
           break;
       }
       Designer.Modified();
@@ -81,7 +81,7 @@ namespace ZALNETOR.Vcl
         case 0:
           // BoolStr is indexed 1 for true and 0 for false, giving the current state in the
           // caption.
-          Result = "Enabled" + pLMDCPGetBase.BoolStr[(Component as TLMDFormPersistent).Enabled ? 1 : 0];
+          Result = "Enabled" + pLMDCPGetBase.Unit.BoolStr[(Component as TLMDFormPersistent).Enabled ? 1 : 0];
           break;
         case 1:
           Result = "Set maximized values";

@@ -1,25 +1,24 @@
 using System;
 using System.Runtime.CompilerServices;
-using System.Windows.Forms;
 
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
-using Borland.Vcl.Design;
-using ZALNETOR.Vcl.Units;
-using ZALNETOR.Vcl.Rtl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Design.DesignEditors;
+using ZALNETOR.Vcl.ZALNETORGenericList;
 
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.pLMDCEX
 {
   /// <summary>
   /// Component editor with a single verb that opens the generic list editor.
   /// </summary>
   [TUnitName("ZALNETOR.Vcl.pLMDCEX")]
-  public class TLMDGenericListEditor : TComponentEditor
+  public partial class TLMDGenericListEditor : TComponentEditor
   {
     static TLMDGenericListEditor()
     {
-      RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCEX).TypeHandle);
+      RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
     }
   
     public TLMDGenericListEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
@@ -30,7 +29,7 @@ namespace ZALNETOR.Vcl
     public override void ExecuteVerb(int Index)
     {
       // Index is ignored; the designer is only marked modified when the editor reports a change.
-      if (pZALNETORDsgnCPGetX.LMDCPGetGenericList(Component as TLMDGenericList))
+      if (pZALNETORDsgnCPGetX.Unit.LMDCPGetGenericList(Component as TLMDGenericList))
         Designer.Modified();
     }
 

@@ -1,25 +1,26 @@
 using System;
 using System.Runtime.CompilerServices;
-using System.Windows.Forms;
 
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
-using Borland.Vcl.Design;
-using ZALNETOR.Vcl.Units;
-using ZALNETOR.Vcl.Rtl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Forms;
+using ZALNETOR.Vcl.ZALNETORGraphicList;
+using ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg;
 
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.pLMDCEX
 {
   /// <summary>
   /// Editor that shows one shared, non-modal dialog for graphic lists.
   /// </summary>
   [TUnitName("ZALNETOR.Vcl.pLMDCEX")]
-  public class TLMDGraphicListEditor : TComponentEditor
+  public partial class TLMDGraphicListEditor : TComponentEditor
   {
     static TLMDGraphicListEditor()
     {
-      RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCEX).TypeHandle);
+      RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
     }
   
     public TLMDGraphicListEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
@@ -33,23 +34,23 @@ namespace ZALNETOR.Vcl
       {
         // The dialog is created once, owned by the application, and reused on later calls, so
         // every invocation retargets the same window.
-        if (pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg == null)
-          pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg = new TLMDExtImageListEditorDlg(Forms.Application);
+        if (pZALNETORExtImageListEditorDlg.Unit.ZALNETORGraphicListEditorDlg == null)
+          pZALNETORExtImageListEditorDlg.Unit.ZALNETORGraphicListEditorDlg = new TLMDExtImageListEditorDlg(Borland.Vcl.Forms.Unit.Application);
 
         // Component and designer are set on each call because the shared dialog may still point at
         // the previous component.
-        pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg.Comp = Component;
-        pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg.Designer = Designer;
+        pZALNETORExtImageListEditorDlg.Unit.ZALNETORGraphicListEditorDlg.Comp = Component;
+        pZALNETORExtImageListEditorDlg.Unit.ZALNETORGraphicListEditorDlg.Designer = Designer;
 
-        pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg.ImageList = Component as TLMDGraphicList;
+        pZALNETORExtImageListEditorDlg.Unit.ZALNETORGraphicListEditorDlg.ImageList = Component as TLMDGraphicList;
 
         // Show returns at once, so the designer is not marked modified here; the dialog receives
         // the designer so it can do that itself.
-        pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg.Show();
-        pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg.BringToFront();
+        pZALNETORExtImageListEditorDlg.Unit.ZALNETORGraphicListEditorDlg.Show();
+        pZALNETORExtImageListEditorDlg.Unit.ZALNETORGraphicListEditorDlg.BringToFront();
 
-        (pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg as TForm).Caption = TComponentHelper.get_Name(TComponentHelper.get_Owner(pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg.Comp)) + "." +
-          TComponentHelper.get_Name(pZALNETORExtImageListEditorDlg.ZALNETORGraphicListEditorDlg.Comp);
+        (pZALNETORExtImageListEditorDlg.Unit.ZALNETORGraphicListEditorDlg as TForm).Caption = TComponentHelper.get_Name(TComponentHelper.get_Owner(pZALNETORExtImageListEditorDlg.Unit.ZALNETORGraphicListEditorDlg.Comp)) + "." +
+          TComponentHelper.get_Name(pZALNETORExtImageListEditorDlg.Unit.ZALNETORGraphicListEditorDlg.Comp);
       }
       finally
       {

@@ -4,99 +4,122 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Delphi;
-using Borland.Vcl.Units;
-using ZALNETOR.Vcl.Units;
-using Borland.Delphi.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Dialogs;
+using Borland.Vcl.ExtDlgs;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.ComCtrls;
+using Borland.Vcl.ToolWin;
+using ZALNETOR.Vcl.ZALNETORGraph;
+using ZALNETOR.Vcl.ZALNETORCustomContainer;
+using ZALNETOR.Vcl.ZALNETORBitmapList;
+using ZALNETOR.Vcl.ZALNETORGenericList;
+using ZALNETOR.Vcl.ZALNETORStringList;
+using ZALNETOR.Vcl.ZALNETORWaveList;
+using ZALNETOR.Vcl.ZALNETORImageList;
+using ZALNETOR.Vcl.ZALNETORWave;
+using ZALNETOR.Vcl.ZALNETORBaseMRUList;
+using ZALNETOR.Vcl.ZALNETORIniCtrl;
+using ZALNETOR.Vcl.ZALNETORFormPersistent;
+using ZALNETOR.Vcl.LMDFMDrop;
+using ZALNETOR.Vcl.pZALNETORDsgnCPGetX;
+using ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg;
 
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 {
 	/// <summary>
 	///  Standard List-Editor
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORStdListEditorDlg")]
-	public class TLMDStdListEditorDlg : Borland.Vcl.TForm
+	public partial class TLMDStdListEditorDlg : Borland.Vcl.Forms.TForm
 	{
         #region Form Controls
     	
-        public Borland.Vcl.TOpenDialog FileDialog;
-        public Borland.Vcl.TSaveDialog SaveDialog;
+        public Borland.Vcl.Dialogs.TOpenDialog FileDialog;
+        public Borland.Vcl.Dialogs.TSaveDialog SaveDialog;
         public TLMDFMDrop fm;
-        public Borland.Vcl.TPopupMenu pop;
-        public Borland.Vcl.TMenuItem Add1;
-        public Borland.Vcl.TMenuItem Remove1;
-        public Borland.Vcl.TMenuItem Clear1;
-        public Borland.Vcl.TMenuItem N1;
-        public Borland.Vcl.TMenuItem Up1;
-        public Borland.Vcl.TMenuItem Down1;
-        public Borland.Vcl.TMenuItem N2;
-        public Borland.Vcl.TMenuItem prop;
-        public Borland.Vcl.TMainMenu MainMenu1;
-        public Borland.Vcl.TMenuItem Edit1;
-        public Borland.Vcl.TMenuItem mnuCut;
-        public Borland.Vcl.TMenuItem bmp2iml;
-        public Borland.Vcl.TMenuItem avi2iml;
-        public Borland.Vcl.TMenuItem mnuCopy;
-        public Borland.Vcl.TMenuItem mnuPaste;
-        public Borland.Vcl.TMenuItem mnuDelete;
-        public Borland.Vcl.TMenuItem N4;
-        public Borland.Vcl.TMenuItem cline;
-        public Borland.Vcl.TMenuItem saveasbmp;
-        public Borland.Vcl.TMenuItem Up2;
-        public Borland.Vcl.TMenuItem down2;
-        public Borland.Vcl.TMenuItem N5;
-        public Borland.Vcl.TMenuItem mnuSelectAll;
-        public Borland.Vcl.TMenuItem ClearAll1;
-        public Borland.Vcl.TMenuItem N6;
-        public Borland.Vcl.TMenuItem Properties1;
-        public Borland.Vcl.TMenuItem Tools1;
-        public Borland.Vcl.TMenuItem comp;
-        public Borland.Vcl.TMenuItem checkall;
-        public Borland.Vcl.TMenuItem UnCheckAll;
-        public Borland.Vcl.TMenuItem mnuSave;
-        public Borland.Vcl.TMenuItem N7;
-        public Borland.Vcl.TMenuItem mnuMulti;
+        public Borland.Vcl.Menus.TPopupMenu pop;
+        public Borland.Vcl.Menus.TMenuItem Add1;
+        public Borland.Vcl.Menus.TMenuItem Remove1;
+        public Borland.Vcl.Menus.TMenuItem Clear1;
+        public Borland.Vcl.Menus.TMenuItem N1;
+        public Borland.Vcl.Menus.TMenuItem Up1;
+        public Borland.Vcl.Menus.TMenuItem Down1;
+        public Borland.Vcl.Menus.TMenuItem N2;
+        public Borland.Vcl.Menus.TMenuItem prop;
+        public Borland.Vcl.Menus.TMainMenu MainMenu1;
+        public Borland.Vcl.Menus.TMenuItem Edit1;
+        public Borland.Vcl.Menus.TMenuItem mnuCut;
+        public Borland.Vcl.Menus.TMenuItem bmp2iml;
+        public Borland.Vcl.Menus.TMenuItem avi2iml;
+        public Borland.Vcl.Menus.TMenuItem mnuCopy;
+        public Borland.Vcl.Menus.TMenuItem mnuPaste;
+        public Borland.Vcl.Menus.TMenuItem mnuDelete;
+        public Borland.Vcl.Menus.TMenuItem N4;
+        public Borland.Vcl.Menus.TMenuItem cline;
+        public Borland.Vcl.Menus.TMenuItem saveasbmp;
+        public Borland.Vcl.Menus.TMenuItem Up2;
+        public Borland.Vcl.Menus.TMenuItem down2;
+        public Borland.Vcl.Menus.TMenuItem N5;
+        public Borland.Vcl.Menus.TMenuItem mnuSelectAll;
+        public Borland.Vcl.Menus.TMenuItem ClearAll1;
+        public Borland.Vcl.Menus.TMenuItem N6;
+        public Borland.Vcl.Menus.TMenuItem Properties1;
+        public Borland.Vcl.Menus.TMenuItem Tools1;
+        public Borland.Vcl.Menus.TMenuItem comp;
+        public Borland.Vcl.Menus.TMenuItem checkall;
+        public Borland.Vcl.Menus.TMenuItem UnCheckAll;
+        public Borland.Vcl.Menus.TMenuItem mnuSave;
+        public Borland.Vcl.Menus.TMenuItem N7;
+        public Borland.Vcl.Menus.TMenuItem mnuMulti;
         public TLMDIniCtrl ini;
         public TLMDBaseMRUList mru;
-        public Borland.Vcl.TMenuItem Play1;
-        public Borland.Vcl.TMenuItem N8;
-        public Borland.Vcl.TMenuItem mnuLoad;
-        public Borland.Vcl.TMenuItem quit1;
-        public Borland.Vcl.TMenuItem quit2;
-        public Borland.Vcl.TPanel pnlMain;
-        public Borland.Vcl.THeaderControl header;
-        public Borland.Vcl.TListBox lb;
-        public Borland.Vcl.TCoolBar CoolBar1;
-        public Borland.Vcl.TToolBar ToolBar1;
-        public Borland.Vcl.TToolButton btnLoad;
-        public Borland.Vcl.TToolButton btnSave;
-        public Borland.Vcl.TToolButton ToolButton3;
-        public Borland.Vcl.TToolButton btnCut;
-        public Borland.Vcl.TToolButton btnCopy;
-        public Borland.Vcl.TToolButton btnPaste;
-        public Borland.Vcl.TToolButton ToolButton7;
-        public Borland.Vcl.TToolButton btnMultiSelect;
-        public Borland.Vcl.TPanel Panel1;
-        public Borland.Vcl.TButton btnOk;
-        public Borland.Vcl.TButton btnCancel;
-        public Borland.Vcl.TToolButton addfast;
-        public Borland.Vcl.TToolButton remove;
-        public Borland.Vcl.TToolButton up;
-        public Borland.Vcl.TToolButton down;
-        public Borland.Vcl.TToolButton add;
-        public Borland.Vcl.TToolButton clear;
-        public Borland.Vcl.TToolButton ToolButton1;
-        public Borland.Vcl.TToolButton btnProp;
-        public Borland.Vcl.TToolButton ToolButton4;
-        public Borland.Vcl.TToolButton playdiv;
-        public Borland.Vcl.TToolButton play;
-        public Borland.Vcl.TMenuItem mnuAddFromFile;
+        public Borland.Vcl.Menus.TMenuItem Play1;
+        public Borland.Vcl.Menus.TMenuItem N8;
+        public Borland.Vcl.Menus.TMenuItem mnuLoad;
+        public Borland.Vcl.Menus.TMenuItem quit1;
+        public Borland.Vcl.Menus.TMenuItem quit2;
+        public Borland.Vcl.ExtCtrls.TPanel pnlMain;
+        public Borland.Vcl.ComCtrls.THeaderControl header;
+        public Borland.Vcl.StdCtrls.TListBox lb;
+        public Borland.Vcl.ComCtrls.TCoolBar CoolBar1;
+        public Borland.Vcl.ComCtrls.TToolBar ToolBar1;
+        public Borland.Vcl.ComCtrls.TToolButton btnLoad;
+        public Borland.Vcl.ComCtrls.TToolButton btnSave;
+        public Borland.Vcl.ComCtrls.TToolButton ToolButton3;
+        public Borland.Vcl.ComCtrls.TToolButton btnCut;
+        public Borland.Vcl.ComCtrls.TToolButton btnCopy;
+        public Borland.Vcl.ComCtrls.TToolButton btnPaste;
+        public Borland.Vcl.ComCtrls.TToolButton ToolButton7;
+        public Borland.Vcl.ComCtrls.TToolButton btnMultiSelect;
+        public Borland.Vcl.ExtCtrls.TPanel Panel1;
+        public Borland.Vcl.StdCtrls.TButton btnOk;
+        public Borland.Vcl.StdCtrls.TButton btnCancel;
+        public Borland.Vcl.ComCtrls.TToolButton addfast;
+        public Borland.Vcl.ComCtrls.TToolButton remove;
+        public Borland.Vcl.ComCtrls.TToolButton up;
+        public Borland.Vcl.ComCtrls.TToolButton down;
+        public Borland.Vcl.ComCtrls.TToolButton add;
+        public Borland.Vcl.ComCtrls.TToolButton clear;
+        public Borland.Vcl.ComCtrls.TToolButton ToolButton1;
+        public Borland.Vcl.ComCtrls.TToolButton btnProp;
+        public Borland.Vcl.ComCtrls.TToolButton ToolButton4;
+        public Borland.Vcl.ComCtrls.TToolButton playdiv;
+        public Borland.Vcl.ComCtrls.TToolButton play;
+        public Borland.Vcl.Menus.TMenuItem mnuAddFromFile;
         public TLMDFormPersistent fp;
         #endregion
 		
 		#region Constructors
 		static TLMDStdListEditorDlg()
 		{
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORStdListEditorDlg).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORStdListEditorDlg.Unit).TypeHandle);
 		}
 		
 		public TLMDStdListEditorDlg(System.ComponentModel.Component AOwner) : base(AOwner)
@@ -304,24 +327,24 @@ namespace ZALNETOR.Vcl
 										}
 										break;
 									case TLMDListItemClassType.ltImageItem:
-										Borland.Vcl.TOpenPictureDialog l_picDialog = new Borland.Vcl.TOpenPictureDialog(null);
+										Borland.Vcl.ExtDlgs.TOpenPictureDialog l_picDialog = new Borland.Vcl.ExtDlgs.TOpenPictureDialog(null);
 										try
 										{
-											l_picDialog.DefaultExt = Borland.Vcl.Units.Graphics.GraphicExtension(Borland.Vcl.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+											l_picDialog.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
 											l_picDialog.FileName = ("*." + l_picDialog.DefaultExt);
-											l_picDialog.Filter = Borland.Vcl.Units.Graphics.GraphicFilter(Borland.Vcl.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
-											l_picDialog.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
+											l_picDialog.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+											l_picDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
 											l_picDialog.Options = (TOpenOptions)((1 << (int)TOpenOption.ofHideReadOnly) | (1 << (int)TOpenOption.ofFileMustExist));
 											if (l_picDialog.Execute())
 											{
-												Borland.Vcl.TBitmap Localbmp = new Borland.Vcl.TBitmap();
+												Borland.Vcl.Graphics.TBitmap Localbmp = new Borland.Vcl.Graphics.TBitmap();
 												try
 												{
 													Localbmp.LoadFromFile(l_picDialog.FileName);
 													// The bitmap's own transparent color is used as the
 													// mask color.
 													this.FImageListItem.AddMasked(Localbmp, Localbmp.TransparentColor);
-													ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(l_picDialog.FileName));
+													ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(l_picDialog.FileName));
 													this.SetLabels((this.FImageListItem.Count - 1), true);
 												}
 												finally
@@ -441,28 +464,28 @@ namespace ZALNETOR.Vcl
 										case TLMDListItemClassType.ltBitmaps:
 										case TLMDListItemClassType.ltImageItem:
 											l_strings.DefaultExt = "bmp";
-											l_strings.Filter = Borland.Vcl.Units.Graphics.GraphicFilter(Borland.Vcl.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
-											l_strings.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
+											l_strings.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+											l_strings.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
 											break;
 										case TLMDListItemClassType.ltWaves:
 											l_strings.DefaultExt = "wav";
 											l_strings.Filter = "Wave files (*.wav)|*.wav";
-											l_strings.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piWave);
+											l_strings.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piWave);
 											break;
 										case TLMDListItemClassType.ltStrings:
 											l_strings.DefaultExt = "txt";
 											l_strings.Filter = "Text files (*.txt)|*.txt";
-											l_strings.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piText);
+											l_strings.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piText);
 											break;
 										case TLMDListItemClassType.ltGeneric:
 											l_strings.DefaultExt = "*"; 
 											l_strings.Filter = "All files (*.*)|*.*"; 
-											l_strings.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piGeneric); 
+											l_strings.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piGeneric); 
 											break;
 										case TLMDListItemClassType.ltImages:
-											l_strings.DefaultExt = ZALNETOR.Vcl.Units.ZALNETORCustomContainer.LMDICGetSuffix(this.FType, false);
-											l_strings.Filter = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPGetFilter(TLMDListItemClassType.ltImages);
-											l_strings.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreListPath(this.FType);
+											l_strings.DefaultExt = ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.LMDICGetSuffix(this.FType, false);
+											l_strings.Filter = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetFilter(TLMDListItemClassType.ltImages);
+											l_strings.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreListPath(this.FType);
 											break;
 									}
 									try
@@ -493,16 +516,16 @@ namespace ZALNETOR.Vcl
 										{
 											case TLMDListItemClassType.ltBitmaps:
 											case TLMDListItemClassType.ltImageItem:
-												ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(l_strings.FileName));
+												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(l_strings.FileName));
 												break;
 											case TLMDListItemClassType.ltStrings:
-												ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piText, SysUtils.ExtractFilePath(l_strings.FileName));
+												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piText, SysUtils.ExtractFilePath(l_strings.FileName));
 												break;
 											case TLMDListItemClassType.ltGeneric:
-												ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piGeneric, SysUtils.ExtractFilePath(l_strings.FileName));
+												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piGeneric, SysUtils.ExtractFilePath(l_strings.FileName));
 												break;
 											case TLMDListItemClassType.ltImages:
-												ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(l_strings.FileName));
+												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(l_strings.FileName));
 												break;
 										}
 									}
@@ -524,7 +547,7 @@ namespace ZALNETOR.Vcl
 										{
 											// Returns on No, so all lists clear only after
 											// confirmation.
-											if (Borland.Vcl.Units.Dialogs.MessageDlg(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCst), "ZALNETOR.Vcl.pZALNETORPeCst:IDS_DELETELIST"), TMsgDlgType.mtConfirmation, (TMsgDlgButtons)((1 << (int)TMsgDlgBtn.mbYes) | (1 << (int)TMsgDlgBtn.mbNo)), 0) == (int)TModalResult.mrNo) return;
+											if (Borland.Vcl.Dialogs.Unit.MessageDlg(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.pZALNETORPeCst.Unit), "ZALNETOR.Vcl.pZALNETORPeCst:IDS_DELETELIST"), TMsgDlgType.mtConfirmation, (TMsgDlgButtons)((1 << (int)TMsgDlgBtn.mbYes) | (1 << (int)TMsgDlgBtn.mbNo)), 0) == (int)TModalResult.mrNo) return;
 											switch (this.FType)
 											{
 												case TLMDListItemClassType.ltBitmaps:
@@ -582,7 +605,7 @@ namespace ZALNETOR.Vcl
 													switch (this.FType)
 													{
 														case TLMDListItemClassType.ltImages:
-															ZALNETOR.Vcl.Units.pZALNETORStdListEditorDlg.LMDCPGetImageListItem(this.FImageList.get_Items(this.lb.ItemIndex));
+															ZALNETOR.Vcl.pZALNETORStdListEditorDlg.Unit.LMDCPGetImageListItem(this.FImageList.get_Items(this.lb.ItemIndex));
 															this.SetLabels(this.lb.ItemIndex, false);
 															break;
 														case TLMDListItemClassType.ltImageItem:
@@ -722,7 +745,7 @@ namespace ZALNETOR.Vcl
 									}
 								}
 							}
-							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(Localbf);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(Localbf);
 						}
 						finally
 						{
@@ -744,7 +767,7 @@ namespace ZALNETOR.Vcl
 									}
 								}
 							}
-							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(Localwv);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(Localwv);
 						}
 						finally
 						{
@@ -766,7 +789,7 @@ namespace ZALNETOR.Vcl
 									}
 								}
 							}
-							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(Localst);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(Localst);
 						}
 						finally
 						{
@@ -775,8 +798,8 @@ namespace ZALNETOR.Vcl
 						break;
 					case TLMDListItemClassType.ltImageItem:
 						TLMDImageListItem LocalIMageItem = new TLMDImageListItem(null);
-						Borland.Vcl.TBitmap l_mask = null;
-						Borland.Vcl.TBitmap Localbmp = null;
+						Borland.Vcl.Graphics.TBitmap l_mask = null;
+						Borland.Vcl.Graphics.TBitmap Localbmp = null;
 						try
 						{
 							// Image strips need matching Masked and dimensions before images can
@@ -788,12 +811,12 @@ namespace ZALNETOR.Vcl
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									Localbmp = new Borland.Vcl.TBitmap();
+									Localbmp = new Borland.Vcl.Graphics.TBitmap();
 									// The mask is taken only for masked strips; otherwise null is
 									// passed and no mask is used.
 									if (this.FImageListItem.Masked)
 									{
-										l_mask = new Borland.Vcl.TBitmap();
+										l_mask = new Borland.Vcl.Graphics.TBitmap();
 										this.FImageListItem.GetMaskBitmap(l_index, l_mask);
 									}
 									this.FImageListItem.GetBitmap(l_index, Localbmp);
@@ -808,7 +831,7 @@ namespace ZALNETOR.Vcl
 									}
 								}
 							}
-							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(LocalIMageItem);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(LocalIMageItem);
 							this.SetLabels(this.lb.ItemIndex, true);
 						}
 						finally
@@ -833,7 +856,7 @@ namespace ZALNETOR.Vcl
 									}
 								}
 							}
-							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(LocalIL);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(LocalIL);
 						}
 						finally
 						{
@@ -855,7 +878,7 @@ namespace ZALNETOR.Vcl
 									}
 								}
 							}
-							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(LocalGL);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(LocalGL);
 						}
 						finally
 						{
@@ -889,7 +912,7 @@ namespace ZALNETOR.Vcl
 									}
 								}
 							}
-							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(Localbf);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(Localbf);
 							this.SetLabels(this.lb.ItemIndex, true);
 						}
 						finally
@@ -914,7 +937,7 @@ namespace ZALNETOR.Vcl
 									}
 								}
 							}
-							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(Localwv);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(Localwv);
 							this.SetLabels(this.lb.ItemIndex, true);
 						}
 						finally
@@ -939,7 +962,7 @@ namespace ZALNETOR.Vcl
 									}
 								}
 							}
-							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(LocalIL);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(LocalIL);
 							this.SetLabels(this.lb.ItemIndex, true);
 						}
 						finally
@@ -949,8 +972,8 @@ namespace ZALNETOR.Vcl
 						break;
 					case TLMDListItemClassType.ltImageItem:
 						TLMDImageListItem LocalIMageItem = new TLMDImageListItem(null);
-						Borland.Vcl.TBitmap l_mask = null;
-						Borland.Vcl.TBitmap Localbmp = null;
+						Borland.Vcl.Graphics.TBitmap l_mask = null;
+						Borland.Vcl.Graphics.TBitmap Localbmp = null;
 						try
 						{
 							LocalIMageItem.Masked = this.FImageListItem.Masked;
@@ -958,16 +981,16 @@ namespace ZALNETOR.Vcl
 							LocalIMageItem.Height = this.FImageListItem.Height;
 							if (this.FImageListItem.Masked)
 							{
-								l_mask = new Borland.Vcl.TBitmap();
+								l_mask = new Borland.Vcl.Graphics.TBitmap();
 							}
 							for (l_index = (this.lb.Items.Count - 1); (l_index >= 0); l_index--)
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									Localbmp = new Borland.Vcl.TBitmap();
+									Localbmp = new Borland.Vcl.Graphics.TBitmap();
 									if (this.FImageListItem.Masked)
 									{
-										l_mask = new Borland.Vcl.TBitmap();
+										l_mask = new Borland.Vcl.Graphics.TBitmap();
 										this.FImageListItem.GetMaskBitmap(l_index, l_mask);
 									}
 									this.FImageListItem.GetBitmap(l_index, Localbmp);
@@ -983,7 +1006,7 @@ namespace ZALNETOR.Vcl
 									}
 								}
 							}
-							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(LocalIMageItem);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(LocalIMageItem);
 							this.SetLabels(this.lb.ItemIndex, true);
 						}
 						finally
@@ -1010,7 +1033,7 @@ namespace ZALNETOR.Vcl
 									}
 								}
 							}
-							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(Localst);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(Localst);
 							this.SetLabels(this.lb.ItemIndex, true);
 						}
 						finally
@@ -1035,7 +1058,7 @@ namespace ZALNETOR.Vcl
 									}
 								}
 							}
-							Borland.Vcl.Units.Clipbrd.Clipboard().SetComponent(LocalGL);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(LocalGL);
 							this.SetLabels(this.lb.ItemIndex, true);
 						}
 						finally
@@ -1047,13 +1070,13 @@ namespace ZALNETOR.Vcl
 			}
 			if (((Object.Equals(Sender, this.mnuPaste)) || (Object.Equals(Sender, this.btnPaste))))
 			{
-				if (Borland.Vcl.Units.Clipbrd.Clipboard().HasFormat(Borland.Vcl.Units.Clipbrd.CF_COMPONENT))
+				if (Borland.Vcl.Clipbrd.Unit.Clipboard().HasFormat(Borland.Vcl.Clipbrd.Unit.CF_COMPONENT))
 				{
 					System.ComponentModel.Component localComponent;
 					switch (this.FType)
 					{
 						case TLMDListItemClassType.ltBitmaps:
-							localComponent = Borland.Vcl.Units.Clipbrd.Clipboard().GetComponent(this, null);
+							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
 							if (localComponent is TLMDBitmapList)
 							{
 								TLMDBitmapList LocalTempBM = localComponent as TLMDBitmapList;
@@ -1081,7 +1104,7 @@ namespace ZALNETOR.Vcl
 							}
 							break;
 						case TLMDListItemClassType.ltWaves:
-							localComponent = Borland.Vcl.Units.Clipbrd.Clipboard().GetComponent(this, null);
+							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
 							if (localComponent is TLMDWaveList)
 							{
 								TLMDWaveList LocalTempWVL = localComponent as TLMDWaveList;
@@ -1103,7 +1126,7 @@ namespace ZALNETOR.Vcl
 							}
 							break;
 						case TLMDListItemClassType.ltImageItem:
-							localComponent = Borland.Vcl.Units.Clipbrd.Clipboard().GetComponent(this, null);
+							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
 							if (localComponent is TLMDImageListItem)
 							{
 								l_count = this.lb.ItemIndex;
@@ -1117,7 +1140,7 @@ namespace ZALNETOR.Vcl
 							}
 							break;
 						case TLMDListItemClassType.ltImages:
-							localComponent = Borland.Vcl.Units.Clipbrd.Clipboard().GetComponent(this, null);
+							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
 							if (localComponent is TLMDImageList)
 							{
 								TLMDImageList LocalIL = localComponent as TLMDImageList;
@@ -1139,7 +1162,7 @@ namespace ZALNETOR.Vcl
 							}
 							break;
 						case TLMDListItemClassType.ltStrings:
-							localComponent = Borland.Vcl.Units.Clipbrd.Clipboard().GetComponent(this, null);
+							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
 							if (localComponent is TLMDStringList)
 							{
 								TLMDStringList LocaltempStr = localComponent as TLMDStringList;
@@ -1161,7 +1184,7 @@ namespace ZALNETOR.Vcl
 							}
 							break;
 						case TLMDListItemClassType.ltGeneric:
-							localComponent = Borland.Vcl.Units.Clipbrd.Clipboard().GetComponent(this, null);
+							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
 							if (localComponent is TLMDGenericList)
 							{
 								TLMDGenericList LocalGL = localComponent as TLMDGenericList;
@@ -1193,7 +1216,7 @@ namespace ZALNETOR.Vcl
 		/// </summary>
 		public void fileactionClick(object Sender)
 		{
-			Borland.Vcl.TOpenDialog Localdg;
+			Borland.Vcl.Dialogs.TOpenDialog Localdg;
 			if (Object.Equals(Sender, this.quit1))
 			{
 				this.ModalResult = TModalResult.mrOk;
@@ -1205,24 +1228,24 @@ namespace ZALNETOR.Vcl
 			if (Object.Equals(Sender, this.mnuAddFromFile))
 			{
 				Localdg = this.FileDialog;
-				Localdg.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreListPath(this.FType);
+				Localdg.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreListPath(this.FType);
 				Localdg.FileName = ("*." + this.FDefaultExt);
 				if (Localdg.Execute())
 				{
 					switch (this.FType)
 					{
 						case TLMDListItemClassType.ltBitmaps:
-							if (ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPIMLAddItemsFromFile(Localdg.FileName, this.FBitmapList, 0))
+							if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPIMLAddItemsFromFile(Localdg.FileName, this.FBitmapList, 0))
 							{
 								this.SetLabels((this.FBitmapList.Count - 1), true);
-								ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveListPath(TLMDListItemClassType.ltBitmaps, SysUtils.ExtractFilePath(Localdg.FileName));
+								ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(TLMDListItemClassType.ltBitmaps, SysUtils.ExtractFilePath(Localdg.FileName));
 							}
 							break;
 						case TLMDListItemClassType.ltImageItem:
-							if (ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPIMLAddItemsFromFile(Localdg.FileName, this.FImageListItem))
+							if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPIMLAddItemsFromFile(Localdg.FileName, this.FImageListItem))
 							{
 								this.SetLabels((this.FImageListItem.Count - 1), true);
-								ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(Localdg.FileName));
+								ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(Localdg.FileName));
 							}
 							break;
 					}
@@ -1231,12 +1254,12 @@ namespace ZALNETOR.Vcl
 			if (Object.Equals(Sender, this.btnLoad) || Object.Equals(Sender, this.mnuLoad))
 			{
 				Localdg = this.FileDialog;
-				Localdg.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreListPath(this.FType);
+				Localdg.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreListPath(this.FType);
 				Localdg.FileName = ("*." + this.FDefaultExt);
 				if (this.FileDialog.Execute())
 				{
 					this.LoadFromFile(this.FileDialog.FileName);
-					ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(Localdg.FileName));
+					ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(Localdg.FileName));
 					// Only loaded or saved container files go into the recent-files list; files
 					// added as items do not.
 					this.mru.Add(this.FileDialog.FileName);
@@ -1245,28 +1268,28 @@ namespace ZALNETOR.Vcl
 			}
 			if (Object.Equals(Sender, this.btnSave) || Object.Equals(Sender, this.mnuSave))
 			{
-				Borland.Vcl.TSaveDialog Localsv = this.SaveDialog;
-				Localsv.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreListPath(this.FType);
+				Borland.Vcl.Dialogs.TSaveDialog Localsv = this.SaveDialog;
+				Localsv.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreListPath(this.FType);
 				Localsv.FileName = ("*." + this.FDefaultExt);
 				if (Localsv.Execute())
 				{
 					this.SaveToFile(Localsv.FileName);
 					this.mru.Add(Localsv.FileName);
-					ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(Localsv.FileName));
+					ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(Localsv.FileName));
 				}
 			}
 			else
 			{
 				if (Object.Equals(Sender, this.saveasbmp))
 				{
-					Borland.Vcl.TSaveDialog iSaveDialog = new Borland.Vcl.TSaveDialog(null);
+					Borland.Vcl.Dialogs.TSaveDialog iSaveDialog = new Borland.Vcl.Dialogs.TSaveDialog(null);
 					try
 					{
 						iSaveDialog.Title = "Save bitmap";
 						iSaveDialog.FileName = "*.bmp";
 						iSaveDialog.DefaultExt = "bmp";
-						iSaveDialog.Filter = Borland.Vcl.Units.Graphics.GraphicFilter(Borland.Vcl.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
-						iSaveDialog.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
+						iSaveDialog.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+						iSaveDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
 						iSaveDialog.Options = (TOpenOptions)((1 << (int)TOpenOption.ofOverwritePrompt) | (1 << (int)TOpenOption.ofHideReadOnly));
 						if (iSaveDialog.Execute())
 						{
@@ -1281,7 +1304,7 @@ namespace ZALNETOR.Vcl
 									{
 										// With nothing selected, an empty bitmap is written to the
 										// chosen file.
-										Borland.Vcl.TBitmap LocalbmT = new Borland.Vcl.TBitmap();
+										Borland.Vcl.Graphics.TBitmap LocalbmT = new Borland.Vcl.Graphics.TBitmap();
 										try
 										{
 											LocalbmT.SaveToFile(iSaveDialog.FileName);
@@ -1291,15 +1314,15 @@ namespace ZALNETOR.Vcl
 											LocalbmT.Free();
 										}
 									}
-									ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(iSaveDialog.FileName));
+									ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(iSaveDialog.FileName));
 									break;
 								case TLMDListItemClassType.ltImageItem:
-									Borland.Vcl.TBitmap localbmp = new Borland.Vcl.TBitmap();
+									Borland.Vcl.Graphics.TBitmap localbmp = new Borland.Vcl.Graphics.TBitmap();
 									try
 									{
 										localbmp.Assign(this.FImageListItem.GetImageBitmap());
 										localbmp.SaveToFile(iSaveDialog.FileName);
-										ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(iSaveDialog.FileName));
+										ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(iSaveDialog.FileName));
 									}
 									finally
 									{
@@ -1319,16 +1342,16 @@ namespace ZALNETOR.Vcl
 					// Confirmation is asked only for the two conversions and only when the strip
 					// already has images. Every other sender passes straight through to the checks
 					// below, where they match nothing.
-					if ((this.FImageListItem.Count <= 0) || ((!Object.Equals(Sender, this.avi2iml)) && (!Object.Equals(Sender, this.bmp2iml))) || Borland.Vcl.Units.Dialogs.MessageDlg("The current list contains items. This operation will replace the list (removing all items).\rContinue?", TMsgDlgType.mtConfirmation, (TMsgDlgButtons)((1 << (int)TMsgDlgBtn.mbYes) | (1 << (int)TMsgDlgBtn.mbNo)), 0) != (int)TModalResult.mrNo)
+					if ((this.FImageListItem.Count <= 0) || ((!Object.Equals(Sender, this.avi2iml)) && (!Object.Equals(Sender, this.bmp2iml))) || Borland.Vcl.Dialogs.Unit.MessageDlg("The current list contains items. This operation will replace the list (removing all items).\rContinue?", TMsgDlgType.mtConfirmation, (TMsgDlgButtons)((1 << (int)TMsgDlgBtn.mbYes) | (1 << (int)TMsgDlgBtn.mbNo)), 0) != (int)TModalResult.mrNo)
 					{
 						if (Object.Equals(Sender, this.bmp2iml))
 						{
 							Localdg = this.FileDialog;
 							Localdg.FileName = "*.bmp";
 							Localdg.DefaultExt = "bmp";
-							Localdg.Filter = Borland.Vcl.Units.Graphics.GraphicFilter(Borland.Vcl.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
-							Localdg.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
-							Borland.Vcl.TBitmap Localbmp = new Borland.Vcl.TBitmap();
+							Localdg.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+							Localdg.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
+							Borland.Vcl.Graphics.TBitmap Localbmp = new Borland.Vcl.Graphics.TBitmap();
 							try
 							{
 								if (Localdg.Execute())
@@ -1342,18 +1365,18 @@ namespace ZALNETOR.Vcl
 											Localfrm.Caption = "BMP2IML, Import Options";
 											Localfrm.nb.ActivePage = "BMP2IML";
 											Localfrm.lblsize.Caption = SysUtils.Format("%d x %d pixels", new System.Object[] {Localbmp.Width, Localbmp.Height});
-											Borland.Vcl.TStringList Localtl = new Borland.Vcl.TStringList();
+											Borland.Vcl.Classes.TStringList Localtl = new Borland.Vcl.Classes.TStringList();
 											// The combo box is filled from the helper with
 											// candidate divisors of the bitmap width; the chosen
 											// value is passed to LoadFromBitmap.
-											ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiGetDivider(Localtl, Localbmp.Width);
+											ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiGetDivider(Localtl, Localbmp.Width);
 											Localfrm.rows.Items = Localtl;
 											Localfrm.rows.ItemIndex = 0;
 											Localfrm.ActiveControl = Localfrm.rows;
 											if (Localfrm.ShowModal() == (int)TModalResult.mrOk)
 											{
 												this.FImageListItem.LoadFromBitmap(Localdg.FileName, SysUtils.StrToInt(Localfrm.rows.Items.get_Strings(Localfrm.rows.ItemIndex)), Localfrm.mk.Checked);
-												ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(Localdg.FileName));
+												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(Localdg.FileName));
 												// Uses the source bitmap's full height plus 4 pixels
 												// of padding, with no 100-pixel cap.
 												this.SetItemHeight(Localbmp.Height + 4);
@@ -1404,9 +1427,9 @@ namespace ZALNETOR.Vcl
 		/// accept any file. After the loop the selection moves to the last new item if the count
 		/// grew, otherwise it stays where it was.
 		/// </summary>
-		public void fmFMDragDrop(System.Object Sender, int fcount, int x, int y, Borland.Vcl.TStrings FileList)
+		public void fmFMDragDrop(System.Object Sender, int fcount, int x, int y, Borland.Vcl.Classes.TStrings FileList)
 		{
-			Borland.Vcl.Units.Forms.Screen.Cursor = TCursor.crHourGlass;
+			Borland.Vcl.Forms.Unit.Screen.Cursor = TCursor.crHourGlass;
 			// The count is taken before anything is added so the finally block can tell whether
 			// any file was accepted.
 			int l_index; int l_hint = this.GetCount();
@@ -1441,7 +1464,7 @@ namespace ZALNETOR.Vcl
 						case TLMDListItemClassType.ltStrings:
 							if (l_ext == ".txt")
 							{
-								Borland.Vcl.TStringList Localtl = new Borland.Vcl.TStringList();
+								Borland.Vcl.Classes.TStringList Localtl = new Borland.Vcl.Classes.TStringList();
 								try
 								{
 									Localtl.LoadFromFile(l_file);
@@ -1453,7 +1476,7 @@ namespace ZALNETOR.Vcl
 								{
 									l_obj = Localtl;
 									SysUtils.FreeAndNil(ref l_obj);
-									Localtl = l_obj as Borland.Vcl.TStringList;
+									Localtl = l_obj as Borland.Vcl.Classes.TStringList;
 								}
 							}
 							break;
@@ -1489,14 +1512,14 @@ namespace ZALNETOR.Vcl
 							}
 							catch (System.Exception)
 							{
-								Borland.Vcl.Units.Dialogs.ShowMessage(SysUtils.Format("%s:\r%s", new System.Object[] {Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SFOpenError"), l_file}));
+								Borland.Vcl.Dialogs.Unit.ShowMessage(SysUtils.Format("%s:\r%s", new System.Object[] {Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.RTLConsts.Unit), "Borland.Vcl.RTLConsts:SFOpenError"), l_file}));
 							}
 							break;
 						case TLMDListItemClassType.ltBitmaps:
 						case TLMDListItemClassType.ltImageItem:
 							if (l_ext == ".bmp")
 							{
-								Borland.Vcl.TBitmap Localbmp = new Borland.Vcl.TBitmap();
+								Borland.Vcl.Graphics.TBitmap Localbmp = new Borland.Vcl.Graphics.TBitmap();
 								try
 								{
 									Localbmp.LoadFromFile(l_file);
@@ -1515,7 +1538,7 @@ namespace ZALNETOR.Vcl
 								{
 									l_obj = Localbmp;
 									SysUtils.FreeAndNil(ref l_obj);
-									Localbmp = l_obj as Borland.Vcl.TBitmap;
+									Localbmp = l_obj as Borland.Vcl.Graphics.TBitmap;
 								}
 							}
 							break;
@@ -1524,7 +1547,7 @@ namespace ZALNETOR.Vcl
 			}
 			finally
 			{
-				Borland.Vcl.Units.Forms.Screen.Cursor = TCursor.crDefault;
+				Borland.Vcl.Forms.Unit.Screen.Cursor = TCursor.crDefault;
 				this.lb.Items.EndUpdate();
 				// If at least one item was added, select the last one. For example, with 3 items
 				// before the drop and 5 after, the hint becomes 4.
@@ -1549,7 +1572,7 @@ namespace ZALNETOR.Vcl
 		/// <summary>
 		/// Detaches the drop target before the form goes away and saves the window position.
 		/// </summary>
-		public void FormClose(System.Object Sender, ref Borland.Vcl.TCloseAction Action)
+		public void FormClose(System.Object Sender, ref Borland.Vcl.Forms.TCloseAction Action)
 		{
 			this.fm.Control = null;
 			this.fp.WriteData();
@@ -1575,12 +1598,12 @@ namespace ZALNETOR.Vcl
 		/// after the previous one ends and is sized from the matching header section, so the
 		/// section order created in SetType must match the column order drawn here.
 		/// </summary>
-		public void lbDrawItem(Borland.Vcl.TWinControl Control, int Index, Borland.Vcl.TRect Rect, Borland.Vcl.TOwnerDrawState State)
+		public void lbDrawItem(Borland.Vcl.Controls.TWinControl Control, int Index, Borland.Vcl.Types.TRect Rect, Borland.Vcl.Windows.TOwnerDrawState State)
 		{
 			int l_i;
-			Borland.Vcl.TRect l_r;
-			Borland.Vcl.TCanvas sc = this.lb.Canvas;
-			Borland.Vcl.TColor cFont;
+			Borland.Vcl.Types.TRect l_r;
+			Borland.Vcl.Graphics.TCanvas sc = this.lb.Canvas;
+			Borland.Vcl.Graphics.TColor cFont;
 			string Localrf;
 			if ((TOwnerDrawState.odSelected & State) != 0)
 			{
@@ -1600,7 +1623,7 @@ namespace ZALNETOR.Vcl
 			l_r = Rect;
 			// Column 0 is the row index, which is also the position in the container.
 			l_r.Right = (l_r.Left + this.header.Sections.get_Items(0).Width) - 2;
-			ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, SysUtils.IntToStr(l_i), null, l_r, (ushort)37);
+			ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, SysUtils.IntToStr(l_i), null, l_r, (ushort)37);
 			l_r.Left = l_r.Right + 2;
 			l_r.Right = (l_r.Left + this.header.Sections.get_Items(1).Width) - 4;
 			Localrf = "";
@@ -1653,7 +1676,7 @@ namespace ZALNETOR.Vcl
 						Localrf = SysUtils.IntToStr(this.FImageList.get_Items(l_i).Count);
 						break;
 				}
-				ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
 				l_r.Left = l_r.Right + 2;
 				l_r.Right = (l_r.Left + this.header.Sections.get_Items(2).Width) - 2;
 				switch (this.FType)
@@ -1673,16 +1696,16 @@ namespace ZALNETOR.Vcl
 					case TLMDListItemClassType.ltImages:
 						// Pixel formats are shown as a color count looked up in this table,
 						// indexed by the enum's ordinal.
-						Localrf = SysUtils.IntToStr(ZALNETOR.Vcl.Units.ZALNETORCustomImageList.ZALNETORPixelFormatColors[(int)this.FImageList.get_Items(l_i).PixelFormat]);
+						Localrf = SysUtils.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FImageList.get_Items(l_i).PixelFormat]);
 						break;
 				}
-				ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
 				l_r.Left = l_r.Right + 2;
 				l_r.Right = (l_r.Left + this.header.Sections.get_Items(3).Width) - 2;
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.ltBitmaps:
-						Localrf = SysUtils.IntToStr(ZALNETOR.Vcl.Units.ZALNETORCustomImageList.ZALNETORPixelFormatColors[(int)this.FBitmapList.get_Items(l_i).PixelFormat]);
+						Localrf = SysUtils.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FBitmapList.get_Items(l_i).PixelFormat]);
 						break;
 					case TLMDListItemClassType.ltStrings:
 						Localrf = SysUtils.IntToStr(this.FStringList.get_Items(l_i).Compressed ? 1 : 0);
@@ -1697,7 +1720,7 @@ namespace ZALNETOR.Vcl
 						Localrf = SysUtils.IntToStr(this.FImageList.get_Items(l_i).Width) + "x" + SysUtils.IntToStr(this.FImageList.get_Items(l_i).Height);
 						break;
 				}
-				ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
 				l_r.Left = l_r.Right + 2;
 				l_r.Right = (l_r.Left + this.header.Sections.get_Items(4).Width) - 2;
 				switch (this.FType)
@@ -1718,13 +1741,13 @@ namespace ZALNETOR.Vcl
 						Localrf = SysUtils.IntToStr(this.FImageList.get_Items(l_i).Masked ? 1 : 0);
 						break;
 				}
-				ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.ltImages:
 						l_r.Left = l_r.Right + 2;
 						l_r.Right = (l_r.Left + this.header.Sections.get_Items(5).Width) - 2;
-						ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, SysUtils.IntToStr(this.FImageList.get_Items(l_i).Compressed ? 1 : 0), null, l_r, (ushort)36);
+						ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, SysUtils.IntToStr(this.FImageList.get_Items(l_i).Compressed ? 1 : 0), null, l_r, (ushort)36);
 						break;
 					case TLMDListItemClassType.ltBitmaps:
 						l_r.Left = l_r.Right + 2;
@@ -1733,7 +1756,7 @@ namespace ZALNETOR.Vcl
 						if (this.FBitmapList.get_Contents(l_i).Empty)
 						{
 							l_r.Right = (l_r.Left + this.header.Sections.get_Items(5).Width) - 4;
-							ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:srNone"), null, l_r, (ushort)36);
+							ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srNone"), null, l_r, (ushort)36);
 						}
 						else
 						{
@@ -1767,7 +1790,7 @@ namespace ZALNETOR.Vcl
 				{
 					l_r.Left = l_r.Right + 2;
 					l_r.Right = (l_r.Left + this.header.Sections.get_Items(6).Width) - 2;
-					ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, this.FImageList.get_Items(l_i).Description, null, l_r, (ushort)36);
+					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, this.FImageList.get_Items(l_i).Description, null, l_r, (ushort)36);
 				}
 			}
 		}
@@ -1885,7 +1908,7 @@ namespace ZALNETOR.Vcl
 			mnuCut.Enabled = this.remove.Enabled;
 			mnuCopy.Enabled = this.remove.Enabled;
 			this.btnCopy.Enabled = this.remove.Enabled;
-			this.btnPaste.Enabled = Borland.Vcl.Units.Clipbrd.Clipboard().HasFormat(Borland.Vcl.Units.Clipbrd.CF_COMPONENT);
+			this.btnPaste.Enabled = Borland.Vcl.Clipbrd.Unit.Clipboard().HasFormat(Borland.Vcl.Clipbrd.Unit.CF_COMPONENT);
 			mnuPaste.Enabled = this.btnPaste.Enabled;
 		}
 		/// <summary>
@@ -2145,7 +2168,7 @@ namespace ZALNETOR.Vcl
 		public void SetType(TLMDListItemClassType Value)
 		{
 			this.FType = Value;
-			this.FName = ZALNETOR.Vcl.Units.ZALNETORCustomContainer.ZALNETORListGetTypeName(this.FType);
+			this.FName = ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.ZALNETORListGetTypeName(this.FType);
 			switch (this.FType)
 			{
 				case TLMDListItemClassType.ltBitmaps:
@@ -2218,9 +2241,9 @@ namespace ZALNETOR.Vcl
 			this.ini.RegPath = ("SOFTWARE\\ZALNETOR Innovative\\ZALNETOR-Tools 2007\\Editors\\" + this.FName);
 			this.fp.IniKey = "Position";
 			this.mru.ReadData();
-			this.FDefaultExt = ZALNETOR.Vcl.Units.ZALNETORCustomContainer.LMDICGetSuffix(this.FType, false);
-			this.SaveDialog.DefaultExt = ZALNETOR.Vcl.Units.ZALNETORCustomContainer.LMDICGetSuffix(this.FType, false);
-			this.SaveDialog.Filter = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPGetFilter(this.FType);
+			this.FDefaultExt = ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.LMDICGetSuffix(this.FType, false);
+			this.SaveDialog.DefaultExt = ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.LMDICGetSuffix(this.FType, false);
+			this.SaveDialog.Filter = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetFilter(this.FType);
 			// FileDialog copies SaveDialog's settings so they can be restored after the add-files
 			// action changes them.
 			FileDialog.DefaultExt = SaveDialog.DefaultExt;
@@ -2234,7 +2257,7 @@ namespace ZALNETOR.Vcl
 		/// </summary>
 		private static void AddSection(TLMDStdListEditorDlg Self, string capt, int width)
 		{
-			Borland.Vcl.THeaderSection l_section = Self.header.Sections.Add();
+			Borland.Vcl.ComCtrls.THeaderSection l_section = Self.header.Sections.Add();
 			l_section.Text = capt;
 			l_section.Width = width;
 		}

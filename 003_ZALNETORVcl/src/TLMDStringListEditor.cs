@@ -1,25 +1,24 @@
 using System;
 using System.Runtime.CompilerServices;
-using System.Windows.Forms;
 
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Units;
-using Borland.Vcl.Design;
-using ZALNETOR.Vcl.Units;
-using ZALNETOR.Vcl.Rtl.Units;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Design.DesignEditors;
+using ZALNETOR.Vcl.ZALNETORStringList;
 
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.pLMDCEX
 {
   /// <summary>
   /// Component editor with a single verb that opens the string list editor.
   /// </summary>
   [TUnitName("ZALNETOR.Vcl.pLMDCEX")]
-  public class TLMDStringListEditor : TComponentEditor
+  public partial class TLMDStringListEditor : TComponentEditor
   {
     static TLMDStringListEditor()
     {
-      RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCEX).TypeHandle);
+      RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
     }
   
     public TLMDStringListEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
@@ -30,7 +29,7 @@ namespace ZALNETOR.Vcl
     public override void ExecuteVerb(int Index)
     {
       // Index is ignored; the designer is only marked modified when the editor reports a change.
-      if (pZALNETORDsgnCPGetX.LMDCPGetStringList(Component as TLMDStringList))
+      if (pZALNETORDsgnCPGetX.Unit.LMDCPGetStringList(Component as TLMDStringList))
         Designer.Modified();
     }
 

@@ -3,13 +3,19 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Design;
-using Borland.Vcl.Units;
-using ZALNETOR.Vcl.Units;
-namespace ZALNETOR.Vcl
+using Borland.Vcl.Classes;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Dialogs;
+using Borland.Vcl.Controls;
+using ZALNETOR.Vcl.ZALNETORCustomImageList;
+using ZALNETOR.Vcl.ZALNETORWave;
+using ZALNETOR.Vcl.ZALNETORTaskDlg;
+using ZALNETOR.Vcl.ZALNETORTaskDialogDsgn;
+namespace ZALNETOR.Vcl.pZALNETORPeX
 {
     [TUnitName("ZALNETOR.Vcl.pZALNETORPeX")]
-    public class TLMDHelpFileNameProperty : TStringProperty
+    public partial class TLMDHelpFileNameProperty : TStringProperty
     {
         public override TPropertyAttributes GetAttributes()
         {
@@ -27,8 +33,8 @@ namespace ZALNETOR.Vcl
             d = new TOpenDialog((System.ComponentModel.Component) null);
             try
             {
-                d.Filter = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(pZALNETORPeCst), "ZALNETOR.Vcl.pZALNETORPeCst:IDS_HELPFILTER");
-                d.Title = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(pZALNETORPeCst), "ZALNETOR.Vcl.pZALNETORPeCst:IDS_HELPTITLE");
+                d.Filter = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(pZALNETORPeCst.Unit), "ZALNETOR.Vcl.pZALNETORPeCst:IDS_HELPFILTER");
+                d.Title = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(pZALNETORPeCst.Unit), "ZALNETOR.Vcl.pZALNETORPeCst:IDS_HELPTITLE");
                 // The chosen path and file must already exist, so only an existing help file can
                 // be assigned.
                 d.Options = TOpenOptions.ofHideReadOnly | TOpenOptions.ofExtensionDifferent | TOpenOptions.ofPathMustExist | TOpenOptions.ofFileMustExist;
@@ -50,7 +56,7 @@ namespace ZALNETOR.Vcl
         static TLMDHelpFileNameProperty()
         {
             // This forces the unit type's initializer to run before this editor is first used.
-            RuntimeHelpers.RunClassConstructor(typeof(pZALNETORPeX).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
         }
 
         public TLMDHelpFileNameProperty([In] IDesigner ADesigner, int APropCount)
@@ -60,20 +66,20 @@ namespace ZALNETOR.Vcl
     }
 
     [TUnitName("ZALNETOR.Vcl.pZALNETORPeX")]
-    public class TLMDCustomImageListProperty : TComponentProperty
+    public partial class TLMDCustomImageListProperty : TComponentProperty
     {
         public override string GetValue()
         {
             string result;
 
             // A shared container list is shown under its global name, not under a component name.
-            if (object.Equals(ZALNETORCont.ZALNETORContainer.BitmapList, this.GetObjValue() as TLMDCustomImageList))
+            if (object.Equals(ZALNETORCont.Unit.ZALNETORContainer.BitmapList, this.GetObjValue() as TLMDCustomImageList))
             {
-                result = ZALNETORCont.ZALNETOR_ICGLOBALBML;
+                result = ZALNETORCont.Unit.ZALNETOR_ICGLOBALBML;
             }
-            else if (object.Equals(ZALNETORCont.ZALNETORContainer.ImageList, this.GetObjValue() as TLMDCustomImageList))
+            else if (object.Equals(ZALNETORCont.Unit.ZALNETORContainer.ImageList, this.GetObjValue() as TLMDCustomImageList))
             {
-                result = ZALNETORCont.ZALNETOR_ICGLOBALIML;
+                result = ZALNETORCont.Unit.ZALNETOR_ICGLOBALIML;
             }
             else
             {
@@ -86,8 +92,8 @@ namespace ZALNETOR.Vcl
         {
             // The global entries are listed ahead of the component names that the base editor
             // supplies.
-            Proc(ZALNETORCont.ZALNETOR_ICGLOBALBML);
-            Proc(ZALNETORCont.ZALNETOR_ICGLOBALIML);
+            Proc(ZALNETORCont.Unit.ZALNETOR_ICGLOBALBML);
+            Proc(ZALNETORCont.Unit.ZALNETOR_ICGLOBALIML);
             base.GetValues(Proc);
         }
 
@@ -95,13 +101,13 @@ namespace ZALNETOR.Vcl
         {
             // The global list names are tested before the base lookup, so these two names always
             // resolve to the shared container lists and never to a component.
-            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Value, ZALNETORCont.ZALNETOR_ICGLOBALBML) == 0)
+            if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Value, ZALNETORCont.Unit.ZALNETOR_ICGLOBALBML) == 0)
             {
-                this.SetObjValue(ZALNETORCont.ZALNETORContainer.BitmapList);
+                this.SetObjValue(ZALNETORCont.Unit.ZALNETORContainer.BitmapList);
             }
-            else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Value, ZALNETORCont.ZALNETOR_ICGLOBALIML) == 0)
+            else if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Value, ZALNETORCont.Unit.ZALNETOR_ICGLOBALIML) == 0)
             {
-                this.SetObjValue(ZALNETORCont.ZALNETORContainer.ImageList);
+                this.SetObjValue(ZALNETORCont.Unit.ZALNETORContainer.ImageList);
             }
             else
             {
@@ -111,7 +117,7 @@ namespace ZALNETOR.Vcl
 
         static TLMDCustomImageListProperty()
         {
-            RuntimeHelpers.RunClassConstructor(typeof(pZALNETORPeX).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
         }
 
         public TLMDCustomImageListProperty([In] IDesigner ADesigner, int APropCount)
@@ -121,15 +127,15 @@ namespace ZALNETOR.Vcl
     }
 
     [TUnitName("ZALNETOR.Vcl.pZALNETORPeX")]
-    public class TLMDImageListProperty : TComponentProperty
+    public partial class TLMDImageListProperty : TComponentProperty
     {
         public override string GetValue()
         {
             string result;
 
-            if (object.Equals(ZALNETORCont.ZALNETORContainer.ImageList, this.GetObjValue() as TLMDCustomImageList))
+            if (object.Equals(ZALNETORCont.Unit.ZALNETORContainer.ImageList, this.GetObjValue() as TLMDCustomImageList))
             {
-                result = ZALNETORCont.ZALNETOR_ICGLOBALIML;
+                result = ZALNETORCont.Unit.ZALNETOR_ICGLOBALIML;
             }
             else
             {
@@ -140,15 +146,15 @@ namespace ZALNETOR.Vcl
 
         public override void GetValues(TGetStrProc Proc)
         {
-            Proc(ZALNETORCont.ZALNETOR_ICGLOBALIML);
+            Proc(ZALNETORCont.Unit.ZALNETOR_ICGLOBALIML);
             base.GetValues(Proc);
         }
 
         public override void SetValue([In] string Value)
         {
-            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Value, ZALNETORCont.ZALNETOR_ICGLOBALIML) == 0)
+            if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Value, ZALNETORCont.Unit.ZALNETOR_ICGLOBALIML) == 0)
             {
-                this.SetObjValue(ZALNETORCont.ZALNETORContainer.ImageList);
+                this.SetObjValue(ZALNETORCont.Unit.ZALNETORContainer.ImageList);
             }
             else
             {
@@ -158,7 +164,7 @@ namespace ZALNETOR.Vcl
 
         static TLMDImageListProperty()
         {
-            RuntimeHelpers.RunClassConstructor(typeof(pZALNETORPeX).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
         }
 
         public TLMDImageListProperty([In] IDesigner ADesigner, int APropCount)
@@ -168,7 +174,7 @@ namespace ZALNETOR.Vcl
     }
 
     [TUnitName("ZALNETOR.Vcl.pZALNETORPeX")]
-    public class TLMDWaveProperty : TPropertyEditor
+    public partial class TLMDWaveProperty : TPropertyEditor
     {
         public override void Edit()
         {
@@ -181,7 +187,7 @@ namespace ZALNETOR.Vcl
             try
             {
                 w.Assign(this.GetObjValue() as TLMDWave);
-                if (pZALNETORDsgnCPGetX.LMDCPGetWave(w))
+                if (pZALNETORDsgnCPGetX.Unit.LMDCPGetWave(w))
                 {
                     this.SetObjValue(w);
                 }
@@ -204,7 +210,7 @@ namespace ZALNETOR.Vcl
 
         static TLMDWaveProperty()
         {
-            RuntimeHelpers.RunClassConstructor(typeof(pZALNETORPeX).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
         }
 
         public TLMDWaveProperty([In] IDesigner ADesigner, int APropCount)
@@ -213,8 +219,11 @@ namespace ZALNETOR.Vcl
         }
     }
 
+}
+namespace ZALNETOR.Vcl.pZALNETORTaskDialogEditor
+{
     [TUnitName("ZALNETOR.Vcl.pZALNETORTaskDialogEditor")]
-    public class TLMDTaskDialogEditor : TComponentEditor
+    public partial class TLMDTaskDialogEditor : TComponentEditor
     {
         public override void ExecuteVerb(int Index)
         {
@@ -222,17 +231,17 @@ namespace ZALNETOR.Vcl
             // index 1 runs the dialog as a preview.
             if (Index == 0)
             {
-                ZALNETORTaskDialogDsgn.ZALNETORTaskDialogDesigner = new TLMDTaskDialogDesigner(Forms.Application);
+                ZALNETORTaskDialogDsgn.Unit.ZALNETORTaskDialogDesigner = new TLMDTaskDialogDesigner(Borland.Vcl.Forms.Unit.Application);
                 try
                 {
-                    ZALNETORTaskDialogDsgn.ZALNETORTaskDialogDesigner.TaskDialog = this.Component as TLMDTaskDialog;
-                    ZALNETORTaskDialogDsgn.ZALNETORTaskDialogDesigner.Caption = string.Concat("TaskDialog Designer: ", ZALNETORTaskDialogDsgn.ZALNETORTaskDialogDesigner.TaskDialog.Name);
-                    ZALNETORTaskDialogDsgn.ZALNETORTaskDialogDesigner.ShowModal();
+                    ZALNETORTaskDialogDsgn.Unit.ZALNETORTaskDialogDesigner.TaskDialog = this.Component as TLMDTaskDialog;
+                    ZALNETORTaskDialogDsgn.Unit.ZALNETORTaskDialogDesigner.Caption = string.Concat("TaskDialog Designer: ", ZALNETORTaskDialogDsgn.Unit.ZALNETORTaskDialogDesigner.TaskDialog.Name);
+                    ZALNETORTaskDialogDsgn.Unit.ZALNETORTaskDialogDesigner.ShowModal();
                     // Only an OK result copies the designer's edited dialog onto the component and
                     // marks the form modified. Any other result discards the edits.
-                    if (ZALNETORTaskDialogDsgn.ZALNETORTaskDialogDesigner.ModalResult == TModalResult.mrOk)
+                    if (ZALNETORTaskDialogDsgn.Unit.ZALNETORTaskDialogDesigner.ModalResult == TModalResult.mrOk)
                     {
-                        (this.Component as TLMDTaskDialog).Assign(ZALNETORTaskDialogDsgn.ZALNETORTaskDialogDesigner.TaskDialog);
+                        (this.Component as TLMDTaskDialog).Assign(ZALNETORTaskDialogDsgn.Unit.ZALNETORTaskDialogDesigner.TaskDialog);
                         this.Designer.Modified();
                     }
                 }
@@ -241,9 +250,9 @@ namespace ZALNETOR.Vcl
                     // FreeAndNil needs a variable of type object, so the shared designer field
                     // goes through this local and is written back. The field then holds null and
                     // no stale reference to the freed form is left behind.
-                    object designerObj = ZALNETORTaskDialogDsgn.ZALNETORTaskDialogDesigner;
-                    SysUtils.FreeAndNil(ref designerObj);
-                    ZALNETORTaskDialogDsgn.ZALNETORTaskDialogDesigner = designerObj as TLMDTaskDialogDesigner;
+                    object designerObj = ZALNETORTaskDialogDsgn.Unit.ZALNETORTaskDialogDesigner;
+                    Borland.Vcl.SysUtils.Unit.FreeAndNil(ref designerObj);
+                    ZALNETORTaskDialogDsgn.Unit.ZALNETORTaskDialogDesigner = designerObj as TLMDTaskDialogDesigner;
                 }
             }
 
@@ -281,7 +290,7 @@ namespace ZALNETOR.Vcl
 
         static TLMDTaskDialogEditor()
         {
-            RuntimeHelpers.RunClassConstructor(typeof(pZALNETORTaskDialogEditor).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
         }
 
         public TLMDTaskDialogEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)

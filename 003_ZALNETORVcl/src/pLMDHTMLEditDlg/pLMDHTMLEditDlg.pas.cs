@@ -14,7 +14,7 @@ namespace ZALNETOR.Vcl.pLMDHTMLEditDlg
 	/// Design-time editor form: the memo holds the caption as simple HTML and a graphic control
 	/// hosted in Panel2 shows it live.
 	/// </summary>
-	public class TfrmZALNETORMiniHTMLEditor : Borland.Vcl.Forms.TForm
+	public partial class TfrmZALNETORMiniHTMLEditor : Borland.Vcl.Forms.TForm
 	{
 	#region " Components "
         public Borland.Vcl.ExtCtrls.TPanel Panel1;

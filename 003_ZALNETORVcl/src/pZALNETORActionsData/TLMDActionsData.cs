@@ -5,7 +5,7 @@ namespace ZALNETOR.Vcl.pZALNETORActionsData {
   /// <summary>
   /// Data module whose Icons list holds images for the editor actions.
   /// </summary>
-  public class TLMDActionsData : Borland.Vcl.Classes.TDataModule {
+  public partial class TLMDActionsData : Borland.Vcl.Classes.TDataModule {
     #region DFM
     public Borland.Vcl.Controls.TImageList Icons;
     #endregion DFM

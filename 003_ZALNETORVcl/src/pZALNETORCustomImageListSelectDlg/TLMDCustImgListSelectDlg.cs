@@ -7,7 +7,7 @@ namespace ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg {
   /// Design-time picker for an image list and an index within it. ImageList holds the choice; OK
   /// confirms it, Button2 clears it to null.
   /// </summary>
-  public class TLMDCustImgListSelectDlg : Borland.Vcl.Forms.TForm {
+  public partial class TLMDCustImgListSelectDlg : Borland.Vcl.Forms.TForm {
     public Borland.Vcl.ExtCtrls.TPanel ZALNETORSimplePanel2; public Borland.Vcl.StdCtrls.TLabel Label1; public Borland.Vcl.StdCtrls.TComboBox cmb; public Borland.Vcl.ExtCtrls.TPanel ZALNETORSimplePanel1; public Borland.Vcl.StdCtrls.TButton btnOk; public Borland.Vcl.StdCtrls.TButton btnCancel; public Borland.Vcl.StdCtrls.TButton Button2; public Borland.Vcl.ComCtrls.TListView ll; public Borland.Vcl.Controls.TImageList ImageList1; public Borland.Vcl.StdCtrls.TListBox lv; public Borland.Vcl.ComCtrls.THeaderControl Header; 
 
     // DT_CENTER | DT_VCENTER | DT_SINGLELINE

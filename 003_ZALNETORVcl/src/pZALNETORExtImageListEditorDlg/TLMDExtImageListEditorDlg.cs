@@ -26,7 +26,7 @@ namespace ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg;
 
 using System.Runtime.InteropServices;
 
-public class TLMDExtImageListEditorDlg : TDesignWindow
+public partial class TLMDExtImageListEditorDlg : TDesignWindow
 {
     public TMainMenu MainMenu;
     public TActionList ActionList;

@@ -25,7 +25,7 @@ using System.Runtime.CompilerServices;
 
 namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
 {
-    public class TLMDStdItemForm : Borland.Vcl.Forms.TForm
+    public partial class TLMDStdItemForm : Borland.Vcl.Forms.TForm
     {
         public Borland.Vcl.StdCtrls.TButton Button1, Button2;
 

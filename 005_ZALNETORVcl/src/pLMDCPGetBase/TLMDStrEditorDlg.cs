@@ -25,7 +25,7 @@ namespace ZALNETOR.Vcl.pLMDCPGetBase
 	/// Form with a memo and a line-height edit; only its controls and constructors are declared
 	/// here.
 	/// </summary>
-	public class TLMDStrEditorDlg : TForm
+	public partial class TLMDStrEditorDlg : TForm
 	{
 		public TLabel sh;
 

@@ -28,7 +28,7 @@ namespace ZALNETOR.Vcl.pLMDOIEnh
 	/// Set property editor that lists one check-box sub-property per element of the set's base
 	/// enum.
 	/// </summary>
-	public class TLMDSetProperty : TSetProperty
+	public partial class TLMDSetProperty : TSetProperty
 	{
 		public Type FEnumInfo;
 
@@ -95,7 +95,7 @@ namespace ZALNETOR.Vcl.pLMDOIEnh
 		{
 		}
 	}
-	public class TLMDSetElementProperty : TSetElementProperty, ICustomPropertyDrawing
+	public partial class TLMDSetElementProperty : TSetElementProperty, ICustomPropertyDrawing
 	{
 		public void PropDrawName(TCanvas ACanvas, [In] TRect ARect, bool ASelected)
 		{
@@ -122,7 +122,7 @@ namespace ZALNETOR.Vcl.pLMDOIEnh
 	/// Enum property drawn as a check box; its value string is passed straight to the shared
 	/// check-box painter.
 	/// </summary>
-	public class TLMDBoolProperty : TEnumProperty, ICustomPropertyDrawing
+	public partial class TLMDBoolProperty : TEnumProperty, ICustomPropertyDrawing
 	{
 		public void PropDrawName(TCanvas ACanvas, [In] TRect ARect, bool ASelected)
 		{
@@ -144,7 +144,7 @@ namespace ZALNETOR.Vcl.pLMDOIEnh
 		{
 		}
 	}
-	public class TLMDBooleanProperty : TEnumProperty, ICustomPropertyDrawing
+	public partial class TLMDBooleanProperty : TEnumProperty, ICustomPropertyDrawing
 	{
 		public void PropDrawName(TCanvas ACanvas, [In] TRect ARect, bool ASelected)
 		{
@@ -166,7 +166,7 @@ namespace ZALNETOR.Vcl.pLMDOIEnh
 		{
 		}
 	}
-	public class TLMDFontProperty : TFontProperty, ICustomPropertyDrawing
+	public partial class TLMDFontProperty : TFontProperty, ICustomPropertyDrawing
 	{
 		/// <summary>
 		/// Shows "Name, Size", for example "Arial, 10"; when there is no font object it falls back

@@ -17,7 +17,7 @@ namespace ZALNETOR.Vcl.pLMDURLLabel
     /// Label that opens its Jump target, or an address built from its text, when clicked, and
     /// counts left-button presses.
     /// </summary>
-    public class TLMDURLLabel : TCustomLabel
+    public partial class TLMDURLLabel : TCustomLabel
     {
         internal string FJump;
         internal TColor FActiveColor;

@@ -14,7 +14,7 @@ namespace ZALNETOR.Vcl.pZALNETORColorBox
 	/// Colour combo box used by the brush dialog; its style is forced again after the form stream
 	/// has loaded.
 	/// </summary>
-	public class TLMDColorBox : TColorBox
+	public partial class TLMDColorBox : TColorBox
 	{
 		protected internal override void Loaded()
 		{

@@ -17,7 +17,7 @@ using ZALNETOR.Vcl.pLMDURLLabel;
 namespace ZALNETOR.Vcl.pZALNETORComAboutDlg
 {
     // -------------------------------------------------------------------------- //
-    public class TLMDAboutDlg : TForm
+    public partial class TLMDAboutDlg : TForm
     {
 
         public TButton ok;
@@ -169,7 +169,7 @@ namespace ZALNETOR.Vcl.pZALNETORComAboutDlg
     } /* TLMDAboutDlg */
 
 
-    public class TLMDAboutProperty : TStringProperty
+    public partial class TLMDAboutProperty : TStringProperty
     {
 
         public override TPropertyAttributes GetAttributes ()

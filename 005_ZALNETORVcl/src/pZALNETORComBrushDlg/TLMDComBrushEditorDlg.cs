@@ -22,7 +22,7 @@ using Borland.Delphi.Rtl;
 
 namespace ZALNETOR.Vcl.pZALNETORComBrushDlg
 {
-	public class TLMDComBrushEditorDlg : TForm
+	public partial class TLMDComBrushEditorDlg : TForm
 	{
 		public TBevel Bevel1;
 

@@ -23,7 +23,7 @@ namespace ZALNETOR.Vcl.pZALNETORDateTimeEditorDlg
 	/// Modal editor that splits a date and time into separate spin edits for day, month, year,
 	/// hour, minute and second.
 	/// </summary>
-	public class TLMDFrmDateTimeEditor : TForm
+	public partial class TLMDFrmDateTimeEditor : TForm
 	{
 		public TButton ZALNETORButton1;
 

@@ -18,7 +18,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
     /// Collection editor whose items each own a nested collection, which subclasses supply by item
     /// index.
     /// </summary>
-    public abstract class TLMDCollectionItemsEditor : TCollectionEditor
+    public abstract partial class TLMDCollectionItemsEditor : TCollectionEditor
     {
         protected internal TMenuItem FItemMenu;
         protected internal TToolButton FItemButton;

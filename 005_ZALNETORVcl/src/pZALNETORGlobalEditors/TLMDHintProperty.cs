@@ -10,7 +10,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
     /// Property editor for hint strings; the dialog edits the short and long parts in separate
     /// fields and joins them back into one value.
     /// </summary>
-    public class TLMDHintProperty : TStringProperty
+    public partial class TLMDHintProperty : TStringProperty
     {
         public override TPropertyAttributes GetAttributes() => TPropertyAttributes.paDialog | TPropertyAttributes.paMultiSelect | TPropertyAttributes.paRevertable;
 

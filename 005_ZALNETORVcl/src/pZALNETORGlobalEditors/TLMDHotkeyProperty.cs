@@ -9,7 +9,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
     /// <summary>
     /// Shortcut property that adds a dialog to the inherited editing.
     /// </summary>
-    public class TLMDHotkeyProperty : TShortCutProperty
+    public partial class TLMDHotkeyProperty : TShortCutProperty
     {
         public override void Edit()
         {

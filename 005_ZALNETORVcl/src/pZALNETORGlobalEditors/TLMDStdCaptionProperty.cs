@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
     /// Caption editor that reuses the string dialog; paAutoUpdate also lets the designer apply the
     /// text as it is typed.
     /// </summary>
-    public class TLMDStdCaptionProperty : TLMDStringProperty
+    public partial class TLMDStdCaptionProperty : TLMDStringProperty
     {
         public override TPropertyAttributes GetAttributes() => TPropertyAttributes.paDialog | TPropertyAttributes.paMultiSelect | TPropertyAttributes.paAutoUpdate | TPropertyAttributes.paRevertable;
 

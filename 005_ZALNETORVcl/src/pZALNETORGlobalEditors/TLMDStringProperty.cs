@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
     /// <summary>
     /// String property edited in a dialog, with no length limit passed on.
     /// </summary>
-    public class TLMDStringProperty : TStringProperty
+    public partial class TLMDStringProperty : TStringProperty
     {
         public override TPropertyAttributes GetAttributes() => TPropertyAttributes.paDialog | TPropertyAttributes.paMultiSelect | TPropertyAttributes.paRevertable;
 

@@ -11,7 +11,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
     /// <summary>
     /// Read-only property whose list is changed only through the dialog, never as typed text.
     /// </summary>
-    public class TLMDWideStringsProperty : TClassProperty
+    public partial class TLMDWideStringsProperty : TClassProperty
     {
         public override TPropertyAttributes GetAttributes() => TPropertyAttributes.paDialog | TPropertyAttributes.paMultiSelect | TPropertyAttributes.paReadOnly;
 

@@ -37,7 +37,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
 	/// Brush property with a dialog editor and a preview: a 24-pixel swatch followed by "{style,
 	/// colour}" text.
 	/// </summary>
-	public class TLMDBrushProperty : TClassProperty, ICustomPropertyDrawing
+	public partial class TLMDBrushProperty : TClassProperty, ICustomPropertyDrawing
 	{
 		public override void Edit()
 		{
@@ -112,7 +112,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
 		{
 		}
 	}
-	public class TLMDDateTimeProperty : TClassProperty
+	public partial class TLMDDateTimeProperty : TClassProperty
 	{
 		public override void Edit()
 		{
@@ -148,7 +148,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
 		{
 		}
 	}
-	public class TLMDFileNameProperty : TStringProperty
+	public partial class TLMDFileNameProperty : TStringProperty
 	{
 		public override TPropertyAttributes GetAttributes()
 		{

@@ -16,7 +16,7 @@ using Borland.Delphi.Rtl;
 
 namespace ZALNETOR.Vcl.pZALNETORHotkeyEditorDlg
 {
-	public class TLMDfrmHotkeyEditor : TForm
+	public partial class TLMDfrmHotkeyEditor : TForm
 	{
 		public TGroupBox ZALNETORGroupBox1;
 

@@ -20,7 +20,7 @@ namespace ZALNETOR.Vcl.pZALNETORWideStringsEditDlg
 	/// Modal multi-line string editor; it works on its own copy of the lines, and the caller reads
 	/// Lines after Execute.
 	/// </summary>
-	public class TLMDFrmWideStringsEditor : TForm
+	public partial class TLMDFrmWideStringsEditor : TForm
 	{
 		public TLabel lbLineCount;
 
