@@ -18,7 +18,6 @@ using ZALNETOR.Vcl.ZALNETORBaseLabel;
 using ZALNETOR.Vcl.ZALNETORCustomMemo;
 using ZALNETOR.Vcl.ZALNETORCustomListBox;
 using ZALNETOR.Vcl.ZALNETORCustomImageListBox;
-using ZALNETOR.Vcl.ZALNETORCust;
 using ZALNETOR.Vcl.ZALNETORBaseMeter;
 using ZALNETOR.Vcl.ZALNETORCustomProgress;
 using ZALNETOR.Vcl.ZALNETORProgress;

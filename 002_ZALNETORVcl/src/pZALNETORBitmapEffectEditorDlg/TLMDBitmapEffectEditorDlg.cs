@@ -21,8 +21,6 @@ namespace ZALNETOR.Vcl.pZALNETORBitmapEffectEditorDlg
   using ZALNETOR.Vcl.pLMDCPGetBase;
   using ZALNETOR.Vcl.pLMDCPGetCore;
   using ZALNETOR.Vcl.ZALNETORCheckListBox;
-  using ZALNETOR.Vcl.ZALNETORBitmapUtils;
-  using ZALNETOR.Vcl.LMDBCL;
   using Borland.Vcl.Dialogs;
   using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
 

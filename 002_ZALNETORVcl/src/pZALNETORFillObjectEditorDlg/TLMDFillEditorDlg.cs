@@ -24,8 +24,6 @@ namespace ZALNETOR.Vcl.pZALNETORFillObjectEditorDlg
   using ZALNETOR.Vcl.pLMDCPGetBase;
   using ZALNETOR.Vcl.pLMDCPGetCore;
   using ZALNETOR.Vcl.ZALNETORCheckListBox;
-  using ZALNETOR.Vcl.ZALNETORBitmapUtils;
-  using ZALNETOR.Vcl.LMDBCL;
   using Borland.Vcl.Dialogs;
   using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
   using ZALNETOR.Vcl.ZALNETORFill;
@@ -33,7 +31,6 @@ namespace ZALNETOR.Vcl.pZALNETORFillObjectEditorDlg
   using ZALNETOR.Vcl.ZALNETORShapeFill;
   using ZALNETOR.Vcl.LMDNImage;
   using ZALNETOR.Vcl.ZALNETORGradient;
-  using ZALNETOR.Vcl.ZALNETORBrush;
   using Borland.Vcl.ComCtrls;
   using ZALNETOR.Vcl.ZALNETORSimpleLabel;
   using ZALNETOR.Vcl.ZALNETORGraph;

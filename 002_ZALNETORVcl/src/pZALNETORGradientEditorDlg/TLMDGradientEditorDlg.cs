@@ -24,8 +24,6 @@ namespace ZALNETOR.Vcl.pZALNETORGradientEditorDlg
   using ZALNETOR.Vcl.pLMDCPGetBase;
   using ZALNETOR.Vcl.pLMDCPGetCore;
   using ZALNETOR.Vcl.ZALNETORCheckListBox;
-  using ZALNETOR.Vcl.ZALNETORBitmapUtils;
-  using ZALNETOR.Vcl.LMDBCL;
   using Borland.Vcl.Dialogs;
   using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
   using ZALNETOR.Vcl.ZALNETORFill;
@@ -33,10 +31,8 @@ namespace ZALNETOR.Vcl.pZALNETORGradientEditorDlg
   using ZALNETOR.Vcl.ZALNETORShapeFill;
   using ZALNETOR.Vcl.LMDNImage;
   using ZALNETOR.Vcl.ZALNETORGradient;
-  using ZALNETOR.Vcl.ZALNETORBrush;
   using Borland.Vcl.ComCtrls;
   using ZALNETOR.Vcl.ZALNETORSimpleLabel;
-  using ZALNETOR.Vcl.ZALNETORColorArrays;
   using ZALNETOR.Vcl.ZALNETORColorComboBox;
   using ZALNETOR.Vcl.ZALNETORColorListBox;
   using ZALNETOR.Vcl.ZALNETORBaseGraphicButton;
@@ -46,10 +42,8 @@ namespace ZALNETOR.Vcl.pZALNETORGradientEditorDlg
   using ZALNETOR.Vcl.ZALNETORCustomColorComboBox;
   using ZALNETOR.Vcl.ZALNETORCustomColorListBox;
   using ZALNETOR.Vcl.ZALNETORCustomContainer;
-  using ZALNETOR.Vcl.ZALNETORCustomBaseRepos;
   using ZALNETOR.Vcl.ZALNETORClass;
   using Borland.Vcl.Classes;
-  using ZALNETOR.Vcl.LMDAPICollection;
   using ZALNETOR.Vcl.ZALNETORGraph;
 
 

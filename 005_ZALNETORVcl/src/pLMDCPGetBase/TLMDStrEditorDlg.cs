@@ -17,7 +17,6 @@ using Borland.Vcl.Windows;
 using Borland.Delphi.Rtl;
 using Borland.Vcl.ComCtrls;
 using ZALNETOR.Vcl.ZALNETORShSpinEdit;
-using ZALNETOR.Vcl.ZALNETORShLbxEditor;
 
 namespace ZALNETOR.Vcl.pLMDCPGetBase
 {

@@ -9,7 +9,6 @@ using ZALNETOR.Vcl.ZALNETORDateTime;
 using ZALNETOR.Vcl.pZALNETORComBrushDlg;
 using ZALNETOR.Vcl.pZALNETORDateTimeEditorDlg;
 using ZALNETOR.Vcl.pZALNETORHotkeyEditorDlg;
-using ZALNETOR.Vcl.pZALNETORStrEditor;
 using System;
 
 namespace ZALNETOR.Vcl.pLMDCPGetBase

@@ -12,7 +12,6 @@ using Borland.Vcl.Dialogs;
 using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.Consts;
 using Borland.Vcl.SysUtils;
-using ZALNETOR.Vcl.LMDPE_TypeDef;
 namespace ZALNETOR.Vcl.pZALNETORColorBox {
     /// <summary>
     /// Start-up holder for this unit; forces its dependencies to initialize first.

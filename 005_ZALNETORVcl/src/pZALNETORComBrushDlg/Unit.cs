@@ -1,20 +1,9 @@
 using System.Drawing;
 // Classes from namespace <ZALNETOR.Vcl.pZALNETORComBrushDlg>Unit
-using ZALNETOR.Vcl.ZALNETORColDlg;
-using ZALNETOR.Vcl.ZALNETORComCtrl;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORIniCtrl;
-using ZALNETOR.Vcl.ZALNETORSystem;
-using ZALNETOR.Vcl.pZALNETORByteConst;
-using ZALNETOR.Vcl.pZALNETORClass;
 using ZALNETOR.Vcl.pZALNETORColorBox;
 using ZALNETOR.Vcl.pZALNETORCommon;
-using ZALNETOR.Vcl.pZALNETORComBrush;
-using ZALNETOR.Vcl.pZALNETORComRegister;
-using ZALNETOR.Vcl.pZALNETORHook;
-using ZALNETOR.Vcl.pZALNETORIniCtrl;
-using ZALNETOR.Vcl.pZALNETORLocalizable;
-using ZALNETOR.Vcl.pZALNETORProcs;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Consts;
 using Borland.Vcl.Controls;
@@ -29,10 +18,7 @@ using Borland.Vcl.SysUtils;
 using Borland.Vcl.Types;
 using Borland.Vcl.Messages;
 using Borland.Vcl.Windows;
-using ZALNETOR.Vcl.LMDPE_TypeDef;
 using ZALNETOR.Vcl.pZALNETORCst;
-using ZALNETOR.Vcl.pZALNETORConstE;
-using ZALNETOR.Vcl.pZALNETORConstT;
 using ZALNETOR.Vcl.pZALNETORImageBox;
 namespace ZALNETOR.Vcl.pZALNETORComBrushDlg {
     /// <summary>

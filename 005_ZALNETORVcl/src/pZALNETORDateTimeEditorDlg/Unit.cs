@@ -1,15 +1,10 @@
 // Classes from namespace <ZALNETOR.Vcl.pZALNETORDateTimeEditorDlg>Unit
 using ZALNETOR.Vcl.ZALNETORShSpinEdit;
-using ZALNETOR.Vcl.pZALNETORIniCtrl;
-using ZALNETOR.Vcl.pZALNETORLocalizable;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Consts;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
-using ZALNETOR.Vcl.pZALNETORMonthView;
-using ZALNETOR.Vcl.pZALNETORMsgBox;
-using ZALNETOR.Vcl.pZALNETORShSpinEdit;
 using Borland.Vcl.Dialogs;
 using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.SysUtils;

@@ -976,8 +976,6 @@ namespace ZALNETOR.Vcl.pLMDURLLabel
   using Borland.Vcl.Forms;
   using Borland.Vcl.Controls;
   using Borland.Vcl.StdCtrls;
-  using ZALNETOR.Vcl.pShellCtrls;
-  using ZALNETOR.Vcl.pZALNETORComCtrls;
 
   public partial class TLMDURLLabel : TCustomLabel
   {

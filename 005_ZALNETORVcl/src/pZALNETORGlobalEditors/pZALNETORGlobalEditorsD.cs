@@ -19,7 +19,6 @@ using ZALNETOR.Vcl.ZALNETORDateTime;
 using ZALNETOR.Vcl.ZALNETORBaseEdit;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORObject;
-using ZALNETOR.Vcl.ZALNETORShLbxEditor;
 using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl.Design.ComponentDesigner;

@@ -1,13 +1,9 @@
 // Classes from namespace <ZALNETOR.Vcl.pZALNETORHotkeyEditorDlg>Unit
-using ZALNETOR.Vcl.pZALNETORIniCtrl;
-using ZALNETOR.Vcl.pZALNETORLocalizable;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Consts;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
-using ZALNETOR.Vcl.pZALNETORMsgBox;
-using ZALNETOR.Vcl.pZALNETORMemo;
 using Borland.Vcl.Dialogs;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.ComCtrls;

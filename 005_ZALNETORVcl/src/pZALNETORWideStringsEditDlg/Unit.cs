@@ -6,7 +6,6 @@ using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.SysUtils;
-using ZALNETOR.Vcl.ZALNETORComCtrls;
 using ZALNETOR.Vcl.LMDRTLConst;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORUnicode;
