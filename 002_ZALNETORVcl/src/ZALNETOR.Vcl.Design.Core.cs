@@ -236,25 +236,25 @@ namespace ZALNETOR.Vcl
                 // these classes is left to the default editor, which is why the button group entry
                 // below names "GlyphImageList" instead.
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(Borland.Vcl.ImgList.TCustomImageList), ZALNETOR.Vcl.ZALNETORBaseGraphicControl.TLMDBaseGraphicControl.__n6b370bf775f1a07b35c86f98.__nb235c1e93c71e7796b98d39c, 
-                    "ImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__n1e2ca1b0b3b2f9544b4b13be.__nb235c1e93c71e7796b98d39c);
+                    "ImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(Borland.Vcl.ImgList.TCustomImageList), ZALNETOR.Vcl.ZALNETORCustomButton.TLMDCustomButton.__nd45eafe957a2b2dc7ca3586c.__nb235c1e93c71e7796b98d39c, 
-                    "ImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__n1e2ca1b0b3b2f9544b4b13be.__nb235c1e93c71e7796b98d39c);
+                    "ImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(Borland.Vcl.ImgList.TCustomImageList), ZALNETOR.Vcl.ZALNETORCustomControl.TLMDCustomControl.__n407e7756d697c5d255396b95.__nb235c1e93c71e7796b98d39c, 
-                    "ImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__n1e2ca1b0b3b2f9544b4b13be.__nb235c1e93c71e7796b98d39c);
+                    "ImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__ClassInfo.__ClassInst);
                 // This class exposes its image list under a different property name, so the name
                 // here has to match it exactly or the registration has no effect.
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(Borland.Vcl.ImgList.TCustomImageList), ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup.__n08319f3bb2acf5a6c736967d.__nb235c1e93c71e7796b98d39c, 
-                    "GlyphImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__n1e2ca1b0b3b2f9544b4b13be.__nb235c1e93c71e7796b98d39c);
+                    "GlyphImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(Borland.Vcl.ImgList.TCustomImageList), ZALNETOR.Vcl.ZALNETORCaret.TLMDCaret.__n567bfd1d6ebfd3b21ab8833c.__nb235c1e93c71e7796b98d39c, 
-                    "ImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__n1e2ca1b0b3b2f9544b4b13be.__nb235c1e93c71e7796b98d39c);
+                    "ImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(Borland.Vcl.ImgList.TCustomImageList), ZALNETOR.Vcl.ZALNETORAlphaObject.TLMDAlphaObject.__n3ee25c78f4aacc1f36801d10.__nb235c1e93c71e7796b98d39c, 
-                    "ImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__n1e2ca1b0b3b2f9544b4b13be.__nb235c1e93c71e7796b98d39c);
+                    "ImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(Borland.Vcl.ImgList.TCustomImageList), ZALNETOR.Vcl.ZALNETORWndProcComponent.TLMDWndProcComponent.__ndf569eb2a1353fa26c51972f.__nb235c1e93c71e7796b98d39c, 
-                    "ImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__n1e2ca1b0b3b2f9544b4b13be.__nb235c1e93c71e7796b98d39c);
+                    "ImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(Borland.Vcl.ImgList.TCustomImageList), ZALNETOR.Vcl.ZALNETORCustomImageComboBox.TLMDCustomImageComboBox.__n8635b656bda882bf6f7dd0a7.__nb235c1e93c71e7796b98d39c, 
-                    "ImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__n1e2ca1b0b3b2f9544b4b13be.__nb235c1e93c71e7796b98d39c);
+                    "ImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(Borland.Vcl.ImgList.TCustomImageList), ZALNETOR.Vcl.ZALNETORCustomImageListBox.TLMDCustomImageListBox.__ne65a4d3b0e830e70af9829dd.__nb235c1e93c71e7796b98d39c, 
-                    "ImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__n1e2ca1b0b3b2f9544b4b13be.__nb235c1e93c71e7796b98d39c);
+                    "ImageList", ZALNETOR.Vcl.pZALNETORPeX.TLMDCustomImageListProperty.__ClassInfo.__ClassInst);
                 
                 // The format editor applies only to the "DateTimeFormat" property of this label
                 // class. Other properties of type TLMDDateTimeFormat elsewhere keep the default
@@ -269,7 +269,7 @@ namespace ZALNETOR.Vcl
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORButtonLayout.TLMDButtonLayout), 
                     null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDButtonLayoutProperty.x.de);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORImageList.TLMDImageList), 
-                    null, "", ZALNETOR.Vcl.pZALNETORPeX.TLMDImageListProperty.__n006c11ee027b9c68b95107a3.__nb235c1e93c71e7796b98d39c);
+                    null, "", ZALNETOR.Vcl.pZALNETORPeX.TLMDImageListProperty.__ClassInfo.__ClassInst);
                     
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORClass.TLMDHTMLString), 
                     null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDHTMLStringProperty.al.du);

@@ -59,6 +59,8 @@ using ZALNETOR.Vcl.ZALNETORProcs;
 using ZALNETOR.Vcl.ZALNETORUtils;
 using ZALNETOR.Vcl.ZALNETORGraphUtils;
 using ZALNETOR.Vcl.ZALNETORCustomMemo;
+using ZALNETOR.Vcl.pZALNETORMaskEditorDlg;
+using ZALNETOR.Vcl.pZALNETORStringsEditorDlg;
 using ZALNETOR.Vcl.pZALNETORCst;
 using ZALNETOR.Vcl.ZALNETORObject;
 using ZALNETOR.Vcl.ZALNETOREdit;

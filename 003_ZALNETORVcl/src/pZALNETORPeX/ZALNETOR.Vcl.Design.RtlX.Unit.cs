@@ -207,12 +207,12 @@ namespace ZALNETOR.Vcl._ZALNETOR_RegRtlX
 			// Each dialog editor is keyed by a component class. The editor should also apply to
 			// classes derived from that key, so the open dialogs here are reached through their
 			// base classes rather than listed one by one.
-			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORExtDialogs.TLMDBaseOpenDialog.__na1eeeb6126f778f85eff945e.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDDlgEditor.h.ai);
-			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORVistaDialogs.TLMDCustomFileDialog.__nee358b6bceab4fd2562b2e15.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDDlgEditor.h.ai);
-			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORBrowseDlg.TLMDBrowseDlg.__n8782990a4121492a2a02c25e.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDDlgEditor.h.ai);
+			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORExtDialogs.TLMDBaseOpenDialog.__na1eeeb6126f778f85eff945e.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDDlgEditor.__ClassInfo.__ClassInst);
+			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORVistaDialogs.TLMDCustomFileDialog.__nee358b6bceab4fd2562b2e15.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDDlgEditor.__ClassInfo.__ClassInst);
+			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORBrowseDlg.TLMDBrowseDlg.__n8782990a4121492a2a02c25e.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDDlgEditor.__ClassInfo.__ClassInst);
 			// The task dialog has its own editor from the task dialog editor unit, not the shared
 			// dialog editor used by the other entries on this page.
-			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORTaskDlg.TLMDTaskDialog.__n83bc6bbeb083a791b45e92ac.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pZALNETORTaskDialogEditor.TLMDTaskDialogEditor.t.au);
+			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORTaskDlg.TLMDTaskDialog.__n83bc6bbeb083a791b45e92ac.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pZALNETORTaskDialogEditor.TLMDTaskDialogEditor.__ClassInfo.__ClassInst);
 			// Every list and container component registered on this page also receives a dedicated
 			// component editor in the calls below. A new component added here needs a matching
 			// editor call only if it should open its own editor.
@@ -226,16 +226,16 @@ namespace ZALNETOR.Vcl._ZALNETOR_RegRtlX
 				ZALNETORStringList.TLMDStringList.__n133094af68bb62c45a2823e3.__nb235c1e93c71e7796b98d39c, 
 				ZALNETORWaveList.TLMDWaveList.__ne8fc9ab252333fafd156d1f0.__nb235c1e93c71e7796b98d39c, 
 			});
-			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORGraphicList.TLMDGraphicList.__n5669e9c59e7e9cf81c6b1981.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDGraphicListEditor.k.al);
-			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORBitmapList.TLMDBitmapList.__nabd4ae90a6001304529dd8a4.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDBitmapListEditor.f.ag);
-			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORCont.TLMDContainerCtrl.__n44399ef95e29b3704695b248.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDContainerComponentEditor.g.ah);
-			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORImageList.TLMDImageList.__n0c1feb7047eee208740dd007.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDImageListEditor.m.am);
-			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORGenericList.TLMDGenericList.__n9582ff65086c4be7d46374c3.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDGenericListEditor.j.ak);
-			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORStringList.TLMDStringList.__n133094af68bb62c45a2823e3.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDStringListEditor.n.an);
-			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORWaveList.TLMDWaveList.__ne8fc9ab252333fafd156d1f0.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDWaveListEditor.o.ao);
+			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORGraphicList.TLMDGraphicList.__n5669e9c59e7e9cf81c6b1981.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDGraphicListEditor.__ClassInfo.__ClassInst);
+			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORBitmapList.TLMDBitmapList.__nabd4ae90a6001304529dd8a4.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDBitmapListEditor.__ClassInfo.__ClassInst);
+			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORCont.TLMDContainerCtrl.__n44399ef95e29b3704695b248.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDContainerComponentEditor.__ClassInfo.__ClassInst);
+			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORImageList.TLMDImageList.__n0c1feb7047eee208740dd007.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDImageListEditor.__ClassInfo.__ClassInst);
+			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORGenericList.TLMDGenericList.__n9582ff65086c4be7d46374c3.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDGenericListEditor.__ClassInfo.__ClassInst);
+			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORStringList.TLMDStringList.__n133094af68bb62c45a2823e3.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDStringListEditor.__ClassInfo.__ClassInst);
+			Borland.Vcl.Design.DesignIntf.Unit.RegisterComponentEditor(ZALNETORWaveList.TLMDWaveList.__ne8fc9ab252333fafd156d1f0.__nb235c1e93c71e7796b98d39c, ZALNETOR.Vcl.pLMDCEX.TLMDWaveListEditor.__ClassInfo.__ClassInst);
 			// A null component class and an empty property name make this editor apply to every
 			// property of type TLMDWave, on any component.
-			Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETORWave.TLMDWave), null, "", ZALNETOR.Vcl.pZALNETORPeX.TLMDWaveProperty.s.at);
+			Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETORWave.TLMDWave), null, "", ZALNETOR.Vcl.pZALNETORPeX.TLMDWaveProperty.__ClassInfo.__ClassInst);
 			Borland.Vcl.Classes.Unit.RegisterComponents("ZALNETOR Sys", new __na21253d601aa31a4612b438b[] {
 				ZALNETORApplicationCtrl.TLMDApplicationCtrl.__nc5f2ad1096af889f31e640ec.__nb235c1e93c71e7796b98d39c, 
 				ZALNETORIniCtrl.TLMDIniCtrl.__n733cbeb8e50974f71192cde7.__nb235c1e93c71e7796b98d39c, 
@@ -248,7 +248,7 @@ namespace ZALNETOR.Vcl._ZALNETOR_RegRtlX
 			// This editor is narrowed to string properties named HelpFile on TLMDApplicationCtrl
 			// only. Other string properties, and HelpFile on other classes, keep their default
 			// editors.
-			Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(string), ZALNETORApplicationCtrl.TLMDApplicationCtrl.__nc5f2ad1096af889f31e640ec.__nb235c1e93c71e7796b98d39c, "HelpFile", ZALNETOR.Vcl.pZALNETORPeX.TLMDHelpFileNameProperty.p.ap);
+			Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(string), ZALNETORApplicationCtrl.TLMDApplicationCtrl.__nc5f2ad1096af889f31e640ec.__nb235c1e93c71e7796b98d39c, "HelpFile", ZALNETOR.Vcl.pZALNETORPeX.TLMDHelpFileNameProperty.__ClassInfo.__ClassInst);
 			Borland.Vcl.Classes.Unit.RegisterComponents("ZALNETOR Form", new __na21253d601aa31a4612b438b[] {
 				ZALNETORFormVista.TLMDFormVistaExtension.__nc7d67a7b16654322d5c9bc57.__nb235c1e93c71e7796b98d39c, 
 				ZALNETORFormVista.TLMDFormGlass.__n6eab94a0fab0cc9a87d5913b.__nb235c1e93c71e7796b98d39c, 
