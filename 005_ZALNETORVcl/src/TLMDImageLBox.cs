@@ -1,10 +1,11 @@
 using Borland.Vcl;
+using Borland.Vcl.StdCtrls;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.pZALNETORImageBox
 {
     [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORImageBox")]
     public partial class TLMDImageLBox : TCustomListBox
@@ -12,6 +13,7 @@ namespace ZALNETOR.Vcl
         [ComVisible(false), CLSCompliant(false)]
         public class MetaClass : TCustomListBox.__n5afdc34f78a814b0e2751639
         {
+            public static TLMDImageLBox.MetaClass br;
             public MetaClass()
             {
                 this.FInstanceTypeHandle = typeof(TLMDImageLBox).TypeHandle;

@@ -163,7 +163,7 @@ namespace ZALNETOR.Vcl._ZALNETOR_RegRtl {
 					TLMDURLLabel.u.aw, 
 					TLMDColorBox.a.ab, 
 					TLMDImageCBox.x.az, 
-					TLMDImageLBox.y.ba, 
+					TLMDImageLBox.MetaClass.br, 
 					TLMDShSpinEdit.__n90d64aeca6667c63a3dc435a.__nb235c1e93c71e7796b98d39c}); 
 			}
 

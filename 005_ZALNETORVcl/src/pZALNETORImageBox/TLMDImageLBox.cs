@@ -20,7 +20,7 @@ namespace ZALNETOR.Vcl.pZALNETORImageBox {
     /// List box that shows one numbered, owner-drawn row per picture of the attached image list;
     /// the selected row index is the picked image index.
     /// </summary>
-    public class TLMDImageLBox : TCustomListBox {
+    public partial class TLMDImageLBox : TCustomListBox {
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnSelect() { return FOnSelect; }
         [MethodImpl(MethodImplOptions.Synchronized)]
