@@ -217,19 +217,19 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 					switch (this.FType)
 					{
 						case TLMDListItemClassType.ltBitmaps:
-							this.FBitmapList.get_Items(l_index).Compressed = Object.Equals(Sender, this.checkall);
+							this.FBitmapList[l_index].Compressed = Object.Equals(Sender, this.checkall);
 							break;
 						case TLMDListItemClassType.ltWaves:
-							this.FWaveList.get_Items(l_index).Compressed = Object.Equals(Sender, this.checkall);
+							this.FWaveList[l_index].Compressed = Object.Equals(Sender, this.checkall);
 							break;
 						case TLMDListItemClassType.ltStrings:
-							this.FStringList.get_Items(l_index).Compressed = Object.Equals(Sender, this.checkall);
+							this.FStringList[l_index].Compressed = Object.Equals(Sender, this.checkall);
 							break;
 						case TLMDListItemClassType.ltGeneric:
-							this.FGenericList.get_Items(l_index).Compressed = Object.Equals(Sender, this.checkall);
+							this.FGenericList[l_index].Compressed = Object.Equals(Sender, this.checkall);
 							break;
 						case TLMDListItemClassType.ltImages:
-							this.FImageList.get_Items(l_index).Compressed = Object.Equals(Sender, this.checkall);
+							this.FImageList[l_index].Compressed = Object.Equals(Sender, this.checkall);
 							break;
 					}
 				}
@@ -299,7 +299,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 						// only in SetType for ltWaves.
 						if (((Object.Equals(Sender, this.Play1)) || (Object.Equals(Sender, this.play))))
 						{
-							this.FWaveList.get_Items(this.lb.ItemIndex).Wave.Play();
+							this.FWaveList[this.lb.ItemIndex].Wave.Play();
 						}
 						else
 						{
@@ -379,14 +379,14 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 														// numeric editor and is cast to ushort, so values
 														// above 65535 wrap.
 														tmpIndex = this.FBitmapList.Add(null);
-														this.FBitmapList.get_Items(tmpIndex).Compressed = frm.compressedb.Checked;
-														this.FBitmapList.get_Items(tmpIndex).PixelFormat = (TLMDSavePixelFormat)(byte)frm.cmbb.ItemIndex;
+														this.FBitmapList[tmpIndex].Compressed = frm.compressedb.Checked;
+														this.FBitmapList[tmpIndex].PixelFormat = (TLMDSavePixelFormat)(byte)frm.cmbb.ItemIndex;
 														if (!frm.img.Picture.Bitmap.Empty)
 														{
-															this.FBitmapList.get_Items(tmpIndex).Bitmap.Assign(frm.img.Picture.Bitmap);
+															this.FBitmapList[tmpIndex].Bitmap.Assign(frm.img.Picture.Bitmap);
 														}
-														this.FBitmapList.get_Items(tmpIndex).Ident = (ushort)frm.edb.Value;
-														this.FBitmapList.get_Items(tmpIndex).Description = frm.descb.Text;
+														this.FBitmapList[tmpIndex].Ident = (ushort)frm.edb.Value;
+														this.FBitmapList[tmpIndex].Description = frm.descb.Text;
 														this.SetLabels((this.FBitmapList.Count - 1), true);
 													}
 													break;
@@ -401,11 +401,11 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 														tmpIndex = this.FWaveList.Add(null);
 														if (!frm.cWave.Empty)
 														{
-															this.FWaveList.get_Items(tmpIndex).Wave.Assign(frm.cWave);
+															this.FWaveList[tmpIndex].Wave.Assign(frm.cWave);
 														}
-														this.FWaveList.get_Items(tmpIndex).Ident = (ushort)frm.edW.Value;
-														this.FWaveList.get_Items(tmpIndex).Compressed = frm.compressedw.Checked;
-														this.FWaveList.get_Items(tmpIndex).Description = frm.descw.Text;
+														this.FWaveList[tmpIndex].Ident = (ushort)frm.edW.Value;
+														this.FWaveList[tmpIndex].Compressed = frm.compressedw.Checked;
+														this.FWaveList[tmpIndex].Description = frm.descw.Text;
 														this.SetLabels((this.FWaveList.Count - 1), true);
 													}
 													break;
@@ -420,10 +420,10 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 													if (frm.ShowModal() == (int)TModalResult.mrOk)
 													{
 														tmpIndex = this.FStringList.Add(null);
-														this.FStringList.get_Items(tmpIndex).Items = frm.Editor.Lines;
-														this.FStringList.get_Items(tmpIndex).Ident = (ushort)frm.edS.Value;
-														this.FStringList.get_Items(tmpIndex).Description = frm.descS.Text;
-														this.FStringList.get_Items(tmpIndex).Compressed = frm.compressedS.Checked;
+														this.FStringList[tmpIndex].Items = frm.Editor.Lines;
+														this.FStringList[tmpIndex].Ident = (ushort)frm.edS.Value;
+														this.FStringList[tmpIndex].Description = frm.descS.Text;
+														this.FStringList[tmpIndex].Compressed = frm.compressedS.Checked;
 														this.SetLabels((this.FStringList.Count - 1), true);
 													}
 													break;
@@ -437,10 +437,10 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 														tmpIndex = this.FGenericList.Add(null);
 														// dimlabelg holds the chosen file's path, and the
 														// data is read from that file now.
-														this.FGenericList.get_Items(tmpIndex).LoadFromFile(frm.dimlabelg.Caption);
-														this.FGenericList.get_Items(tmpIndex).Ident = (ushort)frm.edg.Value;
-														this.FGenericList.get_Items(tmpIndex).Description = frm.descg.Text;
-														this.FGenericList.get_Items(tmpIndex).Compressed = frm.compressedg.Checked;
+														this.FGenericList[tmpIndex].LoadFromFile(frm.dimlabelg.Caption);
+														this.FGenericList[tmpIndex].Ident = (ushort)frm.edg.Value;
+														this.FGenericList[tmpIndex].Description = frm.descg.Text;
+														this.FGenericList[tmpIndex].Compressed = frm.compressedg.Checked;
 														this.SetLabels((this.FGenericList.Count - 1), true);
 													}
 													break;
@@ -605,7 +605,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 													switch (this.FType)
 													{
 														case TLMDListItemClassType.ltImages:
-															ZALNETOR.Vcl.pZALNETORStdListEditorDlg.Unit.LMDCPGetImageListItem(this.FImageList.get_Items(this.lb.ItemIndex));
+															ZALNETOR.Vcl.pZALNETORStdListEditorDlg.Unit.LMDCPGetImageListItem(this.FImageList[this.lb.ItemIndex]);
 															this.SetLabels(this.lb.ItemIndex, false);
 															break;
 														case TLMDListItemClassType.ltImageItem:
@@ -629,36 +629,36 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 																	case TLMDListItemClassType.ltBitmaps:
 																		frm.nb.ActivePage = "Picture";
 																		frm.edb.Value = (int)this.FBitmapList.get_Contents(this.lb.ItemIndex).Ident;
-																		frm.img.Picture.Bitmap.Assign(this.FBitmapList.get_Items(this.lb.ItemIndex).Bitmap);
+																		frm.img.Picture.Bitmap.Assign(this.FBitmapList[this.lb.ItemIndex].Bitmap);
 																		frm.indexb.Caption = SysUtils.IntToStr(this.lb.ItemIndex);
-																		frm.compressedb.Checked = this.FBitmapList.get_Items(this.lb.ItemIndex).Compressed;
-																		frm.cmbb.ItemIndex = (sbyte)((int) this.FBitmapList.get_Items(this.lb.ItemIndex).PixelFormat);
-																		frm.descb.Text = this.FBitmapList.get_Items(this.lb.ItemIndex).Description;
-																		frm.dimLabel.Caption = ("(" + SysUtils.IntToStr(this.FBitmapList.get_Items(this.lb.ItemIndex).Bitmap.Width) + "x" + SysUtils.IntToStr(this.FBitmapList.get_Items(this.lb.ItemIndex).Bitmap.Height) + ")");
+																		frm.compressedb.Checked = this.FBitmapList[this.lb.ItemIndex].Compressed;
+																		frm.cmbb.ItemIndex = (sbyte)((int) this.FBitmapList[this.lb.ItemIndex].PixelFormat);
+																		frm.descb.Text = this.FBitmapList[this.lb.ItemIndex].Description;
+																		frm.dimLabel.Caption = ("(" + SysUtils.IntToStr(this.FBitmapList[this.lb.ItemIndex].Bitmap.Width) + "x" + SysUtils.IntToStr(this.FBitmapList[this.lb.ItemIndex].Bitmap.Height) + ")");
 																		if (frm.ShowModal() == (int)TModalResult.mrOk)
 																		{
-																			this.FBitmapList.get_Items(this.lb.ItemIndex).PixelFormat = (TLMDSavePixelFormat)(byte)frm.cmbb.ItemIndex;
-																			this.FBitmapList.get_Items(this.lb.ItemIndex).Bitmap.Assign(frm.img.Picture.Bitmap);
-																			this.FBitmapList.get_Items(this.lb.ItemIndex).Ident = (ushort) frm.edb.Value;
-																			this.FBitmapList.get_Items(this.lb.ItemIndex).Compressed = frm.compressedb.Checked;
-																			this.FBitmapList.get_Items(this.lb.ItemIndex).Description = frm.descb.Text;
+																			this.FBitmapList[this.lb.ItemIndex].PixelFormat = (TLMDSavePixelFormat)(byte)frm.cmbb.ItemIndex;
+																			this.FBitmapList[this.lb.ItemIndex].Bitmap.Assign(frm.img.Picture.Bitmap);
+																			this.FBitmapList[this.lb.ItemIndex].Ident = (ushort) frm.edb.Value;
+																			this.FBitmapList[this.lb.ItemIndex].Compressed = frm.compressedb.Checked;
+																			this.FBitmapList[this.lb.ItemIndex].Description = frm.descb.Text;
 																			this.SetLabels(this.lb.ItemIndex, false);
 																		}
 																		break;
 																	case TLMDListItemClassType.ltWaves:
 																		frm.nb.ActivePage = "Wave"; 
 																		frm.IndexW.Caption = SysUtils.IntToStr(this.lb.ItemIndex);
-																		frm.edW.Value = (int)this.FWaveList.get_Items(this.lb.ItemIndex).Ident;
-																		frm.descw.Text = this.FWaveList.get_Items(this.lb.ItemIndex).Description;
-																		frm.compressedw.Checked = this.FWaveList.get_Items(this.lb.ItemIndex).Compressed;
-																		frm.cWave.Assign(this.FWaveList.get_Items(this.lb.ItemIndex).Wave);
+																		frm.edW.Value = (int)this.FWaveList[this.lb.ItemIndex].Ident;
+																		frm.descw.Text = this.FWaveList[this.lb.ItemIndex].Description;
+																		frm.compressedw.Checked = this.FWaveList[this.lb.ItemIndex].Compressed;
+																		frm.cWave.Assign(this.FWaveList[this.lb.ItemIndex].Wave);
 																		frm.SetLabels();
 																		if (frm.ShowModal() == (int)TModalResult.mrOk)
 																		{
-																			this.FWaveList.get_Items(this.lb.ItemIndex).Wave.Assign(frm.cWave);
-																			this.FWaveList.get_Items(this.lb.ItemIndex).Ident = (ushort)frm.edW.Value;
-																			this.FWaveList.get_Items(this.lb.ItemIndex).Description = frm.descw.Text;
-																			this.FWaveList.get_Items(this.lb.ItemIndex).Compressed = frm.compressedw.Checked;
+																			this.FWaveList[this.lb.ItemIndex].Wave.Assign(frm.cWave);
+																			this.FWaveList[this.lb.ItemIndex].Ident = (ushort)frm.edW.Value;
+																			this.FWaveList[this.lb.ItemIndex].Description = frm.descw.Text;
+																			this.FWaveList[this.lb.ItemIndex].Compressed = frm.compressedw.Checked;
 																			this.SetLabels(this.lb.ItemIndex, false);
 																		}
 																		break;
@@ -667,39 +667,39 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 																		frm.Width = 580; 
 																		frm.Height = 385; 
 																		frm.IndexS.Caption = SysUtils.IntToStr(this.lb.ItemIndex);
-																		frm.edS.Value = (int)this.FStringList.get_Items(this.lb.ItemIndex).Ident;
-																		frm.descS.Text = this.FStringList.get_Items(this.lb.ItemIndex).Description;
-																		frm.compressedS.Checked = this.FStringList.get_Items(this.lb.ItemIndex).Compressed;
-																		frm.Editor.Lines.Assign(this.FStringList.get_Items(this.lb.ItemIndex).Items);
+																		frm.edS.Value = (int)this.FStringList[this.lb.ItemIndex].Ident;
+																		frm.descS.Text = this.FStringList[this.lb.ItemIndex].Description;
+																		frm.compressedS.Checked = this.FStringList[this.lb.ItemIndex].Compressed;
+																		frm.Editor.Lines.Assign(this.FStringList[this.lb.ItemIndex].Items);
 																		frm.SetLabels();
 																		if (frm.ShowModal() == (int)TModalResult.mrOk)
 																		{
-																			this.FStringList.get_Items(this.lb.ItemIndex).Items.Assign(frm.Editor.Lines);
-																			this.FStringList.get_Items(this.lb.ItemIndex).Ident = (ushort)frm.edS.Value;
-																			this.FStringList.get_Items(this.lb.ItemIndex).Description = frm.descS.Text;
-																			this.FStringList.get_Items(this.lb.ItemIndex).Compressed = frm.compressedS.Checked;
+																			this.FStringList[this.lb.ItemIndex].Items.Assign(frm.Editor.Lines);
+																			this.FStringList[this.lb.ItemIndex].Ident = (ushort)frm.edS.Value;
+																			this.FStringList[this.lb.ItemIndex].Description = frm.descS.Text;
+																			this.FStringList[this.lb.ItemIndex].Compressed = frm.compressedS.Checked;
 																			this.SetLabels(this.lb.ItemIndex, false);
 																		}
 																		break;
 																	case TLMDListItemClassType.ltGeneric:
 																		frm.nb.ActivePage = "Generic";
 																		frm.indexg.Caption = SysUtils.IntToStr(this.lb.ItemIndex);
-																		frm.edg.Value = (int)this.FGenericList.get_Items(this.lb.ItemIndex).Ident;
-																		frm.descg.Text = this.FGenericList.get_Items(this.lb.ItemIndex).Description;
-																		frm.compressedg.Checked = this.FGenericList.get_Items(this.lb.ItemIndex).Compressed;
-																		frm.dimlabelg.Caption = this.FGenericList.get_Items(this.lb.ItemIndex).FileName;
+																		frm.edg.Value = (int)this.FGenericList[this.lb.ItemIndex].Ident;
+																		frm.descg.Text = this.FGenericList[this.lb.ItemIndex].Description;
+																		frm.compressedg.Checked = this.FGenericList[this.lb.ItemIndex].Compressed;
+																		frm.dimlabelg.Caption = this.FGenericList[this.lb.ItemIndex].FileName;
 																		if (frm.ShowModal() == (int)TModalResult.mrOk)
 																		{
 																			// Generic data is reloaded only when a different
 																			// file path was chosen, so an unchanged path keeps
 																			// the stored bytes.
-																			if (this.FGenericList.get_Items(this.lb.ItemIndex).FileName != frm.dimlabelg.Caption)
+																			if (this.FGenericList[this.lb.ItemIndex].FileName != frm.dimlabelg.Caption)
 																			{
-																				this.FGenericList.get_Items(this.lb.ItemIndex).LoadFromFile(frm.dimlabelg.Caption);
+																				this.FGenericList[this.lb.ItemIndex].LoadFromFile(frm.dimlabelg.Caption);
 																			}
-																			this.FGenericList.get_Items(this.lb.ItemIndex).Ident = (ushort)frm.edg.Value;
-																			this.FGenericList.get_Items(this.lb.ItemIndex).Description = frm.descg.Text;
-																			this.FGenericList.get_Items(this.lb.ItemIndex).Compressed = frm.compressedg.Checked;
+																			this.FGenericList[this.lb.ItemIndex].Ident = (ushort)frm.edg.Value;
+																			this.FGenericList[this.lb.ItemIndex].Description = frm.descg.Text;
+																			this.FGenericList[this.lb.ItemIndex].Compressed = frm.compressedg.Checked;
 																			this.SetLabels(this.lb.ItemIndex, false);
 																		}
 																		break;
@@ -904,7 +904,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								if (this.lb.get_Selected(l_index))
 								{
 									Localbf.Insert(0, null);
-									Localbf.get_Items(0).Assign(this.FBitmapList.get_Items(l_index));
+									Localbf[0].Assign(this.FBitmapList[l_index]);
 									this.FBitmapList.Delete(l_index);
 									if (Localbf.Count == this.lb.SelCount)
 									{
@@ -929,7 +929,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								if (this.lb.get_Selected(l_index))
 								{
 									Localwv.Insert(0, null);
-									Localwv.get_Items(0).Assign(this.FWaveList.get_Items(l_index));
+									Localwv[0].Assign(this.FWaveList[l_index]);
 									this.FWaveList.Delete(l_index);
 									if (Localwv.Count == this.lb.SelCount)
 									{
@@ -954,7 +954,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								if (this.lb.get_Selected(l_index))
 								{
 									LocalIL.Insert(0, null);
-									LocalIL.get_Items(0).Assign(this.FImageList.get_Items(l_index));
+									LocalIL[0].Assign(this.FImageList[l_index]);
 									this.FImageList.Delete(l_index);
 									if (LocalIL.Count == this.lb.SelCount)
 									{
@@ -1025,7 +1025,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								if (this.lb.get_Selected(l_index))
 								{
 									Localst.Insert(0, null);
-									Localst.get_Items(0).Assign(this.FStringList.get_Items(l_index));
+									Localst[0].Assign(this.FStringList[l_index]);
 									this.FStringList.Delete(l_index);
 									if (Localst.Count == this.lb.SelCount)
 									{
@@ -1050,7 +1050,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								if (this.lb.get_Selected(l_index))
 								{
 									LocalGL.Insert(0, null);
-									LocalGL.get_Items(0).Assign(this.FGenericList.get_Items(l_index));
+									LocalGL[0].Assign(this.FGenericList[l_index]);
 									this.FGenericList.Delete(l_index);
 									if (LocalGL.Count == this.lb.SelCount)
 									{
@@ -1097,7 +1097,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 									for (l_index = (LocalTempBM.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FBitmapList.Insert(l_count, null);
-										this.FBitmapList.get_Items(l_count).Assign((localComponent as TLMDBitmapList).get_Items(l_index));
+										this.FBitmapList[l_count].Assign((localComponent as TLMDBitmapList)[l_index]);
 									}
 									this.SetLabels(l_count, true);
 								}
@@ -1119,7 +1119,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 									for (l_index = (LocalTempWVL.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FWaveList.Insert(l_count, null);
-										this.FWaveList.get_Items(l_count).Assign((localComponent as TLMDWaveList).get_Items(l_index));
+										this.FWaveList[l_count].Assign((localComponent as TLMDWaveList)[l_index]);
 									}
 									this.SetLabels(l_count, true);
 								}
@@ -1155,7 +1155,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 									for (l_index = (LocalIL.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FImageList.Insert(l_count, null);
-										this.FImageList.get_Items(l_count).Assign((localComponent as TLMDImageList).get_Items(l_index));
+										this.FImageList[l_count].Assign((localComponent as TLMDImageList)[l_index]);
 									}
 									this.SetLabels(l_count, true);
 								}
@@ -1177,7 +1177,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 									for (l_index = (LocaltempStr.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FStringList.Insert(l_count, null);
-										this.FStringList.get_Items(l_count).Assign((localComponent as TLMDStringList).get_Items(l_index));
+										this.FStringList[l_count].Assign((localComponent as TLMDStringList)[l_index]);
 									}
 									this.SetLabels(l_count, true);
 								}
@@ -1199,7 +1199,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 									for (l_index = (LocalGL.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FGenericList.Insert(l_count, null);
-										this.FGenericList.get_Items(l_count).Assign((localComponent as TLMDGenericList).get_Items(l_index));
+										this.FGenericList[l_count].Assign((localComponent as TLMDGenericList)[l_index]);
 									}
 									this.SetLabels(l_count, true);
 								}
@@ -1298,7 +1298,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								case TLMDListItemClassType.ltBitmaps:
 									if (this.lb.ItemIndex != -1)
 									{
-										this.FBitmapList.get_Items(this.lb.ItemIndex).Bitmap.SaveToFile(iSaveDialog.FileName);
+										this.FBitmapList[this.lb.ItemIndex].Bitmap.SaveToFile(iSaveDialog.FileName);
 									}
 									else
 									{
@@ -1468,7 +1468,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								try
 								{
 									Localtl.LoadFromFile(l_file);
-									TLMDStringListItem localSL = this.FStringList.get_Items(this.FStringList.Add(null));
+									TLMDStringListItem localSL = this.FStringList[this.FStringList.Add(null)];
 									localSL.Assign(Localtl);
 									localSL.Compressed = this.FStringList.DefaultCompressed;
 								}
@@ -1487,7 +1487,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								try
 								{
 									Localwv.LoadFromFile(l_file);
-									TLMDWaveListItem SLW = this.FWaveList.get_Items(this.FWaveList.Add(null));
+									TLMDWaveListItem SLW = this.FWaveList[this.FWaveList.Add(null)];
 									// The wave is freed in the finally block right after this
 									// assignment, so the item must keep its own copy for this to
 									// stay valid.
@@ -1508,7 +1508,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 						case TLMDListItemClassType.ltGeneric:
 							try
 							{
-								this.FGenericList.get_Items(this.FGenericList.Add(null)).LoadFromFile(l_file);
+								this.FGenericList[this.FGenericList.Add(null)].LoadFromFile(l_file);
 							}
 							catch (System.Exception)
 							{
@@ -1525,9 +1525,9 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 									Localbmp.LoadFromFile(l_file);
 									if (this.FType == TLMDListItemClassType.ltBitmaps)
 									{
-										this.FBitmapList.get_Items(this.FBitmapList.Add(null)).Bitmap.Assign(Localbmp);
-										this.FBitmapList.get_Items(this.FBitmapList.Count - 1).Compressed = this.FBitmapList.DefaultCompressed;
-										this.FBitmapList.get_Items(this.FBitmapList.Count - 1).PixelFormat = this.FBitmapList.DefaultPixelFormat;
+										this.FBitmapList[this.FBitmapList.Add(null)].Bitmap.Assign(Localbmp);
+										this.FBitmapList[this.FBitmapList.Count - 1].Compressed = this.FBitmapList.DefaultCompressed;
+										this.FBitmapList[this.FBitmapList.Count - 1].PixelFormat = this.FBitmapList.DefaultPixelFormat;
 									}
 									else
 									{
@@ -1661,19 +1661,19 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.ltBitmaps:
-						Localrf = SysUtils.IntToStr((int) this.FBitmapList.get_Items(l_i).Ident);
+						Localrf = SysUtils.IntToStr((int) this.FBitmapList[l_i].Ident);
 						break;
 					case TLMDListItemClassType.ltStrings:
-						Localrf = SysUtils.IntToStr(this.FStringList.get_Items(l_i).Items.Count);
+						Localrf = SysUtils.IntToStr(this.FStringList[l_i].Items.Count);
 						break;
 					case TLMDListItemClassType.ltWaves:
-						Localrf = SysUtils.IntToStr(this.FWaveList.get_Items(l_i).Wave.Size);
+						Localrf = SysUtils.IntToStr(this.FWaveList[l_i].Wave.Size);
 						break;
 					case TLMDListItemClassType.ltGeneric:
-						Localrf = SysUtils.IntToStr(this.FGenericList.get_Items(l_i).Data.Size);
+						Localrf = SysUtils.IntToStr(this.FGenericList[l_i].Data.Size);
 						break;
 					case TLMDListItemClassType.ltImages:
-						Localrf = SysUtils.IntToStr(this.FImageList.get_Items(l_i).Count);
+						Localrf = SysUtils.IntToStr(this.FImageList[l_i].Count);
 						break;
 				}
 				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
@@ -1682,21 +1682,21 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.ltBitmaps:
-						Localrf = SysUtils.IntToStr(this.FBitmapList.get_Items(l_i).Compressed ? 1 : 0);
+						Localrf = SysUtils.IntToStr(this.FBitmapList[l_i].Compressed ? 1 : 0);
 						break;
 					case TLMDListItemClassType.ltStrings:
-						Localrf = SysUtils.IntToStr((int) this.FStringList.get_Items(l_i).Ident);
+						Localrf = SysUtils.IntToStr((int) this.FStringList[l_i].Ident);
 						break;
 					case TLMDListItemClassType.ltWaves:
-						Localrf = SysUtils.IntToStr((int) this.FWaveList.get_Items(l_i).Ident);
+						Localrf = SysUtils.IntToStr((int) this.FWaveList[l_i].Ident);
 						break;
 					case TLMDListItemClassType.ltGeneric:
-						Localrf = SysUtils.IntToStr((int) this.FGenericList.get_Items(l_i).Ident);
+						Localrf = SysUtils.IntToStr((int) this.FGenericList[l_i].Ident);
 						break;
 					case TLMDListItemClassType.ltImages:
 						// Pixel formats are shown as a color count looked up in this table,
 						// indexed by the enum's ordinal.
-						Localrf = SysUtils.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FImageList.get_Items(l_i).PixelFormat]);
+						Localrf = SysUtils.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FImageList[l_i].PixelFormat]);
 						break;
 				}
 				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
@@ -1705,19 +1705,19 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.ltBitmaps:
-						Localrf = SysUtils.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FBitmapList.get_Items(l_i).PixelFormat]);
+						Localrf = SysUtils.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FBitmapList[l_i].PixelFormat]);
 						break;
 					case TLMDListItemClassType.ltStrings:
-						Localrf = SysUtils.IntToStr(this.FStringList.get_Items(l_i).Compressed ? 1 : 0);
+						Localrf = SysUtils.IntToStr(this.FStringList[l_i].Compressed ? 1 : 0);
 						break;
 					case TLMDListItemClassType.ltWaves:
-						Localrf = SysUtils.IntToStr(this.FWaveList.get_Items(l_i).Compressed ? 1 : 0);
+						Localrf = SysUtils.IntToStr(this.FWaveList[l_i].Compressed ? 1 : 0);
 						break;
 					case TLMDListItemClassType.ltGeneric:
-						Localrf = SysUtils.IntToStr(this.FGenericList.get_Items(l_i).Compressed ? 1 : 0);
+						Localrf = SysUtils.IntToStr(this.FGenericList[l_i].Compressed ? 1 : 0);
 						break;
 					case TLMDListItemClassType.ltImages:
-						Localrf = SysUtils.IntToStr(this.FImageList.get_Items(l_i).Width) + "x" + SysUtils.IntToStr(this.FImageList.get_Items(l_i).Height);
+						Localrf = SysUtils.IntToStr(this.FImageList[l_i].Width) + "x" + SysUtils.IntToStr(this.FImageList[l_i].Height);
 						break;
 				}
 				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
@@ -1726,19 +1726,19 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.ltBitmaps:
-						Localrf = this.FBitmapList.get_Items(l_i).Description;
+						Localrf = this.FBitmapList[l_i].Description;
 						break;
 					case TLMDListItemClassType.ltStrings:
-						Localrf = this.FStringList.get_Items(l_i).Description;
+						Localrf = this.FStringList[l_i].Description;
 						break;
 					case TLMDListItemClassType.ltWaves:
-						Localrf = this.FWaveList.get_Items(l_i).Description;
+						Localrf = this.FWaveList[l_i].Description;
 						break;
 					case TLMDListItemClassType.ltGeneric:
-						Localrf = this.FGenericList.get_Items(l_i).Description;
+						Localrf = this.FGenericList[l_i].Description;
 						break;
 					case TLMDListItemClassType.ltImages:
-						Localrf = SysUtils.IntToStr(this.FImageList.get_Items(l_i).Masked ? 1 : 0);
+						Localrf = SysUtils.IntToStr(this.FImageList[l_i].Masked ? 1 : 0);
 						break;
 				}
 				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
@@ -1747,7 +1747,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 					case TLMDListItemClassType.ltImages:
 						l_r.Left = l_r.Right + 2;
 						l_r.Right = (l_r.Left + this.header.Sections.get_Items(5).Width) - 2;
-						ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, SysUtils.IntToStr(this.FImageList.get_Items(l_i).Compressed ? 1 : 0), null, l_r, (ushort)36);
+						ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, SysUtils.IntToStr(this.FImageList[l_i].Compressed ? 1 : 0), null, l_r, (ushort)36);
 						break;
 					case TLMDListItemClassType.ltBitmaps:
 						l_r.Left = l_r.Right + 2;
@@ -1764,17 +1764,17 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							// The preview is drawn at natural size while it fits inside the row
 							// and the remaining width; otherwise it is clipped to the row. The 4
 							// pixels match the padding added to ItemHeight.
-							if (this.FBitmapList.get_Items(l_i).Bitmap.Width < (Rect.Right - l_r.Left))
+							if (this.FBitmapList[l_i].Bitmap.Width < (Rect.Right - l_r.Left))
 							{
-								l_r.Right = l_r.Left + this.FBitmapList.get_Items(l_i).Bitmap.Width;
+								l_r.Right = l_r.Left + this.FBitmapList[l_i].Bitmap.Width;
 							}
 							else
 							{
 								l_r.Right = Rect.Right;
 							}
-							if (this.FBitmapList.get_Items(l_i).Bitmap.Height < (this.lb.ItemHeight - 4))
+							if (this.FBitmapList[l_i].Bitmap.Height < (this.lb.ItemHeight - 4))
 							{
-								l_r.Bottom = l_r.Top + this.FBitmapList.get_Items(l_i).Bitmap.Height;
+								l_r.Bottom = l_r.Top + this.FBitmapList[l_i].Bitmap.Height;
 							}
 							else
 							{
@@ -1790,7 +1790,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				{
 					l_r.Left = l_r.Right + 2;
 					l_r.Right = (l_r.Left + this.header.Sections.get_Items(6).Width) - 2;
-					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, this.FImageList.get_Items(l_i).Description, null, l_r, (ushort)36);
+					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, this.FImageList[l_i].Description, null, l_r, (ushort)36);
 				}
 			}
 		}
@@ -1878,7 +1878,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			{
 				// The short-circuit order prevents reading an item when nothing is selected. Play
 				// stays disabled for waves of size 0.
-				this.play.Enabled = ((this.lb.Items.Count > 0) && (this.lb.ItemIndex != -1)) && (this.FWaveList.get_Items(this.lb.ItemIndex).Wave.Size != 0);
+				this.play.Enabled = ((this.lb.Items.Count > 0) && (this.lb.ItemIndex != -1)) && (this.FWaveList[this.lb.ItemIndex].Wave.Size != 0);
 				this.Play1.Enabled = this.play.Enabled;
 			}
 			//Remove
@@ -2040,7 +2040,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 						{
 							// Goes through the property setter so the row height is updated along
 							// with the contents.
-							this.ImageListItem = localIml.get_Items(0);
+							this.ImageListItem = localIml[0];
 						}
 						else
 						{

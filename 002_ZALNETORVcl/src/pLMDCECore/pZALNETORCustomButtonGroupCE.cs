@@ -782,7 +782,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 				_LI = _LPComponent.Bars.Count - 1;
 				for (int _L2 = _L1; _L2 <= _LI; _L2++)
 				{
-					if (_LPComponent.Bars.get_Items(_L2).Selected)
+					if (_LPComponent.Bars[_L2].Selected)
 					{
 						FSelected = _L2;
 						++TLMDSplitterPanelEditor_GetVerbCount;
@@ -862,7 +862,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 			switch (Index)
 			{
 				case -1 : // Edit Splitter
-					((IDesigner60)LPDesigner).SelectComponent(_LPComponent.Bars.get_Items(FSelected));
+					((IDesigner60)LPDesigner).SelectComponent(_LPComponent.Bars[FSelected]);
 					break;
 					
 				case 0 : // Movable

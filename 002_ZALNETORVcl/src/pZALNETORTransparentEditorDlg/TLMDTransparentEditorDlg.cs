@@ -79,7 +79,7 @@ namespace ZALNETOR.Vcl.pZALNETORTransparentEditorDlg
             cmb.ItemIndex = (int)((TLMDTransparentMode)A.Mode);
             // Item 0 of strl must hold one string per mode, in enum order. A mode with no matching
             // string would give an out-of-range index.
-            lbl.Caption = strl.get_Items(0).Items.get_Strings((int)((TLMDTransparentMode)A.Mode));
+            lbl.Caption = strl[0].Items.get_Strings((int)((TLMDTransparentMode)A.Mode));
         }
 
         /// <summary>

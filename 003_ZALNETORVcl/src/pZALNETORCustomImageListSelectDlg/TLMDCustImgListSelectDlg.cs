@@ -48,7 +48,7 @@ namespace ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg {
           // The ID is the bitmap's Ident or the graphic's Index. Any other list type shows the row
           // number again.
           if (ImageList is TLMDBitmapList)
-            ZALNETORDrawTextExt(((Borland.Vcl.StdCtrls.TCustomListBox) lv).Canvas,IntToStr((ImageList as TLMDBitmapList).get_Items(n).Ident),null,r,CenteredText);
+            ZALNETORDrawTextExt(((Borland.Vcl.StdCtrls.TCustomListBox) lv).Canvas,IntToStr((ImageList as TLMDBitmapList)[n].Ident),null,r,CenteredText);
           else
       if (ImageList is TLMDGraphicList)
              ZALNETORDrawTextExt(((Borland.Vcl.StdCtrls.TCustomListBox) lv).Canvas,IntToStr((ImageList as TLMDGraphicList).Graphics.get_Items(n).Index),null,r,CenteredText);

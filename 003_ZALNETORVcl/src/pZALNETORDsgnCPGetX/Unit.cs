@@ -430,13 +430,13 @@ namespace ZALNETOR.Vcl.pZALNETORDsgnCPGetX
                       for (i = 0; i <= Dlg.lv.Items.Count - 1; i++)
                           if (Dlg.lv.get_Selected(i))
                               if (src is TLMDBitmapList)
-                                  (target as TLMDBitmapList).get_Items(target.Add((TLMDListItem)null)).Assign((src as TLMDBitmapList).get_Items(i));
+                                  (target as TLMDBitmapList)[target.Add((TLMDListItem)null)].Assign((src as TLMDBitmapList)[i]);
                               else
                               {
                                   // The bitmap is re-added masked by its own transparent colour so
                                   // the transparency survives.
-                                  TLMDImageListItem Item = ((TLMDImageList)target).get_Items(MainIndex);
-                                  ((TLMDImageList)src).get_Items(Dlg.cmb.ItemIndex).GetBitmap(i, aBmp);
+                                  TLMDImageListItem Item = ((TLMDImageList)target)[MainIndex];
+                                  ((TLMDImageList)src)[Dlg.cmb.ItemIndex].GetBitmap(i, aBmp);
                                   Item.AddMasked(aBmp, aBmp.TransparentColor);
                               }
                       accepted = true;
@@ -506,7 +506,7 @@ namespace ZALNETOR.Vcl.pZALNETORDsgnCPGetX
                   for (i = 0; i <= Dlg.lv.Items.Count - 1; i++)
                       if (Dlg.lv.get_Selected(i))
                       {
-                          srcIml.get_Items(Dlg.cmb.ItemIndex).GetBitmap(i, aItem);
+                          srcIml[Dlg.cmb.ItemIndex].GetBitmap(i, aItem);
                           Target.AddMasked(aItem, aItem.TransparentColor);
                       }
                   accepted = true;
