@@ -469,7 +469,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
 	{
 		TLMDPageControl VParent = GetComponent(0) as TLMDPageControl;
 		for(int VCurIndex=0, VCount= VParent.Count;VCurIndex<VCount;VCurIndex++)
-			Proc(VParent.get_Pages(VCurIndex).Name);
+			Proc(VParent[VCurIndex].Name);
 	}
 
         static TLMDTabSheetProperty()

@@ -628,7 +628,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 																{
 																	case TLMDListItemClassType.ltBitmaps:
 																		frm.nb.ActivePage = "Picture";
-																		frm.edb.Value = (int)this.FBitmapList.get_Contents(this.lb.ItemIndex).Ident;
+																		frm.edb.Value = (int)this.FBitmapList[this.lb.ItemIndex].Ident;
 																		frm.img.Picture.Bitmap.Assign(this.FBitmapList[this.lb.ItemIndex].Bitmap);
 																		frm.indexb.Caption = SysUtils.IntToStr(this.lb.ItemIndex);
 																		frm.compressedb.Checked = this.FBitmapList[this.lb.ItemIndex].Compressed;
@@ -737,7 +737,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									Localbf.get_Contents(Localbf.Add(null)).Assign(this.FBitmapList.get_Contents(l_index));
+									Localbf[Localbf.Add(null)].Assign(this.FBitmapList[l_index]);
 									// Stops scanning once every selected item has been copied.
 									if (Localbf.Count == this.lb.SelCount)
 									{
@@ -760,7 +760,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									Localwv.get_Contents(Localwv.Add(null)).Assign(this.FWaveList.get_Contents(l_index));
+									Localwv[Localwv.Add(null)].Assign(this.FWaveList[l_index]);
 									if (Localwv.Count == this.lb.SelCount)
 									{
 										break;
@@ -782,7 +782,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									Localst.get_Contents(Localst.Add(null)).Assign(this.FStringList.get_Contents(l_index));
+									Localst[Localst.Add(null)].Assign(this.FStringList[l_index]);
 									if (Localst.Count == this.lb.SelCount)
 									{
 										break;
@@ -849,7 +849,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									LocalIL.get_Contents(LocalIL.Add(null)).Assign(this.FImageList.get_Contents(l_index));
+									LocalIL[LocalIL.Add(null)].Assign(this.FImageList[l_index]);
 									if (LocalIL.Count == this.lb.SelCount)
 									{
 										break;
@@ -871,7 +871,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									LocalGL.get_Contents(LocalGL.Add(null)).Assign(this.FGenericList.get_Contents(l_index));
+									LocalGL[LocalGL.Add(null)].Assign(this.FGenericList[l_index]);
 									if (LocalGL.Count == this.lb.SelCount)
 									{
 										break;
@@ -1753,7 +1753,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 						l_r.Left = l_r.Right + 2;
 						// Empty bitmap entries show the localized "none" text instead of a
 						// preview.
-						if (this.FBitmapList.get_Contents(l_i).Empty)
+						if (this.FBitmapList[l_i].Empty)
 						{
 							l_r.Right = (l_r.Left + this.header.Sections.get_Items(5).Width) - 4;
 							ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srNone"), null, l_r, (ushort)36);

@@ -387,7 +387,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
           tabSheet.PageControl = PageControl;
           PageControl.ActivePage = tabSheet;
         } else
-          PageControl.ActivePage = PageControl.get_Pages(Index - 2);
+          PageControl.ActivePage = PageControl[Index - 2];
         this.Designer.Modified();
         // Selecting the active page moves the Object Inspector to the sheet that was just added or
         // displayed.
@@ -410,7 +410,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
           return "-";
 
         default:
-          return "Display Page " + (GetPageControl().get_Pages(Index - 2)).Name;
+          return "Display Page " + (GetPageControl()[Index - 2]).Name;
       }
     }
 

@@ -206,8 +206,8 @@ namespace ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg {
 
           if (cmb.Enabled)
             {for (var n=0; n <= LMDIMLCount(ImageList,-1)-1; n++)
-               if ((ImageList is TLMDCustomImageList) && (((ImageList as TLMDCustomImageList).get_Contents(n).Description) != ""))
-                 cmb.Items.Add((ImageList as TLMDCustomImageList).get_Contents(n).Description);
+               if ((ImageList is TLMDCustomImageList) && (((ImageList as TLMDCustomImageList)[n].Description) != ""))
+                 cmb.Items.Add((ImageList as TLMDCustomImageList)[n].Description);
                else
                  cmb.Items.Add("NoName "+ IntToStr(n));}
            else
