@@ -6,6 +6,8 @@ using System.Reflection;
 using ZALNETOR.Vcl;
 using Borland.Vcl;
 using Borland.Delphi;
+// The unit's class-reference type of the preview control (class of TGraphicControl), named in SetViewControlClass's alias attribute.
+using TLMDGraphicControlClass = Borland.Vcl.Controls.TGraphicControl.__n1c5ec5da141d933a6ea26611;
 
 namespace ZALNETOR.Vcl.pLMDHTMLEditDlg
 {
