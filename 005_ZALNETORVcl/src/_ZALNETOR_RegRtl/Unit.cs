@@ -57,7 +57,6 @@ using TLMDFontProperty = ZALNETOR.Vcl.pLMDOIEnh.TLMDFontProperty;
 using TLMDBoolProperty = ZALNETOR.Vcl.pLMDOIEnh.TLMDBoolProperty;
 using TLMDBooleanProperty = ZALNETOR.Vcl.pLMDOIEnh.TLMDBooleanProperty;
 using TLMDSetProperty = ZALNETOR.Vcl.pLMDOIEnh.TLMDSetProperty;
-using TLMDRegNameProperty = ZALNETOR.Vcl.pLMDOIEnh.TLMDRegNameProperty;
 
 using TClass = Borland.Delphi.System.__na21253d601aa31a4612b438b;
 
