@@ -9,6 +9,7 @@ using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl.Dialogs;
 using ZALNETOR.Vcl.ZALNETORBrowseDlg;
 using ZALNETOR.Vcl.ZALNETORVistaDialogs;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl.pLMDCEX
 {

@@ -8,6 +8,7 @@ using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl.Forms;
 using ZALNETOR.Vcl.ZALNETORFormPersistent;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl.pLMDCEX
 {

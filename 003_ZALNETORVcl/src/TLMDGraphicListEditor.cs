@@ -9,6 +9,7 @@ using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl.Forms;
 using ZALNETOR.Vcl.ZALNETORGraphicList;
 using ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl.pLMDCEX
 {

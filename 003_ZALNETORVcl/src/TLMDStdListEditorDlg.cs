@@ -30,6 +30,7 @@ using ZALNETOR.Vcl.ZALNETORFormPersistent;
 using ZALNETOR.Vcl.LMDFMDrop;
 using ZALNETOR.Vcl.pZALNETORDsgnCPGetX;
 using ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg;
+using Borland.Vcl.Windows;
 
 namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 {
@@ -126,7 +127,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 		{
 		}
 		
-		[Borland.Delphi.TIdentifierAttribute("CreateNew")]
+		[Borland.Delphi.System.TIdentifierAttribute("CreateNew")]
 		public TLMDStdListEditorDlg(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [DefaultParameterValue(default(TCustomForm.__n0be0df517a220723ab663310))] TCustomForm.__n0be0df517a220723ab663310 CreateKind) : base(AOwner, Dummy, CreateKind)
 		{
 		}
@@ -322,7 +323,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 										else
 										{
 											object l_obj = aValue;
-											SysUtils.FreeAndNil(ref l_obj);
+											Borland.Vcl.SysUtils.Unit.FreeAndNil(ref l_obj);
 											aValue = l_obj as TLMDImageListItem;
 										}
 										break;
@@ -368,7 +369,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 												case TLMDListItemClassType.ltBitmaps:
 													frm.nb.ActivePage = "Picture";
 													frm.edb.Value = this.FBitmapList.Count;
-													frm.indexb.Caption = SysUtils.IntToStr(this.FBitmapList.Count);
+													frm.indexb.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(this.FBitmapList.Count);
 													frm.compressedb.Checked = this.FBitmapList.DefaultCompressed;
 													frm.cmbb.ItemIndex = (sbyte)(int)this.FBitmapList.DefaultPixelFormat;
 													frm.dimLabel.Caption = "";
@@ -393,7 +394,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 												case TLMDListItemClassType.ltWaves:
 													frm.nb.ActivePage = "Wave";
 													frm.edW.Value = this.FWaveList.Count;
-													frm.IndexW.Caption = SysUtils.IntToStr(this.FWaveList.Count);
+													frm.IndexW.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(this.FWaveList.Count);
 													frm.compressedw.Checked = this.FWaveList.DefaultCompressed;
 													frm.SetLabels();
 													if (frm.ShowModal() == (int)TModalResult.mrOk)
@@ -414,7 +415,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 													frm.Width = 580;
 													frm.Height = 385;
 													frm.edS.Value = this.FStringList.Count;
-													frm.IndexS.Caption = SysUtils.IntToStr(this.FStringList.Count);
+													frm.IndexS.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(this.FStringList.Count);
 													frm.compressedS.Checked = this.FStringList.DefaultCompressed;
 													frm.SetLabels();
 													if (frm.ShowModal() == (int)TModalResult.mrOk)
@@ -430,7 +431,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 												case TLMDListItemClassType.ltGeneric:
 													frm.nb.ActivePage = "Generic";
 													frm.edg.Value = this.FGenericList.Count;
-													frm.indexg.Caption = SysUtils.IntToStr(this.FGenericList.Count);
+													frm.indexg.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(this.FGenericList.Count);
 													frm.compressedg.Checked = this.FGenericList.DefaultCompressed;
 													if (frm.ShowModal() == (int)TModalResult.mrOk)
 													{
@@ -1442,7 +1443,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 					// The extension test only looks at the last four characters, so ".bmp" matches
 					// but longer suffixes such as ".jpeg" never do. Names shorter than four
 					// characters are compared whole.
-					string l_ext = SysUtils.LowerCase(((l_file == null) || (l_file.Length < 4)) ? l_file : l_file.Substring(l_file.Length - 4));
+					string l_ext = Borland.Vcl.SysUtils.Unit.LowerCase(((l_file == null) || (l_file.Length < 4)) ? l_file : l_file.Substring(l_file.Length - 4));
 					object l_obj;
 					switch (this.FType)
 					{
@@ -1497,7 +1498,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								finally
 								{
 									l_obj = Localwv;
-									SysUtils.FreeAndNil(ref l_obj);
+									Borland.Vcl.SysUtils.Unit.FreeAndNil(ref l_obj);
 									Localwv = l_obj as TLMDWave;
 								}
 							}
@@ -1583,7 +1584,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 		/// </summary>
 		public void mruClick(System.Object Sender, string aValue, ref bool Remove)
 		{
-			if (!SysUtils.FileExists(aValue))
+			if (!Borland.Vcl.SysUtils.Unit.FileExists(aValue))
 			{
 				Remove = true;
 			}
@@ -1896,7 +1897,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				// Image strips always allow Properties, which edit the strip itself rather than a
 				// row, and the caption shows the image size.
 				this.btnProp.Enabled = true;
-				this.Caption = ((this.FName + "-Editor") + SysUtils.Format(" (%d x %d)", new System.Object[] {this.FImageListItem.Width, this.FImageListItem.Height}));
+				this.Caption = ((this.FName + "-Editor") + Borland.Vcl.SysUtils.Unit.Format(" (%d x %d)", new System.Object[] {this.FImageListItem.Width, this.FImageListItem.Height}));
 			}
 			else
 			{

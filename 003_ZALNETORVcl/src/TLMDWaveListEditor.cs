@@ -7,6 +7,7 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
 using ZALNETOR.Vcl.ZALNETORWaveList;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl.pLMDCEX
 {

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 
 namespace ZALNETOR.Vcl.pZALNETORImageBox
 {
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORImageBox")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORImageBox")]
     public partial class TLMDImageLBox : TCustomListBox
     {
         [ComVisible(false), CLSCompliant(false)]

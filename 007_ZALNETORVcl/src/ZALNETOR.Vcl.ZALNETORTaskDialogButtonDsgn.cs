@@ -2,7 +2,9 @@ namespace ZALNETOR.Vcl
 {
     using System.ComponentModel;
     using Borland.Vcl;
-    using Borland.VclX;
+    using Borland.Vcl.ComCtrls;
+    using Borland.Vcl.Forms;
+    using Borland.Vcl.StdCtrls;
     using System.Runtime.InteropServices;
 
     /// <summary>

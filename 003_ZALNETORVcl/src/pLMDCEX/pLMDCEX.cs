@@ -6,60 +6,40 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
-using Borland.Vcl.Design.DesignMenus;
 using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Menus;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Types;
 using Borland.Vcl.Classes;
-using Borland.Vcl.PlatformDefaultStyleActnCtrls;
-using Borland.Vcl.ActnPopup;
-using Borland.Vcl.AnsiStrings;
 using Borland.Vcl.Buttons;
-using Borland.Vcl.CategoryButtons;
 using Borland.Vcl.CheckLst;
 using Borland.Vcl.ComCtrls;
-using Borland.Vcl.ComStrs;
 using Borland.Vcl.Controls;
-using Borland.Vcl.Diagnostics;
 using Borland.Vcl.Dialogs;
-using Borland.Vcl.DBGrids;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Grids;
 using Borland.Vcl.ImgList;
-using Borland.Vcl.Imm;
 using Borland.Vcl.Mask;
 using Borland.Vcl.Printers;
 using Borland.Vcl.StrUtils;
-using Borland.Vcl.SyncObjs;
 using Borland.Vcl.SysConst;
 using Borland.Vcl.Themes;
 using Borland.Vcl.TypInfo;
-using Borland.Vcl.UITypes;
 using Borland.Vcl.Variants;
 using Borland.Vcl.Windows;
-using Borland.Vcl.BufferGraphics;
-using Borland.Vcl.ConsoleUtils;
 using Borland.Vcl.Consts;
 using Borland.Vcl.ExtDlgs;
 using Borland.Vcl.Math;
-using Borland.Vcl.PPort;
 using Borland.Vcl.Registry;
-using Borland.Vcl.StdVCL;
-using Borland.Vcl.System;
+using Borland.Delphi.System;
 using Borland.Vcl.SysInit;
 using Borland.Vcl.SysUtils;
-using Borland.Vcl.Wintrust;
 
 using Borland.Vcl.Design.DesignWindows;
-using Borland.Vcl.Design.DesignPackageIntf;
-using Borland.Vcl.Design.DesignTypes;
 
-using VariantDesignMessageEvent2=Borland.Vcl.StdVCL.VariantDesignMessageEvent3;
 
 using ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg;
-using sysutils = Borland.Vcl.SysUtils.SysUtilsImpl;
 
 namespace ZALNETOR.Vcl.pLMDCEX
 {

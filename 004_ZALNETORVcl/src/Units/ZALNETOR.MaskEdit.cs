@@ -1,4 +1,3 @@
-using B = Borland.Delphi.Units.System;
 using ZALNETOR.Vcl;
 
 namespace ZALNETOR.Vcl.Units

@@ -25,6 +25,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase
 		[CLSCompliant(false), ComVisible(false)]
 		public partial class ed : TLMDCustomValidationGroup.eb
 		{
+			public static ed ld;
 			
 			public ed()
 			{
@@ -98,6 +99,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase
 		[CLSCompliant(false), ComVisible(false)]
 		public partial class ee : TLMDCustomValidator.ec
 		{
+			public static ee le;
 			
 			public ee()
 			{
@@ -135,6 +137,7 @@ namespace ZALNETOR.Vcl.ZALNETORVldBase
 		[CLSCompliant(false), ComVisible(false)]
 		public partial class ef : TLMDTypedValidator.ee
 		{
+			public static ef lf;
 			
 			public ef()
 			{
@@ -163,6 +166,18 @@ namespace ZALNETOR.Vcl.ZALNETORWndProcComponent
 {
 	public partial class TLMDWndProcComponent : TLMDCustomComponent, IDisposable
 	{
+		internal THwndWrapper FClientInstance;
+		internal IntPtr FClientWndProcOld;
+		internal bool FDesignEnabled;
+		internal bool FDestroying;
+		internal bool FEnabled;
+		internal bool FHandleApp;
+		internal bool FHandleMDI;
+		internal bool FHooked;
+		internal byte FMDIForm;
+		internal bool FSilent;
+		internal TWndMethod FWndProcOld;
+
 		
 		internal bool NewWndProc()
 		{
@@ -528,13 +543,14 @@ namespace ZALNETOR.Vcl.ZALNETORWndProcComponent
 		}
 		
 		[ComVisible(false), CLSCompliant(false)]
-		public partial class eg : TLMDCustomComponent.bb
+		public partial class eg : TLMDCustomComponent.__n6241404096c4706152b3bc25
 		{
+			public static eg lg;
 			
 			public eg()
 			{
 				base.FInstanceTypeHandle = typeof(TLMDWndProcComponent).TypeHandle;
-				base.FClassParent = TLMDCustomComponent.bb.ii;
+				base.FClassParent = TLMDCustomComponent.__n6241404096c4706152b3bc25.__nb235c1e93c71e7796b98d39c;
 			}
 			
 			
@@ -599,6 +615,9 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 {
 	public partial class TLMDRegOptions : MarshalByRefObject, __n25f2fd84ce619450d147d096
 	{
+		internal int FFlags;
+		internal TNotifyEvent FOnChange;
+
 		
 		/// <summary>
 		/// Bit layout of FFlags: 1 CaseLess, 2 MultiLine, 4 SingleLine, 8 Extended, 512 Ungreedy,
@@ -724,6 +743,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 		[ComVisible(false), CLSCompliant(false)]
 		public partial class fr : __na21253d601aa31a4612b438b
 		{
+			public static fr mq;
 			
 			public fr() => base.FInstanceTypeHandle = typeof(TLMDRegOptions).TypeHandle;
 			
@@ -828,7 +848,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 		}
 		
 		
-		static TLMDRegOptions() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+		static TLMDRegOptions() => RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORRegExpr.Unit).TypeHandle);
 		
 		
 		protected internal virtual void AssignTo(MarshalByRefObject Dest)
@@ -870,14 +890,14 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 		public void Free() => TObjectHelper.Free(this);
 		
 		[return: TAliasType(typeof(TClass))]
-		public __na21253d601aa31a4612b438b ClassType() => TObjectHelper.ClassType(this);
+		public TClass ClassType() => TObjectHelper.ClassType(this);
 		
 		public static string ClassName(fr Self) => TObjectHelper.ClassName(Self);
 		
 		public static bool ClassNameIs(fr Self, [In] string Name) => TObjectHelper.ClassNameIs(Self, Name);
 		
 		[return: TAliasType(typeof(TClass))]
-		public static __na21253d601aa31a4612b438b ClassParent(fr Self) => TObjectHelper.ClassParent(Self);
+		public static TClass ClassParent(fr Self) => TObjectHelper.ClassParent(Self);
 		
 		public static Type ClassInfo(fr Self) => TObjectHelper.ClassInfo(Self);
 		

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using Borland.Vcl.Windows;
 namespace ZALNETOR.Vcl.ZALNETORTaskDialog
 {
 	/// <summary>

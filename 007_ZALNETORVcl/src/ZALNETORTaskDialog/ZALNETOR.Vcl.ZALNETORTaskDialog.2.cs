@@ -6,7 +6,6 @@ using Borland.Vcl.SysInit;
 using Borland.Vcl;
 using Borland.Vcl.Windows;
 using Borland.Vcl.Types;
-using Borland.Vcl.Application;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Dialogs;
 
