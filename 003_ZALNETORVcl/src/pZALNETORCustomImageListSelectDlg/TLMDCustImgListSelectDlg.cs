@@ -1,13 +1,7 @@
 namespace ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg {
   using System; using System.IO; using System.Collections; using System.ComponentModel; using System.Runtime.InteropServices;
-  using Borland.Delphi.System; using Borland.Vcl.Types; using Borland.Vcl.Forms; using Borland.Vcl.StdCtrls; using Borland.Vcl.ExtCtrls; using Borland.Vcl.Menus; using Borland.Vcl.ImgList; using Borland.Vcl.ComCtrls; using Borland.Vcl.Design.DesignIntf; using Borland.Vcl.Design.DesignEditors; using Borland.Vcl.Controls; using Borland.Vcl.Graphics; using Borland.Vcl.Buttons; using Borland.Vcl.Windows; using Borland.Vcl.Classes; using Borland.Vcl.Consts; using Borland.Vcl.TypInfo; using Borland.Vcl.DesignConst; using Borland.Vcl.SysUtils;
-  using ZALNETOR.Vcl.ZALNETORCustomImageList; using ZALNETOR.Vcl.ZALNETORBitmapList; using ZALNETOR.Vcl.ZALNETORGraphUtils; using ZALNETOR.Vcl.ZALNETORCont; using ZALNETOR.Vcl.ZALNETORImageList; using ZALNETOR.Vcl.ZALNETORGraphicList; using ZALNETOR.Vcl.ZALNETOR3DCaption; using Borland.Vcl.Variants; using Borland.Vcl.ToolsAPI; 
   using Borland.Delphi.System; using Borland.Vcl.Types; using Borland.Vcl.Forms; using Borland.Vcl.StdCtrls; using Borland.Vcl.ExtCtrls; using Borland.Vcl.Menus; using Borland.Vcl.ImgList; using Borland.Vcl.ComCtrls; using Borland.Vcl.Design.DesignIntf; using Borland.Vcl.Design.DesignEditors; using Borland.Vcl.Controls; using Borland.Vcl.Graphics; using Borland.Vcl.Buttons; using Borland.Vcl.Windows; using Borland.Vcl.Classes; using Borland.Vcl.Consts; using Borland.Vcl.TypInfo; using Borland.Vcl.Design.DesignConst; using Borland.Vcl.SysUtils;
-  using ZALNETOR.Vcl.ZALNETORCustomImageList; using ZALNETOR.Vcl.ZALNETORBitmapList; using ZALNETOR.Vcl.ZALNETORGraphUtils; using ZALNETOR.Vcl.ZALNETORCont; using ZALNETOR.Vcl.ZALNETORImageList; using ZALNETOR.Vcl.ZALNETORGraphicList; using ZALNETOR.Vcl.ZALNETORVirtualImageList; using ZALNETOR.Vcl.ZALNETORCustomExportDialog; using ZALNETOR.Vcl.ZALNETOR3DCaption; using Borland.Vcl.Variants; using Borland.Studio.ToolsAPI; 
-  using Borland.Vcl.Controls;
-  using Borland.Vcl.Graphics;
-  using Borland.Vcl.ImgList;
-  using Borland.Vcl.Types;
+  using ZALNETOR.Vcl.ZALNETORCustomImageList; using ZALNETOR.Vcl.ZALNETORBitmapList; using ZALNETOR.Vcl.ZALNETORGraphUtils; using ZALNETOR.Vcl.ZALNETORCont; using ZALNETOR.Vcl.ZALNETORImageList; using ZALNETOR.Vcl.ZALNETORGraphicList; using ZALNETOR.Vcl.ZALNETOR3DCaption; using Borland.Vcl.Variants; using Borland.Studio.ToolsAPI; 
   using static Borland.Vcl.SysUtils.Unit; using static Borland.Vcl.Graphics.Unit; using static Borland.Vcl.Controls.Unit; using static ZALNETOR.Vcl.ZALNETORGraphUtils.Unit; using static ZALNETOR.Vcl.ZALNETORCont.Unit;
   /// <summary>
   /// Design-time picker for an image list and an index within it. ImageList holds the choice; OK
