@@ -20,7 +20,7 @@ using Borland.Studio.ToolsAPI;
 using Borland.Vcl;
 namespace ZALNETOR.Vcl.pZALNETORPeCore
 {
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMDButtonLayoutProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty 
     {
         	/// <summary>
@@ -65,7 +65,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
 
         public TLMDButtonLayoutProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMDFillObjectProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty , ICustomPropertyDrawing 
     {
         public override void Edit() 
@@ -164,7 +164,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
 
         public TLMDFillObjectProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMDFxProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty , ICustomPropertyDrawing 
     {
 	public override void Edit() 
@@ -213,7 +213,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
 
         public TLMDFxProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMDGradientProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty , ICustomPropertyDrawing 
     {
 	public override void Edit() 
@@ -289,7 +289,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
 
         public TLMDGradientProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMDSmallBarProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty 
     {
 	public override void Edit() 
@@ -320,7 +320,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
         }
         public TLMDSmallBarProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount){}
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMDSplitterBarItemProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty 
     {
       /// <summary>
@@ -347,7 +347,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
         }
         public TLMDSplitterBarItemProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMDTransparentProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty 
     {
         public override void Edit()
@@ -378,7 +378,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
         }
         public TLMDTransparentProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMDMemoLinesProperty : Borland.Vcl.Design.DesignEditors.TClassProperty
     {
         /// <summary>
@@ -414,7 +414,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
         }
         public TLMDMemoLinesProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMDMaskProperty : Borland.Vcl.Design.DesignEditors.TStringProperty
     {
         /// <summary>
@@ -448,7 +448,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
         }
         public TLMDMaskProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMDTabSheetProperty  : Borland.Vcl.Design.DesignEditors.TComponentProperty 
     {
         /// <summary>
@@ -478,7 +478,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
         }
         public TLMDTabSheetProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMDBitmapFXObjectProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty , ICustomPropertyDrawing 
     {
         public override Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes()
@@ -522,7 +522,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
         }
         public TLMDBitmapFXObjectProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMDAlphaObjectProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty , ICustomPropertyDrawing 
     {
         /// <summary>
@@ -556,7 +556,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
         }
         public TLMDAlphaObjectProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMDStringListProperty  : Borland.Vcl.Design.DesignEditors.TClassProperty 
     {
 	public override void Edit() 
@@ -603,7 +603,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
         }
         public TLMDStringListProperty(Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMDHTMLStringProperty  : Borland.Vcl.Design.DesignEditors.TStringProperty 
     {
 	public override void Edit() 

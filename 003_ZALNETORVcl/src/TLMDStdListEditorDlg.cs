@@ -37,7 +37,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 	/// <summary>
 	///  Standard List-Editor
 	/// </summary>
-	[Borland.Delphi.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORStdListEditorDlg")]
+	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORStdListEditorDlg")]
 	public partial class TLMDStdListEditorDlg : Borland.Vcl.Forms.TForm
 	{
         #region Form Controls

@@ -11,7 +11,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
     // from their callers after the unit's other editors: each edits a copy of the value in its
     // pLMDCPGetCore dialog and writes it back only when the dialog is confirmed.
 
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMD3DProperty : TClassProperty
     {
         public override void Edit()
@@ -42,7 +42,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
         public TLMD3DProperty(IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
 
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMDBevelProperty : TClassProperty
     {
         public override void Edit()
@@ -73,7 +73,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
         public TLMDBevelProperty(IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     }
 
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMDTextAndGlyphProperty : TClassProperty
     {
         public override void Edit()
@@ -108,7 +108,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
     /// The date-time format is a string: the dialog edits it in place and the property takes it only
     /// when the dialog is confirmed.
     /// </summary>
-    [Borland.Delphi.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
+    [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.pZALNETORPeCore")]
     public partial class TLMDDateTimeFormatProperty : TStringProperty
     {
         public override void Edit()
