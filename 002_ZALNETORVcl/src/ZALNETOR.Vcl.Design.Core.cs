@@ -167,47 +167,47 @@ namespace ZALNETOR.Vcl
                         // every property of this type, whatever component it sits on. The same
                         // pattern holds for each set type in this block.
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORApplicationCtrl.TLMDSystemOptions), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORCustomCheckListDlg.TLMDCheckListBoxDlgOptions), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORClass.TLMDEditModes), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORClass.TLMDBoundsChangeStates), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORClass.TLMDApplicationOptions), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORCustomListBox.TLMDListBoxEditOptions), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillOptions), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterIniSaveOptions), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETOREditAutoComplete.TLMDAutoCompleteAddOns), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETOREditAutoComplete.TLMDAutoCompleteModes), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETOREditAutoComplete.TLMDAutoCompleteSources), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORCustomColorComboBox.TLMDColorCBOptions), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORFontComboBox.TLMDFontCBOptions), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORCustomImageListBox.TLMDImageBoxOptions), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORBaseLabel.TLMDLabelOptions), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORPrinterComboBox.TLMDPrinterCBOptions), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORSpinButton.TLMDSpinButtons), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORProcs.TLMDSysMenuEntries), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                         Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORBaseMRUList.TLMDMRUListOptions), 
-                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.cf.fj);
+                            null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDExtSetProperty.__ClassInfo.__ClassInst);
                     }
                 // Bit 16 of the global editor options gates the string list editor. The two bits
                 // are tested independently, so either group can be enabled without the other. An
@@ -219,17 +219,17 @@ namespace ZALNETOR.Vcl
                     // block. TStrings properties on other components keep whatever editor they had
                     // before.
                     Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(Borland.Vcl.Classes.TStrings), ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.__n6241404096c4706152b3bc25.__nb235c1e93c71e7796b98d39c, 
-                        "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDStringListProperty.ak.ds);
+                        "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDStringListProperty.__ClassInfo.__ClassInst);
                     Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(Borland.Vcl.Classes.TStrings), ZALNETOR.Vcl.ZALNETORCustomControl.TLMDCustomControl.__n407e7756d697c5d255396b95.__nb235c1e93c71e7796b98d39c, 
-                        "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDStringListProperty.ak.ds);
+                        "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDStringListProperty.__ClassInfo.__ClassInst);
                     Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(Borland.Vcl.Classes.TStrings), ZALNETOR.Vcl.ZALNETORBaseGraphicControl.TLMDBaseGraphicControl.__n6b370bf775f1a07b35c86f98.__nb235c1e93c71e7796b98d39c, 
-                        "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDStringListProperty.ak.ds);
+                        "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDStringListProperty.__ClassInfo.__ClassInst);
                     Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(Borland.Vcl.Classes.TStrings), ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDCustomComboBox.__nfb726eb5fe8cab7ed57790fa.__nb235c1e93c71e7796b98d39c, 
-                        "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDStringListProperty.ak.ds);
+                        "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDStringListProperty.__ClassInfo.__ClassInst);
                     Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(Borland.Vcl.Classes.TStrings), ZALNETOR.Vcl.ZALNETORCustomListBox.TLMDCustomListBox.__nd63fd7c06ec82823d1cc88d4.__nb235c1e93c71e7796b98d39c, 
-                        "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDStringListProperty.ak.ds);
+                        "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDStringListProperty.__ClassInfo.__ClassInst);
                     Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(Borland.Vcl.Classes.TStrings), ZALNETOR.Vcl.ZALNETORCustomScrollBox.TLMDCustomScrollBox.__n377f825afb6b0cb6283e97ef.__nb235c1e93c71e7796b98d39c, 
-                        "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDStringListProperty.ak.ds);
+                        "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDStringListProperty.__ClassInfo.__ClassInst);
                 }
                 // The image list editor is bound by both the component class and the exact
                 // property name "ImageList". A TCustomImageList property under any other name on
@@ -260,52 +260,52 @@ namespace ZALNETOR.Vcl
                 // class. Other properties of type TLMDDateTimeFormat elsewhere keep the default
                 // editor.
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORClass.TLMDDateTimeFormat), ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel.__n651c69e530a7b12497727a67.__nb235c1e93c71e7796b98d39c, 
-                  "DateTimeFormat", ZALNETOR.Vcl.pZALNETORPeCore.TLMDDateTimeFormatProperty.u.db);
+                  "DateTimeFormat", ZALNETOR.Vcl.pZALNETORPeCore.TLMDDateTimeFormatProperty.__ClassInfo.__ClassInst);
                
                 // The registrations from here on are unconditional and type-wide. They are not
                 // affected by the editor option bits tested above.
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORGlyphTextLayout.TLMDGlyphTextLayout), 
-                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDTextAndGlyphProperty.t.da);
+                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDTextAndGlyphProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORButtonLayout.TLMDButtonLayout), 
-                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDButtonLayoutProperty.x.de);
+                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDButtonLayoutProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORImageList.TLMDImageList), 
                     null, "", ZALNETOR.Vcl.pZALNETORPeX.TLMDImageListProperty.__ClassInfo.__ClassInst);
                     
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORClass.TLMDHTMLString), 
-                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDHTMLStringProperty.al.du);
+                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDHTMLStringProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORBevel.TLMDBevel), 
-                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDBevelProperty.v.dc);
+                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDBevelProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption), 
-                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMD3DProperty.s.cz);
+                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMD3DProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption), 
-                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDFxProperty.z.dg);
+                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDFxProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORBitmapEffectObject.TLMDBitmapEffectObject), 
-                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDBitmapFXObjectProperty.ai.dq);
+                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDBitmapFXObjectProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORAlphaObject.TLMDAlphaObject), 
-                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDAlphaObjectProperty.aj.dr);
+                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDAlphaObjectProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORSmallBar.TLMDSmallBar), 
-                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDSmallBarProperty.ab.di);
+                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDSmallBarProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORGradient.TLMDGradient), 
-                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDGradientProperty.aa.dh);
+                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDGradientProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject), 
-                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDFillObjectProperty.y.df);
+                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDFillObjectProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDGlyphKind), 
-                    null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDGlyphKindProperty.ce.fi);
+                    null, "", ZALNETOR.Vcl.pZALNETORExDsgnOIEnh.TLMDGlyphKindProperty.__ClassInfo.__ClassInst);
     
                 // The mask editor is registered for the string type, so the property name "Mask"
                 // and the component class are what confine it. Dropping either one would put the
                 // mask editor on unrelated string properties.
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(string), ZALNETOR.Vcl.ZALNETORCustomMaskEdit.TLMDCustomMaskEdit.__n1ae5d454b7cf244901e4a7e5.__nb235c1e93c71e7796b98d39c, 
-                    "Mask", ZALNETOR.Vcl.pZALNETORPeCore.TLMDMaskProperty.ag.dn);
+                    "Mask", ZALNETOR.Vcl.pZALNETORPeCore.TLMDMaskProperty.__ClassInfo.__ClassInst);
                 // This binding applies only to the "Lines" property of type TLMDMemoStrings on
                 // this memo class.
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORCustomMemo.TLMDMemoStrings), ZALNETOR.Vcl.ZALNETORCustomMemo.TLMDCustomMemo.__nc7cafeb422dd02bb2f460fc7.__nb235c1e93c71e7796b98d39c, 
-                    "Lines", ZALNETOR.Vcl.pZALNETORPeCore.TLMDMemoLinesProperty.af.dm);
+                    "Lines", ZALNETOR.Vcl.pZALNETORPeCore.TLMDMemoLinesProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORTransparent.TLMDTransparent), 
-                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDTransparentProperty.ae.dl);
+                    null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDTransparentProperty.__ClassInfo.__ClassInst);
                 // This binding is limited to the "Bars" property on the splitter panel class.
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterBarItems), ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel.__n193234f8cbe713f4f99d79d7.__nb235c1e93c71e7796b98d39c, 
-                    "Bars", ZALNETOR.Vcl.pZALNETORPeCore.TLMDSplitterBarItemProperty.ac.dj);
+                    "Bars", ZALNETOR.Vcl.pZALNETORPeCore.TLMDSplitterBarItemProperty.__ClassInfo.__ClassInst);
             }            
         }
     }

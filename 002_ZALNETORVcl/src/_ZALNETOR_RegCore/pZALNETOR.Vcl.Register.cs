@@ -287,66 +287,66 @@ namespace ZALNETOR.Vcl._ZALNETOR_RegCore
       // Registered on the base label class, this editor covers every descendant that has no more
       // specific editor of its own. The information label and HTML label registrations below are
       // more specific, so they take precedence for those classes.
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORBaseLabel.TLMDBaseLabel.__n6aefd134270fa7108f5d293a.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDLabelComponentEditor.ay.ef);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORInformationLabel.TLMDInformationLabel.__n651c69e530a7b12497727a67.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDInfoLabelComponentEditor.bv.fb);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORBaseLabel.TLMDBaseLabel.__n6aefd134270fa7108f5d293a.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDLabelComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORInformationLabel.TLMDInformationLabel.__n651c69e530a7b12497727a67.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDInfoLabelComponentEditor.__ClassInfo.__ClassInst);
       // Registered on the graphic button base class, so it covers the speed buttons placed on the
       // Std page.
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORBaseGraphicButton.TLMDBaseGraphicButton.__n5f3029c83d9816c65c3b4381.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDBaseGraphicButtonComponentEditor.am.dv);
-      DesignIntf.Unit.RegisterComponentEditor(LMDHTMLLabel.TLMDHTMLLabel.__n4299e2a18c4080d1ec598522.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDHTMLLabelComponentEditor.cb.fg);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORBaseGraphicButton.TLMDBaseGraphicButton.__n5f3029c83d9816c65c3b4381.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDBaseGraphicButtonComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(LMDHTMLLabel.TLMDHTMLLabel.__n4299e2a18c4080d1ec598522.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDHTMLLabelComponentEditor.__ClassInfo.__ClassInst);
       // Registered on the custom button base class, so it covers buttons derived from it, such as
       // TLMDButton.
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORCustomButton.TLMDCustomButton.__nd45eafe957a2b2dc7ca3586c.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDCustomButtonComponentEditor.at.ea);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORDrawEdge.TLMDDrawEdge.__na856b8fdbe359e79e90d443a.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDDrawEdgeComponentEditor.av.ec);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORSimplePanel.TLMDSimplePanel.__nf6b0477f6c9f067e985703c7.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDSimplePanelComponentEditor.bj.eq);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORBackPanel.TLMDBackPanel.__n91acb13fdaccddd143ba28c0.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDBackPanelComponentEditor.bt.ez);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORProgress.TLMDProgress.__n879cc89ff019ff05f9031af1.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDProgressComponentEditor.bf.em);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORCustomButton.TLMDCustomButton.__nd45eafe957a2b2dc7ca3586c.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDCustomButtonComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORDrawEdge.TLMDDrawEdge.__na856b8fdbe359e79e90d443a.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDDrawEdgeComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORSimplePanel.TLMDSimplePanel.__nf6b0477f6c9f067e985703c7.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDSimplePanelComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORBackPanel.TLMDBackPanel.__n91acb13fdaccddd143ba28c0.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDBackPanelComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORProgress.TLMDProgress.__n879cc89ff019ff05f9031af1.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDProgressComponentEditor.__ClassInfo.__ClassInst);
       // The button group base editor covers radio groups and check groups. The group box editor on
       // the next line is registered for TLMDGroupBox only.
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORCustomButtonGroup.TLMDCustomButtonGroup.__n08319f3bb2acf5a6c736967d.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDCustomButtonGroupComponentEditor.bq.ex);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORGroupBox.TLMDGroupBox.__nb97504ed391e76ae2dc056be.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDGroupBoxComponentEditor.br.ey);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORCustomButtonGroup.TLMDCustomButtonGroup.__n08319f3bb2acf5a6c736967d.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDCustomButtonGroupComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORGroupBox.TLMDGroupBox.__nb97504ed391e76ae2dc056be.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDGroupBoxComponentEditor.__ClassInfo.__ClassInst);
       // Covers the check box and radio button descendants of the button control base class.
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORButtonControl.TLMDButtonControl.__n4e8d289a5f7314fde5b88460.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDButtonControlComponentEditor.bp.ew);
-      DesignIntf.Unit.RegisterComponentEditor(LMDSBar.TLMDScrollBar.__nd4f8e6830502cb1648637dc9.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDScrollBarComponentEditor.cc.fh);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORButtonControl.TLMDButtonControl.__n4e8d289a5f7314fde5b88460.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDButtonControlComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(LMDSBar.TLMDScrollBar.__nd4f8e6830502cb1648637dc9.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDScrollBarComponentEditor.__ClassInfo.__ClassInst);
       // The "ZALNETOR Ext" page. TLMDPageControl and TLMDTabControl both come from the
       // ZALNETORPageControl unit.
       Classes.Unit.RegisterComponents("ZALNETOR Ext", new TClass[] { ZALNETORTrackBar.TLMDTrackBar.__na232d748e9ab644cb2c1baff.__nb235c1e93c71e7796b98d39c, ZALNETORStatusBar.TLMDStatusBar.__nd34c2d5b04017f728800bef5.__nb235c1e93c71e7796b98d39c, ZALNETORPageControl.TLMDPageControl.__n4ce5d7b902c503e4227965f3.__nb235c1e93c71e7796b98d39c, ZALNETORPageControl.TLMDTabControl.__nbd5560fb04e9fa9852e9bbe3.__nb235c1e93c71e7796b98d39c, ZALNETORSplt.TLMDSplitterPanel.__n193234f8cbe713f4f99d79d7.__nb235c1e93c71e7796b98d39c, ZALNETORButtonPanel.TLMDButtonPanel.__nd0e8663584ef832513243490.__nb235c1e93c71e7796b98d39c, ZALNETORScrollBox.TLMDScrollBox.__n3ac0e5f2e548645b9ab451f9.__nb235c1e93c71e7796b98d39c, ZALNETORFormDisplay.TLMDFormDisplay.__n356b647bd07e5f149ab2bd80.__nb235c1e93c71e7796b98d39c, ZALNETORFormTabControl.TLMDFormTabControl.__n77fb72ed49d2d89aed56c41b.__nb235c1e93c71e7796b98d39c, LMDLImage.TLMDLImage.__n57be043dd5d8a30d0ef63386.__nb235c1e93c71e7796b98d39c, LMDNImage.TLMDNImage.__n9222536ca8b371033ff1e692.__nb235c1e93c71e7796b98d39c, ZALNETORFill.TLMDFill.__n7342c1fd34116ed95169ce93.__nb235c1e93c71e7796b98d39c, ZALNETORPanelFill.TLMDPanelFill.__n6734712050f02cb403b95a57.__nb235c1e93c71e7796b98d39c, ZALNETORShadowFill.TLMDShadowFill.__n3e66324167eede453b057c10.__nb235c1e93c71e7796b98d39c, ZALNETORProgressFill.TLMDProgressFill.__nd0b4aac95e8963a4d854de81.__nb235c1e93c71e7796b98d39c });
       // Registered on the custom track bar base class. TLMDTrackBar on the Ext page picks this
       // editor up through inheritance.
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORCustomTrackBar.TLMDCustomTrackBar.__n2093c9bdd824888c81c64e8d.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDTrackBarComponentEditor.bu.fa);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORCustomTrackBar.TLMDCustomTrackBar.__n2093c9bdd824888c81c64e8d.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDTrackBarComponentEditor.__ClassInfo.__ClassInst);
       // Registered on the custom image base classes. TLMDLImage and TLMDNImage on the Ext page are
       // covered through inheritance.
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORCustomLImage.TLMDCustomLImage.__nfc7c0a0f05788ec8414ac535.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDCustomLImageComponentEditor.au.eb);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORCustomNImage.TLMDCustomNImage.__n1aa23a9cdbd2f165d89220c6.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDNImageComponentEditor.bc.ej);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORPanelFill.TLMDPanelFill.__n6734712050f02cb403b95a57.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDPanelFillComponentEditor.be.el);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORStatusBar.TLMDStatusBar.__nd34c2d5b04017f728800bef5.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDStatusBarComponentEditor.bl.es);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORFormDisplay.TLMDFormDisplay.__n356b647bd07e5f149ab2bd80.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDFormDisplayComponentEditor.aw.ed);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORProgressFill.TLMDProgressFill.__nd0b4aac95e8963a4d854de81.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDProgressFillComponentEditor.bg.en);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORShadowFill.TLMDShadowFill.__n3e66324167eede453b057c10.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDShadowFillComponentEditor.bi.ep);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORCustomLImage.TLMDCustomLImage.__nfc7c0a0f05788ec8414ac535.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDCustomLImageComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORCustomNImage.TLMDCustomNImage.__n1aa23a9cdbd2f165d89220c6.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDNImageComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORPanelFill.TLMDPanelFill.__n6734712050f02cb403b95a57.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDPanelFillComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORStatusBar.TLMDStatusBar.__nd34c2d5b04017f728800bef5.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDStatusBarComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORFormDisplay.TLMDFormDisplay.__n356b647bd07e5f149ab2bd80.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDFormDisplayComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORProgressFill.TLMDProgressFill.__nd0b4aac95e8963a4d854de81.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDProgressFillComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORShadowFill.TLMDShadowFill.__n3e66324167eede453b057c10.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDShadowFillComponentEditor.__ClassInfo.__ClassInst);
       // Panes are not on any palette page, but they still get their own editor. Selecting a pane
       // in the designer then offers pane-level commands, separate from the splitter panel editor
       // on the next line.
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORSplt.TLMDSplitterPane.__n7da1b4a3b475ff706c96acf1.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDSplitterPaneEditor.bw.fc);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORSplt.TLMDSplitterPanel.__n193234f8cbe713f4f99d79d7.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDSplitterPanelEditor.bx.fd);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORButtonPanel.TLMDButtonPanel.__nd0e8663584ef832513243490.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDButtonPanelEditor.ar.dz);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORSplt.TLMDSplitterPane.__n7da1b4a3b475ff706c96acf1.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDSplitterPaneEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORSplt.TLMDSplitterPanel.__n193234f8cbe713f4f99d79d7.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDSplitterPanelEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORButtonPanel.TLMDButtonPanel.__nd0e8663584ef832513243490.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDButtonPanelEditor.__ClassInfo.__ClassInst);
       // Tab sheets are registered so they can be streamed and created, but they get no palette
       // icon. Sheets are meant to be added through the page control, not dropped on their own.
       Classes.Unit.RegisterNoIcon(new TClass[] { ZALNETORPageControl.TLMDTabSheet.__nbc91c8e17433a6e3a0f08900.__nb235c1e93c71e7796b98d39c });
       // A null component class and an empty property name apply this editor to every property of
       // type TLMDTabSheet, on any component and under any name.
-      DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETORPageControl.TLMDTabSheet), null, "", pZALNETORPeCore.TLMDTabSheetProperty.ah.dp);
+      DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETORPageControl.TLMDTabSheet), null, "", pZALNETORPeCore.TLMDTabSheetProperty.__ClassInfo.__ClassInst);
       // The same editor class is registered for the page control and for its tab sheet. The page
       // commands then stay available whether the control or one of its sheets is selected.
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORPageControl.TLMDPageControl.__n4ce5d7b902c503e4227965f3.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDPageControlEditor.bd.ek);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORPageControl.TLMDTabSheet.__nbc91c8e17433a6e3a0f08900.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDPageControlEditor.bd.ek);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORPageControl.TLMDPageControl.__n4ce5d7b902c503e4227965f3.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDPageControlEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORPageControl.TLMDTabSheet.__nbc91c8e17433a6e3a0f08900.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDPageControlEditor.__ClassInfo.__ClassInst);
       // The "ZALNETOR Cont" page, for non-visual container components.
       Classes.Unit.RegisterComponents("ZALNETOR Cont", new TClass[] { ZALNETORImageListVCLConnector.TLMDImageListVCLConnector.__n0dda26572b6fedb5793b7494.__nb235c1e93c71e7796b98d39c, ZALNETORStrList.TLMDStrList.__n217076b5ff01959d3a03d476.__nb235c1e93c71e7796b98d39c, ZALNETORWaveComp.TLMDWaveComp.__n0e2c8ce205af7afadf6b311e.__nb235c1e93c71e7796b98d39c });
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORWaveComp.TLMDWaveComp.__n0e2c8ce205af7afadf6b311e.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDWaveEditor.bk.er);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORWaveComp.TLMDWaveComp.__n0e2c8ce205af7afadf6b311e.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDWaveEditor.__ClassInfo.__ClassInst);
       Classes.Unit.RegisterComponents("ZALNETOR Edit", new TClass[] { ZALNETOREdit.TLMDEdit.__n53c5d5a35677d6eceedc8f80.__nb235c1e93c71e7796b98d39c, ZALNETORMemo.TLMDMemo.__n4deaf6abd188a72dcad80d43.__nb235c1e93c71e7796b98d39c, ZALNETORMaskEdit.TLMDMaskEdit.__n0035f1bfe9a458a93a5c9f2c.__nb235c1e93c71e7796b98d39c, ZALNETORSpinEdit.TLMDSpinEdit.__n0c1c8c755f103e57e61d2748.__nb235c1e93c71e7796b98d39c, ZALNETORExtSpinEdit.TLMDExtSpinEdit.__nc7c173f801ace0f1bd272ba4.__nb235c1e93c71e7796b98d39c, ZALNETORBrowseEdit.TLMDBrowseEdit.__n4a5c340cf156de8981ebf3d5.__nb235c1e93c71e7796b98d39c, ZALNETORColorEdit.TLMDColorEdit.__n1ae0602e2491c144b0a35d02.__nb235c1e93c71e7796b98d39c, ZALNETORFileOpenEdit.TLMDFileOpenEdit.__ncabf7487059c977c3ec20d00.__nb235c1e93c71e7796b98d39c, ZALNETORFileSaveEdit.TLMDFileSaveEdit.__n287f7aa6b206eae5989039b6.__nb235c1e93c71e7796b98d39c });
       // Registered on the base edit class, so it covers the edit, mask edit, spin edit and file
       // edit descendants on the Edit page.
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORBaseEdit.TLMDBaseEdit.__nd8e09d8070301394609e3c5d.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDEditComponentEditor.bz.fe);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORBaseEdit.TLMDBaseEdit.__nd8e09d8070301394609e3c5d.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDEditComponentEditor.__ClassInfo.__ClassInst);
       // Registered on the custom memo base class, so it covers TLMDMemo and the labeled memo.
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORCustomMemo.TLMDCustomMemo.__nc7cafeb422dd02bb2f460fc7.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDMemoComponentEditor.ca.ff);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORCustomMemo.TLMDCustomMemo.__nc7cafeb422dd02bb2f460fc7.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDMemoComponentEditor.__ClassInfo.__ClassInst);
       // Applies only to a string property named exactly "Filter" on TLMDCustomFileEdit and its
       // descendants. That includes the file open, file save and browse edits. If the published
       // property is renamed, the standard filter editor is silently no longer used.
@@ -358,16 +358,16 @@ namespace ZALNETOR.Vcl._ZALNETOR_RegCore
         Classes.Unit.RegisterComponents("ZALNETOR Labeled", new TClass[] { ZALNETOREdit.TLMDLabeledEdit.__n933ef215d37d3a5482d6d74f.__nb235c1e93c71e7796b98d39c, ZALNETORMaskEdit.TLMDLabeledMaskEdit.__n72457f9085752da1157f7e12.__nb235c1e93c71e7796b98d39c, ZALNETORExtSpinEdit.TLMDLabeledExtSpinEdit.__nf170fa5b2ea325e7c2e8bef8.__nb235c1e93c71e7796b98d39c, ZALNETORMemo.TLMDLabeledMemo.__n98c554bb8649c49dde90b428.__nb235c1e93c71e7796b98d39c, ZALNETORColorEdit.TLMDLabeledColorEdit.__n252f852a49a62d035914117a.__nb235c1e93c71e7796b98d39c, ZALNETORBrowseEdit.TLMDLabeledBrowseEdit.__n651b1e1fba79800ef1fe0b6e.__nb235c1e93c71e7796b98d39c, ZALNETORFileOpenEdit.TLMDLabeledFileOpenEdit.__n5eca63cbbe1037b10667113c.__nb235c1e93c71e7796b98d39c, ZALNETORFileSaveEdit.TLMDLabeledFileSaveEdit.__n8e43da7e4fc1342a6a334889.__nb235c1e93c71e7796b98d39c });
       // The "ZALNETOR List" page. The combo boxes are placed on the same page as the list boxes.
       Classes.Unit.RegisterComponents("ZALNETOR List", new TClass[] { ZALNETORListBox.TLMDListBox.__n16e696d117f8d9d88b43b0ca.__nb235c1e93c71e7796b98d39c, ZALNETORImageListBox.TLMDImageListBox.__n808b73f53fc4a12bd58ba916.__nb235c1e93c71e7796b98d39c, ZALNETORExtListBox.TLMDExtListBox.__n98a342dc47e80b575d06f7b8.__nb235c1e93c71e7796b98d39c, ZALNETORCheckListBox.TLMDCheckListBox.__n9fab88c1f509f4ca2dd8e6b8.__nb235c1e93c71e7796b98d39c, ZALNETORColorListBox.TLMDColorListBox.__nb68bc29873848806464443b9.__nb235c1e93c71e7796b98d39c, ZALNETORComboBox.TLMDComboBox.__n50da9534ce74e3a08c1f5705.__nb235c1e93c71e7796b98d39c, ZALNETORImageComboBox.TLMDImageComboBox.__n1efcf9b6764449a9bacb3639.__nb235c1e93c71e7796b98d39c, ZALNETORColorComboBox.TLMDColorComboBox.__n80ad518c91f98dab8b795048.__nb235c1e93c71e7796b98d39c, ZALNETORFontComboBox.TLMDFontComboBox.__n642ce92afb8e0db3b94243e1.__nb235c1e93c71e7796b98d39c, ZALNETORFontSizeComboBox.TLMDFontSizeComboBox.__n4646c757fdd5488d1b60234c.__nb235c1e93c71e7796b98d39c, ZALNETORPrinterComboBox.TLMDPrinterComboBox.__nd94a40ab005b8efcaf5f7ee3.__nb235c1e93c71e7796b98d39c, ZALNETORFontListBox.TLMDFontListBox.__n23a1c8b2d2d2b5dbc23b2aac.__nb235c1e93c71e7796b98d39c });
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORColorComboBox.TLMDColorComboBox.__n80ad518c91f98dab8b795048.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDColorComboBoxComponentEditor.an.dw);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORFontComboBox.TLMDFontComboBox.__n642ce92afb8e0db3b94243e1.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDFontComboBoxComponentEditor.ao.dx);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORFontSizeComboBox.TLMDFontSizeComboBox.__n4646c757fdd5488d1b60234c.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDFontSizeComboBoxComponentEditor.aq.dy);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORImageComboBox.TLMDImageComboBox.__n1efcf9b6764449a9bacb3639.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDImageComboBoxComponentEditor.bo.ev);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORImageListBox.TLMDImageListBox.__n808b73f53fc4a12bd58ba916.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDImageListBoxComponentEditor.bn.eu);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORColorComboBox.TLMDColorComboBox.__n80ad518c91f98dab8b795048.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDColorComboBoxComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORFontComboBox.TLMDFontComboBox.__n642ce92afb8e0db3b94243e1.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDFontComboBoxComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORFontSizeComboBox.TLMDFontSizeComboBox.__n4646c757fdd5488d1b60234c.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDFontSizeComboBoxComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORImageComboBox.TLMDImageComboBox.__n1efcf9b6764449a9bacb3639.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDImageComboBoxComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORImageListBox.TLMDImageListBox.__n808b73f53fc4a12bd58ba916.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDImageListBoxComponentEditor.__ClassInfo.__ClassInst);
       // The custom list box base editor covers descendants without their own registration.
       // TLMDListBox gets the more specific editor on the next line, which takes precedence for
       // that class.
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORCustomListBox.TLMDCustomListBox.__nd63fd7c06ec82823d1cc88d4.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDCustomListBoxComponentEditor.bm.et);
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORListBox.TLMDListBox.__n16e696d117f8d9d88b43b0ca.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDListBoxComponentEditor.az.eg);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORCustomListBox.TLMDCustomListBox.__nd63fd7c06ec82823d1cc88d4.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDCustomListBoxComponentEditor.__ClassInfo.__ClassInst);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORListBox.TLMDListBox.__n16e696d117f8d9d88b43b0ca.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDListBoxComponentEditor.__ClassInfo.__ClassInst);
       // Checks the same bit 0 as the earlier labeled block, so both blocks appear or are skipped
       // together. Registering under the same page name again adds these classes to the existing
       // "ZALNETOR Labeled" page instead of creating a second page.
@@ -376,10 +376,10 @@ namespace ZALNETOR.Vcl._ZALNETOR_RegCore
       // The "ZALNETOR Sys" page. These system and hint components come from several units;
       // TLMDTimerPool, for example, comes from ZALNETORClass.
       Classes.Unit.RegisterComponents("ZALNETOR Sys", new TClass[] { ZALNETORClass.TLMDTimerPool.__n086184f9756145525b554d52.__nb235c1e93c71e7796b98d39c, LMDMRUList.TLMDMRUList.__n83a858227b1ddbb515639a46.__nb235c1e93c71e7796b98d39c, ZALNETORStopWatch.TLMDStopWatch.__n8995c2a474f16806115e714c.__nb235c1e93c71e7796b98d39c, ZALNETOROneInstance.TLMDOneInstance.__na82d0fcb945c51ec4d32d553.__nb235c1e93c71e7796b98d39c, ZALNETORSysInfo.TLMDSysInfo.__ne36b32287fbec33060a4abfd.__nb235c1e93c71e7796b98d39c, ZALNETORHint.TLMDHint.__n3c99e74ef7461f9aaa68cf54.__nb235c1e93c71e7796b98d39c, ZALNETORShapeHint.TLMDShapeHint.__nf40006e95b2ccfbe7ac68c45.__nb235c1e93c71e7796b98d39c, ZALNETORMessageHint.TLMDMessageHint.__n05b8859a59f2ecedb6aa06f2.__nb235c1e93c71e7796b98d39c, ZALNETORMousePositioner.TLMDMousePositioner.__n3ae271627bd906690ed84c49.__nb235c1e93c71e7796b98d39c, ZALNETORMouseFencer.TLMDMouseFencer.__n79c3a2741998dc25ebf7893a.__nb235c1e93c71e7796b98d39c, ZALNETORTripleClick.TLMDTripleClick.__nb329603922badc999de0fadd.__nb235c1e93c71e7796b98d39c, ZALNETORTrayIcon.TLMDTrayIcon.__ncd4b0615e4fba37614b84d96.__nb235c1e93c71e7796b98d39c });
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORMousePositioner.TLMDMousePositioner.__n3ae271627bd906690ed84c49.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDMousePosEditor.bb.ei);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORMousePositioner.TLMDMousePositioner.__n3ae271627bd906690ed84c49.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDMousePosEditor.__ClassInfo.__ClassInst);
       // Registered for TLMDHint itself. TLMDShapeHint and TLMDMessageHint get this editor only if
       // they inherit from TLMDHint, which cannot be told from this code.
-      DesignIntf.Unit.RegisterComponentEditor(ZALNETORHint.TLMDHint.__n3c99e74ef7461f9aaa68cf54.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDHintComponentEditor.ax.ee);
+      DesignIntf.Unit.RegisterComponentEditor(ZALNETORHint.TLMDHint.__n3c99e74ef7461f9aaa68cf54.__nb235c1e93c71e7796b98d39c, pLMDCECore.TLMDHintComponentEditor.__ClassInfo.__ClassInst);
     }
 
     /// <summary>

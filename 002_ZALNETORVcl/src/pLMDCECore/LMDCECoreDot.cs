@@ -29,7 +29,7 @@ using ZALNETOR.Vcl.ZALNETORWaveComp;
 
 namespace ZALNETOR.Vcl.pLMDCECore
 {
-  public class TLMDListBoxComponentEditor : TDefaultEditor {
+  public partial class TLMDListBoxComponentEditor : TDefaultEditor {
     protected internal override void EditProperty(
         [In]IProperty Prop, 
         ref bool Continue) {
@@ -234,7 +234,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDMousePosEditor : TComponentEditor {
+  public partial class TLMDMousePosEditor : TComponentEditor {
     /// <summary>
     /// There is only one verb, so the index is ignored and the positioner's own test runs.
     /// </summary>
@@ -262,7 +262,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDNImageComponentEditor : TComponentEditor {
+  public partial class TLMDNImageComponentEditor : TComponentEditor {
     public override void ExecuteVerb(
         int Index) {
       TLMDCustomNImage nimg = this.Component as TLMDCustomNImage;
@@ -355,7 +355,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDPageControlEditor : TComponentEditor {
+  public partial class TLMDPageControlEditor : TComponentEditor {
     /// <summary>
     /// The editor may be attached to the page control itself or to one of its tab sheets; a sheet
     /// resolves to its owning control. Any other component gives null.
@@ -437,7 +437,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDPanelFillComponentEditor : TComponentEditor {
+  public partial class TLMDPanelFillComponentEditor : TComponentEditor {
     public override void ExecuteVerb(
         int Index) {
       TLMDPanelFill pnl = this.Component as TLMDPanelFill;
@@ -542,7 +542,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDProgressComponentEditor : TComponentEditor {
+  public partial class TLMDProgressComponentEditor : TComponentEditor {
     public override void ExecuteVerb(
         int Index) {
       TLMDBaseMeter meter = this.Component as TLMDBaseMeter;
@@ -627,7 +627,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDProgressFillComponentEditor : TLMDProgressComponentEditor {
+  public partial class TLMDProgressFillComponentEditor : TLMDProgressComponentEditor {
     /// <summary>
     /// Adds an "ImageList" label at index 0 and moves the inherited labels up by one. Example:
     /// index 2 shows the base label 1 ("Bevel") and index 6 shows the base label 5
@@ -726,7 +726,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDShadowFillComponentEditor : TComponentEditor {
+  public partial class TLMDShadowFillComponentEditor : TComponentEditor {
     public override void ExecuteVerb(
         int Index) {
       TLMDShadowFill shdw = this.Component as TLMDShadowFill;
@@ -776,7 +776,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDSimplePanelComponentEditor : TComponentEditor {
+  public partial class TLMDSimplePanelComponentEditor : TComponentEditor {
     public override void ExecuteVerb(
         int Index) {
       // A back panel gets an extra "ImageList" verb at 0. Shifting the index down maps it to -1
@@ -883,7 +883,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDWaveEditor : TComponentEditor {
+  public partial class TLMDWaveEditor : TComponentEditor {
     public override void ExecuteVerb(
         int Index) {
       // The form is marked modified only when the wave dialog reports a change.

@@ -16,7 +16,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 /// <summary>
 /// ComponentEditor of TLMDStatusBar
 /// </summary>
-public class TLMDStatusBarComponentEditor : TComponentEditor
+public partial class TLMDStatusBarComponentEditor : TComponentEditor
 {
 /// <summary>
 /// Verb indexes depend on OldStyle: with OldStyle set there are 12 verbs (panel presets and

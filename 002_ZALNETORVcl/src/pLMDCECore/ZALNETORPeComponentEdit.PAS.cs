@@ -26,7 +26,7 @@ using static ZALNETOR.Vcl.ZALNETORCustomCheckListDlg.Unit;
 using static ZALNETOR.Vcl.pLMDCPGetCore.Unit;
 using static ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit;
 
-public class TLMDBaseGraphicButtonComponentEditor : TDefaultEditor
+public partial class TLMDBaseGraphicButtonComponentEditor : TDefaultEditor
 {
 
     static TLMDBaseGraphicButtonComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
@@ -85,7 +85,7 @@ public class TLMDBaseGraphicButtonComponentEditor : TDefaultEditor
 }
 
 
-public class TLMDColorComboBoxComponentEditor : TComponentEditor
+public partial class TLMDColorComboBoxComponentEditor : TComponentEditor
 {
 
     static TLMDColorComboBoxComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
@@ -138,7 +138,7 @@ public class TLMDColorComboBoxComponentEditor : TComponentEditor
 }
 
 
-public class TLMDFontComboBoxComponentEditor : TComponentEditor
+public partial class TLMDFontComboBoxComponentEditor : TComponentEditor
 {
 
     static TLMDFontComboBoxComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
@@ -184,7 +184,7 @@ public class TLMDFontComboBoxComponentEditor : TComponentEditor
 }
 
 
-public class TLMDFontSizeComboBoxComponentEditor : TComponentEditor
+public partial class TLMDFontSizeComboBoxComponentEditor : TComponentEditor
 {
 
     static TLMDFontSizeComboBoxComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
@@ -230,7 +230,7 @@ public class TLMDFontSizeComboBoxComponentEditor : TComponentEditor
 }
 
 
-public class TLMDButtonPanelEditor : TDefaultEditor
+public partial class TLMDButtonPanelEditor : TDefaultEditor
 {
     /// <summary>
     /// Double-clicking the component opens the Buttons property editor directly; clearing Continue
@@ -335,7 +335,7 @@ public class TLMDButtonPanelEditor : TDefaultEditor
 }
 
 
-public class TLMDCustomButtonComponentEditor : TDefaultEditor
+public partial class TLMDCustomButtonComponentEditor : TDefaultEditor
 {
 
     static TLMDCustomButtonComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
@@ -389,7 +389,7 @@ public class TLMDCustomButtonComponentEditor : TDefaultEditor
 }
 
 
-public class TLMDCustomLImageComponentEditor : TComponentEditor
+public partial class TLMDCustomLImageComponentEditor : TComponentEditor
 {
 
     static TLMDCustomLImageComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
@@ -422,7 +422,7 @@ public class TLMDCustomLImageComponentEditor : TComponentEditor
 }
 
 
-public class TLMDDrawEdgeComponentEditor : TComponentEditor
+public partial class TLMDDrawEdgeComponentEditor : TComponentEditor
 {
 
     static TLMDDrawEdgeComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
@@ -477,7 +477,7 @@ public class TLMDDrawEdgeComponentEditor : TComponentEditor
 }
 
 
-public class TLMDFormDisplayComponentEditor : TComponentEditor
+public partial class TLMDFormDisplayComponentEditor : TComponentEditor
 {
 
     static TLMDFormDisplayComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
@@ -533,7 +533,7 @@ public class TLMDFormDisplayComponentEditor : TComponentEditor
 }
 
 
-public class TLMDHintComponentEditor : TComponentEditor
+public partial class TLMDHintComponentEditor : TComponentEditor
 {
 
     static TLMDHintComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
@@ -590,7 +590,7 @@ public class TLMDHintComponentEditor : TComponentEditor
 }
 
 
-public class TLMDLabelComponentEditor : TComponentEditor
+public partial class TLMDLabelComponentEditor : TComponentEditor
 {
 
     static TLMDLabelComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);

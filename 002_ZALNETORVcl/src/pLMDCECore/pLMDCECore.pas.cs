@@ -31,7 +31,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 	/// Context-menu editor for the edit family; the verb list is laid out for TLMDCustomEdit, and
 	/// GetVerbCount trims it so lower-capability edits only see the shared leading verbs.
 	/// </summary>
-	public class TLMDEditComponentEditor : TDefaultEditor
+	public partial class TLMDEditComponentEditor : TDefaultEditor
 	{
 		public TLMDEditComponentEditor(Component AComponent, IDesigner ADesigner) : base(AComponent, ADesigner)
 		{
@@ -198,7 +198,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 	/// <summary>
 	/// Adds a "Lines" verb after every verb the base editor offers, except on data-aware memos.
 	/// </summary>
-	public class TLMDMemoComponentEditor : TLMDEditComponentEditor
+	public partial class TLMDMemoComponentEditor : TLMDEditComponentEditor
 	{
 		/// <summary>
 		/// Index of the appended "Lines" verb; it is only set by GetVerbCount, so GetVerb and
@@ -256,7 +256,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 	/// <summary>
 	/// Four fixed verbs for the HTML label: Caption, Bevel, Color, Transparent toggle.
 	/// </summary>
-	public class TLMDHTMLLabelComponentEditor : TComponentEditor
+	public partial class TLMDHTMLLabelComponentEditor : TComponentEditor
 	{
 		public TLMDHTMLLabelComponentEditor(Component AComponent, IDesigner ADesigner) : base(AComponent, ADesigner)
 		{
@@ -328,7 +328,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 	/// <summary>
 	/// Four fixed verbs for the scroll bar: Transparent toggle, Back fill, Bevel, Kind switch.
 	/// </summary>
-	public class TLMDScrollBarComponentEditor : TComponentEditor
+	public partial class TLMDScrollBarComponentEditor : TComponentEditor
 	{
 		public TLMDScrollBarComponentEditor(Component AComponent, IDesigner ADesigner) : base(AComponent, ADesigner)
 		{

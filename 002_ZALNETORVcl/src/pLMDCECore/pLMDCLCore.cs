@@ -16,7 +16,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 /// <summary>
 /// ComponentEditor of TLMDCustomListBox
 /// </summary>
-public class TLMDCustomListBoxComponentEditor : TComponentEditor
+public partial class TLMDCustomListBoxComponentEditor : TComponentEditor
 {
 /// <summary>
 /// Verb 3 (Items) is hidden by GetVerbCount for TLMDCustomDerivedImageListBox, so it is reachable
@@ -108,7 +108,7 @@ public TLMDCustomListBoxComponentEditor(Component AComponent, IDesigner ADesigne
 /// <summary>
 /// ComponentEditor of TLMDImageListBox
 /// </summary>
-public class TLMDImageListBoxComponentEditor : TComponentEditor
+public partial class TLMDImageListBoxComponentEditor : TComponentEditor
 {
 /// <summary>
 /// Casts assume the component is a TLMDCustomImageListBox; the Items verb also casts it to
@@ -205,7 +205,7 @@ public TLMDImageListBoxComponentEditor(Component AComponent, IDesigner ADesigner
 /// <summary>
 /// ComponentEditor of TLMDImageComboBox
 /// </summary>
-public class TLMDImageComboBoxComponentEditor : TComponentEditor
+public partial class TLMDImageComboBoxComponentEditor : TComponentEditor
 {
 public override void ExecuteVerb(int Index)
 {
@@ -287,7 +287,7 @@ public TLMDImageComboBoxComponentEditor(Component AComponent, IDesigner ADesigne
 /// <summary>
 /// ComponentEditor of TLMDButtonControl
 /// </summary>
-public class TLMDButtonControlComponentEditor : TDefaultEditor
+public partial class TLMDButtonControlComponentEditor : TDefaultEditor
 {
 /// <summary>
 /// Derives from TDefaultEditor, so Edit() at verb 0 runs the default editor behaviour and reaches

@@ -37,7 +37,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 {
 	/// <summary>
 	///   Custom button group component editor.</summary>
-	public class TLMDCustomButtonGroupComponentEditor : TComponentEditor
+	public partial class TLMDCustomButtonGroupComponentEditor : TComponentEditor
 	{
 		public override void ExecuteVerb(int Index)
 		{
@@ -225,7 +225,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 	
 	/// <summary>
 	///   Group Box component editor.</summary>
-	public class TLMDGroupBoxComponentEditor : TComponentEditor
+	public partial class TLMDGroupBoxComponentEditor : TComponentEditor
 	{
 		public override void ExecuteVerb(int Index)
 		{
@@ -370,7 +370,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 	
 	/// <summary>
 	///   Backpanel component editor.</summary>
-	public class TLMDBackPanelComponentEditor : TComponentEditor
+	public partial class TLMDBackPanelComponentEditor : TComponentEditor
 	{
 		public override void ExecuteVerb(int Index)
 		{
@@ -451,7 +451,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 	
 	/// <summary>
 	///   Track bar component editor.</summary>
-	public class TLMDTrackBarComponentEditor : TComponentEditor
+	public partial class TLMDTrackBarComponentEditor : TComponentEditor
 	{
 		public override void ExecuteVerb(int Index)
 		{
@@ -536,7 +536,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 	
 	/// <summary>
 	///   Info label component editor.</summary>
-	public class TLMDInfoLabelComponentEditor : TComponentEditor
+	public partial class TLMDInfoLabelComponentEditor : TComponentEditor
 	{
 		public override void ExecuteVerb(int Index)
 		{
@@ -664,7 +664,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 	
 	/// <summary>
 	///   TLMDSplitterPane editor.</summary>
-	public class TLMDSplitterPaneEditor : TDefaultEditor
+	public partial class TLMDSplitterPaneEditor : TDefaultEditor
 	{
 		public override int GetVerbCount()
 		{
@@ -760,7 +760,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 	
 	/// <summary>
 	///   TLMDSplitterPanel editor.</summary>
-	public class TLMDSplitterPanelEditor : TDefaultEditor
+	public partial class TLMDSplitterPanelEditor : TDefaultEditor
 	{
 		internal int FSelected;
 		

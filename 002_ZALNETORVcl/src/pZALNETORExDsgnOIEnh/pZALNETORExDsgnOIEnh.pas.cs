@@ -25,7 +25,7 @@ namespace ZALNETOR.Vcl.pZALNETORExDsgnOIEnh
 	/// <summary>
 	/// Enum editor that draws each glyph choice's bitmap in a 20-pixel margin left of its name.
 	/// </summary>
-	public class TLMDGlyphKindProperty : TEnumProperty, ICustomPropertyListDrawing
+	public partial class TLMDGlyphKindProperty : TEnumProperty, ICustomPropertyListDrawing
 	{
 		public void ListMeasureHeight([System.Runtime.InteropServices.In] string Value, TCanvas ACanvas, ref int AHeight)
 		{
@@ -67,7 +67,7 @@ namespace ZALNETOR.Vcl.pZALNETORExDsgnOIEnh
 	/// Set editor that shows a checklist of the set's members, with a Reset button that restores
 	/// the value present when the dialog opened.
 	/// </summary>
-	public class TLMDExtSetProperty : TLMDSetProperty
+	public partial class TLMDExtSetProperty : TLMDSetProperty
 	{
 		internal int FDefault;
 		internal Component FDlg;

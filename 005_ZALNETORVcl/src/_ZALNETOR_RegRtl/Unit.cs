@@ -137,7 +137,7 @@ namespace ZALNETOR.Vcl._ZALNETOR_RegRtl {
 			// The About property of TLMDAboutVar type gets its own editor for every component
 			// class, since the component class argument is null. This registration is not tied to
 			// any option.
-			DesignIntf.RegisterPropertyEditor(typeof(TLMDAboutVar), null, "About",TLMDAboutProperty.w.ay); 
+			DesignIntf.RegisterPropertyEditor(typeof(TLMDAboutVar), null, "About",TLMDAboutProperty.__ClassInfo__.Instance); 
 
 	
 			// The editing controls appear on the palette only when the
@@ -149,8 +149,8 @@ namespace ZALNETOR.Vcl._ZALNETOR_RegRtl {
 				// the name moves them to another page.
 				Classes.RegisterComponents("ZALNETOR EditorCtrls",new TClass[] {
 
-					TLMDURLLabel.u.aw, 
-					TLMDColorBox.a.ab, 
+					TLMDURLLabel.__ClassInfo__.Instance, 
+					TLMDColorBox.__ClassInfo__.Instance, 
 					TLMDImageCBox.x.az, 
 					TLMDImageLBox.MetaClass.br, 
 					TLMDShSpinEdit.__n90d64aeca6667c63a3dc435a.__nb235c1e93c71e7796b98d39c}); 
@@ -158,44 +158,44 @@ namespace ZALNETOR.Vcl._ZALNETOR_RegRtl {
 
 			// Editors registered with a null component class and an empty property name apply to
 			// every property of the given type on any component.
-			DesignIntf.RegisterPropertyEditor(typeof(TLMDDateTime), null, "",TLMDDateTimeProperty.m.an); 
+			DesignIntf.RegisterPropertyEditor(typeof(TLMDDateTime), null, "",TLMDDateTimeProperty.__ClassInfo__.Instance); 
 
 			// Unlike the option-gated editors below, the TStrings editor is always registered.
-			DesignIntf.RegisterPropertyEditor(typeof(TStrings), null, "",TLMDWideStringsProperty.t.av); 
+			DesignIntf.RegisterPropertyEditor(typeof(TStrings), null, "",TLMDWideStringsProperty.__ClassInfo__.Instance); 
 
 
 	
 			// Each bit of LMDGLOBALEDITOROPTIONS turns on one editor on its own. If a bit is
 			// clear, that property type keeps whatever editor the IDE or another package provides.
 			if((ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS & ZALNETOR.Vcl.pZALNETORCommon.TLMDDsgnGlobalEditorOptions.geoBrushEditor)!=0) 
-				DesignIntf.RegisterPropertyEditor(typeof(TBrush), null, "",TLMDBrushProperty.l.am); 
+				DesignIntf.RegisterPropertyEditor(typeof(TBrush), null, "",TLMDBrushProperty.__ClassInfo__.Instance); 
 			// This covers all string properties; it is registered before the Hint editor below.
 			if((ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS & ZALNETOR.Vcl.pZALNETORCommon.TLMDDsgnGlobalEditorOptions.geoStringEditor)!=0) 
-				DesignIntf.RegisterPropertyEditor(typeof(string), null, "",TLMDStringProperty.q.ar); 
+				DesignIntf.RegisterPropertyEditor(typeof(string), null, "",TLMDStringProperty.__ClassInfo__.Instance); 
 			// Narrower than the general string editor: it is limited to TControl and its
 			// descendants and to properties named Hint. If both bits are set, the more specific
 			// registration should be the one used for Hint.
 			if((ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS & ZALNETOR.Vcl.pZALNETORCommon.TLMDDsgnGlobalEditorOptions.geoHintEditor)!=0) 
-				DesignIntf.RegisterPropertyEditor(typeof(string), TControl.__n4ca8c4fc9c8d6b046098b255.__nb235c1e93c71e7796b98d39c, "Hint",TLMDHintProperty.o.ap); 
+				DesignIntf.RegisterPropertyEditor(typeof(string), TControl.__n4ca8c4fc9c8d6b046098b255.__nb235c1e93c71e7796b98d39c, "Hint",TLMDHintProperty.__ClassInfo__.Instance); 
 			// TCaption is a string type distinct from string, so it gets its own registration
 			// apart from the general string editor.
 			if((ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS & ZALNETOR.Vcl.pZALNETORCommon.TLMDDsgnGlobalEditorOptions.geoCaptionEditor)!=0) 
-				DesignIntf.RegisterPropertyEditor(typeof(TCaption), null, "",TLMDStdCaptionProperty.r.at); 
+				DesignIntf.RegisterPropertyEditor(typeof(TCaption), null, "",TLMDStdCaptionProperty.__ClassInfo__.Instance); 
 			// Replaces the Object Inspector editor for every TFont property when geoFontOI is set.
 			if((ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS & ZALNETOR.Vcl.pZALNETORCommon.TLMDDsgnGlobalEditorOptions.geoFontOI)!=0) 
-				DesignIntf.RegisterPropertyEditor(typeof(TFont), null, "",TLMDFontProperty.j.ak); 
+				DesignIntf.RegisterPropertyEditor(typeof(TFont), null, "",TLMDFontProperty.__ClassInfo__.Instance); 
 			// The editor applies to every property of type TShortCut, such as menu and action
 			// shortcuts.
 			if((ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS & ZALNETOR.Vcl.pZALNETORCommon.TLMDDsgnGlobalEditorOptions.geoHotKeyEditor)!=0) 
-				DesignIntf.RegisterPropertyEditor(typeof(TShortCut), null, "",TLMDHotkeyProperty.p.aq); 
+				DesignIntf.RegisterPropertyEditor(typeof(TShortCut), null, "",TLMDHotkeyProperty.__ClassInfo__.Instance); 
 			// Each Boolean type is its own property type and needs its own registration; only bool
 			// gets TLMDBooleanProperty, while ByteBool, LongBool and WordBool share
 			// TLMDBoolProperty.
 			if((ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS & ZALNETOR.Vcl.pZALNETORCommon.TLMDDsgnGlobalEditorOptions.geoBooleanOI)!=0) {
-				DesignIntf.RegisterPropertyEditor(typeof(TByteBool), null, "",TLMDBoolProperty.h.ai); 
-				DesignIntf.RegisterPropertyEditor(typeof(bool), null, "",TLMDBooleanProperty.i.aj); 
-				DesignIntf.RegisterPropertyEditor(typeof(LongBool), null, "",TLMDBoolProperty.h.ai); 
-				DesignIntf.RegisterPropertyEditor(typeof(WordBool), null, "",TLMDBoolProperty.h.ai); 
+				DesignIntf.RegisterPropertyEditor(typeof(TByteBool), null, "",TLMDBoolProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(bool), null, "",TLMDBooleanProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(LongBool), null, "",TLMDBoolProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(WordBool), null, "",TLMDBoolProperty.__ClassInfo__.Instance); 
 			} 
 
 
@@ -203,31 +203,31 @@ namespace ZALNETOR.Vcl._ZALNETOR_RegRtl {
 			// does not carry over to others. A set type not listed here keeps the default editor,
 			// so a new set type must be added by hand. All of them share TLMDSetProperty.
 			if((ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS & ZALNETOR.Vcl.pZALNETORCommon.TLMDDsgnGlobalEditorOptions.geoSetOI)!=0) {
-				DesignIntf.RegisterPropertyEditor(typeof(TBevelEdges), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TFontStyles), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TBorderIcons), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TMenuAnimation), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TAnchors), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TGridOptions), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TOpenOptions), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TFontDialogOptions), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TColorDialogOptions), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TPrintDialogOptions), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TFindOptions), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TComponentState), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TComponentStyle), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TConsistentAttributes), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TControlState), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TControlStyle), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TEdgeBorders), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TFileType), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TFormState), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(THKInvalidKeys), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(THKModifiers), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TListHotTrackStyles), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TMaskedState), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TPrinterCapabilities), null, "",TLMDSetProperty.f.ag); 
-				DesignIntf.RegisterPropertyEditor(typeof(TScalingFlags), null, "",TLMDSetProperty.f.ag); 
+				DesignIntf.RegisterPropertyEditor(typeof(TBevelEdges), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TFontStyles), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TBorderIcons), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TMenuAnimation), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TAnchors), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TGridOptions), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TOpenOptions), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TFontDialogOptions), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TColorDialogOptions), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TPrintDialogOptions), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TFindOptions), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TComponentState), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TComponentStyle), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TConsistentAttributes), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TControlState), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TControlStyle), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TEdgeBorders), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TFileType), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TFormState), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(THKInvalidKeys), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(THKModifiers), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TListHotTrackStyles), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TMaskedState), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TPrinterCapabilities), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
+				DesignIntf.RegisterPropertyEditor(typeof(TScalingFlags), null, "",TLMDSetProperty.__ClassInfo__.Instance); 
 			} 
 			
 

@@ -172,6 +172,10 @@ namespace ZALNETOR.Vcl.pZALNETORColorBox
     public partial class __ClassInfo__ : TColorBox.__ClassInfo__
     {
       /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
+      /// <summary>
       /// Links this class-info object to the parent's class-info instance, forming the chain that
       /// is walked to reach ancestor class data.
       /// </summary>
@@ -230,6 +234,10 @@ namespace ZALNETOR.Vcl.pZALNETORComBrushDlg
     [ComVisible(false), CLSCompliant(false)]
     public partial class __ClassInfo__ : TForm.__ClassInfo__
     {
+      /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
       /// <summary>
       /// The parent link points at the form's class-info instance, so this dialog's chain continues
       /// through TForm.
@@ -294,6 +302,10 @@ namespace ZALNETOR.Vcl.pZALNETORDateTimeEditorDlg
     public partial class __ClassInfo__ : TForm.__ClassInfo__
     {
       /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
+      /// <summary>
       /// The parent link points at the form's class-info instance.
       /// </summary>
       public __ClassInfo__()
@@ -357,6 +369,10 @@ namespace ZALNETOR.Vcl.pZALNETORHotkeyEditorDlg
     public partial class __ClassInfo__ : TForm.__ClassInfo__
     {
       /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
+      /// <summary>
       /// The parent link points at the form's class-info instance.
       /// </summary>
       public __ClassInfo__()
@@ -418,6 +434,10 @@ namespace ZALNETOR.Vcl.pLMDCPGetBase
     public partial class __ClassInfo__ : TForm.__ClassInfo__
     {
       /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
+      /// <summary>
       /// The parent link points at the form's class-info instance.
       /// </summary>
       public __ClassInfo__()
@@ -473,6 +493,10 @@ namespace ZALNETOR.Vcl.pLMDOIEnh
     public partial class __ClassInfo__ : TSetProperty.__ClassInfo__
     {
       /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
+      /// <summary>
       /// The parent link points at TSetProperty's class-info instance, so inherited set-editor
       /// behaviour stays reachable through the chain.
       /// </summary>
@@ -506,6 +530,10 @@ namespace ZALNETOR.Vcl.pLMDOIEnh
     public partial class __ClassInfo__ : TSetElementProperty.__ClassInfo__
     {
       /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
+      /// <summary>
       /// The parent link points at TSetElementProperty's class-info instance.
       /// </summary>
       public __ClassInfo__()
@@ -538,6 +566,10 @@ namespace ZALNETOR.Vcl.pLMDOIEnh
     public partial class __ClassInfo__ : TEnumProperty.__ClassInfo__
     {
       /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
+      /// <summary>
       /// Derives from the enum editor's class info even though the name says boolean.
       /// </summary>
       public __ClassInfo__()
@@ -569,6 +601,10 @@ namespace ZALNETOR.Vcl.pLMDOIEnh
     public partial class __ClassInfo__ : TEnumProperty.__ClassInfo__
     {
       /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
+      /// <summary>
       /// Derives from the enum editor's class info as well, separately from TLMDBoolProperty.
       /// </summary>
       public __ClassInfo__()
@@ -596,6 +632,10 @@ namespace ZALNETOR.Vcl.pLMDOIEnh
     [ComVisible(false), CLSCompliant(false)]
     public partial class __ClassInfo__ : TFontProperty.__ClassInfo__
     {
+      /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
       /// <summary>
       /// The parent link points at TFontProperty's class-info instance.
       /// </summary>
@@ -645,6 +685,10 @@ namespace ZALNETOR.Vcl.pZALNETORWideStringsEditDlg
     [ComVisible(false), CLSCompliant(false)]
     public partial class __ClassInfo__ : TForm.__ClassInfo__
     {
+      /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
       /// <summary>
       /// The parent link points at the form's class-info instance.
       /// </summary>
@@ -707,6 +751,10 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
     public partial class __ClassInfo__ : TClassProperty.__ClassInfo__
     {
       /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
+      /// <summary>
       /// The brush editor derives from the class-property editor, so its parent link is
       /// TClassProperty's class-info instance.
       /// </summary>
@@ -736,6 +784,10 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
     public partial class __ClassInfo__ : TClassProperty.__ClassInfo__
     {
       /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
+      /// <summary>
       /// The date/time editor also chains to TClassProperty, not to a string editor.
       /// </summary>
       public __ClassInfo__()
@@ -763,6 +815,10 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
     [ComVisible(false), CLSCompliant(false)]
     public partial class __ClassInfo__ : TStringProperty.__ClassInfo__
     {
+      /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
       /// <summary>
       /// The file-name editor chains to TStringProperty's class-info instance.
       /// </summary>
@@ -792,6 +848,10 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
     public partial class __ClassInfo__ : TStringProperty.__ClassInfo__
     {
       /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
+      /// <summary>
       /// The hint editor chains to TStringProperty's class-info instance.
       /// </summary>
       public __ClassInfo__()
@@ -820,6 +880,10 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
     public partial class __ClassInfo__ : TShortCutProperty.__ClassInfo__
     {
       /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
+      /// <summary>
       /// The hotkey editor chains to TShortCutProperty's class-info instance.
       /// </summary>
       public __ClassInfo__()
@@ -847,6 +911,10 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
     [ComVisible(false), CLSCompliant(false)]
     public partial class __ClassInfo__ : TStringProperty.__ClassInfo__
     {
+      /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
       /// <summary>
       /// Other editors in this package derive from this one, so this instance must exist before
       /// theirs.
@@ -910,6 +978,10 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
     public partial class __ClassInfo__ : TCollectionEditor.__ClassInfo__
     {
       /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
+      /// <summary>
       /// The class is abstract, so this class info declares no NewInstance. Only concrete
       /// descendants can be created through the chain.
       /// </summary>
@@ -933,6 +1005,10 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
     [ComVisible(false), CLSCompliant(false)]
     public partial class __ClassInfo__ : TClassProperty.__ClassInfo__
     {
+      /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
       /// <summary>
       /// The string-list editor chains to TClassProperty's class-info instance.
       /// </summary>
@@ -981,6 +1057,10 @@ namespace ZALNETOR.Vcl.pLMDURLLabel
     [ComVisible(false), CLSCompliant(false)]
     public partial class __ClassInfo__ : TCustomLabel.__ClassInfo__
     {
+      /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
       /// <summary>
       /// The link label chains to TCustomLabel's class-info instance.
       /// </summary>
@@ -1037,6 +1117,10 @@ namespace ZALNETOR.Vcl.pZALNETORComAboutDlg
     public partial class __ClassInfo__ : TForm.__ClassInfo__
     {
       /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
+      /// <summary>
       /// The parent link points at the form's class-info instance.
       /// </summary>
       public __ClassInfo__()
@@ -1075,6 +1159,10 @@ namespace ZALNETOR.Vcl.pZALNETORComAboutDlg
     [ComVisible(false), CLSCompliant(false)]
     public partial class __ClassInfo__ : TStringProperty.__ClassInfo__
     {
+      /// <summary>
+      /// This class's own instance; without it the static constructor would overwrite the parent's.
+      /// </summary>
+      public static new __ClassInfo__ Instance;
       /// <summary>
       /// The about-property editor chains to TStringProperty's class-info instance.
       /// </summary>
