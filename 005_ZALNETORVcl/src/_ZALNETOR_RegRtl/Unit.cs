@@ -151,7 +151,7 @@ namespace ZALNETOR.Vcl._ZALNETOR_RegRtl {
 
 					TLMDURLLabel.__ClassInfo__.Instance, 
 					TLMDColorBox.__ClassInfo__.Instance, 
-					TLMDImageCBox.x.az, 
+					TLMDImageCBox.__ClassInfo__.Instance, 
 					TLMDImageLBox.MetaClass.br, 
 					TLMDShSpinEdit.__n90d64aeca6667c63a3dc435a.__nb235c1e93c71e7796b98d39c}); 
 			}

@@ -13,7 +13,7 @@ using Borland.Vcl.Types;
 namespace ZALNETOR.Vcl.pZALNETORImageBox
 {
     // -------------------------------------------------------------------------- //
-    public class TLMDImageCBox : TCustomComboBox
+    public partial class TLMDImageCBox : TCustomComboBox
     {
 
         TNotifyEvent FOnSelect;
