@@ -62,7 +62,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
           // in the same order, as the Assign above produced.
           if (SectionEditor.ShowModal() == Borland.Vcl.Controls.Unit.mrOk)
             for (i = 0; i <= SectionEditor.lb.Header.Sections.Count - 1; i++)
-              lb.Header.set_SectionWidth(i, SectionEditor.lb.Header.Sections.get_Items(i).Width);
+              lb.Header[i] = SectionEditor.lb.Header.Sections.get_Items(i).Width;
         } finally {
           // Freed in finally, so the dialog is released even when copying or showing it throws.
           SectionEditor.Free();

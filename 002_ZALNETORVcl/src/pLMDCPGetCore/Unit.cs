@@ -563,8 +563,8 @@ namespace ZALNETOR.Vcl.pLMDCPGetCore {
                             TLMDCtlSettings oObject = aObject as TLMDCtlSettings;
                             // Checked indexes follow the same item order: 0 is Transparent, 1 is
                             // CtlXP.
-                            oObject.Transparent = ACheckListDlg.get_Checked(0);
-                            oObject.CtlXP = ACheckListDlg.get_Checked(1);
+                            oObject.Transparent = ACheckListDlg[0];
+                            oObject.CtlXP = ACheckListDlg[1];
                             result = true;
                         }
                     } finally {

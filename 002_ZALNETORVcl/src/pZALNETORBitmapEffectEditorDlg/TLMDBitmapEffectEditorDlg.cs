@@ -88,11 +88,11 @@ namespace ZALNETOR.Vcl.pZALNETORBitmapEffectEditorDlg
       // Check list indices are fixed: 0 Buffered, 1 FlipHorizontal, 2 FlipVertical, 3 GrayScale, 4
       // Invert. SetLabels uses the same order.
       TLMDBitmapEffectObject t = test.BackFX;
-      t.Buffered = clb.get_Checked(0);
-      t.FlipHorizontal = clb.get_Checked(1);
-      t.FlipVertical = clb.get_Checked(2);
-      t.GrayScale = clb.get_Checked(3);
-      t.Invert = clb.get_Checked(4);
+      t.Buffered = clb[0];
+      t.FlipHorizontal = clb[1];
+      t.FlipVertical = clb[2];
+      t.GrayScale = clb[3];
+      t.Invert = clb[4];
     }
 
     public void FormCreate(object Sender)

@@ -116,7 +116,7 @@ namespace ZALNETOR.Vcl.pZALNETORExDsgnOIEnh
 					{
 						// Builds the bit mask: ordinal n adds 2^n, so checking ordinals 0 and 2
 						// gives 1 + 4 = 5.
-						if (Dlg.get_Checked((int)Si1) == true)
+						if (Dlg[(int)Si1] == true)
 							Temp = (int)(Temp + ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORExp(2, (int)Si1));
 					}
 					SetOrdValue(Temp);

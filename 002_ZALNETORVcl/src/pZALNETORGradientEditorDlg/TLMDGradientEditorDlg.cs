@@ -168,7 +168,7 @@ namespace ZALNETOR.Vcl.pZALNETORGradientEditorDlg
       test.FillObject.Gradient.Colors.Clear();
       int idx;
       for (idx = 0; idx <= (int)clb.Items.Count - 1; idx++)
-        test.FillObject.Gradient.Colors.Add(clb.get_Colors(idx));
+        test.FillObject.Gradient.Colors.Add(clb[idx]);
       test.FillObject.Gradient.InitPalette();
     }
 
