@@ -105,11 +105,11 @@ namespace ZALNETOR.Vcl.pZALNETORBitmapEffectEditorDlg
 
       // Brightness is an enum shown as its integer value in the spin edit.
       edBright.Value = (int)t.Brightness;
-      clb.set_Checked(0, t.Buffered);
-      clb.set_Checked(1, t.FlipHorizontal);
-      clb.set_Checked(2, t.FlipVertical);
-      clb.set_Checked(3, t.GrayScale);
-      clb.set_Checked(4, t.Invert);
+      clb[0] = t.Buffered;
+      clb[1] = t.FlipHorizontal;
+      clb[2] = t.FlipVertical;
+      clb[3] = t.GrayScale;
+      clb[4] = t.Invert;
 
       edStrength.Value = t.AlphaBlend.Strength;
       lbldesc.Caption = t.AlphaBlend.FillObject.GetSetStr();
