@@ -4,20 +4,41 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
-using Borland.Vcl.Dialogs;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Dialogs;
+using Borland.Vcl.ExtDlgs;
+using Borland.Vcl.StdCtrls;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.ComCtrls;
+using Borland.Vcl.ToolWin;
+using ZALNETOR.Vcl.ZALNETORGraph;
+using ZALNETOR.Vcl.ZALNETORCustomContainer;
+using ZALNETOR.Vcl.ZALNETORBitmapList;
+using ZALNETOR.Vcl.ZALNETORGenericList;
+using ZALNETOR.Vcl.ZALNETORStringList;
+using ZALNETOR.Vcl.ZALNETORWaveList;
+using ZALNETOR.Vcl.ZALNETORImageList;
+using ZALNETOR.Vcl.ZALNETORWave;
+using ZALNETOR.Vcl.ZALNETORBaseMRUList;
+using ZALNETOR.Vcl.ZALNETORIniCtrl;
+using ZALNETOR.Vcl.ZALNETORFormPersistent;
+using ZALNETOR.Vcl.LMDFMDrop;
+using ZALNETOR.Vcl.pZALNETORDsgnCPGetX;
+using ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg;
 using Borland.Vcl.Windows;
-using ZALNETOR.Vcl.Units;
 
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 {
 	/// <summary>
 	///  Standard List-Editor
 	/// </summary>
 	[Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.pZALNETORStdListEditorDlg")]
-	public class TLMDStdListEditorDlg : Borland.Vcl.Forms.TForm
+	public partial class TLMDStdListEditorDlg : Borland.Vcl.Forms.TForm
 	{
         #region Form Controls
     	
@@ -99,7 +120,7 @@ namespace ZALNETOR.Vcl
 		#region Constructors
 		static TLMDStdListEditorDlg()
 		{
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pZALNETORStdListEditorDlg).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORStdListEditorDlg.Unit).TypeHandle);
 		}
 		
 		public TLMDStdListEditorDlg(System.ComponentModel.Component AOwner) : base(AOwner)
@@ -197,19 +218,19 @@ namespace ZALNETOR.Vcl
 					switch (this.FType)
 					{
 						case TLMDListItemClassType.ltBitmaps:
-							this.FBitmapList.get_Items(l_index).Compressed = Object.Equals(Sender, this.checkall);
+							this.FBitmapList[l_index].Compressed = Object.Equals(Sender, this.checkall);
 							break;
 						case TLMDListItemClassType.ltWaves:
-							this.FWaveList.get_Items(l_index).Compressed = Object.Equals(Sender, this.checkall);
+							this.FWaveList[l_index].Compressed = Object.Equals(Sender, this.checkall);
 							break;
 						case TLMDListItemClassType.ltStrings:
-							this.FStringList.get_Items(l_index).Compressed = Object.Equals(Sender, this.checkall);
+							this.FStringList[l_index].Compressed = Object.Equals(Sender, this.checkall);
 							break;
 						case TLMDListItemClassType.ltGeneric:
-							this.FGenericList.get_Items(l_index).Compressed = Object.Equals(Sender, this.checkall);
+							this.FGenericList[l_index].Compressed = Object.Equals(Sender, this.checkall);
 							break;
 						case TLMDListItemClassType.ltImages:
-							this.FImageList.get_Items(l_index).Compressed = Object.Equals(Sender, this.checkall);
+							this.FImageList[l_index].Compressed = Object.Equals(Sender, this.checkall);
 							break;
 					}
 				}
@@ -279,7 +300,7 @@ namespace ZALNETOR.Vcl
 						// only in SetType for ltWaves.
 						if (((Object.Equals(Sender, this.Play1)) || (Object.Equals(Sender, this.play))))
 						{
-							this.FWaveList.get_Items(this.lb.ItemIndex).Wave.Play();
+							this.FWaveList[this.lb.ItemIndex].Wave.Play();
 						}
 						else
 						{
@@ -313,7 +334,7 @@ namespace ZALNETOR.Vcl
 											l_picDialog.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
 											l_picDialog.FileName = ("*." + l_picDialog.DefaultExt);
 											l_picDialog.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
-											l_picDialog.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
+											l_picDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
 											l_picDialog.Options = (TOpenOptions)((1 << (int)TOpenOption.ofHideReadOnly) | (1 << (int)TOpenOption.ofFileMustExist));
 											if (l_picDialog.Execute())
 											{
@@ -324,7 +345,7 @@ namespace ZALNETOR.Vcl
 													// The bitmap's own transparent color is used as the
 													// mask color.
 													this.FImageListItem.AddMasked(Localbmp, Localbmp.TransparentColor);
-													ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(l_picDialog.FileName));
+													ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(l_picDialog.FileName));
 													this.SetLabels((this.FImageListItem.Count - 1), true);
 												}
 												finally
@@ -359,14 +380,14 @@ namespace ZALNETOR.Vcl
 														// numeric editor and is cast to ushort, so values
 														// above 65535 wrap.
 														tmpIndex = this.FBitmapList.Add(null);
-														this.FBitmapList.get_Items(tmpIndex).Compressed = frm.compressedb.Checked;
-														this.FBitmapList.get_Items(tmpIndex).PixelFormat = (TLMDSavePixelFormat)(byte)frm.cmbb.ItemIndex;
+														this.FBitmapList[tmpIndex].Compressed = frm.compressedb.Checked;
+														this.FBitmapList[tmpIndex].PixelFormat = (TLMDSavePixelFormat)(byte)frm.cmbb.ItemIndex;
 														if (!frm.img.Picture.Bitmap.Empty)
 														{
-															this.FBitmapList.get_Items(tmpIndex).Bitmap.Assign(frm.img.Picture.Bitmap);
+															this.FBitmapList[tmpIndex].Bitmap.Assign(frm.img.Picture.Bitmap);
 														}
-														this.FBitmapList.get_Items(tmpIndex).Ident = (ushort)frm.edb.Value;
-														this.FBitmapList.get_Items(tmpIndex).Description = frm.descb.Text;
+														this.FBitmapList[tmpIndex].Ident = (ushort)frm.edb.Value;
+														this.FBitmapList[tmpIndex].Description = frm.descb.Text;
 														this.SetLabels((this.FBitmapList.Count - 1), true);
 													}
 													break;
@@ -381,11 +402,11 @@ namespace ZALNETOR.Vcl
 														tmpIndex = this.FWaveList.Add(null);
 														if (!frm.cWave.Empty)
 														{
-															this.FWaveList.get_Items(tmpIndex).Wave.Assign(frm.cWave);
+															this.FWaveList[tmpIndex].Wave.Assign(frm.cWave);
 														}
-														this.FWaveList.get_Items(tmpIndex).Ident = (ushort)frm.edW.Value;
-														this.FWaveList.get_Items(tmpIndex).Compressed = frm.compressedw.Checked;
-														this.FWaveList.get_Items(tmpIndex).Description = frm.descw.Text;
+														this.FWaveList[tmpIndex].Ident = (ushort)frm.edW.Value;
+														this.FWaveList[tmpIndex].Compressed = frm.compressedw.Checked;
+														this.FWaveList[tmpIndex].Description = frm.descw.Text;
 														this.SetLabels((this.FWaveList.Count - 1), true);
 													}
 													break;
@@ -400,10 +421,10 @@ namespace ZALNETOR.Vcl
 													if (frm.ShowModal() == (int)TModalResult.mrOk)
 													{
 														tmpIndex = this.FStringList.Add(null);
-														this.FStringList.get_Items(tmpIndex).Items = frm.Editor.Lines;
-														this.FStringList.get_Items(tmpIndex).Ident = (ushort)frm.edS.Value;
-														this.FStringList.get_Items(tmpIndex).Description = frm.descS.Text;
-														this.FStringList.get_Items(tmpIndex).Compressed = frm.compressedS.Checked;
+														this.FStringList[tmpIndex].Items = frm.Editor.Lines;
+														this.FStringList[tmpIndex].Ident = (ushort)frm.edS.Value;
+														this.FStringList[tmpIndex].Description = frm.descS.Text;
+														this.FStringList[tmpIndex].Compressed = frm.compressedS.Checked;
 														this.SetLabels((this.FStringList.Count - 1), true);
 													}
 													break;
@@ -417,10 +438,10 @@ namespace ZALNETOR.Vcl
 														tmpIndex = this.FGenericList.Add(null);
 														// dimlabelg holds the chosen file's path, and the
 														// data is read from that file now.
-														this.FGenericList.get_Items(tmpIndex).LoadFromFile(frm.dimlabelg.Caption);
-														this.FGenericList.get_Items(tmpIndex).Ident = (ushort)frm.edg.Value;
-														this.FGenericList.get_Items(tmpIndex).Description = frm.descg.Text;
-														this.FGenericList.get_Items(tmpIndex).Compressed = frm.compressedg.Checked;
+														this.FGenericList[tmpIndex].LoadFromFile(frm.dimlabelg.Caption);
+														this.FGenericList[tmpIndex].Ident = (ushort)frm.edg.Value;
+														this.FGenericList[tmpIndex].Description = frm.descg.Text;
+														this.FGenericList[tmpIndex].Compressed = frm.compressedg.Checked;
 														this.SetLabels((this.FGenericList.Count - 1), true);
 													}
 													break;
@@ -445,27 +466,27 @@ namespace ZALNETOR.Vcl
 										case TLMDListItemClassType.ltImageItem:
 											l_strings.DefaultExt = "bmp";
 											l_strings.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
-											l_strings.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
+											l_strings.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
 											break;
 										case TLMDListItemClassType.ltWaves:
 											l_strings.DefaultExt = "wav";
 											l_strings.Filter = "Wave files (*.wav)|*.wav";
-											l_strings.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piWave);
+											l_strings.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piWave);
 											break;
 										case TLMDListItemClassType.ltStrings:
 											l_strings.DefaultExt = "txt";
 											l_strings.Filter = "Text files (*.txt)|*.txt";
-											l_strings.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piText);
+											l_strings.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piText);
 											break;
 										case TLMDListItemClassType.ltGeneric:
 											l_strings.DefaultExt = "*"; 
 											l_strings.Filter = "All files (*.*)|*.*"; 
-											l_strings.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piGeneric); 
+											l_strings.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piGeneric); 
 											break;
 										case TLMDListItemClassType.ltImages:
-											l_strings.DefaultExt = ZALNETOR.Vcl.Units.ZALNETORCustomContainer.LMDICGetSuffix(this.FType, false);
-											l_strings.Filter = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPGetFilter(TLMDListItemClassType.ltImages);
-											l_strings.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreListPath(this.FType);
+											l_strings.DefaultExt = ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.LMDICGetSuffix(this.FType, false);
+											l_strings.Filter = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetFilter(TLMDListItemClassType.ltImages);
+											l_strings.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreListPath(this.FType);
 											break;
 									}
 									try
@@ -496,16 +517,16 @@ namespace ZALNETOR.Vcl
 										{
 											case TLMDListItemClassType.ltBitmaps:
 											case TLMDListItemClassType.ltImageItem:
-												ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(l_strings.FileName));
+												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(l_strings.FileName));
 												break;
 											case TLMDListItemClassType.ltStrings:
-												ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piText, Borland.Vcl.SysUtils.Unit.ExtractFilePath(l_strings.FileName));
+												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piText, SysUtils.ExtractFilePath(l_strings.FileName));
 												break;
 											case TLMDListItemClassType.ltGeneric:
-												ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piGeneric, Borland.Vcl.SysUtils.Unit.ExtractFilePath(l_strings.FileName));
+												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piGeneric, SysUtils.ExtractFilePath(l_strings.FileName));
 												break;
 											case TLMDListItemClassType.ltImages:
-												ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveListPath(this.FType, Borland.Vcl.SysUtils.Unit.ExtractFilePath(l_strings.FileName));
+												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(l_strings.FileName));
 												break;
 										}
 									}
@@ -527,7 +548,7 @@ namespace ZALNETOR.Vcl
 										{
 											// Returns on No, so all lists clear only after
 											// confirmation.
-											if (Borland.Vcl.Dialogs.Unit.MessageDlg(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.Units.pZALNETORPeCst), "ZALNETOR.Vcl.pZALNETORPeCst:IDS_DELETELIST"), TMsgDlgType.mtConfirmation, (TMsgDlgButtons)((1 << (int)TMsgDlgBtn.mbYes) | (1 << (int)TMsgDlgBtn.mbNo)), 0) == (int)TModalResult.mrNo) return;
+											if (Borland.Vcl.Dialogs.Unit.MessageDlg(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.pZALNETORPeCst.Unit), "ZALNETOR.Vcl.pZALNETORPeCst:IDS_DELETELIST"), TMsgDlgType.mtConfirmation, (TMsgDlgButtons)((1 << (int)TMsgDlgBtn.mbYes) | (1 << (int)TMsgDlgBtn.mbNo)), 0) == (int)TModalResult.mrNo) return;
 											switch (this.FType)
 											{
 												case TLMDListItemClassType.ltBitmaps:
@@ -585,7 +606,7 @@ namespace ZALNETOR.Vcl
 													switch (this.FType)
 													{
 														case TLMDListItemClassType.ltImages:
-															ZALNETOR.Vcl.Units.pZALNETORStdListEditorDlg.LMDCPGetImageListItem(this.FImageList.get_Items(this.lb.ItemIndex));
+															ZALNETOR.Vcl.pZALNETORStdListEditorDlg.Unit.LMDCPGetImageListItem(this.FImageList[this.lb.ItemIndex]);
 															this.SetLabels(this.lb.ItemIndex, false);
 															break;
 														case TLMDListItemClassType.ltImageItem:
@@ -608,37 +629,37 @@ namespace ZALNETOR.Vcl
 																{
 																	case TLMDListItemClassType.ltBitmaps:
 																		frm.nb.ActivePage = "Picture";
-																		frm.edb.Value = (int)this.FBitmapList.get_Contents(this.lb.ItemIndex).Ident;
-																		frm.img.Picture.Bitmap.Assign(this.FBitmapList.get_Items(this.lb.ItemIndex).Bitmap);
-																		frm.indexb.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(this.lb.ItemIndex);
-																		frm.compressedb.Checked = this.FBitmapList.get_Items(this.lb.ItemIndex).Compressed;
-																		frm.cmbb.ItemIndex = (sbyte)((int) this.FBitmapList.get_Items(this.lb.ItemIndex).PixelFormat);
-																		frm.descb.Text = this.FBitmapList.get_Items(this.lb.ItemIndex).Description;
-																		frm.dimLabel.Caption = ("(" + Borland.Vcl.SysUtils.Unit.IntToStr(this.FBitmapList.get_Items(this.lb.ItemIndex).Bitmap.Width) + "x" + Borland.Vcl.SysUtils.Unit.IntToStr(this.FBitmapList.get_Items(this.lb.ItemIndex).Bitmap.Height) + ")");
+																		frm.edb.Value = (int)this.FBitmapList[this.lb.ItemIndex].Ident;
+																		frm.img.Picture.Bitmap.Assign(this.FBitmapList[this.lb.ItemIndex].Bitmap);
+																		frm.indexb.Caption = SysUtils.IntToStr(this.lb.ItemIndex);
+																		frm.compressedb.Checked = this.FBitmapList[this.lb.ItemIndex].Compressed;
+																		frm.cmbb.ItemIndex = (sbyte)((int) this.FBitmapList[this.lb.ItemIndex].PixelFormat);
+																		frm.descb.Text = this.FBitmapList[this.lb.ItemIndex].Description;
+																		frm.dimLabel.Caption = ("(" + SysUtils.IntToStr(this.FBitmapList[this.lb.ItemIndex].Bitmap.Width) + "x" + SysUtils.IntToStr(this.FBitmapList[this.lb.ItemIndex].Bitmap.Height) + ")");
 																		if (frm.ShowModal() == (int)TModalResult.mrOk)
 																		{
-																			this.FBitmapList.get_Items(this.lb.ItemIndex).PixelFormat = (TLMDSavePixelFormat)(byte)frm.cmbb.ItemIndex;
-																			this.FBitmapList.get_Items(this.lb.ItemIndex).Bitmap.Assign(frm.img.Picture.Bitmap);
-																			this.FBitmapList.get_Items(this.lb.ItemIndex).Ident = (ushort) frm.edb.Value;
-																			this.FBitmapList.get_Items(this.lb.ItemIndex).Compressed = frm.compressedb.Checked;
-																			this.FBitmapList.get_Items(this.lb.ItemIndex).Description = frm.descb.Text;
+																			this.FBitmapList[this.lb.ItemIndex].PixelFormat = (TLMDSavePixelFormat)(byte)frm.cmbb.ItemIndex;
+																			this.FBitmapList[this.lb.ItemIndex].Bitmap.Assign(frm.img.Picture.Bitmap);
+																			this.FBitmapList[this.lb.ItemIndex].Ident = (ushort) frm.edb.Value;
+																			this.FBitmapList[this.lb.ItemIndex].Compressed = frm.compressedb.Checked;
+																			this.FBitmapList[this.lb.ItemIndex].Description = frm.descb.Text;
 																			this.SetLabels(this.lb.ItemIndex, false);
 																		}
 																		break;
 																	case TLMDListItemClassType.ltWaves:
 																		frm.nb.ActivePage = "Wave"; 
-																		frm.IndexW.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(this.lb.ItemIndex);
-																		frm.edW.Value = (int)this.FWaveList.get_Items(this.lb.ItemIndex).Ident;
-																		frm.descw.Text = this.FWaveList.get_Items(this.lb.ItemIndex).Description;
-																		frm.compressedw.Checked = this.FWaveList.get_Items(this.lb.ItemIndex).Compressed;
-																		frm.cWave.Assign(this.FWaveList.get_Items(this.lb.ItemIndex).Wave);
+																		frm.IndexW.Caption = SysUtils.IntToStr(this.lb.ItemIndex);
+																		frm.edW.Value = (int)this.FWaveList[this.lb.ItemIndex].Ident;
+																		frm.descw.Text = this.FWaveList[this.lb.ItemIndex].Description;
+																		frm.compressedw.Checked = this.FWaveList[this.lb.ItemIndex].Compressed;
+																		frm.cWave.Assign(this.FWaveList[this.lb.ItemIndex].Wave);
 																		frm.SetLabels();
 																		if (frm.ShowModal() == (int)TModalResult.mrOk)
 																		{
-																			this.FWaveList.get_Items(this.lb.ItemIndex).Wave.Assign(frm.cWave);
-																			this.FWaveList.get_Items(this.lb.ItemIndex).Ident = (ushort)frm.edW.Value;
-																			this.FWaveList.get_Items(this.lb.ItemIndex).Description = frm.descw.Text;
-																			this.FWaveList.get_Items(this.lb.ItemIndex).Compressed = frm.compressedw.Checked;
+																			this.FWaveList[this.lb.ItemIndex].Wave.Assign(frm.cWave);
+																			this.FWaveList[this.lb.ItemIndex].Ident = (ushort)frm.edW.Value;
+																			this.FWaveList[this.lb.ItemIndex].Description = frm.descw.Text;
+																			this.FWaveList[this.lb.ItemIndex].Compressed = frm.compressedw.Checked;
 																			this.SetLabels(this.lb.ItemIndex, false);
 																		}
 																		break;
@@ -646,40 +667,40 @@ namespace ZALNETOR.Vcl
 																		frm.nb.ActivePage = "StringList"; 
 																		frm.Width = 580; 
 																		frm.Height = 385; 
-																		frm.IndexS.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(this.lb.ItemIndex);
-																		frm.edS.Value = (int)this.FStringList.get_Items(this.lb.ItemIndex).Ident;
-																		frm.descS.Text = this.FStringList.get_Items(this.lb.ItemIndex).Description;
-																		frm.compressedS.Checked = this.FStringList.get_Items(this.lb.ItemIndex).Compressed;
-																		frm.Editor.Lines.Assign(this.FStringList.get_Items(this.lb.ItemIndex).Items);
+																		frm.IndexS.Caption = SysUtils.IntToStr(this.lb.ItemIndex);
+																		frm.edS.Value = (int)this.FStringList[this.lb.ItemIndex].Ident;
+																		frm.descS.Text = this.FStringList[this.lb.ItemIndex].Description;
+																		frm.compressedS.Checked = this.FStringList[this.lb.ItemIndex].Compressed;
+																		frm.Editor.Lines.Assign(this.FStringList[this.lb.ItemIndex].Items);
 																		frm.SetLabels();
 																		if (frm.ShowModal() == (int)TModalResult.mrOk)
 																		{
-																			this.FStringList.get_Items(this.lb.ItemIndex).Items.Assign(frm.Editor.Lines);
-																			this.FStringList.get_Items(this.lb.ItemIndex).Ident = (ushort)frm.edS.Value;
-																			this.FStringList.get_Items(this.lb.ItemIndex).Description = frm.descS.Text;
-																			this.FStringList.get_Items(this.lb.ItemIndex).Compressed = frm.compressedS.Checked;
+																			this.FStringList[this.lb.ItemIndex].Items.Assign(frm.Editor.Lines);
+																			this.FStringList[this.lb.ItemIndex].Ident = (ushort)frm.edS.Value;
+																			this.FStringList[this.lb.ItemIndex].Description = frm.descS.Text;
+																			this.FStringList[this.lb.ItemIndex].Compressed = frm.compressedS.Checked;
 																			this.SetLabels(this.lb.ItemIndex, false);
 																		}
 																		break;
 																	case TLMDListItemClassType.ltGeneric:
 																		frm.nb.ActivePage = "Generic";
-																		frm.indexg.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(this.lb.ItemIndex);
-																		frm.edg.Value = (int)this.FGenericList.get_Items(this.lb.ItemIndex).Ident;
-																		frm.descg.Text = this.FGenericList.get_Items(this.lb.ItemIndex).Description;
-																		frm.compressedg.Checked = this.FGenericList.get_Items(this.lb.ItemIndex).Compressed;
-																		frm.dimlabelg.Caption = this.FGenericList.get_Items(this.lb.ItemIndex).FileName;
+																		frm.indexg.Caption = SysUtils.IntToStr(this.lb.ItemIndex);
+																		frm.edg.Value = (int)this.FGenericList[this.lb.ItemIndex].Ident;
+																		frm.descg.Text = this.FGenericList[this.lb.ItemIndex].Description;
+																		frm.compressedg.Checked = this.FGenericList[this.lb.ItemIndex].Compressed;
+																		frm.dimlabelg.Caption = this.FGenericList[this.lb.ItemIndex].FileName;
 																		if (frm.ShowModal() == (int)TModalResult.mrOk)
 																		{
 																			// Generic data is reloaded only when a different
 																			// file path was chosen, so an unchanged path keeps
 																			// the stored bytes.
-																			if (this.FGenericList.get_Items(this.lb.ItemIndex).FileName != frm.dimlabelg.Caption)
+																			if (this.FGenericList[this.lb.ItemIndex].FileName != frm.dimlabelg.Caption)
 																			{
-																				this.FGenericList.get_Items(this.lb.ItemIndex).LoadFromFile(frm.dimlabelg.Caption);
+																				this.FGenericList[this.lb.ItemIndex].LoadFromFile(frm.dimlabelg.Caption);
 																			}
-																			this.FGenericList.get_Items(this.lb.ItemIndex).Ident = (ushort)frm.edg.Value;
-																			this.FGenericList.get_Items(this.lb.ItemIndex).Description = frm.descg.Text;
-																			this.FGenericList.get_Items(this.lb.ItemIndex).Compressed = frm.compressedg.Checked;
+																			this.FGenericList[this.lb.ItemIndex].Ident = (ushort)frm.edg.Value;
+																			this.FGenericList[this.lb.ItemIndex].Description = frm.descg.Text;
+																			this.FGenericList[this.lb.ItemIndex].Compressed = frm.compressedg.Checked;
 																			this.SetLabels(this.lb.ItemIndex, false);
 																		}
 																		break;
@@ -717,7 +738,7 @@ namespace ZALNETOR.Vcl
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									Localbf.get_Contents(Localbf.Add(null)).Assign(this.FBitmapList.get_Contents(l_index));
+									Localbf[Localbf.Add(null)].Assign(this.FBitmapList[l_index]);
 									// Stops scanning once every selected item has been copied.
 									if (Localbf.Count == this.lb.SelCount)
 									{
@@ -740,7 +761,7 @@ namespace ZALNETOR.Vcl
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									Localwv.get_Contents(Localwv.Add(null)).Assign(this.FWaveList.get_Contents(l_index));
+									Localwv[Localwv.Add(null)].Assign(this.FWaveList[l_index]);
 									if (Localwv.Count == this.lb.SelCount)
 									{
 										break;
@@ -762,7 +783,7 @@ namespace ZALNETOR.Vcl
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									Localst.get_Contents(Localst.Add(null)).Assign(this.FStringList.get_Contents(l_index));
+									Localst[Localst.Add(null)].Assign(this.FStringList[l_index]);
 									if (Localst.Count == this.lb.SelCount)
 									{
 										break;
@@ -829,7 +850,7 @@ namespace ZALNETOR.Vcl
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									LocalIL.get_Contents(LocalIL.Add(null)).Assign(this.FImageList.get_Contents(l_index));
+									LocalIL[LocalIL.Add(null)].Assign(this.FImageList[l_index]);
 									if (LocalIL.Count == this.lb.SelCount)
 									{
 										break;
@@ -851,7 +872,7 @@ namespace ZALNETOR.Vcl
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									LocalGL.get_Contents(LocalGL.Add(null)).Assign(this.FGenericList.get_Contents(l_index));
+									LocalGL[LocalGL.Add(null)].Assign(this.FGenericList[l_index]);
 									if (LocalGL.Count == this.lb.SelCount)
 									{
 										break;
@@ -884,7 +905,7 @@ namespace ZALNETOR.Vcl
 								if (this.lb.get_Selected(l_index))
 								{
 									Localbf.Insert(0, null);
-									Localbf.get_Items(0).Assign(this.FBitmapList.get_Items(l_index));
+									Localbf[0].Assign(this.FBitmapList[l_index]);
 									this.FBitmapList.Delete(l_index);
 									if (Localbf.Count == this.lb.SelCount)
 									{
@@ -909,7 +930,7 @@ namespace ZALNETOR.Vcl
 								if (this.lb.get_Selected(l_index))
 								{
 									Localwv.Insert(0, null);
-									Localwv.get_Items(0).Assign(this.FWaveList.get_Items(l_index));
+									Localwv[0].Assign(this.FWaveList[l_index]);
 									this.FWaveList.Delete(l_index);
 									if (Localwv.Count == this.lb.SelCount)
 									{
@@ -934,7 +955,7 @@ namespace ZALNETOR.Vcl
 								if (this.lb.get_Selected(l_index))
 								{
 									LocalIL.Insert(0, null);
-									LocalIL.get_Items(0).Assign(this.FImageList.get_Items(l_index));
+									LocalIL[0].Assign(this.FImageList[l_index]);
 									this.FImageList.Delete(l_index);
 									if (LocalIL.Count == this.lb.SelCount)
 									{
@@ -1005,7 +1026,7 @@ namespace ZALNETOR.Vcl
 								if (this.lb.get_Selected(l_index))
 								{
 									Localst.Insert(0, null);
-									Localst.get_Items(0).Assign(this.FStringList.get_Items(l_index));
+									Localst[0].Assign(this.FStringList[l_index]);
 									this.FStringList.Delete(l_index);
 									if (Localst.Count == this.lb.SelCount)
 									{
@@ -1030,7 +1051,7 @@ namespace ZALNETOR.Vcl
 								if (this.lb.get_Selected(l_index))
 								{
 									LocalGL.Insert(0, null);
-									LocalGL.get_Items(0).Assign(this.FGenericList.get_Items(l_index));
+									LocalGL[0].Assign(this.FGenericList[l_index]);
 									this.FGenericList.Delete(l_index);
 									if (LocalGL.Count == this.lb.SelCount)
 									{
@@ -1077,7 +1098,7 @@ namespace ZALNETOR.Vcl
 									for (l_index = (LocalTempBM.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FBitmapList.Insert(l_count, null);
-										this.FBitmapList.get_Items(l_count).Assign((localComponent as TLMDBitmapList).get_Items(l_index));
+										this.FBitmapList[l_count].Assign((localComponent as TLMDBitmapList)[l_index]);
 									}
 									this.SetLabels(l_count, true);
 								}
@@ -1099,7 +1120,7 @@ namespace ZALNETOR.Vcl
 									for (l_index = (LocalTempWVL.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FWaveList.Insert(l_count, null);
-										this.FWaveList.get_Items(l_count).Assign((localComponent as TLMDWaveList).get_Items(l_index));
+										this.FWaveList[l_count].Assign((localComponent as TLMDWaveList)[l_index]);
 									}
 									this.SetLabels(l_count, true);
 								}
@@ -1135,7 +1156,7 @@ namespace ZALNETOR.Vcl
 									for (l_index = (LocalIL.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FImageList.Insert(l_count, null);
-										this.FImageList.get_Items(l_count).Assign((localComponent as TLMDImageList).get_Items(l_index));
+										this.FImageList[l_count].Assign((localComponent as TLMDImageList)[l_index]);
 									}
 									this.SetLabels(l_count, true);
 								}
@@ -1157,7 +1178,7 @@ namespace ZALNETOR.Vcl
 									for (l_index = (LocaltempStr.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FStringList.Insert(l_count, null);
-										this.FStringList.get_Items(l_count).Assign((localComponent as TLMDStringList).get_Items(l_index));
+										this.FStringList[l_count].Assign((localComponent as TLMDStringList)[l_index]);
 									}
 									this.SetLabels(l_count, true);
 								}
@@ -1179,7 +1200,7 @@ namespace ZALNETOR.Vcl
 									for (l_index = (LocalGL.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FGenericList.Insert(l_count, null);
-										this.FGenericList.get_Items(l_count).Assign((localComponent as TLMDGenericList).get_Items(l_index));
+										this.FGenericList[l_count].Assign((localComponent as TLMDGenericList)[l_index]);
 									}
 									this.SetLabels(l_count, true);
 								}
@@ -1208,24 +1229,24 @@ namespace ZALNETOR.Vcl
 			if (Object.Equals(Sender, this.mnuAddFromFile))
 			{
 				Localdg = this.FileDialog;
-				Localdg.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreListPath(this.FType);
+				Localdg.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreListPath(this.FType);
 				Localdg.FileName = ("*." + this.FDefaultExt);
 				if (Localdg.Execute())
 				{
 					switch (this.FType)
 					{
 						case TLMDListItemClassType.ltBitmaps:
-							if (ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPIMLAddItemsFromFile(Localdg.FileName, this.FBitmapList, 0))
+							if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPIMLAddItemsFromFile(Localdg.FileName, this.FBitmapList, 0))
 							{
 								this.SetLabels((this.FBitmapList.Count - 1), true);
-								ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveListPath(TLMDListItemClassType.ltBitmaps, Borland.Vcl.SysUtils.Unit.ExtractFilePath(Localdg.FileName));
+								ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(TLMDListItemClassType.ltBitmaps, SysUtils.ExtractFilePath(Localdg.FileName));
 							}
 							break;
 						case TLMDListItemClassType.ltImageItem:
-							if (ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPIMLAddItemsFromFile(Localdg.FileName, this.FImageListItem))
+							if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPIMLAddItemsFromFile(Localdg.FileName, this.FImageListItem))
 							{
 								this.SetLabels((this.FImageListItem.Count - 1), true);
-								ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveListPath(this.FType, Borland.Vcl.SysUtils.Unit.ExtractFilePath(Localdg.FileName));
+								ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(Localdg.FileName));
 							}
 							break;
 					}
@@ -1234,12 +1255,12 @@ namespace ZALNETOR.Vcl
 			if (Object.Equals(Sender, this.btnLoad) || Object.Equals(Sender, this.mnuLoad))
 			{
 				Localdg = this.FileDialog;
-				Localdg.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreListPath(this.FType);
+				Localdg.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreListPath(this.FType);
 				Localdg.FileName = ("*." + this.FDefaultExt);
 				if (this.FileDialog.Execute())
 				{
 					this.LoadFromFile(this.FileDialog.FileName);
-					ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveListPath(this.FType, Borland.Vcl.SysUtils.Unit.ExtractFilePath(Localdg.FileName));
+					ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(Localdg.FileName));
 					// Only loaded or saved container files go into the recent-files list; files
 					// added as items do not.
 					this.mru.Add(this.FileDialog.FileName);
@@ -1249,13 +1270,13 @@ namespace ZALNETOR.Vcl
 			if (Object.Equals(Sender, this.btnSave) || Object.Equals(Sender, this.mnuSave))
 			{
 				Borland.Vcl.Dialogs.TSaveDialog Localsv = this.SaveDialog;
-				Localsv.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreListPath(this.FType);
+				Localsv.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreListPath(this.FType);
 				Localsv.FileName = ("*." + this.FDefaultExt);
 				if (Localsv.Execute())
 				{
 					this.SaveToFile(Localsv.FileName);
 					this.mru.Add(Localsv.FileName);
-					ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveListPath(this.FType, Borland.Vcl.SysUtils.Unit.ExtractFilePath(Localsv.FileName));
+					ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(Localsv.FileName));
 				}
 			}
 			else
@@ -1269,7 +1290,7 @@ namespace ZALNETOR.Vcl
 						iSaveDialog.FileName = "*.bmp";
 						iSaveDialog.DefaultExt = "bmp";
 						iSaveDialog.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
-						iSaveDialog.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
+						iSaveDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
 						iSaveDialog.Options = (TOpenOptions)((1 << (int)TOpenOption.ofOverwritePrompt) | (1 << (int)TOpenOption.ofHideReadOnly));
 						if (iSaveDialog.Execute())
 						{
@@ -1278,7 +1299,7 @@ namespace ZALNETOR.Vcl
 								case TLMDListItemClassType.ltBitmaps:
 									if (this.lb.ItemIndex != -1)
 									{
-										this.FBitmapList.get_Items(this.lb.ItemIndex).Bitmap.SaveToFile(iSaveDialog.FileName);
+										this.FBitmapList[this.lb.ItemIndex].Bitmap.SaveToFile(iSaveDialog.FileName);
 									}
 									else
 									{
@@ -1294,7 +1315,7 @@ namespace ZALNETOR.Vcl
 											LocalbmT.Free();
 										}
 									}
-									ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(iSaveDialog.FileName));
+									ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(iSaveDialog.FileName));
 									break;
 								case TLMDListItemClassType.ltImageItem:
 									Borland.Vcl.Graphics.TBitmap localbmp = new Borland.Vcl.Graphics.TBitmap();
@@ -1302,7 +1323,7 @@ namespace ZALNETOR.Vcl
 									{
 										localbmp.Assign(this.FImageListItem.GetImageBitmap());
 										localbmp.SaveToFile(iSaveDialog.FileName);
-										ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(iSaveDialog.FileName));
+										ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(iSaveDialog.FileName));
 									}
 									finally
 									{
@@ -1330,7 +1351,7 @@ namespace ZALNETOR.Vcl
 							Localdg.FileName = "*.bmp";
 							Localdg.DefaultExt = "bmp";
 							Localdg.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
-							Localdg.InitialDir = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
+							Localdg.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
 							Borland.Vcl.Graphics.TBitmap Localbmp = new Borland.Vcl.Graphics.TBitmap();
 							try
 							{
@@ -1344,19 +1365,19 @@ namespace ZALNETOR.Vcl
 										{
 											Localfrm.Caption = "BMP2IML, Import Options";
 											Localfrm.nb.ActivePage = "BMP2IML";
-											Localfrm.lblsize.Caption = Borland.Vcl.SysUtils.Unit.Format("%d x %d pixels", new System.Object[] {Localbmp.Width, Localbmp.Height});
+											Localfrm.lblsize.Caption = SysUtils.Format("%d x %d pixels", new System.Object[] {Localbmp.Width, Localbmp.Height});
 											Borland.Vcl.Classes.TStringList Localtl = new Borland.Vcl.Classes.TStringList();
 											// The combo box is filled from the helper with
 											// candidate divisors of the bitmap width; the chosen
 											// value is passed to LoadFromBitmap.
-											ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORAnsiGetDivider(Localtl, Localbmp.Width);
+											ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiGetDivider(Localtl, Localbmp.Width);
 											Localfrm.rows.Items = Localtl;
 											Localfrm.rows.ItemIndex = 0;
 											Localfrm.ActiveControl = Localfrm.rows;
 											if (Localfrm.ShowModal() == (int)TModalResult.mrOk)
 											{
-												this.FImageListItem.LoadFromBitmap(Localdg.FileName, Borland.Vcl.SysUtils.Unit.StrToInt(Localfrm.rows.Items.get_Strings(Localfrm.rows.ItemIndex)), Localfrm.mk.Checked);
-												ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(Localdg.FileName));
+												this.FImageListItem.LoadFromBitmap(Localdg.FileName, SysUtils.StrToInt(Localfrm.rows.Items.get_Strings(Localfrm.rows.ItemIndex)), Localfrm.mk.Checked);
+												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(Localdg.FileName));
 												// Uses the source bitmap's full height plus 4 pixels
 												// of padding, with no 100-pixel cap.
 												this.SetItemHeight(Localbmp.Height + 4);
@@ -1448,14 +1469,14 @@ namespace ZALNETOR.Vcl
 								try
 								{
 									Localtl.LoadFromFile(l_file);
-									TLMDStringListItem localSL = this.FStringList.get_Items(this.FStringList.Add(null));
+									TLMDStringListItem localSL = this.FStringList[this.FStringList.Add(null)];
 									localSL.Assign(Localtl);
 									localSL.Compressed = this.FStringList.DefaultCompressed;
 								}
 								finally
 								{
 									l_obj = Localtl;
-									Borland.Vcl.SysUtils.Unit.FreeAndNil(ref l_obj);
+									SysUtils.FreeAndNil(ref l_obj);
 									Localtl = l_obj as Borland.Vcl.Classes.TStringList;
 								}
 							}
@@ -1467,7 +1488,7 @@ namespace ZALNETOR.Vcl
 								try
 								{
 									Localwv.LoadFromFile(l_file);
-									TLMDWaveListItem SLW = this.FWaveList.get_Items(this.FWaveList.Add(null));
+									TLMDWaveListItem SLW = this.FWaveList[this.FWaveList.Add(null)];
 									// The wave is freed in the finally block right after this
 									// assignment, so the item must keep its own copy for this to
 									// stay valid.
@@ -1488,11 +1509,11 @@ namespace ZALNETOR.Vcl
 						case TLMDListItemClassType.ltGeneric:
 							try
 							{
-								this.FGenericList.get_Items(this.FGenericList.Add(null)).LoadFromFile(l_file);
+								this.FGenericList[this.FGenericList.Add(null)].LoadFromFile(l_file);
 							}
 							catch (System.Exception)
 							{
-								Borland.Vcl.Dialogs.Unit.ShowMessage(Borland.Vcl.SysUtils.Unit.Format("%s:\r%s", new System.Object[] {Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.RTLConsts.Unit), "Borland.Vcl.RTLConsts:SFOpenError"), l_file}));
+								Borland.Vcl.Dialogs.Unit.ShowMessage(SysUtils.Format("%s:\r%s", new System.Object[] {Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.RTLConsts.Unit), "Borland.Vcl.RTLConsts:SFOpenError"), l_file}));
 							}
 							break;
 						case TLMDListItemClassType.ltBitmaps:
@@ -1505,9 +1526,9 @@ namespace ZALNETOR.Vcl
 									Localbmp.LoadFromFile(l_file);
 									if (this.FType == TLMDListItemClassType.ltBitmaps)
 									{
-										this.FBitmapList.get_Items(this.FBitmapList.Add(null)).Bitmap.Assign(Localbmp);
-										this.FBitmapList.get_Items(this.FBitmapList.Count - 1).Compressed = this.FBitmapList.DefaultCompressed;
-										this.FBitmapList.get_Items(this.FBitmapList.Count - 1).PixelFormat = this.FBitmapList.DefaultPixelFormat;
+										this.FBitmapList[this.FBitmapList.Add(null)].Bitmap.Assign(Localbmp);
+										this.FBitmapList[this.FBitmapList.Count - 1].Compressed = this.FBitmapList.DefaultCompressed;
+										this.FBitmapList[this.FBitmapList.Count - 1].PixelFormat = this.FBitmapList.DefaultPixelFormat;
 									}
 									else
 									{
@@ -1517,7 +1538,7 @@ namespace ZALNETOR.Vcl
 								finally
 								{
 									l_obj = Localbmp;
-									Borland.Vcl.SysUtils.Unit.FreeAndNil(ref l_obj);
+									SysUtils.FreeAndNil(ref l_obj);
 									Localbmp = l_obj as Borland.Vcl.Graphics.TBitmap;
 								}
 							}
@@ -1603,7 +1624,7 @@ namespace ZALNETOR.Vcl
 			l_r = Rect;
 			// Column 0 is the row index, which is also the position in the container.
 			l_r.Right = (l_r.Left + this.header.Sections.get_Items(0).Width) - 2;
-			ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, Borland.Vcl.SysUtils.Unit.IntToStr(l_i), null, l_r, (ushort)37);
+			ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, SysUtils.IntToStr(l_i), null, l_r, (ushort)37);
 			l_r.Left = l_r.Right + 2;
 			l_r.Right = (l_r.Left + this.header.Sections.get_Items(1).Width) - 4;
 			Localrf = "";
@@ -1641,102 +1662,102 @@ namespace ZALNETOR.Vcl
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.ltBitmaps:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FBitmapList.get_Items(l_i).Ident);
+						Localrf = SysUtils.IntToStr((int) this.FBitmapList[l_i].Ident);
 						break;
 					case TLMDListItemClassType.ltStrings:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FStringList.get_Items(l_i).Items.Count);
+						Localrf = SysUtils.IntToStr(this.FStringList[l_i].Items.Count);
 						break;
 					case TLMDListItemClassType.ltWaves:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FWaveList.get_Items(l_i).Wave.Size);
+						Localrf = SysUtils.IntToStr(this.FWaveList[l_i].Wave.Size);
 						break;
 					case TLMDListItemClassType.ltGeneric:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FGenericList.get_Items(l_i).Data.Size);
+						Localrf = SysUtils.IntToStr(this.FGenericList[l_i].Data.Size);
 						break;
 					case TLMDListItemClassType.ltImages:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList.get_Items(l_i).Count);
+						Localrf = SysUtils.IntToStr(this.FImageList[l_i].Count);
 						break;
 				}
-				ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
 				l_r.Left = l_r.Right + 2;
 				l_r.Right = (l_r.Left + this.header.Sections.get_Items(2).Width) - 2;
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.ltBitmaps:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FBitmapList.get_Items(l_i).Compressed ? 1 : 0);
+						Localrf = SysUtils.IntToStr(this.FBitmapList[l_i].Compressed ? 1 : 0);
 						break;
 					case TLMDListItemClassType.ltStrings:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FStringList.get_Items(l_i).Ident);
+						Localrf = SysUtils.IntToStr((int) this.FStringList[l_i].Ident);
 						break;
 					case TLMDListItemClassType.ltWaves:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FWaveList.get_Items(l_i).Ident);
+						Localrf = SysUtils.IntToStr((int) this.FWaveList[l_i].Ident);
 						break;
 					case TLMDListItemClassType.ltGeneric:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FGenericList.get_Items(l_i).Ident);
+						Localrf = SysUtils.IntToStr((int) this.FGenericList[l_i].Ident);
 						break;
 					case TLMDListItemClassType.ltImages:
 						// Pixel formats are shown as a color count looked up in this table,
 						// indexed by the enum's ordinal.
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(ZALNETOR.Vcl.Units.ZALNETORCustomImageList.ZALNETORPixelFormatColors[(int)this.FImageList.get_Items(l_i).PixelFormat]);
+						Localrf = SysUtils.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FImageList[l_i].PixelFormat]);
 						break;
 				}
-				ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
 				l_r.Left = l_r.Right + 2;
 				l_r.Right = (l_r.Left + this.header.Sections.get_Items(3).Width) - 2;
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.ltBitmaps:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(ZALNETOR.Vcl.Units.ZALNETORCustomImageList.ZALNETORPixelFormatColors[(int)this.FBitmapList.get_Items(l_i).PixelFormat]);
+						Localrf = SysUtils.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FBitmapList[l_i].PixelFormat]);
 						break;
 					case TLMDListItemClassType.ltStrings:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FStringList.get_Items(l_i).Compressed ? 1 : 0);
+						Localrf = SysUtils.IntToStr(this.FStringList[l_i].Compressed ? 1 : 0);
 						break;
 					case TLMDListItemClassType.ltWaves:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FWaveList.get_Items(l_i).Compressed ? 1 : 0);
+						Localrf = SysUtils.IntToStr(this.FWaveList[l_i].Compressed ? 1 : 0);
 						break;
 					case TLMDListItemClassType.ltGeneric:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FGenericList.get_Items(l_i).Compressed ? 1 : 0);
+						Localrf = SysUtils.IntToStr(this.FGenericList[l_i].Compressed ? 1 : 0);
 						break;
 					case TLMDListItemClassType.ltImages:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList.get_Items(l_i).Width) + "x" + Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList.get_Items(l_i).Height);
+						Localrf = SysUtils.IntToStr(this.FImageList[l_i].Width) + "x" + SysUtils.IntToStr(this.FImageList[l_i].Height);
 						break;
 				}
-				ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
 				l_r.Left = l_r.Right + 2;
 				l_r.Right = (l_r.Left + this.header.Sections.get_Items(4).Width) - 2;
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.ltBitmaps:
-						Localrf = this.FBitmapList.get_Items(l_i).Description;
+						Localrf = this.FBitmapList[l_i].Description;
 						break;
 					case TLMDListItemClassType.ltStrings:
-						Localrf = this.FStringList.get_Items(l_i).Description;
+						Localrf = this.FStringList[l_i].Description;
 						break;
 					case TLMDListItemClassType.ltWaves:
-						Localrf = this.FWaveList.get_Items(l_i).Description;
+						Localrf = this.FWaveList[l_i].Description;
 						break;
 					case TLMDListItemClassType.ltGeneric:
-						Localrf = this.FGenericList.get_Items(l_i).Description;
+						Localrf = this.FGenericList[l_i].Description;
 						break;
 					case TLMDListItemClassType.ltImages:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList.get_Items(l_i).Masked ? 1 : 0);
+						Localrf = SysUtils.IntToStr(this.FImageList[l_i].Masked ? 1 : 0);
 						break;
 				}
-				ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.ltImages:
 						l_r.Left = l_r.Right + 2;
 						l_r.Right = (l_r.Left + this.header.Sections.get_Items(5).Width) - 2;
-						ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList.get_Items(l_i).Compressed ? 1 : 0), null, l_r, (ushort)36);
+						ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, SysUtils.IntToStr(this.FImageList[l_i].Compressed ? 1 : 0), null, l_r, (ushort)36);
 						break;
 					case TLMDListItemClassType.ltBitmaps:
 						l_r.Left = l_r.Right + 2;
 						// Empty bitmap entries show the localized "none" text instead of a
 						// preview.
-						if (this.FBitmapList.get_Contents(l_i).Empty)
+						if (this.FBitmapList[l_i].Empty)
 						{
 							l_r.Right = (l_r.Left + this.header.Sections.get_Items(5).Width) - 4;
-							ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srNone"), null, l_r, (ushort)36);
+							ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srNone"), null, l_r, (ushort)36);
 						}
 						else
 						{
@@ -1744,17 +1765,17 @@ namespace ZALNETOR.Vcl
 							// The preview is drawn at natural size while it fits inside the row
 							// and the remaining width; otherwise it is clipped to the row. The 4
 							// pixels match the padding added to ItemHeight.
-							if (this.FBitmapList.get_Items(l_i).Bitmap.Width < (Rect.Right - l_r.Left))
+							if (this.FBitmapList[l_i].Bitmap.Width < (Rect.Right - l_r.Left))
 							{
-								l_r.Right = l_r.Left + this.FBitmapList.get_Items(l_i).Bitmap.Width;
+								l_r.Right = l_r.Left + this.FBitmapList[l_i].Bitmap.Width;
 							}
 							else
 							{
 								l_r.Right = Rect.Right;
 							}
-							if (this.FBitmapList.get_Items(l_i).Bitmap.Height < (this.lb.ItemHeight - 4))
+							if (this.FBitmapList[l_i].Bitmap.Height < (this.lb.ItemHeight - 4))
 							{
-								l_r.Bottom = l_r.Top + this.FBitmapList.get_Items(l_i).Bitmap.Height;
+								l_r.Bottom = l_r.Top + this.FBitmapList[l_i].Bitmap.Height;
 							}
 							else
 							{
@@ -1770,7 +1791,7 @@ namespace ZALNETOR.Vcl
 				{
 					l_r.Left = l_r.Right + 2;
 					l_r.Right = (l_r.Left + this.header.Sections.get_Items(6).Width) - 2;
-					ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawText(this.lb.Canvas, this.FImageList.get_Items(l_i).Description, null, l_r, (ushort)36);
+					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, this.FImageList[l_i].Description, null, l_r, (ushort)36);
 				}
 			}
 		}
@@ -1858,7 +1879,7 @@ namespace ZALNETOR.Vcl
 			{
 				// The short-circuit order prevents reading an item when nothing is selected. Play
 				// stays disabled for waves of size 0.
-				this.play.Enabled = ((this.lb.Items.Count > 0) && (this.lb.ItemIndex != -1)) && (this.FWaveList.get_Items(this.lb.ItemIndex).Wave.Size != 0);
+				this.play.Enabled = ((this.lb.Items.Count > 0) && (this.lb.ItemIndex != -1)) && (this.FWaveList[this.lb.ItemIndex].Wave.Size != 0);
 				this.Play1.Enabled = this.play.Enabled;
 			}
 			//Remove
@@ -2020,7 +2041,7 @@ namespace ZALNETOR.Vcl
 						{
 							// Goes through the property setter so the row height is updated along
 							// with the contents.
-							this.ImageListItem = localIml.get_Items(0);
+							this.ImageListItem = localIml[0];
 						}
 						else
 						{
@@ -2148,7 +2169,7 @@ namespace ZALNETOR.Vcl
 		public void SetType(TLMDListItemClassType Value)
 		{
 			this.FType = Value;
-			this.FName = ZALNETOR.Vcl.Units.ZALNETORCustomContainer.ZALNETORListGetTypeName(this.FType);
+			this.FName = ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.ZALNETORListGetTypeName(this.FType);
 			switch (this.FType)
 			{
 				case TLMDListItemClassType.ltBitmaps:
@@ -2221,9 +2242,9 @@ namespace ZALNETOR.Vcl
 			this.ini.RegPath = ("SOFTWARE\\ZALNETOR Innovative\\ZALNETOR-Tools 2007\\Editors\\" + this.FName);
 			this.fp.IniKey = "Position";
 			this.mru.ReadData();
-			this.FDefaultExt = ZALNETOR.Vcl.Units.ZALNETORCustomContainer.LMDICGetSuffix(this.FType, false);
-			this.SaveDialog.DefaultExt = ZALNETOR.Vcl.Units.ZALNETORCustomContainer.LMDICGetSuffix(this.FType, false);
-			this.SaveDialog.Filter = ZALNETOR.Vcl.Units.pZALNETORDsgnCPGetX.LMDCPGetFilter(this.FType);
+			this.FDefaultExt = ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.LMDICGetSuffix(this.FType, false);
+			this.SaveDialog.DefaultExt = ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.LMDICGetSuffix(this.FType, false);
+			this.SaveDialog.Filter = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetFilter(this.FType);
 			// FileDialog copies SaveDialog's settings so they can be restored after the add-files
 			// action changes them.
 			FileDialog.DefaultExt = SaveDialog.DefaultExt;

@@ -21,8 +21,6 @@ namespace ZALNETOR.Vcl.pZALNETORGradientEditorDlg
   using ZALNETOR.Vcl.pLMDCPGetBase;
   using ZALNETOR.Vcl.pLMDCPGetCore;
   using ZALNETOR.Vcl.ZALNETORCheckListBox;
-  using ZALNETOR.Vcl.ZALNETORBitmapUtils;
-  using ZALNETOR.Vcl.LMDBCL;
   using Borland.Vcl.Dialogs;
   using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
   using ZALNETOR.Vcl.ZALNETORFill;
@@ -30,10 +28,8 @@ namespace ZALNETOR.Vcl.pZALNETORGradientEditorDlg
   using ZALNETOR.Vcl.ZALNETORShapeFill;
   using ZALNETOR.Vcl.LMDNImage;
   using ZALNETOR.Vcl.ZALNETORGradient;
-  using ZALNETOR.Vcl.ZALNETORBrush;
   using Borland.Vcl.ComCtrls;
   using ZALNETOR.Vcl.ZALNETORSimpleLabel;
-  using ZALNETOR.Vcl.ZALNETORColorArrays;
   using ZALNETOR.Vcl.ZALNETORColorComboBox;
   using ZALNETOR.Vcl.ZALNETORColorListBox;
   using ZALNETOR.Vcl.ZALNETORBaseGraphicButton;
@@ -43,10 +39,8 @@ namespace ZALNETOR.Vcl.pZALNETORGradientEditorDlg
   using ZALNETOR.Vcl.ZALNETORCustomColorComboBox;
   using ZALNETOR.Vcl.ZALNETORCustomColorListBox;
   using ZALNETOR.Vcl.ZALNETORCustomContainer;
-  using ZALNETOR.Vcl.ZALNETORCustomBaseRepos;
   using ZALNETOR.Vcl.ZALNETORClass;
   using Borland.Vcl.Classes;
-  using ZALNETOR.Vcl.LMDAPICollection;
   using ZALNETOR.Vcl.ZALNETORGraph;
 
 
@@ -174,7 +168,7 @@ namespace ZALNETOR.Vcl.pZALNETORGradientEditorDlg
       test.FillObject.Gradient.Colors.Clear();
       int idx;
       for (idx = 0; idx <= (int)clb.Items.Count - 1; idx++)
-        test.FillObject.Gradient.Colors.Add(clb.get_Colors(idx));
+        test.FillObject.Gradient.Colors.Add(clb[idx]);
       test.FillObject.Gradient.InitPalette();
     }
 
