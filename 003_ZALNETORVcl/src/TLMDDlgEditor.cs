@@ -1,28 +1,27 @@
 using System;
 using System.Runtime.CompilerServices;
-using System.Windows.Forms;
 
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Design;
-using Borland.Delphi.System;
-using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Classes;
 using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl.Dialogs;
-using ZALNETOR.Vcl.Units;
-using ZALNETOR.Vcl.Rtl.Units;
+using ZALNETOR.Vcl.ZALNETORBrowseDlg;
+using ZALNETOR.Vcl.ZALNETORVistaDialogs;
+using Borland.Delphi.System;
 
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.pLMDCEX
 {
   /// <summary>
   /// Editor that lets the designer try out a dialog component.
   /// </summary>
   [TUnitName("ZALNETOR.Vcl.pLMDCEX")]
-  public class TLMDDlgEditor : TComponentEditor
+  public partial class TLMDDlgEditor : TComponentEditor
   {
     static TLMDDlgEditor()
     {
-      RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCEX).TypeHandle);
+      RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
     }
   
     public TLMDDlgEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
