@@ -5,9 +5,6 @@ using Borland.Delphi.System;
 using Borland.Vcl.ComCtrls;
 using Borland.Vcl.Forms;
 using System.ComponentModel;
-using Borland.Delphi.System;
-using Borland.Vcl.Forms;
-using Borland.Vcl.ComCtrls;
 
 namespace ZALNETOR.Vcl.ZALNETORFormTabControl
 {

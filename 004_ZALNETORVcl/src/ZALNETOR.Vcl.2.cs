@@ -22,12 +22,7 @@ using ZALNETOR.Vcl.ZALNETOR3DCaption;
 using ZALNETOR.Vcl.ZALNETORBevel;
 using ZALNETOR.Vcl.ZALNETORButtonBase;
 using Borland.Delphi.System;
-using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
-using Borland.Vcl.Graphics;
-using Borland.Vcl.StdCtrls;
-using Borland.Vcl.ExtCtrls;
-using Borland.Vcl.ImgList;
 using ZALNETOR.Vcl.ZALNETORTypes;
 
 /// <summary>

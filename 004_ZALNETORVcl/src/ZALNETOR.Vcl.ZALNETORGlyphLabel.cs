@@ -7,8 +7,6 @@ using ZALNETOR.Vcl.ZALNETORCustomGlyphLabel;
 using ZALNETOR.Vcl.ZALNETOR3DCaption;
 using ZALNETOR.Vcl.ZALNETORBevel;
 using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
-using Borland.Vcl.Controls;
-using Borland.Delphi.System;
 using ZALNETOR.Vcl.ZALNETORTypes;
 
 namespace ZALNETOR.Vcl.ZALNETORGlyphLabel {

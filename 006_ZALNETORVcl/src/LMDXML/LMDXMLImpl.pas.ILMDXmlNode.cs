@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using Borland.Delphi.System;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using Borland.Delphi.System;
 using Borland.Vcl.Variants;
 using TDateTime = Borland.Delphi.System.TDateTime;
 
