@@ -281,7 +281,24 @@ namespace Borland.Vcl.Controls
         protected internal virtual void MouseDown(TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y) { }
         protected internal virtual void MouseUp(TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y) { }
         protected internal virtual void MouseMove(global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y) { }
-        protected internal virtual bool DoMouseWheel(global::Borland.Vcl.Classes.TShiftState Shift, int WheelDelta, global::Borland.Vcl.Types.TPoint MousePos) { return false; }
+        /// <summary>A wheel turn: DoMouseWheelDown/Up per notch direction, unless DoMouseWheel already handled it.</summary>
+        protected internal virtual bool DoMouseWheel(global::Borland.Vcl.Classes.TShiftState Shift, int WheelDelta, global::Borland.Vcl.Types.TPoint MousePos)
+        {
+            if (WheelDelta < 0) return DoMouseWheelDown(Shift, MousePos);
+            if (WheelDelta > 0) return DoMouseWheelUp(Shift, MousePos);
+            return false;
+        }
+        protected internal virtual bool DoMouseWheelDown(global::Borland.Vcl.Classes.TShiftState Shift, global::Borland.Vcl.Types.TPoint MousePos) { return false; }
+        protected internal virtual bool DoMouseWheelUp(global::Borland.Vcl.Classes.TShiftState Shift, global::Borland.Vcl.Types.TPoint MousePos) { return false; }
+        /// <summary>The control's palette handle (none).</summary>
+        protected internal virtual uint GetPalette() { return 0; }
+        protected internal virtual void ActionChange(object Sender, bool CheckDefaults) { }
+        protected internal virtual TControlActionLink.__n4f31168109e193225ace31bf GetActionLinkClass() { return null; }
+        private bool FAutoSize;
+        public bool AutoSize { get { return FAutoSize; } set { SetAutoSize(value); } }
+        protected virtual void SetAutoSize(bool Value) { FAutoSize = Value; }
+        protected internal virtual bool CanAutoSize(ref int NewWidth, ref int NewHeight) { return true; }
+        protected internal virtual bool CanResize(ref int NewWidth, ref int NewHeight) { return true; }
         protected internal virtual void ChangeScale(int M, int D)
         {
             if (M == D) return;
