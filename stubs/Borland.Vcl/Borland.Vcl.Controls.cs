@@ -503,7 +503,6 @@ namespace Borland.Vcl.Controls
 
         public int ControlCount { get { return FControls.Count; } }
         public TControl get_Controls(int Index) { return FControls[Index]; }
-        public global::System.Collections.Generic.IList<TControl> Controls { get { return FControls.AsReadOnly(); } }
         public void InsertControl(TControl AControl)
         {
             AControl.SetParentField(this);
