@@ -57,9 +57,9 @@ internal sealed partial class ActiveX
 
     private static class hd
     {
-        private static Borland.Vcl._tagpropertykey PROPERTYKEY;
+        private static ZALNETOR.Vcl.intfZALNETORFileDialog._tagpropertykey PROPERTYKEY;
 
-        private static Borland.Vcl._tagpropertykey TPropertyKey;
+        private static ZALNETOR.Vcl.intfZALNETORFileDialog._tagpropertykey TPropertyKey;
 
         private static System.Guid TIID;
 
