@@ -207,7 +207,7 @@ namespace Borland.Vcl.Controls
             if (FParent != null && (FAlign != TAlign.alNone)) FParent.Realign();
             Invalidate();
         }
-        protected internal virtual void Resize() { }
+        protected internal virtual void Resize() { if (OnResize != null) OnResize(this); }
         public int ClientWidth { get { return GetClientRect().Right; } set { Width = value + (FWidth - ClientWidth); } }
         public int ClientHeight { get { return GetClientRect().Bottom; } set { Height = value + (FHeight - ClientHeight); } }
         public global::Borland.Vcl.Types.TRect ClientRect { get { return GetClientRect(); } }
@@ -276,20 +276,57 @@ namespace Borland.Vcl.Controls
         public void SendToBack() { if (FParent != null) FParent.SetChildZOrder(this, false); }
 
         // Mouse and keys
-        protected internal virtual void Click() { }
-        protected internal virtual void DblClick() { }
-        protected internal virtual void MouseDown(TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y) { }
-        protected internal virtual void MouseUp(TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y) { }
-        protected internal virtual void MouseMove(global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y) { }
+        // The events the control raises (its descendants publish them).
+        public global::Borland.Vcl.Classes.TNotifyEvent OnClick { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnDblClick { get; set; }
+        public TMouseEvent OnMouseDown { get; set; }
+        public TMouseEvent OnMouseUp { get; set; }
+        public TMouseMoveEvent OnMouseMove { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnMouseEnter { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnMouseLeave { get; set; }
+        public TMouseActivateEvent OnMouseActivate { get; set; }
+        public TMouseWheelEvent OnMouseWheel { get; set; }
+        public TMouseWheelUpDownEvent OnMouseWheelDown { get; set; }
+        public TMouseWheelUpDownEvent OnMouseWheelUp { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnResize { get; set; }
+        public TCanResizeEvent OnCanResize { get; set; }
+        public TConstrainedResizeEvent OnConstrainedResize { get; set; }
+        public TContextPopupEvent OnContextPopup { get; set; }
+        public TDragDropEvent OnDragDrop { get; set; }
+        public TDragOverEvent OnDragOver { get; set; }
+        public TEndDragEvent OnEndDrag { get; set; }
+        public TStartDragEvent OnStartDrag { get; set; }
+        public TEndDragEvent OnEndDock { get; set; }
+        public TStartDockEvent OnStartDock { get; set; }
+        public string Hint { get; set; } = "";
+        public bool ShowHint { get; set; }
+        public bool ParentShowHint { get; set; } = true;
+        public bool ParentFont { get; set; } = true;
+        public bool ParentColor { get; set; } = true;
+        public TCursor Cursor { get; set; }
+        public TDragMode DragMode { get; set; }
+        public TDragKind DragKind { get; set; }
+        public TCursor DragCursor { get; set; } = TCursor.crDrag;
+        public global::Borland.Vcl.Classes.THelpContext HelpContext { get; set; }
+
+        /// <summary>A click: raises OnClick.</summary>
+        protected internal virtual void Click() { if (OnClick != null) OnClick(this); }
+        protected internal virtual void DblClick() { if (OnDblClick != null) OnDblClick(this); }
+        protected internal virtual void MouseDown(TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y) { if (OnMouseDown != null) OnMouseDown(this, Button, Shift, X, Y); }
+        protected internal virtual void MouseUp(TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y) { if (OnMouseUp != null) OnMouseUp(this, Button, Shift, X, Y); }
+        protected internal virtual void MouseMove(global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y) { if (OnMouseMove != null) OnMouseMove(this, Shift, X, Y); }
         /// <summary>A wheel turn: DoMouseWheelDown/Up per notch direction, unless DoMouseWheel already handled it.</summary>
         protected internal virtual bool DoMouseWheel(global::Borland.Vcl.Classes.TShiftState Shift, int WheelDelta, global::Borland.Vcl.Types.TPoint MousePos)
         {
+            bool handled = false;
+            if (OnMouseWheel != null) OnMouseWheel(this, Shift, WheelDelta, MousePos, ref handled);
+            if (handled) return true;
             if (WheelDelta < 0) return DoMouseWheelDown(Shift, MousePos);
             if (WheelDelta > 0) return DoMouseWheelUp(Shift, MousePos);
             return false;
         }
-        protected internal virtual bool DoMouseWheelDown(global::Borland.Vcl.Classes.TShiftState Shift, global::Borland.Vcl.Types.TPoint MousePos) { return false; }
-        protected internal virtual bool DoMouseWheelUp(global::Borland.Vcl.Classes.TShiftState Shift, global::Borland.Vcl.Types.TPoint MousePos) { return false; }
+        protected internal virtual bool DoMouseWheelDown(global::Borland.Vcl.Classes.TShiftState Shift, global::Borland.Vcl.Types.TPoint MousePos) { bool h = false; if (OnMouseWheelDown != null) OnMouseWheelDown(this, Shift, MousePos, ref h); return h; }
+        protected internal virtual bool DoMouseWheelUp(global::Borland.Vcl.Classes.TShiftState Shift, global::Borland.Vcl.Types.TPoint MousePos) { bool h = false; if (OnMouseWheelUp != null) OnMouseWheelUp(this, Shift, MousePos, ref h); return h; }
         /// <summary>The control's palette handle (none).</summary>
         protected internal virtual uint GetPalette() { return 0; }
         protected internal virtual void ActionChange(object Sender, bool CheckDefaults) { }
@@ -298,7 +335,7 @@ namespace Borland.Vcl.Controls
         public bool AutoSize { get { return FAutoSize; } set { SetAutoSize(value); } }
         protected virtual void SetAutoSize(bool Value) { FAutoSize = Value; }
         protected internal virtual bool CanAutoSize(ref int NewWidth, ref int NewHeight) { return true; }
-        protected internal virtual bool CanResize(ref int NewWidth, ref int NewHeight) { return true; }
+        protected internal virtual bool CanResize(ref int NewWidth, ref int NewHeight) { bool r = true; if (OnCanResize != null) OnCanResize(this, ref NewWidth, ref NewHeight, ref r); return r; }
         protected internal virtual void ChangeScale(int M, int D)
         {
             if (M == D) return;
@@ -466,9 +503,9 @@ namespace Borland.Vcl.Controls
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_BIDIMODECHANGED)]
         public virtual void CMBiDiModeChanged(ref global::Borland.Vcl.Messages.TMessage Message) { }
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_MOUSEENTER)]
-        public virtual void CMMouseEnter(ref global::Borland.Vcl.Messages.TMessage Message) { }
+        public virtual void CMMouseEnter(ref global::Borland.Vcl.Messages.TMessage Message) { if (OnMouseEnter != null) OnMouseEnter(this); }
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_MOUSELEAVE)]
-        public virtual void CMMouseLeave(ref global::Borland.Vcl.Messages.TMessage Message) { }
+        public virtual void CMMouseLeave(ref global::Borland.Vcl.Messages.TMessage Message) { if (OnMouseLeave != null) OnMouseLeave(this); }
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_HINTSHOW)]
         public virtual void CMHintShow(ref TCMHintInfo Message) { }
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_DESIGNHITTEST)]
@@ -584,11 +621,23 @@ namespace Borland.Vcl.Controls
             Perform(Unit.CM_ENTER, global::System.IntPtr.Zero, global::System.IntPtr.Zero);
         }
         private static TWinControl FFocusedControl;
-        protected internal virtual void DoEnter() { }
-        protected internal virtual void DoExit() { }
-        protected internal virtual void KeyDown(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { }
-        protected internal virtual void KeyUp(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { }
-        protected internal virtual void KeyPress(ref char Key) { }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnEnter { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnExit { get; set; }
+        public TKeyEvent OnKeyDown { get; set; }
+        public TKeyEvent OnKeyUp { get; set; }
+        public TKeyPressEvent OnKeyPress { get; set; }
+        public TDockDropEvent OnDockDrop { get; set; }
+        public TDockOverEvent OnDockOver { get; set; }
+        public TGetSiteInfoEvent OnGetSiteInfo { get; set; }
+        public TUnDockEvent OnUnDock { get; set; }
+        public bool ParentCtl3D { get; set; } = true;
+        public bool Ctl3D { get; set; } = true;
+        public bool DoubleBuffered { get; set; }
+        protected internal virtual void DoEnter() { if (OnEnter != null) OnEnter(this); }
+        protected internal virtual void DoExit() { if (OnExit != null) OnExit(this); }
+        protected internal virtual void KeyDown(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { if (OnKeyDown != null) OnKeyDown(this, ref Key, Shift); }
+        protected internal virtual void KeyUp(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { if (OnKeyUp != null) OnKeyUp(this, ref Key, Shift); }
+        protected internal virtual void KeyPress(ref char Key) { if (OnKeyPress != null) OnKeyPress(this, ref Key); }
         protected internal virtual void PaintWindow(global::System.IntPtr DC) { }
         public override void Destroy()
         {
