@@ -284,7 +284,7 @@ namespace ZALNETOR.Vcl.ZALNETORWndProcComponent
 					}
 					else
 					{
-						result = ((TWinControl)tForm).Handle;
+						result = (uint)(long)((TWinControl)tForm).Handle;
 					}
 				}
 				catch (Exception ex)
