@@ -1,6 +1,3 @@
-using Borland.Delphi;
-using Borland.Delphi.Units;
-
 namespace ZALNETOR.Vcl.intfZALNETORFileDialog {
     /// <summary>
     /// Sequential layout with Unicode strings, matching the native filter specification: a display

@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Vcl.Windows;
 
 namespace Borland.Vcl.Units
 {
@@ -21,8 +22,8 @@ namespace Borland.Vcl.Units
         /// </summary>
         static Windows()
         {
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
 			Windows.Initialize();
 		}
 

@@ -3,6 +3,9 @@ namespace Borland.Vcl.Units
     using System.Runtime.InteropServices;
     using System.Runtime.CompilerServices;
     using Borland.Delphi;
+    using Borland.Delphi.System;
+    using Borland.Vcl.Windows;
+    using Borland.Vcl.Types;
     using Borland.Vcl.Units;
     using System.Text;
     using System;

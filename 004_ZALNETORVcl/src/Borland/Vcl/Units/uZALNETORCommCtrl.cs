@@ -1,16 +1,12 @@
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using System.Security;
-using static Borland.Delphi.Units.System;
-using static Borland.Vcl.Units.SysUtils;
-using static Borland.Vcl.Units.Messages;
-using static Borland.Vcl.Units.Controls;
-using static Borland.Vcl.Units.Windows;
-using static Borland.Vcl.Units.Classes;
-using static Borland.Vcl.Units.Graphics;
-using static Borland.Vcl.Units.StdCtrls;
-using static Borland.Vcl.Units.ExtCtrls;
 using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl.Windows;
+using Borland.Vcl.CommCtrl;
+using Borland.Vcl.ShellAPI;
+using Borland.Vcl.MMSystem;
 
 namespace Borland.Vcl.Units
 {

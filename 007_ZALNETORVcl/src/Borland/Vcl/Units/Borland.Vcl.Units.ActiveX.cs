@@ -14,10 +14,10 @@ internal sealed partial class ActiveX
     static ActiveX()
     {
         RuntimeHelpers.RunClassConstructor(typeof(ActiveX).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Messages).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Messages.Unit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
         rj();
     }
 
@@ -27,7 +27,7 @@ internal sealed partial class ActiveX
     /// </summary>
     [global::System.Runtime.InteropServices.DllImport("ole32.dll", CharSet = global::System.Runtime.InteropServices.CharSet.Unicode, ExactSpelling = false, SetLastError = false, PreserveSig = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall, EntryPoint = "CoInitializeEx")]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
-    [return: Borland.Vcl.HRESULT]
+    [return: Borland.Vcl.Windows.HRESULT]
     internal static extern System.Int32 CoInitializeEx(System.IntPtr pvReserved, System.Int32 coInit);
 
     [global::System.Runtime.InteropServices.DllImport("ole32.dll", CharSet = global::System.Runtime.InteropServices.CharSet.Unicode, ExactSpelling = false, SetLastError = false, PreserveSig = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall, EntryPoint = "CoUninitialize")]
@@ -40,26 +40,26 @@ internal sealed partial class ActiveX
     /// </summary>
     [global::System.Runtime.InteropServices.DllImport("ole32.dll", CharSet = global::System.Runtime.InteropServices.CharSet.Unicode, ExactSpelling = false, SetLastError = false, PreserveSig = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall, EntryPoint = "CoCreateInstance")]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
-    [return: Borland.Vcl.HRESULT]
+    [return: Borland.Vcl.Windows.HRESULT]
     internal static extern System.Int32 CoCreateInstance([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPStruct)] System.Guid clsid, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] System.Object unkOuter, System.Int32 dwClsContext, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPStruct)] System.Guid iid, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] out System.Object pv);
     /// <summary>
     /// Success means the sign bit is clear. 0 (S_OK) and 1 (S_FALSE) both succeed, while 0x80004005
     /// (E_FAIL) is negative and fails.
     /// </summary>
-    internal static bool Succeeded([Borland.Vcl.HRESULT] System.Int32 Res) => (Res & int.MinValue) == 0;
+    internal static bool Succeeded([Borland.Vcl.Windows.HRESULT] System.Int32 Res) => (Res & int.MinValue) == 0;
 
     /// <summary>
     /// This is the exact complement of Succeeded, so every HRESULT falls on one side.
     /// </summary>
-    internal static bool Failed([Borland.Vcl.HRESULT] System.Int32 Res) => (Res & int.MinValue) != 0;
+    internal static bool Failed([Borland.Vcl.Windows.HRESULT] System.Int32 Res) => (Res & int.MinValue) != 0;
 
     internal static void rj() {}
 
     private static class hd
     {
-        private static Borland.Vcl._tagpropertykey PROPERTYKEY;
+        private static ZALNETOR.Vcl.intfZALNETORFileDialog._tagpropertykey PROPERTYKEY;
 
-        private static Borland.Vcl._tagpropertykey TPropertyKey;
+        private static ZALNETOR.Vcl.intfZALNETORFileDialog._tagpropertykey TPropertyKey;
 
         private static System.Guid TIID;
 

@@ -16,12 +16,12 @@ internal sealed partial class CommCtrl
         // Naming its own type while its constructor is already running on this thread returns at
         // once, so this does not recurse.
         RuntimeHelpers.RunClassConstructor(typeof(CommCtrl).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Messages).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Messages.Unit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(ActiveX).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(WinUtils).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.WinUtils.Unit).TypeHandle);
         ri();
     }
 
@@ -33,7 +33,7 @@ internal sealed partial class CommCtrl
     /// </summary>
     [global::System.Runtime.InteropServices.DllImport("comctl32.dll", CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, SetLastError = true, PreserveSig = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall, EntryPoint = "ImageList_Create")]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
-    [return: Borland.Vcl.THandle]
+    [return: Borland.Vcl.Windows.THandle]
     internal static extern System.IntPtr ImageList_Create(System.Int32 CX, System.Int32 CY, System.UInt32 Flags, System.Int32 Initial, System.Int32 Grow);
 
     /// <summary>
@@ -41,7 +41,7 @@ internal sealed partial class CommCtrl
     /// </summary>
     [global::System.Runtime.InteropServices.DllImport("comctl32.dll", CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, SetLastError = true, PreserveSig = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall, EntryPoint = "ImageList_DrawEx")]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern Borland.Delphi.LongBool ImageList_DrawEx([Borland.Vcl.THandle] System.IntPtr ImageList, System.Int32 Index, [Borland.Vcl.THandle] System.IntPtr Dest, System.Int32 X, System.Int32 Y, System.Int32 DX, System.Int32 DY, System.UInt32 Bk, System.UInt32 Fg, System.UInt32 Style);
+    internal static extern Borland.Delphi.System.LongBool ImageList_DrawEx([Borland.Vcl.Windows.THandle] System.IntPtr ImageList, System.Int32 Index, [Borland.Vcl.Windows.THandle] System.IntPtr Dest, System.Int32 X, System.Int32 Y, System.Int32 DX, System.Int32 DY, System.UInt32 Bk, System.UInt32 Fg, System.UInt32 Style);
     private static class hc
     {
         private static System.IntPtr HPropSheetPage;

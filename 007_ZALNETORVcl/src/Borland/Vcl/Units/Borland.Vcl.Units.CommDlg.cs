@@ -11,10 +11,10 @@ internal sealed class CommDlg
     {
         // Naming its own type returns at once. The listed units start before rq.
         RuntimeHelpers.RunClassConstructor(typeof(CommDlg).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Messages).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Messages.Unit).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
         rq();
     }
 
@@ -24,7 +24,7 @@ internal sealed class CommDlg
     /// </summary>
     [global::System.Runtime.InteropServices.DllImport("comdlg32.dll", CharSet = global::System.Runtime.InteropServices.CharSet.Auto, ExactSpelling = false, SetLastError = true, PreserveSig = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall, EntryPoint = "GetSaveFileName")]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern Borland.Delphi.LongBool GetSaveFileName(System.IntPtr OpenFile);
+    internal static extern Borland.Delphi.System.LongBool GetSaveFileName(System.IntPtr OpenFile);
 
     internal static void rq() {}
 }

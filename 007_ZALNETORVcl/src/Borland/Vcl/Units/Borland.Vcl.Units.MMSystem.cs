@@ -12,9 +12,9 @@ internal sealed partial class MMSystem
         // Naming its own type returns at once because this constructor is already running. The
         // dependencies start before rp.
         RuntimeHelpers.RunClassConstructor(typeof(MMSystem).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
         rp();
     }
 
@@ -24,7 +24,7 @@ internal sealed partial class MMSystem
     /// </summary>
     [global::System.Runtime.InteropServices.DllImport("winmm.dll", CharSet = global::System.Runtime.InteropServices.CharSet.Auto, ExactSpelling = false, SetLastError = true, PreserveSig = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall, EntryPoint = "sndPlaySound")]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern Borland.Delphi.LongBool sndPlaySound(System.IntPtr lpszSoundName, System.UInt32 uFlags);
+    internal static extern Borland.Delphi.System.LongBool sndPlaySound(System.IntPtr lpszSoundName, System.UInt32 uFlags);
 
     /// <summary>
     /// Zero means no wave output device is present.
@@ -37,8 +37,8 @@ internal sealed partial class MMSystem
 
     private static class hj
     {
-        private static Borland.Vcl.waveformat_tag TWaveFormat;
+        private static Borland.Vcl.MMSystem.waveformat_tag TWaveFormat;
 
-        private static Borland.Vcl.waveformat_tag WAVEFORMAT;
+        private static Borland.Vcl.MMSystem.waveformat_tag WAVEFORMAT;
     }
 }

@@ -3,7 +3,8 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 using Borland.Delphi;
-using Borland.Delphi.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Windows;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.Vcl.Types;
@@ -294,7 +295,7 @@ namespace Borland.Vcl.Units
         /// </summary>
         internal static uint GetLastError()
         {
-            return (uint)Borland.Delphi.Units.System.GetLastError();
+            return (uint)Borland.Delphi.System.Unit.GetLastError();
         }
     }
 }

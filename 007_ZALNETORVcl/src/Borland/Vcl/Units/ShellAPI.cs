@@ -7,7 +7,9 @@ namespace Borland.Vcl.Units
 	using System.Security;
 	using System.Text;
 	using Borland.Delphi;
-	using Borland.Delphi.Units;
+	using Borland.Delphi.System;
+	using Borland.Vcl.Windows;
+	using Borland.Vcl.Types;
 
 	sealed partial class ShellAPI
 	{
@@ -35,9 +37,9 @@ namespace Borland.Vcl.Units
 		{
 			// Runs the static constructors of this unit and its dependencies before any use.
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.ShellAPI).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
 		}
 	}
 }

@@ -4,7 +4,6 @@ namespace Borland.Vcl.Units
 	using System.Runtime.CompilerServices;
 	using System.Security;
 	using Borland.Delphi;
-	using Borland.Delphi.Units;
 
 	sealed class UrlMon
 	{
@@ -13,7 +12,7 @@ namespace Borland.Vcl.Units
 			// Runs the static constructors of this unit and its dependencies, ActiveX included,
 			// ahead of any use.
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.UrlMon).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.ActiveX).TypeHandle);
 		}

@@ -4,7 +4,6 @@ namespace Borland.Vcl.Units
 	using System.Runtime.CompilerServices;
 	using System.Security;
 	using Borland.Delphi;
-	using Borland.Delphi.Units;
 
 	sealed class WinInet
 	{
@@ -13,7 +12,7 @@ namespace Borland.Vcl.Units
 			// Runs the static constructors of this unit and its dependencies, so they are
 			// initialised before use.
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.WinInet).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
 		}
 	}

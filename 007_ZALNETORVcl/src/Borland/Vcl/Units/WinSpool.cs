@@ -4,7 +4,6 @@ namespace Borland.Vcl.Units
 	using System.Runtime.CompilerServices;
 	using System.Security;
 	using Borland.Delphi;
-	using Borland.Delphi.Units;
 
 	sealed class WinSpool
 	{
@@ -13,9 +12,9 @@ namespace Borland.Vcl.Units
 			// Forces the static constructors of this unit and the units it depends on to run
 			// first, so their shared state is ready before any call.
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.WinSpool).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
 		}
 	}
 }
