@@ -321,5 +321,7 @@ namespace Borland.Delphi.System
 
     public static partial class Unit
     {
+        /// <summary>The Win32 error code the last platform call left (as recorded by the marshaller).</summary>
+        public static int GetLastError() { return global::System.Runtime.InteropServices.Marshal.GetLastWin32Error(); }
     }
 }

@@ -45,8 +45,8 @@ namespace Borland.Vcl.Types
 
     public partial struct TSmallPoint
     {
-        public short x;
-        public short y;
+        public short X;
+        public short Y;
     }
 
     public static partial class Unit
@@ -55,7 +55,7 @@ namespace Borland.Vcl.Types
         public static TRect Rect(TPoint ATopLeft, TPoint ABottomRight) { return new TRect(ATopLeft, ABottomRight); }
         public static TRect Bounds(int ALeft, int ATop, int AWidth, int AHeight) { return TRect.Bounds(ALeft, ATop, AWidth, AHeight); }
         public static TPoint Point(int AX, int AY) { return new TPoint(AX, AY); }
-        public static TSmallPoint SmallPoint(int AX, int AY) { TSmallPoint p; p.x = (short)AX; p.y = (short)AY; return p; }
+        public static TSmallPoint SmallPoint(int AX, int AY) { TSmallPoint p; p.X = (short)AX; p.Y = (short)AY; return p; }
         public static bool PtInRect(TRect Rect, TPoint P) { return P.X >= Rect.Left && P.X < Rect.Right && P.Y >= Rect.Top && P.Y < Rect.Bottom; }
         public static bool IsRectEmpty(TRect Rect) { return Rect.Right <= Rect.Left || Rect.Bottom <= Rect.Top; }
         public static bool OffsetRect(ref TRect Rect, int DX, int DY) { Rect.Left += DX; Rect.Right += DX; Rect.Top += DY; Rect.Bottom += DY; return true; }

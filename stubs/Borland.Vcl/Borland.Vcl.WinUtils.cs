@@ -1,0 +1,30 @@
+// Stand-in for Borland's unit Borland.Vcl.WinUtils (VCL for .NET): real, as it is RTL library code the project relies on for results
+// (copying arrays of records to and from native memory).
+namespace Borland.Vcl.WinUtils
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    public static partial class Unit
+    {
+        /// <summary>Copies the records of AArray one after another into native memory; allocates the block when ABuffer is zero.</summary>
+        public static IntPtr ArrayToNativeBuf(Array AArray, IntPtr ABuffer)
+        {
+            int size = Marshal.SizeOf(AArray.GetType().GetElementType());
+            if (ABuffer == IntPtr.Zero)
+                ABuffer = Marshal.AllocHGlobal(Math.Max(1, size * AArray.Length));
+            for (int i = 0; i < AArray.Length; i++)
+                Marshal.StructureToPtr(AArray.GetValue(i), new IntPtr(ABuffer.ToInt64() + (long)i * size), false);
+            return ABuffer;
+        }
+
+        /// <summary>Reads AArray.Length records from the native block ABuffer into AArray.</summary>
+        public static void NativeBufToArray(IntPtr ABuffer, Array AArray)
+        {
+            Type t = AArray.GetType().GetElementType();
+            int size = Marshal.SizeOf(t);
+            for (int i = 0; i < AArray.Length; i++)
+                AArray.SetValue(Marshal.PtrToStructure(new IntPtr(ABuffer.ToInt64() + (long)i * size), t), i);
+        }
+    }
+}
