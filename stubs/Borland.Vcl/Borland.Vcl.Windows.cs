@@ -1,8 +1,6 @@
 // Stand-in for Borland's unit Borland.Vcl.Windows (VCL for .NET): a plain stand-in for Win32 API.
 namespace Borland.Vcl.Windows
 {
-    public partial struct TASKDIALOGCONFIG { }
-    public partial struct TASKDIALOG_BUTTON { }
     public delegate int TFNOldFontEnumProc(ref tagLOGFONT LogFont, ref tagTEXTMETRIC TextMetric, int FontType, System.IntPtr Data);
     public delegate void TFNTimeCallBack(uint uTimerID, uint uMessage, System.IntPtr dwUser, System.IntPtr dw1, System.IntPtr dw2);
     public delegate System.IntPtr TFNWndProc(System.IntPtr hWnd, int Msg, System.IntPtr wParam, System.IntPtr lParam);
@@ -73,5 +71,21 @@ namespace Borland.Vcl.Windows
 
     public static partial class Unit
     {
+        // Modules: on Windows the kernel32 loader answers; on any other machine there are no Win32
+        // modules such as comctl32 or shell32, so a load or lookup finds nothing (0), as Win32 reports it.
+        private static bool OnWindows { get { return global::System.Environment.OSVersion.Platform == global::System.PlatformID.Win32NT; } }
+        [global::System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "LoadLibraryW", CharSet = global::System.Runtime.InteropServices.CharSet.Unicode)]
+        private static extern global::System.IntPtr Kernel32LoadLibrary(string lpLibFileName);
+        [global::System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetModuleHandleW", CharSet = global::System.Runtime.InteropServices.CharSet.Unicode)]
+        private static extern global::System.IntPtr Kernel32GetModuleHandle(string lpModuleName);
+        [global::System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetProcAddress", CharSet = global::System.Runtime.InteropServices.CharSet.Ansi)]
+        private static extern global::System.IntPtr Kernel32GetProcAddress(global::System.IntPtr hModule, string lpProcName);
+        [global::System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "FreeLibrary")]
+        private static extern bool Kernel32FreeLibrary(global::System.IntPtr hModule);
+
+        public static int LoadLibrary(string lpLibFileName) { return OnWindows ? Kernel32LoadLibrary(lpLibFileName).ToInt32() : 0; }
+        public static int GetModuleHandle(string lpModuleName) { return OnWindows ? Kernel32GetModuleHandle(lpModuleName).ToInt32() : 0; }
+        public static global::System.IntPtr GetProcAddress(int hModule, string lpProcName) { return OnWindows && hModule != 0 ? Kernel32GetProcAddress(new global::System.IntPtr(hModule), lpProcName) : global::System.IntPtr.Zero; }
+        public static global::Borland.Delphi.System.LongBool FreeLibrary(int hLibModule) { return OnWindows && hLibModule != 0 && Kernel32FreeLibrary(new global::System.IntPtr(hLibModule)) ? global::Borland.Delphi.System.LongBool.True : global::Borland.Delphi.System.LongBool.False; }
     }
 }

@@ -1,9 +1,7 @@
 namespace ZALNETOR.Vcl.LMDFMDrop {
 using Borland.Delphi.System;
-using Borland.Vcl.SysInit;
 
 using Borland.Vcl.Classes;
-using Borland.Vcl.FMShellAPI;
 /// <summary>
 /// fcount is the number of dropped files, matching FileList.Count; x and y give the drop point.
 /// </summary>

@@ -7,7 +7,6 @@ using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
 using Borland.Vcl.ComCtrls;
-using Borland.Vcl.Consts;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Menus;

@@ -19,11 +19,9 @@ using Borland.Vcl.Dialogs;
 using Borland.Vcl.Menus;
 using Borland.Vcl.SysUtils;
 using Borland.Vcl.Buttons;
-using Borland.Vcl.Utils;
 using Borland.Vcl.Messages;
 using Borland.Vcl.Windows;
 using Borland.Vcl.ShlObj;
-using Borland.Vcl.ComObj;
 
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.ZALNETORCustomComponent;

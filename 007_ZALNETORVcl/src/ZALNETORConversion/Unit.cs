@@ -12,7 +12,6 @@ using Borland.Vcl.Forms;
 using Borland.Vcl.Dialogs;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Printers;
-using Borland.Vcl.WinSpool;
 
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.ZALNETORTypes;

@@ -5,18 +5,15 @@ using ZALNETOR.Vcl.ZALNETORStrings;
 using ZALNETOR.Vcl.LMDXPThemeManager;
 using ZALNETOR.Vcl.LMDXPStyles;
 using ZALNETOR.Vcl.ZALNETORGraph;
-using Borland.Vcl.Stdctrls;
 using Borland.Vcl.Windows;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Menus;
 using Borland.Vcl.ImgList;
 using Borland.Vcl.Graphics;
-using Borland.Vcl.Comctrls;
 using Borland.Vcl.Types;
 using Borland.Vcl.Messages;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Forms;
-using Borland.Vcl.Commctrl;
 using Borland.Vcl.SysUtils;
 
 namespace ZALNETOR.Vcl.ZALNETORCustomStatusBar

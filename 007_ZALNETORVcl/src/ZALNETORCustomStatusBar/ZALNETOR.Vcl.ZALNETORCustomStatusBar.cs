@@ -1,6 +1,5 @@
 namespace ZALNETOR.Vcl.ZALNETORCustomStatusBar {
 using Borland.Delphi.System;
-using Borland.Vcl.SysInit;
 
 using Borland.Vcl;
 using Borland.Vcl.Windows;

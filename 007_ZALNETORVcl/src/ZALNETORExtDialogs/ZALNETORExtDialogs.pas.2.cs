@@ -10,7 +10,6 @@ using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.Dialogs;
-using Borland.Vcl.Consts;
 
 namespace ZALNETOR.Vcl.ZALNETORExtDialogs {
     public class Unit{

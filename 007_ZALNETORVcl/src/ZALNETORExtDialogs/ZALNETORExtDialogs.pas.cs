@@ -9,7 +9,6 @@ using Borland.Vcl.CheckLst;
 using Borland.Vcl.Classes;
 using Borland.Vcl.ComCtrls;
 using Borland.Vcl.CommCtrl;
-using Borland.Vcl.CommDlg;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Dialogs;
 using Borland.Vcl.ExtCtrls;
@@ -338,7 +337,7 @@ namespace ZALNETOR.Vcl.ZALNETORExtDialogs
     protected internal override Borland.Delphi.System.LongBool LaunchDialog(System.IntPtr DialogData)
     {
       Borland.Delphi.System.LongBool Result;
-      Result = Borland.Vcl.CommDlg.Unit.GetSaveFileName(DialogData);
+      Result = Borland.Vcl.Units.CommDlg.GetSaveFileName(DialogData);
       return Result;
     } // LaunchDialog
     static TLMDSaveWaveDialog()

@@ -1,7 +1,6 @@
 namespace ZALNETOR.Vcl.ZALNETORFormPersistent {
 using System;
 using Borland.Delphi.System;
-using Borland.Vcl.SysInit;
 
 using Borland.Vcl;
 using Borland.Vcl.Windows;

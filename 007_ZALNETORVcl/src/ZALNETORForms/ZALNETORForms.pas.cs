@@ -5,7 +5,6 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Windows;
 using Borland.Vcl.Forms;
-using Borland.Vcl.RTLConsts;
 
 namespace ZALNETOR.Vcl.ZALNETORForms
 {

@@ -8,6 +8,16 @@ namespace ZALNETOR.Vcl.ZALNETORInteropServices
 {
 	public partial class Reflector
 	{
+		/// <summary>Class reference of Reflector.</summary>
+		public class cw : TClass
+		{
+			public static readonly cw Instance = new cw();
+			public cw()
+			{
+				FInstanceTypeHandle = typeof(Reflector).TypeHandle;
+			}
+		}
+
 		public Reflector()
 		{
 		}
@@ -138,6 +148,16 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
 {
 	public partial class ELMDCabError : Exception
 	{
+		/// <summary>Class reference of ELMDCabError.</summary>
+		public class cz : TClass
+		{
+			public static readonly cz Instance = new cz();
+			public cz()
+			{
+				FInstanceTypeHandle = typeof(ELMDCabError).TypeHandle;
+			}
+		}
+
 		public static Exception CreateFmt(ELMDCabError.cz Self, [In] string Msg, [In] params object[] Args)
 		{
 			return Borland.Vcl.SysUtils.ExceptionHelper.CreateFmt(Self, Msg, Args);

@@ -9,7 +9,6 @@ using Borland.Vcl.Controls;
 using Borland.Vcl.WinUtils;
 using Borland.Vcl.Windows;
 using Borland.Vcl.Messages;
-using Borland.Vcl.Consts;
 using Borland.Vcl.CommCtrl;
 using Borland.Vcl.Classes;
 

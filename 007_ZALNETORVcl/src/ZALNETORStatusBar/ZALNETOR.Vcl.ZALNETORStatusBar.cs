@@ -1,7 +1,6 @@
 namespace ZALNETOR.Vcl.ZALNETORStatusBar
 {
  using Borland.Delphi.System;
- using Borland.Vcl.SysInit;
 
  using ZALNETOR.Vcl.ZALNETORCustomStatusBar;
  using Borland.Vcl;

@@ -6,7 +6,6 @@ using ZALNETOR.Vcl.ZALNETORGraph;
 using Borland.Vcl.Windows;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Borland.Vcl.Consts;
 using System;
 using ZALNETOR.Vcl.ZALNETORWave;
 using Borland.Vcl.Forms;

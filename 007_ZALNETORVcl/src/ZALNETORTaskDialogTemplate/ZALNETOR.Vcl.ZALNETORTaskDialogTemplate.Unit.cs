@@ -11,7 +11,6 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.Types;
 using Borland.Vcl.Messages;
 using Borland.Vcl.Graphics;
-using Borland.Vcl.OleCtrls;
 using Borland.Vcl.Menus;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Windows;
@@ -44,14 +43,14 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
     internal ZALNETOR.Vcl.ZALNETORTaskDialog.TASKDIALOG_BUTTON[] LButtonArray;
     internal ZALNETOR.Vcl.ZALNETORTaskDialog.TASKDIALOG_BUTTON[] LRadioButtonArray;
     // Fields
-    protected internal ZALNETOR.Vcl.ZALNETORUnicodeCtrls.TLMDWideLabel FMainInstruction;
-    protected internal ZALNETOR.Vcl.ZALNETORUnicodeCtrls.TLMDWideLabel FContent;
-    protected internal ZALNETOR.Vcl.ZALNETORUnicodeCtrls.TLMDWideLabel FExpandText;
+    protected internal ZALNETOR.Vcl.TLMDWideLabel FMainInstruction;
+    protected internal ZALNETOR.Vcl.TLMDWideLabel FContent;
+    protected internal ZALNETOR.Vcl.TLMDWideLabel FExpandText;
     protected internal TLMDProgressBar FProgressBar;
     protected internal Borland.Vcl.ExtCtrls.TPanel FButtonPanel;
     protected internal Borland.Vcl.ExtCtrls.TPanel FFooterPanel;
     protected internal Borland.Vcl.ExtCtrls.TPanel FExpandedInfo;
-    protected internal ZALNETOR.Vcl.ZALNETORUnicodeCtrls.TLMDWideLabel FFooterText;
+    protected internal ZALNETOR.Vcl.TLMDWideLabel FFooterText;
     protected internal Borland.Vcl.Classes.TList FCommonButtons;
     protected internal Borland.Vcl.Classes.TList FButtons;
     protected internal Borland.Vcl.Classes.TList FRadioButtons;
@@ -1087,7 +1086,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
       FProgressBar = new TLMDProgressBar(this);
       FProgressBar.Parent = this;
       FProgressBar.Visible = false;
-      FMainInstruction = new ZALNETOR.Vcl.ZALNETORUnicodeCtrls.TLMDWideLabel(this);
+      FMainInstruction = new ZALNETOR.Vcl.TLMDWideLabel(this);
       FMainInstruction.Parent = this;
       FMainInstruction.WordWrap = true;
       FMainInstruction.AutoSize = true;
@@ -1095,7 +1094,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
       FMainInstruction.set_OnLinkClick(new ZALNETOR.Vcl.LMDHTMLUnit.TLMDHTMLLinkClickEvent(TriggerLinkClick));
       FMainInstruction.Font.Size = 11;
       FMainInstruction.Font.Color = Borland.Vcl.Graphics.Unit.clHotLight;
-      FContent = new ZALNETOR.Vcl.ZALNETORUnicodeCtrls.TLMDWideLabel(this);
+      FContent = new ZALNETOR.Vcl.TLMDWideLabel(this);
       FContent.Parent = this;
       FContent.IsHTML = true;
       FContent.set_OnLinkClick(new ZALNETOR.Vcl.LMDHTMLUnit.TLMDHTMLLinkClickEvent(TriggerLinkClick));
@@ -1120,7 +1119,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
       FFooterPanel.Color = (TColor)Borland.Vcl.Windows.Unit.RGB(240, 240, 240);
       FFooterPanel.BevelOuter = Borland.Vcl.Controls.TBevelCut.bvNone;
       FFooterPanel.ParentBackground = false;
-      FFooterText = new ZALNETOR.Vcl.ZALNETORUnicodeCtrls.TLMDWideLabel(this);
+      FFooterText = new ZALNETOR.Vcl.TLMDWideLabel(this);
       FFooterText.Parent = FFooterPanel;
       FFooterText.IsHTML = true;
       FFooterText.set_OnLinkClick(new ZALNETOR.Vcl.LMDHTMLUnit.TLMDHTMLLinkClickEvent(TriggerLinkClick));
@@ -1136,7 +1135,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
       FExpandedInfo.BevelOuter = Borland.Vcl.Controls.TBevelCut.bvNone;
       FExpandedInfo.ParentBackground = false;
       FExpandedInfo.Visible = false;
-      FExpandText = new ZALNETOR.Vcl.ZALNETORUnicodeCtrls.TLMDWideLabel(this);
+      FExpandText = new ZALNETOR.Vcl.TLMDWideLabel(this);
       FExpandText.WordWrap = true;
       FExpandText.set_OnLinkClick(new ZALNETOR.Vcl.LMDHTMLUnit.TLMDHTMLLinkClickEvent(TriggerLinkClick));
       FCallbackTimer = new Borland.Vcl.ExtCtrls.TTimer((System.ComponentModel.Component)this);

@@ -1,11 +1,5 @@
 namespace ZALNETOR.Vcl.ZALNETORThemesGraphics
 {
-    using Borland.Delphi.System;
-    using ZALNETOR.Vcl.ZALNETORGraphUtils;
-    using Borland.Vcl.Types;
-    using Borland.Vcl.Classes;
-    using Borland.Vcl.SysUtils;
-    using ZALNETOR.Vcl.ZALNETORSysIn;
 
   /// <summary>Internal</summary>
   public class Unit {

@@ -1,8 +1,5 @@
 namespace ZALNETOR.Vcl.ZALNETORThemesWindowsXPConsts
 {
-    using Borland.Delphi.System;
-    using ZALNETOR.Vcl.LMDXPStyles;
-    using ZALNETOR.Vcl.ZALNETORThemesWindowsXPTypes;
 
     /// <summary>Internal</summary>
     public class Unit

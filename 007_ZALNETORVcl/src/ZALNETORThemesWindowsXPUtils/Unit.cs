@@ -1,10 +1,5 @@
 namespace ZALNETOR.Vcl.ZALNETORThemesWindowsXPUtils
 {
-    using Borland.Delphi.System;
-    using Borland.Vcl.Windows;
-    using Borland.Vcl.Graphics;
-    using ZALNETOR.Vcl.ZALNETORThemesWindowsXPTypes;
-    using Borland.Vcl.SysUtils;
 
     /// <summary>Internal</summary>
     public class Unit

@@ -2,7 +2,6 @@ using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
-using Borland.Vcl.StdConvs;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

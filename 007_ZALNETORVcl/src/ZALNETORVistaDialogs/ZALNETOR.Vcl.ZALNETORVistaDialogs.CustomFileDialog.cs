@@ -5,10 +5,8 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
     using System.Runtime.InteropServices;
     using Borland.Delphi.System;
     using Borland.Vcl.Classes;
-    using Borland.Vcl.ComObj;
     using Borland.Vcl.Controls;
     using Borland.Vcl.Forms;
-    using Borland.Vcl.SysInit;
     using Borland.Vcl.SysUtils;
     using Borland.Vcl.Types;
     using Borland.Vcl.Variants;
