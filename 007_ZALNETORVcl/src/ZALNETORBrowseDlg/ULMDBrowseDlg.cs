@@ -308,7 +308,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseDlg
 			// csDesigning is tested as a bit of ComponentState. At design time the dialog is
 			// placed against the screen instead of RelatePos.
 			if (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & csDesigning) != 0)
-				R = ZALNETOR.Vcl.ZALNETORUtils.Unit.ZALNETORDlgGetTargetRect(TLMDDlgPosRel.rpScreen);
+				R = ZALNETOR.Vcl.ZALNETORUtils.Unit.ZALNETORDlgGetTargetRect(TLMDDlgPosRel.brScreen);
 			else
 				R = ZALNETOR.Vcl.ZALNETORUtils.Unit.ZALNETORDlgGetTargetRect(FDlgPosRel);
 
@@ -337,8 +337,8 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseDlg
 			// designer uses those attributes to decide which values to persist.
 			FOptions = TLMDBrowseDlgOptions.doReturnFileSysDirs | TLMDBrowseDlgOptions.doShowPath;
 			FStartFolder = TLMDSystemFolders.bfoDesktopExpanded;
-			FPosition = TLMDDlgPosition.poScreenCenter;
-			FDlgPosRel = TLMDDlgPosRel.rpMonitorCenter;
+			FPosition = TLMDDlgPosition.bpCenter;
+			FDlgPosRel = TLMDDlgPosRel.brScreen;
 			FSelected = IntPtr.Zero;
 		}
 
@@ -464,14 +464,14 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseDlg
 			set { SetPath(value); }
 		}
 
-		[Browsable(true), DefaultValue(TLMDDlgPosition.poScreenCenter)]
+		[Browsable(true), DefaultValue(TLMDDlgPosition.bpCenter)]
 		public TLMDDlgPosition Position
 		{
 			get { return FPosition; }
 			set { FPosition = value; }
 		}
 
-		[Browsable(true), DefaultValue(TLMDDlgPosRel.rpMonitorCenter)]
+		[Browsable(true), DefaultValue(TLMDDlgPosRel.brScreen)]
 		public TLMDDlgPosRel RelatePos
 		{
 			get { return FDlgPosRel; }

@@ -24,7 +24,6 @@ using Borland.Vcl.WinUtils;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using ZALNETOR.Vcl;
-using ZALNETOR.Vcl.ZALNETORBaseDialog;
 using ZALNETOR.Vcl.ZALNETORWave;
 using ZALNETOR.Vcl.LMDRTLXConst;
 

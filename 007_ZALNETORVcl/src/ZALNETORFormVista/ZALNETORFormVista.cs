@@ -20,8 +20,6 @@ using ZALNETOR.Vcl.ZALNETORControl;
 using ZALNETOR.Vcl.ZALNETORBaseControl;
 using ZALNETOR.Vcl.ZALNETORBaseGraphicControl;
 using ZALNETOR.Vcl.ZALNETORCustomContainer;
-using ZALNETOR.Vcl.ZALNETORCustomScrollBox;
-using ZALNETOR.Vcl.ZALNETORCustomPanelFill;
 using Borland.Vcl.ComCtrls;
 using ZALNETOR.Vcl.ZALNETORWndProcComponent;
 using Borland.Vcl.Graphics;

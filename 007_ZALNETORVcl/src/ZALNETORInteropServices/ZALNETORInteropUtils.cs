@@ -47,7 +47,7 @@ namespace ZALNETOR.Vcl.ZALNETORInteropServices
 		{
 			TObjectHelper.Free(this);
 		}
-		public /*virtual*/ _TClass ClassType()
+		public /*virtual*/ TClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -59,7 +59,7 @@ namespace ZALNETOR.Vcl.ZALNETORInteropServices
 		{
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
-		public static _TClass ClassParent(Reflector.cw Self)
+		public static TClass ClassParent(Reflector.cw Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -67,7 +67,7 @@ namespace ZALNETOR.Vcl.ZALNETORInteropServices
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
-		public static bool InheritsFrom(Reflector.cw Self, _TClass AClass)
+		public static bool InheritsFrom(Reflector.cw Self, TClass AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
@@ -178,7 +178,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
 		{
 			TObjectHelper.Free(this);
 		}
-		public /*virtual*/ _TClass ClassType()
+		public /*virtual*/ TClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -190,7 +190,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
 		{
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
-		public static _TClass ClassParent(ELMDCabError.cz Self)
+		public static TClass ClassParent(ELMDCabError.cz Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -198,7 +198,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
-		public static bool InheritsFrom(ELMDCabError.cz Self, _TClass AClass)
+		public static bool InheritsFrom(ELMDCabError.cz Self, TClass AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}

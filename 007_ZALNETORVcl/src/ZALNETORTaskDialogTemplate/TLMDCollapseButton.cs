@@ -60,7 +60,7 @@ public class TLMDCollapseButton : TCustomControl
     }
   }
 
-  protected override void Paint()
+  protected internal override void Paint()
   {
     // Images 3, 4 and 5 are normal, hover and pressed when collapsed. Checked shifts each down by
     // 3 to images 0, 1 and 2.
@@ -84,7 +84,7 @@ public class TLMDCollapseButton : TCustomControl
     ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(Canvas.Handle, FCaption, FCaption?.Length ?? 0, ref rc, 0);
   }
 
-  protected override void PaintWindow([HDC]
+  protected internal override void PaintWindow([HDC]
   uint DC)
   {
     // The canvas is locked and given the paint DC only while Paint runs. The handle is then
@@ -148,21 +148,21 @@ public class TLMDCollapseButton : TCustomControl
     Repaint();
   }
 
-  protected override void MouseDown(TMouseButton Button, TShiftState Shift, int X, int Y)
+  protected internal override void MouseDown(TMouseButton Button, TShiftState Shift, int X, int Y)
   {
     base.MouseDown(Button, Shift, X, Y);
     FDown = true;
     Repaint();
   }
 
-  protected override void MouseUp(TMouseButton Button, TShiftState Shift, int X, int Y)
+  protected internal override void MouseUp(TMouseButton Button, TShiftState Shift, int X, int Y)
   {
     base.MouseUp(Button, Shift, X, Y);
     FDown = false;
     Repaint();
   }
 
-  protected override void Click()
+  protected internal override void Click()
   {
     // The state is flipped before OnClick fires, so handlers see the new Checked value.
     Toggle();

@@ -192,7 +192,7 @@ public class TLMDCommandLinkButton : TCustomControl
     Height = Borland.Vcl.Math.Unit.Max(pHeight, FDefaultHeight);
   }
 
-  protected override void Paint()
+  protected internal override void Paint()
   {
     // Image index in the arrow strip. 3 is the elevation image and wins over all states, 1 is
     // hover without press, 0 is normal, 2 is disabled.
@@ -254,7 +254,7 @@ public class TLMDCommandLinkButton : TCustomControl
     Click();
   }
 
-  protected override void MouseDown(TMouseButton Button, TShiftState Shift, int X, int Y)
+  protected internal override void MouseDown(TMouseButton Button, TShiftState Shift, int X, int Y)
   {
     base.MouseDown(Button, Shift, X, Y);
     if (Button == TMouseButton.mbLeft)
@@ -264,7 +264,7 @@ public class TLMDCommandLinkButton : TCustomControl
     }
   }
 
-  protected override void MouseUp(TMouseButton Button, TShiftState Shift, int X, int Y)
+  protected internal override void MouseUp(TMouseButton Button, TShiftState Shift, int X, int Y)
   {
     base.MouseUp(Button, Shift, X, Y);
     if (Button == TMouseButton.mbLeft)
@@ -274,7 +274,7 @@ public class TLMDCommandLinkButton : TCustomControl
     }
   }
 
-  protected override void Click()
+  protected internal override void Click()
   {
     base.Click();
     TCustomForm frm = Borland.Vcl.Forms.Unit.GetParentForm(this, true);

@@ -42,7 +42,7 @@ public class TLMDProgressBar : TProgressBar
     }
   }
 
-  protected override void CreateParams(ref TCreateParams Params)
+  protected internal override void CreateParams(ref TCreateParams Params)
   {
     base.CreateParams(ref Params);
   }

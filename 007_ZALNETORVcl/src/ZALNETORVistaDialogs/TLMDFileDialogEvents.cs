@@ -15,6 +15,16 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
 {
 	public partial class TLMDFileDialogEvents : IFileDialogEvents, IFileDialogControlEvents, IDisposable
 	{
+		/// <summary>Class reference of TLMDFileDialogEvents.</summary>
+		public class MetaClass : TClass
+		{
+			public static readonly MetaClass Instance = new MetaClass();
+			public MetaClass()
+			{
+				FInstanceTypeHandle = typeof(TLMDFileDialogEvents).TypeHandle;
+			}
+		}
+
 		/// <summary>
 		/// Forwards shell file dialog and control events to the owning dialog component's handlers.
 		/// </summary>
@@ -160,15 +170,15 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
 		/// </summary>
 		public void Free() => TObjectHelper.Free(this);
 		[return: TAliasType(typeof(TClass))]
-		public _TClass ClassType() => TObjectHelper.ClassType(this);
-		public static string ClassName(TLMDFileDialogEvents.MetaClass Self) => TObjectHelper.ClassName((_TClass)Self);
-		public static bool ClassNameIs(TLMDFileDialogEvents.MetaClass Self, [In] string Name) => TObjectHelper.ClassNameIs((_TClass)Self, Name);
+		public TClass ClassType() => TObjectHelper.ClassType(this);
+		public static string ClassName(TLMDFileDialogEvents.MetaClass Self) => TObjectHelper.ClassName(Self);
+		public static bool ClassNameIs(TLMDFileDialogEvents.MetaClass Self, [In] string Name) => TObjectHelper.ClassNameIs(Self, Name);
 		[return: TAliasType(typeof(TClass))]
-		public static _TClass ClassParent(TLMDFileDialogEvents.MetaClass Self) => TObjectHelper.ClassParent((_TClass)Self);
-		public static Type ClassInfo(TLMDFileDialogEvents.MetaClass Self) => TObjectHelper.ClassInfo((_TClass)Self);
-		public static bool InheritsFrom(TLMDFileDialogEvents.MetaClass Self, _TClass AClass) => TObjectHelper.InheritsFrom((_TClass)Self, AClass);
-		public static MemberInfo MethodAddress(TLMDFileDialogEvents.MetaClass Self, [In] string AName) => TObjectHelper.MethodAddress((_TClass)Self, AName);
-		public static string MethodName(TLMDFileDialogEvents.MetaClass Self, MemberInfo ACode) => TObjectHelper.MethodName((_TClass)Self, ACode);
+		public static TClass ClassParent(TLMDFileDialogEvents.MetaClass Self) => TObjectHelper.ClassParent(Self);
+		public static Type ClassInfo(TLMDFileDialogEvents.MetaClass Self) => TObjectHelper.ClassInfo(Self);
+		public static bool InheritsFrom(TLMDFileDialogEvents.MetaClass Self, TClass AClass) => TObjectHelper.InheritsFrom(Self, AClass);
+		public static MemberInfo MethodAddress(TLMDFileDialogEvents.MetaClass Self, [In] string AName) => TObjectHelper.MethodAddress(Self, AName);
+		public static string MethodName(TLMDFileDialogEvents.MetaClass Self, MemberInfo ACode) => TObjectHelper.MethodName(Self, ACode);
         public object FieldAddress([In] string AName) => TObjectHelper.FieldAddress(this, AName);
         public void Dispatch(ref object Message) => TObjectHelper.Dispatch(this, ref Message);
         static TLMDFileDialogEvents() => RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORVistaDialogs.Unit).TypeHandle);
