@@ -307,7 +307,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
       IntPtr thisptr = (IntPtr)GCHandle.Alloc(this);
       hfci = Unit.FCICreate(
         ref erf,                  // erf points to the structure where the error is returned
-        DelegateGenerator.CreateDelegate(typeof(TLMDFCIHelper), "LMDFCIFileDest"),
+        DelegateGenerator.CreateDelegate(typeof(TLMDFCIHelper), "ZALNETORFileDest"),
         // memory allocation and release
         DelegateGenerator.CreateDelegate(typeof(TLMDFDIHelper), "ZALNETORAlloc"),
         DelegateGenerator.CreateDelegate(typeof(TLMDFDIHelper), "ZALNETORFree"),
