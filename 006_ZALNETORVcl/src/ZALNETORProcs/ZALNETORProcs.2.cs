@@ -11,7 +11,6 @@ using Borland.Vcl;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Dialogs;
-using Borland.Vcl.EncodeUtils;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.IniFiles;
@@ -20,18 +19,7 @@ using Borland.Vcl.Printers;
 using Borland.Vcl.Registry;
 using Borland.Vcl.SysInit;
 using Borland.Vcl.Windows;
-using ZALNETOR.Vcl.ZALNETORAppInfo;
-using ZALNETOR.Vcl.ZALNETORArray;
-using ZALNETOR.Vcl.ZALNETORBitmap;
-using ZALNETOR.Vcl.ZALNETORBuffer;
-using ZALNETOR.Vcl.ZALNETORCrypt;
-using ZALNETOR.Vcl.ZALNETORDynBuffer;
-using ZALNETOR.Vcl.ZALNETORGraph;
-using ZALNETOR.Vcl.ZALNETORList;
-using ZALNETOR.Vcl.ZALNETORObjectList;
-using ZALNETOR.Vcl.ZALNETORSysInfo;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using ZALNETOR.Vcl.ZALNETORUnicodeStrings;
 using Microsoft.Win32;
 
 public partial class TLMDRawMemory
@@ -40,6 +28,7 @@ public partial class TLMDRawMemory
     [CLSCompliant(false)]
     public partial class bu : Borland.Delphi.System.__na21253d601aa31a4612b438b
     {
+        public static bu jd;
         /// <summary>
         /// Creates the shared class reference for TLMDRawMemory and runs its static constructor.
         /// </summary>
@@ -73,6 +62,7 @@ public partial class TLMDClassEntry
     [CLSCompliant(false)]
     public partial class bv : Borland.Delphi.System.__na21253d601aa31a4612b438b
     {
+        public static bv je;
         /// <summary>
         /// Creates the shared class reference for TLMDClassEntry and runs its static constructor.
         /// </summary>
@@ -98,10 +88,20 @@ public partial class TLMDClassEntry
 
 internal partial class TSafeWord
 {
+    /// <summary>
+    /// A 16-bit word that hands out its high and low bytes (the LZRW coder writes them in that order).
+    /// </summary>
+    public ushort Value;
+    public byte Hi => (byte)(Value >> 8);
+    public byte Lo => (byte)(Value & 0xFF);
+    public void Free() => Borland.Delphi.System.TObjectHelper.Free(this);
+    
+
     [ComVisible(false)]
     [CLSCompliant(false)]
     protected internal partial class bw : Borland.Delphi.System.__na21253d601aa31a4612b438b
     {
+        public static bw jf;
         /// <summary>
         /// Creates the shared class reference for TSafeWord and runs its static constructor.
         /// </summary>
