@@ -323,5 +323,22 @@ namespace Borland.Delphi.System
     {
         /// <summary>The Win32 error code the last platform call left (as recorded by the marshaller).</summary>
         public static int GetLastError() { return global::System.Runtime.InteropServices.Marshal.GetLastWin32Error(); }
+        /// <summary>A unit's resource string: "Unit:Name" is looked up in the resources of the unit's
+        /// assembly (a resource set named after the unit); a key that has none comes back as the key itself.</summary>
+        public static string LoadResString(global::System.Type AUnit, string AKey)
+        {
+            int i = AKey.IndexOf(':');
+            if (i > 0)
+            {
+                try
+                {
+                    string text = new global::System.Resources.ResourceManager(AKey.Substring(0, i), AUnit.Assembly).GetString(AKey.Substring(i + 1));
+                    if (text != null) return text;
+                }
+                catch (global::System.Resources.MissingManifestResourceException) { }
+            }
+            return AKey;
+        }
+        public static string __n1ed976cf218efd4876055e6d(global::System.Type AUnit, string AKey) { return LoadResString(AUnit, AKey); }
     }
 }

@@ -83,6 +83,29 @@ namespace Borland.Vcl.Windows
         [global::System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "FreeLibrary")]
         private static extern bool Kernel32FreeLibrary(global::System.IntPtr hModule);
 
+        // Device contexts: the screen's DC is a handle of its own; the device answers with this machine's
+        // screen resolution.
+        public const int LOGPIXELSX = 88;
+        public const int LOGPIXELSY = 90;
+        public static uint GetDC(int hWnd) { return 1; }
+        public static int ReleaseDC(int hWnd, uint hDC) { return 1; }
+        public static int GetDeviceCaps(uint DC, int Index)
+        {
+            if (Index != LOGPIXELSX && Index != LOGPIXELSY) return 0;
+            try
+            {
+                using (global::System.Drawing.Graphics g = global::System.Drawing.Graphics.FromHwnd(global::System.IntPtr.Zero))
+                    return (int)global::System.Math.Round(Index == LOGPIXELSX ? g.DpiX : g.DpiY);
+            }
+            catch (global::System.Exception) { return 96; }
+        }
+        /// <summary>Number * Numerator / Denominator in 64 bits, rounded half away from zero; -1 when Denominator is 0.</summary>
+        public static int MulDiv(int nNumber, int nNumerator, int nDenominator)
+        {
+            if (nDenominator == 0) return -1;
+            return (int)global::System.Math.Round((double)((long)nNumber * nNumerator) / nDenominator, global::System.MidpointRounding.AwayFromZero);
+        }
+
         public static int LoadLibrary(string lpLibFileName) { return OnWindows ? Kernel32LoadLibrary(lpLibFileName).ToInt32() : 0; }
         public static int GetModuleHandle(string lpModuleName) { return OnWindows ? Kernel32GetModuleHandle(lpModuleName).ToInt32() : 0; }
         public static global::System.IntPtr GetProcAddress(int hModule, string lpProcName) { return OnWindows && hModule != 0 ? Kernel32GetProcAddress(new global::System.IntPtr(hModule), lpProcName) : global::System.IntPtr.Zero; }

@@ -108,11 +108,11 @@ namespace ZALNETOR.Vcl.ZALNETORConversion
 				return 0;
 			switch(Units)
 			{
-				case TLMDUnits.utPoints: value = (int) checked((long)Math.Round(ZALNETORPointsToPixelsX(aValue))); 
+				case TLMDUnits.unPoints: value = (int) checked((long)Math.Round(ZALNETORPointsToPixelsX(aValue))); 
 					break;
-				case TLMDUnits.utInches: value = (int) checked((long)Math.Round(ZALNETORInchesToPixelsX(aValue))); 
+				case TLMDUnits.unInches: value = (int) checked((long)Math.Round(ZALNETORInchesToPixelsX(aValue))); 
 					break;
-				case TLMDUnits.utMillimeters: value = (int) checked((long)Math.Round(ZALNETORMillimetersToPixelsX(aValue))); 
+				case TLMDUnits.unMillimeters: value = (int) checked((long)Math.Round(ZALNETORMillimetersToPixelsX(aValue))); 
 					break;
 				// Any other unit is taken as pixels already and is only rounded.
 				default: value = (int) checked((long)Math.Round(aValue)); 
@@ -130,11 +130,11 @@ namespace ZALNETOR.Vcl.ZALNETORConversion
                 return 0;
             switch (Units)
             {
-                case TLMDUnits.utPoints: value = (int)checked((long)Math.Round(ZALNETORPointsToPixelsX(aValue))); 
+                case TLMDUnits.unPoints: value = (int)checked((long)Math.Round(ZALNETORPointsToPixelsX(aValue))); 
                     break;
-                case TLMDUnits.utInches: value = (int)checked((long)Math.Round(ZALNETORInchesToPixelsX(aValue))); 
+                case TLMDUnits.unInches: value = (int)checked((long)Math.Round(ZALNETORInchesToPixelsX(aValue))); 
                     break;
-                case TLMDUnits.utMillimeters: value = (int)checked((long)Math.Round(ZALNETORMillimetersToPixelsX(aValue))); 
+                case TLMDUnits.unMillimeters: value = (int)checked((long)Math.Round(ZALNETORMillimetersToPixelsX(aValue))); 
                     break;
                 default: value = (int)checked((long)Math.Round((double)aValue)); 
                     break;
@@ -159,11 +159,11 @@ namespace ZALNETOR.Vcl.ZALNETORConversion
 			{
 				// The value is later divided by DPI, so 96 pixels at 96 dpi gives 72 points, 100
 				// hundredths of an inch or 25 mm after rounding.
-				case TLMDUnits.utPoints: prep = aValue * PointsPerInch;
+				case TLMDUnits.unPoints: prep = aValue * PointsPerInch;
 					break;
-				case TLMDUnits.utInches: prep = aValue * InchFactor;
+				case TLMDUnits.unInches: prep = aValue * InchFactor;
 					break;
-				case TLMDUnits.utMillimeters: prep = aValue * MillimetersPerInch; 
+				case TLMDUnits.unMillimeters: prep = aValue * MillimetersPerInch; 
                     break;
                 default: prep = aValue; 
                     break;
@@ -247,11 +247,11 @@ namespace ZALNETOR.Vcl.ZALNETORConversion
 			int value;
 			switch(Units)
 			{
-				case TLMDUnits.utPoints: value = ZALNETORPointsToTwips(aValue); 
+				case TLMDUnits.unPoints: value = ZALNETORPointsToTwips(aValue); 
 					break;
-				case TLMDUnits.utInches: value = ZALNETORInchesToTwips(aValue); 
+				case TLMDUnits.unInches: value = ZALNETORInchesToTwips(aValue); 
 					break;
-				case TLMDUnits.utMillimeters: value = ZALNETORMillimetersToTwips(aValue); 
+				case TLMDUnits.unMillimeters: value = ZALNETORMillimetersToTwips(aValue); 
 					break;
 				// Any other unit is taken as twips already and is only rounded.
 				default: value = (int) checked((long)Math.Round(aValue)); 
@@ -265,11 +265,11 @@ namespace ZALNETOR.Vcl.ZALNETORConversion
 			double res;
 			switch(Units)
 			{
-				case TLMDUnits.utPoints: res = ZALNETORTwipsToPoints(aValue); 
+				case TLMDUnits.unPoints: res = ZALNETORTwipsToPoints(aValue); 
 					break;
-				case TLMDUnits.utInches: res = ZALNETORTwipsToInches(aValue); 
+				case TLMDUnits.unInches: res = ZALNETORTwipsToInches(aValue); 
 					break;
-				case TLMDUnits.utMillimeters: res = ZALNETORTwipsToMillimeters(aValue); 
+				case TLMDUnits.unMillimeters: res = ZALNETORTwipsToMillimeters(aValue); 
 					break;
 				default: res = aValue; 
 					break;
@@ -283,9 +283,9 @@ namespace ZALNETOR.Vcl.ZALNETORConversion
             switch (Units)
             {
                 // Inches are in hundredths here, so 100 gives 72 points.
-                case TLMDUnits.utInches: res = (int)checked((long)Math.Round(ZALNETORInchesToPoints(aValue))); 
+                case TLMDUnits.unInches: res = (int)checked((long)Math.Round(ZALNETORInchesToPoints(aValue))); 
                     break;
-                case TLMDUnits.utMillimeters: res = (int)checked((long)Math.Round(ZALNETORMillimetersToPoints(aValue))); 
+                case TLMDUnits.unMillimeters: res = (int)checked((long)Math.Round(ZALNETORMillimetersToPoints(aValue))); 
                     break;
                 // Points, and any other unit, pass through unchanged.
                 default: res = aValue; 
@@ -299,9 +299,9 @@ namespace ZALNETOR.Vcl.ZALNETORConversion
             int res;
             switch (Units)
             {
-                case TLMDUnits.utInches: res = (int)checked((long)Math.Round(ZALNETORPointsToInches((double)aValue))); 
+                case TLMDUnits.unInches: res = (int)checked((long)Math.Round(ZALNETORPointsToInches((double)aValue))); 
                     break;
-                case TLMDUnits.utMillimeters: res = (int)checked((long)Math.Round(ZALNETORPointsToMillimeters((double)aValue))); 
+                case TLMDUnits.unMillimeters: res = (int)checked((long)Math.Round(ZALNETORPointsToMillimeters((double)aValue))); 
                     break;
                 default: res = aValue; 
                     break;
@@ -316,11 +316,11 @@ namespace ZALNETOR.Vcl.ZALNETORConversion
             {
                 // Resource strings are looked up by name. The inch label refers to hundredths,
                 // which matches InchFactor.
-                case TLMDUnits.utPoints: s = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLXConst.Unit), "ZALNETOR.Vcl.LMDRTLXConst:SLMD_U_POINTS");
+                case TLMDUnits.unPoints: s = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLXConst.Unit), "ZALNETOR.Vcl.LMDRTLXConst:SLMD_U_POINTS");
                     break;
-                case TLMDUnits.utInches: s = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLXConst.Unit), "ZALNETOR.Vcl.LMDRTLXConst:SLMD_U_INCHES100");
+                case TLMDUnits.unInches: s = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLXConst.Unit), "ZALNETOR.Vcl.LMDRTLXConst:SLMD_U_INCHES100");
                     break;
-                case TLMDUnits.utMillimeters: s = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLXConst.Unit), "ZALNETOR.Vcl.LMDRTLXConst:SLMD_U_MILLIMETERS"); 
+                case TLMDUnits.unMillimeters: s = Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLXConst.Unit), "ZALNETOR.Vcl.LMDRTLXConst:SLMD_U_MILLIMETERS"); 
                     break;
                 // Units without a label give an empty string.
                 default: s = ""; 
@@ -338,20 +338,20 @@ namespace ZALNETOR.Vcl.ZALNETORConversion
 			{
 				switch (FromUnits)
 				{
-					case TLMDUnits.utPoints: 
-						if (ToUnits == TLMDUnits.utInches)
+					case TLMDUnits.unPoints: 
+						if (ToUnits == TLMDUnits.unInches)
 							res = ZALNETORPointsToInches(aValue);
 						else
 							res = ZALNETORPointsToMillimeters(aValue);
 						break;
-					case TLMDUnits.utInches: 
-						if (ToUnits == TLMDUnits.utPoints)
+					case TLMDUnits.unInches: 
+						if (ToUnits == TLMDUnits.unPoints)
 							res = ZALNETORInchesToPoints(aValue);
 						else
 							res = ZALNETORInchesToMillimeters(aValue);
 						break;
-					case TLMDUnits.utMillimeters: 
-						if (ToUnits == TLMDUnits.utInches)
+					case TLMDUnits.unMillimeters: 
+						if (ToUnits == TLMDUnits.unInches)
 							res = ZALNETORMillimetersToInches(aValue);
 						else
 							res = ZALNETORMillimetersToPoints(aValue);
