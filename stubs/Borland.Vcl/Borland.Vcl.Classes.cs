@@ -20,7 +20,6 @@ namespace Borland.Vcl.Classes
     [global::System.Flags] public enum TComponentStyle { csInheritable = 0x1, csCheckPropAvail = 0x2, csSubComponent = 0x4, csTransient = 0x8 }
     public partial class TDataModule : global::System.ComponentModel.Component { }
     public enum TDuplicates { dupIgnore, dupAccept, dupError }
-    public partial class TFileStream : TStream { }
     public partial class TFiler { }
     public delegate void TGetChildProc(System.ComponentModel.Component Child);
     public delegate void TGetStrProc(string S);
@@ -33,7 +32,6 @@ namespace Borland.Vcl.Classes
     public delegate bool THelpEvent(ushort Command, int Data, ref bool CallHelp);
     public partial class TIntList { }
     public partial class TList { }
-    public partial class TMemoryStream : TStream { }
     public delegate void TNotifyEvent(object Sender);
     public enum TOperation { opInsert, opRemove }
     public partial class TOwnedCollection : TCollection { }
@@ -48,7 +46,6 @@ namespace Borland.Vcl.Classes
         public static implicit operator int(TShortCut v) { return v.Value; }
         public override string ToString() { return Value.ToString(); }
     }
-    public partial class TStream : global::System.MarshalByRefObject { }
     public delegate void TStreamProc(TStream Stream);
     public partial struct TStringItem { }
     public partial class TStringList : TStrings { }
@@ -428,7 +425,194 @@ namespace Borland.Vcl.Classes
     }
 
 
+    /// <summary>
+    /// Delphi's TStream: a position in a sequence of bytes. Descendants give Read, Write, Seek and
+    /// SetSize over bytes; the typed Read/Write overloads move a value's bytes (little-endian, at most
+    /// Count of them), and ReadBuffer/WriteBuffer raise EReadError/EWriteError when not all bytes move.
+    /// </summary>
+    public partial class TStream : global::System.MarshalByRefObject, global::System.IDisposable
+    {
+        public virtual int Read(byte[] Buffer, int Offset, int Count) { throw new EStreamError("Stream read not supported"); }
+        public virtual int Write(byte[] Buffer, int Offset, int Count) { throw new EStreamError("Stream write not supported"); }
+        public virtual long Seek(long Offset, TSeekOrigin Origin) { throw new EStreamError("Stream seek not supported"); }
+        public long Seek(long Offset, ushort Origin) { return Seek(Offset, (TSeekOrigin)Origin); }
+        public int Seek(int Offset, ushort Origin) { return (int)Seek((long)Offset, (TSeekOrigin)Origin); }
+        protected internal virtual void SetSize(long NewSize) { }
+        public long Position { get { return Seek(0L, TSeekOrigin.soCurrent); } set { Seek(value, TSeekOrigin.soBeginning); } }
+        public long Size
+        {
+            get { long p = Seek(0L, TSeekOrigin.soCurrent); long r = Seek(0L, TSeekOrigin.soEnd); Seek(p, TSeekOrigin.soBeginning); return r; }
+            set { SetSize(value); }
+        }
+
+        public int Read(byte[] Buffer, int Count) { return Read(Buffer, 0, Count); }
+        public int Read(ref byte[] Buffer, int Count) { return Read(Buffer, 0, Count); }
+        public int Write(byte[] Buffer, int Count) { return Write(Buffer, 0, Count); }
+        public int Write(byte[] Buffer) { return Write(Buffer, 0, Buffer == null ? 0 : Buffer.Length); }
+
+        // Typed values: their bytes as BitConverter lays them out (little-endian on this machine).
+        private int ReadValue(int Size, int Count, out byte[] B) { B = new byte[Size]; return Read(B, 0, global::System.Math.Min(Size, Count)); }
+        public int Read(ref byte Buffer, int Count = 1) { byte[] b; int n = ReadValue(1, Count, out b); if (n > 0) Buffer = b[0]; return n; }
+        public int Read(ref bool Buffer, int Count = 1) { byte[] b; int n = ReadValue(1, Count, out b); if (n > 0) Buffer = b[0] != 0; return n; }
+        public int Read(ref sbyte Buffer, int Count = 1) { byte[] b; int n = ReadValue(1, Count, out b); if (n > 0) Buffer = (sbyte)b[0]; return n; }
+        public int Read(ref char Buffer, int Count = 2) { byte[] b; int n = ReadValue(2, Count, out b); if (n > 0) Buffer = global::System.BitConverter.ToChar(b, 0); return n; }
+        public int Read(ref short Buffer, int Count = 2) { byte[] b; int n = ReadValue(2, Count, out b); if (n > 0) Buffer = global::System.BitConverter.ToInt16(b, 0); return n; }
+        public int Read(ref ushort Buffer, int Count = 2) { byte[] b; int n = ReadValue(2, Count, out b); if (n > 0) Buffer = global::System.BitConverter.ToUInt16(b, 0); return n; }
+        public int Read(ref int Buffer, int Count = 4) { byte[] b; int n = ReadValue(4, Count, out b); if (n > 0) Buffer = global::System.BitConverter.ToInt32(b, 0); return n; }
+        public int Read(ref uint Buffer, int Count = 4) { byte[] b; int n = ReadValue(4, Count, out b); if (n > 0) Buffer = global::System.BitConverter.ToUInt32(b, 0); return n; }
+        public int Read(ref long Buffer, int Count = 8) { byte[] b; int n = ReadValue(8, Count, out b); if (n > 0) Buffer = global::System.BitConverter.ToInt64(b, 0); return n; }
+        public int Read(ref ulong Buffer, int Count = 8) { byte[] b; int n = ReadValue(8, Count, out b); if (n > 0) Buffer = global::System.BitConverter.ToUInt64(b, 0); return n; }
+        public int Read(ref float Buffer, int Count = 4) { byte[] b; int n = ReadValue(4, Count, out b); if (n > 0) Buffer = global::System.BitConverter.ToSingle(b, 0); return n; }
+        public int Read(ref double Buffer, int Count = 8) { byte[] b; int n = ReadValue(8, Count, out b); if (n > 0) Buffer = global::System.BitConverter.ToDouble(b, 0); return n; }
+
+        private int WriteValue(byte[] B, int Count) { return Write(B, 0, global::System.Math.Min(B.Length, Count)); }
+        public int Write(byte Buffer, int Count = 1) { return WriteValue(new byte[] { Buffer }, Count); }
+        public int Write(bool Buffer, int Count = 1) { return WriteValue(new byte[] { (byte)(Buffer ? 1 : 0) }, Count); }
+        public int Write(sbyte Buffer, int Count = 1) { return WriteValue(new byte[] { (byte)Buffer }, Count); }
+        public int Write(char Buffer, int Count = 2) { return WriteValue(global::System.BitConverter.GetBytes(Buffer), Count); }
+        public int Write(short Buffer, int Count = 2) { return WriteValue(global::System.BitConverter.GetBytes(Buffer), Count); }
+        public int Write(ushort Buffer, int Count = 2) { return WriteValue(global::System.BitConverter.GetBytes(Buffer), Count); }
+        public int Write(int Buffer, int Count = 4) { return WriteValue(global::System.BitConverter.GetBytes(Buffer), Count); }
+        public int Write(uint Buffer, int Count = 4) { return WriteValue(global::System.BitConverter.GetBytes(Buffer), Count); }
+        public int Write(long Buffer, int Count = 8) { return WriteValue(global::System.BitConverter.GetBytes(Buffer), Count); }
+        public int Write(ulong Buffer, int Count = 8) { return WriteValue(global::System.BitConverter.GetBytes(Buffer), Count); }
+        public int Write(float Buffer, int Count = 4) { return WriteValue(global::System.BitConverter.GetBytes(Buffer), Count); }
+        public int Write(double Buffer, int Count = 8) { return WriteValue(global::System.BitConverter.GetBytes(Buffer), Count); }
+
+        private static void Check(int Done, int Count, bool Reading)
+        {
+            if (Done != Count) { if (Reading) throw new EReadError("Stream read error"); throw new EWriteError("Stream write error"); }
+        }
+        public void ReadBuffer(byte[] Buffer, int Count) { Check(Count == 0 ? 0 : Read(Buffer, 0, Count), Count, true); }
+        public void ReadBuffer(ref byte[] Buffer, int Count) { ReadBuffer(Buffer, Count); }
+        public void ReadBuffer(ref byte Buffer, int Count = 1) { Check(Read(ref Buffer, Count), global::System.Math.Min(1, Count), true); }
+        public void ReadBuffer(ref bool Buffer, int Count = 1) { Check(Read(ref Buffer, Count), global::System.Math.Min(1, Count), true); }
+        public void ReadBuffer(ref char Buffer, int Count = 2) { Check(Read(ref Buffer, Count), global::System.Math.Min(2, Count), true); }
+        public void ReadBuffer(ref short Buffer, int Count = 2) { Check(Read(ref Buffer, Count), global::System.Math.Min(2, Count), true); }
+        public void ReadBuffer(ref ushort Buffer, int Count = 2) { Check(Read(ref Buffer, Count), global::System.Math.Min(2, Count), true); }
+        public void ReadBuffer(ref int Buffer, int Count = 4) { Check(Read(ref Buffer, Count), global::System.Math.Min(4, Count), true); }
+        public void ReadBuffer(ref uint Buffer, int Count = 4) { Check(Read(ref Buffer, Count), global::System.Math.Min(4, Count), true); }
+        public void ReadBuffer(ref long Buffer, int Count = 8) { Check(Read(ref Buffer, Count), global::System.Math.Min(8, Count), true); }
+        public void ReadBuffer(ref double Buffer, int Count = 8) { Check(Read(ref Buffer, Count), global::System.Math.Min(8, Count), true); }
+        public void WriteBuffer(byte[] Buffer, int Count) { Check(Count == 0 ? 0 : Write(Buffer, 0, Count), Count, false); }
+        public void WriteBuffer(byte Buffer, int Count = 1) { Check(Write(Buffer, Count), global::System.Math.Min(1, Count), false); }
+        public void WriteBuffer(bool Buffer, int Count = 1) { Check(Write(Buffer, Count), global::System.Math.Min(1, Count), false); }
+        public void WriteBuffer(char Buffer, int Count = 2) { Check(Write(Buffer, Count), global::System.Math.Min(2, Count), false); }
+        public void WriteBuffer(short Buffer, int Count = 2) { Check(Write(Buffer, Count), global::System.Math.Min(2, Count), false); }
+        public void WriteBuffer(ushort Buffer, int Count = 2) { Check(Write(Buffer, Count), global::System.Math.Min(2, Count), false); }
+        public void WriteBuffer(int Buffer, int Count = 4) { Check(Write(Buffer, Count), global::System.Math.Min(4, Count), false); }
+        public void WriteBuffer(ref int Buffer, int Count = 4) { WriteBuffer(Buffer, Count); }
+        public void WriteBuffer(uint Buffer, int Count = 4) { Check(Write(Buffer, Count), global::System.Math.Min(4, Count), false); }
+        public void WriteBuffer(long Buffer, int Count = 8) { Check(Write(Buffer, Count), global::System.Math.Min(8, Count), false); }
+        public void WriteBuffer(double Buffer, int Count = 8) { Check(Write(Buffer, Count), global::System.Math.Min(8, Count), false); }
+
+        /// <summary>Copies Count bytes of Source from its position (all of it, from the start, when Count is 0).</summary>
+        public long CopyFrom(TStream Source, long Count)
+        {
+            if (Count == 0) { Source.Position = 0; Count = Source.Size; }
+            byte[] buf = new byte[0xF000];
+            long left = Count;
+            while (left > 0)
+            {
+                int n = (int)global::System.Math.Min(left, buf.Length);
+                Source.ReadBuffer(buf, n);
+                WriteBuffer(buf, n);
+                left -= n;
+            }
+            return Count;
+        }
+
+        public virtual void Dispose() { }
+        public void Free() { Dispose(); }
+    }
+
+    /// <summary>A stream in memory that grows as it is written.</summary>
+    public partial class TMemoryStream : TStream
+    {
+        private byte[] FMemory = new byte[0];
+        private int FSize, FPosition;
+        public TMemoryStream() { }
+        /// <summary>The stream's bytes (the buffer may be longer than Size).</summary>
+        public byte[] Memory { get { return FMemory; } }
+        public override int Read(byte[] Buffer, int Offset, int Count)
+        {
+            int n = global::System.Math.Max(0, global::System.Math.Min(Count, FSize - FPosition));
+            if (n > 0) global::System.Array.Copy(FMemory, FPosition, Buffer, Offset, n);
+            FPosition += n;
+            return n;
+        }
+        public override int Write(byte[] Buffer, int Offset, int Count)
+        {
+            if (Count <= 0) return 0;
+            int end = FPosition + Count;
+            if (end > FMemory.Length) global::System.Array.Resize(ref FMemory, global::System.Math.Max(end, FMemory.Length * 2));
+            global::System.Array.Copy(Buffer, Offset, FMemory, FPosition, Count);
+            FPosition = end;
+            if (end > FSize) FSize = end;
+            return Count;
+        }
+        public override long Seek(long Offset, TSeekOrigin Origin)
+        {
+            long p = Origin == TSeekOrigin.soBeginning ? Offset : Origin == TSeekOrigin.soCurrent ? FPosition + Offset : FSize + Offset;
+            FPosition = (int)global::System.Math.Max(0, p);
+            return FPosition;
+        }
+        protected internal override void SetSize(long NewSize)
+        {
+            int s = (int)NewSize;
+            if (s > FMemory.Length) global::System.Array.Resize(ref FMemory, s);
+            FSize = s;
+            if (FPosition > s) FPosition = s;
+        }
+        public void SetSize(int NewSize) { SetSize((long)NewSize); }
+        public void Clear() { FMemory = new byte[0]; FSize = 0; FPosition = 0; }
+        public void LoadFromStream(TStream Stream) { Stream.Position = 0; SetSize(Stream.Size); FPosition = 0; if (FSize > 0) Stream.ReadBuffer(FMemory, FSize); }
+        public void SaveToStream(TStream Stream) { if (FSize > 0) Stream.WriteBuffer(FMemory, FSize); }
+        public void LoadFromFile(string FileName) { byte[] b = global::System.IO.File.ReadAllBytes(FileName); FMemory = b; FSize = b.Length; FPosition = 0; }
+        public void SaveToFile(string FileName) { byte[] b = new byte[FSize]; global::System.Array.Copy(FMemory, b, FSize); global::System.IO.File.WriteAllBytes(FileName, b); }
+    }
+
+    /// <summary>A stream over a file: fmCreate (0xFFFF) makes it anew; else the low bits open it for reading (0), writing (1) or both (2).</summary>
+    public partial class TFileStream : TStream
+    {
+        private global::System.IO.FileStream FFile;
+        private string FFileName;
+        public TFileStream(string FileName, ushort Mode) : this(FileName, Mode, 0) { }
+        public TFileStream(string FileName, ushort Mode, uint Rights)
+        {
+            FFileName = FileName;
+            try
+            {
+                if (Mode == Unit.fmCreate) FFile = new global::System.IO.FileStream(FileName, global::System.IO.FileMode.Create, global::System.IO.FileAccess.ReadWrite, global::System.IO.FileShare.Read);
+                else
+                {
+                    int access = Mode & 3;
+                    FFile = new global::System.IO.FileStream(FileName, global::System.IO.FileMode.Open,
+                        access == 0 ? global::System.IO.FileAccess.Read : access == 1 ? global::System.IO.FileAccess.Write : global::System.IO.FileAccess.ReadWrite,
+                        (Mode & 0xF0) == 0x10 || (Mode & 0xF0) == 0x20 ? (access == 0 ? global::System.IO.FileShare.ReadWrite : global::System.IO.FileShare.Read) : global::System.IO.FileShare.ReadWrite);
+                }
+            }
+            catch (global::System.IO.IOException e) { throw new EFOpenError("Cannot open file \"" + FileName + "\". " + e.Message); }
+            catch (global::System.UnauthorizedAccessException e) { throw new EFOpenError("Cannot open file \"" + FileName + "\". " + e.Message); }
+        }
+        public string FileName { get { return FFileName; } }
+        public override int Read(byte[] Buffer, int Offset, int Count) { return FFile.Read(Buffer, Offset, Count); }
+        public override int Write(byte[] Buffer, int Offset, int Count) { FFile.Write(Buffer, Offset, Count); return Count; }
+        public override long Seek(long Offset, TSeekOrigin Origin)
+        {
+            return FFile.Seek(Offset, Origin == TSeekOrigin.soBeginning ? global::System.IO.SeekOrigin.Begin : Origin == TSeekOrigin.soCurrent ? global::System.IO.SeekOrigin.Current : global::System.IO.SeekOrigin.End);
+        }
+        protected internal override void SetSize(long NewSize) { FFile.SetLength(NewSize); }
+        public override void Dispose() { if (FFile != null) { FFile.Dispose(); FFile = null; } }
+    }
+
+    public partial class EStreamError : global::System.Exception { public EStreamError() { } public EStreamError(string Msg) : base(Msg) { } }
+    public partial class EReadError : EStreamError { public EReadError() { } public EReadError(string Msg) : base(Msg) { } }
+    public partial class EWriteError : EStreamError { public EWriteError() { } public EWriteError(string Msg) : base(Msg) { } }
+    public partial class EFOpenError : EStreamError { public EFOpenError() { } public EFOpenError(string Msg) : base(Msg) { } }
+
     public static partial class Unit
     {
+        public const ushort fmCreate = 0xFFFF;
     }
 }

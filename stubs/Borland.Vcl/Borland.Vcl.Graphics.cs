@@ -40,6 +40,7 @@ namespace Borland.Vcl.Graphics
         private TFontStyles FStyle;
         private TFontCharset FCharset = 1;
         private TFontPitch FPitch;
+        private int FOrientation;
         private int FPixelsPerInch = 96;
         public string Name { get { return FName; } set { if (FName != value) { FName = value; Changed(); } } }
         public int Size { get { return FSize; } set { if (FSize != value) { FSize = value; Changed(); } } }
@@ -49,13 +50,27 @@ namespace Borland.Vcl.Graphics
         public TFontStyles Style { get { return FStyle; } set { if (FStyle != value) { FStyle = value; Changed(); } } }
         public TFontCharset Charset { get { return FCharset; } set { if (FCharset.Value != value.Value) { FCharset = value; Changed(); } } }
         public TFontPitch Pitch { get { return FPitch; } set { if (FPitch != value) { FPitch = value; Changed(); } } }
+        /// <summary>Angle of the text in tenths of a degree.</summary>
+        public int Orientation { get { return FOrientation; } set { if (FOrientation != value) { FOrientation = value; Changed(); } } }
         public int PixelsPerInch { get { return FPixelsPerInch; } set { FPixelsPerInch = value; } }
+        /// <summary>A GDI font handle for this font (an entry of the Windows stand-in's GDI table).</summary>
+        public uint Handle { get { return global::Borland.Vcl.Windows.Unit.GdiNewFont(NetFont()); } }
         public override void Assign(global::Borland.Vcl.Classes.TPersistent Source)
         {
             TFont f = Source as TFont;
             if (f == null) { base.Assign(Source); return; }
-            FName = f.FName; FSize = f.FSize; FColor = f.FColor; FStyle = f.FStyle; FCharset = f.FCharset; FPitch = f.FPitch;
+            FName = f.FName; FSize = f.FSize; FColor = f.FColor; FStyle = f.FStyle; FCharset = f.FCharset; FPitch = f.FPitch; FOrientation = f.FOrientation;
             Changed();
+        }
+        /// <summary>This font as System.Drawing draws and measures it.</summary>
+        public global::System.Drawing.Font NetFont()
+        {
+            global::System.Drawing.FontStyle st = global::System.Drawing.FontStyle.Regular;
+            if ((FStyle & TFontStyles.fsBold) != 0) st |= global::System.Drawing.FontStyle.Bold;
+            if ((FStyle & TFontStyles.fsItalic) != 0) st |= global::System.Drawing.FontStyle.Italic;
+            if ((FStyle & TFontStyles.fsUnderline) != 0) st |= global::System.Drawing.FontStyle.Underline;
+            if ((FStyle & TFontStyles.fsStrikeOut) != 0) st |= global::System.Drawing.FontStyle.Strikeout;
+            return new global::System.Drawing.Font(FName, global::System.Math.Max(1, FSize), st, global::System.Drawing.GraphicsUnit.Point);
         }
     }
 
@@ -67,6 +82,8 @@ namespace Borland.Vcl.Graphics
         public TColor Color { get { return FColor; } set { if (FColor != value) { FColor = value; if (FStyle == TBrushStyle.bsClear) FStyle = TBrushStyle.bsSolid; Changed(); } } }
         public TBrushStyle Style { get { return FStyle; } set { if (FStyle != value) { FStyle = value; Changed(); } } }
         public TBitmap Bitmap { get { return FBitmap; } set { FBitmap = value; Changed(); } }
+        /// <summary>A GDI brush of this color; a hollow one for bsClear.</summary>
+        public uint Handle { get { return global::Borland.Vcl.Windows.Unit.GdiNewBrush(FStyle == TBrushStyle.bsClear ? -1 : Unit.ColorToRGB(FColor)); } }
         public override void Assign(global::Borland.Vcl.Classes.TPersistent Source)
         {
             TBrush b = Source as TBrush;
@@ -85,6 +102,8 @@ namespace Borland.Vcl.Graphics
         public int Width { get { return FWidth; } set { if (FWidth != value) { FWidth = value; Changed(); } } }
         public TPenStyle Style { get { return FStyle; } set { if (FStyle != value) { FStyle = value; Changed(); } } }
         public TPenMode Mode { get { return FMode; } set { if (FMode != value) { FMode = value; Changed(); } } }
+        /// <summary>A GDI pen of this color and width; a null pen for psClear.</summary>
+        public uint Handle { get { return global::Borland.Vcl.Windows.Unit.GdiNewPen(FStyle == TPenStyle.psClear ? -1 : Unit.ColorToRGB(FColor), FWidth); } }
         public override void Assign(global::Borland.Vcl.Classes.TPersistent Source)
         {
             TPen p = Source as TPen;
@@ -94,47 +113,101 @@ namespace Borland.Vcl.Graphics
     }
 
     /// <summary>
-    /// A drawing surface. Plain: nothing is drawn on a screen; it keeps its font, brush, pen and pen position,
-    /// and fires OnChanging/OnChange around each drawing call. Text is measured with the machine's fonts.
+    /// A drawing surface. It keeps its font, brush, pen and pen position, and fires OnChanging/OnChange
+    /// around each drawing call. A bitmap's canvas draws into the bitmap's pixels (with System.Drawing);
+    /// any other canvas draws nowhere, as no screen is there. Text is measured with the machine's fonts.
+    /// Handle is a device context of the Windows stand-in's GDI table, bound to the same pixels.
     /// </summary>
     public partial class TCanvas : global::Borland.Vcl.Classes.TPersistent
     {
         private readonly TFont FFont = new TFont();
         private readonly TBrush FBrush = new TBrush();
         private readonly TPen FPen = new TPen();
-        private global::Borland.Vcl.Types.TPoint FPenPos;
-        private global::System.IntPtr FHandle;
+        private uint FHandle;
         private int FLockCount;
+        private int FCopyMode = global::Borland.Vcl.Windows.Unit.SRCCOPY;
+        internal TBitmap FBitmap;
         public global::Borland.Vcl.Classes.TNotifyEvent OnChange;
         public global::Borland.Vcl.Classes.TNotifyEvent OnChanging;
+        public TCanvas() { }
+        internal TCanvas(TBitmap Bitmap) { FBitmap = Bitmap; }
         public TFont Font { get { return FFont; } set { FFont.Assign(value); } }
         public TBrush Brush { get { return FBrush; } set { FBrush.Assign(value); } }
         public TPen Pen { get { return FPen; } set { FPen.Assign(value); } }
-        public global::Borland.Vcl.Types.TPoint PenPos { get { return FPenPos; } set { FPenPos = value; } }
-        public global::System.IntPtr Handle { get { return FHandle; } set { FHandle = value; } }
-        public bool HandleAllocated() { return FHandle != global::System.IntPtr.Zero; }
+        public int CopyMode { get { return FCopyMode; } set { FCopyMode = value; } }
+        public global::Borland.Vcl.Types.TPoint PenPos { get { return global::Borland.Vcl.Windows.Unit.GdiPenPos(Handle); } set { MoveTo(value.X, value.Y); } }
+        /// <summary>The device context; the canvas's brush, pen and font are selected into it on each use.</summary>
+        public uint Handle
+        {
+            get
+            {
+                if (FHandle == 0) FHandle = global::Borland.Vcl.Windows.Unit.GdiNewDC(this);
+                global::Borland.Vcl.Windows.Unit.GdiSelectCanvasState(FHandle, this);
+                return FHandle;
+            }
+            set { FHandle = value; }
+        }
+        public bool HandleAllocated() { return FHandle != 0; }
         public int LockCount { get { return FLockCount; } }
         public void Lock() { FLockCount++; }
         public void Unlock() { FLockCount--; }
+        /// <summary>The pixels drawn on: the bitmap's, or null for a canvas of no bitmap.</summary>
+        public global::System.Drawing.Bitmap Surface { get { return FBitmap == null ? null : FBitmap.Surface; } }
+        public global::Borland.Vcl.Types.TRect ClipRect
+        {
+            get { return FBitmap == null ? new global::Borland.Vcl.Types.TRect() : new global::Borland.Vcl.Types.TRect(0, 0, FBitmap.Width, FBitmap.Height); }
+        }
         protected internal virtual void Changing() { if (OnChanging != null) OnChanging(this); }
-        protected internal virtual void Changed() { if (OnChange != null) OnChange(this); }
-        private void Drawn() { Changing(); Changed(); }
-        public void MoveTo(int X, int Y) { FPenPos = new global::Borland.Vcl.Types.TPoint(X, Y); }
-        public void LineTo(int X, int Y) { Drawn(); FPenPos = new global::Borland.Vcl.Types.TPoint(X, Y); }
-        public void FillRect(global::Borland.Vcl.Types.TRect Rect) { Drawn(); }
-        public void FrameRect(global::Borland.Vcl.Types.TRect Rect) { Drawn(); }
-        public void Rectangle(int X1, int Y1, int X2, int Y2) { Drawn(); }
-        public void Rectangle(global::Borland.Vcl.Types.TRect Rect) { Drawn(); }
-        public void RoundRect(int X1, int Y1, int X2, int Y2, int X3, int Y3) { Drawn(); }
-        public void Ellipse(int X1, int Y1, int X2, int Y2) { Drawn(); }
-        public void Ellipse(global::Borland.Vcl.Types.TRect Rect) { Drawn(); }
-        public void Polygon(global::Borland.Vcl.Types.TPoint[] Points) { Drawn(); }
-        public void Polyline(global::Borland.Vcl.Types.TPoint[] Points) { Drawn(); if (Points != null && Points.Length > 0) FPenPos = Points[Points.Length - 1]; }
-        public void Draw(int X, int Y, TGraphic Graphic) { Drawn(); }
-        public void StretchDraw(global::Borland.Vcl.Types.TRect Rect, TGraphic Graphic) { Drawn(); }
-        public void CopyRect(global::Borland.Vcl.Types.TRect Dest, TCanvas Canvas, global::Borland.Vcl.Types.TRect Source) { Drawn(); }
-        public void TextOut(int X, int Y, string Text) { Drawn(); FPenPos = new global::Borland.Vcl.Types.TPoint(X + TextWidth(Text), Y); }
-        public void TextRect(global::Borland.Vcl.Types.TRect Rect, int X, int Y, string Text) { Drawn(); }
+        protected internal virtual void Changed() { if (FBitmap != null) FBitmap.PixelsChanged(); if (OnChange != null) OnChange(this); }
+        private uint DC() { Changing(); return Handle; }
+        public TColor get_Pixels(int X, int Y) { return (TColor)global::Borland.Vcl.Windows.Unit.GetPixel(Handle, X, Y); }
+        public void set_Pixels(int X, int Y, TColor Value) { global::Borland.Vcl.Windows.Unit.SetPixel(DC(), X, Y, Unit.ColorToRGB(Value)); Changed(); }
+        public void MoveTo(int X, int Y) { global::Borland.Vcl.Windows.Unit.MoveToEx(Handle, X, Y, global::System.IntPtr.Zero); }
+        public void LineTo(int X, int Y) { global::Borland.Vcl.Windows.Unit.LineTo(DC(), X, Y); Changed(); }
+        public void FillRect(global::Borland.Vcl.Types.TRect Rect) { uint dc = DC(); global::Borland.Vcl.Windows.Unit.FillRect(dc, ref Rect, FBrush.Handle); Changed(); }
+        public void FrameRect(global::Borland.Vcl.Types.TRect Rect) { uint dc = DC(); global::Borland.Vcl.Windows.Unit.FrameRect(dc, ref Rect, FBrush.Handle); Changed(); }
+        public void Rectangle(int X1, int Y1, int X2, int Y2) { global::Borland.Vcl.Windows.Unit.Rectangle(DC(), X1, Y1, X2, Y2); Changed(); }
+        public void Rectangle(global::Borland.Vcl.Types.TRect Rect) { Rectangle(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
+        public void RoundRect(int X1, int Y1, int X2, int Y2, int X3, int Y3) { global::Borland.Vcl.Windows.Unit.Rectangle(DC(), X1, Y1, X2, Y2); Changed(); }
+        public void Ellipse(int X1, int Y1, int X2, int Y2) { global::Borland.Vcl.Windows.Unit.Ellipse(DC(), X1, Y1, X2, Y2); Changed(); }
+        public void Ellipse(global::Borland.Vcl.Types.TRect Rect) { Ellipse(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
+        public void Polygon(global::Borland.Vcl.Types.TPoint[] Points) { global::Borland.Vcl.Windows.Unit.GdiPolygon(DC(), Points, true); Changed(); }
+        public void Polyline(global::Borland.Vcl.Types.TPoint[] Points) { global::Borland.Vcl.Windows.Unit.GdiPolygon(DC(), Points, false); Changed(); }
+        public void Draw(int X, int Y, TGraphic Graphic)
+        {
+            if (Graphic == null || Graphic.Empty) return;
+            Changing(); Graphic.Draw(this, new global::Borland.Vcl.Types.TRect(X, Y, X + Graphic.Width, Y + Graphic.Height)); Changed();
+        }
+        public void StretchDraw(global::Borland.Vcl.Types.TRect Rect, TGraphic Graphic)
+        {
+            if (Graphic == null || Graphic.Empty) return;
+            Changing(); Graphic.Draw(this, Rect); Changed();
+        }
+        /// <summary>Copies Source of Canvas onto Dest of this canvas (stretching), with CopyMode as raster operation.</summary>
+        public void CopyRect(global::Borland.Vcl.Types.TRect Dest, TCanvas Canvas, global::Borland.Vcl.Types.TRect Source)
+        {
+            global::Borland.Vcl.Windows.Unit.StretchBlt(DC(), Dest.Left, Dest.Top, Dest.Right - Dest.Left, Dest.Bottom - Dest.Top,
+                Canvas.Handle, Source.Left, Source.Top, Source.Right - Source.Left, Source.Bottom - Source.Top, FCopyMode);
+            Changed();
+        }
+        /// <summary>Copies Source of Bitmap onto Dest; the bitmap's pixels of Color take the brush's color.</summary>
+        public void BrushCopy(global::Borland.Vcl.Types.TRect Dest, TBitmap Bitmap, global::Borland.Vcl.Types.TRect Source, TColor Color)
+        {
+            uint dc = DC();
+            global::Borland.Vcl.Windows.Unit.GdiBrushCopy(dc, Dest, Bitmap.Canvas.Handle, Source, Unit.ColorToRGB(Color), Unit.ColorToRGB(FBrush.Color));
+            Changed();
+        }
+        public void TextOut(int X, int Y, string Text)
+        {
+            global::Borland.Vcl.Windows.Unit.GdiTextOut(DC(), X, Y, Text, FFont, FBrush.Style != TBrushStyle.bsClear);
+            Changed();
+            MoveTo(X + TextWidth(Text), Y);
+        }
+        public void TextRect(global::Borland.Vcl.Types.TRect Rect, int X, int Y, string Text)
+        {
+            global::Borland.Vcl.Windows.Unit.GdiTextOut(DC(), X, Y, Text, FFont, FBrush.Style != TBrushStyle.bsClear);
+            Changed();
+        }
         public global::Borland.Vcl.Types.TSize TextExtent(string Text)
         {
             if (string.IsNullOrEmpty(Text)) return new global::Borland.Vcl.Types.TSize(0, TextHeightOf("Wg"));
@@ -148,28 +221,19 @@ namespace Borland.Vcl.Graphics
             {
                 using (global::System.Drawing.Bitmap b = new global::System.Drawing.Bitmap(1, 1))
                 using (global::System.Drawing.Graphics g = global::System.Drawing.Graphics.FromImage(b))
-                using (global::System.Drawing.Font f = NetFont())
+                using (global::System.Drawing.Font f = FFont.NetFont())
                     return (int)global::System.Math.Ceiling(g.MeasureString(s, f, global::System.Drawing.PointF.Empty, global::System.Drawing.StringFormat.GenericTypographic).Width);
             }
             catch (global::System.Exception) { return (s.Length * FFont.Size * 96 / 72 + 1) / 2; }
         }
         private int TextHeightOf(string s)
         {
-            try { using (global::System.Drawing.Font f = NetFont()) return f.Height; }
+            try { using (global::System.Drawing.Font f = FFont.NetFont()) return f.Height; }
             catch (global::System.Exception) { return FFont.Size * 96 / 72 + 3; }
-        }
-        private global::System.Drawing.Font NetFont()
-        {
-            global::System.Drawing.FontStyle st = global::System.Drawing.FontStyle.Regular;
-            if ((FFont.Style & TFontStyles.fsBold) != 0) st |= global::System.Drawing.FontStyle.Bold;
-            if ((FFont.Style & TFontStyles.fsItalic) != 0) st |= global::System.Drawing.FontStyle.Italic;
-            if ((FFont.Style & TFontStyles.fsUnderline) != 0) st |= global::System.Drawing.FontStyle.Underline;
-            if ((FFont.Style & TFontStyles.fsStrikeOut) != 0) st |= global::System.Drawing.FontStyle.Strikeout;
-            return new global::System.Drawing.Font(FFont.Name, FFont.Size, st, global::System.Drawing.GraphicsUnit.Point);
         }
     }
 
-    /// <summary>The base of pictures: size, emptiness, transparency and OnChange.</summary>
+    /// <summary>The base of pictures: size, emptiness, transparency, streaming and OnChange.</summary>
     public partial class TGraphic : global::Borland.Vcl.Classes.TPersistent
     {
         protected int FWidth, FHeight;
@@ -181,37 +245,369 @@ namespace Borland.Vcl.Graphics
         public virtual bool Transparent { get { return FTransparent; } set { if (FTransparent != value) { FTransparent = value; Changed(this); } } }
         public bool Modified { get { return FModified; } set { FModified = value; } }
         protected internal virtual void Changed(object Sender) { FModified = true; if (OnChange != null) OnChange(this); }
+        /// <summary>Draws the picture stretched into Rect of ACanvas.</summary>
+        protected internal virtual void Draw(TCanvas ACanvas, global::Borland.Vcl.Types.TRect Rect) { }
+        public virtual void LoadFromStream(global::Borland.Vcl.Classes.TStream Stream) { }
+        public virtual void SaveToStream(global::Borland.Vcl.Classes.TStream Stream) { }
+        public virtual void LoadFromFile(string FileName)
+        {
+            using (global::System.IO.FileStream f = global::System.IO.File.OpenRead(FileName)) LoadFromBytes(ReadAll(f));
+        }
+        public virtual void SaveToFile(string FileName)
+        {
+            byte[] data = SaveToBytes();
+            global::System.IO.File.WriteAllBytes(FileName, data ?? new byte[0]);
+        }
+        /// <summary>The picture from the bytes of its file.</summary>
+        public virtual void LoadFromBytes(byte[] Data) { }
+        /// <summary>The bytes of the picture's file; null when there is nothing to write.</summary>
+        public virtual byte[] SaveToBytes() { return null; }
+        /// <summary>The rest of Stream, from its position to its end.</summary>
+        internal static byte[] ReadRest(global::Borland.Vcl.Classes.TStream Stream)
+        {
+            byte[] data = new byte[(int)(Stream.Size - Stream.Position)];
+            Stream.ReadBuffer(data, data.Length);
+            return data;
+        }
+        internal static byte[] ReadAll(global::System.IO.Stream s)
+        {
+            using (global::System.IO.MemoryStream ms = new global::System.IO.MemoryStream()) { s.CopyTo(ms); return ms.ToArray(); }
+        }
     }
 
-    /// <summary>A bitmap: keeps its size, pixel format and transparency, and has a canvas.</summary>
+    /// <summary>
+    /// A bitmap: keeps its size, pixel format and transparency, has a canvas, and keeps its pixels, so
+    /// what is drawn on its canvas can be read back. The pixels stand in one pinned buffer, rows top
+    /// down, 3 bytes a pixel (blue, green, red) for pf24bit and 4 for any other format, which
+    /// ScanLine hands out; System.Drawing draws on the same buffer. New pixels are white. It streams
+    /// as a Windows bitmap file.
+    /// </summary>
     public partial class TBitmap : TGraphic
     {
         private TCanvas FCanvas;
         private TPixelFormat FPixelFormat = TPixelFormat.pfDevice;
         private TColor FTransparentColor = TColor.clDefault;
         private TTransparentMode FTransparentMode;
-        private global::System.IntPtr FHandle;
+        private bool FMonochrome;
+        private uint FHandle;
+        private uint FPalette;
+        private global::System.Drawing.Bitmap FSurface;
+        private byte[] FBits;
+        private global::System.Runtime.InteropServices.GCHandle FPin;
+        private int FStride;
         public TBitmap() { }
-        public TBitmap(int AWidth, int AHeight) { FWidth = AWidth; FHeight = AHeight; }
-        public TCanvas Canvas { get { if (FCanvas == null) FCanvas = new TCanvas(); return FCanvas; } }
-        public TPixelFormat PixelFormat { get { return FPixelFormat; } set { if (FPixelFormat != value) { FPixelFormat = value; Changed(this); } } }
-        public TColor TransparentColor { get { return FTransparentColor; } set { FTransparentColor = value; FTransparentMode = TTransparentMode.tmFixed; } }
+        public TBitmap(int AWidth, int AHeight) { SetSize(AWidth, AHeight); }
+        ~TBitmap() { if (FPin.IsAllocated) FPin.Free(); }
+        public TCanvas Canvas { get { if (FCanvas == null) FCanvas = new TCanvas(this); return FCanvas; } }
+        /// <summary>The pixels; null while the bitmap is empty.</summary>
+        public global::System.Drawing.Bitmap Surface { get { return FSurface; } }
+        public override int Width { get { return FWidth; } set { SetSize(value, FHeight); } }
+        public override int Height { get { return FHeight; } set { SetSize(FWidth, value); } }
+        /// <summary>Changing it keeps the picture and lays the pixels out anew (3 or 4 bytes each).</summary>
+        public TPixelFormat PixelFormat
+        {
+            get { return FPixelFormat; }
+            set
+            {
+                if (FPixelFormat == value) return;
+                bool relayout = (FPixelFormat == TPixelFormat.pf24bit) != (value == TPixelFormat.pf24bit);
+                FPixelFormat = value;
+                if (relayout && FSurface != null) Rebuild(FWidth, FHeight, FSurface, true);
+                Changed(this);
+            }
+        }
+        public bool Monochrome { get { return FMonochrome; } set { if (FMonochrome != value) { FMonochrome = value; Changed(this); } } }
+        /// <summary>In tmAuto mode the color of the bottom-left pixel, as VCL takes it.</summary>
+        public TColor TransparentColor
+        {
+            get
+            {
+                if (FTransparentMode == TTransparentMode.tmFixed) return FTransparentColor;
+                if (FSurface == null) return TColor.clDefault;
+                return (TColor)(global::Borland.Vcl.Windows.Unit.GdiColorRef(FSurface.GetPixel(0, FHeight - 1)) | 0x02000000);
+            }
+            set { FTransparentColor = value; FTransparentMode = TTransparentMode.tmFixed; }
+        }
         public TTransparentMode TransparentMode { get { return FTransparentMode; } set { FTransparentMode = value; } }
-        public global::System.IntPtr Handle { get { return FHandle; } set { FHandle = value; } }
-        public void SetSize(int AWidth, int AHeight) { if (FWidth != AWidth || FHeight != AHeight) { FWidth = AWidth; FHeight = AHeight; Changed(this); } }
+        /// <summary>An HBITMAP bound to these pixels; setting it copies that bitmap's pixels.</summary>
+        public uint Handle
+        {
+            get { if (FHandle == 0) FHandle = global::Borland.Vcl.Windows.Unit.GdiNewBitmap(this); return FHandle; }
+            set { global::Borland.Vcl.Windows.Unit.GdiCopyBitmap(value, this); }
+        }
+        public bool HandleAllocated() { return FHandle != 0; }
+        public uint ReleaseHandle() { uint h = Handle; FHandle = 0; return h; }
+        public uint Palette { get { return FPalette; } set { FPalette = value; } }
+        public void Dormant() { }
+        public void FreeImage() { }
+        /// <summary>The address of row Row's first pixel.</summary>
+        public global::System.IntPtr get_ScanLine(int Row)
+        {
+            if (FSurface == null || Row < 0 || Row >= FHeight) throw new EInvalidGraphicOperation("Scan line index out of range");
+            return new global::System.IntPtr(FPin.AddrOfPinnedObject().ToInt64() + (long)Row * FStride);
+        }
+        /// <summary>Keeps the pixels that still fit; the new ones are white.</summary>
+        public virtual void SetSize(int AWidth, int AHeight)
+        {
+            if (AWidth < 0) AWidth = 0;
+            if (AHeight < 0) AHeight = 0;
+            if (FWidth == AWidth && FHeight == AHeight) return;
+            Rebuild(AWidth, AHeight, FSurface, false);
+            Changed(this);
+        }
+        private void Rebuild(int AWidth, int AHeight, global::System.Drawing.Bitmap Old, bool Stretch)
+        {
+            global::System.Runtime.InteropServices.GCHandle oldPin = FPin;
+            FWidth = AWidth; FHeight = AHeight;
+            FSurface = null; FBits = null; FPin = default(global::System.Runtime.InteropServices.GCHandle);
+            if (AWidth > 0 && AHeight > 0)
+            {
+                bool rgb24 = FPixelFormat == TPixelFormat.pf24bit;
+                FStride = ((AWidth * (rgb24 ? 3 : 4)) + 3) & ~3;
+                FBits = new byte[FStride * AHeight];
+                FPin = global::System.Runtime.InteropServices.GCHandle.Alloc(FBits, global::System.Runtime.InteropServices.GCHandleType.Pinned);
+                FSurface = new global::System.Drawing.Bitmap(AWidth, AHeight, FStride,
+                    rgb24 ? global::System.Drawing.Imaging.PixelFormat.Format24bppRgb : global::System.Drawing.Imaging.PixelFormat.Format32bppRgb, FPin.AddrOfPinnedObject());
+                using (global::System.Drawing.Graphics g = global::System.Drawing.Graphics.FromImage(FSurface))
+                {
+                    g.Clear(global::System.Drawing.Color.White);
+                    if (Old != null)
+                    {
+                        g.CompositingMode = global::System.Drawing.Drawing2D.CompositingMode.SourceCopy;
+                        g.DrawImage(Old, new global::System.Drawing.Rectangle(0, 0, Old.Width, Old.Height), 0, 0, Old.Width, Old.Height, global::System.Drawing.GraphicsUnit.Pixel);
+                    }
+                }
+            }
+            if (Old != null) Old.Dispose();
+            if (oldPin.IsAllocated) oldPin.Free();
+            global::Borland.Vcl.Windows.Unit.GdiRebind(FHandle, FSurface);
+        }
+        internal void PixelsChanged() { Changed(this); }
+        /// <summary>Turns the pixels of TransparentColor white and all others black, as a mask.</summary>
+        public void Mask(TColor TransparentColor)
+        {
+            if (FSurface == null) return;
+            int key = Unit.ColorToRGB(TransparentColor);
+            for (int y = 0; y < FHeight; y++)
+                for (int x = 0; x < FWidth; x++)
+                    FSurface.SetPixel(x, y, global::Borland.Vcl.Windows.Unit.GdiColorRef(FSurface.GetPixel(x, y)) == key ? global::System.Drawing.Color.White : global::System.Drawing.Color.Black);
+            Changed(this);
+        }
         public override void Assign(global::Borland.Vcl.Classes.TPersistent Source)
         {
             TBitmap b = Source as TBitmap;
-            if (Source == null) { FWidth = 0; FHeight = 0; Changed(this); return; }
-            if (b == null) { base.Assign(Source); return; }
-            FWidth = b.FWidth; FHeight = b.FHeight; FPixelFormat = b.FPixelFormat; FTransparentColor = b.FTransparentColor; FTransparentMode = b.FTransparentMode;
+            if (Source == null) { SetSize(0, 0); return; }
+            if (b == null)
+            {
+                TGraphic g = Source as TGraphic;
+                if (g == null) { base.Assign(Source); return; }
+                SetSize(0, 0); SetSize(g.Width, g.Height); Canvas.Draw(0, 0, g); return;
+            }
+            FPixelFormat = b.FPixelFormat; FTransparentColor = b.FTransparentColor; FTransparentMode = b.FTransparentMode; FMonochrome = b.FMonochrome;
+            global::System.Drawing.Bitmap copy = b.FSurface == null ? null : (global::System.Drawing.Bitmap)b.FSurface.Clone();
+            Rebuild(0, 0, FSurface, false);
+            Rebuild(b.FWidth, b.FHeight, copy, false);
             Transparent = b.Transparent;
             Changed(this);
         }
+        protected internal override void Draw(TCanvas ACanvas, global::Borland.Vcl.Types.TRect Rect)
+        {
+            global::System.Drawing.Bitmap dst = ACanvas.Surface;
+            if (FSurface == null || dst == null) return;
+            using (global::System.Drawing.Graphics g = global::System.Drawing.Graphics.FromImage(dst))
+            {
+                g.InterpolationMode = global::System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+                g.PixelOffsetMode = global::System.Drawing.Drawing2D.PixelOffsetMode.Half;
+                global::System.Drawing.Rectangle r = new global::System.Drawing.Rectangle(Rect.Left, Rect.Top, Rect.Right - Rect.Left, Rect.Bottom - Rect.Top);
+                global::System.Drawing.Imaging.ImageAttributes ia = new global::System.Drawing.Imaging.ImageAttributes();
+                if (Transparent)
+                {
+                    global::System.Drawing.Color key = global::Borland.Vcl.Windows.Unit.GdiColor(Unit.ColorToRGB(TransparentColor));
+                    ia.SetColorKey(key, key);
+                }
+                g.DrawImage(FSurface, r, 0, 0, FWidth, FHeight, global::System.Drawing.GraphicsUnit.Pixel, ia);
+            }
+        }
+        public override void LoadFromStream(global::Borland.Vcl.Classes.TStream Stream) { LoadFromBytes(ReadRest(Stream)); }
+        public override void SaveToStream(global::Borland.Vcl.Classes.TStream Stream)
+        {
+            byte[] data = SaveToBytes();
+            if (data != null) Stream.WriteBuffer(data, data.Length);
+        }
+        /// <summary>Reads a Windows bitmap file (or another picture file System.Drawing reads); 24-bit files stay pf24bit.</summary>
+        public override void LoadFromBytes(byte[] Data)
+        {
+            using (global::System.IO.MemoryStream ms = new global::System.IO.MemoryStream(Data))
+            using (global::System.Drawing.Bitmap img = new global::System.Drawing.Bitmap(ms))
+            {
+                switch (img.PixelFormat)
+                {
+                    case global::System.Drawing.Imaging.PixelFormat.Format1bppIndexed: FPixelFormat = TPixelFormat.pf1bit; break;
+                    case global::System.Drawing.Imaging.PixelFormat.Format4bppIndexed: FPixelFormat = TPixelFormat.pf4bit; break;
+                    case global::System.Drawing.Imaging.PixelFormat.Format8bppIndexed: FPixelFormat = TPixelFormat.pf8bit; break;
+                    case global::System.Drawing.Imaging.PixelFormat.Format24bppRgb: FPixelFormat = TPixelFormat.pf24bit; break;
+                    case global::System.Drawing.Imaging.PixelFormat.Format32bppArgb:
+                    case global::System.Drawing.Imaging.PixelFormat.Format32bppRgb: FPixelFormat = TPixelFormat.pf32bit; break;
+                    default: FPixelFormat = TPixelFormat.pfDevice; break;
+                }
+                Rebuild(0, 0, FSurface, false);
+                Rebuild(img.Width, img.Height, new global::System.Drawing.Bitmap(img), false);
+            }
+            Changed(this);
+        }
+        /// <summary>The bitmap as a Windows bitmap file.</summary>
+        public override byte[] SaveToBytes()
+        {
+            if (FSurface == null) return null;
+            using (global::System.IO.MemoryStream ms = new global::System.IO.MemoryStream())
+            {
+                FSurface.Save(ms, global::System.Drawing.Imaging.ImageFormat.Bmp);
+                return ms.ToArray();
+            }
+        }
     }
 
+    /// <summary>An icon: its image and its handle.</summary>
+    public partial class TIcon : TGraphic
+    {
+        private global::System.Drawing.Bitmap FImage;
+        private uint FHandle;
+        public uint Handle { get { return FHandle; } set { FHandle = value; Changed(this); } }
+        public override void Assign(global::Borland.Vcl.Classes.TPersistent Source)
+        {
+            TIcon i = Source as TIcon;
+            if (i == null) { base.Assign(Source); return; }
+            FImage = i.FImage == null ? null : (global::System.Drawing.Bitmap)i.FImage.Clone();
+            FWidth = i.FWidth; FHeight = i.FHeight; FHandle = i.FHandle;
+            Changed(this);
+        }
+        public override void LoadFromStream(global::Borland.Vcl.Classes.TStream Stream) { LoadFromBytes(ReadRest(Stream)); }
+        public override void LoadFromBytes(byte[] Data)
+        {
+            using (global::System.IO.MemoryStream ms = new global::System.IO.MemoryStream(Data))
+            using (global::System.Drawing.Icon ico = new global::System.Drawing.Icon(ms))
+                FImage = ico.ToBitmap();
+            FWidth = FImage.Width; FHeight = FImage.Height;
+            Changed(this);
+        }
+        protected internal override void Draw(TCanvas ACanvas, global::Borland.Vcl.Types.TRect Rect)
+        {
+            global::System.Drawing.Bitmap dst = ACanvas.Surface;
+            if (FImage == null || dst == null) return;
+            using (global::System.Drawing.Graphics g = global::System.Drawing.Graphics.FromImage(dst))
+                g.DrawImage(FImage, new global::System.Drawing.Rectangle(Rect.Left, Rect.Top, Rect.Right - Rect.Left, Rect.Bottom - Rect.Top));
+        }
+    }
+
+    /// <summary>A picture holds one graphic (a copy of what it is given) and fires OnChange when it changes.</summary>
+    public partial class TPicture : global::Borland.Vcl.Classes.TPersistent
+    {
+        private TGraphic FGraphic;
+        public global::Borland.Vcl.Classes.TNotifyEvent OnChange;
+        private void GraphicChanged(object Sender) { if (OnChange != null) OnChange(this); }
+        private void Take(TGraphic g) { FGraphic = g; if (g != null) g.OnChange += GraphicChanged; GraphicChanged(this); }
+        public TGraphic Graphic
+        {
+            get { return FGraphic; }
+            set
+            {
+                if (value == null) { Take(null); return; }
+                TGraphic g = (TGraphic)global::System.Activator.CreateInstance(value.GetType());
+                g.Assign(value);
+                Take(g);
+            }
+        }
+        public TBitmap Bitmap { get { if (!(FGraphic is TBitmap)) Take(new TBitmap()); return (TBitmap)FGraphic; } set { Graphic = value; } }
+        public TIcon Icon { get { if (!(FGraphic is TIcon)) Take(new TIcon()); return (TIcon)FGraphic; } set { Graphic = value; } }
+        public int Width { get { return FGraphic == null ? 0 : FGraphic.Width; } }
+        public int Height { get { return FGraphic == null ? 0 : FGraphic.Height; } }
+        public override void Assign(global::Borland.Vcl.Classes.TPersistent Source)
+        {
+            if (Source == null) Graphic = null;
+            else if (Source is TPicture) Graphic = ((TPicture)Source).FGraphic;
+            else if (Source is TGraphic) Graphic = (TGraphic)Source;
+            else base.Assign(Source);
+        }
+        public void LoadFromFile(string FileName)
+        {
+            TGraphic g = global::System.IO.Path.GetExtension(FileName).ToLowerInvariant() == ".ico" ? (TGraphic)new TIcon() : new TBitmap();
+            g.LoadFromFile(FileName);
+            Take(g);
+        }
+        public void SaveToFile(string FileName) { if (FGraphic != null) FGraphic.SaveToFile(FileName); }
+    }
 
     public static partial class Unit
     {
+        public const TColor clScrollBar = TColor.clScrollBar;
+        public const TColor clBackground = TColor.clBackground;
+        public const TColor clActiveCaption = TColor.clActiveCaption;
+        public const TColor clInactiveCaption = TColor.clInactiveCaption;
+        public const TColor clMenu = TColor.clMenu;
+        public const TColor clWindow = TColor.clWindow;
+        public const TColor clWindowFrame = TColor.clWindowFrame;
+        public const TColor clMenuText = TColor.clMenuText;
+        public const TColor clWindowText = TColor.clWindowText;
+        public const TColor clCaptionText = TColor.clCaptionText;
+        public const TColor clActiveBorder = TColor.clActiveBorder;
+        public const TColor clInactiveBorder = TColor.clInactiveBorder;
+        public const TColor clAppWorkSpace = TColor.clAppWorkSpace;
+        public const TColor clHighlight = TColor.clHighlight;
+        public const TColor clHighlightText = TColor.clHighlightText;
+        public const TColor clBtnFace = TColor.clBtnFace;
+        public const TColor clBtnShadow = TColor.clBtnShadow;
+        public const TColor clGrayText = TColor.clGrayText;
+        public const TColor clBtnText = TColor.clBtnText;
+        public const TColor clInactiveCaptionText = TColor.clInactiveCaptionText;
+        public const TColor clBtnHighlight = TColor.clBtnHighlight;
+        public const TColor cl3DDkShadow = TColor.cl3DDkShadow;
+        public const TColor cl3DLight = TColor.cl3DLight;
+        public const TColor clInfoText = TColor.clInfoText;
+        public const TColor clInfoBk = TColor.clInfoBk;
+        public const TColor clHotLight = TColor.clHotLight;
+        public const TColor clGradientActiveCaption = TColor.clGradientActiveCaption;
+        public const TColor clGradientInactiveCaption = TColor.clGradientInactiveCaption;
+        public const TColor clMenuHighlight = TColor.clMenuHighlight;
+        public const TColor clMenuBar = TColor.clMenuBar;
+        public const TColor clBlack = TColor.clBlack;
+        public const TColor clMaroon = TColor.clMaroon;
+        public const TColor clGreen = TColor.clGreen;
+        public const TColor clOlive = TColor.clOlive;
+        public const TColor clNavy = TColor.clNavy;
+        public const TColor clPurple = TColor.clPurple;
+        public const TColor clTeal = TColor.clTeal;
+        public const TColor clGray = TColor.clGray;
+        public const TColor clSilver = TColor.clSilver;
+        public const TColor clRed = TColor.clRed;
+        public const TColor clLime = TColor.clLime;
+        public const TColor clYellow = TColor.clYellow;
+        public const TColor clBlue = TColor.clBlue;
+        public const TColor clFuchsia = TColor.clFuchsia;
+        public const TColor clAqua = TColor.clAqua;
+        public const TColor clLtGray = TColor.clLtGray;
+        public const TColor clDkGray = TColor.clDkGray;
+        public const TColor clWhite = TColor.clWhite;
+        public const TColor clMoneyGreen = TColor.clMoneyGreen;
+        public const TColor clSkyBlue = TColor.clSkyBlue;
+        public const TColor clCream = TColor.clCream;
+        public const TColor clMedGray = TColor.clMedGray;
+        public const TColor clNone = TColor.clNone;
+        public const TColor clDefault = TColor.clDefault;
+        /// <summary>A system color (negative) becomes this machine's RGB value for it; any other keeps its RGB bytes.</summary>
+        public static int ColorToRGB(TColor Color)
+        {
+            int c = (int)Color;
+            if (c < 0) return (int)global::Borland.Vcl.Windows.Unit.GetSysColor(c & 0xFF);
+            return c & 0xFFFFFF;
+        }
+        /// <summary>True, with the color's value, when Ident names a TColor constant (clRed ...).</summary>
+        public static bool IdentToColor(string Ident, ref int Color)
+        {
+            TColor c;
+            if (Ident == null || !Ident.StartsWith("cl", global::System.StringComparison.OrdinalIgnoreCase) || !global::System.Enum.TryParse<TColor>(Ident, true, out c)) return false;
+            Color = (int)c;
+            return true;
+        }
+        public static uint CopyPalette(uint Palette) { return Palette; }
     }
 }

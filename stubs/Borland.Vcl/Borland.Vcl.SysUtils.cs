@@ -14,6 +14,15 @@ namespace Borland.Vcl.SysUtils
 
     public static partial class Unit
     {
+        public const ushort fmOpenRead = 0x0000;
+        public const ushort fmOpenWrite = 0x0001;
+        public const ushort fmOpenReadWrite = 0x0002;
+        public const ushort fmShareCompat = 0x0000;
+        public const ushort fmShareExclusive = 0x0010;
+        public const ushort fmShareDenyWrite = 0x0020;
+        public const ushort fmShareDenyRead = 0x0030;
+        public const ushort fmShareDenyNone = 0x0040;
+        public static bool FileExists(string FileName) { return !string.IsNullOrEmpty(FileName) && global::System.IO.File.Exists(FileName); }
         /// <summary>Date and time as text in the current short date and long time formats.</summary>
         public static string DateTimeToStr(global::Borland.Delphi.System.TDateTime DateTime)
         {

@@ -55,6 +55,7 @@ namespace Borland.Vcl.Types
         public static TRect Rect(TPoint ATopLeft, TPoint ABottomRight) { return new TRect(ATopLeft, ABottomRight); }
         public static TRect Bounds(int ALeft, int ATop, int AWidth, int AHeight) { return TRect.Bounds(ALeft, ATop, AWidth, AHeight); }
         public static TPoint Point(int AX, int AY) { return new TPoint(AX, AY); }
+        public static TRect EmptyRect { get { return new TRect(); } }
         public static TSmallPoint SmallPoint(int AX, int AY) { TSmallPoint p; p.x = (short)AX; p.y = (short)AY; return p; }
         public static bool PtInRect(TRect Rect, TPoint P) { return P.X >= Rect.Left && P.X < Rect.Right && P.Y >= Rect.Top && P.Y < Rect.Bottom; }
         public static bool IsRectEmpty(TRect Rect) { return Rect.Right <= Rect.Left || Rect.Bottom <= Rect.Top; }

@@ -1,13 +1,24 @@
 // Stand-in for Borland's unit Borland.Vcl.Windows (VCL for .NET): a plain stand-in for Win32 API.
 namespace Borland.Vcl.Windows
 {
+    using TRect = global::Borland.Vcl.Types.TRect;
+    using TPoint = global::Borland.Vcl.Types.TPoint;
+    using TSize = global::Borland.Vcl.Types.TSize;
+    using SD = global::System.Drawing;
+
     public partial struct TASKDIALOGCONFIG { }
     public partial struct TASKDIALOG_BUTTON { }
     public delegate int TFNOldFontEnumProc(ref tagLOGFONT LogFont, ref tagTEXTMETRIC TextMetric, int FontType, System.IntPtr Data);
     public delegate void TFNTimeCallBack(uint uTimerID, uint uMessage, System.IntPtr dwUser, System.IntPtr dw1, System.IntPtr dw2);
     public delegate System.IntPtr TFNWndProc(System.IntPtr hWnd, int Msg, System.IntPtr wParam, System.IntPtr lParam);
     public static partial class THandleHelper { }
-    public partial struct TMaxLogPalette { }
+    public partial struct TMaxLogPalette
+    {
+        public ushort palVersion;
+        public ushort palNumEntries;
+        public uint[] palPalEntry;
+        public TMaxLogPalette(int Entries) { palVersion = 0; palNumEntries = 0; palPalEntry = new uint[Entries]; }
+    }
     public partial struct TMemoryStatusEx { }
     public partial struct TOSVERSIONINFOEX { }
     [global::System.Flags] public enum TOwnerDrawState { odSelected = 0x1, odGrayed = 0x2, odDisabled = 0x4, odChecked = 0x8, odFocused = 0x10, odDefault = 0x20, odHotLight = 0x40, odInactive = 0x80, odNoAccel = 0x100, odNoFocusRect = 0x200, odReserved1 = 0x400, odReserved2 = 0x800, odComboBoxEdit = 0x1000 }
@@ -19,7 +30,14 @@ namespace Borland.Vcl.Windows
     public partial struct _BLENDFUNCTION { }
     public partial struct _BY_HANDLE_FILE_INFORMATION { }
     public partial struct _FILETIME { }
-    public partial struct _ICONINFO { }
+    public partial struct _ICONINFO
+    {
+        public bool fIcon;
+        public uint xHotspot;
+        public uint yHotspot;
+        public uint hbmMask;
+        public uint hbmColor;
+    }
     public partial struct _MARGINS { }
     public partial struct _OSVERSIONINFO { }
     public partial struct _SECURITY_ATTRIBUTES { }
@@ -28,13 +46,54 @@ namespace Borland.Vcl.Windows
     public partial struct _TIME_ZONE_INFORMATION { }
     public partial struct _TOKEN_PRIVILEGES { }
     public partial struct tagANIMATIONINFO { }
-    public partial struct tagBITMAP { }
-    public partial struct tagBITMAPINFO { }
-    public partial struct tagBITMAPINFOHEADER { }
+    public partial struct tagBITMAP
+    {
+        public int bmType;
+        public int bmWidth;
+        public int bmHeight;
+        public int bmWidthBytes;
+        public ushort bmPlanes;
+        public ushort bmBitsPixel;
+        public global::System.IntPtr bmBits;
+    }
+    public partial struct tagBITMAPINFO
+    {
+        public tagBITMAPINFOHEADER bmiHeader;
+        [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.ByValArray, SizeConst = 1)]
+        public uint[] bmiColors;
+        public void __Initialize__() { bmiColors = new uint[256]; }
+    }
+    public partial struct tagBITMAPINFOHEADER
+    {
+        public uint biSize;
+        public int biWidth;
+        public int biHeight;
+        public ushort biPlanes;
+        public ushort biBitCount;
+        public uint biCompression;
+        public uint biSizeImage;
+        public int biXPelsPerMeter;
+        public int biYPelsPerMeter;
+        public uint biClrUsed;
+        public uint biClrImportant;
+    }
     public partial struct tagCOPYDATASTRUCT { }
-    public partial struct tagDIBSECTION { }
+    public partial struct tagDIBSECTION
+    {
+        public tagBITMAP dsBm;
+        public tagBITMAPINFOHEADER dsBmih;
+        [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.ByValArray, SizeConst = 3)]
+        public uint[] dsBitfields;
+        public global::System.IntPtr dshSection;
+        public uint dsOffset;
+    }
     public partial struct tagDRAWITEMSTRUCT { }
-    public partial struct tagLOGBRUSH { }
+    public partial struct tagLOGBRUSH
+    {
+        public uint lbStyle;
+        public int lbColor;
+        public int lbHatch;
+    }
     public partial struct tagLOGFONT { }
     public partial struct tagLOGFONTW { }
     public partial struct tagMEASUREITEMSTRUCT { }
@@ -42,7 +101,12 @@ namespace Borland.Vcl.Windows
     public partial struct tagNCCALCSIZE_PARAMS { }
     public partial struct tagNONCLIENTMETRICS { }
     public partial struct tagPAINTSTRUCT { }
-    public partial struct tagRGBTRIPLE { }
+    public partial struct tagRGBTRIPLE
+    {
+        public byte rgbtBlue;
+        public byte rgbtGreen;
+        public byte rgbtRed;
+    }
     public partial struct tagTEXTMETRIC { }
     public partial struct tagTEXTMETRICW { }
     public partial struct tagWINDOWINFO { }
@@ -73,5 +137,821 @@ namespace Borland.Vcl.Windows
 
     public static partial class Unit
     {
+        // GDI of the stand-in: device contexts, brushes, pens, fonts, bitmaps and regions are entries
+        // of one handle table. A DC draws into the pixels of the bitmap it belongs to (a canvas's DC
+        // into its TBitmap, a memory DC into the bitmap selected into it), with System.Drawing; a DC
+        // of no bitmap draws nowhere. Colors are COLORREFs (0x00BBGGRR); system colors are this
+        // machine's, as System.Drawing reports them.
+        internal sealed class GdiBrush { public int Color; }
+        internal sealed class GdiPen { public int Color; public int Width; }
+        internal sealed class GdiFont { public SD.Font Font; }
+        internal sealed class GdiBitmap { public global::Borland.Vcl.Graphics.TBitmap Owner; public SD.Bitmap Pixels; }
+        internal sealed class GdiRegion { public SD.Rectangle Rect; }
+        internal sealed class GdiDC
+        {
+            public global::Borland.Vcl.Graphics.TCanvas Canvas;
+            public uint Bitmap, Brush, Pen, Font;
+            public int BkColor = 0xFFFFFF, TextColor = 0, BkMode = 2, CharExtra, MapMode = 1, TextAlign;
+            public TPoint PenPos;
+            public SD.Rectangle? Clip;
+            public SD.Bitmap Pixels
+            {
+                get
+                {
+                    if (Canvas != null && Canvas.Surface != null) return Canvas.Surface;
+                    object o;
+                    if (Bitmap != 0 && GdiTable.TryGetValue(Bitmap, out o)) return ((GdiBitmap)o).Pixels;
+                    return null;
+                }
+            }
+        }
+
+        internal static readonly global::System.Collections.Generic.Dictionary<uint, object> GdiTable = new global::System.Collections.Generic.Dictionary<uint, object>();
+        static uint GdiNext = 0x1000;
+
+        internal static uint GdiAdd(object o) { lock (GdiTable) { uint h = GdiNext++; GdiTable[h] = o; return h; } }
+        internal static T GdiGet<T>(uint h) where T : class { object o; lock (GdiTable) { return GdiTable.TryGetValue(h, out o) ? o as T : null; } }
+
+        public static SD.Color GdiColor(int ColorRef) { return SD.Color.FromArgb(255, ColorRef & 0xFF, (ColorRef >> 8) & 0xFF, (ColorRef >> 16) & 0xFF); }
+        public static int GdiColorRef(SD.Color c) { return c.R | (c.G << 8) | (c.B << 16); }
+
+        // The handles of TBrush, TPen and TFont are shared per value, as VCL's resource cache shares
+        // them: asking again gives the same handle, and DeleteObject leaves them.
+        static readonly global::System.Collections.Generic.Dictionary<string, uint> GdiShared = new global::System.Collections.Generic.Dictionary<string, uint>();
+
+        static uint GdiSharedHandle(string Key, global::System.Func<object> Make)
+        {
+            lock (GdiTable)
+            {
+                uint h;
+                if (!GdiShared.TryGetValue(Key, out h)) { h = GdiAdd(Make()); GdiShared[Key] = h; }
+                return h;
+            }
+        }
+
+        public static uint GdiNewBrush(int ColorRef) { return GdiSharedHandle("B" + ColorRef, () => new GdiBrush { Color = ColorRef }); }
+        public static uint GdiNewPen(int ColorRef, int Width) { return GdiSharedHandle("P" + ColorRef + "," + Width, () => new GdiPen { Color = ColorRef, Width = Width }); }
+        public static uint GdiNewFont(SD.Font Font)
+        {
+            string key = "F" + Font.Name + "," + Font.Size + "," + (int)Font.Style;
+            uint h = GdiSharedHandle(key, () => new GdiFont { Font = Font });
+            if (GdiGet<GdiFont>(h).Font != Font) Font.Dispose();
+            return h;
+        }
+        public static uint GdiNewDC(global::Borland.Vcl.Graphics.TCanvas Canvas) { return GdiAdd(new GdiDC { Canvas = Canvas }); }
+
+        public static uint GdiNewBitmap(global::Borland.Vcl.Graphics.TBitmap Bitmap)
+        {
+            return GdiAdd(new GdiBitmap { Owner = Bitmap, Pixels = Bitmap.Surface });
+        }
+
+        /// <summary>A bitmap took new pixels: its HBITMAP (if it has one) follows them.</summary>
+        public static void GdiRebind(uint Handle, SD.Bitmap Pixels)
+        {
+            GdiBitmap b = Handle == 0 ? null : GdiGet<GdiBitmap>(Handle);
+            if (b != null) b.Pixels = Pixels;
+        }
+
+        /// <summary>Setting TBitmap.Handle: the bitmap takes a copy of that HBITMAP's pixels.</summary>
+        public static void GdiCopyBitmap(uint Handle, global::Borland.Vcl.Graphics.TBitmap Bitmap)
+        {
+            GdiBitmap b = GdiGet<GdiBitmap>(Handle);
+            Bitmap.SetSize(0, 0);
+            if (b == null || b.Pixels == null) return;
+            Bitmap.SetSize(b.Pixels.Width, b.Pixels.Height);
+            using (SD.Graphics g = SD.Graphics.FromImage(Bitmap.Surface)) g.DrawImageUnscaled(b.Pixels, 0, 0);
+        }
+
+        /// <summary>What a canvas does before each GDI use: its brush, pen and font go into its DC.</summary>
+        public static void GdiSelectCanvasState(uint DC, global::Borland.Vcl.Graphics.TCanvas Canvas)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            if (d == null) return;
+            d.Brush = Canvas.Brush.Handle;
+            d.Pen = Canvas.Pen.Handle;
+            d.Font = Canvas.Font.Handle;
+            d.TextColor = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Font.Color);
+            d.BkMode = Canvas.Brush.Style == global::Borland.Vcl.Graphics.TBrushStyle.bsClear ? 1 : 2;
+            d.BkColor = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Brush.Color);
+        }
+
+        public static TPoint GdiPenPos(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? new TPoint() : d.PenPos; }
+
+        static SD.Graphics GdiGraphics(GdiDC d)
+        {
+            SD.Bitmap p = d == null ? null : d.Pixels;
+            if (p == null) return null;
+            SD.Graphics g = SD.Graphics.FromImage(p);
+            if (d.Clip.HasValue) g.SetClip(d.Clip.Value);
+            return g;
+        }
+
+        static SD.Rectangle R(TRect r) { return SD.Rectangle.FromLTRB(r.Left, r.Top, r.Right, r.Bottom); }
+
+        static void GdiFillDC(GdiDC d, TRect Rect, int ColorRef)
+        {
+            if (Rect.Right <= Rect.Left || Rect.Bottom <= Rect.Top) return;
+            using (SD.Graphics g = GdiGraphics(d))
+                if (g != null)
+                    using (SD.SolidBrush b = new SD.SolidBrush(GdiColor(ColorRef))) g.FillRectangle(b, R(Rect));
+        }
+
+        public static void GdiPolygon(uint DC, TPoint[] Points, bool Fill)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            if (d == null || Points == null || Points.Length == 0) return;
+            SD.Point[] pts = new SD.Point[Points.Length];
+            for (int i = 0; i < pts.Length; i++) pts[i] = new SD.Point(Points[i].X, Points[i].Y);
+            using (SD.Graphics g = GdiGraphics(d))
+            {
+                if (g == null) return;
+                GdiBrush b = GdiGet<GdiBrush>(d.Brush);
+                if (Fill && b != null && b.Color >= 0 && pts.Length > 2)
+                    using (SD.SolidBrush sb = new SD.SolidBrush(GdiColor(b.Color))) g.FillPolygon(sb, pts);
+                GdiPen p = GdiGet<GdiPen>(d.Pen);
+                if (p != null && p.Color >= 0 && pts.Length > 1)
+                    using (SD.Pen sp = new SD.Pen(GdiColor(p.Color), p.Width))
+                    {
+                        if (Fill) g.DrawPolygon(sp, pts); else g.DrawLines(sp, pts);
+                    }
+            }
+            d.PenPos = Points[Points.Length - 1];
+        }
+
+        /// <summary>Writes Text at (X, Y) in Font's color; Opaque first fills its box with the DC's background color.</summary>
+        public static void GdiTextOut(uint DC, int X, int Y, string Text, global::Borland.Vcl.Graphics.TFont Font, bool Opaque)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            if (d == null || string.IsNullOrEmpty(Text)) return;
+            using (SD.Graphics g = GdiGraphics(d))
+            {
+                if (g == null) return;
+                using (SD.Font f = Font.NetFont())
+                {
+                    SD.SizeF sz = g.MeasureString(Text, f, SD.PointF.Empty, SD.StringFormat.GenericTypographic);
+                    if (Opaque)
+                        using (SD.SolidBrush bb = new SD.SolidBrush(GdiColor(d.BkColor))) g.FillRectangle(bb, X, Y, (float)global::System.Math.Ceiling(sz.Width), f.Height);
+                    using (SD.SolidBrush tb = new SD.SolidBrush(GdiColor(d.TextColor))) g.DrawString(Text, f, tb, X, Y, SD.StringFormat.GenericTypographic);
+                }
+            }
+        }
+
+        /// <summary>Copies Source of SrcDC onto Dest; source pixels of KeyColor take FillColor.</summary>
+        public static void GdiBrushCopy(uint DestDC, TRect Dest, uint SrcDC, TRect Source, int KeyColor, int FillColor)
+        {
+            GdiDC dd = GdiGet<GdiDC>(DestDC), sd = GdiGet<GdiDC>(SrcDC);
+            SD.Bitmap dst = dd == null ? null : dd.Pixels, src = sd == null ? null : sd.Pixels;
+            if (dst == null || src == null) return;
+            int w = global::System.Math.Min(Dest.Right - Dest.Left, Source.Right - Source.Left);
+            int h = global::System.Math.Min(Dest.Bottom - Dest.Top, Source.Bottom - Source.Top);
+            for (int y = 0; y < h; y++)
+                for (int x = 0; x < w; x++)
+                {
+                    int sx = Source.Left + x, sy = Source.Top + y, dx = Dest.Left + x, dy = Dest.Top + y;
+                    if (sx < 0 || sy < 0 || sx >= src.Width || sy >= src.Height || dx < 0 || dy < 0 || dx >= dst.Width || dy >= dst.Height) continue;
+                    SD.Color c = src.GetPixel(sx, sy);
+                    dst.SetPixel(dx, dy, GdiColorRef(c) == KeyColor ? GdiColor(FillColor) : c);
+                }
+        }
+
+        public const int SRCCOPY = 0x00CC0020;
+        public const int SRCPAINT = 0x00EE0086;
+        public const int SRCAND = 0x008800C6;
+        public const int SRCINVERT = 0x00660046;
+        public const int SRCERASE = 0x00440328;
+        public const int NOTSRCCOPY = 0x00330008;
+        public const int NOTSRCERASE = 0x001100A6;
+        public const int MERGECOPY = 0x00C000CA;
+        public const int MERGEPAINT = 0x00BB0226;
+        public const int PATCOPY = 0x00F00021;
+        public const int PATPAINT = 0x00FB0A09;
+        public const int PATINVERT = 0x005A0049;
+        public const int DSTINVERT = 0x00550009;
+        public const int BLACKNESS = 0x00000042;
+        public const int WHITENESS = 0x00FF0062;
+
+        /// <summary>
+        /// A ternary raster operation on one pixel: the operation's index (bits 16-23) is the truth
+        /// table over pattern, source and destination, applied bit by bit.
+        /// </summary>
+        static int Rop3(int rop, int P, int S, int D)
+        {
+            int idx = (rop >> 16) & 0xFF, r = 0;
+            for (int bit = 0; bit < 24; bit++)
+            {
+                int p = (P >> bit) & 1, s = (S >> bit) & 1, d = (D >> bit) & 1;
+                r |= ((idx >> ((p << 2) | (s << 1) | d)) & 1) << bit;
+            }
+            return r;
+        }
+
+        public static bool StretchBlt(uint DestDC, int X, int Y, int Width, int Height, uint SrcDC, int XSrc, int YSrc, int SrcWidth, int SrcHeight, int Rop)
+        {
+            GdiDC dd = GdiGet<GdiDC>(DestDC), sd = GdiGet<GdiDC>(SrcDC);
+            SD.Bitmap dst = dd == null ? null : dd.Pixels;
+            SD.Bitmap src = sd == null ? null : sd.Pixels;
+            if (dst == null || Width == 0 || Height == 0) return dst != null;
+            GdiBrush pb = GdiGet<GdiBrush>(dd.Brush);
+            int P = pb == null || pb.Color < 0 ? 0 : pb.Color;
+            SD.Bitmap copy = (src != null && ReferenceEquals(src, dst)) ? (SD.Bitmap)src.Clone() : src;
+            try
+            {
+                for (int y = 0; y < global::System.Math.Abs(Height); y++)
+                    for (int x = 0; x < global::System.Math.Abs(Width); x++)
+                    {
+                        int dx = X + x, dy = Y + y;
+                        if (dx < 0 || dy < 0 || dx >= dst.Width || dy >= dst.Height) continue;
+                        if (dd.Clip.HasValue && !dd.Clip.Value.Contains(dx, dy)) continue;
+                        int S = 0;
+                        if (copy != null && SrcWidth != 0 && SrcHeight != 0)
+                        {
+                            int sx = XSrc + (int)((long)x * SrcWidth / Width), sy = YSrc + (int)((long)y * SrcHeight / Height);
+                            if (sx < 0 || sy < 0 || sx >= copy.Width || sy >= copy.Height) continue;
+                            S = GdiColorRef(copy.GetPixel(sx, sy));
+                        }
+                        int D = GdiColorRef(dst.GetPixel(dx, dy));
+                        dst.SetPixel(dx, dy, GdiColor(Rop == SRCCOPY ? S : Rop3(Rop, P, S, D)));
+                    }
+            }
+            finally { if (!ReferenceEquals(copy, src)) copy.Dispose(); }
+            return true;
+        }
+
+        public static bool BitBlt(uint DestDC, int X, int Y, int Width, int Height, uint SrcDC, int XSrc, int YSrc, int Rop)
+        {
+            return StretchBlt(DestDC, X, Y, Width, Height, SrcDC, XSrc, YSrc, Width, Height, Rop);
+        }
+
+        public static bool PatBlt(uint DC, int X, int Y, int Width, int Height, int Rop)
+        {
+            return StretchBlt(DC, X, Y, Width, Height, 0, 0, 0, 0, 0, Rop);
+        }
+
+        public static int FillRect(uint DC, ref TRect Rect, uint Brush)
+        {
+            GdiBrush b = GdiGet<GdiBrush>(Brush);
+            if (b != null && b.Color >= 0) GdiFillDC(GdiGet<GdiDC>(DC), Rect, b.Color);
+            return 1;
+        }
+
+        public static int FrameRect(uint DC, ref TRect Rect, uint Brush)
+        {
+            GdiBrush b = GdiGet<GdiBrush>(Brush);
+            if (b == null || b.Color < 0) return 1;
+            GdiDC d = GdiGet<GdiDC>(DC);
+            GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(Rect.Left, Rect.Top, Rect.Right, Rect.Top + 1), b.Color);
+            GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(Rect.Left, Rect.Bottom - 1, Rect.Right, Rect.Bottom), b.Color);
+            GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(Rect.Left, Rect.Top, Rect.Left + 1, Rect.Bottom), b.Color);
+            GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(Rect.Right - 1, Rect.Top, Rect.Right, Rect.Bottom), b.Color);
+            return 1;
+        }
+
+        public static bool Rectangle(uint DC, int X1, int Y1, int X2, int Y2)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            if (d == null) return false;
+            GdiBrush b = GdiGet<GdiBrush>(d.Brush);
+            GdiPen p = GdiGet<GdiPen>(d.Pen);
+            int pw = (p == null || p.Color < 0) ? 0 : 1;
+            if (b != null && b.Color >= 0) GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(X1 + pw, Y1 + pw, X2 - pw, Y2 - pw), b.Color);
+            if (pw == 1)
+            {
+                GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(X1, Y1, X2, Y1 + 1), p.Color);
+                GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(X1, Y2 - 1, X2, Y2), p.Color);
+                GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(X1, Y1, X1 + 1, Y2), p.Color);
+                GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(X2 - 1, Y1, X2, Y2), p.Color);
+            }
+            return true;
+        }
+
+        public static bool Ellipse(uint DC, int X1, int Y1, int X2, int Y2)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            using (SD.Graphics g = GdiGraphics(d))
+            {
+                if (g == null) return false;
+                GdiBrush b = GdiGet<GdiBrush>(d.Brush);
+                if (b != null && b.Color >= 0) using (SD.SolidBrush sb = new SD.SolidBrush(GdiColor(b.Color))) g.FillEllipse(sb, X1, Y1, X2 - X1 - 1, Y2 - Y1 - 1);
+                GdiPen p = GdiGet<GdiPen>(d.Pen);
+                if (p != null && p.Color >= 0) using (SD.Pen sp = new SD.Pen(GdiColor(p.Color), p.Width)) g.DrawEllipse(sp, X1, Y1, X2 - X1 - 1, Y2 - Y1 - 1);
+            }
+            return true;
+        }
+
+        public static bool MoveToEx(uint DC, int X, int Y, global::System.IntPtr Point)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            if (d == null) return false;
+            d.PenPos.X = X; d.PenPos.Y = Y;
+            return true;
+        }
+
+        /// <summary>Draws from the pen position to (X, Y), leaving out the last pixel, as GDI does.</summary>
+        public static bool LineTo(uint DC, int X, int Y)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            if (d == null) return false;
+            GdiPen p = GdiGet<GdiPen>(d.Pen);
+            SD.Bitmap px = d.Pixels;
+            if (p != null && p.Color >= 0 && px != null)
+            {
+                int x0 = d.PenPos.X, y0 = d.PenPos.Y, dx = global::System.Math.Abs(X - x0), dy = -global::System.Math.Abs(Y - y0);
+                int sx = x0 < X ? 1 : -1, sy = y0 < Y ? 1 : -1, err = dx + dy;
+                SD.Color c = GdiColor(p.Color);
+                while (x0 != X || y0 != Y)
+                {
+                    for (int w = 0; w < p.Width; w++)
+                    {
+                        int ox = dy != 0 && dx == 0 ? w : 0, oy = dx != 0 ? w : 0;
+                        int xx = x0 + ox, yy = y0 + oy;
+                        if (xx >= 0 && yy >= 0 && xx < px.Width && yy < px.Height && (!d.Clip.HasValue || d.Clip.Value.Contains(xx, yy))) px.SetPixel(xx, yy, c);
+                    }
+                    int e2 = 2 * err;
+                    if (e2 >= dy) { err += dy; x0 += sx; }
+                    if (e2 <= dx) { err += dx; y0 += sy; }
+                }
+            }
+            d.PenPos.X = X; d.PenPos.Y = Y;
+            return true;
+        }
+
+        public static int SetPixel(uint DC, int X, int Y, int Color)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            SD.Bitmap px = d == null ? null : d.Pixels;
+            if (px == null || X < 0 || Y < 0 || X >= px.Width || Y >= px.Height) return -1;
+            px.SetPixel(X, Y, GdiColor(Color));
+            return Color;
+        }
+
+        public static int GetPixel(uint DC, int X, int Y)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            SD.Bitmap px = d == null ? null : d.Pixels;
+            if (px == null || X < 0 || Y < 0 || X >= px.Width || Y >= px.Height) return -1;
+            return GdiColorRef(px.GetPixel(X, Y));
+        }
+
+        public static uint CreateSolidBrush(int Color) { return GdiNewBrush(Color & 0xFFFFFF); }
+        public static uint CreatePen(int Style, int Width, int Color) { return GdiNewPen(Style == 5 ? -1 : Color & 0xFFFFFF, global::System.Math.Max(1, Width)); }
+        public static uint CreateCompatibleDC(uint DC) { return GdiAdd(new GdiDC()); }
+
+        public static uint CreateCompatibleBitmap(uint DC, int Width, int Height)
+        {
+            return GdiAdd(new GdiBitmap { Pixels = (Width > 0 && Height > 0) ? new SD.Bitmap(Width, Height, SD.Imaging.PixelFormat.Format32bppArgb) : null });
+        }
+
+        public static uint CreateBitmap(int Width, int Height, uint Planes, uint BitCount, global::System.IntPtr Bits)
+        {
+            uint h = CreateCompatibleBitmap(0, Width, Height);
+            GdiBitmap b = GdiGet<GdiBitmap>(h);
+            if (b.Pixels != null) using (SD.Graphics g = SD.Graphics.FromImage(b.Pixels)) g.Clear(SD.Color.Black);
+            return h;
+        }
+
+        /// <summary>Selects a brush, pen, font, bitmap or region into the DC; returns what it replaces.</summary>
+        public static uint SelectObject(uint DC, uint Obj)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            object o = GdiGet<object>(Obj);
+            if (d == null || o == null) return 0;
+            uint old = 0;
+            if (o is GdiBrush) { old = d.Brush; d.Brush = Obj; }
+            else if (o is GdiPen) { old = d.Pen; d.Pen = Obj; }
+            else if (o is GdiFont) { old = d.Font; d.Font = Obj; }
+            else if (o is GdiBitmap) { old = d.Bitmap; d.Bitmap = Obj; }
+            else if (o is GdiRegion) { d.Clip = ((GdiRegion)o).Rect; old = 1; }
+            return old;
+        }
+
+        public static bool DeleteObject(uint Obj)
+        {
+            lock (GdiTable)
+            {
+                object o;
+                if (!GdiTable.TryGetValue(Obj, out o) || o is GdiDC) return false;
+                if (!GdiShared.ContainsValue(Obj)) GdiTable.Remove(Obj);
+                return true;
+            }
+        }
+
+        public static bool DeleteDC(uint DC) { lock (GdiTable) { return GdiTable.Remove(DC); } }
+        public static uint GetDC(uint Wnd) { return GdiAdd(new GdiDC()); }
+        public static uint GetWindowDC(uint Wnd) { return GdiAdd(new GdiDC()); }
+        public static int ReleaseDC(uint Wnd, uint DC) { lock (GdiTable) { GdiTable.Remove(DC); } return 1; }
+
+        public static int SetBkColor(uint DC, int Color) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return -1; int o = d.BkColor; d.BkColor = Color; return o; }
+        public static int GetBkColor(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? -1 : d.BkColor; }
+        public static int SetTextColor(uint DC, int Color) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return -1; int o = d.TextColor; d.TextColor = Color; return o; }
+        public static int GetTextColor(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? -1 : d.TextColor; }
+        public static int SetBkMode(uint DC, int Mode) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0; int o = d.BkMode; d.BkMode = Mode; return o; }
+        public static int SetTextCharacterExtra(uint DC, int Extra) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0; int o = d.CharExtra; d.CharExtra = Extra; return o; }
+        public static int SetMapMode(uint DC, int Mode) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0; int o = d.MapMode; d.MapMode = Mode; return o; }
+        public static int GetMapMode(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? 0 : d.MapMode; }
+        public static uint SetTextAlign(uint DC, uint Align) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0; uint o = (uint)d.TextAlign; d.TextAlign = (int)Align; return o; }
+        public static uint GetTextAlign(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? 0 : (uint)d.TextAlign; }
+        public static int SetStretchBltMode(uint DC, int Mode) { return 1; }
+
+        /// <summary>BITSPIXEL (12) is 32 and LOGPIXELSX/Y (88/90) 96 on this stand-in's surfaces.</summary>
+        public static int GetDeviceCaps(uint DC, int Index)
+        {
+            switch (Index) { case 12: return 32; case 14: return 1; case 88: case 90: return 96; default: return 0; }
+        }
+
+        public static uint CreateRectRgn(int X1, int Y1, int X2, int Y2) { return GdiAdd(new GdiRegion { Rect = SD.Rectangle.FromLTRB(X1, Y1, X2, Y2) }); }
+        public static uint CreateRectRgnIndirect(ref TRect Rect) { return CreateRectRgn(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
+
+        /// <summary>Regions are kept as their bounding rectangles: RGN_AND (1) intersects, the others unite.</summary>
+        public static int CombineRgn(uint Dest, uint Src1, uint Src2, int Mode)
+        {
+            GdiRegion d = GdiGet<GdiRegion>(Dest), a = GdiGet<GdiRegion>(Src1), b = GdiGet<GdiRegion>(Src2);
+            if (d == null || a == null) return 0;
+            SD.Rectangle r = a.Rect;
+            if (b != null) r = Mode == 1 ? SD.Rectangle.Intersect(a.Rect, b.Rect) : (Mode == 5 ? a.Rect : SD.Rectangle.Union(a.Rect, b.Rect));
+            d.Rect = r;
+            return r.IsEmpty ? 1 : 2;
+        }
+
+        public static int SelectClipRgn(uint DC, uint Rgn)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            if (d == null) return 0;
+            GdiRegion r = GdiGet<GdiRegion>(Rgn);
+            d.Clip = r == null ? (SD.Rectangle?)null : r.Rect;
+            return 2;
+        }
+
+        public static int ExtSelectClipRgn(uint DC, uint Rgn, int Mode)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            GdiRegion r = GdiGet<GdiRegion>(Rgn);
+            if (d == null) return 0;
+            if (r == null) { d.Clip = null; return 2; }
+            if (Mode == 1 && d.Clip.HasValue) d.Clip = SD.Rectangle.Intersect(d.Clip.Value, r.Rect);
+            else if (Mode == 4 && d.Clip.HasValue) { /* RGN_DIFF is kept as the clip there was */ }
+            else d.Clip = r.Rect;
+            return 2;
+        }
+
+        public const uint BDR_RAISEDOUTER = 0x0001;
+        public const uint BDR_SUNKENOUTER = 0x0002;
+        public const uint BDR_RAISEDINNER = 0x0004;
+        public const uint BDR_SUNKENINNER = 0x0008;
+        public const uint EDGE_RAISED = 0x0005;
+        public const uint EDGE_SUNKEN = 0x000A;
+        public const uint EDGE_ETCHED = 0x0006;
+        public const uint EDGE_BUMP = 0x0009;
+        public const uint BF_LEFT = 0x0001;
+        public const uint BF_TOP = 0x0002;
+        public const uint BF_RIGHT = 0x0004;
+        public const uint BF_BOTTOM = 0x0008;
+        public const uint BF_RECT = 0x000F;
+        public const uint BF_MIDDLE = 0x0800;
+        public const uint BF_SOFT = 0x1000;
+        public const uint BF_ADJUST = 0x2000;
+        public const uint BF_FLAT = 0x4000;
+        public const uint BF_MONO = 0x8000;
+
+        /// <summary>
+        /// Draws the outer then the inner edge of a 3-D frame in the system colors; BF_ADJUST
+        /// shrinks Rect by what was drawn.
+        /// </summary>
+        public static bool DrawEdge(uint DC, ref TRect Rect, uint Edge, uint Flags)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            TRect r = Rect;
+            uint[] parts = { Edge & 0x3, (Edge >> 2) & 0x3 };
+            for (int i = 0; i < 2; i++)
+            {
+                if (parts[i] == 0) continue;
+                bool raised = parts[i] == 1;
+                int lt, rb;
+                if ((Flags & BF_MONO) != 0) { lt = rb = (int)GetSysColor(6); }
+                else if ((Flags & BF_FLAT) != 0) { lt = rb = (int)GetSysColor(16); }
+                else if (i == 0) { lt = (int)GetSysColor(raised ? 22 : 16); rb = (int)GetSysColor(raised ? 21 : 20); }
+                else { lt = (int)GetSysColor(raised ? 20 : 21); rb = (int)GetSysColor(raised ? 16 : 22); }
+                if ((Flags & BF_TOP) != 0) GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(r.Left, r.Top, r.Right, r.Top + 1), lt);
+                if ((Flags & BF_LEFT) != 0) GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(r.Left, r.Top, r.Left + 1, r.Bottom), lt);
+                if ((Flags & BF_BOTTOM) != 0) GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(r.Left, r.Bottom - 1, r.Right, r.Bottom), rb);
+                if ((Flags & BF_RIGHT) != 0) GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(r.Right - 1, r.Top, r.Right, r.Bottom), rb);
+                if ((Flags & BF_LEFT) != 0) r.Left++;
+                if ((Flags & BF_TOP) != 0) r.Top++;
+                if ((Flags & BF_RIGHT) != 0) r.Right--;
+                if ((Flags & BF_BOTTOM) != 0) r.Bottom--;
+            }
+            if ((Flags & BF_MIDDLE) != 0) GdiFillDC(d, r, (int)GetSysColor(15));
+            if ((Flags & BF_ADJUST) != 0) Rect = r;
+            return true;
+        }
+
+        /// <summary>A dotted frame drawn by inverting every other pixel.</summary>
+        public static bool DrawFocusRect(uint DC, ref TRect Rect)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            SD.Bitmap px = d == null ? null : d.Pixels;
+            if (px == null) return false;
+            for (int x = Rect.Left; x < Rect.Right; x++)
+                for (int y = Rect.Top; y < Rect.Bottom; y++)
+                {
+                    bool edge = x == Rect.Left || x == Rect.Right - 1 || y == Rect.Top || y == Rect.Bottom - 1;
+                    if (!edge || ((x + y) & 1) != 0 || x < 0 || y < 0 || x >= px.Width || y >= px.Height) continue;
+                    int c = GdiColorRef(px.GetPixel(x, y));
+                    px.SetPixel(x, y, GdiColor(~c & 0xFFFFFF));
+                }
+            return true;
+        }
+
+        /// <summary>
+        /// This machine's value for a system color index (COLOR_*), as COLORREF, from
+        /// System.Drawing's system colors.
+        /// </summary>
+        public static uint GetSysColor(int Index)
+        {
+            SD.KnownColor k;
+            switch (Index)
+            {
+                case 0: k = SD.KnownColor.ScrollBar; break;
+                case 1: k = SD.KnownColor.Desktop; break;
+                case 2: k = SD.KnownColor.ActiveCaption; break;
+                case 3: k = SD.KnownColor.InactiveCaption; break;
+                case 4: k = SD.KnownColor.Menu; break;
+                case 5: k = SD.KnownColor.Window; break;
+                case 6: k = SD.KnownColor.WindowFrame; break;
+                case 7: k = SD.KnownColor.MenuText; break;
+                case 8: k = SD.KnownColor.WindowText; break;
+                case 9: k = SD.KnownColor.ActiveCaptionText; break;
+                case 10: k = SD.KnownColor.ActiveBorder; break;
+                case 11: k = SD.KnownColor.InactiveBorder; break;
+                case 12: k = SD.KnownColor.AppWorkspace; break;
+                case 13: k = SD.KnownColor.Highlight; break;
+                case 14: k = SD.KnownColor.HighlightText; break;
+                case 15: k = SD.KnownColor.Control; break;
+                case 16: k = SD.KnownColor.ControlDark; break;
+                case 17: k = SD.KnownColor.GrayText; break;
+                case 18: k = SD.KnownColor.ControlText; break;
+                case 19: k = SD.KnownColor.InactiveCaptionText; break;
+                case 20: k = SD.KnownColor.ControlLightLight; break;
+                case 21: k = SD.KnownColor.ControlDarkDark; break;
+                case 22: k = SD.KnownColor.ControlLight; break;
+                case 23: k = SD.KnownColor.InfoText; break;
+                case 24: k = SD.KnownColor.Info; break;
+                case 26: k = SD.KnownColor.HotTrack; break;
+                case 27: k = SD.KnownColor.GradientActiveCaption; break;
+                case 28: k = SD.KnownColor.GradientInactiveCaption; break;
+                case 29: k = SD.KnownColor.MenuHighlight; break;
+                case 30: k = SD.KnownColor.MenuBar; break;
+                default: return 0;
+            }
+            return (uint)GdiColorRef(SD.Color.FromKnownColor(k));
+        }
+
+        public static int MulDiv(int Number, int Numerator, int Denominator)
+        {
+            if (Denominator == 0) return -1;
+            long p = (long)Number * Numerator;
+            long r = (global::System.Math.Abs(p) + global::System.Math.Abs(Denominator) / 2) / global::System.Math.Abs(Denominator);
+            return (int)(((p < 0) ^ (Denominator < 0)) ? -r : r);
+        }
+
+        public static int RGB(byte R, byte G, byte B) { return R | (G << 8) | (B << 16); }
+        public static byte GetRValue(uint ColorRef) { return (byte)ColorRef; }
+        public static byte GetGValue(uint ColorRef) { return (byte)(ColorRef >> 8); }
+        public static byte GetBValue(uint ColorRef) { return (byte)(ColorRef >> 16); }
+        public static ushort HiWord(uint L) { return (ushort)(L >> 16); }
+        public static ushort LoWord(uint L) { return (ushort)L; }
+        public static int MakeLong(int A, int B) { return (ushort)A | ((ushort)B << 16); }
+
+        public static bool InflateRect(ref TRect Rect, int DX, int DY)
+        {
+            Rect.Left -= DX; Rect.Top -= DY; Rect.Right += DX; Rect.Bottom += DY;
+            return true;
+        }
+
+        public static bool SetRectEmpty(out TRect Rect) { Rect = new TRect(); return true; }
+
+        public static bool SubtractRect(out TRect Dest, ref TRect Src1, ref TRect Src2)
+        {
+            Dest = Src1;
+            if (Src2.Left <= Src1.Left && Src2.Right >= Src1.Right)
+            {
+                if (Src2.Top <= Src1.Top && Src2.Bottom > Src1.Top) Dest.Top = global::System.Math.Min(Src2.Bottom, Src1.Bottom);
+                else if (Src2.Bottom >= Src1.Bottom && Src2.Top < Src1.Bottom) Dest.Bottom = global::System.Math.Max(Src2.Top, Src1.Top);
+            }
+            else if (Src2.Top <= Src1.Top && Src2.Bottom >= Src1.Bottom)
+            {
+                if (Src2.Left <= Src1.Left && Src2.Right > Src1.Left) Dest.Left = global::System.Math.Min(Src2.Right, Src1.Right);
+                else if (Src2.Right >= Src1.Right && Src2.Left < Src1.Right) Dest.Right = global::System.Math.Max(Src2.Left, Src1.Left);
+            }
+            return !(Dest.Right <= Dest.Left || Dest.Bottom <= Dest.Top);
+        }
+
+        public const uint DIB_RGB_COLORS = 0;
+        public const uint DT_TOP = 0x0, DT_LEFT = 0x0, DT_CENTER = 0x1, DT_RIGHT = 0x2, DT_VCENTER = 0x4, DT_BOTTOM = 0x8, DT_WORDBREAK = 0x10,
+            DT_SINGLELINE = 0x20, DT_EXPANDTABS = 0x40, DT_NOCLIP = 0x100, DT_CALCRECT = 0x400, DT_NOPREFIX = 0x800, DT_END_ELLIPSIS = 0x8000;
+        public const int ETO_OPAQUE = 2, ETO_CLIPPED = 4;
+        public const int COLOR_WINDOW = 5, COLOR_WINDOWFRAME = 6, COLOR_BTNFACE = 15, COLOR_BTNSHADOW = 16;
+        public const uint DFC_SCROLL = 3, DFCS_SCROLLSIZEGRIP = 8;
+
+        static SD.Font GdiDCFont(GdiDC d)
+        {
+            GdiFont f = d == null ? null : GdiGet<GdiFont>(d.Font);
+            return f != null ? f.Font : SD.SystemFonts.DefaultFont;
+        }
+
+        /// <summary>
+        /// Draws (or with DT_CALCRECT only measures, setting Rect's size) Count characters of Text in
+        /// Rect with the DC's font and text color; lines break at line ends, and at words with DT_WORDBREAK.
+        /// Returns the height of the text.
+        /// </summary>
+        public static int DrawText(uint DC, string Text, int Count, ref TRect Rect, uint Format)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            if (Text == null) Text = "";
+            if (Count >= 0 && Count < Text.Length) Text = Text.Substring(0, Count);
+            if ((Format & DT_NOPREFIX) == 0) Text = Text.Replace("&&", "\u0001").Replace("&", "").Replace("\u0001", "&");
+            SD.Font f = GdiDCFont(d);
+            SD.StringFormat sf = (SD.StringFormat)SD.StringFormat.GenericTypographic.Clone();
+            sf.FormatFlags |= SD.StringFormatFlags.MeasureTrailingSpaces;
+            if ((Format & DT_WORDBREAK) == 0 || (Format & DT_SINGLELINE) != 0) sf.FormatFlags |= SD.StringFormatFlags.NoWrap;
+            if ((Format & DT_SINGLELINE) != 0) Text = Text.Replace("\r", "").Replace("\n", " ");
+            int width = (Format & DT_WORDBREAK) != 0 ? global::System.Math.Max(1, Rect.Right - Rect.Left) : int.MaxValue;
+            SD.SizeF sz;
+            using (SD.Bitmap mb = new SD.Bitmap(1, 1))
+            using (SD.Graphics mg = SD.Graphics.FromImage(mb))
+                sz = Text.Length == 0 ? new SD.SizeF(0, f.GetHeight()) : mg.MeasureString(Text, f, width, sf);
+            int w = (int)global::System.Math.Ceiling(sz.Width), h = (int)global::System.Math.Ceiling(global::System.Math.Max(sz.Height, f.GetHeight()));
+            if ((Format & DT_CALCRECT) != 0)
+            {
+                Rect.Right = Rect.Left + w;
+                Rect.Bottom = Rect.Top + h;
+                return h;
+            }
+            int x = Rect.Left, y = Rect.Top;
+            if ((Format & DT_CENTER) != 0) x = Rect.Left + (Rect.Right - Rect.Left - w) / 2;
+            else if ((Format & DT_RIGHT) != 0) x = Rect.Right - w;
+            if ((Format & DT_SINGLELINE) != 0)
+            {
+                if ((Format & DT_VCENTER) != 0) y = Rect.Top + (Rect.Bottom - Rect.Top - h) / 2;
+                else if ((Format & DT_BOTTOM) != 0) y = Rect.Bottom - h;
+            }
+            using (SD.Graphics g = GdiGraphics(d))
+            {
+                if (g != null && Text.Length > 0)
+                {
+                    if ((Format & DT_NOCLIP) == 0) g.IntersectClip(new SD.Rectangle(Rect.Left, Rect.Top, Rect.Right - Rect.Left, Rect.Bottom - Rect.Top));
+                    if (d.BkMode == 2)
+                        using (SD.SolidBrush bb = new SD.SolidBrush(GdiColor(d.BkColor))) g.FillRectangle(bb, x, y, w, h);
+                    using (SD.SolidBrush tb = new SD.SolidBrush(GdiColor(d.TextColor)))
+                        g.DrawString(Text, f, tb, new SD.RectangleF(x, y, (Format & DT_WORDBREAK) != 0 ? width : w + 1, h + 1), sf);
+                }
+            }
+            return h;
+        }
+
+        public static int DrawTextW(uint DC, string Text, int Count, ref TRect Rect, uint Format) { return DrawText(DC, Text, Count, ref Rect, Format); }
+
+        public static int DrawTextEx(uint DC, string Text, int Count, ref TRect Rect, uint Format, global::System.IntPtr Params) { return DrawText(DC, Text, Count, ref Rect, Format); }
+
+        /// <summary>Writes Count characters of Text at (X, Y) in the DC's font and text color, on its background color when opaque.</summary>
+        public static bool TextOutW(uint DC, int X, int Y, string Text, int Count)
+        {
+            if (Text == null) return false;
+            if (Count >= 0 && Count < Text.Length) Text = Text.Substring(0, Count);
+            TRect r = new TRect(X, Y, X, Y);
+            DrawText(DC, Text, -1, ref r, DT_CALCRECT | DT_NOPREFIX | DT_SINGLELINE);
+            DrawText(DC, Text, -1, ref r, DT_NOPREFIX | DT_SINGLELINE | DT_NOCLIP);
+            return true;
+        }
+
+        public static bool TextOut(uint DC, int X, int Y, string Text, int Count) { return TextOutW(DC, X, Y, Text, Count); }
+
+        /// <summary>ETO_OPAQUE fills Rect with the DC's background color first; the text (if any) is written at (X, Y).</summary>
+        public static bool ExtTextOut(uint DC, int X, int Y, int Options, ref TRect Rect, global::System.IntPtr Text, int Count, global::System.IntPtr Dx)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            if (d == null) return false;
+            if ((Options & ETO_OPAQUE) != 0) GdiFillDC(d, Rect, d.BkColor);
+            if (Text != global::System.IntPtr.Zero && Count > 0) TextOutW(DC, X, Y, global::System.Runtime.InteropServices.Marshal.PtrToStringUni(Text, Count), Count);
+            return true;
+        }
+
+        public static bool GetTextExtentPoint(uint DC, string Text, int Count, out TSize Size)
+        {
+            TRect r = new TRect();
+            if (Text == null) Text = "";
+            if (Count >= 0 && Count < Text.Length) Text = Text.Substring(0, Count);
+            DrawText(DC, Text, -1, ref r, DT_CALCRECT | DT_NOPREFIX | DT_SINGLELINE);
+            Size = new TSize(r.Right - r.Left, r.Bottom - r.Top);
+            return true;
+        }
+
+        static bool GdiBitmapSize(uint Obj, out int W, out int H)
+        {
+            GdiBitmap b = GdiGet<GdiBitmap>(Obj);
+            W = b == null || b.Pixels == null ? 0 : b.Pixels.Width;
+            H = b == null || b.Pixels == null ? 0 : b.Pixels.Height;
+            return b != null;
+        }
+
+        /// <summary>A bitmap's description: size, 32 bits a pixel.</summary>
+        public static int GetObject(uint Obj, int Size, ref tagBITMAP Bitmap)
+        {
+            int w, h;
+            if (!GdiBitmapSize(Obj, out w, out h)) return 0;
+            Bitmap.bmWidth = w; Bitmap.bmHeight = h; Bitmap.bmPlanes = 1; Bitmap.bmBitsPixel = 32; Bitmap.bmWidthBytes = w * 4;
+            return Size;
+        }
+
+        public static int GetObject(uint Obj, int Size, out tagDIBSECTION Section)
+        {
+            Section = new tagDIBSECTION();
+            int w, h;
+            if (!GdiBitmapSize(Obj, out w, out h)) return 0;
+            Section.dsBm.bmWidth = w; Section.dsBm.bmHeight = h; Section.dsBm.bmPlanes = 1; Section.dsBm.bmBitsPixel = 32; Section.dsBm.bmWidthBytes = w * 4;
+            Section.dsBmih.biSize = 40; Section.dsBmih.biWidth = w; Section.dsBmih.biHeight = h; Section.dsBmih.biPlanes = 1; Section.dsBmih.biBitCount = 32;
+            Section.dsBmih.biSizeImage = (uint)(w * h * 4);
+            return Size;
+        }
+
+        /// <summary>
+        /// Copies Lines rows of a bitmap, from StartScan (counted from the bottom, as a DIB is), into
+        /// Bits as a bottom-up DIB of Info's bit count (24 or 32); Info takes the bitmap's size.
+        /// </summary>
+        public static int GetDIBits(uint DC, uint Bitmap, uint StartScan, uint Lines, global::System.IntPtr Bits, ref tagBITMAPINFO Info, uint Usage)
+        {
+            GdiBitmap b = GdiGet<GdiBitmap>(Bitmap);
+            if (b == null || b.Pixels == null) return 0;
+            SD.Bitmap px = b.Pixels;
+            int bpp = Info.bmiHeader.biBitCount == 24 ? 3 : 4;
+            if (Info.bmiHeader.biBitCount == 0) { Info.bmiHeader.biBitCount = 32; }
+            Info.bmiHeader.biWidth = px.Width; Info.bmiHeader.biHeight = px.Height; Info.bmiHeader.biPlanes = 1;
+            int stride = (px.Width * bpp + 3) & ~3;
+            Info.bmiHeader.biSizeImage = (uint)(stride * px.Height);
+            if (Bits == global::System.IntPtr.Zero) return px.Height;
+            byte[] row = new byte[stride];
+            int n = 0;
+            for (uint i = 0; i < Lines && StartScan + i < px.Height; i++, n++)
+            {
+                int y = px.Height - 1 - (int)(StartScan + i);
+                for (int x = 0; x < px.Width; x++)
+                {
+                    SD.Color c = px.GetPixel(x, y);
+                    row[x * bpp] = c.B; row[x * bpp + 1] = c.G; row[x * bpp + 2] = c.R;
+                    if (bpp == 4) row[x * bpp + 3] = 0;
+                }
+                global::System.Runtime.InteropServices.Marshal.Copy(row, 0, new global::System.IntPtr(Bits.ToInt64() + (long)i * stride), stride);
+            }
+            return n;
+        }
+
+        /// <summary>Icons carry no bitmaps in this stand-in: both handles come back 0.</summary>
+        public static bool GetIconInfo(uint Icon, out _ICONINFO Info)
+        {
+            Info = new _ICONINFO();
+            Info.fIcon = true;
+            return Icon != 0;
+        }
+
+        public static bool DrawIconEx(uint DC, int X, int Y, uint Icon, int Width, int Height, uint Step, uint FlickerFreeBrush, uint Flags) { return Icon != 0; }
+
+        /// <summary>BS_SOLID (0) and BS_HOLLOW (1) brushes; a hatched one is taken as solid.</summary>
+        public static uint CreateBrushIndirect(ref tagLOGBRUSH LogBrush)
+        {
+            return GdiAdd(new GdiBrush { Color = LogBrush.lbStyle == 1 ? -1 : LogBrush.lbColor & 0xFFFFFF });
+        }
+
+        /// <summary>A brush of the pattern bitmap's first pixel color.</summary>
+        public static uint CreatePatternBrush(uint Bitmap)
+        {
+            GdiBitmap b = GdiGet<GdiBitmap>(Bitmap);
+            int c = b == null || b.Pixels == null ? 0 : GdiColorRef(b.Pixels.GetPixel(0, 0));
+            return GdiAdd(new GdiBrush { Color = c });
+        }
+
+        internal sealed class GdiPalette { public uint[] Entries; }
+
+        public static uint CreatePalette(ref TMaxLogPalette Palette)
+        {
+            uint[] e = new uint[Palette.palNumEntries];
+            if (Palette.palPalEntry != null) global::System.Array.Copy(Palette.palPalEntry, e, global::System.Math.Min(e.Length, Palette.palPalEntry.Length));
+            return GdiAdd(new GdiPalette { Entries = e });
+        }
+
+        /// <summary>Surfaces here hold full color: selecting and realizing a palette change nothing.</summary>
+        public static uint SelectPalette(uint DC, uint Palette, global::Borland.Delphi.System.LongBool ForceBackground) { return 0; }
+        public static uint RealizePalette(uint DC) { return 0; }
+        public static int PaletteRGB(byte R, byte G, byte B) { return 0x02000000 | R | (G << 8) | (B << 16); }
+
+        /// <summary>Paths are not recorded: what is drawn between BeginPath and EndPath is drawn at once, and StrokePath adds nothing.</summary>
+        public static bool BeginPath(uint DC) { return true; }
+        public static bool EndPath(uint DC) { return true; }
+        public static bool StrokePath(uint DC) { return true; }
+
+        /// <summary>The size grip is drawn as the button face.</summary>
+        public static bool DrawFrameControl(uint DC, ref TRect Rect, uint Type, uint State)
+        {
+            GdiFillDC(GdiGet<GdiDC>(DC), Rect, (int)GetSysColor(COLOR_BTNFACE));
+            return true;
+        }
     }
 }
