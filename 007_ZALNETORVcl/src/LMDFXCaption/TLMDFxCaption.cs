@@ -13,6 +13,9 @@ namespace ZALNETOR.Vcl.LMDFXCaption
 		[CLSCompliant(false)]
 		public partial class az : ay
 		{
+			/// <summary>The one instance of this class reference.</summary>
+			public static az ii;
+
 			/// <summary>
 			/// Class reference for TLMDFxCaption, whose parent is the TLMD3DCaption reference held
 			/// in ih.

@@ -11,8 +11,11 @@ namespace ZALNETOR.Vcl.ZALNETOR3DCaption
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class ay : __n1f75d08068a364ad86e8390d
+		public partial class ay : TLMDObject.bk
 		{
+			/// <summary>The one instance of this class reference.</summary>
+			public static ay ih;
+
 			/// <summary>
 			/// Class reference for TLMD3DCaption. TLMDFxCaption's reference names this one's
 			/// instance as its parent.
@@ -20,7 +23,7 @@ namespace ZALNETOR.Vcl.ZALNETOR3DCaption
 			public ay()
 			{
 				FInstanceTypeHandle = typeof(TLMD3DCaption).TypeHandle;
-				FClassParent = __nb235c1e93c71e7796b98d39c;
+				FClassParent = TLMDObject.bk.it;
 			}
 
 			static ay()

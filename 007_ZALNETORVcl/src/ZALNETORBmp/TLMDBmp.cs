@@ -14,6 +14,9 @@ namespace ZALNETOR.Vcl.ZALNETORBmp
 		[CLSCompliant(false)]
 		public partial class aw : __na21253d601aa31a4612b438b
 		{
+			/// <summary>The one instance of this class reference.</summary>
+			public static aw ie;
+
 			public aw()
 			{
 				FInstanceTypeHandle = typeof(ELMDWrongPixelFormat).TypeHandle;
@@ -55,6 +58,9 @@ namespace ZALNETOR.Vcl.ZALNETORBmp
 		[ComVisible(false)]
 		public partial class ax : __na21253d601aa31a4612b438b
 		{
+			/// <summary>The one instance of this class reference.</summary>
+			public static ax ig;
+
 			/// <summary>
 			/// Class reference for ELMDWrongBmpSize. Its overloads mirror the standard Exception
 			/// constructors.

@@ -17,6 +17,9 @@ namespace ZALNETOR.Vcl.ZALNETORButtonBase
 		[CLSCompliant(false)]
 		public partial class ba : __na21253d601aa31a4612b438b
 		{
+			/// <summary>The one instance of this class reference.</summary>
+			public static ba ij;
+
 			/// <summary>
 			/// Class reference for TLMDButtonFace. It sets no FClassParent.
 			/// </summary>

@@ -13,6 +13,9 @@ namespace ZALNETOR.Vcl.ZALNETORButtonLayout
 		[ComVisible(false)]
 		public partial class bc : bb
 		{
+			/// <summary>The one instance of this class reference.</summary>
+			public static bc il;
+
 			/// <summary>
 			/// Class reference for TLMDButtonLayout, whose parent is the glyph-text layout
 			/// reference held in ik.

@@ -13,6 +13,9 @@ namespace ZALNETOR.Vcl.ZALNETORFillObject
 		[CLSCompliant(false)]
 		public partial class bf : be
 		{
+			/// <summary>The one instance of this class reference.</summary>
+			public static bf ip;
+
 			/// <summary>
 			/// Class reference for TLMDFillObject, whose parent is the shape-fill reference held in
 			/// io.

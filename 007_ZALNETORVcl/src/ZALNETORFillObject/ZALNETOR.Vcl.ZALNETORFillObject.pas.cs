@@ -22,7 +22,7 @@ namespace ZALNETOR.Vcl.ZALNETORFillObject
 	/// <summary>
 	/// delphi TLMDFillObject = class(TLMDShapeFill)
 	/// </summary>
-	public class TLMDFillObject : TLMDShapeFill
+	public partial class TLMDFillObject : TLMDShapeFill
 	{
 		/// <summary>
 		/// delphi fAlignment: TLMDAlignment;

@@ -11,15 +11,18 @@ namespace ZALNETOR.Vcl.ZALNETORGlyphTextLayout
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public partial class bb : __n1f75d08068a364ad86e8390d
+		public partial class bb : TLMDObject.bk
 		{
+			/// <summary>The one instance of this class reference.</summary>
+			public static bb ik;
+
 			/// <summary>
 			/// Class reference for TLMDGlyphTextLayout, the parent of TLMDButtonLayout's reference.
 			/// </summary>
 			public bb()
 			{
 				FInstanceTypeHandle = typeof(TLMDGlyphTextLayout).TypeHandle;
-				FClassParent = __nb235c1e93c71e7796b98d39c;
+				FClassParent = TLMDObject.bk.it;
 			}
 
 			static bb()

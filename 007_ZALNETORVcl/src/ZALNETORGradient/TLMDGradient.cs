@@ -12,15 +12,18 @@ namespace ZALNETOR.Vcl.ZALNETORGradient
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class bd : __n1f75d08068a364ad86e8390d
+		public partial class bd : TLMDObject.bk
 		{
+			/// <summary>The one instance of this class reference.</summary>
+			public static bd im;
+
 			/// <summary>
 			/// Class reference for TLMDGradient, chained to its parent through FClassParent.
 			/// </summary>
 			public bd()
 			{
 				FInstanceTypeHandle = typeof(TLMDGradient).TypeHandle;
-				FClassParent = __nb235c1e93c71e7796b98d39c;
+				FClassParent = TLMDObject.bk.it;
 			}
 
 			static bd()

@@ -36,7 +36,7 @@ namespace ZALNETOR.Vcl.ZALNETORGradient
 	/// <summary>
 	/// delphi TLMDGradient = class
 	/// </summary>
-	public class TLMDGradient : TLMDObject , IDisposable
+	public partial class TLMDGradient : TLMDObject , IDisposable
 	{
 		/// <summary>
 		/// ColorCount is the total number of steps; in multi-color mode it is split evenly over the

@@ -12,8 +12,11 @@ namespace ZALNETOR.Vcl.ZALNETORShapeFill
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class be : __n1f75d08068a364ad86e8390d
+		public partial class be : TLMDObject.bk
 		{
+			/// <summary>The one instance of this class reference.</summary>
+			public static be io;
+
 			/// <summary>
 			/// Class reference for TLMDShapeFill. TLMDFillObject's reference names this one's
 			/// instance as its parent.
@@ -21,7 +24,7 @@ namespace ZALNETOR.Vcl.ZALNETORShapeFill
 			public be()
 			{
 				FInstanceTypeHandle = typeof(TLMDShapeFill).TypeHandle;
-				FClassParent = __nb235c1e93c71e7796b98d39c;
+				FClassParent = TLMDObject.bk.it;
 			}
 
 			static be()

@@ -22,7 +22,7 @@ namespace ZALNETOR.Vcl.ZALNETORShapeFill
 	/// <summary>
 	/// delphi TLMDShapeFill = class
 	/// </summary>
-	public class TLMDShapeFill : TLMDObject , IDisposable
+	public partial class TLMDShapeFill : TLMDObject , IDisposable
 	{
 		/// <summary>
 		/// delphi fBitmap: TBitmap;
