@@ -70,6 +70,17 @@ public enum TLMDHTMLFontStylesLocal : byte {
 }
 
 /// <summary>
+/// The parser's current font: face, height and colours. Pushed on FStack by value.
+/// </summary>
+struct ap
+{
+	public string FontName;
+	public int Height;
+	public TColor Color;
+	public TColor BgColor;
+}
+
+/// <summary>
 /// Parser state bundled into one struct; LListLevel tracks list nesting and FStack holds stacked
 /// state.
 /// </summary>

@@ -164,7 +164,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicControl
 
         // properties
 
-        protected internal bool CtlXP
+        public bool CtlXP
         {
             get { return FXP; }
 
@@ -444,7 +444,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicControl
         /// <summary>
         /// Click simulates a click on the control.
         /// </summary>
-        public override void Click()
+        protected internal override void Click()
         {
             base.Click();
         }

@@ -352,6 +352,15 @@ namespace ZALNETOR.Vcl.ZALNETORBaseLabel
             }
         }
 
+        /// <summary>Class reference of TLMDBaseLabel, as its class methods take it.</summary>
+        public class cr : Borland.Delphi.System.TClass
+        {
+            public cr()
+            {
+                FInstanceTypeHandle = typeof(TLMDBaseLabel).TypeHandle;
+            }
+        }
+
         public static bool SystemFontSmoothingState(cr Self)
         {
             return LMDSIFontSmoothing();

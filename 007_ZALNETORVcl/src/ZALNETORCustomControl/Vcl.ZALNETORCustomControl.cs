@@ -239,12 +239,12 @@ public virtual void CMTRANSPARENTCHANGED(ref Messages.TMessage Message) {
 public virtual void CMLMDSCROLLBOXSCROLLEVENT(ref Messages.TMessage Message) {
     if (CheckOptimized())  NotifyControls(45262);
     }
-[MessageMethod(Controls.Unit.CM_ENABLEDCHANGED)]
+[MessageMethod(Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED)]
 public virtual void CMEnabledChanged(ref Messages.TMessage Message) {
     if (FFaceController != null) FFaceController.StateChanged(this);
     base.CMEnabledChanged(ref Message);
     }
-[MessageMethod(Controls.Unit.CM_SYSCOLORCHANGE)]
+[MessageMethod(Borland.Vcl.Controls.Unit.CM_SYSCOLORCHANGE)]
 public virtual void CMSYSCOLORCHANGE(ref Messages.TMessage Message) {
     base.CMSysColorChange(ref Message);
     if (!FTransparent) Invalidate();
@@ -257,7 +257,7 @@ public virtual void WMERASEBKGND(ref Messages.TWMEraseBkgnd Message) {
     // parent's buffer.
     if (UseXP && IsNotOpaque()) {
     if ((Parent != null) && (Parent.DoubleBuffered))
-    Controls.Unit.PerformEraseBackground(this, Message.DC);
+    Borland.Vcl.Controls.Unit.PerformEraseBackground(this, Message.DC);
     else {
             Types.TRect R = this.ClientRect;
             LMDXPStyles.Unit.DrawThemeParentBackground(Handle, Message.DC, R);

@@ -108,7 +108,7 @@ namespace ZALNETOR.Vcl.ZALNETORGlyph
 			FUsedBA.set_Bits(Result, true);
 			return Result;
 		}
-		public TLMDXGlyphList(int aWidth, int aHeight, TLMDXGlyphListTypes b = 0) : base(aWidth, aHeight, default(TLMDImageListTypes))
+		public TLMDXGlyphList(int aWidth, int aHeight, TLMDSizeTag b = 0) : base(aWidth, aHeight, default(TLMDSizeTag))
 		{
 			FCount = 0;
 			FUsedBA = new TBits();

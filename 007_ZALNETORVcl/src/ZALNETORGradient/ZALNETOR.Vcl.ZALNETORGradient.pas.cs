@@ -212,7 +212,7 @@ namespace ZALNETOR.Vcl.ZALNETORGradient
 		/// <summary>
 		/// delphi procedure DefineProperties(Filer: TFiler);
 		/// </summary>
-		protected override void DefineProperties( TFiler Filer )
+		protected internal override void DefineProperties( TFiler Filer )
 		{
 			base.DefineProperties( Filer );
 			// ColorList is streamed only when the color list is non-empty.
@@ -231,7 +231,7 @@ namespace ZALNETOR.Vcl.ZALNETORGradient
 		/// <summary>
 		/// delphi procedure Change;
 		/// </summary>
-		protected override void Change()
+		protected internal override void Change()
 		{
 			// The palette and color list must be rebuilt before listeners are told, so they paint
 			// current steps.
