@@ -147,6 +147,14 @@ namespace Borland.Vcl.Windows
         [global::System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "FreeLibrary")]
         private static extern bool Kernel32FreeLibrary(global::System.IntPtr hModule);
 
+        public const int HTLEFT = 10;
+        public const int HTRIGHT = 11;
+        public const int HTTOP = 12;
+        public const int HTTOPLEFT = 13;
+        public const int HTTOPRIGHT = 14;
+        public const int HTBOTTOM = 15;
+        public const int HTBOTTOMLEFT = 16;
+        public const int HTBOTTOMRIGHT = 17;
         public const int LOGPIXELSX = 88;
         public const int LOGPIXELSY = 90;
 

@@ -12,7 +12,6 @@ namespace ZALNETOR.Vcl.ZALNETORThemes
     using Borland.Vcl.Forms;
     using ZALNETOR.Vcl.ZALNETORSysIn;
     using ZALNETOR.Vcl.ZALNETORStrings;
-    using ZALNETOR.Vcl.ZALNETORClass;
 
     using ZALNETOR.Vcl.ZALNETORTypes;
 
