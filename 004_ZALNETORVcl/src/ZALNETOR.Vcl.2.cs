@@ -3,6 +3,11 @@ namespace ZALNETOR.Vcl.ZALNETORMaskEdit
 using Borland.Vcl;
 
 using Borland.Delphi;
+using Borland.Vcl.Classes;
+using Borland.Vcl.ExtCtrls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.ImgList;
+using Borland.Vcl.StdCtrls;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using ZALNETOR.Vcl.ZALNETORCustomMaskEdit;

@@ -1,5 +1,7 @@
 using Borland.Delphi;
 using Borland.Vcl;
+using Borland.Delphi.System;
+using Borland.Vcl.Controls;
 using System;
 using ZALNETOR.Vcl.ZALNETORCustomGlyphLabel;
 using ZALNETOR.Vcl.ZALNETOR3DCaption;

@@ -3,24 +3,23 @@ using ZALNETORSystem;
 using ZALNETORUtils;
 using ActiveXCntrImpl;
 using ZALNETORGraph;
-using Graphics;
+using Borland.Vcl.Graphics;
 using ZALNETORWave;
 using ZALNETORThreading;
 using LMDRTTI;
 using ZALNETORClasses;
 using ZALNETORCustomComponent;
-using Windows;
-using Messages;
-using Forms;
+using Borland.Vcl.Windows;
+using Borland.Vcl.Messages;
+using Borland.Vcl.Forms;
 using System.ComponentModel;
-using ActnList;
-using Borland.Pascal;
+using Borland.Vcl.ActnList;
 
 namespace ZALNETOR.Vcl {
   /// <summary>
   /// TLMDCustomWaveComp
   /// </summary>
-  [Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORWaveComp")]
+  [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORWaveComp")]
   public partial class TLMDCustomWaveComp : TLMDCustomComponent {
     [System.CLSCompliantAttribute(false)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
@@ -51,7 +50,7 @@ namespace ZALNETOR.Vcl {
   /// <summary>
   /// TLMDWaveComp
   /// </summary>
-  [Borland.Delphi.TUnitName("ZALNETOR.Vcl.ZALNETORWaveComp")]
+  [Borland.Delphi.System.TUnitName("ZALNETOR.Vcl.ZALNETORWaveComp")]
   public partial class TLMDWaveComp : TLMDCustomWaveComp, System.IDisposable {
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     [System.CLSCompliantAttribute(false)]

@@ -42,8 +42,6 @@ namespace Borland.Delphi.System
     public partial class TUnitNameAttribute : global::System.Attribute { public TUnitNameAttribute() { } public TUnitNameAttribute(params object[] args) { } }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
     public partial class TUnsignedSubrangeAttribute : global::System.Attribute { public TUnsignedSubrangeAttribute() { } public TUnsignedSubrangeAttribute(params object[] args) { } }
-    [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
-    public partial class VariantAttribute : global::System.Attribute { public VariantAttribute() { } public VariantAttribute(params object[] args) { } }
     // --- Delphi's ordinal and string types as .NET shapes them -------------------------------------------------
 
     /// <summary>Delphi's 8-bit character.</summary>
@@ -116,6 +114,14 @@ namespace Borland.Delphi.System
         public override string ToString() { return Value.ToString(); }
     }
 
+    /// <summary>Delphi's text file variable (Text): the file's name and its reader or writer.</summary>
+    public partial class Text
+    {
+        public string Name;
+        public global::System.IO.TextReader Reader;
+        public global::System.IO.TextWriter Writer;
+    }
+
     /// <summary>A method pointer as Delphi keeps it: code and the object it is bound to.</summary>
     public partial struct TMethod
     {
@@ -132,6 +138,7 @@ namespace Borland.Delphi.System
     public partial class TClass
     {
         protected internal global::System.RuntimeTypeHandle FInstanceTypeHandle;
+        protected internal TClass FClassParent;
         public TClass() { }
         public TClass(global::System.Type t) { FInstanceTypeHandle = t.TypeHandle; }
         public global::System.RuntimeTypeHandle InstanceTypeHandle { get { return FInstanceTypeHandle; } }
@@ -171,6 +178,26 @@ namespace Borland.Delphi.System
             }
         }
         public static implicit operator global::System.Type(TClass c) { return ReferenceEquals(c, null) ? null : c.InstanceType; }
+
+        // The virtual constructors a metaclass offers, under the names the callers use: each makes an
+        // instance of the class through its constructor taking these arguments.
+        protected object CreateWith(params object[] args)
+        {
+            try { return global::System.Activator.CreateInstance(InstanceType, global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.OptionalParamBinding, null, args, null); }
+            catch (global::System.Reflection.TargetInvocationException e) { global::System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+        }
+        public virtual object __n44d8890f883820620ec58307() { return CreateWith(); }
+        public virtual object __n44d8890f883820620ec58307(global::System.ComponentModel.Component AOwner) { return CreateWith(AOwner); }
+        public virtual object __n44d8890f883820620ec58307([global::System.Runtime.InteropServices.DefaultParameterValue(null)] global::System.MarshalByRefObject Owner) { return CreateWith(Owner); }
+        public virtual object __n44d8890f883820620ec58307(global::Borland.Vcl.Classes.TCollection Collection) { return CreateWith(Collection); }
+        public virtual object NewInstance(global::System.ComponentModel.Component AOwner) { return CreateWith(AOwner); }
+        public virtual object NewInstance(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) { return CreateWith(ADesigner, APropCount); }
+        public virtual object CreateInstance(global::System.ComponentModel.Component AOwner) { return CreateWith(AOwner); }
+        public virtual object CreateInstance([global::System.Runtime.InteropServices.DefaultParameterValue(null)] global::System.MarshalByRefObject AOwner) { return CreateWith(AOwner); }
+        public virtual object Create(global::System.ComponentModel.Component AOwner) { return CreateWith(AOwner); }
+        public virtual object Create(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner) { return CreateWith(AComponent, ADesigner); }
+        public virtual object Create(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy) { return CreateWith(AOwner, Dummy); }
+        public virtual object CreateNew(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy) { return CreateWith(AOwner, Dummy); }
     }
 
     /// <summary>The base of the project's alias types (a distinct name for a class reference type).</summary>
@@ -340,5 +367,8 @@ namespace Borland.Delphi.System
             return AKey;
         }
         public static string __n1ed976cf218efd4876055e6d(global::System.Type AUnit, string AKey) { return LoadResString(AUnit, AKey); }
+        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
+        public static void Initialize() { }
+        public static void _Initialization() { }
     }
 }

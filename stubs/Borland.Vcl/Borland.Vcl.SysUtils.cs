@@ -23,6 +23,9 @@ namespace Borland.Vcl.SysUtils
         public const ushort fmShareDenyRead = 0x0030;
         public const ushort fmShareDenyNone = 0x0040;
         public static bool FileExists(string FileName) { return !string.IsNullOrEmpty(FileName) && global::System.IO.File.Exists(FileName); }
+        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
+        public static void Initialize() { }
+        public static void _Initialization() { }
         /// <summary>Date and time as text in the current short date and long time formats.</summary>
         public static string DateTimeToStr(global::Borland.Delphi.System.TDateTime DateTime)
         {

@@ -1,5 +1,5 @@
-// Stand-in for Borland's unit Borland.Vcl.WinUtils (VCL for .NET): real, as it is RTL library code the project relies on for results
-// (copying arrays of records to and from native memory).
+// Stand-in for Borland's unit Borland.Vcl.WinUtils (VCL for .NET), .NET/Win32 interop helpers: a plain stand-in for the host;
+// real where the project relies on it for results (copying arrays of records to and from native memory).
 namespace Borland.Vcl.WinUtils
 {
     using System;
@@ -7,6 +7,10 @@ namespace Borland.Vcl.WinUtils
 
     public static partial class Unit
     {
+        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
+        public static void Initialize() { }
+        public static void _Initialization() { }
+
         /// <summary>Copies the records of AArray one after another into native memory; allocates the block when ABuffer is zero.</summary>
         public static IntPtr ArrayToNativeBuf(Array AArray, IntPtr ABuffer)
         {

@@ -978,5 +978,8 @@ namespace Borland.Vcl.Windows
             GdiFillDC(GdiGet<GdiDC>(DC), Rect, (int)GetSysColor(COLOR_BTNFACE));
             return true;
         }
+        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
+        public static void Initialize() { }
+        public static void _Initialization() { }
     }
 }

@@ -11,6 +11,7 @@ using Borland.Vcl.Graphics;
 using SysUtils = Borland.Vcl.SysUtils;
 
 using ZALNETOR.Vcl.ZALNETORCustomFileEdit;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl.ZALNETORFileOpenEdit
 {

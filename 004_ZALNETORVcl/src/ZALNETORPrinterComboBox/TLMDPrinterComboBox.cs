@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
+using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl.ZALNETORPrinterComboBox {
 	/// <summary>

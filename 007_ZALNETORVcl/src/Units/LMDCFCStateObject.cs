@@ -1,9 +1,8 @@
 using System;
 using ms2xdelphi;
 using Borland.Delphi;
-using Borland.Delphi.Classes;
-using Borland.Delphi.Text;
-using Borland.Vcl.Units;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
 using ZALNETOR.Vcl;
 
 namespace ZALNETOR.Vcl.Units {
