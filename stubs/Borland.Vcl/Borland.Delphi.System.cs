@@ -190,6 +190,8 @@ namespace Borland.Delphi.System
         public virtual object __n44d8890f883820620ec58307(global::System.ComponentModel.Component AOwner) { return CreateWith(AOwner); }
         public virtual object __n44d8890f883820620ec58307([global::System.Runtime.InteropServices.DefaultParameterValue(null)] global::System.MarshalByRefObject Owner) { return CreateWith(Owner); }
         public virtual object __n44d8890f883820620ec58307(global::Borland.Vcl.Classes.TCollection Collection) { return CreateWith(Collection); }
+        public virtual object __n44d8890f883820620ec58307(global::Borland.Vcl.Classes.TCollectionItem.__n60825413b35711fca7359582 ItemClass) { return CreateWith(ItemClass); }
+        public virtual object __n44d8890f883820620ec58307(global::System.MarshalByRefObject AOwner, global::Borland.Vcl.Classes.TCollectionItem.__n60825413b35711fca7359582 ItemClass) { return CreateWith(AOwner, ItemClass); }
         public virtual object NewInstance(global::System.ComponentModel.Component AOwner) { return CreateWith(AOwner); }
         public virtual object NewInstance(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) { return CreateWith(ADesigner, APropCount); }
         public virtual object CreateInstance(global::System.ComponentModel.Component AOwner) { return CreateWith(AOwner); }

@@ -102,9 +102,9 @@ namespace Borland.Vcl.Classes
     public partial class TPersistent : global::System.MarshalByRefObject, IPersistentVirtuals
     {
         public TPersistent() { }
-        public virtual void Assign(TPersistent Source) { TPersistentHelper.Assign(this, Source); }
-        protected internal virtual void AssignTo(TPersistent Dest) { TPersistentHelper.AssignTo(this, Dest); }
-        void IPersistentVirtuals.AssignTo(global::System.MarshalByRefObject Dest) { AssignTo(Dest as TPersistent); }
+        public virtual void Assign(global::System.MarshalByRefObject Source) { TPersistentHelper.Assign(this, Source); }
+        protected internal virtual void AssignTo(global::System.MarshalByRefObject Dest) { TPersistentHelper.AssignTo(this, Dest); }
+        void IPersistentVirtuals.AssignTo(global::System.MarshalByRefObject Dest) { AssignTo(Dest); }
         protected internal virtual void DefineProperties(TFiler Filer) { }
         void IPersistentVirtuals.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
         protected internal virtual global::System.MarshalByRefObject GetOwner() { return null; }
@@ -133,7 +133,7 @@ namespace Borland.Vcl.Classes
         {
             // A class that overrides AssignTo handles it; the base AssignTo (the error) is left to the caller.
             TPersistent p = Source as TPersistent;
-            if (p != null) { p.AssignTo(Dest as TPersistent); return true; }
+            if (p != null) { p.AssignTo(Dest); return true; }
             IPersistentVirtuals a = Source as IPersistentVirtuals;
             if (a != null) { a.AssignTo(Dest); return true; }
             __n25f2fd84ce619450d147d096 b = Source as __n25f2fd84ce619450d147d096;
@@ -721,7 +721,7 @@ namespace Borland.Vcl.Classes
 
         public void BeginUpdate() { if (FUpdateCount == 0) SetUpdateState(true); FUpdateCount++; }
         public void EndUpdate() { FUpdateCount--; if (FUpdateCount == 0) SetUpdateState(false); }
-        public override void Assign(TPersistent Source)
+        public override void Assign(global::System.MarshalByRefObject Source)
         {
             TStrings s = Source as TStrings;
             if (s == null) { base.Assign(Source); return; }
@@ -1197,7 +1197,7 @@ namespace Borland.Vcl.Classes
         internal void CallUpdate(TCollectionItem Item) { Update(Item); }
         /// <summary>Called after a change: Item is the item changed, or null when more did.</summary>
         protected internal virtual void Update(TCollectionItem Item) { }
-        public override void Assign(TPersistent Source)
+        public override void Assign(global::System.MarshalByRefObject Source)
         {
             TCollection c = Source as TCollection;
             if (c == null) { base.Assign(Source); return; }

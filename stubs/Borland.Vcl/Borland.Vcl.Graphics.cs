@@ -55,7 +55,7 @@ namespace Borland.Vcl.Graphics
         public int PixelsPerInch { get { return FPixelsPerInch; } set { FPixelsPerInch = value; } }
         /// <summary>A GDI font handle for this font (an entry of the Windows stand-in's GDI table).</summary>
         public uint Handle { get { return global::Borland.Vcl.Windows.Unit.GdiNewFont(NetFont()); } }
-        public override void Assign(global::Borland.Vcl.Classes.TPersistent Source)
+        public override void Assign(global::System.MarshalByRefObject Source)
         {
             TFont f = Source as TFont;
             if (f == null) { base.Assign(Source); return; }
@@ -84,7 +84,7 @@ namespace Borland.Vcl.Graphics
         public TBitmap Bitmap { get { return FBitmap; } set { FBitmap = value; Changed(); } }
         /// <summary>A GDI brush of this color; a hollow one for bsClear.</summary>
         public uint Handle { get { return global::Borland.Vcl.Windows.Unit.GdiNewBrush(FStyle == TBrushStyle.bsClear ? -1 : Unit.ColorToRGB(FColor)); } }
-        public override void Assign(global::Borland.Vcl.Classes.TPersistent Source)
+        public override void Assign(global::System.MarshalByRefObject Source)
         {
             TBrush b = Source as TBrush;
             if (b == null) { base.Assign(Source); return; }
@@ -104,7 +104,7 @@ namespace Borland.Vcl.Graphics
         public TPenMode Mode { get { return FMode; } set { if (FMode != value) { FMode = value; Changed(); } } }
         /// <summary>A GDI pen of this color and width; a null pen for psClear.</summary>
         public uint Handle { get { return global::Borland.Vcl.Windows.Unit.GdiNewPen(FStyle == TPenStyle.psClear ? -1 : Unit.ColorToRGB(FColor), FWidth); } }
-        public override void Assign(global::Borland.Vcl.Classes.TPersistent Source)
+        public override void Assign(global::System.MarshalByRefObject Source)
         {
             TPen p = Source as TPen;
             if (p == null) { base.Assign(Source); return; }
@@ -393,7 +393,7 @@ namespace Borland.Vcl.Graphics
                     FSurface.SetPixel(x, y, global::Borland.Vcl.Windows.Unit.GdiColorRef(FSurface.GetPixel(x, y)) == key ? global::System.Drawing.Color.White : global::System.Drawing.Color.Black);
             Changed(this);
         }
-        public override void Assign(global::Borland.Vcl.Classes.TPersistent Source)
+        public override void Assign(global::System.MarshalByRefObject Source)
         {
             TBitmap b = Source as TBitmap;
             if (Source == null) { SetSize(0, 0); return; }
@@ -473,7 +473,7 @@ namespace Borland.Vcl.Graphics
         private global::System.Drawing.Bitmap FImage;
         private uint FHandle;
         public uint Handle { get { return FHandle; } set { FHandle = value; Changed(this); } }
-        public override void Assign(global::Borland.Vcl.Classes.TPersistent Source)
+        public override void Assign(global::System.MarshalByRefObject Source)
         {
             TIcon i = Source as TIcon;
             if (i == null) { base.Assign(Source); return; }
@@ -521,7 +521,7 @@ namespace Borland.Vcl.Graphics
         public TIcon Icon { get { if (!(FGraphic is TIcon)) Take(new TIcon()); return (TIcon)FGraphic; } set { Graphic = value; } }
         public int Width { get { return FGraphic == null ? 0 : FGraphic.Width; } }
         public int Height { get { return FGraphic == null ? 0 : FGraphic.Height; } }
-        public override void Assign(global::Borland.Vcl.Classes.TPersistent Source)
+        public override void Assign(global::System.MarshalByRefObject Source)
         {
             if (Source == null) Graphic = null;
             else if (Source is TPicture) Graphic = ((TPicture)Source).FGraphic;

@@ -16,6 +16,12 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 			FOwner = AOwner;
 		}
 
+		/// <summary>
+		/// Sends the control's stored state to the live dialog; the task dialog calls it once the
+		/// dialog exists. Each kind of control says what it sends.
+		/// </summary>
+		protected internal abstract void InitControl();
+
 		protected internal virtual void AssignTo(MarshalByRefObject Dest)
 		{
 			TPersistentHelper.AssignTo(this, Dest);
