@@ -1,30 +1,27 @@
 using System;
 using System.Runtime.CompilerServices;
-using System.Windows.Forms;
 
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Design;
-using Borland.Delphi.System;
 using Borland.Vcl.Classes;
-using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl.Forms;
-using ZALNETOR.Vcl.Units;
-using ZALNETOR.Vcl.Rtl.Units;
+using ZALNETOR.Vcl.ZALNETORFormPersistent;
+using Borland.Delphi.System;
 
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.pLMDCEX
 {
   /// <summary>
   /// Editor that stores the owning form's current size as limits or maximized bounds on a
   /// TLMDFormPersistent, or clears them.
   /// </summary>
   [TUnitName("ZALNETOR.Vcl.pLMDCEX")]
-  public class TLMDFormComponentEditor : TComponentEditor
+  public partial class TLMDFormComponentEditor : TComponentEditor
   {
     static TLMDFormComponentEditor()
     {
-      RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.pLMDCEX).TypeHandle);
+      RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
     }
   
     public TLMDFormComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
@@ -85,7 +82,7 @@ namespace ZALNETOR.Vcl
         case 0:
           // BoolStr is indexed 1 for true and 0 for false, giving the current state in the
           // caption.
-          Result = "Enabled" + pLMDCPGetBase.BoolStr[(Component as TLMDFormPersistent).Enabled ? 1 : 0];
+          Result = "Enabled" + pLMDCPGetBase.Unit.BoolStr[(Component as TLMDFormPersistent).Enabled ? 1 : 0];
           break;
         case 1:
           Result = "Set maximized values";

@@ -19,7 +19,6 @@ using ZALNETOR.Vcl.ZALNETORDateTime;
 using ZALNETOR.Vcl.ZALNETORBaseEdit;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORObject;
-using ZALNETOR.Vcl.ZALNETORShLbxEditor;
 using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl.Design.VCLEditors;
@@ -34,7 +33,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
 	/// Brush property with a dialog editor and a preview: a 24-pixel swatch followed by "{style,
 	/// colour}" text.
 	/// </summary>
-	public class TLMDBrushProperty : TClassProperty, ICustomPropertyDrawing
+	public partial class TLMDBrushProperty : TClassProperty, ICustomPropertyDrawing
 	{
 		public override void Edit()
 		{
@@ -109,7 +108,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
 		{
 		}
 	}
-	public class TLMDDateTimeProperty : TClassProperty
+	public partial class TLMDDateTimeProperty : TClassProperty
 	{
 		public override void Edit()
 		{
@@ -145,7 +144,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
 		{
 		}
 	}
-	public class TLMDFileNameProperty : TStringProperty
+	public partial class TLMDFileNameProperty : TStringProperty
 	{
 		public override TPropertyAttributes GetAttributes()
 		{
