@@ -1,6 +1,5 @@
 namespace ZALNETOR.Vcl.LMDFMDrop {
 using Borland.Delphi.System;
-using Borland.Vcl.SysInit;
 
 using Borland.Vcl.Classes;
 /// <summary>

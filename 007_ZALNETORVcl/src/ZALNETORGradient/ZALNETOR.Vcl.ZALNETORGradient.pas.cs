@@ -36,7 +36,7 @@ namespace ZALNETOR.Vcl.ZALNETORGradient
 	/// <summary>
 	/// delphi TLMDGradient = class
 	/// </summary>
-	public class TLMDGradient : TLMDObject , IDisposable
+	public partial class TLMDGradient : TLMDObject , IDisposable
 	{
 		/// <summary>
 		/// ColorCount is the total number of steps; in multi-color mode it is split evenly over the
@@ -212,7 +212,7 @@ namespace ZALNETOR.Vcl.ZALNETORGradient
 		/// <summary>
 		/// delphi procedure DefineProperties(Filer: TFiler);
 		/// </summary>
-		protected override void DefineProperties( TFiler Filer )
+		protected internal override void DefineProperties( TFiler Filer )
 		{
 			base.DefineProperties( Filer );
 			// ColorList is streamed only when the color list is non-empty.
@@ -231,7 +231,7 @@ namespace ZALNETOR.Vcl.ZALNETORGradient
 		/// <summary>
 		/// delphi procedure Change;
 		/// </summary>
-		protected override void Change()
+		protected internal override void Change()
 		{
 			// The palette and color list must be rebuilt before listeners are told, so they paint
 			// current steps.

@@ -4,8 +4,9 @@ namespace Borland.Vcl.Units
     using System.Runtime.CompilerServices;
     using Borland.Delphi;
     using Borland.Delphi.System;
-    using Borland.Vcl.Types;
     using Borland.Vcl.Windows;
+    using Borland.Vcl.Types;
+    using Borland.Vcl.Units;
     using System.Text;
     using System;
     

@@ -15,9 +15,9 @@ internal sealed partial class ActiveX
     {
         RuntimeHelpers.RunClassConstructor(typeof(ActiveX).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Messages).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Messages.Unit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
         rj();
     }
 

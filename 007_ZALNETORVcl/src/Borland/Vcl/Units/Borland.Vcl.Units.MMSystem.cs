@@ -14,7 +14,7 @@ internal sealed partial class MMSystem
         RuntimeHelpers.RunClassConstructor(typeof(MMSystem).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
         rp();
     }
 
