@@ -154,22 +154,22 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 		{
 			switch (this.FType)
 			{
-				case TLMDListItemClassType.ltBitmaps:
+				case TLMDListItemClassType.icBitmap:
 					this.FBitmapList.Free();
 					break;
-				case TLMDListItemClassType.ltWaves:
+				case TLMDListItemClassType.icWave:
 					this.FWaveList.Free();
 					break;
-				case TLMDListItemClassType.ltStrings:
+				case TLMDListItemClassType.icStringList:
 					this.FStringList.Free();
 					break;
-				case TLMDListItemClassType.ltGeneric:
+				case TLMDListItemClassType.icGeneric:
 					this.FGenericList.Free();
 					break;
-				case TLMDListItemClassType.ltImages:
+				case TLMDListItemClassType.icImageList:
 					this.FImageList.Free();
 					break;
-				case TLMDListItemClassType.ltImageItem:
+				case TLMDListItemClassType.icImageListItem:
 					this.FImageListItem.Free();
 					break;
 			}
@@ -217,19 +217,19 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				{
 					switch (this.FType)
 					{
-						case TLMDListItemClassType.ltBitmaps:
+						case TLMDListItemClassType.icBitmap:
 							this.FBitmapList[l_index].Compressed = Object.Equals(Sender, this.checkall);
 							break;
-						case TLMDListItemClassType.ltWaves:
+						case TLMDListItemClassType.icWave:
 							this.FWaveList[l_index].Compressed = Object.Equals(Sender, this.checkall);
 							break;
-						case TLMDListItemClassType.ltStrings:
+						case TLMDListItemClassType.icStringList:
 							this.FStringList[l_index].Compressed = Object.Equals(Sender, this.checkall);
 							break;
-						case TLMDListItemClassType.ltGeneric:
+						case TLMDListItemClassType.icGeneric:
 							this.FGenericList[l_index].Compressed = Object.Equals(Sender, this.checkall);
 							break;
-						case TLMDListItemClassType.ltImages:
+						case TLMDListItemClassType.icImageList:
 							this.FImageList[l_index].Compressed = Object.Equals(Sender, this.checkall);
 							break;
 					}
@@ -245,22 +245,22 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 					tmpIndex = this.lb.ItemIndex;
 					switch (this.FType)
 					{
-						case TLMDListItemClassType.ltBitmaps:
+						case TLMDListItemClassType.icBitmap:
 							this.FBitmapList.Move(tmpIndex, (tmpIndex - 1));
 							break;
-						case TLMDListItemClassType.ltWaves:
+						case TLMDListItemClassType.icWave:
 							this.FWaveList.Move(tmpIndex, (tmpIndex - 1));
 							break;
-						case TLMDListItemClassType.ltStrings:
+						case TLMDListItemClassType.icStringList:
 							this.FStringList.Move(tmpIndex, (tmpIndex - 1));
 							break;
-						case TLMDListItemClassType.ltGeneric:
+						case TLMDListItemClassType.icGeneric:
 							this.FGenericList.Move(tmpIndex, (tmpIndex - 1));
 							break;
-						case TLMDListItemClassType.ltImages:
+						case TLMDListItemClassType.icImageList:
 							this.FImageList.Move(tmpIndex, (tmpIndex - 1));
 							break;
-						case TLMDListItemClassType.ltImageItem:
+						case TLMDListItemClassType.icImageListItem:
 							this.FImageListItem.Move(tmpIndex, (tmpIndex - 1));
 							break;
 					}
@@ -273,22 +273,22 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 						tmpIndex = this.lb.ItemIndex;
 						switch (this.FType)
 						{
-							case TLMDListItemClassType.ltBitmaps:
+							case TLMDListItemClassType.icBitmap:
 								this.FBitmapList.Move(tmpIndex, (tmpIndex + 1));
 								break;
-							case TLMDListItemClassType.ltWaves:
+							case TLMDListItemClassType.icWave:
 								this.FWaveList.Move(tmpIndex, (tmpIndex + 1));
 								break;
-							case TLMDListItemClassType.ltStrings:
+							case TLMDListItemClassType.icStringList:
 								this.FStringList.Move(tmpIndex, (tmpIndex + 1));
 								break;
-							case TLMDListItemClassType.ltGeneric:
+							case TLMDListItemClassType.icGeneric:
 								this.FGenericList.Move(tmpIndex, (tmpIndex + 1));
 								break;
-							case TLMDListItemClassType.ltImages:
+							case TLMDListItemClassType.icImageList:
 								this.FImageList.Move(tmpIndex, (tmpIndex + 1));
 								break;
-							case TLMDListItemClassType.ltImageItem:
+							case TLMDListItemClassType.icImageListItem:
 								this.FImageListItem.Move(tmpIndex, (tmpIndex + 1));
 								break;
 						}
@@ -308,7 +308,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							{
 								switch (this.FType)
 								{
-									case TLMDListItemClassType.ltImages:
+									case TLMDListItemClassType.icImageList:
 										TLMDImageListItem aValue = new TLMDImageListItem(null);
 										aValue.Compressed = this.FImageList.DefaultCompressed;
 										aValue.PixelFormat = this.FImageList.DefaultPixelFormat;
@@ -327,7 +327,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 											aValue = l_obj as TLMDImageListItem;
 										}
 										break;
-									case TLMDListItemClassType.ltImageItem:
+									case TLMDListItemClassType.icImageListItem:
 										Borland.Vcl.ExtDlgs.TOpenPictureDialog l_picDialog = new Borland.Vcl.ExtDlgs.TOpenPictureDialog(null);
 										try
 										{
@@ -345,7 +345,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 													// The bitmap's own transparent color is used as the
 													// mask color.
 													this.FImageListItem.AddMasked(Localbmp, Localbmp.TransparentColor);
-													ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(l_picDialog.FileName));
+													ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(l_picDialog.FileName));
 													this.SetLabels((this.FImageListItem.Count - 1), true);
 												}
 												finally
@@ -366,7 +366,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 											frm.Caption = ("Add " + this.FName + "Item...");
 											switch (this.FType)
 											{
-												case TLMDListItemClassType.ltBitmaps:
+												case TLMDListItemClassType.icBitmap:
 													frm.nb.ActivePage = "Picture";
 													frm.edb.Value = this.FBitmapList.Count;
 													frm.indexb.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(this.FBitmapList.Count);
@@ -391,7 +391,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 														this.SetLabels((this.FBitmapList.Count - 1), true);
 													}
 													break;
-												case TLMDListItemClassType.ltWaves:
+												case TLMDListItemClassType.icWave:
 													frm.nb.ActivePage = "Wave";
 													frm.edW.Value = this.FWaveList.Count;
 													frm.IndexW.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(this.FWaveList.Count);
@@ -410,7 +410,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 														this.SetLabels((this.FWaveList.Count - 1), true);
 													}
 													break;
-												case TLMDListItemClassType.ltStrings:
+												case TLMDListItemClassType.icStringList:
 													frm.nb.ActivePage = "StringList";
 													frm.Width = 580;
 													frm.Height = 385;
@@ -428,7 +428,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 														this.SetLabels((this.FStringList.Count - 1), true);
 													}
 													break;
-												case TLMDListItemClassType.ltGeneric:
+												case TLMDListItemClassType.icGeneric:
 													frm.nb.ActivePage = "Generic";
 													frm.edg.Value = this.FGenericList.Count;
 													frm.indexg.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(this.FGenericList.Count);
@@ -462,30 +462,30 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 									l_strings = FileDialog;
 									switch (this.FType)
 									{
-										case TLMDListItemClassType.ltBitmaps:
-										case TLMDListItemClassType.ltImageItem:
+										case TLMDListItemClassType.icBitmap:
+										case TLMDListItemClassType.icImageListItem:
 											l_strings.DefaultExt = "bmp";
 											l_strings.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
 											l_strings.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
 											break;
-										case TLMDListItemClassType.ltWaves:
+										case TLMDListItemClassType.icWave:
 											l_strings.DefaultExt = "wav";
 											l_strings.Filter = "Wave files (*.wav)|*.wav";
 											l_strings.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piWave);
 											break;
-										case TLMDListItemClassType.ltStrings:
+										case TLMDListItemClassType.icStringList:
 											l_strings.DefaultExt = "txt";
 											l_strings.Filter = "Text files (*.txt)|*.txt";
 											l_strings.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piText);
 											break;
-										case TLMDListItemClassType.ltGeneric:
+										case TLMDListItemClassType.icGeneric:
 											l_strings.DefaultExt = "*"; 
 											l_strings.Filter = "All files (*.*)|*.*"; 
 											l_strings.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piGeneric); 
 											break;
-										case TLMDListItemClassType.ltImages:
+										case TLMDListItemClassType.icImageList:
 											l_strings.DefaultExt = ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.LMDICGetSuffix(this.FType, false);
-											l_strings.Filter = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetFilter(TLMDListItemClassType.ltImages);
+											l_strings.Filter = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetFilter(TLMDListItemClassType.icImageList);
 											l_strings.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreListPath(this.FType);
 											break;
 									}
@@ -515,18 +515,18 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 										l_strings.DefaultExt = SaveDialog.DefaultExt;
 										switch (this.FType)
 										{
-											case TLMDListItemClassType.ltBitmaps:
-											case TLMDListItemClassType.ltImageItem:
-												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(l_strings.FileName));
+											case TLMDListItemClassType.icBitmap:
+											case TLMDListItemClassType.icImageListItem:
+												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(l_strings.FileName));
 												break;
-											case TLMDListItemClassType.ltStrings:
-												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piText, SysUtils.ExtractFilePath(l_strings.FileName));
+											case TLMDListItemClassType.icStringList:
+												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piText, Borland.Vcl.SysUtils.Unit.ExtractFilePath(l_strings.FileName));
 												break;
-											case TLMDListItemClassType.ltGeneric:
-												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piGeneric, SysUtils.ExtractFilePath(l_strings.FileName));
+											case TLMDListItemClassType.icGeneric:
+												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piGeneric, Borland.Vcl.SysUtils.Unit.ExtractFilePath(l_strings.FileName));
 												break;
-											case TLMDListItemClassType.ltImages:
-												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(l_strings.FileName));
+											case TLMDListItemClassType.icImageList:
+												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, Borland.Vcl.SysUtils.Unit.ExtractFilePath(l_strings.FileName));
 												break;
 										}
 									}
@@ -551,22 +551,22 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 											if (Borland.Vcl.Dialogs.Unit.MessageDlg(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.pZALNETORPeCst.Unit), "ZALNETOR.Vcl.pZALNETORPeCst:IDS_DELETELIST"), TMsgDlgType.mtConfirmation, (TMsgDlgButtons)((1 << (int)TMsgDlgBtn.mbYes) | (1 << (int)TMsgDlgBtn.mbNo)), 0) == (int)TModalResult.mrNo) return;
 											switch (this.FType)
 											{
-												case TLMDListItemClassType.ltBitmaps:
+												case TLMDListItemClassType.icBitmap:
 													this.FBitmapList.Clear();
 													break;
-												case TLMDListItemClassType.ltWaves:
+												case TLMDListItemClassType.icWave:
 													this.FWaveList.Clear();
 													break;
-												case TLMDListItemClassType.ltStrings:
+												case TLMDListItemClassType.icStringList:
 													this.FStringList.Clear();
 													break;
-												case TLMDListItemClassType.ltGeneric:
+												case TLMDListItemClassType.icGeneric:
 													this.FGenericList.Clear();
 													break;
-												case TLMDListItemClassType.ltImages:
+												case TLMDListItemClassType.icImageList:
 													this.FImageList.Clear();
 													break;
-												case TLMDListItemClassType.ltImageItem:
+												case TLMDListItemClassType.icImageListItem:
 													this.FImageListItem.Clear();
 													break;
 											}
@@ -605,11 +605,11 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 												{
 													switch (this.FType)
 													{
-														case TLMDListItemClassType.ltImages:
+														case TLMDListItemClassType.icImageList:
 															ZALNETOR.Vcl.pZALNETORStdListEditorDlg.Unit.LMDCPGetImageListItem(this.FImageList[this.lb.ItemIndex]);
 															this.SetLabels(this.lb.ItemIndex, false);
 															break;
-														case TLMDListItemClassType.ltImageItem:
+														case TLMDListItemClassType.icImageListItem:
 															this.ImageListItemProp(this.FImageListItem);
 															if (this.FImageListItem.Count > 0)
 															{
@@ -627,15 +627,15 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 																frm.Caption = (this.FName + "Item Editor");
 																switch (this.FType)
 																{
-																	case TLMDListItemClassType.ltBitmaps:
+																	case TLMDListItemClassType.icBitmap:
 																		frm.nb.ActivePage = "Picture";
 																		frm.edb.Value = (int)this.FBitmapList[this.lb.ItemIndex].Ident;
 																		frm.img.Picture.Bitmap.Assign(this.FBitmapList[this.lb.ItemIndex].Bitmap);
-																		frm.indexb.Caption = SysUtils.IntToStr(this.lb.ItemIndex);
+																		frm.indexb.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(this.lb.ItemIndex);
 																		frm.compressedb.Checked = this.FBitmapList[this.lb.ItemIndex].Compressed;
 																		frm.cmbb.ItemIndex = (sbyte)((int) this.FBitmapList[this.lb.ItemIndex].PixelFormat);
 																		frm.descb.Text = this.FBitmapList[this.lb.ItemIndex].Description;
-																		frm.dimLabel.Caption = ("(" + SysUtils.IntToStr(this.FBitmapList[this.lb.ItemIndex].Bitmap.Width) + "x" + SysUtils.IntToStr(this.FBitmapList[this.lb.ItemIndex].Bitmap.Height) + ")");
+																		frm.dimLabel.Caption = ("(" + Borland.Vcl.SysUtils.Unit.IntToStr(this.FBitmapList[this.lb.ItemIndex].Bitmap.Width) + "x" + Borland.Vcl.SysUtils.Unit.IntToStr(this.FBitmapList[this.lb.ItemIndex].Bitmap.Height) + ")");
 																		if (frm.ShowModal() == (int)TModalResult.mrOk)
 																		{
 																			this.FBitmapList[this.lb.ItemIndex].PixelFormat = (TLMDSavePixelFormat)(byte)frm.cmbb.ItemIndex;
@@ -646,9 +646,9 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 																			this.SetLabels(this.lb.ItemIndex, false);
 																		}
 																		break;
-																	case TLMDListItemClassType.ltWaves:
+																	case TLMDListItemClassType.icWave:
 																		frm.nb.ActivePage = "Wave"; 
-																		frm.IndexW.Caption = SysUtils.IntToStr(this.lb.ItemIndex);
+																		frm.IndexW.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(this.lb.ItemIndex);
 																		frm.edW.Value = (int)this.FWaveList[this.lb.ItemIndex].Ident;
 																		frm.descw.Text = this.FWaveList[this.lb.ItemIndex].Description;
 																		frm.compressedw.Checked = this.FWaveList[this.lb.ItemIndex].Compressed;
@@ -663,11 +663,11 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 																			this.SetLabels(this.lb.ItemIndex, false);
 																		}
 																		break;
-																	case TLMDListItemClassType.ltStrings:
+																	case TLMDListItemClassType.icStringList:
 																		frm.nb.ActivePage = "StringList"; 
 																		frm.Width = 580; 
 																		frm.Height = 385; 
-																		frm.IndexS.Caption = SysUtils.IntToStr(this.lb.ItemIndex);
+																		frm.IndexS.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(this.lb.ItemIndex);
 																		frm.edS.Value = (int)this.FStringList[this.lb.ItemIndex].Ident;
 																		frm.descS.Text = this.FStringList[this.lb.ItemIndex].Description;
 																		frm.compressedS.Checked = this.FStringList[this.lb.ItemIndex].Compressed;
@@ -682,9 +682,9 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 																			this.SetLabels(this.lb.ItemIndex, false);
 																		}
 																		break;
-																	case TLMDListItemClassType.ltGeneric:
+																	case TLMDListItemClassType.icGeneric:
 																		frm.nb.ActivePage = "Generic";
-																		frm.indexg.Caption = SysUtils.IntToStr(this.lb.ItemIndex);
+																		frm.indexg.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(this.lb.ItemIndex);
 																		frm.edg.Value = (int)this.FGenericList[this.lb.ItemIndex].Ident;
 																		frm.descg.Text = this.FGenericList[this.lb.ItemIndex].Description;
 																		frm.compressedg.Checked = this.FGenericList[this.lb.ItemIndex].Compressed;
@@ -730,7 +730,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				if (this.lb.SelCount == 0) return;
 				switch (this.FType)
 				{
-					case TLMDListItemClassType.ltBitmaps:
+					case TLMDListItemClassType.icBitmap:
 						TLMDBitmapList Localbf = new TLMDBitmapList(null);
 						try
 						{
@@ -753,7 +753,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							Localbf.Free();
 						}
 						break;
-					case TLMDListItemClassType.ltWaves:
+					case TLMDListItemClassType.icWave:
 						TLMDWaveList Localwv = new TLMDWaveList(null);
 						try
 						{
@@ -775,7 +775,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							Localwv.Free();
 						}
 						break;
-					case TLMDListItemClassType.ltStrings:
+					case TLMDListItemClassType.icStringList:
 						TLMDStringList Localst = new TLMDStringList(null);
 						try
 						{
@@ -797,7 +797,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							Localst.Free();
 						}
 						break;
-					case TLMDListItemClassType.ltImageItem:
+					case TLMDListItemClassType.icImageListItem:
 						TLMDImageListItem LocalIMageItem = new TLMDImageListItem(null);
 						Borland.Vcl.Graphics.TBitmap l_mask = null;
 						Borland.Vcl.Graphics.TBitmap Localbmp = null;
@@ -842,7 +842,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							LocalIMageItem.Free();
 						}
 						break;
-					case TLMDListItemClassType.ltImages:
+					case TLMDListItemClassType.icImageList:
 						TLMDImageList LocalIL = new TLMDImageList(null);
 						try
 						{
@@ -864,7 +864,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							LocalIL.Free();
 						}
 						break;
-					case TLMDListItemClassType.ltGeneric:
+					case TLMDListItemClassType.icGeneric:
 						TLMDGenericList LocalGL = new TLMDGenericList(null);
 						try
 						{
@@ -893,7 +893,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				if (this.lb.SelCount == 0) return;
 				switch (this.FType)
 				{
-					case TLMDListItemClassType.ltBitmaps:
+					case TLMDListItemClassType.icBitmap:
 						TLMDBitmapList Localbf = new TLMDBitmapList(null);
 						try
 						{
@@ -921,7 +921,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							Localbf.Free();
 						}
 						break;
-					case TLMDListItemClassType.ltWaves:
+					case TLMDListItemClassType.icWave:
 						TLMDWaveList Localwv = new TLMDWaveList(null);
 						try
 						{
@@ -946,7 +946,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							Localwv.Free();
 						}
 						break;
-					case TLMDListItemClassType.ltImages:
+					case TLMDListItemClassType.icImageList:
 						TLMDImageList LocalIL = new TLMDImageList(null);
 						try
 						{
@@ -971,7 +971,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							LocalIL.Free();
 						}
 						break;
-					case TLMDListItemClassType.ltImageItem:
+					case TLMDListItemClassType.icImageListItem:
 						TLMDImageListItem LocalIMageItem = new TLMDImageListItem(null);
 						Borland.Vcl.Graphics.TBitmap l_mask = null;
 						Borland.Vcl.Graphics.TBitmap Localbmp = null;
@@ -1017,7 +1017,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							if (Localbmp != null) Localbmp.Free();
 						}
 						break;
-					case TLMDListItemClassType.ltStrings:
+					case TLMDListItemClassType.icStringList:
 						TLMDStringList Localst = new TLMDStringList(null);
 						try
 						{
@@ -1042,7 +1042,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							Localst.Free();
 						}
 						break;
-					case TLMDListItemClassType.ltGeneric:
+					case TLMDListItemClassType.icGeneric:
 						TLMDGenericList LocalGL = new TLMDGenericList(null);
 						try
 						{
@@ -1076,7 +1076,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 					System.ComponentModel.Component localComponent;
 					switch (this.FType)
 					{
-						case TLMDListItemClassType.ltBitmaps:
+						case TLMDListItemClassType.icBitmap:
 							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
 							if (localComponent is TLMDBitmapList)
 							{
@@ -1104,7 +1104,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								}
 							}
 							break;
-						case TLMDListItemClassType.ltWaves:
+						case TLMDListItemClassType.icWave:
 							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
 							if (localComponent is TLMDWaveList)
 							{
@@ -1126,7 +1126,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								}
 							}
 							break;
-						case TLMDListItemClassType.ltImageItem:
+						case TLMDListItemClassType.icImageListItem:
 							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
 							if (localComponent is TLMDImageListItem)
 							{
@@ -1140,7 +1140,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								this.SetLabels(l_count, true);
 							}
 							break;
-						case TLMDListItemClassType.ltImages:
+						case TLMDListItemClassType.icImageList:
 							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
 							if (localComponent is TLMDImageList)
 							{
@@ -1162,7 +1162,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								}
 							}
 							break;
-						case TLMDListItemClassType.ltStrings:
+						case TLMDListItemClassType.icStringList:
 							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
 							if (localComponent is TLMDStringList)
 							{
@@ -1184,7 +1184,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								}
 							}
 							break;
-						case TLMDListItemClassType.ltGeneric:
+						case TLMDListItemClassType.icGeneric:
 							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
 							if (localComponent is TLMDGenericList)
 							{
@@ -1235,18 +1235,18 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				{
 					switch (this.FType)
 					{
-						case TLMDListItemClassType.ltBitmaps:
+						case TLMDListItemClassType.icBitmap:
 							if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPIMLAddItemsFromFile(Localdg.FileName, this.FBitmapList, 0))
 							{
 								this.SetLabels((this.FBitmapList.Count - 1), true);
-								ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(TLMDListItemClassType.ltBitmaps, SysUtils.ExtractFilePath(Localdg.FileName));
+								ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(TLMDListItemClassType.icBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(Localdg.FileName));
 							}
 							break;
-						case TLMDListItemClassType.ltImageItem:
+						case TLMDListItemClassType.icImageListItem:
 							if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPIMLAddItemsFromFile(Localdg.FileName, this.FImageListItem))
 							{
 								this.SetLabels((this.FImageListItem.Count - 1), true);
-								ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(Localdg.FileName));
+								ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, Borland.Vcl.SysUtils.Unit.ExtractFilePath(Localdg.FileName));
 							}
 							break;
 					}
@@ -1260,7 +1260,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				if (this.FileDialog.Execute())
 				{
 					this.LoadFromFile(this.FileDialog.FileName);
-					ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(Localdg.FileName));
+					ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, Borland.Vcl.SysUtils.Unit.ExtractFilePath(Localdg.FileName));
 					// Only loaded or saved container files go into the recent-files list; files
 					// added as items do not.
 					this.mru.Add(this.FileDialog.FileName);
@@ -1276,7 +1276,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				{
 					this.SaveToFile(Localsv.FileName);
 					this.mru.Add(Localsv.FileName);
-					ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, SysUtils.ExtractFilePath(Localsv.FileName));
+					ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, Borland.Vcl.SysUtils.Unit.ExtractFilePath(Localsv.FileName));
 				}
 			}
 			else
@@ -1296,7 +1296,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 						{
 							switch (this.FType)
 							{
-								case TLMDListItemClassType.ltBitmaps:
+								case TLMDListItemClassType.icBitmap:
 									if (this.lb.ItemIndex != -1)
 									{
 										this.FBitmapList[this.lb.ItemIndex].Bitmap.SaveToFile(iSaveDialog.FileName);
@@ -1315,15 +1315,15 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 											LocalbmT.Free();
 										}
 									}
-									ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(iSaveDialog.FileName));
+									ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(iSaveDialog.FileName));
 									break;
-								case TLMDListItemClassType.ltImageItem:
+								case TLMDListItemClassType.icImageListItem:
 									Borland.Vcl.Graphics.TBitmap localbmp = new Borland.Vcl.Graphics.TBitmap();
 									try
 									{
 										localbmp.Assign(this.FImageListItem.GetImageBitmap());
 										localbmp.SaveToFile(iSaveDialog.FileName);
-										ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(iSaveDialog.FileName));
+										ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(iSaveDialog.FileName));
 									}
 									finally
 									{
@@ -1338,7 +1338,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 						iSaveDialog.Free();
 					}
 				}
-				if (this.FType == TLMDListItemClassType.ltImageItem)
+				if (this.FType == TLMDListItemClassType.icImageListItem)
 				{
 					// Confirmation is asked only for the two conversions and only when the strip
 					// already has images. Every other sender passes straight through to the checks
@@ -1365,7 +1365,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 										{
 											Localfrm.Caption = "BMP2IML, Import Options";
 											Localfrm.nb.ActivePage = "BMP2IML";
-											Localfrm.lblsize.Caption = SysUtils.Format("%d x %d pixels", new System.Object[] {Localbmp.Width, Localbmp.Height});
+											Localfrm.lblsize.Caption = Borland.Vcl.SysUtils.Unit.Format("%d x %d pixels", new System.Object[] {Localbmp.Width, Localbmp.Height});
 											Borland.Vcl.Classes.TStringList Localtl = new Borland.Vcl.Classes.TStringList();
 											// The combo box is filled from the helper with
 											// candidate divisors of the bitmap width; the chosen
@@ -1376,8 +1376,8 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 											Localfrm.ActiveControl = Localfrm.rows;
 											if (Localfrm.ShowModal() == (int)TModalResult.mrOk)
 											{
-												this.FImageListItem.LoadFromBitmap(Localdg.FileName, SysUtils.StrToInt(Localfrm.rows.Items.get_Strings(Localfrm.rows.ItemIndex)), Localfrm.mk.Checked);
-												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, SysUtils.ExtractFilePath(Localdg.FileName));
+												this.FImageListItem.LoadFromBitmap(Localdg.FileName, Borland.Vcl.SysUtils.Unit.StrToInt(Localfrm.rows.Items.get_Strings(Localfrm.rows.ItemIndex)), Localfrm.mk.Checked);
+												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(Localdg.FileName));
 												// Uses the source bitmap's full height plus 4 pixels
 												// of padding, with no 100-pixel cap.
 												this.SetItemHeight(Localbmp.Height + 4);
@@ -1447,7 +1447,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 					object l_obj;
 					switch (this.FType)
 					{
-						case TLMDListItemClassType.ltImages:
+						case TLMDListItemClassType.icImageList:
 							if (l_ext == ".iml")
 							{
 								TLMDImageList Localiml = new TLMDImageList(null);
@@ -1462,7 +1462,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								}
 							}
 							break;
-						case TLMDListItemClassType.ltStrings:
+						case TLMDListItemClassType.icStringList:
 							if (l_ext == ".txt")
 							{
 								Borland.Vcl.Classes.TStringList Localtl = new Borland.Vcl.Classes.TStringList();
@@ -1476,12 +1476,12 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								finally
 								{
 									l_obj = Localtl;
-									SysUtils.FreeAndNil(ref l_obj);
+									Borland.Vcl.SysUtils.Unit.FreeAndNil(ref l_obj);
 									Localtl = l_obj as Borland.Vcl.Classes.TStringList;
 								}
 							}
 							break;
-						case TLMDListItemClassType.ltWaves:
+						case TLMDListItemClassType.icWave:
 							if (l_ext == ".wav")
 							{
 								TLMDWave Localwv = new TLMDWave(null);
@@ -1506,25 +1506,25 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 						// Each generic file is appended first and then loaded, so a failed load
 						// shows a message and continues with the next file. The empty item
 						// appended for it stays in the list.
-						case TLMDListItemClassType.ltGeneric:
+						case TLMDListItemClassType.icGeneric:
 							try
 							{
 								this.FGenericList[this.FGenericList.Add(null)].LoadFromFile(l_file);
 							}
 							catch (System.Exception)
 							{
-								Borland.Vcl.Dialogs.Unit.ShowMessage(SysUtils.Format("%s:\r%s", new System.Object[] {Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.RTLConsts.Unit), "Borland.Vcl.RTLConsts:SFOpenError"), l_file}));
+								Borland.Vcl.Dialogs.Unit.ShowMessage(Borland.Vcl.SysUtils.Unit.Format("%s:\r%s", new System.Object[] {Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.RTLConsts.Unit), "Borland.Vcl.RTLConsts:SFOpenError"), l_file}));
 							}
 							break;
-						case TLMDListItemClassType.ltBitmaps:
-						case TLMDListItemClassType.ltImageItem:
+						case TLMDListItemClassType.icBitmap:
+						case TLMDListItemClassType.icImageListItem:
 							if (l_ext == ".bmp")
 							{
 								Borland.Vcl.Graphics.TBitmap Localbmp = new Borland.Vcl.Graphics.TBitmap();
 								try
 								{
 									Localbmp.LoadFromFile(l_file);
-									if (this.FType == TLMDListItemClassType.ltBitmaps)
+									if (this.FType == TLMDListItemClassType.icBitmap)
 									{
 										this.FBitmapList[this.FBitmapList.Add(null)].Bitmap.Assign(Localbmp);
 										this.FBitmapList[this.FBitmapList.Count - 1].Compressed = this.FBitmapList.DefaultCompressed;
@@ -1538,7 +1538,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								finally
 								{
 									l_obj = Localbmp;
-									SysUtils.FreeAndNil(ref l_obj);
+									Borland.Vcl.SysUtils.Unit.FreeAndNil(ref l_obj);
 									Localbmp = l_obj as Borland.Vcl.Graphics.TBitmap;
 								}
 							}
@@ -1624,14 +1624,14 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			l_r = Rect;
 			// Column 0 is the row index, which is also the position in the container.
 			l_r.Right = (l_r.Left + this.header.Sections.get_Items(0).Width) - 2;
-			ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, SysUtils.IntToStr(l_i), null, l_r, (ushort)37);
+			ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Borland.Vcl.SysUtils.Unit.IntToStr(l_i), null, l_r, (ushort)37);
 			l_r.Left = l_r.Right + 2;
 			l_r.Right = (l_r.Left + this.header.Sections.get_Items(1).Width) - 4;
 			Localrf = "";
 			// For image strips the row shows the whole strip image at Index. When it is taller
 			// than 100 pixels or wider than the column, it is stretched into the clipped
 			// rectangle; raster op 16 is passed only in those cases.
-			if (this.FType == TLMDListItemClassType.ltImageItem)
+			if (this.FType == TLMDListItemClassType.icImageListItem)
 			{
 				ushort RasterOp = 0;
 				l_r.Top = l_r.Top + 2;
@@ -1661,20 +1661,20 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			{
 				switch (this.FType)
 				{
-					case TLMDListItemClassType.ltBitmaps:
-						Localrf = SysUtils.IntToStr((int) this.FBitmapList[l_i].Ident);
+					case TLMDListItemClassType.icBitmap:
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FBitmapList[l_i].Ident);
 						break;
-					case TLMDListItemClassType.ltStrings:
-						Localrf = SysUtils.IntToStr(this.FStringList[l_i].Items.Count);
+					case TLMDListItemClassType.icStringList:
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FStringList[l_i].Items.Count);
 						break;
-					case TLMDListItemClassType.ltWaves:
-						Localrf = SysUtils.IntToStr(this.FWaveList[l_i].Wave.Size);
+					case TLMDListItemClassType.icWave:
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FWaveList[l_i].Wave.Size);
 						break;
-					case TLMDListItemClassType.ltGeneric:
-						Localrf = SysUtils.IntToStr(this.FGenericList[l_i].Data.Size);
+					case TLMDListItemClassType.icGeneric:
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FGenericList[l_i].Data.Size);
 						break;
-					case TLMDListItemClassType.ltImages:
-						Localrf = SysUtils.IntToStr(this.FImageList[l_i].Count);
+					case TLMDListItemClassType.icImageList:
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Count);
 						break;
 				}
 				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
@@ -1682,22 +1682,22 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				l_r.Right = (l_r.Left + this.header.Sections.get_Items(2).Width) - 2;
 				switch (this.FType)
 				{
-					case TLMDListItemClassType.ltBitmaps:
-						Localrf = SysUtils.IntToStr(this.FBitmapList[l_i].Compressed ? 1 : 0);
+					case TLMDListItemClassType.icBitmap:
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FBitmapList[l_i].Compressed ? 1 : 0);
 						break;
-					case TLMDListItemClassType.ltStrings:
-						Localrf = SysUtils.IntToStr((int) this.FStringList[l_i].Ident);
+					case TLMDListItemClassType.icStringList:
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FStringList[l_i].Ident);
 						break;
-					case TLMDListItemClassType.ltWaves:
-						Localrf = SysUtils.IntToStr((int) this.FWaveList[l_i].Ident);
+					case TLMDListItemClassType.icWave:
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FWaveList[l_i].Ident);
 						break;
-					case TLMDListItemClassType.ltGeneric:
-						Localrf = SysUtils.IntToStr((int) this.FGenericList[l_i].Ident);
+					case TLMDListItemClassType.icGeneric:
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FGenericList[l_i].Ident);
 						break;
-					case TLMDListItemClassType.ltImages:
+					case TLMDListItemClassType.icImageList:
 						// Pixel formats are shown as a color count looked up in this table,
 						// indexed by the enum's ordinal.
-						Localrf = SysUtils.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FImageList[l_i].PixelFormat]);
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FImageList[l_i].PixelFormat]);
 						break;
 				}
 				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
@@ -1705,20 +1705,20 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				l_r.Right = (l_r.Left + this.header.Sections.get_Items(3).Width) - 2;
 				switch (this.FType)
 				{
-					case TLMDListItemClassType.ltBitmaps:
-						Localrf = SysUtils.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FBitmapList[l_i].PixelFormat]);
+					case TLMDListItemClassType.icBitmap:
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FBitmapList[l_i].PixelFormat]);
 						break;
-					case TLMDListItemClassType.ltStrings:
-						Localrf = SysUtils.IntToStr(this.FStringList[l_i].Compressed ? 1 : 0);
+					case TLMDListItemClassType.icStringList:
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FStringList[l_i].Compressed ? 1 : 0);
 						break;
-					case TLMDListItemClassType.ltWaves:
-						Localrf = SysUtils.IntToStr(this.FWaveList[l_i].Compressed ? 1 : 0);
+					case TLMDListItemClassType.icWave:
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FWaveList[l_i].Compressed ? 1 : 0);
 						break;
-					case TLMDListItemClassType.ltGeneric:
-						Localrf = SysUtils.IntToStr(this.FGenericList[l_i].Compressed ? 1 : 0);
+					case TLMDListItemClassType.icGeneric:
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FGenericList[l_i].Compressed ? 1 : 0);
 						break;
-					case TLMDListItemClassType.ltImages:
-						Localrf = SysUtils.IntToStr(this.FImageList[l_i].Width) + "x" + SysUtils.IntToStr(this.FImageList[l_i].Height);
+					case TLMDListItemClassType.icImageList:
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Width) + "x" + Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Height);
 						break;
 				}
 				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
@@ -1726,31 +1726,31 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				l_r.Right = (l_r.Left + this.header.Sections.get_Items(4).Width) - 2;
 				switch (this.FType)
 				{
-					case TLMDListItemClassType.ltBitmaps:
+					case TLMDListItemClassType.icBitmap:
 						Localrf = this.FBitmapList[l_i].Description;
 						break;
-					case TLMDListItemClassType.ltStrings:
+					case TLMDListItemClassType.icStringList:
 						Localrf = this.FStringList[l_i].Description;
 						break;
-					case TLMDListItemClassType.ltWaves:
+					case TLMDListItemClassType.icWave:
 						Localrf = this.FWaveList[l_i].Description;
 						break;
-					case TLMDListItemClassType.ltGeneric:
+					case TLMDListItemClassType.icGeneric:
 						Localrf = this.FGenericList[l_i].Description;
 						break;
-					case TLMDListItemClassType.ltImages:
-						Localrf = SysUtils.IntToStr(this.FImageList[l_i].Masked ? 1 : 0);
+					case TLMDListItemClassType.icImageList:
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Masked ? 1 : 0);
 						break;
 				}
 				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
 				switch (this.FType)
 				{
-					case TLMDListItemClassType.ltImages:
+					case TLMDListItemClassType.icImageList:
 						l_r.Left = l_r.Right + 2;
 						l_r.Right = (l_r.Left + this.header.Sections.get_Items(5).Width) - 2;
-						ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, SysUtils.IntToStr(this.FImageList[l_i].Compressed ? 1 : 0), null, l_r, (ushort)36);
+						ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Compressed ? 1 : 0), null, l_r, (ushort)36);
 						break;
-					case TLMDListItemClassType.ltBitmaps:
+					case TLMDListItemClassType.icBitmap:
 						l_r.Left = l_r.Right + 2;
 						// Empty bitmap entries show the localized "none" text instead of a
 						// preview.
@@ -1787,7 +1787,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				}
 				// Only image-list containers have a seventh column for the description; the other
 				// types draw their description in column 4.
-				if (this.FType == TLMDListItemClassType.ltImages)
+				if (this.FType == TLMDListItemClassType.icImageList)
 				{
 					l_r.Left = l_r.Right + 2;
 					l_r.Right = (l_r.Left + this.header.Sections.get_Items(6).Width) - 2;
@@ -1806,10 +1806,10 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				int w;
 				switch (this.FType)
 				{
-					case TLMDListItemClassType.ltImages:
+					case TLMDListItemClassType.icImageList:
 						w = 210;
 						break;
-					case TLMDListItemClassType.ltImageItem:
+					case TLMDListItemClassType.icImageListItem:
 						w = 40;
 						break;
 					default:
@@ -1875,7 +1875,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 		internal void WriteGeneral()
 		{
 			//Play
-			if (this.FType == TLMDListItemClassType.ltWaves)
+			if (this.FType == TLMDListItemClassType.icWave)
 			{
 				// The short-circuit order prevents reading an item when nothing is selected. Play
 				// stays disabled for waves of size 0.
@@ -1892,7 +1892,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			this.Up1.Enabled = ((this.lb.ItemIndex > 0) && (!this.lb.MultiSelect));
 			this.up.Enabled = this.Up1.Enabled;
 			this.Up2.Enabled = this.up.Enabled;
-			if (this.FType == TLMDListItemClassType.ltImageItem)
+			if (this.FType == TLMDListItemClassType.icImageListItem)
 			{
 				// Image strips always allow Properties, which edit the strip itself rather than a
 				// row, and the caption shows the image size.
@@ -1959,22 +1959,22 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			int l_index = 0;
 			switch (this.FType)
 			{
-				case TLMDListItemClassType.ltBitmaps:
+				case TLMDListItemClassType.icBitmap:
 					l_index = this.FBitmapList.Count;
 					break;
-				case TLMDListItemClassType.ltWaves:
+				case TLMDListItemClassType.icWave:
 					l_index = this.FWaveList.Count;
 					break;
-				case TLMDListItemClassType.ltStrings:
+				case TLMDListItemClassType.icStringList:
 					l_index = this.FStringList.Count;
 					break;
-				case TLMDListItemClassType.ltGeneric:
+				case TLMDListItemClassType.icGeneric:
 					l_index = this.FGenericList.Count;
 					break;
-				case TLMDListItemClassType.ltImages:
+				case TLMDListItemClassType.icImageList:
 					l_index = this.FImageList.Count;
 					break;
-				case TLMDListItemClassType.ltImageItem:
+				case TLMDListItemClassType.icImageListItem:
 					l_index = this.FImageListItem.Count;
 					break;
 			}
@@ -1988,22 +1988,22 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			bool Result = true;
 			switch (this.FType)
 			{
-				case TLMDListItemClassType.ltBitmaps:
+				case TLMDListItemClassType.icBitmap:
 					Result = this.FBitmapList.Empty;
 					break;
-				case TLMDListItemClassType.ltWaves:
+				case TLMDListItemClassType.icWave:
 					Result = this.FWaveList.Empty;
 					break;
-				case TLMDListItemClassType.ltStrings:
+				case TLMDListItemClassType.icStringList:
 					Result = this.FStringList.Empty;
 					break;
-				case TLMDListItemClassType.ltGeneric:
+				case TLMDListItemClassType.icGeneric:
 					Result = this.FGenericList.Empty;
 					break;
-				case TLMDListItemClassType.ltImages:
+				case TLMDListItemClassType.icImageList:
 					Result = this.FImageList.Empty;
 					break;
-				case TLMDListItemClassType.ltImageItem:
+				case TLMDListItemClassType.icImageListItem:
 					Result = this.FImageListItem.Empty;
 					break;
 			}
@@ -2017,22 +2017,22 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 		{
 			switch (this.FType)
 			{
-				case TLMDListItemClassType.ltBitmaps:
+				case TLMDListItemClassType.icBitmap:
 					this.FBitmapList.LoadFromFile(FileName);
 					break;
-				case TLMDListItemClassType.ltWaves:
+				case TLMDListItemClassType.icWave:
 					this.FWaveList.LoadFromFile(FileName);
 					break;
-				case TLMDListItemClassType.ltStrings:
+				case TLMDListItemClassType.icStringList:
 					this.FStringList.LoadFromFile(FileName);
 					break;
-				case TLMDListItemClassType.ltGeneric:
+				case TLMDListItemClassType.icGeneric:
 					this.FGenericList.LoadFromFile(FileName);
 					break;
-				case TLMDListItemClassType.ltImages:
+				case TLMDListItemClassType.icImageList:
 					this.FImageList.LoadFromFile(FileName);
 					break;
-				case TLMDListItemClassType.ltImageItem:
+				case TLMDListItemClassType.icImageListItem:
 					TLMDImageList localIml = new TLMDImageList(null);
 					try
 					{
@@ -2059,22 +2059,22 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 		{
 			switch (this.FType)
 			{
-				case TLMDListItemClassType.ltBitmaps:
+				case TLMDListItemClassType.icBitmap:
 					this.FBitmapList.SaveToFile(FileName);
 					break;
-				case TLMDListItemClassType.ltWaves:
+				case TLMDListItemClassType.icWave:
 					this.FWaveList.SaveToFile(FileName);
 					break;
-				case TLMDListItemClassType.ltStrings:
+				case TLMDListItemClassType.icStringList:
 					this.FStringList.SaveToFile(FileName);
 					break;
-				case TLMDListItemClassType.ltGeneric:
+				case TLMDListItemClassType.icGeneric:
 					this.FGenericList.SaveToFile(FileName);
 					break;
-				case TLMDListItemClassType.ltImages:
+				case TLMDListItemClassType.icImageList:
 					this.FImageList.SaveToFile(FileName);
 					break;
-				case TLMDListItemClassType.ltImageItem:
+				case TLMDListItemClassType.icImageListItem:
 					this.FImageListItem.SaveToFile(FileName);
 					break;
 			}
@@ -2087,22 +2087,22 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 		{
 			switch (this.FType)
 			{
-				case TLMDListItemClassType.ltBitmaps:
+				case TLMDListItemClassType.icBitmap:
 					this.FBitmapList.Delete(index);
 					break;
-				case TLMDListItemClassType.ltWaves:
+				case TLMDListItemClassType.icWave:
 					this.FWaveList.Delete(index);
 					break;
-				case TLMDListItemClassType.ltStrings:
+				case TLMDListItemClassType.icStringList:
 					this.FStringList.Delete(index);
 					break;
-				case TLMDListItemClassType.ltGeneric:
+				case TLMDListItemClassType.icGeneric:
 					this.FGenericList.Delete(index);
 					break;
-				case TLMDListItemClassType.ltImages:
+				case TLMDListItemClassType.icImageList:
 					this.FImageList.Delete(index);
 					break;
-				case TLMDListItemClassType.ltImageItem:
+				case TLMDListItemClassType.icImageListItem:
 					this.FImageListItem.Delete(index);
 					break;
 			}
@@ -2172,7 +2172,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			this.FName = ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.ZALNETORListGetTypeName(this.FType);
 			switch (this.FType)
 			{
-				case TLMDListItemClassType.ltBitmaps:
+				case TLMDListItemClassType.icBitmap:
 					this.FBitmapList = new TLMDBitmapList(null);
 					// Section order and count are read by index in lbDrawItem and FormResize;
 					// change them together.
@@ -2186,7 +2186,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 					this.mnuAddFromFile.Visible = true;
 					SetItemHeight(40);
 					break;
-				case TLMDListItemClassType.ltWaves:
+				case TLMDListItemClassType.icWave:
 					FWaveList = new TLMDWaveList(null);
 					play.Visible = true;
 					playdiv.Visible = true;
@@ -2199,7 +2199,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 					AddSection(this, "C.", 22);
 					AddSection(this, "Description", 150);
 					break;
-				case TLMDListItemClassType.ltStrings:
+				case TLMDListItemClassType.icStringList:
 					this.FStringList = new TLMDStringList(null);
 					AddSection(this, "Nr.", 40);
 					//Size
@@ -2208,7 +2208,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 					AddSection(this, "C.", 22);
 					AddSection(this, "Description", 150);
 					break;
-				case TLMDListItemClassType.ltGeneric:
+				case TLMDListItemClassType.icGeneric:
 					this.FGenericList = new TLMDGenericList(null);
 					AddSection(this, "Nr.", 40);
 					//Size
@@ -2217,7 +2217,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 					AddSection(this, "C.", 22);
 					AddSection(this, "Description", 150);
 					break;
-				case TLMDListItemClassType.ltImages:
+				case TLMDListItemClassType.icImageList:
 					this.FImageList = new TLMDImageList(null);
 					AddSection(this, "Index", 50);
 					AddSection(this, "It.", 25);
@@ -2227,7 +2227,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 					AddSection(this, "C.", 25);
 					AddSection(this, "Description", 160);
 					break;
-				case TLMDListItemClassType.ltImageItem:
+				case TLMDListItemClassType.icImageListItem:
 					comp.Visible = false;
 					this.FImageListItem = new TLMDImageListItem(null);
 					mnuAddFromFile.Visible = true;

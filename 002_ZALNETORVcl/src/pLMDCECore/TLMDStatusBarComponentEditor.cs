@@ -53,16 +53,16 @@ public override void ExecuteVerb(int Index)
                                 // so each later one docks to the left of the previous one and Caps
                                 // ends up leftmost of the group.
                                 CompPanel(this, "HintText", TAlign.alLeft);
-                                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itTime, "", "hh:mm:ss", false, TAlign.alRight, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsNone);
+                                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itCurrentDateTime, "", "hh:mm:ss", false, TAlign.alRight, (ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides)0);
                                 CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itNumLock, "Num:", "", false, TAlign.alRight, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
-                                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itScrollLock, "Scroll:", "", false, TAlign.alRight, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
+                                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itScroll, "Scroll:", "", false, TAlign.alRight, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
                                 CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itCapsLock, "Caps:", "", false, TAlign.alRight, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight | ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsLeft);
                                 break;
                             case 1:
                                 CompPanel(this, "HintText", TAlign.alLeft);
-                                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itTime, "", "dd/mm/yy hh:mm:ss", false, TAlign.alRight, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsNone);
+                                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itCurrentDateTime, "", "dd/mm/yy hh:mm:ss", false, TAlign.alRight, (ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides)0);
                                 CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itNumLock, "Num:", "", false, TAlign.alRight, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
-                                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itScrollLock, "Scroll:", "", false, TAlign.alRight, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
+                                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itScroll, "Scroll:", "", false, TAlign.alRight, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
                                 CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itCapsLock, "Caps:", "", false, TAlign.alRight, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight | ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsLeft);
                                 break;
                             case 2:
@@ -70,17 +70,17 @@ public override void ExecuteVerb(int Index)
                                 // creates no child labels.
                                 SB.SimplePanel = true;
                                 SB.SimpleText = "HintText";
-                                SB.Alignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.taCenter;
+                                SB.Alignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agCenter;
                                 break;
                             case 3:
                                 // Left-aligned panels stack left to right in creation order,
                                 // giving Num, Scroll, Caps.
                                 CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itNumLock, "Num:", "", false, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
-                                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itScrollLock, "Scroll:", "", false, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
+                                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itScroll, "Scroll:", "", false, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
                                 CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itCapsLock, "Caps:", "", false, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
                                 break;
                             case 4:
-                                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itTime, "", "dd/mm/yy hh:mm:ss", false, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
+                                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itCurrentDateTime, "", "dd/mm/yy hh:mm:ss", false, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
                                 break;
                             case 5:
                                 CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itFlexible, "", "", true, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
@@ -115,7 +115,7 @@ public override void ExecuteVerb(int Index)
                     break;
                 }
             case 6:
-                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itTime, "", "dd/mm/yy hh:mm:ss", false, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
+                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itCurrentDateTime, "", "dd/mm/yy hh:mm:ss", false, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
                 break;
             case 7:
                 CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itCapsLock, "Caps:", "", false, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
@@ -124,7 +124,7 @@ public override void ExecuteVerb(int Index)
                 CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itNumLock, "Num:", "", false, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
                 break;
             case 9:
-                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itScrollLock, "Scroll:", "", false, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
+                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itScroll, "Scroll:", "", false, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
                 break;
             case 10:
                 CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itFlexible, "", "", true, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
@@ -255,11 +255,11 @@ private static void CompSysInfo(TLMDStatusBarComponentEditor Self, ZALNETOR.Vcl.
     il.Name = Self.Designer.UniqueName(ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel.ClassName());
     il.Parent =  (Self.Component as ZALNETOR.Vcl.ZALNETORStatusBar.TLMDStatusBar);
     il.Align = a;
-    il.Alignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.taCenter;
+    il.Alignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agCenter;
     il.UseStandardCaption = use;
     il.Font3D.DisabledStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDDisabledStyle.dsEmbossed;
     il.Bevel.Mode = ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmCustom;
-    il.Bevel.StandardStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.bsLowered;
+    il.Bevel.StandardStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.lsLowered;
     il.Transparent = false;
     // InsertTabs is cleared only when use is false; with the standard caption the label keeps its
     // default.
@@ -287,7 +287,7 @@ private static void CompPanel(TLMDStatusBarComponentEditor Self, string capt, TA
     sl.Font3D.DisabledStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDDisabledStyle.dsEmbossed;
     sl.Transparent = false;
     sl.Align = a;
-    sl.Alignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.taCenter;
+    sl.Alignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agCenter;
     if (capt != "")
         sl.Caption = capt;
 }

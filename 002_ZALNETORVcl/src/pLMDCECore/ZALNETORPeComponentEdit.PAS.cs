@@ -439,7 +439,7 @@ public partial class TLMDDrawEdgeComponentEditor : TComponentEditor
             case 2:
                 // Both line verbs first switch to a plain edge with no edge style, then differ
                 // only in which side is drawn and which dimension is fixed.
-                _C.Style = TLMDDrawEdgeStyle.desEdge;
+                _C.Style = TLMDDrawEdgeStyle.esEdge;
                 _C.EdgeStyle = TLMDEdgeStyle.esNone;
                 if (Index == 1) {
                     _C.FrameSides = TLMDFrameSides.fsTop;

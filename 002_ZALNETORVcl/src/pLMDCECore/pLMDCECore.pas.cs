@@ -360,9 +360,9 @@ namespace ZALNETOR.Vcl.pLMDCECore
 				case 3:
 					{
 						// Any kind other than horizontal becomes horizontal.
-						if (Bar.Kind == TLMDScrollBarKind.sbHorizontal)
-							Bar.Kind = TLMDScrollBarKind.sbVertical;
-						else Bar.Kind = TLMDScrollBarKind.sbHorizontal;
+						if (Bar.Kind == TLMDScrollBarKind.skHorizontal)
+							Bar.Kind = TLMDScrollBarKind.skVertical;
+						else Bar.Kind = TLMDScrollBarKind.skHorizontal;
 						break;
 					}
 			}
@@ -383,7 +383,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					result = "Bevel";
 					break;
 				case 3:
-					if (((Component as TLMDScrollBar).Kind ) == TLMDScrollBarKind.sbHorizontal)
+					if (((Component as TLMDScrollBar).Kind ) == TLMDScrollBarKind.skHorizontal)
 						result = "Kind (Horiz)";
 					else result = "Kind (Vert)";
 					break;

@@ -575,19 +575,19 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					break;
 					
 				case 7 : // DateTime
-					_LPComponent.Info = TLMDInfoType.zalnetor_it_DateTime;
+					_LPComponent.Info = TLMDInfoType.itCurrentDateTime;
 					break;
 					
 				case 8 : // Caps
-					_LPComponent.Info = TLMDInfoType.zalnetor_it_CapsLock;
+					_LPComponent.Info = TLMDInfoType.itCapsLock;
 					break;
 					
 				case 9 : // Num
-					_LPComponent.Info = TLMDInfoType.zalnetor_it_NumLock;
+					_LPComponent.Info = TLMDInfoType.itNumLock;
 					break;
 					
 				case 10 : // Scroll
-					_LPComponent.Info = TLMDInfoType.zalnetor_it_ScrollLock;
+					_LPComponent.Info = TLMDInfoType.itScroll;
 					break;
 			}
 			

@@ -521,29 +521,29 @@ namespace ZALNETOR.Vcl.pLMDCPGetCore {
             bool result = false;
             TStringList Memo1 = null;
             switch (ZALNETOR.Vcl.LMDCFCSettingObject.Unit.LMDCFCGetSettingsKindObject(aObject)) {
-                case TLMDCFCSettingObjectKind.fnFontSetting:
+                case TLMDCFCSettingObjectKind.cfcFont:
                     result = LMDCPGetFont(aObject as TFont);
                     break;
-                case TLMDCFCSettingObjectKind.fn3DFont:
+                case TLMDCFCSettingObjectKind.cfcFont3D:
                     result = LMDCPGetFont3D(aObject as TLMD3DCaption);
                     break;
-                case TLMDCFCSettingObjectKind.fnFxFont:
+                case TLMDCFCSettingObjectKind.cfcFontFX:
                     result = LMDCPGetFontFx(aObject as TLMDFxCaption);
                     break;
-                case TLMDCFCSettingObjectKind.fnFillObject:
+                case TLMDCFCSettingObjectKind.cfcFillObject:
                     result = LMDCPGetFillObject(aObject as TLMDFillObject);
                     break;
-                case TLMDCFCSettingObjectKind.fnBitmapEffect:
+                case TLMDCFCSettingObjectKind.cfcBitmapEffect:
                     result = LMDCPGetBitmapEffectObject(aObject as TLMDBitmapEffectObject);
                     break;
-                case TLMDCFCSettingObjectKind.fnBevelSetting:
+                case TLMDCFCSettingObjectKind.cfcBevel:
                     result = LMDCPGetBevel(aObject as TLMDBevel);
                     break;
-                case TLMDCFCSettingObjectKind.fnColorSetting:
+                case TLMDCFCSettingObjectKind.cfcColor:
                     (aObject as TLMDColorObject).Color = LMDCPGetColor((aObject as TLMDColorObject).Color, null);
                     result = true;
                     break;
-                case TLMDCFCSettingObjectKind.fnCtlSettings:
+                case TLMDCFCSettingObjectKind.cfcCtlSettings:
                     TLMDCustomCheckListDlg ACheckListDlg = new TLMDCustomCheckListDlg(null);
                     try {
                         ACheckListDlg.CtlXP = false;
@@ -573,7 +573,7 @@ namespace ZALNETOR.Vcl.pLMDCPGetCore {
                     break;
                 // The style name is edited as a one-entry string list. On cancel the list still
                 // holds the original text, so the name is written back unchanged.
-                case TLMDCFCSettingObjectKind.fnStyle:
+                case TLMDCFCSettingObjectKind.cfcStyle:
                     try {
                         Memo1 = new TStringList();
                         Memo1.Text = (aObject as TLMDStyleObject).StyleName;
@@ -587,7 +587,7 @@ namespace ZALNETOR.Vcl.pLMDCPGetCore {
                         Memo1.Free();
                     }
                     break;
-                case TLMDCFCSettingObjectKind.fnUnknown:
+                case TLMDCFCSettingObjectKind.cfcUnknown:
                 default:
                     break;
             }

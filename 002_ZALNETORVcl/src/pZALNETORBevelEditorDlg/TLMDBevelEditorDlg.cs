@@ -84,7 +84,7 @@ namespace ZALNETOR.Vcl.pZALNETORBevelEditorDlg {
        if (object.Equals(Sender , rbCustom))
           test.Bevel.Mode = TLMDBevelMode.bmCustom;
        if (object.Equals(Sender , rbWindow))
-          test.Bevel.Mode = TLMDBevelMode.bmWindow;
+          test.Bevel.Mode = TLMDBevelMode.bmWindows;
        if (object.Equals(Sender , rbEdge))
           test.Bevel.Mode = TLMDBevelMode.bmEdge;
        SetLabels();
@@ -96,30 +96,30 @@ namespace ZALNETOR.Vcl.pZALNETORBevelEditorDlg {
     /// </summary>
     public void cbLeftClick(System.Object Sender) {
        if (cbLeft.Checked)
-          test.Bevel.BorderSides = test.Bevel.BorderSides | TLMDFrameSides.zalnetorDrawLeft;
+          test.Bevel.BorderSides = test.Bevel.BorderSides | TLMDFrameSides.fsLeft;
        else
-          test.Bevel.BorderSides = test.Bevel.BorderSides & ~TLMDFrameSides.zalnetorDrawLeft;
+          test.Bevel.BorderSides = test.Bevel.BorderSides & ~TLMDFrameSides.fsLeft;
     }
 
     public void cbTopClick(System.Object Sender) {
        if (cbTop.Checked)
-          test.Bevel.BorderSides = test.Bevel.BorderSides | TLMDFrameSides.zalnetorDrawTop;
+          test.Bevel.BorderSides = test.Bevel.BorderSides | TLMDFrameSides.fsTop;
        else
-          test.Bevel.BorderSides = test.Bevel.BorderSides & ~TLMDFrameSides.zalnetorDrawTop;
+          test.Bevel.BorderSides = test.Bevel.BorderSides & ~TLMDFrameSides.fsTop;
     }
 
     public void cbRightClick(System.Object Sender) {
        if (cbRight.Checked)
-          test.Bevel.BorderSides = test.Bevel.BorderSides | TLMDFrameSides.zalnetorDrawRight;
+          test.Bevel.BorderSides = test.Bevel.BorderSides | TLMDFrameSides.fsRight;
        else
-          test.Bevel.BorderSides = test.Bevel.BorderSides & ~TLMDFrameSides.zalnetorDrawRight;
+          test.Bevel.BorderSides = test.Bevel.BorderSides & ~TLMDFrameSides.fsRight;
     }
 
     public void cbBottomClick(System.Object Sender) {
        if (cbBottom.Checked)
-          test.Bevel.BorderSides = test.Bevel.BorderSides | TLMDFrameSides.zalnetorDrawBottom;
+          test.Bevel.BorderSides = test.Bevel.BorderSides | TLMDFrameSides.fsBottom;
        else
-          test.Bevel.BorderSides = test.Bevel.BorderSides & ~TLMDFrameSides.zalnetorDrawBottom;
+          test.Bevel.BorderSides = test.Bevel.BorderSides & ~TLMDFrameSides.fsBottom;
     }
 
     /// <summary>
@@ -270,11 +270,11 @@ namespace ZALNETOR.Vcl.pZALNETORBevelEditorDlg {
        rbStandard.Checked = (b.Mode == TLMDBevelMode.bmStandard);
        rbCustom.Checked = (b.Mode == TLMDBevelMode.bmCustom);
        rbEdge.Checked = (b.Mode == TLMDBevelMode.bmEdge);
-       rbWindow.Checked = (b.Mode == TLMDBevelMode.bmWindow);
-       cbLeft.Checked = ((b.BorderSides & TLMDFrameSides.zalnetorDrawLeft) != 0);
-       cbRight.Checked = ((b.BorderSides & TLMDFrameSides.zalnetorDrawRight) != 0);
-       cbTop.Checked = ((b.BorderSides & TLMDFrameSides.zalnetorDrawTop) != 0);
-       cbBottom.Checked = ((b.BorderSides & TLMDFrameSides.zalnetorDrawBottom) != 0);
+       rbWindow.Checked = (b.Mode == TLMDBevelMode.bmWindows);
+       cbLeft.Checked = ((b.BorderSides & TLMDFrameSides.fsLeft) != 0);
+       cbRight.Checked = ((b.BorderSides & TLMDFrameSides.fsRight) != 0);
+       cbTop.Checked = ((b.BorderSides & TLMDFrameSides.fsTop) != 0);
+       cbBottom.Checked = ((b.BorderSides & TLMDFrameSides.fsBottom) != 0);
        cmbStandard.ItemIndex = (sbyte) b.StandardStyle;
     }
     #endregion

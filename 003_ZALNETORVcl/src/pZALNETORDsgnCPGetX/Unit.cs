@@ -181,20 +181,20 @@ namespace ZALNETOR.Vcl.pZALNETORDsgnCPGetX
           switch (aValue)
           {
               // Both image kinds share the same "Image" label.
-              case TLMDListItemClassType.clImage0:
-              case TLMDListItemClassType.clImage1:
+              case TLMDListItemClassType.icImageList:
+              case TLMDListItemClassType.icImageListItem:
                   Result = "Image";
                   break;
-              case TLMDListItemClassType.clWave:
+              case TLMDListItemClassType.icWave:
                   Result = "Wave";
                   break;
-              case TLMDListItemClassType.clGeneric:
+              case TLMDListItemClassType.icGeneric:
                   Result = "Generic";
                   break;
-              case TLMDListItemClassType.clBitmap:
+              case TLMDListItemClassType.icBitmap:
                   Result = "Bitmap";
                   break;
-              case TLMDListItemClassType.clString:
+              case TLMDListItemClassType.icStringList:
                   Result = "String";
                   break;
           }
@@ -214,7 +214,7 @@ namespace ZALNETOR.Vcl.pZALNETORDsgnCPGetX
           Dlg = new TLMDStdListEditorDlg(null);
           try
           {
-              Dlg.SetType(TLMDListItemClassType.clGeneric);
+              Dlg.SetType(TLMDListItemClassType.icGeneric);
               Dlg.GenericList.Assign(aValue);
               Dlg.SetLabels(-1, true);
               if (Dlg.ShowModal() == mrOk)
@@ -237,7 +237,7 @@ namespace ZALNETOR.Vcl.pZALNETORDsgnCPGetX
           Dlg = new TLMDStdListEditorDlg(null);
           try
           {
-              Dlg.SetType(TLMDListItemClassType.clString);
+              Dlg.SetType(TLMDListItemClassType.icStringList);
               // Unlike the other list editors, this one hands over the list itself instead of
               // assigning a copy, so edits made in the dialog may reach aValue even when it is
               // cancelled.
@@ -262,7 +262,7 @@ namespace ZALNETOR.Vcl.pZALNETORDsgnCPGetX
           Dlg = new TLMDStdListEditorDlg(null);
           try
           {
-              Dlg.SetType(TLMDListItemClassType.clBitmap);
+              Dlg.SetType(TLMDListItemClassType.icBitmap);
               Dlg.BitmapList.Assign(aValue);
               Dlg.SetLabels(-1, true);
               if (Dlg.ShowModal() == mrOk)
@@ -285,7 +285,7 @@ namespace ZALNETOR.Vcl.pZALNETORDsgnCPGetX
           Dlg = new TLMDStdListEditorDlg(null);
           try
           {
-              Dlg.SetType(TLMDListItemClassType.clImage0);
+              Dlg.SetType(TLMDListItemClassType.icImageList);
               Dlg.ImageList.Assign(aValue);
               Dlg.SetLabels(-1, true);
               if (Dlg.ShowModal() == mrOk)
@@ -308,7 +308,7 @@ namespace ZALNETOR.Vcl.pZALNETORDsgnCPGetX
           Dlg = new TLMDStdListEditorDlg(null);
           try
           {
-              Dlg.SetType(TLMDListItemClassType.clWave);
+              Dlg.SetType(TLMDListItemClassType.icWave);
               Dlg.WaveList.Assign(aValue);
               Dlg.SetLabels(-1, true);
               if (Dlg.ShowModal() == mrOk)

@@ -68,7 +68,7 @@ bool Result = false;
   try {
     // The type is set before the item and labels, so the dialog is configured for image lists
     // before it receives data.
-    Form.SetType(ZALNETOR.Vcl.ZALNETORCustomContainer.TLMDListItemClassType.cltImageList);
+    Form.SetType(ZALNETOR.Vcl.ZALNETORCustomContainer.TLMDListItemClassType.icImageListItem);
     Form.ImageListItem = aValue;
     Form.SetLabels(-1, true);
     // Only a modal result of exactly 1 counts as confirmation. Cancel, close and every other value

@@ -73,10 +73,10 @@ namespace ZALNETOR.Vcl.pZALNETORComAboutDlg
             TLMDToolsEditorOption I2 = default(TLMDToolsEditorOption);
             TLMDDsgnGlobalEditorOptions Opts = default(TLMDDsgnGlobalEditorOptions);
             TLMDToolsEditorOptions Opts2 = default(TLMDToolsEditorOptions);
-            FPackageID = TLMDPackageID.pidZALNETOR;
+            FPackageID = TLMDPackageID.pi_ZALNETOR_TOOLS;
             Opts = ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS;
             Opts2 = ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDTOOLSEDITOROPTIONS;
-            for (I = TLMDDsgnGlobalEditorOption.geoBrushEditor; I <= TLMDDsgnGlobalEditorOption.geoPropertyEditor; I++)
+            for (I = TLMDDsgnGlobalEditorOption.geoBrushEditor; I <= TLMDDsgnGlobalEditorOption.geoSetOI; I++)
             {
                 if (((int) Opts & (1 << (int) I)) != 0)
                     globalbox.set_Checked((int) I, true);
@@ -196,47 +196,47 @@ namespace ZALNETOR.Vcl.pZALNETORComAboutDlg
             string result = "LMDTOOLS";
             switch (APackId)
             {
-                case TLMDPackageID.pidZALNETORPack :
-                case TLMDPackageID.pidZALNETORUtilPack :
+                case TLMDPackageID.pi_ZALNETOR_ELCORE :
+                case TLMDPackageID.pi_ZALNETOR_ELPRO :
                     result = "LMDELPACK";
                     break;
-                case TLMDPackageID.pidZALNETORSearchPack :
+                case TLMDPackageID.pi_ZALNETOR_SEARCH :
                     result = "LMDSEARCHPACK";
                     break;
-                case TLMDPackageID.pidZALNETORShellPack :
+                case TLMDPackageID.pi_ZALNETOR_SHELL :
                     result = "LMDSHELLPACK";
                     break;
-                case TLMDPackageID.pidZALNETORDesign :
+                case TLMDPackageID.pi_ZALNETOR_DESIGN :
                     result = "LMDDESIGNPACK";
                     break;
-                case TLMDPackageID.pidLMDFXPack :
+                case TLMDPackageID.pi_ZALNETOR_FX :
                     result = "LMDFXPACK";
                     break;
-                case TLMDPackageID.pidZALNETORWebPack :
+                case TLMDPackageID.pi_ZALNETOR_WEB :
                     result = "LMDWEBPACK";
                     break;
-                case TLMDPackageID.pidZALNETORSysPack :
+                case TLMDPackageID.pi_ZALNETOR_SYS :
                     result = "LMDSYSPACK";
                     break;
-                case TLMDPackageID.pidZALNETORSyntaxMemo :
+                case TLMDPackageID.pi_ZALNETOR_SYNTAX :
                     result = "LMDSYNTAXEDIT";
                     break;
-                case TLMDPackageID.pidZALNETORRichEditor :
+                case TLMDPackageID.pi_ZALNETOR_RTF :
                     result = "LMDRICHPACK";
                     break;
-                case TLMDPackageID.pidLMDIDETools :
+                case TLMDPackageID.pi_ZALNETOR_IDE :
                     result = "LMDIDETOOLS";
                     break;
-                case TLMDPackageID.pidZALNETORChart :
+                case TLMDPackageID.pi_ZALNETOR_CHART :
                     result = "LMDCHARTPACK";
                     break;
-                case TLMDPackageID.pidZALNETORScriptPack :
+                case TLMDPackageID.pi_ZALNETOR_SCRIPT :
                     result = "LMDSCRIPTPACK";
                     break;
-                case TLMDPackageID.pidZALNETORBarPack :
+                case TLMDPackageID.pi_ZALNETOR_BAR :
                     result = "LMDBARPACK";
                     break;
-                case TLMDPackageID.pidZALNETORStoragePack :
+                case TLMDPackageID.pi_ZALNETOR_STORAGE :
                     result = "LMDSTORAGEPACK";
                     break;
             } /* switch */
