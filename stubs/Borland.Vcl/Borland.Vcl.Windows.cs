@@ -23,7 +23,18 @@ namespace Borland.Vcl.Windows
     public partial struct _MARGINS { }
     public partial struct _OSVERSIONINFO { }
     public partial struct _SECURITY_ATTRIBUTES { }
-    public partial struct _SYSTEMTIME { }
+    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
+    public partial struct _SYSTEMTIME
+    {
+        public ushort wYear;
+        public ushort wMonth;
+        public ushort wDayOfWeek;
+        public ushort wDay;
+        public ushort wHour;
+        public ushort wMinute;
+        public ushort wSecond;
+        public ushort wMilliseconds;
+    }
     public partial struct _SYSTEM_INFO { }
     public partial struct _TIME_ZONE_INFORMATION { }
     public partial struct _TOKEN_PRIVILEGES { }
@@ -76,5 +87,7 @@ namespace Borland.Vcl.Windows
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+        /// <summary>Closes a registry key handle (those the Registry stand-in hands out).</summary>
+        public static int RegCloseKey([HKEY] uint hKey) { return global::Borland.Vcl.Registry.Unit.CloseKey(hKey); }
     }
 }
