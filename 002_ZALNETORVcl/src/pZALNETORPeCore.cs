@@ -7,6 +7,7 @@ using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl.Design.VCLEditors;
 using ZALNETOR.Vcl.ZALNETORButtonLayout;
 using ZALNETOR.Vcl.ZALNETORFillObject;
+using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.LMDFXCaption;
 using ZALNETOR.Vcl.ZALNETORGradient;
 using ZALNETOR.Vcl.ZALNETORSmallBar;

@@ -24,6 +24,8 @@ namespace ZALNETOR.Vcl.pLMDURLLabel
         internal TColor FInActiveColor;
         internal bool FJumpUnderline;
         internal int FCounter;
+        // Set by Destroy, so a second call returns at once.
+        private bool Disposed_;
 
         /// <summary>
         /// Index 0 sets the active color and index 1 the inactive color; other values are ignored.
