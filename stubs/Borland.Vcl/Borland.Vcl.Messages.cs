@@ -69,7 +69,7 @@ namespace Borland.Vcl.Messages
         public int Keys { get { return (int)OriginalMessage.WParam.ToInt64(); } }
         public short XPos { get { return (short)LLo; } }
         public short YPos { get { return (short)LHi; } }
-        public global::Borland.Vcl.Types.TSmallPoint Pos { get { global::Borland.Vcl.Types.TSmallPoint p; p.x = XPos; p.y = YPos; return p; } }
+        public global::Borland.Vcl.Types.TSmallPoint Pos { get { global::Borland.Vcl.Types.TSmallPoint p; p.X = XPos; p.Y = YPos; return p; } }
     }
     public partial class TWMMouseActivate : global::Borland.Vcl.Messages.TWMNoParams { public TWMMouseActivate(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMMouseActivate(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
         public global::System.IntPtr TopLevel { get { return OriginalMessage.WParam; } }
@@ -104,7 +104,7 @@ namespace Borland.Vcl.Messages
     public partial class TWMPosition : global::Borland.Vcl.Messages.TWMNoParams { public TWMPosition(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMPosition(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
         public short XPos { get { return (short)LLo; } }
         public short YPos { get { return (short)LHi; } }
-        public global::Borland.Vcl.Types.TSmallPoint Pos { get { global::Borland.Vcl.Types.TSmallPoint p; p.x = XPos; p.y = YPos; return p; } }
+        public global::Borland.Vcl.Types.TSmallPoint Pos { get { global::Borland.Vcl.Types.TSmallPoint p; p.X = XPos; p.Y = YPos; return p; } }
     }
     public partial class TWMPrint : global::Borland.Vcl.Messages.TWMNoParams { public TWMPrint(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMPrint(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
         public global::System.IntPtr DC { get { return OriginalMessage.WParam; } }

@@ -23,7 +23,7 @@ namespace Borland.Vcl.Units
         static Windows()
         {
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
 			Windows.Initialize();
 		}
 

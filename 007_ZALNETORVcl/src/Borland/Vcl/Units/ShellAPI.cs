@@ -8,8 +8,8 @@ namespace Borland.Vcl.Units
 	using System.Text;
 	using Borland.Delphi;
 	using Borland.Delphi.System;
-	using Borland.Vcl.Types;
 	using Borland.Vcl.Windows;
+	using Borland.Vcl.Types;
 
 	sealed partial class ShellAPI
 	{
