@@ -756,11 +756,11 @@ namespace ZALNETOR.Vcl {
 		protected internal System.IntPtr GetNativeArray()
 		{
 			System.IntPtr Result;
-			Borland.Vcl.Windows.TASKDIALOG_BUTTON[] Items;
+			ZALNETOR.Vcl.ZALNETORTaskDialog.TASKDIALOG_BUTTON[] Items;
 			int I;
 			int Size;
 			Size = Count;
-			Items = (Borland.Vcl.Windows.TASKDIALOG_BUTTON[])System.Array.CreateInstance(typeof(Borland.Vcl.Windows.TASKDIALOG_BUTTON), Size);
+			Items = (ZALNETOR.Vcl.ZALNETORTaskDialog.TASKDIALOG_BUTTON[])System.Array.CreateInstance(typeof(ZALNETOR.Vcl.ZALNETORTaskDialog.TASKDIALOG_BUTTON), Size);
 			int _I_ = 0;
 			I = Count - 1;
 			if (_I_ <= I)

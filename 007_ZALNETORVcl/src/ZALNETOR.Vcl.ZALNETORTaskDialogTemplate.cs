@@ -21,9 +21,9 @@ namespace ZALNETOR.Vcl
 
 		internal Borland.Vcl.Graphics.TBitmap FSmallShield;
 
-		internal Borland.Vcl.Windows.TASKDIALOG_BUTTON[] LButtonArray;
+		internal ZALNETOR.Vcl.ZALNETORTaskDialog.TASKDIALOG_BUTTON[] LButtonArray;
 
-		internal Borland.Vcl.Windows.TASKDIALOG_BUTTON[] LRadioButtonArray;
+		internal ZALNETOR.Vcl.ZALNETORTaskDialog.TASKDIALOG_BUTTON[] LRadioButtonArray;
 
 		protected internal TLMDWideLabel FMainInstruction;
 
@@ -841,7 +841,7 @@ namespace ZALNETOR.Vcl
 			uint buttonCount = FConfig.cButtons;
 			// The arrays are resized to the new counts before being filled from the native buffers
 			// below. Existing entries are copied only up to the smaller of the two lengths.
-			Borland.Vcl.Windows.TASKDIALOG_BUTTON[] newButtons = new Borland.Vcl.Windows.TASKDIALOG_BUTTON[(int)buttonCount < 0 ? 0 : (int)buttonCount];
+			ZALNETOR.Vcl.ZALNETORTaskDialog.TASKDIALOG_BUTTON[] newButtons = new ZALNETOR.Vcl.ZALNETORTaskDialog.TASKDIALOG_BUTTON[(int)buttonCount < 0 ? 0 : (int)buttonCount];
 			if ((int)buttonCount > 0 && LButtonArray != null)
 			{
 				int copyCount = System.Math.Min(LButtonArray.Length, (int)buttonCount);
@@ -853,7 +853,7 @@ namespace ZALNETOR.Vcl
 
 			LButtonArray = newButtons;
 			uint radioCount = FConfig.cRadioButtons;
-			Borland.Vcl.Windows.TASKDIALOG_BUTTON[] newRadioButtons = new Borland.Vcl.Windows.TASKDIALOG_BUTTON[(int)radioCount < 0 ? 0 : (int)radioCount];
+			ZALNETOR.Vcl.ZALNETORTaskDialog.TASKDIALOG_BUTTON[] newRadioButtons = new ZALNETOR.Vcl.ZALNETORTaskDialog.TASKDIALOG_BUTTON[(int)radioCount < 0 ? 0 : (int)radioCount];
 			if ((int)radioCount > 0 && LRadioButtonArray != null)
 			{
 				int copyCount = System.Math.Min(LRadioButtonArray.Length, (int)radioCount);
