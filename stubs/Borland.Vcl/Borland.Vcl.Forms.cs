@@ -154,6 +154,9 @@ namespace Borland.Vcl.Forms
         public global::Borland.Vcl.Controls.TCursor Cursor { get; set; }
         private static global::System.Drawing.Rectangle Bounds()
         {
+            // Without a display (Unix without DISPLAY) there is no screen to ask.
+            bool unix = global::System.Environment.OSVersion.Platform == global::System.PlatformID.Unix || global::System.Environment.OSVersion.Platform == global::System.PlatformID.MacOSX;
+            if (unix && string.IsNullOrEmpty(global::System.Environment.GetEnvironmentVariable("DISPLAY"))) return new global::System.Drawing.Rectangle(0, 0, 1024, 768);
             try { return global::System.Windows.Forms.Screen.PrimaryScreen.Bounds; }
             catch (global::System.Exception) { return new global::System.Drawing.Rectangle(0, 0, 1024, 768); }
         }

@@ -173,7 +173,7 @@ namespace Borland.Vcl.SysUtils
                         {
                             int exp = int.Parse(s.Substring(e + 1), global::System.Globalization.CultureInfo.InvariantCulture);
                             if (exp >= -4 && exp < Precision) s = Value.ToString("F" + global::System.Math.Max(0, Precision - 1 - exp), f).TrimEnd('0').TrimEnd(DecimalSeparator);
-                            else s = s.Substring(0, e + 1) + (exp < 0 ? "-" : "+") + global::System.Math.Abs(exp).ToString("00");
+                            else s = s.Substring(0, e + 1) + (exp < 0 ? "-" : "") + global::System.Math.Abs(exp).ToString(new string('0', global::System.Math.Max(1, Digits)));
                         }
                         return s;
                     }
@@ -321,7 +321,7 @@ namespace Borland.Vcl.SysUtils
                         }
                     case 'e': s = FloatToStrF(ToDouble(a, AFormat), TFloatFormat.ffExponent, prec < 0 ? 15 : prec, 3); break;
                     case 'f': s = FloatToStrF(ToDouble(a, AFormat), TFloatFormat.ffFixed, 18, prec < 0 ? 2 : prec); break;
-                    case 'g': s = FloatToStrF(ToDouble(a, AFormat), TFloatFormat.ffGeneral, prec < 0 ? 15 : prec, 3); break;
+                    case 'g': s = FloatToStrF(ToDouble(a, AFormat), TFloatFormat.ffGeneral, prec < 0 ? 15 : prec, 0); break;
                     case 'n': s = FloatToStrF(ToDouble(a, AFormat), TFloatFormat.ffNumber, 18, prec < 0 ? 2 : prec); break;
                     case 'm': s = FloatToStrF(ToDouble(a, AFormat), TFloatFormat.ffCurrency, 18, prec < 0 ? CurrencyDecimals : prec); break;
                     case 'p': s = ToInt64(a, AFormat).ToString("X8"); break;
