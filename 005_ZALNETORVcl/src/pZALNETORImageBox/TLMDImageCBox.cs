@@ -227,6 +227,8 @@ namespace ZALNETOR.Vcl.pZALNETORImageBox
         }
 
         TChangeLink FChangeLink;
+        // Set by Destroy, so a second call returns at once.
+        private bool Disposed_;
         Boolean FNeedToPopulate;
         Int32 FImageIndex;
 

@@ -41,6 +41,8 @@ namespace ZALNETOR.Vcl.pZALNETORImageBox {
         internal int FWidth;
         internal int FHeight;
         internal TChangeLink FChangeLink;
+        // Set by Destroy, so a second call returns at once.
+        private bool Disposed_;
         internal bool FNeedToPopulate;
         internal int FImageIndex;
         /// <summary>
