@@ -1090,7 +1090,6 @@ namespace Borland.Vcl.Windows
         public static LongBool QueryPerformanceFrequency(out long lpFrequency) { lpFrequency = global::System.Diagnostics.Stopwatch.Frequency; return (LongBool)1; }
         public static uint GetLastError() { return FLastError; }
         public static bool Succeeded(int hr) { return hr >= 0; }
-        public static uint RGB(byte r, byte g, byte b) { return (uint)(r | (g << 8) | (b << 16)); }
         public static LongBool SetRect(out global::Borland.Vcl.Types.TRect lprc, int xLeft, int yTop, int xRight, int yBottom) { lprc = global::Borland.Vcl.Types.Unit.Rect(xLeft, yTop, xRight, yBottom); return (LongBool)1; }
 
         // Locale and time: this machine's culture and clock.
@@ -1304,9 +1303,6 @@ namespace Borland.Vcl.Windows
         public static LongBool UnmapViewOfFile(global::System.IntPtr lpBaseAddress) { return (LongBool)1; }
 
         // Modules: this program loads no Win32 libraries.
-        public static int LoadLibrary(string lpLibFileName) { return 0; }
-        public static LongBool FreeLibrary(int hLibModule) { return (LongBool)0; }
-        public static global::System.IntPtr GetProcAddress(int hModule, string lpProcName) { return global::System.IntPtr.Zero; }
         public static int GetCurrentProcess() { return -1; }
         /// <summary>Privileges are Windows'; none is granted here.</summary>
         public static LongBool LookupPrivilegeValue(string lpSystemName, string lpName, out _LUID lpLuid) { lpLuid = default(_LUID); return (LongBool)0; }
@@ -1315,34 +1311,14 @@ namespace Borland.Vcl.Windows
 
         // Windows and painting: plain; there is no Win32 window manager here, so windows report as
         // absent, drawing calls do nothing, and a screen DC answers this display's depth.
-        public static uint GetDC(uint hWnd) { return 1; }
-        public static int ReleaseDC(uint hWnd, uint hDC) { return 1; }
         public static uint CreateDC(string lpszDriver, global::System.IntPtr lpszDevice, global::System.IntPtr lpszOutput, global::System.IntPtr lpInitData) { return 1; }
-        public static uint CreateCompatibleDC(uint hdc) { return 1; }
-        public static LongBool DeleteDC(uint hdc) { return (LongBool)1; }
-        public static uint CreateBitmap(int nWidth, int nHeight, uint cPlanes, uint cBitsPerPel, global::System.IntPtr lpvBits) { return 0; }
-        public static uint SelectObject(uint hdc, uint h) { return 0; }
-        public static LongBool DeleteObject(uint ho) { return (LongBool)1; }
         public static int SaveDC(uint hdc) { return 1; }
         public static LongBool RestoreDC(uint hdc, int nSavedDC) { return (LongBool)1; }
         public static uint SetBkColor(uint hdc, uint color) { return 0; }
         public static uint SetTextColor(uint hdc, uint color) { return 0; }
         public static LongBool BitBlt(uint hdcDest, int nXDest, int nYDest, int nWidth, int nHeight, uint hdcSrc, int nXSrc, int nYSrc, uint dwRop) { return (LongBool)0; }
-        public static LongBool DrawFocusRect(uint hDC, ref global::Borland.Vcl.Types.TRect lprc) { return (LongBool)1; }
-        /// <summary>The display's colour depth for BITSPIXEL; stretching is supported; other capabilities 0.</summary>
-        public static int GetDeviceCaps(uint hdc, int nIndex)
-        {
-            switch (nIndex)
-            {
-                case BITSPIXEL: return global::System.Windows.Forms.Screen.PrimaryScreen != null ? global::System.Windows.Forms.Screen.PrimaryScreen.BitsPerPixel : 24;
-                case PLANES: return 1;
-                case RASTERCAPS: return RC_STRETCHBLT;
-                default: return 0;
-            }
-        }
         public static LongBool GetTextMetrics(uint hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
         public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
-        public static LongBool GetTextExtentPoint(uint hdc, string lpString, int c, out global::Borland.Vcl.Types.TSize lpSize) { lpSize = default(global::Borland.Vcl.Types.TSize); return (LongBool)0; }
         public static global::System.IntPtr LoadBitmap(int hInstance, int lpBitmapName) { return global::System.IntPtr.Zero; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
 
