@@ -1,21 +1,12 @@
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using System.Security;
-using static Borland.Delphi.System.Unit;
-using static Borland.Vcl.SysUtils.Unit;
-using static Borland.Vcl.Messages.Unit;
-using static Borland.Vcl.Controls.Unit;
-using static Borland.Vcl.Units.Windows;
-using static Borland.Vcl.Classes.Unit;
-using static Borland.Vcl.Graphics.Unit;
-using static Borland.Vcl.StdCtrls.Unit;
-using static Borland.Vcl.ExtCtrls.Unit;
 using Borland.Delphi;
 using Borland.Delphi.System;
-using Borland.Vcl.CommCtrl;
-using Borland.Vcl.MMSystem;
-using Borland.Vcl.ShellAPI;
 using Borland.Vcl.Windows;
+using Borland.Vcl.CommCtrl;
+using Borland.Vcl.ShellAPI;
+using Borland.Vcl.MMSystem;
 
 namespace Borland.Vcl.Units
 {
