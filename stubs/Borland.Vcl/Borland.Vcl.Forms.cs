@@ -250,10 +250,14 @@ namespace Borland.Vcl.Forms
         public static TScreen Screen { get { return FScreen ?? (FScreen = new TScreen()); } }
         private static TScreen FScreen;
         /// <summary>The form that (through its parents) holds Control, or null.</summary>
-        public static TCustomForm GetParentForm(global::Borland.Vcl.Controls.TControl Control)
+        public static TCustomForm GetParentForm(global::Borland.Vcl.Controls.TControl Control) { return GetParentForm(Control, true); }
+        /// <summary>The form that holds Control: the outermost one (TopForm) or the nearest.</summary>
+        public static TCustomForm GetParentForm(global::Borland.Vcl.Controls.TControl Control, bool TopForm)
         {
-            while (Control != null && !(Control is TCustomForm)) Control = Control.Parent;
-            return Control as TCustomForm;
+            TCustomForm found = null;
+            for (global::Borland.Vcl.Controls.TControl c = Control; c != null; c = c.Parent)
+                if (c is TCustomForm) { found = (TCustomForm)c; if (!TopForm) break; }
+            return found;
         }
         /// <summary>Whether VK is the accelerator character (after an "&amp;") in Str.</summary>
         public static bool IsAccel(ushort VK, string Str)
