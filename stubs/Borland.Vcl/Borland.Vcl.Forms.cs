@@ -251,13 +251,12 @@ namespace Borland.Vcl.Forms
         private static TScreen FScreen;
         /// <summary>The form that (through its parents) holds Control, or null.</summary>
         public static TCustomForm GetParentForm(global::Borland.Vcl.Controls.TControl Control) { return GetParentForm(Control, true); }
-        /// <summary>The form that holds Control: the outermost one (TopForm) or the nearest.</summary>
+        /// <summary>The form that holds Control: the top parent where it is a form (TopForm), or the nearest form.</summary>
         public static TCustomForm GetParentForm(global::Borland.Vcl.Controls.TControl Control, bool TopForm)
         {
-            TCustomForm found = null;
-            for (global::Borland.Vcl.Controls.TControl c = Control; c != null; c = c.Parent)
-                if (c is TCustomForm) { found = (TCustomForm)c; if (!TopForm) break; }
-            return found;
+            // Up the parents: to the top one (TopForm) or to the first form; that control, if it is a form.
+            while (Control != null && Control.Parent != null && (TopForm || !(Control is TCustomForm))) Control = Control.Parent;
+            return Control as TCustomForm;
         }
         /// <summary>Whether VK is the accelerator character (after an "&amp;") in Str.</summary>
         public static bool IsAccel(ushort VK, string Str)
