@@ -50,7 +50,6 @@ namespace Borland.Vcl.Classes
         public override string ToString() { return Value.ToString(); }
     }
     public delegate void TStreamProc(TStream Stream);
-    public partial class TThread { }
     public enum TThreadPriority { tpIdle, tpLowest, tpLower, tpNormal, tpHigher, tpHighest, tpTimeCritical }
     public enum TValueType { vaNull, vaList, vaInt8, vaInt16, vaInt32, vaExtended, vaString, vaIdent, vaFalse, vaTrue, vaBinary, vaSet, vaLString, vaNil, vaCollection, vaSingle, vaCurrency, vaDate, vaWString, vaInt64, vaUTF8String }
     public partial class TWriter : TFiler { }
@@ -1231,6 +1230,65 @@ namespace Borland.Vcl.Classes
         public TOwnedCollection(global::System.MarshalByRefObject AOwner, global::Borland.Delphi.System.TClass ItemClass) : base(ItemClass) { FOwner = AOwner; }
         public TOwnedCollection(global::System.MarshalByRefObject AOwner, global::System.Type ItemClass) : base(ItemClass) { FOwner = AOwner; }
         protected internal override global::System.MarshalByRefObject GetOwner() { return FOwner; }
+    }
+
+    public delegate void TThreadMethod();
+
+    /// <summary>
+    /// Delphi's TThread over a .NET thread: Execute runs on it once started (at once, or on Resume/Start when
+    /// created suspended); Terminate only sets Terminated; WaitFor joins and gives ReturnValue. Synchronize runs the
+    /// method under one lock shared by all threads (there is no message loop to hand it to).
+    /// </summary>
+    public partial class TThread
+    {
+        private static readonly object FSyncRoot = new object();
+        private readonly global::System.Threading.Thread FThread;
+        private volatile bool FTerminated, FFinished, FStarted, FSuspended;
+        public TNotifyEvent OnTerminate;
+        public TThread() : this(false) { }
+        public TThread(bool CreateSuspended)
+        {
+            FThread = new global::System.Threading.Thread(Run);
+            FThread.IsBackground = true;
+            FSuspended = CreateSuspended;
+            if (!CreateSuspended) StartThread();
+        }
+        private void StartThread() { if (FStarted) return; FStarted = true; FSuspended = false; FThread.Start(); }
+        private void Run()
+        {
+            try { Execute(); }
+            catch (global::System.Exception e) { FatalException = e; }
+            finally
+            {
+                FFinished = true;
+                try { DoTerminate(); } catch (global::System.Exception) { }
+            }
+        }
+        /// <summary>The thread's work; descendants override it and check Terminated.</summary>
+        protected internal virtual void Execute() { }
+        protected internal virtual void DoTerminate() { if (OnTerminate != null) Synchronize(() => OnTerminate(this)); }
+        public bool Terminated { get { return FTerminated; } }
+        public bool Finished { get { return FFinished; } }
+        public bool Suspended { get { return FSuspended; } set { if (value) Suspend(); else Resume(); } }
+        public bool FreeOnTerminate { get; set; }
+        public int ReturnValue { get; set; }
+        public object FatalException { get; private set; }
+        public TThreadPriority Priority { get; set; } = TThreadPriority.tpNormal;
+        public int ThreadID { get { return FThread.ManagedThreadId; } }
+        public global::System.IntPtr Handle { get { return new global::System.IntPtr(FThread.ManagedThreadId); } }
+        public void Terminate() { FTerminated = true; }
+        /// <summary>Starts a thread created suspended (a running thread is not stopped by Suspend here).</summary>
+        public void Resume() { StartThread(); }
+        public void Start() { StartThread(); }
+        public void Suspend() { if (!FStarted) FSuspended = true; }
+        /// <summary>Waits for Execute to end and returns ReturnValue (at once where the thread never started).</summary>
+        public int WaitFor() { if (FStarted && global::System.Threading.Thread.CurrentThread != FThread) FThread.Join(); return ReturnValue; }
+        protected internal void Synchronize(TThreadMethod Method) { Synchronize(this, Method); }
+        public static void Synchronize(TThread AThread, TThreadMethod AMethod) { lock (FSyncRoot) AMethod(); }
+        public static void Sleep(int Timeout) { global::System.Threading.Thread.Sleep(Timeout); }
+        /// <summary>Free: a running thread is told to terminate and waited for.</summary>
+        public virtual void Destroy() { if (FStarted && !FFinished) { Terminate(); WaitFor(); } }
+        public void Free() { Destroy(); }
     }
 
 
