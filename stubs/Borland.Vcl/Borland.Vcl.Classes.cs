@@ -26,7 +26,6 @@ namespace Borland.Vcl.Classes
         public TDataModule(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
     }
     public enum TDuplicates { dupIgnore, dupAccept, dupError }
-    public partial class TFiler { }
     public delegate void TGetChildProc(System.ComponentModel.Component Child);
     public delegate void TGetStrProc(string S);
     public partial struct THelpContext {
@@ -39,7 +38,6 @@ namespace Borland.Vcl.Classes
     public delegate void TNotifyEvent(object Sender);
     public enum TOperation { opInsert, opRemove }
     public partial class TPersistentClass : global::Borland.Delphi.System.TClass { }
-    public partial class TReader : TFiler { }
     public delegate void TReaderProc(TReader Reader);
     public enum TSeekOrigin { soBeginning, soCurrent, soEnd }
     [global::System.Flags] public enum TShiftState { ssShift = 0x1, ssAlt = 0x2, ssCtrl = 0x4, ssLeft = 0x8, ssRight = 0x10, ssMiddle = 0x20, ssDouble = 0x40 }
@@ -52,7 +50,6 @@ namespace Borland.Vcl.Classes
     public delegate void TStreamProc(TStream Stream);
     public enum TThreadPriority { tpIdle, tpLowest, tpLower, tpNormal, tpHigher, tpHighest, tpTimeCritical }
     public enum TValueType { vaNull, vaList, vaInt8, vaInt16, vaInt32, vaExtended, vaString, vaIdent, vaFalse, vaTrue, vaBinary, vaSet, vaLString, vaNil, vaCollection, vaSingle, vaCurrency, vaDate, vaWString, vaInt64, vaUTF8String }
-    public partial class TWriter : TFiler { }
     public delegate void TWriterProc(TWriter Writer);
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
     public partial class TComponentNameAttribute : global::System.Attribute { public TComponentNameAttribute() { } public TComponentNameAttribute(params object[] args) { } }
@@ -1289,6 +1286,200 @@ namespace Borland.Vcl.Classes
         /// <summary>Free: a running thread is told to terminate and waited for.</summary>
         public virtual void Destroy() { if (FStarted && !FFinished) { Terminate(); WaitFor(); } }
         public void Free() { Destroy(); }
+    }
+
+    /// <summary>
+    /// Delphi's TFiler: the reader or writer a component's DefineProperties gets. DefineProperty and
+    /// DefineBinaryProperty hand the filer's stream to the component's own reader or writer procedure
+    /// (the writer only where HasData); the values use Delphi's tagged format (TValueType then the data).
+    /// </summary>
+    public partial class TFiler
+    {
+        private readonly TStream FStream;
+        public TFiler() { }
+        public TFiler(TStream Stream, int BufSize) { FStream = Stream; }
+        public TStream Stream { get { return FStream; } }
+        public global::System.ComponentModel.Component Root { get; set; }
+        public global::System.ComponentModel.Component LookupRoot { get; set; }
+        public object Ancestor { get; set; }
+        public bool IgnoreChildren { get; set; }
+        public virtual void DefineProperty(string Name, TReaderProc ReadData, TWriterProc WriteData, bool HasData) { }
+        public virtual void DefineBinaryProperty(string Name, TStreamProc ReadData, TStreamProc WriteData, bool HasData) { }
+        public virtual void FlushBuffer() { }
+        public void Free() { }
+    }
+
+    /// <summary>Reads the tagged values a TWriter wrote.</summary>
+    public partial class TReader : TFiler
+    {
+        public TReader() { }
+        public TReader(TStream Stream, int BufSize) : base(Stream, BufSize) { }
+        public global::System.ComponentModel.Component Owner { get; set; }
+        public global::System.ComponentModel.Component Parent { get; set; }
+        public override void DefineProperty(string Name, TReaderProc ReadData, TWriterProc WriteData, bool HasData) { if (ReadData != null) ReadData(this); }
+        public override void DefineBinaryProperty(string Name, TStreamProc ReadData, TStreamProc WriteData, bool HasData)
+        {
+            if (ReadData == null) return;
+            CheckValue(TValueType.vaBinary);
+            int n = 0; Stream.ReadBuffer(ref n, 4);
+            byte[] b = new byte[n]; Stream.ReadBuffer(b, n);
+            TMemoryStream m = new TMemoryStream(); m.Write(b, 0, n); m.Position = 0;
+            ReadData(m);
+        }
+        public TValueType ReadValue() { byte b = 0; Stream.ReadBuffer(ref b, 1); return (TValueType)b; }
+        public TValueType NextValue() { long p = Stream.Position; TValueType v = ReadValue(); Stream.Position = p; return v; }
+        public void CheckValue(TValueType Value) { TValueType v = ReadValue(); if (v != Value) throw new EReadError("Invalid property value"); }
+        public bool EndOfList() { return NextValue() == TValueType.vaNull; }
+        public void ReadListBegin() { CheckValue(TValueType.vaList); }
+        public void ReadListEnd() { CheckValue(TValueType.vaNull); }
+        /// <summary>An integer written in any of the integer sizes.</summary>
+        public int ReadInteger()
+        {
+            switch (ReadValue())
+            {
+                case TValueType.vaInt8: { sbyte v = 0; Stream.ReadBuffer(ref v, 1); return v; }
+                case TValueType.vaInt16: { short v = 0; Stream.ReadBuffer(ref v, 2); return v; }
+                case TValueType.vaInt32: { int v = 0; Stream.ReadBuffer(ref v, 4); return v; }
+                default: throw new EReadError("Invalid property value");
+            }
+        }
+        public long ReadInt64() { if (NextValue() == TValueType.vaInt64) { ReadValue(); long v = 0; Stream.ReadBuffer(ref v, 8); return v; } return ReadInteger(); }
+        public bool ReadBoolean() { TValueType v = ReadValue(); if (v == TValueType.vaTrue) return true; if (v == TValueType.vaFalse) return false; throw new EReadError("Invalid property value"); }
+        public double ReadFloat() { if (NextValue() != TValueType.vaExtended) return ReadInteger(); ReadValue(); double d = 0; Stream.ReadBuffer(ref d, 8); return d; }
+        public double ReadDate() { CheckValue(TValueType.vaDate); double d = 0; Stream.ReadBuffer(ref d, 8); return d; }
+        public string ReadString()
+        {
+            TValueType v = ReadValue();
+            int n = 0;
+            if (v == TValueType.vaString) { byte l = 0; Stream.ReadBuffer(ref l, 1); n = l; }
+            else if (v == TValueType.vaLString || v == TValueType.vaWString || v == TValueType.vaUTF8String) Stream.ReadBuffer(ref n, 4);
+            else throw new EReadError("Invalid property value");
+            byte[] b = new byte[v == TValueType.vaWString ? n * 2 : n];
+            Stream.ReadBuffer(b, b.Length);
+            return v == TValueType.vaWString ? global::System.Text.Encoding.Unicode.GetString(b) : v == TValueType.vaUTF8String ? global::System.Text.Encoding.UTF8.GetString(b) : global::System.Text.Encoding.Default.GetString(b);
+        }
+        public char ReadChar() { string s = ReadString(); return s.Length > 0 ? s[0] : '\0'; }
+        /// <summary>An identifier (enumeration name, nil, False, True).</summary>
+        public string ReadIdent()
+        {
+            TValueType v = ReadValue();
+            switch (v)
+            {
+                case TValueType.vaIdent: { byte l = 0; Stream.ReadBuffer(ref l, 1); byte[] b = new byte[l]; Stream.ReadBuffer(b, l); return global::System.Text.Encoding.ASCII.GetString(b); }
+                case TValueType.vaFalse: return "False";
+                case TValueType.vaTrue: return "True";
+                case TValueType.vaNil: return "nil";
+                case TValueType.vaNull: return "Null";
+                default: throw new EReadError("Invalid property value");
+            }
+        }
+        /// <summary>Reads a collection WriteCollection wrote: per item, property name and value pairs (simple types).</summary>
+        public void ReadCollection(TCollection Collection)
+        {
+            Collection.BeginUpdate();
+            try
+            {
+                Collection.Clear();
+                while (!EndOfList())
+                {
+                    ReadListBegin();
+                    TCollectionItem item = Collection.Add();
+                    while (!EndOfList())
+                    {
+                        string name = ReadString();
+                        global::System.Reflection.PropertyInfo p = item.GetType().GetProperty(name);
+                        object v;
+                        switch (NextValue())
+                        {
+                            case TValueType.vaFalse: case TValueType.vaTrue: v = ReadBoolean(); break;
+                            case TValueType.vaExtended: v = ReadFloat(); break;
+                            case TValueType.vaIdent: v = ReadIdent(); break;
+                            case TValueType.vaString: case TValueType.vaLString: case TValueType.vaWString: case TValueType.vaUTF8String: v = ReadString(); break;
+                            default: v = ReadInteger(); break;
+                        }
+                        if (p == null || !p.CanWrite) continue;
+                        if (p.PropertyType.IsEnum) v = v is string ? global::System.Enum.Parse(p.PropertyType, (string)v, true) : global::System.Enum.ToObject(p.PropertyType, v);
+                        else if (v != null && !p.PropertyType.IsInstanceOfType(v)) v = global::System.Convert.ChangeType(v, p.PropertyType);
+                        p.SetValue(item, v, null);
+                    }
+                    ReadListEnd();
+                }
+                ReadListEnd();
+            }
+            finally { Collection.EndUpdate(); }
+        }
+    }
+
+    /// <summary>Writes values in Delphi's tagged format.</summary>
+    public partial class TWriter : TFiler
+    {
+        public TWriter() { }
+        public TWriter(TStream Stream, int BufSize) : base(Stream, BufSize) { }
+        public override void DefineProperty(string Name, TReaderProc ReadData, TWriterProc WriteData, bool HasData) { if (HasData && WriteData != null) WriteData(this); }
+        public override void DefineBinaryProperty(string Name, TStreamProc ReadData, TStreamProc WriteData, bool HasData)
+        {
+            if (!HasData || WriteData == null) return;
+            TMemoryStream m = new TMemoryStream();
+            WriteData(m);
+            WriteValue(TValueType.vaBinary);
+            int n = (int)m.Size; Stream.WriteBuffer(n, 4); Stream.WriteBuffer(m.Memory, n);
+        }
+        public void WriteValue(TValueType Value) { Stream.WriteBuffer((byte)Value, 1); }
+        public void WriteListBegin() { WriteValue(TValueType.vaList); }
+        public void WriteListEnd() { WriteValue(TValueType.vaNull); }
+        /// <summary>An integer in the smallest of Delphi's integer sizes that holds it.</summary>
+        public void WriteInteger(int Value)
+        {
+            if (Value >= sbyte.MinValue && Value <= sbyte.MaxValue) { WriteValue(TValueType.vaInt8); Stream.WriteBuffer((sbyte)Value, 1); }
+            else if (Value >= short.MinValue && Value <= short.MaxValue) { WriteValue(TValueType.vaInt16); Stream.WriteBuffer((short)Value, 2); }
+            else { WriteValue(TValueType.vaInt32); Stream.WriteBuffer(Value, 4); }
+        }
+        public void WriteInteger(long Value) { if (Value >= int.MinValue && Value <= int.MaxValue) WriteInteger((int)Value); else { WriteValue(TValueType.vaInt64); Stream.WriteBuffer(Value, 8); } }
+        public void WriteBoolean(bool Value) { WriteValue(Value ? TValueType.vaTrue : TValueType.vaFalse); }
+        public void WriteFloat(double Value) { WriteValue(TValueType.vaExtended); Stream.WriteBuffer(Value, 8); }
+        public void WriteDate(double Value) { WriteValue(TValueType.vaDate); Stream.WriteBuffer(Value, 8); }
+        public void WriteString(string Value)
+        {
+            byte[] b = global::System.Text.Encoding.Default.GetBytes(Value ?? "");
+            if (b.Length <= 255) { WriteValue(TValueType.vaString); Stream.WriteBuffer((byte)b.Length, 1); }
+            else { WriteValue(TValueType.vaLString); Stream.WriteBuffer(b.Length, 4); }
+            Stream.WriteBuffer(b, b.Length);
+        }
+        public void WriteChar(char Value) { WriteString(Value.ToString()); }
+        public void WriteIdent(string Ident)
+        {
+            if (string.Equals(Ident, "False", global::System.StringComparison.OrdinalIgnoreCase)) { WriteValue(TValueType.vaFalse); return; }
+            if (string.Equals(Ident, "True", global::System.StringComparison.OrdinalIgnoreCase)) { WriteValue(TValueType.vaTrue); return; }
+            if (string.Equals(Ident, "nil", global::System.StringComparison.OrdinalIgnoreCase)) { WriteValue(TValueType.vaNil); return; }
+            byte[] b = global::System.Text.Encoding.ASCII.GetBytes(Ident ?? "");
+            WriteValue(TValueType.vaIdent); Stream.WriteBuffer((byte)b.Length, 1); Stream.WriteBuffer(b, b.Length);
+        }
+        /// <summary>Writes each item's public read/write properties of simple types (declared below TCollectionItem) as name and value.</summary>
+        public void WriteCollection(TCollection Value)
+        {
+            if (Value != null)
+                for (int i = 0; i < Value.Count; i++)
+                {
+                    TCollectionItem item = Value.get_Items(i);
+                    WriteListBegin();
+                    foreach (global::System.Reflection.PropertyInfo p in item.GetType().GetProperties(global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public))
+                    {
+                        if (!p.CanRead || !p.CanWrite || p.GetIndexParameters().Length > 0 || typeof(TCollectionItem).IsAssignableFrom(p.DeclaringType) == false || p.DeclaringType == typeof(TCollectionItem)) continue;
+                        global::System.Type t = p.PropertyType;
+                        object v = p.GetValue(item, null);
+                        if (t == typeof(string)) { WriteString(p.Name); WriteString((string)v); }
+                        else if (t == typeof(bool)) { WriteString(p.Name); WriteBoolean((bool)v); }
+                        else if (t == typeof(double) || t == typeof(float)) { WriteString(p.Name); WriteFloat(global::System.Convert.ToDouble(v)); }
+                        else if (t.IsEnum) { WriteString(p.Name); WriteIdent(v.ToString()); }
+                        else if (t == typeof(int) || t == typeof(short) || t == typeof(byte) || t == typeof(ushort) || t == typeof(sbyte)) { WriteString(p.Name); WriteInteger(global::System.Convert.ToInt32(v)); }
+                        else if (t == typeof(long)) { WriteString(p.Name); WriteInteger((long)v); }
+                    }
+                    WriteListEnd();
+                }
+            WriteListEnd();
+        }
+        public void Write(byte[] Buffer, int Count) { Stream.WriteBuffer(Buffer, Count); }
+        public void FlushBuf() { }
     }
 
 
