@@ -424,6 +424,7 @@ namespace Borland.Vcl.Classes
     public delegate int TListSortCompare(object Item1, object Item2);
     public delegate int TStringListSortCompare(TStringList List, int Index1, int Index2);
     public enum TListNotification { lnAdded, lnExtracted, lnDeleted }
+    public partial class EPropertyError : global::System.Exception { public EPropertyError() { } public EPropertyError(string Msg) : base(Msg) { } }
     public partial class EClassNotFound : global::System.Exception { public EClassNotFound() { } public EClassNotFound(string Msg) : base(Msg) { } }
     public partial class EListError : global::System.Exception { public EListError() { } public EListError(string Msg) : base(Msg) { } }
     public partial class EStringListError : global::System.Exception { public EStringListError() { } public EStringListError(string Msg) : base(Msg) { } }

@@ -163,6 +163,9 @@ namespace Borland.Vcl.Controls
         void global::Borland.Vcl.Classes.IComponentVirtuals.ValidateInsert(global::System.ComponentModel.Component AComponent) { ValidateInsert(AComponent); }
 
         public global::System.ComponentModel.Component Owner { get { return global::Borland.Vcl.Classes.TComponentHelper.get_Owner(this); } }
+        // TObject's class methods, called through the class name.
+        public static global::System.Type ClassInfo(global::Borland.Delphi.System.TClass Self) { return global::Borland.Delphi.System.TObjectHelper.ClassInfo(Self); }
+        public static string ClassName(global::Borland.Delphi.System.TClass Self) { return global::Borland.Delphi.System.TObjectHelper.ClassName(Self); }
         public string Name { get { return global::Borland.Vcl.Classes.TComponentHelper.get_Name(this); } set { global::Borland.Vcl.Classes.TComponentHelper.CallSetName(this, value); } }
         public global::Borland.Vcl.Classes.TComponentState ComponentState { get { return global::Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this); } }
         public int Tag { get { return global::Borland.Vcl.Classes.TComponentHelper.get_Tag(this); } set { global::Borland.Vcl.Classes.TComponentHelper.SetTag(this, value); } }
