@@ -106,8 +106,16 @@ namespace Borland.Vcl.Controls
     /// owner and components (through TComponentHelper), bounds, parent, visibility, text, style and state, and
     /// Perform/WindowProc deliver a message through WndProc to the method marked with its MessageMethodAttribute.
     /// </summary>
-    public partial class TControl : global::System.ComponentModel.Component, global::Borland.Vcl.Classes.IComponentVirtuals
+    public partial class TControl : global::System.ComponentModel.Component, global::Borland.Vcl.Classes.IComponentVirtuals, global::Borland.Vcl.Classes.IPersistentVirtuals
     {
+        // TPersistent's virtuals (Assign, AssignTo, GetOwner, GetNamePath).
+        public virtual void Assign(global::System.MarshalByRefObject Source) { global::Borland.Vcl.Classes.TPersistentHelper.Assign(this, Source); }
+        protected internal virtual void AssignTo(global::System.MarshalByRefObject Dest) { global::Borland.Vcl.Classes.TPersistentHelper.AssignTo(this, Dest); }
+        void global::Borland.Vcl.Classes.IPersistentVirtuals.AssignTo(global::System.MarshalByRefObject Dest) { AssignTo(Dest); }
+        void global::Borland.Vcl.Classes.IPersistentVirtuals.DefineProperties(global::Borland.Vcl.Classes.TFiler Filer) { DefineProperties(Filer); }
+        protected internal virtual global::System.MarshalByRefObject GetOwner() { return Owner; }
+        global::System.MarshalByRefObject global::Borland.Vcl.Classes.IPersistentVirtuals.GetOwner() { return GetOwner(); }
+        public virtual string GetNamePath() { return Name; }
         private int FLeft, FTop, FWidth, FHeight;
         private TWinControl FParent;
         private bool FVisible = true, FEnabled = true;
