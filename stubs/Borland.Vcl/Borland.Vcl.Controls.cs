@@ -44,6 +44,9 @@ namespace Borland.Vcl.Controls
     public delegate void TGetSiteInfoEvent(object Sender, TControl DockClient, ref Borland.Vcl.Types.TRect InfluenceRect, Borland.Vcl.Types.TPoint MousePos, ref bool CanDock);
     public partial class THintWindow : TCustomControl
     {
+        /// <summary>Shows the hint text in Rect (the window takes the rectangle and the text).</summary>
+        public virtual void ActivateHint(global::Borland.Vcl.Types.TRect Rect, string AHint) { Caption = AHint; BoundsRect = Rect; Visible = true; }
+        public virtual void ReleaseHandle() { Visible = false; }
         public THintWindow() : this(null) { }
         public THintWindow(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
@@ -649,7 +652,7 @@ namespace Borland.Vcl.Controls
         protected internal virtual void KeyDown(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { if (OnKeyDown != null) OnKeyDown(this, ref Key, Shift); }
         protected internal virtual void KeyUp(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { if (OnKeyUp != null) OnKeyUp(this, ref Key, Shift); }
         protected internal virtual void KeyPress(ref char Key) { if (OnKeyPress != null) OnKeyPress(this, ref Key); }
-        protected internal virtual void PaintWindow(global::System.IntPtr DC) { }
+        protected internal virtual void PaintWindow(uint DC) { }
         public override void Destroy()
         {
             foreach (TControl c in FControls.ToArray()) RemoveControl(c);

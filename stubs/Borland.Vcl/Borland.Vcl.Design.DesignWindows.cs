@@ -3,6 +3,7 @@ namespace Borland.Vcl.Design.DesignWindows
 {
     public partial class TDesignWindow : global::Borland.Vcl.Forms.TForm
     {
+        public virtual void ItemsModified(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner) { }
         public TDesignWindow() : this(null) { }
         public TDesignWindow(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }

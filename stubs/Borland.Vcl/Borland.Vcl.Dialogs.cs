@@ -9,6 +9,8 @@ namespace Borland.Vcl.Dialogs
     [global::System.Flags] public enum TColorDialogOptions { cdFullOpen = 0x1, cdPreventFullOpen = 0x2, cdShowHelp = 0x4, cdSolidColor = 0x8, cdAnyColor = 0x10 }
     public partial class TCommonDialog : global::System.ComponentModel.Component, global::Borland.Vcl.Classes.IComponentVirtuals, global::Borland.Vcl.Classes.IPersistentVirtuals
     {
+        /// <summary>Shows the dialog; with no one to answer it here, it is cancelled (false).</summary>
+        public virtual bool Execute() { return false; }
         // TComponent's virtuals (TComponent is Component), reached by TComponentHelper through IComponentVirtuals.
         protected internal virtual void Loaded() { global::Borland.Vcl.Classes.TComponentHelper.Loaded(this); }
         protected internal virtual void Notification(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Classes.TOperation Operation) { global::Borland.Vcl.Classes.TComponentHelper.Notification(this, AComponent, Operation); }

@@ -5,6 +5,11 @@ namespace Borland.Vcl.ImgList
     public enum TCreateSize { csSmall, csLarge }
     public partial class TCustomImageList : global::System.ComponentModel.Component, global::Borland.Vcl.Classes.IComponentVirtuals, global::Borland.Vcl.Classes.IPersistentVirtuals
     {
+        public global::Borland.Vcl.Classes.TNotifyEvent OnChange { get; set; }
+        /// <summary>The images changed: raises OnChange.</summary>
+        protected internal virtual void Change() { if (OnChange != null) OnChange(this); }
+        protected internal virtual void ReadData(global::Borland.Vcl.Classes.TStream Stream) { }
+        protected internal virtual void WriteData(global::Borland.Vcl.Classes.TStream Stream) { }
         // TComponent's virtuals (TComponent is Component), reached by TComponentHelper through IComponentVirtuals.
         protected internal virtual void Loaded() { global::Borland.Vcl.Classes.TComponentHelper.Loaded(this); }
         protected internal virtual void Notification(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Classes.TOperation Operation) { global::Borland.Vcl.Classes.TComponentHelper.Notification(this, AComponent, Operation); }

@@ -3,6 +3,7 @@ namespace Borland.Vcl.StdCtrls
 {
     public partial class TButton : TButtonControl
     {
+        protected internal virtual void SetButtonStyle(bool ADefault) { }
         public TButton() : this(null) { }
         public TButton(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
@@ -30,11 +31,21 @@ namespace Borland.Vcl.StdCtrls
     }
     public partial class TCustomComboBox : global::Borland.Vcl.Controls.TWinControl
     {
+        public TDrawItemEvent OnDrawItem { get; set; }
+        public TMeasureItemEvent OnMeasureItem { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnChange { get; set; }
+        protected internal virtual void DrawItem(int Index, global::Borland.Vcl.Types.TRect Rect, global::Borland.Vcl.Windows.TOwnerDrawState State) { if (OnDrawItem != null) OnDrawItem(this, Index, Rect, State); }
+        protected internal virtual void MeasureItem(int Index, ref int Height) { if (OnMeasureItem != null) OnMeasureItem(this, Index, ref Height); }
+        /// <summary>The text or selection changed: raises OnChange.</summary>
+        protected internal virtual void Change() { if (OnChange != null) OnChange(this); }
         public TCustomComboBox() : this(null) { }
         public TCustomComboBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
     public partial class TCustomEdit : global::Borland.Vcl.Controls.TWinControl
     {
+        public global::Borland.Vcl.Classes.TNotifyEvent OnChange { get; set; }
+        /// <summary>The text changed: raises OnChange.</summary>
+        protected internal virtual void Change() { if (OnChange != null) OnChange(this); }
         public TCustomEdit() : this(null) { }
         public TCustomEdit(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
@@ -45,11 +56,20 @@ namespace Borland.Vcl.StdCtrls
     }
     public partial class TCustomLabel : global::Borland.Vcl.Controls.TGraphicControl
     {
+        /// <summary>Fits the label to its text where AutoSize is on (the text is measured on its canvas).</summary>
+        protected virtual void AdjustBounds() { }
         public TCustomLabel() : this(null) { }
         public TCustomLabel(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
     public partial class TCustomListBox : global::Borland.Vcl.Controls.TWinControl
     {
+        public TDrawItemEvent OnDrawItem { get; set; }
+        public TMeasureItemEvent OnMeasureItem { get; set; }
+        /// <summary>An owner-drawn item: raises OnDrawItem.</summary>
+        protected internal virtual void DrawItem(int Index, global::Borland.Vcl.Types.TRect Rect, global::Borland.Vcl.Windows.TOwnerDrawState State) { if (OnDrawItem != null) OnDrawItem(this, Index, Rect, State); }
+        protected internal virtual void MeasureItem(int Index, ref int Height) { if (OnMeasureItem != null) OnMeasureItem(this, Index, ref Height); }
+        public virtual void ClearSelection() { }
+        public virtual void DeleteSelected() { }
         public TCustomListBox() : this(null) { }
         public TCustomListBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
