@@ -322,7 +322,7 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 				Borland.Delphi.System.TObjectHelper.Free(this);
 			}
 
-			public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
+			public Borland.Delphi.System.TClass ClassType()
 			{
 				return Borland.Delphi.System.TObjectHelper.ClassType(this);
 			}
@@ -337,7 +337,7 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 				return Borland.Delphi.System.TObjectHelper.ClassNameIs(Self, Name);
 			}
 
-			public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(TLMDHashTable.cv Self)
+			public static Borland.Delphi.System.TClass ClassParent(TLMDHashTable.cv Self)
 			{
 				return Borland.Delphi.System.TObjectHelper.ClassParent(Self);
 			}
@@ -384,7 +384,7 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 				Borland.Delphi.System.TObjectHelper.Free(this);
 			}
 
-			public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
+			public Borland.Delphi.System.TClass ClassType()
 			{
 				return Borland.Delphi.System.TObjectHelper.ClassType(this);
 			}
@@ -399,7 +399,7 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 				return Borland.Delphi.System.TObjectHelper.ClassNameIs(Self, Name);
 			}
 
-			public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(TLMDHashTableColl.cw Self)
+			public static Borland.Delphi.System.TClass ClassParent(TLMDHashTableColl.cw Self)
 			{
 				return Borland.Delphi.System.TObjectHelper.ClassParent(Self);
 			}

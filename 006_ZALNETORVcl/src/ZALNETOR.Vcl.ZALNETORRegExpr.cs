@@ -2,6 +2,8 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 {
     using Borland.Delphi.System;
     using Borland.Vcl.SysUtils;
+    using ZALNETOR.Vcl.ZALNETORTypes;
+    using ZALNETOR.Vcl.ZALNETORUnicode;
     using System;
     using System.Reflection;
     using System.Runtime.CompilerServices;
@@ -47,7 +49,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
         }
 
         [return: TAliasType(typeof(TClass))]
-        public __na21253d601aa31a4612b438b ClassType()
+        public Borland.Delphi.System.TClass ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -66,7 +68,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 
         [TMethod(4u)]
         [return: TAliasType(typeof(TClass))]
-        public static __na21253d601aa31a4612b438b ClassParent(CharSetErrorFactory Self)
+        public static Borland.Delphi.System.TClass ClassParent(CharSetErrorFactory Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -387,7 +389,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
         }
 
         [return: TAliasType(typeof(TClass))]
-        public __na21253d601aa31a4612b438b ClassType()
+        public Borland.Delphi.System.TClass ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -406,7 +408,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 
         [TMethod(4u)]
         [return: TAliasType(typeof(TClass))]
-        public static __na21253d601aa31a4612b438b ClassParent(CharSetFactory Self)
+        public static Borland.Delphi.System.TClass ClassParent(CharSetFactory Self)
         {
             return TObjectHelper.ClassParent(Self);
         }

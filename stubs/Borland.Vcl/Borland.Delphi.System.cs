@@ -236,7 +236,7 @@ namespace Borland.Delphi.System
         }
         public static global::System.Type ClassInfo(TClass Self) { return Self == null ? null : Self.InstanceType; }
         public static global::System.Type ClassInfo(object Self) { TClass c = Self as TClass; return c != null ? c.InstanceType : Self.GetType(); }
-        public static object MethodAddress(TClass Self, string Name)
+        public static global::System.Reflection.MemberInfo MethodAddress(TClass Self, string Name)
         {
             return Self.InstanceType.GetMethod(Name, global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Static | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.IgnoreCase);
         }
@@ -351,5 +351,188 @@ namespace Borland.Delphi.System
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+
+        // --- RTL routines (real) ---
+
+        /// <summary>The code page strings are held in as AnsiStrings.</summary>
+        public static global::System.Text.Encoding AnsiEncoding = global::System.Text.Encoding.Default;
+
+        /// <summary>The exception being handled (ExceptObject); handlers set it on entry and clear it on leaving.</summary>
+        public static object __n27183e02080b4dd4d85181a9;
+
+        private static readonly global::System.Collections.Generic.Dictionary<global::System.Reflection.Assembly, global::System.Resources.ResourceManager> FResStrings =
+            new global::System.Collections.Generic.Dictionary<global::System.Reflection.Assembly, global::System.Resources.ResourceManager>();
+
+        /// <summary>
+        /// A resource string (LoadResString): AIdent is "Unit:Name", looked up in the "_ResourceStrings" resources of the
+        /// assembly declaring AUnit. Where the assembly carries none, the identifier itself is the result.
+        /// </summary>
+        public static string __n1ed976cf218efd4876055e6d(global::System.Type AUnit, string AIdent)
+        {
+            global::System.Resources.ResourceManager rm;
+            lock (FResStrings)
+            {
+                global::System.Reflection.Assembly asm = AUnit.Assembly;
+                if (!FResStrings.TryGetValue(asm, out rm))
+                {
+                    rm = global::System.Array.IndexOf(asm.GetManifestResourceNames(), "_ResourceStrings.resources") >= 0
+                        ? new global::System.Resources.ResourceManager("_ResourceStrings", asm) : null;
+                    FResStrings[asm] = rm;
+                }
+            }
+            string text = rm == null ? null : rm.GetString(AIdent);
+            return text ?? AIdent;
+        }
+        public static string LoadResourceString(global::System.Type AUnit, string AIdent) { return __n1ed976cf218efd4876055e6d(AUnit, AIdent); }
+
+        /// <summary>Raises EAssertionFailed for a failed Assert, naming the source file and line.</summary>
+        public static void __na9e2653a6652c9751c5e0669(string AMessage, string AFileName, int ALineNumber)
+        {
+            throw new Borland.Vcl.SysUtils.EAssertionFailed(string.Format("{0} ({1}, line {2})", AMessage, AFileName, ALineNumber));
+        }
+
+        /// <summary>Compares two strings by their chars (CompareStr); null is the empty string.</summary>
+        public static int __n5c13c701d68c16d38d30a747(string S1, string S2) { return string.CompareOrdinal(S1 ?? "", S2 ?? ""); }
+        public static int CompareStrings(string S1, string S2) { return string.CompareOrdinal(S1 ?? "", S2 ?? ""); }
+
+        /// <summary>Assert: raises EAssertionFailed when the condition is false.</summary>
+        public static void Assert(bool Condition) { if (!Condition) throw new Borland.Vcl.SysUtils.EAssertionFailed("Assertion failed"); }
+        public static void Assert(bool Condition, string Message) { if (!Condition) throw new Borland.Vcl.SysUtils.EAssertionFailed(Message); }
+        /// <summary>A failed Assert reported with its source file and line.</summary>
+        public static void Assert(string Message, string FileName, int LineNumber) { __na9e2653a6652c9751c5e0669(Message, FileName, LineNumber); }
+
+        /// <summary>Copy(S, Index, Count) with 1-based Index, clipped to the string.</summary>
+        public static string __n96faef23f3f411bd0cf79c45(string S, int Index, int Count)
+        {
+            int len = S == null ? 0 : S.Length;
+            if (Index < 1) Index = 1;
+            if (Count <= 0 || Index > len) return "";
+            if (Count > len - Index + 1) Count = len - Index + 1;
+            return S.Substring(Index - 1, Count);
+        }
+        public static string Copy(string S, int Index, int Count) { return __n96faef23f3f411bd0cf79c45(S, Index, Count); }
+        public static string StrCopy(string S, int Index, int Count) { return __n96faef23f3f411bd0cf79c45(S, Index, Count); }
+
+        /// <summary>Pos: the 1-based position of Substr in S; 0 when it is not there.</summary>
+        public static int Pos(string Substr, string S) { return string.IsNullOrEmpty(Substr) || S == null ? 0 : S.IndexOf(Substr, global::System.StringComparison.Ordinal) + 1; }
+        public static int Pos(AnsiString Substr, AnsiString S)
+        {
+            byte[] sub = Substr.Data, s = S.Data;
+            if (sub == null || sub.Length == 0 || s == null) return 0;
+            for (int i = 0; i + sub.Length <= s.Length; i++)
+            {
+                int j = 0;
+                while (j < sub.Length && s[i + j] == sub[j]) j++;
+                if (j == sub.Length) return i + 1;
+            }
+            return 0;
+        }
+
+        /// <summary>Sets the char at 0-based Index of S.</summary>
+        public static void __ncafe2d68e7e29d260da0ace1(ref string S, int Index, char C)
+        {
+            char[] a = (S ?? "").ToCharArray();
+            a[Index] = C;
+            S = new string(a);
+        }
+        public static void SetStringChar(ref string S, int Index, char C) { __ncafe2d68e7e29d260da0ace1(ref S, Index, C); }
+
+        /// <summary>Delete(S, Index, Count) and Insert(Source, S, Index), 1-based.</summary>
+        public static void Delete(ref string S, int Index, int Count)
+        {
+            int len = S == null ? 0 : S.Length;
+            if (Index < 1 || Index > len || Count <= 0) return;
+            if (Count > len - Index + 1) Count = len - Index + 1;
+            S = S.Remove(Index - 1, Count);
+        }
+        public static void Insert(string Source, ref string S, int Index)
+        {
+            S = S ?? "";
+            if (Index < 1) Index = 1;
+            if (Index > S.Length + 1) Index = S.Length + 1;
+            S = S.Insert(Index - 1, Source ?? "");
+        }
+
+        /// <summary>A string as bytes of the ANSI code page, and back.</summary>
+        public static byte[] __nb13b4484d67b9c3774c37499(string S) { return AnsiEncoding.GetBytes(S ?? ""); }
+        public static string __n16eb5097114ff07bbe98cdfa(byte[] B) { return B == null ? "" : AnsiEncoding.GetString(B); }
+        public static byte[] ToByteArray(string S) { return __nb13b4484d67b9c3774c37499(S); }
+        public static byte[] BytesOf(string S) { return __nb13b4484d67b9c3774c37499(S); }
+        public static string StringOf(byte[] B) { return __n16eb5097114ff07bbe98cdfa(B); }
+        public static byte[] ToAnsiString(char C) { return AnsiEncoding.GetBytes(new string(C, 1)); }
+        public static string ToUnicodeString(char C) { return new string(C, 1); }
+        public static byte[] AnsiCat(byte[] A, byte[] B)
+        {
+            byte[] r = new byte[(A == null ? 0 : A.Length) + (B == null ? 0 : B.Length)];
+            if (A != null) global::System.Array.Copy(A, r, A.Length);
+            if (B != null) global::System.Array.Copy(B, 0, r, r.Length - B.Length, B.Length);
+            return r;
+        }
+
+        /// <summary>The metaclass of the type with that handle, and of an object's class.</summary>
+        public static TClass __nd4cd7ea24a2e75b168225417(global::System.RuntimeTypeHandle AType) { return TClass.Of(global::System.Type.GetTypeFromHandle(AType)); }
+        public static TClass __nef0726f7190bd53527b35cfc(object AObject) { return AObject == null ? null : TClass.Of(AObject.GetType()); }
+
+        /// <summary>Copy of Count elements of an array from Start (a dynamic array's Copy).</summary>
+        public static global::System.Array __n3a8482493ccbe8810db9bb43(global::System.Array ASource, global::System.RuntimeTypeHandle AElementType, int AStart, int ACount)
+        {
+            global::System.Array r = global::System.Array.CreateInstance(global::System.Type.GetTypeFromHandle(AElementType), ACount < 0 ? 0 : ACount);
+            if (ASource != null && ACount > 0) global::System.Array.Copy(ASource, AStart, r, 0, ACount);
+            return r;
+        }
+
+        private static readonly global::System.Collections.Generic.List<_FinalizeHandler> FFinalizers = new global::System.Collections.Generic.List<_FinalizeHandler>();
+        /// <summary>Registers a unit's finalization section; the sections run in reverse order when the process ends.</summary>
+        public static void __na72c6c8fc57917a5275fac75(_FinalizeHandler AHandler)
+        {
+            lock (FFinalizers)
+            {
+                if (FFinalizers.Count == 0)
+                    global::System.AppDomain.CurrentDomain.ProcessExit += delegate
+                    {
+                        _FinalizeHandler[] all;
+                        lock (FFinalizers) { all = FFinalizers.ToArray(); FFinalizers.Clear(); }
+                        for (int i = all.Length - 1; i >= 0; i--) { try { all[i](); } catch { } }
+                    };
+                FFinalizers.Add(AHandler);
+            }
+        }
+
+        // Sets as bit arrays: element e is bit (e &amp; 7) of byte (e &gt;&gt; 3); Size is the set's byte count.
+
+        /// <summary>e in ASet.</summary>
+        public static bool __n46ad78fe9814556cf167f535(byte[] ASet, int AElement, int ASize)
+        {
+            return ASet != null && AElement >= 0 && (AElement >> 3) < ASize && (AElement >> 3) < ASet.Length && (ASet[AElement >> 3] & (1 << (AElement & 7))) != 0;
+        }
+        /// <summary>The set [AElement].</summary>
+        public static byte[] __n60146a5443088038c964edc9(int AElement, int ASize)
+        {
+            byte[] r = new byte[ASize];
+            if (AElement >= 0 && (AElement >> 3) < ASize) r[AElement >> 3] = (byte)(1 << (AElement & 7));
+            return r;
+        }
+        /// <summary>A set of one size as a set of another (elements beyond the new size dropped).</summary>
+        public static byte[] __ndd0bc984e99de013e47bfd4b(byte[] ASet, int AFromSize, int AFromLow, int AToSize, int AToLow)
+        {
+            byte[] r = new byte[AToSize];
+            if (ASet != null) global::System.Array.Copy(ASet, r, global::System.Math.Min(global::System.Math.Min(AFromSize, AToSize), ASet.Length));
+            return r;
+        }
+        /// <summary>ADest := ASource.</summary>
+        public static void __ndb8827b9a3a58a4c9f8879b9(ref byte[] ADest, byte[] ASource, int ASize)
+        {
+            byte[] r = new byte[ASize];
+            if (ASource != null) global::System.Array.Copy(ASource, r, global::System.Math.Min(ASize, ASource.Length));
+            ADest = r;
+        }
+        /// <summary>ADest := ADest + ASource.</summary>
+        public static void __nbe32fdd6695499eda9bd64ae(ref byte[] ADest, byte[] ASource, int ASize)
+        {
+            byte[] r = new byte[ASize];
+            if (ADest != null) global::System.Array.Copy(ADest, r, global::System.Math.Min(ASize, ADest.Length));
+            if (ASource != null) for (int i = 0; i < ASize && i < ASource.Length; i++) r[i] |= ASource[i];
+            ADest = r;
+        }
     }
 }

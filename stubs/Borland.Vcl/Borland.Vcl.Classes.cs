@@ -486,6 +486,33 @@ namespace Borland.Vcl.Classes
         public int Write(ulong Buffer, int Count) { return WriteValue(Buffer, Count); }
         public int Write(float Buffer, int Count) { return WriteValue(global::System.BitConverter.ToUInt32(global::System.BitConverter.GetBytes(Buffer), 0), Count); }
         public int Write(double Buffer, int Count) { return WriteValue((ulong)global::System.BitConverter.DoubleToInt64Bits(Buffer), Count); }
+        // The typed forms without a count read or write the value's own size.
+        public int Read(ref byte Buffer) { return Read(ref Buffer, 1); }
+        public int Read(ref sbyte Buffer) { return Read(ref Buffer, 1); }
+        public int Read(ref bool Buffer) { return Read(ref Buffer, 1); }
+        public int Read(ref char Buffer) { return Read(ref Buffer, 2); }
+        public int Read(ref short Buffer) { return Read(ref Buffer, 2); }
+        public int Read(ref ushort Buffer) { return Read(ref Buffer, 2); }
+        public int Read(ref int Buffer) { return Read(ref Buffer, 4); }
+        public int Read(ref uint Buffer) { return Read(ref Buffer, 4); }
+        public int Read(ref long Buffer) { return Read(ref Buffer, 8); }
+        public int Read(ref ulong Buffer) { return Read(ref Buffer, 8); }
+        public int Read(ref float Buffer) { return Read(ref Buffer, 4); }
+        public int Read(ref double Buffer) { return Read(ref Buffer, 8); }
+        public int Write(byte Buffer) { return Write(Buffer, 1); }
+        public int Write(sbyte Buffer) { return Write(Buffer, 1); }
+        public int Write(bool Buffer) { return Write(Buffer, 1); }
+        public int Write(char Buffer) { return Write(Buffer, 2); }
+        public int Write(short Buffer) { return Write(Buffer, 2); }
+        public int Write(ushort Buffer) { return Write(Buffer, 2); }
+        public int Write(int Buffer) { return Write(Buffer, 4); }
+        public int Write(uint Buffer) { return Write(Buffer, 4); }
+        public int Write(long Buffer) { return Write(Buffer, 8); }
+        public int Write(ulong Buffer) { return Write(Buffer, 8); }
+        public int Write(float Buffer) { return Write(Buffer, 4); }
+        public int Write(double Buffer) { return Write(Buffer, 8); }
+        public int Read(ref global::Borland.Delphi.System.AnsiChar Buffer) { byte b = 0; int n = Read(ref b, 1); Buffer = (global::Borland.Delphi.System.AnsiChar)b; return n; }
+        public int Write(global::Borland.Delphi.System.AnsiChar Buffer) { return Write((byte)Buffer, 1); }
 
         public long Position { get { return Seek(0, TSeekOrigin.soCurrent); } set { Seek(value, TSeekOrigin.soBeginning); } }
         public long Size
@@ -704,6 +731,320 @@ namespace Borland.Vcl.Classes
             public __ndff25befea2e956425b51f52() { FInstanceTypeHandle = typeof(TStrings).TypeHandle; }
             public static __ndff25befea2e956425b51f52 __nb235c1e93c71e7796b98d39c = new __ndff25befea2e956425b51f52();
             public const int SetUpdateStateMethodId = 0;
+        }
+    }
+
+    // --- Lists and strings: real, as Delphi's TList/TStrings/TStringList ---
+
+    public partial class EListError : global::System.Exception { public EListError() { } public EListError(string Msg) : base(Msg) { } }
+    public partial class EStringListError : global::System.Exception { public EStringListError() { } public EStringListError(string Msg) : base(Msg) { } }
+    public delegate int TListSortCompare(object Item1, object Item2);
+
+    /// <summary>A list of objects by index.</summary>
+    public partial class TList : global::System.IDisposable
+    {
+        private readonly global::System.Collections.Generic.List<object> FItems = new global::System.Collections.Generic.List<object>();
+        public TList() { }
+        private void Check(int Index) { if (Index < 0 || Index >= FItems.Count) throw new EListError(Borland.Vcl.SysUtils.Unit.Format(Borland.Vcl.RTLConsts.Unit.SListIndexError, new object[] { Index })); }
+        public int Count { get { return FItems.Count; } set { while (FItems.Count < value) FItems.Add(null); if (FItems.Count > value) FItems.RemoveRange(value, FItems.Count - value); } }
+        public int Capacity { get { return FItems.Capacity; } set { if (value >= FItems.Count) FItems.Capacity = value; } }
+        public object get_Items(int Index) { Check(Index); return FItems[Index]; }
+        public void set_Items(int Index, object Item) { Check(Index); FItems[Index] = Item; }
+        public object this[int Index] { get { return get_Items(Index); } set { set_Items(Index, value); } }
+        public int Add(object Item) { FItems.Add(Item); return FItems.Count - 1; }
+        public void Insert(int Index, object Item) { if (Index < 0 || Index > FItems.Count) Check(Index); FItems.Insert(Index, Item); }
+        public virtual void Clear() { FItems.Clear(); }
+        public void Delete(int Index) { Check(Index); FItems.RemoveAt(Index); }
+        public int IndexOf(object Item) { for (int i = 0; i < FItems.Count; i++) if (ReferenceEquals(FItems[i], Item) || (FItems[i] != null && FItems[i].Equals(Item))) return i; return -1; }
+        public int Remove(object Item) { int i = IndexOf(Item); if (i >= 0) FItems.RemoveAt(i); return i; }
+        public object Extract(object Item) { int i = IndexOf(Item); if (i < 0) return null; object r = FItems[i]; FItems.RemoveAt(i); return r; }
+        public void Exchange(int Index1, int Index2) { Check(Index1); Check(Index2); object t = FItems[Index1]; FItems[Index1] = FItems[Index2]; FItems[Index2] = t; }
+        public void Move(int CurIndex, int NewIndex) { if (CurIndex == NewIndex) return; Check(CurIndex); Check(NewIndex); object t = FItems[CurIndex]; FItems.RemoveAt(CurIndex); FItems.Insert(NewIndex, t); }
+        public object First() { return get_Items(0); }
+        public object Last() { return get_Items(FItems.Count - 1); }
+        public void Pack() { FItems.RemoveAll(x => x == null); }
+        public void Sort(TListSortCompare Compare) { FItems.Sort((a, b) => Compare(a, b)); }
+        public virtual void Dispose() { FItems.Clear(); }
+        public void Free() { Dispose(); }
+    }
+
+    /// <summary>
+    /// A list of strings, each with an object. Get, GetCount, Put, Insert, Delete and Clear are the
+    /// descendant's storage; everything else is built on them.
+    /// </summary>
+    public partial class TStrings
+    {
+        private int FUpdateCount;
+        public char Delimiter = ',';
+        public char QuoteChar = '"';
+        public char NameValueSeparator = '=';
+
+        protected virtual string Get(int Index) { throw new global::System.NotSupportedException(); }
+        protected virtual int GetCount() { throw new global::System.NotSupportedException(); }
+        protected virtual object GetObject(int Index) { return null; }
+        protected virtual void Put(int Index, string S) { object o = GetObject(Index); Delete(Index); InsertObject(Index, S, o); }
+        protected virtual void PutObject(int Index, object AObject) { }
+        protected virtual void SetUpdateState(bool Updating) { }
+        protected int UpdateCount { get { return FUpdateCount; } }
+        protected void Error(string Msg, int Data) { throw new EStringListError(Borland.Vcl.SysUtils.Unit.Format(Msg, new object[] { Data })); }
+        /// <summary>Compares as the list does: case ignored.</summary>
+        protected virtual int CompareStrings(string S1, string S2) { return string.Compare(S1, S2, global::System.StringComparison.CurrentCultureIgnoreCase); }
+
+        public virtual int Add(string S) { int r = GetCount(); Insert(r, S); return r; }
+        public virtual int AddObject(string S, object AObject) { int r = Add(S); PutObject(r, AObject); return r; }
+        public virtual void AddStrings(TStrings Strings) { BeginUpdate(); try { for (int i = 0; i < Strings.Count; i++) AddObject(Strings.Get(i), Strings.GetObject(i)); } finally { EndUpdate(); } }
+        public virtual void Clear() { throw new global::System.NotSupportedException(); }
+        public virtual void Delete(int Index) { throw new global::System.NotSupportedException(); }
+        public virtual void Insert(int Index, string S) { throw new global::System.NotSupportedException(); }
+        public virtual void InsertObject(int Index, string S, object AObject) { Insert(Index, S); PutObject(Index, AObject); }
+        public virtual int IndexOf(string S) { for (int i = 0; i < GetCount(); i++) if (CompareStrings(Get(i), S) == 0) return i; return -1; }
+        public virtual int IndexOfName(string Name)
+        {
+            for (int i = 0; i < GetCount(); i++)
+            {
+                string s = Get(i); int p = s.IndexOf(NameValueSeparator);
+                if (p >= 0 && CompareStrings(s.Substring(0, p), Name) == 0) return i;
+            }
+            return -1;
+        }
+        public virtual int IndexOfObject(object AObject) { for (int i = 0; i < GetCount(); i++) if (ReferenceEquals(GetObject(i), AObject)) return i; return -1; }
+        public virtual void Exchange(int Index1, int Index2)
+        {
+            BeginUpdate();
+            try
+            {
+                string s = Get(Index1); object o = GetObject(Index1);
+                Put(Index1, Get(Index2)); PutObject(Index1, GetObject(Index2));
+                Put(Index2, s); PutObject(Index2, o);
+            }
+            finally { EndUpdate(); }
+        }
+        public virtual void Move(int CurIndex, int NewIndex)
+        {
+            if (CurIndex == NewIndex) return;
+            BeginUpdate();
+            try { string s = Get(CurIndex); object o = GetObject(CurIndex); Delete(CurIndex); InsertObject(NewIndex, s, o); }
+            finally { EndUpdate(); }
+        }
+        public void BeginUpdate() { if (FUpdateCount == 0) SetUpdateState(true); FUpdateCount++; }
+        public void EndUpdate() { FUpdateCount--; if (FUpdateCount == 0) SetUpdateState(false); }
+
+        public override void Assign(TPersistent Source)
+        {
+            TStrings src = Source as TStrings;
+            if (src == null) { base.Assign(Source); return; }
+            BeginUpdate();
+            try { Clear(); AddStrings(src); }
+            finally { EndUpdate(); }
+        }
+
+        public int Count { get { return GetCount(); } }
+        public string this[int Index] { get { return Get(Index); } set { Put(Index, value); } }
+        public string get_Strings(int Index) { return Get(Index); }
+        public void set_Strings(int Index, string Value) { Put(Index, Value); }
+        public object get_Objects(int Index) { return GetObject(Index); }
+        public void set_Objects(int Index, object Value) { PutObject(Index, Value); }
+        /// <summary>The name part of a "name=value" line; the empty string for a line without '='.</summary>
+        public string get_Names(int Index) { string s = Get(Index); int p = s.IndexOf(NameValueSeparator); return p < 0 ? "" : s.Substring(0, p); }
+        public string get_ValueFromIndex(int Index) { string s = Get(Index); int p = s.IndexOf(NameValueSeparator); return p < 0 ? "" : s.Substring(p + 1); }
+        public string get_Values(string Name) { int i = IndexOfName(Name); return i < 0 ? "" : get_ValueFromIndex(i); }
+        /// <summary>Sets the value of the named line; an empty value deletes the line.</summary>
+        public void set_Values(string Name, string Value)
+        {
+            int i = IndexOfName(Name);
+            if (string.IsNullOrEmpty(Value)) { if (i >= 0) Delete(i); return; }
+            if (i < 0) Add(Name + NameValueSeparator + Value); else Put(i, Name + NameValueSeparator + Value);
+        }
+
+        protected virtual string GetTextStr()
+        {
+            global::System.Text.StringBuilder sb = new global::System.Text.StringBuilder();
+            for (int i = 0; i < GetCount(); i++) sb.Append(Get(i)).Append("\r\n");
+            return sb.ToString();
+        }
+        /// <summary>Lines end at CR LF, LF or CR.</summary>
+        protected virtual void SetTextStr(string Value)
+        {
+            BeginUpdate();
+            try
+            {
+                Clear();
+                string v = Value ?? "";
+                int start = 0;
+                for (int i = 0; i < v.Length; i++)
+                {
+                    if (v[i] != '\r' && v[i] != '\n') continue;
+                    Add(v.Substring(start, i - start));
+                    if (v[i] == '\r' && i + 1 < v.Length && v[i + 1] == '\n') i++;
+                    start = i + 1;
+                }
+                if (start < v.Length) Add(v.Substring(start));
+            }
+            finally { EndUpdate(); }
+        }
+        public string Text { get { return GetTextStr(); } set { SetTextStr(value); } }
+
+        /// <summary>The lines separated by Delimiter; a line holding a space, the delimiter or the quote char is quoted.</summary>
+        public string DelimitedText
+        {
+            get
+            {
+                global::System.Text.StringBuilder sb = new global::System.Text.StringBuilder();
+                for (int i = 0; i < GetCount(); i++)
+                {
+                    if (i > 0) sb.Append(Delimiter);
+                    string s = Get(i);
+                    bool quote = s.Length == 0 && GetCount() == 1;
+                    foreach (char c in s) if (c <= ' ' || c == Delimiter || c == QuoteChar) { quote = true; break; }
+                    if (quote) sb.Append(QuoteChar).Append(s.Replace(QuoteChar.ToString(), new string(QuoteChar, 2))).Append(QuoteChar);
+                    else sb.Append(s);
+                }
+                return sb.ToString();
+            }
+            set
+            {
+                BeginUpdate();
+                try
+                {
+                    Clear();
+                    string v = value ?? "";
+                    int i = 0;
+                    while (i < v.Length && v[i] <= ' ') i++;
+                    while (i < v.Length)
+                    {
+                        global::System.Text.StringBuilder item = new global::System.Text.StringBuilder();
+                        if (v[i] == QuoteChar)
+                        {
+                            i++;
+                            while (i < v.Length)
+                            {
+                                if (v[i] == QuoteChar) { if (i + 1 < v.Length && v[i + 1] == QuoteChar) { item.Append(QuoteChar); i += 2; continue; } i++; break; }
+                                item.Append(v[i++]);
+                            }
+                        }
+                        else
+                            while (i < v.Length && v[i] > ' ' && v[i] != Delimiter) item.Append(v[i++]);
+                        Add(item.ToString());
+                        while (i < v.Length && v[i] <= ' ') i++;
+                        if (i < v.Length && v[i] == Delimiter) { i++; while (i < v.Length && v[i] <= ' ') i++; if (i == v.Length) Add(""); }
+                    }
+                }
+                finally { EndUpdate(); }
+            }
+        }
+        /// <summary>DelimitedText with ',' and '"'.</summary>
+        public string CommaText
+        {
+            get { char d = Delimiter, q = QuoteChar; Delimiter = ','; QuoteChar = '"'; try { return DelimitedText; } finally { Delimiter = d; QuoteChar = q; } }
+            set { char d = Delimiter, q = QuoteChar; Delimiter = ','; QuoteChar = '"'; try { DelimitedText = value; } finally { Delimiter = d; QuoteChar = q; } }
+        }
+
+        public virtual void LoadFromStream(TStream Stream)
+        {
+            byte[] b = new byte[(int)(Stream.Size - Stream.Position)];
+            Stream.ReadBuffer(b, b.Length);
+            SetTextStr(global::System.Text.Encoding.Default.GetString(b));
+        }
+        public virtual void SaveToStream(TStream Stream) { byte[] b = global::System.Text.Encoding.Default.GetBytes(GetTextStr()); Stream.WriteBuffer(b, b.Length); }
+        public virtual void LoadFromFile(string FileName) { TFileStream s = new TFileStream(FileName, (ushort)0); try { LoadFromStream(s); } finally { s.Free(); } }
+        public virtual void SaveToFile(string FileName) { TFileStream s = new TFileStream(FileName, (ushort)0xFFFF); try { SaveToStream(s); } finally { s.Free(); } }
+    }
+
+    public delegate int TStringListSortCompare(TStringList List, int Index1, int Index2);
+
+    /// <summary>The strings and objects held in a list, optionally sorted.</summary>
+    public partial class TStringList
+    {
+        private readonly global::System.Collections.Generic.List<string> FStrings = new global::System.Collections.Generic.List<string>();
+        private readonly global::System.Collections.Generic.List<object> FObjects = new global::System.Collections.Generic.List<object>();
+        private bool FSorted;
+        public TDuplicates Duplicates = TDuplicates.dupIgnore;
+        public bool CaseSensitive;
+        public TNotifyEvent OnChange;
+        public TNotifyEvent OnChanging;
+
+        public TStringList() { }
+        private void CheckIndex(int Index) { if (Index < 0 || Index >= FStrings.Count) Error(Borland.Vcl.RTLConsts.Unit.SListIndexError, Index); }
+        protected virtual void Changed() { if (UpdateCount == 0 && OnChange != null) OnChange(this); }
+        protected virtual void Changing() { if (UpdateCount == 0 && OnChanging != null) OnChanging(this); }
+        protected override void SetUpdateState(bool Updating) { if (Updating) Changing(); else Changed(); }
+        protected override int CompareStrings(string S1, string S2)
+        {
+            return CaseSensitive ? string.Compare(S1, S2, global::System.StringComparison.CurrentCulture) : string.Compare(S1, S2, global::System.StringComparison.CurrentCultureIgnoreCase);
+        }
+        protected override string Get(int Index) { CheckIndex(Index); return FStrings[Index]; }
+        protected override int GetCount() { return FStrings.Count; }
+        protected override object GetObject(int Index) { CheckIndex(Index); return FObjects[Index]; }
+        protected override void Put(int Index, string S)
+        {
+            if (FSorted) Error(Borland.Vcl.RTLConsts.Unit.SSortedListError, 0);
+            CheckIndex(Index); Changing(); FStrings[Index] = S; Changed();
+        }
+        protected override void PutObject(int Index, object AObject) { CheckIndex(Index); Changing(); FObjects[Index] = AObject; Changed(); }
+
+        public override int Add(string S) { return AddObject(S, null); }
+        public override int AddObject(string S, object AObject)
+        {
+            int index = 0;
+            if (!FSorted) index = FStrings.Count;
+            else if (Find(S, ref index))
+            {
+                if (Duplicates == TDuplicates.dupIgnore) return index;
+                if (Duplicates == TDuplicates.dupError) Error(Borland.Vcl.RTLConsts.Unit.SDuplicateString, 0);
+            }
+            InsertItem(index, S, AObject);
+            return index;
+        }
+        private void InsertItem(int Index, string S, object AObject) { Changing(); FStrings.Insert(Index, S); FObjects.Insert(Index, AObject); Changed(); }
+        public override void Clear() { if (FStrings.Count == 0) return; Changing(); FStrings.Clear(); FObjects.Clear(); Changed(); }
+        public override void Delete(int Index) { CheckIndex(Index); Changing(); FStrings.RemoveAt(Index); FObjects.RemoveAt(Index); Changed(); }
+        public override void Insert(int Index, string S) { InsertObject(Index, S, null); }
+        public override void InsertObject(int Index, string S, object AObject)
+        {
+            if (FSorted) Error(Borland.Vcl.RTLConsts.Unit.SSortedListError, 0);
+            if (Index < 0 || Index > FStrings.Count) Error(Borland.Vcl.RTLConsts.Unit.SListIndexError, Index);
+            InsertItem(Index, S, AObject);
+        }
+        public override int IndexOf(string S)
+        {
+            if (!FSorted) return base.IndexOf(S);
+            int index = 0;
+            return Find(S, ref index) ? index : -1;
+        }
+        public override void Exchange(int Index1, int Index2)
+        {
+            CheckIndex(Index1); CheckIndex(Index2); Changing();
+            string s = FStrings[Index1]; FStrings[Index1] = FStrings[Index2]; FStrings[Index2] = s;
+            object o = FObjects[Index1]; FObjects[Index1] = FObjects[Index2]; FObjects[Index2] = o;
+            Changed();
+        }
+        /// <summary>Binary search of a sorted list: true with Index at a match, else false with Index where S would go.</summary>
+        public virtual bool Find(string S, ref int Index)
+        {
+            int l = 0, h = FStrings.Count - 1; bool result = false;
+            while (l <= h)
+            {
+                int i = (l + h) >> 1;
+                int c = CompareStrings(FStrings[i], S);
+                if (c < 0) l = i + 1;
+                else { h = i - 1; if (c == 0) { result = true; if (Duplicates != TDuplicates.dupAccept) l = i; } }
+            }
+            Index = l;
+            return result;
+        }
+        public bool Sorted { get { return FSorted; } set { if (FSorted != value) { if (value) Sort(); FSorted = value; } } }
+        public virtual void Sort() { CustomSort((List, A, B) => List.CompareStrings(List.FStrings[A], List.FStrings[B])); }
+        public virtual void CustomSort(TStringListSortCompare Compare)
+        {
+            if (FSorted || FStrings.Count < 2) return;
+            Changing();
+            int[] order = new int[FStrings.Count];
+            for (int i = 0; i < order.Length; i++) order[i] = i;
+            global::System.Array.Sort(order, (a, b) => { int c = Compare(this, a, b); return c != 0 ? c : a.CompareTo(b); });
+            string[] s = new string[order.Length]; object[] o = new object[order.Length];
+            for (int i = 0; i < order.Length; i++) { s[i] = FStrings[order[i]]; o[i] = FObjects[order[i]]; }
+            FStrings.Clear(); FStrings.AddRange(s); FObjects.Clear(); FObjects.AddRange(o);
+            Changed();
         }
     }
 

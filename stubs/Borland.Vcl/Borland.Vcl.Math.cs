@@ -8,5 +8,12 @@ namespace Borland.Vcl.Math
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+
+        public static int Min(int A, int B) { return A < B ? A : B; }
+        public static long Min(long A, long B) { return A < B ? A : B; }
+        public static double Min(double A, double B) { return A < B ? A : B; }
+        public static int Max(int A, int B) { return A > B ? A : B; }
+        public static long Max(long A, long B) { return A > B ? A : B; }
+        public static double Max(double A, double B) { return A > B ? A : B; }
     }
 }

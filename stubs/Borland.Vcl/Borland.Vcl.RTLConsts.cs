@@ -6,5 +6,14 @@ namespace Borland.Vcl.RTLConsts
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+
+        // The RTL's messages for lists and strings.
+        public const string SListIndexError = "List index out of bounds (%d)";
+        public const string SListCapacityError = "List capacity out of bounds (%d)";
+        public const string SListCountError = "List count out of bounds (%d)";
+        public const string SSortedListError = "Operation not allowed on sorted list";
+        public const string SDuplicateString = "String list does not allow duplicates";
+        public const string SReadError = "Stream read error";
+        public const string SWriteError = "Stream write error";
     }
 }

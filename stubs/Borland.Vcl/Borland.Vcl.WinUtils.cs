@@ -6,5 +6,8 @@ namespace Borland.Vcl.WinUtils
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+
+        /// <summary>The module handle of the program; resources are looked up in it.</summary>
+        public static int HInstance() { return 0; }
     }
 }

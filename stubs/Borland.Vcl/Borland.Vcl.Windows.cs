@@ -76,5 +76,35 @@ namespace Borland.Vcl.Windows
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+
+        // Resources: the program is not a Win32 module, so none is found.
+        public static int FindResource(int hModule, string lpName, string lpType) { return 0; }
+        public static int LoadResource(int hModule, int hResInfo) { return 0; }
+        public static uint SizeofResource(int hModule, int hResInfo) { return 0; }
+        public static global::System.IntPtr LockResource(int hResData) { return global::System.IntPtr.Zero; }
+
+        public static int IsCharAlphaW(char ch) { return char.IsLetter(ch) ? 1 : 0; }
+        public static int IsCharAlphaNumericW(char ch) { return char.IsLetterOrDigit(ch) ? 1 : 0; }
+        /// <summary>The ANSI code page of this machine.</summary>
+        public static uint GetACP() { return (uint)global::System.Globalization.CultureInfo.CurrentCulture.TextInfo.ANSICodePage; }
+        /// <summary>The input locale: the current culture's identifier.</summary>
+        public static int GetKeyboardLayout(uint idThread) { return global::System.Globalization.CultureInfo.CurrentCulture.LCID; }
+        /// <summary>Locale information; 0x1004 (LOCALE_IDEFAULTANSICODEPAGE) is answered, other items give nothing.</summary>
+        public static int GetLocaleInfo(int Locale, int LCType, global::System.Text.StringBuilder lpLCData, int cchData)
+        {
+            if (LCType != 0x1004) return 0;
+            string s = new global::System.Globalization.CultureInfo(Locale & 0xFFFF).TextInfo.ANSICodePage.ToString();
+            lpLCData.Length = 0; lpLCData.Append(s);
+            return s.Length + 1;
+        }
+        /// <summary>The chars of a string taken as bytes (each char's low byte) in the code page.</summary>
+        public static int MultiByteToWideChar(uint CodePage, uint dwFlags, string lpMultiByteStr, int cbMultiByte, global::System.Text.StringBuilder lpWideCharStr, int cchWideChar)
+        {
+            byte[] b = new byte[cbMultiByte];
+            for (int i = 0; i < cbMultiByte; i++) b[i] = (byte)lpMultiByteStr[i];
+            string s = global::System.Text.Encoding.GetEncoding((int)CodePage).GetString(b);
+            lpWideCharStr.Length = 0; lpWideCharStr.Append(s.Length > cchWideChar ? s.Substring(0, cchWideChar) : s);
+            return global::System.Math.Min(s.Length, cchWideChar);
+        }
     }
 }

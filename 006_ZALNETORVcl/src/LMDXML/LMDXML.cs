@@ -135,14 +135,14 @@ namespace ZALNETOR.Vcl.LMDXML
 			return base.get_DataType();
 		}
 
-		[return: Borland.Delphi.System.Variant]
+		[return: Borland.Vcl.Variants.Variant]
 		protected internal override object get_TypedValue()
 		{
 			// The value is returned as the stored string, never converted to another variant type.
 			return FData;
 		}
 
-		protected internal override void set_TypedValue([In] [Borland.Delphi.System.Variant]object aValue)
+		protected internal override void set_TypedValue([In] [Borland.Vcl.Variants.Variant]object aValue)
 		{
 			base.set_TypedValue(aValue);
 		}
@@ -410,7 +410,7 @@ namespace ZALNETOR.Vcl.LMDXML
 		}
 		
 		
-		protected internal ILMDXmlElement FindElement([In] string anElementName,  [In] string anAttrName,  [In] [Borland.Delphi.System.Variant]object anAttrValue)
+		protected internal ILMDXmlElement FindElement([In] string anElementName,  [In] string anAttrName,  [In] [Borland.Vcl.Variants.Variant]object anAttrValue)
 		{
 			return base.FindElement(anElementName, anAttrName, anAttrValue);
 		}
@@ -511,8 +511,8 @@ namespace ZALNETOR.Vcl.LMDXML
 			return this.GetAttrType(aName);
 		}
 		
-		[return: Borland.Delphi.System.Variant]
-		protected internal object GetVarAttr(int aNameID,  [In] [Borland.Delphi.System.Variant]object aDefault)
+		[return: Borland.Vcl.Variants.Variant]
+		protected internal object GetVarAttr(int aNameID,  [In] [Borland.Vcl.Variants.Variant]object aDefault)
 		{
 			return base.GetVarAttr(aNameID, aDefault);
 		}
@@ -522,8 +522,8 @@ namespace ZALNETOR.Vcl.LMDXML
 			return this.GetVarAttr(aNameID,  /* param */ aDefault);
 		}
 		
-		[return: Borland.Delphi.System.Variant]
-		protected internal object GetVarAttr([In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString]string aName,  [In] [Borland.Delphi.System.Variant]object aDefault)
+		[return: Borland.Vcl.Variants.Variant]
+		protected internal object GetVarAttr([In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString]string aName,  [In] [Borland.Vcl.Variants.Variant]object aDefault)
 		{
 			return base.GetVarAttr(aName, aDefault);
 		}
@@ -533,7 +533,7 @@ namespace ZALNETOR.Vcl.LMDXML
 			return this.GetVarAttr(aName,  /* param */ aDefault);
 		}
 		
-		protected internal void SetVarAttr(int aNameID,  [In] [Borland.Delphi.System.Variant]object aValue)
+		protected internal void SetVarAttr(int aNameID,  [In] [Borland.Vcl.Variants.Variant]object aValue)
 		{
 			base.SetVarAttr(aNameID, aValue);
 		}
@@ -543,7 +543,7 @@ namespace ZALNETOR.Vcl.LMDXML
 			this.SetVarAttr(aNameID,  /* param */ aValue);
 		}
 		
-		protected internal void SetVarAttr([In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString]string aName,  [Borland.Delphi.System.Variant]object aValue)
+		protected internal void SetVarAttr([In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString]string aName,  [Borland.Vcl.Variants.Variant]object aValue)
 		{
 			base.SetVarAttr(aName, aValue);
 		}
@@ -861,7 +861,7 @@ namespace ZALNETOR.Vcl.LMDXML
 			return this.NeedEnumAttr(aNameID,  /* param */ aValues);
 		}
 		
-		[return: Borland.Delphi.System.Variant]
+		[return: Borland.Vcl.Variants.Variant]
 		protected internal object get_Values([In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString]string aName)
 		{
 			return base.get_Values(aName);
@@ -872,7 +872,7 @@ namespace ZALNETOR.Vcl.LMDXML
 			return this.get_Values(aName);
 		}
 		
-		protected internal void set_Values([In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString]string aName,  [In] [Borland.Delphi.System.Variant]object aValue)
+		protected internal void set_Values([In] [ZALNETOR.Vcl.ZALNETORTypes.TLMDString]string aName,  [In] [Borland.Vcl.Variants.Variant]object aValue)
 		{
 			base.set_Values(aName, aValue);
 		}

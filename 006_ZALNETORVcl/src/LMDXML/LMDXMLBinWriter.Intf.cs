@@ -259,7 +259,7 @@ namespace ZALNETOR.Vcl.LMDXML {
         /// follow.
         /// </summary>
         public void WriteVariant(
-                    [In()] [Borland.Delphi.System.Variant()] object AVar) {
+                    [In()] [Borland.Vcl.Variants.Variant()] object AVar) {
             int T;
             T = Borland.Vcl.Variants.Unit.VarType(AVar);
             this.WriteLongint(T);
@@ -331,7 +331,7 @@ namespace ZALNETOR.Vcl.LMDXML {
             TObjectHelper.Free(this);
         }
         [return: TAliasTypeAttribute(typeof(TClass))]
-        public __na21253d601aa31a4612b438b ClassType() {
+        public Borland.Delphi.System.TClass ClassType() {
             return TObjectHelper.ClassType(this);
         }
         public static string ClassName(TLMDBinXmlWriter.ek Self) {
@@ -341,7 +341,7 @@ namespace ZALNETOR.Vcl.LMDXML {
             return TObjectHelper.ClassNameIs(Self, Name);
         }
         [return: TAliasTypeAttribute(typeof(TClass))]
-        public static __na21253d601aa31a4612b438b ClassParent(TLMDBinXmlWriter.ek Self) {
+        public static Borland.Delphi.System.TClass ClassParent(TLMDBinXmlWriter.ek Self) {
             return TObjectHelper.ClassParent(Self);
         }
         public static System.Type ClassInfo(TLMDBinXmlWriter.ek Self) {

@@ -1,5 +1,5 @@
 using System.Runtime.InteropServices;
-using Borland.Delphi.System;
+using Borland.Vcl.Variants;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using Borland.Delphi.System;
 using TDateTime = Borland.Delphi.System.TDateTime;

@@ -73,7 +73,7 @@ namespace ZALNETOR.Vcl.LMDXML
         {
             TLMDXmlText inst = this;
             var ansiString = new AnsiString(aValue);
-            Variant variant = ansiString;
+            object variant = ansiString;
             inst.FData = variant;
         }
 

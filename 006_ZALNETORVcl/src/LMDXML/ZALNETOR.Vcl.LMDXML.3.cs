@@ -256,7 +256,7 @@ namespace ZALNETOR.Vcl.LMDXML
 			/// Text data is passed as a Variant, so the node may hold a value of any type rather
 			/// than only a string.
 			/// </summary>
-			public virtual object __n44d8890f883820620ec58307(TLMDXmlNameTable aNames, [System.Runtime.InteropServices.In] [Borland.Delphi.System.Variant] object aData) => new TLMDXmlText(aNames, aData);
+			public virtual object __n44d8890f883820620ec58307(TLMDXmlNameTable aNames, [System.Runtime.InteropServices.In] [Borland.Vcl.Variants.Variant] object aData) => new TLMDXmlText(aNames, aData);
 		}
 	}
 

@@ -165,7 +165,7 @@ namespace ZALNETOR.Vcl.LMDXML {
         }
         
         [return: Borland.Delphi.System.TAliasType(typeof(TClass))]
-        public _TClass ClassType() {
+        public Borland.Delphi.System.TClass ClassType() {
             return TObjectHelper.ClassType(this);
         }
         
@@ -178,7 +178,7 @@ namespace ZALNETOR.Vcl.LMDXML {
         }
         
         [return: Borland.Delphi.System.TAliasType(typeof(TClass))]
-        public static _TClass ClassParent(TLMDXmlBase.ei Self) {
+        public static Borland.Delphi.System.TClass ClassParent(TLMDXmlBase.ei Self) {
             return TObjectHelper.ClassParent(Self);
         }
         
@@ -214,7 +214,7 @@ namespace ZALNETOR.Vcl.LMDXML {
         }
         
         [return: Borland.Delphi.System.TAliasType(typeof(TClass))]
-        public _TClass ClassType() {
+        public Borland.Delphi.System.TClass ClassType() {
             return TObjectHelper.ClassType(this);
         }
         
@@ -227,7 +227,7 @@ namespace ZALNETOR.Vcl.LMDXML {
         }
         
         [return: Borland.Delphi.System.TAliasType(typeof(TClass))]
-        public static _TClass ClassParent(TLMDBinXmlReader.ej Self) {
+        public static Borland.Delphi.System.TClass ClassParent(TLMDBinXmlReader.ej Self) {
             return TObjectHelper.ClassParent(Self);
         }
         
@@ -410,7 +410,7 @@ namespace ZALNETOR.Vcl.LMDXML {
             return (AnsiData != null) ? System.Text.Encoding.Default.GetString(AnsiData) : "";
         }
         
-        public void ReadVariant([Borland.Delphi.System.Variant()] ref object AVar) {
+        public void ReadVariant([Borland.Vcl.Variants.Variant()] ref object AVar) {
             ushort VType = 0;
             int Size;
             byte[] AByteStream;

@@ -563,7 +563,7 @@ namespace ZALNETOR.Vcl.ZALNETORArray
 		}
 
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
+		public Borland.Delphi.System.TClass ClassType()
 		{
 			return Borland.Delphi.System.TObjectHelper.ClassType((object)this);
 		}
@@ -582,7 +582,7 @@ namespace ZALNETOR.Vcl.ZALNETORArray
 		}
 
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(ZALNETOR.Vcl.ZALNETORArray.TLMDArray.bx Self)
+		public static Borland.Delphi.System.TClass ClassParent(ZALNETOR.Vcl.ZALNETORArray.TLMDArray.bx Self)
 		{
 			return Borland.Delphi.System.TObjectHelper.ClassParent((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self);
 		}

@@ -81,11 +81,11 @@ namespace ZALNETOR.Vcl.ZALNETORBinaryTree {
         public virtual Borland.Vcl.Classes.IDesignerNotify GetRootDesigner() => Borland.Vcl.Classes.TPersistentHelper.GetRootDesigner(this);
         public void Free() => Borland.Delphi.System.TObjectHelper.Free(this);
         [return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-        public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType() => Borland.Delphi.System.TObjectHelper.ClassType(this);
+        public Borland.Delphi.System.TClass ClassType() => Borland.Delphi.System.TObjectHelper.ClassType(this);
         public static string ClassName(TLMDBinaryTreeNode.TLMDBinaryTreeNodeClass Self) => Borland.Delphi.System.TObjectHelper.ClassName(Self);
         public static bool ClassNameIs(TLMDBinaryTreeNode.TLMDBinaryTreeNodeClass Self, [System.Runtime.InteropServices.In] string Name) => Borland.Delphi.System.TObjectHelper.ClassNameIs(Self, Name);
         [return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-        public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(TLMDBinaryTreeNode.TLMDBinaryTreeNodeClass Self) => Borland.Delphi.System.TObjectHelper.ClassParent(Self);
+        public static Borland.Delphi.System.TClass ClassParent(TLMDBinaryTreeNode.TLMDBinaryTreeNodeClass Self) => Borland.Delphi.System.TObjectHelper.ClassParent(Self);
         public static System.Type ClassInfo(TLMDBinaryTreeNode.TLMDBinaryTreeNodeClass Self) => Borland.Delphi.System.TObjectHelper.ClassInfo(Self);
         public static bool InheritsFrom(TLMDBinaryTreeNode.TLMDBinaryTreeNodeClass Self, Borland.Delphi.System.__na21253d601aa31a4612b438b AClass) => Borland.Delphi.System.TObjectHelper.InheritsFrom(Self, AClass);
         public static System.Reflection.MemberInfo MethodAddress(TLMDBinaryTreeNode.TLMDBinaryTreeNodeClass Self, [System.Runtime.InteropServices.In] string AName) => Borland.Delphi.System.TObjectHelper.MethodAddress(Self, AName);

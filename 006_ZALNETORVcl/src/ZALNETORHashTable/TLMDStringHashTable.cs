@@ -467,7 +467,7 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 		}
 		
 		[return: TAliasType(typeof(Borland.Delphi.System.TClass))]
-		public __na21253d601aa31a4612b438b ClassType()
+		public Borland.Delphi.System.TClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -483,7 +483,7 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 		}
 
 		[return: TAliasType(typeof(Borland.Delphi.System.TClass))]
-		public static __na21253d601aa31a4612b438b ClassParent(da Self)
+		public static Borland.Delphi.System.TClass ClassParent(da Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}

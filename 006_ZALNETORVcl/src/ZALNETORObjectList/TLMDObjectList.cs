@@ -905,7 +905,7 @@ namespace ZALNETOR.Vcl.ZALNETORObjectList
 		}
 		
 		[return: TAliasType(typeof(TClass))]
-		public __na21253d601aa31a4612b438b ClassType()
+		public Borland.Delphi.System.TClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -918,7 +918,7 @@ namespace ZALNETOR.Vcl.ZALNETORObjectList
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[return: TAliasType(typeof(TClass))]
-		public static __na21253d601aa31a4612b438b ClassParent(cl Self)
+		public static Borland.Delphi.System.TClass ClassParent(cl Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}

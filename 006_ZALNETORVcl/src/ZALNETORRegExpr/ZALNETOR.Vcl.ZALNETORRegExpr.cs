@@ -2894,36 +2894,36 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 
     /// <summary>Returns ClassType info about Self object</summary>
     [return: Borland.Delphi.System.TAliasType(typeof (Borland.Delphi.System.TClass))]
-    public Borland.Delphi.System._TClass ClassType() => Borland.Delphi.System.TObjectHelper.ClassType((object) this);
+    public Borland.Delphi.System.TClass ClassType() => Borland.Delphi.System.TObjectHelper.ClassType((object) this);
 
     public static string ClassName(TLMDRegExp.fo Self)
     {
-      return Borland.Delphi.System.TObjectHelper.ClassName((Borland.Delphi.System._TClass) Self);
+      return Borland.Delphi.System.TObjectHelper.ClassName((Borland.Delphi.System.TClass)Self);
     }
 
     public static bool ClassNameIs(TLMDRegExp.fo Self, [In] string Name)
     {
-      return Borland.Delphi.System.TObjectHelper.ClassNameIs((Borland.Delphi.System._TClass) Self, Name);
+      return Borland.Delphi.System.TObjectHelper.ClassNameIs((Borland.Delphi.System.TClass)Self, Name);
     }
 
     [return: Borland.Delphi.System.TAliasType(typeof (Borland.Delphi.System.TClass))]
-    public static Borland.Delphi.System._TClass ClassParent(TLMDRegExp.fo Self) => Borland.Delphi.System.TObjectHelper.ClassParent((Borland.Delphi.System._TClass) Self);
+    public static Borland.Delphi.System.TClass ClassParent(TLMDRegExp.fo Self) => Borland.Delphi.System.TObjectHelper.ClassParent((Borland.Delphi.System.TClass)Self);
 
-    public static Type ClassInfo(TLMDRegExp.fo Self) => Borland.Delphi.System.TObjectHelper.ClassInfo((Borland.Delphi.System._TClass) Self);
+    public static Type ClassInfo(TLMDRegExp.fo Self) => Borland.Delphi.System.TObjectHelper.ClassInfo((Borland.Delphi.System.TClass)Self);
 
     public static bool InheritsFrom(TLMDRegExp.fo Self, Borland.Delphi.System._TClass AClass)
     {
-      return Borland.Delphi.System.TObjectHelper.InheritsFrom((Borland.Delphi.System._TClass) Self, AClass);
+      return Borland.Delphi.System.TObjectHelper.InheritsFrom((Borland.Delphi.System.TClass)Self, AClass);
     }
 
     public static MemberInfo MethodAddress(TLMDRegExp.fo Self, [In] string AName)
     {
-      return Borland.Delphi.System.TObjectHelper.MethodAddress((Borland.Delphi.System._TClass) Self, AName);
+      return Borland.Delphi.System.TObjectHelper.MethodAddress((Borland.Delphi.System.TClass)Self, AName);
     }
 
     public static string MethodName(TLMDRegExp.fo Self, MemberInfo ACode)
     {
-      return Borland.Delphi.System.TObjectHelper.MethodName((Borland.Delphi.System._TClass) Self, ACode);
+      return Borland.Delphi.System.TObjectHelper.MethodName((Borland.Delphi.System.TClass)Self, ACode);
     }
 
     public object FieldAddress([In] string AName) => Borland.Delphi.System.TObjectHelper.FieldAddress((object) this, AName);

@@ -801,7 +801,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
         }
         
         [return: Borland.Delphi.System.TAliasType(typeof(Borland.Delphi.System.TClass))]
-        public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType() {
+        public Borland.Delphi.System.TClass ClassType() {
             return Borland.Delphi.System.TObjectHelper.ClassType((object)this);
         }
         
@@ -814,7 +814,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
         }
         
         [return: Borland.Delphi.System.TAliasType(typeof(Borland.Delphi.System.TClass))]
-        public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(dn Self) {
+        public static Borland.Delphi.System.TClass ClassParent(dn Self) {
             return Borland.Delphi.System.TObjectHelper.ClassParent((Borland.Delphi.System.__na21253d601aa31a4612b438b)Self);
         }
         
