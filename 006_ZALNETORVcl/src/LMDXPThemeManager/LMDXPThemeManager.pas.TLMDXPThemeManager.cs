@@ -19,6 +19,11 @@ namespace ZALNETOR.Vcl.LMDXPThemeManager
 	/// </summary>
 	public class TLMDXPThemeManager : TLMDCustomComponent, IDisposable
 	{
+		internal int FHWND;
+		internal bool FSystemThemeIsChanging;
+		internal int[] FThemeHandles;
+		internal bool FUseThemes;
+
 		/// <summary>
 		/// Opens the handle on first use only, and only while themes are enabled. A 0 result means
 		/// the handle is not open or themes are off.
@@ -124,8 +129,10 @@ namespace ZALNETOR.Vcl.LMDXPThemeManager
 
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class ba : TLMDCustomComponent.bb
+		public class ba : TLMDCustomComponent.__n6241404096c4706152b3bc25
 		{
+			public static ba ih;
+
 			/// <summary>
 			/// Factory that builds the manager for an owner.
 			/// </summary>
@@ -137,7 +144,7 @@ namespace ZALNETOR.Vcl.LMDXPThemeManager
 			public ba()
 			{
 				FInstanceTypeHandle = typeof(TLMDXPThemeManager).TypeHandle;
-				FClassParent = ba.ii;
+				FClassParent = TLMDCustomComponent.__n6241404096c4706152b3bc25.__nb235c1e93c71e7796b98d39c;
 			}
 
 			static ba()

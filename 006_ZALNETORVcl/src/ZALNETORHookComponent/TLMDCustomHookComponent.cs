@@ -346,12 +346,14 @@ namespace ZALNETOR.Vcl.ZALNETORHookComponent
 		}
 		
 		[System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
-		public class cp : ZALNETORCustomComponent.TLMDCustomComponent.bb
+		public class cp : ZALNETORCustomComponent.TLMDCustomComponent.__n6241404096c4706152b3bc25
 		{
+			public static cp jw;
+
 			public cp()
 			{
 				FInstanceTypeHandle = typeof(TLMDCustomHookComponent).TypeHandle;
-				FClassParent = ii;
+				FClassParent = __nb235c1e93c71e7796b98d39c;
 			}
 			
 			static cp()

@@ -19,26 +19,33 @@ using Borland.Vcl.Printers;
 using Borland.Vcl.Registry;
 using Borland.Vcl.SysInit;
 using Borland.Vcl.Windows;
-using ZALNETOR.Vcl.ZALNETORAppInfo;
-using ZALNETOR.Vcl.ZALNETORArray;
-using ZALNETOR.Vcl.ZALNETORBitmap;
-using ZALNETOR.Vcl.ZALNETORBuffer;
-using ZALNETOR.Vcl.ZALNETORCrypt;
-using ZALNETOR.Vcl.ZALNETORDynBuffer;
-using ZALNETOR.Vcl.ZALNETORGraph;
-using ZALNETOR.Vcl.ZALNETORList;
-using ZALNETOR.Vcl.ZALNETORObjectList;
-using ZALNETOR.Vcl.ZALNETORSysInfo;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using ZALNETOR.Vcl.ZALNETORUnicodeStrings;
 using Microsoft.Win32;
 
 public partial class TLMDRawMemory
 {
+    /// <summary>
+    /// Reads and writes bytes, words and double words in unmanaged memory: item Index lies Index *
+    /// OffsetSize bytes after Memory (OffsetSize 1 unless set).
+    /// </summary>
+    public nint Memory;
+    public int OffsetSize = 1;
+    public TLMDRawMemory() { }
+    public TLMDRawMemory(nint AMemory) { Memory = AMemory; }
+    public byte get_Byte(int Index) => Marshal.ReadByte((System.IntPtr)Memory, Index * OffsetSize);
+    public void set_Byte(int Index, byte Value) => Marshal.WriteByte((System.IntPtr)Memory, Index * OffsetSize, Value);
+    public ushort get_Word(int Index) => (ushort)Marshal.ReadInt16((System.IntPtr)Memory, Index * OffsetSize);
+    public void set_Word(int Index, ushort Value) => Marshal.WriteInt16((System.IntPtr)Memory, Index * OffsetSize, (short)Value);
+    public uint get_DWord(int Index) => (uint)Marshal.ReadInt32((System.IntPtr)Memory, Index * OffsetSize);
+    public void set_DWord(int Index, uint Value) => Marshal.WriteInt32((System.IntPtr)Memory, Index * OffsetSize, (int)Value);
+    public void Free() => Borland.Delphi.System.TObjectHelper.Free(this);
+    
+
     [ComVisible(false)]
     [CLSCompliant(false)]
     public partial class bu : Borland.Delphi.System.__na21253d601aa31a4612b438b
     {
+        public static bu jd;
         /// <summary>
         /// Creates the shared class reference for TLMDRawMemory and runs its static constructor.
         /// </summary>
@@ -68,10 +75,20 @@ public partial class TLMDRawMemory
 
 public partial class TLMDClassEntry
 {
+    /// <summary>
+    /// A list entry that holds a class reference.
+    /// </summary>
+    public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassRef;
+    public TLMDClassEntry() { }
+    public TLMDClassEntry([TAliasType(typeof(TClass))] Borland.Delphi.System.__na21253d601aa31a4612b438b AClassRef) { ClassRef = AClassRef; }
+    public void Free() => Borland.Delphi.System.TObjectHelper.Free(this);
+    
+
     [ComVisible(false)]
     [CLSCompliant(false)]
     public partial class bv : Borland.Delphi.System.__na21253d601aa31a4612b438b
     {
+        public static bv je;
         /// <summary>
         /// Creates the shared class reference for TLMDClassEntry and runs its static constructor.
         /// </summary>
@@ -97,10 +114,20 @@ public partial class TLMDClassEntry
 
 internal partial class TSafeWord
 {
+    /// <summary>
+    /// A 16-bit word that hands out its high and low bytes (the LZRW coder writes them in that order).
+    /// </summary>
+    public ushort Value;
+    public byte Hi => (byte)(Value >> 8);
+    public byte Lo => (byte)(Value & 0xFF);
+    public void Free() => Borland.Delphi.System.TObjectHelper.Free(this);
+    
+
     [ComVisible(false)]
     [CLSCompliant(false)]
     protected internal partial class bw : Borland.Delphi.System.__na21253d601aa31a4612b438b
     {
+        public static bw jf;
         /// <summary>
         /// Creates the shared class reference for TSafeWord and runs its static constructor.
         /// </summary>
