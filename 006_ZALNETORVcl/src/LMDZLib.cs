@@ -31,7 +31,7 @@ public partial class TLMDCustomZlibStream : TStream
 	/// <summary>
 	/// The size of a compressed stream cannot be set.
 	/// </summary>
-	protected override void SetSize(long NewSize)
+	protected internal override void SetSize(long NewSize)
 	{
 	throw new Exception(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SZLibInvalidStreamOp"));
 	}

@@ -135,7 +135,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeStrings
             Changed();
         }
 
-        protected override string Get(int Index)
+        protected internal override string Get(int Index)
         {
             object Item;
 
@@ -149,12 +149,12 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeStrings
                 return ((TLMDWideStringItem)Item).FString;
         }
 
-        protected override int GetCount()
+        protected internal override int GetCount()
         {
             return FArray.Count;
         }
 
-        protected override object GetObject(int Index)
+        protected internal override object GetObject(int Index)
         {
             object Item;
 
@@ -172,7 +172,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeStrings
         /// Changing a string in a sorted list would break the order Find relies on, so it raises an
         /// error.
         /// </summary>
-        protected override void Put(int Index, string S)
+        protected internal override void Put(int Index, string S)
         {
             TLMDWideStringItem Item;
 
@@ -195,7 +195,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeStrings
         /// <summary>
         /// No sorted check here, since only the object changes and the order stays valid.
         /// </summary>
-        protected override void PutObject(int Index, object AObject)
+        protected internal override void PutObject(int Index, object AObject)
         {
             TLMDWideStringItem Item;
 
@@ -229,7 +229,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeStrings
         /// BeginUpdate and EndUpdate in the base class drive this, raising Changing on entry and
         /// Changed on exit.
         /// </summary>
-        protected override void SetUpdateState(bool Updating)
+        protected internal override void SetUpdateState(bool Updating)
         {
             if (Updating)
                 Changing();
