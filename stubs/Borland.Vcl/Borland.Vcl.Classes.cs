@@ -531,6 +531,8 @@ namespace Borland.Vcl.Classes
     /// <summary>Delphi's TStrings: strings with associated objects, names=values, CommaText, Text, updates.</summary>
     public partial class TStrings : TPersistent
     {
+        /// <summary>Raises EStringListError with Msg formatted with Data (Delphi's %d style).</summary>
+        protected internal void Error(string Msg, int Data) { throw new EStringListError(Borland.Vcl.SysUtils.Unit.Format(Msg, new object[] { Data })); }
         private int FUpdateCount;
         private char FDelimiter = ',';
         private char FQuoteChar = '"';
@@ -1316,6 +1318,37 @@ namespace Borland.Vcl.Classes
             public static __ndff25befea2e956425b51f52 __nb235c1e93c71e7796b98d39c = new __ndff25befea2e956425b51f52();
             public const int SetUpdateStateMethodId = 0;
         }
+    }
+
+    public partial class TStream
+    {
+        // The typed forms with a byte count: Count bytes of the value, lowest byte first.
+        private int ReadCounted(int Count, out ulong Value)
+        {
+            byte[] b = new byte[Count];
+            int n = Read(ref b, 0, Count);
+            Value = 0;
+            for (int i = global::System.Math.Min(n, 8) - 1; i >= 0; i--) Value = (Value << 8) | b[i];
+            return n;
+        }
+        private int WriteCounted(ulong Value, int Count)
+        {
+            byte[] b = new byte[Count];
+            for (int i = 0; i < Count && i < 8; i++) { b[i] = (byte)Value; Value >>= 8; }
+            return Write(b, 0, Count);
+        }
+        public int Read(ref byte Buffer, int Count) { ulong v; int n = ReadCounted(Count, out v); Buffer = (byte)v; return n; }
+        public int Read(ref short Buffer, int Count) { ulong v; int n = ReadCounted(Count, out v); Buffer = (short)v; return n; }
+        public int Read(ref ushort Buffer, int Count) { ulong v; int n = ReadCounted(Count, out v); Buffer = (ushort)v; return n; }
+        public int Read(ref int Buffer, int Count) { ulong v; int n = ReadCounted(Count, out v); Buffer = (int)v; return n; }
+        public int Read(ref uint Buffer, int Count) { ulong v; int n = ReadCounted(Count, out v); Buffer = (uint)v; return n; }
+        public int Read(ref long Buffer, int Count) { ulong v; int n = ReadCounted(Count, out v); Buffer = (long)v; return n; }
+        public int Write(byte Buffer, int Count) { return WriteCounted(Buffer, Count); }
+        public int Write(short Buffer, int Count) { return WriteCounted((ulong)Buffer, Count); }
+        public int Write(ushort Buffer, int Count) { return WriteCounted(Buffer, Count); }
+        public int Write(int Buffer, int Count) { return WriteCounted((ulong)Buffer, Count); }
+        public int Write(uint Buffer, int Count) { return WriteCounted(Buffer, Count); }
+        public int Write(long Buffer, int Count) { return WriteCounted((ulong)Buffer, Count); }
     }
 
     public static partial class Unit

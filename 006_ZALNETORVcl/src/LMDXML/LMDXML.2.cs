@@ -299,7 +299,7 @@ namespace ZALNETOR.Vcl.LMDXML {
         public TLMDStmXmlWriter(TStream aStream, uint anOptions, int aBufSize) {
             FStream = aStream;
             FOptions = anOptions;
-            for (int i = 1; i <= 14; i++) Write(Unit.ZALNETORBinXmlSignature[i - 1]);
+            for (int i = 1; i <= 14; i++) Write((AnsiChar)Unit.ZALNETORBinXmlSignature[i - 1]);
             Write(FOptions);
         }
 
@@ -379,17 +379,18 @@ namespace ZALNETOR.Vcl.LMDXML {
         protected internal bool Disposed_;
 
         /// <summary>
-        /// Frees FStream.
+        /// Copies what was written into FData.
         /// </summary>
         internal void FlushBuf() {
-            FStream.Free();
+            FData = FStream.DataString;
         }
 
         public TLMDStrXmlWriter(uint anOptions, int aBufSize) {
             FData = "";
+            FStream = new TStringStream("");
             FOptions = anOptions;
 
-            for (int i = 1; i <= 14; i++) Write(Unit.ZALNETORBinXmlSignature[i - 1]);
+            for (int i = 1; i <= 14; i++) Write((AnsiChar)Unit.ZALNETORBinXmlSignature[i - 1]);
             Write(FOptions);
         }
 

@@ -1389,11 +1389,16 @@ namespace ZALNETOR.Vcl.LMDXML
 			byte[] head = new byte[Math.Min(Unit.ZALNETORBinXmlSignatureSize, (int)(aStream.Size - start))];
 			aStream.ReadBuffer(head, head.Length);
 			aStream.Position = start;
-			if (System.Text.Encoding.Default.GetString(head) == Unit.ZALNETORBinXmlSignature)
+			if (System.Text.Encoding.ASCII.GetString(head) == Unit.ZALNETORBinXmlSignature)
 			{
-				byte[] all = new byte[(int)(aStream.Size - start)];
-				aStream.ReadBuffer(all, all.Length);
-				LoadBinaryXML(Borland.Delphi.System.Unit.__n16eb5097114ff07bbe98cdfa(all));
+				// As LoadBinaryXML, reading the stream past the signature: names first, then nodes.
+				RemoveAllChilds();
+				RemoveAllAttrs();
+				aStream.Position = start + Unit.ZALNETORBinXmlSignatureSize;
+				TLMDStmXmlReader reader = new TLMDStmXmlReader(aStream, 65536);
+				FNames = new TLMDXmlNameTable(4096, true);
+				FNames.LoadBinXml(reader);
+				LoadBinXml(reader);
 				return;
 			}
 			RemoveAllChilds();

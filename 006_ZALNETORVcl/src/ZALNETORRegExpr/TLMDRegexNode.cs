@@ -1,5 +1,6 @@
 using System;
 using ZALNETOR.Vcl.ZALNETORTypes;
+using ZALNETOR.Vcl.ZALNETORUnicode;
 
 namespace ZALNETOR.Vcl.ZALNETORRegExpr
 {
@@ -87,13 +88,54 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     }
   }
 
+  public partial class Unit
+  {
+    /// <summary>
+    /// The unit's start-up: the defaults new expressions take (greedy, '.' matching line
+    /// separators, other modifiers off), the chars counted as word, number, space and line
+    /// separators, the syntax chars the parser treats specially, and the full sets.
+    /// </summary>
+    static Unit()
+    {
+      RegExprModifierI = false;
+      RegExprModifierS = true;
+      RegExprModifierG = true;
+      RegExprModifierM = false;
+      RegExprModifierX = false;
+      RegExprLineSeparators = "\n\r\x0B\x0C\x85";
+      RegExprLinePairedSeparator = "\r\n";
+      RegExprWordChars = "0123456789abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ_";
+      RegExprNumberChars = "0123456789";
+      META = "^$.[()|?+*\\{";
+      QUANTIFIERS_BEG = "*+?{";
+      FullAnsiCharSet = new byte[32];
+      for (int i = 0; i < FullAnsiCharSet.Length; i++)
+        FullAnsiCharSet[i] = 0xFF;
+      FullUnicodeCatSet = (TLMDUnicodeCategories) ((1u << 30) - 1);
+      InitializeUnit();
+    }
+  }
+
   public partial class TLMDRegExp
   {
     /// <summary>
-    /// Drops the compiled program, so the next use compiles the expression again.
+    /// Drops the compiled program, so the next use compiles the expression again, and builds the
+    /// char sets again from the current word, space and line separator chars.
     /// </summary>
     protected internal void InvalidateProgramm()
     {
+      this.FWordCharsSet.Clear();
+      this.AddWordSet(this.FWordCharsSet);
+      this.FWordSepsSet.Clear();
+      this.AddWordSepsSet(this.FWordSepsSet);
+      this.FLineSeparatorsSet.Clear();
+      this.AddLineSepSet(this.FLineSeparatorsSet);
+      this.FDigitsSet.Clear();
+      this.AddDigitsSet(this.FDigitsSet);
+      this.FHexDigCharSet.Clear();
+      this.AddHexDigitsSet(this.FHexDigCharSet);
+      this.FIgnoredChars.Clear();
+      this.AddIgnoredCharSet(this.FIgnoredChars);
       TLMDRegexNode node = this.FProgrammFirst;
       while (node != null)
       {

@@ -8,7 +8,7 @@ using ZALNETOR.Vcl.ZALNETORUnicode;
 
 namespace ZALNETOR.Vcl.ZALNETORRegExpr
 {
-    public class Unit
+    public partial class Unit
     {
         internal static TLMDUnicodeCategories FullUnicodeCatSet;
         internal static byte[] FullAnsiCharSet;
