@@ -28,7 +28,6 @@ namespace Borland.Vcl.Classes
         public override string ToString() { return Value.ToString(); }
     }
     public delegate bool THelpEvent(ushort Command, int Data, ref bool CallHelp);
-    public partial class TIntList { }
     public delegate void TNotifyEvent(object Sender);
     public enum TOperation { opInsert, opRemove }
     public partial class TPersistentClass : global::Borland.Delphi.System.TClass { }
@@ -531,8 +530,6 @@ namespace Borland.Vcl.Classes
     /// <summary>Delphi's TStrings: strings with associated objects, names=values, CommaText, Text, updates.</summary>
     public partial class TStrings : TPersistent
     {
-        /// <summary>Raises EStringListError with Msg formatted with Data (Delphi's %d style).</summary>
-        protected internal void Error(string Msg, int Data) { throw new EStringListError(Borland.Vcl.SysUtils.Unit.Format(Msg, new object[] { Data })); }
         private int FUpdateCount;
         private char FDelimiter = ',';
         private char FQuoteChar = '"';
@@ -1257,6 +1254,7 @@ namespace Borland.Vcl.Classes
         {
             public __n8a68af197ef94bce945cea73() { FInstanceTypeHandle = typeof(TOwnedCollection).TypeHandle; }
             public static __n8a68af197ef94bce945cea73 __nb235c1e93c71e7796b98d39c = new __n8a68af197ef94bce945cea73();
+            public virtual object __n44d8890f883820620ec58307(global::System.MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass) { return new TOwnedCollection(AOwner, ItemClass); }
         }
     }
     public partial class TCollection
@@ -1320,6 +1318,15 @@ namespace Borland.Vcl.Classes
         }
     }
 
+    public static partial class Unit
+    {
+        /// <summary>TFileStream mode: create the file (or empty it).</summary>
+        public const int fmCreate = 0xFF00;
+        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
+        public static void Initialize() { }
+        public static void _Initialization() { }
+    }
+
     public partial class TStream
     {
         // The typed forms with a byte count: Count bytes of the value, lowest byte first.
@@ -1351,12 +1358,9 @@ namespace Borland.Vcl.Classes
         public int Write(long Buffer, int Count) { return WriteCounted((ulong)Buffer, Count); }
     }
 
-    public static partial class Unit
+    public partial class TStrings
     {
-        /// <summary>TFileStream mode: create the file (or empty it).</summary>
-        public const int fmCreate = 0xFF00;
-        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
-        public static void Initialize() { }
-        public static void _Initialization() { }
+        /// <summary>Raises EStringListError with Msg formatted with Data (Delphi's %d style).</summary>
+        protected internal void Error(string Msg, int Data) { throw new EStringListError(Borland.Vcl.SysUtils.Unit.Format(Msg, new object[] { Data })); }
     }
 }

@@ -6,7 +6,10 @@ namespace Borland.Vcl.DateUtils
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+    }
 
+    public static partial class Unit
+    {
         public static global::Borland.Delphi.System.TDateTime EncodeDateTime(ushort AYear, ushort AMonth, ushort ADay, ushort AHour, ushort AMinute, ushort ASecond, ushort AMilliSecond)
         {
             return global::Borland.Delphi.System.TDateTime.FromDateTime(new global::System.DateTime(AYear, AMonth, ADay, AHour, AMinute, ASecond, AMilliSecond));

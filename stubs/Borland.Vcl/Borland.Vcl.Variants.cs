@@ -1,6 +1,18 @@
 // Stand-in for Borland's unit Borland.Vcl.Variants (VCL for .NET): real, as it is RTL library code the project relies on for results.
 namespace Borland.Vcl.Variants
 {
+    public static partial class VariantHelper { }
+
+    [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
+    /// <summary>Marks an object parameter, field or result as a Delphi Variant.</summary>
+    public partial class VariantAttribute : global::System.Attribute { public VariantAttribute() { } public VariantAttribute(params object[] args) { } }
+
+    public static partial class Unit
+    {
+        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
+        public static void Initialize() { }
+        public static void _Initialization() { }
+    }
     /// <summary>
     /// A Delphi Variant read out of an object: converts implicitly to the type the caller wants.
     /// </summary>
@@ -58,16 +70,8 @@ namespace Borland.Vcl.Variants
         public static object op_Implicit(global::Borland.Delphi.System.Currency v) { return v; }
     }
 
-    [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
-    /// <summary>Marks an object parameter, field or result as a Delphi Variant.</summary>
-    public partial class VariantAttribute : global::System.Attribute { public VariantAttribute() { } public VariantAttribute(params object[] args) { } }
-
     public static partial class Unit
     {
-        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
-        public static void Initialize() { }
-        public static void _Initialization() { }
-
         /// <summary>The Variant type code of a value: 0 unassigned, 1 null, 2 smallint, 3 integer, 4 single, 5 double,
         /// 6 currency, 7 date, 8 string, 11 boolean, 16 shortint, 17 byte, 18 word, 19 longword, 20 int64, 256 ANSI
         /// string, 0x2011 array of bytes, 9 any other object.</summary>

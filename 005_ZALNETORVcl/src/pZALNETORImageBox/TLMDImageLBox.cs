@@ -21,7 +21,7 @@ namespace ZALNETOR.Vcl.pZALNETORImageBox {
     /// List box that shows one numbered, owner-drawn row per picture of the attached image list;
     /// the selected row index is the picked image index.
     /// </summary>
-    public class TLMDImageLBox : TCustomListBox {
+    public partial class TLMDImageLBox : TCustomListBox {
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnSelect() { return FOnSelect; }
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -85,7 +85,7 @@ namespace ZALNETOR.Vcl.pZALNETORImageBox {
                 if (HandleAllocated()) ItemIndex = FImageIndex;
             }
         }
-        [Borland.Delphi.System.MessageMethod(Borland.Vcl.Messages.Unit.CN_COMMAND)]
+        [Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CN_COMMAND)]
         public virtual void CNCommand(ref TWMCommand Message) {
             base.CNCommand(ref Message);
             // On a selection change the text mirrors the chosen row, then Click runs before

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using Borland.Delphi.System;
 using ZALNETOR.Vcl.ZALNETORStrings;
 using ZALNETOR.Vcl.ZALNETORTypes;
-using ZALNETOR.Vcl.ZALNETORUnicodeEncodings;
 
 using System;
 using Borland.Vcl.Classes;
