@@ -1,11 +1,35 @@
-// Stand-in for Borland's unit Borland.Vcl.WinUtils (VCL for .NET), .NET/Win32 interop helpers: a plain stand-in for the host.
+// Stand-in for Borland's unit Borland.Vcl.WinUtils (VCL for .NET), .NET/Win32 interop helpers: a plain stand-in for the host;
+// real where the project relies on it for results (copying arrays of records to and from native memory).
 namespace Borland.Vcl.WinUtils
 {
+    using System;
+    using System.Runtime.InteropServices;
+
     public static partial class Unit
     {
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+
+        /// <summary>Copies the records of AArray one after another into native memory; allocates the block when ABuffer is zero.</summary>
+        public static IntPtr ArrayToNativeBuf(Array AArray, IntPtr ABuffer)
+        {
+            int size = Marshal.SizeOf(AArray.GetType().GetElementType());
+            if (ABuffer == IntPtr.Zero)
+                ABuffer = Marshal.AllocHGlobal(Math.Max(1, size * AArray.Length));
+            for (int i = 0; i < AArray.Length; i++)
+                Marshal.StructureToPtr(AArray.GetValue(i), new IntPtr(ABuffer.ToInt64() + (long)i * size), false);
+            return ABuffer;
+        }
+
+        /// <summary>Reads AArray.Length records from the native block ABuffer into AArray.</summary>
+        public static void NativeBufToArray(IntPtr ABuffer, Array AArray)
+        {
+            Type t = AArray.GetType().GetElementType();
+            int size = Marshal.SizeOf(t);
+            for (int i = 0; i < AArray.Length; i++)
+                AArray.SetValue(Marshal.PtrToStructure(new IntPtr(ABuffer.ToInt64() + (long)i * size), t), i);
+        }
     }
 
     public static partial class Unit

@@ -15,9 +15,9 @@ internal sealed partial class ActiveX
     {
         RuntimeHelpers.RunClassConstructor(typeof(ActiveX).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Messages).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Messages.Unit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
         rj();
     }
 
@@ -57,9 +57,9 @@ internal sealed partial class ActiveX
 
     private static class hd
     {
-        private static Borland.Vcl._tagpropertykey PROPERTYKEY;
+        private static ZALNETOR.Vcl.intfZALNETORFileDialog._tagpropertykey PROPERTYKEY;
 
-        private static Borland.Vcl._tagpropertykey TPropertyKey;
+        private static ZALNETOR.Vcl.intfZALNETORFileDialog._tagpropertykey TPropertyKey;
 
         private static System.Guid TIID;
 

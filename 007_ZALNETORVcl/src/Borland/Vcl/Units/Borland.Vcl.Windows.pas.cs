@@ -3,9 +3,10 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 using Borland.Delphi;
-using Borland.Vcl;
 using Borland.Delphi.System;
 using Borland.Vcl.Windows;
+using Borland.Vcl;
+using Borland.Vcl.Units;
 using Borland.Vcl.Types;
 
 namespace Borland.Vcl.Units
