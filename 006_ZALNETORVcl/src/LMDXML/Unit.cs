@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORStrings;
-using ZALNETOR.Vcl.ZALNETORFiles;
 using ZALNETOR.Vcl.ZALNETORProcs;
 using ZALNETOR.Vcl.ZALNETORUnicode;
 using Borland.Delphi;
@@ -79,7 +78,6 @@ namespace ZALNETOR.Vcl.LMDXML
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Variants.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.WinUtils.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORProcs.Unit).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORFiles.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORStrings.Unit).TypeHandle);

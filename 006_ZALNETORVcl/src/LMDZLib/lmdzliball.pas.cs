@@ -3,8 +3,6 @@ namespace ZALNETOR.Vcl.LMDZLib;
 using System.Runtime.CompilerServices;
 using Borland.Delphi.System;
 using Borland.Vcl.Classes;
-using ZALNETOR.Vcl.ZALNETORTypes;
-using ZALNETOR.Vcl.ZALNETORUtils;
 using ZALNETOR.Vcl.LMDZCommonUnit;
 using ZALNETOR.Vcl.LMDZCompressUnit;
 using ZALNETOR.Vcl.LMDZUncompressUnit;
@@ -20,8 +18,6 @@ public class Unit
     {
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Classes.Unit).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORUtils.Unit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.LMDZCommonUnit.Unit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.LMDZCompressUnit.Unit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.LMDZUncompressUnit.Unit).TypeHandle);
