@@ -5,7 +5,7 @@ namespace ZALNETOR.Vcl.ZALNETORBitmap
     /// <summary>
     /// Bitmap type that adds nothing to TBitmap.
     /// </summary>
-    public class TLMDBitmap : TBitmap
+    public partial class TLMDBitmap : TBitmap
     {
         public TLMDBitmap()
         {
