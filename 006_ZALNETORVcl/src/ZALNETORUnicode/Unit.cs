@@ -28,7 +28,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicode
 			uint position;
 			bool result;
 			AnsiString bytes;
-			bytes.Data = Borland.Delphi.System.Unit.ToByteArray(source);
+			bytes.Data = AnsiBytes.GetBytes(source);
 			position = 1;
 			// Position starts one past the last byte, so each decrement before a read lands on the
 			// next trail byte backwards.
@@ -192,7 +192,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicode
 
 					// Each character re-decodes and re-encodes the whole target through the
 					// default ANSI code page, so the cost grows with the square of the length.
-					target.Data = (System.Text.Encoding.Default.GetBytes(((target.Data != null ? System.Text.Encoding.Default.GetString(target.Data) : "") + encoded)));
+					target.Data = (AnsiBytes.GetBytes(((target.Data != null ? AnsiBytes.GetString(target.Data) : "") + encoded)));
 				} while (position < limit);
 			}
 
@@ -200,11 +200,11 @@ namespace ZALNETOR.Vcl.ZALNETORUnicode
 			{
 				AnsiString bom;
 
-				bom.Data = Borland.Delphi.System.Unit.ToByteArray(mx);
+				bom.Data = AnsiBytes.GetBytes(mx);
 				// The BOM is only prepended when target does not already start with it.
 				if (Borland.Delphi.System.Unit.Pos(bom, target) != 1)
 				{
-					target.Data = (System.Text.Encoding.Default.GetBytes(mx + (target.Data != null ? System.Text.Encoding.Default.GetString(target.Data) : "")));
+					target.Data = (AnsiBytes.GetBytes(mx + (target.Data != null ? AnsiBytes.GetString(target.Data) : "")));
 				}
 			}
 
@@ -242,7 +242,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicode
 						break;
 					}
 
-					if (!IsLegalUTF8(System.Text.Encoding.Default.GetString(source.Data, position - 1, extraBytes + 1), extraBytes + 1u))
+					if (!IsLegalUTF8(AnsiBytes.GetString(source.Data, position - 1, extraBytes + 1), extraBytes + 1u))
 					{
 						result = ConversionResult.sourceIllegal;
 						break;
@@ -340,7 +340,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicode
 			string result = default(string);
 			byte[] data = Source.Data != null ? Source.Data : new byte[0];
 
-			if (string.CompareOrdinal(System.Text.Encoding.Default.GetString(data, 0, System.Math.Min(3, data.Length)), my) == 0)
+			if (string.CompareOrdinal(AnsiBytes.GetString(data, 0, System.Math.Min(3, data.Length)), my) == 0)
 			{
 				if (ZALNETORConvertUTF8toUTF16(Source, ref result, ConversionFlags.strictConversion, false) == ConversionResult.sourceIllegal)
 				{
@@ -377,7 +377,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicode
 			if (len > sourcelen)
  				result = false;
 			else
-				result = IsLegalUTF8(System.Text.Encoding.Default.GetString(source.Data), len);
+				result = IsLegalUTF8(AnsiBytes.GetString(source.Data), len);
 			return result;
 		}
 

@@ -11,6 +11,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicode
 	{
 		static Unit()
 		{
+			InitConversionConstants();
 			// .NET's UnicodeCategory order mapped to TLMDUnicodeCategory.
 			TLMDUnicodeCategory[] map = new TLMDUnicodeCategory[]
 			{
@@ -47,6 +48,52 @@ namespace ZALNETOR.Vcl.ZALNETORUnicode
 			}
 			ZALNETOR_CHAR_KIND_FIRST_TABLE = first;
 			ZALNETOR_CHAR_KIND_SECOND_TABLE = second.ToArray();
+		}
+	}
+
+	public partial class Unit
+	{
+		/// <summary>
+		/// The constants of the UTF-8 and UTF-7 routines, which no copy of the unit initialises:
+		/// the values of Unicode, Inc.'s ConvertUTF (surrogate ranges, trailing byte counts,
+		/// offsets and lead byte marks, the 0x80/0xBF trail byte mark and mask), the UTF-8 byte
+		/// order mark as ANSI chars, and RFC 2152's base64 alphabet and direct/optional sets.
+		/// </summary>
+		/// <summary>
+		/// Chars 0..255 to the bytes 0..255 and back, as a Delphi AnsiString holds them; the UTF-8
+		/// routines carry bytes in strings through it (the system code page would re-encode them).
+		/// </summary>
+		internal static readonly System.Text.Encoding AnsiBytes = System.Text.Encoding.GetEncoding(28591);
+
+		private static void InitConversionConstants()
+		{
+			UNI_REPLACEMENT_CHAR = 0x0000FFFD;
+			UNI_MAX_BMP = 0x0000FFFF;
+			UNI_MAX_UTF16 = 0x0010FFFF;
+			UNI_MAX_UTF32 = 0x7FFFFFFF;
+			halfShift = 10;
+			halfBase = 0x0010000;
+			halfMask = 0x3FF;
+			UNI_SUR_HIGH_START = 0xD800;
+			UNI_SUR_HIGH_END = 0xDBFF;
+			UNI_SUR_LOW_START = 0xDC00;
+			UNI_SUR_LOW_END = 0xDFFF;
+			trailingBytesForUTF8 = new byte[256];
+			for (int b = 0; b < 256; b++)
+				trailingBytesForUTF8[b] = (byte)(b < 0xC0 ? 0 : b < 0xE0 ? 1 : b < 0xF0 ? 2 : b < 0xF8 ? 3 : b < 0xFC ? 4 : 5);
+			offsetsFromUTF8 = new uint[] { 0x00000000, 0x00003080, 0x000E2080, 0x03C82080, 0xFA082080, 0x82082080 };
+			firstByteMark = new byte[] { 0x00, 0x00, 0xC0, 0xE0, 0xF0, 0xF8, 0xFC };
+			mw = 0x80;
+			mv = 0xBF;
+			mx = "\u00EF\u00BB\u00BF";
+			my = mx;
+			CBase64Chars = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789+/".ToCharArray();
+			CEncoderStates = new byte[128];
+			const string direct = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789'(),-./:? \t\r\n";
+			const string optional = "!\"#$%&*;<=>@[]^_`{|}";
+			for (int c = 0; c < 128; c++)
+				CEncoderStates[c] = (byte)(direct.IndexOf((char)c) >= 0 ? TLMDUTF7EncoderState.uesDirect
+					: optional.IndexOf((char)c) >= 0 ? TLMDUTF7EncoderState.uesOptional : TLMDUTF7EncoderState.uesFull);
 		}
 	}
 
