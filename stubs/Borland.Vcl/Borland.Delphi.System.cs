@@ -238,7 +238,7 @@ namespace Borland.Delphi.System
         }
         public static global::System.Type ClassInfo(TClass Self) { return Self == null ? null : Self.InstanceType; }
         public static global::System.Type ClassInfo(object Self) { TClass c = Self as TClass; return c != null ? c.InstanceType : Self.GetType(); }
-        public static object MethodAddress(TClass Self, string Name)
+        public static global::System.Reflection.MemberInfo MethodAddress(TClass Self, string Name)
         {
             return Self.InstanceType.GetMethod(Name, global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Static | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.IgnoreCase);
         }

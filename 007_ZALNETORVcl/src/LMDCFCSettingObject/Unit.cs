@@ -59,7 +59,7 @@ namespace ZALNETOR.Vcl.LMDCFCSettingObject
     /// Sets rtype only on a match, so a failed test leaves the earlier result untouched and the
     /// chain can keep going.
     /// </summary>
-    internal static bool CheckAssExp(__na21253d601aa31a4612b438b aObject, __na21253d601aa31a4612b438b cClass, TLMDCFCSettingObjectKind ctype, ref TLMDCFCSettingObjectKind rtype)
+    internal static bool CheckAssExp(TClass aObject, TClass cClass, TLMDCFCSettingObjectKind ctype, ref TLMDCFCSettingObjectKind rtype)
     {
       bool result_0 = object.Equals(aObject, cClass);
       if (result_0)
@@ -71,7 +71,7 @@ namespace ZALNETOR.Vcl.LMDCFCSettingObject
     /// Tries each known class in turn and stops at the first match; an unmatched or null class
     /// yields cfcUnknown. Matching is by class equality, so subclasses are not recognised.
     /// </summary>
-    public static TLMDCFCSettingObjectKind LMDCFCGetSettingsKindClass([TAliasType(typeof(TPersistentClass))] __na21253d601aa31a4612b438b aObject)
+    public static TLMDCFCSettingObjectKind LMDCFCGetSettingsKindClass([TAliasType(typeof(TPersistentClass))] TClass aObject)
     {
       TLMDCFCSettingObjectKind result_0 = TLMDCFCSettingObjectKind.cfcUnknown;
       // The empty body is intentional: CheckAssExp records the kind as a side effect and the
@@ -86,7 +86,7 @@ namespace ZALNETOR.Vcl.LMDCFCSettingObject
     /// Inverse of LMDCFCGetSettingsKindClass; cfcUnknown and any other kind return null, so callers
     /// must check before creating an instance.
     /// </summary>
-    public static Borland.Delphi.System.__na21253d601aa31a4612b438b LMDCFCGetSettingsClass(TLMDCFCSettingObjectKind aKind)
+    public static TClass LMDCFCGetSettingsClass(TLMDCFCSettingObjectKind aKind)
     {
       switch (aKind)
       {
@@ -119,7 +119,7 @@ namespace ZALNETOR.Vcl.LMDCFCSettingObject
     /// </summary>
     public static void RegisterClasses()
     {
-      __na21253d601aa31a4612b438b[] StreamClasses = new __na21253d601aa31a4612b438b[9] {TLMDBevel.bg.iq, TLMD3DCaption.ay.ih, TLMDFxCaption.az.ii, TLMDFillObject.bf.ip, TFont.__nb539674dc4bf9c96fa2d5bf7.__nb235c1e93c71e7796b98d39c, TLMDBitmapEffectObject.co.jt, TLMDColorObject.di.kl, TLMDCtlSettings.dj.km, TLMDStyleObject.dk.kn};
+      TClass[] StreamClasses = new TClass[9] {TLMDBevel.bg.iq, TLMD3DCaption.ay.ih, TLMDFxCaption.az.ii, TLMDFillObject.bf.ip, TFont.__nb539674dc4bf9c96fa2d5bf7.__nb235c1e93c71e7796b98d39c, TLMDBitmapEffectObject.co.jt, TLMDColorObject.di.kl, TLMDCtlSettings.dj.km, TLMDStyleObject.dk.kn};
       Borland.Vcl.Classes.Unit.RegisterClasses(StreamClasses);
     }
   }

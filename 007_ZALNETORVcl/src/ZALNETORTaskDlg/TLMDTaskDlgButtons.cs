@@ -90,6 +90,9 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 				FClassParent = __nb235c1e93c71e7796b98d39c;
 			}
 
+			/// <summary>The class reference of TLMDTaskDlgButtons.</summary>
+			public static fw mx;
+
 			static fw()
 			{
 				mx = new fw();

@@ -9,6 +9,9 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 {
 	public abstract partial class TLMDTaskDlgControl : MarshalByRefObject, __n25f2fd84ce619450d147d096
 	{
+		/// <summary>The task dialog this control belongs to; its messages go to that dialog.</summary>
+		internal TLMDTaskDialog FOwner;
+
 		public TLMDTaskDlgControl(TLMDTaskDialog AOwner)
 		{
 			// Runs the helper's persistent setup before the owner is stored.
@@ -80,7 +83,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 		}
 
 		[return: TAliasType(typeof(TClass))]
-		public __na21253d601aa31a4612b438b ClassType()
+		public TClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -99,7 +102,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 		}
 
 		[return: TAliasType(typeof(TClass))]
-		public static __na21253d601aa31a4612b438b ClassParent([In] ft Self)
+		public static TClass ClassParent([In] ft Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -109,7 +112,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 			return TObjectHelper.ClassInfo(Self);
 		}
 
-		public static bool InheritsFrom([In] ft Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom([In] ft Self, TClass AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
@@ -141,7 +144,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class ft : __na21253d601aa31a4612b438b
+		public partial class ft : TClass
 		{
 			/// <summary>
 			/// Class reference for TLMDTaskDlgControl. It sets no FClassParent.
@@ -150,6 +153,9 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 			{
 				FInstanceTypeHandle = typeof(TLMDTaskDlgControl).TypeHandle;
 			}
+
+			/// <summary>The class reference of TLMDTaskDlgControl.</summary>
+			public static ft mu;
 
 			static ft()
 			{

@@ -19,6 +19,13 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 		private const uint TDM_SET_PROGRESS_BAR_POS = 1130;
 		private const uint TDM_SET_PROGRESS_BAR_MARQUEE = 1131;
 
+		internal int FMin;
+		internal int FMax;
+		internal int FPosition;
+		internal TLMDTaskDlgProgressState FState;
+		internal bool FMarquee;
+		internal int FMarqueeSpeed;
+
 		/// <summary>
 		/// Each setter sends a message only when the value actually changes, so repeating a value
 		/// costs nothing.
@@ -238,6 +245,9 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 				FInstanceTypeHandle = typeof(TLMDTaskProgressBar).TypeHandle;
 				FClassParent = ft.mu;
 			}
+
+			/// <summary>The class reference of TLMDTaskProgressBar.</summary>
+			public static fv mw;
 
 			static fv()
 			{

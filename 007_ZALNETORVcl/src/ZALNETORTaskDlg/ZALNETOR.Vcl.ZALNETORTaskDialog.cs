@@ -22,6 +22,9 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
   {
     internal int FHandle;
     internal TASKDIALOGCONFIG FConfig;
+    internal TLMDTaskDlgButtons FButtons;
+    internal TLMDTaskDlgButtons FRadioButtons;
+    internal TLMDTaskProgressBar FProgressBar;
     internal bool FResetTimer;
     internal bool FIsNavigate;
     internal TLMDTaskDialogFlags FFlags;

@@ -119,6 +119,16 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 	// *******************************************************
 	public class TLMDTaskDlgButton : TLMDTaskDlgBaseButton
 	{
+		/// <summary>Class reference of TLMDTaskDlgButton: the item class its collection creates.</summary>
+		public class Meta : TCollectionItem.__n60825413b35711fca7359582
+		{
+			public static readonly Meta Instance = new Meta();
+			public Meta()
+			{
+				FInstanceTypeHandle = typeof(TLMDTaskDlgButton).TypeHandle;
+			}
+		}
+
 		
 		internal bool FIsElevationButton;
 
@@ -277,6 +287,16 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 	// ***********************************************************
 	public class TLMDTaskDlgRadioButton : TLMDTaskDlgBaseButton
 	{
+		/// <summary>Class reference of TLMDTaskDlgRadioButton: the item class its collection creates.</summary>
+		public class Meta : TCollectionItem.__n60825413b35711fca7359582
+		{
+			public static readonly Meta Instance = new Meta();
+			public Meta()
+			{
+				FInstanceTypeHandle = typeof(TLMDTaskDlgRadioButton).TypeHandle;
+			}
+		}
+
 		
 		internal Borland.Vcl.Classes.TNotifyEvent FOnClick;
 		
