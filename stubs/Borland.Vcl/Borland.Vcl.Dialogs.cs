@@ -7,20 +7,56 @@ namespace Borland.Vcl.Dialogs
         public TColorDialog(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
     [global::System.Flags] public enum TColorDialogOptions { cdFullOpen = 0x1, cdPreventFullOpen = 0x2, cdShowHelp = 0x4, cdSolidColor = 0x8, cdAnyColor = 0x10 }
+    /// <summary>
+    /// A common dialog of the host. This host shows no dialog window: Execute raises OnShow, where the
+    /// user's part is played (a handler chooses, e.g. sets FileName), then OnClose; what was chosen
+    /// is what Execute reports.
+    /// </summary>
     public partial class TCommonDialog : global::System.ComponentModel.Component
     {
         public TCommonDialog() : this(null) { }
         public TCommonDialog(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnShow;
+        public global::Borland.Vcl.Classes.TNotifyEvent OnClose;
+        protected internal virtual void DoShow() { if (OnShow != null) OnShow(this); }
+        protected internal virtual void DoClose() { if (OnClose != null) OnClose(this); }
+        public virtual bool Execute() { DoShow(); DoClose(); return false; }
     }
     [global::System.Flags] public enum TFindOptions { frDown = 0x1, frFindNext = 0x2, frHideMatchCase = 0x4, frHideWholeWord = 0x8, frHideUpDown = 0x10, frMatchCase = 0x20, frDisableMatchCase = 0x40, frDisableUpDown = 0x80, frDisableWholeWord = 0x100, frReplace = 0x200, frReplaceAll = 0x400, frWholeWord = 0x800, frShowHelp = 0x1000 }
     [global::System.Flags] public enum TFontDialogOptions { fdAnsiOnly = 0x1, fdTrueTypeOnly = 0x2, fdEffects = 0x4, fdFixedPitchOnly = 0x8, fdForceFontExist = 0x10, fdNoFaceSel = 0x20, fdNoOEMFonts = 0x40, fdNoSimulations = 0x80, fdNoSizeSel = 0x100, fdNoStyleSel = 0x200, fdNoVectorFonts = 0x400, fdShowHelp = 0x800, fdWysiwyg = 0x1000, fdLimitSize = 0x2000, fdScalableOnly = 0x4000, fdApplyButton = 0x8000 }
     public enum TMsgDlgBtn { mbYes, mbNo, mbOK, mbCancel, mbAbort, mbRetry, mbIgnore, mbAll, mbNoToAll, mbYesToAll, mbHelp }
     [global::System.Flags] public enum TMsgDlgButtons { mbYes = 0x1, mbNo = 0x2, mbOK = 0x4, mbCancel = 0x8, mbAbort = 0x10, mbRetry = 0x20, mbIgnore = 0x40, mbAll = 0x80, mbNoToAll = 0x100, mbYesToAll = 0x200, mbHelp = 0x400 }
     public enum TMsgDlgType { mtWarning, mtError, mtInformation, mtConfirmation, mtCustom }
+    /// <summary>The open-file dialog: the settings it is given, and the file(s) chosen in it.</summary>
     public partial class TOpenDialog : TCommonDialog
     {
+        private readonly global::Borland.Vcl.Classes.TStringList FFiles = new global::Borland.Vcl.Classes.TStringList();
         public TOpenDialog() : this(null) { }
         public TOpenDialog(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        public string FileName = "";
+        public string Filter = "";
+        public int FilterIndex = 1;
+        public string InitialDir = "";
+        public string Title = "";
+        public string DefaultExt = "";
+        public TOpenOptions Options = TOpenOptions.ofHideReadOnly | TOpenOptions.ofEnableSizing;
+        public global::Borland.Vcl.Classes.TStrings Files { get { return FFiles; } }
+        public global::Borland.Vcl.Forms.TCloseQueryEvent OnCanClose;
+        public global::Borland.Vcl.Classes.TNotifyEvent OnFolderChange;
+        public global::Borland.Vcl.Classes.TNotifyEvent OnSelectionChange;
+        public global::Borland.Vcl.Classes.TNotifyEvent OnTypeChange;
+        /// <summary>True when a file was chosen (and OnCanClose let the dialog close); Files then holds it.</summary>
+        public override bool Execute()
+        {
+            FFiles.Clear();
+            DoShow();
+            bool CanClose = true;
+            if (FileName != "" && OnCanClose != null) OnCanClose(this, ref CanClose);
+            DoClose();
+            bool Result = CanClose && FileName != "";
+            if (Result && FFiles.Count == 0) FFiles.Add(FileName);
+            return Result;
+        }
     }
     [global::System.Flags] public enum TOpenOptions { ofReadOnly = 0x1, ofOverwritePrompt = 0x2, ofHideReadOnly = 0x4, ofNoChangeDir = 0x8, ofShowHelp = 0x10, ofNoValidate = 0x20, ofAllowMultiSelect = 0x40, ofExtensionDifferent = 0x80, ofPathMustExist = 0x100, ofFileMustExist = 0x200, ofCreatePrompt = 0x400, ofShareAware = 0x800, ofNoReadOnlyReturn = 0x1000, ofNoTestFileCreate = 0x2000, ofNoNetworkButton = 0x4000, ofNoLongNames = 0x8000, ofOldStyleDialog = 0x10000, ofNoDereferenceLinks = 0x20000, ofEnableIncludeNotify = 0x40000, ofEnableSizing = 0x80000, ofDontAddToRecent = 0x100000, ofForceShowHidden = 0x200000 }
     [global::System.Flags] public enum TPrintDialogOptions { poPrintToFile = 0x1, poPageNums = 0x2, poSelection = 0x4, poWarning = 0x8, poHelp = 0x10, poDisablePrintToFile = 0x20 }
