@@ -1156,6 +1156,8 @@ namespace Borland.Vcl.Classes
         public TCollectionItem this[int Index] { get { return get_Items(Index); } set { set_Items(Index, value); } }
         public TCollectionItem get_Items(int Index) { if (Index < 0 || Index >= FItems.Count) TList.Error("List index out of bounds ({0})", Index); return FItems[Index]; }
         public void set_Items(int Index, TCollectionItem Value) { get_Items(Index).Assign(Value); }
+        protected internal TCollectionItem GetItem(int Index) { return get_Items(Index); }
+        protected internal void SetItem(int Index, TCollectionItem Value) { set_Items(Index, Value); }
         /// <summary>Makes a new item of ItemClass (through its metaclass) at the end.</summary>
         public TCollectionItem Add()
         {

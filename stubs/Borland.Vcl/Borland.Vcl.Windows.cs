@@ -1090,6 +1090,7 @@ namespace Borland.Vcl.Windows
         public static LongBool QueryPerformanceFrequency(out long lpFrequency) { lpFrequency = global::System.Diagnostics.Stopwatch.Frequency; return (LongBool)1; }
         public static uint GetLastError() { return FLastError; }
         public static bool Succeeded(int hr) { return hr >= 0; }
+        public static bool Failed(int hr) { return hr < 0; }
         public static LongBool SetRect(out global::Borland.Vcl.Types.TRect lprc, int xLeft, int yTop, int xRight, int yBottom) { lprc = global::Borland.Vcl.Types.Unit.Rect(xLeft, yTop, xRight, yBottom); return (LongBool)1; }
 
         // Locale and time: this machine's culture and clock.

@@ -185,7 +185,7 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
                     // classic dialog is not cleared by an empty one here.
                     if (!(FOnFileOkClick == null))
                     {
-                        LDialog.OnCanClose = FOnFileOkClick;
+                        LDialog.OnCanClose = new Borland.Vcl.Forms.TCloseQueryEvent(FOnFileOkClick);
                     }
                     ;
                     if (!ReferenceEquals(FOnFolderChange, null))
@@ -379,7 +379,7 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
                     // dialog are not overwritten with null.
                     if (!(FOnFileOkClick == null))
                     {
-                        LDialog.OnCanClose = FOnFileOkClick;
+                        LDialog.OnCanClose = new Borland.Vcl.Forms.TCloseQueryEvent(FOnFileOkClick);
                     }
                     ;
                     if (!ReferenceEquals(FOnFolderChange, null))

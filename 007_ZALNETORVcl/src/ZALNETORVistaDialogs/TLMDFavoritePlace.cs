@@ -17,6 +17,16 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
 	/// Collection item holding one path that is added to the file dialog's favourite places.
 	/// </summary>
 	public class TLMDFavoritePlace : TCollectionItem	{
+		/// <summary>Class reference of TLMDFavoritePlace: the item class its collection creates.</summary>
+		public class fc : TCollectionItem.__n60825413b35711fca7359582
+		{
+			public static readonly fc me = new fc();
+			public fc()
+			{
+				FInstanceTypeHandle = typeof(TLMDFavoritePlace).TypeHandle;
+			}
+		}
+
 		internal string FLocation;
 		protected internal override string GetDisplayName()
 		{

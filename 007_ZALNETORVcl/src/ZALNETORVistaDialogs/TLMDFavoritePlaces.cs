@@ -74,6 +74,9 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
 				FClassParent = __nb235c1e93c71e7796b98d39c;
 			}
 
+			/// <summary>The class reference of TLMDFavoritePlaces.</summary>
+			public static fe mf;
+
 			static fe()
 			{
 				// The single instance is stored in mf before the collection's own static

@@ -14,6 +14,16 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
     /// One filter entry of a file dialog: a display name paired with a file mask.
     /// </summary>
     public class TLMDFileTypeItem : TCollectionItem	{
+		/// <summary>Class reference of TLMDFileTypeItem: the item class its collection creates.</summary>
+		public class ff : TCollectionItem.__n60825413b35711fca7359582
+		{
+			public static readonly ff mg = new ff();
+			public ff()
+			{
+				FInstanceTypeHandle = typeof(TLMDFileTypeItem).TypeHandle;
+			}
+		}
+
         internal string FDisplayName;
 		internal string FFileMask;
 		protected internal override string GetDisplayName()

@@ -132,6 +132,9 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
 				FClassParent = __nb235c1e93c71e7796b98d39c;
 			}
 
+			/// <summary>The class reference of TLMDFileTypeItems.</summary>
+			public static fg mh;
+
 			static fg()
 			{
 				mh = new fg();

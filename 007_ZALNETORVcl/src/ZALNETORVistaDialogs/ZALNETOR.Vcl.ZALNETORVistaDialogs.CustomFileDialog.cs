@@ -35,6 +35,8 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
         /// place position to AddPlace.
         /// </summary>
         internal TLMDFileDialogAddPlace FFavoriteLinksPlace;
+        internal TLMDFavoritePlaces FFavoriteLinks;
+        internal TLMDFileTypeItems FFileTypes;
         /// <summary>
         /// Passed unchanged to SetFileTypeIndex, and only when at least one file type exists.
         /// </summary>
@@ -223,8 +225,8 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
             string FN = default(string);
             // The second call runs only if the first one fails, so a real path always wins over a
             // display name.
-            if (Borland.Vcl.Windows.Unit.Failed(AShellItem.GetDisplayName(SIGDN_FILESYSPATH, ref FN)) != 0
-                && Borland.Vcl.Windows.Unit.Failed(AShellItem.GetDisplayName(SIGDN_NORMALDISPLAY, ref FN)) != 0)
+            if (Borland.Vcl.Windows.Unit.Failed(AShellItem.GetDisplayName(SIGDN_FILESYSPATH, ref FN))
+                && Borland.Vcl.Windows.Unit.Failed(AShellItem.GetDisplayName(SIGDN_NORMALDISPLAY, ref FN)))
                 Result = false;
             else
                 AFileName = FN;
@@ -239,7 +241,7 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
         {
             FFileName = "";
             int I = FDialog.GetCurrentSelection(ref FShellItem);
-            if (Borland.Vcl.Windows.Unit.Succeeded(I) != 0 && GetItemName(FShellItem, ref FFileName)) TriggerSelectionChange();
+            if (Borland.Vcl.Windows.Unit.Succeeded(I) && GetItemName(FShellItem, ref FFileName)) TriggerSelectionChange();
             // Releases the selection reference so that ShellItem does not keep a stale item
             // between events.
             FShellItem = null;
@@ -254,7 +256,7 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
             int Res = 0;
             bool Result = false;
             Res = FDialog.GetResult(ref FShellItem);
-            if (Borland.Vcl.Windows.Unit.Succeeded(Res) != 0)
+            if (Borland.Vcl.Windows.Unit.Succeeded(Res))
             {
                 // Files is cleared and refilled even when no name could be read, in which case it
                 // holds the previous FileName.
@@ -363,7 +365,7 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
         public virtual bool Execute()
         {
             // Uses the application window as the owner of the dialog.
-            uint Result = Borland.Vcl.Forms.Unit.Application.Handle;
+            uint Result = (uint)Borland.Vcl.Forms.Unit.Application.Handle;
             return Execute(Result);
         }
 
@@ -407,7 +409,7 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
                         // then opens at its own starting folder.
                         Hr = ZALNETOR.Vcl.intfZALNETORFileDialog.Unit.SHCreateItemFromParsingName(FDefaultFolder, null, ZALNETOR.Vcl.intfZALNETORFileDialog.Unit.CLSID_IShellItem, out FolderObject);
                         FolderItem = FolderObject as IShellItem;
-                        if (Borland.Vcl.Windows.Unit.Succeeded(Hr) != 0) FDialog.SetFolder(FolderItem);
+                        if (Borland.Vcl.Windows.Unit.Succeeded(Hr)) FDialog.SetFolder(FolderItem);
                     }
                     // Each set bit i of FOptions, for i from 0 to 20, maps to CDialogOptions[i].
                     // For example, bits 0 and 2 give 2 | 8 = 10.
@@ -436,7 +438,7 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
                     TriggerExecute();
                     // Show fails when the user cancels, so Result is false and the earlier
                     // FileName is left unchanged.
-                    bool Result = (Borland.Vcl.Windows.Unit.Succeeded(Dialog.Show(AParent)) != 0);
+                    bool Result = Borland.Vcl.Windows.Unit.Succeeded(Dialog.Show(AParent));
                     if (Result) Result = GetResults();
                     return Result;
                 }
