@@ -200,6 +200,13 @@ namespace Borland.Delphi.System
         public virtual object Create(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner) { return CreateWith(AComponent, ADesigner); }
         public virtual object Create(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy) { return CreateWith(AOwner, Dummy); }
         public virtual object CreateNew(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy) { return CreateWith(AOwner, Dummy); }
+        public virtual object Create(global::System.ComponentModel.Component AOwner, int Dummy, global::Borland.Vcl.Forms.FormCreateOptions CreateOptions) { return CreateWith(AOwner, Dummy, CreateOptions); }
+        public virtual object Create(global::System.ComponentModel.Component AOwner, int Dummy, global::Borland.Vcl.Controls.TCreatingParam Params) { return CreateWith(AOwner, Dummy, Params); }
+        public virtual object Create(global::System.ComponentModel.Component AOwner, int Dummy, global::Borland.Vcl.Classes.DataModuleCreateOptions CreateOptions) { return CreateWith(AOwner, Dummy, CreateOptions); }
+        /// <summary>A property editor class's constructor (designer, count of edited instances).</summary>
+        public virtual object Create(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) { return CreateWith(ADesigner, APropCount); }
+        /// <summary>A set element editor class's constructor (the set's editor, the element, its bit).</summary>
+        protected internal virtual object NewInstance(global::Borland.Vcl.Design.DesignEditors.TPropertyEditor Parent, int AElement, int ABit) { return CreateWith(Parent, AElement, ABit); }
     }
 
     /// <summary>The base of the project's alias types (a distinct name for a class reference type).</summary>

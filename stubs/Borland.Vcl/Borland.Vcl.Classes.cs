@@ -24,6 +24,7 @@ namespace Borland.Vcl.Classes
     {
         public TDataModule() : this(null) { }
         public TDataModule(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
+        public TDataModule(global::System.ComponentModel.Component AOwner, int Dummy, DataModuleCreateOptions CreateOptions) : this(AOwner) { }
     }
     public enum TDuplicates { dupIgnore, dupAccept, dupError }
     public partial class TFiler { }

@@ -5,6 +5,11 @@ namespace Borland.Vcl.Design.ColnEdit
     {
         public TCollectionEditor() : this(null) { }
         public TCollectionEditor(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        public TCollectionEditor(global::System.ComponentModel.Component AOwner, int Dummy, global::Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d Multiselect) : this(AOwner) { }
+        /// <summary>The component owning the edited collection, the collection and the name of its property.</summary>
+        public global::System.ComponentModel.Component Component;
+        public global::Borland.Vcl.Classes.TCollection Collection;
+        public string PropertyName;
     }
 
     // Nested metaclasses and option types, under the names the callers give them.
@@ -20,6 +25,15 @@ namespace Borland.Vcl.Design.ColnEdit
 
     public static partial class Unit
     {
+        /// <summary>Opens the collection editor on the collection property PropertyName of AComponent (shown, not modal) and returns it.</summary>
+        public static TCollectionEditor ShowCollectionEditor(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Classes.TCollection ACollection, string PropertyName)
+        {
+            TCollectionEditor r = new TCollectionEditor(null);
+            r.Designer = ADesigner; r.Component = AComponent; r.Collection = ACollection; r.PropertyName = PropertyName;
+            r.Caption = "Editing " + global::Borland.Vcl.Classes.TComponentHelper.get_Name(AComponent) + "." + PropertyName;
+            r.Show();
+            return r;
+        }
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }

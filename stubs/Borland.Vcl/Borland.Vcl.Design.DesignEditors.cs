@@ -56,7 +56,7 @@ namespace Borland.Vcl.Design.DesignEditors
         public virtual void GetProperties(global::Borland.Vcl.Design.DesignIntf.TGetPropProc Proc) { }
         public virtual void Edit() { }
         public virtual void Activate() { }
-        public virtual void Initialize() { }
+        protected internal virtual void Initialize() { }
         public virtual bool AllEqual() { return FInstances.Length == 1; }
         public virtual int GetEditLimit() { return 255; }
         public virtual bool GetIsDefault() { return false; }

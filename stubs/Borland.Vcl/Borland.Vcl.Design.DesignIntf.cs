@@ -1,17 +1,32 @@
 // Stand-in for Borland's unit Borland.Vcl.Design.DesignIntf (VCL for .NET): a plain stand-in for the IDE.
 namespace Borland.Vcl.Design.DesignIntf
 {
-    public partial interface ICustomPropertyDrawing { }
-    public partial interface ICustomPropertyListDrawing { }
-    /// <summary>The designer a form has in the IDE: editors tell it of changes and ask it for names.</summary>
-    public partial interface IDesigner
+    /// <summary>A property editor that paints its own name and value in the Object Inspector.</summary>
+    public partial interface ICustomPropertyDrawing
+    {
+        void PropDrawName(global::Borland.Vcl.Graphics.TCanvas ACanvas, global::Borland.Vcl.Types.TRect ARect, bool ASelected);
+        void PropDrawValue(global::Borland.Vcl.Graphics.TCanvas ACanvas, global::Borland.Vcl.Types.TRect ARect, bool ASelected);
+    }
+    /// <summary>A property editor that sizes and paints the entries of its value list.</summary>
+    public partial interface ICustomPropertyListDrawing
+    {
+        void ListMeasureWidth(string Value, global::Borland.Vcl.Graphics.TCanvas ACanvas, ref int AWidth);
+        void ListMeasureHeight(string Value, global::Borland.Vcl.Graphics.TCanvas ACanvas, ref int AHeight);
+        void ListDrawValue(string Value, global::Borland.Vcl.Graphics.TCanvas ACanvas, global::Borland.Vcl.Types.TRect ARect, bool ASelected);
+    }
+    /// <summary>The designer a form has in the IDE: editors tell it of changes and ask it for names and components.</summary>
+    public partial interface IDesigner60
     {
         void Modified();
         void SelectComponent(object Instance);
         global::System.ComponentModel.Component GetRoot();
         string UniqueName(string BaseName);
+        /// <summary>The component of that name on the form (the form itself for its own name), or null.</summary>
+        global::System.ComponentModel.Component GetComponent(string Name);
+        /// <summary>Calls Proc with the name of each component on the form of the class TypeData names (a Type or TClass; any other value: every component).</summary>
+        void GetComponentNames(object TypeData, global::Borland.Vcl.Classes.TGetStrProc Proc);
     }
-    public partial interface IDesigner60 { }
+    public partial interface IDesigner : IDesigner60 { }
     /// <summary>One property of the selected components, as the Object Inspector sees it.</summary>
     public partial interface IProperty
     {
@@ -64,6 +79,30 @@ namespace Borland.Vcl.Design.DesignIntf
             if (c == null) return new global::Borland.Vcl.Design.DesignEditors.TDefaultEditor(Component, Designer);
             return (global::Borland.Vcl.Design.DesignEditors.TComponentEditor)c.Create(Component, Designer);
         }
+        /// <summary>
+        /// The editor the Object Inspector would open for a property of Instance: the registered one (created
+        /// through its class information), else the stand-in's editor of the property's kind; null where
+        /// Instance has no public property of that name.
+        /// </summary>
+        public static global::Borland.Vcl.Design.DesignEditors.TPropertyEditor GetPropertyEditor(object Instance, string PropertyName, IDesigner Designer)
+        {
+            global::System.Reflection.PropertyInfo p = Instance.GetType().GetProperty(PropertyName, global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.IgnoreCase);
+            if (p == null) return null;
+            global::Borland.Delphi.System.TClass c = FindPropertyEditorClass(p.PropertyType, Instance.GetType(), p.Name);
+            global::Borland.Vcl.Design.DesignEditors.TPropertyEditor ed;
+            global::System.Type t = p.PropertyType;
+            if (c != null) ed = (global::Borland.Vcl.Design.DesignEditors.TPropertyEditor)c.Create(Designer, 1);
+            else if (t.IsEnum && t.IsDefined(typeof(global::System.FlagsAttribute), false)) ed = new global::Borland.Vcl.Design.DesignEditors.TSetProperty(Designer, 1);
+            else if (t.IsEnum) ed = new global::Borland.Vcl.Design.DesignEditors.TEnumProperty(Designer, 1);
+            else if (t == typeof(string)) ed = new global::Borland.Vcl.Design.DesignEditors.TStringProperty(Designer, 1);
+            else if (t == typeof(int) || t == typeof(short) || t == typeof(byte) || t == typeof(ushort) || t == typeof(sbyte)) ed = new global::Borland.Vcl.Design.DesignEditors.TIntegerProperty(Designer, 1);
+            else if (typeof(global::System.ComponentModel.Component).IsAssignableFrom(t)) ed = new global::Borland.Vcl.Design.DesignEditors.TComponentProperty(Designer, 1);
+            else if (t.IsClass) ed = new global::Borland.Vcl.Design.DesignEditors.TClassProperty(Designer, 1);
+            else ed = new global::Borland.Vcl.Design.DesignEditors.TPropertyEditor(Designer, 1);
+            ed.SetPropEntry(0, Instance, p);
+            ed.Initialize();
+            return ed;
+        }
         /// <summary>The editor class for a property: the most specific registration (name, then component class) matching its type, or null.</summary>
         public static global::Borland.Delphi.System.TClass FindPropertyEditorClass(global::System.Type PropertyType, global::System.Type ComponentType, string PropertyName)
         {
@@ -79,7 +118,59 @@ namespace Borland.Vcl.Design.DesignIntf
                 }
             return best;
         }
-        public static void RegisterPropertiesInCategory(object Category, params object[] Filters) { }
+        // --- Property categories ----------------------------------------------------------------------------------
+        public const string sActionCategoryName = "Action";
+        public const string sInputCategoryName = "Input";
+        public const string sLayoutCategoryName = "Layout";
+        public const string sLinkageCategoryName = "Linkage";
+        public const string sMiscellaneousCategoryName = "Miscellaneous";
+        public const string sVisualCategoryName = "Visual";
+        private struct CategoryEntry { public string Category; public global::System.Type ComponentType; public global::System.Type PropertyType; public object[] Filters; }
+        private static readonly global::System.Collections.Generic.List<CategoryEntry> FCategories = new global::System.Collections.Generic.List<CategoryEntry>();
+        private static void AddCategory(string CategoryName, global::System.Type ComponentType, global::System.Type PropertyType, object[] Filters)
+        {
+            CategoryEntry e; e.Category = CategoryName; e.ComponentType = ComponentType; e.PropertyType = PropertyType; e.Filters = Filters ?? new object[0];
+            lock (FCategories) FCategories.Add(e);
+        }
+        /// <summary>Puts properties in a category. Each filter is a property name (with * and ? wildcards), a property type (Type) or a class (TClass: properties of that class or a descendant).</summary>
+        public static void RegisterPropertiesInCategory(string CategoryName, params object[] Filters) { AddCategory(CategoryName, null, null, Filters); }
+        /// <summary>Puts the properties of ComponentClass (and descendants) named by the filters in a category.</summary>
+        public static void RegisterPropertiesInCategory(string CategoryName, global::Borland.Delphi.System.TClass ComponentClass, params string[] Filters) { AddCategory(CategoryName, ComponentClass == null ? null : ComponentClass.InstanceType, null, Filters); }
+        /// <summary>Puts the properties of type PropertyType named by the filters (every one where there are none) in a category.</summary>
+        public static void RegisterPropertiesInCategory(string CategoryName, global::System.Type PropertyType, params string[] Filters) { AddCategory(CategoryName, null, PropertyType, Filters); }
+        private static bool NameMatches(string Mask, string Name)
+        {
+            string re = "^" + global::System.Text.RegularExpressions.Regex.Escape(Mask).Replace("\\*", ".*").Replace("\\?", ".") + "$";
+            return global::System.Text.RegularExpressions.Regex.IsMatch(Name ?? "", re, global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+        }
+        /// <summary>The categories (in the order registered, each once) a property of a component class is in.</summary>
+        public static string[] GetPropertyCategories(global::System.Type ComponentType, string PropertyName, global::System.Type PropertyType)
+        {
+            global::System.Collections.Generic.List<string> r = new global::System.Collections.Generic.List<string>();
+            lock (FCategories)
+                foreach (CategoryEntry e in FCategories)
+                {
+                    if (e.ComponentType != null && (ComponentType == null || !e.ComponentType.IsAssignableFrom(ComponentType))) continue;
+                    if (e.PropertyType != null && (PropertyType == null || !e.PropertyType.IsAssignableFrom(PropertyType))) continue;
+                    bool hit = e.Filters.Length == 0 && (e.ComponentType != null || e.PropertyType != null);
+                    foreach (object f in e.Filters)
+                    {
+                        if (f is string) hit = NameMatches((string)f, PropertyName);
+                        else if (f is global::Borland.Delphi.System.TClass) hit = PropertyType != null && ((global::Borland.Delphi.System.TClass)f).InstanceType.IsAssignableFrom(PropertyType);
+                        else if (f is global::System.Type) hit = PropertyType != null && ((global::System.Type)f).IsAssignableFrom(PropertyType);
+                        if (hit) break;
+                    }
+                    if (hit && !r.Contains(e.Category)) r.Add(e.Category);
+                }
+            return r.ToArray();
+        }
+        /// <summary>The categories registered so far, each once, in the order first registered.</summary>
+        public static string[] GetCategoryNames()
+        {
+            global::System.Collections.Generic.List<string> r = new global::System.Collections.Generic.List<string>();
+            lock (FCategories) foreach (CategoryEntry e in FCategories) if (!r.Contains(e.Category)) r.Add(e.Category);
+            return r.ToArray();
+        }
         public static void RegisterSelectionEditor(global::Borland.Delphi.System.TClass AClass, global::Borland.Delphi.System.TClass AEditor) { }
         public static void UnlistPublishedProperty(global::Borland.Delphi.System.TClass ComponentClass, string PropertyName) { }
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>

@@ -5,6 +5,10 @@ namespace Borland.Vcl.Design.DesignWindows
     {
         public TDesignWindow() : this(null) { }
         public TDesignWindow(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        /// <summary>The designer tells the window that components of the form changed.</summary>
+        /// <summary>The designer of the form whose components the window edits.</summary>
+        public global::Borland.Vcl.Design.DesignIntf.IDesigner Designer;
+        public virtual void ItemsModified(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner) { }
     }
 
     // Nested metaclasses and option types, under the names the callers give them.

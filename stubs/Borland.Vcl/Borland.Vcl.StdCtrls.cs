@@ -32,6 +32,8 @@ namespace Borland.Vcl.StdCtrls
     {
         public TCustomComboBox() : this(null) { }
         public TCustomComboBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        /// <summary>Draws one item of an owner-drawn box (the host paints nothing here).</summary>
+        protected internal virtual void DrawItem(int Index, global::Borland.Vcl.Types.TRect Rect, global::Borland.Vcl.Windows.TOwnerDrawState State) { }
     }
     public partial class TCustomEdit : global::Borland.Vcl.Controls.TWinControl
     {
@@ -52,6 +54,10 @@ namespace Borland.Vcl.StdCtrls
     {
         public TCustomListBox() : this(null) { }
         public TCustomListBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        /// <summary>Draws one item of an owner-drawn box (the host paints nothing here).</summary>
+        protected internal virtual void DrawItem(int Index, global::Borland.Vcl.Types.TRect Rect, global::Borland.Vcl.Windows.TOwnerDrawState State) { }
+        /// <summary>Asks the height of one item of a variable owner-drawn box; Height comes in as the box's item height.</summary>
+        protected internal virtual void MeasureItem(int Index, ref int Height) { }
     }
     public partial class TCustomMemo : TCustomEdit
     {

@@ -75,7 +75,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
         {
         }
 
-        public TLMDCollectionItemsEditor(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(0)] __n5282dcb73b7e25acd120ba7d Multiselect)
+        public TLMDCollectionItemsEditor(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(__n5282dcb73b7e25acd120ba7d.Default)] __n5282dcb73b7e25acd120ba7d Multiselect)
             : base(AOwner, Dummy, Multiselect)
         {
         }
