@@ -1,24 +1,5 @@
-using System;
 using System.ComponentModel;
-
-using Borland.Delphi;
-using Borland.Vcl;
-using Borland.Vcl.Types;
 using Borland.Vcl.Classes;
-using Borland.Vcl.StdCtrls;
-using Borland.Vcl.ExtCtrls;
-using Borland.Vcl.ComCtrls;
-using Borland.Vcl.Buttons;
-using Borland.Vcl.Menus;
-using Borland.Vcl.Dialogs;
-using Borland.Vcl.Graphics;
-using Borland.Vcl.Controls;
-using Borland.Vcl.Forms;
-using Borland.Vcl.Printers;
-using Borland.Vcl.Grids;
-
-using Borland.Vcl.SysInit;
-using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl.pZALNETORActionsData
 {

@@ -1,6 +1,5 @@
 namespace ZALNETOR.Vcl.pZALNETORActionsData {
-  using System; using System.IO; using System.Collections; using System.ComponentModel; using System.Runtime.InteropServices;
-  using Borland.Delphi.System; using Borland.Vcl.Classes; using Borland.Vcl.Controls; using Borland.Vcl.ImgList; using Borland.Vcl.Menus; using Borland.Vcl.ActnList; using Borland.Vcl.ComCtrls; using Borland.Vcl.Consts; using Borland.Vcl.Design.DesignIntf; using Borland.Vcl.Design.DesignEditors; using Borland.Vcl.Design.DesignConst; using Borland.Vcl.Forms; using Borland.Vcl.Graphics; using Borland.Vcl.TypInfo; using Borland.Vcl.Windows; using Borland.Vcl.Variants; using Borland.Vcl.SysUtils; using Borland.Studio.ToolsAPI;
+  using System.Runtime.InteropServices;
   /// <summary>
   /// Data module whose Icons list holds images for the editor actions.
   /// </summary>

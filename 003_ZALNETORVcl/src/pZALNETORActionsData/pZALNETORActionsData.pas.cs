@@ -1,9 +1,4 @@
-using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using System.Resources;
-using ZALNETOR.Vcl;
-using Borland.Vcl;
-using Borland.Delphi;
 
 namespace ZALNETOR.Vcl.pZALNETORActionsData
 {
