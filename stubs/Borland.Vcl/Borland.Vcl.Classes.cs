@@ -138,6 +138,7 @@ namespace Borland.Vcl.Classes
         public virtual string GetNamePath() { return Name; }
         public TDataModule() : this(null) { }
         public TDataModule(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
+        public TDataModule(global::System.ComponentModel.Component AOwner, int Dummy, DataModuleCreateOptions CreateOptions) : this(AOwner) { }
     }
     public enum TDuplicates { dupIgnore, dupAccept, dupError }
     public delegate void TGetChildProc(System.ComponentModel.Component Child);
@@ -1267,6 +1268,8 @@ namespace Borland.Vcl.Classes
         public TCollectionItem this[int Index] { get { return get_Items(Index); } set { set_Items(Index, value); } }
         public TCollectionItem get_Items(int Index) { if (Index < 0 || Index >= FItems.Count) TList.Error("List index out of bounds ({0})", Index); return FItems[Index]; }
         public void set_Items(int Index, TCollectionItem Value) { get_Items(Index).Assign(Value); }
+        protected internal TCollectionItem GetItem(int Index) { return get_Items(Index); }
+        protected internal void SetItem(int Index, TCollectionItem Value) { set_Items(Index, Value); }
         /// <summary>Makes a new item of ItemClass (through its metaclass) at the end.</summary>
         public TCollectionItem Add()
         {
@@ -1755,5 +1758,42 @@ namespace Borland.Vcl.Classes
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+    }
+
+    public partial class TStream
+    {
+        // The typed forms with a byte count: Count bytes of the value, lowest byte first.
+        private int ReadCounted(int Count, out ulong Value)
+        {
+            byte[] b = new byte[Count];
+            int n = Read(ref b, 0, Count);
+            Value = 0;
+            for (int i = global::System.Math.Min(n, 8) - 1; i >= 0; i--) Value = (Value << 8) | b[i];
+            return n;
+        }
+        private int WriteCounted(ulong Value, int Count)
+        {
+            byte[] b = new byte[Count];
+            for (int i = 0; i < Count && i < 8; i++) { b[i] = (byte)Value; Value >>= 8; }
+            return Write(b, 0, Count);
+        }
+        public int Read(ref byte Buffer, int Count) { ulong v; int n = ReadCounted(Count, out v); Buffer = (byte)v; return n; }
+        public int Read(ref short Buffer, int Count) { ulong v; int n = ReadCounted(Count, out v); Buffer = (short)v; return n; }
+        public int Read(ref ushort Buffer, int Count) { ulong v; int n = ReadCounted(Count, out v); Buffer = (ushort)v; return n; }
+        public int Read(ref int Buffer, int Count) { ulong v; int n = ReadCounted(Count, out v); Buffer = (int)v; return n; }
+        public int Read(ref uint Buffer, int Count) { ulong v; int n = ReadCounted(Count, out v); Buffer = (uint)v; return n; }
+        public int Read(ref long Buffer, int Count) { ulong v; int n = ReadCounted(Count, out v); Buffer = (long)v; return n; }
+        public int Write(byte Buffer, int Count) { return WriteCounted(Buffer, Count); }
+        public int Write(short Buffer, int Count) { return WriteCounted((ulong)Buffer, Count); }
+        public int Write(ushort Buffer, int Count) { return WriteCounted(Buffer, Count); }
+        public int Write(int Buffer, int Count) { return WriteCounted((ulong)Buffer, Count); }
+        public int Write(uint Buffer, int Count) { return WriteCounted(Buffer, Count); }
+        public int Write(long Buffer, int Count) { return WriteCounted((ulong)Buffer, Count); }
+    }
+
+    public partial class TStrings
+    {
+        /// <summary>Raises EStringListError with Msg formatted with Data (Delphi's %d style).</summary>
+        protected internal void Error(string Msg, int Data) { throw new EStringListError(Borland.Vcl.SysUtils.Unit.Format(Msg, new object[] { Data })); }
     }
 }

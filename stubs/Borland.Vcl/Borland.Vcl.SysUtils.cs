@@ -634,4 +634,21 @@ namespace Borland.Vcl.SysUtils
             return d.TimeOfDay == global::System.TimeSpan.Zero ? d.ToString("d") : d.ToString("G");
         }
     }
+
+    /// <summary>Exception's class methods: an exception of the class a metaclass names, with a formatted message.</summary>
+    public static partial class ExceptionHelper
+    {
+        private static global::System.Exception Make(global::Borland.Delphi.System.TClass Self, string Msg)
+        {
+            global::System.Type t = Self == null ? typeof(global::System.Exception) : Self.InstanceType;
+            return (global::System.Exception)global::System.Activator.CreateInstance(t, new object[] { Msg });
+        }
+        public static global::System.Exception CreateFmt(global::Borland.Delphi.System.TClass Self, string Msg, object[] Args) { return Make(Self, Unit.Format(Msg, Args)); }
+        public static global::System.Exception CreateHelp(global::Borland.Delphi.System.TClass Self, string Msg, int AHelpContext) { global::System.Exception e = Make(Self, Msg); e.HelpLink = AHelpContext.ToString(); return e; }
+        public static global::System.Exception CreateFmtHelp(global::Borland.Delphi.System.TClass Self, string Msg, object[] Args, int AHelpContext) { return CreateHelp(Self, Unit.Format(Msg, Args), AHelpContext); }
+        public static global::System.Exception CreateRes(global::Borland.Delphi.System.TClass Self, string Msg) { return Make(Self, Msg); }
+        public static global::System.Exception CreateResFmt(global::Borland.Delphi.System.TClass Self, string Msg, object[] Args) { return Make(Self, Unit.Format(Msg, Args)); }
+        /// <summary>The exception's HResult.</summary>
+        public static int HResult(global::System.Exception Self) { return global::System.Runtime.InteropServices.Marshal.GetHRForException(Self); }
+    }
 }
