@@ -176,9 +176,10 @@ def add_unit_usings():
         body=re.sub(r'//[^\n]*|/\*.*?\*/|@"(?:[^"]|"")*"|"(?:\\.|[^"\\\n])*"','',s,flags=re.S)
         body_nous=re.sub(r'^\s*using[^\n]*','',body,flags=re.M)
         need=set()
+        aliases=set(re.findall(r'(?<![\w.])using\s+(\w+)\s*=',s))
         for mo in idre.finditer(body_nous):
             n=mo.group(1)
-            if n in m and n not in declared: need.add(m[n])
+            if n in m and n not in declared and n not in aliases: need.add(m[n])
         if not need: continue
         nsblocks=len(re.findall(r'^\s*namespace\s+[\w.]+',s,re.M))
         firstns=re.search(r'^\s*namespace\s+[\w.]+',s,re.M)
