@@ -2,7 +2,6 @@ using System.Runtime.InteropServices;
 using Borland.Vcl.Variants;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using Borland.Vcl.Variants;
-using Borland.Delphi.System;
 using TDateTime = Borland.Delphi.System.TDateTime;
 
 namespace ZALNETOR.Vcl.LMDXML
