@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Delphi;
-using Borland.Delphi.System;
 namespace ZALNETOR.Vcl
 {
     /// <summary>

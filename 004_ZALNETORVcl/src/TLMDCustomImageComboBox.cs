@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
-using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;

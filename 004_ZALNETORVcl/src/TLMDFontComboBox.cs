@@ -7,7 +7,6 @@ using Borland.Vcl.Messages;
 using Borland.Vcl.Types;
 using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.Units;
-using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl
 {

@@ -21,7 +21,6 @@ using ZALNETOR.Vcl.ZALNETORBoundLabel;
 using ZALNETOR.Vcl.ZALNETOR3DCaption;
 using ZALNETOR.Vcl.ZALNETORBevel;
 using ZALNETOR.Vcl.ZALNETORButtonBase;
-using Borland.Delphi.System;
 using Borland.Vcl.Controls;
 using ZALNETOR.Vcl.ZALNETORTypes;
 

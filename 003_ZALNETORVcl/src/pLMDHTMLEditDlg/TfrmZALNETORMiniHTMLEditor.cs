@@ -12,7 +12,6 @@ using Borland.Vcl.Menus;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Buttons;
 using Borland.Vcl.Dialogs;
-using Borland.Delphi.System;
 using Borland.Vcl.SysInit;
 
 

@@ -18,7 +18,6 @@ using Borland.Vcl.Printers;
 using Borland.Vcl.Grids;
 
 using Borland.Vcl.SysInit;
-using Borland.Delphi.System;
 using Borland.Vcl.Design.DesignWindows;
 
 

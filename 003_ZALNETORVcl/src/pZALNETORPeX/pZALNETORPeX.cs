@@ -31,7 +31,6 @@ using Borland.Vcl.Consts;
 using Borland.Vcl.ExtDlgs;
 using Borland.Vcl.Math;
 using Borland.Vcl.Registry;
-using Borland.Delphi.System;
 using Borland.Vcl.SysInit;
 using Borland.Vcl.SysUtils;
 

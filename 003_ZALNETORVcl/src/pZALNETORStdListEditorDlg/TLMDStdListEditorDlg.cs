@@ -19,7 +19,6 @@ using Borland.Vcl.Grids;
 using Borland.Vcl.CheckLst;
 
 using Borland.Vcl.SysInit;
-using Borland.Delphi.System;
 using Borland.Vcl.Design.DesignIntf;
 
 

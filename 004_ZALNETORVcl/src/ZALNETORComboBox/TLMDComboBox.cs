@@ -8,7 +8,6 @@ using Borland.Vcl.Menus;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Variants;
-using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl.ZALNETORComboBox
 {

@@ -1,7 +1,6 @@
 using ZALNETOR.Vcl;
 using Borland.Vcl;
 using Borland.Vcl.Classes;
-using Borland.Delphi.System;
 namespace ZALNETOR.Vcl.ZALNETORCustomColorComboBox
 {
 public class TLMDCustomColorComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDCustomComboBox

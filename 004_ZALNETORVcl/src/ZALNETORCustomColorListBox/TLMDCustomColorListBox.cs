@@ -6,7 +6,6 @@ using Borland.Vcl;
 
 namespace ZALNETOR.Vcl.ZALNETORCustomColorListBox {
     using Borland.Delphi;
-    using Borland.Delphi.System;
     using Borland.Vcl.Types;
     using Borland.Vcl;
     using Borland.Vcl.Classes;

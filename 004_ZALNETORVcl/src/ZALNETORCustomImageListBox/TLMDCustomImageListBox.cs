@@ -11,7 +11,6 @@ using ZALNETOR.Vcl.ZALNETORCustomImageList;
 using ZALNETOR.Vcl.ZALNETORCustomListBox;
 using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
 using ZALNETOR.Vcl.ZALNETORGraph;
-using Borland.Delphi.System;
 using static Borland.Vcl.SysUtils.Unit;
 using static Borland.Vcl.Types.Unit;
 using static ZALNETOR.Vcl.ZALNETORCont.Unit;

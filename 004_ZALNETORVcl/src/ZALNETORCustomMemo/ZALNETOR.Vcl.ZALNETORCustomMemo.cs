@@ -8,7 +8,6 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo {
     using Borland.Vcl;
     using Borland.Vcl.Classes;
     using Borland.Vcl.SysInit;
-    using Borland.Delphi.System;
 
     /// <summary>
     /// Line-list view onto a TLMDCustomMemo; it stores no lines of its own, so every read and write

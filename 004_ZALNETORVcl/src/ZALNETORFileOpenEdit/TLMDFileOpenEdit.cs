@@ -11,7 +11,6 @@ using Borland.Vcl.Graphics;
 using SysUtils = Borland.Vcl.SysUtils;
 
 using ZALNETOR.Vcl.ZALNETORCustomFileEdit;
-using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl.ZALNETORFileOpenEdit
 {

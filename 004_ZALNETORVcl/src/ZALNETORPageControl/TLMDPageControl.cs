@@ -9,7 +9,6 @@ using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Types;
 using ZALNETOR.Vcl.ZALNETORCustomSheetControl;
-using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl.ZALNETORPageControl
 {

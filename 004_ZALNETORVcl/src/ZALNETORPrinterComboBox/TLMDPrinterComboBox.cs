@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
-using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl.ZALNETORPrinterComboBox {
 	/// <summary>

@@ -15,7 +15,6 @@ using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Messages;
 using Borland.Vcl.Types;
 using Borland.Vcl.Windows;
-using Borland.Delphi.System;
 namespace ZALNETOR.Vcl.pZALNETORImageBox {
     /// <summary>
     /// List box that shows one numbered, owner-drawn row per picture of the attached image list;

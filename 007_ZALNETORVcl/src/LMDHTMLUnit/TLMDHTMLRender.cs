@@ -8,7 +8,6 @@ using ZALNETOR.Vcl.ZALNETORBuffer;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORHashTable;
 using ZALNETOR.Vcl.ZALNETORList;
-using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl.LMDHTMLUnit
 {

@@ -5,7 +5,6 @@ using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.ZALNETORGraph;
-using Borland.Delphi.System;
 using static Borland.Vcl.Graphics.Unit;
 using Windows = Borland.Vcl.Windows;
 

@@ -1,4 +1,3 @@
-using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 using Borland.Vcl.SysUtils;
 using System;
