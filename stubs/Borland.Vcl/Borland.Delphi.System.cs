@@ -9,6 +9,7 @@ namespace Borland.Delphi.System
 {
     public partial class ClassRef : TClass { }
     public partial class ClassReference : TClass { }
+    public partial class EInOutError : global::System.Exception { public EInOutError() { } public EInOutError(string Msg) : base(Msg) { } }
     public partial class EConvertError : global::System.Exception { public EConvertError() { } public EConvertError(string Msg) : base(Msg) { } }
     public partial class TAliasTypeBase { }
     public partial class TMetaClass : TClass { }
@@ -346,8 +347,76 @@ namespace Borland.Delphi.System
     }
 
 
+    public partial class Text
+    {
+        /// <summary>Writes S right-aligned in Width characters (no padding when Width is 0 or less).</summary>
+        public Text WriteWideString(string S, int Width)
+        {
+            if (Writer == null) { Unit.FIOResult = 103; return this; }
+            Writer.Write(Width > 0 ? (S ?? "").PadLeft(Width) : S);
+            return this;
+        }
+        public Text WriteLn()
+        {
+            if (Writer == null) { Unit.FIOResult = 103; return this; }
+            Writer.WriteLine();
+            return this;
+        }
+    }
+
     public static partial class Unit
     {
+        [global::System.ThreadStatic] internal static int FIOResult;
+        /// <summary>The error of the last file operation (0 when it went well), and clears it.</summary>
+        public static int IOResult() { int r = FIOResult; FIOResult = 0; return r; }
+        /// <summary>The I/O check after a file operation: an error left by it is raised (EInOutError).</summary>
+        public static void __n59b97438b7f5db8dad1b3afd()
+        {
+            int r = FIOResult;
+            if (r != 0) { FIOResult = 0; throw new EInOutError("I/O error " + r); }
+        }
+        /// <summary>AssignFile: names the file of a text file variable.</summary>
+        public static void __na044272106ae1f054dd32890(ref Text F, string FileName)
+        {
+            if (F == null) F = new Text();
+            F.Name = FileName;
+        }
+        private static void OpenWrite(Text F, bool Append)
+        {
+            try { F.Writer = new global::System.IO.StreamWriter(F.Name, Append, global::System.Text.Encoding.Default); }
+            catch (global::System.IO.FileNotFoundException) { FIOResult = 2; }
+            catch (global::System.IO.DirectoryNotFoundException) { FIOResult = 3; }
+            catch (global::System.UnauthorizedAccessException) { FIOResult = 5; }
+            catch (global::System.IO.IOException) { FIOResult = 32; }
+        }
+        /// <summary>Rewrite: creates (or empties) the file for writing.</summary>
+        public static void __n7dd30df0ee08fa2fa5829c2f(Text F) { OpenWrite(F, false); }
+        /// <summary>Append: opens the file to write at its end; a missing file is an error (2).</summary>
+        public static void __ncc5d4a011bd1f27e1864c81e(Text F)
+        {
+            if (!global::System.IO.File.Exists(F.Name)) { FIOResult = 2; return; }
+            OpenWrite(F, true);
+        }
+        /// <summary>CloseFile.</summary>
+        public static void __nd73bff9837e11f3bfecdee3e(Text F)
+        {
+            if (F.Writer != null) { F.Writer.Dispose(); F.Writer = null; }
+            else if (F.Reader != null) { F.Reader.Dispose(); F.Reader = null; }
+            else FIOResult = 103;
+        }
+        /// <summary>An exit procedure: run at finalization like the units' finalization sections.</summary>
+        public static void _AddExitProc(_FinalizeHandler Proc) { AddFinalization(Proc); }
+        /// <summary>The text of an ANSI string's bytes.</summary>
+        public static string __n295aa26e710f203661a48328(byte[] S) { return S == null ? "" : AnsiEncoding.GetString(S); }
+        /// <summary>Two ANSI strings joined.</summary>
+        public static byte[] __n041c275bdd7289061f5278dd(byte[] S1, byte[] S2)
+        {
+            byte[] r = new byte[(S1 == null ? 0 : S1.Length) + (S2 == null ? 0 : S2.Length)];
+            if (S1 != null) global::System.Array.Copy(S1, r, S1.Length);
+            if (S2 != null) global::System.Array.Copy(S2, 0, r, S1 == null ? 0 : S1.Length, S2.Length);
+            return r;
+        }
+
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }

@@ -224,6 +224,26 @@ namespace Borland.Vcl.Graphics
 
     public static partial class Unit
     {
+        /// <summary>The colour's name (clRed, clBtnFace, ...) when it has one, else $00BBGGRR in hex.</summary>
+        public static string ColorToString(TColor Color)
+        {
+            if (global::System.Enum.IsDefined(typeof(TColor), Color))
+                return global::System.Enum.GetName(typeof(TColor), Color);
+            return "$" + ((int)Color).ToString("X8");
+        }
+        /// <summary>A colour name (case ignored), or a number (decimal, or hex after $).</summary>
+        public static TColor StringToColor(string S)
+        {
+            foreach (string n in global::System.Enum.GetNames(typeof(TColor)))
+                if (string.Equals(n, S, global::System.StringComparison.OrdinalIgnoreCase)) return (TColor)global::System.Enum.Parse(typeof(TColor), n);
+            string s = (S ?? "").Trim();
+            if (s.StartsWith("$")) return (TColor)global::System.Convert.ToInt32(s.Substring(1), 16);
+            if (s.StartsWith("0x", global::System.StringComparison.OrdinalIgnoreCase)) return (TColor)global::System.Convert.ToInt32(s.Substring(2), 16);
+            int v;
+            if (int.TryParse(s, out v)) return (TColor)v;
+            throw new global::Borland.Delphi.System.EConvertError("'" + S + "' is not a valid integer value");
+        }
+
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }

@@ -375,7 +375,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
             FIsPrevRunning = false;
             // Detection runs only at run time and only in an exe. It never runs in the designer or
             // inside a library, which matches the IsLibrary check before CloseHandle in Dispose.
-            if (((int)(Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this)) & (int)(Borland.Vcl.Classes.TComponentState.csDesigning)) == 0 && Borland.Delphi.System.Unit.IsLibrary() == false) FindPreviousInstance();
+            if (((int)(Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this)) & (int)(Borland.Vcl.Classes.TComponentState.csDesigning)) == 0 && Borland.Delphi.System.Unit.IsLibrary == false) FindPreviousInstance();
             FTimerPool = new TLMDTimerPool(null, (TLMDTimerInterval)50, 0);
             FEditMode = TLMDEditModes.emInsert;
             FIniCtrl = new ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl(null);
@@ -419,7 +419,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
                 object obj4 = FCheckBitmap as object;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj4);
                 FCheckBitmap = obj4 as Borland.Vcl.Graphics.TBitmap;
-                if (Borland.Delphi.System.Unit.IsLibrary() == false) Borland.Vcl.Windows.Unit.CloseHandle(FMHandle);
+                if (Borland.Delphi.System.Unit.IsLibrary == false) Borland.Vcl.Windows.Unit.CloseHandle(FMHandle);
                 base.Dispose();
                 Disposed_ = true;
             }
