@@ -9,6 +9,7 @@ namespace Borland.Delphi.System
 {
     public partial class ClassRef : TClass { }
     public partial class ClassReference : TClass { }
+    public partial class EOutOfResources : global::System.Exception { public EOutOfResources() { } public EOutOfResources(string Msg) : base(Msg) { } }
     public partial class EInOutError : global::System.Exception { public EInOutError() { } public EInOutError(string Msg) : base(Msg) { } }
     public partial class EConvertError : global::System.Exception { public EConvertError() { } public EConvertError(string Msg) : base(Msg) { } }
     public partial class TAliasTypeBase { }
@@ -90,6 +91,8 @@ namespace Borland.Delphi.System
     {
         public double Value;
         public TDateTime(double v) { Value = v; }
+        /// <summary>The time of day part.</summary>
+        public TDateTime Time() { return new TDateTime(global::System.Math.Abs(Value - global::System.Math.Truncate(Value))); }
         public static TDateTime FromOADate(double d) { return new TDateTime(d); }
         public static TDateTime FromDateTime(global::System.DateTime d) { return new TDateTime(d.ToOADate()); }
         public double ToOADate() { return Value; }
@@ -237,7 +240,7 @@ namespace Borland.Delphi.System
         }
         public static global::System.Type ClassInfo(TClass Self) { return Self == null ? null : Self.InstanceType; }
         public static global::System.Type ClassInfo(object Self) { TClass c = Self as TClass; return c != null ? c.InstanceType : Self.GetType(); }
-        public static object MethodAddress(TClass Self, string Name)
+        public static global::System.Reflection.MemberInfo MethodAddress(TClass Self, string Name)
         {
             return Self.InstanceType.GetMethod(Name, global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Static | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.IgnoreCase);
         }
@@ -470,6 +473,7 @@ namespace Borland.Delphi.System
         public static void __ncafe2d68e7e29d260da0ace1(ref string S, int Index, char Ch) { SetStringChar(ref S, Index, Ch); }
         public static string __n52585a4b315c98648166f32b(char Ch) { return Ch.ToString(); }
         public static char UpCase(char Ch) { return Ch >= 'a' && Ch <= 'z' ? (char)(Ch - 32) : Ch; }
+        public static AnsiChar UpCase(AnsiChar Ch) { return (AnsiChar)(byte)UpCase((char)(byte)Ch); }
         public static string StringOfChar(char Ch, int Count) { return Count <= 0 ? "" : new string(Ch, Count); }
         /// <summary>Ordinal comparison (nil counts as empty): negative, zero or positive.</summary>
         public static int CompareStr(string S1, string S2) { return string.CompareOrdinal(S1 ?? "", S2 ?? ""); }

@@ -234,6 +234,7 @@ namespace Borland.Vcl.Classes
         public static int get_Tag(global::System.ComponentModel.Component Self) { return D(Self).Tag; }
         public static int GetTag(global::System.ComponentModel.Component Self) { return D(Self).Tag; }
         public static void SetTag(global::System.ComponentModel.Component Self, int Value) { D(Self).Tag = Value; }
+        public static void SetTag(global::System.ComponentModel.Component Self, object Value) { D(Self).Tag = Value == null ? 0 : global::System.Convert.ToInt32(Value); }
         public static void set_Tag(global::System.ComponentModel.Component Self, int Value) { D(Self).Tag = Value; }
         public static int get_DesignInfo(global::System.ComponentModel.Component Self) { return D(Self).DesignInfo; }
         public static void set_DesignInfo(global::System.ComponentModel.Component Self, int Value) { D(Self).DesignInfo = Value; }
@@ -285,10 +286,11 @@ namespace Borland.Vcl.Classes
         public static object GetSiteObject(global::System.ComponentModel.Component Self) { return Self.Site; }
         public static void HandleDisposed(global::System.ComponentModel.Component Self, object Sender, global::System.EventArgs E) { Destroy(Self); }
         public static bool IsImplementorOf(global::System.ComponentModel.Component Self, object I) { return I != null && ReferenceEquals(I, Self); }
-        public static void ReferenceInterface(global::System.ComponentModel.Component Self, object I, TOperation Operation)
+        public static bool ReferenceInterface(global::System.ComponentModel.Component Self, object I, TOperation Operation)
         {
             global::System.ComponentModel.Component c = I as global::System.ComponentModel.Component;
             if (c != null && Operation == TOperation.opInsert) FreeNotification(c, Self);
+            return c != null;
         }
         public static void UpdateRegistry(object Self, bool Register, string ClassID, string ProgID) { }
         public static bool UpdateAction(global::System.ComponentModel.Component Self, TBasicAction Action) { return false; }
@@ -937,6 +939,10 @@ namespace Borland.Vcl.Classes
         public virtual int Write(ulong Buffer) { return Write(global::System.BitConverter.GetBytes(Buffer), 0, 8); }
         public virtual int Write(float Buffer) { return Write(global::System.BitConverter.GetBytes(Buffer), 0, 4); }
         public virtual int Write(double Buffer) { return Write(global::System.BitConverter.GetBytes(Buffer), 0, 8); }
+        /// <summary>Reads Count bytes (at most 4) into an integer, low byte first.</summary>
+        public virtual int Read(ref int Buffer, int Count) { byte[] b; int n = global::System.Math.Min(Count, 4); int r = ReadN(n, out b); if (r == n) { int v = 0; for (int i = n - 1; i >= 0; i--) v = (v << 8) | b[i]; Buffer = v; } return r; }
+        /// <summary>Writes the Count low bytes (at most 4) of an integer, low byte first.</summary>
+        public virtual int Write(int Buffer, int Count) { return Write(global::System.BitConverter.GetBytes(Buffer), 0, global::System.Math.Min(Count, 4)); }
 
         private static void Need(int got, int want) { if (got != want) throw new EReadError("Stream read error"); }
         private static void Wrote(int put, int want) { if (put != want) throw new EWriteError("Stream write error"); }
@@ -1147,6 +1153,8 @@ namespace Borland.Vcl.Classes
         public TCollectionItem this[int Index] { get { return get_Items(Index); } set { set_Items(Index, value); } }
         public TCollectionItem get_Items(int Index) { if (Index < 0 || Index >= FItems.Count) TList.Error("List index out of bounds ({0})", Index); return FItems[Index]; }
         public void set_Items(int Index, TCollectionItem Value) { get_Items(Index).Assign(Value); }
+        protected internal TCollectionItem GetItem(int Index) { return get_Items(Index); }
+        protected internal void SetItem(int Index, TCollectionItem Value) { set_Items(Index, Value); }
         /// <summary>Makes a new item of ItemClass (through its metaclass) at the end.</summary>
         public TCollectionItem Add()
         {

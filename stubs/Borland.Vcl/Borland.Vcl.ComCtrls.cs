@@ -45,3 +45,18 @@ namespace Borland.Vcl.ComCtrls
         public static void _Initialization() { }
     }
 }
+
+// --- Constructors part 006 calls ---
+namespace Borland.Vcl.ComCtrls
+{
+    public partial class TCustomTreeView
+    {
+        public TCustomTreeView() : this(null) { }
+        public TCustomTreeView(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+    public partial class TCustomListView
+    {
+        public TCustomListView() : this(null) { }
+        public TCustomListView(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+}

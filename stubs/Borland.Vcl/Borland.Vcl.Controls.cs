@@ -650,3 +650,22 @@ namespace Borland.Vcl.Controls
             CN_SYSKEYDOWN = CN_BASE + 0x0104, CN_SYSCHAR = CN_BASE + 0x0106, CN_NOTIFY = CN_BASE + 0x004E;
     }
 }
+
+// --- Members part 006 calls ---
+namespace Borland.Vcl.Controls
+{
+    /// <summary>A window handle with the window procedure put in its place (subclassing).</summary>
+    public partial class THwndWrapper
+    {
+        public uint Handle;
+        public global::Borland.Vcl.Windows.TFNWndProc FObjInstance;
+    }
+    public static partial class Unit
+    {
+        /// <summary>Windows since 95 draws the new-style controls.</summary>
+        public static bool NewStyleControls = true;
+        /// <summary>Plain: no application window receives it here.</summary>
+        public static int SendAppMessage(int Msg, int WParam, int LParam) { return 0; }
+        public static int SendAppMessage(uint Msg, int WParam, int LParam) { return 0; }
+    }
+}

@@ -249,3 +249,23 @@ namespace Borland.Vcl.Graphics
         public static void _Initialization() { }
     }
 }
+
+// --- Members part 006 calls (plain: there is no GDI here) ---
+namespace Borland.Vcl.Graphics
+{
+    public partial class TFont
+    {
+        /// <summary>A GDI font handle; none here.</summary>
+        public global::System.IntPtr Handle { get { return global::System.IntPtr.Zero; } }
+    }
+    public partial class TCanvas
+    {
+        /// <summary>Plain: the canvas keeps no pixels.</summary>
+        public void set_Pixels(int X, int Y, TColor Value) { }
+    }
+    public partial class TBitmap
+    {
+        /// <summary>A GDI palette handle; none here.</summary>
+        public uint Palette { get { return 0; } }
+    }
+}

@@ -14,3 +14,18 @@ namespace Borland.Vcl.Menus
         public static void _Initialization() { }
     }
 }
+
+// --- Constructors part 006 calls ---
+namespace Borland.Vcl.Menus
+{
+    public partial class TMenu
+    {
+        public TMenu() : this(null) { }
+        public TMenu(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
+    }
+    public partial class TPopupMenu
+    {
+        public TPopupMenu() : this(null) { }
+        public TPopupMenu(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+}

@@ -14,6 +14,8 @@ namespace Borland.Vcl.SysUtils
     public partial class EAbort : global::System.Exception { public EAbort() { } public EAbort(string Msg) : base(Msg) { } }
 
     /// <summary>A directory search's state and current match.</summary>
+    /// <summary>The Win32 find data of a TSearchRec: the found name.</summary>
+    public partial struct TWin32FindData { public string cFileName; }
     public partial struct TSearchRec
     {
         public int Time;
@@ -21,12 +23,15 @@ namespace Borland.Vcl.SysUtils
         public int Attr;
         public string Name;
         public int ExcludeAttr;
+        public TWin32FindData FindData;
         internal string[] FFound;
         internal int FIndex;
     }
 
     public static partial class Unit
     {
+        /// <summary>Loads a Win32 library without error boxes; this program loads none (0).</summary>
+        public static int SafeLoadLibrary(string FileName, uint ErrorMode = 0x8001) { return 0; }
         // --- Locale: this machine's, as Delphi reads it at start-up ----------------------------------------------
         private static global::System.Globalization.CultureInfo Culture { get { return global::System.Globalization.CultureInfo.CurrentCulture; } }
         public static char DecimalSeparator = Culture.NumberFormat.NumberDecimalSeparator[0];
@@ -87,6 +92,7 @@ namespace Borland.Vcl.SysUtils
         public static bool Supports(object Instance, global::System.Type IID) { return Instance != null && IID.IsInstanceOfType(Instance); }
         public static bool Supports<T>(object Instance, out T Intf) where T : class { Intf = Instance as T; return Intf != null; }
         public static bool Supports(object Instance, global::System.Type IID, out object Intf) { Intf = Supports(Instance, IID) ? Instance : null; return Intf != null; }
+        public static bool Supports(object Instance, global::System.RuntimeTypeHandle IID, out object Intf) { return Supports(Instance, global::System.Type.GetTypeFromHandle(IID), out Intf); }
         /// <summary>Raises the silent exception (EAbort).</summary>
         public static void Abort() { throw new EAbort("Operation aborted"); }
 
@@ -612,7 +618,7 @@ namespace Borland.Vcl.SysUtils
                 string p = F.FFound[F.FIndex];
                 int a = (int)global::System.IO.File.GetAttributes(p) & 0x3F;
                 if ((a & F.ExcludeAttr) != 0) continue;
-                F.Name = global::System.IO.Path.GetFileName(p); F.Attr = a;
+                F.Name = global::System.IO.Path.GetFileName(p); F.FindData.cFileName = F.Name; F.Attr = a;
                 F.Size = (a & faDirectory) != 0 ? 0 : new global::System.IO.FileInfo(p).Length;
                 F.Time = DateTimeToFileDate(global::System.IO.File.GetLastWriteTime(p).ToOADate());
                 return 0;

@@ -119,7 +119,9 @@ namespace Borland.Vcl.Windows
         public void __Initialize__() { if (Privileges == null) Privileges = new _LUID_AND_ATTRIBUTES[1]; }
     }
     [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
-    public partial struct TMemoryStatusEx { public uint dwLength; public uint dwMemoryLoad; public ulong ullTotalPhys; public ulong ullAvailPhys; public ulong ullTotalPageFile; public ulong ullAvailPageFile; public ulong ullTotalVirtual; public ulong ullAvailVirtual; public ulong ullAvailExtendedVirtual; }
+    public partial struct TMemoryStatusEx { public uint dwLength; public uint dwMemoryLoad; public _ULARGE_INTEGER ullTotalPhys; public _ULARGE_INTEGER ullAvailPhys; public _ULARGE_INTEGER ullTotalPageFile; public _ULARGE_INTEGER ullAvailPageFile; public _ULARGE_INTEGER ullTotalVirtual; public _ULARGE_INTEGER ullAvailVirtual; public _ULARGE_INTEGER ullAvailExtendedVirtual; }
+    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
+    public partial struct _ULARGE_INTEGER { public long QuadPart; }
     [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
     public partial struct tagTEXTMETRIC { public int tmHeight; public int tmAscent; public int tmDescent; public int tmInternalLeading; public int tmExternalLeading; public int tmAveCharWidth; public int tmMaxCharWidth; public int tmWeight; public int tmOverhang; public int tmDigitizedAspectX; public int tmDigitizedAspectY; public char tmFirstChar; public char tmLastChar; public char tmDefaultChar; public char tmBreakChar; public byte tmItalic; public byte tmUnderlined; public byte tmStruckOut; public byte tmPitchAndFamily; public byte tmCharSet; }
     [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
@@ -184,7 +186,7 @@ namespace Borland.Vcl.Windows
         public static LongBool QueryPerformanceCounter(out long lpPerformanceCount) { lpPerformanceCount = global::System.Diagnostics.Stopwatch.GetTimestamp(); return (LongBool)1; }
         public static LongBool QueryPerformanceFrequency(out long lpFrequency) { lpFrequency = global::System.Diagnostics.Stopwatch.Frequency; return (LongBool)1; }
         public static uint GetLastError() { return FLastError; }
-        public static bool Succeeded(int hr) { return hr >= 0; }
+        public static LongBool Succeeded(int hr) { return (LongBool)(hr >= 0 ? 1 : 0); }
         public static uint RGB(byte r, byte g, byte b) { return (uint)(r | (g << 8) | (b << 16)); }
         public static LongBool SetRect(out global::Borland.Vcl.Types.TRect lprc, int xLeft, int yTop, int xRight, int yBottom) { lprc = global::Borland.Vcl.Types.Unit.Rect(xLeft, yTop, xRight, yBottom); return (LongBool)1; }
 
@@ -417,6 +419,7 @@ namespace Borland.Vcl.Windows
         public static LongBool DeleteDC(uint hdc) { return (LongBool)1; }
         public static uint CreateBitmap(int nWidth, int nHeight, uint cPlanes, uint cBitsPerPel, global::System.IntPtr lpvBits) { return 0; }
         public static uint SelectObject(uint hdc, uint h) { return 0; }
+        public static uint SelectObject(uint hdc, global::System.IntPtr h) { return 0; }
         public static LongBool DeleteObject(uint ho) { return (LongBool)1; }
         public static int SaveDC(uint hdc) { return 1; }
         public static LongBool RestoreDC(uint hdc, int nSavedDC) { return (LongBool)1; }

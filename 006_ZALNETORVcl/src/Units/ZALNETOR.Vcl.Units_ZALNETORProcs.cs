@@ -1888,7 +1888,7 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
             {
                 lExec1.cbSize = (uint)Marshal.SizeOf(typeof(_SHELLEXECUTEINFOW));
                 lExec1.fMask = ShellAPI.SEE_MASK_NOCLOSEPROCESS | ShellAPI.SEE_MASK_FLAG_DDEWAIT;
-                lExec1.Wnd = IntPtr.Zero;
+                lExec1.Wnd = 0;
                 lExec1.lpVerb = "Open";
                 lExec1.lpFile = l;
                 lExec1.lpParameters = null;
@@ -1903,7 +1903,7 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
             {
                 lExec2.cbSize = (uint)Marshal.SizeOf(typeof(_SHELLEXECUTEINFO));
                 lExec2.fMask = ShellAPI.SEE_MASK_NOCLOSEPROCESS | ShellAPI.SEE_MASK_FLAG_DDEWAIT;
-                lExec2.Wnd = IntPtr.Zero;
+                lExec2.Wnd = 0;
                 lExec2.lpVerb = int_Ref("Open");
                 lExec2.lpFile = int_Ref(l);
                 lExec2.lpParameters = null;

@@ -720,7 +720,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         }
         protected internal Borland.Vcl.Classes.TComponentSite GetSiteObject()
         {
-            return Borland.Vcl.Classes.TComponentHelper.GetSiteObject(this);
+            return Borland.Vcl.Classes.TComponentHelper.GetSiteObject(this) as Borland.Vcl.Classes.TComponentSite;
         }
         protected internal void HandleDisposed(object Sender, System.EventArgs Args)
         {

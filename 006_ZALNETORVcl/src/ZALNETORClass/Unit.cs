@@ -99,7 +99,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         int last = TComponentHelper.get_ComponentCount(aOwner) - 1;
         for (int index = 0; index <= last; index++)
         {
-          if (aClass.InstanceType().IsInstanceOfType(TComponentHelper.get_Components(aOwner, index)))
+          if (aClass.InstanceType.IsInstanceOfType(TComponentHelper.get_Components(aOwner, index)))
             ++count;
           // Stops at the second match; one instance alone is allowed.
           if (count > 1)

@@ -276,7 +276,7 @@ namespace ZALNETOR.Vcl.ZALNETORShUtils
     /// </summary>
     public static int ZALNETORGetRootFolderIndex([In] string AName)
     {
-      return Borland.Delphi.System.Unit.Pos(":", AName) != 0 || !ZALNETORStrings.Unit.ZALNETORStrStartsWith(AName, "sf", true) ? -1 : Borland.Vcl.TypInfo.Unit.GetEnumValue(typeof (TLMDRootFolder), AName);
+      return Borland.Delphi.System.Unit.Pos(":", AName) != 0 || !ZALNETORStrings.Unit.ZALNETORStrStartsWith(AName, "sf", 1) ? -1 : Borland.Vcl.TypInfo.Unit.GetEnumValue(typeof (TLMDRootFolder), AName);
     }
 
     /// <summary>

@@ -415,7 +415,7 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 			result = Borland.Vcl.Windows.Unit.CreateWindowEx(128u, TLMDWindowClass.lpszClassName, AWindowName, 2147483648u, 0, 0, 0, 0, 0u, 0u, Borland.Vcl.WinUtils.Unit.HInstance(), IntPtr.Zero);
 			if (WndMethod != null)
 			{
-				TFNWndProc wndProc = Borland.Vcl.WinUtils.Unit.MakeObjectInstance((Borland.Vcl.WinUtils.TWndMethod)WndMethod);
+				TFNWndProc wndProc = Borland.Vcl.WinUtils.Unit.MakeObjectInstance(new Borland.Vcl.Controls.TWndMethod(WndMethod));
 				if (Instances == null)
 				{
 					Instances = new Hashtable();
