@@ -8,6 +8,16 @@ namespace ZALNETOR.Vcl.ZALNETORInteropServices
 {
 	public partial class Reflector
 	{
+		/// <summary>Class reference of Reflector.</summary>
+		public class cw : TClass
+		{
+			public static readonly cw Instance = new cw();
+			public cw()
+			{
+				FInstanceTypeHandle = typeof(Reflector).TypeHandle;
+			}
+		}
+
 		public Reflector()
 		{
 		}
@@ -37,7 +47,7 @@ namespace ZALNETOR.Vcl.ZALNETORInteropServices
 		{
 			TObjectHelper.Free(this);
 		}
-		public /*virtual*/ _TClass ClassType()
+		public /*virtual*/ TClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -49,7 +59,7 @@ namespace ZALNETOR.Vcl.ZALNETORInteropServices
 		{
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
-		public static _TClass ClassParent(Reflector.cw Self)
+		public static TClass ClassParent(Reflector.cw Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -57,7 +67,7 @@ namespace ZALNETOR.Vcl.ZALNETORInteropServices
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
-		public static bool InheritsFrom(Reflector.cw Self, _TClass AClass)
+		public static bool InheritsFrom(Reflector.cw Self, TClass AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
@@ -138,6 +148,16 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
 {
 	public partial class ELMDCabError : Exception
 	{
+		/// <summary>Class reference of ELMDCabError.</summary>
+		public class cz : TClass
+		{
+			public static readonly cz Instance = new cz();
+			public cz()
+			{
+				FInstanceTypeHandle = typeof(ELMDCabError).TypeHandle;
+			}
+		}
+
 		public static Exception CreateFmt(ELMDCabError.cz Self, [In] string Msg, [In] params object[] Args)
 		{
 			return Borland.Vcl.SysUtils.ExceptionHelper.CreateFmt(Self, Msg, Args);
@@ -158,7 +178,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
 		{
 			TObjectHelper.Free(this);
 		}
-		public /*virtual*/ _TClass ClassType()
+		public /*virtual*/ TClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -170,7 +190,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
 		{
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
-		public static _TClass ClassParent(ELMDCabError.cz Self)
+		public static TClass ClassParent(ELMDCabError.cz Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -178,7 +198,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
-		public static bool InheritsFrom(ELMDCabError.cz Self, _TClass AClass)
+		public static bool InheritsFrom(ELMDCabError.cz Self, TClass AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}

@@ -1,5 +1,3 @@
-using Borland.Delphi;
-
 namespace ZALNETOR.Vcl.intfZALNETORFileDialog {
     /// <summary>
     /// Sequential layout with Unicode strings, matching the native filter specification: a display

@@ -3,12 +3,12 @@ namespace Borland.Vcl.Units
 	using System;
 	using Borland.Delphi;
 	using Borland.Vcl;
-	using Borland.Delphi.System;
-	using Borland.Vcl.ShlObj;
-	using Borland.Vcl.Windows;
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
 	using System.Security;
+	using Borland.Delphi.System;
+	using Borland.Vcl.Windows;
+	using Borland.Vcl.ShlObj;
 
 	sealed class ShlObj
 	{
