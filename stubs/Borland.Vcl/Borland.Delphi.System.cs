@@ -372,6 +372,11 @@ namespace Borland.Delphi.System
     public static partial class Unit
     {
         [global::System.ThreadStatic] internal static int FIOResult;
+        /// <summary>AElement in ASet.</summary>
+        public static bool __n46ad78fe9814556cf167f535(byte[] ASet, int AElement, int ASize)
+        {
+            return ASet != null && AElement >= 0 && (AElement >> 3) < ASize && (AElement >> 3) < ASet.Length && (ASet[AElement >> 3] & (1 << (AElement & 7))) != 0;
+        }
         /// <summary>The error of the last file operation (0 when it went well), and clears it.</summary>
         public static int IOResult() { int r = FIOResult; FIOResult = 0; return r; }
         /// <summary>The I/O check after a file operation: an error left by it is raised (EInOutError).</summary>

@@ -265,3 +265,82 @@ namespace Borland.Vcl.Forms
         public static void _Initialization() { }
     }
 }
+
+// --- Members part 006 calls ---
+namespace Borland.Vcl.Forms
+{
+    public delegate bool TWindowHook(ref global::Borland.Vcl.Messages.TMessage Message);
+
+    /// <summary>A display of this machine: its bounds and working area.</summary>
+    public partial class TMonitor
+    {
+        internal global::System.Windows.Forms.Screen FScreen;
+        internal int FNum;
+        public int MonitorNum { get { return FNum; } }
+        public bool Primary { get { return FScreen == null || FScreen.Primary; } }
+        public int Left { get { return FScreen == null ? 0 : FScreen.Bounds.Left; } }
+        public int Top { get { return FScreen == null ? 0 : FScreen.Bounds.Top; } }
+        public int Width { get { return FScreen == null ? 0 : FScreen.Bounds.Width; } }
+        public int Height { get { return FScreen == null ? 0 : FScreen.Bounds.Height; } }
+    }
+
+    /// <summary>Delphi's frame: a control container placed on forms.</summary>
+    public partial class TFrame : TScrollingWinControl
+    {
+        public TFrame() : this(null) { }
+        public TFrame(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
+
+    public partial class TApplication
+    {
+        private readonly global::System.Collections.Generic.List<TWindowHook> FWindowHooks = new global::System.Collections.Generic.List<TWindowHook>();
+        /// <summary>Hooks see the application window's messages first (none arrive here: there is no Win32 message loop).</summary>
+        public void HookMainWindow(TWindowHook Hook) { if (!FWindowHooks.Contains(Hook)) FWindowHooks.Add(Hook); }
+        public void UnhookMainWindow(TWindowHook Hook) { FWindowHooks.Remove(Hook); }
+        /// <summary>Reports an exception the application did not handle: written to the error output.</summary>
+        public void ShowException(global::System.Exception E) { global::System.Console.Error.WriteLine(E.Message); }
+    }
+
+    public partial class TCustomForm
+    {
+        /// <summary>The monitor the form is on: the one holding its centre, else the primary.</summary>
+        public TMonitor Monitor
+        {
+            get
+            {
+                global::System.Windows.Forms.Screen[] all = global::System.Windows.Forms.Screen.AllScreens;
+                for (int i = 0; i < all.Length; i++)
+                    if (all[i].Bounds.Contains(Left + Width / 2, Top + Height / 2)) return new TMonitor { FScreen = all[i], FNum = i };
+                return Unit.Screen.get_Monitors(0);
+            }
+        }
+        /// <summary>Sends the message to every control on the form.</summary>
+        public void Broadcast(ref object Message)
+        {
+            global::Borland.Vcl.Messages.TMessage m = Message as global::Borland.Vcl.Messages.TMessage;
+            if (m == null) return;
+            for (int i = 0; i < ControlCount; i++)
+                get_Controls(i).Perform(m.Msg, m.WParam, m.LParam);
+        }
+    }
+
+    public partial class TForm
+    {
+        /// <summary>The MDI client window; none (the form is no MDI parent here).</summary>
+        public uint ClientHandle { get { return 0; } }
+    }
+
+    public partial class TScreen
+    {
+        public int MonitorCount { get { return global::System.Windows.Forms.Screen.AllScreens.Length; } }
+        public TMonitor get_Monitors(int Index)
+        {
+            global::System.Windows.Forms.Screen[] all = global::System.Windows.Forms.Screen.AllScreens;
+            return new TMonitor { FScreen = Index < all.Length ? all[Index] : global::System.Windows.Forms.Screen.PrimaryScreen, FNum = Index };
+        }
+        public int WorkAreaLeft { get { return global::System.Windows.Forms.SystemInformation.WorkingArea.Left; } }
+        public int WorkAreaTop { get { return global::System.Windows.Forms.SystemInformation.WorkingArea.Top; } }
+        public int WorkAreaWidth { get { return global::System.Windows.Forms.SystemInformation.WorkingArea.Width; } }
+        public int WorkAreaHeight { get { return global::System.Windows.Forms.SystemInformation.WorkingArea.Height; } }
+    }
+}

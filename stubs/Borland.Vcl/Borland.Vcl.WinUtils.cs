@@ -8,6 +8,8 @@ namespace Borland.Vcl.WinUtils
     public static partial class Unit
     {
         private static int FNextWnd = 0x20000;
+        /// <summary>The module handle of the program; resources are looked up in it.</summary>
+        public static int HInstance() { return 0; }
         /// <summary>A handle for a window that receives messages through WndMethod (none arrive here: there is no Win32 message loop).</summary>
         public static int AllocateHWnd(global::Borland.Vcl.Controls.TWndMethod WndMethod) { return global::System.Threading.Interlocked.Increment(ref FNextWnd); }
         public static void DeallocateHWnd(int Wnd) { }

@@ -1092,6 +1092,8 @@ namespace Borland.Vcl.Windows
         public static LongBool QueryPerformanceFrequency(out long lpFrequency) { lpFrequency = global::System.Diagnostics.Stopwatch.Frequency; return (LongBool)1; }
         public static uint GetLastError() { return FLastError; }
         public static bool Succeeded(int hr) { return hr >= 0; }
+        /// <summary>Plain: the previous window procedure is not called (no Win32 window here).</summary>
+        public static global::System.IntPtr CallWindowProc(global::System.IntPtr lpPrevWndFunc, uint hWnd, uint Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return global::System.IntPtr.Zero; }
         public static LongBool SetRect(out global::Borland.Vcl.Types.TRect lprc, int xLeft, int yTop, int xRight, int yBottom) { lprc = global::Borland.Vcl.Types.Unit.Rect(xLeft, yTop, xRight, yBottom); return (LongBool)1; }
 
         // Locale and time: this machine's culture and clock.
@@ -1321,7 +1323,7 @@ namespace Borland.Vcl.Windows
         public static LongBool BitBlt(uint hdcDest, int nXDest, int nYDest, int nWidth, int nHeight, uint hdcSrc, int nXSrc, int nYSrc, uint dwRop) { return (LongBool)0; }
         public static LongBool GetTextMetrics(uint hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
         public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
-        public static global::System.IntPtr LoadBitmap(int hInstance, int lpBitmapName) { return global::System.IntPtr.Zero; }
+        public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
 
         public static uint GetActiveWindow() { return 0; }

@@ -330,7 +330,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
                 Borland.Vcl.Forms.Unit.Screen.get_Forms(idx).Perform(CM_LMDTHEMECHANGED, 0, 0);
                 if (Borland.Vcl.Forms.Unit.Screen.get_Forms(idx).Visible)
                 {
-                    FRun = Borland.Vcl.Forms.Unit.Screen.get_Forms(idx);
+                    FRun = Borland.Vcl.Forms.Unit.Screen.get_Forms(idx) as Borland.Vcl.Forms.TForm;
                     object msgObj = Msg;
                     // Broadcast takes the message as an object by reference, so the message is
                     // boxed and then unboxed again afterwards.

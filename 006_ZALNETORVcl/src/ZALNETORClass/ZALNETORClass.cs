@@ -18,7 +18,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
   [StructLayout(LayoutKind.Sequential)]
   internal struct TLMDMemMapArr
   {
-    public System.IntPtr hPrevInst;
+    public int hPrevInst;
     public int hPrevAppWin;
     public int hPrevMainWin;
   }

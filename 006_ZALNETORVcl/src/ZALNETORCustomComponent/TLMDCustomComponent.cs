@@ -23,11 +23,6 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComponent
             Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner);
         }
 
-        static TLMDCustomComponent()
-        {
-            RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
-        }
-
         public virtual TLMDPackageID getZALNETORPackage()
         {
             return TLMDPackageID.pi_ZALNETOR_TOOLS;

@@ -848,7 +848,6 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 		}
 		
 		
-		static TLMDRegOptions() => RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORRegExpr.Unit).TypeHandle);
 		
 		
 		protected internal virtual void AssignTo(MarshalByRefObject Dest)
