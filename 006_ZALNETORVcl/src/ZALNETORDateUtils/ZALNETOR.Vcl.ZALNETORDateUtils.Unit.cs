@@ -839,6 +839,9 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
     {
       double julian;
       double gregorianStart = 588829;
+      // 588829 is d + 31*(m + 12*y) for 15 October 1582, the first Gregorian day; that day and
+      // later dates get the century leap-year correction.
+      double dayIndex = d + 31 * (m + 12 * y);
       // There is no year 0, so year -1 becomes 0 for the arithmetic.
       if (y < 0)
       {
@@ -855,10 +858,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
       }
       julian = Borland.Delphi.System.Unit.Int(1461 * y / 4D) 
       + Borland.Delphi.System.Unit.Int(153 * m / 5D) + d + 1720995D;
-      double dayIndex = d + 31 * (m + 12 * y);
-      // 588829 is d + 31*(m + 12*y) at the Gregorian changeover in October 1582; later dates get
-      // the century leap-year correction.
-      if (dayIndex > gregorianStart)
+      if (dayIndex >= gregorianStart)
       {
         double century = Borland.Delphi.System.Unit.Int(y / 100D);
         julian = julian + 2 - century + Borland.Delphi.System.Unit.Int(century / 4D);

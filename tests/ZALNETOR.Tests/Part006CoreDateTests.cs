@@ -1,0 +1,53 @@
+using Xunit;
+using Borland.Delphi.System;
+using SysUtils = Borland.Vcl.SysUtils.Unit;
+using DateUtils = ZALNETOR.Vcl.ZALNETORDateUtils.Unit;
+
+namespace ZALNETOR.Tests
+{
+    public class Part006CoreDateTests
+    {
+        private static string Text(TDateTime d) { return SysUtils.FormatDateTime("yyyy-mm-dd hh:nn", d); }
+
+        /// <summary>Job: a date shifted by months and minutes, and its Julian day and week.</summary>
+        [Fact]
+        public void DateIsShiftedAndNumbered()
+        {
+            TDateTime start = SysUtils.EncodeDate(2020, 3, 15) + SysUtils.EncodeTime(10, 0, 0, 0);
+            Assert.Equal("2021-04-15 12:30", Text(DateUtils.ZALNETOROffsetDateTime(start, 0, 13, 0, 0, 150, 0, 0)));
+            Assert.Equal(2451545, DateUtils.ZALNETORDateToJulianDays(1, 1, 2000));
+            Assert.Equal(50, DateUtils.ZALNETORWeekNumber(2026, 12, 13));
+        }
+
+        /// <summary>Days are added before months and years: 15 March 2020 + 20 days is 4 April, then a year on.</summary>
+        [Fact]
+        public void OffsetAddsDaysBeforeYears()
+        {
+            TDateTime start = SysUtils.EncodeDate(2020, 3, 15);
+            Assert.Equal("2021-04-04 00:00", Text(DateUtils.ZALNETOROffsetDateTime(start, 1, 0, 20, 0, 0, 0, 0)));
+            Assert.Equal("2020-05-05 00:00", Text(DateUtils.ZALNETORIncDate(start, 20, 1, 0)));
+        }
+
+        /// <summary>The Gregorian correction starts on 15 October 1582; the day before it (4 October, Julian) follows on.</summary>
+        [Fact]
+        public void JulianDaysAcrossTheGregorianChangeover()
+        {
+            Assert.Equal(2299161, DateUtils.ZALNETORDateToJulianDays(15, 10, 1582));
+            Assert.Equal(2299160, DateUtils.ZALNETORDateToJulianDays(4, 10, 1582));
+            Assert.Equal("2020-03-15 00:00", Text(DateUtils.ZALNETORJulianToDate(DateUtils.ZALNETORDateToJulian(SysUtils.EncodeDate(2020, 3, 15)))));
+        }
+
+        /// <summary>Weeks start on Monday; the days around New Year belong to the week holding the year's first Thursday.</summary>
+        [Fact]
+        public void WeekNumbersAtYearEnds()
+        {
+            Assert.Equal(53, DateUtils.ZALNETORWeekNumber(2021, 1, 1));
+            Assert.Equal(1, DateUtils.ZALNETORWeekNumber(2021, 1, 4));
+            Assert.Equal(1, DateUtils.ZALNETORWeekNumber(2024, 12, 31));
+            Assert.Equal(1, DateUtils.ZALNETORDayOfWeek(13, 12, 2026));
+            Assert.Equal(29, DateUtils.ZALNETORDaysPerMonth(2024, 2));
+            Assert.Equal(28, DateUtils.ZALNETORDaysPerMonth(2100, 2));
+            Assert.Equal(61, DateUtils.ZALNETORDayNumber(2024, 3, 1));
+        }
+    }
+}
