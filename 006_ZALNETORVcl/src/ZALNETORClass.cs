@@ -9,7 +9,7 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.SysUtils;
 
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.ZALNETORClass
 {
 
 /// <summary><c>ZALNETOR.Vcl.ZALNETORClass/TLMDTimer</c>
@@ -34,7 +34,7 @@ public partial class TLMDTimer : IDisposable
 	/// </summary>
 	static TLMDTimer()
 	{
-	RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORClass).TypeHandle);
+	RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
 	}
 
 	internal void SetEnabled([In
@@ -48,7 +48,7 @@ public partial class TLMDTimer : IDisposable
 	FEnabled = Value;
 	if (FGlobalTimer)
 	{
-		ZALNETOR.Vcl.Units.ZALNETORClass.ZALNETORApplication[FTimerID].Enabled = FEnabled;
+		Unit.ZALNETORApplication[FTimerID].Enabled = FEnabled;
 	}
 	else
 	FTimer.Enabled = FEnabled;
@@ -79,7 +79,7 @@ public partial class TLMDTimer : IDisposable
 	FInterval = Value;
 	if (FGlobalTimer)
 	{
-		ZALNETOR.Vcl.Units.ZALNETORClass.ZALNETORApplication[FTimerID].Interval = FInterval;
+		Unit.ZALNETORApplication[FTimerID].Interval = FInterval;
 	}
 	else
 	FTimer.Interval = FInterval;
@@ -94,9 +94,9 @@ public partial class TLMDTimer : IDisposable
 	{
 	// The entry is disabled and its handler detached before removal, so the pool cannot call back
 	// into this object once the ID is released.
-	ZALNETOR.Vcl.Units.ZALNETORClass.ZALNETORApplication[FTimerID].Enabled = false;
-	ZALNETOR.Vcl.Units.ZALNETORClass.ZALNETORApplication[FTimerID].set_OnTimer(null);
-	ZALNETOR.Vcl.Units.ZALNETORClass.ZALNETORApplication.RemoveTimer(FTimerID);
+	Unit.ZALNETORApplication[FTimerID].Enabled = false;
+	Unit.ZALNETORApplication[FTimerID].set_OnTimer(null);
+	Unit.ZALNETORApplication.RemoveTimer(FTimerID);
 	// Resetting the ID makes a second RemoveTimer call a no-op.
 	FTimerID = 0;
 	}
@@ -120,7 +120,7 @@ public partial class TLMDTimer : IDisposable
 	{
 	// Pooled intervals are rounded up to a multiple of 50. For example, 120 becomes (2 + 1) * 50 =
 	// 150, while 100 and 0 stay as they are.
-	FTimerID = ZALNETOR.Vcl.Units.ZALNETORClass.ZALNETORApplication.AddTimer((ushort)((FInterval % 50) > 0 ? (FInterval / 50 + 1) * 50 : FInterval), Timer);
+	FTimerID = Unit.ZALNETORApplication.AddTimer((ushort)((FInterval % 50) > 0 ? (FInterval / 50 + 1) * 50 : FInterval), Timer);
 	// AddTimer returns 0 when it cannot register a timer. That is also the "no entry" value
 	// RemoveTimer checks for.
 	if (FTimerID == 0)
@@ -130,7 +130,7 @@ public partial class TLMDTimer : IDisposable
 	}
 	// A new pool entry takes the current enabled state. This is how the constructor's gEnabled
 	// reaches it.
-	ZALNETOR.Vcl.Units.ZALNETORClass.ZALNETORApplication[FTimerID].Enabled = FEnabled;
+	Unit.ZALNETORApplication[FTimerID].Enabled = FEnabled;
 	}
 	else
 	{
@@ -236,8 +236,8 @@ public partial class TLMDTimer : IDisposable
 	TObjectHelper.Free(this);
 	}
 
-	[return: TAliasType(typeof(ClassReference))]
-	public ClassReference ClassType()
+	[return: TAliasType(typeof(TClass))]
+	public TClass ClassType()
 	{
 	return TObjectHelper.ClassType(this);
 	}
@@ -247,58 +247,58 @@ public partial class TLMDTimer : IDisposable
 	/// </summary>
 	[TMethod(4u)
 	]
-	public static string ClassName(TimerFactory Self)
+	public static string ClassName(bm Self)
 	{
-	return TObjectHelper.ClassName((ClassReference)Self);
+	return TObjectHelper.ClassName((TClass)Self);
 	}
 
 	[TMethod(4u)
 	]
-	public static bool ClassNameIs(TimerFactory Self, [In
+	public static bool ClassNameIs(bm Self, [In
 
 
 	] 	string Name)
 	{
-	return TObjectHelper.ClassNameIs((ClassReference)Self, Name);
+	return TObjectHelper.ClassNameIs((TClass)Self, Name);
 	}
 
 	[TMethod(4u)
 	]
-	[return: TAliasType(typeof(ClassReference))]
-	public static ClassReference ClassParent(TimerFactory Self)
+	[return: TAliasType(typeof(TClass))]
+	public static TClass ClassParent(bm Self)
 	{
-	return TObjectHelper.ClassParent((ClassReference)Self);
+	return TObjectHelper.ClassParent((TClass)Self);
 	}
 
 	[TMethod(4u)
 	]
-	public static Type ClassInfo(TimerFactory Self)
+	public static Type ClassInfo(bm Self)
 	{
-	return TObjectHelper.ClassInfo((ClassReference)Self);
+	return TObjectHelper.ClassInfo((TClass)Self);
 	}
 
 	[TMethod(4u)
 	]
-	public static bool InheritsFrom(TimerFactory Self, ClassReference AClass)
+	public static bool InheritsFrom(bm Self, TClass AClass)
 	{
-	return TObjectHelper.InheritsFrom((ClassReference)Self, AClass);
+	return TObjectHelper.InheritsFrom((TClass)Self, AClass);
 	}
 
 	[TMethod(4u)
 	]
-	public static System.Reflection.MemberInfo MethodAddress(TimerFactory Self, [In
+	public static System.Reflection.MemberInfo MethodAddress(bm Self, [In
 
 
 	] 	string AName)
 	{
-	return TObjectHelper.MethodAddress((ClassReference)Self, AName);
+	return TObjectHelper.MethodAddress((TClass)Self, AName);
 	}
 
 	[TMethod(4u)
 	]
-	public static string MethodName(TimerFactory Self, System.Reflection.MemberInfo ACode)
+	public static string MethodName(bm Self, System.Reflection.MemberInfo ACode)
 	{
-	return TObjectHelper.MethodName((ClassReference)Self, ACode);
+	return TObjectHelper.MethodName((TClass)Self, ACode);
 	}
 
 	public object FieldAddress([In
@@ -320,9 +320,20 @@ public partial class TLMDTimer : IDisposable
 [TUnitName("ZALNETOR.Vcl.ZALNETORClass")]
 public partial class ELMDOneInstError : Exception
 {
+	/// <summary>
+	/// Raised when a second instance of a one-per-owner component (cName) is created; aValue tells the
+	/// kind of owner the check ran for.
+	/// </summary>
+	public ELMDOneInstError([In] string cName, byte aValue) : base(cName)
+	{
+		Kind = aValue;
+	}
+	public readonly byte Kind;
+	
+
 	static ELMDOneInstError()
 	{
-	RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.Units.ZALNETORClass).TypeHandle);
+	RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
 	}
 
 	/// <summary>
@@ -331,7 +342,7 @@ public partial class ELMDOneInstError : Exception
 	/// </summary>
 	[TMethod(4u)
 	]
-	public static Exception CreateFmt(OneInstanceErrorFactory Self, [In
+	public static Exception CreateFmt(bn Self, [In
 
 
 	] 	string Msg, [In
@@ -339,22 +350,22 @@ public partial class ELMDOneInstError : Exception
 
 	] params object[] Args)
 	{
-	return ExceptionHelper.CreateFmt((ClassReference)Self, Msg, Args);
+	return ExceptionHelper.CreateFmt((TClass)Self, Msg, Args);
 	}
 
 	[TMethod(4u)
 	]
-	public static Exception CreateHelp(OneInstanceErrorFactory Self, [In
+	public static Exception CreateHelp(bn Self, [In
 
 
 	] 	string Msg, int AHelpContext)
 	{
-	return ExceptionHelper.CreateHelp((ClassReference)Self, Msg, AHelpContext);
+	return ExceptionHelper.CreateHelp((TClass)Self, Msg, AHelpContext);
 	}
 
 	[TMethod(4u)
 	]
-	public static Exception CreateFmtHelp(OneInstanceErrorFactory Self, [In
+	public static Exception CreateFmtHelp(bn Self, [In
 
 
 	] 	string Msg, [In
@@ -362,22 +373,22 @@ public partial class ELMDOneInstError : Exception
 
 	] 	object[] Args, int AHelpContext)
 	{
-	return ExceptionHelper.CreateFmtHelp((ClassReference)Self, Msg, Args, AHelpContext);
+	return ExceptionHelper.CreateFmtHelp((TClass)Self, Msg, Args, AHelpContext);
 	}
 
 	[TMethod(4u)
 	]
-	public static Exception CreateRes(OneInstanceErrorFactory Self, [In
+	public static Exception CreateRes(bn Self, [In
 
 
 	] 	string Msg)
 	{
-	return ExceptionHelper.CreateRes((ClassReference)Self, Msg);
+	return ExceptionHelper.CreateRes((TClass)Self, Msg);
 	}
 
 	[TMethod(4u)
 	]
-	public static Exception CreateResFmt(OneInstanceErrorFactory Self, [In
+	public static Exception CreateResFmt(bn Self, [In
 
 
 	] 	string Msg, [In
@@ -385,7 +396,7 @@ public partial class ELMDOneInstError : Exception
 
 	] 	params object[] Args)
 	{
-	return ExceptionHelper.CreateResFmt((ClassReference)Self, Msg, Args);
+	return ExceptionHelper.CreateResFmt((TClass)Self, Msg, Args);
 	}
 
 	public void Free()
@@ -393,66 +404,66 @@ public partial class ELMDOneInstError : Exception
 	TObjectHelper.Free(this);
 	}
 
-	[return: TAliasType(typeof(ClassReference))]
-	public ClassReference ClassType()
+	[return: TAliasType(typeof(TClass))]
+	public TClass ClassType()
 	{
 	return TObjectHelper.ClassType(this);
 	}
 
 	[TMethod(4u)
 	]
-	public static string ClassName(OneInstanceErrorFactory Self)
+	public static string ClassName(bn Self)
 	{
-	return TObjectHelper.ClassName((ClassReference)Self);
+	return TObjectHelper.ClassName((TClass)Self);
 	}
 
 	[TMethod(4u)
 	]
-	public static bool ClassNameIs(OneInstanceErrorFactory Self, [In
+	public static bool ClassNameIs(bn Self, [In
 
 
 	] 	string Name)
 	{
-	return TObjectHelper.ClassNameIs((ClassReference)Self, Name);
+	return TObjectHelper.ClassNameIs((TClass)Self, Name);
 	}
 
 	[TMethod(4u)
 	]
-	[return: TAliasType(typeof(ClassReference))]
-	public static ClassReference ClassParent(OneInstanceErrorFactory Self)
+	[return: TAliasType(typeof(TClass))]
+	public static TClass ClassParent(bn Self)
 	{
-	return TObjectHelper.ClassParent((ClassReference)Self);
+	return TObjectHelper.ClassParent((TClass)Self);
 	}
 
 	[TMethod(4u)
 	]
-	public static Type ClassInfo(OneInstanceErrorFactory Self)
+	public static Type ClassInfo(bn Self)
 	{
-	return TObjectHelper.ClassInfo((ClassReference)Self);
+	return TObjectHelper.ClassInfo((TClass)Self);
 	}
 
 	[TMethod(4u)
 	]
-	public static bool InheritsFrom(OneInstanceErrorFactory Self, ClassReference AClass)
+	public static bool InheritsFrom(bn Self, TClass AClass)
 	{
-	return TObjectHelper.InheritsFrom((ClassReference)Self, AClass);
+	return TObjectHelper.InheritsFrom((TClass)Self, AClass);
 	}
 
 	[TMethod(4u)
 	]
-	public static System.Reflection.MemberInfo MethodAddress(OneInstanceErrorFactory Self, [In
+	public static System.Reflection.MemberInfo MethodAddress(bn Self, [In
 
 
 	] 	string AName)
 	{
-	return TObjectHelper.MethodAddress((ClassReference)Self, AName);
+	return TObjectHelper.MethodAddress((TClass)Self, AName);
 	}
 
 	[TMethod(4u)
 	]
-	public static string MethodName(OneInstanceErrorFactory Self, System.Reflection.MemberInfo ACode)
+	public static string MethodName(bn Self, System.Reflection.MemberInfo ACode)
 	{
-	return TObjectHelper.MethodName((ClassReference)Self, ACode);
+	return TObjectHelper.MethodName((TClass)Self, ACode);
 	}
 
 	public object FieldAddress([In

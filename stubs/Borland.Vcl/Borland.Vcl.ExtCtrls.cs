@@ -51,6 +51,10 @@ namespace Borland.Vcl.ExtCtrls
     {
         public TTimer() : this(null) { }
         public TTimer(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
+        /// <summary>Plain: the timer keeps its settings; ticks come from a Win32 message loop, which is not here.</summary>
+        public bool Enabled { get; set; } = true;
+        public int Interval { get; set; } = 1000;
+        public global::Borland.Vcl.Classes.TNotifyEvent OnTimer { get; set; }
     }
 
     // Nested metaclasses and option types, under the names the callers give them.
