@@ -694,7 +694,7 @@ namespace ZALNETOR.Vcl
 				Result = ((aValue == null ? (i)0 : aValue.Length) > (((Result) == null) ? (i)0 : Result.Length))?((((Result) == null) ? "" : Result).PadRight((aValue == null ? (i)0 : aValue.Length))):((((Result) == null) ? "" : Result).Substring(0, (aValue == null ? (i)0 : aValue.Length)));
 				for (i = (i)1; i <= (aValue == null ? (i)0 : aValue.Length); i++)
 				{
-					Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref Result, i - 1, (c)((u)(aValue[i - 1]) ^ ((Key) >> (i)8)));
+					Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref Result, i - 1, (c)(u)((u)(aValue[i - 1]) ^ ((Key) >> (i)8)));
 					// The rolling key is advanced from the output character. Unsigned arithmetic
 					// wraps around, so the key always stays within 32 bits.
 					Key = ((u)(Result[i - 1]) + Key) * (s)52845 + (s)22719;
@@ -714,7 +714,7 @@ namespace ZALNETOR.Vcl
 				Result = ((aValue == null ? (i)0 : aValue.Length) > (((Result) == null) ? (i)0 : Result.Length))?((((Result) == null) ? "" : Result).PadRight((aValue == null ? (i)0 : aValue.Length))):((((Result) == null) ? "" : Result).Substring(0, (aValue == null ? (i)0 : aValue.Length)));
 				for (i = (i)1; i <= (aValue == null ? (i)0 : aValue.Length); i++)
 				{
-					Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref Result, i - 1, (c)((u)(aValue[i - 1]) ^ ((Key) >> (i)8)));
+					Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref Result, i - 1, (c)(u)((u)(aValue[i - 1]) ^ ((Key) >> (i)8)));
 					// The key advances from the input character here, which is the scrambled text.
 					// Encode advanced it from that same scrambled character, so both sides evolve
 					// the key identically.

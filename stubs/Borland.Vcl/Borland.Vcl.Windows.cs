@@ -1100,6 +1100,7 @@ namespace Borland.Vcl.Windows
         public static uint GetThreadLocale() { return (uint)global::System.Globalization.CultureInfo.CurrentCulture.LCID; }
         public static ushort GetSystemDefaultLangID() { return (ushort)(global::System.Globalization.CultureInfo.InstalledUICulture.LCID & 0xFFFF); }
         public static int GetLocaleInfo(uint Locale, uint LCType, global::System.Text.StringBuilder lpLCData, int cchData) { return GetLocaleInfoW(Locale, (int)LCType, lpLCData, cchData); }
+        public static int GetLocaleInfo(int Locale, int LCType, global::System.Text.StringBuilder lpLCData, int cchData) { return GetLocaleInfoW((uint)Locale, LCType, lpLCData, cchData); }
         /// <summary>The few locale items the callers ask for, from this machine's culture; others give nothing.</summary>
         public static int GetLocaleInfoW(uint Locale, int LCType, global::System.Text.StringBuilder lpLCData, int cchData)
         {
