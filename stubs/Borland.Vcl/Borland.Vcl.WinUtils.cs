@@ -8,8 +8,6 @@ namespace Borland.Vcl.WinUtils
     public static partial class Unit
     {
         private static int FNextWnd = 0x20000;
-        /// <summary>The module handle of the program; resources are looked up in it.</summary>
-        public static int HInstance() { return 0; }
         /// <summary>A handle for a window that receives messages through WndMethod (none arrive here: there is no Win32 message loop).</summary>
         public static int AllocateHWnd(global::Borland.Vcl.Controls.TWndMethod WndMethod) { return global::System.Threading.Interlocked.Increment(ref FNextWnd); }
         public static void DeallocateHWnd(int Wnd) { }
@@ -62,5 +60,11 @@ namespace Borland.Vcl.WinUtils
             for (int i = 0; i < AArray.Length; i++)
                 AArray.SetValue(Marshal.PtrToStructure(new IntPtr(ABuffer.ToInt64() + (long)i * size), t), i);
         }
+    }
+
+    public static partial class Unit
+    {
+        /// <summary>The module handle of the program; resources are looked up in it.</summary>
+        public static int HInstance() { return 0; }
     }
 }
