@@ -170,7 +170,7 @@ namespace ZALNETOR.Vcl.ZALNETORIniCtrl
 		    System.Reflection.MemberInfo LPropInfo;
 		    int I;//Integer;
 		    int mmcursorCount;
-		    int lResult = Borland.Vcl.TypInfo.Unit.GetTypeData(Borland.Delphi.System.TObjectHelper.ClassInfo(Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc(AInstance))).PropCount();
+		    int lResult = Borland.Vcl.TypInfo.Unit.GetTypeData(Borland.Delphi.System.TObjectHelper.ClassInfo(Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc(AInstance))).PropCount;
 		    System.Reflection.MemberInfo[] lBuffer = default(System.Reflection.MemberInfo[]);
 		    // A class with no published properties writes nothing and never touches the settings
 		    // file.
@@ -282,7 +282,7 @@ namespace ZALNETOR.Vcl.ZALNETORIniCtrl
 		    System.Reflection.MemberInfo LPropInfo;
 		    int I;//Integer;
 		    int mmcursorCount;
-		    int lResult = Borland.Vcl.TypInfo.Unit.GetTypeData(Borland.Delphi.System.TObjectHelper.ClassInfo(Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc(AInstance))).PropCount();
+		    int lResult = Borland.Vcl.TypInfo.Unit.GetTypeData(Borland.Delphi.System.TObjectHelper.ClassInfo(Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc(AInstance))).PropCount;
 		    System.Reflection.MemberInfo[] lBuffer = default(System.Reflection.MemberInfo[]);
 		    if(lResult > 0)
 		    {
