@@ -1,0 +1,77 @@
+using System.ComponentModel;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Xunit;
+using ZALNETOR.Vcl.ZALNETORVldBase;
+
+namespace ZALNETOR.Tests
+{
+    /// <summary>The validation base classes are abstract; these are the smallest descendants a program writes.</summary>
+    internal class NumberRangeValidator : TLMDCustomValidator
+    {
+        public int Min, Max;
+        public NumberRangeValidator(Component AOwner) : base(AOwner) { }
+        protected override int PerformValidation(string ValueToValidate)
+        {
+            int v;
+            return int.TryParse(ValueToValidate, out v) && v >= Min && v <= Max ? 0 : ErrorLevel;
+        }
+    }
+
+    internal class RecordingErrorProvider : TLMDCustomErrorProvider
+    {
+        public string Shown;
+        public int ShownLevel = -1;
+        public RecordingErrorProvider(Component AOwner) : base(AOwner) { }
+        protected override void DoDisplayError(ILMDValidatedControl control, string ErrorMsg, int ErrorLevel)
+        {
+            Shown = ErrorMsg;
+            ShownLevel = ErrorLevel;
+        }
+    }
+
+    internal class ValueControl : ILMDValidatedControl
+    {
+        public string Value = "";
+        public string ValidationMsgString { get; set; }
+        public TControl Control { get { return null; } }
+        public TBrush ControlBackBrush { get { return null; } }
+        public TFont ControlFont { get { return null; } }
+        public TLMDValidationEntity Validator { get; set; }
+        public string GetValueToValidate() { return Value; }
+        public bool SupportsDefaultIndication() { return false; }
+        public void RespondToError(int ErrorLevel) { }
+    }
+
+    public class Part006CoreValidationTests
+    {
+        /// <summary>Job: a value out of range is reported through the error provider, with %F replaced.</summary>
+        [Fact]
+        public void OutOfRangeValueIsShownByTheErrorProvider()
+        {
+            var provider = new RecordingErrorProvider(null);
+            var validator = new NumberRangeValidator(null) { Min = 1, Max = 10 };
+            validator.ErrorProvider = provider;
+            validator.ErrorMessage = "%F must lie between 1 and 10";
+            var field = new ValueControl { Value = "42", ValidationMsgString = "Quantity" };
+
+            Assert.Equal(1, validator.Validate(field));
+            Assert.Equal("Quantity must lie between 1 and 10", provider.Shown);
+
+            field.Value = "5";
+            Assert.Equal(0, validator.Validate(field));
+            Assert.Equal("", provider.Shown);
+        }
+
+        /// <summary>An inactive provider shows nothing; an inactive validator passes everything.</summary>
+        [Fact]
+        public void InactiveProviderAndValidatorStaySilent()
+        {
+            var provider = new RecordingErrorProvider(null) { Active = false };
+            var validator = new NumberRangeValidator(null) { Min = 1, Max = 10, ErrorProvider = provider, ErrorMessage = "bad" };
+            var field = new ValueControl { Value = "42" };
+            Assert.Equal(1, validator.Validate(field));
+            Assert.Null(provider.Shown);
+        }
+    }
+}
