@@ -4,15 +4,6 @@ namespace Borland.Vcl.Variants
     /// <summary>The Variant conversions (a Variant is an object holding the value).</summary>
     public static partial class VariantHelper
     {
-        /// <summary>Variant to Integer: numbers are rounded, numeric text is parsed; Null/nil is an error as in Delphi.</summary>
-        public static int op_Implicit(object V)
-        {
-            if (V == null || V is global::System.DBNull) throw new global::Borland.Delphi.System.EConvertError("Could not convert variant of type (Null) into type (Integer)");
-            if (V is string) return global::Borland.Vcl.SysUtils.Unit.StrToInt((string)V);
-            if (V is bool) return (bool)V ? -1 : 0;
-            if (V is double || V is float || V is decimal) return (int)global::System.Math.Round(global::System.Convert.ToDouble(V), global::System.MidpointRounding.ToEven);
-            return global::System.Convert.ToInt32(V);
-        }
         public static object op_Implicit(int V) { return V; }
         public static object op_Implicit(long V) { return V; }
         public static object op_Implicit(string V) { return V; }
@@ -33,9 +24,12 @@ namespace Borland.Vcl.Variants
         /// <summary>The Variant type code of the value a Variant holds.</summary>
         public static int VarType(object V)
         {
+            if (V is Variant) V = ((Variant)V).Value;
             if (V == null) return varEmpty;
             if (V is global::System.DBNull) return varNull;
+            if (V is byte[]) return varArray | varByte;
             if (V is global::System.Array) return varArray | varVariant;
+            if (V is global::Borland.Delphi.System.AnsiString) return varString;
             switch (global::System.Type.GetTypeCode(V.GetType()))
             {
                 case global::System.TypeCode.Int16: return varSmallint;
@@ -87,7 +81,16 @@ namespace Borland.Vcl.Variants
         public static implicit operator sbyte(Variant v) { return global::System.Convert.ToSByte(Plain(v.Value), Inv); }
         public static implicit operator short(Variant v) { return global::System.Convert.ToInt16(Plain(v.Value), Inv); }
         public static implicit operator ushort(Variant v) { return global::System.Convert.ToUInt16(Plain(v.Value), Inv); }
-        public static implicit operator int(Variant v) { return global::System.Convert.ToInt32(Plain(v.Value), Inv); }
+        /// <summary>Variant to Integer: numbers are rounded, numeric text is parsed; Null/nil is an error as in Delphi.</summary>
+        public static implicit operator int(Variant v)
+        {
+            object V = Plain(v.Value);
+            if (V == null || V is global::System.DBNull) throw new global::Borland.Delphi.System.EConvertError("Could not convert variant of type (Null) into type (Integer)");
+            if (V is string) return global::Borland.Vcl.SysUtils.Unit.StrToInt((string)V);
+            if (V is bool) return (bool)V ? -1 : 0;
+            if (V is double || V is float || V is decimal) return (int)global::System.Math.Round(global::System.Convert.ToDouble(V), global::System.MidpointRounding.ToEven);
+            return global::System.Convert.ToInt32(V, Inv);
+        }
         public static implicit operator uint(Variant v) { return global::System.Convert.ToUInt32(Plain(v.Value), Inv); }
         public static implicit operator long(Variant v) { return global::System.Convert.ToInt64(Plain(v.Value), Inv); }
         public static implicit operator ulong(Variant v) { return global::System.Convert.ToUInt64(Plain(v.Value), Inv); }
@@ -105,53 +108,17 @@ namespace Borland.Vcl.Variants
     public static partial class VariantHelper
     {
         public static Variant op_Implicit(object v) { return new Variant(v); }
-        public static object op_Implicit(bool v) { return v; }
         public static object op_Implicit(byte v) { return v; }
         public static object op_Implicit(sbyte v) { return v; }
         public static object op_Implicit(short v) { return v; }
         public static object op_Implicit(ushort v) { return v; }
-        public static object op_Implicit(int v) { return v; }
         public static object op_Implicit(uint v) { return v; }
-        public static object op_Implicit(long v) { return v; }
         public static object op_Implicit(ulong v) { return v; }
         public static object op_Implicit(float v) { return v; }
-        public static object op_Implicit(double v) { return v; }
-        public static object op_Implicit(string v) { return v; }
         public static object op_Implicit(byte[] v) { return v; }
         public static object op_Implicit(global::Borland.Delphi.System.AnsiString v) { return v; }
         public static object op_Implicit(global::Borland.Delphi.System.TDateTime v) { return v; }
         public static object op_Implicit(global::Borland.Delphi.System.Currency v) { return v; }
     }
 
-    public static partial class Unit
-    {
-        /// <summary>The Variant type code of a value: 0 unassigned, 1 null, 2 smallint, 3 integer, 4 single, 5 double,
-        /// 6 currency, 7 date, 8 string, 11 boolean, 16 shortint, 17 byte, 18 word, 19 longword, 20 int64, 256 ANSI
-        /// string, 0x2011 array of bytes, 9 any other object.</summary>
-        public static int VarType(object V)
-        {
-            if (V is Variant) V = ((Variant)V).Value;
-            if (V == null) return 0;
-            if (V is global::System.DBNull) return 1;
-            if (V is short) return 2;
-            if (V is int) return 3;
-            if (V is float) return 4;
-            if (V is double) return 5;
-            if (V is global::Borland.Delphi.System.Currency || V is decimal) return 6;
-            if (V is global::Borland.Delphi.System.TDateTime || V is global::System.DateTime) return 7;
-            if (V is string) return 8;
-            if (V is bool) return 11;
-            if (V is sbyte) return 16;
-            if (V is byte) return 17;
-            if (V is ushort) return 18;
-            if (V is uint) return 19;
-            if (V is long) return 20;
-            if (V is global::Borland.Delphi.System.AnsiString) return 256;
-            if (V is byte[]) return 0x2011;
-            return 9;
-        }
-        public static void VarClear(ref object V) { V = null; }
-        public static int VarArrayLowBound(object A, int Dim) { return ((global::System.Array)A).GetLowerBound(Dim - 1); }
-        public static int VarArrayHighBound(object A, int Dim) { return ((global::System.Array)A).GetUpperBound(Dim - 1); }
-    }
 }
