@@ -239,6 +239,7 @@ namespace Borland.Vcl.Classes
         public static int get_Tag(global::System.ComponentModel.Component Self) { return D(Self).Tag; }
         public static int GetTag(global::System.ComponentModel.Component Self) { return D(Self).Tag; }
         public static void SetTag(global::System.ComponentModel.Component Self, int Value) { D(Self).Tag = Value; }
+        public static void SetTag(global::System.ComponentModel.Component Self, object Value) { D(Self).Tag = Value == null ? 0 : global::System.Convert.ToInt32(Value); }
         public static void set_Tag(global::System.ComponentModel.Component Self, int Value) { D(Self).Tag = Value; }
         public static int get_DesignInfo(global::System.ComponentModel.Component Self) { return D(Self).DesignInfo; }
         public static void set_DesignInfo(global::System.ComponentModel.Component Self, int Value) { D(Self).DesignInfo = Value; }
@@ -290,10 +291,11 @@ namespace Borland.Vcl.Classes
         public static object GetSiteObject(global::System.ComponentModel.Component Self) { return Self.Site; }
         public static void HandleDisposed(global::System.ComponentModel.Component Self, object Sender, global::System.EventArgs E) { Destroy(Self); }
         public static bool IsImplementorOf(global::System.ComponentModel.Component Self, object I) { return I != null && ReferenceEquals(I, Self); }
-        public static void ReferenceInterface(global::System.ComponentModel.Component Self, object I, TOperation Operation)
+        public static bool ReferenceInterface(global::System.ComponentModel.Component Self, object I, TOperation Operation)
         {
             global::System.ComponentModel.Component c = I as global::System.ComponentModel.Component;
             if (c != null && Operation == TOperation.opInsert) FreeNotification(c, Self);
+            return c != null;
         }
         public static void UpdateRegistry(object Self, bool Register, string ClassID, string ProgID) { }
         public static bool UpdateAction(global::System.ComponentModel.Component Self, TBasicAction Action) { return false; }
