@@ -1,0 +1,169 @@
+using System;
+using System.Text;
+using Borland.Vcl.Classes;
+using Xunit;
+using ZALNETOR.Vcl.LMDXML;
+using ZALNETOR.Vcl.ZALNETORArray;
+using ZALNETOR.Vcl.ZALNETORHashTable;
+using ZALNETOR.Vcl.ZALNETORObjectList;
+using ZALNETOR.Vcl.ZALNETORRegExpr;
+using ZALNETOR.Vcl.ZALNETORUnicodeEncodings;
+using RegExprUnit = ZALNETOR.Vcl.ZALNETORRegExpr.Unit;
+using XmlUnit = ZALNETOR.Vcl.LMDXML.Unit;
+
+namespace ZALNETOR.Tests
+{
+    /// <summary>
+    /// Part 006's library units: XML, regular expressions, containers and encodings.
+    /// </summary>
+    public class Part006LibJobsTests
+    {
+        private static byte[] Bytes(TMemoryStream s)
+        {
+            byte[] b = new byte[s.Size];
+            s.Position = 0;
+            s.ReadBuffer(b, b.Length);
+            return b;
+        }
+
+        [Fact]
+        public void Xml_ParseChangeAndWriteBackAsTextAndBinary()
+        {
+            ILMDXmlDocument doc = XmlUnit.ZALNETORLoadXmlDocumentFromXML(
+                "<?xml version=\"1.0\" encoding=\"UTF-8\"?><root><item name=\"a\">one &amp; two</item><item name=\"b\"/></root>");
+            ILMDXmlNodeList items = doc.DocumentElement.SelectNodes("item");
+            Assert.Equal(2, items.Count);
+            Assert.Equal("one & two", items[0].Text);
+            doc.DocumentElement.RemoveChild(items[1]);
+            doc.DocumentElement.AppendElement("added").SetIntAttr("n", 7);
+
+            var text = new TMemoryStream();
+            doc.Save(text);
+            string xml = Encoding.UTF8.GetString(Bytes(text)).TrimStart('\uFEFF');
+            Assert.StartsWith("<?xml version=\"1.0\" encoding=\"UTF-8\"?>", xml);
+            Assert.Contains("<item name=\"a\">one &amp; two</item>", xml);
+            Assert.Contains("<added n=\"7\"/>", xml);
+            Assert.DoesNotContain("name=\"b\"", xml);
+
+            var binary = new TMemoryStream();
+            doc.SaveBinary(binary, 0);
+            binary.Position = 0;
+            ILMDXmlDocument back = XmlUnit.ZALNETORLoadXmlDocument(binary);
+            Assert.Equal(1, back.DocumentElement.SelectNodes("item").Count);
+            Assert.Equal(7, back.DocumentElement.SelectSingleNode("added").GetIntAttr("n", 0));
+        }
+
+        [Fact]
+        public void RegExpr_MatchesReplacesAndSplits()
+        {
+            var re = new TLMDRegExp();
+            re.Expression = "(\\w+)@(\\w+)\\.com";
+            re.InputText = "mail bob@site.com now";
+            Assert.True(re.Exec());
+            Assert.Equal("bob@site.com", re.get_Match(0));
+            Assert.Equal("site", re.get_Match(2));
+            Assert.Equal(6, re[0]);
+
+            Assert.Equal("a<1> b<22>", RegExprUnit.ZALNETORReplaceRegExpr("(\\d+)", "a1 b22", "<$1>", true));
+            var parts = new TStringList();
+            RegExprUnit.ZALNETORSplitRegExpr("\\s*,\\s*", "x , y,z", parts);
+            Assert.Equal("x,y,z", parts.CommaText);
+        }
+
+        [Fact]
+        public void RegExpr_BadPatternRaisesWithCodeAndPosition()
+        {
+            var re = new TLMDRegExp();
+            var e = Assert.Throws<ELMDRegExprError>(() => re.Expression = "a(b");
+            Assert.Equal(103, e.ErrorCode);
+            Assert.Equal(4, e.CompilerErrorPos);
+        }
+
+        [Fact]
+        public void Array_HoldsFindsRemovesAndRejectsABadIndex()
+        {
+            var a = new TLMDArray();
+            a.Add("x"); a.Add("y"); a.Add("z");
+            Assert.Equal(1, a.IndexOf("y"));
+            a.Remove("y");
+            Assert.Equal(2, a.Count);
+            Assert.Equal("z", a[1]);
+            Assert.ThrowsAny<Exception>(() => a.Delete(5));
+        }
+
+        [Fact]
+        public void ObjectList_HoldsFindsRemovesAndRejectsABadIndex()
+        {
+            var l = new TLMDObjectList();
+            l.Add("a"); l.Add("b");
+            Assert.Equal(1, l.IndexOf("b"));
+            l.Delete(0);
+            Assert.Equal("b", l[0]);
+            Assert.ThrowsAny<Exception>(() => { var x = l[3]; });
+        }
+
+        [Fact]
+        public void StringHashTable_HoldsFindsAndRemoves()
+        {
+            var h = new TLMDStringHashTable(false);
+            foreach (var k in new[] { "one", "two", "three", "four", "five", "six" })
+                h.Add(k, k.ToUpper());
+            Assert.Equal("TWO", h.Find("two"));
+            Assert.True(h.Remove("two"));
+            Assert.False(h.HasKey("two"));
+            Assert.Equal("SIX", h.Find("six"));
+        }
+
+        [Fact]
+        public void Encodings_ConvertAndDetect()
+        {
+            TLMDEncoding utf8 = TLMDEncoding.GetEncoding(TLMDEncoding.dn.kr, "utf-8");
+            char[] text = "Grüße €".ToCharArray();
+            byte[] bytes = null;
+            Assert.Equal(14, utf8.WriteBuffer(text, ref bytes, true));
+            TLMDEncodingDetect found = TLMDEncoding.TryDetectEncoding(TLMDEncoding.dn.kr, bytes, 0, bytes.Length);
+            Assert.True(found.Detected);
+            Assert.Equal(65001, found.CodePage);
+            char[] back = null;
+            utf8.ReadBuffer(ref back, bytes);
+            Assert.Equal("Grüße €", new string(back));
+        }
+
+        [Fact]
+        public void RegExpr_QuantifiersAnchorsAndNextMatch()
+        {
+            var re = new TLMDRegExp();
+            re.Expression = "b+?";
+            re.InputText = "abbb";
+            Assert.True(re.Exec());
+            Assert.Equal("b", re.get_Match(0));
+            re.Expression = "^a|c$";
+            re.InputText = "bac";
+            Assert.True(re.Exec());
+            Assert.Equal(3, re[0]);
+            re.Expression = "\\d+";
+            re.InputText = "1 22 333";
+            Assert.True(re.Exec());
+            Assert.True(re.ExecNext());
+            Assert.Equal("22", re.get_Match(0));
+        }
+
+        [Fact]
+        public void Xml_MissingAttributeOrChildRaisesAndReferencesDecode()
+        {
+            ILMDXmlDocument doc = XmlUnit.ZALNETORLoadXmlDocumentFromXML("<r a=\"&lt;&#65;&#x42;&gt;\"><c/></r>");
+            ILMDXmlElement r = doc.DocumentElement;
+            Assert.Equal("<AB>", r.GetAttr("a", ""));
+            Assert.ThrowsAny<Exception>(() => r.NeedAttr("missing"));
+            Assert.ThrowsAny<Exception>(() => r.NeedChild("missing"));
+            Assert.ThrowsAny<Exception>(() => XmlUnit.ZALNETORLoadXmlDocumentFromXML("<r><c></r>"));
+        }
+
+        [Fact]
+        public void Encodings_NoByteOrderMarkIsNotDetected()
+        {
+            byte[] plain = Encoding.ASCII.GetBytes("abc");
+            Assert.False(TLMDEncoding.TryDetectEncoding(TLMDEncoding.dn.kr, plain, 0, plain.Length).Detected);
+        }
+    }
+}
