@@ -14,9 +14,9 @@ using XmlUnit = ZALNETOR.Vcl.LMDXML.Unit;
 namespace ZALNETOR.Tests
 {
     /// <summary>
-    /// Part 006's library units waiting for the core units: XML, regular expressions, containers and encodings.
+    /// Part 006's library units: XML, regular expressions, containers and encodings.
     /// </summary>
-    public class Part006LibPendingTests
+    public class Part006LibJobsTests
     {
         private static byte[] Bytes(TMemoryStream s)
         {
