@@ -1,0 +1,51 @@
+using System;
+using System.Runtime.InteropServices;
+using Xunit;
+using ZALNETOR.Vcl.ZALNETORInteropServices;
+
+namespace ZALNETOR.Tests
+{
+    /// <summary>
+    /// Part 007, forms side: the callbacks the cabinet unit hands to native code are made by
+    /// DelegateGenerator from class methods that take a leading Self.
+    /// </summary>
+    public class Part007FormsTests
+    {
+        public static int Scale(object Self, int AValue, ref int AFactor)
+        {
+            return AValue * AFactor;
+        }
+
+        public static int Sum(int A, int B)
+        {
+            return A + B;
+        }
+
+        [Fact]
+        public void ClassMethodBecomesANativeCallbackWithoutItsSelf()
+        {
+            MulticastDelegate d = DelegateGenerator.CreateDelegate(typeof(Part007FormsTests), "Scale");
+            // A callback native code can take: a plain delegate type, called with the C convention.
+            Assert.NotEqual(IntPtr.Zero, Marshal.GetFunctionPointerForDelegate(d));
+            UnmanagedFunctionPointerAttribute cc = (UnmanagedFunctionPointerAttribute)Attribute.GetCustomAttribute(d.GetType(), typeof(UnmanagedFunctionPointerAttribute));
+            Assert.Equal(CallingConvention.Cdecl, cc.CallingConvention);
+            Assert.Equal(2, d.GetType().GetMethod("Invoke").GetParameters().Length);
+            object[] args = { 7, 3 };
+            Assert.Equal(21, d.DynamicInvoke(args));
+        }
+
+        [Fact]
+        public void EachMethodGetsOneDelegateThatStaysTheSame()
+        {
+            MulticastDelegate a = DelegateGenerator.CreateDelegate(typeof(Part007FormsTests), "Sum");
+            Assert.Same(a, DelegateGenerator.CreateDelegate(typeof(Part007FormsTests), "Sum"));
+            Assert.Equal(5, a.DynamicInvoke(2, 3));
+        }
+
+        [Fact]
+        public void AMethodTheClassDoesNotHaveIsReported()
+        {
+            Assert.Throws<MissingMethodException>(() => DelegateGenerator.CreateDelegate(typeof(Part007FormsTests), "LMDFCIFileDest"));
+        }
+    }
+}
