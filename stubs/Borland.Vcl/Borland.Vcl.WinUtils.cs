@@ -31,4 +31,10 @@ namespace Borland.Vcl.WinUtils
                 AArray.SetValue(Marshal.PtrToStructure(new IntPtr(ABuffer.ToInt64() + (long)i * size), t), i);
         }
     }
+
+    public static partial class Unit
+    {
+        /// <summary>The module handle of the program; resources are looked up in it.</summary>
+        public static int HInstance() { return 0; }
+    }
 }
