@@ -580,7 +580,7 @@ namespace ZALNETOR.Vcl.intfZALNETORControlPosSize
                             // Reset on each pass, so a result from an earlier component cannot
                             // leak into this one.
                             object LIntfIntoObject = default;
-                            bool LSupported = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(LIntf, typeof(ILMDControlPosSize).TypeHandle, ref LIntfIntoObject);
+                            bool LSupported = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(LIntf, typeof(ILMDControlPosSize).TypeHandle, out LIntfIntoObject);
                             ILMDControlPosSize LIntfImpl = LIntfIntoObject as ILMDControlPosSize;
                             // Only components that support the interface are written.
                             if (LSupported)
@@ -614,7 +614,7 @@ namespace ZALNETOR.Vcl.intfZALNETORControlPosSize
                         do
                         {
                             TControl LIntf = aParent.get_Controls(j);
-                            bool LSupported = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(LIntf, typeof(ILMDControlPosSize).TypeHandle, ref LIntfIntoObject);
+                            bool LSupported = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(LIntf, typeof(ILMDControlPosSize).TypeHandle, out LIntfIntoObject);
                             ILMDControlPosSize LIntfImpl = LIntfIntoObject as ILMDControlPosSize;
                             if (LSupported)
                                 LIntfImpl.ControlLocked = Value;
