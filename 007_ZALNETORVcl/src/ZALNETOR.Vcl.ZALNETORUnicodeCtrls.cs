@@ -7,7 +7,10 @@ using Borland.Vcl.Units;
 
 
 
-using ZALNETOR.Vcl.Units;
+
+using ZALNETOR.Vcl.intfZALNETORBase;
+
+using ZALNETOR.Vcl.LMDHTMLUnit;
 
 using System;
 
@@ -46,13 +49,13 @@ namespace ZALNETOR.Vcl {
         private const int crHandPoint = -21;
 
         internal string FAbout;
-        [ZALNETOR.Vcl.TLMDAboutVar()]
+        [ZALNETOR.Vcl.ZALNETORTypes.TLMDAboutVar()]
         public string About {
-            [return: ZALNETOR.Vcl.TLMDAboutVar()]
+            [return: ZALNETOR.Vcl.ZALNETORTypes.TLMDAboutVar()]
             get {
                 return FAbout;
             }
-            [param: ZALNETOR.Vcl.TLMDAboutVar()]
+            [param: ZALNETOR.Vcl.ZALNETORTypes.TLMDAboutVar()]
             set {
                 FAbout = value;
             }
@@ -95,13 +98,13 @@ namespace ZALNETOR.Vcl {
         /// </summary>
         internal bool FAlreadyInSetBounds;
         [System.ComponentModel.Browsable(true)]
-        [ZALNETOR.Vcl.TLMDString()]
+        [ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
         public string Caption {
-            [return: ZALNETOR.Vcl.TLMDString()]
+            [return: ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
             get {
                 return FCaption;
             }
-            [param: ZALNETOR.Vcl.TLMDString()]
+            [param: ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
             set {
                 SetCaption(value);
             }
@@ -256,7 +259,7 @@ namespace ZALNETOR.Vcl {
                             // handle.
                             dc = Windows.GetDC(global::System.IntPtr.Zero);
                             Canvas.Handle = dc;
-                            DoDrawText(ref textRect, DT_EXPANDTABS | DT_CALCRECT | ZALNETOR.Vcl.Units.ZALNETORUnicodeCtrls.WordWraps[WordWrap ? 1 : 0]);
+                            DoDrawText(ref textRect, DT_EXPANDTABS | DT_CALCRECT | ZALNETOR.Vcl.ZALNETORUnicodeCtrls.Unit.WordWraps[WordWrap ? 1 : 0]);
                             if ((int)BorderWidth != 0) {
                                 textRect.Right += ((int)BorderWidth << 1);
                                 textRect.Bottom += ((int)BorderWidth << 1);
@@ -296,7 +299,7 @@ namespace ZALNETOR.Vcl {
                 Repaint();
             }
         }
-        protected override void MouseMove(Borland.Vcl.Classes.TShiftState Shift, int X, int Y) {
+        protected internal override void MouseMove(Borland.Vcl.Classes.TShiftState Shift, int X, int Y) {
             string linkRef = default;
             base.MouseMove(Shift, X, Y);
             if (FRender.IsCursorOverLink(Borland.Vcl.Types.Unit.Point(X, Y), Borland.Vcl.Types.Unit.Point(0, 0), ClientRect, ref linkRef)) {
@@ -317,7 +320,7 @@ namespace ZALNETOR.Vcl {
             }
             base.CMTextChanged(ref Message);
         }
-        protected override void Loaded() {
+        protected internal override void Loaded() {
             base.Loaded();
             // Setting ParentColor off and on again after loading makes the control pick up the
             // parent's colour once more.
@@ -326,7 +329,7 @@ namespace ZALNETOR.Vcl {
                 ParentColor = true;
             }
         }
-        protected internal void SetCaption([ZALNETOR.Vcl.TLMDString()] string Value) {
+        protected internal void SetCaption([ZALNETOR.Vcl.ZALNETORTypes.TLMDString()] string Value) {
             if ((FCaption ?? string.Empty) != (Value ?? string.Empty)) {
                 FCaption = Value;
                 base.Caption = Value;
@@ -347,7 +350,7 @@ namespace ZALNETOR.Vcl {
                 AdjustBounds();
             }
         }
-        protected override void Paint() {
+        protected internal override void Paint() {
             System.IntPtr dc;
             Borland.Vcl.Types.TRect textRect;
             System.String text = default;
@@ -362,7 +365,7 @@ namespace ZALNETOR.Vcl {
             int flags;
             textRect = ClientRect;
             Windows.InflateRect(ref textRect, -(int)BorderWidth, -(int)BorderWidth);
-            flags = DT_EXPANDTABS | ZALNETOR.Vcl.Units.ZALNETORUnicodeCtrls.WordWraps[WordWrap ? 1 : 0] | ZALNETOR.Vcl.Units.ZALNETORUnicodeCtrls.Alignments[(int)Alignment];
+            flags = DT_EXPANDTABS | ZALNETOR.Vcl.ZALNETORUnicodeCtrls.Unit.WordWraps[WordWrap ? 1 : 0] | ZALNETOR.Vcl.ZALNETORUnicodeCtrls.Unit.Alignments[(int)Alignment];
             // For bottom or centre layout the text height is measured first. Example: a 100-tall
             // area with 30-tall text gives Top 35 and Bottom 65 when centred.
             if (Layout != Borland.Vcl.StdCtrls.TTextLayout.tlTop) {
@@ -403,7 +406,7 @@ namespace ZALNETOR.Vcl {
                 SetUseXPThemes(value);
             }
         }
-        protected override void MouseUp(Borland.Vcl.Controls.TMouseButton Button, Borland.Vcl.Classes.TShiftState Shift, int X, int Y) {
+        protected internal override void MouseUp(Borland.Vcl.Controls.TMouseButton Button, Borland.Vcl.Classes.TShiftState Shift, int X, int Y) {
             string linkRef = default;
             base.MouseUp(Button, Shift, X, Y);
             if (FRender.IsCursorOverLink(Borland.Vcl.Types.Unit.Point(X, Y), Borland.Vcl.Types.Unit.Point(0, 0), ClientRect, ref linkRef)) {
@@ -471,9 +474,9 @@ namespace ZALNETOR.Vcl {
                 Disposed_ = true;
             }
         }
-        public ZALNETOR.Vcl.TLMDPackageID getZALNETORPackage() {
-            TLMDPackageID result = default;
-            result = ZALNETOR.Vcl.TLMDPackageID.pidALL;
+        public ZALNETOR.Vcl.ZALNETORTypes.TLMDPackageID getZALNETORPackage() {
+            ZALNETOR.Vcl.ZALNETORTypes.TLMDPackageID result = default;
+            result = ZALNETOR.Vcl.ZALNETORTypes.TLMDPackageID.pi_ZALNETOR_RTLX;
             return result;
         }
     }
