@@ -641,7 +641,7 @@ namespace Borland.Vcl.Controls
         protected internal virtual void KeyDown(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { if (OnKeyDown != null) OnKeyDown(this, ref Key, Shift); }
         protected internal virtual void KeyUp(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { if (OnKeyUp != null) OnKeyUp(this, ref Key, Shift); }
         protected internal virtual void KeyPress(ref char Key) { if (OnKeyPress != null) OnKeyPress(this, ref Key); }
-        protected internal virtual void PaintWindow(global::System.IntPtr DC) { }
+        protected internal virtual void PaintWindow(uint DC) { }
         public override void Destroy()
         {
             foreach (TControl c in FControls.ToArray()) RemoveControl(c);

@@ -45,6 +45,8 @@ namespace Borland.Vcl.Forms
         private TFormState FFormState;
         private global::Borland.Vcl.Controls.TWinControl FActiveControl;
         public global::Borland.Vcl.Classes.TNotifyEvent OnShow, OnHide, OnCreate, OnDestroy, OnActivate, OnDeactivate, OnResize, OnPaint;
+        /// <summary>Paints the form: raises OnPaint.</summary>
+        protected internal virtual void Paint() { if (OnPaint != null) OnPaint(this); }
         public TCloseEvent OnClose;
         public TCloseQueryEvent OnCloseQuery;
         public TCustomForm() : this(null) { }
