@@ -60,6 +60,8 @@ namespace Borland.Vcl.StdCtrls
         protected virtual void AdjustBounds() { }
         public TCustomLabel() : this(null) { }
         public TCustomLabel(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        /// <summary>Sizes the label to its caption when AutoSize is on; the plain label has no text metrics to size by.</summary>
+        protected virtual void AdjustBounds() { }
     }
     public partial class TCustomListBox : global::Borland.Vcl.Controls.TWinControl
     {
