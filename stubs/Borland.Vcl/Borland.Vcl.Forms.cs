@@ -70,7 +70,6 @@ namespace Borland.Vcl.Forms
             set { FActiveControl = value; if (value != null && (FFormState & TFormState.fsShowing) != 0 && value.CanFocus()) value.SetFocus(); }
         }
         public bool Active { get { return Unit.Screen.ActiveForm == this; } }
-        protected internal virtual void Paint() { if (OnPaint != null) OnPaint(this); }
         public override void WMPaint(ref global::Borland.Vcl.Messages.TWMPaint Message) { Paint(); }
         protected internal virtual void DoShow() { if (OnShow != null) OnShow(this); }
         protected internal virtual void DoHide() { if (OnHide != null) OnHide(this); }

@@ -61,7 +61,6 @@ namespace Borland.Vcl.StdCtrls
         public TCustomLabel() : this(null) { }
         public TCustomLabel(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
         /// <summary>Sizes the label to its caption when AutoSize is on; the plain label has no text metrics to size by.</summary>
-        protected virtual void AdjustBounds() { }
     }
     public partial class TCustomListBox : global::Borland.Vcl.Controls.TWinControl
     {
