@@ -1312,6 +1312,60 @@ namespace Borland.Vcl.Windows
             return (LongBool)1;
         }
         public static LongBool CloseHandle(global::System.IntPtr hObject) { return CloseHandle(hObject.ToInt32()); }
+        // Synchronisation objects: a handle per .NET wait handle (same handle table as the files).
+        public const uint WAIT_OBJECT_0 = 0, WAIT_ABANDONED = 0x80, WAIT_TIMEOUT = 0x102, WAIT_FAILED = 0xFFFFFFFF, INFINITE = 0xFFFFFFFF;
+        private static T HandleObject<T>(int h) where T : class { object o; lock (FHandles) { FHandles.TryGetValue(h, out o); } return o as T; }
+        private static global::System.IntPtr NamedHandle(string name, global::System.Func<global::System.Threading.WaitHandle> make)
+        {
+            try { return (global::System.IntPtr)NewHandle(make()); } catch (global::System.Exception) { return global::System.IntPtr.Zero; }
+        }
+        public static global::System.IntPtr CreateMutex(global::System.IntPtr lpMutexAttributes, LongBool bInitialOwner, string lpName)
+        {
+            return NamedHandle(lpName, () => string.IsNullOrEmpty(lpName) ? new global::System.Threading.Mutex((bool)bInitialOwner) : new global::System.Threading.Mutex((bool)bInitialOwner, lpName));
+        }
+        public static global::System.IntPtr CreateMutex(ref _SECURITY_ATTRIBUTES lpMutexAttributes, LongBool bInitialOwner, string lpName) { return CreateMutex(global::System.IntPtr.Zero, bInitialOwner, lpName); }
+        public static global::System.IntPtr CreateSemaphore(global::System.IntPtr lpSemaphoreAttributes, int lInitialCount, int lMaximumCount, string lpName)
+        {
+            if (lMaximumCount <= 0 || lInitialCount < 0 || lInitialCount > lMaximumCount) return global::System.IntPtr.Zero;
+            return NamedHandle(lpName, () => string.IsNullOrEmpty(lpName) ? new global::System.Threading.Semaphore(lInitialCount, lMaximumCount) : new global::System.Threading.Semaphore(lInitialCount, lMaximumCount, lpName));
+        }
+        public static global::System.IntPtr CreateEvent(global::System.IntPtr lpEventAttributes, LongBool bManualReset, LongBool bInitialState, string lpName)
+        {
+            var mode = (bool)bManualReset ? global::System.Threading.EventResetMode.ManualReset : global::System.Threading.EventResetMode.AutoReset;
+            return NamedHandle(lpName, () => string.IsNullOrEmpty(lpName) ? new global::System.Threading.EventWaitHandle((bool)bInitialState, mode) : new global::System.Threading.EventWaitHandle((bool)bInitialState, mode, lpName));
+        }
+        /// <summary>0 signalled, 0x80 abandoned mutex, 0x102 timed out, 0xFFFFFFFF not a wait handle.</summary>
+        public static uint WaitForSingleObject(global::System.IntPtr hHandle, uint dwMilliseconds)
+        {
+            var w = HandleObject<global::System.Threading.WaitHandle>(hHandle.ToInt32());
+            if (w == null) return WAIT_FAILED;
+            try { return w.WaitOne(dwMilliseconds == INFINITE ? -1 : (int)global::System.Math.Min(dwMilliseconds, int.MaxValue)) ? WAIT_OBJECT_0 : WAIT_TIMEOUT; }
+            catch (global::System.Threading.AbandonedMutexException) { return WAIT_ABANDONED; }
+            catch (global::System.ObjectDisposedException) { return WAIT_FAILED; }
+        }
+        public static uint WaitForSingleObject(int hHandle, uint dwMilliseconds) { return WaitForSingleObject((global::System.IntPtr)hHandle, dwMilliseconds); }
+        public static LongBool ReleaseMutex(global::System.IntPtr hMutex)
+        {
+            var m = HandleObject<global::System.Threading.Mutex>(hMutex.ToInt32());
+            if (m == null) return (LongBool)0;
+            try { m.ReleaseMutex(); return (LongBool)1; } catch (global::System.Exception) { return (LongBool)0; }
+        }
+        public static LongBool ReleaseSemaphore(global::System.IntPtr hSemaphore, int lReleaseCount, global::System.IntPtr lpPreviousCount)
+        {
+            var s = HandleObject<global::System.Threading.Semaphore>(hSemaphore.ToInt32());
+            if (s == null || lReleaseCount <= 0) return (LongBool)0;
+            try { int previous = s.Release(lReleaseCount); if (lpPreviousCount != global::System.IntPtr.Zero) global::System.Runtime.InteropServices.Marshal.WriteInt32(lpPreviousCount, previous); return (LongBool)1; }
+            catch (global::System.Exception) { return (LongBool)0; }
+        }
+        public static LongBool ReleaseSemaphore(global::System.IntPtr hSemaphore, int lReleaseCount, ref int lpPreviousCount)
+        {
+            var s = HandleObject<global::System.Threading.Semaphore>(hSemaphore.ToInt32());
+            if (s == null || lReleaseCount <= 0) return (LongBool)0;
+            try { lpPreviousCount = s.Release(lReleaseCount); return (LongBool)1; } catch (global::System.Exception) { return (LongBool)0; }
+        }
+        public static LongBool SetEvent(global::System.IntPtr hEvent) { var e = HandleObject<global::System.Threading.EventWaitHandle>(hEvent.ToInt32()); return (LongBool)(e != null && e.Set() ? 1 : 0); }
+        public static LongBool ResetEvent(global::System.IntPtr hEvent) { var e = HandleObject<global::System.Threading.EventWaitHandle>(hEvent.ToInt32()); return (LongBool)(e != null && e.Reset() ? 1 : 0); }
+        public static LongBool PulseEvent(global::System.IntPtr hEvent) { var e = HandleObject<global::System.Threading.EventWaitHandle>(hEvent.ToInt32()); if (e == null) return (LongBool)0; e.Set(); e.Reset(); return (LongBool)1; }
         private sealed class Mapping { public string Name; public global::System.IntPtr Memory; public int Size; }
         private static readonly global::System.Collections.Generic.Dictionary<string, Mapping> FMappings = new global::System.Collections.Generic.Dictionary<string, Mapping>();
         [global::System.ThreadStatic] private static uint FLastError;
