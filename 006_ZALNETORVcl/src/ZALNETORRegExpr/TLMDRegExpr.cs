@@ -345,7 +345,7 @@ public partial class TLMDRegExpr : TLMDCustomComponent, IDisposable
 
     [ComVisible(false)]
     [CLSCompliant(false)]
-    public partial class fs : TLMDCustomComponent.bb
+    public partial class fs : TLMDCustomComponent.__n6241404096c4706152b3bc25
     {
         /// <summary>
         /// Creates the shared class-reference instance, then forces the component type's static
@@ -362,7 +362,7 @@ public partial class TLMDRegExpr : TLMDCustomComponent, IDisposable
         public fs()
         {
             FInstanceTypeHandle = typeof(TLMDRegExpr).TypeHandle;
-            FClassParent = TLMDCustomComponent.bb.ii;
+            FClassParent = TLMDCustomComponent.__n6241404096c4706152b3bc25.__nb235c1e93c71e7796b98d39c;
         }
 
         /// <summary>
