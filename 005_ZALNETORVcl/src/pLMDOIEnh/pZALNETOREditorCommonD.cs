@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Borland.Vcl;
 using Borland.Delphi;
+using Borland.Vcl.TypInfo;
 using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
@@ -17,10 +18,7 @@ using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.ZALNETORShSpinEdit;
 using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
-using Borland.Vcl.Design.ComponentDesigner;
 using Borland.Vcl.Design.VCLEditors;
-using Borland.Delphi.Rtl;
-using Borland.Vcl.Design.Consts;
 
 namespace ZALNETOR.Vcl.pLMDOIEnh
 {
