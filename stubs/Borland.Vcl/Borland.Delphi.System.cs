@@ -348,6 +348,8 @@ namespace Borland.Delphi.System
 
     public static partial class Unit
     {
+        public static double Sin(double X) { return global::System.Math.Sin(X); }
+        public static double Cos(double X) { return global::System.Math.Cos(X); }
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }

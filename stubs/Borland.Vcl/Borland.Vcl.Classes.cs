@@ -18,7 +18,16 @@ namespace Borland.Vcl.Classes
     [global::System.Flags] public enum TComponentStyle { csInheritable = 0x1, csCheckPropAvail = 0x2, csSubComponent = 0x4, csTransient = 0x8 }
     public partial class TDataModule : global::System.ComponentModel.Component { }
     public enum TDuplicates { dupIgnore, dupAccept, dupError }
-    public partial class TFiler { }
+    /// <summary>
+    /// Reads or writes a component's properties. Plain here: properties a component defines for
+    /// itself are noted by name; the component streams of Delphi forms are not kept.
+    /// </summary>
+    public partial class TFiler
+    {
+        public readonly global::System.Collections.Generic.List<string> DefinedProperties = new global::System.Collections.Generic.List<string>();
+        public virtual void DefineProperty(string Name, TReaderProc ReadData, TWriterProc WriteData, bool HasData) { if (HasData) DefinedProperties.Add(Name); }
+        public virtual void DefineBinaryProperty(string Name, TStreamProc ReadData, TStreamProc WriteData, bool HasData) { if (HasData) DefinedProperties.Add(Name); }
+    }
     public delegate void TGetChildProc(System.ComponentModel.Component Child);
     public delegate void TGetStrProc(string S);
     public partial struct THelpContext {
@@ -32,7 +41,23 @@ namespace Borland.Vcl.Classes
     public delegate void TNotifyEvent(object Sender);
     public enum TOperation { opInsert, opRemove }
     public partial class TPersistentClass : global::Borland.Delphi.System.TClass { }
-    public partial class TReader : TFiler { }
+    /// <summary>Reads back the values a TWriter wrote, in order.</summary>
+    public partial class TReader : TFiler
+    {
+        protected internal readonly global::System.Collections.Generic.Queue<object> FValues = new global::System.Collections.Generic.Queue<object>();
+        public TReader() { }
+        public TReader(TWriter Writer) { foreach (object o in Writer.FValues) FValues.Enqueue(o); }
+        private static readonly object ListBegin = new object(), ListEnd = new object();
+        public void ReadListBegin() { if (FValues.Count == 0 || FValues.Dequeue() != ListBegin) throw new EReadError("Invalid property value"); }
+        public void ReadListEnd() { if (FValues.Count == 0 || FValues.Dequeue() != ListEnd) throw new EReadError("Invalid property value"); }
+        public bool EndOfList() { return FValues.Count == 0 || FValues.Peek() == ListEnd; }
+        public int ReadInteger() { return global::System.Convert.ToInt32(FValues.Dequeue()); }
+        public string ReadString() { return (string)FValues.Dequeue(); }
+        public string ReadIdent() { return (string)FValues.Dequeue(); }
+        public bool ReadBoolean() { return (bool)FValues.Dequeue(); }
+        internal static object Begin { get { return ListBegin; } }
+        internal static object End { get { return ListEnd; } }
+    }
     public delegate void TReaderProc(TReader Reader);
     public enum TSeekOrigin { soBeginning, soCurrent, soEnd }
     [global::System.Flags] public enum TShiftState { ssShift = 0x1, ssAlt = 0x2, ssCtrl = 0x4, ssLeft = 0x8, ssRight = 0x10, ssMiddle = 0x20, ssDouble = 0x40 }
@@ -46,7 +71,17 @@ namespace Borland.Vcl.Classes
     public partial class TThread { }
     public enum TThreadPriority { tpIdle, tpLowest, tpLower, tpNormal, tpHigher, tpHighest, tpTimeCritical }
     public enum TValueType { vaNull, vaList, vaInt8, vaInt16, vaInt32, vaExtended, vaString, vaIdent, vaFalse, vaTrue, vaBinary, vaSet, vaLString, vaNil, vaCollection, vaSingle, vaCurrency, vaDate, vaWString, vaInt64, vaUTF8String }
-    public partial class TWriter : TFiler { }
+    /// <summary>Writes values in order, for a TReader to read back.</summary>
+    public partial class TWriter : TFiler
+    {
+        protected internal readonly global::System.Collections.Generic.List<object> FValues = new global::System.Collections.Generic.List<object>();
+        public void WriteListBegin() { FValues.Add(TReader.Begin); }
+        public void WriteListEnd() { FValues.Add(TReader.End); }
+        public void WriteInteger(int Value) { FValues.Add(Value); }
+        public void WriteString(string Value) { FValues.Add(Value); }
+        public void WriteIdent(string Ident) { FValues.Add(Ident); }
+        public void WriteBoolean(bool Value) { FValues.Add(Value); }
+    }
     public delegate void TWriterProc(TWriter Writer);
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
     public partial class TComponentNameAttribute : global::System.Attribute { public TComponentNameAttribute() { } public TComponentNameAttribute(params object[] args) { } }

@@ -125,7 +125,7 @@ namespace Borland.Vcl.Graphics
         private readonly TPen FPen = new TPen();
         private uint FHandle;
         private int FLockCount;
-        private int FCopyMode = global::Borland.Vcl.Windows.Unit.SRCCOPY;
+        private int FCopyMode = (int)global::Borland.Vcl.Windows.Unit.SRCCOPY;
         internal TBitmap FBitmap;
         public global::Borland.Vcl.Classes.TNotifyEvent OnChange;
         public global::Borland.Vcl.Classes.TNotifyEvent OnChanging;
@@ -161,7 +161,7 @@ namespace Borland.Vcl.Graphics
         protected internal virtual void Changed() { if (FBitmap != null) FBitmap.PixelsChanged(); if (OnChange != null) OnChange(this); }
         private uint DC() { Changing(); return Handle; }
         public TColor get_Pixels(int X, int Y) { return (TColor)global::Borland.Vcl.Windows.Unit.GetPixel(Handle, X, Y); }
-        public void set_Pixels(int X, int Y, TColor Value) { global::Borland.Vcl.Windows.Unit.SetPixel(DC(), X, Y, Unit.ColorToRGB(Value)); Changed(); }
+        public void set_Pixels(int X, int Y, TColor Value) { global::Borland.Vcl.Windows.Unit.SetPixel(DC(), X, Y, (uint)Unit.ColorToRGB(Value)); Changed(); }
         public void MoveTo(int X, int Y) { global::Borland.Vcl.Windows.Unit.MoveToEx(Handle, X, Y, global::System.IntPtr.Zero); }
         public void LineTo(int X, int Y) { global::Borland.Vcl.Windows.Unit.LineTo(DC(), X, Y); Changed(); }
         public void FillRect(global::Borland.Vcl.Types.TRect Rect) { uint dc = DC(); global::Borland.Vcl.Windows.Unit.FillRect(dc, ref Rect, FBrush.Handle); Changed(); }
@@ -187,7 +187,7 @@ namespace Borland.Vcl.Graphics
         public void CopyRect(global::Borland.Vcl.Types.TRect Dest, TCanvas Canvas, global::Borland.Vcl.Types.TRect Source)
         {
             global::Borland.Vcl.Windows.Unit.StretchBlt(DC(), Dest.Left, Dest.Top, Dest.Right - Dest.Left, Dest.Bottom - Dest.Top,
-                Canvas.Handle, Source.Left, Source.Top, Source.Right - Source.Left, Source.Bottom - Source.Top, FCopyMode);
+                Canvas.Handle, Source.Left, Source.Top, Source.Right - Source.Left, Source.Bottom - Source.Top, (uint)FCopyMode);
             Changed();
         }
         /// <summary>Copies Source of Bitmap onto Dest; the bitmap's pixels of Color take the brush's color.</summary>

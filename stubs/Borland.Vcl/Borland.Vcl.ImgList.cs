@@ -1,9 +1,153 @@
 // Stand-in for Borland's unit Borland.Vcl.ImgList (VCL for .NET): a plain stand-in for the host (windows, painting), joined so the project's code runs.
 namespace Borland.Vcl.ImgList
 {
-    public partial class TChangeLink { }
+    /// <summary>A link an image list tells of its changes: OnChange fires with the link as Sender.</summary>
+    public partial class TChangeLink
+    {
+        public TCustomImageList Sender;
+        public global::Borland.Vcl.Classes.TNotifyEvent OnChange;
+        public TChangeLink() { }
+        public virtual void Change() { if (OnChange != null) OnChange(this); }
+        public void Free() { if (Sender != null) Sender.UnRegisterChanges(this); }
+    }
     public enum TCreateSize { csSmall, csLarge }
-    public partial class TCustomImageList : global::System.ComponentModel.Component { }
+    /// <summary>
+    /// An image list: images of one size, each a bitmap with an optional mask, and the links told of
+    /// its changes. A component, joined to its owner as TComponent is.
+    /// </summary>
+    public partial class TCustomImageList : global::System.ComponentModel.Component, global::Borland.Vcl.Classes.IComponentVirtuals
+    {
+        private int FWidth = 16, FHeight = 16, FAllocBy = 4;
+        private bool FMasked = true;
+        private readonly global::System.Collections.Generic.List<global::Borland.Vcl.Graphics.TBitmap> FImages = new global::System.Collections.Generic.List<global::Borland.Vcl.Graphics.TBitmap>();
+        private readonly global::System.Collections.Generic.List<global::Borland.Vcl.Graphics.TBitmap> FMasks = new global::System.Collections.Generic.List<global::Borland.Vcl.Graphics.TBitmap>();
+        private readonly global::System.Collections.Generic.List<TChangeLink> FClients = new global::System.Collections.Generic.List<TChangeLink>();
+        private int FUpdateCount;
+        public global::Borland.Vcl.Classes.TNotifyEvent OnChange;
+        public global::Borland.Vcl.Graphics.TColor BkColor = global::Borland.Vcl.Graphics.TColor.clNone;
+        public global::Borland.Vcl.Graphics.TColor BlendColor = global::Borland.Vcl.Graphics.TColor.clNone;
+
+        public TCustomImageList() : this((global::System.ComponentModel.Component)null) { }
+        public TCustomImageList(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
+        public TCustomImageList(int AWidth, int AHeight, __n8237f5502e21c9b92304abaa CreateSize) : this((global::System.ComponentModel.Component)null) { FWidth = AWidth; FHeight = AHeight; }
+
+        public int Width { get { return FWidth; } set { if (FWidth != value) { FWidth = value; Clear(); } } }
+        public int Height { get { return FHeight; } set { if (FHeight != value) { FHeight = value; Clear(); } } }
+        public int AllocBy { get { return FAllocBy; } set { FAllocBy = value; } }
+        public bool Masked { get { return FMasked; } set { FMasked = value; } }
+        public int Count { get { return FImages.Count; } }
+
+        /// <summary>Adds Image (cut to the list's size) with its mask; returns its index.</summary>
+        public int Add(global::Borland.Vcl.Graphics.TBitmap Image, global::Borland.Vcl.Graphics.TBitmap Mask)
+        {
+            global::Borland.Vcl.Graphics.TBitmap b = new global::Borland.Vcl.Graphics.TBitmap(FWidth, FHeight);
+            b.Canvas.CopyRect(new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight), Image.Canvas, new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight));
+            global::Borland.Vcl.Graphics.TBitmap m = null;
+            if (Mask != null)
+            {
+                m = new global::Borland.Vcl.Graphics.TBitmap(FWidth, FHeight);
+                m.Canvas.CopyRect(new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight), Mask.Canvas, new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight));
+            }
+            FImages.Add(b); FMasks.Add(m);
+            Change();
+            return FImages.Count - 1;
+        }
+
+        /// <summary>Adds Image with a mask that hides its pixels of MaskColor.</summary>
+        public int AddMasked(global::Borland.Vcl.Graphics.TBitmap Image, global::Borland.Vcl.Graphics.TColor MaskColor)
+        {
+            global::Borland.Vcl.Graphics.TBitmap m = new global::Borland.Vcl.Graphics.TBitmap();
+            m.Assign(Image);
+            m.Mask(MaskColor);
+            return Add(Image, m);
+        }
+
+        public void Delete(int Index) { FImages.RemoveAt(Index); FMasks.RemoveAt(Index); Change(); }
+        public void Clear() { FImages.Clear(); FMasks.Clear(); Change(); }
+
+        /// <summary>Image Index into Image; false when there is none.</summary>
+        public bool GetBitmap(int Index, global::Borland.Vcl.Graphics.TBitmap Image)
+        {
+            if (Image == null || Index < 0 || Index >= FImages.Count) return false;
+            Image.Assign(FImages[Index]);
+            return true;
+        }
+
+        /// <summary>Icons are not built from images here: the icon is left as it is.</summary>
+        public void GetIcon(int Index, global::Borland.Vcl.Graphics.TIcon Image) { }
+
+        public void Draw(global::Borland.Vcl.Graphics.TCanvas Canvas, int X, int Y, int Index, bool Enabled = true)
+        {
+            if (Index < 0 || Index >= FImages.Count) return;
+            global::Borland.Vcl.Graphics.TBitmap b = FImages[Index];
+            if (FMasks[Index] != null && FMasked)
+            {
+                b = new global::Borland.Vcl.Graphics.TBitmap(); b.Assign(FImages[Index]);
+                b.Transparent = true; b.TransparentColor = FImages[Index].Canvas.get_Pixels(0, FHeight - 1);
+            }
+            Canvas.Draw(X, Y, b);
+        }
+
+        public void RegisterChanges(TChangeLink Value) { Value.Sender = this; if (!FClients.Contains(Value)) FClients.Add(Value); }
+        public void UnRegisterChanges(TChangeLink Value) { FClients.Remove(Value); if (Value.Sender == this) Value.Sender = null; }
+        public void BeginUpdate() { FUpdateCount++; }
+        public void EndUpdate() { if (--FUpdateCount == 0) Change(); }
+
+        /// <summary>Tells every registered link, then OnChange.</summary>
+        protected internal virtual void Change()
+        {
+            if (FUpdateCount > 0) return;
+            foreach (TChangeLink l in FClients.ToArray()) l.Change();
+            if (OnChange != null) OnChange(this);
+        }
+
+        public virtual void Assign(global::System.MarshalByRefObject Source)
+        {
+            TCustomImageList l = Source as TCustomImageList;
+            if (l == null) throw new global::Borland.Delphi.System.EConvertError("Cannot assign a " + (Source == null ? "nil" : Source.GetType().Name) + " to a " + GetType().Name);
+            FWidth = l.FWidth; FHeight = l.FHeight; FImages.Clear(); FMasks.Clear();
+            FImages.AddRange(l.FImages); FMasks.AddRange(l.FMasks);
+            Change();
+        }
+        protected internal virtual void AssignTo(global::System.MarshalByRefObject Dest) { }
+        protected internal virtual void ReadData(global::Borland.Vcl.Classes.TStream Stream) { }
+        protected internal virtual void WriteData(global::Borland.Vcl.Classes.TStream Stream) { }
+        public virtual void Destroy() { FClients.Clear(); global::Borland.Vcl.Classes.TComponentHelper.Destroy(this); }
+        public void Free() { Destroy(); }
+
+        // TComponent's virtuals, reached by TComponentHelper through IComponentVirtuals.
+        protected internal virtual void Loaded() { global::Borland.Vcl.Classes.TComponentHelper.Loaded(this); }
+        protected internal virtual void Notification(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Classes.TOperation Operation) { global::Borland.Vcl.Classes.TComponentHelper.Notification(this, AComponent, Operation); }
+        protected internal virtual void SetName(string NewName) { global::Borland.Vcl.Classes.TComponentHelper.SetName(this, NewName); }
+        protected internal virtual void GetChildren(global::Borland.Vcl.Classes.TGetChildProc Proc, global::System.ComponentModel.Component Root) { }
+        protected internal virtual global::System.ComponentModel.Component GetChildOwner() { return null; }
+        protected internal virtual global::System.ComponentModel.Component GetChildParent() { return this; }
+        protected internal virtual void ReadState(global::Borland.Vcl.Classes.TReader Reader) { }
+        protected internal virtual void WriteState(global::Borland.Vcl.Classes.TWriter Writer) { }
+        protected internal virtual void DefineProperties(global::Borland.Vcl.Classes.TFiler Filer) { }
+        protected internal virtual void SetChildOrder(global::System.ComponentModel.Component Child, int Order) { }
+        protected internal virtual void Updating() { global::Borland.Vcl.Classes.TComponentHelper.Updating(this); }
+        protected internal virtual void Updated() { global::Borland.Vcl.Classes.TComponentHelper.Updated(this); }
+        protected internal virtual void PaletteCreated() { }
+        protected internal virtual void ValidateRename(global::System.ComponentModel.Component AComponent, string CurName, string NewName) { global::Borland.Vcl.Classes.TComponentHelper.ValidateRename(this, AComponent, CurName, NewName); }
+        protected internal virtual void ValidateContainer(global::System.ComponentModel.Component AComponent) { }
+        protected internal virtual void ValidateInsert(global::System.ComponentModel.Component AComponent) { }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.Loaded() { Loaded(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.Notification(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Classes.TOperation Operation) { Notification(AComponent, Operation); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.SetName(string NewName) { SetName(NewName); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.GetChildren(global::Borland.Vcl.Classes.TGetChildProc Proc, global::System.ComponentModel.Component Root) { GetChildren(Proc, Root); }
+        global::System.ComponentModel.Component global::Borland.Vcl.Classes.IComponentVirtuals.GetChildOwner() { return GetChildOwner(); }
+        global::System.ComponentModel.Component global::Borland.Vcl.Classes.IComponentVirtuals.GetChildParent() { return GetChildParent(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.ReadState(global::Borland.Vcl.Classes.TReader Reader) { ReadState(Reader); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.WriteState(global::Borland.Vcl.Classes.TWriter Writer) { WriteState(Writer); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.SetChildOrder(global::System.ComponentModel.Component Child, int Order) { SetChildOrder(Child, Order); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.Updating() { Updating(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.Updated() { Updated(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.PaletteCreated() { PaletteCreated(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.ValidateRename(global::System.ComponentModel.Component AComponent, string CurName, string NewName) { ValidateRename(AComponent, CurName, NewName); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.ValidateContainer(global::System.ComponentModel.Component AComponent) { ValidateContainer(AComponent); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.ValidateInsert(global::System.ComponentModel.Component AComponent) { ValidateInsert(AComponent); }
+    }
     public partial struct TImageIndex {
         public int Value;
         public static implicit operator TImageIndex(int v) { TImageIndex r; r.Value = (int)v; return r; }

@@ -5,6 +5,16 @@ namespace Borland.Vcl.Math
 
     public static partial class Unit
     {
+        public static int Min(int A, int B) { return A < B ? A : B; }
+        public static int Max(int A, int B) { return A > B ? A : B; }
+        public static long Min(long A, long B) { return A < B ? A : B; }
+        public static long Max(long A, long B) { return A > B ? A : B; }
+        public static double Min(double A, double B) { return A < B ? A : B; }
+        public static double Max(double A, double B) { return A > B ? A : B; }
+        /// <summary>Sine and cosine of Theta (radians) at once.</summary>
+        public static void SinCos(double Theta, ref double Sin, ref double Cos) { Sin = global::System.Math.Sin(Theta); Cos = global::System.Math.Cos(Theta); }
+        /// <summary>The length of the hypotenuse: sqrt(X*X + Y*Y).</summary>
+        public static double Hypot(double X, double Y) { return global::System.Math.Sqrt(X * X + Y * Y); }
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }

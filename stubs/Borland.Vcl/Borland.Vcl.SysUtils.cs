@@ -14,6 +14,24 @@ namespace Borland.Vcl.SysUtils
 
     public static partial class Unit
     {
+        public static string IntToStr(int Value) { return Value.ToString(global::System.Globalization.CultureInfo.InvariantCulture); }
+        public static string IntToStr(long Value) { return Value.ToString(global::System.Globalization.CultureInfo.InvariantCulture); }
+        /// <summary>
+        /// Value as text: ffFixed/ffNumber with Digits decimals (ffNumber with thousand separators),
+        /// ffExponent with Precision significant digits, ffGeneral in the shortest form of Precision digits.
+        /// </summary>
+        public static string FloatToStrF(double Value, TFloatFormat Format, int Precision, int Digits)
+        {
+            global::System.Globalization.CultureInfo c = global::System.Globalization.CultureInfo.CurrentCulture;
+            switch (Format)
+            {
+                case TFloatFormat.ffFixed: return Value.ToString("F" + Digits, c);
+                case TFloatFormat.ffNumber: return Value.ToString("N" + Digits, c);
+                case TFloatFormat.ffCurrency: return Value.ToString("C" + Digits, c);
+                case TFloatFormat.ffExponent: return Value.ToString((Precision > 0 ? "0." + new string('0', Precision - 1) : "0") + "E+" + new string('0', global::System.Math.Max(1, Digits)), c);
+                default: return Value.ToString("G" + Precision, c);
+            }
+        }
         public const ushort fmOpenRead = 0x0000;
         public const ushort fmOpenWrite = 0x0001;
         public const ushort fmOpenReadWrite = 0x0002;

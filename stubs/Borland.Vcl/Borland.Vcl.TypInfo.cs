@@ -10,6 +10,20 @@ namespace Borland.Vcl.TypInfo
 
     public static partial class Unit
     {
+        /// <summary>The name of an enumeration's value of ordinal Value; "" when it has none.</summary>
+        public static string GetEnumName(global::System.Type TypeInfo, int Value)
+        {
+            string n = global::System.Enum.GetName(TypeInfo, global::System.Enum.ToObject(TypeInfo, Value));
+            return n ?? "";
+        }
+        /// <summary>The ordinal of the enumeration value named Name (case ignored); -1 when there is none.</summary>
+        public static int GetEnumValue(global::System.Type TypeInfo, string Name)
+        {
+            foreach (string n in global::System.Enum.GetNames(TypeInfo))
+                if (string.Equals(n, Name, global::System.StringComparison.OrdinalIgnoreCase))
+                    return global::System.Convert.ToInt32(global::System.Enum.Parse(TypeInfo, n));
+            return -1;
+        }
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }

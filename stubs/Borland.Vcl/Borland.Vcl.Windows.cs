@@ -18,6 +18,7 @@ namespace Borland.Vcl.Windows
         public ushort palNumEntries;
         public uint[] palPalEntry;
         public TMaxLogPalette(int Entries) { palVersion = 0; palNumEntries = 0; palPalEntry = new uint[Entries]; }
+        public void __Initialize__() { palPalEntry = new uint[256]; }
     }
     public partial struct TMemoryStatusEx { }
     public partial struct TOSVERSIONINFOEX { }
@@ -86,6 +87,7 @@ namespace Borland.Vcl.Windows
         public uint[] dsBitfields;
         public global::System.IntPtr dshSection;
         public uint dsOffset;
+        public void __Initialize__() { dsBitfields = new uint[3]; }
     }
     public partial struct tagDRAWITEMSTRUCT { }
     public partial struct tagLOGBRUSH
@@ -314,29 +316,29 @@ namespace Borland.Vcl.Windows
                 }
         }
 
-        public const int SRCCOPY = 0x00CC0020;
-        public const int SRCPAINT = 0x00EE0086;
-        public const int SRCAND = 0x008800C6;
-        public const int SRCINVERT = 0x00660046;
-        public const int SRCERASE = 0x00440328;
-        public const int NOTSRCCOPY = 0x00330008;
-        public const int NOTSRCERASE = 0x001100A6;
-        public const int MERGECOPY = 0x00C000CA;
-        public const int MERGEPAINT = 0x00BB0226;
-        public const int PATCOPY = 0x00F00021;
-        public const int PATPAINT = 0x00FB0A09;
-        public const int PATINVERT = 0x005A0049;
-        public const int DSTINVERT = 0x00550009;
-        public const int BLACKNESS = 0x00000042;
-        public const int WHITENESS = 0x00FF0062;
+        public const uint SRCCOPY = 0x00CC0020;
+        public const uint SRCPAINT = 0x00EE0086;
+        public const uint SRCAND = 0x008800C6;
+        public const uint SRCINVERT = 0x00660046;
+        public const uint SRCERASE = 0x00440328;
+        public const uint NOTSRCCOPY = 0x00330008;
+        public const uint NOTSRCERASE = 0x001100A6;
+        public const uint MERGECOPY = 0x00C000CA;
+        public const uint MERGEPAINT = 0x00BB0226;
+        public const uint PATCOPY = 0x00F00021;
+        public const uint PATPAINT = 0x00FB0A09;
+        public const uint PATINVERT = 0x005A0049;
+        public const uint DSTINVERT = 0x00550009;
+        public const uint BLACKNESS = 0x00000042;
+        public const uint WHITENESS = 0x00FF0062;
 
         /// <summary>
         /// A ternary raster operation on one pixel: the operation's index (bits 16-23) is the truth
         /// table over pattern, source and destination, applied bit by bit.
         /// </summary>
-        static int Rop3(int rop, int P, int S, int D)
+        static int Rop3(uint rop, int P, int S, int D)
         {
-            int idx = (rop >> 16) & 0xFF, r = 0;
+            int idx = (int)((rop >> 16) & 0xFF), r = 0;
             for (int bit = 0; bit < 24; bit++)
             {
                 int p = (P >> bit) & 1, s = (S >> bit) & 1, d = (D >> bit) & 1;
@@ -345,7 +347,7 @@ namespace Borland.Vcl.Windows
             return r;
         }
 
-        public static bool StretchBlt(uint DestDC, int X, int Y, int Width, int Height, uint SrcDC, int XSrc, int YSrc, int SrcWidth, int SrcHeight, int Rop)
+        public static bool StretchBlt(uint DestDC, int X, int Y, int Width, int Height, uint SrcDC, int XSrc, int YSrc, int SrcWidth, int SrcHeight, uint Rop)
         {
             GdiDC dd = GdiGet<GdiDC>(DestDC), sd = GdiGet<GdiDC>(SrcDC);
             SD.Bitmap dst = dd == null ? null : dd.Pixels;
@@ -377,12 +379,12 @@ namespace Borland.Vcl.Windows
             return true;
         }
 
-        public static bool BitBlt(uint DestDC, int X, int Y, int Width, int Height, uint SrcDC, int XSrc, int YSrc, int Rop)
+        public static bool BitBlt(uint DestDC, int X, int Y, int Width, int Height, uint SrcDC, int XSrc, int YSrc, uint Rop)
         {
             return StretchBlt(DestDC, X, Y, Width, Height, SrcDC, XSrc, YSrc, Width, Height, Rop);
         }
 
-        public static bool PatBlt(uint DC, int X, int Y, int Width, int Height, int Rop)
+        public static bool PatBlt(uint DC, int X, int Y, int Width, int Height, uint Rop)
         {
             return StretchBlt(DC, X, Y, Width, Height, 0, 0, 0, 0, 0, Rop);
         }
@@ -475,25 +477,25 @@ namespace Borland.Vcl.Windows
             return true;
         }
 
-        public static int SetPixel(uint DC, int X, int Y, int Color)
+        public static uint SetPixel(uint DC, int X, int Y, uint Color)
         {
             GdiDC d = GdiGet<GdiDC>(DC);
             SD.Bitmap px = d == null ? null : d.Pixels;
-            if (px == null || X < 0 || Y < 0 || X >= px.Width || Y >= px.Height) return -1;
-            px.SetPixel(X, Y, GdiColor(Color));
-            return Color;
+            if (px == null || X < 0 || Y < 0 || X >= px.Width || Y >= px.Height) return 0xFFFFFFFF;
+            px.SetPixel(X, Y, GdiColor((int)(Color & 0xFFFFFF)));
+            return Color & 0xFFFFFF;
         }
 
-        public static int GetPixel(uint DC, int X, int Y)
+        public static uint GetPixel(uint DC, int X, int Y)
         {
             GdiDC d = GdiGet<GdiDC>(DC);
             SD.Bitmap px = d == null ? null : d.Pixels;
-            if (px == null || X < 0 || Y < 0 || X >= px.Width || Y >= px.Height) return -1;
-            return GdiColorRef(px.GetPixel(X, Y));
+            if (px == null || X < 0 || Y < 0 || X >= px.Width || Y >= px.Height) return 0xFFFFFFFF;
+            return (uint)GdiColorRef(px.GetPixel(X, Y));
         }
 
-        public static uint CreateSolidBrush(int Color) { return GdiNewBrush(Color & 0xFFFFFF); }
-        public static uint CreatePen(int Style, int Width, int Color) { return GdiNewPen(Style == 5 ? -1 : Color & 0xFFFFFF, global::System.Math.Max(1, Width)); }
+        public static uint CreateSolidBrush(uint Color) { return GdiNewBrush((int)(Color & 0xFFFFFF)); }
+        public static uint CreatePen(int Style, int Width, uint Color) { return GdiNewPen(Style == 5 ? -1 : (int)(Color & 0xFFFFFF), global::System.Math.Max(1, Width)); }
         public static uint CreateCompatibleDC(uint DC) { return GdiAdd(new GdiDC()); }
 
         public static uint CreateCompatibleBitmap(uint DC, int Width, int Height)
@@ -540,10 +542,10 @@ namespace Borland.Vcl.Windows
         public static uint GetWindowDC(uint Wnd) { return GdiAdd(new GdiDC()); }
         public static int ReleaseDC(uint Wnd, uint DC) { lock (GdiTable) { GdiTable.Remove(DC); } return 1; }
 
-        public static int SetBkColor(uint DC, int Color) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return -1; int o = d.BkColor; d.BkColor = Color; return o; }
-        public static int GetBkColor(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? -1 : d.BkColor; }
-        public static int SetTextColor(uint DC, int Color) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return -1; int o = d.TextColor; d.TextColor = Color; return o; }
-        public static int GetTextColor(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? -1 : d.TextColor; }
+        public static uint SetBkColor(uint DC, uint Color) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0xFFFFFFFF; uint o = (uint)d.BkColor; d.BkColor = (int)(Color & 0xFFFFFF); return o; }
+        public static uint GetBkColor(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? 0xFFFFFFFF : (uint)d.BkColor; }
+        public static uint SetTextColor(uint DC, uint Color) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0xFFFFFFFF; uint o = (uint)d.TextColor; d.TextColor = (int)(Color & 0xFFFFFF); return o; }
+        public static uint GetTextColor(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? 0xFFFFFFFF : (uint)d.TextColor; }
         public static int SetBkMode(uint DC, int Mode) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0; int o = d.BkMode; d.BkMode = Mode; return o; }
         public static int SetTextCharacterExtra(uint DC, int Extra) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0; int o = d.CharExtra; d.CharExtra = Extra; return o; }
         public static int SetMapMode(uint DC, int Mode) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0; int o = d.MapMode; d.MapMode = Mode; return o; }
@@ -713,7 +715,7 @@ namespace Borland.Vcl.Windows
             return (int)(((p < 0) ^ (Denominator < 0)) ? -r : r);
         }
 
-        public static int RGB(byte R, byte G, byte B) { return R | (G << 8) | (B << 16); }
+        public static uint RGB(byte R, byte G, byte B) { return (uint)(R | (G << 8) | (B << 16)); }
         public static byte GetRValue(uint ColorRef) { return (byte)ColorRef; }
         public static byte GetGValue(uint ColorRef) { return (byte)(ColorRef >> 8); }
         public static byte GetBValue(uint ColorRef) { return (byte)(ColorRef >> 16); }
@@ -824,6 +826,24 @@ namespace Borland.Vcl.Windows
         }
 
         public static bool TextOut(uint DC, int X, int Y, string Text, int Count) { return TextOutW(DC, X, Y, Text, Count); }
+
+        public static bool ExtTextOut(uint DC, int X, int Y, int Options, ref TRect Rect, string Text, int Count, int[] Dx)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            if (d == null) return false;
+            if ((Options & ETO_OPAQUE) != 0) GdiFillDC(d, Rect, d.BkColor);
+            if (!string.IsNullOrEmpty(Text) && Count > 0) TextOutW(DC, X, Y, Text, Count);
+            return true;
+        }
+
+        /// <summary>Saves nothing: the DC's state is kept as it is; RestoreDC accepts the number SaveDC gave.</summary>
+        public static int SaveDC(uint DC) { return GdiGet<GdiDC>(DC) == null ? 0 : 1; }
+        public static bool RestoreDC(uint DC, int SavedDC) { return GdiGet<GdiDC>(DC) != null; }
+
+        /// <summary>No Windows libraries are on this machine: loading one gives 0, and so does asking it for a routine.</summary>
+        public static global::System.IntPtr LoadLibrary(string FileName) { return global::System.IntPtr.Zero; }
+        public static global::System.IntPtr GetProcAddress(global::System.IntPtr Module, string ProcName) { return global::System.IntPtr.Zero; }
+        public static bool FreeLibrary(global::System.IntPtr Module) { return Module != global::System.IntPtr.Zero; }
 
         /// <summary>ETO_OPAQUE fills Rect with the DC's background color first; the text (if any) is written at (X, Y).</summary>
         public static bool ExtTextOut(uint DC, int X, int Y, int Options, ref TRect Rect, global::System.IntPtr Text, int Count, global::System.IntPtr Dx)
@@ -940,7 +960,7 @@ namespace Borland.Vcl.Windows
         /// <summary>Surfaces here hold full color: selecting and realizing a palette change nothing.</summary>
         public static uint SelectPalette(uint DC, uint Palette, global::Borland.Delphi.System.LongBool ForceBackground) { return 0; }
         public static uint RealizePalette(uint DC) { return 0; }
-        public static int PaletteRGB(byte R, byte G, byte B) { return 0x02000000 | R | (G << 8) | (B << 16); }
+        public static uint PaletteRGB(byte R, byte G, byte B) { return (uint)(0x02000000 | R | (G << 8) | (B << 16)); }
 
         /// <summary>Paths are not recorded: what is drawn between BeginPath and EndPath is drawn at once, and StrokePath adds nothing.</summary>
         public static bool BeginPath(uint DC) { return true; }
