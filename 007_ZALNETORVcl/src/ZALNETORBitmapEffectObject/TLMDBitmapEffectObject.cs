@@ -10,8 +10,8 @@ using Borland.Vcl.Types;
 using ZALNETOR.Vcl.ZALNETORObject;
 using ZALNETOR.Vcl.ZALNETORAlphaObject;
 using ZALNETOR.Vcl.ZALNETORBmp;
+using ZALNETOR.Vcl.ZALNETORGraph;
 using static ZALNETOR.Vcl.ZALNETORBmp.Unit;
-using ZALNETORTypes = Borland.Vcl.Types.Unit;
 
 namespace ZALNETOR.Vcl.ZALNETORBitmapEffectObject {
 	public class TLMDBitmapEffectObject : TLMDObject, IDisposable 
@@ -165,7 +165,7 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapEffectObject {
 			string Result;
 			
 			Result= "";
-			if ( FAlphaObject.FillObject.Style!=TLMDBackgroundStyle.lbsNone )
+			if ( FAlphaObject.FillObject.Style!=TLMDFillStyle.sfNone )
 			    AppendToResult( ref Result, "alpha" );
 			if ( FFlipVert )
 			    AppendToResult( ref Result, "FV" );
@@ -214,19 +214,19 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapEffectObject {
 				// Effects run in a fixed order on the target in place; each step sees the output
 				// of the previous one.
 				if ( FFlipVert )
-				    unchecked { ZALNETORBmpFlipVertical( target, ZALNETORTypes.Rect( 0, 0, target.Width-1, target.Height-1 ), target, ZALNETORTypes.Point( 0, 0 ) ); }
+				    unchecked { ZALNETORBmpFlipVertical( target, Borland.Vcl.Types.Unit.Rect( 0, 0, target.Width-1, target.Height-1 ), target, Borland.Vcl.Types.Unit.Point( 0, 0 ) ); }
 				if ( FFlipHoriz )
-				    unchecked { ZALNETORBmpFlipHorizontal( target, ZALNETORTypes.Rect( 0, 0, target.Width-1, target.Height-1 ), target, ZALNETORTypes.Point( 0, 0 ) ); }
+				    unchecked { ZALNETORBmpFlipHorizontal( target, Borland.Vcl.Types.Unit.Rect( 0, 0, target.Width-1, target.Height-1 ), target, Borland.Vcl.Types.Unit.Point( 0, 0 ) ); }
 				if ( FGrayScale )
-				    unchecked { ZALNETORBmpGrayScale( target, ZALNETORTypes.Rect( 0, 0, target.Width-1, target.Height-1 ), target, ZALNETORTypes.Point( 0, 0 ) ); }
+				    unchecked { ZALNETORBmpGrayScale( target, Borland.Vcl.Types.Unit.Rect( 0, 0, target.Width-1, target.Height-1 ), target, Borland.Vcl.Types.Unit.Point( 0, 0 ) ); }
 				if ( FInvert )
-				    unchecked { ZALNETORBmpInvert( target, ZALNETORTypes.Rect( 0, 0, target.Width-1, target.Height-1 ), target, ZALNETORTypes.Point( 0, 0 ) ); }
+				    unchecked { ZALNETORBmpInvert( target, Borland.Vcl.Types.Unit.Rect( 0, 0, target.Width-1, target.Height-1 ), target, Borland.Vcl.Types.Unit.Point( 0, 0 ) ); }
 				if ( FMonochrome )
 				    target.Monochrome= true;
 				// The brightness rectangle uses the full width and height, while the other effects
 				// use Width-1 and Height-1.
 				if ( (short)(FBrightness)!=0 )
-				    unchecked { LMDBMPBrightness( target, ZALNETORTypes.Rect( 0, 0, target.Width, target.Height ), target, ZALNETORTypes.Point( 0, 0 ), FBrightness ); }
+				    unchecked { LMDBMPBrightness( target, Borland.Vcl.Types.Unit.Rect( 0, 0, target.Width, target.Height ), target, Borland.Vcl.Types.Unit.Point( 0, 0 ), FBrightness ); }
 				FAlphaObject.AlphaBlend( target );
 				// The cache is filled from the first processed draw; FBitmap exists whenever
 				// Buffered is true.
@@ -239,13 +239,13 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapEffectObject {
 
 		public void DrawCopy(TBitmap source, TBitmap target)
 		{
-			target.Canvas.CopyRect( ZALNETORTypes.Rect( 0, 0, source.Width-1, source.Height-1 ), source.Canvas, ZALNETORTypes.Rect( 0, 0, source.Width-1, source.Height-1 ) );
+			target.Canvas.CopyRect( Borland.Vcl.Types.Unit.Rect( 0, 0, source.Width-1, source.Height-1 ), source.Canvas, Borland.Vcl.Types.Unit.Rect( 0, 0, source.Width-1, source.Height-1 ) );
 			this.Draw( target );
 		}
 
 		public void DrawCopyFromRect(TBitmap source, TRect sourceRect, TBitmap target)
 		{
-		    target.Canvas.CopyRect( ZALNETORTypes.Rect( 0, 0, sourceRect.Right-sourceRect.Left, sourceRect.Bottom-sourceRect.Top ), source.Canvas, sourceRect );
+		    target.Canvas.CopyRect( Borland.Vcl.Types.Unit.Rect( 0, 0, sourceRect.Right-sourceRect.Left, sourceRect.Bottom-sourceRect.Top ), source.Canvas, sourceRect );
 			this.Draw( target );
 		}
 
@@ -257,7 +257,7 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapEffectObject {
 				
 				// The region is copied first, then each effect reads the source region and writes
 				// at targetPt. This method applies no alpha blend.
-				target.Canvas.CopyRect( ZALNETORTypes.Rect( targetPt.X, targetPt.Y, targetPt.X+sourceRect.Right-sourceRect.Left, targetPt.Y+sourceRect.Bottom-sourceRect.Top ), source.Canvas, sourceRect );
+				target.Canvas.CopyRect( Borland.Vcl.Types.Unit.Rect( targetPt.X, targetPt.Y, targetPt.X+sourceRect.Right-sourceRect.Left, targetPt.Y+sourceRect.Bottom-sourceRect.Top ), source.Canvas, sourceRect );
 				if ( FFlipVert )
 				    unchecked { ZALNETORBmpFlipVertical( source, sourceRect, target, targetPt ); }
 				if ( FFlipHoriz )
@@ -304,7 +304,7 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapEffectObject {
 				
 				// The region is copied to the target's origin, but the effects are applied within
 				// targetRect.
-				target.Canvas.CopyRect( ZALNETORTypes.Rect( 0, 0, sourceRect.Right-sourceRect.Left, sourceRect.Bottom-sourceRect.Top ), source.Canvas, sourceRect );
+				target.Canvas.CopyRect( Borland.Vcl.Types.Unit.Rect( 0, 0, sourceRect.Right-sourceRect.Left, sourceRect.Bottom-sourceRect.Top ), source.Canvas, sourceRect );
 				if ( FFlipVert )
 				    unchecked { ZALNETORBmpFlipVertical( target, targetRect, target, targetRect.TopLeft ); }
 				if ( FFlipHoriz )
@@ -315,7 +315,7 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapEffectObject {
 				    unchecked { ZALNETORBmpInvert( target, targetRect, target, targetRect.TopLeft ); }
 				if ( (short)(FBrightness)!=0 )
 				    unchecked { LMDBMPBrightness( target, targetRect, target, targetRect.TopLeft, FBrightness ); }
-				if ( FAlphaObject.FillObject.Style!=TLMDBackgroundStyle.lbsNone ) {
+				if ( FAlphaObject.FillObject.Style!=TLMDFillStyle.sfNone ) {
 					
 					TBitmap fillBitmap= new TBitmap();
 					try {

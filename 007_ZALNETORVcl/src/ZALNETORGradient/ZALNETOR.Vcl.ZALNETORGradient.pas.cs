@@ -252,7 +252,7 @@ namespace ZALNETOR.Vcl.ZALNETORGradient
 			FColor = Borland.Vcl.Graphics.Unit.clBlue;
 			FEndColor = Borland.Vcl.Graphics.Unit.clBlack;
 			FStyle = TLMDGradientStyle.gstVertical;
-			FColorCount = TLMDColorCount.cc16;
+			FColorCount = (TLMDColorCount)16;
 			FPaletteRealize = false;
 			FTwoColors = true;
 			FColors = new TList();

@@ -302,7 +302,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
               }
               break;
             case TLMDBackgroundType.bgtCenterBitmap:
-            case TLMDBackgroundType.bgtRepeatBitmap:
+            case TLMDBackgroundType.bgtTopLeftBitmap:
               if (DrawMode == TLMDBackgroundType.bgtCenterBitmap)
                 ZALNETORCenterRects(SourceBitmap.Width, DocRect.Right - DocRect.Left, SourceBitmap.Height, DocRect.Bottom - DocRect.Top, ref BitmapRect);
               else
@@ -357,7 +357,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
         if ((DrawMode == TLMDBackgroundType.bgtColorFill)
         || ((SourceBitmap.Empty) && ((DrawMode <= TLMDBackgroundType.bgtTileBitmap)
           || ((DrawMode >= TLMDBackgroundType.bgtCenterBitmap)
-          && (DrawMode <= TLMDBackgroundType.bgtRepeatBitmap)))))
+          && (DrawMode <= TLMDBackgroundType.bgtTopLeftBitmap)))))
           ZALNETORFillSolidRect(DC, r, (TColor)(ColorToRGB(FillColor)));
         else
           switch (DrawMode)
@@ -436,7 +436,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
               }
               break;
             case TLMDBackgroundType.bgtCenterBitmap:
-            case TLMDBackgroundType.bgtRepeatBitmap:
+            case TLMDBackgroundType.bgtTopLeftBitmap:
               // The background is filled first, then the bitmap is drawn over it. This fill uses r
               // before it is moved into DC space.
               ZALNETORFillSolidRect(DC, r, (TColor)ColorToRGB(FillColor));

@@ -121,7 +121,7 @@ namespace ZALNETOR.Vcl.ZALNETORWave
     public void SaveToStreamEx(TStream Stream)
     {
       int lSize = Empty ? 0 : FData.Length;
-      Stream.WriteBuffer(ref lSize, 4);
+      Stream.WriteBuffer(lSize, 4);
       SaveToStream(Stream);
     }
 
@@ -208,7 +208,7 @@ namespace ZALNETOR.Vcl.ZALNETORWave
 
     public void Stop()
     {
-      Borland.Vcl.MMSystem.Unit.PlaySound(null, 0, 0);
+      Borland.Vcl.MMSystem.Unit.PlaySound((byte[])null, 0, 0);
     }
 
     public void Dispose()
