@@ -18,8 +18,6 @@ namespace ZALNETOR.Vcl.pZALNETORBitmapEffectEditorDlg
   using ZALNETOR.Vcl.pLMDCPGetBase;
   using ZALNETOR.Vcl.pLMDCPGetCore;
   using ZALNETOR.Vcl.ZALNETORCheckListBox;
-  using ZALNETOR.Vcl.ZALNETORBitmapUtils;
-  using ZALNETOR.Vcl.LMDBCL;
   using Borland.Vcl.Dialogs;
   using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
 
@@ -90,11 +88,11 @@ namespace ZALNETOR.Vcl.pZALNETORBitmapEffectEditorDlg
       // Check list indices are fixed: 0 Buffered, 1 FlipHorizontal, 2 FlipVertical, 3 GrayScale, 4
       // Invert. SetLabels uses the same order.
       TLMDBitmapEffectObject t = test.BackFX;
-      t.Buffered = clb.get_Checked(0);
-      t.FlipHorizontal = clb.get_Checked(1);
-      t.FlipVertical = clb.get_Checked(2);
-      t.GrayScale = clb.get_Checked(3);
-      t.Invert = clb.get_Checked(4);
+      t.Buffered = clb[0];
+      t.FlipHorizontal = clb[1];
+      t.FlipVertical = clb[2];
+      t.GrayScale = clb[3];
+      t.Invert = clb[4];
     }
 
     public void FormCreate(object Sender)
@@ -107,11 +105,11 @@ namespace ZALNETOR.Vcl.pZALNETORBitmapEffectEditorDlg
 
       // Brightness is an enum shown as its integer value in the spin edit.
       edBright.Value = (int)t.Brightness;
-      clb.set_Checked(0, t.Buffered);
-      clb.set_Checked(1, t.FlipHorizontal);
-      clb.set_Checked(2, t.FlipVertical);
-      clb.set_Checked(3, t.GrayScale);
-      clb.set_Checked(4, t.Invert);
+      clb[0] = t.Buffered;
+      clb[1] = t.FlipHorizontal;
+      clb[2] = t.FlipVertical;
+      clb[3] = t.GrayScale;
+      clb[4] = t.Invert;
 
       edStrength.Value = t.AlphaBlend.Strength;
       lbldesc.Caption = t.AlphaBlend.FillObject.GetSetStr();

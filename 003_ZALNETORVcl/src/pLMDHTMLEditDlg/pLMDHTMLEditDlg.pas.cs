@@ -6,6 +6,8 @@ using System.Reflection;
 using ZALNETOR.Vcl;
 using Borland.Vcl;
 using Borland.Delphi;
+// The unit's class-reference type of the preview control (class of TGraphicControl), named in SetViewControlClass's alias attribute.
+using TLMDGraphicControlClass = Borland.Vcl.Controls.TGraphicControl.__n1c5ec5da141d933a6ea26611;
 
 namespace ZALNETOR.Vcl.pLMDHTMLEditDlg
 {
@@ -14,7 +16,7 @@ namespace ZALNETOR.Vcl.pLMDHTMLEditDlg
 	/// Design-time editor form: the memo holds the caption as simple HTML and a graphic control
 	/// hosted in Panel2 shows it live.
 	/// </summary>
-	public class TfrmZALNETORMiniHTMLEditor : Borland.Vcl.Forms.TForm
+	public partial class TfrmZALNETORMiniHTMLEditor : Borland.Vcl.Forms.TForm
 	{
 	#region " Components "
         public Borland.Vcl.ExtCtrls.TPanel Panel1;

@@ -1,17 +1,13 @@
 namespace ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg {
   using System; using System.IO; using System.Collections; using System.ComponentModel; using System.Runtime.InteropServices;
   using Borland.Delphi.System; using Borland.Vcl.Types; using Borland.Vcl.Forms; using Borland.Vcl.StdCtrls; using Borland.Vcl.ExtCtrls; using Borland.Vcl.Menus; using Borland.Vcl.ImgList; using Borland.Vcl.ComCtrls; using Borland.Vcl.Design.DesignIntf; using Borland.Vcl.Design.DesignEditors; using Borland.Vcl.Controls; using Borland.Vcl.Graphics; using Borland.Vcl.Buttons; using Borland.Vcl.Windows; using Borland.Vcl.Classes; using Borland.Vcl.Consts; using Borland.Vcl.TypInfo; using Borland.Vcl.Design.DesignConst; using Borland.Vcl.SysUtils;
-  using ZALNETOR.Vcl.ZALNETORCustomImageList; using ZALNETOR.Vcl.ZALNETORBitmapList; using ZALNETOR.Vcl.ZALNETORGraphUtils; using ZALNETOR.Vcl.ZALNETORCont; using ZALNETOR.Vcl.ZALNETORImageList; using ZALNETOR.Vcl.ZALNETORGraphicList; using ZALNETOR.Vcl.ZALNETORVirtualImageList; using ZALNETOR.Vcl.ZALNETORCustomExportDialog; using ZALNETOR.Vcl.ZALNETOR3DCaption; using Borland.Vcl.Variants; using Borland.Studio.ToolsAPI; 
-  using Borland.Vcl.Controls;
-  using Borland.Vcl.Graphics;
-  using Borland.Vcl.ImgList;
-  using Borland.Vcl.Types;
+  using ZALNETOR.Vcl.ZALNETORCustomImageList; using ZALNETOR.Vcl.ZALNETORBitmapList; using ZALNETOR.Vcl.ZALNETORGraphUtils; using ZALNETOR.Vcl.ZALNETORCont; using ZALNETOR.Vcl.ZALNETORImageList; using ZALNETOR.Vcl.ZALNETORGraphicList; using ZALNETOR.Vcl.ZALNETOR3DCaption; using Borland.Vcl.Variants; using Borland.Studio.ToolsAPI; 
   using static Borland.Vcl.SysUtils.Unit; using static Borland.Vcl.Graphics.Unit; using static Borland.Vcl.Controls.Unit; using static ZALNETOR.Vcl.ZALNETORGraphUtils.Unit; using static ZALNETOR.Vcl.ZALNETORCont.Unit;
   /// <summary>
   /// Design-time picker for an image list and an index within it. ImageList holds the choice; OK
   /// confirms it, Button2 clears it to null.
   /// </summary>
-  public class TLMDCustImgListSelectDlg : Borland.Vcl.Forms.TForm {
+  public partial class TLMDCustImgListSelectDlg : Borland.Vcl.Forms.TForm {
     public Borland.Vcl.ExtCtrls.TPanel ZALNETORSimplePanel2; public Borland.Vcl.StdCtrls.TLabel Label1; public Borland.Vcl.StdCtrls.TComboBox cmb; public Borland.Vcl.ExtCtrls.TPanel ZALNETORSimplePanel1; public Borland.Vcl.StdCtrls.TButton btnOk; public Borland.Vcl.StdCtrls.TButton btnCancel; public Borland.Vcl.StdCtrls.TButton Button2; public Borland.Vcl.ComCtrls.TListView ll; public Borland.Vcl.Controls.TImageList ImageList1; public Borland.Vcl.StdCtrls.TListBox lv; public Borland.Vcl.ComCtrls.THeaderControl Header; 
 
     // DT_CENTER | DT_VCENTER | DT_SINGLELINE
@@ -52,7 +48,7 @@ namespace ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg {
           // The ID is the bitmap's Ident or the graphic's Index. Any other list type shows the row
           // number again.
           if (ImageList is TLMDBitmapList)
-            ZALNETORDrawTextExt(((Borland.Vcl.StdCtrls.TCustomListBox) lv).Canvas,IntToStr((ImageList as TLMDBitmapList).get_Items(n).Ident),null,r,CenteredText);
+            ZALNETORDrawTextExt(((Borland.Vcl.StdCtrls.TCustomListBox) lv).Canvas,IntToStr((ImageList as TLMDBitmapList)[n].Ident),null,r,CenteredText);
           else
       if (ImageList is TLMDGraphicList)
              ZALNETORDrawTextExt(((Borland.Vcl.StdCtrls.TCustomListBox) lv).Canvas,IntToStr((ImageList as TLMDGraphicList).Graphics.get_Items(n).Index),null,r,CenteredText);
@@ -210,8 +206,8 @@ namespace ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg {
 
           if (cmb.Enabled)
             {for (var n=0; n <= LMDIMLCount(ImageList,-1)-1; n++)
-               if ((ImageList is TLMDCustomImageList) && (((ImageList as TLMDCustomImageList).get_Contents(n).Description) != ""))
-                 cmb.Items.Add((ImageList as TLMDCustomImageList).get_Contents(n).Description);
+               if ((ImageList is TLMDCustomImageList) && (((ImageList as TLMDCustomImageList)[n].Description) != ""))
+                 cmb.Items.Add((ImageList as TLMDCustomImageList)[n].Description);
                else
                  cmb.Items.Add("NoName "+ IntToStr(n));}
            else

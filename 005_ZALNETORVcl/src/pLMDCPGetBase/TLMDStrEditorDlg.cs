@@ -16,7 +16,6 @@ using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Windows;
 using Borland.Vcl.ComCtrls;
 using ZALNETOR.Vcl.ZALNETORShSpinEdit;
-using ZALNETOR.Vcl.ZALNETORShLbxEditor;
 
 namespace ZALNETOR.Vcl.pLMDCPGetBase
 {
@@ -24,7 +23,7 @@ namespace ZALNETOR.Vcl.pLMDCPGetBase
 	/// Form with a memo and a line-height edit; only its controls and constructors are declared
 	/// here.
 	/// </summary>
-	public class TLMDStrEditorDlg : TForm
+	public partial class TLMDStrEditorDlg : TForm
 	{
 		public TLabel sh;
 

@@ -15,7 +15,7 @@ using Borland.Vcl.Windows;
 
 namespace ZALNETOR.Vcl.pZALNETORHotkeyEditorDlg
 {
-	public class TLMDfrmHotkeyEditor : TForm
+	public partial class TLMDfrmHotkeyEditor : TForm
 	{
 		public TGroupBox ZALNETORGroupBox1;
 
