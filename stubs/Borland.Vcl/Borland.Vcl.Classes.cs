@@ -45,6 +45,10 @@ namespace Borland.Vcl.Classes
     {
         protected internal readonly global::System.Collections.Generic.Queue<object> FValues = new global::System.Collections.Generic.Queue<object>();
         public TReader() { }
+        /// <summary>The component whose children are being read; a child read in joins it.</summary>
+        public global::System.ComponentModel.Component Parent;
+        /// <summary>The component that owns the components being read.</summary>
+        public global::System.ComponentModel.Component Owner;
         public TReader(TWriter Writer) { foreach (object o in Writer.FValues) FValues.Enqueue(o); }
         private static readonly object ListBegin = new object(), ListEnd = new object();
         public void ReadListBegin() { if (FValues.Count == 0 || FValues.Dequeue() != ListBegin) throw new EReadError("Invalid property value"); }

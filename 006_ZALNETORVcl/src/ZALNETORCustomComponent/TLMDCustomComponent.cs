@@ -249,6 +249,50 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComponent
         }
         #endregion
 
+        #region CHANGE NOTIFICATION
+        // Written from the descendants that call and override them (the controllers, containers
+        // and list items of part 007): Change fires OnChange unless an update is open.
+        internal int FUpdateCount;
+        internal Borland.Vcl.Classes.TNotifyEvent FOnChange;
+
+        public Borland.Vcl.Classes.TNotifyEvent get_OnChange()
+        {
+            return FOnChange;
+        }
+
+        public void set_OnChange(Borland.Vcl.Classes.TNotifyEvent Value)
+        {
+            FOnChange = Value;
+        }
+
+        protected internal virtual void Change()
+        {
+            if (FUpdateCount == 0 && FOnChange != null) FOnChange(this);
+        }
+
+        protected internal virtual void GetChange(object Sender)
+        {
+            Change();
+        }
+
+        public void BeginUpdate()
+        {
+            FUpdateCount++;
+        }
+
+        /// <summary>Closes an update; with aValue the change is reported once all updates are closed.</summary>
+        public void EndUpdate([System.Runtime.InteropServices.DefaultParameterValue(false)] bool aValue)
+        {
+            if (FUpdateCount > 0) FUpdateCount--;
+            if (aValue && FUpdateCount == 0) Change();
+        }
+
+        public bool IsUpdating()
+        {
+            return FUpdateCount != 0;
+        }
+        #endregion
+
         #region VCL.SYSTEM.TOBJECT REDIRECTS
         public void Free()
         {

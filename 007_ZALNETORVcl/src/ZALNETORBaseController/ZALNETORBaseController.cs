@@ -140,7 +140,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseController
 		
 		static TLMDChangeLink()
 		{
-			RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORBaseController.Unit).TypeHandle);
 		}
 	}
 
@@ -257,7 +257,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseController
 		
 		static TLMDBaseController()
 		{
-			RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORBaseController.Unit).TypeHandle);
 		}
 	}
 }
