@@ -7,7 +7,6 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
     using Borland.Vcl.Classes;
     using Borland.Vcl.Controls;
     using Borland.Vcl.Forms;
-    using Borland.Vcl.SysInit;
     using Borland.Vcl.SysUtils;
     using Borland.Vcl.Types;
     using Borland.Vcl.Variants;

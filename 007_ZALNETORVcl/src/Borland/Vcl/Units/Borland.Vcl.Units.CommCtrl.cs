@@ -17,11 +17,11 @@ internal sealed partial class CommCtrl
         // once, so this does not recurse.
         RuntimeHelpers.RunClassConstructor(typeof(CommCtrl).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.System.Unit).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Types.Unit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(Messages).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Messages.Unit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(ActiveX).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(WinUtils).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.WinUtils.Unit).TypeHandle);
         ri();
     }
 
