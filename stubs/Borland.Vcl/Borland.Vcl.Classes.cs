@@ -986,6 +986,26 @@ namespace Borland.Vcl.Classes
         public virtual int Write(float Buffer) { return Write(global::System.BitConverter.GetBytes(Buffer), 0, 4); }
         public virtual int Write(double Buffer) { return Write(global::System.BitConverter.GetBytes(Buffer), 0, 8); }
 
+        // Delphi's Read(var Buffer; Count) and Write(const Buffer; Count) on a value: the first Count bytes of its
+        // little-endian image move; a value read from fewer bytes than its size has its higher bytes zero.
+        public int Read(ref byte Buffer, int Count) { byte[] b = new byte[1]; int c = global::System.Math.Min(Count, 1); int r = c == 0 ? 0 : Read(ref b, 0, c); if (r > 0) Buffer = b[0]; return r; }
+        public int Write(byte Buffer, int Count) { byte[] b = new byte[] { Buffer }; return Write(b, 0, global::System.Math.Min(Count, b.Length)); }
+        public int Read(ref bool Buffer, int Count) { byte[] b = new byte[1]; int c = global::System.Math.Min(Count, 1); int r = c == 0 ? 0 : Read(ref b, 0, c); if (r > 0) Buffer = b[0] != 0; return r; }
+        public int Write(bool Buffer, int Count) { byte[] b = new byte[] { (byte)(Buffer ? 1 : 0) }; return Write(b, 0, global::System.Math.Min(Count, b.Length)); }
+        public int Read(ref char Buffer, int Count) { byte[] b = new byte[2]; int c = global::System.Math.Min(Count, 2); int r = c == 0 ? 0 : Read(ref b, 0, c); if (r > 0) Buffer = global::System.BitConverter.ToChar(b, 0); return r; }
+        public int Write(char Buffer, int Count) { byte[] b = global::System.BitConverter.GetBytes(Buffer); return Write(b, 0, global::System.Math.Min(Count, b.Length)); }
+        public int Read(ref short Buffer, int Count) { byte[] b = new byte[2]; int c = global::System.Math.Min(Count, 2); int r = c == 0 ? 0 : Read(ref b, 0, c); if (r > 0) Buffer = global::System.BitConverter.ToInt16(b, 0); return r; }
+        public int Write(short Buffer, int Count) { byte[] b = global::System.BitConverter.GetBytes(Buffer); return Write(b, 0, global::System.Math.Min(Count, b.Length)); }
+        public int Read(ref ushort Buffer, int Count) { byte[] b = new byte[2]; int c = global::System.Math.Min(Count, 2); int r = c == 0 ? 0 : Read(ref b, 0, c); if (r > 0) Buffer = global::System.BitConverter.ToUInt16(b, 0); return r; }
+        public int Write(ushort Buffer, int Count) { byte[] b = global::System.BitConverter.GetBytes(Buffer); return Write(b, 0, global::System.Math.Min(Count, b.Length)); }
+        public int Read(ref int Buffer, int Count) { byte[] b = new byte[4]; int c = global::System.Math.Min(Count, 4); int r = c == 0 ? 0 : Read(ref b, 0, c); if (r > 0) Buffer = global::System.BitConverter.ToInt32(b, 0); return r; }
+        public int Write(int Buffer, int Count) { byte[] b = global::System.BitConverter.GetBytes(Buffer); return Write(b, 0, global::System.Math.Min(Count, b.Length)); }
+        public int Read(ref uint Buffer, int Count) { byte[] b = new byte[4]; int c = global::System.Math.Min(Count, 4); int r = c == 0 ? 0 : Read(ref b, 0, c); if (r > 0) Buffer = global::System.BitConverter.ToUInt32(b, 0); return r; }
+        public int Write(uint Buffer, int Count) { byte[] b = global::System.BitConverter.GetBytes(Buffer); return Write(b, 0, global::System.Math.Min(Count, b.Length)); }
+        public int Read(ref long Buffer, int Count) { byte[] b = new byte[8]; int c = global::System.Math.Min(Count, 8); int r = c == 0 ? 0 : Read(ref b, 0, c); if (r > 0) Buffer = global::System.BitConverter.ToInt64(b, 0); return r; }
+        public int Write(long Buffer, int Count) { byte[] b = global::System.BitConverter.GetBytes(Buffer); return Write(b, 0, global::System.Math.Min(Count, b.Length)); }
+        public int Read(ref double Buffer, int Count) { byte[] b = new byte[8]; int c = global::System.Math.Min(Count, 8); int r = c == 0 ? 0 : Read(ref b, 0, c); if (r > 0) Buffer = global::System.BitConverter.ToDouble(b, 0); return r; }
+        public int Write(double Buffer, int Count) { byte[] b = global::System.BitConverter.GetBytes(Buffer); return Write(b, 0, global::System.Math.Min(Count, b.Length)); }
         private static void Need(int got, int want) { if (got != want) throw new EReadError("Stream read error"); }
         private static void Wrote(int put, int want) { if (put != want) throw new EWriteError("Stream write error"); }
         public void ReadBuffer(ref byte[] Buffer, int Count) { Need(Count == 0 ? 0 : Read(ref Buffer, 0, Count), Count); }

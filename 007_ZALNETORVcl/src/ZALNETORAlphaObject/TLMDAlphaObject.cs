@@ -227,7 +227,7 @@ namespace ZALNETOR.Vcl.ZALNETORAlphaObject
                         Result = Result + "brush";
                         break;
                     case ZALNETORGraph.TLMDFillStyle.sfBitmap:
-                    case ZALNETORGraph.TLMDFillStyle.sfTile:
+                    case ZALNETORGraph.TLMDFillStyle.sfBrushBitmap:
                         Result = Result + "bmp";
                         break;
                     case ZALNETORGraph.TLMDFillStyle.sfGradient:

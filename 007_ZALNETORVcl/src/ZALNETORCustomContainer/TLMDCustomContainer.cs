@@ -226,7 +226,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
     {
       // Assign accepts a source of this class or a class related by inheritance; anything else
       // goes to the base implementation.
-      if (ClassType().InstanceType().IsInstanceOfType(Source) || Borland.Delphi.System.TObjectHelper.InheritsFrom(ClassType(), Borland.Delphi.System.TObjectHelper.ClassType( Source)))
+      if (ClassType().InstanceType.IsInstanceOfType(Source) || Borland.Delphi.System.TObjectHelper.InheritsFrom(ClassType(), Borland.Delphi.System.TObjectHelper.ClassType( Source)))
       {
         BeginUpdate();
         try
