@@ -195,7 +195,7 @@ namespace ZALNETOR.Vcl.ZALNETORWave
     public bool PlaySoundExt(TLMDSndPlayMode aValue)
     {
       uint lFlags = Borland.Vcl.MMSystem.Unit.SND_MEMORY | Borland.Vcl.MMSystem.Unit.SND_NODEFAULT;
-      if (Empty || !Unit.LMDMMWavePossible())
+      if (Empty || !ZALNETOR.Vcl.ZALNETORWave.Unit.LMDMMWavePossible())
         return false;
       switch (aValue)
       {
@@ -230,7 +230,7 @@ namespace ZALNETOR.Vcl.ZALNETORWave
       {
         lMem.WriteBuffer(lData, Count);
         lMem.Position = 0L;
-        if (!Unit.ZALNETORGetWaveStreamInfo(lMem, ref lInfo))
+        if (!ZALNETOR.Vcl.ZALNETORWave.Unit.ZALNETORGetWaveStreamInfo(lMem, ref lInfo))
           throw new ELMDErrorCheckingWave("GetWaveData: " + Borland.Vcl.RTLConsts.Unit.SFOpenError);
       }
       finally
