@@ -295,27 +295,20 @@ namespace Borland.Vcl.Graphics
         private byte[] FBits;
         private global::System.Runtime.InteropServices.GCHandle FPin;
         private int FStride;
+        private byte[] FBits24;
+        private global::System.Runtime.InteropServices.GCHandle FPin24;
+        private int FStride24;
+        private bool FScan24Out;
         public TBitmap() { }
         public TBitmap(int AWidth, int AHeight) { SetSize(AWidth, AHeight); }
-        ~TBitmap() { if (FPin.IsAllocated) FPin.Free(); }
+        ~TBitmap() { if (FPin.IsAllocated) FPin.Free(); if (FPin24.IsAllocated) FPin24.Free(); }
         public TCanvas Canvas { get { if (FCanvas == null) FCanvas = new TCanvas(this); return FCanvas; } }
         /// <summary>The pixels; null while the bitmap is empty.</summary>
-        public global::System.Drawing.Bitmap Surface { get { return FSurface; } }
+        public global::System.Drawing.Bitmap Surface { get { Flush24(); return FSurface; } }
         public override int Width { get { return FWidth; } set { SetSize(value, FHeight); } }
         public override int Height { get { return FHeight; } set { SetSize(FWidth, value); } }
-        /// <summary>Changing it keeps the picture and lays the pixels out anew (3 or 4 bytes each).</summary>
-        public TPixelFormat PixelFormat
-        {
-            get { return FPixelFormat; }
-            set
-            {
-                if (FPixelFormat == value) return;
-                bool relayout = (FPixelFormat == TPixelFormat.pf24bit) != (value == TPixelFormat.pf24bit);
-                FPixelFormat = value;
-                if (relayout && FSurface != null) Rebuild(FWidth, FHeight, FSurface, true);
-                Changed(this);
-            }
-        }
+        /// <summary>Changing it keeps the picture; scan lines are then laid out for the new format.</summary>
+        public TPixelFormat PixelFormat { get { return FPixelFormat; } set { if (FPixelFormat != value) { Flush24(); FPixelFormat = value; Changed(this); } } }
         public bool Monochrome { get { return FMonochrome; } set { if (FMonochrome != value) { FMonochrome = value; Changed(this); } } }
         /// <summary>In tmAuto mode the color of the bottom-left pixel, as VCL takes it.</summary>
         public TColor TransparentColor
@@ -323,7 +316,7 @@ namespace Borland.Vcl.Graphics
             get
             {
                 if (FTransparentMode == TTransparentMode.tmFixed) return FTransparentColor;
-                if (FSurface == null) return TColor.clDefault;
+                if (Surface == null) return TColor.clDefault;
                 return (TColor)(global::Borland.Vcl.Windows.Unit.GdiColorRef(FSurface.GetPixel(0, FHeight - 1)) | 0x02000000);
             }
             set { FTransparentColor = value; FTransparentMode = TTransparentMode.tmFixed; }
@@ -332,7 +325,7 @@ namespace Borland.Vcl.Graphics
         /// <summary>An HBITMAP bound to these pixels; setting it copies that bitmap's pixels.</summary>
         public uint Handle
         {
-            get { if (FHandle == 0) FHandle = global::Borland.Vcl.Windows.Unit.GdiNewBitmap(this); return FHandle; }
+            get { Flush24(); if (FHandle == 0) FHandle = global::Borland.Vcl.Windows.Unit.GdiNewBitmap(this); return FHandle; }
             set { global::Borland.Vcl.Windows.Unit.GdiCopyBitmap(value, this); }
         }
         public bool HandleAllocated() { return FHandle != 0; }
@@ -340,11 +333,42 @@ namespace Borland.Vcl.Graphics
         public uint Palette { get { return FPalette; } set { FPalette = value; } }
         public void Dormant() { }
         public void FreeImage() { }
-        /// <summary>The address of row Row's first pixel.</summary>
+        /// <summary>
+        /// The address of row Row's first pixel: 3 bytes a pixel (blue, green, red) for pf24bit, 4 for
+        /// any other format, rows top down. What is written there shows in the bitmap from its next use.
+        /// </summary>
         public global::System.IntPtr get_ScanLine(int Row)
         {
             if (FSurface == null || Row < 0 || Row >= FHeight) throw new EInvalidGraphicOperation("Scan line index out of range");
-            return new global::System.IntPtr(FPin.AddrOfPinnedObject().ToInt64() + (long)Row * FStride);
+            if (FPixelFormat != TPixelFormat.pf24bit)
+            {
+                Flush24();
+                return new global::System.IntPtr(FPin.AddrOfPinnedObject().ToInt64() + (long)Row * FStride);
+            }
+            if (!FScan24Out)
+            {
+                // The 24-bit rows are taken from the pixels now, and stay out until the bitmap is used again.
+                for (int y = 0; y < FHeight; y++)
+                    for (int x = 0; x < FWidth; x++)
+                    {
+                        int s = y * FStride + x * 4, d = y * FStride24 + x * 3;
+                        FBits24[d] = FBits[s]; FBits24[d + 1] = FBits[s + 1]; FBits24[d + 2] = FBits[s + 2];
+                    }
+                FScan24Out = true;
+            }
+            return new global::System.IntPtr(FPin24.AddrOfPinnedObject().ToInt64() + (long)Row * FStride24);
+        }
+        /// <summary>What was written through 24-bit scan lines goes back into the pixels.</summary>
+        private void Flush24()
+        {
+            if (!FScan24Out) return;
+            FScan24Out = false;
+            for (int y = 0; y < FHeight; y++)
+                for (int x = 0; x < FWidth; x++)
+                {
+                    int s = y * FStride24 + x * 3, d = y * FStride + x * 4;
+                    FBits[d] = FBits24[s]; FBits[d + 1] = FBits24[s + 1]; FBits[d + 2] = FBits24[s + 2]; FBits[d + 3] = 255;
+                }
         }
         /// <summary>Keeps the pixels that still fit; the new ones are white.</summary>
         public virtual void SetSize(int AWidth, int AHeight)
@@ -352,22 +376,25 @@ namespace Borland.Vcl.Graphics
             if (AWidth < 0) AWidth = 0;
             if (AHeight < 0) AHeight = 0;
             if (FWidth == AWidth && FHeight == AHeight) return;
-            Rebuild(AWidth, AHeight, FSurface, false);
+            Flush24();
+            Rebuild(AWidth, AHeight, FSurface);
             Changed(this);
         }
-        private void Rebuild(int AWidth, int AHeight, global::System.Drawing.Bitmap Old, bool Stretch)
+        private void Rebuild(int AWidth, int AHeight, global::System.Drawing.Bitmap Old)
         {
-            global::System.Runtime.InteropServices.GCHandle oldPin = FPin;
+            global::System.Runtime.InteropServices.GCHandle oldPin = FPin, oldPin24 = FPin24;
             FWidth = AWidth; FHeight = AHeight;
-            FSurface = null; FBits = null; FPin = default(global::System.Runtime.InteropServices.GCHandle);
+            FSurface = null; FBits = null; FBits24 = null; FScan24Out = false;
+            FPin = default(global::System.Runtime.InteropServices.GCHandle); FPin24 = default(global::System.Runtime.InteropServices.GCHandle);
             if (AWidth > 0 && AHeight > 0)
             {
-                bool rgb24 = FPixelFormat == TPixelFormat.pf24bit;
-                FStride = ((AWidth * (rgb24 ? 3 : 4)) + 3) & ~3;
+                FStride = AWidth * 4;
                 FBits = new byte[FStride * AHeight];
                 FPin = global::System.Runtime.InteropServices.GCHandle.Alloc(FBits, global::System.Runtime.InteropServices.GCHandleType.Pinned);
-                FSurface = new global::System.Drawing.Bitmap(AWidth, AHeight, FStride,
-                    rgb24 ? global::System.Drawing.Imaging.PixelFormat.Format24bppRgb : global::System.Drawing.Imaging.PixelFormat.Format32bppRgb, FPin.AddrOfPinnedObject());
+                FStride24 = ((AWidth * 3) + 3) & ~3;
+                FBits24 = new byte[FStride24 * AHeight];
+                FPin24 = global::System.Runtime.InteropServices.GCHandle.Alloc(FBits24, global::System.Runtime.InteropServices.GCHandleType.Pinned);
+                FSurface = new global::System.Drawing.Bitmap(AWidth, AHeight, FStride, global::System.Drawing.Imaging.PixelFormat.Format32bppRgb, FPin.AddrOfPinnedObject());
                 using (global::System.Drawing.Graphics g = global::System.Drawing.Graphics.FromImage(FSurface))
                 {
                     g.Clear(global::System.Drawing.Color.White);
@@ -380,13 +407,14 @@ namespace Borland.Vcl.Graphics
             }
             if (Old != null) Old.Dispose();
             if (oldPin.IsAllocated) oldPin.Free();
+            if (oldPin24.IsAllocated) oldPin24.Free();
             global::Borland.Vcl.Windows.Unit.GdiRebind(FHandle, FSurface);
         }
         internal void PixelsChanged() { Changed(this); }
         /// <summary>Turns the pixels of TransparentColor white and all others black, as a mask.</summary>
         public void Mask(TColor TransparentColor)
         {
-            if (FSurface == null) return;
+            if (Surface == null) return;
             int key = Unit.ColorToRGB(TransparentColor);
             for (int y = 0; y < FHeight; y++)
                 for (int x = 0; x < FWidth; x++)
@@ -404,16 +432,16 @@ namespace Borland.Vcl.Graphics
                 SetSize(0, 0); SetSize(g.Width, g.Height); Canvas.Draw(0, 0, g); return;
             }
             FPixelFormat = b.FPixelFormat; FTransparentColor = b.FTransparentColor; FTransparentMode = b.FTransparentMode; FMonochrome = b.FMonochrome;
-            global::System.Drawing.Bitmap copy = b.FSurface == null ? null : (global::System.Drawing.Bitmap)b.FSurface.Clone();
-            Rebuild(0, 0, FSurface, false);
-            Rebuild(b.FWidth, b.FHeight, copy, false);
+            global::System.Drawing.Bitmap copy = b.Surface == null ? null : new global::System.Drawing.Bitmap(b.FSurface);
+            Rebuild(0, 0, Surface);
+            Rebuild(b.FWidth, b.FHeight, copy);
             Transparent = b.Transparent;
             Changed(this);
         }
         protected internal override void Draw(TCanvas ACanvas, global::Borland.Vcl.Types.TRect Rect)
         {
             global::System.Drawing.Bitmap dst = ACanvas.Surface;
-            if (FSurface == null || dst == null) return;
+            if (Surface == null || dst == null) return;
             using (global::System.Drawing.Graphics g = global::System.Drawing.Graphics.FromImage(dst))
             {
                 g.InterpolationMode = global::System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
@@ -450,18 +478,45 @@ namespace Borland.Vcl.Graphics
                     case global::System.Drawing.Imaging.PixelFormat.Format32bppRgb: FPixelFormat = TPixelFormat.pf32bit; break;
                     default: FPixelFormat = TPixelFormat.pfDevice; break;
                 }
-                Rebuild(0, 0, FSurface, false);
-                Rebuild(img.Width, img.Height, new global::System.Drawing.Bitmap(img), false);
+                // A Windows bitmap file names its bit count in its header (some readers widen it).
+                if (Data.Length > 30 && Data[0] == (byte)'B' && Data[1] == (byte)'M')
+                    switch (global::System.BitConverter.ToUInt16(Data, 28))
+                    {
+                        case 1: FPixelFormat = TPixelFormat.pf1bit; break;
+                        case 4: FPixelFormat = TPixelFormat.pf4bit; break;
+                        case 8: FPixelFormat = TPixelFormat.pf8bit; break;
+                        case 16: FPixelFormat = TPixelFormat.pf16bit; break;
+                        case 24: FPixelFormat = TPixelFormat.pf24bit; break;
+                        case 32: FPixelFormat = TPixelFormat.pf32bit; break;
+                    }
+                Rebuild(0, 0, Surface);
+                Rebuild(img.Width, img.Height, new global::System.Drawing.Bitmap(img));
             }
             Changed(this);
         }
-        /// <summary>The bitmap as a Windows bitmap file.</summary>
+        /// <summary>The bitmap as a Windows bitmap file: 24 bits a pixel for pf24bit, 32 otherwise.</summary>
         public override byte[] SaveToBytes()
         {
-            if (FSurface == null) return null;
+            if (Surface == null) return null;
             using (global::System.IO.MemoryStream ms = new global::System.IO.MemoryStream())
             {
-                FSurface.Save(ms, global::System.Drawing.Imaging.ImageFormat.Bmp);
+                if (FPixelFormat == TPixelFormat.pf24bit)
+                {
+                    // Written here: file header, BITMAPINFOHEADER, then the rows bottom up, 3 bytes a pixel.
+                    int row = ((FWidth * 3) + 3) & ~3, size = 54 + row * FHeight;
+                    global::System.IO.BinaryWriter w = new global::System.IO.BinaryWriter(ms);
+                    w.Write((byte)'B'); w.Write((byte)'M'); w.Write(size); w.Write(0); w.Write(54);
+                    w.Write(40); w.Write(FWidth); w.Write(FHeight); w.Write((short)1); w.Write((short)24); w.Write(0); w.Write(row * FHeight); w.Write(3780); w.Write(3780); w.Write(0); w.Write(0);
+                    byte[] line = new byte[row];
+                    for (int y = FHeight - 1; y >= 0; y--)
+                    {
+                        for (int x = 0; x < FWidth; x++) { int o = y * FStride + x * 4; line[x * 3] = FBits[o]; line[x * 3 + 1] = FBits[o + 1]; line[x * 3 + 2] = FBits[o + 2]; }
+                        w.Write(line);
+                    }
+                    w.Flush();
+                }
+                else
+                    FSurface.Save(ms, global::System.Drawing.Imaging.ImageFormat.Bmp);
                 return ms.ToArray();
             }
         }
