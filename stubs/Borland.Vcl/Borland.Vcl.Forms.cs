@@ -154,6 +154,9 @@ namespace Borland.Vcl.Forms
         public global::Borland.Vcl.Controls.TCursor Cursor { get; set; }
         private static global::System.Drawing.Rectangle Bounds()
         {
+            // Without a display (Unix without DISPLAY) there is no screen to ask.
+            bool unix = global::System.Environment.OSVersion.Platform == global::System.PlatformID.Unix || global::System.Environment.OSVersion.Platform == global::System.PlatformID.MacOSX;
+            if (unix && string.IsNullOrEmpty(global::System.Environment.GetEnvironmentVariable("DISPLAY"))) return new global::System.Drawing.Rectangle(0, 0, 1024, 768);
             try { return global::System.Windows.Forms.Screen.PrimaryScreen.Bounds; }
             catch (global::System.Exception) { return new global::System.Drawing.Rectangle(0, 0, 1024, 768); }
         }
@@ -247,9 +250,12 @@ namespace Borland.Vcl.Forms
         public static TScreen Screen { get { return FScreen ?? (FScreen = new TScreen()); } }
         private static TScreen FScreen;
         /// <summary>The form that (through its parents) holds Control, or null.</summary>
-        public static TCustomForm GetParentForm(global::Borland.Vcl.Controls.TControl Control)
+        public static TCustomForm GetParentForm(global::Borland.Vcl.Controls.TControl Control) { return GetParentForm(Control, true); }
+        /// <summary>The form that holds Control: the top parent where it is a form (TopForm), or the nearest form.</summary>
+        public static TCustomForm GetParentForm(global::Borland.Vcl.Controls.TControl Control, bool TopForm)
         {
-            while (Control != null && !(Control is TCustomForm)) Control = Control.Parent;
+            // Up the parents: to the top one (TopForm) or to the first form; that control, if it is a form.
+            while (Control != null && Control.Parent != null && (TopForm || !(Control is TCustomForm))) Control = Control.Parent;
             return Control as TCustomForm;
         }
         /// <summary>Whether VK is the accelerator character (after an "&amp;") in Str.</summary>

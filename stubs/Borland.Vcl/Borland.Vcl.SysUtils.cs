@@ -173,7 +173,7 @@ namespace Borland.Vcl.SysUtils
                         {
                             int exp = int.Parse(s.Substring(e + 1), global::System.Globalization.CultureInfo.InvariantCulture);
                             if (exp >= -4 && exp < Precision) s = Value.ToString("F" + global::System.Math.Max(0, Precision - 1 - exp), f).TrimEnd('0').TrimEnd(DecimalSeparator);
-                            else s = s.Substring(0, e + 1) + (exp < 0 ? "-" : "+") + global::System.Math.Abs(exp).ToString("00");
+                            else s = s.Substring(0, e + 1) + (exp < 0 ? "-" : "") + global::System.Math.Abs(exp).ToString(new string('0', global::System.Math.Max(1, Digits)));
                         }
                         return s;
                     }
@@ -321,7 +321,7 @@ namespace Borland.Vcl.SysUtils
                         }
                     case 'e': s = FloatToStrF(ToDouble(a, AFormat), TFloatFormat.ffExponent, prec < 0 ? 15 : prec, 3); break;
                     case 'f': s = FloatToStrF(ToDouble(a, AFormat), TFloatFormat.ffFixed, 18, prec < 0 ? 2 : prec); break;
-                    case 'g': s = FloatToStrF(ToDouble(a, AFormat), TFloatFormat.ffGeneral, prec < 0 ? 15 : prec, 3); break;
+                    case 'g': s = FloatToStrF(ToDouble(a, AFormat), TFloatFormat.ffGeneral, prec < 0 ? 15 : prec, 0); break;
                     case 'n': s = FloatToStrF(ToDouble(a, AFormat), TFloatFormat.ffNumber, 18, prec < 0 ? 2 : prec); break;
                     case 'm': s = FloatToStrF(ToDouble(a, AFormat), TFloatFormat.ffCurrency, 18, prec < 0 ? CurrencyDecimals : prec); break;
                     case 'p': s = ToInt64(a, AFormat).ToString("X8"); break;
@@ -633,5 +633,22 @@ namespace Borland.Vcl.SysUtils
             global::System.DateTime d = global::System.DateTime.FromOADate(DateTime.Value);
             return d.TimeOfDay == global::System.TimeSpan.Zero ? d.ToString("d") : d.ToString("G");
         }
+    }
+
+    /// <summary>Exception's class methods: an exception of the class a metaclass names, with a formatted message.</summary>
+    public static partial class ExceptionHelper
+    {
+        private static global::System.Exception Make(global::Borland.Delphi.System.TClass Self, string Msg)
+        {
+            global::System.Type t = Self == null ? typeof(global::System.Exception) : Self.InstanceType;
+            return (global::System.Exception)global::System.Activator.CreateInstance(t, new object[] { Msg });
+        }
+        public static global::System.Exception CreateFmt(global::Borland.Delphi.System.TClass Self, string Msg, object[] Args) { return Make(Self, Unit.Format(Msg, Args)); }
+        public static global::System.Exception CreateHelp(global::Borland.Delphi.System.TClass Self, string Msg, int AHelpContext) { global::System.Exception e = Make(Self, Msg); e.HelpLink = AHelpContext.ToString(); return e; }
+        public static global::System.Exception CreateFmtHelp(global::Borland.Delphi.System.TClass Self, string Msg, object[] Args, int AHelpContext) { return CreateHelp(Self, Unit.Format(Msg, Args), AHelpContext); }
+        public static global::System.Exception CreateRes(global::Borland.Delphi.System.TClass Self, string Msg) { return Make(Self, Msg); }
+        public static global::System.Exception CreateResFmt(global::Borland.Delphi.System.TClass Self, string Msg, object[] Args) { return Make(Self, Unit.Format(Msg, Args)); }
+        /// <summary>The exception's HResult.</summary>
+        public static int HResult(global::System.Exception Self) { return global::System.Runtime.InteropServices.Marshal.GetHRForException(Self); }
     }
 }
