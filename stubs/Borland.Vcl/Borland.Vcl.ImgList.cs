@@ -155,7 +155,8 @@ namespace Borland.Vcl.ImgList
         public override string ToString() { return Value.ToString(); }
     }
     public enum TImageType { itImage, itMask }
-    public partial class __n8237f5502e21c9b92304abaa { }
+    /// <summary>The marker that selects TCustomImageList's size-taking constructor (callers pass its default value).</summary>
+    public enum __n8237f5502e21c9b92304abaa { }
 
     // Nested metaclasses and option types, under the names the callers give them.
     public partial class TCustomImageList
