@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using ZALNETOR.Vcl.LMDPNGImage;
+using ZALNETOR.Vcl.LMDPNGImageList;
+
+namespace RuntimeExample
+{
+    /// <summary>Part 007's graphics units (those in the build so far: the PNG picture and PNG image list).</summary>
+    public static partial class Jobs
+    {
+        /// <summary>Reads a PNG picture from a stream, draws it on a bitmap's canvas and keeps it in a PNG image list.</summary>
+        public static void PngImage()
+        {
+            byte[] data;
+            using (var b = new System.Drawing.Bitmap(16, 16))
+            using (var ms = new MemoryStream())
+            {
+                using (var g = System.Drawing.Graphics.FromImage(b))
+                {
+                    g.Clear(System.Drawing.Color.White);
+                    g.FillRectangle(System.Drawing.Brushes.Blue, 4, 4, 8, 8);
+                }
+                b.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                data = ms.ToArray();
+            }
+            var stream = new TMemoryStream();
+            stream.WriteBuffer(data, data.Length);
+            stream.Position = 0;
+
+            var png = new TLMDPNGObject();
+            png.LoadFromStream(stream);
+            Console.WriteLine("PNG of " + data.Length + " bytes read: " + png.Width + "x" + png.Height + ", centre pixel " + ((int)png.Canvas.get_Pixels(8, 8)).ToString("X6"));
+
+            var canvasBitmap = new TBitmap(32, 32);
+            canvasBitmap.Canvas.Draw(16, 16, png);
+            Console.WriteLine("drawn at (16,16): pixel (24,24) " + ((int)canvasBitmap.Canvas.get_Pixels(24, 24)).ToString("X6") + ", (2,2) " + ((int)canvasBitmap.Canvas.get_Pixels(2, 2)).ToString("X6"));
+
+            var list = new TLMDPNGImageList(16, 16);
+            int index = list.AddMasked(png, TColor.clWhite);
+            var back = new TBitmap();
+            list.GetBitmap(index, back);
+            Console.WriteLine("PNG image list holds " + list.Count + " picture(s); picture " + index + " handed back " + back.Width + "x" + back.Height);
+        }
+    }
+}
