@@ -1073,7 +1073,9 @@ namespace Borland.Vcl.Windows
         public void __Initialize__() { if (Privileges == null) Privileges = new _LUID_AND_ATTRIBUTES[1]; }
     }
     [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
-    public partial struct TMemoryStatusEx { public uint dwLength; public uint dwMemoryLoad; public ulong ullTotalPhys; public ulong ullAvailPhys; public ulong ullTotalPageFile; public ulong ullAvailPageFile; public ulong ullTotalVirtual; public ulong ullAvailVirtual; public ulong ullAvailExtendedVirtual; }
+    public partial struct TMemoryStatusEx { public uint dwLength; public uint dwMemoryLoad; public _ULARGE_INTEGER ullTotalPhys; public _ULARGE_INTEGER ullAvailPhys; public _ULARGE_INTEGER ullTotalPageFile; public _ULARGE_INTEGER ullAvailPageFile; public _ULARGE_INTEGER ullTotalVirtual; public _ULARGE_INTEGER ullAvailVirtual; public _ULARGE_INTEGER ullAvailExtendedVirtual; }
+    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
+    public partial struct _ULARGE_INTEGER { public long QuadPart; }
     [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
     public partial struct tagTEXTMETRIC { public int tmHeight; public int tmAscent; public int tmDescent; public int tmInternalLeading; public int tmExternalLeading; public int tmAveCharWidth; public int tmMaxCharWidth; public int tmWeight; public int tmOverhang; public int tmDigitizedAspectX; public int tmDigitizedAspectY; public char tmFirstChar; public char tmLastChar; public char tmDefaultChar; public char tmBreakChar; public byte tmItalic; public byte tmUnderlined; public byte tmStruckOut; public byte tmPitchAndFamily; public byte tmCharSet; }
     [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
@@ -1139,6 +1141,8 @@ namespace Borland.Vcl.Windows
         public static LongBool QueryPerformanceFrequency(out long lpFrequency) { lpFrequency = global::System.Diagnostics.Stopwatch.Frequency; return (LongBool)1; }
         public static uint GetLastError() { return FLastError; }
         public static bool Succeeded(int hr) { return hr >= 0; }
+        /// <summary>Plain: the previous window procedure is not called (no Win32 window here).</summary>
+        public static global::System.IntPtr CallWindowProc(global::System.IntPtr lpPrevWndFunc, uint hWnd, uint Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return global::System.IntPtr.Zero; }
         public static bool Failed(int hr) { return hr < 0; }
         public static LongBool SetRect(out global::Borland.Vcl.Types.TRect lprc, int xLeft, int yTop, int xRight, int yBottom) { lprc = global::Borland.Vcl.Types.Unit.Rect(xLeft, yTop, xRight, yBottom); return (LongBool)1; }
 
@@ -1364,7 +1368,7 @@ namespace Borland.Vcl.Windows
         public static uint CreateDC(string lpszDriver, global::System.IntPtr lpszDevice, global::System.IntPtr lpszOutput, global::System.IntPtr lpInitData) { return 1; }
         public static LongBool GetTextMetrics(uint hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
         public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
-        public static global::System.IntPtr LoadBitmap(int hInstance, int lpBitmapName) { return global::System.IntPtr.Zero; }
+        public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
 
         public static uint GetActiveWindow() { return 0; }
