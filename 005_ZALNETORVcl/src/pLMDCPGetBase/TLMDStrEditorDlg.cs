@@ -15,7 +15,6 @@ using Borland.Vcl.Messages;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Windows;
 using Borland.Vcl.ComCtrls;
-using ZALNETOR.Vcl.ZALNETORShSpinEdit;
 
 namespace ZALNETOR.Vcl.pLMDCPGetBase
 {

@@ -15,7 +15,6 @@ using Borland.Vcl.Graphics;
 using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Types;
 using Borland.Vcl.Windows;
-using ZALNETOR.Vcl.ZALNETORShSpinEdit;
 using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl.Design.VCLEditors;

@@ -16,7 +16,6 @@ using Borland.Vcl.TypInfo;
 using Borland.Vcl.Types;
 using Borland.Vcl.Windows;
 using ZALNETOR.Vcl.ZALNETORDateTime;
-using ZALNETOR.Vcl.ZALNETORBaseEdit;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORObject;
 using Borland.Vcl.Design.DesignIntf;
