@@ -201,7 +201,7 @@ namespace Borland.Delphi.System
         public virtual object Create(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy) { return CreateWith(AOwner, Dummy); }
         public virtual object CreateNew(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy) { return CreateWith(AOwner, Dummy); }
         public virtual object Create(global::System.ComponentModel.Component AOwner, int Dummy, global::Borland.Vcl.Forms.FormCreateOptions CreateOptions) { return CreateWith(AOwner, Dummy, CreateOptions); }
-        public virtual object Create(global::System.ComponentModel.Component AOwner, int Dummy, global::Borland.Vcl.Controls.TCreatingParam Params) { return CreateWith(AOwner, Dummy, Params); }
+        public virtual object Create(global::System.ComponentModel.Component AOwner, int Dummy, global::Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d CreateOption) { return CreateWith(AOwner, Dummy, CreateOption); }
         public virtual object Create(global::System.ComponentModel.Component AOwner, int Dummy, global::Borland.Vcl.Classes.DataModuleCreateOptions CreateOptions) { return CreateWith(AOwner, Dummy, CreateOptions); }
         /// <summary>A property editor class's constructor (designer, count of edited instances).</summary>
         public virtual object Create(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) { return CreateWith(ADesigner, APropCount); }

@@ -4,7 +4,24 @@ namespace Borland.Vcl.Design.ColnEdit
     public partial class TCollectionEditor : global::Borland.Vcl.Design.DesignWindows.TDesignWindow
     {
         public TCollectionEditor() : this(null) { }
-        public TCollectionEditor(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        public TCollectionEditor(global::System.ComponentModel.Component AOwner) : base(AOwner)
+        {
+            // The editor form's own components that descendants reach: the item list, its popup menu,
+            // the toolbar with its images and its fifth button.
+            ImageList1 = new global::Borland.Vcl.Controls.TImageList(this);
+            PopupMenu1 = new global::Borland.Vcl.Menus.TPopupMenu(this);
+            ToolBar1 = new global::Borland.Vcl.ComCtrls.TToolBar(this);
+            ToolBar1.Parent = this;
+            ToolButton5 = new global::Borland.Vcl.ComCtrls.TToolButton(this);
+            ToolButton5.Parent = ToolBar1;
+            ListView1 = new global::Borland.Vcl.ComCtrls.TListView(this);
+            ListView1.Parent = this;
+        }
+        public global::Borland.Vcl.Controls.TImageList ImageList1;
+        public global::Borland.Vcl.Menus.TPopupMenu PopupMenu1;
+        public global::Borland.Vcl.ComCtrls.TToolBar ToolBar1;
+        public global::Borland.Vcl.ComCtrls.TToolButton ToolButton5;
+        public global::Borland.Vcl.ComCtrls.TListView ListView1;
         public TCollectionEditor(global::System.ComponentModel.Component AOwner, int Dummy, global::Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d Multiselect) : this(AOwner) { }
         /// <summary>The component owning the edited collection, the collection and the name of its property.</summary>
         public global::System.ComponentModel.Component Component;

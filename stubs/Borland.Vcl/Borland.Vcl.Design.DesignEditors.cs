@@ -44,6 +44,12 @@ namespace Borland.Vcl.Design.DesignEditors
         }
         public global::Borland.Vcl.Design.DesignIntf.IDesigner Designer { get { return FDesigner; } }
         public int PropCount { get { return FInstances.Length; } }
+        /// <summary>An editor of the same instances and property as Parent (a sub-property editor).</summary>
+        protected TPropertyEditor(TPropertyEditor Parent) : this(Parent.FDesigner, Parent.PropCount)
+        {
+            global::System.Array.Copy(Parent.FInstances, FInstances, FInstances.Length);
+            global::System.Array.Copy(Parent.FProps, FProps, FProps.Length);
+        }
         public void SetPropEntry(int Index, object AInstance, global::System.Reflection.PropertyInfo APropInfo) { FInstances[Index] = AInstance; FProps[Index] = APropInfo; }
         public object GetComponent(int Index) { return FInstances[Index]; }
         public global::System.Reflection.PropertyInfo GetPropInfo() { return FProps.Length > 0 ? FProps[0] : null; }
@@ -119,10 +125,42 @@ namespace Borland.Vcl.Design.DesignEditors
         public TSetProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
         public override global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() { return global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paReadOnly | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paRevertable; }
         public override string GetValue() { object v = GetRaw(0); return "[" + (v == null ? "" : v.ToString()) + "]"; }
+        /// <summary>One TSetElementProperty for each bit the set type declares.</summary>
+        public override void GetProperties(global::Borland.Vcl.Design.DesignIntf.TGetPropProc Proc)
+        {
+            global::System.Type t = GetPropType();
+            if (t == null || !t.IsEnum) return;
+            for (int b = 0; b < 32; b++)
+                if (global::System.Enum.IsDefined(t, global::System.Enum.ToObject(t, 1L << b))) Proc(new TSetElementProperty(this, b, b));
+        }
     }
+    /// <summary>One element of a set property ([Flags] enum): True where the set holds its bit.</summary>
     public partial class TSetElementProperty : TPropertyEditor
     {
+        private readonly TPropertyEditor FParent;
+        private readonly int FElement;
+        private readonly int FBit;
         public TSetElementProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        /// <summary>The editor of element AElement of the set Parent edits, held in bit ABit of its value.</summary>
+        protected internal TSetElementProperty(TPropertyEditor Parent, int AElement, int ABit) : base(Parent) { FParent = Parent; FElement = AElement; FBit = ABit; }
+        public override global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() { return global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paValueList | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSortList; }
+        /// <summary>The element's name: the set type's member of that bit.</summary>
+        public override string GetName()
+        {
+            global::System.Type t = GetPropType();
+            string n = t != null && t.IsEnum ? global::System.Enum.GetName(t, global::System.Enum.ToObject(t, 1L << FElement)) : null;
+            return n ?? FElement.ToString();
+        }
+        public override string GetValue() { return (GetOrdValue() & (1 << FBit)) != 0 ? "True" : "False"; }
+        public override void GetValues(global::Borland.Vcl.Classes.TGetStrProc Proc) { Proc("False"); Proc("True"); }
+        public override void SetValue(string Value)
+        {
+            int v = GetOrdValue();
+            if (string.Equals(Value, "True", global::System.StringComparison.OrdinalIgnoreCase)) v |= 1 << FBit;
+            else if (string.Equals(Value, "False", global::System.StringComparison.OrdinalIgnoreCase)) v &= ~(1 << FBit);
+            else throw new global::Borland.Delphi.System.EConvertError("Invalid property value");
+            SetOrdValue(v);
+        }
     }
     /// <summary>A string property: its text, at most GetEditLimit characters.</summary>
     public partial class TStringProperty : TPropertyEditor

@@ -120,6 +120,7 @@ namespace Borland.Vcl.Forms
     public partial class TForm : TCustomForm
     {
         public TForm(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy) : base(AOwner, Dummy) { }
+        public TForm(global::System.ComponentModel.Component AOwner, int Dummy, __n5282dcb73b7e25acd120ba7d CreateOption) : base(AOwner, Dummy) { }
     }
 
     /// <summary>The application object: its main form, title and exe name; ProcessMessages has no queue to empty here.</summary>

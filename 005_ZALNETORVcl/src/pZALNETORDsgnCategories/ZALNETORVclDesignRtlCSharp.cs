@@ -266,7 +266,7 @@ namespace ZALNETOR.Vcl.pZALNETORComBrushDlg
       /// Dummy and Params are forwarded unchanged to the constructor with the matching signature.
       /// Their defaults of 0 apply when a caller omits them.
       /// </summary>
-      public override object Create(Component AOwner, [DefaultParameterValue(0)]int Dummy, [In, DefaultParameterValue((TCreatingParam)0)]TCreatingParam Params)
+      public override object Create(Component AOwner, [DefaultParameterValue(0)]int Dummy, [In, DefaultParameterValue(__n5282dcb73b7e25acd120ba7d.Default)]__n5282dcb73b7e25acd120ba7d Params)
       {
         return new TLMDComBrushEditorDlg(AOwner, Dummy, Params);
       }
@@ -331,7 +331,7 @@ namespace ZALNETOR.Vcl.pZALNETORDateTimeEditorDlg
       /// <summary>
       /// Forwards Dummy and Params unchanged to the matching constructor.
       /// </summary>
-      public override object Create(Component AOwner, [DefaultParameterValue(0)]int Dummy, [In, DefaultParameterValue((TCreatingParam)0)]TCreatingParam Params)
+      public override object Create(Component AOwner, [DefaultParameterValue(0)]int Dummy, [In, DefaultParameterValue(__n5282dcb73b7e25acd120ba7d.Default)]__n5282dcb73b7e25acd120ba7d Params)
       {
         return new TLMDFrmDateTimeEditor(AOwner, Dummy, Params);
       }
@@ -398,7 +398,7 @@ namespace ZALNETOR.Vcl.pZALNETORHotkeyEditorDlg
       /// <summary>
       /// Forwards Dummy and Params unchanged to the matching constructor.
       /// </summary>
-      public override object Create(Component AOwner, [DefaultParameterValue(0)]int Dummy, [In, DefaultParameterValue((TCreatingParam)0)]TCreatingParam Params)
+      public override object Create(Component AOwner, [DefaultParameterValue(0)]int Dummy, [In, DefaultParameterValue(__n5282dcb73b7e25acd120ba7d.Default)]__n5282dcb73b7e25acd120ba7d Params)
       {
         return new TLMDfrmHotkeyEditor(AOwner, Dummy, Params);
       }
@@ -463,7 +463,7 @@ namespace ZALNETOR.Vcl.pLMDCPGetBase
       /// <summary>
       /// Forwards Dummy and Params unchanged to the matching constructor.
       /// </summary>
-      public override object Create(Component AOwner, [DefaultParameterValue(0)]int Dummy, [In, DefaultParameterValue((TCreatingParam)0)]TCreatingParam Params)
+      public override object Create(Component AOwner, [DefaultParameterValue(0)]int Dummy, [In, DefaultParameterValue(__n5282dcb73b7e25acd120ba7d.Default)]__n5282dcb73b7e25acd120ba7d Params)
       {
         return new TLMDStrEditorDlg(AOwner, Dummy, Params);
       }
@@ -715,7 +715,7 @@ namespace ZALNETOR.Vcl.pZALNETORWideStringsEditDlg
       /// <summary>
       /// Forwards Dummy and Params unchanged to the matching constructor.
       /// </summary>
-      public override object Create(Component AOwner, [DefaultParameterValue(0)]int Dummy, [In, DefaultParameterValue((TCreatingParam)0)]TCreatingParam Params)
+      public override object Create(Component AOwner, [DefaultParameterValue(0)]int Dummy, [In, DefaultParameterValue(__n5282dcb73b7e25acd120ba7d.Default)]__n5282dcb73b7e25acd120ba7d Params)
       {
         return new TLMDFrmWideStringsEditor(AOwner, Dummy, Params);
       }
@@ -1146,7 +1146,7 @@ namespace ZALNETOR.Vcl.pZALNETORComAboutDlg
       /// <summary>
       /// Forwards Dummy and Params unchanged to the matching constructor.
       /// </summary>
-      public override object Create(Component AOwner, [DefaultParameterValue(0)]int Dummy, [In, DefaultParameterValue((TCreatingParam)0)]TCreatingParam Params)
+      public override object Create(Component AOwner, [DefaultParameterValue(0)]int Dummy, [In, DefaultParameterValue(__n5282dcb73b7e25acd120ba7d.Default)]__n5282dcb73b7e25acd120ba7d Params)
       {
         return new TLMDAboutDlg(AOwner, Dummy, Params);
       }
