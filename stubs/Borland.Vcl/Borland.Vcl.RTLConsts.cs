@@ -7,4 +7,14 @@ namespace Borland.Vcl.RTLConsts
         public static void Initialize() { }
         public static void _Initialization() { }
     }
+
+    public static partial class Unit
+    {
+        // The RTL's messages for lists and strings.
+        public const string SListIndexError = "List index out of bounds (%d)";
+        public const string SListCapacityError = "List capacity out of bounds (%d)";
+        public const string SListCountError = "List count out of bounds (%d)";
+        public const string SSortedListError = "Operation not allowed on sorted list";
+        public const string SDuplicateString = "String list does not allow duplicates";
+    }
 }
