@@ -6,10 +6,16 @@ namespace Borland.Vcl.ExtCtrls
         public TBevel() : this(null) { }
         public TBevel(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
+    /// <summary>Which colours a colour box lists (a set: the flags combine).</summary>
+    [global::System.Flags] public enum TColorBoxStyle { cbStandardColors = 0x1, cbExtendedColors = 0x2, cbSystemColors = 0x4, cbIncludeNone = 0x8, cbIncludeDefault = 0x10, cbCustomColor = 0x20, cbPrettyNames = 0x40, cbCustomColors = 0x80 }
     public partial class TColorBox : global::Borland.Vcl.StdCtrls.TCustomComboBox
     {
         public TColorBox() : this(null) { }
         public TColorBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        private TColorBoxStyle FColorBoxStyle = TColorBoxStyle.cbStandardColors | TColorBoxStyle.cbExtendedColors | TColorBoxStyle.cbSystemColors;
+        /// <summary>The kinds of colour listed.</summary>
+        protected internal virtual void SetStyle(TColorBoxStyle AValue) { FColorBoxStyle = AValue; }
+        protected internal TColorBoxStyle GetStyle() { return FColorBoxStyle; }
     }
     public partial class TCustomPanel : global::Borland.Vcl.Controls.TCustomControl
     {

@@ -1,12 +1,6 @@
-using Borland.Delphi;
-using Borland.Delphi.System;
-using Borland.Vcl;
-using Borland.Vcl.Controls;
 using Borland.Vcl.ExtCtrls;
-using Borland.Vcl.Graphics;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using System.Windows.Forms;
 
 namespace ZALNETOR.Vcl.pZALNETORColorBox
 {

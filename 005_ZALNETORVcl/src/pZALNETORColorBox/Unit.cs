@@ -1,17 +1,4 @@
 // Classes from namespace <ZALNETOR.Vcl.pZALNETORColorBox>Unit
-using Borland.Vcl.Graphics;
-using ZALNETOR.Vcl.pZALNETORCommon;
-using Borland.Vcl.Types;
-using Borland.Vcl.Classes;
-using Borland.Vcl.Forms;
-using Borland.Vcl.StdCtrls;
-using Borland.Vcl.Windows;
-using Borland.Vcl.Messages;
-using Borland.Vcl.Controls;
-using Borland.Vcl.Dialogs;
-using Borland.Vcl.ExtCtrls;
-using Borland.Vcl.Consts;
-using Borland.Vcl.SysUtils;
 namespace ZALNETOR.Vcl.pZALNETORColorBox {
     /// <summary>
     /// Start-up holder for this unit; forces its dependencies to initialize first.
