@@ -1,8 +1,6 @@
 using System.Runtime.CompilerServices;
 
-using pZALNETORCommon = ZALNETOR.Vcl.pZALNETORCommon.Unit;
 
-using Borland.Delphi.System; 
 
 namespace ZALNETOR.Vcl.pLMDURLLabel {
 

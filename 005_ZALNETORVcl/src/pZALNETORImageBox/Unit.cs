@@ -1,14 +1,5 @@
 using System.Runtime.CompilerServices;
 
-
-using pZALNETORCommon = ZALNETOR.Vcl.pZALNETORCommon.Unit ;
-
-using Borland.Delphi.System; 
-using System; 
-using ZALNETOR.Vcl.ZALNETORTypes; 
-using ZALNETOR.Vcl.intfZALNETORBase; 
-using TObject = System.Object;
-
 namespace ZALNETOR.Vcl.pZALNETORImageBox {
 
 	/// <summary>
