@@ -31,7 +31,7 @@ namespace Borland.Delphi.System
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
     public partial class TResourceKeyStringAttribute : global::System.Attribute { public TResourceKeyStringAttribute() { } public TResourceKeyStringAttribute(params object[] args) { } }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
-    public partial class TSetElementTypeAttribute : global::System.Attribute { public TSetElementTypeAttribute() { } public TSetElementTypeAttribute(params object[] args) { } }
+    public partial class TSetElementTypeAttribute : global::System.Attribute { public TSetElementTypeAttribute() { } public TSetElementTypeAttribute(params object[] args) { Args = args; } public object[] Args; }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
     public partial class TSignedSubrangeAttribute : global::System.Attribute { public TSignedSubrangeAttribute() { } public TSignedSubrangeAttribute(params object[] args) { } }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
@@ -82,6 +82,14 @@ namespace Borland.Delphi.System
         public byte Value;
         public static implicit operator bool(ByteBool b) { return b.Value != 0; }
         public static implicit operator ByteBool(bool b) { ByteBool r; r.Value = (byte)(b ? 1 : 0); return r; }
+    }
+
+    /// <summary>A 16-bit boolean: zero is false, any other value true.</summary>
+    public partial struct WordBool
+    {
+        public ushort Value;
+        public static implicit operator bool(WordBool b) { return b.Value != 0; }
+        public static implicit operator WordBool(bool b) { WordBool r; r.Value = (ushort)(b ? 0xFFFF : 0); return r; }
     }
 
     /// <summary>Delphi's date and time: days since 30 Dec 1899 in the whole part, the time of day in the fraction.</summary>

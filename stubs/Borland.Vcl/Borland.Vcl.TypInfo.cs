@@ -18,12 +18,21 @@ namespace Borland.Vcl.TypInfo
     /// <summary>What GetTypeData tells of a type: its class, property count, ordinal range.</summary>
     public partial class TTypeData
     {
-        public global::Borland.Delphi.System.TClass ClassType;
+        internal global::Borland.Delphi.System.TClass FClassType;
         public global::System.Type ParentInfo;
-        public int PropCount;
-        public int MinValue;
-        public int MaxValue;
+        internal int FPropCount;
+        internal int FMinValue;
+        internal int FMaxValue;
+        internal global::System.Type FCompType;
         public string UnitName = "";
+        public global::Borland.Delphi.System.TClass ClassType() { return FClassType; }
+        public int PropCount() { return FPropCount; }
+        /// <summary>The lowest and highest ordinal of an enumeration (or of bool).</summary>
+        public int MinValue() { return FMinValue; }
+        public int MaxValue() { return FMaxValue; }
+        /// <summary>A set type's element type: the enumeration its TSetElementType attribute names, else the enumeration
+        /// of the set's name less its final "s" beside it (TFontStyles: TFontStyle), else the set type itself.</summary>
+        public global::System.Type CompType() { return FCompType; }
     }
 
     /// <summary>A type's kind as Delphi's RTTI names it.</summary>
@@ -55,6 +64,8 @@ namespace Borland.Vcl.TypInfo
     /// <summary>Delphi's RTTI over .NET reflection: published properties are the public instance properties.</summary>
     public static partial class Unit
     {
+        /// <summary>The names of False and True.</summary>
+        public static readonly string[] BooleanIdents = { "False", "True" };
         private const global::System.Reflection.BindingFlags Props = global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public;
         /// <summary>The name of Value in the enumeration ("" where it has none).</summary>
         public static string GetEnumName(global::System.Type TypeInfo, int Value)
@@ -71,19 +82,32 @@ namespace Borland.Vcl.TypInfo
                 if (string.Equals(n, Name, global::System.StringComparison.OrdinalIgnoreCase)) return global::System.Convert.ToInt32(global::System.Enum.Parse(TypeInfo, n));
             return -1;
         }
+        private static global::System.Type SetElementType(global::System.Type SetType)
+        {
+            if (SetType == null || !SetType.IsEnum || !SetType.IsDefined(typeof(global::System.FlagsAttribute), false)) return null;
+            foreach (global::Borland.Delphi.System.TSetElementTypeAttribute a in SetType.GetCustomAttributes(typeof(global::Borland.Delphi.System.TSetElementTypeAttribute), false))
+                if (a.Args != null && a.Args.Length > 0 && a.Args[0] is global::System.Type) return (global::System.Type)a.Args[0];
+            if (SetType.Name.EndsWith("s"))
+            {
+                global::System.Type e = SetType.Assembly.GetType(SetType.FullName.Substring(0, SetType.FullName.Length - 1));
+                if (e != null && e.IsEnum) return e;
+            }
+            return SetType;
+        }
         public static TTypeData GetTypeData(global::System.Type TypeInfo)
         {
             TTypeData d = new TTypeData();
-            d.ClassType = global::Borland.Delphi.System.TClass.Of(TypeInfo);
+            d.FClassType = global::Borland.Delphi.System.TClass.Of(TypeInfo);
             d.ParentInfo = TypeInfo.BaseType;
-            d.PropCount = TypeInfo.GetProperties(Props).Length;
+            d.FPropCount = TypeInfo.GetProperties(Props).Length;
+            d.FCompType = SetElementType(TypeInfo);
             if (TypeInfo.IsEnum)
             {
                 int min = int.MaxValue, max = int.MinValue;
                 foreach (object v in global::System.Enum.GetValues(TypeInfo)) { int i = global::System.Convert.ToInt32(v); if (i < min) min = i; if (i > max) max = i; }
-                if (min <= max) { d.MinValue = min; d.MaxValue = max; }
+                if (min <= max) { d.FMinValue = min; d.FMaxValue = max; }
             }
-            else if (TypeInfo == typeof(bool)) { d.MinValue = 0; d.MaxValue = 1; }
+            else if (TypeInfo == typeof(bool)) { d.FMinValue = 0; d.FMaxValue = 1; }
             return d;
         }
         public static global::System.Reflection.MemberInfo GetPropInfo(global::System.Type TypeInfo, string PropName) { return TypeInfo == null ? null : TypeInfo.GetProperty(PropName, Props | global::System.Reflection.BindingFlags.IgnoreCase); }

@@ -52,7 +52,6 @@ using TLMDBoolProperty = ZALNETOR.Vcl.pLMDOIEnh.TLMDBoolProperty;
 using TLMDBooleanProperty = ZALNETOR.Vcl.pLMDOIEnh.TLMDBooleanProperty;
 using TLMDSetProperty = ZALNETOR.Vcl.pLMDOIEnh.TLMDSetProperty;
 
-using TClass = Borland.Delphi.System.__na21253d601aa31a4612b438b;
 
 using TByteBool = Borland.Delphi.System.ByteBool;
 using TBrush = Borland.Vcl.Graphics.TBrush;
