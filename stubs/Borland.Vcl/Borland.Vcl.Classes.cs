@@ -1634,6 +1634,20 @@ namespace Borland.Vcl.Classes
             lock (FPalette) foreach (global::System.Collections.Generic.KeyValuePair<string, global::Borland.Delphi.System.TClass> e in FPalette) if (e.Value != null && e.Value.InstanceType == ComponentType) return e.Key;
             return null;
         }
+        /// <summary>The palette pages registered, each once, in the order first used.</summary>
+        public static string[] GetPalettePages()
+        {
+            global::System.Collections.Generic.List<string> r = new global::System.Collections.Generic.List<string>();
+            lock (FPalette) foreach (global::System.Collections.Generic.KeyValuePair<string, global::Borland.Delphi.System.TClass> e in FPalette) if (!r.Contains(e.Key)) r.Add(e.Key);
+            return r.ToArray();
+        }
+        /// <summary>The component classes on a palette page, in the order registered.</summary>
+        public static global::Borland.Delphi.System.TClass[] GetPaletteClasses(string Page)
+        {
+            global::System.Collections.Generic.List<global::Borland.Delphi.System.TClass> r = new global::System.Collections.Generic.List<global::Borland.Delphi.System.TClass>();
+            lock (FPalette) foreach (global::System.Collections.Generic.KeyValuePair<string, global::Borland.Delphi.System.TClass> e in FPalette) if (e.Key == Page) r.Add(e.Value);
+            return r.ToArray();
+        }
         public static void RegisterNoIcon(global::Borland.Delphi.System.TClass[] ComponentClasses) { RegisterClasses(ComponentClasses); }
         public static void GroupDescendentsWith(global::Borland.Delphi.System.TClass AClass, global::Borland.Delphi.System.TClass AClassGroup) { }
         public static void StartClassGroup(global::Borland.Delphi.System.TClass AClass) { }

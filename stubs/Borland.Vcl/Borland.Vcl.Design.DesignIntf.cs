@@ -63,6 +63,20 @@ namespace Borland.Vcl.Design.DesignIntf
             PropEditorEntry e; e.PropertyType = PropertyType; e.ComponentClass = ComponentClass; e.PropertyName = PropertyName ?? ""; e.EditorClass = EditorClass;
             lock (FPropertyEditors) FPropertyEditors.Add(e);
         }
+        /// <summary>The component editor registrations, in order: (component class, editor class).</summary>
+        public static global::System.Collections.Generic.KeyValuePair<global::Borland.Delphi.System.TClass, global::Borland.Delphi.System.TClass>[] GetComponentEditorRegistrations()
+        {
+            lock (FComponentEditors) return FComponentEditors.ToArray();
+        }
+        /// <summary>The property editor registrations, in order, each as "property type, component class (or *), property name (or *) -> editor class".</summary>
+        public static string[] GetPropertyEditorRegistrations()
+        {
+            global::System.Collections.Generic.List<string> r = new global::System.Collections.Generic.List<string>();
+            lock (FPropertyEditors)
+                foreach (PropEditorEntry e in FPropertyEditors)
+                    r.Add((e.PropertyType == null ? "*" : e.PropertyType.Name) + ", " + (e.ComponentClass == null ? "*" : e.ComponentClass.InstanceType.Name) + ", " + (e.PropertyName.Length == 0 ? "*" : e.PropertyName) + " -> " + (e.EditorClass == null ? "" : e.EditorClass.InstanceType.Name));
+            return r.ToArray();
+        }
         /// <summary>The editor class registered for the nearest class of Component (the last registration wins), or null.</summary>
         public static global::Borland.Delphi.System.TClass FindComponentEditorClass(global::System.Type ComponentType)
         {
