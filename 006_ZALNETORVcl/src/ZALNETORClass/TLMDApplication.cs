@@ -330,7 +330,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
                 Borland.Vcl.Forms.Unit.Screen.get_Forms(idx).Perform(CM_LMDTHEMECHANGED, 0, 0);
                 if (Borland.Vcl.Forms.Unit.Screen.get_Forms(idx).Visible)
                 {
-                    FRun = Borland.Vcl.Forms.Unit.Screen.get_Forms(idx);
+                    FRun = Borland.Vcl.Forms.Unit.Screen.get_Forms(idx) as Borland.Vcl.Forms.TForm;
                     object msgObj = Msg;
                     // Broadcast takes the message as an object by reference, so the message is
                     // boxed and then unboxed again afterwards.
@@ -375,7 +375,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
             FIsPrevRunning = false;
             // Detection runs only at run time and only in an exe. It never runs in the designer or
             // inside a library, which matches the IsLibrary check before CloseHandle in Dispose.
-            if (((int)(Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this)) & (int)(Borland.Vcl.Classes.TComponentState.csDesigning)) == 0 && Borland.Delphi.System.Unit.IsLibrary() == false) FindPreviousInstance();
+            if (((int)(Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this)) & (int)(Borland.Vcl.Classes.TComponentState.csDesigning)) == 0 && Borland.Delphi.System.Unit.IsLibrary == false) FindPreviousInstance();
             FTimerPool = new TLMDTimerPool(null, (TLMDTimerInterval)50, 0);
             FEditMode = TLMDEditModes.emInsert;
             FIniCtrl = new ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl(null);
@@ -419,7 +419,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
                 object obj4 = FCheckBitmap as object;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj4);
                 FCheckBitmap = obj4 as Borland.Vcl.Graphics.TBitmap;
-                if (Borland.Delphi.System.Unit.IsLibrary() == false) Borland.Vcl.Windows.Unit.CloseHandle(FMHandle);
+                if (Borland.Delphi.System.Unit.IsLibrary == false) Borland.Vcl.Windows.Unit.CloseHandle(FMHandle);
                 base.Dispose();
                 Disposed_ = true;
             }
@@ -720,7 +720,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         }
         protected internal Borland.Vcl.Classes.TComponentSite GetSiteObject()
         {
-            return Borland.Vcl.Classes.TComponentHelper.GetSiteObject(this);
+            return Borland.Vcl.Classes.TComponentHelper.GetSiteObject(this) as Borland.Vcl.Classes.TComponentSite;
         }
         protected internal void HandleDisposed(object Sender, System.EventArgs Args)
         {
