@@ -428,6 +428,86 @@ namespace Borland.Vcl.Classes
     }
 
 
+    /// <summary>
+    /// Delphi's TThread over a .NET thread (real). Execute runs on its own thread; an exception it raises ends the
+    /// thread and is kept in FatalException. Delphi starts the thread once the whole constructor chain has run; a
+    /// derived constructor's body runs after this base one, so the new thread gives it a moment before Execute.
+    /// </summary>
+    public partial class TThread : global::System.IDisposable
+    {
+        private readonly global::System.Threading.Thread FThread;
+        private readonly global::System.Threading.ManualResetEvent FResumed = new global::System.Threading.ManualResetEvent(false);
+        private volatile bool FTerminated;
+        private volatile bool FFinished;
+        private volatile bool FSuspended;
+        private bool FDisposed;
+        public bool FreeOnTerminate;
+        public int ReturnValue;
+        public global::System.Exception FatalException;
+
+        public TThread(bool CreateSuspended)
+        {
+            FSuspended = CreateSuspended;
+            FThread = new global::System.Threading.Thread(ThreadProc);
+            FThread.IsBackground = true;
+            if (!CreateSuspended) FResumed.Set();
+            FThread.Start();
+        }
+
+        private void ThreadProc()
+        {
+            FResumed.WaitOne();
+            global::System.Threading.Thread.Sleep(20);
+            try
+            {
+                if (!FTerminated) Execute();
+            }
+            catch (global::System.Exception e)
+            {
+                FatalException = e;
+            }
+            FFinished = true;
+            if (FreeOnTerminate) Free();
+        }
+
+        protected internal virtual void Execute() { }
+
+        public bool Terminated { get { return FTerminated; } }
+        public bool Suspended { get { return FSuspended; } set { if (value) FSuspended = true; else Resume(); } }
+        public bool Finished { get { return FFinished; } }
+        public TThreadPriority Priority { get; set; } = TThreadPriority.tpNormal;
+        public int ThreadID { get { return FThread.ManagedThreadId; } }
+
+        public void Terminate() { FTerminated = true; }
+
+        public void Resume()
+        {
+            FSuspended = false;
+            FResumed.Set();
+        }
+
+        /// <summary>Waits for Execute to end and returns ReturnValue.</summary>
+        public int WaitFor()
+        {
+            if (global::System.Threading.Thread.CurrentThread != FThread) FThread.Join();
+            return ReturnValue;
+        }
+
+        public virtual void Dispose()
+        {
+            if (FDisposed) return;
+            FDisposed = true;
+            if (!FFinished && global::System.Threading.Thread.CurrentThread != FThread)
+            {
+                Terminate();
+                Resume();
+                WaitFor();
+            }
+        }
+
+        public void Free() { Dispose(); }
+    }
+
     public static partial class Unit
     {
     }

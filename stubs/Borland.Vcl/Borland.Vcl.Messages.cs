@@ -32,7 +32,17 @@ namespace Borland.Vcl.Messages
         public static implicit operator TMessage(TMessageCracker m) { return m == null ? null : m.OriginalMessage; }
     }
     public partial class TWMCommand : global::Borland.Vcl.Messages.TWMNoParams { public TWMCommand(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TWMCopyData : global::Borland.Vcl.Messages.TWMNoParams { public TWMCopyData(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
+    public partial class TWMCopyData : global::Borland.Vcl.Messages.TWMNoParams
+    {
+        public TWMCopyData(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { }
+        /// <summary>The sender's window (WParam).</summary>
+        public uint From { get { return (uint)OriginalMessage.WParam.ToInt64(); } }
+        /// <summary>The record LParam points at.</summary>
+        public global::Borland.Vcl.Windows.tagCOPYDATASTRUCT CopyDataStruct
+        {
+            get { return (global::Borland.Vcl.Windows.tagCOPYDATASTRUCT)global::System.Runtime.InteropServices.Marshal.PtrToStructure(OriginalMessage.LParam, typeof(global::Borland.Vcl.Windows.tagCOPYDATASTRUCT)); }
+        }
+    }
     public partial class TWMDrawItem : global::Borland.Vcl.Messages.TWMNoParams { public TWMDrawItem(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
     public partial class TWMEnable : global::Borland.Vcl.Messages.TWMNoParams { public TWMEnable(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
     public partial class TWMEraseBkgnd : global::Borland.Vcl.Messages.TWMNoParams { public TWMEraseBkgnd(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
@@ -61,6 +71,24 @@ namespace Borland.Vcl.Messages
     public partial class TWMShowWindow : global::Borland.Vcl.Messages.TWMNoParams { public TWMShowWindow(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
     public partial class TWMSize : global::Borland.Vcl.Messages.TWMNoParams { public TWMSize(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
     public partial class TWMWindowPosMsg : global::Borland.Vcl.Messages.TWMNoParams { public TWMWindowPosMsg(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
+
+    public static partial class Unit
+    {
+        /// <summary>Sends Msg with a record: the record is copied to native memory for the call and LParam points at it.</summary>
+        public static int SendStructMessage<T>(uint Handle, int Msg, int WParam, T LParam) where T : struct
+        {
+            global::System.IntPtr p = global::System.Runtime.InteropServices.Marshal.AllocHGlobal(global::System.Runtime.InteropServices.Marshal.SizeOf(typeof(T)));
+            try
+            {
+                global::System.Runtime.InteropServices.Marshal.StructureToPtr(LParam, p, false);
+                return (int)global::Borland.Vcl.Windows.Unit.SendMessage(Handle, Msg, new global::System.IntPtr(WParam), p).ToInt64();
+            }
+            finally
+            {
+                global::System.Runtime.InteropServices.Marshal.FreeHGlobal(p);
+            }
+        }
+    }
 
     public static partial class Unit
     {

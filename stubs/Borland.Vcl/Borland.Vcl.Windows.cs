@@ -13,7 +13,13 @@ namespace Borland.Vcl.Windows
     [global::System.Flags] public enum TOwnerDrawState { odSelected = 0x1, odGrayed = 0x2, odDisabled = 0x4, odChecked = 0x8, odFocused = 0x10, odDefault = 0x20, odHotLight = 0x40, odInactive = 0x80, odNoAccel = 0x100, odNoFocusRect = 0x200, odReserved1 = 0x400, odReserved2 = 0x800, odComboBoxEdit = 0x1000 }
     public partial struct TSafeModuleHandle { }
     public enum TTokenInformationClass {  }
-    public partial struct TWndClassInfo { }
+    public partial struct TWndClassInfo
+    {
+        public uint style;
+        public TFNWndProc lpfnWndProc;
+        public uint hInstance;
+        public string lpszClassName;
+    }
     public partial struct XPSIZE { }
     public partial struct _ABC { }
     public partial struct _BLENDFUNCTION { }
@@ -31,7 +37,14 @@ namespace Borland.Vcl.Windows
     public partial struct tagBITMAP { }
     public partial struct tagBITMAPINFO { }
     public partial struct tagBITMAPINFOHEADER { }
-    public partial struct tagCOPYDATASTRUCT { }
+    /// <summary>WM_COPYDATA's record: a number, and cbData bytes at lpData.</summary>
+    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
+    public partial struct tagCOPYDATASTRUCT
+    {
+        public int dwData;
+        public uint cbData;
+        public global::System.IntPtr lpData;
+    }
     public partial struct tagDIBSECTION { }
     public partial struct tagDRAWITEMSTRUCT { }
     public partial struct tagLOGBRUSH { }
@@ -47,7 +60,19 @@ namespace Borland.Vcl.Windows
     public partial struct tagTEXTMETRICW { }
     public partial struct tagWINDOWINFO { }
     public partial struct tagWINDOWPLACEMENT { }
-    public partial struct tagWNDCLASS { }
+    public partial struct tagWNDCLASS
+    {
+        public uint style;
+        public TFNWndProc lpfnWndProc;
+        public int cbClsExtra;
+        public int cbWndExtra;
+        public uint hInstance;
+        public uint hIcon;
+        public uint hCursor;
+        public uint hbrBackground;
+        public string lpszMenuName;
+        public string lpszClassName;
+    }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
     public partial class HBITMAPAttribute : global::System.Attribute { public HBITMAPAttribute() { } public HBITMAPAttribute(params object[] args) { } }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
@@ -70,6 +95,117 @@ namespace Borland.Vcl.Windows
     public partial class HWNDAttribute : global::System.Attribute { public HWNDAttribute() { } public HWNDAttribute(params object[] args) { } }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
     public partial class THandleAttribute : global::System.Attribute { public THandleAttribute() { } public THandleAttribute(params object[] args) { } }
+
+    /// <summary>
+    /// Windows of the process (plain, but joined): a window is a handle with its class, its name and its window
+    /// procedure. FindWindow finds it by class and name, SendMessage (and Messages.SendStructMessage) call its
+    /// procedure at once on the calling thread, DestroyWindow removes it.
+    /// </summary>
+    public static partial class Unit
+    {
+        public const int GWL_WNDPROC = -4;
+
+        private sealed class TStandInWindow
+        {
+            public string ClassName;
+            public string WindowName;
+            public TFNWndProc WndProc;
+        }
+
+        private static readonly global::System.Collections.Generic.Dictionary<uint, TStandInWindow> FWindows = new global::System.Collections.Generic.Dictionary<uint, TStandInWindow>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, tagWNDCLASS> FClasses = new global::System.Collections.Generic.Dictionary<string, tagWNDCLASS>(global::System.StringComparer.OrdinalIgnoreCase);
+        private static uint FNextWindow = 0x00800000;
+
+        public static ushort RegisterClass(ref tagWNDCLASS lpWndClass)
+        {
+            lock (FWindows)
+            {
+                if (lpWndClass.lpszClassName == null || FClasses.ContainsKey(lpWndClass.lpszClassName)) return 0;
+                FClasses[lpWndClass.lpszClassName] = lpWndClass;
+                return (ushort)(0xC000 + FClasses.Count);
+            }
+        }
+
+        public static global::Borland.Delphi.System.LongBool GetClassInfo(uint hInstance, string lpClassName, out TWndClassInfo lpWndClass)
+        {
+            lpWndClass = default(TWndClassInfo);
+            lock (FWindows)
+            {
+                tagWNDCLASS c;
+                if (lpClassName == null || !FClasses.TryGetValue(lpClassName, out c)) return false;
+                lpWndClass.style = c.style;
+                lpWndClass.lpfnWndProc = c.lpfnWndProc;
+                lpWndClass.hInstance = c.hInstance;
+                lpWndClass.lpszClassName = c.lpszClassName;
+                return true;
+            }
+        }
+
+        /// <summary>Makes a window of a registered class; its procedure is the class's until SetWindowLong changes it.</summary>
+        public static uint CreateWindowEx(uint dwExStyle, string lpClassName, string lpWindowName, uint dwStyle, int X, int Y, int nWidth, int nHeight, uint hWndParent, uint hMenu, uint hInstance, global::System.IntPtr lpParam)
+        {
+            lock (FWindows)
+            {
+                tagWNDCLASS c;
+                if (lpClassName == null || !FClasses.TryGetValue(lpClassName, out c)) return 0;
+                uint h = FNextWindow++;
+                FWindows[h] = new TStandInWindow { ClassName = c.lpszClassName, WindowName = lpWindowName ?? "", WndProc = c.lpfnWndProc };
+                return h;
+            }
+        }
+
+        public static bool DestroyWindow(uint hWnd)
+        {
+            lock (FWindows) return FWindows.Remove(hWnd);
+        }
+
+        public static bool IsWindow(uint hWnd)
+        {
+            lock (FWindows) return FWindows.ContainsKey(hWnd);
+        }
+
+        /// <summary>The first window whose class and name match (a null one matches any), or 0.</summary>
+        public static uint FindWindow(string lpClassName, string lpWindowName)
+        {
+            lock (FWindows)
+            {
+                foreach (global::System.Collections.Generic.KeyValuePair<uint, TStandInWindow> w in FWindows)
+                    if ((lpClassName == null || string.Equals(w.Value.ClassName, lpClassName, global::System.StringComparison.OrdinalIgnoreCase))
+                        && (lpWindowName == null || w.Value.WindowName == lpWindowName))
+                        return w.Key;
+                return 0;
+            }
+        }
+
+        /// <summary>GWL_WNDPROC: makes AWndProc the window's procedure; returns 0 (the previous one is not a number here).</summary>
+        public static int SetWindowLong(uint hWnd, int nIndex, TFNWndProc dwNewLong)
+        {
+            lock (FWindows)
+            {
+                TStandInWindow w;
+                if (nIndex == GWL_WNDPROC && FWindows.TryGetValue(hWnd, out w)) w.WndProc = dwNewLong;
+                return 0;
+            }
+        }
+
+        public static global::System.IntPtr DefWindowProc(global::System.IntPtr hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
+        {
+            return global::System.IntPtr.Zero;
+        }
+
+        /// <summary>Calls the window's procedure with the message and returns its result; 0 when there is no such window.</summary>
+        public static global::System.IntPtr SendMessage(uint hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
+        {
+            TFNWndProc proc;
+            lock (FWindows)
+            {
+                TStandInWindow w;
+                if (!FWindows.TryGetValue(hWnd, out w)) return global::System.IntPtr.Zero;
+                proc = w.WndProc;
+            }
+            return proc == null ? global::System.IntPtr.Zero : proc(new global::System.IntPtr(hWnd), Msg, wParam, lParam);
+        }
+    }
 
     public static partial class Unit
     {

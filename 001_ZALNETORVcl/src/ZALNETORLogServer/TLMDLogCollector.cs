@@ -4,7 +4,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 	/// Keeps received log messages in arrival order and fans each one out to a general notify
 	/// handler and to one handler per message type.
 	/// </summary>
-	public class TLMDLogCollector : System.MarshalByRefObject, System.IDisposable, Borland.Vcl.Classes.IPersistent
+	public class TLMDLogCollector : System.MarshalByRefObject, System.IDisposable, Borland.Vcl.Classes.__n25f2fd84ce619450d147d096
 	{
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
@@ -566,7 +566,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 			Borland.Vcl.Classes.TPersistentHelper.AssignTo(this, Dest);
 		}
 		
-		void Borland.Vcl.Classes.IPersistent.AssignTo(System.MarshalByRefObject Dest)
+		void Borland.Vcl.Classes.__n25f2fd84ce619450d147d096.AssignTo(System.MarshalByRefObject Dest)
 		{
 			this.AssignTo(Dest);
 		}
@@ -576,7 +576,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 			Borland.Vcl.Classes.TPersistentHelper.DefineProperties(this, Filer);
 		}
 		
-		void Borland.Vcl.Classes.IPersistent.DefineProperties(Borland.Vcl.Classes.TFiler Filer)
+		void Borland.Vcl.Classes.__n25f2fd84ce619450d147d096.DefineProperties(Borland.Vcl.Classes.TFiler Filer)
 		{
 			this.DefineProperties(Filer);
 		}
@@ -586,7 +586,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 			return Borland.Vcl.Classes.TPersistentHelper.GetOwner(this);
 		}
 		
-		System.MarshalByRefObject Borland.Vcl.Classes.IPersistent.GetOwner()
+		System.MarshalByRefObject Borland.Vcl.Classes.__n25f2fd84ce619450d147d096.GetOwner()
 		{
 			return this.GetOwner();
 		}
