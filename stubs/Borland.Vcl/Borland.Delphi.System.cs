@@ -209,7 +209,7 @@ namespace Borland.Delphi.System
         }
         public static global::System.Type ClassInfo(TClass Self) { return Self == null ? null : Self.InstanceType; }
         public static global::System.Type ClassInfo(object Self) { TClass c = Self as TClass; return c != null ? c.InstanceType : Self.GetType(); }
-        public static object MethodAddress(TClass Self, string Name)
+        public static global::System.Reflection.MemberInfo MethodAddress(TClass Self, string Name)
         {
             return Self.InstanceType.GetMethod(Name, global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Static | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.IgnoreCase);
         }
@@ -321,5 +321,94 @@ namespace Borland.Delphi.System
 
     public static partial class Unit
     {
+        private static readonly global::System.Text.Encoding FAnsi = global::System.Text.Encoding.GetEncoding(28591);
+        [global::System.ThreadStatic] private static object FExceptObject;
+
+        /// <summary>The exception being handled (Delphi's ExceptObject), set and cleared by the handlers.</summary>
+        public static object ExceptObject { get { return FExceptObject; } set { FExceptObject = value; } }
+        /// <summary>ExceptObject under its hidden name.</summary>
+        public static object __n27183e02080b4dd4d85181a9 { get { return FExceptObject; } set { FExceptObject = value; } }
+
+        private static readonly global::System.Collections.Generic.List<_FinalizeHandler> FFinalizers = new global::System.Collections.Generic.List<_FinalizeHandler>();
+        /// <summary>Registers a unit's finalization; the handlers run in reverse order when the process ends.</summary>
+        public static void __na72c6c8fc57917a5275fac75(_FinalizeHandler AHandler)
+        {
+            lock (FFinalizers)
+            {
+                if (FFinalizers.Count == 0)
+                    global::System.AppDomain.CurrentDomain.ProcessExit += delegate
+                    {
+                        _FinalizeHandler[] all;
+                        lock (FFinalizers) { all = FFinalizers.ToArray(); FFinalizers.Clear(); }
+                        for (int i = all.Length - 1; i >= 0; i--) { try { all[i](); } catch (global::System.Exception) { } }
+                    };
+                FFinalizers.Add(AHandler);
+            }
+        }
+
+        /// <summary>The metaclass of an object (TObject.ClassType).</summary>
+        public static TClass __nef0726f7190bd53527b35cfc(object AObject) { return TObjectHelper.ClassType(AObject); }
+
+        /// <summary>Compares two strings ordinally: 0 when equal, below 0 when S1 sorts first.</summary>
+        public static int __n5c13c701d68c16d38d30a747(string S1, string S2) { return string.CompareOrdinal(S1 ?? "", S2 ?? ""); }
+
+        /// <summary>Copy(S, Index, Count): Count characters from the 1-based Index, clipped to the string.</summary>
+        public static string __n96faef23f3f411bd0cf79c45(string S, int Index, int Count)
+        {
+            if (S == null) return "";
+            if (Index < 1) Index = 1;
+            if (Index > S.Length || Count <= 0) return "";
+            return S.Substring(Index - 1, global::System.Math.Min(Count, S.Length - Index + 1));
+        }
+
+        /// <summary>A string's 8-bit characters (one byte each).</summary>
+        public static byte[] __nb13b4484d67b9c3774c37499(string S) { return S == null ? new byte[0] : FAnsi.GetBytes(S); }
+
+        /// <summary>A string of 8-bit characters, one per byte.</summary>
+        public static string __n295aa26e710f203661a48328(byte[] A) { return A == null ? "" : FAnsi.GetString(A); }
+
+        /// <summary>Position (from 1) of Substr in S, 0 when absent.</summary>
+        public static int Pos(string Substr, string S)
+        {
+            if (string.IsNullOrEmpty(Substr) || S == null) return 0;
+            return S.IndexOf(Substr, global::System.StringComparison.Ordinal) + 1;
+        }
+        public static int Pos(AnsiString Substr, AnsiString S)
+        {
+            byte[] sub = Substr.Data, s = S.Data;
+            if (sub == null || sub.Length == 0 || s == null) return 0;
+            for (int i = 0; i + sub.Length <= s.Length; i++)
+            {
+                int j = 0;
+                while (j < sub.Length && s[i + j] == sub[j]) j++;
+                if (j == sub.Length) return i + 1;
+            }
+            return 0;
+        }
+
+        /// <summary>ParamStr(0) is the program's path; ParamStr(n) its n-th argument, "" past the last.</summary>
+        public static string ParamStr(int Index)
+        {
+            string[] args = global::System.Environment.GetCommandLineArgs();
+            if (Index == 0)
+            {
+                global::System.Reflection.Assembly a = global::System.Reflection.Assembly.GetEntryAssembly();
+                return a != null ? a.Location : (args.Length > 0 ? args[0] : "");
+            }
+            return Index < args.Length ? args[Index] : "";
+        }
+
+        public static int ParamCount() { return global::System.Environment.GetCommandLineArgs().Length - 1; }
+
+        /// <summary>Compares ignoring case: 0 when equal.</summary>
+        public static int AnsiCompareText(string S1, string S2) { return string.Compare(S1 ?? "", S2 ?? "", global::System.StringComparison.CurrentCultureIgnoreCase); }
+
+        /// <summary>Count bytes of A from Index as a string of 8-bit characters.</summary>
+        public static string ArrayRefToStr(byte[] A, int Index, int Count)
+        {
+            if (A == null) return "";
+            Count = global::System.Math.Max(0, global::System.Math.Min(Count, A.Length - Index));
+            return FAnsi.GetString(A, Index, Count);
+        }
     }
 }

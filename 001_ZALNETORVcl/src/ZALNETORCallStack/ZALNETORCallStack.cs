@@ -170,7 +170,7 @@ namespace ZALNETOR.Vcl.ZALNETORCallStack
 		}
 		
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
+		public Borland.Delphi.System.TClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -186,7 +186,7 @@ namespace ZALNETOR.Vcl.ZALNETORCallStack
 		}
 		
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(TLMDCallStack.MetaClass Self)
+		public static Borland.Delphi.System.TClass ClassParent(TLMDCallStack.MetaClass Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -314,7 +314,7 @@ namespace ZALNETOR.Vcl.ZALNETORCallStack
 		}
 		
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
+		public Borland.Delphi.System.TClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -330,7 +330,7 @@ namespace ZALNETOR.Vcl.ZALNETORCallStack
 		}
 		
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(TLMDStackFrame.MetaClass Self)
+		public static Borland.Delphi.System.TClass ClassParent(TLMDStackFrame.MetaClass Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}

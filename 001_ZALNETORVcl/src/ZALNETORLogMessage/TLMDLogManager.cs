@@ -43,9 +43,9 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             {
                 // Every list entry is assumed to be a session; the "as" cast yields null for
                 // anything else and the Name access would then throw.
-                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747((FSessionList.get_Items(_i) as TLMDLogCustomSession).Name, AName) == 0)
+                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747((FSessionList[_i] as TLMDLogCustomSession).Name, AName) == 0)
                 {
-                    Result = FSessionList.get_Items(_i) as TLMDLogCustomSession;
+                    Result = FSessionList[_i] as TLMDLogCustomSession;
                     break;
                 }
             }
@@ -67,7 +67,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             int Result = -1;
             for (_i = (int)0; _i <= FSessionList.Count - 1; _i++)
             {
-                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747((FSessionList.get_Items(_i) as TLMDLogCustomSession).Name, AName) == 0)
+                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747((FSessionList[_i] as TLMDLogCustomSession).Name, AName) == 0)
                 {
                     Result = _i;
                     break;
@@ -93,9 +93,9 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             {
                 // Each class entry's ClassRef must be a session class reference; otherwise the
                 // cast gives null and GetName() throws.
-                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(((object)(FSessionClasses.get_Items(_i) as TLMDClassEntry).ClassRef as TLMDLogCustomSession.MetaClass).GetName(), ASessionClassType) == 0)
+                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(((object)(FSessionClasses[_i] as TLMDClassEntry).ClassRef as TLMDLogCustomSession.MetaClass).GetName(), ASessionClassType) == 0)
                 {
-                    Result = (object)(FSessionClasses.get_Items(_i) as TLMDClassEntry).ClassRef as TLMDLogCustomSession.MetaClass;
+                    Result = (object)(FSessionClasses[_i] as TLMDClassEntry).ClassRef as TLMDLogCustomSession.MetaClass;
                     break;
                 }
             }
@@ -118,9 +118,9 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             TLMDLogCustomTransport.MetaClass Result = null;
             for (_i = (int)0; _i <= FTransportClasses.Count - 1; _i++)
             {
-                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(((object)(FTransportClasses.get_Items(_i) as TLMDClassEntry).ClassRef as TLMDLogCustomTransport.MetaClass).GetName(), ATransportName) == 0)
+                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(((object)(FTransportClasses[_i] as TLMDClassEntry).ClassRef as TLMDLogCustomTransport.MetaClass).GetName(), ATransportName) == 0)
                 {
-                    Result = (object)(FTransportClasses.get_Items(_i) as TLMDClassEntry).ClassRef as TLMDLogCustomTransport.MetaClass;
+                    Result = (object)(FTransportClasses[_i] as TLMDClassEntry).ClassRef as TLMDLogCustomTransport.MetaClass;
                     break;
                 }
             }
@@ -265,18 +265,18 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
                 for (_i = (int)0; _i <= FSessionList.Count - 1; _i++)
                 {
                     ILMDXmlElement LSessionNode = LDocument.DocumentElement.AppendElement("session");
-                    LSessionNode.SetAttr("name", (FSessionList.get_Items(_i) as TLMDLogCustomSession).Name);
+                    LSessionNode.SetAttr("name", (FSessionList[_i] as TLMDLogCustomSession).Name);
                     // The type attribute is the registered session class name taken from the
                     // instance's class reference. This is the same name GetSessionClass later
                     // matches on.
-                    LSessionNode.SetAttr("type", (((object)Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc((object)(FSessionList.get_Items(_i) as TLMDLogCustomSession)) as object) as TLMDLogCustomSession.MetaClass).GetName());
+                    LSessionNode.SetAttr("type", (((object)Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc((object)(FSessionList[_i] as TLMDLogCustomSession)) as object) as TLMDLogCustomSession.MetaClass).GetName());
                     ILMDXmlElement LTransportNode = LSessionNode.AppendElement("transport");
-                    LTransportNode.SetAttr("type", (FSessionList.get_Items(_i) as TLMDLogCustomSession).FTransport.GetType());
+                    LTransportNode.SetAttr("type", (FSessionList[_i] as TLMDLogCustomSession).FTransport.GetType());
                     LParams = new TStringList();
                     // Context of local exception block
                     try
                     {
-                        LParams.Text = ((FSessionList.get_Items(_i) as TLMDLogCustomSession).FTransport as TLMDLogCustomTransport).Parameters;
+                        LParams.Text = ((FSessionList[_i] as TLMDLogCustomSession).FTransport as TLMDLogCustomTransport).Parameters;
                         for (_j = (int)0; _j <= LParams.Count - 1; _j++)
                         {
                             ILMDXmlElement LParamNode = LTransportNode.AppendElement("parameter");
@@ -470,9 +470,9 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             // Returns "" when no level has this value; the first registered match wins.
             string Result = "";
             for (_i = (int)0; _i <= FLogLevelList.Count - 1; _i++)
-                if ((FLogLevelList.get_Items(_i) as TLMDLogLevel).Value == AValue)
+                if ((FLogLevelList[_i] as TLMDLogLevel).Value == AValue)
                 {
-                    Result = (FLogLevelList.get_Items(_i) as TLMDLogLevel).Name;
+                    Result = (FLogLevelList[_i] as TLMDLogLevel).Name;
                     break;
                 }
             return Result;
@@ -490,9 +490,9 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             uint Result = 0;
             for (_i = (int)0; _i <= FLogLevelList.Count - 1; _i++)
             {
-                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747((FLogLevelList.get_Items(_i) as TLMDLogLevel).Name, AName) == 0)
+                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747((FLogLevelList[_i] as TLMDLogLevel).Name, AName) == 0)
                 {
-                    Result = (FLogLevelList.get_Items(_i) as TLMDLogLevel).Value;
+                    Result = (FLogLevelList[_i] as TLMDLogLevel).Value;
                     break;
                 }
             }
@@ -657,7 +657,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             Borland.Delphi.System.TObjectHelper.Free(this);
         }
         [return: TAliasTypeAttribute(typeof(TClass))]
-        public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
+        public Borland.Delphi.System.TClass ClassType()
         {
             return Borland.Delphi.System.TObjectHelper.ClassType(this);
         }

@@ -34,7 +34,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 	{
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : Borland.Delphi.System.TClass
+		public class MetaClass : Borland.Delphi.System.__na21253d601aa31a4612b438b
 		{
 			public static MetaClass ClassRef;
 			

@@ -2,6 +2,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 {
 
 	using Borland.Delphi.System;
+	using Borland.Vcl.SysUtils;
 
 	// Log Level Type
 	public partial class TLMDLogLevel
@@ -83,7 +84,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 		}
 		
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
+		public Borland.Delphi.System.TClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -99,7 +100,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 		}
 		
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(TLMDLogLevel.MetaClass Self)
+		public static Borland.Delphi.System.TClass ClassParent(TLMDLogLevel.MetaClass Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -315,7 +316,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 		}
 		
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
+		public Borland.Delphi.System.TClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -331,7 +332,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 		}
 		
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(TLMDLogCustomTransport.MetaClass Self)
+		public static Borland.Delphi.System.TClass ClassParent(TLMDLogCustomTransport.MetaClass Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -409,7 +410,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 		}
 		
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
+		public Borland.Delphi.System.TClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -425,7 +426,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 		}
 		
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(ELMDLogException.MetaClass Self)
+		public static Borland.Delphi.System.TClass ClassParent(ELMDLogException.MetaClass Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}

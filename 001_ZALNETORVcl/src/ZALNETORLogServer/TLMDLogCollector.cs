@@ -261,7 +261,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 				{
 					int lastIndex = FMessageList.Count - 1;
 					for (int index = 0; index <= lastIndex; index++)
-						(FMessageList.get_Items(index) as ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage).SaveToStream(compressionStream);
+						(FMessageList[index] as ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage).SaveToStream(compressionStream);
 				}
 				finally
 				{
@@ -291,7 +291,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 				// message while the list is being walked; Logged is left true afterwards even if
 				// it was false before.
 				Logged = false;
-				ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage logMessage = (MessageList.get_Items(index) as ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage);
+				ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage logMessage = (MessageList[index] as ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage);
 				DispatchMessage(logMessage);
 				Logged = true;
 			}
@@ -321,7 +321,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 				// them and in front of the next message that is not a comment.
 				for (int index = insertIndex; index <= lastIndex; index++)
 				{
-					ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage current = (MessageList.get_Items(index) as ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage);
+					ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage current = (MessageList[index] as ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage);
 					if (!Borland.Vcl.SysUtils.Unit.IsEqualGUID(current.MessageSubType, ZALNETOR.Vcl.ZALNETORLogMessage.Unit.mstComment))
 					{
 						insertIndex = index;
