@@ -508,6 +508,312 @@ namespace Borland.Vcl.Classes
         public void Free() { Dispose(); }
     }
 
+    /// <summary>
+    /// Delphi's TStrings (real): a list of strings with an object each, names and values ("name=value" lines),
+    /// Text (lines joined by CRLF) and CommaText. A descendant supplies the storage through Get/Put/GetCount/...
+    /// </summary>
+    public partial class TStrings
+    {
+        private int FUpdateCount;
+        public char NameValueSeparator = '=';
+
+        protected internal virtual string Get(int Index) { throw new EStringListError("Abstract method called"); }
+        protected internal virtual void Put(int Index, string S) { object o = GetObject(Index); Delete(Index); InsertObject(Index, S, o); }
+        protected internal virtual int GetCount() { return 0; }
+        protected internal virtual object GetObject(int Index) { return null; }
+        protected internal virtual void PutObject(int Index, object AObject) { }
+        protected internal virtual void SetUpdateState(bool Updating) { }
+        public virtual void Clear() { throw new EStringListError("Abstract method called"); }
+        public virtual void Delete(int Index) { throw new EStringListError("Abstract method called"); }
+        public virtual void Insert(int Index, string S) { throw new EStringListError("Abstract method called"); }
+
+        public int Count { get { return GetCount(); } }
+        public string get_Strings(int Index) { return Get(Index); }
+        public void set_Strings(int Index, string Value) { Put(Index, Value); }
+        public string this[int Index] { get { return Get(Index); } set { Put(Index, value); } }
+        public object get_Objects(int Index) { return GetObject(Index); }
+        public void set_Objects(int Index, object Value) { PutObject(Index, Value); }
+
+        public virtual int Add(string S) { int i = GetCount(); Insert(i, S); return i; }
+        public virtual int AddObject(string S, object AObject) { int i = Add(S); PutObject(i, AObject); return i; }
+        public virtual void InsertObject(int Index, string S, object AObject) { Insert(Index, S); PutObject(Index, AObject); }
+        public virtual void AddStrings(TStrings Strings)
+        {
+            BeginUpdate();
+            try { for (int i = 0; i < Strings.Count; i++) AddObject(Strings.Get(i), Strings.GetObject(i)); }
+            finally { EndUpdate(); }
+        }
+        public virtual int IndexOf(string S)
+        {
+            for (int i = 0; i < GetCount(); i++) if (CompareStrings(Get(i), S) == 0) return i;
+            return -1;
+        }
+        public int IndexOfObject(object AObject)
+        {
+            for (int i = 0; i < GetCount(); i++) if (GetObject(i) == AObject) return i;
+            return -1;
+        }
+        public virtual void Exchange(int Index1, int Index2)
+        {
+            string s = Get(Index1); object o = GetObject(Index1);
+            Put(Index1, Get(Index2)); PutObject(Index1, GetObject(Index2));
+            Put(Index2, s); PutObject(Index2, o);
+        }
+        public virtual void Move(int CurIndex, int NewIndex)
+        {
+            if (CurIndex == NewIndex) return;
+            string s = Get(CurIndex); object o = GetObject(CurIndex);
+            Delete(CurIndex);
+            InsertObject(NewIndex, s, o);
+        }
+        protected internal virtual int CompareStrings(string S1, string S2) { return string.Compare(S1, S2, global::System.StringComparison.CurrentCultureIgnoreCase); }
+
+        public void BeginUpdate() { if (FUpdateCount++ == 0) SetUpdateState(true); }
+        public void EndUpdate() { if (--FUpdateCount == 0) SetUpdateState(false); }
+
+        /// <summary>The name part of line Index ("" when it has no separator).</summary>
+        public string get_Names(int Index)
+        {
+            string s = Get(Index);
+            int p = s.IndexOf(NameValueSeparator);
+            return p > 0 ? s.Substring(0, p) : "";
+        }
+        public int IndexOfName(string Name)
+        {
+            for (int i = 0; i < GetCount(); i++)
+            {
+                string s = Get(i);
+                int p = s.IndexOf(NameValueSeparator);
+                if (p > 0 && CompareStrings(s.Substring(0, p), Name) == 0) return i;
+            }
+            return -1;
+        }
+        /// <summary>The value of the first line named Name, "" when there is none.</summary>
+        public string get_Values(string Name)
+        {
+            int i = IndexOfName(Name);
+            if (i < 0) return "";
+            string s = Get(i);
+            return s.Substring(s.IndexOf(NameValueSeparator) + 1);
+        }
+        /// <summary>Sets the value of the line named Name, adding it when missing; an empty value deletes the line.</summary>
+        public void set_Values(string Name, string Value)
+        {
+            int i = IndexOfName(Name);
+            if (string.IsNullOrEmpty(Value)) { if (i >= 0) Delete(i); return; }
+            if (i < 0) Add(Name + NameValueSeparator + Value); else Put(i, Name + NameValueSeparator + Value);
+        }
+        public string get_ValueFromIndex(int Index)
+        {
+            string s = Get(Index);
+            int p = s.IndexOf(NameValueSeparator);
+            return p >= 0 ? s.Substring(p + 1) : "";
+        }
+
+        /// <summary>The lines, each ended by CRLF; setting it splits at CRLF, LF or CR.</summary>
+        public virtual string Text
+        {
+            get
+            {
+                global::System.Text.StringBuilder sb = new global::System.Text.StringBuilder();
+                for (int i = 0; i < GetCount(); i++) sb.Append(Get(i)).Append("\r\n");
+                return sb.ToString();
+            }
+            set
+            {
+                BeginUpdate();
+                try
+                {
+                    Clear();
+                    if (string.IsNullOrEmpty(value)) return;
+                    int start = 0, i = 0;
+                    while (i < value.Length)
+                    {
+                        char c = value[i];
+                        if (c == '\r' || c == '\n')
+                        {
+                            Add(value.Substring(start, i - start));
+                            if (c == '\r' && i + 1 < value.Length && value[i + 1] == '\n') i++;
+                            start = i + 1;
+                        }
+                        i++;
+                    }
+                    if (start < value.Length) Add(value.Substring(start));
+                }
+                finally { EndUpdate(); }
+            }
+        }
+
+        /// <summary>The lines separated by commas, quoted with '"' where they hold spaces, commas or quotes.</summary>
+        public string CommaText
+        {
+            get
+            {
+                global::System.Text.StringBuilder sb = new global::System.Text.StringBuilder();
+                for (int i = 0; i < GetCount(); i++)
+                {
+                    if (i > 0) sb.Append(',');
+                    string s = Get(i);
+                    bool quote = s.Length == 0 ? GetCount() > 1 : s.IndexOfAny(new[] { ' ', ',', '"', '\t', '\r', '\n' }) >= 0;
+                    sb.Append(quote ? "\"" + s.Replace("\"", "\"\"") + "\"" : s);
+                }
+                return sb.ToString();
+            }
+            set
+            {
+                BeginUpdate();
+                try
+                {
+                    Clear();
+                    if (value == null) return;
+                    int i = 0;
+                    while (i < value.Length)
+                    {
+                        while (i < value.Length && value[i] <= ' ') i++;
+                        if (i >= value.Length) break;
+                        global::System.Text.StringBuilder item = new global::System.Text.StringBuilder();
+                        if (value[i] == '"')
+                        {
+                            i++;
+                            while (i < value.Length)
+                            {
+                                if (value[i] == '"') { if (i + 1 < value.Length && value[i + 1] == '"') { item.Append('"'); i += 2; continue; } i++; break; }
+                                item.Append(value[i++]);
+                            }
+                        }
+                        else
+                            while (i < value.Length && value[i] > ' ' && value[i] != ',') item.Append(value[i++]);
+                        Add(item.ToString());
+                        while (i < value.Length && value[i] <= ' ') i++;
+                        if (i < value.Length && value[i] == ',') i++;
+                    }
+                }
+                finally { EndUpdate(); }
+            }
+        }
+
+        public virtual void Assign(TStrings Source)
+        {
+            BeginUpdate();
+            try { Clear(); if (Source != null) AddStrings(Source); }
+            finally { EndUpdate(); }
+        }
+        public override void Assign(TPersistent Source)
+        {
+            TStrings s = Source as TStrings;
+            if (s != null || Source == null) Assign(s); else base.Assign(Source);
+        }
+    }
+
+    public partial class EStringListError : global::System.Exception
+    {
+        public EStringListError() { }
+        public EStringListError(string Msg) : base(Msg) { }
+    }
+
+    /// <summary>Delphi's TStringList (real): the strings and objects in a list; Sorted keeps them in order, Duplicates rules a sorted list's repeats.</summary>
+    public partial class TStringList
+    {
+        private readonly global::System.Collections.Generic.List<string> FStrings = new global::System.Collections.Generic.List<string>();
+        private readonly global::System.Collections.Generic.List<object> FObjects = new global::System.Collections.Generic.List<object>();
+        private bool FSorted;
+        public TDuplicates Duplicates = TDuplicates.dupIgnore;
+        public bool CaseSensitive;
+        public TNotifyEvent OnChange;
+
+        public TStringList() { }
+
+        private void CheckIndex(int Index, int Max)
+        {
+            if (Index < 0 || Index > Max) throw new EStringListError(string.Format("List index out of bounds ({0})", Index));
+        }
+        protected internal override string Get(int Index) { CheckIndex(Index, FStrings.Count - 1); return FStrings[Index]; }
+        protected internal override void Put(int Index, string S)
+        {
+            if (FSorted) throw new EStringListError("Operation not allowed on sorted list");
+            CheckIndex(Index, FStrings.Count - 1); FStrings[Index] = S; Changed();
+        }
+        protected internal override int GetCount() { return FStrings.Count; }
+        protected internal override object GetObject(int Index) { CheckIndex(Index, FObjects.Count - 1); return FObjects[Index]; }
+        protected internal override void PutObject(int Index, object AObject) { CheckIndex(Index, FObjects.Count - 1); FObjects[Index] = AObject; Changed(); }
+        protected internal override int CompareStrings(string S1, string S2)
+        {
+            return CaseSensitive ? string.Compare(S1, S2, global::System.StringComparison.CurrentCulture) : string.Compare(S1, S2, global::System.StringComparison.CurrentCultureIgnoreCase);
+        }
+        private void Changed() { TNotifyEvent e = OnChange; if (e != null) e(this); }
+
+        public override void Clear() { if (FStrings.Count == 0) return; FStrings.Clear(); FObjects.Clear(); Changed(); }
+        public override void Delete(int Index) { CheckIndex(Index, FStrings.Count - 1); FStrings.RemoveAt(Index); FObjects.RemoveAt(Index); Changed(); }
+        public override void Insert(int Index, string S)
+        {
+            if (FSorted) throw new EStringListError("Operation not allowed on sorted list");
+            InsertItem(Index, S, null);
+        }
+        private void InsertItem(int Index, string S, object AObject)
+        {
+            CheckIndex(Index, FStrings.Count);
+            FStrings.Insert(Index, S); FObjects.Insert(Index, AObject); Changed();
+        }
+        public override int Add(string S) { return AddObject(S, null); }
+        public override int AddObject(string S, object AObject)
+        {
+            int i;
+            if (!FSorted) i = FStrings.Count;
+            else if (Find(S, out i))
+            {
+                if (Duplicates == TDuplicates.dupIgnore) return i;
+                if (Duplicates == TDuplicates.dupError) throw new EStringListError("String list does not allow duplicates");
+            }
+            InsertItem(i, S, AObject);
+            return i;
+        }
+        public override int IndexOf(string S)
+        {
+            if (!FSorted) return base.IndexOf(S);
+            int i;
+            return Find(S, out i) ? i : -1;
+        }
+        /// <summary>Binary search of a sorted list: true when S is there; Index is where it is or would go.</summary>
+        public virtual bool Find(string S, out int Index)
+        {
+            int lo = 0, hi = FStrings.Count - 1;
+            bool found = false;
+            while (lo <= hi)
+            {
+                int mid = (lo + hi) >> 1;
+                int c = CompareStrings(FStrings[mid], S);
+                if (c < 0) lo = mid + 1;
+                else { hi = mid - 1; if (c == 0) { found = true; if (Duplicates != TDuplicates.dupAccept) lo = mid; } }
+            }
+            Index = lo;
+            return found;
+        }
+        public virtual void Sort()
+        {
+            if (FStrings.Count < 2) return;
+            int[] order = new int[FStrings.Count];
+            for (int i = 0; i < order.Length; i++) order[i] = i;
+            string[] keys = FStrings.ToArray();
+            global::System.Array.Sort(order, (a, b) => { int c = CompareStrings(keys[a], keys[b]); return c != 0 ? c : a.CompareTo(b); });
+            object[] objs = FObjects.ToArray();
+            FStrings.Clear(); FObjects.Clear();
+            foreach (int i in order) { FStrings.Add(keys[i]); FObjects.Add(objs[i]); }
+            Changed();
+        }
+        public bool Sorted
+        {
+            get { return FSorted; }
+            set { if (value != FSorted) { if (value) Sort(); FSorted = value; } }
+        }
+        public override void Exchange(int Index1, int Index2)
+        {
+            CheckIndex(Index1, FStrings.Count - 1); CheckIndex(Index2, FStrings.Count - 1);
+            string s = FStrings[Index1]; FStrings[Index1] = FStrings[Index2]; FStrings[Index2] = s;
+            object o = FObjects[Index1]; FObjects[Index1] = FObjects[Index2]; FObjects[Index2] = o;
+            Changed();
+        }
+    }
+
     public static partial class Unit
     {
     }
