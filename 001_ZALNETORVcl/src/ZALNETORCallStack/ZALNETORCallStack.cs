@@ -107,7 +107,7 @@ namespace ZALNETOR.Vcl.ZALNETORCallStack
 		
 		/// <summary>
 		/// Rebuilds the frame list from the captured trace on every call, replacing any earlier
-		/// list; the result is always 0.
+		/// list; the result is the number of frames, at most ACallStackLength, a caller can take.
 		/// </summary>
 		public System.Int32 FillCallStack(System.Int32 ACallStackLength)
 		{
@@ -117,6 +117,7 @@ namespace ZALNETOR.Vcl.ZALNETORCallStack
 			for (System.Int32 I = 0; I <= this.FStackTrace.FrameCount - 1; I++) {
 				this.FCallStack[I] = new ZALNETOR.Vcl.ZALNETORCallStack.TLMDStackFrame(this.FStackTrace.GetFrame(I));
 			}
+			Result = System.Math.Min(ACallStackLength, this.FCallStack.Length);
 			return Result;
 		}
 		[System.ComponentModel.BrowsableAttribute(false)]
