@@ -816,5 +816,8 @@ namespace Borland.Vcl.Classes
 
     public static partial class Unit
     {
+        /// <summary>The application's handler of an exception a window procedure raised (set by the application).</summary>
+        public static TNotifyEvent ApplicationHandleException;
+
     }
 }

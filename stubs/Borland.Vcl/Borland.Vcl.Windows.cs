@@ -58,7 +58,19 @@ namespace Borland.Vcl.Windows
     public partial struct tagRGBTRIPLE { }
     public partial struct tagTEXTMETRIC { }
     public partial struct tagTEXTMETRICW { }
-    public partial struct tagWINDOWINFO { }
+    public partial struct tagWINDOWINFO
+    {
+        public uint cbSize;
+        public global::Borland.Vcl.Types.TRect rcWindow;
+        public global::Borland.Vcl.Types.TRect rcClient;
+        public uint dwStyle;
+        public uint dwExStyle;
+        public uint dwOtherStuff;
+        public uint cxWindowBorders;
+        public uint cyWindowBorders;
+        public ushort atomWindowType;
+        public ushort wCreatorVersion;
+    }
     public partial struct tagWINDOWPLACEMENT { }
     public partial struct tagWNDCLASS
     {
@@ -105,11 +117,33 @@ namespace Borland.Vcl.Windows
     {
         public const int GWL_WNDPROC = -4;
 
+        public static uint GetCurrentProcessId() { return (uint)global::System.Diagnostics.Process.GetCurrentProcess().Id; }
+        public static uint GetCurrentThreadId() { return (uint)global::System.Threading.Thread.CurrentThread.ManagedThreadId; }
+        /// <summary>The last error code a call through the platform left.</summary>
+        public static uint GetLastError() { return (uint)global::System.Runtime.InteropServices.Marshal.GetLastWin32Error(); }
+
+        public const int SM_CXSCREEN = 0;
+        public const int SM_CYSCREEN = 1;
+        /// <summary>SM_CXSCREEN/SM_CYSCREEN: this machine's primary screen (0 without a display); other metrics 0.</summary>
+        public static int GetSystemMetrics(int nIndex)
+        {
+            if (nIndex != SM_CXSCREEN && nIndex != SM_CYSCREEN) return 0;
+            try
+            {
+                global::System.Drawing.Rectangle b = global::System.Windows.Forms.Screen.PrimaryScreen.Bounds;
+                return nIndex == SM_CXSCREEN ? b.Width : b.Height;
+            }
+            catch (global::System.Exception) { return 0; }
+        }
+
         private sealed class TStandInWindow
         {
             public string ClassName;
             public string WindowName;
             public TFNWndProc WndProc;
+            public global::Borland.Vcl.Types.TRect Bounds;
+            public uint Style;
+            public uint ExStyle;
         }
 
         private static readonly global::System.Collections.Generic.Dictionary<uint, TStandInWindow> FWindows = new global::System.Collections.Generic.Dictionary<uint, TStandInWindow>();
@@ -149,7 +183,8 @@ namespace Borland.Vcl.Windows
                 tagWNDCLASS c;
                 if (lpClassName == null || !FClasses.TryGetValue(lpClassName, out c)) return 0;
                 uint h = FNextWindow++;
-                FWindows[h] = new TStandInWindow { ClassName = c.lpszClassName, WindowName = lpWindowName ?? "", WndProc = c.lpfnWndProc };
+                FWindows[h] = new TStandInWindow { ClassName = c.lpszClassName, WindowName = lpWindowName ?? "", WndProc = c.lpfnWndProc,
+                    Bounds = new global::Borland.Vcl.Types.TRect(X, Y, X + nWidth, Y + nHeight), Style = dwStyle, ExStyle = dwExStyle };
                 return h;
             }
         }
@@ -186,6 +221,64 @@ namespace Borland.Vcl.Windows
                 if (nIndex == GWL_WNDPROC && FWindows.TryGetValue(hWnd, out w)) w.WndProc = dwNewLong;
                 return 0;
             }
+        }
+
+        public const int GW_HWNDFIRST = 0;
+        public const int GW_HWNDLAST = 1;
+        public const int GW_HWNDNEXT = 2;
+        public const int GW_HWNDPREV = 3;
+        public const int GW_OWNER = 4;
+        public const int GW_CHILD = 5;
+
+        private static TStandInWindow WindowOf(uint hWnd)
+        {
+            lock (FWindows) { TStandInWindow w; return FWindows.TryGetValue(hWnd, out w) ? w : null; }
+        }
+
+        public static bool GetWindowRect(uint hWnd, out global::Borland.Vcl.Types.TRect lpRect)
+        {
+            TStandInWindow w = WindowOf(hWnd);
+            lpRect = w != null ? w.Bounds : default(global::Borland.Vcl.Types.TRect);
+            return w != null;
+        }
+
+        public static bool GetWindowInfo(uint hWnd, ref tagWINDOWINFO pwi)
+        {
+            TStandInWindow w = WindowOf(hWnd);
+            if (w == null) return false;
+            pwi.rcWindow = w.Bounds;
+            pwi.rcClient = w.Bounds;
+            pwi.dwStyle = w.Style;
+            pwi.dwExStyle = w.ExStyle;
+            return true;
+        }
+
+        /// <summary>The window's text (its name) into lpString, at most nMaxCount - 1 characters; returns the length.</summary>
+        public static int GetWindowText(uint hWnd, global::System.Text.StringBuilder lpString, int nMaxCount)
+        {
+            TStandInWindow w = WindowOf(hWnd);
+            string t = w == null ? "" : w.WindowName;
+            if (t.Length > nMaxCount - 1) t = t.Substring(0, global::System.Math.Max(0, nMaxCount - 1));
+            lpString.Length = 0;
+            lpString.Append(t);
+            return t.Length;
+        }
+        public static int GetWindowTextW(uint hWnd, global::System.Text.StringBuilder lpString, int nMaxCount) { return GetWindowText(hWnd, lpString, nMaxCount); }
+
+        public static uint RealGetWindowClass(uint hWnd, global::System.Text.StringBuilder pszType, int cchType)
+        {
+            TStandInWindow w = WindowOf(hWnd);
+            string t = w == null ? "" : w.ClassName;
+            if (t.Length > cchType - 1) t = t.Substring(0, global::System.Math.Max(0, cchType - 1));
+            pszType.Length = 0;
+            pszType.Append(t);
+            return (uint)t.Length;
+        }
+
+        /// <summary>The windows here have no children or owners, so only GW_HWNDFIRST of a window names itself.</summary>
+        public static uint GetWindow(uint hWnd, int uCmd)
+        {
+            return uCmd == GW_HWNDFIRST && WindowOf(hWnd) != null ? hWnd : 0;
         }
 
         public static global::System.IntPtr DefWindowProc(global::System.IntPtr hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
