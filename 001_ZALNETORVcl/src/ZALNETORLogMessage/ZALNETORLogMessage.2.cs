@@ -84,6 +84,11 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             FStorage = new Borland.Vcl.Classes.TMemoryStream();
         }
         
+        public void Free()
+        {
+            Borland.Delphi.System.TObjectHelper.Free(this);
+        }
+        
         /// <summary>
         /// Disposed_ makes this safe to call more than once: the storage stream is freed only on
         /// the first call.
