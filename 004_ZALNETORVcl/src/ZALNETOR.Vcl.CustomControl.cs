@@ -7,8 +7,13 @@ using System.Runtime.CompilerServices;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.Delphi;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Menus;
+using Borland.Vcl.Types;
+using Borland.Vcl.Windows;
 using Borland.Delphi.System;
-using Borland.Delphi.Classes;
 using ZALNETOR.Vcl.Units;
 
 

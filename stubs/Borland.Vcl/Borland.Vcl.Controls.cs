@@ -70,6 +70,8 @@ namespace Borland.Vcl.Controls
     public delegate void TUnDockEvent(object Sender, TControl Client, TWinControl NewTarget, ref bool Allow);
     public partial class TWinControlActionLink : TControlActionLink { }
     public delegate void TWndMethod(ref Borland.Vcl.Messages.TMessage Message);
+    /// <summary>The caption type (a string): property editors are registered for it.</summary>
+    public sealed partial class TCaption { }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
     public partial class TCaptionAttribute : global::System.Attribute { public TCaptionAttribute() { } public TCaptionAttribute(params object[] args) { } }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
@@ -430,8 +432,31 @@ namespace Borland.Vcl.Controls
     }
 
 
+    // Nested metaclasses and option types, under the names the callers give them.
+    public partial class TGraphicControl
+    {
+        /// <summary>The metaclass of TGraphicControl.</summary>
+        public partial class __n1c5ec5da141d933a6ea26611 : global::Borland.Delphi.System.TClass
+        {
+            public __n1c5ec5da141d933a6ea26611() { FInstanceTypeHandle = typeof(TGraphicControl).TypeHandle; }
+            public static __n1c5ec5da141d933a6ea26611 __nb235c1e93c71e7796b98d39c = new __n1c5ec5da141d933a6ea26611();
+        }
+    }
+    public partial class TControlActionLink
+    {
+        /// <summary>The metaclass of TControlActionLink.</summary>
+        public partial class __n4f31168109e193225ace31bf : global::Borland.Delphi.System.TClass
+        {
+            public __n4f31168109e193225ace31bf() { FInstanceTypeHandle = typeof(TControlActionLink).TypeHandle; }
+            public static __n4f31168109e193225ace31bf __nb235c1e93c71e7796b98d39c = new __n4f31168109e193225ace31bf();
+        }
+    }
+
     public static partial class Unit
     {
+        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
+        public static void Initialize() { }
+        public static void _Initialization() { }
         public const int CM_BASE = 0xB000;
         public const int CM_ACTIVATE = CM_BASE + 0, CM_DEACTIVATE = CM_BASE + 1, CM_GOTFOCUS = CM_BASE + 2, CM_LOSTFOCUS = CM_BASE + 3,
             CM_CANCELMODE = CM_BASE + 4, CM_DIALOGKEY = CM_BASE + 5, CM_DIALOGCHAR = CM_BASE + 6, CM_FOCUSCHANGED = CM_BASE + 7,

@@ -128,6 +128,9 @@ namespace Borland.Vcl.SysUtils
             return global::System.Convert.ToDecimal(a, global::System.Globalization.CultureInfo.CurrentCulture);
         }
 
+        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
+        public static void Initialize() { }
+        public static void _Initialization() { }
         /// <summary>Date and time as text in the current short date and long time formats.</summary>
         public static string DateTimeToStr(global::Borland.Delphi.System.TDateTime DateTime)
         {

@@ -108,5 +108,8 @@ namespace Borland.Vcl.TypInfo
             return global::System.Convert.ToDouble(v);
         }
 
+        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
+        public static void Initialize() { }
+        public static void _Initialization() { }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for Borland's unit Borland.Vcl.WinUtils (VCL for .NET): plain where it stands in for the host (the module
 // handle, window procedures made from methods), joined to the windows of Borland.Vcl.Windows.
+// Stand-in for Borland's unit Borland.Vcl.WinUtils (VCL for .NET), .NET/Win32 interop helpers: a plain stand-in for the host.
 namespace Borland.Vcl.WinUtils
 {
     public static partial class Unit
@@ -19,5 +20,8 @@ namespace Borland.Vcl.WinUtils
         }
 
         public static void FreeObjectInstance(global::Borland.Vcl.Windows.TFNWndProc AProc) { }
+        /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
+        public static void Initialize() { }
+        public static void _Initialization() { }
     }
 }

@@ -1,6 +1,7 @@
 using System.Runtime.InteropServices;
-using Borland.Vcl.Variants;
+using Borland.Delphi.System;
 using ZALNETOR.Vcl.ZALNETORTypes;
+using Borland.Delphi.System;
 using TDateTime = Borland.Delphi.System.TDateTime;
 
 namespace ZALNETOR.Vcl.LMDXML
@@ -11,6 +12,8 @@ namespace ZALNETOR.Vcl.LMDXML
 	/// </summary>
 	public interface ILMDXmlNode : ILMDXmlBase
 	{
+		[TLMDString]
+		string Text { get; }
 		/// <summary>
 		/// aDeep defaults to true, so a call with no argument copies the whole subtree.
 		/// </summary>

@@ -10,6 +10,8 @@ using ZALNETOR.Vcl.ZALNETORTypes;
 namespace ZALNETOR.Vcl.ZALNETORBaseControl {
 
     public class TLMDBaseControl : TGraphicControl, ILMDComponent {
+        protected internal bool Disposed_;
+
         // csDesigning flag of the component state
         private const int DesigningState = 16;
 
@@ -88,7 +90,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseControl {
             if (Enabled && FOnMouseExit != null) FOnMouseExit(this);
         }
 
-        protected override void Paint() {
+        protected internal override void Paint() {
             // The base control draws only the design-time frame. At run time it paints nothing.
             if (((int)TComponentHelper.get_ComponentState(this) & DesigningState) != 0)
                 DrawDashedFrame();

@@ -3,7 +3,6 @@ using Borland.Delphi.System;
 using Borland.Vcl.SysInit;
 
 using Borland.Vcl.Classes;
-using Borland.Vcl.FMShellAPI;
 /// <summary>
 /// fcount is the number of dropped files, matching FileList.Count; x and y give the drop point.
 /// </summary>
