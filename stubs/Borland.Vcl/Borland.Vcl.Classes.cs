@@ -1398,6 +1398,131 @@ namespace Borland.Vcl.Classes
         public void Free() { Dispose(); }
     }
 
+    /// <summary>Delphi's untyped Write(Value, Count)/Read(Value, Count): the first Count bytes of the value.</summary>
+    public partial class TStream
+    {
+        public int Write(int Buffer, int Count) { return Write(global::System.BitConverter.GetBytes(Buffer), 0, global::System.Math.Max(0, global::System.Math.Min(Count, 4))); }
+        public int Write(byte Buffer, int Count) { return Write(new byte[] { Buffer }, 0, global::System.Math.Max(0, global::System.Math.Min(Count, 1))); }
+        public int Read(ref int Buffer, int Count)
+        {
+            byte[] b = global::System.BitConverter.GetBytes(Buffer);
+            int n = Read(ref b, 0, global::System.Math.Max(0, global::System.Math.Min(Count, 4)));
+            Buffer = global::System.BitConverter.ToInt32(b, 0);
+            return n;
+        }
+    }
+
+    /// <summary>
+    /// A component in Delphi's binary form ("TPF0", class and name, then its public simple properties — integers,
+    /// booleans, enumerations and strings — each as name, value type and value, an empty name ending the list,
+    /// then its owned components the same way and an end mark); ObjectBinaryToText turns it into the text form.
+    /// </summary>
+    public partial class TStream
+    {
+        public void WriteComponent(global::System.ComponentModel.Component Instance)
+        {
+            WriteBuffer(new byte[] { (byte)'T', (byte)'P', (byte)'F', (byte)'0' }, 4);
+            WriteComponentData(Instance);
+        }
+
+        private void WriteShortString(string S)
+        {
+            byte[] b = global::System.Text.Encoding.Default.GetBytes(S ?? "");
+            if (b.Length > 255) global::System.Array.Resize(ref b, 255);
+            WriteBuffer(new byte[] { (byte)b.Length }, 1);
+            WriteBuffer(b, b.Length);
+        }
+
+        private void WriteComponentData(global::System.ComponentModel.Component Instance)
+        {
+            WriteShortString(Instance.GetType().Name);
+            WriteShortString(TComponentHelper.get_Name(Instance));
+            foreach (global::System.Reflection.PropertyInfo p in Instance.GetType().GetProperties(global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public))
+            {
+                if (!p.CanRead || !p.CanWrite || p.GetIndexParameters().Length > 0 || p.Name == "Name") continue;
+                global::System.Type t = p.PropertyType;
+                if (!(t == typeof(int) || t == typeof(bool) || t == typeof(string) || t.IsEnum)) continue;
+                object v;
+                try { v = p.GetValue(Instance, null); } catch (global::System.Exception) { continue; }
+                WriteShortString(p.Name);
+                if (t == typeof(int)) { WriteBuffer(new byte[] { (byte)TValueType.vaInt32 }, 1); byte[] b = global::System.BitConverter.GetBytes((int)v); WriteBuffer(b, 4); }
+                else if (t == typeof(bool)) WriteBuffer(new byte[] { (byte)((bool)v ? TValueType.vaTrue : TValueType.vaFalse) }, 1);
+                else if (t == typeof(string))
+                {
+                    byte[] s = global::System.Text.Encoding.UTF8.GetBytes((string)v ?? "");
+                    WriteBuffer(new byte[] { (byte)TValueType.vaUTF8String }, 1);
+                    WriteBuffer(global::System.BitConverter.GetBytes(s.Length), 4);
+                    WriteBuffer(s, s.Length);
+                }
+                else { WriteBuffer(new byte[] { (byte)TValueType.vaIdent }, 1); WriteShortString(v.ToString()); }
+            }
+            WriteBuffer(new byte[] { 0 }, 1);
+            for (int i = 0; i < TComponentHelper.get_ComponentCount(Instance); i++) WriteComponentData(TComponentHelper.get_Components(Instance, i));
+            WriteBuffer(new byte[] { 0 }, 1);
+        }
+    }
+
+    public static partial class Unit
+    {
+        /// <summary>Turns a component's binary form (see TStream.WriteComponent) into Delphi's text form.</summary>
+        public static void ObjectBinaryToText(TStream Input, TStream Output)
+        {
+            byte[] sig = new byte[4];
+            if (Input.Read(ref sig, 4) != 4 || sig[0] != 'T' || sig[1] != 'P' || sig[2] != 'F' || sig[3] != '0')
+                throw new EReadError("Invalid stream format");
+            global::System.Text.StringBuilder sb = new global::System.Text.StringBuilder();
+            BinaryObjectToText(Input, sb, "");
+            byte[] b = global::System.Text.Encoding.Default.GetBytes(sb.ToString());
+            Output.WriteBuffer(b, b.Length);
+        }
+
+        private static byte ReadByte(TStream S)
+        {
+            byte[] b = new byte[1];
+            if (S.Read(ref b, 1) != 1) throw new EReadError("Stream read error");
+            return b[0];
+        }
+        private static byte[] ReadBytes(TStream S, int N)
+        {
+            byte[] b = new byte[N];
+            if (N > 0 && S.Read(ref b, N) != N) throw new EReadError("Stream read error");
+            return b;
+        }
+        private static string ReadShortString(TStream S) { int n = ReadByte(S); return global::System.Text.Encoding.Default.GetString(ReadBytes(S, n)); }
+
+        private static void BinaryObjectToText(TStream S, global::System.Text.StringBuilder Sb, string Indent)
+        {
+            string cls = ReadShortString(S);
+            string name = ReadShortString(S);
+            Sb.Append(Indent).Append("object ").Append(name.Length > 0 ? name + ": " : "").Append(cls).Append("\r\n");
+            for (string prop = ReadShortString(S); prop.Length > 0; prop = ReadShortString(S))
+            {
+                TValueType t = (TValueType)ReadByte(S);
+                string value;
+                switch (t)
+                {
+                    case TValueType.vaInt32: value = global::System.BitConverter.ToInt32(ReadBytes(S, 4), 0).ToString(global::System.Globalization.CultureInfo.InvariantCulture); break;
+                    case TValueType.vaTrue: value = "True"; break;
+                    case TValueType.vaFalse: value = "False"; break;
+                    case TValueType.vaIdent: value = ReadShortString(S); break;
+                    case TValueType.vaUTF8String:
+                        value = "'" + global::System.Text.Encoding.UTF8.GetString(ReadBytes(S, global::System.BitConverter.ToInt32(ReadBytes(S, 4), 0))).Replace("'", "''") + "'";
+                        break;
+                    default: throw new EReadError("Invalid property value");
+                }
+                Sb.Append(Indent).Append("  ").Append(prop).Append(" = ").Append(value).Append("\r\n");
+            }
+            while (S.Position < S.Size)
+            {
+                long at = S.Position;
+                if (ReadByte(S) == 0) break;
+                S.Position = at;
+                BinaryObjectToText(S, Sb, Indent + "  ");
+            }
+            Sb.Append(Indent).Append("end\r\n");
+        }
+    }
+
     public static partial class Unit
     {
         /// <summary>The application's handler of an exception a window procedure raised (set by the application).</summary>
