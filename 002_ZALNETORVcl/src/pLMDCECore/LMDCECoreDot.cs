@@ -29,7 +29,7 @@ using ZALNETOR.Vcl.ZALNETORWaveComp;
 
 namespace ZALNETOR.Vcl.pLMDCECore
 {
-  public class TLMDListBoxComponentEditor : TDefaultEditor {
+  public partial class TLMDListBoxComponentEditor : TDefaultEditor {
     protected internal override void EditProperty(
         [In]IProperty Prop, 
         ref bool Continue) {
@@ -62,7 +62,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
           // in the same order, as the Assign above produced.
           if (SectionEditor.ShowModal() == Borland.Vcl.Controls.Unit.mrOk)
             for (i = 0; i <= SectionEditor.lb.Header.Sections.Count - 1; i++)
-              lb.Header.set_SectionWidth(i, SectionEditor.lb.Header.Sections.get_Items(i).Width);
+              lb.Header[i] = SectionEditor.lb.Header.Sections.get_Items(i).Width;
         } finally {
           // Freed in finally, so the dialog is released even when copying or showing it throws.
           SectionEditor.Free();
@@ -234,7 +234,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDMousePosEditor : TComponentEditor {
+  public partial class TLMDMousePosEditor : TComponentEditor {
     /// <summary>
     /// There is only one verb, so the index is ignored and the positioner's own test runs.
     /// </summary>
@@ -262,7 +262,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDNImageComponentEditor : TComponentEditor {
+  public partial class TLMDNImageComponentEditor : TComponentEditor {
     public override void ExecuteVerb(
         int Index) {
       TLMDCustomNImage nimg = this.Component as TLMDCustomNImage;
@@ -355,7 +355,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDPageControlEditor : TComponentEditor {
+  public partial class TLMDPageControlEditor : TComponentEditor {
     /// <summary>
     /// The editor may be attached to the page control itself or to one of its tab sheets; a sheet
     /// resolves to its owning control. Any other component gives null.
@@ -387,7 +387,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
           tabSheet.PageControl = PageControl;
           PageControl.ActivePage = tabSheet;
         } else
-          PageControl.ActivePage = PageControl.get_Pages(Index - 2);
+          PageControl.ActivePage = PageControl[Index - 2];
         this.Designer.Modified();
         // Selecting the active page moves the Object Inspector to the sheet that was just added or
         // displayed.
@@ -410,7 +410,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
           return "-";
 
         default:
-          return "Display Page " + (GetPageControl().get_Pages(Index - 2)).Name;
+          return "Display Page " + (GetPageControl()[Index - 2]).Name;
       }
     }
 
@@ -437,7 +437,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDPanelFillComponentEditor : TComponentEditor {
+  public partial class TLMDPanelFillComponentEditor : TComponentEditor {
     public override void ExecuteVerb(
         int Index) {
       TLMDPanelFill pnl = this.Component as TLMDPanelFill;
@@ -542,7 +542,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDProgressComponentEditor : TComponentEditor {
+  public partial class TLMDProgressComponentEditor : TComponentEditor {
     public override void ExecuteVerb(
         int Index) {
       TLMDBaseMeter meter = this.Component as TLMDBaseMeter;
@@ -627,7 +627,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDProgressFillComponentEditor : TLMDProgressComponentEditor {
+  public partial class TLMDProgressFillComponentEditor : TLMDProgressComponentEditor {
     /// <summary>
     /// Adds an "ImageList" label at index 0 and moves the inherited labels up by one. Example:
     /// index 2 shows the base label 1 ("Bevel") and index 6 shows the base label 5
@@ -726,7 +726,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDShadowFillComponentEditor : TComponentEditor {
+  public partial class TLMDShadowFillComponentEditor : TComponentEditor {
     public override void ExecuteVerb(
         int Index) {
       TLMDShadowFill shdw = this.Component as TLMDShadowFill;
@@ -776,7 +776,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDSimplePanelComponentEditor : TComponentEditor {
+  public partial class TLMDSimplePanelComponentEditor : TComponentEditor {
     public override void ExecuteVerb(
         int Index) {
       // A back panel gets an extra "ImageList" verb at 0. Shifting the index down maps it to -1
@@ -883,7 +883,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  public class TLMDWaveEditor : TComponentEditor {
+  public partial class TLMDWaveEditor : TComponentEditor {
     public override void ExecuteVerb(
         int Index) {
       // The form is marked modified only when the wave dialog reports a change.

@@ -21,7 +21,7 @@ using Borland.Vcl.Windows;
 
 namespace ZALNETOR.Vcl.pZALNETORComBrushDlg
 {
-	public class TLMDComBrushEditorDlg : TForm
+	public partial class TLMDComBrushEditorDlg : TForm
 	{
 		public TBevel Bevel1;
 
