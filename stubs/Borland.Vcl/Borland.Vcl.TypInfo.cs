@@ -45,27 +45,6 @@ namespace Borland.Vcl.TypInfo
     {
         private const global::System.Reflection.BindingFlags PropFlags = global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.IgnoreCase;
 
-        /// <summary>The name of the enumeration's value Value (its ordinal), "" when out of range.</summary>
-        public static string GetEnumName(global::System.Type TypeInfo, int Value)
-        {
-            if (TypeInfo == typeof(bool)) return Value != 0 ? "True" : "False";
-            if (TypeInfo == null || !TypeInfo.IsEnum) return "";
-            global::System.Array values = global::System.Enum.GetValues(TypeInfo);
-            foreach (object v in values)
-                if (global::System.Convert.ToInt64(v) == Value) return global::System.Enum.GetName(TypeInfo, v);
-            return "";
-        }
-
-        /// <summary>The value of the enumeration's name Name, -1 when there is none.</summary>
-        public static int GetEnumValue(global::System.Type TypeInfo, string Name)
-        {
-            if (TypeInfo == null || !TypeInfo.IsEnum) return -1;
-            foreach (string n in global::System.Enum.GetNames(TypeInfo))
-                if (string.Equals(n, Name, global::System.StringComparison.OrdinalIgnoreCase))
-                    return global::System.Convert.ToInt32(global::System.Enum.Parse(TypeInfo, n));
-            return -1;
-        }
-
         /// <summary>The public property PropName of Instance whose kind is one of AKinds, or null.</summary>
         public static global::System.Reflection.MemberInfo GetPropInfo(object Instance, string PropName, TTypeKinds AKinds)
         {
