@@ -6,7 +6,7 @@ namespace Borland.Vcl.WinUtils
     public static partial class Unit
     {
         /// <summary>The module handle of the program (a fixed number here).</summary>
-        public static uint HInstance() { return 0x00400000; }
+        public static int HInstance() { return 0x00400000; }
 
         /// <summary>A window procedure that hands each message to AMethod as a TMessage and returns its Result.</summary>
         public static global::Borland.Vcl.Windows.TFNWndProc MakeObjectInstance(global::Borland.Vcl.Controls.TWndMethod AMethod)

@@ -17,7 +17,7 @@ namespace Borland.Vcl.Windows
     {
         public uint style;
         public TFNWndProc lpfnWndProc;
-        public uint hInstance;
+        public int hInstance;
         public string lpszClassName;
     }
     public partial struct XPSIZE { }
@@ -89,7 +89,7 @@ namespace Borland.Vcl.Windows
         public TFNWndProc lpfnWndProc;
         public int cbClsExtra;
         public int cbWndExtra;
-        public uint hInstance;
+        public int hInstance;
         public uint hIcon;
         public uint hCursor;
         public uint hbrBackground;
@@ -171,7 +171,7 @@ namespace Borland.Vcl.Windows
             }
         }
 
-        public static global::Borland.Delphi.System.LongBool GetClassInfo(uint hInstance, string lpClassName, out TWndClassInfo lpWndClass)
+        public static global::Borland.Delphi.System.LongBool GetClassInfo(int hInstance, string lpClassName, out TWndClassInfo lpWndClass)
         {
             lpWndClass = default(TWndClassInfo);
             lock (FWindows)
@@ -187,7 +187,7 @@ namespace Borland.Vcl.Windows
         }
 
         /// <summary>Makes a window of a registered class; its procedure is the class's until SetWindowLong changes it.</summary>
-        public static uint CreateWindowEx(uint dwExStyle, string lpClassName, string lpWindowName, uint dwStyle, int X, int Y, int nWidth, int nHeight, uint hWndParent, uint hMenu, uint hInstance, global::System.IntPtr lpParam)
+        public static uint CreateWindowEx(uint dwExStyle, string lpClassName, string lpWindowName, uint dwStyle, int X, int Y, int nWidth, int nHeight, uint hWndParent, uint hMenu, int hInstance, global::System.IntPtr lpParam)
         {
             lock (FWindows)
             {
@@ -200,12 +200,12 @@ namespace Borland.Vcl.Windows
             }
         }
 
-        public static bool DestroyWindow(uint hWnd)
+        public static global::Borland.Delphi.System.LongBool DestroyWindow(uint hWnd)
         {
             lock (FWindows) return FWindows.Remove(hWnd);
         }
 
-        public static bool IsWindow(uint hWnd)
+        public static global::Borland.Delphi.System.LongBool IsWindow(uint hWnd)
         {
             lock (FWindows) return FWindows.ContainsKey(hWnd);
         }
@@ -246,7 +246,7 @@ namespace Borland.Vcl.Windows
             lock (FWindows) { TStandInWindow w; return FWindows.TryGetValue(hWnd, out w) ? w : null; }
         }
 
-        public static bool GetWindowRect(uint hWnd, out global::Borland.Vcl.Types.TRect lpRect)
+        public static global::Borland.Delphi.System.LongBool GetWindowRect(uint hWnd, out global::Borland.Vcl.Types.TRect lpRect)
         {
             TStandInWindow w = WindowOf(hWnd);
             lpRect = w != null ? w.Bounds : default(global::Borland.Vcl.Types.TRect);
