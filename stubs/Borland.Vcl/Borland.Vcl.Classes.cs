@@ -7,7 +7,11 @@ namespace Borland.Vcl.Classes
     public partial interface IDesignerNotify { }
     public partial interface IPersistent { }
     public enum TAlignment { taLeftJustify, taRightJustify, taCenter }
-    public partial class TBasicAction : global::System.ComponentModel.Component { }
+    public partial class TBasicAction : global::System.ComponentModel.Component
+    {
+        public TBasicAction() : this(null) { }
+        public TBasicAction(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
+    }
     public enum TBiDiMode { bdLeftToRight, bdRightToLeft, bdRightToLeftNoAlign, bdRightToLeftReadingOnly }
     public partial class TBits { }
     public partial class TCollectionItemClass : global::Borland.Delphi.System.TClass { }
@@ -16,7 +20,11 @@ namespace Borland.Vcl.Classes
     [global::System.Flags] public enum TComponentState { csLoading = 0x1, csReading = 0x2, csWriting = 0x4, csDestroying = 0x8, csDesigning = 0x10, csAncestor = 0x20, csUpdating = 0x40, csFixups = 0x80, csFreeNotification = 0x100, csInline = 0x200, csDesignInstance = 0x400 }
     public enum TComponentStateEnum { csDesigning, csLoading }
     [global::System.Flags] public enum TComponentStyle { csInheritable = 0x1, csCheckPropAvail = 0x2, csSubComponent = 0x4, csTransient = 0x8 }
-    public partial class TDataModule : global::System.ComponentModel.Component { }
+    public partial class TDataModule : global::System.ComponentModel.Component
+    {
+        public TDataModule() : this(null) { }
+        public TDataModule(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
+    }
     public enum TDuplicates { dupIgnore, dupAccept, dupError }
     public partial class TFiler { }
     public delegate void TGetChildProc(System.ComponentModel.Component Child);
@@ -101,9 +109,9 @@ namespace Borland.Vcl.Classes
     public partial class TPersistent : global::System.MarshalByRefObject, IPersistentVirtuals
     {
         public TPersistent() { }
-        public virtual void Assign(TPersistent Source) { TPersistentHelper.Assign(this, Source); }
-        protected internal virtual void AssignTo(TPersistent Dest) { TPersistentHelper.AssignTo(this, Dest); }
-        void IPersistentVirtuals.AssignTo(global::System.MarshalByRefObject Dest) { AssignTo(Dest as TPersistent); }
+        public virtual void Assign(global::System.MarshalByRefObject Source) { TPersistentHelper.Assign(this, Source); }
+        protected internal virtual void AssignTo(global::System.MarshalByRefObject Dest) { TPersistentHelper.AssignTo(this, Dest); }
+        void IPersistentVirtuals.AssignTo(global::System.MarshalByRefObject Dest) { AssignTo(Dest); }
         protected internal virtual void DefineProperties(TFiler Filer) { }
         void IPersistentVirtuals.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
         protected internal virtual global::System.MarshalByRefObject GetOwner() { return null; }
@@ -132,7 +140,7 @@ namespace Borland.Vcl.Classes
         {
             // A class that overrides AssignTo handles it; the base AssignTo (the error) is left to the caller.
             TPersistent p = Source as TPersistent;
-            if (p != null) { p.AssignTo(Dest as TPersistent); return true; }
+            if (p != null) { p.AssignTo(Dest); return true; }
             IPersistentVirtuals a = Source as IPersistentVirtuals;
             if (a != null) { a.AssignTo(Dest); return true; }
             __n25f2fd84ce619450d147d096 b = Source as __n25f2fd84ce619450d147d096;
@@ -420,6 +428,7 @@ namespace Borland.Vcl.Classes
     public delegate int TListSortCompare(object Item1, object Item2);
     public delegate int TStringListSortCompare(TStringList List, int Index1, int Index2);
     public enum TListNotification { lnAdded, lnExtracted, lnDeleted }
+    public partial class EClassNotFound : global::System.Exception { public EClassNotFound() { } public EClassNotFound(string Msg) : base(Msg) { } }
     public partial class EListError : global::System.Exception { public EListError() { } public EListError(string Msg) : base(Msg) { } }
     public partial class EStringListError : global::System.Exception { public EStringListError() { } public EStringListError(string Msg) : base(Msg) { } }
     public partial class EStreamError : global::System.Exception { public EStreamError() { } public EStreamError(string Msg) : base(Msg) { } }
@@ -720,7 +729,7 @@ namespace Borland.Vcl.Classes
 
         public void BeginUpdate() { if (FUpdateCount == 0) SetUpdateState(true); FUpdateCount++; }
         public void EndUpdate() { FUpdateCount--; if (FUpdateCount == 0) SetUpdateState(false); }
-        public override void Assign(TPersistent Source)
+        public override void Assign(global::System.MarshalByRefObject Source)
         {
             TStrings s = Source as TStrings;
             if (s == null) { base.Assign(Source); return; }
@@ -1196,7 +1205,7 @@ namespace Borland.Vcl.Classes
         internal void CallUpdate(TCollectionItem Item) { Update(Item); }
         /// <summary>Called after a change: Item is the item changed, or null when more did.</summary>
         protected internal virtual void Update(TCollectionItem Item) { }
-        public override void Assign(TPersistent Source)
+        public override void Assign(global::System.MarshalByRefObject Source)
         {
             TCollection c = Source as TCollection;
             if (c == null) { base.Assign(Source); return; }
@@ -1226,6 +1235,21 @@ namespace Borland.Vcl.Classes
 
 
     // Nested metaclasses and option types, under the names the callers give them.
+    public partial class TReader
+    {
+        /// <summary>The metaclass of TReader.</summary>
+        public partial class MetaTReader : global::Borland.Delphi.System.TClass
+        {
+            public MetaTReader() { FInstanceTypeHandle = typeof(TReader).TypeHandle; }
+            public static MetaTReader Instance = new MetaTReader();
+        }
+        /// <summary>The metaclass of TReader.</summary>
+        public partial class __n6de1cbdacaea3c5b84daa09d : global::Borland.Delphi.System.TClass
+        {
+            public __n6de1cbdacaea3c5b84daa09d() { FInstanceTypeHandle = typeof(TReader).TypeHandle; }
+            public static __n6de1cbdacaea3c5b84daa09d __nb235c1e93c71e7796b98d39c = new __n6de1cbdacaea3c5b84daa09d();
+        }
+    }
     public partial class TCollectionItem
     {
         /// <summary>The metaclass of TCollectionItem.</summary>
@@ -1527,6 +1551,47 @@ namespace Borland.Vcl.Classes
     {
         /// <summary>The application's handler of an exception a window procedure raised (set by the application).</summary>
         public static TNotifyEvent ApplicationHandleException;
+        // --- Class registration (streaming and the IDE's palette) -------------------------------------------------
+        private static readonly global::System.Collections.Generic.Dictionary<string, global::Borland.Delphi.System.TClass> FClasses =
+            new global::System.Collections.Generic.Dictionary<string, global::Borland.Delphi.System.TClass>(global::System.StringComparer.OrdinalIgnoreCase);
+        private static readonly global::System.Collections.Generic.List<global::System.Collections.Generic.KeyValuePair<string, global::Borland.Delphi.System.TClass>> FPalette =
+            new global::System.Collections.Generic.List<global::System.Collections.Generic.KeyValuePair<string, global::Borland.Delphi.System.TClass>>();
+        /// <summary>Registers a class by its name for GetClass/FindClass.</summary>
+        public static void RegisterClass(global::Borland.Delphi.System.TClass AClass) { if (AClass != null) lock (FClasses) FClasses[AClass.InstanceType.Name] = AClass; }
+        public static void RegisterClass(global::System.RuntimeTypeHandle AClass) { RegisterClass(global::Borland.Delphi.System.TClass.Of(global::System.Type.GetTypeFromHandle(AClass))); }
+        public static void RegisterClass(global::System.Type AClass) { RegisterClass(global::Borland.Delphi.System.TClass.Of(AClass)); }
+        public static void RegisterClasses(params global::Borland.Delphi.System.TClass[] AClasses) { if (AClasses != null) foreach (global::Borland.Delphi.System.TClass c in AClasses) RegisterClass(c); }
+        public static void UnRegisterClass(global::Borland.Delphi.System.TClass AClass) { if (AClass != null) lock (FClasses) FClasses.Remove(AClass.InstanceType.Name); }
+        /// <summary>The registered class of that name, or null.</summary>
+        public static global::Borland.Delphi.System.TClass GetClass(string AClassName)
+        {
+            global::Borland.Delphi.System.TClass r;
+            lock (FClasses) return AClassName != null && FClasses.TryGetValue(AClassName, out r) ? r : null;
+        }
+        /// <summary>The registered class of that name; EClassNotFound where there is none.</summary>
+        public static global::Borland.Delphi.System.TClass FindClass(string ClassName)
+        {
+            global::Borland.Delphi.System.TClass r = GetClass(ClassName);
+            if (r == null) throw new EClassNotFound(string.Format("Class {0} not found", ClassName));
+            return r;
+        }
+        /// <summary>Puts the component classes on a page of the IDE's component palette (and registers them).</summary>
+        public static void RegisterComponents(string Page, global::Borland.Delphi.System.TClass[] ComponentClasses)
+        {
+            if (ComponentClasses == null) return;
+            lock (FPalette) foreach (global::Borland.Delphi.System.TClass c in ComponentClasses) FPalette.Add(new global::System.Collections.Generic.KeyValuePair<string, global::Borland.Delphi.System.TClass>(Page, c));
+            RegisterClasses(ComponentClasses);
+        }
+        /// <summary>The palette page a component class was registered on, or null.</summary>
+        public static string GetComponentPage(global::System.Type ComponentType)
+        {
+            lock (FPalette) foreach (global::System.Collections.Generic.KeyValuePair<string, global::Borland.Delphi.System.TClass> e in FPalette) if (e.Value != null && e.Value.InstanceType == ComponentType) return e.Key;
+            return null;
+        }
+        public static void RegisterNoIcon(global::Borland.Delphi.System.TClass[] ComponentClasses) { RegisterClasses(ComponentClasses); }
+        public static void GroupDescendentsWith(global::Borland.Delphi.System.TClass AClass, global::Borland.Delphi.System.TClass AClassGroup) { }
+        public static void StartClassGroup(global::Borland.Delphi.System.TClass AClass) { }
+        public static void ActivateClassGroup(global::Borland.Delphi.System.TClass AClass) { }
 
         /// <summary>TFileStream mode: create the file (or empty it).</summary>
         public const int fmCreate = 0xFF00;

@@ -42,9 +42,17 @@ namespace Borland.Vcl.Controls
     public enum TDragState { dsDragEnter, dsDragLeave, dsDragMove }
     public delegate void TEndDragEvent(object Sender, object Target, int X, int Y);
     public delegate void TGetSiteInfoEvent(object Sender, TControl DockClient, ref Borland.Vcl.Types.TRect InfluenceRect, Borland.Vcl.Types.TPoint MousePos, ref bool CanDock);
-    public partial class THintWindow : TCustomControl { }
+    public partial class THintWindow : TCustomControl
+    {
+        public THintWindow() : this(null) { }
+        public THintWindow(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public partial class THwndWrapper { }
-    public partial class TImageList : global::Borland.Vcl.ImgList.TCustomImageList { }
+    public partial class TImageList : global::Borland.Vcl.ImgList.TCustomImageList
+    {
+        public TImageList() : this(null) { }
+        public TImageList(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+    }
     public enum TImeMode { imDisable, imClose, imOpen, imDontCare, imSAlpha, imAlpha, imHira, imSKata, imKata, imChinese, imSHanguel, imHanguel }
     public delegate void TKeyEvent(object Sender, ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift);
     public delegate void TKeyPressEvent(object Sender, ref char Key);
@@ -273,7 +281,24 @@ namespace Borland.Vcl.Controls
         protected internal virtual void MouseDown(TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y) { }
         protected internal virtual void MouseUp(TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y) { }
         protected internal virtual void MouseMove(global::Borland.Vcl.Classes.TShiftState Shift, int X, int Y) { }
-        protected internal virtual bool DoMouseWheel(global::Borland.Vcl.Classes.TShiftState Shift, int WheelDelta, global::Borland.Vcl.Types.TPoint MousePos) { return false; }
+        /// <summary>A wheel turn: DoMouseWheelDown/Up per notch direction, unless DoMouseWheel already handled it.</summary>
+        protected internal virtual bool DoMouseWheel(global::Borland.Vcl.Classes.TShiftState Shift, int WheelDelta, global::Borland.Vcl.Types.TPoint MousePos)
+        {
+            if (WheelDelta < 0) return DoMouseWheelDown(Shift, MousePos);
+            if (WheelDelta > 0) return DoMouseWheelUp(Shift, MousePos);
+            return false;
+        }
+        protected internal virtual bool DoMouseWheelDown(global::Borland.Vcl.Classes.TShiftState Shift, global::Borland.Vcl.Types.TPoint MousePos) { return false; }
+        protected internal virtual bool DoMouseWheelUp(global::Borland.Vcl.Classes.TShiftState Shift, global::Borland.Vcl.Types.TPoint MousePos) { return false; }
+        /// <summary>The control's palette handle (none).</summary>
+        protected internal virtual uint GetPalette() { return 0; }
+        protected internal virtual void ActionChange(object Sender, bool CheckDefaults) { }
+        protected internal virtual TControlActionLink.__n4f31168109e193225ace31bf GetActionLinkClass() { return null; }
+        private bool FAutoSize;
+        public bool AutoSize { get { return FAutoSize; } set { SetAutoSize(value); } }
+        protected virtual void SetAutoSize(bool Value) { FAutoSize = Value; }
+        protected internal virtual bool CanAutoSize(ref int NewWidth, ref int NewHeight) { return true; }
+        protected internal virtual bool CanResize(ref int NewWidth, ref int NewHeight) { return true; }
         protected internal virtual void ChangeScale(int M, int D)
         {
             if (M == D) return;
@@ -478,7 +503,6 @@ namespace Borland.Vcl.Controls
 
         public int ControlCount { get { return FControls.Count; } }
         public TControl get_Controls(int Index) { return FControls[Index]; }
-        public global::System.Collections.Generic.IList<TControl> Controls { get { return FControls.AsReadOnly(); } }
         public void InsertControl(TControl AControl)
         {
             AControl.SetParentField(this);
@@ -596,6 +620,36 @@ namespace Borland.Vcl.Controls
 
 
     // Nested metaclasses and option types, under the names the callers give them.
+    public partial class TControl
+    {
+        /// <summary>The metaclass of TControl.</summary>
+        public partial class MetaTControl : global::Borland.Delphi.System.TClass
+        {
+            public MetaTControl() { FInstanceTypeHandle = typeof(TControl).TypeHandle; }
+            public static MetaTControl Instance = new MetaTControl();
+        }
+        /// <summary>The metaclass of TControl.</summary>
+        public partial class __n4ca8c4fc9c8d6b046098b255 : global::Borland.Delphi.System.TClass
+        {
+            public __n4ca8c4fc9c8d6b046098b255() { FInstanceTypeHandle = typeof(TControl).TypeHandle; }
+            public static __n4ca8c4fc9c8d6b046098b255 __nb235c1e93c71e7796b98d39c = new __n4ca8c4fc9c8d6b046098b255();
+        }
+    }
+    public partial class TWinControl
+    {
+        /// <summary>The metaclass of TWinControl.</summary>
+        public partial class MetaTWinControl : global::Borland.Delphi.System.TClass
+        {
+            public MetaTWinControl() { FInstanceTypeHandle = typeof(TWinControl).TypeHandle; }
+            public static MetaTWinControl Instance = new MetaTWinControl();
+        }
+        /// <summary>The metaclass of TWinControl.</summary>
+        public partial class __n5ba6374a88a2a02f3be7817a : global::Borland.Delphi.System.TClass
+        {
+            public __n5ba6374a88a2a02f3be7817a() { FInstanceTypeHandle = typeof(TWinControl).TypeHandle; }
+            public static __n5ba6374a88a2a02f3be7817a __nb235c1e93c71e7796b98d39c = new __n5ba6374a88a2a02f3be7817a();
+        }
+    }
     public partial class TGraphicControl
     {
         /// <summary>The metaclass of TGraphicControl.</summary>
