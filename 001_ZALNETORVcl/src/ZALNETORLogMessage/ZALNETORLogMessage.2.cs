@@ -213,7 +213,9 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
                 // anything is copied, so a corrupt length cannot over-read the stream.
                 if (StorageSize < 0 || StorageSize > AStream.Size - AStream.Position)
                     throw new ZALNETOR.Vcl.ZALNETORLogMessage.ELMDLogException("Invalid message size");
-                FStorage.CopyFrom(AStream, StorageSize);
+                // CopyFrom takes a count of 0 as "the whole stream", so an empty body is not copied.
+                if (StorageSize > 0)
+                    FStorage.CopyFrom(AStream, StorageSize);
                 // The storage is rewound so that callers read the body from its start.
                 FStorage.Position = 0;
             }
