@@ -200,6 +200,13 @@ namespace Borland.Delphi.System
         public virtual object Create(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner) { return CreateWith(AComponent, ADesigner); }
         public virtual object Create(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy) { return CreateWith(AOwner, Dummy); }
         public virtual object CreateNew(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy) { return CreateWith(AOwner, Dummy); }
+        public virtual object Create(global::System.ComponentModel.Component AOwner, int Dummy, global::Borland.Vcl.Forms.FormCreateOptions CreateOptions) { return CreateWith(AOwner, Dummy, CreateOptions); }
+        public virtual object Create(global::System.ComponentModel.Component AOwner, int Dummy, global::Borland.Vcl.Controls.TCreatingParam Params) { return CreateWith(AOwner, Dummy, Params); }
+        public virtual object Create(global::System.ComponentModel.Component AOwner, int Dummy, global::Borland.Vcl.Classes.DataModuleCreateOptions CreateOptions) { return CreateWith(AOwner, Dummy, CreateOptions); }
+        /// <summary>A property editor class's constructor (designer, count of edited instances).</summary>
+        public virtual object Create(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) { return CreateWith(ADesigner, APropCount); }
+        /// <summary>A set element editor class's constructor (the set's editor, the element, its bit).</summary>
+        protected internal virtual object NewInstance(global::Borland.Vcl.Design.DesignEditors.TPropertyEditor Parent, int AElement, int ABit) { return CreateWith(Parent, AElement, ABit); }
     }
 
     /// <summary>The base of the project's alias types (a distinct name for a class reference type).</summary>
@@ -353,18 +360,6 @@ namespace Borland.Delphi.System
         /// <summary>The string an ANSI byte string holds (StringOf).</summary>
         public static string __n295aa26e710f203661a48328(byte[] A) { return StringOf(A); }
 
-        public static int Pos(AnsiString Substr, AnsiString S)
-        {
-            byte[] sub = Substr.Data, s = S.Data;
-            if (sub == null || sub.Length == 0 || s == null) return 0;
-            for (int i = 0; i + sub.Length <= s.Length; i++)
-            {
-                int j = 0;
-                while (j < sub.Length && s[i + j] == sub[j]) j++;
-                if (j == sub.Length) return i + 1;
-            }
-            return 0;
-        }
 
         /// <summary>Compares ignoring case: 0 when equal.</summary>
         public static int AnsiCompareText(string S1, string S2) { return string.Compare(S1 ?? "", S2 ?? "", global::System.StringComparison.CurrentCultureIgnoreCase); }
@@ -560,6 +555,72 @@ namespace Borland.Delphi.System
                 catch (global::System.Exception) { }
             }
             return null;
+        }
+    }
+
+    public static partial class Unit
+    {
+        public static string StrCopy(string S, int Index, int Count) { return Copy(S, Index, Count); }
+        public static byte[] ToByteArray(string S) { return BytesOf(S); }
+        public static string ToUnicodeString(char C) { return new string(C, 1); }
+        /// <summary>Pos over ANSI strings: the 1-based position of Substr's bytes in S's; 0 when not there.</summary>
+        public static int Pos(AnsiString Substr, AnsiString S)
+        {
+            byte[] sub = Substr.Data, s = S.Data;
+            if (sub == null || sub.Length == 0 || s == null) return 0;
+            for (int i = 0; i + sub.Length <= s.Length; i++)
+            {
+                int j = 0;
+                while (j < sub.Length && s[i + j] == sub[j]) j++;
+                if (j == sub.Length) return i + 1;
+            }
+            return 0;
+        }
+        /// <summary>The metaclass of the type with that handle.</summary>
+        public static TClass __nd4cd7ea24a2e75b168225417(global::System.RuntimeTypeHandle AType) { return TClass.Of(global::System.Type.GetTypeFromHandle(AType)); }
+        /// <summary>Copy of Count elements of an array from Start (a dynamic array's Copy).</summary>
+        public static global::System.Array __n3a8482493ccbe8810db9bb43(global::System.Array ASource, global::System.RuntimeTypeHandle AElementType, int AStart, int ACount)
+        {
+            global::System.Array r = global::System.Array.CreateInstance(global::System.Type.GetTypeFromHandle(AElementType), ACount < 0 ? 0 : ACount);
+            if (ASource != null && ACount > 0) global::System.Array.Copy(ASource, AStart, r, 0, ACount);
+            return r;
+        }
+
+        // Sets as bit arrays: element e is bit (e & 7) of byte (e >> 3); Size is the set's byte count.
+
+        /// <summary>AElement in ASet.</summary>
+        public static bool __n46ad78fe9814556cf167f535(byte[] ASet, int AElement, int ASize)
+        {
+            return ASet != null && AElement >= 0 && (AElement >> 3) < ASize && (AElement >> 3) < ASet.Length && (ASet[AElement >> 3] & (1 << (AElement & 7))) != 0;
+        }
+        /// <summary>The set [AElement].</summary>
+        public static byte[] __n60146a5443088038c964edc9(int AElement, int ASize)
+        {
+            byte[] r = new byte[ASize];
+            if (AElement >= 0 && (AElement >> 3) < ASize) r[AElement >> 3] = (byte)(1 << (AElement & 7));
+            return r;
+        }
+        /// <summary>A set of one size as a set of another (elements beyond the new size dropped).</summary>
+        public static byte[] __ndd0bc984e99de013e47bfd4b(byte[] ASet, int AFromSize, int AFromLow, int AToSize, int AToLow)
+        {
+            byte[] r = new byte[AToSize];
+            if (ASet != null) global::System.Array.Copy(ASet, r, global::System.Math.Min(global::System.Math.Min(AFromSize, AToSize), ASet.Length));
+            return r;
+        }
+        /// <summary>ADest := ASource.</summary>
+        public static void __ndb8827b9a3a58a4c9f8879b9(ref byte[] ADest, byte[] ASource, int ASize)
+        {
+            byte[] r = new byte[ASize];
+            if (ASource != null) global::System.Array.Copy(ASource, r, global::System.Math.Min(ASize, ASource.Length));
+            ADest = r;
+        }
+        /// <summary>ADest := ADest + ASource.</summary>
+        public static void __nbe32fdd6695499eda9bd64ae(ref byte[] ADest, byte[] ASource, int ASize)
+        {
+            byte[] r = new byte[ASize];
+            if (ADest != null) global::System.Array.Copy(ADest, r, global::System.Math.Min(ASize, ADest.Length));
+            if (ASource != null) for (int i = 0; i < ASize && i < ASource.Length; i++) r[i] |= ASource[i];
+            ADest = r;
         }
     }
 }

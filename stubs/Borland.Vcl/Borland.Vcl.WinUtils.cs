@@ -7,8 +7,6 @@ namespace Borland.Vcl.WinUtils
 
     public static partial class Unit
     {
-        /// <summary>The module handle of the program (a fixed number here).</summary>
-        public static int HInstance() { return 0x00400000; }
 
         /// <summary>A window procedure that hands each message to AMethod as a TMessage and returns its Result.</summary>
         public static global::Borland.Vcl.Windows.TFNWndProc MakeObjectInstance(global::Borland.Vcl.Controls.TWndMethod AMethod)
@@ -45,5 +43,11 @@ namespace Borland.Vcl.WinUtils
             for (int i = 0; i < AArray.Length; i++)
                 AArray.SetValue(Marshal.PtrToStructure(new IntPtr(ABuffer.ToInt64() + (long)i * size), t), i);
         }
+    }
+
+    public static partial class Unit
+    {
+        /// <summary>The module handle of the program; resources are looked up in it.</summary>
+        public static int HInstance() { return 0; }
     }
 }

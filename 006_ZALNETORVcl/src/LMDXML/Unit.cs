@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORStrings;
-using ZALNETOR.Vcl.ZALNETORFiles;
 using ZALNETOR.Vcl.ZALNETORProcs;
 using ZALNETOR.Vcl.ZALNETORUnicode;
 using Borland.Delphi;
@@ -79,7 +78,6 @@ namespace ZALNETOR.Vcl.LMDXML
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Variants.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.WinUtils.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORProcs.Unit).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORFiles.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORStrings.Unit).TypeHandle);
@@ -124,10 +122,10 @@ namespace ZALNETOR.Vcl.LMDXML
 
 			// With '.' as the local separator only a ',' needs replacing, and the reverse; for any
 			// other separator ',' is tried before '.'.
-			if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(".", Borland.Vcl.SysUtils.Unit.DecimalSeparator) == 0)
+			if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(".", Borland.Vcl.SysUtils.Unit.DecimalSeparator.ToString()) == 0)
 				Position = Borland.Delphi.System.Unit.Pos(AnsiOf(","), AnsiOf(s));
 			else
-				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(",", Borland.Vcl.SysUtils.Unit.DecimalSeparator) == 0)
+				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(",", Borland.Vcl.SysUtils.Unit.DecimalSeparator.ToString()) == 0)
 					Position = Borland.Delphi.System.Unit.Pos(AnsiOf("."), AnsiOf(s));
 				else {
 					Position = Borland.Delphi.System.Unit.Pos(AnsiOf(","), AnsiOf(s));
@@ -138,7 +136,7 @@ namespace ZALNETOR.Vcl.LMDXML
 
 			// Pos is 1-based, so Position - 1 is the 0-based index of the character overwritten.
 			if (Position != 0)
-                Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, (int) (Position - 1), Borland.Vcl.SysUtils.Unit.DecimalSeparator[0]);
+                Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, (int) (Position - 1), Borland.Vcl.SysUtils.Unit.DecimalSeparator);
 
 			return (double) Borland.Vcl.SysUtils.Unit.StrToFloat((string) s);
 		} // LMDXSTRToFloat
@@ -154,7 +152,7 @@ namespace ZALNETOR.Vcl.LMDXML
 			int Pos;
 
 			string result = Borland.Vcl.SysUtils.Unit.FloatToStr(v);
-			Pos = Borland.Delphi.System.Unit.Pos(AnsiOf(Borland.Vcl.SysUtils.Unit.DecimalSeparator), AnsiOf(result));
+			Pos = Borland.Delphi.System.Unit.Pos(AnsiOf(Borland.Vcl.SysUtils.Unit.DecimalSeparator.ToString()), AnsiOf(result));
 			if (Pos != 0)
                 Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref result, (int) (Pos - 1), '.');
 
