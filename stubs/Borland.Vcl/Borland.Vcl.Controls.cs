@@ -44,6 +44,9 @@ namespace Borland.Vcl.Controls
     public delegate void TGetSiteInfoEvent(object Sender, TControl DockClient, ref Borland.Vcl.Types.TRect InfluenceRect, Borland.Vcl.Types.TPoint MousePos, ref bool CanDock);
     public partial class THintWindow : TCustomControl
     {
+        /// <summary>Shows the hint text in Rect (the window takes the rectangle and the text).</summary>
+        public virtual void ActivateHint(global::Borland.Vcl.Types.TRect Rect, string AHint) { Caption = AHint; BoundsRect = Rect; Visible = true; }
+        public virtual void ReleaseHandle() { Visible = false; }
         public THintWindow() : this(null) { }
         public THintWindow(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
@@ -106,8 +109,16 @@ namespace Borland.Vcl.Controls
     /// owner and components (through TComponentHelper), bounds, parent, visibility, text, style and state, and
     /// Perform/WindowProc deliver a message through WndProc to the method marked with its MessageMethodAttribute.
     /// </summary>
-    public partial class TControl : global::System.ComponentModel.Component, global::Borland.Vcl.Classes.IComponentVirtuals
+    public partial class TControl : global::System.ComponentModel.Component, global::Borland.Vcl.Classes.IComponentVirtuals, global::Borland.Vcl.Classes.IPersistentVirtuals
     {
+        // TPersistent's virtuals (Assign, AssignTo, GetOwner, GetNamePath).
+        public virtual void Assign(global::System.MarshalByRefObject Source) { global::Borland.Vcl.Classes.TPersistentHelper.Assign(this, Source); }
+        protected internal virtual void AssignTo(global::System.MarshalByRefObject Dest) { global::Borland.Vcl.Classes.TPersistentHelper.AssignTo(this, Dest); }
+        void global::Borland.Vcl.Classes.IPersistentVirtuals.AssignTo(global::System.MarshalByRefObject Dest) { AssignTo(Dest); }
+        void global::Borland.Vcl.Classes.IPersistentVirtuals.DefineProperties(global::Borland.Vcl.Classes.TFiler Filer) { DefineProperties(Filer); }
+        protected internal virtual global::System.MarshalByRefObject GetOwner() { return Owner; }
+        global::System.MarshalByRefObject global::Borland.Vcl.Classes.IPersistentVirtuals.GetOwner() { return GetOwner(); }
+        public virtual string GetNamePath() { return Name; }
         private int FLeft, FTop, FWidth, FHeight;
         private TWinControl FParent;
         private bool FVisible = true, FEnabled = true;
@@ -641,7 +652,7 @@ namespace Borland.Vcl.Controls
         protected internal virtual void KeyDown(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { if (OnKeyDown != null) OnKeyDown(this, ref Key, Shift); }
         protected internal virtual void KeyUp(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { if (OnKeyUp != null) OnKeyUp(this, ref Key, Shift); }
         protected internal virtual void KeyPress(ref char Key) { if (OnKeyPress != null) OnKeyPress(this, ref Key); }
-        protected internal virtual void PaintWindow(global::System.IntPtr DC) { }
+        protected internal virtual void PaintWindow(uint DC) { }
         public override void Destroy()
         {
             foreach (TControl c in FControls.ToArray()) RemoveControl(c);
@@ -754,5 +765,24 @@ namespace Borland.Vcl.Controls
             CN_HSCROLL = CN_BASE + 0x0114, CN_MEASUREITEM = CN_BASE + 0x002C, CN_PARENTNOTIFY = CN_BASE + 0x0210, CN_VKEYTOITEM = CN_BASE + 0x002E,
             CN_VSCROLL = CN_BASE + 0x0115, CN_KEYDOWN = CN_BASE + 0x0100, CN_KEYUP = CN_BASE + 0x0101, CN_CHAR = CN_BASE + 0x0102,
             CN_SYSKEYDOWN = CN_BASE + 0x0104, CN_SYSCHAR = CN_BASE + 0x0106, CN_NOTIFY = CN_BASE + 0x004E;
+    }
+}
+
+// --- Members part 006 calls ---
+namespace Borland.Vcl.Controls
+{
+    /// <summary>A window handle with the window procedure put in its place (subclassing).</summary>
+    public partial class THwndWrapper
+    {
+        public uint Handle;
+        public global::Borland.Vcl.Windows.TFNWndProc FObjInstance;
+    }
+    public static partial class Unit
+    {
+        /// <summary>Windows since 95 draws the new-style controls.</summary>
+        public static bool NewStyleControls = true;
+        /// <summary>Plain: no application window receives it here.</summary>
+        public static int SendAppMessage(int Msg, int WParam, int LParam) { return 0; }
+        public static int SendAppMessage(uint Msg, int WParam, int LParam) { return 0; }
     }
 }

@@ -5,9 +5,9 @@ namespace Borland.Vcl.Design.DesignWindows
     {
         public TDesignWindow() : this(null) { }
         public TDesignWindow(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
-        /// <summary>The designer tells the window that components of the form changed.</summary>
         /// <summary>The designer of the form whose components the window edits.</summary>
         public global::Borland.Vcl.Design.DesignIntf.IDesigner Designer;
+        /// <summary>The designer tells the window that components of the form changed.</summary>
         public virtual void ItemsModified(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner) { }
     }
 
