@@ -202,6 +202,29 @@ namespace Borland.Vcl.IniFiles
         public void Clear() { FSections.Sections.Clear(); }
         /// <summary>Takes the new name; with Reload the contents are read again from that file.</summary>
         public void Rename(string FileName, bool Reload) { FFileName = FileName; if (Reload) FSections.Load(FileName); }
+        /// <summary>The contents as lines: each section as "[Name]", its "Ident=Value" lines, then an empty line.</summary>
+        public void GetStrings(global::Borland.Vcl.Classes.TStrings List)
+        {
+            List.BeginUpdate();
+            try
+            {
+                List.Clear();
+                global::Borland.Vcl.Classes.TStringList sections = new global::Borland.Vcl.Classes.TStringList();
+                ReadSections(sections);
+                for (int i = 0; i < sections.Count; i++)
+                {
+                    List.Add("[" + sections.get_Strings(i) + "]");
+                    global::Borland.Vcl.Classes.TStringList values = new global::Borland.Vcl.Classes.TStringList();
+                    ReadSectionValues(sections.get_Strings(i), values);
+                    List.AddStrings(values);
+                    List.Add("");
+                }
+            }
+            finally
+            {
+                List.EndUpdate();
+            }
+        }
     }
 
     /// <summary>Delphi's TIniFile: every read looks at the file and every change is written to it at once.</summary>

@@ -112,7 +112,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogDBSession
                 // Context of local exception block
                 try
                 {
-                    LIniCtrl.Target = TLMDIniTarget.itSpecialMemIniFile;
+                    LIniCtrl.Target = TLMDIniTarget.itMemIniFile;
                     LMemIniFile = LIniCtrl.MemIniFile;
                     // The structure is built as INI text: a "Main" section, plus one section per
                     // field keyed "Fields\\Kind\\Name".

@@ -661,7 +661,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             try
             {
                 // Setting the target to memory keeps WriteObject from touching any file.
-                LIniCtrl.Target = ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniTarget.itMemory;
+                LIniCtrl.Target = ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniTarget.itMemIniFile;
                 LIniCtrl.WriteObject(AName, AInstance);
 
                 ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDMemIniFile LIni = LIniCtrl.MemIniFile;
@@ -1244,7 +1244,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl LIniCtrl = new ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl(null);
             try
             {
-                LIniCtrl.Target = ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniTarget.itMemory;
+                LIniCtrl.Target = ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniTarget.itMemIniFile;
                 ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDMemIniFile LIniFile = LIniCtrl.MemIniFile;
 
                 LIniFile.WriteString("Window text", "Text", LWinText);
