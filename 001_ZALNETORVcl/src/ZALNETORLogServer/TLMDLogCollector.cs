@@ -5,7 +5,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 	/// Keeps received log messages in arrival order and fans each one out to a general notify
 	/// handler and to one handler per message type.
 	/// </summary>
-	public class TLMDLogCollector : System.MarshalByRefObject, System.IDisposable, Borland.Vcl.Classes.IPersistent
+	public class TLMDLogCollector : System.MarshalByRefObject, System.IDisposable, Borland.Vcl.Classes.__n25f2fd84ce619450d147d096
 	{
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
@@ -262,7 +262,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 				{
 					int lastIndex = FMessageList.Count - 1;
 					for (int index = 0; index <= lastIndex; index++)
-						(FMessageList.get_Items(index) as ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage).SaveToStream(compressionStream);
+						(FMessageList[index] as ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage).SaveToStream(compressionStream);
 				}
 				finally
 				{
@@ -292,7 +292,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 				// message while the list is being walked; Logged is left true afterwards even if
 				// it was false before.
 				Logged = false;
-				ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage logMessage = (MessageList.get_Items(index) as ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage);
+				ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage logMessage = (MessageList[index] as ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage);
 				DispatchMessage(logMessage);
 				Logged = true;
 			}
@@ -322,7 +322,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 				// them and in front of the next message that is not a comment.
 				for (int index = insertIndex; index <= lastIndex; index++)
 				{
-					ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage current = (MessageList.get_Items(index) as ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage);
+					ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage current = (MessageList[index] as ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage);
 					if (!Borland.Vcl.SysUtils.Unit.IsEqualGUID(current.MessageSubType, ZALNETOR.Vcl.ZALNETORLogMessage.Unit.mstComment))
 					{
 						insertIndex = index;
@@ -567,7 +567,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 			Borland.Vcl.Classes.TPersistentHelper.AssignTo(this, Dest);
 		}
 		
-		void Borland.Vcl.Classes.IPersistent.AssignTo(System.MarshalByRefObject Dest)
+		void Borland.Vcl.Classes.__n25f2fd84ce619450d147d096.AssignTo(System.MarshalByRefObject Dest)
 		{
 			this.AssignTo(Dest);
 		}
@@ -577,7 +577,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 			Borland.Vcl.Classes.TPersistentHelper.DefineProperties(this, Filer);
 		}
 		
-		void Borland.Vcl.Classes.IPersistent.DefineProperties(Borland.Vcl.Classes.TFiler Filer)
+		void Borland.Vcl.Classes.__n25f2fd84ce619450d147d096.DefineProperties(Borland.Vcl.Classes.TFiler Filer)
 		{
 			this.DefineProperties(Filer);
 		}
@@ -587,7 +587,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 			return Borland.Vcl.Classes.TPersistentHelper.GetOwner(this);
 		}
 		
-		System.MarshalByRefObject Borland.Vcl.Classes.IPersistent.GetOwner()
+		System.MarshalByRefObject Borland.Vcl.Classes.__n25f2fd84ce619450d147d096.GetOwner()
 		{
 			return this.GetOwner();
 		}
