@@ -227,6 +227,20 @@ namespace Borland.Vcl.Controls
         public global::Borland.Vcl.Types.TPoint ScreenToClient(global::Borland.Vcl.Types.TPoint Point) { global::Borland.Vcl.Types.TPoint o = ClientOrigin; return new global::Borland.Vcl.Types.TPoint(Point.X - o.X, Point.Y - o.Y); }
         public TAlign Align { get { return FAlign; } set { if (FAlign != value) { FAlign = value; if (FParent != null) FParent.Realign(); } } }
         public TAnchors Anchors { get { return FAnchors; } set { FAnchors = value; } }
+        // Published-property state the descendants republish, and the stored_ tests their streaming calls.
+        public global::Borland.Vcl.Menus.TPopupMenu PopupMenu { get; set; }
+        public global::Borland.Vcl.Classes.TBiDiMode BiDiMode { get; set; }
+        public bool ParentBiDiMode { get; set; } = true;
+        private TSizeConstraints FConstraints;
+        public TSizeConstraints Constraints { get { if (FConstraints == null) FConstraints = new TSizeConstraints(); return FConstraints; } set { FConstraints = value; } }
+        public bool stored_Color() { return true; }
+        public bool stored_Enabled() { return true; }
+        public bool stored_Font() { return true; }
+        public bool stored_ShowHint() { return true; }
+        public bool stored_Visible() { return true; }
+        public bool stored_OnClick() { return true; }
+        public bool stored_Anchors() { return true; }
+        public bool stored_BiDiMode() { return true; }
 
         // Parent
         public TWinControl Parent { get { return FParent; } set { if (FParent != value) SetParent(value); } }

@@ -144,6 +144,8 @@ namespace Borland.Vcl.Messages
 
     public static partial class Unit
     {
+        public const int EM_GETRECT = 0x00B2, EM_SETRECT = 0x00B3, EM_SETRECTNP = 0x00B4;
+
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }

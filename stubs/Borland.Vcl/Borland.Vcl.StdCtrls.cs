@@ -39,6 +39,18 @@ namespace Borland.Vcl.StdCtrls
     {
         public TCustomEdit() : this(null) { }
         public TCustomEdit(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        // Members the spin edits use (the host keeps them as plain state).
+        public bool AutoSelect { get; set; } = true;
+        public global::Borland.Vcl.Forms.TBorderStyle BorderStyle { get; set; } = global::Borland.Vcl.Forms.TBorderStyle.bsSingle;
+        public int MaxLength { get; set; }
+        public bool ReadOnly { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnChange { get; set; }
+        public int SelStart { get; set; }
+        public int SelLength { get; set; }
+        public void SelectAll() { SelStart = 0; SelLength = Text == null ? 0 : Text.Length; }
+        /// <summary>Fires OnChange; CMTextChanged calls it when the text changes.</summary>
+        protected internal virtual void Change() { if (OnChange != null) OnChange(this); }
+        public override void CMTextChanged(ref global::Borland.Vcl.Messages.TMessage Message) { base.CMTextChanged(ref Message); Change(); }
     }
     public partial class TCustomGroupBox : global::Borland.Vcl.Controls.TCustomControl
     {

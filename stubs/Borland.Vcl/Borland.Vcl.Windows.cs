@@ -1312,6 +1312,9 @@ namespace Borland.Vcl.Windows
             return (LongBool)1;
         }
         public static LongBool CloseHandle(global::System.IntPtr hObject) { return CloseHandle(hObject.ToInt32()); }
+        /// <summary>The system beep (the stand-in makes no sound).</summary>
+        public static LongBool MessageBeep(uint uType) { return (LongBool)1; }
+        public const int ES_LEFT = 0x0000, ES_CENTER = 0x0001, ES_RIGHT = 0x0002, ES_MULTILINE = 0x0004, WS_CLIPCHILDREN = 0x02000000, WS_CLIPSIBLINGS = 0x04000000;
         // Synchronisation objects: a handle per .NET wait handle (same handle table as the files).
         public const uint WAIT_OBJECT_0 = 0, WAIT_ABANDONED = 0x80, WAIT_TIMEOUT = 0x102, WAIT_FAILED = 0xFFFFFFFF, INFINITE = 0xFFFFFFFF;
         private static T HandleObject<T>(int h) where T : class { object o; lock (FHandles) { FHandles.TryGetValue(h, out o); } return o as T; }
@@ -1439,6 +1442,7 @@ namespace Borland.Vcl.Windows
         public static LongBool GetClassInfo(int hInstance, string lpClassName, out TWndClassInfo lpWndClass) { lpWndClass = default(TWndClassInfo); return (LongBool)0; }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, int lParam) { return 0; }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, global::System.IntPtr lParam) { return 0; }
+        public static int SendMessage(global::System.IntPtr hWnd, uint Msg, int wParam, int lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
         public static LongBool GetCursorPos(out global::Borland.Vcl.Types.TPoint lpPoint)
         {
             global::System.Drawing.Point p = global::System.Windows.Forms.Control.MousePosition;

@@ -13,7 +13,6 @@ using Borland.Vcl.StdCtrls;
 using Borland.Vcl.Windows;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Menus;
-using MessageMethod = Borland.Delphi.System.MessageMethodAttribute;
 
 namespace ZALNETOR.Vcl.ZALNETORShSpinEdit
 {
@@ -411,7 +410,7 @@ public virtual void WMSize(ref TWMSize Message)
 		{
 			base.CreateParams(ref Params);
 			// WS_CLIPCHILDREN stops the edit from painting over the button window.
-			Params.Style |= (uint)Borland.Vcl.Windows.Unit.ES_MULTILINE | (uint)Borland.Vcl.Windows.Unit.WS_CLIPCHILDREN | (uint)ak.Alignments[(int)FAlignment];
+			Params.Style |= (int)((uint)Borland.Vcl.Windows.Unit.ES_MULTILINE | (uint)Borland.Vcl.Windows.Unit.WS_CLIPCHILDREN | (uint)ak.Alignments[(int)FAlignment]);
 		}
 		
 		protected internal override void CreateWnd ()
