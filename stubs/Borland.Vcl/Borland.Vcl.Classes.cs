@@ -7,8 +7,65 @@ namespace Borland.Vcl.Classes
     public partial interface IDesignerNotify { }
     public partial interface IPersistent { }
     public enum TAlignment { taLeftJustify, taRightJustify, taCenter }
-    public partial class TBasicAction : global::System.ComponentModel.Component
+    public partial class TBasicAction : global::System.ComponentModel.Component, global::Borland.Vcl.Classes.IComponentVirtuals, global::Borland.Vcl.Classes.IPersistentVirtuals
     {
+        // TComponent's virtuals (TComponent is Component), reached by TComponentHelper through IComponentVirtuals.
+        protected internal virtual void Loaded() { global::Borland.Vcl.Classes.TComponentHelper.Loaded(this); }
+        protected internal virtual void Notification(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Classes.TOperation Operation) { global::Borland.Vcl.Classes.TComponentHelper.Notification(this, AComponent, Operation); }
+        protected internal virtual void SetName(string NewName) { global::Borland.Vcl.Classes.TComponentHelper.SetName(this, NewName); }
+        protected internal virtual void GetChildren(global::Borland.Vcl.Classes.TGetChildProc Proc, global::System.ComponentModel.Component Root) { }
+        protected internal virtual global::System.ComponentModel.Component GetChildOwner() { return null; }
+        protected internal virtual global::System.ComponentModel.Component GetChildParent() { return this; }
+        protected internal virtual void ReadState(global::Borland.Vcl.Classes.TReader Reader) { }
+        protected internal virtual void WriteState(global::Borland.Vcl.Classes.TWriter Writer) { }
+        protected internal virtual void DefineProperties(global::Borland.Vcl.Classes.TFiler Filer) { }
+        protected internal virtual void SetChildOrder(global::System.ComponentModel.Component Child, int Order) { }
+        protected internal virtual void Updating() { global::Borland.Vcl.Classes.TComponentHelper.Updating(this); }
+        protected internal virtual void Updated() { global::Borland.Vcl.Classes.TComponentHelper.Updated(this); }
+        protected internal virtual void PaletteCreated() { }
+        protected internal virtual void ValidateRename(global::System.ComponentModel.Component AComponent, string CurName, string NewName) { global::Borland.Vcl.Classes.TComponentHelper.ValidateRename(this, AComponent, CurName, NewName); }
+        protected internal virtual void ValidateContainer(global::System.ComponentModel.Component AComponent) { }
+        protected internal virtual void ValidateInsert(global::System.ComponentModel.Component AComponent) { }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.Loaded() { Loaded(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.Notification(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Classes.TOperation Operation) { Notification(AComponent, Operation); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.SetName(string NewName) { SetName(NewName); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.GetChildren(global::Borland.Vcl.Classes.TGetChildProc Proc, global::System.ComponentModel.Component Root) { GetChildren(Proc, Root); }
+        global::System.ComponentModel.Component global::Borland.Vcl.Classes.IComponentVirtuals.GetChildOwner() { return GetChildOwner(); }
+        global::System.ComponentModel.Component global::Borland.Vcl.Classes.IComponentVirtuals.GetChildParent() { return GetChildParent(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.ReadState(global::Borland.Vcl.Classes.TReader Reader) { ReadState(Reader); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.WriteState(global::Borland.Vcl.Classes.TWriter Writer) { WriteState(Writer); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.SetChildOrder(global::System.ComponentModel.Component Child, int Order) { SetChildOrder(Child, Order); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.Updating() { Updating(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.Updated() { Updated(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.PaletteCreated() { PaletteCreated(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.ValidateRename(global::System.ComponentModel.Component AComponent, string CurName, string NewName) { ValidateRename(AComponent, CurName, NewName); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.ValidateContainer(global::System.ComponentModel.Component AComponent) { ValidateContainer(AComponent); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.ValidateInsert(global::System.ComponentModel.Component AComponent) { ValidateInsert(AComponent); }
+        public global::System.ComponentModel.Component Owner { get { return global::Borland.Vcl.Classes.TComponentHelper.get_Owner(this); } }
+        public string Name { get { return global::Borland.Vcl.Classes.TComponentHelper.get_Name(this); } set { global::Borland.Vcl.Classes.TComponentHelper.CallSetName(this, value); } }
+        public global::Borland.Vcl.Classes.TComponentState ComponentState { get { return global::Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this); } }
+        public int Tag { get { return global::Borland.Vcl.Classes.TComponentHelper.get_Tag(this); } set { global::Borland.Vcl.Classes.TComponentHelper.SetTag(this, value); } }
+        private int FFreeState;
+        /// <summary>TObject.Destroy: the owned components are freed, the component leaves its owner.</summary>
+        public virtual void Destroy()
+        {
+            global::Borland.Vcl.Classes.TComponentHelper.Destroy(this);
+            if (FFreeState == 0) { FFreeState = 1; base.Dispose(); }
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (FFreeState == 0) { FFreeState = 1; Destroy(); }
+            base.Dispose(disposing);
+        }
+        public void Free() { if (FFreeState == 0) Destroy(); }
+        // TPersistent's virtuals (Assign, AssignTo, GetOwner, GetNamePath).
+        public virtual void Assign(global::System.MarshalByRefObject Source) { global::Borland.Vcl.Classes.TPersistentHelper.Assign(this, Source); }
+        protected internal virtual void AssignTo(global::System.MarshalByRefObject Dest) { global::Borland.Vcl.Classes.TPersistentHelper.AssignTo(this, Dest); }
+        void global::Borland.Vcl.Classes.IPersistentVirtuals.AssignTo(global::System.MarshalByRefObject Dest) { AssignTo(Dest); }
+        void global::Borland.Vcl.Classes.IPersistentVirtuals.DefineProperties(global::Borland.Vcl.Classes.TFiler Filer) { DefineProperties(Filer); }
+        protected internal virtual global::System.MarshalByRefObject GetOwner() { return Owner; }
+        global::System.MarshalByRefObject global::Borland.Vcl.Classes.IPersistentVirtuals.GetOwner() { return GetOwner(); }
+        public virtual string GetNamePath() { return Name; }
         public TBasicAction() : this(null) { }
         public TBasicAction(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
     }
@@ -20,8 +77,65 @@ namespace Borland.Vcl.Classes
     [global::System.Flags] public enum TComponentState { csLoading = 0x1, csReading = 0x2, csWriting = 0x4, csDestroying = 0x8, csDesigning = 0x10, csAncestor = 0x20, csUpdating = 0x40, csFixups = 0x80, csFreeNotification = 0x100, csInline = 0x200, csDesignInstance = 0x400 }
     public enum TComponentStateEnum { csDesigning, csLoading }
     [global::System.Flags] public enum TComponentStyle { csInheritable = 0x1, csCheckPropAvail = 0x2, csSubComponent = 0x4, csTransient = 0x8 }
-    public partial class TDataModule : global::System.ComponentModel.Component
+    public partial class TDataModule : global::System.ComponentModel.Component, global::Borland.Vcl.Classes.IComponentVirtuals, global::Borland.Vcl.Classes.IPersistentVirtuals
     {
+        // TComponent's virtuals (TComponent is Component), reached by TComponentHelper through IComponentVirtuals.
+        protected internal virtual void Loaded() { global::Borland.Vcl.Classes.TComponentHelper.Loaded(this); }
+        protected internal virtual void Notification(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Classes.TOperation Operation) { global::Borland.Vcl.Classes.TComponentHelper.Notification(this, AComponent, Operation); }
+        protected internal virtual void SetName(string NewName) { global::Borland.Vcl.Classes.TComponentHelper.SetName(this, NewName); }
+        protected internal virtual void GetChildren(global::Borland.Vcl.Classes.TGetChildProc Proc, global::System.ComponentModel.Component Root) { }
+        protected internal virtual global::System.ComponentModel.Component GetChildOwner() { return null; }
+        protected internal virtual global::System.ComponentModel.Component GetChildParent() { return this; }
+        protected internal virtual void ReadState(global::Borland.Vcl.Classes.TReader Reader) { }
+        protected internal virtual void WriteState(global::Borland.Vcl.Classes.TWriter Writer) { }
+        protected internal virtual void DefineProperties(global::Borland.Vcl.Classes.TFiler Filer) { }
+        protected internal virtual void SetChildOrder(global::System.ComponentModel.Component Child, int Order) { }
+        protected internal virtual void Updating() { global::Borland.Vcl.Classes.TComponentHelper.Updating(this); }
+        protected internal virtual void Updated() { global::Borland.Vcl.Classes.TComponentHelper.Updated(this); }
+        protected internal virtual void PaletteCreated() { }
+        protected internal virtual void ValidateRename(global::System.ComponentModel.Component AComponent, string CurName, string NewName) { global::Borland.Vcl.Classes.TComponentHelper.ValidateRename(this, AComponent, CurName, NewName); }
+        protected internal virtual void ValidateContainer(global::System.ComponentModel.Component AComponent) { }
+        protected internal virtual void ValidateInsert(global::System.ComponentModel.Component AComponent) { }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.Loaded() { Loaded(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.Notification(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Classes.TOperation Operation) { Notification(AComponent, Operation); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.SetName(string NewName) { SetName(NewName); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.GetChildren(global::Borland.Vcl.Classes.TGetChildProc Proc, global::System.ComponentModel.Component Root) { GetChildren(Proc, Root); }
+        global::System.ComponentModel.Component global::Borland.Vcl.Classes.IComponentVirtuals.GetChildOwner() { return GetChildOwner(); }
+        global::System.ComponentModel.Component global::Borland.Vcl.Classes.IComponentVirtuals.GetChildParent() { return GetChildParent(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.ReadState(global::Borland.Vcl.Classes.TReader Reader) { ReadState(Reader); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.WriteState(global::Borland.Vcl.Classes.TWriter Writer) { WriteState(Writer); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.SetChildOrder(global::System.ComponentModel.Component Child, int Order) { SetChildOrder(Child, Order); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.Updating() { Updating(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.Updated() { Updated(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.PaletteCreated() { PaletteCreated(); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.ValidateRename(global::System.ComponentModel.Component AComponent, string CurName, string NewName) { ValidateRename(AComponent, CurName, NewName); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.ValidateContainer(global::System.ComponentModel.Component AComponent) { ValidateContainer(AComponent); }
+        void global::Borland.Vcl.Classes.IComponentVirtuals.ValidateInsert(global::System.ComponentModel.Component AComponent) { ValidateInsert(AComponent); }
+        public global::System.ComponentModel.Component Owner { get { return global::Borland.Vcl.Classes.TComponentHelper.get_Owner(this); } }
+        public string Name { get { return global::Borland.Vcl.Classes.TComponentHelper.get_Name(this); } set { global::Borland.Vcl.Classes.TComponentHelper.CallSetName(this, value); } }
+        public global::Borland.Vcl.Classes.TComponentState ComponentState { get { return global::Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this); } }
+        public int Tag { get { return global::Borland.Vcl.Classes.TComponentHelper.get_Tag(this); } set { global::Borland.Vcl.Classes.TComponentHelper.SetTag(this, value); } }
+        private int FFreeState;
+        /// <summary>TObject.Destroy: the owned components are freed, the component leaves its owner.</summary>
+        public virtual void Destroy()
+        {
+            global::Borland.Vcl.Classes.TComponentHelper.Destroy(this);
+            if (FFreeState == 0) { FFreeState = 1; base.Dispose(); }
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (FFreeState == 0) { FFreeState = 1; Destroy(); }
+            base.Dispose(disposing);
+        }
+        public void Free() { if (FFreeState == 0) Destroy(); }
+        // TPersistent's virtuals (Assign, AssignTo, GetOwner, GetNamePath).
+        public virtual void Assign(global::System.MarshalByRefObject Source) { global::Borland.Vcl.Classes.TPersistentHelper.Assign(this, Source); }
+        protected internal virtual void AssignTo(global::System.MarshalByRefObject Dest) { global::Borland.Vcl.Classes.TPersistentHelper.AssignTo(this, Dest); }
+        void global::Borland.Vcl.Classes.IPersistentVirtuals.AssignTo(global::System.MarshalByRefObject Dest) { AssignTo(Dest); }
+        void global::Borland.Vcl.Classes.IPersistentVirtuals.DefineProperties(global::Borland.Vcl.Classes.TFiler Filer) { DefineProperties(Filer); }
+        protected internal virtual global::System.MarshalByRefObject GetOwner() { return Owner; }
+        global::System.MarshalByRefObject global::Borland.Vcl.Classes.IPersistentVirtuals.GetOwner() { return GetOwner(); }
+        public virtual string GetNamePath() { return Name; }
         public TDataModule() : this(null) { }
         public TDataModule(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
         public TDataModule(global::System.ComponentModel.Component AOwner, int Dummy, DataModuleCreateOptions CreateOptions) : this(AOwner) { }
@@ -1259,6 +1373,9 @@ namespace Borland.Vcl.Classes
         private void StartThread() { if (FStarted) return; FStarted = true; FSuspended = false; FThread.Start(); }
         private void Run()
         {
+            // Delphi starts the thread once the whole constructor chain has run; a descendant's constructor
+            // body runs after this base one, so it is given a moment to set its fields before Execute.
+            global::System.Threading.Thread.Sleep(20);
             try { Execute(); }
             catch (global::System.Exception e) { FatalException = e; }
             finally
@@ -1597,8 +1714,123 @@ namespace Borland.Vcl.Classes
         }
     }
 
+
+
+    /// <summary>
+    /// A component in Delphi's binary form ("TPF0", class and name, then its public simple properties — integers,
+    /// booleans, enumerations and strings — each as name, value type and value, an empty name ending the list,
+    /// then its owned components the same way and an end mark); ObjectBinaryToText turns it into the text form.
+    /// </summary>
+    public partial class TStream
+    {
+        public void WriteComponent(global::System.ComponentModel.Component Instance)
+        {
+            WriteBuffer(new byte[] { (byte)'T', (byte)'P', (byte)'F', (byte)'0' }, 4);
+            WriteComponentData(Instance);
+        }
+
+        private void WriteShortString(string S)
+        {
+            byte[] b = global::System.Text.Encoding.Default.GetBytes(S ?? "");
+            if (b.Length > 255) global::System.Array.Resize(ref b, 255);
+            WriteBuffer(new byte[] { (byte)b.Length }, 1);
+            WriteBuffer(b, b.Length);
+        }
+
+        private void WriteComponentData(global::System.ComponentModel.Component Instance)
+        {
+            WriteShortString(Instance.GetType().Name);
+            WriteShortString(TComponentHelper.get_Name(Instance));
+            foreach (global::System.Reflection.PropertyInfo p in Instance.GetType().GetProperties(global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public))
+            {
+                if (!p.CanRead || !p.CanWrite || p.GetIndexParameters().Length > 0 || p.Name == "Name") continue;
+                global::System.Type t = p.PropertyType;
+                if (!(t == typeof(int) || t == typeof(bool) || t == typeof(string) || t.IsEnum)) continue;
+                object v;
+                try { v = p.GetValue(Instance, null); } catch (global::System.Exception) { continue; }
+                WriteShortString(p.Name);
+                if (t == typeof(int)) { WriteBuffer(new byte[] { (byte)TValueType.vaInt32 }, 1); byte[] b = global::System.BitConverter.GetBytes((int)v); WriteBuffer(b, 4); }
+                else if (t == typeof(bool)) WriteBuffer(new byte[] { (byte)((bool)v ? TValueType.vaTrue : TValueType.vaFalse) }, 1);
+                else if (t == typeof(string))
+                {
+                    byte[] s = global::System.Text.Encoding.UTF8.GetBytes((string)v ?? "");
+                    WriteBuffer(new byte[] { (byte)TValueType.vaUTF8String }, 1);
+                    WriteBuffer(global::System.BitConverter.GetBytes(s.Length), 4);
+                    WriteBuffer(s, s.Length);
+                }
+                else { WriteBuffer(new byte[] { (byte)TValueType.vaIdent }, 1); WriteShortString(v.ToString()); }
+            }
+            WriteBuffer(new byte[] { 0 }, 1);
+            for (int i = 0; i < TComponentHelper.get_ComponentCount(Instance); i++) WriteComponentData(TComponentHelper.get_Components(Instance, i));
+            WriteBuffer(new byte[] { 0 }, 1);
+        }
+    }
+
     public static partial class Unit
     {
+        /// <summary>Turns a component's binary form (see TStream.WriteComponent) into Delphi's text form.</summary>
+        public static void ObjectBinaryToText(TStream Input, TStream Output)
+        {
+            byte[] sig = new byte[4];
+            if (Input.Read(ref sig, 4) != 4 || sig[0] != 'T' || sig[1] != 'P' || sig[2] != 'F' || sig[3] != '0')
+                throw new EReadError("Invalid stream format");
+            global::System.Text.StringBuilder sb = new global::System.Text.StringBuilder();
+            BinaryObjectToText(Input, sb, "");
+            byte[] b = global::System.Text.Encoding.Default.GetBytes(sb.ToString());
+            Output.WriteBuffer(b, b.Length);
+        }
+
+        private static byte ReadByte(TStream S)
+        {
+            byte[] b = new byte[1];
+            if (S.Read(ref b, 1) != 1) throw new EReadError("Stream read error");
+            return b[0];
+        }
+        private static byte[] ReadBytes(TStream S, int N)
+        {
+            byte[] b = new byte[N];
+            if (N > 0 && S.Read(ref b, N) != N) throw new EReadError("Stream read error");
+            return b;
+        }
+        private static string ReadShortString(TStream S) { int n = ReadByte(S); return global::System.Text.Encoding.Default.GetString(ReadBytes(S, n)); }
+
+        private static void BinaryObjectToText(TStream S, global::System.Text.StringBuilder Sb, string Indent)
+        {
+            string cls = ReadShortString(S);
+            string name = ReadShortString(S);
+            Sb.Append(Indent).Append("object ").Append(name.Length > 0 ? name + ": " : "").Append(cls).Append("\r\n");
+            for (string prop = ReadShortString(S); prop.Length > 0; prop = ReadShortString(S))
+            {
+                TValueType t = (TValueType)ReadByte(S);
+                string value;
+                switch (t)
+                {
+                    case TValueType.vaInt32: value = global::System.BitConverter.ToInt32(ReadBytes(S, 4), 0).ToString(global::System.Globalization.CultureInfo.InvariantCulture); break;
+                    case TValueType.vaTrue: value = "True"; break;
+                    case TValueType.vaFalse: value = "False"; break;
+                    case TValueType.vaIdent: value = ReadShortString(S); break;
+                    case TValueType.vaUTF8String:
+                        value = "'" + global::System.Text.Encoding.UTF8.GetString(ReadBytes(S, global::System.BitConverter.ToInt32(ReadBytes(S, 4), 0))).Replace("'", "''") + "'";
+                        break;
+                    default: throw new EReadError("Invalid property value");
+                }
+                Sb.Append(Indent).Append("  ").Append(prop).Append(" = ").Append(value).Append("\r\n");
+            }
+            while (S.Position < S.Size)
+            {
+                long at = S.Position;
+                if (ReadByte(S) == 0) break;
+                S.Position = at;
+                BinaryObjectToText(S, Sb, Indent + "  ");
+            }
+            Sb.Append(Indent).Append("end\r\n");
+        }
+    }
+
+    public static partial class Unit
+    {
+        /// <summary>The application's handler of an exception a window procedure raised (set by the application).</summary>
+        public static TNotifyEvent ApplicationHandleException;
         // --- Class registration (streaming and the IDE's palette) -------------------------------------------------
         private static readonly global::System.Collections.Generic.Dictionary<string, global::Borland.Delphi.System.TClass> FClasses =
             new global::System.Collections.Generic.Dictionary<string, global::Borland.Delphi.System.TClass>(global::System.StringComparer.OrdinalIgnoreCase);
@@ -1635,6 +1867,20 @@ namespace Borland.Vcl.Classes
         {
             lock (FPalette) foreach (global::System.Collections.Generic.KeyValuePair<string, global::Borland.Delphi.System.TClass> e in FPalette) if (e.Value != null && e.Value.InstanceType == ComponentType) return e.Key;
             return null;
+        }
+        /// <summary>The palette pages registered, each once, in the order first used.</summary>
+        public static string[] GetPalettePages()
+        {
+            global::System.Collections.Generic.List<string> r = new global::System.Collections.Generic.List<string>();
+            lock (FPalette) foreach (global::System.Collections.Generic.KeyValuePair<string, global::Borland.Delphi.System.TClass> e in FPalette) if (!r.Contains(e.Key)) r.Add(e.Key);
+            return r.ToArray();
+        }
+        /// <summary>The component classes on a palette page, in the order registered.</summary>
+        public static global::Borland.Delphi.System.TClass[] GetPaletteClasses(string Page)
+        {
+            global::System.Collections.Generic.List<global::Borland.Delphi.System.TClass> r = new global::System.Collections.Generic.List<global::Borland.Delphi.System.TClass>();
+            lock (FPalette) foreach (global::System.Collections.Generic.KeyValuePair<string, global::Borland.Delphi.System.TClass> e in FPalette) if (e.Key == Page) r.Add(e.Value);
+            return r.ToArray();
         }
         public static void RegisterNoIcon(global::Borland.Delphi.System.TClass[] ComponentClasses) { RegisterClasses(ComponentClasses); }
         public static void GroupDescendentsWith(global::Borland.Delphi.System.TClass AClass, global::Borland.Delphi.System.TClass AClassGroup) { }

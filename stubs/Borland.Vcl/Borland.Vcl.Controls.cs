@@ -44,6 +44,9 @@ namespace Borland.Vcl.Controls
     public delegate void TGetSiteInfoEvent(object Sender, TControl DockClient, ref Borland.Vcl.Types.TRect InfluenceRect, Borland.Vcl.Types.TPoint MousePos, ref bool CanDock);
     public partial class THintWindow : TCustomControl
     {
+        /// <summary>Shows the hint text in Rect (the window takes the rectangle and the text).</summary>
+        public virtual void ActivateHint(global::Borland.Vcl.Types.TRect Rect, string AHint) { Caption = AHint; BoundsRect = Rect; Visible = true; }
+        public virtual void ReleaseHandle() { Visible = false; }
         public THintWindow() : this(null) { }
         public THintWindow(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
@@ -106,8 +109,16 @@ namespace Borland.Vcl.Controls
     /// owner and components (through TComponentHelper), bounds, parent, visibility, text, style and state, and
     /// Perform/WindowProc deliver a message through WndProc to the method marked with its MessageMethodAttribute.
     /// </summary>
-    public partial class TControl : global::System.ComponentModel.Component, global::Borland.Vcl.Classes.IComponentVirtuals
+    public partial class TControl : global::System.ComponentModel.Component, global::Borland.Vcl.Classes.IComponentVirtuals, global::Borland.Vcl.Classes.IPersistentVirtuals
     {
+        // TPersistent's virtuals (Assign, AssignTo, GetOwner, GetNamePath).
+        public virtual void Assign(global::System.MarshalByRefObject Source) { global::Borland.Vcl.Classes.TPersistentHelper.Assign(this, Source); }
+        protected internal virtual void AssignTo(global::System.MarshalByRefObject Dest) { global::Borland.Vcl.Classes.TPersistentHelper.AssignTo(this, Dest); }
+        void global::Borland.Vcl.Classes.IPersistentVirtuals.AssignTo(global::System.MarshalByRefObject Dest) { AssignTo(Dest); }
+        void global::Borland.Vcl.Classes.IPersistentVirtuals.DefineProperties(global::Borland.Vcl.Classes.TFiler Filer) { DefineProperties(Filer); }
+        protected internal virtual global::System.MarshalByRefObject GetOwner() { return Owner; }
+        global::System.MarshalByRefObject global::Borland.Vcl.Classes.IPersistentVirtuals.GetOwner() { return GetOwner(); }
+        public virtual string GetNamePath() { return Name; }
         private int FLeft, FTop, FWidth, FHeight;
         private TWinControl FParent;
         private bool FVisible = true, FEnabled = true;
@@ -655,7 +666,7 @@ namespace Borland.Vcl.Controls
         protected internal virtual void KeyDown(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { if (OnKeyDown != null) OnKeyDown(this, ref Key, Shift); }
         protected internal virtual void KeyUp(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { if (OnKeyUp != null) OnKeyUp(this, ref Key, Shift); }
         protected internal virtual void KeyPress(ref char Key) { if (OnKeyPress != null) OnKeyPress(this, ref Key); }
-        protected internal virtual void PaintWindow(global::System.IntPtr DC) { }
+        protected internal virtual void PaintWindow(uint DC) { }
         public override void Destroy()
         {
             foreach (TControl c in FControls.ToArray()) RemoveControl(c);

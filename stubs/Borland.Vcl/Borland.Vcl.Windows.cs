@@ -16,13 +16,20 @@ namespace Borland.Vcl.Windows
         public ushort palNumEntries;
         public uint[] palPalEntry;
         public TMaxLogPalette(int Entries) { palVersion = 0; palNumEntries = 0; palPalEntry = new uint[Entries]; }
+        public void __Initialize__() { palPalEntry = new uint[256]; }
     }
     public partial struct TMemoryStatusEx { }
     public partial struct TOSVERSIONINFOEX { }
     [global::System.Flags] public enum TOwnerDrawState { odSelected = 0x1, odGrayed = 0x2, odDisabled = 0x4, odChecked = 0x8, odFocused = 0x10, odDefault = 0x20, odHotLight = 0x40, odInactive = 0x80, odNoAccel = 0x100, odNoFocusRect = 0x200, odReserved1 = 0x400, odReserved2 = 0x800, odComboBoxEdit = 0x1000 }
     public partial struct TSafeModuleHandle { }
     public enum TTokenInformationClass { TokenElevationType = 18 }
-    public partial struct TWndClassInfo { }
+    public partial struct TWndClassInfo
+    {
+        public uint style;
+        public TFNWndProc lpfnWndProc;
+        public int hInstance;
+        public string lpszClassName;
+    }
     public partial struct XPSIZE { }
     public partial struct _ABC { }
     public partial struct _BLENDFUNCTION { }
@@ -86,7 +93,14 @@ namespace Borland.Vcl.Windows
         public uint biClrUsed;
         public uint biClrImportant;
     }
-    public partial struct tagCOPYDATASTRUCT { }
+    /// <summary>WM_COPYDATA's record: a number, and cbData bytes at lpData.</summary>
+    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
+    public partial struct tagCOPYDATASTRUCT
+    {
+        public int dwData;
+        public uint cbData;
+        public global::System.IntPtr lpData;
+    }
     public partial struct tagDIBSECTION
     {
         public tagBITMAP dsBm;
@@ -95,6 +109,7 @@ namespace Borland.Vcl.Windows
         public uint[] dsBitfields;
         public global::System.IntPtr dshSection;
         public uint dsOffset;
+        public void __Initialize__() { dsBitfields = new uint[3]; }
     }
     public partial struct tagDRAWITEMSTRUCT { }
     public partial struct tagLOGBRUSH
@@ -118,7 +133,19 @@ namespace Borland.Vcl.Windows
     }
     public partial struct tagTEXTMETRIC { }
     public partial struct tagTEXTMETRICW { }
-    public partial struct tagWINDOWINFO { }
+    public partial struct tagWINDOWINFO
+    {
+        public uint cbSize;
+        public global::Borland.Vcl.Types.TRect rcWindow;
+        public global::Borland.Vcl.Types.TRect rcClient;
+        public uint dwStyle;
+        public uint dwExStyle;
+        public uint dwOtherStuff;
+        public uint cxWindowBorders;
+        public uint cyWindowBorders;
+        public ushort atomWindowType;
+        public ushort wCreatorVersion;
+    }
     public partial struct tagWINDOWPLACEMENT { }
     public partial struct tagWNDCLASS { }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
@@ -143,6 +170,182 @@ namespace Borland.Vcl.Windows
     public partial class HWNDAttribute : global::System.Attribute { public HWNDAttribute() { } public HWNDAttribute(params object[] args) { } }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
     public partial class THandleAttribute : global::System.Attribute { public THandleAttribute() { } public THandleAttribute(params object[] args) { } }
+
+    /// <summary>
+    /// Windows of the process (plain, but joined): a window is a handle with its class, its name and its window
+    /// procedure. FindWindow finds it by class and name, SendMessage (and Messages.SendStructMessage) call its
+    /// procedure at once on the calling thread, DestroyWindow removes it.
+    /// </summary>
+    public static partial class Unit
+    {
+        public const int GWL_WNDPROC = -4;
+
+        public static uint GetCurrentProcessId() { return (uint)global::System.Diagnostics.Process.GetCurrentProcess().Id; }
+        public static uint GetCurrentThreadId() { return (uint)global::System.Threading.Thread.CurrentThread.ManagedThreadId; }
+
+        private sealed class TStandInWindow
+        {
+            public string ClassName;
+            public string WindowName;
+            public TFNWndProc WndProc;
+            public global::Borland.Vcl.Types.TRect Bounds;
+            public uint Style;
+            public uint ExStyle;
+        }
+
+        private static readonly global::System.Collections.Generic.Dictionary<uint, TStandInWindow> FWindows = new global::System.Collections.Generic.Dictionary<uint, TStandInWindow>();
+        private static readonly global::System.Collections.Generic.Dictionary<string, tagWNDCLASS> FClasses = new global::System.Collections.Generic.Dictionary<string, tagWNDCLASS>(global::System.StringComparer.OrdinalIgnoreCase);
+        private static uint FNextWindow = 0x00800000;
+
+        public static ushort RegisterClass(ref tagWNDCLASS lpWndClass)
+        {
+            lock (FWindows)
+            {
+                if (lpWndClass.lpszClassName == null || FClasses.ContainsKey(lpWndClass.lpszClassName)) return 0;
+                FClasses[lpWndClass.lpszClassName] = lpWndClass;
+                return (ushort)(0xC000 + FClasses.Count);
+            }
+        }
+
+        public static global::Borland.Delphi.System.LongBool GetClassInfo(int hInstance, string lpClassName, out TWndClassInfo lpWndClass)
+        {
+            lpWndClass = default(TWndClassInfo);
+            lock (FWindows)
+            {
+                tagWNDCLASS c;
+                if (lpClassName == null || !FClasses.TryGetValue(lpClassName, out c)) return false;
+                lpWndClass.style = c.style;
+                lpWndClass.lpfnWndProc = c.lpfnWndProc;
+                lpWndClass.hInstance = c.hInstance;
+                lpWndClass.lpszClassName = c.lpszClassName;
+                return true;
+            }
+        }
+
+        /// <summary>Makes a window of a registered class; its procedure is the class's until SetWindowLong changes it.</summary>
+        public static uint CreateWindowEx(uint dwExStyle, string lpClassName, string lpWindowName, uint dwStyle, int X, int Y, int nWidth, int nHeight, uint hWndParent, uint hMenu, int hInstance, global::System.IntPtr lpParam)
+        {
+            lock (FWindows)
+            {
+                tagWNDCLASS c;
+                if (lpClassName == null || !FClasses.TryGetValue(lpClassName, out c)) return 0;
+                uint h = FNextWindow++;
+                FWindows[h] = new TStandInWindow { ClassName = c.lpszClassName, WindowName = lpWindowName ?? "", WndProc = c.lpfnWndProc,
+                    Bounds = new global::Borland.Vcl.Types.TRect(X, Y, X + nWidth, Y + nHeight), Style = dwStyle, ExStyle = dwExStyle };
+                return h;
+            }
+        }
+
+        public static global::Borland.Delphi.System.LongBool DestroyWindow(uint hWnd)
+        {
+            lock (FWindows) return FWindows.Remove(hWnd);
+        }
+
+        public static global::Borland.Delphi.System.LongBool IsWindow(uint hWnd)
+        {
+            lock (FWindows) return FWindows.ContainsKey(hWnd);
+        }
+
+        /// <summary>The first window whose class and name match (a null one matches any), or 0.</summary>
+        public static uint FindWindow(string lpClassName, string lpWindowName)
+        {
+            lock (FWindows)
+            {
+                foreach (global::System.Collections.Generic.KeyValuePair<uint, TStandInWindow> w in FWindows)
+                    if ((lpClassName == null || string.Equals(w.Value.ClassName, lpClassName, global::System.StringComparison.OrdinalIgnoreCase))
+                        && (lpWindowName == null || w.Value.WindowName == lpWindowName))
+                        return w.Key;
+                return 0;
+            }
+        }
+
+        /// <summary>GWL_WNDPROC: makes AWndProc the window's procedure; returns 0 (the previous one is not a number here).</summary>
+        public static int SetWindowLong(uint hWnd, int nIndex, TFNWndProc dwNewLong)
+        {
+            lock (FWindows)
+            {
+                TStandInWindow w;
+                if (nIndex == GWL_WNDPROC && FWindows.TryGetValue(hWnd, out w)) w.WndProc = dwNewLong;
+                return 0;
+            }
+        }
+
+        public const int GW_HWNDFIRST = 0;
+        public const int GW_HWNDLAST = 1;
+        public const int GW_HWNDNEXT = 2;
+        public const int GW_HWNDPREV = 3;
+        public const int GW_OWNER = 4;
+        public const int GW_CHILD = 5;
+
+        private static TStandInWindow WindowOf(uint hWnd)
+        {
+            lock (FWindows) { TStandInWindow w; return FWindows.TryGetValue(hWnd, out w) ? w : null; }
+        }
+
+        public static global::Borland.Delphi.System.LongBool GetWindowRect(uint hWnd, out global::Borland.Vcl.Types.TRect lpRect)
+        {
+            TStandInWindow w = WindowOf(hWnd);
+            lpRect = w != null ? w.Bounds : default(global::Borland.Vcl.Types.TRect);
+            return w != null;
+        }
+
+        public static bool GetWindowInfo(uint hWnd, ref tagWINDOWINFO pwi)
+        {
+            TStandInWindow w = WindowOf(hWnd);
+            if (w == null) return false;
+            pwi.rcWindow = w.Bounds;
+            pwi.rcClient = w.Bounds;
+            pwi.dwStyle = w.Style;
+            pwi.dwExStyle = w.ExStyle;
+            return true;
+        }
+
+        /// <summary>The window's text (its name) into lpString, at most nMaxCount - 1 characters; returns the length.</summary>
+        public static int GetWindowText(uint hWnd, global::System.Text.StringBuilder lpString, int nMaxCount)
+        {
+            TStandInWindow w = WindowOf(hWnd);
+            string t = w == null ? "" : w.WindowName;
+            if (t.Length > nMaxCount - 1) t = t.Substring(0, global::System.Math.Max(0, nMaxCount - 1));
+            lpString.Length = 0;
+            lpString.Append(t);
+            return t.Length;
+        }
+        public static int GetWindowTextW(uint hWnd, global::System.Text.StringBuilder lpString, int nMaxCount) { return GetWindowText(hWnd, lpString, nMaxCount); }
+
+        public static uint RealGetWindowClass(uint hWnd, global::System.Text.StringBuilder pszType, int cchType)
+        {
+            TStandInWindow w = WindowOf(hWnd);
+            string t = w == null ? "" : w.ClassName;
+            if (t.Length > cchType - 1) t = t.Substring(0, global::System.Math.Max(0, cchType - 1));
+            pszType.Length = 0;
+            pszType.Append(t);
+            return (uint)t.Length;
+        }
+
+        /// <summary>The windows here have no children or owners, so only GW_HWNDFIRST of a window names itself.</summary>
+        public static uint GetWindow(uint hWnd, int uCmd)
+        {
+            return uCmd == GW_HWNDFIRST && WindowOf(hWnd) != null ? hWnd : 0;
+        }
+
+        public static global::System.IntPtr DefWindowProc(global::System.IntPtr hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
+        {
+            return global::System.IntPtr.Zero;
+        }
+
+        /// <summary>Calls the window's procedure with the message and returns its result; 0 when there is no such window.</summary>
+        public static global::System.IntPtr SendMessage(uint hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
+        {
+            TFNWndProc proc;
+            lock (FWindows)
+            {
+                TStandInWindow w;
+                if (!FWindows.TryGetValue(hWnd, out w)) return global::System.IntPtr.Zero;
+                proc = w.WndProc;
+            }
+            return proc == null ? global::System.IntPtr.Zero : proc(new global::System.IntPtr(hWnd), Msg, wParam, lParam);
+        }
+    }
 
     public static partial class Unit
     {
@@ -350,29 +553,29 @@ namespace Borland.Vcl.Windows
                 }
         }
 
-        public const int SRCCOPY = 0x00CC0020;
-        public const int SRCPAINT = 0x00EE0086;
-        public const int SRCAND = 0x008800C6;
-        public const int SRCINVERT = 0x00660046;
-        public const int SRCERASE = 0x00440328;
-        public const int NOTSRCCOPY = 0x00330008;
-        public const int NOTSRCERASE = 0x001100A6;
-        public const int MERGECOPY = 0x00C000CA;
-        public const int MERGEPAINT = 0x00BB0226;
-        public const int PATCOPY = 0x00F00021;
-        public const int PATPAINT = 0x00FB0A09;
-        public const int PATINVERT = 0x005A0049;
-        public const int DSTINVERT = 0x00550009;
-        public const int BLACKNESS = 0x00000042;
-        public const int WHITENESS = 0x00FF0062;
+        public const uint SRCCOPY = 0x00CC0020;
+        public const uint SRCPAINT = 0x00EE0086;
+        public const uint SRCAND = 0x008800C6;
+        public const uint SRCINVERT = 0x00660046;
+        public const uint SRCERASE = 0x00440328;
+        public const uint NOTSRCCOPY = 0x00330008;
+        public const uint NOTSRCERASE = 0x001100A6;
+        public const uint MERGECOPY = 0x00C000CA;
+        public const uint MERGEPAINT = 0x00BB0226;
+        public const uint PATCOPY = 0x00F00021;
+        public const uint PATPAINT = 0x00FB0A09;
+        public const uint PATINVERT = 0x005A0049;
+        public const uint DSTINVERT = 0x00550009;
+        public const uint BLACKNESS = 0x00000042;
+        public const uint WHITENESS = 0x00FF0062;
 
         /// <summary>
         /// A ternary raster operation on one pixel: the operation's index (bits 16-23) is the truth
         /// table over pattern, source and destination, applied bit by bit.
         /// </summary>
-        static int Rop3(int rop, int P, int S, int D)
+        static int Rop3(uint rop, int P, int S, int D)
         {
-            int idx = (rop >> 16) & 0xFF, r = 0;
+            int idx = (int)((rop >> 16) & 0xFF), r = 0;
             for (int bit = 0; bit < 24; bit++)
             {
                 int p = (P >> bit) & 1, s = (S >> bit) & 1, d = (D >> bit) & 1;
@@ -381,7 +584,7 @@ namespace Borland.Vcl.Windows
             return r;
         }
 
-        public static bool StretchBlt(uint DestDC, int X, int Y, int Width, int Height, uint SrcDC, int XSrc, int YSrc, int SrcWidth, int SrcHeight, int Rop)
+        public static bool StretchBlt(uint DestDC, int X, int Y, int Width, int Height, uint SrcDC, int XSrc, int YSrc, int SrcWidth, int SrcHeight, uint Rop)
         {
             GdiDC dd = GdiGet<GdiDC>(DestDC), sd = GdiGet<GdiDC>(SrcDC);
             SD.Bitmap dst = dd == null ? null : dd.Pixels;
@@ -413,12 +616,12 @@ namespace Borland.Vcl.Windows
             return true;
         }
 
-        public static bool BitBlt(uint DestDC, int X, int Y, int Width, int Height, uint SrcDC, int XSrc, int YSrc, int Rop)
+        public static bool BitBlt(uint DestDC, int X, int Y, int Width, int Height, uint SrcDC, int XSrc, int YSrc, uint Rop)
         {
             return StretchBlt(DestDC, X, Y, Width, Height, SrcDC, XSrc, YSrc, Width, Height, Rop);
         }
 
-        public static bool PatBlt(uint DC, int X, int Y, int Width, int Height, int Rop)
+        public static bool PatBlt(uint DC, int X, int Y, int Width, int Height, uint Rop)
         {
             return StretchBlt(DC, X, Y, Width, Height, 0, 0, 0, 0, 0, Rop);
         }
@@ -511,25 +714,25 @@ namespace Borland.Vcl.Windows
             return true;
         }
 
-        public static int SetPixel(uint DC, int X, int Y, int Color)
+        public static uint SetPixel(uint DC, int X, int Y, uint Color)
         {
             GdiDC d = GdiGet<GdiDC>(DC);
             SD.Bitmap px = d == null ? null : d.Pixels;
-            if (px == null || X < 0 || Y < 0 || X >= px.Width || Y >= px.Height) return -1;
-            px.SetPixel(X, Y, GdiColor(Color));
-            return Color;
+            if (px == null || X < 0 || Y < 0 || X >= px.Width || Y >= px.Height) return 0xFFFFFFFF;
+            px.SetPixel(X, Y, GdiColor((int)(Color & 0xFFFFFF)));
+            return Color & 0xFFFFFF;
         }
 
-        public static int GetPixel(uint DC, int X, int Y)
+        public static uint GetPixel(uint DC, int X, int Y)
         {
             GdiDC d = GdiGet<GdiDC>(DC);
             SD.Bitmap px = d == null ? null : d.Pixels;
-            if (px == null || X < 0 || Y < 0 || X >= px.Width || Y >= px.Height) return -1;
-            return GdiColorRef(px.GetPixel(X, Y));
+            if (px == null || X < 0 || Y < 0 || X >= px.Width || Y >= px.Height) return 0xFFFFFFFF;
+            return (uint)GdiColorRef(px.GetPixel(X, Y));
         }
 
-        public static uint CreateSolidBrush(int Color) { return GdiNewBrush(Color & 0xFFFFFF); }
-        public static uint CreatePen(int Style, int Width, int Color) { return GdiNewPen(Style == 5 ? -1 : Color & 0xFFFFFF, global::System.Math.Max(1, Width)); }
+        public static uint CreateSolidBrush(uint Color) { return GdiNewBrush((int)(Color & 0xFFFFFF)); }
+        public static uint CreatePen(int Style, int Width, uint Color) { return GdiNewPen(Style == 5 ? -1 : (int)(Color & 0xFFFFFF), global::System.Math.Max(1, Width)); }
         public static uint CreateCompatibleDC(uint DC) { return GdiAdd(new GdiDC()); }
 
         public static uint CreateCompatibleBitmap(uint DC, int Width, int Height)
@@ -576,10 +779,10 @@ namespace Borland.Vcl.Windows
         public static uint GetWindowDC(uint Wnd) { return GdiAdd(new GdiDC()); }
         public static int ReleaseDC(uint Wnd, uint DC) { lock (GdiTable) { GdiTable.Remove(DC); } return 1; }
 
-        public static int SetBkColor(uint DC, int Color) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return -1; int o = d.BkColor; d.BkColor = Color; return o; }
-        public static int GetBkColor(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? -1 : d.BkColor; }
-        public static int SetTextColor(uint DC, int Color) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return -1; int o = d.TextColor; d.TextColor = Color; return o; }
-        public static int GetTextColor(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? -1 : d.TextColor; }
+        public static uint SetBkColor(uint DC, uint Color) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0xFFFFFFFF; uint o = (uint)d.BkColor; d.BkColor = (int)(Color & 0xFFFFFF); return o; }
+        public static uint GetBkColor(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? 0xFFFFFFFF : (uint)d.BkColor; }
+        public static uint SetTextColor(uint DC, uint Color) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0xFFFFFFFF; uint o = (uint)d.TextColor; d.TextColor = (int)(Color & 0xFFFFFF); return o; }
+        public static uint GetTextColor(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? 0xFFFFFFFF : (uint)d.TextColor; }
         public static int SetBkMode(uint DC, int Mode) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0; int o = d.BkMode; d.BkMode = Mode; return o; }
         public static int SetTextCharacterExtra(uint DC, int Extra) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0; int o = d.CharExtra; d.CharExtra = Extra; return o; }
         public static int SetMapMode(uint DC, int Mode) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0; int o = d.MapMode; d.MapMode = Mode; return o; }
@@ -749,7 +952,7 @@ namespace Borland.Vcl.Windows
             return (int)(((p < 0) ^ (Denominator < 0)) ? -r : r);
         }
 
-        public static int RGB(byte R, byte G, byte B) { return R | (G << 8) | (B << 16); }
+        public static uint RGB(byte R, byte G, byte B) { return (uint)(R | (G << 8) | (B << 16)); }
         public static byte GetRValue(uint ColorRef) { return (byte)ColorRef; }
         public static byte GetGValue(uint ColorRef) { return (byte)(ColorRef >> 8); }
         public static byte GetBValue(uint ColorRef) { return (byte)(ColorRef >> 16); }
@@ -860,6 +1063,20 @@ namespace Borland.Vcl.Windows
         }
 
         public static bool TextOut(uint DC, int X, int Y, string Text, int Count) { return TextOutW(DC, X, Y, Text, Count); }
+
+        public static bool ExtTextOut(uint DC, int X, int Y, int Options, ref TRect Rect, string Text, int Count, int[] Dx)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            if (d == null) return false;
+            if ((Options & ETO_OPAQUE) != 0) GdiFillDC(d, Rect, d.BkColor);
+            if (!string.IsNullOrEmpty(Text) && Count > 0) TextOutW(DC, X, Y, Text, Count);
+            return true;
+        }
+
+        /// <summary>Saves nothing: the DC's state is kept as it is; RestoreDC accepts the number SaveDC gave.</summary>
+        public static int SaveDC(uint DC) { return GdiGet<GdiDC>(DC) == null ? 0 : 1; }
+        public static bool RestoreDC(uint DC, int SavedDC) { return GdiGet<GdiDC>(DC) != null; }
+
 
         /// <summary>ETO_OPAQUE fills Rect with the DC's background color first; the text (if any) is written at (X, Y).</summary>
         public static bool ExtTextOut(uint DC, int X, int Y, int Options, ref TRect Rect, global::System.IntPtr Text, int Count, global::System.IntPtr Dx)
@@ -976,7 +1193,7 @@ namespace Borland.Vcl.Windows
         /// <summary>Surfaces here hold full color: selecting and realizing a palette change nothing.</summary>
         public static uint SelectPalette(uint DC, uint Palette, global::Borland.Delphi.System.LongBool ForceBackground) { return 0; }
         public static uint RealizePalette(uint DC) { return 0; }
-        public static int PaletteRGB(byte R, byte G, byte B) { return 0x02000000 | R | (G << 8) | (B << 16); }
+        public static uint PaletteRGB(byte R, byte G, byte B) { return (uint)(0x02000000 | R | (G << 8) | (B << 16)); }
 
         /// <summary>Paths are not recorded: what is drawn between BeginPath and EndPath is drawn at once, and StrokePath adds nothing.</summary>
         public static bool BeginPath(uint DC) { return true; }
@@ -1405,13 +1622,8 @@ namespace Borland.Vcl.Windows
         public static LongBool ExitWindowsEx(uint uFlags, uint dwReserved) { return (LongBool)0; }
 
         // Windows and painting: plain; there is no Win32 window manager here, so windows report as
-        // absent, drawing calls do nothing, and a screen DC answers this display's depth.
+        // absent and a screen DC answers this display's depth (drawing on DCs is the GDI above).
         public static uint CreateDC(string lpszDriver, global::System.IntPtr lpszDevice, global::System.IntPtr lpszOutput, global::System.IntPtr lpInitData) { return 1; }
-        public static int SaveDC(uint hdc) { return 1; }
-        public static LongBool RestoreDC(uint hdc, int nSavedDC) { return (LongBool)1; }
-        public static uint SetBkColor(uint hdc, uint color) { return 0; }
-        public static uint SetTextColor(uint hdc, uint color) { return 0; }
-        public static LongBool BitBlt(uint hdcDest, int nXDest, int nYDest, int nWidth, int nHeight, uint hdcSrc, int nXSrc, int nYSrc, uint dwRop) { return (LongBool)0; }
         public static LongBool GetTextMetrics(uint hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
         public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
         public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
@@ -1423,25 +1635,17 @@ namespace Borland.Vcl.Windows
         public static LongBool BringWindowToTop(uint hWnd) { return (LongBool)0; }
         public static LongBool ShowWindow(uint hWnd, int nCmdShow) { return (LongBool)0; }
         public static LongBool IsIconic(uint hWnd) { return (LongBool)0; }
-        public static LongBool IsWindow(uint hWnd) { return (LongBool)0; }
         public static LongBool IsWindowVisible(uint hWnd) { return (LongBool)0; }
         public static uint GetWindowThreadProcessId(uint hWnd, global::System.IntPtr lpdwProcessId) { return 0; }
         public static LongBool AttachThreadInput(uint idAttach, uint idAttachTo, LongBool fAttach) { return (LongBool)0; }
-        public static LongBool GetWindowRect(uint hWnd, out global::Borland.Vcl.Types.TRect lpRect) { lpRect = default(global::Borland.Vcl.Types.TRect); return (LongBool)0; }
         public static LongBool GetWindowRect(global::System.IntPtr hWnd, out global::Borland.Vcl.Types.TRect lpRect) { return GetWindowRect((uint)hWnd.ToInt64(), out lpRect); }
         public static LongBool SetWindowPos(uint hWnd, uint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags) { return (LongBool)0; }
         public static int GetWindowLong(uint hWnd, int nIndex) { return 0; }
         public static int GetWindowLong(global::System.IntPtr hWnd, int nIndex) { return 0; }
         public static int SetWindowLong(uint hWnd, int nIndex, int dwNewLong) { return 0; }
-        public static int SetWindowLong(uint hWnd, int nIndex, TFNWndProc dwNewLong) { return 0; }
         public static global::System.IntPtr DefWindowProc(int hWnd, uint Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return global::System.IntPtr.Zero; }
-        public static global::System.IntPtr DefWindowProc(global::System.IntPtr hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return global::System.IntPtr.Zero; }
-        public static uint CreateWindowEx(uint dwExStyle, string lpClassName, string lpWindowName, uint dwStyle, int X, int Y, int nWidth, int nHeight, uint hWndParent, uint hMenu, int hInstance, global::System.IntPtr lpParam) { return 0; }
-        public static LongBool DestroyWindow(uint hWnd) { return (LongBool)0; }
-        public static ushort RegisterClass(ref tagWNDCLASS lpWndClass) { return 0; }
-        public static LongBool GetClassInfo(int hInstance, string lpClassName, out TWndClassInfo lpWndClass) { lpWndClass = default(TWndClassInfo); return (LongBool)0; }
-        public static int SendMessage(uint hWnd, uint Msg, int wParam, int lParam) { return 0; }
-        public static int SendMessage(uint hWnd, uint Msg, int wParam, global::System.IntPtr lParam) { return 0; }
+        public static int SendMessage(uint hWnd, uint Msg, int wParam, int lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam)).ToInt64(); }
+        public static int SendMessage(uint hWnd, uint Msg, int wParam, global::System.IntPtr lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), lParam).ToInt64(); }
         public static int SendMessage(global::System.IntPtr hWnd, uint Msg, int wParam, int lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
         public static LongBool GetCursorPos(out global::Borland.Vcl.Types.TPoint lpPoint)
         {
