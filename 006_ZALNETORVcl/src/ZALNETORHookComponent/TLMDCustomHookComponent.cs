@@ -43,7 +43,7 @@ namespace ZALNETOR.Vcl.ZALNETORHookComponent
 				if (((FControl != null)  &&  ((((int)(TComponentHelper.get_ComponentState(FControl))) & ((int)(TComponentState.csDestroying))) == 0)))
 				{
 					// FControl.RemoveFreeNotification(Self);
-					FControl.RemoveFreeNotification(this);
+					TComponentHelper.RemoveFreeNotification(FControl, this);
 				}
 				;
 				// FControl := newValue;
@@ -54,7 +54,7 @@ namespace ZALNETOR.Vcl.ZALNETORHookComponent
 					// SetActive(saveActive);
 					SetActive(saveActive);
 					// FControl.FreeNotification(Self);
-					FControl.FreeNotification(this);
+					TComponentHelper.FreeNotification(FControl, this);
 				}
 				;
 			}

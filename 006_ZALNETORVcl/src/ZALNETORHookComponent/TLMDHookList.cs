@@ -71,10 +71,10 @@ namespace ZALNETOR.Vcl.ZALNETORHookComponent
                     }
                         
                 }
-                else if (Message.Msg == Borland.Vcl.Windows.Unit.WM_QUERYENDSESSION)
+                else if (Message.Msg == Borland.Vcl.Messages.Unit.WM_QUERYENDSESSION)
                 {
                     // Returning 1 lets the session end without this window blocking it.
-                    Message.Result = 1;
+                    Message.Result = (IntPtr)1;
                 }
                 else
                 {
@@ -94,7 +94,7 @@ namespace ZALNETOR.Vcl.ZALNETORHookComponent
         /// <summary>
         /// Linear search by control; returns null when the control has no holder.
         /// </summary>
-        protected TCtlHook GetCtlHook(TControl AControl)
+        protected internal TCtlHook GetCtlHook(TControl AControl)
         {
             int J;
             TCtlHook Result = null;
@@ -128,7 +128,7 @@ namespace ZALNETOR.Vcl.ZALNETORHookComponent
             {
                 FCtlHooks.Free();
                 if (FHandle != 0)
-                    Borland.Vcl.WinUtils.Unit.DeallocateHWnd((uint)FHandle);
+                    Borland.Vcl.WinUtils.Unit.DeallocateHWnd(FHandle);
                 FHandle = 0;
                 Disposed_ = true;
             }
