@@ -73,5 +73,45 @@ namespace ZALNETOR.Tests
             Assert.Equal(1, validator.Validate(field));
             Assert.Null(provider.Shown);
         }
+
+        /// <summary>
+        /// A validation group runs its validators and routes each message to the providers whose level
+        /// range holds the validator's level; the others are cleared (empty message, level 0).
+        /// </summary>
+        [Fact]
+        public void GroupRoutesMessagesByErrorLevel()
+        {
+            var warnings = new RecordingErrorProvider(null) { Name = "Warnings", MinErrorLevel = 1, MaxErrorLevel = 1 };
+            var errors = new RecordingErrorProvider(null) { Name = "Errors", MinErrorLevel = 2, MaxErrorLevel = 5 };
+            var soft = new NumberRangeValidator(null) { Min = 1, Max = 10, ErrorLevel = 1, ErrorMessage = "%F looks large" };
+            var hard = new NumberRangeValidator(null) { Min = 0, Max = 100, ErrorLevel = 3, ErrorMessage = "%F is out of range" };
+            var group = new TLMDValidationGroup(null);
+            group.Validators.Add().Validator = soft;
+            group.Validators.Add().Validator = hard;
+            group.ErrorProviders.Add().ErrorProvider = warnings;
+            group.ErrorProviders.Add().ErrorProvider = errors;
+            var field = new ValueControl { Value = "42", ValidationMsgString = "Quantity" };
+
+            Assert.Equal(1, group.Validate(field));
+            Assert.Equal("Quantity looks large", warnings.Shown);
+            Assert.Equal("", errors.Shown);
+            Assert.Equal(0, errors.ShownLevel);
+
+            field.Value = "500";
+            Assert.Equal(3, group.Validate(field));
+            Assert.Equal("Quantity looks large", warnings.Shown);
+            Assert.Equal("Quantity is out of range", errors.Shown);
+            Assert.Equal(5, errors.ShownLevel);
+
+            group.FirstErrorOnly = true;
+            Assert.Equal(1, group.Validate(field));
+            Assert.Equal("", errors.Shown);
+
+            field.Value = "5";
+            group.FirstErrorOnly = false;
+            Assert.Equal(0, group.Validate(field));
+            Assert.Equal("", warnings.Shown);
+            Assert.Equal("", errors.Shown);
+        }
     }
 }
