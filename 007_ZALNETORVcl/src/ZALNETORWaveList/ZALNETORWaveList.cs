@@ -43,11 +43,6 @@ namespace ZALNETOR.Vcl.ZALNETORWaveList {
             SetWave(aValue);
         }
 
-        public TLMDWave Wave {
-            get { return get_Wave(); }
-            set { set_Wave(value); }
-        }
-
         public bool stored_Wave() {
             return false;
         }

@@ -28,7 +28,7 @@ namespace ZALNETOR.Vcl.ZALNETORWaveList
             try
             {
                 Result = ZALNETORCustomContainer.Unit.ZALNETORListGetItemFromFile(FileName, ZALNETORCustomContainer.TLMDListItemClassType.icWave, null, index, aItem);
-                aWave.Assign(aItem.Wave);
+                aWave.Assign(aItem.get_Wave());
             }
             finally
             {
