@@ -45,3 +45,32 @@ namespace RuntimeExample
         }
     }
 }
+
+namespace RuntimeExample
+{
+    public static partial class Jobs
+    {
+        /// <summary>Applies ZALNETORBmp's effects (gray scale, invert, vertical flip, brightness) to a 24-bit bitmap.</summary>
+        public static void BitmapEffects()
+        {
+            var b = new Borland.Vcl.Graphics.TBitmap(8, 4);
+            b.PixelFormat = Borland.Vcl.Graphics.TPixelFormat.pf24bit;
+            b.Canvas.Brush.Color = Borland.Vcl.Graphics.TColor.clRed;
+            b.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 0, 8, 2));
+            var all = new Borland.Vcl.Types.TRect(0, 0, 8, 4);
+            var origin = new Borland.Vcl.Types.TPoint(0, 0);
+            var gray = new Borland.Vcl.Graphics.TBitmap(8, 4);
+            ZALNETOR.Vcl.ZALNETORBmp.Unit.ZALNETORBmpGrayScale(b, all, gray, origin);
+            var inverted = new Borland.Vcl.Graphics.TBitmap(8, 4);
+            ZALNETOR.Vcl.ZALNETORBmp.Unit.ZALNETORBmpInvert(b, all, inverted, origin);
+            var flipped = new Borland.Vcl.Graphics.TBitmap(8, 4);
+            ZALNETOR.Vcl.ZALNETORBmp.Unit.ZALNETORBmpFlipVertical(b, flipped);
+            var brighter = new Borland.Vcl.Graphics.TBitmap(8, 4);
+            ZALNETOR.Vcl.ZALNETORBmp.Unit.LMDBMPBrightness(b, all, brighter, origin, (ZALNETOR.Vcl.ZALNETORBmp.TLMDBrightness)100);
+            Console.WriteLine("red pixel (0,0): gray " + ((int)gray.Canvas.get_Pixels(0, 0)).ToString("X6")
+                + ", inverted " + ((int)inverted.Canvas.get_Pixels(0, 0)).ToString("X6")
+                + ", flipped to row 3 " + ((int)flipped.Canvas.get_Pixels(0, 3)).ToString("X6")
+                + ", brighter " + ((int)brighter.Canvas.get_Pixels(0, 0)).ToString("X6"));
+        }
+    }
+}

@@ -6,11 +6,11 @@ namespace ZALNETOR.Vcl.ZALNETORBmp
 public class Unit
 {
 	/// <summary>
-	/// Pointer arithmetic is done through a 32-bit integer. A may be negative, which the flip and
+	/// Pointer arithmetic is done at the pointer's full width. A may be negative, which the flip and
 	/// mirror loops use to step backwards along a row.
 	/// </summary>
 	internal static System.IntPtr IncAddr(System.IntPtr P, int A) {
-		return (System.IntPtr)(P.ToInt32() + A);
+		return (System.IntPtr)(P.ToInt64() + A);
 	}
 
 	internal static void PtrToBuf(System.IntPtr P, ref byte[] Buf, int Len) {
@@ -125,7 +125,7 @@ public class Unit
 			DFp = IncAddr(target.get_ScanLine(K + targetPt.Y), Gap * targetPt.X);
 			for (I = 0; I <= bmpRect.Right - bmpRect.Left - 1; I++) {
 				Sp = (ZALNETOR.Vcl.ZALNETORBmp.TLMDStepRGB)System.Runtime.InteropServices.Marshal.PtrToStructure(SFp, typeof(ZALNETOR.Vcl.ZALNETORBmp.TLMDStepRGB));
-				B = RF[Sp.r] + BF[Sp.g] + GF[Sp.b];
+				B = RF[Sp.r] + GF[Sp.g] + BF[Sp.b];
 				// The same value goes into all three channels, giving a gray pixel; only the three
 				// colour bytes of each Gap-sized pixel are rewritten.
 				Rp.r = unchecked((byte)B);
