@@ -90,6 +90,8 @@ namespace Borland.Vcl.ImgList
         public int Height { get { return FHeight; } set { if (FHeight != value) { FHeight = value; Clear(); } } }
         public int AllocBy { get { return FAllocBy; } set { FAllocBy = value; } }
         public bool Masked { get { return FMasked; } set { FMasked = value; } }
+        public TImageType ImageType = TImageType.itImage;
+        public bool ShareImages;
         public int Count { get { return FImages.Count; } }
 
         /// <summary>Adds Image (cut to the list's size) with its mask; returns its index.</summary>

@@ -2,7 +2,6 @@
 namespace Borland.Vcl.SysUtils
 {
     public partial class EAssertionFailed : global::System.Exception { public EAssertionFailed() { } public EAssertionFailed(string Msg) : base(Msg) { } }
-    public static partial class ExceptionHelper { }
     public static partial class SysUtilsImpl { }
     public enum TFloatFormat { ffGeneral, ffExponent, ffFixed, ffNumber, ffCurrency }
     public partial class TInterfaceRef { }
