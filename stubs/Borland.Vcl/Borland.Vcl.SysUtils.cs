@@ -70,10 +70,13 @@ namespace Borland.Vcl.SysUtils
         }
 
         // --- This machine's operating system --------------------------------------------------------------------
+        // The Win32 version numbers are Windows' own; a machine that is not Windows has no Win32 version (0),
+        // rather than its kernel's version number.
+        private static bool IsWin32 { get { return global::System.Environment.OSVersion.Platform == global::System.PlatformID.Win32NT || global::System.Environment.OSVersion.Platform == global::System.PlatformID.Win32Windows; } }
         public static int Win32Platform = (int)global::System.Environment.OSVersion.Platform;
-        public static int Win32MajorVersion = global::System.Environment.OSVersion.Version.Major;
-        public static int Win32MinorVersion = global::System.Environment.OSVersion.Version.Minor;
-        public static int Win32BuildNumber = global::System.Environment.OSVersion.Version.Build;
+        public static int Win32MajorVersion = IsWin32 ? global::System.Environment.OSVersion.Version.Major : 0;
+        public static int Win32MinorVersion = IsWin32 ? global::System.Environment.OSVersion.Version.Minor : 0;
+        public static int Win32BuildNumber = IsWin32 ? global::System.Environment.OSVersion.Version.Build : 0;
         public static string Win32CSDVersion = global::System.Environment.OSVersion.ServicePack;
 
         // --- File attributes and modes --------------------------------------------------------------------------

@@ -1,7 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
 using Xunit;
+using Borland.Vcl.Dialogs;
 using ZALNETOR.Vcl.ZALNETORInteropServices;
+using ZALNETOR.Vcl.ZALNETORVistaDialogs;
 
 namespace ZALNETOR.Tests
 {
@@ -46,6 +48,50 @@ namespace ZALNETOR.Tests
         public void AMethodTheClassDoesNotHaveIsReported()
         {
             Assert.Throws<MissingMethodException>(() => DelegateGenerator.CreateDelegate(typeof(Part007FormsTests), "LMDFCIFileDest"));
+        }
+        private static TLMDFileOpenDialog TextDialog()
+        {
+            TLMDFileOpenDialog dialog = new TLMDFileOpenDialog(null);
+            dialog.Title = "Open a text";
+            TLMDFileTypeItem text = dialog.FileTypes.Add();
+            text.DisplayName = "Text";
+            text.FileMask = "*.txt";
+            TLMDFileTypeItem all = dialog.FileTypes.Add();
+            all.DisplayName = "All";
+            all.FileMask = "*.*";
+            dialog.FileName = "notes.txt";
+            return dialog;
+        }
+
+        [Fact]
+        public void VistaFileDialogIsBuiltFromItsSettingsAndReturnsTheFileTheUserChose()
+        {
+            TLMDFileOpenDialog dialog = TextDialog();
+            string shown = null;
+            dialog.OnFileOkClick += delegate(object Sender, ref bool CanClose)
+            {
+                TOpenDialog d = (TOpenDialog)Sender;
+                shown = d.Title + "|" + d.Filter + "|" + d.FileName;
+                d.FileName = "/tmp/report.txt";
+            };
+            Assert.True(dialog.Execute());
+            Assert.Equal("Open a text|Text|*.txt|All|*.*|notes.txt", shown);
+            Assert.Equal("/tmp/report.txt", dialog.FileName);
+            Assert.Equal("/tmp/report.txt", dialog.Files[0]);
+        }
+
+        [Fact]
+        public void VistaFileDialogRefusedByItsOkHandlerKeepsTheEarlierFile()
+        {
+            TLMDFileOpenDialog dialog = TextDialog();
+            dialog.OnFileOkClick += delegate(object Sender, ref bool CanClose)
+            {
+                ((TOpenDialog)Sender).FileName = "/tmp/other.txt";
+                CanClose = false;
+            };
+            Assert.False(dialog.Execute());
+            Assert.Equal("notes.txt", dialog.FileName);
+            Assert.Equal(0, dialog.Files.Count);
         }
     }
 }
