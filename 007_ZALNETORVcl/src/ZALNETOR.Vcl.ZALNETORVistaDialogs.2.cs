@@ -6,7 +6,7 @@ using Borland.Vcl;
 
 
 
-using ZALNETOR.Vcl.Units;
+using ZALNETOR.Vcl.ZALNETORVistaDialogs;
 
 
 using System.ComponentModel;
@@ -20,19 +20,19 @@ namespace ZALNETOR.Vcl {
     /// Delphi class:  TLMDFileSaveDialog
     /// (TLMDCustomFileSaveDialog)
     /// </summary>
-    public class TLMDFileSaveDialog : ZALNETOR.Vcl.TLMDCustomFileSaveDialog {
+    public class TLMDFileSaveDialog : ZALNETOR.Vcl.ZALNETORVistaDialogs.TLMDCustomFileSaveDialog {
         /// <summary>
         /// The marker attribute is repeated on the property, on the getter's return value and on
         /// the setter's parameter, so each of the three places carries the same tag the base member
         /// has.
         /// </summary>
-        [ZALNETOR.Vcl.TLMDAboutVar()]
+        [ZALNETOR.Vcl.ZALNETORTypes.TLMDAboutVar()]
         public string About {
-            [return: ZALNETOR.Vcl.TLMDAboutVar()]
+            [return: ZALNETOR.Vcl.ZALNETORTypes.TLMDAboutVar()]
             get {
                 return base.About;
             }
-            [param: ZALNETOR.Vcl.TLMDAboutVar()]
+            [param: ZALNETOR.Vcl.ZALNETORTypes.TLMDAboutVar()]
             set {
                 base.About = value;
             }
@@ -63,27 +63,27 @@ namespace ZALNETOR.Vcl {
         }
 
         [System.ComponentModel.Browsable(true)]
-        [ZALNETOR.Vcl.TLMDString()]
+        [ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
         public string DefaultExtension {
-            [return: ZALNETOR.Vcl.TLMDString()]
+            [return: ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
             get {
                 return base.DefaultExtension;
             }
             [param: System.Runtime.InteropServices.In()]
-            [param: ZALNETOR.Vcl.TLMDString()]
+            [param: ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
             set {
                 base.DefaultExtension = value;
             }
         }
-        [ZALNETOR.Vcl.TLMDString()]
+        [ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
         [System.ComponentModel.Browsable(true)]
         public string DefaultFolder {
-            [return: ZALNETOR.Vcl.TLMDString()]
+            [return: ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
             get {
                 return base.DefaultFolder;
             }
             [param: System.Runtime.InteropServices.In()]
-            [param: ZALNETOR.Vcl.TLMDString()]
+            [param: ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
             set {
                 base.DefaultFolder = value;
             }
@@ -117,27 +117,27 @@ namespace ZALNETOR.Vcl {
         }
 
         [System.ComponentModel.Browsable(true)]
-        [ZALNETOR.Vcl.TLMDString()]
+        [ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
         public string FileName {
-            [return: ZALNETOR.Vcl.TLMDString()]
+            [return: ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
             get {
                 return base.FileName;
             }
             [param: System.Runtime.InteropServices.In()]
-            [param: ZALNETOR.Vcl.TLMDString()]
+            [param: ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
             set {
                 base.FileName = value;
             }
         }
-        [ZALNETOR.Vcl.TLMDString()]
+        [ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
         [System.ComponentModel.Browsable(true)]
         public string FileNameLabel {
-            [return: ZALNETOR.Vcl.TLMDString()]
+            [return: ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
             get {
                 return base.FileNameLabel;
             }
             [param: System.Runtime.InteropServices.In()]
-            [param: ZALNETOR.Vcl.TLMDString()]
+            [param: ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
             set {
                 base.FileNameLabel = value;
             }
@@ -168,15 +168,15 @@ namespace ZALNETOR.Vcl {
                 base.FileTypeIndex = value;
             }
         }
-        [ZALNETOR.Vcl.TLMDString()]
+        [ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
         [System.ComponentModel.Browsable(true)]
         public string OkButtonLabel {
-            [return: ZALNETOR.Vcl.TLMDString()]
+            [return: ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
             get {
                 return base.OkButtonLabel;
             }
             [param: System.Runtime.InteropServices.In()]
-            [param: ZALNETOR.Vcl.TLMDString()]
+            [param: ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
             set {
                 base.OkButtonLabel = value;
             }
@@ -197,20 +197,20 @@ namespace ZALNETOR.Vcl {
         /// members but cannot replace the object itself.
         /// </summary>
         [System.ComponentModel.Browsable(true)]
-        public TLMDSaveDialog SaveDialog {
+        public ZALNETOR.Vcl.ZALNETORUnicodeDialogs.TLMDSaveDialog SaveDialog {
             get {
                 return base.SaveDialog;
             }
         }
-        [ZALNETOR.Vcl.TLMDString()]
+        [ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
         [System.ComponentModel.Browsable(true)]
         public string Title {
-            [return: ZALNETOR.Vcl.TLMDString()]
+            [return: ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
             get {
                 return base.Title;
             }
             [param: System.Runtime.InteropServices.In()]
-            [param: ZALNETOR.Vcl.TLMDString()]
+            [param: ZALNETOR.Vcl.ZALNETORTypes.TLMDString()]
             set {
                 base.Title = value;
             }
@@ -450,7 +450,7 @@ namespace ZALNETOR.Vcl {
         /// class is first used, so unit-level state the base class may read is initialised in time.
         /// </summary>
         static TLMDFileSaveDialog () {
-          global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.Units.ZALNETORVistaDialogs).TypeHandle);
+          global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORVistaDialogs.Unit).TypeHandle);
         }
         /// <summary>
         /// AOwner becomes the owner passed to the base constructor; this class adds no state of its
