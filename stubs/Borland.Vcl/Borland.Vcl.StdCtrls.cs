@@ -78,6 +78,18 @@ namespace Borland.Vcl.StdCtrls
     {
         public TCustomMemo() : this(null) { }
         public TCustomMemo(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        private global::Borland.Vcl.Classes.TStringList FLines;
+        /// <summary>The memo's lines; a change to them is a change of the memo (OnChange). Setting copies the given lines.</summary>
+        public global::Borland.Vcl.Classes.TStrings Lines
+        {
+            get
+            {
+                if (FLines == null) { FLines = new global::Borland.Vcl.Classes.TStringList(); FLines.OnChange = delegate (object Sender) { Change(); }; }
+                return FLines;
+            }
+            set { Lines.Assign(value); }
+        }
+        public TScrollStyle ScrollBars { get; set; }
     }
     public delegate void TDrawItemEvent(Borland.Vcl.Controls.TWinControl Control, int Index, Borland.Vcl.Types.TRect Rect, Borland.Vcl.Windows.TOwnerDrawState State);
     public partial class TEdit : TCustomEdit

@@ -1,9 +1,7 @@
-using Borland.Delphi;
 using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Design.DesignEditors;
 using ZALNETOR.Vcl.pZALNETORWideStringsEditDlg;
 using Borland.Vcl.Classes;
-using Borland.Vcl.Forms;
 using System.ComponentModel;
 
 namespace ZALNETOR.Vcl.pZALNETORGlobalEditors

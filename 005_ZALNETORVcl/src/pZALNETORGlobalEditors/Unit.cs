@@ -24,7 +24,6 @@ using ZALNETOR.Vcl.ZALNETORDateTime;
 using ZALNETOR.Vcl.LMDRTLConst;
 using ZALNETOR.Vcl.ZALNETORTypes;
 using ZALNETOR.Vcl.ZALNETORUnicode;
-using ZALNETOR.Vcl.ZALNETORUnicodeControl;
 using ZALNETOR.Vcl.ZALNETORUnicodeStrings;
 using ZALNETOR.Vcl.pZALNETORCommon;
 using ZALNETOR.Vcl.pZALNETORComBrushDlg;

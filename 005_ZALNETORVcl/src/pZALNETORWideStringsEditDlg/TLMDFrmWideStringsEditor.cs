@@ -1,18 +1,12 @@
-using Borland.Delphi;
 using Borland.Delphi.System;
-using Borland.Vcl;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.ExtCtrls;
 using Borland.Vcl.Forms;
-using Borland.Vcl.Graphics;
 using Borland.Vcl.StdCtrls;
-using Borland.Vcl.SysUtils;
-using ZALNETOR.Vcl.LMDRTLConst;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using System.Windows.Forms;
 
 namespace ZALNETOR.Vcl.pZALNETORWideStringsEditDlg
 {
