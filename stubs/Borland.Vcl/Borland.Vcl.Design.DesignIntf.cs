@@ -102,7 +102,7 @@ namespace Borland.Vcl.Design.DesignIntf
         {
             global::System.Reflection.PropertyInfo p = Instance.GetType().GetProperty(PropertyName, global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.IgnoreCase);
             if (p == null) return null;
-            global::Borland.Delphi.System.TClass c = FindPropertyEditorClass(p.PropertyType, Instance.GetType(), p.Name);
+            global::Borland.Delphi.System.TClass c = FindPropertyEditorClass(p.PropertyType, Instance.GetType(), p.Name, p);
             global::Borland.Vcl.Design.DesignEditors.TPropertyEditor ed;
             global::System.Type t = p.PropertyType;
             if (c != null) ed = (global::Borland.Vcl.Design.DesignEditors.TPropertyEditor)c.Create(Designer, 1);
@@ -120,14 +120,24 @@ namespace Borland.Vcl.Design.DesignIntf
         /// <summary>The editor class for a property: the most specific registration (name, then component class) matching its type, or null.</summary>
         public static global::Borland.Delphi.System.TClass FindPropertyEditorClass(global::System.Type PropertyType, global::System.Type ComponentType, string PropertyName)
         {
+            return FindPropertyEditorClass(PropertyType, ComponentType, PropertyName, null);
+        }
+        /// <summary>
+        /// As above; a registration for an alias type (a string type the project marks with its alias attribute,
+        /// e.g. TLMDAboutVar) matches the properties Prop whose getter carries that attribute.
+        /// </summary>
+        public static global::Borland.Delphi.System.TClass FindPropertyEditorClass(global::System.Type PropertyType, global::System.Type ComponentType, string PropertyName, global::System.Reflection.PropertyInfo Prop)
+        {
             global::Borland.Delphi.System.TClass best = null; int bestScore = -1;
             lock (FPropertyEditors)
                 foreach (PropEditorEntry e in FPropertyEditors)
                 {
-                    if (e.PropertyType != null && e.PropertyType != PropertyType && !e.PropertyType.IsAssignableFrom(PropertyType)) continue;
+                    bool alias = e.PropertyType != null && typeof(global::System.Attribute).IsAssignableFrom(e.PropertyType);
+                    if (alias && (Prop == null || !(Prop.IsDefined(e.PropertyType, true) || (Prop.GetGetMethod() != null && Prop.GetGetMethod().ReturnParameter.IsDefined(e.PropertyType, true))))) continue;
+                    if (!alias && e.PropertyType != null && e.PropertyType != PropertyType && !e.PropertyType.IsAssignableFrom(PropertyType)) continue;
                     if (e.ComponentClass != null && (ComponentType == null || !e.ComponentClass.InstanceType.IsAssignableFrom(ComponentType))) continue;
                     if (e.PropertyName.Length > 0 && !string.Equals(e.PropertyName, PropertyName, global::System.StringComparison.OrdinalIgnoreCase)) continue;
-                    int score = (e.PropertyType == PropertyType ? 1 : 0) + (e.ComponentClass != null ? 2 : 0) + (e.PropertyName.Length > 0 ? 4 : 0);
+                    int score = (e.PropertyType == PropertyType || alias ? 1 : 0) + (e.ComponentClass != null ? 2 : 0) + (e.PropertyName.Length > 0 ? 4 : 0);
                     if (score >= bestScore) { best = e.EditorClass; bestScore = score; }
                 }
             return best;
