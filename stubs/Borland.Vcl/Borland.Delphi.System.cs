@@ -386,6 +386,17 @@ namespace Borland.Delphi.System
 
     public static partial class Unit
     {
+
+        /// <summary>Compares ignoring case: 0 when equal.</summary>
+        public static int AnsiCompareText(string S1, string S2) { return string.Compare(S1 ?? "", S2 ?? "", global::System.StringComparison.CurrentCultureIgnoreCase); }
+
+        /// <summary>Count bytes of A from Index as a string of 8-bit characters.</summary>
+        public static string ArrayRefToStr(byte[] A, int Index, int Count)
+        {
+            if (A == null) return "";
+            Count = global::System.Math.Max(0, global::System.Math.Min(Count, A.Length - Index));
+            return AnsiEncoding.GetString(A, Index, Count);
+        }
         [global::System.ThreadStatic] internal static int FIOResult;
         /// <summary>The error of the last file operation (0 when it went well), and clears it.</summary>
         public static int IOResult() { int r = FIOResult; FIOResult = 0; return r; }

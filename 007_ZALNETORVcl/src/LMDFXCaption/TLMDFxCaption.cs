@@ -1,6 +1,7 @@
 using Borland.Delphi;
 using Borland.Vcl.Classes;
 using ZALNETOR.Vcl.ZALNETOR3DCaption;
+using ZALNETOR.Vcl.ZALNETORGraph;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -40,5 +41,32 @@ namespace ZALNETOR.Vcl.LMDFXCaption
 				return new TLMDFxCaption(AOwner);
 			}
 		}
-	}
+	
+		// The rotation of the text (degrees counter-clockwise) and the position the rotated text is
+		// drawn from, which the drawing code computes and sets.
+		internal TLMDAngle FAngle;
+		internal ushort FPosX;
+		internal ushort FPosY;
+
+		public TLMDFxCaption([DefaultParameterValue(null)] MarshalByRefObject AOwner) : base(AOwner)
+		{
+		}
+
+		public TLMDAngle Angle { get { return FAngle; } set { if (FAngle != value) { FAngle = value; Change(); } } }
+		public ushort PosX { get { return FPosX; } set { FPosX = value; } }
+		public ushort PosY { get { return FPosY; } set { FPosY = value; } }
+
+		public void SetPosXY(ushort X, ushort Y)
+		{
+			FPosX = X;
+			FPosY = Y;
+		}
+
+		public override void Assign(MarshalByRefObject Source)
+		{
+			TLMDFxCaption S = Source as TLMDFxCaption;
+			if (S != null) { FAngle = S.FAngle; FPosX = S.FPosX; FPosY = S.FPosY; }
+			base.Assign(Source);
+		}
+}
 }

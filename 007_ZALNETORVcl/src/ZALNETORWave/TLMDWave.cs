@@ -120,7 +120,7 @@ namespace ZALNETOR.Vcl.ZALNETORWave
     public void SaveToStreamEx(TStream Stream)
     {
       int lSize = Empty ? 0 : FData.Length;
-      Stream.WriteBuffer(ref lSize, 4);
+      Stream.WriteBuffer(lSize, 4);
       SaveToStream(Stream);
     }
 
@@ -194,7 +194,7 @@ namespace ZALNETOR.Vcl.ZALNETORWave
     public bool PlaySoundExt(TLMDSndPlayMode aValue)
     {
       uint lFlags = Borland.Vcl.MMSystem.Unit.SND_MEMORY | Borland.Vcl.MMSystem.Unit.SND_NODEFAULT;
-      if (Empty || !Unit.LMDMMWavePossible())
+      if (Empty || !ZALNETOR.Vcl.ZALNETORWave.Unit.LMDMMWavePossible())
         return false;
       switch (aValue)
       {
@@ -207,7 +207,7 @@ namespace ZALNETOR.Vcl.ZALNETORWave
 
     public void Stop()
     {
-      Borland.Vcl.MMSystem.Unit.PlaySound(null, 0, 0);
+      Borland.Vcl.MMSystem.Unit.PlaySound((byte[])null, 0, 0);
     }
 
     public void Dispose()
@@ -229,7 +229,7 @@ namespace ZALNETOR.Vcl.ZALNETORWave
       {
         lMem.WriteBuffer(lData, Count);
         lMem.Position = 0L;
-        if (!Unit.ZALNETORGetWaveStreamInfo(lMem, ref lInfo))
+        if (!ZALNETOR.Vcl.ZALNETORWave.Unit.ZALNETORGetWaveStreamInfo(lMem, ref lInfo))
           throw new ELMDErrorCheckingWave("GetWaveData: " + Borland.Vcl.RTLConsts.Unit.SFOpenError);
       }
       finally
