@@ -130,19 +130,19 @@ namespace Borland.Vcl.Design.DesignEditors
         {
             global::System.Type t = GetPropType();
             if (t == null || !t.IsEnum) return;
-            for (int b = 0; b < 32; b++)
+            int bits = global::System.Runtime.InteropServices.Marshal.SizeOf(global::System.Enum.GetUnderlyingType(t)) * 8;
+            for (int b = 0; b < bits && b < 32; b++)
                 if (global::System.Enum.IsDefined(t, global::System.Enum.ToObject(t, 1L << b))) Proc(new TSetElementProperty(this, b, b));
         }
     }
     /// <summary>One element of a set property ([Flags] enum): True where the set holds its bit.</summary>
     public partial class TSetElementProperty : TPropertyEditor
     {
-        private readonly TPropertyEditor FParent;
         private readonly int FElement;
         private readonly int FBit;
         public TSetElementProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
         /// <summary>The editor of element AElement of the set Parent edits, held in bit ABit of its value.</summary>
-        protected internal TSetElementProperty(TPropertyEditor Parent, int AElement, int ABit) : base(Parent) { FParent = Parent; FElement = AElement; FBit = ABit; }
+        protected internal TSetElementProperty(TPropertyEditor Parent, int AElement, int ABit) : base(Parent) { FElement = AElement; FBit = ABit; }
         public override global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() { return global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paValueList | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSortList; }
         /// <summary>The element's name: the set type's member of that bit.</summary>
         public override string GetName()
