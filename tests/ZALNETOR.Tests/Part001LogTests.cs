@@ -169,6 +169,55 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void ConfigFileKeepsTheSessionsAndTheirTransportParameters()
+        {
+            TLMDLogManager NewManager()
+            {
+                var m = new TLMDLogManager();
+                m.RegisterSessionClass(TLMDLogSession.MetaClass.Instance);
+                m.RegisterTransportClass(ZALNETOR.Vcl.ZALNETORLogWMCopyTransport.TLMDWMCopyDataTransport.MetaClass.Instance);
+                return m;
+            }
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "part001-logconfig.xml");
+            TLMDLogSession root = LogUnit.ZALNETORLog;
+            try
+            {
+                var saved = NewManager();
+                saved.AddSession("Audit|zalnetor_general_session|zalnetor_wmcopydata_log|WindowClass=AuditClass;WindowName=AuditWindow");
+                Assert.True(saved.SaveConfig(file));
+
+                var loaded = NewManager();
+                Assert.True(loaded.LoadConfig(file));
+                Assert.NotNull(loaded["Audit"]);
+                Assert.NotNull(loaded["Root"]);
+                Assert.True(loaded.SaveConfig(file + "2"));
+                string again = System.IO.File.ReadAllText(file + "2");
+                Assert.Contains("AuditClass", again);
+                Assert.Contains("AuditWindow", again);
+            }
+            finally
+            {
+                LogUnit.ZALNETORLog = root;
+                System.IO.File.Delete(file);
+                System.IO.File.Delete(file + "2");
+            }
+        }
+
+        [Fact]
+        public void BackgroundColourGoesWithTheNextMessageOnly()
+        {
+            var got = Collect(log =>
+            {
+                log.AllowLogLevel = LogUnit.LogAll;
+                log.BackgroundColor = Borland.Vcl.Graphics.TColor.clRed;
+                log.SendString("First", "x");
+                log.SendString("Second", "x");
+            }, 2);
+            Assert.Equal(Borland.Vcl.Graphics.TColor.clRed, got[0].BackgroundColor);
+            Assert.Equal((Borland.Vcl.Graphics.TColor)0, got[1].BackgroundColor);
+        }
+
+        [Fact]
         public void LevelIsAllowedAtOrAboveTheSessionsLevel()
         {
             Assert.True(LogUnit.LogWarning.IsAllow(LogUnit.LogWarning));
