@@ -33,7 +33,7 @@ namespace Borland.Delphi.System
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
     public partial class TResourceKeyStringAttribute : global::System.Attribute { public TResourceKeyStringAttribute() { } public TResourceKeyStringAttribute(params object[] args) { } }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
-    public partial class TSetElementTypeAttribute : global::System.Attribute { public TSetElementTypeAttribute() { } public TSetElementTypeAttribute(params object[] args) { } }
+    public partial class TSetElementTypeAttribute : global::System.Attribute { public TSetElementTypeAttribute() { } public TSetElementTypeAttribute(params object[] args) { Args = args; } public object[] Args; }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
     public partial class TSignedSubrangeAttribute : global::System.Attribute { public TSignedSubrangeAttribute() { } public TSignedSubrangeAttribute(params object[] args) { } }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
@@ -84,6 +84,14 @@ namespace Borland.Delphi.System
         public byte Value;
         public static implicit operator bool(ByteBool b) { return b.Value != 0; }
         public static implicit operator ByteBool(bool b) { ByteBool r; r.Value = (byte)(b ? 1 : 0); return r; }
+    }
+
+    /// <summary>A 16-bit boolean: zero is false, any other value true.</summary>
+    public partial struct WordBool
+    {
+        public ushort Value;
+        public static implicit operator bool(WordBool b) { return b.Value != 0; }
+        public static implicit operator WordBool(bool b) { WordBool r; r.Value = (ushort)(b ? 0xFFFF : 0); return r; }
     }
 
     /// <summary>Delphi's date and time: days since 30 Dec 1899 in the whole part, the time of day in the fraction.</summary>
@@ -205,7 +213,7 @@ namespace Borland.Delphi.System
         public virtual object Create(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy) { return CreateWith(AOwner, Dummy); }
         public virtual object CreateNew(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy) { return CreateWith(AOwner, Dummy); }
         public virtual object Create(global::System.ComponentModel.Component AOwner, int Dummy, global::Borland.Vcl.Forms.FormCreateOptions CreateOptions) { return CreateWith(AOwner, Dummy, CreateOptions); }
-        public virtual object Create(global::System.ComponentModel.Component AOwner, int Dummy, global::Borland.Vcl.Controls.TCreatingParam Params) { return CreateWith(AOwner, Dummy, Params); }
+        public virtual object Create(global::System.ComponentModel.Component AOwner, int Dummy, global::Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d CreateOption) { return CreateWith(AOwner, Dummy, CreateOption); }
         public virtual object Create(global::System.ComponentModel.Component AOwner, int Dummy, global::Borland.Vcl.Classes.DataModuleCreateOptions CreateOptions) { return CreateWith(AOwner, Dummy, CreateOptions); }
         /// <summary>A property editor class's constructor (designer, count of edited instances).</summary>
         public virtual object Create(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) { return CreateWith(ADesigner, APropCount); }

@@ -1,13 +1,28 @@
 // Stand-in for Borland's unit Borland.Vcl.ImgList (VCL for .NET): a plain stand-in for the host (windows, painting), joined so the project's code runs.
 namespace Borland.Vcl.ImgList
 {
-    public partial class TChangeLink { }
+    /// <summary>A link an image list tells of its changes: OnChange fires with the link as Sender.</summary>
+    public partial class TChangeLink
+    {
+        public TCustomImageList Sender;
+        public global::Borland.Vcl.Classes.TNotifyEvent OnChange;
+        public TChangeLink() { }
+        public virtual void Change() { if (OnChange != null) OnChange(this); }
+        public void Free() { if (Sender != null) Sender.UnRegisterChanges(this); }
+    }
     public enum TCreateSize { csSmall, csLarge }
     public partial class TCustomImageList : global::System.ComponentModel.Component, global::Borland.Vcl.Classes.IComponentVirtuals, global::Borland.Vcl.Classes.IPersistentVirtuals
     {
+        private int FWidth = 16, FHeight = 16, FAllocBy = 4;
+        private bool FMasked = true;
+        private readonly global::System.Collections.Generic.List<global::Borland.Vcl.Graphics.TBitmap> FImages = new global::System.Collections.Generic.List<global::Borland.Vcl.Graphics.TBitmap>();
+        private readonly global::System.Collections.Generic.List<global::Borland.Vcl.Graphics.TBitmap> FMasks = new global::System.Collections.Generic.List<global::Borland.Vcl.Graphics.TBitmap>();
+        private readonly global::System.Collections.Generic.List<TChangeLink> FClients = new global::System.Collections.Generic.List<TChangeLink>();
+        private int FUpdateCount;
+        public global::Borland.Vcl.Graphics.TColor BkColor = global::Borland.Vcl.Graphics.TColor.clNone;
+        public global::Borland.Vcl.Graphics.TColor BlendColor = global::Borland.Vcl.Graphics.TColor.clNone;
+
         public global::Borland.Vcl.Classes.TNotifyEvent OnChange { get; set; }
-        /// <summary>The images changed: raises OnChange.</summary>
-        protected internal virtual void Change() { if (OnChange != null) OnChange(this); }
         protected internal virtual void ReadData(global::Borland.Vcl.Classes.TStream Stream) { }
         protected internal virtual void WriteData(global::Borland.Vcl.Classes.TStream Stream) { }
         // TComponent's virtuals (TComponent is Component), reached by TComponentHelper through IComponentVirtuals.
@@ -69,6 +84,78 @@ namespace Borland.Vcl.ImgList
         public virtual string GetNamePath() { return Name; }
         public TCustomImageList() : this(null) { }
         public TCustomImageList(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
+        public TCustomImageList(int AWidth, int AHeight, __n8237f5502e21c9b92304abaa CreateSize) : this((global::System.ComponentModel.Component)null) { FWidth = AWidth; FHeight = AHeight; }
+
+        public int Width { get { return FWidth; } set { if (FWidth != value) { FWidth = value; Clear(); } } }
+        public int Height { get { return FHeight; } set { if (FHeight != value) { FHeight = value; Clear(); } } }
+        public int AllocBy { get { return FAllocBy; } set { FAllocBy = value; } }
+        public bool Masked { get { return FMasked; } set { FMasked = value; } }
+        public int Count { get { return FImages.Count; } }
+
+        /// <summary>Adds Image (cut to the list's size) with its mask; returns its index.</summary>
+        public int Add(global::Borland.Vcl.Graphics.TBitmap Image, global::Borland.Vcl.Graphics.TBitmap Mask)
+        {
+            global::Borland.Vcl.Graphics.TBitmap b = new global::Borland.Vcl.Graphics.TBitmap(FWidth, FHeight);
+            b.Canvas.CopyRect(new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight), Image.Canvas, new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight));
+            global::Borland.Vcl.Graphics.TBitmap m = null;
+            if (Mask != null)
+            {
+                m = new global::Borland.Vcl.Graphics.TBitmap(FWidth, FHeight);
+                m.Canvas.CopyRect(new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight), Mask.Canvas, new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight));
+            }
+            FImages.Add(b); FMasks.Add(m);
+            Change();
+            return FImages.Count - 1;
+        }
+
+        /// <summary>Adds Image with a mask that hides its pixels of MaskColor.</summary>
+        public int AddMasked(global::Borland.Vcl.Graphics.TBitmap Image, global::Borland.Vcl.Graphics.TColor MaskColor)
+        {
+            global::Borland.Vcl.Graphics.TBitmap m = new global::Borland.Vcl.Graphics.TBitmap();
+            m.Assign(Image);
+            m.Mask(MaskColor);
+            return Add(Image, m);
+        }
+
+        public void Delete(int Index) { FImages.RemoveAt(Index); FMasks.RemoveAt(Index); Change(); }
+        public void Clear() { FImages.Clear(); FMasks.Clear(); Change(); }
+
+        /// <summary>Image Index into Image; false when there is none.</summary>
+        public bool GetBitmap(int Index, global::Borland.Vcl.Graphics.TBitmap Image)
+        {
+            if (Image == null || Index < 0 || Index >= FImages.Count) return false;
+            Image.Assign(FImages[Index]);
+            return true;
+        }
+
+        /// <summary>Icons are not built from images here: the icon is left as it is.</summary>
+        public void GetIcon(int Index, global::Borland.Vcl.Graphics.TIcon Image) { }
+
+        public void Draw(global::Borland.Vcl.Graphics.TCanvas Canvas, int X, int Y, int Index, bool Enabled = true)
+        {
+            if (Index < 0 || Index >= FImages.Count) return;
+            global::Borland.Vcl.Graphics.TBitmap b = FImages[Index];
+            if (FMasks[Index] != null && FMasked)
+            {
+                b = new global::Borland.Vcl.Graphics.TBitmap(); b.Assign(FImages[Index]);
+                b.Transparent = true; b.TransparentColor = FImages[Index].Canvas.get_Pixels(0, FHeight - 1);
+            }
+            Canvas.Draw(X, Y, b);
+        }
+
+        public void RegisterChanges(TChangeLink Value) { Value.Sender = this; if (!FClients.Contains(Value)) FClients.Add(Value); }
+        public void UnRegisterChanges(TChangeLink Value) { FClients.Remove(Value); if (Value.Sender == this) Value.Sender = null; }
+        public void BeginUpdate() { FUpdateCount++; }
+        public void EndUpdate() { if (--FUpdateCount == 0) Change(); }
+
+        /// <summary>Tells every registered link, then OnChange.</summary>
+        protected internal virtual void Change()
+        {
+            if (FUpdateCount > 0) return;
+            foreach (TChangeLink l in FClients.ToArray()) l.Change();
+            if (OnChange != null) OnChange(this);
+        }
+
     }
     public partial struct TImageIndex {
         public int Value;
@@ -77,7 +164,8 @@ namespace Borland.Vcl.ImgList
         public override string ToString() { return Value.ToString(); }
     }
     public enum TImageType { itImage, itMask }
-    public partial class __n8237f5502e21c9b92304abaa { }
+    /// <summary>The marker that selects TCustomImageList's size-taking constructor (callers pass its default value).</summary>
+    public enum __n8237f5502e21c9b92304abaa { }
 
     // Nested metaclasses and option types, under the names the callers give them.
     public partial class TCustomImageList
