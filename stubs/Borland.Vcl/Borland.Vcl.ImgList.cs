@@ -173,39 +173,11 @@ namespace Borland.Vcl.ImgList
         public enum __nd949bbf04837c28ed2eea5b7 {  }
     }
 
-    /// <summary>
-    /// Delphi's image list (plain, but keeping its images): equal-sized bitmaps in order, with their masks, and the
-    /// list's colours and options.
-    /// </summary>
+    /// <summary>The image list's kind of images and whether its images are shared (kept with the list's options).</summary>
     public partial class TCustomImageList
     {
-        private readonly global::System.Collections.Generic.List<global::Borland.Vcl.Graphics.TBitmap> FImages = new global::System.Collections.Generic.List<global::Borland.Vcl.Graphics.TBitmap>();
-        public int Width = 16;
-        public int Height = 16;
-        public global::Borland.Vcl.Graphics.TColor BkColor = global::Borland.Vcl.Graphics.TColor.clNone;
-        public global::Borland.Vcl.Graphics.TColor BlendColor = global::Borland.Vcl.Graphics.TColor.clNone;
         public TImageType ImageType = TImageType.itImage;
-        public bool Masked = true;
         public bool ShareImages;
-
-        public int Count { get { return FImages.Count; } }
-
-        /// <summary>Adds a copy of Image; returns its index.</summary>
-        public int Add(global::Borland.Vcl.Graphics.TBitmap Image, global::Borland.Vcl.Graphics.TBitmap Mask)
-        {
-            global::Borland.Vcl.Graphics.TBitmap copy = new global::Borland.Vcl.Graphics.TBitmap();
-            copy.Assign(Image);
-            FImages.Add(copy);
-            return FImages.Count - 1;
-        }
-
-        /// <summary>Copies image Index into Image.</summary>
-        public bool GetBitmap(int Index, global::Borland.Vcl.Graphics.TBitmap Image)
-        {
-            if (Index < 0 || Index >= FImages.Count || Image == null) return false;
-            Image.Assign(FImages[Index]);
-            return true;
-        }
     }
 
     public static partial class Unit
