@@ -1,4 +1,3 @@
-using Borland.Delphi.System;
 namespace ZALNETOR.Vcl.ZALNETORCallStack
 {
 	public partial class TLMDCallStack : System.IDisposable

@@ -1,4 +1,3 @@
-using Borland.Delphi.System;
 namespace ZALNETOR.Vcl.ZALNETORLogServer
 {
 	/// <summary>

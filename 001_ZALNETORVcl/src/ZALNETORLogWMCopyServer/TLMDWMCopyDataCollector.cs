@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using Borland.Delphi.System;
 
 namespace ZALNETOR.Vcl.ZALNETORLogWMCopyServer
 {
