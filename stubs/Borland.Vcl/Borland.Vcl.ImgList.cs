@@ -90,6 +90,8 @@ namespace Borland.Vcl.ImgList
         public int Height { get { return FHeight; } set { if (FHeight != value) { FHeight = value; Clear(); } } }
         public int AllocBy { get { return FAllocBy; } set { FAllocBy = value; } }
         public bool Masked { get { return FMasked; } set { FMasked = value; } }
+        public TImageType ImageType = TImageType.itImage;
+        public bool ShareImages;
         public int Count { get { return FImages.Count; } }
 
         /// <summary>Adds Image (cut to the list's size) with its mask; returns its index.</summary>
@@ -171,13 +173,6 @@ namespace Borland.Vcl.ImgList
     public partial class TCustomImageList
     {
         public enum __nd949bbf04837c28ed2eea5b7 {  }
-    }
-
-    /// <summary>The image list's kind of images and whether its images are shared (kept with the list's options).</summary>
-    public partial class TCustomImageList
-    {
-        public TImageType ImageType = TImageType.itImage;
-        public bool ShareImages;
     }
 
     public static partial class Unit
