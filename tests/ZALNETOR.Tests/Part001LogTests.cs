@@ -218,6 +218,33 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void CollectorHandsEachKindToItsOwnEvent()
+        {
+            var kinds = new List<string>();
+            var collector = new TLMDWMCopyDataCollector();
+            try
+            {
+                collector.OnControlMessageReceive += (sender, msg) => { lock (kinds) kinds.Add("control:" + msg.MessageValue); };
+                collector.OnDataMessageReceive += (sender, msg) => { lock (kinds) kinds.Add("data:" + msg.MessageName); };
+                collector.OnFlowMessageReceive += (sender, msg) => { lock (kinds) kinds.Add("flow:" + msg.MessageName); };
+                collector.OnWatchMessageReceive += (sender, msg) => { lock (kinds) kinds.Add("watch:" + msg.MessageName); };
+                TLMDLogSession log = LogUnit.ZALNETORLog;
+                log.AllowLogLevel = LogUnit.LogAll;
+                log.ClearLog();
+                log.SendInteger("Answer", 42);
+                log.EnterMethod("Work");
+                log.WatchInteger("Counter", 7);
+                DateTime until = DateTime.Now.AddSeconds(10);
+                while (DateTime.Now < until) { lock (kinds) if (kinds.Count >= 4) break; Thread.Sleep(10); }
+            }
+            finally
+            {
+                collector.Dispose();
+            }
+            Assert.Equal(new[] { "control:ClearLog", "data:Answer", "flow:EnterMethod", "watch:Counter" }, kinds.ToArray());
+        }
+
+        [Fact]
         public void LevelIsAllowedAtOrAboveTheSessionsLevel()
         {
             Assert.True(LogUnit.LogWarning.IsAllow(LogUnit.LogWarning));
