@@ -16,7 +16,7 @@ namespace Borland.Vcl.Db
         fkData, fkCalculated, fkLookup, fkInternalCalc, fkAggregate
     }
 
-    public partial class TField
+    public partial class TField : global::System.ComponentModel.Component
     {
         internal TDataSet FDataSet;
         internal int FIndex;
@@ -114,7 +114,7 @@ namespace Borland.Vcl.Db
             FList.Find(f => string.Equals(f.FieldName, AFieldName, StringComparison.OrdinalIgnoreCase));
     }
 
-    public partial class TDataSet
+    public partial class TDataSet : global::System.ComponentModel.Component
     {
         private readonly List<object[]> FRecords = new List<object[]>();
         private int FCurrent = -1;
