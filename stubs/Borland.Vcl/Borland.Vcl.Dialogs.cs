@@ -128,5 +128,12 @@ namespace Borland.Vcl.Dialogs
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+        /// <summary>There is no user here to answer: the box is not shown and the answer is the first button offered (mrOk for mbOK).</summary>
+        public static int MessageDlg(string Msg, TMsgDlgType DlgType, TMsgDlgButtons Buttons, int HelpCtx)
+        {
+            if ((Buttons & TMsgDlgButtons.mbOK) != 0) return 1;
+            if ((Buttons & TMsgDlgButtons.mbYes) != 0) return 6;
+            return 2;
+        }
     }
 }

@@ -200,6 +200,10 @@ namespace Borland.Vcl.SysUtils
             bool b; if (TryStrToBool(S, out b)) return b;
             throw new global::Borland.Delphi.System.EConvertError(string.Format("'{0}' is not a valid boolean value", S));
         }
+        public static bool StrToBoolDef(string S, bool Default)
+        {
+            bool b; return TryStrToBool(S, out b) ? b : Default;
+        }
         public static bool TryStrToBool(string S, out bool Value)
         {
             double d; Value = false;

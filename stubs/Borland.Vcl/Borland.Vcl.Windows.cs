@@ -333,6 +333,15 @@ namespace Borland.Vcl.Windows
             return global::System.IntPtr.Zero;
         }
 
+        /// <summary>The system's double-click time in milliseconds (500, the Windows default).</summary>
+        public static uint GetDoubleClickTime() { return 500; }
+        /// <summary>Delivers the message to the window's procedure (there is no message queue here); false when there is no such window.</summary>
+        public static bool PostMessage(uint hWnd, uint Msg, int wParam, int lParam)
+        {
+            lock (FWindows) { if (!FWindows.ContainsKey(hWnd)) return false; }
+            SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam));
+            return true;
+        }
         /// <summary>Calls the window's procedure with the message and returns its result; 0 when there is no such window.</summary>
         public static global::System.IntPtr SendMessage(uint hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
         {

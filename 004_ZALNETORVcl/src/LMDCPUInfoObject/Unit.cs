@@ -218,7 +218,7 @@ namespace ZALNETOR.Vcl.LMDCPUInfoObject
 					else
 						info.OtherFamilyDescription = "";
 					// A value that is not a boolean maps to false rather than throwing.
-					info.PowerManagementSupported = VclSysUtils.StrToBool(cpu["PowerManagementSupported"].ToString(), false);
+					info.PowerManagementSupported = VclSysUtils.StrToBoolDef(cpu["PowerManagementSupported"].ToString(), false);
 					info.ProcessorId = cpu["ProcessorId"].ToString();
 					info.ProcessorType = VclSysUtils.StrToInt(cpu["ProcessorType"].ToString());
 					info.Revision = VclSysUtils.StrToInt(cpu["Revision"].ToString());

@@ -144,23 +144,6 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
         fsCheckSystemGradient = 6    /* TLMDFormStyleOption */
     }
 }
-namespace ZALNETOR.Vcl.ZALNETORMouseBaseCtrl
-{
-    public enum TLMDMousePosStyle : byte
-    {
-        mpDefaultButton = 0,    /* TLMDMousePosStyle */
-        mpControl = 1,    /* TLMDMousePosStyle */
-        mpClientArea = 2    /* TLMDMousePosStyle */
-    }
-}
-namespace ZALNETOR.Vcl.ZALNETORTripleClick
-{
-    public enum TLMDMouseSensitivity : byte
-    {
-        ctoOwner = 0,    /* TLMDMouseSensitivity */
-        ctoWindows = 1    /* TLMDMouseSensitivity */
-    }
-}
 namespace ZALNETOR.Vcl.ZALNETORColorEdit
 {
     public enum TLMDColorEditPaint : byte
@@ -847,15 +830,6 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
     /// </summary>
     public delegate void TLMDLBGetLineSettingsEvent(object Sender, int Index, Borland.Vcl.Windows.TOwnerDrawState State, ref Borland.Vcl.Graphics.TColor bColor, Borland.Vcl.Graphics.TFont aFont);
 }
-namespace ZALNETOR.Vcl.ZALNETOROneInstance
-{
-    public enum TLMDOneInstanceMode : byte
-    {
-        oiActivateOnly = 0,
-        oiDefaultMessage = 1,
-        oiCustom = 2
-    }
-}
 namespace ZALNETOR.Vcl.ZALNETORPageControl
 {
     /// <summary>
@@ -1152,13 +1126,6 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
         public int x;
         public int y;
         public int Index;
-    }
-}
-namespace ZALNETOR.Vcl.ZALNETORTimer
-{
-    public enum TimerFlags : byte
-    {
-        Default = 0
     }
 }
 namespace ZALNETOR.Vcl.ZALNETORTrayIcon

@@ -84,7 +84,7 @@ public partial class TLMDOneInstance : TLMDCustomComponent, IDisposable
 		base.Loaded();
 		// Only runs at run time in an executable, when enabled and a previous instance is running;
 		// the design-time and library checks keep the IDE and host processes from being closed.
-		if (FEnabled && (TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0 && !Borland.Delphi.System.Unit.IsLibrary() && ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.IsPrevRunning)
+		if (FEnabled && (TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0 && !Borland.Delphi.System.Unit.IsLibrary && ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.IsPrevRunning)
 		{
 			switch (FMode)
 			{
@@ -124,7 +124,7 @@ public partial class TLMDOneInstance : TLMDCustomComponent, IDisposable
 		// The counter is raised before the check, so a failed second construction leaves it at 2.
 		Unit.ZALNETORInstanceCounter++;
 		if (Unit.ZALNETORInstanceCounter > 1)
-			throw new ELMDOneInstError(TLMDCustomComponent.ClassName((TLMDCustomComponent.CustomComponentClass)(Borland.Delphi.System.Unit.GetMetaFromObject(this) as TLMDOneInstance.InstanceType)), 1);
+			throw new ELMDOneInstError(TLMDCustomComponent.ClassName(Borland.Delphi.System.Unit.GetMetaFromObject(this)), 1);
 		FEnabled = true;
 		FMode = TLMDOneInstanceMode.oiActivateOnly;
 	}

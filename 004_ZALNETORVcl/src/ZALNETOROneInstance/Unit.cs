@@ -1,4 +1,3 @@
-using static ZALNETOR.Vcl.ZALNETOR3DCaption.Unit;
 using static Borland.Vcl.SysUtils.Unit;
 using static ZALNETOR.Vcl.ZALNETORUtils.Unit;
 using static Borland.Vcl.Dialogs.Unit;

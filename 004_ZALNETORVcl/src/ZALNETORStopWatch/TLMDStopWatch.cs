@@ -97,7 +97,7 @@ namespace ZALNETOR.Vcl.ZALNETORStopWatch
             FRunning = true;
 
             if (FWaitCursor)
-                Borland.Vcl.Forms.Unit.Screen.Cursor = Borland.Vcl.Controls.Unit.crHourGlass;
+                Borland.Vcl.Forms.Unit.Screen.Cursor = Borland.Vcl.Controls.TCursor.crHourGlass;
 
             if (FControl != null)
             {
@@ -156,7 +156,7 @@ namespace ZALNETOR.Vcl.ZALNETORStopWatch
                 FRunning = false;
 
                 if (FWaitCursor)
-                    Borland.Vcl.Forms.Unit.Screen.Cursor = Borland.Vcl.Controls.Unit.crDefault;
+                    Borland.Vcl.Forms.Unit.Screen.Cursor = Borland.Vcl.Controls.TCursor.crDefault;
 
                 if (FControl != null)
                 {

@@ -29,7 +29,7 @@ namespace ZALNETOR.Vcl.ZALNETORTimer {
 		/// Sleeps one interval per pass, so the real period is the interval plus the time the
 		/// handler takes; the next tick is not scheduled on a fixed clock.
 		/// </summary>
-		protected override void Execute ()  {
+		protected internal override void Execute ()  {
 			do {
 				if (IsTerminating (this)) break;
 				// A nonzero return means the sleep was cut short by an alertable wake, which

@@ -57,7 +57,7 @@ namespace ZALNETOR.Vcl.ZALNETORTripleClick
             FControl.WindowProc = new TWndMethod(WindowProc);
           }
           // Asks to be told when the control is freed, so Notification can drop the reference.
-          FControl.FreeNotification(this);
+          TComponentHelper.FreeNotification(FControl, this);
         }
         else
         {

@@ -1,0 +1,7 @@
+namespace ZALNETOR.Vcl.ZALNETORTimer
+{
+    public enum TimerFlags : byte
+    {
+        Default = 0
+    }
+}
