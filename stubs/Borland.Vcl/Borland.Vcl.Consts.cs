@@ -3,6 +3,7 @@ namespace Borland.Vcl.Consts
 {
     public static partial class Unit
     {
+        public const string SNoTimers = "Not enough timers available";
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }

@@ -333,6 +333,12 @@ namespace Borland.Vcl.Windows
             return global::System.IntPtr.Zero;
         }
 
+        /// <summary>Sleeps dwMilliseconds; 0 as nothing can cut the sleep short here.</summary>
+        public static uint SleepEx(uint dwMilliseconds, global::Borland.Delphi.System.LongBool bAlertable)
+        {
+            global::System.Threading.Thread.Sleep((int)dwMilliseconds);
+            return 0;
+        }
         /// <summary>The system's double-click time in milliseconds (500, the Windows default).</summary>
         public static uint GetDoubleClickTime() { return 500; }
         /// <summary>Delivers the message to the window's procedure (there is no message queue here); false when there is no such window.</summary>

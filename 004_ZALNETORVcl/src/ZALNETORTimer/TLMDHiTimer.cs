@@ -149,7 +149,7 @@ namespace ZALNETOR.Vcl.ZALNETORTimer {
 			if (((int) TComponentHelper.get_ComponentState(this) & ComponentStateDestroying) == 0) {
 			if (FUseThread) {
 				if (FWindowHandle != 0u) {
-					Borland.Vcl.WinUtils.Unit.DeallocateHWnd(FWindowHandle);
+					Borland.Vcl.WinUtils.Unit.DeallocateHWnd((int) FWindowHandle);
 					FWindowHandle = 0u;
 				}
 				if (FEnabled && FOnTimer != null) {
@@ -162,7 +162,7 @@ namespace ZALNETOR.Vcl.ZALNETORTimer {
 				}
 			}
 			else {
-				if (FWindowHandle == 0u) FWindowHandle = Borland.Vcl.WinUtils.Unit.AllocateHWnd(WndProc);
+				if (FWindowHandle == 0u) FWindowHandle = (uint) Borland.Vcl.WinUtils.Unit.AllocateHWnd(WndProc);
 				if (FInterval != 0 && FEnabled && FOnTimer != null) {
 					// Periodic event (flag 1) whose callback receives the hidden window handle;
 					// ticks come back through WndProc.
@@ -180,7 +180,7 @@ namespace ZALNETOR.Vcl.ZALNETORTimer {
 		internal void WndProc(ref TMessage Msg) {
 			// Only ticks carrying the current event id are handled, so messages from an event
 			// already killed fall through to default handling.
-			if (Msg.Msg == WM_TIMER && Msg.WParam == FTimerID) {
+			if (Msg.Msg == WM_TIMER && (uint) Msg.WParam == FTimerID) {
 				try {
 					// Guards against re-entry while the handler is still running, for example when
 					// it pumps messages.
@@ -190,13 +190,13 @@ namespace ZALNETOR.Vcl.ZALNETORTimer {
 					FInternalFlag = true;
 					Timer ();
 					FInternalFlag = false;
-					Msg.Result = 0;
+					Msg.Result = IntPtr.Zero;
 				}
 				catch {
 					Borland.Vcl.Forms.Unit.Application.HandleException(this);
 				}
 			}
-			else Msg.Result = Borland.Vcl.Windows.Unit.DefWindowProc(FWindowHandle, (uint) Msg.Msg, Msg.WParam, Msg.LParam);
+			else Msg.Result = Borland.Vcl.Windows.Unit.DefWindowProc((int) FWindowHandle, (uint) Msg.Msg, Msg.WParam, Msg.LParam);
 		}
 		
 		internal timecaps_tag GetCaps() {
@@ -244,7 +244,7 @@ namespace ZALNETOR.Vcl.ZALNETORTimer {
 			if (FThread != null) UpdateTimer();
 			Borland.Vcl.MMSystem.Unit.timeEndPeriod(FTimerCaps.wPeriodMin);
 			FEnabled = false;
-			if (FWindowHandle != 0u) Borland.Vcl.WinUtils.Unit.DeallocateHWnd(FWindowHandle);
+			if (FWindowHandle != 0u) Borland.Vcl.WinUtils.Unit.DeallocateHWnd((int) FWindowHandle);
 			base.Dispose();
 			Disposed_ = true;
 			}
