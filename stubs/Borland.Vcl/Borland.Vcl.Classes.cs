@@ -1931,3 +1931,9 @@ namespace Borland.Vcl.Classes
         protected internal void Error(string Msg, int Data) { throw new EStringListError(Borland.Vcl.SysUtils.Unit.Format(Msg, new object[] { Data })); }
     }
 }
+
+namespace Borland.Vcl.Classes
+{
+    /// <summary>A resource looked up by name is not there.</summary>
+    public partial class EResNotFound : global::System.Exception { public EResNotFound() { } public EResNotFound(string Msg) : base(Msg) { } }
+}

@@ -8,3 +8,17 @@ namespace Borland.Vcl.Clipbrd
         public static void _Initialization() { }
     }
 }
+
+namespace Borland.Vcl.Clipbrd
+{
+    /// <summary>The clipboard: a plain stand-in that keeps the text put on it.</summary>
+    public partial class TClipboard
+    {
+        public string AsText { get; set; }
+    }
+    public static partial class Unit
+    {
+        private static TClipboard FClipboard;
+        public static TClipboard Clipboard() { if (FClipboard == null) FClipboard = new TClipboard(); return FClipboard; }
+    }
+}

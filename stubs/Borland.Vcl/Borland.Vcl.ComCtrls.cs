@@ -109,3 +109,33 @@ namespace Borland.Vcl.ComCtrls
         public static void _Initialization() { }
     }
 }
+
+// Members the design-time editors use (part 005).
+namespace Borland.Vcl.ComCtrls
+{
+    public partial class THotKey
+    {
+        /// <summary>The key combination shown in the control.</summary>
+        public global::Borland.Vcl.Classes.TShortCut HotKey { get; set; }
+    }
+    public partial class TListItem
+    {
+        /// <summary>The item's place in its list view.</summary>
+        public int Index { get; set; }
+    }
+    public partial class TCustomListView
+    {
+        /// <summary>The selected item, or null (the host's view selects one item at a time).</summary>
+        public TListItem Selected { get; set; }
+        /// <summary>The number of selected items.</summary>
+        public int SelCount { get { return Selected == null ? 0 : 1; } }
+    }
+    public partial class TPageControl
+    {
+        public TTabSheet ActivePage { get; set; }
+    }
+    public partial class TToolButton
+    {
+        public int ImageIndex { get; set; } = -1;
+    }
+}

@@ -9,3 +9,11 @@ namespace Borland.Vcl.Consts
         public static void _Initialization() { }
     }
 }
+
+namespace Borland.Vcl.Consts
+{
+    public static partial class Unit
+    {
+        public const string SCustomColors = "Custom Colors";
+    }
+}

@@ -800,3 +800,37 @@ namespace Borland.Vcl.Controls
         public static int SendAppMessage(uint Msg, int WParam, int LParam) { return 0; }
     }
 }
+
+// Members the design-time editors and their controls use (part 005).
+namespace Borland.Vcl.Controls
+{
+    public partial class TControl
+    {
+        public global::Borland.Vcl.Classes.TBasicAction Action { get; set; }
+        public bool stored_Caption() { return true; }
+    }
+    public partial class TWinControl
+    {
+        public TBevelEdges BevelEdges { get; set; } = TBevelEdges.beLeft | TBevelEdges.beTop | TBevelEdges.beRight | TBevelEdges.beBottom;
+        public TBevelCut BevelInner { get; set; } = TBevelCut.bvRaised;
+        public TBevelCut BevelOuter { get; set; } = TBevelCut.bvLowered;
+        public TBevelKind BevelKind { get; set; }
+        public bool stored_Ctl3D() { return true; }
+    }
+    public static partial class Unit
+    {
+        public const TCursor crHandPoint = TCursor.crHandPoint;
+        /// <summary>The short hint: the part of Hint before "|" (all of it where there is none).</summary>
+        public static string GetShortHint(string Hint)
+        {
+            int I = Hint.IndexOf('|');
+            return I < 0 ? Hint : Hint.Substring(0, I);
+        }
+        /// <summary>The long hint: the part of Hint after "|" (all of it where there is none).</summary>
+        public static string GetLongHint(string Hint)
+        {
+            int I = Hint.IndexOf('|');
+            return I < 0 ? Hint : Hint.Substring(I + 1);
+        }
+    }
+}

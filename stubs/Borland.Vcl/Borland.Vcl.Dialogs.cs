@@ -137,3 +137,16 @@ namespace Borland.Vcl.Dialogs
         }
     }
 }
+
+// Members the design-time editors use (part 005).
+namespace Borland.Vcl.Dialogs
+{
+    public partial class TColorDialog
+    {
+        private global::Borland.Vcl.Classes.TStrings FCustomColors;
+        /// <summary>The colour chosen (the dialog opens on it).</summary>
+        public global::Borland.Vcl.Graphics.TColor Color { get; set; }
+        /// <summary>The custom colours, as lines "ColorA=hex" ... "ColorP=hex".</summary>
+        public global::Borland.Vcl.Classes.TStrings CustomColors { get { if (FCustomColors == null) FCustomColors = new global::Borland.Vcl.Classes.TStringList(); return FCustomColors; } set { CustomColors.Assign(value); } }
+    }
+}

@@ -138,3 +138,19 @@ namespace Borland.Vcl.ExtCtrls
         public static void _Initialization() { }
     }
 }
+
+// Members the design-time editors use (part 005).
+namespace Borland.Vcl.ExtCtrls
+{
+    public partial class TShape
+    {
+        private global::Borland.Vcl.Graphics.TBrush FBrush;
+        /// <summary>The brush the shape is filled with.</summary>
+        public global::Borland.Vcl.Graphics.TBrush Brush { get { if (FBrush == null) FBrush = new global::Borland.Vcl.Graphics.TBrush(); return FBrush; } set { Brush.Assign(value); } }
+    }
+    public partial class TColorBox
+    {
+        /// <summary>The colour chosen in the box.</summary>
+        public global::Borland.Vcl.Graphics.TColor Selected { get; set; }
+    }
+}

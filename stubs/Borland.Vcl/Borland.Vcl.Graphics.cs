@@ -739,3 +739,38 @@ namespace Borland.Vcl.Graphics
         public static void _Initialization() { }
     }
 }
+
+// Members the design-time editors use (part 005).
+namespace Borland.Vcl.Graphics
+{
+    public partial class TBitmap
+    {
+        /// <summary>The picture format the bitmap is read from and written in (a VCL for .NET bitmap is a System.Drawing image).</summary>
+        public global::System.Drawing.Imaging.ImageFormat ImageFormat { get; set; } = global::System.Drawing.Imaging.ImageFormat.Bmp;
+        /// <summary>
+        /// Loads the picture named ResName from the resources BaseName of Asm (BaseName.resources).
+        /// Raises EResNotFound where the assembly holds no such resource.
+        /// </summary>
+        public void LoadFromResourceName(string ResName, string BaseName, global::System.Reflection.Assembly Asm, global::System.Globalization.CultureInfo Culture = null)
+        {
+            object data = null;
+            foreach (string name in Asm.GetManifestResourceNames())
+                if (name == BaseName + ".resources" || name.EndsWith("." + BaseName + ".resources"))
+                {
+                    data = new global::System.Resources.ResourceManager(name.Substring(0, name.Length - ".resources".Length), Asm).GetObject(ResName, Culture);
+                    break;
+                }
+            if (data is byte[]) { LoadFromBytes((byte[])data); return; }
+            if (data is global::System.Drawing.Image)
+            {
+                using (global::System.IO.MemoryStream ms = new global::System.IO.MemoryStream())
+                {
+                    ((global::System.Drawing.Image)data).Save(ms, global::System.Drawing.Imaging.ImageFormat.Png);
+                    LoadFromBytes(ms.ToArray());
+                }
+                return;
+            }
+            throw new global::Borland.Vcl.Classes.EResNotFound(string.Format("Resource {0} not found", ResName));
+        }
+    }
+}

@@ -182,3 +182,12 @@ namespace Borland.Vcl.ImgList
         public static void _Initialization() { }
     }
 }
+
+namespace Borland.Vcl.ImgList
+{
+    public partial class TCustomImageList
+    {
+        /// <summary>TComponent.FreeNotification: AComponent is told when the list goes.</summary>
+        public void FreeNotification(global::System.ComponentModel.Component AComponent) { global::Borland.Vcl.Classes.TComponentHelper.FreeNotification(this, AComponent); }
+    }
+}

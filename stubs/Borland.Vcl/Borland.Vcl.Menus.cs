@@ -144,3 +144,22 @@ namespace Borland.Vcl.Menus
         public static void _Initialization() { }
     }
 }
+
+// Members the design-time editors use (part 005).
+namespace Borland.Vcl.Menus
+{
+    public partial class TMenuItem
+    {
+        private readonly global::System.Collections.Generic.List<TMenuItem> FItems = new global::System.Collections.Generic.List<TMenuItem>();
+        public string Caption { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnClick { get; set; }
+        /// <summary>Adds Item at the end of this item's submenu.</summary>
+        public void Add(TMenuItem Item) { FItems.Add(Item); }
+    }
+    public partial class TMenu
+    {
+        private TMenuItem FItems;
+        /// <summary>The menu's top item, whose submenu holds the menu's items.</summary>
+        public TMenuItem Items { get { if (FItems == null) FItems = new TMenuItem(this); return FItems; } }
+    }
+}

@@ -31,3 +31,12 @@ namespace Borland.Vcl.ShellAPI
         public static void _Initialization() { }
     }
 }
+
+namespace Borland.Vcl.ShellAPI
+{
+    public static partial class Unit
+    {
+        /// <summary>Plain: the shell runs nothing here; the result (0, not above 32) tells the caller so.</summary>
+        public static int ShellExecute(object hWnd, object Operation, string FileName, object Parameters, object Directory, int ShowCmd) { return 0; }
+    }
+}

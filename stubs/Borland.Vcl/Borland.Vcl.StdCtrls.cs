@@ -183,3 +183,42 @@ namespace Borland.Vcl.StdCtrls
         public static void _Initialization() { }
     }
 }
+
+// Members the design-time editors and their controls use (part 005).
+namespace Borland.Vcl.StdCtrls
+{
+    public partial class TCustomComboBox
+    {
+        private global::Borland.Vcl.Classes.TStrings FItems;
+        private global::Borland.Vcl.Graphics.TCanvas FCanvas;
+        public global::Borland.Vcl.Classes.TStrings Items { get { if (FItems == null) FItems = new global::Borland.Vcl.Classes.TStringList(); return FItems; } set { Items.Assign(value); } }
+        /// <summary>The selected item's index, -1 where none.</summary>
+        public int ItemIndex { get; set; } = -1;
+        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
+        public TComboBoxStyle Style { get; set; }
+        public int DropDownCount { get; set; } = 8;
+        public int ItemHeight { get; set; } = 16;
+        public global::Borland.Vcl.Classes.TNotifyEvent OnDropDown { get; set; }
+    }
+    public partial class TCustomListBox
+    {
+        private global::Borland.Vcl.Classes.TStrings FItems;
+        private global::Borland.Vcl.Graphics.TCanvas FCanvas;
+        public global::Borland.Vcl.Classes.TStrings Items { get { if (FItems == null) FItems = new global::Borland.Vcl.Classes.TStringList(); return FItems; } set { Items.Assign(value); } }
+        /// <summary>The selected item's index, -1 where none.</summary>
+        public int ItemIndex { get; set; } = -1;
+        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
+        public TListBoxStyle Style { get; set; }
+        public int ItemHeight { get; set; } = 16;
+    }
+    public partial class TCustomLabel
+    {
+        public global::Borland.Vcl.Classes.TAlignment Alignment { get; set; }
+        public global::Borland.Vcl.Controls.TWinControl FocusControl { get; set; }
+        public bool ShowAccelChar { get; set; } = true;
+        public bool Transparent { get; set; }
+        public bool stored_Transparent() { return true; }
+        /// <summary>The text the label shows: its caption.</summary>
+        protected internal virtual string GetLabelText() { return Caption; }
+    }
+}

@@ -1706,3 +1706,12 @@ namespace Borland.Vcl.Windows
         }
     }
 }
+
+namespace Borland.Vcl.Windows
+{
+    public static partial class Unit
+    {
+        public const int LBN_SELCHANGE = 1;
+        public static uint GetSystemDirectoryW(global::System.Text.StringBuilder lpBuffer, uint uSize) { return GetSystemDirectory(lpBuffer, uSize); }
+    }
+}

@@ -89,7 +89,7 @@ namespace ZALNETOR.Vcl.pZALNETORDateTimeEditorDlg
 		public void ZALNETORAssist1CancelClick(object Sender)
 		{
 			// Modal result 2 closes the dialog as cancelled, so the caller keeps the old value.
-			base.ModalResult = (TModalResult)2;
+			base.ModalResult = (int)(TModalResult)2;
 		}
 
 		public void ZALNETORAssist1Completed(object Sender, ref bool Cancel)
@@ -97,7 +97,7 @@ namespace ZALNETOR.Vcl.pZALNETORDateTimeEditorDlg
 			// Lets the wizard finish and closes the form with modal result 1, which callers treat
 			// as OK.
 			Cancel = false;
-			base.ModalResult = (TModalResult)1;
+			base.ModalResult = (int)(TModalResult)1;
 		}
 
 		static TLMDFrmDateTimeEditor()

@@ -276,63 +276,63 @@ namespace ZALNETOR.Vcl.pZALNETORImageBox {
         public bool Visible { get { return base.Visible; } set { base.Visible = value; } }
         public bool stored_Visible() { return base.stored_Visible(); }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public TNotifyEvent get_OnClick() { return base.get_OnClick(); }
+        public TNotifyEvent get_OnClick() { return base.OnClick; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnClick(TNotifyEvent Value) { base.set_OnClick(Value); }
+        public void set_OnClick(TNotifyEvent Value) { base.OnClick = Value; }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public bool stored_OnClick() { return base.stored_OnClick(); }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public TContextPopupEvent get_OnContextPopup() { return base.get_OnContextPopup(); }
+        public TContextPopupEvent get_OnContextPopup() { return base.OnContextPopup; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnContextPopup(TContextPopupEvent Value) { base.set_OnContextPopup(Value); }
+        public void set_OnContextPopup(TContextPopupEvent Value) { base.OnContextPopup = Value; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public TNotifyEvent get_OnDblClick() { return base.get_OnDblClick(); }
+        public TNotifyEvent get_OnDblClick() { return base.OnDblClick; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnDblClick(TNotifyEvent Value) { base.set_OnDblClick(Value); }
+        public void set_OnDblClick(TNotifyEvent Value) { base.OnDblClick = Value; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public TDragDropEvent get_OnDragDrop() { return base.get_OnDragDrop(); }
+        public TDragDropEvent get_OnDragDrop() { return base.OnDragDrop; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnDragDrop(TDragDropEvent Value) { base.set_OnDragDrop(Value); }
+        public void set_OnDragDrop(TDragDropEvent Value) { base.OnDragDrop = Value; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public TDragOverEvent get_OnDragOver() { return base.get_OnDragOver(); }
+        public TDragOverEvent get_OnDragOver() { return base.OnDragOver; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnDragOver(TDragOverEvent Value) { base.set_OnDragOver(Value); }
+        public void set_OnDragOver(TDragOverEvent Value) { base.OnDragOver = Value; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public TEndDragEvent get_OnEndDock() { return base.get_OnEndDock(); }
+        public TEndDragEvent get_OnEndDock() { return base.OnEndDock; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnEndDock(TEndDragEvent Value) { base.set_OnEndDock(Value); }
+        public void set_OnEndDock(TEndDragEvent Value) { base.OnEndDock = Value; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public TEndDragEvent get_OnEndDrag() { return base.get_OnEndDrag(); }
+        public TEndDragEvent get_OnEndDrag() { return base.OnEndDrag; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnEndDrag(TEndDragEvent Value) { base.set_OnEndDrag(Value); }
+        public void set_OnEndDrag(TEndDragEvent Value) { base.OnEndDrag = Value; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public TNotifyEvent get_OnEnter() { return base.get_OnEnter(); }
+        public TNotifyEvent get_OnEnter() { return base.OnEnter; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnEnter(TNotifyEvent Value) { base.set_OnEnter(Value); }
+        public void set_OnEnter(TNotifyEvent Value) { base.OnEnter = Value; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public TNotifyEvent get_OnExit() { return base.get_OnExit(); }
+        public TNotifyEvent get_OnExit() { return base.OnExit; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnExit(TNotifyEvent Value) { base.set_OnExit(Value); }
+        public void set_OnExit(TNotifyEvent Value) { base.OnExit = Value; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public TKeyEvent get_OnKeyDown() { return base.get_OnKeyDown(); }
+        public TKeyEvent get_OnKeyDown() { return base.OnKeyDown; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnKeyDown(TKeyEvent Value) { base.set_OnKeyDown(Value); }
+        public void set_OnKeyDown(TKeyEvent Value) { base.OnKeyDown = Value; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public TKeyPressEvent get_OnKeyPress() { return base.get_OnKeyPress(); }
+        public TKeyPressEvent get_OnKeyPress() { return base.OnKeyPress; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnKeyPress(TKeyPressEvent Value) { base.set_OnKeyPress(Value); }
+        public void set_OnKeyPress(TKeyPressEvent Value) { base.OnKeyPress = Value; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public TKeyEvent get_OnKeyUp() { return base.get_OnKeyUp(); }
+        public TKeyEvent get_OnKeyUp() { return base.OnKeyUp; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnKeyUp(TKeyEvent Value) { base.set_OnKeyUp(Value); }
+        public void set_OnKeyUp(TKeyEvent Value) { base.OnKeyUp = Value; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public TStartDockEvent get_OnStartDock() { return base.get_OnStartDock(); }
+        public TStartDockEvent get_OnStartDock() { return base.OnStartDock; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnStartDock(TStartDockEvent Value) { base.set_OnStartDock(Value); }
+        public void set_OnStartDock(TStartDockEvent Value) { base.OnStartDock = Value; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public TStartDragEvent get_OnStartDrag() { return base.get_OnStartDrag(); }
+        public TStartDragEvent get_OnStartDrag() { return base.OnStartDrag; }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void set_OnStartDrag(TStartDragEvent Value) { base.set_OnStartDrag(Value); }
+        public void set_OnStartDrag(TStartDragEvent Value) { base.OnStartDrag = Value; }
         #endregion Properties
     }
 }
