@@ -133,7 +133,7 @@ namespace Borland.Vcl.Design.DesignIntf
                 foreach (PropEditorEntry e in FPropertyEditors)
                 {
                     bool alias = e.PropertyType != null && typeof(global::System.Attribute).IsAssignableFrom(e.PropertyType);
-                    if (alias && (Prop == null || !(Prop.IsDefined(e.PropertyType, true) || (Prop.GetGetMethod() != null && Prop.GetGetMethod().ReturnParameter.IsDefined(e.PropertyType, true))))) continue;
+                    if (alias && (Prop == null || !(Prop.IsDefined(e.PropertyType, true) || (Prop.GetGetMethod() != null && Prop.GetGetMethod().ReturnParameter.IsDefined(e.PropertyType, false))))) continue;
                     if (!alias && e.PropertyType != null && e.PropertyType != PropertyType && !e.PropertyType.IsAssignableFrom(PropertyType)) continue;
                     if (e.ComponentClass != null && (ComponentType == null || !e.ComponentClass.InstanceType.IsAssignableFrom(ComponentType))) continue;
                     if (e.PropertyName.Length > 0 && !string.Equals(e.PropertyName, PropertyName, global::System.StringComparison.OrdinalIgnoreCase)) continue;

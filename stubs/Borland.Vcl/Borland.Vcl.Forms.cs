@@ -265,7 +265,7 @@ namespace Borland.Vcl.Forms
         private global::Borland.Vcl.Classes.TStrings FFonts;
         internal void AddForm(TCustomForm f) { FForms.Add(f); }
         internal void RemoveForm(TCustomForm f) { FForms.Remove(f); if (FActiveForm == f) FActiveForm = null; }
-        internal void SetActiveForm(TCustomForm f) { FActiveForm = f; }
+        internal void SetActiveForm(TCustomForm f) { if (FActiveForm == f) return; FActiveForm = f; if (OnActiveFormChange != null) OnActiveFormChange(this); }
         public int FormCount { get { return FForms.Count; } }
         public TCustomForm get_Forms(int Index) { return FForms[Index]; }
         public TCustomForm ActiveForm { get { return FActiveForm; } }

@@ -211,6 +211,21 @@ namespace Borland.Vcl.StdCtrls
         public TListBoxStyle Style { get; set; }
         public int ItemHeight { get; set; } = 16;
     }
+    public partial class TButton
+    {
+        /// <summary>The result a click gives the button's form (mrOk, mrCancel, ...); 0 gives none.</summary>
+        public int ModalResult { get; set; }
+        /// <summary>A click: the form takes the button's ModalResult, then OnClick.</summary>
+        protected internal override void Click()
+        {
+            global::Borland.Vcl.Forms.TCustomForm Form = global::Borland.Vcl.Forms.Unit.GetParentForm(this);
+            if (Form != null) Form.ModalResult = ModalResult;
+            base.Click();
+        }
+        /// <summary>BM_CLICK: the button is pressed as by the user.</summary>
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Windows.Unit.BM_CLICK)]
+        public virtual void BMClick(ref global::Borland.Vcl.Messages.TMessage Message) { Click(); }
+    }
     public partial class TCustomLabel
     {
         public global::Borland.Vcl.Classes.TAlignment Alignment { get; set; }

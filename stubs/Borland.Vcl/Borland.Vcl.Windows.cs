@@ -1712,6 +1712,7 @@ namespace Borland.Vcl.Windows
     public static partial class Unit
     {
         public const int LBN_SELCHANGE = 1;
+        public const int BM_CLICK = 0x00F5;
         public static uint GetSystemDirectoryW(global::System.Text.StringBuilder lpBuffer, uint uSize) { return GetSystemDirectory(lpBuffer, uSize); }
     }
 }

@@ -50,6 +50,7 @@ namespace ZALNETOR.Vcl.pLMDCPGetBase
 		public TLMDStrEditorDlg(Component AOwner)
 			: base(AOwner)
 		{
+			CreateFormControls();
 		}
 
 		/// <summary>
@@ -59,6 +60,7 @@ namespace ZALNETOR.Vcl.pLMDCPGetBase
 		public TLMDStrEditorDlg(Component AOwner, [Optional][DefaultParameterValue(0)] int Dummy, [Optional][In][DefaultParameterValue(__n5282dcb73b7e25acd120ba7d.Default)] __n5282dcb73b7e25acd120ba7d _param2)
 			: base(AOwner, Dummy, _param2)
 		{
+			CreateFormControls();
 		}
 	}
 }

@@ -944,6 +944,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
     [ComVisible(false), CLSCompliant(false)]
     public new partial class __ClassInfo__ : TLMDStringProperty.__ClassInfo__
     {
+      public static new __ClassInfo__ Instance;
       /// <summary>
       /// The parent is TLMDStringProperty rather than TStringProperty, matching the class
       /// declaration. The nested class is declared new because it hides the inherited one.
