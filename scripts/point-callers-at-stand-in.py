@@ -179,7 +179,7 @@ def add_unit_usings():
         aliases=set(re.findall(r'(?<![\w.])using\s+(\w+)\s*=',s))
         for mo in idre.finditer(body_nous):
             n=mo.group(1)
-            if n in m and n not in declared and n not in aliases and n not in ('Text',): need.add(m[n])
+            if n in m and n not in declared and n not in aliases and n not in ('Text', 'ClassRef'): need.add(m[n])
         if not need: continue
         nsblocks=len(re.findall(r'^\s*namespace\s+[\w.]+',s,re.M))
         firstns=re.search(r'^\s*namespace\s+[\w.]+',s,re.M)
