@@ -179,7 +179,9 @@ def add_unit_usings():
         aliases=set(re.findall(r'(?<![\w.])using\s+(\w+)\s*=',s))
         for mo in idre.finditer(body_nous):
             n=mo.group(1)
-            if n in m and n not in declared and n not in aliases and n not in ('Text', 'ClassRef'): need.add(m[n])
+            # names that are mostly properties count only where they stand as a type
+            if n in ('Text', 'ClassRef') and not re.search(r'class\s+\w+\s*:[^{;]*(?<![\w.])'+n+r'\b|(?:typeof\(\s*|new\s+)'+n+r'\b|\(\s*'+n+r'\s*\)\s*[\w(]|(?<![\w.])'+n+r'\s+[A-Za-z_]\w*\s*[;=,)]', body_nous): continue
+            if n in m and n not in declared and n not in aliases: need.add(m[n])
         if not need: continue
         nsblocks=len(re.findall(r'^\s*namespace\s+[\w.]+',s,re.M))
         firstns=re.search(r'^\s*namespace\s+[\w.]+',s,re.M)
