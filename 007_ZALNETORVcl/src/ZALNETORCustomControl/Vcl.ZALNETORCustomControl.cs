@@ -9,7 +9,6 @@ using ImgList = Borland.Vcl.ImgList;
 using Messages = Borland.Vcl.Messages;
 using Types = Borland.Vcl.Types;
 using Windows = Borland.Vcl.Windows;
-using MessageMethod = Borland.Delphi.System.MessageMethodAttribute;
 namespace ZALNETOR.Vcl.ZALNETORCustomControl
 {
 /// Types
