@@ -6,5 +6,6 @@ namespace Borland.Vcl.Consts
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+        public const string SInvalidBitmap = "Bitmap image is not valid";
     }
 }

@@ -79,6 +79,24 @@ namespace Borland.Vcl.Windows
         public uint[] bmiColors;
         public void __Initialize__() { bmiColors = new uint[256]; }
     }
+    /// <summary>A BMP file's header: "BM", the file size and where the pixels start.</summary>
+    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential, Pack = 2)]
+    public partial struct tagBITMAPFILEHEADER
+    {
+        public ushort bfType;
+        public uint bfSize;
+        public ushort bfReserved1;
+        public ushort bfReserved2;
+        public uint bfOffBits;
+    }
+    /// <summary>One entry of a bitmap's color table.</summary>
+    public partial struct tagRGBQUAD
+    {
+        public byte rgbBlue;
+        public byte rgbGreen;
+        public byte rgbRed;
+        public byte rgbReserved;
+    }
     public partial struct tagBITMAPINFOHEADER
     {
         public uint biSize;
@@ -777,6 +795,8 @@ namespace Borland.Vcl.Windows
         public static bool DeleteDC(uint DC) { lock (GdiTable) { return GdiTable.Remove(DC); } }
         public static uint GetDC(uint Wnd) { return GdiAdd(new GdiDC()); }
         public static uint GetWindowDC(uint Wnd) { return GdiAdd(new GdiDC()); }
+        /// <summary>The window with the keyboard focus; the stand-in has no focused native window, so 0 (the screen).</summary>
+        public static uint GetFocus() { return 0; }
         public static int ReleaseDC(uint Wnd, uint DC) { lock (GdiTable) { GdiTable.Remove(DC); } return 1; }
 
         public static uint SetBkColor(uint DC, uint Color) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0xFFFFFFFF; uint o = (uint)d.BkColor; d.BkColor = (int)(Color & 0xFFFFFF); return o; }
