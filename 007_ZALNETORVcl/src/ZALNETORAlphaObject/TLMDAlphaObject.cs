@@ -40,7 +40,7 @@ namespace ZALNETOR.Vcl.ZALNETORAlphaObject
             // fill bitmap in GetIMLChange.
             FChangeLink.OnChange = GetIMLChange;
             FFillObject = new ZALNETORFillObject.TLMDFillObject(null);
-            FFillObject.OnChange = GetChange;
+            FFillObject.set_OnChange(GetChange);
             FImageIndex = 0;
             FListIndex = 0;
             FStrength = 0.6f;
@@ -182,7 +182,7 @@ namespace ZALNETOR.Vcl.ZALNETORAlphaObject
             {
                 FChangeLink.OnChange = null;
                 FChangeLink.Free();
-                FFillObject.OnChange = null;
+                FFillObject.set_OnChange(null);
                 FFillObject.Free();
                 Disposed_ = true;
             }

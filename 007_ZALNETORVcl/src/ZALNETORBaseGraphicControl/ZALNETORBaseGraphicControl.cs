@@ -366,7 +366,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicControl
             // Image list changes and effect changes both end in GetChange, which subclasses
             // override to recalculate size before repainting.
             this.FChangeLink.OnChange = GetIMLChange;
-            this.FBackFX.OnChange = GetChange;
+            this.FBackFX.set_OnChange(GetChange);
             base.Height = 30;
             base.Width = 30;
             this.FListIndex = 0;
@@ -382,7 +382,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicControl
             if (!Disposed_)
             {
                 this.FChangeLink.OnChange = null;
-                this.FBackFX.OnChange = null;
+                this.FBackFX.set_OnChange(null);
                 this.FBackFX.Free();
                 this.FChangeLink.Free();
                 base.Destroy();

@@ -109,7 +109,7 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapEffectObject {
 			FAlphaObject= new TLMDAlphaObject( null );
 			// Changes made directly on the alpha object also reach GetChange and so invalidate the
 			// buffer.
-			FAlphaObject.OnChange= this.GetChange;
+			FAlphaObject.set_OnChange(this.GetChange);
 			FFlipVert= false;
 			FFlipHoriz= false;
 			FGrayScale= false;
@@ -133,7 +133,7 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapEffectObject {
 				}
 				// The handler is detached before the alpha object is freed so it cannot call back
 				// into this object.
-				FAlphaObject.OnChange= null;
+				FAlphaObject.set_OnChange(null);
 				FAlphaObject.Free();
 				Disposed_= true;
 			}

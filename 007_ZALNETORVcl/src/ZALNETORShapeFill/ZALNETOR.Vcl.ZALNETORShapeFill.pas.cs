@@ -218,7 +218,7 @@ namespace ZALNETOR.Vcl.ZALNETORShapeFill
 			FListBitmap = new TBitmap();
 			FGradient = new TLMDGradient( null );
 			// Gradient changes are forwarded as changes of this fill.
-			FGradient.OnChange = GetChange;;
+			FGradient.set_OnChange(GetChange);;
 			FFillStyle = TLMDFillStyle.sfBrush;
 			// Defaults: brush fill with tiling.
 			FTileMode = TLMDTileMode.tmTile;
@@ -235,7 +235,7 @@ namespace ZALNETOR.Vcl.ZALNETORShapeFill
 				FBitmap.OnChange = null;
 				FBitmap.Free();
 				FListBitmap.Free();
-				FGradient.OnChange = null;
+				FGradient.set_OnChange(null);
 				FGradient.Free();;
 				Disposed_ = true;
 			}
