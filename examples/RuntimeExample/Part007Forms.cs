@@ -1,5 +1,6 @@
 using System;
 using Borland.Vcl.Dialogs;
+using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.ZALNETORVistaDialogs;
 
 namespace RuntimeExample
@@ -30,6 +31,16 @@ namespace RuntimeExample
             };
             bool chosen = dialog.Execute();
             Console.WriteLine("Execute: " + chosen + ", FileName: " + dialog.FileName + ", Files: " + dialog.Files.Count);
+
+            TLMDFileSaveDialog save = new TLMDFileSaveDialog(null);
+            save.Title = "Save the report";
+            save.FileName = "report.txt";
+            // The user keeps the suggested name and presses OK.
+            save.OnFileOkClick += delegate(object Sender, ref bool CanClose)
+            {
+                Console.WriteLine("save dialog shown: title \"" + ((TOpenDialog)Sender).Title + "\", file \"" + ((TOpenDialog)Sender).FileName + "\"");
+            };
+            Console.WriteLine("Save Execute: " + save.Execute() + ", FileName: " + save.FileName);
         }
     }
 }
