@@ -32,6 +32,21 @@ namespace Borland.Vcl.Design.VCLEditors
 
     public static partial class Unit
     {
+        /// <summary>Paints a property's name in its cell of the Object Inspector.</summary>
+        public static void DefaultPropertyDrawName(global::Borland.Vcl.Design.DesignEditors.TPropertyEditor Prop, global::Borland.Vcl.Graphics.TCanvas Canvas, global::Borland.Vcl.Types.TRect Rect)
+        {
+            Canvas.TextRect(Rect, Rect.Left + 2, Rect.Top + 1, Prop.GetName());
+        }
+        /// <summary>Paints a property's value in its cell of the Object Inspector.</summary>
+        public static void DefaultPropertyDrawValue(global::Borland.Vcl.Design.DesignEditors.TPropertyEditor Prop, global::Borland.Vcl.Graphics.TCanvas Canvas, global::Borland.Vcl.Types.TRect Rect)
+        {
+            Canvas.TextRect(Rect, Rect.Left + 2, Rect.Top + 1, Prop.GetValue());
+        }
+        /// <summary>Paints one entry of a property's value list.</summary>
+        public static void DefaultPropertyListDrawValue(string Value, global::Borland.Vcl.Graphics.TCanvas Canvas, global::Borland.Vcl.Types.TRect Rect, bool Selected)
+        {
+            Canvas.TextRect(Rect, Rect.Left + 1, Rect.Top + 1, Value);
+        }
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }

@@ -38,7 +38,11 @@ namespace Borland.Vcl.Messages
     }
     public partial class TWMCopyData : global::Borland.Vcl.Messages.TWMNoParams { public TWMCopyData(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMCopyData(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
         public global::System.IntPtr From { get { return OriginalMessage.WParam; } }
-        public global::System.IntPtr CopyDataStruct { get { return OriginalMessage.LParam; } }
+        /// <summary>The record LParam points at.</summary>
+        public global::Borland.Vcl.Windows.tagCOPYDATASTRUCT CopyDataStruct
+        {
+            get { return (global::Borland.Vcl.Windows.tagCOPYDATASTRUCT)global::System.Runtime.InteropServices.Marshal.PtrToStructure(OriginalMessage.LParam, typeof(global::Borland.Vcl.Windows.tagCOPYDATASTRUCT)); }
+        }
     }
     public partial class TWMDrawItem : global::Borland.Vcl.Messages.TWMNoParams { public TWMDrawItem(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMDrawItem(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
         public int Ctl { get { return (int)OriginalMessage.WParam.ToInt64(); } }
@@ -140,6 +144,26 @@ namespace Borland.Vcl.Messages
     }
     public partial class TWMWindowPosMsg : global::Borland.Vcl.Messages.TWMNoParams { public TWMWindowPosMsg(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMWindowPosMsg(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
         public global::System.IntPtr WindowPos { get { return OriginalMessage.LParam; } }
+    }
+
+    public static partial class Unit
+    {
+        public const int EM_GETRECT = 0x00B2, EM_SETRECT = 0x00B3, EM_SETRECTNP = 0x00B4;
+
+        /// <summary>Sends Msg with a record: the record is copied to native memory for the call and LParam points at it.</summary>
+        public static int SendStructMessage<T>(uint Handle, int Msg, int WParam, T LParam) where T : struct
+        {
+            global::System.IntPtr p = global::System.Runtime.InteropServices.Marshal.AllocHGlobal(global::System.Runtime.InteropServices.Marshal.SizeOf(typeof(T)));
+            try
+            {
+                global::System.Runtime.InteropServices.Marshal.StructureToPtr(LParam, p, false);
+                return (int)global::Borland.Vcl.Windows.Unit.SendMessage(Handle, Msg, new global::System.IntPtr(WParam), p).ToInt64();
+            }
+            finally
+            {
+                global::System.Runtime.InteropServices.Marshal.FreeHGlobal(p);
+            }
+        }
     }
 
     public static partial class Unit

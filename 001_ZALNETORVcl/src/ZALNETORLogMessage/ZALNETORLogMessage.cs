@@ -84,7 +84,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 		}
 		
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
+		public Borland.Delphi.System.TClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -100,7 +100,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 		}
 		
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(TLMDLogLevel.MetaClass Self)
+		public static Borland.Delphi.System.TClass ClassParent(TLMDLogLevel.MetaClass Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -316,7 +316,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 		}
 		
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
+		public Borland.Delphi.System.TClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -332,7 +332,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 		}
 		
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(TLMDLogCustomTransport.MetaClass Self)
+		public static Borland.Delphi.System.TClass ClassParent(TLMDLogCustomTransport.MetaClass Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -410,7 +410,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 		}
 		
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public Borland.Delphi.System.__na21253d601aa31a4612b438b ClassType()
+		public Borland.Delphi.System.TClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -426,7 +426,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 		}
 		
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
-		public static Borland.Delphi.System.__na21253d601aa31a4612b438b ClassParent(ELMDLogException.MetaClass Self)
+		public static Borland.Delphi.System.TClass ClassParent(ELMDLogException.MetaClass Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}

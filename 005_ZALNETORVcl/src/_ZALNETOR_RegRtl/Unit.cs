@@ -31,7 +31,7 @@ using pZALNETORComAboutDlg = ZALNETOR.Vcl.pZALNETORComAboutDlg.Unit;
 using pLMDURLLabel = ZALNETOR.Vcl.pLMDURLLabel.Unit;
 using pZALNETORColorBox = ZALNETOR.Vcl.pZALNETORColorBox.Unit;
 using pZALNETORImageBox = ZALNETOR.Vcl.pZALNETORImageBox.Unit;
-using TLMDAboutVar = ZALNETOR.Vcl.ZALNETORTypes.TLMDAboutVar;
+using TLMDAboutVar = ZALNETOR.Vcl.ZALNETORTypes.TLMDAboutVarAttribute;
 using TLMDDateTime = ZALNETOR.Vcl.ZALNETORDateTime.TLMDDateTime;
 using TLMDAboutProperty = ZALNETOR.Vcl.pZALNETORComAboutDlg.TLMDAboutProperty;
 using TLMDURLLabel = ZALNETOR.Vcl.pLMDURLLabel.TLMDURLLabel;
@@ -52,7 +52,6 @@ using TLMDBoolProperty = ZALNETOR.Vcl.pLMDOIEnh.TLMDBoolProperty;
 using TLMDBooleanProperty = ZALNETOR.Vcl.pLMDOIEnh.TLMDBooleanProperty;
 using TLMDSetProperty = ZALNETOR.Vcl.pLMDOIEnh.TLMDSetProperty;
 
-using TClass = Borland.Delphi.System.__na21253d601aa31a4612b438b;
 
 using TByteBool = Borland.Delphi.System.ByteBool;
 using TBrush = Borland.Vcl.Graphics.TBrush;
