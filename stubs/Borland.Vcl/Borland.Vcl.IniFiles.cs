@@ -43,6 +43,26 @@ namespace Borland.Vcl.IniFiles
         public virtual void DeleteKey(string Section, string Ident) { }
         public virtual void UpdateFile() { }
 
+        /// <summary>Binary data is stored as the hexadecimal digits of its bytes; reads them into Value and gives their count.</summary>
+        public virtual int ReadBinaryStream(string Section, string Name, global::Borland.Vcl.Classes.TStream Value)
+        {
+            string text = ReadString(Section, Name, "");
+            byte[] bytes = new byte[text.Length / 2];
+            for (int i = 0; i < bytes.Length; i++) bytes[i] = global::System.Convert.ToByte(text.Substring(i * 2, 2), 16);
+            if (bytes.Length > 0) Value.Write(bytes, 0, bytes.Length);
+            return bytes.Length;
+        }
+        /// <summary>Writes the bytes of Value from its position to its end, as hexadecimal digits.</summary>
+        public virtual void WriteBinaryStream(string Section, string Name, global::Borland.Vcl.Classes.TStream Value)
+        {
+            int count = (int)(Value.Size - Value.Position);
+            byte[] bytes = new byte[count];
+            if (count > 0) Value.Read(ref bytes, 0, count);
+            global::System.Text.StringBuilder text = new global::System.Text.StringBuilder(count * 2);
+            foreach (byte b in bytes) text.Append(b.ToString("X2"));
+            WriteString(Section, Name, text.ToString());
+        }
+
         public virtual bool SectionExists(string Section)
         {
             global::Borland.Vcl.Classes.TStringList l = new global::Borland.Vcl.Classes.TStringList();
@@ -111,8 +131,13 @@ namespace Borland.Vcl.IniFiles
         {
             Sections.Clear();
             if (string.IsNullOrEmpty(FileName) || !global::System.IO.File.Exists(FileName)) return;
+            LoadLines(global::System.IO.File.ReadAllLines(FileName, global::System.Text.Encoding.Default));
+        }
+        /// <summary>Reads ini lines: "[Section]" headers and "Ident=Value" lines (comments and blank lines skipped).</summary>
+        public void LoadLines(global::System.Collections.Generic.IEnumerable<string> Lines)
+        {
             Section cur = null;
-            foreach (string raw in global::System.IO.File.ReadAllLines(FileName, global::System.Text.Encoding.Default))
+            foreach (string raw in Lines)
             {
                 string line = raw.Trim();
                 if (line.Length == 0 || line.StartsWith(";")) continue;
@@ -200,6 +225,20 @@ namespace Borland.Vcl.IniFiles
         public override void DeleteKey(string Section, string Ident) { FSections.DeleteKey(Section, Ident); }
         public override void UpdateFile() { FSections.Save(FFileName); }
         public void Clear() { FSections.Sections.Clear(); }
+        /// <summary>Replaces the contents with the ini lines of List.</summary>
+        public void SetStrings(global::Borland.Vcl.Classes.TStrings List)
+        {
+            string[] lines = new string[List.Count];
+            for (int i = 0; i < List.Count; i++) lines[i] = List.get_Strings(i);
+            FSections.Sections.Clear();
+            FSections.LoadLines(lines);
+        }
+        /// <summary>Gives the section From the name To, keeping its values.</summary>
+        public void RenameSection(string From, string To)
+        {
+            TIniSections.Section s = FSections.Find(From);
+            if (s != null) s.Name = To;
+        }
         /// <summary>Takes the new name; with Reload the contents are read again from that file.</summary>
         public void Rename(string FileName, bool Reload) { FFileName = FileName; if (Reload) FSections.Load(FileName); }
         /// <summary>The contents as lines: each section as "[Name]", its "Ident=Value" lines, then an empty line.</summary>

@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
     virtual protected internal void TriggerChange() {
       // While the form is streaming in, change handling is put off. Loaded triggers it once after
       // all properties are read.
-      if ((ComponentState & Borland.Vcl.Classes.TComponentState.csLoading) != Borland.Vcl.Classes.TComponentState.csLoading) {
+      if ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & Borland.Vcl.Classes.TComponentState.csLoading) != Borland.Vcl.Classes.TComponentState.csLoading) {
         Change();
         GetStyleNames(FStyleNames);
         // FStyleNames keeps only base style names, because the state variants are reached through
@@ -340,8 +340,8 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
       FUsesList = new TStringList();
       FValues = new TStringList();
       FStyles = new ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl(this);
-      FStyles.IniPrefix = ZALNETOR.Vcl.ZALNETORProcs.TLMDPathPrefix.pfExeFile;
-      FStyles.Target = ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniTarget.itInternal;
+      FStyles.IniPrefix = ZALNETOR.Vcl.ZALNETORProcs.TLMDPathPrefix.ppProgram;
+      FStyles.Target = ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniTarget.itMemIniFile;
       FStyleNames = new TStringList();
       // The list is kept sorted. ApplyStyle depends on this, because it treats the children of a
       // style as a contiguous run directly after it.
@@ -483,7 +483,7 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
       // counts as a state style.
       AStyleName = Borland.Vcl.SysUtils.Unit.LowerCase(AStyleName);
       result = false;
-      for (I = ZALNETOR.Vcl.LMDCFCStateObject.TLMDStateKind.skFocused; I <= ZALNETOR.Vcl.LMDCFCStateObject.TLMDStateKind.skHot; I++)
+      for (I = ZALNETOR.Vcl.LMDCFCStateObject.TLMDStateKind.skFocused; I <= ZALNETOR.Vcl.LMDCFCStateObject.TLMDStateKind.skDisabled; I++)
         if (Borland.Delphi.System.Unit.Pos(Unit.StateStyleNames[(int)I], AStyleName) > 0) {
           result = true;
           break;
