@@ -42,5 +42,27 @@ namespace RuntimeExample
             };
             Console.WriteLine("Save Execute: " + save.Execute() + ", FileName: " + save.FileName);
         }
+        /// <summary>
+        /// Part 007 (forms): a style manager holds named styles (property values), tells its clients
+        /// when its styles change, and switches a component from one style to another.
+        /// </summary>
+        public static void StyleManager()
+        {
+            ZALNETOR.Vcl.ZALNETORStyleMan.TLMDStyleManager styles = new ZALNETOR.Vcl.ZALNETORStyleMan.TLMDStyleManager(null);
+            ZALNETOR.Vcl.ZALNETORBaseController.TLMDChangeLink client = new ZALNETOR.Vcl.ZALNETORBaseController.TLMDChangeLink();
+            int notified = 0;
+            client.OnChange += delegate(object Sender) { notified++; };
+            styles.RegisterChanges(client);
+            styles.WritePropValue("Blue", "Caption", "String", "Blue look");
+            styles.WritePropValue("Blue", "Width", "Int32", 120);
+            styles.WritePropValue("Red", "Caption", "String", "Red look");
+            styles.WritePropValue("Red", "Width", "Int32", 80);
+            Console.WriteLine("styles written, client notified " + notified + " times");
+            Borland.Vcl.StdCtrls.TLabel label = new Borland.Vcl.StdCtrls.TLabel(null);
+            styles.ApplyStyle(label, "Blue", false);
+            Console.WriteLine("Blue: caption \"" + label.Caption + "\", width " + label.Width);
+            styles.ApplyStyle(label, "Red", false);
+            Console.WriteLine("Red: caption \"" + label.Caption + "\", width " + label.Width);
+        }
     }
 }

@@ -2,7 +2,9 @@ using System;
 using System.Runtime.InteropServices;
 using Xunit;
 using Borland.Vcl.Dialogs;
+using ZALNETOR.Vcl.ZALNETORBaseController;
 using ZALNETOR.Vcl.ZALNETORInteropServices;
+using ZALNETOR.Vcl.ZALNETORStyleMan;
 using ZALNETOR.Vcl.ZALNETORVistaDialogs;
 
 namespace ZALNETOR.Tests
@@ -92,6 +94,39 @@ namespace ZALNETOR.Tests
             Assert.False(dialog.Execute());
             Assert.Equal("notes.txt", dialog.FileName);
             Assert.Equal(0, dialog.Files.Count);
+        }
+        [Fact]
+        public void StyleManagerSwitchesAComponentsStyleAndNotifiesItsClients()
+        {
+            TLMDStyleManager styles = new TLMDStyleManager(null);
+            TLMDChangeLink client = new TLMDChangeLink();
+            int notified = 0;
+            client.OnChange += delegate(object Sender) { notified++; };
+            styles.RegisterChanges(client);
+            styles.WritePropValue("Blue", "Caption", "String", "Blue look");
+            styles.WritePropValue("Blue", "Width", "Int32", 120);
+            styles.WritePropValue("Red", "Caption", "String", "Red look");
+            Assert.Equal(3, notified);
+            Borland.Vcl.StdCtrls.TLabel label = new Borland.Vcl.StdCtrls.TLabel(null);
+            styles.ApplyStyle(label, "Blue", false);
+            Assert.Equal("Blue look", label.Caption);
+            Assert.Equal(120, label.Width);
+            styles.ApplyStyle(label, "Red", false);
+            Assert.Equal("Red look", label.Caption);
+            Assert.Equal(120, label.Width);
+        }
+
+        [Fact]
+        public void StyleValueOfAnotherTypeThanThePropertyIsNotApplied()
+        {
+            TLMDStyleManager styles = new TLMDStyleManager(null);
+            styles.WritePropValue("Odd", "Width", "String", "wide");
+            styles.WritePropValue("Odd", "Height", "Int32", 33);
+            Borland.Vcl.StdCtrls.TLabel label = new Borland.Vcl.StdCtrls.TLabel(null);
+            int width = label.Width;
+            styles.ApplyStyle(label, "Odd", false);
+            Assert.Equal(width, label.Width);
+            Assert.Equal(33, label.Height);
         }
     }
 }
