@@ -333,6 +333,21 @@ namespace Borland.Vcl.Windows
             return global::System.IntPtr.Zero;
         }
 
+        /// <summary>Sleeps dwMilliseconds; 0 as nothing can cut the sleep short here.</summary>
+        public static uint SleepEx(uint dwMilliseconds, global::Borland.Delphi.System.LongBool bAlertable)
+        {
+            global::System.Threading.Thread.Sleep((int)dwMilliseconds);
+            return 0;
+        }
+        /// <summary>The system's double-click time in milliseconds (500, the Windows default).</summary>
+        public static uint GetDoubleClickTime() { return 500; }
+        /// <summary>Delivers the message to the window's procedure (there is no message queue here); false when there is no such window.</summary>
+        public static bool PostMessage(uint hWnd, uint Msg, int wParam, int lParam)
+        {
+            lock (FWindows) { if (!FWindows.ContainsKey(hWnd)) return false; }
+            SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam));
+            return true;
+        }
         /// <summary>Calls the window's procedure with the message and returns its result; 0 when there is no such window.</summary>
         public static global::System.IntPtr SendMessage(uint hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
         {
