@@ -36,17 +36,17 @@ namespace ZALNETOR.Vcl.LMDFMDrop
     {
       // 563 is WM_DROPFILES, whose WParam carries the drop handle that the DragQuery* calls read.
       if (Message.Msg == 563) {
-        int i;
+        System.IntPtr i;
         int N;
         int Files;
         TPoint Point;
         StringBuilder buff = new StringBuilder( 260 );
         i = Message.WParam;
         // An index of 0xFFFFFFFF asks for the number of dropped files instead of a name.
-        Files = (int)Borland.Vcl.ShellAPI.Unit.DragQueryFile(i, 0xFFFFFFFF, (StringBuilder)null, 0);
+        Files = (int)Borland.Vcl.Units.ShellAPI.DragQueryFile(i, 0xFFFFFFFF, (StringBuilder)null, 0);
         if (Files > 0){
           // The drop point is in client coordinates of the window that received the drop.
-          Borland.Vcl.ShellAPI.Unit.DragQueryPoint( i, out Point );
+          Borland.Vcl.Units.ShellAPI.DragQueryPoint( i, out Point );
           TStringList List = new TStringList(  );
           try{
             int stop = Files - 1;
@@ -56,16 +56,16 @@ namespace ZALNETOR.Vcl.LMDFMDrop
               do {
                 // With a null buffer the call returns the name length without the terminator, so
                 // it can be checked against the 260-char buffer first.
-                N = (int)Borland.Vcl.ShellAPI.Unit.DragQueryFile(i, (uint)index_1, (StringBuilder)null, 0);
+                N = (int)Borland.Vcl.Units.ShellAPI.DragQueryFile(i, (uint)index_1, (StringBuilder)null, 0);
                 // Names of 260 chars or more are skipped, so the list can be shorter than Files;
                 // handlers must not assume Files equals List.Count.
                 if (N < 260){
                   // The size passed includes room for the terminating null, hence N + 1.
-                  Borland.Vcl.ShellAPI.Unit.DragQueryFile(i, (uint)index_1, buff, (uint)(N + 1));
+                  Borland.Vcl.Units.ShellAPI.DragQueryFile(i, (uint)index_1, buff, (uint)(N + 1));
                   string TempCaseFile = buff.ToString();
                   // A CharCase value outside these three cases adds nothing for that file.
                   switch (FCharCase){
-                    case ZALNETOR.Vcl.ZALNETORClass.TLMDCharCase.ccIgnore  :
+                    case ZALNETOR.Vcl.ZALNETORClass.TLMDCharCase.ccNormal  :
                       {
                         List.Add(TempCaseFile);
                         break;
@@ -104,7 +104,7 @@ namespace ZALNETOR.Vcl.LMDFMDrop
         HasControl(  ) &&
         ( Control is TWinControl ) &&
         ( ( (int)TComponentHelper.get_ComponentState(this) & StateDesigning ) == 0 ) )
-        Borland.Vcl.ShellAPI.Unit.DragAcceptFiles( ((TWinControl)(Control as TWinControl)).Handle, unchecked((LongBool)(-1)) );
+        Borland.Vcl.Units.ShellAPI.DragAcceptFiles( ((TWinControl)(Control as TWinControl)).Handle, unchecked((LongBool)(-1)) );
     }
     protected internal override void  RestoreState(  )
     {
@@ -112,7 +112,7 @@ namespace ZALNETOR.Vcl.LMDFMDrop
       // already be gone.
       if( ( (int)TComponentHelper.get_ComponentState(this) & ( StateDestroying | StateDesigning ) ) == 0 )
         if( HasControl(  ) && ( Control is TWinControl ) )
-          Borland.Vcl.ShellAPI.Unit.DragAcceptFiles( ((TWinControl)(Control as TWinControl)).Handle, (LongBool)(0) );
+          Borland.Vcl.Units.ShellAPI.DragAcceptFiles( ((TWinControl)(Control as TWinControl)).Handle, (LongBool)(0) );
       base.RestoreState(  );
     }
     protected internal override void  TriggerBeforeProcessEvent(ref TMessage Msg,
