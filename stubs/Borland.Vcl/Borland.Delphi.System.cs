@@ -123,6 +123,7 @@ namespace Borland.Delphi.System
         public static implicit operator Currency(decimal d) { Currency r; r.Value = global::System.Math.Round(d, 4); return r; }
         public static explicit operator double(Currency c) { return (double)c.Value; }
         public static explicit operator Currency(double d) { return (decimal)d; }
+        public static implicit operator Currency(int i) { return (decimal)i; }
         public override string ToString() { return Value.ToString(); }
     }
 

@@ -368,6 +368,7 @@ namespace Borland.Vcl.Controls
         }
         public global::System.IntPtr Perform(int Msg, int WParam, int LParam) { return Perform(Msg, new global::System.IntPtr(WParam), new global::System.IntPtr(LParam)); }
         public global::System.IntPtr Perform(uint Msg, int WParam, int LParam) { return Perform(unchecked((int)Msg), new global::System.IntPtr(WParam), new global::System.IntPtr(LParam)); }
+        public global::System.IntPtr Perform(uint Msg, uint WParam, int LParam) { return Perform(unchecked((int)Msg), new global::System.IntPtr(unchecked((long)WParam)), new global::System.IntPtr(LParam)); }
         public global::System.IntPtr Perform(uint Msg, global::System.IntPtr WParam, global::System.IntPtr LParam) { return Perform(unchecked((int)Msg), WParam, LParam); }
         public global::System.IntPtr Perform(int Msg, int WParam, global::System.IntPtr LParam) { return Perform(Msg, new global::System.IntPtr(WParam), LParam); }
         /// <summary>The control's window procedure: hands the message to Dispatch.</summary>

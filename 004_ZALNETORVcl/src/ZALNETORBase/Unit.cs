@@ -57,7 +57,7 @@ namespace ZALNETOR.Vcl.ZALNETORBase
     }
 
     /// <summary>
-    /// The resource bitmap holds 13-pixel-wide glyphs side by side. For every kind except gkText,
+    /// The resource bitmap holds 13-pixel-wide glyphs side by side. For every kind except gkCustom,
     /// the glyph at index Kind-1 is copied to the left edge, and the width is then cut to 13. For
     /// example, Kind 3 copies x 26..39.
     /// </summary>
@@ -66,9 +66,9 @@ namespace ZALNETOR.Vcl.ZALNETORBase
       if (aValue == null)
         return;
       aValue.LoadFromResourceName("LMDBMPGLYPH", "LMDBMPCore", System.Reflection.Assembly.GetExecutingAssembly(), (System.Globalization.CultureInfo) null);
-      // The cast to sbyte relies on the enum's ordinal. gkText skips the copy and keeps the first
+      // The cast to sbyte relies on the enum's ordinal. gkCustom skips the copy and keeps the first
       // 13 columns.
-      if (Kind != TLMDGlyphKind.gkText)
+      if (Kind != TLMDGlyphKind.gkCustom)
         aValue.Canvas.CopyRect(Borland.Vcl.Types.Unit.Rect(0, 0, 13, 14), aValue.Canvas, Borland.Vcl.Types.Unit.Rect(((sbyte) Kind - 1) * 13, 0, (sbyte) Kind * 13, 14));
       aValue.Width = 13;
     }
