@@ -148,6 +148,8 @@ namespace Borland.Vcl.Messages
 
     public static partial class Unit
     {
+        public const int EM_GETRECT = 0x00B2, EM_SETRECT = 0x00B3, EM_SETRECTNP = 0x00B4;
+
         /// <summary>Sends Msg with a record: the record is copied to native memory for the call and LParam points at it.</summary>
         public static int SendStructMessage<T>(uint Handle, int Msg, int WParam, T LParam) where T : struct
         {

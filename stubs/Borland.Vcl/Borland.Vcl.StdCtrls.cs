@@ -48,6 +48,15 @@ namespace Borland.Vcl.StdCtrls
         protected internal virtual void Change() { if (OnChange != null) OnChange(this); }
         public TCustomEdit() : this(null) { }
         public TCustomEdit(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        // Members the spin edits use (the host keeps them as plain state).
+        public bool AutoSelect { get; set; } = true;
+        public global::Borland.Vcl.Forms.TBorderStyle BorderStyle { get; set; } = global::Borland.Vcl.Forms.TBorderStyle.bsSingle;
+        public int MaxLength { get; set; }
+        public bool ReadOnly { get; set; }
+        public int SelStart { get; set; }
+        public int SelLength { get; set; }
+        public void SelectAll() { SelStart = 0; SelLength = Text == null ? 0 : Text.Length; }
+        public override void CMTextChanged(ref global::Borland.Vcl.Messages.TMessage Message) { base.CMTextChanged(ref Message); Change(); }
     }
     public partial class TCustomGroupBox : global::Borland.Vcl.Controls.TCustomControl
     {
@@ -78,6 +87,18 @@ namespace Borland.Vcl.StdCtrls
     {
         public TCustomMemo() : this(null) { }
         public TCustomMemo(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        private global::Borland.Vcl.Classes.TStringList FLines;
+        /// <summary>The memo's lines; a change to them is a change of the memo (OnChange). Setting copies the given lines.</summary>
+        public global::Borland.Vcl.Classes.TStrings Lines
+        {
+            get
+            {
+                if (FLines == null) { FLines = new global::Borland.Vcl.Classes.TStringList(); FLines.OnChange = delegate (object Sender) { Change(); }; }
+                return FLines;
+            }
+            set { Lines.Assign(value); }
+        }
+        public TScrollStyle ScrollBars { get; set; }
     }
     public delegate void TDrawItemEvent(Borland.Vcl.Controls.TWinControl Control, int Index, Borland.Vcl.Types.TRect Rect, Borland.Vcl.Windows.TOwnerDrawState State);
     public partial class TEdit : TCustomEdit

@@ -333,6 +333,21 @@ namespace Borland.Vcl.Windows
             return global::System.IntPtr.Zero;
         }
 
+        /// <summary>Sleeps dwMilliseconds; 0 as nothing can cut the sleep short here.</summary>
+        public static uint SleepEx(uint dwMilliseconds, global::Borland.Delphi.System.LongBool bAlertable)
+        {
+            global::System.Threading.Thread.Sleep((int)dwMilliseconds);
+            return 0;
+        }
+        /// <summary>The system's double-click time in milliseconds (500, the Windows default).</summary>
+        public static uint GetDoubleClickTime() { return 500; }
+        /// <summary>Delivers the message to the window's procedure (there is no message queue here); false when there is no such window.</summary>
+        public static bool PostMessage(uint hWnd, uint Msg, int wParam, int lParam)
+        {
+            lock (FWindows) { if (!FWindows.ContainsKey(hWnd)) return false; }
+            SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam));
+            return true;
+        }
         /// <summary>Calls the window's procedure with the message and returns its result; 0 when there is no such window.</summary>
         public static global::System.IntPtr SendMessage(uint hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
         {
@@ -1529,6 +1544,9 @@ namespace Borland.Vcl.Windows
             return (LongBool)1;
         }
         public static LongBool CloseHandle(global::System.IntPtr hObject) { return CloseHandle(hObject.ToInt32()); }
+        /// <summary>The system beep (the stand-in makes no sound).</summary>
+        public static LongBool MessageBeep(uint uType) { return (LongBool)1; }
+        public const int ES_LEFT = 0x0000, ES_CENTER = 0x0001, ES_RIGHT = 0x0002, ES_MULTILINE = 0x0004, WS_CLIPCHILDREN = 0x02000000, WS_CLIPSIBLINGS = 0x04000000;
         // Synchronisation objects: a handle per .NET wait handle (same handle table as the files).
         public const uint WAIT_OBJECT_0 = 0, WAIT_ABANDONED = 0x80, WAIT_TIMEOUT = 0x102, WAIT_FAILED = 0xFFFFFFFF, INFINITE = 0xFFFFFFFF;
         private static T HandleObject<T>(int h) where T : class { object o; lock (FHandles) { FHandles.TryGetValue(h, out o); } return o as T; }
@@ -1643,6 +1661,7 @@ namespace Borland.Vcl.Windows
         public static global::System.IntPtr DefWindowProc(int hWnd, uint Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return global::System.IntPtr.Zero; }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, int lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam)).ToInt64(); }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, global::System.IntPtr lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), lParam).ToInt64(); }
+        public static int SendMessage(global::System.IntPtr hWnd, uint Msg, int wParam, int lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
         public static LongBool GetCursorPos(out global::Borland.Vcl.Types.TPoint lpPoint)
         {
             global::System.Drawing.Point p = global::System.Windows.Forms.Control.MousePosition;
