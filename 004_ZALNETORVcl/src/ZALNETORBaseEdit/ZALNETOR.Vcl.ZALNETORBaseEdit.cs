@@ -599,9 +599,9 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 						}
 					}
 				
-					// Overwrite mode (emDefault cleared): the character under the caret is
+					// Overwrite mode (emInsert cleared): the character under the caret is
 					// replaced, and a whole CR/LF pair counts as one character.
-					if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emDefault) == 0)
+					if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emInsert) == 0)
 					{
 						FSelLength = 1;
 						if ((Borland.Delphi.System.Unit.get_Length(FText) >= FSelStart) && (FText[FSelStart - 1] == '\r'))
@@ -1532,9 +1532,8 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		
 		/// <summary>
 		/// Handles navigation and editing keys. The modifier state is taken from the
-		/// application-wide EditMode bits that KeyDown keeps up to date: emCopy means Ctrl,
-		/// emEnableIns means Alt, and emPaste means Shift. emDefault is the insert/overwrite
-		/// toggle.
+		/// application-wide EditMode bits that KeyDown keeps up to date: emCtrl, emAlt and
+		/// emShift for the modifier keys, and emInsert for the insert/overwrite toggle.
 		/// </summary>
 		protected internal virtual void GetCommandKey(ref ushort KeyCode, TShiftState Shift)
 		{
@@ -1548,25 +1547,25 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 					// between insert and overwrite mode. The toggle is application-wide and not
 					// per control.
 					case 45: // #45
-						if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emPaste) != 0 && (FEnableKeyInput))
+						if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emShift) != 0 && (FEnableKeyInput))
 						{
 							PasteFromClipboard();
 						}
 						else
 						{
-							if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emCopy) != 0)
+							if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emCtrl) != 0)
 							{
 								CopyToClipboard();
 							}
-							else if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emEnableIns) == 0)
+							else if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emAlt) == 0)
 							{
-								if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emDefault) != 0)
+								if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emInsert) != 0)
 								{
-									ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode = ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & ~TLMDEditModes.emDefault;
+									ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode = ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & ~TLMDEditModes.emInsert;
 								}
 								else
 								{
-									ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode = ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode | TLMDEditModes.emDefault;
+									ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode = ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode | TLMDEditModes.emInsert;
 								}
 							}
 						}
@@ -1574,13 +1573,13 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 					case 13: // #13
 						// Enter is turned into a message sent to the top-level parent only when
 						// TabOnEnter is set and Ctrl is not held.
-						if ((FTabEnter) && ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emCopy) == 0))
+						if ((FTabEnter) && ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emCtrl) == 0))
 						{
 							Borland.Vcl.Windows.Unit.SendMessage(GetTopParentHandle(), 40u, 0, 0);
 						}
 						break;
 					case 36: // #36
-						if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emCopy) != 0)
+						if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emCtrl) != 0)
 						{
 							CurrentChar = 1;
 						}
@@ -1602,12 +1601,12 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 								CurrentChar = CC - 1;
 							else
 								CurrentChar = CC;
-							if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emCopy) != 0)
+							if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emCtrl) != 0)
 							{
 								GotoPrevWord();
 							}
 						}
-						else if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emPaste) == 0)
+						else if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emShift) == 0)
 						{
 							SelLength = 0;
 						}
@@ -1619,12 +1618,12 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 							CurrentChar = FCurrentChar + 1;
 							if ((FCurrentChar <= Borland.Delphi.System.Unit.get_Length(Text)) && (Text[FCurrentChar - 1] == '\n'))
 								CurrentChar = FCurrentChar + 1;
-							if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emCopy) != 0)
+							if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emCtrl) != 0)
 							{
 								GotoNextWord();
 							}
 						}
-						else if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emPaste) == 0)
+						else if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emShift) == 0)
 						{
 							SelLength = 0;
 						}
@@ -1634,7 +1633,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 						// widened to the one character under the caret before it is removed.
 						if (!FEnableKeyInput)
 							break;
-						if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emPaste) != 0)
+						if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emShift) != 0)
 						{
 							CutToClipboard();
 						}
@@ -1938,17 +1937,17 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			base.KeyDown(ref Key, Shift);
 			Modes = ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode;
 			if ((Shift & TShiftState.ssCtrl) != 0)
-				Modes |= TLMDEditModes.emCopy;
+				Modes |= TLMDEditModes.emCtrl;
 			else
-				Modes &= ~TLMDEditModes.emCopy;
+				Modes &= ~TLMDEditModes.emCtrl;
 			if ((Shift & TShiftState.ssAlt) != 0)
-				Modes |= TLMDEditModes.emEnableIns;
+				Modes |= TLMDEditModes.emAlt;
 			else
-				Modes &= ~TLMDEditModes.emEnableIns;
+				Modes &= ~TLMDEditModes.emAlt;
 			if ((Shift & TShiftState.ssShift) != 0)
-				Modes |= TLMDEditModes.emPaste;
+				Modes |= TLMDEditModes.emShift;
 			else
-				Modes &= ~TLMDEditModes.emPaste;
+				Modes &= ~TLMDEditModes.emShift;
 			if (ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode != Modes)
 				ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode = Modes;
 			GetCommandKey(ref Key, Shift);
@@ -1964,17 +1963,17 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			base.KeyUp(ref Key, Shift);
 			Modes = ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode;
 			if ((Shift & TShiftState.ssCtrl) != 0)
-				Modes |= TLMDEditModes.emCopy;
+				Modes |= TLMDEditModes.emCtrl;
 			else
-				Modes &= ~TLMDEditModes.emCopy;
+				Modes &= ~TLMDEditModes.emCtrl;
 			if ((Shift & TShiftState.ssAlt) != 0)
-				Modes |= TLMDEditModes.emEnableIns;
+				Modes |= TLMDEditModes.emAlt;
 			else
-				Modes &= ~TLMDEditModes.emEnableIns;
+				Modes &= ~TLMDEditModes.emAlt;
 			if ((Shift & TShiftState.ssShift) != 0)
-				Modes |= TLMDEditModes.emPaste;
+				Modes |= TLMDEditModes.emShift;
 			else
-				Modes &= ~TLMDEditModes.emPaste;
+				Modes &= ~TLMDEditModes.emShift;
 			if (ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode != Modes)
 				ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode = Modes;
 		}
@@ -2454,7 +2453,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		
 		/// <summary>
 		/// Grows, shrinks or moves the selection after the caret moved from FPrevCharPos to
-		/// FCurrentChar. It extends only while the Shift bit (emPaste) is set or FSelMode is on;
+		/// FCurrentChar. It extends only while the Shift bit (emShift) is set or FSelMode is on;
 		/// otherwise it collapses to an empty selection at the caret. Nothing changes while a
 		/// character is being typed (FInsert) or a drag is under way.
 		/// </summary>
@@ -2464,9 +2463,9 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			{
 				// Without FUserSelect a leftover Shift bit is cleared first, so it cannot start a
 				// selection on its own.
-				if (!FUserSelect && ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emPaste) != 0))
-					ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode = ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & ~TLMDEditModes.emPaste;
-				if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emPaste) != 0 || FSelMode)
+				if (!FUserSelect && ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emShift) != 0))
+					ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode = ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & ~TLMDEditModes.emShift;
+				if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emShift) != 0 || FSelMode)
 					if (FSelLength == 0)
 					{
 						// A new selection spans the distance the caret moved. For example, going
@@ -3163,7 +3162,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		/// </summary>
 		private static bool IsEditCommandModeOn()
 		{
-			return ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emCopy) != 0) && ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emEnableIns) == 0);
+			return ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emCtrl) != 0) && ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emAlt) == 0);
 		}
 		
 		#endregion

@@ -807,7 +807,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                                 msk |= 2;
                             if (!Enabled)
                                 msk |= 4;
-                            XPStyles.DrawThemeBackground(ThemeManager.ZALNETORThemeService()[TLMDThemedItem.tiListBox], dc, 1,
+                            XPStyles.DrawThemeBackground(ThemeManager.ZALNETORThemeService()[TLMDThemedItem.tiEdit], dc, 1,
                               msk, r, IntPtr.Zero);
                         }
                         finally
@@ -1835,7 +1835,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                 FEdit = new TLMDCustomListBoxEdit(this);
                 FEdit.Parent = this;
 
-                if ((FEditOptions & TLMDListBoxEditOptions.lboEditSurface) != 0)
+                if ((FEditOptions & TLMDListBoxEditOptions.lboNo3DFrame) != 0)
                 {
                     FEdit.Ctl3D = false;
                 }
@@ -1904,7 +1904,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                     }
                 }
 
-                if ((FEditOptions & TLMDListBoxEditOptions.lboAutoSelectAll) != 0)
+                if ((FEditOptions & TLMDListBoxEditOptions.lboSelectText) != 0)
                 {
                     FEdit.SelectAll();
                 }

@@ -1955,7 +1955,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 						SelText = "\u0009";
 					break;
 				case VK_RETURN:
-					if (!TabOnEnter || ((int) ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & ((int) TLMDEditMode.lmeControl)) != 0)
+					if (!TabOnEnter || ((int) ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & ((int) TLMDEditModes.emCtrl)) != 0)
 					{
 						// Return on the last visible row scrolls one row first, so the new line
 						// shows.
@@ -2034,7 +2034,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 					break;
 				case VK_END: 
 	//*** CTRL_End ***
-					if (((int) ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & ((int) TLMDEditMode.lmeControl)) != 0)
+					if (((int) ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & ((int) TLMDEditModes.emCtrl)) != 0)
 					{
 						CurrentChar = (FText==null?0:FText.Length);
 						CurrentChar += 1;
