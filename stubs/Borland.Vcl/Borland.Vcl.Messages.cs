@@ -46,7 +46,11 @@ namespace Borland.Vcl.Messages
     }
     public partial class TWMDrawItem : global::Borland.Vcl.Messages.TWMNoParams { public TWMDrawItem(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMDrawItem(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
         public int Ctl { get { return (int)OriginalMessage.WParam.ToInt64(); } }
-        public global::System.IntPtr DrawItemStruct { get { return OriginalMessage.LParam; } }
+        /// <summary>The record LParam points at.</summary>
+        public global::Borland.Vcl.Windows.tagDRAWITEMSTRUCT DrawItemStruct
+        {
+            get { return (global::Borland.Vcl.Windows.tagDRAWITEMSTRUCT)global::System.Runtime.InteropServices.Marshal.PtrToStructure(OriginalMessage.LParam, typeof(global::Borland.Vcl.Windows.tagDRAWITEMSTRUCT)); }
+        }
     }
     public partial class TWMEnable : global::Borland.Vcl.Messages.TWMNoParams { public TWMEnable(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMEnable(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
         public bool Enabled { get { return OriginalMessage.WParam != global::System.IntPtr.Zero; } }
@@ -258,6 +262,13 @@ namespace Borland.Vcl.Messages
         public const int WM_NCMBUTTONDOWN = 0x00A7;
         public const int WM_NCMBUTTONUP = 0x00A8;
         public const int WM_NCMBUTTONDBLCLK = 0x00A9;
+        public const int LB_ADDSTRING = 0x0180;
+        public const int LB_INSERTSTRING = 0x0181;
+        public const int LB_DELETESTRING = 0x0182;
+        public const int LB_RESETCONTENT = 0x0184;
+        public const int LB_GETTOPINDEX = 0x018E;
+        public const int LB_SETHORIZONTALEXTENT = 0x0194;
+        public const int LB_SETITEMHEIGHT = 0x01A0;
         public const int WM_KEYFIRST = 0x0100;
         public const int WM_KEYDOWN = 0x0100;
         public const int WM_KEYUP = 0x0101;

@@ -82,6 +82,67 @@ namespace Borland.Vcl.StdCtrls
         public virtual void DeleteSelected() { }
         public TCustomListBox() : this(null) { }
         public TCustomListBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        private global::Borland.Vcl.Classes.TStringList FItems;
+        private global::System.Collections.Generic.List<int> FSelected = new global::System.Collections.Generic.List<int>();
+        private int FItemIndex = -1;
+        private int FTopIndex;
+        private int FItemHeight = 16;
+        private global::Borland.Vcl.Graphics.TCanvas FCanvas;
+        /// <summary>The list box's strings; a sorted list box keeps them sorted. Setting copies the given strings.</summary>
+        public global::Borland.Vcl.Classes.TStrings Items
+        {
+            get { if (FItems == null) FItems = new global::Borland.Vcl.Classes.TStringList(); return FItems; }
+            set { Items.Assign(value); }
+        }
+        private int FVirtualCount;
+        /// <summary>The number of items; a virtual list box (lbVirtual, lbVirtualOwnerDraw) keeps the count it is given.</summary>
+        public int Count
+        {
+            get { return Style == TListBoxStyle.lbVirtual || Style == TListBoxStyle.lbVirtualOwnerDraw ? FVirtualCount : Items.Count; }
+            set { if (Style == TListBoxStyle.lbVirtual || Style == TListBoxStyle.lbVirtualOwnerDraw) FVirtualCount = value; }
+        }
+        /// <summary>The selected item, -1 for none; an index outside the items selects none.</summary>
+        public virtual int ItemIndex
+        {
+            get { return FItemIndex < Items.Count ? FItemIndex : -1; }
+            set { FItemIndex = value >= 0 && value < Items.Count ? value : -1; if (!MultiSelect) { FSelected.Clear(); if (FItemIndex >= 0) FSelected.Add(FItemIndex); } }
+        }
+        public bool get_Selected(int Index) { if (Index < 0 || Index >= Items.Count) throw new global::Borland.Vcl.Classes.EListError("List index out of bounds (" + Index + ")"); return MultiSelect ? FSelected.Contains(Index) : Index == ItemIndex; }
+        public void set_Selected(int Index, bool Value)
+        {
+            if (Index < 0 || Index >= Items.Count) throw new global::Borland.Vcl.Classes.EListError("List index out of bounds (" + Index + ")");
+            if (!MultiSelect) { if (Value) ItemIndex = Index; else if (ItemIndex == Index) ItemIndex = -1; return; }
+            if (Value && !FSelected.Contains(Index)) FSelected.Add(Index);
+            if (!Value) FSelected.Remove(Index);
+        }
+        public int SelCount { get { return MultiSelect ? FSelected.Count : -1; } }
+        public TListBoxStyle Style { get; set; }
+        public bool Sorted { get { return ((global::Borland.Vcl.Classes.TStringList)Items).Sorted; } set { ((global::Borland.Vcl.Classes.TStringList)Items).Sorted = value; } }
+        public bool MultiSelect { get; set; }
+        public bool ExtendedSelect { get; set; } = true;
+        public bool IntegralHeight { get; set; }
+        public virtual int ItemHeight { get { return FItemHeight; } set { if (value > 0) FItemHeight = value; } }
+        public global::Borland.Vcl.Forms.TBorderStyle BorderStyle { get; set; } = global::Borland.Vcl.Forms.TBorderStyle.bsSingle;
+        public global::Borland.Vcl.Controls.TImeMode ImeMode { get; set; } = global::Borland.Vcl.Controls.TImeMode.imDontCare;
+        public string ImeName { get; set; } = "";
+        public int TopIndex { get { return FTopIndex; } set { FTopIndex = value < 0 ? 0 : value; } }
+        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
+        /// <summary>The rectangle of item Index: rows of ItemHeight from the top index down.</summary>
+        public global::Borland.Vcl.Types.TRect ItemRect(int Index)
+        {
+            int top = (Index - TopIndex) * ItemHeight;
+            return global::Borland.Vcl.Types.Unit.Rect(0, top, ClientWidth, top + ItemHeight);
+        }
+        /// <summary>The item under Pos; past the last item, -1 when Existing is set, else the item count.</summary>
+        public int ItemAtPos(global::Borland.Vcl.Types.TPoint Pos, bool Existing)
+        {
+            if (Pos.Y >= 0 && Pos.X >= 0 && Pos.X < ClientWidth)
+            {
+                int i = TopIndex + Pos.Y / ItemHeight;
+                if (i < Items.Count) return i;
+            }
+            return Existing ? -1 : Items.Count;
+        }
     }
     public partial class TCustomMemo : TCustomEdit
     {

@@ -111,7 +111,18 @@ namespace Borland.Vcl.Windows
         public uint dsOffset;
         public void __Initialize__() { dsBitfields = new uint[3]; }
     }
-    public partial struct tagDRAWITEMSTRUCT { }
+    public partial struct tagDRAWITEMSTRUCT
+    {
+        public uint CtlType;
+        public uint CtlID;
+        public uint itemID;
+        public uint itemAction;
+        public uint itemState;
+        public uint hwndItem;
+        public uint hDC;
+        public global::Borland.Vcl.Types.TRect rcItem;
+        public global::System.IntPtr itemData;
+    }
     public partial struct tagLOGBRUSH
     {
         public uint lbStyle;
