@@ -10,3 +10,11 @@ namespace Borland.Vcl.Consts
         public const string SInvalidBitmap = "Bitmap image is not valid";
     }
 }
+
+namespace Borland.Vcl.Consts
+{
+    public static partial class Unit
+    {
+        public const string SCustomColors = "Custom Colors";
+    }
+}
