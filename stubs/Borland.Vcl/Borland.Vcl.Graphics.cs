@@ -457,19 +457,6 @@ namespace Borland.Vcl.Graphics
             }
         }
         public override void LoadFromStream(global::Borland.Vcl.Classes.TStream Stream) { LoadFromBytes(ReadRest(Stream)); }
-        /// <summary>Loads the bitmap named ResName from the resource set BaseName of the assembly (bytes or a picture).</summary>
-        public void LoadFromResourceName(string ResName, string BaseName, global::System.Reflection.Assembly Asm, global::System.Globalization.CultureInfo Culture)
-        {
-            object o = new global::System.Resources.ResourceManager(BaseName, Asm).GetObject(ResName, Culture);
-            global::System.Drawing.Image img = o as global::System.Drawing.Image;
-            if (img != null)
-            {
-                global::System.IO.MemoryStream ms = new global::System.IO.MemoryStream();
-                img.Save(ms, global::System.Drawing.Imaging.ImageFormat.Bmp);
-                o = ms.ToArray();
-            }
-            LoadFromBytes((byte[])o);
-        }
         public override void SaveToStream(global::Borland.Vcl.Classes.TStream Stream)
         {
             byte[] data = SaveToBytes();

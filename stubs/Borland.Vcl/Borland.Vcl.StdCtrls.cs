@@ -261,17 +261,6 @@ namespace Borland.Vcl.StdCtrls
         public int ItemHeight { get; set; } = 16;
         public global::Borland.Vcl.Classes.TNotifyEvent OnDropDown { get; set; }
     }
-    public partial class TCustomListBox
-    {
-        private global::Borland.Vcl.Classes.TStrings FItems;
-        private global::Borland.Vcl.Graphics.TCanvas FCanvas;
-        public global::Borland.Vcl.Classes.TStrings Items { get { if (FItems == null) FItems = new global::Borland.Vcl.Classes.TStringList(); return FItems; } set { Items.Assign(value); } }
-        /// <summary>The selected item's index, -1 where none.</summary>
-        public int ItemIndex { get; set; } = -1;
-        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
-        public TListBoxStyle Style { get; set; }
-        public int ItemHeight { get; set; } = 16;
-    }
     public partial class TCustomLabel
     {
         public global::Borland.Vcl.Classes.TAlignment Alignment { get; set; }
