@@ -3,8 +3,33 @@ namespace Borland.Vcl.Printers
 {
     [global::System.Flags] public enum TPrinterCapabilities { pcCopies = 0x1, pcOrientation = 0x2, pcCollation = 0x4 }
 
+    public partial class TPrinter
+    {
+        private global::Borland.Vcl.Classes.TStringList FPrinters;
+        /// <summary>The names of the printers installed on this machine.</summary>
+        public global::Borland.Vcl.Classes.TStrings Printers
+        {
+            get
+            {
+                if (FPrinters == null)
+                {
+                    FPrinters = new global::Borland.Vcl.Classes.TStringList();
+                    try
+                    {
+                        foreach (string n in global::System.Drawing.Printing.PrinterSettings.InstalledPrinters) FPrinters.Add(n);
+                    }
+                    catch (global::System.Exception) { }
+                }
+                return FPrinters;
+            }
+        }
+    }
+
     public static partial class Unit
     {
+        private static TPrinter FPrinter;
+        /// <summary>The global printer object.</summary>
+        public static TPrinter Printer() { if (FPrinter == null) FPrinter = new TPrinter(); return FPrinter; }
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }

@@ -61,7 +61,12 @@ namespace Borland.Vcl.Windows
     public partial struct _SYSTEM_INFO { }
     public partial struct _TIME_ZONE_INFORMATION { }
     public partial struct _TOKEN_PRIVILEGES { }
-    public partial struct tagANIMATIONINFO { }
+    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
+    public partial struct tagANIMATIONINFO
+    {
+        public uint cbSize;
+        public int iMinAnimate;
+    }
     public partial struct tagBITMAP
     {
         public int bmType;
@@ -1349,6 +1354,58 @@ namespace Borland.Vcl.Windows
         }
         /// <summary>Nothing is answered (the settings are Windows', not this machine's).</summary>
         public static LongBool SystemParametersInfo(uint uiAction, uint uiParam, ref int pvParam, uint fWinIni) { return (LongBool)0; }
+        public static LongBool SystemParametersInfo(uint uiAction, uint uiParam, ref tagANIMATIONINFO pvParam, uint fWinIni) { return (LongBool)0; }
+        /// <summary>SPI_GETWORKAREA answers with the primary screen's working area; nothing else is answered.</summary>
+        public static LongBool SystemParametersInfo(uint uiAction, uint uiParam, ref global::Borland.Vcl.Types.TRect pvParam, uint fWinIni)
+        {
+            if (uiAction != SPI_GETWORKAREA) return (LongBool)0;
+            global::System.Drawing.Rectangle r = global::System.Windows.Forms.Screen.PrimaryScreen.WorkingArea;
+            pvParam.Left = r.Left; pvParam.Top = r.Top; pvParam.Right = r.Right; pvParam.Bottom = r.Bottom;
+            return (LongBool)1;
+        }
+        public const int VK_CAPITAL = 0x14, VK_NUMLOCK = 0x90, VK_SCROLL = 0x91;
+        public const int KEYEVENTF_EXTENDEDKEY = 0x1, KEYEVENTF_KEYUP = 0x2;
+        public const uint SPI_GETBEEP = 0x01, SPI_SETBEEP = 0x02, SPI_GETKEYBOARDSPEED = 0x0A, SPI_SETKEYBOARDSPEED = 0x0B,
+            SPI_GETSCREENSAVEACTIVE = 0x10, SPI_SETSCREENSAVEACTIVE = 0x11, SPI_SETDESKWALLPAPER = 0x14, SPI_GETKEYBOARDDELAY = 0x16,
+            SPI_SETKEYBOARDDELAY = 0x17, SPI_SETDRAGFULLWINDOWS = 0x25, SPI_GETDRAGFULLWINDOWS = 0x26, SPI_GETWORKAREA = 0x30,
+            SPI_GETANIMATION = 0x48, SPI_SETANIMATION = 0x49, SPI_SETFONTSMOOTHING = 0x4B, SPI_GETSNAPTODEFBUTTON = 0x5F,
+            SPI_SETSNAPTODEFBUTTON = 0x60;
+        public const int SPIF_UPDATEINIFILE = 0x1, SPIF_SENDCHANGE = 0x2;
+        public const int LOCALE_SLIST = 0x0C, LOCALE_IMEASURE = 0x0D, LOCALE_SDECIMAL = 0x0E, LOCALE_STHOUSAND = 0x0F, LOCALE_SGROUPING = 0x10,
+            LOCALE_IDIGITS = 0x11, LOCALE_ILZERO = 0x12, LOCALE_SCURRENCY = 0x14, LOCALE_SMONDECIMALSEP = 0x16, LOCALE_SMONTHOUSANDSEP = 0x17,
+            LOCALE_SMONGROUPING = 0x18, LOCALE_ICURRDIGITS = 0x19, LOCALE_ICURRENCY = 0x1B, LOCALE_INEGCURR = 0x1C, LOCALE_SDATE = 0x1D,
+            LOCALE_STIME = 0x1E, LOCALE_SSHORTDATE = 0x1F, LOCALE_SLONGDATE = 0x20, LOCALE_ITIME = 0x23, LOCALE_S1159 = 0x28, LOCALE_S2359 = 0x29,
+            LOCALE_SPOSITIVESIGN = 0x50, LOCALE_SNEGATIVESIGN = 0x51, LOCALE_STIMEFORMAT = 0x1003, LOCALE_ICALENDARTYPE = 0x1009,
+            LOCALE_IFIRSTDAYOFWEEK = 0x100C, LOCALE_IFIRSTWEEKOFYEAR = 0x100D, LOCALE_INEGNUMBER = 0x1010;
+        private static readonly byte[] FKeyboardState = new byte[256];
+        /// <summary>Key presses are not sent anywhere: there is no Windows input queue here.</summary>
+        public static void keybd_event(byte bVk, byte bScan, uint dwFlags, uint dwExtraInfo) { }
+        /// <summary>The key state table as last set (all keys up at first).</summary>
+        public static LongBool GetKeyboardState(byte[] lpKeyState)
+        {
+            lock (FKeyboardState) global::System.Array.Copy(FKeyboardState, lpKeyState, 256);
+            return (LongBool)1;
+        }
+        public static LongBool SetKeyboardState(byte[] lpKeyState)
+        {
+            lock (FKeyboardState) global::System.Array.Copy(lpKeyState, FKeyboardState, 256);
+            return (LongBool)1;
+        }
+        /// <summary>The user's locale settings are not written here (they are Windows'); false.</summary>
+        public static LongBool SetLocaleInfo(uint Locale, uint LCType, string lpLCData) { return (LongBool)0; }
+        /// <summary>Expands %name% references from this process's environment; the length needed (with the terminating null).</summary>
+        public static uint ExpandEnvironmentStrings(string lpSrc, global::System.Text.StringBuilder lpDst, uint nSize)
+        {
+            string s = global::System.Environment.ExpandEnvironmentVariables(lpSrc);
+            if (s.Length < nSize) { lpDst.Length = 0; lpDst.Append(s); }
+            return (uint)s.Length + 1;
+        }
+        /// <summary>Sets (or with null removes) a variable of this process's environment.</summary>
+        public static LongBool SetEnvironmentVariable(string lpName, string lpValue)
+        {
+            global::System.Environment.SetEnvironmentVariable(lpName, lpValue);
+            return (LongBool)1;
+        }
         public static LongBool SystemParametersInfo(uint uiAction, uint uiParam, ref LongBool pvParam, uint fWinIni) { return (LongBool)0; }
         public static LongBool SystemParametersInfo(uint uiAction, uint uiParam, global::System.IntPtr pvParam, uint fWinIni) { return (LongBool)0; }
 
