@@ -1,0 +1,100 @@
+using System;
+using System.Threading;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Types;
+using Xunit;
+using ZALNETOR.Vcl.ZALNETOROneInstance;
+using ZALNETOR.Vcl.ZALNETORPointList;
+using ZALNETOR.Vcl.ZALNETORStopWatch;
+using ZALNETOR.Vcl.ZALNETORSysInfo;
+using ZALNETOR.Vcl.ZALNETORTimer;
+using ZALNETOR.Vcl.ZALNETORTripleClick;
+
+namespace ZALNETOR.Tests
+{
+    /// <summary>Part 004's system components: high-resolution timer, stop watch, system information, one instance, triple click, point list.</summary>
+    public class Part004PanelsSystemTests
+    {
+        [Fact]
+        public void HiTimerFiresOnItsThread()
+        {
+            var timer = new TLMDHiTimer(null);
+            int ticks = 0;
+            var fired = new ManualResetEventSlim();
+            timer.Synchronize = false;
+            timer.Interval = 10;
+            timer.OnTimer += s => { if (Interlocked.Increment(ref ticks) >= 3) fired.Set(); };
+            timer.Enabled = true;
+            Assert.True(fired.Wait(5000));
+            timer.Enabled = false;
+            timer.Dispose();
+        }
+
+        [Fact]
+        public void StopWatchMeasuresTheTimeBetweenStartAndStop()
+        {
+            var watch = new TLMDStopWatch(null);
+            watch.Start();
+            Assert.True(watch.Active);
+            Thread.Sleep(120);
+            double t = watch.Stop();
+            Assert.False(watch.Active);
+            Assert.InRange(t, 0.1, 5.0);
+            Assert.Equal(t, watch.Time);
+            Assert.Equal(0.0, watch.Stop());
+        }
+
+        [Fact]
+        public void SysInfoReadsThisMachine()
+        {
+            var info = new TLMDSysInfo(null);
+            Assert.Equal(Environment.MachineName, info.get_Computername(), StringComparer.OrdinalIgnoreCase);
+            Environment.SetEnvironmentVariable("P004B_PROBE", "probe-value");
+            Assert.Equal("probe-value", info.GetEnvironmentValue("%P004B_PROBE%"));
+            Assert.Equal("", info.GetEnvironmentValue("no reference"));
+        }
+
+        [Fact]
+        public void OneInstanceAllowsOneComponentPerProcess()
+        {
+            var first = new TLMDOneInstance(null);
+            Assert.ThrowsAny<Exception>(() => new TLMDOneInstance(null));
+            first.Dispose();
+        }
+
+        [Fact]
+        public void TripleClickFiresOnTheThirdClickInPlace()
+        {
+            var control = new TWinControl(null);
+            var triple = new TLMDTripleClick(null);
+            triple.DoubleClickTimeout = 5000;
+            triple.Control = control;
+            int fired = 0;
+            triple.OnTripleClick += s => { Assert.Same(control, s); fired++; };
+            int at = (20 << 16) | 10;
+            control.Perform(0x0201, 0, at);
+            control.Perform(0x0201, 0, at);
+            Assert.Equal(0, fired);
+            control.Perform(0x0201, 0, at);
+            Assert.Equal(1, fired);
+            // a click away from the first one starts a new sequence
+            control.Perform(0x0201, 0, at);
+            control.Perform(0x0201, 0, (20 << 16) | 60);
+            control.Perform(0x0201, 0, (20 << 16) | 60);
+            Assert.Equal(1, fired);
+        }
+
+        [Fact]
+        public void PointListPacksPointsIntoSixteenBits()
+        {
+            var list = new TLMDPointList();
+            list.AddPoint(new TPoint(3, 4));
+            list.AddPoint(new TPoint(-1, 70000));
+            Assert.Equal(2, list.Count);
+            Assert.Equal(3, list[0].X);
+            Assert.Equal(4, list[0].Y);
+            Assert.Equal(65535, list[1].X);
+            Assert.Equal(4464, list[1].Y);
+        }
+    }
+}
