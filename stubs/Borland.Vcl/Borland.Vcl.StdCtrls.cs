@@ -3,6 +3,9 @@ namespace Borland.Vcl.StdCtrls
 {
     public partial class TButton : TButtonControl
     {
+        private bool FDefault;
+        /// <summary>The form's default button (the one Enter presses).</summary>
+        public bool Default { get { return FDefault; } set { if (FDefault != value) { FDefault = value; SetButtonStyle(value); } } }
         protected internal virtual void SetButtonStyle(bool ADefault) { }
         public TButton() : this(null) { }
         public TButton(global::System.ComponentModel.Component AOwner) : base(AOwner) { }

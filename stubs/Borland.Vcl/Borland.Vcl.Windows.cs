@@ -1719,6 +1719,10 @@ namespace Borland.Vcl.Windows
         public static int SendMessage(uint hWnd, uint Msg, int wParam, int lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam)).ToInt64(); }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, global::System.IntPtr lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), lParam).ToInt64(); }
         public static int SendMessage(global::System.IntPtr hWnd, uint Msg, int wParam, int lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
+        /// <summary>The mouse pointer is the host's: it is not moved or confined here.</summary>
+        public static LongBool SetCursorPos(int X, int Y) { return (LongBool)1; }
+        public static LongBool ClipCursor(ref global::Borland.Vcl.Types.TRect lpRect) { return (LongBool)1; }
+        public static LongBool ClipCursor(global::System.IntPtr lpRect) { return (LongBool)1; }
         public static LongBool GetCursorPos(out global::Borland.Vcl.Types.TPoint lpPoint)
         {
             global::System.Drawing.Point p = global::System.Windows.Forms.Control.MousePosition;

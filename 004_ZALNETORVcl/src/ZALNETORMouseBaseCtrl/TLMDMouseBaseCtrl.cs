@@ -35,7 +35,7 @@ public class TLMDMouseBaseCtrl : TLMDWndProcComponent
 		{
 			FControl = aControl;
 			if (FControl != null)
-				FControl.FreeNotification(this);
+				TComponentHelper.FreeNotification(FControl, this);
 		}
 	}
 
@@ -175,13 +175,13 @@ public class TLMDMouseBaseCtrl : TLMDWndProcComponent
 		FAutoActive = false;
 	} // Create
 
-	public override void Destroy()
+	public override void Dispose()
 	{
 		if (!Disposed_)
 		{
 			FControl = null;
 
-			base.Destroy();
+			base.Dispose();
 			Disposed_ = true;
 		}
 	} // Destroy

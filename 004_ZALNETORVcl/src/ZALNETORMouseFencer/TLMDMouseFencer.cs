@@ -42,14 +42,14 @@ public class TLMDMouseFencer : TLMDMouseBaseCtrl
 		}
 	} // WndProc
 
-	public override void Destroy()
+	public override void Dispose()
 	{
 		if (!Disposed_)
 		{
 			// The clip is lifted before destruction, because a ClipCursor region stays in force
 			// after the component is gone.
 			Borland.Vcl.Windows.Unit.ClipCursor(IntPtr.Zero);
-			base.Destroy();
+			base.Dispose();
 			Disposed_ = true;
 		}
 	} // Destroy

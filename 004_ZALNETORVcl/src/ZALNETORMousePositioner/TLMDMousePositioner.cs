@@ -23,7 +23,7 @@ public class TLMDMousePositioner : TLMDMouseBaseCtrl
 
 	/// <summary>
 	/// Picks a corner, edge midpoint or centre of aRect; for Left 100, Right 200, Top 50, Bottom
-	/// 90, al_Center gives (150, 70). Any other alignment gives (0, 0).
+	/// 90, agCenter gives (150, 70). Any other alignment gives (0, 0).
 	/// </summary>
 	internal TPoint GetAutoPosition(TRect aRect)
 	{
@@ -32,19 +32,19 @@ public class TLMDMousePositioner : TLMDMouseBaseCtrl
 		TPoint outPoint = default(TPoint);
 		if (FPosition == TLMDAlignment.agTopLeft)
 			outPoint = aRect.TopLeft;
-		else if (FPosition == TLMDAlignment.al_Top)
+		else if (FPosition == TLMDAlignment.agTopCenter)
 			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Left + Math.Abs(aRect.Right - aRect.Left) / 2, aRect.Top);
 		else if (FPosition == TLMDAlignment.agTopRight)
 			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Right, aRect.Top);
-		else if (FPosition == TLMDAlignment.al_Left)
+		else if (FPosition == TLMDAlignment.agCenterLeft)
 			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Left, aRect.Top + Math.Abs(aRect.Bottom - aRect.Top) / 2);
 		else if (FPosition == TLMDAlignment.agCenter)
 			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Left + Math.Abs(aRect.Right - aRect.Left) / 2, aRect.Top + Math.Abs(aRect.Bottom - aRect.Top) / 2);
-		else if (FPosition == TLMDAlignment.al_Right)
+		else if (FPosition == TLMDAlignment.agCenterRight)
 			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Right, aRect.Top + Math.Abs(aRect.Bottom - aRect.Top) / 2);
 		else if (FPosition == TLMDAlignment.agBottomLeft)
 			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Left, aRect.Bottom);
-		else if (FPosition == TLMDAlignment.al_Bottom)
+		else if (FPosition == TLMDAlignment.agBottomCenter)
 			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Left + Math.Abs(aRect.Right - aRect.Left) / 2, aRect.Bottom);
 		else if (FPosition == TLMDAlignment.agBottomRight)
 			outPoint = aRect.BottomRight;
