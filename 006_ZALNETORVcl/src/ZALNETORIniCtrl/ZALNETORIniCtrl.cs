@@ -71,6 +71,12 @@ namespace ZALNETOR.Vcl.ZALNETORIniCtrl
   public delegate void TLMDIniCryptEvent(object Sender,ref string data);
 
   /// <summary>
+  /// Told after a control has read or written its state through the ini control, with the section
+  /// it used (written from its callers in part 004: splitter panel, list box)
+  /// </summary>
+  public delegate void TLMDIniCtrlEvent(object Sender, TLMDIniCtrl IniCtrl, string Section);
+
+  /// <summary>
   /// Ini file crypt mode
   /// </summary>
   public enum TLMDIniCryptMode : byte
