@@ -66,5 +66,21 @@ namespace ZALNETOR.Tests
             Answer("Close", "Ends", false, editor.Edit);
             Assert.Equal("Open", button.Hint);
         }
+
+        [Fact]
+        public void StringEditorStoresTheDialogsTextOnOk()
+        {
+            Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(string), null, "", Borland.Delphi.System.TClass.Of(typeof(TLMDStringProperty)));
+            TButton button = new TButton(null);
+            button.Caption = "Go";
+            TPropertyEditor editor = Borland.Vcl.Design.DesignIntf.Unit.GetPropertyEditor(button, "Caption", null);
+            Assert.IsType<TLMDStringProperty>(editor);
+
+            Answer("Run\r\nnow", "", true, editor.Edit);
+            Assert.Equal("Run\r\nnow", button.Caption);
+
+            Answer("Stop", "", false, editor.Edit);
+            Assert.Equal("Run\r\nnow", button.Caption);
+        }
     }
 }
