@@ -106,10 +106,11 @@ namespace ZALNETOR.Vcl.ZALNETORWave
                 // Skips the fmt chunk length.
                 Stream.ReadBuffer(ref MagicCode, 4);
                 WavArray = new byte[sizeof(waveformat_tag) < 0 ? 0 : sizeof(waveformat_tag)];
-                // Reads the format fields without the trailing 2-byte field. The bits-per-sample
-                // value that follows in the file is read separately below.
-                Stream.ReadBuffer(WavArray, sizeof(waveformat_tag) -
-                  (Marshal.SizeOf(typeof(ushort))));
+                // Reads the WAVEFORMAT fields (format, channels, rate, bytes per second, block
+                // align); the bits-per-sample value that follows them in the file is read
+                // separately below. (The copy read two bytes less, as if the record were the
+                // 16-byte PCMWAVEFORMAT, and so took the block align for the bits.)
+                Stream.ReadBuffer(WavArray, sizeof(waveformat_tag));
                 Header = (waveformat_tag)ZALNETORProcs.Unit.ZALNETORBytesToStructure(WavArray, typeof(waveformat_tag));
                 switch (Header.wFormatTag)
                 {
