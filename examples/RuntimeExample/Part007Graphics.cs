@@ -7,7 +7,7 @@ using ZALNETOR.Vcl.LMDPNGImageList;
 
 namespace RuntimeExample
 {
-    /// <summary>Part 007's graphics units (those in the build so far: the PNG picture and PNG image list).</summary>
+    /// <summary>Part 007's graphics units (those in the build so far: the PNG picture and PNG image list, the bitmap effects, the wave).</summary>
     public static partial class Jobs
     {
         /// <summary>Reads a PNG picture from a stream, draws it on a bitmap's canvas and keeps it in a PNG image list.</summary>
@@ -71,6 +71,29 @@ namespace RuntimeExample
                 + ", inverted " + ((int)inverted.Canvas.get_Pixels(0, 0)).ToString("X6")
                 + ", flipped to row 3 " + ((int)flipped.Canvas.get_Pixels(0, 3)).ToString("X6")
                 + ", brighter " + ((int)brighter.Canvas.get_Pixels(0, 0)).ToString("X6"));
+        }
+
+        /// <summary>Reads a wave from a stream, tells its format and plays it (on a machine without wave output it says so).</summary>
+        public static void Wave()
+        {
+            var ms = new MemoryStream();
+            var w = new BinaryWriter(ms);
+            var samples = new byte[8000];
+            for (int i = 0; i < samples.Length; i++) samples[i] = (byte)(128 + 100 * Math.Sin(i * 2 * Math.PI * 440 / 8000));
+            w.Write(0x46464952); w.Write(36 + samples.Length); w.Write(0x45564157);
+            w.Write(0x20746D66); w.Write(16);
+            w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
+            w.Write(0x61746164); w.Write(samples.Length); w.Write(samples);
+            w.Flush();
+            var stream = new TMemoryStream();
+            byte[] file = ms.ToArray();
+            stream.WriteBuffer(file, file.Length);
+            stream.Position = 0L;
+            var wave = new ZALNETOR.Vcl.ZALNETORWave.TLMDWave(null);
+            wave.LoadFromStream(stream);
+            Console.WriteLine("wave: " + wave.Format + ", " + wave.ChannelMode + ", " + wave.SampleRate + " Hz, "
+                + wave.Bits + " bits, " + wave.Size + " bytes; played: " + wave.Play()
+                + (ZALNETOR.Vcl.ZALNETORWave.Unit.LMDMMWavePossible() ? "" : " (no wave output on this machine)"));
         }
     }
 }
