@@ -203,7 +203,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
       FList = new TList();
       FSource = TLMDContainerSource.sdComponent;
       FFileName = "";
-      FPrefix = TLMDPathPrefix.ppGlobal;
+      FPrefix = TLMDPathPrefix.ppProgram;
     }
 
     public override void Dispose()

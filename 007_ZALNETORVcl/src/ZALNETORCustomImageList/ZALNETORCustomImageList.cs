@@ -65,7 +65,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomImageList
 			FList = new Borland.Vcl.Classes.TList();
 			FSource = ZALNETOR.Vcl.ZALNETORCustomContainer.TLMDContainerSource.sdComponent;
 			FFileName = "";
-			FPrefix = ZALNETOR.Vcl.ZALNETORProcs.TLMDPathPrefix.ftpApp;
+			FPrefix = ZALNETOR.Vcl.ZALNETORProcs.TLMDPathPrefix.ppProgram;
 		}
 
 
