@@ -73,7 +73,7 @@ namespace RuntimeExample
                 + ", brighter " + ((int)brighter.Canvas.get_Pixels(0, 0)).ToString("X6"));
         }
 
-        /// <summary>Reads a wave from a stream, tells its format and plays it (on a machine without wave output it says so).</summary>
+        /// <summary>Reads a wave from a stream, keeps it in a wave list, takes it back by name, tells its format and plays it (on a machine without wave output it says so).</summary>
         public static void Wave()
         {
             var ms = new MemoryStream();
@@ -89,8 +89,14 @@ namespace RuntimeExample
             byte[] file = ms.ToArray();
             stream.WriteBuffer(file, file.Length);
             stream.Position = 0L;
-            var wave = new ZALNETOR.Vcl.ZALNETORWave.TLMDWave(null);
-            wave.LoadFromStream(stream);
+            var loaded = new ZALNETOR.Vcl.ZALNETORWave.TLMDWave(null);
+            loaded.LoadFromStream(stream);
+            var list = new ZALNETOR.Vcl.ZALNETORWaveList.TLMDWaveList(null);
+            int at = list.Add(null);
+            list[at].Description = "tone 440 Hz";
+            list[at].set_Wave(loaded);
+            var wave = list.get_ItemByName("tone 440 Hz").get_Wave();
+            Console.Write("wave list holds " + list.Count + " wave(s); \"tone 440 Hz\" ");
             Console.WriteLine("wave: " + wave.Format + ", " + wave.ChannelMode + ", " + wave.SampleRate + " Hz, "
                 + wave.Bits + " bits, " + wave.Size + " bytes; played: " + wave.Play()
                 + (ZALNETOR.Vcl.ZALNETORWave.Unit.LMDMMWavePossible() ? "" : " (no wave output on this machine)"));
