@@ -47,6 +47,12 @@ namespace Borland.Vcl.Controls
         /// <summary>Shows the hint text in Rect (the window takes the rectangle and the text).</summary>
         public virtual void ActivateHint(global::Borland.Vcl.Types.TRect Rect, string AHint) { Caption = AHint; BoundsRect = Rect; Visible = true; }
         public virtual void ReleaseHandle() { Visible = false; }
+        /// <summary>The rectangle a hint of AHint needs, its text wrapped at MaxWidth (measured with the window's font).</summary>
+        public virtual global::Borland.Vcl.Types.TRect CalcHintRect(int MaxWidth, string AHint, object AData)
+        {
+            global::System.Drawing.Size sz = global::System.Windows.Forms.TextRenderer.MeasureText(AHint ?? "", new global::System.Drawing.Font(global::System.Drawing.SystemFonts.StatusFont.FontFamily, 8.25f), new global::System.Drawing.Size(MaxWidth, 0), global::System.Windows.Forms.TextFormatFlags.WordBreak);
+            return global::Borland.Vcl.Types.Unit.Rect(0, 0, sz.Width + 6, sz.Height + 2);
+        }
         public THintWindow() : this(null) { }
         public THintWindow(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
@@ -241,6 +247,8 @@ namespace Borland.Vcl.Controls
         // Published-property state the descendants republish, and the stored_ tests their streaming calls.
         public global::Borland.Vcl.Menus.TPopupMenu PopupMenu { get; set; }
         public global::Borland.Vcl.Classes.TBiDiMode BiDiMode { get; set; }
+        /// <summary>DrawText flags for the control's reading order: right-to-left reading adds DT_RTLREADING.</summary>
+        public int DrawTextBiDiModeFlags(int Flags) { return BiDiMode == global::Borland.Vcl.Classes.TBiDiMode.bdRightToLeft ? Flags | 0x20000 : Flags; }
         public bool ParentBiDiMode { get; set; } = true;
         private TSizeConstraints FConstraints;
         public TSizeConstraints Constraints { get { if (FConstraints == null) FConstraints = new TSizeConstraints(); return FConstraints; } set { FConstraints = value; } }
@@ -661,6 +669,11 @@ namespace Borland.Vcl.Controls
         public TUnDockEvent OnUnDock { get; set; }
         public bool ParentCtl3D { get; set; } = true;
         public bool Ctl3D { get; set; } = true;
+        /// <summary>Ctl3D is stored unless it comes from the parent.</summary>
+        public bool stored_Ctl3D() { return !ParentCtl3D; }
+        private global::Borland.Vcl.Graphics.TBrush FBrush;
+        /// <summary>The brush the control's background is painted with, in the control's colour.</summary>
+        public global::Borland.Vcl.Graphics.TBrush Brush { get { if (FBrush == null) FBrush = new global::Borland.Vcl.Graphics.TBrush(); FBrush.Color = Color; return FBrush; } }
         public bool DoubleBuffered { get; set; }
         protected internal virtual void DoEnter() { if (OnEnter != null) OnEnter(this); }
         protected internal virtual void DoExit() { if (OnExit != null) OnExit(this); }

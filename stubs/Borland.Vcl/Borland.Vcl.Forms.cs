@@ -308,6 +308,8 @@ namespace Borland.Vcl.Forms
 
     public partial class TApplication
     {
+        /// <summary>The colour of hint windows.</summary>
+        public global::Borland.Vcl.Graphics.TColor HintColor { get; set; } = global::Borland.Vcl.Graphics.TColor.clInfoBk;
         public TApplication() : this(null) { }
         public TApplication(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
     }
@@ -363,6 +365,8 @@ namespace Borland.Vcl.Forms
     {
         /// <summary>The application object.</summary>
         public static TApplication Application { get { return FApplication ?? (FApplication = new TApplication()); } }
+        /// <summary>The class hint windows are made of.</summary>
+        public static global::Borland.Delphi.System.TClass HintWindowClass = global::Borland.Delphi.System.TClass.Of(typeof(global::Borland.Vcl.Controls.THintWindow));
         private static TApplication FApplication;
         /// <summary>The screen object.</summary>
         public static TScreen Screen { get { return FScreen ?? (FScreen = new TScreen()); } }

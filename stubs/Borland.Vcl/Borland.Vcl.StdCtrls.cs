@@ -148,6 +148,7 @@ namespace Borland.Vcl.StdCtrls
     {
         public TCustomMemo() : this(null) { }
         public TCustomMemo(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        public bool WantTabs { get; set; }
         private global::Borland.Vcl.Classes.TStringList FLines;
         /// <summary>The memo's lines; a change to them is a change of the memo (OnChange). Setting copies the given lines.</summary>
         public global::Borland.Vcl.Classes.TStrings Lines
