@@ -457,19 +457,6 @@ namespace Borland.Vcl.Graphics
             }
         }
         public override void LoadFromStream(global::Borland.Vcl.Classes.TStream Stream) { LoadFromBytes(ReadRest(Stream)); }
-        /// <summary>Loads the bitmap named ResName from the resource set BaseName of the assembly (bytes or a picture).</summary>
-        public void LoadFromResourceName(string ResName, string BaseName, global::System.Reflection.Assembly Asm, global::System.Globalization.CultureInfo Culture)
-        {
-            object o = new global::System.Resources.ResourceManager(BaseName, Asm).GetObject(ResName, Culture);
-            global::System.Drawing.Image img = o as global::System.Drawing.Image;
-            if (img != null)
-            {
-                global::System.IO.MemoryStream ms = new global::System.IO.MemoryStream();
-                img.Save(ms, global::System.Drawing.Imaging.ImageFormat.Bmp);
-                o = ms.ToArray();
-            }
-            LoadFromBytes((byte[])o);
-        }
         public override void SaveToStream(global::Borland.Vcl.Classes.TStream Stream)
         {
             byte[] data = SaveToBytes();
@@ -750,5 +737,40 @@ namespace Borland.Vcl.Graphics
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+    }
+}
+
+// Members the design-time editors use (part 005).
+namespace Borland.Vcl.Graphics
+{
+    public partial class TBitmap
+    {
+        /// <summary>The picture format the bitmap is read from and written in (a VCL for .NET bitmap is a System.Drawing image).</summary>
+        public global::System.Drawing.Imaging.ImageFormat ImageFormat { get; set; } = global::System.Drawing.Imaging.ImageFormat.Bmp;
+        /// <summary>
+        /// Loads the picture named ResName from the resources BaseName of Asm (BaseName.resources).
+        /// Raises EResNotFound where the assembly holds no such resource.
+        /// </summary>
+        public void LoadFromResourceName(string ResName, string BaseName, global::System.Reflection.Assembly Asm, global::System.Globalization.CultureInfo Culture = null)
+        {
+            object data = null;
+            foreach (string name in Asm.GetManifestResourceNames())
+                if (name == BaseName + ".resources" || name.EndsWith("." + BaseName + ".resources"))
+                {
+                    data = new global::System.Resources.ResourceManager(name.Substring(0, name.Length - ".resources".Length), Asm).GetObject(ResName, Culture);
+                    break;
+                }
+            if (data is byte[]) { LoadFromBytes((byte[])data); return; }
+            if (data is global::System.Drawing.Image)
+            {
+                using (global::System.IO.MemoryStream ms = new global::System.IO.MemoryStream())
+                {
+                    ((global::System.Drawing.Image)data).Save(ms, global::System.Drawing.Imaging.ImageFormat.Png);
+                    LoadFromBytes(ms.ToArray());
+                }
+                return;
+            }
+            throw new global::Borland.Vcl.Classes.EResNotFound(string.Format("Resource {0} not found", ResName));
+        }
     }
 }
