@@ -669,8 +669,6 @@ namespace Borland.Vcl.Controls
         public TUnDockEvent OnUnDock { get; set; }
         public bool ParentCtl3D { get; set; } = true;
         public bool Ctl3D { get; set; } = true;
-        /// <summary>Ctl3D is stored unless it comes from the parent.</summary>
-        public bool stored_Ctl3D() { return !ParentCtl3D; }
         private global::Borland.Vcl.Graphics.TBrush FBrush;
         /// <summary>The brush the control's background is painted with, in the control's colour.</summary>
         public global::Borland.Vcl.Graphics.TBrush Brush { get { if (FBrush == null) FBrush = new global::Borland.Vcl.Graphics.TBrush(); FBrush.Color = Color; return FBrush; } }
