@@ -1498,6 +1498,7 @@ namespace Borland.Vcl.Windows
             return (uint)s.Length;
         }
         public static void GetSystemTime(out _SYSTEMTIME lpSystemTime) { lpSystemTime = FromDateTime(global::System.DateTime.UtcNow); }
+        public static void GetLocalTime(out _SYSTEMTIME lpSystemTime) { lpSystemTime = FromDateTime(global::System.DateTime.Now); }
         internal static _SYSTEMTIME FromDateTime(global::System.DateTime d)
         {
             _SYSTEMTIME st;

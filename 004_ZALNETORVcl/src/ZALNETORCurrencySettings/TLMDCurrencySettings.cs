@@ -329,7 +329,7 @@ namespace ZALNETOR.Vcl.ZALNETORCurrencySettings
                     // Replaces the fraction delimiter with the runtime decimal separator so
                     // StrToFloat can read it; a second delimiter makes the parse fail and the
                     // result 0.
-                    s = s.Substring(0, i - 1) + Borland.Vcl.SysUtils.Unit.DecimalSeparator[0] + s.Substring(i);
+                    s = s.Substring(0, i - 1) + Borland.Vcl.SysUtils.Unit.DecimalSeparator + s.Substring(i);
                     i = i + 1;
                 }
                 else

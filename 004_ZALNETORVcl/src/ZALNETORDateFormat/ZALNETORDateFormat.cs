@@ -1043,7 +1043,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateFormat
         
         private static string ReplaceDateSeparator(TLMDDateFormat Self)
         {
-            return SysUtils.StringReplace(Self.FFormatStr, "/", SysUtils.DateSeparator, TReplaceFlags.rfReplaceAll);
+            return SysUtils.StringReplace(Self.FFormatStr, "/", SysUtils.DateSeparator.ToString(), TReplaceFlags.rfReplaceAll);
         }
         
         /// <summary>
