@@ -146,9 +146,9 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
             // The value matches the DefaultValue of Options below, so this default is not written
             // to the form file.
             FOptions = (ZALNETOR.Vcl.ZALNETORBrowseDlg.TLMDBrowseDlgOptions)272;
-            // StartFolder's DefaultValue is 1, so sfDesktop must keep ordinal 1 or the designer
+            // StartFolder's DefaultValue is 1, so bfoDesktopExpanded must keep ordinal 1 or the designer
             // will stream this default as a change.
-            FStartFolder = ZALNETOR.Vcl.ZALNETORBrowseDlg.TLMDSystemFolders.sfDesktop;
+            FStartFolder = ZALNETOR.Vcl.ZALNETORBrowseDlg.TLMDSystemFolders.bfoDesktopExpanded;
             FStartWithLast = ((bool)(false));
         }
 

@@ -471,12 +471,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 			string result = default(string);
 			switch (ValidatedValue)
 			{
-				case TLMDValidatedListValue.vlv_itValue:
+				case TLMDValidatedListValue.vlvText:
 					{
 						result = Text;
 						break;
 					}
-				case TLMDValidatedListValue.vlv_itIndex:
+				case TLMDValidatedListValue.vlvIndex:
 					{
 						result = IntToStr(ItemIndex);
 						break;

@@ -1590,7 +1590,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		public TLMDCustomMaskEdit(Component aOwner) : base(aOwner) {
 			FMask = "";
 			FMaskType = TLMDMaskType.meMask;
-			FNumberBase = TLMDNumberBase.nbBase10;
+			FNumberBase = (TLMDNumberBase) 10;
 			FBlankChar = '_';
 			FProcessBlankChar = false;
 			FDecimals = 1;

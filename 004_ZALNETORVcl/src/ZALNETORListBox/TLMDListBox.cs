@@ -939,18 +939,18 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
     /// </summary>
     protected internal virtual void DoReadData()
     {
-      if (FIniUse == TLMDIniUse.ldiLink && FIniLink != null)
+      if (FIniUse == TLMDIniUse.ioUseLink && FIniLink != null)
         ReadIniData(this, FIniLink);
-      else if (FIniUse == TLMDIniUse.ldiApplication)
+      else if (FIniUse == TLMDIniUse.ioUseGlobal)
         ReadIniData(this, ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.Ini);
       else if (FOnIniReadData != null)
         FOnIniReadData(this, null, FSection);
     }
     protected internal virtual void DoWriteData()
     {
-      if (FIniUse == TLMDIniUse.ldiLink && FIniLink != null)
+      if (FIniUse == TLMDIniUse.ioUseLink && FIniLink != null)
         WriteIniData(this, FIniLink);
-      else if (FIniUse == TLMDIniUse.ldiApplication)
+      else if (FIniUse == TLMDIniUse.ioUseGlobal)
         WriteIniData(this, ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.Ini);
       else if (FOnIniWriteData != null)
         FOnIniWriteData(this, null, FSection);
@@ -1002,7 +1002,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
           FIniLink = null;
         // Auto-link: the first ini control added while the link is wanted and none is set becomes
         // the link.
-        if (Operation == TOperation.opInsert && FIniUse == TLMDIniUse.ldiLink && (aComponent is TLMDIniCtrl) && FIniLink == null)
+        if (Operation == TOperation.opInsert && FIniUse == TLMDIniUse.ioUseLink && (aComponent is TLMDIniCtrl) && FIniLink == null)
           FIniLink = aComponent as TLMDIniCtrl;
       }
     }
