@@ -117,6 +117,8 @@ namespace Borland.Vcl.Controls
     /// </summary>
     public partial class TControl : global::System.ComponentModel.Component, global::Borland.Vcl.Classes.IComponentVirtuals, global::Borland.Vcl.Classes.IPersistentVirtuals
     {
+        /// <summary>Set by a control's Dispose once it has run, so that a second call does nothing.</summary>
+        protected internal bool Disposed_;
         // TPersistent's virtuals (Assign, AssignTo, GetOwner, GetNamePath).
         public virtual void Assign(global::System.MarshalByRefObject Source) { global::Borland.Vcl.Classes.TPersistentHelper.Assign(this, Source); }
         protected internal virtual void AssignTo(global::System.MarshalByRefObject Dest) { global::Borland.Vcl.Classes.TPersistentHelper.AssignTo(this, Dest); }

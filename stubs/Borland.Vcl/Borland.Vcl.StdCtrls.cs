@@ -119,6 +119,9 @@ namespace Borland.Vcl.StdCtrls
             if (!Value) FSelected.Remove(Index);
         }
         public int SelCount { get { return MultiSelect ? FSelected.Count : -1; } }
+        public TLBGetDataEvent OnData { get; set; }
+        /// <summary>The text of item Index of a virtual list box, from OnData (empty without a handler).</summary>
+        protected internal virtual string DoGetData(int Index) { string Result = ""; if (OnData != null) OnData(this, Index, ref Result); return Result; }
         public TListBoxStyle Style { get; set; }
         public bool Sorted { get { return ((global::Borland.Vcl.Classes.TStringList)Items).Sorted; } set { ((global::Borland.Vcl.Classes.TStringList)Items).Sorted = value; } }
         public bool MultiSelect { get; set; }
