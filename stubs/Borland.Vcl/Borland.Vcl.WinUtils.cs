@@ -7,10 +7,12 @@ namespace Borland.Vcl.WinUtils
 
     public static partial class Unit
     {
-        private static int FNextWnd = 0x20000;
-        /// <summary>A handle for a window that receives messages through WndMethod (none arrive here: there is no Win32 message loop).</summary>
-        public static int AllocateHWnd(global::Borland.Vcl.Controls.TWndMethod WndMethod) { return global::System.Threading.Interlocked.Increment(ref FNextWnd); }
-        public static void DeallocateHWnd(int Wnd) { }
+        /// <summary>A window whose messages (sent or posted to its handle) go to WndMethod.</summary>
+        public static int AllocateHWnd(global::Borland.Vcl.Controls.TWndMethod WndMethod)
+        {
+            return (int)global::Borland.Vcl.Windows.Unit.CreateUtilWindow(MakeObjectInstance(WndMethod));
+        }
+        public static void DeallocateHWnd(int Wnd) { global::Borland.Vcl.Windows.Unit.DestroyWindow((uint)Wnd); }
         /// <summary>A window procedure that hands its messages to Method as TMessage records.</summary>
         public static global::Borland.Vcl.Windows.TFNWndProc MakeObjectInstance(global::Borland.Vcl.Controls.TWndMethod Method)
         {

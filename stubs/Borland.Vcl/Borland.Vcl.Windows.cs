@@ -270,6 +270,17 @@ namespace Borland.Vcl.Windows
             }
         }
 
+        /// <summary>A window with no class of its own (as AllocateHWnd makes) whose messages go to WndProc.</summary>
+        internal static uint CreateUtilWindow(TFNWndProc WndProc)
+        {
+            lock (FWindows)
+            {
+                uint h = FNextWindow++;
+                FWindows[h] = new TStandInWindow { ClassName = "TPUtilWindow", WindowName = "", WndProc = WndProc };
+                return h;
+            }
+        }
+
         public static global::Borland.Delphi.System.LongBool DestroyWindow(uint hWnd)
         {
             lock (FWindows) return FWindows.Remove(hWnd);

@@ -31,6 +31,21 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void HiTimerWithoutThreadTicksThroughItsWindow()
+        {
+            var timer = new TLMDHiTimer(null);
+            int ticks = 0;
+            var fired = new ManualResetEventSlim();
+            timer.UseThread = false;
+            timer.Interval = 10;
+            timer.OnTimer += s => { if (Interlocked.Increment(ref ticks) >= 2) fired.Set(); };
+            timer.Enabled = true;
+            Assert.True(fired.Wait(5000));
+            timer.Enabled = false;
+            timer.Dispose();
+        }
+
+        [Fact]
         public void StopWatchMeasuresTheTimeBetweenStartAndStop()
         {
             var watch = new TLMDStopWatch(null);
