@@ -1780,8 +1780,31 @@ namespace Borland.Vcl.Windows
         }
         public static uint GetSystemMenu(global::System.IntPtr hWnd, LongBool bRevert) { return 0; }
         public static LongBool DeleteMenu(global::System.IntPtr hMenu, uint uPosition, uint uFlags) { return (LongBool)0; }
-        public static uint SetTimer(int hWnd, uint nIDEvent, uint uElapse, TFNTimeCallBack lpTimerFunc) { return 0; }
-        public static LongBool KillTimer(int hWnd, uint uIDEvent) { return (LongBool)0; }
+        private static readonly global::System.Collections.Generic.Dictionary<long, global::System.Threading.Timer> FWindowTimers = new global::System.Collections.Generic.Dictionary<long, global::System.Threading.Timer>();
+        /// <summary>Every uElapse ms WM_TIMER (wParam nIDEvent) is posted to the window (from a pool thread: there is no message loop);
+        /// nIDEvent, or 0 when there is no such window. A timer procedure is not supported here (0).</summary>
+        public static uint SetTimer(int hWnd, uint nIDEvent, uint uElapse, TFNTimeCallBack lpTimerFunc)
+        {
+            if (lpTimerFunc != null || !IsWindow((uint)hWnd)) return 0;
+            KillTimer(hWnd, nIDEvent);
+            uint period = global::System.Math.Max(uElapse, 10u);
+            lock (FWindowTimers)
+                FWindowTimers[((long)(uint)hWnd << 32) | nIDEvent] = new global::System.Threading.Timer(
+                    _ => PostMessage((uint)hWnd, 0x0113u, unchecked((int)nIDEvent), 0), null, period, period);
+            return nIDEvent;
+        }
+        public static LongBool KillTimer(int hWnd, uint uIDEvent)
+        {
+            global::System.Threading.Timer t;
+            long key = ((long)(uint)hWnd << 32) | uIDEvent;
+            lock (FWindowTimers)
+            {
+                if (!FWindowTimers.TryGetValue(key, out t)) return (LongBool)0;
+                FWindowTimers.Remove(key);
+            }
+            t.Dispose();
+            return (LongBool)1;
+        }
 
         // Clipboard: registered format names kept in this process.
         private static readonly global::System.Collections.Generic.List<string> FFormats = new global::System.Collections.Generic.List<string>();
