@@ -64,20 +64,20 @@ namespace IdeExample
             form.Name = "Form1";
             FormDesigner designer = new FormDesigner(form);
             // The user drops a component on the form: the first control on the palette, else a button.
-            Borland.Vcl.Controls.TControl button = null;
+            Borland.Vcl.Controls.TControl control = null;
             foreach (string page in pages)
                 foreach (TClass c in Classes.GetPaletteClasses(page))
-                    if (button == null && typeof(Borland.Vcl.Controls.TControl).IsAssignableFrom(c.InstanceType))
-                        button = (Borland.Vcl.Controls.TControl)c.Create(form);
-            if (button == null) button = new TButton(form);
-            button.Name = designer.UniqueName(button.GetType().Name.Substring(1));
-            button.Parent = form;
-            button.Hint = "Save";
+                    if (control == null && typeof(Borland.Vcl.Controls.TControl).IsAssignableFrom(c.InstanceType))
+                        control = (Borland.Vcl.Controls.TControl)c.Create(form);
+            if (control == null) control = new TButton(form);
+            control.Name = designer.UniqueName(control.GetType().Name.Substring(1));
+            control.Parent = form;
+            control.Hint = "Save";
 
-            Console.WriteLine("== Edit " + button.Name + ".Hint (" + button.GetType().Name + ") on " + form.Name);
-            TPropertyEditor editor = DesignIntf.GetPropertyEditor(button, "Hint", designer);
+            Console.WriteLine("== Edit " + control.Name + ".Hint (" + control.GetType().Name + ") on " + form.Name);
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(control, "Hint", designer);
             Console.WriteLine("  editor: " + editor.GetType().Name + ", attributes: " + editor.GetAttributes());
-            Console.WriteLine("  before: \"" + button.Hint + "\"");
+            Console.WriteLine("  before: \"" + control.Hint + "\"");
             // The user, in the dialog: types the short and the long hint and presses OK.
             Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = delegate (object Sender)
             {
@@ -91,7 +91,7 @@ namespace IdeExample
             };
             try { editor.Edit(); }
             finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
-            Console.WriteLine("  after:  \"" + button.Hint + "\"");
+            Console.WriteLine("  after:  \"" + control.Hint + "\"");
 
             Console.WriteLine("== Component editor verbs");
             EditWithComponentEditor(componentEditors, form, designer);
