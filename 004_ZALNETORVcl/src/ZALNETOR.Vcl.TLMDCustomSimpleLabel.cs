@@ -12,6 +12,7 @@ namespace ZALNETOR.Vcl {
     using Borland.Vcl.Menus;
     using Borland.Vcl.Types;
     using ZALNETOR.Vcl.Units;
+    using Borland.Vcl.Clipbrd;
     
     
     [TUnitName("ZALNETOR.Vcl.ZALNETORCustomSimpleLabel")]
