@@ -60,6 +60,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomImageList
 	/// Autoresizing container-based image list
 	/// </summary>
 	public abstract partial class TLMDCustomImageList : Borland.Vcl.ImgList.TCustomImageList, ILMDComponent {
+		protected internal bool Disposed_;
 		public TLMDCustomImageList(System.ComponentModel.Component aOwner) : base(aOwner) {
 			FDefault = false;
 			FList = new Borland.Vcl.Classes.TList();
@@ -84,7 +85,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomImageList
 		/// raises only one Change.
 		/// </summary>
 		public override void Assign(MarshalByRefObject Source) {
-			if ((Borland.Delphi.System.TObjectHelper.ClassType(this)).InstanceType().IsInstanceOfType(Source) || Borland.Delphi.System.TObjectHelper.InheritsFrom(Borland.Delphi.System.TObjectHelper.ClassType(this), Borland.Delphi.System.TObjectHelper.ClassType(Source))) {
+			if ((Borland.Delphi.System.TObjectHelper.ClassType(this)).InstanceType.IsInstanceOfType(Source) || Borland.Delphi.System.TObjectHelper.InheritsFrom(Borland.Delphi.System.TObjectHelper.ClassType(this), Borland.Delphi.System.TObjectHelper.ClassType(Source))) {
 				BeginUpdate();
 				try {
 					Clear();
@@ -270,7 +271,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomImageList
 			}
 		}
 
-		public ZALNETOR.Vcl.ZALNETORTypes.TLMDPackageID getZALNETORPackage() => TLMDPackageID.pidLMDDB;
+		public ZALNETOR.Vcl.ZALNETORTypes.TLMDPackageID getZALNETORPackage() => TLMDPackageID.pi_ZALNETOR_RTLX;
 
 		public abstract Borland.Vcl.Graphics.TCanvas BmpCanvas(int index);
 
@@ -799,7 +800,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphicList
 			uint tmpResult;
 			tmpResult = 0;
 			if (IsValidItem(index, 0) && FImageList[index].Picture.Graphic is Borland.Vcl.Graphics.TBitmap)
-				tmpResult = ((Borland.Vcl.Graphics.TGraphic)FImageList[index].Picture.Bitmap).Palette;
+				tmpResult = FImageList[index].Picture.Bitmap.Palette;
 			return tmpResult;
 		}
 
@@ -923,6 +924,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphicList
 	/// Actual list item of TLMDGraphicList
 	/// </summary>
 	public class TLMDGraphicListItem : Borland.Vcl.Classes.TCollectionItem {
+		protected internal bool Disposed_;
 		public TLMDGraphicListItem(Borland.Vcl.Classes.TCollection Collection) : base(Collection) {
 			FPicture = new Borland.Vcl.Graphics.TPicture();
 			FPicture.OnChange = ImageListChange;
@@ -1044,11 +1046,12 @@ namespace ZALNETOR.Vcl.ZALNETORGraphicList
 	/// Collection of the TLMDGraphicList items
 	/// </summary>
 	public class TLMDGraphicListItems : Borland.Vcl.Classes.TCollection {
+		protected internal bool Disposed_;
 		/// <summary>
 		/// The connector becomes the collection's owner, which GetConnector relies on to find the
 		/// host list.
 		/// </summary>
-		public TLMDGraphicListItems(TLMDGraphicList Connector) : base(TLMDGraphicListItem.MetaTLMDGraphicListItem.Instance) => FConnector = Connector;
+		public TLMDGraphicListItems(TLMDGraphicList Connector) : base(typeof(TLMDGraphicListItem)) => FConnector = Connector;
 
 		public override void Destroy() {
 			if (!Disposed_) {
