@@ -3,6 +3,9 @@ namespace Borland.Vcl.StdCtrls
 {
     public partial class TButton : TButtonControl
     {
+        private bool FDefault;
+        /// <summary>The form's default button (the one Enter presses).</summary>
+        public bool Default { get { return FDefault; } set { if (FDefault != value) { FDefault = value; SetButtonStyle(value); } } }
         protected internal virtual void SetButtonStyle(bool ADefault) { }
         public TButton() : this(null) { }
         public TButton(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
@@ -82,11 +85,76 @@ namespace Borland.Vcl.StdCtrls
         public virtual void DeleteSelected() { }
         public TCustomListBox() : this(null) { }
         public TCustomListBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        private global::Borland.Vcl.Classes.TStringList FItems;
+        private global::System.Collections.Generic.List<int> FSelected = new global::System.Collections.Generic.List<int>();
+        private int FItemIndex = -1;
+        private int FTopIndex;
+        private int FItemHeight = 16;
+        private global::Borland.Vcl.Graphics.TCanvas FCanvas;
+        /// <summary>The list box's strings; a sorted list box keeps them sorted. Setting copies the given strings.</summary>
+        public global::Borland.Vcl.Classes.TStrings Items
+        {
+            get { if (FItems == null) FItems = new global::Borland.Vcl.Classes.TStringList(); return FItems; }
+            set { Items.Assign(value); }
+        }
+        private int FVirtualCount;
+        /// <summary>The number of items; a virtual list box (lbVirtual, lbVirtualOwnerDraw) keeps the count it is given.</summary>
+        public int Count
+        {
+            get { return Style == TListBoxStyle.lbVirtual || Style == TListBoxStyle.lbVirtualOwnerDraw ? FVirtualCount : Items.Count; }
+            set { if (Style == TListBoxStyle.lbVirtual || Style == TListBoxStyle.lbVirtualOwnerDraw) FVirtualCount = value; }
+        }
+        /// <summary>The selected item, -1 for none; an index outside the items selects none.</summary>
+        public virtual int ItemIndex
+        {
+            get { return FItemIndex < Items.Count ? FItemIndex : -1; }
+            set { FItemIndex = value >= 0 && value < Items.Count ? value : -1; if (!MultiSelect) { FSelected.Clear(); if (FItemIndex >= 0) FSelected.Add(FItemIndex); } }
+        }
+        public bool get_Selected(int Index) { if (Index < 0 || Index >= Items.Count) throw new global::Borland.Vcl.Classes.EListError("List index out of bounds (" + Index + ")"); return MultiSelect ? FSelected.Contains(Index) : Index == ItemIndex; }
+        public void set_Selected(int Index, bool Value)
+        {
+            if (Index < 0 || Index >= Items.Count) throw new global::Borland.Vcl.Classes.EListError("List index out of bounds (" + Index + ")");
+            if (!MultiSelect) { if (Value) ItemIndex = Index; else if (ItemIndex == Index) ItemIndex = -1; return; }
+            if (Value && !FSelected.Contains(Index)) FSelected.Add(Index);
+            if (!Value) FSelected.Remove(Index);
+        }
+        public int SelCount { get { return MultiSelect ? FSelected.Count : -1; } }
+        public TLBGetDataEvent OnData { get; set; }
+        /// <summary>The text of item Index of a virtual list box, from OnData (empty without a handler).</summary>
+        protected internal virtual string DoGetData(int Index) { string Result = ""; if (OnData != null) OnData(this, Index, ref Result); return Result; }
+        public TListBoxStyle Style { get; set; }
+        public bool Sorted { get { return ((global::Borland.Vcl.Classes.TStringList)Items).Sorted; } set { ((global::Borland.Vcl.Classes.TStringList)Items).Sorted = value; } }
+        public bool MultiSelect { get; set; }
+        public bool ExtendedSelect { get; set; } = true;
+        public bool IntegralHeight { get; set; }
+        public virtual int ItemHeight { get { return FItemHeight; } set { if (value > 0) FItemHeight = value; } }
+        public global::Borland.Vcl.Forms.TBorderStyle BorderStyle { get; set; } = global::Borland.Vcl.Forms.TBorderStyle.bsSingle;
+        public global::Borland.Vcl.Controls.TImeMode ImeMode { get; set; } = global::Borland.Vcl.Controls.TImeMode.imDontCare;
+        public string ImeName { get; set; } = "";
+        public int TopIndex { get { return FTopIndex; } set { FTopIndex = value < 0 ? 0 : value; } }
+        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
+        /// <summary>The rectangle of item Index: rows of ItemHeight from the top index down.</summary>
+        public global::Borland.Vcl.Types.TRect ItemRect(int Index)
+        {
+            int top = (Index - TopIndex) * ItemHeight;
+            return global::Borland.Vcl.Types.Unit.Rect(0, top, ClientWidth, top + ItemHeight);
+        }
+        /// <summary>The item under Pos; past the last item, -1 when Existing is set, else the item count.</summary>
+        public int ItemAtPos(global::Borland.Vcl.Types.TPoint Pos, bool Existing)
+        {
+            if (Pos.Y >= 0 && Pos.X >= 0 && Pos.X < ClientWidth)
+            {
+                int i = TopIndex + Pos.Y / ItemHeight;
+                if (i < Items.Count) return i;
+            }
+            return Existing ? -1 : Items.Count;
+        }
     }
     public partial class TCustomMemo : TCustomEdit
     {
         public TCustomMemo() : this(null) { }
         public TCustomMemo(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        public bool WantTabs { get; set; }
         private global::Borland.Vcl.Classes.TStringList FLines;
         /// <summary>The memo's lines; a change to them is a change of the memo (OnChange). Setting copies the given lines.</summary>
         public global::Borland.Vcl.Classes.TStrings Lines
@@ -181,5 +249,48 @@ namespace Borland.Vcl.StdCtrls
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+    }
+}
+
+// Members the design-time editors and their controls use (part 005).
+namespace Borland.Vcl.StdCtrls
+{
+    public partial class TCustomComboBox
+    {
+        private global::Borland.Vcl.Classes.TStrings FItems;
+        private global::Borland.Vcl.Graphics.TCanvas FCanvas;
+        public global::Borland.Vcl.Classes.TStrings Items { get { if (FItems == null) FItems = new global::Borland.Vcl.Classes.TStringList(); return FItems; } set { Items.Assign(value); } }
+        /// <summary>The selected item's index, -1 where none.</summary>
+        public int ItemIndex { get; set; } = -1;
+        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
+        public TComboBoxStyle Style { get; set; }
+        public int DropDownCount { get; set; } = 8;
+        public int ItemHeight { get; set; } = 16;
+        public global::Borland.Vcl.Classes.TNotifyEvent OnDropDown { get; set; }
+    }
+    public partial class TButton
+    {
+        /// <summary>The result a click gives the button's form (mrOk, mrCancel, ...); 0 gives none.</summary>
+        public int ModalResult { get; set; }
+        /// <summary>A click: the form takes the button's ModalResult, then OnClick.</summary>
+        protected internal override void Click()
+        {
+            global::Borland.Vcl.Forms.TCustomForm Form = global::Borland.Vcl.Forms.Unit.GetParentForm(this);
+            if (Form != null) Form.ModalResult = ModalResult;
+            base.Click();
+        }
+        /// <summary>BM_CLICK: the button is pressed as by the user.</summary>
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Windows.Unit.BM_CLICK)]
+        public virtual void BMClick(ref global::Borland.Vcl.Messages.TMessage Message) { Click(); }
+    }
+    public partial class TCustomLabel
+    {
+        public global::Borland.Vcl.Classes.TAlignment Alignment { get; set; }
+        public global::Borland.Vcl.Controls.TWinControl FocusControl { get; set; }
+        public bool ShowAccelChar { get; set; } = true;
+        public bool Transparent { get; set; }
+        public bool stored_Transparent() { return true; }
+        /// <summary>The text the label shows: its caption.</summary>
+        protected internal virtual string GetLabelText() { return Caption; }
     }
 }
