@@ -9,6 +9,7 @@ using ZALNETOR.Vcl.ZALNETORStopWatch;
 using ZALNETOR.Vcl.ZALNETORSysInfo;
 using ZALNETOR.Vcl.ZALNETORTimer;
 using ZALNETOR.Vcl.ZALNETORTripleClick;
+using ZALNETOR.Vcl.ZALNETORWaveComp;
 
 namespace ZALNETOR.Tests
 {
@@ -110,6 +111,31 @@ namespace ZALNETOR.Tests
             control.Perform(0x0201, 0, (20 << 16) | 60);
             control.Perform(0x0201, 0, (20 << 16) | 60);
             Assert.Equal(1, fired);
+        }
+
+        [Fact]
+        public void WaveComponentLoadsAndSavesAWaveFile()
+        {
+            string file = System.IO.Path.GetTempFileName(), copy = file + ".wav";
+            var ms = new System.IO.MemoryStream();
+            var w = new System.IO.BinaryWriter(ms);
+            byte[] samples = { 128, 160, 192, 160, 128, 96, 64, 96 };
+            w.Write(System.Text.Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + samples.Length);
+            w.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt ")); w.Write(16);
+            w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
+            w.Write(System.Text.Encoding.ASCII.GetBytes("data")); w.Write(samples.Length); w.Write(samples);
+            System.IO.File.WriteAllBytes(file, ms.ToArray());
+            try
+            {
+                var comp = new TLMDWaveComp(null);
+                comp.LoadFromFile(file);
+                Assert.False(comp.Wave.Empty);
+                Assert.Equal(8000, comp.Wave.SampleRate);
+                Assert.Equal(ZALNETOR.Vcl.ZALNETORWave.TLMDChannelMode.cmMono, comp.Wave.ChannelMode);
+                comp.SaveToFile(copy);
+                Assert.Equal(ms.ToArray(), System.IO.File.ReadAllBytes(copy));
+            }
+            finally { System.IO.File.Delete(file); System.IO.File.Delete(copy); }
         }
 
         [Fact]
