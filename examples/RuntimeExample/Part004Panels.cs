@@ -29,6 +29,19 @@ namespace RuntimeExample
             timer.Dispose();
         }
 
+        /// <summary>The timer pool: two timers on a 10 ms base, one every tick and one every third tick.</summary>
+        public static void PanelsTimerPool()
+        {
+            var pool = new ZALNETOR.Vcl.ZALNETORClass.TLMDTimerPool(null, (ZALNETOR.Vcl.ZALNETORClass.TLMDTimerInterval)10);
+            int fast = 0, slow = 0;
+            var done = new ManualResetEventSlim();
+            pool.AddTimer(1, 10, s => fast++);
+            pool.AddTimer(2, 30, s => { if (++slow == 3) done.Set(); });
+            done.Wait(5000);
+            pool.ClearTimers();
+            Console.WriteLine("10 ms timer fired " + fast + " times while the 30 ms timer fired " + slow + " times");
+        }
+
         /// <summary>Part 004 system components: system information of this machine.</summary>
         public static void PanelsSysInfo()
         {
