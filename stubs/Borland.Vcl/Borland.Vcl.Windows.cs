@@ -1509,6 +1509,7 @@ namespace Borland.Vcl.Windows
             return (uint)s.Length;
         }
         public static void GetSystemTime(out _SYSTEMTIME lpSystemTime) { lpSystemTime = FromDateTime(global::System.DateTime.UtcNow); }
+        public static void GetLocalTime(out _SYSTEMTIME lpSystemTime) { lpSystemTime = FromDateTime(global::System.DateTime.Now); }
         internal static _SYSTEMTIME FromDateTime(global::System.DateTime d)
         {
             _SYSTEMTIME st;
@@ -1742,6 +1743,8 @@ namespace Borland.Vcl.Windows
         public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
         public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
+        /// <summary>Shows or hides a window's scroll bar; the stand-in's windows have none to change, so it succeeds.</summary>
+        public static LongBool ShowScrollBar(global::System.IntPtr hWnd, int wBar, LongBool bShow) { return (LongBool)1; }
 
         public static uint GetActiveWindow() { return 0; }
         public static uint GetForegroundWindow() { return 0; }
@@ -1838,6 +1841,7 @@ namespace Borland.Vcl.Windows
     public static partial class Unit
     {
         public const int LBN_SELCHANGE = 1;
+        public const int BM_CLICK = 0x00F5;
         public static uint GetSystemDirectoryW(global::System.Text.StringBuilder lpBuffer, uint uSize) { return GetSystemDirectory(lpBuffer, uSize); }
     }
 }
