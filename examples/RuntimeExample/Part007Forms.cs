@@ -64,5 +64,40 @@ namespace RuntimeExample
             styles.ApplyStyle(label, "Red", false);
             Console.WriteLine("Red: caption \"" + label.Caption + "\", width " + label.Width);
         }
+        /// <summary>
+        /// Part 007 (forms): a form's position, size and state saved to an ini file by its
+        /// TLMDFormPersistent and restored on the next form of that class.
+        /// </summary>
+        public static void FormPersistent()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p007-form-" + System.IO.Path.GetRandomFileName() + ".ini");
+            try
+            {
+                Borland.Vcl.Forms.TForm form = new Borland.Vcl.Forms.TForm(null);
+                ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl ini = new ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl(form);
+                ini.IniPrefix = ZALNETOR.Vcl.ZALNETORProcs.TLMDPathPrefix.ppFixed;
+                ini.IniFile = file;
+                ini.Target = ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniTarget.itIniFile;
+                ZALNETOR.Vcl.ZALNETORFormPersistent.TLMDFormPersistent keeper = new ZALNETOR.Vcl.ZALNETORFormPersistent.TLMDFormPersistent(form);
+                keeper.IniUse = ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniUse.ioUseLink;
+                keeper.IniLink = ini;
+                form.SetBounds(120, 80, 640, 480);
+                form.WindowState = Borland.Vcl.Forms.TWindowState.wsMaximized;
+                keeper.WriteData();
+                Console.WriteLine("saved: " + System.IO.File.ReadAllText(file).Trim().Replace(Environment.NewLine, " "));
+
+                Borland.Vcl.Forms.TForm next = new Borland.Vcl.Forms.TForm(null);
+                ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl ini2 = new ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl(next);
+                ini2.IniPrefix = ZALNETOR.Vcl.ZALNETORProcs.TLMDPathPrefix.ppFixed;
+                ini2.IniFile = file;
+                ini2.Target = ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniTarget.itIniFile;
+                ZALNETOR.Vcl.ZALNETORFormPersistent.TLMDFormPersistent keeper2 = new ZALNETOR.Vcl.ZALNETORFormPersistent.TLMDFormPersistent(next);
+                keeper2.IniUse = ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniUse.ioUseLink;
+                keeper2.IniLink = ini2;
+                keeper2.ReadData();
+                Console.WriteLine("restored: left " + next.Left + ", top " + next.Top + ", width " + next.Width + ", height " + next.Height + ", state " + next.WindowState);
+            }
+            finally { System.IO.File.Delete(file); }
+        }
     }
 }

@@ -63,6 +63,9 @@ namespace Borland.Vcl.Forms
         public TBorderIcons BorderIcons { get; set; } = TBorderIcons.biSystemMenu | TBorderIcons.biMinimize | TBorderIcons.biMaximize;
         public TPosition Position { get; set; }
         public TWindowState WindowState { get; set; }
+        /// <summary>Scaled (default true) and the pixels per inch the form was designed at (96); plain values.</summary>
+        public bool Scaled { get; set; } = true;
+        public int PixelsPerInch { get; set; } = 96;
         public bool KeyPreview { get; set; }
         public global::Borland.Vcl.Controls.TWinControl ActiveControl
         {

@@ -88,7 +88,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
     /// second instance of aClass, including subclasses, is found among the owner's components. A
     /// null aClass gives false.
     /// </summary>
-    public static bool ZALNETORCheckForSameClass(Component aOwner, [TAliasType(typeof (TClass))] Borland.Delphi.System.__na21253d601aa31a4612b438b aClass, bool AllowDataModule)
+    public static bool ZALNETORCheckForSameClass(Component aOwner, [TAliasType(typeof (TClass))] Borland.Delphi.System.TClass aClass, bool AllowDataModule)
     {
       bool found = false;
       int count = 0;

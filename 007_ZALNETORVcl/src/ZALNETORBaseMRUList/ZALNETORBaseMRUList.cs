@@ -445,7 +445,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMRUList
 			base.SetSectionDefault();
 		}
 
-		public override void Destroy()
+		public override void Dispose()
 		{
 			if (!Disposed_)
 			{
@@ -457,7 +457,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMRUList
 					FPopUpMenu.Free();
 					if (FToolButton != null) FToolButton.DropdownMenu = null;
 				}
-				base.Destroy();
+				base.Dispose();
 				Disposed_ = true;
 			}
 		}
@@ -574,13 +574,13 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMRUList
 			// application-wide store. Any other value does nothing.
 			switch (IniUse)
 			{
-				case TLMDIniUse.uSpecified:
+				case TLMDIniUse.ioUseLink:
 				{
 					if (IniLink != null) ReadFromIni(this, IniLink);
 					else throw TLMDException.Create(GetEMsgSpecNotAssigned(this));
 					break;
 				}
-				case TLMDIniUse.uGlobal:
+				case TLMDIniUse.ioUseGlobal:
 				{
 					ReadFromIni(this, ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.Ini);
 					break;
@@ -592,13 +592,13 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMRUList
 		{
 			switch (IniUse)
 			{
-				case TLMDIniUse.uSpecified:
+				case TLMDIniUse.ioUseLink:
 				{
 					if (IniLink != null) WriteToIni(this, IniLink);
 					else throw TLMDException.Create(GetEMsgSpecNotAssigned(this));
 					break;
 				}
-				case TLMDIniUse.uGlobal:
+				case TLMDIniUse.ioUseGlobal:
 				{
 					WriteToIni(this, ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.Ini);
 					break;

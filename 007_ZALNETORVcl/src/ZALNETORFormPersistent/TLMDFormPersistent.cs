@@ -702,7 +702,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 		/// </summary>
 		protected internal override void Loaded()
 		{
-			if ((IniUse != ZALNETORIniCtrl.TLMDIniUse.iuNone) && ((FIniOptions & (TLMDFormIniSaveOptions.soPos | TLMDFormIniSaveOptions.soSize)) != 0))
+			if ((IniUse != ZALNETORIniCtrl.TLMDIniUse.ioNone) && ((FIniOptions & (TLMDFormIniSaveOptions.soPos | TLMDFormIniSaveOptions.soSize)) != 0))
 				if (WndOwner.Position != TPosition.poDesigned)
 					WndOwner.Position = TPosition.poDesigned;
 			base.Loaded();
@@ -712,7 +712,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 		/// </summary>
 		protected internal override void Init()
 		{
-			if ((IniUse != ZALNETORIniCtrl.TLMDIniUse.iuNone) && ((FIniOptions & (TLMDFormIniSaveOptions.soPos | TLMDFormIniSaveOptions.soSize)) != 0))
+			if ((IniUse != ZALNETORIniCtrl.TLMDIniUse.ioNone) && ((FIniOptions & (TLMDFormIniSaveOptions.soPos | TLMDFormIniSaveOptions.soSize)) != 0))
 				if (WndOwner.Position != TPosition.poDesigned)
 					WndOwner.Position = TPosition.poDesigned;
 			base.Init();
@@ -732,14 +732,14 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 				FIniLink = null;
 			if (Operation == TOperation.opInsert)
 			{
-				if ((FIniUse == ZALNETORIniCtrl.TLMDIniUse.iuINI) && (AComponent is ZALNETORIniCtrl.TLMDIniCtrl) && (FIniLink == null))
+				if ((FIniUse == ZALNETORIniCtrl.TLMDIniUse.ioUseLink) && (AComponent is ZALNETORIniCtrl.TLMDIniCtrl) && (FIniLink == null))
 					FIniLink = (ZALNETORIniCtrl.TLMDIniCtrl)AComponent;
 				// When this component is inserted on a form in INI mode, it links itself only if
 				// exactly one ini control exists on that form. With zero or several, the link is
 				// left unchanged.
 				if ((TComponentHelper.get_Owner(this) is TCustomForm) && (object.Equals(AComponent, this)))
 				{
-					if (FIniUse == ZALNETORIniCtrl.TLMDIniUse.iuINI)
+					if (FIniUse == ZALNETORIniCtrl.TLMDIniUse.ioUseLink)
 					{
 						aOwner = TComponentHelper.get_Owner(this) as TForm;
 						for (int tmp = 0; tmp <= TComponentHelper.get_ComponentCount(aOwner) - 1; tmp++)
@@ -862,7 +862,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 			FDesignPPI = 96;
 			FInternal = false;
 			FHandleMDI = true;
-			FIniUse = ZALNETORIniCtrl.TLMDIniUse.iuNone;
+			FIniUse = ZALNETORIniCtrl.TLMDIniUse.ioNone;
 			FIniOptions = TLMDFormIniSaveOptions.soPos | TLMDFormIniSaveOptions.soSize | TLMDFormIniSaveOptions.soState;
 			FSection = ZALNETORIniCtrl.Unit.IDS_COMMON;
 			if (!(TComponentHelper.get_Owner(this) is TForm))
@@ -878,11 +878,11 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 				if (ZALNETORClass.Unit.ZALNETORCheckForSameClass(AOwner, ClassType(), false))
 					throw new ZALNETORClass.ELMDOneInstError(Borland.Delphi.System.TObjectHelper.ClassName(this), (byte)0);
 		}
-		public override void Destroy()
+		public override void Dispose()
 		{
 			if (!Disposed_)
 			{
-				base.Destroy();
+				base.Dispose();
 				Disposed_ = true;
 			}
 		}
@@ -939,11 +939,11 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 		{
 			switch (FIniUse)
 			{
-			case ZALNETORIniCtrl.TLMDIniUse.iuINI: 
+			case ZALNETORIniCtrl.TLMDIniUse.ioUseLink: 
 				if (FIniLink!=null)
 					ReadFromLink(this, FIniLink, WndOwner);
 				break;
-			case ZALNETORIniCtrl.TLMDIniUse.iuApplication: 
+			case ZALNETORIniCtrl.TLMDIniUse.ioUseGlobal: 
 				ReadFromLink(this, ZALNETORClass.Unit.ZALNETORApplication.Ini, WndOwner);
 				break;
 			}
@@ -955,11 +955,11 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 		{
 			switch (FIniUse)
 			{
-			case ZALNETORIniCtrl.TLMDIniUse.iuINI: 
+			case ZALNETORIniCtrl.TLMDIniUse.ioUseLink: 
 				if (FIniLink!=null)
 					WriteToLink(this, FIniLink, WndOwner);
 				break;
-			case ZALNETORIniCtrl.TLMDIniUse.iuApplication: 
+			case ZALNETORIniCtrl.TLMDIniUse.ioUseGlobal: 
 				WriteToLink(this, ZALNETORClass.Unit.ZALNETORApplication.Ini, WndOwner);
 				break;
 			}

@@ -1,0 +1,96 @@
+using System.IO;
+using Borland.Vcl.Forms;
+using Xunit;
+using ZALNETOR.Vcl.ZALNETORFormPersistent;
+using ZALNETOR.Vcl.ZALNETORIniCtrl;
+using ZALNETOR.Vcl.ZALNETORProcs;
+
+namespace ZALNETOR.Tests
+{
+    /// <summary>Part 007, forms side: TLMDFormPersistent keeps a form's placement in an ini file.</summary>
+    public class Part007FormPersistentTests
+    {
+        private static TLMDFormPersistent KeeperOn(TForm form, string file)
+        {
+            var ini = new TLMDIniCtrl(form);
+            ini.IniPrefix = TLMDPathPrefix.ppFixed;
+            ini.IniFile = file;
+            ini.Target = TLMDIniTarget.itIniFile;
+            var keeper = new TLMDFormPersistent(form);
+            keeper.IniUse = TLMDIniUse.ioUseLink;
+            keeper.IniLink = ini;
+            return keeper;
+        }
+
+        private static string TempIni()
+        {
+            return Path.Combine(Path.GetTempPath(), "p007form-" + Path.GetRandomFileName() + ".ini");
+        }
+
+        /// <summary>Job: position, size and state saved from one form come back on the next.</summary>
+        [Fact]
+        public void FormPlacementIsSavedAndRestored()
+        {
+            string file = TempIni();
+            try
+            {
+                var form = new TForm(null);
+                var keeper = KeeperOn(form, file);
+                form.SetBounds(120, 80, 640, 480);
+                form.WindowState = TWindowState.wsMaximized;
+                keeper.WriteData();
+
+                var next = new TForm(null);
+                KeeperOn(next, file).ReadData();
+                Assert.Equal(new[] { 120, 80, 640, 480 }, new[] { next.Left, next.Top, next.Width, next.Height });
+                Assert.Equal(TWindowState.wsMaximized, next.WindowState);
+            }
+            finally { File.Delete(file); }
+        }
+
+        /// <summary>Only the parts named in IniSaveOptions are restored; with nothing stored, OnNoRestoreData fires.</summary>
+        [Fact]
+        public void IniOptionsChooseWhatIsRestored()
+        {
+            string file = TempIni();
+            try
+            {
+                var form = new TForm(null);
+                var keeper = KeeperOn(form, file);
+                int noData = 0;
+                keeper.set_OnNoRestoreData(delegate(object Sender) { noData++; });
+                keeper.ReadData();
+                Assert.Equal(1, noData);
+
+                form.SetBounds(120, 80, 640, 480);
+                keeper.WriteData();
+                var next = new TForm(null);
+                next.SetBounds(10, 20, 300, 200);
+                var keeper2 = KeeperOn(next, file);
+                keeper2.IniSaveOptions = TLMDFormIniSaveOptions.soSize;
+                keeper2.ReadData();
+                Assert.Equal(new[] { 10, 20, 640, 480 }, new[] { next.Left, next.Top, next.Width, next.Height });
+            }
+            finally { File.Delete(file); }
+        }
+
+        /// <summary>A colour saved while soColor was on is deleted once it is switched off.</summary>
+        [Fact]
+        public void ColourEntryIsDeletedWhenColourSavingIsOff()
+        {
+            string file = TempIni();
+            try
+            {
+                var form = new TForm(null);
+                var keeper = KeeperOn(form, file);
+                keeper.IniSaveOptions = TLMDFormIniSaveOptions.soPos | TLMDFormIniSaveOptions.soColor;
+                keeper.WriteData();
+                Assert.Contains("FormColor=", File.ReadAllText(file));
+                keeper.IniSaveOptions = TLMDFormIniSaveOptions.soPos;
+                keeper.WriteData();
+                Assert.DoesNotContain("FormColor=", File.ReadAllText(file));
+            }
+            finally { File.Delete(file); }
+        }
+    }
+}
