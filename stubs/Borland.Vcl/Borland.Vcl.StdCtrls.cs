@@ -119,6 +119,9 @@ namespace Borland.Vcl.StdCtrls
             if (!Value) FSelected.Remove(Index);
         }
         public int SelCount { get { return MultiSelect ? FSelected.Count : -1; } }
+        public TLBGetDataEvent OnData { get; set; }
+        /// <summary>The text of item Index of a virtual list box, from OnData (empty without a handler).</summary>
+        protected internal virtual string DoGetData(int Index) { string Result = ""; if (OnData != null) OnData(this, Index, ref Result); return Result; }
         public TListBoxStyle Style { get; set; }
         public bool Sorted { get { return ((global::Borland.Vcl.Classes.TStringList)Items).Sorted; } set { ((global::Borland.Vcl.Classes.TStringList)Items).Sorted = value; } }
         public bool MultiSelect { get; set; }
@@ -151,6 +154,7 @@ namespace Borland.Vcl.StdCtrls
     {
         public TCustomMemo() : this(null) { }
         public TCustomMemo(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        public bool WantTabs { get; set; }
         private global::Borland.Vcl.Classes.TStringList FLines;
         /// <summary>The memo's lines; a change to them is a change of the memo (OnChange). Setting copies the given lines.</summary>
         public global::Borland.Vcl.Classes.TStrings Lines
@@ -263,6 +267,21 @@ namespace Borland.Vcl.StdCtrls
         public int DropDownCount { get; set; } = 8;
         public int ItemHeight { get; set; } = 16;
         public global::Borland.Vcl.Classes.TNotifyEvent OnDropDown { get; set; }
+    }
+    public partial class TButton
+    {
+        /// <summary>The result a click gives the button's form (mrOk, mrCancel, ...); 0 gives none.</summary>
+        public int ModalResult { get; set; }
+        /// <summary>A click: the form takes the button's ModalResult, then OnClick.</summary>
+        protected internal override void Click()
+        {
+            global::Borland.Vcl.Forms.TCustomForm Form = global::Borland.Vcl.Forms.Unit.GetParentForm(this);
+            if (Form != null) Form.ModalResult = ModalResult;
+            base.Click();
+        }
+        /// <summary>BM_CLICK: the button is pressed as by the user.</summary>
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Windows.Unit.BM_CLICK)]
+        public virtual void BMClick(ref global::Borland.Vcl.Messages.TMessage Message) { Click(); }
     }
     public partial class TCustomLabel
     {

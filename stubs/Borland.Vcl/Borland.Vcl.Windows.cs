@@ -270,6 +270,17 @@ namespace Borland.Vcl.Windows
             }
         }
 
+        /// <summary>A window with no class of its own (as AllocateHWnd makes) whose messages go to WndProc.</summary>
+        internal static uint CreateUtilWindow(TFNWndProc WndProc)
+        {
+            lock (FWindows)
+            {
+                uint h = FNextWindow++;
+                FWindows[h] = new TStandInWindow { ClassName = "TPUtilWindow", WindowName = "", WndProc = WndProc };
+                return h;
+            }
+        }
+
         public static global::Borland.Delphi.System.LongBool DestroyWindow(uint hWnd)
         {
             lock (FWindows) return FWindows.Remove(hWnd);
@@ -1498,6 +1509,7 @@ namespace Borland.Vcl.Windows
             return (uint)s.Length;
         }
         public static void GetSystemTime(out _SYSTEMTIME lpSystemTime) { lpSystemTime = FromDateTime(global::System.DateTime.UtcNow); }
+        public static void GetLocalTime(out _SYSTEMTIME lpSystemTime) { lpSystemTime = FromDateTime(global::System.DateTime.Now); }
         internal static _SYSTEMTIME FromDateTime(global::System.DateTime d)
         {
             _SYSTEMTIME st;
@@ -1731,6 +1743,8 @@ namespace Borland.Vcl.Windows
         public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
         public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
+        /// <summary>Shows or hides a window's scroll bar; the stand-in's windows have none to change, so it succeeds.</summary>
+        public static LongBool ShowScrollBar(global::System.IntPtr hWnd, int wBar, LongBool bShow) { return (LongBool)1; }
 
         public static uint GetActiveWindow() { return 0; }
         public static uint GetForegroundWindow() { return 0; }
@@ -1769,8 +1783,31 @@ namespace Borland.Vcl.Windows
         }
         public static uint GetSystemMenu(global::System.IntPtr hWnd, LongBool bRevert) { return 0; }
         public static LongBool DeleteMenu(global::System.IntPtr hMenu, uint uPosition, uint uFlags) { return (LongBool)0; }
-        public static uint SetTimer(int hWnd, uint nIDEvent, uint uElapse, TFNTimeCallBack lpTimerFunc) { return 0; }
-        public static LongBool KillTimer(int hWnd, uint uIDEvent) { return (LongBool)0; }
+        private static readonly global::System.Collections.Generic.Dictionary<long, global::System.Threading.Timer> FWindowTimers = new global::System.Collections.Generic.Dictionary<long, global::System.Threading.Timer>();
+        /// <summary>Every uElapse ms WM_TIMER (wParam nIDEvent) is posted to the window (from a pool thread: there is no message loop);
+        /// nIDEvent, or 0 when there is no such window. A timer procedure is not supported here (0).</summary>
+        public static uint SetTimer(int hWnd, uint nIDEvent, uint uElapse, TFNTimeCallBack lpTimerFunc)
+        {
+            if (lpTimerFunc != null || !IsWindow((uint)hWnd)) return 0;
+            KillTimer(hWnd, nIDEvent);
+            uint period = global::System.Math.Max(uElapse, 10u);
+            lock (FWindowTimers)
+                FWindowTimers[((long)(uint)hWnd << 32) | nIDEvent] = new global::System.Threading.Timer(
+                    _ => PostMessage((uint)hWnd, 0x0113u, unchecked((int)nIDEvent), 0), null, period, period);
+            return nIDEvent;
+        }
+        public static LongBool KillTimer(int hWnd, uint uIDEvent)
+        {
+            global::System.Threading.Timer t;
+            long key = ((long)(uint)hWnd << 32) | uIDEvent;
+            lock (FWindowTimers)
+            {
+                if (!FWindowTimers.TryGetValue(key, out t)) return (LongBool)0;
+                FWindowTimers.Remove(key);
+            }
+            t.Dispose();
+            return (LongBool)1;
+        }
 
         // Clipboard: registered format names kept in this process.
         private static readonly global::System.Collections.Generic.List<string> FFormats = new global::System.Collections.Generic.List<string>();
@@ -1804,6 +1841,7 @@ namespace Borland.Vcl.Windows
     public static partial class Unit
     {
         public const int LBN_SELCHANGE = 1;
+        public const int BM_CLICK = 0x00F5;
         public static uint GetSystemDirectoryW(global::System.Text.StringBuilder lpBuffer, uint uSize) { return GetSystemDirectory(lpBuffer, uSize); }
     }
 }

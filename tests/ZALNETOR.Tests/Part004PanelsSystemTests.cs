@@ -31,6 +31,34 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void HiTimerWithoutThreadTicksThroughItsWindow()
+        {
+            var timer = new TLMDHiTimer(null);
+            int ticks = 0;
+            var fired = new ManualResetEventSlim();
+            timer.UseThread = false;
+            timer.Interval = 10;
+            timer.OnTimer += s => { if (Interlocked.Increment(ref ticks) >= 2) fired.Set(); };
+            timer.Enabled = true;
+            Assert.True(fired.Wait(5000));
+            timer.Enabled = false;
+            timer.Dispose();
+        }
+
+        [Fact]
+        public void TimerPoolFiresEachTimerAtItsMultipleOfTheBaseInterval()
+        {
+            var pool = new ZALNETOR.Vcl.ZALNETORClass.TLMDTimerPool(null, (ZALNETOR.Vcl.ZALNETORClass.TLMDTimerInterval)10);
+            int fast = 0, fastAtSecondSlow = -1, slow = 0;
+            var done = new ManualResetEventSlim();
+            pool.AddTimer(1, 10, s => fast++);
+            pool.AddTimer(2, 30, s => { if (++slow == 2) { fastAtSecondSlow = fast; done.Set(); } });
+            Assert.True(done.Wait(5000));
+            pool.ClearTimers();
+            Assert.Equal(6, fastAtSecondSlow);
+        }
+
+        [Fact]
         public void StopWatchMeasuresTheTimeBetweenStartAndStop()
         {
             var watch = new TLMDStopWatch(null);
