@@ -720,7 +720,7 @@ namespace Borland.Vcl.Controls
             public static MetaTControl Instance = new MetaTControl();
         }
         /// <summary>The metaclass of TControl.</summary>
-        public partial class __n4ca8c4fc9c8d6b046098b255 : global::Borland.Delphi.System.TClass
+        public partial class __n4ca8c4fc9c8d6b046098b255 : global::Borland.Delphi.System.ClassReference
         {
             public __n4ca8c4fc9c8d6b046098b255() { FInstanceTypeHandle = typeof(TControl).TypeHandle; }
             public static __n4ca8c4fc9c8d6b046098b255 __nb235c1e93c71e7796b98d39c = new __n4ca8c4fc9c8d6b046098b255();
@@ -735,7 +735,7 @@ namespace Borland.Vcl.Controls
             public static MetaTWinControl Instance = new MetaTWinControl();
         }
         /// <summary>The metaclass of TWinControl.</summary>
-        public partial class __n5ba6374a88a2a02f3be7817a : global::Borland.Delphi.System.TClass
+        public partial class __n5ba6374a88a2a02f3be7817a : global::Borland.Delphi.System.ClassReference
         {
             public __n5ba6374a88a2a02f3be7817a() { FInstanceTypeHandle = typeof(TWinControl).TypeHandle; }
             public static __n5ba6374a88a2a02f3be7817a __nb235c1e93c71e7796b98d39c = new __n5ba6374a88a2a02f3be7817a();

@@ -122,6 +122,15 @@ namespace Borland.Vcl.TypInfo
         }
         public static global::System.Reflection.MemberInfo[] GetPropInfos(global::System.Type TypeInfo) { return TypeInfo.GetProperties(Props); }
         public static global::System.Reflection.MemberInfo[] GetPropList(global::System.Type TypeInfo) { return GetPropInfos(TypeInfo); }
+        /// <summary>The published properties whose kind is in TypeKinds, sorted by name where SortList is set.</summary>
+        public static global::System.Reflection.MemberInfo[] GetPropList(global::System.Type TypeInfo, TTypeKinds TypeKinds, bool SortList)
+        {
+            global::System.Collections.Generic.List<global::System.Reflection.MemberInfo> r = new global::System.Collections.Generic.List<global::System.Reflection.MemberInfo>();
+            foreach (global::System.Reflection.MemberInfo m in GetPropInfos(TypeInfo))
+                if ((TypeKinds & (TTypeKinds)(1 << (int)TTypeInfoHelper.Kind(TPropInfoHelper.PropType(m)))) != 0) r.Add(m);
+            if (SortList) r.Sort((a, b) => string.CompareOrdinal(a.Name, b.Name));
+            return r.ToArray();
+        }
         public static bool CanWrite(global::System.Reflection.MemberInfo PropInfo) { global::System.Reflection.PropertyInfo p = PropInfo as global::System.Reflection.PropertyInfo; return p != null && p.CanWrite; }
         /// <summary>Whether the property is stored: its stored_Name() method says so where the class has one.</summary>
         public static bool IsStoredProp(object Instance, global::System.Reflection.MemberInfo PropInfo)

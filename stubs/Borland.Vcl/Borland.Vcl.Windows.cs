@@ -257,6 +257,11 @@ namespace Borland.Vcl.Windows
         }
 
         /// <summary>Makes a window of a registered class; its procedure is the class's until SetWindowLong changes it.</summary>
+        /// <summary>CreateWindowEx with a TCreateParams' fields as they are declared (styles as int, parent as a pointer).</summary>
+        public static uint CreateWindowEx(int dwExStyle, string lpClassName, string lpWindowName, int dwStyle, int X, int Y, int nWidth, int nHeight, global::System.IntPtr hWndParent, uint hMenu, int hInstance, global::System.IntPtr lpParam)
+        {
+            return CreateWindowEx((uint)dwExStyle, lpClassName, lpWindowName, (uint)dwStyle, X, Y, nWidth, nHeight, (uint)hWndParent.ToInt64(), hMenu, hInstance, lpParam);
+        }
         public static uint CreateWindowEx(uint dwExStyle, string lpClassName, string lpWindowName, uint dwStyle, int X, int Y, int nWidth, int nHeight, uint hWndParent, uint hMenu, int hInstance, global::System.IntPtr lpParam)
         {
             lock (FWindows)
