@@ -1796,9 +1796,15 @@ namespace Borland.Vcl.Windows
             if (lpTimerFunc != null || !IsWindow((uint)hWnd)) return 0;
             KillTimer(hWnd, nIDEvent);
             uint period = global::System.Math.Max(uElapse, 10u);
+            // As Windows coalesces WM_TIMER, a tick that comes while the last one is still handled is dropped.
+            object gate = new object();
             lock (FWindowTimers)
-                FWindowTimers[((long)(uint)hWnd << 32) | nIDEvent] = new global::System.Threading.Timer(
-                    _ => PostMessage((uint)hWnd, 0x0113u, unchecked((int)nIDEvent), 0), null, period, period);
+                FWindowTimers[((long)(uint)hWnd << 32) | nIDEvent] = new global::System.Threading.Timer(_ =>
+                {
+                    if (!global::System.Threading.Monitor.TryEnter(gate)) return;
+                    try { PostMessage((uint)hWnd, 0x0113u, unchecked((int)nIDEvent), 0); }
+                    finally { global::System.Threading.Monitor.Exit(gate); }
+                }, null, period, period);
             return nIDEvent;
         }
         public static LongBool KillTimer(int hWnd, uint uIDEvent)
