@@ -112,6 +112,7 @@ namespace Borland.Vcl.Menus
         public virtual void Destroy()
         {
             global::Borland.Vcl.Classes.TComponentHelper.Destroy(this);
+            if (FParent != null) FParent.Remove(this);
             if (FFreeState == 0) { FFreeState = 1; base.Dispose(); }
         }
         protected override void Dispose(bool disposing)
@@ -154,7 +155,28 @@ namespace Borland.Vcl.Menus
         public string Caption { get; set; }
         public global::Borland.Vcl.Classes.TNotifyEvent OnClick { get; set; }
         /// <summary>Adds Item at the end of this item's submenu.</summary>
-        public void Add(TMenuItem Item) { FItems.Add(Item); }
+        public void Add(TMenuItem Item) { Insert(FItems.Count, Item); }
+        private TMenuItem FParent;
+        /// <summary>The item whose submenu holds this one.</summary>
+        public TMenuItem Parent { get { return FParent; } }
+        public int Count { get { return FItems.Count; } }
+        public TMenuItem this[int Index] { get { return FItems[Index]; } }
+        public int IndexOf(TMenuItem Item) { return FItems.IndexOf(Item); }
+        /// <summary>Puts Item at Index of this item's submenu, taking it out of the submenu it was in.</summary>
+        public void Insert(int Index, TMenuItem Item)
+        {
+            if (Item.FParent != null) Item.FParent.Remove(Item);
+            FItems.Insert(Index, Item);
+            Item.FParent = this;
+        }
+        /// <summary>Takes the item at Index out of the submenu (it is not freed).</summary>
+        public void Delete(int Index) { TMenuItem item = FItems[Index]; FItems.RemoveAt(Index); item.FParent = null; }
+        public void Remove(TMenuItem Item) { int i = FItems.IndexOf(Item); if (i >= 0) Delete(i); }
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public string Hint { get; set; }
+        public global::Borland.Vcl.Classes.THelpContext HelpContext { get; set; }
+        public void FreeNotification(global::System.ComponentModel.Component AComponent) { global::Borland.Vcl.Classes.TComponentHelper.FreeNotification(this, AComponent); }
     }
     public partial class TMenu
     {
