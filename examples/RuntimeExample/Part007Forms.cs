@@ -99,5 +99,30 @@ namespace RuntimeExample
             }
             finally { System.IO.File.Delete(file); }
         }
+        /// <summary>
+        /// Part 007 (forms): a most-recently-used list shows the files opened last after a menu's
+        /// "Open" item; clicking one reports it and moves it to the top.
+        /// </summary>
+        public static void RecentFiles()
+        {
+            Borland.Vcl.Menus.TMenuItem file = new Borland.Vcl.Menus.TMenuItem(null);
+            Borland.Vcl.Menus.TMenuItem open = new Borland.Vcl.Menus.TMenuItem(null);
+            open.Caption = "Open";
+            file.Add(open);
+            ZALNETOR.Vcl.ZALNETORBaseMRUList.TLMDBaseMRUList recent = new ZALNETOR.Vcl.ZALNETORBaseMRUList.TLMDBaseMRUList(new Borland.Vcl.Forms.TForm(null));
+            recent.MenuItem = open;
+            recent.OnClick += delegate(object Sender, string aValue, ref bool Remove) { Console.WriteLine("clicked: " + aValue); };
+            recent.Add("/docs/plan.txt");
+            recent.Add("/docs/notes.txt");
+            recent.Add("/docs/report.txt");
+            Console.Write("menu:");
+            for (int i = 0; i < file.Count; i++) Console.Write(" [" + file[i].Caption + "]");
+            Console.WriteLine();
+            // The user clicks the last entry.
+            file[file.Count - 1].OnClick(file[file.Count - 1]);
+            Console.Write("menu:");
+            for (int i = 0; i < file.Count; i++) Console.Write(" [" + file[i].Caption + "]");
+            Console.WriteLine();
+        }
     }
 }
