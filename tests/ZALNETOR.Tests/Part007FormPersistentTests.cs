@@ -74,6 +74,21 @@ namespace ZALNETOR.Tests
             finally { File.Delete(file); }
         }
 
+        /// <summary>Track limits: a maximum below the minimum, a minimum above the maximum and values below -100 are refused.</summary>
+        [Fact]
+        public void TrackLimitsRefuseCrossedAndOutOfRangeValues()
+        {
+            var keeper = new TLMDFormPersistent(new TForm(null));
+            keeper.TrackMinWidth = 500;
+            keeper.TrackMaxWidth = 400;
+            Assert.Equal(0, keeper.TrackMaxWidth);
+            keeper.TrackMaxWidth = 800;
+            keeper.TrackMinWidth = 900;
+            Assert.Equal(new[] { 800, 500 }, new[] { keeper.TrackMaxWidth, keeper.TrackMinWidth });
+            keeper.TrackMinWidth = -101;
+            Assert.Equal(500, keeper.TrackMinWidth);
+        }
+
         /// <summary>A colour saved while soColor was on is deleted once it is switched off.</summary>
         [Fact]
         public void ColourEntryIsDeletedWhenColourSavingIsOff()
