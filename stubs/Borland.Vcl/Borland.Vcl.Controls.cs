@@ -598,6 +598,14 @@ namespace Borland.Vcl.Controls
             if (!FControls.Remove(AControl)) return;
             if (TopMost) FControls.Add(AControl); else FControls.Insert(0, AControl);
         }
+        /// <summary>Whether the control paints its parent's background behind it (the csParentBackground style).</summary>
+        public bool ParentBackground { get { return (FControlStyle & TControlStyle.csParentBackground) != 0; } set { SetParentBackground(value); } }
+        protected internal virtual void SetParentBackground(bool Value)
+        {
+            if (ParentBackground == Value) return;
+            if (Value) FControlStyle |= TControlStyle.csParentBackground; else FControlStyle &= ~TControlStyle.csParentBackground;
+            Invalidate();
+        }
         public bool ContainsControl(TControl Control) { for (TControl c = Control; c != null; c = c.Parent) if (c == this) return true; return false; }
         public TControl FindChildControl(string ControlName)
         {

@@ -321,15 +321,16 @@ public virtual void WMMOUSEMOVE(ref Messages.TWMMouse Message) {
     base.WMMouseMove(ref Message);
     }
 ////  CtlXP property 
-internal protected void set_CtlXP(bool aValue)  {
-    if (aValue != FXP)
-      {FXP = aValue;
+[System.ComponentModel.Browsable(false)]
+public bool CtlXP { set  {
+    if (value != FXP)
+      {FXP = value;
       DoThemeChanged();
       }
     }
-internal protected bool get_CtlXP() {
+get {
     return FXP;
-    }
+    } }
 internal protected override void SetParentBackground(bool Value) {
     if (ParentBackground != Value) {
     if (Value) ControlStyle = (Controls.TControlStyle)((int)ControlStyle | csParentBackground);
@@ -356,33 +357,32 @@ internal protected bool IsNotOpaque() {
     }
 ////  AutoBringToFront property 
 ////  AllowMoving property 
-internal protected bool get_AllowMoving() {
+[System.ComponentModel.Browsable(false)]
+internal protected bool AllowMoving { get {
     return FAllowMove;
     }
-internal protected void set_AllowMoving([In] bool aValue) {
-    FAllowMove = aValue;
-    }
+set {
+    FAllowMove = value;
+    } }
+bool intfZALNETORControlPosSize.ILMDControlPosSize.AllowMoving { get { return AllowMoving; } set { AllowMoving = value; } }
 ////  AllowSizing property 
-internal protected bool get_AllowSizing() {
+[System.ComponentModel.Browsable(false)]
+internal protected bool AllowSizing { get {
     return FAllowSize;
     }
-internal protected void set_AllowSizing([In] bool aValue) {
-    FAllowSize = aValue;
-    }
+set {
+    FAllowSize = value;
+    } }
+bool intfZALNETORControlPosSize.ILMDControlPosSize.AllowSizing { get { return AllowSizing; } set { AllowSizing = value; } }
 ////  ControlLocked property 
-internal protected bool get_ControlLocked() {
+[System.ComponentModel.Browsable(false)]
+internal protected bool ControlLocked { get {
     return FLocked;
     }
-internal protected void set_ControlLocked([In] bool aValue) {
-    FLocked = aValue;
-    }
-////  OnMove property 
-internal protected void set_OnMove([In] Classes.TNotifyEvent aValue)  {
-    FOnMove = aValue;
-    }
-internal protected Classes.TNotifyEvent get_OnMove() {
-    return FOnMove;
-    }
+set {
+    FLocked = value;
+    } }
+bool intfZALNETORControlPosSize.ILMDControlPosSize.ControlLocked { get { return ControlLocked; } set { ControlLocked = value; } }
 internal protected virtual void DoThemeChanged() {
     CheckOpaqueState();
     Invalidate();
@@ -425,12 +425,11 @@ internal protected virtual void DoThemeChanged() {
         SetShowGrip(value); 
         }}
     [System.ComponentModel.Browsable(false)]
-    internal protected event  Classes.TNotifyEvent OnMove {
-        add { set_OnMove(value); }
-        // Remove only clears the handler if it is the one stored now; this event keeps one
-        // handler, and add replaces it.
-        remove { if (get_OnMove() == value) set_OnMove(null); }
+    internal protected Classes.TNotifyEvent OnMove {
+        get { return FOnMove; }
+        set { FOnMove = value; }
     }
+    Classes.TNotifyEvent intfZALNETORControlPosSize.ILMDControlPosSize.OnMove { get { return OnMove; } set { OnMove = value; } }
     internal protected byte BorderSensitivity {
         get  { return FBorderSense; }
         set { FBorderSense = value; }
@@ -451,7 +450,7 @@ internal protected virtual void DoThemeChanged() {
     bool intfZALNETORFaceController.ILMDFaceController.fcGetTransparent() { return fcGetTransparent(); }
 
     internal protected virtual bool fcGetCtlXP() {
-        return get_CtlXP();
+        return CtlXP;
         }
     bool intfZALNETORFaceController.ILMDFaceController.fcGetCtlXP() { return fcGetCtlXP(); }
 
@@ -500,7 +499,7 @@ internal protected virtual void DoThemeChanged() {
     internal protected virtual bool GetCtlXP() {
         if (FFaceController != null) 
                 return FFaceController.GetBorderCtlXP(this);
-            else return get_CtlXP();
+            else return CtlXP;
         }
     internal protected virtual Graphics.TColor GetBackColor() {
         if (FFaceController != null) 
