@@ -642,6 +642,8 @@ namespace Borland.Delphi.System
         public static string StrCopy(string S, int Index, int Count) { return Copy(S, Index, Count); }
         public static byte[] ToByteArray(string S) { return BytesOf(S); }
         public static string ToUnicodeString(char C) { return new string(C, 1); }
+        /// <summary>A string of Count characters of Buffer from Start (the wide-string pointer of an array).</summary>
+        public static string StaticStrLPWSTR(char[] Buffer, int Start, int Count) { return new string(Buffer, Start, Count); }
         /// <summary>Pos over ANSI strings: the 1-based position of Substr's bytes in S's; 0 when not there.</summary>
         public static int Pos(AnsiString Substr, AnsiString S)
         {

@@ -887,6 +887,12 @@ namespace Borland.Vcl.Windows
             return 2;
         }
 
+        /// <summary>Plain: the stand-in's clip is one rectangle, so a cut-out is not kept; answers COMPLEXREGION.</summary>
+        public static int ExcludeClipRect(uint DC, int Left, int Top, int Right, int Bottom)
+        {
+            return GdiGet<GdiDC>(DC) == null ? 0 : 3;
+        }
+
         public static int ExtSelectClipRgn(uint DC, uint Rgn, int Mode)
         {
             GdiDC d = GdiGet<GdiDC>(DC);

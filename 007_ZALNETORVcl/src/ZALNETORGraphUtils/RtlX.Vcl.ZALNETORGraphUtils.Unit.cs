@@ -28,7 +28,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 	/// <returns>true for success.</returns>	
 	public static bool ZALNETORDrawBtnFace(Borland.Vcl.Graphics.TCanvas aCanvas, bool MouseIsOver, ref Borland.Vcl.Types.TRect dRect, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle Style, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState State, ushort flags, Borland.Vcl.Graphics.TColor aColor)
 {
-  TOwnerItem local;
+  TButtonDisplayVars local = default(TButtonDisplayVars);
   local.Style = Style;
   local.aCanvas = aCanvas;
   // DefFlags is the style's ordinal plus one and selects the frame branch in the switch below; the
@@ -52,17 +52,17 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
   // Result is reused as the pressed flag: true for option-set and active states, false otherwise;
   // the caller always gets true back.
   bool IsOptionSet = State == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsOptionSet;
-  // Active covers bsDown plus the checked range from bsCheckedDown to bsCheckedHot, so this
+  // Active covers bsDown plus the checked range from bsDropDownOpen to bsDisabledDown, so this
   // comparison depends on the enum order of TLMDButtonState.
-  bool IsActive = (State == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown) || ((State >= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsCheckedDown) && (State <= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsCheckedHot));
+  bool IsActive = (State == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown) || ((State >= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDropDownOpen) && (State <= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabledDown));
   if (IsOptionSet)
   {
     //draw background
     Result = true;
     ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle arg_155_0 =  local.Style;
-    // Flat styles 2 and 3 skip every background fill here, so their existing background stays
+    // ubsFlat and ubsFlatUnColored skip every background fill here, so their existing background stays
     // visible.
-    if (!( (arg_155_0 >= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsFlatButtonStyle2)& (arg_155_0  <= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsFlatButtonStyle3) ))
+    if (!( (arg_155_0 >= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsFlat)& (arg_155_0  <= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsFlatUnColored) ))
     {
        // A hot flat button gets a solid fill; every other option-set button gets the bitmap brush
        // from GetBrushBitmap.
@@ -78,7 +78,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
     {
       Result = true;
       ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle arg_1A6_0 =  local.Style;
-      if (!((arg_1A6_0 >= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsFlatButtonStyle2)& (arg_1A6_0 <= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsFlatButtonStyle3)))
+      if (!((arg_1A6_0 >= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsFlat)& (arg_1A6_0 <= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsFlatUnColored)))
       {
         local.aCanvas.Brush.Color = aColor;
         local.aCanvas.FillRect( dRect );
@@ -87,7 +87,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
     {
       Result = false;
       ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle arg_1D6_0 = local.Style;
-      if (!((arg_1D6_0 >= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsFlatButtonStyle2)& (arg_1D6_0 <= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsFlatButtonStyle3)))
+      if (!((arg_1D6_0 >= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsFlat)& (arg_1D6_0 <= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsFlatUnColored)))
       {
         local.aCanvas.Brush.Color = aColor;
         local.aCanvas.FillRect ( dRect );
@@ -105,11 +105,11 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
       local.aCanvas.Pen.Width = 1;
       local.aCanvas.Brush.Style = Borland.Vcl.Graphics.TBrushStyle.bsClear;
       local.aCanvas.Rectangle ( dRect.Left, dRect.Top, dRect.Right, dRect.Bottom );
-      // Bit 1 is cleared after oc runs for ubsWindows, so case 1 below does not run oc a second
+      // Bit 1 is cleared after DrawBorder runs for ubsWin31, so case 1 below does not run it a second
       // time.
-      if (( local.Style == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsWindows) & ((  1 & flags) == 1 ) )
+      if (( local.Style == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsWin31) & ((  1 & flags) == 1 ) )
       {
-        oc ( ref local, dRect);
+        DrawBorder(ref local, dRect);
         flags = (ushort) (flags ^ 1);
       };
       Borland.Vcl.Windows.Unit.InflateRect( ref dRect, -1, -1 );
@@ -124,7 +124,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
       // inside the one before it.
       Borland.Vcl.Windows.Unit.DrawEdge ( aDC, ref dRect, 2u, 4099u );
       Borland.Vcl.Windows.Unit.DrawEdge ( aDC, ref dRect, 1u, 12u );
-      if((1 & flags) == 1) oc ( ref local, dRect);
+      if((1 & flags) == 1) DrawBorder(ref local, dRect);
       Borland.Vcl.Windows.Unit.InflateRect( ref dRect, -1, -1 );
       if (Result) Borland.Vcl.Windows.Unit.DrawEdge ( aDC, ref dRect, 8u, 3u );
       else
@@ -179,7 +179,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
       if (MouseIsOver) Borland.Vcl.Windows.Unit.DrawEdge( aDC, ref dRect, 4u, 8207u ); else
       {
         ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle arg_64A_0 =  local.Style;
-        if (!((arg_64A_0 >= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsFlatButtonStyle2)& (arg_64A_0 <= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsFlatButtonStyle3)))
+        if (!((arg_64A_0 >= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsFlat)& (arg_64A_0 <= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsFlatUnColored)))
         {
           local.aCanvas.Brush.Color = aColor;
           local.aCanvas.FillRect ( dRect );
@@ -272,10 +272,10 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 public static  bool ZALNETORDrawBtnIsFlat ( ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle Style)
 {
   bool Result;
-  // Only the styles from ubsFlatButtonStyle1 up to, but not including, ubsClassic count as flat,
+  // Only the styles from ubsDelphiFlat up to, but not including, ubsIntegrated count as flat,
   // so this depends on the enum order.
-  if (((Style < ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsFlatButtonStyle1) |
-    (Style >= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsClassic)) )
+  if (((Style < ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsDelphiFlat) |
+    (Style >= ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsIntegrated)) )
     Result = false; else
       Result = true;
   return Result;
@@ -313,17 +313,17 @@ public static  int ZALNETORGet3DTextWidth ([In] string aString, ZALNETOR.Vcl.ZAL
         != ((Borland.Delphi.System.LongBool) 0 ))
          Result = Size.cx;
       // The effect depth adds to the width; a style with no case here adds nothing. For example, a
-      // width of 50 with LightDepth 2 and ShadowDepth 3 gives 55 for tdMetal.
+      // width of 50 with LightDepth 2 and ShadowDepth 3 gives 55 for tdSunkenShadow.
       switch(Effects.Style)
       {
-         case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdLight:
-         case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdShadowLight:
+         case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdSunken:
+         case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdRaised:
                  Result = Result + Effects.LightDepth;
                  break;
-         case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdMetal:
-         case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdShadowMetal:
-         case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdLightShadowed:
-         case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdCutOut:
+         case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdSunkenShadow:
+         case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdRaisedShadow:
+         case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdPColorSunken:
+         case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdPColorRaised:
                  Result = Result + Effects.LightDepth + Effects.ShadowDepth;
                    break;
            case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdShadow:
@@ -368,14 +368,14 @@ public static  int ZALNETORGet3DTextHeight (ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3
     // Effects is read without a null check here, unlike in the width method.
     switch(Effects.Style)
     {
-       case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdLight:
-       case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdShadowLight:
+       case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdSunken:
+       case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdRaised:
                Result = Result + Effects.LightDepth;
                break;
-       case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdMetal:
-       case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdShadowMetal:
-       case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdLightShadowed:
-       case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdCutOut:
+       case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdSunkenShadow:
+       case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdRaisedShadow:
+       case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdPColorSunken:
+       case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdPColorRaised:
                Result = Result + Effects.LightDepth + Effects.ShadowDepth;
                  break;
          case ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdShadow:

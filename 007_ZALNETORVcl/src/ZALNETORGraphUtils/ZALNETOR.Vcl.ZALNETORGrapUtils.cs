@@ -549,16 +549,16 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
 		{
 			switch (BGType)
 			{
-				case TLMDBackgroundType.bkGradientHorz:
-				case TLMDBackgroundType.bkGradientVert:
-				case TLMDBackgroundType.bkMirroredGradientCenterHorz:
-				case TLMDBackgroundType.bkMirroredGradientCenterVert:
-				case TLMDBackgroundType.bkGradientDiagLeft:
-				case TLMDBackgroundType.bkGradientDiagRight:
-				case TLMDBackgroundType.bkClassicTitle:
-				case TLMDBackgroundType.bkClassicVert:
-				case TLMDBackgroundType.bkLowColorVert:
-				case TLMDBackgroundType.bkLowcolorHorz:
+				case TLMDBackgroundType.bgtHorzGradient:
+				case TLMDBackgroundType.bgtVertGradient:
+				case TLMDBackgroundType.bgtSquareGradient:
+				case TLMDBackgroundType.bgtEllipticGradient:
+				case TLMDBackgroundType.bgtTopLeftGradient:
+				case TLMDBackgroundType.bgtTopRightGradient:
+				case TLMDBackgroundType.bgtBottomLeftGradient:
+				case TLMDBackgroundType.bgtBottomRightGradient:
+				case TLMDBackgroundType.bgtTopLeftDiagonalGradient:
+				case TLMDBackgroundType.bgtTopRightDiagonalGradient:
 					return true;
 				default:
 					return false;
