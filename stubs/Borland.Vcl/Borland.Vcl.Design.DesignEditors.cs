@@ -77,11 +77,11 @@ namespace Borland.Vcl.Design.DesignEditors
             Modified();
         }
         public int GetOrdValue() { return GetOrdValueAt(0); }
-        public int GetOrdValueAt(int Index) { object v = GetRaw(Index); return v == null ? 0 : global::System.Convert.ToInt32(v); }
+        public int GetOrdValueAt(int Index) { object v = GetRaw(Index); return v == null ? 0 : v is global::Borland.Vcl.Classes.TShortCut ? (int)(global::Borland.Vcl.Classes.TShortCut)v : global::System.Convert.ToInt32(v); }
         public void SetOrdValue(int Value)
         {
             global::System.Type t = GetPropType();
-            SetRaw(t != null && t.IsEnum ? global::System.Enum.ToObject(t, Value) : (object)Value);
+            SetRaw(t != null && t.IsEnum ? global::System.Enum.ToObject(t, Value) : t == typeof(global::Borland.Vcl.Classes.TShortCut) ? (global::Borland.Vcl.Classes.TShortCut)Value : (object)Value);
         }
         public string GetStrValue() { return GetStrValueAt(0); }
         public string GetStrValueAt(int Index) { object v = GetRaw(Index); return v == null ? "" : v.ToString(); }

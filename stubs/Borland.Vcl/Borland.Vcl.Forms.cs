@@ -74,6 +74,8 @@ namespace Borland.Vcl.Forms
         }
         public bool Active { get { return Unit.Screen.ActiveForm == this; } }
         public override void WMPaint(ref global::Borland.Vcl.Messages.TWMPaint Message) { Paint(); }
+        /// <summary>Raises OnCreate; a form calls it once its form file's controls stand.</summary>
+        protected internal virtual void DoCreate() { if (OnCreate != null) OnCreate(this); }
         protected internal virtual void DoShow() { if (OnShow != null) OnShow(this); }
         protected internal virtual void DoHide() { if (OnHide != null) OnHide(this); }
         protected internal virtual void Activate() { if (OnActivate != null) OnActivate(this); }
