@@ -606,6 +606,28 @@ namespace Borland.Vcl.Controls
             if (Value) FControlStyle |= TControlStyle.csParentBackground; else FControlStyle &= ~TControlStyle.csParentBackground;
             Invalidate();
         }
+        /// <summary>Sends the message to each child control.</summary>
+        public void NotifyControls(int Msg)
+        {
+            for (int i = 0; i < FControls.Count; i++) FControls[i].Perform(Msg, global::System.IntPtr.Zero, global::System.IntPtr.Zero);
+        }
+        /// <summary>Paints the child controls without a window of their own, from First on (all when First is nil).</summary>
+        public void PaintControls(uint DC, TControl First)
+        {
+            int start = First == null ? 0 : global::System.Math.Max(0, FControls.IndexOf(First));
+            for (int i = start; i < FControls.Count; i++) { TGraphicControl gc = FControls[i] as TGraphicControl; if (gc != null && gc.Visible) gc.Paint(); }
+        }
+        /// <summary>The topmost visible child control under Pos (client coordinates); disabled ones only with AllowDisabled, windowed ones only with AllowWinControls.</summary>
+        public TControl ControlAtPos(global::Borland.Vcl.Types.TPoint Pos, bool AllowDisabled, bool AllowWinControls)
+        {
+            for (int i = FControls.Count - 1; i >= 0; i--)
+            {
+                TControl c = FControls[i];
+                if (!c.Visible || (!AllowDisabled && !c.Enabled) || (!AllowWinControls && c is TWinControl)) continue;
+                if (global::Borland.Vcl.Types.Unit.PtInRect(c.BoundsRect, Pos)) return c;
+            }
+            return null;
+        }
         public bool ContainsControl(TControl Control) { for (TControl c = Control; c != null; c = c.Parent) if (c == this) return true; return false; }
         public TControl FindChildControl(string ControlName)
         {
@@ -820,6 +842,11 @@ namespace Borland.Vcl.Controls
         /// <summary>Plain: no application window receives it here.</summary>
         public static int SendAppMessage(int Msg, int WParam, int LParam) { return 0; }
         public static int SendAppMessage(uint Msg, int WParam, int LParam) { return 0; }
+        /// <summary>Has the control's parent erase its background into DC (WM_ERASEBKGND to the parent).</summary>
+        public static void PerformEraseBackground(TControl Control, global::System.IntPtr DC)
+        {
+            if (Control.Parent != null) Control.Parent.Perform(global::Borland.Vcl.Messages.Unit.WM_ERASEBKGND, DC, DC);
+        }
     }
 }
 

@@ -426,6 +426,12 @@ namespace Borland.Vcl.Windows
         [global::System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "FreeLibrary")]
         private static extern bool Kernel32FreeLibrary(global::System.IntPtr hModule);
 
+        public const int HTCLIENT = 1;
+        public const int HTCAPTION = 2;
+        public const int SWP_NOSIZE = 0x1;
+        public const int SWP_NOMOVE = 0x2;
+        public const uint CS_VREDRAW = 0x1;
+        public const uint CS_HREDRAW = 0x2;
         public const int HTLEFT = 10;
         public const int HTRIGHT = 11;
         public const int HTTOP = 12;

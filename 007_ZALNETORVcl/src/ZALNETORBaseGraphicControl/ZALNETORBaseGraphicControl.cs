@@ -159,7 +159,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicControl
         public virtual void WMThemeChanged(ref TMessage Message)
         {
             this.DoThemeChanged();
-            Message.Result = 1;
+            Message.Result = (System.IntPtr)1;
         }
 
         // properties
@@ -399,11 +399,11 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicControl
             base.SetBounds(ALeft, ATop, AWidth, AHeight);
             b = (TLMDBoundsChangeStates)(0);
             // A move and a resize can both be reported in one call, for example moving from 10,10
-            // to 20,10 while growing from 30 to 40 wide gives bsMove plus bsResize.
+            // to 20,10 while growing from 30 to 40 wide gives bcPos plus bcSize.
             if (base.Left != t.Left || base.Top != t.Top)
-                b = TLMDBoundsChangeStates.bsMove;
+                b = TLMDBoundsChangeStates.bcPos;
             if (base.Width != t.Right || base.Height != t.Bottom)
-                b = b | TLMDBoundsChangeStates.bsResize;
+                b = b | TLMDBoundsChangeStates.bcSize;
             // No event is raised while loading, because streamed bounds are not a user change.
             if (b != (TLMDBoundsChangeStates)(0) && (TComponentHelper.get_ComponentState(this) & TComponentState.csLoading) == 0)
                 this.BoundsChange(b);

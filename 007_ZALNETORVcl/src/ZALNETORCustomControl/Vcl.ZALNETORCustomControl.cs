@@ -176,9 +176,9 @@ public virtual void WMNCHitTest(ref Messages.TWMPosition Message) {
     Types.TPoint  dPos = ScreenToClient(Types.Unit.Point((int)Message.XPos, 
             (int)(Message.YPos)));
     // Sizing takes priority over moving: a nonzero sizing code returns before the move test runs.
-    if ((FAllowSize) && (Message.Result == Windows.Unit.HTCLIENT)){
+    if ((FAllowSize) && (Message.Result == (System.IntPtr)Windows.Unit.HTCLIENT)){
     if (!FShowGrip) HitTestResult = intfZALNETORControlPosSize.Unit.ZALNETORControlSizingHitTest
-    (this.Handle, dPos, this.ClientRect, FBorderSense);
+    ((uint)this.Handle, dPos, this.ClientRect, FBorderSense);
     else {WorkRect = this.GetSizeRect();
              if (dPos.X >= WorkRect.Left && dPos.Y >= WorkRect.Top) 
              HitTestResult = Windows.Unit.HTBOTTOMRIGHT;
@@ -186,21 +186,21 @@ public virtual void WMNCHitTest(ref Messages.TWMPosition Message) {
     if (HitTestResult>0){
     // With AutoBringToFront set, the window is raised in z-order without moving or resizing it, so
     // a drag starts with the control on top.
-    if (FAutoBring) Windows.Unit.SetWindowPos(this.Handle, 0, 0, 0, 0, 0, 
+    if (FAutoBring) Windows.Unit.SetWindowPos((uint)this.Handle, 0, 0, 0, 0, 0, 
             Windows.Unit.SWP_NOMOVE | Windows.Unit.SWP_NOSIZE);
-     Message.Result = (int)HitTestResult;return;
+     Message.Result = (System.IntPtr)HitTestResult;return;
      }
     }
     // Aligned controls are placed by their parent, so moving is only offered when Align is alNone.
     if (Align == Controls.TAlign.alNone) {WorkRect = this.GetMoveRect();
    if (FAllowMove && Types.Unit.PtInRect(WorkRect, dPos) && 
-            (Message.Result == Windows.Unit.HTCLIENT)){
+            (Message.Result == (System.IntPtr)Windows.Unit.HTCLIENT)){
    // When HandleNonWinControls is set, a point over a child control is left as HTCLIENT so that
    // child still gets the mouse; otherwise any point in the move rectangle starts a drag.
    if ((FWindowed == false) || (ControlAtPos(dPos,false,false) == null))
    {FMoving = true;MouseMove(0,dPos.X,dPos.Y);Message.Result = 
-             Windows.Unit.HTCAPTION;
-   if (FAutoBring) Windows.Unit.SetWindowPos(Handle, 0, 0, 0, 0, 0, 
+             (System.IntPtr)Windows.Unit.HTCAPTION;
+   if (FAutoBring) Windows.Unit.SetWindowPos((uint)Handle, 0, 0, 0, 0, 0, 
             Windows.Unit.SWP_NOMOVE | Windows.Unit.SWP_NOSIZE);
    }
    }
@@ -260,13 +260,13 @@ public virtual void WMERASEBKGND(ref Messages.TWMEraseBkgnd Message) {
     Borland.Vcl.Controls.Unit.PerformEraseBackground(this, Message.DC);
     else {
             Types.TRect R = this.ClientRect;
-            LMDXPStyles.Unit.DrawThemeParentBackground(Handle, Message.DC, R);
+            LMDXPStyles.Unit.DrawThemeParentBackground((uint)Handle, (uint)Message.DC, R);
     }
     // Result 1 tells Windows the background was erased, which stops the default erase painting
     // over it.
-    Message.Result = 1;
+    Message.Result = (System.IntPtr)1;
     }
-    else if (CheckOptimized()) Message.Result = 1;
+    else if (CheckOptimized()) Message.Result = (System.IntPtr)1;
     else base.WMEraseBkgnd(ref Message);
     }
 [MessageMethod(Messages.Unit.WM_KILLFOCUS)]
@@ -274,7 +274,7 @@ public virtual void WMKILLFOCUS(ref Messages.TWMKillFocus Message) {
     base.WMKillFocus(ref Message);
     // The after-exit notice is posted, not sent, so OnAfterExit runs only after focus handling has
     // finished and the message queue is reached.
-    Windows.Unit.PostMessage(Handle, 45264, 0, 0);
+    Windows.Unit.PostMessage((uint)Handle, 45264, 0, 0);
     if (FFaceController != null) {
     FFaceController.StateChanged(this);GetChange(null);
     }
@@ -302,7 +302,7 @@ public virtual void WMSETFOCUS(ref Messages.TWMSetFocus Message) {
     base.WMSetFocus(ref Message);
     // Posted for the same reason as in WMKILLFOCUS: OnAfterEnter fires after focus change
     // processing completes.
-    Windows.Unit.PostMessage(Handle,45263,0,0);
+    Windows.Unit.PostMessage((uint)Handle,45263,0,0);
     if (FFaceController != null) {
     FFaceController.StateChanged(this);
     GetChange(null);
@@ -622,7 +622,7 @@ internal protected virtual bool IMLEmpty() {
 /// </summary>
 internal protected void InvalidateFrame() {
     Types.TRect  Rect = this.BoundsRect;
-    ZALNETORUtils.Unit.ZALNETORInvalidateRect(Parent.Handle, Rect, true);
+    ZALNETORUtils.Unit.ZALNETORInvalidateRect((uint)Parent.Handle, Rect, true);
     }
 internal protected override void Loaded() {
     base.Loaded();
@@ -722,7 +722,7 @@ internal protected virtual void RestoreBorderBack() {
     uint  FrameBrush = Windows.Unit.CreateSolidBrush(Windows.Unit.GetSysColor(Windows.Unit.COLOR_WINDOW));
     // Drawing goes onto the window DC so the non-client border is painted. The rectangle is moved
     // to window-relative origin 0,0.
-    uint  DC = Windows.Unit.GetWindowDC(Handle);
+    uint  DC = Windows.Unit.GetWindowDC((uint)Handle);
     try {
     Types.TRect  Rect;
     Windows.Unit.GetWindowRect(Handle, out Rect);
@@ -737,7 +737,7 @@ internal protected virtual void RestoreBorderBack() {
     else Windows.Unit.FrameRect(DC, ref Rect, BackBrush);
     }
     finally {
-    Windows.Unit.ReleaseDC(this.Handle, DC);
+    Windows.Unit.ReleaseDC((uint)this.Handle, DC);
     Windows.Unit.DeleteObject(FrameBrush);
     Windows.Unit.DeleteObject(BackBrush);
     }
@@ -756,7 +756,7 @@ internal protected virtual void RestoreBorderFront() {
             (Windows.Unit.COLOR_WINDOWFRAME));
     uint  DarkBrush = Windows.Unit.CreateSolidBrush(Windows.Unit.GetSysColor
             (Windows.Unit.COLOR_BTNSHADOW));
-    DC = Windows.Unit.GetWindowDC(Handle);
+    DC = Windows.Unit.GetWindowDC((uint)Handle);
     try {
     Types.TRect  Rect;
     Windows.Unit.GetWindowRect(Handle, out Rect);
@@ -780,7 +780,7 @@ internal protected virtual void RestoreBorderFront() {
     else Windows.Unit.FrameRect(DC, ref Rect, FrameBrush);
     }
     finally {
-    Windows.Unit.ReleaseDC(Handle, DC);
+    Windows.Unit.ReleaseDC((uint)Handle, DC);
     Windows.Unit.DeleteObject(WindowBrush);
     Windows.Unit.DeleteObject(BackBrush);
     Windows.Unit.DeleteObject(FrameBrush);
@@ -788,12 +788,18 @@ internal protected virtual void RestoreBorderFront() {
     }
     }
     }
+/// <summary>
+/// The themed item, part and state BevelXP draws with; descendants set them (the base leaves the
+/// caller's values).
+/// </summary>
+internal protected virtual void GetXPBevelParams(ref LMDXPThemeManager.TLMDThemedItem aItem, ref int aPartId, ref int aStateId) {
+    }
 internal protected void BevelXP(Graphics.TCanvas aCanvas, Types.TRect aRect) {
     int  ButtonState = 0;
     int  ItemState = 0;
     LMDXPThemeManager.TLMDThemedItem  Item = default(LMDXPThemeManager.TLMDThemedItem);
     GetXPBevelParams(ref Item, ref ItemState, ref ButtonState);
-    LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(Item), aCanvas.Handle, 
+    LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[Item], aCanvas.Handle, 
             ItemState, ButtonState, aRect, System.IntPtr.Zero);
     }
     internal protected ZALNETORBitmapEffectObject.TLMDBitmapEffectObject BackFX {
@@ -915,7 +921,7 @@ public TLMDCustomControl(System.ComponentModel.Component AOwner) : base(AOwner) 
     FMouseAbove = false;
     FFwdBackFX = false;
     FBackFX = new ZALNETORBitmapEffectObject.TLMDBitmapEffectObject(null);
-    FBackFX.OnChange = GetChange;
+    FBackFX.set_OnChange(GetChange);
     FXP = true;
     FBorderSense = 4;
     ControlStyle = (Controls.TControlStyle)((int)ControlStyle & ~csOpaque);
@@ -926,7 +932,7 @@ public override void Destroy() {
     // freed, so no change callback reaches a half-destroyed control.
     if (!Disposed_) {
         SetFaceController(null);
-        FBackFX.OnChange = null;
+        FBackFX.set_OnChange(null);
         FBackFX.Free();
         FChangeLink.OnChange = null;
         FChangeLink.Free();
