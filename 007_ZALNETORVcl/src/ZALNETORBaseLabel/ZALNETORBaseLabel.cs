@@ -189,7 +189,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseLabel
             if (FAccelChar && this.FControl != null && this.Enabled && IsAccel(Message.CharCode, this.Caption) && this.FControl.CanFocus())
             {
                 this.FControl.SetFocus();
-                Message.Result = 1;
+                Message.Result = (System.IntPtr)1;
             }
         }
 
@@ -278,14 +278,14 @@ namespace ZALNETOR.Vcl.ZALNETORBaseLabel
             TLMDLabelOption loLoop;
             UInt16 First = 0;
             loLoop = TLMDLabelOption.loPathEllipsis;
-            // Goes through the options from loPathEllipsis up to loLast, excluding loLast, and ORs
-            // together the matching flags from OPTFLAGS.
+            // Goes through the options from loPathEllipsis to loShowLabelHint and ORs together the
+            // matching flags from OPTFLAGS.
             do
             {
                 if (((byte)FOptions & (1 << (byte)loLoop)) != 0)
                     First |= OptionFlagTable.OPTFLAGS[(byte)(loLoop)];
                 loLoop++;
-            } while (loLoop != TLMDLabelOption.loLast);
+            } while (loLoop <= TLMDLabelOption.loShowLabelHint);
             // The value 65536 does not fit in UInt16, so this OR leaves First unchanged.
             if (First != 0)
                 First = (UInt16)(First | 65536);
