@@ -91,7 +91,6 @@ namespace Borland.Vcl.ComCtrls
         public TToolButton(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
         /// <summary>The popup menu the button drops down.</summary>
         public global::Borland.Vcl.Menus.TPopupMenu DropdownMenu { get; set; }
-        public void FreeNotification(global::System.ComponentModel.Component AComponent) { global::Borland.Vcl.Classes.TComponentHelper.FreeNotification(this, AComponent); }
     }
     public partial class TTreeNode : global::Borland.Vcl.Classes.TPersistent { }
     public partial class TTreeView : TCustomTreeView

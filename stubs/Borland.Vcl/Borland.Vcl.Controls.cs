@@ -16,7 +16,12 @@ namespace Borland.Vcl.Controls
     }
     public partial class TCMCancelMode : global::Borland.Vcl.Messages.TWMNoParams { public TCMCancelMode(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
     public partial class TCMDockNotification : global::Borland.Vcl.Messages.TWMNoParams { public TCMDockNotification(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TCMHintInfo : global::Borland.Vcl.Messages.TWMNoParams { public TCMHintInfo(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
+    public partial class TCMHintInfo : global::Borland.Vcl.Messages.TWMNoParams
+    {
+        public TCMHintInfo(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { }
+        /// <summary>The hint being shown; the sender passes it in LParam as a GCHandle (nil when none).</summary>
+        public global::Borland.Vcl.Forms.THintInfo HintInfo { get { return OriginalMessage.LParam == global::System.IntPtr.Zero ? null : global::System.Runtime.InteropServices.GCHandle.FromIntPtr(OriginalMessage.LParam).Target as global::Borland.Vcl.Forms.THintInfo; } }
+    }
     public partial class TCMHitTest : global::Borland.Vcl.Messages.TWMNoParams { public TCMHitTest(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
     public partial class TCMParentFontChanged : global::Borland.Vcl.Messages.TWMNoParams { public TCMParentFontChanged(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
     public delegate void TCanResizeEvent(object Sender, ref int NewWidth, ref int NewHeight, ref bool Resize);
@@ -212,6 +217,8 @@ namespace Borland.Vcl.Controls
         public int Top { get { return FTop; } set { SetBounds(FLeft, value, FWidth, FHeight); } }
         public int Width { get { return FWidth; } set { SetBounds(FLeft, FTop, value, FHeight); } }
         public int Height { get { return FHeight; } set { SetBounds(FLeft, FTop, FWidth, value); } }
+        /// <summary>TComponent.FreeNotification: AComponent is told when this control goes.</summary>
+        public void FreeNotification(global::System.ComponentModel.Component AComponent) { global::Borland.Vcl.Classes.TComponentHelper.FreeNotification(this, AComponent); }
         public global::Borland.Vcl.Types.TRect BoundsRect
         {
             get { return new global::Borland.Vcl.Types.TRect(FLeft, FTop, FLeft + FWidth, FTop + FHeight); }
@@ -606,6 +613,8 @@ namespace Borland.Vcl.Controls
             if (Value) FControlStyle |= TControlStyle.csParentBackground; else FControlStyle &= ~TControlStyle.csParentBackground;
             Invalidate();
         }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_CTL3DCHANGED)]
+        public virtual void CMCtl3DChanged(ref global::Borland.Vcl.Messages.TMessage Message) { }
         /// <summary>Sends the message to each child control.</summary>
         public void NotifyControls(int Msg)
         {

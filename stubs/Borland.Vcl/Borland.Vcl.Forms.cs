@@ -16,7 +16,8 @@ namespace Borland.Vcl.Forms
     public partial class TFormClass : global::Borland.Delphi.System.TClass { }
     [global::System.Flags] public enum TFormState { fsCreating = 0x1, fsVisible = 0x2, fsShowing = 0x4, fsModal = 0x8, fsCreatedMDIChild = 0x10, fsActivated = 0x20 }
     public enum TFormStyle { fsNormal, fsMDIChild, fsMDIForm, fsStayOnTop }
-    public partial struct THintInfo { }
+    /// <summary>The hint a control is about to show; the hint-show handlers change it in place.</summary>
+    public partial class THintInfo { public global::Borland.Vcl.Controls.TControl HintControl; public string HintStr; }
     public delegate void TIdleEvent(object Sender, ref bool Done);
     public delegate void TMessageEvent(ref Borland.Vcl.Windows.tagMSG Msg, ref bool Handled);
     public enum TPosition { poDesigned, poDefault, poDefaultPosOnly, poDefaultSizeOnly, poScreenCenter, poDesktopCenter, poMainFormCenter, poOwnerFormCenter }
