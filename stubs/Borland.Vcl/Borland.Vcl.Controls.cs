@@ -16,7 +16,12 @@ namespace Borland.Vcl.Controls
     }
     public partial class TCMCancelMode : global::Borland.Vcl.Messages.TWMNoParams { public TCMCancelMode(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
     public partial class TCMDockNotification : global::Borland.Vcl.Messages.TWMNoParams { public TCMDockNotification(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TCMHintInfo : global::Borland.Vcl.Messages.TWMNoParams { public TCMHintInfo(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
+    public partial class TCMHintInfo : global::Borland.Vcl.Messages.TWMNoParams
+    {
+        public TCMHintInfo(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { }
+        /// <summary>The hint being shown; the sender passes it in LParam as a GCHandle (nil when none).</summary>
+        public global::Borland.Vcl.Forms.THintInfo HintInfo { get { return OriginalMessage.LParam == global::System.IntPtr.Zero ? null : global::System.Runtime.InteropServices.GCHandle.FromIntPtr(OriginalMessage.LParam).Target as global::Borland.Vcl.Forms.THintInfo; } }
+    }
     public partial class TCMHitTest : global::Borland.Vcl.Messages.TWMNoParams { public TCMHitTest(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
     public partial class TCMParentFontChanged : global::Borland.Vcl.Messages.TWMNoParams { public TCMParentFontChanged(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
     public delegate void TCanResizeEvent(object Sender, ref int NewWidth, ref int NewHeight, ref bool Resize);
@@ -213,6 +218,8 @@ namespace Borland.Vcl.Controls
         public int Top { get { return FTop; } set { SetBounds(FLeft, value, FWidth, FHeight); } }
         public int Width { get { return FWidth; } set { SetBounds(FLeft, FTop, value, FHeight); } }
         public int Height { get { return FHeight; } set { SetBounds(FLeft, FTop, FWidth, value); } }
+        /// <summary>TComponent.FreeNotification: AComponent is told when this control goes.</summary>
+        public void FreeNotification(global::System.ComponentModel.Component AComponent) { global::Borland.Vcl.Classes.TComponentHelper.FreeNotification(this, AComponent); }
         public global::Borland.Vcl.Types.TRect BoundsRect
         {
             get { return new global::Borland.Vcl.Types.TRect(FLeft, FTop, FLeft + FWidth, FTop + FHeight); }
@@ -607,6 +614,30 @@ namespace Borland.Vcl.Controls
             if (Value) FControlStyle |= TControlStyle.csParentBackground; else FControlStyle &= ~TControlStyle.csParentBackground;
             Invalidate();
         }
+        [global::Borland.Delphi.System.MessageMethod(Unit.CM_CTL3DCHANGED)]
+        public virtual void CMCtl3DChanged(ref global::Borland.Vcl.Messages.TMessage Message) { }
+        /// <summary>Sends the message to each child control.</summary>
+        public void NotifyControls(int Msg)
+        {
+            for (int i = 0; i < FControls.Count; i++) FControls[i].Perform(Msg, global::System.IntPtr.Zero, global::System.IntPtr.Zero);
+        }
+        /// <summary>Paints the child controls without a window of their own, from First on (all when First is nil).</summary>
+        public void PaintControls(uint DC, TControl First)
+        {
+            int start = First == null ? 0 : global::System.Math.Max(0, FControls.IndexOf(First));
+            for (int i = start; i < FControls.Count; i++) { TGraphicControl gc = FControls[i] as TGraphicControl; if (gc != null && gc.Visible) gc.Paint(); }
+        }
+        /// <summary>The topmost visible child control under Pos (client coordinates); disabled ones only with AllowDisabled, windowed ones only with AllowWinControls.</summary>
+        public TControl ControlAtPos(global::Borland.Vcl.Types.TPoint Pos, bool AllowDisabled, bool AllowWinControls)
+        {
+            for (int i = FControls.Count - 1; i >= 0; i--)
+            {
+                TControl c = FControls[i];
+                if (!c.Visible || (!AllowDisabled && !c.Enabled) || (!AllowWinControls && c is TWinControl)) continue;
+                if (global::Borland.Vcl.Types.Unit.PtInRect(c.BoundsRect, Pos)) return c;
+            }
+            return null;
+        }
         public bool ContainsControl(TControl Control) { for (TControl c = Control; c != null; c = c.Parent) if (c == this) return true; return false; }
         public TControl FindChildControl(string ControlName)
         {
@@ -821,6 +852,11 @@ namespace Borland.Vcl.Controls
         /// <summary>Plain: no application window receives it here.</summary>
         public static int SendAppMessage(int Msg, int WParam, int LParam) { return 0; }
         public static int SendAppMessage(uint Msg, int WParam, int LParam) { return 0; }
+        /// <summary>Has the control's parent erase its background into DC (WM_ERASEBKGND to the parent).</summary>
+        public static void PerformEraseBackground(TControl Control, global::System.IntPtr DC)
+        {
+            if (Control.Parent != null) Control.Parent.Perform(global::Borland.Vcl.Messages.Unit.WM_ERASEBKGND, DC, DC);
+        }
     }
 }
 
