@@ -54,12 +54,25 @@ namespace Borland.Vcl.Graphics
         public int Orientation { get { return FOrientation; } set { if (FOrientation != value) { FOrientation = value; Changed(); } } }
         public int PixelsPerInch { get { return FPixelsPerInch; } set { FPixelsPerInch = value; } }
         /// <summary>A GDI font handle for this font (an entry of the Windows stand-in's GDI table).</summary>
-        public uint Handle { get { return global::Borland.Vcl.Windows.Unit.GdiNewFont(NetFont()); } }
+        private byte FQuality;
+        /// <summary>Setting it takes the face, size, style and quality of the given font handle.</summary>
+        public uint Handle
+        {
+            get { return global::Borland.Vcl.Windows.Unit.GdiNewFont(NetFont(), FQuality); }
+            set
+            {
+                global::System.Drawing.Font f; byte q;
+                if (!global::Borland.Vcl.Windows.Unit.GdiFontOf(value, out f, out q)) return;
+                FName = f.Name; FSize = (int)global::System.Math.Round(f.SizeInPoints); FQuality = q;
+                FStyle = (f.Bold ? TFontStyles.fsBold : 0) | (f.Italic ? TFontStyles.fsItalic : 0) | (f.Underline ? TFontStyles.fsUnderline : 0) | (f.Strikeout ? TFontStyles.fsStrikeOut : 0);
+                Changed();
+            }
+        }
         public override void Assign(global::System.MarshalByRefObject Source)
         {
             TFont f = Source as TFont;
             if (f == null) { base.Assign(Source); return; }
-            FName = f.FName; FSize = f.FSize; FColor = f.FColor; FStyle = f.FStyle; FCharset = f.FCharset; FPitch = f.FPitch; FOrientation = f.FOrientation;
+            FName = f.FName; FSize = f.FSize; FColor = f.FColor; FStyle = f.FStyle; FCharset = f.FCharset; FPitch = f.FPitch; FOrientation = f.FOrientation; FQuality = f.FQuality;
             Changed();
         }
         /// <summary>This font as System.Drawing draws and measures it.</summary>

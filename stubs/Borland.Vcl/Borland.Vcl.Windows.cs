@@ -152,7 +152,7 @@ namespace Borland.Vcl.Windows
         public int lbColor;
         public int lbHatch;
     }
-    public partial struct tagLOGFONT { }
+    public partial struct tagLOGFONT { public int lfHeight; public int lfWidth; public int lfEscapement; public int lfOrientation; public int lfWeight; public byte lfItalic; public byte lfUnderline; public byte lfStrikeOut; public byte lfCharSet; public byte lfOutPrecision; public byte lfClipPrecision; public byte lfQuality; public byte lfPitchAndFamily; public string lfFaceName; }
     public partial struct tagLOGFONTW { }
     public partial struct tagMEASUREITEMSTRUCT { }
     public partial struct tagMSG { }
@@ -454,7 +454,7 @@ namespace Borland.Vcl.Windows
         // machine's, as System.Drawing reports them.
         internal sealed class GdiBrush { public int Color; }
         internal sealed class GdiPen { public int Color; public int Width; }
-        internal sealed class GdiFont { public SD.Font Font; }
+        internal sealed class GdiFont { public SD.Font Font; public byte Quality; }
         internal sealed class GdiBitmap { public global::Borland.Vcl.Graphics.TBitmap Owner; public SD.Bitmap Pixels; }
         internal sealed class GdiRegion { public SD.Rectangle Rect; }
         internal sealed class GdiDC
@@ -501,10 +501,10 @@ namespace Borland.Vcl.Windows
 
         public static uint GdiNewBrush(int ColorRef) { return GdiSharedHandle("B" + ColorRef, () => new GdiBrush { Color = ColorRef }); }
         public static uint GdiNewPen(int ColorRef, int Width) { return GdiSharedHandle("P" + ColorRef + "," + Width, () => new GdiPen { Color = ColorRef, Width = Width }); }
-        public static uint GdiNewFont(SD.Font Font)
+        public static uint GdiNewFont(SD.Font Font, byte Quality = 0)
         {
-            string key = "F" + Font.Name + "," + Font.Size + "," + (int)Font.Style;
-            uint h = GdiSharedHandle(key, () => new GdiFont { Font = Font });
+            string key = "F" + Font.Name + "," + Font.Size + "," + (int)Font.Style + "," + Quality;
+            uint h = GdiSharedHandle(key, () => new GdiFont { Font = Font, Quality = Quality });
             if (GdiGet<GdiFont>(h).Font != Font) Font.Dispose();
             return h;
         }
@@ -1186,6 +1186,38 @@ namespace Borland.Vcl.Windows
             if (!GdiBitmapSize(Obj, out w, out h)) return 0;
             Bitmap.bmWidth = w; Bitmap.bmHeight = h; Bitmap.bmPlanes = 1; Bitmap.bmBitsPixel = 32; Bitmap.bmWidthBytes = w * 4;
             return Size;
+        }
+
+        /// <summary>A font's description (height in pixels at 96 dpi, weight, style, quality, face).</summary>
+        public static int GetObject(uint Obj, int Size, out tagLOGFONT LogFont)
+        {
+            LogFont = new tagLOGFONT();
+            GdiFont f = GdiGet<GdiFont>(Obj);
+            if (f == null) return 0;
+            LogFont.lfHeight = -(int)global::System.Math.Round(f.Font.SizeInPoints * 96 / 72);
+            LogFont.lfWeight = f.Font.Bold ? 700 : 400;
+            LogFont.lfItalic = (byte)(f.Font.Italic ? 1 : 0); LogFont.lfUnderline = (byte)(f.Font.Underline ? 1 : 0); LogFont.lfStrikeOut = (byte)(f.Font.Strikeout ? 1 : 0);
+            LogFont.lfQuality = f.Quality;
+            LogFont.lfFaceName = f.Font.Name;
+            return Size;
+        }
+        /// <summary>A font handle made from its description.</summary>
+        public static uint CreateFontIndirect(ref tagLOGFONT LogFont)
+        {
+            SD.FontStyle st = SD.FontStyle.Regular;
+            if (LogFont.lfWeight >= 600) st |= SD.FontStyle.Bold;
+            if (LogFont.lfItalic != 0) st |= SD.FontStyle.Italic;
+            if (LogFont.lfUnderline != 0) st |= SD.FontStyle.Underline;
+            if (LogFont.lfStrikeOut != 0) st |= SD.FontStyle.Strikeout;
+            float points = LogFont.lfHeight == 0 ? 8 : global::System.Math.Abs(LogFont.lfHeight) * 72f / 96;
+            return GdiNewFont(new SD.Font(string.IsNullOrEmpty(LogFont.lfFaceName) ? "Tahoma" : LogFont.lfFaceName, points, st), LogFont.lfQuality);
+        }
+        /// <summary>The font and quality behind a font handle (false when it is none).</summary>
+        internal static bool GdiFontOf(uint h, out SD.Font Font, out byte Quality)
+        {
+            GdiFont f = GdiGet<GdiFont>(h);
+            Font = f == null ? null : f.Font; Quality = f == null ? (byte)0 : f.Quality;
+            return f != null;
         }
 
         public static int GetObject(uint Obj, int Size, out tagDIBSECTION Section)
