@@ -267,6 +267,14 @@ namespace Borland.Vcl.StdCtrls
         public int DropDownCount { get; set; } = 8;
         public int ItemHeight { get; set; } = 16;
         public global::Borland.Vcl.Classes.TNotifyEvent OnDropDown { get; set; }
+        /// <summary>CBN_SELCHANGE (the user chose an item): the text takes the item, then Click and Change (OnChange).</summary>
+        public override void CNCommand(ref global::Borland.Vcl.Messages.TWMCommand Message)
+        {
+            if (Message.NotifyCode != global::Borland.Vcl.Windows.Unit.CBN_SELCHANGE) return;
+            Text = ItemIndex >= 0 && ItemIndex < Items.Count ? Items[ItemIndex] : "";
+            Click();
+            Change();
+        }
     }
     public partial class TButton
     {

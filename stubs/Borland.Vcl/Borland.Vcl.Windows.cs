@@ -1852,6 +1852,7 @@ namespace Borland.Vcl.Windows
     public static partial class Unit
     {
         public const int LBN_SELCHANGE = 1;
+        public const int CBN_SELCHANGE = 1;
         public const int BM_CLICK = 0x00F5;
         public static uint GetSystemDirectoryW(global::System.Text.StringBuilder lpBuffer, uint uSize) { return GetSystemDirectory(lpBuffer, uSize); }
     }

@@ -126,11 +126,13 @@ namespace ZALNETOR.Vcl.pZALNETORComBrushDlg
 		public TLMDComBrushEditorDlg(Component AOwner)
 			: base(AOwner)
 		{
+			CreateFormControls();
 		}
 
 		public TLMDComBrushEditorDlg(Component AOwner, [Optional][DefaultParameterValue(0)] int Dummy, [Optional][In][DefaultParameterValue(__n5282dcb73b7e25acd120ba7d.Default)] __n5282dcb73b7e25acd120ba7d _param2)
 			: base(AOwner, Dummy, _param2)
 		{
+			CreateFormControls();
 		}
 	}
 }
