@@ -16,7 +16,8 @@ namespace Borland.Vcl.Forms
     public partial class TFormClass : global::Borland.Delphi.System.TClass { }
     [global::System.Flags] public enum TFormState { fsCreating = 0x1, fsVisible = 0x2, fsShowing = 0x4, fsModal = 0x8, fsCreatedMDIChild = 0x10, fsActivated = 0x20 }
     public enum TFormStyle { fsNormal, fsMDIChild, fsMDIForm, fsStayOnTop }
-    public partial struct THintInfo { }
+    /// <summary>The hint a control is about to show; the hint-show handlers change it in place.</summary>
+    public partial class THintInfo { public global::Borland.Vcl.Controls.TControl HintControl; public string HintStr; }
     public delegate void TIdleEvent(object Sender, ref bool Done);
     public delegate void TMessageEvent(ref Borland.Vcl.Windows.tagMSG Msg, ref bool Handled);
     public enum TPosition { poDesigned, poDefault, poDefaultPosOnly, poDefaultSizeOnly, poScreenCenter, poDesktopCenter, poMainFormCenter, poOwnerFormCenter }
@@ -74,6 +75,8 @@ namespace Borland.Vcl.Forms
         }
         public bool Active { get { return Unit.Screen.ActiveForm == this; } }
         public override void WMPaint(ref global::Borland.Vcl.Messages.TWMPaint Message) { Paint(); }
+        /// <summary>Raises OnCreate; a form calls it once its form file's controls stand.</summary>
+        protected internal virtual void DoCreate() { if (OnCreate != null) OnCreate(this); }
         protected internal virtual void DoShow() { if (OnShow != null) OnShow(this); }
         protected internal virtual void DoHide() { if (OnHide != null) OnHide(this); }
         protected internal virtual void Activate() { if (OnActivate != null) OnActivate(this); }

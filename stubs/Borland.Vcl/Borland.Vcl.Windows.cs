@@ -426,6 +426,12 @@ namespace Borland.Vcl.Windows
         [global::System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "FreeLibrary")]
         private static extern bool Kernel32FreeLibrary(global::System.IntPtr hModule);
 
+        public const int HTCLIENT = 1;
+        public const int HTCAPTION = 2;
+        public const int SWP_NOSIZE = 0x1;
+        public const int SWP_NOMOVE = 0x2;
+        public const uint CS_VREDRAW = 0x1;
+        public const uint CS_HREDRAW = 0x2;
         public const int HTLEFT = 10;
         public const int HTRIGHT = 11;
         public const int HTTOP = 12;
@@ -885,6 +891,12 @@ namespace Borland.Vcl.Windows
             GdiRegion r = GdiGet<GdiRegion>(Rgn);
             d.Clip = r == null ? (SD.Rectangle?)null : r.Rect;
             return 2;
+        }
+
+        /// <summary>Plain: the stand-in's clip is one rectangle, so a cut-out is not kept; answers COMPLEXREGION.</summary>
+        public static int ExcludeClipRect(uint DC, int Left, int Top, int Right, int Bottom)
+        {
+            return GdiGet<GdiDC>(DC) == null ? 0 : 3;
         }
 
         public static int ExtSelectClipRgn(uint DC, uint Rgn, int Mode)
