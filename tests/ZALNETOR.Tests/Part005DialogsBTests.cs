@@ -2,6 +2,7 @@ using System;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.StdCtrls;
+using ZALNETOR.Vcl.pZALNETORComAboutDlg;
 using ZALNETOR.Vcl.pZALNETORComBrushDlg;
 using Xunit;
 
@@ -68,6 +69,38 @@ namespace ZALNETOR.Tests
             }, () => changed = ZALNETOR.Vcl.pLMDCPGetBase.Unit.LMDCPGetBrush(brush));
             Assert.False(changed);
             Assert.Equal(TBrushStyle.bsCross, brush.Style);
+        }
+
+        [Fact]
+        public void AboutBoxShowsTheOptionsAndStoresThemOnClose()
+        {
+            const string key = "SOFTWARE\\ZALNETOR Innovative\\ZALNETOR-Tools 2007";
+            bool had;
+            using (Microsoft.Win32.RegistryKey k = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(key)) had = k != null;
+            int opts = (int)ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS;
+            TLMDAboutDlg about = (TLMDAboutDlg)TLMDAboutDlg.__ClassInfo__.Instance.NewInstance((System.ComponentModel.Component)null);
+            try
+            {
+                OnDialog<TLMDAboutDlg>(dlg =>
+                {
+                    Assert.Equal("Info ...", dlg.Caption);
+                    Assert.Equal("Component: ", dlg.lblComponent.Caption);
+                    Assert.Same(dlg.TabSheet1, dlg.lmdvar.ActivePage);
+                    for (int i = 0; i < dlg.globalbox.Items.Count; i++)
+                        Assert.Equal((opts & (1 << i)) != 0, dlg.globalbox.get_Checked(i));
+                    Click(dlg.ok);
+                }, () => Assert.Equal((int)Borland.Vcl.Controls.TModalResult.mrOk, about.ShowModal()));
+                Assert.False(about.Visible);
+
+                Borland.Vcl.Registry.TRegIniFile reg = new Borland.Vcl.Registry.TRegIniFile(key);
+                try { Assert.Equal(opts, reg.ReadInteger("Shared", "EditorOptions", -1)); }
+                finally { reg.Free(); }
+            }
+            finally
+            {
+                about.Free();
+                if (!had) Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(key, false);
+            }
         }
     }
 }

@@ -148,10 +148,12 @@ namespace ZALNETOR.Vcl.pZALNETORComAboutDlg
 
         public TLMDAboutDlg (Component AOwner) : base(AOwner)
         {
+            CreateFormControls();
         }
 
         public TLMDAboutDlg (Component AOwner, [Optional][DefaultParameterValue(0)] int Dummy, [Optional][In][DefaultParameterValue(__n5282dcb73b7e25acd120ba7d.Default)] __n5282dcb73b7e25acd120ba7d Params) : base(AOwner, Dummy, Params)
         {
+            CreateFormControls();
         }
 
         static String GetUtilityPath ()
