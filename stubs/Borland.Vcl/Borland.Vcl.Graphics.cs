@@ -785,5 +785,13 @@ namespace Borland.Vcl.Graphics
             }
             throw new global::Borland.Vcl.Classes.EResNotFound(string.Format("Resource {0} not found", ResName));
         }
+        /// <summary>
+        /// Loads the bitmap resource ResID of the module Instance. A .NET module carries no Win32 bitmap
+        /// resources here, so this raises EResNotFound as the VCL does for a missing resource.
+        /// </summary>
+        public void LoadFromResourceID(int Instance, int ResID)
+        {
+            throw new global::Borland.Vcl.Classes.EResNotFound(string.Format("Resource {0} not found", ResID));
+        }
     }
 }

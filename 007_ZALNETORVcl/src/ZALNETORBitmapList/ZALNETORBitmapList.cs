@@ -52,7 +52,7 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapList
             // Loading happens only at run time, never while designing or streaming in, and only
             // while the bitmap is still empty, so each item is fetched from its source at most
             // once until FreeData clears it.
-            if (!((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & Borland.Vcl.Classes.TComponentStateEnum.csDesigning) == Borland.Vcl.Classes.TComponentStateEnum.csDesigning) && !((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & Borland.Vcl.Classes.TComponentStateEnum.csLoading) == Borland.Vcl.Classes.TComponentStateEnum.csLoading) && FBitmap.Empty)
+            if (!((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & Borland.Vcl.Classes.TComponentState.csDesigning) == Borland.Vcl.Classes.TComponentState.csDesigning) && !((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & Borland.Vcl.Classes.TComponentState.csLoading) == Borland.Vcl.Classes.TComponentState.csLoading) && FBitmap.Empty)
             {
                 try
                 {
@@ -87,21 +87,21 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapList
                             switch (container.FilePrefix)
                             {
                                 // With these prefixes FileName is used as it stands.
-                                case ZALNETORProcs.TLMDPathPrefix.ppNone:
-                                case ZALNETORProcs.TLMDPathPrefix.ppZALNETOR:
+                                case ZALNETORProcs.TLMDPathPrefix.ppWindows:
+                                case ZALNETORProcs.TLMDPathPrefix.ppSystem:
                                     ZALNETORCustomImageList.Unit.ZALNETORBmpLoadFromFile(container.FileName, Ident, FBitmap);
                                     break;
                                 default:
-                                    // With ppFile the folder comes from FileName itself; with
+                                    // With ppProgram the folder comes from FileName itself; with
                                     // other prefixes the folder comes from the prefix.
-                                    if (container.FilePrefix == ZALNETORProcs.TLMDPathPrefix.ppFile)
+                                    if (container.FilePrefix == ZALNETORProcs.TLMDPathPrefix.ppProgram)
                                         Path_ = ZALNETORStrings.Unit.ZALNETORAnsiSlashAdd(Borland.Vcl.SysUtils.Unit.ExtractFilePath(container.FileName));
                                     else
                                         Path_ = ZALNETORProcs.Unit.ZALNETORCreatePathPrefix(container.FilePrefix, true);
                                     Name_ = Borland.Vcl.SysUtils.Unit.ExtractFileName(container.FileName);
                                     // The name is the first three characters of the file name,
                                     // then Ident, then the bitmap suffix. For example,
-                                    // "C:\img\pictures.lib" with Ident 12 under ppFile gives
+                                    // "C:\img\pictures.lib" with Ident 12 under ppProgram gives
                                     // "C:\img\pic12" plus the suffix. A name shorter than three
                                     // characters is used whole.
                                     Path_ = Path_ + Name_.Substring(0, Math.Min(3, Name_.Length)) + Borland.Vcl.SysUtils.Unit.IntToStr(Ident) + ZALNETORCustomContainer.Unit.LMDICGetItemSuffix(TLMDListItemClassType.icBitmap, true);
@@ -114,7 +114,7 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapList
 
                             // The path is built the same way as for library resources, but the
                             // file is loaded straight into the bitmap.
-                            if (container.FilePrefix == ZALNETORProcs.TLMDPathPrefix.ppFile)
+                            if (container.FilePrefix == ZALNETORProcs.TLMDPathPrefix.ppProgram)
                                 Path_ = ZALNETORStrings.Unit.ZALNETORAnsiSlashAdd(Borland.Vcl.SysUtils.Unit.ExtractFilePath(container.FileName));
                             else
                                 Path_ = ZALNETORProcs.Unit.ZALNETORCreatePathPrefix(container.FilePrefix, true);

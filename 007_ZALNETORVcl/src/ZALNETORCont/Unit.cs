@@ -367,11 +367,11 @@ namespace ZALNETOR.Vcl.ZALNETORCont
 		{
 			if (object.Equals(aList, ZALNETOR.Vcl.ZALNETORCont.Unit.ZALNETORContainer.BitmapList))
 			{
-				Writer.WriteString( (string)(ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.ZALNETOR_ICInfo[1]));
+				Writer.WriteString( Borland.Delphi.System.Unit.ShortStringToString(ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.ZALNETOR_ICInfo[1]));
 			}
 			if (object.Equals(aList, ZALNETOR.Vcl.ZALNETORCont.Unit.ZALNETORContainer.ImageList))
 			{
-				Writer.WriteString( (string)(ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.ZALNETOR_ICInfo[0]));
+				Writer.WriteString( Borland.Delphi.System.Unit.ShortStringToString(ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.ZALNETOR_ICInfo[0]));
 			}
 		}
 
@@ -383,11 +383,11 @@ namespace ZALNETOR.Vcl.ZALNETORCont
 		{
 			ZALNETOR.Vcl.ZALNETORCustomImageList.TLMDCustomImageList result = null;
 			string aIdent = Reader.ReadString();
-			if (((System.String.CompareOrdinal( aIdent,  (string)(ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.ZALNETOR_ICInfo[1])) == 0)))
+			if (((System.String.CompareOrdinal( aIdent,  Borland.Delphi.System.Unit.ShortStringToString(ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.ZALNETOR_ICInfo[1])) == 0)))
 			{
 				result = ZALNETOR.Vcl.ZALNETORCont.Unit.ZALNETORContainer.BitmapList;
 			}
-			if (((System.String.CompareOrdinal( aIdent,  (string)(ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.ZALNETOR_ICInfo[0])) == 0)))
+			if (((System.String.CompareOrdinal( aIdent,  Borland.Delphi.System.Unit.ShortStringToString(ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.ZALNETOR_ICInfo[0])) == 0)))
 			{
 				result = ZALNETOR.Vcl.ZALNETORCont.Unit.ZALNETORContainer.ImageList;
 			}
@@ -448,7 +448,7 @@ namespace ZALNETOR.Vcl.ZALNETORCont
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORCustomContainer.Unit).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORImageListConnector.Unit).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORGraphUtils.Unit).TypeHandle);
-			Borland.Delphi.System.Unit._FinalProc += new Borland.Delphi.System._FinalizeHandler(Finalization);
+			Borland.Delphi.System.Unit.AddFinalization(new Borland.Delphi.System._FinalizeHandler(Finalization));
 			// Runs last so that the container class's unit is already initialized.
 			Initialization();
 		}

@@ -38,9 +38,9 @@ namespace ZALNETOR.Vcl.ZALNETORCont
             FImageList = new ZALNETORImageList.TLMDImageList(this);
             FImageList.OnChange = GetChange;
             FStringList = new ZALNETORStringList.TLMDStringList(this);
-            FStringList.OnChange = GetChange;
+            FStringList.set_OnChange(GetChange);
             FWaveList = new ZALNETORWaveList.TLMDWaveList(this);
-            FWaveList.OnChange = GetChange;
+            FWaveList.set_OnChange(GetChange);
         }
         /// <summary>
         /// Bitmap storage
@@ -128,8 +128,8 @@ namespace ZALNETOR.Vcl.ZALNETORCont
             {
                 FBitmapList.OnChange = null;
                 FImageList.OnChange = null;
-                FStringList.OnChange = null;
-                FWaveList.OnChange = null;
+                FStringList.set_OnChange(null);
+                FWaveList.set_OnChange(null);
 
                 FBitmapList.Free();
                 FImageList.Free();
@@ -224,13 +224,13 @@ namespace ZALNETOR.Vcl.ZALNETORCont
             FInternal = 1;
             // The property name comes from the class name of the inner list. The last argument
             // means a list is written only when it is not empty.
-            Filer.DefineBinaryProperty(TCustomImageList.ClassName((FContainer.BitmapList as ZALNETORBitmapList.TLMDBitmapList).GetList()), ReadStream, WriteStream, !FContainer.BitmapList.Empty);
+            Filer.DefineBinaryProperty(TObjectHelper.ClassName(FContainer.BitmapList), ReadStream, WriteStream, !FContainer.BitmapList.Empty);
             FInternal = 2;
-            Filer.DefineBinaryProperty(TCustomImageList.ClassName((FContainer.ImageList as ZALNETORImageList.TLMDImageList).GetList()), ReadStream, WriteStream, !FContainer.ImageList.Empty);
+            Filer.DefineBinaryProperty(TObjectHelper.ClassName(FContainer.ImageList), ReadStream, WriteStream, !FContainer.ImageList.Empty);
             FInternal = 3;
-            Filer.DefineBinaryProperty(ZALNETORCustomComponent.TLMDCustomComponent.ClassName((FContainer.WaveList as ZALNETORWaveList.TLMDWaveList).GetList()), ReadStream, WriteStream, !FContainer.WaveList.Empty);
+            Filer.DefineBinaryProperty(TObjectHelper.ClassName(FContainer.WaveList), ReadStream, WriteStream, !FContainer.WaveList.Empty);
             FInternal = 4;
-            Filer.DefineBinaryProperty(ZALNETORCustomComponent.TLMDCustomComponent.ClassName((FContainer.StringList as ZALNETORStringList.TLMDStringList).GetList()), ReadStream, WriteStream, !FContainer.StringList.Empty);
+            Filer.DefineBinaryProperty(TObjectHelper.ClassName(FContainer.StringList), ReadStream, WriteStream, !FContainer.StringList.Empty);
         }
         protected internal override void Notification(Component AComponent, TOperation Operation)
         {

@@ -69,6 +69,15 @@ namespace ZALNETOR.Vcl.ZALNETORCustomImageList
 			FPrefix = ZALNETOR.Vcl.ZALNETORProcs.TLMDPathPrefix.ppProgram;
 		}
 
+		public TLMDCustomImageList(int AWidth, int AHeight, Borland.Vcl.ImgList.TCreateSize Dummy) : this((System.ComponentModel.Component)null) {
+			Width = AWidth;
+			Height = AHeight;
+		}
+
+		public TLMDCustomImageList(int AWidth, int AHeight, Borland.Vcl.ImgList.TImageType ImageType) : this(AWidth, AHeight, default(Borland.Vcl.ImgList.TCreateSize)) {
+			this.ImageType = ImageType;
+		}
+
 
 
 		public override void Destroy() {

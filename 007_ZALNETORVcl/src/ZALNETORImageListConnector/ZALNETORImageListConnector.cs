@@ -15,6 +15,7 @@ using ZALNETOR.Vcl.ZALNETORGraphUtils;
 
 namespace ZALNETOR.Vcl.ZALNETORImageListConnector {
     public class TLMDBorImageListItem : TCollectionItem {
+        internal bool Disposed_;
 
         #region Properties
 
@@ -303,6 +304,7 @@ namespace ZALNETOR.Vcl.ZALNETORImageListConnector {
     }
 
     public class TLMDBorImageListItems : TCollection {
+        internal bool Disposed_;
         internal TLMDImageListConnector FConnector;
 
         internal TLMDBorImageListItem GetItem(int Index) {
@@ -328,7 +330,7 @@ namespace ZALNETOR.Vcl.ZALNETORImageListConnector {
         /// The connector is kept as owner so entries can find it through GetOwner.
         /// </summary>
         public TLMDBorImageListItems(TLMDImageListConnector Connector)
-            : base(TLMDBorImageListItem.Meta.Instance) {
+            : base(typeof(TLMDBorImageListItem)) {
             FConnector = Connector;
         }
 
