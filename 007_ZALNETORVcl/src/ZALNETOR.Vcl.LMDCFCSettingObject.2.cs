@@ -6,15 +6,41 @@ using Borland.Delphi.System;
 using Borland.Vcl.SysConst;
 using Borland.Vcl;
 using System.Runtime.InteropServices;
+using ZALNETOR.Vcl.ZALNETORObject;
 
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.LMDCFCSettingObject
 {
 /// <summary>
 /// Each settings object takes an optional owner that defaults to null.
 /// </summary>
 [TUnitName("ZALNETOR.Vcl.LMDCFCSettingObject")]
-public class TLMDColorObject : TLMDObject
+public partial class TLMDColorObject : TLMDObject
 {
+	[ComVisible(false)]
+	[CLSCompliant(false)]
+	public partial class di : TLMDObject.bk
+	{
+		/// <summary>The one instance of this class reference.</summary>
+		public static di kl;
+
+		public di()
+		{
+			FInstanceTypeHandle = typeof(TLMDColorObject).TypeHandle;
+			FClassParent = TLMDObject.bk.it;
+		}
+
+		static di()
+		{
+			kl = new di();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDColorObject).TypeHandle);
+		}
+
+		public override object __n44d8890f883820620ec58307([DefaultParameterValue(null)] MarshalByRefObject Owner)
+		{
+			return new TLMDColorObject(Owner);
+		}
+	}
+
 	public TLMDColorObject([DefaultParameterValue(null)]System.MarshalByRefObject AOwner) : base(AOwner)
 	{
 	}
@@ -24,8 +50,33 @@ public class TLMDColorObject : TLMDObject
 /// The settings type follows the same owner rule as the colour object.
 /// </summary>
 [TUnitName("ZALNETOR.Vcl.LMDCFCSettingObject")]
-public class TLMDCtlSettings : TLMDObject
+public partial class TLMDCtlSettings : TLMDObject
 {
+	[ComVisible(false)]
+	[CLSCompliant(false)]
+	public partial class dj : TLMDObject.bk
+	{
+		/// <summary>The one instance of this class reference.</summary>
+		public static dj km;
+
+		public dj()
+		{
+			FInstanceTypeHandle = typeof(TLMDCtlSettings).TypeHandle;
+			FClassParent = TLMDObject.bk.it;
+		}
+
+		static dj()
+		{
+			km = new dj();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDCtlSettings).TypeHandle);
+		}
+
+		public override object __n44d8890f883820620ec58307([DefaultParameterValue(null)] MarshalByRefObject Owner)
+		{
+			return new TLMDCtlSettings(Owner);
+		}
+	}
+
 	public TLMDCtlSettings([DefaultParameterValue(null)]System.MarshalByRefObject AOwner) : base(AOwner)
 	{
 	}
@@ -35,8 +86,33 @@ public class TLMDCtlSettings : TLMDObject
 /// The style object is registered under the same unit as the colour and settings objects.
 /// </summary>
 [TUnitName("ZALNETOR.Vcl.LMDCFCSettingObject")]
-public class TLMDStyleObject : TLMDObject
+public partial class TLMDStyleObject : TLMDObject
 {
+	[ComVisible(false)]
+	[CLSCompliant(false)]
+	public partial class dk : TLMDObject.bk
+	{
+		/// <summary>The one instance of this class reference.</summary>
+		public static dk kn;
+
+		public dk()
+		{
+			FInstanceTypeHandle = typeof(TLMDStyleObject).TypeHandle;
+			FClassParent = TLMDObject.bk.it;
+		}
+
+		static dk()
+		{
+			kn = new dk();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDStyleObject).TypeHandle);
+		}
+
+		public override object __n44d8890f883820620ec58307([DefaultParameterValue(null)] MarshalByRefObject Owner)
+		{
+			return new TLMDStyleObject(Owner);
+		}
+	}
+
 	public TLMDStyleObject([DefaultParameterValue(null)]System.MarshalByRefObject AOwner) : base(AOwner)
 	{
 	}

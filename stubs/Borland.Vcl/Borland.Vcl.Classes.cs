@@ -1736,6 +1736,45 @@ namespace Borland.Vcl.Classes
             WriteBuffer(b, b.Length);
         }
 
+        /// <summary>Reads back what WriteComponent wrote: the signature, then Instance's name and properties;
+        /// the owned components' data is read past.</summary>
+        public global::System.ComponentModel.Component ReadComponent(global::System.ComponentModel.Component Instance)
+        {
+            byte[] sig = new byte[4];
+            ReadBuffer(sig, 4);
+            if (sig[0] != (byte)'T' || sig[1] != (byte)'P' || sig[2] != (byte)'F' || sig[3] != (byte)'0') throw new EStreamError("Invalid stream format");
+            ReadComponentData(Instance);
+            return Instance;
+        }
+
+        private byte ReadByte() { byte[] b = new byte[1]; ReadBuffer(b, 1); return b[0]; }
+
+        private string ReadShortString() { byte[] b = new byte[ReadByte()]; ReadBuffer(b, b.Length); return global::System.Text.Encoding.Default.GetString(b); }
+
+        private void ReadComponentData(global::System.ComponentModel.Component Instance)
+        {
+            ReadShortString();
+            string name = ReadShortString();
+            if (Instance != null && name != "") TComponentHelper.SetName(Instance, name);
+            for (string pn = ReadShortString(); pn != ""; pn = ReadShortString())
+            {
+                object v;
+                TValueType vt = (TValueType)ReadByte();
+                if (vt == TValueType.vaInt32) { byte[] b = new byte[4]; ReadBuffer(b, 4); v = global::System.BitConverter.ToInt32(b, 0); }
+                else if (vt == TValueType.vaTrue || vt == TValueType.vaFalse) v = vt == TValueType.vaTrue;
+                else if (vt == TValueType.vaUTF8String) { byte[] b = new byte[4]; ReadBuffer(b, 4); b = new byte[global::System.BitConverter.ToInt32(b, 0)]; ReadBuffer(b, b.Length); v = global::System.Text.Encoding.UTF8.GetString(b); }
+                else v = ReadShortString();
+                global::System.Reflection.PropertyInfo p = Instance == null ? null : Instance.GetType().GetProperty(pn);
+                if (p == null || !p.CanWrite) continue;
+                if (p.PropertyType.IsEnum) v = global::System.Enum.Parse(p.PropertyType, (string)v);
+                p.SetValue(Instance, v, null);
+            }
+            while (Peek0() != 0) ReadComponentData(null);
+            ReadByte();
+        }
+
+        private byte Peek0() { byte b = ReadByte(); Position = Position - 1; return b; }
+
         private void WriteComponentData(global::System.ComponentModel.Component Instance)
         {
             WriteShortString(Instance.GetType().Name);

@@ -13,8 +13,12 @@ namespace ZALNETOR.Vcl.LMDCFCSettingObject
 	using ZALNETOR.Vcl.ZALNETORBevel;
 	using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
 	using ZALNETOR.Vcl.ZALNETORFillObject;
+	using ZALNETOR.Vcl.ZALNETORObject;
 	public partial class TLMDCFCSettingObjects : Component, IDisposable, IComponentVirtuals, IPersistentVirtuals
 	{
+		internal TStringList FList;
+		protected internal bool Disposed_;
+
 		internal int GetCount()
 		{
 			return FList.Count;
@@ -154,7 +158,7 @@ namespace ZALNETOR.Vcl.LMDCFCSettingObject
 		{
 			// Only another list of this class or a subclass is copied entry by entry; any other
 			// source goes to the inherited Assign.
-			if (ClassType().InstanceType().IsInstanceOfType(Source))
+			if (ClassType().InstanceType.IsInstanceOfType(Source))
 			{
 				Clear();
 				TLMDCFCSettingObjects SourceList = Source as TLMDCFCSettingObjects;
@@ -170,7 +174,7 @@ namespace ZALNETOR.Vcl.LMDCFCSettingObject
 						MarshalByRefObject NewControl = default(MarshalByRefObject);
 						CreateCFCObject(Borland.Delphi.System.Unit.Meta(this) as TLMDCFCSettingObjects.MetaClass, CurrentClass, ref NewControl);
 						if (NewControl != null)
-							(Borland.Delphi.System.Unit.HelperOf(NewControl, typeof(TPersistentHelper)) as IPersistentVirtuals).Assign(SourceList[I]);
+							if (NewControl is TLMDObject) ((TLMDObject)NewControl).Assign(SourceList[I]); else ((TPersistent)NewControl).Assign(SourceList[I]);
 						// Names are passed to Add as they stand, so copied names stay the same
 						// unless one is empty.
 						Add(NewControl, SourceList.get_Names(I));
@@ -233,21 +237,21 @@ namespace ZALNETOR.Vcl.LMDCFCSettingObject
 			anObject = null;
 			if (object.Equals(aClass, TFont.MetaClass.Instance))
 				anObject = new TFont();
-			if (object.Equals(aClass, TLMD3DCaption.MetaClass.Instance))
+			if (object.Equals(aClass, TLMD3DCaption.ay.ih))
 				anObject = new TLMD3DCaption(null);
-			if (object.Equals(aClass, TLMDFxCaption.MetaClass.Instance))
+			if (object.Equals(aClass, TLMDFxCaption.az.ii))
 				anObject = new TLMDFxCaption(null);
-			if (object.Equals(aClass, TLMDBevel.MetaClass.Instance))
+			if (object.Equals(aClass, TLMDBevel.bg.iq))
 				anObject = new TLMDBevel(null);
-			if (object.Equals(aClass, TLMDBitmapEffectObject.MetaClass.Instance))
+			if (object.Equals(aClass, TLMDBitmapEffectObject.co.jt))
 				anObject = new TLMDBitmapEffectObject(null);
-			if (object.Equals(aClass, TLMDFillObject.MetaClass.Instance))
+			if (object.Equals(aClass, TLMDFillObject.bf.ip))
 				anObject = new TLMDFillObject(null);
-			if (object.Equals(aClass, TLMDColorObject.MetaClass.Instance))
+			if (object.Equals(aClass, TLMDColorObject.di.kl))
 				anObject = new TLMDColorObject(null);
-			if (object.Equals(aClass, TLMDCtlSettings.MetaClass.Instance))
+			if (object.Equals(aClass, TLMDCtlSettings.dj.km))
 				anObject = new TLMDCtlSettings(null);
-			if (object.Equals(aClass, TLMDStyleObject.MetaClass.Instance))
+			if (object.Equals(aClass, TLMDStyleObject.dk.kn))
 				anObject = new TLMDStyleObject(null);
 		}
 		
@@ -522,7 +526,7 @@ namespace ZALNETOR.Vcl.LMDCFCSettingObject
 		
 		protected internal TComponentSite GetSiteObject()
 		{
-			return TComponentHelper.GetSiteObject(this);
+			return (TComponentSite)TComponentHelper.GetSiteObject(this);
 		}
 		
 		protected internal void HandleDisposed(object Sender, EventArgs Args)
@@ -831,6 +835,8 @@ namespace ZALNETOR.Vcl.LMDCFCSettingObject
 		[System.Runtime.InteropServices.ComVisible(false)]
 		public partial class MetaClass : TClass
 		{
+			public static TLMDCFCSettingObjects.MetaClass Instance;
+
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(TLMDCFCSettingObjects).TypeHandle;

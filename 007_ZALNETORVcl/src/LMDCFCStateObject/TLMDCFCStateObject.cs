@@ -14,7 +14,25 @@ namespace ZALNETOR.Vcl.LMDCFCStateObject {
     /// One collection entry that links a list of setting objects, named in Settings, to a
     /// seven-byte combination of states held in FKind.
     /// </summary>
-    public class TLMDCFCStateObject : TCollectionItem {
+    public partial class TLMDCFCStateObject : TCollectionItem {
+        [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+        [System.CLSCompliantAttribute(false)]
+        public partial class MetaClass : TCollectionItem.__n60825413b35711fca7359582 {
+            public static MetaClass Instance;
+            public MetaClass() {
+                FInstanceTypeHandle = typeof(TLMDCFCStateObject).TypeHandle;
+                FClassParent = TCollectionItem.__n60825413b35711fca7359582.__nb235c1e93c71e7796b98d39c;
+            }
+
+            static MetaClass() {
+                Instance = new MetaClass();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDCFCStateObject).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(Borland.Vcl.Classes.TCollection Collection) => new TLMDCFCStateObject(Collection);
+        }
+
+        protected internal bool Disposed_;
         internal TStringList FSettings;
         internal int FLinkIndex;
         internal byte[] FKind = new byte[7];
@@ -234,11 +252,11 @@ namespace ZALNETOR.Vcl.LMDCFCStateObject {
 
         /// <summary>
         /// Returns the index of the first setting that is an instance of the class mapped to
-        /// aValue, subclasses included. sokNone and an empty list give -1.
+        /// aValue, subclasses included. cfcUnknown and an empty list give -1.
         /// </summary>
         public int IndexOfSetting([In] TLMDCFCSettingObjectKind aValue) {
             int Result = -1;
-            if(!(aValue == TLMDCFCSettingObjectKind.sokNone)) {
+            if(!(aValue == TLMDCFCSettingObjectKind.cfcUnknown)) {
                 TClass SettingsClass = ZALNETOR.Vcl.LMDCFCSettingObject.Unit.LMDCFCGetSettingsClass(aValue);
                 int J;
                 J = 0;
@@ -247,7 +265,7 @@ namespace ZALNETOR.Vcl.LMDCFCStateObject {
                 if(I >= Index) {
                     I++;
                     do {
-                        if(SettingsClass.InstanceType().IsInstanceOfType(Settings.get_Objects(Index))) {
+                        if(SettingsClass.InstanceType.IsInstanceOfType(Settings.get_Objects(Index))) {
                             Result = Index;
                             break;
                         }

@@ -10,6 +10,9 @@ using Borland.Vcl.Classes;
 
 namespace ZALNETOR.Vcl.LMDCFCStateObject {
     public partial class TLMDCFCStateObjects : TLMDCollection {
+        protected internal bool Disposed_;
+        internal TLMDCFCSettingObjects FObjects;
+
         /// <summary>
         /// The item class is fixed to TLMDCFCStateObject, so items can be cast to it.
         /// </summary>

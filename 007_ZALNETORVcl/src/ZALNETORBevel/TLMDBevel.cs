@@ -23,8 +23,33 @@ namespace ZALNETOR.Vcl.ZALNETORBevel
 	/// Describes a frame made of an outer bevel, a border, an inner bevel and a spacing band. It
 	/// caches the width the frame takes in FExt and FExtr, and reports every change through Change.
 	/// </summary>
-	public class TLMDBevel : ZALNETOR.Vcl.ZALNETORObject.TLMDObject
+	public partial class TLMDBevel : ZALNETOR.Vcl.ZALNETORObject.TLMDObject
 	{
+		[ComVisible(false)]
+		[CLSCompliant(false)]
+		public partial class bg : TLMDObject.bk
+		{
+			/// <summary>The one instance of this class reference.</summary>
+			public static bg iq;
+
+			public bg()
+			{
+				FInstanceTypeHandle = typeof(TLMDBevel).TypeHandle;
+				FClassParent = TLMDObject.bk.it;
+			}
+
+			static bg()
+			{
+				iq = new bg();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDBevel).TypeHandle);
+			}
+
+			public override object __n44d8890f883820620ec58307([DefaultParameterValue(null)] MarshalByRefObject Owner)
+			{
+				return new TLMDBevel(Owner);
+			}
+		}
+
 		private struct PaintBevelLocals
 		{
 			public Borland.Vcl.Graphics.TCanvas aCanvas;

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using System.Drawing;
 
 using Borland.Delphi;
@@ -14,8 +15,33 @@ using ZALNETOR.Vcl.ZALNETORGraph;
 using static ZALNETOR.Vcl.ZALNETORBmp.Unit;
 
 namespace ZALNETOR.Vcl.ZALNETORBitmapEffectObject {
-	public class TLMDBitmapEffectObject : TLMDObject, IDisposable 
+	public partial class TLMDBitmapEffectObject : TLMDObject, IDisposable 
 	{
+		[ComVisible(false)]
+		[CLSCompliant(false)]
+		public partial class co : TLMDObject.bk
+		{
+			/// <summary>The one instance of this class reference.</summary>
+			public static co jt;
+
+			public co()
+			{
+				FInstanceTypeHandle = typeof(TLMDBitmapEffectObject).TypeHandle;
+				FClassParent = TLMDObject.bk.it;
+			}
+
+			static co()
+			{
+				jt = new co();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TLMDBitmapEffectObject).TypeHandle);
+			}
+
+			public override object __n44d8890f883820620ec58307([DefaultParameterValue(null)] MarshalByRefObject Owner)
+			{
+				return new TLMDBitmapEffectObject(Owner);
+			}
+		}
+
 		internal TLMDAlphaObject FAlphaObject;
 		internal bool FBufferValid;
 		internal bool FInvert;
