@@ -44,6 +44,11 @@ public partial class TLMDColorObject : TLMDObject
 	public TLMDColorObject([DefaultParameterValue(null)]System.MarshalByRefObject AOwner) : base(AOwner)
 	{
 	}
+
+	// The colour the face controller gives a control's background in this state.
+	internal Borland.Vcl.Graphics.TColor FColor;
+
+	public Borland.Vcl.Graphics.TColor Color { get { return FColor; } set { if (FColor != value) { FColor = value; Change(); } } }
 }
 
 /// <summary>
@@ -80,6 +85,13 @@ public partial class TLMDCtlSettings : TLMDObject
 	public TLMDCtlSettings([DefaultParameterValue(null)]System.MarshalByRefObject AOwner) : base(AOwner)
 	{
 	}
+
+	// What the face controller reads for a control's transparency and XP border in this state.
+	internal bool FTransparent;
+	internal bool FCtlXP;
+
+	public bool Transparent { get { return FTransparent; } set { if (FTransparent != value) { FTransparent = value; Change(); } } }
+	public bool CtlXP { get { return FCtlXP; } set { if (FCtlXP != value) { FCtlXP = value; Change(); } } }
 }
 
 /// <summary>
@@ -116,5 +128,10 @@ public partial class TLMDStyleObject : TLMDObject
 	public TLMDStyleObject([DefaultParameterValue(null)]System.MarshalByRefObject AOwner) : base(AOwner)
 	{
 	}
+
+	// The style manager's style that the face controller applies in this state.
+	internal string FStyleName;
+
+	public string StyleName { get { return FStyleName; } set { if (FStyleName != value) { FStyleName = value; Change(); } } }
 }
 }

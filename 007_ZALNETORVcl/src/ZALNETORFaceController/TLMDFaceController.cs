@@ -81,6 +81,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		internal Borland.Vcl.Classes.TList FControls;
 
 		internal ZALNETOR.Vcl.LMDCFCStateObject.TLMDCFCStateObjects FDefinedStates;
+		internal ZALNETOR.Vcl.LMDCFCSettingObject.TLMDCFCSettingObjects FSettingObjects;
 
 		protected internal void ApplyStateStyle(Borland.Vcl.Controls.TControl aControl, [System.Runtime.InteropServices.In] byte[] AState)
 		{
@@ -134,7 +135,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 			var _o_default = default(object);
 			// A control that doesn't support the interface counts as false for every flag query
 			// below, so it always falls into whichever state has all flags off.
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, ref _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
 			else o = null;
 			if (o != null)return o.fcGetFocused();
 			else return false;
@@ -144,7 +145,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController o;
 			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, ref _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
 			else o = null;
 			if (o != null)return o.fcGetMouseAbove();
 			else return false;
@@ -154,7 +155,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController o;
 			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, ref _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
 			else o = null;
 			if (o != null)return o.fcGetTransparent();
 			else return false;
@@ -164,7 +165,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController o;
 			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, ref _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
 			else o = null;
 			if (o != null)return o.fcGetCtlXP();
 			else return false;
@@ -174,7 +175,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController o;
 			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, ref _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
 			else o = null;
 			// A control without the interface gets the fixed fallback colour value -16777215.
 			if (o != null)return o.fcGetBackColor();
@@ -185,7 +186,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController o;
 			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, ref _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
 			else o = null;
 			if (o != null)return o.fcGetCtlXP();
 			else return false;
@@ -195,7 +196,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController o;
 			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, ref _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
 			else o = null;
 			if (o != null)return o.fcGetBorderCtl3D();
 			else return false;
@@ -205,7 +206,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceControllerPressable.ILMDFaceControllerPressable o;
 			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceControllerPressable.ILMDFaceControllerPressable).TypeHandle, ref _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceControllerPressable.ILMDFaceControllerPressable)_o_default;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceControllerPressable.ILMDFaceControllerPressable).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceControllerPressable.ILMDFaceControllerPressable)_o_default;
 			else o = null;
 			if (o != null)return o.fcGetPressed();
 			else return false;
@@ -215,7 +216,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable o;
 			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable).TypeHandle, ref _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable)_o_default;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable)_o_default;
 			else o = null;
 			if (o != null)return o.fcGetModified();
 			else return false;
@@ -225,7 +226,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable o;
 			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable).TypeHandle, ref _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable)_o_default;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable)_o_default;
 			else o = null;
 			if (o != null)return o.fcGetReadOnly();
 			else return false;
@@ -235,7 +236,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable o;
 			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable).TypeHandle, ref _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable)_o_default;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable)_o_default;
 			else o = null;
 			if (o != null)return o.fcGetInvalidData();
 			else return false;
@@ -245,7 +246,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController o;
 			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, ref _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
 			else o = null;
 			// The interface reports Enabled, so the result is negated; a control without the
 			// interface counts as enabled.
@@ -307,7 +308,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 				var _for_to = State.Settings.Count - 1;
 				for (j = 0; j <= _for_to; j++)
 				{
-					if (objectClass.InstanceType().IsInstanceOfType(State.Settings.get_Objects(j) as System.MarshalByRefObject))
+					if (objectClass.InstanceType.IsInstanceOfType(State.Settings.get_Objects(j) as System.MarshalByRefObject))
 					{
 						result = State.Settings.get_Objects(j) as System.MarshalByRefObject;
 						break;
@@ -397,7 +398,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 				{
 					ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController o;
 					var _o_default = default(object);
-					if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(Borland.Vcl.Classes.TComponentHelper.get_Components(C, i), typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, ref _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+					if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(Borland.Vcl.Classes.TComponentHelper.get_Components(C, i), typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
 					else o = null;
 					if (o != null)
 					{
@@ -439,7 +440,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 
 		public ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption GetFont3D(Borland.Vcl.Controls.TControl aControl)
 		{
-			return GetStateObject(aControl, ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption.MetaTLMD3DCaption.Instance) as ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption;
+			return GetStateObject(aControl, ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption.ay.ih) as ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption;
 		}
 
 		/// <summary>
@@ -449,7 +450,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		public bool GetTransparent(Borland.Vcl.Controls.TControl aControl)
 		{
 			ZALNETOR.Vcl.LMDCFCSettingObject.TLMDCtlSettings aObject;
-			aObject = GetStateObject(aControl, ZALNETOR.Vcl.LMDCFCSettingObject.TLMDCtlSettings.MetaTLMDCtlSettings.Instance) as ZALNETOR.Vcl.LMDCFCSettingObject.TLMDCtlSettings;
+			aObject = GetStateObject(aControl, ZALNETOR.Vcl.LMDCFCSettingObject.TLMDCtlSettings.dj.km) as ZALNETOR.Vcl.LMDCFCSettingObject.TLMDCtlSettings;
 			if (aObject != null)return aObject.Transparent;
 			else return controlTransparent(aControl);
 		}
@@ -462,25 +463,25 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		public Borland.Vcl.Graphics.TColor GetBackColor(Borland.Vcl.Controls.TControl aControl)
 		{
 			ZALNETOR.Vcl.LMDCFCSettingObject.TLMDColorObject aObject;
-			aObject = GetStateObject(aControl, ZALNETOR.Vcl.LMDCFCSettingObject.TLMDColorObject.MetaTLMDColorObject.Instance) as ZALNETOR.Vcl.LMDCFCSettingObject.TLMDColorObject;
+			aObject = GetStateObject(aControl, ZALNETOR.Vcl.LMDCFCSettingObject.TLMDColorObject.di.kl) as ZALNETOR.Vcl.LMDCFCSettingObject.TLMDColorObject;
 			if (aObject != null)return aObject.Color;
 			else return controlBackColor(aControl);
 		}
 
 		public ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject GetFillObject(Borland.Vcl.Controls.TControl aControl)
 		{
-			return GetStateObject(aControl, ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject.MetaTLMDFillObject.Instance) as ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject;
+			return GetStateObject(aControl, ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject.bf.ip) as ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject;
 		}
 
 		public ZALNETOR.Vcl.ZALNETORBitmapEffectObject.TLMDBitmapEffectObject GetBackFX(Borland.Vcl.Controls.TControl aControl)
 		{
-			return GetStateObject(aControl, ZALNETOR.Vcl.ZALNETORBitmapEffectObject.TLMDBitmapEffectObject.MetaTLMDBitmapEffectObject.Instance) as ZALNETOR.Vcl.ZALNETORBitmapEffectObject.TLMDBitmapEffectObject;
+			return GetStateObject(aControl, ZALNETOR.Vcl.ZALNETORBitmapEffectObject.TLMDBitmapEffectObject.co.jt) as ZALNETOR.Vcl.ZALNETORBitmapEffectObject.TLMDBitmapEffectObject;
 		}
 
 		public bool GetBorderCtlXP(Borland.Vcl.Controls.TControl aControl)
 		{
 			ZALNETOR.Vcl.LMDCFCSettingObject.TLMDCtlSettings aObject;
-			aObject = GetStateObject(aControl, ZALNETOR.Vcl.LMDCFCSettingObject.TLMDCtlSettings.MetaTLMDCtlSettings.Instance) as ZALNETOR.Vcl.LMDCFCSettingObject.TLMDCtlSettings;
+			aObject = GetStateObject(aControl, ZALNETOR.Vcl.LMDCFCSettingObject.TLMDCtlSettings.dj.km) as ZALNETOR.Vcl.LMDCFCSettingObject.TLMDCtlSettings;
 			if (aObject != null)return aObject.CtlXP;
 			else return controlBorderCtlXP(aControl);
 		}
@@ -492,7 +493,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 
 		public ZALNETOR.Vcl.ZALNETORBevel.TLMDBevel GetBevel(Borland.Vcl.Controls.TControl aControl)
 		{
-			return GetStateObject(aControl, ZALNETOR.Vcl.ZALNETORBevel.TLMDBevel.MetaTLMDBevel.Instance) as ZALNETOR.Vcl.ZALNETORBevel.TLMDBevel;
+			return GetStateObject(aControl, ZALNETOR.Vcl.ZALNETORBevel.TLMDBevel.bg.iq) as ZALNETOR.Vcl.ZALNETORBevel.TLMDBevel;
 		}
 
 		/// <summary>

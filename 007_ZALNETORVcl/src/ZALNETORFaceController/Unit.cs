@@ -40,6 +40,19 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		/// is StateOff.
 		/// </summary>
 		internal static byte[] defaultValues = new byte[] { 2, 1 };
+
+		/// <summary>
+		/// The registered state that matches the control's flags, each flag set as StateOn or StateOff
+		/// in the order of TLMDStateKindStr. No copy declares it; written from its callers.
+		/// </summary>
+		internal static byte[] LMDCFCfindState(bool aDisabled, bool aWrongData, bool aFocused, bool aReadOnly, bool aMouseAbove, bool aPressed, bool aModified)
+		{
+			bool[] flags = new bool[] { aFocused, aMouseAbove, aPressed, aModified, aReadOnly, aWrongData, aDisabled };
+			byte[] state = new byte[7];
+			for (int i = 0; i < 7; i++)
+				state[i] = defaultValues[flags[i] ? 1 : 0];
+			return ZALNETOR.Vcl.LMDCFCStateObject.Unit.LMDCFCfindState(state);
+		}
 		
 		/// <summary>
 		/// Runs Initialization once, the first time the class is used. Initialization has nothing
