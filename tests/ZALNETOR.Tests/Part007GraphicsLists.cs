@@ -1,6 +1,8 @@
+using Borland.Vcl.Classes;
 using Borland.Vcl.Graphics;
 using Xunit;
 using ZALNETOR.Vcl.ZALNETORBitmapList;
+using Cont = ZALNETOR.Vcl.ZALNETORCont.Unit;
 using ZALNETOR.Vcl.ZALNETORImageListConnector;
 
 namespace ZALNETOR.Tests
@@ -43,6 +45,22 @@ namespace ZALNETOR.Tests
             list.Delete(0);
             Assert.Equal(linked + 1, changes);
             Assert.Equal("cross", list[0].Description);
+        }
+
+        [Fact]
+        public void GlobalIdent_NamesOnlyTheSharedContainersLists_AndReadsThemBack()
+        {
+            var stream = new TMemoryStream();
+            var writer = new TWriter(stream, 1024);
+            Cont.ZALNETORWriteGlobalIdent(writer, Cont.ZALNETORContainer.ImageList);
+            Cont.ZALNETORWriteGlobalIdent(writer, new TLMDBitmapList(null));
+            Cont.ZALNETORWriteGlobalIdent(writer, Cont.ZALNETORContainer.BitmapList);
+            stream.Position = 0L;
+            var reader = new TReader(stream, 1024);
+
+            Assert.Same(Cont.ZALNETORContainer.ImageList, Cont.ZALNETORReadGlobalIdent(reader));
+            Assert.Same(Cont.ZALNETORContainer.BitmapList, Cont.ZALNETORReadGlobalIdent(reader));
+            Assert.Equal(stream.Size, stream.Position);
         }
     }
 }
