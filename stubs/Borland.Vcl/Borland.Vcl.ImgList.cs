@@ -1,13 +1,13 @@
 // Stand-in for Borland's unit Borland.Vcl.ImgList (VCL for .NET): a plain stand-in for the host (windows, painting), joined so the project's code runs.
 namespace Borland.Vcl.ImgList
 {
-    /// <summary>A link an image list tells of its changes: OnChange fires with the link as Sender.</summary>
+    /// <summary>A link an image list tells of its changes: OnChange fires with the image list (the link's Sender) as Sender.</summary>
     public partial class TChangeLink
     {
         public TCustomImageList Sender;
         public global::Borland.Vcl.Classes.TNotifyEvent OnChange;
         public TChangeLink() { }
-        public virtual void Change() { if (OnChange != null) OnChange(this); }
+        public virtual void Change() { if (OnChange != null) OnChange(Sender); }
         public void Free() { if (Sender != null) Sender.UnRegisterChanges(this); }
     }
     public enum TCreateSize { csSmall, csLarge }

@@ -3,7 +3,9 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.StdCtrls;
 using ZALNETOR.Vcl.pZALNETORComAboutDlg;
+using ZALNETOR.Vcl.pZALNETORColorBox;
 using ZALNETOR.Vcl.pZALNETORComBrushDlg;
+using ZALNETOR.Vcl.pZALNETORImageBox;
 using Xunit;
 
 namespace ZALNETOR.Tests
@@ -101,6 +103,84 @@ namespace ZALNETOR.Tests
                 about.Free();
                 if (!had) Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(key, false);
             }
+        }
+
+        private static Borland.Vcl.Controls.TImageList ThreeImages()
+        {
+            Borland.Vcl.Controls.TImageList images = new Borland.Vcl.Controls.TImageList(null);
+            for (int i = 0; i < 3; i++)
+            {
+                TBitmap bmp = new TBitmap();
+                bmp.Width = 16; bmp.Height = 16;
+                images.Add(bmp, null);
+            }
+            return images;
+        }
+
+        [Fact]
+        public void ImageBoxesListOneRowPerImageAndReportTheChosenImage()
+        {
+            Borland.Vcl.Forms.TForm form = new Borland.Vcl.Forms.TForm(null);
+            Borland.Vcl.Controls.TImageList images = ThreeImages();
+            try
+            {
+                TLMDImageCBox cbox = new TLMDImageCBox(form);
+                cbox.Parent = form;
+                cbox.HandleNeeded();
+                int selects = 0;
+                cbox.OnSelect += delegate (object Sender) { selects++; };
+                cbox.ImageList = images;
+                Assert.Equal(3, cbox.Items.Count);
+                Choose(cbox, 2);
+                Assert.Equal(2, cbox.ImageIndex);
+                Assert.Equal(1, selects);
+                // A change of the image list rebuilds the rows.
+                images.Add(new TBitmap(), null);
+                Assert.Equal(4, cbox.Items.Count);
+
+                TLMDImageLBox lbox = new TLMDImageLBox(form);
+                lbox.Parent = form;
+                lbox.HandleNeeded();
+                lbox.ImageList = images;
+                Assert.Equal(4, lbox.Items.Count);
+                lbox.ImageIndex = 9; // out of range: no image
+                Assert.Equal(-1, lbox.ImageIndex);
+                lbox.ItemIndex = 1;
+                lbox.Perform(Borland.Vcl.Controls.Unit.CN_COMMAND, new IntPtr(Borland.Vcl.Windows.Unit.LBN_SELCHANGE << 16), IntPtr.Zero);
+                Assert.Equal(1, lbox.ImageIndex);
+                // The image list going away empties the rows.
+                images.Free();
+                images = null;
+                Assert.Null(lbox.ImageList);
+                Assert.Equal(0, lbox.Items.Count);
+            }
+            finally
+            {
+                if (images != null) images.Free();
+                form.Free();
+            }
+        }
+
+        [Fact]
+        public void ColorBoxListsItsOwnColourKindsOnceLoadedAndReportsTheChoice()
+        {
+            TLMDColorBox box = new TLMDColorBox(null);
+            try
+            {
+                // The form stream set other kinds; once loaded the box lists standard, extended,
+                // system and a custom entry.
+                box.SetStyle(Borland.Vcl.ExtCtrls.TColorBoxStyle.cbStandardColors);
+                TComponentHelper.CallLoaded(box);
+                Assert.Equal(Borland.Vcl.ExtCtrls.TColorBoxStyle.cbStandardColors | Borland.Vcl.ExtCtrls.TColorBoxStyle.cbExtendedColors
+                    | Borland.Vcl.ExtCtrls.TColorBoxStyle.cbSystemColors | Borland.Vcl.ExtCtrls.TColorBoxStyle.cbCustomColor, box.GetStyle());
+
+                TColor chosen = TColor.clNone;
+                box.OnChange = delegate (object Sender) { chosen = ((TLMDColorBox)Sender).Selected; };
+                box.Selected = TColor.clBlue;
+                SelChange(box);
+                Assert.Equal(TColor.clBlue, chosen);
+            }
+            finally { box.Free(); }
         }
     }
 }
