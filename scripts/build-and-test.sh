@@ -8,7 +8,7 @@ dotnet build ZALNETOR.slnx -c Release -nologo -v q || { echo "0 passed, 1 failed
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=tests/ZALNETOR.Tests/bin/Release
 rm -f "$out/results.xml"
-xvfb-run -a mono "$runner" "$out/ZALNETOR.Tests.dll" -xml "$out/results.xml" -parallel none
+xvfb-run -a mono "$runner" "$out/ZALNETOR.Tests.dll" -xml "$out/results.xml" -parallel none -noshadow
 rc=$?
 if [ -f "$out/results.xml" ]; then
   python3 - "$out/results.xml" <<'PY'
