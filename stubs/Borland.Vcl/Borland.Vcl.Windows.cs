@@ -1415,6 +1415,8 @@ namespace Borland.Vcl.Windows
             SM_CXICON = 11, SM_CXSIZE = 30, SM_CYSIZE = 31, SM_CXSIZEFRAME = 32, SM_CYSIZEFRAME = 33, SM_CXSMICON = 49, SM_CYSMICON = 50,
             SM_CYSMCAPTION = 51, SM_CXSMSIZE = 52, SM_CYSMSIZE = 53, SM_XVIRTUALSCREEN = 76, SM_YVIRTUALSCREEN = 77, SM_CXVIRTUALSCREEN = 78,
             SM_CYVIRTUALSCREEN = 79, SM_MEDIACENTER = 87;
+        public const int SM_CYVSCROLL = 20, SM_CXHSCROLL = 21;
+        public const int WS_BORDER = 0x00800000, WS_EX_CLIENTEDGE = 0x00000200;
 
         /// <summary>Screen sizes from this display; frame and icon sizes are the usual ones; other metrics 0.</summary>
         public static int GetSystemMetrics(int nIndex)
@@ -1437,6 +1439,8 @@ namespace Borland.Vcl.Windows
                 case SM_CXICON: return global::System.Windows.Forms.SystemInformation.IconSize.Width;
                 case SM_CXSMICON: return global::System.Windows.Forms.SystemInformation.SmallIconSize.Width;
                 case SM_CYSMICON: return global::System.Windows.Forms.SystemInformation.SmallIconSize.Height;
+                case SM_CXHSCROLL: return global::System.Windows.Forms.SystemInformation.HorizontalScrollBarArrowWidth;
+                case SM_CYVSCROLL: return global::System.Windows.Forms.SystemInformation.VerticalScrollBarArrowHeight;
                 case SM_CXSIZE: case SM_CXSMSIZE: return global::System.Windows.Forms.SystemInformation.CaptionButtonSize.Width;
                 case SM_CYSIZE: case SM_CYSMSIZE: return global::System.Windows.Forms.SystemInformation.CaptionButtonSize.Height;
                 case SM_CYSMCAPTION: return global::System.Windows.Forms.SystemInformation.ToolWindowCaptionHeight;

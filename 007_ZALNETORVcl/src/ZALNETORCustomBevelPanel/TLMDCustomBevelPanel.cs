@@ -66,7 +66,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomBevelPanel {
       // notified before the window is recreated.
       if ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & (TComponentState.csLoading | TComponentState.csReading)) == 0)
       {
-        for (int i = 0; i <= ControlCount - 1; i++) get_Controls(i).Perform(Borland.Vcl.Windows.Unit.WM_THEMECHANGED, 0, 0);
+        for (int i = 0; i <= ControlCount - 1; i++) get_Controls(i).Perform(Borland.Vcl.Messages.Unit.WM_THEMECHANGED, 0, 0);
         RecreateWnd();
       }
     }
@@ -145,17 +145,17 @@ namespace ZALNETOR.Vcl.ZALNETORCustomBevelPanel {
       base.CreateParams(ref Params);
       if (GetBevel().Mode == TLMDBevelMode.bmWindows) {
         if (Borland.Vcl.Controls.Unit.NewStyleControls && Ctl3D) {
-          Params.ExStyle |= (uint)Borland.Vcl.Windows.Unit.WS_EX_CLIENTEDGE;
+          Params.ExStyle |= Borland.Vcl.Windows.Unit.WS_EX_CLIENTEDGE;
         }
         else {
-          Params.Style |= (uint)Borland.Vcl.Windows.Unit.WS_BORDER;
+          Params.Style |= Borland.Vcl.Windows.Unit.WS_BORDER;
         }
       }
       // Themed drawing removes both the client edge and the plain border, so Windows does not draw
       // a frame of its own.
       if (UseXP) {
-        Params.ExStyle = Params.ExStyle & ~(uint)Borland.Vcl.Windows.Unit.WS_EX_CLIENTEDGE;
-        Params.Style = Params.Style & ~(uint)Borland.Vcl.Windows.Unit.WS_BORDER;
+        Params.ExStyle = Params.ExStyle & ~Borland.Vcl.Windows.Unit.WS_EX_CLIENTEDGE;
+        Params.Style = Params.Style & ~Borland.Vcl.Windows.Unit.WS_BORDER;
       }
     }
     /// <exclude />
@@ -197,7 +197,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomBevelPanel {
         if (SizeGrip) {
           TRect R = GetSizeRect();
           if (UseXP)
-            ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(TLMDThemedItem.ttScrollBar), Canvas.Handle, 3, 1, R, IntPtr.Zero);
+            ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiScrollBar], Canvas.Handle, 3, 1, R, IntPtr.Zero);
           else {
             TRect gripRect = GetSizeRect();
             Borland.Vcl.Windows.Unit.DrawFrameControl(Canvas.Handle, ref gripRect, Borland.Vcl.Windows.Unit.DFC_SCROLL, Borland.Vcl.Windows.Unit.DFCS_SCROLLSIZEGRIP);
@@ -226,7 +226,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomBevelPanel {
       // GetChange.
       FBevel = new TLMDBevel(null);
       FBevel.SupportWindowsMode = true;
-      FBevel.OnChange = new TNotifyEvent(GetChange);
+      FBevel.set_OnChange(new TNotifyEvent(GetChange));
     }
 
 		/// <exclude />
