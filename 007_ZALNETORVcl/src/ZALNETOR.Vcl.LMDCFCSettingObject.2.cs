@@ -49,6 +49,13 @@ public partial class TLMDColorObject : TLMDObject
 	internal Borland.Vcl.Graphics.TColor FColor;
 
 	public Borland.Vcl.Graphics.TColor Color { get { return FColor; } set { if (FColor != value) { FColor = value; Change(); } } }
+
+	// The settings list copies its entries through Assign.
+	public override void Assign(System.MarshalByRefObject Source)
+	{
+		if (Source is TLMDColorObject) { Color = ((TLMDColorObject)Source).Color; return; }
+		base.Assign(Source);
+	}
 }
 
 /// <summary>
@@ -92,6 +99,13 @@ public partial class TLMDCtlSettings : TLMDObject
 
 	public bool Transparent { get { return FTransparent; } set { if (FTransparent != value) { FTransparent = value; Change(); } } }
 	public bool CtlXP { get { return FCtlXP; } set { if (FCtlXP != value) { FCtlXP = value; Change(); } } }
+
+	// The settings list copies its entries through Assign.
+	public override void Assign(System.MarshalByRefObject Source)
+	{
+		if (Source is TLMDCtlSettings) { Transparent = ((TLMDCtlSettings)Source).Transparent; CtlXP = ((TLMDCtlSettings)Source).CtlXP; return; }
+		base.Assign(Source);
+	}
 }
 
 /// <summary>
@@ -133,5 +147,12 @@ public partial class TLMDStyleObject : TLMDObject
 	internal string FStyleName;
 
 	public string StyleName { get { return FStyleName; } set { if (FStyleName != value) { FStyleName = value; Change(); } } }
+
+	// The settings list copies its entries through Assign.
+	public override void Assign(System.MarshalByRefObject Source)
+	{
+		if (Source is TLMDStyleObject) { StyleName = ((TLMDStyleObject)Source).StyleName; return; }
+		base.Assign(Source);
+	}
 }
 }
