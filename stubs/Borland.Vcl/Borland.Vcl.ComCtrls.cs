@@ -140,4 +140,53 @@ namespace Borland.Vcl.ComCtrls
     {
         public int ImageIndex { get; set; } = -1;
     }
+    public partial class THeaderSection
+    {
+        public THeaderSection(global::Borland.Vcl.Classes.TCollection Collection) : base(Collection) { }
+        public string Text { get; set; }
+        public int Width { get; set; } = 50;
+    }
+    public partial class THeaderSections
+    {
+        public THeaderSections() : base(typeof(THeaderSection)) { }
+        public new THeaderSection get_Items(int Index) { return (THeaderSection)base.get_Items(Index); }
+        public new THeaderSection Add() { return (THeaderSection)base.Add(); }
+    }
+    public partial class THeaderControl
+    {
+        private readonly THeaderSections FSections = new THeaderSections();
+        public THeaderSections Sections { get { return FSections; } }
+    }
+    public partial class TListItem
+    {
+        private global::Borland.Vcl.Classes.TStrings FSubItems;
+        /// <summary>The object the caller keeps with the item.</summary>
+        public object Data { get; set; }
+        public string Caption { get; set; }
+        public global::Borland.Vcl.Classes.TStrings SubItems { get { if (FSubItems == null) FSubItems = new global::Borland.Vcl.Classes.TStringList(); return FSubItems; } }
+    }
+    /// <summary>A list view's items, kept in order.</summary>
+    public partial class TListItems : global::Borland.Vcl.Classes.TPersistent
+    {
+        private readonly global::System.Collections.Generic.List<TListItem> FItems = new global::System.Collections.Generic.List<TListItem>();
+        public int Count { get { return FItems.Count; } }
+        public TListItem get_Items(int Index) { return FItems[Index]; }
+        public TListItem this[int Index] { get { return FItems[Index]; } }
+        public TListItem Add() { TListItem item = new TListItem(); item.Index = FItems.Count; FItems.Add(item); return item; }
+        public void Clear() { FItems.Clear(); }
+    }
+    public partial class TCustomListView
+    {
+        private readonly TListItems FItems = new TListItems();
+        public TListItems Items { get { return FItems; } }
+        /// <summary>The first item from StartIndex (Inclusive: that one too) whose Data is Value; Wrap goes on from the start; null where none.</summary>
+        public TListItem FindData(int StartIndex, object Value, bool Inclusive, bool Wrap)
+        {
+            int n = FItems.Count;
+            int first = Inclusive ? StartIndex : StartIndex + 1;
+            for (int i = first; i < n; i++) if (Equals(FItems.get_Items(i).Data, Value)) return FItems.get_Items(i);
+            if (Wrap) for (int i = 0; i < first && i < n; i++) if (Equals(FItems.get_Items(i).Data, Value)) return FItems.get_Items(i);
+            return null;
+        }
+    }
 }

@@ -257,6 +257,8 @@ namespace Borland.Vcl.StdCtrls
 {
     public partial class TCustomComboBox
     {
+        /// <summary>Empties the items and the text.</summary>
+        public virtual void Clear() { Items.Clear(); ItemIndex = -1; Text = ""; }
         private global::Borland.Vcl.Classes.TStrings FItems;
         private global::Borland.Vcl.Graphics.TCanvas FCanvas;
         public global::Borland.Vcl.Classes.TStrings Items { get { if (FItems == null) FItems = new global::Borland.Vcl.Classes.TStringList(); return FItems; } set { Items.Assign(value); } }

@@ -28,7 +28,6 @@ namespace ZALNETOR.Vcl.pLMDCEX
   using ZALNETOR.Vcl.pZALNETORDsgnCPGetX;
   using ZALNETOR.Vcl.pLMDCPGetBase;
   using ZALNETOR.Vcl.ZALNETORFormPersistent;
-  using ZALNETOR.Vcl.ZALNETORBrowseDlg;
   using ZALNETOR.Vcl.ZALNETORVistaDialogs;
   using ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg;
   using ZALNETOR.Vcl.pZALNETORStdListEditorDlg;
