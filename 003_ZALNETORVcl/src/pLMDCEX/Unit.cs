@@ -29,9 +29,6 @@ namespace ZALNETOR.Vcl.pLMDCEX
   using ZALNETOR.Vcl.pLMDCPGetBase;
   using ZALNETOR.Vcl.ZALNETORFormPersistent;
   using ZALNETOR.Vcl.ZALNETORVistaDialogs;
-  using ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg;
-  using ZALNETOR.Vcl.pZALNETORStdListEditorDlg;
-  using ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg;
   using ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg;
   using ZALNETOR.Vcl.ZALNETORGraphicList;
   using ZALNETOR.Vcl.ZALNETORCustomImageList;
