@@ -28,11 +28,7 @@ namespace ZALNETOR.Vcl.pLMDCEX
   using ZALNETOR.Vcl.pZALNETORDsgnCPGetX;
   using ZALNETOR.Vcl.pLMDCPGetBase;
   using ZALNETOR.Vcl.ZALNETORFormPersistent;
-  using ZALNETOR.Vcl.ZALNETORBrowseDlg;
   using ZALNETOR.Vcl.ZALNETORVistaDialogs;
-  using ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg;
-  using ZALNETOR.Vcl.pZALNETORStdListEditorDlg;
-  using ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg;
   using ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg;
   using ZALNETOR.Vcl.ZALNETORGraphicList;
   using ZALNETOR.Vcl.ZALNETORCustomImageList;
