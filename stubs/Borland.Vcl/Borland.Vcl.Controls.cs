@@ -580,6 +580,9 @@ namespace Borland.Vcl.Controls
         private global::System.IntPtr FHandle;
         private static int FNextHandle = 0x10000;
         private TTabOrder FTabOrder = -1;
+        public IDockManager DockManager { get; set; }
+        public bool UseDockManager { get; set; }
+        public bool DockSite { get; set; }
         private bool FTabStop;
         public TWinControl() : this(null) { }
         public TWinControl(global::System.ComponentModel.Component AOwner) : base(AOwner) { }

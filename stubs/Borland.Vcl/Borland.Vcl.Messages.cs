@@ -86,7 +86,11 @@ namespace Borland.Vcl.Messages
     }
     public partial class TWMNCCalcSize : global::Borland.Vcl.Messages.TWMNoParams { public TWMNCCalcSize(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMNCCalcSize(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
         public bool CalcValidRects { get { return OriginalMessage.WParam != global::System.IntPtr.Zero; } }
-        public global::System.IntPtr CalcSize_Params { get { return OriginalMessage.LParam; } }
+        public global::Borland.Vcl.Windows.tagNCCALCSIZE_PARAMS CalcSize_Params
+        {
+            get { return OriginalMessage.LParam == global::System.IntPtr.Zero ? default(global::Borland.Vcl.Windows.tagNCCALCSIZE_PARAMS) : (global::Borland.Vcl.Windows.tagNCCALCSIZE_PARAMS)global::System.Runtime.InteropServices.Marshal.PtrToStructure(OriginalMessage.LParam, typeof(global::Borland.Vcl.Windows.tagNCCALCSIZE_PARAMS)); }
+            set { if (OriginalMessage.LParam != global::System.IntPtr.Zero) global::System.Runtime.InteropServices.Marshal.StructureToPtr(value, OriginalMessage.LParam, false); }
+        }
     }
     public partial class TWMNCPaint : global::Borland.Vcl.Messages.TWMNoParams { public TWMNCPaint(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMNCPaint(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
         public global::System.IntPtr RGN { get { return OriginalMessage.WParam; } }

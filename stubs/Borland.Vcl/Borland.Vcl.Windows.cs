@@ -156,7 +156,7 @@ namespace Borland.Vcl.Windows
     public partial struct tagLOGFONTW { }
     public partial struct tagMEASUREITEMSTRUCT { }
     public partial struct tagMSG { }
-    public partial struct tagNCCALCSIZE_PARAMS { }
+    public partial struct tagNCCALCSIZE_PARAMS { public global::Borland.Vcl.Types.TRect rgrc0; public global::Borland.Vcl.Types.TRect rgrc1; public global::Borland.Vcl.Types.TRect rgrc2; public global::System.IntPtr lppos; }
     public partial struct tagNONCLIENTMETRICS { }
     public partial struct tagPAINTSTRUCT { }
     public partial struct tagRGBTRIPLE
@@ -872,6 +872,8 @@ namespace Borland.Vcl.Windows
 
         public static uint CreateRectRgn(int X1, int Y1, int X2, int Y2) { return GdiAdd(new GdiRegion { Rect = SD.Rectangle.FromLTRB(X1, Y1, X2, Y2) }); }
         public static uint CreateRectRgnIndirect(ref TRect Rect) { return CreateRectRgn(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
+
+        public const int RGN_DIFF = 4;
 
         /// <summary>Regions are kept as their bounding rectangles: RGN_AND (1) intersects, the others unite.</summary>
         public static int CombineRgn(uint Dest, uint Src1, uint Src2, int Mode)

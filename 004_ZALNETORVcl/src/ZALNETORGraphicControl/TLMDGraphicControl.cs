@@ -42,7 +42,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphicControl
 		: base(AOwner)
 		{
 			FBevel = new TLMDBevel(null);
-			FBevel.OnChange = GetChange;
+			FBevel.set_OnChange(GetChange);
 		}
 		public override void  Destroy()
 		{
@@ -50,7 +50,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphicControl
 			{
 				// The change handler is detached first so freeing the bevel cannot call back into
 				// a control that is being destroyed.
-				FBevel.OnChange = null;
+				FBevel.set_OnChange(null);
 				object oFBevel = FBevel;
 				// FreeAndNil takes an object reference, so the field goes through a local and is
 				// read back afterwards, leaving FBevel null.

@@ -27,7 +27,7 @@ namespace ZALNETOR.Vcl.ZALNETORSimplePanel
     	// In XP mode a Ctl3D change recreates the window so the non-client size is calculated
     	// again; otherwise the base handling runs.
     	if (Borland.Vcl.Controls.Unit.NewStyleControls &&
-    			(Bevel.Mode == ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmXP))
+    			(Bevel.Mode == ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmWindows))
     		RecreateWnd();
     	else
     		base.CMCtl3DChanged(ref Message);
@@ -40,7 +40,7 @@ namespace ZALNETOR.Vcl.ZALNETORSimplePanel
       // The base class sizes the client area first; the XP border then shrinks it by one pixel on
       // every side. For a 100 x 50 window rectangle the client area becomes 98 x 48.
       base.WMNCCalcSize(ref Message);
-      if ((Bevel.Mode == ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmXP) && UseXP)
+      if ((Bevel.Mode == ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmWindows) && UseXP)
       {
         tagNCCALCSIZE_PARAMS aValue = Message.CalcSize_Params;
         aValue.rgrc0 = Borland.Vcl.Types.Unit.Rect(aValue.rgrc0.Left + 1, aValue.rgrc0.Top + 1,
@@ -58,13 +58,13 @@ namespace ZALNETOR.Vcl.ZALNETORSimplePanel
 
       // The custom XP border is drawn only once the window is visible and not while loading;
       // otherwise painting is left entirely to the base class.
-      if ((ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmXP == Bevel.Mode) && UseXP &&
+      if ((ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmWindows == Bevel.Mode) && UseXP &&
       	((TComponentHelper.get_ComponentState(this) & TComponentState.csLoading) == 0) &&
-      	(Borland.Vcl.Windows.Unit.IsWindowVisible(Handle) != false))
+      	(Borland.Vcl.Windows.Unit.IsWindowVisible((uint)Handle) != false))
       {
         // The base non-client paint runs first so the XP border is drawn over it.
         base.WMNCPaint(ref Msg);
-        uint aDC = Borland.Vcl.Windows.Unit.GetWindowDC(Handle);
+        uint aDC = Borland.Vcl.Windows.Unit.GetWindowDC((uint)Handle);
         if (aDC != 0)
         {
           try
@@ -105,7 +105,7 @@ namespace ZALNETOR.Vcl.ZALNETORSimplePanel
           finally
           {
             // GetWindowDC handles must always be released, even if painting throws.
-            Borland.Vcl.Windows.Unit.ReleaseDC(Handle, aDC);
+            Borland.Vcl.Windows.Unit.ReleaseDC((uint)Handle, aDC);
           }
         }
       }
@@ -119,7 +119,7 @@ namespace ZALNETOR.Vcl.ZALNETORSimplePanel
       base.WMSize(ref Message);
       // After a resize the non-client frame is repainted at once in XP mode so the border follows
       // the new size.
-      if ((Bevel.Mode == ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmXP) && UseXP)
+      if ((Bevel.Mode == ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmWindows) && UseXP)
         Perform(Borland.Vcl.Messages.Unit.WM_NCPAINT, 0, 0);
     }
 
@@ -701,16 +701,16 @@ namespace ZALNETOR.Vcl.ZALNETORSimplePanel
     #region property OnMouseEnter
     public TNotifyEvent OnMouseEnter
     {
-    	get { return base.OnMouseEnter; }
-    	set { base.OnMouseEnter = value; }
+    	get { return FOnMouseEnter; }
+    	set { FOnMouseEnter = value; }
     }
     #endregion property OnMouseEnter
 
     #region property OnMouseExit
     public TNotifyEvent OnMouseExit
     {
-    	get { return base.OnMouseExit; }
-    	set { base.OnMouseExit = value; }
+    	get { return FOnMouseExit; }
+    	set { FOnMouseExit = value; }
     }
     #endregion property OnMouseExit
 
