@@ -12,9 +12,13 @@ namespace Borland.Vcl.Clipbrd
 namespace Borland.Vcl.Clipbrd
 {
     /// <summary>The clipboard: a plain stand-in that keeps the text put on it.</summary>
-    public partial class TClipboard
+    public partial class TClipboard : global::Borland.Vcl.Classes.TPersistent
     {
-        public string AsText { get; set; }
+        private static string FText;
+        /// <summary>The text on the clipboard; every clipboard object sees the same text.</summary>
+        public string AsText { get { return FText; } set { FText = value; } }
+        public void Open() { }
+        public void Close() { }
     }
     public static partial class Unit
     {

@@ -256,6 +256,8 @@ namespace Borland.Vcl.Controls
         public TAnchors Anchors { get { return FAnchors; } set { FAnchors = value; } }
         // Published-property state the descendants republish, and the stored_ tests their streaming calls.
         public global::Borland.Vcl.Menus.TPopupMenu PopupMenu { get; set; }
+        /// <summary>The menu a right click shows: the assigned PopupMenu.</summary>
+        protected internal virtual global::Borland.Vcl.Menus.TPopupMenu GetPopupMenu() { return PopupMenu; }
         public global::Borland.Vcl.Classes.TBiDiMode BiDiMode { get; set; }
         /// <summary>DrawText flags for the control's reading order: right-to-left reading adds DT_RTLREADING.</summary>
         public int DrawTextBiDiModeFlags(int Flags) { return BiDiMode == global::Borland.Vcl.Classes.TBiDiMode.bdRightToLeft ? Flags | 0x20000 : Flags; }

@@ -569,21 +569,6 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgress
     /// </summary>
     public delegate void TLMDProgressPaintEvent(object Sender, Borland.Vcl.Graphics.TCanvas aCanvas, Borland.Vcl.Types.TRect dest, Borland.Vcl.Types.TRect notDest, Borland.Vcl.Types.TRect aRect);
 }
-namespace ZALNETOR.Vcl.ZALNETORCustomSimpleLabel
-{
-    [StructLayout(LayoutKind.Auto)]
-    internal struct LabelJumpMenuHolder
-    {  /* Hidden record */
-        public Borland.Vcl.Menus.TPopupMenu Result;
-    }
-    public enum TLMDJumpModes : byte
-    {
-        jmInternet = 0,
-        jmApplication = 1,
-        jmNone = 2,
-        jmCustom = 3
-    }
-}
 namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton
 {
     [StructLayout(LayoutKind.Auto)]

@@ -193,7 +193,7 @@ protected internal TLMDJumpModes JumpMode{ get{return FJumpMode;} set{SetJumpMod
 protected internal bool ShowURLInHint{ get{return FShowURLInHint;} set{FShowURLInHint=value;}}
 protected internal bool ShowURLMenu{ get{return FShowURLMenu;} set{FShowURLMenu=value;}}
 public TLMDCustomSimpleLabel(Component AOwner):base(AOwner){FFont3D=new TLMD3DCaption(null);
-FFont3D.OnChange=new TNotifyEvent(FontChange);
+FFont3D.set_OnChange(new TNotifyEvent(FontChange));
 FInActiveColor=TColor.clBlue;
 FActiveColor=TColor.clPurple;
 FJumpUnderline=true;
@@ -205,11 +205,11 @@ FCounter=0;
 /// The change handler is detached first so freeing Font3D cannot call back into this control as it
 /// is being destroyed.
 /// </summary>
-public override void Destroy(){FFont3D.OnChange=null;
+public override void Destroy(){FFont3D.set_OnChange(null);
 FFont3D.Free();
 base.Destroy();
 }
-public override void Click(){string aJump;
+protected internal override void Click(){string aJump;
 // In internet and application modes, a Jump that is blank after trimming falls back to the visible
 // label text.
 switch(FJumpMode) {case TLMDJumpModes.jmInternet:
@@ -342,10 +342,10 @@ public TEndDragEvent get_OnEndDrag() {return base.OnEndDrag;} [MethodImpl(Method
 public void set_OnEndDrag(TEndDragEvent Value) {base.OnEndDrag=Value;} [MethodImpl(MethodImplOptions.Synchronized)]
 public TMouseEvent get_OnMouseDown() {return base.OnMouseDown;} [MethodImpl(MethodImplOptions.Synchronized)]
 public void set_OnMouseDown(TMouseEvent Value) {base.OnMouseDown=Value;} [MethodImpl(MethodImplOptions.Synchronized)]
-public TNotifyEvent get_OnMouseEnter() {return base.OnMouseEnter;} [MethodImpl(MethodImplOptions.Synchronized)]
-public void set_OnMouseEnter(TNotifyEvent Value) {base.OnMouseEnter=Value;} [MethodImpl(MethodImplOptions.Synchronized)]
-public TNotifyEvent get_OnMouseExit() {return base.OnMouseExit;} [MethodImpl(MethodImplOptions.Synchronized)]
-public void set_OnMouseExit(TNotifyEvent Value) {base.OnMouseExit=Value;} [MethodImpl(MethodImplOptions.Synchronized)]
+public TNotifyEvent get_OnMouseEnter() {return FOnMouseEnter;} [MethodImpl(MethodImplOptions.Synchronized)]
+public void set_OnMouseEnter(TNotifyEvent Value) {FOnMouseEnter=Value;} [MethodImpl(MethodImplOptions.Synchronized)]
+public TNotifyEvent get_OnMouseExit() {return FOnMouseExit;} [MethodImpl(MethodImplOptions.Synchronized)]
+public void set_OnMouseExit(TNotifyEvent Value) {FOnMouseExit=Value;} [MethodImpl(MethodImplOptions.Synchronized)]
 public TMouseMoveEvent get_OnMouseMove() {return base.OnMouseMove;} [MethodImpl(MethodImplOptions.Synchronized)]
 public void set_OnMouseMove(TMouseMoveEvent Value) {base.OnMouseMove=Value;} [MethodImpl(MethodImplOptions.Synchronized)]
 public TMouseEvent get_OnMouseUp() {return base.OnMouseUp;} [MethodImpl(MethodImplOptions.Synchronized)]

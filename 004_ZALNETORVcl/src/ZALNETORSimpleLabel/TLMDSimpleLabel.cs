@@ -226,7 +226,7 @@ namespace ZALNETOR.Vcl.ZALNETORSimpleLabel
 
         }
 
-        [DefaultValue(TLMDJumpModes.jmAlways)]
+        [DefaultValue(TLMDJumpModes.jmNone)]
         [Browsable(true)]
         public new TLMDJumpModes JumpMode
         {
