@@ -140,6 +140,10 @@ namespace Borland.Delphi.System
     {
         public object Code;
         public object Data;
+        /// <summary>True when a handler (a delegate) is held.</summary>
+        public bool CanInvoke() { return Code is global::System.Delegate; }
+        /// <summary>Calls the held handler with the given arguments.</summary>
+        public object Invoke(params object[] Args) { return ((global::System.Delegate)Code).DynamicInvoke(Args); }
     }
 
     // --- Metaclasses -------------------------------------------------------------------------------------------

@@ -651,6 +651,11 @@ namespace Borland.Vcl.Controls
         }
 
         /// <summary>Places the aligned children in the client area (alTop, alBottom, alLeft, alRight, then alClient).</summary>
+        private int FAlignLevel;
+        /// <summary>Holds off aligning the children until the matching EnableAlign.</summary>
+        public void DisableAlign() { FAlignLevel++; }
+        /// <summary>Ends a DisableAlign; the last one realigns the children.</summary>
+        public void EnableAlign() { if (--FAlignLevel == 0) Realign(); }
         public void Realign() { global::Borland.Vcl.Types.TRect r = ClientRect; AdjustClientRect(ref r); AlignControls(null, ref r); }
         protected internal virtual void AdjustClientRect(ref global::Borland.Vcl.Types.TRect Rect) { }
         protected internal virtual void AlignControls(TControl AControl, ref global::Borland.Vcl.Types.TRect Rect)

@@ -190,7 +190,7 @@ namespace Borland.Vcl.TypInfo
         public static object GetObjectProp(object Instance, global::System.Reflection.MemberInfo PropInfo, global::System.Type MinClass) { object v = P(Instance, PropInfo).GetValue(Instance, null); return v != null && (MinClass == null || MinClass.IsInstanceOfType(v)) ? v : null; }
         public static object GetObjectProp(object Instance, string PropName, global::System.Type MinClass) { return GetObjectProp(Instance, P(Instance, PropName), MinClass); }
         public static void SetObjectProp(object Instance, global::System.Reflection.MemberInfo PropInfo, object Value) { P(Instance, PropInfo).SetValue(Instance, Value, null); }
-        public static object GetMethodProp(object Instance, string PropName) { return P(Instance, PropName).GetValue(Instance, null); }
+        public static global::Borland.Delphi.System.TMethod GetMethodProp(object Instance, string PropName) { global::Borland.Delphi.System.TMethod m; m.Code = P(Instance, PropName).GetValue(Instance, null); m.Data = Instance; return m; }
         /// <summary>Sets a set property from its text ("[a,b]" or "a,b").</summary>
         public static void SetSetProp(object Instance, global::System.Reflection.MemberInfo PropInfo, string Value)
         {

@@ -875,6 +875,16 @@ namespace Borland.Vcl.Windows
 
         public const int RGN_DIFF = 4;
 
+        /// <summary>The DC's clip box: its clip region's bounds, else its canvas's clip rectangle; returns NULLREGION (1) when there is neither.</summary>
+        public static int GetClipBox(uint DC, out TRect Rect)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            Rect = new TRect();
+            if (d != null && d.Clip.HasValue) { SD.Rectangle c = d.Clip.Value; Rect = new TRect(c.Left, c.Top, c.Right, c.Bottom); return 2; }
+            if (d != null && d.Canvas != null) { Rect = d.Canvas.ClipRect; return 2; }
+            return 1;
+        }
+
         /// <summary>Regions are kept as their bounding rectangles: RGN_AND (1) intersects, the others unite.</summary>
         public static int CombineRgn(uint Dest, uint Src1, uint Src2, int Mode)
         {
@@ -1815,6 +1825,9 @@ namespace Borland.Vcl.Windows
         public static int GetWindowLong(uint hWnd, int nIndex) { return 0; }
         public static int GetWindowLong(global::System.IntPtr hWnd, int nIndex) { return 0; }
         public static int SetWindowLong(uint hWnd, int nIndex, int dwNewLong) { return 0; }
+        public static int SetWindowLong(global::System.IntPtr hWnd, int nIndex, int dwNewLong) { return 0; }
+        public static global::System.IntPtr SetParent(global::System.IntPtr hWndChild, global::System.IntPtr hWndNewParent) { return global::System.IntPtr.Zero; }
+        public const int WS_CHILD = 0x40000000;
         public static global::System.IntPtr DefWindowProc(int hWnd, uint Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return global::System.IntPtr.Zero; }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, int lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam)).ToInt64(); }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, global::System.IntPtr lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), lParam).ToInt64(); }

@@ -488,11 +488,11 @@ namespace ZALNETOR.Vcl.ZALNETORBackPanel
         {
             get
             {
-                return base.ImageList;
+                return base.get_ImageList();
             }
             set
             {
-                base.ImageList = value;
+                base.set_ImageList(value);
             }
         }
 
@@ -843,12 +843,12 @@ namespace ZALNETOR.Vcl.ZALNETORBackPanel
 			[MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                return base.OnMouseEnter;
+                return FOnMouseEnter;
             }
 			[MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                base.OnMouseEnter = value;
+                FOnMouseEnter = value;
             }
         }
 
@@ -857,12 +857,12 @@ namespace ZALNETOR.Vcl.ZALNETORBackPanel
 			[MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
-                return base.OnMouseExit;
+                return FOnMouseExit;
             }
 			[MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                base.OnMouseExit = value;
+                FOnMouseExit = value;
             }
         }
 

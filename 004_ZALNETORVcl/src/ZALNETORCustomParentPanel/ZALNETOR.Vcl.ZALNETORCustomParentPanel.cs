@@ -155,7 +155,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomParentPanel
                         }
                     }
                     else
-                        LMDIMLClipDraw(FBack.Canvas, Rect(0, 0, FBack.Width, FBack.Height), zalnetorDrawOptions, 0, 0, ImageList, ListIndex, ImageIndex);
+                        LMDIMLClipDraw(FBack.Canvas, Rect(0, 0, FBack.Width, FBack.Height), zalnetorDrawOptions, 0, 0, get_ImageList(), ListIndex, ImageIndex);
                 }
             }
         }
@@ -230,7 +230,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomParentPanel
         {
             uint Result = 0;
             if (!(IMLEmpty()))
-                Result = LMDIMLPalette(ImageList, ListIndex);
+                Result = LMDIMLPalette(get_ImageList(), ListIndex);
             return Result;
         }
 
@@ -245,10 +245,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomParentPanel
             base.Notification(AComponent, Operation);
             // Removing the image list from this panel prevents it from drawing through a freed
             // component.
-            if ((object.ReferenceEquals(AComponent,ImageList)) && (Operation == TOperation.opRemove))
+            if ((object.ReferenceEquals(AComponent,get_ImageList())) && (Operation == TOperation.opRemove))
             {
                 NeedInvalidate = true;
-                ImageList = null;
+                set_ImageList(null);
             }
         }
 

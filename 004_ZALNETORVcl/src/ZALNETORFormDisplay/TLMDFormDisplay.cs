@@ -769,7 +769,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormDisplay
 			        // with that name wins.
 			        if(string.CompareOrdinal(Borland.Vcl.Forms.Unit.Screen.get_Forms (i).Name ?? "", aValue) == 0)
 			        {
-			          aForm = Borland.Vcl.Forms.Unit.Screen.get_Forms (i);
+			          aForm = (Borland.Vcl.Forms.TForm)Borland.Vcl.Forms.Unit.Screen.get_Forms (i);
 			          break;
 			        };
 			      }
