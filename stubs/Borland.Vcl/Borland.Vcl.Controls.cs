@@ -645,8 +645,8 @@ namespace Borland.Vcl.Controls
             return null;
         }
 
-        /// <summary>Places the aligned children in the client area (alTop, alBottom, alLeft, alRight, then alClient).</summary>
-        public void Realign() { global::Borland.Vcl.Types.TRect r = ClientRect; AdjustClientRect(ref r); AlignControls(null, ref r); }
+        /// <summary>Places the aligned children in the client area (alTop, alBottom, alLeft, alRight, then alClient); as in the VCL, not before the window exists.</summary>
+        public void Realign() { if (!HandleAllocated()) return; global::Borland.Vcl.Types.TRect r = ClientRect; AdjustClientRect(ref r); AlignControls(null, ref r); }
         protected internal virtual void AdjustClientRect(ref global::Borland.Vcl.Types.TRect Rect) { }
         protected internal virtual void AlignControls(TControl AControl, ref global::Borland.Vcl.Types.TRect Rect)
         {
@@ -678,6 +678,8 @@ namespace Borland.Vcl.Controls
             FHandle = new global::System.IntPtr(global::System.Threading.Interlocked.Increment(ref FNextHandle));
         }
         protected internal virtual void CreateParams(ref TCreateParams Params) { }
+        /// <summary>Bases the window on a system window class; no system window classes here, so the parameters stay as they are.</summary>
+        protected internal void CreateSubClass(ref TCreateParams Params, string ControlClassName) { }
         protected internal virtual void DestroyWnd() { FHandle = global::System.IntPtr.Zero; }
         protected internal virtual void DestroyHandle() { if (FHandle != global::System.IntPtr.Zero) DestroyWnd(); }
         public void RecreateWnd() { if (FHandle != global::System.IntPtr.Zero) { DestroyHandle(); CreateHandle(); } }

@@ -135,6 +135,8 @@ namespace Borland.Vcl.Dialogs
             if ((Buttons & TMsgDlgButtons.mbYes) != 0) return 6;
             return 2;
         }
+        /// <summary>There is no user here to read it: the message is not shown.</summary>
+        public static void ShowMessage(string Msg) { }
     }
 }
 

@@ -1805,6 +1805,8 @@ namespace Borland.Vcl.Windows
         public static LongBool BringWindowToTop(uint hWnd) { return (LongBool)0; }
         public static LongBool ShowWindow(uint hWnd, int nCmdShow) { return (LongBool)0; }
         public static LongBool IsIconic(uint hWnd) { return (LongBool)0; }
+        /// <summary>No window here is ever maximized.</summary>
+        public static bool IsZoomed(global::System.IntPtr hWnd) { return false; }
         public static LongBool IsWindowVisible(uint hWnd) { return (LongBool)0; }
         public static uint GetWindowThreadProcessId(uint hWnd, global::System.IntPtr lpdwProcessId) { return 0; }
         public static LongBool AttachThreadInput(uint idAttach, uint idAttachTo, LongBool fAttach) { return (LongBool)0; }

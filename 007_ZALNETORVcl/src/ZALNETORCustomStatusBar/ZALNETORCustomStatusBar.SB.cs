@@ -25,7 +25,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomStatusBar
                 Borland.Vcl.Types.TRect R = b.aRect;
                 R.Left = R.Right - 18 - 1;
                 R.Bottom = R.Bottom - 1;
-                ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.xttStatus), toC.Handle, 3, 1, R,
+                ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiStatus], toC.Handle, 3, 1, R,
                     System.IntPtr.Zero);
             }
             else

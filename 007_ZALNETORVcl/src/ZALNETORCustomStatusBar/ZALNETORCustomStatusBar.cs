@@ -573,6 +573,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomStatusBar
     }
     public partial class TLMDCustomStatusBar : TLMDCustomBevelPanel, ILMDValidatingMsgControl
     {
+        internal static readonly Borland.Delphi.System.TClass Class_TLMDStatusCustomPanel = Borland.Delphi.System.TClass.Of(typeof(TLMDStatusCustomPanel));
 
         /// <summary> Create </summary>
         public TLMDCustomStatusBar(System.ComponentModel.Component aOwner)
@@ -588,7 +589,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomStatusBar
             // Created without an owner, so Destroy frees it explicitly. Its change notifications
             // trigger a relayout and repaint.
             FFont3D = new ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption(null);
-            FFont3D.OnChange = this.GetChange;
+            FFont3D.set_OnChange(this.GetChange);
             this.SizeGrip = true;
             FSimplePanel = false;
             FAutoSizeLastPanel = true;
@@ -616,7 +617,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomStatusBar
             // half-destroyed.
             if (!Disposed_)
             {
-                FFont3D.OnChange = null;
+                FFont3D.set_OnChange(null);
                 FFont3D.Free();
                 FPanels.Free();
                 base.Destroy();
@@ -688,6 +689,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomStatusBar
     public partial class TLMDStatusPanels : Borland.Vcl.Classes.TCollection
     {
         internal TLMDCustomStatusBar FStatusBar;
+        protected internal bool Disposed_;
+        internal static readonly Borland.Delphi.System.TClass Class_TLMDStatusPanel = Borland.Delphi.System.TClass.Of(typeof(TLMDStatusPanel));
         internal TLMDStatusPanel GetItem(int Index)
         {
             return (base.GetItem(Index)) as TLMDStatusPanel;

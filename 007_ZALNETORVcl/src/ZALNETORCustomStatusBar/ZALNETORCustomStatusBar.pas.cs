@@ -28,6 +28,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomStatusBar
   /// </summary>
   public class TLMDStatusPanel : TCollectionItem
   {		
+    protected internal bool Disposed_;
+
     internal TLMDAlignment FAlignment;
 
     internal TLMDBevel FBevel;
