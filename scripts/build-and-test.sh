@@ -5,7 +5,7 @@ set -u
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build ZALNETOR.slnx -c Release -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=tests/ZALNETOR.Tests/bin/Release
 rm -f "$out/results.xml"
 xvfb-run -a mono "$runner" "$out/ZALNETOR.Tests.dll" -xml "$out/results.xml" -parallel none -noshadow
