@@ -6,7 +6,14 @@ namespace Borland.Vcl.ActnList
         public TAction() : this(null) { }
         public TAction(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
-    public partial class TActionLink { }
+    public partial class TActionLink
+    {
+        public TActionLink(object AClient) { AssignClient(AClient); }
+        public global::Borland.Vcl.Classes.TBasicAction Action { get; set; }
+        protected internal virtual void AssignClient(object AClient) { }
+        protected internal virtual bool IsCheckedLinked() { return Action is TCustomAction; }
+        protected internal virtual void SetChecked(bool Value) { }
+    }
     public partial class TActionList : TCustomActionList
     {
         public TActionList() : this(null) { }
@@ -21,6 +28,7 @@ namespace Borland.Vcl.ActnList
     {
         public TCustomAction() : this(null) { }
         public TCustomAction(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        public bool Checked { get; set; }
     }
     public partial class TCustomActionList : global::Borland.Vcl.Classes.TComponentRoot
     {

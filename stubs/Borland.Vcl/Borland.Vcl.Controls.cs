@@ -27,7 +27,12 @@ namespace Borland.Vcl.Controls
     public delegate void TCanResizeEvent(object Sender, ref int NewWidth, ref int NewHeight, ref bool Resize);
     public delegate void TConstrainedResizeEvent(object Sender, ref int MinWidth, ref int MinHeight, ref int MaxWidth, ref int MaxHeight);
     public delegate void TContextPopupEvent(object Sender, Borland.Vcl.Types.TPoint MousePos, ref bool Handled);
-    public partial class TControlActionLink : global::Borland.Vcl.ActnList.TActionLink { }
+    public partial class TControlActionLink : global::Borland.Vcl.ActnList.TActionLink
+    {
+        protected internal TControl FClient;
+        public TControlActionLink(object AClient) : base(AClient) { }
+        protected internal override void AssignClient(object AClient) { FClient = AClient as TControl; }
+    }
     public partial class TControlActionLinkClass : global::Borland.Delphi.System.TClass { }
     public static partial class TControlHelper { }
     public partial class TControlScrollBar : global::Borland.Vcl.Classes.TPersistent { }
@@ -90,7 +95,10 @@ namespace Borland.Vcl.Controls
         public override string ToString() { return Value.ToString(); }
     }
     public delegate void TUnDockEvent(object Sender, TControl Client, TWinControl NewTarget, ref bool Allow);
-    public partial class TWinControlActionLink : TControlActionLink { }
+    public partial class TWinControlActionLink : TControlActionLink
+    {
+        public TWinControlActionLink(object AClient) : base(AClient) { }
+    }
     public delegate void TWndMethod(ref Borland.Vcl.Messages.TMessage Message);
     /// <summary>The caption type (a string): property editors are registered for it.</summary>
     public sealed partial class TCaption { }
@@ -381,6 +389,12 @@ namespace Borland.Vcl.Controls
         protected internal virtual uint GetPalette() { return 0; }
         protected internal virtual void ActionChange(object Sender, bool CheckDefaults) { }
         protected internal virtual TControlActionLink.__n4f31168109e193225ace31bf GetActionLinkClass() { return null; }
+        protected internal TControlActionLink ActionLink { get; set; }
+        /// <summary>Tells the parent that this control changed (CM_CHANGED).</summary>
+        protected internal void Changed() { if (Parent != null) Parent.Perform(Unit.CM_CHANGED, global::System.IntPtr.Zero, global::System.IntPtr.Zero); }
+        /// <summary>Whether Hint/HelpContext are stored: not while an action link supplies them.</summary>
+        protected internal bool stored_Hint() { return ActionLink == null; }
+        protected internal bool stored_HelpContext() { return ActionLink == null; }
         private bool FAutoSize;
         public bool AutoSize { get { return FAutoSize; } set { SetAutoSize(value); } }
         protected virtual void SetAutoSize(bool Value) { FAutoSize = Value; }
@@ -688,14 +702,19 @@ namespace Borland.Vcl.Controls
             Params.Caption = Text; Params.X = Left; Params.Y = Top; Params.Width = Width; Params.Height = Height;
             CreateParams(ref Params);
             FHandle = new global::System.IntPtr(global::System.Threading.Interlocked.Increment(ref FNextHandle));
+            lock (FWindowControls) FWindowControls[FHandle] = this;
         }
+        /// <summary>The windowed controls by their window handle (FindControl's answer).</summary>
+        internal static readonly global::System.Collections.Generic.Dictionary<global::System.IntPtr, TWinControl> FWindowControls = new global::System.Collections.Generic.Dictionary<global::System.IntPtr, TWinControl>();
         protected internal virtual void CreateParams(ref TCreateParams Params) { }
         /// <summary>Bases the window on a system window class; no system window classes here, so the parameters stay as they are.</summary>
         protected internal void CreateSubClass(ref TCreateParams Params, string ControlClassName) { }
-        protected internal virtual void DestroyWnd() { FHandle = global::System.IntPtr.Zero; }
+        protected internal virtual void DestroyWnd() { lock (FWindowControls) FWindowControls.Remove(FHandle); FHandle = global::System.IntPtr.Zero; }
         protected internal virtual void DestroyHandle() { if (FHandle != global::System.IntPtr.Zero) DestroyWnd(); }
         public void RecreateWnd() { if (FHandle != global::System.IntPtr.Zero) { DestroyHandle(); CreateHandle(); } }
 
+        public TImeMode ImeMode { get; set; } = TImeMode.imDontCare;
+        public string ImeName { get; set; } = "";
         public TTabOrder TabOrder { get { return FTabOrder; } set { FTabOrder = value; } }
         public bool TabStop { get { return FTabStop; } set { FTabStop = value; } }
         public virtual bool CanFocus() { for (TControl c = this; c != null; c = c.Parent) if (!c.Visible || !c.Enabled) return false; return true; }
@@ -739,6 +758,7 @@ namespace Borland.Vcl.Controls
         {
             foreach (TControl c in FControls.ToArray()) RemoveControl(c);
             if (FFocusedControl == this) FFocusedControl = null;
+            lock (FWindowControls) FWindowControls.Remove(FHandle);
             base.Destroy();
         }
     }
@@ -816,6 +836,8 @@ namespace Borland.Vcl.Controls
 
     public static partial class Unit
     {
+        /// <summary>The windowed control whose window handle is Handle; null when there is none.</summary>
+        public static TWinControl FindControl(global::System.IntPtr Handle) { TWinControl c; lock (TWinControl.FWindowControls) TWinControl.FWindowControls.TryGetValue(Handle, out c); return c; }
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }

@@ -129,8 +129,6 @@ namespace Borland.Vcl.StdCtrls
         public bool IntegralHeight { get; set; }
         public virtual int ItemHeight { get { return FItemHeight; } set { if (value > 0) FItemHeight = value; } }
         public global::Borland.Vcl.Forms.TBorderStyle BorderStyle { get; set; } = global::Borland.Vcl.Forms.TBorderStyle.bsSingle;
-        public global::Borland.Vcl.Controls.TImeMode ImeMode { get; set; } = global::Borland.Vcl.Controls.TImeMode.imDontCare;
-        public string ImeName { get; set; } = "";
         public int TopIndex { get { return FTopIndex; } set { FTopIndex = value < 0 ? 0 : value; } }
         public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
         /// <summary>The rectangle of item Index: rows of ItemHeight from the top index down.</summary>

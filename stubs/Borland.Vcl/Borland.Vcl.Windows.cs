@@ -850,6 +850,8 @@ namespace Borland.Vcl.Windows
         public static uint GetWindowDC(uint Wnd) { return GdiAdd(new GdiDC()); }
         /// <summary>The window with the keyboard focus; the stand-in has no focused native window, so 0 (the screen).</summary>
         public static uint GetFocus() { return 0; }
+        /// <summary>Gives the keyboard focus to the window's control (the stand-in's windows are its controls); returns the window that had it (0 as GetFocus knows none).</summary>
+        public static uint SetFocus(uint hWnd) { uint old = GetFocus(); global::Borland.Vcl.Controls.TWinControl c = global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)); if (c != null) c.SetFocus(); return old; }
         public static int ReleaseDC(uint Wnd, uint DC) { lock (GdiTable) { GdiTable.Remove(DC); } return 1; }
 
         public static uint SetBkColor(uint DC, uint Color) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0xFFFFFFFF; uint o = (uint)d.BkColor; d.BkColor = (int)(Color & 0xFFFFFF); return o; }
@@ -894,6 +896,17 @@ namespace Borland.Vcl.Windows
             if (b != null) r = Mode == 1 ? SD.Rectangle.Intersect(a.Rect, b.Rect) : (Mode == 5 ? a.Rect : SD.Rectangle.Union(a.Rect, b.Rect));
             d.Rect = r;
             return r.IsEmpty ? 1 : 2;
+        }
+
+        /// <summary>Copies the DC's clip into Rgn: 1 when there is one, 0 when the DC is not clipped, -1 on a bad handle.</summary>
+        public static int GetClipRgn(uint DC, uint Rgn)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            GdiRegion r = GdiGet<GdiRegion>(Rgn);
+            if (d == null || r == null) return -1;
+            if (d.Clip == null) return 0;
+            r.Rect = d.Clip.Value;
+            return 1;
         }
 
         public static int SelectClipRgn(uint DC, uint Rgn)
@@ -1081,6 +1094,7 @@ namespace Borland.Vcl.Windows
         public const int ETO_OPAQUE = 2, ETO_CLIPPED = 4;
         public const int COLOR_WINDOW = 5, COLOR_WINDOWFRAME = 6, COLOR_BTNFACE = 15, COLOR_BTNSHADOW = 16;
         public const uint DFC_SCROLL = 3, DFCS_SCROLLSIZEGRIP = 8;
+        public const uint DFC_BUTTON = 4, DFCS_BUTTONCHECK = 0, DFCS_BUTTONRADIO = 4, DFCS_BUTTON3STATE = 8, DFCS_INACTIVE = 0x100, DFCS_PUSHED = 0x200, DFCS_CHECKED = 0x400, DFCS_FLAT = 0x4000;
 
         static SD.Font GdiDCFont(GdiDC d)
         {

@@ -517,7 +517,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             if(RepeatedClick) DeActivateTimer(1);
         }
         
-        public override void Click()
+        protected internal override void Click()
         {
             TNotifyEvent Handlr = OnClick;
             if (Handlr != null) Handlr(this);

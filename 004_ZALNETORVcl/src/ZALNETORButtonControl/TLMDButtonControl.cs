@@ -267,7 +267,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonControl
 						// SetFocus needs a window handle; without one the press is dropped,
 						// because Focused stays false.
 						if (HandleAllocated())
-							Borland.Vcl.Windows.Unit.SetFocus(Handle);
+							Borland.Vcl.Windows.Unit.SetFocus((uint)Handle);
 						FClicksDisabled = false;
 						if (!Focused())
 							return;
@@ -334,9 +334,9 @@ namespace ZALNETOR.Vcl.ZALNETORButtonControl
 		{
 			if ((FAutoSize) && ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & Borland.Vcl.Classes.TComponentState.csLoading) == 0))
 			{
-				FAlignment.OnChange = null;
+				FAlignment.set_OnChange(null);
 				ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment WS = FAlignment.Alignment;
-				FAlignment.Alignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.taLeftJustify;
+				FAlignment.Alignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agTopLeft;
 				// toDraw false only measures; the returned area's right and bottom become the new
 				// width and height.
 				Borland.Vcl.Types.TRect Area = DrawItem(Canvas, false, 0);
@@ -344,13 +344,13 @@ namespace ZALNETOR.Vcl.ZALNETORButtonControl
 				FAlignment.Alignment = WS;
 				// Reattach last; any earlier exit in this block would leave layout changes
 				// unnoticed.
-				FAlignment.OnChange = new Borland.Vcl.Classes.TNotifyEvent(GetChange);
+				FAlignment.set_OnChange(new Borland.Vcl.Classes.TNotifyEvent(GetChange));
 			};
 		}
 		protected internal override void CreateParams(ref Borland.Vcl.Controls.TCreateParams Params)
 		{
 			base.CreateParams(ref Params);
-			ref Borland.Vcl.Windows.TWndClassInfo info = ref Params.WindowClass;
+			ref Borland.Vcl.Windows.tagWNDCLASS info = ref Params.WindowClass;
 			// Clears the two low class style bits so the window is not redrawn in full on every
 			// resize.
 			info.style = info.style & (~(uint)(3));
@@ -479,7 +479,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonControl
 		{
 			uint Result = 0;
 			if (!IMLEmpty())
-				Result = ZALNETOR.Vcl.ZALNETORCont.Unit.LMDIMLPalette(ImageList, ListIndex);
+				Result = ZALNETOR.Vcl.ZALNETORCont.Unit.LMDIMLPalette(get_ImageList(), ListIndex);
 			return Result;
 		}
 		protected internal override void Loaded()
@@ -646,10 +646,10 @@ namespace ZALNETOR.Vcl.ZALNETORButtonControl
 			FFont3D = new ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption(null);
 			// Sub-objects are created after the size is set, so their change events cannot fire
 			// while sizing.
-			FFont3D.OnChange = new Borland.Vcl.Classes.TNotifyEvent(GetChange);
+			FFont3D.set_OnChange(new Borland.Vcl.Classes.TNotifyEvent(GetChange));
 			FAlignment = new ZALNETOR.Vcl.ZALNETORGlyphTextLayout.TLMDGlyphTextLayout(null);
 			FAlignment.Spacing = 4;
-			FAlignment.OnChange = new Borland.Vcl.Classes.TNotifyEvent(GetChange);
+			FAlignment.set_OnChange(new Borland.Vcl.Classes.TNotifyEvent(GetChange));
 			FTransparentColor = (Borland.Vcl.Graphics.TColor)(0x008080);
 			FFocusStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDGlyphTextFocusStyle.fcText;
 			FFocusColor = (Borland.Vcl.Graphics.TColor)(0x808080);
@@ -668,9 +668,9 @@ namespace ZALNETOR.Vcl.ZALNETORButtonControl
 		{
 			if (!Disposed_)
 			{
-				FAlignment.OnChange = null;
+				FAlignment.set_OnChange(null);
 				FAlignment.Free();
-				FFont3D.OnChange = null;
+				FFont3D.set_OnChange(null);
 				FFont3D.Free();
 				RemoveGlyph();
 				base.Destroy();
@@ -807,11 +807,11 @@ namespace ZALNETOR.Vcl.ZALNETORButtonControl
 		}
 		public Borland.Vcl.ImgList.TCustomImageList get_ImageList()
 		{
-			return base.ImageList;
+			return base.get_ImageList();
 		}
 		public void set_ImageList(Borland.Vcl.ImgList.TCustomImageList aValue)
 		{
-			base.ImageList = aValue;
+			base.set_ImageList(aValue);
 		}
 		public bool stored_ImageList()
 		{

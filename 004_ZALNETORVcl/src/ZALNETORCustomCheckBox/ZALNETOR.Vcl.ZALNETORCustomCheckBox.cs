@@ -115,7 +115,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 			{
 				FState = aValue;
 				DrawGlyph(null);
-				if (!ComponentState.Contains(TComponentState.csLoading) && get_OnChange() != null) get_OnChange()(this);
+				if (!((ComponentState & TComponentState.csLoading) != 0) && get_OnChange() != null) get_OnChange()(this);
 			}
 			return;
 		}
@@ -133,7 +133,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 				{
 					SetFocus();
 					if (Focused()) Toggle();
-					Message.Result = 1;
+					Message.Result = (IntPtr)1;
 				}
 				else base.CMDialogChar(ref Message);
 			}
@@ -194,8 +194,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 					// the cell width and height.
 					if (ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemePartSize(ZALNETORThemeService()[TLMDThemedItem.tiButton],
 																  Canvas.Handle,
-																  (int)Borland.Vcl.Windows.Unit.BP_CHECKBOX,
-																  (int)Borland.Vcl.Windows.Unit.CBS_CHECKEDNORMAL,
+																  (int)ZALNETOR.Vcl.LMDXPStyles.Unit.BP_CHECKBOX,
+																  (int)ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_CHECKEDNORMAL,
 																  Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0),
 																  THEMESIZE.TS_TRUE,
 																  ref rect) == 0)
@@ -381,7 +381,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 			{
 				// While painting a copy of the control, the state comes from GetFieldState, which
 				// subclasses can override, instead of FState.
-				if (ControlState.Contains(TControlState.csPaintCopy)) result = ((sbyte)((int)GetFieldState()));
+				if (((ControlState & TControlState.csPaintCopy) != 0)) result = ((sbyte)((int)GetFieldState()));
 				else result = ((sbyte)((int)FState));
 				// Clamps the state to the last glyph set present, so an image with fewer states
 				// reuses its last one. With GlyphNumber 2, a grayed state (2) is drawn with the
@@ -452,8 +452,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 				// The caption and glyph start one pixel in from the left edge.
 				ZALNETORInc(ref destRect.Left);
 
-				if (toDraw) buf = ZALNETORConvertFocusStyle(FocusStyle) | new TLMDDrawTextStyles(TLMDDrawTextStyle.txtWordWrap, (Enabled) ? TLMDDrawTextStyle.dtEnabled : TLMDDrawTextStyle.dtDisabled);
-				else buf = new TLMDDrawTextStyles(TLMDDrawTextStyle.txtWordWrap, TLMDDrawTextStyle.txtCalcOnly, (Enabled) ? TLMDDrawTextStyle.dtEnabled : TLMDDrawTextStyle.dtDisabled);
+				if (toDraw) buf = ZALNETORConvertFocusStyle(FocusStyle) | TLMDDrawTextStyles.dt3DDisabled | ((Enabled) ? TLMDDrawTextStyles.dtEnabled : TLMDDrawTextStyles.dtDisabled);
+				else buf = TLMDDrawTextStyles.dt3DDisabled | TLMDDrawTextStyles.dtCalculate | ((Enabled) ? TLMDDrawTextStyles.dtEnabled : TLMDDrawTextStyles.dtDisabled);
 				iPrevMode = 0;
 				iPrevMode = DrawTextBiDiModeFlags(iPrevMode);
 
@@ -462,7 +462,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 					// XP mode first lays out the text with no source canvas, which stores
 					// FItemPositions. DrawGlyph then paints the themed glyph at that position, so
 					// the two calls must stay in this order.
-					DrawFace(target, Caption, Font3D, destRect, null, ref srcRect, null, FTransparentColor, Alignment, MultiLine, true, true, buf | new TLMDDrawTextStyles(TLMDDrawTextStyle.txtDraw0), iPrevMode);
+					DrawFace(target, Caption, Font3D, destRect, null, ref srcRect, null, FTransparentColor, Alignment, MultiLine, true, true, buf | TLMDDrawTextStyles.dtGhostGlyph, iPrevMode);
 					DrawGlyph(target);
 				}
 				else DrawFace(target, Caption, Font3D, destRect, FGlyph.Canvas, ref srcRect, null, FTransparentColor, Alignment, MultiLine, true, GlyphTransparent, buf, iPrevMode);
@@ -471,7 +471,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 					if (FocusStyle != TLMDGlyphTextFocusStyle.fcNone)
 					{
 						target.Brush.Style = Borland.Vcl.Graphics.TBrushStyle.bsSolid;
-						if (FocusStyle == TLMDGlyphTextFocusStyle.gtfsTextBound) srcRect = ClientRect;
+						if (FocusStyle == TLMDGlyphTextFocusStyle.fcControl) srcRect = ClientRect;
 						DrawFocus(target, srcRect);
 					}
 				}
@@ -517,58 +517,58 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 					switch (glNumber)
 					{
 						case 0:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_UNCHECKEDHOT);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_UNCHECKEDHOT);
 							break;
 						case 1:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_UNCHECKEDDISABLED);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_UNCHECKEDDISABLED);
 							break;
 						case 2:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_CHECKEDHOT);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_CHECKEDHOT);
 							break;
 						case 3:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_CHECKEDDISABLED);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_CHECKEDDISABLED);
 							break;
 						case 4:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_MIXEDHOT);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_MIXEDHOT);
 							break;
 						case 5:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_MIXEDDISABLED);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_MIXEDDISABLED);
 							break;
 						case 6:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_UNCHECKEDNORMAL);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_UNCHECKEDNORMAL);
 							break;
 						case 7:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_UNCHECKEDDISABLED);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_UNCHECKEDDISABLED);
 							break;
 						case 8:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_CHECKEDNORMAL);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_CHECKEDNORMAL);
 							break;
 						case 9:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_CHECKEDDISABLED);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_CHECKEDDISABLED);
 							break;
 						case 10:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_MIXEDNORMAL);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_MIXEDNORMAL);
 							break;
 						case 11:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_MIXEDDISABLED);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_MIXEDDISABLED);
 							break;
 						case 12:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_UNCHECKEDPRESSED);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_UNCHECKEDPRESSED);
 							break;
 						case 13:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_UNCHECKEDDISABLED);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_UNCHECKEDDISABLED);
 							break;
 						case 14:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_CHECKEDPRESSED);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_CHECKEDPRESSED);
 							break;
 						case 15:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_CHECKEDDISABLED);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_CHECKEDDISABLED);
 							break;
 						case 16:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_MIXEDPRESSED);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_MIXEDPRESSED);
 							break;
 						case 17:
-							DrawCheckBoxTheme(this, ref tmpCanvas, Borland.Vcl.Windows.Unit.CBS_MIXEDDISABLED);
+							DrawCheckBoxTheme(this, ref tmpCanvas, ZALNETOR.Vcl.LMDXPStyles.Unit.CBS_MIXEDDISABLED);
 							break;
 					}
 				}
@@ -580,15 +580,15 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 					// draw glyph
 					TRect srcRect = Borland.Vcl.Types.Unit.Rect(glNumber * FInternal, 0, (glNumber + 1) * FInternal, FGlyph.Height);
 					if (GlyphTransparent)
-						ZALNETORBmpDrawExt(tmpCanvas.tmpCanvas, FItemPositions.GlyphRect, FGlyph.Canvas, srcRect, TLMDImageDrawMode.idmTransparent,
+						ZALNETORBmpDrawExt(tmpCanvas.tmpCanvas, FItemPositions.GlyphRect, FGlyph.Canvas, srcRect, DSF_TRANSPARENCY,
 							 FTransparentColor, 0, null);
 					else
 						ZALNETORBmpDrawExt(tmpCanvas.tmpCanvas, FItemPositions.GlyphRect, FGlyph.Canvas, srcRect,
-							 TLMDImageDrawMode.idmNone, FTransparentColor, 0, null);
+							 0, FTransparentColor, 0, null);
 				}
 				// The glyph-bound focus frame is drawn here because this style frames only the
 				// glyph, not the text.
-				if ((FocusStyle == TLMDGlyphTextFocusStyle.gtfsGlyphBound) && Focused()) DrawFocus(tmpCanvas.tmpCanvas, GetFocusRect());
+				if ((FocusStyle == TLMDGlyphTextFocusStyle.fcGlyph) && Focused()) DrawFocus(tmpCanvas.tmpCanvas, GetFocusRect());
 				if (SaveRes) RemoveGlyph();
 			}
 		}
@@ -1097,12 +1097,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 		{
 			get
 			{
-				return base.ImageList;
+				return base.get_ImageList();
 			}
 
 			set
 			{
-				base.ImageList = value;
+				base.set_ImageList(value);
 			}
 		}
 
@@ -1341,7 +1341,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 			[param: Variant]
 			set
 			{
-				base.Tag = value;
+				base.Tag = Convert.ToInt32(value);
 			}
 		}
 
@@ -1647,25 +1647,25 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnMouseEnter()
 		{
-			return base.OnMouseEnter;
+			return FOnMouseEnter;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new void set_OnMouseEnter( TNotifyEvent Value)
 		{
-			base.OnMouseEnter = Value;
+			FOnMouseEnter = Value;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnMouseExit()
 		{
-			return base.OnMouseExit;
+			return FOnMouseExit;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new void set_OnMouseExit( TNotifyEvent Value)
 		{
-			base.OnMouseExit = Value;
+			FOnMouseExit = Value;
 		}
 
 		[Browsable(true)]

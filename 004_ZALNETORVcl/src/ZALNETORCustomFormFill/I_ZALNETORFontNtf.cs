@@ -102,13 +102,6 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
         public Borland.Vcl.Types.TPoint EndPoint;
     }
 }
-namespace ZALNETOR.Vcl.LMDSBtn
-{
-    /// <summary>
-    /// index identifies which custom button was clicked.
-    /// </summary>
-    public delegate void TLMDOnCustomBtnClick(object Sender, int index);
-}
 namespace ZALNETOR.Vcl.ZALNETORFormStyler
 {
     /// <summary>
@@ -178,50 +171,9 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
     public enum TLMDSearchStart : byte { stTop, stBottom, stCursor }
     public delegate void TLMDTextChangeEvent(object sender, int At);
 }
-namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
-{
-    /// <summary>
-    /// A pair of rectangles passed around together while drawing a button.
-    /// </summary>
-    [StructLayout(LayoutKind.Auto)]
-    internal struct RectPair
-    {  /* Hidden record */
-        public Borland.Vcl.Types.TRect aRect;
-        public Borland.Vcl.Types.TRect bRect;
-    }
-    /// <summary>
-    /// Result of hit-testing the cursor against a button. NewState is the state to apply, and
-    /// NoChange records whether the state stays as it is.
-    /// </summary>
-    [StructLayout(LayoutKind.Auto)]
-    internal struct HitTestState
-    {  /* Hidden record */
-        public ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState NewState;
-        public Borland.Vcl.Types.TPoint CursorPos;
-        public Borland.Vcl.Types.TRect TempRect;
-        public bool InRect;
-        public bool NoChange;
-    }
-}
 namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
 {
     public delegate void TLMDBrowseExecuteEvent(object Sender, ZALNETOR.Vcl.ZALNETORBrowseDlg.TLMDBrowseDlg bDlg);
-}
-namespace ZALNETOR.Vcl.ZALNETORButtonListData
-{
-    public enum TLMDButtonListMode : byte
-    {
-        blCheckBox = 0,
-        blCheckBox3State = 1,
-        blRadioButton = 2
-    }
-}
-namespace ZALNETOR.Vcl.ZALNETORButtonPanel
-{
-    /// <summary>
-    /// Btn is the index of SendBtn within the panel.
-    /// </summary>
-    public delegate void TLMDBtnClickEvent(object Sender, object SendBtn, int Btn);
 }
 namespace ZALNETOR.Vcl.ZALNETORCaption
 {
@@ -269,14 +221,6 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup
         ciDefault = 0,
         ciSameAsParent = 1,
         ciAutoNumbered = 2
-    }
-}
-namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
-{
-    [StructLayout(LayoutKind.Auto)]
-    internal struct CheckBoxDrawState
-    {  /* Hidden record */
-        public Borland.Vcl.Graphics.TCanvas tmpCanvas;
     }
 }
 namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg
@@ -568,16 +512,6 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgress
     /// dest is the filled part, notDest the remaining part, and aRect the whole bar.
     /// </summary>
     public delegate void TLMDProgressPaintEvent(object Sender, Borland.Vcl.Graphics.TCanvas aCanvas, Borland.Vcl.Types.TRect dest, Borland.Vcl.Types.TRect notDest, Borland.Vcl.Types.TRect aRect);
-}
-namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton
-{
-    [StructLayout(LayoutKind.Auto)]
-    internal struct SpeedButtonRects
-    {  /* Hidden record */
-        public Borland.Vcl.Types.TRect aRect;
-        public Borland.Vcl.Types.TRect bRect;
-        public byte ThumbIndex;
-    }
 }
 namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 {
@@ -932,14 +866,6 @@ namespace ZALNETOR.Vcl.ZALNETORPrinterComboBox
         poDisplaySymbol = 0,
         poActivatePrinter = 1,
         poStartWithActive = 2
-    }
-}
-namespace ZALNETOR.Vcl.ZALNETORRadioButton
-{
-    [StructLayout(LayoutKind.Auto)]
-    internal struct RadioButtonDrawState
-    {  /* Hidden record */
-        public Borland.Vcl.Graphics.TCanvas tmpCanvas;
     }
 }
 namespace ZALNETOR.Vcl.ZALNETORRadioGroupButton

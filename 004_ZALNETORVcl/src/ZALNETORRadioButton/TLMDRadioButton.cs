@@ -39,7 +39,7 @@ namespace ZALNETOR.Vcl.ZALNETORRadioButton {
             // Result 1 marks the key as handled, so it is not passed on.
             if (Borland.Vcl.Forms.Unit.IsAccel(Message.CharCode, this.Caption) && this.CanFocus()) {
                 this.SetFocus();
-                ((TWMNoParams)Message).Result = 1;
+                ((TWMNoParams)Message).Result = (IntPtr)1;
             } else base.CMDialogChar(ref Message);
         }
 
@@ -252,10 +252,10 @@ namespace ZALNETOR.Vcl.ZALNETORRadioButton {
             }
             if (toDraw && this.Focused() && FocusStyle != TLMDGlyphTextFocusStyle.fcNone) {
                 switch (FocusStyle) {
-                    case TLMDGlyphTextFocusStyle.fsAroundContent:
+                    case TLMDGlyphTextFocusStyle.fcControl:
                         srcGlyphRect = ClientRect;
                         break;
-                    case TLMDGlyphTextFocusStyle.fsAroundText:
+                    case TLMDGlyphTextFocusStyle.fcText:
                         // Around-text focus widens the rectangle two pixels left and one pixel up.
                         // The top is clamped so the outline never starts above the client area.
                         srcGlyphRect.Left = srcGlyphRect.Left - 2;
@@ -656,10 +656,10 @@ namespace ZALNETOR.Vcl.ZALNETORRadioButton {
 
         public new TCustomImageList ImageList {
             get {
-                return base.ImageList;
+                return base.get_ImageList();
             }
             set {
-                base.ImageList = value;
+                base.set_ImageList(value);
             }
         }
 
@@ -809,7 +809,7 @@ namespace ZALNETOR.Vcl.ZALNETORRadioButton {
             }
             [param: Variant]
             set {
-                base.Tag = value;
+                base.Tag = Convert.ToInt32(value);
             }
         }
 
@@ -1037,22 +1037,22 @@ namespace ZALNETOR.Vcl.ZALNETORRadioButton {
         public new TNotifyEvent OnMouseEnter {
             [MethodImpl(MethodImplOptions.Synchronized)]
             get {
-                return base.OnMouseEnter;
+                return FOnMouseEnter;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                base.OnMouseEnter = value;
+                FOnMouseEnter = value;
             }
         }
 
         public new TNotifyEvent OnMouseExit {
             [MethodImpl(MethodImplOptions.Synchronized)]
             get {
-                return base.OnMouseExit;
+                return FOnMouseExit;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                base.OnMouseExit = value;
+                FOnMouseExit = value;
             }
         }
 
