@@ -394,7 +394,7 @@ namespace Borland.Vcl.Windows
         /// <summary>Delivers the message to the window's procedure (there is no message queue here); false when there is no such window.</summary>
         public static bool PostMessage(uint hWnd, uint Msg, int wParam, int lParam)
         {
-            lock (FWindows) { if (!FWindows.ContainsKey(hWnd)) return false; }
+            lock (FWindows) { if (!FWindows.ContainsKey(hWnd) && global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)) == null) return false; }
             SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam));
             return true;
         }
@@ -402,11 +402,16 @@ namespace Borland.Vcl.Windows
         public static global::System.IntPtr SendMessage(uint hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
         {
             TFNWndProc proc;
+            TStandInWindow w;
             lock (FWindows)
             {
-                TStandInWindow w;
-                if (!FWindows.TryGetValue(hWnd, out w)) return global::System.IntPtr.Zero;
-                proc = w.WndProc;
+                proc = FWindows.TryGetValue(hWnd, out w) ? w.WndProc : null;
+            }
+            if (w == null)
+            {
+                // A control's window: its window procedure (Perform) takes the message.
+                global::Borland.Vcl.Controls.TWinControl c = global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd));
+                return c == null ? global::System.IntPtr.Zero : c.Perform(Msg, wParam, lParam);
             }
             return proc == null ? global::System.IntPtr.Zero : proc(new global::System.IntPtr(hWnd), Msg, wParam, lParam);
         }
@@ -1848,6 +1853,8 @@ namespace Borland.Vcl.Windows
         public static int SendMessage(uint hWnd, uint Msg, int wParam, int lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam)).ToInt64(); }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, global::System.IntPtr lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), lParam).ToInt64(); }
         public static int SendMessage(global::System.IntPtr hWnd, uint Msg, int wParam, int lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
+        public static int SendMessage(global::System.IntPtr hWnd, int Msg, int wParam, int lParam) { return SendMessage((uint)hWnd.ToInt64(), unchecked((uint)Msg), wParam, lParam); }
+        public static global::System.IntPtr SendMessage(global::System.IntPtr hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
         /// <summary>The mouse pointer is the host's: it is not moved or confined here.</summary>
         public static LongBool SetCursorPos(int X, int Y) { return (LongBool)1; }
         public static LongBool ClipCursor(ref global::Borland.Vcl.Types.TRect lpRect) { return (LongBool)1; }

@@ -59,7 +59,7 @@ namespace ZALNETOR.Vcl.ZALNETORCheckGroupButton
 				if (!CanModify())
 				{
 					Msg.CharCode = unchecked((ushort)0);
-					Msg.Result = 0;
+					Msg.Result = System.IntPtr.Zero;
 				}
 			}
 		}

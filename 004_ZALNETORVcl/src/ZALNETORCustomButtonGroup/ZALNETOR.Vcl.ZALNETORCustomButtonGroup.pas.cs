@@ -499,24 +499,24 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
         // The caption side gets a margin of the larger of the bevel width and the caption height.
         // The other three sides keep only the bevel width.
         switch (Alignment) {
-          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gaCaptionLeft:
-          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gaCaptionLeftTop:
-          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gaCaptionLeftBottom:
+          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gcaLeftCenter:
+          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gcaLeftTop:
+          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gcaLeftBottom:
             r = Types.Unit.Rect(ZALNETORProcs.Unit.ZALNETORMax(new int[] {bd, j}), bd, (Width - bd), (Height - bd));
             break;
-          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gaCaptionRight:
-          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gaCaptionRightTop:
-          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gaCaptionRightBottom:
+          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gcaRightCenter:
+          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gcaRightTop:
+          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gcaRightBottom:
             r = Types.Unit.Rect(bd, bd, (Width - ZALNETORProcs.Unit.ZALNETORMax(new int[] {bd, j})), (Height - bd));
             break;
-          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gaCaptionTop:
-          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gaCaptionTopLeft:
-          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gaCaptionTopRight:
+          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gcaTopCenter:
+          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gcaTopLeft:
+          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gcaTopRight:
             r = Types.Unit.Rect(bd, ZALNETORProcs.Unit.ZALNETORMax(new int[] {bd, j}), (Width - bd), (Height - bd));
             break;
-          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gaCaptionButtom:
-          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gaCaptionButtomLeft:
-          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gaCaptionButtomRight:
+          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gcaBottomCenter:
+          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gcaBottomLeft:
+          case ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gcaBottomRight:
             r = Types.Unit.Rect(bd, bd, (Width - bd), (Height - ZALNETORProcs.Unit.ZALNETORMax(new int[] {bd, j})));
             break;
         }
@@ -781,11 +781,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
       // Clears the accepts-controls style, so nothing can be dropped into the group.
       ControlStyle &= unchecked((Controls.TControlStyle)~csAcceptsControlsFlag);
       this.FFont3D = new ZALNETOR3DCaption.TLMD3DCaption(null);
-      this.FFont3D.OnChange = GetIMLGlyphChange;
+      this.FFont3D.set_OnChange(GetIMLGlyphChange);
       // These are the default transparent colour and focus colour.
       this.FTransparentColor = (Graphics.TColor)32896;
       this.FMultiLine = true;
-      this.FFocusStyle = ZALNETORGraph.TLMDGlyphTextFocusStyle.ftsLine;
+      this.FFocusStyle = ZALNETORGraph.TLMDGlyphTextFocusStyle.fcText;
       this.FFocusColor = (Graphics.TColor)8421504;
       this.FUseFocusColor = false;
       this.FButtons = new Classes.TList();
@@ -806,8 +806,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
       this.FGlyphChangeLink = new ImgList.TChangeLink();
       this.FGlyphChangeLink.OnChange = GetIMLGlyphChange;
       this.FBtnAlignment = new ZALNETORGlyphTextLayout.TLMDGlyphTextLayout(null);
-      this.FBtnAlignment.Alignment = ZALNETORGraph.TLMDAlignment.LeftCenter;
-      this.FBtnAlignment.OnChange = GetIMLGlyphChange;
+      this.FBtnAlignment.Alignment = ZALNETORGraph.TLMDAlignment.agCenterLeft;
+      this.FBtnAlignment.set_OnChange(GetIMLGlyphChange);
     }
     
     public override void Destroy() {
@@ -818,7 +818,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
         this.FBtnAlignment.Free();
         this.FGlyphChangeLink.OnChange = null;
         this.FGlyphChangeLink.Free();
-        this.FFont3D.OnChange = null;
+        this.FFont3D.set_OnChange(null);
         this.FFont3D.Free();
         this.FItems.OnChange = null;
         this.FItems.Free();
@@ -832,7 +832,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
     /// Intentionally empty: the buttons are built from Items, so they are never streamed as
     /// children.
     /// </summary>
-    public override void GetChildren(Classes.TGetChildProc Proc, 
+    protected internal override void GetChildren(Classes.TGetChildProc Proc, 
             Component Root) {
     }
     
@@ -1003,11 +1003,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
     }
     
     public ImgList.TCustomImageList get_ImageList() {
-      return base.ImageList;
+      return base.get_ImageList();
     }
     
     public void set_ImageList(ImgList.TCustomImageList aValue) {
-      base.ImageList = aValue;
+      base.set_ImageList(aValue);
     }
     
     public bool stored_ImageList() {

@@ -87,7 +87,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckGroup
 			// parent can move focus on from there.
 			if ((Buttons.Count == 0) || (Borland.Vcl.Windows.Unit.GetKeyState(16) & 32768) != 0)
 			{
-				Message.Result = 0;
+				Message.Result = System.IntPtr.Zero;
 				if (Parent != null && (Parent.HandleAllocated()))
 					Borland.Vcl.Windows.Unit.SendMessage(Parent.Handle, 40, (int) (Borland.Vcl.Windows.Unit.GetKeyState(16) & 32768), 0);
 			}
@@ -123,7 +123,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckGroup
 					b.GlyphTransparentColor = GlyphTransparentColor;
 					b.GlyphSize = GlyphSize;
 					b.GlyphFlat = GlyphFlat;
-					b.ImageList = GlyphImageList;
+					b.ImageList = get_GlyphImageList();
 					// The boxes always take the group's colour.
 					b.ParentColor = true;
 					b.GlyphNumber = FNumGlyphs;
@@ -578,12 +578,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckGroup
 
 		public Borland.Vcl.ImgList.TCustomImageList get_GlyphImageList()
 		{
-			return base.GlyphImageList;
+			return base.get_GlyphImageList();
 		}
 
 		public void set_GlyphImageList(Borland.Vcl.ImgList.TCustomImageList aValue)
 		{
-			base.GlyphImageList = aValue;
+			base.set_GlyphImageList(aValue);
 		}
 
 		public bool stored_GlyphImageList()
@@ -709,12 +709,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckGroup
 
 		public Borland.Vcl.ImgList.TCustomImageList get_ImageList()
 		{
-			return base.ImageList;
+			return base.get_ImageList();
 		}
 
 		public void set_ImageList(Borland.Vcl.ImgList.TCustomImageList aValue)
 		{
-			base.ImageList = aValue;
+			base.set_ImageList(aValue);
 		}
 
 		public bool stored_ImageList()

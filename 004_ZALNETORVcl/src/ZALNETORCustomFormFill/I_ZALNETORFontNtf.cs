@@ -198,31 +198,6 @@ namespace ZALNETOR.Vcl.ZALNETORCaret
         csUnderBlock = 5
     }
 }
-namespace ZALNETOR.Vcl.ZALNETORCheckGroupButton
-{
-    public enum CheckGroupFlags : byte
-    {
-        Default = 0
-    }
-}
-namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup
-{
-    [StructLayout(LayoutKind.Auto)]
-    internal struct ButtonGroupState
-    {  /* Hidden record */
-        public object Sender;
-    }
-    /// <summary>
-    /// ButtonIndex is the index of the clicked child button.
-    /// </summary>
-    public delegate void TLMDChildBtnClick(object Sender, int ButtonIndex);
-    public enum TLMDChildHelpContextID : byte
-    {
-        ciDefault = 0,
-        ciSameAsParent = 1,
-        ciAutoNumbered = 2
-    }
-}
 namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg
 {
     public enum CheckListBoxDlgOption : byte
@@ -866,13 +841,6 @@ namespace ZALNETOR.Vcl.ZALNETORPrinterComboBox
         poDisplaySymbol = 0,
         poActivatePrinter = 1,
         poStartWithActive = 2
-    }
-}
-namespace ZALNETOR.Vcl.ZALNETORRadioGroupButton
-{
-    public enum RadioGroupFlags : byte
-    {
-        Default = 0
     }
 }
 namespace ZALNETOR.Vcl.LMDSBar

@@ -77,7 +77,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomRadioGroup {
       // not act on it too. With nothing checked, focus goes to the first child; otherwise it goes
       // to the checked button.
       if (forms.IsAccel(Message.CharCode, Caption) && CanFocus()) {
-        Message.Result = 1;
+        Message.Result = (System.IntPtr)1;
         if (ItemIndex == -1)
           SelectFirst();
         else
@@ -93,7 +93,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomRadioGroup {
       // button, the group hands it on to the next dialog control instead, so Tab and Shift+Tab do
       // not bounce back into the group.
       if (CanFocus() && (ItemIndex != -1)) {
-        Message.Result = 1;
+        Message.Result = (System.IntPtr)1;
         if (Message.FocusedWnd == (Buttons[ItemIndex] as controls.TWinControl).Handle)
           NotifyParentOfFocus(this);
         else
@@ -123,7 +123,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomRadioGroup {
       // This loop only ends because the button's constructor, given this group as owner, adds the
       // new button to FButtons.
       while (FButtons.Count < aValue)
-        new lmdradiogroupbutton.TLMDRadioGroupButton(this, lmdradiogroupbutton.RadioGroupFlags.self);
+        new lmdradiogroupbutton.TLMDRadioGroupButton(this, lmdradiogroupbutton.RadioGroupFlags.Default);
       while (FButtons.Count > aValue) {
         // A focused button is not freed while it holds focus. Focus goes to the group, or to the
         // parent if the group cannot take it, before the button is destroyed.
@@ -155,7 +155,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomRadioGroup {
           LocalButton.ImageIndex = FGlyphIndex;
           LocalButton.ListIndex = GlyphListIndex;
           LocalButton.ParentColor = true;
-          LocalButton.ImageList = GlyphImageList;
+          LocalButton.ImageList = get_GlyphImageList();
           LocalButton.GlyphTransparent = GlyphTransparent;
           LocalButton.GlyphTransparentColor = FTransparentColor;
           LocalButton.GlyphSize = GlyphSize;

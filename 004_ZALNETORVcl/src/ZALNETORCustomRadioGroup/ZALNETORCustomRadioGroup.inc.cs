@@ -89,8 +89,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomRadioGroup {
     [Browsable(true)]
     public zalnetor3dcaption.TLMD3DCaption Font3D { get { return base.Font3D; } set { base.Font3D = value; } }
 
-    public imglist.TCustomImageList get_GlyphImageList() { return GlyphImageList; }
-    public void set_GlyphImageList(imglist.TCustomImageList aValue) { GlyphImageList = aValue; }
+    public imglist.TCustomImageList get_GlyphImageList() { return base.get_GlyphImageList(); }
+    public void set_GlyphImageList(imglist.TCustomImageList aValue) { base.set_GlyphImageList(aValue); }
     public bool stored_GlyphImageList() { return base.stored_GlyphImageList(); }
 
     [Browsable(true), DefaultValue(0)]
@@ -121,8 +121,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomRadioGroup {
     [Browsable(true), DefaultValue((short)0)]
     public lmdcustombuttongroup.TLMDChildHelpContextID HelpContextBtn { get { return base.HelpContextBtn; } set { base.HelpContextBtn = value; } }
 
-    public imglist.TCustomImageList get_ImageList() { return ImageList; }
-    public void set_ImageList(imglist.TCustomImageList aValue) { ImageList = aValue; }
+    public imglist.TCustomImageList get_ImageList() { return base.get_ImageList(); }
+    public void set_ImageList(imglist.TCustomImageList aValue) { base.set_ImageList(aValue); }
     public bool stored_ImageList() { return base.stored_ImageList(); }
 
     [Browsable(true), DefaultValue(0)]

@@ -21,7 +21,7 @@ public class TLMDRadioGroupButton : ZALNETOR.Vcl.ZALNETORRadioButton.TLMDRadioBu
 		if (Msg.CharCode == 8 || Msg.CharCode == 32)
 			if (!(((System.ComponentModel.Component)Parent) as ZALNETOR.Vcl.ZALNETORCustomRadioGroup.TLMDCustomRadioGroup).CanModify()) {
 				Msg.CharCode = (System.UInt16)(0);
-				((Borland.Vcl.Messages.TWMNoParams)Msg).Result = 0;
+				((Borland.Vcl.Messages.TWMNoParams)Msg).Result = System.IntPtr.Zero;
 			}
 	}
 	[Borland.Delphi.System.MessageMethodAttribute(513)]

@@ -1,0 +1,7 @@
+namespace ZALNETOR.Vcl.ZALNETORCheckGroupButton
+{
+    public enum CheckGroupFlags : byte
+    {
+        Default = 0
+    }
+}

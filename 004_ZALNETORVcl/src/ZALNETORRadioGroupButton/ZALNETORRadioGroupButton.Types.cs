@@ -1,0 +1,7 @@
+namespace ZALNETOR.Vcl.ZALNETORRadioGroupButton
+{
+    public enum RadioGroupFlags : byte
+    {
+        Default = 0
+    }
+}
