@@ -590,6 +590,8 @@ namespace Borland.Delphi.System
         }
         public static int ParamCount() { return global::System.Environment.GetCommandLineArgs().Length - 1; }
         private static readonly global::System.Collections.Generic.List<_FinalizeHandler> FFinalizers = new global::System.Collections.Generic.List<_FinalizeHandler>();
+        /// <summary>A unit's finalization handlers, as the units add them (+=): registered with AddFinalization.</summary>
+        public static event _FinalizeHandler _finalization { add { AddFinalization(value); } remove { } }
         /// <summary>Registers a unit's finalization, run (last registered first) when the process ends.</summary>
         public static void AddFinalization(_FinalizeHandler Handler)
         {

@@ -22,17 +22,20 @@ namespace Borland.Vcl.ActnList
     public partial class TContainedAction : global::Borland.Vcl.Classes.TBasicAction
     {
         public TContainedAction() : this(null) { }
+        public TCustomActionList ActionList { get; set; }
         public TContainedAction(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
     public partial class TCustomAction : TContainedAction
     {
         public TCustomAction() : this(null) { }
+        public int ImageIndex { get; set; } = -1;
         public TCustomAction(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
         public bool Checked { get; set; }
     }
     public partial class TCustomActionList : global::Borland.Vcl.Classes.TComponentRoot
     {
         public TCustomActionList() : this(null) { }
+        public global::Borland.Vcl.ImgList.TCustomImageList Images { get; set; }
         public TCustomActionList(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
     }
 

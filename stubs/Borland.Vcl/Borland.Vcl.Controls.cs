@@ -637,6 +637,17 @@ namespace Borland.Vcl.Controls
         }
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_CTL3DCHANGED)]
         public virtual void CMCtl3DChanged(ref global::Borland.Vcl.Messages.TMessage Message) { }
+        /// <summary>Sends the message to each child control's window procedure until one answers it (a non-zero Result).</summary>
+        public void Broadcast(ref object Message)
+        {
+            global::Borland.Vcl.Messages.TMessage m = Message as global::Borland.Vcl.Messages.TMessage;
+            for (int i = 0; i < FControls.Count && m.Result == global::System.IntPtr.Zero; i++)
+            {
+                TControl c = FControls[i];
+                if (c.WindowProc != null) c.WindowProc(ref m); else c.WndProc(ref m);
+            }
+            Message = m;
+        }
         /// <summary>Sends the message to each child control.</summary>
         public void NotifyControls(int Msg)
         {

@@ -853,6 +853,10 @@ namespace Borland.Vcl.Windows
         public static bool DeleteDC(uint DC) { lock (GdiTable) { return GdiTable.Remove(DC); } }
         public static uint GetDC(uint Wnd) { return GdiAdd(new GdiDC()); }
         public static uint GetWindowDC(uint Wnd) { return GdiAdd(new GdiDC()); }
+        /// <summary>The window holding the mouse capture: none in the stand-in (0).</summary>
+        public static uint GetCapture() { return 0; }
+        /// <summary>Takes a message from the thread's queue: the stand-in delivers messages at once and keeps no queue, so there is none (false).</summary>
+        public static global::Borland.Delphi.System.LongBool PeekMessage(out tagMSG lpMsg, uint hWnd, uint wMsgFilterMin, uint wMsgFilterMax, uint wRemoveMsg) { lpMsg = default(tagMSG); return (global::Borland.Delphi.System.LongBool)0; }
         /// <summary>The window with the keyboard focus; the stand-in has no focused native window, so 0 (the screen).</summary>
         public static uint GetFocus() { return 0; }
         /// <summary>Gives the keyboard focus to the window's control (the stand-in's windows are its controls); returns the window that had it (0 as GetFocus knows none).</summary>

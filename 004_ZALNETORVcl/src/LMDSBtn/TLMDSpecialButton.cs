@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl.LMDSBtn
     using ZALNETOR.Vcl;
     using ZALNETOR.Vcl.ZALNETORSpeedButton;
 
-    public class TLMDSpecialButton : TCollectionItem
+    public partial class TLMDSpecialButton : TCollectionItem
     {
         internal String FHint;
         internal String FCaption;
@@ -147,7 +147,7 @@ namespace ZALNETOR.Vcl.LMDSBtn
             FCursor = Borland.Vcl.Controls.TCursor.crArrow;
 
             FLayout = new ZALNETOR.Vcl.ZALNETORButtonLayout.TLMDButtonLayout(null);
-            FLayout.OnChange = GetChange;
+            FLayout.set_OnChange(GetChange);
 
             FGroupIndex = 0;
 
@@ -157,7 +157,7 @@ namespace ZALNETOR.Vcl.LMDSBtn
             FParentFont = true;
 
             FFontFX = new ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption(null);
-            FFontFX.OnChange = GetChange;
+            FFontFX.set_OnChange(GetChange);
 
 		    // The button is created and parented on the collection's owner, so the collection must
 		    // be a TLMDSpecialButtons. If the owner is not a TWinControl, both the owner and the
@@ -183,11 +183,11 @@ namespace ZALNETOR.Vcl.LMDSBtn
         public override void Destroy()
         {
             if (!Disposed_) {
-                FFontFX.OnChange = null;
+                FFontFX.set_OnChange(null);
                 FFontFX.Free();
                 FFont.OnChange = null;
                 FFont.Free();
-                FLayout.OnChange = null;
+                FLayout.set_OnChange(null);
                 FLayout.Free();
                 // The click handler is cleared before the button is freed, so no click reaches an
                 // item that is being destroyed.

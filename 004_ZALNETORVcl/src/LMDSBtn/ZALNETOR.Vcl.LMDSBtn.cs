@@ -13,7 +13,7 @@ namespace ZALNETOR.Vcl.LMDSBtn
 	/// <remarks>
 	/// Collection <c>TLMDSpecialButtons</c>.
 	/// </remarks>
-	public class TLMDSpecialButtons : TCollection
+	public partial class TLMDSpecialButtons : TCollection
 	{
 		private const uint WM_SIZE = 0x0005;
 
@@ -59,11 +59,11 @@ namespace ZALNETOR.Vcl.LMDSBtn
 
 			if (FInform && (FOwner as ZALNETOR.Vcl.ZALNETORCustomEdit.TLMDCustomEdit) != null && FOwner.HandleAllocated())
 			{
-				Borland.Vcl.Windows.Unit.PostMessage(FOwner.Handle, WM_SIZE, 0, 0);
+				Borland.Vcl.Windows.Unit.PostMessage((uint)FOwner.Handle, WM_SIZE, 0, 0);
 			}
 		}
 
-		public TLMDSpecialButtons(TWinControl Owner, bool inform) : base((TCollectionItem.CollectionItemMeta)TLMDSpecialButton.SpecialButtonFactory.oa)
+		public TLMDSpecialButtons(TWinControl Owner, bool inform) : base((TCollectionItemClass)TLMDSpecialButton.SpecialButtonFactory.oa)
 		{
 			FOwner = Owner;
 			FInform = inform;

@@ -285,13 +285,13 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                 // The hash code is the key for finding this instance again. CMButtonPressed in
                 // each receiver looks it up in the shared table, because the message carries only
                 // integers.
-                Msg.LParam = this.GetHashCode();
+                Msg.LParam = (System.IntPtr)this.GetHashCode();
                 // Entries are overwritten and never removed here, so the table keeps a reference
                 // to every button that has announced itself.
                 Unit.BntHashTable[Msg.LParam] = this;
                 Msg.Msg = 45080;
-                Msg.WParam = FGroupIndex;
-                Msg.Result = 0;
+                Msg.WParam = (System.IntPtr)FGroupIndex;
+                Msg.Result = System.IntPtr.Zero;
 
                 object Tmp = Msg as object;
                 // The broadcast goes only to the siblings under the same parent. Buttons with the
@@ -316,7 +316,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
         {
             // Only buttons with the same group index react. The sender is also a receiver, which
             // is why it is excluded further down.
-            if(Message.WParam == FGroupIndex)
+            if(Message.WParam == (System.IntPtr)FGroupIndex)
             {
                 Component Sender;
                 if (Unit.BntHashTable != null) Sender = Unit.BntHashTable[Message.LParam] as Component; else Sender = null;
@@ -370,7 +370,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                     if (GroupIndex == 0) Click();
                 }
                 // A result of 1 tells the form the key was consumed.
-                Message.Result = 1;
+                Message.Result = (System.IntPtr)1;
             }
         }
         
@@ -467,7 +467,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
         
         protected internal virtual bool IsHotState()
         {
-            return (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).Style == ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyphStyle.gsHotAnimated;
+            return (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).Style == ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyphStyle.gsExplorer;
         }
         
         protected internal virtual bool RepaintOnMouse()
@@ -489,9 +489,9 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             {
                 DeActivateTimer(0);
                 DeActivateTimer(1);
-                FButtonLayout.OnChange = null;
-                (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).OnChange = null;
-                FFontFx.OnChange = null;
+                FButtonLayout.set_OnChange(null);
+                (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).set_OnChange(null);
+                FFontFx.set_OnChange(null);
                 object Tmp = FButtonLayout as object;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Tmp);
                 FButtonLayout = Tmp as ZALNETOR.Vcl.ZALNETORButtonLayout.TLMDButtonLayout;
@@ -563,7 +563,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             TRect Glyph = Borland.Vcl.Types.Unit.Rect(0, 0, (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).Glyph.Width, (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).Glyph.Height);
             // A calculation-only draw returns the rectangle that caption and glyph need with the
             // current layout, font effects and multiline setting.
-            Result = ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextAndGlyphExt(Canvas, GetCaption(), FontFX, Result, (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).Glyph.Canvas, ref Glyph, null, (TColor)536870911, ButtonLayout, MultiLine, true, Transparent, ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.dsCalcTextRect, 0).CompleteRect;
+            Result = ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextAndGlyphExt(Canvas, GetCaption(), FontFX, Result, (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).Glyph.Canvas, ref Glyph, null, (TColor)536870911, ButtonLayout, MultiLine, true, Transparent, ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.dtCalculate, 0).CompleteRect;
             return Result;
         }
         
@@ -852,25 +852,25 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnMouseEnter()
         {
-            return base.OnMouseEnter;
+            return FOnMouseEnter;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnMouseEnter(TNotifyEvent Value)
         {
-            base.OnMouseEnter = Value;
+            FOnMouseEnter = Value;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnMouseExit()
         {
-            return base.OnMouseExit;
+            return FOnMouseExit;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnMouseExit(TNotifyEvent Value)
         {
-            base.OnMouseExit = Value;
+            FOnMouseExit = Value;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -981,7 +981,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             // This paints straight into the glyph bitmap, resized to the image list size. The area
             // is filled with a solid colour first, so pixels the image leaves untouched keep that
             // fill.
-            TBitmap Mask = Self.Glyph;
+            TBitmap Mask = Self.get_Glyph();
             Mask.Width = ImageList.Width;
             Mask.Height = ImageList.Height;
             Mask.Canvas.Brush.Color = (TColor)16711935;
@@ -1039,11 +1039,11 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             ControlStyle = ((ControlStyle | TControlStyle.csOpaque | TControlStyle.csCaptureMouse | TControlStyle.csDoubleClicks) & ~TControlStyle.csSetCaption);
             FDropdownComboWidth = 12;
             FFontFx = new TLMDFxCaption(null);
-            FFontFx.OnChange = FontChange;
+            FFontFx.set_OnChange(FontChange);
             FGlyph = new TLMDGlyph();
-            (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).OnChange = GetChange;
+            (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).set_OnChange(GetChange);
             FButtonLayout = new TLMDButtonLayout(null);
-            FButtonLayout.OnChange = GetChange;
+            FButtonLayout.set_OnChange(GetChange);
             FAllowAllUp = false;
             FAllowMouseOver = false;
             FAllowShadow = false;
@@ -1059,7 +1059,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             FRepeatedClick = false;
             FRepeatingInterval = 100;
             FRepeatingDelay = 500;
-            FShadowDepth = ZALNETOR.Vcl.ZALNETORGraph.TLMDShadowDepth.sdstandard;
+            FShadowDepth = (ZALNETOR.Vcl.ZALNETORGraph.TLMDShadowDepth)1;
             FState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp;
             FTimerID[0] = null; FTimerID[1] = null;
             FTransparent = false;
@@ -1078,7 +1078,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                 // A glyph is taken from the action only when the index is within the list.
                 // Otherwise the glyph is cleared, except while the action itself is still loading.
                 if (AnAction.ActionList != null && AnAction.ActionList.Images != null && AnAction.ImageIndex >= 0 && AnAction.ImageIndex < AnAction.ActionList.Images.Count) DrawImageListItem(this, AnAction.ActionList.Images, AnAction.ImageIndex);
-                else if ((TComponentHelper.get_ComponentState(AnAction) & TComponentState.csLoading) == 0) Glyph = null;
+                else if ((TComponentHelper.get_ComponentState(AnAction) & TComponentState.csLoading) == 0) set_Glyph(null);
             }
         }
         
@@ -1110,7 +1110,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             if (FTimerID[aSession] != null)
             {
                  FTimerID[aSession].Enabled = false;
-                 FTimerID[aSession].OnTimer = null;
+                 FTimerID[aSession].set_OnTimer(null);
                  FTimerID[aSession].Free();
                  FTimerID[aSession] = null;
                  }
@@ -1143,7 +1143,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyle AEnabled = Enabled ? ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyle.dtEnabled : ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyle.dtDisabled;
             // With DisabledGrayed off, a disabled button is drawn like an enabled one.
             if (!FDisabledGrayed) AEnabled = ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyle.dtEnabled;
-            (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).DrawButtonGlyphAndText(aCanvas, GetCaption(), FFontFx, aRect, FState, ButtonLayout, ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.dsTransparent | (ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles)(1 << (int)AEnabled), FMultiLine, DrawTextFormat);
+            (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).DrawButtonGlyphAndText(aCanvas, GetCaption(), FFontFx, aRect, FState, ButtonLayout, ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.dt3DDisabled | (ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles)(1 << (int)AEnabled), FMultiLine, DrawTextFormat);
         }
         
         protected internal virtual bool ButtonColorChange()
@@ -1161,7 +1161,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                 // Rotated text needs a TrueType font. When the Font changes to a font that is not
                 // TrueType, the rotation is dropped. When the effects change instead, the font is
                 // switched to Arial so the rotation is kept.
-                if(FFontFx.Angle != TLMDAngle.ang0 && !ZALNETOR.Vcl.ZALNETORUtils.Unit.ZALNETORIsTrueTypeFontCheck(Canvas)) if(object.Equals(Sender, Font)) FontFX.Angle = TLMDAngle.ang0; else Font.Name = "Arial";
+                if(FFontFx.Angle != (TLMDAngle)0 && !ZALNETOR.Vcl.ZALNETORUtils.Unit.ZALNETORIsTrueTypeFontCheck(Canvas)) if(object.Equals(Sender, Font)) FontFX.Angle = (TLMDAngle)0; else Font.Name = "Arial";
                 GetChange(Sender);
             }
         }
@@ -1169,7 +1169,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
         [return: HPALETTE()]
         protected internal override uint GetPalette()
         {
-            return Glyph.Palette;
+            return get_Glyph().Palette;
         }
         
         protected internal override void GetIMLChange(object Sender)
@@ -1361,7 +1361,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                     {
                         // Buttons with hot frames or animation take their final state from
                         // RefreshHotState instead, which tests the actual cursor position.
-                        if(((int)NumGlyphs) < 3 && (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).Style != ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyphStyle.gsHotAnimated && !Hit.NoChange) StateChange(Hit.NewState, false);
+                        if(((int)NumGlyphs) < 3 && (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).Style != ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyphStyle.gsExplorer && !Hit.NoChange) StateChange(Hit.NewState, false);
                         // Auto-repeat buttons already fired their clicks from the timer.
                         if (!FRepeatedClick) Click();
                         RefreshHotState(ref Hit, this);
@@ -1399,7 +1399,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                 // With fewer than three glyph frames, no hot animation, no enter colour and no
                 // colour change, mouseover and up look the same, so the repaint between them is
                 // skipped.
-                if ((FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).Style != ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyphStyle.gsHotAnimated && !RepaintOnMouse() && ((int)NumGlyphs) < 3) if (!FAllowMouseOver || !FEnterColorChange) if(!ButtonColorChange()) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp || NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp) Redraw = false;
+                if ((FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).Style != ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyphStyle.gsExplorer && !RepaintOnMouse() && ((int)NumGlyphs) < 3) if (!FAllowMouseOver || !FEnterColorChange) if(!ButtonColorChange()) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp || NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp) Redraw = false;
                 // Also with fewer than three frames, switching between mouseover and pressed
                 // repaints nothing.
                 if(((int)NumGlyphs) < 3) if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown || NewState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown) Redraw = false;

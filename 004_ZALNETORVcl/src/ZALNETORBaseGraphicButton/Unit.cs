@@ -20,30 +20,30 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
 			Borland.Vcl.Graphics.Unit.Initialize();
 			Borland.Vcl.ActnList.Unit.Initialize();
 			Borland.Vcl.ImgList.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORClass.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORGlyph.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORGraph.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORClass.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORGlyph.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORGraph.Unit).TypeHandle);
 			// Calling InitializeShadow forces the shadow unit's static constructor to run, which
 			// in turn initializes its own dependencies.
 			ZALNETOR.Vcl.ZALNETORShadow.Unit.InitializeShadow();
 			ZALNETOR.Vcl.LMDFXCaption.Unit.Initialize();
 			ZALNETOR.Vcl.ZALNETORButtonLayout.Unit.Initialize();
 			ZALNETOR.Vcl.ZALNETORButtonBase.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORBaseGraphicControl.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORTypes.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORBaseControl.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORBaseGraphicControl.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORBaseControl.Unit).TypeHandle);
 			Borland.Vcl.Types.Unit.Initialize();
 			Borland.Vcl.Forms.Unit.Initialize();
 			Borland.Vcl.Consts.Unit.Initialize();
 			Borland.Vcl.SysUtils.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORCustomControl.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORUtils.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORCustomControl.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORUtils.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORGraphUtils.Unit).TypeHandle);
 			ZALNETOR.Vcl.ZALNETORBase.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORCont.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORCont.Unit).TypeHandle);
 			ZALNETOR.Vcl.ZALNETORCustomScrollBox.Unit.InitializeCustomScrollBox();
-			ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORObject.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORObject.Unit).TypeHandle);
 			// Registers Finalization with the runtime's shutdown event so the shared button table
 			// is freed when the program closes. Registration happens once, because a static
 			// constructor runs only once.

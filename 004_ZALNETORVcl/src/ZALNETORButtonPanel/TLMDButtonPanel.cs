@@ -177,9 +177,9 @@ namespace ZALNETOR.Vcl.ZALNETORButtonPanel
 			ControlStyle = (ControlStyle | TControlStyle.csOpaque) & ~(TControlStyle.csAcceptsControls | TControlStyle.csSetCaption | TControlStyle.csReplicatable | TControlStyle.csParentBackground);
 			FButtons = new TLMDSpecialButtons(this, true);
 			// Any change to the collection re-applies the XP mode through GetBtnsChange.
-			FButtons.OnChange = GetBtnsChange;
+			FButtons.set_OnChange(GetBtnsChange);
 			FBtnSize = Borland.Vcl.Types.Unit.Point(20, 20);
-			FBtnStyle = TLMDUserButtonStyle.btsTransparent;
+			FBtnStyle = TLMDUserButtonStyle.ubsWin40;
 			FSetBorders = false;
 			FCustomXP = true;
 		}
@@ -189,7 +189,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonPanel
 			{
 				// The change handler is detached first, so freeing the buttons cannot call back
 				// into a panel that is being torn down.
-				FButtons.OnChange = null;
+				FButtons.set_OnChange(null);
 				object tempVar = FButtons;
 				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tempVar);
 				FButtons = tempVar as TLMDSpecialButtons;
@@ -211,7 +211,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonPanel
 					// r starts as the client area; for every bevel mode except bmFrameBtn it is
 					// shrunk by BevelExtend on each side, so buttons are placed inside the bevel.
 					TRect r = ClientRect;
-					if (Bevel.Mode != TLMDBevelMode.bmFrameBtn) Borland.Vcl.Windows.Unit.InflateRect(ref r, -Bevel.BevelExtend, -Bevel.BevelExtend);
+					if (Bevel.Mode != TLMDBevelMode.bmCustom) Borland.Vcl.Windows.Unit.InflateRect(ref r, -Bevel.BevelExtend, -Bevel.BevelExtend);
 					int btnCount = FButtons.Count;
 					// W is the number of columns that fit across the usable width, capped at the
 					// button count and never less than 1.
@@ -264,7 +264,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonPanel
 		/// </summary>
 		public int AddButton()
 		{
-			FButtons.OnChange = null;
+			FButtons.set_OnChange(null);
 			try
 			{
 				int dAddButton = FButtons.Add().Index;
@@ -274,7 +274,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonPanel
 			}
 			finally
 			{
-				FButtons.OnChange = GetBtnsChange;
+				FButtons.set_OnChange(GetBtnsChange);
 			}
 		}
 		/// <summary>
@@ -282,7 +282,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonPanel
 		/// </summary>
 		public void InsertButton(int index)
 		{
-			FButtons.OnChange = null;
+			FButtons.set_OnChange(null);
 			try
 			{
 				FButtons.Insert(index);
@@ -291,7 +291,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonPanel
 			}
 			finally
 			{
-				FButtons.OnChange = GetBtnsChange;
+				FButtons.set_OnChange(GetBtnsChange);
 			}
 		}
 		[Browsable(false)]
@@ -405,8 +405,8 @@ namespace ZALNETOR.Vcl.ZALNETORButtonPanel
 		[DefaultValue(0)]
 		[Browsable(true)]
 		public new int ImageIndex { get { return base.ImageIndex; } set { base.ImageIndex = value; } }
-		public new TCustomImageList get_ImageList() { return base.ImageList; }
-		public new void set_ImageList(TCustomImageList aValue) { base.ImageList = aValue; }
+		public new TCustomImageList get_ImageList() { return base.get_ImageList(); }
+		public new void set_ImageList(TCustomImageList aValue) { base.set_ImageList(aValue); }
 		public new bool stored_ImageList() { return base.stored_ImageList(); }
 		[DefaultValue(0)]
 		[Browsable(true)]
@@ -475,13 +475,13 @@ namespace ZALNETOR.Vcl.ZALNETORButtonPanel
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new void set_OnMouseMove(TMouseMoveEvent Value) { base.OnMouseMove = Value; }
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		public new TNotifyEvent get_OnMouseEnter() { return base.OnMouseEnter; }
+		public new TNotifyEvent get_OnMouseEnter() { return FOnMouseEnter; }
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		public new void set_OnMouseEnter(TNotifyEvent Value) { base.OnMouseEnter = Value; }
+		public new void set_OnMouseEnter(TNotifyEvent Value) { FOnMouseEnter = Value; }
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		public new TNotifyEvent get_OnMouseExit() { return base.OnMouseExit; }
+		public new TNotifyEvent get_OnMouseExit() { return FOnMouseExit; }
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		public new void set_OnMouseExit(TNotifyEvent Value) { base.OnMouseExit = Value; }
+		public new void set_OnMouseExit(TNotifyEvent Value) { FOnMouseExit = Value; }
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TKeyEvent get_OnKeyDown() { return base.OnKeyDown; }
 		[MethodImpl(MethodImplOptions.Synchronized)]

@@ -13,29 +13,29 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton
 			Borland.Delphi.System.Unit.Initialize();
 			Borland.Vcl.Classes.Unit.Initialize();
 			Borland.Vcl.Controls.Unit.Initialize();
-			ZALNETOR.Vcl.LMDXPStyles.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.LMDXPStyles.Unit).TypeHandle);
 			ZALNETOR.Vcl.ZALNETORButtonBase.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORGraph.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORGraph.Unit).TypeHandle);
 			// Calling this hook runs the base graphic button unit's static constructor. That
 			// constructor registers the shutdown handler which frees the shared button table.
 			ZALNETOR.Vcl.ZALNETORBaseGraphicButton.Unit.InitializeBaseGraphicButton();
-			ZALNETOR.Vcl.LMDXPThemeManager.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.LMDXPThemeManager.Unit).TypeHandle);
 			ZALNETOR.Vcl.ZALNETORButtonLayout.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORBaseGraphicControl.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORBaseGraphicControl.Unit).TypeHandle);
 			Borland.Vcl.Graphics.Unit.Initialize();
 			Borland.Vcl.ImgList.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORGlyph.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORGlyph.Unit).TypeHandle);
 			ZALNETOR.Vcl.LMDFXCaption.Unit.Initialize();
 			Borland.Vcl.Types.Unit.Initialize();
 			Borland.Vcl.Windows.Unit.Initialize();
 			Borland.Vcl.TypInfo.Unit.Initialize();
 			ZALNETOR.Vcl.ZALNETORBase.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORClass.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORCustomControl.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORProcs.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORUtils.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORObject.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORClass.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORCustomControl.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORProcs.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORUtils.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORGraphUtils.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORObject.Unit).TypeHandle);
 			// Runs after the glyph, caption and layout units are ready, since a speed button
 			// builds on all of them.
 			InitializeCustomSpeedButton();

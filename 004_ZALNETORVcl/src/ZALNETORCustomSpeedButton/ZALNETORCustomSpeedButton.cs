@@ -57,7 +57,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 				FGlyphKind = aValue;
 				// The default kind reloads the image list glyph; every other kind only repaints.
 				if ((TComponentHelper.get_ComponentState(this) & TComponentState.csLoading) == 0) {
-					if (FGlyphKind == TLMDGlyphKind.gkDefault) {
+					if (FGlyphKind == TLMDGlyphKind.gkCustom) {
 						GetIMLChange(null);
 					}
 					else {
@@ -75,24 +75,24 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 				// Check styles grey the glyph, and every other style resets it to normal, so a
 				// glyph greyed through UnColorMain is reset on any style change.
 				switch (aValue) {
-					case TLMDUserButtonStyle.stCheckVertical:
-					case TLMDUserButtonStyle.stCheckHorizontal:
-					case TLMDUserButtonStyle.stToolCheckButton:
-						((TLMDGlyph)FGlyph).Style = TLMDGlyphStyle.gsUnColorMain;
+					case TLMDUserButtonStyle.ubsFlatUnColored:
+					case TLMDUserButtonStyle.ubsNavigator:
+					case TLMDUserButtonStyle.ubsExplorer:
+						((TLMDGlyph)FGlyph).Style = TLMDGlyphStyle.gsExplorer;
 						break;
 					default:
-						((TLMDGlyph)FGlyph).Style = TLMDGlyphStyle.gsNormal;
+						((TLMDGlyph)FGlyph).Style = TLMDGlyphStyle.gsStandard;
 						break;
 				}
 				// Tool check, tool menu and flat option set styles, as well as XP theming, force
 				// transparency and drop csOpaque.
-				if (aValue is TLMDUserButtonStyle.stToolCheckButton or TLMDUserButtonStyle.stToolDownMenuButton or TLMDUserButtonStyle.stToolFlatOptionset || UseXP())
+				if (aValue is TLMDUserButtonStyle.ubsExplorer or TLMDUserButtonStyle.ubsExplorerColored or TLMDUserButtonStyle.ubsOfficeTransp || UseXP())
 				{
 					FTransparent = true;
 					ControlStyle &= ~TControlStyle.csOpaque;
 				}
 				else
-					if (FStyle is TLMDUserButtonStyle.stToolCheckButton or TLMDUserButtonStyle.stToolDownMenuButton or TLMDUserButtonStyle.stToolFlatOptionset)
+					if (FStyle is TLMDUserButtonStyle.ubsExplorer or TLMDUserButtonStyle.ubsExplorerColored or TLMDUserButtonStyle.ubsOfficeTransp)
 				{
 					FTransparent = false;
 					ControlStyle |= TControlStyle.csOpaque;
@@ -121,13 +121,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 			TLMDUserButtonStyle style = Style;
 			// This relies on the order of the style enumeration: every style before stToolButton,
 			// together with the alert check and bar right styles, uses the button theme.
-			if (style < TLMDUserButtonStyle.stToolButton || style == TLMDUserButtonStyle.stAlertCheckButton || style == TLMDUserButtonStyle.stBarRight) {
-				return TLMDThemedItem.texT_Button;
+			if (style < TLMDUserButtonStyle.ubsDelphiFlat || style == TLMDUserButtonStyle.ubsIntegrated || style == TLMDUserButtonStyle.ubsWin40Ext) {
+				return TLMDThemedItem.tiButton;
 			}
-			if (style == TLMDUserButtonStyle.stToolDownButton) {
-				return TLMDThemedItem.texT_ComboBox;
+			if (style == TLMDUserButtonStyle.ubsCombo) {
+				return TLMDThemedItem.tiComboBox;
 			}
-			return TLMDThemedItem.texT_ToolBar;
+			return TLMDThemedItem.tiToolBar;
 		}
 		/// <summary>
 		/// Called internally upon theme change
@@ -166,10 +166,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 		/// <param name="aValue">The value setter</param>
 		protected internal void SetUnColorMain(bool aValue) {
 			if (aValue) {
-				((TLMDGlyph)FGlyph).Style = TLMDGlyphStyle.gsUnColorMain;
+				((TLMDGlyph)FGlyph).Style = TLMDGlyphStyle.gsExplorer;
 			}
 			else {
-				((TLMDGlyph)FGlyph).Style = TLMDGlyphStyle.gsNormal;
+				((TLMDGlyph)FGlyph).Style = TLMDGlyphStyle.gsStandard;
 			}
 			Invalidate();
 		}
@@ -177,21 +177,21 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 		/// Called internally to retrieve UnColorMain value
 		/// </summary>
 		protected internal bool GetUnColorMain() {
-			return ((TLMDGlyph)FGlyph).Style == TLMDGlyphStyle.gsUnColorMain;
+			return ((TLMDGlyph)FGlyph).Style == TLMDGlyphStyle.gsExplorer;
 		}
 		/// <summary>
 		/// Called internally to check if action's ImageList can be assigned to the button's IML
 		/// </summary>
 		/// <returns>True if GlyphKind is gkDefault, False otherwise</returns>
 		protected internal override bool ActionChangeable() {
-			return FGlyphKind == TLMDGlyphKind.gkDefault;
+			return FGlyphKind == TLMDGlyphKind.gkCustom;
 		}
 		/// <summary>
 		/// Called internally to tell if IML has been assigned
 		/// </summary>
 		protected internal override bool IsCustom() {
 			// True only for the default glyph kind with no image list glyph.
-			bool result = FGlyphKind == TLMDGlyphKind.gkDefault;
+			bool result = FGlyphKind == TLMDGlyphKind.gkCustom;
 			if (result && !IMLEmpty()) result = false;
 			return result;
 		}
@@ -201,7 +201,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 		/// </summary>
 		/// <returns>True if the Glyph style is set to gsUnColorMain or XP theming is used, False otherwise</returns>
 		protected internal override bool IsHotState() {
-			return (FGlyph as TLMDGlyph).Style == TLMDGlyphStyle.gsUnColorMain || UseXP();
+			return (FGlyph as TLMDGlyph).Style == TLMDGlyphStyle.gsExplorer || UseXP();
 		}
 		/// <summary>
 		/// Called internally to tell if the drawing function should treat
@@ -211,7 +211,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 		protected internal override bool IsHotOptionsetMode() {
 			// Uses the enumeration range from the option set styles up to, but not including,
 			// stBarRight.
-			return (FState == TLMDButtonState.bsExclusive) && ((FStyle is >= TLMDUserButtonStyle.stToolButtonOptionset and < TLMDUserButtonStyle.stBarRight) || UseXP());
+			return (FState == TLMDButtonState.bsOptionSet) && ((FStyle is >= TLMDUserButtonStyle.ubsOffice and < TLMDUserButtonStyle.ubsWin40Ext) || UseXP());
 		}
 		/// <summary>
 		/// Called internally to tell if the control should be repainted upon
@@ -221,7 +221,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 		protected internal override bool RepaintOnMouse() {
 			// Tool styles before the alert check style and option set styles before the explorer
 			// bar repaint on mouse moves; XP theming always repaints.
-			return (Style is >= TLMDUserButtonStyle.stToolButton and < TLMDUserButtonStyle.stAlertCheckButton || Style is >= TLMDUserButtonStyle.stToolButtonOptionset and < TLMDUserButtonStyle.stBarExplorer) || UseXP();
+			return (Style is >= TLMDUserButtonStyle.ubsDelphiFlat and < TLMDUserButtonStyle.ubsIntegrated || Style is >= TLMDUserButtonStyle.ubsOffice and < (TLMDUserButtonStyle)14) || UseXP();
 		}
 		/// <summary>
 		/// Called internally to assign an action glyph to the IML
@@ -230,7 +230,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 		protected internal override void GetIMLChange(object Sender) {
 			// A stock or custom glyph kind ignores image list changes so that its glyph is not
 			// replaced.
-			if (FGlyphKind == TLMDGlyphKind.gkDefault) base.GetIMLChange(Sender);
+			if (FGlyphKind == TLMDGlyphKind.gkCustom) base.GetIMLChange(Sender);
 		}
 		/// <summary>
 		/// Called internally every time the control has to be painted
@@ -275,7 +275,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 						// drop-down part is drawn with the main part's flags plus these two.
 						_flags |= 256 | 128;
 						ZALNETORDrawBtnFaceExt(Parent, Canvas, MouseOver, ref rects.aRect, FStyle, TLMDButtonState.bsUp, _flags, Color, ZALNETORThemeService()[GetXPThemedClass()]);
-						if (FStyle != TLMDUserButtonStyle.stToolDownButton && (!doXP || !ZALNETORIsXPToolButton(FStyle))) {
+						if (FStyle != TLMDUserButtonStyle.ubsCombo && (!doXP || !ZALNETORIsXPToolButton(FStyle))) {
 							// The arrow is centred in the drop-down strip: with DropDownComboWidth
 							// 12 it starts (12 - 3) / 2 = 4 pixels into the strip, and with Height
 							// 22 it sits at row (22 - 3) / 2 = 9. These are integer divisions, so
@@ -301,7 +301,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 					ZALNETORDrawBtnFaceExt(Parent, Canvas, VirtualState == TLMDButtonState.bsUp || MouseOver, ref rects.aRect, FStyle, VirtualState, _flags, Color, ZALNETORThemeService()[GetXPThemedClass()]);
 					// The drop-down part takes the real state except bsInv, which is drawn as
 					// normal for XP tool styles and as up otherwise.
-					if (FState != TLMDButtonState.bsInv) {
+					if (FState != TLMDButtonState.bsDropDownOpen) {
 						VirtualState = FState;
 					}
 					else {
@@ -317,7 +317,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 					ZALNETORDrawBtnFaceExt(Parent, Canvas, VirtualState == TLMDButtonState.bsUp, ref rects.aRect, FStyle, VirtualState, _flags, Color, ZALNETORThemeService()[GetXPThemedClass()]);
 					// The arrow is skipped for stToolDownButton, and for XP tool styles when
 					// theming is on.
-					if (FStyle != TLMDUserButtonStyle.stToolDownButton && (!doXP || !ZALNETORIsXPToolButton(FStyle))) {
+					if (FStyle != TLMDUserButtonStyle.ubsCombo && (!doXP || !ZALNETORIsXPToolButton(FStyle))) {
 						ZALNETORDrawTriangle(Canvas, rects.bRect.Left + (DropDownComboWidth - 3) / 2, (Height - 3) / 2, 3, 0x000000, true, Enabled);
 					}
 				}
@@ -335,22 +335,22 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 				SplitDropDownArea(this, ref rects);
 				// The glyph area is inset by the bevel width on each side: a bevel of 2 turns a 23
 				// by 22 client area into 19 by 18.
-				InflateRect(ref rects.aRect, -rects.ThumbIndex, -rects.ThumbIndex);
+				Borland.Vcl.Windows.Unit.InflateRect(ref rects.aRect, -rects.ThumbIndex, -rects.ThumbIndex);
 				// The glyph is shifted by one pixel for pressed-looking states; with a drop-down
 				// part and bsDown the main face is drawn unpressed, so the shift is skipped to
 				// match it.
 				if (!FUsed || FUsed && FState != TLMDButtonState.bsDown) {
 					switch (FState) {
-						case TLMDButtonState.bsExclusive:
+						case TLMDButtonState.bsOptionSet:
 						case TLMDButtonState.bsDown:
-						case TLMDButtonState.bsInv:
+						case TLMDButtonState.bsDropDownOpen:
 							OffsetRect(ref rects.aRect, 1, 1);
 							break;
 					}
 				}
 				// stToolDownButton draws no glyph or caption, only an arrow through a temporary
 				// layout, and only without XP theming.
-				if (FStyle != TLMDUserButtonStyle.stToolDownButton) {
+				if (FStyle != TLMDUserButtonStyle.ubsCombo) {
 					DrawGlyphAndText(Canvas, rects.aRect);
 				}
 				else {
@@ -360,9 +360,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 						// drawing throws.
 						try {
 							doButtonLayout.Arrow = true;
-							doButtonLayout.ArrowSize = TLMDDDArrowSize.stdas_Regular;
+							doButtonLayout.ArrowSize = (TLMDDDArrowSize)4;
 							doButtonLayout.ArrowIndent = -1;
-							ZALNETORDrawTextAndGlyph(Canvas, "", FontFX, rects.aRect, null, null, doButtonLayout, false, false, false, TLMDDrawTextStyles.stUseTextColor | (Enabled ? TLMDDrawTextStyles.stShadowColor : TLMDDrawTextStyles.stNoShadow), _flags);
+							ZALNETORDrawTextAndGlyph(Canvas, "", FontFX, rects.aRect, null, null, doButtonLayout, false, false, false, TLMDDrawTextStyles.dt3DDisabled | (Enabled ? TLMDDrawTextStyles.dtEnabled : TLMDDrawTextStyles.dtDisabled), _flags);
 						}
 						finally {
 							doButtonLayout.Free();
@@ -379,7 +379,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 			try {
 				// NumGlyphs is set to one before the bitmap is assigned so that the stock bitmap
 				// is not split into several glyph images.
-				NumGlyphs = TLMDNumGlyphs.ngOne;
+				NumGlyphs = (TLMDNumGlyphs)1;
 				ZALNETORGetGlyphKind(bitmap, FGlyphKind);
 				Glyph = bitmap;
 			}
@@ -423,11 +423,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 			FXP = true;
 			ControlStyle = TControlStyle.csCaptureMouse | TControlStyle.csOpaque | TControlStyle.csDoubleClicks | TControlStyle.csReplicatable;
 			AllowMouseOver = true;
-			FStyle = TLMDUserButtonStyle.stButton;
+			FStyle = TLMDUserButtonStyle.ubsWin40;
 			FAllowTransparency = false;
 			Width = 23;
 			Height = 22;
-			FGlyphKind = TLMDGlyphKind.gkDefault;
+			FGlyphKind = TLMDGlyphKind.gkCustom;
 			FDesign = true;
 		}
 		/// <summary>
@@ -622,10 +622,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 		/// </summary>
 		public new TBitmap Glyph {
 			get {
-				return base.Glyph;
+				return base.get_Glyph();
 			}
 			set {
-				base.Glyph = value;
+				base.set_Glyph(value);
 			}
 		}
 		public new bool stored_Glyph() {
@@ -925,10 +925,10 @@ namespace ZALNETOR.Vcl.ZALNETORSpeedButton {
 
 		public new TPopupMenu DropDownMenu {
 			get {
-				return base.DropDownMenu;
+				return base.get_DropDownMenu();
 			}
 			set {
-				base.DropDownMenu = value;
+				base.set_DropDownMenu(value);
 			}
 		}
 		public new bool stored_DropDownMenu() {
