@@ -174,9 +174,9 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		// styles having the same ordinal as the matching user styles. An unknown name leaves
 		// FExtStyle as it was.
 		string s = Reader.ReadIdent();
-		if (s == "nbsAutoDetect") FExtStyle = TLMDUserButtonStyle.ubsAutoDetect;
+		if (s == "nbsAutoDetect") FExtStyle = TLMDUserButtonStyle.ubsWin31;
 			else {
-				for (TLMDNormalButtonStyle i = TLMDNormalButtonStyle.nbsNormal; i <= TLMDNormalButtonStyle.nbsArrowDown; i++) {
+				for (TLMDNormalButtonStyle i = TLMDNormalButtonStyle.nbsWin31; i <= TLMDNormalButtonStyle.nbsWin40; i++) {
 					if (s == TLMDNormalBtnStyleString[(int)i]) FExtStyle = (TLMDUserButtonStyle)(byte)(sbyte)(int)i;
 				}
 			}
@@ -223,7 +223,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 				try {
 					LMDIMLItemBitmap(get_ImageList(), ListIndex, ImageIndex, bmp);
 					(FGlyph as TLMDGlyph).Glyph = bmp;
-				} finally {bmp.Dispose();}
+				} finally {bmp.Free();}
 			} else (FGlyph as TLMDGlyph).Glyph = null;
 			Invalidate();
 		}
@@ -311,9 +311,9 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		if (aValue != FExtStyle) {
 			// Arrow styles, from ubsArrowLeft up to but not including ubsFlatSpeedButtonGrayed,
 			// draw the glyph in tgsCombColor style.
-			if (aValue >= TLMDUserButtonStyle.ubsArrowLeft && aValue < TLMDUserButtonStyle.ubsFlatSpeedButtonGrayed)
-				(FGlyph as TLMDGlyph).Style = TLMDGlyphStyle.tgsCombColor;
-				else (FGlyph as TLMDGlyph).Style = TLMDGlyphStyle.tgsNormal;
+			if (aValue >= TLMDUserButtonStyle.ubsFlatUnColored && aValue < TLMDUserButtonStyle.ubsCombo)
+				(FGlyph as TLMDGlyph).Style = TLMDGlyphStyle.gsExplorer;
+				else (FGlyph as TLMDGlyph).Style = TLMDGlyphStyle.gsStandard;
 			FExtStyle = aValue;
 			Invalidate();
 		}
@@ -474,7 +474,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 	{
 		// Returning 1 reports the background as erased, so Windows does not paint over the area a
 		// transparent style draws itself.
-		if (isTransparentSet()) Message.Result = 1;
+		if (isTransparentSet()) Message.Result = (IntPtr)1;
 			else base.WMEraseBkgnd(ref Message);
 	}
 
@@ -486,7 +486,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		DefaultHandler(ref msg);
 		Message = msg as TMessage;
 		DoThemeChanged();
-		Message.Result = 1;
+		Message.Result = (IntPtr)1;
 	}
 
 	protected internal override void DefineProperties(TFiler Filer)
@@ -503,10 +503,10 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		// ubsTransparent and ubsPageControl use the button theme, the grayed flat style the combo
 		// box theme. Other styles below ubsDropDown use the button theme, the rest the tab theme.
 		switch (ExtStyle) {
-		case TLMDUserButtonStyle.ubsTransparent:
-		case TLMDUserButtonStyle.ubsPageControl: return TLMDThemedItem.tiButton;
-		case TLMDUserButtonStyle.ubsFlatSpeedButtonGrayed: return TLMDThemedItem.tiComboBox;
-		default : return (ExtStyle < TLMDUserButtonStyle.ubsDropDown) ? TLMDThemedItem.tiButton : TLMDThemedItem.tiTab;
+		case TLMDUserButtonStyle.ubsIntegrated:
+		case TLMDUserButtonStyle.ubsWin40Ext: return TLMDThemedItem.tiButton;
+		case TLMDUserButtonStyle.ubsCombo: return TLMDThemedItem.tiComboBox;
+		default : return (ExtStyle < TLMDUserButtonStyle.ubsDelphiFlat) ? TLMDThemedItem.tiButton : TLMDThemedItem.tiTab;
 		}
 	}
 
@@ -583,7 +583,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		base.CreateParams(ref Params);
 		// Owner draw makes Windows send the draw-item message handled in CNDrawItem instead of
 		// painting the button itself.
-		Params.Style |= (uint)BS_OWNERDRAW;
+		Params.Style |= (int)BS_OWNERDRAW;
 	}
 
 	protected internal virtual void DrawCaptionAndGlyph(TCanvas aCanvas, TRect aRect, int flags)
@@ -591,7 +591,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		(FGlyph as TLMDGlyph).DrawButtonGlyphAndText(
 			aCanvas, GetCaption(), FFontFx, aRect, FState,
 			ButtonLayout,
-			(TLMDDrawTextStyle.tgdtCalcRect | TLMDDrawTextStyle.dtEnabled) + 1 + (UInt16)(Convert.ToUInt16(Enabled) << 1),
+			TLMDDrawTextStyles.dt3DDisabled | (Enabled ? TLMDDrawTextStyles.dtEnabled : TLMDDrawTextStyles.dtDisabled),
 			FMultiLine,
 			flags);
 	}
@@ -647,7 +647,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		ZALNETORDrawBtnFaceExt(this, FCanvas, FMouseOver, ref r, FExtStyle, FState, (ushort)flags, Color, ZALNETORThemeService()[GetXPThemedClass()]);
 		// ubsFlatSpeedButtonGrayed draws no caption or glyph. It gets a drop-down arrow only when
 		// not themed, highlighted while hot.
-		if (FExtStyle != TLMDUserButtonStyle.ubsFlatSpeedButtonGrayed) {
+		if (FExtStyle != TLMDUserButtonStyle.ubsCombo) {
 
 			// calculate and draw caption and glyph
 			FCanvas.Font = Font;
@@ -665,7 +665,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 				ButtonLayout = new TLMDButtonLayout(null);
 				try {
 					ButtonLayout.Arrow = true;
-					ButtonLayout.ArrowSize = TLMDDDArrowSize.ddaMiddle;
+					ButtonLayout.ArrowSize = (TLMDDDArrowSize)4;
 					ButtonLayout.ArrowIndent = -1;
 					if (FState == TLMDButtonState.bsMouseOver)
 						ButtonLayout.ArrowColor = clHighlight;
@@ -675,7 +675,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 						false,
 						false,
 						false,
-						(TLMDDrawTextStyle.tgdtCalcRect | TLMDDrawTextStyle.dtEnabled) + 1 + (UInt16)(Convert.ToUInt16(Enabled) << 1),
+						TLMDDrawTextStyles.dt3DDisabled | (Enabled ? TLMDDrawTextStyles.dtEnabled : TLMDDrawTextStyles.dtDisabled),
 						flags
 						);
 				} finally {ButtonLayout.Free();}
@@ -697,8 +697,8 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 			if (Sender == Font|| Sender ==  FFontFx) {
 				ParentFont = false;
 				// rotated text needs a TrueType font
-				if (FFontFx.Angle != TLMDAngle.ta0 && !ZALNETORIsTrueTypeFont(Font)) {
-					if (Sender == Font) FFontFx.Angle = TLMDAngle.ta0; else
+				if (FFontFx.Angle != (TLMDAngle)0 && !ZALNETORIsTrueTypeFont(Font)) {
+					if (Sender == Font) FFontFx.Angle = (TLMDAngle)0; else
 					{
 						Font.Name = "Arial";
 						return;
@@ -736,10 +736,10 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 	{
 		TBitmap bmp = new TBitmap();
 		try {
-			NumGlyphs = TLMDNumGlyphs.ngNormal;
+			NumGlyphs = (TLMDNumGlyphs)1;
 			ZALNETORGetGlyphKind(bmp, FGlyphKind);
 			set_Glyph(bmp);
-		} finally {bmp.Dispose();}
+		} finally {bmp.Free();}
 	}
 
 	protected internal void FreeTimer()
@@ -747,7 +747,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		if (FTimerID != null) {
 			// The handler is detached and the timer disabled before it is freed, so a pending tick
 			// cannot call back into the button.
-			FTimerID.OnTimer = null;
+			FTimerID.set_OnTimer(null);
 			FTimerID.Enabled = false;
 			object Tmp = FTimerID;
 			Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Tmp);
@@ -771,24 +771,24 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		ControlStyle |= (TControlStyle.csReplicatable);
 		FHideHint = true;
 		FGlyph = new TLMDGlyph();
-		(FGlyph as TLMDGlyph).OnChange = GetChange;
+		(FGlyph as TLMDGlyph).set_OnChange(GetChange);
 		FButtonLayout = new TLMDButtonLayout(null);
-		(FButtonLayout as TLMDButtonLayout).OnChange = GetChange;
+		(FButtonLayout as TLMDButtonLayout).set_OnChange(GetChange);
 		FChangeLink = new TChangeLink();
 		FChangeLink.OnChange = GetIMLChange;
 		FImageList = null;
 		FIndex = 0;
 		FListIndex = 0;
 		FFontFx = new TLMDFxCaption(null);
-		FFontFx.OnChange = GetChange;
+		FFontFx.set_OnChange(GetChange);
 		FDropDown = null;
 		FDropDownIndent = 0;
 		FDropDownRight = false;
 		FRepeatedClick = false;
 		FRepeatingInterval = 100;
 		FRepeatingDelay = 500;
-		FStyle = TLMDNormalButtonStyle.nbsNormal;
-		FExtStyle = TLMDUserButtonStyle.ubsAutoDetect;
+		FStyle = TLMDNormalButtonStyle.nbsWin31;
+		FExtStyle = TLMDUserButtonStyle.ubsWin31;
 		FState = TLMDButtonState.bsUp;
 		FTimerID = null;
 		IsFocused = false;
@@ -807,9 +807,9 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 			// Change handlers are detached before the sub-objects are freed, so freeing them
 			// cannot call GetChange on a half-destroyed button.
 			FreeTimer();
-			(FGlyph as TLMDGlyph).OnChange = null;
-			(FButtonLayout as TLMDButtonLayout).OnChange = null;
-			(FFontFx as TLMDFxCaption).OnChange = null;
+			(FGlyph as TLMDGlyph).set_OnChange(null);
+			(FButtonLayout as TLMDButtonLayout).set_OnChange(null);
+			(FFontFx as TLMDFxCaption).set_OnChange(null);
 			FChangeLink.OnChange = null;
 			FChangeLink.Free();
 			(FFontFx as TLMDFxCaption).Free();
@@ -830,13 +830,13 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		TRect oBounds = Rect(Left, Top, Width, Height);
 		tmpState = ((TLMDBoundsChangeStates)0);
 		base.SetBounds(ALeft, ATop, AWidth, AHeight);
-		if (Left != oBounds.Left || Top != oBounds.Top) tmpState = ((TLMDBoundsChangeStates.bcsSetLeftTop));
-		if (Width != oBounds.Right || Height != oBounds.Bottom) tmpState |= ((TLMDBoundsChangeStates.bcsSetSize));
+		if (Left != oBounds.Left || Top != oBounds.Top) tmpState = ((TLMDBoundsChangeStates.bcPos));
+		if (Width != oBounds.Right || Height != oBounds.Bottom) tmpState |= ((TLMDBoundsChangeStates.bcSize));
 		// BoundsChange runs only after loading, and only when the position or size really changed.
 		if (tmpState != (TLMDBoundsChangeStates)0 && (ComponentState & TComponentState.csLoading) == 0) BoundsChange(tmpState);
 	}
 
-	public override void Click()
+	protected internal override void Click()
 	{
 		// With a drop-down menu, only OnClick runs and then the menu opens; base.Click is skipped
 		// in this branch.
@@ -907,7 +907,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 		TLMDUserButtonStyle Style = FExtStyle;
 		// Transparent means the speed-button styles below ubsTransparent, ubsMDIMinimize, or any
 		// themed drawing.
-		return (((Style >= TLMDUserButtonStyle.ubsSpeedButton && Style < TLMDUserButtonStyle.ubsTransparent) || Style == TLMDUserButtonStyle.ubsMDIMinimize || UseXP()) ? true : false);
+		return (((Style >= TLMDUserButtonStyle.ubsExplorer && Style < TLMDUserButtonStyle.ubsIntegrated) || Style == TLMDUserButtonStyle.ubsOfficeTransp || UseXP()) ? true : false);
 	}
 
 	public TPoint BackMapPoint(TPoint aValue)
@@ -939,7 +939,7 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 /// ILMDComponent interface
 	public virtual TLMDPackageID getZALNETORPackage()
 	{
-		return TLMDPackageID.zalnetorVclCore;
+		return TLMDPackageID.pi_ZALNETOR_CORE;
 	}
 
 
@@ -1189,8 +1189,8 @@ public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDCompone
 	[Browsable(true)]
 	[DefaultValue(0)]
 	public TModalResult ModalResult {
-		get {return base.ModalResult;}
-		set {base.ModalResult = value;}
+		get {return (TModalResult)base.ModalResult;}
+		set {base.ModalResult = (int)value;}
 	}
 
 	[Browsable(true)]

@@ -71,7 +71,12 @@ namespace Borland.Vcl.Messages
     }
     public partial class TWMMeasureItem : global::Borland.Vcl.Messages.TWMNoParams { public TWMMeasureItem(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMMeasureItem(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
         public int IDCtl { get { return (int)OriginalMessage.WParam.ToInt64(); } }
-        public global::System.IntPtr MeasureItemStruct { get { return OriginalMessage.LParam; } }
+        /// <summary>The MEASUREITEMSTRUCT that LParam points to, read and written back through the pointer (empty when LParam is nil).</summary>
+        public global::Borland.Vcl.Windows.tagMEASUREITEMSTRUCT MeasureItemStruct
+        {
+            get { return OriginalMessage.LParam == global::System.IntPtr.Zero ? default(global::Borland.Vcl.Windows.tagMEASUREITEMSTRUCT) : (global::Borland.Vcl.Windows.tagMEASUREITEMSTRUCT)global::System.Runtime.InteropServices.Marshal.PtrToStructure(OriginalMessage.LParam, typeof(global::Borland.Vcl.Windows.tagMEASUREITEMSTRUCT)); }
+            set { if (OriginalMessage.LParam != global::System.IntPtr.Zero) global::System.Runtime.InteropServices.Marshal.StructureToPtr(value, OriginalMessage.LParam, false); }
+        }
     }
     public partial class TWMMouse : global::Borland.Vcl.Messages.TWMNoParams { public TWMMouse(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMMouse(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
         public int Keys { get { return (int)OriginalMessage.WParam.ToInt64(); } }

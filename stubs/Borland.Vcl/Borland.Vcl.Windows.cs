@@ -154,7 +154,8 @@ namespace Borland.Vcl.Windows
     }
     public partial struct tagLOGFONT { public int lfHeight; public int lfWidth; public int lfEscapement; public int lfOrientation; public int lfWeight; public byte lfItalic; public byte lfUnderline; public byte lfStrikeOut; public byte lfCharSet; public byte lfOutPrecision; public byte lfClipPrecision; public byte lfQuality; public byte lfPitchAndFamily; public string lfFaceName; }
     public partial struct tagLOGFONTW { }
-    public partial struct tagMEASUREITEMSTRUCT { }
+    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
+    public partial struct tagMEASUREITEMSTRUCT { public uint CtlType; public uint CtlID; public uint itemID; public uint itemWidth; public uint itemHeight; public global::System.IntPtr itemData; }
     public partial struct tagMSG { }
     public partial struct tagNCCALCSIZE_PARAMS { public global::Borland.Vcl.Types.TRect rgrc0; public global::Borland.Vcl.Types.TRect rgrc1; public global::Borland.Vcl.Types.TRect rgrc2; public global::System.IntPtr lppos; }
     public partial struct tagNONCLIENTMETRICS { }
@@ -853,6 +854,8 @@ namespace Borland.Vcl.Windows
         public static bool DeleteDC(uint DC) { lock (GdiTable) { return GdiTable.Remove(DC); } }
         public static uint GetDC(uint Wnd) { return GdiAdd(new GdiDC()); }
         public static uint GetWindowDC(uint Wnd) { return GdiAdd(new GdiDC()); }
+        public const uint BS_OWNERDRAW = 0xB, BM_SETSTATE = 0xF3, PM_REMOVE = 1;
+        public static global::Borland.Delphi.System.LongBool PeekMessage(out tagMSG lpMsg, global::System.IntPtr hWnd, uint wMsgFilterMin, uint wMsgFilterMax, uint wRemoveMsg) { return PeekMessage(out lpMsg, (uint)hWnd.ToInt64(), wMsgFilterMin, wMsgFilterMax, wRemoveMsg); }
         /// <summary>The window holding the mouse capture: none in the stand-in (0).</summary>
         public static uint GetCapture() { return 0; }
         /// <summary>Takes a message from the thread's queue: the stand-in delivers messages at once and keeps no queue, so there is none (false).</summary>

@@ -24,11 +24,11 @@ namespace ZALNETOR.Vcl.ZALNETORButton
 		{
 			get
 			{
-				return base.DropDownMenu;
+				return base.get_DropDownMenu();
 			}
 			set
 			{
-				base.DropDownMenu = value;
+				base.set_DropDownMenu(value);
 			}
 		}
 		/// <summary>

@@ -361,10 +361,10 @@ namespace ZALNETOR.Vcl.ZALNETORDockButton
                 case CM_ISDOCKED:
                     // Any nonzero result tells a second dock button that this control is already
                     // taken; SetControl on that button then raises a dock error.
-                    Message.Result = Message.GetHashCode();
+                    Message.Result = (IntPtr)Message.GetHashCode();
                     break;
                 case WM_ENABLE:
-                    Enabled = (int)new TWMEnable(Message).Enabled != 0;
+                    Enabled = new TWMEnable(Message).Enabled;
                     break;
                 case WM_DESTROY:
                     // The hook is removed when the control's window is destroyed; unless this
@@ -372,7 +372,7 @@ namespace ZALNETOR.Vcl.ZALNETORDockButton
                     // window later, and CreateWnd then hooks the control's new window.
                     RestoreWndProc();
                     if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDestroying) == 0)
-                        Borland.Vcl.Windows.Unit.PostMessage(Handle, (uint)CM_REDOCK, 0, 0);
+                        Borland.Vcl.Windows.Unit.PostMessage((uint)Handle, (uint)CM_REDOCK, 0, 0);
                     else
                         FDestroying = true;
                     break;

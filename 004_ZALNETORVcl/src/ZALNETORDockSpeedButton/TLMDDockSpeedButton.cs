@@ -12,6 +12,10 @@ using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Messages;
 using Borland.Vcl.Types;
+using Windows = Borland.Vcl.Windows;
+using Types = Borland.Vcl.Types;
+using SysUtils = Borland.Vcl.SysUtils;
+using WinUtils = Borland.Vcl.WinUtils;
 
 namespace ZALNETOR.Vcl.ZALNETORDockSpeedButton
 {
@@ -256,7 +260,7 @@ namespace ZALNETOR.Vcl.ZALNETORDockSpeedButton
                     // The previous procedure is saved before the replacement is installed so
                     // OwnWndProc can chain to it at once.
                     FWndProcOld = i;
-                    Windows.Unit.SetWindowLong(FControl.Handle, Windows.Unit.GWL_WNDPROC, FWndProc);
+                    Windows.Unit.SetWindowLong((uint)FControl.Handle, Windows.Unit.GWL_WNDPROC, FWndProc);
                 }
                 catch (Exception e)
                 {
@@ -315,7 +319,7 @@ namespace ZALNETOR.Vcl.ZALNETORDockSpeedButton
         {
             // A glyph kind other than gkNone with an empty glyph fetches the default image just
             // before drawing.
-            if (GlyphKind != TLMDGlyphKind.gkNone && Glyph.Empty) RequestDefaultGlyph();
+            if (GlyphKind != TLMDGlyphKind.gkCustom && Glyph.Empty) RequestDefaultGlyph();
             base.Paint();
         }
 
@@ -370,20 +374,20 @@ namespace ZALNETOR.Vcl.ZALNETORDockSpeedButton
                 // The original procedure runs first, so the control processes each message before
                 // the button reacts.
                 if (FWndProcOld != IntPtr.Zero)
-                    Message.Result = Windows.Unit.CallWindowProc(FWndProcOld, FControl.Handle, (uint)Message.Msg, Message.WParam, Message.LParam);
+                    Message.Result = Windows.Unit.CallWindowProc(FWndProcOld, (uint)FControl.Handle, (uint)Message.Msg, Message.WParam, Message.LParam);
                 switch (Message.Msg)
                 {
                     // Answer to the probe sent in SetControl; a nonzero result marks the control
                     // as already docked.
                     case 45266:
-                        Message.Result = 9999;
+                        Message.Result = (IntPtr)9999;
                         break;
-                    case Windows.Unit.WM_ENABLE:
+                    case Borland.Vcl.Messages.Unit.WM_ENABLE:
                         TWMEnable E = new TWMEnable(Message);
                         // The button copies the control's enabled state.
-                        Enabled = E.Enabled != 0;
+                        Enabled = E.Enabled;
                         break;
-                    case Windows.Unit.WM_DESTROY:
+                    case Borland.Vcl.Messages.Unit.WM_DESTROY:
                         RestoreWndProc();
                         // When only the control's window is going away, the button forgets it;
                         // while this button is itself being destroyed, FDestroying stays set so no
@@ -393,16 +397,16 @@ namespace ZALNETOR.Vcl.ZALNETORDockSpeedButton
                         else
                             FDestroying = true;
                         break;
-                    case Windows.Unit.WM_SIZE:
-                    case Windows.Unit.WM_MOVE:
+                    case Borland.Vcl.Messages.Unit.WM_SIZE:
+                    case Borland.Vcl.Messages.Unit.WM_MOVE:
                         AdjustToControl();
                         break;
-                    case Windows.Unit.WM_SHOWWINDOW:
+                    case Borland.Vcl.Messages.Unit.WM_SHOWWINDOW:
                         // In the designer the button stays visible whatever the control's state.
                         if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0)
                         {
                             TWMShowWindow Msg = new TWMShowWindow(Message);
-                            if (Msg.Show == 0)
+                            if (Msg.Show == (Borland.Delphi.System.LongBool)0)
                                 Visible = false;
                             else if (Visible == false)
                             {
@@ -428,9 +432,9 @@ namespace ZALNETOR.Vcl.ZALNETORDockSpeedButton
             FWndProcOld = IntPtr.Zero;
             // MakeObjectInstance gives a native window procedure that calls OwnWndProc; Destroy
             // frees it after the control is unhooked.
-            FWndProc = WinUtils.Unit.MakeObjectInstance((WinUtils.TWndMethod)this.OwnWndProc);
+            FWndProc = WinUtils.Unit.MakeObjectInstance((Borland.Vcl.Controls.TWndMethod)this.OwnWndProc);
 
-            FGlyphKind = TLMDGlyphKind.gkDefault;
+            FGlyphKind = TLMDGlyphKind.gkCustom;
             Width = 22;
             Height = 22;
         }
