@@ -1,4 +1,4 @@
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.LMDHTMLUnit
 {
 using System;
 using System.ComponentModel;
@@ -9,7 +9,9 @@ using Borland.Delphi.System;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Types;
 using Borland.Vcl.Windows;
-using Windows = Borland.Vcl.Units.Windows;
+using Windows = Borland.Vcl.Windows.Unit;
+using ZALNETOR.Vcl.ZALNETORList;
+using ZALNETOR.Vcl.ZALNETORTypes;
 
 [TUnitName("ZALNETOR.Vcl.LMDHTMLUnit")]
 public partial class TLMDHTMLData : IDisposable
@@ -39,6 +41,12 @@ public partial class TLMDHTMLData : IDisposable
 	protected internal TRect FRect;
 	protected internal TSize FTextSize;
 	protected internal bool Disposed_;
+
+	/// <summary>The class reference of TLMDHTMLData (written from the class methods that take it).</summary>
+	public partial class fg : TClass
+	{
+		public fg() : base(typeof(TLMDHTMLData)) { }
+	}
 
 	protected internal int GetItemCount()
 	{
@@ -411,9 +419,9 @@ public partial class TLMDHTMLData : IDisposable
     #endregion Method fLMDHTMLDatafree //--------------------
 
 	#region Method fLMDHTMLDataclassType //------------------
-		public __na21253d601aa31a4612b438b ClassType()
+		public TClass ClassType()
 		{
-			__na21253d601aa31a4612b438b result = default(__na21253d601aa31a4612b438b);
+			TClass result = default(TClass);
 			result = TObjectHelper.ClassType(this);
 			return result;
 		} //ClassType
@@ -435,9 +443,9 @@ public partial class TLMDHTMLData : IDisposable
 		} //ClassNameIs
 
 		[TMethod(4u)]
-		public static __na21253d601aa31a4612b438b ClassParent(fg Self)
+		public static TClass ClassParent(fg Self)
 		{
-			__na21253d601aa31a4612b438b result = default(__na21253d601aa31a4612b438b);
+			TClass result = default(TClass);
 			result = TObjectHelper.ClassParent(Self);
 			return result;
 		} //ClassParent
@@ -451,7 +459,7 @@ public partial class TLMDHTMLData : IDisposable
 		} //ClassInfo
 
 		[TMethod(4u)]
-		public static bool InheritsFrom(fg Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(fg Self, TClass AClass)
 		{
 			bool result = default(bool);
 			result = TObjectHelper.InheritsFrom(Self, AClass);
@@ -513,6 +521,12 @@ public partial class TLMDHTMLItem : IDisposable
 	internal int FBoolState;
 	internal bool FTransparent;
 	protected internal bool Disposed_;
+
+	/// <summary>The class reference of TLMDHTMLItem (written from the class methods that take it).</summary>
+	public partial class fh : TClass
+	{
+		public fh() : base(typeof(TLMDHTMLItem)) { }
+	}
 
 	internal bool GetIsLink()
 	{
@@ -692,7 +706,7 @@ public partial class TLMDHTMLItem : IDisposable
 								Canv.Height = FontHeight;
 							} //else
 							Windows.SetRectEmpty(out R);
-							ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORDrawTextW(FOwner.FRender.FCanvas.Handle, Text, Text == null ? 0 : Text.Length, ref R, 0x00000020 | 0x00000008 | 0x00000c00);
+							ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextW(FOwner.FRender.FCanvas.Handle, Text, Text == null ? 0 : Text.Length, ref R, 0x00000020 | 0x00000008 | 0x00000c00);
 							// The +1 makes an empty rectangle still report a width of 1. For
 							// example, Left 0 and Right 40 give 41.
 							Result = R.Right - R.Left + 1;
@@ -916,9 +930,9 @@ public partial class TLMDHTMLItem : IDisposable
     #endregion Method fLMDHTMLItemfree //--------------------
 
 	#region Method fLMDHTMLItemclassType //------------------
-		public __na21253d601aa31a4612b438b ClassType()
+		public TClass ClassType()
 		{
-			__na21253d601aa31a4612b438b result = default(__na21253d601aa31a4612b438b);
+			TClass result = default(TClass);
 			result = TObjectHelper.ClassType(this);
 			return result;
 		} //ClassType
@@ -940,9 +954,9 @@ public partial class TLMDHTMLItem : IDisposable
 		} //ClassNameIs
 
 		[TMethod(4u)]
-		public static __na21253d601aa31a4612b438b ClassParent(fh Self)
+		public static TClass ClassParent(fh Self)
 		{
-			__na21253d601aa31a4612b438b result = default(__na21253d601aa31a4612b438b);
+			TClass result = default(TClass);
 			result = TObjectHelper.ClassParent(Self);
 			return result;
 		} //ClassParent
@@ -956,7 +970,7 @@ public partial class TLMDHTMLItem : IDisposable
 		} //ClassInfo
 
 		[TMethod(4u)]
-		public static bool InheritsFrom(fh Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(fh Self, TClass AClass)
 		{
 			bool result = default(bool);
 			result = TObjectHelper.InheritsFrom(Self, AClass);
@@ -1015,7 +1029,7 @@ public class TLMDHTMLBreakItem : TLMDHTMLItem
 		{
 			case TLMDHTMLItemType.hitSoftBreak:
 			case TLMDHTMLItemType.hitLI:
-			case TLMDHTMLItemType.hitBR:
+			case TLMDHTMLItemType.hitBreak:
 			case TLMDHTMLItemType.hitPara:
 			{
 				// Paragraph items never take text height. Other break kinds take the height of the
@@ -1087,7 +1101,7 @@ public class TLMDHTMLBreakItem : TLMDHTMLItem
 		switch (ItemType)
 		{
 			case TLMDHTMLItemType.hitSoftBreak:
-			case TLMDHTMLItemType.hitBR:
+			case TLMDHTMLItemType.hitBreak:
 			case TLMDHTMLItemType.hitPara:
 			{
 				Result = 0;

@@ -1,4 +1,4 @@
-namespace ZALNETOR.Vcl
+namespace ZALNETOR.Vcl.ZALNETORGlyphs
 {
 using System;
 using System.ComponentModel;
@@ -10,13 +10,20 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.ImgList;
-using Windows = Borland.Vcl.Units.Windows;
+using Windows = Borland.Vcl.Windows.Unit;
+using ZALNETOR.Vcl.ZALNETORObjectList;
 
 [TUnitName("ZALNETOR.Vcl.ZALNETORGlyphs")]
 public partial class TLMDGlyphCache : IDisposable
 {
 	internal TLMDObjectList GlyphLists;
 	protected internal bool Disposed_;
+
+	/// <summary>The class reference of TLMDGlyphCache (written from the class methods that take it).</summary>
+	public partial class fj : TClass
+	{
+		public fj() : base(typeof(TLMDGlyphCache)) { }
+	}
 
 	public TLMDGlyphCache()
 	{
@@ -90,9 +97,9 @@ public partial class TLMDGlyphCache : IDisposable
     #endregion Method fLMDglyphcachefree //------------------
 
 	#region Method fLMDglyphcacheclassType //----------------
-		public __na21253d601aa31a4612b438b ClassType()
+		public TClass ClassType()
 		{
-			__na21253d601aa31a4612b438b result = default(__na21253d601aa31a4612b438b);
+			TClass result = default(TClass);
 			result = TObjectHelper.ClassType(this);
 			return result;
 		} //ClassType
@@ -114,9 +121,9 @@ public partial class TLMDGlyphCache : IDisposable
 		} //ClassNameIs
 
 		[TMethod(4u)]
-		public static __na21253d601aa31a4612b438b ClassParent(fj Self)
+		public static TClass ClassParent(fj Self)
 		{
-			__na21253d601aa31a4612b438b result = default(__na21253d601aa31a4612b438b);
+			TClass result = default(TClass);
 			result = TObjectHelper.ClassParent(Self);
 			return result;
 		} //ClassParent
@@ -130,7 +137,7 @@ public partial class TLMDGlyphCache : IDisposable
 		} //ClassInfo
 
 		[TMethod(4u)]
-		public static bool InheritsFrom(fj Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(fj Self, TClass AClass)
 		{
 			bool result = default(bool);
 			result = TObjectHelper.InheritsFrom(Self, AClass);
@@ -177,6 +184,13 @@ public class TLMDGlyphList : TImageList
 	}
 	internal TBits Used;
 	internal int FCount;
+	protected internal bool Disposed_;
+
+	/// <summary>The image list's mask flags by Masked (written from its caller): none, or ILC_MASK.</summary>
+	internal static class bd
+	{
+		public static readonly int[] Mask = { 0, 0x00000001 };
+	}
 
 	/// <summary>
 	/// Reuses the lowest free slot. When every slot is taken it appends a blank image and grows the
@@ -224,16 +238,16 @@ public class TLMDGlyphList : TImageList
 		#endregion Local vars //----------------------------------------------
 		// Without themes and before a handle exists, the image list is created with 32-bit colour
 		// on a 32-bits-per-pixel screen. Otherwise the default handle creation applies.
-		if (!HandleAllocated() && !ZALNETOR.Vcl.Units.LMDXPStyles.XPThemesAvailable)
+		if (!HandleAllocated() && !ZALNETOR.Vcl.LMDXPStyles.Unit.XPThemesAvailable)
 		{
-			IntPtr hDC;
-			hDC = Windows.GetDC(IntPtr.Zero);
+			uint hDC;
+			hDC = Windows.GetDC(0);
 			if (Windows.GetDeviceCaps(hDC, 12/* BITSPIXEL */) == 32)
 			{
-				Handle = Borland.Vcl.Units.CommCtrl.ImageList_Create(Width, Height, (uint)(0x00000020/* ILC_COLOR32 */ | bd.Mask[Masked ? 1 : 0]), AllocBy, AllocBy);
+				Handle = Borland.Vcl.CommCtrl.Unit.ImageList_Create(Width, Height, (uint)(0x00000020/* ILC_COLOR32 */ | bd.Mask[Masked ? 1 : 0]), AllocBy, AllocBy);
 			} //if
 			// The screen DC is released whether or not a handle was created.
-			Windows.ReleaseDC(IntPtr.Zero, hDC);
+			Windows.ReleaseDC(0, hDC);
 		} //if
 		Result = AllocateIndex();
 		ReplaceMasked(Result, Image, MaskColor);

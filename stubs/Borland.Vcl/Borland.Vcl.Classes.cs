@@ -74,7 +74,23 @@ namespace Borland.Vcl.Classes
         public TBasicAction(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
     }
     public enum TBiDiMode { bdLeftToRight, bdRightToLeft, bdRightToLeftNoAlign, bdRightToLeftReadingOnly }
-    public partial class TBits { }
+    /// <summary>Delphi's TBits: a growable array of bits; reading or writing past Size raises EBitsError, writing at Size grows it.</summary>
+    public partial class TBits
+    {
+        private readonly global::System.Collections.Generic.List<bool> FBits = new global::System.Collections.Generic.List<bool>();
+        public int Size
+        {
+            get { return FBits.Count; }
+            set { if (value < 0) throw new EBitsError("Bits index out of range"); while (FBits.Count < value) FBits.Add(false); if (FBits.Count > value) FBits.RemoveRange(value, FBits.Count - value); }
+        }
+        public bool get_Bits(int Index) { if (Index < 0 || Index >= FBits.Count) throw new EBitsError("Bits index out of range"); return FBits[Index]; }
+        public bool this[int Index] { get { return get_Bits(Index); } set { set_Bits(Index, value); } }
+        public void set_Bits(int Index, bool Value) { if (Index < 0) throw new EBitsError("Bits index out of range"); if (Index >= FBits.Count) Size = Index + 1; FBits[Index] = Value; }
+        /// <summary>The index of the first clear bit, or Size when all are set.</summary>
+        public int OpenBit() { int i = FBits.IndexOf(false); return i < 0 ? FBits.Count : i; }
+        public void Free() { }
+    }
+    public partial class EBitsError : global::System.Exception { public EBitsError() { } public EBitsError(string Msg) : base(Msg) { } }
     public partial class TCollectionItemClass : global::Borland.Delphi.System.TClass { }
     public partial class TComponentEnumerator { }
     public partial class TComponentSite { }

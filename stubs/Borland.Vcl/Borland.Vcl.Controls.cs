@@ -67,6 +67,7 @@ namespace Borland.Vcl.Controls
         public TImageList() : this(null) { }
         public TImageList(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
         public TImageList(int AWidth, int AHeight, global::Borland.Vcl.ImgList.__n8237f5502e21c9b92304abaa CreateSize) : base(AWidth, AHeight, CreateSize) { }
+        public TImageList(int AWidth, int AHeight, global::Borland.Vcl.ImgList.TCustomImageList.__nd949bbf04837c28ed2eea5b7 CreateSize) : base(AWidth, AHeight, default(global::Borland.Vcl.ImgList.__n8237f5502e21c9b92304abaa)) { }
     }
     public enum TImeMode { imDisable, imClose, imOpen, imDontCare, imSAlpha, imAlpha, imHira, imSKata, imKata, imChinese, imSHanguel, imHanguel }
     public delegate void TKeyEvent(object Sender, ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift);

@@ -432,6 +432,7 @@ namespace Borland.Vcl.Graphics
             for (int y = 0; y < FHeight; y++)
                 for (int x = 0; x < FWidth; x++)
                     FSurface.SetPixel(x, y, global::Borland.Vcl.Windows.Unit.GdiColorRef(FSurface.GetPixel(x, y)) == key ? global::System.Drawing.Color.White : global::System.Drawing.Color.Black);
+            FMonochrome = true;
             Changed(this);
         }
         public override void Assign(global::System.MarshalByRefObject Source)

@@ -41,7 +41,7 @@ namespace Borland.Vcl.ImgList
         public int Add(global::Borland.Vcl.Graphics.TBitmap Image, global::Borland.Vcl.Graphics.TBitmap Mask)
         {
             global::Borland.Vcl.Graphics.TBitmap b = new global::Borland.Vcl.Graphics.TBitmap(FWidth, FHeight);
-            b.Canvas.CopyRect(new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight), Image.Canvas, new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight));
+            if (Image != null) b.Canvas.CopyRect(new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight), Image.Canvas, new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight));
             global::Borland.Vcl.Graphics.TBitmap m = null;
             if (Mask != null)
             {
@@ -130,6 +130,46 @@ namespace Borland.Vcl.ImgList
 {
     public partial class TCustomImageList
     {
+        private uint FHandle;
+        private static readonly global::System.Collections.Generic.Dictionary<uint, TCustomImageList> FHandles = new global::System.Collections.Generic.Dictionary<uint, TCustomImageList>();
+        private static uint FNextHandle = 0x7000;
+        /// <summary>The list's HIMAGELIST: made on first use; ImageList_DrawEx draws from the list it names. Setting it (a handle from ImageList_Create) makes the list answer to that handle.</summary>
+        public uint Handle
+        {
+            get { if (FHandle == 0) lock (FHandles) { FHandle = FNextHandle++; FHandles[FHandle] = this; } return FHandle; }
+            set { lock (FHandles) { if (FHandle != 0) FHandles.Remove(FHandle); FHandle = value; if (value != 0) FHandles[value] = this; } }
+        }
+        public bool HandleAllocated() { return FHandle != 0; }
+        internal static uint NewHandle() { lock (FHandles) return FNextHandle++; }
+        internal static TCustomImageList FromHandle(uint Handle) { TCustomImageList l; lock (FHandles) return FHandles.TryGetValue(Handle, out l) ? l : null; }
+        internal global::Borland.Vcl.Graphics.TBitmap ImageAt(int Index) { return Index < 0 || Index >= FImages.Count ? null : FImages[Index]; }
+        internal global::Borland.Vcl.Graphics.TBitmap MaskAt(int Index) { return Index < 0 || Index >= FMasks.Count ? null : FMasks[Index]; }
+
+        /// <summary>Puts Image (and its mask) in place of image Index.</summary>
+        public void Replace(int Index, global::Borland.Vcl.Graphics.TBitmap Image, global::Borland.Vcl.Graphics.TBitmap Mask)
+        {
+            if (Index < 0 || Index >= FImages.Count) throw new global::System.ArgumentOutOfRangeException("Index", "Invalid image list index");
+            global::Borland.Vcl.Graphics.TBitmap b = new global::Borland.Vcl.Graphics.TBitmap(FWidth, FHeight);
+            if (Image != null) b.Canvas.CopyRect(new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight), Image.Canvas, new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight));
+            global::Borland.Vcl.Graphics.TBitmap m = null;
+            if (Mask != null)
+            {
+                m = new global::Borland.Vcl.Graphics.TBitmap(FWidth, FHeight);
+                m.Canvas.CopyRect(new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight), Mask.Canvas, new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight));
+            }
+            FImages[Index] = b; FMasks[Index] = m;
+            Change();
+        }
+
+        /// <summary>Puts NewImage in place of image Index, with a mask that hides its pixels of MaskColor.</summary>
+        public void ReplaceMasked(int Index, global::Borland.Vcl.Graphics.TBitmap NewImage, global::Borland.Vcl.Graphics.TColor MaskColor)
+        {
+            global::Borland.Vcl.Graphics.TBitmap m = new global::Borland.Vcl.Graphics.TBitmap();
+            m.Assign(NewImage);
+            m.Mask(MaskColor);
+            Replace(Index, NewImage, m);
+        }
+
         /// <summary>TComponent.FreeNotification: AComponent is told when the list goes.</summary>
         public void FreeNotification(global::System.ComponentModel.Component AComponent) { global::Borland.Vcl.Classes.TComponentHelper.FreeNotification(this, AComponent); }
     }

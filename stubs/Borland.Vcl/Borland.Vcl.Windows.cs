@@ -462,6 +462,9 @@ namespace Borland.Vcl.Windows
             public global::Borland.Vcl.Graphics.TCanvas Canvas;
             public uint Bitmap, Brush, Pen, Font;
             public int BkColor = 0xFFFFFF, TextColor = 0, BkMode = 2, CharExtra, MapMode = 1, TextAlign;
+            // The text and background colours and mode last taken from the canvas: as in the VCL, they go into
+            // the DC again only when the canvas's font or brush changes, so SetTextColor/SetBkColor hold till then.
+            public int SelTextColor = -2, SelBkColor = -2, SelBkMode = -2;
             public TPoint PenPos;
             public SD.Rectangle? Clip;
             public SD.Bitmap Pixels
@@ -540,9 +543,12 @@ namespace Borland.Vcl.Windows
             d.Brush = Canvas.Brush.Handle;
             d.Pen = Canvas.Pen.Handle;
             d.Font = Canvas.Font.Handle;
-            d.TextColor = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Font.Color);
-            d.BkMode = Canvas.Brush.Style == global::Borland.Vcl.Graphics.TBrushStyle.bsClear ? 1 : 2;
-            d.BkColor = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Brush.Color);
+            int tc = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Font.Color);
+            if (tc != d.SelTextColor) d.TextColor = d.SelTextColor = tc;
+            int bm = Canvas.Brush.Style == global::Borland.Vcl.Graphics.TBrushStyle.bsClear ? 1 : 2;
+            if (bm != d.SelBkMode) d.BkMode = d.SelBkMode = bm;
+            int bc = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Brush.Color);
+            if (bc != d.SelBkColor) d.BkColor = d.SelBkColor = bc;
         }
 
         public static TPoint GdiPenPos(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? new TPoint() : d.PenPos; }
@@ -664,6 +670,10 @@ namespace Borland.Vcl.Windows
             GdiBrush pb = GdiGet<GdiBrush>(dd.Brush);
             int P = pb == null || pb.Color < 0 ? 0 : pb.Color;
             SD.Bitmap copy = (src != null && ReferenceEquals(src, dst)) ? (SD.Bitmap)src.Clone() : src;
+            // A monochrome source drawn on a colour bitmap takes the destination's colours: white its
+            // background colour, black its text colour (as GDI converts).
+            bool monoToColor = sd != null && sd.Canvas != null && sd.Canvas.FBitmap != null && sd.Canvas.FBitmap.Monochrome
+                && !(dd.Canvas != null && dd.Canvas.FBitmap != null && dd.Canvas.FBitmap.Monochrome);
             try
             {
                 for (int y = 0; y < global::System.Math.Abs(Height); y++)
@@ -678,6 +688,7 @@ namespace Borland.Vcl.Windows
                             int sx = XSrc + (int)((long)x * SrcWidth / Width), sy = YSrc + (int)((long)y * SrcHeight / Height);
                             if (sx < 0 || sy < 0 || sx >= copy.Width || sy >= copy.Height) continue;
                             S = GdiColorRef(copy.GetPixel(sx, sy));
+                            if (monoToColor) S = (S & 0xFF) >= 0x80 ? dd.BkColor : dd.TextColor;
                         }
                         int D = GdiColorRef(dst.GetPixel(dx, dy));
                         dst.SetPixel(dx, dy, GdiColor(Rop == SRCCOPY ? S : Rop3(Rop, P, S, D)));
@@ -1804,8 +1815,32 @@ namespace Borland.Vcl.Windows
         // Windows and painting: plain; there is no Win32 window manager here, so windows report as
         // absent and a screen DC answers this display's depth (drawing on DCs is the GDI above).
         public static uint CreateDC(string lpszDriver, global::System.IntPtr lpszDevice, global::System.IntPtr lpszOutput, global::System.IntPtr lpInitData) { return 1; }
-        public static LongBool GetTextMetrics(uint hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
-        public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
+        /// <summary>The metrics of the DC's font as this machine's font engine measures it (heights from the family's cell ascent and descent, widths measured).</summary>
+        public static LongBool GetTextMetrics(uint hdc, out tagTEXTMETRIC lptm)
+        {
+            lptm = default(tagTEXTMETRIC);
+            global::System.Drawing.Font f = GdiDCFont(GdiGet<GdiDC>(hdc));
+            global::System.Drawing.FontFamily fam = f.FontFamily;
+            float lineSpacing = fam.GetLineSpacing(f.Style);
+            lptm.tmAscent = (int)global::System.Math.Ceiling(f.Height * fam.GetCellAscent(f.Style) / lineSpacing);
+            lptm.tmDescent = (int)global::System.Math.Ceiling(f.Height * fam.GetCellDescent(f.Style) / lineSpacing);
+            lptm.tmHeight = lptm.tmAscent + lptm.tmDescent;
+            lptm.tmInternalLeading = global::System.Math.Max(0, lptm.tmHeight - (int)global::System.Math.Round(f.Height * fam.GetEmHeight(f.Style) / lineSpacing));
+            using (global::System.Drawing.Bitmap mb = new global::System.Drawing.Bitmap(1, 1))
+            using (global::System.Drawing.Graphics mg = global::System.Drawing.Graphics.FromImage(mb))
+            {
+                const string letters = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ";
+                lptm.tmAveCharWidth = (int)global::System.Math.Round(mg.MeasureString(letters, f, global::System.Drawing.PointF.Empty, global::System.Drawing.StringFormat.GenericTypographic).Width / letters.Length);
+                lptm.tmMaxCharWidth = (int)global::System.Math.Ceiling(mg.MeasureString("W", f, global::System.Drawing.PointF.Empty, global::System.Drawing.StringFormat.GenericTypographic).Width);
+            }
+            lptm.tmWeight = f.Bold ? 700 : 400;
+            lptm.tmItalic = (byte)(f.Italic ? 1 : 0);
+            lptm.tmUnderlined = (byte)(f.Underline ? 1 : 0);
+            lptm.tmStruckOut = (byte)(f.Strikeout ? 1 : 0);
+            lptm.tmFirstChar = ' '; lptm.tmLastChar = '\uFFFF'; lptm.tmDefaultChar = '?'; lptm.tmBreakChar = ' ';
+            return (LongBool)1;
+        }
+        public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { return GetTextMetrics((uint)hdc.ToInt64(), out lptm); }
         public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
         /// <summary>Shows or hides a window's scroll bar; the stand-in's windows have none to change, so it succeeds.</summary>

@@ -62,7 +62,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 				for (int i = 0; i <= lastIndex; i++)
 				{
 					// The list is read with a one-based index, so item i lives at i + 1.
-					TLMDHTMLItem item = FData.FArray.get_Items(i + 1) as TLMDHTMLItem;
+					TLMDHTMLItem item = FData.FArray[i + 1] as TLMDHTMLItem;
 					if (item is TLMDHTMLBreakItem)
 					{
 						TLMDHTMLItem lineItem = item;
@@ -89,7 +89,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 							int index = i + 1;
 							if (index <= lastIndex)
 							{
-								item = FData.FArray.get_Items(index + 1) as TLMDHTMLItem;
+								item = FData.FArray[index + 1] as TLMDHTMLItem;
 								while (!(item is TLMDHTMLBreakItem) && index <= lastIndex)
 								{
 									int itemHeight;
@@ -121,7 +121,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 									index++;
 									if (index <= lastIndex)
 									{
-										item = FData.FArray.get_Items(index + 1) as TLMDHTMLItem;
+										item = FData.FArray[index + 1] as TLMDHTMLItem;
 									}
 								}
 							}
@@ -150,7 +150,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 				int lastIndex = ((TLMDBuffer)FData.FArray).Count - 1;
 				for (int i = 0; i <= lastIndex; i++)
 				{
-					TLMDHTMLItem item = FData.FArray.get_Items(i + 1) as TLMDHTMLItem;
+					TLMDHTMLItem item = FData.FArray[i + 1] as TLMDHTMLItem;
 					if (item is TLMDHTMLBreakItem)
 					{
 						size.cx = Math.Max(size.cx, (int)item.FWidth);
@@ -219,10 +219,10 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 			int lastIndex = ((TLMDBuffer)FData.FArray).Count - 1;
 			for (int i = 0; i <= lastIndex; i++)
 			{
-				switch ((FData.FArray.get_Items(i + 1) as TLMDHTMLItem).ItemType)
+				switch ((FData.FArray[i + 1] as TLMDHTMLItem).ItemType)
 				{
 					case TLMDHTMLItemType.hitChar:
-						text += (FData.FArray.get_Items(i + 1) as TLMDHTMLItem).Text;
+						text += (FData.FArray[i + 1] as TLMDHTMLItem).Text;
 						break;
 					case TLMDHTMLItemType.hitBreak:
 						text += "\r\n";
@@ -256,12 +256,12 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 			FCanvas = new TCanvas();
 			// The memory DC is made compatible with the application window's screen DC, which is
 			// released as soon as the DC is created.
-			uint dc = Borland.Vcl.Windows.Unit.GetDC(Borland.Vcl.Forms.Unit.Application.Handle);
+			uint dc = Borland.Vcl.Windows.Unit.GetDC((uint)Borland.Vcl.Forms.Unit.Application.Handle);
 			FCanvas.Handle = Borland.Vcl.Windows.Unit.CreateCompatibleDC(dc);
 			// The bitmap the DC started with is kept in FSaveObj so it can be selected back before
 			// the DC is deleted.
 			FSaveObj = Borland.Vcl.Windows.Unit.SelectObject(FCanvas.Handle, FBitmap.Handle);
-			Borland.Vcl.Windows.Unit.ReleaseDC(Borland.Vcl.Forms.Unit.Application.Handle, dc);
+			Borland.Vcl.Windows.Unit.ReleaseDC((uint)Borland.Vcl.Forms.Unit.Application.Handle, dc);
 		}
 
 		/// <summary>
@@ -363,7 +363,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 			FData.Rect = AR;
 			for (int i = 0; i <= lastIndex; i++)
 			{
-				item = FData.FArray.get_Items(i + 1) as TLMDHTMLItem;
+				item = FData.FArray[i + 1] as TLMDHTMLItem;
 				if (item is TLMDHTMLBreakItem)
 				{
 					// The first break only records the line. Each later break adds the previous
@@ -656,7 +656,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 				int lastIndex = ((TLMDBuffer)FData.FArray).Count - 1;
 				for (int i = startIndex; i <= lastIndex; i++)
 				{
-					TLMDHTMLItem item = FData.FArray.get_Items(i + 1) as TLMDHTMLItem;
+					TLMDHTMLItem item = FData.FArray[i + 1] as TLMDHTMLItem;
 					if (item.IsLink)
 					{
 						FData.FSelectedItem = item;
@@ -675,7 +675,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 				int index = FData.FArray.IndexOf(FData.FSelectedItem) - 1;
 				while (index >= 0)
 				{
-					TLMDHTMLItem item = FData.FArray.get_Items(index + 1) as TLMDHTMLItem;
+					TLMDHTMLItem item = FData.FArray[index + 1] as TLMDHTMLItem;
 					if (item.IsLink)
 					{
 						FData.FSelectedItem = item;
@@ -777,9 +777,9 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 			TLMDHTMLItem result = null;
 			for (int i = ((TLMDBuffer)AArray).Count - 1; i >= 0; i--)
 			{
-				if (!(AArray.get_Items(i) as TLMDHTMLItem).IsLink)
+				if (!(AArray[i + 1] as TLMDHTMLItem).IsLink)
 				{
-					result = AArray.get_Items(i) as TLMDHTMLItem;
+					result = AArray[i + 1] as TLMDHTMLItem;
 					break;
 				}
 			}
@@ -791,9 +791,9 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 			TLMDHTMLBreakItem result = null;
 			for (int i = ((TLMDBuffer)AArray).Count - 1; i >= 0; i--)
 			{
-				if (AArray.get_Items(i) is TLMDHTMLBreakItem)
+				if (AArray[i + 1] is TLMDHTMLBreakItem)
 				{
-					result = AArray.get_Items(i) as TLMDHTMLBreakItem;
+					result = AArray[i + 1] as TLMDHTMLBreakItem;
 					break;
 				}
 			}
@@ -1006,7 +1006,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 				int tag;
 				if (node != null)
 				{
-					tag = (int)(object)node.Data;
+					tag = (byte)node.Data;
 				}
 				else
 				{
@@ -1053,7 +1053,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 								int lastIndex = ((TLMDBuffer)b.CurData.FArray).Count - 1;
 								for (int i = b.CurData.FArray.IndexOf(breakItem) + 1; i <= lastIndex; i++)
 								{
-									c.APrp = b.CurData.FArray.get_Items(i + 1) as TLMDHTMLItem;
+									c.APrp = b.CurData.FArray[i + 1] as TLMDHTMLItem;
 									if (c.APrp.ItemType != TLMDHTMLItemType.hitChar || !string.IsNullOrEmpty(Borland.Vcl.SysUtils.Unit.Trim(c.APrp.Text)))
 									{
 										c.b = true;
@@ -1141,7 +1141,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 								int lastIndex = ((TLMDBuffer)b.CurData.FArray).Count - 1;
 								for (int i = b.CurData.FArray.IndexOf(breakItem) + 1; i <= lastIndex; i++)
 								{
-									c.APrp = b.CurData.FArray.get_Items(i + 1) as TLMDHTMLItem;
+									c.APrp = b.CurData.FArray[i + 1] as TLMDHTMLItem;
 									if (c.APrp.ItemType != TLMDHTMLItemType.hitChar || !string.IsNullOrEmpty(Borland.Vcl.SysUtils.Unit.Trim(c.APrp.Text)))
 									{
 										c.b = true;
@@ -1736,7 +1736,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 			int width = b.CurPrp.FWidth;
 			for (int i = ((TLMDBuffer)b.CurData.FArray).Count - 1; i >= 0; i--)
 			{
-				TLMDHTMLItem item = b.CurData.FArray.get_Items(i + 1) as TLMDHTMLItem;
+				TLMDHTMLItem item = b.CurData.FArray[i + 1] as TLMDHTMLItem;
 				if (item is TLMDHTMLBreakItem)
 				{
 					width += item.FIndent;
@@ -1772,7 +1772,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 			int foreSize = 0;
 			int itemForeSize = 0;
 			int lineWidth = 0;
-			item = b.FCurData.FArray.get_Items(StartI + 1) as TLMDHTMLItem;
+			item = b.FCurData.FArray[StartI + 1] as TLMDHTMLItem;
 			System.Diagnostics.Debug.Assert(item != null, "Assertion failure");
 			do
 			{
@@ -1808,10 +1808,10 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 				{
 					break;
 				}
-				item = b.FCurData.FArray.get_Items(index + 1) as TLMDHTMLItem;
+				item = b.FCurData.FArray[index + 1] as TLMDHTMLItem;
 			}
 			while (!(item is TLMDHTMLBreakItem));
-			item = b.FCurData.FArray.get_Items(StartI + 1) as TLMDHTMLItem;
+			item = b.FCurData.FArray[StartI + 1] as TLMDHTMLItem;
 			item.FHeight = (ushort)lineHeight;
 			item.FWidth = (ushort)(lineWidth + ((TLMDHTMLBreakItem)item).FIndent);
 			((TLMDHTMLBreakItem)item).FParams = foreSize << 16 | ((TLMDHTMLBreakItem)item).FParams & 65535;

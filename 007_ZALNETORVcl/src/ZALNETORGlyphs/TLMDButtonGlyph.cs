@@ -258,7 +258,7 @@ namespace ZALNETOR.Vcl.ZALNETORGlyphs
                     {
                         case TLMDExButtonState.ebsUp:
                         case TLMDExButtonState.ebsDown:
-                        case TLMDExButtonState.ebsHot:
+                        case TLMDExButtonState.ebsArrDown:
                         case TLMDExButtonState.ebsExclusive:
                             B.Canvas.CopyRect(R, FOriginal.Canvas, Source);
                             // With a fixed transparent mode, the stored transparent colour is used

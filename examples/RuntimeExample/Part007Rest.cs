@@ -1,0 +1,61 @@
+using System;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
+using ZALNETOR.Vcl.LMDHTMLUnit;
+using ZALNETOR.Vcl.ZALNETORButtonBase;
+using ZALNETOR.Vcl.ZALNETORGlyph;
+using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
+using ZALNETOR.Vcl.ZALNETORGraph;
+
+namespace RuntimeExample
+{
+    /// <summary>Part 007's remaining jobs: a glyph with its text laid out, HTML text parsed and laid out.</summary>
+    public static partial class Jobs
+    {
+        /// <summary>Cuts a two-frame glyph strip into button states and draws the up state with a caption beside it.</summary>
+        public static void GlyphLayout()
+        {
+            var strip = new TBitmap(32, 16);
+            strip.Canvas.Brush.Color = TColor.clWhite;
+            strip.Canvas.FillRect(new TRect(0, 0, 32, 16));
+            strip.Canvas.Brush.Color = TColor.clRed;
+            strip.Canvas.FillRect(new TRect(2, 2, 14, 14));
+            strip.Canvas.Brush.Color = TColor.clBlue;
+            strip.Canvas.FillRect(new TRect(18, 2, 30, 14));
+            var glyph = new TLMDGlyph();
+            glyph.Glyph = strip;
+            Console.WriteLine("glyph strip 32x16 holds " + (int)glyph.NumGlyphs + " frames");
+
+            var target = new TBitmap(100, 30);
+            target.Canvas.Brush.Color = TColor.clYellow;
+            target.Canvas.FillRect(new TRect(0, 0, 100, 30));
+            var layout = new TLMDGlyphTextLayout(null);
+            layout.Alignment = TLMDAlignment.agCenterLeft;
+            layout.AlignText2Glyph = TLMDTextArrange.taRight;
+            glyph.DrawButtonGlyphAndText(target.Canvas, "Go", null, new TRect(0, 0, 100, 30), TLMDButtonState.bsUp, layout, (TLMDDrawTextStyles)0, false, 0);
+            Console.WriteLine("drawn in 100x30, glyph centred at the left: pixel (8,15) " + target.Canvas.get_Pixels(8, 15) + ", (0,15) " + target.Canvas.get_Pixels(0, 15));
+            glyph.Free();
+        }
+
+        /// <summary>Parses HTML text with tags, an entity and a link, lays it out and draws it.</summary>
+        public static void HtmlText()
+        {
+            var render = new TLMDHTMLRender();
+            render.PrepareText("<b>Fish &amp; chips</b>   for <a href=\"menu\">all</a><br>second  line", 0, false);
+            Console.WriteLine("parsed into " + render.Data.ItemCount + " items on " + render.Data.LineCount() + " lines, text size " + render.Data.TextSize.cx + "x" + render.Data.TextSize.cy);
+            Console.WriteLine("as text: " + render.AsText().Replace("\r\n", " | "));
+            render.SelectNextLink();
+            Console.WriteLine("first link: '" + render.Data.SelectedItem.Text + "' -> " + render.Data.SelectedItem.LinkRef);
+            var target = new TBitmap(200, 40);
+            target.Canvas.Brush.Color = TColor.clWhite;
+            target.Canvas.FillRect(new TRect(0, 0, 200, 40));
+            render.DrawText(target.Canvas, new TPoint(0, 0), new TRect(0, 0, 200, 40), TColor.clNone);
+            int dark = 0;
+            for (int y = 0; y < 40; y++)
+                for (int x = 0; x < 200; x++)
+                    if (target.Canvas.get_Pixels(x, y) != TColor.clWhite) dark++;
+            Console.WriteLine("drawn on a 200x40 bitmap: " + dark + " pixels inked");
+            render.Free();
+        }
+    }
+}
