@@ -1,7 +1,9 @@
 using System;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Types;
+using System.IO;
 using ZALNETOR.Vcl.LMDHTMLUnit;
+using ZALNETOR.Vcl.ZALNETORBrowseDlg;
 using ZALNETOR.Vcl.ZALNETORButtonBase;
 using ZALNETOR.Vcl.ZALNETORGlyph;
 using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
@@ -9,7 +11,7 @@ using ZALNETOR.Vcl.ZALNETORGraph;
 
 namespace RuntimeExample
 {
-    /// <summary>Part 007's remaining jobs: a glyph with its text laid out, HTML text parsed and laid out.</summary>
+    /// <summary>Part 007's remaining jobs: a glyph with its text laid out, HTML text parsed and laid out, the browse dialog.</summary>
     public static partial class Jobs
     {
         /// <summary>Cuts a two-frame glyph strip into button states and draws the up state with a caption beside it.</summary>
@@ -56,6 +58,21 @@ namespace RuntimeExample
                     if (target.Canvas.get_Pixels(x, y) != TColor.clWhite) dark++;
             Console.WriteLine("drawn on a 200x40 bitmap: " + dark + " pixels inked");
             render.Free();
+        }
+
+        /// <summary>Opens the folder browser on a start folder; the user picks another folder, which Execute returns.</summary>
+        public static void BrowseDialog()
+        {
+            string start = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "browse-start")).FullName;
+            string chosen = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "browse-chosen")).FullName;
+            var dlg = new TLMDBrowseDlg(null);
+            dlg.CaptionTitle = "Pick a folder";
+            dlg.Caption = "Where shall the files go?";
+            dlg.SelectedFolder = start;
+            dlg.OnSelectionChanged += (Sender, hWnd, APath, Item) => Console.WriteLine("  selection changed to " + APath);
+            dlg.OnInit += Sender => { Console.WriteLine("  browser open on " + dlg.SelectedFolder + "; the user picks " + chosen); dlg.SelectedFolder = chosen; };
+            bool ok = dlg.Execute();
+            Console.WriteLine("Execute: " + ok + ", folder " + dlg.SelectedFolder + " (name " + dlg.SelectedName + "), status text '" + dlg.StatusText + "'");
         }
     }
 }

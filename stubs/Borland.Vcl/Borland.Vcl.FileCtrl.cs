@@ -8,5 +8,7 @@ namespace Borland.Vcl.FileCtrl
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+        /// <summary>Whether the directory exists on this machine.</summary>
+        public static bool DirectoryExists(string Name) { return !string.IsNullOrEmpty(Name) && global::System.IO.Directory.Exists(Name); }
     }
 }

@@ -158,6 +158,13 @@ namespace Borland.Vcl.Messages
     {
         public const int EM_GETRECT = 0x00B2, EM_SETRECT = 0x00B3, EM_SETRECTNP = 0x00B4;
 
+        /// <summary>Sends Msg with the text as lParam (in the platform's character set, as PtrToStringAuto reads it).</summary>
+        public static int SendTextMessage(uint Handle, uint Msg, int WParam, string LParam)
+        {
+            global::System.IntPtr p = global::System.Runtime.InteropServices.Marshal.StringToHGlobalAuto(LParam ?? "");
+            try { return (int)global::Borland.Vcl.Windows.Unit.SendMessage(Handle, unchecked((int)Msg), new global::System.IntPtr(WParam), p).ToInt64(); }
+            finally { global::System.Runtime.InteropServices.Marshal.FreeHGlobal(p); }
+        }
         /// <summary>Sends Msg with a record: the record is copied to native memory for the call and LParam points at it.</summary>
         public static int SendStructMessage<T>(uint Handle, int Msg, int WParam, T LParam) where T : struct
         {

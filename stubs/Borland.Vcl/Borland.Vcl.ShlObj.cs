@@ -3,7 +3,74 @@ namespace Borland.Vcl.ShlObj
 {
     public partial interface IMalloc { void Free(global::System.IntPtr pv); }
     public delegate int BFFCALLBACK(uint hwnd, uint uMsg, int lParam, int lpData);
-    public partial interface IShellFolder { }
+    public partial interface IShellFolder
+    {
+        /// <summary>The item ID list of a display name (here: of a path of this machine's file system).</summary>
+        int ParseDisplayName(uint hwnd, global::System.IntPtr pbc, string pszDisplayName, out uint pchEaten, out global::System.IntPtr ppidl, ref uint pdwAttributes);
+    }
+    /// <summary>The desktop folder SHGetDesktopFolder hands out: it parses paths of the file system.</summary>
+    internal sealed class TStandInDesktopFolder : IShellFolder
+    {
+        public int ParseDisplayName(uint hwnd, global::System.IntPtr pbc, string pszDisplayName, out uint pchEaten, out global::System.IntPtr ppidl, ref uint pdwAttributes)
+        {
+            pchEaten = 0; ppidl = global::System.IntPtr.Zero;
+            if (string.IsNullOrEmpty(pszDisplayName) || !(global::System.IO.Directory.Exists(pszDisplayName) || global::System.IO.File.Exists(pszDisplayName))) return unchecked((int)0x80070002);
+            ppidl = Unit.PidlOf(global::System.IO.Path.GetFullPath(pszDisplayName));
+            pchEaten = (uint)pszDisplayName.Length;
+            return 0;
+        }
+    }
+
+    /// <summary>
+    /// The folder browser SHBrowseForFolder opens: a window whose messages (BFFM_SETSELECTION, BFFM_SETSTATUSTEXT,
+    /// BFFM_ENABLEOK, WM_SETTEXT) the caller's callback sends while it runs, as it would to the shell's dialog;
+    /// selecting a folder tells the callback (BFFM_SELCHANGED), WM_COMMAND IDCANCEL or WM_CLOSE cancels.
+    /// </summary>
+    internal sealed class TStandInFolderBrowser
+    {
+        public uint Handle;
+        public _browseinfo Info;
+        public string Selected, Title, StatusText;
+        public bool OkEnabled = true, Cancelled;
+
+        public void Notify(uint Msg, global::System.IntPtr lParam)
+        {
+            if (Info.lpfn != null) Info.lpfn(Handle, Msg, (int)lParam.ToInt64(), Info.lParam);
+        }
+
+        public global::System.IntPtr WndProc(global::System.IntPtr hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
+        {
+            switch (Msg)
+            {
+                case (int)Unit.BFFM_SETSELECTIONA:
+                case (int)Unit.BFFM_SETSELECTIONW:
+                    string path = wParam != global::System.IntPtr.Zero ? global::System.Runtime.InteropServices.Marshal.PtrToStringAuto(lParam) : Unit.PathOf(lParam);
+                    if (!string.IsNullOrEmpty(path) && global::System.IO.Directory.Exists(path))
+                    {
+                        Selected = global::System.IO.Path.GetFullPath(path);
+                        Notify(Unit.BFFM_SELCHANGED, Unit.PidlOf(Selected));
+                    }
+                    break;
+                case (int)Unit.BFFM_SETSTATUSTEXTA:
+                case (int)Unit.BFFM_SETSTATUSTEXTW:
+                    StatusText = global::System.Runtime.InteropServices.Marshal.PtrToStringAuto(lParam);
+                    break;
+                case (int)Unit.BFFM_ENABLEOK:
+                    OkEnabled = lParam != global::System.IntPtr.Zero;
+                    break;
+                case global::Borland.Vcl.Messages.Unit.WM_SETTEXT:
+                    Title = global::System.Runtime.InteropServices.Marshal.PtrToStringAuto(lParam);
+                    break;
+                case global::Borland.Vcl.Messages.Unit.WM_CLOSE:
+                    Cancelled = true;
+                    break;
+                case global::Borland.Vcl.Messages.Unit.WM_COMMAND:
+                    if ((wParam.ToInt64() & 0xFFFF) == 2) Cancelled = true;
+                    break;
+            }
+            return global::System.IntPtr.Zero;
+        }
+    }
     public partial class _browseinfo { public uint hwndOwner; public global::System.IntPtr pidlRoot; public global::System.IntPtr pszDisplayName; public string lpszTitle; public uint ulFlags; public BFFCALLBACK lpfn; public int lParam; public int iImage; }
 
     public static partial class Unit
@@ -11,10 +78,69 @@ namespace Borland.Vcl.ShlObj
         private const int E_FAIL = unchecked((int)0x80004005);
         /// <summary>Plain: there are no shell folder IDs here (E_FAIL).</summary>
         public static int SHGetSpecialFolderLocation(uint hwndOwner, int nFolder, ref global::System.IntPtr ppidl) { ppidl = global::System.IntPtr.Zero; return E_FAIL; }
-        public static global::Borland.Delphi.System.LongBool SHGetPathFromIDList(global::System.IntPtr pidl, global::System.IntPtr pszPath) { return (global::Borland.Delphi.System.LongBool)0; }
+        public const uint BFFM_INITIALIZED = 1, BFFM_SELCHANGED = 2, BFFM_VALIDATEFAILEDA = 3, BFFM_VALIDATEFAILEDW = 4;
+        public const uint BFFM_SETSTATUSTEXTA = 0x0400 + 100, BFFM_ENABLEOK = 0x0400 + 101, BFFM_SETSELECTIONA = 0x0400 + 102,
+            BFFM_SETSELECTIONW = 0x0400 + 103, BFFM_SETSTATUSTEXTW = 0x0400 + 104;
+
+        // Item ID lists here are numbers naming a path of this machine's file system (callers pass them on as
+        // they are, some through an int); SHGetPathFromIDList gives the path back.
+        private static readonly global::System.Collections.Generic.List<string> FPidlPaths = new global::System.Collections.Generic.List<string>();
+        private const int PidlBase = 0x4000;
+        internal static global::System.IntPtr PidlOf(string Path)
+        {
+            lock (FPidlPaths)
+            {
+                int i = FPidlPaths.IndexOf(Path);
+                if (i < 0) { FPidlPaths.Add(Path); i = FPidlPaths.Count - 1; }
+                return new global::System.IntPtr(PidlBase + i);
+            }
+        }
+        internal static string PathOf(global::System.IntPtr pidl)
+        {
+            long i = pidl.ToInt64() - PidlBase;
+            lock (FPidlPaths) return i >= 0 && i < FPidlPaths.Count ? FPidlPaths[(int)i] : null;
+        }
+
+        /// <summary>Writes the path of the item ID list into the buffer pszPath (in the platform's character set); false for an ID list of no path.</summary>
+        public static global::Borland.Delphi.System.LongBool SHGetPathFromIDList(global::System.IntPtr pidl, global::System.IntPtr pszPath)
+        {
+            string path = PathOf(pidl);
+            if (path == null || pszPath == global::System.IntPtr.Zero) return (global::Borland.Delphi.System.LongBool)0;
+            WriteAuto(path, pszPath, 260);
+            return (global::Borland.Delphi.System.LongBool)1;
+        }
+
+        private static void WriteAuto(string Text, global::System.IntPtr Buffer, int MaxChars)
+        {
+            int size = global::System.Runtime.InteropServices.Marshal.SystemDefaultCharSize;
+            byte[] bytes = (size == 2 ? global::System.Text.Encoding.Unicode : global::System.Text.Encoding.UTF8).GetBytes(Text);
+            int n = global::System.Math.Min(bytes.Length, (MaxChars - 1) * size);
+            global::System.Runtime.InteropServices.Marshal.Copy(bytes, 0, Buffer, n);
+            for (int k = 0; k < size; k++) global::System.Runtime.InteropServices.Marshal.WriteByte(Buffer, n + k, 0);
+        }
+
+        public static int SHGetDesktopFolder(ref IShellFolder ppshf) { ppshf = new TStandInDesktopFolder(); return 0; }
         public static int SHGetMalloc(ref IMalloc ppMalloc) { ppMalloc = null; return E_FAIL; }
-        /// <summary>Plain: no folder dialog is shown; the answer is Cancel (no ID).</summary>
-        public static global::System.IntPtr SHBrowseForFolder(ref _browseinfo lpbi) { return global::System.IntPtr.Zero; }
+        /// <summary>
+        /// Opens the folder browser (no window is drawn here): the callback gets BFFM_INITIALIZED with the browser's
+        /// window, and the messages it sends to it choose the folder, as a user would. The browser then closes with
+        /// OK on the chosen folder and returns its item ID list (its name in pszDisplayName), or with Cancel
+        /// (IntPtr.Zero) when none was chosen or it was cancelled.
+        /// </summary>
+        public static global::System.IntPtr SHBrowseForFolder(ref _browseinfo lpbi)
+        {
+            TStandInFolderBrowser b = new TStandInFolderBrowser { Info = lpbi, Title = "" };
+            b.Handle = global::Borland.Vcl.Windows.Unit.CreateUtilWindow(b.WndProc);
+            try
+            {
+                b.Notify(BFFM_INITIALIZED, global::System.IntPtr.Zero);
+                if (b.Cancelled || b.Selected == null) return global::System.IntPtr.Zero;
+                if (lpbi.pszDisplayName != global::System.IntPtr.Zero)
+                    WriteAuto(global::System.IO.Path.GetFileName(b.Selected.TrimEnd(global::System.IO.Path.DirectorySeparatorChar)), lpbi.pszDisplayName, 260);
+                return PidlOf(b.Selected);
+            }
+            finally { global::Borland.Vcl.Windows.Unit.DestroyWindow(b.Handle); }
+        }
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }

@@ -1,7 +1,9 @@
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Types;
 using Xunit;
+using System.IO;
 using ZALNETOR.Vcl.LMDHTMLUnit;
+using ZALNETOR.Vcl.ZALNETORBrowseDlg;
 using ZALNETOR.Vcl.ZALNETORButtonBase;
 using ZALNETOR.Vcl.ZALNETORGlyph;
 using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
@@ -71,6 +73,38 @@ namespace ZALNETOR.Tests
             Assert.True(data.SelectedItem.IsLink);
             Assert.Equal("menu", data.SelectedItem.LinkRef);
             render.Free();
+        }
+
+        [Fact]
+        public void BrowseDialog_IsBuiltFromItsSettings_AndReturnsTheFolderTheUserChose()
+        {
+            string start = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "p7rest-start")).FullName;
+            string chosen = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "p7rest-chosen")).FullName;
+            var dlg = new TLMDBrowseDlg(null);
+            dlg.CaptionTitle = "Pick a folder";
+            dlg.SelectedFolder = start;
+            string seen = null;
+            dlg.OnSelectionChanged += (Sender, hWnd, APath, Item) => seen = APath;
+            // The user picks another folder while the browser is open.
+            dlg.OnInit += Sender => dlg.SelectedFolder = chosen;
+
+            Assert.True(dlg.Execute());
+            Assert.Equal(chosen, dlg.SelectedFolder);
+            Assert.Equal("p7rest-chosen", dlg.SelectedName);
+            Assert.Equal(chosen, seen);
+            // doShowPath (a default option) shows the selection in the status text.
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORShrunkFileName(chosen, 40), dlg.StatusText);
+        }
+
+        [Fact]
+        public void BrowseDialog_ClosedByTheUser_ReturnsNoFolder()
+        {
+            var dlg = new TLMDBrowseDlg(null);
+            dlg.SelectedFolder = Path.GetTempPath();
+            dlg.OnSelectionChanged += (Sender, hWnd, APath, Item) =>
+                Borland.Vcl.Windows.Unit.SendMessage(hWnd, (uint)Borland.Vcl.Messages.Unit.WM_CLOSE, 0, 0);
+            Assert.False(dlg.Execute());
+            Assert.Equal(System.IntPtr.Zero, dlg.SelectedItemID);
         }
     }
 }

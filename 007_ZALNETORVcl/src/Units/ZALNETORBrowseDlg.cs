@@ -1,6 +1,4 @@
-namespace ZALNETOR.Vcl.Units {
-    using Borland.Vcl;
-    using Borland.Vcl.Units;
+namespace ZALNETOR.Vcl.ZALNETORBrowseDlg {
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
@@ -9,7 +7,7 @@ namespace ZALNETOR.Vcl.Units {
     /// Holds the folder browse dialog unit and a helper that converts a shell item list into a file
     /// system path.
     /// </summary>
-    public sealed class ZALNETORBrowseDlg {
+    public sealed class Unit {
         /// <summary>
         /// Length limit for a path shown in status text, in characters.
         /// </summary>
@@ -18,28 +16,27 @@ namespace ZALNETOR.Vcl.Units {
         /// <summary>
         /// Forces the shell, COM and file control units to initialise before this unit's body.
         /// </summary>
-        static ZALNETORBrowseDlg() {
-            RuntimeHelpers.RunClassConstructor(typeof(ZALNETORBrowseDlg).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(System).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Classes).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Forms).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(ShlObj).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(ZALNETORClass).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(ZALNETORCustomComponent).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(ZALNETORShUtils).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(ZALNETORTypes).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(ShellAPI).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(ComObj).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(ActiveX).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(SysUtils).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Messages).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(FileCtrl).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(ZALNETORProcs).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(ZALNETORUtils).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Types).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(Controls).TypeHandle);
-            ZALNETORBrowseDlg.ua();
+        static Unit() {
+            RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.System.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Windows.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Classes.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Forms.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.ShlObj.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORClass.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORCustomComponent.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORShUtils.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.ShellAPI.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.ActiveX.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.SysUtils.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Messages.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.FileCtrl.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORProcs.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORUtils.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Types.Unit).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Vcl.Controls.Unit).TypeHandle);
+            Unit.ua();
         }
 
         /// <summary>
@@ -53,7 +50,7 @@ namespace ZALNETOR.Vcl.Units {
             // Unicode system that is 520 bytes.
             nint num = Marshal.AllocHGlobal(260 * Marshal.SystemDefaultCharSize);
             try {
-                ShlObj.SHGetPathFromIDList(aValue, num);
+                global::Borland.Vcl.ShlObj.Unit.SHGetPathFromIDList(aValue, num);
                 // PtrToStringAuto reads with the same character size that was used to size the
                 // buffer, so the width the buffer was allocated with matches the width it is
                 // decoded with.
