@@ -4,7 +4,10 @@ using Borland.Vcl.Types;
 using System.IO;
 using ZALNETOR.Vcl.LMDHTMLUnit;
 using ZALNETOR.Vcl.ZALNETORBrowseDlg;
+using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
 using ZALNETOR.Vcl.ZALNETORButtonBase;
+using ZALNETOR.Vcl.ZALNETORFillObject;
+using ZALNETOR.Vcl.ZALNETORGradient;
 using ZALNETOR.Vcl.ZALNETORGlyph;
 using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
 using ZALNETOR.Vcl.ZALNETORGraph;
@@ -73,6 +76,68 @@ namespace RuntimeExample
             dlg.OnInit += Sender => { Console.WriteLine("  browser open on " + dlg.SelectedFolder + "; the user picks " + chosen); dlg.SelectedFolder = chosen; };
             bool ok = dlg.Execute();
             Console.WriteLine("Execute: " + ok + ", folder " + dlg.SelectedFolder + " (name " + dlg.SelectedName + "), status text '" + dlg.StatusText + "'");
+        }
+
+        static string Hex(TColor c) { return ((int)c).ToString("X6"); }
+
+        /// <summary>Paints a red-to-blue gradient, then a fill object with a brush, a gradient and a tiled bitmap on a bitmap's canvas.</summary>
+        public static void GradientAndFill()
+        {
+            var g = new TLMDGradient(null);
+            g.Color = TColor.clRed;
+            g.EndColor = TColor.clBlue;
+            g.Style = TLMDGradientStyle.gstHorizontal;
+            var b = new TBitmap(100, 10);
+            g.PaintGradient(b.Canvas, new TRect(0, 0, 100, 10));
+            Console.WriteLine("gradient of " + (int)g.ColorCount + " colours: left " + Hex(b.Canvas.get_Pixels(0, 5)) + ", middle " + Hex(b.Canvas.get_Pixels(50, 5)) + ", right " + Hex(b.Canvas.get_Pixels(99, 5)));
+
+            var f = new TLMDFillObject(null);
+            f.Style = TLMDFillStyle.sfBrush;
+            f.Brush.Color = TColor.clYellow;
+            b = new TBitmap(20, 20);
+            Console.WriteLine("brush fill: " + f.FillCanvas(b.Canvas, new TRect(5, 5, 15, 15), TColor.clWhite) + ", inside " + Hex(b.Canvas.get_Pixels(10, 10)) + ", outside " + Hex(b.Canvas.get_Pixels(2, 2)));
+            f.Style = TLMDFillStyle.sfGradient;
+            f.Gradient.Color = TColor.clLime;
+            f.Gradient.EndColor = TColor.clBlack;
+            f.Gradient.Style = TLMDGradientStyle.gstHorizontal;
+            b = new TBitmap(100, 10);
+            Console.WriteLine("gradient fill: " + f.FillCanvas(b.Canvas, new TRect(0, 0, 100, 10), TColor.clWhite) + ", left " + Hex(b.Canvas.get_Pixels(0, 5)) + ", right " + Hex(b.Canvas.get_Pixels(99, 5)));
+            var tile = new TBitmap(4, 4);
+            tile.Canvas.Brush.Color = TColor.clRed;
+            tile.Canvas.FillRect(new TRect(0, 0, 4, 4));
+            tile.Canvas.Brush.Color = TColor.clBlue;
+            tile.Canvas.FillRect(new TRect(0, 0, 2, 4));
+            f.Style = TLMDFillStyle.sfBitmap;
+            f.Bitmap = tile;
+            f.TileMode = TLMDTileMode.tmTile;
+            b = new TBitmap(12, 4);
+            string row = "";
+            f.FillCanvas(b.Canvas, new TRect(0, 0, 12, 4), TColor.clWhite);
+            for (int x = 0; x < 12; x++) row += b.Canvas.get_Pixels(x, 1) == TColor.clBlue ? "B" : b.Canvas.get_Pixels(x, 1) == TColor.clRed ? "R" : ".";
+            Console.WriteLine("tiled bitmap fill, one row: " + row);
+        }
+
+        /// <summary>Applies a bitmap effect object (invert, then a horizontal flip) to a copy of a bitmap.</summary>
+        public static void BitmapEffectObject()
+        {
+            var src = new TBitmap(4, 4);
+            src.PixelFormat = TPixelFormat.pf24bit;
+            src.Canvas.Brush.Color = TColor.clRed;
+            src.Canvas.FillRect(new TRect(0, 0, 4, 4));
+            src.Canvas.Brush.Color = TColor.clBlue;
+            src.Canvas.FillRect(new TRect(0, 0, 2, 4));
+            var effect = new TLMDBitmapEffectObject(null);
+            effect.Invert = true;
+            var dst = new TBitmap(4, 4);
+            dst.PixelFormat = TPixelFormat.pf24bit;
+            effect.DrawCopy(src, dst);
+            Console.WriteLine("inverted copy: (1,1) " + dst.Canvas.get_Pixels(1, 1) + ", (2,1) " + dst.Canvas.get_Pixels(2, 1));
+            effect.Invert = false;
+            effect.FlipHorizontal = true;
+            dst = new TBitmap(4, 4);
+            dst.PixelFormat = TPixelFormat.pf24bit;
+            effect.DrawCopy(src, dst);
+            Console.WriteLine("flipped copy: (0,1) " + dst.Canvas.get_Pixels(0, 1) + ", (2,1) " + dst.Canvas.get_Pixels(2, 1));
         }
     }
 }

@@ -4,7 +4,10 @@ using Xunit;
 using System.IO;
 using ZALNETOR.Vcl.LMDHTMLUnit;
 using ZALNETOR.Vcl.ZALNETORBrowseDlg;
+using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
 using ZALNETOR.Vcl.ZALNETORButtonBase;
+using ZALNETOR.Vcl.ZALNETORFillObject;
+using ZALNETOR.Vcl.ZALNETORGradient;
 using ZALNETOR.Vcl.ZALNETORGlyph;
 using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
 using ZALNETOR.Vcl.ZALNETORGraph;
@@ -105,6 +108,108 @@ namespace ZALNETOR.Tests
                 Borland.Vcl.Windows.Unit.SendMessage(hWnd, (uint)Borland.Vcl.Messages.Unit.WM_CLOSE, 0, 0);
             Assert.False(dlg.Execute());
             Assert.Equal(System.IntPtr.Zero, dlg.SelectedItemID);
+        }
+
+        [Fact]
+        public void Gradient_PaintsFromItsColorToItsEndColorInItsDirection()
+        {
+            var g = new TLMDGradient(null);
+            g.Color = TColor.clRed;
+            g.EndColor = TColor.clBlue;
+            g.Style = TLMDGradientStyle.gstHorizontal;
+            var b = new TBitmap(100, 10);
+            g.PaintGradient(b.Canvas, new TRect(0, 0, 100, 10));
+            Assert.Equal(TColor.clRed, b.Canvas.get_Pixels(0, 5));
+            Assert.Equal(TColor.clBlue, b.Canvas.get_Pixels(99, 5));
+            // 16 bands (ColorCount): the middle one lies halfway, and a band is the same from top to bottom.
+            Assert.Equal((TColor)0x880077, b.Canvas.get_Pixels(50, 5));
+            Assert.Equal(b.Canvas.get_Pixels(50, 5), b.Canvas.get_Pixels(50, 0));
+
+            g.Style = TLMDGradientStyle.gstVertical;
+            b = new TBitmap(10, 100);
+            g.PaintGradient(b.Canvas, new TRect(0, 0, 10, 100));
+            Assert.Equal(TColor.clRed, b.Canvas.get_Pixels(5, 0));
+            Assert.Equal(TColor.clBlue, b.Canvas.get_Pixels(5, 99));
+        }
+
+        [Fact]
+        public void FillObject_FillsWithItsBrush_OrItsShapeFillsGradient()
+        {
+            var f = new TLMDFillObject(null);
+            f.Style = TLMDFillStyle.sfBrush;
+            f.Brush.Color = TColor.clYellow;
+            var b = new TBitmap(20, 20);
+            Assert.True(f.FillCanvas(b.Canvas, new TRect(5, 5, 15, 15), TColor.clWhite));
+            Assert.Equal(TColor.clYellow, b.Canvas.get_Pixels(10, 10));
+            Assert.Equal(TColor.clWhite, b.Canvas.get_Pixels(2, 2));
+
+            f.Style = TLMDFillStyle.sfGradient;
+            f.Gradient.Color = TColor.clLime;
+            f.Gradient.EndColor = TColor.clBlack;
+            f.Gradient.Style = TLMDGradientStyle.gstHorizontal;
+            b = new TBitmap(100, 10);
+            Assert.True(f.FillCanvas(b.Canvas, new TRect(0, 0, 100, 10), TColor.clWhite));
+            Assert.Equal(TColor.clLime, b.Canvas.get_Pixels(0, 5));
+            Assert.Equal(TColor.clBlack, b.Canvas.get_Pixels(99, 5));
+        }
+
+        [Fact]
+        public void ShapeFillBitmap_IsTiledOrCentred_AndAnEmptyOneOnlyFillsTheBackground()
+        {
+            var tile = new TBitmap(4, 4);
+            tile.Canvas.Brush.Color = TColor.clRed;
+            tile.Canvas.FillRect(new TRect(0, 0, 4, 4));
+            tile.Canvas.Brush.Color = TColor.clBlue;
+            tile.Canvas.FillRect(new TRect(0, 0, 2, 4));
+            var f = new TLMDFillObject(null);
+            f.Style = TLMDFillStyle.sfBitmap;
+            f.Bitmap = tile;
+            f.TileMode = TLMDTileMode.tmTile;
+            var b = new TBitmap(12, 4);
+            Assert.True(f.FillCanvas(b.Canvas, new TRect(0, 0, 12, 4), TColor.clWhite));
+            Assert.Equal(TColor.clBlue, b.Canvas.get_Pixels(8, 1));
+            Assert.Equal(TColor.clRed, b.Canvas.get_Pixels(11, 1));
+
+            f.TileMode = TLMDTileMode.tmCenter;
+            b = new TBitmap(12, 4);
+            Assert.True(f.FillCanvas(b.Canvas, new TRect(0, 0, 12, 4), TColor.clWhite));
+            Assert.Equal(TColor.clWhite, b.Canvas.get_Pixels(1, 1));
+            Assert.Equal(TColor.clBlue, b.Canvas.get_Pixels(4, 1));
+
+            f.Bitmap = new TBitmap();
+            b = new TBitmap(12, 4);
+            Assert.False(f.FillCanvas(b.Canvas, new TRect(0, 0, 12, 4), TColor.clGreen));
+            Assert.Equal(TColor.clGreen, b.Canvas.get_Pixels(1, 1));
+        }
+
+        [Fact]
+        public void BitmapEffectObject_AppliesItsEffectsToTheCopy()
+        {
+            var src = new TBitmap(4, 4);
+            src.PixelFormat = TPixelFormat.pf24bit;
+            src.Canvas.Brush.Color = TColor.clRed;
+            src.Canvas.FillRect(new TRect(0, 0, 4, 4));
+            src.Canvas.Brush.Color = TColor.clBlue;
+            src.Canvas.FillRect(new TRect(0, 0, 2, 4));
+            var effect = new TLMDBitmapEffectObject(null);
+            Assert.False(effect.Enabled());
+
+            effect.Invert = true;
+            var dst = new TBitmap(4, 4);
+            dst.PixelFormat = TPixelFormat.pf24bit;
+            effect.DrawCopy(src, dst);
+            Assert.True(effect.Enabled());
+            Assert.Equal(TColor.clYellow, dst.Canvas.get_Pixels(1, 1));
+            Assert.Equal(TColor.clAqua, dst.Canvas.get_Pixels(2, 1));
+
+            effect.Invert = false;
+            effect.FlipHorizontal = true;
+            dst = new TBitmap(4, 4);
+            dst.PixelFormat = TPixelFormat.pf24bit;
+            effect.DrawCopy(src, dst);
+            // The effects work on Width-1 x Height-1: columns 0..2 (blue, blue, red) come out mirrored.
+            Assert.Equal(TColor.clRed, dst.Canvas.get_Pixels(0, 1));
+            Assert.Equal(TColor.clBlue, dst.Canvas.get_Pixels(2, 1));
         }
     }
 }
