@@ -270,6 +270,7 @@ namespace Borland.Vcl.Controls
         public bool stored_Enabled() { return true; }
         public bool stored_Font() { return true; }
         public bool stored_ShowHint() { return true; }
+        public bool stored_Hint() { return true; }
         public bool stored_Visible() { return true; }
         public bool stored_OnClick() { return true; }
         public bool stored_Anchors() { return true; }

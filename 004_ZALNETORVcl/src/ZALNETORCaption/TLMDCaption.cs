@@ -81,7 +81,7 @@ namespace ZALNETOR.Vcl.ZALNETORCaption
             FFont = new TFont();
             FFont.OnChange = FontChanged;
             FFontFx = new TLMDFxCaption(null);
-            FFontFx.OnChange = FontChanged;
+            FFontFx.set_OnChange(FontChanged);
             FAlignment = TLMDAlignment.agCenter;
             FMultiLine = false;
         }
@@ -92,9 +92,9 @@ namespace ZALNETOR.Vcl.ZALNETORCaption
                 // A rotated angle needs a TrueType font: if the font itself changed, the rotation
                 // is reset to none; if the effects changed, the font is switched to Arial instead.
                 // Both paths re-enter this handler through OnChange.
-                if (FontFX.Angle != TLMDAngle.AntiClock0 && !ZALNETORUtils.Unit.ZALNETORIsTrueTypeFont(Font))
+                if (FontFX.Angle != TLMDAngle.MinValue && !ZALNETORUtils.Unit.ZALNETORIsTrueTypeFont(Font))
                     if (Equals(Sender, FFont))
-                        FontFX.Angle = TLMDAngle.AntiClock0;
+                        FontFX.Angle = TLMDAngle.MinValue;
                     else
                         FFont.Name = "Arial";
             }
@@ -127,7 +127,7 @@ namespace ZALNETOR.Vcl.ZALNETORCaption
                 FFont.Size = aFontSize;
             FFont.Color = aFontColor;
             FDefault = true;
-            OnChange = aNotify;
+            set_OnChange(aNotify);
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace ZALNETOR.Vcl.ZALNETORCaption
         {
             if (!Disposed_)
             {
-                FFontFx.OnChange = null;
+                FFontFx.set_OnChange(null);
                 FFont.OnChange = null;
                 FFont.Free();
                 FFontFx.Free();
@@ -181,29 +181,29 @@ namespace ZALNETOR.Vcl.ZALNETORCaption
             // R is only filled for stencil drawing; pos packs an offset, low word for X and high
             // word for Y, e.g. pos 0x00050003 shifts the rectangle 3 right and 5 down. Zero keeps
             // aRect unmoved.
-            if (((int) extflags & (1 << (int) TLMDDrawTextStyle.DrawStencil)) != 0)
+            if (((int) extflags & (1 << (int) TLMDDrawTextStyle.dtClip)) != 0)
                 if (pos == 0)
                     R = aRect;
                 else R = TRect.Bounds((ushort) pos + aRect.Left, Borland.Vcl.Windows.Unit.HiWord((uint) pos) + aRect.Top, aRect.Right - aRect.Left, aRect.Bottom - aRect.Top) ;
             ushort Flags = (ushort) (Borland.Vcl.Windows.Unit.DT_WORDBREAK | Borland.Vcl.Windows.Unit.DT_EXPANDTABS | ZALNETORGraph.Unit.TLMDALIGNFLAGS[(int) FAlignment]);
             // Without the DrawAll style, ampersands are printed literally instead of marking an
             // accelerator underline.
-            if (((int) extflags & (1 << (int) TLMDDrawTextStyle.DrawAll)) == 0)
+            if (((int) extflags & (1 << (int) TLMDDrawTextStyle.dtAccelChar)) == 0)
                 Flags = (ushort) (Flags | Borland.Vcl.Windows.Unit.DT_NOPREFIX);
             // Rotated text is always drawn on one line, whatever MultiLine says, and left
             // alignment needs no rectangle adjustment.
             if ((int) FFontFx.Angle > 0)
             {
                 Flags = (ushort) (Flags | Borland.Vcl.Windows.Unit.DT_SINGLELINE);
-                if (FAlignment != TLMDAlignment.HAlLeft)
-                    aRect = ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(FAlignment, aCaption, FFontFx, aRect, FFont, FMultiLine, ((int) extflags & (1 << (int) TLMDDrawTextStyle.DrawAll)) != 0, Flags);
+                if (FAlignment != TLMDAlignment.agTopLeft)
+                    aRect = ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(FAlignment, aCaption, FFontFx, aRect, FFont, FMultiLine, ((int) extflags & (1 << (int) TLMDDrawTextStyle.dtAccelChar)) != 0, Flags);
             }
             else 
             	if (!FMultiLine)
                 		Flags = (ushort) (Flags | Borland.Vcl.Windows.Unit.DT_SINGLELINE);
             	else 
-            	if (FAlignment >= TLMDAlignment.HACenter)
-                    aRect = ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(FAlignment, aCaption, FFontFx, aRect, FFont, FMultiLine, ((int) extflags & (1 << (int) TLMDDrawTextStyle.DrawAll)) != 0, Flags);
+            	if (FAlignment >= TLMDAlignment.agCenterLeft)
+                    aRect = ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(FAlignment, aCaption, FFontFx, aRect, FFont, FMultiLine, ((int) extflags & (1 << (int) TLMDDrawTextStyle.dtAccelChar)) != 0, Flags);
             aCanvas.Brush.Style = TBrushStyle.bsClear;
             aCanvas.Brush.Color = BackColor;
             aCanvas.Font = FFont;

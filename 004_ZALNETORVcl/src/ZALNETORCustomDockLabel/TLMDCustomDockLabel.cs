@@ -348,7 +348,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
                         IntPtr resultofGWL_WNDPROC = (IntPtr)Borland.Vcl.Windows.Unit.GetWindowLong(FControl.Handle, GWL_WNDPROC);
                         FWndProcOldTemp = resultofGWL_WNDPROC;
                         FWndProcOld = FWndProcOldTemp;
-                        Borland.Vcl.Windows.Unit.SetWindowLong(FControl.Handle, GWL_WNDPROC,
+                        Borland.Vcl.Windows.Unit.SetWindowLong((uint)FControl.Handle, GWL_WNDPROC,
                                                                FWndProc);
                     }
                     catch (Exception)
@@ -375,7 +375,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
                     {
                         if (FControl.HandleAllocated())
                         {
-                            Borland.Vcl.Windows.Unit.SetWindowLong(FControl.Handle, GWL_WNDPROC,
+                            Borland.Vcl.Windows.Unit.SetWindowLong((uint)FControl.Handle, GWL_WNDPROC,
                                                                (int)FWndProcOld);
                         }
                     }
@@ -491,7 +491,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
                     // The previous window procedure runs first, so the control handles every
                     // message normally before the label reacts. Message.Result comes from the
                     // original handler unless a case below replaces it.
-                    Message.Result = Borland.Vcl.Windows.Unit.CallWindowProc(FWndProcOld, FControl.Handle,
+                    Message.Result = Borland.Vcl.Windows.Unit.CallWindowProc(FWndProcOld, (uint)FControl.Handle,
                                           (uint)Message.Msg, Message.WParam, Message.LParam);
                 }
                 switch (Message.Msg)
@@ -499,13 +499,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
                     case ZALNETOR_TEST_DOCKING: 
                         // Answer the docking probe with a non-zero value so a second label calling
                         // SetControl on this control gets a dock error.
-                        Message.Result = 9999;
+                        Message.Result = (IntPtr)9999;
                         break;
                     case WM_ENABLE: 
                         TWMEnable enableMsg = new TWMEnable(Message);
                         // The label follows the control's enabled state whenever the control
                         // receives WM_ENABLE.
-                        Enabled = enableMsg.Enabled != 0;
+                        Enabled = enableMsg.Enabled;
                         break;
                     case WM_DESTROY:
                         // Once the control's window is destroyed, its GWL_WNDPROC slot can no
@@ -534,7 +534,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
                             {
 
                                 TWMShowWindow showMsg = new TWMShowWindow(Message);
-                                if (showMsg.Show == 0)
+                                if ((int)showMsg.Show == 0)
                                 {
                                     Visible = false;
                                 }

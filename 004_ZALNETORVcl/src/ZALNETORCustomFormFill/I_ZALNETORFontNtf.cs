@@ -15,25 +15,6 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFormFill
         pcOwnerDraw = 2    /* TLMDPaintMode */
     }
 }
-namespace ZALNETOR.Vcl.ZALNETORShapeHint
-{
-    /// <summary>
-    /// Working state for shape-hint drawing. The uint fields hold native region handles stored as
-    /// unsigned 32-bit values.
-    /// </summary>
-    [StructLayout(LayoutKind.Auto)]
-    internal struct ShapeHintDrawState
-    {  /* Hidden record */
-        public Borland.Vcl.Graphics.TCanvas ACanvas;
-        /// <summary>
-        /// Native handles are kept as uint here, so they fit only in 32 bits.
-        /// </summary>
-        public uint LPntRgn;
-        public ZALNETOR.Vcl.ZALNETORCustomShapeHint.TLMDHintPosition AHintPosition;
-        public uint LRgnS;
-        public uint LRgn;
-    }
-}
 namespace ZALNETOR.Vcl.ZALNETORShadowFill
 {
     public enum TLMDShadowFillStyle : byte
@@ -41,65 +22,6 @@ namespace ZALNETOR.Vcl.ZALNETORShadowFill
         sfNone = 0,    /* TLMDShadowFillStyle */
         sfShadow = 1,    /* TLMDShadowFillStyle */
         sfFullShadow = 2    /* TLMDShadowFillStyle */
-    }
-}
-namespace ZALNETOR.Vcl.ZALNETORCustomShapeHint
-{
-    public enum TLMDHintStyle : byte
-    {
-        hsRect = 0,    /* TLMDHintStyle */
-        hsRoundRect = 1,    /* TLMDHintStyle */
-        hsEllipse = 2,    /* TLMDHintStyle */
-        hsNoseRect = 3,    /* TLMDHintStyle */
-        hsNoseRoundRect = 4,    /* TLMDHintStyle */
-        hsNoseEllipse = 5    /* TLMDHintStyle */
-    }
-    public enum TLMDHintPosition : byte
-    {
-        hpAboveLeft = 0,    /* TLMDHintPosition */
-        hpAboveRight = 1,    /* TLMDHintPosition */
-        hpBelowLeft = 2,    /* TLMDHintPosition */
-        hpBelowRight = 3    /* TLMDHintPosition */
-    }
-}
-namespace ZALNETOR.Vcl.ZALNETORShapeHint
-{
-    /// <summary>
-    /// Two corner coordinates, (x, y) and (x1, y1).
-    /// </summary>
-    [StructLayout(LayoutKind.Auto)]
-    internal struct ShapePoint
-    {  /* Hidden record */
-        public int x;
-        public int y;
-        public int x1;
-        public int y1;
-    }
-    /// <summary>
-    /// Geometry of a hint outline: its bounding rectangle, the arc start angle, and the start, end
-    /// and text points.
-    /// </summary>
-    [StructLayout(LayoutKind.Auto)]
-    internal struct ShapeHintGeometry
-    {  /* Hidden record */
-        public Borland.Vcl.Types.TPoint StartPoint;
-        public Borland.Vcl.Types.TRect aRect;
-        public ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle StartAngle;
-        public Borland.Vcl.Types.TPoint EndPoint;
-        public Borland.Vcl.Types.TPoint TextPoint;
-    }
-    /// <summary>
-    /// Hint bounds given as corners plus the start and end points.
-    /// </summary>
-    [StructLayout(LayoutKind.Auto)]
-    internal struct ShapeHintBounds
-    {  /* Hidden record */
-        public int x;
-        public int y;
-        public int x1;
-        public int y1;
-        public Borland.Vcl.Types.TPoint StartPoint;
-        public Borland.Vcl.Types.TPoint EndPoint;
     }
 }
 namespace ZALNETOR.Vcl.LMDSBtn
@@ -222,13 +144,6 @@ namespace ZALNETOR.Vcl.ZALNETORButtonPanel
     /// Btn is the index of SendBtn within the panel.
     /// </summary>
     public delegate void TLMDBtnClickEvent(object Sender, object SendBtn, int Btn);
-}
-namespace ZALNETOR.Vcl.ZALNETORCaption
-{
-    public enum CaptionStyle : byte
-    {
-        Default = 0
-    }
 }
 namespace ZALNETOR.Vcl.ZALNETORCaret
 {

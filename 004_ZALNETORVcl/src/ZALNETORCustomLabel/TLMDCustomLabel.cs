@@ -412,11 +412,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomLabel
         { 
             get
             {
-                return base.OnMouseEnter; 
+                return FOnMouseEnter; 
             }
             set
             {
-                base.OnMouseEnter = value;
+                FOnMouseEnter = value;
             }
         }
 
@@ -424,11 +424,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomLabel
         { 
             get
             {
-                return base.OnMouseExit; 
+                return FOnMouseExit; 
             }
             set
             {
-                base.OnMouseExit = value;
+                FOnMouseExit = value;
             }
         }
 
@@ -617,7 +617,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomLabel
 			// Layout and font handling are skipped while the component state's lowest bit is set;
 			// that bit also stops Paint and CorrectBounds, so the caption only reacts once it is
 			// clear.
-			if ((ComponentState & 1) == 0)
+			if ((ComponentState & TComponentState.csLoading) == 0)
 			{
                 // A change that comes from the label's own Font means the font was set here, so it
                 // stops following the parent font.
@@ -685,7 +685,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomLabel
 		{
 			// The Painting flag stops a paint from running inside another paint. While the state
 			// bit checked in FontChange is set, nothing is drawn at all.
-			if (Painting || (ComponentState & 1) != 0)
+			if (Painting || (ComponentState & TComponentState.csLoading) != 0)
 				return;
 
 			if (GetEmpty())
@@ -744,7 +744,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomLabel
 						if ((uint)(FFontFx.Angle) > 0)
 						{
 							aFlags |= 32;
-							if (Alignment != TLMDAlignment.taLeftJustify)
+							if (Alignment != TLMDAlignment.agTopLeft)
 								aRect = ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(Alignment, Caption, FFontFx, aRect, Font, MultiLine, ShowAccelChar, aFlags);
 						}
 						else
@@ -795,9 +795,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomLabel
 		public TLMDCustomLabel(Component AOwner) : base(AOwner)
 		{			
 			FBevel = new ZALNETORBevel.TLMDBevel(null);
-            FBevel.OnChange = GetChange;			
+            FBevel.set_OnChange(GetChange);			
 			FFontFx = new LMDFXCaption.TLMDFxCaption(null);
-            FFontFx.OnChange = FontChange;			
+            FFontFx.set_OnChange(FontChange);			
 		}
 
 		/// <summary>
@@ -810,8 +810,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomLabel
 			{
 				// The handlers are detached before the objects are freed, so freeing them cannot
 				// call back into a label that is half destroyed.
-				FBevel.OnChange = null;
-				FFontFx.OnChange = null;
+				FBevel.set_OnChange(null);
+				FFontFx.set_OnChange(null);
 				// FreeAndNil takes an object reference, so each field is copied out, freed and
 				// then written back. This leaves both fields null after destruction.
 				object aFontFx = FFontFx;
@@ -831,7 +831,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomLabel
 		/// </summary>
 		override public void  CorrectBounds()
 		{
-			if (Align == 0 && AutoSize && (ComponentState & 1) == 0)
+			if (Align == 0 && AutoSize && (ComponentState & TComponentState.csLoading) == 0)
 			{
 				int aFlags;
                 Borland.Vcl.Types.TRect iRect = ClientRect;

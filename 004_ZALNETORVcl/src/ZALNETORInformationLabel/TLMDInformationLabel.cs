@@ -54,8 +54,8 @@ namespace ZALNETOR.Vcl.ZALNETORInformationLabel
             FFont3D.Assign(aValue);
         }
         /// <summary>
-        /// Changing Info also picks the refresh rate. Hour, minute and second poll every 250 ms, so
-        /// a change shows within a quarter second. DATE_Time polls once a second. Every other type
+        /// Changing Info also picks the refresh rate. The lock-key states poll every 250 ms, so
+        /// a change shows within a quarter second. The current date and time polls once a second. Every other type
         /// is read only on repaint and needs no timer.
         /// </summary>
         internal void SetInfo(TLMDInfoType aValue)
@@ -65,9 +65,9 @@ namespace ZALNETOR.Vcl.ZALNETORInformationLabel
                 FInfo = aValue;
                 switch (FInfo)
                 {
-                    case TLMDInfoType.TIME_Hour:
-                    case TLMDInfoType.TIME_Min:
-                    case TLMDInfoType.TIME_Sec:
+                    case TLMDInfoType.itNumLock:
+                    case TLMDInfoType.itCapsLock:
+                    case TLMDInfoType.itScroll:
                         {
                             // This overwrites the interval that SetUseGlobalTimer chose. Whichever
                             // of the two setters runs last decides the interval.
@@ -76,7 +76,7 @@ namespace ZALNETOR.Vcl.ZALNETORInformationLabel
                             break;
                         }
 
-                    case TLMDInfoType.DATE_Time:
+                    case TLMDInfoType.itCurrentDateTime:
                         {
                             FTimerID.Interval = 1000;
                             FTimerID.Enabled = true;
@@ -122,8 +122,8 @@ namespace ZALNETOR.Vcl.ZALNETORInformationLabel
             }
         }
         /// <summary>
-        /// Only a DATE_Time label shows this format, so other types skip the resize and repaint.
-        /// The new value is still stored for a later switch to DATE_Time. Null and "" count as
+        /// Only a current date/time label shows this format, so other types skip the resize and repaint.
+        /// The new value is still stored for a later switch to the current date/time. Null and "" count as
         /// equal.
         /// </summary>
         internal void SetDateTimeFormat([TLMDDateTimeFormat] string aValue)
@@ -133,7 +133,7 @@ namespace ZALNETOR.Vcl.ZALNETORInformationLabel
                 FDateTimeFormat = aValue;
                 switch (FInfo)
                 {
-                    case TLMDInfoType.DATE_Time:
+                    case TLMDInfoType.itCurrentDateTime:
                         GetChange(null);
                         break;
                 }
@@ -150,23 +150,26 @@ namespace ZALNETOR.Vcl.ZALNETORInformationLabel
                 FNumberFormat = aValue;
                 switch (FInfo)
                 {
-                    case TLMDInfoType.MEMINFO_TotalPH:
-                    case TLMDInfoType.MEMINFO_FreePH:
-                    case TLMDInfoType.MEMINFO_UsedPH:
-                    case TLMDInfoType.MEMINFO_TotalVM:
-                    case TLMDInfoType.MEMINFO_FreeVM:
-                    case TLMDInfoType.MEMINFO_UsedVM:
-                    case TLMDInfoType.MEMINFO_TotalPageFIle:
-                    case TLMDInfoType.MEMINFO_TotalVirtual:
-                    case TLMDInfoType.MEMINFO_UsedVirtual:
-                    case TLMDInfoType.MEMINFO_Freevirtual:
-                    case TLMDInfoType.FULLVERSIONMAJOR:
-                    case TLMDInfoType.FULLVERSIONMINOR:
-                    case TLMDInfoType.FULLVERSIONRELEASE:
-                    case TLMDInfoType.FULLVERSIONBUILD:
-                    case TLMDInfoType.TOTAL_PhysicalMemory:
-                    case TLMDInfoType.AVAILABLE_PhysicalMemory:
-                    case TLMDInfoType.Remaining_KeyExpDay:
+                    case TLMDInfoType.itCurrentDiskFree32:
+                    case TLMDInfoType.itCurrentDiskSize32:
+                    case TLMDInfoType.itVersion:
+                    case TLMDInfoType.itColorDepth:
+                    case TLMDInfoType.itScreenSaverDelay:
+                    case TLMDInfoType.itMemSize:
+                    case TLMDInfoType.itFreeSysRes:
+                    case TLMDInfoType.itFreeGDIRes:
+                    case TLMDInfoType.itFreeUserRes:
+                    case TLMDInfoType.itMajorVerNr32:
+                    case TLMDInfoType.itBuildNr32:
+                    case TLMDInfoType.itMemLoaded32:
+                    case TLMDInfoType.itMemFree32:
+                    case TLMDInfoType.itMemPageFree32:
+                    case TLMDInfoType.itMemPageTotal32:
+                    case TLMDInfoType.itMemVirtFree32:
+                    case TLMDInfoType.itMemVirtTotal32:
+                    case TLMDInfoType.itPlatformID32:
+                    case TLMDInfoType.itProcessorCont32:
+                    case TLMDInfoType.itDOSVersion:
                         GetChange(null);
                         break;
                 }
@@ -270,10 +273,10 @@ namespace ZALNETOR.Vcl.ZALNETORInformationLabel
             infoText = ZALNETOR.Vcl.ZALNETORSysIn.Unit.GetSystemInfoString(FInfo, FDivide, FDateTimeFormat);
             switch (FInfo)
             {
-                case  TLMDInfoType.TIME_Hour:
-                case  TLMDInfoType.TIME_Min:
-                case  TLMDInfoType.TIME_Sec:
-                case  TLMDInfoType.DATE_Time:
+                case  TLMDInfoType.itNumLock:
+                case  TLMDInfoType.itCapsLock:
+                case  TLMDInfoType.itScroll:
+                case  TLMDInfoType.itCurrentDateTime:
                     // timerinv is set only by GetTimer, so the unchanged-value check applies to
                     // timer ticks alone. Paint and CorrectBounds always get true and always draw.
                     if (timerinv)
@@ -285,23 +288,26 @@ namespace ZALNETOR.Vcl.ZALNETORInformationLabel
             }
             switch (FInfo)
             {
-                case (TLMDInfoType.MEMINFO_TotalPH):
-                case (TLMDInfoType.MEMINFO_FreePH):
-                case (TLMDInfoType.MEMINFO_UsedPH):
-                case (TLMDInfoType.MEMINFO_TotalVM):
-                case (TLMDInfoType.MEMINFO_FreeVM):
-                case (TLMDInfoType.MEMINFO_UsedVM):
-                case (TLMDInfoType.MEMINFO_TotalPageFIle):
-                case (TLMDInfoType.MEMINFO_TotalVirtual):
-                case (TLMDInfoType.MEMINFO_UsedVirtual):
-                case (TLMDInfoType.MEMINFO_Freevirtual):
-                case (TLMDInfoType.FULLVERSIONMAJOR):
-                case (TLMDInfoType.FULLVERSIONMINOR):
-                case (TLMDInfoType.FULLVERSIONRELEASE):
-                case (TLMDInfoType.FULLVERSIONBUILD):
-                case (TLMDInfoType.TOTAL_PhysicalMemory):
-                case (TLMDInfoType.AVAILABLE_PhysicalMemory):
-                case (TLMDInfoType.Remaining_KeyExpDay):
+                case (TLMDInfoType.itCurrentDiskFree32):
+                case (TLMDInfoType.itCurrentDiskSize32):
+                case (TLMDInfoType.itVersion):
+                case (TLMDInfoType.itColorDepth):
+                case (TLMDInfoType.itScreenSaverDelay):
+                case (TLMDInfoType.itMemSize):
+                case (TLMDInfoType.itFreeSysRes):
+                case (TLMDInfoType.itFreeGDIRes):
+                case (TLMDInfoType.itFreeUserRes):
+                case (TLMDInfoType.itMajorVerNr32):
+                case (TLMDInfoType.itBuildNr32):
+                case (TLMDInfoType.itMemLoaded32):
+                case (TLMDInfoType.itMemFree32):
+                case (TLMDInfoType.itMemPageFree32):
+                case (TLMDInfoType.itMemPageTotal32):
+                case (TLMDInfoType.itMemVirtFree32):
+                case (TLMDInfoType.itMemVirtTotal32):
+                case (TLMDInfoType.itPlatformID32):
+                case (TLMDInfoType.itProcessorCont32):
+                case (TLMDInfoType.itDOSVersion):
                     // A null or empty NumberFormat leaves the raw text from GetSystemInfoString as
                     // it is.
                     if (!string.IsNullOrEmpty(FNumberFormat))
@@ -352,7 +358,7 @@ namespace ZALNETOR.Vcl.ZALNETORInformationLabel
                         if (!MultiLine)
                             flags |= DT_SINGLELINE;
                         else
-                            if (Alignment == TLMDAlignment.taCenterVert || Alignment == TLMDAlignment.taRightJustifyVert)
+                            if (Alignment >= TLMDAlignment.agCenterLeft)
                             rect = ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(Alignment, s, FFont3D, rect, Font, MultiLine, ShowAccelChar, flags);
                         // DT_EXPANDTABS lets the tabs inserted by ReturnCaption line up as
                         // columns.
@@ -391,9 +397,9 @@ namespace ZALNETOR.Vcl.ZALNETORInformationLabel
             FFont3D = new TLMD3DCaption(null);
             // Changes to the 3D settings or the bevel call back into the control, so editing them
             // in the designer resizes and repaints it.
-            FFont3D.OnChange = FontChange;
+            FFont3D.set_OnChange(FontChange);
             FBevel = new TLMDBevel(null);
-            FBevel.OnChange = GetChange;
+            FBevel.set_OnChange(GetChange);
             FTimerID = new TLMDTimer(1000, GetTimer, false, false);
         }
         /// <summary>
@@ -410,11 +416,11 @@ namespace ZALNETOR.Vcl.ZALNETORInformationLabel
                 FTimerID = instance as TLMDTimer;
                 // OnChange is unhooked before each free, so freeing the object cannot call back
                 // into this control while it is being destroyed.
-                FFont3D.OnChange = null;
+                FFont3D.set_OnChange(null);
                 instance = FFont3D;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref instance);
                 FFont3D = instance as TLMD3DCaption;
-                FBevel.OnChange = null;
+                FBevel.set_OnChange(null);
                 instance = FBevel;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref instance);
                 FBevel = instance as TLMDBevel;
@@ -606,7 +612,7 @@ namespace ZALNETOR.Vcl.ZALNETORInformationLabel
                 SetNumberFormat(value);
             }
         }
-        [DefaultValue(TLMDAlignment.taLeftJustify),Browsable(true)]public new TLMDAlignment Alignment
+        [DefaultValue(TLMDAlignment.agTopLeft),Browsable(true)]public new TLMDAlignment Alignment
         {
             get
             {
@@ -821,19 +827,19 @@ namespace ZALNETOR.Vcl.ZALNETORInformationLabel
         }
         [MethodImpl(MethodImplOptions.Synchronized)]public new TNotifyEvent get_OnMouseEnter()
         {
-            return base.OnMouseEnter;
+            return FOnMouseEnter;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]public new void set_OnMouseEnter(TNotifyEvent Value)
         {
-            base.OnMouseEnter = Value;
+            FOnMouseEnter = Value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]public new TNotifyEvent get_OnMouseExit()
         {
-            return base.OnMouseExit;
+            return FOnMouseExit;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]public new void set_OnMouseExit(TNotifyEvent Value)
         {
-            base.OnMouseExit = Value;
+            FOnMouseExit = Value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]public new TMouseMoveEvent get_OnMouseMove()
         {

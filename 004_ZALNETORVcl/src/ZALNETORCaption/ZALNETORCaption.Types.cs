@@ -1,0 +1,7 @@
+namespace ZALNETOR.Vcl.ZALNETORCaption
+{
+    public enum CaptionStyle : byte
+    {
+        Default = 0
+    }
+}
