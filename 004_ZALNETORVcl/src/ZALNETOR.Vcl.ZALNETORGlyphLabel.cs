@@ -395,22 +395,22 @@ namespace ZALNETOR.Vcl.ZALNETORGlyphLabel {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new Borland.Vcl.Classes.TNotifyEvent get_OnMouseEnter() {
-			return base.OnMouseEnter;
+			return FOnMouseEnter;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new void set_OnMouseEnter(Borland.Vcl.Classes.TNotifyEvent Value) {
-			base.OnMouseEnter = Value;
+			FOnMouseEnter = Value;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new Borland.Vcl.Classes.TNotifyEvent get_OnMouseExit() {
-			return base.OnMouseExit;
+			return FOnMouseExit;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new void set_OnMouseExit(Borland.Vcl.Classes.TNotifyEvent Value) {
-			base.OnMouseExit = Value;
+			FOnMouseExit = Value;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]

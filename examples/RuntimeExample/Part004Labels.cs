@@ -1,6 +1,9 @@
 using System;
 using Borland.Vcl.Controls;
+using Borland.Vcl.Graphics;
+using ZALNETOR.Vcl.ZALNETORGlyphLabel;
 using ZALNETOR.Vcl.ZALNETORGraph;
+using ZALNETOR.Vcl.ZALNETORHint;
 using ZALNETOR.Vcl.ZALNETORInformationLabel;
 using ZALNETOR.Vcl.ZALNETORLabel;
 using ZALNETOR.Vcl.ZALNETORSysIn;
@@ -45,6 +48,41 @@ namespace RuntimeExample
             label.DateTimeFormat = "yyyy-mm-dd";
             Console.WriteLine("information label \"" + label.Caption + "\" showing " + label.Info + " as " + label.DateTimeFormat + ": " + label.Width + " x " + label.Height);
             label.Destroy();
+        }
+        /// <summary>Part 004 labels: a glyph label sizing to its caption and the glyph of its image list.</summary>
+        public static void LabelsGlyphLabel()
+        {
+            var label = new TLMDGlyphLabel(null) { Parent = LabelsWindow() };
+            label.Caption = "Open";
+            Console.WriteLine("glyph label \"" + label.Caption + "\" without a glyph: " + label.Width + " x " + label.Height);
+            var images = new TImageList(null) { Width = 24, Height = 24 };
+            images.Add(new TBitmap { Width = 24, Height = 24 }, null);
+            label.set_ImageList(images);
+            label.ImageIndex = 0;
+            Console.WriteLine("with a 24 x 24 glyph: " + label.Width + " x " + label.Height);
+        }
+
+        /// <summary>Shows a control's hint as the application does: a window of the current hint window class, sized and activated.</summary>
+        private static THintWindow LabelsShowHint(TControl control)
+        {
+            var window = (THintWindow)Borland.Vcl.Forms.Unit.HintWindowClass.CreateInstance((System.ComponentModel.Component)null);
+            Borland.Vcl.Types.TRect r = window.CalcHintRect(300, control.Hint, null);
+            Borland.Vcl.Types.Unit.OffsetRect(ref r, 100, 100);
+            window.ActivateHint(r, control.Hint);
+            return window;
+        }
+
+        /// <summary>Part 004 hints: with a hint component enabled, a control's hint shows in the component's hint window.</summary>
+        public static void LabelsHint()
+        {
+            var button = new TWinControl(null) { Parent = LabelsWindow(), Hint = "Saves the document" };
+            var hint = new TLMDHint(null);
+            hint.Enabled = true;
+            THintWindow window = LabelsShowHint(button);
+            Console.WriteLine(window.GetType().Name + " shows \"" + window.Caption + "\" at " + window.Left + "," + window.Top + ", " + window.Width + " x " + window.Height);
+            hint.Enabled = false;
+            hint.Dispose();
+            Console.WriteLine("hint disabled: the application's hint window class is " + Borland.Vcl.Forms.Unit.HintWindowClass.InstanceType.Name + " again");
         }
     }
 }

@@ -392,6 +392,20 @@ namespace Borland.Delphi.System
     public static partial class Unit
     {
 
+        /// <summary>
+        /// A set value moved from one set layout to another: Value holds a set of FromSize bytes whose
+        /// lowest element is FromLow; the result holds the same elements as a set of Size bytes whose
+        /// lowest element is Low (elements that do not fit are dropped). Equal layouts give Value back.
+        /// </summary>
+        public static ulong __n6ffda8d2dab056e496fa4ef9(ulong Value, int Size, int Low, int FromSize, int FromLow)
+        {
+            if (FromSize < 8) Value &= (1UL << (FromSize * 8)) - 1;
+            int shift = FromLow - Low;
+            if (shift > 0) Value = shift >= 64 ? 0 : Value << shift; else if (shift < 0) Value = -shift >= 64 ? 0 : Value >> -shift;
+            if (Size < 8) Value &= (1UL << (Size * 8)) - 1;
+            return Value;
+        }
+
         /// <summary>Compares ignoring case: 0 when equal.</summary>
         public static int AnsiCompareText(string S1, string S2) { return string.Compare(S1 ?? "", S2 ?? "", global::System.StringComparison.CurrentCultureIgnoreCase); }
 

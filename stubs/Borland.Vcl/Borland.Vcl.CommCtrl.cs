@@ -2,7 +2,17 @@
 namespace Borland.Vcl.CommCtrl
 {
     public partial struct tagTCHITTESTINFO { }
-    public partial struct tagTOOLINFOW { }
+    /// <summary>A tooltip's tool (TOOLINFOW): the fields the project fills.</summary>
+    public partial struct tagTOOLINFOW
+    {
+        public uint cbSize;
+        public uint uFlags;
+        public uint hwnd;
+        public uint uId;
+        public global::Borland.Vcl.Types.TRect Rect;
+        public int hInst;
+        public string lpszText;
+    }
 
     public static partial class Unit
     {

@@ -52,9 +52,11 @@ namespace Borland.Vcl.Controls
         /// <summary>Shows the hint text in Rect (the window takes the rectangle and the text).</summary>
         public virtual void ActivateHint(global::Borland.Vcl.Types.TRect Rect, string AHint) { Caption = AHint; BoundsRect = Rect; Visible = true; }
         public virtual void ReleaseHandle() { Visible = false; }
-        /// <summary>The rectangle a hint of AHint needs, its text wrapped at MaxWidth (measured with the window's font).</summary>
+        /// <summary>The rectangle a hint of AHint needs, its text wrapped at MaxWidth (measured with the window's font,
+        /// through its canvas, so the window is made first).</summary>
         public virtual global::Borland.Vcl.Types.TRect CalcHintRect(int MaxWidth, string AHint, object AData)
         {
+            HandleNeeded();
             global::System.Drawing.Size sz = global::System.Windows.Forms.TextRenderer.MeasureText(AHint ?? "", new global::System.Drawing.Font(global::System.Drawing.SystemFonts.StatusFont.FontFamily, 8.25f), new global::System.Drawing.Size(MaxWidth, 0), global::System.Windows.Forms.TextFormatFlags.WordBreak);
             return global::Borland.Vcl.Types.Unit.Rect(0, 0, sz.Width + 6, sz.Height + 2);
         }
@@ -820,6 +822,9 @@ namespace Borland.Vcl.Controls
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+        private static TControl FCaptureControl;
+        /// <summary>Makes Control the one that captures the mouse (nil releases the capture).</summary>
+        public static void SetCaptureControl(TControl Control) { FCaptureControl = Control; }
         public const int mrNone = 0, mrOk = 1, mrCancel = 2, mrAbort = 3, mrRetry = 4, mrIgnore = 5, mrYes = 6, mrNo = 7, mrAll = 8, mrNoToAll = 9, mrYesToAll = 10, mrClose = 11;
         public const int CM_BASE = 0xB000;
         public const int CM_ACTIVATE = CM_BASE + 0, CM_DEACTIVATE = CM_BASE + 1, CM_GOTFOCUS = CM_BASE + 2, CM_LOSTFOCUS = CM_BASE + 3,

@@ -275,6 +275,12 @@ namespace Borland.Vcl.Windows
             }
         }
 
+        /// <summary>CreateWindowEx with the window name given as a pointer (none).</summary>
+        public static uint CreateWindowEx(uint dwExStyle, string lpClassName, global::System.IntPtr lpWindowName, uint dwStyle, int X, int Y, int nWidth, int nHeight, uint hWndParent, uint hMenu, int hInstance, global::System.IntPtr lpParam)
+        {
+            return CreateWindowEx(dwExStyle, lpClassName, (string)null, dwStyle, X, Y, nWidth, nHeight, hWndParent, hMenu, hInstance, lpParam);
+        }
+
         /// <summary>A window with no class of its own (as AllocateHWnd makes) whose messages go to WndProc.</summary>
         internal static uint CreateUtilWindow(TFNWndProc WndProc)
         {
@@ -874,6 +880,51 @@ namespace Borland.Vcl.Windows
         public static uint CreateRectRgnIndirect(ref TRect Rect) { return CreateRectRgn(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
 
         public const int RGN_DIFF = 4;
+        public const int RGN_OR = 2;
+        public const int WINDING = 2;
+
+        /// <summary>Regions of other shapes are kept as their bounding rectangles (as CombineRgn keeps them).</summary>
+        public static uint CreatePolygonRgn(TPoint[] Points, int Count, int FillMode)
+        {
+            if (Points == null || Count <= 0) return CreateRectRgn(0, 0, 0, 0);
+            int l = int.MaxValue, t = int.MaxValue, r = int.MinValue, b = int.MinValue;
+            for (int i = 0; i < Count && i < Points.Length; i++)
+            {
+                l = global::System.Math.Min(l, Points[i].X); t = global::System.Math.Min(t, Points[i].Y);
+                r = global::System.Math.Max(r, Points[i].X); b = global::System.Math.Max(b, Points[i].Y);
+            }
+            return CreateRectRgn(l, t, r, b);
+        }
+        public static uint CreateEllipticRgnIndirect(ref TRect Rect) { return CreateRectRgnIndirect(ref Rect); }
+        public static uint CreateRoundRectRgn(int X1, int Y1, int X2, int Y2, int WidthEllipse, int HeightEllipse) { return CreateRectRgn(X1, Y1, X2, Y2); }
+        /// <summary>Fills the region (its bounding rectangle) with the DC's brush.</summary>
+        public static bool PaintRgn(uint DC, uint Rgn)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            if (d == null || g == null) return false;
+            TRect r = new TRect(g.Rect.Left, g.Rect.Top, g.Rect.Right, g.Rect.Bottom);
+            FillRect(DC, ref r, d.Brush);
+            return true;
+        }
+        /// <summary>Frames the region (its bounding rectangle) with Brush, one pixel wide.</summary>
+        public static bool FrameRgn(uint DC, uint Rgn, uint Brush, int Width, int Height)
+        {
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            if (g == null) return false;
+            TRect r = new TRect(g.Rect.Left, g.Rect.Top, g.Rect.Right, g.Rect.Bottom);
+            FrameRect(DC, ref r, Brush);
+            return true;
+        }
+        /// <summary>Paths are not recorded (see BeginPath): the region of a path is empty, widening and stroking add nothing.</summary>
+        public static uint PathToRegion(uint DC) { return CreateRectRgn(0, 0, 0, 0); }
+        public static bool WidenPath(uint DC) { return true; }
+        public static bool StrokeAndFillPath(uint DC) { return true; }
+        /// <summary>An arc is not drawn; the current position moves to the arc's end, as after ArcTo.</summary>
+        public static bool ArcTo(uint DC, int Left, int Top, int Right, int Bottom, int XRadial1, int YRadial1, int XRadial2, int YRadial2)
+        {
+            return MoveToEx(DC, XRadial2, YRadial2, global::System.IntPtr.Zero);
+        }
 
         /// <summary>The DC's clip box: its clip region's bounds, else its canvas's clip rectangle; returns NULLREGION (1) when there is neither.</summary>
         public static int GetClipBox(uint DC, out TRect Rect)
@@ -1050,6 +1101,9 @@ namespace Borland.Vcl.Windows
         public static ushort HiWord(uint L) { return (ushort)(L >> 16); }
         public static ushort LoWord(uint L) { return (ushort)L; }
         public static int MakeLong(int A, int B) { return (ushort)A | ((ushort)B << 16); }
+        public static int MakeLParam(ushort wLow, ushort wHigh) { return MakeLong(wLow, wHigh); }
+        /// <summary>The window at a screen point: none on this machine's screen (the stand-in's windows are not on it).</summary>
+        public static uint WindowFromPoint(global::Borland.Vcl.Types.TPoint Point) { return 0; }
 
         public static bool InflateRect(ref TRect Rect, int DX, int DY)
         {
@@ -1824,12 +1878,18 @@ namespace Borland.Vcl.Windows
         public static LongBool AttachThreadInput(uint idAttach, uint idAttachTo, LongBool fAttach) { return (LongBool)0; }
         public static LongBool GetWindowRect(global::System.IntPtr hWnd, out global::Borland.Vcl.Types.TRect lpRect) { return GetWindowRect((uint)hWnd.ToInt64(), out lpRect); }
         public static LongBool SetWindowPos(uint hWnd, uint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags) { return (LongBool)0; }
+        public static LongBool SetWindowPos(global::System.IntPtr hWnd, uint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags) { return SetWindowPos((uint)hWnd.ToInt64(), hWndInsertAfter, X, Y, cx, cy, uFlags); }
+        /// <summary>A window's shape is not kept: the window stays its rectangle.</summary>
+        public static int SetWindowRgn(global::System.IntPtr hWnd, uint hRgn, bool bRedraw) { return 1; }
         public static int GetWindowLong(uint hWnd, int nIndex) { return 0; }
         public static int GetWindowLong(global::System.IntPtr hWnd, int nIndex) { return 0; }
         public static int SetWindowLong(uint hWnd, int nIndex, int dwNewLong) { return 0; }
         public static int SetWindowLong(global::System.IntPtr hWnd, int nIndex, int dwNewLong) { return 0; }
         public static global::System.IntPtr SetParent(global::System.IntPtr hWndChild, global::System.IntPtr hWndNewParent) { return global::System.IntPtr.Zero; }
         public const int WS_CHILD = 0x40000000;
+        public const int WS_POPUP = unchecked((int)0x80000000), WS_DISABLED = 0x08000000;
+        public const int CS_DROPSHADOW = 0x00020000;
+        public const int SWP_NOACTIVATE = 0x10, SWP_SHOWWINDOW = 0x40;
         public static global::System.IntPtr DefWindowProc(int hWnd, uint Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return global::System.IntPtr.Zero; }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, int lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam)).ToInt64(); }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, global::System.IntPtr lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), lParam).ToInt64(); }

@@ -2,7 +2,9 @@ using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Types;
 using Xunit;
+using ZALNETOR.Vcl.ZALNETORGlyphLabel;
 using ZALNETOR.Vcl.ZALNETORGraph;
+using ZALNETOR.Vcl.ZALNETORHint;
 using ZALNETOR.Vcl.ZALNETORInformationLabel;
 using ZALNETOR.Vcl.ZALNETORLabel;
 using ZALNETOR.Vcl.ZALNETORSysIn;
@@ -94,6 +96,61 @@ namespace ZALNETOR.Tests
             label.InsertColon = 0;
             Assert.StartsWith("Year:\t", label.Shown());
             label.Destroy();
+        }
+
+        [Fact]
+        public void GlyphLabelSizesToItsCaptionAndItsGlyph()
+        {
+            var label = new TLMDGlyphLabel(null) { Parent = Window() };
+            label.Caption = "Open";
+            int width = label.Width;
+            var images = new TImageList(null) { Width = 24, Height = 24 };
+            images.Add(new TBitmap { Width = 24, Height = 24 }, null);
+            label.set_ImageList(images);
+            label.ImageIndex = 0;
+            Assert.Equal(width + 24, label.Width);
+            Assert.Equal(24, label.Height);
+        }
+
+        /// <summary>A control with a hint, as the application finds it under the mouse.</summary>
+        private static TWinControl ControlWithHint()
+        {
+            var button = new TWinControl(null) { Parent = Window() };
+            button.SetBounds(10, 20, 80, 30);
+            button.Hint = "Saves the document";
+            return button;
+        }
+
+        /// <summary>What the application does to show a control's hint: a window of the hint window class, sized by it and activated.</summary>
+        private static THintWindow ShowHintOf(TControl control)
+        {
+            var window = (THintWindow)Borland.Vcl.Forms.Unit.HintWindowClass.CreateInstance((System.ComponentModel.Component)null);
+            TRect r = window.CalcHintRect(300, control.Hint, null);
+            Borland.Vcl.Types.Unit.OffsetRect(ref r, 100, 100);
+            window.ActivateHint(r, control.Hint);
+            return window;
+        }
+
+        [Fact]
+        public void HintShowsAControlsHintTextInItsOwnWindowWhileEnabled()
+        {
+            TWinControl button = ControlWithHint();
+            var hint = new TLMDHint(null);
+            hint.Enabled = true;
+            try
+            {
+                THintWindow window = ShowHintOf(button);
+                Assert.IsType<TLMDCustomHintWindow>(window);
+                Assert.Equal("Saves the document", window.Caption);
+                Assert.Equal(100, window.Left);
+                Assert.InRange(window.Width, 40, 300);
+            }
+            finally
+            {
+                hint.Enabled = false;
+                hint.Dispose();
+            }
+            Assert.Equal(typeof(THintWindow), Borland.Vcl.Forms.Unit.HintWindowClass.InstanceType);
         }
     }
 }

@@ -206,11 +206,11 @@ public class TLMDCustomGlyphLabel : TLMDBaseLabel
     public TLMDCustomGlyphLabel(Component aOwner) : base(aOwner)
     {
         FFont3D = new TLMD3DCaption(null);
-        FFont3D.OnChange = GetChange;
+        FFont3D.set_OnChange(GetChange);
         FBevel = new TLMDBevel(null);
-        FBevel.OnChange = GetChange;
+        FBevel.set_OnChange(GetChange);
         FGlyphTextLayout = new TLMDGlyphTextLayout(null);
-        FGlyphTextLayout.OnChange = GetChange;
+        FGlyphTextLayout.set_OnChange(GetChange);
         FGlyphColumn = 0;
         FGlyphNumber = 1;
     }
@@ -219,11 +219,11 @@ public class TLMDCustomGlyphLabel : TLMDBaseLabel
     {
         if (Disposed_ == false)
         {
-            FGlyphTextLayout.OnChange = null;
+            FGlyphTextLayout.set_OnChange(null);
             FGlyphTextLayout.Free();
-            FBevel.OnChange = null;
+            FBevel.set_OnChange(null);
             FBevel.Free();
-            FFont3D.OnChange = null;
+            FFont3D.set_OnChange(null);
             FFont3D.Free();
             base.Destroy();
             Disposed_ = true;
@@ -266,10 +266,10 @@ public class TLMDCustomGlyphLabel : TLMDBaseLabel
             }
             switch (FGlyphTextLayout.AlignText2Glyph)
             {
-            case TLMDTextArrange.taTextLeft:
-            case TLMDTextArrange.taTextRight:
-            case TLMDTextArrange.taTextLeftEdge:
-            case TLMDTextArrange.taTextRightEdge:
+            case TLMDTextArrange.taLeft:
+            case TLMDTextArrange.taRight:
+            case TLMDTextArrange.taLeftTop:
+            case TLMDTextArrange.taRightTop:
                 // Side-by-side layouts add glyph width plus spacing and grow the height to cover
                 // the glyph.
                 ClRect.Right += (GlyphRect.Right - GlyphRect.Left) + FGlyphTextLayout.Spacing;
@@ -282,10 +282,10 @@ public class TLMDCustomGlyphLabel : TLMDBaseLabel
                     ClRect.Bottom = GlyphRect.Bottom;
                 }
                 break;
-            case TLMDTextArrange.taTextBelow:
-            case TLMDTextArrange.taTextAbove:
-            case TLMDTextArrange.taTextBelowEdge:
-            case TLMDTextArrange.taTextAboveEdge:
+            case TLMDTextArrange.taBottom:
+            case TLMDTextArrange.taTop:
+            case TLMDTextArrange.taBottomLeft:
+            case TLMDTextArrange.taTopLeft:
                 // Stacked layouts add the glyph's Bottom (its height when Top is 0) plus spacing
                 // and widen to at least the glyph width.
                 ClRect.Bottom += GlyphRect.Bottom + FGlyphTextLayout.Spacing;

@@ -28,7 +28,7 @@ public class TLMDHintBevel : TLMDBevel
 {
     public TLMDHintBevel([DefaultParameterValue(null)] MarshalByRefObject AOwner) : base(AOwner)
     {
-        StyleOuter = TLMDBevelStyle.haSunken;
+        StyleOuter = TLMDBevelStyle.bvLowered;
     }
     
     [DefaultValue((short)0), Browsable(true)]
@@ -114,7 +114,7 @@ public class TLMDCustomHint : TLMDBaseHint
             Color = (Source as TLMDCustomHint).Color;
             Font3D.Assign((Source as TLMDCustomHint).Font3D);
             MaxWidth = (Source as TLMDCustomHint).MaxWidth;
-            Font.Assign((Source as TLMDCustomHint).Font);
+            get_Font().Assign((Source as TLMDCustomHint).get_Font());
             UseScreenHintFont = (Source as TLMDCustomHint).UseScreenHintFont;
         }
     }
@@ -132,7 +132,7 @@ public class TLMDCustomHint : TLMDBaseHint
         FBevel = new TLMDHintBevel(null);
     }
     
-    public override void Destroy()
+    public override void Dispose()
     {
         if (Disposed_ == false)
         {
@@ -146,7 +146,7 @@ public class TLMDCustomHint : TLMDBaseHint
             TempObj = FFont3D;
             Borland.Vcl.SysUtils.Unit.FreeAndNil(ref TempObj);
             FFont3D = (object)TempObj is TLMD3DCaption ? (TLMD3DCaption)TempObj : null;
-            base.Destroy();
+            base.Dispose();
             Disposed_ = true;
         }
     }

@@ -49,7 +49,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomShapeHint
             FUseSystemShadow = false;
         }
 
-        public override void Destroy()
+        public override void Dispose()
         {
             if (!Disposed_)
             {
@@ -58,7 +58,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomShapeHint
                 var b = (object)FShadow as object;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref b);
                 FShadow = b as ZALNETOR.Vcl.ZALNETORShadow.TLMDShadow;
-                base.Destroy();
+                base.Dispose();
                 Disposed_ = true;
             }
         }

@@ -51,7 +51,7 @@ public class TLMDHint : TLMDCustomHint {
         this.FHintClass = TLMDCustomHintWindow.CustomHintWindowFactory.Instance;
     }
 
-    public override void Destroy() {
+    public override void Dispose() {
         // The Disposed_ guard makes repeated Destroy calls harmless.
         if (!Disposed_) {
             // Drops the global reference before the base teardown, so no hint window reads a
@@ -59,7 +59,7 @@ public class TLMDHint : TLMDCustomHint {
             if (object.Equals(Unit.HintControl, this)) {
                 Unit.HintControl = null;
             }
-            base.Destroy();
+            base.Dispose();
             this.Disposed_ = true;
         }
     }

@@ -31,12 +31,12 @@ public partial class TLMDCustomHintWindow : THintWindow {
     /// </summary>
     protected internal override void CreateParams(ref TCreateParams Params) {
         base.CreateParams(ref Params);
-        Params.Style = (uint) 0x80000000 | (uint) 0x08000000;
+        Params.Style = unchecked((int) ((uint) 0x80000000 | (uint) 0x08000000));
         // The extra class style is applied only on Windows XP or later, as reported by
         // LMDSIWindowsXPUp.
         if (ZALNETORSysIn.Unit.LMDSIWindowsXPUp) {
             {
-                ref TWndClassInfo WindowClass = 
+                ref tagWNDCLASS WindowClass = 
                     ref Params.WindowClass;
                 WindowClass.style = WindowClass.style | (uint) 0x00020000;
             }

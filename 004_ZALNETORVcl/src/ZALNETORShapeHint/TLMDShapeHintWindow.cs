@@ -33,7 +33,7 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
     /// the shadow and the text placement all come from FCaller's Style, Position and Shadow;
     /// otherwise it behaves as a plain THintWindow.
     /// </summary>
-    public class TLMDShapeHintWindow : THintWindow
+    public partial class TLMDShapeHintWindow : THintWindow
     {
         public TLMDShapeHintWindow(Component AOwner) : base(AOwner)
         {
@@ -48,10 +48,10 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
         /// Reporting the background as erased stops Windows from clearing the shaped window before
         /// Draw paints it.
         /// </summary>
-        [MessageMethod((int)WindowMessages.WM_ERASEBKGND)]
+        [MessageMethod((int)Borland.Vcl.Messages.Unit.WM_ERASEBKGND)]
         public virtual void WMEraseBkgnd(ref TWMEraseBkgnd Message)
         {
-            Message.Result = 1;
+            Message.Result = (IntPtr)1;
         }
 
         /// <summary>
@@ -127,16 +127,16 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
             base.CreateParams(ref Params);
             // WS_DISABLED keeps the popup from taking mouse and keyboard input. The style is
             // replaced, not OR'ed, so base styles are dropped.
-            Params.Style = (uint)(WindowStyle.WS_POPUP | WindowStyle.WS_DISABLED);
+            Params.Style = (int)(Windows.Unit.WS_POPUP | Windows.Unit.WS_DISABLED);
             if (UseSystemShadow())
             {
                 // The system drop shadow is a class style, so it is switched on or off here at
                 // window creation, not when painting.
-                Params.WindowClass.style = Params.WindowClass.style | (uint)ClassStyle.CS_DROPSHADOW;
+                Params.WindowClass.style = Params.WindowClass.style | (uint)Windows.Unit.CS_DROPSHADOW;
             }
             else
             {
-                Params.WindowClass.style = Params.WindowClass.style & (~(uint)ClassStyle.CS_DROPSHADOW);
+                Params.WindowClass.style = Params.WindowClass.style & (~(uint)Windows.Unit.CS_DROPSHADOW);
             }
         }
 
@@ -170,13 +170,13 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
                 // LRgn is OR'ed with itself, which simply copies it.
                 uint LWinRgn = Windows.Unit.CreateRectRgn(0, 0, 1, 1);
                 if (LState.LRgnS != 0)
-                    Windows.Unit.CombineRgn(LWinRgn, LState.LRgn, LState.LRgnS, RegionFlags.RGN_OR);
+                    Windows.Unit.CombineRgn(LWinRgn, LState.LRgn, LState.LRgnS, Windows.Unit.RGN_OR);
                 else
-                    Windows.Unit.CombineRgn(LWinRgn, LState.LRgn, LState.LRgn, RegionFlags.RGN_OR);
+                    Windows.Unit.CombineRgn(LWinRgn, LState.LRgn, LState.LRgn, Windows.Unit.RGN_OR);
                 // SetWindowRgn takes ownership of LWinRgn, so it is not deleted in the finally
                 // block. Only LRgn, LRgnS and LPntRgn belong to this method.
                 Windows.Unit.SetWindowRgn(Handle, LWinRgn, true);
-                Windows.Unit.SetWindowPos(Handle, uint.MaxValue, Pos.X, Pos.Y, 0, 0, SetWindowPosFlags.SWP_NOSIZE | SetWindowPosFlags.SWP_NOACTIVATE | SetWindowPosFlags.SWP_SHOWWINDOW);
+                Windows.Unit.SetWindowPos(Handle, uint.MaxValue, Pos.X, Pos.Y, 0, 0, Windows.Unit.SWP_NOSIZE | Windows.Unit.SWP_NOACTIVATE | Windows.Unit.SWP_SHOWWINDOW);
                 if (LState.LRgnS != 0)
                 {
                     ApplyShadowBrush(ref LState, this);
@@ -275,7 +275,7 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
         {
             if (FCustom == true)
             {
-                if (Message.Msg == (int)WindowMessages.WM_DESTROY)
+                if (Message.Msg == (int)Borland.Vcl.Messages.Unit.WM_DESTROY)
                 {
                     RaiseCloseHintWindow(this);
                 }
@@ -283,17 +283,17 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
                 // command messages ends the hint: capture is dropped, the handle is released and
                 // the message never reaches base.WndProc.
                 if ((FCaller as TLMDMessageHint).SetCapture &&
-                    ((Message.Msg >= (int)WindowMessages.WM_KEYFIRST && Message.Msg <= 0x108) ||
+                    ((Message.Msg >= (int)Borland.Vcl.Messages.Unit.WM_KEYFIRST && Message.Msg <= 0x108) ||
                      (Message.Msg == 0xB000) ||
                      (Message.Msg == 0xB001) ||
                      (Message.Msg == 0xB016) ||
                      (Message.Msg == 0xB017) ||
-                     (Message.Msg == (int)WindowMessages.WM_KEYDOWN) ||
-                     (Message.Msg == (int)WindowMessages.WM_ACTIVATE) ||
-                     (Message.Msg == (int)WindowMessages.WM_COMMAND) ||
-                     (Message.Msg == (int)WindowMessages.WM_ACTIVATEAPP) ||
-                     (Message.Msg > (int)WindowMessages.WM_MOUSEMOVE && Message.Msg <= (int)WindowMessages.WM_MOUSEWHEEL) ||
-                     (Message.Msg == (int)WindowMessages.WM_NCMOUSEMOVE)))
+                     (Message.Msg == (int)Borland.Vcl.Messages.Unit.WM_KEYDOWN) ||
+                     (Message.Msg == (int)Borland.Vcl.Messages.Unit.WM_ACTIVATE) ||
+                     (Message.Msg == (int)Borland.Vcl.Messages.Unit.WM_COMMAND) ||
+                     (Message.Msg == (int)Borland.Vcl.Messages.Unit.WM_ACTIVATEAPP) ||
+                     (Message.Msg > (int)Borland.Vcl.Messages.Unit.WM_MOUSEMOVE && Message.Msg <= (int)Borland.Vcl.Messages.Unit.WM_MOUSEWHEEL) ||
+                     (Message.Msg == (int)Borland.Vcl.Messages.Unit.WM_NCMOUSEMOVE)))
                 {
                     // Capture must be cleared before ReleaseHandle, so that no control is left
                     // capturing input for a window that no longer exists.
@@ -306,7 +306,7 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
             {
                 // In normal mode, hiding the window counts as closing the hint. In custom mode,
                 // WM_DESTROY does that instead.
-                if ((Message.Msg == (int)WindowMessages.WM_SHOWWINDOW) && (new TWMShowWindow(Message).Show == false))
+                if ((Message.Msg == (int)Borland.Vcl.Messages.Unit.WM_SHOWWINDOW) && (new TWMShowWindow(Message).Show == false))
                     RaiseCloseHintWindow(this);
             }
             base.WndProc(ref Message);
@@ -380,9 +380,9 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
                 int Format = 0;
                 Format = DrawTextBiDiModeFlags(Format);
                 if (FCaller.HideAccelChar)
-                    Format = Format | (int)DrawTextFlags.DT_NOPREFIX;
+                    Format = Format | (int)Windows.Unit.DT_NOPREFIX;
                 // The draw-style value is 1 << 1 when enabled and 1 << 0 when disabled.
-                ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(Canvas, Caption, FCaller.Font3D, TextRect, (int)DrawTextFlags.DT_WORDBREAK | Format, (TLMDDrawTextStyles)(ushort)(1 << (Enabled ? 1 : 0)), IntPtr.Zero);
+                ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(Canvas, Caption, FCaller.Font3D, TextRect, (int)Windows.Unit.DT_WORDBREAK | Format, (TLMDDrawTextStyles)(ushort)(1 << (Enabled ? 1 : 0)), IntPtr.Zero);
             }
         }
 
@@ -393,7 +393,7 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
                 int Format = 0;
                 Format = DrawTextBiDiModeFlags(Format);
                 if (FCaller.HideAccelChar)
-                    Format = Format | (int)DrawTextFlags.DT_NOPREFIX;
+                    Format = Format | (int)Windows.Unit.DT_NOPREFIX;
                 // Measures with the same flags DrawText uses, so the measured and drawn wrapping
                 // match.
                 ZALNETORGraphUtils.Unit.ZALNETORDrawTextCalc(Caption, FCaller.Font3D, ref aRect, FCaller.GetHintFont(), true, false, 2, Format);
@@ -448,15 +448,15 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
         /// </summary>
         private static void RaiseCloseHintWindow([In] TLMDShapeHintWindow Self)
         {
-            if ((Self.FCaller != null) && (Self.FCaller.OnCloseHintWindow != null))
-                Self.FCaller.OnCloseHintWindow(Self.FCaller);
+            if ((Self.FCaller != null) && (Self.FCaller.get_OnCloseHintWindow() != null))
+                Self.FCaller.get_OnCloseHintWindow()(Self.FCaller);
         }
 
         [return: Windows.HRGN]
         private static uint CreatePolygonRegion([In] params TPoint[] Points)
         {
             // A null array gives a count of 0 to CreatePolygonRgn.
-            return Windows.Unit.CreatePolygonRgn(Points, (Points != null) ? Points.Length : 0, RegionFlags.WINDING);
+            return Windows.Unit.CreatePolygonRgn(Points, (Points != null) ? Points.Length : 0, Windows.Unit.WINDING);
         }
 
         /// <summary>
@@ -469,13 +469,13 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
                 TLMDCustomShapeHint vcl_local_Self_FCaller = Self.FCaller;
                 switch (vcl_local_Self_FCaller.Shadow.Style)
                 {
-                    case ZALNETOR.Vcl.ZALNETORGraph.TLMDShadowStyle.ssSimple:
+                    case ZALNETOR.Vcl.ZALNETORGraph.TLMDShadowStyle.hssSolid:
                         {
                             AState.ACanvas.Brush.Color = vcl_local_Self_FCaller.Shadow.Color;
                             AState.ACanvas.Pen.Style = TPenStyle.psClear;
                             break;
                         }
-                    case ZALNETOR.Vcl.ZALNETORGraph.TLMDShadowStyle.ssGradient:
+                    case ZALNETOR.Vcl.ZALNETORGraph.TLMDShadowStyle.hssTracing:
                         {
                             AState.ACanvas.Brush.Bitmap = ZALNETORClass.Unit.ZALNETORApplication.GetBrushBitmap(vcl_local_Self_FCaller.Shadow.Color);
                             AState.ACanvas.Pen.Mode = TPenMode.pmMask;
@@ -529,7 +529,7 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
                     Windows.Unit.EndPath(AState.ACanvas.Handle);
                     Windows.Unit.WidenPath(AState.ACanvas.Handle);
                     uint xLRgn = Windows.Unit.PathToRegion(AState.ACanvas.Handle);
-                    Windows.Unit.CombineRgn(ARgn, ARgn, xLRgn, RegionFlags.RGN_OR);
+                    Windows.Unit.CombineRgn(ARgn, ARgn, xLRgn, Windows.Unit.RGN_OR);
                     Windows.Unit.DeleteObject(xLRgn);
                 }
                 Windows.Unit.BeginPath(AState.ACanvas.Handle);
@@ -575,7 +575,7 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
                     Windows.Unit.EndPath(AState.ACanvas.Handle);
                     Windows.Unit.WidenPath(AState.ACanvas.Handle);
                     uint xLRgn = Windows.Unit.PathToRegion(AState.ACanvas.Handle);
-                    Windows.Unit.CombineRgn(ARgn, ARgn, xLRgn, RegionFlags.RGN_OR);
+                    Windows.Unit.CombineRgn(ARgn, ARgn, xLRgn, Windows.Unit.RGN_OR);
                     Windows.Unit.DeleteObject(xLRgn);
                 }
                 Windows.Unit.BeginPath(AState.ACanvas.Handle);
@@ -628,7 +628,7 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
                 if (flag != 0)
                 {
                     uint xLRgn = CreatePolygonRegion(vcl_state.StartPoint, vcl_state.EndPoint, Types.Unit.Point(vcl_state.StartPoint.X + 25, vcl_state.StartPoint.Y));
-                    Windows.Unit.CombineRgn(ARgn, xLRgn, ARgn, RegionFlags.RGN_OR);
+                    Windows.Unit.CombineRgn(ARgn, xLRgn, ARgn, Windows.Unit.RGN_OR);
                     Windows.Unit.DeleteObject(xLRgn);
                 }
             }
@@ -645,7 +645,7 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
                     Windows.Unit.EndPath(AState.ACanvas.Handle);
                     Windows.Unit.WidenPath(AState.ACanvas.Handle);
                     uint xLRgn = Windows.Unit.PathToRegion(AState.ACanvas.Handle);
-                    Windows.Unit.CombineRgn(ARgn, ARgn, xLRgn, RegionFlags.RGN_OR);
+                    Windows.Unit.CombineRgn(ARgn, ARgn, xLRgn, Windows.Unit.RGN_OR);
                     Windows.Unit.DeleteObject(xLRgn);
                     // The pointer gets its own filled-plus-widened region, which is then OR'ed
                     // into the body region.
@@ -658,7 +658,7 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
                     Windows.Unit.EndPath(AState.ACanvas.Handle);
                     Windows.Unit.WidenPath(AState.ACanvas.Handle);
                     uint LRgn1 = Windows.Unit.PathToRegion(AState.ACanvas.Handle);
-                    Windows.Unit.CombineRgn(LRgn, LRgn, LRgn1, RegionFlags.RGN_OR);
+                    Windows.Unit.CombineRgn(LRgn, LRgn, LRgn1, Windows.Unit.RGN_OR);
                     Windows.Unit.DeleteObject(LRgn1);
                     // This widened line along the pointer base becomes LPntRgn. It is inset 2
                     // pixels at each end so it stays inside the body border. The caller owns and
@@ -669,8 +669,8 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
                     Windows.Unit.EndPath(AState.ACanvas.Handle);
                     Windows.Unit.WidenPath(AState.ACanvas.Handle);
                     AState.LPntRgn = Windows.Unit.PathToRegion(AState.ACanvas.Handle);
-                    Windows.Unit.CombineRgn(ARgn, LRgn, ARgn, RegionFlags.RGN_OR);
-                    Windows.Unit.CombineRgn(ARgn, LRgn, ARgn, RegionFlags.RGN_OR);
+                    Windows.Unit.CombineRgn(ARgn, LRgn, ARgn, Windows.Unit.RGN_OR);
+                    Windows.Unit.CombineRgn(ARgn, LRgn, ARgn, Windows.Unit.RGN_OR);
                     Windows.Unit.DeleteObject(LRgn);
                 }
                 Windows.Unit.BeginPath(AState.ACanvas.Handle);
@@ -725,7 +725,7 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
                     vcl_state.StartPoint = Unit.ZALNETOREllipticAngleToPoint(vcl_state.aRect, vcl_state.StartAngle, 3);
                     vcl_state.EndPoint = Unit.ZALNETOREllipticAngleToPoint(vcl_state.aRect, (TLMDAngle)(ushort)((int)vcl_state.StartAngle + 25), 3);
                     uint xLRgn = CreatePolygonRegion(vcl_state.StartPoint, vcl_state.TextPoint, vcl_state.EndPoint);
-                    Windows.Unit.CombineRgn(ARgn, xLRgn, ARgn, RegionFlags.RGN_OR);
+                    Windows.Unit.CombineRgn(ARgn, xLRgn, ARgn, Windows.Unit.RGN_OR);
                     Windows.Unit.DeleteObject(xLRgn);
                 }
             }
@@ -742,7 +742,7 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
                     Windows.Unit.EndPath(AState.ACanvas.Handle);
                     Windows.Unit.WidenPath(AState.ACanvas.Handle);
                     uint xLRgn = Windows.Unit.PathToRegion(AState.ACanvas.Handle);
-                    Windows.Unit.CombineRgn(ARgn, ARgn, xLRgn, RegionFlags.RGN_OR);
+                    Windows.Unit.CombineRgn(ARgn, ARgn, xLRgn, Windows.Unit.RGN_OR);
                     Windows.Unit.DeleteObject(xLRgn);
                 }
                 Windows.Unit.BeginPath(AState.ACanvas.Handle);

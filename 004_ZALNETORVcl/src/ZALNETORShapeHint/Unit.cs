@@ -28,8 +28,8 @@ public sealed class Unit
         y = aRect.Bottom - Center.Y;
         // Angle is in degrees (the constant is pi/180); Y is subtracted so that positive angles
         // turn upward on screen. aDelta shrinks both half-axes equally before scaling.
-        result.X = (int) (Center.X + RoundAlt((x - aDelta) * System.Math.Cos((uint) Angle * 0.017453292519943295)));
-        result.Y = (int) (Center.Y - RoundAlt((y - aDelta) * System.Math.Sin((uint) Angle * 0.017453292519943295)));
+        result.X = (int) (Center.X + Round((x - aDelta) * System.Math.Cos((uint) Angle * 0.017453292519943295)));
+        result.Y = (int) (Center.Y - Round((y - aDelta) * System.Math.Sin((uint) Angle * 0.017453292519943295)));
         return result;
     }
     static Unit()

@@ -18,7 +18,7 @@ namespace ZALNETOR.Vcl.ZALNETORNativeHint
     /// Hint window that shows the hint text through a separate Common Controls tooltip window
     /// instead of painting it itself.
     /// </summary>
-    public class TLMDNativeHintWindow : THintWindow	{
+    public partial class TLMDNativeHintWindow : THintWindow	{
 		internal int FHintWindow;
      
      [MessageMethod(24)]
@@ -77,7 +77,7 @@ namespace ZALNETOR.Vcl.ZALNETORNativeHint
             // wrapping.
             Borland.Vcl.Windows.Unit.SendMessage((uint)FHintWindow, (uint)(1024 + 3), 3, 0);
             Borland.Vcl.Windows.Unit.SendMessage((uint)FHintWindow, (uint)(1024 + 24), 0, MaxWidth);
-            Borland.Vcl.Messages.Unit.SendStructMessage((uint)FHintWindow, (uint)(1024 + 50), 1, (object)ToolInfo);
+            Borland.Vcl.Messages.Unit.SendStructMessage((uint)FHintWindow, 1024 + 50, 1, ToolInfo);
 
             TPoint Point;
 
@@ -89,12 +89,12 @@ namespace ZALNETOR.Vcl.ZALNETORNativeHint
                Borland.Vcl.Windows.Unit.SendMessage((uint)FHintWindow, 1024 + 18, 0, 
                   (int)Borland.Vcl.Windows.Unit.MakeLParam((ushort)Point.X,(ushort)(Point.Y + 22)));
                Borland.Vcl.Messages.Unit.SendStructMessage((uint)FHintWindow, 1024 + 17, 1,
-                 (object)ToolInfo);
+                 ToolInfo);
             }
          }
          // The VCL hint window itself is still shown, because hiding it later is what triggers the
          // tooltip's destruction.
-         Borland.Vcl.Windows.Unit.ShowWindow(base.Handle, 4);
+         Borland.Vcl.Windows.Unit.ShowWindow((uint)base.Handle, 4);
 		}
 		static TLMDNativeHintWindow() => RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORNativeHint.Unit).TypeHandle);
 		public TLMDNativeHintWindow(Component AOwner) : base(AOwner)	{
