@@ -514,6 +514,16 @@ namespace Borland.Delphi.System
         public static int CompareStrings(string S1, string S2) { return CompareStr(S1, S2); }
         public static int __n5c13c701d68c16d38d30a747(string S1, string S2) { return CompareStr(S1, S2); }
         public static bool op_Equality(string S1, string S2) { return (S1 ?? "") == (S2 ?? ""); }
+        /// <summary>Set membership (Element in Set) for a set held as its bytes, one bit per ordinal (ordinal 0 is bit 0 of byte 0).</summary>
+        public static bool op_In(int Element, byte[] Set)
+        {
+            return Set != null && Element >= 0 && (Element >> 3) < Set.Length && (Set[Element >> 3] & (1 << (Element & 7))) != 0;
+        }
+        /// <summary>Copies a set or static array held as an array into Dest (a new array of the same elements).</summary>
+        public static void Assign(ref byte[] Dest, byte[] Source, global::System.Type ElementType)
+        {
+            Dest = Source == null ? null : (byte[])Source.Clone();
+        }
         public static bool op_NotEquals(string S1, string S2) { return !op_Equality(S1, S2); }
 
         // --- 8-bit strings ------------------------------------------------------------------------------------------

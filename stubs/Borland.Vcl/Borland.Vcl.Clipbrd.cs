@@ -19,6 +19,8 @@ namespace Borland.Vcl.Clipbrd
         public string AsText { get { return FText; } set { FText = value; } }
         public void Open() { }
         public void Close() { }
+        /// <summary>Whether the clipboard holds data of the format; only text (CF_TEXT 1, CF_UNICODETEXT 13) is kept here.</summary>
+        public bool HasFormat(ushort Format) { return (Format == 1 || Format == 13) && !string.IsNullOrEmpty(FText); }
     }
     public static partial class Unit
     {

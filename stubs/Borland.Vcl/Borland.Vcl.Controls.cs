@@ -270,6 +270,7 @@ namespace Borland.Vcl.Controls
         public bool stored_Enabled() { return true; }
         public bool stored_Font() { return true; }
         public bool stored_ShowHint() { return true; }
+        public bool stored_Hint() { return true; }
         public bool stored_Visible() { return true; }
         public bool stored_OnClick() { return true; }
         public bool stored_Anchors() { return true; }
@@ -734,6 +735,16 @@ namespace Borland.Vcl.Controls
         protected internal virtual void KeyDown(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { if (OnKeyDown != null) OnKeyDown(this, ref Key, Shift); }
         protected internal virtual void KeyUp(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { if (OnKeyUp != null) OnKeyUp(this, ref Key, Shift); }
         protected internal virtual void KeyPress(ref char Key) { if (OnKeyPress != null) OnKeyPress(this, ref Key); }
+        /// <summary>Runs KeyPress for a WM_CHAR; true when the handler took the key (set it to #0).</summary>
+        protected internal bool DoKeyPress(ref global::Borland.Vcl.Messages.TWMKey Message)
+        {
+            char c = (char)Message.CharCode;
+            KeyPress(ref c);
+            Message.CharCode = c;
+            return c == '\0';
+        }
+        public TImeMode ImeMode { get; set; } = TImeMode.imDontCare;
+        public string ImeName { get; set; } = "";
         protected internal virtual void PaintWindow(uint DC) { }
         public override void Destroy()
         {

@@ -200,6 +200,12 @@ namespace Borland.Vcl.Forms
 
     public partial class TApplication
     {
+        /// <summary>There is no user here to answer: the box is not shown and the answer is the first button its flags offer
+        /// (IDOK for MB_OK/MB_OKCANCEL, IDABORT, IDYES for MB_YESNO(CANCEL), IDRETRY for MB_RETRYCANCEL).</summary>
+        public int MessageBox(string Text, string Caption, int Flags)
+        {
+            switch (Flags & 0xF) { case 2: return 3; case 3: case 4: return 6; case 5: return 4; default: return 1; }
+        }
         /// <summary>The colour of hint windows.</summary>
         public global::Borland.Vcl.Graphics.TColor HintColor { get; set; } = global::Borland.Vcl.Graphics.TColor.clInfoBk;
         public TApplication() : this(null) { }

@@ -79,6 +79,14 @@ namespace Borland.Vcl.Menus
     {
         public TPopupMenu() : this(null) { }
         public TPopupMenu(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        public global::Borland.Vcl.Types.TPoint PopupPoint { get; private set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnPopup { get; set; }
+        /// <summary>Shows the menu at the screen point: no menu is shown here (no user to pick an item); the point is kept and OnPopup fires.</summary>
+        public virtual void Popup(int X, int Y)
+        {
+            PopupPoint = new global::Borland.Vcl.Types.TPoint(X, Y);
+            if (OnPopup != null) OnPopup(this);
+        }
     }
 
     public static partial class Unit

@@ -1429,6 +1429,70 @@ namespace Borland.Vcl.Windows
             SM_CYVIRTUALSCREEN = 79, SM_MEDIACENTER = 87;
         public const int SM_CYVSCROLL = 20, SM_CXHSCROLL = 21;
         public const int WS_BORDER = 0x00800000, WS_EX_CLIENTEDGE = 0x00000200;
+        public const int WS_EX_TOOLWINDOW = 0x00000080;
+        public const int SWP_NOACTIVATE = 0x10, SWP_SHOWWINDOW = 0x40;
+        public const int VK_RETURN = 0x0D, VK_ESCAPE = 0x1B, VK_UP = 0x26, VK_DOWN = 0x28;
+
+        // The system caret (plain): one per thread in Win32, here one for the process, keeping its owner window,
+        // size, position, show count and blink time.
+        private static global::System.IntPtr FCaretOwner;
+        private static int FCaretWidth, FCaretHeight, FCaretShowCount;
+        private static global::Borland.Vcl.Types.TPoint FCaretPos;
+        private static uint FCaretBlinkTime = 530;
+        /// <summary>Makes the caret for the window (hidden, at 0,0); a bitmap caret takes its size from the bitmap.</summary>
+        public static LongBool CreateCaret(global::System.IntPtr hWnd, uint hBitmap, int nWidth, int nHeight)
+        {
+            FCaretOwner = hWnd; FCaretWidth = nWidth; FCaretHeight = nHeight; FCaretShowCount = 0;
+            FCaretPos = new global::Borland.Vcl.Types.TPoint(0, 0);
+            return (LongBool)1;
+        }
+        public static LongBool DestroyCaret() { FCaretOwner = global::System.IntPtr.Zero; FCaretShowCount = 0; return (LongBool)1; }
+        /// <summary>Shows the caret of the window that owns it (the hide calls are counted, as in Win32).</summary>
+        public static LongBool ShowCaret(global::System.IntPtr hWnd)
+        {
+            if (FCaretOwner == global::System.IntPtr.Zero || (hWnd != global::System.IntPtr.Zero && hWnd != FCaretOwner)) return (LongBool)0;
+            if (FCaretShowCount < 1) FCaretShowCount++;
+            return (LongBool)1;
+        }
+        public static LongBool HideCaret(global::System.IntPtr hWnd)
+        {
+            if (FCaretOwner == global::System.IntPtr.Zero || (hWnd != global::System.IntPtr.Zero && hWnd != FCaretOwner)) return (LongBool)0;
+            FCaretShowCount--;
+            return (LongBool)1;
+        }
+        public static LongBool SetCaretPos(int X, int Y)
+        {
+            if (FCaretOwner == global::System.IntPtr.Zero) return (LongBool)0;
+            FCaretPos = new global::Borland.Vcl.Types.TPoint(X, Y);
+            return (LongBool)1;
+        }
+        public static LongBool GetCaretPos(out global::Borland.Vcl.Types.TPoint lpPoint) { lpPoint = FCaretPos; return (LongBool)(FCaretOwner != global::System.IntPtr.Zero ? 1 : 0); }
+        public static uint GetCaretBlinkTime() { return FCaretBlinkTime; }
+        public static LongBool SetCaretBlinkTime(uint uMSeconds) { FCaretBlinkTime = uMSeconds; return (LongBool)1; }
+
+        /// <summary>Converts the text to the OEM character set (code page 437); characters it lacks become '?'.</summary>
+        public static LongBool CharToOem(string lpszSrc, global::System.Text.StringBuilder lpszDst)
+        {
+            global::System.Text.Encoding oem = OemEncoding();
+            lpszDst.Length = 0;
+            lpszDst.Append(oem == null ? lpszSrc : new string(global::System.Array.ConvertAll(oem.GetBytes(lpszSrc ?? ""), b => (char)b)));
+            return (LongBool)1;
+        }
+        /// <summary>Converts OEM text (one character per OEM byte, code page 437) back to the character set of this machine.</summary>
+        public static LongBool OemToChar(string lpszSrc, global::System.Text.StringBuilder lpszDst)
+        {
+            global::System.Text.Encoding oem = OemEncoding();
+            lpszDst.Length = 0;
+            lpszDst.Append(oem == null ? lpszSrc : oem.GetString(global::System.Array.ConvertAll((lpszSrc ?? "").ToCharArray(), c => (byte)c)));
+            return (LongBool)1;
+        }
+        private static global::System.Text.Encoding OemEncoding()
+        {
+            try { return global::System.Text.Encoding.GetEncoding(437, global::System.Text.EncoderFallback.ReplacementFallback, global::System.Text.DecoderFallback.ReplacementFallback); }
+            catch (global::System.Exception) { return null; }
+        }
+        /// <summary>The desktop window: no window of this process, 0 here.</summary>
+        public static global::System.IntPtr GetDesktopWindow() { return global::System.IntPtr.Zero; }
 
         /// <summary>Screen sizes from this display; frame and icon sizes are the usual ones; other metrics 0.</summary>
         public static int GetSystemMetrics(int nIndex)

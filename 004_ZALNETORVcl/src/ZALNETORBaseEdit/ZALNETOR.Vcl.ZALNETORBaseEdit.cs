@@ -53,7 +53,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 	/// <summary>
 	/// Base class for all edit-boxes.
 	/// </summary>
-	public abstract class TLMDBaseEdit : TLMDCustomBevelPanel, ILMDFaceControllerEditable, ILMDValidatedControl
+	public abstract partial class TLMDBaseEdit : TLMDCustomBevelPanel, ILMDFaceControllerEditable, ILMDValidatedControl
 	{
 		internal ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption FFont3D;
 		
@@ -836,7 +836,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		[MessageMethod(20)]
 		public virtual void WMEraseBkGnd(ref TWMEraseBkgnd Msg)
 		{
-			Msg.Result = 1;
+			Msg.Result = (IntPtr)1;
 		}
 		
 		[MessageMethod(515)]
@@ -1043,7 +1043,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			object TempObj = Msg as object;
 			DefaultHandler(ref TempObj);
 			Msg = TempObj as TWMNoParams;
-			Msg.Result = Msg.Result | 128 | 1;
+			Msg.Result = (IntPtr)((int)Msg.Result | 128 | 1);
 		}
 		
 		/// <summary>
@@ -1139,7 +1139,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		[MessageMethod(14)]
 		public virtual void WMGetTextLength(ref TMessage Message)
 		{
-			Message.Result = Borland.Delphi.System.Unit.get_Length(FText);
+			Message.Result = (IntPtr)(Borland.Delphi.System.Unit.get_Length(FText));
 		}
 		
 		[MessageMethod(18)]
@@ -1154,15 +1154,15 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		public virtual void EMCANUNDO(ref TMessage Message)
 		{
 			if (FCanUndo)
-				Message.Result = 1;
+				Message.Result = (IntPtr)1;
 			else
-				Message.Result = 0;
+				Message.Result = (IntPtr)0;
 		}
 		
 		[MessageMethod(215)]
 		public virtual void EMCHARFROMPOS(ref TMessage Message)
 		{
-			Message.Result = Borland.Vcl.Windows.Unit.MakeLong((ushort) (CalcMouseRow(Message.LParamLo)), (ushort) (CalcMouseCol(Message.LParamHi)));
+			Message.Result = (IntPtr)(Borland.Vcl.Windows.Unit.MakeLong((ushort) (CalcMouseRow(Message.LParamLo)), (ushort) (CalcMouseCol(Message.LParamHi))));
 		}
 		
 		[MessageMethod(205)]
@@ -1180,19 +1180,19 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		[MessageMethod(206)]
 		public virtual void EMGETFIRSTVISIBLELINE(ref TMessage Message)
 		{
-			Message.Result = 0;
+			Message.Result = (IntPtr)0;
 		}
 		
 		[MessageMethod(189)]
 		public virtual void EMGETHANDLE(ref TMessage Message)
 		{
-			Message.Result = 0;
+			Message.Result = (IntPtr)0;
 		}
 		
 		[MessageMethod(213)]
 		public virtual void EMGETLIMITTEXT(ref TMessage Message)
 		{
-			Message.Result = FMaxLength;
+			Message.Result = (IntPtr)(FMaxLength);
 		}
 		
 		/// <summary>
@@ -1202,47 +1202,47 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		[MessageMethod(196)]
 		public virtual void EMGETLINE(ref TMessage Message)
 		{
-			if (Message.LParam != 0)
+			if ((int)Message.LParam != 0)
 			{
 				Marshal.Copy(Borland.Delphi.System.Unit.BytesOf(FText), 1, (IntPtr) Message.LParam, Borland.Delphi.System.Unit.get_Length(FText));
-				Message.Result = Borland.Delphi.System.Unit.get_Length(FText);
+				Message.Result = (IntPtr)(Borland.Delphi.System.Unit.get_Length(FText));
 			}
 			else
-				Message.Result = 0;
+				Message.Result = (IntPtr)0;
 		}
 		
 		[MessageMethod(186)]
 		public virtual void EMGETLINECOUNT(ref TMessage Message)
 		{
-			Message.Result = 1;
+			Message.Result = (IntPtr)1;
 		}
 		
 		[MessageMethod(212)]
 		public virtual void EMGETMARGINS(ref TMessage Message)
 		{
-			Message.Result = 0;
+			Message.Result = (IntPtr)0;
 		}
 		
 		[MessageMethod(184)]
 		public virtual void EMGETMODIFY(ref TMessage Message)
 		{
 			if (FModified)
-				Message.Result = 1;
+				Message.Result = (IntPtr)1;
 			else
-				Message.Result = 0;
+				Message.Result = (IntPtr)0;
 		}
 		
 		[MessageMethod(210)]
 		public virtual void EMGETPASSWORDCHAR(ref TMessage Message)
 		{
-			Message.Result = 0;
+			Message.Result = (IntPtr)0;
 		}
 		
 		[MessageMethod(178)]
 		public virtual void EMGETRECT(ref TMessage Message)
 		{
-			if (Message.LParam != 0)
-				ZALNETORProcs.Unit.ZALNETORCopyStructToPtr(FTextRect, Message.LParam);
+			if ((int)Message.LParam != 0)
+				ZALNETORProcs.Unit.ZALNETORCopyStructToPtr(FTextRect, (int)Message.LParam);
 		}
 		
 		/// <summary>
@@ -1252,62 +1252,62 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		[MessageMethod(176)]
 		public virtual void EMGETSEL(ref TMessage Message)
 		{
-			if (Message.WParam != 0)
+			if ((int)Message.WParam != 0)
 				Marshal.WriteInt32((IntPtr) Message.WParam, 0, FSelStart - 1);
-			if (Message.LParam != 0)
+			if ((int)Message.LParam != 0)
 				Marshal.WriteInt32((IntPtr) Message.LParam, 0, FSelStart + FSelLength - 1);
-			Message.Result = Borland.Vcl.Windows.Unit.MakeLong((ushort) (FSelStart - 1), (ushort) (FSelStart + FSelLength - 1));
+			Message.Result = (IntPtr)(Borland.Vcl.Windows.Unit.MakeLong((ushort) (FSelStart - 1), (ushort) (FSelStart + FSelLength - 1)));
 		}
 		
 		[MessageMethod(190)]
 		public virtual void EMGETTHUMB(ref TMessage Message)
 		{
-			Message.Result = 0;
+			Message.Result = (IntPtr)0;
 		}
 		
 		[MessageMethod(209)]
 		public virtual void EMGETWORDBREAKPROC(ref TMessage Message)
 		{
-			Message.Result = 0;
+			Message.Result = (IntPtr)0;
 		}
 		
 		[MessageMethod(197)]
 		public virtual void EMLIMITTEXT(ref TMessage Message)
 		{
-			FMaxLength = Message.WParam;
+			FMaxLength = (int)Message.WParam;
 		}
 		
 		[MessageMethod(201)]
 		public virtual void EMLINEFROMCHAR(ref TMessage Message)
 		{
-			int P = Message.WParam;
+			int P = (int)Message.WParam;
 			if (P == -1)
-				Message.Result = 0;
+				Message.Result = (IntPtr)0;
 			else
-				Message.Result = 0;
+				Message.Result = (IntPtr)0;
 		}
 		
 		[MessageMethod(187)]
 		public virtual void EMLINEINDEX(ref TMessage Message)
 		{
-			int P = Message.WParam;
+			int P = (int)Message.WParam;
 			if (P == -1)
-				Message.Result = 0;
+				Message.Result = (IntPtr)0;
 			else
-				Message.Result = 0;
+				Message.Result = (IntPtr)0;
 		}
 		
 		[MessageMethod(193)]
 		public virtual void EMLINELENGTH(ref TMessage Message)
 		{
-			int X = Message.WParam;
+			int X = (int)Message.WParam;
 			if (X == -1)
 			{
-				Message.Result = Borland.Delphi.System.Unit.get_Length(FText);
+				Message.Result = (IntPtr)(Borland.Delphi.System.Unit.get_Length(FText));
 			}
 			else
 			{
-				Message.Result = Borland.Delphi.System.Unit.get_Length(FText);
+				Message.Result = (IntPtr)(Borland.Delphi.System.Unit.get_Length(FText));
 			}
 		}
 		
@@ -1319,10 +1319,10 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		[MessageMethod(214)]
 		public virtual void EMPOSFROMCHAR(ref TMessage Message)
 		{
-			if (Message.WParam != 0)
+			if ((int)Message.WParam != 0)
 			{
-				Borland.Vcl.Types.TPoint Point = Borland.Vcl.Types.Unit.Point(FTextRect.Left + RowWidth(Borland.Delphi.System.Unit.Copy(FText, 1, Message.LParam)) - FHiddenLeft, 0);
-				ZALNETORProcs.Unit.ZALNETORCopyStructToPtr(Point, Message.WParam);
+				Borland.Vcl.Types.TPoint Point = Borland.Vcl.Types.Unit.Point(FTextRect.Left + RowWidth(Borland.Delphi.System.Unit.Copy(FText, 1, (int)Message.LParam)) - FHiddenLeft, 0);
+				ZALNETORProcs.Unit.ZALNETORCopyStructToPtr(Point, (int)Message.WParam);
 			}
 		}
 		
@@ -1334,7 +1334,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		public virtual void EMREPLACESEL(ref TMessage Message)
 		{
 			SelText = Marshal.PtrToStringAuto((IntPtr) Message.LParam);
-			if (Message.WParam == 0)
+			if ((int)Message.WParam == 0)
 				ClearUndo();
 		}
 		
@@ -1361,7 +1361,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		[MessageMethod(185)]
 		public virtual void EMSETMODIFY(ref TMessage Message)
 		{
-			Modified = Message.WParam != 0;
+			Modified = (int)Message.WParam != 0;
 		}
 		
 		[MessageMethod(204)]
@@ -1372,8 +1372,8 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		[MessageMethod(207)]
 		public virtual void EMSETREADONLY(ref TMessage Message)
 		{
-			ReadOnly = Message.WParam != 0;
-			Message.Result = 1;
+			ReadOnly = (int)Message.WParam != 0;
+			Message.Result = (IntPtr)1;
 		}
 		
 		[MessageMethod(179)]
@@ -1393,16 +1393,16 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		[MessageMethod(177)]
 		public virtual void EMSETSEL(ref TMessage Message)
 		{
-			if (Message.WParam == -1)
+			if ((int)Message.WParam == -1)
 				SelLength = 0;
 			else
 			{
-				if ((Message.WParam == 0) && (Message.LParam == -1))
+				if (((int)Message.WParam == 0) && ((int)Message.LParam == -1))
 					SelectAll();
 				else
 				{
-					CurrentChar = Message.WParam + 1;
-					SelLength = Message.LParam - SelStart + 1;
+					CurrentChar = (int)Message.WParam + 1;
+					SelLength = (int)Message.LParam - SelStart + 1;
 				}
 			}
 		}
@@ -1425,9 +1425,9 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		{
 			Undo();
 			if (FCanUndo)
-				Message.Result = 1;
+				Message.Result = (IntPtr)1;
 			else
-				Message.Result = 0;
+				Message.Result = (IntPtr)0;
 		}
 		
 		protected internal void SetValidationMsgString(string val)
@@ -1749,9 +1749,9 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 				Result = base.Canvas.TextHeight(s);
 			switch (FFont3D.Style)
 			{
-				case TLMDThreeDStyle.b3dLowered: 
-				case TLMDThreeDStyle.b3dLoweredLow: 
-				case TLMDThreeDStyle.b3dLoweredShadow: 
+				case TLMDThreeDStyle.tdSunkenShadow: 
+				case TLMDThreeDStyle.tdRaisedShadow: 
+				case TLMDThreeDStyle.tdShadow: 
 					Result += FFont3D.ShadowDepth;
 					break;
 			}
@@ -1980,7 +1980,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		
 		protected internal override void RestoreBorderFront()
 		{
-			if (UseXP && (GetBevel().Mode == TLMDBevelMode.bmBordersOnly))
+			if (UseXP && (GetBevel().Mode == TLMDBevelMode.bmWindows))
 			{
 				if (Transparent)
 					Invalidate();
@@ -2085,7 +2085,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 				FillControl();
 				if (Focused() || !Flat || (Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0 || UseXP)
 				{
-					if (UseXP && GetBevel().Mode == TLMDBevelMode.bmBordersOnly)
+					if (UseXP && GetBevel().Mode == TLMDBevelMode.bmWindows)
 						BevelXP(base.Canvas, GetClientRect());
 					else
 						GetBevel().PaintBevel(base.Canvas, GetClientRect(), Transparent);
@@ -2173,7 +2173,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			if (FTimerID != null)
 			{
 				FTimerID.Enabled = false;
-				FTimerID.OnTimer = null;
+				FTimerID.set_OnTimer(null);
 				TempObj = FTimerID as object;
 				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref TempObj);
 				FTimerID = TempObj as TLMDTimer;
@@ -2195,7 +2195,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		
 		protected internal virtual void ModifyInnerRect()
 		{
-			if ((UseXP) && (GetBevel().Mode == TLMDBevelMode.bmBordersOnly))
+			if ((UseXP) && (GetBevel().Mode == TLMDBevelMode.bmWindows))
 				ApplyThemedInnerRect(this);
 			else
 				Borland.Vcl.Windows.Unit.InflateRect(ref FInnerRect, -GetBevel().BevelExtend, -GetBevel().BevelExtend);
@@ -2358,7 +2358,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 				FRedoBuffer.Free();
 				FUndoBuffer.Free();
 				FCaret.Free();
-				FFont3D.OnChange = null;
+				FFont3D.set_OnChange(null);
 				FFont3D.Free();
 				base.Destroy();
 				Disposed_ = true;
@@ -3154,7 +3154,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 				State = 6;
 			if (!Self.Enabled)
 				State = 4;
-			ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemeBackgroundContentRect(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.ti_EditBox], Self.Canvas.Handle, 1, State, Self.FInnerRect, ref Self.FInnerRect);
+			ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemeBackgroundContentRect(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiEdit], Self.Canvas.Handle, 1, State, Self.FInnerRect, ref Self.FInnerRect);
 		}
 		
 		/// <summary>
@@ -3666,11 +3666,11 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		{
 			get
 			{
-				return base.ImageList;
+				return base.get_ImageList();
 			}
 			set
 			{
-				base.ImageList = value;
+				base.set_ImageList(value);
 			}
 		}
 		
@@ -3849,7 +3849,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			[param: Variant()]
 			set
 			{
-				base.Tag = value;
+				base.Tag = (int)value;
 			}
 		}
 		
@@ -4231,12 +4231,12 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				return base.OnAfterEnter;
+				return base.get_OnAfterEnter();
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				base.OnAfterEnter = value;
+				base.set_OnAfterEnter(value);
 			}
 		}
 		
@@ -4245,12 +4245,12 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				return base.OnAfterExit;
+				return base.get_OnAfterExit();
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				base.OnAfterExit = value;
+				base.set_OnAfterExit(value);
 			}
 		}
 		
@@ -4259,12 +4259,12 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				return base.OnMouseEnter;
+				return FOnMouseEnter;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				base.OnMouseEnter = value;
+				FOnMouseEnter = value;
 			}
 		}
 		
@@ -4273,12 +4273,12 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			get
 			{
-				return base.OnMouseExit;
+				return FOnMouseExit;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				base.OnMouseExit = value;
+				FOnMouseExit = value;
 			}
 		}
 		

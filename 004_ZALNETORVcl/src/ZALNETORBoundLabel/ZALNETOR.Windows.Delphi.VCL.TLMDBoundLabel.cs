@@ -157,8 +157,8 @@ namespace ZALNETOR.Vcl.ZALNETORBoundLabel
 			// Set before the caption, so a null owner leaves the caption as whatever the base
 			// class gives.
 			this.Name = "SubLabel";
-			base.Alignment = TLMDAlignment.zalnetorAlignLeft;
-			base.SetSubComponent(true);
+			base.Alignment = TLMDAlignment.agTopLeft;
+			TComponentHelper.SetSubComponent(this, true);
 			// The default caption is the owner's component name.
 			if (AOwner != null)
 				this.Caption = TComponentHelper.get_Name(AOwner);

@@ -144,26 +144,6 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
         fsCheckSystemGradient = 6    /* TLMDFormStyleOption */
     }
 }
-namespace ZALNETOR.Vcl.ZALNETORColorEdit
-{
-    public enum TLMDColorEditPaint : byte
-    {
-        ceText = 0,    /* TLMDColorEditPaint */
-        ceColoredText = 1,    /* TLMDColorEditPaint */
-        ceTextColor = 2,    /* TLMDColorEditPaint */
-        ceColorText = 3,    /* TLMDColorEditPaint */
-        ceColor = 4    /* TLMDColorEditPaint */
-    }
-}
-namespace ZALNETOR.Vcl.ZALNETORCaret
-{
-    public enum TLMDCaretBitmap : byte
-    {
-        cbBmpSize = 0,    /* TLMDCaretBitmap */
-        cbTile = 1,    /* TLMDCaretBitmap */
-        cbStretch = 2    /* TLMDCaretBitmap */
-    }
-}
 namespace ZALNETOR.Vcl.ZALNETORCurrencySettings
 {
     public enum TLMDCurrencyMode : byte
@@ -171,12 +151,6 @@ namespace ZALNETOR.Vcl.ZALNETORCurrencySettings
         cmSystem = 0,
         cmUser = 1
     }
-}
-namespace ZALNETOR.Vcl.ZALNETORBaseEdit
-{
-    public enum TLMDSearchDirection : byte { sdUp, sdDown }
-    public enum TLMDSearchStart : byte { stTop, stBottom, stCursor }
-    public delegate void TLMDTextChangeEvent(object sender, int At);
 }
 namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
 {
@@ -228,22 +202,6 @@ namespace ZALNETOR.Vcl.ZALNETORCaption
     public enum CaptionStyle : byte
     {
         Default = 0
-    }
-}
-namespace ZALNETOR.Vcl.ZALNETORCaret
-{
-    public enum CaretFlags : byte
-    {
-        Default = 0
-    }
-    public enum TLMDCaretStyles : byte
-    {
-        csDefault = 0,
-        csBlock = 1,
-        csUnder = 2,
-        csOver = 3,
-        csBitmap = 4,
-        csUnderBlock = 5
     }
 }
 namespace ZALNETOR.Vcl.ZALNETORCheckGroupButton
@@ -344,10 +302,6 @@ namespace ZALNETOR.Vcl.ZALNETORCustomColorComboBox
     /// </summary>
     public delegate void TLMDOnColorDialogEvent(object Sender, Borland.Vcl.Dialogs.TColorDialog ColorDialog);
 }
-namespace ZALNETOR.Vcl.ZALNETORCustomEdit
-{
-    public delegate void TLMDOnBtnClick(object Sender, object Btn, int index);
-}
 namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo
 {
     /// <summary>
@@ -445,78 +399,6 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
     /// </summary>
     public delegate void TLMDListBoxEditShowEvent(object Sender, int Index, ref bool Cancel);
 }
-namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit
-{
-    /// <summary>
-    /// Mask kinds. meNone is last, at 9, so adding a kind before it shifts its stored value.
-    /// </summary>
-    public enum TLMDMaskType : byte
-    {
-        meInteger = 0,
-        meWord = 1,
-        meFloat = 2,
-        meFloatFixed = 3,
-        meFloatNumber = 4,
-        meCurrency = 5,
-        meDate = 6,
-        meTime = 7,
-        meMask = 8,
-        meNone = 9
-    }
-    /// <summary>
-    /// Number kinds. Their order matches the numeric entries of TLMDMaskType, shifted down by the
-    /// three mask-only members.
-    /// </summary>
-    public enum TLMDNumberType : byte
-    {
-        ntInteger = 0,
-        ntFloat = 1,
-        ntFloatFixed = 2,
-        ntFloatNumber = 3,
-        ntCurrency = 4
-    }
-    /// <summary>
-    /// Numeric base for mask parsing, limited to 2 through 36 inclusive by the subrange attributes.
-    /// MinValue and MaxValue mark only the bounds; any byte in that range is a valid base, so 16 is
-    /// legal even without a named member.
-    /// </summary>
-    [TSubrange]
-    [TUnsignedSubrange(2, 36, typeof(byte))]
-    public enum TLMDNumberBase : byte
-    {
-        MinValue = 2,
-        MaxValue = 36
-    }
-    /// <summary>
-    /// Case handling for mask characters. ccIgnore leaves input as typed.
-    /// </summary>
-    internal enum MaskCharCase : byte
-    {
-        ccUpper = 0,
-        ccLower = 1,
-        ccIgnore = 2
-    }
-    /// <summary>
-    /// A handler can replace Value through the ref parameter. Lower and Upper give the allowed
-    /// range the value fell outside of.
-    /// </summary>
-    public delegate void TLMDOnRangeError(object Sender, double Lower, double Upper, [Extended] ref double Value);
-    /// <summary>
-    /// The handler sets Ok to accept or reject character c at position at.
-    /// </summary>
-    public delegate void TLMDOnUserRule(object Sender, ref bool Ok, char c, int at); //(TObject Sender,var Ok : Boolean; c:Char; at:Integer) of object;
-    /// <summary>
-    /// Caret state captured while editing a masked field. CurPos is the caret index and Left is a
-    /// pixel offset.
-    /// </summary>
-    [StructLayout(LayoutKind.Auto)]
-    internal struct MaskEditCaretState
-    {  /* Hidden record */
-        public int Left;
-        public bool InheritedFlag;
-        public int CurPos;
-    }
-}
 namespace ZALNETOR.Vcl.ZALNETORDateFormat
 {
     public enum TLMDDateFormats : byte
@@ -525,30 +407,6 @@ namespace ZALNETOR.Vcl.ZALNETORDateFormat
         dfLongSystem = 1,
         dfCustom = 2
     }
-}
-namespace ZALNETOR.Vcl.ZALNETORCustomMemo
-{
-    public enum MemoFlags : byte
-    {
-        Default = 0
-    }
-    public enum TLMDMarginAlignment : byte
-    {
-        maLeft = 0,
-        maRight = 1
-    }
-    public enum TLMDMemoScrollBarKind : byte
-    {
-        skHorizontal = 0,
-        skVertical = 1,
-        skBoth = 2,
-        skAuto = 3,
-        skNone = 4
-    }
-    /// <summary>
-    /// firstChar and length give the span of text on the row being painted.
-    /// </summary>
-    public delegate void TLMDOnMarginRowPaint(object Sender, Borland.Vcl.Graphics.TCanvas Canvas, Borland.Vcl.Types.TRect aRect, int firstChar, int length);
 }
 namespace ZALNETOR.Vcl.ZALNETORCustomProgress
 {
@@ -636,66 +494,6 @@ namespace ZALNETOR.Vcl.ZALNETORDrawEdge
         esEdge = 0,
         esDiagonal = 1,
         esStandard = 2
-    }
-}
-namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
-{
-    /// <summary>
-    /// Set type for TLMDAutoCompleteMode. amText and amPopup are ordinals 0 and 1, so their flags
-    /// are 1 and 2, and both together is 3.
-    /// </summary>
-    [TSetElementType(typeof(TLMDAutoCompleteMode))]
-    [System.Serializable]
-    [System.FlagsAttribute]
-    public enum TLMDAutoCompleteModes : byte
-    {
-        amText = 1,
-        amPopup = 2
-    }
-    /// <summary>
-    /// Set type for TLMDAutoCompleteSource. Its only element has ordinal 0, which gives flag 1.
-    /// </summary>
-    [TSetElementType(typeof(TLMDAutoCompleteSource))]
-    [System.Serializable]
-    [System.FlagsAttribute]
-    public enum TLMDAutoCompleteSources : byte
-    {
-        asStringList = 1
-    }
-    /// <summary>
-    /// Set type for TLMDAutoCompleteAddOn, with flag = 1 &lt;&lt; ordinal.
-    /// </summary>
-    [TSetElementType(typeof(TLMDAutoCompleteAddOn))]
-    [System.Serializable]
-    [System.FlagsAttribute]
-    public enum TLMDAutoCompleteAddOns : byte
-    {
-        aaControlExit = 1,
-        aaControlReturn = 2
-    }
-    public enum TLMDAutoCompleteMode : byte
-    {
-        amText = 0,
-        amPopup = 1
-    }
-    public enum TLMDAutoCompleteSource : byte
-    {
-        asStringList = 0
-    }
-    public enum TLMDAutoCompleteAddOn : byte
-    {
-        aaControlExit = 0,
-        aaControlReturn = 1
-    }
-    /// <summary>
-    /// Through the ref parameters a handler can rewrite the text, veto the add, or choose which
-    /// source receives it.
-    /// </summary>
-    public delegate void TLMDAutoCompleteAddEvent(object Sender, ZALNETOR.Vcl.ZALNETORBaseEdit.TLMDBaseEdit editControl, ref string addText, ref bool add, ref TLMDAutoCompleteSource addTo);
-    [StructLayout(LayoutKind.Auto)]
-    internal struct AutoCompleteState
-    {  /* Hidden record */
-        public string aText;
     }
 }
 namespace ZALNETOR.Vcl.ZALNETORFontComboBox
@@ -974,59 +772,6 @@ namespace ZALNETOR.Vcl.LMDSBar
     {
         tmFixed = 0,
         tmAuto = 1
-    }
-}
-namespace ZALNETOR.Vcl.ZALNETORSpinButton
-{
-    public enum TLMDExtSpinBtnStyle : byte
-    {
-        seSpinEdit = 0,
-        seSpinScrollBar = 1
-    }
-    public enum TLMDSingleSpinButton : byte
-    {
-        sbUp = 0,
-        sbDown = 1,
-        sbLeft = 2,
-        sbRight = 3
-    }
-    /// <summary>
-    /// Set type for TLMDSingleSpinButton, with flag = 1 &lt;&lt; ordinal. Showing all four buttons
-    /// is 1 | 2 | 4 | 8 = 15.
-    /// </summary>
-    [System.Serializable]
-    [TSetElementType(typeof(TLMDSingleSpinButton))]
-    [System.FlagsAttribute]
-    public enum TLMDSpinButtons : byte
-    {
-        sbUp = 1,
-        sbDown = 2,
-        sbLeft = 4,
-        sbRight = 8
-    }
-    /// <summary>
-    /// Which spin part is held down. sbUpper means none is pressed.
-    /// </summary>
-    public enum TLMDSpinButtonState : byte
-    {
-        sbUpper = 0,
-        sbUpDown = 1,
-        sbDownDown = 2,
-        sbLeftDown = 3,
-        sbRightDown = 4,
-        sbDisabled = 5
-    }
-    public enum TLMDButtonPartState : byte
-    {
-        bpsNormal = 0,
-        bpsHot = 1,
-        bpsPressed = 2,
-        bpsDisabled = 3
-    }
-    [StructLayout(LayoutKind.Auto)]
-    internal struct SpinButtonPartHolder
-    {  /* Hidden record */
-        public TLMDButtonPartState ButtonPartState;
     }
 }
 namespace ZALNETOR.Vcl.ZALNETORSplt

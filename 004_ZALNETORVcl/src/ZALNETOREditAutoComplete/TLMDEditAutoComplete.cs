@@ -41,7 +41,7 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
       /// <summary>
       /// This only defers to the base class. FEdit is not cleared here when the edit is removed.
       /// </summary>
-      protected override void Notification(Component AComponent, TOperation Operation)
+      protected internal override void Notification(Component AComponent, TOperation Operation)
       {
         base.Notification(AComponent, Operation);
       }
@@ -117,7 +117,7 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
           if (FControlOldWndProc == IntPtr.Zero)
           {
             FControlOldWndProc = new IntPtr(Windows.GetWindowLong(anEditcontrol.Handle, Windows.GWL_WNDPROC));
-            Windows.SetWindowLong(anEditcontrol.Handle, Windows.GWL_WNDPROC, FControlWndProc);
+            Windows.SetWindowLong((uint)anEditcontrol.Handle, Windows.GWL_WNDPROC, FControlWndProc);
           }
           
           TPoint Coords = Types.Point(0, anEditcontrol.Height); 
@@ -129,7 +129,7 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
           Windows.SetWindowLong(FPopupWindow.Handle, Windows.GWL_STYLE, Windows.GetWindowLong(FPopupWindow.Handle, Windows.GWL_STYLE) | Windows.WS_BORDER);
           // HWND_TOPMOST
           uint insertAfter = uint.MaxValue;
-          Windows.SetWindowPos(FPopupWindow.Handle,
+          Windows.SetWindowPos((uint)FPopupWindow.Handle,
             insertAfter,
             Coords.X, Coords.Y,
             anEditcontrol.Width,
@@ -197,7 +197,7 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
             i = FindFirstMatchIndex(ref state, this);
 
           if (i != -1)
-            result = FStringList[FStrListIndex].Items.get_Strings(i);
+            result = FStringList[FStrListIndex].get_Items().get_Strings(i);
         }
         if ((FMode & TLMDAutoCompleteModes.amPopup) != 0)
         {
@@ -237,7 +237,7 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
 
           if (((FSource & TLMDAutoCompleteSources.asStringList) != 0) && (FStringList != null))
           {
-            strings.Assign(FStringList[FStrListIndex].Items);
+            strings.Assign(FStringList[FStrListIndex].get_Items());
             strings.Sort();
             // The list is sorted, so matching entries form one contiguous run. This loop drops
             // everything before the run. Pos == 1 means the entry starts with aText, ignoring case
@@ -280,9 +280,9 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
           {
             // If the word is already present, Add returns before OnAdd fires. The handler is
             // called only for new text.
-            for (i = 0; i < FStringList[FStrListIndex].Items.Count; i++)
+            for (i = 0; i < FStringList[FStrListIndex].get_Items().Count; i++)
             {
-              if (string.CompareOrdinal(getS(aText), getS(FStringList[FStrListIndex].Items.get_Strings(i))) == 0)
+              if (string.CompareOrdinal(getS(aText), getS(FStringList[FStrListIndex].get_Items().get_Strings(i))) == 0)
               {
                 return;
               }
@@ -295,7 +295,7 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
             FOnAdd(this, anEditControl, ref aText, ref add, ref newsource);
 
           if (add  &&  newsource == TLMDAutoCompleteSource.asStringList && FStringList != null)
-            FStringList[FStrListIndex].Items.Add(aText);
+            FStringList[FStrListIndex].get_Items().Add(aText);
         }
       }
 
@@ -320,7 +320,7 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
       protected internal virtual void ControlWndProc(ref TMessage Message)
       {
         Message.Result = Windows.CallWindowProc(FControlOldWndProc,
-          FEdit.Handle,
+          (uint)FEdit.Handle,
           (uint)Message.Msg,
           Message.WParam,
           Message.LParam);
@@ -328,7 +328,7 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
        switch (Message.Msg)
        {
          case Messages.WM_KEYUP:
-            switch (Message.WParam)
+            switch ((int)Message.WParam)
             {
               // The up key stops at the first item. With no selection (-1) the index does not move
               // and the text is left as it is.
@@ -356,7 +356,7 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
             }
             break;
          case Messages.WM_CHAR:
-             switch (Message.WParam)
+             switch ((int)Message.WParam)
              {
                case Windows.VK_RETURN:
                {
@@ -447,9 +447,9 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
       int result = -1;
       // The loop condition stops the search at the first entry that starts with the typed text.
       // List order decides which completion wins.
-      for (int i = 0; result == -1 && i < self.FStringList[self.FStrListIndex].Items.Count; i++)
+      for (int i = 0; result == -1 && i < self.FStringList[self.FStrListIndex].get_Items().Count; i++)
       {
-        if (DelphiSystem.Pos(self.getS(state.aText), self.getS(self.FStringList[self.FStrListIndex].Items.get_Strings(i))) == 1)
+        if (DelphiSystem.Pos(self.getS(state.aText), self.getS(self.FStringList[self.FStrListIndex].get_Items().get_Strings(i))) == 1)
           result = i;
       }
       return result;

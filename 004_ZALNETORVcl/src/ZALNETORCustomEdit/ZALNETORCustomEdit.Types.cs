@@ -1,0 +1,4 @@
+namespace ZALNETOR.Vcl.ZALNETORCustomEdit
+{
+    public delegate void TLMDOnBtnClick(object Sender, object Btn, int index);
+}
