@@ -756,6 +756,14 @@ namespace Borland.Vcl.Controls
         protected internal virtual void KeyDown(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { if (OnKeyDown != null) OnKeyDown(this, ref Key, Shift); }
         protected internal virtual void KeyUp(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { if (OnKeyUp != null) OnKeyUp(this, ref Key, Shift); }
         protected internal virtual void KeyPress(ref char Key) { if (OnKeyPress != null) OnKeyPress(this, ref Key); }
+        /// <summary>Runs KeyPress for a WM_CHAR; true when the handler took the key (set it to #0).</summary>
+        protected internal bool DoKeyPress(ref global::Borland.Vcl.Messages.TWMKey Message)
+        {
+            char c = (char)Message.CharCode;
+            KeyPress(ref c);
+            Message.CharCode = c;
+            return c == '\0';
+        }
         protected internal virtual void PaintWindow(uint DC) { }
         public override void Destroy()
         {
