@@ -23,7 +23,14 @@ namespace Borland.Vcl.Controls
         public global::Borland.Vcl.Forms.THintInfo HintInfo { get { return OriginalMessage.LParam == global::System.IntPtr.Zero ? null : global::System.Runtime.InteropServices.GCHandle.FromIntPtr(OriginalMessage.LParam).Target as global::Borland.Vcl.Forms.THintInfo; } }
     }
     public partial class TCMHitTest : global::Borland.Vcl.Messages.TWMNoParams { public TCMHitTest(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TCMParentFontChanged : global::Borland.Vcl.Messages.TWMNoParams { public TCMParentFontChanged(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
+    public partial class TCMParentFontChanged : global::Borland.Vcl.Messages.TWMNoParams
+    {
+        public TCMParentFontChanged(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { }
+        /// <summary>Nonzero when LParam carries the parent's font.</summary>
+        public int WParam { get { return (int)OriginalMessage.WParam.ToInt64(); } }
+        /// <summary>The parent's font; the sender passes it in LParam as a GCHandle (nil when none).</summary>
+        public global::Borland.Vcl.Graphics.TFont Font { get { return OriginalMessage.LParam == global::System.IntPtr.Zero ? null : global::System.Runtime.InteropServices.GCHandle.FromIntPtr(OriginalMessage.LParam).Target as global::Borland.Vcl.Graphics.TFont; } }
+    }
     public delegate void TCanResizeEvent(object Sender, ref int NewWidth, ref int NewHeight, ref bool Resize);
     public delegate void TConstrainedResizeEvent(object Sender, ref int MinWidth, ref int MinHeight, ref int MaxWidth, ref int MaxHeight);
     public delegate void TContextPopupEvent(object Sender, Borland.Vcl.Types.TPoint MousePos, ref bool Handled);
@@ -698,6 +705,17 @@ namespace Borland.Vcl.Controls
 
         public TTabOrder TabOrder { get { return FTabOrder; } set { FTabOrder = value; } }
         public bool TabStop { get { return FTabStop; } set { FTabStop = value; } }
+        /// <summary>Focuses the first child control, in tab order, that is a tab stop and can take the focus.</summary>
+        protected internal void SelectFirst()
+        {
+            TWinControl first = null;
+            foreach (TControl c in FControls)
+            {
+                TWinControl w = c as TWinControl;
+                if (w != null && w.TabStop && w.CanFocus() && (first == null || w.TabOrder < first.TabOrder)) first = w;
+            }
+            if (first != null) first.SetFocus();
+        }
         public virtual bool CanFocus() { for (TControl c = this; c != null; c = c.Parent) if (!c.Visible || !c.Enabled) return false; return true; }
         public virtual bool Focused() { return FFocusedControl == this; }
         public virtual void SetFocus()

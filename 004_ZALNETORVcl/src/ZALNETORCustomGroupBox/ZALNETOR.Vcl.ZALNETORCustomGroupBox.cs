@@ -121,23 +121,23 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 				case TLMDGroupCaptionAlign.gcaBottomLeft:
 				case TLMDGroupCaptionAlign.gcaBottomCenter:
 				case TLMDGroupCaptionAlign.gcaBottomRight:
-					FFontFX.Angle = TLMDAngle.ZALNETOR_0_DEGREES;
+					FFontFX.Angle = (TLMDAngle)0;
 					break;
 				case TLMDGroupCaptionAlign.gcaLeftBottom:
 				case TLMDGroupCaptionAlign.gcaLeftCenter:
 				case TLMDGroupCaptionAlign.gcaLeftTop:
-					FFontFX.Angle = TLMDAngle.ZALNETOR_90_DEGREES;
+					FFontFX.Angle = (TLMDAngle)90;
 					break;
 				case TLMDGroupCaptionAlign.gcaRightTop:
 				case TLMDGroupCaptionAlign.gcaRightCenter:
 				case TLMDGroupCaptionAlign.gcaRightBottom:
-					FFontFX.Angle = TLMDAngle.ZALNETOR_270_DEGREES;
+					FFontFX.Angle = (TLMDAngle)270;
 					break;
 			}
 
 			ZALNETOROldFont = Canvas.Font;
 			Canvas.Font = FCaptionFont;
-			if ((FFontFX.Angle != TLMDAngle.ZALNETOR_0_DEGREES) && (!ZALNETORIsTrueTypeFontCheck(Canvas))) FCaptionFont.Name = "Arial";
+			if ((FFontFX.Angle != (TLMDAngle)0) && (!ZALNETORIsTrueTypeFontCheck(Canvas))) FCaptionFont.Name = "Arial";
 			FCaptionHeight = ZALNETORGet3DTextHeight(FFontFX, FCaptionFont);
 			Canvas.Font = ZALNETOROldFont;
 		}
@@ -153,7 +153,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 			if (IsAccel(Message.CharCode, Caption) && CanFocus())
 			{
 				SelectFirst();
-				Message.Result = 1;
+				Message.Result = (IntPtr)1;
 			}
 			else
 				base.CMDialogChar(ref Message);
@@ -223,10 +223,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 		protected internal override void CreateParams(ref TCreateParams Params)
 		{
 			base.CreateParams(ref Params);
-			if (Bevel.Mode == TLMDBevelMode.bmClassicWindows)
+			if (Bevel.Mode == TLMDBevelMode.bmWindows)
 			{
-				Params.ExStyle = Params.ExStyle & ~0x00000200u;
-				Params.Style = Params.Style & ~0x00800000u;
+				Params.ExStyle = Params.ExStyle & ~0x00000200;
+				Params.Style = Params.Style & ~0x00800000;
 			}
 		}
 
@@ -351,7 +351,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 						if (!Enabled) RetState = 2;
 						else RetState = 1;
 						uint ZALNETORTmpCardinal = 0;
-						GetThemeColor(ZALNETORThemeService()[TLMDThemedItem.lxtDefault], 4, RetState, 3803, ref ZALNETORTmpCardinal);
+						GetThemeColor(ZALNETORThemeService()[TLMDThemedItem.tiButton], 4, RetState, 3803, ref ZALNETORTmpCardinal);
 						Canvas.Font.Color = (TColor)(int)ZALNETORTmpCardinal;
 					}
 					ZALNETORDrawTextExt(Canvas, Caption, FFontFX, ZALNETORExcludeRect, AlignFlags, Enabled ? TLMDDrawTextStyles.dtEnabled : TLMDDrawTextStyles.dtDisabled, IntPtr.Zero);
@@ -377,7 +377,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 		{
 			ControlStyle = (TControlStyle)ControlStyle | TControlStyle.csAcceptsControls | TControlStyle.csSetCaption;
 			FFont3D = new TLMD3DCaption(null);
-			FFont3D.OnChange = GetChange;
+			FFont3D.set_OnChange(GetChange);
 			FBevel.SupportWindowsMode = false;
 			FCaptionFont = new TFont();
 			FCaptionFont.OnChange = GetChange;
@@ -386,7 +386,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 			FAccelChar = true;
 			FAlignCaption = TLMDGroupCaptionAlign.gcaTopLeft;
 			FCaptionOffSet = 8;
-			FBevel.Mode = TLMDBevelMode.bmClassicWindows;
+			FBevel.Mode = TLMDBevelMode.bmWindows;
 			FCtlXPCaption = true;
 			SetCaptionHeight();
 			ParentColor = true;
@@ -399,7 +399,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 			if (!Disposed_)
 			{
 				FCaptionFont.OnChange = null;
-				FFont3D.OnChange = null;
+				FFont3D.set_OnChange(null);
 				FCaptionFont.Free();
 				FFont3D.Free();
 				FFontFX.Free();
@@ -522,13 +522,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 		private static void PaintBorder([In] ref GroupBorder b, [In] TLMDCustomGroupBox Self)
 		{
 			Self.Bevel.SupportWindowsMode = false;
-			if ((Self.UseXP) && (Self.Bevel.Mode == TLMDBevelMode.bmClassicWindows))
-				DrawThemeBackground(ZALNETORThemeService()[TLMDThemedItem.lxtDefault], Self.Canvas.Handle, 4, Self.Enabled ? 1 : 2, b.borderRect, IntPtr.Zero);
+			if ((Self.UseXP) && (Self.Bevel.Mode == TLMDBevelMode.bmWindows))
+				DrawThemeBackground(ZALNETORThemeService()[TLMDThemedItem.tiButton], Self.Canvas.Handle, 4, Self.Enabled ? 1 : 2, b.borderRect, IntPtr.Zero);
 			else
-				if (Self.Bevel.Mode != TLMDBevelMode.bmClassicWindows)
+				if (Self.Bevel.Mode != TLMDBevelMode.bmWindows)
 					Self.Bevel.PaintBevel(Self.Canvas, b.borderRect, true);
 				else
-					ZALNETORDrawStdFrame(Self.Canvas, ref b.borderRect, TLMDBorderStyle.bsFlat, 0);
+					ZALNETORDrawStdFrame(Self.Canvas, ref b.borderRect, TLMDBorderStyle.lsFrameInset, 0);
 		}
 
 	}
