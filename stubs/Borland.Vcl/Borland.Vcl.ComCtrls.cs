@@ -22,6 +22,12 @@ namespace Borland.Vcl.ComCtrls
     {
         public TCustomTabControl() : this(null) { }
         public TCustomTabControl(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        /// <summary>Asked before the selected tab changes; OnChanging may refuse.</summary>
+        protected virtual bool CanChange() { bool allow = true; if (OnChanging != null) OnChanging(this, ref allow); return allow; }
+        /// <summary>Runs after the selected tab changed.</summary>
+        protected virtual void Change() { if (OnChange != null) OnChange(this); }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnChange { get; set; }
+        public TTabChangingEvent OnChanging { get; set; }
     }
     public partial class TCustomTreeView : global::Borland.Vcl.Controls.TWinControl
     {

@@ -281,6 +281,8 @@ namespace Borland.Vcl.Controls
         public bool stored_OnClick() { return true; }
         public bool stored_Anchors() { return true; }
         public bool stored_BiDiMode() { return true; }
+        public bool stored_HelpContext() { return true; }
+        public bool stored_Hint() { return true; }
 
         // Parent
         public TWinControl Parent { get { return FParent; } set { if (FParent != value) SetParent(value); } }
@@ -753,9 +755,12 @@ namespace Borland.Vcl.Controls
         protected internal virtual void KeyUp(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { if (OnKeyUp != null) OnKeyUp(this, ref Key, Shift); }
         protected internal virtual void KeyPress(ref char Key) { if (OnKeyPress != null) OnKeyPress(this, ref Key); }
         protected internal virtual void PaintWindow(uint DC) { }
+        /// <summary>As in the VCL, a new size realigns the children.</summary>
+        public override void WMSize(ref global::Borland.Vcl.Messages.TWMSize Message) { Realign(); }
         public override void Destroy()
         {
-            foreach (TControl c in FControls.ToArray()) RemoveControl(c);
+            // As in the VCL, the children leave without realigning the control being destroyed.
+            foreach (TControl c in FControls.ToArray()) { FControls.Remove(c); c.SetParentField(null); }
             if (FFocusedControl == this) FFocusedControl = null;
             base.Destroy();
         }

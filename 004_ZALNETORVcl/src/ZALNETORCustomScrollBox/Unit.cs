@@ -17,20 +17,20 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
 			Borland.Vcl.Controls.Unit.Initialize();
 			Borland.Vcl.Messages.Unit.Initialize();
 			Borland.Vcl.Classes.Unit.Initialize();
-			ZALNETOR.Vcl.LMDXPStyles.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.LMDXPStyles.Unit).TypeHandle);
 			ZALNETOR.Vcl.intfZALNETORBackGround.Unit.Initialize();
 			ZALNETOR.Vcl.ZALNETORBase.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORBevel.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORGraph.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORTypes.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORBevel.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORGraph.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
 			Borland.Vcl.Types.Unit.Initialize();
 			Borland.Vcl.SysUtils.Unit.Initialize();
 			Borland.Vcl.CommCtrl.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORClass.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORCustomControl.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORClass.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORCustomControl.Unit).TypeHandle);
 			ZALNETOR.Vcl.ZALNETORResWinControl.Unit.Initialize();
-			ZALNETOR.Vcl.LMDXPThemeManager.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORObject.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.LMDXPThemeManager.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORObject.Unit).TypeHandle);
 			// Own setup runs only after the theme, bevel and resource control units above are
 			// ready.
 			InitializeCustomScrollBox();

@@ -433,7 +433,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSheetControl
 			}
 		}
 		
-		public override void GetChildren( TGetChildProc Proc, Component Root )
+		protected internal override void GetChildren( TGetChildProc Proc, Component Root )
 		{
 			for (
 			int i = 0, _maxi = FPages.Count - 1; i <= _maxi; i++)

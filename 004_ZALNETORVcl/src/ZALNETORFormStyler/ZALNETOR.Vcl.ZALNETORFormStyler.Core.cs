@@ -631,7 +631,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
 
         }
 
-        public override void Destroy()
+        public override void Dispose()
         {
             if (!Disposed_)
             {
@@ -646,7 +646,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
                 FFont.Free();
                 FFont3D.Free();
                 FIconBitmap.Free();
-                base.Destroy();
+                base.Dispose();
                 // Disposed_ makes repeated Destroy calls do nothing.
                 Disposed_ = true;
             }

@@ -327,12 +327,12 @@ public class TLMDGroupBox : TLMDCustomGroupBox {
 
     [SpecialName]
     public new TCustomImageList get_ImageList() {
-        return base.ImageList;
+        return base.get_ImageList();
     }
     
     [SpecialName]
     public new void set_ImageList(TCustomImageList aValue) {
-        base.ImageList = aValue;
+        base.set_ImageList(aValue);
     }
     
     /// <summary>

@@ -226,7 +226,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
       return null;
     }
 
-	  public override void GetChildren(Borland.Vcl.Classes.TGetChildProc Proc, System.ComponentModel.Component Root)
+	  protected internal override void GetChildren(Borland.Vcl.Classes.TGetChildProc Proc, System.ComponentModel.Component Root)
 	  {
       
 			for (int i = 0, _to = this.ControlCount - 1; i <= _to; i++)

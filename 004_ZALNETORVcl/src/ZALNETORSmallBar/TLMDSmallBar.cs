@@ -131,15 +131,15 @@ public class TLMDSmallBar : TLMDObject
             switch (Direction)
             {
 
-                case TLMDMeterDirection.mdHorzLeft:
-                case TLMDMeterDirection.mdHorzRight:
+                case TLMDMeterDirection.mdHorizontal:
+                case TLMDMeterDirection.mdHorizontalReverse:
                     // The result goes negative when the gaps exceed w. Math.Round rounds halves to
                     // even: 6.5 gives 6 and 7.5 gives 8.
                     FResetOp = (int) Math.Round((double)(w - FBarCount * FHSpace) / (double)(n));
                     break;
 
-                case TLMDMeterDirection.mdVertBottom:
-                case TLMDMeterDirection.mdVertTop:
+                case TLMDMeterDirection.mdVertical:
+                case TLMDMeterDirection.mdVerticalReverse:
                     FResetOp = (int) Math.Round((double)(h - FBarCount * FVSpace) / (double)(n));
                     break;
             }

@@ -1458,7 +1458,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// <summary>
 		/// Streams the panes in list order, which is their display order.
 		/// </summary>
-		public override void  GetChildren(TGetChildProc Proc, Component Root)
+		protected internal override void  GetChildren(TGetChildProc Proc, Component Root)
 		{
 			Int32 a;
 			Int32 b;

@@ -20,7 +20,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 	/// Use TLMDSplitterBarItem to provide a splitter bar within an component derived from <see cref="TLMDSplitter"/>
 	/// <para>See also <see cref="TLMDSplitter"/></para>
 	/// </remarks>
-	public class TLMDSplitterBarItem: Borland.Vcl.Classes.TCollectionItem
+	public partial class TLMDSplitterBarItem: Borland.Vcl.Classes.TCollectionItem
 	{
 	#region Variables
 		internal ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle FBorderStyle;

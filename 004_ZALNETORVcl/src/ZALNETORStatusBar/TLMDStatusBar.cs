@@ -106,17 +106,17 @@ namespace ZALNETOR.Vcl.ZALNETORStatusBar
         public new TLMDOwnerDrawPanel OnOwnerDrawPanel
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            get => base.OnOwnerDrawPanel;
+            get => base.get_OnOwnerDrawPanel();
             [MethodImpl(MethodImplOptions.Synchronized)]
-            set => base.OnOwnerDrawPanel = value;
+            set => base.set_OnOwnerDrawPanel(value);
         }
 
         public new TLMDOnPanelClick OnPanelClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            get => base.OnPanelClick;
+            get => base.get_OnPanelClick();
             [MethodImpl(MethodImplOptions.Synchronized)]
-            set => base.OnPanelClick = value;
+            set => base.set_OnPanelClick(value);
         }
 
         /// <summary>

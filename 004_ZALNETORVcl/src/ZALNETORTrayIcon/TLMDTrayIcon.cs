@@ -564,7 +564,7 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
         /// Disposed_ makes a second Destroy do nothing. The timer is stopped first, so no tick uses
         /// the icons freed below. The tray entry is also removed before its window is deallocated.
         /// </summary>
-        public override void Destroy()
+        public override void Dispose()
         {
             if (!Disposed_)
             {
@@ -579,7 +579,7 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
                 object currentIcon = FCurrentIcon;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref currentIcon);
                 FCurrentIcon = currentIcon as Borland.Vcl.Graphics.TIcon;
-                base.Destroy();
+                base.Dispose();
                 Disposed_ = true;
             }
         }

@@ -1,0 +1,23 @@
+namespace ZALNETOR.Vcl.ZALNETORSplt
+{
+public partial class TLMDSplitterBarItem
+{
+  /// <summary>
+  /// Set by Destroy, so a second Destroy does nothing.
+  /// </summary>
+  protected internal bool Disposed_;
+
+  /// <summary>
+  /// The class reference of TLMDSplitterBarItem; the bar collection passes SplitterBarItemClass
+  /// as its item class.
+  /// </summary>
+  public partial class SplitterBarItemMeta : Borland.Delphi.System.TClass
+  {
+    public static readonly SplitterBarItemMeta SplitterBarItemClass = new SplitterBarItemMeta();
+    public SplitterBarItemMeta()
+    {
+      FInstanceTypeHandle = typeof(TLMDSplitterBarItem).TypeHandle;
+    }
+  }
+}
+}
