@@ -37,7 +37,62 @@ namespace Borland.Vcl.Controls
     public partial class TControlActionLink : global::Borland.Vcl.ActnList.TActionLink { }
     public partial class TControlActionLinkClass : global::Borland.Delphi.System.TClass { }
     public static partial class TControlHelper { }
-    public partial class TControlScrollBar : global::Borland.Vcl.Classes.TPersistent { }
+    /// <summary>
+    /// A scrolling control's scroll bar: Position runs from 0 to Range less the client extent, and moving it scrolls
+    /// the control's children by the difference. Range follows the children while the control scrolls automatically.
+    /// </summary>
+    public partial class TControlScrollBar : global::Borland.Vcl.Classes.TPersistent
+    {
+        private readonly global::Borland.Vcl.Forms.TScrollingWinControl FControl;
+        private readonly global::Borland.Vcl.Forms.TScrollBarKind FKind;
+        private int FPosition, FRange;
+        public TControlScrollBar() { }
+        public TControlScrollBar(global::Borland.Vcl.Forms.TScrollingWinControl AControl, global::Borland.Vcl.Forms.TScrollBarKind AKind) { FControl = AControl; FKind = AKind; }
+        public global::Borland.Vcl.Forms.TScrollBarKind Kind { get { return FKind; } }
+        public bool Visible { get; set; } = true;
+        public int Increment { get; set; } = 8;
+        private int ClientExtent { get { return FControl == null ? 0 : FKind == global::Borland.Vcl.Forms.TScrollBarKind.sbHorizontal ? FControl.ClientWidth : FControl.ClientHeight; } }
+        /// <summary>The scrolled extent: set, or (scrolling automatically) the far edge of the children plus the position.</summary>
+        public int Range
+        {
+            get
+            {
+                if (FRange != 0 || FControl == null || !FControl.AutoScroll) return FRange;
+                int r = 0;
+                for (int i = 0; i < FControl.ControlCount; i++)
+                {
+                    TControl c = FControl.get_Controls(i);
+                    if (c.Visible) r = global::System.Math.Max(r, (FKind == global::Borland.Vcl.Forms.TScrollBarKind.sbHorizontal ? c.Left + c.Width : c.Top + c.Height) + FPosition);
+                }
+                return r;
+            }
+            set { FRange = value; Position = FPosition; }
+        }
+        public bool IsScrollBarVisible() { return Visible && Range > ClientExtent; }
+        public int ScrollPos { get { return IsScrollBarVisible() ? FPosition : 0; } }
+        public int Position
+        {
+            get { return FPosition; }
+            set
+            {
+                int max = global::System.Math.Max(0, Range - ClientExtent);
+                if (value > max) value = max;
+                if (value < 0) value = 0;
+                if (value == FPosition) return;
+                int delta = FPosition - value;
+                FPosition = value;
+                if (FControl != null)
+                {
+                    if (FKind == global::Borland.Vcl.Forms.TScrollBarKind.sbHorizontal) FControl.ScrollBy(delta, 0); else FControl.ScrollBy(0, delta);
+                }
+            }
+        }
+    }
+    /// <summary>A canvas that paints on a control.</summary>
+    public partial class TControlCanvas : global::Borland.Vcl.Graphics.TCanvas
+    {
+        public TControl Control { get; set; }
+    }
     [global::System.Flags] public enum TControlState { csLButtonDown = 0x1, csClicked = 0x2, csPalette = 0x4, csReadingState = 0x8, csAlignmentNeeded = 0x10, csFocusing = 0x20, csCreating = 0x40, csPaintCopy = 0x80, csCustomPaint = 0x100, csDestroyingHandle = 0x200, csDocking = 0x400, csDesignerHide = 0x800, csPanning = 0x1000, csRecreating = 0x2000, csAligning = 0x4000, csGlassPaint = 0x8000, csPrintClient = 0x10000 }
     [global::System.Flags] public enum TControlStyle { csAcceptsControls = 0x1, csCaptureMouse = 0x2, csDesignInteractive = 0x4, csClickEvents = 0x8, csFramed = 0x10, csSetCaption = 0x20, csOpaque = 0x40, csDoubleClicks = 0x80, csFixedWidth = 0x100, csFixedHeight = 0x200, csNoDesignVisible = 0x400, csReplicatable = 0x800, csNoStdEvents = 0x1000, csDisplayDragImage = 0x2000, csReflector = 0x4000, csActionClient = 0x8000, csMenuEvents = 0x10000, csNeedsBorderPaint = 0x20000, csParentBackground = 0x40000, csPannable = 0x80000, csAlignWithMargins = 0x100000, csGestures = 0x200000, csPaintBlackOpaqueOnGlass = 0x400000, csOverrideStylePaint = 0x800000 }
     public enum TCreatingParam {  }
@@ -653,6 +708,11 @@ namespace Borland.Vcl.Controls
                 if (global::Borland.Vcl.Types.Unit.PtInRect(c.BoundsRect, Pos)) return c;
             }
             return null;
+        }
+        /// <summary>Moves the children by DeltaX, DeltaY (the window's contents scroll).</summary>
+        public void ScrollBy(int DeltaX, int DeltaY)
+        {
+            foreach (TControl c in FControls.ToArray()) c.SetBounds(c.Left + DeltaX, c.Top + DeltaY, c.Width, c.Height);
         }
         public bool ContainsControl(TControl Control) { for (TControl c = Control; c != null; c = c.Parent) if (c == this) return true; return false; }
         public TControl FindChildControl(string ControlName)

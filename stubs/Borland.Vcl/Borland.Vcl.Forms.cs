@@ -26,11 +26,39 @@ namespace Borland.Vcl.Forms
     {
         public TScrollBox() : this(null) { }
         public TScrollBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        public TBorderStyle BorderStyle { get; set; } = TBorderStyle.bsSingle;
     }
+    /// <summary>A windowed control with a horizontal and a vertical scroll bar; WM_HSCROLL/WM_VSCROLL move them.</summary>
     public partial class TScrollingWinControl : global::Borland.Vcl.Controls.TWinControl
     {
+        private global::Borland.Vcl.Controls.TControlScrollBar FHorzScrollBar, FVertScrollBar;
         public TScrollingWinControl() : this(null) { }
-        public TScrollingWinControl(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        public TScrollingWinControl(global::System.ComponentModel.Component AOwner) : base(AOwner)
+        {
+            FHorzScrollBar = new global::Borland.Vcl.Controls.TControlScrollBar(this, TScrollBarKind.sbHorizontal);
+            FVertScrollBar = new global::Borland.Vcl.Controls.TControlScrollBar(this, TScrollBarKind.sbVertical);
+        }
+        public bool AutoScroll { get; set; } = true;
+        public global::Borland.Vcl.Controls.TControlScrollBar HorzScrollBar { get { return FHorzScrollBar; } set { FHorzScrollBar = value; } }
+        public global::Borland.Vcl.Controls.TControlScrollBar VertScrollBar { get { return FVertScrollBar; } set { FVertScrollBar = value; } }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_HSCROLL)]
+        public virtual void WMHScroll(ref global::Borland.Vcl.Messages.TWMScroll Message) { ScrollBarMessage(FHorzScrollBar, Message, ClientWidth); }
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_VSCROLL)]
+        public virtual void WMVScroll(ref global::Borland.Vcl.Messages.TWMScroll Message) { ScrollBarMessage(FVertScrollBar, Message, ClientHeight); }
+        /// <summary>SB_LINEUP/DOWN step by Increment, SB_PAGEUP/DOWN by the client extent, SB_THUMBPOSITION/TRACK go to Pos, SB_TOP/BOTTOM to the ends.</summary>
+        private static void ScrollBarMessage(global::Borland.Vcl.Controls.TControlScrollBar Bar, global::Borland.Vcl.Messages.TWMScroll Message, int Page)
+        {
+            switch (Message.ScrollCode)
+            {
+                case 0: Bar.Position = Bar.Position - Bar.Increment; break;
+                case 1: Bar.Position = Bar.Position + Bar.Increment; break;
+                case 2: Bar.Position = Bar.Position - Page; break;
+                case 3: Bar.Position = Bar.Position + Page; break;
+                case 4: case 5: Bar.Position = Message.Pos; break;
+                case 6: Bar.Position = 0; break;
+                case 7: Bar.Position = Bar.Range; break;
+            }
+        }
     }
     public delegate void TShowHintEvent(ref string HintStr, ref bool CanShow, ref THintInfo HintInfo);
     public enum TWindowState { wsNormal, wsMinimized, wsMaximized }

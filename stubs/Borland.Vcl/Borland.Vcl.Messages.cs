@@ -114,6 +114,8 @@ namespace Borland.Vcl.Messages
         public global::System.IntPtr PaintStruct { get { return OriginalMessage.LParam; } }
     }
     public partial class TWMPosition : global::Borland.Vcl.Messages.TWMNoParams { public TWMPosition(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMPosition(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
+        /// <summary>A mouse message read as a position message (same layout).</summary>
+        public static explicit operator TWMPosition(TWMMouse m) { return new TWMPosition(m); }
         public short XPos { get { return (short)LLo; } }
         public short YPos { get { return (short)LHi; } }
         public global::Borland.Vcl.Types.TSmallPoint Pos { get { global::Borland.Vcl.Types.TSmallPoint p; p.X = XPos; p.Y = YPos; return p; } }

@@ -212,6 +212,8 @@ namespace Borland.Vcl.Windows
     /// </summary>
     public static partial class Unit
     {
+        /// <summary>A point from its 16-bit form.</summary>
+        public static global::Borland.Vcl.Types.TPoint SmallPointToPoint(global::Borland.Vcl.Types.TSmallPoint P) { return new global::Borland.Vcl.Types.TPoint(P.X, P.Y); }
         public const int GWL_WNDPROC = -4;
 
         public static uint GetCurrentProcessId() { return (uint)global::System.Diagnostics.Process.GetCurrentProcess().Id; }
@@ -1808,6 +1810,7 @@ namespace Borland.Vcl.Windows
         public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
         public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
+        public static LongBool InvalidateRect(uint hWnd, global::System.IntPtr lpRect, LongBool bErase) { return (LongBool)0; }
         /// <summary>Shows or hides a window's scroll bar; the stand-in's windows have none to change, so it succeeds.</summary>
         public static LongBool ShowScrollBar(global::System.IntPtr hWnd, int wBar, LongBool bShow) { return (LongBool)1; }
 

@@ -5,6 +5,7 @@ using ZALNETOR.Vcl.ZALNETORBackPanel;
 using ZALNETOR.Vcl.ZALNETORCustomGroupBox;
 using ZALNETOR.Vcl.ZALNETORFormDisplay;
 using ZALNETOR.Vcl.ZALNETORGroupBox;
+using ZALNETOR.Vcl.ZALNETORScrollBox;
 using ZALNETOR.Vcl.ZALNETORSimplePanel;
 using ZALNETOR.Vcl.ZALNETORStatusBar;
 
@@ -42,6 +43,30 @@ namespace ZALNETOR.Tests
             box.Alignment = TLMDGroupCaptionAlign.gcaBottomLeft;
             box.Realign();
             Assert.True(top.Top < 10);
+        }
+
+        [Fact]
+        public void ScrollBoxScrollsItsContentsWithinItsRange()
+        {
+            var form = new TForm(null);
+            var box = new TLMDScrollBox(form) { Parent = form };
+            box.SetBounds(0, 0, 100, 100);
+            var child = new TWinControl(form) { Parent = box };
+            child.SetBounds(0, 280, 50, 20);
+            box.HandleNeeded();
+            int scrolls = 0;
+            box.set_OnScroll(s => scrolls++);
+            Assert.True(box.VertScrollBar.IsScrollBarVisible());
+            Assert.False(box.HorzScrollBar.IsScrollBarVisible());
+
+            box.Perform(Borland.Vcl.Messages.Unit.WM_VSCROLL, 1, 0);            // SB_LINEDOWN
+            Assert.Equal(box.VertScrollBar.Increment, box.VertScrollBar.Position);
+            Assert.Equal(280 - box.VertScrollBar.Increment, child.Top);
+            box.Perform(Borland.Vcl.Messages.Unit.WM_VSCROLL, 7, 0);            // SB_BOTTOM: no further than the range
+            Assert.Equal(300 - box.ClientHeight, box.VertScrollBar.Position);
+            Assert.Equal(box.ClientHeight - 20, child.Top);
+            box.Perform(Borland.Vcl.Messages.Unit.WM_VSCROLL, 7, 0);            // already at the end: no OnScroll
+            Assert.Equal(2, scrolls);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
         public TLMDScrollBoxBevel([Optional, DefaultParameterValue(null)] MarshalByRefObject Owner) : base((MarshalByRefObject) null)
         {
             this.SupportWindowsMode = true;
-            this.Mode = TLMDBevelMode.Raised;
+            this.Mode = TLMDBevelMode.bmWindows;
         }
 
         [DefaultValue((short) 3), BrowsableAttribute(true)]
@@ -194,7 +194,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             };
             // At design time, point hit tests are forwarded to the window as a message that
             // carries the hit point.
-            Borland.Vcl.Messages.Unit.SendStructMessage(this.Handle, 0x131d, 0, wparam);
+            Borland.Vcl.Messages.Unit.SendStructMessage((uint)this.Handle, 0x131d, 0, wparam);
         }
 
         [MessageMethod(0x31a)]
@@ -213,7 +213,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
         {
             // A Raised bevel relies on window styles chosen in CreateParams, so the window has to
             // be rebuilt when Ctl3D changes.
-            if (Borland.Vcl.Controls.Unit.NewStyleControls && (this.FBevel.Mode == TLMDBevelMode.Raised))
+            if (Borland.Vcl.Controls.Unit.NewStyleControls && (this.FBevel.Mode == TLMDBevelMode.bmWindows))
             {
                 base.RecreateWnd();
             }
@@ -248,10 +248,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             // designer can still select the box.
             if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0)
             {
-                int hitTest = ((TWMNoParams) Message).Result;
+                int hitTest = (int)((TWMNoParams) Message).Result;
                 if ((hitTest == 0) || (hitTest == 4))
                 {
-                    ((TWMNoParams) Message).Result = 1;
+                    ((TWMNoParams) Message).Result = (IntPtr)1;
                 }
             }
         }
@@ -264,10 +264,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             // controls.
             if (this.CheckOptimized())
             {
-                ((TWMNoParams) Message).Result = 1;
+                ((TWMNoParams) Message).Result = (IntPtr)1;
                 if (base.ControlCount < 2)
                 {
-                    this.PaintWindow(Message.DC);
+                    this.PaintWindow((uint)Message.DC);
                 }
             }
             else
@@ -284,12 +284,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             // already visible.
             if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDestroying) == 0)
             {
-                if (((TComponentHelper.get_ComponentState(this) & TComponentState.csLoading) == 0) || Borland.Vcl.Windows.Unit.IsWindowVisible(base.Handle))
+                if (((TComponentHelper.get_ComponentState(this) & TComponentState.csLoading) == 0) || Borland.Vcl.Windows.Unit.IsWindowVisible((uint)base.Handle))
                 {
                     // The window DC covers the non-client area, which is where the bevel lies. It
                     // is lent to the shared canvas and always detached and released, even if
                     // painting fails.
-                    uint hDC = Borland.Vcl.Windows.Unit.GetWindowDC(base.Handle);
+                    uint hDC = Borland.Vcl.Windows.Unit.GetWindowDC((uint)base.Handle);
                     if (hDC != 0)
                     {
                         try
@@ -314,7 +314,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
                         }
                         finally
                         {
-                            Borland.Vcl.Windows.Unit.ReleaseDC(base.Handle, hDC);
+                            Borland.Vcl.Windows.Unit.ReleaseDC((uint)base.Handle, hDC);
                         }
                     }
                 }
@@ -392,7 +392,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
                     return;
                 }
                 this.FInternal = 0;
-                Borland.Vcl.Windows.Unit.InvalidateRect(base.Handle, IntPtr.Zero, false);
+                Borland.Vcl.Windows.Unit.InvalidateRect((uint)base.Handle, IntPtr.Zero, false);
                 // Children are told to repaint, because they copy their background from this box
                 // and it has moved.
                 base.NotifyControls(0xb0d4);
@@ -428,7 +428,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
                     return;
                 }
                 this.FInternal = 0;
-                Borland.Vcl.Windows.Unit.InvalidateRect(base.Handle, IntPtr.Zero, false);
+                Borland.Vcl.Windows.Unit.InvalidateRect((uint)base.Handle, IntPtr.Zero, false);
                 base.NotifyControls(0xb0d4);
             }
             if (this.FSaveResources)
@@ -518,7 +518,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
         protected internal override void CreateParams(ref TCreateParams Params)
         {
             base.CreateParams(ref Params);
-            ref TWndClassInfo info = ref Params.WindowClass;
+            ref tagWNDCLASS info = ref Params.WindowClass;
             // Clears the low two class style bits (CS_VREDRAW and CS_HREDRAW), so resizing does
             // not force a full redraw. 0x2000000 is WS_CLIPCHILDREN.
             info.style &= ~3u;
@@ -526,7 +526,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             // A Raised bevel uses the client edge extended style (0x200) when Ctl3D is on, or a
             // plain border (0x800000) otherwise. WMNCCalcSize and BackMapPoint rely on this
             // choice.
-            if (this.Bevel.Mode == TLMDBevelMode.Raised)
+            if (this.Bevel.Mode == TLMDBevelMode.bmWindows)
             {
                 if (Borland.Vcl.Controls.Unit.NewStyleControls && base.Ctl3D)
                 {
@@ -679,7 +679,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
         protected internal bool UseXP()
         {
             bool useXP = false;
-            if (((this.Bevel.Mode == TLMDBevelMode.Raised) && this.ControlSupportsXP()) && ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.UseXPThemes)
+            if (((this.Bevel.Mode == TLMDBevelMode.bmWindows) && this.ControlSupportsXP()) && ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.UseXPThemes)
             {
                 useXP = this.FXP;
             }
@@ -724,7 +724,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             (this.FCanvas as TControlCanvas).Control = this;
             base.BorderStyle = 0;
             this.FBevel = new TLMDScrollBoxBevel(null);
-            this.FBevel.OnChange = new TNotifyEvent(this.GetChange);
+            this.FBevel.set_OnChange(new TNotifyEvent(this.GetChange));
             this.FInstantUpdate = true;
             this.FDelta = 1;
             this.FOptScrollCodes = true;
@@ -740,7 +740,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             {
                 // OnChange is detached before the bevel is freed, so no change callback reaches a
                 // half-destroyed control.
-                this.FBevel.OnChange = null;
+                this.FBevel.set_OnChange(null);
                 object bevel = this.FBevel;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref bevel);
                 this.FBevel = bevel as TLMDScrollBoxBevel;
@@ -772,7 +772,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
                     point.X += this.Bevel.BevelExtend;
                     point.Y += this.Bevel.BevelExtend;
                 }
-                else if (this.Bevel.Mode == TLMDBevelMode.Raised)
+                else if (this.Bevel.Mode == TLMDBevelMode.bmWindows)
                 {
                     int offset = 1;
                     if (!this.UseXP() && base.Ctl3D)
