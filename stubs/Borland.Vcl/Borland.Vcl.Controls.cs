@@ -287,7 +287,7 @@ namespace Borland.Vcl.Controls
             get { return new global::Borland.Vcl.Types.TRect(FLeft, FTop, FLeft + FWidth, FTop + FHeight); }
             set { SetBounds(value.Left, value.Top, value.Right - value.Left, value.Bottom - value.Top); }
         }
-        /// <summary>Moves and sizes the control; a change resizes it (Resize) and sends WM_SIZE/WM_MOVE through WindowProc (a windowed control only once its window exists).</summary>
+        /// <summary>Moves and sizes the control; a change sends WM_SIZE/WM_MOVE through WindowProc and resizes it (Resize), a windowed control only once its window exists (as in the VCL).</summary>
         public virtual void SetBounds(int ALeft, int ATop, int AWidth, int AHeight)
         {
             bool moved = ALeft != FLeft || ATop != FTop, sized = AWidth != FWidth || AHeight != FHeight;
@@ -297,7 +297,7 @@ namespace Borland.Vcl.Controls
             bool send = win == null || win.HandleAllocated();
             if (send && sized) Perform(global::Borland.Vcl.Messages.Unit.WM_SIZE, global::System.IntPtr.Zero, new global::System.IntPtr((AHeight << 16) | (AWidth & 0xFFFF)));
             if (send && moved) Perform(global::Borland.Vcl.Messages.Unit.WM_MOVE, global::System.IntPtr.Zero, new global::System.IntPtr((ATop << 16) | (ALeft & 0xFFFF)));
-            if (sized) Resize();
+            if (sized && send) Resize();
             if (FParent != null && (FAlign != TAlign.alNone)) FParent.Realign();
             Invalidate();
         }
@@ -337,6 +337,9 @@ namespace Borland.Vcl.Controls
         public bool stored_Anchors() { return true; }
         public bool stored_BiDiMode() { return true; }
         public bool stored_HelpContext() { return true; }
+        private static TControl FCaptureControl;
+        /// <summary>Whether this control has the mouse capture (at most one control has it).</summary>
+        public bool MouseCapture { get { return FCaptureControl == this; } set { if (value) FCaptureControl = this; else if (FCaptureControl == this) FCaptureControl = null; } }
         public bool stored_Hint() { return true; }
 
         // Parent
@@ -722,12 +725,23 @@ namespace Borland.Vcl.Controls
         }
 
         private int FAlignLevel;
+        private bool FAlignNeeded;
         /// <summary>Holds off aligning the children until the matching EnableAlign.</summary>
         public void DisableAlign() { FAlignLevel++; }
-        /// <summary>Ends a DisableAlign; the last one realigns the children.</summary>
-        public void EnableAlign() { if (--FAlignLevel == 0) Realign(); }
-        /// <summary>Places the aligned children in the client area (alTop, alBottom, alLeft, alRight, then alClient); as in the VCL, not before the window exists.</summary>
-        public void Realign() { if (!HandleAllocated()) return; global::Borland.Vcl.Types.TRect r = ClientRect; AdjustClientRect(ref r); AlignControls(null, ref r); }
+        /// <summary>Ends a DisableAlign; the last one realigns the children if a realign was asked for meanwhile.</summary>
+        public void EnableAlign() { if (--FAlignLevel == 0 && FAlignNeeded) Realign(); }
+        /// <summary>
+        /// Places the aligned children in the client area (alTop, alBottom, alLeft, alRight, then alClient); as in the VCL,
+        /// not before the window exists, and while aligning is held off only noted for EnableAlign.
+        /// </summary>
+        public void Realign()
+        {
+            if (!HandleAllocated()) return;
+            if (FAlignLevel != 0) { FAlignNeeded = true; return; }
+            DisableAlign();
+            try { global::Borland.Vcl.Types.TRect r = ClientRect; AdjustClientRect(ref r); AlignControls(null, ref r); }
+            finally { FAlignNeeded = false; EnableAlign(); }
+        }
         protected internal virtual void AdjustClientRect(ref global::Borland.Vcl.Types.TRect Rect) { }
         protected internal virtual void AlignControls(TControl AControl, ref global::Borland.Vcl.Types.TRect Rect)
         {
@@ -977,6 +991,7 @@ namespace Borland.Vcl.Controls
     public static partial class Unit
     {
         public const TCursor crHandPoint = TCursor.crHandPoint;
+        public const TCursor crArrow = TCursor.crArrow, crCross = TCursor.crCross, crHSplit = TCursor.crHSplit, crVSplit = TCursor.crVSplit;
         /// <summary>The short hint: the part of Hint before "|" (all of it where there is none).</summary>
         public static string GetShortHint(string Hint)
         {

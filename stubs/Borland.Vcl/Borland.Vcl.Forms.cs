@@ -235,6 +235,8 @@ namespace Borland.Vcl.Forms
     }
     public partial class TScreen
     {
+        /// <summary>The cursor handle for a cursor number; the stand-in's handles are numbers made from the cursor number.</summary>
+        public uint get_Cursors(global::Borland.Vcl.Controls.TCursor Index) { return 0x10000u + (ushort)(short)Index; }
         public TScreen() : this(null) { }
         public TScreen(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
     }

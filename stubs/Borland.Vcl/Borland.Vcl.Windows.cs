@@ -1839,6 +1839,9 @@ namespace Borland.Vcl.Windows
         public static int SendMessage(global::System.IntPtr hWnd, uint Msg, int wParam, int lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
         /// <summary>The mouse pointer is the host's: it is not moved or confined here.</summary>
         public static LongBool SetCursorPos(int X, int Y) { return (LongBool)1; }
+        private static uint FCursor;
+        /// <summary>Sets the mouse cursor; returns the one before.</summary>
+        public static uint SetCursor(uint hCursor) { uint old = FCursor; FCursor = hCursor; return old; }
         public static LongBool ClipCursor(ref global::Borland.Vcl.Types.TRect lpRect) { return (LongBool)1; }
         public static LongBool ClipCursor(global::System.IntPtr lpRect) { return (LongBool)1; }
         public static LongBool GetCursorPos(out global::Borland.Vcl.Types.TPoint lpPoint)

@@ -8,6 +8,7 @@ using ZALNETOR.Vcl.ZALNETORGroupBox;
 using ZALNETOR.Vcl.ZALNETORScrollBox;
 using ZALNETOR.Vcl.ZALNETORSimplePanel;
 using ZALNETOR.Vcl.ZALNETORStatusBar;
+using ZALNETOR.Vcl.ZALNETORSplt;
 
 namespace ZALNETOR.Tests
 {
@@ -67,6 +68,32 @@ namespace ZALNETOR.Tests
             Assert.Equal(box.ClientHeight - 20, child.Top);
             box.Perform(Borland.Vcl.Messages.Unit.WM_VSCROLL, 7, 0);            // already at the end: no OnScroll
             Assert.Equal(2, scrolls);
+        }
+
+        [Fact]
+        public void SplitterPanelResizesItsPanesWhenItsBarIsDragged()
+        {
+            var form = new TForm(null);
+            var splitter = new TLMDSplitterPanel(form) { Parent = form };
+            splitter.SetBounds(0, 0, 300, 100);
+            splitter.HandleNeeded();
+            var left = new TLMDSplitterPane(form) { ParentControl = splitter };
+            var right = new TLMDSplitterPane(form) { ParentControl = splitter };
+            Assert.Equal(2, splitter.PaneCount);
+            int changed = -1;
+            splitter.OnSplitChange += (s, bar) => changed = bar;
+            splitter.Realign();
+            int oldLeft = left.Width, oldRight = right.Width;
+            Borland.Vcl.Types.TRect bar0 = splitter[0];
+            int x = (bar0.Left + bar0.Right) / 2, y = (bar0.Top + bar0.Bottom) / 2;
+
+            splitter.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, 1, (y << 16) | x);
+            splitter.Perform(Borland.Vcl.Messages.Unit.WM_MOUSEMOVE, 1, (y << 16) | (x + 40));
+            splitter.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONUP, 0, (y << 16) | (x + 40));
+            Assert.Equal(0, changed);
+            Assert.Equal(oldLeft + 40, left.Width);
+            Assert.Equal(oldRight - 40, right.Width);
+            Assert.Equal(left.Left + left.Width + splitter.Bars[0].Width, right.Left);
         }
     }
 }

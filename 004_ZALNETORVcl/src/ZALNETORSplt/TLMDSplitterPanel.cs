@@ -641,7 +641,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 			Int32 a;
 			Int32 b;
 			
-			Message.Result = 0;
+			Message.Result = IntPtr.Zero;
 			// When the panel is not movable, bars are only marked as selected, and the base
 			// decides the hit test.
 			if (!FMovable)
@@ -669,13 +669,13 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 					{
 						if (Borland.Vcl.Types.Unit.PtInRect(this[a], FHitTest))
 						{
-							Message.Result = 1;
+							Message.Result = (IntPtr)1;
 							return ;
 						}
 					}
 				}
 				if (FMoving)
-					Message.Result = 1;
+					Message.Result = (IntPtr)1;
 			}
 		}
 		
@@ -733,7 +733,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 									{
 										// Over a grip button the arrow cursor is shown, because a
 										// press there can mean a click, not a drag.
-										if (FBars[a].ResizeButtonStyle != TLMDResizeButtonStyle.rbsNone && Borland.Vcl.Types.Unit.PtInRect(FBars[a].FBtnRect, FHitTest))
+										if (FBars[a].ResizeButtonStyle != TLMDResizeButtonStyle.rbsNoButton && Borland.Vcl.Types.Unit.PtInRect(FBars[a].FBtnRect, FHitTest))
 										{
 											Borland.Vcl.Windows.Unit.SetCursor(Borland.Vcl.Forms.Unit.Screen.get_Cursors(Borland.Vcl.Controls.Unit.crArrow));
 										}
@@ -744,7 +744,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 									}
 									else
 									{
-										if (FBars[a].ResizeButtonStyle != TLMDResizeButtonStyle.rbsNone && Borland.Vcl.Types.Unit.PtInRect(FBars[a].FBtnRect, FHitTest))
+										if (FBars[a].ResizeButtonStyle != TLMDResizeButtonStyle.rbsNoButton && Borland.Vcl.Types.Unit.PtInRect(FBars[a].FBtnRect, FHitTest))
 										{
 											Borland.Vcl.Windows.Unit.SetCursor(Borland.Vcl.Forms.Unit.Screen.get_Cursors(Borland.Vcl.Controls.Unit.crArrow));
 										}
@@ -953,9 +953,9 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// </summary>
 		protected internal virtual void  DoReadData()
 		{
-			if (FIniUse == TLMDIniUse.luLinked && FIniLink != null)
+			if (FIniUse == TLMDIniUse.ioUseLink && FIniLink != null)
 				LoadIniState(this, FIniLink);
-			else if (FIniUse == TLMDIniUse.luGlobal)
+			else if (FIniUse == TLMDIniUse.ioUseGlobal)
 				LoadIniState(this, ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.Ini);
 			else if (FOnIniReadData != null)
 				FOnIniReadData(this, null, FSection);
@@ -967,9 +967,9 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// </summary>
 		protected internal virtual void  DoWriteData()
 		{
-			if (FIniUse == TLMDIniUse.luLinked && FIniLink != null)
+			if (FIniUse == TLMDIniUse.ioUseLink && FIniLink != null)
 				SaveIniState(this, FIniLink);
-			else if (FIniUse == TLMDIniUse.luGlobal)
+			else if (FIniUse == TLMDIniUse.ioUseGlobal)
 				SaveIniState(this, ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.Ini);
 			else if (FOnIniWriteData != null)
 				FOnIniWriteData(this, null, FSection);
@@ -1201,7 +1201,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 			base.Notification(AComponent, Operation);
 			if (Operation == TOperation.opRemove && object.Equals(AComponent, FIniLink))
 				FIniLink = null;
-			if (Operation == TOperation.opInsert && (FIniUse == TLMDIniUse.luLinked) && (AComponent is TLMDIniCtrl) && (FIniLink == null))
+			if (Operation == TOperation.opInsert && (FIniUse == TLMDIniUse.ioUseLink) && (AComponent is TLMDIniCtrl) && (FIniLink == null))
 				FIniLink = AComponent as TLMDIniCtrl;
 		}
 		
@@ -1313,7 +1313,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 					b.aRect.Right += 1;
 					b.aRect.Bottom += 1;
 				}
-				if (FBars[b.Index].BorderStyle == TLMDBorderStyle.bs3D)
+				if (FBars[b.Index].BorderStyle == TLMDBorderStyle.lsRaisedExt)
 				{
 					b.aRect.Left -= 1;
 					b.aRect.Top -= 1;
@@ -1325,7 +1325,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 				else
 					this.BackDrawArea(Canvas, b.aRect, Borland.Vcl.Types.Unit.Point(0, 0), 0);
 				// No grip is drawn when the framed rectangle has collapsed to nothing.
-				if (FBars[b.Index].ResizeButtonStyle != TLMDResizeButtonStyle.rbsNone && b.aRect.Right - b.aRect.Left > 0 && b.aRect.Bottom - b.aRect.Top > 0)
+				if (FBars[b.Index].ResizeButtonStyle != TLMDResizeButtonStyle.rbsNoButton && b.aRect.Right - b.aRect.Left > 0 && b.aRect.Bottom - b.aRect.Top > 0)
 				{
 					b.w = 50;
 					if (FBars[b.Index].Horizontal)
@@ -1851,7 +1851,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 			c.FillRect(b.aRect);
 			Self.Canvas.Brush.Style = TBrushStyle.bsClear;
 			c.Pen.Color = Borland.Vcl.Graphics.Unit.clGray;
-			Boolean raised = bar.FResizeBtn == TLMDResizeButtonStyle.rbsGrip || bar.FResizeBtn == TLMDResizeButtonStyle.rbsGripWithArrows;
+			Boolean raised = bar.FResizeBtn == TLMDResizeButtonStyle.rbsGripOnly || bar.FResizeBtn == TLMDResizeButtonStyle.rbsGripWithArrows;
 			// The raised frame is drawn for grip styles, and for flat styles only while the mouse
 			// is over the button.
 			if (raised || bar.FMouseBtn)

@@ -104,7 +104,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
     /// A scroll box that lives inside a splitter panel; the panel places it, so its position, size
     /// and tab order are not stored.
     /// </summary>
-    public class TLMDSplitterPane : TLMDScrollBox
+    public partial class TLMDSplitterPane : TLMDScrollBox
     {
         #region (internal) Members
 

@@ -20,4 +20,20 @@ public partial class TLMDSplitterBarItem
     }
   }
 }
+
+public partial class TLMDSplitterPane
+{
+  /// <summary>
+  /// The class reference of TLMDSplitterPane; the splitter panel registers SplitterPaneClass so
+  /// that streamed panes can be created by name.
+  /// </summary>
+  public partial class SplitterPaneMeta : Borland.Delphi.System.TClass
+  {
+    public static readonly SplitterPaneMeta SplitterPaneClass = new SplitterPaneMeta();
+    public SplitterPaneMeta()
+    {
+      FInstanceTypeHandle = typeof(TLMDSplitterPane).TypeHandle;
+    }
+  }
+}
 }
