@@ -23,7 +23,14 @@ namespace Borland.Vcl.Controls
         public global::Borland.Vcl.Forms.THintInfo HintInfo { get { return OriginalMessage.LParam == global::System.IntPtr.Zero ? null : global::System.Runtime.InteropServices.GCHandle.FromIntPtr(OriginalMessage.LParam).Target as global::Borland.Vcl.Forms.THintInfo; } }
     }
     public partial class TCMHitTest : global::Borland.Vcl.Messages.TWMNoParams { public TCMHitTest(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TCMParentFontChanged : global::Borland.Vcl.Messages.TWMNoParams { public TCMParentFontChanged(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
+    public partial class TCMParentFontChanged : global::Borland.Vcl.Messages.TWMNoParams
+    {
+        public TCMParentFontChanged(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { }
+        /// <summary>Nonzero when LParam carries the parent's font.</summary>
+        public int WParam { get { return (int)OriginalMessage.WParam.ToInt64(); } }
+        /// <summary>The parent's font; the sender passes it in LParam as a GCHandle (nil when none).</summary>
+        public global::Borland.Vcl.Graphics.TFont Font { get { return OriginalMessage.LParam == global::System.IntPtr.Zero ? null : global::System.Runtime.InteropServices.GCHandle.FromIntPtr(OriginalMessage.LParam).Target as global::Borland.Vcl.Graphics.TFont; } }
+    }
     public delegate void TCanResizeEvent(object Sender, ref int NewWidth, ref int NewHeight, ref bool Resize);
     public delegate void TConstrainedResizeEvent(object Sender, ref int MinWidth, ref int MinHeight, ref int MaxWidth, ref int MaxHeight);
     public delegate void TContextPopupEvent(object Sender, Borland.Vcl.Types.TPoint MousePos, ref bool Handled);
@@ -35,7 +42,62 @@ namespace Borland.Vcl.Controls
     }
     public partial class TControlActionLinkClass : global::Borland.Delphi.System.TClass { }
     public static partial class TControlHelper { }
-    public partial class TControlScrollBar : global::Borland.Vcl.Classes.TPersistent { }
+    /// <summary>
+    /// A scrolling control's scroll bar: Position runs from 0 to Range less the client extent, and moving it scrolls
+    /// the control's children by the difference. Range follows the children while the control scrolls automatically.
+    /// </summary>
+    public partial class TControlScrollBar : global::Borland.Vcl.Classes.TPersistent
+    {
+        private readonly global::Borland.Vcl.Forms.TScrollingWinControl FControl;
+        private readonly global::Borland.Vcl.Forms.TScrollBarKind FKind;
+        private int FPosition, FRange;
+        public TControlScrollBar() { }
+        public TControlScrollBar(global::Borland.Vcl.Forms.TScrollingWinControl AControl, global::Borland.Vcl.Forms.TScrollBarKind AKind) { FControl = AControl; FKind = AKind; }
+        public global::Borland.Vcl.Forms.TScrollBarKind Kind { get { return FKind; } }
+        public bool Visible { get; set; } = true;
+        public int Increment { get; set; } = 8;
+        private int ClientExtent { get { return FControl == null ? 0 : FKind == global::Borland.Vcl.Forms.TScrollBarKind.sbHorizontal ? FControl.ClientWidth : FControl.ClientHeight; } }
+        /// <summary>The scrolled extent: set, or (scrolling automatically) the far edge of the children plus the position.</summary>
+        public int Range
+        {
+            get
+            {
+                if (FRange != 0 || FControl == null || !FControl.AutoScroll) return FRange;
+                int r = 0;
+                for (int i = 0; i < FControl.ControlCount; i++)
+                {
+                    TControl c = FControl.get_Controls(i);
+                    if (c.Visible) r = global::System.Math.Max(r, (FKind == global::Borland.Vcl.Forms.TScrollBarKind.sbHorizontal ? c.Left + c.Width : c.Top + c.Height) + FPosition);
+                }
+                return r;
+            }
+            set { FRange = value; Position = FPosition; }
+        }
+        public bool IsScrollBarVisible() { return Visible && Range > ClientExtent; }
+        public int ScrollPos { get { return IsScrollBarVisible() ? FPosition : 0; } }
+        public int Position
+        {
+            get { return FPosition; }
+            set
+            {
+                int max = global::System.Math.Max(0, Range - ClientExtent);
+                if (value > max) value = max;
+                if (value < 0) value = 0;
+                if (value == FPosition) return;
+                int delta = FPosition - value;
+                FPosition = value;
+                if (FControl != null)
+                {
+                    if (FKind == global::Borland.Vcl.Forms.TScrollBarKind.sbHorizontal) FControl.ScrollBy(delta, 0); else FControl.ScrollBy(0, delta);
+                }
+            }
+        }
+    }
+    /// <summary>A canvas that paints on a control.</summary>
+    public partial class TControlCanvas : global::Borland.Vcl.Graphics.TCanvas
+    {
+        public TControl Control { get; set; }
+    }
     [global::System.Flags] public enum TControlState { csLButtonDown = 0x1, csClicked = 0x2, csPalette = 0x4, csReadingState = 0x8, csAlignmentNeeded = 0x10, csFocusing = 0x20, csCreating = 0x40, csPaintCopy = 0x80, csCustomPaint = 0x100, csDestroyingHandle = 0x200, csDocking = 0x400, csDesignerHide = 0x800, csPanning = 0x1000, csRecreating = 0x2000, csAligning = 0x4000, csGlassPaint = 0x8000, csPrintClient = 0x10000 }
     [global::System.Flags] public enum TControlStyle { csAcceptsControls = 0x1, csCaptureMouse = 0x2, csDesignInteractive = 0x4, csClickEvents = 0x8, csFramed = 0x10, csSetCaption = 0x20, csOpaque = 0x40, csDoubleClicks = 0x80, csFixedWidth = 0x100, csFixedHeight = 0x200, csNoDesignVisible = 0x400, csReplicatable = 0x800, csNoStdEvents = 0x1000, csDisplayDragImage = 0x2000, csReflector = 0x4000, csActionClient = 0x8000, csMenuEvents = 0x10000, csNeedsBorderPaint = 0x20000, csParentBackground = 0x40000, csPannable = 0x80000, csAlignWithMargins = 0x100000, csGestures = 0x200000, csPaintBlackOpaqueOnGlass = 0x400000, csOverrideStylePaint = 0x800000 }
     public enum TCreatingParam {  }
@@ -236,7 +298,7 @@ namespace Borland.Vcl.Controls
             get { return new global::Borland.Vcl.Types.TRect(FLeft, FTop, FLeft + FWidth, FTop + FHeight); }
             set { SetBounds(value.Left, value.Top, value.Right - value.Left, value.Bottom - value.Top); }
         }
-        /// <summary>Moves and sizes the control; a change resizes it (Resize) and sends WM_SIZE/WM_MOVE through WindowProc (a windowed control only once its window exists).</summary>
+        /// <summary>Moves and sizes the control; a change sends WM_SIZE/WM_MOVE through WindowProc and resizes it (Resize), a windowed control only once its window exists (as in the VCL).</summary>
         public virtual void SetBounds(int ALeft, int ATop, int AWidth, int AHeight)
         {
             bool moved = ALeft != FLeft || ATop != FTop, sized = AWidth != FWidth || AHeight != FHeight;
@@ -246,7 +308,7 @@ namespace Borland.Vcl.Controls
             bool send = win == null || win.HandleAllocated();
             if (send && sized) Perform(global::Borland.Vcl.Messages.Unit.WM_SIZE, global::System.IntPtr.Zero, new global::System.IntPtr((AHeight << 16) | (AWidth & 0xFFFF)));
             if (send && moved) Perform(global::Borland.Vcl.Messages.Unit.WM_MOVE, global::System.IntPtr.Zero, new global::System.IntPtr((ATop << 16) | (ALeft & 0xFFFF)));
-            if (sized) Resize();
+            if (sized && send) Resize();
             if (FParent != null && (FAlign != TAlign.alNone)) FParent.Realign();
             Invalidate();
         }
@@ -285,6 +347,9 @@ namespace Borland.Vcl.Controls
         public bool stored_OnClick() { return true; }
         public bool stored_Anchors() { return true; }
         public bool stored_BiDiMode() { return true; }
+        private static TControl FCaptureControl;
+        /// <summary>Whether this control has the mouse capture (at most one control has it).</summary>
+        public bool MouseCapture { get { return FCaptureControl == this; } set { if (value) FCaptureControl = this; else if (FCaptureControl == this) FCaptureControl = null; } }
 
         // Parent
         public TWinControl Parent { get { return FParent; } set { if (FParent != value) SetParent(value); } }
@@ -397,7 +462,7 @@ namespace Borland.Vcl.Controls
         protected internal void Changed() { if (Parent != null) Parent.Perform(Unit.CM_CHANGED, global::System.IntPtr.Zero, global::System.IntPtr.Zero); }
         /// <summary>Whether Hint/HelpContext are stored: not while an action link supplies them.</summary>
         public bool stored_Hint() { return ActionLink == null; }
-        protected internal bool stored_HelpContext() { return ActionLink == null; }
+        public bool stored_HelpContext() { return ActionLink == null; }
         private bool FAutoSize;
         public bool AutoSize { get { return FAutoSize; } set { SetAutoSize(value); } }
         protected virtual void SetAutoSize(bool Value) { FAutoSize = Value; }
@@ -662,6 +727,11 @@ namespace Borland.Vcl.Controls
             }
             return null;
         }
+        /// <summary>Moves the children by DeltaX, DeltaY (the window's contents scroll).</summary>
+        public void ScrollBy(int DeltaX, int DeltaY)
+        {
+            foreach (TControl c in FControls.ToArray()) c.SetBounds(c.Left + DeltaX, c.Top + DeltaY, c.Width, c.Height);
+        }
         public bool ContainsControl(TControl Control) { for (TControl c = Control; c != null; c = c.Parent) if (c == this) return true; return false; }
         public TControl FindChildControl(string ControlName)
         {
@@ -670,12 +740,23 @@ namespace Borland.Vcl.Controls
         }
 
         private int FAlignLevel;
+        private bool FAlignNeeded;
         /// <summary>Holds off aligning the children until the matching EnableAlign.</summary>
         public void DisableAlign() { FAlignLevel++; }
-        /// <summary>Ends a DisableAlign; the last one realigns the children.</summary>
-        public void EnableAlign() { if (--FAlignLevel == 0) Realign(); }
-        /// <summary>Places the aligned children in the client area (alTop, alBottom, alLeft, alRight, then alClient); as in the VCL, not before the window exists.</summary>
-        public void Realign() { if (!HandleAllocated()) return; global::Borland.Vcl.Types.TRect r = ClientRect; AdjustClientRect(ref r); AlignControls(null, ref r); }
+        /// <summary>Ends a DisableAlign; the last one realigns the children if a realign was asked for meanwhile.</summary>
+        public void EnableAlign() { if (--FAlignLevel == 0 && FAlignNeeded) Realign(); }
+        /// <summary>
+        /// Places the aligned children in the client area (alTop, alBottom, alLeft, alRight, then alClient); as in the VCL,
+        /// not before the window exists, and while aligning is held off only noted for EnableAlign.
+        /// </summary>
+        public void Realign()
+        {
+            if (!HandleAllocated()) return;
+            if (FAlignLevel != 0) { FAlignNeeded = true; return; }
+            DisableAlign();
+            try { global::Borland.Vcl.Types.TRect r = ClientRect; AdjustClientRect(ref r); AlignControls(null, ref r); }
+            finally { FAlignNeeded = false; EnableAlign(); }
+        }
         protected internal virtual void AdjustClientRect(ref global::Borland.Vcl.Types.TRect Rect) { }
         protected internal virtual void AlignControls(TControl AControl, ref global::Borland.Vcl.Types.TRect Rect)
         {
@@ -720,6 +801,17 @@ namespace Borland.Vcl.Controls
         public string ImeName { get; set; } = "";
         public TTabOrder TabOrder { get { return FTabOrder; } set { FTabOrder = value; } }
         public bool TabStop { get { return FTabStop; } set { FTabStop = value; } }
+        /// <summary>Focuses the first child control, in tab order, that is a tab stop and can take the focus.</summary>
+        protected internal void SelectFirst()
+        {
+            TWinControl first = null;
+            foreach (TControl c in FControls)
+            {
+                TWinControl w = c as TWinControl;
+                if (w != null && w.TabStop && w.CanFocus() && (first == null || w.TabOrder < first.TabOrder)) first = w;
+            }
+            if (first != null) first.SetFocus();
+        }
         public virtual bool CanFocus() { for (TControl c = this; c != null; c = c.Parent) if (!c.Visible || !c.Enabled) return false; return true; }
         public virtual bool Focused() { return FFocusedControl == this; }
         public virtual void SetFocus()
@@ -765,9 +857,12 @@ namespace Borland.Vcl.Controls
             return c == '\0';
         }
         protected internal virtual void PaintWindow(uint DC) { }
+        /// <summary>As in the VCL, a new size realigns the children.</summary>
+        public override void WMSize(ref global::Borland.Vcl.Messages.TWMSize Message) { Realign(); }
         public override void Destroy()
         {
-            foreach (TControl c in FControls.ToArray()) RemoveControl(c);
+            // As in the VCL, the children leave without realigning the control being destroyed.
+            foreach (TControl c in FControls.ToArray()) { FControls.Remove(c); c.SetParentField(null); }
             if (FFocusedControl == this) FFocusedControl = null;
             lock (FWindowControls) FWindowControls.Remove(FHandle);
             base.Destroy();
@@ -930,6 +1025,7 @@ namespace Borland.Vcl.Controls
     public static partial class Unit
     {
         public const TCursor crHandPoint = TCursor.crHandPoint;
+        public const TCursor crArrow = TCursor.crArrow, crCross = TCursor.crCross, crHSplit = TCursor.crHSplit, crVSplit = TCursor.crVSplit;
         /// <summary>The short hint: the part of Hint before "|" (all of it where there is none).</summary>
         public static string GetShortHint(string Hint)
         {

@@ -212,6 +212,8 @@ namespace Borland.Vcl.Windows
     /// </summary>
     public static partial class Unit
     {
+        /// <summary>A point from its 16-bit form.</summary>
+        public static global::Borland.Vcl.Types.TPoint SmallPointToPoint(global::Borland.Vcl.Types.TSmallPoint P) { return new global::Borland.Vcl.Types.TPoint(P.X, P.Y); }
         public const int GWL_WNDPROC = -4;
 
         public static uint GetCurrentProcessId() { return (uint)global::System.Diagnostics.Process.GetCurrentProcess().Id; }
@@ -1980,6 +1982,7 @@ namespace Borland.Vcl.Windows
         public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { return GetTextMetrics((uint)hdc.ToInt64(), out lptm); }
         public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
+        public static LongBool InvalidateRect(uint hWnd, global::System.IntPtr lpRect, LongBool bErase) { return (LongBool)0; }
         /// <summary>Shows or hides a window's scroll bar; the stand-in's windows have none to change, so it succeeds.</summary>
         public static LongBool ShowScrollBar(global::System.IntPtr hWnd, int wBar, LongBool bShow) { return (LongBool)1; }
 
@@ -2015,6 +2018,9 @@ namespace Borland.Vcl.Windows
         public static global::System.IntPtr SendMessage(global::System.IntPtr hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
         /// <summary>The mouse pointer is the host's: it is not moved or confined here.</summary>
         public static LongBool SetCursorPos(int X, int Y) { return (LongBool)1; }
+        private static uint FCursor;
+        /// <summary>Sets the mouse cursor; returns the one before.</summary>
+        public static uint SetCursor(uint hCursor) { uint old = FCursor; FCursor = hCursor; return old; }
         public static LongBool ClipCursor(ref global::Borland.Vcl.Types.TRect lpRect) { return (LongBool)1; }
         public static LongBool ClipCursor(global::System.IntPtr lpRect) { return (LongBool)1; }
         public static LongBool GetCursorPos(out global::Borland.Vcl.Types.TPoint lpPoint)
