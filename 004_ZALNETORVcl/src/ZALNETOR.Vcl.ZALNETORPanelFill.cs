@@ -568,11 +568,11 @@ public new TCustomImageList ImageList
 {
 	get
 	{
-		return base.ImageList;
+		return base.get_ImageList();
 	}
 	set
 	{
-		base.ImageList = value;
+		base.set_ImageList(value);
 	}
 }
 
@@ -912,12 +912,12 @@ public new TNotifyEvent OnMouseEnter
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	get
 	{
-		return base.OnMouseEnter;
+		return FOnMouseEnter;
 	}
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	set
 	{
-		base.OnMouseEnter = value;
+		FOnMouseEnter = value;
 	}
 }
 
@@ -926,12 +926,12 @@ public new TNotifyEvent OnMouseExit
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	get
 	{
-		return base.OnMouseExit;
+		return FOnMouseExit;
 	}
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	set
 	{
-		base.OnMouseExit = value;
+		FOnMouseExit = value;
 	}
 }
 

@@ -379,6 +379,8 @@ namespace Borland.Vcl.Controls
         protected internal virtual bool DoMouseWheelUp(global::Borland.Vcl.Classes.TShiftState Shift, global::Borland.Vcl.Types.TPoint MousePos) { bool h = false; if (OnMouseWheelUp != null) OnMouseWheelUp(this, Shift, MousePos, ref h); return h; }
         /// <summary>The control's palette handle (none).</summary>
         protected internal virtual uint GetPalette() { return 0; }
+        /// <summary>Realizes the palette of a visible control that has one (the stand-in has no palette to realize); true when it had one.</summary>
+        protected internal virtual bool PaletteChanged(bool Foreground) { return Visible && GetPalette() != 0; }
         protected internal virtual void ActionChange(object Sender, bool CheckDefaults) { }
         protected internal virtual TControlActionLink.__n4f31168109e193225ace31bf GetActionLinkClass() { return null; }
         private bool FAutoSize;

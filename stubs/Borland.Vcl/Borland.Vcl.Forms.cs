@@ -145,6 +145,8 @@ namespace Borland.Vcl.Forms
         public global::System.IntPtr Handle { get; set; }
         public global::Borland.Vcl.Classes.TNotifyEvent OnActivate, OnDeactivate, OnHint;
         public void ProcessMessages() { }
+        /// <summary>Hides the hint window that is showing (the stand-in's application shows none).</summary>
+        public void CancelHint() { }
         public void Terminate() { Terminated = true; }
         public void HandleException(object Sender) { }
     }

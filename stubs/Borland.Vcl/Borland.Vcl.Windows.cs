@@ -1808,6 +1808,7 @@ namespace Borland.Vcl.Windows
         public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
         public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
+        public static LongBool InvalidateRect(uint hWnd, global::System.IntPtr lpRect, int bErase) { return (LongBool)0; }
         /// <summary>Shows or hides a window's scroll bar; the stand-in's windows have none to change, so it succeeds.</summary>
         public static LongBool ShowScrollBar(global::System.IntPtr hWnd, int wBar, LongBool bShow) { return (LongBool)1; }
 

@@ -38,32 +38,32 @@ namespace ZALNETOR.Vcl.ZALNETORBaseImage
 		/// </summary>
 		protected internal void AddStyleFlags(ref ushort Flags) {
 			switch( FStyle) {
-				case TLMDBitmapStyle.sRect :
-				case  TLMDBitmapStyle.sTopLeft : {
+				case TLMDBitmapStyle.sbNone :
+				case  TLMDBitmapStyle.sbAutosize : {
 					Flags |= 1;
 					break;
 				}
-				case TLMDBitmapStyle.sRectRound : {
+				case TLMDBitmapStyle.sbCenter : {
 					Flags |= 1 | 8;
 					break;
 				}
-				case TLMDBitmapStyle.scolHorz : {
+				case TLMDBitmapStyle.sbStretch : {
 					Flags |= 16;
 					break;
 				}
-				case TLMDBitmapStyle.sHorz : {
+				case TLMDBitmapStyle.sbTile : {
 					Flags |= 32 | 1;
 					break;
 				}
-				case TLMDBitmapStyle.scolHorzRound : {
+				case TLMDBitmapStyle.sbKeepAspRatio : {
 					Flags |= 1552;
 					break;
 				}
-				case TLMDBitmapStyle.sVertGrad : {
+				case TLMDBitmapStyle.sbKeepWidth : {
 					Flags |= 1040 | 1;
 					break;
 				}
-				case TLMDBitmapStyle.sHorzGrad : {
+				case TLMDBitmapStyle.sbKeepHeight : {
 					Flags |= 528 | 1;
 					break;
 				}
@@ -101,7 +101,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseImage
 		{
 			// Defaults: quick drawing on and the plain rectangle style.
 			FQuickDraw = true;
-			FStyle = TLMDBitmapStyle.sRect;
+			FStyle = TLMDBitmapStyle.sbNone;
 			ControlStyle |= TControlStyle.csReplicatable;
 		}
 		[return: TLMDAboutVar()]

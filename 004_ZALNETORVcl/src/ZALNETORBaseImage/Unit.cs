@@ -11,15 +11,15 @@ namespace ZALNETOR.Vcl.ZALNETORBaseImage
 		{
 			Borland.Delphi.System.Unit.Initialize();
 			Borland.Vcl.Classes.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORGraph.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORGraph.Unit).TypeHandle);
 			// Calling the graphic control unit's hook triggers its static constructor, which also
 			// initializes the base control units it relies on.
 			ZALNETOR.Vcl.ZALNETORGraphicControl.Unit.InitializeGraphicControl();
-			ZALNETOR.Vcl.ZALNETORTypes.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORBaseControl.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORBaseControl.Unit).TypeHandle);
 			Borland.Vcl.Controls.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORBaseGraphicControl.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORGraphUtils.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORBaseGraphicControl.Unit).TypeHandle);
 			InitializeBaseImage();
 		}
 		

@@ -20,19 +20,19 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMeter
 			// caption and bevel units below are touched.
 			ZALNETOR.Vcl.ZALNETORGraphicControl.Unit.InitializeGraphicControl();
 			ZALNETOR.Vcl.ZALNETOR3DCaption.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORGraph.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORTypes.Unit.Initialize();
-			ZALNETOR.Vcl.LMDXPStyles.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORBevel.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORGraph.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORTypes.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.LMDXPStyles.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORBevel.Unit).TypeHandle);
 			Borland.Vcl.SysUtils.Unit.Initialize();
 			Borland.Vcl.Types.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORClass.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORProcs.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORUtils.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.Initialize();
-			ZALNETOR.Vcl.LMDXPThemeManager.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORBaseGraphicControl.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORObject.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORClass.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORProcs.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORUtils.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORGraphUtils.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.LMDXPThemeManager.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORBaseGraphicControl.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORObject.Unit).TypeHandle);
 			// Runs last so the theme manager and graphic utility units above are already set up.
 			InitializeBaseMeter();
 		}

@@ -155,12 +155,12 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMeter
 		TRect aRect, 
 		bool flag, 
 		TColor second) {
-			if( FTextOptions != TLMDMeterTextOptions.mtDisabled) {
+			if( FTextOptions != TLMDMeterTextOptions.toNoText) {
 				aCanvas.Font = Font;
 				aCanvas.Brush.Color = Color;
 				aCanvas.Brush.Style = TBrushStyle.bsClear;
 				string s;
-				if( FTextOptions == TLMDMeterTextOptions.mtText) {
+				if( FTextOptions == TLMDMeterTextOptions.toCaption) {
 					s = Caption;
 				}
 				else
@@ -170,7 +170,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMeter
 				}
 				if( FUseFontColor) {
 					// Text is drawn once with the font's own settings.
-					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(aCanvas, s, F3DCaption, aRect, Borland.Vcl.Windows.Unit.DT_SINGLELINE | AlignmentTable.Alignments[(int)FAlignment] | Borland.Vcl.Windows.Unit.DT_VCENTER | Borland.Vcl.Windows.Unit.DT_NOPREFIX, 
+					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(aCanvas, s, F3DCaption, aRect, (int)(Borland.Vcl.Windows.Unit.DT_SINGLELINE | AlignmentTable.Alignments[(int)FAlignment] | Borland.Vcl.Windows.Unit.DT_VCENTER | Borland.Vcl.Windows.Unit.DT_NOPREFIX), 
 						(TLMDDrawTextStyles)(1 << (Enabled ? 1 : 0)), IntPtr.Zero);
 				}
 				else
@@ -178,8 +178,8 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMeter
 					// The text is drawn twice, each time clipped to one part of the bar, so it can
 					// change colour where the bar ends. The first pass uses the control colour.
 					aCanvas.Font.Color = Color;
-					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(aCanvas, s, F3DCaption, aRect, Borland.Vcl.Windows.Unit.DT_SINGLELINE | AlignmentTable.Alignments[(int)FAlignment] | Borland.Vcl.Windows.Unit.DT_VCENTER | Borland.Vcl.Windows.Unit.DT_NOPREFIX, 
-						TLMDDrawTextStyles.dtsClipRect | (TLMDDrawTextStyles)(1 << (Enabled ? 1 : 0)), ref dest);
+					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(aCanvas, s, F3DCaption, aRect, (int)(Borland.Vcl.Windows.Unit.DT_SINGLELINE | AlignmentTable.Alignments[(int)FAlignment] | Borland.Vcl.Windows.Unit.DT_VCENTER | Borland.Vcl.Windows.Unit.DT_NOPREFIX), 
+						TLMDDrawTextStyles.dtClip | (TLMDDrawTextStyles)(1 << (Enabled ? 1 : 0)), ref dest);
 					if(flag) {
 						aCanvas.Font.Color = second;
 					}
@@ -187,8 +187,8 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMeter
 					{
 						aCanvas.Font.Color = Font.Color;
 					}
-					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(aCanvas, s, F3DCaption, aRect, Borland.Vcl.Windows.Unit.DT_SINGLELINE | AlignmentTable.Alignments[(int)FAlignment] | Borland.Vcl.Windows.Unit.DT_VCENTER | Borland.Vcl.Windows.Unit.DT_NOPREFIX, 
-						TLMDDrawTextStyles.dtsClipRect | (TLMDDrawTextStyles)(1 << (Enabled ? 1 : 0)), ref notdest);
+					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(aCanvas, s, F3DCaption, aRect, (int)(Borland.Vcl.Windows.Unit.DT_SINGLELINE | AlignmentTable.Alignments[(int)FAlignment] | Borland.Vcl.Windows.Unit.DT_VCENTER | Borland.Vcl.Windows.Unit.DT_NOPREFIX), 
+						TLMDDrawTextStyles.dtClip | (TLMDDrawTextStyles)(1 << (Enabled ? 1 : 0)), ref notdest);
 				}
 			}
 		}
@@ -214,16 +214,16 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMeter
 							if(UseXP() || (ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.UseXPThemes && Bevel.Mode == TLMDBevelMode.bmWindows)) {
 								int iTheme = 1;
 								switch( Direction) {
-									case TLMDMeterDirection.mdTopToBottom :
-									case  TLMDMeterDirection.mdBottomToTop : {
+									case TLMDMeterDirection.mdVerticalReverse :
+									case  TLMDMeterDirection.mdVertical : {
 										iTheme = 2;
 										break;
 									}
 								}
-								ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.ThemeProgress], aBmp.Canvas.Handle, iTheme, 0, aRect, IntPtr.Zero);
+								ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiProgress], aBmp.Canvas.Handle, iTheme, 0, aRect, IntPtr.Zero);
 								// Shrinks aRect to the theme's content area so the bar is drawn
 								// inside the frame.
-								ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemeBackgroundContentRect(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.ThemeProgress], aBmp.Canvas.Handle, iTheme, 0, aRect, ref aRect);
+								ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemeBackgroundContentRect(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiProgress], aBmp.Canvas.Handle, iTheme, 0, aRect, ref aRect);
 							}
 							else
 							{
@@ -232,21 +232,21 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMeter
 							int vExtend = aRect.Bottom - aRect.Top;
 							int hExtend = aRect.Right - aRect.Left;
 							switch( FDirection) {
-								case  TLMDMeterDirection.mdLeftToRight : {
+								case  TLMDMeterDirection.mdHorizontal : {
 									// notdest is the filled part, measured from the start edge of
 									// the direction.
 									notdest = Borland.Vcl.Types.Unit.Rect(aRect.Left, aRect.Top, aRect.Left + GetExtend((byte)aValue, hExtend), aRect.Bottom);
 									break;
 								}
-								case  TLMDMeterDirection.mdRightToLeft : {
+								case  TLMDMeterDirection.mdHorizontalReverse : {
 									notdest = Borland.Vcl.Types.Unit.Rect(aRect.Right - GetExtend((byte)aValue, hExtend), aRect.Top, aRect.Right, aRect.Bottom);
 									break;
 								}
-								case  TLMDMeterDirection.mdTopToBottom : {
+								case  TLMDMeterDirection.mdVerticalReverse : {
 									notdest = Borland.Vcl.Types.Unit.Rect(aRect.Left, aRect.Top, aRect.Right, aRect.Top + GetExtend((byte)aValue, vExtend));
 									break;
 								}
-								case  TLMDMeterDirection.mdBottomToTop : {
+								case  TLMDMeterDirection.mdVertical : {
 									notdest = Borland.Vcl.Types.Unit.Rect(aRect.Left, aRect.Bottom - GetExtend((byte)aValue, vExtend), aRect.Right, aRect.Bottom);
 									break;
 								}
@@ -256,19 +256,19 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMeter
 							// named dest.
 							dest = aRect;
 							switch( FDirection) {
-								case  TLMDMeterDirection.mdLeftToRight : {
+								case  TLMDMeterDirection.mdHorizontal : {
 									dest.Left = notdest.Right;
 									break;
 								}
-								case  TLMDMeterDirection.mdRightToLeft : {
+								case  TLMDMeterDirection.mdHorizontalReverse : {
 									dest.Right = notdest.Left;
 									break;
 								}
-								case  TLMDMeterDirection.mdTopToBottom : {
+								case  TLMDMeterDirection.mdVerticalReverse : {
 									dest.Top = notdest.Bottom;
 									break;
 								}
-								case  TLMDMeterDirection.mdBottomToTop : {
+								case  TLMDMeterDirection.mdVertical : {
 									dest.Bottom = notdest.Top;
 									break;
 								}
@@ -459,8 +459,8 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMeter
 			FOldValue = 0;
 			FDelta = 1;
 			F3DCaption = new TLMD3DCaption(null);
-			F3DCaption.OnChange = GetChange;
-			FDirection = TLMDMeterDirection.mdLeftToRight;
+			F3DCaption.set_OnChange(GetChange);
+			FDirection = TLMDMeterDirection.mdHorizontal;
 			FUseFontColor = false;
 			// Default range 0..100 with a 10% step and a one-percent repaint threshold.
 			FUserValue = FMinValue = 0;
@@ -474,7 +474,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMeter
 		{
 			if (!Disposed_)
 			{
-				F3DCaption.OnChange = null;
+				F3DCaption.set_OnChange(null);
 				F3DCaption.Free();
 				base.Destroy();
 				Disposed_ = true;

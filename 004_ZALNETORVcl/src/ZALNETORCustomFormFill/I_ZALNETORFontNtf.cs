@@ -2,19 +2,6 @@ using System.Runtime.InteropServices;
 using Borland.Delphi.System;
 using Borland.Vcl;
 
-namespace ZALNETOR.Vcl.ZALNETORCustomFormFill
-{
-    public delegate void TLMDPaintEvent(object Sender, Borland.Vcl.Graphics.TCanvas aCanvas, Borland.Vcl.Types.TRect Dest);
-    /// <summary>
-    /// pcNone disables custom painting, and pcOwnerDraw hands painting to the event.
-    /// </summary>
-    public enum TLMDPaintMode : byte
-    {
-        pcNone = 0,    /* TLMDPaintMode */
-        pcControl = 1,    /* TLMDPaintMode */
-        pcOwnerDraw = 2    /* TLMDPaintMode */
-    }
-}
 namespace ZALNETOR.Vcl.ZALNETORShapeHint
 {
     /// <summary>
@@ -32,15 +19,6 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
         public ZALNETOR.Vcl.ZALNETORCustomShapeHint.TLMDHintPosition AHintPosition;
         public uint LRgnS;
         public uint LRgn;
-    }
-}
-namespace ZALNETOR.Vcl.ZALNETORShadowFill
-{
-    public enum TLMDShadowFillStyle : byte
-    {
-        sfNone = 0,    /* TLMDShadowFillStyle */
-        sfShadow = 1,    /* TLMDShadowFillStyle */
-        sfFullShadow = 2    /* TLMDShadowFillStyle */
     }
 }
 namespace ZALNETOR.Vcl.ZALNETORCustomShapeHint
@@ -550,25 +528,6 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
     /// </summary>
     public delegate void TLMDOnMarginRowPaint(object Sender, Borland.Vcl.Graphics.TCanvas Canvas, Borland.Vcl.Types.TRect aRect, int firstChar, int length);
 }
-namespace ZALNETOR.Vcl.ZALNETORCustomProgress
-{
-    public enum TLMDProgressStyle : byte
-    {
-        pgBar = 0,
-        pgSmallBar = 1,
-        pgSmallBarColor = 2,
-        pgOwnerDraw = 3,
-        pgXPBar = 4
-    }
-    /// <summary>
-    /// The handler may replace aColor for segment nr.
-    /// </summary>
-    public delegate void TLMDProgressColorEvent(object Sender, byte nr, ref Borland.Vcl.Graphics.TColor aColor);
-    /// <summary>
-    /// dest is the filled part, notDest the remaining part, and aRect the whole bar.
-    /// </summary>
-    public delegate void TLMDProgressPaintEvent(object Sender, Borland.Vcl.Graphics.TCanvas aCanvas, Borland.Vcl.Types.TRect dest, Borland.Vcl.Types.TRect notDest, Borland.Vcl.Types.TRect aRect);
-}
 namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton
 {
     [StructLayout(LayoutKind.Auto)]
@@ -578,49 +537,6 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton
         public Borland.Vcl.Types.TRect bRect;
         public byte ThumbIndex;
     }
-}
-namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
-{
-    public enum TLMDThumbStyle : byte
-    {
-        tsStandard = 0,
-        tsCustom = 1
-    }
-    public enum TLMDTickMarks : byte
-    {
-        tmBoth = 0,
-        tmBottomRight = 1,
-        tmTopLeft = 2
-    }
-    public enum TLMDTickStyle : byte
-    {
-        tsAuto = 0,
-        tsOwnerDraw = 1,
-        tsNone = 2
-    }
-    public enum TLMDTrackBarFocusStyle : byte
-    {
-        tbFocus = 0,
-        tbInvisibleFocus = 1,
-        tbNoFocus = 2
-    }
-    /// <summary>
-    /// Theme drawing state for a track bar. partId and stateId are theme part and state
-    /// identifiers.
-    /// </summary>
-    [StructLayout(LayoutKind.Auto)]
-    internal struct TrackBarThemeInfo
-    {  /* Hidden record */
-        public Borland.Vcl.Graphics.TBitmap TrackBarBitmap;
-        public Borland.Vcl.Types.TRect bRect;
-        public int partId;
-        public int stateId;
-        public Borland.Vcl.Types.TRect aRect;
-    }
-    /// <summary>
-    /// Called per tick with its value and position when ticks are owner-drawn.
-    /// </summary>
-    public delegate void TLMDDrawTickEvent(object Sender, Borland.Vcl.Graphics.TCanvas aCanvas, int aValue, Borland.Vcl.Types.TPoint pos);
 }
 namespace ZALNETOR.Vcl.ZALNETORDrawEdge
 {

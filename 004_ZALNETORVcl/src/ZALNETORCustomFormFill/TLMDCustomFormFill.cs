@@ -63,7 +63,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFormFill
 			FBack = null;
 		}
 
-		public override void Destroy()
+		public override void Dispose()
 		{
 			if (!Disposed_)
 			{
@@ -79,7 +79,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFormFill
 
 				DestroyBuffer();
 
-				base.Destroy();
+				base.Dispose();
 
 				Disposed_ = true;
 			}
@@ -185,7 +185,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFormFill
 		/// </summary>
 		protected internal override void  GetChange(object Sender)
 		{
-			if (Enabled && !((ComponentState & TComponentState.csDesigning) == TComponentState.csDesigning))
+			if (Enabled && !((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == TComponentState.csDesigning))
 			{
 				DestroyBuffer();
 				FFlag = true;
@@ -206,7 +206,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFormFill
 			if (Enabled)
 			{
 				base.Init();
-				if (!((ComponentState & TComponentState.csLoading) == TComponentState.csLoading))
+				if (!((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & TComponentState.csLoading) == TComponentState.csLoading))
 					Invalidate(true);
 			}
 		}
@@ -227,7 +227,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFormFill
 		/// </summary>
 		protected internal void  Invalidate(bool flag)
 		{
-			if (!((ComponentState & TComponentState.csDestroying) == TComponentState.csDestroying) && (WndHandle != 0))
+			if (!((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & TComponentState.csDestroying) == TComponentState.csDestroying) && (WndHandle != 0))
 			{
 				Windows.Unit.InvalidateRect(WndHandle, unchecked(IntPtr.Zero), -1);
 			}
@@ -245,7 +245,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFormFill
 				TForm f;
 				TLMDPaintMode t;
 				bool result = false;
-				if ((ComponentState & (TComponentState.csLoading | TComponentState.csDestroying)) == 0)
+				if ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & (TComponentState.csLoading | TComponentState.csDestroying)) == 0)
 				{
 					t = FPaintMode;
 					switch (t)
@@ -306,9 +306,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFormFill
 				// A handled erase reports 1 and returns without calling the base procedure, so the
 				// default background erase does not paint over what the host drew.
 				case (int)Messages.Unit.WM_ERASEBKGND:
-					if (PaintClientArea(new Messages.TWMEraseBkgnd(Message).DC))
+					if (PaintClientArea((uint)new Messages.TWMEraseBkgnd(Message).DC))
 					{
-						Message.Result = 1;
+						Message.Result = (IntPtr)1;
 						return;
 					}
 					break;

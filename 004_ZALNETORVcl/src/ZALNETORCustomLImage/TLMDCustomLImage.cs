@@ -63,7 +63,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomLImage
         }
 
         /// <summary>
-        /// Resizes the control to the image only in bsIMLIMage style; other styles keep their
+        /// Resizes the control to the image only in sbAutosize style; other styles keep their
         /// bounds and return false. Returns true only when SetBounds was actually called.
         /// </summary>
         protected internal override bool CorrectBounds()
@@ -71,7 +71,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomLImage
             int NeededWidth;
             int NeededHeight;
             bool result = false;
-            if (Style == TLMDBitmapStyle.bsIMLIMage)
+            if (Style == TLMDBitmapStyle.sbAutosize)
             {
                 // With no image, a 20x20 placeholder is used. With a bevel extent of 4 this gives
                 // 24x24.

@@ -15,6 +15,7 @@ using ZALNETOR.Vcl.ZALNETORGraphUtils;
 
 using ZALNETOR.Vcl.ZALNETORBevel;
 using ZALNETOR.Vcl.ZALNETORTransparent;
+using TLMDTransparentMode = ZALNETOR.Vcl.ZALNETORTransparent.TLMDTransparentMode;
 
 using Borland.Vcl;
 using Borland.Vcl.Types;
@@ -318,7 +319,7 @@ public class TLMDCustomNImage : TLMDBaseImage
         FBitmap.OnChange = this.GetChange;
 
         FTransparentStyle = new TLMDTransparent(null);
-        FTransparentStyle.OnChange = this.GetChange;
+        FTransparentStyle.set_OnChange(this.GetChange);
     }
 
     /// <summary>
@@ -331,7 +332,7 @@ public class TLMDCustomNImage : TLMDBaseImage
         if (!Disposed_)
         {
             FBitmap.OnChange = null;
-            FTransparentStyle.OnChange = null;
+            FTransparentStyle.set_OnChange(null);
 
             FBitmap.Free();
             FTransparentStyle.Free();
@@ -465,7 +466,7 @@ public class TLMDCustomNImage : TLMDBaseImage
         }
 
         [Browsable(true)]
-        [DefaultValue(ZALNETOR.Vcl.ZALNETORGraph.TLMDBitmapStyle.bsCustomSize)]
+        [DefaultValue(ZALNETOR.Vcl.ZALNETORGraph.TLMDBitmapStyle.sbNone)]
         public new ZALNETOR.Vcl.ZALNETORGraph.TLMDBitmapStyle Style {
             get {
                 return base.Style;

@@ -173,7 +173,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
             int Tmp;
             Tmp = 0;
             Tmp = this.DrawTextBiDiModeFlags(Tmp);
-            if (this.GetFont3D() is ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption && ((ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption)this.GetFont3D()).Angle != ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle.ag0 && FAlignment != default(ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment))
+            if (this.GetFont3D() is ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption && ((ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption)this.GetFont3D()).Angle != (ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle)0 && FAlignment != default(ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment))
             {
                 aRect = ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(FAlignment, this.Caption, this.GetFont3D(), aRect, this.GetFont(), false, false, Tmp);
             }
@@ -194,9 +194,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
                     this.Canvas.Font = this.Font;
                     // Angled text needs a TrueType font. A font change resets the angle to zero;
                     // any other sender switches the font to Arial so the angle can stay.
-                    if ((FontFX.Angle != ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle.ag0 && !ZALNETOR.Vcl.ZALNETORUtils.Unit.ZALNETORIsTrueTypeFontCheck(this.Canvas)))
+                    if ((FontFX.Angle != (ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle)0 && !ZALNETOR.Vcl.ZALNETORUtils.Unit.ZALNETORIsTrueTypeFontCheck(this.Canvas)))
                         if (object.Equals(Sender, this.Font))
-                            FontFX.Angle = ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle.ag0;
+                            FontFX.Angle = (ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle)0;
                         else
                             this.Font.Name = "Arial";
                     this.BackUpdate();
@@ -229,7 +229,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
         {
             if (!this.IMLEmpty())
             {
-                ZALNETOR.Vcl.ZALNETORCont.Unit.LMDIMLItemBitmap(this.ImageList, this.ListIndex, this.ImageIndex, FFillObject.ListBitmap);
+                ZALNETOR.Vcl.ZALNETORCont.Unit.LMDIMLItemBitmap(this.get_ImageList(), this.ListIndex, this.ImageIndex, FFillObject.ListBitmap);
             }
             else
             {
@@ -388,18 +388,18 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
             this.ControlStyle |= Borland.Vcl.Controls.TControlStyle.csSetCaption;
             FTransparentBorder = ((bool)(false));
             FFillObject = new ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject(null);
-            FFillObject.OnChange = GetChange;
+            FFillObject.set_OnChange(GetChange);
             FAlignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agCenter;
             FFontFx = new ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption(null);
-            FFontFx.OnChange = GetChange;
+            FFontFx.set_OnChange(GetChange);
         }
 
         public override void Destroy()
         {
             if (!Disposed_)
             {
-                FFontFx.OnChange = null;
-                FFillObject.OnChange = null;
+                FFontFx.set_OnChange(null);
+                FFillObject.set_OnChange(null);
                 object OldFontFx = FFontFx;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref OldFontFx);
                 FFontFx = OldFontFx as ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption;

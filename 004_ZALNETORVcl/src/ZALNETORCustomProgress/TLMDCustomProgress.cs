@@ -40,7 +40,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgress {
                 FBarColor = aColor;
                 // Only the simple-bar style uses BarColor, so other styles are not repainted when
                 // it changes.
-                if (Style == TLMDProgressStyle.pgSimpleBar) {
+                if (Style == TLMDProgressStyle.pgBar) {
                     InvalidateControl();
                 }
             }
@@ -50,7 +50,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgress {
             if (FBar3D != aValue) {
                 FBar3D = aValue;
                 // Bar3D only affects the simple-bar frame, so repainting is limited to that style.
-                if (Style == TLMDProgressStyle.pgSimpleBar) {
+                if (Style == TLMDProgressStyle.pgBar) {
                     InvalidateControl();
                 }
             }
@@ -100,8 +100,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgress {
                 if (FStyle >= TLMDProgressStyle.pgSmallBar && FStyle <= TLMDProgressStyle.pgSmallBarColor && Align == TAlign.alNone && FSmBar.AutoSize) {
                     TLMDSmallBar smbar = FSmBar;
                     switch (Direction) {
-                        case TLMDMeterDirection.mdLeftToRight:
-                        case TLMDMeterDirection.mdRightToLeft:
+                        case TLMDMeterDirection.mdHorizontal:
+                        case TLMDMeterDirection.mdHorizontalReverse:
                             // Width needed for whole blocks is BarCount blocks, each with its
                             // leading gap, plus one trailing gap and both bevels. With 10 blocks,
                             // HSpace 2, block extent 8 and DblBevelExt 4: 10 * (2 + 8) + 2 + 4 =
@@ -113,8 +113,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgress {
                             }
 
                             break;
-                        case TLMDMeterDirection.mdTopToBottom:
-                        case TLMDMeterDirection.mdBottomToTop:
+                        case TLMDMeterDirection.mdVerticalReverse:
+                        case TLMDMeterDirection.mdVertical:
                             // Same rule along the vertical axis, using VSpace and Height instead
                             // of HSpace and Width.
                             dblSpace = smbar.BarCount * (smbar.VSpace + smbar.GetBarExtend(Direction, Width - DblBevelExt(), Height - DblBevelExt())) + smbar.VSpace + DblBevelExt();
@@ -151,7 +151,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgress {
             }
 
             switch (style) {
-                case TLMDProgressStyle.pgSimpleBar:
+                case TLMDProgressStyle.pgBar:
                     aCanvas.Brush.Style = TBrushStyle.bsSolid;
                     aCanvas.Brush.Color = FBarColor;
                     aCanvas.FillRect(dest);
@@ -202,23 +202,23 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgress {
                                 }
 
                                 switch (Direction) {
-                                    case TLMDMeterDirection.mdLeftToRight:
+                                    case TLMDMeterDirection.mdHorizontal:
                                         // Block b runs from Left + b * (extent + HSpace) + HSpace
                                         // to Left + (b + 1) * (extent + HSpace). With extent 8 and
                                         // HSpace 2, block 0 covers 2..10 and block 1 covers
                                         // 12..20.
                                         aCanvas.FillRect(Borland.Vcl.Types.Unit.Rect(aRect.Left + b * (extend + smbar.HSpace) + smbar.HSpace, dest.Top + smbar.VSpace, aRect.Left + (b + 1) * (extend + smbar.HSpace), aRect.Bottom - smbar.VSpace));
                                         break;
-                                    case TLMDMeterDirection.mdRightToLeft:
+                                    case TLMDMeterDirection.mdHorizontalReverse:
                                         // Mirrors the index with BarCount - b - 1, so the first
                                         // lit block is the rightmost slot and filling grows
                                         // leftward.
                                         aCanvas.FillRect(Borland.Vcl.Types.Unit.Rect(aRect.Left + (smbar.BarCount - b - 1) * (extend + smbar.HSpace) + smbar.HSpace, dest.Top + smbar.VSpace, aRect.Left + (smbar.BarCount - b) * (extend + smbar.HSpace), aRect.Bottom - smbar.VSpace));
                                         break;
-                                    case TLMDMeterDirection.mdTopToBottom:
+                                    case TLMDMeterDirection.mdVerticalReverse:
                                         aCanvas.FillRect(Borland.Vcl.Types.Unit.Rect(aRect.Left + smbar.HSpace, aRect.Top + b * (extend + smbar.VSpace) + smbar.VSpace, aRect.Right - smbar.HSpace, aRect.Top + (b + 1) * (extend + smbar.VSpace)));
                                         break;
-                                    case TLMDMeterDirection.mdBottomToTop:
+                                    case TLMDMeterDirection.mdVertical:
                                         // Vertical counterpart of the mirroring: the first lit
                                         // block sits in the bottom slot.
                                         aCanvas.FillRect(Borland.Vcl.Types.Unit.Rect(aRect.Left + smbar.HSpace, aRect.Top + (smbar.BarCount - b - 1) * (extend + smbar.VSpace) + smbar.VSpace, aRect.Right - smbar.HSpace, aRect.Top + (smbar.BarCount - b) * (extend + smbar.VSpace)));
@@ -244,16 +244,16 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgress {
                     // use another. Theme drawing has no reversed variant, so direction only
                     // chooses the orientation.
                     switch (Direction) {
-                        case TLMDMeterDirection.mdLeftToRight:
+                        case TLMDMeterDirection.mdHorizontal:
                             DrawThemeBackground(ZALNETORThemeService()[TLMDThemedItem.tiProgress], aCanvas.Handle, 3, 0, dest, IntPtr.Zero);
                             break;
-                        case TLMDMeterDirection.mdRightToLeft:
+                        case TLMDMeterDirection.mdHorizontalReverse:
                             DrawThemeBackground(ZALNETORThemeService()[TLMDThemedItem.tiProgress], aCanvas.Handle, 3, 0, dest, IntPtr.Zero);
                             break;
-                        case TLMDMeterDirection.mdTopToBottom:
+                        case TLMDMeterDirection.mdVerticalReverse:
                             DrawThemeBackground(ZALNETORThemeService()[TLMDThemedItem.tiProgress], aCanvas.Handle, 4, 0, dest, IntPtr.Zero);
                             break;
-                        case TLMDMeterDirection.mdBottomToTop:
+                        case TLMDMeterDirection.mdVertical:
                             DrawThemeBackground(ZALNETORThemeService()[TLMDThemedItem.tiProgress], aCanvas.Handle, 4, 0, dest, IntPtr.Zero);
                             break;
                     }
@@ -270,7 +270,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgress {
             // The settings object is created without an owner, so this control frees it. Its
             // OnChange is routed to GetChange so edits to SmallBar reach the meter.
             FSmBar = new TLMDSmallBar(null);
-            FSmBar.OnChange = new TNotifyEvent(GetChange);
+            FSmBar.set_OnChange(new TNotifyEvent(GetChange));
             // Must match the DefaultValue on BarColor (8388608 is 0x800000), or the designer will
             // treat the default as a changed value.
             FBarColor = (TColor)0x800000;
@@ -286,7 +286,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgress {
             if (!Disposed_) {
                 // The change handler is detached before Free, so freeing the settings object
                 // cannot call back into a control that is being torn down.
-                FSmBar.OnChange = null;
+                FSmBar.set_OnChange(null);
                 FSmBar.Free();
                 base.Destroy();
                 Disposed_ = true;
@@ -637,19 +637,19 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgress {
         }
 
         public TNotifyEvent get_OnMouseEnter() {
-            return base.OnMouseEnter;
+            return FOnMouseEnter;
         }
 
         public void set_OnMouseEnter(TNotifyEvent Value) {
-            base.OnMouseEnter = Value;
+            FOnMouseEnter = Value;
         }
 
         public TNotifyEvent get_OnMouseExit() {
-            return base.OnMouseExit;
+            return FOnMouseExit;
         }
 
         public void set_OnMouseExit(TNotifyEvent Value) {
-            base.OnMouseExit = Value;
+            FOnMouseExit = Value;
         }
 
         public TStartDragEvent get_OnStartDrag() {

@@ -46,8 +46,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgressFill
                 // passed as its colour.
                 case ZALNETORGraph.TLMDFillStyle.sfBitmap:
                 case ZALNETORGraph.TLMDFillStyle.sfGradient:
-                case ZALNETORGraph.TLMDFillStyle.fsTextured:
-                case ZALNETORGraph.TLMDFillStyle.fsWater:
+                case ZALNETORGraph.TLMDFillStyle.sfBrushBitmap:
+                case ZALNETORGraph.TLMDFillStyle.sfBitmapList:
                     DrawCaption(aCanvas, dest, notDest, aRect, false, Borland.Vcl.Graphics.TColor.clBlack);
                     break;
                 default:
@@ -90,7 +90,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgressFill
             FFillObject = new ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject(null);
             // Changes inside the fill object call GetChange, so editing its properties repaints
             // the control.
-            FFillObject.OnChange = GetChange;
+            FFillObject.set_OnChange(GetChange);
             FBack = Borland.Vcl.Graphics.TColor.clBtnFace;
             FBar3D = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.lsNone;
             // csReplicatable lets the control be painted as a copy of itself.
@@ -106,7 +106,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgressFill
             {
                 // The change handler is detached before the fill object is freed, so freeing it
                 // cannot call back into a control that is being torn down.
-                FFillObject.OnChange = null;
+                FFillObject.set_OnChange(null);
                 FFillObject.Free();
                 // base.Destroy runs after the fill object is freed, and Disposed_ is set only
                 // after both have finished.
@@ -385,14 +385,14 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgressFill
 
         new public Borland.Vcl.Classes.TNotifyEvent OnMouseEnter
         {
-            get => base.OnMouseEnter;
-            set => base.OnMouseEnter = value;
+            get => FOnMouseEnter;
+            set => FOnMouseEnter = value;
         }
 
         new public Borland.Vcl.Classes.TNotifyEvent OnMouseExit
         {
-            get => base.OnMouseExit;
-            set => base.OnMouseExit = value;
+            get => FOnMouseExit;
+            set => FOnMouseExit = value;
         }
 
         new public Borland.Vcl.Controls.TMouseMoveEvent OnMouseMove

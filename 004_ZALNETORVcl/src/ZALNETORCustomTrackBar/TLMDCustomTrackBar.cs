@@ -503,7 +503,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	object message = Msg;
 	this.DefaultHandler(ref message);
 	Msg = message as TWMNoParams;
-	Msg.Result = 1;
+	Msg.Result = (IntPtr)1;
 	}
 
 	/// <summary>Processes a change in the enabled state of the control.</summary>
@@ -597,12 +597,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	{
 	info.TrackBarBitmap.Canvas.Brush.Color = FThumbColor;
 	info.TrackBarBitmap.Canvas.FillRect(info.aRect);
-	ZALNETORGraphUtils.Unit.ZALNETORDrawStdFrame(info.TrackBarBitmap.Canvas, ref info.aRect, TLMDBorderStyle.lsButtonRaised, 0);
+	ZALNETORGraphUtils.Unit.ZALNETORDrawStdFrame(info.TrackBarBitmap.Canvas, ref info.aRect, TLMDBorderStyle.lsRaised, 0);
 	FThumb.Canvas.Draw(0, 0, info.TrackBarBitmap);
 	info.TrackBarBitmap.Canvas.Brush.Bitmap = ZALNETORClass.Unit.ZALNETORApplication.GetBrushBitmap(FThumbColor);
 	info.aRect = VclTypes.Rect(0, 0, info.TrackBarBitmap.Width, info.TrackBarBitmap.Height);
 	info.TrackBarBitmap.Canvas.FillRect(info.aRect);
-	ZALNETORGraphUtils.Unit.ZALNETORDrawStdFrame(info.TrackBarBitmap.Canvas, ref info.aRect, TLMDBorderStyle.lsButtonRaised, 0);
+	ZALNETORGraphUtils.Unit.ZALNETORDrawStdFrame(info.TrackBarBitmap.Canvas, ref info.aRect, TLMDBorderStyle.lsRaised, 0);
 	FThumb.Canvas.Draw(info.TrackBarBitmap.Width, 0, info.TrackBarBitmap);
 	}
 
@@ -850,7 +850,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	while (i <= FMax)
 	{
 	py = (int)Math.Truncate(px * (i - FMin)) + FCRect.Top;
-	if (FTickStyle == TLMDTickStyle.tsSticks)
+	if (FTickStyle == TLMDTickStyle.tsAuto)
 	{
 	if (FTickMarks == TLMDTickMarks.tmBoth || FTickMarks == TLMDTickMarks.tmTopLeft)
 	{
@@ -898,7 +898,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	while (i <= FMax)
 	{
 	py = (int)Math.Truncate(px * (i - FMin)) + FCRect.Left;
-	if (FTickStyle == TLMDTickStyle.tsSticks)
+	if (FTickStyle == TLMDTickStyle.tsAuto)
 	{
 	if (FTickMarks == TLMDTickMarks.tmBoth || FTickMarks == TLMDTickMarks.tmTopLeft)
 	{
@@ -1304,7 +1304,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	}
 
 	if (!FTrackTransparent)
-	if ((FTrackFillObject.Style == TLMDFillStyle.fsFlat) && UseXP == false)
+	if ((FTrackFillObject.Style == TLMDFillStyle.sfNone) && UseXP == false)
 	{
 	canvas.Brush.Color = FTrackColor;
 	canvas.FillRect(aRect);
@@ -1383,7 +1383,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	FLineSize = 1;
 	FPageSize = 2;
 	FThumbColor = TColor.clBtnFace;
-	FTrackBorderStyle = TLMDBorderStyle.lsBeveled;
+	FTrackBorderStyle = TLMDBorderStyle.lsLoweredExt;
 	FTrackColor = TColor.clWhite;
 	FTrackWidth = 10;
 	FTickGap = -1;
@@ -1402,7 +1402,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	Height = 35;
 	FTrackTransparent = false;
 	FTrackFillObject = new TLMDFillObject(null);
-	FTrackFillObject.OnChange = GetChange;
+	FTrackFillObject.set_OnChange(GetChange);
 	FFocusStyle = TLMDTrackBarFocusStyle.tbFocus;
 	// The repeat timer starts disabled with a 300 ms interval.
 	FTimerId = new TLMDTimer(300, new TNotifyEvent(TimerExpired), false, false);
@@ -1424,7 +1424,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	// freeing the fill does not call back into this control.
 	if (!(Disposed_))
 	{
-	FTrackFillObject.OnChange = null;
+	FTrackFillObject.set_OnChange(null);
 	object fillObject = FTrackFillObject;
 	Borland.Vcl.SysUtils.Unit.FreeAndNil(ref fillObject);
 	FTrackFillObject = fillObject as TLMDFillObject;
@@ -2179,12 +2179,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	{
 	get
 	{
-	return base.ImageList;
+	return base.get_ImageList();
 	}
 
 	set
 	{
-	base.ImageList = value;
+	base.set_ImageList(value);
 	}
 
 	}

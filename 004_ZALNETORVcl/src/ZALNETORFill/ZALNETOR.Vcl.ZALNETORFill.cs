@@ -68,7 +68,7 @@ namespace ZALNETOR.Vcl.ZALNETORFill
                         FFillObject.ClipFill(base.Canvas, R, Color, Windows.Unit.MakeLong((ushort)Left, (ushort)Top));
                         // The caption is drawn last so it sits above the fill. The highlight style
                         // is used when enabled, the disabled style otherwise.
-                        FCaption.DrawCaption(base.Canvas, FCaption.Caption, R, TLMDDrawTextStyles.@tsShowText | (Enabled ? TLMDDrawTextStyles.@tsShowHighlight : TLMDDrawTextStyles.@tsShowDisabled), base.Canvas.Brush.Color, Windows.Unit.MakeLong((ushort)Left, (ushort)Top));
+                        FCaption.DrawCaption(base.Canvas, FCaption.Caption, R, TLMDDrawTextStyles.dt3DDisabled | (Enabled ? TLMDDrawTextStyles.dtEnabled : TLMDDrawTextStyles.dtDisabled), base.Canvas.Brush.Color, Windows.Unit.MakeLong((ushort)Left, (ushort)Top));
                     }
                     catch (Exception) {
                     }
@@ -134,8 +134,8 @@ namespace ZALNETOR.Vcl.ZALNETORFill
             FCaption = new TLMDCaption((System.MarshalByRefObject)null);
             FFillObject = new TLMDFillObject((System.MarshalByRefObject)null);
             // Both report through GetChange, so property edits repaint the control.
-            FCaption.OnChange = GetChange;
-            ((TLMDObject)FFillObject).OnChange = GetChange;
+            FCaption.set_OnChange(GetChange);
+            ((TLMDObject)FFillObject).set_OnChange(GetChange);
         }
         
         /// <summary>
@@ -147,8 +147,8 @@ namespace ZALNETOR.Vcl.ZALNETORFill
         {
             if (!Disposed_)
             {
-                FCaption.OnChange = null;
-                ((TLMDObject)FFillObject).OnChange = null;
+                FCaption.set_OnChange(null);
+                ((TLMDObject)FFillObject).set_OnChange(null);
                 FCaption.Free();
                 ((TLMDObject)FFillObject).Free();
                 base.Destroy();
@@ -523,25 +523,25 @@ namespace ZALNETOR.Vcl.ZALNETORFill
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public TNotifyEvent get_OnMouseEnter()
         {
-            return base.OnMouseEnter;
+            return FOnMouseEnter;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public void set_OnMouseEnter(TNotifyEvent Value)
         {
-            base.OnMouseEnter = Value;
+            FOnMouseEnter = Value;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public TNotifyEvent get_OnMouseExit()
         {
-            return base.OnMouseExit;
+            return FOnMouseExit;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public void set_OnMouseExit(TNotifyEvent Value)
         {
-            base.OnMouseExit = Value;
+            FOnMouseExit = Value;
         }
         
         [MethodImpl(MethodImplOptions.Synchronized)]

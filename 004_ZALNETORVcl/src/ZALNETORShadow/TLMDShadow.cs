@@ -63,8 +63,8 @@ namespace ZALNETOR.Vcl.ZALNETORShadow
             // These three initial values must match the DefaultValue attributes on Color, Depth
             // and Style, or the designer will store or skip the wrong values.
             this.FColor = unchecked((TColor) (-16777200));
-            this.FStyle = TLMDShadowStyle.BottomRight;
-            this.FDepth = TLMDShadowDepth.d70;
+            this.FStyle = TLMDShadowStyle.hssSolid;
+            this.FDepth = (TLMDShadowDepth) 6;
         }
 
         public override void Assign(MarshalByRefObject Source)

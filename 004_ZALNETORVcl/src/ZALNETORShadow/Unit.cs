@@ -12,8 +12,8 @@ namespace ZALNETOR.Vcl.ZALNETORShadow
 			Borland.Delphi.System.Unit.Initialize();
 			Borland.Vcl.Classes.Unit.Initialize();
 			Borland.Vcl.Graphics.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORGraph.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORObject.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORGraph.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORObject.Unit).TypeHandle);
 			Borland.Vcl.SysUtils.Unit.Initialize();
 			Borland.Vcl.TypInfo.Unit.Initialize();
 			// Runs last so the graphic and object units it uses are ready.
