@@ -235,7 +235,8 @@ namespace Borland.Vcl.Controls
             bool send = win == null || win.HandleAllocated();
             if (send && sized) Perform(global::Borland.Vcl.Messages.Unit.WM_SIZE, global::System.IntPtr.Zero, new global::System.IntPtr((AHeight << 16) | (AWidth & 0xFFFF)));
             if (send && moved) Perform(global::Borland.Vcl.Messages.Unit.WM_MOVE, global::System.IntPtr.Zero, new global::System.IntPtr((ATop << 16) | (ALeft & 0xFFFF)));
-            if (sized) Resize();
+            // As in the VCL, a windowed control resizes (WM_SIZE) only once its window exists.
+            if (send && sized) Resize();
             if (FParent != null && (FAlign != TAlign.alNone)) FParent.Realign();
             Invalidate();
         }
@@ -491,9 +492,15 @@ namespace Borland.Vcl.Controls
         public virtual void WMPaint(ref global::Borland.Vcl.Messages.TWMPaint Message)
         {
             TCustomControl cc = this as TCustomControl;
-            if (cc != null) { cc.Paint(); return; }
             TGraphicControl gc = this as TGraphicControl;
-            if (gc != null) gc.Paint();
+            global::Borland.Vcl.Graphics.TCanvas canvas = cc != null ? cc.Canvas : gc != null ? gc.Canvas : null;
+            if (canvas == null) return;
+            // As in the VCL, the control paints on the device context the message brings, when it brings one.
+            uint dc = unchecked((uint)Message.DC.ToInt64());
+            uint old = dc != 0 && canvas.HandleAllocated() ? canvas.Handle : 0;
+            if (dc != 0) canvas.Handle = dc;
+            try { if (cc != null) cc.Paint(); else gc.Paint(); }
+            finally { if (dc != 0) canvas.Handle = old; }
         }
         [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_ERASEBKGND)]
         public virtual void WMEraseBkgnd(ref global::Borland.Vcl.Messages.TWMEraseBkgnd Message) { Message.Result = new global::System.IntPtr(1); }

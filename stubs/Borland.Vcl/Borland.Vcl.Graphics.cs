@@ -164,8 +164,8 @@ namespace Borland.Vcl.Graphics
         public int LockCount { get { return FLockCount; } }
         public void Lock() { FLockCount++; }
         public void Unlock() { FLockCount--; }
-        /// <summary>The pixels drawn on: the bitmap's, or null for a canvas of no bitmap.</summary>
-        public global::System.Drawing.Bitmap Surface { get { return FBitmap == null ? null : FBitmap.Surface; } }
+        /// <summary>The pixels drawn on: the bitmap's, those of the device context given to the canvas (as in WM_PAINT), or null.</summary>
+        public global::System.Drawing.Bitmap Surface { get { return FBitmap != null ? FBitmap.Surface : FHandle == 0 ? null : global::Borland.Vcl.Windows.Unit.GdiDCSurface(FHandle, this); } }
         public global::Borland.Vcl.Types.TRect ClipRect
         {
             get { return FBitmap == null ? new global::Borland.Vcl.Types.TRect() : new global::Borland.Vcl.Types.TRect(0, 0, FBitmap.Width, FBitmap.Height); }

@@ -452,7 +452,7 @@ namespace Borland.Vcl.Windows
         // into its TBitmap, a memory DC into the bitmap selected into it), with System.Drawing; a DC
         // of no bitmap draws nowhere. Colors are COLORREFs (0x00BBGGRR); system colors are this
         // machine's, as System.Drawing reports them.
-        internal sealed class GdiBrush { public int Color; }
+        internal sealed class GdiBrush { public int Color; public SD.Bitmap Pattern; }
         internal sealed class GdiPen { public int Color; public int Width; }
         internal sealed class GdiFont { public SD.Font Font; public byte Quality; }
         internal sealed class GdiBitmap { public global::Borland.Vcl.Graphics.TBitmap Owner; public SD.Bitmap Pixels; }
@@ -544,6 +544,9 @@ namespace Borland.Vcl.Windows
             d.BkMode = Canvas.Brush.Style == global::Borland.Vcl.Graphics.TBrushStyle.bsClear ? 1 : 2;
             d.BkColor = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Brush.Color);
         }
+
+        /// <summary>The pixels a device context draws on, seen from a canvas other than its own (null when it draws on none).</summary>
+        public static SD.Bitmap GdiDCSurface(uint DC, global::Borland.Vcl.Graphics.TCanvas Asker) { GdiDC d = GdiGet<GdiDC>(DC); return d == null || d.Canvas == Asker ? null : d.Pixels; }
 
         public static TPoint GdiPenPos(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? new TPoint() : d.PenPos; }
 
@@ -680,6 +683,7 @@ namespace Borland.Vcl.Windows
                             S = GdiColorRef(copy.GetPixel(sx, sy));
                         }
                         int D = GdiColorRef(dst.GetPixel(dx, dy));
+                        if (pb != null && pb.Pattern != null) P = GdiColorRef(pb.Pattern.GetPixel(dx % pb.Pattern.Width, dy % pb.Pattern.Height));
                         dst.SetPixel(dx, dy, GdiColor(Rop == SRCCOPY ? S : Rop3(Rop, P, S, D)));
                     }
             }
@@ -1301,7 +1305,8 @@ namespace Borland.Vcl.Windows
         {
             GdiBitmap b = GdiGet<GdiBitmap>(Bitmap);
             int c = b == null || b.Pixels == null ? 0 : GdiColorRef(b.Pixels.GetPixel(0, 0));
-            return GdiAdd(new GdiBrush { Color = c });
+            // The brush keeps a copy of the bitmap, repeated from the DC's origin by the blits.
+            return GdiAdd(new GdiBrush { Color = c, Pattern = b == null || b.Pixels == null ? null : (SD.Bitmap)b.Pixels.Clone() });
         }
 
         internal sealed class GdiPalette { public uint[] Entries; }

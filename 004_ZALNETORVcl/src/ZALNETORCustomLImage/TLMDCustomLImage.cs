@@ -16,7 +16,7 @@ using Borland.Vcl.Classes;
 namespace ZALNETOR.Vcl.ZALNETORCustomLImage
 {
     /// <summary>
-    /// Image control that shows one entry of an image list. In bsIMLIMage style it sizes itself to
+    /// Image control that shows one entry of an image list. In sbAutosize style it sizes itself to
     /// that entry plus the bevel, and SilentMove makes it report itself as transparent.
     /// </summary>
     public class TLMDCustomLImage : TLMDBaseImage
