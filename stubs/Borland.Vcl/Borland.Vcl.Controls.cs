@@ -225,7 +225,7 @@ namespace Borland.Vcl.Controls
             get { return new global::Borland.Vcl.Types.TRect(FLeft, FTop, FLeft + FWidth, FTop + FHeight); }
             set { SetBounds(value.Left, value.Top, value.Right - value.Left, value.Bottom - value.Top); }
         }
-        /// <summary>Moves and sizes the control; a change resizes it (Resize) and sends WM_SIZE/WM_MOVE through WindowProc (a windowed control only once its window exists).</summary>
+        /// <summary>Moves and sizes the control; a change sends WM_SIZE/WM_MOVE through WindowProc and resizes it (Resize), a windowed control only once its window exists (as in the VCL).</summary>
         public virtual void SetBounds(int ALeft, int ATop, int AWidth, int AHeight)
         {
             bool moved = ALeft != FLeft || ATop != FTop, sized = AWidth != FWidth || AHeight != FHeight;
@@ -235,8 +235,7 @@ namespace Borland.Vcl.Controls
             bool send = win == null || win.HandleAllocated();
             if (send && sized) Perform(global::Borland.Vcl.Messages.Unit.WM_SIZE, global::System.IntPtr.Zero, new global::System.IntPtr((AHeight << 16) | (AWidth & 0xFFFF)));
             if (send && moved) Perform(global::Borland.Vcl.Messages.Unit.WM_MOVE, global::System.IntPtr.Zero, new global::System.IntPtr((ATop << 16) | (ALeft & 0xFFFF)));
-            // As in the VCL, a windowed control resizes (WM_SIZE) only once its window exists.
-            if (send && sized) Resize();
+            if (sized && send) Resize();
             if (FParent != null && (FAlign != TAlign.alNone)) FParent.Realign();
             Invalidate();
         }

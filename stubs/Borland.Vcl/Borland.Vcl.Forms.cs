@@ -145,7 +145,7 @@ namespace Borland.Vcl.Forms
         public global::System.IntPtr Handle { get; set; }
         public global::Borland.Vcl.Classes.TNotifyEvent OnActivate, OnDeactivate, OnHint;
         public void ProcessMessages() { }
-        /// <summary>Hides the hint window that is showing (the stand-in's application shows none).</summary>
+        /// <summary>Hides the hint being shown; the stand-in application shows none of its own.</summary>
         public void CancelHint() { }
         public void Terminate() { Terminated = true; }
         public void HandleException(object Sender) { }

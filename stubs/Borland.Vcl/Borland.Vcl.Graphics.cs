@@ -177,8 +177,9 @@ namespace Borland.Vcl.Graphics
         public void set_Pixels(int X, int Y, TColor Value) { global::Borland.Vcl.Windows.Unit.SetPixel(DC(), X, Y, (uint)Unit.ColorToRGB(Value)); Changed(); }
         public void MoveTo(int X, int Y) { global::Borland.Vcl.Windows.Unit.MoveToEx(Handle, X, Y, global::System.IntPtr.Zero); }
         public void LineTo(int X, int Y) { global::Borland.Vcl.Windows.Unit.LineTo(DC(), X, Y); Changed(); }
+        /// <summary>Draws the focus frame (the dotted inverted rectangle) on the canvas.</summary>
+        public void DrawFocusRect(global::Borland.Vcl.Types.TRect Rect) { uint dc = DC(); global::Borland.Vcl.Windows.Unit.DrawFocusRect(dc, ref Rect); Changed(); }
         public void FillRect(global::Borland.Vcl.Types.TRect Rect) { uint dc = DC(); global::Borland.Vcl.Windows.Unit.FillRect(dc, ref Rect, FBrush.Handle); Changed(); }
-        public void DrawFocusRect(global::Borland.Vcl.Types.TRect Rect) { global::Borland.Vcl.Windows.Unit.DrawFocusRect(DC(), ref Rect); Changed(); }
         public void FrameRect(global::Borland.Vcl.Types.TRect Rect) { uint dc = DC(); global::Borland.Vcl.Windows.Unit.FrameRect(dc, ref Rect, FBrush.Handle); Changed(); }
         public void Rectangle(int X1, int Y1, int X2, int Y2) { global::Borland.Vcl.Windows.Unit.Rectangle(DC(), X1, Y1, X2, Y2); Changed(); }
         public void Rectangle(global::Borland.Vcl.Types.TRect Rect) { Rectangle(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }

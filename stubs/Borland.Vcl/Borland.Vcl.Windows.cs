@@ -509,6 +509,8 @@ namespace Borland.Vcl.Windows
             return h;
         }
         public static uint GdiNewDC(global::Borland.Vcl.Graphics.TCanvas Canvas) { return GdiAdd(new GdiDC { Canvas = Canvas }); }
+        /// <summary>The pixels a device context draws on, seen from a canvas other than its own (null when it draws on none).</summary>
+        public static SD.Bitmap GdiDCSurface(uint DC, global::Borland.Vcl.Graphics.TCanvas Asker) { GdiDC d = GdiGet<GdiDC>(DC); return d == null || d.Canvas == Asker ? null : d.Pixels; }
 
         public static uint GdiNewBitmap(global::Borland.Vcl.Graphics.TBitmap Bitmap)
         {
@@ -544,9 +546,6 @@ namespace Borland.Vcl.Windows
             d.BkMode = Canvas.Brush.Style == global::Borland.Vcl.Graphics.TBrushStyle.bsClear ? 1 : 2;
             d.BkColor = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Brush.Color);
         }
-
-        /// <summary>The pixels a device context draws on, seen from a canvas other than its own (null when it draws on none).</summary>
-        public static SD.Bitmap GdiDCSurface(uint DC, global::Borland.Vcl.Graphics.TCanvas Asker) { GdiDC d = GdiGet<GdiDC>(DC); return d == null || d.Canvas == Asker ? null : d.Pixels; }
 
         public static TPoint GdiPenPos(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? new TPoint() : d.PenPos; }
 
@@ -1813,7 +1812,7 @@ namespace Borland.Vcl.Windows
         public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
         public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
-        public static LongBool InvalidateRect(uint hWnd, global::System.IntPtr lpRect, int bErase) { return (LongBool)0; }
+        public static LongBool InvalidateRect(uint hWnd, global::System.IntPtr lpRect, LongBool bErase) { return (LongBool)0; }
         /// <summary>Shows or hides a window's scroll bar; the stand-in's windows have none to change, so it succeeds.</summary>
         public static LongBool ShowScrollBar(global::System.IntPtr hWnd, int wBar, LongBool bShow) { return (LongBool)1; }
 

@@ -229,7 +229,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFormFill
 		{
 			if (!((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & TComponentState.csDestroying) == TComponentState.csDestroying) && (WndHandle != 0))
 			{
-				Windows.Unit.InvalidateRect(WndHandle, unchecked(IntPtr.Zero), -1);
+				Windows.Unit.InvalidateRect(WndHandle, unchecked(IntPtr.Zero), (LongBool)(-1));
 			}
 		}
 
@@ -317,7 +317,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFormFill
 				case (int)Messages.Unit.WM_SIZE:
 					FFlag = true;
 					if (WndHandle != 0)
-						Windows.Unit.InvalidateRect(WndHandle, unchecked(IntPtr.Zero), EraseBack ? 1 : 0);
+						Windows.Unit.InvalidateRect(WndHandle, unchecked(IntPtr.Zero), (LongBool)(EraseBack ? 1 : 0));
 					BackUpdate();
 					break;
 				case (int)Messages.Unit.WM_HSCROLL:
@@ -326,7 +326,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFormFill
 					// has no handle.
 					if (WndHandle != 0)
 					{
-						Windows.Unit.InvalidateRect(WndHandle, unchecked(IntPtr.Zero), 0);
+						Windows.Unit.InvalidateRect(WndHandle, unchecked(IntPtr.Zero), (LongBool)0);
 						BackUpdate();
 					}
 					break;
