@@ -455,6 +455,8 @@ namespace Borland.Vcl.Controls
         protected internal virtual bool DoMouseWheelUp(global::Borland.Vcl.Classes.TShiftState Shift, global::Borland.Vcl.Types.TPoint MousePos) { bool h = false; if (OnMouseWheelUp != null) OnMouseWheelUp(this, Shift, MousePos, ref h); return h; }
         /// <summary>The control's palette handle (none).</summary>
         protected internal virtual uint GetPalette() { return 0; }
+        /// <summary>Realizes the palette of a visible control that has one (the stand-in has no palette to realize); true when it had one.</summary>
+        protected internal virtual bool PaletteChanged(bool Foreground) { return Visible && GetPalette() != 0; }
         protected internal virtual void ActionChange(object Sender, bool CheckDefaults) { }
         protected internal virtual TControlActionLink.__n4f31168109e193225ace31bf GetActionLinkClass() { return null; }
         protected internal TControlActionLink ActionLink { get; set; }
@@ -571,9 +573,15 @@ namespace Borland.Vcl.Controls
         public virtual void WMPaint(ref global::Borland.Vcl.Messages.TWMPaint Message)
         {
             TCustomControl cc = this as TCustomControl;
-            if (cc != null) { cc.Paint(); return; }
             TGraphicControl gc = this as TGraphicControl;
-            if (gc != null) gc.Paint();
+            global::Borland.Vcl.Graphics.TCanvas canvas = cc != null ? cc.Canvas : gc != null ? gc.Canvas : null;
+            if (canvas == null) return;
+            // As in the VCL, the control paints on the device context the message brings, when it brings one.
+            uint dc = unchecked((uint)Message.DC.ToInt64());
+            uint old = dc != 0 && canvas.HandleAllocated() ? canvas.Handle : 0;
+            if (dc != 0) canvas.Handle = dc;
+            try { if (cc != null) cc.Paint(); else gc.Paint(); }
+            finally { if (dc != 0) canvas.Handle = old; }
         }
         [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_ERASEBKGND)]
         public virtual void WMEraseBkgnd(ref global::Borland.Vcl.Messages.TWMEraseBkgnd Message) { Message.Result = new global::System.IntPtr(1); }
