@@ -125,6 +125,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 		
 		public TLMDStdListEditorDlg(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
+			CreateFormControls();
 		}
 		
 		[Borland.Delphi.System.TIdentifierAttribute("CreateNew")]
@@ -300,7 +301,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 						// only in SetType for ltWaves.
 						if (((Object.Equals(Sender, this.Play1)) || (Object.Equals(Sender, this.play))))
 						{
-							this.FWaveList[this.lb.ItemIndex].Wave.Play();
+							this.FWaveList[this.lb.ItemIndex].get_Wave().Play();
 						}
 						else
 						{
@@ -402,7 +403,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 														tmpIndex = this.FWaveList.Add(null);
 														if (!frm.cWave.Empty)
 														{
-															this.FWaveList[tmpIndex].Wave.Assign(frm.cWave);
+															this.FWaveList[tmpIndex].get_Wave().Assign(frm.cWave);
 														}
 														this.FWaveList[tmpIndex].Ident = (ushort)frm.edW.Value;
 														this.FWaveList[tmpIndex].Compressed = frm.compressedw.Checked;
@@ -421,7 +422,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 													if (frm.ShowModal() == (int)TModalResult.mrOk)
 													{
 														tmpIndex = this.FStringList.Add(null);
-														this.FStringList[tmpIndex].Items = frm.Editor.Lines;
+														this.FStringList[tmpIndex].set_Items(frm.Editor.Lines);
 														this.FStringList[tmpIndex].Ident = (ushort)frm.edS.Value;
 														this.FStringList[tmpIndex].Description = frm.descS.Text;
 														this.FStringList[tmpIndex].Compressed = frm.compressedS.Checked;
@@ -652,11 +653,11 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 																		frm.edW.Value = (int)this.FWaveList[this.lb.ItemIndex].Ident;
 																		frm.descw.Text = this.FWaveList[this.lb.ItemIndex].Description;
 																		frm.compressedw.Checked = this.FWaveList[this.lb.ItemIndex].Compressed;
-																		frm.cWave.Assign(this.FWaveList[this.lb.ItemIndex].Wave);
+																		frm.cWave.Assign(this.FWaveList[this.lb.ItemIndex].get_Wave());
 																		frm.SetLabels();
 																		if (frm.ShowModal() == (int)TModalResult.mrOk)
 																		{
-																			this.FWaveList[this.lb.ItemIndex].Wave.Assign(frm.cWave);
+																			this.FWaveList[this.lb.ItemIndex].get_Wave().Assign(frm.cWave);
 																			this.FWaveList[this.lb.ItemIndex].Ident = (ushort)frm.edW.Value;
 																			this.FWaveList[this.lb.ItemIndex].Description = frm.descw.Text;
 																			this.FWaveList[this.lb.ItemIndex].Compressed = frm.compressedw.Checked;
@@ -671,11 +672,11 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 																		frm.edS.Value = (int)this.FStringList[this.lb.ItemIndex].Ident;
 																		frm.descS.Text = this.FStringList[this.lb.ItemIndex].Description;
 																		frm.compressedS.Checked = this.FStringList[this.lb.ItemIndex].Compressed;
-																		frm.Editor.Lines.Assign(this.FStringList[this.lb.ItemIndex].Items);
+																		frm.Editor.Lines.Assign(this.FStringList[this.lb.ItemIndex].get_Items());
 																		frm.SetLabels();
 																		if (frm.ShowModal() == (int)TModalResult.mrOk)
 																		{
-																			this.FStringList[this.lb.ItemIndex].Items.Assign(frm.Editor.Lines);
+																			this.FStringList[this.lb.ItemIndex].get_Items().Assign(frm.Editor.Lines);
 																			this.FStringList[this.lb.ItemIndex].Ident = (ushort)frm.edS.Value;
 																			this.FStringList[this.lb.ItemIndex].Description = frm.descS.Text;
 																			this.FStringList[this.lb.ItemIndex].Compressed = frm.compressedS.Checked;
@@ -1220,11 +1221,11 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			Borland.Vcl.Dialogs.TOpenDialog Localdg;
 			if (Object.Equals(Sender, this.quit1))
 			{
-				this.ModalResult = TModalResult.mrOk;
+				this.ModalResult = (int)TModalResult.mrOk;
 			}
 			if (Object.Equals(Sender, this.quit2))
 			{
-				this.ModalResult = TModalResult.mrCancel;
+				this.ModalResult = (int)TModalResult.mrCancel;
 			}
 			if (Object.Equals(Sender, this.mnuAddFromFile))
 			{
@@ -1492,7 +1493,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 									// The wave is freed in the finally block right after this
 									// assignment, so the item must keep its own copy for this to
 									// stay valid.
-									SLW.Wave = Localwv;
+									SLW.set_Wave(Localwv);
 									SLW.Compressed = this.FWaveList.DefaultCompressed;
 								}
 								finally
@@ -1624,7 +1625,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			l_r = Rect;
 			// Column 0 is the row index, which is also the position in the container.
 			l_r.Right = (l_r.Left + this.header.Sections.get_Items(0).Width) - 2;
-			ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Borland.Vcl.SysUtils.Unit.IntToStr(l_i), null, l_r, (ushort)37);
+			ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Borland.Vcl.SysUtils.Unit.IntToStr(l_i), null, l_r, (ushort)37);
 			l_r.Left = l_r.Right + 2;
 			l_r.Right = (l_r.Left + this.header.Sections.get_Items(1).Width) - 4;
 			Localrf = "";
@@ -1665,10 +1666,10 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FBitmapList[l_i].Ident);
 						break;
 					case TLMDListItemClassType.icStringList:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FStringList[l_i].Items.Count);
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FStringList[l_i].get_Items().Count);
 						break;
 					case TLMDListItemClassType.icWave:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FWaveList[l_i].Wave.Size);
+						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FWaveList[l_i].get_Wave().Size);
 						break;
 					case TLMDListItemClassType.icGeneric:
 						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FGenericList[l_i].Data.Size);
@@ -1677,7 +1678,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Count);
 						break;
 				}
-				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
 				l_r.Left = l_r.Right + 2;
 				l_r.Right = (l_r.Left + this.header.Sections.get_Items(2).Width) - 2;
 				switch (this.FType)
@@ -1700,7 +1701,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FImageList[l_i].PixelFormat]);
 						break;
 				}
-				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
 				l_r.Left = l_r.Right + 2;
 				l_r.Right = (l_r.Left + this.header.Sections.get_Items(3).Width) - 2;
 				switch (this.FType)
@@ -1721,7 +1722,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Width) + "x" + Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Height);
 						break;
 				}
-				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
 				l_r.Left = l_r.Right + 2;
 				l_r.Right = (l_r.Left + this.header.Sections.get_Items(4).Width) - 2;
 				switch (this.FType)
@@ -1742,13 +1743,13 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Masked ? 1 : 0);
 						break;
 				}
-				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.icImageList:
 						l_r.Left = l_r.Right + 2;
 						l_r.Right = (l_r.Left + this.header.Sections.get_Items(5).Width) - 2;
-						ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Compressed ? 1 : 0), null, l_r, (ushort)36);
+						ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Compressed ? 1 : 0), null, l_r, (ushort)36);
 						break;
 					case TLMDListItemClassType.icBitmap:
 						l_r.Left = l_r.Right + 2;
@@ -1757,7 +1758,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 						if (this.FBitmapList[l_i].Empty)
 						{
 							l_r.Right = (l_r.Left + this.header.Sections.get_Items(5).Width) - 4;
-							ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srNone"), null, l_r, (ushort)36);
+							ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srNone"), null, l_r, (ushort)36);
 						}
 						else
 						{
@@ -1791,7 +1792,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				{
 					l_r.Left = l_r.Right + 2;
 					l_r.Right = (l_r.Left + this.header.Sections.get_Items(6).Width) - 2;
-					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawText(this.lb.Canvas, this.FImageList[l_i].Description, null, l_r, (ushort)36);
+					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, this.FImageList[l_i].Description, null, l_r, (ushort)36);
 				}
 			}
 		}
@@ -1879,7 +1880,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			{
 				// The short-circuit order prevents reading an item when nothing is selected. Play
 				// stays disabled for waves of size 0.
-				this.play.Enabled = ((this.lb.Items.Count > 0) && (this.lb.ItemIndex != -1)) && (this.FWaveList[this.lb.ItemIndex].Wave.Size != 0);
+				this.play.Enabled = ((this.lb.Items.Count > 0) && (this.lb.ItemIndex != -1)) && (this.FWaveList[this.lb.ItemIndex].get_Wave().Size != 0);
 				this.Play1.Enabled = this.play.Enabled;
 			}
 			//Remove

@@ -35,3 +35,15 @@ namespace Borland.Vcl.ActnList
         public static void _Initialization() { }
     }
 }
+
+// Members the list editor dialogs use (part 003).
+namespace Borland.Vcl.ActnList
+{
+    public partial class TCustomAction
+    {
+        public bool Enabled { get; set; } = true;
+        public bool Checked { get; set; }
+        /// <summary>Executing the action toggles Checked.</summary>
+        public bool AutoCheck { get; set; }
+    }
+}

@@ -21,3 +21,15 @@ namespace Borland.Vcl.Buttons
         public static void _Initialization() { }
     }
 }
+
+// Members 007's wave dialogs use.
+namespace Borland.Vcl.Buttons
+{
+    public partial class TSpeedButton
+    {
+        private global::Borland.Vcl.Graphics.TBitmap FGlyph;
+        /// <summary>The button's image (NumGlyphs images side by side: up, disabled, ...).</summary>
+        public global::Borland.Vcl.Graphics.TBitmap Glyph { get { if (FGlyph == null) FGlyph = new global::Borland.Vcl.Graphics.TBitmap(); return FGlyph; } set { Glyph.Assign(value); } }
+        public int NumGlyphs { get; set; } = 1;
+    }
+}

@@ -1827,6 +1827,7 @@ namespace Borland.Vcl.Classes
         public static void RegisterClass(global::System.Type AClass) { RegisterClass(global::Borland.Delphi.System.TClass.Of(AClass)); }
         public static void RegisterClasses(params global::Borland.Delphi.System.TClass[] AClasses) { if (AClasses != null) foreach (global::Borland.Delphi.System.TClass c in AClasses) RegisterClass(c); }
         public static void UnRegisterClass(global::Borland.Delphi.System.TClass AClass) { if (AClass != null) lock (FClasses) FClasses.Remove(AClass.InstanceType.Name); }
+        public static void UnRegisterClass(global::System.RuntimeTypeHandle AClass) { UnRegisterClass(global::Borland.Delphi.System.TClass.Of(global::System.Type.GetTypeFromHandle(AClass))); }
         /// <summary>The registered class of that name, or null.</summary>
         public static global::Borland.Delphi.System.TClass GetClass(string AClassName)
         {

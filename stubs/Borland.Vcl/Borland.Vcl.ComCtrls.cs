@@ -192,3 +192,199 @@ namespace Borland.Vcl.ComCtrls
         }
     }
 }
+
+// Members the list editor dialogs use (part 003): the tree view with its nodes, the status bar's panels, the animation, the tool button's state.
+namespace Borland.Vcl.ComCtrls
+{
+    /// <summary>Where MoveTo puts a node: after the destination's last sibling, first among them, as its last or first child, or before it.</summary>
+    public enum TNodeAttachMode { naAdd, naAddFirst, naAddChild, naAddChildFirst, naInsert }
+    /// <summary>How the user extends a multi-selection (a set: the flags combine).</summary>
+    [global::System.Flags] public enum TMultiSelectStyle { msControlSelect = 0x1, msShiftSelect = 0x2, msVisibleOnly = 0x4, msSiblingOnly = 0x8 }
+    /// <summary>A node of a tree view: text, data, images, and its place among its parent's children.</summary>
+    public partial class TTreeNode
+    {
+        internal TTreeNodes FOwner;
+        internal TTreeNode FParent;
+        internal readonly global::System.Collections.Generic.List<TTreeNode> FChildren = new global::System.Collections.Generic.List<TTreeNode>();
+        public string Text { get; set; }
+        public object Data { get; set; }
+        public int ImageIndex { get; set; }
+        public int SelectedIndex { get; set; }
+        public bool Expanded { get; set; }
+        public TTreeNode Parent { get { return FParent; } }
+        public TTreeNodes Owner { get { return FOwner; } }
+        /// <summary>0 for a top node, one more per parent.</summary>
+        public int Level { get { return FParent == null ? 0 : FParent.Level + 1; } }
+        /// <summary>The node's place among its siblings.</summary>
+        public int Index { get { return Siblings().IndexOf(this); } }
+        public int Count { get { return FChildren.Count; } }
+        public bool HasChildren { get { return FChildren.Count > 0; } }
+        public TTreeNode get_Item(int Index) { return FChildren[Index]; }
+        /// <summary>The node's place in the tree view's Items (the nodes in tree order).</summary>
+        public int AbsoluteIndex { get { return FOwner.FList().IndexOf(this); } }
+        internal global::System.Collections.Generic.List<TTreeNode> Siblings() { return FParent == null ? FOwner.FTop : FParent.FChildren; }
+        public TTreeNode getNextSibling() { global::System.Collections.Generic.List<TTreeNode> s = Siblings(); int i = s.IndexOf(this); return i + 1 < s.Count ? s[i + 1] : null; }
+        public TTreeNode getPrevSibling() { global::System.Collections.Generic.List<TTreeNode> s = Siblings(); int i = s.IndexOf(this); return i > 0 ? s[i - 1] : null; }
+        public TTreeNode getFirstChild() { return FChildren.Count > 0 ? FChildren[0] : null; }
+        /// <summary>Selected: the tree view's selection holds the node.</summary>
+        public bool Selected
+        {
+            get { return FOwner.Owner.FSelections.Contains(this); }
+            set { if (value) FOwner.Owner.Select(this, 0); else FOwner.Owner.Deselect(this); }
+        }
+        public void Expand(bool Recurse) { Expanded = true; if (Recurse) foreach (TTreeNode n in FChildren) n.Expand(true); }
+        public void Collapse(bool Recurse) { Expanded = false; if (Recurse) foreach (TTreeNode n in FChildren) n.Collapse(true); }
+        /// <summary>Moves the node (with its children) to its place relative to Destination.</summary>
+        public virtual void MoveTo(TTreeNode Destination, TNodeAttachMode Mode)
+        {
+            if (Destination == this) return;
+            Siblings().Remove(this);
+            global::System.Collections.Generic.List<TTreeNode> target;
+            int at;
+            switch (Mode)
+            {
+                case TNodeAttachMode.naAddChild: case TNodeAttachMode.naAddChildFirst:
+                    FParent = Destination; target = Destination == null ? FOwner.FTop : Destination.FChildren;
+                    at = Mode == TNodeAttachMode.naAddChildFirst ? 0 : target.Count; break;
+                case TNodeAttachMode.naInsert:
+                    FParent = Destination == null ? null : Destination.FParent; target = Siblings();
+                    at = Destination == null ? target.Count : target.IndexOf(Destination); break;
+                default:
+                    FParent = Destination == null ? null : Destination.FParent; target = Siblings();
+                    at = Mode == TNodeAttachMode.naAddFirst ? 0 : target.Count; break;
+            }
+            target.Insert(at, this);
+        }
+        /// <summary>Removes the node and its children from the tree.</summary>
+        public void Delete() { DeleteChildren(); FOwner.Owner.FSelections.Remove(this); if (FOwner.Owner.FSelected == this) FOwner.Owner.FSelected = null; Siblings().Remove(this); }
+        public void DeleteChildren() { while (FChildren.Count > 0) FChildren[FChildren.Count - 1].Delete(); }
+        /// <summary>The node's row in the view: rows of ItemHeight pixels, indented per level; there is no window to ask.</summary>
+        public global::Borland.Vcl.Types.TRect DisplayRect(bool TextOnly)
+        {
+            int row = 0;
+            foreach (TTreeNode n in FOwner.FList()) { if (n == this) break; if (n.Visible()) row++; }
+            int h = FOwner.Owner.ItemHeight;
+            return global::Borland.Vcl.Types.Unit.Rect(TextOnly ? (Level + 1) * FOwner.Owner.Indent : 0, row * h, FOwner.Owner.Width, (row + 1) * h);
+        }
+        internal bool Visible() { for (TTreeNode p = FParent; p != null; p = p.FParent) if (!p.Expanded) return false; return true; }
+    }
+    /// <summary>The nodes of a tree view; Items[i] is the i-th node in tree order (each node followed by its children).</summary>
+    public partial class TTreeNodes : global::Borland.Vcl.Classes.TPersistent
+    {
+        internal readonly global::System.Collections.Generic.List<TTreeNode> FTop = new global::System.Collections.Generic.List<TTreeNode>();
+        private readonly TCustomTreeView FOwner;
+        public TTreeNodes(TCustomTreeView AOwner) { FOwner = AOwner; }
+        public TCustomTreeView Owner { get { return FOwner; } }
+        internal global::System.Collections.Generic.List<TTreeNode> FList()
+        {
+            global::System.Collections.Generic.List<TTreeNode> l = new global::System.Collections.Generic.List<TTreeNode>();
+            global::System.Action<global::System.Collections.Generic.List<TTreeNode>> walk = null;
+            walk = delegate (global::System.Collections.Generic.List<TTreeNode> s) { foreach (TTreeNode n in s) { l.Add(n); walk(n.FChildren); } };
+            walk(FTop);
+            return l;
+        }
+        public int Count { get { return FList().Count; } }
+        public TTreeNode this[int Index] { get { return FList()[Index]; } }
+        public TTreeNode GetFirstNode() { return FTop.Count > 0 ? FTop[0] : null; }
+        private TTreeNode NewNode(TTreeNode Parent, string S, object Ptr, int At)
+        {
+            TTreeNode n = new TTreeNode(); n.FOwner = this; n.FParent = Parent; n.Text = S; n.Data = Ptr;
+            global::System.Collections.Generic.List<TTreeNode> s = Parent == null ? FTop : Parent.FChildren;
+            s.Insert(At < 0 ? s.Count : At, n);
+            return n;
+        }
+        /// <summary>Adds a node after the last sibling of Sibling (a top node where Sibling is null).</summary>
+        public TTreeNode AddObject(TTreeNode Sibling, string S, object Ptr) { return NewNode(Sibling == null ? null : Sibling.FParent, S, Ptr, -1); }
+        public TTreeNode Add(TTreeNode Sibling, string S) { return AddObject(Sibling, S, null); }
+        public TTreeNode AddChildObject(TTreeNode Parent, string S, object Ptr) { return NewNode(Parent, S, Ptr, -1); }
+        public TTreeNode AddChild(TTreeNode Parent, string S) { return AddChildObject(Parent, S, null); }
+        public void Delete(TTreeNode Node) { Node.Delete(); }
+        public void Clear() { FTop.Clear(); FOwner.FSelections.Clear(); FOwner.FSelected = null; }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
+    }
+    public partial class TCustomTreeView
+    {
+        private TTreeNodes FItems;
+        internal TTreeNode FSelected;
+        internal readonly global::System.Collections.Generic.List<TTreeNode> FSelections = new global::System.Collections.Generic.List<TTreeNode>();
+        private global::Borland.Vcl.Graphics.TCanvas FCanvas;
+        public TTreeNodes Items { get { if (FItems == null) FItems = new TTreeNodes(this); return FItems; } }
+        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
+        public bool MultiSelect { get; set; }
+        public TMultiSelectStyle MultiSelectStyle { get; set; } = TMultiSelectStyle.msControlSelect;
+        public int ItemHeight { get; set; } = 16;
+        public int Indent { get; set; } = 19;
+        /// <summary>The focused node; setting it selects that node alone.</summary>
+        public TTreeNode Selected
+        {
+            get { return FSelected; }
+            set { FSelections.Clear(); FSelected = value; if (value != null) FSelections.Add(value); }
+        }
+        /// <summary>The number of selected nodes.</summary>
+        public int SelectionCount { get { return FSelections.Count; } }
+        public TTreeNode get_Selections(int Index) { return FSelections[Index]; }
+        /// <summary>Selects Node: with Ctrl or Shift in a multi-select view the node is added to the selection, else it is selected alone.</summary>
+        public void Select(TTreeNode Node, global::Borland.Vcl.Classes.TShiftState ShiftState)
+        {
+            if (MultiSelect && (ShiftState & (global::Borland.Vcl.Classes.TShiftState.ssShift | global::Borland.Vcl.Classes.TShiftState.ssCtrl)) != 0)
+            { if (!FSelections.Contains(Node)) FSelections.Add(Node); FSelected = Node; }
+            else Selected = Node;
+        }
+        public void Deselect(TTreeNode Node) { FSelections.Remove(Node); if (FSelected == Node) FSelected = FSelections.Count > 0 ? FSelections[FSelections.Count - 1] : null; }
+    }
+    /// <summary>A panel of a status bar: its text and width.</summary>
+    public partial class TStatusPanel : global::Borland.Vcl.Classes.TCollectionItem
+    {
+        public TStatusPanel(global::Borland.Vcl.Classes.TCollection Collection) : base(Collection) { }
+        public string Text { get; set; }
+        public int Width { get; set; } = 50;
+    }
+    public partial class TStatusPanels : global::Borland.Vcl.Classes.TCollection
+    {
+        public TStatusPanels() : base(typeof(TStatusPanel)) { }
+        public TStatusPanel this[int Index] { get { return (TStatusPanel)base.get_Items(Index); } }
+        public new TStatusPanel Add() { return (TStatusPanel)base.Add(); }
+    }
+    public partial class TStatusBar
+    {
+        private readonly TStatusPanels FPanels = new TStatusPanels();
+        public TStatusPanels Panels { get { return FPanels; } }
+    }
+    /// <summary>
+    /// The animation control plays an AVI clip from FileName. There is no AVI player here: a clip's frame size and
+    /// count are read from the file's main header (avih); a file that is not an AVI clip raises, as opening it would.
+    /// </summary>
+    public partial class TAnimate
+    {
+        private string FFileName = "";
+        public bool Active { get; set; }
+        public short StartFrame { get; set; } = 1;
+        public short StopFrame { get; set; }
+        public int FrameCount { get; private set; }
+        public int FrameWidth { get; private set; }
+        public int FrameHeight { get; private set; }
+        public string FileName
+        {
+            get { return FFileName; }
+            set
+            {
+                FFileName = value ?? ""; FrameCount = FrameWidth = FrameHeight = 0; Active = false;
+                if (FFileName == "") return;
+                byte[] b = global::System.IO.File.ReadAllBytes(FFileName);
+                int h = b.Length >= 64 && global::System.Text.Encoding.ASCII.GetString(b, 0, 4) == "RIFF" && global::System.Text.Encoding.ASCII.GetString(b, 8, 4) == "AVI " ? IndexOf(b, "avih") : -1;
+                if (h < 0 || h + 48 > b.Length) { FFileName = ""; throw new global::System.Exception("Cannot open AVI"); }
+                FrameCount = global::System.BitConverter.ToInt32(b, h + 8 + 16);
+                FrameWidth = global::System.BitConverter.ToInt32(b, h + 8 + 32);
+                FrameHeight = global::System.BitConverter.ToInt32(b, h + 8 + 36);
+                StopFrame = (short)FrameCount;
+            }
+        }
+        private static int IndexOf(byte[] b, string s) { for (int i = 12; i + 4 <= b.Length; i++) if (b[i] == s[0] && b[i + 1] == s[1] && b[i + 2] == s[2] && b[i + 3] == s[3]) return i; return -1; }
+    }
+    public partial class TToolButton
+    {
+        /// <summary>The button stays pressed (a check button).</summary>
+        public bool Down { get; set; }
+    }
+}

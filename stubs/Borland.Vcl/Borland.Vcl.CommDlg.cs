@@ -8,3 +8,18 @@ namespace Borland.Vcl.CommDlg
         public static void _Initialization() { }
     }
 }
+
+// Routines the open/save dialogs use: the host's file dialogs. No dialog window is shown here: DialogData is the
+// dialog object (a GCHandle), whose user has chosen in OnShow; a file was chosen where its FileName is set.
+namespace Borland.Vcl.CommDlg
+{
+    public static partial class Unit
+    {
+        public static global::Borland.Delphi.System.LongBool GetOpenFileName(global::System.IntPtr DialogData)
+        {
+            global::Borland.Vcl.Dialogs.TOpenDialog d = (global::Borland.Vcl.Dialogs.TOpenDialog)global::System.Runtime.InteropServices.GCHandle.FromIntPtr(DialogData).Target;
+            return d.FileName != "";
+        }
+        public static global::Borland.Delphi.System.LongBool GetSaveFileName(global::System.IntPtr DialogData) { return GetOpenFileName(DialogData); }
+    }
+}

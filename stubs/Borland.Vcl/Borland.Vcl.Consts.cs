@@ -18,3 +18,13 @@ namespace Borland.Vcl.Consts
         public const string SCustomColors = "Custom Colors";
     }
 }
+
+// Resource strings the list editor dialogs use (part 003).
+namespace Borland.Vcl.Consts
+{
+    public static partial class Unit
+    {
+        public const string SDefaultFilter = "All files (*.*)|*.*";
+        public const string srUnknown = "(Unknown)";
+    }
+}

@@ -908,3 +908,13 @@ namespace Borland.Vcl.Controls
         }
     }
 }
+
+// Members 007's wave dialogs use.
+namespace Borland.Vcl.Controls
+{
+    public partial class TWinControl
+    {
+        /// <summary>The window (not a control) the control is placed in, for controls put in a window of the host, such as a dialog's.</summary>
+        public uint ParentWindow { get; set; }
+    }
+}

@@ -5,6 +5,7 @@ namespace Borland.Vcl.Design.DesignWindows
     {
         public TDesignWindow() : this(null) { }
         public TDesignWindow(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        public TDesignWindow(global::System.ComponentModel.Component AOwner, int Dummy, global::Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d CreateOption) : base(AOwner, Dummy, CreateOption) { }
         /// <summary>The designer of the form whose components the window edits.</summary>
         public global::Borland.Vcl.Design.DesignIntf.IDesigner Designer;
         /// <summary>The designer tells the window that components of the form changed.</summary>

@@ -21,6 +21,8 @@ namespace Borland.Vcl.Dialogs
         protected internal virtual void DoShow() { if (OnShow != null) OnShow(this); }
         protected internal virtual void DoClose() { if (OnClose != null) OnClose(this); }
         public virtual bool Execute() { DoShow(); DoClose(); return false; }
+        /// <summary>Execute with the window that owns the dialog.</summary>
+        public virtual bool Execute(uint ParentWnd) { return Execute(); }
     }
     [global::System.Flags] public enum TFindOptions { frDown = 0x1, frFindNext = 0x2, frHideMatchCase = 0x4, frHideWholeWord = 0x8, frHideUpDown = 0x10, frMatchCase = 0x20, frDisableMatchCase = 0x40, frDisableUpDown = 0x80, frDisableWholeWord = 0x100, frReplace = 0x200, frReplaceAll = 0x400, frWholeWord = 0x800, frShowHelp = 0x1000 }
     [global::System.Flags] public enum TFontDialogOptions { fdAnsiOnly = 0x1, fdTrueTypeOnly = 0x2, fdEffects = 0x4, fdFixedPitchOnly = 0x8, fdForceFontExist = 0x10, fdNoFaceSel = 0x20, fdNoOEMFonts = 0x40, fdNoSimulations = 0x80, fdNoSizeSel = 0x100, fdNoStyleSel = 0x200, fdNoVectorFonts = 0x400, fdShowHelp = 0x800, fdWysiwyg = 0x1000, fdLimitSize = 0x2000, fdScalableOnly = 0x4000, fdApplyButton = 0x8000 }
@@ -46,17 +48,28 @@ namespace Borland.Vcl.Dialogs
         public global::Borland.Vcl.Classes.TNotifyEvent OnSelectionChange;
         public global::Borland.Vcl.Classes.TNotifyEvent OnTypeChange;
         /// <summary>True when a file was chosen (and OnCanClose let the dialog close); Files then holds it.</summary>
-        public override bool Execute()
+        public override bool Execute() { return Execute(0u); }
+        public override bool Execute(uint ParentWnd)
         {
             FFiles.Clear();
             DoShow();
+            global::System.Runtime.InteropServices.GCHandle h = global::System.Runtime.InteropServices.GCHandle.Alloc(this);
+            bool Chosen;
+            try { Chosen = LaunchDialog(global::System.Runtime.InteropServices.GCHandle.ToIntPtr(h)); }
+            finally { h.Free(); }
             bool CanClose = true;
-            if (FileName != "" && OnCanClose != null) OnCanClose(this, ref CanClose);
+            if (Chosen && OnCanClose != null) OnCanClose(this, ref CanClose);
             DoClose();
-            bool Result = CanClose && FileName != "";
+            bool Result = CanClose && Chosen;
             if (Result && FFiles.Count == 0) FFiles.Add(FileName);
             return Result;
         }
+        /// <summary>Runs the host's file dialog on DialogData (this dialog; see CommDlg.GetOpenFileName): true when a file was chosen.</summary>
+        protected internal virtual global::Borland.Delphi.System.LongBool LaunchDialog(global::System.IntPtr DialogData) { return global::Borland.Vcl.CommDlg.Unit.GetOpenFileName(DialogData); }
+        /// <summary>The selection in the dialog changed: raises OnSelectionChange.</summary>
+        protected internal virtual void DoSelectionChange() { if (OnSelectionChange != null) OnSelectionChange(this); }
+        /// <summary>The dialog template resource that extends the host's dialog.</summary>
+        public string Template = "";
     }
     [global::System.Flags] public enum TOpenOptions { ofReadOnly = 0x1, ofOverwritePrompt = 0x2, ofHideReadOnly = 0x4, ofNoChangeDir = 0x8, ofShowHelp = 0x10, ofNoValidate = 0x20, ofAllowMultiSelect = 0x40, ofExtensionDifferent = 0x80, ofPathMustExist = 0x100, ofFileMustExist = 0x200, ofCreatePrompt = 0x400, ofShareAware = 0x800, ofNoReadOnlyReturn = 0x1000, ofNoTestFileCreate = 0x2000, ofNoNetworkButton = 0x4000, ofNoLongNames = 0x8000, ofOldStyleDialog = 0x10000, ofNoDereferenceLinks = 0x20000, ofEnableIncludeNotify = 0x40000, ofEnableSizing = 0x80000, ofDontAddToRecent = 0x100000, ofForceShowHidden = 0x200000 }
     [global::System.Flags] public enum TPrintDialogOptions { poPrintToFile = 0x1, poPageNums = 0x2, poSelection = 0x4, poWarning = 0x8, poHelp = 0x10, poDisablePrintToFile = 0x20 }
@@ -93,5 +106,25 @@ namespace Borland.Vcl.Dialogs
         public global::Borland.Vcl.Graphics.TColor Color { get; set; }
         /// <summary>The custom colours, as lines "ColorA=hex" ... "ColorP=hex".</summary>
         public global::Borland.Vcl.Classes.TStrings CustomColors { get { if (FCustomColors == null) FCustomColors = new global::Borland.Vcl.Classes.TStringList(); return FCustomColors; } set { CustomColors.Assign(value); } }
+    }
+}
+
+// Members the list editor dialogs and 007's wave dialogs use (part 003).
+namespace Borland.Vcl.Dialogs
+{
+    /// <summary>One open-dialog option (the bit numbers of TOpenOptions).</summary>
+    public enum TOpenOption { ofReadOnly, ofOverwritePrompt, ofHideReadOnly, ofNoChangeDir, ofShowHelp, ofNoValidate, ofAllowMultiSelect, ofExtensionDifferent, ofPathMustExist, ofFileMustExist, ofCreatePrompt, ofShareAware, ofNoReadOnlyReturn, ofNoTestFileCreate, ofNoNetworkButton, ofNoLongNames, ofOldStyleDialog, ofNoDereferenceLinks, ofEnableIncludeNotify, ofEnableSizing, ofDontAddToRecent, ofForceShowHidden }
+}
+namespace Borland.Vcl.Dialogs
+{
+    public partial class TCommonDialog
+    {
+        /// <summary>The dialog's window while it is shown; the host shows no dialog window, so there is none (0).</summary>
+        public uint Handle { get { return 0; } }
+    }
+    public partial class TOpenDialog
+    {
+        /// <summary>The area of the dialog's own controls, in its client coordinates; with no dialog window it is empty.</summary>
+        protected internal virtual global::Borland.Vcl.Types.TRect GetStaticRect() { global::Borland.Vcl.Types.TRect r; global::Borland.Vcl.Windows.Unit.GetClientRect(Handle, out r); return r; }
     }
 }

@@ -97,3 +97,36 @@ namespace Borland.Vcl.ExtCtrls
         public global::Borland.Vcl.Graphics.TColor Selected { get; set; }
     }
 }
+
+// Members the list editor dialogs use (part 003).
+namespace Borland.Vcl.ExtCtrls
+{
+    public partial class TImage
+    {
+        private global::Borland.Vcl.Graphics.TPicture FPicture;
+        /// <summary>The picture shown.</summary>
+        public global::Borland.Vcl.Graphics.TPicture Picture { get { if (FPicture == null) FPicture = new global::Borland.Vcl.Graphics.TPicture(); return FPicture; } set { Picture.Assign(value); } }
+        public bool Stretch { get; set; }
+        public bool Center { get; set; }
+        public bool Proportional { get; set; }
+    }
+    /// <summary>A notebook shows one of its named pages at a time.</summary>
+    public partial class TNotebook
+    {
+        private readonly global::Borland.Vcl.Classes.TStringList FPages = new global::Borland.Vcl.Classes.TStringList();
+        private int FPageIndex;
+        /// <summary>The pages' names.</summary>
+        public global::Borland.Vcl.Classes.TStrings Pages { get { return FPages; } }
+        public int PageIndex { get { return FPageIndex; } set { if (value >= 0 && value < FPages.Count) FPageIndex = value; } }
+        /// <summary>The name of the page shown; setting a name no page has leaves the page shown.</summary>
+        public string ActivePage { get { return FPageIndex < FPages.Count ? FPages[FPageIndex] : ""; } set { PageIndex = FPages.IndexOf(value); } }
+    }
+}
+namespace Borland.Vcl.ExtCtrls
+{
+    public partial class TCustomPanel
+    {
+        /// <summary>The space between the panel's border and its contents.</summary>
+        public global::Borland.Vcl.Controls.TBorderWidth BorderWidth { get; set; }
+    }
+}

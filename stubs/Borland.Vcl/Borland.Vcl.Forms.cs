@@ -130,6 +130,7 @@ namespace Borland.Vcl.Forms
     {
         public TForm(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy) : base(AOwner, Dummy) { }
         public TForm(global::System.ComponentModel.Component AOwner, int Dummy, __n5282dcb73b7e25acd120ba7d CreateOption) : base(AOwner, Dummy) { }
+        public TForm(global::System.ComponentModel.Component AOwner, int Dummy, TCustomForm.__n0be0df517a220723ab663310 a) : base(AOwner, Dummy, a) { }
     }
 
     /// <summary>The application object: its main form, title and exe name; ProcessMessages has no queue to empty here.</summary>
@@ -362,5 +363,45 @@ namespace Borland.Vcl.Forms
         public int WorkAreaTop { get { return global::System.Windows.Forms.SystemInformation.WorkingArea.Top; } }
         public int WorkAreaWidth { get { return global::System.Windows.Forms.SystemInformation.WorkingArea.Width; } }
         public int WorkAreaHeight { get { return global::System.Windows.Forms.SystemInformation.WorkingArea.Height; } }
+    }
+}
+
+// Members the list editor dialogs use (part 003).
+namespace Borland.Vcl.Forms
+{
+    public partial class TApplication
+    {
+        /// <summary>There is no user here to answer (as MessageDlg): the box is not shown and the answer is its first button (IDOK, IDYES for MB_YESNO...).</summary>
+        public int MessageBox(string Text, string Caption, int Flags)
+        {
+            switch (Flags & 0xF) { case 2: return 3; case 3: case 4: return 6; case 5: return 4; default: return 1; }
+        }
+    }
+    public partial class TCustomForm
+    {
+        private global::Borland.Vcl.Graphics.TCanvas FCanvas;
+        /// <summary>The form's canvas.</summary>
+        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
+    }
+    /// <summary>A scroll box's scroll bar: where it is scrolled to, and how far it can go.</summary>
+    public partial class TControlScrollBar : global::Borland.Vcl.Classes.TPersistent
+    {
+        public int Position { get; set; }
+        public int Range { get; set; }
+        public bool Visible { get; set; } = true;
+    }
+    public partial class TScrollingWinControl
+    {
+        private readonly TControlScrollBar FHorzScrollBar = new TControlScrollBar(), FVertScrollBar = new TControlScrollBar();
+        public TControlScrollBar HorzScrollBar { get { return FHorzScrollBar; } }
+        public TControlScrollBar VertScrollBar { get { return FVertScrollBar; } }
+    }
+}
+namespace Borland.Vcl.Forms
+{
+    public partial class TApplication
+    {
+        /// <summary>Hides the hint window if one is shown (no hint window is shown here).</summary>
+        public void HideHint() { }
     }
 }

@@ -795,3 +795,41 @@ namespace Borland.Vcl.Graphics
         }
     }
 }
+
+// Routines the list editor dialogs use (part 003): the graphic file formats (the VCL's own: bitmaps, icons, metafiles).
+namespace Borland.Vcl.Graphics
+{
+    public static partial class Unit
+    {
+        private static readonly string[][] FFileFormats =
+        {
+            new[] { "bmp", "Bitmaps" }, new[] { "ico", "Icons" }, new[] { "emf", "Enhanced Metafiles" }, new[] { "wmf", "Metafiles" },
+        };
+        private static readonly global::System.Type[] FFileFormatClasses = { typeof(TBitmap), typeof(TIcon), typeof(TMetafile), typeof(TMetafile) };
+        /// <summary>The file formats of GraphicClass (and its descendants), in the order they were registered.</summary>
+        private static global::System.Collections.Generic.List<string[]> FileFormats(global::Borland.Delphi.System.TClass GraphicClass)
+        {
+            global::System.Collections.Generic.List<string[]> r = new global::System.Collections.Generic.List<string[]>();
+            for (int i = 0; i < FFileFormats.Length; i++)
+                if (GraphicClass.InstanceType.IsAssignableFrom(FFileFormatClasses[i])) r.Add(FFileFormats[i]);
+            return r;
+        }
+        /// <summary>An open/save dialog filter for GraphicClass's formats: "All (*.bmp)|*.bmp|Bitmaps (*.bmp)|*.bmp".</summary>
+        public static string GraphicFilter(global::Borland.Delphi.System.TClass GraphicClass)
+        {
+            global::System.Collections.Generic.List<string[]> f = FileFormats(GraphicClass);
+            string all = string.Join(";", f.ConvertAll(x => "*." + x[0]).ToArray());
+            string r = "All (" + all + ")|" + all;
+            foreach (string[] x in f) r += "|" + x[1] + " (*." + x[0] + ")|*." + x[0];
+            return r;
+        }
+        /// <summary>The extension of GraphicClass's first format ("bmp" for bitmaps); "" where it has none.</summary>
+        public static string GraphicExtension(global::Borland.Delphi.System.TClass GraphicClass)
+        {
+            global::System.Collections.Generic.List<string[]> f = FileFormats(GraphicClass);
+            return f.Count > 0 ? f[0][0] : "";
+        }
+        public static string GraphicFilter(global::System.Type GraphicClass) { return GraphicFilter(global::Borland.Delphi.System.TClass.Of(GraphicClass)); }
+        public static string GraphicExtension(global::System.Type GraphicClass) { return GraphicExtension(global::Borland.Delphi.System.TClass.Of(GraphicClass)); }
+    }
+}

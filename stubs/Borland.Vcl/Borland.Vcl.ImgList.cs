@@ -134,3 +134,22 @@ namespace Borland.Vcl.ImgList
         public void FreeNotification(global::System.ComponentModel.Component AComponent) { global::Borland.Vcl.Classes.TComponentHelper.FreeNotification(this, AComponent); }
     }
 }
+
+// Members the list editor dialogs use (part 003).
+namespace Borland.Vcl.ImgList
+{
+    public partial class TCustomImageList
+    {
+        /// <summary>TComponent.RemoveFreeNotification: AComponent is no longer told when the list goes.</summary>
+        public void RemoveFreeNotification(global::System.ComponentModel.Component AComponent) { global::Borland.Vcl.Classes.TComponentHelper.RemoveFreeNotification(this, AComponent); }
+        /// <summary>Moves image CurIndex (with its mask) to NewIndex.</summary>
+        public void Move(int CurIndex, int NewIndex)
+        {
+            if (CurIndex == NewIndex) return;
+            global::Borland.Vcl.Graphics.TBitmap b = FImages[CurIndex], m = FMasks[CurIndex];
+            FImages.RemoveAt(CurIndex); FMasks.RemoveAt(CurIndex);
+            FImages.Insert(NewIndex, b); FMasks.Insert(NewIndex, m);
+            Change();
+        }
+    }
+}

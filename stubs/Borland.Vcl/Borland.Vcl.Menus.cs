@@ -128,3 +128,13 @@ namespace Borland.Vcl.Menus
         public TMenuItem Items { get { if (FItems == null) FItems = new TMenuItem(this); return FItems; } }
     }
 }
+
+// Members the list editor dialogs use (part 003).
+namespace Borland.Vcl.Menus
+{
+    public partial class TMenuItem
+    {
+        /// <summary>The item shows a check mark.</summary>
+        public bool Checked { get; set; }
+    }
+}

@@ -304,3 +304,41 @@ namespace Borland.Vcl.StdCtrls
         protected internal virtual string GetLabelText() { return Caption; }
     }
 }
+
+// Members the list editor dialogs use (part 003).
+namespace Borland.Vcl.StdCtrls
+{
+    public partial class TCustomCheckBox
+    {
+        private TCheckBoxState FState = TCheckBoxState.cbUnchecked;
+        /// <summary>The box's state; a change is a click (OnClick), as in the VCL.</summary>
+        public TCheckBoxState State { get { return FState; } set { if (FState != value) { FState = value; Click(); } } }
+        public bool Checked { get { return FState == TCheckBoxState.cbChecked; } set { State = value ? TCheckBoxState.cbChecked : TCheckBoxState.cbUnchecked; } }
+    }
+    public partial class TCustomListBox
+    {
+        /// <summary>Removes all items.</summary>
+        public virtual void Clear() { Items.Clear(); ItemIndex = -1; }
+    }
+    public partial class TCustomEdit
+    {
+        /// <summary>The selected part of the text; setting replaces it.</summary>
+        public string SelText
+        {
+            get { string t = Text ?? ""; int s = global::System.Math.Min(SelStart, t.Length); return t.Substring(s, global::System.Math.Min(SelLength, t.Length - s)); }
+            set { string t = Text ?? ""; int s = global::System.Math.Min(SelStart, t.Length); string v = value ?? ""; Text = t.Substring(0, s) + v + t.Substring(s + global::System.Math.Min(SelLength, t.Length - s)); SelStart = s + v.Length; SelLength = 0; }
+        }
+        public void ClearSelection() { SelText = ""; }
+        public void CopyToClipboard() { global::Borland.Vcl.Clipbrd.Unit.Clipboard().AsText = SelText; }
+        public void CutToClipboard() { CopyToClipboard(); ClearSelection(); }
+        public void PasteFromClipboard() { SelText = global::Borland.Vcl.Clipbrd.Unit.Clipboard().AsText; }
+    }
+}
+namespace Borland.Vcl.StdCtrls
+{
+    public partial class TCustomLabel
+    {
+        /// <summary>The caption wraps at the label's width.</summary>
+        public bool WordWrap { get; set; }
+    }
+}

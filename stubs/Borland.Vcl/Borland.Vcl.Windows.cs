@@ -332,6 +332,14 @@ namespace Borland.Vcl.Windows
             lock (FWindows) { TStandInWindow w; return FWindows.TryGetValue(hWnd, out w) ? w : null; }
         }
 
+        /// <summary>The window's client area (its size, from 0,0); an empty rect and false where there is no such window.</summary>
+        public static global::Borland.Delphi.System.LongBool GetClientRect(uint hWnd, out global::Borland.Vcl.Types.TRect lpRect)
+        {
+            TStandInWindow w = WindowOf(hWnd);
+            lpRect = w != null ? new global::Borland.Vcl.Types.TRect(0, 0, w.Bounds.Right - w.Bounds.Left, w.Bounds.Bottom - w.Bounds.Top) : default(global::Borland.Vcl.Types.TRect);
+            return w != null;
+        }
+
         public static global::Borland.Delphi.System.LongBool GetWindowRect(uint hWnd, out global::Borland.Vcl.Types.TRect lpRect)
         {
             TStandInWindow w = WindowOf(hWnd);
@@ -1920,5 +1928,15 @@ namespace Borland.Vcl.Windows
         public const int CBN_SELCHANGE = 1;
         public const int BM_CLICK = 0x00F5;
         public static uint GetSystemDirectoryW(global::System.Text.StringBuilder lpBuffer, uint uSize) { return GetSystemDirectory(lpBuffer, uSize); }
+    }
+}
+
+// Constants the list editor dialogs use (part 003).
+namespace Borland.Vcl.Windows
+{
+    public static partial class Unit
+    {
+        public const int MB_YESNO = 4;
+        public const int IDYES = 6;
     }
 }

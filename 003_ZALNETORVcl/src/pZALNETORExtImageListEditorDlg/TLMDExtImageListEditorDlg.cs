@@ -1193,6 +1193,10 @@ public partial class TLMDExtImageListEditorDlg : TDesignWindow
     {
     }
 
+    public TLMDExtImageListEditorDlg(Component AOwner, int Dummy, Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d CreateOption) : base(AOwner, Dummy, CreateOption)
+    {
+    }
+
     public Component Comp;
     public IDesigner Designer;
     internal int FZoom;

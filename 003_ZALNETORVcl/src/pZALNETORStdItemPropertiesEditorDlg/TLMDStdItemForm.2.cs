@@ -60,7 +60,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
         override public object Create(Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy,
           [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.Forms.FormCreateOptions)0)]FormCreateOptions CreateOptions)
         {
-           return new TLMDStdItemForm(AOwner, Dummy, CreateOptions);
+           return new TLMDStdItemForm(AOwner, Dummy, (Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d)CreateOptions);
         }
     } // TLMDStdItemForm.__ClassInfo
 

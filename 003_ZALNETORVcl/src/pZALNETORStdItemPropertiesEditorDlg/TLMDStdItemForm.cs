@@ -216,9 +216,9 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                     try
                     {
                         {
-                            y.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(Borland.Vcl.Graphics.TBitmap.ClassType);
+                            y.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
                             y.FileName = "*." + y.DefaultExt;
-                            y.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.ClassType);
+                            y.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
                             y.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
                             y.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap);
                             if (y.Execute())
@@ -365,9 +365,9 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                     try
                     {
                         {
-                            bn.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(Borland.Vcl.Graphics.TBitmap.ClassType);
+                            bn.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
                             bn.FileName = "*." + bn.DefaultExt;
-                            bn.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.ClassType);
+                            bn.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
                             bn.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap);
                             if (bn.Execute())
                             {
@@ -630,6 +630,10 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
         }
 
         public TLMDStdItemForm(System.ComponentModel.Component AOwner) : base(AOwner)
+        {
+        }
+
+        public TLMDStdItemForm(System.ComponentModel.Component AOwner, int Dummy, Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d CreateOption) : base(AOwner, Dummy, CreateOption)
         {
         }
     }

@@ -63,7 +63,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
         override public object Create(Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy,
           [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.Forms.FormCreateOptions)0)]FormCreateOptions CreateOptions)
         {
-           return new TLMDStdListEditorDlg(AOwner, Dummy, CreateOptions);
+           return new TLMDStdListEditorDlg(AOwner, Dummy, (TCustomForm.__n0be0df517a220723ab663310)CreateOptions);
         }
     } // TLMDStdListEditorDlg.__ClassInfo
 

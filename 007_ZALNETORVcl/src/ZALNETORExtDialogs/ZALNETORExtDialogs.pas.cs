@@ -94,6 +94,7 @@ namespace ZALNETOR.Vcl.ZALNETORExtDialogs
     internal TSpeedButton FPlayButton;
 
     internal TPanel FInfoPanel;
+    protected internal bool Disposed_;
 
     internal void SetWave(TLMDWave aValue)
     {
@@ -107,7 +108,7 @@ namespace ZALNETOR.Vcl.ZALNETORExtDialogs
     internal bool IsFilterStored()
     {
       bool Result = false;
-      Result = Filter != LMDRTLXConst.Unit.IDS_WAVEFILTER();
+      Result = Filter != LMDRTLXConst.Unit.IDS_WAVEFILTER;
       return Result;
     } // IsFilterStored
     
@@ -194,7 +195,7 @@ namespace ZALNETOR.Vcl.ZALNETORExtDialogs
     /// </summary>
     public TLMDOpenWaveDialog(Component AOwner) : base(AOwner)
     {
-      Filter = LMDRTLXConst.Unit.IDS_WAVEFILTER();
+      Filter = LMDRTLXConst.Unit.IDS_WAVEFILTER;
       FWave = new TLMDWave(null);
       FWavePanel = new TPanel(this);
       {
@@ -336,7 +337,7 @@ namespace ZALNETOR.Vcl.ZALNETORExtDialogs
     protected internal override Borland.Delphi.System.LongBool LaunchDialog(System.IntPtr DialogData)
     {
       Borland.Delphi.System.LongBool Result;
-      Result = Borland.Vcl.Units.CommDlg.GetSaveFileName(DialogData);
+      Result = Borland.Vcl.CommDlg.Unit.GetSaveFileName(DialogData);
       return Result;
     } // LaunchDialog
     static TLMDSaveWaveDialog()
