@@ -36,6 +36,8 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 		{
 			TToolButton button = Named(new TToolButton(this), Name);
 			button.Parent = ToolBar1;
+			button.Width = 23;
+			button.Height = 22;
 			button.OnClick = OnClick;
 			button.Visible = Visible;
 			return button;

@@ -117,7 +117,9 @@ namespace Borland.Vcl.ExtCtrls
         private int FPageIndex;
         /// <summary>The pages' names.</summary>
         public global::Borland.Vcl.Classes.TStrings Pages { get { return FPages; } }
-        public int PageIndex { get { return FPageIndex; } set { if (value >= 0 && value < FPages.Count) FPageIndex = value; } }
+        /// <summary>The page shown; a change raises OnPageChanged.</summary>
+        public int PageIndex { get { return FPageIndex; } set { if (value >= 0 && value < FPages.Count && value != FPageIndex) { FPageIndex = value; if (OnPageChanged != null) OnPageChanged(this); } } }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnPageChanged { get; set; }
         /// <summary>The name of the page shown; setting a name no page has leaves the page shown.</summary>
         public string ActivePage { get { return FPageIndex < FPages.Count ? FPages[FPageIndex] : ""; } set { PageIndex = FPages.IndexOf(value); } }
     }

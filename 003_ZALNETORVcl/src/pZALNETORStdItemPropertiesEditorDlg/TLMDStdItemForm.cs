@@ -631,6 +631,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
 
         public TLMDStdItemForm(System.ComponentModel.Component AOwner) : base(AOwner)
         {
+            CreateFormControls();
         }
 
         public TLMDStdItemForm(System.ComponentModel.Component AOwner, int Dummy, Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d CreateOption) : base(AOwner, Dummy, CreateOption)

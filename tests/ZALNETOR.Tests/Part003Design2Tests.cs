@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Forms;
+using Xunit;
+using ZALNETOR.Vcl.pLMDCEX;
+using ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg;
+using ZALNETOR.Vcl.pZALNETORStdListEditorDlg;
+using ZALNETOR.Vcl.ZALNETORStringList;
+using Messages = Borland.Vcl.Messages.Unit;
+
+namespace ZALNETOR.Tests
+{
+    /// <summary>Part 003: the list editors, run as the IDE runs them, with the user's part played in their dialogs.</summary>
+    public class Part003Design2Tests
+    {
+        private class CountingDesigner : IDesigner
+        {
+            public int ModifiedCount;
+            public void Modified() { ModifiedCount++; }
+            public void SelectComponent(object Instance) { }
+            public System.ComponentModel.Component GetRoot() { return null; }
+            public string UniqueName(string BaseName) { return BaseName + "1"; }
+            public System.ComponentModel.Component GetComponent(string Name) { return null; }
+            public void GetComponentNames(object TypeData, TGetStrProc Proc) { }
+        }
+
+        /// <summary>The user clicks the control (mouse down and up inside it).</summary>
+        private static void Click(TControl Control)
+        {
+            IntPtr at = new IntPtr((2 << 16) | 2);
+            Control.Perform(Messages.WM_LBUTTONDOWN, IntPtr.Zero, at);
+            Control.Perform(Messages.WM_LBUTTONUP, IntPtr.Zero, at);
+        }
+
+        /// <summary>Runs Act while the user answers each form that becomes active with Answer.</summary>
+        private static void WithUser(Action<TCustomForm> Answer, Action Act)
+        {
+            var seen = new HashSet<TCustomForm>();
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = delegate (object Sender)
+            {
+                TCustomForm f = Borland.Vcl.Forms.Unit.Screen.ActiveForm;
+                if (f != null && seen.Add(f)) Answer(f);
+            };
+            try { Act(); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+        }
+
+        /// <summary>
+        /// Job: the string list editor's verb opens the list dialog; the user adds two string items through the item
+        /// dialog, moves the second up, deletes the one below it and presses OK: the list holds the edited items.
+        /// </summary>
+        [Fact]
+        public void StringListEditorAddsMovesAndDeletesItems()
+        {
+            var form = new TForm(null);
+            var list = new TLMDStringList(form);
+            var designer = new CountingDesigner();
+            var editor = new TLMDStringListEditor(list, designer);
+            var items = new Queue<string[]>(new[] { new[] { "first", "one\r\ntwo" }, new[] { "second", "three" } });
+            var rows = new List<int>();
+
+            WithUser(delegate (TCustomForm f)
+            {
+                var item = f as TLMDStdItemForm;
+                if (item != null)
+                {
+                    Assert.Equal("StringList", item.nb.ActivePage);
+                    string[] next = items.Dequeue();
+                    item.descS.Text = next[0];
+                    item.Editor.Lines.Text = next[1];
+                    item.Button1.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
+                    return;
+                }
+                var dlg = (TLMDStdListEditorDlg)f;
+                Assert.Equal("TLMDStringList-Editor", dlg.Caption);
+                Click(dlg.add);
+                Click(dlg.add);
+                rows.Add(dlg.lb.Items.Count);
+                dlg.lb.ItemIndex = 1;
+                Click(dlg.up);
+                rows.Add(dlg.lb.ItemIndex);
+                dlg.lb.ItemIndex = 1;
+                Click(dlg.remove);
+                rows.Add(dlg.lb.Items.Count);
+                dlg.btnOk.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
+            }, () => editor.ExecuteVerb(0));
+
+            Assert.Equal(new[] { 2, 0, 1 }, rows.ToArray());
+            Assert.Equal(1, list.Count);
+            Assert.Equal("second", list[0].Description);
+            Assert.Equal("three", list[0].get_Items().Text.TrimEnd());
+            Assert.Equal(1, designer.ModifiedCount);
+        }
+    }
+}
