@@ -10,7 +10,8 @@ namespace Borland.Vcl.CommDlg
 }
 
 // Routines the open/save dialogs use: the host's file dialogs. No dialog window is shown here: DialogData is the
-// dialog object (a GCHandle), whose user has chosen in OnShow; a file was chosen where its FileName is set.
+// dialog object (a GCHandle), whose user has chosen in OnShow; a file was chosen where its FileName names one
+// (a name with wildcards is the pattern the dialog opened with, not a choice).
 namespace Borland.Vcl.CommDlg
 {
     public static partial class Unit
@@ -18,7 +19,7 @@ namespace Borland.Vcl.CommDlg
         public static global::Borland.Delphi.System.LongBool GetOpenFileName(global::System.IntPtr DialogData)
         {
             global::Borland.Vcl.Dialogs.TOpenDialog d = (global::Borland.Vcl.Dialogs.TOpenDialog)global::System.Runtime.InteropServices.GCHandle.FromIntPtr(DialogData).Target;
-            return d.FileName != "";
+            return d.FileName != "" && d.FileName.IndexOfAny(new[] { '*', '?' }) < 0;
         }
         public static global::Borland.Delphi.System.LongBool GetSaveFileName(global::System.IntPtr DialogData) { return GetOpenFileName(DialogData); }
     }

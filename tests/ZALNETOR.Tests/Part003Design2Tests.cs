@@ -94,5 +94,55 @@ namespace ZALNETOR.Tests
             Assert.Equal("three", list[0].get_Items().Text.TrimEnd());
             Assert.Equal(1, designer.ModifiedCount);
         }
+
+        /// <summary>
+        /// Job: the image list editor's verb opens the list dialog; the user adds an image strip (its properties
+        /// dialog confirmed with OK), opens the strip's own editor and adds a bitmap file to it, then confirms both:
+        /// the image list holds the strip with the image.
+        /// </summary>
+        [Fact]
+        public void ImageListEditorAddsAStripAndAnImageToIt()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pdsgn2-glyph.bmp");
+            var bmp = new Borland.Vcl.Graphics.TBitmap();
+            bmp.Width = 16;
+            bmp.Height = 16;
+            bmp.SaveToFile(file);
+            var form = new TForm(null);
+            var list = new ZALNETOR.Vcl.ZALNETORImageList.TLMDImageList(form);
+            var designer = new CountingDesigner();
+            var editor = new TLMDImageListEditor(list, designer);
+            int stripImages = -1;
+
+            WithUser(delegate (TCustomForm f)
+            {
+                var item = f as TLMDStdItemForm;
+                if (item != null)
+                {
+                    Assert.Equal("ImageListItem", item.nb.ActivePage);
+                    item.Button1.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
+                    return;
+                }
+                var dlg = (TLMDStdListEditorDlg)f;
+                if (dlg.Caption == "TLMDImageList-Editor")
+                {
+                    Click(dlg.add);
+                    dlg.lb.ItemIndex = 0;
+                    Click(dlg.btnProp);
+                }
+                else
+                {
+                    dlg.FileDialog.OnShow = delegate (object Sender) { ((Borland.Vcl.Dialogs.TOpenDialog)Sender).FileName = file; };
+                    Click(dlg.addfast);
+                    stripImages = dlg.lb.Items.Count;
+                }
+                dlg.btnOk.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
+            }, () => editor.ExecuteVerb(0));
+
+            Assert.Equal(1, stripImages);
+            Assert.Equal(1, list.Count);
+            Assert.Equal(1, list[0].Count);
+            Assert.Equal(1, designer.ModifiedCount);
+        }
     }
 }

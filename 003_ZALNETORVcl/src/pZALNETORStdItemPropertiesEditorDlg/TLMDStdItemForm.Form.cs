@@ -11,7 +11,8 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
 	// would be loaded, under the names and types its code uses, with the events it handles. The
 	// notebook's pages are the names its callers show (Picture first, so that showing a wave page
 	// is a page change, which creates the wave, as nbPageChanged expects); the file buttons and
-	// menu items go to btnWchangeClick, the edit menu's items (Tag 0-4) to OnEditClick. OnCreate
+	// menu items go to btnWchangeClick, the edit menu's items (Tag 0-4) to OnEditClick; the pixel
+	// format combos list the save formats in order (item index = format, as the code reads them). OnCreate
 	// (FormCreate) runs as after a load; OK and Cancel close it with mrOk and mrCancel.
 	public partial class TLMDStdItemForm
 	{
@@ -85,6 +86,8 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
 			Label14 = Label("Label14"); lblsize = Label("lblsize");
 			aviLoad = Button("aviLoad", btnWchangeClick); aviPlay = Button("aviPlay", btnWchangeClick);
 			Ani = Control(new TAnimate(this), "Ani"); btnConvert = Button("btnConvert", btnConvertClick); lblframes = Label("lblframes");
+			// The pixel format combos list the save formats in their order (the code reads item index = format).
+			foreach (string format in System.Enum.GetNames(typeof(ZALNETOR.Vcl.ZALNETORGraph.TLMDSavePixelFormat))) { cmb.Items.Add(format); cmbb.Items.Add(format); }
 			OnCreate = FormCreate;
 			OnDestroy = FormDestroy;
 			OnCreate(this);
