@@ -95,6 +95,9 @@ namespace IdeExample
 
             Console.WriteLine("== Component editor verbs");
             EditWithComponentEditor(componentEditors, form, designer);
+
+            Console.WriteLine("== 003 string list editor");
+            Part003.StringListEditor(form, designer);
             return 0;
         }
 
