@@ -144,5 +144,79 @@ namespace ZALNETOR.Tests
             Assert.Equal(1, list[0].Count);
             Assert.Equal(1, designer.ModifiedCount);
         }
+
+        /// <summary>Runs the editor's verb; in its list dialog the user picks Files through Add (the open dialog), then does Then and presses OK.</summary>
+        private static void AddFromFiles(Borland.Vcl.Design.DesignEditors.TComponentEditor Editor, string[] Files, Action<TLMDStdListEditorDlg> Then)
+        {
+            WithUser(delegate (TCustomForm f)
+            {
+                var dlg = (TLMDStdListEditorDlg)f;
+                dlg.FileDialog.OnShow = delegate (object Sender)
+                {
+                    var d = (Borland.Vcl.Dialogs.TOpenDialog)Sender;
+                    d.FileName = Files[0];
+                    foreach (string file in Files) d.Files.Add(file);
+                };
+                Click(dlg.addfast);
+                Then(dlg);
+                dlg.btnOk.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
+            }, () => Editor.ExecuteVerb(0));
+        }
+
+        private static string TempFile(string Name, byte[] Data)
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pdsgn2-" + Name);
+            System.IO.File.WriteAllBytes(file, Data);
+            return file;
+        }
+
+        /// <summary>Job: the generic list editor adds two files' data (multi-select open), the user moves the first down: the list holds both, in the new order.</summary>
+        [Fact]
+        public void GenericListEditorAddsFilesAndMovesOneDown()
+        {
+            string a = TempFile("a.dat", new byte[] { 1, 2, 3 }), b = TempFile("b.dat", new byte[] { 4, 5 });
+            var list = new ZALNETOR.Vcl.ZALNETORGenericList.TLMDGenericList(new TForm(null));
+            var designer = new CountingDesigner();
+            AddFromFiles(new TLMDGenericListEditor(list, designer), new[] { a, b }, delegate (TLMDStdListEditorDlg dlg)
+            {
+                dlg.lb.ItemIndex = 0;
+                Click(dlg.down);
+            });
+            Assert.Equal(2, list.Count);
+            Assert.Equal(new long[] { 2, 3 }, new[] { list[0].Data.Size, list[1].Data.Size });
+            Assert.Equal(1, designer.ModifiedCount);
+        }
+
+        /// <summary>Job: the bitmap list editor adds a bitmap file (files of other kinds are passed over): the list holds the bitmap.</summary>
+        [Fact]
+        public void BitmapListEditorAddsOnlyBitmapFiles()
+        {
+            var bmp = new Borland.Vcl.Graphics.TBitmap();
+            bmp.Width = 8;
+            bmp.Height = 4;
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pdsgn2-pic.bmp");
+            bmp.SaveToFile(file);
+            string other = TempFile("notes.txt", new byte[] { 65 });
+            var list = new ZALNETOR.Vcl.ZALNETORBitmapList.TLMDBitmapList(new TForm(null));
+            AddFromFiles(new TLMDBitmapListEditor(list, new CountingDesigner()), new[] { file, other }, delegate (TLMDStdListEditorDlg dlg) { });
+            Assert.Equal(1, list.Count);
+            Assert.Equal(8, list[0].Bitmap.Width);
+        }
+
+        /// <summary>Job: the wave list editor adds a wave file: the list holds its sound data.</summary>
+        [Fact]
+        public void WaveListEditorAddsAWaveFile()
+        {
+            var wav = new System.IO.MemoryStream();
+            var w = new System.IO.BinaryWriter(wav);
+            w.Write(System.Text.Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + 4); w.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "));
+            w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
+            w.Write(System.Text.Encoding.ASCII.GetBytes("data")); w.Write(4); w.Write(new byte[] { 128, 130, 126, 128 });
+            string file = TempFile("beep.wav", wav.ToArray());
+            var list = new ZALNETOR.Vcl.ZALNETORWaveList.TLMDWaveList(new TForm(null));
+            AddFromFiles(new TLMDWaveListEditor(list, new CountingDesigner()), new[] { file }, delegate (TLMDStdListEditorDlg dlg) { });
+            Assert.Equal(1, list.Count);
+            Assert.False(list[0].get_Wave().Empty);
+        }
     }
 }
