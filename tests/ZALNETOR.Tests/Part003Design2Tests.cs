@@ -218,5 +218,26 @@ namespace ZALNETOR.Tests
             Assert.Equal(1, list.Count);
             Assert.False(list[0].get_Wave().Empty);
         }
+
+        /// <summary>The container editor's string list verb, cancelled in the dialog after adding an item: the container's list and the designer are left as they were.</summary>
+        [Fact]
+        public void ContainerEditorCancelledLeavesListAndDesignerAlone()
+        {
+            var container = new ZALNETOR.Vcl.ZALNETORCont.TLMDContainerCtrl(new TForm(null));
+            var designer = new CountingDesigner();
+            var editor = new TLMDContainerComponentEditor(container, designer);
+            Assert.Equal("StringList", editor.GetVerb(2));
+            WithUser(delegate (TCustomForm f)
+            {
+                var item = f as TLMDStdItemForm;
+                if (item != null) { item.Button1.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero); return; }
+                var dlg = (TLMDStdListEditorDlg)f;
+                Click(dlg.add);
+                Assert.Equal(1, dlg.lb.Items.Count);
+                dlg.btnCancel.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
+            }, () => editor.ExecuteVerb(2));
+            Assert.Equal(0, container.Container.StringList.Count);
+            Assert.Equal(0, designer.ModifiedCount);
+        }
     }
 }
