@@ -45,5 +45,13 @@ namespace Borland.Vcl.ActnList
         public bool Checked { get; set; }
         /// <summary>Executing the action toggles Checked.</summary>
         public bool AutoCheck { get; set; }
+        /// <summary>Updates the action's state, then, where it is enabled, toggles Checked (AutoCheck) and runs it.</summary>
+        public override bool Execute()
+        {
+            Update();
+            if (!Enabled) return false;
+            if (AutoCheck) Checked = !Checked;
+            return base.Execute();
+        }
     }
 }

@@ -1923,3 +1923,17 @@ namespace Borland.Vcl.Classes
     /// <summary>A resource looked up by name is not there.</summary>
     public partial class EResNotFound : global::System.Exception { public EResNotFound() { } public EResNotFound(string Msg) : base(Msg) { } }
 }
+
+// Members the extended image list editor uses (part 003): actions run their handlers.
+namespace Borland.Vcl.Classes
+{
+    public partial class TBasicAction
+    {
+        public TNotifyEvent OnExecute { get; set; }
+        public TNotifyEvent OnUpdate { get; set; }
+        /// <summary>Runs OnExecute; false where the action has none.</summary>
+        public virtual bool Execute() { if (OnExecute == null) return false; OnExecute(this); return true; }
+        /// <summary>Runs OnUpdate (where the action sets its state); false where the action has none.</summary>
+        public virtual bool Update() { if (OnUpdate == null) return false; OnUpdate(this); return true; }
+    }
+}

@@ -239,5 +239,44 @@ namespace ZALNETOR.Tests
             Assert.Equal(0, container.Container.StringList.Count);
             Assert.Equal(0, designer.ModifiedCount);
         }
+
+        /// <summary>
+        /// Job: the graphic list editor's verb opens its editor window (modeless) on the list; the user adds two
+        /// pictures from files, moves the second up, deletes the other one and closes the window: the list holds the
+        /// moved picture.
+        /// </summary>
+        [Fact]
+        public void GraphicListEditorAddsMovesAndDeletesPictures()
+        {
+            var bmp = new Borland.Vcl.Graphics.TBitmap();
+            bmp.Width = 4;
+            bmp.Height = 4;
+            string a = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pdsgn2-a.bmp"), b = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pdsgn2-b.bmp");
+            bmp.SaveToFile(a);
+            bmp.SaveToFile(b);
+            var form = new TForm(null);
+            form.Name = "Form1";
+            var list = new ZALNETOR.Vcl.ZALNETORGraphicList.TLMDGraphicList(form);
+            list.Name = "GraphicList1";
+            new TLMDGraphicListEditor(list, new CountingDesigner()).ExecuteVerb(0);
+
+            var dlg = ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg.Unit.ZALNETORGraphicListEditorDlg;
+            Assert.Equal("Form1.GraphicList1", dlg.Caption);
+            foreach (string file in new[] { a, b })
+            {
+                dlg.OpenPictureDialog.OnShow = delegate (object Sender) { ((Borland.Vcl.Dialogs.TOpenDialog)Sender).FileName = file; };
+                Assert.True(dlg.actAddItem.Execute());
+            }
+            Assert.Equal(3, dlg.ItemTreeView.Items.Count);
+            dlg.ItemTreeView.Selected = dlg.ItemTreeView.Items[2];
+            Assert.True(dlg.actUp.Execute());
+            dlg.ItemTreeView.Selected = dlg.ItemTreeView.Items[2];
+            Assert.True(dlg.actDelete.Execute());
+            dlg.actOK.Execute();
+
+            Assert.Equal(1, list.Graphics.Count);
+            Assert.Equal("pdsgn2-b.bmp", list.Graphics[0].Name);
+            Assert.Equal(2, dlg.ItemTreeView.Items.Count);
+        }
     }
 }

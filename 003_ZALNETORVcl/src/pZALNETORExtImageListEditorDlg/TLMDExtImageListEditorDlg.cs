@@ -1191,6 +1191,7 @@ public partial class TLMDExtImageListEditorDlg : TDesignWindow
 
     public TLMDExtImageListEditorDlg(Component AOwner) : base(AOwner)
     {
+        CreateFormControls();
     }
 
     public TLMDExtImageListEditorDlg(Component AOwner, int Dummy, Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d CreateOption) : base(AOwner, Dummy, CreateOption)
