@@ -278,5 +278,21 @@ namespace ZALNETOR.Tests
             Assert.Equal("pdsgn2-b.bmp", list.Graphics[0].Name);
             Assert.Equal(2, dlg.ItemTreeView.Items.Count);
         }
+
+        /// <summary>Job: the dialog editor's verb tries the dialog component out (the user picks a file in it) and marks the form modified.</summary>
+        [Fact]
+        public void DialogEditorTriesTheDialogOut()
+        {
+            var dialog = new Borland.Vcl.Dialogs.TOpenDialog(new TForm(null));
+            string shown = null;
+            dialog.OnShow = delegate (object Sender) { shown = "shown"; dialog.FileName = "/tmp/chosen.txt"; };
+            var designer = new CountingDesigner();
+            var editor = new TLMDDlgEditor(dialog, designer);
+            Assert.Equal("Test Dialog...", editor.GetVerb(0));
+            editor.ExecuteVerb(0);
+            Assert.Equal("shown", shown);
+            Assert.Equal("/tmp/chosen.txt", dialog.Files[0]);
+            Assert.Equal(1, designer.ModifiedCount);
+        }
     }
 }
