@@ -50,7 +50,6 @@ namespace Borland.Vcl.ActnList
     public partial class TCustomAction
     {
         public bool Enabled { get; set; } = true;
-        public bool Checked { get; set; }
         /// <summary>Executing the action toggles Checked.</summary>
         public bool AutoCheck { get; set; }
         /// <summary>Updates the action's state, then, where it is enabled, toggles Checked (AutoCheck) and runs it.</summary>

@@ -407,32 +407,11 @@ namespace Borland.Vcl.Forms
 // Members the list editor dialogs use (part 003).
 namespace Borland.Vcl.Forms
 {
-    public partial class TApplication
-    {
-        /// <summary>There is no user here to answer (as MessageDlg): the box is not shown and the answer is its first button (IDOK, IDYES for MB_YESNO...).</summary>
-        public int MessageBox(string Text, string Caption, int Flags)
-        {
-            switch (Flags & 0xF) { case 2: return 3; case 3: case 4: return 6; case 5: return 4; default: return 1; }
-        }
-    }
     public partial class TCustomForm
     {
         private global::Borland.Vcl.Graphics.TCanvas FCanvas;
         /// <summary>The form's canvas.</summary>
         public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
-    }
-    /// <summary>A scroll box's scroll bar: where it is scrolled to, and how far it can go.</summary>
-    public partial class TControlScrollBar : global::Borland.Vcl.Classes.TPersistent
-    {
-        public int Position { get; set; }
-        public int Range { get; set; }
-        public bool Visible { get; set; } = true;
-    }
-    public partial class TScrollingWinControl
-    {
-        private readonly TControlScrollBar FHorzScrollBar = new TControlScrollBar(), FVertScrollBar = new TControlScrollBar();
-        public TControlScrollBar HorzScrollBar { get { return FHorzScrollBar; } }
-        public TControlScrollBar VertScrollBar { get { return FVertScrollBar; } }
     }
 }
 namespace Borland.Vcl.Forms
