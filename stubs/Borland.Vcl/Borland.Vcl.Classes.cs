@@ -76,7 +76,23 @@ namespace Borland.Vcl.Classes
         public TBasicAction(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
     }
     public enum TBiDiMode { bdLeftToRight, bdRightToLeft, bdRightToLeftNoAlign, bdRightToLeftReadingOnly }
-    public partial class TBits { }
+    /// <summary>Delphi's TBits: a growable array of bits; reading or writing past Size raises EBitsError, writing at Size grows it.</summary>
+    public partial class TBits
+    {
+        private readonly global::System.Collections.Generic.List<bool> FBits = new global::System.Collections.Generic.List<bool>();
+        public int Size
+        {
+            get { return FBits.Count; }
+            set { if (value < 0) throw new EBitsError("Bits index out of range"); while (FBits.Count < value) FBits.Add(false); if (FBits.Count > value) FBits.RemoveRange(value, FBits.Count - value); }
+        }
+        public bool get_Bits(int Index) { if (Index < 0 || Index >= FBits.Count) throw new EBitsError("Bits index out of range"); return FBits[Index]; }
+        public bool this[int Index] { get { return get_Bits(Index); } set { set_Bits(Index, value); } }
+        public void set_Bits(int Index, bool Value) { if (Index < 0) throw new EBitsError("Bits index out of range"); if (Index >= FBits.Count) Size = Index + 1; FBits[Index] = Value; }
+        /// <summary>The index of the first clear bit, or Size when all are set.</summary>
+        public int OpenBit() { int i = FBits.IndexOf(false); return i < 0 ? FBits.Count : i; }
+        public void Free() { }
+    }
+    public partial class EBitsError : global::System.Exception { public EBitsError() { } public EBitsError(string Msg) : base(Msg) { } }
     public partial class TCollectionItemClass : global::Borland.Delphi.System.TClass { }
     public partial class TComponentEnumerator { }
     public partial class TComponentSite { }
@@ -1829,6 +1845,7 @@ namespace Borland.Vcl.Classes
         public static void RegisterClass(global::System.Type AClass) { RegisterClass(global::Borland.Delphi.System.TClass.Of(AClass)); }
         public static void RegisterClasses(params global::Borland.Delphi.System.TClass[] AClasses) { if (AClasses != null) foreach (global::Borland.Delphi.System.TClass c in AClasses) RegisterClass(c); }
         public static void UnRegisterClass(global::Borland.Delphi.System.TClass AClass) { if (AClass != null) lock (FClasses) FClasses.Remove(AClass.InstanceType.Name); }
+        public static void UnRegisterClass(global::System.RuntimeTypeHandle AClass) { UnRegisterClass(global::Borland.Delphi.System.TClass.Of(global::System.Type.GetTypeFromHandle(AClass))); }
         /// <summary>The registered class of that name, or null.</summary>
         public static global::Borland.Delphi.System.TClass GetClass(string AClassName)
         {
@@ -1923,4 +1940,18 @@ namespace Borland.Vcl.Classes
 {
     /// <summary>A resource looked up by name is not there.</summary>
     public partial class EResNotFound : global::System.Exception { public EResNotFound() { } public EResNotFound(string Msg) : base(Msg) { } }
+}
+
+// Members the extended image list editor uses (part 003): actions run their handlers.
+namespace Borland.Vcl.Classes
+{
+    public partial class TBasicAction
+    {
+        public TNotifyEvent OnExecute { get; set; }
+        public TNotifyEvent OnUpdate { get; set; }
+        /// <summary>Runs OnExecute; false where the action has none.</summary>
+        public virtual bool Execute() { if (OnExecute == null) return false; OnExecute(this); return true; }
+        /// <summary>Runs OnUpdate (where the action sets its state); false where the action has none.</summary>
+        public virtual bool Update() { if (OnUpdate == null) return false; OnUpdate(this); return true; }
+    }
 }

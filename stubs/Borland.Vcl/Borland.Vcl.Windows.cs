@@ -213,6 +213,8 @@ namespace Borland.Vcl.Windows
     /// </summary>
     public static partial class Unit
     {
+        /// <summary>A point from its 16-bit form.</summary>
+        public static global::Borland.Vcl.Types.TPoint SmallPointToPoint(global::Borland.Vcl.Types.TSmallPoint P) { return new global::Borland.Vcl.Types.TPoint(P.X, P.Y); }
         public const int GWL_WNDPROC = -4;
 
         public static uint GetCurrentProcessId() { return (uint)global::System.Diagnostics.Process.GetCurrentProcess().Id; }
@@ -276,6 +278,12 @@ namespace Borland.Vcl.Windows
             }
         }
 
+        /// <summary>CreateWindowEx with the window name given as a pointer (none).</summary>
+        public static uint CreateWindowEx(uint dwExStyle, string lpClassName, global::System.IntPtr lpWindowName, uint dwStyle, int X, int Y, int nWidth, int nHeight, uint hWndParent, uint hMenu, int hInstance, global::System.IntPtr lpParam)
+        {
+            return CreateWindowEx(dwExStyle, lpClassName, (string)null, dwStyle, X, Y, nWidth, nHeight, hWndParent, hMenu, hInstance, lpParam);
+        }
+
         /// <summary>A window with no class of its own (as AllocateHWnd makes) whose messages go to WndProc.</summary>
         internal static uint CreateUtilWindow(TFNWndProc WndProc)
         {
@@ -331,6 +339,14 @@ namespace Borland.Vcl.Windows
         private static TStandInWindow WindowOf(uint hWnd)
         {
             lock (FWindows) { TStandInWindow w; return FWindows.TryGetValue(hWnd, out w) ? w : null; }
+        }
+
+        /// <summary>The window's client area (its size, from 0,0); an empty rect and false where there is no such window.</summary>
+        public static global::Borland.Delphi.System.LongBool GetClientRect(uint hWnd, out global::Borland.Vcl.Types.TRect lpRect)
+        {
+            TStandInWindow w = WindowOf(hWnd);
+            lpRect = w != null ? new global::Borland.Vcl.Types.TRect(0, 0, w.Bounds.Right - w.Bounds.Left, w.Bounds.Bottom - w.Bounds.Top) : default(global::Borland.Vcl.Types.TRect);
+            return w != null;
         }
 
         public static global::Borland.Delphi.System.LongBool GetWindowRect(uint hWnd, out global::Borland.Vcl.Types.TRect lpRect)
@@ -458,7 +474,7 @@ namespace Borland.Vcl.Windows
         // into its TBitmap, a memory DC into the bitmap selected into it), with System.Drawing; a DC
         // of no bitmap draws nowhere. Colors are COLORREFs (0x00BBGGRR); system colors are this
         // machine's, as System.Drawing reports them.
-        internal sealed class GdiBrush { public int Color; }
+        internal sealed class GdiBrush { public int Color; public SD.Bitmap Pattern; }
         internal sealed class GdiPen { public int Color; public int Width; }
         internal sealed class GdiFont { public SD.Font Font; public byte Quality; }
         internal sealed class GdiBitmap { public global::Borland.Vcl.Graphics.TBitmap Owner; public SD.Bitmap Pixels; }
@@ -468,6 +484,9 @@ namespace Borland.Vcl.Windows
             public global::Borland.Vcl.Graphics.TCanvas Canvas;
             public uint Bitmap, Brush, Pen, Font;
             public int BkColor = 0xFFFFFF, TextColor = 0, BkMode = 2, CharExtra, MapMode = 1, TextAlign;
+            // The text and background colours and mode last taken from the canvas: as in the VCL, they go into
+            // the DC again only when the canvas's font or brush changes, so SetTextColor/SetBkColor hold till then.
+            public int SelTextColor = -2, SelBkColor = -2, SelBkMode = -2;
             public TPoint PenPos;
             public SD.Rectangle? Clip;
             public SD.Bitmap Pixels
@@ -515,6 +534,8 @@ namespace Borland.Vcl.Windows
             return h;
         }
         public static uint GdiNewDC(global::Borland.Vcl.Graphics.TCanvas Canvas) { return GdiAdd(new GdiDC { Canvas = Canvas }); }
+        /// <summary>The pixels a device context draws on, seen from a canvas other than its own (null when it draws on none).</summary>
+        public static SD.Bitmap GdiDCSurface(uint DC, global::Borland.Vcl.Graphics.TCanvas Asker) { GdiDC d = GdiGet<GdiDC>(DC); return d == null || d.Canvas == Asker ? null : d.Pixels; }
 
         public static uint GdiNewBitmap(global::Borland.Vcl.Graphics.TBitmap Bitmap)
         {
@@ -546,9 +567,12 @@ namespace Borland.Vcl.Windows
             d.Brush = Canvas.Brush.Handle;
             d.Pen = Canvas.Pen.Handle;
             d.Font = Canvas.Font.Handle;
-            d.TextColor = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Font.Color);
-            d.BkMode = Canvas.Brush.Style == global::Borland.Vcl.Graphics.TBrushStyle.bsClear ? 1 : 2;
-            d.BkColor = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Brush.Color);
+            int tc = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Font.Color);
+            if (tc != d.SelTextColor) d.TextColor = d.SelTextColor = tc;
+            int bm = Canvas.Brush.Style == global::Borland.Vcl.Graphics.TBrushStyle.bsClear ? 1 : 2;
+            if (bm != d.SelBkMode) d.BkMode = d.SelBkMode = bm;
+            int bc = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Brush.Color);
+            if (bc != d.SelBkColor) d.BkColor = d.SelBkColor = bc;
         }
 
         public static TPoint GdiPenPos(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? new TPoint() : d.PenPos; }
@@ -670,6 +694,10 @@ namespace Borland.Vcl.Windows
             GdiBrush pb = GdiGet<GdiBrush>(dd.Brush);
             int P = pb == null || pb.Color < 0 ? 0 : pb.Color;
             SD.Bitmap copy = (src != null && ReferenceEquals(src, dst)) ? (SD.Bitmap)src.Clone() : src;
+            // A monochrome source drawn on a colour bitmap takes the destination's colours: white its
+            // background colour, black its text colour (as GDI converts).
+            bool monoToColor = sd != null && sd.Canvas != null && sd.Canvas.FBitmap != null && sd.Canvas.FBitmap.Monochrome
+                && !(dd.Canvas != null && dd.Canvas.FBitmap != null && dd.Canvas.FBitmap.Monochrome);
             try
             {
                 for (int y = 0; y < global::System.Math.Abs(Height); y++)
@@ -684,8 +712,10 @@ namespace Borland.Vcl.Windows
                             int sx = XSrc + (int)((long)x * SrcWidth / Width), sy = YSrc + (int)((long)y * SrcHeight / Height);
                             if (sx < 0 || sy < 0 || sx >= copy.Width || sy >= copy.Height) continue;
                             S = GdiColorRef(copy.GetPixel(sx, sy));
+                            if (monoToColor) S = (S & 0xFF) >= 0x80 ? dd.BkColor : dd.TextColor;
                         }
                         int D = GdiColorRef(dst.GetPixel(dx, dy));
+                        if (pb != null && pb.Pattern != null) P = GdiColorRef(pb.Pattern.GetPixel(dx % pb.Pattern.Width, dy % pb.Pattern.Height));
                         dst.SetPixel(dx, dy, GdiColor(Rop == SRCCOPY ? S : Rop3(Rop, P, S, D)));
                     }
             }
@@ -888,6 +918,51 @@ namespace Borland.Vcl.Windows
         public static uint CreateRectRgnIndirect(ref TRect Rect) { return CreateRectRgn(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
 
         public const int RGN_DIFF = 4;
+        public const int RGN_OR = 2;
+        public const int WINDING = 2;
+
+        /// <summary>Regions of other shapes are kept as their bounding rectangles (as CombineRgn keeps them).</summary>
+        public static uint CreatePolygonRgn(TPoint[] Points, int Count, int FillMode)
+        {
+            if (Points == null || Count <= 0) return CreateRectRgn(0, 0, 0, 0);
+            int l = int.MaxValue, t = int.MaxValue, r = int.MinValue, b = int.MinValue;
+            for (int i = 0; i < Count && i < Points.Length; i++)
+            {
+                l = global::System.Math.Min(l, Points[i].X); t = global::System.Math.Min(t, Points[i].Y);
+                r = global::System.Math.Max(r, Points[i].X); b = global::System.Math.Max(b, Points[i].Y);
+            }
+            return CreateRectRgn(l, t, r, b);
+        }
+        public static uint CreateEllipticRgnIndirect(ref TRect Rect) { return CreateRectRgnIndirect(ref Rect); }
+        public static uint CreateRoundRectRgn(int X1, int Y1, int X2, int Y2, int WidthEllipse, int HeightEllipse) { return CreateRectRgn(X1, Y1, X2, Y2); }
+        /// <summary>Fills the region (its bounding rectangle) with the DC's brush.</summary>
+        public static bool PaintRgn(uint DC, uint Rgn)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            if (d == null || g == null) return false;
+            TRect r = new TRect(g.Rect.Left, g.Rect.Top, g.Rect.Right, g.Rect.Bottom);
+            FillRect(DC, ref r, d.Brush);
+            return true;
+        }
+        /// <summary>Frames the region (its bounding rectangle) with Brush, one pixel wide.</summary>
+        public static bool FrameRgn(uint DC, uint Rgn, uint Brush, int Width, int Height)
+        {
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            if (g == null) return false;
+            TRect r = new TRect(g.Rect.Left, g.Rect.Top, g.Rect.Right, g.Rect.Bottom);
+            FrameRect(DC, ref r, Brush);
+            return true;
+        }
+        /// <summary>Paths are not recorded (see BeginPath): the region of a path is empty, widening and stroking add nothing.</summary>
+        public static uint PathToRegion(uint DC) { return CreateRectRgn(0, 0, 0, 0); }
+        public static bool WidenPath(uint DC) { return true; }
+        public static bool StrokeAndFillPath(uint DC) { return true; }
+        /// <summary>An arc is not drawn; the current position moves to the arc's end, as after ArcTo.</summary>
+        public static bool ArcTo(uint DC, int Left, int Top, int Right, int Bottom, int XRadial1, int YRadial1, int XRadial2, int YRadial2)
+        {
+            return MoveToEx(DC, XRadial2, YRadial2, global::System.IntPtr.Zero);
+        }
 
         /// <summary>The DC's clip box: its clip region's bounds, else its canvas's clip rectangle; returns NULLREGION (1) when there is neither.</summary>
         public static int GetClipBox(uint DC, out TRect Rect)
@@ -1075,6 +1150,9 @@ namespace Borland.Vcl.Windows
         public static ushort HiWord(uint L) { return (ushort)(L >> 16); }
         public static ushort LoWord(uint L) { return (ushort)L; }
         public static int MakeLong(int A, int B) { return (ushort)A | ((ushort)B << 16); }
+        public static int MakeLParam(ushort wLow, ushort wHigh) { return MakeLong(wLow, wHigh); }
+        /// <summary>The window at a screen point: none on this machine's screen (the stand-in's windows are not on it).</summary>
+        public static uint WindowFromPoint(global::Borland.Vcl.Types.TPoint Point) { return 0; }
 
         public static bool InflateRect(ref TRect Rect, int DX, int DY)
         {
@@ -1327,7 +1405,8 @@ namespace Borland.Vcl.Windows
         {
             GdiBitmap b = GdiGet<GdiBitmap>(Bitmap);
             int c = b == null || b.Pixels == null ? 0 : GdiColorRef(b.Pixels.GetPixel(0, 0));
-            return GdiAdd(new GdiBrush { Color = c });
+            // The brush keeps a copy of the bitmap, repeated from the DC's origin by the blits.
+            return GdiAdd(new GdiBrush { Color = c, Pattern = b == null || b.Pixels == null ? null : (SD.Bitmap)b.Pixels.Clone() });
         }
 
         internal sealed class GdiPalette { public uint[] Entries; }
@@ -1455,6 +1534,70 @@ namespace Borland.Vcl.Windows
             SM_CYVIRTUALSCREEN = 79, SM_MEDIACENTER = 87;
         public const int SM_CYVSCROLL = 20, SM_CXHSCROLL = 21;
         public const int WS_BORDER = 0x00800000, WS_EX_CLIENTEDGE = 0x00000200;
+        public const int WS_EX_TOOLWINDOW = 0x00000080;
+        public const int SWP_NOACTIVATE = 0x10, SWP_SHOWWINDOW = 0x40;
+        public const int VK_RETURN = 0x0D, VK_ESCAPE = 0x1B, VK_UP = 0x26, VK_DOWN = 0x28;
+
+        // The system caret (plain): one per thread in Win32, here one for the process, keeping its owner window,
+        // size, position, show count and blink time.
+        private static global::System.IntPtr FCaretOwner;
+        private static int FCaretWidth, FCaretHeight, FCaretShowCount;
+        private static global::Borland.Vcl.Types.TPoint FCaretPos;
+        private static uint FCaretBlinkTime = 530;
+        /// <summary>Makes the caret for the window (hidden, at 0,0); a bitmap caret takes its size from the bitmap.</summary>
+        public static LongBool CreateCaret(global::System.IntPtr hWnd, uint hBitmap, int nWidth, int nHeight)
+        {
+            FCaretOwner = hWnd; FCaretWidth = nWidth; FCaretHeight = nHeight; FCaretShowCount = 0;
+            FCaretPos = new global::Borland.Vcl.Types.TPoint(0, 0);
+            return (LongBool)1;
+        }
+        public static LongBool DestroyCaret() { FCaretOwner = global::System.IntPtr.Zero; FCaretShowCount = 0; return (LongBool)1; }
+        /// <summary>Shows the caret of the window that owns it (the hide calls are counted, as in Win32).</summary>
+        public static LongBool ShowCaret(global::System.IntPtr hWnd)
+        {
+            if (FCaretOwner == global::System.IntPtr.Zero || (hWnd != global::System.IntPtr.Zero && hWnd != FCaretOwner)) return (LongBool)0;
+            if (FCaretShowCount < 1) FCaretShowCount++;
+            return (LongBool)1;
+        }
+        public static LongBool HideCaret(global::System.IntPtr hWnd)
+        {
+            if (FCaretOwner == global::System.IntPtr.Zero || (hWnd != global::System.IntPtr.Zero && hWnd != FCaretOwner)) return (LongBool)0;
+            FCaretShowCount--;
+            return (LongBool)1;
+        }
+        public static LongBool SetCaretPos(int X, int Y)
+        {
+            if (FCaretOwner == global::System.IntPtr.Zero) return (LongBool)0;
+            FCaretPos = new global::Borland.Vcl.Types.TPoint(X, Y);
+            return (LongBool)1;
+        }
+        public static LongBool GetCaretPos(out global::Borland.Vcl.Types.TPoint lpPoint) { lpPoint = FCaretPos; return (LongBool)(FCaretOwner != global::System.IntPtr.Zero ? 1 : 0); }
+        public static uint GetCaretBlinkTime() { return FCaretBlinkTime; }
+        public static LongBool SetCaretBlinkTime(uint uMSeconds) { FCaretBlinkTime = uMSeconds; return (LongBool)1; }
+
+        /// <summary>Converts the text to the OEM character set (code page 437); characters it lacks become '?'.</summary>
+        public static LongBool CharToOem(string lpszSrc, global::System.Text.StringBuilder lpszDst)
+        {
+            global::System.Text.Encoding oem = OemEncoding();
+            lpszDst.Length = 0;
+            lpszDst.Append(oem == null ? lpszSrc : new string(global::System.Array.ConvertAll(oem.GetBytes(lpszSrc ?? ""), b => (char)b)));
+            return (LongBool)1;
+        }
+        /// <summary>Converts OEM text (one character per OEM byte, code page 437) back to the character set of this machine.</summary>
+        public static LongBool OemToChar(string lpszSrc, global::System.Text.StringBuilder lpszDst)
+        {
+            global::System.Text.Encoding oem = OemEncoding();
+            lpszDst.Length = 0;
+            lpszDst.Append(oem == null ? lpszSrc : oem.GetString(global::System.Array.ConvertAll((lpszSrc ?? "").ToCharArray(), c => (byte)c)));
+            return (LongBool)1;
+        }
+        private static global::System.Text.Encoding OemEncoding()
+        {
+            try { return global::System.Text.Encoding.GetEncoding(437, global::System.Text.EncoderFallback.ReplacementFallback, global::System.Text.DecoderFallback.ReplacementFallback); }
+            catch (global::System.Exception) { return null; }
+        }
+        /// <summary>The desktop window: no window of this process, 0 here.</summary>
+        public static global::System.IntPtr GetDesktopWindow() { return global::System.IntPtr.Zero; }
 
         /// <summary>Screen sizes from this display; frame and icon sizes are the usual ones; other metrics 0.</summary>
         public static int GetSystemMetrics(int nIndex)
@@ -1830,10 +1973,35 @@ namespace Borland.Vcl.Windows
         // Windows and painting: plain; there is no Win32 window manager here, so windows report as
         // absent and a screen DC answers this display's depth (drawing on DCs is the GDI above).
         public static uint CreateDC(string lpszDriver, global::System.IntPtr lpszDevice, global::System.IntPtr lpszOutput, global::System.IntPtr lpInitData) { return 1; }
-        public static LongBool GetTextMetrics(uint hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
-        public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
+        /// <summary>The metrics of the DC's font as this machine's font engine measures it (heights from the family's cell ascent and descent, widths measured).</summary>
+        public static LongBool GetTextMetrics(uint hdc, out tagTEXTMETRIC lptm)
+        {
+            lptm = default(tagTEXTMETRIC);
+            global::System.Drawing.Font f = GdiDCFont(GdiGet<GdiDC>(hdc));
+            global::System.Drawing.FontFamily fam = f.FontFamily;
+            float lineSpacing = fam.GetLineSpacing(f.Style);
+            lptm.tmAscent = (int)global::System.Math.Ceiling(f.Height * fam.GetCellAscent(f.Style) / lineSpacing);
+            lptm.tmDescent = (int)global::System.Math.Ceiling(f.Height * fam.GetCellDescent(f.Style) / lineSpacing);
+            lptm.tmHeight = lptm.tmAscent + lptm.tmDescent;
+            lptm.tmInternalLeading = global::System.Math.Max(0, lptm.tmHeight - (int)global::System.Math.Round(f.Height * fam.GetEmHeight(f.Style) / lineSpacing));
+            using (global::System.Drawing.Bitmap mb = new global::System.Drawing.Bitmap(1, 1))
+            using (global::System.Drawing.Graphics mg = global::System.Drawing.Graphics.FromImage(mb))
+            {
+                const string letters = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ";
+                lptm.tmAveCharWidth = (int)global::System.Math.Round(mg.MeasureString(letters, f, global::System.Drawing.PointF.Empty, global::System.Drawing.StringFormat.GenericTypographic).Width / letters.Length);
+                lptm.tmMaxCharWidth = (int)global::System.Math.Ceiling(mg.MeasureString("W", f, global::System.Drawing.PointF.Empty, global::System.Drawing.StringFormat.GenericTypographic).Width);
+            }
+            lptm.tmWeight = f.Bold ? 700 : 400;
+            lptm.tmItalic = (byte)(f.Italic ? 1 : 0);
+            lptm.tmUnderlined = (byte)(f.Underline ? 1 : 0);
+            lptm.tmStruckOut = (byte)(f.Strikeout ? 1 : 0);
+            lptm.tmFirstChar = ' '; lptm.tmLastChar = '\uFFFF'; lptm.tmDefaultChar = '?'; lptm.tmBreakChar = ' ';
+            return (LongBool)1;
+        }
+        public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { return GetTextMetrics((uint)hdc.ToInt64(), out lptm); }
         public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
+        public static LongBool InvalidateRect(uint hWnd, global::System.IntPtr lpRect, LongBool bErase) { return (LongBool)0; }
         /// <summary>Shows or hides a window's scroll bar; the stand-in's windows have none to change, so it succeeds.</summary>
         public static LongBool ShowScrollBar(global::System.IntPtr hWnd, int wBar, LongBool bShow) { return (LongBool)1; }
 
@@ -1850,12 +2018,17 @@ namespace Borland.Vcl.Windows
         public static LongBool AttachThreadInput(uint idAttach, uint idAttachTo, LongBool fAttach) { return (LongBool)0; }
         public static LongBool GetWindowRect(global::System.IntPtr hWnd, out global::Borland.Vcl.Types.TRect lpRect) { return GetWindowRect((uint)hWnd.ToInt64(), out lpRect); }
         public static LongBool SetWindowPos(uint hWnd, uint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags) { return (LongBool)0; }
+        public static LongBool SetWindowPos(global::System.IntPtr hWnd, uint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags) { return SetWindowPos((uint)hWnd.ToInt64(), hWndInsertAfter, X, Y, cx, cy, uFlags); }
+        /// <summary>A window's shape is not kept: the window stays its rectangle.</summary>
+        public static int SetWindowRgn(global::System.IntPtr hWnd, uint hRgn, bool bRedraw) { return 1; }
         public static int GetWindowLong(uint hWnd, int nIndex) { return 0; }
         public static int GetWindowLong(global::System.IntPtr hWnd, int nIndex) { return 0; }
         public static int SetWindowLong(uint hWnd, int nIndex, int dwNewLong) { return 0; }
         public static int SetWindowLong(global::System.IntPtr hWnd, int nIndex, int dwNewLong) { return 0; }
         public static global::System.IntPtr SetParent(global::System.IntPtr hWndChild, global::System.IntPtr hWndNewParent) { return global::System.IntPtr.Zero; }
         public const int WS_CHILD = 0x40000000;
+        public const int WS_POPUP = unchecked((int)0x80000000), WS_DISABLED = 0x08000000;
+        public const int CS_DROPSHADOW = 0x00020000;
         public static global::System.IntPtr DefWindowProc(int hWnd, uint Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return global::System.IntPtr.Zero; }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, int lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam)).ToInt64(); }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, global::System.IntPtr lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), lParam).ToInt64(); }
@@ -1864,6 +2037,9 @@ namespace Borland.Vcl.Windows
         public static global::System.IntPtr SendMessage(global::System.IntPtr hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
         /// <summary>The mouse pointer is the host's: it is not moved or confined here.</summary>
         public static LongBool SetCursorPos(int X, int Y) { return (LongBool)1; }
+        private static uint FCursor;
+        /// <summary>Sets the mouse cursor; returns the one before.</summary>
+        public static uint SetCursor(uint hCursor) { uint old = FCursor; FCursor = hCursor; return old; }
         public static LongBool ClipCursor(ref global::Borland.Vcl.Types.TRect lpRect) { return (LongBool)1; }
         public static LongBool ClipCursor(global::System.IntPtr lpRect) { return (LongBool)1; }
         public static LongBool GetCursorPos(out global::Borland.Vcl.Types.TPoint lpPoint)
@@ -1948,5 +2124,15 @@ namespace Borland.Vcl.Windows
         public const int CBN_SELCHANGE = 1;
         public const int BM_CLICK = 0x00F5;
         public static uint GetSystemDirectoryW(global::System.Text.StringBuilder lpBuffer, uint uSize) { return GetSystemDirectory(lpBuffer, uSize); }
+    }
+}
+
+// Constants the list editor dialogs use (part 003).
+namespace Borland.Vcl.Windows
+{
+    public static partial class Unit
+    {
+        public const int MB_YESNO = 4;
+        public const int IDYES = 6;
     }
 }

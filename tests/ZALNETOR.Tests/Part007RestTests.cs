@@ -1,0 +1,215 @@
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
+using Xunit;
+using System.IO;
+using ZALNETOR.Vcl.LMDHTMLUnit;
+using ZALNETOR.Vcl.ZALNETORBrowseDlg;
+using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
+using ZALNETOR.Vcl.ZALNETORButtonBase;
+using ZALNETOR.Vcl.ZALNETORFillObject;
+using ZALNETOR.Vcl.ZALNETORGradient;
+using ZALNETOR.Vcl.ZALNETORGlyph;
+using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
+using ZALNETOR.Vcl.ZALNETORGraph;
+
+namespace ZALNETOR.Tests
+{
+    /// <summary>Part 007's remaining jobs: glyph layout, HTML parsing, ...</summary>
+    public class Part007RestTests
+    {
+        static TBitmap Strip()
+        {
+            // Two 16x16 frames: red (up) and blue (down), each with a white border of transparent colour.
+            var b = new TBitmap(32, 16);
+            b.Canvas.Brush.Color = TColor.clWhite;
+            b.Canvas.FillRect(new TRect(0, 0, 32, 16));
+            b.Canvas.Brush.Color = TColor.clRed;
+            b.Canvas.FillRect(new TRect(2, 2, 14, 14));
+            b.Canvas.Brush.Color = TColor.clBlue;
+            b.Canvas.FillRect(new TRect(18, 2, 30, 14));
+            return b;
+        }
+
+        [Fact]
+        public void Glyph_CutsItsStripIntoStates_AndLaysTheGlyphOutLeftOfTheText()
+        {
+            var glyph = new TLMDGlyph();
+            glyph.Glyph = Strip();
+            Assert.Equal(2, (int)glyph.NumGlyphs);
+
+            // Frame n stands for state n: frame 1 is the disabled state; a state past the frames falls back to up.
+            var disabled = new TBitmap();
+            glyph.GetStateBitmap(TLMDButtonState.bsDisabledUp, disabled);
+            Assert.Equal(16, disabled.Width);
+            Assert.Equal(TColor.clBlue, disabled.Canvas.get_Pixels(8, 8));
+            var down = new TBitmap();
+            glyph.GetStateBitmap(TLMDButtonState.bsDown, down);
+            Assert.Equal(TColor.clRed, down.Canvas.get_Pixels(8, 8));
+
+            var target = new TBitmap(100, 30);
+            target.Canvas.Brush.Color = TColor.clYellow;
+            target.Canvas.FillRect(new TRect(0, 0, 100, 30));
+            var layout = new TLMDGlyphTextLayout(null);
+            layout.Alignment = TLMDAlignment.agCenterLeft;
+            layout.AlignText2Glyph = TLMDTextArrange.taRight;
+            glyph.DrawButtonGlyphAndText(target.Canvas, "Go", null, new TRect(0, 0, 100, 30), TLMDButtonState.bsUp, layout, (TLMDDrawTextStyles)0, false, 0);
+
+            // The up frame sits at the left edge, centred vertically; its white border shows the background.
+            Assert.Equal(TColor.clRed, target.Canvas.get_Pixels(8, 15));
+            Assert.Equal(TColor.clYellow, target.Canvas.get_Pixels(0, 15));
+            glyph.Free();
+        }
+
+        [Fact]
+        public void HtmlRender_ParsesTagsEntitiesAndLinks_IntoLinesOfItems()
+        {
+            var render = new TLMDHTMLRender();
+            render.PrepareText("<b>Fish &amp; chips</b>   for <a href=\"menu\">all</a><br>second  line", 0, false);
+            TLMDHTMLData data = render.Data;
+
+            Assert.Equal("Fish & chips for all\r\nsecond line", render.AsText());
+            Assert.Equal(2, data.LineCount());
+            Assert.True(data.TextSize.cx > 0);
+            Assert.True(data.TextSize.cy > 0);
+            render.SelectNextLink();
+            Assert.Equal("all", data.SelectedItem.Text);
+            Assert.True(data.SelectedItem.IsLink);
+            Assert.Equal("menu", data.SelectedItem.LinkRef);
+            render.Free();
+        }
+
+        [Fact]
+        public void BrowseDialog_IsBuiltFromItsSettings_AndReturnsTheFolderTheUserChose()
+        {
+            string start = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "p7rest-start")).FullName;
+            string chosen = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "p7rest-chosen")).FullName;
+            var dlg = new TLMDBrowseDlg(null);
+            dlg.CaptionTitle = "Pick a folder";
+            dlg.SelectedFolder = start;
+            string seen = null;
+            dlg.OnSelectionChanged += (Sender, hWnd, APath, Item) => seen = APath;
+            // The user picks another folder while the browser is open.
+            dlg.OnInit += Sender => dlg.SelectedFolder = chosen;
+
+            Assert.True(dlg.Execute());
+            Assert.Equal(chosen, dlg.SelectedFolder);
+            Assert.Equal("p7rest-chosen", dlg.SelectedName);
+            Assert.Equal(chosen, seen);
+            // doShowPath (a default option) shows the selection in the status text.
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORShrunkFileName(chosen, 40), dlg.StatusText);
+        }
+
+        [Fact]
+        public void BrowseDialog_ClosedByTheUser_ReturnsNoFolder()
+        {
+            var dlg = new TLMDBrowseDlg(null);
+            dlg.SelectedFolder = Path.GetTempPath();
+            dlg.OnSelectionChanged += (Sender, hWnd, APath, Item) =>
+                Borland.Vcl.Windows.Unit.SendMessage(hWnd, (uint)Borland.Vcl.Messages.Unit.WM_CLOSE, 0, 0);
+            Assert.False(dlg.Execute());
+            Assert.Equal(System.IntPtr.Zero, dlg.SelectedItemID);
+        }
+
+        [Fact]
+        public void Gradient_PaintsFromItsColorToItsEndColorInItsDirection()
+        {
+            var g = new TLMDGradient(null);
+            g.Color = TColor.clRed;
+            g.EndColor = TColor.clBlue;
+            g.Style = TLMDGradientStyle.gstHorizontal;
+            var b = new TBitmap(100, 10);
+            g.PaintGradient(b.Canvas, new TRect(0, 0, 100, 10));
+            Assert.Equal(TColor.clRed, b.Canvas.get_Pixels(0, 5));
+            Assert.Equal(TColor.clBlue, b.Canvas.get_Pixels(99, 5));
+            // 16 bands (ColorCount): the middle one lies halfway, and a band is the same from top to bottom.
+            Assert.Equal((TColor)0x880077, b.Canvas.get_Pixels(50, 5));
+            Assert.Equal(b.Canvas.get_Pixels(50, 5), b.Canvas.get_Pixels(50, 0));
+
+            g.Style = TLMDGradientStyle.gstVertical;
+            b = new TBitmap(10, 100);
+            g.PaintGradient(b.Canvas, new TRect(0, 0, 10, 100));
+            Assert.Equal(TColor.clRed, b.Canvas.get_Pixels(5, 0));
+            Assert.Equal(TColor.clBlue, b.Canvas.get_Pixels(5, 99));
+        }
+
+        [Fact]
+        public void FillObject_FillsWithItsBrush_OrItsShapeFillsGradient()
+        {
+            var f = new TLMDFillObject(null);
+            f.Style = TLMDFillStyle.sfBrush;
+            f.Brush.Color = TColor.clYellow;
+            var b = new TBitmap(20, 20);
+            Assert.True(f.FillCanvas(b.Canvas, new TRect(5, 5, 15, 15), TColor.clWhite));
+            Assert.Equal(TColor.clYellow, b.Canvas.get_Pixels(10, 10));
+            Assert.Equal(TColor.clWhite, b.Canvas.get_Pixels(2, 2));
+
+            f.Style = TLMDFillStyle.sfGradient;
+            f.Gradient.Color = TColor.clLime;
+            f.Gradient.EndColor = TColor.clBlack;
+            f.Gradient.Style = TLMDGradientStyle.gstHorizontal;
+            b = new TBitmap(100, 10);
+            Assert.True(f.FillCanvas(b.Canvas, new TRect(0, 0, 100, 10), TColor.clWhite));
+            Assert.Equal(TColor.clLime, b.Canvas.get_Pixels(0, 5));
+            Assert.Equal(TColor.clBlack, b.Canvas.get_Pixels(99, 5));
+        }
+
+        [Fact]
+        public void ShapeFillBitmap_IsTiledOrCentred_AndAnEmptyOneOnlyFillsTheBackground()
+        {
+            var tile = new TBitmap(4, 4);
+            tile.Canvas.Brush.Color = TColor.clRed;
+            tile.Canvas.FillRect(new TRect(0, 0, 4, 4));
+            tile.Canvas.Brush.Color = TColor.clBlue;
+            tile.Canvas.FillRect(new TRect(0, 0, 2, 4));
+            var f = new TLMDFillObject(null);
+            f.Style = TLMDFillStyle.sfBitmap;
+            f.Bitmap = tile;
+            f.TileMode = TLMDTileMode.tmTile;
+            var b = new TBitmap(12, 4);
+            Assert.True(f.FillCanvas(b.Canvas, new TRect(0, 0, 12, 4), TColor.clWhite));
+            Assert.Equal(TColor.clBlue, b.Canvas.get_Pixels(8, 1));
+            Assert.Equal(TColor.clRed, b.Canvas.get_Pixels(11, 1));
+
+            f.TileMode = TLMDTileMode.tmCenter;
+            b = new TBitmap(12, 4);
+            Assert.True(f.FillCanvas(b.Canvas, new TRect(0, 0, 12, 4), TColor.clWhite));
+            Assert.Equal(TColor.clWhite, b.Canvas.get_Pixels(1, 1));
+            Assert.Equal(TColor.clBlue, b.Canvas.get_Pixels(4, 1));
+
+            f.Bitmap = new TBitmap();
+            b = new TBitmap(12, 4);
+            Assert.False(f.FillCanvas(b.Canvas, new TRect(0, 0, 12, 4), TColor.clGreen));
+            Assert.Equal(TColor.clGreen, b.Canvas.get_Pixels(1, 1));
+        }
+
+        [Fact]
+        public void BitmapEffectObject_AppliesItsEffectsToTheCopy()
+        {
+            var src = new TBitmap(4, 4);
+            src.PixelFormat = TPixelFormat.pf24bit;
+            src.Canvas.Brush.Color = TColor.clRed;
+            src.Canvas.FillRect(new TRect(0, 0, 4, 4));
+            src.Canvas.Brush.Color = TColor.clBlue;
+            src.Canvas.FillRect(new TRect(0, 0, 2, 4));
+            var effect = new TLMDBitmapEffectObject(null);
+            Assert.False(effect.Enabled());
+
+            effect.Invert = true;
+            var dst = new TBitmap(4, 4);
+            dst.PixelFormat = TPixelFormat.pf24bit;
+            effect.DrawCopy(src, dst);
+            Assert.True(effect.Enabled());
+            Assert.Equal(TColor.clYellow, dst.Canvas.get_Pixels(1, 1));
+            Assert.Equal(TColor.clAqua, dst.Canvas.get_Pixels(2, 1));
+
+            effect.Invert = false;
+            effect.FlipHorizontal = true;
+            dst = new TBitmap(4, 4);
+            dst.PixelFormat = TPixelFormat.pf24bit;
+            effect.DrawCopy(src, dst);
+            // The effects work on Width-1 x Height-1: columns 0..2 (blue, blue, red) come out mirrored.
+            Assert.Equal(TColor.clRed, dst.Canvas.get_Pixels(0, 1));
+            Assert.Equal(TColor.clBlue, dst.Canvas.get_Pixels(2, 1));
+        }
+    }
+}
