@@ -1,6 +1,10 @@
 using System;
 using Borland.Vcl.Forms;
 using ZALNETOR.Vcl.ZALNETORCheckBox;
+using ZALNETOR.Vcl.ZALNETORCheckGroup;
+using ZALNETOR.Vcl.ZALNETORCheckGroupButton;
+using ZALNETOR.Vcl.ZALNETORRadioGroup;
+using ZALNETOR.Vcl.ZALNETORRadioGroupButton;
 using WM = Borland.Vcl.Messages.Unit;
 
 namespace RuntimeExample
@@ -26,6 +30,38 @@ namespace RuntimeExample
             ButtonsClick(box);
             Console.WriteLine("Space key:");
             box.Perform(WM.WM_KEYDOWN, new IntPtr(0x20), IntPtr.Zero);
+        }
+
+        /// <summary>Part 004 buttons: a radio group built from its items; clicking two of its buttons selects one item at a time.</summary>
+        public static void ButtonsRadioGroup()
+        {
+            var form = new TForm(null);
+            var group = new TLMDRadioGroup(form) { Parent = form, Caption = "Colour" };
+            group.HandleNeeded();
+            foreach (string item in new[] { "Red", "Green", "Blue" }) group.Items.Add(item);
+            group.OnChange += (s, i) => Console.WriteLine("  OnChange: item " + i + " (" + group.Items[i] + ")");
+            for (int i = 0; i < group.Buttons.Count; i++) ((TLMDRadioGroupButton)group.Buttons[i]).HandleNeeded();
+            Console.WriteLine("Radio group '" + group.Caption + "' has " + group.Buttons.Count + " buttons");
+            foreach (int i in new[] { 1, 2 })
+            {
+                ButtonsClick((TLMDRadioGroupButton)group.Buttons[i]);
+                Console.WriteLine("Clicked '" + group.Items[i] + "': ItemIndex = " + group.ItemIndex);
+            }
+        }
+
+        /// <summary>Part 004 buttons: a check group; each checked box adds its bit to the group's Value.</summary>
+        public static void ButtonsCheckGroup()
+        {
+            var form = new TForm(null);
+            var group = new TLMDCheckGroup(form) { Parent = form, Caption = "Style" };
+            group.HandleNeeded();
+            foreach (string item in new[] { "Bold", "Italic", "Underline" }) group.Items.Add(item);
+            for (int i = 0; i < group.Buttons.Count; i++) ((TLMDCheckGroupButton)group.Buttons[i]).HandleNeeded();
+            foreach (int i in new[] { 0, 2 })
+            {
+                ButtonsClick((TLMDCheckGroupButton)group.Buttons[i]);
+                Console.WriteLine("Checked '" + group.Items[i] + "': Value = " + group.Value);
+            }
         }
     }
 }

@@ -3,6 +3,10 @@ using Borland.Vcl.Forms;
 using Borland.Vcl.StdCtrls;
 using Xunit;
 using ZALNETOR.Vcl.ZALNETORCheckBox;
+using ZALNETOR.Vcl.ZALNETORCheckGroup;
+using ZALNETOR.Vcl.ZALNETORCheckGroupButton;
+using ZALNETOR.Vcl.ZALNETORRadioGroup;
+using ZALNETOR.Vcl.ZALNETORRadioGroupButton;
 using WM = Borland.Vcl.Messages.Unit;
 
 namespace ZALNETOR.Tests
@@ -39,6 +43,53 @@ namespace ZALNETOR.Tests
             PressSpace(box);
             Assert.Equal(TCheckBoxState.cbUnchecked, box.State);
             Assert.Equal(3, changes);
+        }
+
+        [Fact]
+        public void RadioGroupSelectsTheClickedButtonOnly()
+        {
+            var form = new TForm(null);
+            var group = new TLMDRadioGroup(form) { Parent = form };
+            group.HandleNeeded();
+            group.Items.Add("Red");
+            group.Items.Add("Green");
+            group.Items.Add("Blue");
+            Assert.Equal(3, group.Buttons.Count);
+            int reported = -1;
+            group.OnChange += (s, i) => reported = i;
+            var green = (TLMDRadioGroupButton)group.Buttons[1];
+            var blue = (TLMDRadioGroupButton)group.Buttons[2];
+            green.HandleNeeded();
+            blue.HandleNeeded();
+            ClickByMouse(green);
+            Assert.Equal(1, group.ItemIndex);
+            Assert.Equal(1, reported);
+            ClickByMouse(blue);
+            Assert.Equal(2, group.ItemIndex);
+            Assert.True(blue.Checked);
+            Assert.False(green.Checked);
+        }
+
+        [Fact]
+        public void CheckGroupChecksSeveralAndSumsTheirBits()
+        {
+            var form = new TForm(null);
+            var group = new TLMDCheckGroup(form) { Parent = form };
+            group.HandleNeeded();
+            group.Items.Add("Bold");
+            group.Items.Add("Italic");
+            group.Items.Add("Underline");
+            var bold = (TLMDCheckGroupButton)group.Buttons[0];
+            var underline = (TLMDCheckGroupButton)group.Buttons[2];
+            bold.HandleNeeded();
+            underline.HandleNeeded();
+            ClickByMouse(bold);
+            ClickByMouse(underline);
+            Assert.True(bold.Checked);
+            Assert.True(underline.Checked);
+            Assert.Equal(5, group.Value);
+            ClickByMouse(bold);
+            Assert.Equal(4, group.Value);
         }
     }
 }
