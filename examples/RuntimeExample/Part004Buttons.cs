@@ -1,6 +1,8 @@
 using System;
 using Borland.Vcl.Forms;
+using ZALNETOR.Vcl.ZALNETORButton;
 using ZALNETOR.Vcl.ZALNETORCheckBox;
+using ZALNETOR.Vcl.ZALNETORSpeedButton;
 using ZALNETOR.Vcl.ZALNETORCheckGroup;
 using ZALNETOR.Vcl.ZALNETORCheckGroupButton;
 using ZALNETOR.Vcl.ZALNETORRadioGroup;
@@ -16,6 +18,41 @@ namespace RuntimeExample
             IntPtr at = new IntPtr((5 << 16) | 5);
             c.Perform(WM.WM_LBUTTONDOWN, IntPtr.Zero, at);
             c.Perform(WM.WM_LBUTTONUP, IntPtr.Zero, at);
+        }
+
+        /// <summary>Part 004 buttons: a button clicked by the mouse and by the space key, and a speed button clicked by the mouse and by its accelerator.</summary>
+        public static void ButtonsClick()
+        {
+            var form = new TForm(null);
+            var button = new TLMDButton(form) { Parent = form, Caption = "&Save" };
+            var speed = new TLMDSpeedButton(form) { Parent = form, Caption = "&Open", Left = 120 };
+            form.Show();
+            button.HandleNeeded();
+            button.OnClick += s => Console.WriteLine("  OnClick: " + button.Caption);
+            speed.OnClick += s => Console.WriteLine("  OnClick: " + speed.Caption);
+            Console.WriteLine("Mouse on the button:");
+            ButtonsClick(button);
+            Console.WriteLine("Space key on the button:");
+            button.Perform(WM.WM_KEYDOWN, new IntPtr(0x20), IntPtr.Zero);
+            button.Perform(WM.WM_KEYUP, new IntPtr(0x20), IntPtr.Zero);
+            Console.WriteLine("Mouse on the speed button:");
+            ButtonsClick(speed);
+            Console.WriteLine("Alt+O (its accelerator) for the speed button:");
+            speed.Perform(Borland.Vcl.Controls.Unit.CM_DIALOGCHAR, new IntPtr('o'), IntPtr.Zero);
+        }
+
+        /// <summary>Part 004 buttons: two speed buttons in one group; the pressed one stays down until the other is pressed.</summary>
+        public static void ButtonsSpeedButtonGroup()
+        {
+            var form = new TForm(null);
+            var left = new TLMDSpeedButton(form) { Parent = form, GroupIndex = 1, Caption = "Left" };
+            var right = new TLMDSpeedButton(form) { Parent = form, GroupIndex = 1, Caption = "Right", Left = 30 };
+            ButtonsClick(left);
+            Console.WriteLine("Pressed Left: Left.Down = " + left.Down + ", Right.Down = " + right.Down);
+            ButtonsClick(left);
+            Console.WriteLine("Pressed Left again: Left.Down = " + left.Down);
+            ButtonsClick(right);
+            Console.WriteLine("Pressed Right: Left.Down = " + left.Down + ", Right.Down = " + right.Down);
         }
 
         /// <summary>Part 004 buttons: a three-state check box clicked by the mouse and toggled by the space key.</summary>

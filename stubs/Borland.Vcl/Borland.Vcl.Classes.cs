@@ -11,6 +11,8 @@ namespace Borland.Vcl.Classes
     /// TPersistent's virtuals live here, reached by TComponentHelper and TPersistentHelper through the interfaces.</summary>
     public abstract partial class TComponentRoot : global::System.ComponentModel.Component, global::Borland.Vcl.Classes.IComponentVirtuals, global::Borland.Vcl.Classes.IPersistentVirtuals
     {
+        /// <summary>TComponent.FreeNotification: AComponent is told (opRemove) when this component goes.</summary>
+        public void FreeNotification(global::System.ComponentModel.Component AComponent) { global::Borland.Vcl.Classes.TComponentHelper.FreeNotification(this, AComponent); }
         protected internal virtual void Loaded() { global::Borland.Vcl.Classes.TComponentHelper.Loaded(this); }
         protected internal virtual void Notification(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Classes.TOperation Operation) { global::Borland.Vcl.Classes.TComponentHelper.Notification(this, AComponent, Operation); }
         protected internal virtual void SetName(string NewName) { global::Borland.Vcl.Classes.TComponentHelper.SetName(this, NewName); }

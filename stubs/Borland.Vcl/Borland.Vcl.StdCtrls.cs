@@ -292,6 +292,8 @@ namespace Borland.Vcl.StdCtrls
         /// <summary>BM_CLICK: the button is pressed as by the user.</summary>
         [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Windows.Unit.BM_CLICK)]
         public virtual void BMClick(ref global::Borland.Vcl.Messages.TMessage Message) { Click(); }
+        /// <summary>The native button's keyboard press: releasing the space bar clicks it.</summary>
+        public override void WMKeyUp(ref global::Borland.Vcl.Messages.TWMKey Message) { base.WMKeyUp(ref Message); if (Message.CharCode == 0x20) Click(); }
     }
     public partial class TCustomLabel
     {

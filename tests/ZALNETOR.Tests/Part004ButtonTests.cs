@@ -2,7 +2,9 @@ using System;
 using Borland.Vcl.Forms;
 using Borland.Vcl.StdCtrls;
 using Xunit;
+using ZALNETOR.Vcl.ZALNETORButton;
 using ZALNETOR.Vcl.ZALNETORCheckBox;
+using ZALNETOR.Vcl.ZALNETORSpeedButton;
 using ZALNETOR.Vcl.ZALNETORCheckGroup;
 using ZALNETOR.Vcl.ZALNETORCheckGroupButton;
 using ZALNETOR.Vcl.ZALNETORRadioGroup;
@@ -25,6 +27,50 @@ namespace ZALNETOR.Tests
         {
             c.Perform(WM.WM_KEYDOWN, new IntPtr(0x20), IntPtr.Zero);
             c.Perform(WM.WM_KEYUP, new IntPtr(0x20), IntPtr.Zero);
+        }
+
+        [Fact]
+        public void ButtonClickedByMouseAndBySpaceFiresOnClick()
+        {
+            var form = new TForm(null);
+            var button = new TLMDButton(form) { Parent = form, Caption = "&Save" };
+            button.HandleNeeded();
+            int clicks = 0;
+            button.OnClick += s => clicks++;
+            ClickByMouse(button);
+            Assert.Equal(1, clicks);
+            PressSpace(button);
+            Assert.Equal(2, clicks);
+        }
+
+        [Fact]
+        public void SpeedButtonClickedByMouseAndByAcceleratorFiresOnClick()
+        {
+            var form = new TForm(null);
+            var button = new TLMDSpeedButton(form) { Parent = form, Caption = "&Open" };
+            form.Show(); // the accelerator reaches only a button on a showing parent
+            int clicks = 0;
+            button.OnClick += s => clicks++;
+            ClickByMouse(button);
+            Assert.Equal(1, clicks);
+            IntPtr handled = button.Perform(Borland.Vcl.Controls.Unit.CM_DIALOGCHAR, new IntPtr('o'), IntPtr.Zero);
+            Assert.Equal(2, clicks);
+            Assert.Equal(new IntPtr(1), handled);
+        }
+
+        [Fact]
+        public void SpeedButtonInAGroupStaysDownUntilAnotherIsPressed()
+        {
+            var form = new TForm(null);
+            var left = new TLMDSpeedButton(form) { Parent = form, GroupIndex = 1 };
+            var right = new TLMDSpeedButton(form) { Parent = form, GroupIndex = 1 };
+            ClickByMouse(left);
+            Assert.True(left.Down);
+            ClickByMouse(left);
+            Assert.True(left.Down);
+            ClickByMouse(right);
+            Assert.True(right.Down);
+            Assert.False(left.Down);
         }
 
         [Fact]

@@ -1340,7 +1340,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                         {
                             // A pressed grouped button that cannot be released ignores the click:
                             // no state change and no Click event.
-                            if (FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown && !FAllowAllUp) {return;}
+                            if (FPressed && !FAllowAllUp) {return;}
                             if (FAllowMouseOver) 
                             {
                                 SetPressed(!FPressed);
