@@ -137,5 +137,63 @@ namespace ZALNETOR.Tests
             ClickByMouse(bold);
             Assert.Equal(4, group.Value);
         }
+
+        [Fact]
+        public void ButtonClickGivesItsFormTheModalResult()
+        {
+            var form = new TForm(null);
+            var ok = new TLMDButton(form) { Parent = form, ModalResult = Borland.Vcl.Controls.TModalResult.mrOk };
+            ok.HandleNeeded();
+            ClickByMouse(ok);
+            Assert.Equal(1, (int)form.ModalResult);
+        }
+
+        [Fact]
+        public void SpeedButtonGroupReleasesOnlyWithAllowAllUp()
+        {
+            var form = new TForm(null);
+            var first = new TLMDSpeedButton(form) { Parent = form, GroupIndex = 2, AllowAllUp = true };
+            var plain = new TLMDSpeedButton(form) { Parent = form };
+            ClickByMouse(first);
+            Assert.True(first.Down);
+            ClickByMouse(first);
+            Assert.False(first.Down);
+            plain.Down = true;
+            Assert.False(plain.Down);
+        }
+
+        [Fact]
+        public void CheckBoxWithoutGrayedAlternatesAndLeavesGrayedForChecked()
+        {
+            var form = new TForm(null);
+            var box = new TLMDCheckBox(form) { Parent = form };
+            box.HandleNeeded();
+            ClickByMouse(box);
+            Assert.Equal(TCheckBoxState.cbChecked, box.State);
+            ClickByMouse(box);
+            Assert.Equal(TCheckBoxState.cbUnchecked, box.State);
+            box.State = TCheckBoxState.cbGrayed;
+            ClickByMouse(box);
+            Assert.Equal(TCheckBoxState.cbChecked, box.State);
+        }
+
+        [Fact]
+        public void GroupsSetFromCodeCheckTheirButtons()
+        {
+            var form = new TForm(null);
+            var checks = new TLMDCheckGroup(form) { Parent = form };
+            foreach (string item in new[] { "A", "B", "C" }) checks.Items.Add(item);
+            checks.Value = 6;
+            Assert.False(((TLMDCheckGroupButton)checks.Buttons[0]).Checked);
+            Assert.True(((TLMDCheckGroupButton)checks.Buttons[1]).Checked);
+            Assert.True(((TLMDCheckGroupButton)checks.Buttons[2]).Checked);
+            var radios = new TLMDRadioGroup(form) { Parent = form };
+            foreach (string item in new[] { "A", "B" }) radios.Items.Add(item);
+            radios.ItemIndex = 1;
+            Assert.True(((TLMDRadioGroupButton)radios.Buttons[1]).Checked);
+            radios.ItemIndex = 0;
+            Assert.False(((TLMDRadioGroupButton)radios.Buttons[1]).Checked);
+            Assert.True(((TLMDRadioGroupButton)radios.Buttons[0]).Checked);
+        }
     }
 }
