@@ -1,6 +1,7 @@
 using System;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;
+using ZALNETOR.Vcl.LMDHTMLLabel;
 using ZALNETOR.Vcl.ZALNETORGlyphLabel;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORHint;
@@ -83,6 +84,26 @@ namespace RuntimeExample
             hint.Enabled = false;
             hint.Dispose();
             Console.WriteLine("hint disabled: the application's hint window class is " + Borland.Vcl.Forms.Unit.HintWindowClass.InstanceType.Name + " again");
+        }
+        /// <summary>Part 004 labels: an HTML label laying out its marked-up text and reporting a click on its link.</summary>
+        public static void LabelsHtmlLabel()
+        {
+            TWinControl window = LabelsWindow();
+            var label = new TLMDHTMLLabel(null) { Parent = window };
+            label.AutoSize = true;
+            label.Caption = "Visit <a href=\"http://example.org/\">our site</a> <b>today</b>";
+            Console.WriteLine("HTML label " + label.Width + " x " + label.Height + " for " + label.Caption);
+            label.set_OnLinkClick((sender, href) => Console.WriteLine("OnLinkClick: " + href));
+            label.set_OnClick(sender => Console.WriteLine("OnClick (not on the link)"));
+            // A click carries no position: the window is moved so that the mouse is over the label's point (x, 5).
+            Borland.Vcl.Windows.Unit.GetCursorPos(out Borland.Vcl.Types.TPoint mouse);
+            foreach (int x in new[] { 2, label.Width / 2 - 5 })
+            {
+                window.SetBounds(mouse.X - x, mouse.Y - 5, 400, 300);
+                Console.WriteLine("click at " + x + ",5");
+                label.Perform(0x0201, 0, (5 << 16) | x);
+                label.Perform(0x0202, 0, (5 << 16) | x);
+            }
         }
     }
 }

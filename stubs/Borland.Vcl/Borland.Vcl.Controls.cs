@@ -387,7 +387,9 @@ namespace Borland.Vcl.Controls
         protected internal virtual TControlActionLink.__n4f31168109e193225ace31bf GetActionLinkClass() { return null; }
         private bool FAutoSize;
         public bool AutoSize { get { return FAutoSize; } set { SetAutoSize(value); } }
-        protected virtual void SetAutoSize(bool Value) { FAutoSize = Value; }
+        protected virtual void SetAutoSize(bool Value) { if (FAutoSize != Value) { FAutoSize = Value; if (Value) AdjustSize(); } }
+        /// <summary>Fits the control to its content; a plain control keeps its size.</summary>
+        protected internal virtual void AdjustSize() { }
         protected internal virtual bool CanAutoSize(ref int NewWidth, ref int NewHeight) { return true; }
         protected internal virtual bool CanResize(ref int NewWidth, ref int NewHeight) { bool r = true; if (OnCanResize != null) OnCanResize(this, ref NewWidth, ref NewHeight, ref r); return r; }
         protected internal virtual void ChangeScale(int M, int D)

@@ -2,6 +2,7 @@ using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Types;
 using Xunit;
+using ZALNETOR.Vcl.LMDHTMLLabel;
 using ZALNETOR.Vcl.ZALNETORGlyphLabel;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORHint;
@@ -14,7 +15,7 @@ namespace ZALNETOR.Tests
     /// <summary>Part 004's labels and hints: each on a parent window, driven through its properties and messages.</summary>
     public class Part004LabelTests
     {
-        private const int WM_PAINT = 0x000F;
+        private const int WM_PAINT = 0x000F, WM_KEYDOWN = 0x0100, WM_LBUTTONDOWN = 0x0201, WM_LBUTTONUP = 0x0202;
 
         private static TWinControl Window()
         {
@@ -151,6 +152,36 @@ namespace ZALNETOR.Tests
                 hint.Dispose();
             }
             Assert.Equal(typeof(THintWindow), Borland.Vcl.Forms.Unit.HintWindowClass.InstanceType);
+        }
+        [Fact]
+        public void HtmlLabelParsesItsTextAndReportsALinkClick()
+        {
+            TWinControl window = Window();
+            var label = new TLMDHTMLLabel(null) { Parent = window };
+            label.AutoSize = true;
+            string markup = "Visit <a href=\"http://example.org/\">our site</a> <b>today</b>";
+            label.Caption = markup;
+            Assert.InRange(label.Width, 20, label.Canvas.TextWidth(markup) / 2);
+            string link = null;
+            int clicks = 0;
+            label.set_OnLinkClick((sender, href) => link = href);
+            label.set_OnClick(sender => clicks++);
+
+            // The user clicks where the mouse is: the window is moved so that the mouse is over the
+            // label's point (x, 5), as a click carries no position of its own.
+            Borland.Vcl.Windows.Unit.GetCursorPos(out TPoint mouse);
+            System.Action<int> clickAt = x =>
+            {
+                window.SetBounds(mouse.X - x, mouse.Y - 5, 400, 300);
+                label.Perform(WM_LBUTTONDOWN, 0, (5 << 16) | x);
+                label.Perform(WM_LBUTTONUP, 0, (5 << 16) | x);
+            };
+            clickAt(2);
+            Assert.Null(link);
+            Assert.Equal(1, clicks);
+            clickAt(label.Width / 2 - 5);
+            Assert.Equal("http://example.org/", link);
+            Assert.Equal(1, clicks);
         }
     }
 }

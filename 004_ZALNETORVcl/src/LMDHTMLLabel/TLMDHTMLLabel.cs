@@ -149,7 +149,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
 
                 // Total bevel thickness on one side. It is doubled (w << 1) for the two sides, so
                 // text 80x20 with w = 3 gives bounds of 86x26.
-                int w = Bevel.BorderWidth + Bevel.WidthInner + Bevel.WidthOuter + Bevel.BorderInnerWidth;
+                int w = (int)Bevel.BorderWidth + (int)Bevel.WidthInner + (int)Bevel.WidthOuter + (int)Bevel.BorderInnerWidth;
                 SetBounds(this.Left, this.Top, FRender.Data.TextSize.cx + (w << 1), FRender.Data.TextSize.cy + (w << 1));
             }
         }
@@ -211,7 +211,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
             // constructor has assigned the renderer.
             if ((FRender != null) && (TComponentHelper.get_ComponentState(this) & (TComponentState.csLoading | TComponentState.csReading | TComponentState.csDestroying)) == (TComponentState)0)
             {
-                w = Bevel.BorderWidth + Bevel.WidthInner + Bevel.WidthOuter + Bevel.BorderInnerWidth;
+                w = (int)Bevel.BorderWidth + (int)Bevel.WidthInner + (int)Bevel.WidthOuter + (int)Bevel.BorderInnerWidth;
                 FRender.Data.DefaultStyle= Font.Style;
                 FRender.Data.DefaultFont= Font.Name;
                 FRender.Data.Charset= Font.Charset;
@@ -269,7 +269,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
 
             r = CalcTextRect();
             string[] _prms = { "" };
-            w = Bevel.BorderWidth + Bevel.WidthInner + Bevel.WidthOuter + Bevel.BorderInnerWidth;
+            w = (int)Bevel.BorderWidth + (int)Bevel.WidthInner + (int)Bevel.WidthOuter + (int)Bevel.BorderInnerWidth;
             // The mouse point is turned into text-relative coordinates by removing the text origin
             // and the bevel width; Click does the same so the hover cursor and the click agree.
             if (FRender.IsCursorOverLink(Borland.Vcl.Types.Unit.Point(X - r.Left - w, Y - r.Top - w),
@@ -319,7 +319,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
                 // calculation.
                 ar = Bevel.PaintBevel(this.Canvas, this.ClientRect, Transparent);
 
-                w = Bevel.BorderWidth + Bevel.WidthInner + Bevel.WidthOuter + Bevel.BorderInnerWidth;
+                w = (int)Bevel.BorderWidth + (int)Bevel.WidthInner + (int)Bevel.WidthOuter + (int)Bevel.BorderInnerWidth;
 
                 Canvas.Brush.Style = TBrushStyle.bsClear;
                 Canvas.Font = this.Font;
@@ -427,7 +427,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
             // The renderer must exist before any property setter runs; the image callback is wired
             // up at once so the first layout can request images.
             FRender = new TLMDHTMLRender();
-            FRender.OnImageNeededEx = TriggerImageNeededEvent;
+            FRender.set_OnImageNeededEx(TriggerImageNeededEvent);
             FWordWrap = true;
             FAlreadyInSetBounds = false;
             // Setting the size here can already trigger Resize and DoUpdate, which FRender being
@@ -439,7 +439,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
         /// <summary>
         /// React on clicks over links
         /// </summary>
-        public override void Click()
+        protected internal override void Click()
         {
             int w;
             TPoint p;
@@ -451,7 +451,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
             p = ScreenToClient(p);
             r = CalcTextRect();
             string[] _prms = { "" };
-            w = Bevel.BorderWidth + Bevel.WidthInner + Bevel.WidthOuter + Bevel.BorderInnerWidth;
+            w = (int)Bevel.BorderWidth + (int)Bevel.WidthInner + (int)Bevel.WidthOuter + (int)Bevel.BorderInnerWidth;
             p.X = p.X - (r.Left + w);
             p.Y = p.Y - (r.Top + w);
 
@@ -1378,7 +1378,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
         [MethodImpl(MethodImplOptions.Synchronized)]
         public new TNotifyEvent get_OnMouseEnter()
         {
-            return base.OnMouseEnter;
+            return FOnMouseEnter;
         }
 
         /// <summary>
@@ -1401,7 +1401,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
         [MethodImpl(MethodImplOptions.Synchronized)]
         public new void set_OnMouseEnter(TNotifyEvent Value)
         {
-            base.OnMouseEnter = Value;
+            FOnMouseEnter = Value;
         }
 
         /// <summary>
@@ -1414,7 +1414,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
         [MethodImpl(MethodImplOptions.Synchronized)]
         public new TNotifyEvent get_OnMouseExit()
         {
-            return base.OnMouseExit;
+            return FOnMouseExit;
         }
 
         /// <summary>
@@ -1437,7 +1437,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
         [MethodImpl(MethodImplOptions.Synchronized)]
         public new void set_OnMouseExit(TNotifyEvent Value)
         {
-            base.OnMouseExit = Value;
+            FOnMouseExit = Value;
         }
 
         /// <summary>
