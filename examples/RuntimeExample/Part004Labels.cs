@@ -61,6 +61,7 @@ namespace RuntimeExample
             label.set_ImageList(images);
             label.ImageIndex = 0;
             Console.WriteLine("with a 24 x 24 glyph: " + label.Width + " x " + label.Height);
+            label.set_ImageList(null);
         }
 
         /// <summary>Shows a control's hint as the application does: a window of the current hint window class, sized and activated.</summary>

@@ -111,6 +111,7 @@ namespace ZALNETOR.Tests
             label.ImageIndex = 0;
             Assert.Equal(width + 24, label.Width);
             Assert.Equal(24, label.Height);
+            label.set_ImageList(null);
         }
 
         /// <summary>A control with a hint, as the application finds it under the mouse.</summary>
