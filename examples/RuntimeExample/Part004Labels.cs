@@ -7,6 +7,8 @@ using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORHint;
 using ZALNETOR.Vcl.ZALNETORInformationLabel;
 using ZALNETOR.Vcl.ZALNETORLabel;
+using ZALNETOR.Vcl.ZALNETORMessageHint;
+using ZALNETOR.Vcl.ZALNETORShapeHint;
 using ZALNETOR.Vcl.ZALNETORSysIn;
 
 namespace RuntimeExample
@@ -105,6 +107,33 @@ namespace RuntimeExample
                 label.Perform(0x0201, 0, (5 << 16) | x);
                 label.Perform(0x0202, 0, (5 << 16) | x);
             }
+        }
+        /// <summary>Part 004 hints: a message hint showing a control's hint in a balloon until a key is pressed.</summary>
+        public static void LabelsMessageHint()
+        {
+            var button = new TWinControl(null) { Parent = LabelsWindow(), Hint = "Saves the document" };
+            button.SetBounds(10, 20, 80, 30);
+            var hint = new TLMDMessageHint(null);
+            hint.ShowControlMessage(null, button);
+            var window = (TLMDShapeHintWindow)hint.FControl;
+            Console.WriteLine("message hint displaying: " + hint.IsDisplaying + ", \"" + window.Caption + "\" in a " + window.Width + " x " + window.Height + " balloon");
+            window.Perform(0x0100, 13, 0);
+            Console.WriteLine("after a key the balloon is " + (window.Visible ? "still shown" : "hidden"));
+            hint.HideMessage();
+            Console.WriteLine("message hint displaying: " + hint.IsDisplaying);
+            hint.Dispose();
+        }
+
+        /// <summary>Part 004 hints: with a shape hint enabled, a control's hint shows in a balloon window.</summary>
+        public static void LabelsShapeHint()
+        {
+            var button = new TWinControl(null) { Parent = LabelsWindow(), Hint = "Saves the document" };
+            var hint = new TLMDShapeHint(null);
+            hint.Enabled = true;
+            THintWindow window = LabelsShowHint(button);
+            Console.WriteLine(window.GetType().Name + " shows \"" + window.Caption + "\", " + window.Width + " x " + window.Height + " (style " + hint.Style + ", " + hint.Position + ")");
+            hint.Enabled = false;
+            hint.Dispose();
         }
     }
 }

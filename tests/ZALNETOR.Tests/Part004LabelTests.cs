@@ -8,6 +8,8 @@ using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORHint;
 using ZALNETOR.Vcl.ZALNETORInformationLabel;
 using ZALNETOR.Vcl.ZALNETORLabel;
+using ZALNETOR.Vcl.ZALNETORMessageHint;
+using ZALNETOR.Vcl.ZALNETORShapeHint;
 using ZALNETOR.Vcl.ZALNETORSysIn;
 
 namespace ZALNETOR.Tests
@@ -153,6 +155,44 @@ namespace ZALNETOR.Tests
                 hint.Dispose();
             }
             Assert.Equal(typeof(THintWindow), Borland.Vcl.Forms.Unit.HintWindowClass.InstanceType);
+        }
+
+        [Fact]
+        public void MessageHintShowsAControlsHintAndClosesOnAKey()
+        {
+            TWinControl button = ControlWithHint();
+            var hint = new TLMDMessageHint(null);
+            hint.ShowControlMessage(null, button);
+            Assert.True(hint.IsDisplaying);
+            var window = Assert.IsType<TLMDShapeHintWindow>(hint.FControl);
+            Assert.Equal("Saves the document", window.Caption);
+            Assert.True(window.Visible);
+            window.Perform(WM_KEYDOWN, 13, 0);
+            Assert.False(window.Visible);
+            hint.HideMessage();
+            Assert.False(hint.IsDisplaying);
+            hint.Dispose();
+        }
+
+        [Fact]
+        public void ShapeHintShowsAControlsHintInABalloonWhileEnabled()
+        {
+            TWinControl button = ControlWithHint();
+            THintWindow plain = ShowHintOf(button);
+            var hint = new TLMDShapeHint(null);
+            hint.Enabled = true;
+            try
+            {
+                THintWindow window = ShowHintOf(button);
+                Assert.IsType<TLMDShapeHintWindow>(window);
+                Assert.Equal("Saves the document", window.Caption);
+                Assert.True(window.Height >= plain.Height + 15, "the balloon has room for its pointer");
+            }
+            finally
+            {
+                hint.Enabled = false;
+                hint.Dispose();
+            }
         }
         [Fact]
         public void HtmlLabelParsesItsTextAndReportsALinkClick()
