@@ -2,6 +2,7 @@ using System;
 using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;
 using ZALNETOR.Vcl.LMDHTMLLabel;
+using ZALNETOR.Vcl.ZALNETORDockLabel;
 using ZALNETOR.Vcl.ZALNETORGlyphLabel;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORHint;
@@ -134,6 +135,21 @@ namespace RuntimeExample
             Console.WriteLine(window.GetType().Name + " shows \"" + window.Caption + "\", " + window.Width + " x " + window.Height + " (style " + hint.Style + ", " + hint.Position + ")");
             hint.Enabled = false;
             hint.Dispose();
+        }
+        /// <summary>Part 004 labels: a dock label placing itself beside its control and, reflecting its own moves, dragging the control along.</summary>
+        public static void LabelsDockLabel()
+        {
+            TWinControl window = LabelsWindow();
+            var edit = new TWinControl(null) { Parent = window };
+            edit.SetBounds(100, 50, 120, 21);
+            edit.HandleNeeded();
+            var label = new TLMDDockLabel(null) { Parent = window };
+            label.Caption = "Name:";
+            label.FocusControl = edit;
+            Console.WriteLine("dock label " + label.Position + " of the control at 100,50: label at " + label.Left + "," + label.Top);
+            label.ReflectOwnChanges = true;
+            label.SetBounds(10, 100, label.Width, label.Height);
+            Console.WriteLine("label moved to 10,100: control now at " + edit.Left + "," + edit.Top);
         }
     }
 }

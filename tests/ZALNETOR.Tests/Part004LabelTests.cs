@@ -3,6 +3,7 @@ using Borland.Vcl.Graphics;
 using Borland.Vcl.Types;
 using Xunit;
 using ZALNETOR.Vcl.LMDHTMLLabel;
+using ZALNETOR.Vcl.ZALNETORDockLabel;
 using ZALNETOR.Vcl.ZALNETORGlyphLabel;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORHint;
@@ -73,6 +74,25 @@ namespace ZALNETOR.Tests
             Assert.InRange(left, 0, 10);
             Assert.InRange(center, 80, 110);
             Assert.InRange(right, 170, 199);
+        }
+
+        [Fact]
+        public void DockLabelSitsBesideItsControlAndDragsItAlong()
+        {
+            TWinControl window = Window();
+            var edit = new TWinControl(null) { Parent = window };
+            edit.SetBounds(100, 50, 120, 21);
+            edit.HandleNeeded();
+            var label = new TLMDDockLabel(null) { Parent = window };
+            label.Caption = "Name:";
+            label.FocusControl = edit;
+            Assert.Equal(100 - label.Width - label.Margin, label.Left);
+            Assert.Equal(50, label.Top);
+
+            label.ReflectOwnChanges = true;
+            label.SetBounds(10, 100, label.Width, label.Height);
+            Assert.Equal(10 + label.Width + label.Margin, edit.Left);
+            Assert.Equal(100, edit.Top);
         }
 
         private class InfoLabel : TLMDInformationLabel
