@@ -195,6 +195,39 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void InformationLabelPutsTheColonAfterTheTabItNames()
+        {
+            var label = new InfoLabel { Parent = Window() };
+            label.Info = TLMDInfoType.itCurrentDateTime;
+            label.DateTimeFormat = "yyyy";
+            label.UseStandardCaption = false;
+            label.Caption = "Year";
+            label.InsertTabs = 2;
+            string year = System.DateTime.Now.Year.ToString();
+            label.InsertColon = 2;
+            Assert.Equal("Year\t\t:" + year, label.Shown());
+            label.InsertColon = 3;
+            Assert.Equal("Year\t\t" + year, label.Shown());
+            label.InsertTabs = 0;
+            label.InsertColon = -1;
+            Assert.Equal("Year " + year, label.Shown());
+            label.Destroy();
+        }
+
+        [Fact]
+        public void MessageHintShowsNothingForAHiddenControlButHidesTheMessageShown()
+        {
+            TWinControl button = ControlWithHint();
+            var hint = new TLMDMessageHint(null);
+            hint.ShowMessage("First", 10, 10);
+            Assert.True(hint.IsDisplaying);
+            button.Visible = false;
+            hint.ShowControlMessage(null, button);
+            Assert.False(hint.IsDisplaying);
+            hint.Dispose();
+        }
+
+        [Fact]
         public void ShapeHintShowsAControlsHintInABalloonWhileEnabled()
         {
             TWinControl button = ControlWithHint();
