@@ -6,6 +6,7 @@ using Borland.Vcl.Types;
 using ZALNETOR.Vcl.LMDLImage;
 using ZALNETOR.Vcl.LMDNImage;
 using ZALNETOR.Vcl.ZALNETORCustomFormFill;
+using ZALNETOR.Vcl.ZALNETORFill;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORPanelFill;
 using ZALNETOR.Vcl.ZALNETORProgressFill;
@@ -56,7 +57,7 @@ namespace RuntimeExample
             }
         }
 
-        /// <summary>Part 004: a panel fill, a shadow fill and a form fill painting.</summary>
+        /// <summary>Part 004: a panel fill, a fill with its caption, a shadow fill and a form fill painting.</summary>
         public static void FillsPanelShadowAndForm()
         {
             var form = new TForm(null);
@@ -68,6 +69,16 @@ namespace RuntimeExample
             panel.FillObject.Style = TLMDFillStyle.sfBrush;
             panel.FillObject.Brush.Color = TColor.clRed;
             Console.WriteLine("panel fill paints " + FillsPaint(panel).Canvas.get_Pixels(20, 10));
+
+            var fillControl = new TLMDFill(form) { Parent = form };
+            fillControl.SetBounds(0, 0, 64, 24);
+            fillControl.FillObject.Style = TLMDFillStyle.sfBrush;
+            fillControl.FillObject.Brush.Color = TColor.clLime;
+            fillControl.Caption.Caption = "Fill";
+            TBitmap f = FillsPaint(fillControl);
+            int text = 0;
+            for (int x = 0; x < 64; x++) for (int y = 0; y < 24; y++) if (f.Canvas.get_Pixels(x, y) != TColor.clLime) text++;
+            Console.WriteLine("fill paints " + f.Canvas.get_Pixels(2, 2) + " with its caption over " + text + " pixels");
 
             var shadow = new TLMDShadowFill(form) { Parent = form };
             shadow.SetBounds(0, 0, 8, 8);

@@ -7,6 +7,7 @@ using Xunit;
 using ZALNETOR.Vcl.LMDLImage;
 using ZALNETOR.Vcl.LMDNImage;
 using ZALNETOR.Vcl.ZALNETORCustomFormFill;
+using ZALNETOR.Vcl.ZALNETORFill;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORPanelFill;
 using ZALNETOR.Vcl.ZALNETORProgressFill;
@@ -55,6 +56,7 @@ namespace ZALNETOR.Tests
             TBitmap bmp = PaintOf(bar);
             Assert.Equal(TColor.clRed, bmp.Canvas.get_Pixels(10, 10));
             Assert.Equal(TColor.clYellow, bmp.Canvas.get_Pixels(80, 10));
+            form.Free();
         }
 
         [Fact]
@@ -85,6 +87,28 @@ namespace ZALNETOR.Tests
 
             TBitmap bmp = PaintOf(panel);
             Assert.Equal(TColor.clRed, bmp.Canvas.get_Pixels(20, 10));
+            form.Free();
+        }
+
+        [Fact]
+        public void FillPaintsItsFillObjectWithTheCaptionOnTop()
+        {
+            var form = new TForm(null);
+            var fill = new TLMDFill(form) { Parent = form };
+            fill.SetBounds(0, 0, 64, 24);
+            fill.FillObject.Style = TLMDFillStyle.sfBrush;
+            fill.FillObject.Brush.Color = TColor.clRed;
+            fill.Caption.Caption = "Hi";
+            fill.Caption.Font.Color = TColor.clBlue;
+
+            TBitmap bmp = PaintOf(fill);
+            Assert.Equal(TColor.clRed, bmp.Canvas.get_Pixels(2, 2));
+            int text = 0;
+            for (int x = 0; x < 64; x++)
+                for (int y = 0; y < 24; y++)
+                    if (bmp.Canvas.get_Pixels(x, y) != TColor.clRed) text++;
+            Assert.InRange(text, 1, 64 * 24 / 4);
+            form.Free();
         }
 
         [Fact]
@@ -101,6 +125,7 @@ namespace ZALNETOR.Tests
             Assert.Equal(TColor.clBlue, bmp.Canvas.get_Pixels(1, 2));
             shadow.ShadowColor = TColor.clWhite;
             Assert.Equal(TColor.clBlack, shadow.ShadowColor);
+            form.Free();
         }
 
         [Fact]
@@ -123,6 +148,7 @@ namespace ZALNETOR.Tests
             Assert.Equal(form.ClientRect, painted);
             Assert.Equal(TColor.clRed, bmp.Canvas.get_Pixels(5, 5));
             Assert.Equal(TColor.clYellow, bmp.Canvas.get_Pixels(20, 20));
+            form.Free();
         }
 
         [Fact]
@@ -142,6 +168,7 @@ namespace ZALNETOR.Tests
             TBitmap bmp = PaintOf(image);
             Assert.Equal(TColor.clBlue, bmp.Canvas.get_Pixels(8, 8));
             Assert.Equal(TColor.clWhite, bmp.Canvas.get_Pixels(18, 8));
+            form.Free();
         }
 
         [Fact]
@@ -157,6 +184,7 @@ namespace ZALNETOR.Tests
             Assert.Equal(10, image.Width);
             Assert.Equal(6, image.Height);
             Assert.Equal(TColor.clLime, PaintOf(image).Canvas.get_Pixels(5, 3));
+            form.Free();
         }
 
         [Fact]
@@ -182,6 +210,7 @@ namespace ZALNETOR.Tests
             track.Perform(M.WM_LBUTTONDOWN, 1, (12 << 16) | 20);
             track.Perform(M.WM_LBUTTONUP, 0, (12 << 16) | 20);
             Assert.Equal(8, track.Position);
+            form.Free();
         }
     }
 }
