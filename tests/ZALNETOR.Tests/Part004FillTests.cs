@@ -212,5 +212,23 @@ namespace ZALNETOR.Tests
             Assert.Equal(8, track.Position);
             form.Free();
         }
+
+        [Fact]
+        public void TrackBarKeepsItsRangeAndLetsOnTrackChangeAStep()
+        {
+            var track = new TLMDTrackBar(null);
+            track.Position = 8;
+            track.MaxValue = 6;
+            Assert.Equal(6, track.Position);
+            track.MinValue = 6;
+            Assert.Equal(0, track.MinValue);
+            track.MaxValue = 0;
+            Assert.Equal(6, track.MaxValue);
+            var codes = new System.Collections.Generic.List<Borland.Vcl.StdCtrls.TScrollCode>();
+            track.OnTrack += (object s, Borland.Vcl.StdCtrls.TScrollCode code, ref int pos) => { codes.Add(code); if (code == Borland.Vcl.StdCtrls.TScrollCode.scLineDown) pos = 1; };
+            track.Perform(M.WM_KEYDOWN, 37, 0);
+            Assert.Equal(1, track.Position);
+            Assert.Equal(new[] { Borland.Vcl.StdCtrls.TScrollCode.scLineDown, Borland.Vcl.StdCtrls.TScrollCode.scEndScroll }, codes.ToArray());
+        }
     }
 }
