@@ -9,6 +9,7 @@ using ZALNETOR.Vcl.ZALNETORCustomFormFill;
 using ZALNETOR.Vcl.ZALNETORFill;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORPanelFill;
+using ZALNETOR.Vcl.ZALNETORProgress;
 using ZALNETOR.Vcl.ZALNETORProgressFill;
 using ZALNETOR.Vcl.ZALNETORShadowFill;
 using ZALNETOR.Vcl.ZALNETORTrackBar;
@@ -34,6 +35,27 @@ namespace RuntimeExample
             bmp.Canvas.Brush.Color = color;
             bmp.Canvas.FillRect(new TRect(0, 0, w, h));
             return bmp;
+        }
+
+        /// <summary>Part 004: a progress bar of ten blocks stepping through its range 10..60.</summary>
+        public static void FillsProgress()
+        {
+            var form = new TForm(null);
+            var bar = new TLMDProgress(form) { Parent = form };
+            bar.SetBounds(0, 0, 120, 20);
+            bar.MaxValue = 60;
+            bar.MinValue = 10;
+            bar.SmallBar.BarColor = TColor.clRed;
+            bar.OptionsText = TLMDMeterTextOptions.toNoText;
+            for (int value = 10; value <= 60; value += 10)
+            {
+                bar.UserValue = value;
+                TBitmap bmp = FillsPaint(bar);
+                int blocks = 0;
+                for (int x = 1; x < bmp.Width; x++)
+                    if (bmp.Canvas.get_Pixels(x, 10) == TColor.clRed && bmp.Canvas.get_Pixels(x - 1, 10) != TColor.clRed) blocks++;
+                Console.WriteLine("value " + value + " = " + (int)bar.Position + "%: " + blocks + " of " + bar.SmallBar.BarCount + " blocks lit");
+            }
         }
 
         /// <summary>Part 004: a progress fill stepping through its range 100..300, filling its share of the bar.</summary>

@@ -79,6 +79,14 @@ namespace Borland.Vcl.Menus
     {
         public TPopupMenu() : this(null) { }
         public TPopupMenu(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        public global::Borland.Vcl.Types.TPoint PopupPoint { get; private set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnPopup { get; set; }
+        /// <summary>Shows the menu at the screen point: no menu is shown here (no user to pick an item); the point is kept and OnPopup fires.</summary>
+        public virtual void Popup(int X, int Y)
+        {
+            PopupPoint = new global::Borland.Vcl.Types.TPoint(X, Y);
+            if (OnPopup != null) OnPopup(this);
+        }
     }
 
     public static partial class Unit
@@ -126,5 +134,15 @@ namespace Borland.Vcl.Menus
         private TMenuItem FItems;
         /// <summary>The menu's top item, whose submenu holds the menu's items.</summary>
         public TMenuItem Items { get { if (FItems == null) FItems = new TMenuItem(this); return FItems; } }
+    }
+}
+
+// Members the list editor dialogs use (part 003).
+namespace Borland.Vcl.Menus
+{
+    public partial class TMenuItem
+    {
+        /// <summary>The item shows a check mark.</summary>
+        public bool Checked { get; set; }
     }
 }

@@ -10,6 +10,7 @@ using ZALNETOR.Vcl.ZALNETORCustomFormFill;
 using ZALNETOR.Vcl.ZALNETORFill;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORPanelFill;
+using ZALNETOR.Vcl.ZALNETORProgress;
 using ZALNETOR.Vcl.ZALNETORProgressFill;
 using ZALNETOR.Vcl.ZALNETORShadowFill;
 using ZALNETOR.Vcl.ZALNETORTrackBar;
@@ -36,6 +37,28 @@ namespace ZALNETOR.Tests
             bmp.Canvas.Brush.Color = color;
             bmp.Canvas.FillRect(new TRect(0, 0, w, h));
             return bmp;
+        }
+
+        [Fact]
+        public void ProgressLightsItsShareOfTheBlocks()
+        {
+            var form = new TForm(null);
+            var bar = new TLMDProgress(form) { Parent = form };
+            bar.SetBounds(0, 0, 120, 20);
+            bar.MaxValue = 60;
+            bar.MinValue = 10;
+            bar.UserValue = 30;
+            bar.SmallBar.BarColor = TColor.clRed;
+            bar.Color = TColor.clYellow;
+            bar.OptionsText = TLMDMeterTextOptions.toNoText;
+            Assert.Equal(40, (int)bar.Position);
+
+            TBitmap bmp = PaintOf(bar);
+            int blocks = 0;
+            for (int x = 1; x < bmp.Width; x++)
+                if (bmp.Canvas.get_Pixels(x, 10) == TColor.clRed && bmp.Canvas.get_Pixels(x - 1, 10) != TColor.clRed) blocks++;
+            Assert.Equal(4, blocks);
+            form.Free();
         }
 
         [Fact]
