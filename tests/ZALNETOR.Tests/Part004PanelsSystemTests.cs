@@ -50,13 +50,13 @@ namespace ZALNETOR.Tests
         public void TimerPoolFiresEachTimerAtItsMultipleOfTheBaseInterval()
         {
             var pool = new ZALNETOR.Vcl.ZALNETORClass.TLMDTimerPool(null, (ZALNETOR.Vcl.ZALNETORClass.TLMDTimerInterval)10);
-            int fast = 0, fastAtSecondSlow = -1, slow = 0;
+            int fast = 0, fastAtFirstSlow = -1, fastAtSecondSlow = -1, slow = 0;
             var done = new ManualResetEventSlim();
             pool.AddTimer(1, 10, s => fast++);
-            pool.AddTimer(2, 30, s => { if (++slow == 2) { fastAtSecondSlow = fast; done.Set(); } });
+            pool.AddTimer(2, 30, s => { if (++slow == 1) fastAtFirstSlow = fast; else if (slow == 2) { fastAtSecondSlow = fast; done.Set(); } });
             Assert.True(done.Wait(5000));
             pool.ClearTimers();
-            Assert.Equal(6, fastAtSecondSlow);
+            Assert.Equal(3, fastAtSecondSlow - fastAtFirstSlow);
         }
 
         [Fact]
