@@ -28,18 +28,24 @@ namespace ZALNETOR.Tests
             return w;
         }
 
-        /// <summary>Paints the control on a white bitmap through WM_PAINT; answers the first column with ink.</summary>
-        private static int FirstInkColumn(TLMDLabel label, int width, int height)
+        /// <summary>Paints the control through WM_PAINT on a white bitmap standing in for its window's surface.</summary>
+        private static TBitmap PaintOf(TGraphicControl control, int width, int height)
         {
             var bmp = new TBitmap();
             bmp.Width = width;
             bmp.Height = height;
             bmp.Canvas.Brush.Color = TColor.clWhite;
             bmp.Canvas.FillRect(new TRect(0, 0, width, height));
-            label.Canvas.Handle = bmp.Canvas.Handle;
-            label.Perform(WM_PAINT, 0, 0);
-            for (int x = 0; x < width; x++)
-                for (int y = 0; y < height; y++)
+            control.Canvas.Handle = bmp.Canvas.Handle;
+            control.Perform(WM_PAINT, 0, 0);
+            return bmp;
+        }
+
+        /// <summary>The first column of the painted control with ink on it, from column start on.</summary>
+        private static int FirstInkColumn(TBitmap bmp, int start = 0)
+        {
+            for (int x = start; x < bmp.Width; x++)
+                for (int y = 0; y < bmp.Height; y++)
                     if ((int)bmp.Canvas.get_Pixels(x, y) != 0xFFFFFF) return x;
             return -1;
         }
@@ -66,11 +72,11 @@ namespace ZALNETOR.Tests
             label.SetBounds(0, 0, 200, 30);
             label.Caption = "Hi";
             label.Alignment = TLMDAlignment.agTopLeft;
-            int left = FirstInkColumn(label, 200, 30);
+            int left = FirstInkColumn(PaintOf(label, 200, 30));
             label.Alignment = TLMDAlignment.agTopCenter;
-            int center = FirstInkColumn(label, 200, 30);
+            int center = FirstInkColumn(PaintOf(label, 200, 30));
             label.Alignment = TLMDAlignment.agTopRight;
-            int right = FirstInkColumn(label, 200, 30);
+            int right = FirstInkColumn(PaintOf(label, 200, 30));
             Assert.InRange(left, 0, 10);
             Assert.InRange(center, 80, 110);
             Assert.InRange(right, 170, 199);
@@ -127,12 +133,23 @@ namespace ZALNETOR.Tests
             var label = new TLMDGlyphLabel(null) { Parent = Window() };
             label.Caption = "Open";
             int width = label.Width;
+            // A red square on a lime ground: the lime (the bottom left pixel's colour) is transparent.
+            var glyph = new TBitmap { Width = 24, Height = 24 };
+            glyph.Canvas.Brush.Color = TColor.clLime;
+            glyph.Canvas.FillRect(new TRect(0, 0, 24, 24));
+            glyph.Canvas.Brush.Color = TColor.clRed;
+            glyph.Canvas.FillRect(new TRect(4, 4, 20, 20));
             var images = new TImageList(null) { Width = 24, Height = 24 };
-            images.Add(new TBitmap { Width = 24, Height = 24 }, null);
+            images.Add(glyph, null);
             label.set_ImageList(images);
             label.ImageIndex = 0;
             Assert.Equal(width + 24, label.Width);
             Assert.Equal(24, label.Height);
+
+            TBitmap painted = PaintOf(label, label.Width, label.Height);
+            Assert.Equal(0x0000FF, (int)painted.Canvas.get_Pixels(12, 12));
+            Assert.Equal(0xFFFFFF, (int)painted.Canvas.get_Pixels(1, 1));
+            Assert.InRange(FirstInkColumn(painted, 20), 24, label.Width - 1);
             label.set_ImageList(null);
         }
 
