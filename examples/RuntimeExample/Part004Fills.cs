@@ -6,8 +6,10 @@ using Borland.Vcl.Types;
 using ZALNETOR.Vcl.LMDLImage;
 using ZALNETOR.Vcl.LMDNImage;
 using ZALNETOR.Vcl.ZALNETORCustomFormFill;
+using ZALNETOR.Vcl.ZALNETORFill;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORPanelFill;
+using ZALNETOR.Vcl.ZALNETORProgress;
 using ZALNETOR.Vcl.ZALNETORProgressFill;
 using ZALNETOR.Vcl.ZALNETORShadowFill;
 using ZALNETOR.Vcl.ZALNETORTrackBar;
@@ -35,6 +37,27 @@ namespace RuntimeExample
             return bmp;
         }
 
+        /// <summary>Part 004: a progress bar of ten blocks stepping through its range 10..60.</summary>
+        public static void FillsProgress()
+        {
+            var form = new TForm(null);
+            var bar = new TLMDProgress(form) { Parent = form };
+            bar.SetBounds(0, 0, 120, 20);
+            bar.MaxValue = 60;
+            bar.MinValue = 10;
+            bar.SmallBar.BarColor = TColor.clRed;
+            bar.OptionsText = TLMDMeterTextOptions.toNoText;
+            for (int value = 10; value <= 60; value += 10)
+            {
+                bar.UserValue = value;
+                TBitmap bmp = FillsPaint(bar);
+                int blocks = 0;
+                for (int x = 1; x < bmp.Width; x++)
+                    if (bmp.Canvas.get_Pixels(x, 10) == TColor.clRed && bmp.Canvas.get_Pixels(x - 1, 10) != TColor.clRed) blocks++;
+                Console.WriteLine("value " + value + " = " + (int)bar.Position + "%: " + blocks + " of " + bar.SmallBar.BarCount + " blocks lit");
+            }
+        }
+
         /// <summary>Part 004: a progress fill stepping through its range 100..300, filling its share of the bar.</summary>
         public static void FillsProgressFill()
         {
@@ -56,7 +79,7 @@ namespace RuntimeExample
             }
         }
 
-        /// <summary>Part 004: a panel fill, a shadow fill and a form fill painting.</summary>
+        /// <summary>Part 004: a panel fill, a fill with its caption, a shadow fill and a form fill painting.</summary>
         public static void FillsPanelShadowAndForm()
         {
             var form = new TForm(null);
@@ -68,6 +91,16 @@ namespace RuntimeExample
             panel.FillObject.Style = TLMDFillStyle.sfBrush;
             panel.FillObject.Brush.Color = TColor.clRed;
             Console.WriteLine("panel fill paints " + FillsPaint(panel).Canvas.get_Pixels(20, 10));
+
+            var fillControl = new TLMDFill(form) { Parent = form };
+            fillControl.SetBounds(0, 0, 64, 24);
+            fillControl.FillObject.Style = TLMDFillStyle.sfBrush;
+            fillControl.FillObject.Brush.Color = TColor.clLime;
+            fillControl.Caption.Caption = "Fill";
+            TBitmap f = FillsPaint(fillControl);
+            int text = 0;
+            for (int x = 0; x < 64; x++) for (int y = 0; y < 24; y++) if (f.Canvas.get_Pixels(x, y) != TColor.clLime) text++;
+            Console.WriteLine("fill paints " + f.Canvas.get_Pixels(2, 2) + " with its caption over " + text + " pixels");
 
             var shadow = new TLMDShadowFill(form) { Parent = form };
             shadow.SetBounds(0, 0, 8, 8);
