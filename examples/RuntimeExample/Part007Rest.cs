@@ -2,7 +2,10 @@ using System;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Types;
 using System.IO;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Forms;
 using ZALNETOR.Vcl.LMDHTMLUnit;
+using ZALNETOR.Vcl.ZALNETORApplicationCtrl;
 using ZALNETOR.Vcl.ZALNETORBrowseDlg;
 using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
 using ZALNETOR.Vcl.ZALNETORButtonBase;
@@ -138,6 +141,19 @@ namespace RuntimeExample
             dst.PixelFormat = TPixelFormat.pf24bit;
             effect.DrawCopy(src, dst);
             Console.WriteLine("flipped copy: (0,1) " + dst.Canvas.get_Pixels(0, 1) + ", (2,1) " + dst.Canvas.get_Pixels(2, 1));
+        }
+
+        /// <summary>An application control on a form: once the form is loaded it sets the application's title, hint timing and idle handler.</summary>
+        public static void ApplicationControl()
+        {
+            TApplication app = Borland.Vcl.Forms.Unit.Application;
+            Console.WriteLine("before: title '" + app.Title + "', hint pause " + app.HintPause + " ms");
+            var ctrl = new TLMDApplicationCtrl(null);
+            ctrl.Title = "Ledger";
+            ctrl.HintPause = 1200;
+            ctrl.OnIdle += (object Sender, ref bool Done) => Done = true;
+            TComponentHelper.CallLoaded(ctrl);
+            Console.WriteLine("after loading: title '" + app.Title + "', hint pause " + app.HintPause + " ms, idle handler " + (app.OnIdle != null ? "set" : "none"));
         }
     }
 }

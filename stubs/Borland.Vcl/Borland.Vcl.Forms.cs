@@ -19,6 +19,7 @@ namespace Borland.Vcl.Forms
     /// <summary>The hint a control is about to show; the hint-show handlers change it in place.</summary>
     public partial class THintInfo { public global::Borland.Vcl.Controls.TControl HintControl; public string HintStr; }
     public delegate void TIdleEvent(object Sender, ref bool Done);
+    public delegate void TExceptionEvent(object Sender, global::System.Exception E);
     public delegate void TMessageEvent(ref Borland.Vcl.Windows.tagMSG Msg, ref bool Handled);
     public enum TPosition { poDesigned, poDefault, poDefaultPosOnly, poDefaultSizeOnly, poScreenCenter, poDesktopCenter, poMainFormCenter, poOwnerFormCenter }
     public enum TScrollBarKind { sbHorizontal, sbVertical }
@@ -202,6 +203,20 @@ namespace Borland.Vcl.Forms
     {
         /// <summary>The colour of hint windows.</summary>
         public global::Borland.Vcl.Graphics.TColor HintColor { get; set; } = global::Borland.Vcl.Graphics.TColor.clInfoBk;
+        /// <summary>Hint timing in milliseconds (the VCL's defaults).</summary>
+        public int HintPause { get; set; } = 500;
+        public int HintShortPause { get; set; } = 50;
+        public int HintHidePause { get; set; } = 2500;
+        public bool UpdateFormatSettings { get; set; } = true;
+        public bool UpdateMetricSettings { get; set; } = true;
+        public global::Borland.Vcl.Graphics.TIcon Icon { get; } = new global::Borland.Vcl.Graphics.TIcon();
+        public TExceptionEvent OnException;
+        public TShowHintEvent OnShowHint;
+        public TMessageEvent OnMessage;
+        public global::Borland.Vcl.Classes.THelpEvent OnHelp;
+        public TIdleEvent OnIdle;
+        public global::Borland.Vcl.Classes.TNotifyEvent OnRestore, OnMinimize;
+        public TActionEvent OnActionUpdate, OnActionExecute;
         public TApplication() : this(null) { }
         public TApplication(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
     }

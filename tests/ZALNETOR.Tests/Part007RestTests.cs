@@ -2,7 +2,10 @@ using Borland.Vcl.Graphics;
 using Borland.Vcl.Types;
 using Xunit;
 using System.IO;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Forms;
 using ZALNETOR.Vcl.LMDHTMLUnit;
+using ZALNETOR.Vcl.ZALNETORApplicationCtrl;
 using ZALNETOR.Vcl.ZALNETORBrowseDlg;
 using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
 using ZALNETOR.Vcl.ZALNETORButtonBase;
@@ -210,6 +213,52 @@ namespace ZALNETOR.Tests
             // The effects work on Width-1 x Height-1: columns 0..2 (blue, blue, red) come out mirrored.
             Assert.Equal(TColor.clRed, dst.Canvas.get_Pixels(0, 1));
             Assert.Equal(TColor.clBlue, dst.Canvas.get_Pixels(2, 1));
+        }
+
+        [Fact]
+        public void ApplicationCtrl_PushesItsSettingsAndHandlersOntoTheApplicationWhenLoaded()
+        {
+            TApplication app = Borland.Vcl.Forms.Unit.Application;
+            string title = app.Title;
+            int pause = app.HintPause;
+            TColor hintColor = app.HintColor;
+            string iconFont = Borland.Vcl.Forms.Unit.Screen.IconFont.Name;
+            try
+            {
+                var ctrl = new TLMDApplicationCtrl(null);
+                Assert.Equal(pause, ctrl.HintPause);
+                ctrl.Title = "Ledger";
+                ctrl.HintPause = 1200;
+                ctrl.HintColor = TColor.clAqua;
+                TIdleEvent idle = (object Sender, ref bool Done) => Done = true;
+                ctrl.OnIdle += idle;
+                ctrl.IconFont.Name = "Courier New";
+                TComponentHelper.CallLoaded(ctrl);
+
+                Assert.Equal("Ledger", app.Title);
+                Assert.Equal(1200, app.HintPause);
+                Assert.Equal(TColor.clAqua, app.HintColor);
+                Assert.Same(idle, app.OnIdle);
+                // SystemOptions is empty: the screen's icon font is left as the system gives it.
+                Assert.NotEqual("Courier New", Borland.Vcl.Forms.Unit.Screen.IconFont.Name);
+
+                var second = new TLMDApplicationCtrl(null);
+                second.Title = "";
+                second.SystemOptions = TLMDSystemOptions.soSetIconFont;
+                second.IconFont.Name = "Courier New";
+                TComponentHelper.CallLoaded(second);
+                // An empty title keeps the application's; a flagged font goes to the screen.
+                Assert.Equal("Ledger", app.Title);
+                Assert.Equal("Courier New", Borland.Vcl.Forms.Unit.Screen.IconFont.Name);
+            }
+            finally
+            {
+                app.Title = title;
+                app.HintPause = pause;
+                app.HintColor = hintColor;
+                app.OnIdle = null;
+                Borland.Vcl.Forms.Unit.Screen.IconFont.Name = iconFont;
+            }
         }
     }
 }

@@ -79,15 +79,15 @@ namespace ZALNETOR.Vcl.ZALNETORApplicationCtrl
 		 	// 54 is the packed option set, and it must match the DefaultValue on Options so the
 		 	// designer can tell changed values from stored ones.
 		 	FOptions = (TLMDApplicationOptions)54;
-		 	FLogPrefix = TLMDPathPrefix.opAPPPATH;
+		 	FLogPrefix = TLMDPathPrefix.ppProgram;
 		 	FLogMaxSize = -1;
-		 	FLogAction = TLMDLogAction.opRemove;
+		 	FLogAction = TLMDLogAction.laNone;
 			// Setting this through the property keeps it in step with DefaultValue(3).
 			DlgEffectDelay = 3;
 		 	// 0 is the first TLMDPathPrefix value, which matches DefaultValue(0) on IniPrefix.
 		 	FIniPrefix = 0;
-		 	FRootKey = TLMDRegRootKey.opKeyUser;
-		 	FHTarget = TLMDIniTarget.opMemIni;
+		 	FRootKey = TLMDRegRootKey.rpCurrentUser;
+		 	FHTarget = TLMDIniTarget.itAuto;
 			FCheckBitmap = new TBitmap();
 			FPicture = new TPicture();
 			FIconFont = new TFont();
@@ -118,7 +118,7 @@ namespace ZALNETOR.Vcl.ZALNETORApplicationCtrl
 		 	// This hooks the global edit-mode notification when the component is constructed,
 		 	// including at design time. Only one handler is held, so a later instance takes over
 		 	// the notification.
-		 	ZALNETORApplication.OnEditModeChange = DoEditModeChange;			
+		 	ZALNETORApplication.set_OnEditModeChange(DoEditModeChange);			
 		}
 /// <summary>
 /// This copies the bitmap's contents into the owned bitmap, so the reference held by the caller is
@@ -647,14 +647,14 @@ internal void SetCheckBitmap(TBitmap aValue)
 			  ZALNETORApplication.Ini.Target = FHTarget;
 			  // The global exception hook is installed when exceptions are to be shown or a
 			  // handler is attached. With neither, Application.OnException is left as it was.
-			  if((ZALNETORApplication.Options & TLMDApplicationOptions.opShowExceptions) != 0 || FOnException != null)
+			  if((ZALNETORApplication.Options & TLMDApplicationOptions.aoLogException) != 0 || FOnException != null)
 			   Application.OnException = ZALNETORApplication.HandleException;
 			  if(FOnException != null)
-			   ZALNETORApplication.OnException = FOnException;
+			   ZALNETORApplication.set_OnException(FOnException);
 			  if(FMaxLogSize != null)
-			   ZALNETORApplication.OnMaxLogSize = FMaxLogSize;
+			   ZALNETORApplication.set_OnMaxLogSize(FMaxLogSize);
 			  if(FOnHeaderWrite != null)
-			   ZALNETORApplication.OnHeaderWrite = FOnHeaderWrite;
+			   ZALNETORApplication.set_OnHeaderWrite(FOnHeaderWrite);
 			  // A help file is taken only if it exists on disk as given. Otherwise
 			  // Application.HelpFile keeps just its file name, so a stale directory part from the
 			  // earlier value is dropped.
