@@ -14,6 +14,7 @@ using ZALNETOR.Vcl.ZALNETORGradient;
 using ZALNETOR.Vcl.ZALNETORGlyph;
 using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
 using ZALNETOR.Vcl.ZALNETORGraph;
+using ZALNETOR.Vcl.ZALNETORNativeHint;
 
 namespace RuntimeExample
 {
@@ -154,6 +155,21 @@ namespace RuntimeExample
             ctrl.OnIdle += (object Sender, ref bool Done) => Done = true;
             TComponentHelper.CallLoaded(ctrl);
             Console.WriteLine("after loading: title '" + app.Title + "', hint pause " + app.HintPause + " ms, idle handler " + (app.OnIdle != null ? "set" : "none"));
+        }
+
+        /// <summary>A native hint on a form: once loaded, the application's hints are shown by its tooltip window class.</summary>
+        public static void NativeHint()
+        {
+            Console.WriteLine("hint window class: " + Borland.Vcl.Forms.Unit.HintWindowClass.InstanceType.Name);
+            var hint = new TLMDNativeHint(null);
+            hint.IsBalloon = true;
+            TComponentHelper.CallLoaded(hint);
+            Console.WriteLine("native hint loaded: " + Borland.Vcl.Forms.Unit.HintWindowClass.InstanceType.Name + ", tips up to " + hint.RealMaxWidth() + " px wide (a quarter of the work area)");
+            var window = new TLMDNativeHintWindow(null);
+            window.ActivateHint(new TRect(10, 10, 200, 30), "Saves the file");
+            Console.WriteLine("hint shown (this machine has no common-controls tooltip class, so no tooltip window is made)");
+            hint.Enabled = false;
+            Console.WriteLine("disabled: " + Borland.Vcl.Forms.Unit.HintWindowClass.InstanceType.Name);
         }
     }
 }

@@ -2,7 +2,8 @@
 namespace Borland.Vcl.CommCtrl
 {
     public partial struct tagTCHITTESTINFO { }
-    public partial struct tagTOOLINFOW { }
+    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential, CharSet = global::System.Runtime.InteropServices.CharSet.Unicode)]
+    public partial struct tagTOOLINFOW { public uint cbSize; public uint uFlags; public uint hwnd; public uint uId; public global::Borland.Vcl.Types.TRect rect; public int hInst; public string lpszText; public int lParam; }
 
     public static partial class Unit
     {

@@ -148,6 +148,8 @@ namespace Borland.Vcl.Forms
         public void ProcessMessages() { }
         public void Terminate() { Terminated = true; }
         public void HandleException(object Sender) { }
+        /// <summary>Hides the hint showing (none is, here: no mouse moves over the controls).</summary>
+        public void CancelHint() { }
     }
 
     /// <summary>The screen: its forms and size (this machine's primary screen where there is one).</summary>

@@ -165,6 +165,17 @@ namespace Borland.Vcl.Messages
             try { return (int)global::Borland.Vcl.Windows.Unit.SendMessage(Handle, unchecked((int)Msg), new global::System.IntPtr(WParam), p).ToInt64(); }
             finally { global::System.Runtime.InteropServices.Marshal.FreeHGlobal(p); }
         }
+        /// <summary>Sends Msg with a (boxed) record: the record is copied to native memory for the call and LParam points at it.</summary>
+        public static int SendStructMessage(uint Handle, uint Msg, int WParam, object LParam)
+        {
+            global::System.IntPtr p = global::System.Runtime.InteropServices.Marshal.AllocHGlobal(global::System.Runtime.InteropServices.Marshal.SizeOf(LParam));
+            try
+            {
+                global::System.Runtime.InteropServices.Marshal.StructureToPtr(LParam, p, false);
+                return (int)global::Borland.Vcl.Windows.Unit.SendMessage(Handle, unchecked((int)Msg), new global::System.IntPtr(WParam), p).ToInt64();
+            }
+            finally { global::System.Runtime.InteropServices.Marshal.DestroyStructure(p, LParam.GetType()); global::System.Runtime.InteropServices.Marshal.FreeHGlobal(p); }
+        }
         /// <summary>Sends Msg with a record: the record is copied to native memory for the call and LParam points at it.</summary>
         public static int SendStructMessage<T>(uint Handle, int Msg, int WParam, T LParam) where T : struct
         {

@@ -275,6 +275,24 @@ namespace Borland.Vcl.Windows
             }
         }
 
+        /// <summary>CreateWindowEx with the window name given as a pointer to its text (null: none).</summary>
+        public static uint CreateWindowEx(uint dwExStyle, string lpClassName, global::System.IntPtr lpWindowName, uint dwStyle, int X, int Y, int nWidth, int nHeight, uint hWndParent, uint hMenu, int hInstance, global::System.IntPtr lpParam)
+        {
+            return CreateWindowEx(dwExStyle, lpClassName, lpWindowName == global::System.IntPtr.Zero ? null : global::System.Runtime.InteropServices.Marshal.PtrToStringAuto(lpWindowName), dwStyle, X, Y, nWidth, nHeight, hWndParent, hMenu, hInstance, lpParam);
+        }
+
+        /// <summary>The window whose bounds hold the point (the first made), or 0 where there is none.</summary>
+        public static uint WindowFromPoint(global::Borland.Vcl.Types.TPoint Point)
+        {
+            lock (FWindows)
+            {
+                foreach (global::System.Collections.Generic.KeyValuePair<uint, TStandInWindow> w in FWindows)
+                    if (Point.X >= w.Value.Bounds.Left && Point.X < w.Value.Bounds.Right && Point.Y >= w.Value.Bounds.Top && Point.Y < w.Value.Bounds.Bottom)
+                        return w.Key;
+                return 0;
+            }
+        }
+
         /// <summary>A window with no class of its own (as AllocateHWnd makes) whose messages go to WndProc.</summary>
         internal static uint CreateUtilWindow(TFNWndProc WndProc)
         {
@@ -1061,6 +1079,7 @@ namespace Borland.Vcl.Windows
         public static ushort HiWord(uint L) { return (ushort)(L >> 16); }
         public static ushort LoWord(uint L) { return (ushort)L; }
         public static int MakeLong(int A, int B) { return (ushort)A | ((ushort)B << 16); }
+        public static int MakeLParam(ushort A, ushort B) { return A | (B << 16); }
 
         public static bool InflateRect(ref TRect Rect, int DX, int DY)
         {

@@ -14,6 +14,7 @@ using ZALNETOR.Vcl.ZALNETORGradient;
 using ZALNETOR.Vcl.ZALNETORGlyph;
 using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
 using ZALNETOR.Vcl.ZALNETORGraph;
+using ZALNETOR.Vcl.ZALNETORNativeHint;
 
 namespace ZALNETOR.Tests
 {
@@ -258,6 +259,29 @@ namespace ZALNETOR.Tests
                 app.HintColor = hintColor;
                 app.OnIdle = null;
                 Borland.Vcl.Forms.Unit.Screen.IconFont.Name = iconFont;
+            }
+        }
+
+        [Fact]
+        public void NativeHint_PutsItsHintWindowClassInTheApplicationsPlaceWhileEnabled()
+        {
+            Borland.Delphi.System.TClass before = Borland.Vcl.Forms.Unit.HintWindowClass;
+            var hint = new TLMDNativeHint(null);
+            try
+            {
+                TComponentHelper.CallLoaded(hint);
+                Assert.Equal(typeof(TLMDNativeHintWindow), Borland.Vcl.Forms.Unit.HintWindowClass.InstanceType);
+                // MaxWidth -4: a quarter of the screen's work area.
+                Assert.Equal(Borland.Vcl.Forms.Unit.Screen.WorkAreaWidth / 4, hint.RealMaxWidth());
+                hint.MaxWidth = 300;
+                Assert.Equal(300, hint.RealMaxWidth());
+
+                hint.Enabled = false;
+                Assert.Same(before, Borland.Vcl.Forms.Unit.HintWindowClass);
+            }
+            finally
+            {
+                Borland.Vcl.Forms.Unit.HintWindowClass = before;
             }
         }
     }

@@ -72,7 +72,7 @@ namespace ZALNETOR.Vcl.ZALNETORNativeHint
 			FHideAccelChar = true;
 			// In the designer, a second instance of this class on the same form is rejected.
 			if ((16 & (int)TComponentHelper.get_ComponentState(this)) != 0 && AOwner is TCustomForm && ZALNETORClass.Unit.ZALNETORCheckForSameClass(AOwner, base.ClassType(), true))
-				throw new ELMDOneInstError(TLMDCustomComponent.ClassName((TLMDCustomComponent.MetaClass)(Borland.Delphi.System.Unit.GetMetaClass((object)this) as TLMDBaseHint.MetaClass)), (byte)0);
+				throw new ELMDOneInstError(TObjectHelper.ClassName((object)this), (byte)0);
 		}
 		public virtual void Dispose()
 		{

@@ -18,7 +18,7 @@ namespace ZALNETOR.Vcl.ZALNETORNativeHint
     /// Hint window that shows the hint text through a separate Common Controls tooltip window
     /// instead of painting it itself.
     /// </summary>
-    public class TLMDNativeHintWindow : THintWindow	{
+    public partial class TLMDNativeHintWindow : THintWindow	{
 		internal int FHintWindow;
      
      [MessageMethod(24)]
@@ -94,7 +94,7 @@ namespace ZALNETOR.Vcl.ZALNETORNativeHint
          }
          // The VCL hint window itself is still shown, because hiding it later is what triggers the
          // tooltip's destruction.
-         Borland.Vcl.Windows.Unit.ShowWindow(base.Handle, 4);
+         Borland.Vcl.Windows.Unit.ShowWindow((uint)base.Handle, 4);
 		}
 		static TLMDNativeHintWindow() => RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORNativeHint.Unit).TypeHandle);
 		public TLMDNativeHintWindow(Component AOwner) : base(AOwner)	{
