@@ -2,8 +2,17 @@
 namespace Borland.Vcl.CommCtrl
 {
     public partial struct tagTCHITTESTINFO { }
-    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential, CharSet = global::System.Runtime.InteropServices.CharSet.Unicode)]
-    public partial struct tagTOOLINFOW { public uint cbSize; public uint uFlags; public uint hwnd; public uint uId; public global::Borland.Vcl.Types.TRect rect; public int hInst; public string lpszText; public int lParam; }
+    /// <summary>A tooltip's tool (TOOLINFOW): the fields the project fills.</summary>
+    public partial struct tagTOOLINFOW
+    {
+        public uint cbSize;
+        public uint uFlags;
+        public uint hwnd;
+        public uint uId;
+        public global::Borland.Vcl.Types.TRect Rect;
+        public int hInst;
+        public string lpszText;
+    }
 
     public static partial class Unit
     {

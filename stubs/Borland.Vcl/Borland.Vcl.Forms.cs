@@ -146,10 +146,10 @@ namespace Borland.Vcl.Forms
         public global::System.IntPtr Handle { get; set; }
         public global::Borland.Vcl.Classes.TNotifyEvent OnActivate, OnDeactivate, OnHint;
         public void ProcessMessages() { }
+        /// <summary>Hides the hint being shown; the stand-in application shows none of its own.</summary>
+        public void CancelHint() { }
         public void Terminate() { Terminated = true; }
         public void HandleException(object Sender) { }
-        /// <summary>Hides the hint showing (none is, here: no mouse moves over the controls).</summary>
-        public void CancelHint() { }
     }
 
     /// <summary>The screen: its forms and size (this machine's primary screen where there is one).</summary>
@@ -203,6 +203,12 @@ namespace Borland.Vcl.Forms
 
     public partial class TApplication
     {
+        /// <summary>There is no user here to answer: the box is not shown and the answer is the first button its flags offer
+        /// (IDOK for MB_OK/MB_OKCANCEL, IDABORT, IDYES for MB_YESNO(CANCEL), IDRETRY for MB_RETRYCANCEL).</summary>
+        public int MessageBox(string Text, string Caption, int Flags)
+        {
+            switch (Flags & 0xF) { case 2: return 3; case 3: case 4: return 6; case 5: return 4; default: return 1; }
+        }
         /// <summary>The colour of hint windows.</summary>
         public global::Borland.Vcl.Graphics.TColor HintColor { get; set; } = global::Borland.Vcl.Graphics.TColor.clInfoBk;
         /// <summary>Hint timing in milliseconds (the VCL's defaults).</summary>
