@@ -185,11 +185,11 @@ namespace ZALNETOR.Vcl {
         protected internal TLMDHTMLImageNeededEvent FOnImageNeeded;
         internal TLMDHTMLImageNeededEvent GetOnImageNeeded() {
             TLMDHTMLImageNeededEvent result = default;
-            result = FRender.OnImageNeededEx;
+            result = FRender.get_OnImageNeededEx();
             return result;
         }
         internal void SetOnImageNeeded([global::System.Runtime.InteropServices.InAttribute()] TLMDHTMLImageNeededEvent Value) {
-            FRender.OnImageNeededEx = Value;
+            FRender.set_OnImageNeededEx(Value);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TLMDHTMLImageNeededEvent get_OnImageNeeded() {
@@ -233,7 +233,7 @@ namespace ZALNETOR.Vcl {
         /// </summary>
         protected override void AdjustBounds() {
             int left;
-            System.IntPtr dc;
+            uint dc;
             Borland.Vcl.Types.TRect textRect;
             if (FIsHTML) {
                 if (( ((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & csLoadingFlag) == 0 )) {
@@ -257,15 +257,15 @@ namespace ZALNETOR.Vcl {
                             // Borrows the screen DC only for measuring; Canvas.Handle is reset
                             // before the DC is released so the canvas never keeps a released
                             // handle.
-                            dc = Windows.GetDC(global::System.IntPtr.Zero);
+                            dc = Borland.Vcl.Windows.Unit.GetDC(0);
                             Canvas.Handle = dc;
                             DoDrawText(ref textRect, DT_EXPANDTABS | DT_CALCRECT | ZALNETOR.Vcl.ZALNETORUnicodeCtrls.Unit.WordWraps[WordWrap ? 1 : 0]);
                             if ((int)BorderWidth != 0) {
                                 textRect.Right += ((int)BorderWidth << 1);
                                 textRect.Bottom += ((int)BorderWidth << 1);
                             }
-                            Canvas.Handle = global::System.IntPtr.Zero;
-                            Windows.ReleaseDC(global::System.IntPtr.Zero, dc);
+                            Canvas.Handle = 0;
+                            Borland.Vcl.Windows.Unit.ReleaseDC(0, dc);
                             left = Left;
                             // With right alignment the right edge stays put. Example: Left 50,
                             // Width 200, text width 120 gives a new Left of 130.
@@ -351,7 +351,7 @@ namespace ZALNETOR.Vcl {
             }
         }
         protected internal override void Paint() {
-            System.IntPtr dc;
+            uint dc;
             Borland.Vcl.Types.TRect textRect;
             System.String text = default;
             Borland.Vcl.Graphics.TCanvas canvas;
@@ -387,7 +387,7 @@ namespace ZALNETOR.Vcl {
             else {
                 dc = canvas.Handle;
                 text = Caption;
-                ZALNETOR.Vcl.Units.ZALNETORGraphUtils.LMDDDrawText(dc, Caption, text?.Length ?? 0, ref textRect, unchecked((uint)(flags)));
+                ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextW(dc, Caption, text?.Length ?? 0, ref textRect, unchecked((uint)(flags)));
             }
         }
         protected internal bool EndEllipsis {
@@ -455,7 +455,7 @@ namespace ZALNETOR.Vcl {
             PrepareText();
         }
         static TLMDWideLabel () {
-          global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.Units.ZALNETORUnicodeCtrls).TypeHandle);
+          global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ZALNETOR.Vcl.ZALNETORUnicodeCtrls.Unit).TypeHandle);
         }
         public TLMDWideLabel(System.ComponentModel.Component AOwner) : 
                 base(AOwner) {

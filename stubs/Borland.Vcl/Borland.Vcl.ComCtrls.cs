@@ -60,6 +60,11 @@ namespace Borland.Vcl.ComCtrls
     }
     public partial class TProgressBar : global::Borland.Vcl.Controls.TWinControl
     {
+        private int FMin, FMax = 100, FPosition;
+        /// <summary>The range and the position, kept within the range.</summary>
+        public int Min { get { return FMin; } set { FMin = value; if (FPosition < value) FPosition = value; } }
+        public int Max { get { return FMax; } set { FMax = value; if (FPosition > value) FPosition = value; } }
+        public int Position { get { return FPosition; } set { FPosition = value < FMin ? FMin : value > FMax ? FMax : value; } }
         public TProgressBar() : this(null) { }
         public TProgressBar(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }

@@ -52,6 +52,13 @@ namespace Borland.Vcl.Controls
     public enum TDragState { dsDragEnter, dsDragLeave, dsDragMove }
     public delegate void TEndDragEvent(object Sender, object Target, int X, int Y);
     public delegate void TGetSiteInfoEvent(object Sender, TControl DockClient, ref Borland.Vcl.Types.TRect InfluenceRect, Borland.Vcl.Types.TPoint MousePos, ref bool CanDock);
+    /// <summary>A control's canvas: it knows its control.</summary>
+    public partial class TControlCanvas : global::Borland.Vcl.Graphics.TCanvas
+    {
+        public TControl Control { get; set; }
+        /// <summary>Takes the control's text-drawing flags (reading order): none to take here.</summary>
+        public void UpdateTextFlags() { }
+    }
     public partial class THintWindow : TCustomControl
     {
         /// <summary>Shows the hint text in Rect (the window takes the rectangle and the text).</summary>
@@ -780,7 +787,7 @@ namespace Borland.Vcl.Controls
         private global::Borland.Vcl.Graphics.TCanvas FCanvas;
         public TCustomControl() : this(null) { }
         public TCustomControl(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
-        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
+        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new TControlCanvas { Control = this }; return FCanvas; } }
         protected internal virtual void Paint() { }
     }
 
@@ -790,7 +797,7 @@ namespace Borland.Vcl.Controls
         private global::Borland.Vcl.Graphics.TCanvas FCanvas;
         public TGraphicControl() : this(null) { }
         public TGraphicControl(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
-        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
+        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new TControlCanvas { Control = this }; return FCanvas; } }
         protected internal virtual void Paint() { }
     }
 

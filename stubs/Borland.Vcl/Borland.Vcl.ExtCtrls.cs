@@ -19,6 +19,7 @@ namespace Borland.Vcl.ExtCtrls
     }
     public partial class TCustomPanel : global::Borland.Vcl.Controls.TCustomControl
     {
+        public global::Borland.Vcl.Forms.TBorderStyle BorderStyle { get; set; }
         public TCustomPanel() : this(null) { }
         public TCustomPanel(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
@@ -29,6 +30,9 @@ namespace Borland.Vcl.ExtCtrls
     }
     public partial class TImage : global::Borland.Vcl.Controls.TGraphicControl
     {
+        /// <summary>The picture the image shows.</summary>
+        public global::Borland.Vcl.Graphics.TPicture Picture { get; } = new global::Borland.Vcl.Graphics.TPicture();
+        public bool Transparent { get; set; }
         public TImage() : this(null) { }
         public TImage(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }

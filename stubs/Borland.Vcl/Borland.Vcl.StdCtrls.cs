@@ -6,6 +6,8 @@ namespace Borland.Vcl.StdCtrls
         private bool FDefault;
         /// <summary>The form's default button (the one Enter presses).</summary>
         public bool Default { get { return FDefault; } set { if (FDefault != value) { FDefault = value; SetButtonStyle(value); } } }
+        /// <summary>The form's cancel button (the one Esc presses).</summary>
+        public bool Cancel { get; set; }
         protected internal virtual void SetButtonStyle(bool ADefault) { }
         public TButton() : this(null) { }
         public TButton(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
@@ -29,6 +31,8 @@ namespace Borland.Vcl.StdCtrls
     public enum TComboBoxStyle { csDropDown, csSimple, csDropDownList, csOwnerDrawFixed, csOwnerDrawVariable }
     public partial class TCustomCheckBox : TButtonControl
     {
+        /// <summary>Whether the box is checked.</summary>
+        public bool Checked { get; set; }
         public TCustomCheckBox() : this(null) { }
         public TCustomCheckBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
@@ -200,6 +204,8 @@ namespace Borland.Vcl.StdCtrls
     }
     public partial class TRadioButton : TButtonControl
     {
+        /// <summary>Whether the button is the checked one of its group.</summary>
+        public bool Checked { get; set; }
         public TRadioButton() : this(null) { }
         public TRadioButton(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
@@ -293,6 +299,13 @@ namespace Borland.Vcl.StdCtrls
     }
     public partial class TCustomLabel
     {
+        public bool WordWrap { get; set; }
+        public TTextLayout Layout { get; set; }
+        /// <summary>Draws (or with DT_CALCRECT measures into Rect) the caption on the label's canvas with DrawText's Flags.</summary>
+        protected internal virtual void DoDrawText(ref global::Borland.Vcl.Types.TRect Rect, int Flags)
+        {
+            global::Borland.Vcl.Windows.Unit.DrawText(Canvas.Handle, Caption ?? "", -1, ref Rect, (uint)Flags);
+        }
         public global::Borland.Vcl.Classes.TAlignment Alignment { get; set; }
         public global::Borland.Vcl.Controls.TWinControl FocusControl { get; set; }
         public bool ShowAccelChar { get; set; } = true;

@@ -1130,6 +1130,12 @@ namespace Borland.Vcl.Windows
         public static ushort HiWord(uint L) { return (ushort)(L >> 16); }
         public static ushort LoWord(uint L) { return (ushort)L; }
         public static int MakeLong(int A, int B) { return (ushort)A | ((ushort)B << 16); }
+        public const int IDI_APPLICATION = 32512, IDI_ERROR = 32513, IDI_QUESTION = 32514, IDI_WARNING = 32515, IDI_INFORMATION = 32516;
+        public const uint IMAGE_BITMAP = 0, IMAGE_ICON = 1, LR_COPYDELETEORG = 0x8, LR_SHARED = 0x8000;
+        /// <summary>The system's stock icons: this machine has none (0).</summary>
+        public static uint LoadIcon(int hInstance, int lpIconName) { return 0; }
+        /// <summary>A copy of an icon or bitmap handle at a size: 0 for no image (there are no icon images here).</summary>
+        public static int CopyImage(int hImage, uint uType, int cxDesired, int cyDesired, uint fuFlags) { return 0; }
         public static int MakeLParam(ushort wLow, ushort wHigh) { return MakeLong(wLow, wHigh); }
         /// <summary>The window at a screen point: none on this machine's screen (the stand-in's windows are not on it).</summary>
         public static uint WindowFromPoint(global::Borland.Vcl.Types.TPoint Point) { return 0; }

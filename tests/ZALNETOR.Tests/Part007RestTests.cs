@@ -15,6 +15,7 @@ using ZALNETOR.Vcl.ZALNETORGlyph;
 using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORNativeHint;
+using ZALNETOR.Vcl.ZALNETORTaskDlg;
 
 namespace ZALNETOR.Tests
 {
@@ -283,6 +284,22 @@ namespace ZALNETOR.Tests
             {
                 Borland.Vcl.Forms.Unit.HintWindowClass = before;
             }
+        }
+
+        [Fact]
+        public void TaskDialog_WithoutANativeTaskDialog_GoesToTheBuiltInForm_WhichNeedsItsShieldBitmaps()
+        {
+            // This machine's comctl32 (none) has no TaskDialogIndirect, so Execute builds the built-in form; that
+            // form loads its shield bitmaps (resource LMDBMPX), which the repository does not hold.
+            Assert.False(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TaskDialogIndirect_Available);
+            var dlg = new TLMDTaskDialog(null);
+            dlg.Title = "Backup";
+            dlg.MainInstruction = "Back up now?";
+            dlg.CommonButtons = TLMDTaskDialogCommonButtons.tdcbYes | TLMDTaskDialogCommonButtons.tdcbNo;
+            var e = Assert.Throws<EResNotFound>(() => dlg.Execute(0));
+            Assert.Contains("LMDBMPSHIELD_BIG", e.Message);
+            System.GC.Collect();
+            System.GC.WaitForPendingFinalizers();
         }
     }
 }

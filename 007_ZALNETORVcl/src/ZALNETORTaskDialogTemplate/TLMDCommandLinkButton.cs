@@ -223,7 +223,7 @@ public class TLMDCommandLinkButton : TCustomControl
     // The background is filled with clWindow, and Result = 1 marks it as erased.
     FCanvas.Brush.Color = TColor.clWindow;
     FCanvas.FillRect(ClientRect);
-    Message.Result = 1;
+    Message.Result = (System.IntPtr)1;
   }
 
   internal protected virtual void SetCaption([In][TLMDString] string Value)
@@ -280,7 +280,7 @@ public class TLMDCommandLinkButton : TCustomControl
     TCustomForm frm = Borland.Vcl.Forms.Unit.GetParentForm(this, true);
     if (frm != null)
       if ((int)FModalResult >= 0)
-        frm.ModalResult = FModalResult;
+        frm.ModalResult = (int)FModalResult;
   }
 
   /// <summary>

@@ -64,7 +64,7 @@ public class TLMDProgressBar : TProgressBar
   {
     // With no window yet, nothing is sent. wParam starts or stops the animation, and lParam is the
     // interval from MarqueeSpeed.
-    if (Handle != 0)
+    if (Handle != System.IntPtr.Zero)
       SendMessage(Handle, PBM_SETMARQUEE, FMarquee ? 1 : 0, (int)FMarqueeSpeed);
   }
 

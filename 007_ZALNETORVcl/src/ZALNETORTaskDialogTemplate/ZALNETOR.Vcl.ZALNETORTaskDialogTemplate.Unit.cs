@@ -26,6 +26,7 @@ using ZALNETOR.Vcl.ZALNETORTaskDialog;
 using ZALNETOR.Vcl.ZALNETORStrings;
 using ZALNETOR.Vcl.ZALNETORUnicodeCtrls;
 using ZALNETOR.Vcl.LMDHTMLUnit;
+using TaskDialog_Flags = ZALNETOR.Vcl.ZALNETORTaskDialog.Unit;
 
 namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
 {
@@ -138,7 +139,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
           TempControl.Parent = FButtonPanel;
           // This is only a placeholder. The case below resets ModalResult to 0, so a click never
           // closes the form on its own and TriggerButtonClick decides instead.
-          TempControl.ModalResult = (Borland.Vcl.Controls.TModalResult)(-1);
+          TempControl.ModalResult = (int)(Borland.Vcl.Controls.TModalResult)(-1);
           TempControl.OnClick = new Borland.Vcl.Classes.TNotifyEvent(TriggerButtonClick);
           // The Tag set here is overwritten below with the result id that this button reports
           // through the callback and FResultButton.
@@ -533,19 +534,19 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
     protected internal virtual void TriggerCreated()
     {
       if (HandleAllocated() && FConfig.pfCallback != null)
-        FConfig.pfCallback(Handle, 0x0000, 0, 0, FConfig.lpCallbackData);
+        FConfig.pfCallback((uint)Handle, 0x0000, 0, 0, FConfig.lpCallbackData);
     }
     
     protected internal virtual void TriggerNavigated()
     {
       if (HandleAllocated() && FConfig.pfCallback != null)
-        FConfig.pfCallback(Handle, 1125, 0, 0, FConfig.lpCallbackData);
+        FConfig.pfCallback((uint)Handle, 1125, 0, 0, FConfig.lpCallbackData);
     }
     
     protected internal virtual void TriggerDialogConstructed()
     {
       if (HandleAllocated() && FConfig.pfCallback != null)
-        FConfig.pfCallback(Handle, 0x0007, 0, 0, FConfig.lpCallbackData);
+        FConfig.pfCallback((uint)Handle, 0x0007, 0, 0, FConfig.lpCallbackData);
     }
     
     /// <summary>
@@ -555,7 +556,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
     {
       if (HandleAllocated() && FConfig.pfCallback != null)
       {
-        FConfig.pfCallback(Handle, 0x0006, Convert.ToInt32(((TRadioButton)Sender).Tag), 0, FConfig.lpCallbackData);
+        FConfig.pfCallback((uint)Handle, 0x0006, Convert.ToInt32(((TRadioButton)Sender).Tag), 0, FConfig.lpCallbackData);
       }
     }
     
@@ -575,7 +576,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
       FResultButton = Convert.ToInt32(((Borland.Vcl.Controls.TControl)Sender).Tag);
       if (HandleAllocated() && FConfig.pfCallback != null)
       {
-        DoClose = FConfig.pfCallback(Handle, 0x0002, FResultButton, 0, FConfig.lpCallbackData) != 0;
+        DoClose = FConfig.pfCallback((uint)Handle, 0x0002, FResultButton, 0, FConfig.lpCallbackData) != 0;
       }
       if (!DoClose)
       {
@@ -589,12 +590,12 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
         {
           Borland.Vcl.StdCtrls.TButton TempButton;
           TempButton = Sender as Borland.Vcl.StdCtrls.TButton;
-          TempButton.ModalResult = (Borland.Vcl.Controls.TModalResult)FResultButton;
+          TempButton.ModalResult = (int)(Borland.Vcl.Controls.TModalResult)FResultButton;
         }
         TempForm = Borland.Vcl.Forms.Unit.GetParentForm(Sender as Borland.Vcl.Controls.TControl, true);
         if (TempForm != null)
         {
-          TempForm.ModalResult = (Borland.Vcl.Controls.TModalResult)FResultButton;
+          TempForm.ModalResult = (int)(Borland.Vcl.Controls.TModalResult)FResultButton;
         }
       }
       else
@@ -621,7 +622,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
     protected internal virtual void TriggerTimer(object Sender)
     {
       if (HandleAllocated() && FConfig.pfCallback != null)
-        if (FConfig.pfCallback(Handle, 0x0004, (Int32)(Borland.Vcl.Windows.Unit.GetTickCount() - FTimerCount), 0, FConfig.lpCallbackData) != 0)
+        if (FConfig.pfCallback((uint)Handle, 0x0004, (Int32)(Borland.Vcl.Windows.Unit.GetTickCount() - FTimerCount), 0, FConfig.lpCallbackData) != 0)
           FTimerCount = Borland.Vcl.Windows.Unit.GetTickCount();
     }
     
@@ -632,7 +633,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
     protected internal virtual void TriggerLinkClick(object Sender, [ZALNETOR.Vcl.ZALNETORTypes.TLMDString] string AHref)
     {
       if (HandleAllocated() && FConfig.pfCallback != null)
-        FConfig.pfCallback(Handle, 0x0003, 0, (Int32)Marshal.StringToHGlobalUni(AHref), FConfig.lpCallbackData);
+        FConfig.pfCallback((uint)Handle, 0x0003, 0, (Int32)Marshal.StringToHGlobalUni(AHref), FConfig.lpCallbackData);
     }
     
     /// <summary>
@@ -867,27 +868,27 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
         }
         case 1130:
         {
-          FProgressBar.Position = Message.WParam;
+          FProgressBar.Position = (int)Message.WParam;
           break;
         }
         case 1134:
         {
-          ClickButton(FRadioButtons, Message.WParam);
+          ClickButton(FRadioButtons, (int)Message.WParam);
           break;
         }
         case 1126:
         {
           // Custom buttons are tried first. When the id is not among them, the common buttons are
           // tried.
-          if (!ClickButton(FButtons, Message.WParam))
-            ClickButton(FCommonButtons, Message.WParam);
+          if (!ClickButton(FButtons, (int)Message.WParam))
+            ClickButton(FCommonButtons, (int)Message.WParam);
           break;
         }
         case 1132:
         {
           // WParam selects which text element to replace, and LParam points to the new Unicode
           // string. Both layouts are redone because the text height may change.
-          switch (Message.WParam)
+          switch ((int)Message.WParam)
           {
             case 0x0000:
             {
@@ -916,7 +917,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
         }
         case 1140:
         {
-          switch (Message.WParam)
+          switch ((int)Message.WParam)
           {
             case 0x0000:
             {
@@ -925,7 +926,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
               if (IsSetFlag(TaskDialog_Flags.TDF_USE_HICON_MAIN))
                 FConfig.hMainIcon.hIcon = (UInt32)Message.LParam;
               else
-                FConfig.hMainIcon.pszIcon = Message.LParam;
+                FConfig.hMainIcon.pszIcon = (int)Message.LParam;
               SetupMainIcon();
               break;
             }
@@ -934,7 +935,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
               if (IsSetFlag(TaskDialog_Flags.TDF_USE_HICON_FOOTER))
                 FConfig.hFooterIcon.hIcon = (UInt32)Message.LParam;
               else
-                FConfig.hFooterIcon.pszIcon = Message.LParam;
+                FConfig.hFooterIcon.pszIcon = (int)Message.LParam;
               SetupFooterIcon();
               break;
             }
@@ -944,13 +945,13 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
         }
         case 1136:
         {
-          EnableButton(FRadioButtons, Message.WParam, Message.LParam != 0);
+          EnableButton(FRadioButtons, (int)Message.WParam, (int)Message.LParam != 0);
           break;
         }
         case 1135:
         {
-          if (!EnableButton(FButtons, Message.WParam, Message.LParam != 0))
-            EnableButton(FCommonButtons, Message.WParam, Message.LParam != 0);
+          if (!EnableButton(FButtons, (int)Message.WParam, (int)Message.LParam != 0))
+            EnableButton(FCommonButtons, (int)Message.WParam, (int)Message.LParam != 0);
           break;
         }
         case 1137:
@@ -974,11 +975,11 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
         }
         case 1139:
         {
-          TempControl = GetButtonById(FButtons, Message.WParam);
+          TempControl = GetButtonById(FButtons, (int)Message.WParam);
           // The elevation marker applies only to command links. For push buttons, the message is
           // ignored.
           if (TempControl != null && IsSetFlag((UInt32)(TaskDialog_Flags.TDF_USE_COMMAND_LINKS | TaskDialog_Flags.TDF_USE_COMMAND_LINKS_NO_ICON)))
-            (TempControl as ZALNETOR.Vcl.ZALNETORTaskDialogTemplate.TLMDCommandLinkButton).IsElevationButton = Message.LParam != 0;
+            (TempControl as ZALNETOR.Vcl.ZALNETORTaskDialogTemplate.TLMDCommandLinkButton).IsElevationButton = (int)Message.LParam != 0;
           break;
         }
         case 1154:
@@ -1113,7 +1114,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
       FCollapse.Parent = FButtonPanel;
       // This reads the flags before FConfig is filled in.
       FCollapse.Checked = IsSetFlag(TaskDialog_Flags.TDF_EXPANDED_BY_DEFAULT);
-      FCollapse.set_OnClick(new Borland.Vcl.Classes.TNotifyEvent(TriggerExpandArea));
+      FCollapse.OnClick = new Borland.Vcl.Classes.TNotifyEvent(TriggerExpandArea);
       FFooterPanel = new Borland.Vcl.ExtCtrls.TPanel((System.ComponentModel.Component)this);
       FFooterPanel.Parent = this;
       FFooterPanel.Color = (TColor)Borland.Vcl.Windows.Unit.RGB(240, 240, 240);
@@ -1160,30 +1161,32 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
       {
         try
         {
-          FreeListObjects(FRadioButtons);
-          FreeListObjects(FGarbageList);
-          FreeListObjects(FButtons);
-          FreeListObjects(FCommonButtons);
+          // A constructor that raised (e.g. on a missing resource) leaves later fields unset; as
+          // Delphi's Free, nothing is freed for those.
+          if (FRadioButtons != null) FreeListObjects(FRadioButtons);
+          if (FGarbageList != null) FreeListObjects(FGarbageList);
+          if (FButtons != null) FreeListObjects(FButtons);
+          if (FCommonButtons != null) FreeListObjects(FCommonButtons);
         }
         finally
         {
-          FRadioButtons.Free();
-          FButtons.Free();
-          FCommonButtons.Free();
-          FGarbageList.Free();
+          FRadioButtons?.Free();
+          FButtons?.Free();
+          FCommonButtons?.Free();
+          FGarbageList?.Free();
         }
-        FShieldBmp.Free();
-        FSmallShield.Free();
-        FFooterIcon.Free();
-        FMainIcon.Free();
-        FVerification.Free();
-        FCollapse.Free();
-        FMainInstruction.Free();
-        FProgressBar.Free();
-        FButtonPanel.Free();
-        FFooterPanel.Free();
-        FExpandText.Free();
-        FExpandedInfo.Free();
+        FShieldBmp?.Free();
+        FSmallShield?.Free();
+        FFooterIcon?.Free();
+        FMainIcon?.Free();
+        FVerification?.Free();
+        FCollapse?.Free();
+        FMainInstruction?.Free();
+        FProgressBar?.Free();
+        FButtonPanel?.Free();
+        FFooterPanel?.Free();
+        FExpandText?.Free();
+        FExpandedInfo?.Free();
         base.Destroy();
         Disposed_ = true;
       }

@@ -126,5 +126,15 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
             LTaskDialogList = new TList();
         }
 
+        /// <summary>
+        /// The unit's start: Init makes the list and Finalization is registered to free it (no copy
+        /// runs them; written as the other units start).
+        /// </summary>
+        static Unit()
+        {
+            Borland.Delphi.System.Unit.AddFinalization(new Borland.Delphi.System._FinalizeHandler(Finalization));
+            Init();
+        }
+
     }
 }
