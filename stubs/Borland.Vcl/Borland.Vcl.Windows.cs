@@ -212,6 +212,8 @@ namespace Borland.Vcl.Windows
     /// </summary>
     public static partial class Unit
     {
+        /// <summary>A point from its 16-bit form.</summary>
+        public static global::Borland.Vcl.Types.TPoint SmallPointToPoint(global::Borland.Vcl.Types.TSmallPoint P) { return new global::Borland.Vcl.Types.TPoint(P.X, P.Y); }
         public const int GWL_WNDPROC = -4;
 
         public static uint GetCurrentProcessId() { return (uint)global::System.Diagnostics.Process.GetCurrentProcess().Id; }
@@ -336,6 +338,14 @@ namespace Borland.Vcl.Windows
         private static TStandInWindow WindowOf(uint hWnd)
         {
             lock (FWindows) { TStandInWindow w; return FWindows.TryGetValue(hWnd, out w) ? w : null; }
+        }
+
+        /// <summary>The window's client area (its size, from 0,0); an empty rect and false where there is no such window.</summary>
+        public static global::Borland.Delphi.System.LongBool GetClientRect(uint hWnd, out global::Borland.Vcl.Types.TRect lpRect)
+        {
+            TStandInWindow w = WindowOf(hWnd);
+            lpRect = w != null ? new global::Borland.Vcl.Types.TRect(0, 0, w.Bounds.Right - w.Bounds.Left, w.Bounds.Bottom - w.Bounds.Top) : default(global::Borland.Vcl.Types.TRect);
+            return w != null;
         }
 
         public static global::Borland.Delphi.System.LongBool GetWindowRect(uint hWnd, out global::Borland.Vcl.Types.TRect lpRect)
@@ -463,7 +473,7 @@ namespace Borland.Vcl.Windows
         // into its TBitmap, a memory DC into the bitmap selected into it), with System.Drawing; a DC
         // of no bitmap draws nowhere. Colors are COLORREFs (0x00BBGGRR); system colors are this
         // machine's, as System.Drawing reports them.
-        internal sealed class GdiBrush { public int Color; }
+        internal sealed class GdiBrush { public int Color; public SD.Bitmap Pattern; }
         internal sealed class GdiPen { public int Color; public int Width; }
         internal sealed class GdiFont { public SD.Font Font; public byte Quality; }
         internal sealed class GdiBitmap { public global::Borland.Vcl.Graphics.TBitmap Owner; public SD.Bitmap Pixels; }
@@ -523,6 +533,8 @@ namespace Borland.Vcl.Windows
             return h;
         }
         public static uint GdiNewDC(global::Borland.Vcl.Graphics.TCanvas Canvas) { return GdiAdd(new GdiDC { Canvas = Canvas }); }
+        /// <summary>The pixels a device context draws on, seen from a canvas other than its own (null when it draws on none).</summary>
+        public static SD.Bitmap GdiDCSurface(uint DC, global::Borland.Vcl.Graphics.TCanvas Asker) { GdiDC d = GdiGet<GdiDC>(DC); return d == null || d.Canvas == Asker ? null : d.Pixels; }
 
         public static uint GdiNewBitmap(global::Borland.Vcl.Graphics.TBitmap Bitmap)
         {
@@ -702,6 +714,7 @@ namespace Borland.Vcl.Windows
                             if (monoToColor) S = (S & 0xFF) >= 0x80 ? dd.BkColor : dd.TextColor;
                         }
                         int D = GdiColorRef(dst.GetPixel(dx, dy));
+                        if (pb != null && pb.Pattern != null) P = GdiColorRef(pb.Pattern.GetPixel(dx % pb.Pattern.Width, dy % pb.Pattern.Height));
                         dst.SetPixel(dx, dy, GdiColor(Rop == SRCCOPY ? S : Rop3(Rop, P, S, D)));
                     }
             }
@@ -1391,7 +1404,8 @@ namespace Borland.Vcl.Windows
         {
             GdiBitmap b = GdiGet<GdiBitmap>(Bitmap);
             int c = b == null || b.Pixels == null ? 0 : GdiColorRef(b.Pixels.GetPixel(0, 0));
-            return GdiAdd(new GdiBrush { Color = c });
+            // The brush keeps a copy of the bitmap, repeated from the DC's origin by the blits.
+            return GdiAdd(new GdiBrush { Color = c, Pattern = b == null || b.Pixels == null ? null : (SD.Bitmap)b.Pixels.Clone() });
         }
 
         internal sealed class GdiPalette { public uint[] Entries; }
@@ -1986,6 +2000,7 @@ namespace Borland.Vcl.Windows
         public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { return GetTextMetrics((uint)hdc.ToInt64(), out lptm); }
         public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
+        public static LongBool InvalidateRect(uint hWnd, global::System.IntPtr lpRect, LongBool bErase) { return (LongBool)0; }
         /// <summary>Shows or hides a window's scroll bar; the stand-in's windows have none to change, so it succeeds.</summary>
         public static LongBool ShowScrollBar(global::System.IntPtr hWnd, int wBar, LongBool bShow) { return (LongBool)1; }
 
@@ -2021,6 +2036,9 @@ namespace Borland.Vcl.Windows
         public static global::System.IntPtr SendMessage(global::System.IntPtr hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
         /// <summary>The mouse pointer is the host's: it is not moved or confined here.</summary>
         public static LongBool SetCursorPos(int X, int Y) { return (LongBool)1; }
+        private static uint FCursor;
+        /// <summary>Sets the mouse cursor; returns the one before.</summary>
+        public static uint SetCursor(uint hCursor) { uint old = FCursor; FCursor = hCursor; return old; }
         public static LongBool ClipCursor(ref global::Borland.Vcl.Types.TRect lpRect) { return (LongBool)1; }
         public static LongBool ClipCursor(global::System.IntPtr lpRect) { return (LongBool)1; }
         public static LongBool GetCursorPos(out global::Borland.Vcl.Types.TPoint lpPoint)
@@ -2105,5 +2123,15 @@ namespace Borland.Vcl.Windows
         public const int CBN_SELCHANGE = 1;
         public const int BM_CLICK = 0x00F5;
         public static uint GetSystemDirectoryW(global::System.Text.StringBuilder lpBuffer, uint uSize) { return GetSystemDirectory(lpBuffer, uSize); }
+    }
+}
+
+// Constants the list editor dialogs use (part 003).
+namespace Borland.Vcl.Windows
+{
+    public static partial class Unit
+    {
+        public const int MB_YESNO = 4;
+        public const int IDYES = 6;
     }
 }
