@@ -114,10 +114,8 @@ namespace Borland.Vcl.Controls
     public enum TDragState { dsDragEnter, dsDragLeave, dsDragMove }
     public delegate void TEndDragEvent(object Sender, object Target, int X, int Y);
     public delegate void TGetSiteInfoEvent(object Sender, TControl DockClient, ref Borland.Vcl.Types.TRect InfluenceRect, Borland.Vcl.Types.TPoint MousePos, ref bool CanDock);
-    /// <summary>A control's canvas: it knows its control.</summary>
-    public partial class TControlCanvas : global::Borland.Vcl.Graphics.TCanvas
+    public partial class TControlCanvas
     {
-        public TControl Control { get; set; }
         /// <summary>Takes the control's text-drawing flags (reading order): none to take here.</summary>
         public void UpdateTextFlags() { }
     }

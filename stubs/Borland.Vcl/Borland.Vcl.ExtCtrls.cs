@@ -30,8 +30,6 @@ namespace Borland.Vcl.ExtCtrls
     }
     public partial class TImage : global::Borland.Vcl.Controls.TGraphicControl
     {
-        /// <summary>The picture the image shows.</summary>
-        public global::Borland.Vcl.Graphics.TPicture Picture { get; } = new global::Borland.Vcl.Graphics.TPicture();
         public bool Transparent { get; set; }
         public TImage() : this(null) { }
         public TImage(global::System.ComponentModel.Component AOwner) : base(AOwner) { }

@@ -79,9 +79,6 @@ namespace Borland.Vcl.Forms
         protected internal virtual void Paint() { if (OnPaint != null) OnPaint(this); }
         public TCloseEvent OnClose;
         public TCloseQueryEvent OnCloseQuery;
-        private global::Borland.Vcl.Graphics.TCanvas FCanvas;
-        /// <summary>The form's canvas (its client area).</summary>
-        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Controls.TControlCanvas { Control = this }; return FCanvas; } }
         public TCustomForm() : this(null) { }
         public TCustomForm(global::System.ComponentModel.Component AOwner) : base(AOwner) { Visible = false; Unit.Screen.AddForm(this); }
         /// <summary>CreateNew: a form without a form resource.</summary>

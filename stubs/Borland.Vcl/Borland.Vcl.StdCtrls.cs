@@ -31,8 +31,6 @@ namespace Borland.Vcl.StdCtrls
     public enum TComboBoxStyle { csDropDown, csSimple, csDropDownList, csOwnerDrawFixed, csOwnerDrawVariable }
     public partial class TCustomCheckBox : TButtonControl
     {
-        /// <summary>Whether the box is checked.</summary>
-        public bool Checked { get; set; }
         public TCustomCheckBox() : this(null) { }
         public TCustomCheckBox(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
@@ -299,7 +297,6 @@ namespace Borland.Vcl.StdCtrls
     }
     public partial class TCustomLabel
     {
-        public bool WordWrap { get; set; }
         public TTextLayout Layout { get; set; }
         /// <summary>Draws (or with DT_CALCRECT measures into Rect) the caption on the label's canvas with DrawText's Flags.</summary>
         protected internal virtual void DoDrawText(ref global::Borland.Vcl.Types.TRect Rect, int Flags)
