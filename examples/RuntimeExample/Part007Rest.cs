@@ -15,6 +15,7 @@ using ZALNETOR.Vcl.ZALNETORGlyph;
 using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORNativeHint;
+using ZALNETOR.Vcl.ZALNETORTaskDlg;
 
 namespace RuntimeExample
 {
@@ -170,6 +171,26 @@ namespace RuntimeExample
             Console.WriteLine("hint shown (this machine has no common-controls tooltip class, so no tooltip window is made)");
             hint.Enabled = false;
             Console.WriteLine("disabled: " + Borland.Vcl.Forms.Unit.HintWindowClass.InstanceType.Name);
+        }
+
+        /// <summary>A task dialog built from its settings; on this machine (no native task dialog) Execute goes to the built-in form.</summary>
+        public static void TaskDialog()
+        {
+            var dlg = new TLMDTaskDialog(null);
+            dlg.Title = "Backup";
+            dlg.MainInstruction = "Back up now?";
+            dlg.Content = "The <b>last</b> backup is a week old.";
+            dlg.CommonButtons = TLMDTaskDialogCommonButtons.tdcbYes | TLMDTaskDialogCommonButtons.tdcbNo;
+            Console.WriteLine("native task dialog here: " + ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TaskDialogIndirect_Available);
+            try
+            {
+                bool ok = dlg.Execute(0);
+                Console.WriteLine("Execute: " + ok + ", button " + dlg.ResultButtonId);
+            }
+            catch (EResNotFound e)
+            {
+                Console.WriteLine("the built-in form cannot be made: " + e.Message + " (its bitmap resources are not in the repository)");
+            }
         }
     }
 }
