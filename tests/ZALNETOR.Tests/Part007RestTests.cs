@@ -84,6 +84,28 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void HtmlRender_WithAutoWrap_MovesWholeWordsPastMaxWidthOntoNewLines()
+        {
+            var render = new TLMDHTMLRender();
+            const string text = "one two three four five six seven eight nine ten";
+            render.PrepareText(text, 0, false);
+            Assert.Equal(1, render.Data.LineCount());
+            int unwrapped = render.Data.TextSize.cx;
+
+            render.PrepareText(text, 60, true);
+            Assert.True(render.Data.LineCount() > 1);
+            Assert.True(render.Data.TextSize.cx < unwrapped);
+            // Soft breaks add no text, and no word is cut between lines.
+            Assert.Equal(text, render.AsText());
+            var words = new System.Collections.Generic.HashSet<string>(text.Split(' '));
+            for (int i = 1; i <= render.Data.ItemCount; i++)
+                if (render.Data[i].ItemType == TLMDHTMLItemType.hitChar)
+                    foreach (string w in render.Data[i].Text.Trim().Split(' '))
+                        Assert.Contains(w, words);
+            render.Free();
+        }
+
+        [Fact]
         public void BrowseDialog_IsBuiltFromItsSettings_AndReturnsTheFolderTheUserChose()
         {
             string start = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "p7rest-start")).FullName;
