@@ -55,7 +55,10 @@ namespace Borland.Vcl.Classes
         }
         protected override void Dispose(bool disposing)
         {
-            if (FFreeState == 0) { FFreeState = 1; Destroy(); }
+            // Only an explicit Dispose destroys (as Free does); the garbage collector's finalizer does not,
+            // as in Delphi an object nobody frees is never destroyed (its destructor would run on the
+            // finalizer thread, after the objects it reaches may be gone).
+            if (disposing && FFreeState == 0) { FFreeState = 1; Destroy(); }
             base.Dispose(disposing);
         }
         public void Free() { if (FFreeState == 0) Destroy(); }
