@@ -282,8 +282,6 @@ namespace Borland.Vcl.StdCtrls
     }
     public partial class TButton
     {
-        /// <summary>Whether Esc presses the button (the form's cancel button).</summary>
-        public bool Cancel { get; set; }
         /// <summary>The result a click gives the button's form (mrOk, mrCancel, ...); 0 gives none.</summary>
         public int ModalResult { get; set; }
         /// <summary>A click: the form takes the button's ModalResult, then OnClick.</summary>
