@@ -493,6 +493,18 @@ namespace Borland.Delphi.System
             S = S.Insert(Index - 1, Source);
         }
         public static void __n82cadd7a30a501b551c24b94(string Source, ref string S, int Index) { Insert(Source, ref S, Index); }
+        /// <summary>The one-character string of C.</summary>
+        public static string chr(char C) { return C.ToString(); }
+        /// <summary>Converts a set value held in SrcSize bytes whose bit 0 stands for ordinal SrcLow to one of DstSize bytes
+        /// whose bit 0 stands for DstLow (elements outside the destination are dropped).</summary>
+        public static ulong __n6ffda8d2dab056e496fa4ef9(ulong Value, int SrcSize, int SrcLow, int DstSize, int DstLow)
+        {
+            int shift = SrcLow - DstLow;
+            ulong v = shift >= 0 ? (shift >= 64 ? 0 : Value << shift) : (-shift >= 64 ? 0 : Value >> -shift);
+            return DstSize >= 8 ? v : v & ((1UL << (DstSize * 8)) - 1);
+        }
+        /// <summary>The exception an except block is handling, held while its handler runs (the RTL's AcquireExceptionObject slot).</summary>
+        [global::System.ThreadStatic] public static global::System.Exception oAcquireException;
         public static void __n82cadd7a30a501b551c24b94(char Source, ref string S, int Index) { Insert(Source.ToString(), ref S, Index); }
         public static int get_Length(string S) { return S == null ? 0 : S.Length; }
         public static int get_Length(global::System.Array A) { return A == null ? 0 : A.Length; }

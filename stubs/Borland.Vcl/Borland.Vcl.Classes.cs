@@ -1556,7 +1556,7 @@ namespace Borland.Vcl.Classes
     public partial class TReader
     {
         /// <summary>The metaclass of TReader.</summary>
-        public partial class MetaTReader : global::Borland.Delphi.System.TClass
+        public partial class MetaTReader : global::Borland.Delphi.System.ClassReference
         {
             public MetaTReader() { FInstanceTypeHandle = typeof(TReader).TypeHandle; }
             public static MetaTReader Instance = new MetaTReader();

@@ -428,15 +428,19 @@ namespace Borland.Vcl.Controls
             if ((Keys & 0x10) != 0) s |= global::Borland.Vcl.Classes.TShiftState.ssMiddle;
             return s;
         }
+        /// <summary>Whether the control holds the mouse: taken on a button press (with csCaptureMouse), given back on release.</summary>
+        public bool MouseCapture { get; set; }
         private void DoMouseDown(global::Borland.Vcl.Messages.TWMMouse Message, TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Extra)
         {
             if (Button == TMouseButton.mbLeft) FControlState |= TControlState.csClicked;
+            if ((FControlStyle & TControlStyle.csCaptureMouse) != 0) MouseCapture = true;
             MouseDown(Button, KeysToShiftState(Message.Keys) | Extra, Message.XPos, Message.YPos);
         }
         private void DoMouseUp(global::Borland.Vcl.Messages.TWMMouse Message, TMouseButton Button)
         {
             bool clicked = Button == TMouseButton.mbLeft && (FControlState & TControlState.csClicked) != 0;
             if (Button == TMouseButton.mbLeft) FControlState &= ~TControlState.csClicked;
+            MouseCapture = false;
             if (clicked && (FControlStyle & TControlStyle.csClickEvents) != 0 && global::Borland.Vcl.Types.Unit.PtInRect(ClientRect, new global::Borland.Vcl.Types.TPoint(Message.XPos, Message.YPos))) Click();
             MouseUp(Button, KeysToShiftState(Message.Keys), Message.XPos, Message.YPos);
         }
@@ -905,6 +909,7 @@ namespace Borland.Vcl.Controls
     public static partial class Unit
     {
         public const TCursor crHandPoint = TCursor.crHandPoint;
+        public const TCursor crArrow = TCursor.crArrow;
         /// <summary>The short hint: the part of Hint before "|" (all of it where there is none).</summary>
         public static string GetShortHint(string Hint)
         {

@@ -93,5 +93,14 @@ namespace Borland.Vcl.Dialogs
         public global::Borland.Vcl.Graphics.TColor Color { get; set; }
         /// <summary>The custom colours, as lines "ColorA=hex" ... "ColorP=hex".</summary>
         public global::Borland.Vcl.Classes.TStrings CustomColors { get { if (FCustomColors == null) FCustomColors = new global::Borland.Vcl.Classes.TStringList(); return FCustomColors; } set { CustomColors.Assign(value); } }
+        public TColorDialogOptions Options { get; set; }
+        /// <summary>True when a colour was chosen: the OnShow handler (the user's part) set Color to another colour.</summary>
+        public override bool Execute()
+        {
+            global::Borland.Vcl.Graphics.TColor before = Color;
+            DoShow();
+            DoClose();
+            return Color != before;
+        }
     }
 }

@@ -181,6 +181,8 @@ namespace Borland.Vcl.Graphics
         public void FrameRect(global::Borland.Vcl.Types.TRect Rect) { uint dc = DC(); global::Borland.Vcl.Windows.Unit.FrameRect(dc, ref Rect, FBrush.Handle); Changed(); }
         public void Rectangle(int X1, int Y1, int X2, int Y2) { global::Borland.Vcl.Windows.Unit.Rectangle(DC(), X1, Y1, X2, Y2); Changed(); }
         public void Rectangle(global::Borland.Vcl.Types.TRect Rect) { Rectangle(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
+        /// <summary>Fills the area around (X, Y) bounded by (fsBorder) or made of (fsSurface) Color with the brush: plain here, the canvas only notes the change.</summary>
+        public void FloodFill(int X, int Y, TColor Color, TFillStyle FillStyle) { Changed(); }
         public void RoundRect(int X1, int Y1, int X2, int Y2, int X3, int Y3) { global::Borland.Vcl.Windows.Unit.Rectangle(DC(), X1, Y1, X2, Y2); Changed(); }
         public void Ellipse(int X1, int Y1, int X2, int Y2) { global::Borland.Vcl.Windows.Unit.Ellipse(DC(), X1, Y1, X2, Y2); Changed(); }
         public void Ellipse(global::Borland.Vcl.Types.TRect Rect) { Ellipse(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
@@ -247,8 +249,10 @@ namespace Borland.Vcl.Graphics
     }
 
     /// <summary>The base of pictures: size, emptiness, transparency, streaming and OnChange.</summary>
-    public partial class TGraphic : global::Borland.Vcl.Classes.TPersistent
+    public partial class TGraphic : global::Borland.Vcl.Classes.TPersistent, global::System.IDisposable
     {
+        /// <summary>A using block frees the graphic at its end.</summary>
+        public void Dispose() { Free(); }
         protected int FWidth, FHeight;
         private bool FTransparent, FModified;
         public global::Borland.Vcl.Classes.TNotifyEvent OnChange;

@@ -872,6 +872,31 @@ namespace Borland.Vcl.Windows
 
         public static uint CreateRectRgn(int X1, int Y1, int X2, int Y2) { return GdiAdd(new GdiRegion { Rect = SD.Rectangle.FromLTRB(X1, Y1, X2, Y2) }); }
         public static uint CreateRectRgnIndirect(ref TRect Rect) { return CreateRectRgn(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
+        /// <summary>A polygon region, kept as the points' bounding rectangle like the other regions here.</summary>
+        public static uint CreatePolygonRgn(global::Borland.Vcl.Types.TPoint[] Points, int Count, int FillMode)
+        {
+            int l = int.MaxValue, t = int.MaxValue, r = int.MinValue, b = int.MinValue;
+            for (int i = 0; i < Count && i < Points.Length; i++) { l = global::System.Math.Min(l, Points[i].X); t = global::System.Math.Min(t, Points[i].Y); r = global::System.Math.Max(r, Points[i].X); b = global::System.Math.Max(b, Points[i].Y); }
+            return Count <= 0 ? CreateRectRgn(0, 0, 0, 0) : CreateRectRgn(l, t, r, b);
+        }
+        public static int OffsetRgn(uint Rgn, int XOffset, int YOffset)
+        {
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            if (g == null) return 0;
+            g.Rect.Offset(XOffset, YOffset);
+            return g.Rect.IsEmpty ? 1 : 2;
+        }
+        public static global::Borland.Delphi.System.LongBool PtInRegion(uint Rgn, int X, int Y)
+        {
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            return (global::Borland.Delphi.System.LongBool)(g != null && g.Rect.Contains(X, Y) ? 1 : 0);
+        }
+        public static int GetRgnBox(uint Rgn, out TRect lprc)
+        {
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            lprc = g == null ? new TRect() : new TRect(g.Rect.Left, g.Rect.Top, g.Rect.Right, g.Rect.Bottom);
+            return g == null ? 0 : (g.Rect.IsEmpty ? 1 : 2);
+        }
 
         public const int RGN_DIFF = 4;
 
@@ -1431,7 +1456,12 @@ namespace Borland.Vcl.Windows
         public const int WS_BORDER = 0x00800000, WS_EX_CLIENTEDGE = 0x00000200;
         public const int WS_EX_TOOLWINDOW = 0x00000080;
         public const int SWP_NOACTIVATE = 0x10, SWP_SHOWWINDOW = 0x40;
-        public const int VK_RETURN = 0x0D, VK_ESCAPE = 0x1B, VK_UP = 0x26, VK_DOWN = 0x28;
+        public const int VK_BACK = 0x08, VK_RETURN = 0x0D, VK_ESCAPE = 0x1B, VK_END = 0x23, VK_HOME = 0x24, VK_LEFT = 0x25, VK_UP = 0x26, VK_RIGHT = 0x27, VK_DOWN = 0x28, VK_DELETE = 0x2E;
+        /// <summary>Character classes by this runtime's Unicode tables.</summary>
+        public static LongBool IsCharAlpha(char ch) { return (LongBool)(char.IsLetter(ch) ? 1 : 0); }
+        public static LongBool IsCharAlphaNumeric(char ch) { return (LongBool)(char.IsLetterOrDigit(ch) ? 1 : 0); }
+        public static LongBool IsCharUpper(char ch) { return (LongBool)(char.IsUpper(ch) ? 1 : 0); }
+        public static LongBool IsCharLower(char ch) { return (LongBool)(char.IsLower(ch) ? 1 : 0); }
 
         // The system caret (plain): one per thread in Win32, here one for the process, keeping its owner window,
         // size, position, show count and blink time.

@@ -122,20 +122,20 @@ namespace ZALNETOR.Vcl.ZALNETORColorEdit
 
         // OnBeforeBrowse runs after options, custom colors and the start color are set, so a
         // handler can override any of them.
-        if ( OnBeforeBrowse != null )
-          OnBeforeBrowse.Invoke( ColorDialog );
+        if (get_OnBeforeBrowse() != null)
+          get_OnBeforeBrowse()(ColorDialog);
 
         if ( ColorDialog.Execute() ) 
         { 
           // Text changes only when the dialog is confirmed; OnDlgChange fires only in that case,
           // while OnBrowse fires either way.
           Text = (string)Borland.Vcl.Graphics.Unit.ColorToString(ColorDialog.Color);
-          if ( OnDlgChange != null )
-            OnDlgChange.Invoke( this );
+          if (get_OnDlgChange() != null)
+            get_OnDlgChange()(this);
         };
 
-        if ( OnBrowse != null )
-          OnBrowse.Invoke( (TCommonDialog) ColorDialog );
+        if (get_OnBrowse() != null)
+          get_OnBrowse()((TCommonDialog) ColorDialog);
 
       } finally { ColorDialog.Free(); };
     }

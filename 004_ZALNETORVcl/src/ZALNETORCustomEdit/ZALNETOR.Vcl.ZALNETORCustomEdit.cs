@@ -153,7 +153,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 		[MessageMethod(EM_GETPASSWORDCHAR)]
 		public virtual void EMGETPASSWORDCHAR(ref TMessage Message)
 		{
-			Message.Result = FPasswordChar;
+			Message.Result = (IntPtr)FPasswordChar;
 		}
 
 		[MessageMethod(EM_SETPASSWORDCHAR)]
@@ -425,25 +425,25 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 					// shadow and light layers of the text.
 					switch (Font3D.Style)
 					{
-						case TLMDThreeDStyle.tsParentFont:
+						case TLMDThreeDStyle.tdShadow:
 							j = Font3D.ShadowDepth;
 							break;
-						case TLMDThreeDStyle.tsLight:
+						case TLMDThreeDStyle.tdSunken:
 							j = Font3D.LightDepth;
 							break;
-						case TLMDThreeDStyle.tsLoweredMore:
-						case TLMDThreeDStyle.tsRaisedMore:
+						case TLMDThreeDStyle.tdSunkenShadow:
+						case TLMDThreeDStyle.tdRaisedShadow:
 							j = Font3D.LightDepth;
 							l = Font3D.ShadowDepth;
 							break;
 						case TLMDThreeDStyle.tdRaised:
 							l = Font3D.LightDepth;
 							break;
-						case TLMDThreeDStyle.tsLowered:
+						case TLMDThreeDStyle.tdPColorSunken:
 							j = Font3D.ShadowDepth;
 							l = Font3D.LightDepth;
 							break;
-						case TLMDThreeDStyle.tsNormal:
+						case TLMDThreeDStyle.tdNone:
 							break;
 					}
 
@@ -455,10 +455,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 					r = x.Top + RowHeight(FSpecialText) + j + l;
 					if (r > FTextRect.Bottom) r = FTextRect.Bottom;
 					bool shiftRect = false;
-					if (Font3D.Style == TLMDThreeDStyle.tsRaisedMore)
+					if (Font3D.Style == TLMDThreeDStyle.tdRaisedShadow)
 					{
 						TLMDThreeDOrientation by = Font3D.Orientation;
-						shiftRect = by != TLMDThreeDOrientation.toRightTop && by != TLMDThreeDOrientation.toRightBottom;
+						shiftRect = by != TLMDThreeDOrientation.toTopRight && by != TLMDThreeDOrientation.toBottomRight;
 					}
 
 					if (shiftRect)
@@ -501,7 +501,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 			if (FAutoSize)
 			{
 				int b;
-				if (Bevel.Mode == TLMDBevelMode.bmFlat)
+				if (Bevel.Mode == TLMDBevelMode.bmWindows)
 					b = 5 + 5 * RowHeight("Qp") / 4;
 				else 
 					b = (Bevel.BevelExtend << 1) + 5 * RowHeight("Qp") / 4;
@@ -572,11 +572,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 				switch (Font3D.Style)
 				{
 					case TLMDThreeDStyle.tdRaised:
-					case TLMDThreeDStyle.tsLowered:
+					case TLMDThreeDStyle.tdPColorSunken:
 						c += Font3D.ShadowDepth;
 						break;
-					case TLMDThreeDStyle.tsLight:
-					case TLMDThreeDStyle.tsLoweredMore:
+					case TLMDThreeDStyle.tdSunken:
+					case TLMDThreeDStyle.tdSunkenShadow:
 						c += Font3D.LightDepth;
 						break;
 				}
@@ -592,11 +592,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 
 				switch (Font3D.Style)
 				{
-					case TLMDThreeDStyle.tsParentFont:
-					case TLMDThreeDStyle.tsRaisedMore:
+					case TLMDThreeDStyle.tdShadow:
+					case TLMDThreeDStyle.tdRaisedShadow:
 					{
 						TLMDThreeDOrientation l = Font3D.Orientation;
-						if (l == TLMDThreeDOrientation.toLeftTop || l == TLMDThreeDOrientation.toLeftBottom)
+						if (l == TLMDThreeDOrientation.toTopLeft || l == TLMDThreeDOrientation.toBottomLeft)
 							b += Font3D.ShadowDepth;
 						break;
 					}
@@ -631,11 +631,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 
 				switch (Font3D.Style)
 				{
-					case TLMDThreeDStyle.tsParentFont:
-					case TLMDThreeDStyle.tsRaisedMore:
+					case TLMDThreeDStyle.tdShadow:
+					case TLMDThreeDStyle.tdRaisedShadow:
 					{
 						TLMDThreeDOrientation w = Font3D.Orientation;
-						if (w == TLMDThreeDOrientation.toLeftTop || w == TLMDThreeDOrientation.toLeftBottom)
+						if (w == TLMDThreeDOrientation.toTopLeft || w == TLMDThreeDOrientation.toBottomLeft)
 							b += Font3D.ShadowDepth;
 						break;
 					}
@@ -710,7 +710,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 			// makes changes to it trigger a relayout.
 			FCustomButtons = new TLMDSpecialButtons(this, true);
 			FCustomButtonWidth = 16;
-			FCustomButtonStyle = TLMDUserButtonStyle.uDownArrow;
+			FCustomButtonStyle = TLMDUserButtonStyle.ubsCombo;
 		}
 
 		public override void Destroy()
@@ -750,7 +750,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 					FCustomButtons[b].Btn.Style = FCustomButtonStyle;
 					// With a flat bevel and no XP styling, buttons start at y 0. Otherwise they
 					// start at the top of the paint rect, so they sit inside the border.
-					if (Bevel.Mode != TLMDBevelMode.bmFlat || UseXP)
+					if (Bevel.Mode != TLMDBevelMode.bmWindows || UseXP)
 						FCustomButtons[b].Btn.Top = FPaintRect.Top;
 					else 
 						FCustomButtons[b].Btn.Top = 0;

@@ -144,14 +144,6 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
         fsCheckSystemGradient = 6    /* TLMDFormStyleOption */
     }
 }
-namespace ZALNETOR.Vcl.ZALNETORCurrencySettings
-{
-    public enum TLMDCurrencyMode : byte
-    {
-        cmSystem = 0,
-        cmUser = 1
-    }
-}
 namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
 {
     /// <summary>
@@ -398,15 +390,6 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
     /// Setting Cancel to true stops the item editor from showing for Index.
     /// </summary>
     public delegate void TLMDListBoxEditShowEvent(object Sender, int Index, ref bool Cancel);
-}
-namespace ZALNETOR.Vcl.ZALNETORDateFormat
-{
-    public enum TLMDDateFormats : byte
-    {
-        dfShortSystem = 0,
-        dfLongSystem = 1,
-        dfCustom = 2
-    }
 }
 namespace ZALNETOR.Vcl.ZALNETORCustomProgress
 {

@@ -56,7 +56,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// template's literals and blanks, so any earlier input is lost.
 		/// </summary>
 		internal void SetMask(string aValue) {
-			if (Traits.@is(aValue, FMask) != 0) {
+			if (Traits.CompareStr(aValue, FMask) != 0) {
 				FMask = aValue;
 				if(FMaskType == TLMDMaskType.meMask) Text = literalChars();
 			}
@@ -107,7 +107,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 							FUserSelect = false;
 							// An empty text starts from today's date. Unparseable text raises a
 							// validation error and is then replaced with today's date.
-							if (Traits.@is(Text, "") != 0) f = FDateSet.StrToDate(Text);
+							if (Traits.CompareStr(Text, "") != 0) f = FDateSet.StrToDate(Text);
 							else f = Borland.Vcl.SysUtils.Unit.Date();
 							Text = FDateSet.DateToStr(f);
 						}
@@ -129,7 +129,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 						try {
 							// Existing text is only checked by parsing, not reformatted. Empty
 							// text is filled with the current time.
-							if (Traits.@is(Text, "") != 0) 
+							if (Traits.CompareStr(Text, "") != 0) 
 								Borland.Vcl.SysUtils.Unit.StrToTime(Text);
 							else Text = Borland.Vcl.SysUtils.Unit.TimeToStr(Borland.Vcl.SysUtils.Unit.Time());
 						}
@@ -314,9 +314,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		internal void ReadData(TReader Reader) {
 			double b = Reader.ReadFloat();
 			string c =
-				ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORGetPropertyEx(Reader, (ClassRef) TReader.MetaTReader.Instance, "PropName") as string;
-			if (Traits.@is(c, "Value") != 0) {
-				if (Traits.@is(c, "DateTime") != 0) return;
+				ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORGetPropertyEx(Reader, TReader.MetaTReader.Instance, "PropName") as string;
+			if (Traits.CompareStr(c, "Value") != 0) {
+				if (Traits.CompareStr(c, "DateTime") != 0) return;
 				TLMDMaskType f = FMaskType;
 				if ((byte) f < 6u || (byte) f >= 8u) return;
 			}
@@ -678,7 +678,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 			base.WMSetFocus(ref Message);
 			switch (FMaskType) {
 				case TLMDMaskType.meDate: {
-					if (Traits.@is(Text, "") != 0) {
+					if (Traits.CompareStr(Text, "") != 0) {
 						TDateTime b = FDateSet.StrToDate(Text);
 						Text = FDateSet.GetDTEditString(b);
 					}
@@ -709,21 +709,21 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 			if ((byte) h >= 2u && (byte) h < 5u) j = 1;
 			else j = 0;
 			c = j != 0;
-			if (c && Traits.@is(FText, "") != 0) {
+			if (c && Traits.CompareStr(FText, "") != 0) {
 				string i = FText;
 				b = i?.Length ?? 0;
 				for ( ;
 				      Traits.Pos(Traits.chr(FText[b - 1]),
 
-					      Traits.copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1, (int) FNumberBase)) != 0 && b > 1;
+					      Traits.Copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1, (int) FNumberBase)) != 0 && b > 1;
 				      b--)
 					;
 				if (Traits.Pos(Traits.chr(FText[b - 1]),
 
-					    Traits.copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1, (int) FNumberBase)) ==
+					    Traits.Copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1, (int) FNumberBase)) ==
 
 				    0 && b > 1)
-					Traits.insert(ref FText, b - 1, FDecimalDelim);
+					Traits.Insert(FDecimalDelim.ToString(), ref FText, b - 1);
 			}
 			if (FMaskType == TLMDMaskType.meMask) Text = literalChars();
 			if (FMaskType == TLMDMaskType.meDate) FUserSelect = false;
@@ -753,50 +753,50 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// </summary>
 		protected internal override void HandleInsertText(int at, ref string aValue) {
 			base.HandleInsertText(at, ref aValue);
-			if (Traits.@is(aValue, "") != 0) {
+			if (Traits.CompareStr(aValue, "") != 0) {
 				string b = aValue;
 				switch (FMaskType) {
 					case TLMDMaskType.meInteger: {
 						// A second minus sign is rejected while the text already starts with '-',
 						// unless the selection covers that sign.
 						if (b[0] == '-') {
-							Traits.delete(ref b, 1, 1);
-							if (Traits.@is(FText, "") != 0 && FText[0] == '-' &&
+							Traits.Delete(ref b, 1, 1);
+							if (Traits.CompareStr(FText, "") != 0 && FText[0] == '-' &&
 							    (FSelStart != 1 || SelLength == 0))
 								aValue = "";
 						}
 						// Strips valid digits for the base from the front. Anything left over
 						// means the insert contained an invalid character.
-						while (Traits.@is(b, "") != 0 && Traits.Pos(Traits.chr(Traits.UpCase(b[0])),
+						while (Traits.CompareStr(b, "") != 0 && Traits.Pos(Traits.chr(Traits.UpCase(b[0])),
 
-							       Traits.copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1,
+							       Traits.Copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1,
 								       (int) FNumberBase)) != 0)
-							Traits.delete(ref b, 1, 1);
-						if (Traits.@is(b, "") != 0) aValue = "";
+							Traits.Delete(ref b, 1, 1);
+						if (Traits.CompareStr(b, "") != 0) aValue = "";
 						break;
 					}
 					case TLMDMaskType.meWord: {
-						while (Traits.@is(b, "") != 0 && Traits.Pos(Traits.chr(Traits.UpCase(b[0])),
+						while (Traits.CompareStr(b, "") != 0 && Traits.Pos(Traits.chr(Traits.UpCase(b[0])),
 
-							       Traits.copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1,
+							       Traits.Copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1,
 								       (int) FNumberBase)) != 0)
-							Traits.delete(ref b, 1, 1);
-						if (Traits.@is(b, "") != 0) aValue = "";
+							Traits.Delete(ref b, 1, 1);
+						if (Traits.CompareStr(b, "") != 0) aValue = "";
 						break;
 					}
 					case TLMDMaskType.meFloat: {
-						while (Traits.@is(b, "") != 0) {
+						while (Traits.CompareStr(b, "") != 0) {
 							AnsiChar f = (AnsiChar) (byte) b[0];
 							if (f == (AnsiChar) '-' || (b[0] == FDecimalDelim ||
 
 								    Traits.Pos(Traits.chr(Traits.UpCase(b[0])),
 
-									    Traits.copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1,
+									    Traits.Copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1,
 										    (int) FNumberBase)) != 0))
-								Traits.delete(ref b, 1, 1);
+								Traits.Delete(ref b, 1, 1);
 							else break;
 						}
-						if (Traits.@is(b, "") != 0) aValue = "";
+						if (Traits.CompareStr(b, "") != 0) aValue = "";
 						// A '-' is allowed only as the first inserted character and only at the
 						// start of the text.
 						if (Traits.Pos("-", aValue) != 0 && Traits.Pos("-", aValue) != 1) aValue = "";
@@ -837,7 +837,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// </summary>
 		protected internal override void HandleReplaceText(int at, string aValue) {
 			FOldText = FText;
-			if (FMaskType == TLMDMaskType.meCurrency && Traits.@is(aValue, "") != 0 &&
+			if (FMaskType == TLMDMaskType.meCurrency && Traits.CompareStr(aValue, "") != 0 &&
 			    at <= Traits.Pos(Traits.chr(FDecimalDelim), FText) && aValue[0] == FCurSet.Symbol[0]) {
 				FCurrentChar = FCurSet.firstDigitPos((Currency) AsCurrency()) + (FCurSet.Symbol?.Length ?? 0) - 1;
 				SelStart = FCurrentChar;
@@ -890,7 +890,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 						// While loading with empty text, nothing is done so streamed values are
 						// not overwritten.
 						if ((TComponentHelper.get_ComponentState(this) & TComponentState.csLoading) != 0 &&
-						    Traits.@is(Text, "") == 0) {
+						    Traits.CompareStr(Text, "") == 0) {
 							Traits.oAcquireException = null;
 							return;
 						}
@@ -931,7 +931,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					// Rewrites the text only when the canonical form differs, which avoids
 					// recursion through the Text setter. FMinus keeps a lone '-' while the amount
 					// is still zero.
-					if (Traits.@is(FText, LimitToMaxLength(this, this.FCurSet.toStr((Currency) b, FMinus))) != 0) {
+					if (Traits.CompareStr(FText, LimitToMaxLength(this, this.FCurSet.toStr((Currency) b, FMinus))) != 0) {
 						b = AsCurrency();
 						try {
 							FText = FCurSet.toStr((Currency) b, FMinus);
@@ -953,7 +953,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 				case TLMDMaskType.meInteger: {
 					// Empty input becomes "0". A leading '-' typed by the user is kept even when
 					// the value is zero, so the next digits come out negative.
-					if (Traits.@is(GetPureText(), "") == 0) SetTextWithSuffix("0");
+					if (Traits.CompareStr(GetPureText(), "") == 0) SetTextWithSuffix("0");
 					else {
 						string x = FText;
 						if (x?.Length >= 1) l = Traits.chr(FText[0]);
@@ -975,7 +975,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					else c = TFloatFormat.ffFixed;
 					r = Unit.ZALNETORFloatToStrF(b, c, (byte) FNumberBase, Decimals,
 						Decimals);
-					if (Traits.@is(FText, LimitToMaxLength(this, r)) != 0) {
+					if (Traits.CompareStr(FText, LimitToMaxLength(this, r)) != 0) {
 						try {
 							string y = FText;
 							if (y?.Length >= 1) l = Traits.chr(FText[0]);
@@ -1036,7 +1036,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 			string i;
 			switch (KeyCode) {
 				case (ushort) Borland.Vcl.Windows.Unit.VK_DELETE: {
-					if (Traits.@is(GetSuffix(), "") != 0) {
+					if (Traits.CompareStr(GetSuffix(), "") != 0) {
 						// Keeps deletions out of the suffix. A selection reaching into it is
 						// trimmed back to the end of the value, and a bare caret inside it does
 						// nothing.
@@ -1109,7 +1109,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					break;
 				}
 				case (ushort) Borland.Vcl.Windows.Unit.VK_BACK: {
-					if (Traits.@is(GetSuffix(), "") != 0) {
+					if (Traits.CompareStr(GetSuffix(), "") != 0) {
 						int rc = SelStart + SelLength;
 						string at = FText;
 						int tb = at?.Length ?? 0;
@@ -1137,7 +1137,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 							break;
 						}
 						case TLMDMaskType.meMask: {
-							if (Traits.@is(Text, "") != 0) {
+							if (Traits.CompareStr(Text, "") != 0) {
 								b = SelLength;
 								// With no selection, Backspace clears the position before the
 								// caret.
@@ -1304,12 +1304,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					// Deleting a single digit before the decimal delimiter when no significant
 					// digit precedes it writes "0" instead, so the integer part never becomes
 					// empty.
-					if (Traits.@is(textToInsert, "") == 0 && SelLength == 1) {
+					if (Traits.CompareStr(textToInsert, "") == 0 && SelLength == 1) {
 						int by = SelStart + SelLength;
 						string l = FText;
-						if (by <= l?.Length && Traits.@is(Traits.chr(FText[SelStart + SelLength - 1]),
+						if (by <= l?.Length && Traits.CompareStr(Traits.chr(FText[SelStart + SelLength - 1]),
 
-							    Borland.Vcl.SysUtils.Unit.DecimalSeparator) == 0)
+							    Borland.Vcl.SysUtils.Unit.DecimalSeparator.ToString()) == 0)
 							if (SelStart == 1 ||
 							    SelStart > 1 &&
 
@@ -1326,13 +1326,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 								return b;
 							}
 					}
-					if (Traits.@is(Traits.chr(FText[CurrentChar - 1]),
+					if (Traits.CompareStr(Traits.chr(FText[CurrentChar - 1]),
 
-						    Borland.Vcl.SysUtils.Unit.DecimalSeparator) == 0 &&
+						    Borland.Vcl.SysUtils.Unit.DecimalSeparator.ToString()) == 0 &&
 
 					    ((int) ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & 1) == 0) {
 						if (FMaskType == TLMDMaskType.meCurrency &&
-						    Traits.@is(textToInsert, "-") == 0)
+						    Traits.CompareStr(textToInsert, "-") == 0)
 
 							CurrentChar = Traits.Pos(FCurSet.Symbol, FText);
 						else {
@@ -1345,8 +1345,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 						SelLength = 0;
 					}
 					else
-						if (Traits.@is(SelText, Borland.Vcl.SysUtils.Unit.DecimalSeparator) == 0 &&
-						    Traits.@is(textToInsert, "") == 0) {
+						if (Traits.CompareStr(SelText, Borland.Vcl.SysUtils.Unit.DecimalSeparator.ToString()) == 0 &&
+						    Traits.CompareStr(textToInsert, "") == 0) {
 							SelLength = 0;
 							MoveCaretByKey(this);
 							SelStart = CurrentChar;
@@ -1363,7 +1363,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 								b = false;
 							}
 							else
-								if (Traits.@is(textToInsert, "-") == 0 &&
+								if (Traits.CompareStr(textToInsert, "-") == 0 &&
 								    ((int) ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & 1) == 0) {
 									SelLength = 0;
 									CurrentChar = Traits.Pos(FCurSet.Symbol, FText);
@@ -1373,16 +1373,16 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 			}
 			// Blocks typing inside the suffix. In EditMode bit 1 the limit is one position
 			// further.
-			if (b && Traits.@is(textToInsert, "") != 0) {
+			if (b && Traits.CompareStr(textToInsert, "") != 0) {
 				TLMDMaskType s = FMaskType;
 				if (s == TLMDMaskType.meInteger || (byte) s >= 2u && (byte) s < 5u) {
 					h = GetPureText();
 					c = 1;
 					if (((int) ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & 1) != 0) c = 2;
-					if (Traits.@is(h, "") != 0) {
+					if (Traits.CompareStr(h, "") != 0) {
 						int ep = SelLength;
 						string w = FText;
-						if (ep != w?.Length && Traits.@is(GetSuffix(), "") != 0) {
+						if (ep != w?.Length && Traits.CompareStr(GetSuffix(), "") != 0) {
 							int fs = CurrentChar;
 							string x = FText;
 							int @if = x?.Length ?? 0;
@@ -1443,7 +1443,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// "-" cleanup happens.
 		/// </summary>
 		protected internal void CheckNumberRange() {
-			if (Traits.@is(GetPureText(), "-") == 0) Text = "";
+			if (Traits.CompareStr(GetPureText(), "-") == 0) Text = "";
 			if (RangeCheck) {
 				double b = FMinValue;
 				switch (FMaskType) {
@@ -1594,12 +1594,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 			FBlankChar = '_';
 			FProcessBlankChar = false;
 			FDecimals = 1;
-			FThousandDelim = Borland.Vcl.SysUtils.Unit.ThousandSeparator[0];
-			FDecimalDelim = Borland.Vcl.SysUtils.Unit.DecimalSeparator[0];
+			FThousandDelim = Borland.Vcl.SysUtils.Unit.ThousandSeparator;
+			FDecimalDelim = Borland.Vcl.SysUtils.Unit.DecimalSeparator;
 			FCurSet = new ZALNETOR.Vcl.ZALNETORCurrencySettings.TLMDCurrencySettings(null);
-			FCurSet.OnChange = this.GetChange;
+			FCurSet.set_OnChange(this.GetChange);
 			FDateSet = new ZALNETOR.Vcl.ZALNETORDateFormat.TLMDDateFormat(null);
-			FDateSet.OnChange = this.GetChange;
+			FDateSet.set_OnChange(this.GetChange);
 			FDateSet.set_OnFormatChange(this.DateFormatChange);
 			FDateSet.set_OnFormatChanged(this.DateFormatChanged);
 			// Min and Max both start at -1. Enabling RangeCheck without setting them clamps every
@@ -1611,9 +1611,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 
 		public override void Destroy() {
 			if (!Disposed_) {
-				FDateSet.OnChange = null;
+				FDateSet.set_OnChange(null);
 				FDateSet.Free();
-				FCurSet.OnChange = null;
+				FCurSet.set_OnChange(null);
 				FCurSet.Free();
 				base.Destroy();
 				Disposed_ = true;
@@ -1670,7 +1670,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		}
 
 		public override void CutToClipboard() {
-			if (Traits.@is(GetSuffix(), "") != 0) {
+			if (Traits.CompareStr(GetSuffix(), "") != 0) {
 				int f = SelStart + SelLength;
 				string b = FText;
 				int h = b?.Length ?? 0;
@@ -1685,7 +1685,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		}
 
 		public override void PasteFromClipboard() {
-			if (Traits.@is(GetSuffix(), "") != 0) {
+			if (Traits.CompareStr(GetSuffix(), "") != 0) {
 				int f = SelStart + SelLength;
 				string b = FText;
 				int h = b?.Length ?? 0;
@@ -1704,8 +1704,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 			// Removes the first occurrence of the suffix, even if that occurrence lies inside the
 			// value.
 			b = Borland.Vcl.SysUtils.Unit.AnsiPos(f, FText);
-			if (Traits.@is(f, "") != 0 && b > 0)
-				Traits.delete(ref c, b, f?.Length ?? 0);
+			if (Traits.CompareStr(f, "") != 0 && b > 0)
+				Traits.Delete(ref c, b, f?.Length ?? 0);
 			return c;
 		}
 
@@ -1719,7 +1719,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 			// 0, and a parse failure raises a validation error and returns 0.
 			if (FMaskType != TLMDMaskType.meInteger) throw new ELMDWrongDataType("No integer entered");
 			string c = GetPureText();
-			if (Traits.@is(c, "") != 0) {
+			if (Traits.CompareStr(c, "") != 0) {
 				try {
 					b = (int) Unit.ZALNETORGetDecimalValue
 						((byte) FNumberBase, c);
@@ -1745,7 +1745,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 
 					ELMDWrongDataType("No word entered");
 			string c = GetPureText();
-			if (Traits.@is(c, "") != 0) {
+			if (Traits.CompareStr(c, "") != 0) {
 				try {
 					b = (uint) Unit.ZALNETORGetDecimalValue
 						((byte) FNumberBase, c);
@@ -1768,7 +1768,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 			long b = 0;
 			if (FMaskType != TLMDMaskType.meInteger) throw new ELMDWrongDataType("No integer entered");
 			string c = GetPureText();
-			if (Traits.@is(c, "") != 0) {
+			if (Traits.CompareStr(c, "") != 0) {
 				try {
 					b = Unit.ZALNETORGetDecimalValue
 						((byte) FNumberBase, c);
@@ -1798,17 +1798,17 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 
 					ELMDWrongDataType("No float entered");
 			h = Unit.ZALNETORClearTS(GetPureText());
-			if (Traits.@is(h, "") != 0) {
+			if (Traits.CompareStr(h, "") != 0) {
 				try {
 					f = 0;
-					b = Borland.Vcl.SysUtils.Unit.AnsiPos(Borland.Vcl.SysUtils.Unit.DecimalSeparator,
+					b = Borland.Vcl.SysUtils.Unit.AnsiPos(Borland.Vcl.SysUtils.Unit.DecimalSeparator.ToString(),
 						h);
 					// Extra fractional digits beyond Decimals are cut (not rounded) for fixed and
 					// number formats. Example: "1.239" with Decimals 2 gives 1.23.
 					if (b > 0) f = h?.Length - b ?? 0;
 					if (MaskType != TLMDMaskType.meFloat && Decimals < f && b > 0)
 
-						h = Traits.copy(h, 1, b + Decimals);
+						h = Traits.Copy(h, 1, b + Decimals);
 					c = Unit.ZALNETORGetDecimalFloatValue((byte) FNumberBase, h);
 				}
 				catch(Exception E) {
@@ -1832,7 +1832,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 
 					ELMDWrongDataType("No date entered");
 			string c = GetPureText();
-			if (Traits.@is(c, "") != 0) {
+			if (Traits.CompareStr(c, "") != 0) {
 				try {
 					b = FDateSet.StrToDate(c);
 				}
@@ -1878,7 +1878,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		public double AsCurrency() {
 			double b = 0;
 			string c = GetPureText();
-			if (Traits.@is(c, "") != 0) {
+			if (Traits.CompareStr(c, "") != 0) {
 				try {
 					b = (double) FCurSet.toCur(c);
 				}
@@ -2053,7 +2053,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// </summary>
 		private static void RemoveZeroBeforeDecimal([In] ref TWMKey Msg, [In] ref MaskEditCaretState b,
 			[In] TLMDCustomMaskEdit Self, double aValue) {
-			if (Traits.@is(Self.FText, "") != 0) {
+			if (Traits.CompareStr(Self.FText, "") != 0) {
 				b.Left =
 					Traits.Pos(Traits.chr(Self.FDecimalDelim), Self.FText);
 				if (aValue == 0 && b.Left < 1 || ((long) (aValue) == 0 && b.Left > 1
@@ -2073,7 +2073,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 						if (Self.FText[b.Left - 1] == '-') b.Left = b.Left + 1;
 						Self.CurrentChar = b.Left;
 						Self.SelStart = b.Left;
-						Traits.delete(ref Self.FText, b.Left, 1);
+						Traits.Delete(ref Self.FText, b.Left, 1);
 					}
 			}
 		}
@@ -2096,7 +2096,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					}
 					else {
 						string f = Self.FText;
-						Traits.delete(ref f, b, 1);
+						Traits.Delete(ref f, b, 1);
 						Self.Text = f;
 						Self.CurrentChar = c - 1;
 					}
@@ -2167,7 +2167,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 			string b = s;
 			if (Self.MaxLength != 0)
 
-				b = Traits.copy(s, 1, Self.MaxLength);
+				b = Traits.Copy(s, 1, Self.MaxLength);
 			return b;
 		}
 

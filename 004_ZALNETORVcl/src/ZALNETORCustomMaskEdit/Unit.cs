@@ -3,6 +3,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 
     public class Unit {
 
+        /// <summary>Neither infinite nor NaN (the runtime here has no double.IsFinite).</summary>
+        private static bool IsFinite(double d) {
+            return !double.IsInfinity(d) && !double.IsNaN(d);
+        }
+
         [return: Borland.Delphi.System.Extended]
         public static double ZALNETORIntPower([Borland.Delphi.System.Extended] double X, int I) {
             double Result = 1.0;
@@ -11,11 +16,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
             while (count > 0) {
                 // Each step is checked so that a product leaving the finite range raises
                 // OverflowException instead of carrying infinity forward.
-                Result = double.IsFinite(t = Result * X) ? t : throw new System.OverflowException();
+                Result = IsFinite(t = Result * X) ? t : throw new System.OverflowException();
                 count = count - 1;
             }
             if (I < 0) {
-                Result = double.IsFinite(t = 1.0 / Result) ? t : throw new System.OverflowException();
+                Result = IsFinite(t = 1.0 / Result) ? t : throw new System.OverflowException();
             }
             return Result;
         }
@@ -90,7 +95,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
                 intsource = "0";
             }
             // "-.5" becomes "-0.5" so the whole part still carries the sign.
-            if (intsource[0] == '-' && Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(intsource[1]), Borland.Vcl.SysUtils.Unit.DecimalSeparator) == 0) {
+            if (intsource[0] == '-' && Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(intsource[1]), Borland.Vcl.SysUtils.Unit.DecimalSeparator.ToString()) == 0) {
                 Borland.Delphi.System.Unit.__n82cadd7a30a501b551c24b94("0", ref intsource, 2);
             }
             if (Borland.Delphi.System.Unit.Pos(Borland.Vcl.SysUtils.Unit.DecimalSeparator, intsource) != 0)
@@ -98,7 +103,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
                 intsource = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(intsource, 1, Borland.Delphi.System.Unit.Pos(Borland.Vcl.SysUtils.Unit.DecimalSeparator, intsource) - 1);
             }
             if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(intsource, "") != 0) {
-                Result = double.IsFinite(t = ZALNETORGetDecimalValue(@base, intsource)) ? t : throw new System.OverflowException();
+                Result = IsFinite(t = ZALNETORGetDecimalValue(@base, intsource)) ? t : throw new System.OverflowException();
                 // A whole part of -0 loses its sign once it is a number, so the sign is kept in
                 // neg and applied after the fraction is added.
                 if (Result == 0.0 && intsource[0] == '-') {
@@ -115,19 +120,19 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
                     int last = ((intsource == null) ? 0 : intsource.Length) - 1;
                     // Horner's scheme over the fraction, last digit first; in base 2, ".11" gives
                     // (1/2 + 1)/2 = 0.75.
-                    for (i = last; i >= 1; i--) v = double.IsFinite(t = v * (1.0 / @base) + Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(intsource[i - 1]), "123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ")) ? t : throw new System.OverflowException();
-                    v = double.IsFinite(t = v * (1.0 / @base)) ? t : throw new System.OverflowException();
+                    for (i = last; i >= 1; i--) v = IsFinite(t = v * (1.0 / @base) + Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(intsource[i - 1]), "123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ")) ? t : throw new System.OverflowException();
+                    v = IsFinite(t = v * (1.0 / @base)) ? t : throw new System.OverflowException();
                     // With a negative whole part the fraction is subtracted, so "-1.5" gives -1.5
                     // and not -0.5.
                     if (Result < 0.0 && !neg)
                     {
-                        Result = double.IsFinite(t = Result - v) ? t : throw new System.OverflowException();
+                        Result = IsFinite(t = Result - v) ? t : throw new System.OverflowException();
                     } else {
-                        Result = double.IsFinite(t = Result + v) ? t : throw new System.OverflowException();
+                        Result = IsFinite(t = Result + v) ? t : throw new System.OverflowException();
                     }
                 }
                 if (neg) {
-                    Result = double.IsFinite(t = -Result) ? t : throw new System.OverflowException();
+                    Result = IsFinite(t = -Result) ? t : throw new System.OverflowException();
                 }
             }
             return Result;
@@ -169,20 +174,20 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
             // The whole part is cast to int, so values outside the int range cannot be written
             // this way.
             Result = ZALNETORGetBaseString(@base, (int)Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(value)) + Borland.Vcl.SysUtils.Unit.DecimalSeparator;
-            if ((double.IsFinite(frac = value - (double.IsFinite(t = Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(value)) ? t : throw new System.OverflowException())) ? frac : throw new System.OverflowException()) == 0.0) {
+            if ((IsFinite(frac = value - (IsFinite(t = Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(value)) ? t : throw new System.OverflowException())) ? frac : throw new System.OverflowException()) == 0.0) {
                 // A value with no fraction still gets acc zeros after the separator.
                 Result = Result + ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiFillString(acc, '0');
                 return Result;
             }
-            double v = double.IsFinite(t = value - (double.IsFinite(t = Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(value)) ? t : throw new System.OverflowException())) ? t : throw new System.OverflowException();
+            double v = IsFinite(t = value - (IsFinite(t = Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(value)) ? t : throw new System.OverflowException())) ? t : throw new System.OverflowException();
             if (acc > 0) {
                 do {
                     acc = acc - 1;
-                    v = double.IsFinite(t = v * @base) ? t : throw new System.OverflowException();
+                    v = IsFinite(t = v * @base) ? t : throw new System.OverflowException();
                     // This table starts at 0, unlike the one used for reading, so the integer part
                     // of v is the digit index itself.
                     Result = Result + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ"[(int)(Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(v) + 1L) - 1]).ToString();
-                    v = double.IsFinite(t = v - (double.IsFinite(t = Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(v)) ? t : throw new System.OverflowException())) ? t : throw new System.OverflowException();
+                    v = IsFinite(t = v - (IsFinite(t = Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(v)) ? t : throw new System.OverflowException())) ? t : throw new System.OverflowException();
                 } while (acc > 0);
             }
             if (((Result == null) ? 0 : Result.Length) > 0 && Result[0] != '-' && negcorr) {
@@ -202,7 +207,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
                 Borland.Delphi.System.Unit.__n69a0037439630d3c9fbaef53(ref s, i, 1);
                 i -= 1;
             }
-            if (i > 0 && Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(s[i - 1]), Borland.Vcl.SysUtils.Unit.DecimalSeparator) == 0) {
+            if (i > 0 && Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(s[i - 1]), Borland.Vcl.SysUtils.Unit.DecimalSeparator.ToString()) == 0) {
                 Borland.Delphi.System.Unit.__n69a0037439630d3c9fbaef53(ref s, i, 1);
             }
         }
@@ -280,7 +285,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
             if (last >= i) {
                 last += 1;
                 do {
-                    if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(s[i - 1]), Borland.Vcl.SysUtils.Unit.ThousandSeparator) == 0) Result += 1;
+                    if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(s[i - 1]), Borland.Vcl.SysUtils.Unit.ThousandSeparator.ToString()) == 0) Result += 1;
                     i += 1;
                 } while (i != last);
             }

@@ -52,7 +52,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit
         [return: TAliasTypeAttribute(typeof(TClass))]
         public ClassRef ClassType()
         {
-            return TObjectHelper.ClassType(this);
+            return (ClassRef)TObjectHelper.ClassType(this);
         }
         public static string ClassName(WrongDataTypeClass Self)
         {
@@ -65,7 +65,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit
         [return: TAliasTypeAttribute(typeof(TClass))]
         public static ClassRef ClassParent(WrongDataTypeClass Self)
         {
-            return TObjectHelper.ClassParent((ClassRef)Self);
+            return (ClassRef)TObjectHelper.ClassParent((ClassRef)Self);
         }
         public static Type ClassInfo(WrongDataTypeClass Self)
         {
@@ -127,7 +127,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit
         [return: TAliasTypeAttribute(typeof(TClass))]
         public ClassRef ClassType()
         {
-            return TObjectHelper.ClassType(this);
+            return (ClassRef)TObjectHelper.ClassType(this);
         }
         public static string ClassName(ParsedMaskRecordClass Self)
         {
@@ -140,7 +140,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit
         [return: TAliasTypeAttribute(typeof(TClass))]
         public static ClassRef ClassParent(ParsedMaskRecordClass Self)
         {
-            return TObjectHelper.ClassParent((ClassRef)Self);
+            return (ClassRef)TObjectHelper.ClassParent((ClassRef)Self);
         }
         public static Type ClassInfo(ParsedMaskRecordClass Self)
         {

@@ -73,20 +73,20 @@ namespace ZALNETOR.Vcl.ZALNETORFileOpenEdit
                 SDlg.DefaultExt = FDefaultExt;
                 // Called after all settings are copied, so a handler can override any of them
                 // before the dialog is shown.
-                if (OnBeforeBrowse != null)
-                    OnBeforeBrowse(SDlg);
+                if (get_OnBeforeBrowse() != null)
+                    get_OnBeforeBrowse()(SDlg);
                 // Text is changed only when Execute returns true. Cancelling leaves the control
                 // unchanged.
                 if (SDlg.Execute())
                 {
                     Text = SDlg.FileName;
-                    if (OnDlgChange != null)
-                        OnDlgChange(this);
+                    if (get_OnDlgChange() != null)
+                        get_OnDlgChange()(this);
                 }
                 // Called even after cancel, with the dialog still alive, so a handler can inspect
                 // its state.
-                if (OnBrowse != null)
-                    OnBrowse(SDlg);
+                if (get_OnBrowse() != null)
+                    get_OnBrowse()(SDlg);
             }
             finally
             {

@@ -12,15 +12,15 @@ namespace ZALNETOR.Vcl.ZALNETORGraphicControl
 			Borland.Delphi.System.Unit.Initialize();
 			Borland.Vcl.Windows.Unit.Initialize();
 			Borland.Vcl.Classes.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORGraph.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORBase.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORBevel.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORBaseGraphicControl.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORGraph.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORBase.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORBevel.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORBaseGraphicControl.Unit).TypeHandle);
 			Borland.Vcl.SysUtils.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORClass.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORClass.Unit).TypeHandle);
 			Borland.Vcl.Controls.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORObject.Unit.Initialize();
-			ZALNETOR.Vcl.ZALNETORBaseControl.Unit.Initialize();
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORObject.Unit).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.ZALNETORBaseControl.Unit).TypeHandle);
 			// Own setup runs only after the base graphic and base control units are ready.
 			InitializeGraphicControl();
 		}

@@ -70,7 +70,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 		/// <summary>
 		/// Adds a reader for the old "BorderStyle" property so older forms still load.
 		/// </summary>
-		protected override void DefineProperties(Borland.Vcl.Classes.TFiler Filer) {
+		protected internal override void DefineProperties(Borland.Vcl.Classes.TFiler Filer) {
 			base.DefineProperties(Filer);
 			// There is no writer and the last argument is false, so BorderStyle is read but never
 			// written back; resaving a form drops it in favour of the Bevel settings.
