@@ -26,5 +26,7 @@ namespace Borland.Vcl.FileCtrl
             }
             return name;
         }
+        /// <summary>Whether the directory exists on this machine.</summary>
+        public static bool DirectoryExists(string Name) { return !string.IsNullOrEmpty(Name) && global::System.IO.Directory.Exists(Name); }
     }
 }
