@@ -418,11 +418,3 @@ namespace Borland.Vcl.Forms
         public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
     }
 }
-namespace Borland.Vcl.Forms
-{
-    public partial class TApplication
-    {
-        /// <summary>Hides the hint window if one is shown (no hint window is shown here).</summary>
-        public void HideHint() { }
-    }
-}

@@ -1301,6 +1301,7 @@ namespace Borland.Vcl.Windows
             return true;
         }
 
+        public static bool GetTextExtentPoint32(uint DC, string Text, int Count, out TSize Size) { return GetTextExtentPoint(DC, Text, Count, out Size); }
         public static bool GetTextExtentPoint(uint DC, string Text, int Count, out TSize Size)
         {
             TRect r = new TRect();

@@ -142,7 +142,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
         public TLMDBrowseEdit(System.ComponentModel.Component aOwner) : 
                 base(aOwner)
         {
-            ZALNETOR.Vcl.ZALNETORBase.Unit.ZALNETORGetGlyphKind(CustomButtons[0].Glyph, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDGlyphKind.gkButtonDownArrow);
+            ZALNETOR.Vcl.ZALNETORBase.Unit.ZALNETORGetGlyphKind(CustomButtons[0].Glyph, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDGlyphKind.gkFolder);
             // The value matches the DefaultValue of Options below, so this default is not written
             // to the form file.
             FOptions = (ZALNETOR.Vcl.ZALNETORBrowseDlg.TLMDBrowseDlgOptions)272;

@@ -4,10 +4,6 @@ using Borland.Vcl;
 
     }
 }
-namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
-{
-    public delegate void TLMDBrowseExecuteEvent(object Sender, ZALNETOR.Vcl.ZALNETORBrowseDlg.TLMDBrowseDlg bDlg);
-}
     }
 }
 namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg

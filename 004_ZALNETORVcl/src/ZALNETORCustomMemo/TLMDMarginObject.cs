@@ -67,7 +67,7 @@ public class TLMDMarginObject : TLMDObject, IDisposable
 		public TLMDMarginObject(MarshalByRefObject Owner = null): base(null)
 		{
 			FFillObject = new TLMDFillObject(null);
-            FFillObject.OnChange = GetChange;
+            FFillObject.set_OnChange(GetChange);
 		}
 
 		/// <summary>
@@ -79,7 +79,7 @@ public class TLMDMarginObject : TLMDObject, IDisposable
 
 			if (!Disposed_)
 			{
-				FFillObject.OnChange = null;
+				FFillObject.set_OnChange(null);
 				FFillObject.Free();
 				this.Disposed_ = true;
 			}
@@ -110,7 +110,7 @@ public class TLMDMarginObject : TLMDObject, IDisposable
 		}
 
 		[Browsable(true)]
-		[DefaultValue(TLMDMarginAlignment.maAllLines)]
+		[DefaultValue(TLMDMarginAlignment.maLeft)]
 		public TLMDMarginAlignment Alignment
 		{
 			get {

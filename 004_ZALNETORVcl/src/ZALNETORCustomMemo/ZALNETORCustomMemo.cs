@@ -26,7 +26,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 		public int y, count;
 	}
 
-	public class TLMDCustomMemo : TLMDBaseEdit
+	public partial class TLMDCustomMemo : TLMDBaseEdit
 	{
 		internal TLMDScrollBar FHScroll;
 		internal TLMDScrollBar FVScroll;
@@ -508,7 +508,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			if (aValue != FTabChars && aValue >= 1 && aValue < 129)
 			{
 				FTabChars = aValue;
-				Borland.Vcl.Windows.Unit.PostMessage(Handle, CM_FONTCHANGED, 0, 0);
+				Borland.Vcl.Windows.Unit.PostMessage((uint)Handle, CM_FONTCHANGED, 0, 0);
 			}
 		}
 		
@@ -666,9 +666,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 		{
 			base.WMGetDlgCode(ref Message);
 			if (FWantTabs)
-				Message.Result = Message.Result | DLGC_WANTTAB;
+				Message.Result = (IntPtr)((int)Message.Result | DLGC_WANTTAB);
 			else
-				Message.Result = Message.Result & ~DLGC_WANTTAB;
+				Message.Result = (IntPtr)((int)Message.Result & ~DLGC_WANTTAB);
 		}
 		
 		[MessageMethod(CM_FONTCHANGED)]
@@ -1017,7 +1017,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 					RepaintBack(FMarginRect);
 				else
 					FMargin.FillObject.FillCanvas(toCanvas, FMarginRect, Color);
-				if (FMargin.Alignment == TAlignment.taLeftJustify)
+				if (FMargin.Alignment == TLMDMarginAlignment.maLeft)
 				{
 					toCanvas.Pen.Color = Borland.Vcl.Graphics.Unit.clWhite;
 					toCanvas.MoveTo(FMarginRect.Right - 2, FMarginRect.Top);
@@ -1043,13 +1043,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 		[MessageMethod(0xC8)]
 		public virtual void EMFMTLINES(ref TMessage Message)
 		{
-			FSoftLineBreak = Message.WParam != 0;
+			FSoftLineBreak = (int)Message.WParam != 0;
 		}
 
 		[MessageMethod(0xCE)]
 		public virtual void EMGETFIRSTVISIBLELINE(ref TMessage Message)
 		{
-			Message.Result = FirstRow;
+			Message.Result = (IntPtr)(FirstRow);
 		}
 
 		[MessageMethod(0xBD)]
@@ -1067,29 +1067,29 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			string tmpstr;
 			int lstart, lend;
 			byte[] ba;
-			if (Message.LParam == 0)
-				Message.Result = 0;
+			if ((int)Message.LParam == 0)
+				Message.Result = (IntPtr)0;
 			else
 			{
-				lstart = CalcRowStart(Message.WParam);
-				lend = CalcRowStart(Message.WParam + 1);
+				lstart = CalcRowStart((int)Message.WParam);
+				lend = CalcRowStart((int)Message.WParam + 1);
 				tmpstr = CopyText(FText, lstart + 1, lend - lstart - 1);
 				ba = Borland.Delphi.System.Unit.BytesOf(tmpstr);
 				Marshal.Copy(ba, 0, (System.IntPtr) Message.LParam, ba == null?0:ba.Length);
-				Message.Result = (tmpstr==null?0:tmpstr.Length);
+				Message.Result = (IntPtr)((tmpstr==null?0:tmpstr.Length));
 			}
 		}
 
 		[MessageMethod(0xBA)]
 		public virtual void EMGETLINECOUNT(ref TMessage Message)
 		{
-			Message.Result = Rows;
+			Message.Result = (IntPtr)(Rows);
 		}
 
 		[MessageMethod(0xD4)]
 		public virtual void EMGETMARGINS(ref TMessage Message)
 		{
-			Message.Result = 0;
+			Message.Result = (IntPtr)0;
 		}
 
 		[MessageMethod(0xBE)]
@@ -1101,33 +1101,33 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 		public virtual void EMLINEFROMCHAR(ref TMessage Message)
 		{
 			int tmppos;
-			tmppos = Message.WParam;
+			tmppos = (int)Message.WParam;
 			if (tmppos == -1)
-				Message.Result = CalcRowFromChar(SelStart);
+				Message.Result = (IntPtr)(CalcRowFromChar(SelStart));
 			else
-				Message.Result = CalcRowFromChar(Message.WParam);
+				Message.Result = (IntPtr)(CalcRowFromChar((int)Message.WParam));
 		}
 
 		[MessageMethod(0xBB)]
 		public virtual void EMLINEINDEX(ref TMessage Message)
 		{
 			int tmppos;
-			tmppos = Message.WParam;
+			tmppos = (int)Message.WParam;
 			if (tmppos == -1)
-				Message.Result = RowCurrent;
+				Message.Result = (IntPtr)(RowCurrent);
 			else
-				Message.Result = CalcRowStart(Message.WParam);
+				Message.Result = (IntPtr)(CalcRowStart((int)Message.WParam));
 		}
 
 		[MessageMethod(0xC1)]
 		public virtual void EMLINELENGTH(ref TMessage Message)
 		{
 			int tmppos;
-			tmppos = Message.WParam;
+			tmppos = (int)Message.WParam;
 			if (tmppos == -1)
-				Message.Result = 0;
+				Message.Result = (IntPtr)0;
 			else
-				Message.Result = Columns;
+				Message.Result = (IntPtr)(Columns);
 		}
 
 		/// <summary>
@@ -1138,14 +1138,14 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 		public virtual void EMLINESCROLL(ref TMessage Message)
 		{
 			int cc;
-			if (Message.LParam > 0)
-				ScrollDown(Message.LParam);
+			if ((int)Message.LParam > 0)
+				ScrollDown((int)Message.LParam);
 			else
-				ScrollUp(System.Math.Abs(Message.LParam));
+				ScrollUp(System.Math.Abs((int)Message.LParam));
 			cc = 1;
-			if (Message.WParam > 0)
+			if ((int)Message.WParam > 0)
 			{
-				while (Column < RowLength && cc < Message.WParam)
+				while (Column < RowLength && cc < (int)Message.WParam)
 				{
 					cc++;
 					this.CurrentChar += 1;
@@ -1153,13 +1153,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			}
 			else
 			{
-				while (Column > 1 && cc < System.Math.Abs(Message.WParam))
+				while (Column > 1 && cc < System.Math.Abs((int)Message.WParam))
 				{
 					cc++;
 					this.CurrentChar -= 1;
 				}
 			}
-			Message.Result = 1;
+			Message.Result = (IntPtr)1;
 		}
 
 		/// <summary>
@@ -1177,16 +1177,16 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			byte[] p;
 			y = FTextRect.Top;
 			x = FTextRect.Left;
-			if (Message.LParam <= (FText==null?0:FText.Length))
+			if ((int)Message.LParam <= (FText==null?0:FText.Length))
 			{
-				pos = Message.LParam;
+				pos = (int)Message.LParam;
 				row = 0;
 				start = CalcCharRowStart(pos, ref row);
 				row -= FirstRow;
 				y += RowHeight("") * row;
 				x += RowWidth(AnsiOf(CopyText(FText, start, pos - start + 1))) - FHiddenLeft;
-				Message.Result = Borland.Vcl.Windows.Unit.MakeLong((ushort) x, (ushort) y);
-				if (Message.WParam != 0)
+				Message.Result = (IntPtr)(Borland.Vcl.Windows.Unit.MakeLong((ushort) x, (ushort) y));
+				if ((int)Message.WParam != 0)
 				{
 					p = Borland.Vcl.WinUtils.Unit.StructureToBytes(Borland.Vcl.Types.Unit.Point(x, y));
 					Marshal.Copy(p, 0, (System.IntPtr) Message.WParam, p == null ? 0 : p.Length);
@@ -1197,7 +1197,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 		[MessageMethod(0xB5)]
 		public virtual void EMSCROLL(ref TMessage Message)
 		{
-			switch (Message.WParam)
+			switch ((int)Message.WParam)
 			{
 				case SB_LINEDOWN:
 					ScrollDown(1);
@@ -2158,7 +2158,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 		protected internal override void ModifyTextRect()
 		{
 			UpdateVScrollBar();
-			if (FMargin.Alignment == TAlignment.taLeftJustify)
+			if (FMargin.Alignment == TLMDMarginAlignment.maLeft)
 			{
 				FMarginRect = Borland.Vcl.Types.Unit.Rect(FPaintRect.Left - 2, FPaintRect.Top - 2, FPaintRect.Left + FMargin.Width - 2, FPaintRect.Bottom + 2);
 				FTextRect.Left = FTextRect.Left + FMargin.Width;
@@ -2368,7 +2368,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 		{
 			if (!Disposed_)
 			{
-				FMargin.OnChange = null;
+				FMargin.set_OnChange(null);
 				FMargin.Free();
 				ScrollBars = TLMDMemoScrollBarKind.skNone;
 				FHScrollObj.set_OnChange(null);

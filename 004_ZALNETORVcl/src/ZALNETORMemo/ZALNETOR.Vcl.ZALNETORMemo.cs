@@ -242,13 +242,13 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     [System.Runtime.CompilerServices.SpecialName]
     public void set_HelpContext([System.Runtime.InteropServices.In] THelpContext Value)
     {
-      base.set_HelpContext(Value);
+      base.HelpContext = Value;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     public THelpContext get_HelpContext()
     {
-      return base.get_HelpContext();
+      return base.HelpContext;
     }
         
     public bool stored_HelpContext()
@@ -454,7 +454,7 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
     /// </summary>
     public bool stored_Name()
     {
-      return base.stored_Name();
+      return Borland.Vcl.Classes.TComponentHelper.stored_Name(this);
     }
 
     [System.ComponentModel.DefaultValueAttribute(false)]

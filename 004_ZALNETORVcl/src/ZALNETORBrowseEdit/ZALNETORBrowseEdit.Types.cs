@@ -1,0 +1,4 @@
+namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
+{
+    public delegate void TLMDBrowseExecuteEvent(object Sender, ZALNETOR.Vcl.ZALNETORBrowseDlg.TLMDBrowseDlg bDlg);
+}
