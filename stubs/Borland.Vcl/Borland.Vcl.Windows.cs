@@ -1740,6 +1740,13 @@ namespace Borland.Vcl.Windows
                 case 0x29: s = ci.DateTimeFormat.PMDesignator; break;       // LOCALE_S2359
                 case 0x0E: s = ci.NumberFormat.NumberDecimalSeparator; break; // LOCALE_SDECIMAL
                 case 0x0F: s = ci.NumberFormat.NumberGroupSeparator; break;   // LOCALE_STHOUSAND
+                case 0x14: s = ci.NumberFormat.CurrencySymbol; break;           // LOCALE_SCURRENCY
+                case 0x16: s = ci.NumberFormat.CurrencyDecimalSeparator; break; // LOCALE_SMONDECIMALSEP
+                case 0x17: s = ci.NumberFormat.CurrencyGroupSeparator; break;   // LOCALE_SMONTHOUSANDSEP
+                case 0x18: { int[] g = ci.NumberFormat.CurrencyGroupSizes; s = string.Join(";", global::System.Array.ConvertAll(g, x => x.ToString())) + (g.Length > 0 && g[g.Length - 1] != 0 ? ";0" : ""); break; } // LOCALE_SMONGROUPING
+                case 0x19: s = ci.NumberFormat.CurrencyDecimalDigits.ToString(); break;   // LOCALE_ICURRDIGITS
+                case 0x1B: s = ci.NumberFormat.CurrencyPositivePattern.ToString(); break; // LOCALE_ICURRENCY (the same codes)
+                case 0x1C: s = ci.NumberFormat.CurrencyNegativePattern.ToString(); break; // LOCALE_INEGCURR (the same codes)
                 case 0x2: s = ci.DisplayName; break;                          // LOCALE_SLANGUAGE
                 case 0x100C: s = ((int)ci.DateTimeFormat.FirstDayOfWeek + 6 - 0) % 7 + ""; break; // LOCALE_IFIRSTDAYOFWEEK, 0 = Monday
                 case 0x1004: s = ci.TextInfo.ANSICodePage.ToString(); break;

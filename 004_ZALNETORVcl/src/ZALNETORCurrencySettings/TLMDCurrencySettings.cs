@@ -93,8 +93,8 @@ namespace ZALNETOR.Vcl.ZALNETORCurrencySettings
         /// </summary>
         public void LoadDefaults()
         {
-            FSymbol = ZALNETOR.Vcl.ZALNETORSysIn.Unit.ZALNETORGetLocalInfo(Borland.Vcl.Windows.Unit.LOCALE_SCURRENCY);
-            String s = ZALNETOR.Vcl.ZALNETORSysIn.Unit.ZALNETORGetLocalInfo(Borland.Vcl.Windows.Unit.LOCALE_INEGCURR);
+            FSymbol = ZALNETOR.Vcl.ZALNETORSysIn.Unit.ZALNETORGetLocalInfo(TLMDLocaleInfo.LOCALE_SCURRENCY);
+            String s = ZALNETOR.Vcl.ZALNETORSysIn.Unit.ZALNETORGetLocalInfo(TLMDLocaleInfo.LOCALE_INEGCURR);
             // A code outside 0 to 15, or text that fails to parse (which gives 0), leaves
             // FNegFormatStr unchanged when the code is out of range.
             switch (Borland.Vcl.SysUtils.Unit.StrToIntDef(s, 0))
@@ -197,7 +197,7 @@ namespace ZALNETOR.Vcl.ZALNETORCurrencySettings
 
             }
 
-            s = ZALNETOR.Vcl.ZALNETORSysIn.Unit.ZALNETORGetLocalInfo(Borland.Vcl.Windows.Unit.LOCALE_ICURRENCY);
+            s = ZALNETOR.Vcl.ZALNETORSysIn.Unit.ZALNETORGetLocalInfo(TLMDLocaleInfo.LOCALE_ICURRENCY);
             // Only codes 0 to 3 are handled; any other value leaves FPosFormatStr unchanged.
             switch (Borland.Vcl.SysUtils.Unit.StrToIntDef(s, 0))
             {
@@ -227,18 +227,18 @@ namespace ZALNETOR.Vcl.ZALNETORCurrencySettings
 
             }
 
-            s = ZALNETOR.Vcl.ZALNETORSysIn.Unit.ZALNETORGetLocalInfo(Borland.Vcl.Windows.Unit.LOCALE_SMONGROUPING);
+            s = ZALNETOR.Vcl.ZALNETORSysIn.Unit.ZALNETORGetLocalInfo(TLMDLocaleInfo.LOCALE_SMONGROUPING);
             // Keeps the text before the first ';' as the group size. For "3;0" Pos gives 2, so "3"
             // becomes 3. With no ';' Pos gives 0, the substring is empty, and the fallback 3 is
             // used.
             FGroup = (byte) Borland.Vcl.SysUtils.Unit.StrToIntDef((s ?? "").Substring(0, Math.Max(0, Borland.Delphi.System.Unit.Pos(";", s) - 1)), 3);
-            s = ZALNETOR.Vcl.ZALNETORSysIn.Unit.ZALNETORGetLocalInfo(Borland.Vcl.Windows.Unit.LOCALE_ICURRDIGITS);
+            s = ZALNETOR.Vcl.ZALNETORSysIn.Unit.ZALNETORGetLocalInfo(TLMDLocaleInfo.LOCALE_ICURRDIGITS);
             FDigits = (byte) Borland.Vcl.SysUtils.Unit.StrToIntDef(s, 2);
-            s = ZALNETOR.Vcl.ZALNETORSysIn.Unit.ZALNETORGetLocalInfo(Borland.Vcl.Windows.Unit.LOCALE_SMONDECIMALSEP);
+            s = ZALNETOR.Vcl.ZALNETORSysIn.Unit.ZALNETORGetLocalInfo(TLMDLocaleInfo.LOCALE_SMONDECIMALSEP);
             // Only the first character is kept, so a multi-character separator is cut down to one
             // character.
             FFractionDelim = s[0];
-            s = ZALNETOR.Vcl.ZALNETORSysIn.Unit.ZALNETORGetLocalInfo(Borland.Vcl.Windows.Unit.LOCALE_SMONTHOUSANDSEP);
+            s = ZALNETOR.Vcl.ZALNETORSysIn.Unit.ZALNETORGetLocalInfo(TLMDLocaleInfo.LOCALE_SMONTHOUSANDSEP);
             FCurrencyGroup = s[0];
         }
 
