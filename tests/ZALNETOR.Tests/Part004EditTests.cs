@@ -13,6 +13,7 @@ using ZALNETOR.Vcl.ZALNETORExtSpinEdit;
 using ZALNETOR.Vcl.ZALNETORFileOpenEdit;
 using ZALNETOR.Vcl.ZALNETORFileSaveEdit;
 using ZALNETOR.Vcl.ZALNETORMaskEdit;
+using ZALNETOR.Vcl.ZALNETORMemo;
 using ZALNETOR.Vcl.ZALNETORSpinEdit;
 using ZALNETOR.Vcl.ZALNETORStringList;
 using WM = Borland.Vcl.Messages.Unit;
@@ -22,7 +23,7 @@ namespace ZALNETOR.Tests
     /// <summary>Part 004's edit controls, driven through their message handlers as a user types and clicks.</summary>
     public class Part004EditTests
     {
-        const int EM_SETSEL = 0xB1, EM_UNDO = 0xC7, VK_UP = 0x26, VK_DOWN = 0x28;
+        const int EM_SETSEL = 0xB1, EM_UNDO = 0xC7, VK_RETURN = 0x0D, VK_HOME = 0x24, VK_UP = 0x26, VK_DOWN = 0x28;
 
         static T OnForm<T>(Func<TForm, T> make) where T : Borland.Vcl.Controls.TWinControl
         {
@@ -83,6 +84,28 @@ namespace ZALNETOR.Tests
             edit.Perform(EM_SETSEL, IntPtr.Zero, new IntPtr(-1));
             Type(edit, "1x2.3");
             Assert.Equal("123", edit.Text);
+        }
+
+        [Fact]
+        public void MemoKeepsTypedLinesAndReportsTheCaretsRowAndColumn()
+        {
+            var memo = OnForm(f => new TLMDMemo(f));
+            memo.SetBounds(10, 10, 200, 100); // laid out once its window exists, as on a shown form
+            Type(memo, "one");
+            Key(memo, VK_RETURN);
+            Type(memo, "two");
+            Key(memo, VK_RETURN);
+            Type(memo, "three");
+            Assert.Equal("one\r\ntwo\r\nthree", memo.Text);
+            Assert.Equal(3, memo.get_Lines().Count);
+            Assert.Equal("two", memo.get_Lines()[1]);
+            Assert.Equal(2, memo.Row);
+            Assert.Equal(6, memo.Column);
+            Key(memo, VK_UP);
+            Assert.Equal(1, memo.Row);
+            Assert.Equal(4, memo.Column);
+            Key(memo, VK_HOME);
+            Assert.Equal(1, memo.Column);
         }
 
         [Fact]

@@ -110,7 +110,7 @@ namespace ZALNETOR.Vcl.LMDSBar
                         ThemedState = 3;
                     if (!Enabled)
                         ThemedState = 4;
-                    LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.ti_TRACK], Canvas.Handle, ThemedPart, ThemedState, R, IntPtr.Zero);
+                    LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiScrollBar], Canvas.Handle, ThemedPart, ThemedState, R, IntPtr.Zero);
                     if ((TComponentHelper.get_Owner(this) as TLMDScrollBar).Kind == TLMDScrollBarKind.skVertical)
                         ThemedPart = 9;
                     else
@@ -125,7 +125,7 @@ namespace ZALNETOR.Vcl.LMDSBar
                         Borland.Vcl.Windows.Unit.InflateRect(ref R, 0, 2);
                     if (R.Left - 4 > 0)
                         Borland.Vcl.Windows.Unit.InflateRect(ref R, 2, 0);
-                    LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.ti_TRACK], Canvas.Handle, ThemedPart, 0, R, IntPtr.Zero);
+                    LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiScrollBar], Canvas.Handle, ThemedPart, 0, R, IntPtr.Zero);
                 }
                 else
                     base.Paint();
@@ -157,7 +157,7 @@ namespace ZALNETOR.Vcl.LMDSBar
                     else
                         part = 2;
                     level = 2;
-                    LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.ti_TRACK], ABitmap.Canvas.Handle, part, level, R, IntPtr.Zero);
+                    LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiScrollBar], ABitmap.Canvas.Handle, part, level, R, IntPtr.Zero);
                 }
                 else if (vertical)
                 {
@@ -206,7 +206,7 @@ namespace ZALNETOR.Vcl.LMDSBar
             {
                 ABitmap.Free();
             }
-            ((TLMDShapeFill)FillObject).TileMode = TLMDTileMode.tmTiled;
+            ((TLMDShapeFill)FillObject).TileMode = TLMDTileMode.tmTile;
             FillObject.Style = TLMDFillStyle.sfBitmap;
         }
 

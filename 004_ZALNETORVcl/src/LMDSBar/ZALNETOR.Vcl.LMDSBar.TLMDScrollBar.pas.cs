@@ -229,7 +229,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 							}
 							else
 							{
-								this.Height = (int)Borland.Vcl.Windows.Unit.GetSystemMetrics(Borland.Vcl.Windows.Unit.SM_CYHSCROLL);
+								this.Height = (int)Borland.Vcl.Windows.Unit.GetSystemMetrics(Borland.Vcl.Windows.Unit.SM_CXHSCROLL);
 							}
 						}
 						else
@@ -240,7 +240,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 							}
 							else
 							{
-								this.Width = (int)Borland.Vcl.Windows.Unit.GetSystemMetrics(Borland.Vcl.Windows.Unit.SM_CXVSCROLL);
+								this.Width = (int)Borland.Vcl.Windows.Unit.GetSystemMetrics(Borland.Vcl.Windows.Unit.SM_CYVSCROLL);
 							}
 						}
 						this.SetButtons();
@@ -338,7 +338,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 			Msg = Arg0 as Borland.Vcl.Messages.TWMNoParams;
 			// Arrow keys and characters are requested so the dialog manager passes them here
 			// instead of using them for navigation.
-			Msg.Result = Msg.Result | DLGC_WANTCHARS | DLGC_WANTARROWS;
+			Msg.Result = (System.IntPtr)((int)Msg.Result | DLGC_WANTCHARS | DLGC_WANTARROWS);
 		}
 
 		[Borland.Delphi.System.MessageMethodAttribute(WM_SETFOCUS)]
@@ -740,7 +740,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 			if (this.IsUpdating() == false)
 			{
 				this.FillControl();
-				if (this.UseXP & this.GetBevel().Mode == ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmNone)
+				if (this.UseXP & this.GetBevel().Mode == ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmWindows)
 				{
 					this.BevelXP(this.Canvas, this.GetClientRect());
 				}
@@ -758,14 +758,14 @@ namespace ZALNETOR.Vcl.LMDSBar
 					// a repaint, and both values are restored afterwards.
 					if (this.FBackStyle == ZALNETOR.Vcl.LMDSBar.TLMDBackStyle.bsDefault)
 					{
-						this.FBack.OnChange = null;
+						this.FBack.set_OnChange(null);
 						this.FBack.Bitmap = this.FB;
 						ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle b = this.FBack.Style;
-						this.FBack.Style = ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.fsSolid;
+						this.FBack.Style = ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfBrush;
 						this.FBack.FillCanvas(this.Canvas, this.FPaintRect, this.Color);
 						this.FBack.Style = b;
 						this.FBack.Bitmap = null;
-						this.FBack.OnChange = this.GetChange;
+						this.FBack.set_OnChange(this.GetChange);
 					}
 					else
 					{
@@ -800,8 +800,8 @@ namespace ZALNETOR.Vcl.LMDSBar
 			this.FCanBeFocused = true;
 			this.FBackStyle = ZALNETOR.Vcl.LMDSBar.TLMDBackStyle.bsDefault;
 			this.FBack = new ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject(null);
-			this.FBack.OnChange = this.GetChange;
-			this.FBack.Style = ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.fsSolid;
+			this.FBack.set_OnChange(this.GetChange);
+			this.FBack.Style = ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfBrush;
 			// FB is built as an 8x8 checkerboard of white and Color, with the cells flipped on odd
 			// rows. It is the default track fill and the caret bitmap.
 			this.FB = new Borland.Vcl.Graphics.TBitmap();
@@ -856,14 +856,14 @@ namespace ZALNETOR.Vcl.LMDSBar
 			this.FBtnS.OnMouseUp = this.DoThumbMouseUp;
 			this.FBtnS.OnMouseMove = this.DoThumbMouseMove;
 			// The caret is attached to the thumb and tiles FB.
-			this.FCaret = new ZALNETOR.Vcl.ZALNETORCaret.TLMDCaret(this.FBtnS, ZALNETOR.Vcl.ZALNETORCaret.CaretFlags.cmAlways);
+			this.FCaret = new ZALNETOR.Vcl.ZALNETORCaret.TLMDCaret(this.FBtnS, ZALNETOR.Vcl.ZALNETORCaret.CaretFlags.Default);
 			this.FCaret.Width = (ushort)this.Width;
 			this.FCaret.Height = (ushort)this.Height;
 			this.FCaret.Bitmap.Assign(this.FB);
 			this.FCaret.Style = ZALNETOR.Vcl.ZALNETORCaret.TLMDCaretStyles.csBitmap;
 			this.FCaret.CaretBmpMode = ZALNETOR.Vcl.ZALNETORCaret.TLMDCaretBitmap.cbTile;
 			this.Bevel.Mode = ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmStandard;
-			this.Bevel.StandardStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.bsPanelRaised;
+			this.Bevel.StandardStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.lsRaised;
 			this.Height = 16;
 			this.FThumbBevel = new ZALNETOR.Vcl.ZALNETORBevel.TLMDBevel(null);
 			this.FThumbBevel.StyleOuter = ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelStyle.bvRaised;
@@ -1613,25 +1613,25 @@ namespace ZALNETOR.Vcl.LMDSBar
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new Borland.Vcl.Classes.TNotifyEvent get_OnMouseEnter()
 		{
-			return base.OnMouseEnter;
+			return FOnMouseEnter;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new void set_OnMouseEnter(Borland.Vcl.Classes.TNotifyEvent Value)
 		{
-			base.OnMouseEnter = Value;
+			FOnMouseEnter = Value;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new Borland.Vcl.Classes.TNotifyEvent get_OnMouseExit()
 		{
-			return base.OnMouseExit;
+			return FOnMouseExit;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new void set_OnMouseExit(Borland.Vcl.Classes.TNotifyEvent Value)
 		{
-			base.OnMouseExit = Value;
+			FOnMouseExit = Value;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1685,25 +1685,25 @@ namespace ZALNETOR.Vcl.LMDSBar
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new Borland.Vcl.Classes.TNotifyEvent get_OnAfterEnter()
 		{
-			return base.OnAfterEnter;
+			return base.get_OnAfterEnter();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new void set_OnAfterEnter(Borland.Vcl.Classes.TNotifyEvent Value)
 		{
-			base.OnAfterEnter = Value;
+			base.set_OnAfterEnter(Value);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new Borland.Vcl.Classes.TNotifyEvent get_OnAfterExit()
 		{
-			return base.OnAfterExit;
+			return base.get_OnAfterExit();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new void set_OnAfterExit(Borland.Vcl.Classes.TNotifyEvent Value)
 		{
-			base.OnAfterExit = Value;
+			base.set_OnAfterExit(Value);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]

@@ -215,12 +215,12 @@ namespace ZALNETOR.Vcl.LMDSBar {
             FBack = new TLMDFillObject((MarshalByRefObject)null);
             // Changes to the fill and bevel come back through GetChange, so editing them counts as
             // a change to this object.
-            FBack.OnChange = new TNotifyEvent(GetChange);
+            FBack.set_OnChange(new TNotifyEvent(GetChange));
             FBack.Style = TLMDFillStyle.sfBrush;
             FBack.Brush.Style = TBrushStyle.bsSolid;
             FBack.Brush.Color = (TColor)16711680;
             FBevel = new TLMDBevel((MarshalByRefObject)null);
-            FBevel.OnChange = new TNotifyEvent(GetChange);
+            FBevel.set_OnChange(new TNotifyEvent(GetChange));
             FBevel.Mode = TLMDBevelMode.bmStandard;
             FBevel.StandardStyle = TLMDBorderStyle.lsNone;
             FTransparent = false;
@@ -245,9 +245,9 @@ namespace ZALNETOR.Vcl.LMDSBar {
         /// </summary>
         public virtual void Dispose() {
             if (!Disposed_) {
-                FBevel.OnChange = null;
+                FBevel.set_OnChange(null);
                 FBevel.Free();
-                FBack.OnChange = null;
+                FBack.set_OnChange(null);
                 FBack.Free();
                 Disposed_ = true;
             }
@@ -300,8 +300,8 @@ namespace ZALNETOR.Vcl.LMDSBar {
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public new TNotifyEvent get_OnChange() { return base.OnChange; }
+        public new TNotifyEvent get_OnChange() { return base.get_OnChange(); }
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public new void set_OnChange(TNotifyEvent Value) { base.OnChange = Value; }
+        public new void set_OnChange(TNotifyEvent Value) { base.set_OnChange(Value); }
     }
 }

@@ -23,9 +23,7 @@ using System.Windows.Forms.Design;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.ZALNETORBoundLabel;
 using ZALNETOR.Vcl.ZALNETOR3DCaption;
-using ZALNETOR.Vcl.ZALNETORCustomShapeHint;
 using static global::ZALNETOR.Vcl.ZALNETORMemo.Unit;
-using static global::ZALNETOR.Vcl.ZALNETORShapeHint.Unit;
 
 namespace ZALNETOR.Vcl.ZALNETORMemo
 {
