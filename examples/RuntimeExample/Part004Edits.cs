@@ -5,6 +5,7 @@ using ZALNETOR.Vcl.ZALNETOREdit;
 using ZALNETOR.Vcl.ZALNETOREditAutoComplete;
 using ZALNETOR.Vcl.ZALNETORExtSpinEdit;
 using ZALNETOR.Vcl.ZALNETORMaskEdit;
+using ZALNETOR.Vcl.ZALNETORMemo;
 using ZALNETOR.Vcl.ZALNETORSpinEdit;
 using ZALNETOR.Vcl.ZALNETORStringList;
 using WM = Borland.Vcl.Messages.Unit;
@@ -110,6 +111,25 @@ namespace RuntimeExample
                 EditsType(edit, ch.ToString());
                 Console.WriteLine("typed up to '" + ch + "': \"" + edit.Text + "\" (offered part selected: \"" + edit.SelText + "\")");
             }
+        }
+
+        /// <summary>Part 004 edits: a memo taking typed lines, with the caret's row and column as the arrow keys move it.</summary>
+        public static void EditsMemo()
+        {
+            var form = new TForm(null);
+            var memo = new TLMDMemo(form) { Parent = form };
+            memo.HandleNeeded();
+            memo.SetBounds(10, 10, 200, 100);
+            foreach (string line in new[] { "first line", "second", "third line here" })
+            {
+                if (memo.Text != "") EditsKey(memo, 0x0D);
+                EditsType(memo, line);
+            }
+            Console.WriteLine(memo.get_Lines().Count + " lines; caret at row " + memo.Row + ", column " + memo.Column);
+            EditsKey(memo, 0x26);
+            Console.WriteLine("up: row " + memo.Row + ", column " + memo.Column + " (line \"" + memo.get_Lines()[memo.Row] + "\")");
+            EditsKey(memo, 0x24);
+            Console.WriteLine("home: row " + memo.Row + ", column " + memo.Column);
         }
     }
 }
