@@ -7,8 +7,10 @@ using Xunit;
 using ZALNETOR.Vcl.LMDLImage;
 using ZALNETOR.Vcl.LMDNImage;
 using ZALNETOR.Vcl.ZALNETORCustomFormFill;
+using ZALNETOR.Vcl.ZALNETORFill;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORPanelFill;
+using ZALNETOR.Vcl.ZALNETORProgress;
 using ZALNETOR.Vcl.ZALNETORProgressFill;
 using ZALNETOR.Vcl.ZALNETORShadowFill;
 using ZALNETOR.Vcl.ZALNETORTrackBar;
@@ -38,6 +40,28 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void ProgressLightsItsShareOfTheBlocks()
+        {
+            var form = new TForm(null);
+            var bar = new TLMDProgress(form) { Parent = form };
+            bar.SetBounds(0, 0, 120, 20);
+            bar.MaxValue = 60;
+            bar.MinValue = 10;
+            bar.UserValue = 30;
+            bar.SmallBar.BarColor = TColor.clRed;
+            bar.Color = TColor.clYellow;
+            bar.OptionsText = TLMDMeterTextOptions.toNoText;
+            Assert.Equal(40, (int)bar.Position);
+
+            TBitmap bmp = PaintOf(bar);
+            int blocks = 0;
+            for (int x = 1; x < bmp.Width; x++)
+                if (bmp.Canvas.get_Pixels(x, 10) == TColor.clRed && bmp.Canvas.get_Pixels(x - 1, 10) != TColor.clRed) blocks++;
+            Assert.Equal(4, blocks);
+            form.Free();
+        }
+
+        [Fact]
         public void ProgressFillFillsItsShareOfTheRange()
         {
             var form = new TForm(null);
@@ -55,6 +79,7 @@ namespace ZALNETOR.Tests
             TBitmap bmp = PaintOf(bar);
             Assert.Equal(TColor.clRed, bmp.Canvas.get_Pixels(10, 10));
             Assert.Equal(TColor.clYellow, bmp.Canvas.get_Pixels(80, 10));
+            form.Free();
         }
 
         [Fact]
@@ -85,6 +110,28 @@ namespace ZALNETOR.Tests
 
             TBitmap bmp = PaintOf(panel);
             Assert.Equal(TColor.clRed, bmp.Canvas.get_Pixels(20, 10));
+            form.Free();
+        }
+
+        [Fact]
+        public void FillPaintsItsFillObjectWithTheCaptionOnTop()
+        {
+            var form = new TForm(null);
+            var fill = new TLMDFill(form) { Parent = form };
+            fill.SetBounds(0, 0, 64, 24);
+            fill.FillObject.Style = TLMDFillStyle.sfBrush;
+            fill.FillObject.Brush.Color = TColor.clRed;
+            fill.Caption.Caption = "Hi";
+            fill.Caption.Font.Color = TColor.clBlue;
+
+            TBitmap bmp = PaintOf(fill);
+            Assert.Equal(TColor.clRed, bmp.Canvas.get_Pixels(2, 2));
+            int text = 0;
+            for (int x = 0; x < 64; x++)
+                for (int y = 0; y < 24; y++)
+                    if (bmp.Canvas.get_Pixels(x, y) != TColor.clRed) text++;
+            Assert.InRange(text, 1, 64 * 24 / 4);
+            form.Free();
         }
 
         [Fact]
@@ -101,6 +148,7 @@ namespace ZALNETOR.Tests
             Assert.Equal(TColor.clBlue, bmp.Canvas.get_Pixels(1, 2));
             shadow.ShadowColor = TColor.clWhite;
             Assert.Equal(TColor.clBlack, shadow.ShadowColor);
+            form.Free();
         }
 
         [Fact]
@@ -123,6 +171,7 @@ namespace ZALNETOR.Tests
             Assert.Equal(form.ClientRect, painted);
             Assert.Equal(TColor.clRed, bmp.Canvas.get_Pixels(5, 5));
             Assert.Equal(TColor.clYellow, bmp.Canvas.get_Pixels(20, 20));
+            form.Free();
         }
 
         [Fact]
@@ -142,6 +191,7 @@ namespace ZALNETOR.Tests
             TBitmap bmp = PaintOf(image);
             Assert.Equal(TColor.clBlue, bmp.Canvas.get_Pixels(8, 8));
             Assert.Equal(TColor.clWhite, bmp.Canvas.get_Pixels(18, 8));
+            form.Free();
         }
 
         [Fact]
@@ -157,6 +207,7 @@ namespace ZALNETOR.Tests
             Assert.Equal(10, image.Width);
             Assert.Equal(6, image.Height);
             Assert.Equal(TColor.clLime, PaintOf(image).Canvas.get_Pixels(5, 3));
+            form.Free();
         }
 
         [Fact]
@@ -182,6 +233,25 @@ namespace ZALNETOR.Tests
             track.Perform(M.WM_LBUTTONDOWN, 1, (12 << 16) | 20);
             track.Perform(M.WM_LBUTTONUP, 0, (12 << 16) | 20);
             Assert.Equal(8, track.Position);
+            form.Free();
+        }
+
+        [Fact]
+        public void TrackBarKeepsItsRangeAndLetsOnTrackChangeAStep()
+        {
+            var track = new TLMDTrackBar(null);
+            track.Position = 8;
+            track.MaxValue = 6;
+            Assert.Equal(6, track.Position);
+            track.MinValue = 6;
+            Assert.Equal(0, track.MinValue);
+            track.MaxValue = 0;
+            Assert.Equal(6, track.MaxValue);
+            var codes = new System.Collections.Generic.List<Borland.Vcl.StdCtrls.TScrollCode>();
+            track.OnTrack += (object s, Borland.Vcl.StdCtrls.TScrollCode code, ref int pos) => { codes.Add(code); if (code == Borland.Vcl.StdCtrls.TScrollCode.scLineDown) pos = 1; };
+            track.Perform(M.WM_KEYDOWN, 37, 0);
+            Assert.Equal(1, track.Position);
+            Assert.Equal(new[] { Borland.Vcl.StdCtrls.TScrollCode.scLineDown, Borland.Vcl.StdCtrls.TScrollCode.scEndScroll }, codes.ToArray());
         }
     }
 }
