@@ -162,5 +162,53 @@ namespace ZALNETOR.Tests
             Type(edit, "pl");
             Assert.Equal("apple", edit.Text);
         }
+
+        [Fact]
+        public void ReadOnlyEditRefusesTypingAndPastingAndMaxLengthCutsTypedText()
+        {
+            var edit = OnForm(f => new TLMDEdit(f));
+            edit.MaxLength = 4;
+            Type(edit, "abcdef");
+            Assert.Equal("abcd", edit.Text);
+            edit.ReadOnly = true;
+            Type(edit, "x");
+            Borland.Vcl.Clipbrd.Unit.Clipboard().AsText = "y";
+            edit.Perform(WM.WM_PASTE, IntPtr.Zero, IntPtr.Zero);
+            Assert.Equal("abcd", edit.Text);
+        }
+
+        [Fact]
+        public void SpinEditClampsAValueOutsideItsBounds()
+        {
+            var spin = OnForm(f => new TLMDSpinEdit(f));
+            spin.MinValue = 1;
+            spin.MaxValue = 10;
+            spin.Value = 50;
+            Assert.Equal(10, spin.Value);
+            spin.Value = -3;
+            Assert.Equal(1, spin.Value);
+        }
+
+        [Fact]
+        public void AutoCompleteIgnoresCaseWhenAskedAndAddsUnknownTextOnReturn()
+        {
+            var form = new TForm(null);
+            var list = new TLMDStringList(form);
+            list.Add(null);
+            list[0].get_Items().Add("Apple");
+            var complete = new TLMDEditAutoComplete(form) { StringList = list, Mode = TLMDAutoCompleteModes.amText, CaseSensitive = false, AddUnknownOn = TLMDAutoCompleteAddOns.aaControlReturn };
+            var edit = new TLMDEdit(form) { Parent = form, AutoComplete = complete };
+            edit.HandleNeeded();
+            Type(edit, "ap");
+            Assert.Equal("Apple", edit.Text);
+            Assert.Equal("ple", edit.SelText);
+            edit.Text = "";
+            Type(edit, "cherry");
+            Key(edit, VK_RETURN);
+            Assert.Equal(2, list[0].get_Items().Count);
+            Assert.Equal("cherry", list[0].get_Items().get_Strings(1));
+            Key(edit, VK_RETURN);
+            Assert.Equal(2, list[0].get_Items().Count);
+        }
     }
 }
