@@ -456,6 +456,7 @@ namespace Borland.Delphi.System
         }
         /// <summary>An exit procedure: run at finalization like the units' finalization sections.</summary>
         public static void _AddExitProc(_FinalizeHandler Proc) { AddFinalization(Proc); }
+        public static void AddExitProc(_FinalizeHandler Proc) { AddFinalization(Proc); }
         /// <summary>The text of an ANSI string's bytes.</summary>
         public static string __n295aa26e710f203661a48328(byte[] S) { return S == null ? "" : AnsiEncoding.GetString(S); }
         /// <summary>Two ANSI strings joined.</summary>

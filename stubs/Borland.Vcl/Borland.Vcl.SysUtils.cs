@@ -13,8 +13,8 @@ namespace Borland.Vcl.SysUtils
     public partial class EAbort : global::System.Exception { public EAbort() { } public EAbort(string Msg) : base(Msg) { } }
 
     /// <summary>A directory search's state and current match.</summary>
-    /// <summary>The Win32 find data of a TSearchRec: the found name.</summary>
-    public partial struct TWin32FindData { public string cFileName; }
+    /// <summary>The Win32 find data of a TSearchRec: the found name and its last write time (UTC).</summary>
+    public partial struct TWin32FindData { public string cFileName; public global::Borland.Vcl.Windows._FILETIME ftLastWriteTime; }
     public partial struct TSearchRec
     {
         public int Time;
@@ -29,8 +29,8 @@ namespace Borland.Vcl.SysUtils
 
     public static partial class Unit
     {
-        /// <summary>Loads a Win32 library without error boxes; this program loads none (0).</summary>
-        public static int SafeLoadLibrary(string FileName, uint ErrorMode = 0x8001) { return 0; }
+        /// <summary>Loads a Win32 library without error boxes (as LoadLibrary: 0 where it can't be had here).</summary>
+        public static int SafeLoadLibrary(string FileName, uint ErrorMode = 0x8001) { return global::Borland.Vcl.Windows.Unit.LoadLibrary(FileName); }
         // --- Locale: this machine's, as Delphi reads it at start-up ----------------------------------------------
         private static global::System.Globalization.CultureInfo Culture { get { return global::System.Globalization.CultureInfo.CurrentCulture; } }
         public static char DecimalSeparator = Culture.NumberFormat.NumberDecimalSeparator[0];
@@ -625,6 +625,8 @@ namespace Borland.Vcl.SysUtils
                 int a = (int)global::System.IO.File.GetAttributes(p) & 0x3F;
                 if ((a & F.ExcludeAttr) != 0) continue;
                 F.Name = global::System.IO.Path.GetFileName(p); F.FindData.cFileName = F.Name; F.Attr = a;
+                long ft = global::System.IO.File.GetLastWriteTimeUtc(p).ToFileTimeUtc();
+                F.FindData.ftLastWriteTime.dwLowDateTime = (uint)ft; F.FindData.ftLastWriteTime.dwHighDateTime = (uint)(ft >> 32);
                 F.Size = (a & faDirectory) != 0 ? 0 : new global::System.IO.FileInfo(p).Length;
                 F.Time = DateTimeToFileDate(global::System.IO.File.GetLastWriteTime(p).ToOADate());
                 return 0;
@@ -632,6 +634,21 @@ namespace Borland.Vcl.SysUtils
             return 18;
         }
         public static void FindClose(ref TSearchRec F) { F.FFound = null; }
+        // File handles of VCL for .NET: the FileStream itself. Mode: access in the low bits (0 read, 1 write, 2 read/write),
+        // sharing in bits 4-6 (0x10 exclusive, 0x20 deny write, 0x30 deny read, 0x40 deny none; 0 as exclusive).
+        public static global::System.IO.FileStream FileOpen(string FileName, uint Mode)
+        {
+            global::System.IO.FileAccess a = (Mode & 3) == 2 ? global::System.IO.FileAccess.ReadWrite : (Mode & 3) == 1 ? global::System.IO.FileAccess.Write : global::System.IO.FileAccess.Read;
+            uint share = Mode & 0x70;
+            global::System.IO.FileShare sh = share == 0x20 ? global::System.IO.FileShare.Read : share == 0x30 ? global::System.IO.FileShare.Write : share == 0x40 ? global::System.IO.FileShare.ReadWrite : global::System.IO.FileShare.None;
+            return new global::System.IO.FileStream(FileName, global::System.IO.FileMode.Open, a, sh);
+        }
+        /// <summary>Reads up to Count bytes into Buffer (from its start); the number read.</summary>
+        public static int FileRead(global::System.IO.FileStream Handle, ref byte[] Buffer, uint Count) { return Handle.Read(Buffer, 0, (int)Count); }
+        public static int FileWrite(global::System.IO.FileStream Handle, byte[] Buffer, uint Count) { Handle.Write(Buffer, 0, (int)Count); return (int)Count; }
+        /// <summary>Moves the file position (Origin 0 start, 1 current, 2 end); the new position.</summary>
+        public static int FileSeek(global::System.IO.FileStream Handle, int Offset, int Origin) { return (int)Handle.Seek(Offset, (global::System.IO.SeekOrigin)Origin); }
+        public static void FileClose(global::System.IO.FileStream Handle) { Handle.Close(); }
         public static string SysErrorMessage(int ErrorCode) { return new global::System.ComponentModel.Win32Exception(ErrorCode).Message; }
         public static global::System.Guid StringToGUID(string S) { return new global::System.Guid(S); }
         public static string GUIDToString(global::System.Guid GUID) { return GUID.ToString("B").ToUpperInvariant(); }

@@ -33,7 +33,20 @@ namespace Borland.Vcl.Windows
     public partial struct XPSIZE { }
     public partial struct _ABC { }
     public partial struct _BLENDFUNCTION { }
-    public partial struct _BY_HANDLE_FILE_INFORMATION { }
+    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
+    public partial struct _BY_HANDLE_FILE_INFORMATION
+    {
+        public uint dwFileAttributes;
+        public _FILETIME ftCreationTime;
+        public _FILETIME ftLastAccessTime;
+        public _FILETIME ftLastWriteTime;
+        public uint dwVolumeSerialNumber;
+        public uint nFileSizeHigh;
+        public uint nFileSizeLow;
+        public uint nNumberOfLinks;
+        public uint nFileIndexHigh;
+        public uint nFileIndexLow;
+    }
     public partial struct _FILETIME { }
     public partial struct _ICONINFO
     {
@@ -465,10 +478,30 @@ namespace Borland.Vcl.Windows
         public const int LOGPIXELSX = 88;
         public const int LOGPIXELSY = 90;
 
-        public static int LoadLibrary(string lpLibFileName) { return OnWindows ? Kernel32LoadLibrary(lpLibFileName).ToInt32() : 0; }
+        [global::System.Runtime.InteropServices.DllImport("libdl.so.2", EntryPoint = "dlopen")]
+        private static extern global::System.IntPtr DlOpen(string fileName, int flags);
+        [global::System.Runtime.InteropServices.DllImport("libdl.so.2", EntryPoint = "dlclose")]
+        private static extern int DlClose(global::System.IntPtr handle);
+        /// <summary>On Windows the DLL; elsewhere the library's native stand-in (stubs/native/, lib&lt;name&gt;-standin.so beside
+        /// this assembly, which the dllmap of the callers' assembly maps the DLL to) where it is there and loads; else 0.</summary>
+        public static int LoadLibrary(string lpLibFileName)
+        {
+            if (OnWindows) return Kernel32LoadLibrary(lpLibFileName).ToInt32();
+            string name = global::System.IO.Path.GetFileNameWithoutExtension(lpLibFileName ?? "").ToLowerInvariant();
+            string path = global::System.IO.Path.Combine(global::System.IO.Path.GetDirectoryName(typeof(Unit).Assembly.Location), "lib" + name + "-standin.so");
+            if (name.Length == 0 || !global::System.IO.File.Exists(path)) return 0;
+            global::System.IntPtr h;
+            try { h = DlOpen(path, 2); } catch (global::System.Exception) { return 0; }
+            return h == global::System.IntPtr.Zero ? 0 : NewHandle(new LoadedLibrary { Handle = h });
+        }
+        private sealed class LoadedLibrary : global::System.IDisposable { public global::System.IntPtr Handle; public void Dispose() { DlClose(Handle); } }
         public static int GetModuleHandle(string lpModuleName) { return OnWindows ? Kernel32GetModuleHandle(lpModuleName).ToInt32() : 0; }
         public static global::System.IntPtr GetProcAddress(int hModule, string lpProcName) { return OnWindows && hModule != 0 ? Kernel32GetProcAddress(new global::System.IntPtr(hModule), lpProcName) : global::System.IntPtr.Zero; }
-        public static global::Borland.Delphi.System.LongBool FreeLibrary(int hLibModule) { return OnWindows && hLibModule != 0 && Kernel32FreeLibrary(new global::System.IntPtr(hLibModule)) ? global::Borland.Delphi.System.LongBool.True : global::Borland.Delphi.System.LongBool.False; }
+        public static global::Borland.Delphi.System.LongBool FreeLibrary(int hLibModule)
+        {
+            if (!OnWindows) return HandleObject<LoadedLibrary>(hLibModule) != null ? CloseHandle(hLibModule) : global::Borland.Delphi.System.LongBool.False;
+            return hLibModule != 0 && Kernel32FreeLibrary(new global::System.IntPtr(hLibModule)) ? global::Borland.Delphi.System.LongBool.True : global::Borland.Delphi.System.LongBool.False;
+        }
         // GDI of the stand-in: device contexts, brushes, pens, fonts, bitmaps and regions are entries
         // of one handle table. A DC draws into the pixels of the bitmap it belongs to (a canvas's DC
         // into its TBitmap, a memory DC into the bitmap selected into it), with System.Drawing; a DC
@@ -1915,6 +1948,54 @@ namespace Borland.Vcl.Windows
             return (LongBool)1;
         }
         public static LongBool CloseHandle(global::System.IntPtr hObject) { return CloseHandle(hObject.ToInt32()); }
+        public const uint GENERIC_READ = 0x80000000, FILE_SHARE_READ = 1, OPEN_EXISTING = 3;
+        public const uint FILE_ATTRIBUTE_READONLY = 0x1, FILE_ATTRIBUTE_HIDDEN = 0x2, FILE_ATTRIBUTE_SYSTEM = 0x4,
+            FILE_ATTRIBUTE_ARCHIVE = 0x20, FILE_ATTRIBUTE_NORMAL = 0x80, FILE_FLAG_SEQUENTIAL_SCAN = 0x08000000, INVALID_FILE_ATTRIBUTES = 0xFFFFFFFF;
+        public const uint ERROR_FILE_NOT_FOUND = 2, ERROR_ACCESS_DENIED = 5, ERROR_INVALID_HANDLE = 6;
+        private static long FileTimeOf(_FILETIME ft) { return ((long)ft.dwHighDateTime << 32) | ft.dwLowDateTime; }
+        private static _FILETIME FileTimeFrom(long v) { _FILETIME ft; ft.dwLowDateTime = (uint)v; ft.dwHighDateTime = (uint)(v >> 32); return ft; }
+        /// <summary>The attributes, times (UTC), size and link count of an open file handle.</summary>
+        public static LongBool GetFileInformationByHandle(int hFile, ref _BY_HANDLE_FILE_INFORMATION lpFileInformation)
+        {
+            global::System.IO.FileStream f = HandleObject<global::System.IO.FileStream>(hFile);
+            if (f == null) { FLastError = ERROR_INVALID_HANDLE; return (LongBool)0; }
+            global::System.IO.FileInfo fi = new global::System.IO.FileInfo(f.Name);
+            lpFileInformation.dwFileAttributes = (uint)fi.Attributes;
+            lpFileInformation.ftCreationTime = FileTimeFrom(fi.CreationTimeUtc.ToFileTimeUtc());
+            lpFileInformation.ftLastAccessTime = FileTimeFrom(fi.LastAccessTimeUtc.ToFileTimeUtc());
+            lpFileInformation.ftLastWriteTime = FileTimeFrom(fi.LastWriteTimeUtc.ToFileTimeUtc());
+            lpFileInformation.nFileSizeHigh = (uint)(f.Length >> 32); lpFileInformation.nFileSizeLow = (uint)f.Length;
+            lpFileInformation.nNumberOfLinks = 1;
+            return (LongBool)1;
+        }
+        /// <summary>The file's attributes (FILE_ATTRIBUTE_*), INVALID_FILE_ATTRIBUTES where it does not exist.</summary>
+        public static uint GetFileAttributes(string lpFileName)
+        {
+            if (!global::System.IO.File.Exists(lpFileName) && !global::System.IO.Directory.Exists(lpFileName)) { FLastError = ERROR_FILE_NOT_FOUND; return INVALID_FILE_ATTRIBUTES; }
+            return (uint)global::System.IO.File.GetAttributes(lpFileName);
+        }
+        public static LongBool DeleteFile(string lpFileName)
+        {
+            if (!global::System.IO.File.Exists(lpFileName)) { FLastError = ERROR_FILE_NOT_FOUND; return (LongBool)0; }
+            try { global::System.IO.File.Delete(lpFileName); return (LongBool)1; } catch (global::System.Exception) { FLastError = ERROR_ACCESS_DENIED; return (LongBool)0; }
+        }
+        /// <summary>A UTC file time in this machine's time zone.</summary>
+        public static LongBool FileTimeToLocalFileTime(ref _FILETIME lpFileTime, out _FILETIME lpLocalFileTime)
+        {
+            global::System.DateTime utc = global::System.DateTime.FromFileTimeUtc(FileTimeOf(lpFileTime));
+            lpLocalFileTime = FileTimeFrom(global::System.DateTime.SpecifyKind(utc.ToLocalTime(), global::System.DateTimeKind.Utc).ToFileTimeUtc());
+            return (LongBool)1;
+        }
+        /// <summary>A file time as an MS-DOS date (year-1980, month, day) and time (hour, minute, second/2); false before 1980 or after 2107.</summary>
+        public static LongBool FileTimeToDosDateTime(ref _FILETIME lpFileTime, out ushort lpFatDate, out ushort lpFatTime)
+        {
+            global::System.DateTime d = global::System.DateTime.FromFileTimeUtc(FileTimeOf(lpFileTime));
+            lpFatDate = 0; lpFatTime = 0;
+            if (d.Year < 1980 || d.Year > 2107) return (LongBool)0;
+            lpFatDate = (ushort)(((d.Year - 1980) << 9) | (d.Month << 5) | d.Day);
+            lpFatTime = (ushort)((d.Hour << 11) | (d.Minute << 5) | (d.Second >> 1));
+            return (LongBool)1;
+        }
         /// <summary>The system beep (the stand-in makes no sound).</summary>
         public static LongBool MessageBeep(uint uType) { return (LongBool)1; }
         public const int ES_LEFT = 0x0000, ES_CENTER = 0x0001, ES_RIGHT = 0x0002, ES_MULTILINE = 0x0004, WS_CLIPCHILDREN = 0x02000000, WS_CLIPSIBLINGS = 0x04000000;

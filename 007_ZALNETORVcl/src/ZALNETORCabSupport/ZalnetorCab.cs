@@ -368,6 +368,218 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
   }
 
   /// <summary>
+  /// Reads a cabinet made by TLMDCabCompress (or any single cabinet): lists its entries and extracts
+  /// them into DestinationPath, through FDICopy. FDI hands each entry to ZALNETORNotify, which asks
+  /// the component what to do with it.
+  /// </summary>
+  public class TLMDCabDeCompress : TLMDCustomCabComponent
+  {
+    internal string FDestinationPath;
+    // What the running FDICopy is for: listing into FList, or extracting (every entry, the selected
+    // ones, or the one named FExtractName).
+    internal TStrings FList;
+    internal bool FSelectedOnly;
+    internal string FExtractName;
+    internal bool FFound;
+
+    [Borland.Vcl.SysUtils.TFileName]
+    [BrowsableAttribute(true)]
+    public string FileName
+    {
+      [return: Borland.Vcl.SysUtils.TFileName]
+			get
+			{
+				return FFileName;
+			}
+      [param: Borland.Vcl.SysUtils.TFileName]
+			set
+			{
+				FFileName = value;
+			}
+    }
+
+    /// <summary>
+    /// Folder the entries are extracted into; an entry's own path inside the cabinet is kept below it.
+    /// </summary>
+    [BrowsableAttribute(true)]
+    public string DestinationPath
+    {
+    	get
+    	{
+    		return FDestinationPath;
+    	}
+    	set
+    	{
+    		FDestinationPath = value;
+    	}
+    }
+
+    /// <summary>
+    /// The sum of the listed entries' sizes (GetFileList fills the items).
+    /// </summary>
+    internal protected override Int64 GetTotalFileSize()
+    {
+      Int32 I;
+      Int64 result;
+      result = 0;
+      for (I = 0; I <= FItems.Count - 1; I++)
+        result += FItems[I].FileSize;
+      return result;
+    }
+
+    public TLMDCabDeCompress(System.ComponentModel.Component AOwner) : base(AOwner)
+    {
+      FDestinationPath = "";
+      FExtractName = "";
+    }
+
+    /// <summary>
+    /// Called from ZALNETORNotify for each entry FDI finds (fdintCOPY_FILE). Listing adds the entry to
+    /// the list and the items and skips it (0); extracting creates the destination file and returns
+    /// its handle, or 0 to skip an entry that is not asked for.
+    /// </summary>
+    internal IntPtr DoCopyFile(string Name, Int32 Size, ushort Date, ushort Time)
+    {
+      TLMDCabinetItem ci;
+      string dest;
+      IntPtr result;
+      result = IntPtr.Zero;
+      if (FList != null)
+      {
+        FList.Add(Name);
+        ci = FItems.Add();
+        ci.FileName = Name;
+        ci.FileSize = Size;
+        ci.FileDate = SysUtils.FileDateToDateTime(Windows.MakeLong(Time, Date));
+      }
+      else if (FSelectedOnly ? (get_ItemByName(Name) != null && get_ItemByName(Name).Selected)
+               : (FExtractName == "" || string.CompareOrdinal(FExtractName, Name) == 0))
+      {
+        FFound = true;
+        FCurrent = FCurrent + 1;
+        dest = SysUtils.IncludeTrailingPathDelimiter(FDestinationPath) + Name;
+        SysUtils.ForceDirectories(SysUtils.ExtractFilePath(SysUtils.ExpandFileName(dest)));
+        result = (IntPtr)GCHandle.Alloc(new System.IO.FileStream(dest, System.IO.FileMode.Create, System.IO.FileAccess.Write));
+        FSourceSize += Size;
+        if (FOnProgress != null)
+          FOnProgress(this, Name, FCurrent, Size, FSourceSize);
+      }
+      return result;
+    }
+
+    /// <summary>
+    /// Runs FDICopy over the cabinet; false (and OnError with the FDI error code) when FDI fails.
+    /// </summary>
+    internal bool DoCopy()
+    {
+      Int32 hfdi;
+      bool result;
+      result = false;
+      FLastError = 0;
+      FSourceSize = 0;
+      FCurrent = -1;
+      TLMDERF erf = new TLMDERF();
+      hfdi = Unit.FDICreate(
+        DelegateGenerator.CreateDelegate(typeof(TLMDFDIHelper), "ZALNETORAlloc"),
+        DelegateGenerator.CreateDelegate(typeof(TLMDFDIHelper), "ZALNETORFree"),
+        DelegateGenerator.CreateDelegate(typeof(TLMDFDIHelper), "ZALNETOROpen"),
+        DelegateGenerator.CreateDelegate(typeof(TLMDFDIHelper), "ZALNETORRead"),
+        DelegateGenerator.CreateDelegate(typeof(TLMDFDIHelper), "ZALNETORWrite"),
+        DelegateGenerator.CreateDelegate(typeof(TLMDFDIHelper), "ZALNETORClose"),
+        DelegateGenerator.CreateDelegate(typeof(TLMDFDIHelper), "ZALNETORSeek"),
+        0, out erf);
+      if (hfdi == 0)
+      {
+        DoHandleError((ushort)erf.ErrCode);
+        return result;
+      }
+      GCHandle thisptr = GCHandle.Alloc(this);
+      try
+      {
+        if (FOnStart != null)
+          FOnStart(this);
+        if (Unit.FDICopy(hfdi, SysUtils.ExtractFileName(FFileName), SysUtils.ExtractFilePath(FFileName), 0,
+              DelegateGenerator.CreateDelegate(typeof(TLMDFDIHelper), "ZALNETORNotify"), null, (IntPtr)thisptr) == (LongBool)0)
+          DoHandleError((ushort)erf.ErrCode);
+        else
+          result = true;
+      }
+      finally
+      {
+        Unit.FDIDestroy(hfdi);
+        thisptr.Free();
+        FList = null;
+        if (FOnFinish != null)
+          FOnFinish(this);
+      }
+      return result;
+    }
+
+    /// <summary>
+    /// Fills FileList with the names of the cabinet's entries (in cabinet order) and the items with
+    /// their names, sizes and dates.
+    /// </summary>
+    public void GetFileList(TStrings FileList)
+    {
+      FItems.Clear();
+      FList = FileList;
+      DoCopy();
+    }
+
+    /// <summary>
+    /// Extracts every entry, or with SelectedOnly only the listed items marked Selected.
+    /// </summary>
+    public bool Extract(bool SelectedOnly)
+    {
+      FSelectedOnly = SelectedOnly;
+      FExtractName = "";
+      return DoCopy();
+    }
+
+    /// <summary>
+    /// Extracts the entry of that name; false when the cabinet has none or FDI fails.
+    /// </summary>
+    public bool Extract(string FileName)
+    {
+      bool result;
+      FSelectedOnly = false;
+      FExtractName = FileName;
+      FFound = false;
+      try
+      {
+        result = DoCopy() && FFound;
+      }
+      finally
+      {
+        FExtractName = "";
+      }
+      return result;
+    }
+  }
+
+  /// <summary>
+  /// FDI's notification for one step of FDICopy (fdintCABINET_INFO, fdintCOPY_FILE, fdintCLOSE_FILE_INFO, ...);
+  /// the layout must match the native structure.
+  /// </summary>
+  [StructLayout(LayoutKind.Sequential)]
+  internal struct TLMDFDINotification
+  {
+    public int cb;
+    public IntPtr psz1;
+    public IntPtr psz2;
+    public IntPtr psz3;
+    public IntPtr pv;
+    public IntPtr hf;
+    public ushort date;
+    public ushort time;
+    public ushort attribs;
+    public ushort setID;
+    public ushort iCabinet;
+    public ushort iFolder;
+    public int fdie;
+  }
+
+  /// <summary>
   /// TLMDFCIHelper is used as a static helper call for the FCI API since the callback functions needed can not be global
   /// (needs hfci/thisptr for context) and static callbacks needs static (class) memberfunctions to be  used.
   /// </summary>
@@ -573,6 +785,32 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
   /// </summary>
   class TLMDFDIHelper
   {
+    //
+    // Called by FDICopy for each step: hands each entry to the decompressor and closes the files it made.
+    //
+    public static IntPtr ZALNETORNotify(int fdint, ref TLMDFDINotification pfdin)
+    {
+      IntPtr result;
+      TLMDCabDeCompress HoldSelf;
+      string name;
+      result = IntPtr.Zero;
+      HoldSelf = ((GCHandle)pfdin.pv).Target as TLMDCabDeCompress;
+      switch (fdint)
+      {
+      case 2: // fdintCOPY_FILE: 0 skips the entry, a handle receives its data
+        result = HoldSelf.DoCopyFile(Marshal.PtrToStringAnsi(pfdin.psz1), pfdin.cb, pfdin.date, pfdin.time);
+        break;
+      case 3: // fdintCLOSE_FILE_INFO: the entry's data is written; close it and give it the entry's date
+        name = GetTOpenedFile(pfdin.hf, pfdin.hf).Name;
+        ZALNETORClose(pfdin.hf);
+        ((GCHandle)pfdin.hf).Free();
+        System.IO.File.SetLastWriteTime(name, (DateTime)SysUtils.FileDateToDateTime(Windows.MakeLong(pfdin.time, pfdin.date)));
+        result = (IntPtr)1;
+        break;
+      }
+      return result;
+    }
+
     /// <summary>
     /// Convert cast from (integer)phandle outside class
     /// </summary>

@@ -232,7 +232,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
 
 namespace ZALNETOR.Vcl.ZALNETORCabSupport
 {
-	public class TLMDCabinetItem : Borland.Vcl.Classes.TCollectionItem
+	public partial class TLMDCabinetItem : Borland.Vcl.Classes.TCollectionItem
 	{
 		internal TDateTime FDate;
 		internal string FFileName;
@@ -333,7 +333,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
 
 namespace ZALNETOR.Vcl.ZALNETORCabSupport
 {
-	public class TLMDCabinetItems : ZALNETOR.Vcl.ZALNETORClass.TLMDCollection
+	public partial class TLMDCabinetItems : ZALNETOR.Vcl.ZALNETORClass.TLMDCollection
 	{
 		internal TLMDCabinetItem FSelected;
 		internal TLMDCabinetItem GetItem(int index)
