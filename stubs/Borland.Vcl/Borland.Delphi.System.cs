@@ -456,6 +456,7 @@ namespace Borland.Delphi.System
         }
         /// <summary>An exit procedure: run at finalization like the units' finalization sections.</summary>
         public static void _AddExitProc(_FinalizeHandler Proc) { AddFinalization(Proc); }
+        public static void AddExitProc(_FinalizeHandler Proc) { AddFinalization(Proc); }
         /// <summary>The text of an ANSI string's bytes.</summary>
         public static string __n295aa26e710f203661a48328(byte[] S) { return S == null ? "" : AnsiEncoding.GetString(S); }
         /// <summary>Two ANSI strings joined.</summary>
@@ -507,6 +508,10 @@ namespace Borland.Delphi.System
             S = S.Insert(Index - 1, Source);
         }
         public static void __n82cadd7a30a501b551c24b94(string Source, ref string S, int Index) { Insert(Source, ref S, Index); }
+        /// <summary>The one-character string of C.</summary>
+        public static string chr(char C) { return C.ToString(); }
+        /// <summary>The exception an except block is handling, held while its handler runs (the RTL's AcquireExceptionObject slot).</summary>
+        [global::System.ThreadStatic] public static global::System.Exception oAcquireException;
         public static void __n82cadd7a30a501b551c24b94(char Source, ref string S, int Index) { Insert(Source.ToString(), ref S, Index); }
         public static int get_Length(string S) { return S == null ? 0 : S.Length; }
         public static int get_Length(global::System.Array A) { return A == null ? 0 : A.Length; }

@@ -524,12 +524,14 @@ namespace Borland.Vcl.Controls
         private void DoMouseDown(global::Borland.Vcl.Messages.TWMMouse Message, TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Extra)
         {
             if (Button == TMouseButton.mbLeft) FControlState |= TControlState.csClicked;
+            if ((FControlStyle & TControlStyle.csCaptureMouse) != 0) MouseCapture = true;
             MouseDown(Button, KeysToShiftState(Message.Keys) | Extra, Message.XPos, Message.YPos);
         }
         private void DoMouseUp(global::Borland.Vcl.Messages.TWMMouse Message, TMouseButton Button)
         {
             bool clicked = Button == TMouseButton.mbLeft && (FControlState & TControlState.csClicked) != 0;
             if (Button == TMouseButton.mbLeft) FControlState &= ~TControlState.csClicked;
+            MouseCapture = false;
             if (clicked && (FControlStyle & TControlStyle.csClickEvents) != 0 && global::Borland.Vcl.Types.Unit.PtInRect(ClientRect, new global::Borland.Vcl.Types.TPoint(Message.XPos, Message.YPos))) Click();
             MouseUp(Button, KeysToShiftState(Message.Keys), Message.XPos, Message.YPos);
         }

@@ -33,7 +33,20 @@ namespace Borland.Vcl.Windows
     public partial struct XPSIZE { }
     public partial struct _ABC { }
     public partial struct _BLENDFUNCTION { }
-    public partial struct _BY_HANDLE_FILE_INFORMATION { }
+    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
+    public partial struct _BY_HANDLE_FILE_INFORMATION
+    {
+        public uint dwFileAttributes;
+        public _FILETIME ftCreationTime;
+        public _FILETIME ftLastAccessTime;
+        public _FILETIME ftLastWriteTime;
+        public uint dwVolumeSerialNumber;
+        public uint nFileSizeHigh;
+        public uint nFileSizeLow;
+        public uint nNumberOfLinks;
+        public uint nFileIndexHigh;
+        public uint nFileIndexLow;
+    }
     public partial struct _FILETIME { }
     public partial struct _ICONINFO
     {
@@ -465,10 +478,30 @@ namespace Borland.Vcl.Windows
         public const int LOGPIXELSX = 88;
         public const int LOGPIXELSY = 90;
 
-        public static int LoadLibrary(string lpLibFileName) { return OnWindows ? Kernel32LoadLibrary(lpLibFileName).ToInt32() : 0; }
+        [global::System.Runtime.InteropServices.DllImport("libdl.so.2", EntryPoint = "dlopen")]
+        private static extern global::System.IntPtr DlOpen(string fileName, int flags);
+        [global::System.Runtime.InteropServices.DllImport("libdl.so.2", EntryPoint = "dlclose")]
+        private static extern int DlClose(global::System.IntPtr handle);
+        /// <summary>On Windows the DLL; elsewhere the library's native stand-in (stubs/native/, lib&lt;name&gt;-standin.so beside
+        /// this assembly, which the dllmap of the callers' assembly maps the DLL to) where it is there and loads; else 0.</summary>
+        public static int LoadLibrary(string lpLibFileName)
+        {
+            if (OnWindows) return Kernel32LoadLibrary(lpLibFileName).ToInt32();
+            string name = global::System.IO.Path.GetFileNameWithoutExtension(lpLibFileName ?? "").ToLowerInvariant();
+            string path = global::System.IO.Path.Combine(global::System.IO.Path.GetDirectoryName(typeof(Unit).Assembly.Location), "lib" + name + "-standin.so");
+            if (name.Length == 0 || !global::System.IO.File.Exists(path)) return 0;
+            global::System.IntPtr h;
+            try { h = DlOpen(path, 2); } catch (global::System.Exception) { return 0; }
+            return h == global::System.IntPtr.Zero ? 0 : NewHandle(new LoadedLibrary { Handle = h });
+        }
+        private sealed class LoadedLibrary : global::System.IDisposable { public global::System.IntPtr Handle; public void Dispose() { DlClose(Handle); } }
         public static int GetModuleHandle(string lpModuleName) { return OnWindows ? Kernel32GetModuleHandle(lpModuleName).ToInt32() : 0; }
         public static global::System.IntPtr GetProcAddress(int hModule, string lpProcName) { return OnWindows && hModule != 0 ? Kernel32GetProcAddress(new global::System.IntPtr(hModule), lpProcName) : global::System.IntPtr.Zero; }
-        public static global::Borland.Delphi.System.LongBool FreeLibrary(int hLibModule) { return OnWindows && hLibModule != 0 && Kernel32FreeLibrary(new global::System.IntPtr(hLibModule)) ? global::Borland.Delphi.System.LongBool.True : global::Borland.Delphi.System.LongBool.False; }
+        public static global::Borland.Delphi.System.LongBool FreeLibrary(int hLibModule)
+        {
+            if (!OnWindows) return HandleObject<LoadedLibrary>(hLibModule) != null ? CloseHandle(hLibModule) : global::Borland.Delphi.System.LongBool.False;
+            return hLibModule != 0 && Kernel32FreeLibrary(new global::System.IntPtr(hLibModule)) ? global::Borland.Delphi.System.LongBool.True : global::Borland.Delphi.System.LongBool.False;
+        }
         // GDI of the stand-in: device contexts, brushes, pens, fonts, bitmaps and regions are entries
         // of one handle table. A DC draws into the pixels of the bitmap it belongs to (a canvas's DC
         // into its TBitmap, a memory DC into the bitmap selected into it), with System.Drawing; a DC
@@ -916,6 +949,24 @@ namespace Borland.Vcl.Windows
 
         public static uint CreateRectRgn(int X1, int Y1, int X2, int Y2) { return GdiAdd(new GdiRegion { Rect = SD.Rectangle.FromLTRB(X1, Y1, X2, Y2) }); }
         public static uint CreateRectRgnIndirect(ref TRect Rect) { return CreateRectRgn(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
+        public static int OffsetRgn(uint Rgn, int XOffset, int YOffset)
+        {
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            if (g == null) return 0;
+            g.Rect.Offset(XOffset, YOffset);
+            return g.Rect.IsEmpty ? 1 : 2;
+        }
+        public static global::Borland.Delphi.System.LongBool PtInRegion(uint Rgn, int X, int Y)
+        {
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            return (global::Borland.Delphi.System.LongBool)(g != null && g.Rect.Contains(X, Y) ? 1 : 0);
+        }
+        public static int GetRgnBox(uint Rgn, out TRect lprc)
+        {
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            lprc = g == null ? new TRect() : new TRect(g.Rect.Left, g.Rect.Top, g.Rect.Right, g.Rect.Bottom);
+            return g == null ? 0 : (g.Rect.IsEmpty ? 1 : 2);
+        }
 
         public const int RGN_DIFF = 4;
         public const int RGN_OR = 2;
@@ -1289,6 +1340,7 @@ namespace Borland.Vcl.Windows
             return true;
         }
 
+        public static bool GetTextExtentPoint32(uint DC, string Text, int Count, out TSize Size) { return GetTextExtentPoint(DC, Text, Count, out Size); }
         public static bool GetTextExtentPoint(uint DC, string Text, int Count, out TSize Size)
         {
             TRect r = new TRect();
@@ -1542,7 +1594,12 @@ namespace Borland.Vcl.Windows
         public const int WS_BORDER = 0x00800000, WS_EX_CLIENTEDGE = 0x00000200;
         public const int WS_EX_TOOLWINDOW = 0x00000080;
         public const int SWP_NOACTIVATE = 0x10, SWP_SHOWWINDOW = 0x40;
-        public const int VK_RETURN = 0x0D, VK_ESCAPE = 0x1B, VK_UP = 0x26, VK_DOWN = 0x28;
+        public const int VK_BACK = 0x08, VK_RETURN = 0x0D, VK_ESCAPE = 0x1B, VK_END = 0x23, VK_HOME = 0x24, VK_LEFT = 0x25, VK_UP = 0x26, VK_RIGHT = 0x27, VK_DOWN = 0x28, VK_DELETE = 0x2E;
+        /// <summary>Character classes by this runtime's Unicode tables.</summary>
+        public static LongBool IsCharAlpha(char ch) { return (LongBool)(char.IsLetter(ch) ? 1 : 0); }
+        public static LongBool IsCharAlphaNumeric(char ch) { return (LongBool)(char.IsLetterOrDigit(ch) ? 1 : 0); }
+        public static LongBool IsCharUpper(char ch) { return (LongBool)(char.IsUpper(ch) ? 1 : 0); }
+        public static LongBool IsCharLower(char ch) { return (LongBool)(char.IsLower(ch) ? 1 : 0); }
 
         // The system caret (plain): one per thread in Win32, here one for the process, keeping its owner window,
         // size, position, show count and blink time.
@@ -1722,6 +1779,13 @@ namespace Borland.Vcl.Windows
                 case 0x29: s = ci.DateTimeFormat.PMDesignator; break;       // LOCALE_S2359
                 case 0x0E: s = ci.NumberFormat.NumberDecimalSeparator; break; // LOCALE_SDECIMAL
                 case 0x0F: s = ci.NumberFormat.NumberGroupSeparator; break;   // LOCALE_STHOUSAND
+                case 0x14: s = ci.NumberFormat.CurrencySymbol; break;           // LOCALE_SCURRENCY
+                case 0x16: s = ci.NumberFormat.CurrencyDecimalSeparator; break; // LOCALE_SMONDECIMALSEP
+                case 0x17: s = ci.NumberFormat.CurrencyGroupSeparator; break;   // LOCALE_SMONTHOUSANDSEP
+                case 0x18: { int[] g = ci.NumberFormat.CurrencyGroupSizes; s = string.Join(";", global::System.Array.ConvertAll(g, x => x.ToString())) + (g.Length > 0 && g[g.Length - 1] != 0 ? ";0" : ""); break; } // LOCALE_SMONGROUPING
+                case 0x19: s = ci.NumberFormat.CurrencyDecimalDigits.ToString(); break;   // LOCALE_ICURRDIGITS
+                case 0x1B: s = ci.NumberFormat.CurrencyPositivePattern.ToString(); break; // LOCALE_ICURRENCY (the same codes)
+                case 0x1C: s = ci.NumberFormat.CurrencyNegativePattern.ToString(); break; // LOCALE_INEGCURR (the same codes)
                 case 0x2: s = ci.DisplayName; break;                          // LOCALE_SLANGUAGE
                 case 0x100C: s = ((int)ci.DateTimeFormat.FirstDayOfWeek + 6 - 0) % 7 + ""; break; // LOCALE_IFIRSTDAYOFWEEK, 0 = Monday
                 case 0x1004: s = ci.TextInfo.ANSICodePage.ToString(); break;
@@ -1884,6 +1948,54 @@ namespace Borland.Vcl.Windows
             return (LongBool)1;
         }
         public static LongBool CloseHandle(global::System.IntPtr hObject) { return CloseHandle(hObject.ToInt32()); }
+        public const uint GENERIC_READ = 0x80000000, FILE_SHARE_READ = 1, OPEN_EXISTING = 3;
+        public const uint FILE_ATTRIBUTE_READONLY = 0x1, FILE_ATTRIBUTE_HIDDEN = 0x2, FILE_ATTRIBUTE_SYSTEM = 0x4,
+            FILE_ATTRIBUTE_ARCHIVE = 0x20, FILE_ATTRIBUTE_NORMAL = 0x80, FILE_FLAG_SEQUENTIAL_SCAN = 0x08000000, INVALID_FILE_ATTRIBUTES = 0xFFFFFFFF;
+        public const uint ERROR_FILE_NOT_FOUND = 2, ERROR_ACCESS_DENIED = 5, ERROR_INVALID_HANDLE = 6;
+        private static long FileTimeOf(_FILETIME ft) { return ((long)ft.dwHighDateTime << 32) | ft.dwLowDateTime; }
+        private static _FILETIME FileTimeFrom(long v) { _FILETIME ft; ft.dwLowDateTime = (uint)v; ft.dwHighDateTime = (uint)(v >> 32); return ft; }
+        /// <summary>The attributes, times (UTC), size and link count of an open file handle.</summary>
+        public static LongBool GetFileInformationByHandle(int hFile, ref _BY_HANDLE_FILE_INFORMATION lpFileInformation)
+        {
+            global::System.IO.FileStream f = HandleObject<global::System.IO.FileStream>(hFile);
+            if (f == null) { FLastError = ERROR_INVALID_HANDLE; return (LongBool)0; }
+            global::System.IO.FileInfo fi = new global::System.IO.FileInfo(f.Name);
+            lpFileInformation.dwFileAttributes = (uint)fi.Attributes;
+            lpFileInformation.ftCreationTime = FileTimeFrom(fi.CreationTimeUtc.ToFileTimeUtc());
+            lpFileInformation.ftLastAccessTime = FileTimeFrom(fi.LastAccessTimeUtc.ToFileTimeUtc());
+            lpFileInformation.ftLastWriteTime = FileTimeFrom(fi.LastWriteTimeUtc.ToFileTimeUtc());
+            lpFileInformation.nFileSizeHigh = (uint)(f.Length >> 32); lpFileInformation.nFileSizeLow = (uint)f.Length;
+            lpFileInformation.nNumberOfLinks = 1;
+            return (LongBool)1;
+        }
+        /// <summary>The file's attributes (FILE_ATTRIBUTE_*), INVALID_FILE_ATTRIBUTES where it does not exist.</summary>
+        public static uint GetFileAttributes(string lpFileName)
+        {
+            if (!global::System.IO.File.Exists(lpFileName) && !global::System.IO.Directory.Exists(lpFileName)) { FLastError = ERROR_FILE_NOT_FOUND; return INVALID_FILE_ATTRIBUTES; }
+            return (uint)global::System.IO.File.GetAttributes(lpFileName);
+        }
+        public static LongBool DeleteFile(string lpFileName)
+        {
+            if (!global::System.IO.File.Exists(lpFileName)) { FLastError = ERROR_FILE_NOT_FOUND; return (LongBool)0; }
+            try { global::System.IO.File.Delete(lpFileName); return (LongBool)1; } catch (global::System.Exception) { FLastError = ERROR_ACCESS_DENIED; return (LongBool)0; }
+        }
+        /// <summary>A UTC file time in this machine's time zone.</summary>
+        public static LongBool FileTimeToLocalFileTime(ref _FILETIME lpFileTime, out _FILETIME lpLocalFileTime)
+        {
+            global::System.DateTime utc = global::System.DateTime.FromFileTimeUtc(FileTimeOf(lpFileTime));
+            lpLocalFileTime = FileTimeFrom(global::System.DateTime.SpecifyKind(utc.ToLocalTime(), global::System.DateTimeKind.Utc).ToFileTimeUtc());
+            return (LongBool)1;
+        }
+        /// <summary>A file time as an MS-DOS date (year-1980, month, day) and time (hour, minute, second/2); false before 1980 or after 2107.</summary>
+        public static LongBool FileTimeToDosDateTime(ref _FILETIME lpFileTime, out ushort lpFatDate, out ushort lpFatTime)
+        {
+            global::System.DateTime d = global::System.DateTime.FromFileTimeUtc(FileTimeOf(lpFileTime));
+            lpFatDate = 0; lpFatTime = 0;
+            if (d.Year < 1980 || d.Year > 2107) return (LongBool)0;
+            lpFatDate = (ushort)(((d.Year - 1980) << 9) | (d.Month << 5) | d.Day);
+            lpFatTime = (ushort)((d.Hour << 11) | (d.Minute << 5) | (d.Second >> 1));
+            return (LongBool)1;
+        }
         /// <summary>The system beep (the stand-in makes no sound).</summary>
         public static LongBool MessageBeep(uint uType) { return (LongBool)1; }
         public const int ES_LEFT = 0x0000, ES_CENTER = 0x0001, ES_RIGHT = 0x0002, ES_MULTILINE = 0x0004, WS_CLIPCHILDREN = 0x02000000, WS_CLIPSIBLINGS = 0x04000000;
