@@ -1,6 +1,7 @@
 using System;
 using Borland.Vcl.Forms;
 using ZALNETOR.Vcl.ZALNETORButton;
+using ZALNETOR.Vcl.ZALNETORButtonPanel;
 using ZALNETOR.Vcl.ZALNETORCheckBox;
 using ZALNETOR.Vcl.ZALNETORSpeedButton;
 using ZALNETOR.Vcl.ZALNETORCheckGroup;
@@ -99,6 +100,22 @@ namespace RuntimeExample
                 ButtonsClick((TLMDCheckGroupButton)group.Buttons[i]);
                 Console.WriteLine("Checked '" + group.Items[i] + "': Value = " + group.Value);
             }
+        }
+
+        /// <summary>Part 004 buttons: a button panel builds a speed button for each entry of its button list and reports which one was pressed.</summary>
+        public static void ButtonsButtonPanel()
+        {
+            var form = new TForm(null);
+            var panel = new TLMDButtonPanel(form) { Parent = form };
+            panel.HandleNeeded();
+            panel.OnButtonClick += (s, btn, i) => Console.WriteLine("  OnButtonClick: button " + i + " ('" + panel.Buttons[i].Caption + "')");
+            foreach (string caption in new[] { "New", "Open", "Save" })
+                panel.Buttons[panel.AddButton()].Caption = caption;
+            Console.WriteLine("Button panel holds " + panel.ControlCount + " buttons, " + panel.Width + "x" + panel.Height + " pixels");
+            for (int i = 0; i < panel.Buttons.Count; i++)
+                Console.WriteLine("  button " + i + " '" + panel.Buttons[i].Btn.Caption + "' at " + panel.Buttons[i].Btn.Left + "," + panel.Buttons[i].Btn.Top);
+            Console.WriteLine("Clicking 'Save':");
+            ButtonsClick(panel.Buttons[2].Btn);
         }
     }
 }

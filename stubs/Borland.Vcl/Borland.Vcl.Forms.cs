@@ -175,6 +175,8 @@ namespace Borland.Vcl.Forms
         public global::System.IntPtr Handle { get; set; }
         public global::Borland.Vcl.Classes.TNotifyEvent OnActivate, OnDeactivate, OnHint;
         public void ProcessMessages() { }
+        /// <summary>Hides the hint window shown for the control under the mouse (none is shown by the stand-in).</summary>
+        public void HideHint() { }
         /// <summary>Whether the application has the focus: while one of its forms is active.</summary>
         public bool Active { get { return Unit.Screen.ActiveForm != null; } }
         /// <summary>Hides the hint being shown; the stand-in application shows none of its own.</summary>

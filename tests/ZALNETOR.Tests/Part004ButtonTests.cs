@@ -3,6 +3,7 @@ using Borland.Vcl.Forms;
 using Borland.Vcl.StdCtrls;
 using Xunit;
 using ZALNETOR.Vcl.ZALNETORButton;
+using ZALNETOR.Vcl.ZALNETORButtonPanel;
 using ZALNETOR.Vcl.ZALNETORCheckBox;
 using ZALNETOR.Vcl.ZALNETORSpeedButton;
 using ZALNETOR.Vcl.ZALNETORCheckGroup;
@@ -136,6 +137,25 @@ namespace ZALNETOR.Tests
             Assert.Equal(5, group.Value);
             ClickByMouse(bold);
             Assert.Equal(4, group.Value);
+        }
+
+        [Fact]
+        public void ButtonPanelBuildsItsButtonsFromItsListAndReportsThePressedOne()
+        {
+            var form = new TForm(null);
+            var panel = new TLMDButtonPanel(form) { Parent = form };
+            panel.HandleNeeded();
+            int pressed = -1;
+            object pressedButton = null;
+            panel.OnButtonClick += (s, btn, i) => { pressed = i; pressedButton = btn; };
+            for (int i = 0; i < 3; i++) panel.AddButton();
+            panel.Buttons[1].Caption = "Two";
+            Assert.Equal(3, panel.ControlCount);
+            Assert.Same(panel, panel.Buttons[2].Btn.Parent);
+            ClickByMouse(panel.Buttons[1].Btn);
+            Assert.Equal(1, pressed);
+            Assert.Same(panel.Buttons[1].Btn, pressedButton);
+            Assert.Equal("Two", panel.Buttons[1].Btn.Caption);
         }
 
         [Fact]
