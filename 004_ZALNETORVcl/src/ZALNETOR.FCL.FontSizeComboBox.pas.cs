@@ -5,7 +5,7 @@ using Borland.Vcl.Classes;
 namespace ZALNETOR.Vcl
 {
 	namespace ZALNETORFontSizeComboBox {
-		public class TLMDFontSizeComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDCustomComboBox
+		public partial class TLMDFontSizeComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDCustomComboBox
 		{
 			private const int csDesigningState = 16;
 			private const uint CM_DIALOGKEY = 0xB005;

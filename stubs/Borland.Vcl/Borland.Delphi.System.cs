@@ -513,6 +513,13 @@ namespace Borland.Delphi.System
         public static int StrCompare(string S1, string S2) { return CompareStr(S1, S2); }
         public static int CompareStrings(string S1, string S2) { return CompareStr(S1, S2); }
         public static int __n5c13c701d68c16d38d30a747(string S1, string S2) { return CompareStr(S1, S2); }
+        /// <summary>A set value converted to a set of DstSize bytes starting at element DstLow (from SrcSize bytes starting at SrcLow).</summary>
+        public static ulong __n6ffda8d2dab056e496fa4ef9(ulong Value, int SrcSize, int SrcLow, int DstSize, int DstLow)
+        {
+            int shift = SrcLow - DstLow;
+            ulong v = shift >= 0 ? Value << shift : Value >> -shift;
+            return DstSize >= 8 ? v : v & ((1UL << (DstSize * 8)) - 1);
+        }
         public static bool op_Equality(string S1, string S2) { return (S1 ?? "") == (S2 ?? ""); }
         public static bool op_NotEquals(string S1, string S2) { return !op_Equality(S1, S2); }
 
@@ -616,6 +623,9 @@ namespace Borland.Delphi.System
             string r = LookupResource(AType, Key);
             if (r != null) return r;
             int p = Key == null ? -1 : Key.IndexOf(':');
+            // A unit's resource strings are its string constants: "Unit:Name" answers the constant Name of AType.
+            global::System.Reflection.FieldInfo f = AType == null || p < 0 ? null : AType.GetField(Key.Substring(p + 1), global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Static);
+            if (f != null && f.FieldType == typeof(string)) return (string)f.GetValue(null);
             return p >= 0 ? Key.Substring(p + 1) : (Key ?? "");
         }
         public static string LoadResString(global::System.Type AType, string Key) { return GetResourceString(AType, Key); }

@@ -16,5 +16,8 @@ namespace Borland.Vcl.Consts
     public static partial class Unit
     {
         public const string SCustomColors = "Custom Colors";
+        /// <summary>The custom colour lines of the colour dialog are named SColorPrefix plus one of the 16 SColorTags.</summary>
+        public const string SColorPrefix = "Color";
+        public const string SColorTags = "ABCDEFGHIJKLMNOP";
     }
 }

@@ -261,6 +261,8 @@ namespace Borland.Vcl.Controls
         /// <summary>The menu a right click shows: the assigned PopupMenu.</summary>
         protected internal virtual global::Borland.Vcl.Menus.TPopupMenu GetPopupMenu() { return PopupMenu; }
         public global::Borland.Vcl.Classes.TBiDiMode BiDiMode { get; set; }
+        /// <summary>Right-to-left alignment is used where the control's BiDiMode is bdRightToLeft.</summary>
+        public virtual bool UseRightToLeftAlignment() { return BiDiMode == global::Borland.Vcl.Classes.TBiDiMode.bdRightToLeft; }
         /// <summary>DrawText flags for the control's reading order: right-to-left reading adds DT_RTLREADING.</summary>
         public int DrawTextBiDiModeFlags(int Flags) { return BiDiMode == global::Borland.Vcl.Classes.TBiDiMode.bdRightToLeft ? Flags | 0x20000 : Flags; }
         public bool ParentBiDiMode { get; set; } = true;
@@ -274,6 +276,7 @@ namespace Borland.Vcl.Controls
         public bool stored_OnClick() { return true; }
         public bool stored_Anchors() { return true; }
         public bool stored_BiDiMode() { return true; }
+        public bool stored_Name() { return true; }
 
         // Parent
         public TWinControl Parent { get { return FParent; } set { if (FParent != value) SetParent(value); } }
@@ -381,6 +384,12 @@ namespace Borland.Vcl.Controls
         protected internal virtual uint GetPalette() { return 0; }
         protected internal virtual void ActionChange(object Sender, bool CheckDefaults) { }
         protected internal virtual TControlActionLink.__n4f31168109e193225ace31bf GetActionLinkClass() { return null; }
+        protected internal TControlActionLink ActionLink { get; set; }
+        /// <summary>Tells the parent that this control changed (CM_CHANGED).</summary>
+        protected internal void Changed() { if (Parent != null) Parent.Perform(Unit.CM_CHANGED, global::System.IntPtr.Zero, global::System.IntPtr.Zero); }
+        /// <summary>Whether Hint/HelpContext are stored: not while an action link supplies them.</summary>
+        protected internal bool stored_Hint() { return ActionLink == null; }
+        protected internal bool stored_HelpContext() { return ActionLink == null; }
         private bool FAutoSize;
         public bool AutoSize { get { return FAutoSize; } set { SetAutoSize(value); } }
         protected virtual void SetAutoSize(bool Value) { FAutoSize = Value; }
@@ -580,6 +589,15 @@ namespace Borland.Vcl.Controls
     /// <summary>Delphi's TWinControl: a control that can hold other controls and has a (stand-in) window handle.</summary>
     public partial class TWinControl : TControl
     {
+        /// <summary>The window a parentless control is placed in (0 for none).</summary>
+        public uint ParentWindow { get; set; }
+        /// <summary>The window of the control's top parent: its ParentWindow, else its own window.</summary>
+        protected internal uint GetTopParentHandle()
+        {
+            TWinControl c = this;
+            while (c.Parent != null) c = c.Parent;
+            return c.ParentWindow != 0 ? c.ParentWindow : (uint)c.Handle;
+        }
         private readonly global::System.Collections.Generic.List<TControl> FControls = new global::System.Collections.Generic.List<TControl>();
         private global::System.IntPtr FHandle;
         private static int FNextHandle = 0x10000;
@@ -696,6 +714,8 @@ namespace Borland.Vcl.Controls
         protected internal virtual void DestroyHandle() { if (FHandle != global::System.IntPtr.Zero) DestroyWnd(); }
         public void RecreateWnd() { if (FHandle != global::System.IntPtr.Zero) { DestroyHandle(); CreateHandle(); } }
 
+        public TImeMode ImeMode { get; set; } = TImeMode.imDontCare;
+        public string ImeName { get; set; } = "";
         public TTabOrder TabOrder { get { return FTabOrder; } set { FTabOrder = value; } }
         public bool TabStop { get { return FTabStop; } set { FTabStop = value; } }
         public virtual bool CanFocus() { for (TControl c = this; c != null; c = c.Parent) if (!c.Visible || !c.Enabled) return false; return true; }

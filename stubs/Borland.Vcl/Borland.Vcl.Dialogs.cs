@@ -91,6 +91,8 @@ namespace Borland.Vcl.Dialogs
         private global::Borland.Vcl.Classes.TStrings FCustomColors;
         /// <summary>The colour chosen (the dialog opens on it).</summary>
         public global::Borland.Vcl.Graphics.TColor Color { get; set; }
+        public TColorDialogOptions Options { get; set; }
+        public global::Borland.Vcl.Classes.THelpContext HelpContext { get; set; }
         /// <summary>The custom colours, as lines "ColorA=hex" ... "ColorP=hex".</summary>
         public global::Borland.Vcl.Classes.TStrings CustomColors { get { if (FCustomColors == null) FCustomColors = new global::Borland.Vcl.Classes.TStringList(); return FCustomColors; } set { CustomColors.Assign(value); } }
     }

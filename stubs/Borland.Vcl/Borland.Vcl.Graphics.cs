@@ -177,6 +177,8 @@ namespace Borland.Vcl.Graphics
         public void set_Pixels(int X, int Y, TColor Value) { global::Borland.Vcl.Windows.Unit.SetPixel(DC(), X, Y, (uint)Unit.ColorToRGB(Value)); Changed(); }
         public void MoveTo(int X, int Y) { global::Borland.Vcl.Windows.Unit.MoveToEx(Handle, X, Y, global::System.IntPtr.Zero); }
         public void LineTo(int X, int Y) { global::Borland.Vcl.Windows.Unit.LineTo(DC(), X, Y); Changed(); }
+        /// <summary>Draws the focus frame (the dotted inverted rectangle) on the canvas.</summary>
+        public void DrawFocusRect(global::Borland.Vcl.Types.TRect Rect) { uint dc = DC(); global::Borland.Vcl.Windows.Unit.DrawFocusRect(dc, ref Rect); Changed(); }
         public void FillRect(global::Borland.Vcl.Types.TRect Rect) { uint dc = DC(); global::Borland.Vcl.Windows.Unit.FillRect(dc, ref Rect, FBrush.Handle); Changed(); }
         public void FrameRect(global::Borland.Vcl.Types.TRect Rect) { uint dc = DC(); global::Borland.Vcl.Windows.Unit.FrameRect(dc, ref Rect, FBrush.Handle); Changed(); }
         public void Rectangle(int X1, int Y1, int X2, int Y2) { global::Borland.Vcl.Windows.Unit.Rectangle(DC(), X1, Y1, X2, Y2); Changed(); }
@@ -663,6 +665,16 @@ namespace Borland.Vcl.Graphics
             if (global::System.Enum.IsDefined(typeof(TColor), Color))
                 return global::System.Enum.GetName(typeof(TColor), Color);
             return "$" + ((int)Color).ToString("X8");
+        }
+        /// <summary>Compares two font names as Windows does, ignoring case: 0 when they name the same font.</summary>
+        public static int CompareFontName(string S1, string S2) { return string.Compare(S1 ?? "", S2 ?? "", global::System.StringComparison.OrdinalIgnoreCase); }
+        /// <summary>Calls Proc with the name of each named colour: the standard colours, then the system colours.</summary>
+        public static void GetColorValues(global::Borland.Vcl.Classes.TGetStrProc Proc)
+        {
+            string[] names = { "clBlack", "clMaroon", "clGreen", "clOlive", "clNavy", "clPurple", "clTeal", "clGray", "clSilver", "clRed", "clLime", "clYellow", "clBlue", "clFuchsia", "clAqua", "clWhite", "clMoneyGreen", "clSkyBlue", "clCream", "clMedGray" };
+            foreach (string n in names) Proc(n);
+            for (int c = (int)TColor.clScrollBar; c <= (int)TColor.clMenuBar; c++)
+                if (global::System.Enum.IsDefined(typeof(TColor), c)) Proc(global::System.Enum.GetName(typeof(TColor), (TColor)c));
         }
         /// <summary>A colour name (case ignored), or a number (decimal, or hex after $).</summary>
         public static TColor StringToColor(string S)

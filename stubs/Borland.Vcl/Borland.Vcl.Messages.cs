@@ -50,6 +50,7 @@ namespace Borland.Vcl.Messages
         public global::Borland.Vcl.Windows.tagDRAWITEMSTRUCT DrawItemStruct
         {
             get { return (global::Borland.Vcl.Windows.tagDRAWITEMSTRUCT)global::System.Runtime.InteropServices.Marshal.PtrToStructure(OriginalMessage.LParam, typeof(global::Borland.Vcl.Windows.tagDRAWITEMSTRUCT)); }
+            set { global::System.Runtime.InteropServices.Marshal.StructureToPtr(value, OriginalMessage.LParam, false); }
         }
     }
     public partial class TWMEnable : global::Borland.Vcl.Messages.TWMNoParams { public TWMEnable(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMEnable(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
@@ -110,7 +111,7 @@ namespace Borland.Vcl.Messages
         public static explicit operator TWMNoParams(TMessage m) { return new TWMNoParams(m); }
     }
     public partial class TWMPaint : global::Borland.Vcl.Messages.TWMNoParams { public TWMPaint(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMPaint(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
-        public global::System.IntPtr DC { get { return OriginalMessage.WParam; } }
+        public global::System.IntPtr DC { get { return OriginalMessage.WParam; } set { OriginalMessage.WParam = value; } }
         public global::System.IntPtr PaintStruct { get { return OriginalMessage.LParam; } }
     }
     public partial class TWMPosition : global::Borland.Vcl.Messages.TWMNoParams { public TWMPosition(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMPosition(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }

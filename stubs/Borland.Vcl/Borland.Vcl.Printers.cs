@@ -23,6 +23,25 @@ namespace Borland.Vcl.Printers
                 return FPrinters;
             }
         }
+        private int FPrinterIndex = -2;
+        /// <summary>The index of the printer in use in Printers: at first the machine's default printer, -1 when there is none.</summary>
+        public int PrinterIndex
+        {
+            get
+            {
+                if (FPrinterIndex == -2)
+                {
+                    FPrinterIndex = -1;
+                    try { if (Printers.Count > 0) FPrinterIndex = Printers.IndexOf(new global::System.Drawing.Printing.PrinterSettings().PrinterName); }
+                    catch (global::System.Exception) { }
+                }
+                return FPrinterIndex;
+            }
+            set { FPrinterIndex = value; }
+        }
+        private uint FHandle;
+        /// <summary>The printer's device context.</summary>
+        public uint Handle { get { if (FHandle == 0) FHandle = global::Borland.Vcl.Windows.Unit.CreateCompatibleDC(0); return FHandle; } }
     }
 
     public static partial class Unit

@@ -120,6 +120,21 @@ namespace Borland.Vcl.StdCtrls
         }
         public int SelCount { get { return MultiSelect ? FSelected.Count : -1; } }
         public TLBGetDataEvent OnData { get; set; }
+        public TLBGetDataObjectEvent OnDataObject { get; set; }
+        public TLBFindDataEvent OnDataFind { get; set; }
+        public bool AutoComplete { get; set; } = true;
+        public int Columns { get; set; }
+        /// <summary>Removes all items.</summary>
+        public virtual void Clear() { Items.Clear(); }
+        /// <summary>The data kept with item Index (the object stored beside its string).</summary>
+        protected internal virtual object GetItemData(int Index) { return InternalGetItemData(Index); }
+        protected internal virtual void SetItemData(int Index, object AData) { InternalSetItemData(Index, AData); }
+        protected internal virtual object InternalGetItemData(int Index) { return Items.get_Objects(Index); }
+        protected internal virtual void InternalSetItemData(int Index, object AData) { Items.set_Objects(Index, AData); }
+        /// <summary>Removes item Index.</summary>
+        protected internal virtual void DeleteString(int Index) { Items.Delete(Index); }
+        /// <summary>Removes every item.</summary>
+        protected internal virtual void ResetContent() { Items.Clear(); }
         /// <summary>The text of item Index of a virtual list box, from OnData (empty without a handler).</summary>
         protected internal virtual string DoGetData(int Index) { string Result = ""; if (OnData != null) OnData(this, Index, ref Result); return Result; }
         public TListBoxStyle Style { get; set; }
@@ -129,8 +144,6 @@ namespace Borland.Vcl.StdCtrls
         public bool IntegralHeight { get; set; }
         public virtual int ItemHeight { get { return FItemHeight; } set { if (value > 0) FItemHeight = value; } }
         public global::Borland.Vcl.Forms.TBorderStyle BorderStyle { get; set; } = global::Borland.Vcl.Forms.TBorderStyle.bsSingle;
-        public global::Borland.Vcl.Controls.TImeMode ImeMode { get; set; } = global::Borland.Vcl.Controls.TImeMode.imDontCare;
-        public string ImeName { get; set; } = "";
         public int TopIndex { get { return FTopIndex; } set { FTopIndex = value < 0 ? 0 : value; } }
         public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
         /// <summary>The rectangle of item Index: rows of ItemHeight from the top index down.</summary>
@@ -262,13 +275,38 @@ namespace Borland.Vcl.StdCtrls
         private global::Borland.Vcl.Classes.TStrings FItems;
         private global::Borland.Vcl.Graphics.TCanvas FCanvas;
         public global::Borland.Vcl.Classes.TStrings Items { get { if (FItems == null) FItems = new global::Borland.Vcl.Classes.TStringList(); return FItems; } set { Items.Assign(value); } }
-        /// <summary>The selected item's index, -1 where none.</summary>
-        public int ItemIndex { get; set; } = -1;
+        private int FItemIndex = -1;
+        /// <summary>The selected item's index, -1 where none; selecting shows the item's text in the combo (none: empty).</summary>
+        public int ItemIndex
+        {
+            get { return FItemIndex; }
+            set { FItemIndex = value >= 0 && value < Items.Count ? value : -1; Text = FItemIndex >= 0 ? Items[FItemIndex] : ""; }
+        }
         public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
         public TComboBoxStyle Style { get; set; }
         public int DropDownCount { get; set; } = 8;
         public int ItemHeight { get; set; } = 16;
         public global::Borland.Vcl.Classes.TNotifyEvent OnDropDown { get; set; }
+        /// <summary>The window of the combo's edit part; the stand-in's combo has no separate one.</summary>
+        public uint EditHandle { get { return 0; } }
+        /// <summary>The window of the combo's drop-down list; the stand-in's combo has no separate one.</summary>
+        public uint ListHandle { get { return 0; } }
+        public bool Sorted { get { return ((global::Borland.Vcl.Classes.TStringList)Items).Sorted; } set { ((global::Borland.Vcl.Classes.TStringList)Items).Sorted = value; } }
+        public int SelStart { get; set; }
+        public int SelLength { get; set; }
+        public int MaxLength { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnCloseUp { get; set; }
+        private bool FDroppedDown;
+        /// <summary>Whether the list is dropped down; dropping it raises DropDown (OnDropDown), closing it CloseUp (OnCloseUp).</summary>
+        public bool DroppedDown
+        {
+            get { return FDroppedDown; }
+            set { if (value == FDroppedDown) return; FDroppedDown = value; if (value) DropDown(); else CloseUp(); }
+        }
+        protected internal virtual void DropDown() { if (OnDropDown != null) OnDropDown(this); }
+        protected internal virtual void CloseUp() { if (OnCloseUp != null) OnCloseUp(this); }
+        /// <summary>A message for the combo's edit or list window (ComboWnd); the stand-in has none to pass on.</summary>
+        protected internal virtual void ComboWndProc(ref global::Borland.Vcl.Messages.TMessage Message, uint ComboWnd, global::System.IntPtr ComboProc) { }
         /// <summary>CBN_SELCHANGE (the user chose an item): the text takes the item, then Click and Change (OnChange).</summary>
         public override void CNCommand(ref global::Borland.Vcl.Messages.TWMCommand Message)
         {

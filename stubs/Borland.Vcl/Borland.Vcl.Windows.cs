@@ -6,7 +6,7 @@ namespace Borland.Vcl.Windows
     using TSize = global::Borland.Vcl.Types.TSize;
     using SD = global::System.Drawing;
 
-    public delegate int TFNOldFontEnumProc(ref tagLOGFONT LogFont, ref tagTEXTMETRIC TextMetric, int FontType, System.IntPtr Data);
+    public delegate int TFNOldFontEnumProc(ref tagLOGFONT LogFont, ref tagTEXTMETRIC TextMetric, uint FontType, int Data);
     public delegate void TFNTimeCallBack(uint uTimerID, uint uMessage, System.IntPtr dwUser, System.IntPtr dw1, System.IntPtr dw2);
     public delegate System.IntPtr TFNWndProc(System.IntPtr hWnd, int Msg, System.IntPtr wParam, System.IntPtr lParam);
     public static partial class THandleHelper { }
@@ -158,7 +158,11 @@ namespace Borland.Vcl.Windows
     public partial struct tagMSG { }
     public partial struct tagNCCALCSIZE_PARAMS { public global::Borland.Vcl.Types.TRect rgrc0; public global::Borland.Vcl.Types.TRect rgrc1; public global::Borland.Vcl.Types.TRect rgrc2; public global::System.IntPtr lppos; }
     public partial struct tagNONCLIENTMETRICS { }
-    public partial struct tagPAINTSTRUCT { }
+    public partial struct tagPAINTSTRUCT
+    {
+        /// <summary>Clears the record.</summary>
+        public void __Initialize__() { this = default(tagPAINTSTRUCT); }
+    }
     public partial struct tagRGBTRIPLE
     {
         public byte rgbtBlue;
@@ -806,6 +810,37 @@ namespace Borland.Vcl.Windows
         public static uint CreatePen(int Style, int Width, uint Color) { return GdiNewPen(Style == 5 ? -1 : (int)(Color & 0xFFFFFF), global::System.Math.Max(1, Width)); }
         public static uint CreateCompatibleDC(uint DC) { return GdiAdd(new GdiDC()); }
 
+        public const int RASTER_FONTTYPE = 1, DEVICE_FONTTYPE = 2, TRUETYPE_FONTTYPE = 4;
+        /// <summary>
+        /// Calls Proc for each font family installed on this machine (or only the family named FaceName), until Proc answers 0.
+        /// The machine's fonts are outline fonts, reported as TRUETYPE_FONTTYPE; the DC (screen or printer) does not narrow them.
+        /// </summary>
+        public static int EnumFontFamilies(uint DC, string FaceName, TFNOldFontEnumProc Proc, int Data)
+        {
+            int r = 1;
+            SD.FontFamily[] families;
+            using (SD.Text.InstalledFontCollection c = new SD.Text.InstalledFontCollection()) families = c.Families;
+            foreach (SD.FontFamily f in families)
+            {
+                if (!string.IsNullOrEmpty(FaceName) && !string.Equals(f.Name, FaceName, global::System.StringComparison.OrdinalIgnoreCase)) continue;
+                tagLOGFONT lf = new tagLOGFONT { lfFaceName = f.Name, lfWeight = 400, lfCharSet = 1, lfOutPrecision = 3, lfQuality = 1 };
+                tagTEXTMETRIC tm = new tagTEXTMETRIC { tmHeight = 16, tmAscent = 13, tmDescent = 3, tmInternalLeading = 3, tmWeight = 400, tmCharSet = 1 };
+                r = Proc(ref lf, ref tm, (uint)TRUETYPE_FONTTYPE, Data);
+                if (r == 0) break;
+            }
+            return r;
+        }
+        /// <summary>EnumFontFamilies for the family FaceName points at (a string), or for every family when it is zero.</summary>
+        public static int EnumFonts(uint DC, global::System.IntPtr FaceName, TFNOldFontEnumProc Proc, int Data)
+        {
+            return EnumFontFamilies(DC, FaceName == global::System.IntPtr.Zero ? null : global::System.Runtime.InteropServices.Marshal.PtrToStringUni(FaceName), Proc, Data);
+        }
+        /// <summary>A DC for painting the window; the stand-in's windows have no pending update region, so the record stays empty.</summary>
+        public static uint BeginPaint(global::System.IntPtr hWnd, out tagPAINTSTRUCT lpPaint) { lpPaint = default(tagPAINTSTRUCT); return GdiAdd(new GdiDC()); }
+        public static global::Borland.Delphi.System.LongBool EndPaint(global::System.IntPtr hWnd, ref tagPAINTSTRUCT lpPaint) { return (global::Borland.Delphi.System.LongBool)1; }
+        /// <summary>A window's client rectangle by its handle; the stand-in keeps no windows by handle, so it is empty.</summary>
+        public static global::Borland.Delphi.System.LongBool GetClientRect(uint hWnd, out TRect lpRect) { lpRect = new TRect(); return (global::Borland.Delphi.System.LongBool)0; }
+
         public static uint CreateCompatibleBitmap(uint DC, int Width, int Height)
         {
             return GdiAdd(new GdiBitmap { Pixels = (Width > 0 && Height > 0) ? new SD.Bitmap(Width, Height, SD.Imaging.PixelFormat.Format32bppArgb) : null });
@@ -894,6 +929,17 @@ namespace Borland.Vcl.Windows
             if (b != null) r = Mode == 1 ? SD.Rectangle.Intersect(a.Rect, b.Rect) : (Mode == 5 ? a.Rect : SD.Rectangle.Union(a.Rect, b.Rect));
             d.Rect = r;
             return r.IsEmpty ? 1 : 2;
+        }
+
+        /// <summary>Copies the DC's clip into Rgn: 1 when there is one, 0 when the DC is not clipped, -1 on a bad handle.</summary>
+        public static int GetClipRgn(uint DC, uint Rgn)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            GdiRegion r = GdiGet<GdiRegion>(Rgn);
+            if (d == null || r == null) return -1;
+            if (d.Clip == null) return 0;
+            r.Rect = d.Clip.Value;
+            return 1;
         }
 
         public static int SelectClipRgn(uint DC, uint Rgn)
@@ -1808,6 +1854,8 @@ namespace Borland.Vcl.Windows
         public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
         public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
+        /// <summary>Paints a window's pending update region at once; the stand-in has none pending, so it succeeds.</summary>
+        public static LongBool UpdateWindow(uint hWnd) { return (LongBool)1; }
         /// <summary>Shows or hides a window's scroll bar; the stand-in's windows have none to change, so it succeeds.</summary>
         public static LongBool ShowScrollBar(global::System.IntPtr hWnd, int wBar, LongBool bShow) { return (LongBool)1; }
 
@@ -1918,6 +1966,8 @@ namespace Borland.Vcl.Windows
     {
         public const int LBN_SELCHANGE = 1;
         public const int CBN_SELCHANGE = 1;
+        public const int CBN_CLOSEUP = 8;
+        public const int CB_SETDROPPEDWIDTH = 0x0160;
         public const int BM_CLICK = 0x00F5;
         public static uint GetSystemDirectoryW(global::System.Text.StringBuilder lpBuffer, uint uSize) { return GetSystemDirectory(lpBuffer, uSize); }
     }

@@ -76,7 +76,7 @@ public partial class TLMDButtonListData
   }
 
   [return: TAliasType(typeof(TClass))]
-  public ClassRef ClassType()
+  public TClass ClassType()
   {
     return TObjectHelper.ClassType(this);
   }
@@ -92,7 +92,7 @@ public partial class TLMDButtonListData
   }
 
   [return: TAliasType(typeof(TClass))]
-  public static ClassRef ClassParent(ButtonListClassRef Self)
+  public static TClass ClassParent(ButtonListClassRef Self)
   {
     return TObjectHelper.ClassParent((ClassRef)Self);
   }

@@ -15,7 +15,6 @@ using Borland.Vcl.Graphics;
 using Borland.Vcl.Dialogs;
 using Borland.Vcl.Types;
 using Borland.Vcl.Messages;
-using ZALNETOR.Vcl.ZALNETORColorEdit;
 using ZALNETOR.Vcl.ZALNETORBase;
 using ZALNETOR.Vcl.ZALNETORCustomColorComboBox;
 

@@ -245,7 +245,7 @@ namespace ZALNETOR.Vcl.ZALNETORComboBox
     // ***********************************************************************
     [Browsable(true)]
     [Variant]
-    public new object Tag { get { return base.Tag; } set { base.Tag = value; } }
+    public new object Tag { get { return base.Tag; } set { base.Tag = (int)value; } }
 
     // ***********************************************************************
     [Browsable(true)]

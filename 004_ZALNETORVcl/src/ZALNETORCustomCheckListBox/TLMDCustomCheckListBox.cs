@@ -259,8 +259,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 				R.Right = R.Left + GetCheckWidth();
 			else
 				R.Left = R.Right - GetCheckWidth();
-			ZALNETOR.Vcl.ZALNETORUtils.Unit.ZALNETORInvalidateRect(Handle, R, ((ControlStyle & TControlStyle.csOpaque) == 0));
-			Borland.Vcl.Windows.Unit.UpdateWindow(Handle);
+			ZALNETOR.Vcl.ZALNETORUtils.Unit.ZALNETORInvalidateRect((uint)Handle, R, ((ControlStyle & TControlStyle.csOpaque) == 0));
+			Borland.Vcl.Windows.Unit.UpdateWindow((uint)Handle);
 		}
 
 		internal void ToggleClickCheck(int Index)
@@ -710,10 +710,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 		
 		[System.Runtime.CompilerServices.SpecialNameAttribute]
 		public TCustomImageList get_ImageList() {
-			return base.ImageList; }
+			return base.get_ImageList(); }
 		[System.Runtime.CompilerServices.SpecialNameAttribute]
 		public void set_ImageList(TCustomImageList aValue) {
-			base.ImageList = aValue; }
+			base.set_ImageList(aValue); }
 		
 		public bool stored_ImageList() {
 			return base.stored_ImageList(); }

@@ -13,6 +13,7 @@ using ZALNETOR.Vcl.ZALNETORClass;
 using ZALNETOR.Vcl.ZALNETORThemedComboBox;
 using ZALNETOR.Vcl.ZALNETORVldBase;
 using static Borland.Vcl.Messages.Unit;
+using static Borland.Vcl.Controls.Unit;
 using static Borland.Vcl.SysUtils.Unit;
 using static Borland.Vcl.Windows.Unit;
 
@@ -111,7 +112,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 							FWidth = aValue;
 							// Posted rather than sent, so the call does not wait on the window;
 							// Loaded posts the same value again once streaming has finished.
-							PostMessage(Handle, (uint)(CB_SETDROPPEDWIDTH), FWidth, 0);
+							PostMessage((uint)Handle, (uint)(CB_SETDROPPEDWIDTH), FWidth, 0);
 						}
 						break;
 					}
@@ -192,7 +193,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 					{
 						FFocused = false;
 						PostMessage(FFocusCtrl.ParentWindow, 0x07, 0, 0);
-						PostMessage(FFocusCtrl.Handle, 0x07, 0, 0);
+						PostMessage((uint)FFocusCtrl.Handle, 0x07, 0, 0);
 					}
 					else
 						FFocusCtrl.SetFocus();
@@ -247,7 +248,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 		{
 			base.WMThemeChanged(ref Msg);
 			RecreateWnd();
-			Msg.Result = 1;
+			Msg.Result = (IntPtr)1;
 		}
 
 
@@ -277,13 +278,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 				BrushFace = CreateSolidBrush(GetSysColor(COLOR_BTNFACE));
 				BrushHighLight = CreateSolidBrush(GetSysColor(COLOR_WINDOW));
 				BrushFrame = CreateSolidBrush(GetSysColor(COLOR_WINDOWFRAME));
-				DC = GetWindowDC(Handle);
+				DC = GetWindowDC((uint)Handle);
 				try
 				{
-					GetWindowRect(Handle, out WRect);
+					GetWindowRect((uint)Handle, out WRect);
 					// Converts the rectangle to window-DC coordinates, so the origin is the
 					// control's top-left corner.
-					OffsetRect(ref WRect, -(WRect.Left), -(WRect.Top));
+					Borland.Vcl.Types.Unit.OffsetRect(ref WRect, -(WRect.Left), -(WRect.Top));
 					// A sunken frame is drawn when not flat, at design time, when hovered, or when
 					// focused. FRepaint, which only ExitCtrl sets, forces the flat look for a flat
 					// box even while other conditions hold.
@@ -314,7 +315,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 				}
 				finally
 				{
-					ReleaseDC(Handle, DC);
+					ReleaseDC((uint)Handle, DC);
 					DeleteObject(BrushFrame);
 					DeleteObject(BrushHighLight);
 					DeleteObject(BrushFace);
@@ -419,7 +420,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 			result = wCtrl.ParentWindow;
 			// A top control with no ParentWindow uses its own handle as the top-level handle.
 			if (result == 0)
-				result = wCtrl.Handle;
+				result = (uint)wCtrl.Handle;
 			return result;
 		}
 		#endregion
@@ -638,7 +639,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 				if (GetTopParentHandle() != GetTopParentHandleFocusCtrl())
 				{
 					FFocused = false;
-					PostMessage(FFocusCtrl.Handle, 0x07, 0, 0);
+					PostMessage((uint)FFocusCtrl.Handle, 0x07, 0, 0);
 				}
 				else
 					FFocusCtrl.SetFocus();
@@ -658,7 +659,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 		protected internal override void Loaded()
 		{
 			base.Loaded();
-			PostMessage(Handle, (uint)(CB_SETDROPPEDWIDTH), FWidth, 0);
+			PostMessage((uint)Handle, (uint)(CB_SETDROPPEDWIDTH), FWidth, 0);
 		}
 		#endregion
 

@@ -382,7 +382,7 @@ public class TLMDCustomImageComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDC
     }
 
     TRect TextRect = Borland.Vcl.Types.Unit.Rect(0,0,0,0);
-    int DrawTextStyles = Borland.Vcl.Windows.Unit.DT_NOPREFIX;
+    int DrawTextStyles = (int)Borland.Vcl.Windows.Unit.DT_NOPREFIX;
     DrawTextStyles = DrawTextBiDiModeFlags(DrawTextStyles);
 
     if ( I > -1 )
@@ -601,9 +601,9 @@ public class TLMDCustomImageComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDC
     FDefaultItem = -1;
     FOptions = TLMDImageBoxOptions.lboImageListOrder | TLMDImageBoxOptions.lboCheckImageNr;
     FFont3D = new TLMD3DCaption( null );
-    FFont3D.OnChange = GetIMLChange;
+    FFont3D.set_OnChange(GetIMLChange);
     FLayout = new TLMDGlyphTextLayout( null );
-    FLayout.OnChange = GetIMLChange;
+    FLayout.set_OnChange(GetIMLChange);
     Style = TComboBoxStyle.csOwnerDrawFixed;
   }
 

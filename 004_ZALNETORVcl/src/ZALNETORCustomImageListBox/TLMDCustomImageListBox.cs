@@ -321,13 +321,10 @@ public class TLMDCustomImageListBox : TLMDCustomListBox
     // Shifts 1 by 1 when enabled and by 0 when disabled, picking one of the two lowest style bits.
     TLMDDrawTextStyles baseStyle = (TLMDDrawTextStyles)(1 << (Enabled ? 1 : 0));
     TLMDDrawTextStyles textStyle = baseStyle;
-    if (MultiLine)
-      textStyle |= TLMDDrawTextStyles.dtsUseFlags;
     int flags = DT_NOPREFIX;
     flags |= DrawTextBiDiModeFlags(flags);
     if (LargeTextOptions == TLMDListBoxLargeTextOptions.lbltEndEllipsis || LargeTextOptions == TLMDListBoxLargeTextOptions.lbltPathEllipsis)
     {
-      textStyle |= TLMDDrawTextStyles.dtsUseFlags;
       if (LargeTextOptions == TLMDListBoxLargeTextOptions.lbltEndEllipsis)
         flags |= DT_END_ELLIPSIS;
       else
@@ -474,7 +471,7 @@ public class TLMDCustomImageListBox : TLMDCustomListBox
       // Handlers are detached before freeing, so a change raised during teardown does not call
       // back into a half-destroyed control.
       FChangeLink.OnChange = null;
-      FLayout.OnChange = null;
+      FLayout.set_OnChange(null);
       FLayout.Free();
       FChangeLink.Free();
       base.Destroy();
@@ -661,7 +658,7 @@ public class TLMDCustomImageListBox : TLMDCustomListBox
     FGlyphColumn = (byte) 0;
     FGlyphNumber = (byte) 1;
     FLayout = new TLMDGlyphTextLayout(null);
-    FLayout.OnChange = GetIMLChange;
+    FLayout.set_OnChange(GetIMLChange);
   }
 }
 }

@@ -75,7 +75,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             // The 3D caption has no owner, so Destroy frees it. Any change to it repaints the
             // control through GetChange.
             FFont3D = new TLMD3DCaption(null);
-            FFont3D.OnChange = GetChange;
+            FFont3D.set_OnChange(GetChange);
             FCtlXP = true;
             // The control always starts owner-drawn, because CNDrawItem does all painting.
             Style = TListBoxStyle.lbOwnerDrawFixed;
@@ -778,7 +778,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                 int msk;
                 bool xprt = false;
 
-                dc = VclWindows.GetWindowDC(Handle);
+                dc = VclWindows.GetWindowDC((uint)Handle);
                 Canvas.Handle = dc;
                 r = VclTypes.Rect(0, 0, Width, Height);
                 try
@@ -820,7 +820,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                     }
                     if (Focused() || FMouseOver)
                     {
-                        GraphUtils.ZALNETORDrawStdFrame(Canvas, ref r, TLMDBorderStyle.lmDiagFrame, 0);
+                        GraphUtils.ZALNETORDrawStdFrame(Canvas, ref r, TLMDBorderStyle.lsWindowBorder, 0);
                         return;
                     }
                     // The border ring is bw pixels wide here. The back bitmap is sampled from
@@ -853,7 +853,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                 finally
                 {
                     Canvas.Handle = 0;
-                    VclWindows.ReleaseDC(Handle, dc);
+                    VclWindows.ReleaseDC((uint)Handle, dc);
                 }
             }
         }
@@ -908,6 +908,34 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             CancelEditMode();
         }
 
+        /// <summary>
+        /// Return stores the editor's text in the edited row and raises OnEditChange; Escape drops
+        /// a row inserted for the editor (Tag 255 + index). Both close the editor.
+        /// </summary>
+        internal void DoOnEditKeyDown(object Sender, ref ushort Key, TShiftState Shift)
+        {
+            if (Key == 0x0D)
+            {
+                if (FEditIndex > -1)
+                {
+                    Items[FEditIndex] = FEdit.Text;
+                    if (FOnEditChange != null) FOnEditChange(this, FEditIndex);
+                }
+                Key = 0;
+                CancelEditMode();
+            }
+            else if (Key == 0x1B)
+            {
+                if (FEdit.Tag >= 255)
+                {
+                    Items.Delete(FEdit.Tag - 255);
+                    FEditIndex = -1;
+                }
+                Key = 0;
+                CancelEditMode();
+            }
+        }
+
         internal void SetBeveledFocus([In] bool Value)
         {
             if (FBeveledFocus != Value)
@@ -956,7 +984,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             DefaultHandler(ref msgObject);
             Msg = msgObject as TMessage;
             DoThemeChanged();
-            Msg.Result = 1;
+            Msg.Result = (IntPtr)1;
         }
 
         internal void SetMeasureItem([In] bool Value)
@@ -1197,7 +1225,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                 if (FLast != (int) Message.Result)
                 {
                     r = ClientRect;
-                    Utils.ZALNETORInvalidateRect(Handle, r, (LongBool) 0);
+                    Utils.ZALNETORInvalidateRect((uint)Handle, r, (LongBool) 0);
                     FLast = (int) Message.Result;
                 }
             }
@@ -1248,7 +1276,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                 base.WMPaint(ref Message);
                 if (Items.Count == 0)
                 {
-                    uint DC = VclWindows.GetDC(Handle);
+                    uint DC = VclWindows.GetDC((uint)Handle);
                     try
                     {
                         Canvas.Handle = DC;
@@ -1257,7 +1285,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                     }
                     finally
                     {
-                        VclWindows.ReleaseDC(Handle, DC);
+                        VclWindows.ReleaseDC((uint)Handle, DC);
                     }
                 }
             }
@@ -1402,10 +1430,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
         {
             if (CheckOptimized())
             {
-                Canvas.Handle = Message.DC;
+                Canvas.Handle = (uint)Message.DC;
                 RestoreBack(ClientRect);
                 Canvas.Handle = 0;
-                Message.Result = 1;
+                Message.Result = (IntPtr)1;
             }
             else
                 base.WMEraseBkgnd(ref Message);
@@ -1574,12 +1602,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             if (FLargeTextOptions == TLMDListBoxLargeTextOptions.lbltHorzScrollBar)
                 Params.Style = Params.Style | 0x100000;
             else
-                Params.Style = Params.Style & 0xFFEFFFFF;
+                Params.Style = Params.Style & unchecked((int)0xFFEFFFFF);
 
             // Clearing WS_VSCROLL (0x200000) hides the vertical bar. It is never added here, so
             // setting VerticalScrollBar back to true relies on the base class styles.
             if (!FVertical)
-                Params.Style = Params.Style & 0xFFDFFFFF;
+                Params.Style = Params.Style & unchecked((int)0xFFDFFFFF);
 
             // With themes on, the sunken client edge (WS_EX_CLIENTEDGE, 0x200) is swapped for a
             // plain WS_BORDER (0x800000). This leaves a one-pixel non-client frame that DrawBorder
@@ -1588,7 +1616,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
               && (BorderStyle == Borland.Vcl.Forms.TBorderStyle.bsSingle))
             {
                 Params.Style = Params.Style | 0x800000;
-                Params.ExStyle = Params.ExStyle & 0xFFFFFDFF;
+                Params.ExStyle = Params.ExStyle & unchecked((int)0xFFFFFDFF);
             }
         }
 
@@ -1773,7 +1801,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                             // landed at, which may differ from the requested one when Sorted is
                             // on.
                             base.WndProc(ref Message);
-                            FHorzWidth = Procs.ZALNETORMax(new int[] { FHorzWidth, GetHorzExtent(Message.Result) } );
+                            FHorzWidth = Procs.ZALNETORMax(new int[] { FHorzWidth, GetHorzExtent((int)Message.Result) } );
                             SetHorzExtent();
                             break;
                         }
@@ -1784,7 +1812,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                             // Narrower items cannot change the maximum. The view is scrolled fully
                             // left first (WM_HSCROLL with SB_LEFT) so it is not left scrolled past
                             // a shrinking extent.
-                            if (GetHorzExtent(Message.WParam) >= FHorzWidth)
+                            if (GetHorzExtent((int)Message.WParam) >= FHorzWidth)
                             {
                                 MoveHorz(6);
                                 base.WndProc(ref Message);

@@ -103,7 +103,7 @@ namespace ZALNETOR.Vcl.ZALNETORFontListBox
 				// At design time the list is not rebuilt; Loaded fills it once the component is
 				// streamed in. At run time the selection is saved by name and restored after the
 				// rebuild, and it becomes -1 if the new options drop that font.
-				if (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState((Component)this) & (int)Borland.Vcl.Classes.Unit.csDesigning) == 0)
+				if (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState((Component)this) & (int)Borland.Vcl.Classes.TComponentState.csDesigning) == 0)
 				{
 					string Fnt;
 					Fnt = SelectedFont;
@@ -258,9 +258,9 @@ namespace ZALNETOR.Vcl.ZALNETORFontListBox
 			R = (uint)(R | DrawTextBiDiModeFlags((int)R));
 			pRect.Left = pRect.Left + MHIcon;
 			pRect.Top = pRect.Top + 1;
-			TLMDDrawTextStyles tStyle = ZALNETOR.Vcl.ZALNETORGraph.Symbols.uoBiDi;
+			TLMDDrawTextStyles tStyle = TLMDDrawTextStyles.dtDisabled;
 			// Unicode output is requested only for enabled items.
-			if (((int)State & Borland.Vcl.Windows.Unit.ODS_DISABLED) == 0) tStyle |= ZALNETOR.Vcl.ZALNETORGraph.Symbols.uoUnicode;
+			if ((State & Borland.Vcl.Windows.TOwnerDrawState.odDisabled) == 0) tStyle |= TLMDDrawTextStyles.dtEnabled;
 			ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(Canvas, Items.get_Strings(Index), Font3D, pRect, (int)R, tStyle, System.IntPtr.Zero);
 		}
 		

@@ -80,10 +80,10 @@ namespace ZALNETOR.Vcl.ZALNETORImageListBox
 		/// decides whether ImageList is written to the form file.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public new TCustomImageList get_ImageList() { return base.ImageList; }
+		public new TCustomImageList get_ImageList() { return base.get_ImageList(); }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public new void set_ImageList(TCustomImageList aValue) { base.ImageList = aValue; }
+		public new void set_ImageList(TCustomImageList aValue) { base.set_ImageList(aValue); }
 		public new bool stored_ImageList() { return base.stored_ImageList(); }
 
 		[Browsable(true)]

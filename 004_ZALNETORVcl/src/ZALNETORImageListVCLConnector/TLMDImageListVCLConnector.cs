@@ -36,6 +36,10 @@ namespace ZALNETOR.Vcl.ZALNETORImageListVCLConnector
 		internal byte FUpdateCount;
 		internal TChangeLink FChangeLink;
 		internal bool FMasked;
+		/// <summary>
+		/// Set once Destroy has run, so a second call does nothing.
+		/// </summary>
+		protected internal bool Disposed_;
 
 		/// <summary>
 		/// The change link must be unregistered from the old source before switching, or the old
@@ -265,7 +269,7 @@ namespace ZALNETOR.Vcl.ZALNETORImageListVCLConnector
 		}
 		public TLMDPackageID getZALNETORPackage()
 		{
-			return TLMDPackageID.ptImages;
+			return TLMDPackageID.pi_ZALNETOR_RTLX;
 		}
 
 		[return: TLMDAboutVar()]

@@ -93,9 +93,9 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
                 // Erase and default painting both target the memory DC, so the window never shows
                 // the unthemed frame or button.
                 this.Perform(Borland.Vcl.Messages.Unit.WM_ERASEBKGND, (int)num3, (int)num3);
-                Msg.DC = num3;
+                Msg.DC = (System.IntPtr)num3;
                 base.WMPaint(ref Msg);
-                Msg.DC = 0;
+                Msg.DC = System.IntPtr.Zero;
                 this.Paint(num);
                 // The copied area is the client shrunk by 2 on each side, less the button width
                 // plus 1. For a 120x21 client with a 16-pixel button this gives left 2, top 2,
@@ -126,7 +126,7 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
     public virtual void WMThemeChanged(ref Borland.Vcl.Messages.TMessage Msg)
     {
         this.DoThemeChanged();
-        Msg.Result = 1;
+        Msg.Result = (System.IntPtr)1;
     }
 
     /// <summary>
@@ -210,7 +210,7 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
                 {
                     case Borland.Vcl.Messages.Unit.WM_PRINTCLIENT:
                         wmprint = new Borland.Vcl.Messages.TWMPrint(Message);
-                        num = wmprint.DC;
+                        num = (uint)wmprint.DC;
                         break;
                     case Borland.Vcl.Messages.Unit.WM_PAINT:
                         num = Borland.Vcl.Windows.Unit.GetWindowDC((uint)this.FListBoxHandle);
@@ -245,7 +245,7 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
     {
         base.MouseDown(Button, Shift, X, Y);
         var btnRect = GetBtnRect();
-        if ((Borland.Vcl.Windows.Unit.PtInRect(ref btnRect,
+        if ((Borland.Vcl.Types.Unit.PtInRect(btnRect,
                  Borland.Vcl.Types.Unit.Point(X, Y)) != false))
         {
             this.FPressed = true;
@@ -261,7 +261,7 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
         base.MouseMove(Shift, X, Y);
         var fMouseAboveBtn = this.FMouseAboveBtn;
         var btnRect = GetBtnRect();
-        if ((Borland.Vcl.Windows.Unit.PtInRect(ref btnRect,
+        if ((Borland.Vcl.Types.Unit.PtInRect(btnRect,
                  Borland.Vcl.Types.Unit.Point(X, Y)) != false))
         {
             this.FMouseAboveBtn = true;
@@ -357,15 +357,15 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
                 num3 = 4;
                 if ((ZALNETOR.Vcl.ZALNETORThemes.Unit.ZALNETORThemeEngine.Enabled &&
                      (ZALNETOR.Vcl.ZALNETORThemes.Unit.ZALNETORThemeEngine.DisabledColorMode ==
-                      ZALNETOR.Vcl.ZALNETORThemes.TLMDStateColorMode.csmForceCustomColor)))
+                      ZALNETOR.Vcl.ZALNETORThemes.TLMDStateColorMode.scmCustom)))
                 {
                     Color = ZALNETOR.Vcl.ZALNETORThemes.Unit.ZALNETORThemeEngine.CustomDisabledColor;
                 }
                 else
                 {
                     if ((ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemeColor(
-                             ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(ZALNETOR.Vcl.LMDXPThemeManager
-                                 .TLMDThemedItem.tiComboBox), 0,
+                             ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager
+                                 .TLMDThemedItem.tiComboBox], 0,
                              num2, 3802, ref color) == 0))
                     {
                         Color = ((Borland.Vcl.Graphics.TColor)(color));
@@ -380,8 +380,8 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
                 }
 
                 if ((ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemeColor(
-                         ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService().get_Theme(ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem
-                             .ttComboBox),
+                         ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem
+                             .tiComboBox],
                          0, num2, 3802, ref color) == 0))
                 {
                     Color = ((Borland.Vcl.Graphics.TColor)(color));
@@ -424,7 +424,7 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
             ((System.IntPtr)(Borland.Vcl.Windows.Unit.GetWindowLong((uint)this.FListBoxHandle,
                 Borland.Vcl.Windows.Unit.GWL_WNDPROC)));
         this.FListBoxInstance.FObjInstance =
-            Borland.Vcl.WinUtils.Unit.MakeObjectInstance(new Borland.Vcl.WinUtils.TWndMethod(this.ListBoxWndProc));
+            Borland.Vcl.WinUtils.Unit.MakeObjectInstance(new Borland.Vcl.Controls.TWndMethod(this.ListBoxWndProc));
         Borland.Vcl.Windows.Unit.SetWindowLong((uint)this.FListBoxHandle, Borland.Vcl.Windows.Unit.GWL_WNDPROC,
             this.FListBoxInstance.FObjInstance);
     }
@@ -462,7 +462,7 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
         if (((this.FListBoxHandle == 0) &&
              (Message.Msg == 308) && UseXP()))
         {
-            this.FListBoxHandle = Message.LParam;
+            this.FListBoxHandle = (int)Message.LParam;
             SetNewListBoxWndProc();
         }
         else
