@@ -279,6 +279,12 @@ namespace Borland.Vcl.Windows
             }
         }
 
+        /// <summary>CreateWindowEx with the window name given as a pointer (none).</summary>
+        public static uint CreateWindowEx(uint dwExStyle, string lpClassName, global::System.IntPtr lpWindowName, uint dwStyle, int X, int Y, int nWidth, int nHeight, uint hWndParent, uint hMenu, int hInstance, global::System.IntPtr lpParam)
+        {
+            return CreateWindowEx(dwExStyle, lpClassName, (string)null, dwStyle, X, Y, nWidth, nHeight, hWndParent, hMenu, hInstance, lpParam);
+        }
+
         /// <summary>A window with no class of its own (as AllocateHWnd makes) whose messages go to WndProc.</summary>
         internal static uint CreateUtilWindow(TFNWndProc WndProc)
         {
@@ -466,6 +472,9 @@ namespace Borland.Vcl.Windows
             public global::Borland.Vcl.Graphics.TCanvas Canvas;
             public uint Bitmap, Brush, Pen, Font;
             public int BkColor = 0xFFFFFF, TextColor = 0, BkMode = 2, CharExtra, MapMode = 1, TextAlign;
+            // The text and background colours and mode last taken from the canvas: as in the VCL, they go into
+            // the DC again only when the canvas's font or brush changes, so SetTextColor/SetBkColor hold till then.
+            public int SelTextColor = -2, SelBkColor = -2, SelBkMode = -2;
             public TPoint PenPos;
             public SD.Rectangle? Clip;
             public SD.Bitmap Pixels
@@ -544,9 +553,12 @@ namespace Borland.Vcl.Windows
             d.Brush = Canvas.Brush.Handle;
             d.Pen = Canvas.Pen.Handle;
             d.Font = Canvas.Font.Handle;
-            d.TextColor = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Font.Color);
-            d.BkMode = Canvas.Brush.Style == global::Borland.Vcl.Graphics.TBrushStyle.bsClear ? 1 : 2;
-            d.BkColor = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Brush.Color);
+            int tc = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Font.Color);
+            if (tc != d.SelTextColor) d.TextColor = d.SelTextColor = tc;
+            int bm = Canvas.Brush.Style == global::Borland.Vcl.Graphics.TBrushStyle.bsClear ? 1 : 2;
+            if (bm != d.SelBkMode) d.BkMode = d.SelBkMode = bm;
+            int bc = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Brush.Color);
+            if (bc != d.SelBkColor) d.BkColor = d.SelBkColor = bc;
         }
 
         public static TPoint GdiPenPos(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? new TPoint() : d.PenPos; }
@@ -668,6 +680,10 @@ namespace Borland.Vcl.Windows
             GdiBrush pb = GdiGet<GdiBrush>(dd.Brush);
             int P = pb == null || pb.Color < 0 ? 0 : pb.Color;
             SD.Bitmap copy = (src != null && ReferenceEquals(src, dst)) ? (SD.Bitmap)src.Clone() : src;
+            // A monochrome source drawn on a colour bitmap takes the destination's colours: white its
+            // background colour, black its text colour (as GDI converts).
+            bool monoToColor = sd != null && sd.Canvas != null && sd.Canvas.FBitmap != null && sd.Canvas.FBitmap.Monochrome
+                && !(dd.Canvas != null && dd.Canvas.FBitmap != null && dd.Canvas.FBitmap.Monochrome);
             try
             {
                 for (int y = 0; y < global::System.Math.Abs(Height); y++)
@@ -682,6 +698,7 @@ namespace Borland.Vcl.Windows
                             int sx = XSrc + (int)((long)x * SrcWidth / Width), sy = YSrc + (int)((long)y * SrcHeight / Height);
                             if (sx < 0 || sy < 0 || sx >= copy.Width || sy >= copy.Height) continue;
                             S = GdiColorRef(copy.GetPixel(sx, sy));
+                            if (monoToColor) S = (S & 0xFF) >= 0x80 ? dd.BkColor : dd.TextColor;
                         }
                         int D = GdiColorRef(dst.GetPixel(dx, dy));
                         dst.SetPixel(dx, dy, GdiColor(Rop == SRCCOPY ? S : Rop3(Rop, P, S, D)));
@@ -909,6 +926,51 @@ namespace Borland.Vcl.Windows
         public static uint CreateRectRgnIndirect(ref TRect Rect) { return CreateRectRgn(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
 
         public const int RGN_DIFF = 4;
+        public const int RGN_OR = 2;
+        public const int WINDING = 2;
+
+        /// <summary>Regions of other shapes are kept as their bounding rectangles (as CombineRgn keeps them).</summary>
+        public static uint CreatePolygonRgn(TPoint[] Points, int Count, int FillMode)
+        {
+            if (Points == null || Count <= 0) return CreateRectRgn(0, 0, 0, 0);
+            int l = int.MaxValue, t = int.MaxValue, r = int.MinValue, b = int.MinValue;
+            for (int i = 0; i < Count && i < Points.Length; i++)
+            {
+                l = global::System.Math.Min(l, Points[i].X); t = global::System.Math.Min(t, Points[i].Y);
+                r = global::System.Math.Max(r, Points[i].X); b = global::System.Math.Max(b, Points[i].Y);
+            }
+            return CreateRectRgn(l, t, r, b);
+        }
+        public static uint CreateEllipticRgnIndirect(ref TRect Rect) { return CreateRectRgnIndirect(ref Rect); }
+        public static uint CreateRoundRectRgn(int X1, int Y1, int X2, int Y2, int WidthEllipse, int HeightEllipse) { return CreateRectRgn(X1, Y1, X2, Y2); }
+        /// <summary>Fills the region (its bounding rectangle) with the DC's brush.</summary>
+        public static bool PaintRgn(uint DC, uint Rgn)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            if (d == null || g == null) return false;
+            TRect r = new TRect(g.Rect.Left, g.Rect.Top, g.Rect.Right, g.Rect.Bottom);
+            FillRect(DC, ref r, d.Brush);
+            return true;
+        }
+        /// <summary>Frames the region (its bounding rectangle) with Brush, one pixel wide.</summary>
+        public static bool FrameRgn(uint DC, uint Rgn, uint Brush, int Width, int Height)
+        {
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            if (g == null) return false;
+            TRect r = new TRect(g.Rect.Left, g.Rect.Top, g.Rect.Right, g.Rect.Bottom);
+            FrameRect(DC, ref r, Brush);
+            return true;
+        }
+        /// <summary>Paths are not recorded (see BeginPath): the region of a path is empty, widening and stroking add nothing.</summary>
+        public static uint PathToRegion(uint DC) { return CreateRectRgn(0, 0, 0, 0); }
+        public static bool WidenPath(uint DC) { return true; }
+        public static bool StrokeAndFillPath(uint DC) { return true; }
+        /// <summary>An arc is not drawn; the current position moves to the arc's end, as after ArcTo.</summary>
+        public static bool ArcTo(uint DC, int Left, int Top, int Right, int Bottom, int XRadial1, int YRadial1, int XRadial2, int YRadial2)
+        {
+            return MoveToEx(DC, XRadial2, YRadial2, global::System.IntPtr.Zero);
+        }
 
         /// <summary>The DC's clip box: its clip region's bounds, else its canvas's clip rectangle; returns NULLREGION (1) when there is neither.</summary>
         public static int GetClipBox(uint DC, out TRect Rect)
@@ -1096,6 +1158,9 @@ namespace Borland.Vcl.Windows
         public static ushort HiWord(uint L) { return (ushort)(L >> 16); }
         public static ushort LoWord(uint L) { return (ushort)L; }
         public static int MakeLong(int A, int B) { return (ushort)A | ((ushort)B << 16); }
+        public static int MakeLParam(ushort wLow, ushort wHigh) { return MakeLong(wLow, wHigh); }
+        /// <summary>The window at a screen point: none on this machine's screen (the stand-in's windows are not on it).</summary>
+        public static uint WindowFromPoint(global::Borland.Vcl.Types.TPoint Point) { return 0; }
 
         public static bool InflateRect(ref TRect Rect, int DX, int DY)
         {
@@ -1850,8 +1915,32 @@ namespace Borland.Vcl.Windows
         // Windows and painting: plain; there is no Win32 window manager here, so windows report as
         // absent and a screen DC answers this display's depth (drawing on DCs is the GDI above).
         public static uint CreateDC(string lpszDriver, global::System.IntPtr lpszDevice, global::System.IntPtr lpszOutput, global::System.IntPtr lpInitData) { return 1; }
-        public static LongBool GetTextMetrics(uint hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
-        public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
+        /// <summary>The metrics of the DC's font as this machine's font engine measures it (heights from the family's cell ascent and descent, widths measured).</summary>
+        public static LongBool GetTextMetrics(uint hdc, out tagTEXTMETRIC lptm)
+        {
+            lptm = default(tagTEXTMETRIC);
+            global::System.Drawing.Font f = GdiDCFont(GdiGet<GdiDC>(hdc));
+            global::System.Drawing.FontFamily fam = f.FontFamily;
+            float lineSpacing = fam.GetLineSpacing(f.Style);
+            lptm.tmAscent = (int)global::System.Math.Ceiling(f.Height * fam.GetCellAscent(f.Style) / lineSpacing);
+            lptm.tmDescent = (int)global::System.Math.Ceiling(f.Height * fam.GetCellDescent(f.Style) / lineSpacing);
+            lptm.tmHeight = lptm.tmAscent + lptm.tmDescent;
+            lptm.tmInternalLeading = global::System.Math.Max(0, lptm.tmHeight - (int)global::System.Math.Round(f.Height * fam.GetEmHeight(f.Style) / lineSpacing));
+            using (global::System.Drawing.Bitmap mb = new global::System.Drawing.Bitmap(1, 1))
+            using (global::System.Drawing.Graphics mg = global::System.Drawing.Graphics.FromImage(mb))
+            {
+                const string letters = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ";
+                lptm.tmAveCharWidth = (int)global::System.Math.Round(mg.MeasureString(letters, f, global::System.Drawing.PointF.Empty, global::System.Drawing.StringFormat.GenericTypographic).Width / letters.Length);
+                lptm.tmMaxCharWidth = (int)global::System.Math.Ceiling(mg.MeasureString("W", f, global::System.Drawing.PointF.Empty, global::System.Drawing.StringFormat.GenericTypographic).Width);
+            }
+            lptm.tmWeight = f.Bold ? 700 : 400;
+            lptm.tmItalic = (byte)(f.Italic ? 1 : 0);
+            lptm.tmUnderlined = (byte)(f.Underline ? 1 : 0);
+            lptm.tmStruckOut = (byte)(f.Strikeout ? 1 : 0);
+            lptm.tmFirstChar = ' '; lptm.tmLastChar = '\uFFFF'; lptm.tmDefaultChar = '?'; lptm.tmBreakChar = ' ';
+            return (LongBool)1;
+        }
+        public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { return GetTextMetrics((uint)hdc.ToInt64(), out lptm); }
         public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
         /// <summary>Paints a window's pending update region at once; the stand-in has none pending, so it succeeds.</summary>
@@ -1872,12 +1961,18 @@ namespace Borland.Vcl.Windows
         public static LongBool AttachThreadInput(uint idAttach, uint idAttachTo, LongBool fAttach) { return (LongBool)0; }
         public static LongBool GetWindowRect(global::System.IntPtr hWnd, out global::Borland.Vcl.Types.TRect lpRect) { return GetWindowRect((uint)hWnd.ToInt64(), out lpRect); }
         public static LongBool SetWindowPos(uint hWnd, uint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags) { return (LongBool)0; }
+        public static LongBool SetWindowPos(global::System.IntPtr hWnd, uint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags) { return SetWindowPos((uint)hWnd.ToInt64(), hWndInsertAfter, X, Y, cx, cy, uFlags); }
+        /// <summary>A window's shape is not kept: the window stays its rectangle.</summary>
+        public static int SetWindowRgn(global::System.IntPtr hWnd, uint hRgn, bool bRedraw) { return 1; }
         public static int GetWindowLong(uint hWnd, int nIndex) { return 0; }
         public static int GetWindowLong(global::System.IntPtr hWnd, int nIndex) { return 0; }
         public static int SetWindowLong(uint hWnd, int nIndex, int dwNewLong) { return 0; }
         public static int SetWindowLong(global::System.IntPtr hWnd, int nIndex, int dwNewLong) { return 0; }
         public static global::System.IntPtr SetParent(global::System.IntPtr hWndChild, global::System.IntPtr hWndNewParent) { return global::System.IntPtr.Zero; }
         public const int WS_CHILD = 0x40000000;
+        public const int WS_POPUP = unchecked((int)0x80000000), WS_DISABLED = 0x08000000;
+        public const int CS_DROPSHADOW = 0x00020000;
+        public const int SWP_NOACTIVATE = 0x10, SWP_SHOWWINDOW = 0x40;
         public static global::System.IntPtr DefWindowProc(int hWnd, uint Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return global::System.IntPtr.Zero; }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, int lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam)).ToInt64(); }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, global::System.IntPtr lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), lParam).ToInt64(); }
