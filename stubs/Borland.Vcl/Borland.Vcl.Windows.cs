@@ -404,7 +404,7 @@ namespace Borland.Vcl.Windows
         /// <summary>Delivers the message to the window's procedure (there is no message queue here); false when there is no such window.</summary>
         public static bool PostMessage(uint hWnd, uint Msg, int wParam, int lParam)
         {
-            lock (FWindows) { if (!FWindows.ContainsKey(hWnd)) return false; }
+            lock (FWindows) { if (!FWindows.ContainsKey(hWnd) && global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)) == null) return false; }
             SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam));
             return true;
         }
@@ -412,11 +412,16 @@ namespace Borland.Vcl.Windows
         public static global::System.IntPtr SendMessage(uint hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
         {
             TFNWndProc proc;
+            TStandInWindow w;
             lock (FWindows)
             {
-                TStandInWindow w;
-                if (!FWindows.TryGetValue(hWnd, out w)) return global::System.IntPtr.Zero;
-                proc = w.WndProc;
+                proc = FWindows.TryGetValue(hWnd, out w) ? w.WndProc : null;
+            }
+            if (w == null)
+            {
+                // A control's window: its window procedure (Perform) takes the message.
+                global::Borland.Vcl.Controls.TWinControl c = global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd));
+                return c == null ? global::System.IntPtr.Zero : c.Perform(Msg, wParam, lParam);
             }
             return proc == null ? global::System.IntPtr.Zero : proc(new global::System.IntPtr(hWnd), Msg, wParam, lParam);
         }
@@ -902,6 +907,8 @@ namespace Borland.Vcl.Windows
         public static uint GetWindowDC(uint Wnd) { return GdiAdd(new GdiDC()); }
         /// <summary>The window with the keyboard focus; the stand-in has no focused native window, so 0 (the screen).</summary>
         public static uint GetFocus() { return 0; }
+        /// <summary>Gives the keyboard focus to the window's control (the stand-in's windows are its controls); returns the window that had it (0 as GetFocus knows none).</summary>
+        public static uint SetFocus(uint hWnd) { uint old = GetFocus(); global::Borland.Vcl.Controls.TWinControl c = global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)); if (c != null) c.SetFocus(); return old; }
         public static int ReleaseDC(uint Wnd, uint DC) { lock (GdiTable) { GdiTable.Remove(DC); } return 1; }
 
         public static uint SetBkColor(uint DC, uint Color) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0xFFFFFFFF; uint o = (uint)d.BkColor; d.BkColor = (int)(Color & 0xFFFFFF); return o; }
@@ -1192,6 +1199,7 @@ namespace Borland.Vcl.Windows
         public const int ETO_OPAQUE = 2, ETO_CLIPPED = 4;
         public const int COLOR_WINDOW = 5, COLOR_WINDOWFRAME = 6, COLOR_BTNFACE = 15, COLOR_BTNSHADOW = 16;
         public const uint DFC_SCROLL = 3, DFCS_SCROLLSIZEGRIP = 8;
+        public const uint DFC_BUTTON = 4, DFCS_BUTTONCHECK = 0, DFCS_BUTTONRADIO = 4, DFCS_BUTTON3STATE = 8, DFCS_INACTIVE = 0x100, DFCS_PUSHED = 0x200, DFCS_CHECKED = 0x400, DFCS_FLAT = 0x4000;
 
         static SD.Font GdiDCFont(GdiDC d)
         {
@@ -1977,6 +1985,8 @@ namespace Borland.Vcl.Windows
         public static int SendMessage(uint hWnd, uint Msg, int wParam, int lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam)).ToInt64(); }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, global::System.IntPtr lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), lParam).ToInt64(); }
         public static int SendMessage(global::System.IntPtr hWnd, uint Msg, int wParam, int lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
+        public static int SendMessage(global::System.IntPtr hWnd, int Msg, int wParam, int lParam) { return SendMessage((uint)hWnd.ToInt64(), unchecked((uint)Msg), wParam, lParam); }
+        public static global::System.IntPtr SendMessage(global::System.IntPtr hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
         /// <summary>The mouse pointer is the host's: it is not moved or confined here.</summary>
         public static LongBool SetCursorPos(int X, int Y) { return (LongBool)1; }
         public static LongBool ClipCursor(ref global::Borland.Vcl.Types.TRect lpRect) { return (LongBool)1; }
