@@ -1,9 +1,19 @@
 using System;
+using System.Linq;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
+using ZALNETOR.Vcl.ZALNETORBitmapList;
+using ZALNETOR.Vcl.ZALNETORCheckListBox;
 using ZALNETOR.Vcl.ZALNETORColorComboBox;
+using ZALNETOR.Vcl.ZALNETORColorListBox;
 using ZALNETOR.Vcl.ZALNETORComboBox;
+using ZALNETOR.Vcl.ZALNETORCustomImageListBox;
+using ZALNETOR.Vcl.ZALNETORExtListBox;
 using ZALNETOR.Vcl.ZALNETORFontComboBox;
+using ZALNETOR.Vcl.ZALNETORFontListBox;
+using ZALNETOR.Vcl.ZALNETORFontSizeComboBox;
+using ZALNETOR.Vcl.ZALNETORImageComboBox;
+using ZALNETOR.Vcl.ZALNETORImageListBox;
 using ZALNETOR.Vcl.ZALNETORPrinterComboBox;
 
 namespace RuntimeExample
@@ -66,6 +76,85 @@ namespace RuntimeExample
             combo.Options = TLMDPrinterCBOptions.poStartWithActive;
             combo.InitPrinterList();
             Console.WriteLine("Printer combo box lists " + combo.Items.Count + " printer(s)" + (combo.ItemIndex >= 0 ? ", active: " + combo.Items[combo.ItemIndex] : ", none active"));
+        }
+
+        /// <summary>Part 004 extended list box: items added, sorted, one found and selected.</summary>
+        public static void ListsExtListBox()
+        {
+            var form = new TForm(null);
+            var box = new TLMDExtListBox(form) { Parent = form };
+            foreach (string s in new[] { "pear", "apple", "plum", "fig" }) box.Items.Add(s);
+            box.Sorted = true;
+            Console.WriteLine("List box sorted: " + box.Items.CommaText);
+            box.ItemIndex = box.Items.IndexOf("plum");
+            Console.WriteLine("Found \"plum\" at " + box.ItemIndex + ", selected: " + box.get_Selected(box.ItemIndex));
+        }
+
+        /// <summary>Part 004 check list box: items checked with the space key and by a bit mask.</summary>
+        public static void ListsCheckListBox()
+        {
+            var form = new TForm(null);
+            var box = new TLMDCheckListBox(form) { Parent = form };
+            foreach (string s in new[] { "Bold", "Italic", "Underline" }) box.Items.Add(s);
+            box.OnClickCheck += s => Console.WriteLine("Check list box: " + box.Items[box.ItemIndex] + (box[box.ItemIndex] ? " checked" : " unchecked"));
+            box.ItemIndex = 2;
+            box.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, ' ', 0);
+            box.Value = 3;
+            Console.WriteLine("Value 3 checks: " + string.Join(", ", new[] { 0, 1, 2 }.Where(i => box[i]).Select(i => box.Items[i])));
+        }
+
+        /// <summary>Part 004 colour list box: the named colours listed, one selected by its value.</summary>
+        public static void ListsColorListBox()
+        {
+            var form = new TForm(null);
+            var box = new TLMDColorListBox(form) { Parent = form };
+            box.Init();
+            box.SelectedColor = TColor.clOlive;
+            Console.WriteLine("Colour list box lists " + box.Items.Count + " colours; the value $" + ((int)TColor.clOlive).ToString("X6") + " selects " + box.SelectedColorName);
+        }
+
+        /// <summary>Part 004 font list box and size combo box: the machine's fonts, and the sizes of the font picked.</summary>
+        public static void ListsFontListAndSizes()
+        {
+            var form = new TForm(null);
+            var list = new TLMDFontListBox(form) { Parent = form };
+            list.Init();
+            Console.WriteLine("Font list box lists the " + list.Items.Count + " fonts of this machine");
+            var fonts = new TLMDFontComboBox(form) { Parent = form };
+            fonts.Init();
+            var sizes = new TLMDFontSizeComboBox(form) { Parent = form };
+            sizes.FontCombo = fonts;
+            if (fonts.Items.Count == 0) return;
+            fonts.ItemIndex = fonts.Items.Count - 1;
+            ListsPick(fonts);
+            Console.WriteLine("Picking " + fonts.SelectedFont + " lists the sizes " + sizes.Items.CommaText);
+        }
+
+        /// <summary>Part 004 image list box and image combo box: items with the images of a bitmap list.</summary>
+        public static void ListsImageItems()
+        {
+            var images = new TLMDBitmapList(null);
+            images[images.Add(null)].Bitmap = new TBitmap(16, 16);
+            images[images.Add(null)].Bitmap = new TBitmap(32, 32);
+            var form = new TForm(null);
+            var box = new TLMDImageListBox(form) { Parent = form };
+            box.Options = TLMDImageBoxOptions.lboCheckImageNr;
+            box.set_ImageList(images);
+            box.Items.Add("Small|0");
+            box.Items.Add("Large|1");
+            box.Items.Add("No image");
+            for (int i = 0; i < box.Items.Count; i++)
+                Console.WriteLine("Image list box item " + i + " \"" + box.Items[i] + "\" shows image " + box[i]);
+            var combo = new TLMDImageComboBox(form) { Parent = form };
+            combo.Options = TLMDImageBoxOptions.lboCheckImageNr;
+            combo.set_ImageList(images);
+            combo.get_Items().Add("Small|0");
+            combo.get_Items().Add("Large|1");
+            combo.DroppedDown = true;
+            combo.ItemIndex = 1;
+            ListsPick(combo);
+            combo.DroppedDown = false;
+            Console.WriteLine("Image combo box took \"" + combo.get_StringValue(combo.ItemIndex) + "\" with image " + combo[combo.ItemIndex]);
         }
     }
 }

@@ -126,11 +126,12 @@ namespace Borland.Vcl.StdCtrls
         public int Columns { get; set; }
         /// <summary>Removes all items.</summary>
         public virtual void Clear() { Items.Clear(); }
-        /// <summary>The data kept with item Index (the object stored beside its string).</summary>
-        protected internal virtual object GetItemData(int Index) { return InternalGetItemData(Index); }
-        protected internal virtual void SetItemData(int Index, object AData) { InternalSetItemData(Index, AData); }
-        protected internal virtual object InternalGetItemData(int Index) { return Items.get_Objects(Index); }
-        protected internal virtual void InternalSetItemData(int Index, object AData) { Items.set_Objects(Index, AData); }
+        /// <summary>The data the list keeps with item Index (the object stored beside its string).</summary>
+        protected internal virtual object GetItemData(int Index) { return Items.get_Objects(Index); }
+        protected internal virtual void SetItemData(int Index, object AData) { Items.set_Objects(Index, AData); }
+        /// <summary>The item's data as the list box's descendants give it (GetItemData).</summary>
+        protected internal virtual object InternalGetItemData(int Index) { return GetItemData(Index); }
+        protected internal virtual void InternalSetItemData(int Index, object AData) { SetItemData(Index, AData); }
         /// <summary>Removes item Index.</summary>
         protected internal virtual void DeleteString(int Index) { Items.Delete(Index); }
         /// <summary>Removes every item.</summary>

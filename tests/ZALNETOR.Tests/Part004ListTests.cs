@@ -3,9 +3,18 @@ using System.Linq;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
 using Xunit;
+using ZALNETOR.Vcl.ZALNETORBitmapList;
+using ZALNETOR.Vcl.ZALNETORCheckListBox;
 using ZALNETOR.Vcl.ZALNETORColorComboBox;
+using ZALNETOR.Vcl.ZALNETORColorListBox;
 using ZALNETOR.Vcl.ZALNETORComboBox;
+using ZALNETOR.Vcl.ZALNETORCustomImageListBox;
+using ZALNETOR.Vcl.ZALNETORExtListBox;
 using ZALNETOR.Vcl.ZALNETORFontComboBox;
+using ZALNETOR.Vcl.ZALNETORFontListBox;
+using ZALNETOR.Vcl.ZALNETORFontSizeComboBox;
+using ZALNETOR.Vcl.ZALNETORImageComboBox;
+using ZALNETOR.Vcl.ZALNETORImageListBox;
 using ZALNETOR.Vcl.ZALNETORPrinterComboBox;
 using ControlsUnit = Borland.Vcl.Controls.Unit;
 using PrintersUnit = Borland.Vcl.Printers.Unit;
@@ -90,6 +99,104 @@ namespace ZALNETOR.Tests
             combo.InitPrinterList();
             Assert.Equal(Lines(PrintersUnit.Printer().Printers), Lines(combo.Items));
             Assert.Equal(PrintersUnit.Printer().PrinterIndex, combo.ItemIndex);
+        }
+
+        [Fact]
+        public void ExtListBoxAddsSortsFindsAndSelects()
+        {
+            var form = new TForm(null);
+            var box = new TLMDExtListBox(form) { Parent = form };
+            box.Items.Add("pear");
+            box.Items.Add("apple");
+            box.Sorted = true;
+            box.Items.Add("fig");
+            Assert.Equal(new[] { "apple", "fig", "pear" }, Lines(box.Items));
+            box.ItemIndex = box.Items.IndexOf("fig");
+            Assert.True(box.get_Selected(1));
+            Assert.Equal("fig", box.Items[box.ItemIndex]);
+        }
+
+        [Fact]
+        public void CheckListBoxChecksItemsBySpaceAndByValue()
+        {
+            var form = new TForm(null);
+            var box = new TLMDCheckListBox(form) { Parent = form };
+            box.Items.Add("Bold");
+            box.Items.Add("Italic");
+            box.Items.Add("Underline");
+            int clicks = 0;
+            box.OnClickCheck += s => clicks++;
+            box.ItemIndex = 1;
+            box.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, ' ', 0);
+            Assert.True(box[1]);
+            Assert.False(box[0]);
+            Assert.Equal(1, clicks);
+            box.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, ' ', 0);
+            Assert.False(box[1]);
+            // The value is a bit mask of the checked items: 5 checks items 0 and 2.
+            box.Value = 5;
+            Assert.Equal(new[] { true, false, true }, new[] { box[0], box[1], box[2] });
+            Assert.Equal(5, box.Value);
+        }
+
+        [Fact]
+        public void ColorListBoxSelectsByValue()
+        {
+            var form = new TForm(null);
+            var box = new TLMDColorListBox(form) { Parent = form };
+            box.Init();
+            Assert.Equal(16, box.Items.Count);
+            box.SelectedColor = TColor.clTeal;
+            Assert.Equal("clTeal", box.Items[box.ItemIndex]);
+            Assert.Equal(TColor.clTeal, box[box.ItemIndex]);
+            Assert.Equal(TColor.clTeal, box.SelectedColor);
+        }
+
+        [Fact]
+        public void FontListAndFontSizeComboListTheMachinesFontsAndSizes()
+        {
+            var form = new TForm(null);
+            var list = new TLMDFontListBox(form) { Parent = form };
+            list.Init();
+            string[] fonts = MachineFonts();
+            Assert.Equal(fonts.OrderBy(n => n), Lines(list.Items).OrderBy(n => n));
+
+            var fontCombo = new TLMDFontComboBox(form) { Parent = form };
+            fontCombo.Init();
+            var sizes = new TLMDFontSizeComboBox(form) { Parent = form };
+            sizes.FontCombo = fontCombo;
+            fontCombo.ItemIndex = fontCombo.Items.IndexOf(fonts[0]);
+            Pick(fontCombo);
+            Assert.Equal(fonts[0], sizes.FontName);
+            Assert.Equal(new[] { "8", "9", "10", "11", "12", "14", "16", "18", "20", "22", "24", "26", "28", "36", "48", "72" }, Lines(sizes.Items));
+        }
+
+        [Fact]
+        public void ImageListBoxAndComboShowTheirItemsImages()
+        {
+            var images = new TLMDBitmapList(null);
+            images[images.Add(null)].Bitmap = new TBitmap(16, 16);
+            images[images.Add(null)].Bitmap = new TBitmap(24, 24);
+            var form = new TForm(null);
+            var box = new TLMDImageListBox(form) { Parent = form };
+            box.Options = TLMDImageBoxOptions.lboCheckImageNr;
+            box.set_ImageList(images);
+            box.Items.Add("Open|1");
+            box.Items.Add("Save|0");
+            box.Items.Add("Close");
+            Assert.Equal(new[] { 1, 0, -1 }, new[] { box[0], box[1], box[2] });
+            box.ImagesOnly = true;
+            Assert.Equal(2, box.Items.Count);
+
+            var combo = new TLMDImageComboBox(form) { Parent = form };
+            combo.Options = TLMDImageBoxOptions.lboCheckImageNr;
+            combo.set_ImageList(images);
+            combo.get_Items().Add("Open|1");
+            combo.get_Items().Add("Save|0");
+            combo.ItemIndex = 1;
+            Pick(combo);
+            Assert.Equal("Save", combo.get_StringValue(combo.ItemIndex));
+            Assert.Equal(0, combo[combo.ItemIndex]);
         }
     }
 }
