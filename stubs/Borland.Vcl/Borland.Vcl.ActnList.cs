@@ -43,3 +43,22 @@ namespace Borland.Vcl.ActnList
         public static void _Initialization() { }
     }
 }
+
+// Members the list editor dialogs use (part 003).
+namespace Borland.Vcl.ActnList
+{
+    public partial class TCustomAction
+    {
+        public bool Enabled { get; set; } = true;
+        /// <summary>Executing the action toggles Checked.</summary>
+        public bool AutoCheck { get; set; }
+        /// <summary>Updates the action's state, then, where it is enabled, toggles Checked (AutoCheck) and runs it.</summary>
+        public override bool Execute()
+        {
+            Update();
+            if (!Enabled) return false;
+            if (AutoCheck) Checked = !Checked;
+            return base.Execute();
+        }
+    }
+}
