@@ -14,6 +14,7 @@ using ZALNETOR.Vcl.ZALNETORFontListBox;
 using ZALNETOR.Vcl.ZALNETORFontSizeComboBox;
 using ZALNETOR.Vcl.ZALNETORImageComboBox;
 using ZALNETOR.Vcl.ZALNETORImageListBox;
+using ZALNETOR.Vcl.ZALNETORListBox;
 using ZALNETOR.Vcl.ZALNETORPrinterComboBox;
 
 namespace RuntimeExample
@@ -76,6 +77,25 @@ namespace RuntimeExample
             combo.Options = TLMDPrinterCBOptions.poStartWithActive;
             combo.InitPrinterList();
             Console.WriteLine("Printer combo box lists " + combo.Items.Count + " printer(s)" + (combo.ItemIndex >= 0 ? ", active: " + combo.Items[combo.ItemIndex] : ", none active"));
+        }
+
+        /// <summary>Part 004 list box with header sections: lines of columns added, sorted by columns, one found and selected.</summary>
+        public static void ListsListBoxWithSections()
+        {
+            var form = new TForm(null);
+            var box = new TLMDListBox(form) { Parent = form };
+            box.HeaderSections.get_Items(0).Text = "Name";
+            box.HeaderSections.Add().Text = "Age";
+            box.HeaderSections.Add().Text = "City";
+            box.OnHeaderSized += (s, index, width) => Console.WriteLine("Section " + index + " resized to " + width);
+            box.Header[1] = 40;
+            box.AddLine("Smith", "42", "Berlin");
+            box.AddLine("Adams", "35", "Paris");
+            box.AddLine("Jones", "35", "Oslo");
+            box.SpecialSort(1, 0);
+            Console.WriteLine("Sorted by age, then name: " + box.Items.CommaText);
+            box.ItemIndex = box.Items.IndexOf("Smith;42;Berlin");
+            Console.WriteLine("Found Smith at " + box.ItemIndex + "; the selected line's city: " + box.ItemPart(box.ItemIndex, 2));
         }
 
         /// <summary>Part 004 extended list box: items added, sorted, one found and selected.</summary>

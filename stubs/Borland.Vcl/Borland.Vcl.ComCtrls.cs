@@ -69,7 +69,8 @@ namespace Borland.Vcl.ComCtrls
         public TProgressBar() : this(null) { }
         public TProgressBar(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
-    public delegate void TSectionEvent(Borland.Vcl.ComCtrls.THeaderControl HeaderControl, Borland.Vcl.ComCtrls.THeaderSection Section);
+    /// <summary>A section of a header resized: its index and new width.</summary>
+    public delegate void TSectionEvent(object Sender, int Index, int Width);
     public delegate void TSectionNotifyEvent(Borland.Vcl.ComCtrls.THeaderControl HeaderControl, Borland.Vcl.ComCtrls.THeaderSection Section);
     public delegate void TSectionTrackEvent(Borland.Vcl.ComCtrls.THeaderControl HeaderControl, Borland.Vcl.ComCtrls.THeaderSection Section, int Width, int State);
     public partial class TStatusBar : global::Borland.Vcl.Controls.TWinControl
@@ -153,6 +154,7 @@ namespace Borland.Vcl.ComCtrls
         public THeaderSection(global::Borland.Vcl.Classes.TCollection Collection) : base(Collection) { }
         public string Text { get; set; }
         public int Width { get; set; } = 50;
+        public global::Borland.Vcl.Classes.TAlignment Alignment { get; set; }
     }
     public partial class THeaderSections
     {
@@ -164,7 +166,14 @@ namespace Borland.Vcl.ComCtrls
     {
         private readonly THeaderSections FSections = new THeaderSections();
         public THeaderSections Sections { get { return FSections; } }
+        public bool HotTrack { get; set; }
+        public THeaderStyle Style { get; set; }
+        public TSectionNotifyEvent OnSectionClick { get; set; }
+        public TSectionNotifyEvent OnSectionResize { get; set; }
+        public TSectionTrackEvent OnSectionTrack { get; set; }
+        public TDrawSectionEvent OnDrawSection { get; set; }
     }
+    public enum THeaderStyle { hsButtons, hsFlat }
     public partial class TListItem
     {
         private global::Borland.Vcl.Classes.TStrings FSubItems;

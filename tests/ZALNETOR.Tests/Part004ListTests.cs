@@ -15,6 +15,7 @@ using ZALNETOR.Vcl.ZALNETORFontListBox;
 using ZALNETOR.Vcl.ZALNETORFontSizeComboBox;
 using ZALNETOR.Vcl.ZALNETORImageComboBox;
 using ZALNETOR.Vcl.ZALNETORImageListBox;
+using ZALNETOR.Vcl.ZALNETORListBox;
 using ZALNETOR.Vcl.ZALNETORPrinterComboBox;
 using ControlsUnit = Borland.Vcl.Controls.Unit;
 using PrintersUnit = Borland.Vcl.Printers.Unit;
@@ -99,6 +100,31 @@ namespace ZALNETOR.Tests
             combo.InitPrinterList();
             Assert.Equal(Lines(PrintersUnit.Printer().Printers), Lines(combo.Items));
             Assert.Equal(PrintersUnit.Printer().PrinterIndex, combo.ItemIndex);
+        }
+
+        [Fact]
+        public void ListBoxWithSectionsAddsSortsByColumnsFindsAndSelects()
+        {
+            var form = new TForm(null);
+            var box = new TLMDListBox(form) { Parent = form };
+            box.HeaderSections.get_Items(0).Text = "Name";
+            box.HeaderSections.Add().Text = "Age";
+            box.HeaderSections.Add().Text = "City";
+            string sized = "";
+            box.OnHeaderSized += (s, index, width) => sized = index + ":" + width;
+            box.Header[2] = 80;
+            Assert.Equal("2:80", sized);
+            box.AddLine("Smith", "42", "Berlin");
+            box.AddLine("Adams", "35", "Paris");
+            box.AddLine("Jones", "35", "Oslo");
+            box.SpecialSort(1, 0);
+            Assert.Equal(new[] { "Adams", "Jones", "Smith" }, new[] { box.ItemPart(0, 0), box.ItemPart(1, 0), box.ItemPart(2, 0) });
+            box.SortDescending = true;
+            box.SpecialSort(2);
+            Assert.Equal(new[] { "Paris", "Oslo", "Berlin" }, new[] { box.ItemPart(0, 2), box.ItemPart(1, 2), box.ItemPart(2, 2) });
+            box.ItemIndex = box.Items.IndexOf("Jones;35;Oslo");
+            Assert.Equal(1, box.ItemIndex);
+            Assert.Equal("Oslo", box.ItemPart(box.ItemIndex, 2));
         }
 
         [Fact]

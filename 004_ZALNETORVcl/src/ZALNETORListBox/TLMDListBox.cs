@@ -655,7 +655,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
 
       // Invalidating with erase clears stale vertical grid lines left at the old column
       // boundaries.
-      ZALNETOR.Vcl.ZALNETORUtils.Unit.ZALNETORInvalidateRect(FListBox.Handle, r, true);
+      ZALNETOR.Vcl.ZALNETORUtils.Unit.ZALNETORInvalidateRect((uint)FListBox.Handle, r, true);
       FListBox.Refresh();
 
       // Two events are raised in this order: first with the index and width as integers, then with
@@ -698,7 +698,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
               {
                 // With no header sections, the whole string is drawn left-aligned with a 2-pixel
                 // inset and is not split.
-                int Format = Flags | av.Alignments[(int)TAlignment.taLeftJustify];
+                int Format = Flags | ZALNETOR.Vcl.ZALNETORFormStyler.AlignmentTable.Alignments[(int)TAlignment.taLeftJustify];
                 R.Left = R.Left + 2;
                 Borland.Vcl.Windows.Unit.DrawText(FListBox.Canvas.Handle, ZALNETOR.Vcl.ZALNETORProcs.Unit.int_Ref(S), S.Length, ref R, (uint)Format);
               }
@@ -712,7 +712,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
                   // rectangles 1..49 and 51..130.
                   R.Right = R.Left + FHeader.Sections.get_Items(i).Width - 1;
                   if (R.Right > FListBox.ClientWidth) R.Right = FListBox.ClientWidth - 1;
-                  int Format = Flags | av.Alignments[(int)(FHeader.Sections.get_Items(i).Alignment)];
+                  int Format = Flags | ZALNETOR.Vcl.ZALNETORFormStyler.AlignmentTable.Alignments[(int)(FHeader.Sections.get_Items(i).Alignment)];
                   R.Left = R.Left + 1;
                   Borland.Vcl.Windows.Unit.DrawText(
                     FListBox.Canvas.Handle, ZALNETOR.Vcl.ZALNETORProcs.Unit.int_Ref(oValues.get_Strings(i)),
@@ -810,7 +810,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
     {
       ushort aFlags = 0x0800; // DT_NOPREFIX
       for (int aOption = 0; aOption < 4; aOption++)
-        if (((int)FOptions & (1 << aOption)) != 0) aFlags = (ushort)(aFlags | au.OPTFLAGS[aOption]);
+        if (((int)FOptions & (1 << aOption)) != 0) aFlags = (ushort)(aFlags | ZALNETOR.Vcl.ZALNETORBaseLabel.OptionFlagTable.OPTFLAGS[aOption]);
       // aFlags always contains at least 0x0800, so this branch always runs. Because the result is
       // a ushort, the 0x10000 bit is truncated away.
       if (aFlags != 0) aFlags = (ushort)(aFlags | 0x10000);
@@ -843,7 +843,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
     {
       // Returning 1 tells Windows the background is already erased. This avoids flicker, because
       // items paint their own background.
-      Message.Result = 1;
+      Message.Result = (IntPtr)1;
       if (0 == (11 & (int)TComponentHelper.get_ComponentState(this))) // csLoading, csReading, csDestroying
       {
         // With vertical grid lines, the list is invalidated so its full-height column lines are
@@ -853,7 +853,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
           FGridLines == TLMDLBGridLines.glBoth) && FListBox.HandleAllocated())
         {
           TRect r = Bevel.ClientRect(ClientRect);
-          ZALNETOR.Vcl.ZALNETORUtils.Unit.ZALNETORInvalidateRect(FListBox.Handle, r, true);
+          ZALNETOR.Vcl.ZALNETORUtils.Unit.ZALNETORInvalidateRect((uint)FListBox.Handle, r, true);
         }
       }
     }
