@@ -273,7 +273,16 @@ namespace Borland.Vcl.StdCtrls
         public virtual void Clear() { Items.Clear(); ItemIndex = -1; Text = ""; }
         private global::Borland.Vcl.Classes.TStrings FItems;
         private global::Borland.Vcl.Graphics.TCanvas FCanvas;
-        public global::Borland.Vcl.Classes.TStrings Items { get { if (FItems == null) FItems = new global::Borland.Vcl.Classes.TStringList(); return FItems; } set { Items.Assign(value); } }
+        public global::Borland.Vcl.Classes.TStrings Items { get { if (FItems == null) FItems = new TComboBoxItems(this); return FItems; } set { Items.Assign(value); } }
+        /// <summary>The combo's items: as in the Windows list, inserting or deleting before the selected item keeps that item selected, deleting it selects none.</summary>
+        private sealed class TComboBoxItems : global::Borland.Vcl.Classes.TStringList
+        {
+            private readonly TCustomComboBox FOwner;
+            public TComboBoxItems(TCustomComboBox Owner) { FOwner = Owner; }
+            protected internal override void InsertItem(int Index, string S, object AObject) { base.InsertItem(Index, S, AObject); if (FOwner.FItemIndex >= Index) FOwner.FItemIndex++; }
+            public override void Delete(int Index) { base.Delete(Index); if (Index < FOwner.FItemIndex) FOwner.FItemIndex--; else if (Index == FOwner.FItemIndex) FOwner.FItemIndex = -1; }
+            public override void Clear() { base.Clear(); FOwner.FItemIndex = -1; }
+        }
         private int FItemIndex = -1;
         /// <summary>The selected item's index, -1 where none; selecting shows the item's text in the combo (none: empty).</summary>
         public int ItemIndex

@@ -63,6 +63,35 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void ComboBoxKeepsItsLastPicksAtTheTopUpToMRUMax()
+        {
+            var form = new TForm(null);
+            var combo = new TLMDComboBox(form) { Parent = form };
+            object a = new object();
+            combo.Items.AddObject("A", a);
+            combo.Items.Add("B");
+            combo.Items.Add("C");
+            combo.MRUList = true;
+            combo.MRUMax = 2;
+            combo.ItemIndex = 2;
+            Pick(combo);
+            combo.ItemIndex = combo.Items.IndexOf("B");
+            Pick(combo);
+            Assert.Equal(new[] { "B", "C", "A", "B", "C" }, Lines(combo.Items));
+            // A pick inside the recent block selects it there, adding nothing.
+            combo.ItemIndex = 1;
+            Pick(combo);
+            Assert.Equal(5, combo.Items.Count);
+            Assert.Equal(1, combo.ItemIndex);
+            // The block is full: its last entry makes room, and the copy carries the item's object.
+            combo.ItemIndex = 2;
+            Pick(combo);
+            Assert.Equal(new[] { "A", "B", "A", "B", "C" }, Lines(combo.Items));
+            Assert.Same(a, combo.Items.get_Objects(0));
+            Assert.Equal("A", combo.Text);
+        }
+
+        [Fact]
         public void ColorComboBoxSelectsByValue()
         {
             var form = new TForm(null);
@@ -163,6 +192,37 @@ namespace ZALNETOR.Tests
             box.Value = 5;
             Assert.Equal(new[] { true, false, true }, new[] { box[0], box[1], box[2] });
             Assert.Equal(5, box.Value);
+        }
+
+        [Fact]
+        public void CheckListBoxRadioAndThreeStateModesCycleTheirStates()
+        {
+            var form = new TForm(null);
+            var box = new TLMDCheckListBox(form) { Parent = form };
+            box.Items.Add("One");
+            box.Items.Add("Two");
+            box.BtnMode = ZALNETOR.Vcl.ZALNETORButtonListData.TLMDButtonListMode.blRadioButton;
+            box.ItemIndex = 0;
+            box.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, ' ', 0);
+            box.ItemIndex = 1;
+            box.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, ' ', 0);
+            Assert.Equal(new[] { false, true }, new[] { box[0], box[1] });
+            // A checked radio item stays checked unless unselecting is allowed.
+            box.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, ' ', 0);
+            Assert.True(box[1]);
+            box.BtnAllowUnselect = true;
+            box.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, ' ', 0);
+            Assert.False(box[1]);
+
+            box.BtnMode = ZALNETOR.Vcl.ZALNETORButtonListData.TLMDButtonListMode.blCheckBox3State;
+            var states = new System.Collections.Generic.List<Borland.Vcl.StdCtrls.TCheckBoxState>();
+            for (int i = 0; i < 3; i++)
+            {
+                box.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, ' ', 0);
+                states.Add(box.get_State(1));
+            }
+            Assert.Equal(new[] { Borland.Vcl.StdCtrls.TCheckBoxState.cbGrayed, Borland.Vcl.StdCtrls.TCheckBoxState.cbChecked, Borland.Vcl.StdCtrls.TCheckBoxState.cbUnchecked }, states.ToArray());
+            Assert.Equal(-1, box.Value);
         }
 
         [Fact]
