@@ -172,6 +172,35 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void ListBoxEditorInsertsARowOnReturnAndDropsItOnEscape()
+        {
+            var form = new TForm(null);
+            var box = new TLMDExtListBox(form) { Parent = form };
+            box.Items.Add("apple");
+            box.Items.Add("pear");
+            box.EditOptions = ZALNETOR.Vcl.ZALNETORCustomListBox.TLMDListBoxEditOptions.lboAllowInsert;
+            string changed = "";
+            box.set_OnEditChange((s, index) => changed += index + ";");
+            box.ItemIndex = 1;
+            box.Perform(Borland.Vcl.Messages.Unit.WM_KEYDOWN, 0x2D, 0);
+            Assert.NotNull(box.EditControl);
+            Assert.Equal(3, box.Items.Count);
+            box.EditControl.Text = "fig";
+            box.EditControl.Perform(Borland.Vcl.Messages.Unit.WM_KEYDOWN, 0x0D, 0);
+            Assert.Null(box.EditControl);
+            Assert.Equal(new[] { "apple", "fig", "pear" }, Lines(box.Items));
+            Assert.Equal("1;", changed);
+            Assert.Equal(1, box.ItemIndex);
+
+            box.Perform(Borland.Vcl.Messages.Unit.WM_KEYDOWN, 0x2D, 0);
+            box.EditControl.Text = "kiwi";
+            box.EditControl.Perform(Borland.Vcl.Messages.Unit.WM_KEYDOWN, 0x1B, 0);
+            Assert.Null(box.EditControl);
+            Assert.Equal(new[] { "apple", "fig", "pear" }, Lines(box.Items));
+            Assert.Equal("1;", changed);
+        }
+
+        [Fact]
         public void CheckListBoxChecksItemsBySpaceAndByValue()
         {
             var form = new TForm(null);
