@@ -2,11 +2,15 @@ using Borland.Vcl.Controls;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Types;
 using Xunit;
+using ZALNETOR.Vcl.LMDHTMLLabel;
+using ZALNETOR.Vcl.ZALNETORDockLabel;
 using ZALNETOR.Vcl.ZALNETORGlyphLabel;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORHint;
 using ZALNETOR.Vcl.ZALNETORInformationLabel;
 using ZALNETOR.Vcl.ZALNETORLabel;
+using ZALNETOR.Vcl.ZALNETORMessageHint;
+using ZALNETOR.Vcl.ZALNETORShapeHint;
 using ZALNETOR.Vcl.ZALNETORSysIn;
 
 namespace ZALNETOR.Tests
@@ -14,7 +18,7 @@ namespace ZALNETOR.Tests
     /// <summary>Part 004's labels and hints: each on a parent window, driven through its properties and messages.</summary>
     public class Part004LabelTests
     {
-        private const int WM_PAINT = 0x000F;
+        private const int WM_PAINT = 0x000F, WM_KEYDOWN = 0x0100, WM_LBUTTONDOWN = 0x0201, WM_LBUTTONUP = 0x0202;
 
         private static TWinControl Window()
         {
@@ -24,18 +28,24 @@ namespace ZALNETOR.Tests
             return w;
         }
 
-        /// <summary>Paints the control on a white bitmap through WM_PAINT; answers the first column with ink.</summary>
-        private static int FirstInkColumn(TLMDLabel label, int width, int height)
+        /// <summary>Paints the control through WM_PAINT on a white bitmap standing in for its window's surface.</summary>
+        private static TBitmap PaintOf(TGraphicControl control, int width, int height)
         {
             var bmp = new TBitmap();
             bmp.Width = width;
             bmp.Height = height;
             bmp.Canvas.Brush.Color = TColor.clWhite;
             bmp.Canvas.FillRect(new TRect(0, 0, width, height));
-            label.Canvas.Handle = bmp.Canvas.Handle;
-            label.Perform(WM_PAINT, 0, 0);
-            for (int x = 0; x < width; x++)
-                for (int y = 0; y < height; y++)
+            control.Canvas.Handle = bmp.Canvas.Handle;
+            control.Perform(WM_PAINT, 0, 0);
+            return bmp;
+        }
+
+        /// <summary>The first column of the painted control with ink on it, from column start on.</summary>
+        private static int FirstInkColumn(TBitmap bmp, int start = 0)
+        {
+            for (int x = start; x < bmp.Width; x++)
+                for (int y = 0; y < bmp.Height; y++)
                     if ((int)bmp.Canvas.get_Pixels(x, y) != 0xFFFFFF) return x;
             return -1;
         }
@@ -62,14 +72,33 @@ namespace ZALNETOR.Tests
             label.SetBounds(0, 0, 200, 30);
             label.Caption = "Hi";
             label.Alignment = TLMDAlignment.agTopLeft;
-            int left = FirstInkColumn(label, 200, 30);
+            int left = FirstInkColumn(PaintOf(label, 200, 30));
             label.Alignment = TLMDAlignment.agTopCenter;
-            int center = FirstInkColumn(label, 200, 30);
+            int center = FirstInkColumn(PaintOf(label, 200, 30));
             label.Alignment = TLMDAlignment.agTopRight;
-            int right = FirstInkColumn(label, 200, 30);
+            int right = FirstInkColumn(PaintOf(label, 200, 30));
             Assert.InRange(left, 0, 10);
             Assert.InRange(center, 80, 110);
             Assert.InRange(right, 170, 199);
+        }
+
+        [Fact]
+        public void DockLabelSitsBesideItsControlAndDragsItAlong()
+        {
+            TWinControl window = Window();
+            var edit = new TWinControl(null) { Parent = window };
+            edit.SetBounds(100, 50, 120, 21);
+            edit.HandleNeeded();
+            var label = new TLMDDockLabel(null) { Parent = window };
+            label.Caption = "Name:";
+            label.FocusControl = edit;
+            Assert.Equal(100 - label.Width - label.Margin, label.Left);
+            Assert.Equal(50, label.Top);
+
+            label.ReflectOwnChanges = true;
+            label.SetBounds(10, 100, label.Width, label.Height);
+            Assert.Equal(10 + label.Width + label.Margin, edit.Left);
+            Assert.Equal(100, edit.Top);
         }
 
         private class InfoLabel : TLMDInformationLabel
@@ -104,12 +133,24 @@ namespace ZALNETOR.Tests
             var label = new TLMDGlyphLabel(null) { Parent = Window() };
             label.Caption = "Open";
             int width = label.Width;
+            // A red square on a lime ground: the lime (the bottom left pixel's colour) is transparent.
+            var glyph = new TBitmap { Width = 24, Height = 24 };
+            glyph.Canvas.Brush.Color = TColor.clLime;
+            glyph.Canvas.FillRect(new TRect(0, 0, 24, 24));
+            glyph.Canvas.Brush.Color = TColor.clRed;
+            glyph.Canvas.FillRect(new TRect(4, 4, 20, 20));
             var images = new TImageList(null) { Width = 24, Height = 24 };
-            images.Add(new TBitmap { Width = 24, Height = 24 }, null);
+            images.Add(glyph, null);
             label.set_ImageList(images);
             label.ImageIndex = 0;
             Assert.Equal(width + 24, label.Width);
             Assert.Equal(24, label.Height);
+
+            TBitmap painted = PaintOf(label, label.Width, label.Height);
+            Assert.Equal(0x0000FF, (int)painted.Canvas.get_Pixels(12, 12));
+            Assert.Equal(0xFFFFFF, (int)painted.Canvas.get_Pixels(1, 1));
+            Assert.InRange(FirstInkColumn(painted, 20), 24, label.Width - 1);
+            label.set_ImageList(null);
         }
 
         /// <summary>A control with a hint, as the application finds it under the mouse.</summary>
@@ -151,6 +192,107 @@ namespace ZALNETOR.Tests
                 hint.Dispose();
             }
             Assert.Equal(typeof(THintWindow), Borland.Vcl.Forms.Unit.HintWindowClass.InstanceType);
+        }
+
+        [Fact]
+        public void MessageHintShowsAControlsHintAndClosesOnAKey()
+        {
+            TWinControl button = ControlWithHint();
+            var hint = new TLMDMessageHint(null);
+            hint.ShowControlMessage(null, button);
+            Assert.True(hint.IsDisplaying);
+            var window = Assert.IsType<TLMDShapeHintWindow>(hint.FControl);
+            Assert.Equal("Saves the document", window.Caption);
+            Assert.True(window.Visible);
+            window.Perform(WM_KEYDOWN, 13, 0);
+            Assert.False(window.Visible);
+            hint.HideMessage();
+            Assert.False(hint.IsDisplaying);
+            hint.Dispose();
+        }
+
+        [Fact]
+        public void InformationLabelPutsTheColonAfterTheTabItNames()
+        {
+            var label = new InfoLabel { Parent = Window() };
+            label.Info = TLMDInfoType.itCurrentDateTime;
+            label.DateTimeFormat = "yyyy";
+            label.UseStandardCaption = false;
+            label.Caption = "Year";
+            label.InsertTabs = 2;
+            string year = System.DateTime.Now.Year.ToString();
+            label.InsertColon = 2;
+            Assert.Equal("Year\t\t:" + year, label.Shown());
+            label.InsertColon = 3;
+            Assert.Equal("Year\t\t" + year, label.Shown());
+            label.InsertTabs = 0;
+            label.InsertColon = -1;
+            Assert.Equal("Year " + year, label.Shown());
+            label.Destroy();
+        }
+
+        [Fact]
+        public void MessageHintShowsNothingForAHiddenControlButHidesTheMessageShown()
+        {
+            TWinControl button = ControlWithHint();
+            var hint = new TLMDMessageHint(null);
+            hint.ShowMessage("First", 10, 10);
+            Assert.True(hint.IsDisplaying);
+            button.Visible = false;
+            hint.ShowControlMessage(null, button);
+            Assert.False(hint.IsDisplaying);
+            hint.Dispose();
+        }
+
+        [Fact]
+        public void ShapeHintShowsAControlsHintInABalloonWhileEnabled()
+        {
+            TWinControl button = ControlWithHint();
+            THintWindow plain = ShowHintOf(button);
+            var hint = new TLMDShapeHint(null);
+            hint.Enabled = true;
+            try
+            {
+                THintWindow window = ShowHintOf(button);
+                Assert.IsType<TLMDShapeHintWindow>(window);
+                Assert.Equal("Saves the document", window.Caption);
+                Assert.True(window.Height >= plain.Height + 15, "the balloon has room for its pointer");
+            }
+            finally
+            {
+                hint.Enabled = false;
+                hint.Dispose();
+            }
+        }
+        [Fact]
+        public void HtmlLabelParsesItsTextAndReportsALinkClick()
+        {
+            TWinControl window = Window();
+            var label = new TLMDHTMLLabel(null) { Parent = window };
+            label.AutoSize = true;
+            string markup = "Visit <a href=\"http://example.org/\">our site</a> <b>today</b>";
+            label.Caption = markup;
+            Assert.InRange(label.Width, 20, label.Canvas.TextWidth(markup) / 2);
+            string link = null;
+            int clicks = 0;
+            label.set_OnLinkClick((sender, href) => link = href);
+            label.set_OnClick(sender => clicks++);
+
+            // The user clicks where the mouse is: the window is moved so that the mouse is over the
+            // label's point (x, 5), as a click carries no position of its own.
+            Borland.Vcl.Windows.Unit.GetCursorPos(out TPoint mouse);
+            System.Action<int> clickAt = x =>
+            {
+                window.SetBounds(mouse.X - x, mouse.Y - 5, 400, 300);
+                label.Perform(WM_LBUTTONDOWN, 0, (5 << 16) | x);
+                label.Perform(WM_LBUTTONUP, 0, (5 << 16) | x);
+            };
+            clickAt(2);
+            Assert.Null(link);
+            Assert.Equal(1, clicks);
+            clickAt(label.Width / 2 - 5);
+            Assert.Equal("http://example.org/", link);
+            Assert.Equal(1, clicks);
         }
     }
 }

@@ -2,7 +2,10 @@ using Borland.Vcl.Graphics;
 using Borland.Vcl.Types;
 using Xunit;
 using System.IO;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Forms;
 using ZALNETOR.Vcl.LMDHTMLUnit;
+using ZALNETOR.Vcl.ZALNETORApplicationCtrl;
 using ZALNETOR.Vcl.ZALNETORBrowseDlg;
 using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
 using ZALNETOR.Vcl.ZALNETORButtonBase;
@@ -11,6 +14,8 @@ using ZALNETOR.Vcl.ZALNETORGradient;
 using ZALNETOR.Vcl.ZALNETORGlyph;
 using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
 using ZALNETOR.Vcl.ZALNETORGraph;
+using ZALNETOR.Vcl.ZALNETORNativeHint;
+using ZALNETOR.Vcl.ZALNETORTaskDlg;
 
 namespace ZALNETOR.Tests
 {
@@ -75,6 +80,28 @@ namespace ZALNETOR.Tests
             Assert.Equal("all", data.SelectedItem.Text);
             Assert.True(data.SelectedItem.IsLink);
             Assert.Equal("menu", data.SelectedItem.LinkRef);
+            render.Free();
+        }
+
+        [Fact]
+        public void HtmlRender_WithAutoWrap_MovesWholeWordsPastMaxWidthOntoNewLines()
+        {
+            var render = new TLMDHTMLRender();
+            const string text = "one two three four five six seven eight nine ten";
+            render.PrepareText(text, 0, false);
+            Assert.Equal(1, render.Data.LineCount());
+            int unwrapped = render.Data.TextSize.cx;
+
+            render.PrepareText(text, 60, true);
+            Assert.True(render.Data.LineCount() > 1);
+            Assert.True(render.Data.TextSize.cx < unwrapped);
+            // Soft breaks add no text, and no word is cut between lines.
+            Assert.Equal(text, render.AsText());
+            var words = new System.Collections.Generic.HashSet<string>(text.Split(' '));
+            for (int i = 1; i <= render.Data.ItemCount; i++)
+                if (render.Data[i].ItemType == TLMDHTMLItemType.hitChar)
+                    foreach (string w in render.Data[i].Text.Trim().Split(' '))
+                        Assert.Contains(w, words);
             render.Free();
         }
 
@@ -210,6 +237,91 @@ namespace ZALNETOR.Tests
             // The effects work on Width-1 x Height-1: columns 0..2 (blue, blue, red) come out mirrored.
             Assert.Equal(TColor.clRed, dst.Canvas.get_Pixels(0, 1));
             Assert.Equal(TColor.clBlue, dst.Canvas.get_Pixels(2, 1));
+        }
+
+        [Fact]
+        public void ApplicationCtrl_PushesItsSettingsAndHandlersOntoTheApplicationWhenLoaded()
+        {
+            TApplication app = Borland.Vcl.Forms.Unit.Application;
+            string title = app.Title;
+            int pause = app.HintPause;
+            TColor hintColor = app.HintColor;
+            string iconFont = Borland.Vcl.Forms.Unit.Screen.IconFont.Name;
+            try
+            {
+                var ctrl = new TLMDApplicationCtrl(null);
+                Assert.Equal(pause, ctrl.HintPause);
+                ctrl.Title = "Ledger";
+                ctrl.HintPause = 1200;
+                ctrl.HintColor = TColor.clAqua;
+                TIdleEvent idle = (object Sender, ref bool Done) => Done = true;
+                ctrl.OnIdle += idle;
+                ctrl.IconFont.Name = "Courier New";
+                TComponentHelper.CallLoaded(ctrl);
+
+                Assert.Equal("Ledger", app.Title);
+                Assert.Equal(1200, app.HintPause);
+                Assert.Equal(TColor.clAqua, app.HintColor);
+                Assert.Same(idle, app.OnIdle);
+                // SystemOptions is empty: the screen's icon font is left as the system gives it.
+                Assert.NotEqual("Courier New", Borland.Vcl.Forms.Unit.Screen.IconFont.Name);
+
+                var second = new TLMDApplicationCtrl(null);
+                second.Title = "";
+                second.SystemOptions = TLMDSystemOptions.soSetIconFont;
+                second.IconFont.Name = "Courier New";
+                TComponentHelper.CallLoaded(second);
+                // An empty title keeps the application's; a flagged font goes to the screen.
+                Assert.Equal("Ledger", app.Title);
+                Assert.Equal("Courier New", Borland.Vcl.Forms.Unit.Screen.IconFont.Name);
+            }
+            finally
+            {
+                app.Title = title;
+                app.HintPause = pause;
+                app.HintColor = hintColor;
+                app.OnIdle = null;
+                Borland.Vcl.Forms.Unit.Screen.IconFont.Name = iconFont;
+            }
+        }
+
+        [Fact]
+        public void NativeHint_PutsItsHintWindowClassInTheApplicationsPlaceWhileEnabled()
+        {
+            Borland.Delphi.System.TClass before = Borland.Vcl.Forms.Unit.HintWindowClass;
+            var hint = new TLMDNativeHint(null);
+            try
+            {
+                TComponentHelper.CallLoaded(hint);
+                Assert.Equal(typeof(TLMDNativeHintWindow), Borland.Vcl.Forms.Unit.HintWindowClass.InstanceType);
+                // MaxWidth -4: a quarter of the screen's work area.
+                Assert.Equal(Borland.Vcl.Forms.Unit.Screen.WorkAreaWidth / 4, hint.RealMaxWidth());
+                hint.MaxWidth = 300;
+                Assert.Equal(300, hint.RealMaxWidth());
+
+                hint.Enabled = false;
+                Assert.Same(before, Borland.Vcl.Forms.Unit.HintWindowClass);
+            }
+            finally
+            {
+                Borland.Vcl.Forms.Unit.HintWindowClass = before;
+            }
+        }
+
+        [Fact]
+        public void TaskDialog_WithoutANativeTaskDialog_GoesToTheBuiltInForm_WhichNeedsItsShieldBitmaps()
+        {
+            // This machine's comctl32 (none) has no TaskDialogIndirect, so Execute builds the built-in form; that
+            // form loads its shield bitmaps (resource LMDBMPX), which the repository does not hold.
+            Assert.False(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TaskDialogIndirect_Available);
+            var dlg = new TLMDTaskDialog(null);
+            dlg.Title = "Backup";
+            dlg.MainInstruction = "Back up now?";
+            dlg.CommonButtons = TLMDTaskDialogCommonButtons.tdcbYes | TLMDTaskDialogCommonButtons.tdcbNo;
+            var e = Assert.Throws<EResNotFound>(() => dlg.Execute(0));
+            Assert.Contains("LMDBMPSHIELD_BIG", e.Message);
+            System.GC.Collect();
+            System.GC.WaitForPendingFinalizers();
         }
     }
 }

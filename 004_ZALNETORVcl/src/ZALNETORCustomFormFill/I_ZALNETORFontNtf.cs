@@ -4,30 +4,9 @@ using Borland.Vcl;
 
     }
 }
-namespace ZALNETOR.Vcl.ZALNETORCurrencySettings
-{
-    public enum TLMDCurrencyMode : byte
-    {
-        cmSystem = 0,
-        cmUser = 1
-    }
-}
-namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
-{
-    public delegate void TLMDBrowseExecuteEvent(object Sender, ZALNETOR.Vcl.ZALNETORBrowseDlg.TLMDBrowseDlg bDlg);
-}
     }
 }
 }
-}
-namespace ZALNETOR.Vcl.ZALNETORDateFormat
-{
-    public enum TLMDDateFormats : byte
-    {
-        dfShortSystem = 0,
-        dfLongSystem = 1,
-        dfCustom = 2
-    }
 }
 }
     }
