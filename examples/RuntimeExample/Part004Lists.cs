@@ -15,6 +15,9 @@ using ZALNETOR.Vcl.ZALNETORFontSizeComboBox;
 using ZALNETOR.Vcl.ZALNETORImageComboBox;
 using ZALNETOR.Vcl.ZALNETORImageListBox;
 using ZALNETOR.Vcl.ZALNETORListBox;
+using ZALNETOR.Vcl.LMDMRUList;
+using ZALNETOR.Vcl.ZALNETORSpeedButton;
+using ZALNETOR.Vcl.ZALNETORIniCtrl;
 using ZALNETOR.Vcl.ZALNETORPrinterComboBox;
 
 namespace RuntimeExample
@@ -175,6 +178,24 @@ namespace RuntimeExample
             ListsPick(combo);
             combo.DroppedDown = false;
             Console.WriteLine("Image combo box took \"" + combo.get_StringValue(combo.ItemIndex) + "\" with image " + combo[combo.ItemIndex]);
+        }
+
+        /// <summary>Part 004 MRU list: recent files added, one moved to the top, the list trimmed, saved to an ini file and read back.</summary>
+        public static void ListsMRUList()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "example-mru.ini");
+            var form = new TForm(null);
+            var ini = new TLMDIniCtrl(form) { IniPrefix = ZALNETOR.Vcl.ZALNETORProcs.TLMDPathPrefix.ppFixed, IniFile = file, Target = TLMDIniTarget.itIniFile };
+            var button = new TLMDSpeedButton(form) { Parent = form };
+            var mru = new TLMDMRUList(form) { IniUse = TLMDIniUse.ioUseLink, IniLink = ini, MaxEntries = 3 };
+            mru.Button = button;
+            foreach (string f in new[] { "report.txt", "notes.txt", "plan.txt", "report.txt", "todo.txt" }) mru.Add(f);
+            Console.WriteLine("MRU list (at most 3, newest first): " + mru.Items.CommaText + "; the button drops down " + button.get_DropDownMenu().Items.Count + " menu items");
+            mru.WriteData();
+            var next = new TLMDMRUList(form) { IniUse = TLMDIniUse.ioUseLink, IniLink = ini };
+            next.ReadData();
+            Console.WriteLine("Read back from " + file + ": " + next.Items.CommaText);
+            System.IO.File.Delete(file);
         }
     }
 }

@@ -16,6 +16,9 @@ using ZALNETOR.Vcl.ZALNETORFontSizeComboBox;
 using ZALNETOR.Vcl.ZALNETORImageComboBox;
 using ZALNETOR.Vcl.ZALNETORImageListBox;
 using ZALNETOR.Vcl.ZALNETORListBox;
+using ZALNETOR.Vcl.LMDMRUList;
+using ZALNETOR.Vcl.ZALNETORSpeedButton;
+using ZALNETOR.Vcl.ZALNETORIniCtrl;
 using ZALNETOR.Vcl.ZALNETORPrinterComboBox;
 using ControlsUnit = Borland.Vcl.Controls.Unit;
 using PrintersUnit = Borland.Vcl.Printers.Unit;
@@ -312,6 +315,38 @@ namespace ZALNETOR.Tests
             Pick(combo);
             Assert.Equal("Save", combo.get_StringValue(combo.ItemIndex));
             Assert.Equal(0, combo[combo.ItemIndex]);
+        }
+
+        [Fact]
+        public void MRUListAddsMovesToTopTrimsSavesAndDropsDownFromItsButton()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p4list-mru-" + System.IO.Path.GetRandomFileName() + ".ini");
+            try
+            {
+                var form = new TForm(null);
+                var ini = new TLMDIniCtrl(form) { IniPrefix = ZALNETOR.Vcl.ZALNETORProcs.TLMDPathPrefix.ppFixed, IniFile = file, Target = TLMDIniTarget.itIniFile };
+                var button = new TLMDSpeedButton(form) { Parent = form };
+                var mru = new TLMDMRUList(form) { IniUse = TLMDIniUse.ioUseLink, IniLink = ini, MaxEntries = 3 };
+                mru.Button = button;
+                mru.Add("/docs/a.txt");
+                mru.Add("/docs/b.txt");
+                mru.Add("/docs/c.txt");
+                mru.Add("/docs/a.txt");
+                mru.Add("/docs/d.txt");
+                Assert.Equal(new[] { "/docs/d.txt", "/docs/a.txt", "/docs/c.txt" }, Lines(mru.Items));
+                Assert.NotNull(button.get_DropDownMenu());
+                mru.WriteData();
+
+                var next = new TLMDMRUList(form) { IniUse = TLMDIniUse.ioUseLink, IniLink = ini };
+                next.ReadData();
+                Assert.Equal(Lines(mru.Items), Lines(next.Items));
+                mru.Button = null;
+                Assert.Null(button.get_DropDownMenu());
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
         }
     }
 }

@@ -28,7 +28,7 @@ public class TLMDMRUList : TLMDBaseMRUList
 			// The old button's drop-down menu is cleared only when the button is removed, not when
 			// it is swapped for another.
 			if (FButton != null && aValue == null)
-				FButton.DropDownMenu = null;
+				FButton.set_DropDownMenu(null);
 			FButton = aValue;
 			if (FButton != null)
 				FButton.FreeNotification(this);
@@ -54,7 +54,7 @@ public class TLMDMRUList : TLMDBaseMRUList
 	{
 		base.AssignPopupMenu();
 		if (FButton != null)
-			FButton.DropDownMenu = FPopUpMenu;
+			FButton.set_DropDownMenu(FPopUpMenu);
 	}
 
 	protected internal override void Notification(System.ComponentModel.Component AComponent, TOperation Operation)
@@ -77,18 +77,18 @@ public class TLMDMRUList : TLMDBaseMRUList
 		return Result;
 	} // InternalPopupRequired
 
-	public override void Destroy()
+	public override void Dispose()
 	{
 		if (!((TLMDCustomIniComponent)this).Disposed_)
 		{
-			// The button's reference to the popup menu is cleared before base.Destroy, so the
+			// The button's reference to the popup menu is cleared before base.Dispose, so the
 			// button is not left pointing at it.
 			if (FPopUpMenu != null && FButton != null)
-				FButton.DropDownMenu = null;
-			base.Destroy();
+				FButton.set_DropDownMenu(null);
+			base.Dispose();
 			((TLMDCustomIniComponent)this).Disposed_ = true;
 		}
-	} // Destroy
+	} // Dispose
 
 	public TLMDMRUList(System.ComponentModel.Component AOwner)
 		: base(AOwner)
