@@ -14,7 +14,12 @@ namespace Borland.Vcl.Controls
         public static implicit operator int(TBorderWidth v) { return v.Value; }
         public override string ToString() { return Value.ToString(); }
     }
-    public partial class TCMCancelMode : global::Borland.Vcl.Messages.TWMNoParams { public TCMCancelMode(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
+    public partial class TCMCancelMode : global::Borland.Vcl.Messages.TWMNoParams
+    {
+        public TCMCancelMode(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { }
+        /// <summary>The control whose click cancels the mode; the sender passes it in LParam as a GCHandle (nil when none).</summary>
+        public TControl Sender { get { return OriginalMessage.LParam == global::System.IntPtr.Zero ? null : global::System.Runtime.InteropServices.GCHandle.FromIntPtr(OriginalMessage.LParam).Target as TControl; } }
+    }
     public partial class TCMDockNotification : global::Borland.Vcl.Messages.TWMNoParams { public TCMDockNotification(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
     public partial class TCMHintInfo : global::Borland.Vcl.Messages.TWMNoParams
     {

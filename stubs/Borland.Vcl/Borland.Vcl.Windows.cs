@@ -921,6 +921,8 @@ namespace Borland.Vcl.Windows
         public static global::Borland.Delphi.System.LongBool PeekMessage(out tagMSG lpMsg, global::System.IntPtr hWnd, uint wMsgFilterMin, uint wMsgFilterMax, uint wRemoveMsg) { return PeekMessage(out lpMsg, (uint)hWnd.ToInt64(), wMsgFilterMin, wMsgFilterMax, wRemoveMsg); }
         /// <summary>The window holding the mouse capture: none in the stand-in (0).</summary>
         public static uint GetCapture() { return 0; }
+        /// <summary>Releases the mouse capture; with none held in the stand-in, it succeeds.</summary>
+        public static global::Borland.Delphi.System.LongBool ReleaseCapture() { return (global::Borland.Delphi.System.LongBool)1; }
         /// <summary>Takes a message from the thread's queue: the stand-in delivers messages at once and keeps no queue, so there is none (false).</summary>
         public static global::Borland.Delphi.System.LongBool PeekMessage(out tagMSG lpMsg, uint hWnd, uint wMsgFilterMin, uint wMsgFilterMax, uint wRemoveMsg) { lpMsg = default(tagMSG); return (global::Borland.Delphi.System.LongBool)0; }
         /// <summary>The window with the keyboard focus; the stand-in has no focused native window, so 0 (the screen).</summary>

@@ -207,7 +207,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
         public virtual void WMGetDlgCode(ref TWMNoParams Msg) {
             base.WMGetDlgCode(ref Msg);
             // Adds DLGC_WANTALLKEYS, so the dialog hands Enter, Escape and arrows to this edit.
-            Msg.Result = (Msg.Result | 4);
+            Msg.Result = (IntPtr)((int)Msg.Result | 4);
         }
 
         [MessageMethod(256)]
@@ -562,12 +562,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
             CustomButtons.Add();
             // The button style is set between BeginUpdate and EndUpdate(false).
             BeginUpdate();
-            CustomButtonsStyle = TLMDUserButtonStyle.bsComboButton;
+            CustomButtonsStyle = TLMDUserButtonStyle.ubsCombo;
             ((TLMDBaseEdit)this).EndUpdate(false);
-            CustomButtons[0].Btn.Style = TLMDUserButtonStyle.bsComboButton;
+            CustomButtons[0].Btn.Style = TLMDUserButtonStyle.ubsCombo;
             CustomButtons[0].Btn.CtlXP = FXP;
             CustomButtons[0].Btn.ButtonLayout.Arrow = true;
-            CustomButtons[0].Btn.ButtonLayout.ArrowSize = TLMDDDArrowSize.asComboSignal;
+            CustomButtons[0].Btn.ButtonLayout.ArrowSize = (TLMDDDArrowSize)4;
             CustomButtons[0].Btn.ButtonLayout.ArrowIndent = 0;
             CustomButtons[0].Btn.set_OnClick(DoDropDownClick);
             CustomButtons[0].Btn.set_OnMouseDown(DoBtnMouseDown);
@@ -624,7 +624,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
                 
                 // Capture is released only when this edit holds it, so capture held by another
                 // window is left alone.
-                if (Borland.Vcl.Windows.Unit.GetCapture() == Handle) {
+                if (Borland.Vcl.Windows.Unit.GetCapture() == (uint)Handle) {
                     Borland.Vcl.Windows.Unit.ReleaseCapture();
                 }
             }
