@@ -357,13 +357,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg {
 			FItems = new TStringList();
 		}
 
-		public override void Destroy()
+		public override void Dispose()
 		{
 			// The guard makes a repeated Destroy free the item list and the base only once.
 			if (!Disposed_) {
 				// FreeAndNil leaves FItems null, so Items must not be used after Destroy.
 				object LLItemsObj = (object)FItems as object; Borland.Vcl.SysUtils.Unit.FreeAndNil(ref LLItemsObj); FItems = LLItemsObj as TStrings;
-				base.Destroy();
+				base.Dispose();
 				Disposed_ = true;
 			}
 		}
