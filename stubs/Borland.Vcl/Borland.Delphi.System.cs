@@ -647,6 +647,9 @@ namespace Borland.Delphi.System
             string r = LookupResource(AType, Key);
             if (r != null) return r;
             int p = Key == null ? -1 : Key.IndexOf(':');
+            // A unit's resource strings are its string constants: "Unit:Name" answers the constant Name of AType.
+            global::System.Reflection.FieldInfo f = AType == null || p < 0 ? null : AType.GetField(Key.Substring(p + 1), global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Static);
+            if (f != null && f.FieldType == typeof(string)) return (string)f.GetValue(null);
             return p >= 0 ? Key.Substring(p + 1) : (Key ?? "");
         }
         public static string LoadResString(global::System.Type AType, string Key) { return GetResourceString(AType, Key); }
