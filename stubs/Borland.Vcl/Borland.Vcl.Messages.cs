@@ -59,8 +59,19 @@ namespace Borland.Vcl.Messages
         public global::System.IntPtr DC { get { return OriginalMessage.WParam; } }
     }
     public partial class TWMGetText : global::Borland.Vcl.Messages.TWMNoParams { public TWMGetText(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMGetText(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
-        public int TextMax { get { return (int)OriginalMessage.WParam.ToInt64(); } }
-        public global::System.IntPtr Text { get { return OriginalMessage.LParam; } }
+        public int TextMax { get { return (int)OriginalMessage.WParam.ToInt64(); } set { OriginalMessage.WParam = new global::System.IntPtr(value); } }
+        /// <summary>The buffer LParam points at (UTF-16): reading gives its text; writing copies the text in, TextMax characters at most with the terminating null.</summary>
+        public string Text
+        {
+            get { return OriginalMessage.LParam == global::System.IntPtr.Zero ? "" : global::System.Runtime.InteropServices.Marshal.PtrToStringUni(OriginalMessage.LParam); }
+            set
+            {
+                if (OriginalMessage.LParam == global::System.IntPtr.Zero || TextMax <= 0) return;
+                string s = (value ?? "").Length < TextMax ? (value ?? "") : value.Substring(0, TextMax - 1);
+                char[] chars = (s + "\0").ToCharArray();
+                global::System.Runtime.InteropServices.Marshal.Copy(chars, 0, OriginalMessage.LParam, chars.Length);
+            }
+        }
     }
     public partial class TWMKey : global::Borland.Vcl.Messages.TWMNoParams { public TWMKey(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMKey(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
         public ushort CharCode { get { return (ushort)WLo; } set { OriginalMessage.WParam = new global::System.IntPtr(value); } }

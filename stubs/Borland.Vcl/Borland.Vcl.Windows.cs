@@ -157,7 +157,7 @@ namespace Borland.Vcl.Windows
     public partial struct tagMEASUREITEMSTRUCT { }
     public partial struct tagMSG { }
     public partial struct tagNCCALCSIZE_PARAMS { public global::Borland.Vcl.Types.TRect rgrc0; public global::Borland.Vcl.Types.TRect rgrc1; public global::Borland.Vcl.Types.TRect rgrc2; public global::System.IntPtr lppos; }
-    public partial struct tagNONCLIENTMETRICS { }
+    public partial struct tagNONCLIENTMETRICS { public uint cbSize; public tagLOGFONT lfCaptionFont; public tagLOGFONT lfSmCaptionFont; }
     public partial struct tagPAINTSTRUCT { }
     public partial struct tagRGBTRIPLE
     {
@@ -854,6 +854,18 @@ namespace Borland.Vcl.Windows
             return h;
         }
 
+        private static readonly global::System.Collections.Generic.Dictionary<int, uint> FStockObjects = new global::System.Collections.Generic.Dictionary<int, uint>();
+        /// <summary>A stock object: the stock fonts (10..17) are one font handle each, made once; other stock objects are none here.</summary>
+        public static uint GetStockObject(int Index)
+        {
+            if (Index < 10 || Index > 17) return 0;
+            lock (FStockObjects)
+            {
+                uint h;
+                if (!FStockObjects.TryGetValue(Index, out h)) { h = GdiNewFont(new SD.Font("Tahoma", 8)); FStockObjects[Index] = h; }
+                return h;
+            }
+        }
         /// <summary>Selects a brush, pen, font, bitmap or region into the DC; returns what it replaces.</summary>
         public static uint SelectObject(uint DC, uint Obj)
         {

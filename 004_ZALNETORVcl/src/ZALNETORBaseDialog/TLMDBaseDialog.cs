@@ -73,7 +73,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseDialog
 				Options = Options | 0x1000;
 			}
 
-			ZALNETOR.Vcl.ZALNETORCont.Unit.LMDIMLClipDraw(aCanvas, Dest, (ushort)Options, 0, 0, ImageList, ListIndex, ImageIndex);
+			ZALNETOR.Vcl.ZALNETORCont.Unit.LMDIMLClipDraw(aCanvas, Dest, (ushort)Options, 0, 0, get_ImageList(), ListIndex, ImageIndex);
 		}
 
 		/// <summary>
@@ -184,7 +184,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseDialog
 				
 			// This runs after Position is set to poDesigned, so that showing the form does not
 			// move it again. Reading Handle creates the window if needed.
-			ZALNETOR.Vcl.ZALNETORUtils.Unit.ZALNETORPositionWindow(aForm.Handle, r, FPosition, false);
+			ZALNETOR.Vcl.ZALNETORUtils.Unit.ZALNETORPositionWindow((uint)aForm.Handle, r, FPosition, false);
 			
 			// Effects 1 and 2 play before the form is shown. Any other value shows the form
 			// without an effect.
@@ -206,9 +206,9 @@ namespace ZALNETOR.Vcl.ZALNETORBaseDialog
 				
 			// The background fill is set up only when an image list is assigned. Otherwise b keeps
 			// its own settings.
-			if (ImageList != null)
+			if (get_ImageList() != null)
 			{
-				b.ImageList = ImageList;
+				b.set_ImageList(get_ImageList());
 				b.ListIndex = ListIndex;
 				b.ImageIndex = ImageIndex;
 				b.set_OnPaint(new TLMDPaintEvent(PaintBack));
@@ -406,7 +406,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseDialog
 
 			FPosition = (TLMDDlgPosition)(5);
 
-			FDlgPosRel = TLMDDlgPosRel.prDesktopCenter;
+			FDlgPosRel = TLMDDlgPosRel.brScreen;
 
 			FOpenedDlg = null;
 		}
@@ -419,7 +419,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseDialog
 		/// If override, always call inherited Destroy.
 		/// </para>
 		/// </remarks>
-		public override void Destroy()
+		public override void Dispose()
 		{
 			// The Disposed_ guard makes repeated calls do nothing. The temporaries exist because
 			// FreeAndNil takes an object by reference.
@@ -432,7 +432,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseDialog
 				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref temp_temp_temp__Object__1);
 				FHints = temp_temp_temp__Object__1 as TStringList;
 	
-				base.Destroy();
+				base.Dispose();
 				Disposed_ = true;
 			}
 		}
@@ -457,12 +457,12 @@ namespace ZALNETOR.Vcl.ZALNETORBaseDialog
 
 		public Borland.Vcl.ImgList.TCustomImageList get_ImageList()
 		{
-			return base.ImageList;
+			return base.get_ImageList();
 		}
 
 		public void set_ImageList(Borland.Vcl.ImgList.TCustomImageList aValue)
 		{
-			base.ImageList = aValue;
+			base.set_ImageList(aValue);
 		}
 
 		public bool stored_ImageList()
