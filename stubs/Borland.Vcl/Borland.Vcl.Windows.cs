@@ -351,6 +351,14 @@ namespace Borland.Vcl.Windows
         public static global::Borland.Delphi.System.LongBool GetWindowRect(uint hWnd, out global::Borland.Vcl.Types.TRect lpRect)
         {
             TStandInWindow w = WindowOf(hWnd);
+            global::Borland.Vcl.Controls.TWinControl c = w == null ? global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)) : null;
+            if (c != null)
+            {
+                // A control's window on the screen: from its client origin, its size.
+                global::Borland.Vcl.Types.TPoint o = c.ClientOrigin;
+                lpRect = global::Borland.Vcl.Types.Unit.Rect(o.X, o.Y, o.X + c.Width, o.Y + c.Height);
+                return (global::Borland.Delphi.System.LongBool)1;
+            }
             lpRect = w != null ? w.Bounds : default(global::Borland.Vcl.Types.TRect);
             return w != null;
         }
@@ -2022,7 +2030,16 @@ namespace Borland.Vcl.Windows
         public static uint GetWindowThreadProcessId(uint hWnd, global::System.IntPtr lpdwProcessId) { return 0; }
         public static LongBool AttachThreadInput(uint idAttach, uint idAttachTo, LongBool fAttach) { return (LongBool)0; }
         public static LongBool GetWindowRect(global::System.IntPtr hWnd, out global::Borland.Vcl.Types.TRect lpRect) { return GetWindowRect((uint)hWnd.ToInt64(), out lpRect); }
-        public static LongBool SetWindowPos(uint hWnd, uint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags) { return (LongBool)0; }
+        /// <summary>Moves and sizes a control's window (in its parent's client coordinates; SWP_NOSIZE keeps the size,
+        /// SWP_NOMOVE the place); the z-order is not kept. False where there is no such control.</summary>
+        public static LongBool SetWindowPos(uint hWnd, uint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags)
+        {
+            global::Borland.Vcl.Controls.TWinControl c = global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd));
+            if (c == null) return (LongBool)0;
+            bool keepPlace = (uFlags & 2) != 0, keepSize = (uFlags & 1) != 0;
+            c.SetBounds(keepPlace ? c.Left : X, keepPlace ? c.Top : Y, keepSize ? c.Width : cx, keepSize ? c.Height : cy);
+            return (LongBool)1;
+        }
         public static LongBool SetWindowPos(global::System.IntPtr hWnd, uint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags) { return SetWindowPos((uint)hWnd.ToInt64(), hWndInsertAfter, X, Y, cx, cy, uFlags); }
         /// <summary>A window's shape is not kept: the window stays its rectangle.</summary>
         public static int SetWindowRgn(global::System.IntPtr hWnd, uint hRgn, bool bRedraw) { return 1; }
@@ -2040,15 +2057,56 @@ namespace Borland.Vcl.Windows
         public static int SendMessage(global::System.IntPtr hWnd, uint Msg, int wParam, int lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
         public static int SendMessage(global::System.IntPtr hWnd, int Msg, int wParam, int lParam) { return SendMessage((uint)hWnd.ToInt64(), unchecked((uint)Msg), wParam, lParam); }
         public static global::System.IntPtr SendMessage(global::System.IntPtr hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
-        /// <summary>The mouse pointer is the host's: it is not moved or confined here.</summary>
-        public static LongBool SetCursorPos(int X, int Y) { return (LongBool)1; }
+        // The mouse pointer as this program moves it: its position (the host's until it is first set)
+        // and the rectangle ClipCursor confines it to (none while FCursorClipped is false).
+        private static readonly object FCursorLock = new object();
+        private static bool FCursorSet, FCursorClipped;
+        private static global::Borland.Vcl.Types.TPoint FCursorPos;
+        private static global::Borland.Vcl.Types.TRect FCursorClip;
+        /// <summary>A point moved into the clip rectangle (right and bottom exclusive), as Windows keeps the pointer.</summary>
+        private static global::Borland.Vcl.Types.TPoint CursorConfined(int X, int Y)
+        {
+            if (FCursorClipped)
+            {
+                X = global::System.Math.Max(FCursorClip.Left, global::System.Math.Min(X, FCursorClip.Right - 1));
+                Y = global::System.Math.Max(FCursorClip.Top, global::System.Math.Min(Y, FCursorClip.Bottom - 1));
+            }
+            return global::Borland.Vcl.Types.Unit.Point(X, Y);
+        }
+        /// <summary>Moves the mouse pointer (kept within the clip rectangle).</summary>
+        public static LongBool SetCursorPos(int X, int Y) { lock (FCursorLock) { FCursorPos = CursorConfined(X, Y); FCursorSet = true; } return (LongBool)1; }
         private static uint FCursor;
         /// <summary>Sets the mouse cursor; returns the one before.</summary>
         public static uint SetCursor(uint hCursor) { uint old = FCursor; FCursor = hCursor; return old; }
-        public static LongBool ClipCursor(ref global::Borland.Vcl.Types.TRect lpRect) { return (LongBool)1; }
-        public static LongBool ClipCursor(global::System.IntPtr lpRect) { return (LongBool)1; }
+        /// <summary>Confines the mouse pointer to lpRect; a pointer outside is moved to its nearest point inside.</summary>
+        public static LongBool ClipCursor(ref global::Borland.Vcl.Types.TRect lpRect)
+        {
+            lock (FCursorLock)
+            {
+                global::Borland.Vcl.Types.TPoint p;
+                GetCursorPos(out p);
+                FCursorClip = lpRect; FCursorClipped = true;
+                FCursorPos = CursorConfined(p.X, p.Y); FCursorSet = true;
+            }
+            return (LongBool)1;
+        }
+        /// <summary>A null rectangle frees the mouse pointer; otherwise lpRect points at the rectangle to confine it to.</summary>
+        public static LongBool ClipCursor(global::System.IntPtr lpRect)
+        {
+            if (lpRect != global::System.IntPtr.Zero)
+            {
+                global::Borland.Vcl.Types.TRect r = (global::Borland.Vcl.Types.TRect)global::System.Runtime.InteropServices.Marshal.PtrToStructure(lpRect, typeof(global::Borland.Vcl.Types.TRect));
+                return ClipCursor(ref r);
+            }
+            lock (FCursorLock) FCursorClipped = false;
+            return (LongBool)1;
+        }
         public static LongBool GetCursorPos(out global::Borland.Vcl.Types.TPoint lpPoint)
         {
+            lock (FCursorLock)
+            {
+                if (FCursorSet) { lpPoint = FCursorPos; return (LongBool)1; }
+            }
             global::System.Drawing.Point p = global::System.Windows.Forms.Control.MousePosition;
             lpPoint = global::Borland.Vcl.Types.Unit.Point(p.X, p.Y);
             return (LongBool)1;
