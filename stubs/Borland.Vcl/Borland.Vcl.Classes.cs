@@ -11,6 +11,8 @@ namespace Borland.Vcl.Classes
     /// TPersistent's virtuals live here, reached by TComponentHelper and TPersistentHelper through the interfaces.</summary>
     public abstract partial class TComponentRoot : global::System.ComponentModel.Component, global::Borland.Vcl.Classes.IComponentVirtuals, global::Borland.Vcl.Classes.IPersistentVirtuals
     {
+        /// <summary>TComponent.FreeNotification: AComponent is told (opRemove) when this component goes.</summary>
+        public void FreeNotification(global::System.ComponentModel.Component AComponent) { global::Borland.Vcl.Classes.TComponentHelper.FreeNotification(this, AComponent); }
         protected internal virtual void Loaded() { global::Borland.Vcl.Classes.TComponentHelper.Loaded(this); }
         protected internal virtual void Notification(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Classes.TOperation Operation) { global::Borland.Vcl.Classes.TComponentHelper.Notification(this, AComponent, Operation); }
         protected internal virtual void SetName(string NewName) { global::Borland.Vcl.Classes.TComponentHelper.SetName(this, NewName); }
@@ -55,7 +57,10 @@ namespace Borland.Vcl.Classes
         }
         protected override void Dispose(bool disposing)
         {
-            if (FFreeState == 0) { FFreeState = 1; Destroy(); }
+            // Only an explicit Dispose destroys (as Free does); the garbage collector's finalizer does not,
+            // as in Delphi an object nobody frees is never destroyed (its destructor would run on the
+            // finalizer thread, after the objects it reaches may be gone).
+            if (disposing && FFreeState == 0) { FFreeState = 1; Destroy(); }
             base.Dispose(disposing);
         }
         public void Free() { if (FFreeState == 0) Destroy(); }
@@ -1572,7 +1577,7 @@ namespace Borland.Vcl.Classes
     public partial class TReader
     {
         /// <summary>The metaclass of TReader.</summary>
-        public partial class MetaTReader : global::Borland.Delphi.System.TClass
+        public partial class MetaTReader : global::Borland.Delphi.System.ClassReference
         {
             public MetaTReader() { FInstanceTypeHandle = typeof(TReader).TypeHandle; }
             public static MetaTReader Instance = new MetaTReader();

@@ -114,6 +114,11 @@ namespace Borland.Vcl.Controls
     public enum TDragState { dsDragEnter, dsDragLeave, dsDragMove }
     public delegate void TEndDragEvent(object Sender, object Target, int X, int Y);
     public delegate void TGetSiteInfoEvent(object Sender, TControl DockClient, ref Borland.Vcl.Types.TRect InfluenceRect, Borland.Vcl.Types.TPoint MousePos, ref bool CanDock);
+    public partial class TControlCanvas
+    {
+        /// <summary>Takes the control's text-drawing flags (reading order): none to take here.</summary>
+        public void UpdateTextFlags() { }
+    }
     public partial class THintWindow : TCustomControl
     {
         /// <summary>Shows the hint text in Rect (the window takes the rectangle and the text).</summary>
@@ -277,7 +282,10 @@ namespace Borland.Vcl.Controls
         }
         protected override void Dispose(bool disposing)
         {
-            if (FFreeState == 0) { FFreeState = 1; Destroy(); }
+            // Only an explicit Dispose destroys (as Free does); the garbage collector's finalizer does not,
+            // as in Delphi an object nobody frees is never destroyed (its destructor would run on the
+            // finalizer thread, after the objects it reaches may be gone).
+            if (disposing && FFreeState == 0) { FFreeState = 1; Destroy(); }
             base.Dispose(disposing);
         }
         public void Free() { if (FFreeState == 0) Destroy(); }
@@ -467,7 +475,9 @@ namespace Borland.Vcl.Controls
         public bool stored_HelpContext() { return ActionLink == null; }
         private bool FAutoSize;
         public bool AutoSize { get { return FAutoSize; } set { SetAutoSize(value); } }
-        protected virtual void SetAutoSize(bool Value) { FAutoSize = Value; }
+        protected virtual void SetAutoSize(bool Value) { if (FAutoSize != Value) { FAutoSize = Value; if (Value) AdjustSize(); } }
+        /// <summary>Fits the control to its content; a plain control keeps its size.</summary>
+        protected internal virtual void AdjustSize() { }
         protected internal virtual bool CanAutoSize(ref int NewWidth, ref int NewHeight) { return true; }
         protected internal virtual bool CanResize(ref int NewWidth, ref int NewHeight) { bool r = true; if (OnCanResize != null) OnCanResize(this, ref NewWidth, ref NewHeight, ref r); return r; }
         protected internal virtual void ChangeScale(int M, int D)
@@ -514,12 +524,14 @@ namespace Borland.Vcl.Controls
         private void DoMouseDown(global::Borland.Vcl.Messages.TWMMouse Message, TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Extra)
         {
             if (Button == TMouseButton.mbLeft) FControlState |= TControlState.csClicked;
+            if ((FControlStyle & TControlStyle.csCaptureMouse) != 0) MouseCapture = true;
             MouseDown(Button, KeysToShiftState(Message.Keys) | Extra, Message.XPos, Message.YPos);
         }
         private void DoMouseUp(global::Borland.Vcl.Messages.TWMMouse Message, TMouseButton Button)
         {
             bool clicked = Button == TMouseButton.mbLeft && (FControlState & TControlState.csClicked) != 0;
             if (Button == TMouseButton.mbLeft) FControlState &= ~TControlState.csClicked;
+            MouseCapture = false;
             if (clicked && (FControlStyle & TControlStyle.csClickEvents) != 0 && global::Borland.Vcl.Types.Unit.PtInRect(ClientRect, new global::Borland.Vcl.Types.TPoint(Message.XPos, Message.YPos))) Click();
             MouseUp(Button, KeysToShiftState(Message.Keys), Message.XPos, Message.YPos);
         }
@@ -713,6 +725,17 @@ namespace Borland.Vcl.Controls
         }
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_CTL3DCHANGED)]
         public virtual void CMCtl3DChanged(ref global::Borland.Vcl.Messages.TMessage Message) { }
+        /// <summary>Sends the message to each child control's window procedure until one answers it (a non-zero Result).</summary>
+        public void Broadcast(ref object Message)
+        {
+            global::Borland.Vcl.Messages.TMessage m = Message as global::Borland.Vcl.Messages.TMessage;
+            for (int i = 0; i < FControls.Count && m.Result == global::System.IntPtr.Zero; i++)
+            {
+                TControl c = FControls[i];
+                if (c.WindowProc != null) c.WindowProc(ref m); else c.WndProc(ref m);
+            }
+            Message = m;
+        }
         /// <summary>Sends the message to each child control.</summary>
         public void NotifyControls(int Msg)
         {
@@ -883,7 +906,7 @@ namespace Borland.Vcl.Controls
         private global::Borland.Vcl.Graphics.TCanvas FCanvas;
         public TCustomControl() : this(null) { }
         public TCustomControl(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
-        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
+        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new TControlCanvas { Control = this }; return FCanvas; } }
         protected internal virtual void Paint() { }
     }
 
@@ -893,7 +916,7 @@ namespace Borland.Vcl.Controls
         private global::Borland.Vcl.Graphics.TCanvas FCanvas;
         public TGraphicControl() : this(null) { }
         public TGraphicControl(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
-        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
+        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new TControlCanvas { Control = this }; return FCanvas; } }
         protected internal virtual void Paint() { }
     }
 

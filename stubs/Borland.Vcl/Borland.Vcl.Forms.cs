@@ -19,6 +19,7 @@ namespace Borland.Vcl.Forms
     /// <summary>The hint a control is about to show; the hint-show handlers change it in place.</summary>
     public partial class THintInfo { public global::Borland.Vcl.Controls.TControl HintControl; public string HintStr; }
     public delegate void TIdleEvent(object Sender, ref bool Done);
+    public delegate void TExceptionEvent(object Sender, global::System.Exception E);
     public delegate void TMessageEvent(ref Borland.Vcl.Windows.tagMSG Msg, ref bool Handled);
     public enum TPosition { poDesigned, poDefault, poDefaultPosOnly, poDefaultSizeOnly, poScreenCenter, poDesktopCenter, poMainFormCenter, poOwnerFormCenter }
     public enum TScrollBarKind { sbHorizontal, sbVertical }
@@ -174,6 +175,10 @@ namespace Borland.Vcl.Forms
         public global::System.IntPtr Handle { get; set; }
         public global::Borland.Vcl.Classes.TNotifyEvent OnActivate, OnDeactivate, OnHint;
         public void ProcessMessages() { }
+        /// <summary>Hides the hint window shown for the control under the mouse (none is shown by the stand-in).</summary>
+        public void HideHint() { }
+        /// <summary>Whether the application has the focus: while one of its forms is active.</summary>
+        public bool Active { get { return Unit.Screen.ActiveForm != null; } }
         /// <summary>Hides the hint being shown; the stand-in application shows none of its own.</summary>
         public void CancelHint() { }
         public void Terminate() { Terminated = true; }
@@ -239,6 +244,20 @@ namespace Borland.Vcl.Forms
         }
         /// <summary>The colour of hint windows.</summary>
         public global::Borland.Vcl.Graphics.TColor HintColor { get; set; } = global::Borland.Vcl.Graphics.TColor.clInfoBk;
+        /// <summary>Hint timing in milliseconds (the VCL's defaults).</summary>
+        public int HintPause { get; set; } = 500;
+        public int HintShortPause { get; set; } = 50;
+        public int HintHidePause { get; set; } = 2500;
+        public bool UpdateFormatSettings { get; set; } = true;
+        public bool UpdateMetricSettings { get; set; } = true;
+        public global::Borland.Vcl.Graphics.TIcon Icon { get; } = new global::Borland.Vcl.Graphics.TIcon();
+        public TExceptionEvent OnException;
+        public TShowHintEvent OnShowHint;
+        public TMessageEvent OnMessage;
+        public global::Borland.Vcl.Classes.THelpEvent OnHelp;
+        public TIdleEvent OnIdle;
+        public global::Borland.Vcl.Classes.TNotifyEvent OnRestore, OnMinimize;
+        public TActionEvent OnActionUpdate, OnActionExecute;
         public TApplication() : this(null) { }
         public TApplication(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
     }
@@ -412,13 +431,5 @@ namespace Borland.Vcl.Forms
         private global::Borland.Vcl.Graphics.TCanvas FCanvas;
         /// <summary>The form's canvas.</summary>
         public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
-    }
-}
-namespace Borland.Vcl.Forms
-{
-    public partial class TApplication
-    {
-        /// <summary>Hides the hint window if one is shown (no hint window is shown here).</summary>
-        public void HideHint() { }
     }
 }
