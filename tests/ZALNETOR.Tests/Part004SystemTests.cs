@@ -120,6 +120,20 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void MouseFencerKeepsACursorInsideAGivenRectangleWhereItIsAndFreesItWhenDestroyed()
+        {
+            var fencer = new TLMDMouseFencer(null);
+            W.SetCursorPos(50, 60);
+            Assert.True(fencer.ExecuteEnh(new TRect(40, 40, 80, 80)));
+            Assert.Equal(new TPoint(50, 60), Cursor());
+            W.SetCursorPos(0, 100);
+            Assert.Equal(new TPoint(40, 79), Cursor());
+            fencer.Dispose();
+            W.SetCursorPos(0, 100);
+            Assert.Equal(new TPoint(0, 100), Cursor());
+        }
+
+        [Fact]
         public void MousePositionerMovesTheCursorOntoTheDefaultButton()
         {
             var form = new TForm((System.ComponentModel.Component)null);
