@@ -31,10 +31,13 @@ namespace ZALNETOR.Tests
         {
             public TForm Form, Parent;
             public TButton Ok, Custom;
-            public PickDialog(string title, string custom, TNotifyEvent onCustomize, TNotifyEvent onCustomClick) : base(null)
+            public TLMDFormStyler Styler;
+            public PickDialog(string title, string custom, bool fillCaption, TNotifyEvent onCustomize, TNotifyEvent onCustomClick) : base(null)
             {
                 CaptionTitle = title;
                 CustomButton = custom;
+                CaptionFill = fillCaption;
+                Colors = 64;
                 OnCustomize += onCustomize;
                 OnCustomClick += onCustomClick;
             }
@@ -44,19 +47,19 @@ namespace ZALNETOR.Tests
                 Form.SetBounds(0, 0, 200, 100);
                 Ok = new TButton(Form) { Parent = Form, ModalResult = (int)TModalResult.mrOk };
                 Custom = new TButton(Form) { Parent = Form };
-                var styler = new TLMDFormStyler(Form) { Enabled = false };
+                Styler = new TLMDFormStyler(Form) { Enabled = false };
                 var fill = new TLMDCustomFormFill(Form) { Enabled = false };
-                return BaseExecute(Form, Parent, Custom, styler, fill, "Select") == TModalResult.mrOk;
+                return BaseExecute(Form, Parent, Custom, Styler, fill, "Select") == TModalResult.mrOk;
             }
         }
 
         [Fact]
-        public void BaseDialogShowsItsFormCentredOnTheParentWithTitleAndCustomButton()
+        public void BaseDialogShowsItsFormCentredOnTheParentWithTitleCustomButtonAndFilledCaption()
         {
             TCustomForm seen = null;
             int customClicks = 0;
             PickDialog dlg = null;
-            dlg = new PickDialog("Pick", "Details", s =>
+            dlg = new PickDialog("Pick", "Details", true, s =>
             {
                 seen = dlg.Dlg;
                 // The user clicks the custom button, then OK.
@@ -74,18 +77,21 @@ namespace ZALNETOR.Tests
             Assert.Equal(1, customClicks);
             Assert.Equal(200, dlg.Form.Left);
             Assert.Equal(200, dlg.Form.Top);
+            Assert.True(dlg.Styler.Enabled);
+            Assert.Equal(64, (int)dlg.Styler.Colors);
             dlg.Form.Free();
             dlg.Parent.Free();
             dlg.Free();
         }
 
         [Fact]
-        public void BaseDialogFallsBackToItsDefaultCaptionHidesAnEmptyCustomButtonAndReportsACancel()
+        public void BaseDialogFallsBackToItsDefaultCaptionHidesAnEmptyCustomButtonLeavesTheCaptionUnfilledAndReportsACancel()
         {
-            var dlg = new PickDialog("", "", s => { }, s => { });
+            var dlg = new PickDialog("", "", false, s => { }, s => { });
             Assert.False(dlg.Execute());
             Assert.Equal("Select", dlg.Form.Caption);
             Assert.False(dlg.Custom.Visible);
+            Assert.False(dlg.Styler.Enabled);
             dlg.Form.Free();
             dlg.Free();
         }
