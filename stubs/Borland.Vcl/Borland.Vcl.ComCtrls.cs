@@ -28,6 +28,50 @@ namespace Borland.Vcl.ComCtrls
         protected virtual void Change() { if (OnChange != null) OnChange(this); }
         public global::Borland.Vcl.Classes.TNotifyEvent OnChange { get; set; }
         public TTabChangingEvent OnChanging { get; set; }
+        private readonly global::Borland.Vcl.Classes.TStrings FTabs = new global::Borland.Vcl.Classes.TStringList();
+        private int FTabIndex = -1;
+        /// <summary>The tab captions, one tab each.</summary>
+        public global::Borland.Vcl.Classes.TStrings Tabs { get { return FTabs; } set { FTabs.Assign(value); } }
+        /// <summary>The selected tab (-1: none); setting it selects without asking CanChange or calling Change, as in the VCL.</summary>
+        public int TabIndex { get { return FTabIndex < FTabs.Count ? FTabIndex : -1; } set { if (value >= -1 && value < FTabs.Count) FTabIndex = value; } }
+        public short TabHeight { get; set; }
+        public short TabWidth { get; set; }
+        public TTabPosition TabPosition { get; set; }
+        public TTabStyle Style { get; set; }
+        public bool MultiLine { get; set; }
+        public bool MultiSelect { get; set; }
+        public bool HotTrack { get; set; }
+        public bool ScrollOpposite { get; set; }
+        public bool RaggedRight { get; set; }
+        public bool OwnerDraw { get; set; }
+        public global::Borland.Vcl.ImgList.TCustomImageList Images { get; set; }
+        public TDrawTabEvent OnDrawTab { get; set; }
+        public TTabGetImageEvent OnGetImageIndex { get; set; }
+        private int RowHeight { get { return TabHeight > 0 ? TabHeight : 20; } }
+        /// <summary>Where tab Index lies: the tabs stand in one row along the top, each TabWidth wide (60 without one).</summary>
+        public global::Borland.Vcl.Types.TRect TabRect(int Index)
+        {
+            int w = TabWidth > 0 ? TabWidth : 60;
+            return new global::Borland.Vcl.Types.TRect(Index * w, 0, Index * w + w, RowHeight);
+        }
+        /// <summary>The tab at X, Y (-1 where there is none).</summary>
+        public int IndexOfTabAt(int X, int Y)
+        {
+            for (int i = 0; i < FTabs.Count; i++) if (global::Borland.Vcl.Types.Unit.PtInRect(TabRect(i), new global::Borland.Vcl.Types.TPoint(X, Y))) return i;
+            return -1;
+        }
+        /// <summary>The client area below the tab row, where the pages show.</summary>
+        public global::Borland.Vcl.Types.TRect DisplayRect
+        {
+            get { global::Borland.Vcl.Types.TRect r = ClientRect; r.Top = global::System.Math.Min(r.Bottom, r.Top + RowHeight); return r; }
+        }
+        /// <summary>A click on another tab selects it when CanChange allows, then calls Change (the common control's notifications).</summary>
+        public override void WMLButtonDown(ref global::Borland.Vcl.Messages.TWMMouse Message)
+        {
+            base.WMLButtonDown(ref Message);
+            int i = IndexOfTabAt(Message.XPos, Message.YPos);
+            if (i >= 0 && i != TabIndex && CanChange()) { FTabIndex = i; Change(); }
+        }
     }
     public partial class TCustomTreeView : global::Borland.Vcl.Controls.TWinControl
     {

@@ -73,7 +73,15 @@ namespace Borland.Vcl.Forms
         private int FModalResult;
         private TFormState FFormState;
         private global::Borland.Vcl.Controls.TWinControl FActiveControl;
-        public global::Borland.Vcl.Classes.TNotifyEvent OnShow, OnHide, OnCreate, OnDestroy, OnActivate, OnDeactivate, OnResize, OnPaint;
+        /// <summary>The form's events, as properties (form hosts reach them through RTTI).</summary>
+        public global::Borland.Vcl.Classes.TNotifyEvent OnShow { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnHide { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnCreate { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnDestroy { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnActivate { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnDeactivate { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnPaint { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnResize;
         /// <summary>Paints the form: raises OnPaint.</summary>
         protected internal virtual void Paint() { if (OnPaint != null) OnPaint(this); }
         public TCloseEvent OnClose;
@@ -353,6 +361,8 @@ namespace Borland.Vcl.Forms
 
     public partial class TCustomForm
     {
+        /// <summary>Whether the form is used as a control inside another window (set through RTTI by form hosts).</summary>
+        protected internal bool IsControl { get; set; }
         /// <summary>The monitor the form is on: the one holding its centre, else the primary.</summary>
         public TMonitor Monitor
         {

@@ -943,6 +943,7 @@ namespace Borland.Vcl.Windows
         public const uint BF_ADJUST = 0x2000;
         public const uint BF_FLAT = 0x4000;
         public const uint BF_MONO = 0x8000;
+        public const uint BF_DIAGONAL = 0x0010, BF_DIAGONAL_ENDTOPRIGHT = 0x0016, BF_DIAGONAL_ENDTOPLEFT = 0x0013, BF_DIAGONAL_ENDBOTTOMLEFT = 0x0019, BF_DIAGONAL_ENDBOTTOMRIGHT = 0x001C;
 
         /// <summary>
         /// Draws the outer then the inner edge of a 3-D frame in the system colors; BF_ADJUST

@@ -9,6 +9,7 @@ using ZALNETOR.Vcl.ZALNETORScrollBox;
 using ZALNETOR.Vcl.ZALNETORSimplePanel;
 using ZALNETOR.Vcl.ZALNETORStatusBar;
 using ZALNETOR.Vcl.ZALNETORSplt;
+using ZALNETOR.Vcl.ZALNETORFormTabControl;
 
 namespace ZALNETOR.Tests
 {
@@ -94,6 +95,62 @@ namespace ZALNETOR.Tests
             Assert.Equal(oldLeft + 40, left.Width);
             Assert.Equal(oldRight - 40, right.Width);
             Assert.Equal(left.Left + left.Width + splitter.Bars[0].Width, right.Left);
+        }
+
+        [Fact]
+        public void FormDisplayShowsTheActiveFormFillingItsClientArea()
+        {
+            var owner = new TForm(null);
+            var display = new TLMDFormDisplay(owner) { Parent = owner };
+            display.SetBounds(0, 0, 300, 200);
+            display.HandleNeeded();
+            var first = new TForm(null) { Caption = "First" };
+            var second = new TForm(null) { Caption = "Second" };
+            int changes = 0;
+            display.OnChange += s => changes++;
+            Assert.Equal(0, display.AddForm(first, true));
+            Assert.Equal(1, display.AddForm(second, false));
+            Assert.Same(first, display.ActiveForm);
+            Assert.True(first.Visible);
+            Assert.False(second.Visible);
+            Assert.Same(display, first.Parent);
+
+            display.ActiveFormIndex = 1;
+            Assert.Same(second, display.ActiveForm);
+            Assert.True(second.Visible);
+            Assert.False(first.Visible);
+            Assert.Equal(2, changes);
+        }
+
+        [Fact]
+        public void FormTabControlSwitchesFormsByTabClickUnlessOnChangingVetoes()
+        {
+            var owner = new TForm(null);
+            var tabs = new TLMDFormTabControl(owner) { Parent = owner };
+            tabs.SetBounds(0, 0, 300, 200);
+            tabs.HandleNeeded();
+            var first = new TForm(null) { Caption = "First" };
+            var second = new TForm(null) { Caption = "Second" };
+            tabs.AddForm(first, true);
+            tabs.AddForm(second, false);
+            Assert.Equal(2, tabs.Tabs.Count);
+            Assert.Equal("Second", tabs.Tabs[1]);
+            Assert.Equal(0, tabs.TabIndex);
+            int changes = 0;
+            tabs.set_OnChange(s => changes++);
+            var second_tab = tabs.TabRect(1);
+
+            tabs.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, 1, (second_tab.Top + 5) << 16 | (second_tab.Left + 5));
+            Assert.Same(second, tabs.ActiveForm);
+            Assert.Equal(1, tabs.TabIndex);
+            Assert.True(second.Visible && !first.Visible);
+            Assert.Equal(1, changes);
+
+            tabs.OnChanging += (object s, TCustomForm next, ref bool cancel) => cancel = true;
+            var first_tab = tabs.TabRect(0);
+            tabs.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, 1, (first_tab.Top + 5) << 16 | (first_tab.Left + 5));
+            Assert.Same(second, tabs.ActiveForm);
+            Assert.Equal(1, tabs.TabIndex);
         }
     }
 }

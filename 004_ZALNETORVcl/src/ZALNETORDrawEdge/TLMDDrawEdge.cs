@@ -9,6 +9,7 @@ using Borland.Vcl.Types;
 using ZALNETOR.Vcl.ZALNETORGraph;
 using ZALNETOR.Vcl.ZALNETORDrawEdge;
 using ZALNETOR.Vcl.ZALNETORBaseGraphicControl;
+using Windows = Borland.Vcl.Windows;
 
 namespace ZALNETOR.Vcl.ZALNETORDrawEdge
 {
@@ -100,8 +101,8 @@ namespace ZALNETOR.Vcl.ZALNETORDrawEdge
         /// </summary>
         protected internal override void Paint()
         {
-            int f = 0;
-            int g = 0;
+            uint f = 0;
+            uint g = 0;
             TRect r = ClientRect;
             if (FSoft)
                 f = Windows.Unit.BF_SOFT;
@@ -118,10 +119,10 @@ namespace ZALNETOR.Vcl.ZALNETORDrawEdge
                     case TLMDEdgeStyle.etRaisedOuter:
                         g = Windows.Unit.BDR_RAISEDOUTER;
                         break;
-                    case TLMDEdgeStyle.esLoweredInner:
+                    case TLMDEdgeStyle.etSunkenInner:
                         g = Windows.Unit.BDR_SUNKENINNER;
                         break;
-                    case TLMDEdgeStyle.esLoweredOuter:
+                    case TLMDEdgeStyle.etSunkenOuter:
                         g = Windows.Unit.BDR_SUNKENOUTER;
                         break;
                     case TLMDEdgeStyle.etBump:
@@ -135,7 +136,7 @@ namespace ZALNETOR.Vcl.ZALNETORDrawEdge
                     case TLMDEdgeStyle.etRaised:
                         g = Windows.Unit.BDR_RAISEDINNER | Windows.Unit.BDR_RAISEDOUTER;
                         break;
-                    case TLMDEdgeStyle.esLowered:
+                    case TLMDEdgeStyle.etSunken:
                         g = Windows.Unit.BDR_SUNKENINNER | Windows.Unit.BDR_SUNKENOUTER;
                         break;
                 }
@@ -189,7 +190,7 @@ namespace ZALNETOR.Vcl.ZALNETORDrawEdge
             ControlStyle |= TControlStyle.csReplicatable;
             FDiagonal = TLMDDiagonalStyle.dsEndBottomLeft;
             FEdgeStyle = TLMDEdgeStyle.etEtched;
-            FFrame = TLMDFrameSides.foAll;
+            FFrame = TLMDFrameSides.fsBottom | TLMDFrameSides.fsLeft | TLMDFrameSides.fsRight | TLMDFrameSides.fsTop;
             FShape = TLMDBorderStyle.lsLowered;
             FStyle = TLMDDrawEdgeStyle.esEdge;
             FSoft = false;

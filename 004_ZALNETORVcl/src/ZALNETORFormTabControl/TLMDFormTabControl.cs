@@ -130,7 +130,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
                             // visible handle and is not loading, since focusing a hidden window
                             // raises an error.
                             b.Visible = true;
-                            if ((this.HandleAllocated()) && (Borland.Vcl.Windows.Unit.IsWindowVisible(this.Handle)) && 
+                            if ((this.HandleAllocated()) && (Borland.Vcl.Windows.Unit.IsWindowVisible((uint)this.Handle)) && 
                                 ((((int)TComponentHelper.get_ComponentState(this)) & csLoading) == 0))
                                 if (b.ActiveControl != null)
                                     b.ActiveControl.SetFocus();
@@ -165,7 +165,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
             if ((Message.CharCode == 9) && (Borland.Vcl.Windows.Unit.GetKeyState(VK_CONTROL) < 0))
             {
                 this.SelectNextForm(Borland.Vcl.Windows.Unit.GetKeyState(16) >= 0);
-                Message.Result = 1;
+                Message.Result = (IntPtr)1;
             }
             else
                 base.CMDialogKey(ref Message);
@@ -387,7 +387,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
             this.DefaultHandler(ref b);
             Message = b as TWMKey;
             DoThemeChanged();
-            Message.Result = 1;
+            Message.Result = (IntPtr)1;
         }
 
         protected override bool CanChange()
