@@ -392,6 +392,20 @@ namespace Borland.Delphi.System
     public static partial class Unit
     {
 
+        /// <summary>
+        /// A set value moved from one set layout to another: Value holds a set of FromSize bytes whose
+        /// lowest element is FromLow; the result holds the same elements as a set of Size bytes whose
+        /// lowest element is Low (elements that do not fit are dropped). Equal layouts give Value back.
+        /// </summary>
+        public static ulong __n6ffda8d2dab056e496fa4ef9(ulong Value, int Size, int Low, int FromSize, int FromLow)
+        {
+            if (FromSize < 8) Value &= (1UL << (FromSize * 8)) - 1;
+            int shift = FromLow - Low;
+            if (shift > 0) Value = shift >= 64 ? 0 : Value << shift; else if (shift < 0) Value = -shift >= 64 ? 0 : Value >> -shift;
+            if (Size < 8) Value &= (1UL << (Size * 8)) - 1;
+            return Value;
+        }
+
         /// <summary>Compares ignoring case: 0 when equal.</summary>
         public static int AnsiCompareText(string S1, string S2) { return string.Compare(S1 ?? "", S2 ?? "", global::System.StringComparison.CurrentCultureIgnoreCase); }
 
@@ -514,6 +528,16 @@ namespace Borland.Delphi.System
         public static int CompareStrings(string S1, string S2) { return CompareStr(S1, S2); }
         public static int __n5c13c701d68c16d38d30a747(string S1, string S2) { return CompareStr(S1, S2); }
         public static bool op_Equality(string S1, string S2) { return (S1 ?? "") == (S2 ?? ""); }
+        /// <summary>Set membership (Element in Set) for a set held as its bytes, one bit per ordinal (ordinal 0 is bit 0 of byte 0).</summary>
+        public static bool op_In(int Element, byte[] Set)
+        {
+            return Set != null && Element >= 0 && (Element >> 3) < Set.Length && (Set[Element >> 3] & (1 << (Element & 7))) != 0;
+        }
+        /// <summary>Copies a set or static array held as an array into Dest (a new array of the same elements).</summary>
+        public static void Assign(ref byte[] Dest, byte[] Source, global::System.Type ElementType)
+        {
+            Dest = Source == null ? null : (byte[])Source.Clone();
+        }
         public static bool op_NotEquals(string S1, string S2) { return !op_Equality(S1, S2); }
 
         // --- 8-bit strings ------------------------------------------------------------------------------------------

@@ -34,7 +34,12 @@ namespace Borland.Vcl.Controls
     public delegate void TCanResizeEvent(object Sender, ref int NewWidth, ref int NewHeight, ref bool Resize);
     public delegate void TConstrainedResizeEvent(object Sender, ref int MinWidth, ref int MinHeight, ref int MaxWidth, ref int MaxHeight);
     public delegate void TContextPopupEvent(object Sender, Borland.Vcl.Types.TPoint MousePos, ref bool Handled);
-    public partial class TControlActionLink : global::Borland.Vcl.ActnList.TActionLink { }
+    public partial class TControlActionLink : global::Borland.Vcl.ActnList.TActionLink
+    {
+        protected internal TControl FClient;
+        public TControlActionLink(object AClient) : base(AClient) { }
+        protected internal override void AssignClient(object AClient) { FClient = AClient as TControl; }
+    }
     public partial class TControlActionLinkClass : global::Borland.Delphi.System.TClass { }
     public static partial class TControlHelper { }
     /// <summary>
@@ -114,9 +119,11 @@ namespace Borland.Vcl.Controls
         /// <summary>Shows the hint text in Rect (the window takes the rectangle and the text).</summary>
         public virtual void ActivateHint(global::Borland.Vcl.Types.TRect Rect, string AHint) { Caption = AHint; BoundsRect = Rect; Visible = true; }
         public virtual void ReleaseHandle() { Visible = false; }
-        /// <summary>The rectangle a hint of AHint needs, its text wrapped at MaxWidth (measured with the window's font).</summary>
+        /// <summary>The rectangle a hint of AHint needs, its text wrapped at MaxWidth (measured with the window's font,
+        /// through its canvas, so the window is made first).</summary>
         public virtual global::Borland.Vcl.Types.TRect CalcHintRect(int MaxWidth, string AHint, object AData)
         {
+            HandleNeeded();
             global::System.Drawing.Size sz = global::System.Windows.Forms.TextRenderer.MeasureText(AHint ?? "", new global::System.Drawing.Font(global::System.Drawing.SystemFonts.StatusFont.FontFamily, 8.25f), new global::System.Drawing.Size(MaxWidth, 0), global::System.Windows.Forms.TextFormatFlags.WordBreak);
             return global::Borland.Vcl.Types.Unit.Rect(0, 0, sz.Width + 6, sz.Height + 2);
         }
@@ -129,6 +136,7 @@ namespace Borland.Vcl.Controls
         public TImageList() : this(null) { }
         public TImageList(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
         public TImageList(int AWidth, int AHeight, global::Borland.Vcl.ImgList.__n8237f5502e21c9b92304abaa CreateSize) : base(AWidth, AHeight, CreateSize) { }
+        public TImageList(int AWidth, int AHeight, global::Borland.Vcl.ImgList.TCustomImageList.__nd949bbf04837c28ed2eea5b7 CreateSize) : base(AWidth, AHeight, default(global::Borland.Vcl.ImgList.__n8237f5502e21c9b92304abaa)) { }
     }
     public enum TImeMode { imDisable, imClose, imOpen, imDontCare, imSAlpha, imAlpha, imHira, imSKata, imKata, imChinese, imSHanguel, imHanguel }
     public delegate void TKeyEvent(object Sender, ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift);
@@ -152,7 +160,10 @@ namespace Borland.Vcl.Controls
         public override string ToString() { return Value.ToString(); }
     }
     public delegate void TUnDockEvent(object Sender, TControl Client, TWinControl NewTarget, ref bool Allow);
-    public partial class TWinControlActionLink : TControlActionLink { }
+    public partial class TWinControlActionLink : TControlActionLink
+    {
+        public TWinControlActionLink(object AClient) : base(AClient) { }
+    }
     public delegate void TWndMethod(ref Borland.Vcl.Messages.TMessage Message);
     /// <summary>The caption type (a string): property editors are registered for it.</summary>
     public sealed partial class TCaption { }
@@ -336,11 +347,9 @@ namespace Borland.Vcl.Controls
         public bool stored_OnClick() { return true; }
         public bool stored_Anchors() { return true; }
         public bool stored_BiDiMode() { return true; }
-        public bool stored_HelpContext() { return true; }
         private static TControl FCaptureControl;
         /// <summary>Whether this control has the mouse capture (at most one control has it).</summary>
         public bool MouseCapture { get { return FCaptureControl == this; } set { if (value) FCaptureControl = this; else if (FCaptureControl == this) FCaptureControl = null; } }
-        public bool stored_Hint() { return true; }
 
         // Parent
         public TWinControl Parent { get { return FParent; } set { if (FParent != value) SetParent(value); } }
@@ -448,6 +457,12 @@ namespace Borland.Vcl.Controls
         protected internal virtual uint GetPalette() { return 0; }
         protected internal virtual void ActionChange(object Sender, bool CheckDefaults) { }
         protected internal virtual TControlActionLink.__n4f31168109e193225ace31bf GetActionLinkClass() { return null; }
+        protected internal TControlActionLink ActionLink { get; set; }
+        /// <summary>Tells the parent that this control changed (CM_CHANGED).</summary>
+        protected internal void Changed() { if (Parent != null) Parent.Perform(Unit.CM_CHANGED, global::System.IntPtr.Zero, global::System.IntPtr.Zero); }
+        /// <summary>Whether Hint/HelpContext are stored: not while an action link supplies them.</summary>
+        public bool stored_Hint() { return ActionLink == null; }
+        protected internal bool stored_HelpContext() { return ActionLink == null; }
         private bool FAutoSize;
         public bool AutoSize { get { return FAutoSize; } set { SetAutoSize(value); } }
         protected virtual void SetAutoSize(bool Value) { FAutoSize = Value; }
@@ -771,14 +786,19 @@ namespace Borland.Vcl.Controls
             Params.Caption = Text; Params.X = Left; Params.Y = Top; Params.Width = Width; Params.Height = Height;
             CreateParams(ref Params);
             FHandle = new global::System.IntPtr(global::System.Threading.Interlocked.Increment(ref FNextHandle));
+            lock (FWindowControls) FWindowControls[FHandle] = this;
         }
+        /// <summary>The windowed controls by their window handle (FindControl's answer).</summary>
+        internal static readonly global::System.Collections.Generic.Dictionary<global::System.IntPtr, TWinControl> FWindowControls = new global::System.Collections.Generic.Dictionary<global::System.IntPtr, TWinControl>();
         protected internal virtual void CreateParams(ref TCreateParams Params) { }
         /// <summary>Bases the window on a system window class; no system window classes here, so the parameters stay as they are.</summary>
         protected internal void CreateSubClass(ref TCreateParams Params, string ControlClassName) { }
-        protected internal virtual void DestroyWnd() { FHandle = global::System.IntPtr.Zero; }
+        protected internal virtual void DestroyWnd() { lock (FWindowControls) FWindowControls.Remove(FHandle); FHandle = global::System.IntPtr.Zero; }
         protected internal virtual void DestroyHandle() { if (FHandle != global::System.IntPtr.Zero) DestroyWnd(); }
         public void RecreateWnd() { if (FHandle != global::System.IntPtr.Zero) { DestroyHandle(); CreateHandle(); } }
 
+        public TImeMode ImeMode { get; set; } = TImeMode.imDontCare;
+        public string ImeName { get; set; } = "";
         public TTabOrder TabOrder { get { return FTabOrder; } set { FTabOrder = value; } }
         public bool TabStop { get { return FTabStop; } set { FTabStop = value; } }
         /// <summary>Focuses the first child control, in tab order, that is a tab stop and can take the focus.</summary>
@@ -828,6 +848,14 @@ namespace Borland.Vcl.Controls
         protected internal virtual void KeyDown(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { if (OnKeyDown != null) OnKeyDown(this, ref Key, Shift); }
         protected internal virtual void KeyUp(ref ushort Key, global::Borland.Vcl.Classes.TShiftState Shift) { if (OnKeyUp != null) OnKeyUp(this, ref Key, Shift); }
         protected internal virtual void KeyPress(ref char Key) { if (OnKeyPress != null) OnKeyPress(this, ref Key); }
+        /// <summary>Runs KeyPress for a WM_CHAR; true when the handler took the key (set it to #0).</summary>
+        protected internal bool DoKeyPress(ref global::Borland.Vcl.Messages.TWMKey Message)
+        {
+            char c = (char)Message.CharCode;
+            KeyPress(ref c);
+            Message.CharCode = c;
+            return c == '\0';
+        }
         protected internal virtual void PaintWindow(uint DC) { }
         /// <summary>As in the VCL, a new size realigns the children.</summary>
         public override void WMSize(ref global::Borland.Vcl.Messages.TWMSize Message) { Realign(); }
@@ -836,6 +864,7 @@ namespace Borland.Vcl.Controls
             // As in the VCL, the children leave without realigning the control being destroyed.
             foreach (TControl c in FControls.ToArray()) { FControls.Remove(c); c.SetParentField(null); }
             if (FFocusedControl == this) FFocusedControl = null;
+            lock (FWindowControls) FWindowControls.Remove(FHandle);
             base.Destroy();
         }
     }
@@ -913,9 +942,14 @@ namespace Borland.Vcl.Controls
 
     public static partial class Unit
     {
+        /// <summary>The windowed control whose window handle is Handle; null when there is none.</summary>
+        public static TWinControl FindControl(global::System.IntPtr Handle) { TWinControl c; lock (TWinControl.FWindowControls) TWinControl.FWindowControls.TryGetValue(Handle, out c); return c; }
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
+        private static TControl FCaptureControl;
+        /// <summary>Makes Control the one that captures the mouse (nil releases the capture).</summary>
+        public static void SetCaptureControl(TControl Control) { FCaptureControl = Control; }
         public const int mrNone = 0, mrOk = 1, mrCancel = 2, mrAbort = 3, mrRetry = 4, mrIgnore = 5, mrYes = 6, mrNo = 7, mrAll = 8, mrNoToAll = 9, mrYesToAll = 10, mrClose = 11;
         public const int CM_BASE = 0xB000;
         public const int CM_ACTIVATE = CM_BASE + 0, CM_DEACTIVATE = CM_BASE + 1, CM_GOTFOCUS = CM_BASE + 2, CM_LOSTFOCUS = CM_BASE + 3,

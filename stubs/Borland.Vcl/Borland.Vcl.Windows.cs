@@ -277,6 +277,12 @@ namespace Borland.Vcl.Windows
             }
         }
 
+        /// <summary>CreateWindowEx with the window name given as a pointer (none).</summary>
+        public static uint CreateWindowEx(uint dwExStyle, string lpClassName, global::System.IntPtr lpWindowName, uint dwStyle, int X, int Y, int nWidth, int nHeight, uint hWndParent, uint hMenu, int hInstance, global::System.IntPtr lpParam)
+        {
+            return CreateWindowEx(dwExStyle, lpClassName, (string)null, dwStyle, X, Y, nWidth, nHeight, hWndParent, hMenu, hInstance, lpParam);
+        }
+
         /// <summary>A window with no class of its own (as AllocateHWnd makes) whose messages go to WndProc.</summary>
         internal static uint CreateUtilWindow(TFNWndProc WndProc)
         {
@@ -396,7 +402,7 @@ namespace Borland.Vcl.Windows
         /// <summary>Delivers the message to the window's procedure (there is no message queue here); false when there is no such window.</summary>
         public static bool PostMessage(uint hWnd, uint Msg, int wParam, int lParam)
         {
-            lock (FWindows) { if (!FWindows.ContainsKey(hWnd)) return false; }
+            lock (FWindows) { if (!FWindows.ContainsKey(hWnd) && global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)) == null) return false; }
             SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam));
             return true;
         }
@@ -404,11 +410,16 @@ namespace Borland.Vcl.Windows
         public static global::System.IntPtr SendMessage(uint hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
         {
             TFNWndProc proc;
+            TStandInWindow w;
             lock (FWindows)
             {
-                TStandInWindow w;
-                if (!FWindows.TryGetValue(hWnd, out w)) return global::System.IntPtr.Zero;
-                proc = w.WndProc;
+                proc = FWindows.TryGetValue(hWnd, out w) ? w.WndProc : null;
+            }
+            if (w == null)
+            {
+                // A control's window: its window procedure (Perform) takes the message.
+                global::Borland.Vcl.Controls.TWinControl c = global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd));
+                return c == null ? global::System.IntPtr.Zero : c.Perform(Msg, wParam, lParam);
             }
             return proc == null ? global::System.IntPtr.Zero : proc(new global::System.IntPtr(hWnd), Msg, wParam, lParam);
         }
@@ -464,6 +475,9 @@ namespace Borland.Vcl.Windows
             public global::Borland.Vcl.Graphics.TCanvas Canvas;
             public uint Bitmap, Brush, Pen, Font;
             public int BkColor = 0xFFFFFF, TextColor = 0, BkMode = 2, CharExtra, MapMode = 1, TextAlign;
+            // The text and background colours and mode last taken from the canvas: as in the VCL, they go into
+            // the DC again only when the canvas's font or brush changes, so SetTextColor/SetBkColor hold till then.
+            public int SelTextColor = -2, SelBkColor = -2, SelBkMode = -2;
             public TPoint PenPos;
             public SD.Rectangle? Clip;
             public SD.Bitmap Pixels
@@ -542,9 +556,12 @@ namespace Borland.Vcl.Windows
             d.Brush = Canvas.Brush.Handle;
             d.Pen = Canvas.Pen.Handle;
             d.Font = Canvas.Font.Handle;
-            d.TextColor = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Font.Color);
-            d.BkMode = Canvas.Brush.Style == global::Borland.Vcl.Graphics.TBrushStyle.bsClear ? 1 : 2;
-            d.BkColor = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Brush.Color);
+            int tc = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Font.Color);
+            if (tc != d.SelTextColor) d.TextColor = d.SelTextColor = tc;
+            int bm = Canvas.Brush.Style == global::Borland.Vcl.Graphics.TBrushStyle.bsClear ? 1 : 2;
+            if (bm != d.SelBkMode) d.BkMode = d.SelBkMode = bm;
+            int bc = global::Borland.Vcl.Graphics.Unit.ColorToRGB(Canvas.Brush.Color);
+            if (bc != d.SelBkColor) d.BkColor = d.SelBkColor = bc;
         }
 
         public static TPoint GdiPenPos(uint DC) { GdiDC d = GdiGet<GdiDC>(DC); return d == null ? new TPoint() : d.PenPos; }
@@ -666,6 +683,10 @@ namespace Borland.Vcl.Windows
             GdiBrush pb = GdiGet<GdiBrush>(dd.Brush);
             int P = pb == null || pb.Color < 0 ? 0 : pb.Color;
             SD.Bitmap copy = (src != null && ReferenceEquals(src, dst)) ? (SD.Bitmap)src.Clone() : src;
+            // A monochrome source drawn on a colour bitmap takes the destination's colours: white its
+            // background colour, black its text colour (as GDI converts).
+            bool monoToColor = sd != null && sd.Canvas != null && sd.Canvas.FBitmap != null && sd.Canvas.FBitmap.Monochrome
+                && !(dd.Canvas != null && dd.Canvas.FBitmap != null && dd.Canvas.FBitmap.Monochrome);
             try
             {
                 for (int y = 0; y < global::System.Math.Abs(Height); y++)
@@ -680,6 +701,7 @@ namespace Borland.Vcl.Windows
                             int sx = XSrc + (int)((long)x * SrcWidth / Width), sy = YSrc + (int)((long)y * SrcHeight / Height);
                             if (sx < 0 || sy < 0 || sx >= copy.Width || sy >= copy.Height) continue;
                             S = GdiColorRef(copy.GetPixel(sx, sy));
+                            if (monoToColor) S = (S & 0xFF) >= 0x80 ? dd.BkColor : dd.TextColor;
                         }
                         int D = GdiColorRef(dst.GetPixel(dx, dy));
                         dst.SetPixel(dx, dy, GdiColor(Rop == SRCCOPY ? S : Rop3(Rop, P, S, D)));
@@ -852,6 +874,8 @@ namespace Borland.Vcl.Windows
         public static uint GetWindowDC(uint Wnd) { return GdiAdd(new GdiDC()); }
         /// <summary>The window with the keyboard focus; the stand-in has no focused native window, so 0 (the screen).</summary>
         public static uint GetFocus() { return 0; }
+        /// <summary>Gives the keyboard focus to the window's control (the stand-in's windows are its controls); returns the window that had it (0 as GetFocus knows none).</summary>
+        public static uint SetFocus(uint hWnd) { uint old = GetFocus(); global::Borland.Vcl.Controls.TWinControl c = global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)); if (c != null) c.SetFocus(); return old; }
         public static int ReleaseDC(uint Wnd, uint DC) { lock (GdiTable) { GdiTable.Remove(DC); } return 1; }
 
         public static uint SetBkColor(uint DC, uint Color) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0xFFFFFFFF; uint o = (uint)d.BkColor; d.BkColor = (int)(Color & 0xFFFFFF); return o; }
@@ -876,6 +900,51 @@ namespace Borland.Vcl.Windows
         public static uint CreateRectRgnIndirect(ref TRect Rect) { return CreateRectRgn(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
 
         public const int RGN_DIFF = 4;
+        public const int RGN_OR = 2;
+        public const int WINDING = 2;
+
+        /// <summary>Regions of other shapes are kept as their bounding rectangles (as CombineRgn keeps them).</summary>
+        public static uint CreatePolygonRgn(TPoint[] Points, int Count, int FillMode)
+        {
+            if (Points == null || Count <= 0) return CreateRectRgn(0, 0, 0, 0);
+            int l = int.MaxValue, t = int.MaxValue, r = int.MinValue, b = int.MinValue;
+            for (int i = 0; i < Count && i < Points.Length; i++)
+            {
+                l = global::System.Math.Min(l, Points[i].X); t = global::System.Math.Min(t, Points[i].Y);
+                r = global::System.Math.Max(r, Points[i].X); b = global::System.Math.Max(b, Points[i].Y);
+            }
+            return CreateRectRgn(l, t, r, b);
+        }
+        public static uint CreateEllipticRgnIndirect(ref TRect Rect) { return CreateRectRgnIndirect(ref Rect); }
+        public static uint CreateRoundRectRgn(int X1, int Y1, int X2, int Y2, int WidthEllipse, int HeightEllipse) { return CreateRectRgn(X1, Y1, X2, Y2); }
+        /// <summary>Fills the region (its bounding rectangle) with the DC's brush.</summary>
+        public static bool PaintRgn(uint DC, uint Rgn)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            if (d == null || g == null) return false;
+            TRect r = new TRect(g.Rect.Left, g.Rect.Top, g.Rect.Right, g.Rect.Bottom);
+            FillRect(DC, ref r, d.Brush);
+            return true;
+        }
+        /// <summary>Frames the region (its bounding rectangle) with Brush, one pixel wide.</summary>
+        public static bool FrameRgn(uint DC, uint Rgn, uint Brush, int Width, int Height)
+        {
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            if (g == null) return false;
+            TRect r = new TRect(g.Rect.Left, g.Rect.Top, g.Rect.Right, g.Rect.Bottom);
+            FrameRect(DC, ref r, Brush);
+            return true;
+        }
+        /// <summary>Paths are not recorded (see BeginPath): the region of a path is empty, widening and stroking add nothing.</summary>
+        public static uint PathToRegion(uint DC) { return CreateRectRgn(0, 0, 0, 0); }
+        public static bool WidenPath(uint DC) { return true; }
+        public static bool StrokeAndFillPath(uint DC) { return true; }
+        /// <summary>An arc is not drawn; the current position moves to the arc's end, as after ArcTo.</summary>
+        public static bool ArcTo(uint DC, int Left, int Top, int Right, int Bottom, int XRadial1, int YRadial1, int XRadial2, int YRadial2)
+        {
+            return MoveToEx(DC, XRadial2, YRadial2, global::System.IntPtr.Zero);
+        }
 
         /// <summary>The DC's clip box: its clip region's bounds, else its canvas's clip rectangle; returns NULLREGION (1) when there is neither.</summary>
         public static int GetClipBox(uint DC, out TRect Rect)
@@ -896,6 +965,17 @@ namespace Borland.Vcl.Windows
             if (b != null) r = Mode == 1 ? SD.Rectangle.Intersect(a.Rect, b.Rect) : (Mode == 5 ? a.Rect : SD.Rectangle.Union(a.Rect, b.Rect));
             d.Rect = r;
             return r.IsEmpty ? 1 : 2;
+        }
+
+        /// <summary>Copies the DC's clip into Rgn: 1 when there is one, 0 when the DC is not clipped, -1 on a bad handle.</summary>
+        public static int GetClipRgn(uint DC, uint Rgn)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            GdiRegion r = GdiGet<GdiRegion>(Rgn);
+            if (d == null || r == null) return -1;
+            if (d.Clip == null) return 0;
+            r.Rect = d.Clip.Value;
+            return 1;
         }
 
         public static int SelectClipRgn(uint DC, uint Rgn)
@@ -1053,6 +1133,9 @@ namespace Borland.Vcl.Windows
         public static ushort HiWord(uint L) { return (ushort)(L >> 16); }
         public static ushort LoWord(uint L) { return (ushort)L; }
         public static int MakeLong(int A, int B) { return (ushort)A | ((ushort)B << 16); }
+        public static int MakeLParam(ushort wLow, ushort wHigh) { return MakeLong(wLow, wHigh); }
+        /// <summary>The window at a screen point: none on this machine's screen (the stand-in's windows are not on it).</summary>
+        public static uint WindowFromPoint(global::Borland.Vcl.Types.TPoint Point) { return 0; }
 
         public static bool InflateRect(ref TRect Rect, int DX, int DY)
         {
@@ -1084,6 +1167,7 @@ namespace Borland.Vcl.Windows
         public const int ETO_OPAQUE = 2, ETO_CLIPPED = 4;
         public const int COLOR_WINDOW = 5, COLOR_WINDOWFRAME = 6, COLOR_BTNFACE = 15, COLOR_BTNSHADOW = 16;
         public const uint DFC_SCROLL = 3, DFCS_SCROLLSIZEGRIP = 8;
+        public const uint DFC_BUTTON = 4, DFCS_BUTTONCHECK = 0, DFCS_BUTTONRADIO = 4, DFCS_BUTTON3STATE = 8, DFCS_INACTIVE = 0x100, DFCS_PUSHED = 0x200, DFCS_CHECKED = 0x400, DFCS_FLAT = 0x4000;
 
         static SD.Font GdiDCFont(GdiDC d)
         {
@@ -1432,6 +1516,70 @@ namespace Borland.Vcl.Windows
             SM_CYVIRTUALSCREEN = 79, SM_MEDIACENTER = 87;
         public const int SM_CYVSCROLL = 20, SM_CXHSCROLL = 21;
         public const int WS_BORDER = 0x00800000, WS_EX_CLIENTEDGE = 0x00000200;
+        public const int WS_EX_TOOLWINDOW = 0x00000080;
+        public const int SWP_NOACTIVATE = 0x10, SWP_SHOWWINDOW = 0x40;
+        public const int VK_RETURN = 0x0D, VK_ESCAPE = 0x1B, VK_UP = 0x26, VK_DOWN = 0x28;
+
+        // The system caret (plain): one per thread in Win32, here one for the process, keeping its owner window,
+        // size, position, show count and blink time.
+        private static global::System.IntPtr FCaretOwner;
+        private static int FCaretWidth, FCaretHeight, FCaretShowCount;
+        private static global::Borland.Vcl.Types.TPoint FCaretPos;
+        private static uint FCaretBlinkTime = 530;
+        /// <summary>Makes the caret for the window (hidden, at 0,0); a bitmap caret takes its size from the bitmap.</summary>
+        public static LongBool CreateCaret(global::System.IntPtr hWnd, uint hBitmap, int nWidth, int nHeight)
+        {
+            FCaretOwner = hWnd; FCaretWidth = nWidth; FCaretHeight = nHeight; FCaretShowCount = 0;
+            FCaretPos = new global::Borland.Vcl.Types.TPoint(0, 0);
+            return (LongBool)1;
+        }
+        public static LongBool DestroyCaret() { FCaretOwner = global::System.IntPtr.Zero; FCaretShowCount = 0; return (LongBool)1; }
+        /// <summary>Shows the caret of the window that owns it (the hide calls are counted, as in Win32).</summary>
+        public static LongBool ShowCaret(global::System.IntPtr hWnd)
+        {
+            if (FCaretOwner == global::System.IntPtr.Zero || (hWnd != global::System.IntPtr.Zero && hWnd != FCaretOwner)) return (LongBool)0;
+            if (FCaretShowCount < 1) FCaretShowCount++;
+            return (LongBool)1;
+        }
+        public static LongBool HideCaret(global::System.IntPtr hWnd)
+        {
+            if (FCaretOwner == global::System.IntPtr.Zero || (hWnd != global::System.IntPtr.Zero && hWnd != FCaretOwner)) return (LongBool)0;
+            FCaretShowCount--;
+            return (LongBool)1;
+        }
+        public static LongBool SetCaretPos(int X, int Y)
+        {
+            if (FCaretOwner == global::System.IntPtr.Zero) return (LongBool)0;
+            FCaretPos = new global::Borland.Vcl.Types.TPoint(X, Y);
+            return (LongBool)1;
+        }
+        public static LongBool GetCaretPos(out global::Borland.Vcl.Types.TPoint lpPoint) { lpPoint = FCaretPos; return (LongBool)(FCaretOwner != global::System.IntPtr.Zero ? 1 : 0); }
+        public static uint GetCaretBlinkTime() { return FCaretBlinkTime; }
+        public static LongBool SetCaretBlinkTime(uint uMSeconds) { FCaretBlinkTime = uMSeconds; return (LongBool)1; }
+
+        /// <summary>Converts the text to the OEM character set (code page 437); characters it lacks become '?'.</summary>
+        public static LongBool CharToOem(string lpszSrc, global::System.Text.StringBuilder lpszDst)
+        {
+            global::System.Text.Encoding oem = OemEncoding();
+            lpszDst.Length = 0;
+            lpszDst.Append(oem == null ? lpszSrc : new string(global::System.Array.ConvertAll(oem.GetBytes(lpszSrc ?? ""), b => (char)b)));
+            return (LongBool)1;
+        }
+        /// <summary>Converts OEM text (one character per OEM byte, code page 437) back to the character set of this machine.</summary>
+        public static LongBool OemToChar(string lpszSrc, global::System.Text.StringBuilder lpszDst)
+        {
+            global::System.Text.Encoding oem = OemEncoding();
+            lpszDst.Length = 0;
+            lpszDst.Append(oem == null ? lpszSrc : oem.GetString(global::System.Array.ConvertAll((lpszSrc ?? "").ToCharArray(), c => (byte)c)));
+            return (LongBool)1;
+        }
+        private static global::System.Text.Encoding OemEncoding()
+        {
+            try { return global::System.Text.Encoding.GetEncoding(437, global::System.Text.EncoderFallback.ReplacementFallback, global::System.Text.DecoderFallback.ReplacementFallback); }
+            catch (global::System.Exception) { return null; }
+        }
+        /// <summary>The desktop window: no window of this process, 0 here.</summary>
+        public static global::System.IntPtr GetDesktopWindow() { return global::System.IntPtr.Zero; }
 
         /// <summary>Screen sizes from this display; frame and icon sizes are the usual ones; other metrics 0.</summary>
         public static int GetSystemMetrics(int nIndex)
@@ -1807,8 +1955,32 @@ namespace Borland.Vcl.Windows
         // Windows and painting: plain; there is no Win32 window manager here, so windows report as
         // absent and a screen DC answers this display's depth (drawing on DCs is the GDI above).
         public static uint CreateDC(string lpszDriver, global::System.IntPtr lpszDevice, global::System.IntPtr lpszOutput, global::System.IntPtr lpInitData) { return 1; }
-        public static LongBool GetTextMetrics(uint hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
-        public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { lptm = default(tagTEXTMETRIC); return (LongBool)0; }
+        /// <summary>The metrics of the DC's font as this machine's font engine measures it (heights from the family's cell ascent and descent, widths measured).</summary>
+        public static LongBool GetTextMetrics(uint hdc, out tagTEXTMETRIC lptm)
+        {
+            lptm = default(tagTEXTMETRIC);
+            global::System.Drawing.Font f = GdiDCFont(GdiGet<GdiDC>(hdc));
+            global::System.Drawing.FontFamily fam = f.FontFamily;
+            float lineSpacing = fam.GetLineSpacing(f.Style);
+            lptm.tmAscent = (int)global::System.Math.Ceiling(f.Height * fam.GetCellAscent(f.Style) / lineSpacing);
+            lptm.tmDescent = (int)global::System.Math.Ceiling(f.Height * fam.GetCellDescent(f.Style) / lineSpacing);
+            lptm.tmHeight = lptm.tmAscent + lptm.tmDescent;
+            lptm.tmInternalLeading = global::System.Math.Max(0, lptm.tmHeight - (int)global::System.Math.Round(f.Height * fam.GetEmHeight(f.Style) / lineSpacing));
+            using (global::System.Drawing.Bitmap mb = new global::System.Drawing.Bitmap(1, 1))
+            using (global::System.Drawing.Graphics mg = global::System.Drawing.Graphics.FromImage(mb))
+            {
+                const string letters = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ";
+                lptm.tmAveCharWidth = (int)global::System.Math.Round(mg.MeasureString(letters, f, global::System.Drawing.PointF.Empty, global::System.Drawing.StringFormat.GenericTypographic).Width / letters.Length);
+                lptm.tmMaxCharWidth = (int)global::System.Math.Ceiling(mg.MeasureString("W", f, global::System.Drawing.PointF.Empty, global::System.Drawing.StringFormat.GenericTypographic).Width);
+            }
+            lptm.tmWeight = f.Bold ? 700 : 400;
+            lptm.tmItalic = (byte)(f.Italic ? 1 : 0);
+            lptm.tmUnderlined = (byte)(f.Underline ? 1 : 0);
+            lptm.tmStruckOut = (byte)(f.Strikeout ? 1 : 0);
+            lptm.tmFirstChar = ' '; lptm.tmLastChar = '\uFFFF'; lptm.tmDefaultChar = '?'; lptm.tmBreakChar = ' ';
+            return (LongBool)1;
+        }
+        public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { return GetTextMetrics((uint)hdc.ToInt64(), out lptm); }
         public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
         public static LongBool InvalidateRect(uint hWnd, global::System.IntPtr lpRect, LongBool bErase) { return (LongBool)0; }
@@ -1828,16 +2000,23 @@ namespace Borland.Vcl.Windows
         public static LongBool AttachThreadInput(uint idAttach, uint idAttachTo, LongBool fAttach) { return (LongBool)0; }
         public static LongBool GetWindowRect(global::System.IntPtr hWnd, out global::Borland.Vcl.Types.TRect lpRect) { return GetWindowRect((uint)hWnd.ToInt64(), out lpRect); }
         public static LongBool SetWindowPos(uint hWnd, uint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags) { return (LongBool)0; }
+        public static LongBool SetWindowPos(global::System.IntPtr hWnd, uint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags) { return SetWindowPos((uint)hWnd.ToInt64(), hWndInsertAfter, X, Y, cx, cy, uFlags); }
+        /// <summary>A window's shape is not kept: the window stays its rectangle.</summary>
+        public static int SetWindowRgn(global::System.IntPtr hWnd, uint hRgn, bool bRedraw) { return 1; }
         public static int GetWindowLong(uint hWnd, int nIndex) { return 0; }
         public static int GetWindowLong(global::System.IntPtr hWnd, int nIndex) { return 0; }
         public static int SetWindowLong(uint hWnd, int nIndex, int dwNewLong) { return 0; }
         public static int SetWindowLong(global::System.IntPtr hWnd, int nIndex, int dwNewLong) { return 0; }
         public static global::System.IntPtr SetParent(global::System.IntPtr hWndChild, global::System.IntPtr hWndNewParent) { return global::System.IntPtr.Zero; }
         public const int WS_CHILD = 0x40000000;
+        public const int WS_POPUP = unchecked((int)0x80000000), WS_DISABLED = 0x08000000;
+        public const int CS_DROPSHADOW = 0x00020000;
         public static global::System.IntPtr DefWindowProc(int hWnd, uint Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return global::System.IntPtr.Zero; }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, int lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam)).ToInt64(); }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, global::System.IntPtr lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), lParam).ToInt64(); }
         public static int SendMessage(global::System.IntPtr hWnd, uint Msg, int wParam, int lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
+        public static int SendMessage(global::System.IntPtr hWnd, int Msg, int wParam, int lParam) { return SendMessage((uint)hWnd.ToInt64(), unchecked((uint)Msg), wParam, lParam); }
+        public static global::System.IntPtr SendMessage(global::System.IntPtr hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
         /// <summary>The mouse pointer is the host's: it is not moved or confined here.</summary>
         public static LongBool SetCursorPos(int X, int Y) { return (LongBool)1; }
         private static uint FCursor;
