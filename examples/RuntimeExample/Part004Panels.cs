@@ -62,5 +62,80 @@ namespace RuntimeExample
                 control.Perform(0x0201, 0, (5 << 16) | 5);
             }
         }
+
+        /// <summary>Part 004 containers: a group box on a form holding a child aligned below its caption, then the caption moved to the bottom.</summary>
+        public static void PanelsGroupBox()
+        {
+            var form = new Borland.Vcl.Forms.TForm(null);
+            var box = new ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox(form) { Parent = form, Caption = "Options" };
+            var top = new TWinControl(form) { Parent = box, Align = TAlign.alTop, Height = 20 };
+            box.HandleNeeded();
+            box.SetBounds(0, 0, 200, 120);
+            Console.WriteLine("child aligned to the top at y=" + top.Top + ", " + top.Width + " wide, in a " + box.Width + "x" + box.Height + " group box");
+            box.Alignment = ZALNETOR.Vcl.ZALNETORCustomGroupBox.TLMDGroupCaptionAlign.gcaBottomLeft;
+            Console.WriteLine("caption at the bottom: child now at y=" + top.Top);
+        }
+
+        /// <summary>Part 004 containers: a scroll box scrolled down line by line and to its end by WM_VSCROLL.</summary>
+        public static void PanelsScrollBox()
+        {
+            var form = new Borland.Vcl.Forms.TForm(null);
+            var box = new ZALNETOR.Vcl.ZALNETORScrollBox.TLMDScrollBox(form) { Parent = form };
+            box.SetBounds(0, 0, 100, 100);
+            var child = new TWinControl(form) { Parent = box };
+            child.SetBounds(0, 280, 50, 20);
+            box.HandleNeeded();
+            box.set_OnScroll(s => Console.WriteLine("OnScroll: position " + box.VertScrollBar.Position + ", child at y=" + child.Top));
+            box.Perform(Borland.Vcl.Messages.Unit.WM_VSCROLL, 1, 0);
+            box.Perform(Borland.Vcl.Messages.Unit.WM_VSCROLL, 7, 0);
+        }
+
+        /// <summary>Part 004 containers: a splitter panel with two panes; its bar dragged 40 pixels to the right by mouse messages.</summary>
+        public static void PanelsSplitter()
+        {
+            var form = new Borland.Vcl.Forms.TForm(null);
+            var splitter = new ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel(form) { Parent = form };
+            splitter.SetBounds(0, 0, 300, 100);
+            splitter.HandleNeeded();
+            var left = new ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane(form) { ParentControl = splitter };
+            var right = new ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane(form) { ParentControl = splitter };
+            splitter.Realign();
+            splitter.OnSplitChange += (s, bar) => Console.WriteLine("OnSplitChange: bar " + bar + " now at " + splitter.Bars[bar].Position);
+            Console.WriteLine("panes " + left.Width + " and " + right.Width + " wide");
+            var r = splitter[0];
+            int x = (r.Left + r.Right) / 2, y = (r.Top + r.Bottom) / 2;
+            splitter.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, 1, (y << 16) | x);
+            splitter.Perform(Borland.Vcl.Messages.Unit.WM_MOUSEMOVE, 1, (y << 16) | (x + 40));
+            splitter.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONUP, 0, (y << 16) | (x + 40));
+            Console.WriteLine("panes " + left.Width + " and " + right.Width + " wide");
+        }
+
+        /// <summary>Part 004 containers: a form display showing one form and then another.</summary>
+        public static void PanelsFormDisplay()
+        {
+            var owner = new Borland.Vcl.Forms.TForm(null);
+            var display = new ZALNETOR.Vcl.ZALNETORFormDisplay.TLMDFormDisplay(owner) { Parent = owner };
+            display.SetBounds(0, 0, 300, 200);
+            display.HandleNeeded();
+            display.OnChange += s => Console.WriteLine("OnChange: showing " + display.ActiveForm.Caption);
+            display.AddForm(new Borland.Vcl.Forms.TForm(null) { Caption = "First" }, true);
+            display.AddForm(new Borland.Vcl.Forms.TForm(null) { Caption = "Second" }, false);
+            display.ActiveFormIndex = 1;
+        }
+
+        /// <summary>Part 004 containers: a form tab control with two forms; a click on the second tab shows its form.</summary>
+        public static void PanelsFormTabControl()
+        {
+            var owner = new Borland.Vcl.Forms.TForm(null);
+            var tabs = new ZALNETOR.Vcl.ZALNETORFormTabControl.TLMDFormTabControl(owner) { Parent = owner };
+            tabs.SetBounds(0, 0, 300, 200);
+            tabs.HandleNeeded();
+            tabs.AddForm(new Borland.Vcl.Forms.TForm(null) { Caption = "First" }, true);
+            tabs.AddForm(new Borland.Vcl.Forms.TForm(null) { Caption = "Second" }, false);
+            tabs.set_OnChange(s => Console.WriteLine("OnChange: tab " + tabs.TabIndex + " shows " + tabs.ActiveForm.Caption));
+            var r = tabs.TabRect(1);
+            Console.WriteLine("tabs: " + tabs.Tabs.CommaText + "; clicking the second");
+            tabs.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, 1, ((r.Top + 5) << 16) | (r.Left + 5));
+        }
     }
 }
