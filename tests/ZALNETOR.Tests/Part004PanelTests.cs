@@ -152,5 +152,24 @@ namespace ZALNETOR.Tests
             Assert.Same(second, tabs.ActiveForm);
             Assert.Equal(1, tabs.TabIndex);
         }
+
+        [Fact]
+        public void StatusBarReportsTheClickedPanelOnlyWhenLaidOut()
+        {
+            var form = new TForm(null);
+            var bar = new TLMDStatusBar(form) { Parent = form };
+            bar.Panels.Add().Size = 50;
+            bar.Panels.Add().Size = 80;
+            bar.Panels[1].Text = "Line 1";
+            int clicked = -1;
+            bar.OnPanelClick = (s, nr) => clicked = nr;
+            bar.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, 1, (5 << 16) | 60);
+            Assert.Equal(-1, clicked);                  // OldStyle: the panels are not laid out
+
+            bar.OldStyle = false;
+            bar.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, 1, (5 << 16) | 60);
+            Assert.Equal(1, clicked);
+            Assert.Equal("Line 1", bar.Panels[clicked].Text);
+        }
     }
 }
