@@ -1843,6 +1843,7 @@ namespace Borland.Vcl.Classes
         public static void RegisterClass(global::System.Type AClass) { RegisterClass(global::Borland.Delphi.System.TClass.Of(AClass)); }
         public static void RegisterClasses(params global::Borland.Delphi.System.TClass[] AClasses) { if (AClasses != null) foreach (global::Borland.Delphi.System.TClass c in AClasses) RegisterClass(c); }
         public static void UnRegisterClass(global::Borland.Delphi.System.TClass AClass) { if (AClass != null) lock (FClasses) FClasses.Remove(AClass.InstanceType.Name); }
+        public static void UnRegisterClass(global::System.RuntimeTypeHandle AClass) { UnRegisterClass(global::Borland.Delphi.System.TClass.Of(global::System.Type.GetTypeFromHandle(AClass))); }
         /// <summary>The registered class of that name, or null.</summary>
         public static global::Borland.Delphi.System.TClass GetClass(string AClassName)
         {
@@ -1937,4 +1938,18 @@ namespace Borland.Vcl.Classes
 {
     /// <summary>A resource looked up by name is not there.</summary>
     public partial class EResNotFound : global::System.Exception { public EResNotFound() { } public EResNotFound(string Msg) : base(Msg) { } }
+}
+
+// Members the extended image list editor uses (part 003): actions run their handlers.
+namespace Borland.Vcl.Classes
+{
+    public partial class TBasicAction
+    {
+        public TNotifyEvent OnExecute { get; set; }
+        public TNotifyEvent OnUpdate { get; set; }
+        /// <summary>Runs OnExecute; false where the action has none.</summary>
+        public virtual bool Execute() { if (OnExecute == null) return false; OnExecute(this); return true; }
+        /// <summary>Runs OnUpdate (where the action sets its state); false where the action has none.</summary>
+        public virtual bool Update() { if (OnUpdate == null) return false; OnUpdate(this); return true; }
+    }
 }

@@ -166,6 +166,7 @@ namespace Borland.Vcl.Forms
     {
         public TForm(global::System.ComponentModel.Component AOwner, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy) : base(AOwner, Dummy) { }
         public TForm(global::System.ComponentModel.Component AOwner, int Dummy, __n5282dcb73b7e25acd120ba7d CreateOption) : base(AOwner, Dummy) { }
+        public TForm(global::System.ComponentModel.Component AOwner, int Dummy, TCustomForm.__n0be0df517a220723ab663310 a) : base(AOwner, Dummy, a) { }
     }
 
     /// <summary>The application object: its main form, title and exe name; ProcessMessages has no queue to empty here.</summary>
@@ -410,5 +411,24 @@ namespace Borland.Vcl.Forms
         public int WorkAreaTop { get { return global::System.Windows.Forms.SystemInformation.WorkingArea.Top; } }
         public int WorkAreaWidth { get { return global::System.Windows.Forms.SystemInformation.WorkingArea.Width; } }
         public int WorkAreaHeight { get { return global::System.Windows.Forms.SystemInformation.WorkingArea.Height; } }
+    }
+}
+
+// Members the list editor dialogs use (part 003).
+namespace Borland.Vcl.Forms
+{
+    public partial class TCustomForm
+    {
+        private global::Borland.Vcl.Graphics.TCanvas FCanvas;
+        /// <summary>The form's canvas.</summary>
+        public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
+    }
+}
+namespace Borland.Vcl.Forms
+{
+    public partial class TApplication
+    {
+        /// <summary>Hides the hint window if one is shown (no hint window is shown here).</summary>
+        public void HideHint() { }
     }
 }

@@ -340,6 +340,14 @@ namespace Borland.Vcl.Windows
             lock (FWindows) { TStandInWindow w; return FWindows.TryGetValue(hWnd, out w) ? w : null; }
         }
 
+        /// <summary>The window's client area (its size, from 0,0); an empty rect and false where there is no such window.</summary>
+        public static global::Borland.Delphi.System.LongBool GetClientRect(uint hWnd, out global::Borland.Vcl.Types.TRect lpRect)
+        {
+            TStandInWindow w = WindowOf(hWnd);
+            lpRect = w != null ? new global::Borland.Vcl.Types.TRect(0, 0, w.Bounds.Right - w.Bounds.Left, w.Bounds.Bottom - w.Bounds.Top) : default(global::Borland.Vcl.Types.TRect);
+            return w != null;
+        }
+
         public static global::Borland.Delphi.System.LongBool GetWindowRect(uint hWnd, out global::Borland.Vcl.Types.TRect lpRect)
         {
             TStandInWindow w = WindowOf(hWnd);
@@ -465,7 +473,7 @@ namespace Borland.Vcl.Windows
         // into its TBitmap, a memory DC into the bitmap selected into it), with System.Drawing; a DC
         // of no bitmap draws nowhere. Colors are COLORREFs (0x00BBGGRR); system colors are this
         // machine's, as System.Drawing reports them.
-        internal sealed class GdiBrush { public int Color; }
+        internal sealed class GdiBrush { public int Color; public SD.Bitmap Pattern; }
         internal sealed class GdiPen { public int Color; public int Width; }
         internal sealed class GdiFont { public SD.Font Font; public byte Quality; }
         internal sealed class GdiBitmap { public global::Borland.Vcl.Graphics.TBitmap Owner; public SD.Bitmap Pixels; }
@@ -525,6 +533,8 @@ namespace Borland.Vcl.Windows
             return h;
         }
         public static uint GdiNewDC(global::Borland.Vcl.Graphics.TCanvas Canvas) { return GdiAdd(new GdiDC { Canvas = Canvas }); }
+        /// <summary>The pixels a device context draws on, seen from a canvas other than its own (null when it draws on none).</summary>
+        public static SD.Bitmap GdiDCSurface(uint DC, global::Borland.Vcl.Graphics.TCanvas Asker) { GdiDC d = GdiGet<GdiDC>(DC); return d == null || d.Canvas == Asker ? null : d.Pixels; }
 
         public static uint GdiNewBitmap(global::Borland.Vcl.Graphics.TBitmap Bitmap)
         {
@@ -704,6 +714,7 @@ namespace Borland.Vcl.Windows
                             if (monoToColor) S = (S & 0xFF) >= 0x80 ? dd.BkColor : dd.TextColor;
                         }
                         int D = GdiColorRef(dst.GetPixel(dx, dy));
+                        if (pb != null && pb.Pattern != null) P = GdiColorRef(pb.Pattern.GetPixel(dx % pb.Pattern.Width, dy % pb.Pattern.Height));
                         dst.SetPixel(dx, dy, GdiColor(Rop == SRCCOPY ? S : Rop3(Rop, P, S, D)));
                     }
             }
@@ -1388,7 +1399,8 @@ namespace Borland.Vcl.Windows
         {
             GdiBitmap b = GdiGet<GdiBitmap>(Bitmap);
             int c = b == null || b.Pixels == null ? 0 : GdiColorRef(b.Pixels.GetPixel(0, 0));
-            return GdiAdd(new GdiBrush { Color = c });
+            // The brush keeps a copy of the bitmap, repeated from the DC's origin by the blits.
+            return GdiAdd(new GdiBrush { Color = c, Pattern = b == null || b.Pixels == null ? null : (SD.Bitmap)b.Pixels.Clone() });
         }
 
         internal sealed class GdiPalette { public uint[] Entries; }
@@ -2106,5 +2118,15 @@ namespace Borland.Vcl.Windows
         public const int CBN_SELCHANGE = 1;
         public const int BM_CLICK = 0x00F5;
         public static uint GetSystemDirectoryW(global::System.Text.StringBuilder lpBuffer, uint uSize) { return GetSystemDirectory(lpBuffer, uSize); }
+    }
+}
+
+// Constants the list editor dialogs use (part 003).
+namespace Borland.Vcl.Windows
+{
+    public static partial class Unit
+    {
+        public const int MB_YESNO = 4;
+        public const int IDYES = 6;
     }
 }
