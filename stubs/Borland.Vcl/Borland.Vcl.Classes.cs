@@ -4,7 +4,11 @@ namespace Borland.Vcl.Classes
     public enum DataModuleCreateOptions {  }
     public partial class EInvalidOperation : global::System.Exception { public EInvalidOperation() { } public EInvalidOperation(string Msg) : base(Msg) { } }
     public partial class EComponentError : global::System.Exception { public EComponentError() { } public EComponentError(string Msg) : base(Msg) { } }
-    public partial interface IDesignerNotify { }
+    public partial interface IDesignerNotify
+    {
+        /// <summary>Tells the designer that the designed form changed.</summary>
+        void Modified();
+    }
     public partial interface IPersistent { }
     public enum TAlignment { taLeftJustify, taRightJustify, taCenter }
     /// <summary>The root of the stand-in's own components: TComponent is Component, and TComponent's and

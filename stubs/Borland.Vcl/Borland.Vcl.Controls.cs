@@ -15,7 +15,16 @@ namespace Borland.Vcl.Controls
         public override string ToString() { return Value.ToString(); }
     }
     public partial class TCMCancelMode : global::Borland.Vcl.Messages.TWMNoParams { public TCMCancelMode(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
-    public partial class TCMDockNotification : global::Borland.Vcl.Messages.TWMNoParams { public TCMDockNotification(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
+    /// <summary>A message a docked control passes on to its dock site: which message, with its parameters.</summary>
+    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
+    public partial struct TDockNotifyRec { public int ClientMsg; public int MsgWParam; public int MsgLParam; }
+    /// <summary>CM_DOCKNOTIFICATION: the docked client (a GCHandle in WParam) and the message it got (a TDockNotifyRec that LParam points at).</summary>
+    public partial class TCMDockNotification : global::Borland.Vcl.Messages.TWMNoParams
+    {
+        public TCMDockNotification(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { }
+        public TControl Client { get { return OriginalMessage.WParam == global::System.IntPtr.Zero ? null : global::System.Runtime.InteropServices.GCHandle.FromIntPtr(OriginalMessage.WParam).Target as TControl; } }
+        public TDockNotifyRec NotifyRec { get { return OriginalMessage.LParam == global::System.IntPtr.Zero ? default(TDockNotifyRec) : (TDockNotifyRec)global::System.Runtime.InteropServices.Marshal.PtrToStructure(OriginalMessage.LParam, typeof(TDockNotifyRec)); } }
+    }
     public partial class TCMHintInfo : global::Borland.Vcl.Messages.TWMNoParams
     {
         public TCMHintInfo(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { }
@@ -105,7 +114,14 @@ namespace Borland.Vcl.Controls
     public delegate void TDockDropEvent(object Sender, TDragDockObject Source, int X, int Y);
     public enum TDockOrientation { doNoOrient, doHorizontal, doVertical }
     public delegate void TDockOverEvent(object Sender, TDragDockObject Source, int X, int Y, TDragState State, ref bool Accept);
-    public partial class TDragDockObject : TDragObject { }
+    /// <summary>A control being dragged to a dock site: the control and the rectangle it would take.</summary>
+    public partial class TDragDockObject : TDragObject
+    {
+        public TDragDockObject() { }
+        public TDragDockObject(TControl AControl) { Control = AControl; }
+        public TControl Control { get; set; }
+        public global::Borland.Vcl.Types.TRect DockRect { get; set; }
+    }
     public delegate void TDragDropEvent(object Sender, object Source, int X, int Y);
     public enum TDragKind { dkDrag, dkDock }
     public enum TDragMode { dmManual, dmAutomatic }
@@ -348,6 +364,22 @@ namespace Borland.Vcl.Controls
         public bool stored_Anchors() { return true; }
         public bool stored_BiDiMode() { return true; }
         private static TControl FCaptureControl;
+        /// <summary>How the control is docked in its site.</summary>
+        public TDockOrientation DockOrientation { get; set; }
+        /// <summary>Starts dragging the control (plain here: no drag image or mouse tracking; the drag ends at once).</summary>
+        public void BeginDrag(bool Immediate, int Threshold) { }
+        /// <summary>The dock site the control is docked in (nil when floating or placed by hand).</summary>
+        public TWinControl HostDockSite { get; set; }
+        /// <summary>Docks the control in NewDockSite (nil: undocks it): the old site lets it go (UndockClient, DoRemoveDockClient), the new one takes it (DoAddDockClient).</summary>
+        public void Dock(TWinControl NewDockSite, global::Borland.Vcl.Types.TRect ARect)
+        {
+            TWinControl old = HostDockSite;
+            if (old == NewDockSite) return;
+            if (old != null && !old.UndockClient(NewDockSite, this)) return;
+            HostDockSite = NewDockSite;
+            if (old != null) old.DoRemoveDockClient(this);
+            if (NewDockSite != null) NewDockSite.DoAddDockClient(this, ARect);
+        }
         /// <summary>Whether this control has the mouse capture (at most one control has it).</summary>
         public bool MouseCapture { get { return FCaptureControl == this; } set { if (value) FCaptureControl = this; else if (FCaptureControl == this) FCaptureControl = null; } }
 
@@ -735,6 +767,22 @@ namespace Borland.Vcl.Controls
             }
             return null;
         }
+        // Docking: a dock site takes a client (DockClient, DoAddDockClient), lets it go (UndockClient, DoRemoveDockClient)
+        // and says where a dragged control may land (DockOver, GetSiteInfo), as the VCL's dynamic methods do.
+        protected internal virtual bool UndockClient(TControl NewTarget, TControl Client) { return true; }
+        protected internal virtual int DockClient(TDragDockObject DockSource, global::Borland.Vcl.Types.TPoint MousePos)
+        {
+            DockSource.Control.Dock(this, DockSource.DockRect);
+            return 0;
+        }
+        protected internal virtual void DockOver(TDragDockObject Source, int X, int Y, TDragState State, ref bool Accept) { DoDockOver(Source, X, Y, State, ref Accept); }
+        protected internal void DoDockOver(TDragDockObject Source, int X, int Y, TDragState State, ref bool Accept) { if (OnDockOver != null) OnDockOver(this, Source, X, Y, State, ref Accept); }
+        protected internal virtual void DoAddDockClient(TControl Client, global::Borland.Vcl.Types.TRect ARect) { Client.Parent = this; }
+        protected internal virtual void DoRemoveDockClient(TControl Client) { }
+        protected internal virtual void GetSiteInfo(TControl Client, ref global::Borland.Vcl.Types.TRect InfluenceRect, global::Borland.Vcl.Types.TPoint MousePos, ref bool CanDock)
+        {
+            if (OnGetSiteInfo != null) OnGetSiteInfo(this, Client, ref InfluenceRect, MousePos, ref CanDock);
+        }
         /// <summary>Moves the children by DeltaX, DeltaY (the window's contents scroll).</summary>
         public void ScrollBy(int DeltaX, int DeltaY)
         {
@@ -765,7 +813,13 @@ namespace Borland.Vcl.Controls
             try { global::Borland.Vcl.Types.TRect r = ClientRect; AdjustClientRect(ref r); AlignControls(null, ref r); }
             finally { FAlignNeeded = false; EnableAlign(); }
         }
-        protected internal virtual void AdjustClientRect(ref global::Borland.Vcl.Types.TRect Rect) { }
+        private TBorderWidth FBorderWidth;
+        /// <summary>The inner border; the client area for aligned children is inset by it (as in the VCL).</summary>
+        public TBorderWidth BorderWidth { get { return FBorderWidth; } set { if (FBorderWidth != value) { FBorderWidth = value; Realign(); } } }
+        protected internal virtual void AdjustClientRect(ref global::Borland.Vcl.Types.TRect Rect)
+        {
+            Rect.Left += FBorderWidth; Rect.Top += FBorderWidth; Rect.Right -= FBorderWidth; Rect.Bottom -= FBorderWidth;
+        }
         protected internal virtual void AlignControls(TControl AControl, ref global::Borland.Vcl.Types.TRect Rect)
         {
             foreach (TAlign a in new TAlign[] { TAlign.alTop, TAlign.alBottom, TAlign.alLeft, TAlign.alRight, TAlign.alClient })

@@ -1,6 +1,8 @@
 // Stand-in for Borland's unit Borland.Vcl.Forms (VCL for .NET): a plain stand-in for the host (windows, painting), joined so the project's code runs.
 namespace Borland.Vcl.Forms
 {
+    /// <summary>The designer of a form, as the form sees it.</summary>
+    public partial interface IDesignerHook : global::Borland.Vcl.Classes.IDesignerNotify { }
     public enum FormCreateOptions {  }
     public delegate void TActionEvent(Borland.Vcl.Classes.TBasicAction Action, ref bool Handled);
     [global::System.Flags] public enum TBorderIcons { biSystemMenu = 0x1, biMinimize = 0x2, biMaximize = 0x4, biHelp = 0x8 }
@@ -372,6 +374,8 @@ namespace Borland.Vcl.Forms
     {
         /// <summary>Whether the form is used as a control inside another window (set through RTTI by form hosts).</summary>
         protected internal bool IsControl { get; set; }
+        /// <summary>The form designer that designs the form (nil at run time).</summary>
+        public IDesignerHook Designer { get; set; }
         /// <summary>The monitor the form is on: the one holding its centre, else the primary.</summary>
         public TMonitor Monitor
         {

@@ -1530,7 +1530,7 @@ namespace Borland.Vcl.Windows
         public const int WS_BORDER = 0x00800000, WS_EX_CLIENTEDGE = 0x00000200;
         public const int WS_EX_TOOLWINDOW = 0x00000080;
         public const int SWP_NOACTIVATE = 0x10, SWP_SHOWWINDOW = 0x40;
-        public const int VK_RETURN = 0x0D, VK_ESCAPE = 0x1B, VK_UP = 0x26, VK_DOWN = 0x28;
+        public const int VK_BACK = 0x08, VK_RETURN = 0x0D, VK_ESCAPE = 0x1B, VK_END = 0x23, VK_HOME = 0x24, VK_LEFT = 0x25, VK_UP = 0x26, VK_RIGHT = 0x27, VK_DOWN = 0x28, VK_DELETE = 0x2E;
 
         // The system caret (plain): one per thread in Win32, here one for the process, keeping its owner window,
         // size, position, show count and blink time.

@@ -10,6 +10,7 @@ using ZALNETOR.Vcl.ZALNETORSimplePanel;
 using ZALNETOR.Vcl.ZALNETORStatusBar;
 using ZALNETOR.Vcl.ZALNETORSplt;
 using ZALNETOR.Vcl.ZALNETORFormTabControl;
+using ZALNETOR.Vcl.ZALNETORPageControl;
 
 namespace ZALNETOR.Tests
 {
@@ -170,6 +171,55 @@ namespace ZALNETOR.Tests
             bar.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, 1, (5 << 16) | 60);
             Assert.Equal(1, clicked);
             Assert.Equal("Line 1", bar.Panels[clicked].Text);
+        }
+
+        [Fact]
+        public void PageControlAddsPagesAndSwitchesByTabClickUnlessVetoed()
+        {
+            var form = new TForm(null) { Visible = true };
+            var pages = new TLMDPageControl(form) { Parent = form };
+            pages.SetBounds(0, 0, 300, 200);
+            pages.HandleNeeded();
+            var first = new TLMDTabSheet(form) { PageControl = pages, Caption = "First" };
+            var second = new TLMDTabSheet(form) { PageControl = pages, Caption = "Second" };
+            Assert.Equal(2, pages.PageCount);
+            pages.ActivePage = first;
+            int changes = 0;
+            pages.OnChange += s => changes++;
+            pages.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, 0, 0);
+
+            var tab = pages.TabRect(1);
+            pages.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, 1, ((tab.Top + 3) << 16) | (tab.Left + 3));
+            Assert.Same(second, pages.ActivePage);
+            Assert.Equal(1, pages.ActivePageIndex);
+            Assert.Equal(1, changes);
+            Assert.True(second.Visible && !first.Visible);
+
+            pages.OnChanging += (object s, ref bool allow) => allow = false;
+            tab = pages.TabRect(0);
+            pages.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, 1, ((tab.Top + 3) << 16) | (tab.Left + 3));
+            Assert.Same(second, pages.ActivePage);
+            Assert.Equal(1, changes);
+        }
+
+        [Fact]
+        public void TabControlSelectsTheClickedTab()
+        {
+            var form = new TForm(null) { Visible = true };
+            var tabs = new TLMDTabControl(form) { Parent = form };
+            tabs.SetBounds(0, 0, 300, 100);
+            tabs.HandleNeeded();
+            tabs.Tabs.Add("One");
+            tabs.Tabs.Add("Two");
+            tabs.Tabs.Add("Three");
+            int changes = 0;
+            tabs.OnChange += s => changes++;
+            tabs.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, 0, 0);
+            var tab = tabs.TabRect(2);
+            tabs.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, 1, ((tab.Top + 3) << 16) | (tab.Left + 3));
+            Assert.Equal(2, tabs.TabIndex);
+            Assert.Equal(1, changes);
+            Assert.Equal(2, tabs.IndexOfTabAt(tab.Left + 3, tab.Top + 3));
         }
     }
 }

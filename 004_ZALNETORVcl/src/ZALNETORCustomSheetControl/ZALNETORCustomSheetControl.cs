@@ -175,10 +175,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSheetControl
 				// outside the client area. For a 100x50 client area the drawn rect is
 				// (-4,-4)-(104,54). The same inflation is used in DrawThemedBackground.
 				Borland.Vcl.Windows.Unit.InflateRect( ref R, 4, 4 );
-				ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground( ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ TLMDThemedItem.tiTabPage ], Message.DC, 9, 0, R, IntPtr.Zero );
+				ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground( ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ TLMDThemedItem.tiTab ], (uint)Message.DC, 9, 0, R, IntPtr.Zero );
 				// A result of 1 reports that the background is erased, so the default erase does
 				// not paint over the themed one.
-				Message.Result = 1;
+				Message.Result = (IntPtr)1;
 			}
 			else
 			{
@@ -196,7 +196,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSheetControl
 			base.CreateParams( ref Params );
 			// Child pages are clipped from this control's painting. Clearing the horizontal and
 			// vertical redraw class styles stops a full repaint on every resize.
-			Params.Style = Params.Style|WS_CLIPCHILDREN;
+			Params.Style = Params.Style|(int)WS_CLIPCHILDREN;
 			Params.WindowClass.style = Params.WindowClass.style& ~( CS_HREDRAW|CS_VREDRAW );
 		}
 		
@@ -1265,7 +1265,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSheetControl
 		{
 			TRect R = Self.ClientRect;
 			Borland.Vcl.Windows.Unit.InflateRect( ref R, 4, 4 );
-			ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground( ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ TLMDThemedItem.tiTabPage ], Self.Canvas.Handle, 9, 0, R, IntPtr.Zero );
+			ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground( ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ TLMDThemedItem.tiTab ], Self.Canvas.Handle, 9, 0, R, IntPtr.Zero );
 		}
 	}
 	

@@ -34,7 +34,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
 
         internal TLMDTabSheet GetPage(int /*Integer*/ Index)
         {
-            return ((this[Index] as TLMDTabSheet)); /* Implicit 'as' cast. */
+            return ((base[Index] as TLMDTabSheet)); /* Implicit 'as' cast. */
         }
 
         internal TLMDTabSheet GetActivePage()
@@ -141,7 +141,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
 
         protected internal override void SetTabIndex([In] int /*Integer*/ Value)
         {
-            PageIndex = Value;
+            set_PageIndex(Value);
         }
 
         /// <summary>

@@ -131,11 +131,11 @@ public class TLMDTabSheet : TLMDCustomSheet
 	{
 		get
 		{
-			return base.ImageList;
+			return base.get_ImageList();
 		}
 		set
 		{
-			base.ImageList = value;
+			base.set_ImageList(value);
 		}
 	} // ImageList
 

@@ -20,11 +20,11 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
 		/// </summary>
 		public void Free() => Borland.Delphi.System.TObjectHelper.Free(this);
 	  [return: Borland.Delphi.System.TAliasType(typeof(Borland.Delphi.System.TClass))]
-		public Borland.Delphi.System.ClassRef ClassType() => Borland.Delphi.System.TObjectHelper.ClassType(this);
+		public Borland.Delphi.System.TClass ClassType() => Borland.Delphi.System.TObjectHelper.ClassType(this);
 	  public static string ClassName(ObjectRef Self) => Borland.Delphi.System.TObjectHelper.ClassName(Self);
 	  public static bool ClassNameIs(ObjectRef Self, [System.Runtime.InteropServices.In] string Name) => Borland.Delphi.System.TObjectHelper.ClassNameIs(Self, Name);
 	  [return: Borland.Delphi.System.TAliasType(typeof(Borland.Delphi.System.TClass))]
-		public static Borland.Delphi.System.ClassRef ClassParent(ObjectRef Self) => Borland.Delphi.System.TObjectHelper.ClassParent(Self);
+		public static Borland.Delphi.System.TClass ClassParent(ObjectRef Self) => Borland.Delphi.System.TObjectHelper.ClassParent(Self);
 	  public static System.Type ClassInfo(ObjectRef Self) => Borland.Delphi.System.TObjectHelper.ClassInfo(Self);
 	  public static bool InheritsFrom(ObjectRef Self, Borland.Delphi.System.ClassRef AClass) => Borland.Delphi.System.TObjectHelper.InheritsFrom(Self, AClass);
 	  public static System.Reflection.MemberInfo MethodAddress(ObjectRef Self, [System.Runtime.InteropServices.In] string AName) => Borland.Delphi.System.TObjectHelper.MethodAddress(Self, AName);

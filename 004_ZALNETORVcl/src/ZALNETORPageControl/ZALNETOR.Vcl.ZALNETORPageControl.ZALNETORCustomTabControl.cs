@@ -557,7 +557,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
         {
             if (FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpTop)
             {
-                ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.twTabControl], Canvas.Handle, iPartId, iStateId, R, clipRect);
+                ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiTab], Canvas.Handle, iPartId, iStateId, R, clipRect);
             }
             else
             {
@@ -585,7 +585,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                         clipRect = R;
                     }
                     tmpBmp.PixelFormat = Borland.Vcl.Graphics.TPixelFormat.pf32bit;
-                    ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.twTabControl], tmpBmp.Canvas.Handle, iPartId, iStateId, rc, System.IntPtr.Zero);
+                    ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiTab], tmpBmp.Canvas.Handle, iPartId, iStateId, rc, System.IntPtr.Zero);
                     // rotate tab if needed
                     switch (FTabPosition)
                     {
@@ -634,19 +634,19 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                     switch (FTabPosition)
                     {
                         case Borland.Vcl.ComCtrls.TTabPosition.tpLeft:
-                            borderSides = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ZALNETORRightPart;
+                            borderSides = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ebsLeft | ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ebsTop | ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ebsBottom;
                             break;
                         case Borland.Vcl.ComCtrls.TTabPosition.tpRight:
-                            borderSides = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ZALNETORLeftPart;
+                            borderSides = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ebsRight | ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ebsTop | ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ebsBottom;
                             break;
                         case Borland.Vcl.ComCtrls.TTabPosition.tpTop:
-                            borderSides = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ZALNETORTopPart;
+                            borderSides = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ebsLeft | ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ebsRight | ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ebsTop;
                             break;
                         case Borland.Vcl.ComCtrls.TTabPosition.tpBottom:
-                            borderSides = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ZALNETORBottomPart;
+                            borderSides = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ebsLeft | ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ebsRight | ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ebsBottom;
                             break;
                         default:
-                            borderSides = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ZALNETORTopPart;
+                            borderSides = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ebsLeft | ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ebsRight | ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderSides.ebsTop;
                             break;
                     }
                     ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawButtonFrame(Canvas.Handle, r1, true, false, unchecked ((Borland.Vcl.Graphics.TColor)(-16777201)), false, borderSides);
@@ -832,7 +832,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                 }
                 aRect = TabRect(Index);
             }
-            Borland.Vcl.Windows.Unit.InvalidateRect(base.Handle, ref aRect, (Borland.Delphi.System.LongBool)false);
+            Borland.Vcl.Windows.Unit.InvalidateRect((uint)base.Handle, ref aRect, (Borland.Delphi.System.LongBool)false);
         }
 
         /// <summary>
@@ -869,7 +869,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
         /// </summary>
         internal void TimerExpired(object Sender)
         {
-            FTimer.Interval = (uint)FTimerInterval;
+            FTimer.Interval = (int)FTimerInterval;
             if (FDownButton == TLMDTabButtonKind.tbkScrollLeft || FDownButton == TLMDTabButtonKind.tbkScrollRight)
             {
                 try
@@ -904,8 +904,8 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             }
             else
             {
-                FIntImageWidth = ZALNETOR.Vcl.ZALNETORCont.Unit.LMDIMLItemWidth(ImageList, ListIndex);
-                FIntImageHeight = ZALNETOR.Vcl.ZALNETORCont.Unit.LMDIMLItemHeight(ImageList, ListIndex);
+                FIntImageWidth = ZALNETOR.Vcl.ZALNETORCont.Unit.LMDIMLItemWidth(get_ImageList(), ListIndex);
+                FIntImageHeight = ZALNETOR.Vcl.ZALNETORCont.Unit.LMDIMLItemHeight(get_ImageList(), ListIndex);
             }
         }
 
@@ -914,11 +914,11 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
         {
             if (IndexOfTabAt(((Borland.Vcl.Messages.TWMPosition)Message).XPos, ((Borland.Vcl.Messages.TWMPosition)Message).YPos) != -1 || KindOfButtonAt(((Borland.Vcl.Messages.TWMPosition)Message).XPos, ((Borland.Vcl.Messages.TWMPosition)Message).YPos) != TLMDTabButtonKind.tbkNone)
             {
-                ((Borland.Vcl.Messages.TWMNoParams)Message).Result = 1;
+                ((Borland.Vcl.Messages.TWMNoParams)Message).Result = (IntPtr)1;
             }
             else
             {
-                ((Borland.Vcl.Messages.TWMNoParams)Message).Result = 0;
+                ((Borland.Vcl.Messages.TWMNoParams)Message).Result = IntPtr.Zero;
             }
         }
 
@@ -938,7 +938,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                     if (index != TabIndex && Borland.Vcl.Forms.Unit.IsAccel(Message.CharCode, GetTabText(index)) && this.CanFocus() && GetVisible(index) && GetTabEnabled(index))
                     {
                         TabIndex = index;
-                        ((Borland.Vcl.Messages.TWMNoParams)Message).Result = 1;
+                        ((Borland.Vcl.Messages.TWMNoParams)Message).Result = (IntPtr)1;
                         break;
                     }
                 }
@@ -951,7 +951,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             object message = (object)Msg;
             this.DefaultHandler(ref message);
             Msg = message as Borland.Vcl.Messages.TWMNoParams;
-            Msg.Result = Msg.Result | 1;
+            Msg.Result = (IntPtr)((long)Msg.Result | 1);
         }
 
         [Borland.Delphi.System.MessageMethod(256)]
@@ -977,7 +977,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             base.WMKILLFOCUS(ref Msg);
             if (TabStop)
             {
-                Borland.Vcl.Windows.Unit.InvalidateRect(this.Handle, ref FTabRect, (Borland.Delphi.System.LongBool)false);
+                Borland.Vcl.Windows.Unit.InvalidateRect((uint)this.Handle, ref FTabRect, (Borland.Delphi.System.LongBool)false);
             }
         }
 
@@ -1002,7 +1002,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                         this.SetFocus();
                     }
                 }
-                Borland.Vcl.Windows.Unit.InvalidateRect(this.Handle, ref FTabRect, (Borland.Delphi.System.LongBool)false);
+                Borland.Vcl.Windows.Unit.InvalidateRect((uint)this.Handle, ref FTabRect, (Borland.Delphi.System.LongBool)false);
             }
         }
 
@@ -1083,7 +1083,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             {
                 FFirstTab = 0;
             }
-            if (object.Equals(Sender, ImageList))
+            if (object.Equals(Sender, get_ImageList()))
             {
                 UpdateIntImageValues();
             }
@@ -1115,12 +1115,12 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                 }
                 if (FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpLeft || FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpRight)
                 {
-                    FFont3D.Angle = ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle.la90;
+                    FFont3D.Angle = (ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle)90;
                 }
                 else
                 {
                     flags = (ushort)(flags | 0u | 4u);
-                    FFont3D.Angle = ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle.la0;
+                    FFont3D.Angle = (ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle)0;
                 }
                 ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextCalc(GetTabText(Index), (ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption)FFont3D, ref textRect, Canvas.Font, false, true, 0, (int)flags);
                 if (FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpLeft || FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpRight)
@@ -1246,7 +1246,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
 
         protected internal override bool IMLEmpty()
         {
-            return !(ImageList != null && ZALNETOR.Vcl.ZALNETORCont.Unit.LMDIMLCount(ImageList, ListIndex) > 0);
+            return !(get_ImageList() != null && ZALNETOR.Vcl.ZALNETORCont.Unit.LMDIMLCount(get_ImageList(), ListIndex) > 0);
         }
 
         /// <summary>
@@ -1620,11 +1620,11 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                         ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORAdjustRectExt(ref paint.ClipRect, 0, (FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpBottom ? 1 : 0) << 2, 0, (FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpTop ? 1 : 0) * -4);
                         if (Active)
                         {
-                            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawBtnFace(Canvas, false, ref paint.ClipRect, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.lusUser, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown, (ushort)4, unchecked ((Borland.Vcl.Graphics.TColor)(-16777201)));
+                            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawBtnFace(Canvas, false, ref paint.ClipRect, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsWin40, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown, (ushort)4, unchecked ((Borland.Vcl.Graphics.TColor)(-16777201)));
                         }
                         else
                         {
-                            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawBtnFace(Canvas, false, ref paint.ClipRect, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.lusUser, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp, (ushort)4, unchecked ((Borland.Vcl.Graphics.TColor)(-16777201)));
+                            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawBtnFace(Canvas, false, ref paint.ClipRect, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsWin40, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp, (ushort)4, unchecked ((Borland.Vcl.Graphics.TColor)(-16777201)));
                         }
                         break;
                     case TLMDTabStyle.tsFlatButtons:
@@ -1639,7 +1639,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                         ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORAdjustRectExt(ref paint.ClipRect, 4, (FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpBottom ? 1 : 0) << 2, -4, (FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpTop ? 1 : 0) * -4);
                         if (Active)
                         {
-                            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawBtnFace(Canvas, false, ref paint.ClipRect, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.lusUser, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown, (ushort)4, unchecked ((Borland.Vcl.Graphics.TColor)(-16777201)));
+                            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawBtnFace(Canvas, false, ref paint.ClipRect, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle.ubsWin40, ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown, (ushort)4, unchecked ((Borland.Vcl.Graphics.TColor)(-16777201)));
                         }
                         break;
                     case TLMDTabStyle.tsTabs:
@@ -1743,7 +1743,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                 paint.tabRect = paint.ClipRect;
                 ShrinkTabRect(ref paint);
                 // Draw imagelist images
-                if (IMLEmpty() || TabIndex >= ZALNETOR.Vcl.ZALNETORCont.Unit.LMDIMLCount(ImageList, ListIndex))
+                if (IMLEmpty() || TabIndex >= ZALNETOR.Vcl.ZALNETORCont.Unit.LMDIMLCount(get_ImageList(), ListIndex))
                 {
                     switch (FTabPosition)
                     {
@@ -1764,7 +1764,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                     Borland.Vcl.Graphics.TBitmap bmp = new Borland.Vcl.Graphics.TBitmap();
                     try
                     {
-                        ZALNETOR.Vcl.ZALNETORCont.Unit.LMDIMLItemBitmap(ImageList, ListIndex, TabIndex, bmp);
+                        ZALNETOR.Vcl.ZALNETORCont.Unit.LMDIMLItemBitmap(get_ImageList(), ListIndex, TabIndex, bmp);
                         bmp.Transparent = true;
                         switch (FTabPosition)
                         {
@@ -1799,7 +1799,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                 // and then rotated, so the prefix underline turns with the text.
                 if ((FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpLeft || FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpRight) && (FOptions & TLMDTabOptions.toShowAccelChar) != 0)
                 {
-                    FFont3D.Angle = ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle.la0;
+                    FFont3D.Angle = (ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle)0;
                     flags = (ushort)(flags | 0u | 4u);
                     FFont3D.SetPosXY((ushort)0, (ushort)0);
                     Borland.Vcl.Graphics.TBitmap backBmp = new Borland.Vcl.Graphics.TBitmap();
@@ -1822,8 +1822,8 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                         // before it is rotated upright into the tab.
                         ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORBmpCreateFromRect(backBmp, Borland.Vcl.Types.Unit.Rect(0, 0, paint.ClipRect.Bottom - paint.ClipRect.Top, paint.ClipRect.Right - paint.ClipRect.Left), backColor);
                         backBmp.Canvas.Font.Assign(Canvas.Font);
-                        ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles prefixState = GetTabEnabled(TabIndex) ? ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.fsShowPrefixState2 : ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.fsShowPrefixState1;
-                        ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(backBmp.Canvas, text, (ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption)FFont3D, Borland.Vcl.Types.Unit.Rect(0, 0, backBmp.Width, backBmp.Height), (int)flags, ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.fsShowPrefix | prefixState, System.IntPtr.Zero);
+                        ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles prefixState = GetTabEnabled(TabIndex) ? ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.dtEnabled : ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.dtDisabled;
+                        ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(backBmp.Canvas, text, (ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption)FFont3D, Borland.Vcl.Types.Unit.Rect(0, 0, backBmp.Width, backBmp.Height), (int)flags, ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.dtAccelChar | prefixState, System.IntPtr.Zero);
                         textBmp.Width = backBmp.Height;
                         textBmp.Height = backBmp.Width;
                         switch (FTabPosition)
@@ -1856,21 +1856,21 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                             {
                                 flags = (ushort)(flags | 2048u);
                             }
-                            FFont3D.Angle = ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle.la0;
+                            FFont3D.Angle = (ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle)0;
                             flags = (ushort)(flags | 0u | 4u);
                             break;
                         case Borland.Vcl.ComCtrls.TTabPosition.tpLeft:
                             FFont3D.SetPosXY((ushort)0, (ushort)0);
-                            FFont3D.Angle = ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle.la90;
+                            FFont3D.Angle = (ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle)90;
                             paint.ClipRect = ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agBottomRight, text, (ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption)FFont3D, paint.ClipRect, Canvas.Font, false, false, (int)flags);
                             break;
                         case Borland.Vcl.ComCtrls.TTabPosition.tpRight:
-                            FFont3D.Angle = ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle.la270;
+                            FFont3D.Angle = (ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle)270;
                             paint.ClipRect = ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agTopRight, text, (ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption)FFont3D, paint.ClipRect, Canvas.Font, false, false, (int)flags);
                             break;
                     }
-                    ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles prefixState = GetTabEnabled(TabIndex) ? ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.fsShowPrefixState2 : ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.fsShowPrefixState1;
-                    ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(Canvas, text, (ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption)FFont3D, paint.ClipRect, (int)flags, ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.fsShowPrefix | ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.fsCrop | prefixState, ref paint.tabRect);
+                    ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles prefixState = GetTabEnabled(TabIndex) ? ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.dtEnabled : ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.dtDisabled;
+                    ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(Canvas, text, (ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption)FFont3D, paint.ClipRect, (int)flags, ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.dtAccelChar | ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles.dtClip | prefixState, ref paint.tabRect);
                     FFont3D.SetPosXY((ushort)0, (ushort)0);
                 }
                 Canvas.Font = Font;
@@ -1934,7 +1934,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                                 ScrollTabs(1);
                             }
                             AddTimer();
-                            FTimer.Interval = FTimerInterval + 200u;
+                            FTimer.Interval = (int)(FTimerInterval + 200u);
                             FTimer.Enabled = true;
                         }
                         else
@@ -2073,7 +2073,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                 -2 * (FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpBottom ? 1 : 0),
                 2 * (FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpLeft ? 1 : 0),
                 2 * (FTabPosition == Borland.Vcl.ComCtrls.TTabPosition.tpTop ? 1 : 0));
-            Borland.Vcl.Windows.Unit.InvalidateRect(base.Handle, ref aRect, (Borland.Delphi.System.LongBool)false);
+            Borland.Vcl.Windows.Unit.InvalidateRect((uint)base.Handle, ref aRect, (Borland.Delphi.System.LongBool)false);
         }
 
         protected internal Borland.Vcl.Types.TRect DisplayRect => GetDisplayRect();
@@ -2118,7 +2118,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             if (!Disposed_)
             {
                 RemoveTimer();
-                ((ZALNETOR.Vcl.ZALNETORObject.TLMDObject)FFont3D).OnChange = null;
+                ((ZALNETOR.Vcl.ZALNETORObject.TLMDObject)FFont3D).set_OnChange(null);
                 object font3D = FFont3D as object;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref font3D);
                 FFont3D = font3D as ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption;
@@ -2348,9 +2348,9 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             }
         }
 
-        public Borland.Vcl.ImgList.TCustomImageList get_ImageList() => base.ImageList;
+        public Borland.Vcl.ImgList.TCustomImageList get_ImageList() => base.get_ImageList();
 
-        public void set_ImageList(Borland.Vcl.ImgList.TCustomImageList aValue) => base.ImageList = aValue;
+        public void set_ImageList(Borland.Vcl.ImgList.TCustomImageList aValue) => base.set_ImageList(aValue);
 
         public new bool stored_ImageList() => base.stored_ImageList();
 
@@ -2730,7 +2730,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                 switch (info.Kind)
                 {
                     case TLMDTabButtonKind.tbkClose:
-                        theme = ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.twSmallCloseButton];
+                        theme = ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiWindow];
                         break;
                     case TLMDTabButtonKind.tbkScrollRight:
                         partId = horizontal ? 3u : 2u;
@@ -2944,7 +2944,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
         {
             if (Self.UseXP)
             {
-                ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.twTabControl], Self.Canvas.Handle, 9, 0, background.bRect, System.IntPtr.Zero);
+                ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiTab], Self.Canvas.Handle, 9, 0, background.bRect, System.IntPtr.Zero);
             }
             else
             {
