@@ -59,8 +59,19 @@ namespace Borland.Vcl.Messages
         public global::System.IntPtr DC { get { return OriginalMessage.WParam; } }
     }
     public partial class TWMGetText : global::Borland.Vcl.Messages.TWMNoParams { public TWMGetText(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMGetText(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
-        public int TextMax { get { return (int)OriginalMessage.WParam.ToInt64(); } }
-        public global::System.IntPtr Text { get { return OriginalMessage.LParam; } }
+        public int TextMax { get { return (int)OriginalMessage.WParam.ToInt64(); } set { OriginalMessage.WParam = new global::System.IntPtr(value); } }
+        /// <summary>The text in the buffer LParam points at; setting it copies at most TextMax - 1 characters there, ended by a nul (as WM_GETTEXT answers).</summary>
+        public string Text
+        {
+            get { return OriginalMessage.LParam == global::System.IntPtr.Zero ? null : global::System.Runtime.InteropServices.Marshal.PtrToStringUni(OriginalMessage.LParam); }
+            set
+            {
+                if (OriginalMessage.LParam == global::System.IntPtr.Zero || TextMax <= 0) return;
+                string s = value ?? "";
+                if (s.Length > TextMax - 1) s = s.Substring(0, TextMax - 1);
+                global::System.Runtime.InteropServices.Marshal.Copy((s + "\0").ToCharArray(), 0, OriginalMessage.LParam, s.Length + 1);
+            }
+        }
     }
     public partial class TWMKey : global::Borland.Vcl.Messages.TWMNoParams { public TWMKey(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMKey(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
         public ushort CharCode { get { return (ushort)WLo; } set { OriginalMessage.WParam = new global::System.IntPtr(value); } }

@@ -157,7 +157,7 @@ namespace Borland.Vcl.Windows
     public partial struct tagMEASUREITEMSTRUCT { }
     public partial struct tagMSG { }
     public partial struct tagNCCALCSIZE_PARAMS { public global::Borland.Vcl.Types.TRect rgrc0; public global::Borland.Vcl.Types.TRect rgrc1; public global::Borland.Vcl.Types.TRect rgrc2; public global::System.IntPtr lppos; }
-    public partial struct tagNONCLIENTMETRICS { }
+    public partial struct tagNONCLIENTMETRICS { public uint cbSize; public tagLOGFONT lfCaptionFont; public tagLOGFONT lfSmCaptionFont; }
     public partial struct tagPAINTSTRUCT { }
     public partial struct tagRGBTRIPLE
     {
@@ -1318,6 +1318,8 @@ namespace Borland.Vcl.Windows
             return Size;
         }
         /// <summary>A font handle made from its description.</summary>
+        /// <summary>A stock GDI object (pen, brush or font) by its number; the stand-in's handles are numbers made from it.</summary>
+        public static uint GetStockObject(int fnObject) { return 0x8000u + (uint)fnObject; }
         public static uint CreateFontIndirect(ref tagLOGFONT LogFont)
         {
             SD.FontStyle st = SD.FontStyle.Regular;

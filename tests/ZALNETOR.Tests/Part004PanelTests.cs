@@ -11,6 +11,7 @@ using ZALNETOR.Vcl.ZALNETORStatusBar;
 using ZALNETOR.Vcl.ZALNETORSplt;
 using ZALNETOR.Vcl.ZALNETORFormTabControl;
 using ZALNETOR.Vcl.ZALNETORPageControl;
+using ZALNETOR.Vcl.ZALNETORFormStyler;
 
 namespace ZALNETOR.Tests
 {
@@ -220,6 +221,28 @@ namespace ZALNETOR.Tests
             Assert.Equal(2, tabs.TabIndex);
             Assert.Equal(1, changes);
             Assert.Equal(2, tabs.IndexOfTabAt(tab.Left + 3, tab.Top + 3));
+        }
+
+        [Fact]
+        public void FormStylerAnswersTheCaptionRequestWhileHookedAndEnabled()
+        {
+            var form = new TForm(null) { Caption = "Main" };
+            form.HandleNeeded();
+            var styler = new TLMDFormStyler(form) { Options = TLMDFormStyleOptions.fsAdjustRect };
+            styler.Enabled = false;
+            styler.Enabled = true;                      // hooks the form's window procedure
+            var buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(64);
+            try
+            {
+                System.Runtime.InteropServices.Marshal.WriteInt16(buffer, 0);
+                var result = form.Perform(Borland.Vcl.Messages.Unit.WM_GETTEXT, 32, buffer);
+                Assert.Equal(1, (int)result);               // answered by the styler: no caption text for the system to draw
+                Assert.Equal("", System.Runtime.InteropServices.Marshal.PtrToStringUni(buffer));
+
+                styler.Enabled = false;                     // unhooked: the message reaches the form again
+                Assert.Equal(0, (int)form.Perform(Borland.Vcl.Messages.Unit.WM_GETTEXT, 32, buffer));
+            }
+            finally { System.Runtime.InteropServices.Marshal.FreeHGlobal(buffer); }
         }
     }
 }

@@ -78,7 +78,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
             TBitmap IconBitmap = null;
             uint PaintContext = 0;
             TColor IconColor = 0;
-            if (((int)TComponentHelper.get_ComponentState(this) & ComponentDesigning) == 0 && Enabled && FPaintMode != Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcBase)
+            if (((int)TComponentHelper.get_ComponentState(this) & ComponentDesigning) == 0 && Enabled && FPaintMode != Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcNone)
             {
                 if (Borland.Vcl.Windows.Unit.IsIconic(WndHandle) == (LongBool)0 || Borland.Vcl.Controls.Unit.NewStyleControls)
                 {
@@ -291,7 +291,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
                                 }
                                 else
                                 {
-                                    Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(FCanvas, FCaption, FFont3D, DrawRect, DrawOptions, Vcl.ZALNETORGraph.TLMDDrawTextStyles.hdLEFT | Vcl.ZALNETORGraph.TLMDDrawTextStyles.hdTOP, IntPtr.Zero);
+                                    Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(FCanvas, FCaption, FFont3D, DrawRect, DrawOptions, Vcl.ZALNETORGraph.TLMDDrawTextStyles.dtEnabled, IntPtr.Zero);
                                 }
 
                             }
@@ -322,7 +322,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
             if (aValue != FAlignment)
             {
                 FAlignment = aValue;
-                if (FPaintMode != Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcBase)
+                if (FPaintMode != Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcNone)
                 {
                     PaintTitleBar(false);
                 }
@@ -337,7 +337,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
             if (!string.Equals((string)aValue, (string)FCaption))
             {
                 FCaption = aValue;
-                if (FPaintMode != Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcBase)
+                if (FPaintMode != Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcNone)
                 {
                     PaintTitleBar(false);
                 }
@@ -387,7 +387,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
             {
                 FOptions = aValue;
                 EnabledChanged();
-                if (FPaintMode == Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcBase)
+                if (FPaintMode == Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcNone)
                 {
                     NCPaint();
                 }
@@ -410,7 +410,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
             if (aValue != FPaintMode)
             {
                 FPaintMode = aValue;
-                if (FPaintMode == Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcBase)
+                if (FPaintMode == Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcNone)
                 {
                     NCPaint();
                 }
@@ -480,7 +480,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
         protected internal override void GetChange(
             object Sender)
         {
-            if (FPaintMode != Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcBase)
+            if (FPaintMode != Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcNone)
             {
                 if ((FOptions & TLMDFormStyleOptions.fsUseDefaultFont) == 0)
                 {
@@ -510,14 +510,14 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
         }
 
         /// <summary>
-        /// Everything passes straight through when disabled, in pcBase, or while destroying.
+        /// Everything passes straight through when disabled, in pcNone, or while destroying.
         /// </summary>
         protected internal override void WndProc(
             ref TMessage Message)
         {
 
             TWMNCActivate WM_NCMessage = default;
-            if (!Enabled || FPaintMode == Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcBase || FDestroying)
+            if (!Enabled || FPaintMode == Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcNone || FDestroying)
             {
                 CallPreviousWndProc(ref Message, this);
             }
@@ -534,12 +534,12 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
                             PaintTitleBar(true);
                         }
 
-                        Message.Result = 0;
+                        Message.Result = IntPtr.Zero;
                         break;
                     case 134:
                         // WM_NCACTIVATE
                         WM_NCMessage = new TWMNCActivate(Message);
-                        FWNDActive = (int)WM_NCMessage.Active != 0;
+                        FWNDActive = WM_NCMessage.Active;
                         CallPreviousWndProc(ref Message, this);
                         if (FWNDActive || (FOptions & TLMDFormStyleOptions.fsInactiveGradient) != 0)
                         {
@@ -547,13 +547,13 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
                         }
 
                         // Result 1 lets the activation change go ahead.
-                        Message.Result = 1;
+                        Message.Result = (IntPtr)1;
                         break;
                     case 13:
                         // WM_GETTEXT
                         if ((FOptions & TLMDFormStyleOptions.fsUseFormCaption) != 0)
                         {
-                            Message.Result = 0;
+                            Message.Result = IntPtr.Zero;
                             CallPreviousWndProc(ref Message, this);
                         }
                         else
@@ -561,7 +561,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
                             TWMGetText WM_GetText = new TWMGetText(Message);
                             WM_GetText.TextMax = 0;
                             WM_GetText.Text = " ";
-                            WM_GetText.Result = 1;
+                            WM_GetText.Result = (IntPtr)1;
                         }
 
                         break;
@@ -574,7 +574,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
                         else
                         {
                             TMessage WM_GetTextLength = new TMessage(Message);
-                            WM_GetTextLength.Result = 0;
+                            WM_GetTextLength.Result = IntPtr.Zero;
                         }
 
                         break;
@@ -608,7 +608,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
             FFont = new TFont();
             FFont.OnChange = GetChange;
             FAlignment = TAlignment.taLeftJustify;
-            FColors = Vcl.ZALNETORGraph.TLMDColorCount.lmcTrueColor;
+            FColors = Vcl.ZALNETORGraph.TLMDColorCount.MaxValue;
             FHandleMDI = true;
             // These defaults make fsCheckSystemGradient and FHideGradient together suppress the
             // gradient on themed systems.
@@ -617,7 +617,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
             FPaintMode = Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcControl;
             FIconBitmap = new TBitmap();
             FFont3D = new ZALNETOR3DCaption.TLMD3DCaption(null);
-            FFont3D.OnChange = GetChange;
+            FFont3D.set_OnChange(GetChange);
             Painting = false;
             FCanvas = new TCanvas();
             FCanvas.Handle = 0;
@@ -625,7 +625,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
             // ELMDOneInstError.
             if (((int)TComponentHelper.get_ComponentState(this) & ComponentDesigning) != 0 && ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORCheckForSameClass(AOwner, ClassType(), false))
             {
-                throw new ZALNETOR.Vcl.ZALNETORClass.ELMDOneInstError(ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.ClassName((ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.CustomComponentClass)(ClassType() as FormStylerClass)), 
+                throw new ZALNETOR.Vcl.ZALNETORClass.ELMDOneInstError(ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.ClassName(ClassType()), 
                 0);
             }
 
@@ -638,7 +638,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
                 // Handlers are detached first so freeing the fonts cannot call GetChange on a
                 // half-destroyed component.
                 FFont.OnChange = null;
-                FFont3D.OnChange = null;
+                FFont3D.set_OnChange(null);
                 // The handle is cleared so freeing the canvas does not act on a DC it does not
                 // own.
                 FCanvas.Handle = 0;
