@@ -137,5 +137,65 @@ namespace RuntimeExample
             Console.WriteLine("tabs: " + tabs.Tabs.CommaText + "; clicking the second");
             tabs.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, 1, ((r.Top + 5) << 16) | (r.Left + 5));
         }
+
+        /// <summary>Part 004 containers: a page control with two sheets; a click on the second tab shows it, then OnChanging refuses the way back.</summary>
+        public static void PanelsPageControl()
+        {
+            var form = new Borland.Vcl.Forms.TForm(null) { Visible = true };
+            var pages = new ZALNETOR.Vcl.ZALNETORPageControl.TLMDPageControl(form) { Parent = form };
+            pages.SetBounds(0, 0, 300, 200);
+            pages.HandleNeeded();
+            var first = new ZALNETOR.Vcl.ZALNETORPageControl.TLMDTabSheet(form) { PageControl = pages, Caption = "First" };
+            new ZALNETOR.Vcl.ZALNETORPageControl.TLMDTabSheet(form) { PageControl = pages, Caption = "Second" };
+            pages.ActivePage = first;
+            pages.OnChange += s => Console.WriteLine("OnChange: page " + pages.ActivePageIndex + " (" + pages.ActivePage.Caption + ") shown");
+            pages.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, 0, 0);
+            var tab = pages.TabRect(1);
+            pages.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, 1, ((tab.Top + 3) << 16) | (tab.Left + 3));
+            pages.OnChanging += (object s, ref bool allow) => { allow = false; Console.WriteLine("OnChanging: refused"); };
+            tab = pages.TabRect(0);
+            pages.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, 1, ((tab.Top + 3) << 16) | (tab.Left + 3));
+            Console.WriteLine("active page: " + pages.ActivePage.Caption);
+        }
+
+        /// <summary>Part 004 containers: a tab control with three tabs; a click selects the third.</summary>
+        public static void PanelsTabControl()
+        {
+            var form = new Borland.Vcl.Forms.TForm(null) { Visible = true };
+            var tabs = new ZALNETOR.Vcl.ZALNETORPageControl.TLMDTabControl(form) { Parent = form };
+            tabs.SetBounds(0, 0, 300, 100);
+            tabs.HandleNeeded();
+            tabs.Tabs.CommaText = "One,Two,Three";
+            tabs.OnChange += s => Console.WriteLine("OnChange: tab " + tabs.TabIndex + " (" + tabs.Tabs[tabs.TabIndex] + ")");
+            tabs.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, 0, 0);
+            var tab = tabs.TabRect(2);
+            tabs.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, 1, ((tab.Top + 3) << 16) | (tab.Left + 3));
+        }
+
+        /// <summary>Part 004 containers: a status bar's panels and a click on the second one.</summary>
+        public static void PanelsStatusBar()
+        {
+            var form = new Borland.Vcl.Forms.TForm(null);
+            var bar = new ZALNETOR.Vcl.ZALNETORStatusBar.TLMDStatusBar(form) { Parent = form, OldStyle = false };
+            bar.Panels.Add().Size = 50;
+            bar.Panels.Add().Size = 80;
+            bar.Panels[0].Text = "Ready";
+            bar.Panels[1].Text = "Line 1";
+            bar.OnPanelClick = (s, nr) => Console.WriteLine("OnPanelClick: panel " + nr + " (" + bar.Panels[nr].Text + ")");
+            bar.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, 1, (5 << 16) | 60);
+        }
+
+        /// <summary>Part 004 containers: a form styler hooked into its form takes over the caption request.</summary>
+        public static void PanelsFormStyler()
+        {
+            var form = new Borland.Vcl.Forms.TForm(null) { Caption = "Main" };
+            form.HandleNeeded();
+            var styler = new ZALNETOR.Vcl.ZALNETORFormStyler.TLMDFormStyler(form) { Options = ZALNETOR.Vcl.ZALNETORFormStyler.TLMDFormStyleOptions.fsAdjustRect };
+            styler.Enabled = false;
+            styler.Enabled = true;
+            Console.WriteLine("WM_GETTEXT answered by the styler: " + form.Perform(Borland.Vcl.Messages.Unit.WM_GETTEXT, 0, 0));
+            styler.Enabled = false;
+            Console.WriteLine("WM_GETTEXT with the styler off: " + form.Perform(Borland.Vcl.Messages.Unit.WM_GETTEXT, 0, 0));
+        }
     }
 }

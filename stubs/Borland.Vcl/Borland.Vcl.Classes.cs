@@ -59,7 +59,8 @@ namespace Borland.Vcl.Classes
         }
         protected override void Dispose(bool disposing)
         {
-            if (FFreeState == 0) { FFreeState = 1; Destroy(); }
+            // As in VCL for .NET, the garbage collector's finalizer does not run Destroy; only Free/Dispose do.
+            if (disposing && FFreeState == 0) { FFreeState = 1; Destroy(); }
             base.Dispose(disposing);
         }
         public void Free() { if (FFreeState == 0) Destroy(); }
