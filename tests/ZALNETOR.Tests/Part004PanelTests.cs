@@ -12,6 +12,7 @@ using ZALNETOR.Vcl.ZALNETORSplt;
 using ZALNETOR.Vcl.ZALNETORFormTabControl;
 using ZALNETOR.Vcl.ZALNETORPageControl;
 using ZALNETOR.Vcl.ZALNETORFormStyler;
+using ZALNETOR.Vcl.ZALNETORDrawEdge;
 
 namespace ZALNETOR.Tests
 {
@@ -243,6 +244,27 @@ namespace ZALNETOR.Tests
                 Assert.Equal(0, (int)form.Perform(Borland.Vcl.Messages.Unit.WM_GETTEXT, 32, buffer));
             }
             finally { System.Runtime.InteropServices.Marshal.FreeHGlobal(buffer); }
+        }
+
+        [Fact]
+        public void DrawEdgeDrawsOnlyTheSidesItIsGiven()
+        {
+            var parent = new TWinControl(null);
+            parent.SetBounds(0, 0, 100, 100);
+            parent.HandleNeeded();
+            var edge = new TLMDDrawEdge(null) { Parent = parent };
+            edge.SetBounds(0, 0, 40, 40);
+            edge.FrameSides = ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsBottom;
+            var bmp = new Borland.Vcl.Graphics.TBitmap();
+            bmp.Width = 40;
+            bmp.Height = 40;
+            bmp.Canvas.Brush.Color = Borland.Vcl.Graphics.TColor.clWhite;
+            bmp.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 0, 40, 40));
+            edge.Canvas.Handle = bmp.Canvas.Handle;
+            edge.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, 0, 0);
+            Assert.True((int)bmp.Canvas.get_Pixels(20, 39) != 0xFFFFFF || (int)bmp.Canvas.get_Pixels(20, 38) != 0xFFFFFF);   // the etched bottom edge
+            Assert.Equal(0xFFFFFF, (int)bmp.Canvas.get_Pixels(20, 0));         // no top edge
+            Assert.Equal(0xFFFFFF, (int)bmp.Canvas.get_Pixels(0, 20));         // no left edge
         }
     }
 }
