@@ -266,5 +266,19 @@ namespace ZALNETOR.Tests
             Assert.Equal(0xFFFFFF, (int)bmp.Canvas.get_Pixels(20, 0));         // no top edge
             Assert.Equal(0xFFFFFF, (int)bmp.Canvas.get_Pixels(0, 20));         // no left edge
         }
+
+        [Fact]
+        public void BackPanelFillsItsClientWithAnAlignedChildInsideItsBevel()
+        {
+            var form = new TForm(null);
+            var panel = new TLMDBackPanel(form) { Parent = form };
+            panel.SetBounds(0, 0, 200, 100);
+            var client = new TWinControl(form) { Parent = panel, Align = TAlign.alClient };
+            panel.HandleNeeded();
+            panel.SetBounds(0, 0, 220, 120);
+            Assert.True(client.Width > 0 && client.Width <= 220);
+            Assert.True(client.Height > 0 && client.Height <= 120);
+            Assert.Equal(220 - client.Width, 2 * client.Left);      // centred: the bevel takes as much on each side
+        }
     }
 }
