@@ -507,6 +507,10 @@ namespace Borland.Delphi.System
             S = S.Insert(Index - 1, Source);
         }
         public static void __n82cadd7a30a501b551c24b94(string Source, ref string S, int Index) { Insert(Source, ref S, Index); }
+        /// <summary>The one-character string of C.</summary>
+        public static string chr(char C) { return C.ToString(); }
+        /// <summary>The exception an except block is handling, held while its handler runs (the RTL's AcquireExceptionObject slot).</summary>
+        [global::System.ThreadStatic] public static global::System.Exception oAcquireException;
         public static void __n82cadd7a30a501b551c24b94(char Source, ref string S, int Index) { Insert(Source.ToString(), ref S, Index); }
         public static int get_Length(string S) { return S == null ? 0 : S.Length; }
         public static int get_Length(global::System.Array A) { return A == null ? 0 : A.Length; }
@@ -614,6 +618,8 @@ namespace Borland.Delphi.System
         }
         public static int ParamCount() { return global::System.Environment.GetCommandLineArgs().Length - 1; }
         private static readonly global::System.Collections.Generic.List<_FinalizeHandler> FFinalizers = new global::System.Collections.Generic.List<_FinalizeHandler>();
+        /// <summary>A unit's finalization handlers, as the units add them (+=): registered with AddFinalization.</summary>
+        public static event _FinalizeHandler _finalization { add { AddFinalization(value); } remove { } }
         /// <summary>Registers a unit's finalization, run (last registered first) when the process ends.</summary>
         public static void AddFinalization(_FinalizeHandler Handler)
         {

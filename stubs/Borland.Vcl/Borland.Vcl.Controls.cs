@@ -556,12 +556,14 @@ namespace Borland.Vcl.Controls
         private void DoMouseDown(global::Borland.Vcl.Messages.TWMMouse Message, TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Extra)
         {
             if (Button == TMouseButton.mbLeft) FControlState |= TControlState.csClicked;
+            if ((FControlStyle & TControlStyle.csCaptureMouse) != 0) MouseCapture = true;
             MouseDown(Button, KeysToShiftState(Message.Keys) | Extra, Message.XPos, Message.YPos);
         }
         private void DoMouseUp(global::Borland.Vcl.Messages.TWMMouse Message, TMouseButton Button)
         {
             bool clicked = Button == TMouseButton.mbLeft && (FControlState & TControlState.csClicked) != 0;
             if (Button == TMouseButton.mbLeft) FControlState &= ~TControlState.csClicked;
+            MouseCapture = false;
             if (clicked && (FControlStyle & TControlStyle.csClickEvents) != 0 && global::Borland.Vcl.Types.Unit.PtInRect(ClientRect, new global::Borland.Vcl.Types.TPoint(Message.XPos, Message.YPos))) Click();
             MouseUp(Button, KeysToShiftState(Message.Keys), Message.XPos, Message.YPos);
         }
@@ -755,6 +757,17 @@ namespace Borland.Vcl.Controls
         }
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_CTL3DCHANGED)]
         public virtual void CMCtl3DChanged(ref global::Borland.Vcl.Messages.TMessage Message) { }
+        /// <summary>Sends the message to each child control's window procedure until one answers it (a non-zero Result).</summary>
+        public void Broadcast(ref object Message)
+        {
+            global::Borland.Vcl.Messages.TMessage m = Message as global::Borland.Vcl.Messages.TMessage;
+            for (int i = 0; i < FControls.Count && m.Result == global::System.IntPtr.Zero; i++)
+            {
+                TControl c = FControls[i];
+                if (c.WindowProc != null) c.WindowProc(ref m); else c.WndProc(ref m);
+            }
+            Message = m;
+        }
         /// <summary>Sends the message to each child control.</summary>
         public void NotifyControls(int Msg)
         {

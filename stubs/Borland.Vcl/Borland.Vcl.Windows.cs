@@ -154,7 +154,8 @@ namespace Borland.Vcl.Windows
     }
     public partial struct tagLOGFONT { public int lfHeight; public int lfWidth; public int lfEscapement; public int lfOrientation; public int lfWeight; public byte lfItalic; public byte lfUnderline; public byte lfStrikeOut; public byte lfCharSet; public byte lfOutPrecision; public byte lfClipPrecision; public byte lfQuality; public byte lfPitchAndFamily; public string lfFaceName; }
     public partial struct tagLOGFONTW { }
-    public partial struct tagMEASUREITEMSTRUCT { }
+    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
+    public partial struct tagMEASUREITEMSTRUCT { public uint CtlType; public uint CtlID; public uint itemID; public uint itemWidth; public uint itemHeight; public global::System.IntPtr itemData; }
     public partial struct tagMSG { }
     public partial struct tagNCCALCSIZE_PARAMS { public global::Borland.Vcl.Types.TRect rgrc0; public global::Borland.Vcl.Types.TRect rgrc1; public global::Borland.Vcl.Types.TRect rgrc2; public global::System.IntPtr lppos; }
     public partial struct tagNONCLIENTMETRICS { public uint cbSize; public tagLOGFONT lfCaptionFont; public tagLOGFONT lfSmCaptionFont; }
@@ -883,6 +884,12 @@ namespace Borland.Vcl.Windows
         public static bool DeleteDC(uint DC) { lock (GdiTable) { return GdiTable.Remove(DC); } }
         public static uint GetDC(uint Wnd) { return GdiAdd(new GdiDC()); }
         public static uint GetWindowDC(uint Wnd) { return GdiAdd(new GdiDC()); }
+        public const uint BS_OWNERDRAW = 0xB, BM_SETSTATE = 0xF3, PM_REMOVE = 1;
+        public static global::Borland.Delphi.System.LongBool PeekMessage(out tagMSG lpMsg, global::System.IntPtr hWnd, uint wMsgFilterMin, uint wMsgFilterMax, uint wRemoveMsg) { return PeekMessage(out lpMsg, (uint)hWnd.ToInt64(), wMsgFilterMin, wMsgFilterMax, wRemoveMsg); }
+        /// <summary>The window holding the mouse capture: none in the stand-in (0).</summary>
+        public static uint GetCapture() { return 0; }
+        /// <summary>Takes a message from the thread's queue: the stand-in delivers messages at once and keeps no queue, so there is none (false).</summary>
+        public static global::Borland.Delphi.System.LongBool PeekMessage(out tagMSG lpMsg, uint hWnd, uint wMsgFilterMin, uint wMsgFilterMax, uint wRemoveMsg) { lpMsg = default(tagMSG); return (global::Borland.Delphi.System.LongBool)0; }
         /// <summary>The window with the keyboard focus; the stand-in has no focused native window, so 0 (the screen).</summary>
         public static uint GetFocus() { return 0; }
         /// <summary>Gives the keyboard focus to the window's control (the stand-in's windows are its controls); returns the window that had it (0 as GetFocus knows none).</summary>
@@ -909,6 +916,24 @@ namespace Borland.Vcl.Windows
 
         public static uint CreateRectRgn(int X1, int Y1, int X2, int Y2) { return GdiAdd(new GdiRegion { Rect = SD.Rectangle.FromLTRB(X1, Y1, X2, Y2) }); }
         public static uint CreateRectRgnIndirect(ref TRect Rect) { return CreateRectRgn(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
+        public static int OffsetRgn(uint Rgn, int XOffset, int YOffset)
+        {
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            if (g == null) return 0;
+            g.Rect.Offset(XOffset, YOffset);
+            return g.Rect.IsEmpty ? 1 : 2;
+        }
+        public static global::Borland.Delphi.System.LongBool PtInRegion(uint Rgn, int X, int Y)
+        {
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            return (global::Borland.Delphi.System.LongBool)(g != null && g.Rect.Contains(X, Y) ? 1 : 0);
+        }
+        public static int GetRgnBox(uint Rgn, out TRect lprc)
+        {
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            lprc = g == null ? new TRect() : new TRect(g.Rect.Left, g.Rect.Top, g.Rect.Right, g.Rect.Bottom);
+            return g == null ? 0 : (g.Rect.IsEmpty ? 1 : 2);
+        }
 
         public const int RGN_DIFF = 4;
         public const int RGN_OR = 2;
@@ -1283,6 +1308,7 @@ namespace Borland.Vcl.Windows
             return true;
         }
 
+        public static bool GetTextExtentPoint32(uint DC, string Text, int Count, out TSize Size) { return GetTextExtentPoint(DC, Text, Count, out Size); }
         public static bool GetTextExtentPoint(uint DC, string Text, int Count, out TSize Size)
         {
             TRect r = new TRect();
@@ -1539,6 +1565,11 @@ namespace Borland.Vcl.Windows
         public const int WS_EX_TOOLWINDOW = 0x00000080;
         public const int SWP_NOACTIVATE = 0x10, SWP_SHOWWINDOW = 0x40;
         public const int VK_BACK = 0x08, VK_RETURN = 0x0D, VK_ESCAPE = 0x1B, VK_END = 0x23, VK_HOME = 0x24, VK_LEFT = 0x25, VK_UP = 0x26, VK_RIGHT = 0x27, VK_DOWN = 0x28, VK_DELETE = 0x2E;
+        /// <summary>Character classes by this runtime's Unicode tables.</summary>
+        public static LongBool IsCharAlpha(char ch) { return (LongBool)(char.IsLetter(ch) ? 1 : 0); }
+        public static LongBool IsCharAlphaNumeric(char ch) { return (LongBool)(char.IsLetterOrDigit(ch) ? 1 : 0); }
+        public static LongBool IsCharUpper(char ch) { return (LongBool)(char.IsUpper(ch) ? 1 : 0); }
+        public static LongBool IsCharLower(char ch) { return (LongBool)(char.IsLower(ch) ? 1 : 0); }
 
         // The system caret (plain): one per thread in Win32, here one for the process, keeping its owner window,
         // size, position, show count and blink time.
@@ -1718,6 +1749,13 @@ namespace Borland.Vcl.Windows
                 case 0x29: s = ci.DateTimeFormat.PMDesignator; break;       // LOCALE_S2359
                 case 0x0E: s = ci.NumberFormat.NumberDecimalSeparator; break; // LOCALE_SDECIMAL
                 case 0x0F: s = ci.NumberFormat.NumberGroupSeparator; break;   // LOCALE_STHOUSAND
+                case 0x14: s = ci.NumberFormat.CurrencySymbol; break;           // LOCALE_SCURRENCY
+                case 0x16: s = ci.NumberFormat.CurrencyDecimalSeparator; break; // LOCALE_SMONDECIMALSEP
+                case 0x17: s = ci.NumberFormat.CurrencyGroupSeparator; break;   // LOCALE_SMONTHOUSANDSEP
+                case 0x18: { int[] g = ci.NumberFormat.CurrencyGroupSizes; s = string.Join(";", global::System.Array.ConvertAll(g, x => x.ToString())) + (g.Length > 0 && g[g.Length - 1] != 0 ? ";0" : ""); break; } // LOCALE_SMONGROUPING
+                case 0x19: s = ci.NumberFormat.CurrencyDecimalDigits.ToString(); break;   // LOCALE_ICURRDIGITS
+                case 0x1B: s = ci.NumberFormat.CurrencyPositivePattern.ToString(); break; // LOCALE_ICURRENCY (the same codes)
+                case 0x1C: s = ci.NumberFormat.CurrencyNegativePattern.ToString(); break; // LOCALE_INEGCURR (the same codes)
                 case 0x2: s = ci.DisplayName; break;                          // LOCALE_SLANGUAGE
                 case 0x100C: s = ((int)ci.DateTimeFormat.FirstDayOfWeek + 6 - 0) % 7 + ""; break; // LOCALE_IFIRSTDAYOFWEEK, 0 = Monday
                 case 0x1004: s = ci.TextInfo.ANSICodePage.ToString(); break;

@@ -4,18 +4,6 @@ using Borland.Vcl;
 
     }
 }
-namespace ZALNETOR.Vcl.ZALNETORCurrencySettings
-{
-    public enum TLMDCurrencyMode : byte
-    {
-        cmSystem = 0,
-        cmUser = 1
-    }
-}
-namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
-{
-    public delegate void TLMDBrowseExecuteEvent(object Sender, ZALNETOR.Vcl.ZALNETORBrowseDlg.TLMDBrowseDlg bDlg);
-}
     }
 }
 namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg
@@ -161,15 +149,6 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
     /// Setting Cancel to true stops the item editor from showing for Index.
     /// </summary>
     public delegate void TLMDListBoxEditShowEvent(object Sender, int Index, ref bool Cancel);
-}
-namespace ZALNETOR.Vcl.ZALNETORDateFormat
-{
-    public enum TLMDDateFormats : byte
-    {
-        dfShortSystem = 0,
-        dfLongSystem = 1,
-        dfCustom = 2
-    }
 }
 }
 namespace ZALNETOR.Vcl.ZALNETORFontComboBox
