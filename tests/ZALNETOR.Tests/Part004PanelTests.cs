@@ -13,6 +13,7 @@ using ZALNETOR.Vcl.ZALNETORFormTabControl;
 using ZALNETOR.Vcl.ZALNETORPageControl;
 using ZALNETOR.Vcl.ZALNETORFormStyler;
 using ZALNETOR.Vcl.ZALNETORDrawEdge;
+using ZALNETOR.Vcl.LMDSBar;
 
 namespace ZALNETOR.Tests
 {
@@ -279,6 +280,31 @@ namespace ZALNETOR.Tests
             Assert.True(client.Width > 0 && client.Width <= 220);
             Assert.True(client.Height > 0 && client.Height <= 120);
             Assert.Equal(220 - client.Width, 2 * client.Left);      // centred: the bevel takes as much on each side
+        }
+
+        [Fact]
+        public void ScrollBarStepsItsPositionByKeysWithinItsRange()
+        {
+            var form = new TForm(null);
+            var bar = new TLMDScrollBar(form) { Parent = form };
+            bar.SetBounds(0, 0, 200, 17);
+            bar.HandleNeeded();
+            bar.Min = 0;
+            bar.Max = 20;
+            bar.SmallChange = 1;
+            bar.LargeChange = 8;
+            var codes = new System.Collections.Generic.List<Borland.Vcl.StdCtrls.TScrollCode>();
+            bar.OnScroll += (object s, Borland.Vcl.StdCtrls.TScrollCode code, ref int pos) => codes.Add(code);
+
+            bar.Perform(Borland.Vcl.Messages.Unit.WM_KEYDOWN, 0x27, 0);       // right arrow: one small step
+            Assert.Equal(1, bar.Position);
+            bar.Perform(Borland.Vcl.Messages.Unit.WM_KEYDOWN, 0x22, 0);       // page down: one large step
+            Assert.Equal(9, bar.Position);
+            for (int i = 0; i < 3; i++) bar.Perform(Borland.Vcl.Messages.Unit.WM_KEYDOWN, 0x22, 0);
+            Assert.Equal(20, bar.Position);                                     // held at Max
+            Assert.Contains(Borland.Vcl.StdCtrls.TScrollCode.scBottom, codes);
+            bar.Perform(Borland.Vcl.Messages.Unit.WM_KEYDOWN, 0x25, 0);       // left arrow
+            Assert.Equal(19, bar.Position);
         }
     }
 }
