@@ -197,5 +197,20 @@ namespace RuntimeExample
             styler.Enabled = false;
             Console.WriteLine("WM_GETTEXT with the styler off: " + form.Perform(Borland.Vcl.Messages.Unit.WM_GETTEXT, 0, 0));
         }
+
+        /// <summary>Part 004 containers: a scroll bar stepped by the arrow and page keys, held within Min..Max.</summary>
+        public static void PanelsScrollBar()
+        {
+            var form = new Borland.Vcl.Forms.TForm(null);
+            var bar = new ZALNETOR.Vcl.LMDSBar.TLMDScrollBar(form) { Parent = form };
+            bar.SetBounds(0, 0, 200, 17);
+            bar.HandleNeeded();
+            bar.Max = 20;
+            bar.LargeChange = 8;
+            bar.OnScroll += (object s, Borland.Vcl.StdCtrls.TScrollCode code, ref int pos) => Console.WriteLine("OnScroll: " + code + " at " + pos);
+            foreach (int key in new[] { 0x27, 0x22, 0x22, 0x22, 0x25 })
+                bar.Perform(Borland.Vcl.Messages.Unit.WM_KEYDOWN, key, 0);
+            Console.WriteLine("position " + bar.Position + " of " + bar.Min + ".." + bar.Max);
+        }
     }
 }
