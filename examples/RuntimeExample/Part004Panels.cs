@@ -212,5 +212,20 @@ namespace RuntimeExample
                 bar.Perform(Borland.Vcl.Messages.Unit.WM_KEYDOWN, key, 0);
             Console.WriteLine("position " + bar.Position + " of " + bar.Min + ".." + bar.Max);
         }
+
+        /// <summary>Part 004 containers: a tray icon's hint and options; a close of its form becomes OnNoClose.</summary>
+        public static void PanelsTrayIcon()
+        {
+            var form = new Borland.Vcl.Forms.TForm(null);
+            form.HandleNeeded();
+            var tray = new ZALNETOR.Vcl.ZALNETORTrayIcon.TLMDTrayIcon(form) { Hint = "Backup running", NoClose = true };
+            Console.WriteLine("hint: " + tray.Hint + "; options: " + tray.Options);
+            Console.WriteLine("balloon shown: " + tray.ShowBalloonHint("Backup", "Done") + " (no notification area here)");
+            tray.OnNoClose += s => Console.WriteLine("OnNoClose: the close of " + s.GetType().Name + " was turned into a hide");
+            tray.Active = false;
+            tray.Active = true;
+            form.Perform(0x0112, 0xF060, 0);
+            Borland.Vcl.Forms.Unit.Application.Restore();
+        }
     }
 }

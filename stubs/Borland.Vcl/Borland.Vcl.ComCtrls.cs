@@ -163,6 +163,8 @@ namespace Borland.Vcl.ComCtrls
     {
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
+        /// <summary>The version of the common controls library (major in the high word); there is none on this machine, so 0.</summary>
+        public static int GetComCtlVersion() { return 0; }
         public static void _Initialization() { }
         /// <summary>Registers the common control window class of that kind; there is no comctl32 here, so nothing to register.</summary>
         public static void InitCommonControl(int CC) { }

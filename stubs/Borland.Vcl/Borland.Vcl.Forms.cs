@@ -184,6 +184,14 @@ namespace Borland.Vcl.Forms
         public bool Terminated { get; private set; }
         public global::System.IntPtr Handle { get; set; }
         public global::Borland.Vcl.Classes.TNotifyEvent OnActivate, OnDeactivate, OnHint;
+        /// <summary>Whether Run shows the main form.</summary>
+        public bool ShowMainForm { get; set; } = true;
+        /// <summary>Whether the application is minimized (Minimize/Restore).</summary>
+        public bool Minimized { get; private set; }
+        public void Minimize() { Minimized = true; }
+        public void Restore() { Minimized = false; }
+        /// <summary>Brings the application's active form to the front; no window stacking here.</summary>
+        public void BringToFront() { }
         public void ProcessMessages() { }
         /// <summary>Hides the hint window shown for the control under the mouse (none is shown by the stand-in).</summary>
         public void HideHint() { }

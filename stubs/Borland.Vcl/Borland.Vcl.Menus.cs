@@ -134,6 +134,8 @@ namespace Borland.Vcl.Menus
     }
     public partial class TMenu
     {
+        /// <summary>TComponent.FreeNotification: AComponent is told when this menu goes.</summary>
+        public void FreeNotification(global::System.ComponentModel.Component AComponent) { global::Borland.Vcl.Classes.TComponentHelper.FreeNotification(this, AComponent); }
         private TMenuItem FItems;
         /// <summary>The menu's top item, whose submenu holds the menu's items.</summary>
         public TMenuItem Items { get { if (FItems == null) FItems = new TMenuItem(this); return FItems; } }

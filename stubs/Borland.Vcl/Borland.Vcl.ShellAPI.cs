@@ -1,7 +1,24 @@
 // Stand-in for Borland's unit Borland.Vcl.ShellAPI (VCL for .NET): a plain stand-in for Win32 API.
 namespace Borland.Vcl.ShellAPI
 {
-    public partial struct TNotifyIconData2K { }
+    /// <summary>NOTIFYICONDATA (version 5): a tray icon's window, id, flags, callback message, icon, tip and balloon.</summary>
+    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential, CharSet = global::System.Runtime.InteropServices.CharSet.Auto)]
+    public partial struct TNotifyIconData2K
+    {
+        public uint cbSize;
+        public int Wnd;
+        public uint uID;
+        public uint uFlags;
+        public uint uCallbackMessage;
+        public uint hIcon;
+        [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 128)] public string szTip;
+        public uint dwState;
+        public uint dwStateMask;
+        [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 256)] public string szInfo;
+        public uint uTimeout;
+        [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 64)] public string szInfoTitle;
+        public uint dwInfoFlags;
+    }
     public partial struct _NOTIFYICONDATA { }
     public partial struct _SHELLEXECUTEINFOW { }
     public partial struct _SHFILEINFO { }

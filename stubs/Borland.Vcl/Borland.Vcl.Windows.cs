@@ -1350,6 +1350,17 @@ namespace Borland.Vcl.Windows
             return Size;
         }
         /// <summary>A font handle made from its description.</summary>
+        private static readonly global::System.Collections.Generic.Dictionary<string, uint> FRegisteredMessages = new global::System.Collections.Generic.Dictionary<string, uint>(global::System.StringComparer.OrdinalIgnoreCase);
+        /// <summary>A message number unique to the name for this run (0xC000 up, as Windows gives them); the same name gives the same number.</summary>
+        public static uint RegisterWindowMessage(string lpString)
+        {
+            lock (FRegisteredMessages)
+            {
+                uint id;
+                if (!FRegisteredMessages.TryGetValue(lpString, out id)) { id = 0xC000u + (uint)FRegisteredMessages.Count; FRegisteredMessages[lpString] = id; }
+                return id;
+            }
+        }
         /// <summary>A stock GDI object (pen, brush or font) by its number; the stand-in's handles are numbers made from it.</summary>
         public static uint GetStockObject(int fnObject) { return 0x8000u + (uint)fnObject; }
         public static uint CreateFontIndirect(ref tagLOGFONT LogFont)

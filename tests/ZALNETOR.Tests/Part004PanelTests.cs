@@ -14,6 +14,7 @@ using ZALNETOR.Vcl.ZALNETORPageControl;
 using ZALNETOR.Vcl.ZALNETORFormStyler;
 using ZALNETOR.Vcl.ZALNETORDrawEdge;
 using ZALNETOR.Vcl.LMDSBar;
+using ZALNETOR.Vcl.ZALNETORTrayIcon;
 
 namespace ZALNETOR.Tests
 {
@@ -305,6 +306,28 @@ namespace ZALNETOR.Tests
             Assert.Contains(Borland.Vcl.StdCtrls.TScrollCode.scBottom, codes);
             bar.Perform(Borland.Vcl.Messages.Unit.WM_KEYDOWN, 0x25, 0);       // left arrow
             Assert.Equal(19, bar.Position);
+        }
+
+        [Fact]
+        public void TrayIconKeepsItsHintAndOptionsAndTurnsACloseIntoOnNoClose()
+        {
+            var form = new TForm(null);
+            form.HandleNeeded();
+            var tray = new TLMDTrayIcon(form);
+            tray.Hint = "Backup running";
+            Assert.Equal("Backup running", tray.Hint);
+            tray.NoClose = true;
+            Assert.True((tray.Options & TLMDTrayIconOptions.tioDisableCloseButton) != 0);
+            Assert.False(tray.ShowMinimizedIcon);
+            Assert.False(tray.ShowBalloonHint("Backup", "Done"));      // this machine has no notification area
+
+            object closedFor = null;
+            tray.OnNoClose += s => closedFor = s;
+            tray.Active = false;
+            tray.Active = true;                                         // hooks the form's window procedure
+            form.Perform(0x0112, 0xF060, 0);                            // WM_SYSCOMMAND, SC_CLOSE
+            Assert.Same(form, closedFor);
+            Borland.Vcl.Forms.Unit.Application.Restore();
         }
     }
 }

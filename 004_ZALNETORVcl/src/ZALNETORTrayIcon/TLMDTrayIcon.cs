@@ -248,6 +248,19 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
             return b;
         }
 
+        /// <summary>
+        /// Written from its callers, NoClose and ShowMinimizedIcon (no copy of this version has it): the
+        /// same index-to-option mapping as GetBoolean.
+        /// </summary>
+        internal void SetBoolean([In] int Index, bool aValue)
+        {
+            TLMDTrayIconOptions option = Index == 0 ? TLMDTrayIconOptions.tioDisableCloseButton : TLMDTrayIconOptions.tioShowMinimizedIcon;
+            if (aValue)
+                FOptions |= option;
+            else
+                FOptions &= ~option;
+        }
+
 
         /// <summary>
         /// Timer callback. Frames run 0..n-1 from the image list at FListIndex. With 3 images and
@@ -318,21 +331,21 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
             {
                 switch (FTimerMode)
                 {
-                    case TLMDTimerMode.tmAccurate:
-                    case TLMDTimerMode.tmUsePrecision:
+                    case TLMDTimerMode.tmGlobalTimer:
+                    case TLMDTimerMode.tmNormal:
                         if (FTimerId == null)
                         {
                             FTimerId = new TLMDTimer((ushort)FInterval, GetTimer,
-                                false, FTimerMode == TLMDTimerMode.tmAccurate);
+                                false, FTimerMode == TLMDTimerMode.tmGlobalTimer);
                         }
                         break;
-                    case TLMDTimerMode.tmStandardThread:
-                    case TLMDTimerMode.tmMultimediaThread:
+                    case TLMDTimerMode.tmHiTimer:
+                    case TLMDTimerMode.tmThreaded:
                         if (FTimer == null)
                         {
                             FTimer = new TLMDHiTimer(this);
                             FTimer.set_OnTimer(GetTimer);
-                            FTimer.UseThread = FTimerMode == TLMDTimerMode.tmMultimediaThread;
+                            FTimer.UseThread = FTimerMode == TLMDTimerMode.tmThreaded;
                         }
                         break;
                 }
@@ -347,8 +360,8 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
         {
             switch (aValue)
             {
-                case TLMDTimerMode.tmAccurate:
-                case TLMDTimerMode.tmUsePrecision:
+                case TLMDTimerMode.tmGlobalTimer:
+                case TLMDTimerMode.tmNormal:
                     if (FTimerId != null)
                     {
                         // FreeAndNil takes a ref object, so the field goes through a local and is
@@ -358,8 +371,8 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
                         FTimerId = timer as TLMDTimer;
                     }
                     break;
-                case TLMDTimerMode.tmStandardThread:
-                case TLMDTimerMode.tmMultimediaThread:
+                case TLMDTimerMode.tmHiTimer:
+                case TLMDTimerMode.tmThreaded:
                     if (FTimer != null)
                         FTimer.Free();
                     FTimer = null;
@@ -378,14 +391,14 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
                 FCounter = 0;
                 switch (FTimerMode)
                 {
-                    case TLMDTimerMode.tmAccurate:
-                    case TLMDTimerMode.tmUsePrecision:
+                    case TLMDTimerMode.tmGlobalTimer:
+                    case TLMDTimerMode.tmNormal:
                         if (aValue)
                             FTimerId.Interval = (ushort)FInterval;
                         FTimerId.Enabled = aValue;
                         break;
-                    case TLMDTimerMode.tmStandardThread:
-                    case TLMDTimerMode.tmMultimediaThread:
+                    case TLMDTimerMode.tmHiTimer:
+                    case TLMDTimerMode.tmThreaded:
                         if (aValue)
                         {
                             FTimer.Interval = (uint)FInterval;
@@ -400,7 +413,7 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
         [return: Borland.Vcl.Windows.HWND]
         internal uint TaskBarHandle()
         {
-            return Borland.Vcl.Forms.Unit.Application.Handle;
+            return (uint)Borland.Vcl.Forms.Unit.Application.Handle;
         }
 
         /// <summary>
@@ -582,6 +595,33 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
                 base.Dispose();
                 Disposed_ = true;
             }
+        }
+
+        /// <summary>
+        /// Written from the fields the methods use and the properties' DefaultValue attributes (no copy of
+        /// this version has its constructor; the flat copy's sets the same defaults on its own fields). Both
+        /// icons exist before IconChanged, Refresh or SetDefaultIcon read them. The notify-icon record names
+        /// the component's own window and the callback message 1125 (WM_USER + 101) the flat copy sends.
+        /// Active starts true without adding the icon, as in the flat copy: Loaded or a later Active
+        /// assignment adds it.
+        /// </summary>
+        public TLMDTrayIcon(Component AOwner) : base(AOwner)
+        {
+            FIcon = new Borland.Vcl.Graphics.TIcon();
+            FIcon.OnChange = IconChanged;
+            FCurrentIcon = new Borland.Vcl.Graphics.TIcon();
+            FIconData.cbSize = Unit.NotifyIconDataSize;
+            FIconData.Wnd = Borland.Vcl.WinUtils.Unit.AllocateHWnd(WndProc);
+            FIconData.uID = 0;
+            FIconData.uCallbackMessage = 1125;
+            // NIF_MESSAGE | NIF_ICON; SetHint adds NIF_TIP once there is a hint.
+            FIconData.uFlags = 3;
+            FActive = true;
+            FTimerMode = TLMDTimerMode.tmNormal;
+            FThreadPriority = Borland.Vcl.Classes.TThreadPriority.tpNormal;
+            FInterval = (TLMDTimerInterval)200;
+            FTimeOut = 10000;
+            FOptions = TLMDTrayIconOptions.tioAniRestoreIcon | TLMDTrayIconOptions.tioAniLoop | TLMDTrayIconOptions.tioRestoreOnDblClick;
         }
 
         #endregion // Overriden methods

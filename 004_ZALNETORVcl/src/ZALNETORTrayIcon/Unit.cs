@@ -121,7 +121,7 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
 				WM_TASKBARCREATED = (int)Borland.Vcl.Windows.Unit.RegisterWindowMessage("TaskbarCreated");
 			// Uses the size of the extended notify-icon record, so the shell reads the larger
 			// structure.
-			Unit.NotifyIconDataSize = (uint)sizeof(TNotifyIconData2K);
+			Unit.NotifyIconDataSize = (uint)System.Runtime.InteropServices.Marshal.SizeOf(typeof(TNotifyIconData2K));
 		}
 	}
 }
