@@ -191,8 +191,7 @@ namespace Borland.Vcl.Controls
         public TWinControlActionLink(object AClient) : base(AClient) { }
     }
     public delegate void TWndMethod(ref Borland.Vcl.Messages.TMessage Message);
-    /// <summary>The caption type (a string): property editors are registered for it.</summary>
-    public sealed partial class TCaption { }
+    /// <summary>The caption type (a string type of its own): it marks a string property as a caption, and property editors are registered for it.</summary>
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
     public partial class TCaptionAttribute : global::System.Attribute { public TCaptionAttribute() { } public TCaptionAttribute(params object[] args) { } }
     [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]

@@ -112,10 +112,23 @@ namespace Borland.Vcl.Design.DesignEditors
         public TEnumProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
         public override global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() { return base.GetAttributes() | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paValueList | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSortList; }
         public override string GetValue() { object v = GetRaw(0); return v == null ? "" : v.ToString(); }
-        public override void GetValues(global::Borland.Vcl.Classes.TGetStrProc Proc) { global::System.Type t = GetPropType(); if (t != null && t.IsEnum) foreach (string n in global::System.Enum.GetNames(t)) Proc(n); }
+        /// <summary>The names in ordinal order; Boolean is the enumeration False, True.</summary>
+        public override void GetValues(global::Borland.Vcl.Classes.TGetStrProc Proc)
+        {
+            global::System.Type t = GetPropType();
+            if (t == typeof(bool)) foreach (string n in global::Borland.Vcl.TypInfo.Unit.BooleanIdents) Proc(n);
+            else if (t != null && t.IsEnum) foreach (string n in global::System.Enum.GetNames(t)) Proc(n);
+        }
         public override void SetValue(string Value)
         {
             global::System.Type t = GetPropType();
+            if (t == typeof(bool))
+            {
+                int v = global::Borland.Vcl.TypInfo.Unit.GetEnumValue(t, Value);
+                if (v < 0) throw new global::Borland.Delphi.System.EConvertError("Invalid property value");
+                SetRaw(v == 1);
+                return;
+            }
             try { SetRaw(global::System.Enum.Parse(t, Value, true)); }
             catch (global::System.ArgumentException) { throw new global::Borland.Delphi.System.EConvertError("Invalid property value"); }
         }

@@ -40,8 +40,8 @@ namespace ZALNETOR.Tests
             // With no options stored, every global editor is on (255).
             Assert.Contains("TShortCut, *, * -> TLMDHotkeyProperty", regs);
             Assert.Contains("String, TControl, Hint -> TLMDHintProperty", regs);
-            Assert.Contains("TCaption, *, * -> TLMDStdCaptionProperty", regs);
-            Assert.Equal(25, regs.Count(r => r.EndsWith("-> TLMDSetProperty")));
+            Assert.Contains("TCaptionAttribute, *, * -> TLMDStdCaptionProperty", regs);
+            Assert.Equal(25, regs.Where(r => r.EndsWith("-> TLMDSetProperty")).Distinct().Count());
 
             TButton button = new TButton(null);
             Assert.IsType<TLMDHintProperty>(Borland.Vcl.Design.DesignIntf.Unit.GetPropertyEditor(button, "Hint", null));

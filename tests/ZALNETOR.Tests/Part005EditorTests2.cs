@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Graphics;
+using ZALNETOR.Vcl.pLMDCPGetBase;
+using ZALNETOR.Vcl.pLMDOIEnh;
+using ZALNETOR.Vcl.pLMDURLLabel;
+using ZALNETOR.Vcl.pZALNETORComBrushDlg;
+using ZALNETOR.Vcl.pZALNETORGlobalEditors;
+using Xunit;
+using DesignIntf = Borland.Vcl.Design.DesignIntf.Unit;
+
+namespace ZALNETOR.Tests
+{
+    /// <summary>
+    /// Part 005: the editors the Register puts on the caption, brush, font, set and Boolean properties, run as the
+    /// Object Inspector runs them (GetValue, GetValues, SetValue, GetProperties, Edit), and the link label it puts on
+    /// the palette, clicked. Each test makes the registration the Register makes for its editor.
+    /// </summary>
+    public class Part005EditorTests2
+    {
+        /// <summary>Runs edit while a "user" answers the dialog of type T that comes up.</summary>
+        private static void Answer<T>(Action<T> user, Action edit) where T : TCustomForm
+        {
+            TNotifyEvent handler = delegate (object Sender)
+            {
+                T dlg = Borland.Vcl.Forms.Unit.Screen.ActiveForm as T;
+                if (dlg != null) user(dlg);
+            };
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = handler;
+            try { edit(); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+        }
+
+        private static void Click(Borland.Vcl.StdCtrls.TButton button)
+        {
+            button.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
+        }
+
+        private static List<string> Values(TPropertyEditor editor)
+        {
+            List<string> r = new List<string>();
+            editor.GetValues(delegate (string S) { r.Add(S); });
+            return r;
+        }
+
+        [Fact]
+        public void CaptionEditorEditsTheLinkLabelsCaptionThroughTheStringDialog()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(Borland.Vcl.Controls.TCaptionAttribute), null, "", TClass.Of(typeof(TLMDStdCaptionProperty)));
+            TLMDURLLabel label = new TLMDURLLabel(null);
+            label.Caption = "Home";
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(label, "Caption", null);
+            Assert.IsType<TLMDStdCaptionProperty>(editor);
+            Assert.True((editor.GetAttributes() & TPropertyAttributes.paAutoUpdate) != 0);
+
+            string shown = null;
+            Answer<TLMDStrEditorDlg>(dlg =>
+            {
+                shown = dlg.str.Text;
+                dlg.str.Text = "Visit us";
+                Click(dlg.ok);
+            }, editor.Edit);
+            Assert.Equal("Home", shown);
+            Assert.Equal("Visit us", label.Caption);
+        }
+
+        [Fact]
+        public void BrushEditorEditsTheShapesBrushThroughItsDialog()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(TBrush), null, "", TClass.Of(typeof(TLMDBrushProperty)));
+            Borland.Vcl.ExtCtrls.TShape shape = new Borland.Vcl.ExtCtrls.TShape(null);
+            shape.Brush.Color = TColor.clWhite;
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(shape, "Brush", null);
+            Assert.IsType<TLMDBrushProperty>(editor);
+
+            Answer<TLMDComBrushEditorDlg>(dlg =>
+            {
+                Assert.Equal(TColor.clWhite, dlg.cmbc.Selected);
+                dlg.cmb.ItemIndex = dlg.cmb.Items.IndexOf("bsDiagCross");
+                dlg.cmb.Perform(Borland.Vcl.Controls.Unit.CN_COMMAND, new IntPtr(Borland.Vcl.Windows.Unit.CBN_SELCHANGE << 16), IntPtr.Zero);
+                Click(dlg.btnOK);
+            }, editor.Edit);
+            Assert.Equal(TBrushStyle.bsDiagCross, shape.Brush.Style);
+            Assert.Equal(TColor.clWhite, shape.Brush.Color);
+        }
+
+        [Fact]
+        public void FontEditorShowsNameAndSize()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(TFont), null, "", TClass.Of(typeof(TLMDFontProperty)));
+            TLMDURLLabel label = new TLMDURLLabel(null);
+            label.Font.Name = "Arial";
+            label.Font.Size = 10;
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(label, "Font", null);
+            Assert.IsType<TLMDFontProperty>(editor);
+            Assert.Equal("Arial, 10", editor.GetValue());
+        }
+
+        [Fact]
+        public void SetEditorListsOneElementPerStyleAndSetsIt()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(TFontStyles), null, "", TClass.Of(typeof(TLMDSetProperty)));
+            TLMDURLLabel label = new TLMDURLLabel(null);
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(label.Font, "Style", null);
+            Assert.IsType<TLMDSetProperty>(editor);
+            Assert.Equal(new[] { "fsBold", "fsItalic", "fsUnderline", "fsStrikeOut" }, Values(editor));
+
+            List<IProperty> elements = new List<IProperty>();
+            editor.GetProperties(delegate (IProperty P) { elements.Add(P); });
+            Assert.Equal(4, elements.Count);
+            Assert.All(elements, e => Assert.IsType<TLMDSetElementProperty>(e));
+            // The link label starts underlined.
+            Assert.Equal("fsUnderline", elements[2].GetName());
+            Assert.Equal("True", elements[2].GetValue());
+            elements[1].SetValue("True");
+            Assert.Equal(TFontStyles.fsItalic | TFontStyles.fsUnderline, label.Font.Style);
+        }
+
+        [Fact]
+        public void BooleanEditorListsFalseTrueAndSetsTheValue()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(bool), null, "", TClass.Of(typeof(TLMDBooleanProperty)));
+            TLMDURLLabel label = new TLMDURLLabel(null);
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(label, "JumpUnderline", null);
+            Assert.IsType<TLMDBooleanProperty>(editor);
+            Assert.Equal(new[] { "False", "True" }, Values(editor));
+            Assert.Equal("True", editor.GetValue());
+
+            editor.SetValue("False");
+            Assert.False(label.JumpUnderline);
+            Assert.Equal((TFontStyles)0, label.Font.Style & TFontStyles.fsUnderline);
+            Assert.Throws<EConvertError>(() => editor.SetValue("Maybe"));
+        }
+
+        /// <summary>
+        /// Job: the link label clicked. A left press counts and shows the active colour, the release the resting
+        /// one; the click hands the caption to the shell, which runs nothing on this machine, so the label
+        /// disables itself.
+        /// </summary>
+        [Fact]
+        public void LinkLabelClickedCountsThePressAndDisablesWhenTheShellFails()
+        {
+            TForm form = new TForm(null);
+            try
+            {
+                TLMDURLLabel label = new TLMDURLLabel(form);
+                label.Parent = form;
+                label.Caption = "https://example.org/";
+                label.AutoSize = false;
+                label.SetBounds(0, 0, 120, 16);
+                IntPtr at = new IntPtr((2 << 16) | 2);
+                label.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, IntPtr.Zero, at);
+                Assert.Equal(1, label.Counter);
+                Assert.Equal(label.ActiveColor, label.Font.Color);
+                label.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONUP, IntPtr.Zero, at);
+                Assert.Equal(label.InActiveColor, label.Font.Color);
+                Assert.False(label.Enabled);
+
+                label.ResetCounter();
+                Assert.Equal(0, label.Counter);
+            }
+            finally { form.Free(); }
+        }
+    }
+}
