@@ -98,6 +98,9 @@ namespace IdeExample
 
             Console.WriteLine("== 003 string list editor");
             Part003.StringListEditor(form, designer);
+
+            Console.WriteLine("== 005 global editors");
+            Part005.Editors(form, designer);
             return 0;
         }
 

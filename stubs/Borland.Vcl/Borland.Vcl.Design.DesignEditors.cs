@@ -137,7 +137,7 @@ namespace Borland.Vcl.Design.DesignEditors
     {
         public TSetProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
         public override global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() { return global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paMultiSelect | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paSubProperties | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paReadOnly | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paRevertable; }
-        public override string GetValue() { object v = GetRaw(0); return "[" + (v == null ? "" : v.ToString()) + "]"; }
+        public override string GetValue() { object v = GetRaw(0); return "[" + (v == null || global::System.Convert.ToInt64(v) == 0 ? "" : v.ToString()) + "]"; }
         /// <summary>One TSetElementProperty for each bit the set type declares.</summary>
         public override void GetProperties(global::Borland.Vcl.Design.DesignIntf.TGetPropProc Proc)
         {

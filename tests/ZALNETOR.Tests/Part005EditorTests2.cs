@@ -99,6 +99,15 @@ namespace ZALNETOR.Tests
             TPropertyEditor editor = DesignIntf.GetPropertyEditor(label, "Font", null);
             Assert.IsType<TLMDFontProperty>(editor);
             Assert.Equal("Arial, 10", editor.GetValue());
+
+            // In the inspector's cell: the text, then a 10-pixel swatch of the font's colour.
+            TBitmap cell = new TBitmap();
+            cell.Width = 200; cell.Height = 16;
+            cell.Canvas.Brush.Color = TColor.clWhite;
+            ((TLMDFontProperty)editor).PropDrawValue(cell.Canvas, Borland.Vcl.Types.Unit.Rect(0, 0, 200, 16), false);
+            int swatch = 1 + cell.Canvas.TextWidth("Arial, 10, ") + 2;
+            Assert.Equal(label.InActiveColor, cell.Canvas.get_Pixels(swatch + 5, 8));
+            Assert.Equal(TColor.clWhite, cell.Canvas.get_Pixels(swatch - 1, 15));
         }
 
         [Fact]
