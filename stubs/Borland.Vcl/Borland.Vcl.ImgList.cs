@@ -37,20 +37,27 @@ namespace Borland.Vcl.ImgList
         public bool ShareImages;
         public int Count { get { return FImages.Count; } }
 
-        /// <summary>Adds Image (cut to the list's size) with its mask; returns its index.</summary>
+        /// <summary>Adds Image (cut to the list's size) with its mask; an image as wide as several of the list's
+        /// images (a strip) is added as that many images, left to right. Returns the index of the first one.</summary>
         public int Add(global::Borland.Vcl.Graphics.TBitmap Image, global::Borland.Vcl.Graphics.TBitmap Mask)
         {
-            global::Borland.Vcl.Graphics.TBitmap b = new global::Borland.Vcl.Graphics.TBitmap(FWidth, FHeight);
-            if (Image != null) b.Canvas.CopyRect(new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight), Image.Canvas, new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight));
-            global::Borland.Vcl.Graphics.TBitmap m = null;
-            if (Mask != null)
+            int first = FImages.Count;
+            int n = Image != null && FWidth > 0 ? global::System.Math.Max(1, Image.Width / FWidth) : 1;
+            for (int i = 0; i < n; i++)
             {
-                m = new global::Borland.Vcl.Graphics.TBitmap(FWidth, FHeight);
-                m.Canvas.CopyRect(new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight), Mask.Canvas, new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight));
+                global::Borland.Vcl.Types.TRect src = new global::Borland.Vcl.Types.TRect(i * FWidth, 0, (i + 1) * FWidth, FHeight);
+                global::Borland.Vcl.Graphics.TBitmap b = new global::Borland.Vcl.Graphics.TBitmap(FWidth, FHeight);
+                if (Image != null) b.Canvas.CopyRect(new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight), Image.Canvas, src);
+                global::Borland.Vcl.Graphics.TBitmap m = null;
+                if (Mask != null)
+                {
+                    m = new global::Borland.Vcl.Graphics.TBitmap(FWidth, FHeight);
+                    m.Canvas.CopyRect(new global::Borland.Vcl.Types.TRect(0, 0, FWidth, FHeight), Mask.Canvas, src);
+                }
+                FImages.Add(b); FMasks.Add(m);
             }
-            FImages.Add(b); FMasks.Add(m);
             Change();
-            return FImages.Count - 1;
+            return first;
         }
 
         /// <summary>Adds Image with a mask that hides its pixels of MaskColor.</summary>

@@ -309,19 +309,38 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
-        public void TaskDialog_WithoutANativeTaskDialog_GoesToTheBuiltInForm_WhichNeedsItsShieldBitmaps()
+        public void TaskDialog_WithoutANativeTaskDialog_ShowsTheBuiltInForm_AndReturnsTheButtonTheUserClicked()
         {
-            // This machine's comctl32 (none) has no TaskDialogIndirect, so Execute builds the built-in form; that
-            // form loads its shield bitmaps (resource LMDBMPX), which the repository does not hold.
+            // This machine's comctl32 (none) has no TaskDialogIndirect, so Execute shows the built-in form.
             Assert.False(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TaskDialogIndirect_Available);
             var dlg = new TLMDTaskDialog(null);
             dlg.Title = "Backup";
             dlg.MainInstruction = "Back up now?";
             dlg.CommonButtons = TLMDTaskDialogCommonButtons.tdcbYes | TLMDTaskDialogCommonButtons.tdcbNo;
-            var e = Assert.Throws<EResNotFound>(() => dlg.Execute(0));
-            Assert.Contains("LMDBMPSHIELD_BIG", e.Message);
-            System.GC.Collect();
-            System.GC.WaitForPendingFinalizers();
+            string caption = null, buttons = "";
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = delegate (object Sender)
+            {
+                var form = Borland.Vcl.Forms.Unit.Screen.ActiveForm;
+                if (form == null || caption != null) return;
+                caption = form.Caption;
+                Borland.Vcl.StdCtrls.TButton yes = null;
+                for (int i = 0; i < TComponentHelper.get_ComponentCount(form); i++)
+                {
+                    var b = TComponentHelper.get_Components(form, i) as Borland.Vcl.StdCtrls.TButton;
+                    if (b == null || !b.Visible) continue;
+                    buttons += b.Caption + ";";
+                    if (b.Caption == "&Yes") yes = b;
+                }
+                // The user clicks Yes.
+                yes.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, System.IntPtr.Zero, System.IntPtr.Zero);
+            };
+            bool ok;
+            try { ok = dlg.Execute(0); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+            Assert.Equal("Backup", caption);
+            Assert.Equal("&No;&Yes;", buttons);
+            Assert.Equal(6, dlg.ResultButtonId);
+            Assert.True(ok);
         }
     }
 }

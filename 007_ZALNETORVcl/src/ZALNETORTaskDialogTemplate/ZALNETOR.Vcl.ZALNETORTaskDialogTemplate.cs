@@ -23,7 +23,9 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
         // Captures the start tick just before showing, so timer callbacks measure elapsed time
         // from display.
         dlg.FTimerCount = Borland.Vcl.Windows.Unit.GetTickCount();
-        int Result = dlg.ShowModal();
+        // The answer is an HRESULT as the native call's: S_OK once the form was shown; the choice is in the out values.
+        dlg.ShowModal();
+        int Result = 0;
         // The out values are read after ShowModal returns and before Free, while the form still
         // exists.
         pfVerificationFlagChecked = dlg.FVerification.Checked;
