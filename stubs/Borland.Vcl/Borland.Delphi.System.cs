@@ -456,6 +456,7 @@ namespace Borland.Delphi.System
         }
         /// <summary>An exit procedure: run at finalization like the units' finalization sections.</summary>
         public static void _AddExitProc(_FinalizeHandler Proc) { AddFinalization(Proc); }
+        public static void AddExitProc(_FinalizeHandler Proc) { AddFinalization(Proc); }
         /// <summary>The text of an ANSI string's bytes.</summary>
         public static string __n295aa26e710f203661a48328(byte[] S) { return S == null ? "" : AnsiEncoding.GetString(S); }
         /// <summary>Two ANSI strings joined.</summary>
@@ -646,6 +647,9 @@ namespace Borland.Delphi.System
             string r = LookupResource(AType, Key);
             if (r != null) return r;
             int p = Key == null ? -1 : Key.IndexOf(':');
+            // A unit's resource strings are its string constants: "Unit:Name" answers the constant Name of AType.
+            global::System.Reflection.FieldInfo f = AType == null || p < 0 ? null : AType.GetField(Key.Substring(p + 1), global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Static);
+            if (f != null && f.FieldType == typeof(string)) return (string)f.GetValue(null);
             return p >= 0 ? Key.Substring(p + 1) : (Key ?? "");
         }
         public static string LoadResString(global::System.Type AType, string Key) { return GetResourceString(AType, Key); }

@@ -14,7 +14,12 @@ namespace Borland.Vcl.Controls
         public static implicit operator int(TBorderWidth v) { return v.Value; }
         public override string ToString() { return Value.ToString(); }
     }
-    public partial class TCMCancelMode : global::Borland.Vcl.Messages.TWMNoParams { public TCMCancelMode(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
+    public partial class TCMCancelMode : global::Borland.Vcl.Messages.TWMNoParams
+    {
+        public TCMCancelMode(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { }
+        /// <summary>The control whose click cancels the mode; the sender passes it in LParam as a GCHandle (nil when none).</summary>
+        public TControl Sender { get { return OriginalMessage.LParam == global::System.IntPtr.Zero ? null : global::System.Runtime.InteropServices.GCHandle.FromIntPtr(OriginalMessage.LParam).Target as TControl; } }
+    }
     public partial class TCMDockNotification : global::Borland.Vcl.Messages.TWMNoParams { public TCMDockNotification(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } }
     public partial class TCMHintInfo : global::Borland.Vcl.Messages.TWMNoParams
     {
@@ -342,6 +347,8 @@ namespace Borland.Vcl.Controls
         /// <summary>The menu a right click shows: the assigned PopupMenu.</summary>
         protected internal virtual global::Borland.Vcl.Menus.TPopupMenu GetPopupMenu() { return PopupMenu; }
         public global::Borland.Vcl.Classes.TBiDiMode BiDiMode { get; set; }
+        /// <summary>Right-to-left alignment is used where the control's BiDiMode is bdRightToLeft.</summary>
+        public virtual bool UseRightToLeftAlignment() { return BiDiMode == global::Borland.Vcl.Classes.TBiDiMode.bdRightToLeft; }
         /// <summary>DrawText flags for the control's reading order: right-to-left reading adds DT_RTLREADING.</summary>
         public int DrawTextBiDiModeFlags(int Flags) { return BiDiMode == global::Borland.Vcl.Classes.TBiDiMode.bdRightToLeft ? Flags | 0x20000 : Flags; }
         public bool ParentBiDiMode { get; set; } = true;
@@ -355,6 +362,7 @@ namespace Borland.Vcl.Controls
         public bool stored_OnClick() { return true; }
         public bool stored_Anchors() { return true; }
         public bool stored_BiDiMode() { return true; }
+        public bool stored_Name() { return true; }
         private static TControl FCaptureControl;
         /// <summary>Whether this control has the mouse capture (at most one control has it).</summary>
         public bool MouseCapture { get { return FCaptureControl == this; } set { if (value) FCaptureControl = this; else if (FCaptureControl == this) FCaptureControl = null; } }
@@ -682,6 +690,13 @@ namespace Borland.Vcl.Controls
     /// <summary>Delphi's TWinControl: a control that can hold other controls and has a (stand-in) window handle.</summary>
     public partial class TWinControl : TControl
     {
+        /// <summary>The window of the control's top parent: its ParentWindow, else its own window.</summary>
+        protected internal uint GetTopParentHandle()
+        {
+            TWinControl c = this;
+            while (c.Parent != null) c = c.Parent;
+            return c.ParentWindow != 0 ? c.ParentWindow : (uint)c.Handle;
+        }
         private readonly global::System.Collections.Generic.List<TControl> FControls = new global::System.Collections.Generic.List<TControl>();
         private global::System.IntPtr FHandle;
         private static int FNextHandle = 0x10000;

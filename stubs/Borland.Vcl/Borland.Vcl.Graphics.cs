@@ -671,6 +671,16 @@ namespace Borland.Vcl.Graphics
                 return global::System.Enum.GetName(typeof(TColor), Color);
             return "$" + ((int)Color).ToString("X8");
         }
+        /// <summary>Compares two font names as Windows does, ignoring case: 0 when they name the same font.</summary>
+        public static int CompareFontName(string S1, string S2) { return string.Compare(S1 ?? "", S2 ?? "", global::System.StringComparison.OrdinalIgnoreCase); }
+        /// <summary>Calls Proc with the name of each named colour: the standard colours, then the system colours.</summary>
+        public static void GetColorValues(global::Borland.Vcl.Classes.TGetStrProc Proc)
+        {
+            string[] names = { "clBlack", "clMaroon", "clGreen", "clOlive", "clNavy", "clPurple", "clTeal", "clGray", "clSilver", "clRed", "clLime", "clYellow", "clBlue", "clFuchsia", "clAqua", "clWhite", "clMoneyGreen", "clSkyBlue", "clCream", "clMedGray" };
+            foreach (string n in names) Proc(n);
+            for (int c = (int)TColor.clScrollBar; c <= (int)TColor.clMenuBar; c++)
+                if (global::System.Enum.IsDefined(typeof(TColor), c)) Proc(global::System.Enum.GetName(typeof(TColor), (TColor)c));
+        }
         /// <summary>A colour name (case ignored), or a number (decimal, or hex after $).</summary>
         public static TColor StringToColor(string S)
         {
