@@ -37,9 +37,8 @@ namespace ZALNETOR.Tests
         }
 
         /// <summary>
-        /// Job: the collection items editor's load adds its Items Editor button and menu entry; its glyph
-        /// (LMDCLNBUTTON in the resources pZALNETOREditors) is not in the sources, so the first load fails with
-        /// EResNotFound and later loads go on without the glyph. Double-clicking a selected row opens the
+        /// Job: the collection items editor's load adds its Items Editor button and menu entry, with its glyph
+        /// (LMDCLNBUTTON in the resources pZALNETOREditors) in its image list. Double-clicking a selected row opens the
         /// collection editor on that row's items; with no row selected none opens.
         /// </summary>
         [Fact]
@@ -47,10 +46,8 @@ namespace ZALNETOR.Tests
         {
             var form = new TForm(null);
             form.Name = "Form1";
-            Assert.Throws<EResNotFound>(() => OpenEditor(form));
-
             SectionsEditor editor = OpenEditor(form);
-            Assert.Equal(0, editor.ImageList1.Count);
+            Assert.Equal(1, editor.ImageList1.Count);
             Assert.Equal("Items Editor", editor.PopupMenu1.Items[editor.PopupMenu1.Items.Count - 1].Caption);
             var opened = new List<TCollectionEditor>();
             Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = delegate (object Sender)
