@@ -110,7 +110,8 @@ namespace Borland.Vcl.Forms
         protected internal virtual void DoHide() { if (OnHide != null) OnHide(this); }
         protected internal virtual void Activate() { if (OnActivate != null) OnActivate(this); }
         protected internal virtual void Deactivate() { if (OnDeactivate != null) OnDeactivate(this); }
-        public virtual void Show() { Visible = true; FFormState |= TFormState.fsShowing | TFormState.fsVisible; DoShow(); Unit.Screen.SetActiveForm(this); Activate(); }
+        /// <summary>Shows the form: as in the VCL, a shown form has its window (handle) from then on.</summary>
+        public virtual void Show() { Visible = true; HandleNeeded(); FFormState |= TFormState.fsShowing | TFormState.fsVisible; DoShow(); Unit.Screen.SetActiveForm(this); Activate(); }
         public virtual void Hide() { Visible = false; FFormState &= ~(TFormState.fsShowing | TFormState.fsVisible); DoHide(); }
         /// <summary>Shows the form modally and returns its ModalResult (mrCancel where nothing set one).</summary>
         public virtual int ShowModal()

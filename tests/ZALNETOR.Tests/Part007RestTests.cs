@@ -342,5 +342,45 @@ namespace ZALNETOR.Tests
             Assert.Equal(6, dlg.ResultButtonId);
             Assert.True(ok);
         }
+
+        [Fact]
+        public void TaskDialog_BuiltInForm_StaysOpenWhileAButtonsHandlerSaysSo_AndReportsTheVerificationBox()
+        {
+            var dlg = new TLMDTaskDialog(null);
+            dlg.MainInstruction = "Install the update?";
+            dlg.VerificationText = "Do not ask again";
+            var later = (TLMDTaskDlgButton)dlg.Buttons.Add();
+            later.Caption = "Later";
+            later.ButtonId = 100;
+            int clicks = 0;
+            // The first click is refused (the dialog stays open), the second one closes it.
+            later.OnClick += (object Sender, ref bool ANoCloseDialog) => ANoCloseDialog = ++clicks == 1;
+            int openAfterFirst = -1;
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = delegate (object Sender)
+            {
+                var form = Borland.Vcl.Forms.Unit.Screen.ActiveForm;
+                if (form == null || clicks > 0) return;
+                Borland.Vcl.StdCtrls.TButton button = null;
+                Borland.Vcl.StdCtrls.TCheckBox box = null;
+                for (int i = 0; i < TComponentHelper.get_ComponentCount(form); i++)
+                {
+                    var c = TComponentHelper.get_Components(form, i);
+                    if (c is Borland.Vcl.StdCtrls.TButton && ((Borland.Vcl.StdCtrls.TButton)c).Caption == "Later") button = (Borland.Vcl.StdCtrls.TButton)c;
+                    if (c is Borland.Vcl.StdCtrls.TCheckBox && ((Borland.Vcl.StdCtrls.TCheckBox)c).Caption == "Do not ask again") box = (Borland.Vcl.StdCtrls.TCheckBox)c;
+                }
+                box.Checked = true;
+                button.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, System.IntPtr.Zero, System.IntPtr.Zero);
+                openAfterFirst = form.ModalResult;
+                button.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, System.IntPtr.Zero, System.IntPtr.Zero);
+            };
+            bool ok;
+            try { ok = dlg.Execute(0); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+            Assert.Equal(0, openAfterFirst);
+            Assert.Equal(2, clicks);
+            Assert.True(ok);
+            Assert.Equal(100, dlg.ResultButtonId);
+            Assert.True(dlg.ResultVerificationState);
+        }
     }
 }
