@@ -82,6 +82,33 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void CancelledDialogLeavesTheTextAndReportsOnlyTheBrowse()
+        {
+            var edit = OnForm(f => new TLMDFileOpenEdit(f));
+            edit.Text = "/tmp/p4dlg/kept.txt";
+            int changed = 0, browsed = 0;
+            edit.set_OnDlgChange(Sender => changed++);
+            edit.set_OnBrowse(Dlg => browsed++);
+            // The user closes the dialog without choosing a file.
+            edit.set_OnBeforeBrowse(Dlg => ((TOpenDialog)Dlg).OnShow = Sender => ((TOpenDialog)Sender).FileName = "");
+            ClickButton(edit);
+            Assert.Equal("/tmp/p4dlg/kept.txt", edit.Text);
+            Assert.Equal(0, changed);
+            Assert.Equal(1, browsed);
+        }
+
+        [Fact]
+        public void FileSaveEditTakesATypedPathOnReturn_AsFromItsDialog()
+        {
+            var edit = OnForm(f => new TLMDFileSaveEdit(f));
+            edit.FilenameOnly = true;
+            foreach (char ch in "/tmp/p4dlg/typed.log") edit.Perform(WM.WM_CHAR, new IntPtr(ch), IntPtr.Zero);
+            edit.Perform(WM.WM_KEYDOWN, new IntPtr(0x0D), IntPtr.Zero);
+            Assert.Equal("typed.log", edit.Text);
+            Assert.Equal("/tmp/p4dlg/", edit.GetFilePath());
+        }
+
+        [Fact]
         public void ColorEditTakesTheColourChosenInItsDialog()
         {
             var edit = OnForm(f => new TLMDColorEdit(f));
