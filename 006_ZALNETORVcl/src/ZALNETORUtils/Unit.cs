@@ -745,9 +745,7 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 			}
 			case TLMDDlgPosRel.brScreenWorkArea:
 			{
-				// Rect takes right and bottom values, but here the work area's width and height
-				// are passed as the second pair.
-				return Borland.Vcl.Types.Unit.Rect(Borland.Vcl.Forms.Unit.Screen.WorkAreaLeft, Borland.Vcl.Forms.Unit.Screen.WorkAreaTop, Borland.Vcl.Forms.Unit.Screen.WorkAreaWidth, Borland.Vcl.Forms.Unit.Screen.WorkAreaHeight);
+				return Borland.Vcl.Types.Unit.Rect(Borland.Vcl.Forms.Unit.Screen.WorkAreaLeft, Borland.Vcl.Forms.Unit.Screen.WorkAreaTop, Borland.Vcl.Forms.Unit.Screen.WorkAreaLeft + Borland.Vcl.Forms.Unit.Screen.WorkAreaWidth, Borland.Vcl.Forms.Unit.Screen.WorkAreaTop + Borland.Vcl.Forms.Unit.Screen.WorkAreaHeight);
 			}
 			}
 			return ScreenRect();
