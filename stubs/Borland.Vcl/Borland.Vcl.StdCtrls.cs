@@ -326,8 +326,11 @@ namespace Borland.Vcl.StdCtrls
         public string SelText
         {
             get { string t = Text ?? ""; int s = global::System.Math.Min(SelStart, t.Length); return t.Substring(s, global::System.Math.Min(SelLength, t.Length - s)); }
-            set { string t = Text ?? ""; int s = global::System.Math.Min(SelStart, t.Length); string v = value ?? ""; Text = t.Substring(0, s) + v + t.Substring(s + global::System.Math.Min(SelLength, t.Length - s)); SelStart = s + v.Length; SelLength = 0; }
+            set { string t = Text ?? ""; int s = global::System.Math.Min(SelStart, t.Length); string v = value ?? ""; FUndoText = t; Text = t.Substring(0, s) + v + t.Substring(s + global::System.Math.Min(SelLength, t.Length - s)); SelStart = s + v.Length; SelLength = 0; }
         }
+        private string FUndoText;
+        /// <summary>Takes back the last edit made through the selection (typing over it, cut, paste, clear).</summary>
+        public void Undo() { if (FUndoText == null) return; string t = Text; Text = FUndoText; FUndoText = t; }
         public void ClearSelection() { SelText = ""; }
         public void CopyToClipboard() { global::Borland.Vcl.Clipbrd.Unit.Clipboard().AsText = SelText; }
         public void CutToClipboard() { CopyToClipboard(); ClearSelection(); }

@@ -53,7 +53,7 @@ namespace ZALNETOR.Vcl.pLMDHTMLEditDlg
       override public object Create(Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy,
         [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue((Borland.Vcl.Forms.FormCreateOptions)0)]FormCreateOptions CreateOptions)
       {
-         return new TfrmZALNETORMiniHTMLEditor(AOwner, Dummy, CreateOptions);
+         return new TfrmZALNETORMiniHTMLEditor(AOwner, Dummy, (Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d)CreateOptions);
       }
   }
     #endregion

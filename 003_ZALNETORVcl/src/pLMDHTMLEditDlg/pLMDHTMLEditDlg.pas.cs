@@ -87,7 +87,7 @@ namespace ZALNETOR.Vcl.pLMDHTMLEditDlg
 			switch (Convert.ToInt32(Borland.Vcl.Classes.TComponentHelper.get_Tag(fComponent01)))
 			{
 				case 20:
-                    base.ModalResult = Borland.Vcl.Controls.TModalResult.mrCancel;
+                    base.ModalResult = (int)Borland.Vcl.Controls.TModalResult.mrCancel;
 					break;
 				case 105:
                     this.htmledit.Undo();
