@@ -212,6 +212,8 @@ namespace Borland.Vcl.Windows
     /// </summary>
     public static partial class Unit
     {
+        /// <summary>A point from its 16-bit form.</summary>
+        public static global::Borland.Vcl.Types.TPoint SmallPointToPoint(global::Borland.Vcl.Types.TSmallPoint P) { return new global::Borland.Vcl.Types.TPoint(P.X, P.Y); }
         public const int GWL_WNDPROC = -4;
 
         public static uint GetCurrentProcessId() { return (uint)global::System.Diagnostics.Process.GetCurrentProcess().Id; }
@@ -408,7 +410,7 @@ namespace Borland.Vcl.Windows
         /// <summary>Delivers the message to the window's procedure (there is no message queue here); false when there is no such window.</summary>
         public static bool PostMessage(uint hWnd, uint Msg, int wParam, int lParam)
         {
-            lock (FWindows) { if (!FWindows.ContainsKey(hWnd)) return false; }
+            lock (FWindows) { if (!FWindows.ContainsKey(hWnd) && global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)) == null) return false; }
             SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam));
             return true;
         }
@@ -416,11 +418,16 @@ namespace Borland.Vcl.Windows
         public static global::System.IntPtr SendMessage(uint hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
         {
             TFNWndProc proc;
+            TStandInWindow w;
             lock (FWindows)
             {
-                TStandInWindow w;
-                if (!FWindows.TryGetValue(hWnd, out w)) return global::System.IntPtr.Zero;
-                proc = w.WndProc;
+                proc = FWindows.TryGetValue(hWnd, out w) ? w.WndProc : null;
+            }
+            if (w == null)
+            {
+                // A control's window: its window procedure (Perform) takes the message.
+                global::Borland.Vcl.Controls.TWinControl c = global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd));
+                return c == null ? global::System.IntPtr.Zero : c.Perform(Msg, wParam, lParam);
             }
             return proc == null ? global::System.IntPtr.Zero : proc(new global::System.IntPtr(hWnd), Msg, wParam, lParam);
         }
@@ -466,7 +473,7 @@ namespace Borland.Vcl.Windows
         // into its TBitmap, a memory DC into the bitmap selected into it), with System.Drawing; a DC
         // of no bitmap draws nowhere. Colors are COLORREFs (0x00BBGGRR); system colors are this
         // machine's, as System.Drawing reports them.
-        internal sealed class GdiBrush { public int Color; }
+        internal sealed class GdiBrush { public int Color; public SD.Bitmap Pattern; }
         internal sealed class GdiPen { public int Color; public int Width; }
         internal sealed class GdiFont { public SD.Font Font; public byte Quality; }
         internal sealed class GdiBitmap { public global::Borland.Vcl.Graphics.TBitmap Owner; public SD.Bitmap Pixels; }
@@ -526,6 +533,8 @@ namespace Borland.Vcl.Windows
             return h;
         }
         public static uint GdiNewDC(global::Borland.Vcl.Graphics.TCanvas Canvas) { return GdiAdd(new GdiDC { Canvas = Canvas }); }
+        /// <summary>The pixels a device context draws on, seen from a canvas other than its own (null when it draws on none).</summary>
+        public static SD.Bitmap GdiDCSurface(uint DC, global::Borland.Vcl.Graphics.TCanvas Asker) { GdiDC d = GdiGet<GdiDC>(DC); return d == null || d.Canvas == Asker ? null : d.Pixels; }
 
         public static uint GdiNewBitmap(global::Borland.Vcl.Graphics.TBitmap Bitmap)
         {
@@ -705,6 +714,7 @@ namespace Borland.Vcl.Windows
                             if (monoToColor) S = (S & 0xFF) >= 0x80 ? dd.BkColor : dd.TextColor;
                         }
                         int D = GdiColorRef(dst.GetPixel(dx, dy));
+                        if (pb != null && pb.Pattern != null) P = GdiColorRef(pb.Pattern.GetPixel(dx % pb.Pattern.Width, dy % pb.Pattern.Height));
                         dst.SetPixel(dx, dy, GdiColor(Rop == SRCCOPY ? S : Rop3(Rop, P, S, D)));
                     }
             }
@@ -875,6 +885,8 @@ namespace Borland.Vcl.Windows
         public static uint GetWindowDC(uint Wnd) { return GdiAdd(new GdiDC()); }
         /// <summary>The window with the keyboard focus; the stand-in has no focused native window, so 0 (the screen).</summary>
         public static uint GetFocus() { return 0; }
+        /// <summary>Gives the keyboard focus to the window's control (the stand-in's windows are its controls); returns the window that had it (0 as GetFocus knows none).</summary>
+        public static uint SetFocus(uint hWnd) { uint old = GetFocus(); global::Borland.Vcl.Controls.TWinControl c = global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)); if (c != null) c.SetFocus(); return old; }
         public static int ReleaseDC(uint Wnd, uint DC) { lock (GdiTable) { GdiTable.Remove(DC); } return 1; }
 
         public static uint SetBkColor(uint DC, uint Color) { GdiDC d = GdiGet<GdiDC>(DC); if (d == null) return 0xFFFFFFFF; uint o = (uint)d.BkColor; d.BkColor = (int)(Color & 0xFFFFFF); return o; }
@@ -964,6 +976,17 @@ namespace Borland.Vcl.Windows
             if (b != null) r = Mode == 1 ? SD.Rectangle.Intersect(a.Rect, b.Rect) : (Mode == 5 ? a.Rect : SD.Rectangle.Union(a.Rect, b.Rect));
             d.Rect = r;
             return r.IsEmpty ? 1 : 2;
+        }
+
+        /// <summary>Copies the DC's clip into Rgn: 1 when there is one, 0 when the DC is not clipped, -1 on a bad handle.</summary>
+        public static int GetClipRgn(uint DC, uint Rgn)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            GdiRegion r = GdiGet<GdiRegion>(Rgn);
+            if (d == null || r == null) return -1;
+            if (d.Clip == null) return 0;
+            r.Rect = d.Clip.Value;
+            return 1;
         }
 
         public static int SelectClipRgn(uint DC, uint Rgn)
@@ -1154,6 +1177,7 @@ namespace Borland.Vcl.Windows
         public const int ETO_OPAQUE = 2, ETO_CLIPPED = 4;
         public const int COLOR_WINDOW = 5, COLOR_WINDOWFRAME = 6, COLOR_BTNFACE = 15, COLOR_BTNSHADOW = 16;
         public const uint DFC_SCROLL = 3, DFCS_SCROLLSIZEGRIP = 8;
+        public const uint DFC_BUTTON = 4, DFCS_BUTTONCHECK = 0, DFCS_BUTTONRADIO = 4, DFCS_BUTTON3STATE = 8, DFCS_INACTIVE = 0x100, DFCS_PUSHED = 0x200, DFCS_CHECKED = 0x400, DFCS_FLAT = 0x4000;
 
         static SD.Font GdiDCFont(GdiDC d)
         {
@@ -1374,7 +1398,8 @@ namespace Borland.Vcl.Windows
         {
             GdiBitmap b = GdiGet<GdiBitmap>(Bitmap);
             int c = b == null || b.Pixels == null ? 0 : GdiColorRef(b.Pixels.GetPixel(0, 0));
-            return GdiAdd(new GdiBrush { Color = c });
+            // The brush keeps a copy of the bitmap, repeated from the DC's origin by the blits.
+            return GdiAdd(new GdiBrush { Color = c, Pattern = b == null || b.Pixels == null ? null : (SD.Bitmap)b.Pixels.Clone() });
         }
 
         internal sealed class GdiPalette { public uint[] Entries; }
@@ -1502,6 +1527,70 @@ namespace Borland.Vcl.Windows
             SM_CYVIRTUALSCREEN = 79, SM_MEDIACENTER = 87;
         public const int SM_CYVSCROLL = 20, SM_CXHSCROLL = 21;
         public const int WS_BORDER = 0x00800000, WS_EX_CLIENTEDGE = 0x00000200;
+        public const int WS_EX_TOOLWINDOW = 0x00000080;
+        public const int SWP_NOACTIVATE = 0x10, SWP_SHOWWINDOW = 0x40;
+        public const int VK_RETURN = 0x0D, VK_ESCAPE = 0x1B, VK_UP = 0x26, VK_DOWN = 0x28;
+
+        // The system caret (plain): one per thread in Win32, here one for the process, keeping its owner window,
+        // size, position, show count and blink time.
+        private static global::System.IntPtr FCaretOwner;
+        private static int FCaretWidth, FCaretHeight, FCaretShowCount;
+        private static global::Borland.Vcl.Types.TPoint FCaretPos;
+        private static uint FCaretBlinkTime = 530;
+        /// <summary>Makes the caret for the window (hidden, at 0,0); a bitmap caret takes its size from the bitmap.</summary>
+        public static LongBool CreateCaret(global::System.IntPtr hWnd, uint hBitmap, int nWidth, int nHeight)
+        {
+            FCaretOwner = hWnd; FCaretWidth = nWidth; FCaretHeight = nHeight; FCaretShowCount = 0;
+            FCaretPos = new global::Borland.Vcl.Types.TPoint(0, 0);
+            return (LongBool)1;
+        }
+        public static LongBool DestroyCaret() { FCaretOwner = global::System.IntPtr.Zero; FCaretShowCount = 0; return (LongBool)1; }
+        /// <summary>Shows the caret of the window that owns it (the hide calls are counted, as in Win32).</summary>
+        public static LongBool ShowCaret(global::System.IntPtr hWnd)
+        {
+            if (FCaretOwner == global::System.IntPtr.Zero || (hWnd != global::System.IntPtr.Zero && hWnd != FCaretOwner)) return (LongBool)0;
+            if (FCaretShowCount < 1) FCaretShowCount++;
+            return (LongBool)1;
+        }
+        public static LongBool HideCaret(global::System.IntPtr hWnd)
+        {
+            if (FCaretOwner == global::System.IntPtr.Zero || (hWnd != global::System.IntPtr.Zero && hWnd != FCaretOwner)) return (LongBool)0;
+            FCaretShowCount--;
+            return (LongBool)1;
+        }
+        public static LongBool SetCaretPos(int X, int Y)
+        {
+            if (FCaretOwner == global::System.IntPtr.Zero) return (LongBool)0;
+            FCaretPos = new global::Borland.Vcl.Types.TPoint(X, Y);
+            return (LongBool)1;
+        }
+        public static LongBool GetCaretPos(out global::Borland.Vcl.Types.TPoint lpPoint) { lpPoint = FCaretPos; return (LongBool)(FCaretOwner != global::System.IntPtr.Zero ? 1 : 0); }
+        public static uint GetCaretBlinkTime() { return FCaretBlinkTime; }
+        public static LongBool SetCaretBlinkTime(uint uMSeconds) { FCaretBlinkTime = uMSeconds; return (LongBool)1; }
+
+        /// <summary>Converts the text to the OEM character set (code page 437); characters it lacks become '?'.</summary>
+        public static LongBool CharToOem(string lpszSrc, global::System.Text.StringBuilder lpszDst)
+        {
+            global::System.Text.Encoding oem = OemEncoding();
+            lpszDst.Length = 0;
+            lpszDst.Append(oem == null ? lpszSrc : new string(global::System.Array.ConvertAll(oem.GetBytes(lpszSrc ?? ""), b => (char)b)));
+            return (LongBool)1;
+        }
+        /// <summary>Converts OEM text (one character per OEM byte, code page 437) back to the character set of this machine.</summary>
+        public static LongBool OemToChar(string lpszSrc, global::System.Text.StringBuilder lpszDst)
+        {
+            global::System.Text.Encoding oem = OemEncoding();
+            lpszDst.Length = 0;
+            lpszDst.Append(oem == null ? lpszSrc : oem.GetString(global::System.Array.ConvertAll((lpszSrc ?? "").ToCharArray(), c => (byte)c)));
+            return (LongBool)1;
+        }
+        private static global::System.Text.Encoding OemEncoding()
+        {
+            try { return global::System.Text.Encoding.GetEncoding(437, global::System.Text.EncoderFallback.ReplacementFallback, global::System.Text.DecoderFallback.ReplacementFallback); }
+            catch (global::System.Exception) { return null; }
+        }
+        /// <summary>The desktop window: no window of this process, 0 here.</summary>
+        public static global::System.IntPtr GetDesktopWindow() { return global::System.IntPtr.Zero; }
 
         /// <summary>Screen sizes from this display; frame and icon sizes are the usual ones; other metrics 0.</summary>
         public static int GetSystemMetrics(int nIndex)
@@ -1905,6 +1994,7 @@ namespace Borland.Vcl.Windows
         public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { return GetTextMetrics((uint)hdc.ToInt64(), out lptm); }
         public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
+        public static LongBool InvalidateRect(uint hWnd, global::System.IntPtr lpRect, LongBool bErase) { return (LongBool)0; }
         /// <summary>Shows or hides a window's scroll bar; the stand-in's windows have none to change, so it succeeds.</summary>
         public static LongBool ShowScrollBar(global::System.IntPtr hWnd, int wBar, LongBool bShow) { return (LongBool)1; }
 
@@ -1932,13 +2022,17 @@ namespace Borland.Vcl.Windows
         public const int WS_CHILD = 0x40000000;
         public const int WS_POPUP = unchecked((int)0x80000000), WS_DISABLED = 0x08000000;
         public const int CS_DROPSHADOW = 0x00020000;
-        public const int SWP_NOACTIVATE = 0x10, SWP_SHOWWINDOW = 0x40;
         public static global::System.IntPtr DefWindowProc(int hWnd, uint Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return global::System.IntPtr.Zero; }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, int lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam)).ToInt64(); }
         public static int SendMessage(uint hWnd, uint Msg, int wParam, global::System.IntPtr lParam) { return (int)SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), lParam).ToInt64(); }
         public static int SendMessage(global::System.IntPtr hWnd, uint Msg, int wParam, int lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
+        public static int SendMessage(global::System.IntPtr hWnd, int Msg, int wParam, int lParam) { return SendMessage((uint)hWnd.ToInt64(), unchecked((uint)Msg), wParam, lParam); }
+        public static global::System.IntPtr SendMessage(global::System.IntPtr hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
         /// <summary>The mouse pointer is the host's: it is not moved or confined here.</summary>
         public static LongBool SetCursorPos(int X, int Y) { return (LongBool)1; }
+        private static uint FCursor;
+        /// <summary>Sets the mouse cursor; returns the one before.</summary>
+        public static uint SetCursor(uint hCursor) { uint old = FCursor; FCursor = hCursor; return old; }
         public static LongBool ClipCursor(ref global::Borland.Vcl.Types.TRect lpRect) { return (LongBool)1; }
         public static LongBool ClipCursor(global::System.IntPtr lpRect) { return (LongBool)1; }
         public static LongBool GetCursorPos(out global::Borland.Vcl.Types.TPoint lpPoint)
