@@ -58,7 +58,6 @@ using ZALNETOR.Vcl.pZALNETORSmallBarEditorDlg;
 using ZALNETOR.Vcl.pZALNETORStringsEditorDlg;
 using ZALNETOR.Vcl.pZALNETORFillObjectEditorDlg;
 using ZALNETOR.Vcl.pZALNETORBitmapStyleEditorDlg;
-using ZALNETOR.Vcl.pZALNETORGlyphTextLayoutEditorDlg;
 using ZALNETOR.Vcl.pZALNETORMaskEditorDlg;
 using ZALNETOR.Vcl.LMDCFCSettingObject;
 using ZALNETOR.Vcl.pLMDHTMLEditDlg;
@@ -315,9 +314,9 @@ namespace ZALNETOR.Vcl.pLMDCPGetCore {
         /// calling Assign, so any other property of aLayout keeps its current value even after OK.
         /// </summary>
         public static bool LMDCPGetGlyphTextLayout(TLMDGlyphTextLayout aLayout) {
-            TLMDGlyphTextLayoutEditorDlg GlyphTextLayoutEditorDlg = null;
+            TLMDButtonLayoutEditorDlg GlyphTextLayoutEditorDlg = null;
             bool result = false;
-            GlyphTextLayoutEditorDlg = new TLMDGlyphTextLayoutEditorDlg(null);
+            GlyphTextLayoutEditorDlg = new TLMDButtonLayoutEditorDlg(null);
             try {
                 GlyphTextLayoutEditorDlg.test.ButtonLayout.Assign(aLayout);
                 GlyphTextLayoutEditorDlg.SetLabels();
@@ -650,7 +649,6 @@ namespace ZALNETOR.Vcl.pLMDCPGetCore {
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORStringsEditorDlg.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORFillObjectEditorDlg.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORBitmapStyleEditorDlg.Unit).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORGlyphTextLayoutEditorDlg.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pZALNETORMaskEditorDlg.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.LMDCFCSettingObject.Unit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(ZALNETOR.Vcl.pLMDHTMLEditDlg.Unit).TypeHandle);
