@@ -294,5 +294,20 @@ namespace ZALNETOR.Tests
             Assert.Equal("/tmp/chosen.txt", dialog.Files[0]);
             Assert.Equal(1, designer.ModifiedCount);
         }
+
+        /// <summary>The list dialogs' file filter names the list kind and its file suffix (none for a kind it does not know); the folders it remembers come back per list kind and per item kind.</summary>
+        [Fact]
+        public void ListFilterAndRememberedFolders()
+        {
+            var wave = ZALNETOR.Vcl.ZALNETORCustomContainer.TLMDListItemClassType.icWave;
+            Assert.Equal("WaveList-Files (*.wvl)|*.wvl", ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetFilter(wave));
+            Assert.Equal("", ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetFilter((ZALNETOR.Vcl.ZALNETORCustomContainer.TLMDListItemClassType)200));
+
+            ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(wave, "/tmp/waves/");
+            ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piGeneric, "/tmp/data/");
+            Assert.Equal("/tmp/waves/", ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreListPath(wave));
+            Assert.Equal("/tmp/data/", ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piGeneric));
+            Assert.NotEqual("/tmp/data/", ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piAVI));
+        }
     }
 }
