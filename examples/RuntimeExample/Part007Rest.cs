@@ -2,7 +2,10 @@ using System;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Types;
 using System.IO;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Forms;
 using ZALNETOR.Vcl.LMDHTMLUnit;
+using ZALNETOR.Vcl.ZALNETORApplicationCtrl;
 using ZALNETOR.Vcl.ZALNETORBrowseDlg;
 using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
 using ZALNETOR.Vcl.ZALNETORButtonBase;
@@ -11,6 +14,8 @@ using ZALNETOR.Vcl.ZALNETORGradient;
 using ZALNETOR.Vcl.ZALNETORGlyph;
 using ZALNETOR.Vcl.ZALNETORGlyphTextLayout;
 using ZALNETOR.Vcl.ZALNETORGraph;
+using ZALNETOR.Vcl.ZALNETORNativeHint;
+using ZALNETOR.Vcl.ZALNETORTaskDlg;
 
 namespace RuntimeExample
 {
@@ -138,6 +143,54 @@ namespace RuntimeExample
             dst.PixelFormat = TPixelFormat.pf24bit;
             effect.DrawCopy(src, dst);
             Console.WriteLine("flipped copy: (0,1) " + dst.Canvas.get_Pixels(0, 1) + ", (2,1) " + dst.Canvas.get_Pixels(2, 1));
+        }
+
+        /// <summary>An application control on a form: once the form is loaded it sets the application's title, hint timing and idle handler.</summary>
+        public static void ApplicationControl()
+        {
+            TApplication app = Borland.Vcl.Forms.Unit.Application;
+            Console.WriteLine("before: title '" + app.Title + "', hint pause " + app.HintPause + " ms");
+            var ctrl = new TLMDApplicationCtrl(null);
+            ctrl.Title = "Ledger";
+            ctrl.HintPause = 1200;
+            ctrl.OnIdle += (object Sender, ref bool Done) => Done = true;
+            TComponentHelper.CallLoaded(ctrl);
+            Console.WriteLine("after loading: title '" + app.Title + "', hint pause " + app.HintPause + " ms, idle handler " + (app.OnIdle != null ? "set" : "none"));
+        }
+
+        /// <summary>A native hint on a form: once loaded, the application's hints are shown by its tooltip window class.</summary>
+        public static void NativeHint()
+        {
+            Console.WriteLine("hint window class: " + Borland.Vcl.Forms.Unit.HintWindowClass.InstanceType.Name);
+            var hint = new TLMDNativeHint(null);
+            hint.IsBalloon = true;
+            TComponentHelper.CallLoaded(hint);
+            Console.WriteLine("native hint loaded: " + Borland.Vcl.Forms.Unit.HintWindowClass.InstanceType.Name + ", tips up to " + hint.RealMaxWidth() + " px wide (a quarter of the work area)");
+            var window = new TLMDNativeHintWindow(null);
+            window.ActivateHint(new TRect(10, 10, 200, 30), "Saves the file");
+            Console.WriteLine("hint shown (this machine has no common-controls tooltip class, so no tooltip window is made)");
+            hint.Enabled = false;
+            Console.WriteLine("disabled: " + Borland.Vcl.Forms.Unit.HintWindowClass.InstanceType.Name);
+        }
+
+        /// <summary>A task dialog built from its settings; on this machine (no native task dialog) Execute goes to the built-in form.</summary>
+        public static void TaskDialog()
+        {
+            var dlg = new TLMDTaskDialog(null);
+            dlg.Title = "Backup";
+            dlg.MainInstruction = "Back up now?";
+            dlg.Content = "The <b>last</b> backup is a week old.";
+            dlg.CommonButtons = TLMDTaskDialogCommonButtons.tdcbYes | TLMDTaskDialogCommonButtons.tdcbNo;
+            Console.WriteLine("native task dialog here: " + ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TaskDialogIndirect_Available);
+            try
+            {
+                bool ok = dlg.Execute(0);
+                Console.WriteLine("Execute: " + ok + ", button " + dlg.ResultButtonId);
+            }
+            catch (EResNotFound e)
+            {
+                Console.WriteLine("the built-in form cannot be made: " + e.Message + " (its bitmap resources are not in the repository)");
+            }
         }
     }
 }
