@@ -456,6 +456,7 @@ namespace Borland.Delphi.System
         }
         /// <summary>An exit procedure: run at finalization like the units' finalization sections.</summary>
         public static void _AddExitProc(_FinalizeHandler Proc) { AddFinalization(Proc); }
+        public static void AddExitProc(_FinalizeHandler Proc) { AddFinalization(Proc); }
         /// <summary>The text of an ANSI string's bytes.</summary>
         public static string __n295aa26e710f203661a48328(byte[] S) { return S == null ? "" : AnsiEncoding.GetString(S); }
         /// <summary>Two ANSI strings joined.</summary>
@@ -507,6 +508,10 @@ namespace Borland.Delphi.System
             S = S.Insert(Index - 1, Source);
         }
         public static void __n82cadd7a30a501b551c24b94(string Source, ref string S, int Index) { Insert(Source, ref S, Index); }
+        /// <summary>The one-character string of C.</summary>
+        public static string chr(char C) { return C.ToString(); }
+        /// <summary>The exception an except block is handling, held while its handler runs (the RTL's AcquireExceptionObject slot).</summary>
+        [global::System.ThreadStatic] public static global::System.Exception oAcquireException;
         public static void __n82cadd7a30a501b551c24b94(char Source, ref string S, int Index) { Insert(Source.ToString(), ref S, Index); }
         public static int get_Length(string S) { return S == null ? 0 : S.Length; }
         public static int get_Length(global::System.Array A) { return A == null ? 0 : A.Length; }
@@ -614,6 +619,8 @@ namespace Borland.Delphi.System
         }
         public static int ParamCount() { return global::System.Environment.GetCommandLineArgs().Length - 1; }
         private static readonly global::System.Collections.Generic.List<_FinalizeHandler> FFinalizers = new global::System.Collections.Generic.List<_FinalizeHandler>();
+        /// <summary>A unit's finalization handlers, as the units add them (+=): registered with AddFinalization.</summary>
+        public static event _FinalizeHandler _finalization { add { AddFinalization(value); } remove { } }
         /// <summary>Registers a unit's finalization, run (last registered first) when the process ends.</summary>
         public static void AddFinalization(_FinalizeHandler Handler)
         {
@@ -640,6 +647,9 @@ namespace Borland.Delphi.System
             string r = LookupResource(AType, Key);
             if (r != null) return r;
             int p = Key == null ? -1 : Key.IndexOf(':');
+            // A unit's resource strings are its string constants: "Unit:Name" answers the constant Name of AType.
+            global::System.Reflection.FieldInfo f = AType == null || p < 0 ? null : AType.GetField(Key.Substring(p + 1), global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Static);
+            if (f != null && f.FieldType == typeof(string)) return (string)f.GetValue(null);
             return p >= 0 ? Key.Substring(p + 1) : (Key ?? "");
         }
         public static string LoadResString(global::System.Type AType, string Key) { return GetResourceString(AType, Key); }

@@ -175,6 +175,10 @@ namespace Borland.Vcl.Forms
         public global::System.IntPtr Handle { get; set; }
         public global::Borland.Vcl.Classes.TNotifyEvent OnActivate, OnDeactivate, OnHint;
         public void ProcessMessages() { }
+        /// <summary>Hides the hint window shown for the control under the mouse (none is shown by the stand-in).</summary>
+        public void HideHint() { }
+        /// <summary>Whether the application has the focus: while one of its forms is active.</summary>
+        public bool Active { get { return Unit.Screen.ActiveForm != null; } }
         /// <summary>Hides the hint being shown; the stand-in application shows none of its own.</summary>
         public void CancelHint() { }
         public void Terminate() { Terminated = true; }
@@ -427,13 +431,5 @@ namespace Borland.Vcl.Forms
         private global::Borland.Vcl.Graphics.TCanvas FCanvas;
         /// <summary>The form's canvas.</summary>
         public global::Borland.Vcl.Graphics.TCanvas Canvas { get { if (FCanvas == null) FCanvas = new global::Borland.Vcl.Graphics.TCanvas(); return FCanvas; } }
-    }
-}
-namespace Borland.Vcl.Forms
-{
-    public partial class TApplication
-    {
-        /// <summary>Hides the hint window if one is shown (no hint window is shown here).</summary>
-        public void HideHint() { }
     }
 }

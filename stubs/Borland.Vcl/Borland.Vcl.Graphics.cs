@@ -183,6 +183,8 @@ namespace Borland.Vcl.Graphics
         public void FrameRect(global::Borland.Vcl.Types.TRect Rect) { uint dc = DC(); global::Borland.Vcl.Windows.Unit.FrameRect(dc, ref Rect, FBrush.Handle); Changed(); }
         public void Rectangle(int X1, int Y1, int X2, int Y2) { global::Borland.Vcl.Windows.Unit.Rectangle(DC(), X1, Y1, X2, Y2); Changed(); }
         public void Rectangle(global::Borland.Vcl.Types.TRect Rect) { Rectangle(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
+        /// <summary>Fills the area around (X, Y) bounded by (fsBorder) or made of (fsSurface) Color with the brush: plain here, the canvas only notes the change.</summary>
+        public void FloodFill(int X, int Y, TColor Color, TFillStyle FillStyle) { Changed(); }
         public void RoundRect(int X1, int Y1, int X2, int Y2, int X3, int Y3) { global::Borland.Vcl.Windows.Unit.Rectangle(DC(), X1, Y1, X2, Y2); Changed(); }
         public void Ellipse(int X1, int Y1, int X2, int Y2) { global::Borland.Vcl.Windows.Unit.Ellipse(DC(), X1, Y1, X2, Y2); Changed(); }
         public void Ellipse(global::Borland.Vcl.Types.TRect Rect) { Ellipse(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
@@ -249,8 +251,10 @@ namespace Borland.Vcl.Graphics
     }
 
     /// <summary>The base of pictures: size, emptiness, transparency, streaming and OnChange.</summary>
-    public partial class TGraphic : global::Borland.Vcl.Classes.TPersistent
+    public partial class TGraphic : global::Borland.Vcl.Classes.TPersistent, global::System.IDisposable
     {
+        /// <summary>A using block frees the graphic at its end.</summary>
+        public void Dispose() { Free(); }
         protected int FWidth, FHeight;
         private bool FTransparent, FModified;
         public global::Borland.Vcl.Classes.TNotifyEvent OnChange;
@@ -666,6 +670,16 @@ namespace Borland.Vcl.Graphics
             if (global::System.Enum.IsDefined(typeof(TColor), Color))
                 return global::System.Enum.GetName(typeof(TColor), Color);
             return "$" + ((int)Color).ToString("X8");
+        }
+        /// <summary>Compares two font names as Windows does, ignoring case: 0 when they name the same font.</summary>
+        public static int CompareFontName(string S1, string S2) { return string.Compare(S1 ?? "", S2 ?? "", global::System.StringComparison.OrdinalIgnoreCase); }
+        /// <summary>Calls Proc with the name of each named colour: the standard colours, then the system colours.</summary>
+        public static void GetColorValues(global::Borland.Vcl.Classes.TGetStrProc Proc)
+        {
+            string[] names = { "clBlack", "clMaroon", "clGreen", "clOlive", "clNavy", "clPurple", "clTeal", "clGray", "clSilver", "clRed", "clLime", "clYellow", "clBlue", "clFuchsia", "clAqua", "clWhite", "clMoneyGreen", "clSkyBlue", "clCream", "clMedGray" };
+            foreach (string n in names) Proc(n);
+            for (int c = (int)TColor.clScrollBar; c <= (int)TColor.clMenuBar; c++)
+                if (global::System.Enum.IsDefined(typeof(TColor), c)) Proc(global::System.Enum.GetName(typeof(TColor), (TColor)c));
         }
         /// <summary>A colour name (case ignored), or a number (decimal, or hex after $).</summary>
         public static TColor StringToColor(string S)

@@ -50,6 +50,7 @@ namespace Borland.Vcl.Messages
         public global::Borland.Vcl.Windows.tagDRAWITEMSTRUCT DrawItemStruct
         {
             get { return (global::Borland.Vcl.Windows.tagDRAWITEMSTRUCT)global::System.Runtime.InteropServices.Marshal.PtrToStructure(OriginalMessage.LParam, typeof(global::Borland.Vcl.Windows.tagDRAWITEMSTRUCT)); }
+            set { global::System.Runtime.InteropServices.Marshal.StructureToPtr(value, OriginalMessage.LParam, false); }
         }
     }
     public partial class TWMEnable : global::Borland.Vcl.Messages.TWMNoParams { public TWMEnable(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMEnable(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
@@ -59,8 +60,19 @@ namespace Borland.Vcl.Messages
         public global::System.IntPtr DC { get { return OriginalMessage.WParam; } }
     }
     public partial class TWMGetText : global::Borland.Vcl.Messages.TWMNoParams { public TWMGetText(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMGetText(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
-        public int TextMax { get { return (int)OriginalMessage.WParam.ToInt64(); } }
-        public global::System.IntPtr Text { get { return OriginalMessage.LParam; } }
+        public int TextMax { get { return (int)OriginalMessage.WParam.ToInt64(); } set { OriginalMessage.WParam = new global::System.IntPtr(value); } }
+        /// <summary>The buffer LParam points at (UTF-16): reading gives its text; writing copies the text in, TextMax characters at most with the terminating null.</summary>
+        public string Text
+        {
+            get { return OriginalMessage.LParam == global::System.IntPtr.Zero ? "" : global::System.Runtime.InteropServices.Marshal.PtrToStringUni(OriginalMessage.LParam); }
+            set
+            {
+                if (OriginalMessage.LParam == global::System.IntPtr.Zero || TextMax <= 0) return;
+                string s = (value ?? "").Length < TextMax ? (value ?? "") : value.Substring(0, TextMax - 1);
+                char[] chars = (s + "\0").ToCharArray();
+                global::System.Runtime.InteropServices.Marshal.Copy(chars, 0, OriginalMessage.LParam, chars.Length);
+            }
+        }
     }
     public partial class TWMKey : global::Borland.Vcl.Messages.TWMNoParams { public TWMKey(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMKey(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
         public ushort CharCode { get { return (ushort)WLo; } set { OriginalMessage.WParam = new global::System.IntPtr(value); } }
@@ -71,7 +83,12 @@ namespace Borland.Vcl.Messages
     }
     public partial class TWMMeasureItem : global::Borland.Vcl.Messages.TWMNoParams { public TWMMeasureItem(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMMeasureItem(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
         public int IDCtl { get { return (int)OriginalMessage.WParam.ToInt64(); } }
-        public global::System.IntPtr MeasureItemStruct { get { return OriginalMessage.LParam; } }
+        /// <summary>The MEASUREITEMSTRUCT that LParam points to, read and written back through the pointer (empty when LParam is nil).</summary>
+        public global::Borland.Vcl.Windows.tagMEASUREITEMSTRUCT MeasureItemStruct
+        {
+            get { return OriginalMessage.LParam == global::System.IntPtr.Zero ? default(global::Borland.Vcl.Windows.tagMEASUREITEMSTRUCT) : (global::Borland.Vcl.Windows.tagMEASUREITEMSTRUCT)global::System.Runtime.InteropServices.Marshal.PtrToStructure(OriginalMessage.LParam, typeof(global::Borland.Vcl.Windows.tagMEASUREITEMSTRUCT)); }
+            set { if (OriginalMessage.LParam != global::System.IntPtr.Zero) global::System.Runtime.InteropServices.Marshal.StructureToPtr(value, OriginalMessage.LParam, false); }
+        }
     }
     public partial class TWMMouse : global::Borland.Vcl.Messages.TWMNoParams { public TWMMouse(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMMouse(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
         public int Keys { get { return (int)OriginalMessage.WParam.ToInt64(); } }
@@ -110,7 +127,7 @@ namespace Borland.Vcl.Messages
         public static explicit operator TWMNoParams(TMessage m) { return new TWMNoParams(m); }
     }
     public partial class TWMPaint : global::Borland.Vcl.Messages.TWMNoParams { public TWMPaint(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMPaint(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }
-        public global::System.IntPtr DC { get { return OriginalMessage.WParam; } }
+        public global::System.IntPtr DC { get { return OriginalMessage.WParam; } set { OriginalMessage.WParam = value; } }
         public global::System.IntPtr PaintStruct { get { return OriginalMessage.LParam; } }
     }
     public partial class TWMPosition : global::Borland.Vcl.Messages.TWMNoParams { public TWMPosition(global::Borland.Vcl.Messages.TMessage Message) : base(Message) { } public TWMPosition(global::Borland.Vcl.Messages.TMessageCracker Message) : base(Message) { }

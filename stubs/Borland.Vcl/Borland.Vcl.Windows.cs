@@ -6,7 +6,7 @@ namespace Borland.Vcl.Windows
     using TSize = global::Borland.Vcl.Types.TSize;
     using SD = global::System.Drawing;
 
-    public delegate int TFNOldFontEnumProc(ref tagLOGFONT LogFont, ref tagTEXTMETRIC TextMetric, int FontType, System.IntPtr Data);
+    public delegate int TFNOldFontEnumProc(ref tagLOGFONT LogFont, ref tagTEXTMETRIC TextMetric, uint FontType, int Data);
     public delegate void TFNTimeCallBack(uint uTimerID, uint uMessage, System.IntPtr dwUser, System.IntPtr dw1, System.IntPtr dw2);
     public delegate System.IntPtr TFNWndProc(System.IntPtr hWnd, int Msg, System.IntPtr wParam, System.IntPtr lParam);
     public static partial class THandleHelper { }
@@ -33,7 +33,20 @@ namespace Borland.Vcl.Windows
     public partial struct XPSIZE { }
     public partial struct _ABC { }
     public partial struct _BLENDFUNCTION { }
-    public partial struct _BY_HANDLE_FILE_INFORMATION { }
+    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
+    public partial struct _BY_HANDLE_FILE_INFORMATION
+    {
+        public uint dwFileAttributes;
+        public _FILETIME ftCreationTime;
+        public _FILETIME ftLastAccessTime;
+        public _FILETIME ftLastWriteTime;
+        public uint dwVolumeSerialNumber;
+        public uint nFileSizeHigh;
+        public uint nFileSizeLow;
+        public uint nNumberOfLinks;
+        public uint nFileIndexHigh;
+        public uint nFileIndexLow;
+    }
     public partial struct _FILETIME { }
     public partial struct _ICONINFO
     {
@@ -154,11 +167,16 @@ namespace Borland.Vcl.Windows
     }
     public partial struct tagLOGFONT { public int lfHeight; public int lfWidth; public int lfEscapement; public int lfOrientation; public int lfWeight; public byte lfItalic; public byte lfUnderline; public byte lfStrikeOut; public byte lfCharSet; public byte lfOutPrecision; public byte lfClipPrecision; public byte lfQuality; public byte lfPitchAndFamily; public string lfFaceName; }
     public partial struct tagLOGFONTW { }
-    public partial struct tagMEASUREITEMSTRUCT { }
+    [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
+    public partial struct tagMEASUREITEMSTRUCT { public uint CtlType; public uint CtlID; public uint itemID; public uint itemWidth; public uint itemHeight; public global::System.IntPtr itemData; }
     public partial struct tagMSG { }
     public partial struct tagNCCALCSIZE_PARAMS { public global::Borland.Vcl.Types.TRect rgrc0; public global::Borland.Vcl.Types.TRect rgrc1; public global::Borland.Vcl.Types.TRect rgrc2; public global::System.IntPtr lppos; }
-    public partial struct tagNONCLIENTMETRICS { }
-    public partial struct tagPAINTSTRUCT { }
+    public partial struct tagNONCLIENTMETRICS { public uint cbSize; public tagLOGFONT lfCaptionFont; public tagLOGFONT lfSmCaptionFont; }
+    public partial struct tagPAINTSTRUCT
+    {
+        /// <summary>Clears the record.</summary>
+        public void __Initialize__() { this = default(tagPAINTSTRUCT); }
+    }
     public partial struct tagRGBTRIPLE
     {
         public byte rgbtBlue;
@@ -351,6 +369,14 @@ namespace Borland.Vcl.Windows
         public static global::Borland.Delphi.System.LongBool GetWindowRect(uint hWnd, out global::Borland.Vcl.Types.TRect lpRect)
         {
             TStandInWindow w = WindowOf(hWnd);
+            global::Borland.Vcl.Controls.TWinControl c = w == null ? global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)) : null;
+            if (c != null)
+            {
+                // A control's window on the screen: from its client origin, its size.
+                global::Borland.Vcl.Types.TPoint o = c.ClientOrigin;
+                lpRect = global::Borland.Vcl.Types.Unit.Rect(o.X, o.Y, o.X + c.Width, o.Y + c.Height);
+                return (global::Borland.Delphi.System.LongBool)1;
+            }
             lpRect = w != null ? w.Bounds : default(global::Borland.Vcl.Types.TRect);
             return w != null;
         }
@@ -464,10 +490,30 @@ namespace Borland.Vcl.Windows
         public const int LOGPIXELSX = 88;
         public const int LOGPIXELSY = 90;
 
-        public static int LoadLibrary(string lpLibFileName) { return OnWindows ? Kernel32LoadLibrary(lpLibFileName).ToInt32() : 0; }
+        [global::System.Runtime.InteropServices.DllImport("libdl.so.2", EntryPoint = "dlopen")]
+        private static extern global::System.IntPtr DlOpen(string fileName, int flags);
+        [global::System.Runtime.InteropServices.DllImport("libdl.so.2", EntryPoint = "dlclose")]
+        private static extern int DlClose(global::System.IntPtr handle);
+        /// <summary>On Windows the DLL; elsewhere the library's native stand-in (stubs/native/, lib&lt;name&gt;-standin.so beside
+        /// this assembly, which the dllmap of the callers' assembly maps the DLL to) where it is there and loads; else 0.</summary>
+        public static int LoadLibrary(string lpLibFileName)
+        {
+            if (OnWindows) return Kernel32LoadLibrary(lpLibFileName).ToInt32();
+            string name = global::System.IO.Path.GetFileNameWithoutExtension(lpLibFileName ?? "").ToLowerInvariant();
+            string path = global::System.IO.Path.Combine(global::System.IO.Path.GetDirectoryName(typeof(Unit).Assembly.Location), "lib" + name + "-standin.so");
+            if (name.Length == 0 || !global::System.IO.File.Exists(path)) return 0;
+            global::System.IntPtr h;
+            try { h = DlOpen(path, 2); } catch (global::System.Exception) { return 0; }
+            return h == global::System.IntPtr.Zero ? 0 : NewHandle(new LoadedLibrary { Handle = h });
+        }
+        private sealed class LoadedLibrary : global::System.IDisposable { public global::System.IntPtr Handle; public void Dispose() { DlClose(Handle); } }
         public static int GetModuleHandle(string lpModuleName) { return OnWindows ? Kernel32GetModuleHandle(lpModuleName).ToInt32() : 0; }
         public static global::System.IntPtr GetProcAddress(int hModule, string lpProcName) { return OnWindows && hModule != 0 ? Kernel32GetProcAddress(new global::System.IntPtr(hModule), lpProcName) : global::System.IntPtr.Zero; }
-        public static global::Borland.Delphi.System.LongBool FreeLibrary(int hLibModule) { return OnWindows && hLibModule != 0 && Kernel32FreeLibrary(new global::System.IntPtr(hLibModule)) ? global::Borland.Delphi.System.LongBool.True : global::Borland.Delphi.System.LongBool.False; }
+        public static global::Borland.Delphi.System.LongBool FreeLibrary(int hLibModule)
+        {
+            if (!OnWindows) return HandleObject<LoadedLibrary>(hLibModule) != null ? CloseHandle(hLibModule) : global::Borland.Delphi.System.LongBool.False;
+            return hLibModule != 0 && Kernel32FreeLibrary(new global::System.IntPtr(hLibModule)) ? global::Borland.Delphi.System.LongBool.True : global::Borland.Delphi.System.LongBool.False;
+        }
         // GDI of the stand-in: device contexts, brushes, pens, fonts, bitmaps and regions are entries
         // of one handle table. A DC draws into the pixels of the bitmap it belongs to (a canvas's DC
         // into its TBitmap, a memory DC into the bitmap selected into it), with System.Drawing; a DC
@@ -841,6 +887,35 @@ namespace Borland.Vcl.Windows
         public static uint CreatePen(int Style, int Width, uint Color) { return GdiNewPen(Style == 5 ? -1 : (int)(Color & 0xFFFFFF), global::System.Math.Max(1, Width)); }
         public static uint CreateCompatibleDC(uint DC) { return GdiAdd(new GdiDC()); }
 
+        public const int RASTER_FONTTYPE = 1, DEVICE_FONTTYPE = 2, TRUETYPE_FONTTYPE = 4;
+        /// <summary>
+        /// Calls Proc for each font family installed on this machine (or only the family named FaceName), until Proc answers 0.
+        /// The machine's fonts are outline fonts, reported as TRUETYPE_FONTTYPE; the DC (screen or printer) does not narrow them.
+        /// </summary>
+        public static int EnumFontFamilies(uint DC, string FaceName, TFNOldFontEnumProc Proc, int Data)
+        {
+            int r = 1;
+            SD.FontFamily[] families;
+            using (SD.Text.InstalledFontCollection c = new SD.Text.InstalledFontCollection()) families = c.Families;
+            foreach (SD.FontFamily f in families)
+            {
+                if (!string.IsNullOrEmpty(FaceName) && !string.Equals(f.Name, FaceName, global::System.StringComparison.OrdinalIgnoreCase)) continue;
+                tagLOGFONT lf = new tagLOGFONT { lfFaceName = f.Name, lfWeight = 400, lfCharSet = 1, lfOutPrecision = 3, lfQuality = 1 };
+                tagTEXTMETRIC tm = new tagTEXTMETRIC { tmHeight = 16, tmAscent = 13, tmDescent = 3, tmInternalLeading = 3, tmWeight = 400, tmCharSet = 1 };
+                r = Proc(ref lf, ref tm, (uint)TRUETYPE_FONTTYPE, Data);
+                if (r == 0) break;
+            }
+            return r;
+        }
+        /// <summary>EnumFontFamilies for the family FaceName points at (a string), or for every family when it is zero.</summary>
+        public static int EnumFonts(uint DC, global::System.IntPtr FaceName, TFNOldFontEnumProc Proc, int Data)
+        {
+            return EnumFontFamilies(DC, FaceName == global::System.IntPtr.Zero ? null : global::System.Runtime.InteropServices.Marshal.PtrToStringUni(FaceName), Proc, Data);
+        }
+        /// <summary>A DC for painting the window; the stand-in's windows have no pending update region, so the record stays empty.</summary>
+        public static uint BeginPaint(global::System.IntPtr hWnd, out tagPAINTSTRUCT lpPaint) { lpPaint = default(tagPAINTSTRUCT); return GdiAdd(new GdiDC()); }
+        public static global::Borland.Delphi.System.LongBool EndPaint(global::System.IntPtr hWnd, ref tagPAINTSTRUCT lpPaint) { return (global::Borland.Delphi.System.LongBool)1; }
+
         public static uint CreateCompatibleBitmap(uint DC, int Width, int Height)
         {
             return GdiAdd(new GdiBitmap { Pixels = (Width > 0 && Height > 0) ? new SD.Bitmap(Width, Height, SD.Imaging.PixelFormat.Format32bppArgb) : null });
@@ -854,6 +929,18 @@ namespace Borland.Vcl.Windows
             return h;
         }
 
+        private static readonly global::System.Collections.Generic.Dictionary<int, uint> FStockObjects = new global::System.Collections.Generic.Dictionary<int, uint>();
+        /// <summary>A stock object: the stock fonts (10..17) are one font handle each, made once; other stock objects are none here.</summary>
+        public static uint GetStockObject(int Index)
+        {
+            if (Index < 10 || Index > 17) return 0;
+            lock (FStockObjects)
+            {
+                uint h;
+                if (!FStockObjects.TryGetValue(Index, out h)) { h = GdiNewFont(new SD.Font("Tahoma", 8)); FStockObjects[Index] = h; }
+                return h;
+            }
+        }
         /// <summary>Selects a brush, pen, font, bitmap or region into the DC; returns what it replaces.</summary>
         public static uint SelectObject(uint DC, uint Obj)
         {
@@ -883,6 +970,14 @@ namespace Borland.Vcl.Windows
         public static bool DeleteDC(uint DC) { lock (GdiTable) { return GdiTable.Remove(DC); } }
         public static uint GetDC(uint Wnd) { return GdiAdd(new GdiDC()); }
         public static uint GetWindowDC(uint Wnd) { return GdiAdd(new GdiDC()); }
+        public const uint BS_OWNERDRAW = 0xB, BM_SETSTATE = 0xF3, PM_REMOVE = 1;
+        public static global::Borland.Delphi.System.LongBool PeekMessage(out tagMSG lpMsg, global::System.IntPtr hWnd, uint wMsgFilterMin, uint wMsgFilterMax, uint wRemoveMsg) { return PeekMessage(out lpMsg, (uint)hWnd.ToInt64(), wMsgFilterMin, wMsgFilterMax, wRemoveMsg); }
+        /// <summary>The window holding the mouse capture: none in the stand-in (0).</summary>
+        public static uint GetCapture() { return 0; }
+        /// <summary>Releases the mouse capture; with none held in the stand-in, it succeeds.</summary>
+        public static global::Borland.Delphi.System.LongBool ReleaseCapture() { return (global::Borland.Delphi.System.LongBool)1; }
+        /// <summary>Takes a message from the thread's queue: the stand-in delivers messages at once and keeps no queue, so there is none (false).</summary>
+        public static global::Borland.Delphi.System.LongBool PeekMessage(out tagMSG lpMsg, uint hWnd, uint wMsgFilterMin, uint wMsgFilterMax, uint wRemoveMsg) { lpMsg = default(tagMSG); return (global::Borland.Delphi.System.LongBool)0; }
         /// <summary>The window with the keyboard focus; the stand-in has no focused native window, so 0 (the screen).</summary>
         public static uint GetFocus() { return 0; }
         /// <summary>Gives the keyboard focus to the window's control (the stand-in's windows are its controls); returns the window that had it (0 as GetFocus knows none).</summary>
@@ -909,6 +1004,24 @@ namespace Borland.Vcl.Windows
 
         public static uint CreateRectRgn(int X1, int Y1, int X2, int Y2) { return GdiAdd(new GdiRegion { Rect = SD.Rectangle.FromLTRB(X1, Y1, X2, Y2) }); }
         public static uint CreateRectRgnIndirect(ref TRect Rect) { return CreateRectRgn(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
+        public static int OffsetRgn(uint Rgn, int XOffset, int YOffset)
+        {
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            if (g == null) return 0;
+            g.Rect.Offset(XOffset, YOffset);
+            return g.Rect.IsEmpty ? 1 : 2;
+        }
+        public static global::Borland.Delphi.System.LongBool PtInRegion(uint Rgn, int X, int Y)
+        {
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            return (global::Borland.Delphi.System.LongBool)(g != null && g.Rect.Contains(X, Y) ? 1 : 0);
+        }
+        public static int GetRgnBox(uint Rgn, out TRect lprc)
+        {
+            GdiRegion g = GdiGet<GdiRegion>(Rgn);
+            lprc = g == null ? new TRect() : new TRect(g.Rect.Left, g.Rect.Top, g.Rect.Right, g.Rect.Bottom);
+            return g == null ? 0 : (g.Rect.IsEmpty ? 1 : 2);
+        }
 
         public const int RGN_DIFF = 4;
         public const int RGN_OR = 2;
@@ -1282,6 +1395,7 @@ namespace Borland.Vcl.Windows
             return true;
         }
 
+        public static bool GetTextExtentPoint32(uint DC, string Text, int Count, out TSize Size) { return GetTextExtentPoint(DC, Text, Count, out Size); }
         public static bool GetTextExtentPoint(uint DC, string Text, int Count, out TSize Size)
         {
             TRect r = new TRect();
@@ -1535,7 +1649,12 @@ namespace Borland.Vcl.Windows
         public const int WS_BORDER = 0x00800000, WS_EX_CLIENTEDGE = 0x00000200;
         public const int WS_EX_TOOLWINDOW = 0x00000080;
         public const int SWP_NOACTIVATE = 0x10, SWP_SHOWWINDOW = 0x40;
-        public const int VK_RETURN = 0x0D, VK_ESCAPE = 0x1B, VK_UP = 0x26, VK_DOWN = 0x28;
+        public const int VK_BACK = 0x08, VK_RETURN = 0x0D, VK_ESCAPE = 0x1B, VK_END = 0x23, VK_HOME = 0x24, VK_LEFT = 0x25, VK_UP = 0x26, VK_RIGHT = 0x27, VK_DOWN = 0x28, VK_DELETE = 0x2E;
+        /// <summary>Character classes by this runtime's Unicode tables.</summary>
+        public static LongBool IsCharAlpha(char ch) { return (LongBool)(char.IsLetter(ch) ? 1 : 0); }
+        public static LongBool IsCharAlphaNumeric(char ch) { return (LongBool)(char.IsLetterOrDigit(ch) ? 1 : 0); }
+        public static LongBool IsCharUpper(char ch) { return (LongBool)(char.IsUpper(ch) ? 1 : 0); }
+        public static LongBool IsCharLower(char ch) { return (LongBool)(char.IsLower(ch) ? 1 : 0); }
 
         // The system caret (plain): one per thread in Win32, here one for the process, keeping its owner window,
         // size, position, show count and blink time.
@@ -1715,6 +1834,13 @@ namespace Borland.Vcl.Windows
                 case 0x29: s = ci.DateTimeFormat.PMDesignator; break;       // LOCALE_S2359
                 case 0x0E: s = ci.NumberFormat.NumberDecimalSeparator; break; // LOCALE_SDECIMAL
                 case 0x0F: s = ci.NumberFormat.NumberGroupSeparator; break;   // LOCALE_STHOUSAND
+                case 0x14: s = ci.NumberFormat.CurrencySymbol; break;           // LOCALE_SCURRENCY
+                case 0x16: s = ci.NumberFormat.CurrencyDecimalSeparator; break; // LOCALE_SMONDECIMALSEP
+                case 0x17: s = ci.NumberFormat.CurrencyGroupSeparator; break;   // LOCALE_SMONTHOUSANDSEP
+                case 0x18: { int[] g = ci.NumberFormat.CurrencyGroupSizes; s = string.Join(";", global::System.Array.ConvertAll(g, x => x.ToString())) + (g.Length > 0 && g[g.Length - 1] != 0 ? ";0" : ""); break; } // LOCALE_SMONGROUPING
+                case 0x19: s = ci.NumberFormat.CurrencyDecimalDigits.ToString(); break;   // LOCALE_ICURRDIGITS
+                case 0x1B: s = ci.NumberFormat.CurrencyPositivePattern.ToString(); break; // LOCALE_ICURRENCY (the same codes)
+                case 0x1C: s = ci.NumberFormat.CurrencyNegativePattern.ToString(); break; // LOCALE_INEGCURR (the same codes)
                 case 0x2: s = ci.DisplayName; break;                          // LOCALE_SLANGUAGE
                 case 0x100C: s = ((int)ci.DateTimeFormat.FirstDayOfWeek + 6 - 0) % 7 + ""; break; // LOCALE_IFIRSTDAYOFWEEK, 0 = Monday
                 case 0x1004: s = ci.TextInfo.ANSICodePage.ToString(); break;
@@ -1877,6 +2003,54 @@ namespace Borland.Vcl.Windows
             return (LongBool)1;
         }
         public static LongBool CloseHandle(global::System.IntPtr hObject) { return CloseHandle(hObject.ToInt32()); }
+        public const uint GENERIC_READ = 0x80000000, FILE_SHARE_READ = 1, OPEN_EXISTING = 3;
+        public const uint FILE_ATTRIBUTE_READONLY = 0x1, FILE_ATTRIBUTE_HIDDEN = 0x2, FILE_ATTRIBUTE_SYSTEM = 0x4,
+            FILE_ATTRIBUTE_ARCHIVE = 0x20, FILE_ATTRIBUTE_NORMAL = 0x80, FILE_FLAG_SEQUENTIAL_SCAN = 0x08000000, INVALID_FILE_ATTRIBUTES = 0xFFFFFFFF;
+        public const uint ERROR_FILE_NOT_FOUND = 2, ERROR_ACCESS_DENIED = 5, ERROR_INVALID_HANDLE = 6;
+        private static long FileTimeOf(_FILETIME ft) { return ((long)ft.dwHighDateTime << 32) | ft.dwLowDateTime; }
+        private static _FILETIME FileTimeFrom(long v) { _FILETIME ft; ft.dwLowDateTime = (uint)v; ft.dwHighDateTime = (uint)(v >> 32); return ft; }
+        /// <summary>The attributes, times (UTC), size and link count of an open file handle.</summary>
+        public static LongBool GetFileInformationByHandle(int hFile, ref _BY_HANDLE_FILE_INFORMATION lpFileInformation)
+        {
+            global::System.IO.FileStream f = HandleObject<global::System.IO.FileStream>(hFile);
+            if (f == null) { FLastError = ERROR_INVALID_HANDLE; return (LongBool)0; }
+            global::System.IO.FileInfo fi = new global::System.IO.FileInfo(f.Name);
+            lpFileInformation.dwFileAttributes = (uint)fi.Attributes;
+            lpFileInformation.ftCreationTime = FileTimeFrom(fi.CreationTimeUtc.ToFileTimeUtc());
+            lpFileInformation.ftLastAccessTime = FileTimeFrom(fi.LastAccessTimeUtc.ToFileTimeUtc());
+            lpFileInformation.ftLastWriteTime = FileTimeFrom(fi.LastWriteTimeUtc.ToFileTimeUtc());
+            lpFileInformation.nFileSizeHigh = (uint)(f.Length >> 32); lpFileInformation.nFileSizeLow = (uint)f.Length;
+            lpFileInformation.nNumberOfLinks = 1;
+            return (LongBool)1;
+        }
+        /// <summary>The file's attributes (FILE_ATTRIBUTE_*), INVALID_FILE_ATTRIBUTES where it does not exist.</summary>
+        public static uint GetFileAttributes(string lpFileName)
+        {
+            if (!global::System.IO.File.Exists(lpFileName) && !global::System.IO.Directory.Exists(lpFileName)) { FLastError = ERROR_FILE_NOT_FOUND; return INVALID_FILE_ATTRIBUTES; }
+            return (uint)global::System.IO.File.GetAttributes(lpFileName);
+        }
+        public static LongBool DeleteFile(string lpFileName)
+        {
+            if (!global::System.IO.File.Exists(lpFileName)) { FLastError = ERROR_FILE_NOT_FOUND; return (LongBool)0; }
+            try { global::System.IO.File.Delete(lpFileName); return (LongBool)1; } catch (global::System.Exception) { FLastError = ERROR_ACCESS_DENIED; return (LongBool)0; }
+        }
+        /// <summary>A UTC file time in this machine's time zone.</summary>
+        public static LongBool FileTimeToLocalFileTime(ref _FILETIME lpFileTime, out _FILETIME lpLocalFileTime)
+        {
+            global::System.DateTime utc = global::System.DateTime.FromFileTimeUtc(FileTimeOf(lpFileTime));
+            lpLocalFileTime = FileTimeFrom(global::System.DateTime.SpecifyKind(utc.ToLocalTime(), global::System.DateTimeKind.Utc).ToFileTimeUtc());
+            return (LongBool)1;
+        }
+        /// <summary>A file time as an MS-DOS date (year-1980, month, day) and time (hour, minute, second/2); false before 1980 or after 2107.</summary>
+        public static LongBool FileTimeToDosDateTime(ref _FILETIME lpFileTime, out ushort lpFatDate, out ushort lpFatTime)
+        {
+            global::System.DateTime d = global::System.DateTime.FromFileTimeUtc(FileTimeOf(lpFileTime));
+            lpFatDate = 0; lpFatTime = 0;
+            if (d.Year < 1980 || d.Year > 2107) return (LongBool)0;
+            lpFatDate = (ushort)(((d.Year - 1980) << 9) | (d.Month << 5) | d.Day);
+            lpFatTime = (ushort)((d.Hour << 11) | (d.Minute << 5) | (d.Second >> 1));
+            return (LongBool)1;
+        }
         /// <summary>The system beep (the stand-in makes no sound).</summary>
         public static LongBool MessageBeep(uint uType) { return (LongBool)1; }
         public const int ES_LEFT = 0x0000, ES_CENTER = 0x0001, ES_RIGHT = 0x0002, ES_MULTILINE = 0x0004, WS_CLIPCHILDREN = 0x02000000, WS_CLIPSIBLINGS = 0x04000000;
@@ -2000,6 +2174,8 @@ namespace Borland.Vcl.Windows
         public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { return GetTextMetrics((uint)hdc.ToInt64(), out lptm); }
         public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
+        /// <summary>Paints a window's pending update region at once; the stand-in has none pending, so it succeeds.</summary>
+        public static LongBool UpdateWindow(uint hWnd) { return (LongBool)1; }
         public static LongBool InvalidateRect(uint hWnd, global::System.IntPtr lpRect, LongBool bErase) { return (LongBool)0; }
         /// <summary>Shows or hides a window's scroll bar; the stand-in's windows have none to change, so it succeeds.</summary>
         public static LongBool ShowScrollBar(global::System.IntPtr hWnd, int wBar, LongBool bShow) { return (LongBool)1; }
@@ -2016,7 +2192,16 @@ namespace Borland.Vcl.Windows
         public static uint GetWindowThreadProcessId(uint hWnd, global::System.IntPtr lpdwProcessId) { return 0; }
         public static LongBool AttachThreadInput(uint idAttach, uint idAttachTo, LongBool fAttach) { return (LongBool)0; }
         public static LongBool GetWindowRect(global::System.IntPtr hWnd, out global::Borland.Vcl.Types.TRect lpRect) { return GetWindowRect((uint)hWnd.ToInt64(), out lpRect); }
-        public static LongBool SetWindowPos(uint hWnd, uint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags) { return (LongBool)0; }
+        /// <summary>Moves and sizes a control's window (in its parent's client coordinates; SWP_NOSIZE keeps the size,
+        /// SWP_NOMOVE the place); the z-order is not kept. False where there is no such control.</summary>
+        public static LongBool SetWindowPos(uint hWnd, uint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags)
+        {
+            global::Borland.Vcl.Controls.TWinControl c = global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd));
+            if (c == null) return (LongBool)0;
+            bool keepPlace = (uFlags & 2) != 0, keepSize = (uFlags & 1) != 0;
+            c.SetBounds(keepPlace ? c.Left : X, keepPlace ? c.Top : Y, keepSize ? c.Width : cx, keepSize ? c.Height : cy);
+            return (LongBool)1;
+        }
         public static LongBool SetWindowPos(global::System.IntPtr hWnd, uint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags) { return SetWindowPos((uint)hWnd.ToInt64(), hWndInsertAfter, X, Y, cx, cy, uFlags); }
         /// <summary>A window's shape is not kept: the window stays its rectangle.</summary>
         public static int SetWindowRgn(global::System.IntPtr hWnd, uint hRgn, bool bRedraw) { return 1; }
@@ -2034,15 +2219,56 @@ namespace Borland.Vcl.Windows
         public static int SendMessage(global::System.IntPtr hWnd, uint Msg, int wParam, int lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
         public static int SendMessage(global::System.IntPtr hWnd, int Msg, int wParam, int lParam) { return SendMessage((uint)hWnd.ToInt64(), unchecked((uint)Msg), wParam, lParam); }
         public static global::System.IntPtr SendMessage(global::System.IntPtr hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return SendMessage((uint)hWnd.ToInt64(), Msg, wParam, lParam); }
-        /// <summary>The mouse pointer is the host's: it is not moved or confined here.</summary>
-        public static LongBool SetCursorPos(int X, int Y) { return (LongBool)1; }
+        // The mouse pointer as this program moves it: its position (the host's until it is first set)
+        // and the rectangle ClipCursor confines it to (none while FCursorClipped is false).
+        private static readonly object FCursorLock = new object();
+        private static bool FCursorSet, FCursorClipped;
+        private static global::Borland.Vcl.Types.TPoint FCursorPos;
+        private static global::Borland.Vcl.Types.TRect FCursorClip;
+        /// <summary>A point moved into the clip rectangle (right and bottom exclusive), as Windows keeps the pointer.</summary>
+        private static global::Borland.Vcl.Types.TPoint CursorConfined(int X, int Y)
+        {
+            if (FCursorClipped)
+            {
+                X = global::System.Math.Max(FCursorClip.Left, global::System.Math.Min(X, FCursorClip.Right - 1));
+                Y = global::System.Math.Max(FCursorClip.Top, global::System.Math.Min(Y, FCursorClip.Bottom - 1));
+            }
+            return global::Borland.Vcl.Types.Unit.Point(X, Y);
+        }
+        /// <summary>Moves the mouse pointer (kept within the clip rectangle).</summary>
+        public static LongBool SetCursorPos(int X, int Y) { lock (FCursorLock) { FCursorPos = CursorConfined(X, Y); FCursorSet = true; } return (LongBool)1; }
         private static uint FCursor;
         /// <summary>Sets the mouse cursor; returns the one before.</summary>
         public static uint SetCursor(uint hCursor) { uint old = FCursor; FCursor = hCursor; return old; }
-        public static LongBool ClipCursor(ref global::Borland.Vcl.Types.TRect lpRect) { return (LongBool)1; }
-        public static LongBool ClipCursor(global::System.IntPtr lpRect) { return (LongBool)1; }
+        /// <summary>Confines the mouse pointer to lpRect; a pointer outside is moved to its nearest point inside.</summary>
+        public static LongBool ClipCursor(ref global::Borland.Vcl.Types.TRect lpRect)
+        {
+            lock (FCursorLock)
+            {
+                global::Borland.Vcl.Types.TPoint p;
+                GetCursorPos(out p);
+                FCursorClip = lpRect; FCursorClipped = true;
+                FCursorPos = CursorConfined(p.X, p.Y); FCursorSet = true;
+            }
+            return (LongBool)1;
+        }
+        /// <summary>A null rectangle frees the mouse pointer; otherwise lpRect points at the rectangle to confine it to.</summary>
+        public static LongBool ClipCursor(global::System.IntPtr lpRect)
+        {
+            if (lpRect != global::System.IntPtr.Zero)
+            {
+                global::Borland.Vcl.Types.TRect r = (global::Borland.Vcl.Types.TRect)global::System.Runtime.InteropServices.Marshal.PtrToStructure(lpRect, typeof(global::Borland.Vcl.Types.TRect));
+                return ClipCursor(ref r);
+            }
+            lock (FCursorLock) FCursorClipped = false;
+            return (LongBool)1;
+        }
         public static LongBool GetCursorPos(out global::Borland.Vcl.Types.TPoint lpPoint)
         {
+            lock (FCursorLock)
+            {
+                if (FCursorSet) { lpPoint = FCursorPos; return (LongBool)1; }
+            }
             global::System.Drawing.Point p = global::System.Windows.Forms.Control.MousePosition;
             lpPoint = global::Borland.Vcl.Types.Unit.Point(p.X, p.Y);
             return (LongBool)1;
@@ -2121,6 +2347,8 @@ namespace Borland.Vcl.Windows
     {
         public const int LBN_SELCHANGE = 1;
         public const int CBN_SELCHANGE = 1;
+        public const int CBN_CLOSEUP = 8;
+        public const int CB_SETDROPPEDWIDTH = 0x0160;
         public const int BM_CLICK = 0x00F5;
         public static uint GetSystemDirectoryW(global::System.Text.StringBuilder lpBuffer, uint uSize) { return GetSystemDirectory(lpBuffer, uSize); }
     }
