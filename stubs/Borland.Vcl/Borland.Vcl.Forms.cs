@@ -1,6 +1,8 @@
 // Stand-in for Borland's unit Borland.Vcl.Forms (VCL for .NET): a plain stand-in for the host (windows, painting), joined so the project's code runs.
 namespace Borland.Vcl.Forms
 {
+    /// <summary>The designer of a form, as the form sees it.</summary>
+    public partial interface IDesignerHook : global::Borland.Vcl.Classes.IDesignerNotify { }
     public enum FormCreateOptions {  }
     public delegate void TActionEvent(Borland.Vcl.Classes.TBasicAction Action, ref bool Handled);
     [global::System.Flags] public enum TBorderIcons { biSystemMenu = 0x1, biMinimize = 0x2, biMaximize = 0x4, biHelp = 0x8 }
@@ -74,7 +76,15 @@ namespace Borland.Vcl.Forms
         private int FModalResult;
         private TFormState FFormState;
         private global::Borland.Vcl.Controls.TWinControl FActiveControl;
-        public global::Borland.Vcl.Classes.TNotifyEvent OnShow, OnHide, OnCreate, OnDestroy, OnActivate, OnDeactivate, OnResize, OnPaint;
+        /// <summary>The form's events, as properties (form hosts reach them through RTTI).</summary>
+        public global::Borland.Vcl.Classes.TNotifyEvent OnShow { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnHide { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnCreate { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnDestroy { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnActivate { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnDeactivate { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnPaint { get; set; }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnResize;
         /// <summary>Paints the form: raises OnPaint.</summary>
         protected internal virtual void Paint() { if (OnPaint != null) OnPaint(this); }
         public TCloseEvent OnClose;
@@ -174,6 +184,14 @@ namespace Borland.Vcl.Forms
         public bool Terminated { get; private set; }
         public global::System.IntPtr Handle { get; set; }
         public global::Borland.Vcl.Classes.TNotifyEvent OnActivate, OnDeactivate, OnHint;
+        /// <summary>Whether Run shows the main form.</summary>
+        public bool ShowMainForm { get; set; } = true;
+        /// <summary>Whether the application is minimized (Minimize/Restore).</summary>
+        public bool Minimized { get; private set; }
+        public void Minimize() { Minimized = true; }
+        public void Restore() { Minimized = false; }
+        /// <summary>Brings the application's active form to the front; no window stacking here.</summary>
+        public void BringToFront() { }
         public void ProcessMessages() { }
         /// <summary>Hides the hint window shown for the control under the mouse (none is shown by the stand-in).</summary>
         public void HideHint() { }
@@ -381,6 +399,10 @@ namespace Borland.Vcl.Forms
 
     public partial class TCustomForm
     {
+        /// <summary>Whether the form is used as a control inside another window (set through RTTI by form hosts).</summary>
+        protected internal bool IsControl { get; set; }
+        /// <summary>The form designer that designs the form (nil at run time).</summary>
+        public IDesignerHook Designer { get; set; }
         /// <summary>The monitor the form is on: the one holding its centre, else the primary.</summary>
         public TMonitor Monitor
         {

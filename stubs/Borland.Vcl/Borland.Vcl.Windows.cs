@@ -1147,6 +1147,7 @@ namespace Borland.Vcl.Windows
         public const uint BF_ADJUST = 0x2000;
         public const uint BF_FLAT = 0x4000;
         public const uint BF_MONO = 0x8000;
+        public const uint BF_DIAGONAL = 0x0010, BF_DIAGONAL_ENDTOPRIGHT = 0x0016, BF_DIAGONAL_ENDTOPLEFT = 0x0013, BF_DIAGONAL_ENDBOTTOMLEFT = 0x0019, BF_DIAGONAL_ENDBOTTOMRIGHT = 0x001C;
 
         /// <summary>
         /// Draws the outer then the inner edge of a 3-D frame in the system colors; BF_ADJUST
@@ -1437,6 +1438,17 @@ namespace Borland.Vcl.Windows
             return Size;
         }
         /// <summary>A font handle made from its description.</summary>
+        private static readonly global::System.Collections.Generic.Dictionary<string, uint> FRegisteredMessages = new global::System.Collections.Generic.Dictionary<string, uint>(global::System.StringComparer.OrdinalIgnoreCase);
+        /// <summary>A message number unique to the name for this run (0xC000 up, as Windows gives them); the same name gives the same number.</summary>
+        public static uint RegisterWindowMessage(string lpString)
+        {
+            lock (FRegisteredMessages)
+            {
+                uint id;
+                if (!FRegisteredMessages.TryGetValue(lpString, out id)) { id = 0xC000u + (uint)FRegisteredMessages.Count; FRegisteredMessages[lpString] = id; }
+                return id;
+            }
+        }
         public static uint CreateFontIndirect(ref tagLOGFONT LogFont)
         {
             SD.FontStyle st = SD.FontStyle.Regular;
