@@ -11,7 +11,8 @@ namespace Borland.Vcl.Buttons
     public partial class TSpeedButton : global::Borland.Vcl.Controls.TGraphicControl
     {
         public TSpeedButton() : this(null) { }
-        public TSpeedButton(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        /// <summary>A speed button starts 23 by 22 pixels, as in the VCL.</summary>
+        public TSpeedButton(global::System.ComponentModel.Component AOwner) : base(AOwner) { SetBounds(0, 0, 23, 22); }
     }
 
     public static partial class Unit

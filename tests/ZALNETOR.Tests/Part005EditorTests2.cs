@@ -89,6 +89,52 @@ namespace ZALNETOR.Tests
             Assert.Equal(TColor.clWhite, shape.Brush.Color);
         }
 
+        /// <summary>
+        /// Job: the brush dialog's colour button. The colour dialog opens on the box's colour; the colour the user
+        /// picks goes to the brush, and the custom colours the user mixed are kept for the next brush dialog.
+        /// </summary>
+        [Fact]
+        public void BrushDialogsColourButtonTakesThePickedColourAndKeepsCustomColours()
+        {
+            const string key = "SOFTWARE\\ZALNETOR Innovative\\ZALNETOR-Tools 2007";
+            bool had;
+            using (Microsoft.Win32.RegistryKey k = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(key)) had = k != null;
+            TBrush brush = new TBrush();
+            brush.Color = TColor.clWhite;
+            try
+            {
+                TColor opened = TColor.clNone;
+                Answer<TLMDComBrushEditorDlg>(dlg =>
+                {
+                    dlg.dlgColor.OnShow = delegate (object Sender)
+                    {
+                        opened = dlg.dlgColor.Color;
+                        dlg.dlgColor.Color = TColor.clTeal;
+                        dlg.dlgColor.CustomColors.Text = "ColorA=FF8000\r\n";
+                    };
+                    IntPtr at = new IntPtr((2 << 16) | 2);
+                    dlg.btnColor.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, IntPtr.Zero, at);
+                    dlg.btnColor.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONUP, IntPtr.Zero, at);
+                    Assert.Equal(TColor.clTeal, dlg.cmbc.Selected);
+                    Click(dlg.btnOK);
+                }, () => Assert.True(ZALNETOR.Vcl.pLMDCPGetBase.Unit.LMDCPGetBrush(brush)));
+                Assert.Equal(TColor.clWhite, opened);
+                Assert.Equal(TColor.clTeal, brush.Color);
+
+                string kept = null;
+                Answer<TLMDComBrushEditorDlg>(dlg =>
+                {
+                    kept = dlg.dlgColor.CustomColors.get_Values("ColorA");
+                    Click(dlg.btnCancel);
+                }, () => ZALNETOR.Vcl.pLMDCPGetBase.Unit.LMDCPGetBrush(brush));
+                Assert.Equal("FF8000", kept);
+            }
+            finally
+            {
+                if (!had) Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(key, false);
+            }
+        }
+
         [Fact]
         public void FontEditorShowsNameAndSize()
         {
