@@ -135,6 +135,25 @@ namespace ZALNETOR.Tests
             }
         }
 
+        /// <summary>Job: the date-time dialog's Today button fills the date fields with today's date; the time fields stay.</summary>
+        [Fact]
+        public void DateTimeDialogsTodayButtonFillsTheDateFields()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORDateTime.TLMDDateTime), null, "", TClass.Of(typeof(TLMDDateTimeProperty)));
+            Part005DialogsATests.Holder holder = new Part005DialogsATests.Holder();
+            holder.When.DateTimeValue = Borland.Vcl.SysUtils.Unit.EncodeDate(2001, 2, 3) + Borland.Vcl.SysUtils.Unit.EncodeTime(9, 15, 0, 0);
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(holder, "When", null);
+
+            Answer<ZALNETOR.Vcl.pZALNETORDateTimeEditorDlg.TLMDFrmDateTimeEditor>(dlg =>
+            {
+                Click(dlg.ZALNETORButton1);
+                Click(dlg.Button1);
+            }, editor.Edit);
+            double value = (double)holder.When.DateTimeValue;
+            Assert.Equal((double)Borland.Vcl.SysUtils.Unit.Date(), Math.Floor(value));
+            Assert.Equal((double)Borland.Vcl.SysUtils.Unit.EncodeTime(9, 15, 0, 0), value - Math.Floor(value), 6);
+        }
+
         [Fact]
         public void FontEditorShowsNameAndSize()
         {
