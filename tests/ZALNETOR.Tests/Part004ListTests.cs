@@ -111,6 +111,29 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void ColorComboBoxInCustomModeListsNamedValuesAndSelectsByTheValue()
+        {
+            var form = new TForm(null);
+            var combo = new TLMDColorComboBox(form) { Parent = form };
+            combo.CustomMode = true;
+            var colors = new Borland.Vcl.Classes.TStringList();
+            colors.Add("Sea=$00FF8000");
+            colors.Add("Sand=$0080C0E0");
+            colors.Add("clRed");
+            combo.CustomColors = colors;
+            Assert.Equal(3, combo.Items.Count);
+            combo.SelectedColor = (TColor)0x0080C0E0;
+            Assert.Equal(1, combo.ItemIndex);
+            Assert.Equal("Sand", combo.SelectedColorName);
+            Assert.Equal((TColor)0x0080C0E0, combo.SelectedColor);
+            // An unlisted colour leaves the selection as it was in custom mode.
+            combo.SelectedColor = TColor.clLime;
+            Assert.Equal(1, combo.ItemIndex);
+            combo.SelectedColor = TColor.clRed;
+            Assert.Equal("clRed", combo.SelectedColorName);
+        }
+
+        [Fact]
         public void FontComboBoxListsTheMachinesFonts()
         {
             var form = new TForm(null);
