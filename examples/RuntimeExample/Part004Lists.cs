@@ -15,6 +15,7 @@ using ZALNETOR.Vcl.ZALNETORFontSizeComboBox;
 using ZALNETOR.Vcl.ZALNETORImageComboBox;
 using ZALNETOR.Vcl.ZALNETORImageListBox;
 using ZALNETOR.Vcl.ZALNETORListBox;
+using ZALNETOR.Vcl.ZALNETORStrList;
 using ZALNETOR.Vcl.LMDMRUList;
 using ZALNETOR.Vcl.ZALNETORSpeedButton;
 using ZALNETOR.Vcl.ZALNETORIniCtrl;
@@ -196,6 +197,18 @@ namespace RuntimeExample
             next.ReadData();
             Console.WriteLine("Read back from " + file + ": " + next.Items.CommaText);
             System.IO.File.Delete(file);
+        }
+
+        /// <summary>Part 004 string list component: holds its lines, sorted and without repeats when asked.</summary>
+        public static void ListsStringList()
+        {
+            var form = new TForm(null);
+            var list = new TLMDStrList(form);
+            list.OnChange += s => Console.WriteLine("String list changed: " + list.Items.CommaText);
+            list.Duplicates = Borland.Vcl.Classes.TDuplicates.dupIgnore;
+            list.Sorted = true;
+            foreach (string s in new[] { "cherry", "apple", "cherry", "banana" }) list.Items.Add(s);
+            Console.WriteLine("String list holds " + list.Items.Count + " lines: " + list.Items.CommaText);
         }
     }
 }

@@ -16,6 +16,7 @@ using ZALNETOR.Vcl.ZALNETORFontSizeComboBox;
 using ZALNETOR.Vcl.ZALNETORImageComboBox;
 using ZALNETOR.Vcl.ZALNETORImageListBox;
 using ZALNETOR.Vcl.ZALNETORListBox;
+using ZALNETOR.Vcl.ZALNETORStrList;
 using ZALNETOR.Vcl.LMDMRUList;
 using ZALNETOR.Vcl.ZALNETORSpeedButton;
 using ZALNETOR.Vcl.ZALNETORIniCtrl;
@@ -370,6 +371,28 @@ namespace ZALNETOR.Tests
             {
                 System.IO.File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void StringListComponentHoldsItsLinesSortedWithoutDuplicatesWhenAsked()
+        {
+            var form = new TForm(null);
+            var list = new TLMDStrList(form);
+            int changes = 0;
+            list.OnChange += s => changes++;
+            var lines = new Borland.Vcl.Classes.TStringList();
+            lines.Add("pear");
+            lines.Add("apple");
+            lines.Add("pear");
+            Borland.Vcl.Classes.TStrings held = list.Items;
+            list.Items = lines;
+            Assert.Same(held, list.Items);
+            Assert.Equal(new[] { "pear", "apple", "pear" }, Lines(list.Items));
+            list.Duplicates = Borland.Vcl.Classes.TDuplicates.dupIgnore;
+            list.Sorted = true;
+            list.Items.Add("apple");
+            Assert.Equal(new[] { "apple", "pear", "pear" }, Lines(list.Items));
+            Assert.True(changes > 0);
         }
     }
 }
