@@ -15,6 +15,7 @@ using ZALNETOR.Vcl.ZALNETORFontSizeComboBox;
 using ZALNETOR.Vcl.ZALNETORImageComboBox;
 using ZALNETOR.Vcl.ZALNETORImageListBox;
 using ZALNETOR.Vcl.ZALNETORListBox;
+using ZALNETOR.Vcl.ZALNETORCustomCheckListDlg;
 using ZALNETOR.Vcl.ZALNETORStrList;
 using ZALNETOR.Vcl.LMDMRUList;
 using ZALNETOR.Vcl.ZALNETORSpeedButton;
@@ -209,6 +210,39 @@ namespace RuntimeExample
             list.Sorted = true;
             foreach (string s in new[] { "cherry", "apple", "cherry", "banana" }) list.Items.Add(s);
             Console.WriteLine("String list holds " + list.Items.Count + " lines: " + list.Items.CommaText);
+        }
+
+        /// <summary>Part 004 check list dialog: options shown checked by a value; the user checks one more and presses OK.</summary>
+        public static void ListsCheckListDialog()
+        {
+            var form = new TForm(null);
+            var dlg = new TLMDCustomCheckListDlg(form) { CaptionTitle = "Font style" };
+            foreach (string s in new[] { "Bold", "Italic", "Underline" }) dlg.Items.Add(s);
+            dlg.DefaultValue = 2;
+            bool answered = false;
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = delegate (object Sender)
+            {
+                var shown = Borland.Vcl.Forms.Unit.Screen.ActiveForm;
+                if (answered || shown == null || dlg.CheckListBox == null) return;
+                answered = true;
+                Console.WriteLine("Check list dialog shows " + dlg.CheckListBox.Items.CommaText + "; the user checks Bold and presses OK");
+                dlg.CheckListBox.ItemIndex = 0;
+                dlg.CheckListBox.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, ' ', 0);
+                for (int i = 0; i < Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(shown); i++)
+                {
+                    var ok = Borland.Vcl.Classes.TComponentHelper.get_Components(shown, i) as ZALNETOR.Vcl.ZALNETORButton.TLMDButton;
+                    if (ok == null || ok.ModalResult != Borland.Vcl.Controls.TModalResult.mrOk) continue;
+                    IntPtr at = new IntPtr((5 << 16) | 5);
+                    ok.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, IntPtr.Zero, at);
+                    ok.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONUP, IntPtr.Zero, at);
+                }
+            };
+            try
+            {
+                bool taken = dlg.Execute();
+                Console.WriteLine("Dialog " + (taken ? "accepted" : "cancelled") + ", value " + dlg.Value);
+            }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
         }
     }
 }

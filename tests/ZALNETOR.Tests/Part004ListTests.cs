@@ -16,6 +16,7 @@ using ZALNETOR.Vcl.ZALNETORFontSizeComboBox;
 using ZALNETOR.Vcl.ZALNETORImageComboBox;
 using ZALNETOR.Vcl.ZALNETORImageListBox;
 using ZALNETOR.Vcl.ZALNETORListBox;
+using ZALNETOR.Vcl.ZALNETORCustomCheckListDlg;
 using ZALNETOR.Vcl.ZALNETORStrList;
 using ZALNETOR.Vcl.LMDMRUList;
 using ZALNETOR.Vcl.ZALNETORSpeedButton;
@@ -393,6 +394,45 @@ namespace ZALNETOR.Tests
             list.Items.Add("apple");
             Assert.Equal(new[] { "apple", "pear", "pear" }, Lines(list.Items));
             Assert.True(changes > 0);
+        }
+
+        [Fact]
+        public void CheckListDialogShowsTheOptionsAndReturnsTheCheckedOnesOnOK()
+        {
+            var form = new TForm(null);
+            var dlg = new TLMDCustomCheckListDlg(form);
+            dlg.Items.Add("Bold");
+            dlg.Items.Add("Italic");
+            dlg.Items.Add("Underline");
+            dlg.DefaultValue = 1;
+            bool shown = false;
+            Borland.Vcl.Classes.TNotifyEvent user = delegate (object Sender)
+            {
+                var shownForm = Borland.Vcl.Forms.Unit.Screen.ActiveForm;
+                if (shown || shownForm == null || dlg.CheckListBox == null) return;
+                shown = true;
+                TLMDCheckListBox box = dlg.CheckListBox;
+                Assert.Equal(new[] { true, false, false }, new[] { box[0], box[1], box[2] });
+                box.ItemIndex = 2;
+                box.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, ' ', 0);
+                for (int i = 0; i < Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(shownForm); i++)
+                {
+                    var ok = Borland.Vcl.Classes.TComponentHelper.get_Components(shownForm, i) as ZALNETOR.Vcl.ZALNETORButton.TLMDButton;
+                    if (ok != null && ok.ModalResult == Borland.Vcl.Controls.TModalResult.mrOk)
+                    {
+                        ok.HandleNeeded();
+                        IntPtr at = new IntPtr((5 << 16) | 5);
+                        ok.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, IntPtr.Zero, at);
+                        ok.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONUP, IntPtr.Zero, at);
+                    }
+                }
+            };
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = user;
+            try { Assert.True(dlg.Execute()); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+            Assert.True(shown);
+            Assert.Equal(5, dlg.Value);
+            Assert.Equal(new[] { true, false, true }, new[] { dlg[0], dlg[1], dlg[2] });
         }
     }
 }

@@ -44,7 +44,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg {
 			Component LLButton = Sender as Component;
 			// The clicked button's Tag holds the same hash-code key as the dialog form, so this
 			// finds the list box of the dialog that is currently shown.
-			TLMDCheckListBox LLCheckListBox = Unit.cbHashTable[VariantHelper.op_Implicit((object)TComponentHelper.get_Tag(LLButton))] as TLMDCheckListBox;
+			TLMDCheckListBox LLCheckListBox = Unit.cbHashTable[(object)TComponentHelper.get_Tag(LLButton)] as TLMDCheckListBox;
 			if (System.String.CompareOrdinal(TComponentHelper.get_Name(LLButton), "C") == 0) {
 				LLCheckListBox.CheckAll(false);
 			}
@@ -67,7 +67,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg {
 			TLMDCheckListBox result = default(TLMDCheckListBox);
 			result = null;
 			if (Dlg != null) {
-				result = Unit.cbHashTable[VariantHelper.op_Implicit((object)((TControl)Dlg).Tag)] as TLMDCheckListBox;
+				result = Unit.cbHashTable[(object)((TControl)Dlg).Tag] as TLMDCheckListBox;
 			}
 			return result;
 		}
@@ -78,7 +78,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg {
 			result = false;
 			// An empty list is rejected before any form is built, so there is nothing to free.
 			if (aList.Count == 0) {
-				throw new Exception(Lrs.GetString(typeof(ZALNETORConst.Unit), "ZALNETOR.Vcl.ZALNETORConst:IDS_TIPERROR"));
+				throw new Exception(Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConst.Unit), "ZALNETOR.Vcl.ZALNETORConst:IDS_TIPERROR"));
 			}
 			TLMDButton LLButton = null;
 			TLMDButton LLButton2 = null;
@@ -120,7 +120,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg {
 				int LLButtonWidth = 75;
 				// The button width is the largest of 75, the Cancel text plus 6, and the custom
 				// button text plus 6. All three buttons share this width.
-				LLButtonWidth = Max(LLButtonWidth, ((TCustomForm)LLDlg).Canvas.TextWidth(Lrs.GetString(typeof(ZALNETORConst.Unit), "ZALNETOR.Vcl.ZALNETORConst:IDS_CANCEL")) + 6);
+				LLButtonWidth = Max(LLButtonWidth, ((TCustomForm)LLDlg).Canvas.TextWidth(Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConst.Unit), "ZALNETOR.Vcl.ZALNETORConst:IDS_CANCEL")) + 6);
 				LLButtonWidth = Max(LLButtonWidth, ((TCustomForm)LLDlg).Canvas.TextWidth(CustomButton) + 6);
 				int LLOKGroupWidth;
 				if (!System.String.IsNullOrEmpty(CustomButton)) {
@@ -163,7 +163,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg {
 				}
 				LLCheckListBox.TabOrder = 0;
 				LLCheckListBox.Items = aList;
-				if ((FOptions & TLMDCheckListBoxDlgOptions.cloFlatList) != 0) {
+				if ((FOptions & TLMDCheckListBoxDlgOptions.cloHideBox) != 0) {
 					LLCheckListBox.BorderStyle = TBorderStyle.bsNone;
 					LLCheckListBox.ParentColor = true;
 					LLCheckListBox.SelectedColor = LLDlg.Color;
@@ -196,17 +196,17 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg {
 				// The form's Tag and the speed buttons' Tags all carry the list box's hash code.
 				// GetCheckClick and GetCheckListBox use it to find the list box again through the
 				// shared table.
-				LLDlg.Tag = VariantHelper.op_Implicit(LLCheckListBox.GetHashCode());
+				LLDlg.Tag = LLCheckListBox.GetHashCode();
 				Unit.cbHashTable[LLDlg.Tag] = LLCheckListBox;
 				if (LLSpeedButtonWidth > 0) {
 					LLCheckAllButton = new TLMDSpeedButton(LLDlg);
 					LLCheckAllButton.Parent = LLDlg;
 					if (!LLCheckAllButton.CtlXP) {
 						if ((FOptions & TLMDCheckListBoxDlgOptions.cloSpeedBtnFlat) != 0) {
-							LLCheckAllButton.Style = TLMDUserButtonStyle.uStyleVS2005;
+							LLCheckAllButton.Style = TLMDUserButtonStyle.ubsFlat;
 						}
 						else {
-							LLCheckAllButton.Style = TLMDUserButtonStyle.ubsWinUI;
+							LLCheckAllButton.Style = TLMDUserButtonStyle.ubsWin40;
 						}
 					}
 					LLCheckAllButton.Width = 24;
@@ -215,7 +215,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg {
 					LLCheckAllButton.Top = LLCheckListBox.Top;
 					LLCheckAllButton.set_OnClick(new TNotifyEvent(GetCheckClick));
 					LLCheckAllButton.Name = "C";
-					LLCheckAllButton.Tag = VariantHelper.op_Implicit(LLCheckListBox.GetHashCode());
+					LLCheckAllButton.Tag = LLCheckListBox.GetHashCode();
 					TRect LLFrmCtlRect = Borland.Vcl.Types.Unit.Rect(0, 1, 12, 13);
 					LLUnCheckAllButton = new TLMDSpeedButton(LLDlg);
 					LLUnCheckAllButton.Parent = LLDlg;
@@ -226,7 +226,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg {
 					LLUnCheckAllButton.Top = LLCheckAllButton.BoundsRect.Bottom + 1;
 					LLUnCheckAllButton.set_OnClick(new TNotifyEvent(GetCheckClick));
 					LLUnCheckAllButton.Name = "U";
-					LLUnCheckAllButton.Tag = VariantHelper.op_Implicit(LLCheckListBox.GetHashCode());
+					LLUnCheckAllButton.Tag = LLCheckListBox.GetHashCode();
 					// One bitmap serves both glyphs. The second frame is drawn over the first
 					// after the first glyph is assigned, and the bitmap is freed in every case.
 					TBitmap LLBmp = new TBitmap();
@@ -252,7 +252,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg {
 				LLButton = new TLMDButton(LLDlg);
 				LLButton.Parent = LLDlg;
 				if (!LLButton.CtlXP) {
-					LLButton.ExtStyle = TLMDUserButtonStyle.ubsWinUI;
+					LLButton.ExtStyle = TLMDUserButtonStyle.ubsWin40;
 				}
 				LLButton.Width = LLButtonWidth;
 				LLButton.Height = 24;
@@ -268,28 +268,28 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg {
 				LLButton2 = new TLMDButton(LLDlg);
 				LLButton2.Parent = LLDlg;
 				if (!LLButton2.CtlXP) {
-					LLButton2.ExtStyle = TLMDUserButtonStyle.ubsWinUI;
+					LLButton2.ExtStyle = TLMDUserButtonStyle.ubsWin40;
 				}
 				LLButton2.Width = LLButtonWidth;
 				LLButton2.Height = 24;
 				LLButton2.Left = LLOKGroupWidth + 5;
 				LLButton2.Top = LLButton.Top;
 				LLButton2.ModalResult = TModalResult.mrCancel;
-				LLButton2.Caption = Lrs.GetString(typeof(ZALNETORConst.Unit), "ZALNETOR.Vcl.ZALNETORConst:IDS_CANCEL");
+				LLButton2.Caption = Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConst.Unit), "ZALNETOR.Vcl.ZALNETORConst:IDS_CANCEL");
 				LLButton2.Cancel = true;
 				LLButton2.TabOrder = (TTabOrder)1;
 				LLOKGroupWidth = LLButton2.Left + LLButton2.Width;
 				TLMDButton LLBButton = new TLMDButton(LLDlg);
 				LLBButton.Parent = LLDlg;
 				if (!LLBButton.CtlXP) {
-					LLBButton.ExtStyle = TLMDUserButtonStyle.ubsWinUI;
+					LLBButton.ExtStyle = TLMDUserButtonStyle.ubsWin40;
 				}
 				LLBButton.Width = LLButtonWidth;
 				LLBButton.Height = 24;
 				LLBButton.Left = LLOKGroupWidth + 5;
 				LLBButton.Top = LLButton.Top;
 				LLBButton.TabOrder = (TTabOrder)2;
-				LLBButton.Tag = VariantHelper.op_Implicit(VariantHelper.op_Implicit((object)LLCheckListBox.Tag));
+				LLBButton.Tag = LLCheckListBox.Tag;
 				if (ShowHints && Hints.Count > 0) {
 					LLDlg.ShowHint = true;
 					LLButton.Hint = Hints.get_Strings(0);
@@ -318,7 +318,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg {
 				LLFormFill.Enabled = false;
 				// The list box value is copied only when the dialog closes with OK. Any other
 				// close stores -1 and returns false.
-				if (BaseExecute(LLDlg, Main, LLBButton, LLFormStyler, LLFormFill, Lrs.GetString(typeof(ZALNETORConst.Unit), "ZALNETOR.Vcl.ZALNETORConst:IDS_SELECT")) == TModalResult.mrOk) {
+				if (BaseExecute(LLDlg, Main, LLBButton, LLFormStyler, LLFormFill, Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConst.Unit), "ZALNETOR.Vcl.ZALNETORConst:IDS_SELECT")) == TModalResult.mrOk) {
 					FResult = (int)LLCheckListBox.Value;
 					result = true;
 				}
@@ -510,12 +510,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg {
 
 		public new TCustomImageList get_ImageList()
 		{
-			return base.ImageList;
+			return base.get_ImageList();
 		}
 
 		public new void set_ImageList(TCustomImageList aValue)
 		{
-			base.ImageList = aValue;
+			base.set_ImageList(aValue);
 		}
 
 		public new bool stored_ImageList()

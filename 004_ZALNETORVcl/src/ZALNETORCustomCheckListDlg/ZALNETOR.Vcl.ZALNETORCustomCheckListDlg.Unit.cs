@@ -157,16 +157,16 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg
                 // The current ordinal value of the property is passed in so the dialog can show it
                 // as the starting selection.
                 d.DefaultValue = Borland.Vcl.TypInfo.Unit.GetOrdProp(Instance, PropName);
-                d.Prompt = Borland.Delphi.System.Unit.LoadStr(typeof(ZALNETORConst.Unit), "ZALNETOR.Vcl.ZALNETORConst:IDS_SELECTOPTIONS");
+                d.Prompt = Borland.Delphi.System.Unit.LoadResString(typeof(ZALNETORConst.Unit), "ZALNETOR.Vcl.ZALNETORConst:IDS_SELECTOPTIONS");
                 // Sets the list box height to 16 items.
                 d.ListBoxShowItems = 16;
                 d.CtlXP = vCtlXP;
                 if (d.Execute())
                 {
                     Value = 0U;
-                    // With cloAssignAsInt set, the dialog's own Value is written as is, without
-                    // building a bitmask.
-                    if ((d.Options & TLMDCheckListBoxDlgOptions.cloAssignAsInt) != 0)
+                    // With cloRadioButtons set (an enumeration), the dialog's own Value is written as
+                    // is, without building a bitmask.
+                    if ((d.Options & TLMDCheckListBoxDlgOptions.cloRadioButtons) != 0)
                     {
                         Borland.Vcl.TypInfo.Unit.SetPropValue(Instance, PropName, d.Value);
                     }
