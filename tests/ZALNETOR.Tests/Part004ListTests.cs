@@ -16,6 +16,8 @@ using ZALNETOR.Vcl.ZALNETORFontSizeComboBox;
 using ZALNETOR.Vcl.ZALNETORImageComboBox;
 using ZALNETOR.Vcl.ZALNETORImageListBox;
 using ZALNETOR.Vcl.ZALNETORListBox;
+using ZALNETOR.Vcl.ZALNETORCustomCheckListDlg;
+using ZALNETOR.Vcl.ZALNETORStrList;
 using ZALNETOR.Vcl.LMDMRUList;
 using ZALNETOR.Vcl.ZALNETORSpeedButton;
 using ZALNETOR.Vcl.ZALNETORIniCtrl;
@@ -108,6 +110,29 @@ namespace ZALNETOR.Tests
             combo.SelectedColor = (TColor)0x123456;
             Assert.Equal(17, combo.Items.Count);
             Assert.Equal("$00123456", combo.SelectedColorName);
+        }
+
+        [Fact]
+        public void ColorComboBoxInCustomModeListsNamedValuesAndSelectsByTheValue()
+        {
+            var form = new TForm(null);
+            var combo = new TLMDColorComboBox(form) { Parent = form };
+            combo.CustomMode = true;
+            var colors = new Borland.Vcl.Classes.TStringList();
+            colors.Add("Sea=$00FF8000");
+            colors.Add("Sand=$0080C0E0");
+            colors.Add("clRed");
+            combo.CustomColors = colors;
+            Assert.Equal(3, combo.Items.Count);
+            combo.SelectedColor = (TColor)0x0080C0E0;
+            Assert.Equal(1, combo.ItemIndex);
+            Assert.Equal("Sand", combo.SelectedColorName);
+            Assert.Equal((TColor)0x0080C0E0, combo.SelectedColor);
+            // An unlisted colour leaves the selection as it was in custom mode.
+            combo.SelectedColor = TColor.clLime;
+            Assert.Equal(1, combo.ItemIndex);
+            combo.SelectedColor = TColor.clRed;
+            Assert.Equal("clRed", combo.SelectedColorName);
         }
 
         [Fact]
@@ -347,6 +372,67 @@ namespace ZALNETOR.Tests
             {
                 System.IO.File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void StringListComponentHoldsItsLinesSortedWithoutDuplicatesWhenAsked()
+        {
+            var form = new TForm(null);
+            var list = new TLMDStrList(form);
+            int changes = 0;
+            list.OnChange += s => changes++;
+            var lines = new Borland.Vcl.Classes.TStringList();
+            lines.Add("pear");
+            lines.Add("apple");
+            lines.Add("pear");
+            Borland.Vcl.Classes.TStrings held = list.Items;
+            list.Items = lines;
+            Assert.Same(held, list.Items);
+            Assert.Equal(new[] { "pear", "apple", "pear" }, Lines(list.Items));
+            list.Duplicates = Borland.Vcl.Classes.TDuplicates.dupIgnore;
+            list.Sorted = true;
+            list.Items.Add("apple");
+            Assert.Equal(new[] { "apple", "pear", "pear" }, Lines(list.Items));
+            Assert.True(changes > 0);
+        }
+
+        [Fact]
+        public void CheckListDialogShowsTheOptionsAndReturnsTheCheckedOnesOnOK()
+        {
+            var form = new TForm(null);
+            var dlg = new TLMDCustomCheckListDlg(form);
+            dlg.Items.Add("Bold");
+            dlg.Items.Add("Italic");
+            dlg.Items.Add("Underline");
+            dlg.DefaultValue = 1;
+            bool shown = false;
+            Borland.Vcl.Classes.TNotifyEvent user = delegate (object Sender)
+            {
+                var shownForm = Borland.Vcl.Forms.Unit.Screen.ActiveForm;
+                if (shown || shownForm == null || dlg.CheckListBox == null) return;
+                shown = true;
+                TLMDCheckListBox box = dlg.CheckListBox;
+                Assert.Equal(new[] { true, false, false }, new[] { box[0], box[1], box[2] });
+                box.ItemIndex = 2;
+                box.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, ' ', 0);
+                for (int i = 0; i < Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(shownForm); i++)
+                {
+                    var ok = Borland.Vcl.Classes.TComponentHelper.get_Components(shownForm, i) as ZALNETOR.Vcl.ZALNETORButton.TLMDButton;
+                    if (ok != null && ok.ModalResult == Borland.Vcl.Controls.TModalResult.mrOk)
+                    {
+                        ok.HandleNeeded();
+                        IntPtr at = new IntPtr((5 << 16) | 5);
+                        ok.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, IntPtr.Zero, at);
+                        ok.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONUP, IntPtr.Zero, at);
+                    }
+                }
+            };
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = user;
+            try { Assert.True(dlg.Execute()); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+            Assert.True(shown);
+            Assert.Equal(5, dlg.Value);
+            Assert.Equal(new[] { true, false, true }, new[] { dlg[0], dlg[1], dlg[2] });
         }
     }
 }
