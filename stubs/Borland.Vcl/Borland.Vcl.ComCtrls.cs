@@ -187,8 +187,20 @@ namespace Borland.Vcl.ComCtrls
     }
     public partial class TCustomListView
     {
-        /// <summary>The selected item, or null (the host's view selects one item at a time).</summary>
-        public TListItem Selected { get; set; }
+        private TListItem FSelected;
+        /// <summary>The selected item, or null (the host's view selects one item at a time); a change tells OnSelectItem (the old item unselected, then the new one selected).</summary>
+        public TListItem Selected
+        {
+            get { return FSelected; }
+            set
+            {
+                if (FSelected == value) return;
+                TListItem old = FSelected;
+                FSelected = value;
+                if (old != null) DoSelectItem(old, false);
+                if (value != null) DoSelectItem(value, true);
+            }
+        }
         /// <summary>The number of selected items.</summary>
         public int SelCount { get { return Selected == null ? 0 : 1; } }
     }
@@ -246,7 +258,7 @@ namespace Borland.Vcl.ComCtrls
     public partial class TCustomListView
     {
         private readonly TListItems FItems = new TListItems();
-        public TListItems Items { get { return FItems; } }
+        public TListItems Items { get { FItems.FOwner = this; return FItems; } }
         /// <summary>The first item from StartIndex (Inclusive: that one too) whose Data is Value; Wrap goes on from the start; null where none.</summary>
         public TListItem FindData(int StartIndex, object Value, bool Inclusive, bool Wrap)
         {
@@ -452,5 +464,100 @@ namespace Borland.Vcl.ComCtrls
     {
         /// <summary>The button stays pressed (a check button).</summary>
         public bool Down { get; set; }
+    }
+}
+
+// Members the task dialog designer uses (part 007): list items' check box and image, the list view's item
+// events, the page control's page index, the up-down's position.
+namespace Borland.Vcl.ComCtrls
+{
+    public delegate void TLVChangeEvent(object Sender, TListItem Item, TItemChange Change);
+    public delegate void TLVSelectItemEvent(object Sender, TListItem Item, bool Selected);
+    public delegate void TUDChangingEvent(object Sender, ref bool AllowChange);
+    public partial class TListItem
+    {
+        internal TListItems FOwner;
+        private bool FChecked;
+        /// <summary>The item's check box; a change is a state change of the item (the view's OnChange with ctState).</summary>
+        public bool Checked { get { return FChecked; } set { if (FChecked != value) { FChecked = value; if (FOwner != null && FOwner.FOwner != null) FOwner.FOwner.DoChange(this, TItemChange.ctState); } } }
+        public int ImageIndex { get; set; } = -1;
+    }
+    public partial class TListItems
+    {
+        internal TCustomListView FOwner;
+        /// <summary>Removes item Index; the items after it move up (and a selected one is unselected).</summary>
+        public void Delete(int Index)
+        {
+            TListItem item = FItems[Index];
+            if (FOwner != null && FOwner.Selected == item) FOwner.Selected = null;
+            FItems.RemoveAt(Index);
+            item.FOwner = null;
+            for (int i = Index; i < FItems.Count; i++) FItems[i].Index = i;
+        }
+    }
+    public partial class TCustomListView
+    {
+        /// <summary>An item changed (its text, image or state).</summary>
+        public TLVChangeEvent OnChange { get; set; }
+        /// <summary>An item was selected or unselected.</summary>
+        public TLVSelectItemEvent OnSelectItem { get; set; }
+        /// <summary>The items show check boxes.</summary>
+        public bool Checkboxes { get; set; }
+        protected internal virtual void DoChange(TListItem Item, TItemChange Change) { if (OnChange != null) OnChange(this, Item, Change); }
+        protected internal virtual void DoSelectItem(TListItem Item, bool Selected) { if (OnSelectItem != null) OnSelectItem(this, Item, Selected); }
+        /// <summary>The selected item's index (-1: none); setting selects that item.</summary>
+        public int ItemIndex
+        {
+            get { return Selected == null ? -1 : Selected.Index; }
+            set { Selected = value >= 0 && value < Items.Count ? Items[value] : null; }
+        }
+    }
+    public partial class TTabSheet
+    {
+        private TPageControl FPageControl;
+        /// <summary>The page control the sheet is a page of; setting it adds the sheet as its last page (and makes it the parent).</summary>
+        public TPageControl PageControl
+        {
+            get { return FPageControl; }
+            set
+            {
+                if (FPageControl == value) return;
+                if (FPageControl != null) FPageControl.FPages.Remove(this);
+                FPageControl = value;
+                if (value != null) { value.FPages.Add(this); Parent = value; }
+            }
+        }
+        /// <summary>The sheet's place among its page control's pages.</summary>
+        public int PageIndex { get { return FPageControl == null ? -1 : FPageControl.FPages.IndexOf(this); } }
+    }
+    public partial class TPageControl
+    {
+        internal readonly global::System.Collections.Generic.List<TTabSheet> FPages = new global::System.Collections.Generic.List<TTabSheet>();
+        public int PageCount { get { return FPages.Count; } }
+        /// <summary>The active page's index (-1: none); setting shows that page.</summary>
+        public int ActivePageIndex
+        {
+            get { return ActivePage == null ? -1 : FPages.IndexOf(ActivePage); }
+            set { ActivePage = value >= 0 && value < FPages.Count ? FPages[value] : null; }
+        }
+    }
+    public partial class TUpDown
+    {
+        private short FMin, FMax = 100, FPosition;
+        private short Clamp(int Value) { return (short)(Value < FMin ? FMin : Value > FMax ? FMax : Value); }
+        /// <summary>The range (0 to 100 unless set) and the position, kept within it.</summary>
+        public short Min { get { return FMin; } set { FMin = value; if (FPosition < value) FPosition = value; } }
+        public short Max { get { return FMax; } set { FMax = value; if (FPosition > value) FPosition = value; } }
+        /// <summary>The position; with an associated edit it is the number the edit shows (as UDM_GETPOS reads it), and setting it writes the edit.</summary>
+        public short Position
+        {
+            get { int v; if (FAssociate != null && int.TryParse(FAssociate.Text, out v)) FPosition = Clamp(v); return FPosition; }
+            set { FPosition = Clamp(value); if (FAssociate != null) FAssociate.Text = FPosition.ToString(); }
+        }
+        private global::Borland.Vcl.Controls.TWinControl FAssociate;
+        /// <summary>The control (an edit) whose text shows the position.</summary>
+        public global::Borland.Vcl.Controls.TWinControl Associate { get { return FAssociate; } set { FAssociate = value; if (value != null) value.Text = FPosition.ToString(); } }
+        /// <summary>Asked before an arrow click changes the position.</summary>
+        public TUDChangingEvent OnChanging { get; set; }
     }
 }

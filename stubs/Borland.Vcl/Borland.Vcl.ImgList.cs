@@ -193,3 +193,18 @@ namespace Borland.Vcl.ImgList
         }
     }
 }
+
+// Members the task dialog designer uses (part 007).
+namespace Borland.Vcl.ImgList
+{
+    public partial class TCustomImageList
+    {
+        /// <summary>Adds the icon, drawn on an image of the list's size (without a mask); returns its index.</summary>
+        public int AddIcon(global::Borland.Vcl.Graphics.TIcon Image)
+        {
+            global::Borland.Vcl.Graphics.TBitmap b = new global::Borland.Vcl.Graphics.TBitmap(FWidth, FHeight);
+            if (Image != null) b.Canvas.Draw(0, 0, Image);
+            return Add(b, null);
+        }
+    }
+}

@@ -1258,6 +1258,7 @@ namespace Borland.Vcl.Windows
         public static ushort LoWord(uint L) { return (ushort)L; }
         public static int MakeLong(int A, int B) { return (ushort)A | ((ushort)B << 16); }
         public const int IDI_APPLICATION = 32512, IDI_ERROR = 32513, IDI_QUESTION = 32514, IDI_WARNING = 32515, IDI_INFORMATION = 32516;
+        public const int DEFAULT_CHARSET = 1;
         public const uint IMAGE_BITMAP = 0, IMAGE_ICON = 1, LR_COPYDELETEORG = 0x8, LR_SHARED = 0x8000;
         /// <summary>The system's stock icons: this machine has none (0).</summary>
         public static uint LoadIcon(int hInstance, int lpIconName) { return 0; }

@@ -6,7 +6,7 @@ using Borland.Vcl.StdCtrls;
 
 namespace ZALNETOR.Vcl.ZALNETORTaskDialogButtonDsgn
 {
-	public class TfrmButtonDesigner : TForm
+	public partial class TfrmButtonDesigner : TForm
 	{
 
 		public TGroupBox GroupBox1;
@@ -32,6 +32,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogButtonDsgn
 		}
 		public TfrmButtonDesigner(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
+			CreateFormControls();
 		}
 		public TfrmButtonDesigner(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue((Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d)0)] Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d b) : base(AOwner, Dummy, b)
 		{

@@ -2,7 +2,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogDsgn {
 
 using Borland.Vcl;
 
-public class TLMDTaskDialogDesigner : Borland.Vcl.Forms.TForm
+public partial class TLMDTaskDialogDesigner : Borland.Vcl.Forms.TForm
 
 {
   public Borland.Vcl.ComCtrls.TPageControl pgTaskDialogSetup;
@@ -1034,6 +1034,7 @@ public class TLMDTaskDialogDesigner : Borland.Vcl.Forms.TForm
   public TLMDTaskDialogDesigner(System.ComponentModel.Component AOwner) : base(AOwner)
 
   {
+    CreateFormControls();
     FTaskDialog = new ZALNETOR.Vcl.ZALNETORTaskDlg.TLMDTaskDialog(this);
   }
 

@@ -72,7 +72,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogDsgn
                 // Default makes Enter close the form as OK, so a plain Enter cannot add a new line
                 // to the memo.
                 OKButton.Default = true;
-                OKButton.ModalResult = (Borland.Vcl.Controls.TModalResult)Borland.Vcl.Controls.Unit.mrOk;
+                OKButton.ModalResult = (int)(Borland.Vcl.Controls.TModalResult)Borland.Vcl.Controls.Unit.mrOk;
                 OKButton.TabOrder = (Borland.Vcl.Controls.TTabOrder)1;
                 Borland.Vcl.StdCtrls.TButton CancelButton = new Borland.Vcl.StdCtrls.TButton(Result);
                 CancelButton.Parent = Result;
@@ -81,7 +81,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogDsgn
                 CancelButton.Width = 75;
                 CancelButton.Height = 25;
                 CancelButton.Caption = (string)("&Cancel");
-                CancelButton.ModalResult = (Borland.Vcl.Controls.TModalResult)Borland.Vcl.Controls.Unit.mrCancel;
+                CancelButton.ModalResult = (int)(Borland.Vcl.Controls.TModalResult)Borland.Vcl.Controls.Unit.mrCancel;
                 CancelButton.TabOrder = (Borland.Vcl.Controls.TTabOrder)2;
                 // Anything other than OK, including closing with the title bar button, returns
                 // AInitialValue unchanged.

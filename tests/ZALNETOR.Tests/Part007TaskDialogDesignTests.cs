@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using Borland.Vcl.Forms;
+using Xunit;
+using ZALNETOR.Vcl.ZALNETORTaskDialogButtonDsgn;
+using ZALNETOR.Vcl.ZALNETORTaskDialogDsgn;
+using ZALNETOR.Vcl.ZALNETORTaskDlg;
+
+namespace ZALNETOR.Tests
+{
+    /// <summary>Part 007: the task dialog designer, with the user's part played in its forms.</summary>
+    public class Part007TaskDialogDesignTests
+    {
+        /// <summary>Runs Act while the user answers each form that becomes active with Answer.</summary>
+        private static void WithUser(Action<TCustomForm> Answer, Action Act)
+        {
+            var seen = new HashSet<TCustomForm>();
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = delegate (object Sender)
+            {
+                TCustomForm f = Borland.Vcl.Forms.Unit.Screen.ActiveForm;
+                if (f != null && seen.Add(f)) Answer(f);
+            };
+            try { Act(); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+        }
+
+        private static void Press(Borland.Vcl.Controls.TControl Button)
+        {
+            Button.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
+        }
+
+        /// <summary>
+        /// Job: the designer is given a task dialog and shows its texts and buttons; the user edits the title,
+        /// ticks Yes and adds a custom button through the button form (caption and ID): the designer's copy of
+        /// the dialog holds the edits, the button list shows the new button, and the given dialog is untouched.
+        /// </summary>
+        [Fact]
+        public void DesignerEditsTextsAndButtonsOfACopy()
+        {
+            var form = new TForm(null);
+            var source = new TLMDTaskDialog(form);
+            source.Title = "Save changes?";
+            source.CommonButtons = TLMDTaskDialogCommonButtons.tdcbOk;
+            var designer = new TLMDTaskDialogDesigner(Borland.Vcl.Forms.Unit.Application);
+            designer.TaskDialog = source;
+            Assert.Equal("Save changes?", designer.edtCaption.Text);
+            Assert.True(designer.chbOk.Checked);
+            Assert.False(designer.chbYes.Checked);
+
+            designer.edtCaption.Text = "Keep changes?";
+            designer.chbYes.Checked = true;
+            WithUser(delegate (TCustomForm f)
+            {
+                var button = (TfrmButtonDesigner)f;
+                Assert.False(button.edtNote.Enabled);
+                button.edtButtonCaption.Text = "Keep";
+                button.edtButtonID.Text = "101";
+                Press(button.Button1);
+            }, () => Press(designer.btnAddButton));
+
+            TLMDTaskDialog edited = designer.TaskDialog;
+            Assert.Equal("Keep changes?", edited.Title);
+            Assert.Equal(TLMDTaskDialogCommonButtons.tdcbOk | TLMDTaskDialogCommonButtons.tdcbYes, edited.CommonButtons);
+            Assert.Equal(1, edited.Buttons.Count);
+            Assert.Equal("Keep", edited.Buttons[0].Caption);
+            Assert.Equal(101, edited.Buttons[0].ButtonId);
+            Assert.Equal("Keep", designer.lstvButtons.Items[0].Caption);
+            Assert.Equal("101", designer.lstvButtons.Items[0].SubItems[0]);
+            Assert.Equal("Keep", designer.cmbDefaultButton.Items[0]);
+            Assert.Equal("Save changes?", source.Title);
+            Assert.Equal(0, source.Buttons.Count);
+        }
+    }
+}
