@@ -424,6 +424,7 @@ namespace Borland.Vcl.Windows
         {
             return global::System.IntPtr.Zero;
         }
+        public static global::System.IntPtr DefWindowProc(global::System.IntPtr hWnd, uint Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return DefWindowProc(hWnd, (int)Msg, wParam, lParam); }
 
         /// <summary>Sleeps dwMilliseconds; 0 as nothing can cut the sleep short here.</summary>
         public static uint SleepEx(uint dwMilliseconds, global::Borland.Delphi.System.LongBool bAlertable)
@@ -930,14 +931,14 @@ namespace Borland.Vcl.Windows
         }
 
         private static readonly global::System.Collections.Generic.Dictionary<int, uint> FStockObjects = new global::System.Collections.Generic.Dictionary<int, uint>();
-        /// <summary>A stock object: the stock fonts (10..17) are one font handle each, made once; other stock objects are none here.</summary>
+        /// <summary>A stock object: the stock brushes (0..5: white, light gray, gray, dark gray, black, null) and fonts (10..17) are one handle each, made once; other stock objects are none here.</summary>
         public static uint GetStockObject(int Index)
         {
-            if (Index < 10 || Index > 17) return 0;
+            if ((Index < 10 || Index > 17) && (Index < 0 || Index > 5)) return 0;
             lock (FStockObjects)
             {
                 uint h;
-                if (!FStockObjects.TryGetValue(Index, out h)) { h = GdiNewFont(new SD.Font("Tahoma", 8)); FStockObjects[Index] = h; }
+                if (!FStockObjects.TryGetValue(Index, out h)) { h = Index <= 5 ? GdiNewBrush(new[] { 0xFFFFFF, 0xC0C0C0, 0x808080, 0x404040, 0, -1 }[Index]) : GdiNewFont(new SD.Font("Tahoma", 8)); FStockObjects[Index] = h; }
                 return h;
             }
         }
@@ -2198,6 +2199,7 @@ namespace Borland.Vcl.Windows
         public static LongBool SetForegroundWindow(uint hWnd) { return (LongBool)0; }
         public static LongBool BringWindowToTop(uint hWnd) { return (LongBool)0; }
         public static LongBool ShowWindow(uint hWnd, int nCmdShow) { return (LongBool)0; }
+        public static LongBool ShowWindow(global::System.IntPtr hWnd, int nCmdShow) { return (LongBool)0; }
         public static LongBool IsIconic(uint hWnd) { return (LongBool)0; }
         /// <summary>No window here is ever maximized.</summary>
         public static bool IsZoomed(global::System.IntPtr hWnd) { return false; }

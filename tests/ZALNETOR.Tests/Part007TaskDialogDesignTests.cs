@@ -70,5 +70,27 @@ namespace ZALNETOR.Tests
             Assert.Equal("Save changes?", source.Title);
             Assert.Equal(0, source.Buttons.Count);
         }
+
+        /// <summary>
+        /// Job: a glass component on a form paints the band of its margins black (what the window manager
+        /// shows as glass) when the form paints (the stand-in keeps no cut-out clip, so the inside is not checked).
+        /// </summary>
+        [Fact]
+        public void FormGlassPaintsItsMarginsBlack()
+        {
+            var form = new TForm(null);
+            form.SetBounds(0, 0, 200, 150);
+            form.HandleNeeded();
+            var glass = new ZALNETOR.Vcl.ZALNETORFormVista.TLMDFormGlass(form);
+            glass.TopMargin = 20;
+            glass.LeftMargin = 10;
+            var bmp = new Borland.Vcl.Graphics.TBitmap();
+            bmp.Width = 200;
+            bmp.Height = 150;
+            form.Canvas.Handle = bmp.Canvas.Handle;
+            form.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, IntPtr.Zero, IntPtr.Zero);
+            Assert.Equal(0, (int)bmp.Canvas.get_Pixels(50, 5));
+            Assert.Equal(0, (int)bmp.Canvas.get_Pixels(5, 100));
+        }
     }
 }

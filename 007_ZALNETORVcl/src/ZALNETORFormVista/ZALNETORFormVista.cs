@@ -206,7 +206,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormVista
         // 274 is WM_SYSCOMMAND; the low four bits of WParam are masked off because the system uses
         // them internally.
         if( Message.Msg == 274 ) {
-          int Command = (Message.WParam & ((int)0xFFF0));
+          int Command = ((int)Message.WParam & ((int)0xFFF0));
           switch (Command){
             // SC_MINIMIZE, SC_MAXIMIZE and SC_RESTORE run against the main form instead of the
             // application window; returning true marks them handled.
