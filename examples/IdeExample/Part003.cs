@@ -5,6 +5,9 @@ using Borland.Vcl.Forms;
 using ZALNETOR.Vcl.pLMDCEX;
 using ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg;
 using ZALNETOR.Vcl.pZALNETORStdListEditorDlg;
+using ZALNETOR.Vcl.pZALNETORTaskDialogEditor;
+using ZALNETOR.Vcl.ZALNETORTaskDialogDsgn;
+using ZALNETOR.Vcl.ZALNETORTaskDlg;
 using ZALNETOR.Vcl.ZALNETORStringList;
 
 namespace IdeExample
@@ -61,6 +64,36 @@ namespace IdeExample
             Console.Write("  items after: " + list.Count);
             for (int i = 0; i < list.Count; i++) Console.Write("; [" + i + "] \"" + list[i].Description + "\": " + list[i].get_Items().CommaText);
             Console.WriteLine();
+        }
+            /// <summary>A task dialog on the form: its editor's designer verb, where the user edits the title and presses OK; then the preview verb.</summary>
+        public static void TaskDialogEditor(TForm Form, FormDesigner Designer)
+        {
+            TLMDTaskDialog dialog = new TLMDTaskDialog(Form);
+            dialog.Name = Designer.UniqueName("TaskDialog");
+            dialog.Title = "Save changes?";
+            TLMDTaskDialogEditor editor = new TLMDTaskDialogEditor(dialog, Designer);
+            Console.WriteLine("  " + dialog.Name + " -> " + editor.GetType().Name + ", verbs: " + editor.GetVerb(0) + " | " + editor.GetVerb(1) + "; title before: \"" + dialog.Title + "\"");
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = delegate (object Sender)
+            {
+                TLMDTaskDialogDesigner d = Borland.Vcl.Forms.Unit.Screen.ActiveForm as TLMDTaskDialogDesigner;
+                if (d == null) return;
+                Console.WriteLine("    dialog \"" + d.Caption + "\" opened with title \"" + d.edtCaption.Text + "\"; user types \"Keep changes?\", presses OK");
+                d.edtCaption.Text = "Keep changes?";
+                d.btnOk.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
+            };
+            try { editor.ExecuteVerb(0); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+            Console.WriteLine("  title after: \"" + dialog.Title + "\"");
+            // No native task dialog here: the preview is the dialog's own form; the user looks at it and closes it.
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = delegate (object Sender)
+            {
+                TCustomForm f = Borland.Vcl.Forms.Unit.Screen.ActiveForm;
+                if (f == null || f == Form || f.ModalResult != 0) return;
+                Console.WriteLine("    preview \"" + f.Caption + "\" (" + f.GetType().Name + ") shown; user closes it");
+                f.ModalResult = (int)TModalResult.mrCancel;
+            };
+            try { editor.ExecuteVerb(1); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
         }
     }
 }

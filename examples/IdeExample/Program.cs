@@ -21,9 +21,9 @@ namespace IdeExample
         /// <summary>The Register of each design-time part, in the order the IDE loads the packages.</summary>
         private static readonly KeyValuePair<string, Action>[] Registers =
         {
-            // Part 002's and 003's Registers come in here, one line each, once they are in the build, e.g.
+            // Part 002's Register comes in here once it is in the build:
             // new KeyValuePair<string, Action>("002 _ZALNETOR_RegCore", ZALNETOR.Vcl._ZALNETOR_RegCore.Unit.Register),
-            // new KeyValuePair<string, Action>("003 _ZALNETOR_RegRtlX", ZALNETOR.Vcl._ZALNETOR_RegRtlX.Unit.Register),
+            new KeyValuePair<string, Action>("003 _ZALNETOR_RegRtlX", ZALNETOR.Vcl._ZALNETOR_RegRtlX.Unit.Register),
             new KeyValuePair<string, Action>("005 _ZALNETOR_RegRtl", ZALNETOR.Vcl._ZALNETOR_RegRtl.Unit.Register),
         };
 
@@ -98,6 +98,9 @@ namespace IdeExample
 
             Console.WriteLine("== 003 string list editor");
             Part003.StringListEditor(form, designer);
+
+            Console.WriteLine("== 003 task dialog editor");
+            Part003.TaskDialogEditor(form, designer);
             return 0;
         }
 

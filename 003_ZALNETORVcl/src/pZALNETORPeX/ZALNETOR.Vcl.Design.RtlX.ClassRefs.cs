@@ -572,3 +572,45 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
         }
     }
 }
+namespace ZALNETOR.Vcl.ZALNETORFormVista
+{
+    public partial class TLMDFormVistaExtension
+    {
+        /// <summary>The class reference of TLMDFormVistaExtension; one shared instance is in __nb235c1e93c71e7796b98d39c.</summary>
+        [ComVisible(false), CLSCompliant(false)]
+        public class __nc7d67a7b16654322d5c9bc57 : Borland.Delphi.System.__na21253d601aa31a4612b438b
+        {
+            public static TLMDFormVistaExtension.__nc7d67a7b16654322d5c9bc57 __nb235c1e93c71e7796b98d39c;
+            public __nc7d67a7b16654322d5c9bc57()
+            {
+                this.FInstanceTypeHandle = typeof(TLMDFormVistaExtension).TypeHandle;
+            }
+            static __nc7d67a7b16654322d5c9bc57()
+            {
+                __nb235c1e93c71e7796b98d39c = new TLMDFormVistaExtension.__nc7d67a7b16654322d5c9bc57();
+                RuntimeHelpers.RunClassConstructor(typeof(TLMDFormVistaExtension).TypeHandle);
+            }
+        }
+    }
+}
+namespace ZALNETOR.Vcl.ZALNETORFormVista
+{
+    public partial class TLMDFormGlass
+    {
+        /// <summary>The class reference of TLMDFormGlass; one shared instance is in __nb235c1e93c71e7796b98d39c.</summary>
+        [ComVisible(false), CLSCompliant(false)]
+        public class __n6eab94a0fab0cc9a87d5913b : Borland.Delphi.System.__na21253d601aa31a4612b438b
+        {
+            public static TLMDFormGlass.__n6eab94a0fab0cc9a87d5913b __nb235c1e93c71e7796b98d39c;
+            public __n6eab94a0fab0cc9a87d5913b()
+            {
+                this.FInstanceTypeHandle = typeof(TLMDFormGlass).TypeHandle;
+            }
+            static __n6eab94a0fab0cc9a87d5913b()
+            {
+                __nb235c1e93c71e7796b98d39c = new TLMDFormGlass.__n6eab94a0fab0cc9a87d5913b();
+                RuntimeHelpers.RunClassConstructor(typeof(TLMDFormGlass).TypeHandle);
+            }
+        }
+    }
+}
