@@ -101,6 +101,9 @@ namespace IdeExample
 
             Console.WriteLine("== 003 task dialog editor");
             Part003.TaskDialogEditor(form, designer);
+
+            Console.WriteLine("== 005 global editors");
+            Part005.Editors(form, designer);
             return 0;
         }
 
