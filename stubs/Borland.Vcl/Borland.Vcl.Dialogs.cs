@@ -138,3 +138,26 @@ namespace Borland.Vcl.Dialogs
         protected internal virtual global::Borland.Vcl.Types.TRect GetStaticRect() { global::Borland.Vcl.Types.TRect r; global::Borland.Vcl.Windows.Unit.GetClientRect(Handle, out r); return r; }
     }
 }
+
+// Members the design-time editors use (part 002).
+namespace Borland.Vcl.Dialogs
+{
+    /// <summary>The font dialog: it opens on Font; what the user chose is in Font after Execute.</summary>
+    public partial class TFontDialog : TCommonDialog
+    {
+        private readonly global::Borland.Vcl.Graphics.TFont FFont = new global::Borland.Vcl.Graphics.TFont();
+        public TFontDialog() : this(null) { }
+        public TFontDialog(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        public global::Borland.Vcl.Graphics.TFont Font { get { return FFont; } set { FFont.Assign(value); } }
+        public global::Borland.Vcl.Classes.THelpContext HelpContext { get; set; }
+        public TFontDialogOptions Options { get; set; } = TFontDialogOptions.fdEffects;
+        /// <summary>True when a font was chosen: the OnShow handler (the user's part) changed Font.</summary>
+        public override bool Execute()
+        {
+            string before = FFont.Name + "|" + FFont.Size + "|" + (int)FFont.Color + "|" + FFont.Style;
+            DoShow();
+            DoClose();
+            return FFont.Name + "|" + FFont.Size + "|" + (int)FFont.Color + "|" + FFont.Style != before;
+        }
+    }
+}

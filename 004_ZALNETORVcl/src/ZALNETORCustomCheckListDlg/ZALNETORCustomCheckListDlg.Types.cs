@@ -24,6 +24,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg
         cloCheckButtons = 4,
         cloSelectByClick = 8,
         cloSpeedBtnFlat = 16,
-        cloUseResetButton = 32
+        cloUseResetButton = 32,
+        // Set by part 002's pLMDCPGetCore (written from that caller); the dialog reads no bit of it.
+        clbdFocusInCheck = 64
     }
 }

@@ -25,7 +25,11 @@ public enum TLMDFillOption : byte {
 public enum TLMDFillOptions : byte {
 	foFillInner = 1,
 	foQuickDraw = 2,
-	foGrUseBitmap = 4
+	foGrUseBitmap = 4,
+	// Set by part 002's fill dialog (written from that caller); the fill object reads none of them.
+	foAutoUpdate = 8,
+	foTileFromCenter = 16,
+	foTileFromScreen = 32
 }
 
 /// <summary>
