@@ -10,7 +10,7 @@ namespace ZALNETOR.Vcl.pZALNETORDateTimeFormatEditorDlg {
   /// <summary>
   ///    TLMDFrmDateTimePropertyEditor form declaration
   /// </summary>
-  public class TLMDFrmDateTimePropertyEditor : Borland.Vcl.Forms.TForm {
+  public partial class TLMDFrmDateTimePropertyEditor : Borland.Vcl.Forms.TForm {
     #region components
 
     public ZALNETOR.Vcl.ZALNETORListBox.TLMDListBox ZALNETORListBox1;
@@ -79,7 +79,7 @@ namespace ZALNETOR.Vcl.pZALNETORDateTimeFormatEditorDlg {
     #endregion
 
     #region inherited methods
-    public TLMDFrmDateTimePropertyEditor(System.ComponentModel.Component AOwner) : base(AOwner) {}
+    public TLMDFrmDateTimePropertyEditor(System.ComponentModel.Component AOwner) : base(AOwner) { CreateFormControls(); }
     public TLMDFrmDateTimePropertyEditor(System.ComponentModel.Component AOwner , int Dummy ,[global::System.Runtime.InteropServices.In] Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d a = default(Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d)) : base(AOwner , Dummy , a) {}
     #endregion
   }
