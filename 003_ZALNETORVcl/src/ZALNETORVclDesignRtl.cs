@@ -240,7 +240,7 @@ namespace ZALNETOR.Vcl.pZALNETORTaskDialogEditor
                     ZALNETORTaskDialogDsgn.Unit.ZALNETORTaskDialogDesigner.ShowModal();
                     // Only an OK result copies the designer's edited dialog onto the component and
                     // marks the form modified. Any other result discards the edits.
-                    if (ZALNETORTaskDialogDsgn.Unit.ZALNETORTaskDialogDesigner.ModalResult == TModalResult.mrOk)
+                    if (ZALNETORTaskDialogDsgn.Unit.ZALNETORTaskDialogDesigner.ModalResult == (int)TModalResult.mrOk)
                     {
                         (this.Component as TLMDTaskDialog).Assign(ZALNETORTaskDialogDsgn.Unit.ZALNETORTaskDialogDesigner.TaskDialog);
                         this.Designer.Modified();

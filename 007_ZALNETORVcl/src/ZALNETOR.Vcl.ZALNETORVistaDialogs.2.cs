@@ -20,7 +20,7 @@ namespace ZALNETOR.Vcl {
     /// Delphi class:  TLMDFileSaveDialog
     /// (TLMDCustomFileSaveDialog)
     /// </summary>
-    public class TLMDFileSaveDialog : ZALNETOR.Vcl.ZALNETORVistaDialogs.TLMDCustomFileSaveDialog {
+    public partial class TLMDFileSaveDialog : ZALNETOR.Vcl.ZALNETORVistaDialogs.TLMDCustomFileSaveDialog {
         /// <summary>
         /// The marker attribute is repeated on the property, on the getter's return value and on
         /// the setter's parameter, so each of the three places carries the same tag the base member

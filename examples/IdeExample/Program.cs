@@ -23,7 +23,7 @@ namespace IdeExample
         {
             // Part 002's and 003's Registers come in here, one line each, once they are in the build, e.g.
             // new KeyValuePair<string, Action>("002 _ZALNETOR_RegCore", ZALNETOR.Vcl._ZALNETOR_RegCore.Unit.Register),
-            // new KeyValuePair<string, Action>("003 _ZALNETOR_RegRtlX", ZALNETOR.Vcl._ZALNETOR_RegRtlX.Unit.Register),
+            new KeyValuePair<string, Action>("003 _ZALNETOR_RegRtlX", ZALNETOR.Vcl._ZALNETOR_RegRtlX.Unit.Register),
             new KeyValuePair<string, Action>("005 _ZALNETOR_RegRtl", ZALNETOR.Vcl._ZALNETOR_RegRtl.Unit.Register),
         };
 
@@ -98,6 +98,9 @@ namespace IdeExample
 
             Console.WriteLine("== 003 string list editor");
             Part003.StringListEditor(form, designer);
+
+            Console.WriteLine("== 007 task dialog designer");
+            Part007.TaskDialogDesigner(form, designer);
 
             Console.WriteLine("== 005 global editors");
             Part005.Editors(form, designer);

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Forms;
 using Xunit;
 using ZALNETOR.Vcl.ZALNETORTaskDialogButtonDsgn;
@@ -11,6 +13,17 @@ namespace ZALNETOR.Tests
     /// <summary>Part 007: the task dialog designer, with the user's part played in its forms.</summary>
     public class Part007TaskDialogDesignTests
     {
+        private class CountingDesigner : IDesigner
+        {
+            public int ModifiedCount;
+            public void Modified() { ModifiedCount++; }
+            public void SelectComponent(object Instance) { }
+            public System.ComponentModel.Component GetRoot() { return null; }
+            public string UniqueName(string BaseName) { return BaseName + "1"; }
+            public System.ComponentModel.Component GetComponent(string Name) { return null; }
+            public void GetComponentNames(object TypeData, TGetStrProc Proc) { }
+        }
+
         /// <summary>Runs Act while the user answers each form that becomes active with Answer.</summary>
         private static void WithUser(Action<TCustomForm> Answer, Action Act)
         {
@@ -91,6 +104,39 @@ namespace ZALNETOR.Tests
             form.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, IntPtr.Zero, IntPtr.Zero);
             Assert.Equal(0, (int)bmp.Canvas.get_Pixels(50, 5));
             Assert.Equal(0, (int)bmp.Canvas.get_Pixels(5, 100));
+        }
+
+        /// <summary>
+        /// Job: the IDE loads part 003's Register and asks for the task dialog's component editor; its first verb
+        /// opens the designer on the dialog, the user changes the main instruction and presses OK: the dialog on the
+        /// form takes the edit and the form is marked modified. Pressed Cancel, the edits are dropped.
+        /// </summary>
+        [Fact]
+        public void EditorVerbOpensTheDesignerAndWritesBackOnOk()
+        {
+            ZALNETOR.Vcl._ZALNETOR_RegRtlX.Unit.Register();
+            var form = new TForm(null);
+            var task = new TLMDTaskDialog(form);
+            task.MainInstruction = "Save?";
+            var designer = new CountingDesigner();
+            var editor = Borland.Vcl.Design.DesignIntf.Unit.GetComponentEditor(task, designer);
+            Assert.IsType<ZALNETOR.Vcl.pZALNETORTaskDialogEditor.TLMDTaskDialogEditor>(editor);
+            Assert.Equal("TaskDialog designer...", editor.GetVerb(0));
+
+            foreach (bool ok in new[] { true, false })
+            {
+                WithUser(delegate (TCustomForm f)
+                {
+                    var dlg = (TLMDTaskDialogDesigner)f;
+                    Assert.StartsWith("TaskDialog Designer: ", dlg.Caption);
+                    Assert.Equal(task.MainInstruction, dlg.edtMainInstruction.Text);
+                    dlg.edtMainInstruction.Text = ok ? "Save all?" : "Discard?";
+                    Press(ok ? dlg.btnOk : dlg.btnCancel);
+                }, () => editor.ExecuteVerb(0));
+                Assert.Null(ZALNETOR.Vcl.ZALNETORTaskDialogDsgn.Unit.ZALNETORTaskDialogDesigner);
+            }
+            Assert.Equal("Save all?", task.MainInstruction);
+            Assert.Equal(1, designer.ModifiedCount);
         }
     }
 }

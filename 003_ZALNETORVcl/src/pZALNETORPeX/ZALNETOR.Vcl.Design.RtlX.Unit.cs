@@ -189,7 +189,7 @@ namespace ZALNETOR.Vcl._ZALNETOR_RegRtlX
 			// The EditorCtrls page appears only when bit value 2 is set in the
 			// LMDTOOLSEDITOROPTIONS mask. When that bit is clear, the MRU list component is left
 			// off the palette entirely, and nothing else in this method depends on it.
-			if ((pZALNETORCommon.Unit.LMDTOOLSEDITOROPTIONS & 2) != 0)
+			if (((int)pZALNETORCommon.Unit.LMDTOOLSEDITOROPTIONS & 2) != 0)
 				Borland.Vcl.Classes.Unit.RegisterComponents("ZALNETOR EditorCtrls", new __na21253d601aa31a4612b438b[] {
 					ZALNETORBaseMRUList.TLMDBaseMRUList.__n9119eb24e24e5920cfe8b3e0.__nb235c1e93c71e7796b98d39c, 
 				});
@@ -199,7 +199,7 @@ namespace ZALNETOR.Vcl._ZALNETOR_RegRtlX
 				ZALNETORTaskDlg.TLMDTaskDialog.__n83bc6bbeb083a791b45e92ac.__nb235c1e93c71e7796b98d39c, 
 				ZALNETORBrowseDlg.TLMDBrowseDlg.__n8782990a4121492a2a02c25e.__nb235c1e93c71e7796b98d39c, 
 				ZALNETORVistaDialogs.TLMDFileOpenDialog.__nd2a6b55242e652bb759e789d.__nb235c1e93c71e7796b98d39c, 
-				ZALNETORVistaDialogs.TLMDFileSaveDialog.__n621199781071fd882bca7cd8.__nb235c1e93c71e7796b98d39c, 
+				ZALNETOR.Vcl.TLMDFileSaveDialog.__n621199781071fd882bca7cd8.__nb235c1e93c71e7796b98d39c, 
 				ZALNETORExtDialogs.TLMDOpenWaveDialog.__ne6de6106784348b13d64cbfd.__nb235c1e93c71e7796b98d39c, 
 				ZALNETORExtDialogs.TLMDSaveWaveDialog.__n34a9e021d1a7e6bd85054824.__nb235c1e93c71e7796b98d39c, 
 				ZALNETORUnicodeDialogs.TLMDOpenDialog.__n6174033d0e74fdde3771f7e4.__nb235c1e93c71e7796b98d39c, 

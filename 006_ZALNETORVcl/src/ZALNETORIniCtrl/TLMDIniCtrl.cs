@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
 namespace ZALNETOR.Vcl.ZALNETORIniCtrl {
-  public class TLMDIniCtrl : ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent, IDisposable
+  public partial class TLMDIniCtrl : ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent, IDisposable
   {
     private string FIniFile;
     private TLMDIniTarget FTarget;

@@ -25,7 +25,7 @@ namespace ZALNETOR.Vcl.LMDFMDrop
   /// Hook component that turns files dropped from the file manager onto the hooked windowed control
   /// into one OnFMDragDrop call with the list of paths.
   /// </summary>
-  public class TLMDFMDrop
+  public partial class TLMDFMDrop
   : TLMDCustomHookComponent
   {
     internal TLMDFMDragDropEvent FOnDragDrop;

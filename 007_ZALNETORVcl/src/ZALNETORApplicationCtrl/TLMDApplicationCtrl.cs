@@ -26,7 +26,7 @@ namespace ZALNETOR.Vcl.ZALNETORApplicationCtrl
 	/// This holds application-wide settings at design time and copies them to the global
 	/// application, Application and Screen objects in Loaded.
 	/// </summary>
-	public class TLMDApplicationCtrl: TLMDCustomComponent, IDisposable
+	public partial class TLMDApplicationCtrl: TLMDCustomComponent, IDisposable
 	{
 		internal string FCompany;
 		internal string FVersion;

@@ -359,7 +359,7 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapList
         }
     }
 
-    public class TLMDBitmapList : TLMDCustomImageList
+    public partial class TLMDBitmapList : TLMDCustomImageList
     {
         /// <summary>
         /// <para>

@@ -19,7 +19,7 @@ using _BY_HANDLE_FILE_INFORMATION = Borland.Vcl.Windows._BY_HANDLE_FILE_INFORMAT
 
 namespace ZALNETOR.Vcl.ZALNETORCabSupport
 {
-  public class TLMDCabCompress : TLMDCustomCabComponent
+  public partial class TLMDCabCompress : TLMDCustomCabComponent
   {
     internal string FFileName;
     internal TLMDCabCompressionType FCompressionType;
@@ -372,7 +372,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
   /// them into DestinationPath, through FDICopy. FDI hands each entry to ZALNETORNotify, which asks
   /// the component what to do with it.
   /// </summary>
-  public class TLMDCabDeCompress : TLMDCustomCabComponent
+  public partial class TLMDCabDeCompress : TLMDCustomCabComponent
   {
     internal string FDestinationPath;
     // What the running FDICopy is for: listing into FList, or extracting (every entry, the selected

@@ -152,7 +152,7 @@ namespace ZALNETOR.Vcl.ZALNETORCont
     /// <summary>
     /// Container controller (control to have a visual acces to the shared container)
     /// </summary>
-    public class TLMDContainerCtrl : ZALNETORCustomComponent.TLMDCustomComponent, IDisposable
+    public partial class TLMDContainerCtrl : ZALNETORCustomComponent.TLMDCustomComponent, IDisposable
     {
         internal TLMDContainer FContainer;
         internal byte FInternal;

@@ -712,7 +712,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphicList
 	/// <summary>
 	/// GraphicList is an image list containing any derivants of TGraphics
 	/// </summary>
-	public class TLMDGraphicList : ZALNETOR.Vcl.ZALNETORCustomImageList.TLMDCustomImageList {
+	public partial class TLMDGraphicList : ZALNETOR.Vcl.ZALNETORCustomImageList.TLMDCustomImageList {
 		/// <summary>
 		/// FDummyItem is the single object that GetItem hands out, and FImageList holds the actual
 		/// pictures.

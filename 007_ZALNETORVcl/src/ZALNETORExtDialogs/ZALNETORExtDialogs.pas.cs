@@ -32,7 +32,7 @@ namespace ZALNETOR.Vcl.ZALNETORExtDialogs
   /// <summary>
   /// Open dialog base that reports its package id and carries an About string that is never stored.
   /// </summary>
-  public class TLMDBaseOpenDialog : TOpenDialog, intfZALNETORBase.ILMDComponent
+  public partial class TLMDBaseOpenDialog : TOpenDialog, intfZALNETORBase.ILMDComponent
   {		
     internal string FAbout;
 
@@ -81,7 +81,7 @@ namespace ZALNETOR.Vcl.ZALNETORExtDialogs
   /// Open dialog that adds a side panel showing the selected wave file's size, bits, rate, channel
   /// mode and format, with a play button.
   /// </summary>
-  public class TLMDOpenWaveDialog : TLMDBaseOpenDialog
+  public partial class TLMDOpenWaveDialog : TLMDBaseOpenDialog
   {		
     internal TLMDWave FWave;
 
@@ -332,7 +332,7 @@ namespace ZALNETOR.Vcl.ZALNETORExtDialogs
   /// Save variant that reuses the wave side panel but launches the save file dialog instead of the
   /// open one.
   /// </summary>
-  public class TLMDSaveWaveDialog : TLMDOpenWaveDialog
+  public partial class TLMDSaveWaveDialog : TLMDOpenWaveDialog
   {		
     protected internal override Borland.Delphi.System.LongBool LaunchDialog(System.IntPtr DialogData)
     {

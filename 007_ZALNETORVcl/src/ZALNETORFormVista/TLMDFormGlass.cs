@@ -20,7 +20,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormVista
   /// <summary>
   /// Extends the DWM glass frame into the owner form's client area by the four margins, in pixels.
   /// </summary>
-  public class TLMDFormGlass
+  public partial class TLMDFormGlass
   : TLMDWndProcComponent
   {
     internal int FRight;

@@ -31,7 +31,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormVista
   /// Single-instance component that, on Windows Vista and later, moves the taskbar button from the
   /// hidden application window to the main form.
   /// </summary>
-  public class TLMDFormVistaExtension
+  public partial class TLMDFormVistaExtension
   : ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent, System.IDisposable
   {
     internal int FAppStyle;

@@ -202,7 +202,7 @@ namespace ZALNETOR.Vcl.ZALNETORGenericList
       get { return FFilename; }
     }
   }
-  public class TLMDGenericList
+  public partial class TLMDGenericList
   : TLMDCustomContainer
   {
     internal TLMDGenericListItem GetArrayItem(int index)

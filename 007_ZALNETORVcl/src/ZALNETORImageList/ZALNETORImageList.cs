@@ -78,7 +78,7 @@ namespace ZALNETOR.Vcl.ZALNETORImageList {
         public bool Reserved;
     }
 
-    public class TLMDImageList : TLMDCustomImageList {
+    public partial class TLMDImageList : TLMDCustomImageList {
 
         #region Properties
 

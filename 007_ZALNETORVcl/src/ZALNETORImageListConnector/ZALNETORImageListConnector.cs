@@ -119,7 +119,7 @@ namespace ZALNETOR.Vcl.ZALNETORImageListConnector {
         }
     }
 
-    public class TLMDImageListConnector : TLMDCustomImageList {
+    public partial class TLMDImageListConnector : TLMDCustomImageList {
 
         #region Properties
 

@@ -20,7 +20,7 @@ namespace ZALNETOR.Vcl.ZALNETORNativeHint
 	/// Native tooltip hint component. While enabled it registers itself as the single global hint
 	/// control whose balloon, accelerator and width settings every native hint window reads.
 	/// </summary>
-	public class TLMDNativeHint : TLMDBaseHint	{
+	public partial class TLMDNativeHint : TLMDBaseHint	{
 		internal bool FIsBalloon;
 		protected internal override void SetEnabled(bool aValue)
 		{

@@ -142,7 +142,7 @@ namespace ZALNETOR.Vcl.ZALNETORStringList {
         }
     }
 
-    public class TLMDStringList : TLMDCustomContainer {
+    public partial class TLMDStringList : TLMDCustomContainer {
 
         #region Properties
 

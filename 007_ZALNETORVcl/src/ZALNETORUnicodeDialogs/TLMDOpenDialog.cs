@@ -13,7 +13,7 @@ using ZALNETOR.Vcl.intfZALNETORBase;
 namespace ZALNETOR.Vcl.ZALNETORUnicodeDialogs
 {
 	// TLMDOpenDialog
-	public class TLMDOpenDialog : TOpenDialog, ILMDComponent	{
+	public partial class TLMDOpenDialog : TOpenDialog, ILMDComponent	{
 		internal string FAbout;
 		/// <summary>
 		/// Identifies the package this component belongs to for the ILMDComponent interface.

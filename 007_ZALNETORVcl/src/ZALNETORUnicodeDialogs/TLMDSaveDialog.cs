@@ -15,7 +15,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeDialogs
     /// Save dialog variant that only adds the About and package members of ILMDComponent to
     /// TSaveDialog.
     /// </summary>
-    public class TLMDSaveDialog : TSaveDialog, ILMDComponent	{
+    public partial class TLMDSaveDialog : TSaveDialog, ILMDComponent	{
 		internal string FAbout;
 		public virtual TLMDPackageID getZALNETORPackage() => TLMDPackageID.pi_ZALNETOR_RTLX;
 		[return: TLMDAboutVar]

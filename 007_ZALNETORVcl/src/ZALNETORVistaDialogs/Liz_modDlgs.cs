@@ -432,7 +432,7 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
     /// The published open dialog re-exposes the inherited members as public and browsable, so they
     /// show in the designer. Every accessor forwards to the base class unchanged.
     /// </summary>
-    public class TLMDFileOpenDialog : TLMDCustomFileOpenDialog
+    public partial class TLMDFileOpenDialog : TLMDCustomFileOpenDialog
     {
         public TLMDFileOpenDialog(Component AOwner) : base(AOwner)
         {

@@ -148,7 +148,7 @@ namespace ZALNETOR.Vcl.ZALNETORWaveList {
         }
     }
 
-    public class TLMDWaveList : TLMDCustomContainer {
+    public partial class TLMDWaveList : TLMDCustomContainer {
 
         #region Properties
 
