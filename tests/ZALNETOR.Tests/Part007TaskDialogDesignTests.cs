@@ -107,6 +107,45 @@ namespace ZALNETOR.Tests
         }
 
         /// <summary>
+        /// The button list's rules: with command links on, editing splits a caption at its first line break into
+        /// caption and note and joins them back (the row shows the break as #$D); an add the user cancels leaves
+        /// no button behind; deleting the selected row removes it from the list, the default combo and the dialog.
+        /// </summary>
+        [Fact]
+        public void DesignerButtonListEditsNotesCancelsAddsAndDeletes()
+        {
+            var source = new TLMDTaskDialog(new TForm(null));
+            source.Flags = TLMDTaskDialogFlags.tdfUseCommandLinks;
+            var original = (TLMDTaskDlgButton)source.Buttons.Add();
+            original.Caption = "Save\nKeep a copy";
+            var designer = new TLMDTaskDialogDesigner(Borland.Vcl.Forms.Unit.Application);
+            designer.TaskDialog = source;
+            Assert.False(designer.btnEditButton.Enabled);
+            designer.lstvButtons.Selected = designer.lstvButtons.Items[0];
+            Assert.True(designer.btnEditButton.Enabled && designer.btnDelButton.Enabled);
+
+            var shown = new List<string>();
+            WithUser(delegate (TCustomForm f)
+            {
+                var button = (TfrmButtonDesigner)f;
+                shown.Add(button.edtButtonCaption.Text + "|" + button.edtNote.Text);
+                button.edtNote.Text = "Keep two copies";
+                Press(button.Button1);
+            }, () => Press(designer.btnEditButton));
+            WithUser(f => Press(((TfrmButtonDesigner)f).Button2), () => Press(designer.btnAddButton));
+
+            Assert.Equal(new[] { "Save|Keep a copy" }, shown.ToArray());
+            Assert.Equal(1, designer.TaskDialog.Buttons.Count);
+            Assert.Equal("Save\nKeep two copies", designer.TaskDialog.Buttons[0].Caption);
+            Assert.Equal("Save#$DKeep two copies", designer.lstvButtons.Items[0].Caption);
+
+            Press(designer.btnDelButton);
+            Assert.Equal(0, designer.lstvButtons.Items.Count);
+            Assert.Equal(0, designer.cmbDefaultButton.Items.Count);
+            Assert.Equal(0, designer.TaskDialog.Buttons.Count);
+        }
+
+        /// <summary>
         /// Job: the IDE loads part 003's Register and asks for the task dialog's component editor; its first verb
         /// opens the designer on the dialog, the user changes the main instruction and presses OK: the dialog on the
         /// form takes the edit and the form is marked modified. Pressed Cancel, the edits are dropped.
