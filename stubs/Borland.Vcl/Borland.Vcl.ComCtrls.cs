@@ -534,6 +534,8 @@ namespace Borland.Vcl.ComCtrls
     {
         internal readonly global::System.Collections.Generic.List<TTabSheet> FPages = new global::System.Collections.Generic.List<TTabSheet>();
         public int PageCount { get { return FPages.Count; } }
+        /// <summary>The page at Index, in page order.</summary>
+        public TTabSheet get_Pages(int Index) { return FPages[Index]; }
         /// <summary>The active page's index (-1: none); setting shows that page.</summary>
         public int ActivePageIndex
         {

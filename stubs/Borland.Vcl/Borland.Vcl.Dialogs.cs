@@ -138,3 +138,26 @@ namespace Borland.Vcl.Dialogs
         protected internal virtual global::Borland.Vcl.Types.TRect GetStaticRect() { global::Borland.Vcl.Types.TRect r; global::Borland.Vcl.Windows.Unit.GetClientRect(Handle, out r); return r; }
     }
 }
+
+// The font dialog part 002's font getter opens (pLMDCPGetCore.LMDCPGetFont).
+namespace Borland.Vcl.Dialogs
+{
+    public partial class TFontDialog : TCommonDialog
+    {
+        private global::Borland.Vcl.Graphics.TFont FFont = new global::Borland.Vcl.Graphics.TFont();
+        public TFontDialog() : this(null) { }
+        public TFontDialog(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        /// <summary>The font chosen (the dialog opens on a copy of the one assigned).</summary>
+        public global::Borland.Vcl.Graphics.TFont Font { get { return FFont; } set { FFont.Assign(value); } }
+        public global::Borland.Vcl.Classes.THelpContext HelpContext { get; set; }
+        public TFontDialogOptions Options { get; set; }
+        /// <summary>True when a font was chosen: the OnShow handler (the user's part) changed the font.</summary>
+        public override bool Execute()
+        {
+            string before = FFont.Name + "|" + FFont.Size + "|" + FFont.Style + "|" + FFont.Color;
+            DoShow();
+            DoClose();
+            return FFont.Name + "|" + FFont.Size + "|" + FFont.Style + "|" + FFont.Color != before;
+        }
+    }
+}

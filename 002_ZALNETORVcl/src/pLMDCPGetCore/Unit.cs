@@ -552,7 +552,7 @@ namespace ZALNETOR.Vcl.pLMDCPGetCore {
                         // Transparent, bit 1 (2) is CtlXP, so both set gives 3. The Add calls
                         // above must keep this order to match.
                         ACheckListDlg.DefaultValue = 0;
-                        ACheckListDlg.Options = TLMDCheckListBoxDlgOptions.clbdFocusInCheck;
+                        ACheckListDlg.Options = TLMDCheckListBoxDlgOptions.cloCheckButtons;
                         ACheckListDlg.Prompt = "Select desired options...";
                         if ((aObject as TLMDCtlSettings).Transparent)
                             ACheckListDlg.DefaultValue = 1;

@@ -52,7 +52,7 @@ namespace ZALNETOR.Vcl.pZALNETORBitmapEffectEditorDlg
     public void edbiwChange(object Sender)
     {
       if (Sender == edStrength)
-        test.BackFX.AlphaBlend.Strength = edStrength.AsFloat();
+        test.BackFX.AlphaBlend.Strength = (float)edStrength.AsFloat();
       if (Sender == edBright)
         test.BackFX.Brightness = (TLMDBrightness)edBright.Value;
 

@@ -106,7 +106,7 @@ namespace ZALNETOR.Vcl.pZALNETORExDsgnOIEnh
 				Dlg.CustomButton = "Reset";
 				Dlg.ListBoxShowItems = 16;
 				FDlg = Dlg;
-				Dlg.OnCustomClick = GetCustomClick;
+				Dlg.OnCustomClick += GetCustomClick;
 				if (Dlg.Execute())
 				{
 					int Temp = 0;

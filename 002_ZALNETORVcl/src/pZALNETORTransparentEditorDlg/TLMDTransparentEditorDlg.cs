@@ -63,7 +63,7 @@ namespace ZALNETOR.Vcl.pZALNETORTransparentEditorDlg
         {
             // The combo index is cast through byte to the mode enum, so the combo items must
             // follow the enum's order.
-            test.TransparentStyle.Mode = (ZALNETOR.Vcl.ZALNETORGraph.TLMDTransparentMode)(byte)(cmb.ItemIndex);
+            test.TransparentStyle.Mode = (ZALNETOR.Vcl.ZALNETORTransparent.TLMDTransparentMode)(byte)(cmb.ItemIndex);
             if (FShow)
                 SetLabels();
         }
@@ -79,7 +79,7 @@ namespace ZALNETOR.Vcl.pZALNETORTransparentEditorDlg
             cmb.ItemIndex = (int)((TLMDTransparentMode)A.Mode);
             // Item 0 of strl must hold one string per mode, in enum order. A mode with no matching
             // string would give an out-of-range index.
-            lbl.Caption = strl[0].Items.get_Strings((int)((TLMDTransparentMode)A.Mode));
+            lbl.Caption = strl[0].get_Items().get_Strings((int)((TLMDTransparentMode)A.Mode));
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
     /// Implementiert ein einfaches HTML Label.
     /// </para></summary>
     /// <include file='LMDHTMLLabeldoc.xml' path='//member[@name="M:ZALNETOR.Vcl.LMDHTMLLabel.TLMDHTMLLabel.#ctor"]'/>
-    public class TLMDHTMLLabel : ZALNETOR.Vcl.ZALNETORGraphicControl.TLMDGraphicControl
+    public partial class TLMDHTMLLabel : ZALNETOR.Vcl.ZALNETORGraphicControl.TLMDGraphicControl
     {
         #region Variables
 
