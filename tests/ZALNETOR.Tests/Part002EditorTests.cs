@@ -1,0 +1,108 @@
+using System;
+using Borland.Delphi.System;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Forms;
+using Xunit;
+using ZALNETOR.Vcl.pZALNETORExDsgnOIEnh;
+using ZALNETOR.Vcl.ZALNETORButton;
+using ZALNETOR.Vcl.ZALNETORCustomCheckListBox;
+using ZALNETOR.Vcl.ZALNETORCustomCheckListDlg;
+using DesignIntf = Borland.Vcl.Design.DesignIntf.Unit;
+
+namespace ZALNETOR.Tests
+{
+    /// <summary>Part 002: the property editors in the build, run as the IDE runs them (the Register's own registration is not in the build yet).</summary>
+    public class Part002EditorTests
+    {
+        /// <summary>The list of the check list dialog that Edit shows, and the user's OK or Reset (the custom button).</summary>
+        private static void Press(TCustomForm Form, Func<TLMDButton, bool> Which)
+        {
+            for (int i = 0; i < Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(Form); i++)
+            {
+                var b = Borland.Vcl.Classes.TComponentHelper.get_Components(Form, i) as TLMDButton;
+                if (b == null || !Which(b)) continue;
+                b.HandleNeeded();
+                IntPtr at = new IntPtr((5 << 16) | 5);
+                b.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, IntPtr.Zero, at);
+                b.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONUP, IntPtr.Zero, at);
+                return;
+            }
+            throw new InvalidOperationException("no such button");
+        }
+
+        private static TLMDCustomCheckListBox ListOf(TCustomForm Form)
+        {
+            for (int i = 0; i < Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(Form); i++)
+            {
+                var l = Borland.Vcl.Classes.TComponentHelper.get_Components(Form, i) as TLMDCustomCheckListBox;
+                if (l != null) return l;
+            }
+            return null;
+        }
+
+        /// <summary>Runs Edit while the user answers the dialog that opens.</summary>
+        private static void Edit(TPropertyEditor Editor, Action<TCustomForm, TLMDCustomCheckListBox> User)
+        {
+            bool shown = false;
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = delegate (object Sender)
+            {
+                TCustomForm f = Borland.Vcl.Forms.Unit.Screen.ActiveForm;
+                if (shown || f == null || ListOf(f) == null) return;
+                shown = true;
+                User(f, ListOf(f));
+            };
+            try { Editor.Edit(); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+            Assert.True(shown);
+        }
+
+        /// <summary>
+        /// Job: the extended set editor (registered for the check list dialog's options, as the Register does) lists the
+        /// set's members checked as the value stands; the user ticks one more and presses OK: the property takes it.
+        /// </summary>
+        [Fact]
+        public void ExtSetEditorSetsTheCheckedMembers()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(TLMDCheckListBoxDlgOptions), null, "", TClass.Of(typeof(TLMDExtSetProperty)));
+            var form = new TForm(null);
+            var target = new TLMDCustomCheckListDlg(form);
+            target.Options = TLMDCheckListBoxDlgOptions.cloCheckButtons;
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(target, "Options", null);
+            Assert.IsType<TLMDExtSetProperty>(editor);
+            Assert.True((editor.GetAttributes() & Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog) != 0);
+
+            Edit(editor, delegate (TCustomForm f, TLMDCustomCheckListBox list)
+            {
+                Assert.Equal(6, list.Items.Count);
+                Assert.Equal("cloRadioButtons", list.Items[0]);
+                Assert.Equal(4, list.Value);
+                list.ItemIndex = 3;
+                list.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, ' ', 0);
+                Press(f, b => b.ModalResult == Borland.Vcl.Controls.TModalResult.mrOk);
+            });
+            Assert.Equal(TLMDCheckListBoxDlgOptions.cloCheckButtons | TLMDCheckListBoxDlgOptions.cloSelectByClick, target.Options);
+        }
+
+        /// <summary>The dialog's Reset button puts back the value the editor opened with, whatever the user ticked.</summary>
+        [Fact]
+        public void ExtSetEditorResetRestoresTheOpeningValue()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(TLMDCheckListBoxDlgOptions), null, "", TClass.Of(typeof(TLMDExtSetProperty)));
+            var form = new TForm(null);
+            var target = new TLMDCustomCheckListDlg(form);
+            target.Options = TLMDCheckListBoxDlgOptions.cloHideBox | TLMDCheckListBoxDlgOptions.cloSpeedBtnFlat;
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(target, "Options", null);
+
+            Edit(editor, delegate (TCustomForm f, TLMDCustomCheckListBox list)
+            {
+                list.ItemIndex = 0;
+                list.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, ' ', 0);
+                Assert.Equal(19, list.Value);
+                Press(f, b => b.Caption == "Reset");
+                Assert.Equal(18, list.Value);
+                Press(f, b => b.ModalResult == Borland.Vcl.Controls.TModalResult.mrOk);
+            });
+            Assert.Equal(TLMDCheckListBoxDlgOptions.cloHideBox | TLMDCheckListBoxDlgOptions.cloSpeedBtnFlat, target.Options);
+        }
+    }
+}
