@@ -1,8 +1,10 @@
 namespace ZALNETOR.Vcl.ZALNETORApplicationCtrl
 {
-    // Written from its callers (the Registers run the unit's start-up through this class), since no
-    // version of the unit holds it here; the unit has nothing to set up.
-    public class Unit
-    {
-    }
+  /// <summary>
+  /// The unit's start-up anchor, written from its caller (the Register of _ZALNETOR_RegRtlX runs its
+  /// class constructor): callers only ask for its type, so it declares no members.
+  /// </summary>
+  public class Unit
+  {
+  }
 }
