@@ -139,25 +139,25 @@ namespace Borland.Vcl.Dialogs
     }
 }
 
-// Members the design-time editors use (part 002).
+// The font dialog part 002's font getter opens (pLMDCPGetCore.LMDCPGetFont).
 namespace Borland.Vcl.Dialogs
 {
-    /// <summary>The font dialog: it opens on Font; what the user chose is in Font after Execute.</summary>
     public partial class TFontDialog : TCommonDialog
     {
-        private readonly global::Borland.Vcl.Graphics.TFont FFont = new global::Borland.Vcl.Graphics.TFont();
+        private global::Borland.Vcl.Graphics.TFont FFont = new global::Borland.Vcl.Graphics.TFont();
         public TFontDialog() : this(null) { }
         public TFontDialog(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
+        /// <summary>The font chosen (the dialog opens on a copy of the one assigned).</summary>
         public global::Borland.Vcl.Graphics.TFont Font { get { return FFont; } set { FFont.Assign(value); } }
         public global::Borland.Vcl.Classes.THelpContext HelpContext { get; set; }
-        public TFontDialogOptions Options { get; set; } = TFontDialogOptions.fdEffects;
-        /// <summary>True when a font was chosen: the OnShow handler (the user's part) changed Font.</summary>
+        public TFontDialogOptions Options { get; set; }
+        /// <summary>True when a font was chosen: the OnShow handler (the user's part) changed the font.</summary>
         public override bool Execute()
         {
-            string before = FFont.Name + "|" + FFont.Size + "|" + (int)FFont.Color + "|" + FFont.Style;
+            string before = FFont.Name + "|" + FFont.Size + "|" + FFont.Style + "|" + FFont.Color;
             DoShow();
             DoClose();
-            return FFont.Name + "|" + FFont.Size + "|" + (int)FFont.Color + "|" + FFont.Style != before;
+            return FFont.Name + "|" + FFont.Size + "|" + FFont.Style + "|" + FFont.Color != before;
         }
     }
 }
