@@ -99,6 +99,9 @@ namespace IdeExample
             Console.WriteLine("== 003 string list editor");
             Part003.StringListEditor(form, designer);
 
+            Console.WriteLine("== 007 task dialog designer");
+            Part007.TaskDialogDesigner(form, designer);
+
             Console.WriteLine("== 003 task dialog editor");
             Part003.TaskDialogEditor(form, designer);
 
