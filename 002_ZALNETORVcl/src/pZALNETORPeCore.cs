@@ -17,6 +17,7 @@ using ZALNETOR.Vcl.ZALNETORPageControl;
 using ZALNETOR.Vcl.ZALNETORSplt;
 using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
 using ZALNETOR.Vcl.ZALNETORAlphaObject;
+using ZALNETOR.Vcl.pZALNETORMaskEditorDlg;
 using Borland.Studio.ToolsAPI;
 using Borland.Vcl;
 namespace ZALNETOR.Vcl.pZALNETORPeCore
@@ -103,17 +104,17 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
 			{ 
 				ACanvas.FillRect(ARect);
 				VFill.Assign(GetObjValue() as TLMDFillObject);
-				// Solid and XP fills show text only. Tile and center fills also show text only
+				// No fill and brush fills show text only. Bitmap fills also show text only
 				// when there is no bitmap to preview. Every other case draws a 24-pixel swatch.
 				switch(VFill.Style)
 				{
-					case TLMDFillStyle.fsXP:
-					case TLMDFillStyle.fsSolid:
+					case TLMDFillStyle.sfNone:
+					case TLMDFillStyle.sfBrush:
 						ACanvas.TextOut(ARect.Left + 1, ARect.Top + 1, VFill.GetSetStr());
 						break;
 					default:
 					{
-						if (VFill.Bitmap.Empty && ((VFill.Style == TLMDFillStyle.fsTile) || (VFill.Style == TLMDFillStyle.fsCenter)))
+						if (VFill.Bitmap.Empty && (VFill.Style == TLMDFillStyle.sfBitmap))
 							ACanvas.TextOut(ARect.Left + 1, ARect.Top + 1, VFill.GetSetStr());
 						else
 						{ 
@@ -254,7 +255,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
 				ACanvas.TextOut(VRect.Right + 2, VRect.Top, "(" + typeof(TLMDGradient).Name + ")");
 				// GetClipRgn copies into an existing region, so a placeholder 1x1 region is
 				// created to receive the canvas's current clip.
-				IntPtr ClipRgn = Borland.Vcl.Windows.Unit.CreateRectRgn(0, 0, 1, 1);
+				uint ClipRgn = Borland.Vcl.Windows.Unit.CreateRectRgn(0, 0, 1, 1);
 				try
 				{ 
 					Borland.Vcl.Windows.Unit.GetClipRgn(ACanvas.Handle, ClipRgn);
