@@ -83,7 +83,7 @@ public override void ExecuteVerb(int Index)
                                 CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itCurrentDateTime, "", "dd/mm/yy hh:mm:ss", false, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
                                 break;
                             case 5:
-                                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itFlexible, "", "", true, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
+                                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itUser, "", "", true, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
                                 break;
                         }
                     }
@@ -127,7 +127,7 @@ public override void ExecuteVerb(int Index)
                 CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itScroll, "Scroll:", "", false, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
                 break;
             case 10:
-                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itFlexible, "", "", true, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
+                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itUser, "", "", true, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
                 break;
             case 11:
                 // An empty caption is passed so CompPanel leaves the label's default caption
@@ -252,12 +252,12 @@ public TLMDStatusBarComponentEditor(Component AComponent, IDesigner ADesigner) :
 private static void CompSysInfo(TLMDStatusBarComponentEditor Self, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType it, string capt, string dt, bool use, TAlign a, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides bs)
 {
     ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel il = new ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel(Self.Designer.GetRoot());
-    il.Name = Self.Designer.UniqueName(ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel.ClassName());
+    il.Name = Self.Designer.UniqueName(ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel.ClassName(Borland.Delphi.System.TClass.Of(typeof(ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel))));
     il.Parent =  (Self.Component as ZALNETOR.Vcl.ZALNETORStatusBar.TLMDStatusBar);
     il.Align = a;
     il.Alignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agCenter;
     il.UseStandardCaption = use;
-    il.Font3D.DisabledStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDDisabledStyle.dsEmbossed;
+    il.Font3D.DisabledStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDDisabledStyle.ds3d;
     il.Bevel.Mode = ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmCustom;
     il.Bevel.StandardStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.lsLowered;
     il.Transparent = false;
@@ -282,9 +282,9 @@ private static void CompPanel(TLMDStatusBarComponentEditor Self, string capt, TA
 {
     ZALNETOR.Vcl.ZALNETORSimpleLabel.TLMDSimpleLabel sl = new ZALNETOR.Vcl.ZALNETORSimpleLabel.TLMDSimpleLabel(Self.Designer.GetRoot());
 
-    sl.Name = Self.Designer.UniqueName(ZALNETOR.Vcl.ZALNETORSimpleLabel.TLMDSimpleLabel.ClassName());
+    sl.Name = Self.Designer.UniqueName(ZALNETOR.Vcl.ZALNETORSimpleLabel.TLMDSimpleLabel.ClassName(Borland.Delphi.System.TClass.Of(typeof(ZALNETOR.Vcl.ZALNETORSimpleLabel.TLMDSimpleLabel))));
     sl.Parent =  (Self.Component as ZALNETOR.Vcl.ZALNETORStatusBar.TLMDStatusBar);
-    sl.Font3D.DisabledStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDDisabledStyle.dsEmbossed;
+    sl.Font3D.DisabledStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDDisabledStyle.ds3d;
     sl.Transparent = false;
     sl.Align = a;
     sl.Alignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agCenter;

@@ -276,13 +276,13 @@ public partial class TLMDButtonPanelEditor : TDefaultEditor
                 ushort vImgIdx;
                 TCustomImageList vIml;
                 z = (ushort)vS.ListIndex;
-                vIml = vS.ImageList;
+                vIml = vS.get_ImageList();
                 vImgIdx = 0;
                 if (!LMDCPGetIMLExt(Designer, ref vIml, ref z, ref vImgIdx))
                     return;
                 // Image list and index are assigned together so the index always refers to the
                 // list that was picked.
-                vS.ImageList = vIml;
+                vS.set_ImageList(vIml);
                 vS.ListIndex = z;
                 break;
             case 6:
@@ -437,10 +437,10 @@ public partial class TLMDDrawEdgeComponentEditor : TComponentEditor
 
             case 1:
             case 2:
-                // Both line verbs first switch to a plain edge with no edge style, then differ
+                // Both line verbs first switch to a plain etched edge, then differ
                 // only in which side is drawn and which dimension is fixed.
                 _C.Style = TLMDDrawEdgeStyle.esEdge;
-                _C.EdgeStyle = TLMDEdgeStyle.esNone;
+                _C.EdgeStyle = TLMDEdgeStyle.etEtched;
                 if (Index == 1) {
                     _C.FrameSides = TLMDFrameSides.fsTop;
                     // A horizontal line draws its top side and is set to 3 pixels high; the
@@ -554,7 +554,7 @@ public partial class TLMDHintComponentEditor : TComponentEditor
                 _C.Enabled = !_C.Enabled;
                 break;
             case 3:
-                if (!LMDCPGetFont(_C.Font))
+                if (!LMDCPGetFont(_C.get_Font()))
                     return;
                 break;
             case 4:
