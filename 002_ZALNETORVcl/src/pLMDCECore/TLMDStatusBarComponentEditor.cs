@@ -252,7 +252,7 @@ public TLMDStatusBarComponentEditor(Component AComponent, IDesigner ADesigner) :
 private static void CompSysInfo(TLMDStatusBarComponentEditor Self, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType it, string capt, string dt, bool use, TAlign a, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides bs)
 {
     ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel il = new ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel(Self.Designer.GetRoot());
-    il.Name = Self.Designer.UniqueName(ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel.ClassName());
+    il.Name = Self.Designer.UniqueName(ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel.ClassName(Borland.Delphi.System.TClass.Of(typeof(ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel))));
     il.Parent =  (Self.Component as ZALNETOR.Vcl.ZALNETORStatusBar.TLMDStatusBar);
     il.Align = a;
     il.Alignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agCenter;
@@ -282,7 +282,7 @@ private static void CompPanel(TLMDStatusBarComponentEditor Self, string capt, TA
 {
     ZALNETOR.Vcl.ZALNETORSimpleLabel.TLMDSimpleLabel sl = new ZALNETOR.Vcl.ZALNETORSimpleLabel.TLMDSimpleLabel(Self.Designer.GetRoot());
 
-    sl.Name = Self.Designer.UniqueName(ZALNETOR.Vcl.ZALNETORSimpleLabel.TLMDSimpleLabel.ClassName());
+    sl.Name = Self.Designer.UniqueName(ZALNETOR.Vcl.ZALNETORSimpleLabel.TLMDSimpleLabel.ClassName(Borland.Delphi.System.TClass.Of(typeof(ZALNETOR.Vcl.ZALNETORSimpleLabel.TLMDSimpleLabel))));
     sl.Parent =  (Self.Component as ZALNETOR.Vcl.ZALNETORStatusBar.TLMDStatusBar);
     sl.Font3D.DisabledStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDDisabledStyle.dsEmbossed;
     sl.Transparent = false;

@@ -106,7 +106,7 @@ public partial class TLMDColorComboBoxComponentEditor : TComponentEditor
             case 1:
                 _C.Enabled = !_C.Enabled; break;
             case 2:
-                if (!LMDCPGetFont(_C.Font))
+                if (!LMDCPGetFont(_C.get_Font()))
                     return;
 
                 break;
@@ -152,7 +152,7 @@ public partial class TLMDFontComboBoxComponentEditor : TComponentEditor
                 _C.Enabled = !_C.Enabled;
                 break;
             case 1:
-                if (!LMDCPGetFont(_C.Font))
+                if (!LMDCPGetFont(_C.get_Font()))
                     return;
                 break;
             case 2:
@@ -276,13 +276,13 @@ public partial class TLMDButtonPanelEditor : TDefaultEditor
                 ushort vImgIdx;
                 TCustomImageList vIml;
                 z = (ushort)vS.ListIndex;
-                vIml = vS.ImageList;
+                vIml = vS.get_ImageList();
                 vImgIdx = 0;
                 if (!LMDCPGetIMLExt(Designer, ref vIml, ref z, ref vImgIdx))
                     return;
                 // Image list and index are assigned together so the index always refers to the
                 // list that was picked.
-                vS.ImageList = vIml;
+                vS.set_ImageList(vIml);
                 vS.ListIndex = z;
                 break;
             case 6:
@@ -554,7 +554,7 @@ public partial class TLMDHintComponentEditor : TComponentEditor
                 _C.Enabled = !_C.Enabled;
                 break;
             case 3:
-                if (!LMDCPGetFont(_C.Font))
+                if (!LMDCPGetFont(_C.get_Font()))
                     return;
                 break;
             case 4:

@@ -237,10 +237,10 @@ namespace ZALNETOR.Vcl.pLMDCECore
 				TStringList AStrings = new TStringList();
 				try
 				{
-					AStrings.Text = (Component as TLMDCustomMemo).Lines.Text;
+					AStrings.Text = (Component as TLMDCustomMemo).get_Lines().Text;
 					if (ZALNETOR.Vcl.pLMDCPGetCore.Unit.LMDCPGetStrings(AStrings))
 					{
-						(Component as TLMDCustomMemo).Lines.Assign((MarshalByRefObject)AStrings);
+						(Component as TLMDCustomMemo).get_Lines().Assign((MarshalByRefObject)AStrings);
 						((IDesigner60)Designer).Modified();
 					}
 				}

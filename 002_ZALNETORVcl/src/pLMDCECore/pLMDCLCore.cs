@@ -49,7 +49,7 @@ public override void ExecuteVerb(int Index)
                 IOTAModule OTMod = null;
                 // The key has the form "Root.Component.Items", so an editor already opened for
                 // this list is found and brought forward instead of a second one being opened.
-                sName = Designer.GetRoot().Name + "." +  (Component as Borland.Vcl.StdCtrls.TCustomListBox).Name + ".Items";
+                sName = Borland.Vcl.Classes.TComponentHelper.get_Name(Designer.GetRoot()) + "." +  (Component as Borland.Vcl.StdCtrls.TCustomListBox).Name + ".Items";
                 OTMod = (BorlandIDE.GetService(typeof(IOTAModuleServices)) as IOTAModuleServices).FindModule(sName);
                 // An open module is only reused when it has at least one file editor; otherwise
                 // the string list dialog is shown.
@@ -145,7 +145,7 @@ public override void ExecuteVerb(int Index)
             {
                 string sName = "";
                 IOTAModule OTMod = null;
-                sName = Designer.GetRoot().Name + "." +  (Component as Borland.Vcl.StdCtrls.TCustomListBox).Name + ".Items";
+                sName = Borland.Vcl.Classes.TComponentHelper.get_Name(Designer.GetRoot()) + "." +  (Component as Borland.Vcl.StdCtrls.TCustomListBox).Name + ".Items";
                 OTMod = (BorlandIDE.GetService(typeof(IOTAModuleServices)) as IOTAModuleServices).FindModule(sName);
                 // This repeats the lookup just above with the same name, so OTMod ends up with the
                 // same kind of result.
@@ -235,7 +235,7 @@ public override void ExecuteVerb(int Index)
                 IOTAModule OTMod = null;
                 // The key has the form "Root.Component.Items", the same scheme the list box
                 // editors use, so an already open editor is reused.
-                sName = Designer.GetRoot().Name + "." +  (Component as ZALNETOR.Vcl.ZALNETORImageComboBox.TLMDImageComboBox).Name + ".Items";
+                sName = Borland.Vcl.Classes.TComponentHelper.get_Name(Designer.GetRoot()) + "." +  (Component as ZALNETOR.Vcl.ZALNETORImageComboBox.TLMDImageComboBox).Name + ".Items";
                 OTMod = (BorlandIDE.GetService(typeof(IOTAModuleServices)) as IOTAModuleServices).FindModule(sName);
                 if (OTMod != null && OTMod.ModuleFileCount > 0)
                     OTMod.ModuleFileEditors(0).Show();
@@ -317,12 +317,12 @@ public override void ExecuteVerb(int Index)
                 // written back on success.
                 ushort lIn = (ushort)Comp.ListIndex;
                 ushort iIn = (ushort)Comp.ImageIndex;
-                TCustomImageList oIm = Comp.ImageList;
+                TCustomImageList oIm = Comp.get_ImageList();
                 // The three properties are written back only when the dialog returns true. A
                 // cancel still reaches Designer.Modified, unlike the font cases.
                 if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref oIm, ref lIn, ref iIn) == true)
                 {
-                    Comp.ImageList = oIm;
+                    Comp.set_ImageList(oIm);
                     Comp.ListIndex = lIn;
                     Comp.ImageIndex = iIn;
                 }

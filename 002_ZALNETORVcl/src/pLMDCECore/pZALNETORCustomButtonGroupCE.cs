@@ -52,11 +52,11 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					_LPComponent = (ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup)this.Component;
 					_LIndex = (ushort)_LPComponent.ListIndex;
 					_LImageIndex = (ushort)_LPComponent.ImageIndex;
-					_LPImageList = _LPComponent.ImageList;
+					_LPImageList = _LPComponent.get_ImageList();
 					if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref _LPImageList, ref _LIndex, ref _LImageIndex))
 					{
 						// Values OK -> assign
-						_LPComponent.ImageList = _LPImageList;
+						_LPComponent.set_ImageList(_LPImageList);
 						_LPComponent.ListIndex = _LIndex;
 						_LPComponent.ImageIndex = _LImageIndex;
 					}
@@ -70,11 +70,11 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					_LPComponent = (ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup)this.Component;
 					_LIndex = (ushort)_LPComponent.GlyphListIndex;
 					_LImageIndex = (ushort)_LPComponent.GlyphImageIndex;
-					_LPImageList = _LPComponent.GlyphImageList;
+					_LPImageList = _LPComponent.get_GlyphImageList();
 					if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref _LPImageList, ref _LIndex, ref _LImageIndex))
 					{
 						// Values OK -> assign
-						_LPComponent.GlyphImageList = _LPImageList;
+						_LPComponent.set_GlyphImageList(_LPImageList);
 						_LPComponent.GlyphListIndex = _LIndex;
 						_LPComponent.GlyphImageIndex = _LImageIndex;
 					}
@@ -238,12 +238,12 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					_LPComponent = (ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox)this.Component;
 					ushort _LIndex = (ushort)_LPComponent.ListIndex;
 					ushort _LImageIndex = (ushort)_LPComponent.ImageIndex;
-					TCustomImageList _LPImageList = _LPComponent.ImageList;
+					TCustomImageList _LPImageList = _LPComponent.get_ImageList();
 					
 					if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref _LPImageList, ref _LIndex, ref _LImageIndex))
 					{
 						// Values OK -> assign
-						_LPComponent.ImageList = _LPImageList;
+						_LPComponent.set_ImageList(_LPImageList);
 						_LPComponent.ListIndex = _LIndex;
 						_LPComponent.ImageIndex = _LImageIndex;
 					}
@@ -381,11 +381,11 @@ namespace ZALNETOR.Vcl.pLMDCECore
 						(ZALNETOR.Vcl.ZALNETORBackPanel.TLMDBackPanel)this.Component;
 					ushort _LIndex = (ushort)_LPComponent.ListIndex;
 					ushort _LImageIndex = (ushort)_LPComponent.ImageIndex;
-					TCustomImageList _LPImageList = _LPComponent.ImageList;
+					TCustomImageList _LPImageList = _LPComponent.get_ImageList();
 					if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref _LPImageList, ref _LIndex, ref _LImageIndex))
 					{
 						// Values OK -> assign
-						_LPComponent.ImageList = _LPImageList;
+						_LPComponent.set_ImageList(_LPImageList);
 						_LPComponent.ListIndex = _LIndex;
 						_LPComponent.ImageIndex = _LImageIndex;
 					}
@@ -462,11 +462,11 @@ namespace ZALNETOR.Vcl.pLMDCECore
 						(ZALNETOR.Vcl.ZALNETORCustomTrackBar.TLMDCustomTrackBar)this.Component;
 					ushort _LIndex = (ushort)_LPComponent.ListIndex;
 					ushort _LImageIndex = (ushort)_LPComponent.ImageIndex;
-					TCustomImageList _LPImageList = _LPComponent.ImageList;
+					TCustomImageList _LPImageList = _LPComponent.get_ImageList();
 					if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref _LPImageList, ref _LIndex, ref _LImageIndex))
 					{
 						// Values OK -> assign
-						_LPComponent.ImageList = _LPImageList;
+						_LPComponent.set_ImageList(_LPImageList);
 						_LPComponent.ListIndex = _LIndex;
 						_LPComponent.ImageIndex = _LImageIndex;
 					}
@@ -721,7 +721,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 							return;
 						
 						_LPPane = new ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane(TComponentHelper.get_Owner(_LPhelper));
-						_LPPane.Name = ((IDesigner60)Designer).UniqueName(TControl.ClassName(typeof(ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane)));
+						_LPPane.Name = ((IDesigner60)Designer).UniqueName(TControl.ClassName(Borland.Delphi.System.TClass.Of(typeof(ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane))));
 						_LPPane.ParentControl = _LPParentControl;
 						((IDesigner60)Designer).SelectComponent(_LPPane);
 					}
@@ -914,7 +914,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 			IDesigner Designer, TLMDSplitterPanelEditor Self)
 		{
 			ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane NewPane = new ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane(TComponentHelper.get_Owner(Self.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel));
-			NewPane.Name = ((IDesigner60)Designer).UniqueName(TControl.ClassName(typeof(ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane)));
+			NewPane.Name = ((IDesigner60)Designer).UniqueName(TControl.ClassName(Borland.Delphi.System.TClass.Of(typeof(ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane))));
 			NewPane.ParentControl = (Self.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel);
 			return NewPane;
 		}
