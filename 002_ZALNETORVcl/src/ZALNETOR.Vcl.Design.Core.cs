@@ -259,7 +259,7 @@ namespace ZALNETOR.Vcl
                 // The format editor applies only to the "DateTimeFormat" property of this label
                 // class. Other properties of type TLMDDateTimeFormat elsewhere keep the default
                 // editor.
-                Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORClass.TLMDDateTimeFormat), ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel.__n651c69e530a7b12497727a67.__nb235c1e93c71e7796b98d39c, 
+                Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORClass.TLMDDateTimeFormatAttribute), ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel.__n651c69e530a7b12497727a67.__nb235c1e93c71e7796b98d39c, 
                   "DateTimeFormat", ZALNETOR.Vcl.pZALNETORPeCore.TLMDDateTimeFormatProperty.__ClassInfo.__ClassInst);
                
                 // The registrations from here on are unconditional and type-wide. They are not
@@ -271,7 +271,7 @@ namespace ZALNETOR.Vcl
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORImageList.TLMDImageList), 
                     null, "", ZALNETOR.Vcl.pZALNETORPeX.TLMDImageListProperty.__ClassInfo.__ClassInst);
                     
-                Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORClass.TLMDHTMLString), 
+                Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORClass.TLMDHTMLStringAttribute), 
                     null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDHTMLStringProperty.__ClassInfo.__ClassInst);
                 Borland.Vcl.Design.DesignIntf.Unit.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORBevel.TLMDBevel), 
                     null, "", ZALNETOR.Vcl.pZALNETORPeCore.TLMDBevelProperty.__ClassInfo.__ClassInst);

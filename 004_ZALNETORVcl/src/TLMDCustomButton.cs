@@ -81,7 +81,7 @@ using static Borland.Vcl.Windows.Unit;
 using static Borland.Vcl.Messages.Unit;
 
 /* TLMDCustomButton */
-public class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDComponent {
+public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILMDComponent {
 	internal TLMDButtonLayout FButtonLayout;	// ButtonLayout property data
 	internal TCanvas FCanvas;	// painting canvas
 	internal TPopupMenu FDropDown;	// DropDown property data

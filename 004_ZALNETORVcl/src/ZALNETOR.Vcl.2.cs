@@ -30,7 +30,7 @@ using ZALNETOR.Vcl.ZALNETORTypes;
 /// DefaultValue, so behaviour and validation belong in the base class.
 /// </summary>
 [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMaskEdit")]
-public class TLMDMaskEdit : TLMDCustomMaskEdit
+public partial class TLMDMaskEdit : TLMDCustomMaskEdit
 {
 	/// <summary>
 	/// About, Font, ImageList and Text are exposed as get_/set_/stored_ method triples rather than
@@ -608,7 +608,7 @@ public class TLMDMaskEdit : TLMDCustomMaskEdit
         }
     }
 [Borland.Delphi.System.TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORMaskEdit")]
-public class TLMDLabeledMaskEdit : TLMDMaskEdit
+public partial class TLMDLabeledMaskEdit : TLMDMaskEdit
 {
 	public TLMDLabeledMaskEdit(System.ComponentModel.Component AOwner) : base(AOwner)
     {

@@ -11,7 +11,7 @@ using ZALNETOR.Vcl.ZALNETORTypes;
 
 namespace ZALNETOR.Vcl.ZALNETORGlyphLabel {
 	[TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORGlyphLabel")]
-	public class TLMDGlyphLabel : TLMDCustomGlyphLabel {
+	public partial class TLMDGlyphLabel : TLMDCustomGlyphLabel {
 		
 		/// <summary>
 		/// Forces the class constructor of ZALNETOR.Vcl.ZALNETORGlyphLabel.Unit to run before this

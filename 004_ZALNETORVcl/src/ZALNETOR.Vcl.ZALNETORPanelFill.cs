@@ -8,7 +8,7 @@ using Borland.Vcl.Menus;
 /// Panel that republishes inherited properties and events so the form designer shows them; each
 /// member only forwards to the base class, so behaviour lives there.
 /// </summary>
-public class TLMDPanelFill : ZALNETORCustomPanelFill.TLMDCustomPanelFill
+public partial class TLMDPanelFill : ZALNETORCustomPanelFill.TLMDCustomPanelFill
 {
 
 /// <summary>

@@ -9,7 +9,7 @@ using Borland.Vcl.ImgList;
  
 namespace ZALNETOR.Vcl.LMDLImage
 {
-    public class TLMDLImage : ZALNETOR.Vcl.ZALNETORCustomLImage.TLMDCustomLImage
+    public partial class TLMDLImage : ZALNETOR.Vcl.ZALNETORCustomLImage.TLMDCustomLImage
     {
         private const int CsLoading = 1;
 

@@ -17,7 +17,7 @@ namespace ZALNETOR.Vcl.LMDMRUList
 /// <summary>
 /// MRU list whose popup menu is shown as the drop-down menu of an optional graphic button.
 /// </summary>
-public class TLMDMRUList : TLMDBaseMRUList
+public partial class TLMDMRUList : TLMDBaseMRUList
 {
 	internal TLMDBaseGraphicButton FButton;
 

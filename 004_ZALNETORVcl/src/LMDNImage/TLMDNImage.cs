@@ -10,7 +10,7 @@ namespace ZALNETOR.Vcl.LMDNImage
 /// <summary>
 /// Tiled image component that publishes the inherited Bitmap and Control properties.
 /// </summary>
-public class TLMDNImage : TLMDCustomNImage
+public partial class TLMDNImage : TLMDCustomNImage
 {
 
 	[Browsable(true)]

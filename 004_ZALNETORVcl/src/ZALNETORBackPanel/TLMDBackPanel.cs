@@ -25,7 +25,7 @@ namespace ZALNETOR.Vcl.ZALNETORBackPanel
     /// TLMDCustomParentPanel and only the attributes here change how the designer shows and
     /// persists each value.
     /// </summary>
-    public class TLMDBackPanel : TLMDCustomParentPanel
+    public partial class TLMDBackPanel : TLMDCustomParentPanel
     {
         /// <summary>
         /// Always reports XP support for this control, whatever the base class would answer.

@@ -31,7 +31,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
     using ZALNETOR.Vcl.ZALNETORTypes;
     using Borland.Vcl.Types;
     
-    public class TLMDBaseGraphicButton : ZALNETOR.Vcl.ZALNETORBaseGraphicControl.TLMDBaseGraphicControl
+    public partial class TLMDBaseGraphicButton : ZALNETOR.Vcl.ZALNETORBaseGraphicControl.TLMDBaseGraphicControl
     {
         
         internal bool FRepeatedClick;

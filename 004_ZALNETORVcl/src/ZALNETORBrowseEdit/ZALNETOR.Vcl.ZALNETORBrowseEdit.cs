@@ -4,7 +4,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
     /// Browse edit that shows a folder picker. When MinimizeName is on, it shows a shortened path
     /// while it does not have focus and keeps the full path in FFullText.
     /// </summary>
-    public class TLMDBrowseEdit : ZALNETOR.Vcl.ZALNETORCustomBrowseEdit.TLMDCustomBrowseEdit
+    public partial class TLMDBrowseEdit : ZALNETOR.Vcl.ZALNETORCustomBrowseEdit.TLMDCustomBrowseEdit
     {
         internal ZALNETOR.Vcl.ZALNETORBrowseDlg.TLMDBrowseDlgOptions FOptions;
         internal ZALNETOR.Vcl.ZALNETORBrowseDlg.TLMDSystemFolders FStartFolder;
@@ -293,7 +293,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
     /// Browse edit with a bound label turned on, exposing the label's position, spacing and sync
     /// settings.
     /// </summary>
-    public class TLMDLabeledBrowseEdit : TLMDBrowseEdit
+    public partial class TLMDLabeledBrowseEdit : TLMDBrowseEdit
     {
         public TLMDLabeledBrowseEdit(System.ComponentModel.Component AOwner) : 
                 base(AOwner)

@@ -6,7 +6,7 @@ namespace ZALNETOR.Vcl.ZALNETORButton
 	/// Republishes the drop-down members of the base button; every member here only forwards to the
 	/// base, so behaviour lives there.
 	/// </summary>
-	public class TLMDButton : ZALNETOR.Vcl.ZALNETORCustomButton.TLMDCustomButton
+	public partial class TLMDButton : ZALNETOR.Vcl.ZALNETORCustomButton.TLMDCustomButton
 	{
 		[System.ComponentModel.BrowsableAttribute(true), System.ComponentModel.DefaultValueAttribute((short)(-1))]
 		public bool CtlXP

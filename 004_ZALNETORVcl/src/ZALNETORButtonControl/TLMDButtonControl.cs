@@ -11,7 +11,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonControl
 	/// glyph drawing, and this class handles focus, auto-size, flat hover redraw and the checked
 	/// state from a linked action.
 	/// </summary>
-	public abstract class TLMDButtonControl : ZALNETOR.Vcl.ZALNETORCustomPanel.TLMDCustomPanel, ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable, ZALNETOR.Vcl.intfZALNETORFaceControllerPressable.ILMDFaceControllerPressable
+	public abstract partial class TLMDButtonControl : ZALNETOR.Vcl.ZALNETORCustomPanel.TLMDCustomPanel, ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable, ZALNETOR.Vcl.intfZALNETORFaceControllerPressable.ILMDFaceControllerPressable
 	{
 		internal ZALNETOR.Vcl.ZALNETORGlyphTextLayout.TLMDGlyphTextLayout FAlignment;
 		internal bool FDownCtrlState;

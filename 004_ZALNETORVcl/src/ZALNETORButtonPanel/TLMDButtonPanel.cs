@@ -41,7 +41,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonPanel
 	/// cells, sizes itself to that grid, and applies one button style and the XP look to all of
 	/// them.
 	/// </summary>
-	public class TLMDButtonPanel : TLMDCustomPanelFill
+	public partial class TLMDButtonPanel : TLMDCustomPanelFill
 	{
 		/// <summary>
 		/// The panel owns this collection and frees it in Destroy.

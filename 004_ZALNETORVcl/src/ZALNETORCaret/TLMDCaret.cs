@@ -21,7 +21,7 @@ namespace ZALNETOR.Vcl.ZALNETORCaret
 	/// Configurable text caret for a custom control, built with the Win32 caret functions. The
 	/// caret blink time is system-wide, so the previous value is saved and restored.
 	/// </summary>
-	public class TLMDCaret :
+	public partial class TLMDCaret :
 		TLMDObject, System.IDisposable
 	{
 		internal TPoint FPos;

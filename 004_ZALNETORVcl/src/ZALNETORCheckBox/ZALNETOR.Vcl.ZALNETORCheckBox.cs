@@ -17,7 +17,7 @@ using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
 using ZALNETOR.Vcl.ZALNETORClass;
 namespace ZALNETOR.Vcl.ZALNETORCheckBox
 {
-	public class TLMDCheckBox : TLMDCustomCheckBox
+	public partial class TLMDCheckBox : TLMDCustomCheckBox
 	{
 		[
 		Browsable(true), 

@@ -125,7 +125,7 @@ namespace ZALNETOR.Vcl.ZALNETORCheckGroupButton
 
 namespace ZALNETOR.Vcl.ZALNETORCheckGroup
 {
-	public class TLMDCheckGroup : ZALNETOR.Vcl.ZALNETORCustomCheckGroup.TLMDCustomCheckGroup
+	public partial class TLMDCheckGroup : ZALNETOR.Vcl.ZALNETORCustomCheckGroup.TLMDCustomCheckGroup
 	{
 		public TLMDCheckGroup(System.ComponentModel.Component aOwner) : base(aOwner)
 		{

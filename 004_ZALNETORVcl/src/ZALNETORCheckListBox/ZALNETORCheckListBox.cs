@@ -21,7 +21,7 @@ using ZALNETOR.Vcl.ZALNETORBoundLabel;
 
 namespace ZALNETOR.Vcl.ZALNETORCheckListBox
 {
-	public class TLMDCheckListBox : ZALNETOR.Vcl.ZALNETORCustomCheckListBox.TLMDCustomCheckListBox
+	public partial class TLMDCheckListBox : ZALNETOR.Vcl.ZALNETORCustomCheckListBox.TLMDCustomCheckListBox
 	{
 		public TLMDCheckListBox(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
@@ -42,7 +42,7 @@ namespace ZALNETOR.Vcl.ZALNETORCheckListBox
 	/// Check list box with a bound caption label. HasBoundLabel is turned on in the constructor,
 	/// and the label properties are exposed for design time.
 	/// </summary>
-	public class TLMDLabeledCheckListBox : TLMDCheckListBox
+	public partial class TLMDLabeledCheckListBox : TLMDCheckListBox
 	{
 		public TLMDLabeledCheckListBox(System.ComponentModel.Component AOwner) : base(AOwner)
 		{

@@ -24,7 +24,7 @@ namespace ZALNETOR.Vcl.ZALNETORColorComboBox
   /// Concrete color combo box; every behavior comes from the custom base class, and the constructor
   /// only passes the owner through.
   /// </summary>
-  public class TLMDColorComboBox : TLMDCustomColorComboBox
+  public partial class TLMDColorComboBox : TLMDCustomColorComboBox
   {
     public TLMDColorComboBox(System.ComponentModel.Component AOwner) : base(AOwner) {}
   }

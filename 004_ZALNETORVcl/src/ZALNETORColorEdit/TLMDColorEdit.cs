@@ -24,7 +24,7 @@ using ZALNETOR.Vcl.ZALNETORBaseEdit;
 
 namespace ZALNETOR.Vcl.ZALNETORColorEdit
 {
-  public class TLMDColorEdit : TLMDCustomBrowseEdit
+  public partial class TLMDColorEdit : TLMDCustomBrowseEdit
   {
 
     #region Property Internal Declarations

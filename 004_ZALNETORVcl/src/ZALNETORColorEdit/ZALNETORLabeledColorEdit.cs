@@ -33,7 +33,7 @@ namespace ZALNETOR.Vcl.ZALNETORColorEdit
   /// Dabei handelt es sich um 
   /// eine Editfläche mit einem Label.
   /// </summary>
-  public class TLMDLabeledColorEdit : TLMDColorEdit
+  public partial class TLMDLabeledColorEdit : TLMDColorEdit
   {
     /// <summary>
     /// These members re-declare the inherited label settings with new defaults and make them

@@ -16,7 +16,7 @@ namespace ZALNETOR.Vcl.ZALNETORColorListBox
   /// Add/EditColor methods (PlainColor,ShadedColor,ColorName), Editing Color (like RichEdit SelAttributes),
   /// Editing color indicators (like TStatusbar) etc.
   /// </summary>
-  public class TLMDColorListBox : TLMDCustomColorListBox
+  public partial class TLMDColorListBox : TLMDCustomColorListBox
   {
     /// <summary>
     /// Adds no members of its own; every property and method comes from the base class with the

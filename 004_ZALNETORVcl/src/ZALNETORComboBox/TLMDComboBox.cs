@@ -16,7 +16,7 @@ namespace ZALNETOR.Vcl.ZALNETORComboBox
   ///    standard TComboBox with a little bit more Properties/Behavior.
   /// </summary>
   /// <seealso cref="TLMDCustomComboBox.TLMDCustomComboBox"/>
-  public class TLMDComboBox : TLMDCustomComboBox
+  public partial class TLMDComboBox : TLMDCustomComboBox
   {
 
     /// <summary>

@@ -11,7 +11,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
   using Windows = Borland.Vcl.Windows;
   
   
-  public abstract class TLMDCustomButtonGroup : ZALNETORCustomGroupBox.TLMDCustomGroupBox {
+  public abstract partial class TLMDCustomButtonGroup : ZALNETORCustomGroupBox.TLMDCustomGroupBox {
     
     private const int csLoadingFlag = 1;
     

@@ -20,7 +20,7 @@ using static Borland.Vcl.Windows.Unit;
 
 namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 {
-	public class TLMDCustomComboBox : TLMDThemedComboBox, ILMDValidatedControl
+	public partial class TLMDCustomComboBox : TLMDThemedComboBox, ILMDValidatedControl
 	{
 		#region Private field Declaration
 		internal TLMDTimer FTimerId;

@@ -29,7 +29,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 	/// Edit control that draws its own text, replacing each character with PasswordChar when one is
 	/// set, and reserving a strip at its right edge for a row of custom buttons.
 	/// </summary>
-	public class TLMDCustomEdit : TLMDBaseEdit
+	public partial class TLMDCustomEdit : TLMDBaseEdit
 	{
 		private const uint WM_SIZE = 0x0005;
 		private const int WM_KILLFOCUS = 0x0008;

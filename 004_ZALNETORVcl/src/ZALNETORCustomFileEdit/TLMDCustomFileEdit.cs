@@ -20,7 +20,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFileEdit {
   /// <include file="Core.Controls/LMDXHelp.xml" path="Help/Components/Component[@name=&quot;TLMDCustomFileEdit&quot;]/*"/>
   /// </summary>
   /// <seealso cref="TLMDCustomBrowseEdit" />
-  public class TLMDCustomFileEdit : ZALNETOR.Vcl.ZALNETORCustomBrowseEdit.TLMDCustomBrowseEdit {
+  public partial class TLMDCustomFileEdit : ZALNETOR.Vcl.ZALNETORCustomBrowseEdit.TLMDCustomBrowseEdit {
     internal bool FFilenameOnly;
     internal bool FLastPath;
     internal bool FLastFile;

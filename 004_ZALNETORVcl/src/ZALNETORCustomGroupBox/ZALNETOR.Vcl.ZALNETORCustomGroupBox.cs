@@ -42,7 +42,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 		public TRect borderRect;
 	}
 
-	public class TLMDCustomGroupBox : TLMDCustomParentPanel
+	public partial class TLMDCustomGroupBox : TLMDCustomParentPanel
 	{
 		internal bool FAccelChar;
 		internal TLMDGroupCaptionAlign FAlignCaption;

@@ -30,7 +30,7 @@ using Borland.Delphi.System;
 using System.ComponentModel;
 using Borland.Vcl.Messages;
 namespace ZALNETOR.Vcl.ZALNETORCustomImageComboBox {
-public class TLMDCustomImageComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDCustomComboBox {
+public partial class TLMDCustomImageComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDCustomComboBox {
 
 	internal TCustomImageList FImageList;
 

@@ -19,7 +19,7 @@ using static ZALNETOR.Vcl.ZALNETORStrings.Unit;
 
 namespace ZALNETOR.Vcl.ZALNETORCustomImageListBox
 {
-public class TLMDCustomImageListBox : TLMDCustomListBox
+public partial class TLMDCustomImageListBox : TLMDCustomListBox
 {
   private const int DT_WORDBREAK = 0x0010;
   private const int DT_EXPANDTABS = 0x0040;

@@ -19,7 +19,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomLImage
     /// Image control that shows one entry of an image list. In sbAutosize style it sizes itself to
     /// that entry plus the bevel, and SilentMove makes it report itself as transparent.
     /// </summary>
-    public class TLMDCustomLImage : TLMDBaseImage
+    public partial class TLMDCustomLImage : TLMDBaseImage
     {
         internal bool FSilentMove;
         protected internal bool FForceTransparent;

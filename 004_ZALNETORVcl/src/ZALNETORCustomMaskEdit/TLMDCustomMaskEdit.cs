@@ -25,7 +25,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 	/// text in FNumberBase, FSuffix is appended after the value, and every conversion failure is
 	/// reported through DoValidationError (OnValidationError) rather than thrown.
 	/// </summary>
-	public class TLMDCustomMaskEdit : ZALNETOR.Vcl.ZALNETORCustomEdit.TLMDCustomEdit {
+	public partial class TLMDCustomMaskEdit : ZALNETOR.Vcl.ZALNETORCustomEdit.TLMDCustomEdit {
 		internal ZALNETOR.Vcl.ZALNETORClass.TLMDEditModes FEditMode;
 		internal string FSuffix;
 		internal string FOldText;

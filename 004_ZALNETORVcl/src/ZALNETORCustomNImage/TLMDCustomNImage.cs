@@ -25,7 +25,7 @@ using Borland.Vcl.Classes;
 
 
 // TLMDCustomNImage /////////////////////////////////////////////////
-public class TLMDCustomNImage : TLMDBaseImage
+public partial class TLMDCustomNImage : TLMDBaseImage
 {
     internal TBitmap FBitmap;
 

@@ -54,7 +54,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
     /// Scroll box that draws its own bevel in the non-client area, can copy a parent background to
     /// appear transparent, and can free the handles of child controls that are out of view.
     /// </summary>
-    public class TLMDCustomScrollBox : TScrollBox, ILMDBackground
+    public partial class TLMDCustomScrollBox : TScrollBox, ILMDBackground
     {
         internal string FAbout;
         internal TLMDScrollBoxBevel FBevel;

@@ -783,7 +783,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpeedButton {
 	/// <summary>
 	/// True Speed Button component class
 	/// </summary>
-	public class TLMDSpeedButton : TLMDCustomSpeedButton {
+	public partial class TLMDSpeedButton : TLMDCustomSpeedButton {
 		/// <summary>
 		/// Read accessors for Transparent property
 		/// </summary>

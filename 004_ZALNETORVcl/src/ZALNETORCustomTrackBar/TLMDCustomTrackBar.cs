@@ -32,7 +32,7 @@ using VclWindows = Borland.Vcl.Windows.Unit;
 
 namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 {
-	public class TLMDCustomTrackBar : TLMDCustomPanel
+	public partial class TLMDCustomTrackBar : TLMDCustomPanel
 	{
 	
 	private const int ComponentStateLoading = 1;

@@ -17,7 +17,7 @@ namespace ZALNETOR.Vcl.ZALNETORDockButton
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
 
-    public class TLMDDockButton : TLMDCustomButton
+    public partial class TLMDDockButton : TLMDCustomButton
     {
         private const int CM_REDOCK = 0xB066;
         private const int CM_ISDOCKED = 0xB0D2;

@@ -29,7 +29,7 @@ namespace ZALNETOR.Vcl.ZALNETORDockLabel
     /// designer. Every member only forwards to base, so behaviour changes belong in the base class,
     /// not here.
     /// </summary>
-    public class TLMDDockLabel : TLMDCustomDockLabel
+    public partial class TLMDDockLabel : TLMDCustomDockLabel
     {
         /// <summary>
         /// The return and parameter attributes mark the value for the designer; they must stay on

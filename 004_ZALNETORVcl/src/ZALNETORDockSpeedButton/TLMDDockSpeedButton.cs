@@ -19,7 +19,7 @@ using WinUtils = Borland.Vcl.WinUtils;
 
 namespace ZALNETOR.Vcl.ZALNETORDockSpeedButton
 {
-    public class TLMDDockSpeedButton : TLMDCustomSpeedButton
+    public partial class TLMDDockSpeedButton : TLMDCustomSpeedButton
     {
         internal bool FAdjustSize;
         internal bool FChanging;

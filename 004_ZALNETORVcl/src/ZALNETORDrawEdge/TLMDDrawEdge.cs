@@ -17,7 +17,7 @@ namespace ZALNETOR.Vcl.ZALNETORDrawEdge
     /// A graphic control that draws one of three kinds of decoration over its client area: a 3D
     /// edge on chosen sides, a diagonal 3D line, or a standard frame.
     /// </summary>
-    public class TLMDDrawEdge : TLMDBaseGraphicControl
+    public partial class TLMDDrawEdge : TLMDBaseGraphicControl
     {
         //ZALNETOR-Declarations START
         internal TLMDDiagonalStyle FDiagonal;

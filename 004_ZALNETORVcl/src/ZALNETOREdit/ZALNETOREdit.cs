@@ -32,7 +32,7 @@ namespace ZALNETOR.Vcl.ZALNETOREdit
     //*  Description   :  Enhanced TEdit
     //*
     /// <include file='doc/ZALNETOREdit.xml' path='doc/docTLMDEdit/*'/> 
-    public class TLMDEdit : TLMDCustomEdit
+    public partial class TLMDEdit : TLMDCustomEdit
     {
         /// <summary>
         /// Forces the unit's class constructor to run before this type is first used, so unit-level
@@ -598,7 +598,7 @@ namespace ZALNETOR.Vcl.ZALNETOREdit
     //*  Description   :  TLMDEdit with a Bound Label
     //*
     /// <include file='doc/ZALNETOREdit.xml' path='doc/docTLMDLabeledEdit/*'/> 
-    public class TLMDLabeledEdit : TLMDEdit
+    public partial class TLMDLabeledEdit : TLMDEdit
     {
         /// <summary>
         /// Runs the same unit initialization as TLMDEdit before the labelled variant is used.

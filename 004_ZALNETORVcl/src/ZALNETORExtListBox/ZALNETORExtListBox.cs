@@ -21,7 +21,7 @@ namespace ZALNETOR.Vcl.ZALNETORExtListBox
     //*  Description   :  enhanced version of TListBox
     //*
     /// <include file='doc/ZALNETORExtListBox.xml' path='doc/docTLMDExtListBox/*'/> 
-    public class TLMDExtListBox : TLMDCustomListBox
+    public partial class TLMDExtListBox : TLMDCustomListBox
     {
         //// Syntethic properties for class field Count
         [Browsable(false)]
@@ -472,7 +472,7 @@ namespace ZALNETOR.Vcl.ZALNETORExtListBox
     //*  Description   :  a labeled TLMDExtListBox
     //*
     /// <include file='doc/ZALNETORExtListBox.xml' path='doc/docTLMDLabeledExtListBox/*'/> 
-    public class TLMDLabeledExtListBox : TLMDExtListBox
+    public partial class TLMDLabeledExtListBox : TLMDExtListBox
     {
         static TLMDLabeledExtListBox()
         {

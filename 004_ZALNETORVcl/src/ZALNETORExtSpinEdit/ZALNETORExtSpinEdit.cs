@@ -19,7 +19,7 @@ namespace ZALNETOR.Vcl.ZALNETORExtSpinEdit
     //*  Description   :  Spin button with an integrated editbox
     //*
     /// <include file='doc/ZALNETORExtSpinEdit.xml' path='doc/docTLMDExtSpinEdit/*'/> 
-    public class TLMDExtSpinEdit : TLMDCustomExtSpinEdit
+    public partial class TLMDExtSpinEdit : TLMDCustomExtSpinEdit
     {
 
         // Syntethic properties for class field CurrencySettings
@@ -235,7 +235,7 @@ namespace ZALNETOR.Vcl.ZALNETORExtSpinEdit
     //*  Description   :  TLMDExtSpinEdit with a bound label
     //*
     /// <include file='doc/ZALNETORExtSpinEdit.xml' path='doc/docTLMDLabeledExtSpinEdit/*'/> 
-    public class TLMDLabeledExtSpinEdit : TLMDExtSpinEdit
+    public partial class TLMDLabeledExtSpinEdit : TLMDExtSpinEdit
     {
         static TLMDLabeledExtSpinEdit()
         {

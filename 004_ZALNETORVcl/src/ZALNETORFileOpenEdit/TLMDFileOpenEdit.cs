@@ -21,7 +21,7 @@ namespace ZALNETOR.Vcl.ZALNETORFileOpenEdit
     //*  Description   :  An editor to select (file)names with an dialog
     //*
     /// <include file='doc/ZALNETORFileOpenEdit.xml' path='doc/docTLMDFileOpenEdit/*'/> 
-    public class TLMDFileOpenEdit : TLMDCustomFileEdit
+    public partial class TLMDFileOpenEdit : TLMDCustomFileEdit
     {
         /// <summary>
         /// Dialog settings are kept in plain fields and copied into a new dialog on every browse.

@@ -10,7 +10,7 @@ namespace ZALNETOR.Vcl.ZALNETORFileOpenEdit
     /// Labeled variant of the file-open edit: it turns on the bound caption label and exposes its
     /// layout properties to the designer.
     /// </summary>
-    public class TLMDLabeledFileOpenEdit : TLMDFileOpenEdit
+    public partial class TLMDLabeledFileOpenEdit : TLMDFileOpenEdit
     {
         // constructor
         public TLMDLabeledFileOpenEdit(System.ComponentModel.Component AOwner)

@@ -29,7 +29,7 @@ namespace ZALNETOR.Vcl.ZALNETORFileSaveEdit
     /// File edit whose button opens a save dialog. It keeps the dialog settings itself and
     /// remembers the folder of the last chosen file in FPath.
     /// </summary>
-    public class TLMDFileSaveEdit : TLMDCustomFileEdit
+    public partial class TLMDFileSaveEdit : TLMDCustomFileEdit
     {
         internal TOpenOptions FOptions;
         internal string FPath;
@@ -326,7 +326,7 @@ namespace ZALNETOR.Vcl.ZALNETORFileSaveEdit
     /// Labeled variant of the file-save edit, adding a bound caption label with the same published
     /// label properties.
     /// </summary>
-    public class TLMDLabeledFileSaveEdit : TLMDFileSaveEdit
+    public partial class TLMDLabeledFileSaveEdit : TLMDFileSaveEdit
     {
         // constructor
         public TLMDLabeledFileSaveEdit(System.ComponentModel.Component AOwner)

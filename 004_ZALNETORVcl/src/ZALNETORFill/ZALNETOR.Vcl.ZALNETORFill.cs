@@ -30,7 +30,7 @@ namespace ZALNETOR.Vcl.ZALNETORFill
     /// Graphic control that paints a bevel, fills the area inside it and draws a caption on top. It
     /// owns its caption and fill objects and repaints when either reports a change.
     /// </summary>
-    public class TLMDFill : TLMDGraphicControl
+    public partial class TLMDFill : TLMDGraphicControl
     {
         internal TLMDCaption FCaption;
         internal TLMDFillObject FFillObject;

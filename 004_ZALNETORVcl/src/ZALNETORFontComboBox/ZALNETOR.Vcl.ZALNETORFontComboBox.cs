@@ -21,7 +21,7 @@ using ZALNETOR.Vcl.ZALNETORTypes;
 
 namespace ZALNETOR.Vcl.ZALNETORFontComboBox
 {
-  public class TLMDFontComboBox : TLMDCustomComboBox, IFontChangingControl
+  public partial class TLMDFontComboBox : TLMDCustomComboBox, IFontChangingControl
   {
 
     #region Variables

@@ -51,7 +51,7 @@ namespace ZALNETOR.Vcl.ZALNETORFontListBox
 {
 	#region file: ZALNETORFontListBox.pas
 	// File: ZALNETORFontListBox.pas
-	public class TLMDFontListBox : TLMDCustomDerivedImageListBox, ZALNETOR.Vcl.ZALNETORFontComboBox.IFontChangingControl
+	public partial class TLMDFontListBox : TLMDCustomDerivedImageListBox, ZALNETOR.Vcl.ZALNETORFontComboBox.IFontChangingControl
 	{
 		internal TLMDFontCBOptions FOptions;
 		internal ZALNETOR.Vcl.ZALNETORFontListBox.TLMDFontListExampleAlign FExampleAlign;
@@ -421,7 +421,7 @@ namespace ZALNETOR.Vcl.ZALNETORFontListBox
 		}
 	}
 	
-	public class TLMDLabeledFontListBox : TLMDFontListBox
+	public partial class TLMDLabeledFontListBox : TLMDFontListBox
 	{
 		static TLMDLabeledFontListBox()
 		{

@@ -21,7 +21,7 @@ using ZALNETOR.Vcl.ZALNETORTypes;
 
 namespace ZALNETOR.Vcl.ZALNETORFormDisplay
 {
-	public class TLMDFormDisplay : TLMDCustomFormDisplay
+	public partial class TLMDFormDisplay : TLMDCustomFormDisplay
 	{	
 		private const int StateLoading = 1;
 		private const int StateReading = 2;

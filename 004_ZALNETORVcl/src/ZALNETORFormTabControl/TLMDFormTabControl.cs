@@ -20,7 +20,7 @@ using ZALNETOR.Vcl.ZALNETORTypes;
 
 namespace ZALNETOR.Vcl.ZALNETORFormTabControl
 {
-    public class TLMDFormTabControl : TLMDCustomFormTabControl
+    public partial class TLMDFormTabControl : TLMDCustomFormTabControl
     {
         private const int CM_DIALOGKEY = 45061;
         private const int WM_THEMECHANGED = 794;

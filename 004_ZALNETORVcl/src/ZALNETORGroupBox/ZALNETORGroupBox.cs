@@ -24,7 +24,7 @@ using ZALNETOR.Vcl.ZALNETORTypes;
 /// stored_ method passes straight to the base member and adds no state, so all behaviour lives in
 /// the base class.
 /// </summary>
-public class TLMDGroupBox : TLMDCustomGroupBox {
+public partial class TLMDGroupBox : TLMDCustomGroupBox {
     /// <summary>
     /// The get_/set_/stored_ method triples stand for one property. stored_ decides whether the
     /// designer writes the value to the form file, so it must stay paired with its getter and

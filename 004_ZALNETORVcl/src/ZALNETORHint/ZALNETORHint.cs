@@ -25,7 +25,7 @@ using ZALNETOR.Vcl.ZALNETORTypes;
 /// Hint component. At run time, enabling it makes it the single global Unit.HintControl used by
 /// every TLMDCustomHintWindow.
 /// </summary>
-public class TLMDHint : TLMDCustomHint {
+public partial class TLMDHint : TLMDCustomHint {
     protected internal override void SetEnabled(bool aValue) {
         base.SetEnabled(aValue);
         // At design time the global is left alone, so a hint placed on a form in the designer

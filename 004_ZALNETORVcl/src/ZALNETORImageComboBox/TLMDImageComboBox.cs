@@ -17,7 +17,7 @@ namespace ZALNETOR.Vcl.ZALNETORImageComboBox
     /// Klasse <see cref="ZALNETOR.Vcl.ZALNETORCustomImageComboBox.TLMDCustomImageComboBox">TLMDCustomImageComboBox</see>.
     /// </para></summary>
     /// <include file='ZALNETORImageComboBoxdoc.xml' path='//member[@name="T:ZALNETOR.Vcl.ZALNETORImageComboBox.TLMDImageComboBox"]'/>
-    public class TLMDImageComboBox : TLMDCustomImageComboBox
+    public partial class TLMDImageComboBox : TLMDCustomImageComboBox
     {
         /// <summary><para>
         /// Get/set item index.

@@ -30,7 +30,7 @@ namespace ZALNETOR.Vcl.ZALNETORImageListBox
 	/// Republishes members of the custom image list box so they show in the designer; every member
 	/// only forwards to the base, so all behaviour and validation stay there.
 	/// </summary>
-	public class TLMDImageListBox : TLMDCustomImageListBox
+	public partial class TLMDImageListBox : TLMDCustomImageListBox
 	{
 		/// <summary>
 		/// Count is hidden from the property browser, which keeps it out of the designer while code
@@ -305,7 +305,7 @@ namespace ZALNETOR.Vcl.ZALNETORImageListBox
 	/// <summary>
 	/// Same list box with a bound caption label turned on at construction.
 	/// </summary>
-	public class TLMDLabeledImageListBox : TLMDImageListBox
+	public partial class TLMDLabeledImageListBox : TLMDImageListBox
 	{
 		public TLMDLabeledImageListBox(Component AOwner)
 			: base(AOwner)

@@ -19,7 +19,7 @@ namespace ZALNETOR.Vcl.ZALNETORImageListVCLConnector
 	/// Copies one picture set, chosen by ListIndex, from a multi-set image list into this standard
 	/// image list, and refreshes whenever the source reports a change.
 	/// </summary>
-	public class TLMDImageListVCLConnector : TCustomImageList, ILMDComponent
+	public partial class TLMDImageListVCLConnector : TCustomImageList, ILMDComponent
 	{
 		/// <summary>
 		/// Bit masks tested against the component state.

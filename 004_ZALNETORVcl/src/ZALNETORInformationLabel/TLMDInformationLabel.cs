@@ -21,7 +21,7 @@ using ZALNETOR.Vcl.ZALNETORTypes;
 
 namespace ZALNETOR.Vcl.ZALNETORInformationLabel
 {
-    public class TLMDInformationLabel : TLMDBaseLabel
+    public partial class TLMDInformationLabel : TLMDBaseLabel
     {
         /// <summary>
         /// Win32 DrawText flag values, combined in Paint.

@@ -14,7 +14,7 @@ namespace ZALNETOR.Vcl.ZALNETORLabel
     /// Label that republishes inherited members of its base label; every accessor here only
     /// forwards to the base class, so behaviour lives there.
     /// </summary>
-    public class TLMDLabel : ZALNETOR.Vcl.ZALNETORCustomLabel.TLMDCustomLabel
+    public partial class TLMDLabel : ZALNETOR.Vcl.ZALNETORCustomLabel.TLMDCustomLabel
     {
         public TLMDLabel(System.ComponentModel.Component AOwner) : base(AOwner)
         {

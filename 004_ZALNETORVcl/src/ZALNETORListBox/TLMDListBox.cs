@@ -34,7 +34,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
   /// Composite control: a header control and an inner list box are both parented to this scroll
   /// box. Most properties are forwarded to one or both children by an integer index.
   /// </summary>
-  public class TLMDListBox : TLMDCustomScrollBox, ILMDValidatingMsgControl
+  public partial class TLMDListBox : TLMDCustomScrollBox, ILMDValidatingMsgControl
   {
     internal TLMDHeaderControl FHeader;
     internal char FDelimiter;

@@ -18,7 +18,7 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
   /// and initial values therefore all live in the base class. This class only decides which members
   /// a visual designer can see and how their defaults are described.
   /// </summary>
-  public class TLMDMemo : TLMDCustomMemo
+  public partial class TLMDMemo : TLMDCustomMemo
   {
     /// <summary>
     /// Hidden from the property grid and read-only here. The caret column follows editing at run

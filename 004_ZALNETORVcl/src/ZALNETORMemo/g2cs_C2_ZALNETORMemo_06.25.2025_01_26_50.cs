@@ -30,7 +30,7 @@ namespace ZALNETOR.Vcl.ZALNETORMemo
 	//------------------------------------------------------------------------------
 	// memo control with associated ZALNETORLabel
 	//------------------------------------------------------------------------------
-	public class TLMDLabeledMemo : TLMDMemo
+	public partial class TLMDLabeledMemo : TLMDMemo
 	{
 		public TLMDLabeledMemo(Component AOwner) : base(AOwner)
 		{

@@ -12,7 +12,7 @@ namespace ZALNETOR.Vcl.ZALNETORMessageHint
 /// Balloon hint that owns at most one hint window at a time, held in FControl; showing a new
 /// message always frees the current window first.
 /// </summary>
-public class TLMDMessageHint : TLMDCustomShapeHint
+public partial class TLMDMessageHint : TLMDCustomShapeHint
 {
 	internal bool GetState()
 	{

@@ -14,7 +14,7 @@ namespace ZALNETOR.Vcl.ZALNETORMouseFencer
 /// Confines the mouse cursor to the target rectangle with ClipCursor until Stop, destruction or
 /// message 31.
 /// </summary>
-public class TLMDMouseFencer : TLMDMouseBaseCtrl
+public partial class TLMDMouseFencer : TLMDMouseBaseCtrl
 {
 
 	protected internal override void WndProc(ref TMessage Message)

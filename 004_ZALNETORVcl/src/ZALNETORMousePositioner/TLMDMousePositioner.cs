@@ -17,7 +17,7 @@ namespace ZALNETOR.Vcl.ZALNETORMousePositioner
 /// Moves the mouse cursor to a point of the target rectangle picked by Position, or to an offset
 /// inside it.
 /// </summary>
-public class TLMDMousePositioner : TLMDMouseBaseCtrl
+public partial class TLMDMousePositioner : TLMDMouseBaseCtrl
 {
 	internal TLMDAlignment FPosition;
 

@@ -13,7 +13,7 @@ using ZALNETOR.Vcl.ZALNETORCustomSheetControl;
 namespace ZALNETOR.Vcl.ZALNETORPageControl
 {
 
-    public class TLMDPageControl : TLMDCustomTabControl
+    public partial class TLMDPageControl : TLMDCustomTabControl
     {
         private const int WmSetText = 0x000C;
         private const int CmVisibleChanged = 0xB00B;

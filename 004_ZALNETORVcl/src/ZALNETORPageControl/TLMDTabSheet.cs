@@ -22,7 +22,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
 /// Tab sheet for TLMDPageControl; tab visibility maps to Included, and enabling the tab also
 /// enables or disables the sheet's controls.
 /// </summary>
-public class TLMDTabSheet : TLMDCustomSheet
+public partial class TLMDTabSheet : TLMDCustomSheet
 {
 	internal bool FTabEnabled;
 

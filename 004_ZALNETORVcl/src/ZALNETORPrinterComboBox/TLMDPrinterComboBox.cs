@@ -7,7 +7,7 @@ namespace ZALNETOR.Vcl.ZALNETORPrinterComboBox {
 	/// Drop-down listing the installed printers, sorted and owner-drawn. The list is filled in
 	/// Loaded or by InitPrinterList, and items are compared to printer names case-insensitively.
 	/// </summary>
-	public class TLMDPrinterComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDCustomComboBox {
+	public partial class TLMDPrinterComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDCustomComboBox {
 		#region Delphi Private Members
 		/// <summary>
 		/// Bitmap loaded from a resource in the constructor and freed in Destroy; nothing else here

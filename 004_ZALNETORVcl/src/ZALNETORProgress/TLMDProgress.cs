@@ -5,7 +5,7 @@ namespace ZALNETOR.Vcl.ZALNETORProgress {
 	/// Progress control that publishes Step, Position and UserValue from its base class. Step and
 	/// Position use the percent type.
 	/// </summary>
-	public class TLMDProgress : ZALNETOR.Vcl.ZALNETORCustomProgress.TLMDCustomProgress {
+	public partial class TLMDProgress : ZALNETOR.Vcl.ZALNETORCustomProgress.TLMDCustomProgress {
     #region Delphi Published Properties
     [Browsable(true)]
     [DefaultValue((short)10)]

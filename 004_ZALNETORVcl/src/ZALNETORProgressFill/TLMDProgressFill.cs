@@ -5,7 +5,7 @@ namespace ZALNETOR.Vcl.ZALNETORProgressFill {
 	/// Progress fill control that publishes Step, Position and UserValue from its base. Step and
 	/// Position use the percent type.
 	/// </summary>
-	public class TLMDProgressFill : ZALNETOR.Vcl.ZALNETORCustomProgressFill.TLMDCustomProgressFill {
+	public partial class TLMDProgressFill : ZALNETOR.Vcl.ZALNETORCustomProgressFill.TLMDCustomProgressFill {
     #region Delphi Published Properties
     [Browsable(true)]
     [DefaultValue((short)10)]

@@ -29,7 +29,7 @@ namespace ZALNETOR.Vcl.ZALNETORRadioButton {
     using ZALNETOR.Vcl.LMDXPStyles;
     using ZALNETOR.Vcl.LMDXPThemeManager;
 
-    public class TLMDRadioButton : TLMDButtonControl {
+    public partial class TLMDRadioButton : TLMDButtonControl {
         internal bool FTurnSibling;
         internal bool FChecked;
 

@@ -4,7 +4,7 @@ namespace ZALNETOR.Vcl.ZALNETORRadioGroup {
 	/// <summary>
 	/// Radio group that publishes ItemIndex, where -1 means no button is chosen.
 	/// </summary>
-	public class TLMDRadioGroup : ZALNETOR.Vcl.ZALNETORCustomRadioGroup.TLMDCustomRadioGroup {
+	public partial class TLMDRadioGroup : ZALNETOR.Vcl.ZALNETORCustomRadioGroup.TLMDCustomRadioGroup {
     #region Delphi Published Properties
     [Browsable(true)]
     [DefaultValue(-1)]

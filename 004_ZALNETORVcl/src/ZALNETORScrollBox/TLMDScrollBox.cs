@@ -5,7 +5,7 @@ namespace ZALNETOR.Vcl.ZALNETORScrollBox {
 	/// Scroll box that publishes CtlXP, Bevel, InstantUpdate, Transparent and the paint event of
 	/// its base class.
 	/// </summary>
-	public class TLMDScrollBox : ZALNETOR.Vcl.ZALNETORCustomScrollBox.TLMDCustomScrollBox {
+	public partial class TLMDScrollBox : ZALNETOR.Vcl.ZALNETORCustomScrollBox.TLMDCustomScrollBox {
     #region Delphi Published Properties
     /// <summary>
     /// A short -1 is how the designer stores a true default, so CtlXP starts on.

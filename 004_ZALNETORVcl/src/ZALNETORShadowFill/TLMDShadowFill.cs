@@ -23,7 +23,7 @@ namespace ZALNETOR.Vcl.ZALNETORShadowFill
   /// across the whole control (sfFullShadow); with no bevel and sfNone it counts as empty and
   /// paints through the base class.
   /// </summary>
-  public class TLMDShadowFill : ZALNETOR.Vcl.ZALNETORGraphicControl.TLMDGraphicControl
+  public partial class TLMDShadowFill : ZALNETOR.Vcl.ZALNETORGraphicControl.TLMDGraphicControl
   {
     internal TColor FShadowColor;
     internal TBitmap FBrushBitmap;

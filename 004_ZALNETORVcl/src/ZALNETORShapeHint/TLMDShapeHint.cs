@@ -10,7 +10,7 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
 	// TLMDShapeHint
 	//------------------------------------------------------------------------------
 
-	public class TLMDShapeHint : TLMDCustomShapeHint
+	public partial class TLMDShapeHint : TLMDCustomShapeHint
 	{
 		/// <summary>
 		/// Registers this component as the application's active hint provider only while enabled

@@ -25,7 +25,7 @@ namespace ZALNETOR.Vcl.ZALNETORSimpleLabel
     /// Published wrapper around TLMDCustomSimpleLabel. It only shows base members, with designer
     /// attributes, so they appear in the designer; all behavior stays in the base.
     /// </summary>
-    public class TLMDSimpleLabel : TLMDCustomSimpleLabel
+    public partial class TLMDSimpleLabel : TLMDCustomSimpleLabel
     {
 
         /// <summary>

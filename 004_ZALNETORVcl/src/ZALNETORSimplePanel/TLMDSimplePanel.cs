@@ -18,7 +18,7 @@ namespace ZALNETOR.Vcl.ZALNETORSimplePanel
   /// Bevelled panel whose XP bevel mode draws a one-pixel border in the non-client area, and which
   /// keeps the size grip strip free of aligned children.
   /// </summary>
-  public class TLMDSimplePanel : ZALNETOR.Vcl.ZALNETORCustomBevelPanel.TLMDCustomBevelPanel
+  public partial class TLMDSimplePanel : ZALNETOR.Vcl.ZALNETORCustomBevelPanel.TLMDCustomBevelPanel
   {
    
     [MessageMethod(Borland.Vcl.Controls.Unit.CM_CTL3DCHANGED)]

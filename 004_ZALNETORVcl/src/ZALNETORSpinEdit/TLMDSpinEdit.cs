@@ -14,7 +14,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit
 	/// <summary>
 	/// Standard numeric input with arrow buttons.
 	/// </summary>
-	public class TLMDSpinEdit : TLMDCustomSpinEdit
+	public partial class TLMDSpinEdit : TLMDCustomSpinEdit
 	{
 		/// <summary>
 		/// Republishes the int Value again in the concrete class, so this class carries its own

@@ -30,7 +30,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 	/// Container that lays out up to four panes with draggable bars between them. Pane count
 	/// decides the bar count: with n panes there are n-1 bars.
 	/// </summary>
-	public class TLMDSplitterPanel : TLMDCustomBevelPanel
+	public partial class TLMDSplitterPanel : TLMDCustomBevelPanel
 	{
 		internal Int32 FSplitterCount;
 		

@@ -24,7 +24,7 @@ namespace ZALNETOR.Vcl.ZALNETORStatusBar
     /// <summary>
     /// Public class ZALNETOR.Vcl.ZALNETORStatusBar.TLMDStatusBar
     /// </summary>
-    public class TLMDStatusBar : ZALNETOR.Vcl.ZALNETORCustomStatusBar.TLMDCustomStatusBar
+    public partial class TLMDStatusBar : ZALNETOR.Vcl.ZALNETORCustomStatusBar.TLMDCustomStatusBar
     {
         [Browsable(true)]
         [DefaultValue((short)0)]

@@ -23,7 +23,7 @@ namespace ZALNETOR.Vcl.ZALNETORStopWatch
     /// <summary>
     /// Public class ZALNETOR.Vcl.ZALNETORStopWatch.TLMDStopWatch
     /// </summary>
-    public class TLMDStopWatch : ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent
+    public partial class TLMDStopWatch : ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent
     {
         #region (internal) Fields
 

@@ -11,7 +11,7 @@ namespace ZALNETOR.Vcl.ZALNETORStrList
 	/// <summary>
 	/// The TLMDStrList class.
 	/// </summary>
-	public class TLMDStrList : TLMDCustomComponent, IDisposable
+	public partial class TLMDStrList : TLMDCustomComponent, IDisposable
 	{
 		/// <summary>
 		/// The FStrList internal variable.

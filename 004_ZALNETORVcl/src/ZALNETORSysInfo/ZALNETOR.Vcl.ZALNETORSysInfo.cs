@@ -31,7 +31,7 @@ namespace ZALNETOR.Vcl.ZALNETORSysInfo
   /// settings. Each published property reads live system state through an index passed to a shared
   /// getter.
   /// </summary>
-  public class TLMDSysInfo : TLMDCustomComponent, IDisposable
+  public partial class TLMDSysInfo : TLMDCustomComponent, IDisposable
   {
     internal TStringList FEnvironment;
     internal TLMDCPUInfoObject FCPUInfo;

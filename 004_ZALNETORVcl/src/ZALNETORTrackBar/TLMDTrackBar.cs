@@ -20,7 +20,7 @@ namespace ZALNETOR.Vcl.ZALNETORTrackBar {
 	/// <summary>
 	/// Same as the base track bar, but Position is shown in the property list.
 	/// </summary>
-	public class TLMDTrackBar : TLMDCustomTrackBar {
+	public partial class TLMDTrackBar : TLMDCustomTrackBar {
 		[Browsable (true)]
 		public int Position { get { return base.Position;} set {base.Position = value;}}
 		

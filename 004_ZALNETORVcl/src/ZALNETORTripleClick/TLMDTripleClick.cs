@@ -21,7 +21,7 @@ namespace ZALNETOR.Vcl.ZALNETORTripleClick
   /// Watches a chosen control for three clicks close together in time and position, by hooking that
   /// control's WindowProc and passing every message on to the saved original handler.
   /// </summary>
-  public class TLMDTripleClick : TLMDCustomComponent, IDisposable
+  public partial class TLMDTripleClick : TLMDCustomComponent, IDisposable
   {
     internal TControl FControl;
     internal TLMDMouseSensitivity FMouseSensitivity;

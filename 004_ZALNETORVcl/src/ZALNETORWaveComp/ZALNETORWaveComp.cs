@@ -36,7 +36,7 @@ namespace ZALNETOR.Vcl.ZALNETORWaveComp
   /// Owns one TLMDWave for its whole lifetime. Assigning Wave copies into that instance rather than
   /// replacing it.
   /// </summary>
-  public class TLMDWaveComp : TLMDCustomWaveComp, IDisposable
+  public partial class TLMDWaveComp : TLMDCustomWaveComp, IDisposable
   {
     internal TLMDWave FWave;
     protected internal bool Disposed_;

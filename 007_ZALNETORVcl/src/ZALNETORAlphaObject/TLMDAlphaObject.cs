@@ -15,7 +15,7 @@ namespace ZALNETOR.Vcl.ZALNETORAlphaObject
     /// <summary>
     /// Stores parameters for an alpha enabled object.
     /// </summary>
-    public class TLMDAlphaObject : ZALNETORObject.TLMDObject, IDisposable
+    public partial class TLMDAlphaObject : ZALNETORObject.TLMDObject, IDisposable
     {
         internal TCustomImageList FImageList;
         internal float FStrength;

@@ -32,7 +32,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicControl
     /// Drawn control with no window handle of its own, so transparency only works by leaving
     /// csOpaque off and letting the parent paint underneath.
     /// </summary>
-    public class TLMDBaseGraphicControl : TLMDBaseControl, ILMDBackground, ILMDThemes
+    public partial class TLMDBaseGraphicControl : TLMDBaseControl, ILMDBackground, ILMDThemes
     {
         internal TLMDOnBoundsChangeEvent FOnBoundsChange = null;
         internal int FUpdateCount;

@@ -12,7 +12,7 @@ using Windows = Borland.Vcl.Windows;
 namespace ZALNETOR.Vcl.ZALNETORCustomControl
 {
 /// Types
-public class TLMDCustomControl : ZALNETORControl.TLMDBaseCustomControl, intfZALNETORControlPosSize.ILMDControlPosSize, intfZALNETORBackGround.ILMDBackground, intfZALNETORFaceController.ILMDFaceController, intfZALNETORThemes.ILMDThemes
+public partial class TLMDCustomControl : ZALNETORControl.TLMDBaseCustomControl, intfZALNETORControlPosSize.ILMDControlPosSize, intfZALNETORBackGround.ILMDBackground, intfZALNETORFaceController.ILMDFaceController, intfZALNETORThemes.ILMDThemes
 {
     private const int csLoading = 1;
     private const int csReading = 2;
