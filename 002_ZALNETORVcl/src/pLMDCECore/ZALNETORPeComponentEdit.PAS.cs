@@ -106,7 +106,7 @@ public partial class TLMDColorComboBoxComponentEditor : TComponentEditor
             case 1:
                 _C.Enabled = !_C.Enabled; break;
             case 2:
-                if (!LMDCPGetFont(_C.Font))
+                if (!LMDCPGetFont(_C.get_Font()))
                     return;
 
                 break;
@@ -152,7 +152,7 @@ public partial class TLMDFontComboBoxComponentEditor : TComponentEditor
                 _C.Enabled = !_C.Enabled;
                 break;
             case 1:
-                if (!LMDCPGetFont(_C.Font))
+                if (!LMDCPGetFont(_C.get_Font()))
                     return;
                 break;
             case 2:

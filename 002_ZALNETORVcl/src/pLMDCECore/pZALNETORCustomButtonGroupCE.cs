@@ -381,11 +381,11 @@ namespace ZALNETOR.Vcl.pLMDCECore
 						(ZALNETOR.Vcl.ZALNETORBackPanel.TLMDBackPanel)this.Component;
 					ushort _LIndex = (ushort)_LPComponent.ListIndex;
 					ushort _LImageIndex = (ushort)_LPComponent.ImageIndex;
-					TCustomImageList _LPImageList = _LPComponent.ImageList;
+					TCustomImageList _LPImageList = _LPComponent.get_ImageList();
 					if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref _LPImageList, ref _LIndex, ref _LImageIndex))
 					{
 						// Values OK -> assign
-						_LPComponent.ImageList = _LPImageList;
+						_LPComponent.set_ImageList(_LPImageList);
 						_LPComponent.ListIndex = _LIndex;
 						_LPComponent.ImageIndex = _LImageIndex;
 					}
@@ -462,11 +462,11 @@ namespace ZALNETOR.Vcl.pLMDCECore
 						(ZALNETOR.Vcl.ZALNETORCustomTrackBar.TLMDCustomTrackBar)this.Component;
 					ushort _LIndex = (ushort)_LPComponent.ListIndex;
 					ushort _LImageIndex = (ushort)_LPComponent.ImageIndex;
-					TCustomImageList _LPImageList = _LPComponent.ImageList;
+					TCustomImageList _LPImageList = _LPComponent.get_ImageList();
 					if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref _LPImageList, ref _LIndex, ref _LImageIndex))
 					{
 						// Values OK -> assign
-						_LPComponent.ImageList = _LPImageList;
+						_LPComponent.set_ImageList(_LPImageList);
 						_LPComponent.ListIndex = _LIndex;
 						_LPComponent.ImageIndex = _LImageIndex;
 					}
