@@ -1,6 +1,7 @@
 using System;
 using Borland.Delphi.System;
 using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Classes;
 using ZALNETOR.Vcl.pZALNETORDateTimeFormatEditorDlg;
@@ -157,6 +158,98 @@ namespace ZALNETOR.Tests
                 Click(dlg.Button2);
             }, editor.Edit);
             Assert.Equal("dd.mm.yyyy", label.DateTimeFormat);
+        }
+
+        private class CountingDesigner : IDesigner
+        {
+            public int ModifiedCount;
+            public void Modified() { ModifiedCount++; }
+            public void SelectComponent(object Instance) { }
+            public System.ComponentModel.Component GetRoot() { return null; }
+            public string UniqueName(string BaseName) { return BaseName + "1"; }
+            public System.ComponentModel.Component GetComponent(string Name) { return null; }
+            public void GetComponentNames(object TypeData, TGetStrProc Proc) { }
+        }
+
+        /// <summary>
+        /// Job: the mask edit's Mask editor. The mask dialog opens on the edit's mask; the mask typed there goes to the
+        /// edit on OK only.
+        /// </summary>
+        [Fact]
+        public void MaskEditorSetsTheMaskEditsMaskOnOk()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(string), TClass.Of(typeof(ZALNETOR.Vcl.ZALNETORCustomMaskEdit.TLMDCustomMaskEdit)), "Mask", TClass.Of(typeof(TLMDMaskProperty)));
+            var edit = new ZALNETOR.Vcl.ZALNETORMaskEdit.TLMDMaskEdit(null);
+            edit.Mask = "000";
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(edit, "Mask", null);
+            Assert.IsType<TLMDMaskProperty>(editor);
+
+            string shown = null;
+            Answer<ZALNETOR.Vcl.pZALNETORMaskEditorDlg.TLMDfrmMaskEditDlg>(dlg =>
+            {
+                shown = dlg.MaskEdit.Text;
+                dlg.MaskEdit.Text = "(999) 000-0000";
+                Click(dlg.btnOK);
+            }, editor.Edit);
+            Assert.Equal("000", shown);
+            Assert.Equal("(999) 000-0000", edit.Mask);
+
+            Answer<ZALNETOR.Vcl.pZALNETORMaskEditorDlg.TLMDfrmMaskEditDlg>(dlg =>
+            {
+                dlg.MaskEdit.Text = "00";
+                Click(dlg.btnCancel);
+            }, editor.Edit);
+            Assert.Equal("(999) 000-0000", edit.Mask);
+        }
+
+        /// <summary>
+        /// Job: the memo's component editor adds a "Lines" verb after the edit editor's verbs; it opens the string
+        /// dialog on the memo's lines, and the lines edited there go to the memo on OK, marking the form modified.
+        /// </summary>
+        [Fact]
+        public void MemoEditorsLinesVerbEditsTheMemosLines()
+        {
+            var form = new TForm(null);
+            var memo = new ZALNETOR.Vcl.ZALNETORMemo.TLMDMemo(form);
+            memo.Parent = form;
+            memo.get_Lines().Text = "one\r\n";
+            var designer = new CountingDesigner();
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDMemoComponentEditor(memo, designer);
+            int last = editor.GetVerbCount() - 1;
+            Assert.Equal("Lines", editor.GetVerb(last));
+
+            string shown = null;
+            Answer<ZALNETOR.Vcl.pZALNETORStringsEditorDlg.TLMDFrmStringEditor>(dlg =>
+            {
+                shown = dlg.StrList.Lines.Text;
+                dlg.StrList.Lines.Text = "one\r\ntwo\r\n";
+                Click(dlg.btnOK);
+            }, () => editor.ExecuteVerb(last));
+            Assert.Equal("one\r\n", shown);
+            Assert.Equal("one\r\ntwo\r\n", memo.get_Lines().Text);
+            Assert.Equal(1, designer.ModifiedCount);
+        }
+
+        /// <summary>Job: the draw edge's line verbs make it a 3-pixel etched line, on its top (horizontal) or left side (vertical).</summary>
+        [Fact]
+        public void DrawEdgeLineVerbsMakeAThinEtchedLine()
+        {
+            var form = new TForm(null);
+            var edge = new ZALNETOR.Vcl.ZALNETORDrawEdge.TLMDDrawEdge(form);
+            edge.Parent = form;
+            edge.SetBounds(0, 0, 100, 40);
+            var designer = new CountingDesigner();
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDDrawEdgeComponentEditor(edge, designer);
+
+            editor.ExecuteVerb(1);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORGraph.TLMDEdgeStyle.etEtched, edge.EdgeStyle);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsTop, edge.FrameSides);
+            Assert.Equal(3, edge.Height);
+
+            editor.ExecuteVerb(2);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsLeft, edge.FrameSides);
+            Assert.Equal(3, edge.Width);
+            Assert.Equal(2, designer.ModifiedCount);
         }
     }
 }
