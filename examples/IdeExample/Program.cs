@@ -21,8 +21,8 @@ namespace IdeExample
         /// <summary>The Register of each design-time part, in the order the IDE loads the packages.</summary>
         private static readonly KeyValuePair<string, Action>[] Registers =
         {
-            // Part 002's Register comes in here once it is in the build:
-            // new KeyValuePair<string, Action>("002 _ZALNETOR_RegCore", ZALNETOR.Vcl._ZALNETOR_RegCore.Unit.Register),
+            new KeyValuePair<string, Action>("002 _ZALNETOR_RegCore", ZALNETOR.Vcl._ZALNETOR_RegCore.Unit.Register),
+            new KeyValuePair<string, Action>("002 _ZALNETOR_RegCoreEditors", ZALNETOR.Vcl._ZALNETOR_RegCoreEditors.Unit.Register),
             new KeyValuePair<string, Action>("003 _ZALNETOR_RegRtlX", ZALNETOR.Vcl._ZALNETOR_RegRtlX.Unit.Register),
             new KeyValuePair<string, Action>("005 _ZALNETOR_RegRtl", ZALNETOR.Vcl._ZALNETOR_RegRtl.Unit.Register),
         };

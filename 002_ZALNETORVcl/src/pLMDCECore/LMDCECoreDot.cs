@@ -159,7 +159,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
         case 4:
           // BoolStr is indexed 0 for false and 1 for true, so the label shows the current state of
           // the option that this verb toggles.
-          ResultString = "Enabled" + Unit.BoolStr[((this.Component as TLMDListBox).Enabled ? 1 : 0)];
+          ResultString = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDListBox).Enabled ? 1 : 0)]);
           break;
 
         case 5:
@@ -328,7 +328,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
           break;
 
         case 4:
-          ResultString = "Transparent" + Unit.BoolStr[((this.Component as TLMDNImage).Transparent ? 1 : 0)];
+          ResultString = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDNImage).Transparent ? 1 : 0)]);
           break;
 
         case 5:
@@ -510,7 +510,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
           break;
 
         case 4:
-          ResultString = "Enabled" + Unit.BoolStr[((this.Component as TLMDPanelFill).Enabled ? 1 : 0)];
+          ResultString = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDPanelFill).Enabled ? 1 : 0)]);
           break;
 
         case 5:
@@ -604,7 +604,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
           break;
 
         case 5:
-          ResultString = "UseFontColor" + Unit.BoolStr[((this.Component as TLMDBaseMeter).UseFontColor ? 1 : 0)];
+          ResultString = "UseFontColor" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDBaseMeter).UseFontColor ? 1 : 0)]);
           break;
 
         default:
@@ -845,7 +845,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
           break;
 
         case 2:
-          ResultString = "Enabled" + Unit.BoolStr[((this.Component as TLMDSimplePanel).Enabled ? 1 : 0)];
+          ResultString = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDSimplePanel).Enabled ? 1 : 0)]);
           break;
 
         case 3:
@@ -853,7 +853,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
           break;
 
         case 4:
-          ResultString = "Transparent" + Unit.BoolStr[((this.Component as TLMDSimplePanel).Transparent ? 1 : 0)];
+          ResultString = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDSimplePanel).Transparent ? 1 : 0)]);
           break;
 
         default:

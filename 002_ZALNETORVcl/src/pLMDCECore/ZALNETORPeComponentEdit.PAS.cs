@@ -50,11 +50,11 @@ public partial class TLMDBaseGraphicButtonComponentEditor : TDefaultEditor
             case 6:
                 // The suffix comes from BoolStr indexed 0 for false and 1 for true, so the menu
                 // text reflects the current state of the property.
-                __result = "Enabled" + Unit.BoolStr[(Component as TLMDBaseGraphicButton).Enabled ? 1 : 0]; break;
+                __result = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDBaseGraphicButton).Enabled ? 1 : 0]); break;
             case 7:
                 __result = "EnterColor"; break;
             case 8:
-                __result = "EnterColorChange" + Unit.BoolStr[(Component as TLMDBaseGraphicButton).EnterColorChange ? 1 : 0]; break;
+                __result = "EnterColorChange" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDBaseGraphicButton).EnterColorChange ? 1 : 0]); break;
             case 9:
                 __result = "Font"; break;
             case 10:
@@ -64,7 +64,7 @@ public partial class TLMDBaseGraphicButtonComponentEditor : TDefaultEditor
             case 12:
                 // Indices 11 to 14 are cast to the speed-button type; they are reachable only
                 // because GetVerbCount adds them for speed buttons alone.
-                __result = "CtlXP" + Unit.BoolStr[(Component as TLMDCustomSpeedButton).CtlXP ? 1 : 0]; break;
+                __result = "CtlXP" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDCustomSpeedButton).CtlXP ? 1 : 0]); break;
             case 13:
                 __result = "-"; break;
             case 14:
@@ -124,7 +124,7 @@ public partial class TLMDColorComboBoxComponentEditor : TComponentEditor
             case 0:
                 __result = "Color"; break;
             case 1:
-                __result = "Enabled" + Unit.BoolStr[(Component as TLMDColorComboBox).Enabled ? 1 : 0]; break;
+                __result = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDColorComboBox).Enabled ? 1 : 0]); break;
             case 2:
                 __result = "Font"; break;
 
@@ -168,7 +168,7 @@ public partial class TLMDFontComboBoxComponentEditor : TComponentEditor
         string __result = default;
         switch (Index) {
             case 0:
-                __result = "Enabled" + Unit.BoolStr[(Component as TLMDFontComboBox).Enabled ? 1 : 0]; break;
+                __result = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFontComboBox).Enabled ? 1 : 0]); break;
             case 1:
                 __result = "Font"; break;
             case 2:
@@ -214,11 +214,11 @@ public partial class TLMDFontSizeComboBoxComponentEditor : TComponentEditor
         string __result = default;
         switch (Index) {
             case 0:
-                __result = "Enabled" + Unit.BoolStr[(Component as TLMDFontSizeComboBox).Enabled ? 1 : 0]; break;
+                __result = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFontSizeComboBox).Enabled ? 1 : 0]); break;
             case 1:
                 __result = "Font"; break;
             case 2:
-                __result = "UseNearestSize" + Unit.BoolStr[(Component as TLMDFontSizeComboBox).UseNearestSize ? 1 : 0]; break;
+                __result = "UseNearestSize" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFontSizeComboBox).UseNearestSize ? 1 : 0]); break;
 
         }
         return __result;
@@ -305,7 +305,7 @@ public partial class TLMDButtonPanelEditor : TDefaultEditor
                 __result = "ButtonStyle"; break;
             case 2:
                 // Unlike most editors here, this caption puts a space before the state suffix.
-                __result = "CtlXP " + Unit.BoolStr[(Component as TLMDButtonPanel).CtlXP ? 1 : 0]; break;
+                __result = "CtlXP " + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDButtonPanel).CtlXP ? 1 : 0]); break;
 
             case 3:
                 __result = "Bevel"; break;
@@ -316,7 +316,7 @@ public partial class TLMDButtonPanelEditor : TDefaultEditor
             case 6:
                 __result = "FillObject"; break;
             case 7:
-                __result = "Transparent " + Unit.BoolStr[(Component as TLMDButtonPanel).Transparent ? 1 : 0]; break;
+                __result = "Transparent " + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDButtonPanel).Transparent ? 1 : 0]); break;
 
         }
         return __result;
@@ -363,13 +363,13 @@ public partial class TLMDCustomButtonComponentEditor : TDefaultEditor
             case 6:
                 __result = "Color"; break;
             case 7:
-                __result = "Enabled" + Unit.BoolStr[(Component as TLMDCustomButton).Enabled ? 1 : 0]; break;
+                __result = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDCustomButton).Enabled ? 1 : 0]); break;
             case 8:
                 __result = "Font"; break;
             case 9:
                 __result = "FontFX"; break;
             case 10:
-                __result = "CtlXP" + Unit.BoolStr[(Component as TLMDCustomButton).CtlXP ? 1 : 0]; break;
+                __result = "CtlXP" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDCustomButton).CtlXP ? 1 : 0]); break;
 
             case 11:
                 __result = "-"; break;
@@ -408,7 +408,7 @@ public partial class TLMDCustomLImageComponentEditor : TComponentEditor
             case 2:
                 __result = "Color"; break;
             case 3:
-                __result = "Transparent" + Unit.BoolStr[(Component as TLMDCustomLImage).Transparent ? 1 : 0]; break;
+                __result = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDCustomLImage).Transparent ? 1 : 0]); break;
             case 4:
                 __result = "Style"; break;
 
@@ -461,7 +461,7 @@ public partial class TLMDDrawEdgeComponentEditor : TComponentEditor
         string __result = default;
         switch (Index) {
             case 0:
-                __result = "Filled" + Unit.BoolStr[(Component as TLMDDrawEdge).Filled ? 1 : 0]; break;
+                __result = "Filled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDDrawEdge).Filled ? 1 : 0]); break;
             case 1:
                 __result = "Horizontal Line"; break;
             case 2:
@@ -515,13 +515,13 @@ public partial class TLMDFormDisplayComponentEditor : TComponentEditor
             case 1:
                 __result = "Color"; break;
             case 2:
-                __result = "Enabled" + Unit.BoolStr[(Component as TLMDFormDisplay).Enabled ? 1 : 0]; break;
+                __result = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFormDisplay).Enabled ? 1 : 0]); break;
 
             case 3:
-                __result = "SaveResources" + Unit.BoolStr[(Component as TLMDFormDisplay).SaveResources ? 1 : 0]; break;
+                __result = "SaveResources" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFormDisplay).SaveResources ? 1 : 0]); break;
 
             case 4:
-                __result = "UseResForms" + Unit.BoolStr[(Component as TLMDFormDisplay).UseResForms ? 1 : 0]; break;
+                __result = "UseResForms" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFormDisplay).UseResForms ? 1 : 0]); break;
 
         }
         return __result;
@@ -573,7 +573,7 @@ public partial class TLMDHintComponentEditor : TComponentEditor
             case 1:
                 __result = "Color"; break;
             case 2:
-                __result = "Enabled" + Unit.BoolStr[(Component as TLMDHint).Enabled ? 1 : 0]; break;
+                __result = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDHint).Enabled ? 1 : 0]); break;
 
             case 3:
                 __result = "Font"; break;
@@ -608,7 +608,7 @@ public partial class TLMDLabelComponentEditor : TComponentEditor
                     __result = "Caption";
                 break;
             case 1:
-                __result = "AutoSize" + Unit.BoolStr[(Component as TLMDBaseLabel).AutoSize ? 1 : 0]; break;
+                __result = "AutoSize" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDBaseLabel).AutoSize ? 1 : 0]); break;
             case 2:
                 __result = "Color"; break;
             case 3:
@@ -622,9 +622,9 @@ public partial class TLMDLabelComponentEditor : TComponentEditor
                     __result = "FontFX";
                 break;
             case 5:
-                __result = "MultiLine" + Unit.BoolStr[(Component as TLMDBaseLabel).MultiLine ? 1 : 0]; break;
+                __result = "MultiLine" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDBaseLabel).MultiLine ? 1 : 0]); break;
             case 6:
-                __result = "Transparent" + Unit.BoolStr[(Component as TLMDBaseLabel).Transparent ? 1 : 0]; break;
+                __result = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDBaseLabel).Transparent ? 1 : 0]); break;
             case 7:
                 // Glyph labels show ImageList at index 7, other custom labels show Bevel.
                 if ((Component is TLMDGlyphLabel))

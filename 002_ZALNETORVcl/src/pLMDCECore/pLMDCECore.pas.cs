@@ -80,7 +80,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 				case 0:
 					// BoolStr is indexed by the current value, so the caption reflects the state
 					// before the toggle.
-					result = "Transparent" + ZALNETOR.Vcl.pLMDCECore.Unit.BoolStr[((Component as TLMDBaseEdit).Transparent ) ? 1 : 0];
+					result = "Transparent" + Borland.Delphi.System.Unit.systemS(ZALNETOR.Vcl.pLMDCECore.Unit.BoolStr[((Component as TLMDBaseEdit).Transparent ) ? 1 : 0]);
 					break;
 				case 1:
 					result = "Font3D";
@@ -106,7 +106,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					break;
 				// The cast assumes a TLMDCustomEdit; GetVerbCount only exposes this index for such
 				// components.
-				case 10:  result = "CustomButtonParentCtlXP" + ZALNETOR.Vcl.pLMDCECore.Unit.BoolStr[((Component as TLMDCustomEdit).CustomButtonParentCtlXP ) ? 1 : 0];
+				case 10:  result = "CustomButtonParentCtlXP" + Borland.Delphi.System.Unit.systemS(ZALNETOR.Vcl.pLMDCECore.Unit.BoolStr[((Component as TLMDCustomEdit).CustomButtonParentCtlXP ) ? 1 : 0]);
 					break;
 				case 11:
 					result = "-";
@@ -311,7 +311,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					result = "Color";
 					break;
 				case 3:
-					result = "Transparent" + ZALNETOR.Vcl.pLMDCECore.Unit.BoolStr[((Component as TLMDHTMLLabel).Transparent ) ? 1 : 0];
+					result = "Transparent" + Borland.Delphi.System.Unit.systemS(ZALNETOR.Vcl.pLMDCECore.Unit.BoolStr[((Component as TLMDHTMLLabel).Transparent ) ? 1 : 0]);
 					break;
 			}
 			return result;
@@ -374,7 +374,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 			switch (Index)
 			{
 				case 0:
-					result = "Transparent" + ZALNETOR.Vcl.pLMDCECore.Unit.BoolStr[((Component as TLMDScrollBar).Transparent ) ? 1 : 0];
+					result = "Transparent" + Borland.Delphi.System.Unit.systemS(ZALNETOR.Vcl.pLMDCECore.Unit.BoolStr[((Component as TLMDScrollBar).Transparent ) ? 1 : 0]);
 					break;
 				case 1:
 					result = "Back";

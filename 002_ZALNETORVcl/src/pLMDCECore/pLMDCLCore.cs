@@ -81,7 +81,7 @@ public override string GetVerb(int Index)
         case 2:
             // BoolStr is indexed 0 for false and 1 for true, so the label reflects the current
             // Transparent state each time the menu is built.
-            Result = "Transparent" + Unit.BoolStr[((Component as ZALNETOR.Vcl.ZALNETORCustomListBox.TLMDCustomListBox).Transparent != false ? (byte)1 : (byte)0)];
+            Result = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((Component as ZALNETOR.Vcl.ZALNETORCustomListBox.TLMDCustomListBox).Transparent != false ? (byte)1 : (byte)0)]);
             break;
         case 3:
             Result = "Items";
@@ -178,7 +178,7 @@ public override string GetVerb(int Index)
             Result = "Font3D";
             break;
         case 2:
-            Result = "Transparent" + Unit.BoolStr[((Component as ZALNETOR.Vcl.ZALNETORCustomImageListBox.TLMDCustomImageListBox).Transparent != false ? (byte)1 : (byte)0)];
+            Result = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((Component as ZALNETOR.Vcl.ZALNETORCustomImageListBox.TLMDCustomImageListBox).Transparent != false ? (byte)1 : (byte)0)]);
             break;
         case 3:
             Result = "Layout";
@@ -386,9 +386,9 @@ public override string GetVerb(int Index)
             // Tests for the radio button first, the reverse of ExecuteVerb; both treat each class
             // the same way.
             if (Component is ZALNETOR.Vcl.ZALNETORRadioButton.TLMDRadioButton)
-                Result = "Checked" + Unit.BoolStr[((Component as ZALNETOR.Vcl.ZALNETORRadioButton.TLMDRadioButton).Checked != false ? (byte)1 : (byte)0)];
+                Result = "Checked" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((Component as ZALNETOR.Vcl.ZALNETORRadioButton.TLMDRadioButton).Checked != false ? (byte)1 : (byte)0)]);
             else
-                Result = "Checked" + Unit.BoolStr[((Component as ZALNETOR.Vcl.ZALNETORCustomCheckBox.TLMDCustomCheckBox).Checked != false ? (byte)1 : (byte)0)];
+                Result = "Checked" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((Component as ZALNETOR.Vcl.ZALNETORCustomCheckBox.TLMDCustomCheckBox).Checked != false ? (byte)1 : (byte)0)]);
             break;
         case 5:
             Result = "Font";
@@ -397,7 +397,7 @@ public override string GetVerb(int Index)
             Result = "Font3D";
             break;
         case 7:
-            Result = "Transparent" + Unit.BoolStr[((Component as ZALNETOR.Vcl.ZALNETORButtonControl.TLMDButtonControl).Transparent != false ? (byte)1 : (byte)0)];
+            Result = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((Component as ZALNETOR.Vcl.ZALNETORButtonControl.TLMDButtonControl).Transparent != false ? (byte)1 : (byte)0)]);
             break;
     }
     return Result;

@@ -181,7 +181,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					break;
 					
 				case 7 : // Transparent
-					GetVerb = "Transparent" + Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup).Transparent ? 1 : 0)];
+					GetVerb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup).Transparent ? 1 : 0)]);
 					break;
 					
 				case 8 : // Items
@@ -197,7 +197,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					break;
 					
 				case 11 : // CtlXP
-					GetVerb = "CtlXP" + Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup) as ZALNETOR.Vcl.ZALNETORCustomGroupBox.TLMDCustomGroupBox).CtlXP ? 1 : 0];
+					GetVerb = "CtlXP" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup) as ZALNETOR.Vcl.ZALNETORCustomGroupBox.TLMDCustomGroupBox).CtlXP ? 1 : 0]);
 					break;
 					
 				case 12 : // -
@@ -325,7 +325,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					break;
 					
 				case 5 : // Transparent
-					GetVerb = "Transparent" + Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox) as ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox).Transparent ? 1 : 0];
+					GetVerb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox) as ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox).Transparent ? 1 : 0]);
 					break;
 					
 				case 6 : // Bevel
@@ -341,7 +341,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					break;
 					
 				case 9 : // CtlXP
-					GetVerb = "CtlXP" + Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox) as ZALNETOR.Vcl.ZALNETORCustomGroupBox.TLMDCustomGroupBox).CtlXP ? 1 : 0];
+					GetVerb = "CtlXP" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox) as ZALNETOR.Vcl.ZALNETORCustomGroupBox.TLMDCustomGroupBox).CtlXP ? 1 : 0]);
 					break;
 					
 				case 10 : // -
@@ -430,7 +430,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					break;
 				
 				case 3 : // Transparent
-					GetVerb = "Transparent" + Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORBackPanel.TLMDBackPanel)).Transparent ? 1 : 0];
+					GetVerb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORBackPanel.TLMDBackPanel)).Transparent ? 1 : 0]);
 					break;
 			}
 			return GetVerb;
@@ -502,8 +502,8 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					break;
 				
 				case 2 : // Transparent
-					GetVerb = "Transparent" + Unit.BoolStr[
-						((this.Component as ZALNETOR.Vcl.ZALNETORCustomTrackBar.TLMDCustomTrackBar)).Transparent ? 1 : 0];
+					GetVerb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[
+						((this.Component as ZALNETOR.Vcl.ZALNETORCustomTrackBar.TLMDCustomTrackBar)).Transparent ? 1 : 0]);
 					break;
 				
 				case 3 : // -
@@ -601,12 +601,12 @@ namespace ZALNETOR.Vcl.pLMDCECore
 			{
 				case 0 : // Transparent
 					GetVerb = "Transparent"
-						+ Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORBaseLabel.TLMDBaseLabel).Transparent ? 1 : 0)];
+						+ Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORBaseLabel.TLMDBaseLabel).Transparent ? 1 : 0)]);
 					break;
 					
 				case 1 : // AutoSize
 					GetVerb = "AutoSize"
-						+ Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORBaseLabel.TLMDBaseLabel).AutoSize ? 1 : 0)];
+						+ Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORBaseLabel.TLMDBaseLabel).AutoSize ? 1 : 0)]);
 					break;
 					
 				case 2 : // Font3D
@@ -697,7 +697,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					break;
 						
 				case 4 : // Transparent
-					GetVerb = "Transparent" + Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane) as ZALNETOR.Vcl.ZALNETORScrollBox.TLMDScrollBox).Transparent ? 1 : 0];
+					GetVerb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane) as ZALNETOR.Vcl.ZALNETORScrollBox.TLMDScrollBox).Transparent ? 1 : 0]);
 					break;
 			}
 			
@@ -807,7 +807,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					break;
 					
 				case 0 : // Movable
-					GetVerb = "Bars movable" + Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel) as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel).Movable ? 1 : 0];
+					GetVerb = "Bars movable" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel) as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel).Movable ? 1 : 0]);
 					break;
 					
 				case 1 : // Add
@@ -830,7 +830,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					break;
 						
 				case 5 : // Transparent
-					GetVerb = "Transparent" + Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel) as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel).Transparent ? 1 : 0];
+					GetVerb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel) as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel).Transparent ? 1 : 0]);
 					break;
 					
 				case 6 : // -
