@@ -254,7 +254,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
 				ACanvas.TextOut(VRect.Right + 2, VRect.Top, "(" + typeof(TLMDGradient).Name + ")");
 				// GetClipRgn copies into an existing region, so a placeholder 1x1 region is
 				// created to receive the canvas's current clip.
-				IntPtr ClipRgn = Borland.Vcl.Windows.Unit.CreateRectRgn(0, 0, 1, 1);
+				uint ClipRgn = Borland.Vcl.Windows.Unit.CreateRectRgn(0, 0, 1, 1);
 				try
 				{ 
 					Borland.Vcl.Windows.Unit.GetClipRgn(ACanvas.Handle, ClipRgn);
@@ -425,7 +425,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
         public override void Edit()
         {
             string vAValue = GetStrValue();
-            var vDialog = new TLMDfrmMaskEditDlg((System.ComponentModel.Component)Borland.Vcl.Forms.Unit.Application);
+            var vDialog = new ZALNETOR.Vcl.pZALNETORMaskEditorDlg.TLMDfrmMaskEditDlg((System.ComponentModel.Component)Borland.Vcl.Forms.Unit.Application);
             try
             {
                 vDialog.MaskEdit.Text = vAValue;

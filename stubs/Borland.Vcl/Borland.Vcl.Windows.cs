@@ -1118,6 +1118,16 @@ namespace Borland.Vcl.Windows
             return GdiGet<GdiDC>(DC) == null ? 0 : 3;
         }
 
+        /// <summary>Narrows the DC's clip to its intersection with the rectangle (the whole rectangle when the DC was not clipped); answers NULLREGION or SIMPLEREGION.</summary>
+        public static int IntersectClipRect(uint DC, int Left, int Top, int Right, int Bottom)
+        {
+            GdiDC d = GdiGet<GdiDC>(DC);
+            if (d == null) return 0;
+            SD.Rectangle r = SD.Rectangle.FromLTRB(Left, Top, Right, Bottom);
+            d.Clip = d.Clip == null ? r : SD.Rectangle.Intersect(d.Clip.Value, r);
+            return d.Clip.Value.IsEmpty ? 1 : 2;
+        }
+
         public static int ExtSelectClipRgn(uint DC, uint Rgn, int Mode)
         {
             GdiDC d = GdiGet<GdiDC>(DC);

@@ -55,7 +55,7 @@ namespace ZALNETOR.Vcl.pZALNETORFillObjectEditorDlg
       // not be kept past this call.
       test.FillObject.Assign(localt);
       
-      localt.Destroy();
+      localt.Free();
       
       SetLabels();
     }
