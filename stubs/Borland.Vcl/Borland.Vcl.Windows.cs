@@ -1128,6 +1128,7 @@ namespace Borland.Vcl.Windows
             return d.Clip.Value.IsEmpty ? 1 : 2;
         }
 
+        /// <summary>Narrows the DC's clip to its overlap with the rectangle: NULLREGION (1) when nothing is left, else SIMPLEREGION (2); 0 on a bad handle.</summary>
         public static int ExtSelectClipRgn(uint DC, uint Rgn, int Mode)
         {
             GdiDC d = GdiGet<GdiDC>(DC);

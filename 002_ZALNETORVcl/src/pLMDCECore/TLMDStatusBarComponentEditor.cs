@@ -83,7 +83,7 @@ public override void ExecuteVerb(int Index)
                                 CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itCurrentDateTime, "", "dd/mm/yy hh:mm:ss", false, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
                                 break;
                             case 5:
-                                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itFlexible, "", "", true, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
+                                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itUser, "", "", true, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
                                 break;
                         }
                     }
@@ -127,7 +127,7 @@ public override void ExecuteVerb(int Index)
                 CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itScroll, "Scroll:", "", false, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
                 break;
             case 10:
-                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itFlexible, "", "", true, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
+                CompSysInfo(this, ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itUser, "", "", true, TAlign.alLeft, ZALNETOR.Vcl.ZALNETORGraph.TLMDFrameSides.fsRight);
                 break;
             case 11:
                 // An empty caption is passed so CompPanel leaves the label's default caption
@@ -257,7 +257,7 @@ private static void CompSysInfo(TLMDStatusBarComponentEditor Self, ZALNETOR.Vcl.
     il.Align = a;
     il.Alignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agCenter;
     il.UseStandardCaption = use;
-    il.Font3D.DisabledStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDDisabledStyle.dsEmbossed;
+    il.Font3D.DisabledStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDDisabledStyle.ds3d;
     il.Bevel.Mode = ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmCustom;
     il.Bevel.StandardStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.lsLowered;
     il.Transparent = false;
@@ -284,7 +284,7 @@ private static void CompPanel(TLMDStatusBarComponentEditor Self, string capt, TA
 
     sl.Name = Self.Designer.UniqueName(ZALNETOR.Vcl.ZALNETORSimpleLabel.TLMDSimpleLabel.ClassName(Borland.Delphi.System.TClass.Of(typeof(ZALNETOR.Vcl.ZALNETORSimpleLabel.TLMDSimpleLabel))));
     sl.Parent =  (Self.Component as ZALNETOR.Vcl.ZALNETORStatusBar.TLMDStatusBar);
-    sl.Font3D.DisabledStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDDisabledStyle.dsEmbossed;
+    sl.Font3D.DisabledStyle = ZALNETOR.Vcl.ZALNETORGraph.TLMDDisabledStyle.ds3d;
     sl.Transparent = false;
     sl.Align = a;
     sl.Alignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agCenter;

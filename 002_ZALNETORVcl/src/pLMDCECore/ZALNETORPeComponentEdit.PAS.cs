@@ -437,10 +437,10 @@ public partial class TLMDDrawEdgeComponentEditor : TComponentEditor
 
             case 1:
             case 2:
-                // Both line verbs first switch to a plain edge with no edge style, then differ
+                // Both line verbs first switch to a plain etched edge, then differ
                 // only in which side is drawn and which dimension is fixed.
                 _C.Style = TLMDDrawEdgeStyle.esEdge;
-                _C.EdgeStyle = TLMDEdgeStyle.esNone;
+                _C.EdgeStyle = TLMDEdgeStyle.etEtched;
                 if (Index == 1) {
                     _C.FrameSides = TLMDFrameSides.fsTop;
                     // A horizontal line draws its top side and is set to 3 pixels high; the

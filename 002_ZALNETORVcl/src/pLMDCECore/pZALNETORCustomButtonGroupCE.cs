@@ -898,9 +898,9 @@ namespace ZALNETOR.Vcl.pLMDCECore
 				case 7 : // 2 x Pane (vertical)
 				case 8 : // 2 x Pane (horizontal)
 					if (Index == 7)
-						_LPComponent.Orientation = TLMDSplitterOrientation.soVertical;
+						_LPComponent.Orientation = TLMDSplitterOrientation.spVertRight;
 					else
-						_LPComponent.Orientation = TLMDSplitterOrientation.soHorizontal;
+						_LPComponent.Orientation = TLMDSplitterOrientation.spHorzDown;
 						
 					NewPane(LPDesigner, this);
 					((IDesigner60)LPDesigner).SelectComponent(NewPane(LPDesigner, this));

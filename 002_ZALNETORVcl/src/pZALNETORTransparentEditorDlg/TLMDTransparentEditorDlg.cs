@@ -2,7 +2,7 @@ namespace ZALNETOR.Vcl.pZALNETORTransparentEditorDlg
 {
     using System.Runtime.InteropServices;
     using System.Runtime.CompilerServices;
-    using ZALNETOR.Vcl.ZALNETORGraph;
+    using ZALNETOR.Vcl.ZALNETORTransparent;
 
     /// <summary>
     /// Design-time editor for an image's transparency mode and colour, previewed on test.
