@@ -426,7 +426,7 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
         public override void Edit()
         {
             string vAValue = GetStrValue();
-            var vDialog = new TLMDfrmMaskEditDlg((System.ComponentModel.Component)Borland.Vcl.Forms.Unit.Application);
+            var vDialog = new ZALNETOR.Vcl.pZALNETORMaskEditorDlg.TLMDfrmMaskEditDlg((System.ComponentModel.Component)Borland.Vcl.Forms.Unit.Application);
             try
             {
                 vDialog.MaskEdit.Text = vAValue;

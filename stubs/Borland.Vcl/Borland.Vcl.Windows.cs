@@ -1118,7 +1118,7 @@ namespace Borland.Vcl.Windows
             return GdiGet<GdiDC>(DC) == null ? 0 : 3;
         }
 
-        /// <summary>Narrows the DC's clip to its overlap with the rectangle: NULLREGION (1) when nothing is left, else SIMPLEREGION (2); 0 on a bad handle.</summary>
+        /// <summary>Narrows the DC's clip to its intersection with the rectangle (the whole rectangle when the DC was not clipped); answers NULLREGION or SIMPLEREGION.</summary>
         public static int IntersectClipRect(uint DC, int Left, int Top, int Right, int Bottom)
         {
             GdiDC d = GdiGet<GdiDC>(DC);
@@ -1128,6 +1128,7 @@ namespace Borland.Vcl.Windows
             return d.Clip.Value.IsEmpty ? 1 : 2;
         }
 
+        /// <summary>Narrows the DC's clip to its overlap with the rectangle: NULLREGION (1) when nothing is left, else SIMPLEREGION (2); 0 on a bad handle.</summary>
         public static int ExtSelectClipRgn(uint DC, uint Rgn, int Mode)
         {
             GdiDC d = GdiGet<GdiDC>(DC);
