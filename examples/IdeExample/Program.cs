@@ -96,6 +96,12 @@ namespace IdeExample
             Console.WriteLine("== Component editor verbs");
             EditWithComponentEditor(componentEditors, form, designer);
 
+            Console.WriteLine("== 002 date-time format editor");
+            Part002.DateTimeFormatEditor(form, designer);
+
+            Console.WriteLine("== 002 memo editor");
+            Part002.MemoEditor(form, designer);
+
             Console.WriteLine("== 003 string list editor");
             Part003.StringListEditor(form, designer);
 
