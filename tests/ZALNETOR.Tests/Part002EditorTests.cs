@@ -251,5 +251,38 @@ namespace ZALNETOR.Tests
             Assert.Equal(3, edge.Width);
             Assert.Equal(2, designer.ModifiedCount);
         }
+
+        /// <summary>
+        /// Job: registration. The two Registers put the controls on their palette pages and key the editors to them: the
+        /// information label's DateTimeFormat gets the format editor, a memo the memo editor, a draw edge the draw edge editor.
+        /// The IDE is loaded in a domain of its own, so that the palette the Registers fill is not the other tests' palette.
+        /// </summary>
+        [Fact]
+        public void RegistersPutTheControlsOnThePaletteWithTheirEditors()
+        {
+            AppDomain ide = AppDomain.CreateDomain("ide", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                ide.DoCallBack(LoadPackage);
+                Assert.Equal(new[] { "True", "True", "TLMDDateTimeFormatProperty", "TLMDMemoComponentEditor", "TLMDDrawEdgeComponentEditor" }, (string[])ide.GetData("found"));
+            }
+            finally { AppDomain.Unload(ide); }
+        }
+
+        private static void LoadPackage()
+        {
+            ZALNETOR.Vcl._ZALNETOR_RegCore.Unit.Register();
+            ZALNETOR.Vcl._ZALNETOR_RegCoreEditors.Unit.Register();
+            var form = new TForm(null);
+            var designer = new CountingDesigner();
+            AppDomain.CurrentDomain.SetData("found", new[]
+            {
+                Array.Exists(Borland.Vcl.Classes.Unit.GetPaletteClasses("ZALNETOR Std"), c => c.InstanceType == typeof(ZALNETOR.Vcl.ZALNETORDrawEdge.TLMDDrawEdge)).ToString(),
+                Array.Exists(Borland.Vcl.Classes.Unit.GetPaletteClasses("ZALNETOR Edit"), c => c.InstanceType == typeof(ZALNETOR.Vcl.ZALNETORMemo.TLMDMemo)).ToString(),
+                DesignIntf.GetPropertyEditor(new TLMDInformationLabel(form), "DateTimeFormat", designer).GetType().Name,
+                DesignIntf.GetComponentEditor(new ZALNETOR.Vcl.ZALNETORMemo.TLMDMemo(form), designer).GetType().Name,
+                DesignIntf.GetComponentEditor(new ZALNETOR.Vcl.ZALNETORDrawEdge.TLMDDrawEdge(form), designer).GetType().Name,
+            });
+        }
     }
 }
