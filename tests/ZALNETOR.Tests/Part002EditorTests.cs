@@ -284,5 +284,41 @@ namespace ZALNETOR.Tests
                 DesignIntf.GetComponentEditor(new ZALNETOR.Vcl.ZALNETORDrawEdge.TLMDDrawEdge(form), designer).GetType().Name,
             });
         }
+
+        /// <summary>
+        /// Job: the speed button's ButtonLayout editor. The layout dialog opens on the button's layout; the alignment chosen
+        /// in its combo and the spacing typed in its spin edit go to the button on OK; Cancel leaves the button alone.
+        /// </summary>
+        [Fact]
+        public void ButtonLayoutEditorSetsTheButtonsAlignmentAndSpacing()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORButtonLayout.TLMDButtonLayout), null, "", TClass.Of(typeof(TLMDButtonLayoutProperty)));
+            var form = new TForm(null);
+            var button = new ZALNETOR.Vcl.ZALNETORSpeedButton.TLMDSpeedButton(form);
+            button.Parent = form;
+            button.ButtonLayout.Spacing = 2;
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(button, "ButtonLayout", new CountingDesigner());
+            Assert.IsType<TLMDButtonLayoutProperty>(editor);
+
+            int shown = -1;
+            Answer<ZALNETOR.Vcl.pZALNETORButtonLayoutEditorDlg.TLMDButtonLayoutEditorDlg>(dlg =>
+            {
+                shown = dlg.spc.Value;
+                dlg.cmb.ItemIndex = dlg.cmb.Items.IndexOf("agBottomRight");
+                dlg.cmb.Perform(Borland.Vcl.Controls.Unit.CN_COMMAND, new IntPtr(Borland.Vcl.Windows.Unit.CBN_SELCHANGE << 16), IntPtr.Zero);
+                dlg.spc.Value = 7;
+                Press(dlg, b => b == dlg.ok);
+            }, editor.Edit);
+            Assert.Equal(2, shown);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agBottomRight, button.ButtonLayout.Alignment);
+            Assert.Equal(7, button.ButtonLayout.Spacing);
+
+            Answer<ZALNETOR.Vcl.pZALNETORButtonLayoutEditorDlg.TLMDButtonLayoutEditorDlg>(dlg =>
+            {
+                dlg.spc.Value = 1;
+                Press(dlg, b => b == dlg.cancel);
+            }, editor.Edit);
+            Assert.Equal(7, button.ButtonLayout.Spacing);
+        }
     }
 }

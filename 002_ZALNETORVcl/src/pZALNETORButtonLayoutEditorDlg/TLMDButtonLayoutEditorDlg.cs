@@ -14,7 +14,7 @@ namespace ZALNETOR.Vcl.pZALNETORButtonLayoutEditorDlg {
   /// <summary>
   ///    TLMDButtonLayoutEditorDlg form declaration
   /// </summary>
-  public class TLMDButtonLayoutEditorDlg : Borland.Vcl.Forms.TForm {
+  public partial class TLMDButtonLayoutEditorDlg : Borland.Vcl.Forms.TForm {
     #region components
 
     public Borland.Vcl.ExtCtrls.TBevel Bevel1;
@@ -183,7 +183,7 @@ namespace ZALNETOR.Vcl.pZALNETORButtonLayoutEditorDlg {
     #endregion
 
     #region inherited methods
-    public TLMDButtonLayoutEditorDlg(System.ComponentModel.Component AOwner) : base(AOwner) {}
+    public TLMDButtonLayoutEditorDlg(System.ComponentModel.Component AOwner) : base(AOwner) { CreateFormControls(); }
     public TLMDButtonLayoutEditorDlg(System.ComponentModel.Component AOwner , int Dummy ,[global::System.Runtime.InteropServices.In] Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d a = default(Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d)) : base(AOwner , Dummy , a) {}
     #endregion
   }
