@@ -320,5 +320,33 @@ namespace ZALNETOR.Tests
             }, editor.Edit);
             Assert.Equal(7, button.ButtonLayout.Spacing);
         }
+
+        /// <summary>
+        /// Job: the progress bar's SmallBar editor. The bar dialog opens on the progress bar's bars; the bar count and
+        /// spacing set in its spin edits go to the progress bar on OK.
+        /// </summary>
+        [Fact]
+        public void SmallBarEditorSetsTheProgressBarsBars()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORSmallBar.TLMDSmallBar), null, "", TClass.Of(typeof(TLMDSmallBarProperty)));
+            var form = new TForm(null);
+            var progress = new ZALNETOR.Vcl.ZALNETORProgress.TLMDProgress(form);
+            progress.Parent = form;
+            progress.SmallBar.BarCount = 5;
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(progress, "SmallBar", new CountingDesigner());
+            Assert.IsType<TLMDSmallBarProperty>(editor);
+
+            int shown = -1;
+            Answer<ZALNETOR.Vcl.pZALNETORSmallBarEditorDlg.TLMDSmallBarEditorDlg>(dlg =>
+            {
+                shown = dlg.spinc.Value;
+                dlg.spinc.Value = 12;
+                dlg.spinh.Value = 3;
+                Click(dlg.ok);
+            }, editor.Edit);
+            Assert.Equal(5, shown);
+            Assert.Equal(12, progress.SmallBar.BarCount);
+            Assert.Equal(3, progress.SmallBar.HSpace);
+        }
     }
 }

@@ -6,7 +6,7 @@ namespace ZALNETOR.Vcl.pZALNETORSmallBarEditorDlg
     /// <summary>
     /// Design-time editor for a progress control's segmented bar, previewed on test.
     /// </summary>
-    public class TLMDSmallBarEditorDlg : Borland.Vcl.Forms.TForm
+    public partial class TLMDSmallBarEditorDlg : Borland.Vcl.Forms.TForm
     {
         public Borland.Vcl.ExtCtrls.TBevel Bevel1;
         public ZALNETOR.Vcl.ZALNETORColorComboBox.TLMDColorComboBox cmbb;
@@ -113,6 +113,7 @@ namespace ZALNETOR.Vcl.pZALNETORSmallBarEditorDlg
         public TLMDSmallBarEditorDlg(System.ComponentModel.Component AOwner)
            : base(AOwner)
         {
+            CreateFormControls();
         }
 
         public TLMDSmallBarEditorDlg(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In(), DefaultParameterValue(Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d.fsNormal)] Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d A)
