@@ -348,5 +348,35 @@ namespace ZALNETOR.Tests
             Assert.Equal(12, progress.SmallBar.BarCount);
             Assert.Equal(3, progress.SmallBar.HSpace);
         }
+
+        /// <summary>
+        /// Job: the label's FontFX editor. The effects dialog opens on the label's style; the style chosen in its combo and
+        /// the shadow depth set in its spin edit go to the label on OK.
+        /// </summary>
+        [Fact]
+        public void FontFxEditorSetsTheLabelsStyleAndShadowDepth()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption), null, "", TClass.Of(typeof(TLMDFxProperty)));
+            var form = new TForm(null);
+            var label = new ZALNETOR.Vcl.ZALNETORLabel.TLMDLabel(form);
+            label.Parent = form;
+            ((ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption)label.FontFX).Style = ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdRaised;
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(label, "FontFX", new CountingDesigner());
+            Assert.IsType<TLMDFxProperty>(editor);
+
+            string shown = null;
+            Answer<ZALNETOR.Vcl.pZALNETORFontFXEditorDlg.TLMDFxEditorDlg>(dlg =>
+            {
+                shown = dlg.cmb.Text;
+                dlg.cmb.ItemIndex = dlg.cmb.Items.IndexOf("tdShadow");
+                dlg.cmb.Perform(Borland.Vcl.Controls.Unit.CN_COMMAND, new IntPtr(Borland.Vcl.Windows.Unit.CBN_SELCHANGE << 16), IntPtr.Zero);
+                dlg.shDepth.Value = 4;
+                Click(dlg.ok);
+            }, editor.Edit);
+            Assert.Equal("tdRaised", shown);
+            var fx = (ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption)label.FontFX;
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdShadow, fx.Style);
+            Assert.Equal(4, fx.ShadowDepth);
+        }
     }
 }

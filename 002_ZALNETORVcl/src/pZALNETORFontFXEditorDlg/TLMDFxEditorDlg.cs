@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl.pZALNETORFontFXEditorDlg
     /// Design-time editor for a caption's 3D font effect. It edits the effect on the preview label
     /// test, and SetLabels reads that effect back into the controls.
     /// </summary>
-    public class TLMDFxEditorDlg : Borland.Vcl.Forms.TForm
+    public partial class TLMDFxEditorDlg : Borland.Vcl.Forms.TForm
     {
         public Borland.Vcl.ComCtrls.TPageControl nb;
         public Borland.Vcl.StdCtrls.TLabel Label1;
@@ -163,6 +163,7 @@ namespace ZALNETOR.Vcl.pZALNETORFontFXEditorDlg
         public TLMDFxEditorDlg(System.ComponentModel.Component AOwner)
            : base(AOwner)
         {
+            CreateFormControls();
         }
 
         static TLMDFxEditorDlg()
