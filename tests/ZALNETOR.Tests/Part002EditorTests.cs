@@ -378,5 +378,34 @@ namespace ZALNETOR.Tests
             Assert.Equal(ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdShadow, fx.Style);
             Assert.Equal(4, fx.ShadowDepth);
         }
+
+        /// <summary>
+        /// Job: the fill's Gradient editor. The gradient dialog opens on the gradient's direction; the direction chosen in its
+        /// combo and the colour count set in its spin edit go to the gradient on OK.
+        /// </summary>
+        [Fact]
+        public void GradientEditorSetsTheGradientsDirectionAndColourCount()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORGradient.TLMDGradient), null, "", TClass.Of(typeof(TLMDGradientProperty)));
+            var form = new TForm(null);
+            var fill = new ZALNETOR.Vcl.ZALNETORFill.TLMDFill(form);
+            fill.Parent = form;
+            fill.FillObject.Gradient.Style = ZALNETOR.Vcl.ZALNETORGraph.TLMDGradientStyle.gstHorizontal;
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(fill.FillObject, "Gradient", new CountingDesigner());
+            Assert.IsType<TLMDGradientProperty>(editor);
+
+            string shown = null;
+            Answer<ZALNETOR.Vcl.pZALNETORGradientEditorDlg.TLMDGradientEditorDlg>(dlg =>
+            {
+                shown = dlg.direct.Text;
+                dlg.direct.ItemIndex = dlg.direct.Items.IndexOf("gstVertical");
+                dlg.direct.Perform(Borland.Vcl.Controls.Unit.CN_COMMAND, new IntPtr(Borland.Vcl.Windows.Unit.CBN_SELCHANGE << 16), IntPtr.Zero);
+                dlg.edbiw.Value = 16;
+                Click(dlg.ok);
+            }, editor.Edit);
+            Assert.Equal("gstHorizontal", shown);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORGraph.TLMDGradientStyle.gstVertical, fill.FillObject.Gradient.Style);
+            Assert.Equal(16, (int)fill.FillObject.Gradient.ColorCount);
+        }
     }
 }

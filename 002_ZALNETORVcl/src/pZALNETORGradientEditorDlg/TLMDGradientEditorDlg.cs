@@ -48,7 +48,7 @@ namespace ZALNETOR.Vcl.pZALNETORGradientEditorDlg
   /// Design-time dialog for the gradient of the preview fill "test". Standard mode edits a start
   /// and end colour; extended mode edits a list of colours.
   /// </summary>
-  public class TLMDGradientEditorDlg : TForm
+  public partial class TLMDGradientEditorDlg : TForm
   {
     public TBevel Bevel1;
     public TBevel Bevel2;
@@ -242,6 +242,7 @@ namespace ZALNETOR.Vcl.pZALNETORGradientEditorDlg
 
     public TLMDGradientEditorDlg(System.ComponentModel.Component AOwner) : base(AOwner)
     {
+      CreateFormControls();
     }
   }
 
