@@ -403,3 +403,14 @@ namespace Borland.Vcl.StdCtrls
         public bool WordWrap { get; set; }
     }
 }
+
+// Members the design-time editors use (part 002).
+namespace Borland.Vcl.StdCtrls
+{
+    public partial class TRadioButton
+    {
+        /// <summary>BM_CLICK: the user clicks the button: it becomes the checked one, then OnClick.</summary>
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Windows.Unit.BM_CLICK)]
+        public virtual void BMClick(ref global::Borland.Vcl.Messages.TMessage Message) { Checked = true; Click(); }
+    }
+}

@@ -407,5 +407,33 @@ namespace ZALNETOR.Tests
             Assert.Equal(ZALNETOR.Vcl.ZALNETORGraph.TLMDGradientStyle.gstVertical, fill.FillObject.Gradient.Style);
             Assert.Equal(16, (int)fill.FillObject.Gradient.ColorCount);
         }
+
+        /// <summary>
+        /// Job: the panel's Bevel editor. The bevel dialog opens on the page of the bevel's mode (standard: the second);
+        /// choosing Custom and an outer width there gives the panel a custom bevel of that width on OK.
+        /// </summary>
+        [Fact]
+        public void BevelEditorOpensOnTheModesPageAndSetsACustomBevel()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORBevel.TLMDBevel), null, "", TClass.Of(typeof(TLMDBevelProperty)));
+            var form = new TForm(null);
+            var panel = new ZALNETOR.Vcl.ZALNETORSimplePanel.TLMDSimplePanel(form);
+            panel.Parent = form;
+            panel.Bevel.Mode = ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmStandard;
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(panel, "Bevel", new CountingDesigner());
+            Assert.IsType<TLMDBevelProperty>(editor);
+
+            string page = null;
+            Answer<ZALNETOR.Vcl.pZALNETORBevelEditorDlg.TLMDBevelEditorDlg>(dlg =>
+            {
+                page = dlg.nb.ActivePage.Name;
+                dlg.rbCustom.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
+                dlg.edwo.Value = 3;
+                Click(dlg.ok);
+            }, editor.Edit);
+            Assert.Equal("TabSheet2", page);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmCustom, panel.Bevel.Mode);
+            Assert.Equal(3, (int)panel.Bevel.WidthOuter);
+        }
     }
 }

@@ -12,7 +12,7 @@ namespace ZALNETOR.Vcl.pZALNETORBevelEditorDlg {
   /// <summary>
   ///    TLMDBevelEditorDlg form declaration
   /// </summary>
-  public class TLMDBevelEditorDlg : Borland.Vcl.Forms.TForm {
+  public partial class TLMDBevelEditorDlg : Borland.Vcl.Forms.TForm {
     #region components
 
     public Borland.Vcl.ExtCtrls.TBevel Bevel1;
@@ -289,7 +289,7 @@ namespace ZALNETOR.Vcl.pZALNETORBevelEditorDlg {
     #endregion
 
     #region inherited methods
-    public TLMDBevelEditorDlg(System.ComponentModel.Component AOwner) : base(AOwner) {}
+    public TLMDBevelEditorDlg(System.ComponentModel.Component AOwner) : base(AOwner) { CreateFormControls(); }
     /// <summary>
     /// Constructor overload whose parameters are passed unchanged to the base form constructor.
     /// </summary>
