@@ -435,5 +435,50 @@ namespace ZALNETOR.Tests
             Assert.Equal(ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmCustom, panel.Bevel.Mode);
             Assert.Equal(3, (int)panel.Bevel.WidthOuter);
         }
+
+        /// <summary>A designer of a form: new components are named after their class, numbered.</summary>
+        private class FormDesigner : IDesigner
+        {
+            private readonly TForm FForm;
+            private int FCount;
+            public int ModifiedCount;
+            public FormDesigner(TForm Form) { FForm = Form; }
+            public void Modified() { ModifiedCount++; }
+            public void SelectComponent(object Instance) { }
+            public System.ComponentModel.Component GetRoot() { return FForm; }
+            public string UniqueName(string BaseName) { return BaseName.Substring(1) + (++FCount); }
+            public System.ComponentModel.Component GetComponent(string Name) { return null; }
+            public void GetComponentNames(object TypeData, TGetStrProc Proc) { }
+        }
+
+        /// <summary>
+        /// Job: the (old-style) status bar's preset verb. The user picks the "Num, Scroll, Caps" preset in the preset
+        /// dialog: the editor puts three information labels on the bar, left to right, showing those key states.
+        /// </summary>
+        [Fact]
+        public void StatusBarPresetVerbAddsTheKeyStateLabels()
+        {
+            var form = new TForm(null);
+            var bar = new ZALNETOR.Vcl.ZALNETORStatusBar.TLMDStatusBar(form);
+            bar.Parent = form;
+            bar.OldStyle = true;
+            var designer = new FormDesigner(form);
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDStatusBarComponentEditor(bar, designer);
+
+            Answer<ZALNETOR.Vcl.pZALNETORStatusBarEditorDlg.TLMDStatusBarEditorDlg>(dlg =>
+            {
+                dlg.ListBox.ItemIndex = 3;
+                Click(dlg.btnOK);
+            }, () => editor.ExecuteVerb(0));
+            Assert.Equal(3, bar.ControlCount);
+            var infos = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < bar.ControlCount; i++)
+            {
+                var il = (TLMDInformationLabel)bar.get_Controls(i);
+                infos.Add(il.Caption + il.Info);
+            }
+            Assert.Equal(new[] { "Num:itNumLock", "Scroll:itScroll", "Caps:itCapsLock" }, infos);
+            Assert.Equal(1, designer.ModifiedCount);
+        }
     }
 }
