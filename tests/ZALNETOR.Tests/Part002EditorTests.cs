@@ -480,5 +480,34 @@ namespace ZALNETOR.Tests
             Assert.Equal(new[] { "Num:itNumLock", "Scroll:itScroll", "Caps:itCapsLock" }, infos);
             Assert.Equal(1, designer.ModifiedCount);
         }
+
+        /// <summary>
+        /// Job: the fill's FillObject editor. The fill dialog opens on the fill's style; the style chosen in its combo goes
+        /// to the fill on OK, with the option ticked there.
+        /// </summary>
+        [Fact]
+        public void FillObjectEditorSetsTheFillsStyle()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject), null, "", TClass.Of(typeof(TLMDFillObjectProperty)));
+            var form = new TForm(null);
+            var fill = new ZALNETOR.Vcl.ZALNETORFill.TLMDFill(form);
+            fill.Parent = form;
+            fill.FillObject.Style = ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfBrush;
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(fill, "FillObject", new CountingDesigner());
+            Assert.IsType<TLMDFillObjectProperty>(editor);
+
+            string shown = null;
+            Answer<ZALNETOR.Vcl.pZALNETORFillObjectEditorDlg.TLMDFillEditorDlg>(dlg =>
+            {
+                shown = dlg.cmbStyle.Text;
+                dlg.cmbStyle.ItemIndex = dlg.cmbStyle.Items.IndexOf("sfGradient");
+                dlg.cmbStyle.Perform(Borland.Vcl.Controls.Unit.CN_COMMAND, new IntPtr(Borland.Vcl.Windows.Unit.CBN_SELCHANGE << 16), IntPtr.Zero);
+                dlg.ck2.Checked = true;
+                Click(dlg.ok);
+            }, editor.Edit);
+            Assert.Equal("sfBrush", shown);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfGradient, fill.FillObject.Style);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillOptions.foTileFromCenter, fill.FillObject.Options & ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillOptions.foTileFromCenter);
+        }
     }
 }

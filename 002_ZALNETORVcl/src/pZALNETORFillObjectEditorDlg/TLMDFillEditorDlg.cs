@@ -36,7 +36,7 @@ namespace ZALNETOR.Vcl.pZALNETORFillObjectEditorDlg
   /// Design-time dialog that edits the FillObject of the preview fill "test", with separate
   /// previews for the bitmap, the brush and the gradient.
   /// </summary>
-  public class TLMDFillEditorDlg : TForm
+  public partial class TLMDFillEditorDlg : TForm
   {
     public TBevel Bevel1;
     public TLMDFill test;
@@ -187,6 +187,7 @@ namespace ZALNETOR.Vcl.pZALNETORFillObjectEditorDlg
 
     public TLMDFillEditorDlg(System.ComponentModel.Component AOwner) : base(AOwner)
     {
+      CreateFormControls();
     }
   }
 }
