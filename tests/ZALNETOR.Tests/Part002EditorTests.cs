@@ -509,5 +509,31 @@ namespace ZALNETOR.Tests
             Assert.Equal(ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfGradient, fill.FillObject.Style);
             Assert.Equal(ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillOptions.foTileFromCenter, fill.FillObject.Options & ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillOptions.foTileFromCenter);
         }
+
+        /// <summary>
+        /// Job: the panel fill's BackFX editor. In the bitmap effect dialog the user ticks GrayScale in the effect list and
+        /// sets the brightness: both go to the panel's effects on OK.
+        /// </summary>
+        [Fact]
+        public void BitmapEffectEditorSetsGrayScaleAndBrightness()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORBitmapEffectObject.TLMDBitmapEffectObject), null, "", TClass.Of(typeof(TLMDBitmapFXObjectProperty)));
+            var form = new TForm(null);
+            var panel = new ZALNETOR.Vcl.ZALNETORPanelFill.TLMDPanelFill(form);
+            panel.Parent = form;
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(panel, "BackFX", new CountingDesigner());
+            Assert.IsType<TLMDBitmapFXObjectProperty>(editor);
+
+            Answer<ZALNETOR.Vcl.pZALNETORBitmapEffectEditorDlg.TLMDBitmapEffectEditorDlg>(dlg =>
+            {
+                dlg.clb.ItemIndex = 3;
+                dlg.clb.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, ' ', 0);
+                dlg.edBright.Value = 20;
+                Click(dlg.ok);
+            }, editor.Edit);
+            Assert.True(panel.BackFX.GrayScale);
+            Assert.False(panel.BackFX.Invert);
+            Assert.Equal(20, (int)panel.BackFX.Brightness);
+        }
     }
 }

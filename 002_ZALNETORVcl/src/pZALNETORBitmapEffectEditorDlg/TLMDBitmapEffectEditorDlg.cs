@@ -25,7 +25,7 @@ namespace ZALNETOR.Vcl.pZALNETORBitmapEffectEditorDlg
   /// Design-time dialog that edits the BackFX of the preview panel "test"; SetLabels copies those
   /// settings back into the controls.
   /// </summary>
-  public class TLMDBitmapEffectEditorDlg : TForm
+  public partial class TLMDBitmapEffectEditorDlg : TForm
   {
     public TLMDPanelFill test;
     public TBevel Bevel1;
@@ -117,6 +117,7 @@ namespace ZALNETOR.Vcl.pZALNETORBitmapEffectEditorDlg
 
     public TLMDBitmapEffectEditorDlg(System.ComponentModel.Component AOwner) : base(AOwner)
     {
+      CreateFormControls();
     }
 
   }
