@@ -535,5 +535,27 @@ namespace ZALNETOR.Tests
             Assert.False(panel.BackFX.Invert);
             Assert.Equal(20, (int)panel.BackFX.Brightness);
         }
+
+        /// <summary>Job: the page control's ActivePage editor offers the control's own sheets, by name, in page order.</summary>
+        [Fact]
+        public void TabSheetEditorListsThePageControlsSheets()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORPageControl.TLMDTabSheet), null, "", TClass.Of(typeof(TLMDTabSheetProperty)));
+            var form = new TForm(null);
+            var pages = new ZALNETOR.Vcl.ZALNETORPageControl.TLMDPageControl(form);
+            pages.Parent = form;
+            foreach (string name in new[] { "General", "Advanced" })
+            {
+                var sheet = new ZALNETOR.Vcl.ZALNETORPageControl.TLMDTabSheet(form);
+                sheet.Name = name;
+                sheet.PageControl = pages;
+            }
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(pages, "ActivePage", new CountingDesigner());
+            Assert.IsType<TLMDTabSheetProperty>(editor);
+            Assert.Equal(TPropertyAttributes.paValueList, editor.GetAttributes());
+            var names = new System.Collections.Generic.List<string>();
+            editor.GetValues(delegate (string S) { names.Add(S); });
+            Assert.Equal(new[] { "General", "Advanced" }, names);
+        }
     }
 }
