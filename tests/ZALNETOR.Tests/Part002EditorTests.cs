@@ -557,5 +557,34 @@ namespace ZALNETOR.Tests
             editor.GetValues(delegate (string S) { names.Add(S); });
             Assert.Equal(new[] { "General", "Advanced" }, names);
         }
+
+        /// <summary>
+        /// Job: the simple label's Font3D editor. The effects dialog opens as the 3D caption editor (no angle, which a 3D
+        /// caption has not); the style chosen there goes to the label's 3D caption on OK.
+        /// </summary>
+        [Fact]
+        public void Font3DEditorOpensWithoutTheAngleAndSetsTheStyle()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption), null, "", TClass.Of(typeof(TLMD3DProperty)));
+            var form = new TForm(null);
+            var label = new ZALNETOR.Vcl.ZALNETORSimpleLabel.TLMDSimpleLabel(form);
+            label.Parent = form;
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(label, "Font3D", new CountingDesigner());
+            Assert.IsType<TLMD3DProperty>(editor);
+
+            string caption = null;
+            bool angleShown = true;
+            Answer<ZALNETOR.Vcl.pZALNETORFontFXEditorDlg.TLMDFxEditorDlg>(dlg =>
+            {
+                caption = dlg.Caption;
+                angleShown = dlg.anglev.Visible;
+                dlg.cmb.ItemIndex = dlg.cmb.Items.IndexOf("tdSunken");
+                dlg.cmb.Perform(Borland.Vcl.Controls.Unit.CN_COMMAND, new IntPtr(Borland.Vcl.Windows.Unit.CBN_SELCHANGE << 16), IntPtr.Zero);
+                Click(dlg.ok);
+            }, editor.Edit);
+            Assert.Equal("3DCaption-Editor", caption);
+            Assert.False(angleShown);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdSunken, label.Font3D.Style);
+        }
     }
 }
