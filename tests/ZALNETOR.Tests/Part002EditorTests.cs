@@ -586,5 +586,31 @@ namespace ZALNETOR.Tests
             Assert.False(angleShown);
             Assert.Equal(ZALNETOR.Vcl.ZALNETORGraph.TLMDThreeDStyle.tdSunken, label.Font3D.Style);
         }
+
+        /// <summary>
+        /// Job: the page control's component editor. "New Page" adds a sheet named by the designer and shows it; each sheet
+        /// then has a "Display Page" verb that shows it again.
+        /// </summary>
+        [Fact]
+        public void PageControlEditorAddsAndDisplaysPages()
+        {
+            var form = new TForm(null);
+            var pages = new ZALNETOR.Vcl.ZALNETORPageControl.TLMDPageControl(form);
+            pages.Parent = form;
+            var designer = new FormDesigner(form);
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDPageControlEditor(pages, designer);
+            Assert.Equal("&New Page", editor.GetVerb(0));
+
+            editor.ExecuteVerb(0);
+            editor.ExecuteVerb(0);
+            Assert.Equal(2, pages.Count);
+            Assert.Same(pages[1], pages.ActivePage);
+            Assert.Equal(4, editor.GetVerbCount());
+            Assert.Equal("Display Page " + pages[0].Name, editor.GetVerb(2));
+
+            editor.ExecuteVerb(2);
+            Assert.Same(pages[0], pages.ActivePage);
+            Assert.Equal(3, designer.ModifiedCount);
+        }
     }
 }
