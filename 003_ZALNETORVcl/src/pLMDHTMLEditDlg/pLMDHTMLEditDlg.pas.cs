@@ -204,9 +204,11 @@ namespace ZALNETOR.Vcl.pLMDHTMLEditDlg
         }
 		public TfrmZALNETORMiniHTMLEditor (System.ComponentModel.Component AOwner ) : base ( AOwner )
 		{
+			CreateFormControls();
 		}
 		public TfrmZALNETORMiniHTMLEditor (System.ComponentModel.Component AOwner , [DefaultParameterValue(0)] int Dummy , [DefaultParameterValue(default(Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d))] [In()] Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d l ) : base ( AOwner , Dummy , l )
 		{
+			CreateFormControls();
 		}
 		#endregion
 		#region " Private support subs"

@@ -1,0 +1,147 @@
+using System;
+using Borland.Delphi.System;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Forms;
+using Borland.Vcl.Classes;
+using ZALNETOR.Vcl.pZALNETORPeCore;
+using Xunit;
+using DesignIntf = Borland.Vcl.Design.DesignIntf.Unit;
+
+namespace ZALNETOR.Tests
+{
+    /// <summary>Part 002: the property editors and component editor verbs the first file leaves untested, run as the IDE runs them.</summary>
+    public class Part002EditorTests2
+    {
+        /// <summary>Runs edit while a "user" answers the dialog of type T that comes up.</summary>
+        private static void Answer<T>(Action<T> user, Action edit) where T : TCustomForm
+        {
+            TNotifyEvent handler = delegate (object Sender)
+            {
+                T dlg = Borland.Vcl.Forms.Unit.Screen.ActiveForm as T;
+                if (dlg != null) user(dlg);
+            };
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = handler;
+            try { edit(); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+        }
+
+        private static void Click(Borland.Vcl.StdCtrls.TButton button)
+        {
+            button.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
+        }
+
+        private class CountingDesigner : IDesigner
+        {
+            public int ModifiedCount;
+            public System.ComponentModel.Component Root;
+            public void Modified() { ModifiedCount++; }
+            public void SelectComponent(object Instance) { }
+            public System.ComponentModel.Component GetRoot() { return Root; }
+            public string UniqueName(string BaseName) { return BaseName + "1"; }
+            public System.ComponentModel.Component GetComponent(string Name) { return null; }
+            public void GetComponentNames(object TypeData, TGetStrProc Proc) { }
+        }
+
+        /// <summary>
+        /// Job: the HTML string editor (part 003's mini HTML editor) on an HTML label's Caption. The dialog opens on the
+        /// caption; the user selects the text, runs the bold tag action and
+        /// presses OK: the label takes the tagged text.
+        /// </summary>
+        [Fact]
+        public void HtmlStringEditorEditsTheLabelsCaptionInTheMiniHtmlEditor()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORClass.TLMDHTMLStringAttribute), null, "", TClass.Of(typeof(TLMDHTMLStringProperty)));
+            var form = new TForm(null);
+            var label = new ZALNETOR.Vcl.LMDHTMLLabel.TLMDHTMLLabel(form);
+            label.Caption = "Hello";
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(label, "Caption", null);
+            Assert.IsType<TLMDHTMLStringProperty>(editor);
+
+            string shown = null, edited = null;
+            Answer<ZALNETOR.Vcl.pLMDHTMLEditDlg.TfrmZALNETORMiniHTMLEditor>(dlg =>
+            {
+                shown = dlg.htmledit.Text;
+                dlg.htmledit.SelectAll();
+                dlg.BoldTag.Execute();
+                edited = dlg.htmledit.Text;
+                Click(dlg.ZALNETORButton1);
+            }, editor.Edit);
+            Assert.Equal("Hello", shown);
+            Assert.Equal("<B>Hello</B>", edited);
+            Assert.Equal("<B>Hello</B>", label.Caption);
+        }
+
+        /// <summary>
+        /// Job: the string list editor on a list box's Items (registered as the Register registers it). The string
+        /// dialog opens on a copy of the items; the lines edited there go to the list box on OK.
+        /// </summary>
+        [Fact]
+        public void StringListEditorEditsTheListBoxsItems()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(TStrings), TClass.Of(typeof(ZALNETOR.Vcl.ZALNETORCustomScrollBox.TLMDCustomScrollBox)), "", TClass.Of(typeof(TLMDStringListProperty)));
+            var form = new TForm(null);
+            TComponentHelper.SetName(form, "Form1");
+            var list = new ZALNETOR.Vcl.ZALNETORListBox.TLMDListBox(form);
+            TComponentHelper.SetName(list, "List1");
+            list.Parent = form;
+            list.Items.Add("one");
+            var designer = new CountingDesigner { Root = form };
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(list, "Items", designer);
+            Assert.IsType<TLMDStringListProperty>(editor);
+
+            string shown = null;
+            Answer<ZALNETOR.Vcl.pZALNETORStringsEditorDlg.TLMDFrmStringEditor>(dlg =>
+            {
+                shown = dlg.StrList.Lines.Text;
+                dlg.StrList.Lines.Text = "one\r\ntwo\r\n";
+                Click(dlg.btnOK);
+            }, editor.Edit);
+            Assert.Equal("one\r\n", shown);
+            Assert.Equal(2, list.Items.Count);
+            Assert.Equal("two", list.Items[1]);
+        }
+
+        /// <summary>Job: the splitter panel's Bars editor opens the designer's collection editor on the panel's bars.</summary>
+        [Fact]
+        public void SplitterBarItemEditorOpensTheCollectionEditorOnTheBars()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterBarItems), TClass.Of(typeof(ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel)), "Bars", TClass.Of(typeof(TLMDSplitterBarItemProperty)));
+            var form = new TForm(null);
+            var panel = new ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel(form);
+            TComponentHelper.SetName(panel, "Splitter1");
+            panel.Parent = form;
+            var designer = new CountingDesigner { Root = form };
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(panel, "Bars", designer);
+            Assert.IsType<TLMDSplitterBarItemProperty>(editor);
+
+            Borland.Vcl.Design.ColnEdit.TCollectionEditor shown = null;
+            Answer<Borland.Vcl.Design.ColnEdit.TCollectionEditor>(dlg => shown = dlg, editor.Edit);
+            Assert.NotNull(shown);
+            Assert.Same(panel.Bars, shown.Collection);
+            Assert.Same(designer, shown.Designer);
+            Assert.Equal("Editing Splitter1.Bars", shown.Caption);
+        }
+
+        /// <summary>
+        /// Job: the alpha object editor, on a bitmap effect's AlphaBlend: no dialog, sub-properties only; its value cell
+        /// shows the blend's settings text (disabled without a fill style).
+        /// </summary>
+        [Fact]
+        public void AlphaObjectEditorDrawsTheBlendsSettings()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORAlphaObject.TLMDAlphaObject), null, "", TClass.Of(typeof(TLMDAlphaObjectProperty)));
+            var fx = new ZALNETOR.Vcl.ZALNETORBitmapEffectObject.TLMDBitmapEffectObject(null);
+            fx.AlphaBlend.FillObject.Style = ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfBrush;
+            fx.AlphaBlend.Strength = 0.5f;
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(fx, "AlphaBlend", null);
+            Assert.IsType<TLMDAlphaObjectProperty>(editor);
+            Assert.Equal(TPropertyAttributes.paMultiSelect | TPropertyAttributes.paSubProperties, editor.GetAttributes());
+
+            var bmp = new Borland.Vcl.Graphics.TBitmap();
+            bmp.Width = 300; bmp.Height = 20;
+            ((TLMDAlphaObjectProperty)editor).PropDrawValue(bmp.Canvas, Borland.Vcl.Types.Unit.Rect(0, 0, 300, 20), false);
+            Assert.Equal(1 + bmp.Canvas.TextWidth("{Enabled (brush), strength: 0.500}"), bmp.Canvas.PenPos.X);
+        }
+    }
+}
