@@ -1022,8 +1022,8 @@ namespace Borland.Vcl.Controls
     }
     public partial class TGraphicControl
     {
-        /// <summary>The metaclass of TGraphicControl.</summary>
-        public partial class __n1c5ec5da141d933a6ea26611 : global::Borland.Delphi.System.TClass
+        /// <summary>The metaclass of TGraphicControl (a class of TComponent).</summary>
+        public partial class __n1c5ec5da141d933a6ea26611 : global::Borland.Delphi.System.__na21253d601aa31a4612b438b
         {
             public __n1c5ec5da141d933a6ea26611() { FInstanceTypeHandle = typeof(TGraphicControl).TypeHandle; }
             public static __n1c5ec5da141d933a6ea26611 __nb235c1e93c71e7796b98d39c = new __n1c5ec5da141d933a6ea26611();

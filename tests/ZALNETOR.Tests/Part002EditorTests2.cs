@@ -45,8 +45,8 @@ namespace ZALNETOR.Tests
 
         /// <summary>
         /// Job: the HTML string editor (part 003's mini HTML editor) on an HTML label's Caption. The dialog opens on the
-        /// caption; the user selects the text, runs the bold tag action and
-        /// presses OK: the label takes the tagged text.
+        /// caption, with a label of the same class previewing it; the user selects the text and runs the bold tag action
+        /// (the preview follows) and presses OK: the label takes the tagged text.
         /// </summary>
         [Fact]
         public void HtmlStringEditorEditsTheLabelsCaptionInTheMiniHtmlEditor()
@@ -58,17 +58,17 @@ namespace ZALNETOR.Tests
             TPropertyEditor editor = DesignIntf.GetPropertyEditor(label, "Caption", null);
             Assert.IsType<TLMDHTMLStringProperty>(editor);
 
-            string shown = null, edited = null;
+            string shown = null, preview = null;
             Answer<ZALNETOR.Vcl.pLMDHTMLEditDlg.TfrmZALNETORMiniHTMLEditor>(dlg =>
             {
                 shown = dlg.htmledit.Text;
                 dlg.htmledit.SelectAll();
                 dlg.BoldTag.Execute();
-                edited = dlg.htmledit.Text;
+                preview = ((ZALNETOR.Vcl.LMDHTMLLabel.TLMDHTMLLabel)dlg.Panel2.get_Controls(0)).Caption;
                 Click(dlg.ZALNETORButton1);
             }, editor.Edit);
             Assert.Equal("Hello", shown);
-            Assert.Equal("<B>Hello</B>", edited);
+            Assert.Equal("<B>Hello</B>", preview);
             Assert.Equal("<B>Hello</B>", label.Caption);
         }
 
@@ -142,6 +142,121 @@ namespace ZALNETOR.Tests
             bmp.Width = 300; bmp.Height = 20;
             ((TLMDAlphaObjectProperty)editor).PropDrawValue(bmp.Canvas, Borland.Vcl.Types.Unit.Rect(0, 0, 300, 20), false);
             Assert.Equal(1 + bmp.Canvas.TextWidth("{Enabled (brush), strength: 0.500}"), bmp.Canvas.PenPos.X);
+        }
+        /// <summary>
+        /// Job: the HTML label's component editor. Its Caption verb opens the mini HTML editor on the caption: Cancel
+        /// leaves the label (and the form) alone, OK gives it the edited text; its Transparent verb toggles and its
+        /// label shows the state.
+        /// </summary>
+        [Fact]
+        public void HtmlLabelEditorsVerbsEditTheCaptionAndToggleTransparent()
+        {
+            var form = new TForm(null);
+            var label = new ZALNETOR.Vcl.LMDHTMLLabel.TLMDHTMLLabel(form);
+            label.Caption = "a";
+            var designer = new CountingDesigner { Root = form };
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDHTMLLabelComponentEditor(label, designer);
+            Assert.Equal("Caption", editor.GetVerb(0));
+
+            Answer<ZALNETOR.Vcl.pLMDHTMLEditDlg.TfrmZALNETORMiniHTMLEditor>(dlg =>
+            {
+                dlg.htmledit.Text = "b";
+                Click(dlg.btnCancel);
+            }, () => editor.ExecuteVerb(0));
+            Assert.Equal("a", label.Caption);
+            Assert.Equal(0, designer.ModifiedCount);
+
+            Answer<ZALNETOR.Vcl.pLMDHTMLEditDlg.TfrmZALNETORMiniHTMLEditor>(dlg =>
+            {
+                dlg.htmledit.Text = "<I>b</I>";
+                Click(dlg.ZALNETORButton1);
+            }, () => editor.ExecuteVerb(0));
+            Assert.Equal("<I>b</I>", label.Caption);
+            Assert.Equal(1, designer.ModifiedCount);
+
+            label.Transparent = false;
+            Assert.Equal("Transparent [False]", editor.GetVerb(3));
+            editor.ExecuteVerb(3);
+            Assert.True(label.Transparent);
+            Assert.Equal("Transparent [True]", editor.GetVerb(3));
+        }
+
+        /// <summary>
+        /// Job: the list box's component editor. Its Items verb edits the items through the string dialog; its Enabled
+        /// verb toggles the list box, the label showing the state.
+        /// </summary>
+        [Fact]
+        public void ListBoxEditorsVerbsEditTheItemsAndToggleEnabled()
+        {
+            var form = new TForm(null);
+            TComponentHelper.SetName(form, "Form1");
+            var list = new ZALNETOR.Vcl.ZALNETORListBox.TLMDListBox(form);
+            TComponentHelper.SetName(list, "List1");
+            list.Parent = form;
+            var designer = new CountingDesigner { Root = form };
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDListBoxComponentEditor(list, designer);
+            Assert.Equal(7, editor.GetVerbCount());
+            Assert.Equal("Items", editor.GetVerb(0));
+
+            Answer<ZALNETOR.Vcl.pZALNETORStringsEditorDlg.TLMDFrmStringEditor>(dlg =>
+            {
+                dlg.StrList.Lines.Text = "x\r\ny\r\n";
+                Click(dlg.btnOK);
+            }, () => editor.ExecuteVerb(0));
+            Assert.Equal(2, list.Items.Count);
+            Assert.Equal(1, designer.ModifiedCount);
+
+            Assert.Equal("Enabled [True]", editor.GetVerb(4));
+            editor.ExecuteVerb(4);
+            Assert.False(list.Enabled);
+            Assert.Equal("Enabled [False]", editor.GetVerb(4));
+        }
+
+        /// <summary>
+        /// Job: the splitter panel's and splitter pane's component editors. On an empty panel "Add 2 Panes (Vertical)"
+        /// makes two panes side by side; the panel's "Add Pane" and a pane's own "Add Pane" add more, each named by the
+        /// designer and selected; at four panes the pane's first verb edits the splitter instead.
+        /// </summary>
+        [Fact]
+        public void SplitterEditorsAddPanes()
+        {
+            var form = new TForm(null);
+            var panel = new ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel(form);
+            panel.Parent = form;
+            var designer = new NamingDesigner { Root = form };
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDSplitterPanelEditor(panel, designer);
+            Assert.Equal(9, editor.GetVerbCount());
+            Assert.Equal("Add 2 Panes (Vertical)", editor.GetVerb(7));
+            editor.ExecuteVerb(7);
+            Assert.Equal(2, panel.PaneCount);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterOrientation.spVertRight, panel.Orientation);
+            Assert.Equal("TLMDSplitterPane2", TComponentHelper.get_Name((System.ComponentModel.Component)designer.Selected));
+
+            Assert.Equal(6, editor.GetVerbCount());
+            Assert.Equal("Add Pane", editor.GetVerb(1));
+            editor.ExecuteVerb(1);
+            Assert.Equal(3, panel.PaneCount);
+
+            var pane = (ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane)designer.Selected;
+            var paneEditor = new ZALNETOR.Vcl.pLMDCECore.TLMDSplitterPaneEditor(pane, designer);
+            Assert.Equal("Add Pane", paneEditor.GetVerb(0));
+            paneEditor.ExecuteVerb(0);
+            Assert.Equal(4, panel.PaneCount);
+            Assert.Equal("Edit Splitter", paneEditor.GetVerb(0));
+            Assert.Equal(3, designer.ModifiedCount);
+        }
+
+        private class NamingDesigner : IDesigner
+        {
+            public int ModifiedCount, Named;
+            public System.ComponentModel.Component Root;
+            public object Selected;
+            public void Modified() { ModifiedCount++; }
+            public void SelectComponent(object Instance) { Selected = Instance; }
+            public System.ComponentModel.Component GetRoot() { return Root; }
+            public string UniqueName(string BaseName) { return BaseName + (++Named); }
+            public System.ComponentModel.Component GetComponent(string Name) { return null; }
+            public void GetComponentNames(object TypeData, TGetStrProc Proc) { }
         }
     }
 }

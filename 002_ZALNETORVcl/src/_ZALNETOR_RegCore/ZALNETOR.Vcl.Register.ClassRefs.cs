@@ -1061,7 +1061,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
     {
         /// <summary>The class reference of TLMDHTMLLabel; one shared instance is in __nb235c1e93c71e7796b98d39c.</summary>
         [ComVisible(false), CLSCompliant(false)]
-        public class __n4299e2a18c4080d1ec598522 : Borland.Delphi.System.__na21253d601aa31a4612b438b
+        public class __n4299e2a18c4080d1ec598522 : Borland.Vcl.Controls.TGraphicControl.__n1c5ec5da141d933a6ea26611
         {
             public static TLMDHTMLLabel.__n4299e2a18c4080d1ec598522 __nb235c1e93c71e7796b98d39c;
             public __n4299e2a18c4080d1ec598522()

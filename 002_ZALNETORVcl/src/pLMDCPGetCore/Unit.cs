@@ -226,7 +226,7 @@ namespace ZALNETOR.Vcl.pLMDCPGetCore {
             frmZALNETORMiniHTMLEditor = new TfrmZALNETORMiniHTMLEditor(Borland.Vcl.Forms.Unit.Application);
             try {
                 frmZALNETORMiniHTMLEditor.htmledit.Text = Value;
-                frmZALNETORMiniHTMLEditor.SetViewControlClass(TLMDHTMLLabel.MetaTLMDHTMLLabel.Instance);
+                frmZALNETORMiniHTMLEditor.SetViewControlClass(TLMDHTMLLabel.__n4299e2a18c4080d1ec598522.__nb235c1e93c71e7796b98d39c);
                 if (frmZALNETORMiniHTMLEditor.ShowModal() == Borland.Vcl.Controls.Unit.mrOk) {
                     Value = frmZALNETORMiniHTMLEditor.htmledit.Text;
                     result = true;
