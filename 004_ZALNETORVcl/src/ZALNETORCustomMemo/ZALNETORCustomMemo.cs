@@ -2500,7 +2500,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 						curLine++;
 				}
 				Count = 0;
-				if (Start < slength)
+				if (curLine == Index)
 				{
 					while (i <= slength)
 					{
