@@ -46,5 +46,28 @@ namespace ZALNETOR.Tests
             Assert.Equal("a", memo.get_Lines()[0]);
             Assert.Equal("b", memo.get_Lines()[1]);
         }
+
+        /// <summary>Insert puts a line before the given one: before a sole line of one character, and before the empty row after a last line break.</summary>
+        [Fact]
+        public void InsertPutsTheLineBeforeTheGivenOne()
+        {
+            var memo = LaidOutMemo();
+            memo.get_Lines().Text = "a";
+            memo.get_Lines().Insert(0, "m");
+            Assert.Equal("m\r\na", memo.Text);
+            memo.get_Lines().Text = "a\r\nb\r\n";
+            memo.get_Lines().Insert(2, "c");
+            Assert.Equal("a\r\nb\r\nc\r\n", memo.Text);
+        }
+
+        /// <summary>Deleting the first line takes all of it, a sole line too.</summary>
+        [Fact]
+        public void DeleteOfTheFirstLineTakesAllOfIt()
+        {
+            var memo = LaidOutMemo();
+            memo.get_Lines().Text = "abc";
+            memo.get_Lines().Delete(0);
+            Assert.Equal("", memo.Text);
+        }
     }
 }

@@ -2429,7 +2429,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 				if (FText[i - 1] == '\n')
 					Tmp++;
 			}
-			if (i == slength)
+			if (Tmp < Index)
 				lendx++;
 			this.SelStart = lendx;
 			this.SelLength = 0;
@@ -2460,7 +2460,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			if (FText[lendx - 1] == '\n')
 				lendx++;
 			SelStart = lendx;
-			lendx = 0;
+			lendx = Index == 0 ? 1 : 0;
 			while (Tmp < Index + 1 && i < slength)
 			{
 				i++;
