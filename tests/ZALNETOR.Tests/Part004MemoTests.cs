@@ -1,0 +1,73 @@
+using System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Forms;
+using Xunit;
+using ZALNETOR.Vcl.ZALNETORMemo;
+
+namespace ZALNETOR.Tests
+{
+    /// <summary>Part 004's memo lines, set and read through its Lines as a program does.</summary>
+    public class Part004MemoTests
+    {
+        static TLMDMemo LaidOutMemo()
+        {
+            var form = new TForm(null);
+            var memo = new TLMDMemo(form);
+            memo.Parent = form;
+            memo.HandleNeeded();
+            memo.SetBounds(10, 10, 200, 100); // laid out once its window exists, as on a shown form
+            memo.IgnoreLastEmptyLine = true;
+            return memo;
+        }
+
+        /// <summary>Lines set through Lines' Text, Assign and Add give the count and each line back, a last line of one character too.</summary>
+        [Fact]
+        public void LinesSetThroughTextAssignAndAddReadBack()
+        {
+            var memo = LaidOutMemo();
+            memo.get_Lines().Text = "one\r\nx";
+            Assert.Equal(2, memo.get_Lines().Count);
+            Assert.Equal("one", memo.get_Lines()[0]);
+            Assert.Equal("x", memo.get_Lines()[1]);
+
+            var list = new TStringList();
+            list.Add("ab");
+            list.Add("c");
+            memo.get_Lines().Assign(list);
+            Assert.Equal(2, memo.get_Lines().Count);
+            Assert.Equal("ab", memo.get_Lines()[0]);
+            Assert.Equal("c", memo.get_Lines()[1]);
+
+            memo.get_Lines().Clear();
+            memo.get_Lines().Add("a");
+            memo.get_Lines().Add("b");
+            Assert.Equal("a\r\nb", memo.Text);
+            Assert.Equal(2, memo.get_Lines().Count);
+            Assert.Equal("a", memo.get_Lines()[0]);
+            Assert.Equal("b", memo.get_Lines()[1]);
+        }
+
+        /// <summary>Insert puts a line before the given one: before a sole line of one character, and before the empty row after a last line break.</summary>
+        [Fact]
+        public void InsertPutsTheLineBeforeTheGivenOne()
+        {
+            var memo = LaidOutMemo();
+            memo.get_Lines().Text = "a";
+            memo.get_Lines().Insert(0, "m");
+            Assert.Equal("m\r\na", memo.Text);
+            memo.get_Lines().Text = "a\r\nb\r\n";
+            memo.get_Lines().Insert(2, "c");
+            Assert.Equal("a\r\nb\r\nc\r\n", memo.Text);
+        }
+
+        /// <summary>Deleting the first line takes all of it, a sole line too.</summary>
+        [Fact]
+        public void DeleteOfTheFirstLineTakesAllOfIt()
+        {
+            var memo = LaidOutMemo();
+            memo.get_Lines().Text = "abc";
+            memo.get_Lines().Delete(0);
+            Assert.Equal("", memo.Text);
+        }
+    }
+}
