@@ -213,6 +213,69 @@ namespace ZALNETOR.Tests
         }
 
         /// <summary>
+        /// Job: the edit's component editor. Its CtlXP verb toggles the edit's CtlXP, and "Form: Update CtlXP property"
+        /// gives that value to the other themed controls of the edit's form.
+        /// </summary>
+        [Fact]
+        public void EditEditorsCtlXPVerbsSetTheFormsControls()
+        {
+            var form = new TForm(null);
+            var edit = new ZALNETOR.Vcl.ZALNETOREdit.TLMDEdit(form);
+            edit.Parent = form;
+            var panel = new ZALNETOR.Vcl.ZALNETORSimplePanel.TLMDSimplePanel(form);
+            panel.Parent = form;
+            var designer = new CountingDesigner { Root = form };
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDEditComponentEditor(edit, designer);
+            Assert.Equal("CtlXP", editor.GetVerb(5));
+            Assert.Equal("Form: Update CtlXP property", editor.GetVerb(7));
+
+            bool xp = !edit.CtlXP;
+            editor.ExecuteVerb(5);
+            Assert.Equal(xp, edit.CtlXP);
+            panel.CtlXP = !xp;
+            editor.ExecuteVerb(7);
+            Assert.Equal(xp, panel.CtlXP);
+            Assert.Equal(2, designer.ModifiedCount);
+        }
+
+        /// <summary>
+        /// Job: the check box and radio button's component editor. Its Caption verb edits the caption in the string
+        /// dialog; its Checked verb toggles a check box and a radio button alike.
+        /// </summary>
+        [Fact]
+        public void ButtonControlEditorsVerbsEditTheCaptionAndToggleChecked()
+        {
+            var form = new TForm(null);
+            var check = new ZALNETOR.Vcl.ZALNETORCheckBox.TLMDCheckBox(form);
+            check.Parent = form;
+            check.Caption = "one";
+            var radio = new ZALNETOR.Vcl.ZALNETORRadioButton.TLMDRadioButton(form);
+            radio.Parent = form;
+            var designer = new CountingDesigner { Root = form };
+            var checkEditor = new ZALNETOR.Vcl.pLMDCECore.TLMDButtonControlComponentEditor(check, designer);
+            var radioEditor = new ZALNETOR.Vcl.pLMDCECore.TLMDButtonControlComponentEditor(radio, designer);
+            Assert.Equal("Caption", checkEditor.GetVerb(1));
+
+            string shown = null;
+            Answer<ZALNETOR.Vcl.pLMDCPGetBase.TLMDStrEditorDlg>(dlg =>
+            {
+                shown = dlg.str.Text;
+                dlg.str.Text = "two";
+                Click(dlg.ok);
+            }, () => checkEditor.ExecuteVerb(1));
+            Assert.Equal("one", shown);
+            Assert.Equal("two", check.Caption);
+
+            Assert.Equal("Checked [False]", checkEditor.GetVerb(4));
+            checkEditor.ExecuteVerb(4);
+            Assert.True(check.Checked);
+            Assert.Equal("Checked [True]", checkEditor.GetVerb(4));
+            radioEditor.ExecuteVerb(4);
+            Assert.True(radio.Checked);
+            Assert.Equal(3, designer.ModifiedCount);
+        }
+
+        /// <summary>
         /// Job: the splitter panel's and splitter pane's component editors. On an empty panel "Add 2 Panes (Vertical)"
         /// makes two panes side by side; the panel's "Add Pane" and a pane's own "Add Pane" add more, each named by the
         /// designer and selected; at four panes the pane's first verb edits the splitter instead.
