@@ -276,6 +276,36 @@ namespace ZALNETOR.Tests
         }
 
         /// <summary>
+        /// Job: the button group's component editor (here on a radio group). Its Items verb edits the buttons' captions
+        /// in the string dialog; "Make Bevel CtlXP compatible" sets the group's bevel to edge mode.
+        /// </summary>
+        [Fact]
+        public void ButtonGroupEditorsVerbsEditTheItemsAndTheBevel()
+        {
+            var form = new TForm(null);
+            TComponentHelper.SetName(form, "Form1");
+            var group = new ZALNETOR.Vcl.ZALNETORRadioGroup.TLMDRadioGroup(form);
+            TComponentHelper.SetName(group, "Group1");
+            group.Parent = form;
+            var designer = new CountingDesigner { Root = form };
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDCustomButtonGroupComponentEditor(group, designer);
+            Assert.Equal("Items", editor.GetVerb(8));
+
+            Answer<ZALNETOR.Vcl.pZALNETORStringsEditorDlg.TLMDFrmStringEditor>(dlg =>
+            {
+                dlg.StrList.Lines.Text = "a\r\nb\r\n";
+                Click(dlg.btnOK);
+            }, () => editor.ExecuteVerb(8));
+            Assert.Equal(2, group.Items.Count);
+            Assert.Equal("b", group.Items[1]);
+
+            Assert.Equal("Make Bevel CtlXP compatible", editor.GetVerb(10));
+            editor.ExecuteVerb(10);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmEdge, group.Bevel.Mode);
+            Assert.Equal(2, designer.ModifiedCount);
+        }
+
+        /// <summary>
         /// Job: the splitter panel's and splitter pane's component editors. On an empty panel "Add 2 Panes (Vertical)"
         /// makes two panes side by side; the panel's "Add Pane" and a pane's own "Add Pane" add more, each named by the
         /// designer and selected; at four panes the pane's first verb edits the splitter instead.
