@@ -305,6 +305,44 @@ namespace ZALNETOR.Tests
             Assert.Equal(2, designer.ModifiedCount);
         }
 
+        /// <summary>Job: the information label's component editor: its "show" verbs set what the label shows.</summary>
+        [Fact]
+        public void InfoLabelEditorsShowVerbsSetTheInfo()
+        {
+            var form = new TForm(null);
+            var label = new ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel(form);
+            var designer = new CountingDesigner { Root = form };
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDInfoLabelComponentEditor(label, designer);
+            Assert.Equal("show DateTime", editor.GetVerb(7));
+            editor.ExecuteVerb(7);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itCurrentDateTime, label.Info);
+            editor.ExecuteVerb(8);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itCapsLock, label.Info);
+            editor.ExecuteVerb(9);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itNumLock, label.Info);
+            editor.ExecuteVerb(10);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORSysIn.TLMDInfoType.itScroll, label.Info);
+            Assert.Equal(4, designer.ModifiedCount);
+        }
+
+        /// <summary>Job: the scroll bar's component editor: its Kind verb switches the bar between horizontal and vertical, the label naming the kind.</summary>
+        [Fact]
+        public void ScrollBarEditorsKindVerbSwitchesTheKind()
+        {
+            var form = new TForm(null);
+            var bar = new ZALNETOR.Vcl.LMDSBar.TLMDScrollBar(form);
+            bar.Parent = form;
+            bar.Kind = ZALNETOR.Vcl.LMDSBar.TLMDScrollBarKind.skHorizontal;
+            var designer = new CountingDesigner { Root = form };
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDScrollBarComponentEditor(bar, designer);
+            Assert.Equal("Kind (Horiz)", editor.GetVerb(3));
+            editor.ExecuteVerb(3);
+            Assert.Equal(ZALNETOR.Vcl.LMDSBar.TLMDScrollBarKind.skVertical, bar.Kind);
+            Assert.Equal("Kind (Vert)", editor.GetVerb(3));
+            editor.ExecuteVerb(3);
+            Assert.Equal(ZALNETOR.Vcl.LMDSBar.TLMDScrollBarKind.skHorizontal, bar.Kind);
+        }
+
         /// <summary>
         /// Job: the splitter panel's and splitter pane's component editors. On an empty panel "Add 2 Panes (Vertical)"
         /// makes two panes side by side; the panel's "Add Pane" and a pane's own "Add Pane" add more, each named by the
