@@ -344,6 +344,33 @@ namespace ZALNETOR.Tests
         }
 
         /// <summary>
+        /// A list box with more than one header section gets "Resize Sections..." as its first verb, the others moving
+        /// up by one; the section editor refuses a list box with fewer than two sections.
+        /// </summary>
+        [Fact]
+        public void ListBoxHeaderSectionsShiftTheVerbsAndGateTheSectionEditor()
+        {
+            var form = new TForm(null);
+            var list = new ZALNETOR.Vcl.ZALNETORListBox.TLMDListBox(form);
+            list.Parent = form;
+            var designer = new CountingDesigner { Root = form };
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDListBoxComponentEditor(list, designer);
+            var sections = new ZALNETOR.Vcl.pLMDCECore.TLMDSectionEditor(list, designer);
+
+            list.Header.Sections.Clear();
+            list.Header.Sections.Add();
+            Assert.Equal(7, editor.GetVerbCount());
+            Assert.Throws<Exception>(() => sections.ExecuteVerb(0));
+            list.Header.Sections.Add();
+            Assert.Equal(8, editor.GetVerbCount());
+            Assert.Equal("Resize Sections...", editor.GetVerb(0));
+            Assert.Equal("Items", editor.GetVerb(1));
+            Assert.StartsWith("Enabled", editor.GetVerb(5));
+            editor.ExecuteVerb(5);
+            Assert.False(list.Enabled);
+        }
+
+        /// <summary>
         /// Job: the splitter panel's and splitter pane's component editors. On an empty panel "Add 2 Panes (Vertical)"
         /// makes two panes side by side; the panel's "Add Pane" and a pane's own "Add Pane" add more, each named by the
         /// designer and selected; at four panes the pane's first verb edits the splitter instead.
