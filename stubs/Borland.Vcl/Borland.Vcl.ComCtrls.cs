@@ -218,6 +218,13 @@ namespace Borland.Vcl.ComCtrls
         public string Text { get; set; }
         public int Width { get; set; } = 50;
         public global::Borland.Vcl.Classes.TAlignment Alignment { get; set; }
+        /// <summary>Copies another section's text, width and alignment.</summary>
+        public override void Assign(global::System.MarshalByRefObject Source)
+        {
+            THeaderSection s = Source as THeaderSection;
+            if (s == null) { base.Assign(Source); return; }
+            Text = s.Text; Width = s.Width; Alignment = s.Alignment;
+        }
     }
     public partial class THeaderSections
     {

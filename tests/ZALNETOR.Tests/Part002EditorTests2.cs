@@ -371,6 +371,34 @@ namespace ZALNETOR.Tests
         }
 
         /// <summary>
+        /// Job: the list box's section editor. Its dialog lists the header's sections with their widths; a section the
+        /// user resizes there takes its new width on the list box on OK.
+        /// </summary>
+        [Fact]
+        public void SectionEditorResizesTheListBoxsSections()
+        {
+            var form = new TForm(null);
+            var list = new ZALNETOR.Vcl.ZALNETORListBox.TLMDListBox(form);
+            list.Parent = form;
+            list.Header.Sections.Clear();
+            list.Header.Sections.Add().Width = 50;
+            list.Header.Sections.Add().Width = 60;
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDSectionEditor(list, new CountingDesigner { Root = form });
+
+            int listed = -1;
+            Answer<TForm>(dlg =>
+            {
+                Func<string, object> field = name => dlg.GetType().GetField(name).GetValue(dlg);
+                listed = ((ZALNETOR.Vcl.ZALNETORListBox.TLMDListBox)field("lb1")).Items.Count;
+                ((ZALNETOR.Vcl.ZALNETORListBox.TLMDListBox)field("lb")).Header.Sections.get_Items(0).Width = 80;
+                Click((Borland.Vcl.StdCtrls.TButton)field("ok"));
+            }, () => editor.ExecuteVerb(0));
+            Assert.Equal(2, listed);
+            Assert.Equal(80, list.Header.Sections.get_Items(0).Width);
+            Assert.Equal(60, list.Header.Sections.get_Items(1).Width);
+        }
+
+        /// <summary>
         /// Job: the splitter panel's and splitter pane's component editors. On an empty panel "Add 2 Panes (Vertical)"
         /// makes two panes side by side; the panel's "Add Pane" and a pane's own "Add Pane" add more, each named by the
         /// designer and selected; at four panes the pane's first verb edits the splitter instead.

@@ -201,7 +201,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
   }
 
-  internal class TLMDSectionEditorDlg : TForm {
+  internal partial class TLMDSectionEditorDlg : TForm {
     public TScrollBox ScrollBox1;
     public TLMDListBox lb;
     public TLMDListBox lb1;
@@ -231,6 +231,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
     }
 
     public TLMDSectionEditorDlg(System.ComponentModel.Component AOwner) : base(AOwner) {
+      CreateFormControls();
     }
   }
 
