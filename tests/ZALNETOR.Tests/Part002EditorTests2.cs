@@ -399,6 +399,47 @@ namespace ZALNETOR.Tests
         }
 
         /// <summary>
+        /// Job: the font combo box's component editor. Its Options verb lists the option set in the check list dialog,
+        /// checked as the value stands; the user ticks TrueType only and presses OK: the combo box takes it.
+        /// </summary>
+        [Fact]
+        public void FontComboEditorsOptionsVerbSetsTheCheckedOptions()
+        {
+            var form = new TForm(null);
+            var combo = new ZALNETOR.Vcl.ZALNETORFontComboBox.TLMDFontComboBox(form);
+            combo.Parent = form;
+            combo.Options = ZALNETOR.Vcl.ZALNETORFontComboBox.TLMDFontCBOptions.foScreenFonts;
+            var designer = new CountingDesigner { Root = form };
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDFontComboBoxComponentEditor(combo, designer);
+            Assert.Equal("Options", editor.GetVerb(2));
+
+            int items = 0;
+            Answer<TForm>(dlg =>
+            {
+                ZALNETOR.Vcl.ZALNETORCustomCheckListBox.TLMDCustomCheckListBox list = null;
+                ZALNETOR.Vcl.ZALNETORButton.TLMDButton ok = null;
+                for (int i = 0; i < TComponentHelper.get_ComponentCount(dlg); i++)
+                {
+                    object c = TComponentHelper.get_Components(dlg, i);
+                    if (c is ZALNETOR.Vcl.ZALNETORCustomCheckListBox.TLMDCustomCheckListBox) list = (ZALNETOR.Vcl.ZALNETORCustomCheckListBox.TLMDCustomCheckListBox)c;
+                    var b = c as ZALNETOR.Vcl.ZALNETORButton.TLMDButton;
+                    if (b != null && b.ModalResult == Borland.Vcl.Controls.TModalResult.mrOk) ok = b;
+                }
+                if (list == null || items > 0) return;
+                items = list.Items.Count;
+                list.ItemIndex = 2;
+                list.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, ' ', 0);
+                ok.HandleNeeded();
+                IntPtr at = new IntPtr((5 << 16) | 5);
+                ok.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, IntPtr.Zero, at);
+                ok.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONUP, IntPtr.Zero, at);
+            }, () => editor.ExecuteVerb(2));
+            Assert.Equal(6, items);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORFontComboBox.TLMDFontCBOptions.foScreenFonts | ZALNETOR.Vcl.ZALNETORFontComboBox.TLMDFontCBOptions.foTrueTypeOnly, combo.Options);
+            Assert.Equal(1, designer.ModifiedCount);
+        }
+
+        /// <summary>
         /// Job: the splitter panel's and splitter pane's component editors. On an empty panel "Add 2 Panes (Vertical)"
         /// makes two panes side by side; the panel's "Add Pane" and a pane's own "Add Pane" add more, each named by the
         /// designer and selected; at four panes the pane's first verb edits the splitter instead.
