@@ -440,6 +440,41 @@ namespace ZALNETOR.Tests
         }
 
         /// <summary>
+        /// Job: the image's component editor. Its Style verb opens the bitmap style dialog on the image's style; the style
+        /// picked in the combo goes to the image on OK, and Cancel leaves it.
+        /// </summary>
+        [Fact]
+        public void ImageEditorsStyleVerbSetsTheBitmapStyle()
+        {
+            var form = new TForm(null);
+            var image = new ZALNETOR.Vcl.LMDNImage.TLMDNImage(form);
+            image.Parent = form;
+            image.Style = ZALNETOR.Vcl.ZALNETORGraph.TLMDBitmapStyle.sbCenter;
+            var designer = new CountingDesigner { Root = form };
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDNImageComponentEditor(image, designer);
+            Assert.Equal("Style", editor.GetVerb(3));
+
+            string shown = null;
+            Answer<ZALNETOR.Vcl.pZALNETORBitmapStyleEditorDlg.TLMDBitmapStyleEditorDlg>(dlg =>
+            {
+                shown = dlg.cmb.Text;
+                dlg.cmb.ItemIndex = dlg.cmb.Items.IndexOf("sbTile");
+                dlg.cmb.Perform(Borland.Vcl.Controls.Unit.CN_COMMAND, new IntPtr(Borland.Vcl.Windows.Unit.CBN_SELCHANGE << 16), IntPtr.Zero);
+                Click(dlg.btnOK);
+            }, () => editor.ExecuteVerb(3));
+            Assert.Equal("sbCenter", shown);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORGraph.TLMDBitmapStyle.sbTile, image.Style);
+
+            Answer<ZALNETOR.Vcl.pZALNETORBitmapStyleEditorDlg.TLMDBitmapStyleEditorDlg>(dlg =>
+            {
+                dlg.cmb.ItemIndex = dlg.cmb.Items.IndexOf("sbStretch");
+                dlg.cmb.Perform(Borland.Vcl.Controls.Unit.CN_COMMAND, new IntPtr(Borland.Vcl.Windows.Unit.CBN_SELCHANGE << 16), IntPtr.Zero);
+                Click(dlg.btnCancel);
+            }, () => editor.ExecuteVerb(3));
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORGraph.TLMDBitmapStyle.sbTile, image.Style);
+        }
+
+        /// <summary>
         /// Job: the splitter panel's and splitter pane's component editors. On an empty panel "Add 2 Panes (Vertical)"
         /// makes two panes side by side; the panel's "Add Pane" and a pane's own "Add Pane" add more, each named by the
         /// designer and selected; at four panes the pane's first verb edits the splitter instead.
