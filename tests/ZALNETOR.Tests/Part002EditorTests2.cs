@@ -475,6 +475,33 @@ namespace ZALNETOR.Tests
         }
 
         /// <summary>
+        /// Job: the back panel's component editor. Its ImageList verb opens part 003's image list picker, which offers the
+        /// two global container lists; the user picks the global image list and presses OK: the panel takes it.
+        /// </summary>
+        [Fact]
+        public void BackPanelEditorsImageListVerbPicksAGlobalList()
+        {
+            var form = new TForm(null);
+            var panel = new ZALNETOR.Vcl.ZALNETORBackPanel.TLMDBackPanel(form);
+            panel.Parent = form;
+            var designer = new CountingDesigner { Root = form };
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDBackPanelComponentEditor(panel, designer);
+            Assert.Equal("ImageList", editor.GetVerb(0));
+
+            int offered = 0;
+            Answer<ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg.TLMDCustImgListSelectDlg>(dlg =>
+            {
+                offered = dlg.ll.Items.Count;
+                dlg.ll.Selected = dlg.ll.Items[1];
+                dlg.ll.OnClick(dlg.ll);
+                Click(dlg.btnOk);
+            }, () => editor.ExecuteVerb(0));
+            Assert.Equal(2, offered);
+            Assert.Same(ZALNETOR.Vcl.ZALNETORCont.Unit.ZALNETORContainer.ImageList, panel.ImageList);
+            Assert.Equal(1, designer.ModifiedCount);
+        }
+
+        /// <summary>
         /// Job: the splitter panel's and splitter pane's component editors. On an empty panel "Add 2 Panes (Vertical)"
         /// makes two panes side by side; the panel's "Add Pane" and a pane's own "Add Pane" add more, each named by the
         /// designer and selected; at four panes the pane's first verb edits the splitter instead.

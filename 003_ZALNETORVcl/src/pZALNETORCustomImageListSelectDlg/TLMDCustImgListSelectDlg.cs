@@ -273,6 +273,7 @@ namespace ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg {
 
       #endregion properties
       public TLMDCustImgListSelectDlg(System.ComponentModel.Component AOwner): base(AOwner) {
+        CreateFormControls();
       }
 
       /// <summary>
@@ -280,7 +281,7 @@ namespace ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg {
       /// </summary>
       public TLMDCustImgListSelectDlg(System.ComponentModel.Component AOwner, [DefaultParameterValue((int)0)] int Dummy, [In] [DefaultParameterValue((Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d)0)] Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d l):
       base(AOwner,Dummy,l)
-      {}
+      {CreateFormControls();}
 
       static private void AddSection([In] TLMDCustImgListSelectDlg Self, [In] string capt, int w) {
         var Item = Self.Header.Sections.Add();
