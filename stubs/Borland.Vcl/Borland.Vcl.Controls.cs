@@ -219,18 +219,10 @@ namespace Borland.Vcl.Controls
     /// owner and components (through TComponentHelper), bounds, parent, visibility, text, style and state, and
     /// Perform/WindowProc deliver a message through WndProc to the method marked with its MessageMethodAttribute.
     /// </summary>
-    public partial class TControl : global::System.ComponentModel.Component, global::Borland.Vcl.Classes.IComponentVirtuals, global::Borland.Vcl.Classes.IPersistentVirtuals
+    public partial class TControl : global::Borland.Vcl.Classes.TComponentRoot
     {
         /// <summary>Set by a control's Dispose once it has run, so that a second call does nothing.</summary>
         protected internal bool Disposed_;
-        // TPersistent's virtuals (Assign, AssignTo, GetOwner, GetNamePath).
-        public virtual void Assign(global::System.MarshalByRefObject Source) { global::Borland.Vcl.Classes.TPersistentHelper.Assign(this, Source); }
-        protected internal virtual void AssignTo(global::System.MarshalByRefObject Dest) { global::Borland.Vcl.Classes.TPersistentHelper.AssignTo(this, Dest); }
-        void global::Borland.Vcl.Classes.IPersistentVirtuals.AssignTo(global::System.MarshalByRefObject Dest) { AssignTo(Dest); }
-        void global::Borland.Vcl.Classes.IPersistentVirtuals.DefineProperties(global::Borland.Vcl.Classes.TFiler Filer) { DefineProperties(Filer); }
-        protected internal virtual global::System.MarshalByRefObject GetOwner() { return Owner; }
-        global::System.MarshalByRefObject global::Borland.Vcl.Classes.IPersistentVirtuals.GetOwner() { return GetOwner(); }
-        public virtual string GetNamePath() { return Name; }
         private int FLeft, FTop, FWidth, FHeight;
         private TWinControl FParent;
         private bool FVisible = true, FEnabled = true;
@@ -239,7 +231,6 @@ namespace Borland.Vcl.Controls
         private TAnchors FAnchors = TAnchors.akLeft | TAnchors.akTop;
         private global::Borland.Vcl.Graphics.TColor FColor = global::Borland.Vcl.Graphics.TColor.clWindow;
         private global::Borland.Vcl.Graphics.TFont FFont;
-        private int FFreeState;
         protected internal TControlStyle FControlStyle;
         protected internal TControlState FControlState;
         private TWndMethod FWindowProc;
@@ -252,63 +243,16 @@ namespace Borland.Vcl.Controls
             FControlStyle = TControlStyle.csCaptureMouse | TControlStyle.csClickEvents | TControlStyle.csSetCaption | TControlStyle.csDoubleClicks;
         }
 
-        // TComponent's virtuals, reached by TComponentHelper through IComponentVirtuals.
-        protected internal virtual void Loaded() { global::Borland.Vcl.Classes.TComponentHelper.Loaded(this); }
-        protected internal virtual void Notification(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Classes.TOperation Operation) { global::Borland.Vcl.Classes.TComponentHelper.Notification(this, AComponent, Operation); }
-        protected internal virtual void SetName(string NewName) { global::Borland.Vcl.Classes.TComponentHelper.SetName(this, NewName); }
-        protected internal virtual void GetChildren(global::Borland.Vcl.Classes.TGetChildProc Proc, global::System.ComponentModel.Component Root) { }
-        protected internal virtual global::System.ComponentModel.Component GetChildOwner() { return null; }
-        protected internal virtual global::System.ComponentModel.Component GetChildParent() { return this; }
-        protected internal virtual void ReadState(global::Borland.Vcl.Classes.TReader Reader) { }
-        protected internal virtual void WriteState(global::Borland.Vcl.Classes.TWriter Writer) { }
-        protected internal virtual void DefineProperties(global::Borland.Vcl.Classes.TFiler Filer) { }
-        protected internal virtual void SetChildOrder(global::System.ComponentModel.Component Child, int Order) { }
-        protected internal virtual void Updating() { global::Borland.Vcl.Classes.TComponentHelper.Updating(this); }
-        protected internal virtual void Updated() { global::Borland.Vcl.Classes.TComponentHelper.Updated(this); }
-        protected internal virtual void PaletteCreated() { }
-        protected internal virtual void ValidateRename(global::System.ComponentModel.Component AComponent, string CurName, string NewName) { global::Borland.Vcl.Classes.TComponentHelper.ValidateRename(this, AComponent, CurName, NewName); }
-        protected internal virtual void ValidateContainer(global::System.ComponentModel.Component AComponent) { }
-        protected internal virtual void ValidateInsert(global::System.ComponentModel.Component AComponent) { }
-        void global::Borland.Vcl.Classes.IComponentVirtuals.Loaded() { Loaded(); }
-        void global::Borland.Vcl.Classes.IComponentVirtuals.Notification(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Classes.TOperation Operation) { Notification(AComponent, Operation); }
-        void global::Borland.Vcl.Classes.IComponentVirtuals.SetName(string NewName) { SetName(NewName); }
-        void global::Borland.Vcl.Classes.IComponentVirtuals.GetChildren(global::Borland.Vcl.Classes.TGetChildProc Proc, global::System.ComponentModel.Component Root) { GetChildren(Proc, Root); }
-        global::System.ComponentModel.Component global::Borland.Vcl.Classes.IComponentVirtuals.GetChildOwner() { return GetChildOwner(); }
-        global::System.ComponentModel.Component global::Borland.Vcl.Classes.IComponentVirtuals.GetChildParent() { return GetChildParent(); }
-        void global::Borland.Vcl.Classes.IComponentVirtuals.ReadState(global::Borland.Vcl.Classes.TReader Reader) { ReadState(Reader); }
-        void global::Borland.Vcl.Classes.IComponentVirtuals.WriteState(global::Borland.Vcl.Classes.TWriter Writer) { WriteState(Writer); }
-        void global::Borland.Vcl.Classes.IComponentVirtuals.SetChildOrder(global::System.ComponentModel.Component Child, int Order) { SetChildOrder(Child, Order); }
-        void global::Borland.Vcl.Classes.IComponentVirtuals.Updating() { Updating(); }
-        void global::Borland.Vcl.Classes.IComponentVirtuals.Updated() { Updated(); }
-        void global::Borland.Vcl.Classes.IComponentVirtuals.PaletteCreated() { PaletteCreated(); }
-        void global::Borland.Vcl.Classes.IComponentVirtuals.ValidateRename(global::System.ComponentModel.Component AComponent, string CurName, string NewName) { ValidateRename(AComponent, CurName, NewName); }
-        void global::Borland.Vcl.Classes.IComponentVirtuals.ValidateContainer(global::System.ComponentModel.Component AComponent) { ValidateContainer(AComponent); }
-        void global::Borland.Vcl.Classes.IComponentVirtuals.ValidateInsert(global::System.ComponentModel.Component AComponent) { ValidateInsert(AComponent); }
-
-        public global::System.ComponentModel.Component Owner { get { return global::Borland.Vcl.Classes.TComponentHelper.get_Owner(this); } }
         // TObject's class methods, called through the class name.
         public static global::System.Type ClassInfo(global::Borland.Delphi.System.TClass Self) { return global::Borland.Delphi.System.TObjectHelper.ClassInfo(Self); }
         public static string ClassName(global::Borland.Delphi.System.TClass Self) { return global::Borland.Delphi.System.TObjectHelper.ClassName(Self); }
-        public string Name { get { return global::Borland.Vcl.Classes.TComponentHelper.get_Name(this); } set { global::Borland.Vcl.Classes.TComponentHelper.CallSetName(this, value); } }
-        public global::Borland.Vcl.Classes.TComponentState ComponentState { get { return global::Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this); } }
-        public int Tag { get { return global::Borland.Vcl.Classes.TComponentHelper.get_Tag(this); } set { global::Borland.Vcl.Classes.TComponentHelper.SetTag(this, value); } }
 
-        /// <summary>TObject.Destroy: the control leaves its parent, its owned components are freed.</summary>
-        public virtual void Destroy()
+        /// <summary>TObject.Destroy: the control leaves its parent, then is destroyed as a component (its owned components are freed).</summary>
+        public override void Destroy()
         {
             if (FParent != null) FParent.RemoveControl(this);
-            global::Borland.Vcl.Classes.TComponentHelper.Destroy(this);
-            if (FFreeState == 0) { FFreeState = 1; base.Dispose(); }
+            base.Destroy();
         }
-        protected override void Dispose(bool disposing)
-        {
-            // Only an explicit Dispose destroys (as Free does); the garbage collector's finalizer does not,
-            // as in Delphi an object nobody frees is never destroyed (its destructor would run on the
-            // finalizer thread, after the objects it reaches may be gone).
-            if (disposing && FFreeState == 0) { FFreeState = 1; Destroy(); }
-            base.Dispose(disposing);
-        }
-        public void Free() { if (FFreeState == 0) Destroy(); }
 
         // Style and state
         public TControlStyle ControlStyle { get { return FControlStyle; } set { FControlStyle = value; } }
@@ -319,8 +263,6 @@ namespace Borland.Vcl.Controls
         public int Top { get { return FTop; } set { SetBounds(FLeft, value, FWidth, FHeight); } }
         public int Width { get { return FWidth; } set { SetBounds(FLeft, FTop, value, FHeight); } }
         public int Height { get { return FHeight; } set { SetBounds(FLeft, FTop, FWidth, value); } }
-        /// <summary>TComponent.FreeNotification: AComponent is told when this control goes.</summary>
-        public void FreeNotification(global::System.ComponentModel.Component AComponent) { global::Borland.Vcl.Classes.TComponentHelper.FreeNotification(this, AComponent); }
         public global::Borland.Vcl.Types.TRect BoundsRect
         {
             get { return new global::Borland.Vcl.Types.TRect(FLeft, FTop, FLeft + FWidth, FTop + FHeight); }
