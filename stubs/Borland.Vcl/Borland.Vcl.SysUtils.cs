@@ -503,7 +503,7 @@ namespace Borland.Vcl.SysUtils
         {
             int cur = global::System.DateTime.Today.Year;
             int century = cur - cur % 100;
-            if (TwoDigitYearCenturyWindow > 0) { int threshold = cur - TwoDigitYearCenturyWindow; y += century; if (y < threshold) y += 100; else if (y - 100 >= threshold) { } return y; }
+            if (TwoDigitYearCenturyWindow > 0) { int threshold = cur - TwoDigitYearCenturyWindow; y += century; if (y < threshold) y += 100; return y; }
             return century + y;
         }
         /// <summary>Time text h[:n[:s[.z]]] with an optional am/pm; EConvertError if it is not a time.</summary>
