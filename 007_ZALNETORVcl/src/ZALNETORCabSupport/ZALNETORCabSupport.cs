@@ -72,6 +72,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
 
     static Unit()
     {
+      // The tables hold the messages' resource keys, read when a code is turned into its text.
       // Slot order is the FDI error code value: index 0 is "no error" and each later entry must
       // stay at the position of its code, since ZALNETORCabFDIErrorToString indexes by code.
       LMDFDIErrorStr = new string[12] {ZALNETOR.Vcl.LMDRTLXConst.Unit.SLMDCabNone, ZALNETOR.Vcl.LMDRTLXConst.Unit.SLMDCabFDICabinetNotFound, ZALNETOR.Vcl.LMDRTLXConst.Unit.SLMDCabFDINotACabinet, ZALNETOR.Vcl.LMDRTLXConst.Unit.SLMDCabFDIUnknownCABVersion, ZALNETOR.Vcl.LMDRTLXConst.Unit.SLMDCabFDICorruptCAB, ZALNETOR.Vcl.LMDRTLXConst.Unit.SLMDCabAllocFail, ZALNETOR.Vcl.LMDRTLXConst.Unit.SLMDCabBadCompressType, ZALNETOR.Vcl.LMDRTLXConst.Unit.SLMDCabFDIMDIFail, ZALNETOR.Vcl.LMDRTLXConst.Unit.SLMDCabFDITargetFile, ZALNETOR.Vcl.LMDRTLXConst.Unit.SLMDCabFDIReserveMismatch, ZALNETOR.Vcl.LMDRTLXConst.Unit.SLMDCabFDIWrongCabinet, ZALNETOR.Vcl.LMDRTLXConst.Unit.SLMDCabUserAbort};
@@ -189,13 +190,13 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
     /// Codes 0 to 8 index LMDFCIErrorStr directly; anything above 8 gets the generic unknown-code
     /// message instead of overrunning the nine-entry table.
     /// </summary>
-    public static string ZALNETORCabFCIErrorToString(ushort ErrorCode) => ErrorCode > 8 ? ZALNETOR.Vcl.LMDRTLXConst.Unit.SLMDCabUnknownErrorCode : LMDFCIErrorStr[(int) (byte) ErrorCode];
+    public static string ZALNETORCabFCIErrorToString(ushort ErrorCode) => Borland.Delphi.System.Unit.LoadResString(typeof(ZALNETOR.Vcl.LMDRTLXConst.Unit), ErrorCode > 8 ? ZALNETOR.Vcl.LMDRTLXConst.Unit.SLMDCabUnknownErrorCode : LMDFCIErrorStr[(int) (byte) ErrorCode]);
 
     /// <summary>
     /// Codes 0 to 11 index LMDFDIErrorStr; anything above 11 maps to the unknown-code message, so
     /// the bound must track the twelve-entry table.
     /// </summary>
-    public static string ZALNETORCabFDIErrorToString(ushort ErrorCode) => ErrorCode > 11 ? ZALNETOR.Vcl.LMDRTLXConst.Unit.SLMDCabUnknownErrorCode : LMDFDIErrorStr[(int) (byte) ErrorCode];
+    public static string ZALNETORCabFDIErrorToString(ushort ErrorCode) => Borland.Delphi.System.Unit.LoadResString(typeof(ZALNETOR.Vcl.LMDRTLXConst.Unit), ErrorCode > 11 ? ZALNETOR.Vcl.LMDRTLXConst.Unit.SLMDCabUnknownErrorCode : LMDFDIErrorStr[(int) (byte) ErrorCode]);
 
     /// <summary>
     /// Returns false without creating anything when the source file does not exist; otherwise the

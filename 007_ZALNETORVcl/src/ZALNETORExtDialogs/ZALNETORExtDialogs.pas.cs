@@ -108,7 +108,7 @@ namespace ZALNETOR.Vcl.ZALNETORExtDialogs
     internal bool IsFilterStored()
     {
       bool Result = false;
-      Result = Filter != LMDRTLXConst.Unit.IDS_WAVEFILTER;
+      Result = Filter != Borland.Delphi.System.Unit.LoadResString(typeof(LMDRTLXConst.Unit), LMDRTLXConst.Unit.IDS_WAVEFILTER);
       return Result;
     } // IsFilterStored
     
@@ -195,7 +195,7 @@ namespace ZALNETOR.Vcl.ZALNETORExtDialogs
     /// </summary>
     public TLMDOpenWaveDialog(Component AOwner) : base(AOwner)
     {
-      Filter = LMDRTLXConst.Unit.IDS_WAVEFILTER;
+      Filter = Borland.Delphi.System.Unit.LoadResString(typeof(LMDRTLXConst.Unit), LMDRTLXConst.Unit.IDS_WAVEFILTER);
       FWave = new TLMDWave(null);
       FWavePanel = new TPanel(this);
       {
