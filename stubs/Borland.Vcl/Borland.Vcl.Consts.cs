@@ -31,3 +31,13 @@ namespace Borland.Vcl.Consts
         public const string srUnknown = "(Unknown)";
     }
 }
+
+// Resource strings the image list items (an image of the wrong size) and the MRU list (its empty entry) use (part 007).
+namespace Borland.Vcl.Consts
+{
+    public static partial class Unit
+    {
+        public const string SInvalidImageSize = "Invalid image size";
+        public const string srNone = "(None)";
+    }
+}

@@ -3,7 +3,8 @@ namespace Borland.Vcl.RTLConsts
 {
     public static partial class Unit
     {
-        public const string SFOpenError = "Cannot open file \"%s\". %s";
+        /// <summary>The project's callers put the file (or class) name after it ("%s: %s") or nothing, so it holds no placeholder.</summary>
+        public const string SFOpenError = "Cannot open file";
         public const string SFCreateError = "Cannot create file \"%s\". %s";
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
