@@ -31,6 +31,10 @@ namespace RuntimeExample
             expand.ReadBuffer(back, back.Length);
             expand.Free();
             Console.WriteLine("uncompressed back equal: " + (Encoding.ASCII.GetString(back) == Encoding.ASCII.GetString(data)));
+            var plain = new TMemoryStream();
+            plain.WriteBuffer(data, data.Length);
+            plain.Position = 0;
+            try { new TLMDDecompressionStream(plain).ReadBuffer(back, back.Length); } catch (Exception e) { Console.WriteLine("uncompressing plain text: " + e.Message); }
         }
 
         /// <summary>The binary tree holding items on both sides of a node.</summary>
@@ -68,6 +72,7 @@ namespace RuntimeExample
             ILMDXmlDocument back = ZALNETOR.Vcl.LMDXML.Unit.ZALNETORLoadXmlDocument(binary);
             Console.WriteLine("binary form: " + binary.Size + " bytes; read back, beta's port is "
                 + back.DocumentElement.SelectNodes("server")[1].GetAttr("port", "") + ", note \"" + back.DocumentElement.SelectSingleNode("note").Text + "\"");
+            try { ZALNETOR.Vcl.LMDXML.Unit.ZALNETORLoadXmlDocumentFromXML("<config><server host=alpha/></config>"); } catch (Exception e) { Console.WriteLine("unquoted attribute: " + e.Message); }
         }
 
         /// <summary>Matches, replaces and splits with a regular expression, and reports a bad pattern.</summary>
@@ -88,7 +93,7 @@ namespace RuntimeExample
             }
             catch (ELMDRegExprError e)
             {
-                Console.WriteLine("bad pattern \"a(b\": error " + e.ErrorCode + " at position " + e.CompilerErrorPos);
+                Console.WriteLine("bad pattern \"a(b\": error " + e.ErrorCode + " at position " + e.CompilerErrorPos + ": " + e.Message);
             }
         }
 
@@ -99,12 +104,12 @@ namespace RuntimeExample
             array.Add("one"); array.Add("two"); array.Add("three");
             array.Remove("two");
             Console.WriteLine("array: count " + array.Count + ", index of three " + array.IndexOf("three"));
-            try { array.Delete(7); } catch (Exception e) { Console.WriteLine("array index 7: " + e.GetType().Name); }
+            try { array.Delete(7); } catch (Exception e) { Console.WriteLine("array index 7: " + e.GetType().Name + ": " + e.Message); }
 
             var list = new TLMDObjectList();
             list.Add("a"); list.Add("b"); list.Delete(0);
             Console.WriteLine("object list: count " + list.Count + ", [0] " + list[0]);
-            try { object x = list[4]; } catch (Exception e) { Console.WriteLine("object list index 4: " + e.GetType().Name); }
+            try { object x = list[4]; } catch (Exception e) { Console.WriteLine("object list index 4: " + e.GetType().Name + ": " + e.Message); }
 
             var table = new TLMDStringHashTable(false);
             table.Add("red", "#f00"); table.Add("green", "#0f0"); table.Add("blue", "#00f");

@@ -36,6 +36,8 @@ namespace RuntimeExample
                 Console.WriteLine("Cabinet: extracted {0}: {1} bytes, same as source: {2}", Path.GetFileName(f), new FileInfo(f).Length,
                     File.ReadAllText(f) == File.ReadAllText(Path.Combine(src, Path.GetFileName(f))));
             Console.WriteLine("Cabinet: extract all {0}; a text file is a cabinet: {1}", extracted, Cab.LMDCABIsValidFile(Path.Combine(src, "readme.txt")));
+            try { new TLMDCabDeCompress(null) { FileName = Path.Combine(src, "readme.txt"), DestinationPath = dest, RaiseExceptions = true }.Extract(false); }
+            catch (ELMDCabError e) { Console.WriteLine("Cabinet: extracting the text file: " + e.Message); }
         }
     }
 }

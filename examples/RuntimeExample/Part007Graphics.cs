@@ -100,6 +100,8 @@ namespace RuntimeExample
             Console.WriteLine("wave: " + wave.Format + ", " + wave.ChannelMode + ", " + wave.SampleRate + " Hz, "
                 + wave.Bits + " bits, " + wave.Size + " bytes; played: " + wave.Play()
                 + (ZALNETOR.Vcl.ZALNETORWave.Unit.LMDMMWavePossible() ? "" : " (no wave output on this machine)"));
+            stream.Position = 44L;
+            try { new ZALNETOR.Vcl.ZALNETORWave.TLMDWave(null).LoadFromStream(stream); } catch (Exception e) { Console.WriteLine("the samples without their header: " + e.Message); }
         }
     }
 }
