@@ -695,6 +695,249 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		}
 
 		/// <summary>
+		/// Filters a typed character by the mask type before it reaches the base edit's WMChar:
+		/// numbers take the base's digits ("-" toggles the sign), dates build each field from
+		/// digits, masks take what fits the template's place under the caret (overwrite mode).
+		/// </summary>
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_CHAR)]
+		public virtual new void WMChar(ref TWMKey Msg) {
+			MaskEditCaretState frame = new MaskEditCaretState();
+			char c;
+			string s;
+			int i, selLen;
+			bool validOp;
+			char aMask = (char) Msg.CharCode;
+			if (FMaskType == TLMDMaskType.meMask) {
+				// Mask input always overwrites exactly one position. Typing the blank character
+				// itself is ignored.
+				if (SelLength > 1) SelLength = 1;
+				if (aMask == FBlankChar) return;
+			}
+			// Types ordered before meCurrency take upper-case digits, so lower-case letters are
+			// accepted as digits in bases above 10.
+			if (FMaskType < TLMDMaskType.meCurrency) {
+				aMask = Traits.UpCase(aMask);
+				Msg.CharCode = aMask;
+			}
+			// With ForceMaskCheck, Enter runs the kill-focus validation and is not passed on as a
+			// character.
+			if (FForceMaskCheck && aMask == '\r') {
+				ForceMaskValidation();
+				return;
+			}
+			frame.InheritedFlag = false;
+			// FCurrentChar is 1-based. Past the end of the text, c is '\0' so the minus tests
+			// below do not match.
+			if (FCurrentChar <= (FText?.Length ?? 0)) c = FText[FCurrentChar - 1];
+			else c = '\0';
+			string digits = Traits.Copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1, (int) FNumberBase);
+			switch (FMaskType) {
+				case TLMDMaskType.meInteger: {
+					RemoveZeroBeforeDecimal(ref Msg, ref frame, this, AsInteger());
+					if (aMask == '-') {
+						ToggleNegativeSign(this);
+						return;
+					}
+					// A digit of the current base is accepted unless it would go in front of a
+					// minus. A "-" is accepted only at position 1 when there is none yet, or over
+					// a selection starting at 1.
+					if (Traits.Pos(Traits.chr(Traits.UpCase(aMask)), digits) != 0 &&
+					    (Traits.CompareStr(FText, "") == 0 || c != '-') ||
+					    aMask == '-' && (CurrentChar == 1 && Traits.Pos("-", FText) == 0 ||
+					                     FSelStart == 1 && SelLength > 0))
+						HandleCharMessage(ref Msg, this, ref frame);
+					break;
+				}
+				case TLMDMaskType.meWord: {
+					RemoveZeroBeforeDecimal(ref Msg, ref frame, this, AsCardinal());
+					if (Traits.Pos(Traits.chr(Traits.UpCase(aMask)), digits) != 0)
+						HandleCharMessage(ref Msg, this, ref frame);
+					break;
+				}
+				case TLMDMaskType.meFloat:
+				case TLMDMaskType.meFloatFixed:
+				case TLMDMaskType.meFloatNumber: {
+					RemoveZeroBeforeDecimal(ref Msg, ref frame, this, AsFloat());
+					if (aMask == '-') {
+						ToggleNegativeSign(this);
+						return;
+					}
+					validOp = Traits.Pos(Traits.chr(Traits.UpCase(aMask)), digits) != 0 &&
+					          (Traits.CompareStr(FText, "") == 0 || c != '-' || SelStart == 1 && SelLength > 0);
+					// A minus at position 1 when none exists, or a first decimal separator typed
+					// after any minus, also passes. A second separator only moves the caret behind
+					// the existing one.
+					bool oldDeleteMinus = aMask == '-' && CurrentChar == 1 && Traits.Pos("-", FText) == 0;
+					bool typedFirstDecimal = aMask == FDecimalDelim &&
+					                         Traits.Pos(Traits.chr(FDecimalDelim), FText) == 0 &&
+					                         CurrentChar > Traits.Pos("-", FText);
+					if (validOp || oldDeleteMinus || typedFirstDecimal) HandleCharMessage(ref Msg, this, ref frame);
+					else if (aMask == FDecimalDelim && Traits.Pos(Traits.chr(FDecimalDelim), FText) != 0)
+						CurrentChar = Traits.Pos(Traits.chr(FDecimalDelim), FText) + 1;
+					break;
+				}
+				case TLMDMaskType.meCurrency: {
+					// A letter is no part of an amount: it is refused before anything changes.
+					if (Borland.Vcl.Windows.Unit.IsCharAlpha(aMask) != (LongBool) 0) break;
+					RemoveZeroBeforeDecimal(ref Msg, ref frame, this, AsCurrency());
+					frame.Left = Traits.Pos("-", FText);
+					// FMinus tells ChangedText to keep a leading minus on a value that is still
+					// zero, since toStr would otherwise drop it.
+					FMinus = aMask == '-' && frame.Left == 0;
+					if (aMask == '-' && SelLength == 0) MeasureDigitsToCaret(ref frame, this);
+					// A new decimal delimiter replaces the old one.
+					if (aMask == FDecimalDelim && SelLength == 0) {
+						Traits.Delete(ref FText, Traits.Pos(Traits.chr(FDecimalDelim), FText), 1);
+						HandleCharMessage(ref Msg, this, ref frame);
+						return;
+					}
+					bool needUpdateText = true;
+					if (aMask == FDecimalDelim) {
+						int delimPos = Traits.Pos(Traits.chr(FDecimalDelim), FText);
+						// A separator typed over a selection is inserted only if the selection
+						// starts or ends at the current separator.
+						needUpdateText = (delimPos == SelStart || delimPos == SelStart + SelLength) && SelLength != 0;
+					}
+					if (needUpdateText) HandleCharMessage(ref Msg, this, ref frame);
+					if (aMask == '-' && SelLength == 0) RestoreCaretFromDigits(ref frame, this);
+					break;
+				}
+				case TLMDMaskType.meDate: {
+					i = SelStart;
+					selLen = SelLength;
+					if (aMask >= '0' && aMask <= '9' || aMask == Borland.Vcl.SysUtils.Unit.DateSeparator) {
+						if (!ReadOnly) {
+							s = Borland.Vcl.SysUtils.Unit.Trim(Traits.Copy(FText,
+								FDateSet.CurrentStart(CurrentChar, FText),
+								FDateSet.CurrentLength(CurrentChar, FText)));
+							// DateEditDepth counts keystrokes in the current date field. NextEditChar
+							// and PrevEditChar reset it to 0, so 1 means this is the first key in the
+							// field and the old contents are dropped.
+							DateEditDepth++;
+							switch (FDateSet.CurrentType(CurrentChar, FText)) {
+								case 1:
+								case 2: {
+									if (aMask == Borland.Vcl.SysUtils.Unit.DateSeparator) {
+										CurrentChar = NextEditChar();
+										SelStart = CurrentChar;
+										SelLength = FDateSet.CurrentLength(CurrentChar, FText);
+										return;
+									}
+									if (DateEditDepth == 1) s = "";
+									// Builds a two-digit day that never goes above 31: "2" then "9"
+									// gives "29", "3" then "5" restarts with "5 ".
+									if (s.Length == 1 && (s[0] < '3' || s[0] == '3' && aMask < '2'))
+										SelText = s + aMask;
+									else if (s.Length == 2 && (s[1] < '3' || s[1] == '3' && aMask >= '0' && aMask < '2'))
+										SelText = s[1].ToString() + aMask;
+									else SelText = aMask + " ";
+									// Moves the caret back by two so the day field stays selected.
+									s = "12";
+									CurrentChar = CurrentChar - s.Length;
+									break;
+								}
+								case 11:
+								case 12: {
+									if (aMask == Borland.Vcl.SysUtils.Unit.DateSeparator) {
+										CurrentChar = NextEditChar();
+										SelStart = CurrentChar;
+										SelLength = FDateSet.CurrentLength(CurrentChar, FText);
+										return;
+									}
+									if (DateEditDepth == 1) s = "";
+									// The same scheme for a numeric month, limited to 12.
+									if (s.Length == 1 && (s[0] < '1' || s[0] == '1' && aMask < '3'))
+										SelText = s + aMask;
+									else if (s.Length == 2 && s[0] == '0' && aMask < '3' && s[1] < '2')
+										SelText = s[1].ToString() + aMask;
+									else SelText = aMask + " ";
+									s = "12";
+									CurrentChar = CurrentChar - s.Length;
+									break;
+								}
+								case 13:
+								case 14: {
+									if (aMask == Borland.Vcl.SysUtils.Unit.DateSeparator) {
+										CurrentChar = NextEditChar();
+										SelStart = CurrentChar;
+										SelLength = FDateSet.CurrentLength(CurrentChar, FText);
+										return;
+									}
+									// A month name is chosen from at most two digits; the third key
+									// starts again from one digit.
+									if (DateEditDepth == 3) DateEditDepth = 1;
+									if (DateEditDepth == 1) dep_help = 0;
+									if (DateEditDepth < 3) {
+										if (dep_help == 1)
+											dep_help = Borland.Vcl.SysUtils.Unit.StrToInt(Borland.Vcl.SysUtils.Unit.IntToStr(dep_help) + aMask);
+										else dep_help = Borland.Vcl.SysUtils.Unit.StrToInt(aMask.ToString());
+										if (FDateSet.CurrentType(CurrentChar, FText) == 13)
+											s = Borland.Vcl.SysUtils.Unit.ShortMonthNames[dep_help - 1];
+										else s = Borland.Vcl.SysUtils.Unit.LongMonthNames[dep_help - 1];
+										// Padded to the old selection width so the following fields
+										// do not move.
+										while (s.Length < selLen) s += " ";
+										SelText = s;
+										CurrentChar -= CurrentChar - i;
+									}
+									break;
+								}
+								case 21:
+								case 22:
+								case 23:
+								case 24: {
+									if (aMask == Borland.Vcl.SysUtils.Unit.DateSeparator) return;
+									// A year takes up to four digits; the fourth moves the caret
+									// back to its start, a fifth starts a new year.
+									if (s.Length < 4) {
+										selLen = s.Length + 1;
+										SelText = s + aMask;
+										if (s.Length == 3) {
+											selLen = FDateSet.CurrentLength(CurrentChar, FText);
+											CurrentChar -= selLen;
+										}
+									}
+									else {
+										if (selLen != FText.Length) selLen = 1;
+										DateEditDepth = 1;
+										SelText = aMask.ToString();
+									}
+									break;
+								}
+								default:
+									HandleCharMessage(ref Msg, this, ref frame);
+									break;
+							}
+						}
+					}
+					// The selection is restored to what it was before the key.
+					SelStart = i;
+					SelLength = selLen;
+					break;
+				}
+				case TLMDMaskType.meTime: {
+					if (aMask >= '0' && aMask <= '9' || aMask == Borland.Vcl.SysUtils.Unit.TimeSeparator)
+						HandleCharMessage(ref Msg, this, ref frame);
+					break;
+				}
+				case TLMDMaskType.meMask: {
+					// Mask input is always in overwrite mode, which changes the application-wide
+					// edit mode (WM_KILLFOCUS puts it back).
+					ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode &= ~ZALNETOR.Vcl.ZALNETORClass.TLMDEditModes.emInsert;
+					if (CharAllowedAt(SelStart, aMask)) HandleCharMessage(ref Msg, this, ref frame);
+					break;
+				}
+				case TLMDMaskType.meNone: {
+					HandleCharMessage(ref Msg, this, ref frame);
+					break;
+				}
+			}
+			// The key-press event runs here only when no branch passed the key to the base
+			// WMChar, so every key raises it once.
+			if (!frame.InheritedFlag) DoKeyPress(ref Msg);
+		}
+
+		/// <summary>
 		/// For float types (2–4), scans back from the end over characters valid in the current
 		/// base. If a non-digit is found, it is inserted before that position as the decimal
 		/// delimiter, so the stored text keeps its fractional part.
@@ -817,10 +1060,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 						break;
 					}
 					case TLMDMaskType.meMask: {
-						// Checks the whole text or, past position 0, only the inserted fragment
-						// against the template.
+						// Checks the whole text or, past position 0, the text before the insertion
+						// point with the inserted fragment, so the fragment meets its own places.
 						b = FText;
-						if (SelStart >= 1) b = aValue;
+						if (SelStart >= 1) b = Traits.Copy(FText, 1, at - 1) + aValue;
 						if (!checkText(b)) aValue = "";
 						break;
 					}

@@ -1,0 +1,71 @@
+using System;
+using Borland.Vcl.Forms;
+using Xunit;
+using ZALNETOR.Vcl.ZALNETORCustomMaskEdit;
+using ZALNETOR.Vcl.ZALNETORMaskEdit;
+using ZALNETOR.Vcl.ZALNETORSpinEdit;
+using WM = Borland.Vcl.Messages.Unit;
+
+namespace ZALNETOR.Tests
+{
+    /// <summary>Part 004's edits, lists, buttons and pages given new input on a form, as a user types and clicks.</summary>
+    public class Part004InputTests
+    {
+        const int EM_SETSEL = 0xB1;
+
+        static T OnForm<T>(Func<TForm, T> make) where T : Borland.Vcl.Controls.TWinControl
+        {
+            var form = new TForm(null);
+            T c = make(form);
+            c.Parent = form;
+            c.HandleNeeded();
+            return c;
+        }
+
+        static void Type(Borland.Vcl.Controls.TControl c, string text)
+        {
+            foreach (char ch in text) c.Perform(WM.WM_CHAR, new IntPtr(ch), IntPtr.Zero);
+        }
+
+        /// <summary>Typed keys go through the mask edit's own WM_CHAR handler: a custom mask takes each key at its own place,
+        /// "-" toggles the sign of an integer mask and spin edit, a currency mask refuses a letter, Return runs the mask check.</summary>
+        [Fact]
+        public void MaskEditTakesTypedKeysByItsMaskType()
+        {
+            var app = ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication;
+            var mode = app.EditMode; // a custom mask switches the application to overwrite mode
+            try
+            {
+                var mask = OnForm(f => new TLMDMaskEdit(f) { MaskType = TLMDMaskType.meMask, Mask = "!AA\\-000\\/c", ForceMaskCheck = true });
+                mask.Perform(EM_SETSEL, new IntPtr(4), new IntPtr(4));
+                Type(mask, "\r"); // the required first place is empty: the check selects it
+                Assert.Equal(1, mask.SelStart);
+                Assert.Equal(1, mask.SelLength);
+                Type(mask, "QX-417/9");
+                Assert.Equal("QX-417/9", mask.Text);
+                mask.Perform(EM_SETSEL, new IntPtr(3), new IntPtr(3));
+                Type(mask, "X");
+                Assert.Equal("QX-417/9", mask.Text);
+                app.EditMode = mode;
+
+                var integer = OnForm(f => new TLMDMaskEdit(f) { MaskType = TLMDMaskType.meInteger });
+                integer.Perform(EM_SETSEL, IntPtr.Zero, new IntPtr(-1));
+                Type(integer, "-407");
+                Assert.Equal(-407, integer.AsInteger());
+                var spin = OnForm(f => new TLMDSpinEdit(f) { MinValue = -1000, MaxValue = 1000 });
+                spin.Perform(EM_SETSEL, IntPtr.Zero, new IntPtr(-1));
+                Type(spin, "-407");
+                Assert.Equal(-407, spin.Value);
+
+                var currency = OnForm(f => new TLMDMaskEdit(f) { MaskType = TLMDMaskType.meCurrency });
+                Type(currency, "25");
+                string text = currency.Text;
+                int caret = currency.CurrentChar;
+                Type(currency, "x");
+                Assert.Equal(text, currency.Text);
+                Assert.Equal(caret, currency.CurrentChar);
+            }
+            finally { app.EditMode = mode; }
+        }
+    }
+}
