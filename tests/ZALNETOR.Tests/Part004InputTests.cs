@@ -67,5 +67,15 @@ namespace ZALNETOR.Tests
             }
             finally { app.EditMode = mode; }
         }
+
+        /// <summary>A currency mask edit on the system's settings shows the locale's currency symbol where its pattern puts it.</summary>
+        [Fact]
+        public void CurrencyMaskShowsTheSystemsSymbol()
+        {
+            var edit = OnForm(f => new TLMDMaskEdit(f) { MaskType = TLMDMaskType.meCurrency });
+            Type(edit, "2500" + Borland.Vcl.SysUtils.Unit.DecimalSeparator + "75");
+            Assert.Contains(edit.CurrencySettings.Symbol, edit.Text);
+            Assert.Equal(2500.75, edit.AsCurrency(), 6);
+        }
     }
 }

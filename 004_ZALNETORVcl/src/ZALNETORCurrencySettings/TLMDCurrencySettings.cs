@@ -101,97 +101,97 @@ namespace ZALNETOR.Vcl.ZALNETORCurrencySettings
             {
                 case 0:
                     {
-                        FNegFormatStr = "(但1,1)";
+                        FNegFormatStr = "(¤1,1)";
                         break;
                     }
 
                 case 1:
                     {
-                        FNegFormatStr = "-但1,1";
+                        FNegFormatStr = "-¤1,1";
                         break;
                     }
 
                 case 2:
                     {
-                        FNegFormatStr = "但-1,1";
+                        FNegFormatStr = "¤-1,1";
                         break;
                     }
 
                 case 3:
                     {
-                        FNegFormatStr = "但1,1-";
+                        FNegFormatStr = "¤1,1-";
                         break;
                     }
 
                 case 4:
                     {
-                        FNegFormatStr = "(1,1但)";
+                        FNegFormatStr = "(1,1¤)";
                         break;
                     }
 
                 case 5:
                     {
-                        FNegFormatStr = "-1,1但";
+                        FNegFormatStr = "-1,1¤";
                         break;
                     }
 
                 case 6:
                     {
-                        FNegFormatStr = "1,1-但";
+                        FNegFormatStr = "1,1-¤";
                         break;
                     }
 
                 case 7:
                     {
-                        FNegFormatStr = "1,1但-";
+                        FNegFormatStr = "1,1¤-";
                         break;
                     }
 
                 case 8:
                     {
-                        FNegFormatStr = "-1,1 但";
+                        FNegFormatStr = "-1,1 ¤";
                         break;
                     }
 
                 case 9:
                     {
-                        FNegFormatStr = "-但 1,1";
+                        FNegFormatStr = "-¤ 1,1";
                         break;
                     }
 
                 case 10:
                     {
-                        FNegFormatStr = "1,1 但-";
+                        FNegFormatStr = "1,1 ¤-";
                         break;
                     }
 
                 case 11:
                     {
-                        FNegFormatStr = "但 1,1-";
+                        FNegFormatStr = "¤ 1,1-";
                         break;
                     }
 
                 case 12:
                     {
-                        FNegFormatStr = "但 -1,1";
+                        FNegFormatStr = "¤ -1,1";
                         break;
                     }
 
                 case 13:
                     {
-                        FNegFormatStr = "1,1- 但";
+                        FNegFormatStr = "1,1- ¤";
                         break;
                     }
 
                 case 14:
                     {
-                        FNegFormatStr = "(但 1,1)";
+                        FNegFormatStr = "(¤ 1,1)";
                         break;
                     }
 
                 case 15:
                     {
-                        FNegFormatStr = "(1,1 但)";
+                        FNegFormatStr = "(1,1 ¤)";
                         break;
                     }
 
@@ -203,25 +203,25 @@ namespace ZALNETOR.Vcl.ZALNETORCurrencySettings
             {
                 case 0:
                     {
-                        FPosFormatStr = "但1,1";
+                        FPosFormatStr = "¤1,1";
                         break;
                     }
 
                 case 1:
                     {
-                        FPosFormatStr = "1,1但";
+                        FPosFormatStr = "1,1¤";
                         break;
                     }
 
                 case 2:
                     {
-                        FPosFormatStr = "但 1,1";
+                        FPosFormatStr = "¤ 1,1";
                         break;
                     }
 
                 case 3:
                     {
-                        FPosFormatStr = "1,1 但";
+                        FPosFormatStr = "1,1 ¤";
                         break;
                     }
 
