@@ -2,7 +2,9 @@ using System;
 using Borland.Vcl.Forms;
 using Xunit;
 using ZALNETOR.Vcl.ZALNETORCustomMaskEdit;
+using ZALNETOR.Vcl.ZALNETOREdit;
 using ZALNETOR.Vcl.ZALNETORMaskEdit;
+using ZALNETOR.Vcl.ZALNETORMemo;
 using ZALNETOR.Vcl.ZALNETORSpinEdit;
 using WM = Borland.Vcl.Messages.Unit;
 
@@ -25,6 +27,12 @@ namespace ZALNETOR.Tests
         static void Type(Borland.Vcl.Controls.TControl c, string text)
         {
             foreach (char ch in text) c.Perform(WM.WM_CHAR, new IntPtr(ch), IntPtr.Zero);
+        }
+
+        /// <summary>The mouse at x on the first row: moved there with buttons up or, with drag, with the left button held.</summary>
+        static void Mouse(Borland.Vcl.Controls.TControl c, int msg, int x, bool held = false)
+        {
+            c.Perform(msg, new IntPtr(held ? 1 : 0), new IntPtr((8 << 16) | x));
         }
 
         /// <summary>Typed keys go through the mask edit's own WM_CHAR handler: a custom mask takes each key at its own place,
@@ -76,6 +84,32 @@ namespace ZALNETOR.Tests
             Type(edit, "2500" + Borland.Vcl.SysUtils.Unit.DecimalSeparator + "75");
             Assert.Contains(edit.CurrencySettings.Symbol, edit.Text);
             Assert.Equal(2500.75, edit.AsCurrency(), 6);
+        }
+
+        /// <summary>A double click selects the word under the mouse and a drag selects what it passes, in an edit and a memo.</summary>
+        [Fact]
+        public void DoubleClickAndDragSelectText()
+        {
+            var edit = OnForm(f => new TLMDEdit(f));
+            edit.SetBounds(10, 10, 200, 21);
+            Type(edit, "alpha beta gamma");
+            int beta = edit.Canvas.TextWidth("alpha be") + 3;
+            Mouse(edit, WM.WM_MOUSEMOVE, beta);
+            Mouse(edit, WM.WM_LBUTTONDOWN, beta, true);
+            Mouse(edit, WM.WM_LBUTTONUP, beta);
+            Mouse(edit, WM.WM_LBUTTONDBLCLK, beta, true);
+            Mouse(edit, WM.WM_LBUTTONUP, beta);
+            Assert.Equal("beta", edit.SelText);
+
+            var memo = OnForm(f => new TLMDMemo(f));
+            memo.SetBounds(10, 10, 200, 100);
+            Type(memo, "alpha beta gamma");
+            int from = memo.Canvas.TextWidth("alpha ") + 3, to = memo.Canvas.TextWidth("alpha beta gam") + 3;
+            Mouse(memo, WM.WM_MOUSEMOVE, from);
+            Mouse(memo, WM.WM_LBUTTONDOWN, from, true);
+            Mouse(memo, WM.WM_MOUSEMOVE, to, true);
+            Mouse(memo, WM.WM_LBUTTONUP, to);
+            Assert.Equal("beta gam", memo.SelText);
         }
     }
 }

@@ -30,6 +30,8 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			FLabelSpacing = 3;
 			FLabelPosition = Borland.Vcl.ExtCtrls.TLabelPosition.lpAbove;
 			FEnableKeyInput = true;
+			// The mouse (double click, drag) and Shift+arrows select; the date mask edit turns it off.
+			FUserSelect = true;
 			// Word moves and double clicks stop at these characters (a set of AnsiChar, one bit each).
 			FDelimiters = new byte[32];
 			foreach (char c in "\t\r\n .,;:!?()[]{}<>\"'/\\+-*=")
