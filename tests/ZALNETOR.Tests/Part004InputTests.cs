@@ -13,7 +13,7 @@ namespace ZALNETOR.Tests
     /// <summary>Part 004's edits, lists, buttons and pages given new input on a form, as a user types and clicks.</summary>
     public class Part004InputTests
     {
-        const int EM_SETSEL = 0xB1;
+        const int EM_SETSEL = 0xB1, EM_UNDO = 0xC7, VK_BACK = 0x08, VK_RETURN = 0x0D, VK_HOME = 0x24;
 
         static T OnForm<T>(Func<TForm, T> make) where T : Borland.Vcl.Controls.TWinControl
         {
@@ -27,6 +27,12 @@ namespace ZALNETOR.Tests
         static void Type(Borland.Vcl.Controls.TControl c, string text)
         {
             foreach (char ch in text) c.Perform(WM.WM_CHAR, new IntPtr(ch), IntPtr.Zero);
+        }
+
+        static void Key(Borland.Vcl.Controls.TControl c, int vk)
+        {
+            c.Perform(WM.WM_KEYDOWN, new IntPtr(vk), IntPtr.Zero);
+            c.Perform(WM.WM_KEYUP, new IntPtr(vk), IntPtr.Zero);
         }
 
         /// <summary>The mouse at x on the first row: moved there with buttons up or, with drag, with the left button held.</summary>
@@ -110,6 +116,22 @@ namespace ZALNETOR.Tests
             Mouse(memo, WM.WM_MOUSEMOVE, to, true);
             Mouse(memo, WM.WM_LBUTTONUP, to);
             Assert.Equal("beta gam", memo.SelText);
+        }
+
+        /// <summary>Undo after Backspace joined two memo lines splits them again where they were.</summary>
+        [Fact]
+        public void MemoUndoRestoresALineBreakTakenByBackspace()
+        {
+            var memo = OnForm(f => new TLMDMemo(f));
+            memo.SetBounds(10, 10, 200, 100);
+            Type(memo, "beta gamma");
+            Key(memo, VK_RETURN);
+            Type(memo, "de!lta");
+            Key(memo, VK_HOME);
+            Key(memo, VK_BACK);
+            Assert.Equal("beta gammade!lta", memo.Text);
+            memo.Perform(EM_UNDO, IntPtr.Zero, IntPtr.Zero);
+            Assert.Equal("beta gamma\r\nde!lta", memo.Text);
         }
     }
 }

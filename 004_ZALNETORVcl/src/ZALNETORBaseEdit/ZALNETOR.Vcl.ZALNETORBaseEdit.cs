@@ -542,35 +542,6 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 				}
 				BeforeChangeText();
 				
-				// The record keeps the selection before the edit, the removed text and the
-				// inserted text. Undo and Redo use it to restore the earlier state.
-				TLMDUndoRecord UndoRecord = default(TLMDUndoRecord);
-				int ReselectPos = 0;
-				UndoRecord.current = FCurrentChar;
-				UndoRecord.selstart = FSelStart;
-				UndoRecord.sellength = FSelLength;
-				UndoRecord.newlength = Borland.Delphi.System.Unit.get_Length(aValue);
-				UndoRecord.oldText = SelText;
-				UndoRecord.newText = aValue;
-				// A normal edit or a redo pushes onto the undo stack, and a normal edit also drops
-				// the redo history. While an undo is being replayed, its inverse goes onto the
-				// redo stack instead.
-				if (!FUndoing)
-				{
-					FCanUndo = true;
-					FUndoBuffer.Put(UndoRecord);
-					if (!FRedoing)
-					{
-						FRedoBuffer.Clear();
-						FCanRedo = false;
-					}
-				}
-				else
-				{
-					FCanRedo = true;
-					FRedoBuffer.Put(UndoRecord);
-				}
-				
 				// At keeps the pre-edit start for the OnTextChangedAt event, because FSelStart may
 				// be moved back over a line break below.
 				int At = SelStart;
@@ -607,6 +578,35 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 						if ((Borland.Delphi.System.Unit.get_Length(FText) >= FSelStart) && (FText[FSelStart - 1] == '\r'))
 							FSelLength++;
 					}
+				}
+				
+				// The record keeps the selection as widened over CR/LF pairs, the removed text and
+				// the inserted text. Undo and Redo use it to restore the earlier state.
+				TLMDUndoRecord UndoRecord = default(TLMDUndoRecord);
+				int ReselectPos = 0;
+				UndoRecord.current = FCurrentChar;
+				UndoRecord.selstart = FSelStart;
+				UndoRecord.sellength = FSelLength;
+				UndoRecord.newlength = Borland.Delphi.System.Unit.get_Length(aValue);
+				UndoRecord.oldText = SelText;
+				UndoRecord.newText = aValue;
+				// A normal edit or a redo pushes onto the undo stack, and a normal edit also drops
+				// the redo history. While an undo is being replayed, its inverse goes onto the
+				// redo stack instead.
+				if (!FUndoing)
+				{
+					FCanUndo = true;
+					FUndoBuffer.Put(UndoRecord);
+					if (!FRedoing)
+					{
+						FRedoBuffer.Clear();
+						FCanRedo = false;
+					}
+				}
+				else
+				{
+					FCanRedo = true;
+					FRedoBuffer.Put(UndoRecord);
 				}
 				
 				// The hook runs before the deletion, so it sees the text about to be removed at
