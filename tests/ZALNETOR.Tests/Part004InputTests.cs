@@ -133,5 +133,16 @@ namespace ZALNETOR.Tests
             memo.Perform(EM_UNDO, IntPtr.Zero, IntPtr.Zero);
             Assert.Equal("beta gamma\r\nde!lta", memo.Text);
         }
+
+        /// <summary>CountWords counts the last word too, whether or not a delimiter follows it.</summary>
+        [Fact]
+        public void CountWordsCountsTheLastWord()
+        {
+            var edit = OnForm(f => new TLMDEdit(f));
+            Type(edit, "black green blue green black");
+            Assert.Equal(5, edit.CountWords());
+            Type(edit, ". ");
+            Assert.Equal(5, edit.CountWords());
+        }
     }
 }

@@ -2944,9 +2944,8 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		}
 		
 		/// <summary>
-		/// Counts a word each time a run of non-delimiters ends in a delimiter. A final word
-		/// without a trailing delimiter is not counted; for example, "ab cd" gives 1. Each
-		/// character is compared by its low byte.
+		/// Counts a word each time a run of non-delimiters ends, in a delimiter or at the end of
+		/// the text; for example, "ab cd" gives 2. Each character is compared by its low byte.
 		/// </summary>
 		public int CountWords()
 		{
@@ -2974,6 +2973,8 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 					i++;
 				}
 				while (i <= LastIndex);
+			if (CountIt)
+				Result++;
 			return Result;
 		}
 		
