@@ -1,6 +1,8 @@
 using System;
 using Borland.Vcl.Forms;
 using Xunit;
+using ZALNETOR.Vcl.ZALNETORCheckListBox;
+using ZALNETOR.Vcl.ZALNETORCustomCheckListDlg;
 using ZALNETOR.Vcl.ZALNETORCustomMaskEdit;
 using ZALNETOR.Vcl.ZALNETOREdit;
 using ZALNETOR.Vcl.ZALNETORMaskEdit;
@@ -143,6 +145,38 @@ namespace ZALNETOR.Tests
             Assert.Equal(5, edit.CountWords());
             Type(edit, ". ");
             Assert.Equal(5, edit.CountWords());
+        }
+
+        /// <summary>The check list dialog opens with the value handed to it, not its DefaultValue, and hands back the user's change.</summary>
+        [Fact]
+        public void CheckListDialogStartsFromTheValueHandedToIt()
+        {
+            var form = new TForm(null);
+            var dlg = new TLMDCustomCheckListDlg(form) { DefaultValue = 6 };
+            var options = new Borland.Vcl.Classes.TStringList();
+            foreach (string s in new[] { "Bold", "Italic", "Underline" }) options.Add(s);
+            bool[] opened = null;
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = delegate (object Sender)
+            {
+                var shown = Borland.Vcl.Forms.Unit.Screen.ActiveForm;
+                if (opened != null || shown == null || dlg.CheckListBox == null) return;
+                TLMDCheckListBox box = dlg.CheckListBox;
+                opened = new[] { box[0], box[1], box[2] };
+                box.ItemIndex = 2;
+                box.Perform(WM.WM_CHAR, ' ', 0);
+                for (int i = 0; i < Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(shown); i++)
+                {
+                    var ok = Borland.Vcl.Classes.TComponentHelper.get_Components(shown, i) as ZALNETOR.Vcl.ZALNETORButton.TLMDButton;
+                    if (ok == null || ok.ModalResult != Borland.Vcl.Controls.TModalResult.mrOk) continue;
+                    Mouse(ok, WM.WM_LBUTTONDOWN, 5);
+                    Mouse(ok, WM.WM_LBUTTONUP, 5);
+                }
+            };
+            int value = 2;
+            try { Assert.True(dlg.DisplayOptionsDlg(options, ref value)); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+            Assert.Equal(new[] { false, true, false }, opened);
+            Assert.Equal(6, value);
         }
     }
 }

@@ -189,7 +189,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg {
 					LLCheckListBox.Height = (LLVisibleItems * LLCheckListBox.ItemHeight) + 2;
 				}
 				LLCheckListBox.ItemIndex = FItemIndex;
-				LLCheckListBox.Value = DefaultValue;
+				LLCheckListBox.Value = aValue;
 				if (Unit.cbHashTable == null) {
 					Unit.cbHashTable = new Hashtable();
 				}
