@@ -50,9 +50,9 @@ namespace ZALNETOR.Tests
         {
             var app = ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication;
             var mode = app.EditMode; // a custom mask switches the application to overwrite mode
+            var mask = OnForm(f => new TLMDMaskEdit(f) { MaskType = TLMDMaskType.meMask, Mask = "!AA\\-000\\/c", ForceMaskCheck = true });
             try
             {
-                var mask = OnForm(f => new TLMDMaskEdit(f) { MaskType = TLMDMaskType.meMask, Mask = "!AA\\-000\\/c", ForceMaskCheck = true });
                 mask.Perform(EM_SETSEL, new IntPtr(4), new IntPtr(4));
                 Type(mask, "\r"); // the required first place is empty: the check selects it
                 Assert.Equal(1, mask.SelStart);
@@ -81,7 +81,11 @@ namespace ZALNETOR.Tests
                 Assert.Equal(text, currency.Text);
                 Assert.Equal(caret, currency.CurrentChar);
             }
-            finally { app.EditMode = mode; }
+            finally
+            {
+                mask.Free(); // it holds the focus; losing it later would set the application's edit mode
+                app.EditMode = mode;
+            }
         }
 
         /// <summary>A currency mask edit on the system's settings shows the locale's currency symbol where its pattern puts it.</summary>
@@ -177,6 +181,23 @@ namespace ZALNETOR.Tests
             finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
             Assert.Equal(new[] { false, true, false }, opened);
             Assert.Equal(6, value);
+        }
+
+        /// <summary>A date mask edit given text that is no date reports it through OnValidationError and keeps it for correcting.</summary>
+        [Fact]
+        public void DateMaskReportsTextThatIsNoDate()
+        {
+            var date = OnForm(f => new TLMDMaskEdit(f) { MaskType = TLMDMaskType.meDate, ForceMaskCheck = true });
+            int errors = 0;
+            date.OnValidationError += s => errors++;
+            date.Text = "1x.0y.20zz";
+            try
+            {
+                Type(date, "\r");
+                Assert.Equal(1, errors);
+                Assert.Equal("1x.0y.20zz", date.Text);
+            }
+            finally { date.Free(); } // it keeps the focus while its text is no date
         }
     }
 }

@@ -679,8 +679,14 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 			switch (FMaskType) {
 				case TLMDMaskType.meDate: {
 					if (Traits.CompareStr(Text, "") != 0) {
-						TDateTime b = FDateSet.StrToDate(Text);
-						Text = FDateSet.GetDTEditString(b);
+						try {
+							TDateTime b = FDateSet.StrToDate(Text);
+							Text = FDateSet.GetDTEditString(b);
+						}
+						catch(EConvertError) {
+							// Text that is no date stays as it is for the user to correct; leaving
+							// the edit (WM_KILLFOCUS) reports it.
+						}
 					}
 					break;
 				}

@@ -371,8 +371,8 @@ namespace ZALNETOR.Vcl.ZALNETORDateFormat
         }
         
         /// <summary>
-        /// Returns 0 as a TDateTime when the parsed parts cannot be encoded, so an invalid entry is
-        /// indistinguishable from the zero date.
+        /// Raises EConvertError (from EncodeDate) when the parsed parts cannot be encoded; the
+        /// mask edit reports it as a validation error.
         /// </summary>
         public TDateTime StrToDate(string str)
         {
@@ -384,11 +384,10 @@ namespace ZALNETOR.Vcl.ZALNETORDateFormat
                 int i;
                 TDateTime Result;
                 this.StrToYMD(str, ref Y, ref M, ref D);
-                try 
                 {
                     // February days past the month's end are clamped before encoding, so "31" in
                     // February 2023 becomes the 28th and in 2024 the 29th. Other months are not
-                    // clamped and fall to the catch.
+                    // clamped: EncodeDate raises for them.
                     i = 28;
                     if (SysUtils.IsLeapYear(Y))
                     {
@@ -400,10 +399,6 @@ namespace ZALNETOR.Vcl.ZALNETORDateFormat
                         D = ((ushort)(i));
                     }
                     Result = SysUtils.EncodeDate(Y, M, D);
-                }
-                catch (System.Exception)
-                {
-                    Result = ((TDateTime)(0));
                 }
                 return Result;
             }
