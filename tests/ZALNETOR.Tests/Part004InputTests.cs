@@ -7,6 +7,7 @@ using ZALNETOR.Vcl.ZALNETORCustomMaskEdit;
 using ZALNETOR.Vcl.ZALNETOREdit;
 using ZALNETOR.Vcl.ZALNETORMaskEdit;
 using ZALNETOR.Vcl.ZALNETORMemo;
+using ZALNETOR.Vcl.ZALNETORSpinButton;
 using ZALNETOR.Vcl.ZALNETORSpinEdit;
 using WM = Borland.Vcl.Messages.Unit;
 
@@ -198,6 +199,39 @@ namespace ZALNETOR.Tests
                 Assert.Equal("1x.0y.20zz", date.Text);
             }
             finally { date.Free(); } // it keeps the focus while its text is no date
+        }
+
+        /// <summary>A spin button's press ends on release, so a second click in the same place clicks again; a left/right pair has a half each.</summary>
+        [Fact]
+        public void SpinButtonClicksEachPressOnItsPart()
+        {
+            var form = new TForm(null);
+            form.Show(); // a shown form paints the button, which lays out its parts
+            try
+            {
+                string log = "";
+                foreach (var buttons in new[] { TLMDSpinButtons.sbUp | TLMDSpinButtons.sbDown, TLMDSpinButtons.sbLeft | TLMDSpinButtons.sbRight })
+                {
+                    var spin = new TLMDSpinButton(form) { Parent = form, OldStyle = false, SpinButtons = buttons };
+                    spin.SetBounds(10, 10, 30, 30);
+                    spin.OnTopClick += s => log += "T";
+                    spin.OnBottomClick += s => log += "B";
+                    spin.OnLeftClick += s => log += "L";
+                    spin.OnRightClick += s => log += "R";
+                    spin.Perform(WM.WM_PAINT, IntPtr.Zero, IntPtr.Zero);
+                    int[] at = { 5, 5, 25 };
+                    for (int k = 0; k < at.Length; k++)
+                    {
+                        IntPtr xy = new IntPtr((at[k] << 16) | at[k]);
+                        if (k != 1) // the second click comes with no mouse move; a move updates one part, so two
+                            for (int i = 0; i < 2; i++) spin.Perform(WM.WM_MOUSEMOVE, IntPtr.Zero, xy);
+                        spin.Perform(WM.WM_LBUTTONDOWN, new IntPtr(1), xy);
+                        spin.Perform(WM.WM_LBUTTONUP, IntPtr.Zero, xy);
+                    }
+                }
+                Assert.Equal("TTBLLR", log);
+            }
+            finally { form.Free(); }
         }
     }
 }

@@ -379,6 +379,13 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
           this.FDnRgn = Borland.Vcl.Windows.Unit.CreatePolygonRgn(apt, 3, 1);
         }
       }
+      if (12 == (int) (byte) Borland.Delphi.System.Unit.__n6ffda8d2dab056e496fa4ef9((ulong) (byte) this.FSpinButtons, 1, 0, 1, 0))
+      {
+        // A left/right pair splits the width as the up/down pair splits the height; the left half
+        // gets the odd extra column.
+        this.FLeftRgn = Borland.Vcl.Windows.Unit.CreateRectRgn(0, 0, this.Width / 2 + this.Width % 2, this.Height);
+        this.FRightRgn = Borland.Vcl.Windows.Unit.CreateRectRgn(this.Width / 2 + this.Width % 2, 0, this.Width, this.Height);
+      }
       // Regions are moved into parent coordinates. checkRgn adds Left/Top to the mouse point, and
       // Paint subtracts them again before drawing.
       if (this.FUpRgn != 0U)
@@ -699,6 +706,8 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       base.MouseDown(Button, Shift, X, Y);
       if (Button != TMouseButton.mbLeft || !this.Enabled)
         return;
+      // The press lasts until MouseUp, which then ends it.
+      this.FDragging = true;
       // A top/bottom/left/right click fires only when the state changed, which normally means the
       // button just became pressed.
       if (this.checkRgn(this.FUpRgn, ref this.FUpBtnState, X, Y, Shift) && this.FOnTopClick != null)
@@ -764,7 +773,9 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       this.FDown = TLMDSpinButtonState.sbUpper;
       this.FLastDown = TLMDSpinButtonState.sbUpper;
       this.RemoveTimer();
-      this.Paint();
+      // The pressed part turns hot again, as on the mouse move the system sends when the capture
+      // ends; MouseMove repaints what changed.
+      this.MouseMove(Shift, X, Y);
     }
 
     protected internal override void Paint()
