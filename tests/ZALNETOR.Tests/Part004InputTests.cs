@@ -7,6 +7,8 @@ using ZALNETOR.Vcl.ZALNETORCustomMaskEdit;
 using ZALNETOR.Vcl.ZALNETOREdit;
 using ZALNETOR.Vcl.ZALNETORMaskEdit;
 using ZALNETOR.Vcl.ZALNETORMemo;
+using ZALNETOR.Vcl.ZALNETORRadioGroup;
+using ZALNETOR.Vcl.ZALNETORRadioGroupButton;
 using ZALNETOR.Vcl.ZALNETORSpinButton;
 using ZALNETOR.Vcl.ZALNETORSpinEdit;
 using WM = Borland.Vcl.Messages.Unit;
@@ -232,6 +234,24 @@ namespace ZALNETOR.Tests
                 Assert.Equal("TTBLLR", log);
             }
             finally { form.Free(); }
+        }
+
+        /// <summary>A click on a read-only radio group leaves its selection and raises no OnChange.</summary>
+        [Fact]
+        public void ReadOnlyRadioGroupKeepsItsSelectionOnAClick()
+        {
+            var group = OnForm(f => new TLMDRadioGroup(f));
+            foreach (string s in new[] { "Red", "Green", "Blue" }) group.Items.Add(s);
+            group.ItemIndex = 0;
+            group.ReadOnly = true;
+            int changes = 0;
+            group.OnChange += (s, i) => changes++;
+            var blue = (TLMDRadioGroupButton)group.Buttons[2];
+            blue.HandleNeeded();
+            Mouse(blue, WM.WM_LBUTTONDOWN, 5);
+            Mouse(blue, WM.WM_LBUTTONUP, 5);
+            Assert.Equal(0, group.ItemIndex);
+            Assert.Equal(0, changes);
         }
     }
 }

@@ -160,6 +160,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
         // A radio group stores the clicked button's index. A check group recomputes the whole
         // bitmask from every button.
         if ((this is ZALNETORCustomRadioGroup.TLMDCustomRadioGroup)) {
+          // A read-only group keeps its selection, as its buttons keep their state.
+          if (!CanModify()) return;
           FResult = FButtons.IndexOf(b.Sender);
         }
         else {
@@ -847,7 +849,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
     }
     
     public virtual bool CanModify() {
-      // ReadOnly is reported here but is not checked by ButtonClick.
+      // ButtonClick asks it before a radio group takes a clicked button.
       return !FReadOnly;
     }
     
