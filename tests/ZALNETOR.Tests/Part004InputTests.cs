@@ -1,6 +1,7 @@
 using System;
 using Borland.Vcl.Forms;
 using Xunit;
+using ZALNETOR.Vcl.ZALNETORButtonPanel;
 using ZALNETOR.Vcl.ZALNETORCheckListBox;
 using ZALNETOR.Vcl.ZALNETORCustomCheckListDlg;
 using ZALNETOR.Vcl.ZALNETORCustomMaskEdit;
@@ -252,6 +253,24 @@ namespace ZALNETOR.Tests
             Mouse(blue, WM.WM_LBUTTONUP, 5);
             Assert.Equal(0, group.ItemIndex);
             Assert.Equal(0, changes);
+        }
+
+        /// <summary>The button panel reports a button's present index after a button is inserted before it.</summary>
+        [Fact]
+        public void ButtonPanelReportsThePresentIndexAfterAnInsert()
+        {
+            var panel = OnForm(f => new TLMDButtonPanel(f));
+            int pressed = -1;
+            panel.OnButtonClick += (s, btn, i) => pressed = i;
+            for (int i = 0; i < 3; i++) panel.AddButton();
+            panel.InsertButton(0);
+            var last = panel.Buttons[3].Btn;
+            Mouse(last, WM.WM_LBUTTONDOWN, 5);
+            Mouse(last, WM.WM_LBUTTONUP, 5);
+            Assert.Equal(3, pressed);
+            Mouse(panel.Buttons[0].Btn, WM.WM_LBUTTONDOWN, 5);
+            Mouse(panel.Buttons[0].Btn, WM.WM_LBUTTONUP, 5);
+            Assert.Equal(0, pressed);
         }
     }
 }

@@ -139,13 +139,15 @@ namespace ZALNETOR.Vcl.ZALNETORButtonPanel
 			SetBorders();
 		}
 		/// <summary>
-		/// Reports the clicked button through OnButtonClick, passing its Tag converted to an int as
-		/// the third argument.
+		/// Reports the clicked button through OnButtonClick, passing its present index in Buttons as
+		/// the third argument (its Tag keeps the index it was created at).
 		/// </summary>
 		protected internal void DoBtnClick(object Sender)
 		{
 			TLMDCustomSpeedButton Btn = Sender as TLMDCustomSpeedButton;
-			if (FOnBtnClick != null) FOnBtnClick(this, Sender, Convert.ToInt32(Btn.Tag));
+			int i = FButtons.Count - 1;
+			while (i >= 0 && FButtons[i].Btn != Btn) i--;
+			if (FOnBtnClick != null) FOnBtnClick(this, Sender, i);
 		}
 		/// <summary>
 		/// Each change is wrapped in BeginUpdate/EndUpdate so the button redraws once. EndUpdate
