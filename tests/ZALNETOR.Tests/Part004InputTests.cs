@@ -8,6 +8,7 @@ using ZALNETOR.Vcl.ZALNETORCustomMaskEdit;
 using ZALNETOR.Vcl.ZALNETOREdit;
 using ZALNETOR.Vcl.ZALNETORMaskEdit;
 using ZALNETOR.Vcl.ZALNETORMemo;
+using ZALNETOR.Vcl.ZALNETORPageControl;
 using ZALNETOR.Vcl.ZALNETORRadioGroup;
 using ZALNETOR.Vcl.ZALNETORRadioGroupButton;
 using ZALNETOR.Vcl.ZALNETORSpinButton;
@@ -271,6 +272,28 @@ namespace ZALNETOR.Tests
             Mouse(panel.Buttons[0].Btn, WM.WM_LBUTTONDOWN, 5);
             Mouse(panel.Buttons[0].Btn, WM.WM_LBUTTONUP, 5);
             Assert.Equal(0, pressed);
+        }
+
+        /// <summary>A click on a disabled tab leaves the page control on its page; an enabled one is taken.</summary>
+        [Fact]
+        public void PageControlClickSkipsADisabledTab()
+        {
+            var form = new TForm(null) { Visible = true };
+            var pages = new TLMDPageControl(form) { Parent = form };
+            pages.SetBounds(0, 0, 300, 200);
+            pages.HandleNeeded();
+            var first = new TLMDTabSheet(form) { PageControl = pages, Caption = "First" };
+            var second = new TLMDTabSheet(form) { PageControl = pages, Caption = "Second", TabEnabled = false };
+            var third = new TLMDTabSheet(form) { PageControl = pages, Caption = "Third" };
+            pages.ActivePage = first;
+            pages.Perform(WM.WM_PAINT, IntPtr.Zero, IntPtr.Zero);
+            foreach (int i in new[] { 1, 2 })
+            {
+                var tab = pages.TabRect(i);
+                pages.Perform(WM.WM_LBUTTONDOWN, new IntPtr(1), new IntPtr(((tab.Top + 3) << 16) | (tab.Left + 3)));
+                pages.Perform(WM.WM_LBUTTONUP, IntPtr.Zero, new IntPtr(((tab.Top + 3) << 16) | (tab.Left + 3)));
+                Assert.Same(i == 1 ? first : third, pages.ActivePage);
+            }
         }
     }
 }

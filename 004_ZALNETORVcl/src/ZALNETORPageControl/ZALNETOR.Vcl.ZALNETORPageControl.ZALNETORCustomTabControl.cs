@@ -1898,7 +1898,8 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                 if (kindOfButton == TLMDTabButtonKind.tbkNone)
                 {
                     int tabAt = IndexOfTabAt(X, Y);
-                    if (tabAt != -1 && TabIndex != tabAt)
+                    // A disabled tab is not picked, as by its accelerator (CMDialogChar).
+                    if (tabAt != -1 && TabIndex != tabAt && GetTabEnabled(tabAt))
                     {
                         TabIndex = tabAt;
                         FDownButton = TLMDTabButtonKind.tbkTab;
