@@ -6,6 +6,7 @@ using ZALNETOR.Vcl.ZALNETORCheckListBox;
 using ZALNETOR.Vcl.ZALNETORCustomCheckListDlg;
 using ZALNETOR.Vcl.ZALNETORCustomMaskEdit;
 using ZALNETOR.Vcl.ZALNETOREdit;
+using ZALNETOR.Vcl.ZALNETORFormStyler;
 using ZALNETOR.Vcl.ZALNETORMaskEdit;
 using ZALNETOR.Vcl.ZALNETORMemo;
 using ZALNETOR.Vcl.ZALNETORPageControl;
@@ -294,6 +295,21 @@ namespace ZALNETOR.Tests
                 pages.Perform(WM.WM_LBUTTONUP, IntPtr.Zero, new IntPtr(((tab.Top + 3) << 16) | (tab.Left + 3)));
                 Assert.Same(i == 1 ? first : third, pages.ActivePage);
             }
+        }
+
+        /// <summary>The form styler keeps the form's caption across switching its caption option and itself off and on.</summary>
+        [Fact]
+        public void FormStylerGivesTheCaptionBackWhenSwitchedOff()
+        {
+            var form = new TForm(null) { Caption = "Main" };
+            form.HandleNeeded();
+            var styler = new TLMDFormStyler(form) { Options = TLMDFormStyleOptions.fsAdjustRect };
+            Assert.Equal("Main", styler.Caption);
+            styler.Enabled = false;
+            Assert.Equal("Main", form.Caption);
+            styler.Enabled = true;
+            styler.Options = TLMDFormStyleOptions.fsAdjustRect | TLMDFormStyleOptions.fsUseFormCaption;
+            Assert.Equal("Main", form.Caption);
         }
     }
 }

@@ -385,6 +385,17 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
         {
             if (aValue != FOptions)
             {
+                // While enabled without fsUseFormCaption the form's caption is kept in FCaption (Init
+                // moves it there, RestoreState gives it back), so switching that option moves it too.
+                if (Enabled && ((int)TComponentHelper.get_ComponentState(this) & ComponentLoading) == 0 && ((FOptions ^ aValue) & TLMDFormStyleOptions.fsUseFormCaption) != 0)
+                {
+                    if ((aValue & TLMDFormStyleOptions.fsUseFormCaption) == 0)
+                    {
+                        FCaption = WndOwner.Caption;
+                        WndOwner.Caption = " ";
+                    }
+                    else WndOwner.Caption = FCaption;
+                }
                 FOptions = aValue;
                 EnabledChanged();
                 if (FPaintMode == Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcNone)
