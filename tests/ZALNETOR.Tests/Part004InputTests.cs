@@ -311,5 +311,31 @@ namespace ZALNETOR.Tests
             styler.Options = TLMDFormStyleOptions.fsAdjustRect | TLMDFormStyleOptions.fsUseFormCaption;
             Assert.Equal("Main", form.Caption);
         }
+
+        /// <summary>The scroll bar's arrow buttons step its position by a line, each click once.</summary>
+        [Fact]
+        public void ScrollBarArrowsStepThePosition()
+        {
+            var form = new TForm(null);
+            form.Show(); // a shown form paints the arrows, which lays out their parts
+            try
+            {
+                var bar = new ZALNETOR.Vcl.LMDSBar.TLMDScrollBar(form) { Parent = form };
+                bar.SetBounds(0, 0, 200, 17);
+                bar.HandleNeeded();
+                bar.Max = 20;
+                var back = bar.ControlAtPos(new Borland.Vcl.Types.TPoint(3, 8), false, true);
+                var forth = bar.ControlAtPos(new Borland.Vcl.Types.TPoint(197, 8), false, true);
+                foreach (var arrow in new[] { forth, forth, back })
+                {
+                    arrow.Perform(WM.WM_PAINT, IntPtr.Zero, IntPtr.Zero);
+                    Mouse(arrow, WM.WM_MOUSEMOVE, 5);
+                    Mouse(arrow, WM.WM_LBUTTONDOWN, 5, true);
+                    Mouse(arrow, WM.WM_LBUTTONUP, 5);
+                }
+                Assert.Equal(1, bar.Position);
+            }
+            finally { form.Free(); }
+        }
     }
 }

@@ -850,6 +850,11 @@ namespace ZALNETOR.Vcl.LMDSBar
 			this.FBtn2.Parent = this;
 			this.FBtn2.CtlXP = this.CtlXP;
 			this.FBtn2.ExtStyle = ZALNETOR.Vcl.ZALNETORSpinButton.TLMDExtSpinBtnStyle.seSpinScrollBar;
+			// The first arrow steps back and the second forward, whichever way SetButtons turns them.
+			this.FBtn1.set_OnTopClick(this.DoDec);
+			this.FBtn1.set_OnLeftClick(this.DoDec);
+			this.FBtn2.set_OnBottomClick(this.DoInc);
+			this.FBtn2.set_OnRightClick(this.DoInc);
 			this.FBtnS = new ZALNETOR.Vcl.LMDSBar.TLMDScrollBarThumb(this);
 			this.FBtnS.Parent = this;
 			this.FBtnS.OnMouseDown = this.DoThumbMouseDown;
