@@ -32,6 +32,67 @@ public partial class TLMDBaseGraphicButtonComponentEditor : TDefaultEditor
     static TLMDBaseGraphicButtonComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
     public TLMDBaseGraphicButtonComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
     : base(AComponent, ADesigner) { }
+    public override void ExecuteVerb(int Index) {
+        TLMDBaseGraphicButton vB = (Component as TLMDBaseGraphicButton);
+        switch (Index) {
+            case 0:
+                Edit();
+                break;
+            case 1:
+                if (!LMDCPGetBitmap(vB.get_Glyph()))
+                    return;
+                break;
+            case 2:
+                ushort z = (ushort)vB.ListIndex;
+                ushort vImgIdx = (ushort)vB.ImageIndex;
+                TCustomImageList vIml = vB.get_ImageList();
+                if (!LMDCPGetIMLExt(Designer, ref vIml, ref z, ref vImgIdx))
+                    return;
+                vB.set_ImageList(vIml);
+                vB.ListIndex = z;
+                vB.ImageIndex = vImgIdx;
+                break;
+            case 3:
+                vB.Caption = ZALNETOR.Vcl.pLMDCPGetBase.Unit.LMDCPGetCaption(vB.Caption, -1);
+                break;
+            case 4:
+                if (!LMDCPGetButtonLayout(vB.ButtonLayout))
+                    return;
+                break;
+            case 5:
+                vB.Color = Unit.LMDCPGetColorCP(vB.Color);
+                break;
+            case 6:
+                vB.Enabled = !vB.Enabled;
+                break;
+            case 7:
+                vB.EnterColor = Unit.LMDCPGetColorCP(vB.EnterColor);
+                break;
+            case 8:
+                vB.EnterColorChange = !vB.EnterColorChange;
+                break;
+            case 9:
+                if (!LMDCPGetFont(vB.Font))
+                    return;
+                break;
+            case 10:
+                if (!LMDCPGetFontFx(vB.FontFX))
+                    return;
+                break;
+            case 11:
+                // The speed button keeps its button style in Style.
+                LMDCPSelectValueDialog(Component, "Style", false);
+                break;
+            case 12:
+                (Component as TLMDCustomSpeedButton).CtlXP = !(Component as TLMDCustomSpeedButton).CtlXP;
+                break;
+            case 14:
+                ZALNETOR.Vcl.intfZALNETORThemes.Unit.ZALNETORSetCtlXP(Borland.Vcl.Classes.TComponentHelper.get_Owner(Component) as Borland.Vcl.Forms.TCustomForm, (Component as TLMDCustomSpeedButton).CtlXP);
+                break;
+        }
+        ((IDesigner60)Designer).Modified();
+    }
+
     public override string GetVerb(int Index) {
         string __result = default;
         switch (Index) {
@@ -341,10 +402,60 @@ public partial class TLMDCustomButtonComponentEditor : TDefaultEditor
     static TLMDCustomButtonComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
     public TLMDCustomButtonComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
     : base(AComponent, ADesigner) { }
-    /// <summary>
-    /// Only captions are provided; verbs are executed by the inherited editor, so the order here
-    /// must match the order it handles.
-    /// </summary>
+    public override void ExecuteVerb(int Index) {
+        TLMDCustomButton vB = (Component as TLMDCustomButton);
+        switch (Index) {
+            case 0:
+                Edit();
+                break;
+            case 1:
+                if (!LMDCPGetBitmap(vB.get_Glyph()))
+                    return;
+                break;
+            case 2:
+                ushort z = (ushort)vB.ListIndex;
+                ushort vImgIdx = (ushort)vB.ImageIndex;
+                TCustomImageList vIml = vB.get_ImageList();
+                if (!LMDCPGetIMLExt(Designer, ref vIml, ref z, ref vImgIdx))
+                    return;
+                vB.set_ImageList(vIml);
+                vB.ListIndex = z;
+                vB.ImageIndex = vImgIdx;
+                break;
+            case 3:
+                LMDCPSelectValueDialog(Component, "ButtonStyle", false);
+                break;
+            case 4:
+                vB.Caption = ZALNETOR.Vcl.pLMDCPGetBase.Unit.LMDCPGetCaption(vB.Caption, -1);
+                break;
+            case 5:
+                if (!LMDCPGetButtonLayout(vB.ButtonLayout))
+                    return;
+                break;
+            case 6:
+                vB.Color = Unit.LMDCPGetColorCP(vB.Color);
+                break;
+            case 7:
+                vB.Enabled = !vB.Enabled;
+                break;
+            case 8:
+                if (!LMDCPGetFont(vB.Font))
+                    return;
+                break;
+            case 9:
+                if (!LMDCPGetFontFx(vB.FontFX))
+                    return;
+                break;
+            case 10:
+                vB.CtlXP = !vB.CtlXP;
+                break;
+            case 12:
+                ZALNETOR.Vcl.intfZALNETORThemes.Unit.ZALNETORSetCtlXP(Borland.Vcl.Classes.TComponentHelper.get_Owner(Component) as Borland.Vcl.Forms.TCustomForm, vB.CtlXP);
+                break;
+        }
+        ((IDesigner60)Designer).Modified();
+    }
+
     public override string GetVerb(int Index) {
         string __result = default;
         switch (Index) {
@@ -395,9 +506,36 @@ public partial class TLMDCustomLImageComponentEditor : TComponentEditor
     static TLMDCustomLImageComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
     public TLMDCustomLImageComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
     : base(AComponent, ADesigner) { }
-    /// <summary>
-    /// Captions only; execution is left to the inherited editor.
-    /// </summary>
+    public override void ExecuteVerb(int Index) {
+        TLMDCustomLImage vI = (Component as TLMDCustomLImage);
+        switch (Index) {
+            case 0:
+                ushort z = (ushort)vI.ListIndex;
+                ushort vImgIdx = (ushort)vI.ImageIndex;
+                TCustomImageList vIml = vI.ImageList;
+                if (!LMDCPGetIMLExt(Designer, ref vIml, ref z, ref vImgIdx))
+                    return;
+                vI.ImageList = vIml;
+                vI.ListIndex = z;
+                vI.ImageIndex = vImgIdx;
+                break;
+            case 1:
+                if (!LMDCPGetBevel(vI.Bevel))
+                    return;
+                break;
+            case 2:
+                vI.Color = Unit.LMDCPGetColorCP(vI.Color);
+                break;
+            case 3:
+                vI.Transparent = !vI.Transparent;
+                break;
+            case 4:
+                vI.Style = LMDCPGetBitmapStyle(vI.Style);
+                break;
+        }
+        ((IDesigner60)Designer).Modified();
+    }
+
     public override string GetVerb(int Index) {
         string __result = default;
         switch (Index) {
@@ -596,6 +734,62 @@ public partial class TLMDLabelComponentEditor : TComponentEditor
     static TLMDLabelComponentEditor() => RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
     public TLMDLabelComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
     : base(AComponent, ADesigner) { }
+    public override void ExecuteVerb(int Index) {
+        TLMDBaseLabel vL = (Component as TLMDBaseLabel);
+        switch (Index) {
+            case 0:
+                if (Unit.LMDCPIsDBControl(Component))
+                    return;
+                vL.Caption = ZALNETOR.Vcl.pLMDCPGetBase.Unit.LMDCPGetCaption(vL.Caption, -1);
+                break;
+            case 1:
+                vL.AutoSize = !vL.AutoSize;
+                break;
+            case 2:
+                vL.Color = Unit.LMDCPGetColorCP(vL.Color);
+                break;
+            case 3:
+                if (!LMDCPGetFont(vL.Font))
+                    return;
+                break;
+            case 4:
+                if (Component is TLMDCustomSimpleLabel) {
+                    if (!LMDCPGetFont3D((Component as TLMDCustomSimpleLabel).Font3D))
+                        return;
+                } else if (Component is TLMDGlyphLabel) {
+                    if (!LMDCPGetFont3D((Component as TLMDGlyphLabel).Font3D))
+                        return;
+                } else if (!(Component is TLMDCustomLabel) || !LMDCPGetFontFx((Component as TLMDCustomLabel).FontFX))
+                    return;
+                break;
+            case 5:
+                vL.MultiLine = !vL.MultiLine;
+                break;
+            case 6:
+                vL.Transparent = !vL.Transparent;
+                break;
+            case 7:
+                if (Component is TLMDGlyphLabel) {
+                    TLMDGlyphLabel vG = (Component as TLMDGlyphLabel);
+                    ushort z = (ushort)vG.ListIndex;
+                    ushort vImgIdx = (ushort)vG.ImageIndex;
+                    TCustomImageList vIml = vG.get_ImageList();
+                    if (!LMDCPGetIMLExt(Designer, ref vIml, ref z, ref vImgIdx))
+                        return;
+                    vG.set_ImageList(vIml);
+                    vG.ListIndex = z;
+                    vG.ImageIndex = vImgIdx;
+                } else if (!LMDCPGetBevel(Component is TLMDCustomGlyphLabel ? (Component as TLMDCustomGlyphLabel).Bevel : (Component as TLMDCustomLabel).Bevel))
+                    return;
+                break;
+            case 8:
+                if (!LMDCPGetGlyphTextLayout((Component as TLMDCustomGlyphLabel).Alignment))
+                    return;
+                break;
+        }
+        ((IDesigner60)Designer).Modified();
+    }
+
     public override string GetVerb(int Index) {
         string __result = default;
         switch (Index) {

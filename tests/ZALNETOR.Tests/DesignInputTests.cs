@@ -1,0 +1,94 @@
+using System;
+using Borland.Delphi.System;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Forms;
+using Xunit;
+using DesignIntf = Borland.Vcl.Design.DesignIntf.Unit;
+
+namespace ZALNETOR.Tests
+{
+    /// <summary>Parts 002, 003, 005 and the IDE's stand-in: editors run on other components and values than the IDE example's.</summary>
+    public class DesignInputTests
+    {
+        /// <summary>Runs edit while a "user" answers the dialog of type T that comes up.</summary>
+        private static void Answer<T>(Action<T> user, Action edit) where T : TCustomForm
+        {
+            TNotifyEvent handler = delegate (object Sender)
+            {
+                T dlg = Borland.Vcl.Forms.Unit.Screen.ActiveForm as T;
+                if (dlg != null) user(dlg);
+            };
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = handler;
+            try { edit(); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+        }
+
+        private static void Click(Borland.Vcl.StdCtrls.TButton button)
+        {
+            button.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
+        }
+
+        private class CountingDesigner : IDesigner
+        {
+            public int ModifiedCount;
+            public System.ComponentModel.Component Root;
+            public void Modified() { ModifiedCount++; }
+            public void SelectComponent(object Instance) { }
+            public System.ComponentModel.Component GetRoot() { return Root; }
+            public string UniqueName(string BaseName) { return BaseName + "1"; }
+            public System.ComponentModel.Component GetComponent(string Name) { return null; }
+            public void GetComponentNames(object TypeData, TGetStrProc Proc) { }
+        }
+
+        /// <summary>
+        /// Job: the verbs of the label, graphic button, button and image list image editors do what they name: the
+        /// label's Caption verb edits the caption in the string dialog, the toggles flip their property (the verb's
+        /// state text following), and each tells the designer.
+        /// </summary>
+        [Fact]
+        public void LabelButtonAndImageEditorsVerbsEditTheirProperties()
+        {
+            var form = new TForm(null);
+            var designer = new CountingDesigner { Root = form };
+            var label = new ZALNETOR.Vcl.ZALNETORLabel.TLMDLabel(form);
+            label.Parent = form;
+            label.Caption = "a";
+            var labelEditor = new ZALNETOR.Vcl.pLMDCECore.TLMDLabelComponentEditor(label, designer);
+            Answer<ZALNETOR.Vcl.pLMDCPGetBase.TLMDStrEditorDlg>(dlg =>
+            {
+                dlg.str.Text = "b";
+                Click(dlg.ok);
+            }, () => labelEditor.ExecuteVerb(0));
+            Assert.Equal("b", label.Caption);
+            bool multi = label.MultiLine;
+            labelEditor.ExecuteVerb(5);
+            Assert.Equal(!multi, label.MultiLine);
+            Assert.Equal("MultiLine" + (multi ? " [False]" : " [True]"), labelEditor.GetVerb(5));
+            Assert.Equal(2, designer.ModifiedCount);
+
+            var speed = new ZALNETOR.Vcl.ZALNETORSpeedButton.TLMDSpeedButton(form);
+            speed.Parent = form;
+            var speedEditor = new ZALNETOR.Vcl.pLMDCECore.TLMDBaseGraphicButtonComponentEditor(speed, designer);
+            bool change = speed.EnterColorChange;
+            speedEditor.ExecuteVerb(8);
+            Assert.Equal(!change, speed.EnterColorChange);
+
+            var button = new ZALNETOR.Vcl.ZALNETORButton.TLMDButton(form);
+            button.Parent = form;
+            var buttonEditor = new ZALNETOR.Vcl.pLMDCECore.TLMDCustomButtonComponentEditor(button, designer);
+            bool xp = button.CtlXP;
+            buttonEditor.ExecuteVerb(10);
+            Assert.Equal(!xp, button.CtlXP);
+
+            var image = new ZALNETOR.Vcl.LMDLImage.TLMDLImage(form);
+            image.Parent = form;
+            var imageEditor = new ZALNETOR.Vcl.pLMDCECore.TLMDCustomLImageComponentEditor(image, designer);
+            bool transparent = image.Transparent;
+            imageEditor.ExecuteVerb(3);
+            Assert.Equal(!transparent, image.Transparent);
+            Assert.Equal(5, designer.ModifiedCount);
+        }
+    }
+}
