@@ -90,5 +90,25 @@ namespace ZALNETOR.Tests
             Assert.Equal(!transparent, image.Transparent);
             Assert.Equal(5, designer.ModifiedCount);
         }
+
+        /// <summary>
+        /// Job: the progress fill's component editor runs the verb it lists: FillObject opens the fill dialog, and the
+        /// inherited verbs, one index up, from Bevel (the bevel dialog).
+        /// </summary>
+        [Fact]
+        public void ProgressFillEditorRunsTheVerbsItLists()
+        {
+            var form = new TForm(null);
+            var fill = new ZALNETOR.Vcl.ZALNETORProgressFill.TLMDProgressFill(form);
+            fill.Parent = form;
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDProgressFillComponentEditor(fill, new CountingDesigner { Root = form });
+            foreach (int verb in new[] { 1, 2 })
+            {
+                string shown = null;
+                Answer<TCustomForm>(dlg => { shown = dlg.GetType().Name; dlg.ModalResult = 2; }, () => editor.ExecuteVerb(verb));
+                Assert.Equal(verb == 1 ? "FillObject" : "Bevel", editor.GetVerb(verb));
+                Assert.Equal(verb == 1 ? "TLMDFillEditorDlg" : "TLMDBevelEditorDlg", shown);
+            }
+        }
     }
 }

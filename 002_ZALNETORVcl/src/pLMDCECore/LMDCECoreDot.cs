@@ -630,6 +630,37 @@ namespace ZALNETOR.Vcl.pLMDCECore
 
   public partial class TLMDProgressFillComponentEditor : TLMDProgressComponentEditor {
     /// <summary>
+    /// Runs the verbs as GetVerb lists them: ImageList and FillObject, then the inherited verbs from
+    /// Bevel on, one index up.
+    /// </summary>
+    public override void ExecuteVerb(
+        int Index) {
+      ZALNETOR.Vcl.ZALNETORCustomProgressFill.TLMDCustomProgressFill fill = this.Component as ZALNETOR.Vcl.ZALNETORCustomProgressFill.TLMDCustomProgressFill;
+      switch (Index) {
+        case 0:
+          ushort ListIndex = (ushort)fill.ListIndex;
+          ushort ImageIndex = (ushort)fill.ImageIndex;
+          TCustomImageList ImageList = fill.ImageList;
+          if (pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(this.Designer, ref ImageList, ref ListIndex, ref ImageIndex)) {
+            fill.ImageList = ImageList;
+            fill.ListIndex = ListIndex;
+            fill.ImageIndex = ImageIndex;
+          }
+          break;
+
+        case 1:
+          if (!pLMDCPGetCore.Unit.LMDCPGetFillObject(fill.FillObject))
+            return;
+          break;
+
+        default:
+          base.ExecuteVerb(Index - 1);
+          return;
+      }
+      this.Designer.Modified();
+    }
+
+    /// <summary>
     /// Adds an "ImageList" label at index 0 and moves the inherited labels up by one. Example:
     /// index 2 shows the base label 1 ("Bevel") and index 6 shows the base label 5
     /// ("UseFontColor").
