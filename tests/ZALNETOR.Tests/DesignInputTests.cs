@@ -110,5 +110,30 @@ namespace ZALNETOR.Tests
                 Assert.Equal(verb == 1 ? "TLMDFillEditorDlg" : "TLMDBevelEditorDlg", shown);
             }
         }
+
+        /// <summary>
+        /// Job: the N image's TransparentStyle verb opens the transparent dialog on the image's mode, its label naming
+        /// the mode; the user picks another mode and presses OK: the image takes it.
+        /// </summary>
+        [Fact]
+        public void TransparentEditorEditsTheImagesTransparentMode()
+        {
+            var form = new TForm(null);
+            var image = new ZALNETOR.Vcl.LMDNImage.TLMDNImage(form);
+            image.Parent = form;
+            image.TransparentStyle.Mode = ZALNETOR.Vcl.ZALNETORTransparent.TLMDTransparentMode.ptAuto;
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDNImageComponentEditor(image, new CountingDesigner { Root = form });
+            Assert.Equal("TransparentStyle", editor.GetVerb(5));
+            string shown = null;
+            Answer<ZALNETOR.Vcl.pZALNETORTransparentEditorDlg.TLMDTransparentEditorDlg>(dlg =>
+            {
+                shown = dlg.lbl.Caption;
+                dlg.cmb.ItemIndex = dlg.cmb.Items.IndexOf("ptColor");
+                dlg.cmb.Perform(Borland.Vcl.Controls.Unit.CN_COMMAND, new IntPtr(Borland.Vcl.Windows.Unit.CBN_SELCHANGE << 16), IntPtr.Zero);
+                Click(dlg.ok);
+            }, () => editor.ExecuteVerb(5));
+            Assert.Equal("ptAuto", shown);
+            Assert.Equal(ZALNETOR.Vcl.ZALNETORTransparent.TLMDTransparentMode.ptColor, image.TransparentStyle.Mode);
+        }
     }
 }

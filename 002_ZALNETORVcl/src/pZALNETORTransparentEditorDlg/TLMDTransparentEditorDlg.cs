@@ -7,7 +7,7 @@ namespace ZALNETOR.Vcl.pZALNETORTransparentEditorDlg
     /// <summary>
     /// Design-time editor for an image's transparency mode and colour, previewed on test.
     /// </summary>
-    public class TLMDTransparentEditorDlg : Borland.Vcl.Forms.TForm
+    public partial class TLMDTransparentEditorDlg : Borland.Vcl.Forms.TForm
     {
         public Borland.Vcl.ExtCtrls.TBevel Bevel1;
         public Borland.Vcl.StdCtrls.TLabel Label5;
@@ -26,6 +26,7 @@ namespace ZALNETOR.Vcl.pZALNETORTransparentEditorDlg
         public TLMDTransparentEditorDlg(System.ComponentModel.Component AOwner)
            : base(AOwner)
         {
+            CreateFormControls();
         }
 
         public void FormCreate(object Sender)
