@@ -29,6 +29,14 @@ namespace Borland.Vcl.Design.ColnEdit
         public string PropertyName;
     }
 
+    /// <summary>A collection property: edited in the collection editor.</summary>
+    public partial class TCollectionProperty : global::Borland.Vcl.Design.DesignEditors.TClassProperty
+    {
+        public TCollectionProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public override global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() { return base.GetAttributes() | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog; }
+        public override void Edit() { Unit.ShowCollectionEditor(Designer, (global::System.ComponentModel.Component)GetComponent(0), (global::Borland.Vcl.Classes.TCollection)GetObjValue(), GetName()); }
+    }
+
     // Nested metaclasses and option types, under the names the callers give them.
     public partial class TCollectionEditor
     {

@@ -25,6 +25,19 @@ namespace Borland.Vcl.Design.DesignEditors
     {
         public TDefaultEditor(global::System.ComponentModel.Component AComponent, global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner) : base(AComponent, ADesigner) { }
         protected internal virtual void EditProperty(global::Borland.Vcl.Design.DesignIntf.IProperty Prop, ref bool Continue) { }
+        /// <summary>The double-click: hands each published property's editor to EditProperty until it clears Continue.</summary>
+        public override void Edit()
+        {
+            bool Continue = true;
+            global::System.Collections.Generic.HashSet<string> seen = new global::System.Collections.Generic.HashSet<string>();
+            foreach (global::System.Reflection.MemberInfo p in global::Borland.Vcl.TypInfo.Unit.GetPropList(Component.GetType()))
+            {
+                // A class that hides its base's property lists both, its own first.
+                if (!seen.Add(p.Name)) continue;
+                EditProperty(global::Borland.Vcl.Design.DesignIntf.Unit.GetPropertyEditor(Component, (global::System.Reflection.PropertyInfo)p, Designer), ref Continue);
+                if (!Continue) break;
+            }
+        }
     }
 
     /// <summary>

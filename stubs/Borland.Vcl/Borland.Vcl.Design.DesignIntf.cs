@@ -101,7 +101,11 @@ namespace Borland.Vcl.Design.DesignIntf
         public static global::Borland.Vcl.Design.DesignEditors.TPropertyEditor GetPropertyEditor(object Instance, string PropertyName, IDesigner Designer)
         {
             global::System.Reflection.PropertyInfo p = Instance.GetType().GetProperty(PropertyName, global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.IgnoreCase);
-            if (p == null) return null;
+            return p == null ? null : GetPropertyEditor(Instance, p, Designer);
+        }
+        /// <summary>As above, for the property p of Instance (one of two of the same name, where a class hides its base's).</summary>
+        public static global::Borland.Vcl.Design.DesignEditors.TPropertyEditor GetPropertyEditor(object Instance, global::System.Reflection.PropertyInfo p, IDesigner Designer)
+        {
             global::Borland.Delphi.System.TClass c = FindPropertyEditorClass(p.PropertyType, Instance.GetType(), p.Name, p);
             global::Borland.Vcl.Design.DesignEditors.TPropertyEditor ed;
             global::System.Type t = p.PropertyType;
@@ -111,6 +115,7 @@ namespace Borland.Vcl.Design.DesignIntf
             else if (t == typeof(string)) ed = new global::Borland.Vcl.Design.DesignEditors.TStringProperty(Designer, 1);
             else if (t == typeof(int) || t == typeof(short) || t == typeof(byte) || t == typeof(ushort) || t == typeof(sbyte)) ed = new global::Borland.Vcl.Design.DesignEditors.TIntegerProperty(Designer, 1);
             else if (typeof(global::System.ComponentModel.Component).IsAssignableFrom(t)) ed = new global::Borland.Vcl.Design.DesignEditors.TComponentProperty(Designer, 1);
+            else if (typeof(global::Borland.Vcl.Classes.TCollection).IsAssignableFrom(t) && Instance is global::System.ComponentModel.Component) ed = new global::Borland.Vcl.Design.ColnEdit.TCollectionProperty(Designer, 1);
             else if (t.IsClass) ed = new global::Borland.Vcl.Design.DesignEditors.TClassProperty(Designer, 1);
             else ed = new global::Borland.Vcl.Design.DesignEditors.TPropertyEditor(Designer, 1);
             ed.SetPropEntry(0, Instance, p);

@@ -135,5 +135,24 @@ namespace ZALNETOR.Tests
             Assert.Equal("ptAuto", shown);
             Assert.Equal(ZALNETOR.Vcl.ZALNETORTransparent.TLMDTransparentMode.ptColor, image.TransparentStyle.Mode);
         }
+
+        /// <summary>
+        /// Job: the button panel's Buttons verb runs the default editor's double-click, which hands the panel's
+        /// properties to the editor until it finds Buttons: the collection editor opens on the panel's buttons.
+        /// </summary>
+        [Fact]
+        public void ButtonPanelEditorsButtonsVerbOpensTheCollectionEditor()
+        {
+            var form = new TForm(null);
+            var panel = new ZALNETOR.Vcl.ZALNETORButtonPanel.TLMDButtonPanel(form);
+            TComponentHelper.SetName(panel, "Panel1");
+            panel.Parent = form;
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDButtonPanelEditor(panel, new CountingDesigner { Root = form });
+            Borland.Vcl.Design.ColnEdit.TCollectionEditor shown = null;
+            Answer<Borland.Vcl.Design.ColnEdit.TCollectionEditor>(dlg => shown = dlg, () => editor.ExecuteVerb(0));
+            Assert.NotNull(shown);
+            Assert.Same(panel.Buttons, shown.Collection);
+            Assert.Equal("Editing Panel1.Buttons", shown.Caption);
+        }
     }
 }
