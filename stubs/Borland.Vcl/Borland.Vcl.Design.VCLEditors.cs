@@ -4,6 +4,28 @@ namespace Borland.Vcl.Design.VCLEditors
     public partial class TFontProperty : global::Borland.Vcl.Design.DesignEditors.TClassProperty
     {
         public TFontProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public override global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() { return base.GetAttributes() | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog; }
+        /// <summary>The font dialog, opened on the font; the font chosen goes to the property.</summary>
+        public override void Edit()
+        {
+            global::Borland.Vcl.Dialogs.TFontDialog d = new global::Borland.Vcl.Dialogs.TFontDialog(null);
+            try
+            {
+                d.Font = (global::Borland.Vcl.Graphics.TFont)GetObjValue();
+                d.Options |= global::Borland.Vcl.Dialogs.TFontDialogOptions.fdForceFontExist;
+                if (d.Execute()) SetObjValue(d.Font);
+            }
+            finally { d.Free(); }
+        }
+        /// <summary>The editors of the font's published properties (Name, Size, Color, Style...).</summary>
+        public override void GetProperties(global::Borland.Vcl.Design.DesignIntf.TGetPropProc Proc)
+        {
+            object font = GetObjValue();
+            if (font == null) return;
+            global::System.Collections.Generic.HashSet<string> seen = new global::System.Collections.Generic.HashSet<string>();
+            foreach (global::System.Reflection.MemberInfo p in global::Borland.Vcl.TypInfo.Unit.GetPropList(font.GetType()))
+                if (seen.Add(p.Name)) Proc(global::Borland.Vcl.Design.DesignIntf.Unit.GetPropertyEditor(font, (global::System.Reflection.PropertyInfo)p, Designer));
+        }
     }
     public partial class TShortCutProperty : global::Borland.Vcl.Design.DesignEditors.TOrdinalProperty
     {

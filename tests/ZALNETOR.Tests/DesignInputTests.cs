@@ -154,5 +154,31 @@ namespace ZALNETOR.Tests
             Assert.Same(panel.Buttons, shown.Collection);
             Assert.Equal("Editing Panel1.Buttons", shown.Caption);
         }
+
+        /// <summary>
+        /// Job: the global font editor (registered as part 005's Register registers it) on a link label's Font opens a
+        /// dialog and has the font's properties as sub-properties: the user types a size into Size, the label's font
+        /// takes it and the editor's value follows.
+        /// </summary>
+        [Fact]
+        public void FontEditorEditsTheFontThroughItsSubProperties()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(Borland.Vcl.Graphics.TFont), null, "", TClass.Of(typeof(ZALNETOR.Vcl.pLMDOIEnh.TLMDFontProperty)));
+            var label = new ZALNETOR.Vcl.pLMDURLLabel.TLMDURLLabel(null);
+            label.Font.Name = "Arial";
+            label.Font.Size = 10;
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(label, "Font", null);
+            Assert.True((editor.GetAttributes() & (TPropertyAttributes.paDialog | TPropertyAttributes.paSubProperties)) == (TPropertyAttributes.paDialog | TPropertyAttributes.paSubProperties));
+            var names = new System.Collections.Generic.List<string>();
+            editor.GetProperties(delegate (IProperty P)
+            {
+                names.Add(P.GetName());
+                if (P.GetName() == "Size") P.SetValue("14");
+            });
+            Assert.Contains("Name", names);
+            Assert.Contains("Style", names);
+            Assert.Equal(14, label.Font.Size);
+            Assert.Equal("Arial, 14", editor.GetValue());
+        }
     }
 }
