@@ -31,7 +31,8 @@ namespace Borland.Vcl.TypInfo
         public int MinValue() { return FMinValue; }
         public int MaxValue() { return FMaxValue; }
         /// <summary>A set type's element type: the enumeration its TSetElementType attribute names, else the enumeration
-        /// of the set's name less its final "s" beside it (TFontStyles: TFontStyle), else the set type itself.</summary>
+        /// of the set's name less its final "s" beside it (TFontStyles: TFontStyle), else an enumeration of the set's
+        /// bits (each bit's name, its index the ordinal).</summary>
         public global::System.Type CompType() { return FCompType; }
     }
 
@@ -92,8 +93,24 @@ namespace Borland.Vcl.TypInfo
                 global::System.Type e = SetType.Assembly.GetType(SetType.FullName.Substring(0, SetType.FullName.Length - 1));
                 if (e != null && e.IsEnum) return e;
             }
-            return SetType;
+            // Else an enumeration made for the set: each bit's name, the bit's index its ordinal.
+            lock (FElementTypes)
+            {
+                global::System.Type e;
+                if (FElementTypes.TryGetValue(SetType, out e)) return e;
+                if (FElementModule == null)
+                    FElementModule = global::System.AppDomain.CurrentDomain.DefineDynamicAssembly(new global::System.Reflection.AssemblyName("SetElementTypes"), global::System.Reflection.Emit.AssemblyBuilderAccess.Run).DefineDynamicModule("SetElementTypes");
+                global::System.Reflection.Emit.EnumBuilder b = FElementModule.DefineEnum(SetType.FullName + "Element", global::System.Reflection.TypeAttributes.Public, typeof(int));
+                for (int bit = 0; bit < global::System.Runtime.InteropServices.Marshal.SizeOf(global::System.Enum.GetUnderlyingType(SetType)) * 8 && bit < 32; bit++)
+                {
+                    string n = global::System.Enum.GetName(SetType, global::System.Enum.ToObject(SetType, 1L << bit));
+                    if (n != null) b.DefineLiteral(n, bit);
+                }
+                return FElementTypes[SetType] = b.CreateType();
+            }
         }
+        private static readonly global::System.Collections.Generic.Dictionary<global::System.Type, global::System.Type> FElementTypes = new global::System.Collections.Generic.Dictionary<global::System.Type, global::System.Type>();
+        private static global::System.Reflection.Emit.ModuleBuilder FElementModule;
         public static TTypeData GetTypeData(global::System.Type TypeInfo)
         {
             TTypeData d = new TTypeData();

@@ -180,5 +180,27 @@ namespace ZALNETOR.Tests
             Assert.Equal(14, label.Font.Size);
             Assert.Equal("Arial, 14", editor.GetValue());
         }
+
+        /// <summary>
+        /// Job: part 005's set editor (registered for TAnchors as its Register does) on a button's Anchors, a set with no
+        /// element enumeration named after it: it lists the four anchors, one sub-property each, and the user clears akLeft.
+        /// </summary>
+        [Fact]
+        public void SetEditorListsTheAnchorsAndClearsOne()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(Borland.Vcl.Controls.TAnchors), null, "", TClass.Of(typeof(ZALNETOR.Vcl.pLMDOIEnh.TLMDSetProperty)));
+            var form = new TForm(null);
+            var button = new Borland.Vcl.StdCtrls.TButton(form);
+            button.Anchors = Borland.Vcl.Controls.TAnchors.akLeft | Borland.Vcl.Controls.TAnchors.akTop;
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(button, "Anchors", null);
+            var values = new System.Collections.Generic.List<string>();
+            editor.GetValues(delegate (string S) { values.Add(S); });
+            Assert.Equal(new[] { "akLeft", "akTop", "akRight", "akBottom" }, values);
+            var elements = new System.Collections.Generic.List<IProperty>();
+            editor.GetProperties(delegate (IProperty P) { elements.Add(P); });
+            Assert.Equal(new[] { "akLeft", "akTop", "akRight", "akBottom" }, elements.ConvertAll(e => e.GetName()));
+            elements[0].SetValue("False");
+            Assert.Equal(Borland.Vcl.Controls.TAnchors.akTop, button.Anchors);
+        }
     }
 }
