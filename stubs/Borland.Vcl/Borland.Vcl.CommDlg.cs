@@ -19,7 +19,7 @@ namespace Borland.Vcl.CommDlg
         public static global::Borland.Delphi.System.LongBool GetOpenFileName(global::System.IntPtr DialogData)
         {
             global::Borland.Vcl.Dialogs.TOpenDialog d = (global::Borland.Vcl.Dialogs.TOpenDialog)global::System.Runtime.InteropServices.GCHandle.FromIntPtr(DialogData).Target;
-            return d.FileName != "" && d.FileName.IndexOfAny(new[] { '*', '?' }) < 0;
+            return !string.IsNullOrEmpty(d.FileName) && d.FileName.IndexOfAny(new[] { '*', '?' }) < 0;
         }
         public static global::Borland.Delphi.System.LongBool GetSaveFileName(global::System.IntPtr DialogData) { return GetOpenFileName(DialogData); }
     }

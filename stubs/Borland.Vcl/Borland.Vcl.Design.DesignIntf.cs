@@ -106,7 +106,8 @@ namespace Borland.Vcl.Design.DesignIntf
         /// <summary>As above, for the property p of Instance (one of two of the same name, where a class hides its base's).</summary>
         public static global::Borland.Vcl.Design.DesignEditors.TPropertyEditor GetPropertyEditor(object Instance, global::System.Reflection.PropertyInfo p, IDesigner Designer)
         {
-            global::Borland.Delphi.System.TClass c = FindPropertyEditorClass(p.PropertyType, Instance.GetType(), p.Name, p);
+            // A read-only property gets no registered editor (those write the value): only its kind's.
+            global::Borland.Delphi.System.TClass c = p.CanWrite ? FindPropertyEditorClass(p.PropertyType, Instance.GetType(), p.Name, p) : null;
             global::Borland.Vcl.Design.DesignEditors.TPropertyEditor ed;
             global::System.Type t = p.PropertyType;
             if (c != null) ed = (global::Borland.Vcl.Design.DesignEditors.TPropertyEditor)c.Create(Designer, 1);

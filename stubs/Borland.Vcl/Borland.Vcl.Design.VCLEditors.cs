@@ -30,6 +30,8 @@ namespace Borland.Vcl.Design.VCLEditors
     public partial class TShortCutProperty : global::Borland.Vcl.Design.DesignEditors.TOrdinalProperty
     {
         public TShortCutProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        /// <summary>The shortcut's text, "(None)" for none.</summary>
+        public override string GetValue() { int v = GetOrdValue(); return v == 0 ? "(None)" : global::Borland.Vcl.Menus.Unit.ShortCutToText(v); }
     }
 
     // Nested metaclasses and option types, under the names the callers give them.

@@ -39,6 +39,16 @@ namespace Borland.Vcl.Menus
 
     public static partial class Unit
     {
+        /// <summary>A shortcut's text: its modifiers (Shift+, Ctrl+, Alt+) and its key's name; "" for a key with no name.</summary>
+        public static string ShortCutToText(global::Borland.Vcl.Classes.TShortCut ShortCut)
+        {
+            int key = ShortCut & 0xFF;
+            string[] special = { "BkSp", "Tab", "Esc", "Enter", "Space", "PgUp", "PgDn", "End", "Home", "Left", "Up", "Right", "Down", "Ins", "Del" };
+            int i = global::System.Array.IndexOf(new[] { 0x08, 0x09, 0x1B, 0x0D, 0x20, 0x21, 0x22, 0x23, 0x24, 0x25, 0x26, 0x27, 0x28, 0x2D, 0x2E }, key);
+            string name = i >= 0 ? special[i] : (key >= '0' && key <= '9') || (key >= 'A' && key <= 'Z') ? ((char)key).ToString() : key >= 0x70 && key <= 0x87 ? "F" + (key - 0x6F) : "";
+            if (name == "") return "";
+            return ((ShortCut & 0x2000) != 0 ? "Shift+" : "") + ((ShortCut & 0x4000) != 0 ? "Ctrl+" : "") + ((ShortCut & 0x8000) != 0 ? "Alt+" : "") + name;
+        }
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }

@@ -202,5 +202,33 @@ namespace ZALNETOR.Tests
             elements[0].SetValue("False");
             Assert.Equal(Borland.Vcl.Controls.TAnchors.akTop, button.Anchors);
         }
+
+        /// <summary>
+        /// Jobs where the editors stopped in the IDE's stand-in: the hotkey editor (registered as part 005's Register
+        /// does) shows a hot key's shortcut as text; an edit's read-only ControlBackBrush is not offered to the brush
+        /// editor (which would write it); the Vista open dialog's Test Dialog verb runs the dialog, the user cancelling.
+        /// </summary>
+        [Fact]
+        public void HotkeyReadOnlyBrushAndVistaOpenDialogRunInTheIde()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(TShortCut), null, "", TClass.Of(typeof(ZALNETOR.Vcl.pZALNETORGlobalEditors.TLMDHotkeyProperty)));
+            DesignIntf.RegisterPropertyEditor(typeof(Borland.Vcl.Graphics.TBrush), null, "", TClass.Of(typeof(ZALNETOR.Vcl.pZALNETORGlobalEditors.TLMDBrushProperty)));
+            var form = new TForm(null);
+            var designer = new CountingDesigner { Root = form };
+            var hotKey = new Borland.Vcl.ComCtrls.THotKey(form);
+            hotKey.HotKey = 0x4000 | 'S';
+            Assert.Equal("Ctrl+S", DesignIntf.GetPropertyEditor(hotKey, "HotKey", designer).GetValue());
+            hotKey.HotKey = 0x2000 | 0x8000 | 0x71;
+            Assert.Equal("Shift+Alt+F2", DesignIntf.GetPropertyEditor(hotKey, "HotKey", designer).GetValue());
+
+            var edit = new ZALNETOR.Vcl.ZALNETOREdit.TLMDEdit(form);
+            Assert.IsNotType<ZALNETOR.Vcl.pZALNETORGlobalEditors.TLMDBrushProperty>(DesignIntf.GetPropertyEditor(edit, "ControlBackBrush", designer));
+
+            var open = new ZALNETOR.Vcl.ZALNETORVistaDialogs.TLMDFileOpenDialog(form);
+            var editor = new ZALNETOR.Vcl.pLMDCEX.TLMDDlgEditor(open, designer);
+            Assert.Equal("Test Dialog...", editor.GetVerb(0));
+            editor.ExecuteVerb(0);
+            Assert.Equal(1, designer.ModifiedCount);
+        }
     }
 }
