@@ -230,5 +230,30 @@ namespace ZALNETOR.Tests
             editor.ExecuteVerb(0);
             Assert.Equal(1, designer.ModifiedCount);
         }
+
+        /// <summary>
+        /// Job (part 008): the design host tells of a component removed (ComponentRemoving, then ComponentRemoved, as it
+        /// tells of one added), and its container disposes the components it still holds.
+        /// </summary>
+        [Fact]
+        public void DesignHostTellsOfRemovedComponentsAndDisposesItsContainer()
+        {
+            var host = new ZALNETOR.DesignPack.DesignSurfaceSupport.DesignerHost();
+            var changes = (System.ComponentModel.Design.IComponentChangeService)host.GetService(typeof(System.ComponentModel.Design.IComponentChangeService));
+            var events = new System.Collections.Generic.List<string>();
+            changes.ComponentRemoving += (s, e) => events.Add("removing " + e.Component.Site.Name);
+            object removed = null;
+            changes.ComponentRemoved += (s, e) => { events.Add("removed"); removed = e.Component; };
+            var form = (System.Windows.Forms.Form)host.CreateComponent(typeof(System.Windows.Forms.Form));
+            var first = (System.Windows.Forms.Button)host.CreateComponent(typeof(System.Windows.Forms.Button));
+            var second = (System.Windows.Forms.Button)host.CreateComponent(typeof(System.Windows.Forms.Button));
+            host.DestroyComponent(first);
+            Assert.Equal(new[] { "removing Button1", "removed" }, events);
+            Assert.Same(first, removed);
+
+            host.Container.Dispose();
+            Assert.True(second.IsDisposed);
+            Assert.True(form.IsDisposed);
+        }
     }
 }

@@ -32,6 +32,8 @@ namespace ZALNETOR.DesignPack.DesignSurfaceSupport
 			// Only components sited in this container are handled; others are silently ignored.
 			if (component.Site != null && component.Site.Container == this)
 			{
+				ComponentChangeService ccs = (ComponentChangeService)m_designerHost.GetService(typeof(IComponentChangeService));
+				ccs.OnComponentRemoving(component);
 				m_sites.Remove(component);
 				// The designer is disposed before the site is cleared, so it can still reach its
 				// component's services.
@@ -41,6 +43,7 @@ namespace ZALNETOR.DesignPack.DesignSurfaceSupport
 					des.Dispose();
 					m_designers.Remove(component);
 				}
+				ccs.OnComponentRemoved(component);
 				component.Site = null;
 				component.Dispose();
 			}
@@ -128,7 +131,8 @@ namespace ZALNETOR.DesignPack.DesignSurfaceSupport
 				foreach (IDesigner des in m_designers.Values)
 					des.Dispose();
 
-			foreach(IComponent comp in m_sites.Keys)
+			// Each component removes itself from m_sites as it is disposed, so a copy is walked.
+			foreach(IComponent comp in new System.Collections.ArrayList(m_sites.Keys))
 				comp.Dispose();
 
 			// After disposal both tables are null, so any further call on this container fails.
