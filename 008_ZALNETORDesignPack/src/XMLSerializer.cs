@@ -6,8 +6,9 @@
 // handlers source, the referenced assemblies and the passed variables
 // of the design, and reads it back. Every object of the tree gets an
 // index in an XMLGraph; a property that points to another object of
-// the tree is written as that index and set again, once every object
-// is read, through an XMLReference.
+// the tree (or to another component of its designer) is written as
+// that index and set again, once every object is read, through an
+// XMLReference.
 //
 // -------------------------------------------------------------------
 
@@ -33,6 +34,18 @@ namespace ZALNETOR.DesignPack
 		{
 			m_graph = new XMLGraph();
 			AddToGraph(obj);
+			// The designer's other components (a context menu a control points to) are written too, each
+			// once: a component another one holds (a menu's item) within that one.
+			ArrayList components = new ArrayList();
+			if (obj is IComponent && ((IComponent)obj).Site != null)
+				foreach (IComponent component in ((IComponent)obj).Site.Container.Components)
+					if (m_graph[component] < 0)
+						components.Add(component);
+			foreach (object component in components)
+				AddToGraph(component);
+			foreach (object component in components.ToArray())
+				foreach (object item in Contents(component))
+					components.Remove(item);
 
 			// Whitespace is kept as written, so texts made of spaces or line breaks come back as they
 			// were.
@@ -47,6 +60,13 @@ namespace ZALNETOR.DesignPack
 			if (passedVariables != null)
 				AppendList(root, "PassedVariables", "Variable", passedVariables);
 			root.AppendChild(WriteObject(doc, obj));
+			if (components.Count > 0)
+			{
+				XmlElement element = doc.CreateElement("Components");
+				foreach (object component in components)
+					element.AppendChild(WriteObject(doc, component));
+				root.AppendChild(element);
+			}
 			doc.Save(fileName);
 		}
 
@@ -57,6 +77,14 @@ namespace ZALNETOR.DesignPack
 		private void AddToGraph(object obj)
 		{
 			m_graph.Add(obj);
+			foreach (object item in Contents(obj))
+				AddToGraph(item);
+		}
+
+		/// <summary>The components of the object's content collections that are written with it.</summary>
+		private static ArrayList Contents(object obj)
+		{
+			ArrayList contents = new ArrayList();
 			foreach (PropertyDescriptor pd in TypeDescriptor.GetProperties(obj))
 			{
 				if (pd.SerializationVisibility == DesignerSerializationVisibility.Content)
@@ -64,10 +92,11 @@ namespace ZALNETOR.DesignPack
 					IList list = pd.GetValue(obj) as IList;
 					if (list != null)
 						foreach (object item in list)
-							if (item is IComponent)
-								AddToGraph(item);
+							if (item is IComponent && Held(obj, item))
+								contents.Add(item);
 				}
 			}
+			return contents;
 		}
 
 		private XmlElement WriteObject(XmlDocument doc, object obj)
@@ -92,7 +121,10 @@ namespace ZALNETOR.DesignPack
 					foreach (object item in (IList)pd.GetValue(obj))
 					{
 						if (item is IComponent)
-							property.AppendChild(WriteObject(doc, item));
+						{
+							if (Held(obj, item))
+								property.AppendChild(WriteObject(doc, item));
+						}
 						else
 						{
 							XmlElement value = doc.CreateElement("Value");
@@ -160,6 +192,16 @@ namespace ZALNETOR.DesignPack
 			return XMLSerializationVisibility.Content;
 		}
 
+		/// <summary>
+		/// Whether a component of a content collection is written: in a designed tree only where the designer holds it
+		/// (sited in its owner's container), not a control's own parts (an up-down's spinner and text box).
+		/// </summary>
+		private static bool Held(object owner, object item)
+		{
+			ISite site = owner is IComponent ? ((IComponent)owner).Site : null;
+			return site == null || (((IComponent)item).Site != null && ((IComponent)item).Site.Container == site.Container);
+		}
+
 		private static bool CanConvert(TypeConverter converter)
 		{
 			return converter.CanConvertTo(typeof(string)) && converter.CanConvertFrom(typeof(string));
@@ -214,6 +256,9 @@ namespace ZALNETOR.DesignPack
 			passedVariables = ReadList(root["PassedVariables"]);
 
 			object obj = ReadObject(root["Object"]);
+			if (root["Components"] != null)
+				foreach (XmlElement component in root["Components"].SelectNodes("Object"))
+					ReadObject(component);
 
 			// Every object is read, so each reference can now be pointed at its object.
 			foreach (XMLReference reference in m_references)

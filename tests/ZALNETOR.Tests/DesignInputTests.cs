@@ -255,5 +255,47 @@ namespace ZALNETOR.Tests
             Assert.True(second.IsDisposed);
             Assert.True(form.IsDisposed);
         }
+
+        /// <summary>
+        /// Job (part 008): a form designed in the design host, holding an up-down and a button whose context menu is
+        /// one of the designer's components, is written to XML and read back whole: the up-down without its own inner
+        /// controls twice over, the button pointing at the menu read back with its item.
+        /// </summary>
+        [Fact]
+        public void SerializerWritesWhatTheDesignerHoldsAndReadsItBack()
+        {
+            var host = new ZALNETOR.DesignPack.DesignSurfaceSupport.DesignerHost();
+            var form = (System.Windows.Forms.Form)host.CreateComponent(typeof(System.Windows.Forms.Form));
+            var upDown = (System.Windows.Forms.NumericUpDown)host.CreateComponent(typeof(System.Windows.Forms.NumericUpDown));
+            upDown.Value = 7;
+            var button = (System.Windows.Forms.Button)host.CreateComponent(typeof(System.Windows.Forms.Button));
+            var menu = (System.Windows.Forms.ContextMenuStrip)host.CreateComponent(typeof(System.Windows.Forms.ContextMenuStrip));
+            var item = (System.Windows.Forms.ToolStripMenuItem)host.CreateComponent(typeof(System.Windows.Forms.ToolStripMenuItem));
+            item.Text = "Open";
+            menu.Items.Add(item);
+            button.ContextMenuStrip = menu;
+            form.Controls.Add(upDown);
+            form.Controls.Add(button);
+
+            string file = System.IO.Path.GetTempFileName();
+            try
+            {
+                new ZALNETOR.DesignPack.XMLSerializer().Serialize(form, null, null, null, file);
+                string source; string[] assemblies, variables;
+                var back = (System.Windows.Forms.Form)new ZALNETOR.DesignPack.XMLSerializer().Deserialize(file, out source, out assemblies, out variables);
+                var upDownBack = (System.Windows.Forms.NumericUpDown)back.Controls[0];
+                Assert.Equal(7, upDownBack.Value);
+                Assert.Equal(new System.Windows.Forms.NumericUpDown().Controls.Count, upDownBack.Controls.Count);
+                var buttonBack = (System.Windows.Forms.Button)back.Controls[1];
+                Assert.NotNull(buttonBack.ContextMenuStrip);
+                Assert.NotSame(menu, buttonBack.ContextMenuStrip);
+                Assert.Equal("Open", buttonBack.ContextMenuStrip.Items[0].Text);
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+                host.Container.Dispose();
+            }
+        }
     }
 }
