@@ -4,10 +4,34 @@ namespace Borland.Vcl.Design.VCLEditors
     public partial class TFontProperty : global::Borland.Vcl.Design.DesignEditors.TClassProperty
     {
         public TFontProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        public override global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes GetAttributes() { return base.GetAttributes() | global::Borland.Vcl.Design.DesignIntf.TPropertyAttributes.paDialog; }
+        /// <summary>The font dialog, opened on the font; the font chosen goes to the property.</summary>
+        public override void Edit()
+        {
+            global::Borland.Vcl.Dialogs.TFontDialog d = new global::Borland.Vcl.Dialogs.TFontDialog(null);
+            try
+            {
+                d.Font = (global::Borland.Vcl.Graphics.TFont)GetObjValue();
+                d.Options |= global::Borland.Vcl.Dialogs.TFontDialogOptions.fdForceFontExist;
+                if (d.Execute()) SetObjValue(d.Font);
+            }
+            finally { d.Free(); }
+        }
+        /// <summary>The editors of the font's published properties (Name, Size, Color, Style...).</summary>
+        public override void GetProperties(global::Borland.Vcl.Design.DesignIntf.TGetPropProc Proc)
+        {
+            object font = GetObjValue();
+            if (font == null) return;
+            global::System.Collections.Generic.HashSet<string> seen = new global::System.Collections.Generic.HashSet<string>();
+            foreach (global::System.Reflection.MemberInfo p in global::Borland.Vcl.TypInfo.Unit.GetPropList(font.GetType()))
+                if (seen.Add(p.Name)) Proc(global::Borland.Vcl.Design.DesignIntf.Unit.GetPropertyEditor(font, (global::System.Reflection.PropertyInfo)p, Designer));
+        }
     }
     public partial class TShortCutProperty : global::Borland.Vcl.Design.DesignEditors.TOrdinalProperty
     {
         public TShortCutProperty(global::Borland.Vcl.Design.DesignIntf.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
+        /// <summary>The shortcut's text, "(None)" for none.</summary>
+        public override string GetValue() { int v = GetOrdValue(); return v == 0 ? "(None)" : global::Borland.Vcl.Menus.Unit.ShortCutToText(v); }
     }
 
     // Nested metaclasses and option types, under the names the callers give them.
