@@ -2420,7 +2420,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
       // ExecNext needs a previous successful match in the current input.
       if (this.FInput == null || this.FStartp[0] == -1 || this.FEndp[0] == -1)
         this.Error(1007);
-      int AOffset = this.FEndp[0] + 1;
+      int AOffset = this.FEndp[0];
       // After an empty match one more position is skipped, so the same empty match is not found
       // again.
       if (this.FEndp[0] == this.FStartp[0])
