@@ -1,7 +1,10 @@
+using System.Text;
 using Borland.Vcl.Classes;
 using Xunit;
+using ZALNETOR.Vcl.LMDXML;
 using ZALNETOR.Vcl.ZALNETORRegExpr;
 using RegExprUnit = ZALNETOR.Vcl.ZALNETORRegExpr.Unit;
+using XmlUnit = ZALNETOR.Vcl.LMDXML.Unit;
 
 namespace ZALNETOR.Tests
 {
@@ -25,6 +28,24 @@ namespace ZALNETOR.Tests
             RegExprUnit.ZALNETORSplitRegExpr(",", "a,,b", parts);
             Assert.Equal(3, parts.Count);
             Assert.Equal("booKKeeper", RegExprUnit.ZALNETORReplaceRegExpr("k", "bookkeeper", "K", false));
+        }
+
+        [Fact]
+        public void Xml_LoadsAndSavesInTheDeclaredEncoding()
+        {
+            byte[] latin1 = Encoding.GetEncoding("ISO-8859-1").GetBytes("<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?><city>København</city>");
+            var s = new TMemoryStream();
+            s.WriteBuffer(latin1, latin1.Length);
+            s.Position = 0;
+            Assert.Equal("København", XmlUnit.ZALNETORLoadXmlDocument(s).DocumentElement.Text);
+
+            ILMDXmlDocument doc = XmlUnit.ZALNETORLoadXmlDocumentFromXML("<?xml version=\"1.0\" encoding=\"windows-1251\"?><w>Привет</w>");
+            var o = new TMemoryStream();
+            doc.Save(o);
+            byte[] b = new byte[o.Size];
+            o.Position = 0;
+            o.ReadBuffer(b, b.Length);
+            Assert.Equal("<?xml version=\"1.0\" encoding=\"windows-1251\"?>\n<w>Привет</w>", Encoding.GetEncoding(1251).GetString(b).Replace("\r", ""));
         }
     }
 }

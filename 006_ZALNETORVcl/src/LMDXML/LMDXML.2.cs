@@ -94,7 +94,7 @@ namespace ZALNETOR.Vcl.LMDXML {
 
     internal class TLMDXmlStmSource : TLMDXmlSource {
         /// <summary>
-        /// Decodes a byte stream one chunk at a time, as UTF-8 or the system ANSI code page, and
+        /// Decodes a byte stream one chunk at a time, as UTF-8, the given encoding or the system ANSI code page, and
         /// exposes one character at a time through CurChar.
         /// </summary>
         internal TStream FStream;
@@ -111,7 +111,7 @@ namespace ZALNETOR.Vcl.LMDXML {
         internal int FBufSize;
         internal int FSize;
 
-        public TLMDXmlStmSource(TStream aStream, int aBufSize, bool aIsUtf8 = false) {
+        public TLMDXmlStmSource(TStream aStream, int aBufSize, bool aIsUtf8 = false, Encoding anEncoding = null) {
             int count, j;
             FStream = aStream;
             FBufSize = aBufSize;
@@ -140,7 +140,7 @@ namespace ZALNETOR.Vcl.LMDXML {
                 // bytes will be read again.
                 FSize -= count;
                 if (FIsUtf8) FAnsiEncoding = Encoding.UTF8;
-                else FAnsiEncoding = Encoding.Default;
+                else FAnsiEncoding = anEncoding ?? Encoding.Default;
                 FBufStart = FAnsiEncoding.GetString(FBuffer, 0, count);
                 // FBufEnd counts decoded characters, not bytes. For example, six UTF-8 bytes
                 // forming three two-byte characters give a length of 3 and an FBufEnd of 4.

@@ -1380,8 +1380,8 @@ namespace ZALNETOR.Vcl.LMDXML
 
 		/// <summary>
 		/// Reads XML text from the stream: UTF-16 after a UTF-16 byte order mark, otherwise UTF-8
-		/// after a UTF-8 mark or when the declaration says so, else the system code page. Binary
-		/// XML is recognised by its signature.
+		/// after a UTF-8 mark, else the encoding the declaration names, else the system code page.
+		/// Binary XML is recognised by its signature.
 		/// </summary>
 		protected internal void Load(TStream aStream)
 		{
@@ -1404,6 +1404,7 @@ namespace ZALNETOR.Vcl.LMDXML
 			RemoveAllChilds();
 			RemoveAllAttrs();
 			TLMDXmlSource source;
+			System.Text.Encoding declared = null;
 			if (head.Length >= 2 && head[0] == 0xFF && head[1] == 0xFE)
 			{
 				aStream.Position = start + 2;
@@ -1424,9 +1425,10 @@ namespace ZALNETOR.Vcl.LMDXML
 					aStream.ReadBuffer(decl, decl.Length);
 					aStream.Position = start;
 					string s = System.Text.Encoding.ASCII.GetString(decl);
-					utf8 = s.StartsWith("<?xml") && s.IndexOf("utf-8", StringComparison.OrdinalIgnoreCase) > 0 && s.IndexOf("utf-8", StringComparison.OrdinalIgnoreCase) < s.IndexOf("?>");
+					declared = DeclaredEncoding(s);
+					utf8 = declared is System.Text.UTF8Encoding;
 				}
-				source = new TLMDXmlStmSource(aStream, 65536, utf8);
+				source = new TLMDXmlStmSource(aStream, 65536, utf8, declared);
 			}
 			try
 			{
@@ -1442,7 +1444,8 @@ namespace ZALNETOR.Vcl.LMDXML
 
 		/// <summary>
 		/// Writes the document as XML text: with a byte order mark and UTF-8 or UTF-16 when the
-		/// document was made so, otherwise in the system code page.
+		/// document was made so, otherwise in the encoding its declaration names, else the system
+		/// code page.
 		/// </summary>
 		protected internal void Save(TStream aStream)
 		{
@@ -1452,7 +1455,7 @@ namespace ZALNETOR.Vcl.LMDXML
 			else if (FBOM == TLMDBOM.bomUTF16LE)
 				encoding = new System.Text.UnicodeEncoding(false, true);
 			else
-				encoding = System.Text.Encoding.Default;
+				encoding = DeclaredEncoding(get_XML()) ?? System.Text.Encoding.Default;
 			byte[] preamble = encoding.GetPreamble();
 			byte[] data = encoding.GetBytes(get_XML());
 			if (preamble.Length > 0)
@@ -1461,5 +1464,24 @@ namespace ZALNETOR.Vcl.LMDXML
 		}
 
 		void ILMDXmlDocument.Save(TStream aStream) { Save(aStream); }
+
+		/// <summary>The encoding the text's XML declaration names (UTF-8 without a byte order mark), or null.</summary>
+		private static System.Text.Encoding DeclaredEncoding(string s)
+		{
+			int end = s.StartsWith("<?xml") ? s.IndexOf("?>") : -1;
+			int at = end < 0 ? -1 : s.IndexOf("encoding=", 0, end);
+			if (at < 0)
+				return null;
+			at += 10;
+			try
+			{
+				System.Text.Encoding e = System.Text.Encoding.GetEncoding(s.Substring(at, s.IndexOf(s[at - 1], at) - at));
+				return e is System.Text.UTF8Encoding ? new System.Text.UTF8Encoding(false) : e;
+			}
+			catch (ArgumentException)
+			{
+				return null;
+			}
+		}
 	}
 }
