@@ -3,6 +3,7 @@ using Borland.Vcl.Classes;
 using Xunit;
 using ZALNETOR.Vcl.LMDXML;
 using ZALNETOR.Vcl.ZALNETORRegExpr;
+using ZALNETOR.Vcl.ZALNETORUnicodeEncodings;
 using RegExprUnit = ZALNETOR.Vcl.ZALNETORRegExpr.Unit;
 using XmlUnit = ZALNETOR.Vcl.LMDXML.Unit;
 
@@ -46,6 +47,17 @@ namespace ZALNETOR.Tests
             o.Position = 0;
             o.ReadBuffer(b, b.Length);
             Assert.Equal("<?xml version=\"1.0\" encoding=\"windows-1251\"?>\n<w>Привет</w>", Encoding.GetEncoding(1251).GetString(b).Replace("\r", ""));
+        }
+
+        [Fact]
+        public void Encodings_Utf32ByNameConverts()
+        {
+            TLMDEncoding utf32 = TLMDEncoding.GetEncoding(TLMDEncoding.dn.kr, "utf-32");
+            byte[] bytes = null;
+            Assert.Equal(12, utf32.WriteBuffer("Ab€".ToCharArray(), ref bytes, false));
+            char[] back = null;
+            utf32.ReadBuffer(ref back, bytes);
+            Assert.Equal("Ab€", new string(back));
         }
     }
 }
