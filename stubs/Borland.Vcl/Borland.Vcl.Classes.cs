@@ -1043,7 +1043,7 @@ namespace Borland.Vcl.Classes
         public void ReadBuffer(ref char Buffer, int Count) { Need(Read(ref Buffer), Count); }
         public void ReadBuffer(ref short Buffer, int Count) { Need(Read(ref Buffer), Count); }
         public void ReadBuffer(ref ushort Buffer, int Count) { Need(Read(ref Buffer), Count); }
-        public void ReadBuffer(ref int Buffer, int Count) { Need(Read(ref Buffer), Count); }
+        public void ReadBuffer(ref int Buffer, int Count) { Need(Read(ref Buffer, Count), Count); }
         public void ReadBuffer(ref uint Buffer, int Count) { Need(Read(ref Buffer), Count); }
         public void ReadBuffer(ref long Buffer, int Count) { Need(Read(ref Buffer), Count); }
         public void ReadBuffer(ref ulong Buffer, int Count) { Need(Read(ref Buffer), Count); }
