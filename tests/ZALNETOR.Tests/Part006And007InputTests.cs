@@ -2,6 +2,7 @@ using System.Text;
 using Borland.Vcl.Classes;
 using Xunit;
 using ZALNETOR.Vcl.LMDXML;
+using ZALNETOR.Vcl.ZALNETORDynFIFOBuffer;
 using ZALNETOR.Vcl.ZALNETORRegExpr;
 using ZALNETOR.Vcl.ZALNETORUnicodeEncodings;
 using RegExprUnit = ZALNETOR.Vcl.ZALNETORRegExpr.Unit;
@@ -58,6 +59,22 @@ namespace ZALNETOR.Tests
             char[] back = null;
             utf32.ReadBuffer(ref back, bytes);
             Assert.Equal("Ab€", new string(back));
+        }
+
+        [Fact]
+        public void Buffer_SavedItemsLoadBack()
+        {
+            var buffer = new TLMDDynFIFOBuffer(null);
+            buffer.Put(5);
+            buffer.Put(2.5);
+            var s = new TMemoryStream();
+            buffer.SaveToStream(s);
+            s.Position = 0;
+            var back = new TLMDDynFIFOBuffer(null);
+            back.LoadFromStream(s);
+            Assert.Equal(2, back.Count);
+            Assert.Equal(5, back.Get());
+            Assert.Equal(2.5, back.Get());
         }
     }
 }

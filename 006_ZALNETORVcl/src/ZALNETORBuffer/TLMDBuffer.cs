@@ -122,7 +122,7 @@ namespace ZALNETOR.Vcl.ZALNETORBuffer
     }
     public virtual void SaveToStream(TStream Stream)
     {
-      int Size = 23;
+      int Size = 28;
       Stream.Write(Size, 4);
       byte[] TypName;
       object Node = default(object);
