@@ -1,4 +1,5 @@
 using System.Text;
+using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 using Xunit;
 using ZALNETOR.Vcl.LMDXML;
@@ -7,6 +8,8 @@ using ZALNETOR.Vcl.ZALNETORRegExpr;
 using ZALNETOR.Vcl.ZALNETORUnicodeEncodings;
 using RegExprUnit = ZALNETOR.Vcl.ZALNETORRegExpr.Unit;
 using XmlUnit = ZALNETOR.Vcl.LMDXML.Unit;
+using SysUtils = Borland.Vcl.SysUtils.Unit;
+using DateUtils = ZALNETOR.Vcl.ZALNETORDateUtils.Unit;
 
 namespace ZALNETOR.Tests
 {
@@ -75,6 +78,28 @@ namespace ZALNETOR.Tests
             Assert.Equal(2, back.Count);
             Assert.Equal(5, back.Get());
             Assert.Equal(2.5, back.Get());
+        }
+
+        private static string Shifted(int y, int m, int d, int h, int byMonths, int byHours)
+        {
+            TDateTime start = SysUtils.EncodeDate((ushort)y, (ushort)m, (ushort)d) + SysUtils.EncodeTime(h, 0, 0, 0);
+            return SysUtils.FormatDateTime("yyyy-mm-dd hh:nn", DateUtils.ZALNETOROffsetDateTime(start, 0, byMonths, 0, byHours, 0, 0, 0));
+        }
+
+        [Fact]
+        public void Dates_OffsetsCarryPastTheirRangeAndSecondsRoundTrip()
+        {
+            Assert.Equal("2025-01-15 00:00", Shifted(2024, 11, 15, 0, 2, 0));
+            Assert.Equal("2023-11-15 00:00", Shifted(2024, 3, 15, 0, -4, 0));
+            Assert.Equal("2023-02-28 00:00", Shifted(2023, 1, 31, 0, 1, 0));
+            Assert.Equal("2025-01-01 01:00", Shifted(2024, 12, 31, 23, 0, 2));
+            Assert.Equal("2023-12-31 22:00", Shifted(2024, 1, 1, 1, 0, -3));
+
+            uint seconds = DateUtils.ZALNETORDateTimeToSeconds(29, 2, 2000, 13, 45, 30);
+            Assert.Equal(3160820730u, seconds);
+            int day = 0, month = 0, year = 0, hour = 0, minute = 0, second = 0;
+            DateUtils.ZALNETORSecondsToDateTime(seconds, ref day, ref month, ref year, ref hour, ref minute, ref second);
+            Assert.Equal(new[] { 29, 2, 2000, 13, 45, 30 }, new[] { day, month, year, hour, minute, second });
         }
     }
 }

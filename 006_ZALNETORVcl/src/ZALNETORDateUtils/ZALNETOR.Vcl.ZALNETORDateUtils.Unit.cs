@@ -315,9 +315,9 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
     public static uint ZALNETORDateTimeToSeconds
     (int ADay, int AMonth, int AYear, int AHours, int AMinute, int ASecond)
     {
-      // 15020 days is the base that seconds are counted from. A date before that base, or one more
-      // than about 136 years after it, wraps in the uint cast.
-      uint seconds = (uint)((ZALNETORDateToJulianDays(ADay, AMonth, AYear) - 15020) * 86400);
+      // Seconds are counted from 1 January 1900, Julian day 2415021. A date before that base, or one
+      // more than about 136 years after it, wraps in the uint cast.
+      uint seconds = (uint)(ZALNETORDateToJulianDays(ADay, AMonth, AYear) - 2415021) * 86400;
       seconds += (uint)(AHours * 3600 + AMinute * 60 + ASecond);
       return seconds;
     }
@@ -325,8 +325,8 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
     (uint Seconds, ref int ADay, ref int AMonth, ref int AYear, ref int AHours, ref int AMinute, ref int ASecond)
     {
       int remainder;
-      // This is the inverse of ZALNETORDateTimeToSeconds and uses the same 15020-day base.
-      int julianDays = (int)(Seconds / 86400) + 15020;
+      // This is the inverse of ZALNETORDateTimeToSeconds and uses the same base day.
+      int julianDays = (int)(Seconds / 86400) + 2415021;
       remainder = (int)(Seconds % 86400);
       ZALNETORJulianDaysToDate(ref ADay, ref AMonth, ref AYear, julianDays);
       AHours = remainder / 3600;
@@ -754,14 +754,23 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
         day = 0;
       return day;
     }
+    /// <summary>
+    /// Splits a unit's sum into the part within 0..Range-1 (Value) and the whole Ranges it passed,
+    /// rounded down, so a negative sum borrows from the next unit.
+    /// </summary>
+    internal static int CarryOver(int Sum, int Range, out ushort Value)
+    {
+      Value = (ushort)((Sum % Range + Range) % Range);
+      return (Sum - Value) / Range;
+    }
     internal static void OffsetMonths([In] ref DateShiftFrame offset)
     {
       ushort year = default(ushort), month = default(ushort), day = default(ushort);
       Borland.Vcl.SysUtils.Unit.DecodeDate(offset.dateval, ref year, ref month, ref day);
-      // The month can pass 12 or drop below 1 here and is not normalised, so EncodeDate raises on
-      // it.
-      year = (ushort)(year + offset.byMonths / 12);
-      month = (ushort)(month + offset.byMonths % 12);
+      // The month is carried into the year; a day past the new month's end becomes its last day.
+      year = (ushort)(year + CarryOver(month - 1 + offset.byMonths, 12, out month));
+      month++;
+      day = (ushort)System.Math.Min(day, ZALNETORDaysPerMonth(year, month));
       offset.dateval = Borland.Vcl.SysUtils.Unit.EncodeDate(year, month, day);
     }
     internal static void OffsetYears([In] ref DateShiftFrame offset)
@@ -769,6 +778,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
       ushort year = default(ushort), month = default(ushort), day = default(ushort);
       Borland.Vcl.SysUtils.Unit.DecodeDate(offset.dateval, ref year, ref month, ref day);
       year = (ushort)(year + offset.byYears);
+      day = (ushort)System.Math.Min(day, ZALNETORDaysPerMonth(year, month));
       offset.dateval = Borland.Vcl.SysUtils.Unit.EncodeDate(year, month, day);
     }
     internal static void OffsetDays([In] ref DateShiftFrame offset)
@@ -780,34 +790,29 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
       ushort hour = default(ushort), minute = default(ushort), second = default(ushort), msec = default(ushort);
       Borland.Vcl.SysUtils.Unit.DecodeTime(offset.timeval, ref hour, ref minute, ref second, ref msec);
       // Each step folds its overflow into the next larger unit, which is why ZALNETOROffsetDateTime
-      // runs the steps from milliseconds up to years. The remainder is added to the time field
-      // without a carry, so a sum of 24 or more, or a negative sum, makes EncodeTime raise.
-      offset.byDays = offset.byDays + offset.byHours / 24;
-      hour = (ushort)(hour + offset.byHours % 24);
+      // runs the steps from milliseconds up to years.
+      offset.byDays = offset.byDays + CarryOver(hour + offset.byHours, 24, out hour);
       offset.timeval = Borland.Vcl.SysUtils.Unit.EncodeTime(hour, minute, second, msec);
     }
     internal static void OffsetMinutes([In] ref DateShiftFrame offset)
     {
       ushort hour = default(ushort), minute = default(ushort), second = default(ushort), msec = default(ushort);
       Borland.Vcl.SysUtils.Unit.DecodeTime(offset.timeval, ref hour, ref minute, ref second, ref msec);
-      offset.byHours = offset.byHours + offset.byMinutes / 60;
-      minute = (ushort)(minute + offset.byMinutes % 60);
+      offset.byHours = offset.byHours + CarryOver(minute + offset.byMinutes, 60, out minute);
       offset.timeval = Borland.Vcl.SysUtils.Unit.EncodeTime(hour, minute, second, msec);
     }
     internal static void OffsetSeconds([In] ref DateShiftFrame offset)
     {
       ushort hour = default(ushort), minute = default(ushort), second = default(ushort), msec = default(ushort);
       Borland.Vcl.SysUtils.Unit.DecodeTime(offset.timeval, ref hour, ref minute, ref second, ref msec);
-      offset.byMinutes = offset.byMinutes + offset.bySeconds / 60;
-      second = (ushort)(second + offset.bySeconds % 60);
+      offset.byMinutes = offset.byMinutes + CarryOver(second + offset.bySeconds, 60, out second);
       offset.timeval = Borland.Vcl.SysUtils.Unit.EncodeTime(hour, minute, second, msec);
     }
     internal static void OffsetMSeconds([In] ref DateShiftFrame offset)
     {
       ushort hour = default(ushort), minute = default(ushort), second = default(ushort), msec = default(ushort);
       Borland.Vcl.SysUtils.Unit.DecodeTime(offset.timeval, ref hour, ref minute, ref second, ref msec);
-      offset.bySeconds = offset.bySeconds + offset.byMSeconds / 1000;
-      msec = (ushort)(msec + offset.byMSeconds % 1000);
+      offset.bySeconds = offset.bySeconds + CarryOver(msec + offset.byMSeconds, 1000, out msec);
       offset.timeval = Borland.Vcl.SysUtils.Unit.EncodeTime(hour, minute, second, msec);
     }
     public static TDateTime ZALNETOROffsetDateTime
@@ -874,9 +879,6 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
     public static TDateTime ZALNETORJulianToDate(double jul)
     {
       double term = 2299161;
-      // The date is shifted by one day before conversion, so it is not an exact inverse of
-      // LMDYMDToJulian.
-      jul = jul + 1;
       double shifted, cycle, years, adjusted;
       // 2299161 is the first Gregorian day; from then on, the skipped century leap days are added
       // back.
@@ -893,7 +895,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
       yearDays = Borland.Delphi.System.Unit.Int(1461 * years / 4);
       term = Borland.Delphi.System.Unit.Int( (shifted - yearDays) / 30.6001);
       double month, day;
-      day = shifted - yearDays - Borland.Delphi.System.Unit.Int(30.6001 * term) - 1;
+      day = shifted - yearDays - Borland.Delphi.System.Unit.Int(30.6001 * term);
       if (term < 13.5)
       {
         month = term - 1;
