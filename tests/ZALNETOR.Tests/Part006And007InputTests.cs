@@ -2,6 +2,7 @@ using System.Text;
 using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 using Xunit;
+using ZALNETOR.Vcl.ZALNETORBaseMRUList;
 using ZALNETOR.Vcl.LMDXML;
 using ZALNETOR.Vcl.ZALNETORDynFIFOBuffer;
 using ZALNETOR.Vcl.ZALNETORRegExpr;
@@ -100,6 +101,13 @@ namespace ZALNETOR.Tests
             int day = 0, month = 0, year = 0, hour = 0, minute = 0, second = 0;
             DateUtils.ZALNETORSecondsToDateTime(seconds, ref day, ref month, ref year, ref hour, ref minute, ref second);
             Assert.Equal(new[] { 29, 2, 2000, 13, 45, 30 }, new[] { day, month, year, hour, minute, second });
+        }
+
+        [Fact]
+        public void IniComponent_OtherOwnerGetsItsOwnError()
+        {
+            var e = Assert.Throws<System.Exception>(() => new TLMDBaseMRUList(new Borland.Vcl.ExtCtrls.TPanel(null)));
+            Assert.Equal("TLMDBaseMRUList\rInvalid Owner (<>TForm and <>TDataModule)", e.Message);
         }
     }
 }

@@ -123,7 +123,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomIniComponent {
             // Only a form or data-module owner is accepted; any other owner makes the constructor
             // throw, with the class name in the message.
             if (!((object) Borland.Vcl.Classes.TComponentHelper.get_Owner(this) is Borland.Vcl.Forms.TForm) && !((object) Borland.Vcl.Classes.TComponentHelper.get_Owner(this) is Borland.Vcl.Classes.TDataModule))
-                throw new System.Exception(string.Concat(ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.ClassName((object) Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc((object) this) as TLMDCustomIniComponent.TLMDCustomIniComponentClass), "\rInvalid Owner (<>TForm and <>TDataModule)"));
+                throw new System.Exception(string.Concat(ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.ClassName(Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc((object) this)), "\rInvalid Owner (<>TForm and <>TDataModule)"));
             FIniUse = ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniUse.ioUseGlobal;
         }
 
