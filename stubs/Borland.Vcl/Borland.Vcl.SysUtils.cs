@@ -606,7 +606,7 @@ namespace Borland.Vcl.SysUtils
         public static int FindFirst(string Path, int Attr, ref TSearchRec F)
         {
             string dir = ExtractFilePath(Path); if (dir.Length == 0) dir = ".";
-            string mask = ExtractFileName(Path); if (mask.Length == 0) mask = "*";
+            string mask = ExtractFileName(Path); if (mask.Length == 0) return 2; // a path ending in a delimiter names no entry, as FindFirstFile has it
             global::System.Collections.Generic.List<string> found = new global::System.Collections.Generic.List<string>();
             try
             {
