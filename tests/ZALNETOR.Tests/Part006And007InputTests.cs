@@ -2,6 +2,8 @@ using System.Text;
 using Borland.Delphi.System;
 using Borland.Vcl.Classes;
 using Xunit;
+using ZALNETOR.Vcl.ZALNETORGenericList;
+using ZALNETOR.Vcl.ZALNETORSysInfo;
 using ZALNETOR.Vcl.ZALNETORBaseMRUList;
 using ZALNETOR.Vcl.LMDXML;
 using ZALNETOR.Vcl.ZALNETORDynFIFOBuffer;
@@ -108,6 +110,20 @@ namespace ZALNETOR.Tests
         {
             var e = Assert.Throws<System.Exception>(() => new TLMDBaseMRUList(new Borland.Vcl.ExtCtrls.TPanel(null)));
             Assert.Equal("TLMDBaseMRUList\rInvalid Owner (<>TForm and <>TDataModule)", e.Message);
+        }
+
+        [Fact]
+        public void TempPath_EndsAtThisMachinesRootAndTakesATempFile()
+        {
+            string temp = System.IO.Path.GetTempPath();
+            Assert.Equal(temp, new TLMDSysInfo(null).get_TempPath());
+            var list = new TLMDGenericList(new Borland.Vcl.Forms.TForm(null));
+            list.Add(null);
+            list[0].Data.WriteBuffer(new byte[] { 7, 8 }, 2);
+            string file = list[0].SaveToTempFile();
+            Assert.StartsWith(temp, file);
+            Assert.Equal(new byte[] { 7, 8 }, System.IO.File.ReadAllBytes(file));
+            System.IO.File.Delete(file);
         }
     }
 }

@@ -890,8 +890,8 @@ namespace ZALNETOR.Vcl.ZALNETORSysIn
 		}
 		/// <summary>
 		/// Rebuilds the path one component at a time, taking each name as stored on disk. The
-		/// recursion ends at the drive root, where the root is returned without its trailing
-		/// backslash. For example, "C:\" becomes "C:".
+		/// recursion ends at the root ("C:\" or "/"), which is returned without its trailing
+		/// delimiter: "C:\" becomes "C:", "/" becomes "".
 		/// </summary>
 		internal static string ZALNETORGetLongPathName([In] string PathName)
 		{
@@ -901,10 +901,10 @@ namespace ZALNETOR.Vcl.ZALNETORSysIn
 			string FindResult = Borland.Delphi.System.Unit.Copy(PathName, (DriveString == null ? 0 : DriveString.Length) + 1, (PathName == null ? 0 : PathName.Length));
 			do
 			{
-				if(((Borland.Delphi.System.Unit.CompareStr(FindResult, System.String.Empty) == 0) || (Borland.Delphi.System.Unit.CompareStr(FindResult, "\\") == 0)))
+				if(((Borland.Delphi.System.Unit.CompareStr(FindResult, System.String.Empty) == 0) || (Borland.Delphi.System.Unit.CompareStr(FindResult, System.IO.Path.DirectorySeparatorChar.ToString()) == 0)))
 				{
 					Result = PathName;
-					if(Result[Result.Length - 1] == '\\')
+					if(Result[Result.Length - 1] == System.IO.Path.DirectorySeparatorChar)
 						Borland.Delphi.System.Unit.Delete(ref Result, Result.Length, 1);
 				}
 				else
@@ -914,14 +914,14 @@ namespace ZALNETOR.Vcl.ZALNETORSysIn
 					FindResult = ZALNETORGetLongPathName(Borland.Vcl.SysUtils.Unit.ExtractFileDir(PathName));
 					if(Borland.Vcl.SysUtils.Unit.FindFirst(PathName, Borland.Vcl.SysUtils.Unit.faAnyFile, ref SearchRec) == 0)
 					{
-						Result = FindResult + "\\" + SearchRec.FindData.cFileName;
+						Result = FindResult + System.IO.Path.DirectorySeparatorChar + SearchRec.FindData.cFileName;
 						Borland.Vcl.SysUtils.Unit.FindClose(ref SearchRec);
 					}
 					else
 					{
 						// If the entry cannot be found, the name is kept as given instead of
 						// failing.
-						Result = FindResult + "\\" + Borland.Vcl.SysUtils.Unit.ExtractFileName(PathName);
+						Result = FindResult + System.IO.Path.DirectorySeparatorChar + Borland.Vcl.SysUtils.Unit.ExtractFileName(PathName);
 					}
 				}
 			}
