@@ -1,6 +1,8 @@
 using System.Text;
 using Borland.Delphi.System;
 using Borland.Vcl.Classes;
+using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
 using Xunit;
 using ZALNETOR.Vcl.ZALNETORGenericList;
 using ZALNETOR.Vcl.ZALNETORSysInfo;
@@ -13,6 +15,7 @@ using RegExprUnit = ZALNETOR.Vcl.ZALNETORRegExpr.Unit;
 using XmlUnit = ZALNETOR.Vcl.LMDXML.Unit;
 using SysUtils = Borland.Vcl.SysUtils.Unit;
 using DateUtils = ZALNETOR.Vcl.ZALNETORDateUtils.Unit;
+using Bmp = ZALNETOR.Vcl.ZALNETORBmp.Unit;
 
 namespace ZALNETOR.Tests
 {
@@ -124,6 +127,19 @@ namespace ZALNETOR.Tests
             Assert.StartsWith(temp, file);
             Assert.Equal(new byte[] { 7, 8 }, System.IO.File.ReadAllBytes(file));
             System.IO.File.Delete(file);
+        }
+
+        [Fact]
+        public void Bitmap_FlipsHorizontallyWithItsOddMiddleColumn()
+        {
+            var b = new TBitmap(5, 3);
+            b.PixelFormat = TPixelFormat.pf24bit;
+            for (int x = 0; x < 5; x++)
+                b.Canvas.set_Pixels(x, 2, (TColor)(x * 40));
+            var flipped = new TBitmap(5, 3);
+            Bmp.ZALNETORBmpFlipHorizontal(b, flipped);
+            for (int x = 0; x < 5; x++)
+                Assert.Equal((TColor)((4 - x) * 40), flipped.Canvas.get_Pixels(x, 2));
         }
     }
 }

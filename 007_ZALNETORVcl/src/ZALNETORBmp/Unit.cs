@@ -181,7 +181,7 @@ public class Unit
 	}
 
 	public static void ZALNETORBmpFlipHorizontal(Borland.Vcl.Graphics.TBitmap ASource, Borland.Vcl.Graphics.TBitmap ATarget) {
-		ZALNETORBmpFlipHorizontal(ASource, Borland.Vcl.Types.Unit.Rect(0, 0, ASource.Width, ASource.Height + 1), ATarget, Borland.Vcl.Types.Unit.Point(0, 0));
+		ZALNETORBmpFlipHorizontal(ASource, Borland.Vcl.Types.Unit.Rect(0, 0, ASource.Width, ASource.Height), ATarget, Borland.Vcl.Types.Unit.Point(0, 0));
 	}
 
 	public static void ZALNETORBmpFlipHorizontal(Borland.Vcl.Graphics.TBitmap bmp, [System.Runtime.InteropServices.In] Borland.Vcl.Types.TRect bmpRect, Borland.Vcl.Graphics.TBitmap target, [System.Runtime.InteropServices.In] Borland.Vcl.Types.TPoint targetPt) {
@@ -203,8 +203,8 @@ public class Unit
 			D1P = IncAddr(target.get_ScanLine(targetPt.Y + J), targetPt.X * Gap);
 			D2P = IncAddr(target.get_ScanLine(targetPt.Y + J), (targetPt.X + (bmpRect.Right - bmpRect.Left) - 1) * Gap);
 			// Mirrors each row by swapping one pixel from each end per step, with both pixels
-			// buffered first. The loop stops at half the width.
-			for (K = 0; K <= (bmpRect.Right - bmpRect.Left) / 2 - 1; K++) {
+			// buffered first. The loop stops at half the width, taking an odd width's middle pixel.
+			for (K = 0; K <= (bmpRect.Right - bmpRect.Left - 1) / 2; K++) {
 				PtrToBuf(S1P, ref S1, Gap);
 				PtrToBuf(S2P, ref S2, Gap);
 				BufToPtr(S1, D2P, Gap);
