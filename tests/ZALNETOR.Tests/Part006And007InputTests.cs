@@ -4,6 +4,7 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Types;
 using Xunit;
+using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
 using ZALNETOR.Vcl.ZALNETORGenericList;
 using ZALNETOR.Vcl.ZALNETORSysInfo;
 using ZALNETOR.Vcl.ZALNETORBaseMRUList;
@@ -140,6 +141,41 @@ namespace ZALNETOR.Tests
             Bmp.ZALNETORBmpFlipHorizontal(b, flipped);
             for (int x = 0; x < 5; x++)
                 Assert.Equal((TColor)((4 - x) * 40), flipped.Canvas.get_Pixels(x, 2));
+        }
+
+        /// <summary>A 24-bit 6x4 bitmap, red rising by 40 a column, green by 60 a row.</summary>
+        private static TBitmap Ramp()
+        {
+            var b = new TBitmap(6, 4);
+            b.PixelFormat = TPixelFormat.pf24bit;
+            for (int y = 0; y < 4; y++)
+                for (int x = 0; x < 6; x++)
+                    b.Canvas.set_Pixels(x, y, (TColor)(y * 60 << 8 | x * 40));
+            return b;
+        }
+
+        [Fact]
+        public void EffectObject_ReachesTheLastRowAndColumnAndBuffersTheResult()
+        {
+            var fx = new TLMDBitmapEffectObject(null);
+            fx.FlipVertical = true;
+            fx.FlipHorizontal = true;
+            fx.Buffered = true;
+            TBitmap b = Ramp();
+            fx.Draw(b);
+            Assert.Equal((TColor)(180 << 8 | 200), b.Canvas.get_Pixels(0, 0));
+            Assert.Equal((TColor)0, b.Canvas.get_Pixels(5, 3));
+            var second = new TBitmap(6, 4);
+            fx.Draw(second);
+            Assert.Equal((TColor)(180 << 8 | 200), second.Canvas.get_Pixels(0, 0));
+
+            fx = new TLMDBitmapEffectObject(null);
+            fx.AlphaBlend.FillObject.Style = ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfBrush;
+            fx.AlphaBlend.FillObject.Brush.Color = TColor.clWhite;
+            fx.AlphaBlend.Strength = 0.5f;
+            b = Ramp();
+            fx.Draw(b);
+            Assert.Equal((TColor)(0x7F << 16 | 0xD9 << 8 | 0xE3), b.Canvas.get_Pixels(5, 3));
         }
     }
 }

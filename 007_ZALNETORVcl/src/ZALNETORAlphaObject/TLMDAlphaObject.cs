@@ -271,14 +271,12 @@ namespace ZALNETOR.Vcl.ZALNETORAlphaObject
             {
                 var SrcRect = default(TRect);
                 TBitmap TmpBmp = default(TBitmap);
-                // The rectangle is inclusive, so the +1 below restores the full size. For example,
-                // a 100x50 target gives Rect(0,0,99,49), which gives a 100x50 buffer.
-                SrcRect = Borland.Vcl.Types.Unit.Rect(0, 0, Target.Width - 1, Target.Height - 1);
+                SrcRect = Borland.Vcl.Types.Unit.Rect(0, 0, Target.Width, Target.Height);
                 TmpBmp = new TBitmap();
                 try
                 {
-                    TmpBmp.Width = SrcRect.Right - SrcRect.Left + 1;
-                    TmpBmp.Height = SrcRect.Bottom - SrcRect.Top + 1;
+                    TmpBmp.Width = SrcRect.Right - SrcRect.Left;
+                    TmpBmp.Height = SrcRect.Bottom - SrcRect.Top;
                     FFillObject.FillCanvas(TmpBmp.Canvas, TmpBmp.Canvas.ClipRect, Borland.Vcl.Graphics.Unit.clWhite);
                     TmpBmp.TransparentColor = FFillObject.Bitmap.TransparentColor;
                     // Both bitmaps are forced to 24 bit before blending. The target is converted
@@ -296,8 +294,7 @@ namespace ZALNETOR.Vcl.ZALNETORAlphaObject
         }
         /// <summary>
         /// Copies ControlsRect of the background into a buffer, blends the buffer, then draws its
-        /// Src area into DestinationRect. ControlsRect is exclusive here, unlike the inclusive
-        /// SrcRect in AlphaBlend.
+        /// Src area into DestinationRect. ControlsRect is exclusive, as SrcRect in AlphaBlend.
         /// </summary>
         public void ControlBlend(TBitmap OriginalBack, TRect ControlsRect, TRect DestinationRect, TCanvas Target, TRect Src)
         {

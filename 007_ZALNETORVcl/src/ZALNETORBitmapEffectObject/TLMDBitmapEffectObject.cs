@@ -240,23 +240,23 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapEffectObject {
 				// Effects run in a fixed order on the target in place; each step sees the output
 				// of the previous one.
 				if ( FFlipVert )
-				    unchecked { ZALNETORBmpFlipVertical( target, Borland.Vcl.Types.Unit.Rect( 0, 0, target.Width-1, target.Height-1 ), target, Borland.Vcl.Types.Unit.Point( 0, 0 ) ); }
+				    unchecked { ZALNETORBmpFlipVertical( target, Borland.Vcl.Types.Unit.Rect( 0, 0, target.Width, target.Height ), target, Borland.Vcl.Types.Unit.Point( 0, 0 ) ); }
 				if ( FFlipHoriz )
-				    unchecked { ZALNETORBmpFlipHorizontal( target, Borland.Vcl.Types.Unit.Rect( 0, 0, target.Width-1, target.Height-1 ), target, Borland.Vcl.Types.Unit.Point( 0, 0 ) ); }
+				    unchecked { ZALNETORBmpFlipHorizontal( target, Borland.Vcl.Types.Unit.Rect( 0, 0, target.Width, target.Height ), target, Borland.Vcl.Types.Unit.Point( 0, 0 ) ); }
 				if ( FGrayScale )
-				    unchecked { ZALNETORBmpGrayScale( target, Borland.Vcl.Types.Unit.Rect( 0, 0, target.Width-1, target.Height-1 ), target, Borland.Vcl.Types.Unit.Point( 0, 0 ) ); }
+				    unchecked { ZALNETORBmpGrayScale( target, Borland.Vcl.Types.Unit.Rect( 0, 0, target.Width, target.Height ), target, Borland.Vcl.Types.Unit.Point( 0, 0 ) ); }
 				if ( FInvert )
-				    unchecked { ZALNETORBmpInvert( target, Borland.Vcl.Types.Unit.Rect( 0, 0, target.Width-1, target.Height-1 ), target, Borland.Vcl.Types.Unit.Point( 0, 0 ) ); }
+				    unchecked { ZALNETORBmpInvert( target, Borland.Vcl.Types.Unit.Rect( 0, 0, target.Width, target.Height ), target, Borland.Vcl.Types.Unit.Point( 0, 0 ) ); }
 				if ( FMonochrome )
 				    target.Monochrome= true;
-				// The brightness rectangle uses the full width and height, while the other effects
-				// use Width-1 and Height-1.
 				if ( (short)(FBrightness)!=0 )
 				    unchecked { LMDBMPBrightness( target, Borland.Vcl.Types.Unit.Rect( 0, 0, target.Width, target.Height ), target, Borland.Vcl.Types.Unit.Point( 0, 0 ), FBrightness ); }
 				FAlphaObject.AlphaBlend( target );
 				// The cache is filled from the first processed draw; FBitmap exists whenever
 				// Buffered is true.
 				if ( FBuffered && !FBufferValid ) {
+				    FBitmap.Width= target.Width;
+				    FBitmap.Height= target.Height;
 				    FBitmap.Canvas.Draw( 0, 0, target );
 				    FBufferValid= true;
 				}
@@ -265,7 +265,7 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapEffectObject {
 
 		public void DrawCopy(TBitmap source, TBitmap target)
 		{
-			target.Canvas.CopyRect( Borland.Vcl.Types.Unit.Rect( 0, 0, source.Width-1, source.Height-1 ), source.Canvas, Borland.Vcl.Types.Unit.Rect( 0, 0, source.Width-1, source.Height-1 ) );
+			target.Canvas.CopyRect( Borland.Vcl.Types.Unit.Rect( 0, 0, source.Width, source.Height ), source.Canvas, Borland.Vcl.Types.Unit.Rect( 0, 0, source.Width, source.Height ) );
 			this.Draw( target );
 		}
 
@@ -295,6 +295,8 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapEffectObject {
 				if ( (short)(FBrightness)!=0 )
 				    unchecked { LMDBMPBrightness( target, sourceRect, target, targetPt, FBrightness ); }
 				if ( FBuffered && !FBufferValid ) {
+				    FBitmap.Width= target.Width;
+				    FBitmap.Height= target.Height;
 				    FBitmap.Canvas.Draw( 0, 0, target );
 				    FBufferValid= true;
 				}

@@ -139,9 +139,7 @@ public class Unit
 	}
 
 	public static void ZALNETORBmpFlipVertical(Borland.Vcl.Graphics.TBitmap ASource, Borland.Vcl.Graphics.TBitmap ATarget) {
-		// Passes Height + 1 as Bottom because the worker subtracts 2, which leaves Bottom as the
-		// last row index, Height - 1.
-		ZALNETORBmpFlipVertical(ASource, Borland.Vcl.Types.Unit.Rect(0, 0, ASource.Width, ASource.Height + 1), ATarget, Borland.Vcl.Types.Unit.Point(0, 0));
+		ZALNETORBmpFlipVertical(ASource, Borland.Vcl.Types.Unit.Rect(0, 0, ASource.Width, ASource.Height), ATarget, Borland.Vcl.Types.Unit.Point(0, 0));
 	}
 
 	public static void ZALNETORBmpFlipVertical(Borland.Vcl.Graphics.TBitmap bmp, Borland.Vcl.Types.TRect bmpRect, Borland.Vcl.Graphics.TBitmap target, [System.Runtime.InteropServices.In] Borland.Vcl.Types.TPoint targetPt) {
@@ -157,9 +155,9 @@ public class Unit
 		if (target.PixelFormat != bmp.PixelFormat) {
 			target.PixelFormat = bmp.PixelFormat;
 		}
-		// Turns the exclusive bottom into the index of the last row to copy. With a wrapper call
-		// on a 10-row image, Bottom goes from 11 to 9 and H = 9.
-		bmpRect.Bottom = bmpRect.Bottom - 2;
+		// Turns the exclusive bottom into the index of the last row to copy. On a 10-row image,
+		// Bottom goes from 10 to 9 and H = 9.
+		bmpRect.Bottom = bmpRect.Bottom - 1;
 		R = bmpRect.Right - bmpRect.Left;
 		H = bmpRect.Bottom - bmpRect.Top;
 		I = R * Gap;
