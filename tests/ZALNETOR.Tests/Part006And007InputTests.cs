@@ -4,6 +4,10 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Types;
 using Xunit;
+using ZALNETOR.Vcl.ZALNETORBitmapList;
+using ZALNETOR.Vcl.ZALNETORGraphicList;
+using ZALNETOR.Vcl.ZALNETORImageList;
+using ZALNETOR.Vcl.ZALNETORImageListConnector;
 using ZALNETOR.Vcl.ZALNETORBitmapEffectObject;
 using ZALNETOR.Vcl.ZALNETORGenericList;
 using ZALNETOR.Vcl.ZALNETORSysInfo;
@@ -176,6 +180,71 @@ namespace ZALNETOR.Tests
             b = Ramp();
             fx.Draw(b);
             Assert.Equal((TColor)(0x7F << 16 | 0xD9 << 8 | 0xE3), b.Canvas.get_Pixels(5, 3));
+        }
+
+        private static TBitmap Filled(int w, int h, TColor c)
+        {
+            var b = new TBitmap(w, h);
+            b.PixelFormat = TPixelFormat.pf24bit;
+            b.Canvas.Brush.Color = c;
+            b.Canvas.FillRect(new TRect(0, 0, w, h));
+            return b;
+        }
+
+        [Fact]
+        public void ImageLists_SizedOnesTakeItems()
+        {
+            Assert.Equal(0, new TLMDImageList(12, 12).Add(null));
+            Assert.Equal(0, new TLMDBitmapList(8, 8, Borland.Vcl.ImgList.TImageType.itImage).Add(null));
+            var connector = new TLMDImageListConnector(12, 12);
+            connector.ImageLists.Add();
+            Assert.Equal(1, connector.ImageLists.Count);
+        }
+
+        [Fact]
+        public void ImageLists_FilesReadBackAndTheGraphicListDrawsTheListItIsGiven()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            // A masked item saved compressed (one-pixel cells: the stand-in's GetDIBits writes
+            // 32-bit rows for any depth).
+            var images = new TLMDImageList(null);
+            images.Add(null);
+            TLMDImageListItem item = images[0];
+            item.Width = 1;
+            item.Height = 1;
+            item.AllocBy = 1;
+            item.Masked = true;
+            item.Compressed = true;
+            item.AddMasked(Filled(1, 1, TColor.clRed), TColor.clWhite);
+            item.SaveToFile(file);
+            var back = new TLMDImageList(null);
+            back.Add(null);
+            back[0].LoadFromFile(file);
+            var cell = new TBitmap();
+            back[0].GetBitmap(0, cell);
+            Assert.True(back[0].Masked);
+            Assert.Equal(TColor.clRed, cell.Canvas.get_Pixels(0, 0));
+
+            var bitmaps = new TLMDBitmapList(null);
+            for (int i = 0; i < 2; i++)
+            {
+                bitmaps.Add(null);
+                bitmaps[i].Compressed = true;
+                bitmaps[i].Bitmap = Filled(5 + i, 3, i == 0 ? TColor.clRed : TColor.clLime);
+            }
+            bitmaps.SaveToFile(file);
+            var second = new TBitmap();
+            Assert.True(ZALNETOR.Vcl.ZALNETORBitmapList.Unit.LMDBMLGetItem(file, 1, second));
+            Assert.Equal(6, second.Width);
+            Assert.Equal(TColor.clLime, second.Canvas.get_Pixels(0, 0));
+            System.IO.File.Delete(file);
+
+            var graphics = new TLMDGraphicList(null);
+            graphics.Graphics.Add().Picture.Graphic = Filled(3, 3, TColor.clRed);
+            graphics.Graphics.Add().Picture.Graphic = Filled(3, 3, TColor.clBlue);
+            TBitmap target = Filled(3, 3, TColor.clWhite);
+            graphics.Draw(target.Canvas, 0, 0, 1, 0);
+            Assert.Equal(TColor.clBlue, target.Canvas.get_Pixels(1, 1));
         }
     }
 }

@@ -608,8 +608,11 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapList
 
 
         public TLMDBitmapList(int AWidth, int AHeight, [In, DefaultParameterValue((Borland.Vcl.ImgList.TImageType.itImage))]  Borland.Vcl.ImgList.TImageType ImageType)
-            : base(AWidth, AHeight, ImageType)
+            : this((Component)null)
         {
+            Width = AWidth;
+            Height = AHeight;
+            this.ImageType = ImageType;
         }
 
     }

@@ -206,7 +206,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomImageList
 				tmpLength = ZALNETOR.Vcl.ZALNETORStreamUtils.Unit.stReadByte(Reader);
 				Temp = new byte[tmpLength < 0 ? 0 : tmpLength];
 				Reader.Read(ref Temp, Temp.Length);
-				if (string.CompareOrdinal(System.Text.Encoding.Default.GetString(Temp), System.Text.Encoding.Default.GetString(ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.ZALNETOR_ICInfo[(int)(byte)FListType])) == 0) {
+				if (string.CompareOrdinal(System.Text.Encoding.Default.GetString(Temp), Borland.Delphi.System.Unit.ShortStringToString(ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.ZALNETOR_ICInfo[(int)(byte)FListType])) == 0) {
 					ReadStream(Reader, true);
 				}
 				else
@@ -238,7 +238,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomImageList
 			Writer = new TFileStream(Filename, (System.UInt16)65535);
 			try
 			{
-				tmpChunkID = Borland.Delphi.System.Unit.BytesOf(System.Text.Encoding.Default.GetString(ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.ZALNETOR_ICInfo[(int)((byte)FListType)]));
+				tmpChunkID = Borland.Delphi.System.Unit.BytesOf(Borland.Delphi.System.Unit.ShortStringToString(ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.ZALNETOR_ICInfo[(int)((byte)FListType)]));
 				// The length is stored as a single byte, matching stReadByte in LoadFromFile.
 				Writer.Write((tmpChunkID ?? new byte[0]).Length, (int)1);
 				Writer.Write(tmpChunkID, (tmpChunkID ?? new byte[0]).Length);
@@ -840,7 +840,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphicList
 
 		public override Borland.Vcl.Graphics.TColor GetColorAtPoint(Borland.Vcl.Types.TPoint aPoint, int index, int item) => unchecked((Borland.Vcl.Graphics.TColor)(16777215));
 
-		public override void Draw(Borland.Vcl.Graphics.TCanvas Canvas, int X, int Y, int ListIndex, int Index) => Canvas.Draw(X, Y, FImageList[Index].Picture.Graphic);
+		public override void Draw(Borland.Vcl.Graphics.TCanvas Canvas, int X, int Y, int ListIndex, int Index) => Canvas.Draw(X, Y, FImageList[ListIndex].Picture.Graphic);
 
 		/// <summary>
 		/// The item is converted to a bitmap first, so any graphic type can be drawn with the

@@ -1152,9 +1152,9 @@ namespace ZALNETOR.Vcl.ZALNETORImageList
             };
         }
         /// <summary>
-        /// Accepts a file only when its first 8 bytes match the first ZALNETOR_ICInfo entry. The
-        /// size and the integer that follow are read and skipped, and anything else raises an open
-        /// error naming the type.
+        /// Accepts a file only when the 8 bytes after its length byte match the first ZALNETOR_ICInfo
+        /// entry. The size and the integer that follow are read and skipped, and anything else
+        /// raises an open error naming the type.
         /// </summary>
         public void LoadFromFile([In] string Filename)
         {
@@ -1165,6 +1165,7 @@ namespace ZALNETOR.Vcl.ZALNETORImageList
             try
             {
                 ST = new byte[8];
+                ZALNETOR.Vcl.ZALNETORStreamUtils.Unit.stReadByte(Stream);
                 Stream.Read(ref ST, 8);
                 if (Borland.Delphi.System.Unit.CompareStr(Borland.Delphi.System.Unit.StringOf(ST), Borland.Delphi.System.Unit.ShortStringToString(ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.ZALNETOR_ICInfo[0])) == 0)
                 {

@@ -187,7 +187,9 @@ namespace ZALNETOR.Vcl.ZALNETORImageList {
         }
 
         public TLMDImageList(int AWidth, int AHeight, [In] Borland.Vcl.ImgList.TCreateSize Dummy = 0)
-            : base(AWidth, AHeight, Dummy) {
+            : this((Component)null) {
+            Width = AWidth;
+            Height = AHeight;
         }
 
         /// <summary>

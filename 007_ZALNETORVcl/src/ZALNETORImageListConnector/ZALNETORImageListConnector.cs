@@ -184,7 +184,9 @@ namespace ZALNETOR.Vcl.ZALNETORImageListConnector {
         }
 
         public TLMDImageListConnector(int AWidth, int AHeight, [In] Borland.Vcl.ImgList.TCreateSize Dummy = 0)
-            : base(AWidth, AHeight, Dummy) {
+            : this((Component)null) {
+            Width = AWidth;
+            Height = AHeight;
         }
 
         public override void Destroy() {
