@@ -4,6 +4,7 @@ using Borland.Vcl.Classes;
 using Borland.Vcl.Graphics;
 using Borland.Vcl.Types;
 using Xunit;
+using ZALNETOR.Vcl.ZALNETORFaceController;
 using ZALNETOR.Vcl.ZALNETORBitmapList;
 using ZALNETOR.Vcl.ZALNETORGraphicList;
 using ZALNETOR.Vcl.ZALNETORImageList;
@@ -21,6 +22,7 @@ using XmlUnit = ZALNETOR.Vcl.LMDXML.Unit;
 using SysUtils = Borland.Vcl.SysUtils.Unit;
 using DateUtils = ZALNETOR.Vcl.ZALNETORDateUtils.Unit;
 using Bmp = ZALNETOR.Vcl.ZALNETORBmp.Unit;
+using CfcState = ZALNETOR.Vcl.LMDCFCStateObject.Unit;
 
 namespace ZALNETOR.Tests
 {
@@ -245,6 +247,19 @@ namespace ZALNETOR.Tests
             TBitmap target = Filled(3, 3, TColor.clWhite);
             graphics.Draw(target.Canvas, 0, 0, 1, 0);
             Assert.Equal(TColor.clBlue, target.Canvas.get_Pixels(1, 1));
+        }
+
+        [Fact]
+        public void FaceController_ADisabledPanelGetsTheDisabledState()
+        {
+            var form = new Borland.Vcl.Forms.TForm(null);
+            var controller = new TLMDFaceController(form);
+            controller.States.Add().setKind(CfcState.stateNormal);
+            controller.States.Add().setKind(CfcState.stateDisabled);
+            var panel = new ZALNETOR.Vcl.ZALNETORSimplePanel.TLMDSimplePanel(form) { Parent = form };
+            Assert.Equal("Normal", CfcState.LMDCFCGetStateDescription(controller.findState(panel).getKind()));
+            panel.Enabled = false;
+            Assert.Equal("Disabled", CfcState.LMDCFCGetStateDescription(controller.findState(panel).getKind()));
         }
     }
 }

@@ -76,13 +76,18 @@ namespace ZALNETOR.Vcl.LMDCFCStateObject
 			// Seven positions, one per entry of TLMDStateKindStr, from Focused to Disabled.
 			byte[] res =  new byte[7];
 			
-			// The table is searched in order and the first exact match wins, so the order set in
-			// initAvailableStatesList decides which entry is returned.
+			// The table is searched in order and the first entry that agrees in every position it
+			// does not ignore (StateIgnore) wins, so the order set in initAvailableStatesList
+			// decides which entry is returned.
 			int i = 0;
 			int iCount = LMDCFCGetAvailableStatesCount() - 1;
 			while (i <= iCount)
 			{
-				if (LMDCFCCompareStates(state, LMDCFCGetAvailableState(i)))
+				byte[] entry = LMDCFCGetAvailableState(i);
+				int k = 0;
+				while (k < 7 && (entry[k] == StateIgnore || entry[k] == state[k]))
+					k++;
+				if (k == 7)
 				{
 					Array.Copy(LMDCFCGetAvailableState(i), res, 7);
 					break;
@@ -90,7 +95,7 @@ namespace ZALNETOR.Vcl.LMDCFCStateObject
 				i++;
 			} 
 			
-			// When no registered state matches every position, the result falls back to a copy of
+			// When no registered state matches, the result falls back to a copy of
 			// stateNormal, so the caller never receives null.
 			if (i > iCount)
 			{
