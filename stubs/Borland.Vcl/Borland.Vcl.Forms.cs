@@ -107,6 +107,8 @@ namespace Borland.Vcl.Forms
         public bool Scaled { get; set; } = true;
         public int PixelsPerInch { get; set; } = 96;
         public bool KeyPreview { get; set; }
+        /// <summary>The form a popup (modal child) window stays above; kept as given.</summary>
+        public TCustomForm PopupParent { get; set; }
         public global::Borland.Vcl.Controls.TWinControl ActiveControl
         {
             get { return FActiveControl; }
