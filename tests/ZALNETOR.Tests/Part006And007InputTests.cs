@@ -261,5 +261,26 @@ namespace ZALNETOR.Tests
             panel.Enabled = false;
             Assert.Equal("Disabled", CfcState.LMDCFCGetStateDescription(controller.findState(panel).getKind()));
         }
+
+        [Fact]
+        public void FormVistaExtension_ShowsAModalChildAboveItsForm()
+        {
+            var owner = new Borland.Vcl.Forms.TForm(null);
+            var vista = new ZALNETOR.Vcl.ZALNETORFormVista.TLMDFormVistaExtension(owner);
+            var child = new Borland.Vcl.Forms.TForm(null);
+            object parentWhenShown = null;
+            child.OnShow = s => parentWhenShown = child.PopupParent;
+            ZALNETOR.Vcl.ZALNETORFormVista.Unit.ZALNETORVistaSupportEnable = true;
+            try
+            {
+                vista.ShowModalChildForm(child);
+            }
+            finally
+            {
+                ZALNETOR.Vcl.ZALNETORFormVista.Unit.ZALNETORVistaSupportEnable = false;
+                vista.Dispose();
+            }
+            Assert.Same(owner, parentWhenShown);
+        }
     }
 }

@@ -150,6 +150,17 @@ namespace ZALNETOR.Vcl.ZALNETORFormVista
         Disposed_ = true;
       }
     }
+    public void ShowModalChildForm([In] TCustomForm AForm)
+    {
+      // When Vista support is off, nothing is shown at all.
+      if (ZALNETOR.Vcl.ZALNETORFormVista.Unit.ZALNETORVistaSupportEnable)
+      {
+        TCustomForm aOFrm = ZALNETOR.Vcl.ZALNETORUtils.Unit.ZALNETORGetOwnerForm(this);
+        // The popup parent is set to the owner form so the modal window stays above it.
+        AForm.PopupParent = aOFrm;
+        AForm.ShowModal();
+      }
+    }
     /// <summary>
     /// Switches the form to Segoe UI one point larger, only while Vista support is on and the font
     /// is not already Segoe UI.
