@@ -1105,12 +1105,12 @@ namespace ZALNETOR.Vcl
 			}
 			
 			/// <summary>
-			/// Layout: a 4-byte character count, then that many bytes in the Ansi encoding. Any
+			/// Layout: a 4-byte count of the string's bytes in the Ansi encoding, then those bytes. Any
 			/// exception is turned into a false return, so the stream may be left partly written.
 			/// </summary>
 			public static b ZALNETORAnsiWriteStringToStream(TStream S, [In] ss Str)
 			{
-				i l = Str == null ? (i)0 : Str.Length;
+				i l = Str == null ? (i)0 : Borland.Delphi.System.Unit.AnsiEncoding.GetByteCount(Str);
 				b ZALNETORAnsiWriteStringToStream_result = default(b);
 				try
 				{
