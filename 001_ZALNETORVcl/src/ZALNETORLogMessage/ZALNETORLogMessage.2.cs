@@ -47,29 +47,19 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
         [return: ZALNETOR.Vcl.ZALNETORTypes.TLMDString]
         internal string GetMessageName()
         {
-            // The title is split at the first Separator byte: the text before it is the name. If
-            // Separator is absent, Pos returns 0 and the length becomes -1.
-            AnsiString Separator = default;
-            Separator.Data = new byte[] { 61 };
-            AnsiString TitleText = default;
-            // Pos runs on a byte copy of the title, so the position it finds is then used as a
-            // character index into FMessageTitle.
-            TitleText.Data = Borland.Delphi.System.Unit.__nb13b4484d67b9c3774c37499(FMessageTitle);
-            return Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(FMessageTitle, 1, Borland.Delphi.System.Unit.Pos(Separator, TitleText) - 1);
+            // The title is split at the first "=": the text before it is the name. If it is
+            // absent, Pos returns 0 and the length becomes -1.
+            return Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(FMessageTitle, 1, Borland.Delphi.System.Unit.Pos("=", FMessageTitle) - 1);
         }
         
         [return: ZALNETOR.Vcl.ZALNETORTypes.TLMDString]
         internal string GetMessageValue()
         {
-            // The value is whatever follows the first Separator. If Separator is absent, Pos
-            // returns 0 and the value starts at index 1, so the whole title comes back.
-            AnsiString Separator = default;
-            Separator.Data = new byte[] { 61 };
-            AnsiString TitleText = default;
-            TitleText.Data = Borland.Delphi.System.Unit.__nb13b4484d67b9c3774c37499(FMessageTitle);
+            // The value is whatever follows the first "=". If it is absent, Pos returns 0 and
+            // the value starts at index 1, so the whole title comes back.
             // The length passed is the full title length, which goes past the end of the title.
             // The copy routine clips it to what remains.
-            return Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(FMessageTitle, Borland.Delphi.System.Unit.Pos(Separator, TitleText) + 1, FMessageTitle?.Length ?? 0);
+            return Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(FMessageTitle, Borland.Delphi.System.Unit.Pos("=", FMessageTitle) + 1, FMessageTitle?.Length ?? 0);
         }
         
         /// <summary>

@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using Xunit;
+using ZALNETOR.Vcl.ZALNETORLogMessage;
+using ZALNETOR.Vcl.ZALNETORLogWMCopyServer;
+using LogUnit = ZALNETOR.Vcl.ZALNETORLogMessage.Unit;
+
+namespace ZALNETOR.Tests
+{
+    /// <summary>Part 001's logging and part 007's task dialog, browse dialog and application control with input
+    /// other than the examples use: letters outside ASCII, later calls, the dialog's other buttons.</summary>
+    public class Part001And007DialogInputTests
+    {
+        [Fact]
+        public void TitleWithLettersOutsideAsciiReachesTheCollectorWhole()
+        {
+            var received = new List<TLMDLogMessage>();
+            var collector = new TLMDWMCopyDataCollector();
+            try
+            {
+                collector.NewMessageNotify += (sender, msg) => { lock (received) received.Add(msg); };
+                LogUnit.ZALNETORLog.AllowLogLevel = LogUnit.LogAll;
+                LogUnit.ZALNETORLog.SendString("Café", "5 €");
+                LogUnit.ZALNETORLog.SendString("Łódź", "x");
+                DateTime until = DateTime.Now.AddSeconds(10);
+                while (DateTime.Now < until) { lock (received) if (received.Count >= 2) break; Thread.Sleep(10); }
+            }
+            finally
+            {
+                collector.Dispose();
+            }
+            Assert.Equal(2, received.Count);
+            Assert.Equal("Café", received[0].MessageName);
+            Assert.Equal("5 €", received[0].MessageValue);
+            Assert.Equal("Łódź", received[1].MessageName);
+        }
+    }
+}
