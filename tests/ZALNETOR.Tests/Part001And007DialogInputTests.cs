@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using Xunit;
+using ZALNETOR.Vcl.ZALNETORCallStack;
 using ZALNETOR.Vcl.ZALNETORLogMessage;
 using ZALNETOR.Vcl.ZALNETORLogWMCopyServer;
 using LogUnit = ZALNETOR.Vcl.ZALNETORLogMessage.Unit;
@@ -34,6 +36,29 @@ namespace ZALNETOR.Tests
             Assert.Equal("Café", received[0].MessageName);
             Assert.Equal("5 €", received[0].MessageValue);
             Assert.Equal("Łódź", received[1].MessageName);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static string StackFromFirstCaller() { return StackHere(); }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static string StackFromSecondCaller() { return StackHere(); }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static string StackHere()
+        {
+            var frames = new TLMDStackFrame[8];
+            int count = ZALNETOR.Vcl.ZALNETORCallStack.Unit.GetCallStack(ref frames);
+            return string.Join(" <- ", Array.ConvertAll(frames, f => f == null ? "" : f.ToString()), 0, count);
+        }
+
+        [Fact]
+        public void GetCallStackNamesEachCallsOwnCaller()
+        {
+            Assert.Contains("Method: StackFromFirstCaller", StackFromFirstCaller());
+            string second = StackFromSecondCaller();
+            Assert.Contains("Method: StackFromSecondCaller", second);
+            Assert.DoesNotContain("StackFromFirstCaller", second);
         }
     }
 }

@@ -13,13 +13,12 @@ namespace ZALNETOR.Vcl.ZALNETORCallStack
         /// </summary>
         public static int GetCallStack(ref TLMDStackFrame[] ACallStack)
         {
-            var CallStack = TLMDCallStack.Instance(TLMDCallStack.MetaClass.ClassRef);
+            // A call stack of its own, as the trace is captured when it is created.
+            var CallStack = new TLMDCallStack();
             int Count = CallStack.FillCallStack(ACallStack != null ? ACallStack.Length : 0);
             for (int I = 0; I < Count; I++)
             {
-                // The frames are read back from the shared instance's FCallStack, so this is not
-                // safe to call from two threads at once.
-                ACallStack[I] = TLMDCallStack.Instance(TLMDCallStack.MetaClass.ClassRef).FCallStack[I];
+                ACallStack[I] = CallStack.FCallStack[I];
             }
             return Count;
         }
