@@ -15,27 +15,37 @@ namespace ZALNETOR.Tests
     public class Part001And007DialogInputTests
     {
         [Fact]
-        public void TitleWithLettersOutsideAsciiReachesTheCollectorWhole()
+        public void TitleWithLettersOutsideAsciiReachesTheCollectorAndItsFileWhole()
         {
             var received = new List<TLMDLogMessage>();
             var collector = new TLMDWMCopyDataCollector();
+            string file = System.IO.Path.GetTempFileName();
             try
             {
+                collector.Logged = true;
                 collector.NewMessageNotify += (sender, msg) => { lock (received) received.Add(msg); };
                 LogUnit.ZALNETORLog.AllowLogLevel = LogUnit.LogAll;
                 LogUnit.ZALNETORLog.SendString("Café", "5 €");
                 LogUnit.ZALNETORLog.SendString("Łódź", "x");
                 DateTime until = DateTime.Now.AddSeconds(10);
                 while (DateTime.Now < until) { lock (received) if (received.Count >= 2) break; Thread.Sleep(10); }
+                Assert.Equal(2, received.Count);
+                Assert.Equal("Café", received[0].MessageName);
+                Assert.Equal("5 €", received[0].MessageValue);
+                Assert.Equal("Łódź", received[1].MessageName);
+
+                collector.SaveToFile(file);
+                var loaded = new List<TLMDLogMessage>();
+                var reader = new ZALNETOR.Vcl.ZALNETORLogServer.TLMDLogCollector();
+                reader.NewMessageNotify += (sender, msg) => loaded.Add(msg);
+                reader.LoadFromFile(file);
+                Assert.Equal(new[] { "Café", "Łódź" }, loaded.ConvertAll(m => m.MessageName).ToArray());
             }
             finally
             {
                 collector.Dispose();
+                System.IO.File.Delete(file);
             }
-            Assert.Equal(2, received.Count);
-            Assert.Equal("Café", received[0].MessageName);
-            Assert.Equal("5 €", received[0].MessageValue);
-            Assert.Equal("Łódź", received[1].MessageName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -199,9 +199,9 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
                 FMessageTitle = FromUtf8(TitleText);
                 int StorageSize = 0;
                 AStream.Read(ref StorageSize);
-                // A negative size or a size larger than the bytes that remain is rejected before
-                // anything is copied, so a corrupt length cannot over-read the stream.
-                if (StorageSize < 0 || StorageSize > AStream.Size - AStream.Position)
+                // A negative size is rejected; a size larger than the bytes that remain fails in the
+                // copy (the stream need not know its size: a decompression stream does not).
+                if (StorageSize < 0)
                     throw new ZALNETOR.Vcl.ZALNETORLogMessage.ELMDLogException("Invalid message size");
                 // CopyFrom takes a count of 0 as "the whole stream", so an empty body is not copied.
                 if (StorageSize > 0)
