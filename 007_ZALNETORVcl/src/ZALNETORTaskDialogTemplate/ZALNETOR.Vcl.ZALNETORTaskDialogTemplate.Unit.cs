@@ -507,8 +507,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
     }
     
     /// <summary>
-    /// Returns the list position of the first checked radio button, not its button id. It also
-    /// returns 0 when none is checked, so that case cannot be told apart from the first entry.
+    /// Returns the button id (Tag) of the first checked radio button, or 0 when none is checked.
     /// </summary>
     protected internal Int32 GetResultRadioButtonId()
     {
@@ -520,7 +519,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
       {
         if ((FRadioButtons.get_Items(I) as TRadioButton).Checked)
         {
-          Result = I;
+          Result = Convert.ToInt32((FRadioButtons.get_Items(I) as TRadioButton).Tag);
           break;
         }
       }
