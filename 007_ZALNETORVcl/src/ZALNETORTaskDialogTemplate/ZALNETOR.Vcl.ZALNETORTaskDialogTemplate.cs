@@ -29,7 +29,9 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
         // The out values are read after ShowModal returns and before Free, while the form still
         // exists.
         pfVerificationFlagChecked = dlg.FVerification.Checked;
-        pnButton = dlg.FResultButton;
+        // The modal result is the id of the button that closed the form (TriggerButtonClick sets
+        // it), or mrCancel, IDCANCEL as the native dialog's, where it was closed without one.
+        pnButton = dlg.ModalResult;
         pnRadioButton = dlg.GetResultRadioButtonId();
         return Result;
       }
