@@ -185,7 +185,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
             case 32:
             {
               TempControl.Caption = "Close";
-              TempControl.Tag = 3;
+              TempControl.Tag = 8;
               TempControl.ModalResult = 0;
               break;
             }

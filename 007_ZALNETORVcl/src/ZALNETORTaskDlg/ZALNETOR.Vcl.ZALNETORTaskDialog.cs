@@ -362,18 +362,17 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
     protected internal virtual bool TriggerButtonClicked(int AButtonId)
     {
       bool ANoCloseDialog = false;
-      // Ids 1 to 5 are first checked as common buttons. The id minus one is the enum ordinal
-      // tested against CommonButtons, so id 1 tests ordinal 0. If that common button is enabled,
-      // the common-button event handles the click and custom buttons with the same id are never
-      // searched.
-      if (AButtonId <= 5)
+      // A common button's id (IDOK 1, IDYES 6, IDNO 7, IDCANCEL 2, IDRETRY 4, IDCLOSE 8) is first
+      // looked up as its ordinal, the bit tested against CommonButtons. If that common button is
+      // enabled, the common-button event handles the click and custom buttons with the same id
+      // are never searched.
+      int ordinal = Array.IndexOf(new int[] { 1, 6, 7, 2, 4, 8 }, AButtonId);
+      if (ordinal >= 0)
       {
-        TLMDTaskDialogCommonButton commonButton = (TLMDTaskDialogCommonButton) (byte) (AButtonId - 1);
-        if ((byte) commonButton < (byte) 8 && ((int) this.FCommonButtons & 1 << (int) commonButton) != 0)
+        TLMDTaskDialogCommonButton commonButton = (TLMDTaskDialogCommonButton) (byte) ordinal;
+        if (((int) this.FCommonButtons & 1 << (int) commonButton) != 0)
         {
-          // This passes the raw id, not the ordinal tested above, so the handler receives the
-          // ordinal one higher than the bit that was checked.
-          this.TriggerCommonButtonClick((object) this, (TLMDTaskDialogCommonButton) (byte) AButtonId, ref ANoCloseDialog);
+          this.TriggerCommonButtonClick((object) this, commonButton, ref ANoCloseDialog);
           return ANoCloseDialog;
         }
       }
