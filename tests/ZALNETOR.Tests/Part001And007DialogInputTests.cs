@@ -2,10 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Threading;
+using Borland.Vcl.Classes;
+using Screen = Borland.Vcl.Forms.Unit;
 using Xunit;
+using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.ZALNETORCallStack;
 using ZALNETOR.Vcl.ZALNETORLogMessage;
 using ZALNETOR.Vcl.ZALNETORLogWMCopyServer;
+using ZALNETOR.Vcl.ZALNETORTaskDlg;
 using LogUnit = ZALNETOR.Vcl.ZALNETORLogMessage.Unit;
 
 namespace ZALNETOR.Tests
@@ -69,6 +73,94 @@ namespace ZALNETOR.Tests
             string second = StackFromSecondCaller();
             Assert.Contains("Method: StackFromSecondCaller", second);
             Assert.DoesNotContain("StackFromFirstCaller", second);
+        }
+
+        /// <summary>Executes the task dialog; AUser plays the user's part on the built-in form once it is shown.</summary>
+        private static bool ExecuteAs(TLMDTaskDialog ADialog, Action<Borland.Vcl.Forms.TCustomForm> AUser)
+        {
+            bool done = false;
+            Screen.Screen.OnActiveFormChange = delegate (object Sender)
+            {
+                if (Screen.Screen.ActiveForm == null || done) return;
+                done = true;
+                AUser(Screen.Screen.ActiveForm);
+            };
+            try { return ADialog.Execute(0); }
+            finally { Screen.Screen.OnActiveFormChange = null; }
+        }
+
+        /// <summary>The form's shown button, radio button or check box with this caption.</summary>
+        private static Borland.Vcl.StdCtrls.TButtonControl Find(Borland.Vcl.Forms.TCustomForm AForm, string ACaption)
+        {
+            for (int i = 0; i < TComponentHelper.get_ComponentCount(AForm); i++)
+            {
+                var c = TComponentHelper.get_Components(AForm, i) as Borland.Vcl.StdCtrls.TButtonControl;
+                if (c != null && c.Visible && c.Caption == ACaption)
+                    return c;
+            }
+            throw new InvalidOperationException("no " + ACaption);
+        }
+
+        /// <summary>The user clicks the button or radio button with this caption.</summary>
+        private static void Click(Borland.Vcl.Forms.TCustomForm AForm, string ACaption)
+        {
+            Find(AForm, ACaption).Perform(Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
+        }
+
+        [Fact]
+        public void TaskDialog_AnswersTheChosenRadioButtonsId_AndNamesEachCommonButtonClicked()
+        {
+            var dlg = new TLMDTaskDialog(null);
+            dlg.MainInstruction = "Which copy?";
+            dlg.CommonButtons = TLMDTaskDialogCommonButtons.tdcbOk | TLMDTaskDialogCommonButtons.tdcbCancel | TLMDTaskDialogCommonButtons.tdcbClose;
+            foreach (int id in new[] { 701, 702 })
+            {
+                var radio = (TLMDTaskDlgRadioButton)dlg.RadioButtons.Add();
+                radio.Caption = "Copy " + id;
+                radio.ButtonId = id;
+            }
+            var reported = new List<TLMDTaskDialogCommonButton>();
+            dlg.OnCommonButtonClick += (object Sender, TLMDTaskDialogCommonButton AButton, ref bool ANoClose) => reported.Add(AButton);
+            var answers = new List<string>();
+            foreach (string caption in new[] { "OK", "Cancel", "Close" })
+            {
+                bool ok = ExecuteAs(dlg, form => { Click(form, "Copy 702"); Click(form, caption); });
+                answers.Add(dlg.ResultButtonId + " " + dlg.ResultRadioButtonId + " " + ok);
+            }
+            Assert.Equal(new[] { TLMDTaskDialogCommonButton.tdcbOk, TLMDTaskDialogCommonButton.tdcbCancel, TLMDTaskDialogCommonButton.tdcbClose }, reported.ToArray());
+            Assert.Equal(new[] { "1 702 True", "2 702 False", "8 702 True" }, answers.ToArray());
+        }
+
+        [Fact]
+        public void TaskDialog_ClosedWithoutAButton_AnswersCancel()
+        {
+            var dlg = new TLMDTaskDialog(null);
+            dlg.MainInstruction = "Back up now?";
+            dlg.CommonButtons = TLMDTaskDialogCommonButtons.tdcbYes | TLMDTaskDialogCommonButtons.tdcbNo;
+            Assert.False(ExecuteAs(dlg, form => form.Close()));
+            Assert.Equal(2, dlg.ResultButtonId);
+        }
+
+        [Fact]
+        public void TaskDialog_ReportsCreationAndTheVerificationBox_AndChecksItOnRequest()
+        {
+            var dlg = new TLMDTaskDialog(null);
+            dlg.MainInstruction = "Install the update?";
+            dlg.VerificationText = "Do not ask again";
+            var events = new List<string>();
+            dlg.OnDialogConstructed += Sender => events.Add("constructed");
+            dlg.OnCreated += Sender => events.Add("created");
+            dlg.OnVerificationClicked += (Sender, AState) => events.Add("verification " + AState);
+            Assert.True(ExecuteAs(dlg, form =>
+            {
+                var box = (Borland.Vcl.StdCtrls.TCheckBox)Find(form, "Do not ask again");
+                box.Checked = true;
+                box.Checked = false;
+                dlg.VerificationClick(true, false);
+                Click(form, "OK");
+            }));
+            Assert.Equal(new[] { "constructed", "created", "verification True", "verification False", "verification True" }, events.ToArray());
+            Assert.True(dlg.ResultVerificationState);
         }
     }
 }

@@ -107,12 +107,15 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
     
     /// <summary>
     /// The check box shows only when verification text is given. It is widened by 100 pixels past
-    /// its default width so the caption has room.
+    /// its default width so the caption has room. Its first state is set before its click is
+    /// reported, so setting up sends no verification notification.
     /// </summary>
     internal void SetupVerificationCheckBox()
     {
+      FVerification.OnClick = null;
       FVerification.Visible = FConfig.pszVerificationText != null;
       FVerification.Checked = IsSetFlag(TaskDialog_Flags.TDF_VERIFICATION_FLAG_CHECKED);
+      FVerification.OnClick = new Borland.Vcl.Classes.TNotifyEvent(TriggerVerificationClick);
       FVerification.Left = FHorzPadding + 2;
       FVerification.Caption = FConfig.pszVerificationText;
       FVerification.Width = FVerification.Width + 100;
@@ -560,6 +563,15 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
     }
     
     /// <summary>
+    /// The check box's new state is passed, 1 when checked.
+    /// </summary>
+    protected internal virtual void TriggerVerificationClick(object Sender)
+    {
+      if (HandleAllocated() && FConfig.pfCallback != null)
+        FConfig.pfCallback((uint)Handle, 0x0008, FVerification.Checked ? 1 : 0, 0, FConfig.lpCallbackData);
+    }
+    
+    /// <summary>
     /// The callback's return value decides whether the dialog closes. A nonzero return keeps it
     /// open by clearing ModalResult. A zero return, or having no callback at all, sets the clicked
     /// id as the modal result of the button and of its parent form, which ends ShowModal with that
@@ -955,7 +967,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
         }
         case 1137:
         {
-          ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInvokeMethod(FVerification, "Click", new object[0]);
+          FVerification.Checked = (int)Message.WParam != 0;
           break;
         }
         // Navigation replaces the whole configuration. Controls freed at the last navigation are

@@ -19,6 +19,9 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
       {
         // The config must be assigned before PrepareTaskDialog, which builds the form from it.
         dlg.FConfig = ptc;
+        // The form has its window first, as the native dialog, so the "constructed" and "created"
+        // notifications PrepareTaskDialog sends reach the callback.
+        dlg.HandleNeeded();
         dlg.PrepareTaskDialog();
         // Captures the start tick just before showing, so timer callbacks measure elapsed time
         // from display.
