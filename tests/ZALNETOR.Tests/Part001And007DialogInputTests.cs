@@ -162,5 +162,15 @@ namespace ZALNETOR.Tests
             Assert.Equal(new[] { "constructed", "created", "verification True", "verification False", "verification True" }, events.ToArray());
             Assert.True(dlg.ResultVerificationState);
         }
+
+        [Fact]
+        public void BrowseDialog_HandsBackTheItemIdListOfAPath()
+        {
+            string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "browse-convert")).FullName;
+            var dlg = new ZALNETOR.Vcl.ZALNETORBrowseDlg.TLMDBrowseDlg(null);
+            IntPtr pidl = IntPtr.Zero;
+            Assert.True(dlg.ConvertPathToItemIDList(dir, ref pidl));
+            Assert.NotEqual(IntPtr.Zero, pidl);
+        }
     }
 }

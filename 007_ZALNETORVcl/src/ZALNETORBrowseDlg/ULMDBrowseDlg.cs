@@ -353,7 +353,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseDlg
 		}
 
 		// Converts a file system path to an item ID list
-		public bool ConvertPathToItemIDList([In] string aPath, IntPtr ItemIDList)
+		public bool ConvertPathToItemIDList([In] string aPath, ref IntPtr ItemIDList)
 		{
 			// Returns false when the desktop folder cannot be obtained or when aPath is not an
 			// existing directory.
