@@ -201,7 +201,14 @@ namespace Borland.Vcl.Forms
         /// <summary>Hides the hint being shown; the stand-in application shows none of its own.</summary>
         public void CancelHint() { }
         public void Terminate() { Terminated = true; }
-        public void HandleException(object Sender) { }
+        /// <summary>Hands the exception being handled (ExceptObject, which the caller's handler records) to OnException, or to
+        /// ShowException where none is set; an EAbort is silent.</summary>
+        public void HandleException(object Sender)
+        {
+            global::System.Exception E = global::Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 as global::System.Exception;
+            if (E == null || E is global::Borland.Vcl.SysUtils.EAbort) return;
+            if (OnException != null) OnException(Sender, E); else ShowException(E);
+        }
     }
 
     /// <summary>The screen: its forms and size (this machine's primary screen where there is one).</summary>

@@ -172,5 +172,36 @@ namespace ZALNETOR.Tests
             Assert.True(dlg.ConvertPathToItemIDList(dir, ref pidl));
             Assert.NotEqual(IntPtr.Zero, pidl);
         }
+
+        [Fact]
+        public void ApplicationCtrl_LogsTheExceptionBeingHandled_NotAnEarlierOne()
+        {
+            string log = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "appctrl-exceptions.log");
+            System.IO.File.Delete(log);
+            // An earlier job leaves its exception recorded: a log message that cannot be read.
+            var bad = new TMemoryStream();
+            bad.Write(new byte[6], 6);
+            bad.Position = 0;
+            Assert.Throws<ELMDLogException>(() => new TLMDLogMessage().LoadFromStream(bad));
+            var ctrl = new ZALNETOR.Vcl.ZALNETORApplicationCtrl.TLMDApplicationCtrl(null);
+            ctrl.LogPrefix = ZALNETOR.Vcl.ZALNETORProcs.TLMDPathPrefix.ppFixed;
+            ctrl.LogName = log;
+            ctrl.Options |= ZALNETOR.Vcl.ZALNETORClass.TLMDApplicationOptions.aoLogException;
+            var pool = new ZALNETOR.Vcl.ZALNETORClass.TLMDTimerPool(null, (ZALNETOR.Vcl.ZALNETORClass.TLMDTimerInterval)10);
+            int ticks = 0;
+            try
+            {
+                TComponentHelper.CallLoaded(ctrl);
+                pool.AddTimer(1, 10, s => { if (ticks++ == 0) throw new Borland.Delphi.System.EConvertError("'31.02.' is not a valid date"); });
+                for (int i = 0; i < 250 && !System.IO.File.Exists(log); i++) Thread.Sleep(20);
+                pool.ClearTimers();
+            }
+            finally
+            {
+                Screen.Application.OnException = null;
+            }
+            string[] entries = Array.FindAll(System.IO.File.ReadAllLines(log), l => l.StartsWith("0000"));
+            Assert.Equal(new[] { "00001: '31.02.' is not a valid date" }, entries);
+        }
     }
 }
