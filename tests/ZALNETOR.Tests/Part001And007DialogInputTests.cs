@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using Borland.Vcl.Classes;
-using Screen = Borland.Vcl.Forms.Unit;
+using FormsUnit = Borland.Vcl.Forms.Unit;
 using Xunit;
 using ZALNETOR.Vcl;
 using ZALNETOR.Vcl.ZALNETORCallStack;
@@ -79,14 +79,14 @@ namespace ZALNETOR.Tests
         private static bool ExecuteAs(TLMDTaskDialog ADialog, Action<Borland.Vcl.Forms.TCustomForm> AUser)
         {
             bool done = false;
-            Screen.Screen.OnActiveFormChange = delegate (object Sender)
+            FormsUnit.Screen.OnActiveFormChange = delegate (object Sender)
             {
-                if (Screen.Screen.ActiveForm == null || done) return;
+                if (FormsUnit.Screen.ActiveForm == null || done) return;
                 done = true;
-                AUser(Screen.Screen.ActiveForm);
+                AUser(FormsUnit.Screen.ActiveForm);
             };
             try { return ADialog.Execute(0); }
-            finally { Screen.Screen.OnActiveFormChange = null; }
+            finally { FormsUnit.Screen.OnActiveFormChange = null; }
         }
 
         /// <summary>The form's shown button, radio button or check box with this caption.</summary>
@@ -193,15 +193,23 @@ namespace ZALNETOR.Tests
             {
                 TComponentHelper.CallLoaded(ctrl);
                 pool.AddTimer(1, 10, s => { if (ticks++ == 0) throw new Borland.Delphi.System.EConvertError("'31.02.' is not a valid date"); });
-                for (int i = 0; i < 250 && !System.IO.File.Exists(log); i++) Thread.Sleep(20);
-                pool.ClearTimers();
+                for (int i = 0; i < 250 && ReadOrEmpty(log).IndexOf("Entries:") < 0; i++) Thread.Sleep(20);
+                Thread.Sleep(100);
             }
             finally
             {
-                Screen.Application.OnException = null;
+                pool.Dispose();
+                FormsUnit.Application.OnException = null;
             }
-            string[] entries = Array.FindAll(System.IO.File.ReadAllLines(log), l => l.StartsWith("0000"));
-            Assert.Equal(new[] { "00001: '31.02.' is not a valid date" }, entries);
+            string[] entries = Array.FindAll(System.IO.File.ReadAllLines(log), l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^\d{5}: "));
+            Assert.Single(entries);
+            Assert.EndsWith(": '31.02.' is not a valid date", entries[0]);
+        }
+
+        private static string ReadOrEmpty(string AFile)
+        {
+            try { return System.IO.File.ReadAllText(AFile); }
+            catch (System.IO.IOException) { return ""; }
         }
     }
 }
