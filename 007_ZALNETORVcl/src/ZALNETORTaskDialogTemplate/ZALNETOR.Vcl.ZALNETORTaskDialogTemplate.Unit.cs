@@ -107,12 +107,15 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
     
     /// <summary>
     /// The check box shows only when verification text is given. It is widened by 100 pixels past
-    /// its default width so the caption has room.
+    /// its default width so the caption has room. Its first state is set before its click is
+    /// reported, so setting up sends no verification notification.
     /// </summary>
     internal void SetupVerificationCheckBox()
     {
+      FVerification.OnClick = null;
       FVerification.Visible = FConfig.pszVerificationText != null;
       FVerification.Checked = IsSetFlag(TaskDialog_Flags.TDF_VERIFICATION_FLAG_CHECKED);
+      FVerification.OnClick = new Borland.Vcl.Classes.TNotifyEvent(TriggerVerificationClick);
       FVerification.Left = FHorzPadding + 2;
       FVerification.Caption = FConfig.pszVerificationText;
       FVerification.Width = FVerification.Width + 100;
@@ -185,7 +188,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
             case 32:
             {
               TempControl.Caption = "Close";
-              TempControl.Tag = 3;
+              TempControl.Tag = 8;
               TempControl.ModalResult = 0;
               break;
             }
@@ -507,8 +510,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
     }
     
     /// <summary>
-    /// Returns the list position of the first checked radio button, not its button id. It also
-    /// returns 0 when none is checked, so that case cannot be told apart from the first entry.
+    /// Returns the button id (Tag) of the first checked radio button, or 0 when none is checked.
     /// </summary>
     protected internal Int32 GetResultRadioButtonId()
     {
@@ -520,7 +522,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
       {
         if ((FRadioButtons.get_Items(I) as TRadioButton).Checked)
         {
-          Result = I;
+          Result = Convert.ToInt32((FRadioButtons.get_Items(I) as TRadioButton).Tag);
           break;
         }
       }
@@ -558,6 +560,15 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
       {
         FConfig.pfCallback((uint)Handle, 0x0006, Convert.ToInt32(((TRadioButton)Sender).Tag), 0, FConfig.lpCallbackData);
       }
+    }
+    
+    /// <summary>
+    /// The check box's new state is passed, 1 when checked.
+    /// </summary>
+    protected internal virtual void TriggerVerificationClick(object Sender)
+    {
+      if (HandleAllocated() && FConfig.pfCallback != null)
+        FConfig.pfCallback((uint)Handle, 0x0008, FVerification.Checked ? 1 : 0, 0, FConfig.lpCallbackData);
     }
     
     /// <summary>
@@ -956,7 +967,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
         }
         case 1137:
         {
-          ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInvokeMethod(FVerification, "Click", new object[0]);
+          FVerification.Checked = (int)Message.WParam != 0;
           break;
         }
         // Navigation replaces the whole configuration. Controls freed at the last navigation are

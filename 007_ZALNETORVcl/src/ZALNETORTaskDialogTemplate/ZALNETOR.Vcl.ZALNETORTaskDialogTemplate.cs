@@ -19,6 +19,9 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
       {
         // The config must be assigned before PrepareTaskDialog, which builds the form from it.
         dlg.FConfig = ptc;
+        // The form has its window first, as the native dialog, so the "constructed" and "created"
+        // notifications PrepareTaskDialog sends reach the callback.
+        dlg.HandleNeeded();
         dlg.PrepareTaskDialog();
         // Captures the start tick just before showing, so timer callbacks measure elapsed time
         // from display.
@@ -29,7 +32,9 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
         // The out values are read after ShowModal returns and before Free, while the form still
         // exists.
         pfVerificationFlagChecked = dlg.FVerification.Checked;
-        pnButton = dlg.FResultButton;
+        // The modal result is the id of the button that closed the form (TriggerButtonClick sets
+        // it), or mrCancel, IDCANCEL as the native dialog's, where it was closed without one.
+        pnButton = dlg.ModalResult;
         pnRadioButton = dlg.GetResultRadioButtonId();
         return Result;
       }
