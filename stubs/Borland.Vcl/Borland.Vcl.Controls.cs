@@ -827,8 +827,11 @@ namespace Borland.Vcl.Controls
             Params.Caption = Text; Params.X = Left; Params.Y = Top; Params.Width = Width; Params.Height = Height;
             CreateParams(ref Params);
             FHandle = new global::System.IntPtr(global::System.Threading.Interlocked.Increment(ref FNextHandle));
+            FHandleThread = global::System.Threading.Thread.CurrentThread.ManagedThreadId;
             lock (FWindowControls) FWindowControls[FHandle] = this;
         }
+        /// <summary>The thread that made the window (its posted messages wait in that thread's queue).</summary>
+        internal int FHandleThread;
         /// <summary>The windowed controls by their window handle (FindControl's answer).</summary>
         internal static readonly global::System.Collections.Generic.Dictionary<global::System.IntPtr, TWinControl> FWindowControls = new global::System.Collections.Generic.Dictionary<global::System.IntPtr, TWinControl>();
         protected internal virtual void CreateParams(ref TCreateParams Params) { }

@@ -173,7 +173,7 @@ namespace Borland.Vcl.Forms
         public TForm(global::System.ComponentModel.Component AOwner, int Dummy, TCustomForm.__n0be0df517a220723ab663310 a) : base(AOwner, Dummy, a) { }
     }
 
-    /// <summary>The application object: its main form, title and exe name; ProcessMessages has no queue to empty here.</summary>
+    /// <summary>The application object: its main form, title and exe name; ProcessMessages empties the thread's message queue.</summary>
     public partial class TApplication : global::Borland.Vcl.Classes.TComponentRoot
     {
         public TCustomForm MainForm { get; set; }
@@ -193,7 +193,8 @@ namespace Borland.Vcl.Forms
         public void Restore() { Minimized = false; }
         /// <summary>Brings the application's active form to the front; no window stacking here.</summary>
         public void BringToFront() { }
-        public void ProcessMessages() { }
+        /// <summary>Empties the thread's message queue: each message goes to OnMessage, then (not handled) to its window.</summary>
+        public void ProcessMessages() { global::Borland.Vcl.Windows.tagMSG m; while (global::Borland.Vcl.Windows.Unit.PeekMessage(out m, 0u, 0, 0, global::Borland.Vcl.Windows.Unit.PM_REMOVE)) { bool handled = false; if (OnMessage != null) OnMessage(ref m, ref handled); if (!handled) global::Borland.Vcl.Windows.Unit.DispatchMessage(ref m); } }
         /// <summary>Hides the hint window shown for the control under the mouse (none is shown by the stand-in).</summary>
         public void HideHint() { }
         /// <summary>Whether the application has the focus: while one of its forms is active.</summary>

@@ -169,7 +169,8 @@ namespace Borland.Vcl.Windows
     public partial struct tagLOGFONTW { }
     [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
     public partial struct tagMEASUREITEMSTRUCT { public uint CtlType; public uint CtlID; public uint itemID; public uint itemWidth; public uint itemHeight; public global::System.IntPtr itemData; }
-    public partial struct tagMSG { }
+    /// <summary>A queued message: its window, number and parameters.</summary>
+    public partial struct tagMSG { public uint hwnd; public uint message; public global::System.IntPtr wParam; public global::System.IntPtr lParam; }
     public partial struct tagNCCALCSIZE_PARAMS { public global::Borland.Vcl.Types.TRect rgrc0; public global::Borland.Vcl.Types.TRect rgrc1; public global::Borland.Vcl.Types.TRect rgrc2; public global::System.IntPtr lppos; }
     public partial struct tagNONCLIENTMETRICS { public uint cbSize; public tagLOGFONT lfCaptionFont; public tagLOGFONT lfSmCaptionFont; }
     public partial struct tagPAINTSTRUCT
@@ -245,6 +246,7 @@ namespace Borland.Vcl.Windows
             public global::Borland.Vcl.Types.TRect Bounds;
             public uint Style;
             public uint ExStyle;
+            public int Thread = global::System.Threading.Thread.CurrentThread.ManagedThreadId;
         }
 
         private static readonly global::System.Collections.Generic.Dictionary<uint, TStandInWindow> FWindows = new global::System.Collections.Generic.Dictionary<uint, TStandInWindow>();
@@ -434,13 +436,22 @@ namespace Borland.Vcl.Windows
         }
         /// <summary>The system's double-click time in milliseconds (500, the Windows default).</summary>
         public static uint GetDoubleClickTime() { return 500; }
-        /// <summary>Delivers the message to the window's procedure (there is no message queue here); false when there is no such window.</summary>
+        /// <summary>The messages posted to the windows of this thread, waiting for its message loop (PeekMessage).</summary>
+        [global::System.ThreadStatic] private static global::System.Collections.Generic.List<tagMSG> FQueue;
+        /// <summary>Puts the message in the queue of the window's thread (the one that made it), where the message loop takes it;
+        /// a post from another thread is delivered at once, as no loop runs on the window's thread here. False when there is no such window.</summary>
         public static bool PostMessage(uint hWnd, uint Msg, int wParam, int lParam)
         {
-            lock (FWindows) { if (!FWindows.ContainsKey(hWnd) && global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)) == null) return false; }
-            SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam));
+            TStandInWindow w = WindowOf(hWnd);
+            global::Borland.Vcl.Controls.TWinControl c = w == null ? global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)) : null;
+            if (w == null && c == null) return false;
+            if ((w != null ? w.Thread : c.FHandleThread) != global::System.Threading.Thread.CurrentThread.ManagedThreadId)
+                SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam));
+            else (FQueue ?? (FQueue = new global::System.Collections.Generic.List<tagMSG>())).Add(new tagMSG { hwnd = hWnd, message = Msg, wParam = new global::System.IntPtr(wParam), lParam = new global::System.IntPtr(lParam) });
             return true;
         }
+        /// <summary>Hands a message taken from the queue to its window's procedure.</summary>
+        public static global::System.IntPtr DispatchMessage(ref tagMSG lpMsg) { return SendMessage(lpMsg.hwnd, unchecked((int)lpMsg.message), lpMsg.wParam, lpMsg.lParam); }
         /// <summary>Calls the window's procedure with the message and returns its result; 0 when there is no such window.</summary>
         public static global::System.IntPtr SendMessage(uint hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
         {
@@ -977,8 +988,20 @@ namespace Borland.Vcl.Windows
         public static uint GetCapture() { return 0; }
         /// <summary>Releases the mouse capture; with none held in the stand-in, it succeeds.</summary>
         public static global::Borland.Delphi.System.LongBool ReleaseCapture() { return (global::Borland.Delphi.System.LongBool)1; }
-        /// <summary>Takes a message from the thread's queue: the stand-in delivers messages at once and keeps no queue, so there is none (false).</summary>
-        public static global::Borland.Delphi.System.LongBool PeekMessage(out tagMSG lpMsg, uint hWnd, uint wMsgFilterMin, uint wMsgFilterMax, uint wRemoveMsg) { lpMsg = default(tagMSG); return (global::Borland.Delphi.System.LongBool)0; }
+        /// <summary>The first message in the thread's queue for hWnd (any window: 0) within the filter (none: 0, 0), taken out with PM_REMOVE; false when there is none.</summary>
+        public static global::Borland.Delphi.System.LongBool PeekMessage(out tagMSG lpMsg, uint hWnd, uint wMsgFilterMin, uint wMsgFilterMax, uint wRemoveMsg)
+        {
+            lpMsg = default(tagMSG);
+            for (int i = 0; FQueue != null && i < FQueue.Count; i++)
+            {
+                tagMSG m = FQueue[i];
+                if ((hWnd != 0 && m.hwnd != hWnd) || ((wMsgFilterMin != 0 || wMsgFilterMax != 0) && (m.message < wMsgFilterMin || m.message > wMsgFilterMax))) continue;
+                if ((wRemoveMsg & PM_REMOVE) != 0) FQueue.RemoveAt(i);
+                lpMsg = m;
+                return (global::Borland.Delphi.System.LongBool)1;
+            }
+            return (global::Borland.Delphi.System.LongBool)0;
+        }
         /// <summary>The window with the keyboard focus; the stand-in has no focused native window, so 0 (the screen).</summary>
         public static uint GetFocus() { return 0; }
         /// <summary>Gives the keyboard focus to the window's control (the stand-in's windows are its controls); returns the window that had it (0 as GetFocus knows none).</summary>
