@@ -474,6 +474,7 @@ namespace Borland.Vcl.Controls
         public global::System.IntPtr Perform(int Msg, global::System.IntPtr WParam, global::System.IntPtr LParam)
         {
             global::Borland.Vcl.Messages.TMessage Message = new global::Borland.Vcl.Messages.TMessage(Msg, WParam, LParam);
+            global::Borland.Vcl.Windows.Unit.KeyMessage(Msg, WParam);
             if (FWindowProc != null) FWindowProc(ref Message); else WndProc(ref Message);
             return Message.Result;
         }
@@ -500,6 +501,15 @@ namespace Borland.Vcl.Controls
             if ((Keys & 1) != 0) s |= global::Borland.Vcl.Classes.TShiftState.ssLeft;
             if ((Keys & 2) != 0) s |= global::Borland.Vcl.Classes.TShiftState.ssRight;
             if ((Keys & 0x10) != 0) s |= global::Borland.Vcl.Classes.TShiftState.ssMiddle;
+            return s;
+        }
+        /// <summary>Shift, Ctrl and Alt as the keyboard holds them (GetKeyState), as a key message's handler reads them.</summary>
+        private static global::Borland.Vcl.Classes.TShiftState KeyboardShiftState()
+        {
+            global::Borland.Vcl.Classes.TShiftState s = 0;
+            if (global::Borland.Vcl.Windows.Unit.GetKeyState(0x10) < 0) s |= global::Borland.Vcl.Classes.TShiftState.ssShift;
+            if (global::Borland.Vcl.Windows.Unit.GetKeyState(0x11) < 0) s |= global::Borland.Vcl.Classes.TShiftState.ssCtrl;
+            if (global::Borland.Vcl.Windows.Unit.GetKeyState(0x12) < 0) s |= global::Borland.Vcl.Classes.TShiftState.ssAlt;
             return s;
         }
         private void DoMouseDown(global::Borland.Vcl.Messages.TWMMouse Message, TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Extra)
@@ -539,7 +549,7 @@ namespace Borland.Vcl.Controls
             TWinControl w = this as TWinControl;
             if (w == null) return;
             ushort k = Message.CharCode;
-            w.KeyDown(ref k, KeysToShiftState(0));
+            w.KeyDown(ref k, KeyboardShiftState());
             Message.CharCode = k;
         }
         [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_SYSKEYDOWN)]
@@ -550,7 +560,7 @@ namespace Borland.Vcl.Controls
             TWinControl w = this as TWinControl;
             if (w == null) return;
             ushort k = Message.CharCode;
-            w.KeyUp(ref k, KeysToShiftState(0));
+            w.KeyUp(ref k, KeyboardShiftState());
             Message.CharCode = k;
         }
         [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_CHAR)]

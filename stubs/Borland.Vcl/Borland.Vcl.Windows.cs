@@ -2322,11 +2322,18 @@ namespace Borland.Vcl.Windows
             lpPoint = global::Borland.Vcl.Types.Unit.Point(p.X, p.Y);
             return (LongBool)1;
         }
-        /// <summary>The state of a key as this program's input sees it: negative while pressed.</summary>
+        /// <summary>Keeps the key state from a key message the stand-in delivers (WM_KEYDOWN/WM_SYSKEYDOWN: down, WM_KEYUP/WM_SYSKEYUP: up).</summary>
+        internal static void KeyMessage(int Msg, global::System.IntPtr WParam)
+        {
+            if (Msg != 0x100 && Msg != 0x101 && Msg != 0x104 && Msg != 0x105) return;
+            int vk = (int)WParam.ToInt64() & 0xFF;
+            lock (FKeyboardState) { if (Msg == 0x100 || Msg == 0x104) FKeyboardState[vk] |= 0x80; else FKeyboardState[vk] &= 0x7F; }
+        }
+        /// <summary>The state of a key as this program's input sees it (the key messages delivered, the host's modifier keys): negative while pressed.</summary>
         public static short GetKeyState(int nVirtKey)
         {
             global::System.Windows.Forms.Keys m = global::System.Windows.Forms.Control.ModifierKeys;
-            bool down = nVirtKey == VK_SHIFT ? (m & global::System.Windows.Forms.Keys.Shift) != 0 : nVirtKey == VK_CONTROL ? (m & global::System.Windows.Forms.Keys.Control) != 0 : nVirtKey == VK_MENU && (m & global::System.Windows.Forms.Keys.Alt) != 0;
+            bool down = (FKeyboardState[nVirtKey & 0xFF] & 0x80) != 0 || (nVirtKey == VK_SHIFT ? (m & global::System.Windows.Forms.Keys.Shift) != 0 : nVirtKey == VK_CONTROL ? (m & global::System.Windows.Forms.Keys.Control) != 0 : nVirtKey == VK_MENU && (m & global::System.Windows.Forms.Keys.Alt) != 0);
             return (short)(down ? -128 : 0);
         }
         public static uint GetSystemMenu(global::System.IntPtr hWnd, LongBool bRevert) { return 0; }

@@ -18,6 +18,33 @@ namespace ZALNETOR.Tests
             return c;
         }
 
+        static void Key(Borland.Vcl.Controls.TControl c, int vk, bool down)
+        {
+            c.Perform(down ? WM.WM_KEYDOWN : WM.WM_KEYUP, new IntPtr(vk), IntPtr.Zero);
+        }
+
+        static void Press(Borland.Vcl.Controls.TControl c, int modifier, int vk)
+        {
+            Key(c, modifier, true); Key(c, vk, true); Key(c, vk, false); Key(c, modifier, false);
+        }
+
+        [Fact]
+        public void ShiftArrowSelectsAndCtrlCCtrlVCopyAndPasteInAnEdit()
+        {
+            var edit = OnForm(f => new TLMDEdit(f));
+            foreach (char ch in "hello world") edit.Perform(WM.WM_CHAR, new IntPtr(ch), IntPtr.Zero);
+            Key(edit, 0x24, true); Key(edit, 0x24, false);   // Home
+            Key(edit, 0x10, true);                           // Shift held over five right arrows
+            for (int i = 0; i < 5; i++) { Key(edit, 0x27, true); Key(edit, 0x27, false); }
+            Key(edit, 0x10, false);
+            Assert.Equal("hello", edit.SelText);
+            Press(edit, 0x11, 'C');
+            Assert.Equal("hello", Borland.Vcl.Clipbrd.Unit.Clipboard().AsText);
+            Key(edit, 0x23, true); Key(edit, 0x23, false);   // End
+            Press(edit, 0x11, 'V');
+            Assert.Equal("hello worldhello", edit.Text);
+        }
+
         [Fact]
         public void CustomButtonAddedToAnEditWithItsWindowIsPlacedByTheMessageLoop()
         {

@@ -30,6 +30,8 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			FLabelSpacing = 3;
 			FLabelPosition = Borland.Vcl.ExtCtrls.TLabelPosition.lpAbove;
 			FEnableKeyInput = true;
+			// The user selects with Shift and the mouse (a date mask turns it off).
+			FUserSelect = true;
 			// Word moves and double clicks stop at these characters (a set of AnsiChar, one bit each).
 			FDelimiters = new byte[32];
 			foreach (char c in "\t\r\n .,;:!?()[]{}<>\"'/\\+-*=")
