@@ -276,8 +276,8 @@ namespace Borland.Vcl.Controls
             FLeft = ALeft; FTop = ATop; FWidth = AWidth; FHeight = AHeight;
             TWinControl win = this as TWinControl;
             bool send = win == null || win.HandleAllocated();
-            if (send && sized) Perform(global::Borland.Vcl.Messages.Unit.WM_SIZE, global::System.IntPtr.Zero, new global::System.IntPtr((AHeight << 16) | (AWidth & 0xFFFF)));
-            if (send && moved) Perform(global::Borland.Vcl.Messages.Unit.WM_MOVE, global::System.IntPtr.Zero, new global::System.IntPtr((ATop << 16) | (ALeft & 0xFFFF)));
+            if (send && sized) SendToWindow(global::Borland.Vcl.Messages.Unit.WM_SIZE, global::System.IntPtr.Zero, new global::System.IntPtr((AHeight << 16) | (AWidth & 0xFFFF)));
+            if (send && moved) SendToWindow(global::Borland.Vcl.Messages.Unit.WM_MOVE, global::System.IntPtr.Zero, new global::System.IntPtr((ATop << 16) | (ALeft & 0xFFFF)));
             if (sized && send) Resize();
             if (FParent != null && (FAlign != TAlign.alNone)) FParent.Realign();
             Invalidate();
@@ -468,6 +468,14 @@ namespace Borland.Vcl.Controls
         }
 
         // Messages
+        /// <summary>A message coming through the control's window (sent to its handle, or from the window manager): to the
+        /// window procedure SetWindowLong put in place of the control's own, else to WindowProc (as Perform).</summary>
+        internal global::System.IntPtr SendToWindow(int Msg, global::System.IntPtr WParam, global::System.IntPtr LParam)
+        {
+            TWinControl w = this as TWinControl;
+            global::Borland.Vcl.Windows.TFNWndProc hook = w == null || !w.HandleAllocated() ? null : w.FWndProcHook;
+            return hook != null ? hook(w.Handle, Msg, WParam, LParam) : Perform(Msg, WParam, LParam);
+        }
         /// <summary>The method a message sent to the control goes to first; WndProc unless replaced (subclassing).</summary>
         public TWndMethod WindowProc { get { return FWindowProc; } set { FWindowProc = value; } }
         /// <summary>Sends a message straight to the control: through WindowProc, returning the handler's Result.</summary>
@@ -842,12 +850,14 @@ namespace Borland.Vcl.Controls
         }
         /// <summary>The thread that made the window (its posted messages wait in that thread's queue).</summary>
         internal int FHandleThread;
+        /// <summary>The window procedure SetWindowLong(GWL_WNDPROC) put in place of the control's own (null: its own); the window's end drops it.</summary>
+        internal global::Borland.Vcl.Windows.TFNWndProc FWndProcHook;
         /// <summary>The windowed controls by their window handle (FindControl's answer).</summary>
         internal static readonly global::System.Collections.Generic.Dictionary<global::System.IntPtr, TWinControl> FWindowControls = new global::System.Collections.Generic.Dictionary<global::System.IntPtr, TWinControl>();
         protected internal virtual void CreateParams(ref TCreateParams Params) { }
         /// <summary>Bases the window on a system window class; no system window classes here, so the parameters stay as they are.</summary>
         protected internal void CreateSubClass(ref TCreateParams Params, string ControlClassName) { }
-        protected internal virtual void DestroyWnd() { lock (FWindowControls) FWindowControls.Remove(FHandle); FHandle = global::System.IntPtr.Zero; }
+        protected internal virtual void DestroyWnd() { lock (FWindowControls) FWindowControls.Remove(FHandle); FHandle = global::System.IntPtr.Zero; FWndProcHook = null; }
         protected internal virtual void DestroyHandle() { if (FHandle != global::System.IntPtr.Zero) DestroyWnd(); }
         public void RecreateWnd() { if (FHandle != global::System.IntPtr.Zero) { DestroyHandle(); CreateHandle(); } }
 

@@ -337,16 +337,34 @@ namespace Borland.Vcl.Windows
             }
         }
 
-        /// <summary>GWL_WNDPROC: makes AWndProc the window's procedure; returns 0 (the previous one is not a number here).</summary>
+        /// <summary>GWL_WNDPROC: makes dwNewLong the window's procedure (a control's: in place of its own, which hands
+        /// messages to its WindowProc); returns the number of the previous one (see GetWindowLong).</summary>
         public static int SetWindowLong(uint hWnd, int nIndex, TFNWndProc dwNewLong)
         {
+            int old = GetWindowLong(hWnd, nIndex);
+            global::Borland.Vcl.Controls.TWinControl c = nIndex == GWL_WNDPROC && WindowOf(hWnd) == null ? global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)) : null;
+            if (c != null) c.FWndProcHook = dwNewLong == ControlWndProc ? null : dwNewLong;
             lock (FWindows)
             {
                 TStandInWindow w;
                 if (nIndex == GWL_WNDPROC && FWindows.TryGetValue(hWnd, out w)) w.WndProc = dwNewLong;
-                return 0;
+                return old;
             }
         }
+        /// <summary>Window procedures as numbers, as GetWindowLong(GWL_WNDPROC) hands them out: the place in this list, from 1.</summary>
+        private static readonly global::System.Collections.Generic.List<TFNWndProc> FWndProcs = new global::System.Collections.Generic.List<TFNWndProc>();
+        private static int WndProcNumber(TFNWndProc Proc)
+        {
+            if (Proc == null) return 0;
+            lock (FWndProcs) { int i = FWndProcs.IndexOf(Proc); if (i < 0) { FWndProcs.Add(Proc); i = FWndProcs.Count - 1; } return i + 1; }
+        }
+        private static TFNWndProc WndProcOf(long Number) { lock (FWndProcs) return Number > 0 && Number <= FWndProcs.Count ? FWndProcs[(int)Number - 1] : null; }
+        /// <summary>A control's own window procedure: the message goes to its WindowProc.</summary>
+        private static readonly TFNWndProc ControlWndProc = (hWnd, Msg, wParam, lParam) =>
+        {
+            global::Borland.Vcl.Controls.TWinControl c = global::Borland.Vcl.Controls.Unit.FindControl(hWnd);
+            return c == null ? global::System.IntPtr.Zero : c.Perform(Msg, wParam, lParam);
+        };
 
         public const int GW_HWNDFIRST = 0;
         public const int GW_HWNDLAST = 1;
@@ -463,9 +481,9 @@ namespace Borland.Vcl.Windows
             }
             if (w == null)
             {
-                // A control's window: its window procedure (Perform) takes the message.
+                // A control's window: its window procedure (one put in place, else its own, WindowProc) takes the message.
                 global::Borland.Vcl.Controls.TWinControl c = global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd));
-                return c == null ? global::System.IntPtr.Zero : c.Perform(Msg, wParam, lParam);
+                return c == null ? global::System.IntPtr.Zero : c.SendToWindow(Msg, wParam, lParam);
             }
             return proc == null ? global::System.IntPtr.Zero : proc(new global::System.IntPtr(hWnd), Msg, wParam, lParam);
         }
@@ -1856,8 +1874,12 @@ namespace Borland.Vcl.Windows
         public static LongBool QueryPerformanceFrequency(out long lpFrequency) { lpFrequency = global::System.Diagnostics.Stopwatch.Frequency; return (LongBool)1; }
         public static uint GetLastError() { return FLastError; }
         public static bool Succeeded(int hr) { return hr >= 0; }
-        /// <summary>Plain: the previous window procedure is not called (no Win32 window here).</summary>
-        public static global::System.IntPtr CallWindowProc(global::System.IntPtr lpPrevWndFunc, uint hWnd, uint Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return global::System.IntPtr.Zero; }
+        /// <summary>Calls the window procedure lpPrevWndFunc names (a number GetWindowLong(GWL_WNDPROC) gave) with the message; 0 where it names none.</summary>
+        public static global::System.IntPtr CallWindowProc(global::System.IntPtr lpPrevWndFunc, uint hWnd, uint Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
+        {
+            TFNWndProc proc = WndProcOf(lpPrevWndFunc.ToInt64());
+            return proc == null ? global::System.IntPtr.Zero : proc(new global::System.IntPtr(hWnd), unchecked((int)Msg), wParam, lParam);
+        }
         public static bool Failed(int hr) { return hr < 0; }
         public static LongBool SetRect(out global::Borland.Vcl.Types.TRect lprc, int xLeft, int yTop, int xRight, int yBottom) { lprc = global::Borland.Vcl.Types.Unit.Rect(xLeft, yTop, xRight, yBottom); return (LongBool)1; }
 
@@ -2254,10 +2276,18 @@ namespace Borland.Vcl.Windows
         public static LongBool SetWindowPos(global::System.IntPtr hWnd, uint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags) { return SetWindowPos((uint)hWnd.ToInt64(), hWndInsertAfter, X, Y, cx, cy, uFlags); }
         /// <summary>A window's shape is not kept: the window stays its rectangle.</summary>
         public static int SetWindowRgn(global::System.IntPtr hWnd, uint hRgn, bool bRedraw) { return 1; }
-        public static int GetWindowLong(uint hWnd, int nIndex) { return 0; }
-        public static int GetWindowLong(global::System.IntPtr hWnd, int nIndex) { return 0; }
-        public static int SetWindowLong(uint hWnd, int nIndex, int dwNewLong) { return 0; }
-        public static int SetWindowLong(global::System.IntPtr hWnd, int nIndex, int dwNewLong) { return 0; }
+        /// <summary>GWL_WNDPROC: the number of the window's procedure (CallWindowProc and SetWindowLong take it); other values 0.</summary>
+        public static int GetWindowLong(uint hWnd, int nIndex)
+        {
+            if (nIndex != GWL_WNDPROC) return 0;
+            TStandInWindow w = WindowOf(hWnd);
+            global::Borland.Vcl.Controls.TWinControl c = w == null ? global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)) : null;
+            return WndProcNumber(w != null ? w.WndProc : c == null ? null : c.FWndProcHook ?? ControlWndProc);
+        }
+        public static int GetWindowLong(global::System.IntPtr hWnd, int nIndex) { return GetWindowLong((uint)hWnd.ToInt64(), nIndex); }
+        /// <summary>GWL_WNDPROC: puts back the window procedure a number from GetWindowLong names; other values are not kept (0).</summary>
+        public static int SetWindowLong(uint hWnd, int nIndex, int dwNewLong) { TFNWndProc p = nIndex == GWL_WNDPROC ? WndProcOf(dwNewLong) : null; return p == null ? 0 : SetWindowLong(hWnd, nIndex, p); }
+        public static int SetWindowLong(global::System.IntPtr hWnd, int nIndex, int dwNewLong) { return SetWindowLong((uint)hWnd.ToInt64(), nIndex, dwNewLong); }
         public static global::System.IntPtr SetParent(global::System.IntPtr hWndChild, global::System.IntPtr hWndNewParent) { return global::System.IntPtr.Zero; }
         public const int WS_CHILD = 0x40000000;
         public const int WS_POPUP = unchecked((int)0x80000000), WS_DISABLED = 0x08000000;

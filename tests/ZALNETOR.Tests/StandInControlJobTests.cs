@@ -1,7 +1,11 @@
 using System;
 using Borland.Vcl.Forms;
 using Xunit;
+using ZALNETOR.Vcl.ZALNETORDockSpeedButton;
 using ZALNETOR.Vcl.ZALNETOREdit;
+using ZALNETOR.Vcl.ZALNETOREditAutoComplete;
+using ZALNETOR.Vcl.ZALNETORStringList;
+using W = Borland.Vcl.Windows.Unit;
 using WM = Borland.Vcl.Messages.Unit;
 
 namespace ZALNETOR.Tests
@@ -54,6 +58,29 @@ namespace ZALNETOR.Tests
             Assert.Equal(0, button.Btn.Left);       // not placed before the loop takes the message
             Borland.Vcl.Forms.Unit.Application.ProcessMessages();
             Assert.Equal(edit.Width, button.Btn.Left + button.Btn.Width);   // at the edit's right end
+        }
+
+        [Fact]
+        public void SubclassingControlsFollowTheirControlsWindowMessages()
+        {
+            var edit = OnForm(f => new TLMDEdit(f));
+            var form = (TForm)edit.Parent;
+            edit.SetBounds(100, 50, 120, 21);
+            var button = new TLMDDockSpeedButton(form) { Parent = form, Control = edit };
+            Assert.Equal(221, button.Left);
+            edit.SetBounds(150, 80, 120, 21);                // WM_MOVE through the edit's window
+            Assert.Equal(new[] { 271, 80 }, new[] { button.Left, button.Top });
+            var second = new TLMDDockSpeedButton(form) { Parent = form };
+            Assert.ThrowsAny<Exception>(() => second.Control = edit);   // one dock per control
+
+            var list = new TLMDStringList(form);
+            list.Add(null);
+            foreach (string s in new[] { "Berlin", "Bern", "Bremen" }) list[0].get_Items().Add(s);
+            var popupEdit = OnForm(f => new TLMDEdit(f) { AutoComplete = new TLMDEditAutoComplete(f) { StringList = list, Mode = TLMDAutoCompleteModes.amPopup } });
+            uint h = (uint)popupEdit.Handle;
+            W.SendMessage(h, (uint)WM.WM_CHAR, 'B', 0);
+            for (int i = 0; i < 2; i++) { W.SendMessage(h, (uint)WM.WM_KEYDOWN, 0x28, 0); W.SendMessage(h, (uint)WM.WM_KEYUP, 0x28, 0); }
+            Assert.Equal("Bern", popupEdit.Text);            // the popup took the two down arrows
         }
     }
 }
