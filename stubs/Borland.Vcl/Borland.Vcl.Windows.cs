@@ -319,9 +319,11 @@ namespace Borland.Vcl.Windows
             lock (FWindows) return FWindows.Remove(hWnd);
         }
 
+        /// <summary>Whether hWnd is a window: one made here or a control's.</summary>
         public static global::Borland.Delphi.System.LongBool IsWindow(uint hWnd)
         {
-            lock (FWindows) return FWindows.ContainsKey(hWnd);
+            lock (FWindows) if (FWindows.ContainsKey(hWnd)) return true;
+            return global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)) != null;
         }
 
         /// <summary>The first window whose class and name match (a null one matches any), or 0.</summary>
@@ -2259,7 +2261,8 @@ namespace Borland.Vcl.Windows
         public static LongBool IsIconic(uint hWnd) { return (LongBool)0; }
         /// <summary>No window here is ever maximized.</summary>
         public static bool IsZoomed(global::System.IntPtr hWnd) { return false; }
-        public static LongBool IsWindowVisible(uint hWnd) { return (LongBool)0; }
+        /// <summary>A control's window is visible while the control and its parents are (Showing); other windows are not on the screen.</summary>
+        public static LongBool IsWindowVisible(uint hWnd) { global::Borland.Vcl.Controls.TWinControl c = global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)); return c != null && c.Showing; }
         public static uint GetWindowThreadProcessId(uint hWnd, global::System.IntPtr lpdwProcessId) { return 0; }
         public static LongBool AttachThreadInput(uint idAttach, uint idAttachTo, LongBool fAttach) { return (LongBool)0; }
         public static LongBool GetWindowRect(global::System.IntPtr hWnd, out global::Borland.Vcl.Types.TRect lpRect) { return GetWindowRect((uint)hWnd.ToInt64(), out lpRect); }

@@ -4,6 +4,7 @@ using Xunit;
 using ZALNETOR.Vcl.ZALNETORDockSpeedButton;
 using ZALNETOR.Vcl.ZALNETOREdit;
 using ZALNETOR.Vcl.ZALNETOREditAutoComplete;
+using ZALNETOR.Vcl.ZALNETORFormStyler;
 using ZALNETOR.Vcl.ZALNETORStringList;
 using W = Borland.Vcl.Windows.Unit;
 using WM = Borland.Vcl.Messages.Unit;
@@ -81,6 +82,23 @@ namespace ZALNETOR.Tests
             W.SendMessage(h, (uint)WM.WM_CHAR, 'B', 0);
             for (int i = 0; i < 2; i++) { W.SendMessage(h, (uint)WM.WM_KEYDOWN, 0x28, 0); W.SendMessage(h, (uint)WM.WM_KEYUP, 0x28, 0); }
             Assert.Equal("Bern", popupEdit.Text);            // the popup took the two down arrows
+        }
+
+        [Fact]
+        public void FormStylerPaintsTheCaptionOfItsShownForm()
+        {
+            var form = new TForm(null) { Caption = "Main" };
+            form.SetBounds(0, 0, 300, 200);
+            form.Show();
+            var styler = new TLMDFormStyler(form) { PaintMode = ZALNETOR.Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcOwnerDraw };
+            int paints = 0, captions = 0;
+            styler.OnPaint += (s, c, r) => paints++;
+            styler.OnCaptionPaint += (s, c, r) => captions++;
+            styler.Enabled = false;
+            styler.Enabled = true;                      // hooks the form's window procedure
+            paints = captions = 0;
+            styler.NCPaint();
+            Assert.Equal(new[] { 1, 1 }, new[] { paints, captions });
         }
     }
 }
