@@ -354,11 +354,31 @@ namespace Borland.Vcl.Controls
         public global::System.ComponentModel.Component GetParentComponent() { return FParent; }
 
         // Visibility and enabling
-        public bool Visible { get { return FVisible; } set { if (FVisible != value) { FVisible = value; Perform(global::Borland.Vcl.Controls.Unit.CM_VISIBLECHANGED, new global::System.IntPtr(value ? 1 : 0), global::System.IntPtr.Zero); } } }
+        /// <summary>Showing or hiding sends CM_VISIBLECHANGED, WM_SHOWWINDOW through the control's window (where it has one),
+        /// and realigns the parent for an aligned control (as in the VCL).</summary>
+        public bool Visible
+        {
+            get { return FVisible; }
+            set
+            {
+                if (FVisible == value) return;
+                FVisible = value;
+                Perform(global::Borland.Vcl.Controls.Unit.CM_VISIBLECHANGED, new global::System.IntPtr(value ? 1 : 0), global::System.IntPtr.Zero);
+                if (this is TWinControl && ((TWinControl)this).HandleAllocated()) SendToWindow(global::Borland.Vcl.Messages.Unit.WM_SHOWWINDOW, new global::System.IntPtr(value ? 1 : 0), global::System.IntPtr.Zero);
+                if (FParent != null && FAlign != TAlign.alNone) FParent.Realign();
+            }
+        }
         public void Show() { Visible = true; }
         public void Hide() { Visible = false; }
         public bool Enabled { get { return FEnabled; } set { SetEnabled(value); } }
-        protected internal virtual void SetEnabled(bool Value) { if (FEnabled != Value) { FEnabled = Value; Perform(global::Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED, global::System.IntPtr.Zero, global::System.IntPtr.Zero); } }
+        /// <summary>A change sends CM_ENABLEDCHANGED, and WM_ENABLE through the control's window where it has one (as EnableWindow does).</summary>
+        protected internal virtual void SetEnabled(bool Value)
+        {
+            if (FEnabled == Value) return;
+            FEnabled = Value;
+            Perform(global::Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED, global::System.IntPtr.Zero, global::System.IntPtr.Zero);
+            if (this is TWinControl && ((TWinControl)this).HandleAllocated()) SendToWindow(global::Borland.Vcl.Messages.Unit.WM_ENABLE, new global::System.IntPtr(Value ? 1 : 0), global::System.IntPtr.Zero);
+        }
         /// <summary>Visible here and in every parent.</summary>
         public bool Showing { get { return FVisible && (FParent == null || FParent.Showing); } }
 

@@ -100,5 +100,36 @@ namespace ZALNETOR.Tests
             styler.NCPaint();
             Assert.Equal(new[] { 1, 1 }, new[] { paints, captions });
         }
+
+        [Fact]
+        public void ShownControlsAreAlignedAndTheirWindowsHearOfShowAndEnable()
+        {
+            var owner = new TForm(null);
+            var display = new ZALNETOR.Vcl.ZALNETORFormDisplay.TLMDFormDisplay(owner) { Parent = owner };
+            display.SetBounds(0, 0, 300, 200);
+            display.HandleNeeded();
+            var second = new TForm(null);
+            display.AddForm(new TForm(null), true);
+            display.AddForm(second, false);
+            display.ActiveFormIndex = 1;
+            Assert.Equal(new[] { 296, 196 }, new[] { second.Width, second.Height });   // fills the display within its bevel
+
+            var pages = OnForm(f => new ZALNETOR.Vcl.ZALNETORPageControl.TLMDPageControl(f));
+            pages.SetBounds(0, 0, 300, 200);
+            var first = new ZALNETOR.Vcl.ZALNETORPageControl.TLMDTabSheet(pages.Owner) { PageControl = pages };
+            var sheet = new ZALNETOR.Vcl.ZALNETORPageControl.TLMDTabSheet(pages.Owner) { PageControl = pages };
+            pages.ActivePage = first;
+            pages.ActivePage = sheet;
+            Assert.Equal(new[] { first.Width, first.Height }, new[] { sheet.Width, sheet.Height });
+
+            var edit = OnForm(f => new TLMDEdit(f));
+            var button = new TLMDDockSpeedButton(edit.Owner) { Parent = edit.Parent, Control = edit };
+            edit.Visible = false;
+            Assert.False(button.Visible);
+            edit.Visible = true;
+            edit.Enabled = false;
+            Assert.True(button.Visible);
+            Assert.False(button.Enabled);
+        }
     }
 }
