@@ -579,6 +579,16 @@ namespace Borland.Vcl.Controls
             ushort k = Message.CharCode;
             w.KeyDown(ref k, KeyboardShiftState());
             Message.CharCode = k;
+            // Return and Esc the control does not want (WM_GETDLGCODE without DLGC_WANTALLKEYS) go to its form (CM_DIALOGKEY).
+            global::Borland.Vcl.Forms.TCustomForm form = (k == 13 || k == 27) && ((int)Perform(global::Borland.Vcl.Messages.Unit.WM_GETDLGCODE, 0, 0) & 4) == 0 ? global::Borland.Vcl.Forms.Unit.GetParentForm(this) : null;
+            if (form != null && form.Perform(Unit.CM_DIALOGKEY, new global::System.IntPtr(k), Message.OriginalMessage.LParam) != global::System.IntPtr.Zero) Message.Result = new global::System.IntPtr(1);
+        }
+        /// <summary>An Alt+key: its form passes it round as CM_DIALOGCHAR (a control with that accelerator takes it).</summary>
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_SYSCHAR)]
+        public virtual void WMSysChar(ref global::Borland.Vcl.Messages.TWMKey Message)
+        {
+            global::Borland.Vcl.Forms.TCustomForm form = this is TWinControl ? global::Borland.Vcl.Forms.Unit.GetParentForm(this) : null;
+            if (form != null && form.Perform(Unit.CM_DIALOGCHAR, Message.OriginalMessage.WParam, Message.OriginalMessage.LParam) != global::System.IntPtr.Zero) Message.Result = new global::System.IntPtr(1);
         }
         [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_SYSKEYDOWN)]
         public virtual void WMSysKeyDown(ref global::Borland.Vcl.Messages.TWMKey Message) { WMKeyDown(ref Message); }
@@ -682,10 +692,11 @@ namespace Borland.Vcl.Controls
         public virtual void CMHintShow(ref TCMHintInfo Message) { }
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_DESIGNHITTEST)]
         public virtual void CMDesignHitTest(ref global::Borland.Vcl.Messages.TWMMouse Message) { }
+        /// <summary>A windowed control passes a dialog character or key on to its children (Broadcast), until one takes it.</summary>
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_DIALOGCHAR)]
-        public virtual void CMDialogChar(ref global::Borland.Vcl.Messages.TWMKey Message) { }
+        public virtual void CMDialogChar(ref global::Borland.Vcl.Messages.TWMKey Message) { object m = Message.OriginalMessage; if (this is TWinControl) ((TWinControl)this).Broadcast(ref m); }
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_DIALOGKEY)]
-        public virtual void CMDialogKey(ref global::Borland.Vcl.Messages.TWMKey Message) { }
+        public virtual void CMDialogKey(ref global::Borland.Vcl.Messages.TWMKey Message) { object m = Message.OriginalMessage; if (this is TWinControl) ((TWinControl)this).Broadcast(ref m); }
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_ENTER)]
         public virtual void CMEnter(ref global::Borland.Vcl.Messages.TWMNoParams Message) { TWinControl w = this as TWinControl; if (w != null) w.DoEnter(); }
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_EXIT)]

@@ -344,6 +344,18 @@ namespace Borland.Vcl.StdCtrls
         public virtual void BMClick(ref global::Borland.Vcl.Messages.TMessage Message) { Click(); }
         /// <summary>The native button's keyboard press: releasing the space bar clicks it.</summary>
         public override void WMKeyUp(ref global::Borland.Vcl.Messages.TWMKey Message) { base.WMKeyUp(ref Message); if (Message.CharCode == 0x20) Click(); }
+        /// <summary>CM_DIALOGKEY: Return presses the Default button, Esc the Cancel one.</summary>
+        public override void CMDialogKey(ref global::Borland.Vcl.Messages.TWMKey Message)
+        {
+            if (((Message.CharCode == 13 && Default) || (Message.CharCode == 27 && Cancel)) && CanFocus()) { Click(); Message.Result = new global::System.IntPtr(1); }
+            else base.CMDialogKey(ref Message);
+        }
+        /// <summary>CM_DIALOGCHAR: the button whose caption has the character as its accelerator is pressed.</summary>
+        public override void CMDialogChar(ref global::Borland.Vcl.Messages.TWMKey Message)
+        {
+            if (global::Borland.Vcl.Forms.Unit.IsAccel(Message.CharCode, Caption) && CanFocus()) { Click(); Message.Result = new global::System.IntPtr(1); }
+            else base.CMDialogChar(ref Message);
+        }
     }
     public partial class TCustomLabel
     {

@@ -1,6 +1,7 @@
 using System;
 using Borland.Vcl.Forms;
 using Xunit;
+using ZALNETOR.Vcl.ZALNETORButton;
 using ZALNETOR.Vcl.ZALNETORDockSpeedButton;
 using ZALNETOR.Vcl.ZALNETOREdit;
 using ZALNETOR.Vcl.ZALNETOREditAutoComplete;
@@ -130,6 +131,26 @@ namespace ZALNETOR.Tests
             edit.Enabled = false;
             Assert.True(button.Visible);
             Assert.False(button.Enabled);
+        }
+
+        [Fact]
+        public void ReturnEscAndAcceleratorsPressTheFormsButtons()
+        {
+            var edit = OnForm(f => new TLMDEdit(f));
+            var form = (TForm)edit.Parent;
+            form.Show();
+            string log = "";
+            var ok = new TLMDButton(form) { Parent = form, Caption = "OK", Default = true, ModalResult = (Borland.Vcl.Controls.TModalResult)1 };
+            var cancel = new TLMDButton(form) { Parent = form, Caption = "Cancel", Cancel = true };
+            var apply = new TLMDButton(form) { Parent = form, Caption = "&Apply" };
+            ok.OnClick += s => log += "ok ";
+            cancel.OnClick += s => log += "cancel ";
+            apply.OnClick += s => log += "apply ";
+            Key(edit, 0x0D, true); Key(edit, 0x0D, false);
+            Assert.Equal(1, form.ModalResult);
+            Key(edit, 0x1B, true); Key(edit, 0x1B, false);
+            edit.Perform(WM.WM_SYSCHAR, new IntPtr('a'), IntPtr.Zero);   // Alt+A
+            Assert.Equal("ok cancel apply ", log);
         }
     }
 }
