@@ -216,8 +216,17 @@ namespace Borland.Vcl.StdCtrls
     }
     public partial class TRadioButton : TButtonControl
     {
-        /// <summary>Whether the button is the checked one of its group.</summary>
-        public bool Checked { get; set; }
+        private bool FChecked;
+        /// <summary>Whether the button is the checked one of its group: checking it clears the other radio buttons of its parent.</summary>
+        public bool Checked
+        {
+            get { return FChecked; }
+            set
+            {
+                FChecked = value;
+                for (int i = 0; value && Parent != null && i < Parent.ControlCount; i++) { TRadioButton r = Parent.get_Controls(i) as TRadioButton; if (r != null && r != this) r.Checked = false; }
+            }
+        }
         public TRadioButton() : this(null) { }
         public TRadioButton(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
@@ -384,6 +393,9 @@ namespace Borland.Vcl.StdCtrls
         /// <summary>The box's state; a change is a click (OnClick), as in the VCL.</summary>
         public TCheckBoxState State { get { return FState; } set { if (FState != value) { FState = value; Click(); } } }
         public bool Checked { get { return FState == TCheckBoxState.cbChecked; } set { State = value ? TCheckBoxState.cbChecked : TCheckBoxState.cbUnchecked; } }
+        /// <summary>BM_CLICK: the user clicks the box, which turns it over (its click, OnClick).</summary>
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Windows.Unit.BM_CLICK)]
+        public virtual void BMClick(ref global::Borland.Vcl.Messages.TMessage Message) { Checked = !Checked; }
     }
     public partial class TCustomListBox
     {

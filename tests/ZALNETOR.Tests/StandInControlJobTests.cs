@@ -7,6 +7,7 @@ using ZALNETOR.Vcl.ZALNETOREdit;
 using ZALNETOR.Vcl.ZALNETOREditAutoComplete;
 using ZALNETOR.Vcl.ZALNETORFormStyler;
 using ZALNETOR.Vcl.ZALNETORStringList;
+using ZALNETOR.Vcl.ZALNETORTaskDlg;
 using W = Borland.Vcl.Windows.Unit;
 using WM = Borland.Vcl.Messages.Unit;
 
@@ -151,6 +152,41 @@ namespace ZALNETOR.Tests
             Key(edit, 0x1B, true); Key(edit, 0x1B, false);
             edit.Perform(WM.WM_SYSCHAR, new IntPtr('a'), IntPtr.Zero);   // Alt+A
             Assert.Equal("ok cancel apply ", log);
+        }
+
+        [Fact]
+        public void TaskDialogAnswersTheRadioButtonAndCheckBoxTheUserClicked()
+        {
+            var dlg = new TLMDTaskDialog(null) { MainInstruction = "Keep which copy?", VerificationText = "Always" };
+            dlg.Flags &= ~TLMDTaskDialogFlags.tdfNoDefaultRadioButton;
+            foreach (var (caption, id) in new[] { ("Mine", 10), ("Theirs", 11) })
+            {
+                var radio = (TLMDTaskDlgRadioButton)dlg.RadioButtons.Add();
+                radio.Caption = caption;
+                radio.ButtonId = id;
+                radio.IsDefault = id == 10;                        // "Mine" starts checked
+            }
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = delegate (object Sender)
+            {
+                var form = Borland.Vcl.Forms.Unit.Screen.ActiveForm;
+                if (form == null) return;
+                for (int i = 0; i < Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(form); i++)
+                {
+                    var c = Borland.Vcl.Classes.TComponentHelper.get_Components(form, i) as Borland.Vcl.Controls.TControl;
+                    if (c is Borland.Vcl.StdCtrls.TRadioButton && c.Caption == "Theirs" || c is Borland.Vcl.StdCtrls.TCheckBox && c.Caption == "Always")
+                        c.Perform(W.BM_CLICK, IntPtr.Zero, IntPtr.Zero);   // the user clicks them
+                }
+                foreach (var c in new[] { "&OK", "OK" })
+                    for (int i = 0; i < Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(form); i++)
+                    {
+                        var b = Borland.Vcl.Classes.TComponentHelper.get_Components(form, i) as Borland.Vcl.StdCtrls.TButton;
+                        if (b != null && b.Caption == c) b.Perform(W.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
+                    }
+            };
+            try { Assert.True(dlg.Execute(0)); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+            Assert.Equal(1, dlg.ResultRadioButtonId);              // the second (the dialog answers its index)
+            Assert.True(dlg.ResultVerificationState);
         }
     }
 }
