@@ -1254,7 +1254,8 @@ namespace Borland.Vcl.Classes
             return item;
         }
         public TCollectionItem Insert(int Index) { TCollectionItem item = Add(); item.Index = Index; return item; }
-        public void Delete(int Index) { Notify(get_Items(Index), TCollectionNotification.cnDeleting); RemoveItem(FItems[Index]); }
+        /// <summary>Frees the item at Index (its Destroy takes it out of the collection).</summary>
+        public void Delete(int Index) { Notify(get_Items(Index), TCollectionNotification.cnDeleting); FItems[Index].Free(); }
         public void Clear()
         {
             if (FItems.Count == 0) return;

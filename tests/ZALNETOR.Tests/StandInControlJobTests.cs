@@ -2,6 +2,7 @@ using System;
 using Borland.Vcl.Forms;
 using Xunit;
 using ZALNETOR.Vcl.ZALNETORButton;
+using ZALNETOR.Vcl.ZALNETORButtonPanel;
 using ZALNETOR.Vcl.ZALNETORDockSpeedButton;
 using ZALNETOR.Vcl.ZALNETOREdit;
 using ZALNETOR.Vcl.ZALNETOREditAutoComplete;
@@ -187,6 +188,17 @@ namespace ZALNETOR.Tests
             finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
             Assert.Equal(1, dlg.ResultRadioButtonId);              // the second (the dialog answers its index)
             Assert.True(dlg.ResultVerificationState);
+        }
+
+        [Fact]
+        public void ButtonPanelTakesADeletedButtonOffTheScreen()
+        {
+            var panel = OnForm(f => new TLMDButtonPanel(f));
+            for (int i = 0; i < 3; i++) panel.AddButton();
+            var gone = panel.Buttons[1].Btn;
+            panel.Buttons.Delete(1);
+            Assert.Equal(2, panel.ControlCount);
+            Assert.Null(gone.Parent);
         }
     }
 }
