@@ -144,7 +144,8 @@ namespace Borland.Vcl.Controls
     {
         /// <summary>Shows the hint text in Rect (the window takes the rectangle and the text).</summary>
         public virtual void ActivateHint(global::Borland.Vcl.Types.TRect Rect, string AHint) { Caption = AHint; BoundsRect = Rect; Visible = true; }
-        public virtual void ReleaseHandle() { Visible = false; }
+        /// <summary>Hides the hint and destroys its window (WM_DESTROY).</summary>
+        public virtual void ReleaseHandle() { Visible = false; DestroyHandle(); }
         /// <summary>The rectangle a hint of AHint needs, its text wrapped at MaxWidth (measured with the window's font,
         /// through its canvas, so the window is made first).</summary>
         public virtual global::Borland.Vcl.Types.TRect CalcHintRect(int MaxWidth, string AHint, object AData)
@@ -569,7 +570,7 @@ namespace Borland.Vcl.Controls
         [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_RBUTTONUP)]
         public virtual void WMRButtonUp(ref global::Borland.Vcl.Messages.TWMMouse Message) { DoMouseUp(Message, TMouseButton.mbRight); }
         [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_MOUSEMOVE)]
-        public virtual void WMMouseMove(ref global::Borland.Vcl.Messages.TWMMouse Message) { MouseMove(KeysToShiftState(Message.Keys), Message.XPos, Message.YPos); }
+        public virtual void WMMouseMove(ref global::Borland.Vcl.Messages.TWMMouse Message) { global::Borland.Vcl.Forms.Unit.Application.HintMouseMessage(this, Message.OriginalMessage); MouseMove(KeysToShiftState(Message.Keys), Message.XPos, Message.YPos); }
         public virtual void WMMOUSEMOVE(ref global::Borland.Vcl.Messages.TWMMouse Message) { WMMouseMove(ref Message); }
         [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_KEYDOWN)]
         public virtual void WMKeyDown(ref global::Borland.Vcl.Messages.TWMKey Message)
@@ -888,7 +889,13 @@ namespace Borland.Vcl.Controls
         protected internal virtual void CreateParams(ref TCreateParams Params) { }
         /// <summary>Bases the window on a system window class; no system window classes here, so the parameters stay as they are.</summary>
         protected internal void CreateSubClass(ref TCreateParams Params, string ControlClassName) { }
-        protected internal virtual void DestroyWnd() { lock (FWindowControls) FWindowControls.Remove(FHandle); FHandle = global::System.IntPtr.Zero; FWndProcHook = null; }
+        /// <summary>Destroys the window: WM_DESTROY goes through it first.</summary>
+        protected internal virtual void DestroyWnd()
+        {
+            SendToWindow(global::Borland.Vcl.Messages.Unit.WM_DESTROY, global::System.IntPtr.Zero, global::System.IntPtr.Zero);
+            lock (FWindowControls) FWindowControls.Remove(FHandle);
+            FHandle = global::System.IntPtr.Zero; FWndProcHook = null;
+        }
         protected internal virtual void DestroyHandle() { if (FHandle != global::System.IntPtr.Zero) DestroyWnd(); }
         public void RecreateWnd() { if (FHandle != global::System.IntPtr.Zero) { DestroyHandle(); CreateHandle(); } }
 

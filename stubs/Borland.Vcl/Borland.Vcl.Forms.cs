@@ -194,13 +194,13 @@ namespace Borland.Vcl.Forms
         /// <summary>Brings the application's active form to the front; no window stacking here.</summary>
         public void BringToFront() { }
         /// <summary>Empties the thread's message queue: each message goes to OnMessage, then (not handled) to its window.</summary>
-        public void ProcessMessages() { global::Borland.Vcl.Windows.tagMSG m; while (global::Borland.Vcl.Windows.Unit.PeekMessage(out m, 0u, 0, 0, global::Borland.Vcl.Windows.Unit.PM_REMOVE)) { bool handled = false; if (OnMessage != null) OnMessage(ref m, ref handled); if (!handled) global::Borland.Vcl.Windows.Unit.DispatchMessage(ref m); } }
-        /// <summary>Hides the hint window shown for the control under the mouse (none is shown by the stand-in).</summary>
-        public void HideHint() { }
+        public void ProcessMessages() { global::Borland.Vcl.Windows.tagMSG m; while (global::Borland.Vcl.Windows.Unit.PeekMessage(out m, 0u, 0, 0, global::Borland.Vcl.Windows.Unit.PM_REMOVE)) { bool handled = false; if (OnMessage != null) OnMessage(ref m, ref handled); if (!handled) global::Borland.Vcl.Windows.Unit.DispatchMessage(ref m); } HintTimer(); }
+        /// <summary>Hides the hint window shown for the control under the mouse.</summary>
+        public void HideHint() { if (FHintWindow != null && FHintShown) { FHintShown = false; FHintWindow.ReleaseHandle(); } }
         /// <summary>Whether the application has the focus: while one of its forms is active.</summary>
         public bool Active { get { return Unit.Screen.ActiveForm != null; } }
-        /// <summary>Hides the hint being shown; the stand-in application shows none of its own.</summary>
-        public void CancelHint() { }
+        /// <summary>Hides the hint being shown and forgets its control (the mouse must rest on a control again).</summary>
+        public void CancelHint() { HideHint(); FHintControl = null; }
         public void Terminate() { Terminated = true; }
         public void HandleException(object Sender) { }
     }
@@ -280,6 +280,51 @@ namespace Borland.Vcl.Forms
         public TActionEvent OnActionUpdate, OnActionExecute;
         public TApplication() : this(null) { }
         public TApplication(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
+    }
+
+    /// <summary>
+    /// The hint timer: the mouse resting on a control with a hint to show (ShowHint, here or in a parent) for HintPause
+    /// shows its hint in a window of HintWindowClass below the pointer (CM_HINTSHOW and OnShowHint may change or cancel
+    /// it); HintHidePause later, or when the mouse goes to another control, the hint goes. As WM_TIMER, the pause ends
+    /// when the message loop (ProcessMessages) looks.
+    /// </summary>
+    public partial class TApplication
+    {
+        private global::Borland.Vcl.Controls.TControl FHintControl;
+        private global::Borland.Vcl.Controls.THintWindow FHintWindow;
+        private bool FHintShown;
+        private int FHintDue;
+        /// <summary>The mouse moved over Control (its WM_MOUSEMOVE).</summary>
+        public void HintMouseMessage(global::Borland.Vcl.Controls.TControl Control, global::Borland.Vcl.Messages.TMessage Message)
+        {
+            while (Control != null && !Control.ShowHint) Control = Control.Parent;
+            if (Control == FHintControl) return;
+            CancelHint();
+            FHintControl = ShowHint ? Control : null;
+            FHintDue = global::System.Environment.TickCount + HintPause;
+        }
+        private void HintTimer()
+        {
+            if (FHintControl == null || global::System.Environment.TickCount - FHintDue < 0) return;
+            if (FHintShown) { CancelHint(); return; }
+            THintInfo info = new THintInfo { HintControl = FHintControl, HintStr = global::Borland.Vcl.Controls.Unit.GetShortHint(FHintControl.Hint) };
+            global::System.Runtime.InteropServices.GCHandle h = global::System.Runtime.InteropServices.GCHandle.Alloc(info);
+            bool canShow;
+            try { canShow = FHintControl.Perform(global::Borland.Vcl.Controls.Unit.CM_HINTSHOW, global::System.IntPtr.Zero, global::System.Runtime.InteropServices.GCHandle.ToIntPtr(h)) == global::System.IntPtr.Zero; }
+            finally { h.Free(); }
+            string hint = info.HintStr;
+            if (OnShowHint != null) OnShowHint(ref hint, ref canShow, ref info);
+            if (!canShow || string.IsNullOrEmpty(hint)) { FHintControl = null; return; }
+            if (FHintWindow == null || FHintWindow.GetType() != Unit.HintWindowClass.InstanceType)
+                FHintWindow = (global::Borland.Vcl.Controls.THintWindow)Unit.HintWindowClass.CreateInstance((global::System.ComponentModel.Component)this);
+            global::Borland.Vcl.Types.TRect r = FHintWindow.CalcHintRect(Unit.Screen.Width, hint, null);
+            global::Borland.Vcl.Types.TPoint p;
+            global::Borland.Vcl.Windows.Unit.GetCursorPos(out p);
+            global::Borland.Vcl.Types.Unit.OffsetRect(ref r, p.X, p.Y + 16);
+            FHintWindow.ActivateHint(r, hint);
+            FHintShown = true;
+            FHintDue = global::System.Environment.TickCount + HintHidePause;
+        }
     }
     public partial class TScreen
     {

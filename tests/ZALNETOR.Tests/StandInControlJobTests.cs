@@ -6,6 +6,8 @@ using ZALNETOR.Vcl.ZALNETORButtonPanel;
 using ZALNETOR.Vcl.ZALNETORDockSpeedButton;
 using ZALNETOR.Vcl.ZALNETOREdit;
 using ZALNETOR.Vcl.ZALNETOREditAutoComplete;
+using ZALNETOR.Vcl.ZALNETORMessageHint;
+using ZALNETOR.Vcl.ZALNETORShapeHint;
 using ZALNETOR.Vcl.ZALNETORFormStyler;
 using ZALNETOR.Vcl.ZALNETORStringList;
 using ZALNETOR.Vcl.ZALNETORTaskDlg;
@@ -199,6 +201,39 @@ namespace ZALNETOR.Tests
             panel.Buttons.Delete(1);
             Assert.Equal(2, panel.ControlCount);
             Assert.Null(gone.Parent);
+        }
+
+        [Fact]
+        public void ShapeHintShowsWhereTheMouseRestsAndReportsItsClose()
+        {
+            var app = Borland.Vcl.Forms.Unit.Application;
+            int pause = app.HintPause, hidePause = app.HintHidePause;
+            var hint = new TLMDShapeHint(null) { Enabled = true };
+            try
+            {
+                app.HintPause = 20;
+                app.HintHidePause = 100;
+                var form = new TForm(null);
+                form.Show();
+                var button = new Borland.Vcl.Controls.TWinControl(form) { Parent = form, Hint = "Saves the document", ShowHint = true };
+                button.SetBounds(10, 20, 80, 30);
+                int closed = 0;
+                string shown = null;
+                hint.OnCloseHintWindow += s => closed++;
+                app.OnShowHint = (ref string text, ref bool canShow, ref Borland.Vcl.Forms.THintInfo info) => shown = text;
+                button.Perform(WM.WM_MOUSEMOVE, 0, (5 << 16) | 5);   // the mouse comes to rest on the button
+                for (int t = System.Environment.TickCount; closed == 0 && System.Environment.TickCount - t < 3000; System.Threading.Thread.Sleep(5))
+                    app.ProcessMessages();
+                Assert.Equal("Saves the document", shown);
+                Assert.Equal(1, closed);                             // the hint went after HintHidePause
+
+                var message = new TLMDMessageHint(null);             // a message hint closes on a key (WM_DESTROY)
+                message.OnCloseHintWindow += s => closed++;
+                message.ShowControlMessage(null, button);
+                message.FControl.Perform(WM.WM_KEYDOWN, 13, 0);
+                Assert.Equal(2, closed);
+            }
+            finally { hint.Enabled = false; app.HintPause = pause; app.HintHidePause = hidePause; app.OnShowHint = null; }
         }
     }
 }
