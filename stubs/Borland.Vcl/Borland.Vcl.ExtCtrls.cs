@@ -59,10 +59,31 @@ namespace Borland.Vcl.ExtCtrls
     {
         public TTimer() : this(null) { }
         public TTimer(global::System.ComponentModel.Component AOwner) { global::Borland.Vcl.Classes.TComponentHelper.Create(this, AOwner); }
-        /// <summary>Plain: the timer keeps its settings; ticks come from a Win32 message loop, which is not here.</summary>
-        public bool Enabled { get; set; } = true;
-        public int Interval { get; set; } = 1000;
-        public global::Borland.Vcl.Classes.TNotifyEvent OnTimer { get; set; }
+        private bool FEnabled = true;
+        private int FInterval = 1000, FDue;
+        private global::Borland.Vcl.Classes.TNotifyEvent FOnTimer;
+        /// <summary>The timers of this thread that tick: as WM_TIMER, a tick (OnTimer) comes when the thread's message
+        /// loop (Application.ProcessMessages) looks once Interval has passed.</summary>
+        [global::System.ThreadStatic] private static global::System.Collections.Generic.List<TTimer> FTicking;
+        public bool Enabled { get { return FEnabled; } set { FEnabled = value; UpdateTimer(); } }
+        public int Interval { get { return FInterval; } set { FInterval = value; UpdateTimer(); } }
+        public global::Borland.Vcl.Classes.TNotifyEvent OnTimer { get { return FOnTimer; } set { FOnTimer = value; UpdateTimer(); } }
+        /// <summary>Starts the timer afresh while it is enabled, has an interval and an OnTimer; else stops it.</summary>
+        private void UpdateTimer()
+        {
+            if (FTicking == null) FTicking = new global::System.Collections.Generic.List<TTimer>();
+            FTicking.Remove(this);
+            if (FEnabled && FInterval > 0 && FOnTimer != null) { FDue = global::System.Environment.TickCount + FInterval; FTicking.Add(this); }
+        }
+        /// <summary>The message loop's look: each timer of this thread whose interval has passed ticks.</summary>
+        internal static void Tick()
+        {
+            if (FTicking == null) return;
+            foreach (TTimer t in FTicking.ToArray())
+                if (FTicking.Contains(t) && global::System.Environment.TickCount - t.FDue >= 0) { t.FDue = global::System.Environment.TickCount + t.FInterval; t.Timer(); }
+        }
+        protected internal virtual void Timer() { if (FOnTimer != null) FOnTimer(this); }
+        public override void Destroy() { FEnabled = false; UpdateTimer(); base.Destroy(); }
     }
 
     // Nested metaclasses and option types, under the names the callers give them.

@@ -193,8 +193,8 @@ namespace Borland.Vcl.Forms
         public void Restore() { Minimized = false; }
         /// <summary>Brings the application's active form to the front; no window stacking here.</summary>
         public void BringToFront() { }
-        /// <summary>Empties the thread's message queue: each message goes to OnMessage, then (not handled) to its window.</summary>
-        public void ProcessMessages() { global::Borland.Vcl.Windows.tagMSG m; while (global::Borland.Vcl.Windows.Unit.PeekMessage(out m, 0u, 0, 0, global::Borland.Vcl.Windows.Unit.PM_REMOVE)) { bool handled = false; if (OnMessage != null) OnMessage(ref m, ref handled); if (!handled) global::Borland.Vcl.Windows.Unit.DispatchMessage(ref m); } HintTimer(); }
+        /// <summary>Empties the thread's message queue: each message goes to OnMessage, then (not handled) to its window; then the hint and the timers (TTimer) that are due.</summary>
+        public void ProcessMessages() { global::Borland.Vcl.Windows.tagMSG m; while (global::Borland.Vcl.Windows.Unit.PeekMessage(out m, 0u, 0, 0, global::Borland.Vcl.Windows.Unit.PM_REMOVE)) { bool handled = false; if (OnMessage != null) OnMessage(ref m, ref handled); if (!handled) global::Borland.Vcl.Windows.Unit.DispatchMessage(ref m); } HintTimer(); global::Borland.Vcl.ExtCtrls.TTimer.Tick(); }
         /// <summary>Hides the hint window shown for the control under the mouse.</summary>
         public void HideHint() { if (FHintWindow != null && FHintShown) { FHintShown = false; FHintWindow.ReleaseHandle(); } }
         /// <summary>Whether the application has the focus: while one of its forms is active.</summary>

@@ -235,5 +235,25 @@ namespace ZALNETOR.Tests
             }
             finally { hint.Enabled = false; app.HintPause = pause; app.HintHidePause = hidePause; app.OnShowHint = null; }
         }
+
+        static void RunMessageLoop(int Milliseconds)
+        {
+            for (int t = System.Environment.TickCount; System.Environment.TickCount - t < Milliseconds; System.Threading.Thread.Sleep(5))
+                Borland.Vcl.Forms.Unit.Application.ProcessMessages();
+        }
+
+        [Fact]
+        public void PlainTimerTicksThroughTheMessageLoop()
+        {
+            int ticks = 0;
+            var timer = new ZALNETOR.Vcl.ZALNETORClass.TLMDTimer(20, s => ticks++, true, false);
+            RunMessageLoop(200);
+            Assert.InRange(ticks, 2, 10);
+            timer.Enabled = false;
+            int before = ticks;
+            RunMessageLoop(60);
+            Assert.Equal(before, ticks);
+            timer.Dispose();
+        }
     }
 }
