@@ -136,5 +136,24 @@ namespace RuntimeExample
             var cpu = new TLMDCPUInfoObject(null);
             Console.WriteLine("Processors reported: " + count + "; name '" + cpu.Name + "', max clock " + cpu.MaxClockSpeed + " MHz");
         }
+
+        /// <summary>Part 004 one instance: a second copy of this program, started while this one runs, finds this one
+        /// (the application's IsPrevRunning, which TLMDOneInstance acts on).</summary>
+        public static void SystemOneInstance()
+        {
+            Console.WriteLine("this copy: previous instance running " + ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.IsPrevRunning);
+            if (Environment.GetEnvironmentVariable("RUNTIMEEXAMPLE_SECOND_COPY") != null) return;
+            string exe = System.Reflection.Assembly.GetEntryAssembly().Location;
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            var start = new System.Diagnostics.ProcessStartInfo(mono ? System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName : exe, (mono ? "\"" + exe + "\" " : "") + "SystemOneInstance")
+                { UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables["RUNTIMEEXAMPLE_SECOND_COPY"] = "1";
+            using (var second = System.Diagnostics.Process.Start(start))
+            {
+                string output = second.StandardOutput.ReadToEnd();
+                second.WaitForExit();
+                Console.WriteLine("second copy: " + output.Substring(output.IndexOf("previous")).Trim());
+            }
+        }
     }
 }

@@ -608,7 +608,8 @@ namespace Borland.Delphi.System
         }
         public static void __na9e2653a6652c9751c5e0669(string Message, string FileName, int LineNumber) { AssertionFailed(Message, FileName, LineNumber); }
         public static void Assert(string Message, string FileName, int LineNumber) { AssertionFailed(Message, FileName, LineNumber); }
-        public static bool IsLibrary = true;
+        /// <summary>Whether the code runs in a library rather than a program: where no program (an exe's entry assembly) started the process.</summary>
+        public static bool IsLibrary = global::System.Reflection.Assembly.GetEntryAssembly() == null;
         public static int GetLastError() { return global::System.Runtime.InteropServices.Marshal.GetLastWin32Error(); }
         /// <summary>The program's path (0) or its Index'th command-line parameter ("" past the last).</summary>
         public static string ParamStr(int Index)

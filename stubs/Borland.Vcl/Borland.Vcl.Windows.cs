@@ -2180,10 +2180,17 @@ namespace Borland.Vcl.Windows
         public static LongBool SetEvent(global::System.IntPtr hEvent) { var e = HandleObject<global::System.Threading.EventWaitHandle>(hEvent.ToInt32()); return (LongBool)(e != null && e.Set() ? 1 : 0); }
         public static LongBool ResetEvent(global::System.IntPtr hEvent) { var e = HandleObject<global::System.Threading.EventWaitHandle>(hEvent.ToInt32()); return (LongBool)(e != null && e.Reset() ? 1 : 0); }
         public static LongBool PulseEvent(global::System.IntPtr hEvent) { var e = HandleObject<global::System.Threading.EventWaitHandle>(hEvent.ToInt32()); if (e == null) return (LongBool)0; e.Set(); e.Reset(); return (LongBool)1; }
-        private sealed class Mapping { public string Name; public global::System.IntPtr Memory; public int Size; }
+        private sealed class Mapping { public string Name; public global::System.IntPtr Memory; public int Size; public global::System.IO.FileStream File; public global::System.IO.MemoryMappedFiles.MemoryMappedViewAccessor View; }
         private static readonly global::System.Collections.Generic.Dictionary<string, Mapping> FMappings = new global::System.Collections.Generic.Dictionary<string, Mapping>();
         [global::System.ThreadStatic] private static uint FLastError;
-        /// <summary>A named block of memory shared in this process; a second create of the same name finds it (ERROR_ALREADY_EXISTS).</summary>
+        [global::System.Runtime.InteropServices.DllImport("libc", EntryPoint = "flock")]
+        private static extern int Flock(int fd, int operation);
+        /// <summary>
+        /// A named block of memory shared with the other processes of this machine: a file under /dev/shm mapped into
+        /// each, held (a shared flock) while the process lives. A second create of the same name, here or in another
+        /// process that holds it, finds it (ERROR_ALREADY_EXISTS); a file no process holds is started afresh, zeroed.
+        /// Unnamed (or where files cannot be locked), a block of this process's memory.
+        /// </summary>
         public static int CreateFileMapping(global::System.IntPtr hFile, global::System.IntPtr lpAttributes, uint flProtect, uint dwMaximumSizeHigh, uint dwMaximumSizeLow, string lpName)
         {
             Mapping m;
@@ -2192,10 +2199,30 @@ namespace Borland.Vcl.Windows
                 if (lpName != null && FMappings.TryGetValue(lpName, out m)) { FLastError = ERROR_ALREADY_EXISTS; }
                 else
                 {
-                    m = new Mapping { Name = lpName, Size = (int)dwMaximumSizeLow, Memory = global::System.Runtime.InteropServices.Marshal.AllocHGlobal((int)dwMaximumSizeLow) };
-                    for (int i = 0; i < m.Size; i++) global::System.Runtime.InteropServices.Marshal.WriteByte(m.Memory, i, 0);
-                    if (lpName != null) FMappings[lpName] = m;
+                    m = new Mapping { Name = lpName, Size = (int)dwMaximumSizeLow };
                     FLastError = 0;
+                    try
+                    {
+                        if (lpName == null || OnWindows) throw new global::System.NotSupportedException();
+                        string dir = global::System.IO.Directory.Exists("/dev/shm") ? "/dev/shm" : global::System.IO.Path.GetTempPath();
+                        m.File = new global::System.IO.FileStream(global::System.IO.Path.Combine(dir, "standin-mapping-" + global::System.Uri.EscapeDataString(lpName)),
+                            global::System.IO.FileMode.OpenOrCreate, global::System.IO.FileAccess.ReadWrite, global::System.IO.FileShare.ReadWrite | global::System.IO.FileShare.Delete);
+                        int fd = m.File.SafeFileHandle.DangerousGetHandle().ToInt32();
+                        if (Flock(fd, 2 | 4) != 0) FLastError = ERROR_ALREADY_EXISTS;   // LOCK_EX | LOCK_NB: another process holds it
+                        else m.File.SetLength(0);
+                        Flock(fd, 1);                                                   // LOCK_SH while this process has it
+                        if (m.File.Length < m.Size) m.File.SetLength(m.Size);
+                        m.View = global::System.IO.MemoryMappedFiles.MemoryMappedFile.CreateFromFile(m.File, null, m.Size, global::System.IO.MemoryMappedFiles.MemoryMappedFileAccess.ReadWrite,
+                            global::System.IO.HandleInheritability.None, true).CreateViewAccessor(0, m.Size);
+                        m.Memory = m.View.SafeMemoryMappedViewHandle.DangerousGetHandle();
+                    }
+                    catch (global::System.Exception)
+                    {
+                        FLastError = 0;
+                        m.Memory = global::System.Runtime.InteropServices.Marshal.AllocHGlobal((int)dwMaximumSizeLow);
+                        for (int i = 0; i < m.Size; i++) global::System.Runtime.InteropServices.Marshal.WriteByte(m.Memory, i, 0);
+                    }
+                    if (lpName != null) FMappings[lpName] = m;
                 }
             }
             return NewHandle(m);

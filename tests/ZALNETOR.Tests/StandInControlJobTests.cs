@@ -255,5 +255,20 @@ namespace ZALNETOR.Tests
             Assert.Equal(before, ticks);
             timer.Dispose();
         }
+
+        [Fact]
+        public void ASecondCopyOfTheProgramFindsTheFirstRunning()
+        {
+            // The runtime example's job runs a second copy of itself while it runs (the application's named mapping).
+            string exe = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(StandInControlJobTests).Assembly.Location), "../../../../examples/RuntimeExample/bin/Release/RuntimeExample.exe");
+            var start = new System.Diagnostics.ProcessStartInfo(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName, "\"" + exe + "\" SystemOneInstance")
+                { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var first = System.Diagnostics.Process.Start(start))
+            {
+                string output = first.StandardOutput.ReadToEnd();
+                first.WaitForExit();
+                Assert.Contains("second copy: previous instance running True", output);
+            }
+        }
     }
 }
