@@ -1712,7 +1712,7 @@ namespace Borland.Vcl.Windows
         public const int SM_CXSCREEN = 0, SM_CYSCREEN = 1, SM_CYCAPTION = 4, SM_CXBORDER = 5, SM_CYBORDER = 6, SM_CXDLGFRAME = 7, SM_CYDLGFRAME = 8,
             SM_CXICON = 11, SM_CXSIZE = 30, SM_CYSIZE = 31, SM_CXSIZEFRAME = 32, SM_CYSIZEFRAME = 33, SM_CXSMICON = 49, SM_CYSMICON = 50,
             SM_CYSMCAPTION = 51, SM_CXSMSIZE = 52, SM_CYSMSIZE = 53, SM_XVIRTUALSCREEN = 76, SM_YVIRTUALSCREEN = 77, SM_CXVIRTUALSCREEN = 78,
-            SM_CYVIRTUALSCREEN = 79, SM_MEDIACENTER = 87;
+            SM_CYVIRTUALSCREEN = 79, SM_MEDIACENTER = 87, SM_CXDOUBLECLK = 36, SM_CYDOUBLECLK = 37;
         public const int SM_CYVSCROLL = 20, SM_CXHSCROLL = 21;
         public const int WS_BORDER = 0x00800000, WS_EX_CLIENTEDGE = 0x00000200;
         public const int WS_EX_TOOLWINDOW = 0x00000080;
@@ -1785,7 +1785,7 @@ namespace Borland.Vcl.Windows
         /// <summary>The desktop window: no window of this process, 0 here.</summary>
         public static global::System.IntPtr GetDesktopWindow() { return global::System.IntPtr.Zero; }
 
-        /// <summary>Screen sizes from this display; frame and icon sizes are the usual ones; other metrics 0.</summary>
+        /// <summary>Screen sizes from this display; frame and icon sizes are the usual ones, the double-click area this machine's; other metrics 0.</summary>
         public static int GetSystemMetrics(int nIndex)
         {
             global::System.Drawing.Rectangle s = global::System.Windows.Forms.Screen.PrimaryScreen != null ? global::System.Windows.Forms.Screen.PrimaryScreen.Bounds : global::System.Drawing.Rectangle.Empty;
@@ -1811,6 +1811,8 @@ namespace Borland.Vcl.Windows
                 case SM_CXSIZE: case SM_CXSMSIZE: return global::System.Windows.Forms.SystemInformation.CaptionButtonSize.Width;
                 case SM_CYSIZE: case SM_CYSMSIZE: return global::System.Windows.Forms.SystemInformation.CaptionButtonSize.Height;
                 case SM_CYSMCAPTION: return global::System.Windows.Forms.SystemInformation.ToolWindowCaptionHeight;
+                case SM_CXDOUBLECLK: return global::System.Windows.Forms.SystemInformation.DoubleClickSize.Width;
+                case SM_CYDOUBLECLK: return global::System.Windows.Forms.SystemInformation.DoubleClickSize.Height;
                 default: return 0;
             }
         }

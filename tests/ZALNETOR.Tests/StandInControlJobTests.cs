@@ -270,5 +270,17 @@ namespace ZALNETOR.Tests
                 Assert.Contains("second copy: previous instance running True", output);
             }
         }
+
+        [Fact]
+        public void TripleClickWithTheSystemsSensitivityAllowsAPixelsWobble()
+        {
+            var control = new Borland.Vcl.Controls.TWinControl(null);
+            var triple = new ZALNETOR.Vcl.ZALNETORTripleClick.TLMDTripleClick(null) { Control = control };
+            triple.MouseSensitivity = ZALNETOR.Vcl.ZALNETORTripleClick.TLMDMouseSensitivity.ctoWindows;
+            int fired = 0;
+            triple.OnTripleClick += s => fired++;
+            foreach (int x in new[] { 10, 11, 10 }) control.Perform(WM.WM_LBUTTONDOWN, 0, (20 << 16) | x);
+            Assert.Equal(1, fired);
+        }
     }
 }
