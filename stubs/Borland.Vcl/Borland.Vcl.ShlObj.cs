@@ -76,8 +76,16 @@ namespace Borland.Vcl.ShlObj
     public static partial class Unit
     {
         private const int E_FAIL = unchecked((int)0x80004005);
-        /// <summary>Plain: there are no shell folder IDs here (E_FAIL).</summary>
-        public static int SHGetSpecialFolderLocation(uint hwndOwner, int nFolder, ref global::System.IntPtr ppidl) { ppidl = global::System.IntPtr.Zero; return E_FAIL; }
+        /// <summary>The item ID list of a special folder (a CSIDL): its path on this machine (the runtime's special folders), or
+        /// for a folder with no path here (My Computer, Control Panel, ...) an ID list of no path; E_FAIL past the CSIDLs.</summary>
+        public static int SHGetSpecialFolderLocation(uint hwndOwner, int nFolder, ref global::System.IntPtr ppidl)
+        {
+            int csidl = nFolder & 0xFF;
+            ppidl = global::System.IntPtr.Zero;
+            if (csidl > 0x3F) return E_FAIL;
+            ppidl = PidlOf(global::System.Enum.IsDefined(typeof(global::System.Environment.SpecialFolder), csidl) ? global::System.Environment.GetFolderPath((global::System.Environment.SpecialFolder)csidl) : "");
+            return 0;
+        }
         public const uint BFFM_INITIALIZED = 1, BFFM_SELCHANGED = 2, BFFM_VALIDATEFAILEDA = 3, BFFM_VALIDATEFAILEDW = 4;
         public const uint BFFM_SETSTATUSTEXTA = 0x0400 + 100, BFFM_ENABLEOK = 0x0400 + 101, BFFM_SETSELECTIONA = 0x0400 + 102,
             BFFM_SETSELECTIONW = 0x0400 + 103, BFFM_SETSTATUSTEXTW = 0x0400 + 104;
@@ -101,13 +109,14 @@ namespace Borland.Vcl.ShlObj
             lock (FPidlPaths) return i >= 0 && i < FPidlPaths.Count ? FPidlPaths[(int)i] : null;
         }
 
-        /// <summary>Writes the path of the item ID list into the buffer pszPath (in the platform's character set); false for an ID list of no path.</summary>
+        /// <summary>Writes the path of the item ID list into the buffer pszPath (in the platform's character set); false for an
+        /// unknown ID list, and an empty string and false for one of no path (a virtual folder).</summary>
         public static global::Borland.Delphi.System.LongBool SHGetPathFromIDList(global::System.IntPtr pidl, global::System.IntPtr pszPath)
         {
             string path = PathOf(pidl);
             if (path == null || pszPath == global::System.IntPtr.Zero) return (global::Borland.Delphi.System.LongBool)0;
             WriteAuto(path, pszPath, 260);
-            return (global::Borland.Delphi.System.LongBool)1;
+            return path.Length != 0;
         }
 
         private static void WriteAuto(string Text, global::System.IntPtr Buffer, int MaxChars)

@@ -282,5 +282,12 @@ namespace ZALNETOR.Tests
             foreach (int x in new[] { 10, 11, 10 }) control.Perform(WM.WM_LBUTTONDOWN, 0, (20 << 16) | x);
             Assert.Equal(1, fired);
         }
+
+        [Fact]
+        public void SpecialFolderPathsAreThisMachines()
+        {
+            Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ZALNETOR.Vcl.ZALNETORShUtils.Unit.ZALNETORGetSpecialFolderPath(ZALNETOR.Vcl.ZALNETORShUtils.TLMDSystemFolder.sfPersonal));
+            Assert.Equal("", ZALNETOR.Vcl.ZALNETORShUtils.Unit.ZALNETORGetSpecialFolderPath(ZALNETOR.Vcl.ZALNETORShUtils.TLMDSystemFolder.sfMyComputer));   // virtual
+        }
     }
 }
