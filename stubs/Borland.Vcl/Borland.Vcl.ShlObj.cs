@@ -24,18 +24,20 @@ namespace Borland.Vcl.ShlObj
     /// <summary>
     /// The folder browser SHBrowseForFolder opens: a window whose messages (BFFM_SETSELECTION, BFFM_SETSTATUSTEXT,
     /// BFFM_ENABLEOK, WM_SETTEXT) the caller's callback sends while it runs, as it would to the shell's dialog;
-    /// selecting a folder tells the callback (BFFM_SELCHANGED), WM_COMMAND IDCANCEL or WM_CLOSE cancels.
+    /// selecting a folder tells the callback (BFFM_SELCHANGED), WM_COMMAND IDCANCEL or WM_CLOSE cancels. With an
+    /// edit box (BIF_EDITBOX), a path set that names no folder is what the user typed there (Typed).
     /// </summary>
     internal sealed class TStandInFolderBrowser
     {
         public uint Handle;
         public _browseinfo Info;
-        public string Selected, Title, StatusText;
-        public bool OkEnabled = true, Cancelled;
+        public string Selected, Title, StatusText, Typed;
+        public bool OkEnabled = true, Cancelled, Told;
 
-        public void Notify(uint Msg, global::System.IntPtr lParam)
+        public int Notify(uint Msg, global::System.IntPtr lParam)
         {
-            if (Info.lpfn != null) Info.lpfn(Handle, Msg, (int)lParam.ToInt64(), Info.lParam);
+            if (Msg == Unit.BFFM_SELCHANGED) Told = true;
+            return Info.lpfn != null ? Info.lpfn(Handle, Msg, (int)lParam.ToInt64(), Info.lParam) : 0;
         }
 
         public global::System.IntPtr WndProc(global::System.IntPtr hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
@@ -48,8 +50,10 @@ namespace Borland.Vcl.ShlObj
                     if (!string.IsNullOrEmpty(path) && global::System.IO.Directory.Exists(path))
                     {
                         Selected = global::System.IO.Path.GetFullPath(path);
+                        Typed = null;
                         Notify(Unit.BFFM_SELCHANGED, Unit.PidlOf(Selected));
                     }
+                    else if (!string.IsNullOrEmpty(path) && wParam != global::System.IntPtr.Zero && (Info.ulFlags & Unit.BIF_EDITBOX) != 0) Typed = path;
                     break;
                 case (int)Unit.BFFM_SETSTATUSTEXTA:
                 case (int)Unit.BFFM_SETSTATUSTEXTW:
@@ -83,10 +87,12 @@ namespace Borland.Vcl.ShlObj
             int csidl = nFolder & 0xFF;
             ppidl = global::System.IntPtr.Zero;
             if (csidl > 0x3F) return E_FAIL;
-            ppidl = PidlOf(global::System.Enum.IsDefined(typeof(global::System.Environment.SpecialFolder), csidl) ? global::System.Environment.GetFolderPath((global::System.Environment.SpecialFolder)csidl) : "");
+            // My Computer (CSIDL_DRIVES), the folder of the computer's drives, is the file system's root here.
+            ppidl = PidlOf(csidl == 17 ? global::System.IO.Path.GetPathRoot(global::System.IO.Path.GetTempPath())
+                : global::System.Enum.IsDefined(typeof(global::System.Environment.SpecialFolder), csidl) ? global::System.Environment.GetFolderPath((global::System.Environment.SpecialFolder)csidl) : "");
             return 0;
         }
-        public const uint BFFM_INITIALIZED = 1, BFFM_SELCHANGED = 2, BFFM_VALIDATEFAILEDA = 3, BFFM_VALIDATEFAILEDW = 4;
+        public const uint BFFM_INITIALIZED = 1, BFFM_SELCHANGED = 2, BFFM_VALIDATEFAILEDA = 3, BFFM_VALIDATEFAILEDW = 4, BIF_EDITBOX = 0x10;
         public const uint BFFM_SETSTATUSTEXTA = 0x0400 + 100, BFFM_ENABLEOK = 0x0400 + 101, BFFM_SETSELECTIONA = 0x0400 + 102,
             BFFM_SETSELECTIONW = 0x0400 + 103, BFFM_SETSTATUSTEXTW = 0x0400 + 104;
 
@@ -128,13 +134,34 @@ namespace Borland.Vcl.ShlObj
             for (int k = 0; k < size; k++) global::System.Runtime.InteropServices.Marshal.WriteByte(Buffer, n + k, 0);
         }
 
+        [global::System.Runtime.InteropServices.DllImport("libc", EntryPoint = "mmap")]
+        private static extern global::System.IntPtr Mmap(global::System.IntPtr addr, global::System.IntPtr length, int prot, int flags, int fd, global::System.IntPtr offset);
+        private static global::System.IntPtr FLowPage;
+        /// <summary>Text at an address the browser callback's 32-bit lParam can hold: a page mapped below 2 GB (kept for the
+        /// next text); IntPtr.Zero where none can be had.</summary>
+        private static global::System.IntPtr LowText(string Text)
+        {
+            if (FLowPage == global::System.IntPtr.Zero)
+                try
+                {
+                    global::System.IntPtr p = Mmap(new global::System.IntPtr(0x20000000), new global::System.IntPtr(4096), 3, 0x22, -1, global::System.IntPtr.Zero);   // read/write, private anonymous
+                    if (p.ToInt64() > 0 && p.ToInt64() < int.MaxValue - 4096) FLowPage = p;
+                }
+                catch (global::System.Exception) { }
+            if (FLowPage != global::System.IntPtr.Zero) WriteAuto(Text, FLowPage, 1024);
+            return FLowPage;
+        }
+
         public static int SHGetDesktopFolder(ref IShellFolder ppshf) { ppshf = new TStandInDesktopFolder(); return 0; }
         public static int SHGetMalloc(ref IMalloc ppMalloc) { ppMalloc = null; return E_FAIL; }
         /// <summary>
-        /// Opens the folder browser (no window is drawn here): the callback gets BFFM_INITIALIZED with the browser's
-        /// window, and the messages it sends to it choose the folder, as a user would. The browser then closes with
-        /// OK on the chosen folder and returns its item ID list (its name in pszDisplayName), or with Cancel
-        /// (IntPtr.Zero) when none was chosen or it was cancelled.
+        /// Opens the folder browser (no window is drawn here) on its root folder (the desktop where lpbi names none):
+        /// the callback gets BFFM_INITIALIZED with the browser's window, and the messages it sends to it choose the
+        /// folder, as a user would; then BFFM_SELCHANGED for the root where it chose none. A name typed in the edit box
+        /// that names no folder goes to the callback (BFFM_VALIDATEFAILED): zero dismisses the browser, nonzero keeps it
+        /// open for the user's next choice (none: cancelled). The browser then closes with OK on the selected folder
+        /// and returns its item ID list (its name in pszDisplayName), or with Cancel (IntPtr.Zero) when it has none or
+        /// was cancelled.
         /// </summary>
         public static global::System.IntPtr SHBrowseForFolder(ref _browseinfo lpbi)
         {
@@ -142,8 +169,16 @@ namespace Borland.Vcl.ShlObj
             b.Handle = global::Borland.Vcl.Windows.Unit.CreateUtilWindow(b.WndProc);
             try
             {
+                b.Selected = lpbi.pidlRoot != global::System.IntPtr.Zero ? PathOf(lpbi.pidlRoot) : global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.Desktop);
                 b.Notify(BFFM_INITIALIZED, global::System.IntPtr.Zero);
-                if (b.Cancelled || b.Selected == null) return global::System.IntPtr.Zero;
+                if (!b.Told && !b.Cancelled && !string.IsNullOrEmpty(b.Selected)) b.Notify(BFFM_SELCHANGED, PidlOf(b.Selected));
+                while (b.Typed != null && !b.Cancelled)
+                {
+                    string typed = b.Typed;
+                    // As the browser of a program on Windows (the W function), with the text in this platform's characters.
+                    if (b.Notify(BFFM_VALIDATEFAILEDW, LowText(typed)) == 0 || b.Typed == typed) return global::System.IntPtr.Zero;
+                }
+                if (b.Cancelled || string.IsNullOrEmpty(b.Selected)) return global::System.IntPtr.Zero;
                 if (lpbi.pszDisplayName != global::System.IntPtr.Zero)
                     WriteAuto(global::System.IO.Path.GetFileName(b.Selected.TrimEnd(global::System.IO.Path.DirectorySeparatorChar)), lpbi.pszDisplayName, 260);
                 return PidlOf(b.Selected);

@@ -2,6 +2,7 @@ using System;
 using Borland.Vcl.Forms;
 using Xunit;
 using ZALNETOR.Vcl.ZALNETORButton;
+using ZALNETOR.Vcl.ZALNETORBrowseDlg;
 using ZALNETOR.Vcl.ZALNETORButtonPanel;
 using ZALNETOR.Vcl.ZALNETORDockSpeedButton;
 using ZALNETOR.Vcl.ZALNETOREdit;
@@ -287,7 +288,25 @@ namespace ZALNETOR.Tests
         public void SpecialFolderPathsAreThisMachines()
         {
             Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ZALNETOR.Vcl.ZALNETORShUtils.Unit.ZALNETORGetSpecialFolderPath(ZALNETOR.Vcl.ZALNETORShUtils.TLMDSystemFolder.sfPersonal));
-            Assert.Equal("", ZALNETOR.Vcl.ZALNETORShUtils.Unit.ZALNETORGetSpecialFolderPath(ZALNETOR.Vcl.ZALNETORShUtils.TLMDSystemFolder.sfMyComputer));   // virtual
+            Assert.Equal("", ZALNETOR.Vcl.ZALNETORShUtils.Unit.ZALNETORGetSpecialFolderPath(ZALNETOR.Vcl.ZALNETORShUtils.TLMDSystemFolder.sfControlPanel));   // virtual
+        }
+
+        [Fact]
+        public void FolderBrowsersReturnTheFolderAndValidateATypedName()
+        {
+            string folder = "unchanged";
+            Assert.True(ZALNETOR.Vcl.ZALNETORShUtils.Unit.ZALNETORBrowseForFolder(0, "Pick", ref folder));
+            Assert.Equal("/", folder);                                  // OK on the folder it opens on: My Computer, here the file system's root
+
+            string other = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "standin-browse-other")).FullName;
+            var dlg = new TLMDBrowseDlg(null);
+            dlg.Options |= TLMDBrowseDlgOptions.doUseNewUI;             // with the edit box
+            dlg.OnInit += s => dlg.SelectedFolder = "/no/such/folder";  // the user types a name no folder has
+            string typed = null;
+            dlg.OnValidate += (System.ComponentModel.Component s, string v, ref bool keepOpen) => { typed = v; keepOpen = true; dlg.SelectedFolder = other; };
+            Assert.True(dlg.Execute());
+            Assert.Equal("/no/such/folder", typed);
+            Assert.Equal(other, dlg.SelectedFolder);
         }
     }
 }
