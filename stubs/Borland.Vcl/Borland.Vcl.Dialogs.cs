@@ -47,12 +47,14 @@ namespace Borland.Vcl.Dialogs
         public global::Borland.Vcl.Classes.TNotifyEvent OnFolderChange;
         public global::Borland.Vcl.Classes.TNotifyEvent OnSelectionChange;
         public global::Borland.Vcl.Classes.TNotifyEvent OnTypeChange;
-        /// <summary>True when a file was chosen (and OnCanClose let the dialog close); Files then holds it.</summary>
+        /// <summary>True when a file was chosen (and OnCanClose let the dialog close); Files then holds it. The file the
+        /// user's part picks (OnShow sets FileName) is the dialog's selection: DoSelectionChange is raised for it.</summary>
         public override bool Execute() { return Execute(0u); }
         public override bool Execute(uint ParentWnd)
         {
             FFiles.Clear();
             DoShow();
+            if (FileName != "") DoSelectionChange();
             global::System.Runtime.InteropServices.GCHandle h = global::System.Runtime.InteropServices.GCHandle.Alloc(this);
             bool Chosen;
             try { Chosen = LaunchDialog(global::System.Runtime.InteropServices.GCHandle.ToIntPtr(h)); }

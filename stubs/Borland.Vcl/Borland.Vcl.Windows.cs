@@ -1320,8 +1320,28 @@ namespace Borland.Vcl.Windows
         /// <summary>A copy of an icon or bitmap handle at a size: 0 for no image (there are no icon images here).</summary>
         public static int CopyImage(int hImage, uint uType, int cxDesired, int cyDesired, uint fuFlags) { return 0; }
         public static int MakeLParam(ushort wLow, ushort wHigh) { return MakeLong(wLow, wHigh); }
-        /// <summary>The window at a screen point: none on this machine's screen (the stand-in's windows are not on it).</summary>
-        public static uint WindowFromPoint(global::Borland.Vcl.Types.TPoint Point) { return 0; }
+        /// <summary>The window at a screen point: the deepest showing windowed control there (of the top-level ones, the
+        /// active form first); 0 where there is none.</summary>
+        public static uint WindowFromPoint(global::Borland.Vcl.Types.TPoint Point)
+        {
+            global::System.Collections.Generic.List<global::Borland.Vcl.Controls.TWinControl> all;
+            lock (global::Borland.Vcl.Controls.TWinControl.FWindowControls) all = new global::System.Collections.Generic.List<global::Borland.Vcl.Controls.TWinControl>(global::Borland.Vcl.Controls.TWinControl.FWindowControls.Values);
+            global::System.Predicate<global::Borland.Vcl.Controls.TControl> at = c =>
+            {
+                global::Borland.Vcl.Types.TPoint o = c.ClientOrigin;
+                return c is global::Borland.Vcl.Controls.TWinControl && ((global::Borland.Vcl.Controls.TWinControl)c).HandleAllocated() && c.Showing
+                    && Point.X >= o.X && Point.Y >= o.Y && Point.X < o.X + c.Width && Point.Y < o.Y + c.Height;
+            };
+            global::Borland.Vcl.Controls.TWinControl hit = global::Borland.Vcl.Forms.Unit.Screen.ActiveForm;
+            if (hit == null || !at(hit)) hit = all.Find(c => c.Parent == null && at(c));
+            for (bool deeper = hit != null; deeper; )
+            {
+                deeper = false;
+                for (int i = hit.ControlCount - 1; i >= 0 && !deeper; i--)
+                    if (at(hit.get_Controls(i))) { hit = (global::Borland.Vcl.Controls.TWinControl)hit.get_Controls(i); deeper = true; }
+            }
+            return hit == null ? 0u : (uint)hit.Handle.ToInt64();
+        }
 
         public static bool InflateRect(ref TRect Rect, int DX, int DY)
         {

@@ -308,5 +308,44 @@ namespace ZALNETOR.Tests
             Assert.Equal("/no/such/folder", typed);
             Assert.Equal(other, dlg.SelectedFolder);
         }
+
+        [Fact]
+        public void WaveOpenDialogFillsItsInformationForTheFileTheUserPicks()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            var ms = new System.IO.MemoryStream();
+            var w = new System.IO.BinaryWriter(ms);
+            w.Write(System.Text.Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + 4);
+            w.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt ")); w.Write(16);
+            w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
+            w.Write(System.Text.Encoding.ASCII.GetBytes("data")); w.Write(4); w.Write(new byte[] { 128, 160, 128, 96 });
+            System.IO.File.WriteAllBytes(file, ms.ToArray());
+            try
+            {
+                var dlg = new ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDOpenWaveDialog(null);
+                var info = (Borland.Vcl.StdCtrls.TLabel)Borland.Vcl.Classes.TComponentHelper.FindComponent(dlg, "WaveLabel");
+                string shown = null;
+                dlg.OnShow += s => dlg.FileName = file;                 // the user picks the file
+                dlg.OnClose += s => shown = info.Caption;
+                Assert.True(dlg.Execute());
+                Assert.Contains("Sample rate: 8000", shown);
+            }
+            finally { System.IO.File.Delete(file); }
+        }
+
+        [Fact]
+        public void NativeHintPlacesItsTipUnderThePointerOverAWindow()
+        {
+            // The common controls' tooltip class, as Windows has it (this machine has none): it notes where the tip goes.
+            var placed = new System.Collections.Generic.List<IntPtr>();
+            var tooltips = new Borland.Vcl.Windows.tagWNDCLASS { lpszClassName = "tooltips_class32", lpfnWndProc = (h, m, wp, lp) => { if (m == 1024 + 18) placed.Add(lp); return IntPtr.Zero; } };
+            W.RegisterClass(ref tooltips);
+            var form = new TForm(null);
+            form.SetBounds(100, 100, 300, 200);
+            form.Show();
+            W.SetCursorPos(150, 150);
+            new ZALNETOR.Vcl.ZALNETORNativeHint.TLMDNativeHintWindow(null).ActivateHint(new Borland.Vcl.Types.TRect(0, 0, 100, 20), "Saves");
+            Assert.Equal(new[] { new IntPtr(((150 + 22) << 16) | 150) }, placed);   // TTM_TRACKPOSITION below the pointer
+        }
     }
 }
