@@ -287,11 +287,17 @@ namespace Borland.Vcl.StdCtrls
         private global::Borland.Vcl.Classes.TStrings FItems;
         private global::Borland.Vcl.Graphics.TCanvas FCanvas;
         public global::Borland.Vcl.Classes.TStrings Items { get { if (FItems == null) FItems = new TComboBoxItems(this); return FItems; } set { Items.Assign(value); } }
-        /// <summary>The combo's items: as in the Windows list, inserting or deleting before the selected item keeps that item selected, deleting it selects none.</summary>
+        /// <summary>The combo's items: as in the Windows list, inserting or deleting before the selected item keeps that item selected, deleting it selects none;
+        /// an item inserted goes where it is asked, sorted combo or not (CB_INSERTSTRING).</summary>
         private sealed class TComboBoxItems : global::Borland.Vcl.Classes.TStringList
         {
             private readonly TCustomComboBox FOwner;
             public TComboBoxItems(TCustomComboBox Owner) { FOwner = Owner; }
+            public override void InsertObject(int Index, string S, object AObject)
+            {
+                if (Index < 0 || Index > Count) throw new global::Borland.Vcl.Classes.EStringListError(string.Format("List index out of bounds ({0})", Index));
+                InsertItem(Index, S, AObject);
+            }
             protected internal override void InsertItem(int Index, string S, object AObject) { base.InsertItem(Index, S, AObject); if (FOwner.FItemIndex >= Index) FOwner.FItemIndex++; }
             public override void Delete(int Index) { base.Delete(Index); if (Index < FOwner.FItemIndex) FOwner.FItemIndex--; else if (Index == FOwner.FItemIndex) FOwner.FItemIndex = -1; }
             public override void Clear() { base.Clear(); FOwner.FItemIndex = -1; }

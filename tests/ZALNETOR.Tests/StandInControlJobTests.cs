@@ -347,5 +347,17 @@ namespace ZALNETOR.Tests
             new ZALNETOR.Vcl.ZALNETORNativeHint.TLMDNativeHintWindow(null).ActivateHint(new Borland.Vcl.Types.TRect(0, 0, 100, 20), "Saves");
             Assert.Equal(new[] { new IntPtr(((150 + 22) << 16) | 150) }, placed);   // TTM_TRACKPOSITION below the pointer
         }
+
+        [Fact]
+        public void SortedComboBoxKeepsItsLastPickAtTheTop()
+        {
+            var combo = OnForm(f => new ZALNETOR.Vcl.ZALNETORComboBox.TLMDComboBox(f));
+            foreach (string s in new[] { "Cherry", "Apple", "Banana" }) combo.Items.Add(s);
+            combo.Sorted = true;
+            combo.MRUList = true;
+            combo.ItemIndex = 2;                                        // Cherry
+            combo.Perform(Borland.Vcl.Controls.Unit.CN_COMMAND, new IntPtr(W.CBN_SELCHANGE << 16), IntPtr.Zero);
+            Assert.Equal(new[] { "Cherry", "Apple", "Banana", "Cherry" }, Part004ListTests.Lines(combo.Items));
+        }
     }
 }
