@@ -1,15 +1,15 @@
 using System;
 using Borland.Vcl.Forms;
 using Xunit;
-using ZALNETOR.Vcl.ZALNETORButton;
 using ZALNETOR.Vcl.ZALNETORBrowseDlg;
+using ZALNETOR.Vcl.ZALNETORButton;
 using ZALNETOR.Vcl.ZALNETORButtonPanel;
 using ZALNETOR.Vcl.ZALNETORDockSpeedButton;
 using ZALNETOR.Vcl.ZALNETOREdit;
 using ZALNETOR.Vcl.ZALNETOREditAutoComplete;
+using ZALNETOR.Vcl.ZALNETORFormStyler;
 using ZALNETOR.Vcl.ZALNETORMessageHint;
 using ZALNETOR.Vcl.ZALNETORShapeHint;
-using ZALNETOR.Vcl.ZALNETORFormStyler;
 using ZALNETOR.Vcl.ZALNETORStringList;
 using ZALNETOR.Vcl.ZALNETORTaskDlg;
 using W = Borland.Vcl.Windows.Unit;
