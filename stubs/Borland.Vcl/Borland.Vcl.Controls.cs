@@ -144,7 +144,8 @@ namespace Borland.Vcl.Controls
     {
         /// <summary>Shows the hint text in Rect (the window takes the rectangle and the text).</summary>
         public virtual void ActivateHint(global::Borland.Vcl.Types.TRect Rect, string AHint) { Caption = AHint; BoundsRect = Rect; Visible = true; }
-        public virtual void ReleaseHandle() { Visible = false; }
+        /// <summary>Hides the hint and destroys its window (WM_DESTROY).</summary>
+        public virtual void ReleaseHandle() { Visible = false; DestroyHandle(); }
         /// <summary>The rectangle a hint of AHint needs, its text wrapped at MaxWidth (measured with the window's font,
         /// through its canvas, so the window is made first).</summary>
         public virtual global::Borland.Vcl.Types.TRect CalcHintRect(int MaxWidth, string AHint, object AData)
@@ -276,8 +277,8 @@ namespace Borland.Vcl.Controls
             FLeft = ALeft; FTop = ATop; FWidth = AWidth; FHeight = AHeight;
             TWinControl win = this as TWinControl;
             bool send = win == null || win.HandleAllocated();
-            if (send && sized) Perform(global::Borland.Vcl.Messages.Unit.WM_SIZE, global::System.IntPtr.Zero, new global::System.IntPtr((AHeight << 16) | (AWidth & 0xFFFF)));
-            if (send && moved) Perform(global::Borland.Vcl.Messages.Unit.WM_MOVE, global::System.IntPtr.Zero, new global::System.IntPtr((ATop << 16) | (ALeft & 0xFFFF)));
+            if (send && sized) SendToWindow(global::Borland.Vcl.Messages.Unit.WM_SIZE, global::System.IntPtr.Zero, new global::System.IntPtr((AHeight << 16) | (AWidth & 0xFFFF)));
+            if (send && moved) SendToWindow(global::Borland.Vcl.Messages.Unit.WM_MOVE, global::System.IntPtr.Zero, new global::System.IntPtr((ATop << 16) | (ALeft & 0xFFFF)));
             if (sized && send) Resize();
             if (FParent != null && (FAlign != TAlign.alNone)) FParent.Realign();
             Invalidate();
@@ -354,11 +355,31 @@ namespace Borland.Vcl.Controls
         public global::System.ComponentModel.Component GetParentComponent() { return FParent; }
 
         // Visibility and enabling
-        public bool Visible { get { return FVisible; } set { if (FVisible != value) { FVisible = value; Perform(global::Borland.Vcl.Controls.Unit.CM_VISIBLECHANGED, new global::System.IntPtr(value ? 1 : 0), global::System.IntPtr.Zero); } } }
+        /// <summary>Showing or hiding sends CM_VISIBLECHANGED, WM_SHOWWINDOW through the control's window (where it has one),
+        /// and realigns the parent for an aligned control (as in the VCL).</summary>
+        public bool Visible
+        {
+            get { return FVisible; }
+            set
+            {
+                if (FVisible == value) return;
+                FVisible = value;
+                Perform(global::Borland.Vcl.Controls.Unit.CM_VISIBLECHANGED, new global::System.IntPtr(value ? 1 : 0), global::System.IntPtr.Zero);
+                if (this is TWinControl && ((TWinControl)this).HandleAllocated()) SendToWindow(global::Borland.Vcl.Messages.Unit.WM_SHOWWINDOW, new global::System.IntPtr(value ? 1 : 0), global::System.IntPtr.Zero);
+                if (FParent != null && FAlign != TAlign.alNone) FParent.Realign();
+            }
+        }
         public void Show() { Visible = true; }
         public void Hide() { Visible = false; }
         public bool Enabled { get { return FEnabled; } set { SetEnabled(value); } }
-        protected internal virtual void SetEnabled(bool Value) { if (FEnabled != Value) { FEnabled = Value; Perform(global::Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED, global::System.IntPtr.Zero, global::System.IntPtr.Zero); } }
+        /// <summary>A change sends CM_ENABLEDCHANGED, and WM_ENABLE through the control's window where it has one (as EnableWindow does).</summary>
+        protected internal virtual void SetEnabled(bool Value)
+        {
+            if (FEnabled == Value) return;
+            FEnabled = Value;
+            Perform(global::Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED, global::System.IntPtr.Zero, global::System.IntPtr.Zero);
+            if (this is TWinControl && ((TWinControl)this).HandleAllocated()) SendToWindow(global::Borland.Vcl.Messages.Unit.WM_ENABLE, new global::System.IntPtr(Value ? 1 : 0), global::System.IntPtr.Zero);
+        }
         /// <summary>Visible here and in every parent.</summary>
         public bool Showing { get { return FVisible && (FParent == null || FParent.Showing); } }
 
@@ -468,12 +489,21 @@ namespace Borland.Vcl.Controls
         }
 
         // Messages
+        /// <summary>A message coming through the control's window (sent to its handle, or from the window manager): to the
+        /// window procedure SetWindowLong put in place of the control's own, else to WindowProc (as Perform).</summary>
+        internal global::System.IntPtr SendToWindow(int Msg, global::System.IntPtr WParam, global::System.IntPtr LParam)
+        {
+            TWinControl w = this as TWinControl;
+            global::Borland.Vcl.Windows.TFNWndProc hook = w == null || !w.HandleAllocated() ? null : w.FWndProcHook;
+            return hook != null ? hook(w.Handle, Msg, WParam, LParam) : Perform(Msg, WParam, LParam);
+        }
         /// <summary>The method a message sent to the control goes to first; WndProc unless replaced (subclassing).</summary>
         public TWndMethod WindowProc { get { return FWindowProc; } set { FWindowProc = value; } }
         /// <summary>Sends a message straight to the control: through WindowProc, returning the handler's Result.</summary>
         public global::System.IntPtr Perform(int Msg, global::System.IntPtr WParam, global::System.IntPtr LParam)
         {
             global::Borland.Vcl.Messages.TMessage Message = new global::Borland.Vcl.Messages.TMessage(Msg, WParam, LParam);
+            global::Borland.Vcl.Windows.Unit.KeyMessage(Msg, WParam);
             if (FWindowProc != null) FWindowProc(ref Message); else WndProc(ref Message);
             return Message.Result;
         }
@@ -500,6 +530,15 @@ namespace Borland.Vcl.Controls
             if ((Keys & 1) != 0) s |= global::Borland.Vcl.Classes.TShiftState.ssLeft;
             if ((Keys & 2) != 0) s |= global::Borland.Vcl.Classes.TShiftState.ssRight;
             if ((Keys & 0x10) != 0) s |= global::Borland.Vcl.Classes.TShiftState.ssMiddle;
+            return s;
+        }
+        /// <summary>Shift, Ctrl and Alt as the keyboard holds them (GetKeyState), as a key message's handler reads them.</summary>
+        private static global::Borland.Vcl.Classes.TShiftState KeyboardShiftState()
+        {
+            global::Borland.Vcl.Classes.TShiftState s = 0;
+            if (global::Borland.Vcl.Windows.Unit.GetKeyState(0x10) < 0) s |= global::Borland.Vcl.Classes.TShiftState.ssShift;
+            if (global::Borland.Vcl.Windows.Unit.GetKeyState(0x11) < 0) s |= global::Borland.Vcl.Classes.TShiftState.ssCtrl;
+            if (global::Borland.Vcl.Windows.Unit.GetKeyState(0x12) < 0) s |= global::Borland.Vcl.Classes.TShiftState.ssAlt;
             return s;
         }
         private void DoMouseDown(global::Borland.Vcl.Messages.TWMMouse Message, TMouseButton Button, global::Borland.Vcl.Classes.TShiftState Extra)
@@ -531,7 +570,7 @@ namespace Borland.Vcl.Controls
         [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_RBUTTONUP)]
         public virtual void WMRButtonUp(ref global::Borland.Vcl.Messages.TWMMouse Message) { DoMouseUp(Message, TMouseButton.mbRight); }
         [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_MOUSEMOVE)]
-        public virtual void WMMouseMove(ref global::Borland.Vcl.Messages.TWMMouse Message) { MouseMove(KeysToShiftState(Message.Keys), Message.XPos, Message.YPos); }
+        public virtual void WMMouseMove(ref global::Borland.Vcl.Messages.TWMMouse Message) { global::Borland.Vcl.Forms.Unit.Application.HintMouseMessage(this, Message.OriginalMessage); MouseMove(KeysToShiftState(Message.Keys), Message.XPos, Message.YPos); }
         public virtual void WMMOUSEMOVE(ref global::Borland.Vcl.Messages.TWMMouse Message) { WMMouseMove(ref Message); }
         [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_KEYDOWN)]
         public virtual void WMKeyDown(ref global::Borland.Vcl.Messages.TWMKey Message)
@@ -539,8 +578,18 @@ namespace Borland.Vcl.Controls
             TWinControl w = this as TWinControl;
             if (w == null) return;
             ushort k = Message.CharCode;
-            w.KeyDown(ref k, KeysToShiftState(0));
+            w.KeyDown(ref k, KeyboardShiftState());
             Message.CharCode = k;
+            // Return and Esc the control does not want (WM_GETDLGCODE without DLGC_WANTALLKEYS) go to its form (CM_DIALOGKEY).
+            global::Borland.Vcl.Forms.TCustomForm form = (k == 13 || k == 27) && ((int)Perform(global::Borland.Vcl.Messages.Unit.WM_GETDLGCODE, 0, 0) & 4) == 0 ? global::Borland.Vcl.Forms.Unit.GetParentForm(this) : null;
+            if (form != null && form.Perform(Unit.CM_DIALOGKEY, new global::System.IntPtr(k), Message.OriginalMessage.LParam) != global::System.IntPtr.Zero) Message.Result = new global::System.IntPtr(1);
+        }
+        /// <summary>An Alt+key: its form passes it round as CM_DIALOGCHAR (a control with that accelerator takes it).</summary>
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_SYSCHAR)]
+        public virtual void WMSysChar(ref global::Borland.Vcl.Messages.TWMKey Message)
+        {
+            global::Borland.Vcl.Forms.TCustomForm form = this is TWinControl ? global::Borland.Vcl.Forms.Unit.GetParentForm(this) : null;
+            if (form != null && form.Perform(Unit.CM_DIALOGCHAR, Message.OriginalMessage.WParam, Message.OriginalMessage.LParam) != global::System.IntPtr.Zero) Message.Result = new global::System.IntPtr(1);
         }
         [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_SYSKEYDOWN)]
         public virtual void WMSysKeyDown(ref global::Borland.Vcl.Messages.TWMKey Message) { WMKeyDown(ref Message); }
@@ -550,7 +599,7 @@ namespace Borland.Vcl.Controls
             TWinControl w = this as TWinControl;
             if (w == null) return;
             ushort k = Message.CharCode;
-            w.KeyUp(ref k, KeysToShiftState(0));
+            w.KeyUp(ref k, KeyboardShiftState());
             Message.CharCode = k;
         }
         [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Messages.Unit.WM_CHAR)]
@@ -644,10 +693,11 @@ namespace Borland.Vcl.Controls
         public virtual void CMHintShow(ref TCMHintInfo Message) { }
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_DESIGNHITTEST)]
         public virtual void CMDesignHitTest(ref global::Borland.Vcl.Messages.TWMMouse Message) { }
+        /// <summary>A windowed control passes a dialog character or key on to its children (Broadcast), until one takes it.</summary>
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_DIALOGCHAR)]
-        public virtual void CMDialogChar(ref global::Borland.Vcl.Messages.TWMKey Message) { }
+        public virtual void CMDialogChar(ref global::Borland.Vcl.Messages.TWMKey Message) { object m = Message.OriginalMessage; if (this is TWinControl) ((TWinControl)this).Broadcast(ref m); }
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_DIALOGKEY)]
-        public virtual void CMDialogKey(ref global::Borland.Vcl.Messages.TWMKey Message) { }
+        public virtual void CMDialogKey(ref global::Borland.Vcl.Messages.TWMKey Message) { object m = Message.OriginalMessage; if (this is TWinControl) ((TWinControl)this).Broadcast(ref m); }
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_ENTER)]
         public virtual void CMEnter(ref global::Borland.Vcl.Messages.TWMNoParams Message) { TWinControl w = this as TWinControl; if (w != null) w.DoEnter(); }
         [global::Borland.Delphi.System.MessageMethod(Unit.CM_EXIT)]
@@ -827,14 +877,25 @@ namespace Borland.Vcl.Controls
             Params.Caption = Text; Params.X = Left; Params.Y = Top; Params.Width = Width; Params.Height = Height;
             CreateParams(ref Params);
             FHandle = new global::System.IntPtr(global::System.Threading.Interlocked.Increment(ref FNextHandle));
+            FHandleThread = global::System.Threading.Thread.CurrentThread.ManagedThreadId;
             lock (FWindowControls) FWindowControls[FHandle] = this;
         }
+        /// <summary>The thread that made the window (its posted messages wait in that thread's queue).</summary>
+        internal int FHandleThread;
+        /// <summary>The window procedure SetWindowLong(GWL_WNDPROC) put in place of the control's own (null: its own); the window's end drops it.</summary>
+        internal global::Borland.Vcl.Windows.TFNWndProc FWndProcHook;
         /// <summary>The windowed controls by their window handle (FindControl's answer).</summary>
         internal static readonly global::System.Collections.Generic.Dictionary<global::System.IntPtr, TWinControl> FWindowControls = new global::System.Collections.Generic.Dictionary<global::System.IntPtr, TWinControl>();
         protected internal virtual void CreateParams(ref TCreateParams Params) { }
         /// <summary>Bases the window on a system window class; no system window classes here, so the parameters stay as they are.</summary>
         protected internal void CreateSubClass(ref TCreateParams Params, string ControlClassName) { }
-        protected internal virtual void DestroyWnd() { lock (FWindowControls) FWindowControls.Remove(FHandle); FHandle = global::System.IntPtr.Zero; }
+        /// <summary>Destroys the window: WM_DESTROY goes through it first.</summary>
+        protected internal virtual void DestroyWnd()
+        {
+            SendToWindow(global::Borland.Vcl.Messages.Unit.WM_DESTROY, global::System.IntPtr.Zero, global::System.IntPtr.Zero);
+            lock (FWindowControls) FWindowControls.Remove(FHandle);
+            FHandle = global::System.IntPtr.Zero; FWndProcHook = null;
+        }
         protected internal virtual void DestroyHandle() { if (FHandle != global::System.IntPtr.Zero) DestroyWnd(); }
         public void RecreateWnd() { if (FHandle != global::System.IntPtr.Zero) { DestroyHandle(); CreateHandle(); } }
 

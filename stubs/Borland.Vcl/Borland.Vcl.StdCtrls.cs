@@ -216,8 +216,17 @@ namespace Borland.Vcl.StdCtrls
     }
     public partial class TRadioButton : TButtonControl
     {
-        /// <summary>Whether the button is the checked one of its group.</summary>
-        public bool Checked { get; set; }
+        private bool FChecked;
+        /// <summary>Whether the button is the checked one of its group: checking it clears the other radio buttons of its parent.</summary>
+        public bool Checked
+        {
+            get { return FChecked; }
+            set
+            {
+                FChecked = value;
+                for (int i = 0; value && Parent != null && i < Parent.ControlCount; i++) { TRadioButton r = Parent.get_Controls(i) as TRadioButton; if (r != null && r != this) r.Checked = false; }
+            }
+        }
         public TRadioButton() : this(null) { }
         public TRadioButton(global::System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
@@ -278,11 +287,17 @@ namespace Borland.Vcl.StdCtrls
         private global::Borland.Vcl.Classes.TStrings FItems;
         private global::Borland.Vcl.Graphics.TCanvas FCanvas;
         public global::Borland.Vcl.Classes.TStrings Items { get { if (FItems == null) FItems = new TComboBoxItems(this); return FItems; } set { Items.Assign(value); } }
-        /// <summary>The combo's items: as in the Windows list, inserting or deleting before the selected item keeps that item selected, deleting it selects none.</summary>
+        /// <summary>The combo's items: as in the Windows list, inserting or deleting before the selected item keeps that item selected, deleting it selects none;
+        /// an item inserted goes where it is asked, sorted combo or not (CB_INSERTSTRING).</summary>
         private sealed class TComboBoxItems : global::Borland.Vcl.Classes.TStringList
         {
             private readonly TCustomComboBox FOwner;
             public TComboBoxItems(TCustomComboBox Owner) { FOwner = Owner; }
+            public override void InsertObject(int Index, string S, object AObject)
+            {
+                if (Index < 0 || Index > Count) throw new global::Borland.Vcl.Classes.EStringListError(string.Format("List index out of bounds ({0})", Index));
+                InsertItem(Index, S, AObject);
+            }
             protected internal override void InsertItem(int Index, string S, object AObject) { base.InsertItem(Index, S, AObject); if (FOwner.FItemIndex >= Index) FOwner.FItemIndex++; }
             public override void Delete(int Index) { base.Delete(Index); if (Index < FOwner.FItemIndex) FOwner.FItemIndex--; else if (Index == FOwner.FItemIndex) FOwner.FItemIndex = -1; }
             public override void Clear() { base.Clear(); FOwner.FItemIndex = -1; }
@@ -344,6 +359,18 @@ namespace Borland.Vcl.StdCtrls
         public virtual void BMClick(ref global::Borland.Vcl.Messages.TMessage Message) { Click(); }
         /// <summary>The native button's keyboard press: releasing the space bar clicks it.</summary>
         public override void WMKeyUp(ref global::Borland.Vcl.Messages.TWMKey Message) { base.WMKeyUp(ref Message); if (Message.CharCode == 0x20) Click(); }
+        /// <summary>CM_DIALOGKEY: Return presses the Default button, Esc the Cancel one.</summary>
+        public override void CMDialogKey(ref global::Borland.Vcl.Messages.TWMKey Message)
+        {
+            if (((Message.CharCode == 13 && Default) || (Message.CharCode == 27 && Cancel)) && CanFocus()) { Click(); Message.Result = new global::System.IntPtr(1); }
+            else base.CMDialogKey(ref Message);
+        }
+        /// <summary>CM_DIALOGCHAR: the button whose caption has the character as its accelerator is pressed.</summary>
+        public override void CMDialogChar(ref global::Borland.Vcl.Messages.TWMKey Message)
+        {
+            if (global::Borland.Vcl.Forms.Unit.IsAccel(Message.CharCode, Caption) && CanFocus()) { Click(); Message.Result = new global::System.IntPtr(1); }
+            else base.CMDialogChar(ref Message);
+        }
     }
     public partial class TCustomLabel
     {
@@ -372,6 +399,9 @@ namespace Borland.Vcl.StdCtrls
         /// <summary>The box's state; a change is a click (OnClick), as in the VCL.</summary>
         public TCheckBoxState State { get { return FState; } set { if (FState != value) { FState = value; Click(); } } }
         public bool Checked { get { return FState == TCheckBoxState.cbChecked; } set { State = value ? TCheckBoxState.cbChecked : TCheckBoxState.cbUnchecked; } }
+        /// <summary>BM_CLICK: the user clicks the box, which turns it over (its click, OnClick).</summary>
+        [global::Borland.Delphi.System.MessageMethod(global::Borland.Vcl.Windows.Unit.BM_CLICK)]
+        public virtual void BMClick(ref global::Borland.Vcl.Messages.TMessage Message) { Checked = !Checked; }
     }
     public partial class TCustomListBox
     {

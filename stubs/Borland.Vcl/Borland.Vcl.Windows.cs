@@ -169,7 +169,8 @@ namespace Borland.Vcl.Windows
     public partial struct tagLOGFONTW { }
     [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Sequential)]
     public partial struct tagMEASUREITEMSTRUCT { public uint CtlType; public uint CtlID; public uint itemID; public uint itemWidth; public uint itemHeight; public global::System.IntPtr itemData; }
-    public partial struct tagMSG { }
+    /// <summary>A queued message: its window, number and parameters.</summary>
+    public partial struct tagMSG { public uint hwnd; public uint message; public global::System.IntPtr wParam; public global::System.IntPtr lParam; }
     public partial struct tagNCCALCSIZE_PARAMS { public global::Borland.Vcl.Types.TRect rgrc0; public global::Borland.Vcl.Types.TRect rgrc1; public global::Borland.Vcl.Types.TRect rgrc2; public global::System.IntPtr lppos; }
     public partial struct tagNONCLIENTMETRICS { public uint cbSize; public tagLOGFONT lfCaptionFont; public tagLOGFONT lfSmCaptionFont; }
     public partial struct tagPAINTSTRUCT
@@ -245,6 +246,7 @@ namespace Borland.Vcl.Windows
             public global::Borland.Vcl.Types.TRect Bounds;
             public uint Style;
             public uint ExStyle;
+            public int Thread = global::System.Threading.Thread.CurrentThread.ManagedThreadId;
         }
 
         private static readonly global::System.Collections.Generic.Dictionary<uint, TStandInWindow> FWindows = new global::System.Collections.Generic.Dictionary<uint, TStandInWindow>();
@@ -317,9 +319,11 @@ namespace Borland.Vcl.Windows
             lock (FWindows) return FWindows.Remove(hWnd);
         }
 
+        /// <summary>Whether hWnd is a window: one made here or a control's.</summary>
         public static global::Borland.Delphi.System.LongBool IsWindow(uint hWnd)
         {
-            lock (FWindows) return FWindows.ContainsKey(hWnd);
+            lock (FWindows) if (FWindows.ContainsKey(hWnd)) return true;
+            return global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)) != null;
         }
 
         /// <summary>The first window whose class and name match (a null one matches any), or 0.</summary>
@@ -335,16 +339,34 @@ namespace Borland.Vcl.Windows
             }
         }
 
-        /// <summary>GWL_WNDPROC: makes AWndProc the window's procedure; returns 0 (the previous one is not a number here).</summary>
+        /// <summary>GWL_WNDPROC: makes dwNewLong the window's procedure (a control's: in place of its own, which hands
+        /// messages to its WindowProc); returns the number of the previous one (see GetWindowLong).</summary>
         public static int SetWindowLong(uint hWnd, int nIndex, TFNWndProc dwNewLong)
         {
+            int old = GetWindowLong(hWnd, nIndex);
+            global::Borland.Vcl.Controls.TWinControl c = nIndex == GWL_WNDPROC && WindowOf(hWnd) == null ? global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)) : null;
+            if (c != null) c.FWndProcHook = dwNewLong == ControlWndProc ? null : dwNewLong;
             lock (FWindows)
             {
                 TStandInWindow w;
                 if (nIndex == GWL_WNDPROC && FWindows.TryGetValue(hWnd, out w)) w.WndProc = dwNewLong;
-                return 0;
+                return old;
             }
         }
+        /// <summary>Window procedures as numbers, as GetWindowLong(GWL_WNDPROC) hands them out: the place in this list, from 1.</summary>
+        private static readonly global::System.Collections.Generic.List<TFNWndProc> FWndProcs = new global::System.Collections.Generic.List<TFNWndProc>();
+        private static int WndProcNumber(TFNWndProc Proc)
+        {
+            if (Proc == null) return 0;
+            lock (FWndProcs) { int i = FWndProcs.IndexOf(Proc); if (i < 0) { FWndProcs.Add(Proc); i = FWndProcs.Count - 1; } return i + 1; }
+        }
+        private static TFNWndProc WndProcOf(long Number) { lock (FWndProcs) return Number > 0 && Number <= FWndProcs.Count ? FWndProcs[(int)Number - 1] : null; }
+        /// <summary>A control's own window procedure: the message goes to its WindowProc.</summary>
+        private static readonly TFNWndProc ControlWndProc = (hWnd, Msg, wParam, lParam) =>
+        {
+            global::Borland.Vcl.Controls.TWinControl c = global::Borland.Vcl.Controls.Unit.FindControl(hWnd);
+            return c == null ? global::System.IntPtr.Zero : c.Perform(Msg, wParam, lParam);
+        };
 
         public const int GW_HWNDFIRST = 0;
         public const int GW_HWNDLAST = 1;
@@ -434,13 +456,22 @@ namespace Borland.Vcl.Windows
         }
         /// <summary>The system's double-click time in milliseconds (500, the Windows default).</summary>
         public static uint GetDoubleClickTime() { return 500; }
-        /// <summary>Delivers the message to the window's procedure (there is no message queue here); false when there is no such window.</summary>
+        /// <summary>The messages posted to the windows of this thread, waiting for its message loop (PeekMessage).</summary>
+        [global::System.ThreadStatic] private static global::System.Collections.Generic.List<tagMSG> FQueue;
+        /// <summary>Puts the message in the queue of the window's thread (the one that made it), where the message loop takes it;
+        /// a post from another thread is delivered at once, as no loop runs on the window's thread here. False when there is no such window.</summary>
         public static bool PostMessage(uint hWnd, uint Msg, int wParam, int lParam)
         {
-            lock (FWindows) { if (!FWindows.ContainsKey(hWnd) && global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)) == null) return false; }
-            SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam));
+            TStandInWindow w = WindowOf(hWnd);
+            global::Borland.Vcl.Controls.TWinControl c = w == null ? global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)) : null;
+            if (w == null && c == null) return false;
+            if ((w != null ? w.Thread : c.FHandleThread) != global::System.Threading.Thread.CurrentThread.ManagedThreadId)
+                SendMessage(hWnd, unchecked((int)Msg), new global::System.IntPtr(wParam), new global::System.IntPtr(lParam));
+            else (FQueue ?? (FQueue = new global::System.Collections.Generic.List<tagMSG>())).Add(new tagMSG { hwnd = hWnd, message = Msg, wParam = new global::System.IntPtr(wParam), lParam = new global::System.IntPtr(lParam) });
             return true;
         }
+        /// <summary>Hands a message taken from the queue to its window's procedure.</summary>
+        public static global::System.IntPtr DispatchMessage(ref tagMSG lpMsg) { return SendMessage(lpMsg.hwnd, unchecked((int)lpMsg.message), lpMsg.wParam, lpMsg.lParam); }
         /// <summary>Calls the window's procedure with the message and returns its result; 0 when there is no such window.</summary>
         public static global::System.IntPtr SendMessage(uint hWnd, int Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
         {
@@ -452,9 +483,9 @@ namespace Borland.Vcl.Windows
             }
             if (w == null)
             {
-                // A control's window: its window procedure (Perform) takes the message.
+                // A control's window: its window procedure (one put in place, else its own, WindowProc) takes the message.
                 global::Borland.Vcl.Controls.TWinControl c = global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd));
-                return c == null ? global::System.IntPtr.Zero : c.Perform(Msg, wParam, lParam);
+                return c == null ? global::System.IntPtr.Zero : c.SendToWindow(Msg, wParam, lParam);
             }
             return proc == null ? global::System.IntPtr.Zero : proc(new global::System.IntPtr(hWnd), Msg, wParam, lParam);
         }
@@ -977,8 +1008,20 @@ namespace Borland.Vcl.Windows
         public static uint GetCapture() { return 0; }
         /// <summary>Releases the mouse capture; with none held in the stand-in, it succeeds.</summary>
         public static global::Borland.Delphi.System.LongBool ReleaseCapture() { return (global::Borland.Delphi.System.LongBool)1; }
-        /// <summary>Takes a message from the thread's queue: the stand-in delivers messages at once and keeps no queue, so there is none (false).</summary>
-        public static global::Borland.Delphi.System.LongBool PeekMessage(out tagMSG lpMsg, uint hWnd, uint wMsgFilterMin, uint wMsgFilterMax, uint wRemoveMsg) { lpMsg = default(tagMSG); return (global::Borland.Delphi.System.LongBool)0; }
+        /// <summary>The first message in the thread's queue for hWnd (any window: 0) within the filter (none: 0, 0), taken out with PM_REMOVE; false when there is none.</summary>
+        public static global::Borland.Delphi.System.LongBool PeekMessage(out tagMSG lpMsg, uint hWnd, uint wMsgFilterMin, uint wMsgFilterMax, uint wRemoveMsg)
+        {
+            lpMsg = default(tagMSG);
+            for (int i = 0; FQueue != null && i < FQueue.Count; i++)
+            {
+                tagMSG m = FQueue[i];
+                if ((hWnd != 0 && m.hwnd != hWnd) || ((wMsgFilterMin != 0 || wMsgFilterMax != 0) && (m.message < wMsgFilterMin || m.message > wMsgFilterMax))) continue;
+                if ((wRemoveMsg & PM_REMOVE) != 0) FQueue.RemoveAt(i);
+                lpMsg = m;
+                return (global::Borland.Delphi.System.LongBool)1;
+            }
+            return (global::Borland.Delphi.System.LongBool)0;
+        }
         /// <summary>The window with the keyboard focus; the stand-in has no focused native window, so 0 (the screen).</summary>
         public static uint GetFocus() { return 0; }
         /// <summary>Gives the keyboard focus to the window's control (the stand-in's windows are its controls); returns the window that had it (0 as GetFocus knows none).</summary>
@@ -1277,8 +1320,28 @@ namespace Borland.Vcl.Windows
         /// <summary>A copy of an icon or bitmap handle at a size: 0 for no image (there are no icon images here).</summary>
         public static int CopyImage(int hImage, uint uType, int cxDesired, int cyDesired, uint fuFlags) { return 0; }
         public static int MakeLParam(ushort wLow, ushort wHigh) { return MakeLong(wLow, wHigh); }
-        /// <summary>The window at a screen point: none on this machine's screen (the stand-in's windows are not on it).</summary>
-        public static uint WindowFromPoint(global::Borland.Vcl.Types.TPoint Point) { return 0; }
+        /// <summary>The window at a screen point: the deepest showing windowed control there (of the top-level ones, the
+        /// active form first); 0 where there is none.</summary>
+        public static uint WindowFromPoint(global::Borland.Vcl.Types.TPoint Point)
+        {
+            global::System.Collections.Generic.List<global::Borland.Vcl.Controls.TWinControl> all;
+            lock (global::Borland.Vcl.Controls.TWinControl.FWindowControls) all = new global::System.Collections.Generic.List<global::Borland.Vcl.Controls.TWinControl>(global::Borland.Vcl.Controls.TWinControl.FWindowControls.Values);
+            global::System.Predicate<global::Borland.Vcl.Controls.TControl> at = c =>
+            {
+                global::Borland.Vcl.Types.TPoint o = c.ClientOrigin;
+                return c is global::Borland.Vcl.Controls.TWinControl && ((global::Borland.Vcl.Controls.TWinControl)c).HandleAllocated() && c.Showing
+                    && Point.X >= o.X && Point.Y >= o.Y && Point.X < o.X + c.Width && Point.Y < o.Y + c.Height;
+            };
+            global::Borland.Vcl.Controls.TWinControl hit = global::Borland.Vcl.Forms.Unit.Screen.ActiveForm;
+            if (hit == null || !at(hit)) hit = all.Find(c => c.Parent == null && at(c));
+            for (bool deeper = hit != null; deeper; )
+            {
+                deeper = false;
+                for (int i = hit.ControlCount - 1; i >= 0 && !deeper; i--)
+                    if (at(hit.get_Controls(i))) { hit = (global::Borland.Vcl.Controls.TWinControl)hit.get_Controls(i); deeper = true; }
+            }
+            return hit == null ? 0u : (uint)hit.Handle.ToInt64();
+        }
 
         public static bool InflateRect(ref TRect Rect, int DX, int DY)
         {
@@ -1669,7 +1732,7 @@ namespace Borland.Vcl.Windows
         public const int SM_CXSCREEN = 0, SM_CYSCREEN = 1, SM_CYCAPTION = 4, SM_CXBORDER = 5, SM_CYBORDER = 6, SM_CXDLGFRAME = 7, SM_CYDLGFRAME = 8,
             SM_CXICON = 11, SM_CXSIZE = 30, SM_CYSIZE = 31, SM_CXSIZEFRAME = 32, SM_CYSIZEFRAME = 33, SM_CXSMICON = 49, SM_CYSMICON = 50,
             SM_CYSMCAPTION = 51, SM_CXSMSIZE = 52, SM_CYSMSIZE = 53, SM_XVIRTUALSCREEN = 76, SM_YVIRTUALSCREEN = 77, SM_CXVIRTUALSCREEN = 78,
-            SM_CYVIRTUALSCREEN = 79, SM_MEDIACENTER = 87;
+            SM_CYVIRTUALSCREEN = 79, SM_MEDIACENTER = 87, SM_CXDOUBLECLK = 36, SM_CYDOUBLECLK = 37;
         public const int SM_CYVSCROLL = 20, SM_CXHSCROLL = 21;
         public const int WS_BORDER = 0x00800000, WS_EX_CLIENTEDGE = 0x00000200;
         public const int WS_EX_TOOLWINDOW = 0x00000080;
@@ -1742,7 +1805,7 @@ namespace Borland.Vcl.Windows
         /// <summary>The desktop window: no window of this process, 0 here.</summary>
         public static global::System.IntPtr GetDesktopWindow() { return global::System.IntPtr.Zero; }
 
-        /// <summary>Screen sizes from this display; frame and icon sizes are the usual ones; other metrics 0.</summary>
+        /// <summary>Screen sizes from this display; frame and icon sizes are the usual ones, the double-click area this machine's; other metrics 0.</summary>
         public static int GetSystemMetrics(int nIndex)
         {
             global::System.Drawing.Rectangle s = global::System.Windows.Forms.Screen.PrimaryScreen != null ? global::System.Windows.Forms.Screen.PrimaryScreen.Bounds : global::System.Drawing.Rectangle.Empty;
@@ -1768,6 +1831,8 @@ namespace Borland.Vcl.Windows
                 case SM_CXSIZE: case SM_CXSMSIZE: return global::System.Windows.Forms.SystemInformation.CaptionButtonSize.Width;
                 case SM_CYSIZE: case SM_CYSMSIZE: return global::System.Windows.Forms.SystemInformation.CaptionButtonSize.Height;
                 case SM_CYSMCAPTION: return global::System.Windows.Forms.SystemInformation.ToolWindowCaptionHeight;
+                case SM_CXDOUBLECLK: return global::System.Windows.Forms.SystemInformation.DoubleClickSize.Width;
+                case SM_CYDOUBLECLK: return global::System.Windows.Forms.SystemInformation.DoubleClickSize.Height;
                 default: return 0;
             }
         }
@@ -1833,8 +1898,12 @@ namespace Borland.Vcl.Windows
         public static LongBool QueryPerformanceFrequency(out long lpFrequency) { lpFrequency = global::System.Diagnostics.Stopwatch.Frequency; return (LongBool)1; }
         public static uint GetLastError() { return FLastError; }
         public static bool Succeeded(int hr) { return hr >= 0; }
-        /// <summary>Plain: the previous window procedure is not called (no Win32 window here).</summary>
-        public static global::System.IntPtr CallWindowProc(global::System.IntPtr lpPrevWndFunc, uint hWnd, uint Msg, global::System.IntPtr wParam, global::System.IntPtr lParam) { return global::System.IntPtr.Zero; }
+        /// <summary>Calls the window procedure lpPrevWndFunc names (a number GetWindowLong(GWL_WNDPROC) gave) with the message; 0 where it names none.</summary>
+        public static global::System.IntPtr CallWindowProc(global::System.IntPtr lpPrevWndFunc, uint hWnd, uint Msg, global::System.IntPtr wParam, global::System.IntPtr lParam)
+        {
+            TFNWndProc proc = WndProcOf(lpPrevWndFunc.ToInt64());
+            return proc == null ? global::System.IntPtr.Zero : proc(new global::System.IntPtr(hWnd), unchecked((int)Msg), wParam, lParam);
+        }
         public static bool Failed(int hr) { return hr < 0; }
         public static LongBool SetRect(out global::Borland.Vcl.Types.TRect lprc, int xLeft, int yTop, int xRight, int yBottom) { lprc = global::Borland.Vcl.Types.Unit.Rect(xLeft, yTop, xRight, yBottom); return (LongBool)1; }
 
@@ -2133,10 +2202,17 @@ namespace Borland.Vcl.Windows
         public static LongBool SetEvent(global::System.IntPtr hEvent) { var e = HandleObject<global::System.Threading.EventWaitHandle>(hEvent.ToInt32()); return (LongBool)(e != null && e.Set() ? 1 : 0); }
         public static LongBool ResetEvent(global::System.IntPtr hEvent) { var e = HandleObject<global::System.Threading.EventWaitHandle>(hEvent.ToInt32()); return (LongBool)(e != null && e.Reset() ? 1 : 0); }
         public static LongBool PulseEvent(global::System.IntPtr hEvent) { var e = HandleObject<global::System.Threading.EventWaitHandle>(hEvent.ToInt32()); if (e == null) return (LongBool)0; e.Set(); e.Reset(); return (LongBool)1; }
-        private sealed class Mapping { public string Name; public global::System.IntPtr Memory; public int Size; }
+        private sealed class Mapping { public string Name; public global::System.IntPtr Memory; public int Size; public global::System.IO.FileStream File; public global::System.IO.MemoryMappedFiles.MemoryMappedViewAccessor View; }
         private static readonly global::System.Collections.Generic.Dictionary<string, Mapping> FMappings = new global::System.Collections.Generic.Dictionary<string, Mapping>();
         [global::System.ThreadStatic] private static uint FLastError;
-        /// <summary>A named block of memory shared in this process; a second create of the same name finds it (ERROR_ALREADY_EXISTS).</summary>
+        [global::System.Runtime.InteropServices.DllImport("libc", EntryPoint = "flock")]
+        private static extern int Flock(int fd, int operation);
+        /// <summary>
+        /// A named block of memory shared with the other processes of this machine: a file under /dev/shm mapped into
+        /// each, held (a shared flock) while the process lives. A second create of the same name, here or in another
+        /// process that holds it, finds it (ERROR_ALREADY_EXISTS); a file no process holds is started afresh, zeroed.
+        /// Unnamed (or where files cannot be locked), a block of this process's memory.
+        /// </summary>
         public static int CreateFileMapping(global::System.IntPtr hFile, global::System.IntPtr lpAttributes, uint flProtect, uint dwMaximumSizeHigh, uint dwMaximumSizeLow, string lpName)
         {
             Mapping m;
@@ -2145,10 +2221,30 @@ namespace Borland.Vcl.Windows
                 if (lpName != null && FMappings.TryGetValue(lpName, out m)) { FLastError = ERROR_ALREADY_EXISTS; }
                 else
                 {
-                    m = new Mapping { Name = lpName, Size = (int)dwMaximumSizeLow, Memory = global::System.Runtime.InteropServices.Marshal.AllocHGlobal((int)dwMaximumSizeLow) };
-                    for (int i = 0; i < m.Size; i++) global::System.Runtime.InteropServices.Marshal.WriteByte(m.Memory, i, 0);
-                    if (lpName != null) FMappings[lpName] = m;
+                    m = new Mapping { Name = lpName, Size = (int)dwMaximumSizeLow };
                     FLastError = 0;
+                    try
+                    {
+                        if (lpName == null || OnWindows) throw new global::System.NotSupportedException();
+                        string dir = global::System.IO.Directory.Exists("/dev/shm") ? "/dev/shm" : global::System.IO.Path.GetTempPath();
+                        m.File = new global::System.IO.FileStream(global::System.IO.Path.Combine(dir, "standin-mapping-" + global::System.Uri.EscapeDataString(lpName)),
+                            global::System.IO.FileMode.OpenOrCreate, global::System.IO.FileAccess.ReadWrite, global::System.IO.FileShare.ReadWrite | global::System.IO.FileShare.Delete);
+                        int fd = m.File.SafeFileHandle.DangerousGetHandle().ToInt32();
+                        if (Flock(fd, 2 | 4) != 0) FLastError = ERROR_ALREADY_EXISTS;   // LOCK_EX | LOCK_NB: another process holds it
+                        else m.File.SetLength(0);
+                        Flock(fd, 1);                                                   // LOCK_SH while this process has it
+                        if (m.File.Length < m.Size) m.File.SetLength(m.Size);
+                        m.View = global::System.IO.MemoryMappedFiles.MemoryMappedFile.CreateFromFile(m.File, null, m.Size, global::System.IO.MemoryMappedFiles.MemoryMappedFileAccess.ReadWrite,
+                            global::System.IO.HandleInheritability.None, true).CreateViewAccessor(0, m.Size);
+                        m.Memory = m.View.SafeMemoryMappedViewHandle.DangerousGetHandle();
+                    }
+                    catch (global::System.Exception)
+                    {
+                        FLastError = 0;
+                        m.Memory = global::System.Runtime.InteropServices.Marshal.AllocHGlobal((int)dwMaximumSizeLow);
+                        for (int i = 0; i < m.Size; i++) global::System.Runtime.InteropServices.Marshal.WriteByte(m.Memory, i, 0);
+                    }
+                    if (lpName != null) FMappings[lpName] = m;
                 }
             }
             return NewHandle(m);
@@ -2214,7 +2310,8 @@ namespace Borland.Vcl.Windows
         public static LongBool IsIconic(uint hWnd) { return (LongBool)0; }
         /// <summary>No window here is ever maximized.</summary>
         public static bool IsZoomed(global::System.IntPtr hWnd) { return false; }
-        public static LongBool IsWindowVisible(uint hWnd) { return (LongBool)0; }
+        /// <summary>A control's window is visible while the control and its parents are (Showing); other windows are not on the screen.</summary>
+        public static LongBool IsWindowVisible(uint hWnd) { global::Borland.Vcl.Controls.TWinControl c = global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)); return c != null && c.Showing; }
         public static uint GetWindowThreadProcessId(uint hWnd, global::System.IntPtr lpdwProcessId) { return 0; }
         public static LongBool AttachThreadInput(uint idAttach, uint idAttachTo, LongBool fAttach) { return (LongBool)0; }
         public static LongBool GetWindowRect(global::System.IntPtr hWnd, out global::Borland.Vcl.Types.TRect lpRect) { return GetWindowRect((uint)hWnd.ToInt64(), out lpRect); }
@@ -2231,10 +2328,18 @@ namespace Borland.Vcl.Windows
         public static LongBool SetWindowPos(global::System.IntPtr hWnd, uint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags) { return SetWindowPos((uint)hWnd.ToInt64(), hWndInsertAfter, X, Y, cx, cy, uFlags); }
         /// <summary>A window's shape is not kept: the window stays its rectangle.</summary>
         public static int SetWindowRgn(global::System.IntPtr hWnd, uint hRgn, bool bRedraw) { return 1; }
-        public static int GetWindowLong(uint hWnd, int nIndex) { return 0; }
-        public static int GetWindowLong(global::System.IntPtr hWnd, int nIndex) { return 0; }
-        public static int SetWindowLong(uint hWnd, int nIndex, int dwNewLong) { return 0; }
-        public static int SetWindowLong(global::System.IntPtr hWnd, int nIndex, int dwNewLong) { return 0; }
+        /// <summary>GWL_WNDPROC: the number of the window's procedure (CallWindowProc and SetWindowLong take it); other values 0.</summary>
+        public static int GetWindowLong(uint hWnd, int nIndex)
+        {
+            if (nIndex != GWL_WNDPROC) return 0;
+            TStandInWindow w = WindowOf(hWnd);
+            global::Borland.Vcl.Controls.TWinControl c = w == null ? global::Borland.Vcl.Controls.Unit.FindControl(new global::System.IntPtr(hWnd)) : null;
+            return WndProcNumber(w != null ? w.WndProc : c == null ? null : c.FWndProcHook ?? ControlWndProc);
+        }
+        public static int GetWindowLong(global::System.IntPtr hWnd, int nIndex) { return GetWindowLong((uint)hWnd.ToInt64(), nIndex); }
+        /// <summary>GWL_WNDPROC: puts back the window procedure a number from GetWindowLong names; other values are not kept (0).</summary>
+        public static int SetWindowLong(uint hWnd, int nIndex, int dwNewLong) { TFNWndProc p = nIndex == GWL_WNDPROC ? WndProcOf(dwNewLong) : null; return p == null ? 0 : SetWindowLong(hWnd, nIndex, p); }
+        public static int SetWindowLong(global::System.IntPtr hWnd, int nIndex, int dwNewLong) { return SetWindowLong((uint)hWnd.ToInt64(), nIndex, dwNewLong); }
         public static global::System.IntPtr SetParent(global::System.IntPtr hWndChild, global::System.IntPtr hWndNewParent) { return global::System.IntPtr.Zero; }
         public const int WS_CHILD = 0x40000000;
         public const int WS_POPUP = unchecked((int)0x80000000), WS_DISABLED = 0x08000000;
@@ -2299,11 +2404,18 @@ namespace Borland.Vcl.Windows
             lpPoint = global::Borland.Vcl.Types.Unit.Point(p.X, p.Y);
             return (LongBool)1;
         }
-        /// <summary>The state of a key as this program's input sees it: negative while pressed.</summary>
+        /// <summary>Keeps the key state from a key message the stand-in delivers (WM_KEYDOWN/WM_SYSKEYDOWN: down, WM_KEYUP/WM_SYSKEYUP: up).</summary>
+        internal static void KeyMessage(int Msg, global::System.IntPtr WParam)
+        {
+            if (Msg != 0x100 && Msg != 0x101 && Msg != 0x104 && Msg != 0x105) return;
+            int vk = (int)WParam.ToInt64() & 0xFF;
+            lock (FKeyboardState) { if (Msg == 0x100 || Msg == 0x104) FKeyboardState[vk] |= 0x80; else FKeyboardState[vk] &= 0x7F; }
+        }
+        /// <summary>The state of a key as this program's input sees it (the key messages delivered, the host's modifier keys): negative while pressed.</summary>
         public static short GetKeyState(int nVirtKey)
         {
             global::System.Windows.Forms.Keys m = global::System.Windows.Forms.Control.ModifierKeys;
-            bool down = nVirtKey == VK_SHIFT ? (m & global::System.Windows.Forms.Keys.Shift) != 0 : nVirtKey == VK_CONTROL ? (m & global::System.Windows.Forms.Keys.Control) != 0 : nVirtKey == VK_MENU && (m & global::System.Windows.Forms.Keys.Alt) != 0;
+            bool down = (FKeyboardState[nVirtKey & 0xFF] & 0x80) != 0 || (nVirtKey == VK_SHIFT ? (m & global::System.Windows.Forms.Keys.Shift) != 0 : nVirtKey == VK_CONTROL ? (m & global::System.Windows.Forms.Keys.Control) != 0 : nVirtKey == VK_MENU && (m & global::System.Windows.Forms.Keys.Alt) != 0);
             return (short)(down ? -128 : 0);
         }
         public static uint GetSystemMenu(global::System.IntPtr hWnd, LongBool bRevert) { return 0; }
