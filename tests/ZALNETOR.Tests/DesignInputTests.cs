@@ -6,42 +6,13 @@ using Borland.Vcl.Design.DesignIntf;
 using Borland.Vcl.Forms;
 using Xunit;
 using DesignIntf = Borland.Vcl.Design.DesignIntf.Unit;
+using static ZALNETOR.Tests.Part002EditorTests2;
 
 namespace ZALNETOR.Tests
 {
     /// <summary>Parts 002, 003, 005 and the IDE's stand-in: editors run on other components and values than the IDE example's.</summary>
     public class DesignInputTests
     {
-        /// <summary>Runs edit while a "user" answers the dialog of type T that comes up.</summary>
-        private static void Answer<T>(Action<T> user, Action edit) where T : TCustomForm
-        {
-            TNotifyEvent handler = delegate (object Sender)
-            {
-                T dlg = Borland.Vcl.Forms.Unit.Screen.ActiveForm as T;
-                if (dlg != null) user(dlg);
-            };
-            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = handler;
-            try { edit(); }
-            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
-        }
-
-        private static void Click(Borland.Vcl.StdCtrls.TButton button)
-        {
-            button.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
-        }
-
-        private class CountingDesigner : IDesigner
-        {
-            public int ModifiedCount;
-            public System.ComponentModel.Component Root;
-            public void Modified() { ModifiedCount++; }
-            public void SelectComponent(object Instance) { }
-            public System.ComponentModel.Component GetRoot() { return Root; }
-            public string UniqueName(string BaseName) { return BaseName + "1"; }
-            public System.ComponentModel.Component GetComponent(string Name) { return null; }
-            public void GetComponentNames(object TypeData, TGetStrProc Proc) { }
-        }
-
         /// <summary>
         /// Job: the verbs of the label, graphic button, button and image list image editors do what they name: the
         /// label's Caption verb edits the caption in the string dialog, the toggles flip their property (the verb's

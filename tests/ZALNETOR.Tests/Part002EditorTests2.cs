@@ -14,7 +14,7 @@ namespace ZALNETOR.Tests
     public class Part002EditorTests2
     {
         /// <summary>Runs edit while a "user" answers the dialog of type T that comes up.</summary>
-        private static void Answer<T>(Action<T> user, Action edit) where T : TCustomForm
+        internal static void Answer<T>(Action<T> user, Action edit) where T : TCustomForm
         {
             TNotifyEvent handler = delegate (object Sender)
             {
@@ -26,12 +26,12 @@ namespace ZALNETOR.Tests
             finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
         }
 
-        private static void Click(Borland.Vcl.StdCtrls.TButton button)
+        internal static void Click(Borland.Vcl.StdCtrls.TButton button)
         {
             button.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
         }
 
-        private class CountingDesigner : IDesigner
+        internal class CountingDesigner : IDesigner
         {
             public int ModifiedCount;
             public System.ComponentModel.Component Root;
