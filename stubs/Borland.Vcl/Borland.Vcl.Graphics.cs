@@ -45,17 +45,19 @@ namespace Borland.Vcl.Graphics
         public string Name { get { return FName; } set { if (FName != value) { FName = value; Changed(); } } }
         public int Size { get { return FSize; } set { if (FSize != value) { FSize = value; Changed(); } } }
         /// <summary>The font height in pixels; negative, as Delphi gives it (character height without internal leading).</summary>
-        public int Height { get { return -(FSize * FPixelsPerInch + 36) / 72; } set { Size = -(value * 72 - (value < 0 ? -FPixelsPerInch / 2 : FPixelsPerInch / 2)) / FPixelsPerInch; } }
+        public int Height { get { return -(FSize * FPixelsPerInch + 36) / 72; } set { Size = -(value * 72 + (value < 0 ? -FPixelsPerInch / 2 : FPixelsPerInch / 2)) / FPixelsPerInch; } }
         public TColor Color { get { return FColor; } set { if (FColor != value) { FColor = value; Changed(); } } }
         public TFontStyles Style { get { return FStyle; } set { if (FStyle != value) { FStyle = value; Changed(); } } }
         public TFontCharset Charset { get { return FCharset; } set { if (FCharset.Value != value.Value) { FCharset = value; Changed(); } } }
         public TFontPitch Pitch { get { return FPitch; } set { if (FPitch != value) { FPitch = value; Changed(); } } }
         /// <summary>Angle of the text in tenths of a degree.</summary>
         public int Orientation { get { return FOrientation; } set { if (FOrientation != value) { FOrientation = value; Changed(); } } }
+        [global::System.ComponentModel.Browsable(false)]
         public int PixelsPerInch { get { return FPixelsPerInch; } set { FPixelsPerInch = value; } }
         /// <summary>A GDI font handle for this font (an entry of the Windows stand-in's GDI table).</summary>
         private byte FQuality;
         /// <summary>Setting it takes the face, size, style and quality of the given font handle.</summary>
+        [global::System.ComponentModel.Browsable(false)]
         public uint Handle
         {
             get { return global::Borland.Vcl.Windows.Unit.GdiNewFont(NetFont(), FQuality); }
@@ -94,8 +96,10 @@ namespace Borland.Vcl.Graphics
         private TBitmap FBitmap;
         public TColor Color { get { return FColor; } set { if (FColor != value) { FColor = value; if (FStyle == TBrushStyle.bsClear) FStyle = TBrushStyle.bsSolid; Changed(); } } }
         public TBrushStyle Style { get { return FStyle; } set { if (FStyle != value) { FStyle = value; Changed(); } } }
+        [global::System.ComponentModel.Browsable(false)]
         public TBitmap Bitmap { get { return FBitmap; } set { FBitmap = value; Changed(); } }
         /// <summary>A GDI brush of this color; a hollow one for bsClear.</summary>
+        [global::System.ComponentModel.Browsable(false)]
         public uint Handle { get { return global::Borland.Vcl.Windows.Unit.GdiNewBrush(FStyle == TBrushStyle.bsClear ? -1 : Unit.ColorToRGB(FColor)); } }
         public override void Assign(global::System.MarshalByRefObject Source)
         {
@@ -116,6 +120,7 @@ namespace Borland.Vcl.Graphics
         public TPenStyle Style { get { return FStyle; } set { if (FStyle != value) { FStyle = value; Changed(); } } }
         public TPenMode Mode { get { return FMode; } set { if (FMode != value) { FMode = value; Changed(); } } }
         /// <summary>A GDI pen of this color and width; a null pen for psClear.</summary>
+        [global::System.ComponentModel.Browsable(false)]
         public uint Handle { get { return global::Borland.Vcl.Windows.Unit.GdiNewPen(FStyle == TPenStyle.psClear ? -1 : Unit.ColorToRGB(FColor), FWidth); } }
         public override void Assign(global::System.MarshalByRefObject Source)
         {

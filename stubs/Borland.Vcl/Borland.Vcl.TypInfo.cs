@@ -61,7 +61,8 @@ namespace Borland.Vcl.TypInfo
     public enum TTypeKind { tkUnknown, tkInteger, tkChar, tkEnumeration, tkFloat, tkString, tkSet, tkClass, tkMethod, tkWChar, tkLString, tkWString, tkVariant, tkArray, tkRecord, tkInterface, tkInt64, tkDynArray }
     [global::System.Flags] public enum TTypeKinds { tkUnknown = 0x1, tkInteger = 0x2, tkChar = 0x4, tkEnumeration = 0x8, tkFloat = 0x10, tkString = 0x20, tkSet = 0x40, tkClass = 0x80, tkMethod = 0x100, tkWChar = 0x200, tkLString = 0x400, tkWString = 0x800, tkVariant = 0x1000, tkArray = 0x2000, tkRecord = 0x4000, tkInterface = 0x8000, tkInt64 = 0x10000, tkDynArray = 0x20000 }
 
-    /// <summary>Delphi's RTTI over .NET reflection: published properties are the public instance properties.</summary>
+    /// <summary>Delphi's RTTI over .NET reflection: published properties are the public instance properties not marked
+    /// [Browsable(false)] (how Delphi for .NET marks a public property that is not published).</summary>
     public static partial class Unit
     {
         /// <summary>The names of False and True.</summary>
@@ -99,7 +100,7 @@ namespace Borland.Vcl.TypInfo
             TTypeData d = new TTypeData();
             d.FClassType = global::Borland.Delphi.System.TClass.Of(TypeInfo);
             d.ParentInfo = TypeInfo.BaseType;
-            d.FPropCount = TypeInfo.GetProperties(Props).Length;
+            d.FPropCount = GetPropInfos(TypeInfo).Length;
             d.FCompType = SetElementType(TypeInfo);
             if (TypeInfo.IsEnum)
             {
@@ -120,7 +121,10 @@ namespace Borland.Vcl.TypInfo
             TTypeKinds k = (TTypeKinds)(1 << (int)TTypeInfoHelper.Kind(TPropInfoHelper.PropType(m)));
             return (AKinds & k) != 0 ? m : null;
         }
-        public static global::System.Reflection.MemberInfo[] GetPropInfos(global::System.Type TypeInfo) { return TypeInfo.GetProperties(Props); }
+        public static global::System.Reflection.MemberInfo[] GetPropInfos(global::System.Type TypeInfo)
+        {
+            return global::System.Array.FindAll(TypeInfo.GetProperties(Props), p => global::System.Array.TrueForAll(p.GetCustomAttributes(typeof(global::System.ComponentModel.BrowsableAttribute), true), a => ((global::System.ComponentModel.BrowsableAttribute)a).Browsable));
+        }
         public static global::System.Reflection.MemberInfo[] GetPropList(global::System.Type TypeInfo) { return GetPropInfos(TypeInfo); }
         /// <summary>The published properties whose kind is in TypeKinds, sorted by name where SortList is set.</summary>
         public static global::System.Reflection.MemberInfo[] GetPropList(global::System.Type TypeInfo, TTypeKinds TypeKinds, bool SortList)
