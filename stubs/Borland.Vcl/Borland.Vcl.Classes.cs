@@ -23,8 +23,8 @@ namespace Borland.Vcl.Classes
         protected internal virtual void GetChildren(global::Borland.Vcl.Classes.TGetChildProc Proc, global::System.ComponentModel.Component Root) { }
         protected internal virtual global::System.ComponentModel.Component GetChildOwner() { return null; }
         protected internal virtual global::System.ComponentModel.Component GetChildParent() { return this; }
-        protected internal virtual void ReadState(global::Borland.Vcl.Classes.TReader Reader) { }
-        protected internal virtual void WriteState(global::Borland.Vcl.Classes.TWriter Writer) { }
+        protected internal virtual void ReadState(global::Borland.Vcl.Classes.TReader Reader) { global::Borland.Vcl.Classes.TComponentHelper.ReadState(this, Reader); }
+        protected internal virtual void WriteState(global::Borland.Vcl.Classes.TWriter Writer) { global::Borland.Vcl.Classes.TComponentHelper.WriteState(this, Writer); }
         protected internal virtual void DefineProperties(global::Borland.Vcl.Classes.TFiler Filer) { }
         protected internal virtual void SetChildOrder(global::System.ComponentModel.Component Child, int Order) { }
         protected internal virtual void Updating() { global::Borland.Vcl.Classes.TComponentHelper.Updating(this); }
@@ -232,6 +232,14 @@ namespace Borland.Vcl.Classes
             return false;
         }
         public static void DefineProperties(object Self, TFiler Filer) { }
+        /// <summary>The object's own DefineProperties, through the interface it has.</summary>
+        public static void CallDefineProperties(object Self, TFiler Filer)
+        {
+            TPersistent p = Self as TPersistent; if (p != null) { p.DefineProperties(Filer); return; }
+            IPersistentVirtuals a = Self as IPersistentVirtuals; if (a != null) { a.DefineProperties(Filer); return; }
+            __n25f2fd84ce619450d147d096 b = Self as __n25f2fd84ce619450d147d096; if (b != null) { b.DefineProperties(Filer); return; }
+            __n55dcf512b8b3d981086a5e3e c = Self as __n55dcf512b8b3d981086a5e3e; if (c != null) c.DefineProperties(Filer);
+        }
         public static global::System.MarshalByRefObject GetOwner(object Self)
         {
             global::System.ComponentModel.Component c = Self as global::System.ComponentModel.Component;
@@ -362,8 +370,8 @@ namespace Borland.Vcl.Classes
         /// <summary>TComponent.Loaded: the loading flag is cleared.</summary>
         public static void Loaded(global::System.ComponentModel.Component Self) { SetState(Self, TComponentState.csLoading, false); }
         public static void PaletteCreated(global::System.ComponentModel.Component Self) { }
-        public static void ReadState(global::System.ComponentModel.Component Self, TReader Reader) { }
-        public static void WriteState(global::System.ComponentModel.Component Self, TWriter Writer) { }
+        public static void ReadState(global::System.ComponentModel.Component Self, TReader Reader) { Reader.ReadData(Self); }
+        public static void WriteState(global::System.ComponentModel.Component Self, TWriter Writer) { Writer.WriteData(Self); }
         public static void DefineProperties(global::System.ComponentModel.Component Self, TFiler Filer) { }
         public static void GetChildren(global::System.ComponentModel.Component Self, TGetChildProc Proc, global::System.ComponentModel.Component Root) { }
         public static global::System.ComponentModel.Component GetChildOwner(global::System.ComponentModel.Component Self) { return null; }
@@ -629,6 +637,16 @@ namespace Borland.Vcl.Classes
         private char FQuoteChar = '"';
         private char FNameValueSeparator = '=';
         public TStrings() { }
+        /// <summary>In a component stream the strings are the list Strings.</summary>
+        protected internal override void DefineProperties(TFiler Filer) { Filer.DefineProperty("Strings", ReadData, WriteData, GetCount() > 0); }
+        private void ReadData(TReader Reader)
+        {
+            Reader.ReadListBegin(); BeginUpdate();
+            try { Clear(); while (!Reader.EndOfList()) Add(Reader.ReadString()); }
+            finally { EndUpdate(); }
+            Reader.ReadListEnd();
+        }
+        private void WriteData(TWriter Writer) { Writer.WriteListBegin(); for (int i = 0; i < GetCount(); i++) Writer.WriteString(Get(i)); Writer.WriteListEnd(); }
 
         // The storage a descendant provides.
         protected internal virtual string Get(int Index) { throw new EStringListError("Abstract"); }
@@ -643,17 +661,17 @@ namespace Borland.Vcl.Classes
         public virtual void Delete(int Index) { }
         public virtual void Insert(int Index, string S) { }
 
-        public int Count { get { return GetCount(); } }
-        public int Capacity { get { return GetCapacity(); } set { SetCapacity(value); } }
+        [global::System.ComponentModel.Browsable(false)] public int Count { get { return GetCount(); } }
+        [global::System.ComponentModel.Browsable(false)] public int Capacity { get { return GetCapacity(); } set { SetCapacity(value); } }
         public string this[int Index] { get { return Get(Index); } set { Put(Index, value); } }
         public string get_Strings(int Index) { return Get(Index); }
         public void set_Strings(int Index, string Value) { Put(Index, Value); }
         public object get_Objects(int Index) { return GetObject(Index); }
         public void set_Objects(int Index, object Value) { PutObject(Index, Value); }
-        public int UpdateCount { get { return FUpdateCount; } }
-        public char Delimiter { get { return FDelimiter; } set { FDelimiter = value; } }
-        public char QuoteChar { get { return FQuoteChar; } set { FQuoteChar = value; } }
-        public char NameValueSeparator { get { return FNameValueSeparator; } set { FNameValueSeparator = value; } }
+        [global::System.ComponentModel.Browsable(false)] public int UpdateCount { get { return FUpdateCount; } }
+        [global::System.ComponentModel.Browsable(false)] public char Delimiter { get { return FDelimiter; } set { FDelimiter = value; } }
+        [global::System.ComponentModel.Browsable(false)] public char QuoteChar { get { return FQuoteChar; } set { FQuoteChar = value; } }
+        [global::System.ComponentModel.Browsable(false)] public char NameValueSeparator { get { return FNameValueSeparator; } set { FNameValueSeparator = value; } }
 
         public virtual int Add(string S) { int r = GetCount(); Insert(r, S); return r; }
         public virtual int AddObject(string S, object AObject) { int r = Add(S); PutObject(r, AObject); return r; }
@@ -714,7 +732,7 @@ namespace Borland.Vcl.Classes
         }
 
         /// <summary>The lines joined by CR LF, each ending with one.</summary>
-        public virtual string Text { get { return GetTextStr(); } set { SetTextStr(value); } }
+        [global::System.ComponentModel.Browsable(false)] public virtual string Text { get { return GetTextStr(); } set { SetTextStr(value); } }
         protected internal virtual string GetTextStr()
         {
             global::System.Text.StringBuilder b = new global::System.Text.StringBuilder();
@@ -746,12 +764,12 @@ namespace Borland.Vcl.Classes
             finally { EndUpdate(); }
         }
         /// <summary>Comma-separated; an item with a space, comma, quote or control character is quoted (quotes doubled).</summary>
-        public string CommaText
+        [global::System.ComponentModel.Browsable(false)] public string CommaText
         {
             get { char d = FDelimiter, q = FQuoteChar; FDelimiter = ','; FQuoteChar = '"'; try { return DelimitedText; } finally { FDelimiter = d; FQuoteChar = q; } }
             set { char d = FDelimiter, q = FQuoteChar; FDelimiter = ','; FQuoteChar = '"'; try { DelimitedText = value; } finally { FDelimiter = d; FQuoteChar = q; } }
         }
-        public string DelimitedText
+        [global::System.ComponentModel.Browsable(false)] public string DelimitedText
         {
             get
             {
@@ -883,9 +901,9 @@ namespace Borland.Vcl.Classes
         protected internal virtual void Changed() { if (!FUpdating && OnChange != null) OnChange(this); }
         protected internal virtual void Changing() { if (!FUpdating && OnChanging != null) OnChanging(this); }
 
-        public bool Sorted { get { return FSorted; } set { if (FSorted != value) { if (value) Sort(); FSorted = value; } } }
-        public bool CaseSensitive { get { return FCaseSensitive; } set { if (FCaseSensitive != value) { FCaseSensitive = value; if (FSorted) Sort(); } } }
-        public TDuplicates Duplicates { get { return FDuplicates; } set { FDuplicates = value; } }
+        [global::System.ComponentModel.Browsable(false)] public bool Sorted { get { return FSorted; } set { if (FSorted != value) { if (value) Sort(); FSorted = value; } } }
+        [global::System.ComponentModel.Browsable(false)] public bool CaseSensitive { get { return FCaseSensitive; } set { if (FCaseSensitive != value) { FCaseSensitive = value; if (FSorted) Sort(); } } }
+        [global::System.ComponentModel.Browsable(false)] public TDuplicates Duplicates { get { return FDuplicates; } set { FDuplicates = value; } }
 
         public override int Add(string S) { return AddObject(S, null); }
         /// <summary>Adds S; in a sorted list at its place, where a duplicate is ignored, accepted or an error as Duplicates says.</summary>
@@ -1206,7 +1224,7 @@ namespace Borland.Vcl.Classes
         private int FID;
         public TCollectionItem() { }
         public TCollectionItem(TCollection Collection) { SetCollection(Collection); }
-        public TCollection Collection { get { return FCollection; } set { SetCollection(value); } }
+        [global::System.ComponentModel.Browsable(false)] public TCollection Collection { get { return FCollection; } set { SetCollection(value); } }
         protected internal virtual void SetCollection(TCollection Value)
         {
             if (FCollection == Value) return;
@@ -1214,10 +1232,10 @@ namespace Borland.Vcl.Classes
             if (Value != null) Value.InsertItem(this);
         }
         internal void SetCollectionField(TCollection c, int id) { FCollection = c; if (id >= 0) FID = id; }
-        public int ID { get { return FID; } }
-        public int Index { get { return FCollection == null ? -1 : FCollection.IndexOfItem(this); } set { SetIndex(value); } }
+        [global::System.ComponentModel.Browsable(false)] public int ID { get { return FID; } }
+        [global::System.ComponentModel.Browsable(false)] public int Index { get { return FCollection == null ? -1 : FCollection.IndexOfItem(this); } set { SetIndex(value); } }
         protected internal virtual void SetIndex(int Value) { int cur = Index; if (cur >= 0 && cur != Value) { FCollection.MoveItem(cur, Value); Changed(true); } }
-        public string DisplayName { get { return GetDisplayName(); } set { SetDisplayName(value); } }
+        [global::System.ComponentModel.Browsable(false)] public string DisplayName { get { return GetDisplayName(); } set { SetDisplayName(value); } }
         protected internal virtual string GetDisplayName() { return GetType().Name; }
         protected internal virtual void SetDisplayName(string Value) { Changed(false); }
         protected internal virtual void Changed(bool AllItems) { if (FCollection != null && FCollection.UpdateCount == 0) FCollection.CallUpdate(AllItems ? null : this); }
@@ -1410,10 +1428,19 @@ namespace Borland.Vcl.Classes
         public TReader(TStream Stream, int BufSize) : base(Stream, BufSize) { }
         public global::System.ComponentModel.Component Owner { get; set; }
         public global::System.ComponentModel.Component Parent { get; set; }
-        public override void DefineProperty(string Name, TReaderProc ReadData, TWriterProc WriteData, bool HasData) { if (ReadData != null) ReadData(this); }
+        private string FPropName = "";
+        private readonly global::System.Collections.Generic.List<global::System.ComponentModel.Component> FLoaded = new global::System.Collections.Generic.List<global::System.ComponentModel.Component>();
+        /// <summary>Reads the property ReadProperty met (FPropName) where it is this one.</summary>
+        public override void DefineProperty(string Name, TReaderProc ReadData, TWriterProc WriteData, bool HasData)
+        {
+            if (ReadData == null || !string.Equals(Name, FPropName, global::System.StringComparison.OrdinalIgnoreCase)) return;
+            FPropName = "";
+            ReadData(this);
+        }
         public override void DefineBinaryProperty(string Name, TStreamProc ReadData, TStreamProc WriteData, bool HasData)
         {
-            if (ReadData == null) return;
+            if (ReadData == null || !string.Equals(Name, FPropName, global::System.StringComparison.OrdinalIgnoreCase)) return;
+            FPropName = "";
             CheckValue(TValueType.vaBinary);
             int n = 0; Stream.ReadBuffer(ref n, 4);
             byte[] b = new byte[n]; Stream.ReadBuffer(b, n);
@@ -1467,40 +1494,166 @@ namespace Borland.Vcl.Classes
                 default: throw new EReadError("Invalid property value");
             }
         }
-        /// <summary>Reads a collection WriteCollection wrote: per item, property name and value pairs (simple types).</summary>
+        /// <summary>Reads the items of a collection WriteCollection wrote (after its vaCollection mark): each a list of properties.</summary>
         public void ReadCollection(TCollection Collection)
         {
             Collection.BeginUpdate();
             try
             {
-                Collection.Clear();
+                if (!EndOfList()) Collection.Clear();
                 while (!EndOfList())
                 {
-                    ReadListBegin();
+                    if (NextValue() == TValueType.vaInt8 || NextValue() == TValueType.vaInt16 || NextValue() == TValueType.vaInt32) ReadInteger();
                     TCollectionItem item = Collection.Add();
-                    while (!EndOfList())
-                    {
-                        string name = ReadString();
-                        global::System.Reflection.PropertyInfo p = item.GetType().GetProperty(name);
-                        object v;
-                        switch (NextValue())
-                        {
-                            case TValueType.vaFalse: case TValueType.vaTrue: v = ReadBoolean(); break;
-                            case TValueType.vaExtended: v = ReadFloat(); break;
-                            case TValueType.vaIdent: v = ReadIdent(); break;
-                            case TValueType.vaString: case TValueType.vaLString: case TValueType.vaWString: case TValueType.vaUTF8String: v = ReadString(); break;
-                            default: v = ReadInteger(); break;
-                        }
-                        if (p == null || !p.CanWrite) continue;
-                        if (p.PropertyType.IsEnum) v = v is string ? global::System.Enum.Parse(p.PropertyType, (string)v, true) : global::System.Enum.ToObject(p.PropertyType, v);
-                        else if (v != null && !p.PropertyType.IsInstanceOfType(v)) v = global::System.Convert.ChangeType(v, p.PropertyType);
-                        p.SetValue(item, v, null);
-                    }
+                    ReadListBegin();
+                    while (!EndOfList()) ReadProperty(item);
                     ReadListEnd();
                 }
                 ReadListEnd();
             }
             finally { Collection.EndUpdate(); }
+        }
+        /// <summary>A short string without a value type (class, component and property names).</summary>
+        public string ReadStr() { byte l = 0; Stream.ReadBuffer(ref l, 1); byte[] b = new byte[l]; Stream.ReadBuffer(b, l); return global::System.Text.Encoding.Default.GetString(b); }
+        public void ReadSignature()
+        {
+            byte[] sig = new byte[4];
+            Stream.ReadBuffer(sig, 4);
+            if (sig[0] != (byte)'T' || sig[1] != (byte)'P' || sig[2] != (byte)'F' || sig[3] != (byte)'0') throw new EReadError("Invalid stream format");
+        }
+        /// <summary>Reads a stream's top component into Root (a new one of the class the stream names where Root is null),
+        /// its owned children with it; each is Loaded at the end. A root being designed keeps its name.</summary>
+        public global::System.ComponentModel.Component ReadRootComponent(global::System.ComponentModel.Component Root)
+        {
+            ReadSignature();
+            string cls = ReadStr();
+            if (Root == null) Root = (global::System.ComponentModel.Component)Unit.FindClass(cls).Create(null);
+            this.Root = Root; LookupRoot = Root;
+            string name = ReadStr();
+            ReadComponentState(Root, TComponentHelper.InState(Root, TComponentState.csDesigning) ? "" : name);
+            foreach (global::System.ComponentModel.Component c in FLoaded) TComponentHelper.CallLoaded(c);
+            return Root;
+        }
+        /// <summary>Reads a component (a new one of the class the stream names, owned by Owner, where Component is null).</summary>
+        public global::System.ComponentModel.Component ReadComponent(global::System.ComponentModel.Component Component)
+        {
+            string cls = ReadStr();
+            if (Component == null) Component = (global::System.ComponentModel.Component)Unit.FindClass(cls).Create(Owner);
+            ReadComponentState(Component, ReadStr());
+            return Component;
+        }
+        private void ReadComponentState(global::System.ComponentModel.Component Component, string Name)
+        {
+            TComponentHelper.Loading(Component);
+            if (Name != "") TComponentHelper.SetName(Component, Name);
+            FLoaded.Add(Component);
+            IComponentVirtuals v = Component as IComponentVirtuals;
+            if (v != null) v.ReadState(this); else ReadData(Component);
+        }
+        /// <summary>TComponent.ReadState's part: the properties, then the children (owned by the component's child owner).</summary>
+        public void ReadData(global::System.ComponentModel.Component Instance)
+        {
+            while (!EndOfList()) ReadProperty(Instance);
+            ReadListEnd();
+            global::System.ComponentModel.Component oldParent = Parent, oldOwner = Owner;
+            IComponentVirtuals v = Instance as IComponentVirtuals;
+            Parent = v != null ? v.GetChildParent() : Instance;
+            Owner = (v != null ? v.GetChildOwner() : null) ?? Root;
+            try { while (!EndOfList()) ReadComponent(null); ReadListEnd(); }
+            finally { Parent = oldParent; Owner = oldOwner; }
+        }
+        /// <summary>Reads one property (a dotted path through persistent properties) into AInstance: a published one,
+        /// else one the object defines in DefineProperties. With no instance the value is passed over.</summary>
+        public void ReadProperty(object AInstance)
+        {
+            string path = ReadStr();
+            string[] names = path.Split('.');
+            object instance = AInstance;
+            for (int i = 0; i < names.Length - 1 && instance != null; i++)
+            {
+                global::System.Reflection.PropertyInfo n = Published(instance, names[i]);
+                if (n == null) throw new EReadError(string.Format("Property {0} does not exist", path));
+                instance = n.GetValue(instance, null);
+            }
+            if (instance == null) { SkipValue(); return; }
+            FPropName = names[names.Length - 1];
+            global::System.Reflection.PropertyInfo p = Published(instance, FPropName);
+            if (p != null) { FPropName = ""; ReadPropValue(instance, p); return; }
+            TPersistentHelper.CallDefineProperties(instance, this);
+            if (FPropName != "") throw new EReadError(string.Format("Property {0} does not exist", path));
+        }
+        private static global::System.Reflection.PropertyInfo Published(object Instance, string Name)
+        {
+            return (global::System.Reflection.PropertyInfo)global::System.Array.Find(global::Borland.Vcl.TypInfo.Unit.GetPropInfos(Instance.GetType()), m => string.Equals(m.Name, Name, global::System.StringComparison.OrdinalIgnoreCase));
+        }
+        private void ReadPropValue(object Instance, global::System.Reflection.PropertyInfo P)
+        {
+            global::System.Type t = P.PropertyType;
+            TValueType vt = NextValue();
+            if (vt == TValueType.vaCollection) { ReadValue(); ReadCollection((TCollection)P.GetValue(Instance, null)); return; }
+            if (vt == TValueType.vaNil) { ReadValue(); if (P.CanWrite && !t.IsValueType) P.SetValue(Instance, null, null); return; }
+            if (!t.IsValueType && t != typeof(string))
+            {
+                // A component named by the stream: one of the root's.
+                global::System.ComponentModel.Component c = Root == null ? null : TComponentHelper.FindComponent(Root, ReadIdent());
+                if (c != null && P.CanWrite && t.IsInstanceOfType(c)) P.SetValue(Instance, c, null);
+                return;
+            }
+            object v = ReadVariant();
+            if (!P.CanWrite || v == null) return;
+            if (t.IsEnum)
+            {
+                string[] set = v as string[];
+                if (set != null) { long r = 0; foreach (string e in set) r |= global::System.Convert.ToInt64(global::System.Enum.Parse(t, e, true)); v = global::System.Enum.ToObject(t, r); }
+                else v = v is string ? global::System.Enum.Parse(t, (string)v, true) : global::System.Enum.ToObject(t, v);
+            }
+            else if (t == typeof(char)) v = v is string ? (((string)v).Length > 0 ? ((string)v)[0] : '\0') : global::System.Convert.ToChar(v);
+            else if (t == typeof(global::Borland.Delphi.System.TDateTime)) v = new global::Borland.Delphi.System.TDateTime(global::System.Convert.ToDouble(v));
+            else if (!t.IsInstanceOfType(v)) v = global::System.Convert.ChangeType(v, t);
+            P.SetValue(Instance, v, null);
+        }
+        /// <summary>A simple value of any type (a set as its element names); lists, collections and binary data are passed over (null).</summary>
+        internal object ReadVariant()
+        {
+            switch (NextValue())
+            {
+                case TValueType.vaFalse: case TValueType.vaTrue: return ReadBoolean();
+                case TValueType.vaInt8: case TValueType.vaInt16: case TValueType.vaInt32: return ReadInteger();
+                case TValueType.vaInt64: return ReadInt64();
+                case TValueType.vaExtended: return ReadFloat();
+                case TValueType.vaDate: return ReadDate();
+                case TValueType.vaIdent: case TValueType.vaNil: case TValueType.vaNull: return ReadIdent();
+                case TValueType.vaString: case TValueType.vaLString: case TValueType.vaWString: case TValueType.vaUTF8String: return ReadString();
+                case TValueType.vaSet:
+                    {
+                        ReadValue();
+                        global::System.Collections.Generic.List<string> names = new global::System.Collections.Generic.List<string>();
+                        for (string n = ReadStr(); n != ""; n = ReadStr()) names.Add(n);
+                        return names.ToArray();
+                    }
+                default: SkipValue(); return null;
+            }
+        }
+        /// <summary>Passes over the next value, whatever it is.</summary>
+        public void SkipValue()
+        {
+            switch (NextValue())
+            {
+                case TValueType.vaList: ReadValue(); while (!EndOfList()) SkipValue(); ReadListEnd(); break;
+                case TValueType.vaCollection:
+                    ReadValue();
+                    while (!EndOfList())
+                    {
+                        if (NextValue() != TValueType.vaList) SkipValue();
+                        ReadListBegin();
+                        while (!EndOfList()) { ReadStr(); SkipValue(); }
+                        ReadListEnd();
+                    }
+                    ReadListEnd();
+                    break;
+                case TValueType.vaBinary: { ReadValue(); int n = 0; Stream.ReadBuffer(ref n, 4); Stream.Position = Stream.Position + n; break; }
+                default: ReadVariant(); break;
+            }
         }
     }
 
@@ -1509,12 +1662,15 @@ namespace Borland.Vcl.Classes
     {
         public TWriter() { }
         public TWriter(TStream Stream, int BufSize) : base(Stream, BufSize) { }
-        public override void DefineProperty(string Name, TReaderProc ReadData, TWriterProc WriteData, bool HasData) { if (HasData && WriteData != null) WriteData(this); }
+        private string FPropPath = "";
+        private readonly global::System.Collections.Generic.List<object> FWriting = new global::System.Collections.Generic.List<object>();
+        public override void DefineProperty(string Name, TReaderProc ReadData, TWriterProc WriteData, bool HasData) { if (HasData && WriteData != null) { WritePropName(Name); WriteData(this); } }
         public override void DefineBinaryProperty(string Name, TStreamProc ReadData, TStreamProc WriteData, bool HasData)
         {
             if (!HasData || WriteData == null) return;
             TMemoryStream m = new TMemoryStream();
             WriteData(m);
+            WritePropName(Name);
             WriteValue(TValueType.vaBinary);
             int n = (int)m.Size; Stream.WriteBuffer(n, 4); Stream.WriteBuffer(m.Memory, n);
         }
@@ -1548,29 +1704,99 @@ namespace Borland.Vcl.Classes
             byte[] b = global::System.Text.Encoding.ASCII.GetBytes(Ident ?? "");
             WriteValue(TValueType.vaIdent); Stream.WriteBuffer((byte)b.Length, 1); Stream.WriteBuffer(b, b.Length);
         }
-        /// <summary>Writes each item's public read/write properties of simple types (declared below TCollectionItem) as name and value.</summary>
+        /// <summary>A collection: its mark, then each item's properties as a list, then the end of the list.</summary>
         public void WriteCollection(TCollection Value)
         {
-            if (Value != null)
-                for (int i = 0; i < Value.Count; i++)
-                {
-                    TCollectionItem item = Value.get_Items(i);
-                    WriteListBegin();
-                    foreach (global::System.Reflection.PropertyInfo p in item.GetType().GetProperties(global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public))
-                    {
-                        if (!p.CanRead || !p.CanWrite || p.GetIndexParameters().Length > 0 || typeof(TCollectionItem).IsAssignableFrom(p.DeclaringType) == false || p.DeclaringType == typeof(TCollectionItem)) continue;
-                        global::System.Type t = p.PropertyType;
-                        object v = p.GetValue(item, null);
-                        if (t == typeof(string)) { WriteString(p.Name); WriteString((string)v); }
-                        else if (t == typeof(bool)) { WriteString(p.Name); WriteBoolean((bool)v); }
-                        else if (t == typeof(double) || t == typeof(float)) { WriteString(p.Name); WriteFloat(global::System.Convert.ToDouble(v)); }
-                        else if (t.IsEnum) { WriteString(p.Name); WriteIdent(v.ToString()); }
-                        else if (t == typeof(int) || t == typeof(short) || t == typeof(byte) || t == typeof(ushort) || t == typeof(sbyte)) { WriteString(p.Name); WriteInteger(global::System.Convert.ToInt32(v)); }
-                        else if (t == typeof(long)) { WriteString(p.Name); WriteInteger((long)v); }
-                    }
-                    WriteListEnd();
-                }
+            string path = FPropPath;
+            FPropPath = "";
+            WriteValue(TValueType.vaCollection);
+            try
+            {
+                if (Value != null)
+                    for (int i = 0; i < Value.Count; i++) { WriteListBegin(); WriteProperties(Value.get_Items(i)); WriteListEnd(); }
+            }
+            finally { FPropPath = path; }
             WriteListEnd();
+        }
+        /// <summary>A short string without a value type (class, component and property names).</summary>
+        public void WriteStr(string Value)
+        {
+            byte[] b = global::System.Text.Encoding.Default.GetBytes(Value ?? "");
+            if (b.Length > 255) global::System.Array.Resize(ref b, 255);
+            Stream.WriteBuffer((byte)b.Length, 1); Stream.WriteBuffer(b, b.Length);
+        }
+        public void WritePropName(string PropName) { WriteStr(FPropPath + PropName); }
+        public void WriteSignature() { Stream.WriteBuffer(new byte[] { (byte)'T', (byte)'P', (byte)'F', (byte)'0' }, 4); }
+        /// <summary>Root as a stream's top component: the signature, then the component.</summary>
+        public void WriteRootComponent(global::System.ComponentModel.Component Root) { this.Root = Root; LookupRoot = Root; WriteSignature(); WriteComponent(Root); }
+        /// <summary>A component, as its WriteState writes it (see WriteData).</summary>
+        public void WriteComponent(global::System.ComponentModel.Component Component)
+        {
+            IComponentVirtuals v = Component as IComponentVirtuals;
+            if (v != null) v.WriteState(this); else WriteData(Component);
+        }
+        /// <summary>TComponent.WriteState's part: class name and name, the properties and an end mark, then the children
+        /// GetChildren gives and an end mark.</summary>
+        public void WriteData(global::System.ComponentModel.Component Instance)
+        {
+            WriteStr(Instance.GetType().Name);
+            WriteStr(TComponentHelper.get_Name(Instance));
+            WriteProperties(Instance);
+            WriteListEnd();
+            IComponentVirtuals v = Instance as IComponentVirtuals;
+            if (v != null) v.GetChildren(WriteComponent, Root);
+            WriteListEnd();
+        }
+        /// <summary>The object's published properties that are stored (a component's name is not), then the ones it defines.</summary>
+        public void WriteProperties(object Instance)
+        {
+            foreach (global::System.Reflection.MemberInfo p in global::Borland.Vcl.TypInfo.Unit.GetPropInfos(Instance.GetType()))
+                if (!(Instance is global::System.ComponentModel.Component && p.Name == "Name") && global::Borland.Vcl.TypInfo.Unit.IsStoredProp(Instance, p)) WriteProperty(Instance, p);
+            TPersistentHelper.CallDefineProperties(Instance, this);
+        }
+        /// <summary>One property, where it can be read back: simple values (an ordinal not at its declared default), collections,
+        /// persistent objects (their properties under the dotted path) and components of the root by name.</summary>
+        public void WriteProperty(object Instance, global::System.Reflection.MemberInfo PropInfo)
+        {
+            global::System.Reflection.PropertyInfo p = PropInfo as global::System.Reflection.PropertyInfo;
+            if (p == null || !p.CanRead || p.GetIndexParameters().Length > 0) return;
+            global::System.Type t = p.PropertyType;
+            object v;
+            try { v = p.GetValue(Instance, null); } catch (global::System.Exception) { return; }
+            if (!t.IsValueType && t != typeof(string))
+            {
+                global::System.ComponentModel.Component c = v as global::System.ComponentModel.Component;
+                if (v == null || !p.CanWrite || FWriting.Contains(v) || typeof(global::System.Delegate).IsAssignableFrom(t)) return;
+                if (c != null) { if (TComponentHelper.get_Name(c) != "") { WritePropName(p.Name); WriteIdent(TComponentHelper.get_Name(c)); } return; }
+                if (v is TCollection) { WritePropName(p.Name); WriteCollection((TCollection)v); return; }
+                if (!(v is TPersistent || v is IPersistentVirtuals || v is __n25f2fd84ce619450d147d096 || v is __n55dcf512b8b3d981086a5e3e)) return;
+                string path = FPropPath;
+                FPropPath = path + p.Name + ".";
+                FWriting.Add(v);
+                try { WriteProperties(v); }
+                finally { FPropPath = path; FWriting.Remove(v); }
+                return;
+            }
+            if (!p.CanWrite) return;
+            if (t.IsEnum || t == typeof(bool) || t == typeof(int) || t == typeof(short) || t == typeof(byte) || t == typeof(sbyte) || t == typeof(ushort) || t == typeof(uint) || t == typeof(long))
+            {
+                long n = v is bool ? ((bool)v ? 1 : 0) : global::System.Convert.ToInt64(v);
+                try { int d = global::Borland.Vcl.TypInfo.Unit.GetOrdPropDefault(p); if (d != int.MinValue && d == n) return; } catch (global::System.Exception) { }
+                WritePropName(p.Name);
+                if (t == typeof(bool)) WriteBoolean((bool)v);
+                else if (t.IsEnum && t.IsDefined(typeof(global::System.FlagsAttribute), false))
+                {
+                    WriteValue(TValueType.vaSet);
+                    foreach (object e in global::System.Enum.GetValues(t)) { long b = global::System.Convert.ToInt64(e); if (b != 0 && (n & b) == b) WriteStr(e.ToString()); }
+                    WriteStr("");
+                }
+                else if (t.IsEnum && global::System.Enum.IsDefined(t, v)) WriteIdent(v.ToString());
+                else WriteInteger(n);
+            }
+            else if (t == typeof(string)) { WritePropName(p.Name); WriteString((string)v); }
+            else if (t == typeof(char)) { WritePropName(p.Name); WriteChar((char)v); }
+            else if (t == typeof(double) || t == typeof(float) || t == typeof(decimal)) { WritePropName(p.Name); WriteFloat(global::System.Convert.ToDouble(v)); }
+            else if (t == typeof(global::Borland.Delphi.System.TDateTime)) { WritePropName(p.Name); WriteDate(((global::Borland.Delphi.System.TDateTime)v).Value); }
         }
         public void Write(byte[] Buffer, int Count) { Stream.WriteBuffer(Buffer, Count); }
         public void FlushBuf() { }
@@ -1687,93 +1913,12 @@ namespace Borland.Vcl.Classes
 
 
 
-    /// <summary>
-    /// A component in Delphi's binary form ("TPF0", class and name, then its public simple properties — integers,
-    /// booleans, enumerations and strings — each as name, value type and value, an empty name ending the list,
-    /// then its owned components the same way and an end mark); ObjectBinaryToText turns it into the text form.
-    /// </summary>
+    /// <summary>A component in Delphi's binary form: "TPF0", then the component as TWriter.WriteComponent writes it.</summary>
     public partial class TStream
     {
-        public void WriteComponent(global::System.ComponentModel.Component Instance)
-        {
-            WriteBuffer(new byte[] { (byte)'T', (byte)'P', (byte)'F', (byte)'0' }, 4);
-            WriteComponentData(Instance);
-        }
-
-        private void WriteShortString(string S)
-        {
-            byte[] b = global::System.Text.Encoding.Default.GetBytes(S ?? "");
-            if (b.Length > 255) global::System.Array.Resize(ref b, 255);
-            WriteBuffer(new byte[] { (byte)b.Length }, 1);
-            WriteBuffer(b, b.Length);
-        }
-
-        /// <summary>Reads back what WriteComponent wrote: the signature, then Instance's name and properties;
-        /// the owned components' data is read past.</summary>
-        public global::System.ComponentModel.Component ReadComponent(global::System.ComponentModel.Component Instance)
-        {
-            byte[] sig = new byte[4];
-            ReadBuffer(sig, 4);
-            if (sig[0] != (byte)'T' || sig[1] != (byte)'P' || sig[2] != (byte)'F' || sig[3] != (byte)'0') throw new EStreamError("Invalid stream format");
-            ReadComponentData(Instance);
-            return Instance;
-        }
-
-        private byte ReadByte() { byte[] b = new byte[1]; ReadBuffer(b, 1); return b[0]; }
-
-        private string ReadShortString() { byte[] b = new byte[ReadByte()]; ReadBuffer(b, b.Length); return global::System.Text.Encoding.Default.GetString(b); }
-
-        private void ReadComponentData(global::System.ComponentModel.Component Instance)
-        {
-            ReadShortString();
-            string name = ReadShortString();
-            if (Instance != null && name != "") TComponentHelper.SetName(Instance, name);
-            for (string pn = ReadShortString(); pn != ""; pn = ReadShortString())
-            {
-                object v;
-                TValueType vt = (TValueType)ReadByte();
-                if (vt == TValueType.vaInt32) { byte[] b = new byte[4]; ReadBuffer(b, 4); v = global::System.BitConverter.ToInt32(b, 0); }
-                else if (vt == TValueType.vaTrue || vt == TValueType.vaFalse) v = vt == TValueType.vaTrue;
-                else if (vt == TValueType.vaUTF8String) { byte[] b = new byte[4]; ReadBuffer(b, 4); b = new byte[global::System.BitConverter.ToInt32(b, 0)]; ReadBuffer(b, b.Length); v = global::System.Text.Encoding.UTF8.GetString(b); }
-                else v = ReadShortString();
-                global::System.Reflection.PropertyInfo p = Instance == null ? null : Instance.GetType().GetProperty(pn);
-                if (p == null || !p.CanWrite) continue;
-                if (p.PropertyType.IsEnum) v = global::System.Enum.Parse(p.PropertyType, (string)v);
-                p.SetValue(Instance, v, null);
-            }
-            while (Peek0() != 0) ReadComponentData(null);
-            ReadByte();
-        }
-
-        private byte Peek0() { byte b = ReadByte(); Position = Position - 1; return b; }
-
-        private void WriteComponentData(global::System.ComponentModel.Component Instance)
-        {
-            WriteShortString(Instance.GetType().Name);
-            WriteShortString(TComponentHelper.get_Name(Instance));
-            foreach (global::System.Reflection.PropertyInfo p in Instance.GetType().GetProperties(global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public))
-            {
-                if (!p.CanRead || !p.CanWrite || p.GetIndexParameters().Length > 0 || p.Name == "Name") continue;
-                global::System.Type t = p.PropertyType;
-                if (!(t == typeof(int) || t == typeof(bool) || t == typeof(string) || t.IsEnum)) continue;
-                object v;
-                try { v = p.GetValue(Instance, null); } catch (global::System.Exception) { continue; }
-                WriteShortString(p.Name);
-                if (t == typeof(int)) { WriteBuffer(new byte[] { (byte)TValueType.vaInt32 }, 1); byte[] b = global::System.BitConverter.GetBytes((int)v); WriteBuffer(b, 4); }
-                else if (t == typeof(bool)) WriteBuffer(new byte[] { (byte)((bool)v ? TValueType.vaTrue : TValueType.vaFalse) }, 1);
-                else if (t == typeof(string))
-                {
-                    byte[] s = global::System.Text.Encoding.UTF8.GetBytes((string)v ?? "");
-                    WriteBuffer(new byte[] { (byte)TValueType.vaUTF8String }, 1);
-                    WriteBuffer(global::System.BitConverter.GetBytes(s.Length), 4);
-                    WriteBuffer(s, s.Length);
-                }
-                else { WriteBuffer(new byte[] { (byte)TValueType.vaIdent }, 1); WriteShortString(v.ToString()); }
-            }
-            WriteBuffer(new byte[] { 0 }, 1);
-            for (int i = 0; i < TComponentHelper.get_ComponentCount(Instance); i++) WriteComponentData(TComponentHelper.get_Components(Instance, i));
-            WriteBuffer(new byte[] { 0 }, 1);
-        }
+        public void WriteComponent(global::System.ComponentModel.Component Instance) { new TWriter(this, 4096).WriteRootComponent(Instance); }
+        /// <summary>Reads back what WriteComponent wrote into Instance (its owned children with it).</summary>
+        public global::System.ComponentModel.Component ReadComponent(global::System.ComponentModel.Component Instance) { return new TReader(this, 4096).ReadRootComponent(Instance); }
     }
 
     public static partial class Unit
@@ -1810,22 +1955,7 @@ namespace Borland.Vcl.Classes
             string name = ReadShortString(S);
             Sb.Append(Indent).Append("object ").Append(name.Length > 0 ? name + ": " : "").Append(cls).Append("\r\n");
             for (string prop = ReadShortString(S); prop.Length > 0; prop = ReadShortString(S))
-            {
-                TValueType t = (TValueType)ReadByte(S);
-                string value;
-                switch (t)
-                {
-                    case TValueType.vaInt32: value = global::System.BitConverter.ToInt32(ReadBytes(S, 4), 0).ToString(global::System.Globalization.CultureInfo.InvariantCulture); break;
-                    case TValueType.vaTrue: value = "True"; break;
-                    case TValueType.vaFalse: value = "False"; break;
-                    case TValueType.vaIdent: value = ReadShortString(S); break;
-                    case TValueType.vaUTF8String:
-                        value = "'" + global::System.Text.Encoding.UTF8.GetString(ReadBytes(S, global::System.BitConverter.ToInt32(ReadBytes(S, 4), 0))).Replace("'", "''") + "'";
-                        break;
-                    default: throw new EReadError("Invalid property value");
-                }
-                Sb.Append(Indent).Append("  ").Append(prop).Append(" = ").Append(value).Append("\r\n");
-            }
+                Sb.Append(Indent).Append("  ").Append(prop).Append(" = ").Append(ValueToText(new TReader(S, 0), Indent + "  ")).Append("\r\n");
             while (S.Position < S.Size)
             {
                 long at = S.Position;
@@ -1834,6 +1964,45 @@ namespace Borland.Vcl.Classes
                 BinaryObjectToText(S, Sb, Indent + "  ");
             }
             Sb.Append(Indent).Append("end\r\n");
+        }
+        /// <summary>A value in the text form: numbers, 'strings', identifiers, [sets], (lists), &lt;collection items&gt; and {binary data in hex}.</summary>
+        private static string ValueToText(TReader R, string Indent)
+        {
+            global::System.Text.StringBuilder b = new global::System.Text.StringBuilder();
+            switch (R.NextValue())
+            {
+                case TValueType.vaList:
+                    R.ReadListBegin();
+                    b.Append('(');
+                    while (!R.EndOfList()) b.Append("\r\n").Append(Indent).Append("  ").Append(ValueToText(R, Indent + "  "));
+                    R.ReadListEnd();
+                    return b.Append(')').ToString();
+                case TValueType.vaCollection:
+                    R.ReadValue();
+                    b.Append('<');
+                    while (!R.EndOfList())
+                    {
+                        if (R.NextValue() != TValueType.vaList) R.ReadInteger();
+                        R.ReadListBegin();
+                        b.Append("\r\n").Append(Indent).Append("  item");
+                        while (!R.EndOfList()) { string n = R.ReadStr(); b.Append("\r\n").Append(Indent).Append("    ").Append(n).Append(" = ").Append(ValueToText(R, Indent + "    ")); }
+                        R.ReadListEnd();
+                        b.Append("\r\n").Append(Indent).Append("  end");
+                    }
+                    R.ReadListEnd();
+                    return b.Append('>').ToString();
+                case TValueType.vaBinary:
+                    {
+                        R.ReadValue();
+                        int n = 0; R.Stream.ReadBuffer(ref n, 4);
+                        return "{" + global::System.BitConverter.ToString(ReadBytes(R.Stream, n)).Replace("-", "") + "}";
+                    }
+                case TValueType.vaString: case TValueType.vaLString: case TValueType.vaWString: case TValueType.vaUTF8String:
+                    return "'" + R.ReadString().Replace("'", "''") + "'";
+            }
+            object v = R.ReadVariant();
+            if (v is string[]) return "[" + string.Join(", ", (string[])v) + "]";
+            return global::System.Convert.ToString(v, global::System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 

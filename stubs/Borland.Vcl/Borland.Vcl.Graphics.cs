@@ -2,6 +2,7 @@
 namespace Borland.Vcl.Graphics
 {
     public partial class EInvalidGraphicOperation : global::System.Exception { public EInvalidGraphicOperation() { } public EInvalidGraphicOperation(string Msg) : base(Msg) { } }
+    public partial class EInvalidGraphic : global::System.Exception { public EInvalidGraphic() { } public EInvalidGraphic(string Msg) : base(Msg) { } }
     public enum TBrushStyle { bsSolid, bsClear, bsHorizontal, bsVertical, bsFDiagonal, bsBDiagonal, bsCross, bsDiagCross }
     public enum TColor : int { clScrollBar = -16777216, clBackground = -16777215, clActiveCaption = -16777214, clInactiveCaption = -16777213, clMenu = -16777212, clWindow = -16777211, clWindowFrame = -16777210, clMenuText = -16777209, clWindowText = -16777208, clCaptionText = -16777207, clActiveBorder = -16777206, clInactiveBorder = -16777205, clAppWorkSpace = -16777204, clHighlight = -16777203, clHighlightText = -16777202, clBtnFace = -16777201, clBtnShadow = -16777200, clGrayText = -16777199, clBtnText = -16777198, clInactiveCaptionText = -16777197, clBtnHighlight = -16777196, cl3DDkShadow = -16777195, cl3DLight = -16777194, clInfoText = -16777193, clInfoBk = -16777192, clHotLight = -16777190, clGradientActiveCaption = -16777189, clGradientInactiveCaption = -16777188, clMenuHighlight = -16777187, clMenuBar = -16777186, clBlack = 0, clMaroon = 128, clGreen = 32768, clOlive = 32896, clNavy = 8388608, clPurple = 8388736, clTeal = 8421376, clGray = 8421504, clSilver = 12632256, clRed = 255, clLime = 65280, clYellow = 65535, clBlue = 16711680, clFuchsia = 16711935, clAqua = 16776960, clLtGray = 12632256, clDkGray = 8421504, clWhite = 16777215, clMoneyGreen = 12639424, clSkyBlue = 15780518, clCream = 15793151, clMedGray = 10789024, clNone = 536870911, clDefault = 536870912 }
     public enum TFillStyle { fsSurface, fsBorder }
@@ -273,6 +274,9 @@ namespace Borland.Vcl.Graphics
         protected internal virtual void Draw(TCanvas ACanvas, global::Borland.Vcl.Types.TRect Rect) { }
         public virtual void LoadFromStream(global::Borland.Vcl.Classes.TStream Stream) { }
         public virtual void SaveToStream(global::Borland.Vcl.Classes.TStream Stream) { }
+        /// <summary>The graphic in a component stream (a picture's Data): as SaveToStream writes it.</summary>
+        protected internal virtual void ReadData(global::Borland.Vcl.Classes.TStream Stream) { LoadFromStream(Stream); }
+        protected internal virtual void WriteData(global::Borland.Vcl.Classes.TStream Stream) { SaveToStream(Stream); }
         public virtual void LoadFromFile(string FileName)
         {
             using (global::System.IO.FileStream f = global::System.IO.File.OpenRead(FileName)) LoadFromBytes(ReadAll(f));
@@ -586,7 +590,7 @@ namespace Borland.Vcl.Graphics
         public global::Borland.Vcl.Classes.TNotifyEvent OnChange;
         private void GraphicChanged(object Sender) { if (OnChange != null) OnChange(this); }
         private void Take(TGraphic g) { FGraphic = g; if (g != null) g.OnChange += GraphicChanged; GraphicChanged(this); }
-        public TGraphic Graphic
+        [global::System.ComponentModel.Browsable(false)] public TGraphic Graphic
         {
             get { return FGraphic; }
             set
@@ -597,10 +601,10 @@ namespace Borland.Vcl.Graphics
                 Take(g);
             }
         }
-        public TBitmap Bitmap { get { if (!(FGraphic is TBitmap)) Take(new TBitmap()); return (TBitmap)FGraphic; } set { Graphic = value; } }
-        public TIcon Icon { get { if (!(FGraphic is TIcon)) Take(new TIcon()); return (TIcon)FGraphic; } set { Graphic = value; } }
-        public int Width { get { return FGraphic == null ? 0 : FGraphic.Width; } }
-        public int Height { get { return FGraphic == null ? 0 : FGraphic.Height; } }
+        [global::System.ComponentModel.Browsable(false)] public TBitmap Bitmap { get { if (!(FGraphic is TBitmap)) Take(new TBitmap()); return (TBitmap)FGraphic; } set { Graphic = value; } }
+        [global::System.ComponentModel.Browsable(false)] public TIcon Icon { get { if (!(FGraphic is TIcon)) Take(new TIcon()); return (TIcon)FGraphic; } set { Graphic = value; } }
+        [global::System.ComponentModel.Browsable(false)] public int Width { get { return FGraphic == null ? 0 : FGraphic.Width; } }
+        [global::System.ComponentModel.Browsable(false)] public int Height { get { return FGraphic == null ? 0 : FGraphic.Height; } }
         public override void Assign(global::System.MarshalByRefObject Source)
         {
             if (Source == null) Graphic = null;
@@ -615,6 +619,26 @@ namespace Borland.Vcl.Graphics
             Take(g);
         }
         public void SaveToFile(string FileName) { if (FGraphic != null) FGraphic.SaveToFile(FileName); }
+        /// <summary>In a component stream the picture is its Data: the graphic's class name (a short string), then the graphic's data.</summary>
+        protected internal override void DefineProperties(global::Borland.Vcl.Classes.TFiler Filer) { Filer.DefineBinaryProperty("Data", ReadData, WriteData, FGraphic != null); }
+        private void ReadData(global::Borland.Vcl.Classes.TStream Stream)
+        {
+            byte n = 0; Stream.ReadBuffer(ref n, 1);
+            byte[] b = new byte[n]; Stream.ReadBuffer(b, n);
+            string name = global::System.Text.Encoding.ASCII.GetString(b);
+            global::Borland.Delphi.System.TClass c = global::Borland.Vcl.Classes.Unit.GetClass(name);
+            global::System.Type t = c != null ? c.InstanceType : global::System.Array.Find(new[] { typeof(TBitmap), typeof(TIcon), typeof(TMetafile) }, x => x.Name == name);
+            if (t == null) throw new EInvalidGraphic(string.Format("Unknown picture file extension ({0})", name));
+            TGraphic g = (TGraphic)global::System.Activator.CreateInstance(t);
+            g.ReadData(Stream);
+            Take(g);
+        }
+        private void WriteData(global::Borland.Vcl.Classes.TStream Stream)
+        {
+            byte[] b = global::System.Text.Encoding.ASCII.GetBytes(FGraphic == null ? "" : FGraphic.GetType().Name);
+            Stream.WriteBuffer((byte)b.Length, 1); Stream.WriteBuffer(b, b.Length);
+            if (FGraphic != null) FGraphic.WriteData(Stream);
+        }
     }
 
     // Nested metaclasses and option types, under the names the callers give them.

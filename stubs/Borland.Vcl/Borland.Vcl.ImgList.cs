@@ -141,6 +141,7 @@ namespace Borland.Vcl.ImgList
         private static readonly global::System.Collections.Generic.Dictionary<uint, TCustomImageList> FHandles = new global::System.Collections.Generic.Dictionary<uint, TCustomImageList>();
         private static uint FNextHandle = 0x7000;
         /// <summary>The list's HIMAGELIST: made on first use; ImageList_DrawEx draws from the list it names. Setting it (a handle from ImageList_Create) makes the list answer to that handle.</summary>
+        [global::System.ComponentModel.Browsable(false)]
         public uint Handle
         {
             get { if (FHandle == 0) lock (FHandles) { FHandle = FNextHandle++; FHandles[FHandle] = this; } return FHandle; }

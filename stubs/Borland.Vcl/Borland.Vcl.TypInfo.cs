@@ -62,7 +62,7 @@ namespace Borland.Vcl.TypInfo
     [global::System.Flags] public enum TTypeKinds { tkUnknown = 0x1, tkInteger = 0x2, tkChar = 0x4, tkEnumeration = 0x8, tkFloat = 0x10, tkString = 0x20, tkSet = 0x40, tkClass = 0x80, tkMethod = 0x100, tkWChar = 0x200, tkLString = 0x400, tkWString = 0x800, tkVariant = 0x1000, tkArray = 0x2000, tkRecord = 0x4000, tkInterface = 0x8000, tkInt64 = 0x10000, tkDynArray = 0x20000 }
 
     /// <summary>Delphi's RTTI over .NET reflection: published properties are the public instance properties not marked
-    /// [Browsable(false)] (how Delphi for .NET marks a public property that is not published).</summary>
+    /// [Browsable(false)] (how Delphi for .NET marks a public property that is not published), indexed ones left out.</summary>
     public static partial class Unit
     {
         /// <summary>The names of False and True.</summary>
@@ -123,7 +123,7 @@ namespace Borland.Vcl.TypInfo
         }
         public static global::System.Reflection.MemberInfo[] GetPropInfos(global::System.Type TypeInfo)
         {
-            return global::System.Array.FindAll(TypeInfo.GetProperties(Props), p => global::System.Array.TrueForAll(p.GetCustomAttributes(typeof(global::System.ComponentModel.BrowsableAttribute), true), a => ((global::System.ComponentModel.BrowsableAttribute)a).Browsable));
+            return global::System.Array.FindAll(TypeInfo.GetProperties(Props), p => p.GetIndexParameters().Length == 0 && global::System.Array.TrueForAll(p.GetCustomAttributes(typeof(global::System.ComponentModel.BrowsableAttribute), true), a => ((global::System.ComponentModel.BrowsableAttribute)a).Browsable));
         }
         public static global::System.Reflection.MemberInfo[] GetPropList(global::System.Type TypeInfo) { return GetPropInfos(TypeInfo); }
         /// <summary>The published properties whose kind is in TypeKinds, sorted by name where SortList is set.</summary>

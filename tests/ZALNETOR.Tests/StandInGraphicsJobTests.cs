@@ -1,6 +1,11 @@
 using System.IO;
+using Borland.Vcl.Classes;
+using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
 using Xunit;
+using ZALNETOR.Vcl.LMDCFCSettingObject;
+using ZALNETOR.Vcl.ZALNETORFaceController;
+using ZALNETOR.Vcl.ZALNETORGraphicList;
 using ZALNETOR.Vcl.ZALNETORIniCtrl;
 using ZALNETOR.Vcl.ZALNETORProcs;
 
@@ -12,6 +17,110 @@ namespace ZALNETOR.Tests
         private static string Temp(string Ext)
         {
             return Path.Combine(Path.GetTempPath(), "standin21-" + Path.GetRandomFileName() + Ext);
+        }
+
+        private class Designer : Borland.Vcl.Design.DesignIntf.IDesigner
+        {
+            public void Modified() { }
+            public void SelectComponent(object Instance) { }
+            public System.ComponentModel.Component GetRoot() { return null; }
+            public string UniqueName(string BaseName) { return BaseName + "1"; }
+            public System.ComponentModel.Component GetComponent(string Name) { return null; }
+            public void GetComponentNames(object TypeData, TGetStrProc Proc) { }
+        }
+
+        /// <summary>Opens the graphic list editor (the IDE's verb) on a list of a designed form.</summary>
+        private static ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg.TLMDExtImageListEditorDlg EditList(TForm Form, string Name)
+        {
+            var list = new TLMDGraphicList(Form);
+            list.Name = Name;
+            TComponentHelper.SetDesigning(Form, true);
+            new ZALNETOR.Vcl.pLMDCEX.TLMDGraphicListEditor(list, new Designer()).ExecuteVerb(0);
+            return ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg.Unit.ZALNETORGraphicListEditorDlg;
+        }
+
+        /// <summary>Job: in the graphic list editor the user adds three pictures, saves the list to a file and loads it in
+        /// another list's editor: that list holds the three named pictures; a picture copied and pasted is added again.</summary>
+        [Fact]
+        public void GraphicListEditorSavesLoadsCopiesAndPastesPictures()
+        {
+            string saved = Temp(".grl");
+            var files = new string[3];
+            try
+            {
+                var form = new TForm(null);
+                var dlg = EditList(form, "GraphicList1");
+                for (int i = 0; i < 3; i++)
+                {
+                    var bmp = new TBitmap(10 + i, 8);
+                    bmp.Canvas.Brush.Color = TColor.clRed;
+                    bmp.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 0, 4, 4));
+                    string file = files[i] = Temp(".bmp");
+                    bmp.SaveToFile(file);
+                    dlg.OpenPictureDialog.OnShow = delegate (object Sender) { ((Borland.Vcl.Dialogs.TOpenDialog)Sender).FileName = file; };
+                    dlg.actAddItem.Execute();
+                }
+                dlg.SaveDialog.OnShow = delegate (object Sender) { ((Borland.Vcl.Dialogs.TSaveDialog)Sender).FileName = saved; };
+                dlg.actSave.Execute();
+                dlg.ItemTreeView.Selected = dlg.ItemTreeView.Items[3];
+                dlg.actCopy.Execute();
+                dlg.actPaste.Execute();
+                Assert.Equal(4, dlg.GraphicList.Graphics.Count);
+                Assert.Equal(Path.GetFileName(files[2]), dlg.GraphicList.Graphics[3].Name);
+                dlg.actOK.Execute();
+
+                dlg = EditList(form, "GraphicList2");
+                dlg.OpenDialog.OnShow = delegate (object Sender) { ((Borland.Vcl.Dialogs.TOpenDialog)Sender).FileName = saved; };
+                dlg.actLoad.Execute();
+                TLMDGraphicListItems loaded = dlg.GraphicList.Graphics;
+                Assert.Equal(3, loaded.Count);
+                Assert.Equal("GraphicList2", dlg.GraphicList.Name);
+                for (int i = 0; i < 3; i++)
+                {
+                    Assert.Equal(Path.GetFileName(files[i]), loaded[i].Name);
+                    Assert.Equal(10 + i, loaded[i].Picture.Width);
+                    Assert.Equal(TColor.clRed, loaded[i].Picture.Bitmap.Canvas.get_Pixels(1, 1));
+                    Assert.Equal(TColor.clWhite, loaded[i].Picture.Bitmap.Canvas.get_Pixels(6, 6));
+                }
+                dlg.actOK.Execute();
+            }
+            finally { File.Delete(saved); foreach (string f in files) if (f != null) File.Delete(f); }
+        }
+
+        /// <summary>Job: a face controller's settings (a font, an FX caption) and states saved to a file are loaded by another.</summary>
+        [Fact]
+        public void FaceControllerSavesAndLoadsItsSettingsAndStates()
+        {
+            string file = Temp(".dat");
+            try
+            {
+                var saved = new TLMDFaceController(null);
+                var font = (TFont)saved.Settings[saved.AddSettingObject(TLMDCFCSettingObjectKind.cfcFont)];
+                font.Name = "DejaVu Serif";
+                font.Size = 14;
+                font.Style = TFontStyles.fsBold | TFontStyles.fsItalic;
+                font.Color = TColor.clBlue;
+                var fx = (ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption)saved.Settings[saved.AddSettingObject(TLMDCFCSettingObjectKind.cfcFontFX)];
+                fx.Angle = (ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle)90;
+                var state = saved.States.Add();
+                state.setKind(ZALNETOR.Vcl.LMDCFCStateObject.Unit.stateFocused);
+                Assert.True(state.Add(font, true));
+                saved.SaveToFile(file);
+
+                var loaded = new TLMDFaceController(null);
+                loaded.LoadFromFile(file);
+                Assert.Equal(2, loaded.Settings.Count);
+                var f = (TFont)loaded.Settings[0];
+                Assert.Equal("DejaVu Serif", f.Name);
+                Assert.Equal(14, f.Size);
+                Assert.Equal(TFontStyles.fsBold | TFontStyles.fsItalic, f.Style);
+                Assert.Equal(TColor.clBlue, f.Color);
+                Assert.Equal(90, (int)((ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption)loaded.Settings[1]).Angle);
+                Assert.Equal(1, loaded.States.Count);
+                Assert.Equal(ZALNETOR.Vcl.LMDCFCStateObject.Unit.stateFocused, loaded.States[0].getKind());
+                Assert.Same(f, loaded.States[0].Settings.get_Objects(0));
+            }
+            finally { File.Delete(file); }
         }
 
         /// <summary>Job: TLMDIniCtrl.WriteObject saves a font's published properties only (no handle, no pixels per inch),
