@@ -491,6 +491,18 @@ namespace Borland.Vcl.Graphics
             byte[] data = SaveToBytes();
             if (data != null) Stream.WriteBuffer(data, data.Length);
         }
+        /// <summary>In a stream the bitmap's file goes after its size (4 bytes); size 0 for an empty bitmap.</summary>
+        protected internal override void ReadData(global::Borland.Vcl.Classes.TStream Stream)
+        {
+            int n = 0; Stream.ReadBuffer(ref n, 4);
+            byte[] data = new byte[n]; Stream.ReadBuffer(data, n);
+            if (n > 0) LoadFromBytes(data); else SetSize(0, 0);
+        }
+        protected internal override void WriteData(global::Borland.Vcl.Classes.TStream Stream)
+        {
+            byte[] data = SaveToBytes() ?? new byte[0];
+            Stream.WriteBuffer(data.Length, 4); Stream.WriteBuffer(data, data.Length);
+        }
         /// <summary>Reads a Windows bitmap file (or another picture file System.Drawing reads); 24-bit files stay pf24bit.</summary>
         public override void LoadFromBytes(byte[] Data)
         {

@@ -1,9 +1,14 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using Borland.Vcl.Classes;
+using Borland.Vcl.Controls;
 using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
 using Xunit;
 using ZALNETOR.Vcl.LMDCFCSettingObject;
+using ZALNETOR.Vcl.pZALNETORStdListEditorDlg;
+using ZALNETOR.Vcl.ZALNETORBitmapList;
 using ZALNETOR.Vcl.ZALNETORFaceController;
 using ZALNETOR.Vcl.ZALNETORGraphicList;
 using ZALNETOR.Vcl.ZALNETORIniCtrl;
@@ -85,6 +90,71 @@ namespace ZALNETOR.Tests
                 dlg.actOK.Execute();
             }
             finally { File.Delete(saved); foreach (string f in files) if (f != null) File.Delete(f); }
+        }
+
+        /// <summary>The user clicks the control (mouse down and up inside it).</summary>
+        private static void Click(TControl Control)
+        {
+            IntPtr at = new IntPtr((2 << 16) | 2);
+            Control.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, IntPtr.Zero, at);
+            Control.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONUP, IntPtr.Zero, at);
+        }
+
+        /// <summary>Runs the list editor's verb; in its dialog the user does Act and presses OK.</summary>
+        private static void InListDialog(Borland.Vcl.Design.DesignEditors.TComponentEditor Editor, Action<TLMDStdListEditorDlg> Act)
+        {
+            var seen = new HashSet<TCustomForm>();
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = delegate (object Sender)
+            {
+                var dlg = Borland.Vcl.Forms.Unit.Screen.ActiveForm as TLMDStdListEditorDlg;
+                if (dlg == null || !seen.Add(dlg)) return;
+                Act(dlg);
+                dlg.btnOk.Perform(Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
+            };
+            try { Editor.ExecuteVerb(0); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+        }
+
+        /// <summary>Job: in the bitmap list editor the user adds a bitmap file twice and saves the list (its items
+        /// uncompressed); another bitmap list's editor loads the file: it holds both bitmaps with their pixels.</summary>
+        [Fact]
+        public void BitmapListEditorSavesAndLoadsUncompressedBitmaps()
+        {
+            string bmpFile = Temp(".bmp"), saved = Temp(".bml");
+            try
+            {
+                var bmp = new TBitmap(12, 10);
+                bmp.Canvas.Brush.Color = TColor.clLime;
+                bmp.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 0, 5, 5));
+                bmp.SaveToFile(bmpFile);
+                var form = new TForm(null);
+                var list = new TLMDBitmapList(form);
+                InListDialog(new ZALNETOR.Vcl.pLMDCEX.TLMDBitmapListEditor(list, new Designer()), delegate (TLMDStdListEditorDlg dlg)
+                {
+                    dlg.FileDialog.OnShow = delegate (object Sender) { ((Borland.Vcl.Dialogs.TOpenDialog)Sender).FileName = bmpFile; };
+                    Click(dlg.addfast);
+                    Click(dlg.addfast);
+                    dlg.SaveDialog.OnShow = delegate (object Sender) { ((Borland.Vcl.Dialogs.TSaveDialog)Sender).FileName = saved; };
+                    dlg.fileactionClick(dlg.btnSave);
+                });
+                Assert.False(list[0].Compressed);
+
+                var loaded = new TLMDBitmapList(form);
+                InListDialog(new ZALNETOR.Vcl.pLMDCEX.TLMDBitmapListEditor(loaded, new Designer()), delegate (TLMDStdListEditorDlg dlg)
+                {
+                    dlg.FileDialog.OnShow = delegate (object Sender) { ((Borland.Vcl.Dialogs.TOpenDialog)Sender).FileName = saved; };
+                    dlg.fileactionClick(dlg.btnLoad);
+                });
+                Assert.Equal(2, loaded.Count);
+                for (int i = 0; i < 2; i++)
+                {
+                    Assert.Equal(12, loaded[i].Bitmap.Width);
+                    Assert.Equal(10, loaded[i].Bitmap.Height);
+                    Assert.Equal(TColor.clLime, loaded[i].Bitmap.Canvas.get_Pixels(1, 1));
+                    Assert.Equal(TColor.clWhite, loaded[i].Bitmap.Canvas.get_Pixels(8, 8));
+                }
+            }
+            finally { File.Delete(bmpFile); File.Delete(saved); }
         }
 
         /// <summary>Job: a face controller's settings (a font, an FX caption) and states saved to a file are loaded by another.</summary>
