@@ -1493,17 +1493,24 @@ namespace Borland.Vcl.Windows
 
         /// <summary>
         /// Copies Lines rows of a bitmap, from StartScan (counted from the bottom, as a DIB is), into
-        /// Bits as a bottom-up DIB of Info's bit count (24 or 32); Info takes the bitmap's size.
+        /// Bits as a bottom-up DIB of Info's bit count (1, 4, 8, 16, 24 or 32; rows padded to 32 bits);
+        /// Info takes the bitmap's size and, for 1, 4 and 8 bits, the colour table (each pixel the nearest of it).
         /// </summary>
         public static int GetDIBits(uint DC, uint Bitmap, uint StartScan, uint Lines, global::System.IntPtr Bits, ref tagBITMAPINFO Info, uint Usage)
         {
             GdiBitmap b = GdiGet<GdiBitmap>(Bitmap);
             if (b == null || b.Pixels == null) return 0;
             SD.Bitmap px = b.Pixels;
-            int bpp = Info.bmiHeader.biBitCount == 24 ? 3 : 4;
             if (Info.bmiHeader.biBitCount == 0) { Info.bmiHeader.biBitCount = 32; }
+            int bits = Info.bmiHeader.biBitCount;
+            uint[] table = bits == 1 ? new uint[] { 0, 0xFFFFFF } : bits == 4 ? GdiVgaColors : bits == 8 ? GdiDib8Colors() : null;
+            if (table != null)
+            {
+                if (Info.bmiColors == null || Info.bmiColors.Length < table.Length) Info.bmiColors = new uint[256];
+                global::System.Array.Copy(table, Info.bmiColors, table.Length);
+            }
             Info.bmiHeader.biWidth = px.Width; Info.bmiHeader.biHeight = px.Height; Info.bmiHeader.biPlanes = 1;
-            int stride = (px.Width * bpp + 3) & ~3;
+            int stride = (px.Width * bits + 31) / 32 * 4;
             Info.bmiHeader.biSizeImage = (uint)(stride * px.Height);
             if (Bits == global::System.IntPtr.Zero) return px.Height;
             byte[] row = new byte[stride];
@@ -1511,15 +1518,40 @@ namespace Borland.Vcl.Windows
             for (uint i = 0; i < Lines && StartScan + i < px.Height; i++, n++)
             {
                 int y = px.Height - 1 - (int)(StartScan + i);
+                global::System.Array.Clear(row, 0, stride);
                 for (int x = 0; x < px.Width; x++)
                 {
                     SD.Color c = px.GetPixel(x, y);
-                    row[x * bpp] = c.B; row[x * bpp + 1] = c.G; row[x * bpp + 2] = c.R;
-                    if (bpp == 4) row[x * bpp + 3] = 0;
+                    if (table != null) row[x * bits >> 3] |= (byte)(GdiNearest(table, c) << (8 - bits - (x * bits & 7)));
+                    else if (bits == 16) { int v = (c.R >> 3) << 10 | (c.G >> 3) << 5 | c.B >> 3; row[x * 2] = (byte)v; row[x * 2 + 1] = (byte)(v >> 8); }
+                    else { int bpp = bits == 24 ? 3 : 4; row[x * bpp] = c.B; row[x * bpp + 1] = c.G; row[x * bpp + 2] = c.R; }
                 }
                 global::System.Runtime.InteropServices.Marshal.Copy(row, 0, new global::System.IntPtr(Bits.ToInt64() + (long)i * stride), stride);
             }
             return n;
+        }
+        /// <summary>The 16 standard colours (as RGBQUADs), the colour table of a 4-bit DIB.</summary>
+        private static readonly uint[] GdiVgaColors = { 0x000000, 0x800000, 0x008000, 0x808000, 0x000080, 0x800080, 0x008080, 0xC0C0C0, 0x808080, 0xFF0000, 0x00FF00, 0xFFFF00, 0x0000FF, 0xFF00FF, 0x00FFFF, 0xFFFFFF };
+        /// <summary>An 8-bit DIB's colour table: the 16 standard colours, a 6x6x6 colour cube and 24 greys.</summary>
+        private static uint[] GdiDib8Colors()
+        {
+            uint[] t = new uint[256];
+            global::System.Array.Copy(GdiVgaColors, t, 16);
+            for (int i = 0; i < 216; i++) t[16 + i] = (uint)((i / 36 * 51) << 16 | (i / 6 % 6 * 51) << 8 | i % 6 * 51);
+            for (int i = 0; i < 24; i++) t[232 + i] = (uint)(0x010101 * (8 + i * 10));
+            return t;
+        }
+        /// <summary>The index of the table's colour nearest to C.</summary>
+        private static int GdiNearest(uint[] Table, SD.Color C)
+        {
+            int best = 0, bestD = int.MaxValue;
+            for (int i = 0; i < Table.Length && bestD > 0; i++)
+            {
+                int r = (int)(Table[i] >> 16 & 0xFF) - C.R, g = (int)(Table[i] >> 8 & 0xFF) - C.G, bl = (int)(Table[i] & 0xFF) - C.B;
+                int d = r * r + g * g + bl * bl;
+                if (d < bestD) { bestD = d; best = i; }
+            }
+            return best;
         }
 
         /// <summary>Icons carry no bitmaps in this stand-in: both handles come back 0.</summary>

@@ -11,6 +11,7 @@ using ZALNETOR.Vcl.pZALNETORStdListEditorDlg;
 using ZALNETOR.Vcl.ZALNETORBitmapList;
 using ZALNETOR.Vcl.ZALNETORFaceController;
 using ZALNETOR.Vcl.ZALNETORGraphicList;
+using ZALNETOR.Vcl.ZALNETORImageList;
 using ZALNETOR.Vcl.ZALNETORIniCtrl;
 using ZALNETOR.Vcl.ZALNETORProcs;
 
@@ -155,6 +156,45 @@ namespace ZALNETOR.Tests
                 }
             }
             finally { File.Delete(bmpFile); File.Delete(saved); }
+        }
+
+        /// <summary>Job: an image list whose item is masked, saved compressed at 8 bits a pixel (its mask at 1 bit), is saved
+        /// to a file and loaded by another list: the images and the mask come back.</summary>
+        [Fact]
+        public void ImageListSavesAndLoadsAnEightBitMaskedCompressedItem()
+        {
+            string file = Temp(".iml");
+            try
+            {
+                var list = new TLMDImageList(null);
+                var item = (TLMDImageListItem)list[list.Add(null)];
+                item.Width = 16;
+                item.Height = 16;
+                item.Masked = true;
+                foreach (TColor color in new[] { TColor.clRed, TColor.clBlue })
+                {
+                    var bmp = new TBitmap(16, 16);
+                    bmp.Canvas.Brush.Color = color;
+                    bmp.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 0, 8, 8));
+                    item.AddMasked(bmp, TColor.clWhite);
+                }
+                item.PixelFormat = ZALNETOR.Vcl.ZALNETORGraph.TLMDSavePixelFormat.spf8bit;
+                item.Compressed = true;
+                list.SaveToFile(file);
+
+                var loaded = new TLMDImageList(null);
+                loaded.LoadFromFile(file);
+                var read = (TLMDImageListItem)loaded[0];
+                Assert.Equal(2, read.Count);
+                var image = new TBitmap();
+                read.GetBitmap(1, image);
+                Assert.Equal(TColor.clBlue, image.Canvas.get_Pixels(1, 1));
+                var mask = new TBitmap();
+                read.GetMaskBitmap(1, mask);
+                Assert.Equal(TColor.clBlack, mask.Canvas.get_Pixels(1, 1));
+                Assert.Equal(TColor.clWhite, mask.Canvas.get_Pixels(12, 12));
+            }
+            finally { File.Delete(file); }
         }
 
         /// <summary>Job: a face controller's settings (a font, an FX caption) and states saved to a file are loaded by another.</summary>

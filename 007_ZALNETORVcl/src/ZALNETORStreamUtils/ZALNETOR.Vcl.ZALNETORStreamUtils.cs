@@ -149,12 +149,12 @@ namespace ZALNETOR.Vcl.ZALNETORStreamUtils
           InfoHeaderSize);
         // Pixels go straight into the buffer just after the headers and color table, matching
         // bfOffBits.
-        P = new IntPtr(BitmapInfoPtr.ToInt32() +
+        P = IntPtr.Add(BitmapInfoPtr,
           (Marshal.SizeOf(BitmapFileHeader.GetType()) + InfoHeaderSize));
         Unit.ZALNETORBmpGetDIB(Src, Pal, ref BitmapInfo, ref P, Colors);
         // The headers are written after GetDIB, because GetDIB fills in the info header.
         Marshal.StructureToPtr(BitmapFileHeader, BitmapInfoPtr, false);
-        Marshal.StructureToPtr(BitmapInfo.bmiHeader, new IntPtr(BitmapInfoPtr.ToInt32() +
+        Marshal.StructureToPtr(BitmapInfo.bmiHeader, IntPtr.Add(BitmapInfoPtr,
           Marshal.SizeOf(BitmapFileHeader.GetType())), false);
         // Only palettized images get a color table copied. It goes after the info header, where
         // bfOffBits expects it.
@@ -173,7 +173,7 @@ namespace ZALNETOR.Vcl.ZALNETORStreamUtils
               I++;
             } while (I != C);
           }
-          Marshal.Copy(ColorsArray, 0, new IntPtr(BitmapInfoPtr.ToInt32() +
+          Marshal.Copy(ColorsArray, 0, IntPtr.Add(BitmapInfoPtr,
             Marshal.SizeOf(BitmapFileHeader.GetType()) +
             Marshal.SizeOf(BitmapInfo.bmiHeader.GetType())), ColorCount);
         }
