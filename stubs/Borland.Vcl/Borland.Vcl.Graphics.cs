@@ -95,18 +95,26 @@ namespace Borland.Vcl.Graphics
         private TColor FColor = TColor.clWhite;
         private TBrushStyle FStyle;
         private TBitmap FBitmap;
+        private uint FPatternHandle;
         public TColor Color { get { return FColor; } set { if (FColor != value) { FColor = value; if (FStyle == TBrushStyle.bsClear) FStyle = TBrushStyle.bsSolid; Changed(); } } }
         public TBrushStyle Style { get { return FStyle; } set { if (FStyle != value) { FStyle = value; Changed(); } } }
         [global::System.ComponentModel.Browsable(false)]
-        public TBitmap Bitmap { get { return FBitmap; } set { FBitmap = value; Changed(); } }
-        /// <summary>A GDI brush of this color; a hollow one for bsClear.</summary>
+        public TBitmap Bitmap { get { return FBitmap; } set { FBitmap = value; FPatternHandle = 0; Changed(); } }
+        /// <summary>A GDI brush of this color (hatched for the hatch styles); a hollow one for bsClear; a pattern brush of the bitmap where it has one.</summary>
         [global::System.ComponentModel.Browsable(false)]
-        public uint Handle { get { return global::Borland.Vcl.Windows.Unit.GdiNewBrush(FStyle == TBrushStyle.bsClear ? -1 : Unit.ColorToRGB(FColor)); } }
+        public uint Handle
+        {
+            get
+            {
+                if (FBitmap != null && !FBitmap.Empty) { if (FPatternHandle == 0) FPatternHandle = global::Borland.Vcl.Windows.Unit.CreatePatternBrush(FBitmap.Handle); return FPatternHandle; }
+                return global::Borland.Vcl.Windows.Unit.GdiNewBrush(FStyle == TBrushStyle.bsClear ? -1 : Unit.ColorToRGB(FColor), FStyle >= TBrushStyle.bsHorizontal ? FStyle - TBrushStyle.bsHorizontal : -1);
+            }
+        }
         public override void Assign(global::System.MarshalByRefObject Source)
         {
             TBrush b = Source as TBrush;
             if (b == null) { base.Assign(Source); return; }
-            FColor = b.FColor; FStyle = b.FStyle; FBitmap = b.FBitmap; Changed();
+            FColor = b.FColor; FStyle = b.FStyle; FBitmap = b.FBitmap; FPatternHandle = 0; Changed();
         }
     }
 

@@ -520,7 +520,7 @@ namespace Borland.Vcl.Windows
         // into its TBitmap, a memory DC into the bitmap selected into it), with System.Drawing; a DC
         // of no bitmap draws nowhere. Colors are COLORREFs (0x00BBGGRR); system colors are this
         // machine's, as System.Drawing reports them.
-        internal sealed class GdiBrush { public int Color; public SD.Bitmap Pattern; }
+        internal sealed class GdiBrush { public int Color; public SD.Bitmap Pattern; public int Hatch = -1; }
         internal sealed class GdiPen { public int Color; public int Width; }
         internal sealed class GdiFont { public SD.Font Font; public byte Quality; }
         internal sealed class GdiBitmap { public global::Borland.Vcl.Graphics.TBitmap Owner; public SD.Bitmap Pixels; }
@@ -570,7 +570,8 @@ namespace Borland.Vcl.Windows
             }
         }
 
-        public static uint GdiNewBrush(int ColorRef) { return GdiSharedHandle("B" + ColorRef, () => new GdiBrush { Color = ColorRef }); }
+        /// <summary>A brush of the colour: solid, or hatched in the HS_ style Hatch (its gaps left as they are).</summary>
+        public static uint GdiNewBrush(int ColorRef, int Hatch = -1) { return GdiSharedHandle("B" + ColorRef + (Hatch < 0 ? "" : "H" + Hatch), () => new GdiBrush { Color = ColorRef, Hatch = Hatch }); }
         public static uint GdiNewPen(int ColorRef, int Width) { return GdiSharedHandle("P" + ColorRef + "," + Width, () => new GdiPen { Color = ColorRef, Width = Width }); }
         public static uint GdiNewFont(SD.Font Font, byte Quality = 0)
         {
@@ -634,6 +635,29 @@ namespace Borland.Vcl.Windows
 
         static SD.Rectangle R(TRect r) { return SD.Rectangle.FromLTRB(r.Left, r.Top, r.Right, r.Bottom); }
 
+        /// <summary>What a brush paints with: its pattern bitmap tiled from the DC's origin, its hatch (HS_HORIZONTAL,
+        /// HS_VERTICAL, HS_FDIAGONAL, HS_BDIAGONAL, HS_CROSS, HS_DIAGCROSS), or its colour.</summary>
+        static SD.Brush GdiNetBrush(GdiBrush b)
+        {
+            if (b.Pattern != null) return new SD.TextureBrush(b.Pattern);
+            if (b.Hatch >= 0 && b.Hatch <= 5)
+                using (SD.Bitmap h = new SD.Bitmap(8, 8, SD.Imaging.PixelFormat.Format32bppArgb))
+                {
+                    // An 8x8 cell: the lines in the brush's colour, the rest transparent.
+                    for (int y = 0; y < 8; y++)
+                        for (int x = 0; x < 8; x++)
+                            if (new[] { y == 0, x == 0, x == y, x == 7 - y, x == 0 || y == 0, x == y || x == 7 - y }[b.Hatch]) h.SetPixel(x, y, GdiColor(b.Color));
+                    return new SD.TextureBrush(h);
+                }
+            return new SD.SolidBrush(GdiColor(b.Color));
+        }
+        static void GdiFillDC(GdiDC d, TRect Rect, GdiBrush B)
+        {
+            if (Rect.Right <= Rect.Left || Rect.Bottom <= Rect.Top) return;
+            using (SD.Graphics g = GdiGraphics(d))
+                if (g != null)
+                    using (SD.Brush b = GdiNetBrush(B)) g.FillRectangle(b, R(Rect));
+        }
         static void GdiFillDC(GdiDC d, TRect Rect, int ColorRef)
         {
             if (Rect.Right <= Rect.Left || Rect.Bottom <= Rect.Top) return;
@@ -653,7 +677,7 @@ namespace Borland.Vcl.Windows
                 if (g == null) return;
                 GdiBrush b = GdiGet<GdiBrush>(d.Brush);
                 if (Fill && b != null && b.Color >= 0 && pts.Length > 2)
-                    using (SD.SolidBrush sb = new SD.SolidBrush(GdiColor(b.Color))) g.FillPolygon(sb, pts);
+                    using (SD.Brush sb = GdiNetBrush(b)) g.FillPolygon(sb, pts);
                 GdiPen p = GdiGet<GdiPen>(d.Pen);
                 if (p != null && p.Color >= 0 && pts.Length > 1)
                     using (SD.Pen sp = new SD.Pen(GdiColor(p.Color), p.Width))
@@ -782,7 +806,7 @@ namespace Borland.Vcl.Windows
         public static int FillRect(uint DC, ref TRect Rect, uint Brush)
         {
             GdiBrush b = GdiGet<GdiBrush>(Brush);
-            if (b != null && b.Color >= 0) GdiFillDC(GdiGet<GdiDC>(DC), Rect, b.Color);
+            if (b != null && b.Color >= 0) GdiFillDC(GdiGet<GdiDC>(DC), Rect, b);
             return 1;
         }
 
@@ -805,7 +829,7 @@ namespace Borland.Vcl.Windows
             GdiBrush b = GdiGet<GdiBrush>(d.Brush);
             GdiPen p = GdiGet<GdiPen>(d.Pen);
             int pw = (p == null || p.Color < 0) ? 0 : 1;
-            if (b != null && b.Color >= 0) GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(X1 + pw, Y1 + pw, X2 - pw, Y2 - pw), b.Color);
+            if (b != null && b.Color >= 0) GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(X1 + pw, Y1 + pw, X2 - pw, Y2 - pw), b);
             if (pw == 1)
             {
                 GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(X1, Y1, X2, Y1 + 1), p.Color);
@@ -823,7 +847,7 @@ namespace Borland.Vcl.Windows
             {
                 if (g == null) return false;
                 GdiBrush b = GdiGet<GdiBrush>(d.Brush);
-                if (b != null && b.Color >= 0) using (SD.SolidBrush sb = new SD.SolidBrush(GdiColor(b.Color))) g.FillEllipse(sb, X1, Y1, X2 - X1 - 1, Y2 - Y1 - 1);
+                if (b != null && b.Color >= 0) using (SD.Brush sb = GdiNetBrush(b)) g.FillEllipse(sb, X1, Y1, X2 - X1 - 1, Y2 - Y1 - 1);
                 GdiPen p = GdiGet<GdiPen>(d.Pen);
                 if (p != null && p.Color >= 0) using (SD.Pen sp = new SD.Pen(GdiColor(p.Color), p.Width)) g.DrawEllipse(sp, X1, Y1, X2 - X1 - 1, Y2 - Y1 - 1);
             }
@@ -1564,10 +1588,10 @@ namespace Borland.Vcl.Windows
 
         public static bool DrawIconEx(uint DC, int X, int Y, uint Icon, int Width, int Height, uint Step, uint FlickerFreeBrush, uint Flags) { return Icon != 0; }
 
-        /// <summary>BS_SOLID (0) and BS_HOLLOW (1) brushes; a hatched one is taken as solid.</summary>
+        /// <summary>BS_SOLID (0), BS_HOLLOW (1) and BS_HATCHED (2, lbHatch the HS_ style) brushes.</summary>
         public static uint CreateBrushIndirect(ref tagLOGBRUSH LogBrush)
         {
-            return GdiAdd(new GdiBrush { Color = LogBrush.lbStyle == 1 ? -1 : LogBrush.lbColor & 0xFFFFFF });
+            return GdiAdd(new GdiBrush { Color = LogBrush.lbStyle == 1 ? -1 : LogBrush.lbColor & 0xFFFFFF, Hatch = LogBrush.lbStyle == 2 ? (int)LogBrush.lbHatch : -1 });
         }
 
         /// <summary>A brush of the pattern bitmap's first pixel color.</summary>

@@ -12,6 +12,7 @@ using ZALNETOR.Vcl.ZALNETORBitmapList;
 using ZALNETOR.Vcl.ZALNETORFaceController;
 using ZALNETOR.Vcl.ZALNETORGraphicList;
 using ZALNETOR.Vcl.ZALNETORImageList;
+using ZALNETOR.Vcl.ZALNETORPanelFill;
 using ZALNETOR.Vcl.ZALNETORIniCtrl;
 using ZALNETOR.Vcl.ZALNETORProcs;
 
@@ -195,6 +196,45 @@ namespace ZALNETOR.Tests
                 Assert.Equal(TColor.clWhite, mask.Canvas.get_Pixels(12, 12));
             }
             finally { File.Delete(file); }
+        }
+
+        /// <summary>Sends WM_PAINT with a white bitmap's device context, as the window would, and hands back what the control drew.</summary>
+        private static TBitmap PaintOf(TControl Control)
+        {
+            var bmp = new TBitmap(Control.Width, Control.Height);
+            bmp.Canvas.Brush.Color = TColor.clWhite;
+            bmp.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 0, Control.Width, Control.Height));
+            Control.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, new IntPtr(bmp.Canvas.Handle), IntPtr.Zero);
+            return bmp;
+        }
+
+        /// <summary>Job: a panel fill whose fill object is a cross-hatched brush paints the hatch lines in the brush's
+        /// colour with the gaps between them; with a brush bitmap it paints the bitmap tiled.</summary>
+        [Fact]
+        public void PanelFillPaintsAHatchedBrushAndABrushBitmap()
+        {
+            var form = new TForm(null);
+            form.Show();
+            var panel = new TLMDPanelFill(form) { Parent = form };
+            panel.SetBounds(0, 0, 24, 12);
+            panel.FillObject.Style = ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfBrush;
+            panel.FillObject.Brush.Style = TBrushStyle.bsCross;
+            panel.FillObject.Brush.Color = TColor.clRed;
+            TBitmap hatch = PaintOf(panel);
+            Assert.Equal(TColor.clRed, hatch.Canvas.get_Pixels(8, 4));
+            Assert.Equal(TColor.clRed, hatch.Canvas.get_Pixels(4, 8));
+            Assert.NotEqual(TColor.clRed, hatch.Canvas.get_Pixels(4, 4));
+
+            var pattern = new TBitmap(8, 8);
+            pattern.Canvas.Brush.Color = TColor.clBlue;
+            pattern.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 0, 4, 4));
+            panel.FillObject.Style = ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfBrushBitmap;
+            panel.FillObject.Bitmap = pattern;
+            TBitmap tiled = PaintOf(panel);
+            Assert.Equal(TColor.clBlue, tiled.Canvas.get_Pixels(1, 1));
+            Assert.Equal(TColor.clBlue, tiled.Canvas.get_Pixels(17, 9));
+            Assert.Equal(TColor.clWhite, tiled.Canvas.get_Pixels(5, 1));
+            form.Free();
         }
 
         /// <summary>Job: a face controller's settings (a font, an FX caption) and states saved to a file are loaded by another.</summary>
