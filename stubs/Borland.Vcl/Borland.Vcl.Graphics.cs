@@ -61,7 +61,7 @@ namespace Borland.Vcl.Graphics
         [global::System.ComponentModel.Browsable(false)]
         public uint Handle
         {
-            get { return global::Borland.Vcl.Windows.Unit.GdiNewFont(NetFont(), FQuality); }
+            get { return global::Borland.Vcl.Windows.Unit.GdiNewFont(NetFont(), FQuality, FOrientation); }
             set
             {
                 global::System.Drawing.Font f; byte q;

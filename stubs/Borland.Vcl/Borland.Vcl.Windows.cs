@@ -522,7 +522,7 @@ namespace Borland.Vcl.Windows
         // machine's, as System.Drawing reports them.
         internal sealed class GdiBrush { public int Color; public SD.Bitmap Pattern; public int Hatch = -1; }
         internal sealed class GdiPen { public int Color; public int Width; }
-        internal sealed class GdiFont { public SD.Font Font; public byte Quality; }
+        internal sealed class GdiFont { public SD.Font Font; public byte Quality; public int Escapement; }
         internal sealed class GdiBitmap { public global::Borland.Vcl.Graphics.TBitmap Owner; public SD.Bitmap Pixels; }
         internal sealed class GdiRegion { public SD.Rectangle Rect; }
         internal sealed class GdiDC
@@ -573,10 +573,11 @@ namespace Borland.Vcl.Windows
         /// <summary>A brush of the colour: solid, or hatched in the HS_ style Hatch (its gaps left as they are).</summary>
         public static uint GdiNewBrush(int ColorRef, int Hatch = -1) { return GdiSharedHandle("B" + ColorRef + (Hatch < 0 ? "" : "H" + Hatch), () => new GdiBrush { Color = ColorRef, Hatch = Hatch }); }
         public static uint GdiNewPen(int ColorRef, int Width) { return GdiSharedHandle("P" + ColorRef + "," + Width, () => new GdiPen { Color = ColorRef, Width = Width }); }
-        public static uint GdiNewFont(SD.Font Font, byte Quality = 0)
+        /// <summary>A font handle; Escapement is the angle of its text in tenths of a degree (counter-clockwise).</summary>
+        public static uint GdiNewFont(SD.Font Font, byte Quality = 0, int Escapement = 0)
         {
-            string key = "F" + Font.Name + "," + Font.Size + "," + (int)Font.Style + "," + Quality;
-            uint h = GdiSharedHandle(key, () => new GdiFont { Font = Font, Quality = Quality });
+            string key = "F" + Font.Name + "," + Font.Size + "," + (int)Font.Style + "," + Quality + "," + Escapement;
+            uint h = GdiSharedHandle(key, () => new GdiFont { Font = Font, Quality = Quality, Escapement = Escapement });
             if (GdiGet<GdiFont>(h).Font != Font) Font.Dispose();
             return h;
         }
@@ -698,6 +699,7 @@ namespace Borland.Vcl.Windows
                 if (g == null) return;
                 using (SD.Font f = Font.NetFont())
                 {
+                    GdiRotate(g, Font.Orientation, X, Y);
                     SD.SizeF sz = g.MeasureString(Text, f, SD.PointF.Empty, SD.StringFormat.GenericTypographic);
                     if (Opaque)
                         using (SD.SolidBrush bb = new SD.SolidBrush(GdiColor(d.BkColor))) g.FillRectangle(bb, X, Y, (float)global::System.Math.Ceiling(sz.Width), f.Height);
@@ -1341,6 +1343,13 @@ namespace Borland.Vcl.Windows
             GdiFont f = d == null ? null : GdiGet<GdiFont>(d.Font);
             return f != null ? f.Font : SD.SystemFonts.DefaultFont;
         }
+        static int GdiDCEscapement(GdiDC d) { GdiFont f = d == null ? null : GdiGet<GdiFont>(d.Font); return f == null ? 0 : f.Escapement; }
+        /// <summary>Turns what g draws next by Escapement (tenths of a degree, counter-clockwise) about (X, Y), as a rotated font's text turns about its start.</summary>
+        internal static void GdiRotate(SD.Graphics g, int Escapement, float X, float Y)
+        {
+            if (Escapement % 3600 == 0) return;
+            g.TranslateTransform(X, Y); g.RotateTransform(-Escapement / 10f); g.TranslateTransform(-X, -Y);
+        }
 
         /// <summary>
         /// Draws (or with DT_CALCRECT only measures, setting Rect's size) Count characters of Text in
@@ -1383,6 +1392,7 @@ namespace Borland.Vcl.Windows
                 if (g != null && Text.Length > 0)
                 {
                     if ((Format & DT_NOCLIP) == 0) g.IntersectClip(new SD.Rectangle(Rect.Left, Rect.Top, Rect.Right - Rect.Left, Rect.Bottom - Rect.Top));
+                    GdiRotate(g, GdiDCEscapement(d), x, y);
                     if (d.BkMode == 2)
                         using (SD.SolidBrush bb = new SD.SolidBrush(GdiColor(d.BkColor))) g.FillRectangle(bb, x, y, w, h);
                     using (SD.SolidBrush tb = new SD.SolidBrush(GdiColor(d.TextColor)))
@@ -1494,7 +1504,7 @@ namespace Borland.Vcl.Windows
             if (LogFont.lfUnderline != 0) st |= SD.FontStyle.Underline;
             if (LogFont.lfStrikeOut != 0) st |= SD.FontStyle.Strikeout;
             float points = LogFont.lfHeight == 0 ? 8 : global::System.Math.Abs(LogFont.lfHeight) * 72f / 96;
-            return GdiNewFont(new SD.Font(string.IsNullOrEmpty(LogFont.lfFaceName) ? "Tahoma" : LogFont.lfFaceName, points, st), LogFont.lfQuality);
+            return GdiNewFont(new SD.Font(string.IsNullOrEmpty(LogFont.lfFaceName) ? "Tahoma" : LogFont.lfFaceName, points, st), LogFont.lfQuality, LogFont.lfEscapement);
         }
         /// <summary>The font and quality behind a font handle (false when it is none).</summary>
         internal static bool GdiFontOf(uint h, out SD.Font Font, out byte Quality)
@@ -2227,7 +2237,7 @@ namespace Borland.Vcl.Windows
         // Windows and painting: plain; there is no Win32 window manager here, so windows report as
         // absent and a screen DC answers this display's depth (drawing on DCs is the GDI above).
         public static uint CreateDC(string lpszDriver, global::System.IntPtr lpszDevice, global::System.IntPtr lpszOutput, global::System.IntPtr lpInitData) { return 1; }
-        /// <summary>The metrics of the DC's font as this machine's font engine measures it (heights from the family's cell ascent and descent, widths measured).</summary>
+        /// <summary>The metrics of the DC's font as this machine's font engine measures it (heights from the family's cell ascent and descent, widths measured, TrueType).</summary>
         public static LongBool GetTextMetrics(uint hdc, out tagTEXTMETRIC lptm)
         {
             lptm = default(tagTEXTMETRIC);
@@ -2250,6 +2260,8 @@ namespace Borland.Vcl.Windows
             lptm.tmUnderlined = (byte)(f.Underline ? 1 : 0);
             lptm.tmStruckOut = (byte)(f.Strikeout ? 1 : 0);
             lptm.tmFirstChar = ' '; lptm.tmLastChar = '\uFFFF'; lptm.tmDefaultChar = '?'; lptm.tmBreakChar = ' ';
+            // This machine's fonts are TrueType (TMPF_TRUETYPE | TMPF_VECTOR); TMPF_FIXED_PITCH is set for a variable pitch.
+            lptm.tmPitchAndFamily = (byte)(6 | (lptm.tmMaxCharWidth != lptm.tmAveCharWidth ? 1 : 0));
             return (LongBool)1;
         }
         public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { return GetTextMetrics((uint)hdc.ToInt64(), out lptm); }

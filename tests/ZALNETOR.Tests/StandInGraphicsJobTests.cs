@@ -12,6 +12,7 @@ using ZALNETOR.Vcl.ZALNETORBitmapList;
 using ZALNETOR.Vcl.ZALNETORFaceController;
 using ZALNETOR.Vcl.ZALNETORGraphicList;
 using ZALNETOR.Vcl.ZALNETORImageList;
+using ZALNETOR.Vcl.ZALNETORLabel;
 using ZALNETOR.Vcl.ZALNETORPanelFill;
 using ZALNETOR.Vcl.ZALNETORIniCtrl;
 using ZALNETOR.Vcl.ZALNETORProcs;
@@ -235,6 +236,40 @@ namespace ZALNETOR.Tests
             Assert.Equal(TColor.clBlue, tiled.Canvas.get_Pixels(17, 9));
             Assert.Equal(TColor.clWhite, tiled.Canvas.get_Pixels(5, 1));
             form.Free();
+        }
+
+        /// <summary>Job: a label's caption turned by 90 degrees through its FX font (a TrueType font): the label keeps the
+        /// angle when its font changes, sizes itself upright and paints the caption running upwards.</summary>
+        [Fact]
+        public void LabelKeepsAndPaintsItsRotatedCaption()
+        {
+            var window = new TWinControl(null);
+            window.SetBounds(0, 0, 400, 300);
+            window.HandleNeeded();
+            var label = new TLMDLabel(null) { Parent = window };
+            label.Font.Name = "DejaVu Sans";
+            label.Caption = "Hello";
+            label.FontFX.Angle = (ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle)90;
+            label.Font.Size = 14;
+            Assert.Equal(90, (int)label.FontFX.Angle);
+            Assert.True(label.Height > label.Width);
+
+            label.AutoSize = false;
+            label.Transparent = true;
+            label.SetBounds(0, 0, 120, 120);
+            var bmp = new TBitmap(120, 120);
+            bmp.Canvas.Brush.Color = TColor.clWhite;
+            bmp.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 0, 120, 120));
+            label.Canvas.Handle = bmp.Canvas.Handle;
+            label.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, IntPtr.Zero, IntPtr.Zero);
+            int left = 120, right = -1, top = 120, bottom = -1;
+            for (int y = 0; y < 120; y++)
+                for (int x = 0; x < 120; x++)
+                    if (bmp.Canvas.get_Pixels(x, y) != TColor.clWhite)
+                    {
+                        left = Math.Min(left, x); right = Math.Max(right, x); top = Math.Min(top, y); bottom = Math.Max(bottom, y);
+                    }
+            Assert.True(bottom - top > 2 * (right - left), string.Format("ink {0}..{1} x {2}..{3}", left, right, top, bottom));
         }
 
         /// <summary>Job: a face controller's settings (a font, an FX caption) and states saved to a file are loaded by another.</summary>
