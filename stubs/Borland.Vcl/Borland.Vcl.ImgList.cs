@@ -83,14 +83,24 @@ namespace Borland.Vcl.ImgList
         /// <summary>Icons are not built from images here: the icon is left as it is.</summary>
         public void GetIcon(int Index, global::Borland.Vcl.Graphics.TIcon Image) { }
 
+        /// <summary>Draws image Index at (X, Y); a masked list's image only where its mask is black (white is transparent).</summary>
         public void Draw(global::Borland.Vcl.Graphics.TCanvas Canvas, int X, int Y, int Index, bool Enabled = true)
         {
             if (Index < 0 || Index >= FImages.Count) return;
             global::Borland.Vcl.Graphics.TBitmap b = FImages[Index];
             if (FMasks[Index] != null && FMasked)
             {
-                b = new global::Borland.Vcl.Graphics.TBitmap(); b.Assign(FImages[Index]);
-                b.Transparent = true; b.TransparentColor = FImages[Index].Canvas.get_Pixels(0, FHeight - 1);
+                global::System.Drawing.Bitmap dst = Canvas.Surface, src = b.Surface, mask = FMasks[Index].Surface;
+                if (dst == null || src == null || mask == null) return;
+                Canvas.Changing();
+                for (int y = 0; y < FHeight && y < mask.Height; y++)
+                    for (int x = 0; x < FWidth && x < mask.Width; x++)
+                    {
+                        global::System.Drawing.Color m = mask.GetPixel(x, y);
+                        if (m.R + m.G + m.B < 384 && X + x >= 0 && Y + y >= 0 && X + x < dst.Width && Y + y < dst.Height) dst.SetPixel(X + x, Y + y, src.GetPixel(x, y));
+                    }
+                Canvas.Changed();
+                return;
             }
             Canvas.Draw(X, Y, b);
         }

@@ -7,6 +7,8 @@ using Borland.Vcl.Forms;
 using Borland.Vcl.Graphics;
 using Xunit;
 using ZALNETOR.Vcl.LMDCFCSettingObject;
+using ZALNETOR.Vcl.LMDPNGImage;
+using ZALNETOR.Vcl.LMDPNGImageList;
 using ZALNETOR.Vcl.pZALNETORStdListEditorDlg;
 using ZALNETOR.Vcl.ZALNETORBitmapList;
 using ZALNETOR.Vcl.ZALNETORFaceController;
@@ -270,6 +272,39 @@ namespace ZALNETOR.Tests
                         left = Math.Min(left, x); right = Math.Max(right, x); top = Math.Min(top, y); bottom = Math.Max(bottom, y);
                     }
             Assert.True(bottom - top > 2 * (right - left), string.Format("ink {0}..{1} x {2}..{3}", left, right, top, bottom));
+        }
+
+        /// <summary>Job: an image list connector draws a PNG image list's picture, added masked on white: the white part
+        /// lets the canvas show through, the rest (a blue corner) is drawn.</summary>
+        [Fact]
+        public void ConnectorDrawsAPngListPictureThroughItsMask()
+        {
+            var png = new TLMDPNGObject();
+            using (var picture = new System.Drawing.Bitmap(16, 16))
+            using (var file = new MemoryStream())
+            {
+                using (var g = System.Drawing.Graphics.FromImage(picture))
+                {
+                    g.Clear(System.Drawing.Color.White);
+                    g.FillRectangle(System.Drawing.Brushes.Blue, 0, 8, 8, 8);
+                }
+                picture.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+                var stream = new TMemoryStream();
+                stream.WriteBuffer(file.ToArray(), (int)file.Length);
+                stream.Position = 0;
+                png.LoadFromStream(stream);
+            }
+            var list = new TLMDPNGImageList(16, 16);
+            list.AddMasked(png, TColor.clWhite);
+            var connector = new ZALNETOR.Vcl.ZALNETORImageListConnector.TLMDImageListConnector(null);
+            connector.ImageLists.Add().ImageList = list;
+
+            var canvas = new TBitmap(16, 16);
+            canvas.Canvas.Brush.Color = TColor.clYellow;
+            canvas.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 0, 16, 16));
+            connector.Draw(canvas.Canvas, 0, 0, 0, 0);
+            Assert.Equal(TColor.clYellow, canvas.Canvas.get_Pixels(12, 2));
+            Assert.Equal(TColor.clBlue, canvas.Canvas.get_Pixels(2, 12));
         }
 
         /// <summary>Job: a face controller's settings (a font, an FX caption) and states saved to a file are loaded by another.</summary>
