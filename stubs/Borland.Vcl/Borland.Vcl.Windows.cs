@@ -524,7 +524,8 @@ namespace Borland.Vcl.Windows
         internal sealed class GdiPen { public int Color; public int Width; }
         internal sealed class GdiFont { public SD.Font Font; public byte Quality; public int Escapement; }
         internal sealed class GdiBitmap { public global::Borland.Vcl.Graphics.TBitmap Owner; public SD.Bitmap Pixels; }
-        internal sealed class GdiRegion { public SD.Rectangle Rect; }
+        /// <summary>A region: its bounds, and its shape where it is not that rectangle (a polygon, or regions combined).</summary>
+        internal sealed class GdiRegion { public SD.Rectangle Rect; public SD.Region Shape; }
         internal sealed class GdiDC
         {
             public global::Borland.Vcl.Graphics.TCanvas Canvas;
@@ -1036,12 +1037,13 @@ namespace Borland.Vcl.Windows
             GdiRegion g = GdiGet<GdiRegion>(Rgn);
             if (g == null) return 0;
             g.Rect.Offset(XOffset, YOffset);
+            if (g.Shape != null) g.Shape.Translate(XOffset, YOffset);
             return g.Rect.IsEmpty ? 1 : 2;
         }
         public static global::Borland.Delphi.System.LongBool PtInRegion(uint Rgn, int X, int Y)
         {
             GdiRegion g = GdiGet<GdiRegion>(Rgn);
-            return (global::Borland.Delphi.System.LongBool)(g != null && g.Rect.Contains(X, Y) ? 1 : 0);
+            return (global::Borland.Delphi.System.LongBool)(g != null && g.Rect.Contains(X, Y) && (g.Shape == null || g.Shape.IsVisible(X, Y)) ? 1 : 0);
         }
         public static int GetRgnBox(uint Rgn, out TRect lprc)
         {
@@ -1054,28 +1056,44 @@ namespace Borland.Vcl.Windows
         public const int RGN_OR = 2;
         public const int WINDING = 2;
 
-        /// <summary>Regions of other shapes are kept as their bounding rectangles (as CombineRgn keeps them).</summary>
+        /// <summary>The polygon's region (FillMode ALTERNATE (1) or WINDING (2)); ellipses and round rectangles are kept as their bounding rectangles.</summary>
         public static uint CreatePolygonRgn(TPoint[] Points, int Count, int FillMode)
         {
             if (Points == null || Count <= 0) return CreateRectRgn(0, 0, 0, 0);
-            int l = int.MaxValue, t = int.MaxValue, r = int.MinValue, b = int.MinValue;
-            for (int i = 0; i < Count && i < Points.Length; i++)
+            SD.Point[] pts = new SD.Point[global::System.Math.Min(Count, Points.Length)];
+            for (int i = 0; i < pts.Length; i++) pts[i] = new SD.Point(Points[i].X, Points[i].Y);
+            using (SD.Drawing2D.GraphicsPath path = new SD.Drawing2D.GraphicsPath(FillMode == WINDING ? SD.Drawing2D.FillMode.Winding : SD.Drawing2D.FillMode.Alternate))
             {
-                l = global::System.Math.Min(l, Points[i].X); t = global::System.Math.Min(t, Points[i].Y);
-                r = global::System.Math.Max(r, Points[i].X); b = global::System.Math.Max(b, Points[i].Y);
+                path.AddPolygon(pts);
+                GdiRegion g = new GdiRegion();
+                GdiSetShape(g, new SD.Region(path));
+                return GdiAdd(g);
             }
-            return CreateRectRgn(l, t, r, b);
+        }
+        /// <summary>The region becomes Shape, its Rect Shape's bounds.</summary>
+        static void GdiSetShape(GdiRegion g, SD.Region Shape)
+        {
+            using (SD.Bitmap mb = new SD.Bitmap(1, 1))
+            using (SD.Graphics mg = SD.Graphics.FromImage(mb))
+            {
+                SD.RectangleF b = Shape.IsEmpty(mg) ? SD.RectangleF.Empty : Shape.GetBounds(mg);
+                g.Rect = SD.Rectangle.FromLTRB((int)global::System.Math.Floor(b.Left), (int)global::System.Math.Floor(b.Top), (int)global::System.Math.Ceiling(b.Right), (int)global::System.Math.Ceiling(b.Bottom));
+            }
+            g.Shape = Shape;
         }
         public static uint CreateEllipticRgnIndirect(ref TRect Rect) { return CreateRectRgnIndirect(ref Rect); }
         public static uint CreateRoundRectRgn(int X1, int Y1, int X2, int Y2, int WidthEllipse, int HeightEllipse) { return CreateRectRgn(X1, Y1, X2, Y2); }
-        /// <summary>Fills the region (its bounding rectangle) with the DC's brush.</summary>
+        /// <summary>Fills the region with the DC's brush.</summary>
         public static bool PaintRgn(uint DC, uint Rgn)
         {
             GdiDC d = GdiGet<GdiDC>(DC);
             GdiRegion g = GdiGet<GdiRegion>(Rgn);
             if (d == null || g == null) return false;
             TRect r = new TRect(g.Rect.Left, g.Rect.Top, g.Rect.Right, g.Rect.Bottom);
-            FillRect(DC, ref r, d.Brush);
+            GdiBrush b = GdiGet<GdiBrush>(d.Brush);
+            if (g.Shape == null || b == null || b.Color < 0) { FillRect(DC, ref r, d.Brush); return true; }
+            using (SD.Graphics gr = GdiGraphics(d))
+                if (gr != null) using (SD.Brush nb = GdiNetBrush(b)) gr.FillRegion(nb, g.Shape);
             return true;
         }
         /// <summary>Frames the region (its bounding rectangle) with Brush, one pixel wide.</summary>
@@ -1107,15 +1125,17 @@ namespace Borland.Vcl.Windows
             return 1;
         }
 
-        /// <summary>Regions are kept as their bounding rectangles: RGN_AND (1) intersects, the others unite.</summary>
+        /// <summary>Dest becomes Src1 combined with Src2: RGN_AND (1), RGN_OR (2), RGN_XOR (3), RGN_DIFF (4), or a copy of Src1 (RGN_COPY, 5).</summary>
         public static int CombineRgn(uint Dest, uint Src1, uint Src2, int Mode)
         {
             GdiRegion d = GdiGet<GdiRegion>(Dest), a = GdiGet<GdiRegion>(Src1), b = GdiGet<GdiRegion>(Src2);
             if (d == null || a == null) return 0;
-            SD.Rectangle r = a.Rect;
-            if (b != null) r = Mode == 1 ? SD.Rectangle.Intersect(a.Rect, b.Rect) : (Mode == 5 ? a.Rect : SD.Rectangle.Union(a.Rect, b.Rect));
-            d.Rect = r;
-            return r.IsEmpty ? 1 : 2;
+            SD.Region r = a.Shape != null ? a.Shape.Clone() : new SD.Region(a.Rect);
+            if (b != null && Mode != 5)
+                using (SD.Region o = b.Shape != null ? b.Shape.Clone() : new SD.Region(b.Rect))
+                    switch (Mode) { case 1: r.Intersect(o); break; case 2: r.Union(o); break; case 3: r.Xor(o); break; case 4: r.Exclude(o); break; }
+            GdiSetShape(d, r);
+            return d.Rect.IsEmpty ? 1 : 2;
         }
 
         /// <summary>Copies the DC's clip into Rgn: 1 when there is one, 0 when the DC is not clipped, -1 on a bad handle.</summary>
@@ -1125,7 +1145,7 @@ namespace Borland.Vcl.Windows
             GdiRegion r = GdiGet<GdiRegion>(Rgn);
             if (d == null || r == null) return -1;
             if (d.Clip == null) return 0;
-            r.Rect = d.Clip.Value;
+            r.Rect = d.Clip.Value; r.Shape = null;
             return 1;
         }
 

@@ -307,6 +307,55 @@ namespace ZALNETOR.Tests
             Assert.Equal(TColor.clBlue, canvas.Canvas.get_Pixels(2, 12));
         }
 
+        /// <summary>Job: the extended spin edit's default spin button is split along its diagonal: a click on the upper
+        /// left half steps the value up, one on the lower right half steps it down (the user moves there and clicks).</summary>
+        [Fact]
+        public void ExtSpinEditsSlantedButtonHalvesEachAnswerTheirOwnClick()
+        {
+            var form = new TForm(null);
+            form.Show();
+            var spin = new ZALNETOR.Vcl.ZALNETORExtSpinEdit.TLMDExtSpinEdit(form) { Parent = form };
+            spin.HandleNeeded();
+            spin.MinValue = -100;
+            spin.MaxValue = 100;
+            spin.Step = 7;
+            spin.Value = 0;
+            TControl button = null;
+            for (int i = 0; i < spin.ControlCount; i++)
+                if (spin.get_Controls(i) is ZALNETOR.Vcl.ZALNETORSpinButton.TLMDSpinButton) button = spin.get_Controls(i);
+            Action<int, int> click = delegate (int x, int y)
+            {
+                IntPtr at = new IntPtr((y << 16) | x);
+                button.Perform(Borland.Vcl.Messages.Unit.WM_MOUSEMOVE, IntPtr.Zero, at);
+                button.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, new IntPtr(1), at);
+                button.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONUP, IntPtr.Zero, at);
+            };
+            var surface = new TBitmap(button.Width, button.Height);
+            ((TGraphicControl)button).Canvas.Handle = surface.Canvas.Handle;
+            button.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, IntPtr.Zero, IntPtr.Zero); // shown: its halves are laid out
+            click(2, 2);
+            Assert.Equal(7, spin.Value);
+            click(button.Width - 2, button.Height - 2);
+            Assert.Equal(0, spin.Value);
+            form.Free();
+        }
+
+        /// <summary>Job: ZALNETORBmpCreateRgn makes the region of a bitmap's pixels that are not its transparent colour:
+        /// an L shape holds its own pixels, not the empty corner of its box.</summary>
+        [Fact]
+        public void BitmapRegionHoldsOnlyTheOpaquePixels()
+        {
+            var bmp = new TBitmap(10, 10);
+            bmp.PixelFormat = TPixelFormat.pf24bit;
+            bmp.Canvas.Brush.Color = TColor.clBlack;
+            bmp.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 0, 3, 10));
+            bmp.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 7, 10, 10));
+            uint region = ZALNETOR.Vcl.ZALNETORBmp.Unit.ZALNETORBmpCreateRgn(bmp, TColor.clWhite);
+            Assert.True((bool)Borland.Vcl.Windows.Unit.PtInRegion(region, 1, 1));
+            Assert.True((bool)Borland.Vcl.Windows.Unit.PtInRegion(region, 8, 8));
+            Assert.False((bool)Borland.Vcl.Windows.Unit.PtInRegion(region, 7, 2));
+        }
+
         /// <summary>Job: a face controller's settings (a font, an FX caption) and states saved to a file are loaded by another.</summary>
         [Fact]
         public void FaceControllerSavesAndLoadsItsSettingsAndStates()
