@@ -2285,7 +2285,8 @@ namespace Borland.Vcl.Windows
             return (LongBool)1;
         }
         public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { return GetTextMetrics((uint)hdc.ToInt64(), out lptm); }
-        public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
+        /// <summary>The system's check-box sheet (OBM_CHECKBOXES) is a blank bitmap of its size, 4 by 3 boxes of 13 pixels; there is no other bitmap (0).</summary>
+        public static uint LoadBitmap(int hInstance, int lpBitmapName) { return hInstance == 0 && lpBitmapName == OBM_CHECKBOXES ? GdiNewBitmap(new global::Borland.Vcl.Graphics.TBitmap(4 * 13, 3 * 13)) : 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
         /// <summary>Paints a window's pending update region at once; the stand-in has none pending, so it succeeds.</summary>
         public static LongBool UpdateWindow(uint hWnd) { return (LongBool)1; }

@@ -356,6 +356,31 @@ namespace ZALNETOR.Tests
             Assert.False((bool)Borland.Vcl.Windows.Unit.PtInRegion(region, 7, 2));
         }
 
+        /// <summary>Job: in a check list box a click on an item's check box (as wide as the system's check box) checks it;
+        /// a click on the item's text leaves it.</summary>
+        [Fact]
+        public void CheckListBoxClickOnTheCheckBoxChecksTheItem()
+        {
+            var form = new TForm(null);
+            form.Show();
+            var list = new ZALNETOR.Vcl.ZALNETORCheckListBox.TLMDCheckListBox(form) { Parent = form };
+            list.SetBounds(0, 0, 150, 100);
+            list.HandleNeeded();
+            list.Items.Add("first");
+            list.Items.Add("second");
+            Action<int, int> click = delegate (int x, int y)
+            {
+                IntPtr at = new IntPtr((y << 16) | x);
+                list.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, new IntPtr(1), at);
+                list.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONUP, IntPtr.Zero, at);
+            };
+            click(9, 4);
+            click(80, 20);
+            Assert.True(list[0]);
+            Assert.False(list[1]);
+            form.Free();
+        }
+
         /// <summary>Job: a face controller's settings (a font, an FX caption) and states saved to a file are loaded by another.</summary>
         [Fact]
         public void FaceControllerSavesAndLoadsItsSettingsAndStates()
