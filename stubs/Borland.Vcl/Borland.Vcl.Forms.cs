@@ -87,6 +87,11 @@ namespace Borland.Vcl.Forms
         public global::Borland.Vcl.Classes.TNotifyEvent OnResize;
         /// <summary>Paints the form: raises OnPaint.</summary>
         protected internal virtual void Paint() { if (OnPaint != null) OnPaint(this); }
+        /// <summary>In a component stream a form's children are the components it owns.</summary>
+        protected internal override void GetChildren(global::Borland.Vcl.Classes.TGetChildProc Proc, global::System.ComponentModel.Component Root)
+        {
+            for (int i = 0; i < global::Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(this); i++) Proc(global::Borland.Vcl.Classes.TComponentHelper.get_Components(this, i));
+        }
         public TCloseEvent OnClose;
         public TCloseQueryEvent OnCloseQuery;
         public TCustomForm() : this(null) { }

@@ -381,6 +381,36 @@ namespace ZALNETOR.Tests
             form.Free();
         }
 
+        /// <summary>Job: the log session sends a form as text: the form's properties (its font's under dotted names) and the
+        /// components it owns, each in Delphi's text form of a component.</summary>
+        [Fact]
+        public void LogSessionSendsAFormWithItsComponentsAsText()
+        {
+            var form = new TForm(null);
+            form.Name = "Form1";
+            var label = new TLMDLabel(form) { Parent = form };
+            label.Name = "Label1";
+            label.Caption = "Hi";
+            var received = new List<ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage>();
+            var collector = new ZALNETOR.Vcl.ZALNETORLogWMCopyServer.TLMDWMCopyDataCollector();
+            try
+            {
+                collector.NewMessageNotify += (sender, msg) => { lock (received) received.Add(msg); };
+                ZALNETOR.Vcl.ZALNETORLogMessage.Unit.ZALNETORLog.AllowLogLevel = ZALNETOR.Vcl.ZALNETORLogMessage.Unit.LogAll;
+                ZALNETOR.Vcl.ZALNETORLogMessage.Unit.ZALNETORLog.SendComponentAsText("Form", form);
+                for (DateTime until = DateTime.Now.AddSeconds(10); DateTime.Now < until; System.Threading.Thread.Sleep(10))
+                    lock (received) if (received.Count > 0) break;
+            }
+            finally { collector.Dispose(); }
+            Assert.NotEmpty(received);
+            string text = System.Text.Encoding.Default.GetString(received[0].Storage.Memory, 0, (int)received[0].Storage.Size);
+            Assert.StartsWith("object Form1: TForm\r\n", text);
+            Assert.Contains("  Font.Name = 'Tahoma'\r\n", text);
+            Assert.Contains("  object Label1: TLMDLabel\r\n", text);
+            Assert.Contains("    Caption = 'Hi'\r\n", text);
+            Assert.EndsWith("  end\r\nend\r\n", text);
+        }
+
         /// <summary>Job: a face controller's settings (a font, an FX caption) and states saved to a file are loaded by another.</summary>
         [Fact]
         public void FaceControllerSavesAndLoadsItsSettingsAndStates()
