@@ -551,11 +551,12 @@ namespace Borland.Vcl.Windows
         // into its TBitmap, a memory DC into the bitmap selected into it), with System.Drawing; a DC
         // of no bitmap draws nowhere. Colors are COLORREFs (0x00BBGGRR); system colors are this
         // machine's, as System.Drawing reports them.
-        internal sealed class GdiBrush { public int Color; public SD.Bitmap Pattern; }
+        internal sealed class GdiBrush { public int Color; public SD.Bitmap Pattern; public int Hatch = -1; }
         internal sealed class GdiPen { public int Color; public int Width; }
-        internal sealed class GdiFont { public SD.Font Font; public byte Quality; }
+        internal sealed class GdiFont { public SD.Font Font; public byte Quality; public int Escapement; }
         internal sealed class GdiBitmap { public global::Borland.Vcl.Graphics.TBitmap Owner; public SD.Bitmap Pixels; }
-        internal sealed class GdiRegion { public SD.Rectangle Rect; }
+        /// <summary>A region: its bounds, and its shape where it is not that rectangle (a polygon, or regions combined).</summary>
+        internal sealed class GdiRegion { public SD.Rectangle Rect; public SD.Region Shape; }
         internal sealed class GdiDC
         {
             public global::Borland.Vcl.Graphics.TCanvas Canvas;
@@ -601,12 +602,14 @@ namespace Borland.Vcl.Windows
             }
         }
 
-        public static uint GdiNewBrush(int ColorRef) { return GdiSharedHandle("B" + ColorRef, () => new GdiBrush { Color = ColorRef }); }
+        /// <summary>A brush of the colour: solid, or hatched in the HS_ style Hatch (its gaps left as they are).</summary>
+        public static uint GdiNewBrush(int ColorRef, int Hatch = -1) { return GdiSharedHandle("B" + ColorRef + (Hatch < 0 ? "" : "H" + Hatch), () => new GdiBrush { Color = ColorRef, Hatch = Hatch }); }
         public static uint GdiNewPen(int ColorRef, int Width) { return GdiSharedHandle("P" + ColorRef + "," + Width, () => new GdiPen { Color = ColorRef, Width = Width }); }
-        public static uint GdiNewFont(SD.Font Font, byte Quality = 0)
+        /// <summary>A font handle; Escapement is the angle of its text in tenths of a degree (counter-clockwise).</summary>
+        public static uint GdiNewFont(SD.Font Font, byte Quality = 0, int Escapement = 0)
         {
-            string key = "F" + Font.Name + "," + Font.Size + "," + (int)Font.Style + "," + Quality;
-            uint h = GdiSharedHandle(key, () => new GdiFont { Font = Font, Quality = Quality });
+            string key = "F" + Font.Name + "," + Font.Size + "," + (int)Font.Style + "," + Quality + "," + Escapement;
+            uint h = GdiSharedHandle(key, () => new GdiFont { Font = Font, Quality = Quality, Escapement = Escapement });
             if (GdiGet<GdiFont>(h).Font != Font) Font.Dispose();
             return h;
         }
@@ -665,6 +668,29 @@ namespace Borland.Vcl.Windows
 
         static SD.Rectangle R(TRect r) { return SD.Rectangle.FromLTRB(r.Left, r.Top, r.Right, r.Bottom); }
 
+        /// <summary>What a brush paints with: its pattern bitmap tiled from the DC's origin, its hatch (HS_HORIZONTAL,
+        /// HS_VERTICAL, HS_FDIAGONAL, HS_BDIAGONAL, HS_CROSS, HS_DIAGCROSS), or its colour.</summary>
+        static SD.Brush GdiNetBrush(GdiBrush b)
+        {
+            if (b.Pattern != null) return new SD.TextureBrush(b.Pattern);
+            if (b.Hatch >= 0 && b.Hatch <= 5)
+                using (SD.Bitmap h = new SD.Bitmap(8, 8, SD.Imaging.PixelFormat.Format32bppArgb))
+                {
+                    // An 8x8 cell: the lines in the brush's colour, the rest transparent.
+                    for (int y = 0; y < 8; y++)
+                        for (int x = 0; x < 8; x++)
+                            if (new[] { y == 0, x == 0, x == y, x == 7 - y, x == 0 || y == 0, x == y || x == 7 - y }[b.Hatch]) h.SetPixel(x, y, GdiColor(b.Color));
+                    return new SD.TextureBrush(h);
+                }
+            return new SD.SolidBrush(GdiColor(b.Color));
+        }
+        static void GdiFillDC(GdiDC d, TRect Rect, GdiBrush B)
+        {
+            if (Rect.Right <= Rect.Left || Rect.Bottom <= Rect.Top) return;
+            using (SD.Graphics g = GdiGraphics(d))
+                if (g != null)
+                    using (SD.Brush b = GdiNetBrush(B)) g.FillRectangle(b, R(Rect));
+        }
         static void GdiFillDC(GdiDC d, TRect Rect, int ColorRef)
         {
             if (Rect.Right <= Rect.Left || Rect.Bottom <= Rect.Top) return;
@@ -684,7 +710,7 @@ namespace Borland.Vcl.Windows
                 if (g == null) return;
                 GdiBrush b = GdiGet<GdiBrush>(d.Brush);
                 if (Fill && b != null && b.Color >= 0 && pts.Length > 2)
-                    using (SD.SolidBrush sb = new SD.SolidBrush(GdiColor(b.Color))) g.FillPolygon(sb, pts);
+                    using (SD.Brush sb = GdiNetBrush(b)) g.FillPolygon(sb, pts);
                 GdiPen p = GdiGet<GdiPen>(d.Pen);
                 if (p != null && p.Color >= 0 && pts.Length > 1)
                     using (SD.Pen sp = new SD.Pen(GdiColor(p.Color), p.Width))
@@ -705,6 +731,7 @@ namespace Borland.Vcl.Windows
                 if (g == null) return;
                 using (SD.Font f = Font.NetFont())
                 {
+                    GdiRotate(g, Font.Orientation, X, Y);
                     SD.SizeF sz = g.MeasureString(Text, f, SD.PointF.Empty, SD.StringFormat.GenericTypographic);
                     if (Opaque)
                         using (SD.SolidBrush bb = new SD.SolidBrush(GdiColor(d.BkColor))) g.FillRectangle(bb, X, Y, (float)global::System.Math.Ceiling(sz.Width), f.Height);
@@ -813,7 +840,7 @@ namespace Borland.Vcl.Windows
         public static int FillRect(uint DC, ref TRect Rect, uint Brush)
         {
             GdiBrush b = GdiGet<GdiBrush>(Brush);
-            if (b != null && b.Color >= 0) GdiFillDC(GdiGet<GdiDC>(DC), Rect, b.Color);
+            if (b != null && b.Color >= 0) GdiFillDC(GdiGet<GdiDC>(DC), Rect, b);
             return 1;
         }
 
@@ -836,7 +863,7 @@ namespace Borland.Vcl.Windows
             GdiBrush b = GdiGet<GdiBrush>(d.Brush);
             GdiPen p = GdiGet<GdiPen>(d.Pen);
             int pw = (p == null || p.Color < 0) ? 0 : 1;
-            if (b != null && b.Color >= 0) GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(X1 + pw, Y1 + pw, X2 - pw, Y2 - pw), b.Color);
+            if (b != null && b.Color >= 0) GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(X1 + pw, Y1 + pw, X2 - pw, Y2 - pw), b);
             if (pw == 1)
             {
                 GdiFillDC(d, global::Borland.Vcl.Types.Unit.Rect(X1, Y1, X2, Y1 + 1), p.Color);
@@ -854,7 +881,7 @@ namespace Borland.Vcl.Windows
             {
                 if (g == null) return false;
                 GdiBrush b = GdiGet<GdiBrush>(d.Brush);
-                if (b != null && b.Color >= 0) using (SD.SolidBrush sb = new SD.SolidBrush(GdiColor(b.Color))) g.FillEllipse(sb, X1, Y1, X2 - X1 - 1, Y2 - Y1 - 1);
+                if (b != null && b.Color >= 0) using (SD.Brush sb = GdiNetBrush(b)) g.FillEllipse(sb, X1, Y1, X2 - X1 - 1, Y2 - Y1 - 1);
                 GdiPen p = GdiGet<GdiPen>(d.Pen);
                 if (p != null && p.Color >= 0) using (SD.Pen sp = new SD.Pen(GdiColor(p.Color), p.Width)) g.DrawEllipse(sp, X1, Y1, X2 - X1 - 1, Y2 - Y1 - 1);
             }
@@ -1053,12 +1080,13 @@ namespace Borland.Vcl.Windows
             GdiRegion g = GdiGet<GdiRegion>(Rgn);
             if (g == null) return 0;
             g.Rect.Offset(XOffset, YOffset);
+            if (g.Shape != null) g.Shape.Translate(XOffset, YOffset);
             return g.Rect.IsEmpty ? 1 : 2;
         }
         public static global::Borland.Delphi.System.LongBool PtInRegion(uint Rgn, int X, int Y)
         {
             GdiRegion g = GdiGet<GdiRegion>(Rgn);
-            return (global::Borland.Delphi.System.LongBool)(g != null && g.Rect.Contains(X, Y) ? 1 : 0);
+            return (global::Borland.Delphi.System.LongBool)(g != null && g.Rect.Contains(X, Y) && (g.Shape == null || g.Shape.IsVisible(X, Y)) ? 1 : 0);
         }
         public static int GetRgnBox(uint Rgn, out TRect lprc)
         {
@@ -1071,28 +1099,44 @@ namespace Borland.Vcl.Windows
         public const int RGN_OR = 2;
         public const int WINDING = 2;
 
-        /// <summary>Regions of other shapes are kept as their bounding rectangles (as CombineRgn keeps them).</summary>
+        /// <summary>The polygon's region (FillMode ALTERNATE (1) or WINDING (2)); ellipses and round rectangles are kept as their bounding rectangles.</summary>
         public static uint CreatePolygonRgn(TPoint[] Points, int Count, int FillMode)
         {
             if (Points == null || Count <= 0) return CreateRectRgn(0, 0, 0, 0);
-            int l = int.MaxValue, t = int.MaxValue, r = int.MinValue, b = int.MinValue;
-            for (int i = 0; i < Count && i < Points.Length; i++)
+            SD.Point[] pts = new SD.Point[global::System.Math.Min(Count, Points.Length)];
+            for (int i = 0; i < pts.Length; i++) pts[i] = new SD.Point(Points[i].X, Points[i].Y);
+            using (SD.Drawing2D.GraphicsPath path = new SD.Drawing2D.GraphicsPath(FillMode == WINDING ? SD.Drawing2D.FillMode.Winding : SD.Drawing2D.FillMode.Alternate))
             {
-                l = global::System.Math.Min(l, Points[i].X); t = global::System.Math.Min(t, Points[i].Y);
-                r = global::System.Math.Max(r, Points[i].X); b = global::System.Math.Max(b, Points[i].Y);
+                path.AddPolygon(pts);
+                GdiRegion g = new GdiRegion();
+                GdiSetShape(g, new SD.Region(path));
+                return GdiAdd(g);
             }
-            return CreateRectRgn(l, t, r, b);
+        }
+        /// <summary>The region becomes Shape, its Rect Shape's bounds.</summary>
+        static void GdiSetShape(GdiRegion g, SD.Region Shape)
+        {
+            using (SD.Bitmap mb = new SD.Bitmap(1, 1))
+            using (SD.Graphics mg = SD.Graphics.FromImage(mb))
+            {
+                SD.RectangleF b = Shape.IsEmpty(mg) ? SD.RectangleF.Empty : Shape.GetBounds(mg);
+                g.Rect = SD.Rectangle.FromLTRB((int)global::System.Math.Floor(b.Left), (int)global::System.Math.Floor(b.Top), (int)global::System.Math.Ceiling(b.Right), (int)global::System.Math.Ceiling(b.Bottom));
+            }
+            g.Shape = Shape;
         }
         public static uint CreateEllipticRgnIndirect(ref TRect Rect) { return CreateRectRgnIndirect(ref Rect); }
         public static uint CreateRoundRectRgn(int X1, int Y1, int X2, int Y2, int WidthEllipse, int HeightEllipse) { return CreateRectRgn(X1, Y1, X2, Y2); }
-        /// <summary>Fills the region (its bounding rectangle) with the DC's brush.</summary>
+        /// <summary>Fills the region with the DC's brush.</summary>
         public static bool PaintRgn(uint DC, uint Rgn)
         {
             GdiDC d = GdiGet<GdiDC>(DC);
             GdiRegion g = GdiGet<GdiRegion>(Rgn);
             if (d == null || g == null) return false;
             TRect r = new TRect(g.Rect.Left, g.Rect.Top, g.Rect.Right, g.Rect.Bottom);
-            FillRect(DC, ref r, d.Brush);
+            GdiBrush b = GdiGet<GdiBrush>(d.Brush);
+            if (g.Shape == null || b == null || b.Color < 0) { FillRect(DC, ref r, d.Brush); return true; }
+            using (SD.Graphics gr = GdiGraphics(d))
+                if (gr != null) using (SD.Brush nb = GdiNetBrush(b)) gr.FillRegion(nb, g.Shape);
             return true;
         }
         /// <summary>Frames the region (its bounding rectangle) with Brush, one pixel wide.</summary>
@@ -1124,15 +1168,17 @@ namespace Borland.Vcl.Windows
             return 1;
         }
 
-        /// <summary>Regions are kept as their bounding rectangles: RGN_AND (1) intersects, the others unite.</summary>
+        /// <summary>Dest becomes Src1 combined with Src2: RGN_AND (1), RGN_OR (2), RGN_XOR (3), RGN_DIFF (4), or a copy of Src1 (RGN_COPY, 5).</summary>
         public static int CombineRgn(uint Dest, uint Src1, uint Src2, int Mode)
         {
             GdiRegion d = GdiGet<GdiRegion>(Dest), a = GdiGet<GdiRegion>(Src1), b = GdiGet<GdiRegion>(Src2);
             if (d == null || a == null) return 0;
-            SD.Rectangle r = a.Rect;
-            if (b != null) r = Mode == 1 ? SD.Rectangle.Intersect(a.Rect, b.Rect) : (Mode == 5 ? a.Rect : SD.Rectangle.Union(a.Rect, b.Rect));
-            d.Rect = r;
-            return r.IsEmpty ? 1 : 2;
+            SD.Region r = a.Shape != null ? a.Shape.Clone() : new SD.Region(a.Rect);
+            if (b != null && Mode != 5)
+                using (SD.Region o = b.Shape != null ? b.Shape.Clone() : new SD.Region(b.Rect))
+                    switch (Mode) { case 1: r.Intersect(o); break; case 2: r.Union(o); break; case 3: r.Xor(o); break; case 4: r.Exclude(o); break; }
+            GdiSetShape(d, r);
+            return d.Rect.IsEmpty ? 1 : 2;
         }
 
         /// <summary>Copies the DC's clip into Rgn: 1 when there is one, 0 when the DC is not clipped, -1 on a bad handle.</summary>
@@ -1142,7 +1188,7 @@ namespace Borland.Vcl.Windows
             GdiRegion r = GdiGet<GdiRegion>(Rgn);
             if (d == null || r == null) return -1;
             if (d.Clip == null) return 0;
-            r.Rect = d.Clip.Value;
+            r.Rect = d.Clip.Value; r.Shape = null;
             return 1;
         }
 
@@ -1380,6 +1426,13 @@ namespace Borland.Vcl.Windows
             GdiFont f = d == null ? null : GdiGet<GdiFont>(d.Font);
             return f != null ? f.Font : SD.SystemFonts.DefaultFont;
         }
+        static int GdiDCEscapement(GdiDC d) { GdiFont f = d == null ? null : GdiGet<GdiFont>(d.Font); return f == null ? 0 : f.Escapement; }
+        /// <summary>Turns what g draws next by Escapement (tenths of a degree, counter-clockwise) about (X, Y), as a rotated font's text turns about its start.</summary>
+        internal static void GdiRotate(SD.Graphics g, int Escapement, float X, float Y)
+        {
+            if (Escapement % 3600 == 0) return;
+            g.TranslateTransform(X, Y); g.RotateTransform(-Escapement / 10f); g.TranslateTransform(-X, -Y);
+        }
 
         /// <summary>
         /// Draws (or with DT_CALCRECT only measures, setting Rect's size) Count characters of Text in
@@ -1422,6 +1475,7 @@ namespace Borland.Vcl.Windows
                 if (g != null && Text.Length > 0)
                 {
                     if ((Format & DT_NOCLIP) == 0) g.IntersectClip(new SD.Rectangle(Rect.Left, Rect.Top, Rect.Right - Rect.Left, Rect.Bottom - Rect.Top));
+                    GdiRotate(g, GdiDCEscapement(d), x, y);
                     if (d.BkMode == 2)
                         using (SD.SolidBrush bb = new SD.SolidBrush(GdiColor(d.BkColor))) g.FillRectangle(bb, x, y, w, h);
                     using (SD.SolidBrush tb = new SD.SolidBrush(GdiColor(d.TextColor)))
@@ -1533,7 +1587,7 @@ namespace Borland.Vcl.Windows
             if (LogFont.lfUnderline != 0) st |= SD.FontStyle.Underline;
             if (LogFont.lfStrikeOut != 0) st |= SD.FontStyle.Strikeout;
             float points = LogFont.lfHeight == 0 ? 8 : global::System.Math.Abs(LogFont.lfHeight) * 72f / 96;
-            return GdiNewFont(new SD.Font(string.IsNullOrEmpty(LogFont.lfFaceName) ? "Tahoma" : LogFont.lfFaceName, points, st), LogFont.lfQuality);
+            return GdiNewFont(new SD.Font(string.IsNullOrEmpty(LogFont.lfFaceName) ? "Tahoma" : LogFont.lfFaceName, points, st), LogFont.lfQuality, LogFont.lfEscapement);
         }
         /// <summary>The font and quality behind a font handle (false when it is none).</summary>
         internal static bool GdiFontOf(uint h, out SD.Font Font, out byte Quality)
@@ -1556,17 +1610,24 @@ namespace Borland.Vcl.Windows
 
         /// <summary>
         /// Copies Lines rows of a bitmap, from StartScan (counted from the bottom, as a DIB is), into
-        /// Bits as a bottom-up DIB of Info's bit count (24 or 32); Info takes the bitmap's size.
+        /// Bits as a bottom-up DIB of Info's bit count (1, 4, 8, 16, 24 or 32; rows padded to 32 bits);
+        /// Info takes the bitmap's size and, for 1, 4 and 8 bits, the colour table (each pixel the nearest of it).
         /// </summary>
         public static int GetDIBits(uint DC, uint Bitmap, uint StartScan, uint Lines, global::System.IntPtr Bits, ref tagBITMAPINFO Info, uint Usage)
         {
             GdiBitmap b = GdiGet<GdiBitmap>(Bitmap);
             if (b == null || b.Pixels == null) return 0;
             SD.Bitmap px = b.Pixels;
-            int bpp = Info.bmiHeader.biBitCount == 24 ? 3 : 4;
             if (Info.bmiHeader.biBitCount == 0) { Info.bmiHeader.biBitCount = 32; }
+            int bits = Info.bmiHeader.biBitCount;
+            uint[] table = bits == 1 ? new uint[] { 0, 0xFFFFFF } : bits == 4 ? GdiVgaColors : bits == 8 ? GdiDib8Colors() : null;
+            if (table != null)
+            {
+                if (Info.bmiColors == null || Info.bmiColors.Length < table.Length) Info.bmiColors = new uint[256];
+                global::System.Array.Copy(table, Info.bmiColors, table.Length);
+            }
             Info.bmiHeader.biWidth = px.Width; Info.bmiHeader.biHeight = px.Height; Info.bmiHeader.biPlanes = 1;
-            int stride = (px.Width * bpp + 3) & ~3;
+            int stride = (px.Width * bits + 31) / 32 * 4;
             Info.bmiHeader.biSizeImage = (uint)(stride * px.Height);
             if (Bits == global::System.IntPtr.Zero) return px.Height;
             byte[] row = new byte[stride];
@@ -1574,15 +1635,40 @@ namespace Borland.Vcl.Windows
             for (uint i = 0; i < Lines && StartScan + i < px.Height; i++, n++)
             {
                 int y = px.Height - 1 - (int)(StartScan + i);
+                global::System.Array.Clear(row, 0, stride);
                 for (int x = 0; x < px.Width; x++)
                 {
                     SD.Color c = px.GetPixel(x, y);
-                    row[x * bpp] = c.B; row[x * bpp + 1] = c.G; row[x * bpp + 2] = c.R;
-                    if (bpp == 4) row[x * bpp + 3] = 0;
+                    if (table != null) row[x * bits >> 3] |= (byte)(GdiNearest(table, c) << (8 - bits - (x * bits & 7)));
+                    else if (bits == 16) { int v = (c.R >> 3) << 10 | (c.G >> 3) << 5 | c.B >> 3; row[x * 2] = (byte)v; row[x * 2 + 1] = (byte)(v >> 8); }
+                    else { int bpp = bits == 24 ? 3 : 4; row[x * bpp] = c.B; row[x * bpp + 1] = c.G; row[x * bpp + 2] = c.R; }
                 }
                 global::System.Runtime.InteropServices.Marshal.Copy(row, 0, new global::System.IntPtr(Bits.ToInt64() + (long)i * stride), stride);
             }
             return n;
+        }
+        /// <summary>The 16 standard colours (as RGBQUADs), the colour table of a 4-bit DIB.</summary>
+        private static readonly uint[] GdiVgaColors = { 0x000000, 0x800000, 0x008000, 0x808000, 0x000080, 0x800080, 0x008080, 0xC0C0C0, 0x808080, 0xFF0000, 0x00FF00, 0xFFFF00, 0x0000FF, 0xFF00FF, 0x00FFFF, 0xFFFFFF };
+        /// <summary>An 8-bit DIB's colour table: the 16 standard colours, a 6x6x6 colour cube and 24 greys.</summary>
+        private static uint[] GdiDib8Colors()
+        {
+            uint[] t = new uint[256];
+            global::System.Array.Copy(GdiVgaColors, t, 16);
+            for (int i = 0; i < 216; i++) t[16 + i] = (uint)((i / 36 * 51) << 16 | (i / 6 % 6 * 51) << 8 | i % 6 * 51);
+            for (int i = 0; i < 24; i++) t[232 + i] = (uint)(0x010101 * (8 + i * 10));
+            return t;
+        }
+        /// <summary>The index of the table's colour nearest to C.</summary>
+        private static int GdiNearest(uint[] Table, SD.Color C)
+        {
+            int best = 0, bestD = int.MaxValue;
+            for (int i = 0; i < Table.Length && bestD > 0; i++)
+            {
+                int r = (int)(Table[i] >> 16 & 0xFF) - C.R, g = (int)(Table[i] >> 8 & 0xFF) - C.G, bl = (int)(Table[i] & 0xFF) - C.B;
+                int d = r * r + g * g + bl * bl;
+                if (d < bestD) { bestD = d; best = i; }
+            }
+            return best;
         }
 
         /// <summary>Icons carry no bitmaps in this stand-in: both handles come back 0.</summary>
@@ -1595,10 +1681,10 @@ namespace Borland.Vcl.Windows
 
         public static bool DrawIconEx(uint DC, int X, int Y, uint Icon, int Width, int Height, uint Step, uint FlickerFreeBrush, uint Flags) { return Icon != 0; }
 
-        /// <summary>BS_SOLID (0) and BS_HOLLOW (1) brushes; a hatched one is taken as solid.</summary>
+        /// <summary>BS_SOLID (0), BS_HOLLOW (1) and BS_HATCHED (2, lbHatch the HS_ style) brushes.</summary>
         public static uint CreateBrushIndirect(ref tagLOGBRUSH LogBrush)
         {
-            return GdiAdd(new GdiBrush { Color = LogBrush.lbStyle == 1 ? -1 : LogBrush.lbColor & 0xFFFFFF });
+            return GdiAdd(new GdiBrush { Color = LogBrush.lbStyle == 1 ? -1 : LogBrush.lbColor & 0xFFFFFF, Hatch = LogBrush.lbStyle == 2 ? (int)LogBrush.lbHatch : -1 });
         }
 
         /// <summary>A brush of the pattern bitmap's first pixel color.</summary>
@@ -2267,7 +2353,7 @@ namespace Borland.Vcl.Windows
         // Windows and painting: plain; there is no Win32 window manager here, so windows report as
         // absent and a screen DC answers this display's depth (drawing on DCs is the GDI above).
         public static uint CreateDC(string lpszDriver, global::System.IntPtr lpszDevice, global::System.IntPtr lpszOutput, global::System.IntPtr lpInitData) { return 1; }
-        /// <summary>The metrics of the DC's font as this machine's font engine measures it (heights from the family's cell ascent and descent, widths measured).</summary>
+        /// <summary>The metrics of the DC's font as this machine's font engine measures it (heights from the family's cell ascent and descent, widths measured, TrueType).</summary>
         public static LongBool GetTextMetrics(uint hdc, out tagTEXTMETRIC lptm)
         {
             lptm = default(tagTEXTMETRIC);
@@ -2290,10 +2376,13 @@ namespace Borland.Vcl.Windows
             lptm.tmUnderlined = (byte)(f.Underline ? 1 : 0);
             lptm.tmStruckOut = (byte)(f.Strikeout ? 1 : 0);
             lptm.tmFirstChar = ' '; lptm.tmLastChar = '\uFFFF'; lptm.tmDefaultChar = '?'; lptm.tmBreakChar = ' ';
+            // This machine's fonts are TrueType (TMPF_TRUETYPE | TMPF_VECTOR); TMPF_FIXED_PITCH is set for a variable pitch.
+            lptm.tmPitchAndFamily = (byte)(6 | (lptm.tmMaxCharWidth != lptm.tmAveCharWidth ? 1 : 0));
             return (LongBool)1;
         }
         public static LongBool GetTextMetrics(global::System.IntPtr hdc, out tagTEXTMETRIC lptm) { return GetTextMetrics((uint)hdc.ToInt64(), out lptm); }
-        public static uint LoadBitmap(int hInstance, int lpBitmapName) { return 0; }
+        /// <summary>The system's check-box sheet (OBM_CHECKBOXES) is a blank bitmap of its size, 4 by 3 boxes of 13 pixels; there is no other bitmap (0).</summary>
+        public static uint LoadBitmap(int hInstance, int lpBitmapName) { return hInstance == 0 && lpBitmapName == OBM_CHECKBOXES ? GdiNewBitmap(new global::Borland.Vcl.Graphics.TBitmap(4 * 13, 3 * 13)) : 0; }
         public static LongBool InvalidateRect(uint hWnd, ref global::Borland.Vcl.Types.TRect lpRect, LongBool bErase) { return (LongBool)0; }
         /// <summary>Paints a window's pending update region at once; the stand-in has none pending, so it succeeds.</summary>
         public static LongBool UpdateWindow(uint hWnd) { return (LongBool)1; }
