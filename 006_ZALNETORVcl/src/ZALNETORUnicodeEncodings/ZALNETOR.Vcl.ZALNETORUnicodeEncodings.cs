@@ -540,16 +540,15 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
                 Cont = false;
                 for (En = TLMDNamedEncoding.neACP; En <= TLMDNamedEncoding.neUTF32BE; En = (TLMDNamedEncoding)(byte)((byte)En + 1)) {
                     if (SrchPreamble[(int)((int)(byte)En)]) {
-                        // This indexes a preamble by the position before checking its length, so a
-                        // candidate still active past the end of its preamble would be read out of
-                        // range; the length match below stops the search first.
+                        // A candidate whose whole preamble matched is taken and leaves the running,
+                        // so it is never read past its end; a longer preamble that begins with it
+                        // (UTF-32 LE's FF FE 00 00 after UTF-16 LE's FF FE) still matching wins.
                         if (ABfr[Idx] != Preambles[(int)((int)(byte)En)][Idx - AStart]) {
                             SrchPreamble[(int)((int)(byte)En)] = false;
                         }
                         else if (Idx - AStart == (Preambles[(int)((int)(byte)En)] != null? Preambles[(int)((int)(byte)En)].Length : 0) - 1) {
                             UT = En;
-                            Cont = false;
-                            break;
+                            SrchPreamble[(int)((int)(byte)En)] = false;
                         }
                         else {
                             Cont = true;
