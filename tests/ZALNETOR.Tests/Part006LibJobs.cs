@@ -165,5 +165,16 @@ namespace ZALNETOR.Tests
             byte[] plain = Encoding.ASCII.GetBytes("abc");
             Assert.False(TLMDEncoding.TryDetectEncoding(TLMDEncoding.dn.kr, plain, 0, plain.Length).Detected);
         }
+
+        /// <summary>A longer byte order mark still matching wins over a shorter one it begins with (UTF-32 LE's FF FE 00 00 over UTF-16 LE's FF FE).</summary>
+        [Fact]
+        public void Encodings_ByteOrderMarksDetectedLongestFirst()
+        {
+            Func<byte[], int> codePage = b => TLMDEncoding.TryDetectEncoding(TLMDEncoding.dn.kr, b, 0, b.Length).CodePage;
+            Assert.Equal(12000, codePage(new byte[] { 0xFF, 0xFE, 0, 0, 0x41, 0, 0, 0 }));
+            Assert.Equal(1200, codePage(new byte[] { 0xFF, 0xFE, 0x41, 0 }));
+            Assert.Equal(1201, codePage(new byte[] { 0xFE, 0xFF, 0, 0x41 }));
+            Assert.Equal(12001, codePage(new byte[] { 0, 0, 0xFE, 0xFF, 0, 0, 0, 0x41 }));
+        }
     }
 }

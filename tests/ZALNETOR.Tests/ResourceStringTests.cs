@@ -5,10 +5,12 @@ using Borland.Vcl.Menus;
 using Xunit;
 using ZALNETOR.Vcl.ZALNETORBaseMRUList;
 using ZALNETOR.Vcl.ZALNETORCabSupport;
+using ZALNETOR.Vcl.ZALNETORHashTable;
 using ZALNETOR.Vcl.ZALNETORImageList;
 using ZALNETOR.Vcl.ZALNETORInformationLabel;
 using ZALNETOR.Vcl.ZALNETORRegExpr;
 using ZALNETOR.Vcl.ZALNETORSysIn;
+using ZALNETOR.Vcl.ZALNETORUnicodeEncodings;
 
 namespace ZALNETOR.Tests
 {
@@ -65,6 +67,18 @@ namespace ZALNETOR.Tests
                 Assert.Equal("GetWaveData: Cannot open file", MessageOf(() => new ZALNETOR.Vcl.ZALNETORWave.TLMDWave(null).LoadFromStream(StreamOf(new byte[64]))));
             }
             finally { Directory.Delete(dir, true); }
+        }
+
+        /// <summary>Part 006: an unknown encoding name, a too small buffer, an owning hash table and a misfit timer interval are refused in words.</summary>
+        [Fact]
+        public void EncodingHashTableAndTimerPoolErrors_ReadAsSentences()
+        {
+            Assert.Equal("Unknown encoding name \"klingon-8\"", MessageOf(() => TLMDEncoding.GetEncoding(TLMDEncoding.dn.kr, "klingon-8")));
+            var utf8 = TLMDEncoding.GetEncoding(TLMDEncoding.dn.kr, "utf-8");
+            Assert.Equal("The buffer is too small for the converted text", MessageOf(() => utf8.ReadBufferCheck(new char[2], System.Text.Encoding.ASCII.GetBytes("hello"))));
+            Assert.Equal("The hash table given must not own its objects", MessageOf(() => new TLMDStringHashTable(false).Assign(new TLMDStringHashTable(true))));
+            var pool = new ZALNETOR.Vcl.ZALNETORClass.TLMDTimerPool(null, (ZALNETOR.Vcl.ZALNETORClass.TLMDTimerInterval)10);
+            Assert.Equal("The timer's interval must be a multiple of the pool's interval", MessageOf(() => pool.AddTimer(1, 15, null)));
         }
 
         private class InfoLabel : TLMDInformationLabel
