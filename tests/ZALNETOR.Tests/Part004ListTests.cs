@@ -67,6 +67,26 @@ namespace ZALNETOR.Tests
             Assert.Equal("Gamma", combo.Text);
         }
 
+        /// <summary>Keys typed into a drop-down combo go into its edit and, after the search pause, complete the first item
+        /// that starts with them, the completed tail selected; a drop-down list takes no typed text.</summary>
+        [Fact]
+        public void ComboBoxCompletesTypedTextAfterTheSearchPause()
+        {
+            var form = new TForm(null);
+            var combo = new TLMDComboBox(form) { Parent = form };
+            foreach (string s in new[] { "Business", "Economy", "First", "Premium" }) combo.Items.Add(s);
+            combo.Search = true;
+            Action<TLMDComboBox, string> type = (box, text) => { foreach (char ch in text) { box.Perform(Borland.Vcl.Messages.Unit.WM_KEYDOWN, new IntPtr(char.ToUpper(ch)), IntPtr.Zero); box.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, new IntPtr(ch), IntPtr.Zero); box.Perform(Borland.Vcl.Messages.Unit.WM_KEYUP, new IntPtr(char.ToUpper(ch)), IntPtr.Zero); } };
+            type(combo, "Pr");
+            Assert.Equal("Pr", combo.Text);
+            for (var until = DateTime.Now.AddSeconds(1.6); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Borland.Vcl.Forms.Unit.Application.ProcessMessages();
+            Assert.Equal(new object[] { "Premium", 2, 5 }, new object[] { combo.Text, combo.SelStart, combo.SelLength });
+
+            var list = new TLMDComboBox(form) { Parent = form, Style = Borland.Vcl.StdCtrls.TComboBoxStyle.csDropDownList };
+            type(list, "Pr");
+            Assert.Equal("", list.Text);
+        }
+
         [Fact]
         public void ComboBoxKeepsItsLastPicksAtTheTopUpToMRUMax()
         {
