@@ -490,12 +490,19 @@ namespace Borland.Vcl.Controls
 
         // Messages
         /// <summary>A message coming through the control's window (sent to its handle, or from the window manager): to the
-        /// window procedure SetWindowLong put in place of the control's own, else to WindowProc (as Perform).</summary>
+        /// window procedure SetWindowLong put in place of the control's own, else to its own (MainWndProc).</summary>
         internal global::System.IntPtr SendToWindow(int Msg, global::System.IntPtr WParam, global::System.IntPtr LParam)
         {
             TWinControl w = this as TWinControl;
             global::Borland.Vcl.Windows.TFNWndProc hook = w == null || !w.HandleAllocated() ? null : w.FWndProcHook;
-            return hook != null ? hook(w.Handle, Msg, WParam, LParam) : Perform(Msg, WParam, LParam);
+            return hook != null ? hook(w.Handle, Msg, WParam, LParam) : MainWndProc(Msg, WParam, LParam);
+        }
+        /// <summary>The control's own window procedure: the message goes to WindowProc (as Perform); what its handler raises goes to
+        /// Application.HandleException, with ExceptObject set to it meanwhile, and does not reach the sender.</summary>
+        internal global::System.IntPtr MainWndProc(int Msg, global::System.IntPtr WParam, global::System.IntPtr LParam)
+        {
+            try { return Perform(Msg, WParam, LParam); }
+            catch (global::System.Exception E) { global::Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 = E; global::Borland.Vcl.Forms.Unit.Application.HandleException(this); global::Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 = null; return global::System.IntPtr.Zero; }
         }
         /// <summary>The method a message sent to the control goes to first; WndProc unless replaced (subclassing).</summary>
         public TWndMethod WindowProc { get { return FWindowProc; } set { FWindowProc = value; } }

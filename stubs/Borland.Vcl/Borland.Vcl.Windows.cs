@@ -361,11 +361,11 @@ namespace Borland.Vcl.Windows
             lock (FWndProcs) { int i = FWndProcs.IndexOf(Proc); if (i < 0) { FWndProcs.Add(Proc); i = FWndProcs.Count - 1; } return i + 1; }
         }
         private static TFNWndProc WndProcOf(long Number) { lock (FWndProcs) return Number > 0 && Number <= FWndProcs.Count ? FWndProcs[(int)Number - 1] : null; }
-        /// <summary>A control's own window procedure: the message goes to its WindowProc.</summary>
+        /// <summary>A control's own window procedure (its MainWndProc): the message goes to its WindowProc.</summary>
         private static readonly TFNWndProc ControlWndProc = (hWnd, Msg, wParam, lParam) =>
         {
             global::Borland.Vcl.Controls.TWinControl c = global::Borland.Vcl.Controls.Unit.FindControl(hWnd);
-            return c == null ? global::System.IntPtr.Zero : c.Perform(Msg, wParam, lParam);
+            return c == null ? global::System.IntPtr.Zero : c.MainWndProc(Msg, wParam, lParam);
         };
 
         public const int GW_HWNDFIRST = 0;
