@@ -156,6 +156,23 @@ namespace RuntimeExample
             ctrl.OnIdle += (object Sender, ref bool Done) => Done = true;
             TComponentHelper.CallLoaded(ctrl);
             Console.WriteLine("after loading: title '" + app.Title + "', hint pause " + app.HintPause + " ms, idle handler " + (app.OnIdle != null ? "set" : "none"));
+
+            // Exceptions logged: a button's OnClick raises; the click comes through the button's window.
+            string log = Path.Combine(Path.GetTempPath(), "ledger-errors.log");
+            File.Delete(log);
+            var logging = new TLMDApplicationCtrl(null);
+            logging.Options = ZALNETOR.Vcl.ZALNETORClass.TLMDApplicationOptions.aoLogException | ZALNETOR.Vcl.ZALNETORClass.TLMDApplicationOptions.aoLogNr;
+            logging.LogPrefix = ZALNETOR.Vcl.ZALNETORProcs.TLMDPathPrefix.ppFixed;
+            logging.LogName = log;
+            logging.OnException += (object Sender, Exception E, ref bool Handled) => Console.WriteLine("OnException: " + E.Message);
+            TComponentHelper.CallLoaded(logging);
+            var form = new TForm(null);
+            var button = new Borland.Vcl.StdCtrls.TButton(form) { Parent = form, Caption = "Count" };
+            button.HandleNeeded();
+            button.OnClick += s => { throw new Exception("stock count below zero"); };
+            Console.WriteLine("button clicked through its window (its OnClick raises)");
+            Borland.Vcl.Windows.Unit.SendMessage((uint)button.Handle, Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
+            Console.WriteLine("log file holds: " + string.Join(" | ", File.ReadAllLines(log)));
         }
 
         /// <summary>A native hint on a form: once loaded, the application's hints are shown by its tooltip window class.</summary>
