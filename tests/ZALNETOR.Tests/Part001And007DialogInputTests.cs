@@ -206,6 +206,39 @@ namespace ZALNETOR.Tests
             Assert.EndsWith(": '31.02.' is not a valid date", entries[0]);
         }
 
+        [Fact]
+        public void ApplicationCtrl_LogsAndReportsWhatAClickThroughTheButtonsWindowRaises_SentOrPosted()
+        {
+            string log = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "appctrl-click-exceptions.log");
+            System.IO.File.Delete(log);
+            var ctrl = new ZALNETOR.Vcl.ZALNETORApplicationCtrl.TLMDApplicationCtrl(null);
+            ctrl.LogPrefix = ZALNETOR.Vcl.ZALNETORProcs.TLMDPathPrefix.ppFixed;
+            ctrl.LogName = log;
+            ctrl.Options |= ZALNETOR.Vcl.ZALNETORClass.TLMDApplicationOptions.aoLogException;
+            var reported = new List<string>();
+            ctrl.OnException += (object Sender, Exception E, ref bool Handled) => reported.Add(E.Message);
+            var form = new Borland.Vcl.Forms.TForm(null);
+            var button = new Borland.Vcl.StdCtrls.TButton(form) { Parent = form };
+            button.HandleNeeded();
+            button.OnClick += s => { throw new Exception("stock count below zero"); };
+            try
+            {
+                TComponentHelper.CallLoaded(ctrl);
+                Borland.Vcl.Windows.Unit.SendMessage((uint)button.Handle, Borland.Vcl.Windows.Unit.BM_CLICK, IntPtr.Zero, IntPtr.Zero);
+                Borland.Vcl.Windows.Unit.PostMessage((uint)button.Handle, Borland.Vcl.Windows.Unit.BM_CLICK, 0, 0);
+                FormsUnit.Application.ProcessMessages();
+            }
+            finally
+            {
+                FormsUnit.Application.OnException = null;
+                form.Free();
+            }
+            Assert.Equal(new[] { "stock count below zero", "stock count below zero" }, reported);
+            string[] entries = Array.FindAll(System.IO.File.ReadAllLines(log), l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^\d{5}: "));
+            Assert.Equal(2, entries.Length);
+            Assert.All(entries, e => Assert.EndsWith(": stock count below zero", e));
+        }
+
         private static string ReadOrEmpty(string AFile)
         {
             try { return System.IO.File.ReadAllText(AFile); }
