@@ -15,3 +15,18 @@ int SystemParametersInfo(uint32_t uiAction, uint32_t uiParam, void *pvParam, uin
     (void)fWinIni;
     return 0;
 }
+
+typedef struct { int32_t left, top, right, bottom; } RECT;
+
+/* Grows the rectangle by dx at left and right and by dy at top and bottom (shrinks it where they are negative),
+   as Windows does (the labels' paint insets their bevel). FALSE only without a rectangle. */
+int InflateRect(RECT *lprc, int32_t dx, int32_t dy)
+{
+    if (!lprc)
+        return 0;
+    lprc->left -= dx;
+    lprc->top -= dy;
+    lprc->right += dx;
+    lprc->bottom += dy;
+    return 1;
+}
