@@ -404,10 +404,23 @@ namespace Borland.Vcl.Controls
             set { Font.Assign(value); }
         }
         private void FontChanged(object Sender) { Perform(global::Borland.Vcl.Controls.Unit.CM_FONTCHANGED, global::System.IntPtr.Zero, global::System.IntPtr.Zero); }
-        public virtual void Invalidate() { }
+        /// <summary>The controls Invalidate marked, in order, for the message loop to paint.</summary>
+        private static readonly global::System.Collections.Generic.List<TControl> FInvalidated = new global::System.Collections.Generic.List<TControl>();
+        private bool FPainting;
+        /// <summary>Marks a control that shows on a form for painting: Application.ProcessMessages paints it once its queue is empty, as Windows sends WM_PAINT.</summary>
+        public virtual void Invalidate() { if (PaintsOnForm() && !FInvalidated.Contains(this)) FInvalidated.Add(this); }
         public virtual void Repaint() { Invalidate(); Update(); }
         public virtual void Refresh() { Repaint(); }
-        public virtual void Update() { }
+        /// <summary>Paints the control at once where Invalidate marked it (UpdateWindow).</summary>
+        public virtual void Update() { if (FInvalidated.Contains(this)) PaintNow(); }
+        /// <summary>Showing here and on a form that is not being destroyed: the controls that paint.</summary>
+        private bool PaintsOnForm() { TControl root = this; while (root.FParent != null) root = root.FParent; return Showing && root is global::Borland.Vcl.Forms.TCustomForm && (root.ComponentState & global::Borland.Vcl.Classes.TComponentState.csDestroying) == 0; }
+        /// <summary>Sends WM_PAINT through the control's window procedure where it shows on a form, unmarking it; not again while it paints (a paint that marks it waits for the message loop).</summary>
+        internal void PaintNow() { if (FPainting) return; FInvalidated.Remove(this); if (!PaintsOnForm()) return; FPainting = true; try { Perform(global::Borland.Vcl.Messages.Unit.WM_PAINT, global::System.IntPtr.Zero, global::System.IntPtr.Zero); } finally { FPainting = false; } }
+        /// <summary>Paints the control and its children, each through its own WM_PAINT (a form being shown).</summary>
+        internal void PaintShowing() { PaintNow(); TWinControl w = this as TWinControl; for (int i = 0; w != null && i < w.ControlCount; i++) w.get_Controls(i).PaintShowing(); }
+        /// <summary>Paints the controls Invalidate marked, each once (the message loop with nothing else to do).</summary>
+        internal static void PaintInvalidated() { foreach (TControl c in FInvalidated.ToArray()) c.PaintNow(); }
         public void BringToFront() { if (FParent != null) FParent.SetChildZOrder(this, true); }
         public void SendToBack() { if (FParent != null) FParent.SetChildZOrder(this, false); }
 

@@ -127,8 +127,8 @@ namespace Borland.Vcl.Forms
         protected internal virtual void DoHide() { if (OnHide != null) OnHide(this); }
         protected internal virtual void Activate() { if (OnActivate != null) OnActivate(this); }
         protected internal virtual void Deactivate() { if (OnDeactivate != null) OnDeactivate(this); }
-        /// <summary>Shows the form: as in the VCL, a shown form has its window (handle) from then on.</summary>
-        public virtual void Show() { Visible = true; HandleNeeded(); FFormState |= TFormState.fsShowing | TFormState.fsVisible; DoShow(); Unit.Screen.SetActiveForm(this); Activate(); }
+        /// <summary>Shows the form: as in the VCL, a shown form has its window (handle) from then on; its window and its controls then paint.</summary>
+        public virtual void Show() { Visible = true; HandleNeeded(); FFormState |= TFormState.fsShowing | TFormState.fsVisible; DoShow(); Unit.Screen.SetActiveForm(this); Activate(); PaintShowing(); }
         public virtual void Hide() { Visible = false; FFormState &= ~(TFormState.fsShowing | TFormState.fsVisible); DoHide(); }
         /// <summary>Shows the form modally and returns its ModalResult (mrCancel where nothing set one).</summary>
         public virtual int ShowModal()
@@ -200,8 +200,8 @@ namespace Borland.Vcl.Forms
         public void Restore() { Minimized = false; }
         /// <summary>Brings the application's active form to the front; no window stacking here.</summary>
         public void BringToFront() { }
-        /// <summary>Empties the thread's message queue: each message goes to OnMessage, then (not handled) to its window; then the hint and the timers (TTimer) that are due.</summary>
-        public void ProcessMessages() { global::Borland.Vcl.Windows.tagMSG m; while (global::Borland.Vcl.Windows.Unit.PeekMessage(out m, 0u, 0, 0, global::Borland.Vcl.Windows.Unit.PM_REMOVE)) { bool handled = false; if (OnMessage != null) OnMessage(ref m, ref handled); if (!handled) global::Borland.Vcl.Windows.Unit.DispatchMessage(ref m); } HintTimer(); global::Borland.Vcl.ExtCtrls.TTimer.Tick(); }
+        /// <summary>Empties the thread's message queue: each message goes to OnMessage, then (not handled) to its window; then the controls Invalidate marked paint, and the hint and the timers (TTimer) that are due run.</summary>
+        public void ProcessMessages() { global::Borland.Vcl.Windows.tagMSG m; while (global::Borland.Vcl.Windows.Unit.PeekMessage(out m, 0u, 0, 0, global::Borland.Vcl.Windows.Unit.PM_REMOVE)) { bool handled = false; if (OnMessage != null) OnMessage(ref m, ref handled); if (!handled) global::Borland.Vcl.Windows.Unit.DispatchMessage(ref m); } global::Borland.Vcl.Controls.TControl.PaintInvalidated(); HintTimer(); global::Borland.Vcl.ExtCtrls.TTimer.Tick(); }
         /// <summary>Hides the hint window shown for the control under the mouse.</summary>
         public void HideHint() { if (FHintWindow != null && FHintShown) { FHintShown = false; FHintWindow.ReleaseHandle(); } }
         /// <summary>Whether the application has the focus: while one of its forms is active.</summary>
