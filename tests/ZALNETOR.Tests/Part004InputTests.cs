@@ -337,5 +337,37 @@ namespace ZALNETOR.Tests
             }
             finally { form.Free(); }
         }
+
+        /// <summary>Showing a form paints its controls, so the first click on a scroll bar's arrow or a spin edit's button steps it.</summary>
+        [Fact]
+        public void FirstClickOnAShownFormsArrowsSteps()
+        {
+            var form = new TForm(null);
+            var bar = new ZALNETOR.Vcl.LMDSBar.TLMDScrollBar(form) { Parent = form, Kind = ZALNETOR.Vcl.LMDSBar.TLMDScrollBarKind.skVertical };
+            bar.SetBounds(0, 0, 17, 200);
+            bar.Min = 10;
+            bar.Max = 50;
+            bar.SmallChange = 2;
+            bar.Position = 30;
+            var spin = new TLMDSpinEdit(form) { Parent = form, Value = 5 };
+            spin.HandleNeeded();
+            spin.SetBounds(40, 0, 80, 21);
+            form.Show();
+            try
+            {
+                var down = bar.ControlAtPos(new Borland.Vcl.Types.TPoint(8, 197), false, true);
+                var up = bar.ControlAtPos(new Borland.Vcl.Types.TPoint(8, 3), false, true);
+                var button = spin.ControlAtPos(new Borland.Vcl.Types.TPoint(spin.ClientWidth - 3, 3), false, true);
+                foreach (var arrow in new[] { down, up, button })
+                {
+                    Mouse(arrow, WM.WM_LBUTTONDOWN, 3, true);
+                    Mouse(arrow, WM.WM_LBUTTONUP, 3);
+                    if (arrow == down) Assert.Equal(32, bar.Position);
+                }
+                Assert.Equal(30, bar.Position);
+                Assert.Equal(6, spin.Value);
+            }
+            finally { form.Free(); }
+        }
     }
 }
