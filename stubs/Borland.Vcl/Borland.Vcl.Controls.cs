@@ -416,7 +416,7 @@ namespace Borland.Vcl.Controls
         /// <summary>Showing here and on a form that is not being destroyed: the controls that paint.</summary>
         private bool PaintsOnForm() { TControl root = this; while (root.FParent != null) root = root.FParent; return Showing && root is global::Borland.Vcl.Forms.TCustomForm && (root.ComponentState & global::Borland.Vcl.Classes.TComponentState.csDestroying) == 0; }
         /// <summary>Sends WM_PAINT through the control's window procedure where it shows on a form, unmarking it; not again while it paints (a paint that marks it waits for the message loop).</summary>
-        internal void PaintNow() { if (FPainting) return; FInvalidated.Remove(this); if (!PaintsOnForm()) return; FPainting = true; try { Perform(global::Borland.Vcl.Messages.Unit.WM_PAINT, global::System.IntPtr.Zero, global::System.IntPtr.Zero); } finally { FPainting = false; } }
+        internal void PaintNow() { if (FPainting) return; FInvalidated.Remove(this); if (!PaintsOnForm()) return; FPainting = true; try { SendToWindow(global::Borland.Vcl.Messages.Unit.WM_PAINT, global::System.IntPtr.Zero, global::System.IntPtr.Zero); } finally { FPainting = false; } }
         /// <summary>Paints the control and its children, each through its own WM_PAINT (a form being shown).</summary>
         internal void PaintShowing() { PaintNow(); TWinControl w = this as TWinControl; for (int i = 0; w != null && i < w.ControlCount; i++) w.get_Controls(i).PaintShowing(); }
         /// <summary>Paints the controls Invalidate marked, each once (the message loop with nothing else to do).</summary>
