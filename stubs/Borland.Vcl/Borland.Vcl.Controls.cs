@@ -414,7 +414,7 @@ namespace Borland.Vcl.Controls
         /// <summary>Paints the control at once where Invalidate marked it (UpdateWindow).</summary>
         public virtual void Update() { if (FInvalidated.Contains(this)) PaintNow(); }
         /// <summary>Showing here and on a form that is not being destroyed: the controls that paint.</summary>
-        private bool PaintsOnForm() { TControl root = this; while (root.FParent != null) root = root.FParent; return Showing && root is global::Borland.Vcl.Forms.TCustomForm && (root.ComponentState & global::Borland.Vcl.Classes.TComponentState.csDestroying) == 0; }
+        private bool PaintsOnForm() { global::Borland.Vcl.Forms.TCustomForm form = global::Borland.Vcl.Forms.Unit.GetParentForm(this); return Showing && form != null && (form.ComponentState & global::Borland.Vcl.Classes.TComponentState.csDestroying) == 0; }
         /// <summary>Sends WM_PAINT through the control's window procedure where it shows on a form, unmarking it; not again while it paints (a paint that marks it waits for the message loop).</summary>
         internal void PaintNow() { if (FPainting) return; FInvalidated.Remove(this); if (!PaintsOnForm()) return; FPainting = true; try { SendToWindow(global::Borland.Vcl.Messages.Unit.WM_PAINT, global::System.IntPtr.Zero, global::System.IntPtr.Zero); } finally { FPainting = false; } }
         /// <summary>Paints the control and its children, each through its own WM_PAINT (a form being shown).</summary>
