@@ -326,8 +326,8 @@ namespace Borland.Vcl.StdCtrls
         public override void WMChar(ref global::Borland.Vcl.Messages.TWMKey Message) { base.WMChar(ref Message); char c = (char)Message.CharCode; if (Style <= TComboBoxStyle.csSimple && (c >= ' ' || c == '\b')) EditText(c == '\b' && SelLength == 0 ? SelStart - 1 : SelStart, c == '\b' ? "" : c.ToString(), 0); }
         /// <summary>The edit of a drop-down or simple combo: after KeyDown, Delete removes the selection or the character after the caret.</summary>
         public override void WMKeyDown(ref global::Borland.Vcl.Messages.TWMKey Message) { base.WMKeyDown(ref Message); if (Style <= TComboBoxStyle.csSimple && Message.CharCode == global::Borland.Vcl.Windows.Unit.VK_DELETE) EditText(SelStart, "", 1); }
-        /// <summary>The edit's text from From to the selection's end (at least MinLength past From) gives way to S; the caret follows S.</summary>
-        private void EditText(int From, string S, int MinLength) { string t = Text ?? ""; From = global::System.Math.Max(0, global::System.Math.Min(From, t.Length)); int To = global::System.Math.Min(t.Length, global::System.Math.Max(SelStart + SelLength, From + MinLength)); Text = t.Substring(0, From) + S + t.Substring(To); SelStart = From + S.Length; SelLength = 0; }
+        /// <summary>The edit's text from From to the selection's end (at least MinLength past From) gives way to S; the caret follows S; a changed text raises Change (CBN_EDITCHANGE).</summary>
+        private void EditText(int From, string S, int MinLength) { string t = Text ?? ""; From = global::System.Math.Max(0, global::System.Math.Min(From, t.Length)); int To = global::System.Math.Min(t.Length, global::System.Math.Max(SelStart + SelLength, From + MinLength)); Text = t.Substring(0, From) + S + t.Substring(To); SelStart = From + S.Length; SelLength = 0; if (Text != t) Change(); }
         public global::Borland.Vcl.Classes.TNotifyEvent OnCloseUp { get; set; }
         private bool FDroppedDown;
         /// <summary>Whether the list is dropped down; dropping it raises DropDown (OnDropDown), closing it CloseUp (OnCloseUp).</summary>

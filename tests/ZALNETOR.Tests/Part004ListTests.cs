@@ -87,6 +87,23 @@ namespace ZALNETOR.Tests
             Assert.Equal("", list.Text);
         }
 
+        /// <summary>Each key that changes a drop-down combo's text raises OnChange, so the combo's validator checks what is typed.</summary>
+        [Fact]
+        public void ComboBoxValidatesTypedText()
+        {
+            var form = new TForm(null);
+            var provider = new RecordingErrorProvider(null);
+            var combo = new TLMDComboBox(form) { Parent = form, ValidationMsgString = "Seats", Validator = new NumberRangeValidator(null) { Min = 1, Max = 10, ErrorProvider = provider, ErrorMessage = "%F must lie between 1 and 10" } };
+            int changes = 0;
+            combo.OnChange += s => changes++;
+            foreach (char ch in "12\b")
+                combo.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, new IntPtr(ch), IntPtr.Zero);
+            combo.Perform(Borland.Vcl.Messages.Unit.WM_KEYDOWN, new IntPtr(Borland.Vcl.Windows.Unit.VK_DELETE), IntPtr.Zero);
+            Assert.Equal(new object[] { "1", 3, "" }, new object[] { combo.Text, changes, provider.Shown });
+            combo.Perform(Borland.Vcl.Messages.Unit.WM_CHAR, new IntPtr('2'), IntPtr.Zero);
+            Assert.Equal("Seats must lie between 1 and 10", provider.Shown);
+        }
+
         [Fact]
         public void ComboBoxKeepsItsLastPicksAtTheTopUpToMRUMax()
         {
