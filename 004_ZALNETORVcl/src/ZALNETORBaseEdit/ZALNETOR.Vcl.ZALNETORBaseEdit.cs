@@ -950,7 +950,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 							Point = ClientToScreen(Borland.Vcl.Types.Unit.Point(Point.X, Point.Y));
 							PopupMenu = new TPopupMenu(this);
 							PopupItem = new TMenuItem(PopupMenu);
-							PopupItem.Caption = ZALNETORConst.Unit.IDS_UNDO.ToString();
+							PopupItem.Caption = Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConst.Unit), ZALNETORConst.Unit.IDS_UNDO);
 							PopupItem.Enabled = FCanUndo;
 							PopupItem.OnClick = DoUndo;
 							PopupMenu.Items.Add(PopupItem);
@@ -958,24 +958,24 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 							PopupItem.Caption = "-";
 							PopupMenu.Items.Add(PopupItem);
 							PopupItem = new TMenuItem(PopupMenu);
-							PopupItem.Caption = ZALNETORConst.Unit.IDS_CUT.ToString();
+							PopupItem.Caption = Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConst.Unit), ZALNETORConst.Unit.IDS_CUT);
 							PopupItem.Enabled = ((FSelLength > 0)) && (!(ReadOnly));
 							PopupItem.OnClick = DoCut;
 							PopupMenu.Items.Add(PopupItem);
 							PopupItem = new TMenuItem(PopupMenu);
-							PopupItem.Caption = ZALNETORConst.Unit.IDS_COPY.ToString();
+							PopupItem.Caption = Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConst.Unit), ZALNETORConst.Unit.IDS_COPY);
 							PopupItem.Enabled = FSelLength > 0;
 							PopupItem.OnClick = DoCopy;
 							PopupMenu.Items.Add(PopupItem);
 							PopupItem = new TMenuItem(PopupMenu);
-							PopupItem.Caption = ZALNETORConst.Unit.IDS_INSERT.ToString();
+							PopupItem.Caption = Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConst.Unit), ZALNETORConst.Unit.IDS_INSERT);
 							// Paste is enabled only when the clipboard holds plain text (format
 							// 1).
 							PopupItem.Enabled = ((Borland.Vcl.Clipbrd.Unit.Clipboard().HasFormat((ushort) 1))) && (!(ReadOnly));
 							PopupItem.OnClick = DoPaste;
 							PopupMenu.Items.Add(PopupItem);
 							PopupItem = new TMenuItem(PopupMenu);
-							PopupItem.Caption = ZALNETORConst.Unit.IDS_DELETE.ToString();
+							PopupItem.Caption = Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConst.Unit), ZALNETORConst.Unit.IDS_DELETE);
 							PopupItem.Enabled = FSelLength > 0;
 							PopupItem.OnClick = DoClear;
 							PopupMenu.Items.Add(PopupItem);
@@ -983,7 +983,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 							PopupItem.Caption = "-";
 							PopupMenu.Items.Add(PopupItem);
 							PopupItem = new TMenuItem(PopupMenu);
-							PopupItem.Caption = ZALNETORConst.Unit.IDS_SELECTALL.ToString();
+							PopupItem.Caption = Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConst.Unit), ZALNETORConst.Unit.IDS_SELECTALL);
 							PopupItem.Enabled = Borland.Delphi.System.Unit.get_Length(Text) > 0;
 							PopupItem.OnClick = DoSelectAll;
 							PopupMenu.Items.Add(PopupItem);
@@ -2724,7 +2724,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 							// the user agrees (result 6) to wrap around. When it wraps, the window
 							// is emptied so no characters from before the wrap are reused.
 							if ((startPos <= 0))
-								if (FAskForLoop && Borland.Vcl.Forms.Unit.Application.MessageBox(ZALNETORProcs.Unit.int_Ref(ZALNETORConst.Unit.IDS_SEARCHMSG1.ToString()), ZALNETORProcs.Unit.int_Ref(ZALNETORConst.Unit.IDS_SEARCH.ToString()), 4) == 6)
+								if (FAskForLoop && Borland.Vcl.Forms.Unit.Application.MessageBox(ZALNETORProcs.Unit.int_Ref(Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConst.Unit), ZALNETORConst.Unit.IDS_SEARCHMSG1)), ZALNETORProcs.Unit.int_Ref(Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConst.Unit), ZALNETORConst.Unit.IDS_SEARCH)), 4) == 6)
 								{
 									startPos = Borland.Delphi.System.Unit.get_Length(Text);
 									StrToSearch = "";
@@ -2734,7 +2734,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 							break;
 						case TLMDSearchDirection.sdDown: 
 							if ((startPos > Borland.Delphi.System.Unit.get_Length(Text)))
-								if (FAskForLoop && Borland.Vcl.Forms.Unit.Application.MessageBox(ZALNETORProcs.Unit.int_Ref(ZALNETORConst.Unit.IDS_SEARCHMSG2.ToString()), ZALNETORProcs.Unit.int_Ref(ZALNETORConst.Unit.IDS_SEARCH.ToString()), 4) == 6)
+								if (FAskForLoop && Borland.Vcl.Forms.Unit.Application.MessageBox(ZALNETORProcs.Unit.int_Ref(Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConst.Unit), ZALNETORConst.Unit.IDS_SEARCHMSG2)), ZALNETORProcs.Unit.int_Ref(Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConst.Unit), ZALNETORConst.Unit.IDS_SEARCH)), 4) == 6)
 								{
 									startPos = 1;
 									StrToSearch = "";
@@ -2792,7 +2792,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 						// Dialog results handled: 6 replaces this hit, 2 cancels and returns false
 						// at once even if earlier hits were replaced, and 8 switches to replacing
 						// all. Any other result skips the hit.
-						switch (Borland.Vcl.Dialogs.Unit.MessageDlg(ZALNETORConst.Unit.IDS_REPLACE.ToString() + "?", TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbYes | TMsgDlgButtons.mbNo | TMsgDlgButtons.mbCancel | TMsgDlgButtons.mbAll, 0))
+						switch (Borland.Vcl.Dialogs.Unit.MessageDlg(Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConst.Unit), ZALNETORConst.Unit.IDS_REPLACE) + "?", TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbYes | TMsgDlgButtons.mbNo | TMsgDlgButtons.mbCancel | TMsgDlgButtons.mbAll, 0))
 						{
 							case 6: // mrYes
 								Result = true;
@@ -2808,7 +2808,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 					}
 					else
 					{ // all
-						switch (Borland.Vcl.Dialogs.Unit.MessageDlg(ZALNETORConst.Unit.IDS_REPLACE.ToString() + "?", TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbYes | TMsgDlgButtons.mbNo | TMsgDlgButtons.mbCancel, 0))
+						switch (Borland.Vcl.Dialogs.Unit.MessageDlg(Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConst.Unit), ZALNETORConst.Unit.IDS_REPLACE) + "?", TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbYes | TMsgDlgButtons.mbNo | TMsgDlgButtons.mbCancel, 0))
 						{
 							case 2: // mrCancel
 								Result = false;

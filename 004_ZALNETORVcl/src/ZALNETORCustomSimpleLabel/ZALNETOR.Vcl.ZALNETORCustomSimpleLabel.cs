@@ -113,8 +113,8 @@ protected internal override TPopupMenu GetPopupMenu(){LabelJumpMenuHolder b=new 
 b.Result=base.GetPopupMenu();
 if(FShowURLMenu&&FJumpMode==TLMDJumpModes.jmInternet&&b.Result==null&&(TComponentState)(TComponentHelper.get_ComponentState(this)&(TComponentState) 16/*csDesigning*/)==0)
 {b.Result=new TPopupMenu(this);
-AddMenuItem(ref b,this, ZALNETORConstUnit.IDS_OPENURL,new TNotifyEvent(OnOpen));
-AddMenuItem(ref b,this, ZALNETORConstUnit.IDS_COPYURL,new TNotifyEvent(OnCopy));
+AddMenuItem(ref b,this, Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConstUnit), ZALNETORConstUnit.IDS_OPENURL),new TNotifyEvent(OnOpen));
+AddMenuItem(ref b,this, Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConstUnit), ZALNETORConstUnit.IDS_COPYURL),new TNotifyEvent(OnCopy));
 }return b.Result;}
 /// <summary>
 /// After loading, the UseAsJump value read from an older stream maps to internet mode. The field is

@@ -94,7 +94,7 @@ public partial class TLMDOneInstance : TLMDCustomComponent, IDisposable
 				case TLMDOneInstanceMode.oiDefaultMessage:
 					// Message shape: the application title in quotes, then the already-started
 					// text.
-					Borland.Vcl.Dialogs.Unit.MessageDlg("\"" + Borland.Vcl.Forms.Unit.Application.Title + "\" " + ZALNETOR.Vcl.ZALNETORConst.Unit.IDS_ALREADYSTARTED
+					Borland.Vcl.Dialogs.Unit.MessageDlg("\"" + Borland.Vcl.Forms.Unit.Application.Title + "\" " + Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETOR.Vcl.ZALNETORConst.Unit), ZALNETOR.Vcl.ZALNETORConst.Unit.IDS_ALREADYSTARTED)
 					                                    , TMsgDlgType.mtInformation
 					                                    , TMsgDlgButtons.mbOK
 					                                    , 0);
