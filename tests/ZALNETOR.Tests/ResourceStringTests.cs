@@ -107,5 +107,50 @@ namespace ZALNETOR.Tests
 
             Assert.Equal("Wave files (*.wav)|*.wav", new ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDOpenWaveDialog(null).Filter);
         }
+
+        private class MenuEdit : ZALNETOR.Vcl.ZALNETOREdit.TLMDEdit
+        {
+            public string Menu;
+            public MenuEdit(Borland.Vcl.Forms.TForm form) : base(form) { Parent = form; }
+            protected override void Notification(System.ComponentModel.Component AComponent, TOperation Operation)
+            {
+                base.Notification(AComponent, Operation);
+                var menu = AComponent as TPopupMenu;
+                if (menu != null && Operation == TOperation.opInsert) menu.OnPopup = s => Menu = Captions(menu);
+            }
+        }
+
+        private class UrlLabel : ZALNETOR.Vcl.ZALNETORSimpleLabel.TLMDSimpleLabel
+        {
+            public UrlLabel() : base(null) { JumpMode = ZALNETOR.Vcl.ZALNETORCustomSimpleLabel.TLMDJumpModes.jmInternet; ShowURLMenu = true; }
+            public string Menu() { return Captions(GetPopupMenu()); }
+        }
+
+        private static string Captions(TMenu menu)
+        {
+            var c = new string[menu.Items.Count];
+            for (int i = 0; i < c.Length; i++) c[i] = menu.Items[i].Caption;
+            return string.Join("|", c);
+        }
+
+        /// <summary>Part 004: an edit's built-in menu on a right click and a URL label's menu read as words, the edit's replace question as a sentence.</summary>
+        [Fact]
+        public void EditAndUrlLabelMenusAndReplaceQuestion_ReadAsWords()
+        {
+            var edit = new MenuEdit(new Borland.Vcl.Forms.TForm(null)) { Text = "one two" };
+            edit.Perform(Borland.Vcl.Messages.Unit.WM_RBUTTONUP, IntPtr.Zero, new IntPtr((4 << 16) | 4));
+            Assert.Equal("Undo|-|Cut|Copy|Paste|Delete|-|Select all", edit.Menu);
+            Assert.Equal("Open URL|Copy URL", new UrlLabel().Menu());
+
+            string asked = null;
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = s =>
+            {
+                var message = TComponentHelper.FindComponent(Borland.Vcl.Forms.Unit.Screen.ActiveForm, "Message") as Borland.Vcl.StdCtrls.TLabel;
+                if (message != null) asked = message.Caption;
+            };
+            try { edit.SearchAndReplace("two", "2", ZALNETOR.Vcl.ZALNETORBaseEdit.TLMDSearchStart.stTop, true, false, ZALNETOR.Vcl.ZALNETORBaseEdit.TLMDSearchDirection.sdDown, true, false); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+            Assert.Equal("Replace this occurrence?", asked);
+        }
     }
 }
