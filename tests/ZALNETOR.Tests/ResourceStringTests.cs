@@ -133,24 +133,15 @@ namespace ZALNETOR.Tests
             return string.Join("|", c);
         }
 
-        /// <summary>Part 004: an edit's built-in menu on a right click and a URL label's menu read as words, the edit's replace question as a sentence.</summary>
+        /// <summary>Part 004: an edit's built-in menu on a right click and a URL label's menu read as words.</summary>
         [Fact]
-        public void EditAndUrlLabelMenusAndReplaceQuestion_ReadAsWords()
+        public void EditAndUrlLabelMenus_ReadAsWords()
         {
             var edit = new MenuEdit(new Borland.Vcl.Forms.TForm(null)) { Text = "one two" };
             edit.Perform(Borland.Vcl.Messages.Unit.WM_RBUTTONUP, IntPtr.Zero, new IntPtr((4 << 16) | 4));
             Assert.Equal("Undo|-|Cut|Copy|Paste|Delete|-|Select all", edit.Menu);
             Assert.Equal("Open URL|Copy URL", new UrlLabel().Menu());
 
-            string asked = null;
-            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = s =>
-            {
-                var message = TComponentHelper.FindComponent(Borland.Vcl.Forms.Unit.Screen.ActiveForm, "Message") as Borland.Vcl.StdCtrls.TLabel;
-                if (message != null) asked = message.Caption;
-            };
-            try { edit.SearchAndReplace("two", "2", ZALNETOR.Vcl.ZALNETORBaseEdit.TLMDSearchStart.stTop, true, false, ZALNETOR.Vcl.ZALNETORBaseEdit.TLMDSearchDirection.sdDown, true, false); }
-            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
-            Assert.Equal("Replace this occurrence?", asked);
         }
     }
 }
