@@ -107,5 +107,41 @@ namespace ZALNETOR.Tests
 
             Assert.Equal("Wave files (*.wav)|*.wav", new ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDOpenWaveDialog(null).Filter);
         }
+
+        private class MenuEdit : ZALNETOR.Vcl.ZALNETOREdit.TLMDEdit
+        {
+            public string Menu;
+            public MenuEdit(Borland.Vcl.Forms.TForm form) : base(form) { Parent = form; }
+            protected override void Notification(System.ComponentModel.Component AComponent, TOperation Operation)
+            {
+                base.Notification(AComponent, Operation);
+                var menu = AComponent as TPopupMenu;
+                if (menu != null && Operation == TOperation.opInsert) menu.OnPopup = s => Menu = Captions(menu);
+            }
+        }
+
+        private class UrlLabel : ZALNETOR.Vcl.ZALNETORSimpleLabel.TLMDSimpleLabel
+        {
+            public UrlLabel() : base(null) { JumpMode = ZALNETOR.Vcl.ZALNETORCustomSimpleLabel.TLMDJumpModes.jmInternet; ShowURLMenu = true; }
+            public string Menu() { return Captions(GetPopupMenu()); }
+        }
+
+        private static string Captions(TMenu menu)
+        {
+            var c = new string[menu.Items.Count];
+            for (int i = 0; i < c.Length; i++) c[i] = menu.Items[i].Caption;
+            return string.Join("|", c);
+        }
+
+        /// <summary>Part 004: an edit's built-in menu on a right click and a URL label's menu read as words.</summary>
+        [Fact]
+        public void EditAndUrlLabelMenus_ReadAsWords()
+        {
+            var edit = new MenuEdit(new Borland.Vcl.Forms.TForm(null)) { Text = "one two" };
+            edit.Perform(Borland.Vcl.Messages.Unit.WM_RBUTTONUP, IntPtr.Zero, new IntPtr((4 << 16) | 4));
+            Assert.Equal("Undo|-|Cut|Copy|Paste|Delete|-|Select all", edit.Menu);
+            Assert.Equal("Open URL|Copy URL", new UrlLabel().Menu());
+
+        }
     }
 }
