@@ -38,21 +38,21 @@ namespace ZALNETOR.Vcl.ZALNETORArrayUtils
 			// positive count.
 			if (!ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInRange(AStart, 0, ASrcLn - 1))
 			{
-				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.Unit.SLMDIndexOutOfBounds, new object[1] { AStart }));
+				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(LMDRTLConst.Unit), LMDRTLConst.Unit.SLMDIndexOutOfBounds), new object[1] { AStart }));
 			}
 			// The end may equal the length, since it is one past the last copied element; a
 			// negative count is also rejected.
 			if (!ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInRange(AStart + ACount, 0, ASrcLn) || ACount < 0)
 			{
-				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.Unit.SLMDInvalidCount, new object[1] { ACount }));
+				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(LMDRTLConst.Unit), LMDRTLConst.Unit.SLMDInvalidCount), new object[1] { ACount }));
 			}
 			if (!ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInRange(ADstStart, 0, ADstLn - 1))
 			{
-				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.Unit.SLMDIndexOutOfBounds, new object[1] { ADstStart }));
+				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(LMDRTLConst.Unit), LMDRTLConst.Unit.SLMDIndexOutOfBounds), new object[1] { ADstStart }));
 			}
 			if (!ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInRange(ADstStart + ACount, 0, ADstLn) || ACount < 0)
 			{
-				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.Unit.SLMDInvalidCount, new object[1] { ACount }));
+				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(LMDRTLConst.Unit), LMDRTLConst.Unit.SLMDInvalidCount), new object[1] { ACount }));
 			}
 		}
 
@@ -64,11 +64,11 @@ namespace ZALNETOR.Vcl.ZALNETORArrayUtils
 		{
 			if (!ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInRange(AIdx, 0, ArrCount - 1))
 			{
-				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.Unit.SLMDIndexOutOfBounds, new object[1] { AIdx }));
+				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(LMDRTLConst.Unit), LMDRTLConst.Unit.SLMDIndexOutOfBounds), new object[1] { AIdx }));
 			}
 			if (!ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInRange(AIdx + ACount, 0, ArrCount) || ACount < 0)
 			{
-				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.Unit.SLMDInvalidCount, new object[1] { ACount }));
+				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(LMDRTLConst.Unit), LMDRTLConst.Unit.SLMDInvalidCount), new object[1] { ACount }));
 			}
 		}
 
@@ -159,11 +159,11 @@ namespace ZALNETOR.Vcl.ZALNETORArrayUtils
 			int size = AOps(-1, -1, TLMDArrayOperation.aoGetSize);
 			if (!ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInRange(AStart, 0, size - 1))
 			{
-				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.Unit.SLMDIndexOutOfBounds, new object[1] { AStart }));
+				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(LMDRTLConst.Unit), LMDRTLConst.Unit.SLMDIndexOutOfBounds), new object[1] { AStart }));
 			}
 			if (!ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInRange(AEnd, 0, size - 1))
 			{
-				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.Unit.SLMDIndexOutOfBounds, new object[1] { AEnd }));
+				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(LMDRTLConst.Unit), LMDRTLConst.Unit.SLMDIndexOutOfBounds), new object[1] { AEnd }));
 			}
 			if (AEnd > AStart)
 			{
@@ -197,7 +197,7 @@ namespace ZALNETOR.Vcl.ZALNETORArrayUtils
 			// AIdx may equal size, which appends.
 			if (!ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInRange(AIdx, 0, size))
 			{
-				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.Unit.SLMDIndexOutOfBounds, new object[1] { AIdx }));
+				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(LMDRTLConst.Unit), LMDRTLConst.Unit.SLMDIndexOutOfBounds), new object[1] { AIdx }));
 			}
 			AOps(size + ACount, -1, TLMDArrayOperation.aoSetSize);
 			size += ACount;
@@ -216,12 +216,12 @@ namespace ZALNETOR.Vcl.ZALNETORArrayUtils
 			int size = AOps(-1, -1, TLMDArrayOperation.aoGetSize);
 			if (!ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInRange(AStart, -1, size))
 			{
-				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.Unit.SLMDIndexOutOfBounds, new object[1] { AStart }));
+				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(LMDRTLConst.Unit), LMDRTLConst.Unit.SLMDIndexOutOfBounds), new object[1] { AStart }));
 			}
 
 			if (!ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInRange(AEnd, -1, size))
 			{
-				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.Unit.SLMDIndexOutOfBounds, new object[1] { AEnd }));
+				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(LMDRTLConst.Unit), LMDRTLConst.Unit.SLMDIndexOutOfBounds), new object[1] { AEnd }));
 			}
 			// For an empty array or an empty range, AStart is returned unchanged.
 			if (size > 0 && AStart != AEnd)
@@ -331,7 +331,7 @@ namespace ZALNETOR.Vcl.ZALNETORArrayUtils
 			length = Arr?.Length ?? 0;
 			if (!ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInRange(AIdx, 0, length))
 			{
-				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.Unit.SLMDIndexOutOfBounds, new object[1] { AIdx }));
+				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(LMDRTLConst.Unit), LMDRTLConst.Unit.SLMDIndexOutOfBounds), new object[1] { AIdx }));
 			}
 			// Resize before shifting so the copy has room for the moved tail.
 			Array.Resize(ref Arr, length + 1);
@@ -354,7 +354,7 @@ namespace ZALNETOR.Vcl.ZALNETORArrayUtils
 			length = Arr?.Length ?? 0;
 			if (!ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInRange(AIdx, 0, length))
 			{
-				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.Unit.SLMDIndexOutOfBounds, new object[1] { AIdx }));
+				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(LMDRTLConst.Unit), LMDRTLConst.Unit.SLMDIndexOutOfBounds), new object[1] { AIdx }));
 			}
 			// Max clamps a negative total to zero; the opened slots hold zeros or shifted-out
 			// values.
@@ -374,11 +374,11 @@ namespace ZALNETOR.Vcl.ZALNETORArrayUtils
 			int length = Arr?.Length ?? 0;
 			if (!ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInRange(AStart, 0, length - 1))
 			{
-				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.Unit.SLMDIndexOutOfBounds, new object[1] { AStart }));
+				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(LMDRTLConst.Unit), LMDRTLConst.Unit.SLMDIndexOutOfBounds), new object[1] { AStart }));
 			}
 			if (!ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInRange(AEnd, 0, length - 1))
 			{
-				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.Unit.SLMDIndexOutOfBounds, new object[1] { AEnd }));
+				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(LMDRTLConst.Unit), LMDRTLConst.Unit.SLMDIndexOutOfBounds), new object[1] { AEnd }));
 			}
 			if (AStart < AEnd)
 			{
@@ -487,11 +487,11 @@ namespace ZALNETOR.Vcl.ZALNETORArrayUtils
 			int lastIdx = (Arr?.Length ?? 0) - 1;
 			if (!ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInRange(AStart, 0, lastIdx))
 			{
-				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.Unit.SLMDIndexOutOfBounds, new object[1] { AStart }));
+				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(LMDRTLConst.Unit), LMDRTLConst.Unit.SLMDIndexOutOfBounds), new object[1] { AStart }));
 			}
 			if (!ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInRange(AEnd, 0, lastIdx))
 			{
-				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(LMDRTLConst.Unit.SLMDIndexOutOfBounds, new object[1] { AEnd }));
+				throw new EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(LMDRTLConst.Unit), LMDRTLConst.Unit.SLMDIndexOutOfBounds), new object[1] { AEnd }));
 			}
 			if (AEnd > AStart)
 			{

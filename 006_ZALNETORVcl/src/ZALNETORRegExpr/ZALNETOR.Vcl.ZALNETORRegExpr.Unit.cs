@@ -74,7 +74,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 			int lastIndex;
 			bool mismatch;
 			if (AOffset >= AInput.BaseIndex + AInput.Count || AOffset < AInput.BaseIndex)
-				throw new Borland.Vcl.Math.EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(ZALNETOR.Vcl.LMDRTLConst.Unit.SLMDIndexOutOfBounds, new object[] { AOffset }));
+				throw new Borland.Vcl.Math.EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), ZALNETOR.Vcl.LMDRTLConst.Unit.SLMDIndexOutOfBounds), new object[] { AOffset }));
 			patLen = ((FPattern == null) ? 0 : (FPattern.Length));
 			if (ACount == -1)
 				ACount = AInput.Count - AOffset;
