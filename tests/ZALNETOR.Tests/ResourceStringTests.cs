@@ -107,5 +107,16 @@ namespace ZALNETOR.Tests
 
             Assert.Equal("Wave files (*.wav)|*.wav", new ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDOpenWaveDialog(null).Filter);
         }
+
+        /// <summary>Part 006: the system information's drive types read as words; an array utility and an encoding give the bad index or range in their messages.</summary>
+        [Fact]
+        public void DriveTypesArrayAndEncodingRangeErrors_ReadWithTheirValues()
+        {
+            Assert.Equal("Fixed drive", new ZALNETOR.Vcl.ZALNETORSysInfo.TLMDSysInfo(null).GetDriveTypeString(3));
+            int[] numbers = { 1, 2, 3 };
+            Assert.Equal("Index out of bounds (7)", MessageOf(() => ZALNETOR.Vcl.ZALNETORArrayUtils.Unit.ZALNETORIntArrayDelete(7, 1, ref numbers)));
+            char[] chars = null;
+            Assert.Equal("Range out of bounds (3..12)", MessageOf(() => TLMDEncoding.GetEncoding(TLMDEncoding.dn.kr, "utf-8").ReadBuffer(ref chars, 0, new byte[5], 3, 10)));
+        }
     }
 }
