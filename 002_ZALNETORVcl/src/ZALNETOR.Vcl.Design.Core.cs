@@ -120,7 +120,7 @@ namespace ZALNETOR.Vcl
                 pZALNETORDsgnCategories.Unit.ZALNETORRegisterPropertiesInCategory(Borland.Vcl.Design.DesignIntf.Unit.sLayoutCategoryName, "ButtonLayout");
                 // This one call mixes types and a plain name. Properties of the listed types, and
                 // any property called "BackFXPass", are placed in the library's own category.
-                pZALNETORDsgnCategories.Unit.ZALNETORRegisterPropertiesInCategory(pZALNETORDsgnCategories.Unit.sZALNETORCategoryName, typeof(ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject), typeof(ZALNETOR.Vcl.ZALNETORBitmapEffectObject.TLMDBitmapEffectObject), 
+                pZALNETORDsgnCategories.Unit.ZALNETORRegisterPropertiesInCategory(Borland.Delphi.System.Unit.GetResourceString(typeof(pZALNETORDsgnCategories.Unit), pZALNETORDsgnCategories.Unit.sZALNETORCategoryName), typeof(ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject), typeof(ZALNETOR.Vcl.ZALNETORBitmapEffectObject.TLMDBitmapEffectObject), 
                     "BackFXPass", typeof(ZALNETOR.Vcl.ZALNETORBevel.TLMDBevel), typeof(ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption), typeof(ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption), typeof(ZALNETOR.Vcl.LMDSBar.TLMDScrollBarObject), 
                     typeof(ZALNETOR.Vcl.LMDSBtn.TLMDSpecialButtons), typeof(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDUserButtonStyle), typeof(ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniUse), typeof(ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl), typeof(ZALNETOR.Vcl.ZALNETORFaceController.TLMDFaceController));
                 // TLMDUserButtonStyle is also placed in the library category above, so properties
@@ -133,13 +133,13 @@ namespace ZALNETOR.Vcl
                     "EditLabel", "FocusControl", "LookupDataField", "LookupDataSource", "Menu", "MenuItem");
                 // From here on, categories are restricted to one component class. Only the listed
                 // properties of that class and its descendants are affected.
-                pZALNETORDsgnCategories.Unit.ZALNETORRegisterPropertiesInCategory(pZALNETORDsgnCategories.Unit.sZALNETORCategoryName, ZALNETOR.Vcl.ZALNETORCustomControl.TLMDCustomControl.__n407e7756d697c5d255396b95.__nb235c1e93c71e7796b98d39c, 
+                pZALNETORDsgnCategories.Unit.ZALNETORRegisterPropertiesInCategory(Borland.Delphi.System.Unit.GetResourceString(typeof(pZALNETORDsgnCategories.Unit), pZALNETORDsgnCategories.Unit.sZALNETORCategoryName), ZALNETOR.Vcl.ZALNETORCustomControl.TLMDCustomControl.__n407e7756d697c5d255396b95.__nb235c1e93c71e7796b98d39c, 
                     "Transparent", "Flat", "SupportXP", "ImageList", "ListIndex", "ImageIndex", "About", "OnMouseEnter", "OnMouseExit", "OnAfterEnter", "OnAfterExit");
-                pZALNETORDsgnCategories.Unit.ZALNETORRegisterPropertiesInCategory(pZALNETORDsgnCategories.Unit.sZALNETORCategoryName, ZALNETOR.Vcl.ZALNETORBaseGraphicControl.TLMDBaseGraphicControl.__n6b370bf775f1a07b35c86f98.__nb235c1e93c71e7796b98d39c, 
+                pZALNETORDsgnCategories.Unit.ZALNETORRegisterPropertiesInCategory(Borland.Delphi.System.Unit.GetResourceString(typeof(pZALNETORDsgnCategories.Unit), pZALNETORDsgnCategories.Unit.sZALNETORCategoryName), ZALNETOR.Vcl.ZALNETORBaseGraphicControl.TLMDBaseGraphicControl.__n6b370bf775f1a07b35c86f98.__nb235c1e93c71e7796b98d39c, 
                     "About", "OnBoundsChange", "OnMouseEnter", "OnMouseExit");
-                pZALNETORDsgnCategories.Unit.ZALNETORRegisterPropertiesInCategory(pZALNETORDsgnCategories.Unit.sZALNETORCategoryName, ZALNETOR.Vcl.ZALNETORCustomGroupBox.TLMDCustomGroupBox.__n333633c7716e5a7f38c1d1e8.__nb235c1e93c71e7796b98d39c, 
+                pZALNETORDsgnCategories.Unit.ZALNETORRegisterPropertiesInCategory(Borland.Delphi.System.Unit.GetResourceString(typeof(pZALNETORDsgnCategories.Unit), pZALNETORDsgnCategories.Unit.sZALNETORCategoryName), ZALNETOR.Vcl.ZALNETORCustomGroupBox.TLMDCustomGroupBox.__n333633c7716e5a7f38c1d1e8.__nb235c1e93c71e7796b98d39c, 
                     "Alignment", "Transparent", "CaptionOffset", "CaptionParentFont");
-                pZALNETORDsgnCategories.Unit.ZALNETORRegisterPropertiesInCategory(pZALNETORDsgnCategories.Unit.sZALNETORCategoryName, ZALNETOR.Vcl.ZALNETORBaseEdit.TLMDBaseEdit.__nd8e09d8070301394609e3c5d.__nb235c1e93c71e7796b98d39c, 
+                pZALNETORDsgnCategories.Unit.ZALNETORRegisterPropertiesInCategory(Borland.Delphi.System.Unit.GetResourceString(typeof(pZALNETORDsgnCategories.Unit), pZALNETORDsgnCategories.Unit.sZALNETORCategoryName), ZALNETOR.Vcl.ZALNETORBaseEdit.TLMDBaseEdit.__nd8e09d8070301394609e3c5d.__nb235c1e93c71e7796b98d39c, 
                     "FocusOnMouseAbove", "AutoSelect", "AutoComplete", "Caret", "Alignment", "HighlightBack", "HighlightText", "AskForLoop");
                 // The same edit class is split across three categories. The input-related
                 // properties go to the Input category.
@@ -149,9 +149,9 @@ namespace ZALNETOR.Vcl
                 // registered above for this class.
                 pZALNETORDsgnCategories.Unit.ZALNETORRegisterPropertiesInCategory(Borland.Vcl.Design.DesignIntf.Unit.sLinkageCategoryName, ZALNETOR.Vcl.ZALNETORBaseEdit.TLMDBaseEdit.__nd8e09d8070301394609e3c5d.__nb235c1e93c71e7796b98d39c, 
                     "AutoComplete");
-                pZALNETORDsgnCategories.Unit.ZALNETORRegisterPropertiesInCategory(pZALNETORDsgnCategories.Unit.sZALNETORCategoryName, ZALNETOR.Vcl.ZALNETORCustomEdit.TLMDCustomEdit.__nbdb1ec66b2a445b1e883cbff.__nb235c1e93c71e7796b98d39c, 
+                pZALNETORDsgnCategories.Unit.ZALNETORRegisterPropertiesInCategory(Borland.Delphi.System.Unit.GetResourceString(typeof(pZALNETORDsgnCategories.Unit), pZALNETORDsgnCategories.Unit.sZALNETORCategoryName), ZALNETOR.Vcl.ZALNETORCustomEdit.TLMDCustomEdit.__nbdb1ec66b2a445b1e883cbff.__nb235c1e93c71e7796b98d39c, 
                     "CustomButtonWidth", "OnCursorPosChanged", "OnTextChangedAt", "OnChange", "OnModified");
-                pZALNETORDsgnCategories.Unit.ZALNETORRegisterPropertiesInCategory(pZALNETORDsgnCategories.Unit.sZALNETORCategoryName, ZALNETOR.Vcl.ZALNETORCustomMemo.TLMDCustomMemo.__nc7cafeb422dd02bb2f460fc7.__nb235c1e93c71e7796b98d39c, 
+                pZALNETORDsgnCategories.Unit.ZALNETORRegisterPropertiesInCategory(Borland.Delphi.System.Unit.GetResourceString(typeof(pZALNETORDsgnCategories.Unit), pZALNETORDsgnCategories.Unit.sZALNETORCategoryName), ZALNETOR.Vcl.ZALNETORCustomMemo.TLMDCustomMemo.__nc7cafeb422dd02bb2f460fc7.__nb235c1e93c71e7796b98d39c, 
                     "OnMarginRowPaint", "OnCurrentRowChanged", "OnRowCountChanged", "Margin");
                 // Button sizes on the button panel are grouped under Layout, not under the library
                 // category.
