@@ -107,5 +107,37 @@ namespace ZALNETOR.Tests
 
             Assert.Equal("Wave files (*.wav)|*.wav", new ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDOpenWaveDialog(null).Filter);
         }
+
+        /// <summary>The check list dialog's caption, Cancel button and empty list, the wide strings editor's captions and line count, and 002's property category.</summary>
+        [Fact]
+        public void CheckListDialogWideStringsEditorAndCategory_ReadAsWords()
+        {
+            var dlg = new ZALNETOR.Vcl.ZALNETORCustomCheckListDlg.TLMDCustomCheckListDlg(null);
+            dlg.Items.Add("Bold");
+            var wide = new ZALNETOR.Vcl.pZALNETORWideStringsEditDlg.TLMDFrmWideStringsEditor(Borland.Vcl.Forms.Unit.Application);
+            wide.Lines.Text = "one\r\ntwo\r\n";
+            var shown = new System.Collections.Generic.List<string>();
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = delegate (object Sender)
+            {
+                var form = Borland.Vcl.Forms.Unit.Screen.ActiveForm;
+                if (form == null || form.ModalResult != 0) return;
+                shown.Add(form.Caption);
+                for (int i = 0; i < TComponentHelper.get_ComponentCount(form); i++)
+                    if (TComponentHelper.get_Components(form, i) is Borland.Vcl.Controls.TControl c && c.Visible && c.Caption != "") shown.Add(c.Caption);
+                form.ModalResult = 2;
+            };
+            try { dlg.Execute(); wide.Execute(); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+            Assert.Equal(new[] { "Select", "OK", "Cancel", "Wide Strings Editor", "2 lines", "OK", "Cancel" }, shown);
+            Assert.Equal("The list holds no items to select", MessageOf(() => new ZALNETOR.Vcl.ZALNETORCustomCheckListDlg.TLMDCustomCheckListDlg(null).Execute()));
+
+            AppDomain ide = AppDomain.CreateDomain("ide", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                ide.DoCallBack(() => { ZALNETOR.Vcl._ZALNETOR_RegCoreEditors.Unit.Register(); AppDomain.CurrentDomain.SetData("categories", Borland.Vcl.Design.DesignIntf.Unit.GetCategoryNames()); });
+                Assert.Contains("ZALNETOR", (string[])ide.GetData("categories"));
+            }
+            finally { AppDomain.Unload(ide); }
+        }
     }
 }
