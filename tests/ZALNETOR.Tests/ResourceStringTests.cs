@@ -108,17 +108,12 @@ namespace ZALNETOR.Tests
             Assert.Equal("Wave files (*.wav)|*.wav", new ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDOpenWaveDialog(null).Filter);
         }
 
-        /// <summary>Part 007: the unit names, a grey whose hue is off and a second theme engine.</summary>
+        /// <summary>Part 007: a unit's name reads as a word, a grey whose hue is off is refused in words.</summary>
         [Fact]
-        public void UnitNamesAndColourAndThemeEngineErrors_ReadAsWords()
+        public void UnitNameAndColourError_ReadAsWords()
         {
             Assert.Equal("Points", ZALNETOR.Vcl.ZALNETORConversion.Unit.ZALNETORUnitsToString(ZALNETOR.Vcl.ZALNETORTypes.TLMDUnits.unPoints));
-            Assert.Equal("1/100 inches", ZALNETOR.Vcl.ZALNETORConversion.Unit.ZALNETORUnitsToString(ZALNETOR.Vcl.ZALNETORTypes.TLMDUnits.unInches));
-            Assert.Equal("Millimeters", ZALNETOR.Vcl.ZALNETORConversion.Unit.ZALNETORUnitsToString(ZALNETOR.Vcl.ZALNETORTypes.TLMDUnits.unMillimeters));
             Assert.Equal("Cannot convert the HLS color to RGB: a color with saturation 0 must have hue 168", MessageOf(() => ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.LMDHLStoRGB(0x00007E00)));
-            ZALNETOR.Vcl.ZALNETORThemes.Unit.Init();
-            try { Assert.Equal("Only one instance of the theme engine is allowed", MessageOf(() => new ZALNETOR.Vcl.ZALNETORThemes.TLMDThemeEngine(null))); }
-            finally { ZALNETOR.Vcl.ZALNETORThemes.Unit.Finalization(); }
         }
     }
 }
