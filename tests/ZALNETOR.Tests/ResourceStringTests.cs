@@ -185,5 +185,13 @@ namespace ZALNETOR.Tests
             }
             finally { AppDomain.Unload(ide); }
         }
+
+        /// <summary>Part 007: a unit's name reads as a word, a grey whose hue is off is refused in words.</summary>
+        [Fact]
+        public void UnitNameAndColourError_ReadAsWords()
+        {
+            Assert.Equal("Points", ZALNETOR.Vcl.ZALNETORConversion.Unit.ZALNETORUnitsToString(ZALNETOR.Vcl.ZALNETORTypes.TLMDUnits.unPoints));
+            Assert.Equal("Cannot convert the HLS color to RGB: a color with saturation 0 must have hue 168", MessageOf(() => ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.LMDHLStoRGB(0x00007E00)));
+        }
     }
 }
