@@ -301,8 +301,8 @@ public partial class TLMDExtImageListEditorDlg : TDesignWindow
     public void actClearAllExecute(object Sender)
     {
         if (Borland.Vcl.Forms.Unit.Application.MessageBox(
-                ZALNETOR.Vcl.ZALNETORProcs.Unit.int_Ref(ZALNETOR.Vcl.pZALNETORPeCst.Unit.IDS_CONFIRMDELETE),
-                ZALNETOR.Vcl.ZALNETORProcs.Unit.int_Ref(ZALNETOR.Vcl.pZALNETORPeCst.Unit.IDS_CONFIRM),
+                ZALNETOR.Vcl.ZALNETORProcs.Unit.int_Ref(Borland.Delphi.System.Unit.LoadResString(typeof(ZALNETOR.Vcl.pZALNETORPeCst.Unit), ZALNETOR.Vcl.pZALNETORPeCst.Unit.IDS_CONFIRMDELETE)),
+                ZALNETOR.Vcl.ZALNETORProcs.Unit.int_Ref(Borland.Delphi.System.Unit.LoadResString(typeof(ZALNETOR.Vcl.pZALNETORPeCst.Unit), ZALNETOR.Vcl.pZALNETORPeCst.Unit.IDS_CONFIRM)),
                 Borland.Vcl.Windows.Unit.MB_YESNO) == Borland.Vcl.Windows.Unit.IDYES)
         {
             // BeginUpdate and EndUpdate bracket clearing so the tree repaints once.

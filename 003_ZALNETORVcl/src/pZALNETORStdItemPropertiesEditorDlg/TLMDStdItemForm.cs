@@ -590,7 +590,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                 a = cWave;
                 if (a.Empty)
                 {
-                    format.Caption = ZALNETOR.Vcl.pZALNETORPeCst.Unit.IDS_NOWAVESELECTED;
+                    format.Caption = Borland.Delphi.System.Unit.LoadResString(typeof(ZALNETOR.Vcl.pZALNETORPeCst.Unit), ZALNETOR.Vcl.pZALNETORPeCst.Unit.IDS_NOWAVESELECTED);
                     samplerate.Caption = "---";
                     size.Caption = "---";
                     bits.Caption = "---";
