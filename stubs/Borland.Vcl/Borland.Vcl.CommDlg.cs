@@ -16,13 +16,9 @@ namespace Borland.Vcl.CommDlg
 {
     public static partial class Unit
     {
-        /// <summary>The user's part in each file dialog the host shows, also one the program makes and runs itself: the handler
-        /// sees the dialog (its Title, Filter) and may choose (set FileName).</summary>
-        public static global::Borland.Vcl.Classes.TNotifyEvent OnFileDialog;
         public static global::Borland.Delphi.System.LongBool GetOpenFileName(global::System.IntPtr DialogData)
         {
             global::Borland.Vcl.Dialogs.TOpenDialog d = (global::Borland.Vcl.Dialogs.TOpenDialog)global::System.Runtime.InteropServices.GCHandle.FromIntPtr(DialogData).Target;
-            if (OnFileDialog != null) OnFileDialog(d);
             return !string.IsNullOrEmpty(d.FileName) && d.FileName.IndexOfAny(new[] { '*', '?' }) < 0;
         }
         public static global::Borland.Delphi.System.LongBool GetSaveFileName(global::System.IntPtr DialogData) { return GetOpenFileName(DialogData); }

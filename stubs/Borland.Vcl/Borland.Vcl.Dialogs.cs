@@ -86,19 +86,12 @@ namespace Borland.Vcl.Dialogs
         /// <summary>The unit's initialization section; callers run it before using the unit. Nothing to set up here.</summary>
         public static void Initialize() { }
         public static void _Initialization() { }
-        /// <summary>Shows the message modally, as the VCL's CreateMessageDialog makes it: a form whose label Message holds Msg. There is
-        /// no user here to answer: unless a handler of the shown form sets ModalResult, the answer is the first button offered (mrOk for mbOK).</summary>
+        /// <summary>There is no user here to answer: the box is not shown and the answer is the first button offered (mrOk for mbOK).</summary>
         public static int MessageDlg(string Msg, TMsgDlgType DlgType, TMsgDlgButtons Buttons, int HelpCtx)
         {
-            int first = (Buttons & TMsgDlgButtons.mbOK) != 0 ? 1 : (Buttons & TMsgDlgButtons.mbYes) != 0 ? 6 : 2;
-            var dlg = new global::Borland.Vcl.Forms.TForm(null);
-            try
-            {
-                new global::Borland.Vcl.StdCtrls.TLabel(dlg) { Name = "Message", Caption = Msg, Parent = dlg };
-                dlg.OnShow = Sender => dlg.ModalResult = first;
-                return dlg.ShowModal();
-            }
-            finally { dlg.Free(); }
+            if ((Buttons & TMsgDlgButtons.mbOK) != 0) return 1;
+            if ((Buttons & TMsgDlgButtons.mbYes) != 0) return 6;
+            return 2;
         }
         /// <summary>There is no user here to read it: the message is not shown.</summary>
         public static void ShowMessage(string Msg) { }

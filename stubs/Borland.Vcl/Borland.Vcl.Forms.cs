@@ -270,21 +270,11 @@ namespace Borland.Vcl.Forms
 
     public partial class TApplication
     {
-        /// <summary>Shows the box modally as a form captioned Caption whose label Message holds Text. There is no user here to answer:
-        /// unless a handler of the shown form sets ModalResult, the answer is the first button its flags offer
+        /// <summary>There is no user here to answer: the box is not shown and the answer is the first button its flags offer
         /// (IDOK for MB_OK/MB_OKCANCEL, IDABORT, IDYES for MB_YESNO(CANCEL), IDRETRY for MB_RETRYCANCEL).</summary>
         public int MessageBox(string Text, string Caption, int Flags)
         {
-            int first;
-            switch (Flags & 0xF) { case 2: first = 3; break; case 3: case 4: first = 6; break; case 5: first = 4; break; default: first = 1; break; }
-            var box = new TForm(null) { Caption = Caption };
-            try
-            {
-                new global::Borland.Vcl.StdCtrls.TLabel(box) { Name = "Message", Caption = Text, Parent = box };
-                box.OnShow = Sender => box.ModalResult = first;
-                return box.ShowModal();
-            }
-            finally { box.Free(); }
+            switch (Flags & 0xF) { case 2: return 3; case 3: case 4: return 6; case 5: return 4; default: return 1; }
         }
         /// <summary>The colour of hint windows.</summary>
         public global::Borland.Vcl.Graphics.TColor HintColor { get; set; } = global::Borland.Vcl.Graphics.TColor.clInfoBk;
