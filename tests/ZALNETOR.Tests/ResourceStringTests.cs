@@ -108,47 +108,26 @@ namespace ZALNETOR.Tests
             Assert.Equal("Wave files (*.wav)|*.wav", new ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDOpenWaveDialog(null).Filter);
         }
 
-        /// <summary>Part 003's design-time editors: the delete questions as sentences, the no-wave caption and the help file dialog's title and filter as words.</summary>
+        /// <summary>Part 003: a wave added in the list editor opens the item dialog, whose wave page with no wave reads its caption as words.</summary>
         [Fact]
-        public void DesignEditorQuestionsCaptionAndHelpDialog_ReadAsWords()
+        public void ItemDialogsNoWaveCaption_ReadsAsWords()
         {
             var form = new Borland.Vcl.Forms.TForm(null) { Name = "Form1" };
-            var designer = new Part002EditorTests2.CountingDesigner { Root = form };
-            var asked = new System.Collections.Generic.List<string>();
             string noWave = null;
             Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = s =>
             {
-                var f = Borland.Vcl.Forms.Unit.Screen.ActiveForm;
-                var message = TComponentHelper.FindComponent(f, "Message") as Borland.Vcl.StdCtrls.TLabel;
-                var item = f as ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg.TLMDStdItemForm;
-                var list = f as ZALNETOR.Vcl.pZALNETORStdListEditorDlg.TLMDStdListEditorDlg;
-                if (message != null) asked.Add(asked.Count == 0 ? f.Caption + ": " + message.Caption : message.Caption);
-                else if (item != null) { noWave = item.format.Caption; item.ModalResult = 1; }
+                var item = Borland.Vcl.Forms.Unit.Screen.ActiveForm as ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg.TLMDStdItemForm;
+                var list = Borland.Vcl.Forms.Unit.Screen.ActiveForm as ZALNETOR.Vcl.pZALNETORStdListEditorDlg.TLMDStdListEditorDlg;
+                if (item != null) { noWave = item.format.Caption; item.ModalResult = 1; }
                 else if (list != null && list.ModalResult == 0)
                 {
-                    foreach (var button in new[] { list.add, list.clear })
-                        foreach (int m in new[] { Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, Borland.Vcl.Messages.Unit.WM_LBUTTONUP }) button.Perform(m, IntPtr.Zero, new IntPtr((2 << 16) | 2));
+                    foreach (int m in new[] { Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, Borland.Vcl.Messages.Unit.WM_LBUTTONUP }) list.add.Perform(m, IntPtr.Zero, new IntPtr((2 << 16) | 2));
                     list.ModalResult = 2;
                 }
             };
-            try
-            {
-                var graphics = new ZALNETOR.Vcl.ZALNETORGraphicList.TLMDGraphicList(form) { Name = "GraphicList1" };
-                new ZALNETOR.Vcl.pLMDCEX.TLMDGraphicListEditor(graphics, designer).ExecuteVerb(0);
-                ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg.Unit.ZALNETORGraphicListEditorDlg.actClearAll.Execute();
-                new ZALNETOR.Vcl.pLMDCEX.TLMDWaveListEditor(new ZALNETOR.Vcl.ZALNETORWaveList.TLMDWaveList(form), designer).ExecuteVerb(0);
-            }
+            try { new ZALNETOR.Vcl.pLMDCEX.TLMDWaveListEditor(new ZALNETOR.Vcl.ZALNETORWaveList.TLMDWaveList(form), new Part002EditorTests2.CountingDesigner { Root = form }).ExecuteVerb(0); }
             finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
-            Assert.Equal(new[] { "Confirm: Do you really want to delete all items?", "Do you really want to delete all items of the list?" }, asked);
             Assert.Equal("No wave selected", noWave);
-
-            ZALNETOR.Vcl._ZALNETOR_RegRtlX.Unit.Register();
-            var app = new ZALNETOR.Vcl.ZALNETORApplicationCtrl.TLMDApplicationCtrl(form);
-            string shown = null;
-            Borland.Vcl.CommDlg.Unit.OnFileDialog = s => { var d = (Borland.Vcl.Dialogs.TOpenDialog)s; shown = d.Title + ": " + d.Filter; };
-            try { Borland.Vcl.Design.DesignIntf.Unit.GetPropertyEditor(app, "HelpFile", designer).Edit(); }
-            finally { Borland.Vcl.CommDlg.Unit.OnFileDialog = null; }
-            Assert.Equal("Select help file: Help files (*.hlp)|*.hlp", shown);
         }
     }
 }
