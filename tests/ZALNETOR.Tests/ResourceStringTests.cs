@@ -193,5 +193,27 @@ namespace ZALNETOR.Tests
             Assert.Equal("Points", ZALNETOR.Vcl.ZALNETORConversion.Unit.ZALNETORUnitsToString(ZALNETOR.Vcl.ZALNETORTypes.TLMDUnits.unPoints));
             Assert.Equal("Cannot convert the HLS color to RGB: a color with saturation 0 must have hue 168", MessageOf(() => ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.LMDHLStoRGB(0x00007E00)));
         }
+
+        /// <summary>Part 003: a wave added in the list editor opens the item dialog, whose wave page with no wave reads its caption as words.</summary>
+        [Fact]
+        public void ItemDialogsNoWaveCaption_ReadsAsWords()
+        {
+            var form = new Borland.Vcl.Forms.TForm(null) { Name = "Form1" };
+            string noWave = null;
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = s =>
+            {
+                var item = Borland.Vcl.Forms.Unit.Screen.ActiveForm as ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg.TLMDStdItemForm;
+                var list = Borland.Vcl.Forms.Unit.Screen.ActiveForm as ZALNETOR.Vcl.pZALNETORStdListEditorDlg.TLMDStdListEditorDlg;
+                if (item != null) { noWave = item.format.Caption; item.ModalResult = 1; }
+                else if (list != null && list.ModalResult == 0)
+                {
+                    foreach (int m in new[] { Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, Borland.Vcl.Messages.Unit.WM_LBUTTONUP }) list.add.Perform(m, IntPtr.Zero, new IntPtr((2 << 16) | 2));
+                    list.ModalResult = 2;
+                }
+            };
+            try { new ZALNETOR.Vcl.pLMDCEX.TLMDWaveListEditor(new ZALNETOR.Vcl.ZALNETORWaveList.TLMDWaveList(form), new Part002EditorTests2.CountingDesigner { Root = form }).ExecuteVerb(0); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+            Assert.Equal("No wave selected", noWave);
+        }
     }
 }
