@@ -66,24 +66,24 @@ namespace ZALNETOR.Vcl.ZALNETORLogDBSession
                 LStrings = new TStringList();
                 LStrings.Clear();
                 string LString = "";
-                // The header row holds the display names. The first column is written without a
-                // leading comma, and each later column adds ",value".
-                LString = DoubleQuotes(ADataSet.Fields.get_Fields((int)0).DisplayName);
+                // The header row holds the display names, wrapped in quotes like the values. The
+                // first column is written without a leading comma, and each later column adds
+                // ",value".
+                LString = "\"" + DoubleQuotes(ADataSet.Fields.get_Fields((int)0).DisplayName) + "\"";
                 for (_i = (int)1; _i <= ADataSet.FieldCount - 1; _i++)
                 {
-                    LString = LString + ("," + DoubleQuotes(ADataSet.Fields.get_Fields(_i).DisplayName));
+                    LString = LString + ("," + "\"" + DoubleQuotes(ADataSet.Fields.get_Fields(_i).DisplayName) + "\"");
                 }
                 LStrings.Add(LString);
                 ADataSet.First();
                 while (!ADataSet.Eof)
                 {
                     // Each row is written as AsString values with embedded quotes doubled. Values
-                    // are not wrapped in quotes, so a comma inside a value still splits the
-                    // column.
-                    LString = DoubleQuotes(ADataSet.Fields.get_Fields((int)0).AsString);
+                    // are wrapped in quotes, so a comma inside a value stays in its column.
+                    LString = "\"" + DoubleQuotes(ADataSet.Fields.get_Fields((int)0).AsString) + "\"";
                     for (_j = (int)1; _j <= ADataSet.FieldCount - 1; _j++)
                     {
-                        LString = LString + ("," + DoubleQuotes(ADataSet.Fields.get_Fields(_j).AsString));
+                        LString = LString + ("," + "\"" + DoubleQuotes(ADataSet.Fields.get_Fields(_j).AsString) + "\"");
                     }
                     LStrings.Add(LString);
                     ADataSet.Next();
