@@ -537,6 +537,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
                 // SRCCOPY copies the source pixels unchanged, from origin 0,0 of the device
                 // context.
                 Borland.Vcl.Windows.Unit.BitBlt(LBitmap.Canvas.Handle, 0, 0, LBitmap.Width, LBitmap.Height, LWindowDC, 0, 0, Borland.Vcl.Windows.Unit.SRCCOPY);
+                Borland.Vcl.Windows.Unit.ReleaseDC((uint)AWindow, LWindowDC);
                 SendBitmap(ALogLevel, AName, LBitmap);
             }
             finally
