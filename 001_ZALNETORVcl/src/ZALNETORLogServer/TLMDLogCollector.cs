@@ -212,11 +212,13 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 				// read fail partway through the loop.
 				for (int index = 0; index < messageCount; index++)
 				{
-					FMessageList.Add(new ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage());
-					(FMessageList.Last() as ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage).LoadFromStream(decompressionStream);
+					ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage loadedMessage = new ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage();
+					loadedMessage.LoadFromStream(decompressionStream);
 					// Each loaded message is dispatched again; when Logged is true DispatchMessage
-					// adds it a second time, so the list ends up with each entry twice.
-					DispatchMessage((FMessageList.Last() as ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage));
+					// adds it to the list itself, so it is added here only otherwise.
+					if (!FLogged)
+						FMessageList.Add(loadedMessage);
+					DispatchMessage(loadedMessage);
 					// Progress is reported with a zero-based index: for 10 messages the last call
 					// passes (10, 9).
 					TriggerLoadingProgress(messageCount, index);
@@ -308,6 +310,8 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 		public void InsertAfterLogMessage(ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage AAfter, ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage ALogMessage)
 		{
 			FCriticalSection.Enter();
+			try
+			{
 			// If AAfter is not in the list IndexOf returns -1, so the insert starts at index 0.
 			int insertIndex = (FMessageList.IndexOf(AAfter) + 1);
 			// When AAfter is the last entry, the new message goes at the end.
@@ -339,21 +343,31 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 			ALogMessage.AppName = AAfter.AppName;
 			ALogMessage.ProcessId = AAfter.ProcessId;
 			ALogMessage.ThreadId = AAfter.ThreadId;
-			// An exception between Enter and Leave leaves the section held, because Leave is not
-			// in a finally block.
-			FCriticalSection.Leave();
+			}
+			finally
+			{
+				// Leave is in a finally block, so an exception between Enter and Leave still
+				// releases the section.
+				FCriticalSection.Leave();
+			}
 		}
 		
 		public void InsertBeforeLogMessage(ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage ABefore, ZALNETOR.Vcl.ZALNETORLogMessage.TLMDLogMessage ALogMessage)
 		{
 			FCriticalSection.Enter();
-			// ABefore must be in the list; with -1 from IndexOf the insert index is invalid.
-			int index = FMessageList.IndexOf(ABefore);
-			FMessageList.Insert(index, ALogMessage);
-			ALogMessage.AppName = ABefore.AppName;
-			ALogMessage.ProcessId = ABefore.ProcessId;
-			ALogMessage.ThreadId = ABefore.ThreadId;
-			FCriticalSection.Leave();
+			try
+			{
+				// ABefore must be in the list; with -1 from IndexOf the insert index is invalid.
+				int index = FMessageList.IndexOf(ABefore);
+				FMessageList.Insert(index, ALogMessage);
+				ALogMessage.AppName = ABefore.AppName;
+				ALogMessage.ProcessId = ABefore.ProcessId;
+				ALogMessage.ThreadId = ABefore.ThreadId;
+			}
+			finally
+			{
+				FCriticalSection.Leave();
+			}
 		}
 		
 		/// <summary>
