@@ -93,6 +93,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogWMCopyServer
 				{
 					logMessage.LoadFromStream(stream);
 					DispatchMessage(logMessage);
+					Message.Result = (System.IntPtr)1;
 				}
 				catch (System.Exception E)
 				{
