@@ -250,13 +250,13 @@ namespace ZALNETOR.Vcl
 			{
 				if (Equals(Sender, bt1_2))
 				{
-					cmbL.ExecuteEnh(cmbb.CustomColors);
+					cmbb2.ExecuteEnh(cmbb.CustomColors);
 				}
 				else
 				{
 					if (Equals(Sender, bt1_3))
 					{
-						cmbL.ExecuteEnh(cmbb.CustomColors);
+						cmbb3.ExecuteEnh(cmbb.CustomColors);
 					}
 					else
 					{
