@@ -7,7 +7,7 @@ namespace ZALNETOR.Vcl
     using Borland.Vcl.Controls;
 
     [TUnitName("ZALNETOR.Vcl.pZALNETORActionsData")]
-    public class TLMDActionsData : TDataModule
+    public partial class TLMDActionsData : TDataModule
     {
         public TImageList Icons;
 
