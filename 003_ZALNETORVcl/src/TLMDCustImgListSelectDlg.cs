@@ -254,6 +254,7 @@ namespace ZALNETOR.Vcl
 
         internal void SetMultiSelect(bool aValue)
         {
+            this.FSelect = aValue;
             this.lv.MultiSelect = aValue;
         }
 

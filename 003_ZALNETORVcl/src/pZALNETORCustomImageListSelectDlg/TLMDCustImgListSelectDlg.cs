@@ -131,6 +131,7 @@ namespace ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg {
     public TCustomImageList FImageList;
 
     internal void SetMultiSelect(bool aValue) {
+      FSelect = aValue;
       lv.MultiSelect = aValue;
     }
 
@@ -266,7 +267,6 @@ namespace ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg {
             return FSelect;
           }
       set{
-        // FSelect is never assigned, so the getter always returns false whatever was set.
         SetMultiSelect(value);
         }
       }
