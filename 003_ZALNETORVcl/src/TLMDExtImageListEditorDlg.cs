@@ -643,6 +643,7 @@ namespace ZALNETOR.Vcl
 		public void actSelectAllExecute(object Sender)
 		{
 			this.actMultiline.Checked = true;
+			this.actMultilineExecute(this.actMultiline);
 			TTreeView ATTEditor = this.ItemTreeView;
 			for(int i = 1; i <= (ATTEditor.Items.Count - 1); i++)
 			{
