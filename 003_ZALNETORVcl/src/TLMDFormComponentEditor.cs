@@ -40,9 +40,9 @@ namespace ZALNETOR.Vcl.pLMDCEX
       switch (Index)
       {
         case 0:
-          // Toggles the owning form's Enabled, while the caption in GetVerb reads Enabled from the
+          // Toggles the component's Enabled, which the caption in GetVerb reads from the
           // component.
-          Form.Enabled = !Form.Enabled;
+          LComp.Enabled = !LComp.Enabled;
           break;
         case 1:
           // A maximized form's size is not a useful limit, so this and the next two verbs do
