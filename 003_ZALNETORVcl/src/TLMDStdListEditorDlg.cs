@@ -997,6 +997,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 									}
 									this.FImageListItem.GetBitmap(l_index, Localbmp);
 									LocalIMageItem.Add(Localbmp, l_mask);
+									LocalIMageItem.Move(LocalIMageItem.Count - 1, 0);
 									this.FImageListItem.Delete(l_index);
 									Localbmp.Free();
 									Localbmp = null;
