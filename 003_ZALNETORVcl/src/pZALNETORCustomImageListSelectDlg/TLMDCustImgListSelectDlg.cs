@@ -60,7 +60,7 @@ namespace ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg {
         r.Left = r.Right+4;
         // An item or image that is not valid gets the "none" text instead of a preview.
         if (!LMDIMLIsValidItem(ImageList,i,n )) {
-          r.Right = r.Left+Header.Sections.get_Items(2).Width-4;
+          r.Right = r.Left+Header.Sections.get_Items(Header.Sections.Count-1).Width-4;
           ZALNETORDrawTextExt(((Borland.Vcl.StdCtrls.TCustomListBox) lv).Canvas,Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srNone") ,null,r,CenteredText) ;
         } else
         {
