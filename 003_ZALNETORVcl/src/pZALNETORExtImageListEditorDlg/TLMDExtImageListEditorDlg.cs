@@ -666,6 +666,7 @@ public partial class TLMDExtImageListEditorDlg : TDesignWindow
         TTreeNodes nodes;
         // Selecting several nodes needs multi-select, so the check is set first.
         this.actMultiline.Checked = true;
+        this.actMultilineExecute(this.actMultiline);
         nodes = this.ItemTreeView.Items;
         // Starts at 1 to leave the root unselected. Deselect before a Shift-select keeps a node
         // that is already selected from being toggled off.
