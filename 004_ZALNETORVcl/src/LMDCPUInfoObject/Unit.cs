@@ -194,14 +194,14 @@ namespace ZALNETOR.Vcl.LMDCPUInfoObject
 					info.Availability = VclSysUtils.StrToInt(cpu["Availability"].ToString());
 					info.CpuStatus = VclSysUtils.StrToInt(cpu["CpuStatus"].ToString());
 					info.CurrentClockSpeed = VclSysUtils.StrToInt(cpu["CurrentClockSpeed"].ToString());
-					info.CurrentVoltage = VclSysUtils.StrToInt(cpu["CurrentVoltage"].ToString());
+					info.CurrentVoltage = cpu["CurrentVoltage"] != null ? VclSysUtils.StrToInt(cpu["CurrentVoltage"].ToString()) : 0;
 					info.DataWidth = VclSysUtils.StrToInt(cpu["DataWidth"].ToString());
 					info.Description = cpu["Description"].ToString();
 					info.DeviceID = cpu["DeviceID"].ToString();
 					info.ExtClock = VclSysUtils.StrToInt(cpu["ExtClock"].ToString());
 					info.Family = VclSysUtils.StrToInt(cpu["Family"].ToString());
 					info.L2CacheSize = VclSysUtils.StrToInt(cpu["L2CacheSize"].ToString());
-					info.L2CacheSpeed = VclSysUtils.StrToInt(cpu["L2CacheSpeed"].ToString());
+					info.L2CacheSpeed = cpu["L2CacheSpeed"] != null ? VclSysUtils.StrToInt(cpu["L2CacheSpeed"].ToString()) : 0;
 					// These properties may be null, so they fall back to 0 or "" instead of
 					// aborting the query.
 					if (cpu["LastErrorCode"] != null)
@@ -209,7 +209,7 @@ namespace ZALNETOR.Vcl.LMDCPUInfoObject
 					else
 						info.LastErrorCode = 0;
 					info.Level = VclSysUtils.StrToInt(cpu["Level"].ToString());
-					info.LoadPercentage = VclSysUtils.StrToInt(cpu["LoadPercentage"].ToString());
+					info.LoadPercentage = cpu["LoadPercentage"] != null ? VclSysUtils.StrToInt(cpu["LoadPercentage"].ToString()) : 0;
 					info.Manufacturer = cpu["Manufacturer"].ToString();
 					info.MaxClockSpeed = VclSysUtils.StrToInt(cpu["MaxClockSpeed"].ToString());
 					info.Name = cpu["Name"].ToString();
