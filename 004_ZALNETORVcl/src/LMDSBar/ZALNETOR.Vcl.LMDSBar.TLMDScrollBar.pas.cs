@@ -627,7 +627,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 		{
 			// The themed track is drawn into FB, so it needs the parent's handle to exist.
 			// Otherwise FB keeps its current content.
-			if (this.UseXP & this.Parent.HandleAllocated())
+			if (this.UseXP && this.Parent != null && this.Parent.HandleAllocated())
 			{
 				this.FB.Width = this.Width;
 				this.FB.Height = this.Height;
