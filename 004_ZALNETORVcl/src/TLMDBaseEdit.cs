@@ -410,35 +410,16 @@ namespace ZALNETOR.Vcl
                 BeforeChangeText();
                 int selStart;
                 int sellength;
-                // The undo record is built before anything changes. It keeps the caret, the
-                // selection and the text about to be removed, plus the length of the text going
-                // in. Undo and Redo select that length to reverse the edit.
+                // The undo record is begun before anything changes. It keeps the caret, the
+                // selection and the text about to be removed, plus the length of the text that
+                // went in. Undo and Redo select that length to reverse the edit.
                 TLMDUndoRecord UndoR = new TLMDUndoRecord();
                 UndoR.current = FCurrentChar;
                 UndoR.selstart = FSelStart;
                 UndoR.sellength = FSelLength;
-                UndoR.newlength = aValue?.Length ?? 0;
                 oldText = SelText;
                 UndoR.oldText = oldText;
                 UndoR.newText = aValue;
-                // A normal edit pushes onto the undo stack and empties the redo stack. An edit
-                // made by Redo (FRedoing) pushes onto the undo stack but keeps the redo stack. An
-                // edit made by Undo pushes onto the redo stack instead.
-                if (!Undoing)
-                {
-                    FCanUndo = true;
-                    FUndoBuffer.Put(UndoR);
-                    if (!FRedoing)
-                    {
-                        FRedoBuffer.Clear();
-                        FCanRedo = false;
-                    };
-                }
-                else
-                {
-                    FCanRedo = true;
-                    FRedoBuffer.Put(UndoR);
-                };
                 // Despite its name, this local holds the selection start as it was before the
                 // CR/LF widening. It is the position handed to ChangedText and so to
                 // OnTextChangedAt.
@@ -474,6 +455,7 @@ namespace ZALNETOR.Vcl
                         FSelLength = 1;
                         if (FSelStart <= (FText?.Length ?? 0) && FText[FSelStart - 1] == '\r')
                             FSelLength++;
+                        UndoR.oldText = SubStr(FText, FSelStart, FSelLength);
                     };
                 }
                 // HandleReplaceText sees the text about to be removed. HandleInsertText may
@@ -491,6 +473,27 @@ namespace ZALNETOR.Vcl
                 {
                     InsertStr(aValue, ref FText, FSelStart);
                     selStart = FSelStart + (aValue?.Length ?? 0);
+                }
+                // The record is a struct, so it goes on its stack only now that it holds the
+                // overwritten text and the length that really went in.
+                UndoR.newlength = selStart - FSelStart;
+                // A normal edit pushes onto the undo stack and empties the redo stack. An edit
+                // made by Redo (FRedoing) pushes onto the undo stack but keeps the redo stack. An
+                // edit made by Undo pushes onto the redo stack instead.
+                if (!Undoing)
+                {
+                    FCanUndo = true;
+                    FUndoBuffer.Put(UndoR);
+                    if (!FRedoing)
+                    {
+                        FRedoBuffer.Clear();
+                        FCanRedo = false;
+                    };
+                }
+                else
+                {
+                    FCanRedo = true;
+                    FRedoBuffer.Put(UndoR);
                 };
                 // Modified is set by every edit through SelText, undo and redo included; the Text
                 // setter never sets it.
@@ -977,7 +980,7 @@ namespace ZALNETOR.Vcl
         [MessageMethod(EM_CHARFROMPOS)]
         public virtual void EMCHARFROMPOS(ref TMessage Message)
         {
-            Message.Result = (IntPtr)Windows.MakeLong((ushort)CalcMouseRow(Message.LParamLo), (ushort)CalcMouseCol(Message.LParamHi));
+            Message.Result = (IntPtr)Windows.MakeLong((ushort)CalcMouseCol(Message.LParamLo), (ushort)CalcMouseRow(Message.LParamHi));
         }
 
         [MessageMethod(EM_EMPTYUNDOBUFFER)]
@@ -1431,7 +1434,7 @@ namespace ZALNETOR.Vcl
             {
                 case TLMDSearchStart.stTop: pos = 1; break;
                 case TLMDSearchStart.stBottom: pos = Text?.Length ?? 0; break;
-                case TLMDSearchStart.stCursor: pos = FCurrentChar; break;
+                case TLMDSearchStart.stCursor: pos = direction == TLMDSearchDirection.sdUp ? System.Math.Min(FCurrentChar, Text?.Length ?? 0) : FCurrentChar; break;
             }
             string window = "";
             while (!found && !stop)
@@ -1441,7 +1444,7 @@ namespace ZALNETOR.Vcl
                     window = Text[pos - 1].ToString() + window;
                     pos--;
                 }
-                else if (direction == TLMDSearchDirection.sdDown)
+                else if (direction == TLMDSearchDirection.sdDown && pos <= (Text?.Length ?? 0))
                 {
                     window += Text[pos - 1];
                     pos++;
@@ -1454,13 +1457,12 @@ namespace ZALNETOR.Vcl
                         found = window == s;
                     else
                         found = Borland.Vcl.SysUtils.Unit.AnsiUpperCase(window) == s;
-                    // For sdDown, pos is one past the match here, so Text[pos - 1] is the
-                    // character after it and Text[pos - searchLength - 2] the one before. The
-                    // delimiter test is made only when the match is away from both ends of the
-                    // text.
-                    if (found && wholeWords && pos + 1 < (FText?.Length ?? 0) && pos - searchLength > 1)
+                    // The match starts one after pos for sdUp and searchLength before pos for
+                    // sdDown. An end of the text next to the match counts as a delimiter.
+                    int hitStart = direction == TLMDSearchDirection.sdUp ? pos + 1 : pos - searchLength;
+                    if (found && wholeWords)
                     {
-                        if (!IsDelimiter(Text[pos - searchLength - 2]) || !IsDelimiter(Text[pos - 1]))
+                        if ((hitStart > 1 && !IsDelimiter(Text[hitStart - 2])) || (hitStart + searchLength <= (Text?.Length ?? 0) && !IsDelimiter(Text[hitStart + searchLength - 1])))
                             found = false;
                     }
                     if (direction == TLMDSearchDirection.sdUp)
@@ -1540,7 +1542,11 @@ namespace ZALNETOR.Vcl
                         SelText = r;
                     }
                     else if (!all && answer == mrAll)
+                    {
                         all = true;
+                        result = true;
+                        SelText = r;
+                    }
                 }
                 else
                 {
@@ -1618,8 +1624,10 @@ namespace ZALNETOR.Vcl
             if (wordStart <= textLength)
                 while (wordStart > 1 && !IsDelimiter(Text[wordStart - 1]))
                     wordStart--;
+            if (wordStart >= 1 && wordStart <= textLength && IsDelimiter(Text[wordStart - 1]))
+                wordStart++;
             int wordEnd = CurrentChar;
-            while (wordEnd < textLength && !IsDelimiter(Text[wordEnd - 1]))
+            while (wordEnd <= textLength && !IsDelimiter(Text[wordEnd - 1]))
                 wordEnd++;
             string result = SubStr(Text, wordStart, wordEnd - wordStart);
             return result;
@@ -1774,7 +1782,7 @@ namespace ZALNETOR.Vcl
                 TLMDUndoRecord undoRecord = (TLMDUndoRecord)FUndoBuffer.Get();
                 SelStart = undoRecord.selstart;
                 SelLength = undoRecord.newlength;
-                SelText = SubStr(undoRecord.oldText, 1, undoRecord.sellength);
+                SelText = undoRecord.oldText;
                 FUndoing = false;
                 if (FUndoBuffer.Count == 0)
                     FCanUndo = false;

@@ -587,9 +587,26 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 				UndoRecord.current = FCurrentChar;
 				UndoRecord.selstart = FSelStart;
 				UndoRecord.sellength = FSelLength;
-				UndoRecord.newlength = Borland.Delphi.System.Unit.get_Length(aValue);
 				UndoRecord.oldText = SelText;
 				UndoRecord.newText = aValue;
+				// The hook runs before the deletion, so it sees the text about to be removed at
+				// its original position.
+				HandleReplaceText(FSelStart, Borland.Delphi.System.Unit.Copy(FText, FSelStart, FSelLength));
+				Borland.Delphi.System.Unit.Delete(ref FText, FSelStart, FSelLength);
+				FSelLength = 0;
+				ReselectPos = FSelStart;
+				HandleInsertText(FSelStart, ref aValue);
+				// An insert that would push the text past MaxLength is dropped completely, not cut
+				// short. The deletion above still happens, and the caret stays at the deletion
+				// point. MaxLength 0 means no limit.
+				if ((MaxLength == 0) || ((Borland.Delphi.System.Unit.get_Length(FText) + Borland.Delphi.System.Unit.get_Length(aValue)) <= MaxLength))
+				{
+					Borland.Delphi.System.Unit.Insert(aValue, ref FText, FSelStart);
+					ReselectPos = FSelStart + Borland.Delphi.System.Unit.get_Length(aValue);
+				}
+				// The record claims only the text that went in, so Undo removes no character that
+				// was there before.
+				UndoRecord.newlength = ReselectPos - FSelStart;
 				// A normal edit or a redo pushes onto the undo stack, and a normal edit also drops
 				// the redo history. While an undo is being replayed, its inverse goes onto the
 				// redo stack instead.
@@ -607,22 +624,6 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 				{
 					FCanRedo = true;
 					FRedoBuffer.Put(UndoRecord);
-				}
-				
-				// The hook runs before the deletion, so it sees the text about to be removed at
-				// its original position.
-				HandleReplaceText(FSelStart, Borland.Delphi.System.Unit.Copy(FText, FSelStart, FSelLength));
-				Borland.Delphi.System.Unit.Delete(ref FText, FSelStart, FSelLength);
-				FSelLength = 0;
-				ReselectPos = FSelStart;
-				HandleInsertText(FSelStart, ref aValue);
-				// An insert that would push the text past MaxLength is dropped completely, not cut
-				// short. The deletion above still happens, and the caret stays at the deletion
-				// point. MaxLength 0 means no limit.
-				if ((MaxLength == 0) || ((Borland.Delphi.System.Unit.get_Length(FText) + Borland.Delphi.System.Unit.get_Length(aValue)) <= MaxLength))
-				{
-					Borland.Delphi.System.Unit.Insert(aValue, ref FText, FSelStart);
-					ReselectPos = FSelStart + Borland.Delphi.System.Unit.get_Length(aValue);
 				}
 				// Modified is set even when only the deletion took effect.
 				Modified = true;
@@ -1162,7 +1163,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		[MessageMethod(215)]
 		public virtual void EMCHARFROMPOS(ref TMessage Message)
 		{
-			Message.Result = (IntPtr)(Borland.Vcl.Windows.Unit.MakeLong((ushort) (CalcMouseRow(Message.LParamLo)), (ushort) (CalcMouseCol(Message.LParamHi))));
+			Message.Result = (IntPtr)(Borland.Vcl.Windows.Unit.MakeLong((ushort) (CalcMouseCol(Message.LParamLo)), (ushort) (CalcMouseRow(Message.LParamHi))));
 		}
 		
 		[MessageMethod(205)]
@@ -2688,22 +2689,17 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 						if (found)
 						{
 							// With whole words on, a hit next to a non-delimiter character is
-							// rejected. The neighbour checks run only when the hit is away from
-							// the ends of the text.
+							// rejected. An end of the text next to the hit counts as a delimiter.
 							if (wholeWords)
 								switch (direction)
 								{
 									case TLMDSearchDirection.sdDown: 
-										if (((startPos + 1) < Borland.Delphi.System.Unit.get_Length(FText)))
-											if (((startPos - Borland.Delphi.System.Unit.get_Length(s)) > 1))
-												if (((!Borland.Delphi.System.Unit.op_In((int) (byte) Text[startPos - Borland.Delphi.System.Unit.get_Length(s) - 1 - 1], FDelimiters)) || (!Borland.Delphi.System.Unit.op_In((int) (byte) Text[startPos - 1], FDelimiters))))
-													found = false;
+										if ((((startPos - Borland.Delphi.System.Unit.get_Length(s)) > 1) && !Borland.Delphi.System.Unit.op_In((int) (byte) Text[startPos - Borland.Delphi.System.Unit.get_Length(s) - 1 - 1], FDelimiters)) || ((startPos <= Borland.Delphi.System.Unit.get_Length(Text)) && !Borland.Delphi.System.Unit.op_In((int) (byte) Text[startPos - 1], FDelimiters)))
+											found = false;
 										break;
 									case TLMDSearchDirection.sdUp: 
-										if ((startPos > 0))
-											if (((startPos + Borland.Delphi.System.Unit.get_Length(s)) < Borland.Delphi.System.Unit.get_Length(Text)))
-												if (((!Borland.Delphi.System.Unit.op_In((int) (byte) Text[startPos + Borland.Delphi.System.Unit.get_Length(s) + 1 - 1], FDelimiters)) || (!Borland.Delphi.System.Unit.op_In((int) (byte) Text[startPos - 1], FDelimiters))))
-													found = false;
+										if (((startPos > 0) && !Borland.Delphi.System.Unit.op_In((int) (byte) Text[startPos - 1], FDelimiters)) || (((startPos + Borland.Delphi.System.Unit.get_Length(s)) < Borland.Delphi.System.Unit.get_Length(Text)) && !Borland.Delphi.System.Unit.op_In((int) (byte) Text[startPos + Borland.Delphi.System.Unit.get_Length(s) + 1 - 1], FDelimiters)))
+											found = false;
 										break;
 								}
 						}
@@ -2790,8 +2786,8 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 					if (!(all))
 					{
 						// Dialog results handled: 6 replaces this hit, 2 cancels and returns false
-						// at once even if earlier hits were replaced, and 8 switches to replacing
-						// all. Any other result skips the hit.
+						// at once even if earlier hits were replaced, and 8 replaces this hit and
+						// switches to replacing all. Any other result skips the hit.
 						switch (Borland.Vcl.Dialogs.Unit.MessageDlg(Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConst.Unit), ZALNETORConst.Unit.IDS_REPLACE) + "?", TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbYes | TMsgDlgButtons.mbNo | TMsgDlgButtons.mbCancel | TMsgDlgButtons.mbAll, 0))
 						{
 							case 6: // mrYes
@@ -2803,6 +2799,8 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 								return Result;
 							case 8: // mrAll
 								all = true;
+								Result = true;
+								SelText = r;
 								break;
 						}
 					}
@@ -2907,8 +2905,8 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		
 		/// <summary>
 		/// Returns the word around the caret, clamped and scanned in the same way as
-		/// SelectCurrentWord. The text is copied from the delimiter or start found by the backward
-		/// scan.
+		/// SelectCurrentWord. The text is copied from after the delimiter found by the backward
+		/// scan, or from the start.
 		/// </summary>
 		public string GetCurrentWord()
 		{
@@ -2927,6 +2925,8 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 				{
 					FirstI--;
 				}
+			if ((FirstI >= 1 && FirstI <= TempL) ? Borland.Delphi.System.Unit.op_In((int) (byte) Text[FirstI - 1], FDelimiters) : false)
+				FirstI++;
 			LastI = CurrentChar;
 			while (((LastI < TempL) && !Borland.Delphi.System.Unit.op_In((int) (byte) Text[LastI - 1], FDelimiters)))
 			{
