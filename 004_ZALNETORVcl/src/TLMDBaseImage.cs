@@ -39,6 +39,7 @@ namespace ZALNETOR.Vcl
 		/// </summary>
 		protected internal void AddStyleFlags(ref ushort Flags)
 		{
+			var callerFlags = Flags;
 			switch (FStyle)
 			{
 				case TLMDBitmapStyle.@bsNormal :
@@ -65,11 +66,10 @@ namespace ZALNETOR.Vcl
 					Flags = (ushort)(Flags | 528 | 1);
 					break;
 			}
-			// With no bevel, bit 1 is toggled, not cleared: a style that set it loses it, while
-			// bsStretch and bsStretchSlices, which never set it, gain it.
+			// With no bevel, bit 1 added by the style is cleared; a bit 1 the caller set is kept.
 			if ((BevelExt() == 0))
 			{
-				Flags = (ushort)(Flags ^ 1);
+				Flags = (ushort)((Flags & ~1) | (callerFlags & 1));
 			}
 		}
 		protected internal TLMDBitmapStyle Style
