@@ -369,9 +369,9 @@ namespace ZALNETOR.Vcl
 					{
 						return;
 					}
-					// Forces FOldValue far from any value so the Delta test in Draw always passes
-					// during a full paint.
-					if ((FOldValue == 0))
+					// Forces FOldValue far from the drawn value and Delta to one so the Delta test
+					// in Draw always passes during a full paint.
+					if (((int)GetDrawValue() < 50))
 					{
 						FOldValue = (TLMDPercent)100;
 					}
@@ -379,7 +379,16 @@ namespace ZALNETOR.Vcl
 					{
 						FOldValue = 0;
 					}
-					Draw();
+					var SaveDelta = FDelta;
+					FDelta = 1;
+					try
+					{
+						Draw();
+					}
+					finally
+					{
+						FDelta = SaveDelta;
+					}
 				}
 				finally
 				{

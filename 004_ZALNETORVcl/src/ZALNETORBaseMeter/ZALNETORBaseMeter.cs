@@ -317,16 +317,24 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMeter
 					if( CorrectBounds()) {
 						return;
 					}
-					// FOldValue is forced to the opposite extreme so the delta test in Draw always
-					// passes and a full paint happens; 0 becomes 100 and anything else becomes 0.
-					if(FOldValue == 0) {
+					// FOldValue is forced far from the drawn value and Delta to one, so the delta
+					// test in Draw always passes and a full paint happens.
+					if((int)GetDrawValue() < 50) {
 						FOldValue = (TLMDPercent)100;
 					}
 					else
 					{
 						FOldValue = 0;
 					}
-					Draw();
+					var SaveDelta = FDelta;
+					FDelta = 1;
+					try {
+						Draw();
+					}
+					finally
+					{
+						FDelta = SaveDelta;
+					}
 				}
 				finally
 				{
