@@ -246,8 +246,8 @@ namespace ZALNETOR.Vcl
 
         /// <summary>
         /// Lenient parse. The first occurrence of the symbol is removed, and then every character
-        /// except digits, '-' and the fraction delimiter is dropped. An odd count of '-' gives a
-        /// negative result. Empty or unparseable input returns 0 instead of throwing.
+        /// except digits, '-' and the fraction delimiter is dropped. An odd count of '-' and '('
+        /// gives a negative result. Empty or unparseable input returns 0 instead of throwing.
         /// </summary>
         public Currency toCur(string s)
         {
@@ -282,9 +282,10 @@ namespace ZALNETOR.Vcl
                 // character moves into the same position.
                 while (i - 1 <= ((s != null) ? s.Length : 0) - 1)
                 {
-                    // Minus signs are counted before the character is deleted as a non-digit. For
-                    // example "(-1,50-)" counts 2 minuses and gives a positive result.
-                    if (s[i - 1] == '-')
+                    // Minus signs and opening parentheses are counted before the character is
+                    // deleted as a non-digit. For example "(1,50)" counts 1 and gives a negative
+                    // result.
+                    if (s[i - 1] == '-' || s[i - 1] == '(')
                     {
                         neg++;
                     }
