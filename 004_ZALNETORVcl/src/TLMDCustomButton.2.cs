@@ -641,9 +641,9 @@ namespace ZALNETOR.Vcl
 				bool bXP;
 				bool bSelected;
 				Borland.Vcl.Types.TRect rc = base.ClientRect;
-				// Bit 1 of the item state marks the button as pressed and bit 16 as disabled.
+				// Bit 1 of the item state marks the button as pressed and bit 4 as disabled.
 				bSelected = (DrawItemStruct.itemState & 1) != 0;
-				bool bDisabled = ((DrawItemStruct.itemState & 16) != 0);
+				bool bDisabled = ((DrawItemStruct.itemState & 4) != 0);
 
 				// The state is chosen by priority: disabled, then pressed, then hovered, then up.
 				// Drawing reads it through FState, so it must be set before any drawing.
