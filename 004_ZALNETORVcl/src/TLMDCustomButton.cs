@@ -284,7 +284,7 @@ public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILM
 	{
 		// Outside loading, an explicit glyph detaches the image list so a later list change cannot
 		// overwrite it.
-		if ((ComponentState & TComponentState.csLoading) == 0 && FImageList != null) SetImageList(null);
+		if ((ComponentState & TComponentState.csLoading) == 0 && FImageList != null && aValue != null) SetImageList(null);
 		(FGlyph as TLMDGlyph).Glyph = aValue;
 		Invalidate();
 	}

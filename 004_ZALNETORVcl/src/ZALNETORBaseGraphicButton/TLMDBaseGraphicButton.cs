@@ -188,7 +188,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
         {
             // Assigning a bitmap directly detaches the image list, so the two glyph sources do not
             // fight. During loading both are kept as streamed.
-            if((TComponentHelper.get_ComponentState(this) & TComponentState.csLoading) == 0 && ImageList != null) ImageList = null;
+            if((TComponentHelper.get_ComponentState(this) & TComponentState.csLoading) == 0 && ImageList != null && aValue != null) ImageList = null;
             (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).Glyph = aValue;
             Invalidate();
         }
