@@ -153,11 +153,13 @@ namespace ZALNETOR.Vcl
       {
         FInternal <<= 1;
       }
-      // Only image-list strips are invalidated here.
-      if (!IMLEmpty())
+      // The built-in strip and themed box are released here so the next paint rebuilds them for
+      // the new Flat layout.
+      if (IMLEmpty())
       {
-        ((TWinControl)this).Invalidate();
+        RemoveGlyph();
       }
+      ((TWinControl)this).Invalidate();
     }
     
     protected internal override void  CreateStandardGlyph()

@@ -165,8 +165,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 
 		/// <summary>
 		/// Halves or doubles the cell width to follow the change in strip width that a second set
-		/// of six brings, without rebuilding the glyph. It repaints only when an image list
-		/// supplies the glyph.
+		/// of six brings to an image list's strip; the built-in strip is rebuilt.
 		/// </summary>
 		protected internal override void DoFlatChanged()
 		{
@@ -174,7 +173,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 			{
 				if (Flat) FInternal /= 2;
 				else FInternal <<= 1;
-				if (!IMLEmpty()) Invalidate();
+				// The built-in strip and themed box are released here so the next paint rebuilds
+				// them for the new Flat layout.
+				if (IMLEmpty()) RemoveGlyph();
+				Invalidate();
 			}
 		}
 
