@@ -140,9 +140,9 @@ public class TLMDCustomCheckListBox : TLMDCustomImageListBox
                 int Count = Items.Count;
                 for (int I = 0; I < Count; I++)
                 {
-                    // The bit is held in an int, so only the low 32 items can be represented in
+                    // The bit is held in a long, so only the low 64 items can be represented in
                     // the mask.
-                    int Bit = (int)ZALNETORProcs.ZALNETORExp(2, I);
+                    long Bit = (long)ZALNETORProcs.ZALNETORExp(2, I);
                     this[I] = (Bit & aValue) == Bit;
                 }
 
@@ -405,8 +405,11 @@ public class TLMDCustomCheckListBox : TLMDCustomImageListBox
         int Count = Items.Count;
         for (int I = 0; I < Count; I++)
         {
-            // Assumes every item has a record; an item without one yields null here.
-            CheckButtonData(I).Free();
+            // Items without a record are skipped.
+            if (ButtonDataAvailable(I))
+            {
+                CheckButtonData(I).Free();
+            }
         }
 
         base.WMDestroy(ref Msg);
@@ -656,8 +659,7 @@ public class TLMDCustomCheckListBox : TLMDCustomImageListBox
     protected internal override void ResetContent()
     {
         int Count = Items.Count;
-        // The bound stops before the last item, so its record is not freed here.
-        for (int I = 0; I < Count - 1; I++)
+        for (int I = 0; I < Count; I++)
         {
             if (ButtonDataAvailable(I))
             {

@@ -124,7 +124,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 		/// </summary>
 		internal void SetValue(long aValue)
 		{
-			int i, iMask;
+			int i;
+			long iMask;
 			switch (FBtnMode)
 			{
 				case TLMDButtonListMode.blCheckBox3State:
@@ -138,10 +139,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 					for (int loop_to2 = Items.Count - 1, loop_Ctr2 = 0; loop_Ctr2 <= loop_to2; loop_Ctr2++)
 					{
 						i = loop_Ctr2;
-						// Mask is held in an int, so only items whose 2^i fits in an int can map
-						// to a bit.
-						iMask = (int)ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORExp(2, i);
-						this[i] = (iMask & aValue) == iMask;
+						// Mask is held in a long, as GetValue builds it, so the low 64 items map
+						// to a bit; the mask of an item past them wraps to 0 and leaves it unchecked.
+						iMask = ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORExp(2, i);
+						this[i] = iMask != 0 && (iMask & aValue) == iMask;
 					}
 					break;
 				case TLMDButtonListMode.blRadioButton:
@@ -540,8 +541,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 		protected internal override void ResetContent()
 		{
 			int i, loop_to;
-			// Loop stops at Count - 2, so the last item's data is not freed here.
-			loop_to = Items.Count - 2;
+			loop_to = Items.Count - 1;
 			for (i = 0; i <= loop_to; i++)
 			{
 				if (ButtonDataAvailable(i))
