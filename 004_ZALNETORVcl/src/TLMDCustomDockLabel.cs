@@ -231,9 +231,13 @@ namespace ZALNETOR.Vcl
 			{
 				RestoreWndProc();
 				FControl = aValue;
-				if(base.GetControl() != null && base.GetControl().HandleAllocated())
+				if(base.GetControl() != null)
 				{
-					int lnDockState = (int)((System.IntPtr) Borland.Vcl.Units.Windows.SendMessage(FControl.Handle, WM_LMDGETDOCKSTATE, ((System.IntPtr) 0), ((System.IntPtr) 0)));
+					int lnDockState = 0;
+					if(base.GetControl().HandleAllocated())
+					{
+						lnDockState = (int)((System.IntPtr) Borland.Vcl.Units.Windows.SendMessage(FControl.Handle, WM_LMDGETDOCKSTATE, ((System.IntPtr) 0), ((System.IntPtr) 0)));
+					}
 					if(lnDockState != 0)
 					{
 						lComponnent = null;
