@@ -63,9 +63,8 @@ namespace ZALNETOR.Vcl
         protected internal override void DoEnter()
         {
             base.DoEnter();
-            // Only ellipsis mode restores the full path on entry. In filename-only mode without
-            // ellipsis, the stripped name stays in the field.
-            if (FEllipse)
+            // Ellipsis mode and filename-only mode both restore the full path on entry.
+            if (FEllipse || FFilenameOnly)
                 Text = FFullText;
         }
 
