@@ -1438,15 +1438,13 @@ namespace ZALNETOR.Vcl {
       return result;
     }
     /// <summary>
-    /// Height is only ever raised here, never lowered. The -1 index and the current ItemIndex keep
-    /// the height passed in.
+    /// Height is only ever raised here, never lowered. The -1 index keeps the height passed in.
     /// </summary>
     protected internal override void MeasureItem(int Index, ref int Height) {
       int ImageHeight, ImageWidth;
       string StringValue;
       TRect rcBounds = default(TRect);
-      if((((Index == (- (1)))
-        || (Index == ItemIndex)))) {
+      if(((Index == (- (1))))) {
       }
       else  {
         if((base.ControlState & TControlState.csPaintCopy) != 0) {
