@@ -185,9 +185,14 @@ namespace ZALNETOR.Vcl
 						case TLMDMaskType.meWord:
 							a = AsCardinal();
 							break;
-						default:
+						case TLMDMaskType.meFloat:
+						case TLMDMaskType.meFloatFixed:
+						case TLMDMaskType.meFloatNumber:
 							a = AsFloat();
 							break;
+						default:
+							FNumberBase = aValue;
+							return;
 					}
 
 					FNumberBase = aValue;
@@ -430,7 +435,7 @@ namespace ZALNETOR.Vcl
 					{
 						i = SelStart;
 						selLen = SelLength;
-						byte ch = (byte)aMask;
+						char ch = aMask;
 						bool isDigitOrDateSeparator = (ch >= '0' && ch <= '9') ||
 												aMask.ToString() == SysUtils.DateSeparator;
 						if (isDigitOrDateSeparator)
@@ -530,8 +535,8 @@ namespace ZALNETOR.Vcl
 										// A month name is chosen from at most two digits. After
 										// "1", a second digit makes 10–12, and the third key
 										// starts again from one digit. The digit is used as index
-										// minus one into the month-name table, so a "0" alone
-										// gives index -1.
+										// minus one into the month-name table, and a number
+										// outside 1–12 is ignored.
 										if (dep == 3)
 											dep = 1;
 										if (dep == 1)
@@ -542,6 +547,9 @@ namespace ZALNETOR.Vcl
 												dep_help = SysUtils.StrToInt(SysUtils.IntToStr(dep_help) + aMask);
 											else
 												dep_help = SysUtils.StrToInt(aMask.ToString());
+
+											if (dep_help < 1 || dep_help > 12)
+												break;
 
 											if (FDateSet.CurrentType(CurrentChar, FText) == 13)
 												s = SysUtils.ShortMonthNames[(dep_help - 1)];
@@ -696,12 +704,13 @@ namespace ZALNETOR.Vcl
 		{
 			string digits = FDecimalDelim + BaseDigits;
 			string allowed = "-" + digits;
-			for (int i = 1; i <= FCurrentChar; i++)
+			int len = FText == null ? 0 : FText.Length;
+			for (int i = 1; i <= FCurrentChar && i <= len; i++)
 			{
 				if (Sys.Pos(FText[i - 1].ToString(), digits) > 0)
 					frame.CurPos = frame.CurPos + 1;
 			}
-			if (Sys.Pos(FText[FCurrentChar - 1].ToString(), allowed) == 0)
+			if (FCurrentChar <= len && Sys.Pos(FText[FCurrentChar - 1].ToString(), allowed) == 0)
 				frame.CurPos = 1;
 		}
 
@@ -846,7 +855,7 @@ namespace ZALNETOR.Vcl
 			m = 0;
 			i = 1;
 
-			while (i < (FMask == null ? 0 : FMask.Length) && m < at)
+			while (i <= (FMask == null ? 0 : FMask.Length) && m < at)
 			{
 				if (FMask[i-1] == '!')
 				{
@@ -920,7 +929,7 @@ namespace ZALNETOR.Vcl
 			result = false;
 			i = 1;
 			m = 1;
-			if (charPos < m)
+			if (charPos > m)
 			{
 				do
 				{
@@ -939,7 +948,7 @@ namespace ZALNETOR.Vcl
 							result = true;
 						}
 					}
-				} while (charPos < m);
+				} while (m < charPos);
 			}
 			return result;
 		}
@@ -950,7 +959,7 @@ namespace ZALNETOR.Vcl
 		{
 			bool result;
 			int i;
-			byte ch = (byte)c;
+			char ch = c;
 
 			result = false;
 			i = this.inputCharsAllowedAt(at);
@@ -1080,8 +1089,9 @@ namespace ZALNETOR.Vcl
 
 					if (FMask[i-1] == '\\')
 					{
-						i += 2;
+						i++;
 						ts = false;
+						break;
 					}
 				}
 
@@ -1090,6 +1100,7 @@ namespace ZALNETOR.Vcl
 					result = cp;
 				}
 				cp++;
+				i++;
 			}
 
 			return result;
@@ -1139,9 +1150,9 @@ namespace ZALNETOR.Vcl
 			{
 				h = true;
 				i = 1;
-				while (h && i < len)
+				while (h && i <= len)
 				{
-					if (i < this.literalChars().Length)
+					if (i <= this.literalChars().Length)
 					{
 						h = CharAllowedAt(i, s[i - 1]);
 					}
@@ -1221,9 +1232,15 @@ namespace ZALNETOR.Vcl
 
 			if (FMaskType == TLMDMaskType.meDate && !String.IsNullOrEmpty(Text))
 			{
-				d = FDateSet.StrToDate(Text);
+				try
+				{
+					d = FDateSet.StrToDate(Text);
 
-				Text = FDateSet.GetDTEditString(d);
+					Text = FDateSet.GetDTEditString(d);
+				}
+				catch (Exception e)
+				{
+				}
 			}
 		}
 
@@ -2035,8 +2052,10 @@ namespace ZALNETOR.Vcl
 						val = AsFloat();
 						break;
 					case TLMDMaskType.meInteger:
-					case TLMDMaskType.meWord:
 						val = AsInteger();
+						break;
+					case TLMDMaskType.meWord:
+						val = AsCardinal();
 						break;
 					case TLMDMaskType.meCurrency:
 						val = AsCurrency();
@@ -2498,7 +2517,7 @@ namespace ZALNETOR.Vcl
 				case TLMDMaskType.meFloatFixed:
 					SetTextWithSuffix(ZALNETORCustomMaskEdit.ZALNETORFloatToStrF(
 						aValue, TFloatFormat.ffFixed,
-						(byte) FNumberBase, Decimals, 1));
+						(byte) FNumberBase, Decimals, Decimals));
 					break;
 				case TLMDMaskType.meFloat:
 					SetTextWithSuffix(ZALNETORCustomMaskEdit.ZALNETORFloatToStrF(

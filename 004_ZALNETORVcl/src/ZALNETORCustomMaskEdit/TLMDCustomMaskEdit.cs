@@ -189,11 +189,16 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 						b = AsInteger();
 						break;
 					}
-					// Covers the float types. AsFloat throws for date, time and mask modes, so a
-					// base change in those modes propagates an exception.
-					default:
+					case TLMDMaskType.meFloat:
+					case TLMDMaskType.meFloatFixed:
+					case TLMDMaskType.meFloatNumber: {
 						b = AsFloat();
 						break;
+					}
+					// Date, time and mask text holds no number to render in the new base.
+					default:
+						FNumberBase = aValue;
+						return;
 				}
 				FNumberBase = aValue;
 				SetValue(b);
@@ -444,7 +449,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// <summary>
 		/// Checks c against the rule for its position. A literal position accepts only the literal
 		/// itself, and a user rule ('r') defaults to rejection unless OnUserRule sets b. Digit
-		/// checks narrow c to a single byte first.
+		/// and sign checks narrow c to a single byte first; a wider character passes none of them.
 		/// </summary>
 		internal bool RealCharAllowedAt(int at, char c) {
 			bool b = false;
@@ -470,14 +475,14 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					break;
 				}
 				case 4: {
-					AnsiChar h = (AnsiChar) (byte) c;
+					AnsiChar h = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
 					if ((uint) (int) h >= (uint) (int) '0' && (uint) (int) h < (uint) (int) ':')
 
 						b = true;
 					break;
 				}
 				case 5: {
-					AnsiChar i = (AnsiChar) (byte) c;
+					AnsiChar i = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
 					if ((uint) (int) i >= (uint) (int) '1' && (uint) (int) i < (uint) (int) ':')
 
 						b = true;
@@ -492,19 +497,19 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					break;
 				}
 				case 8: {
-					AnsiChar j = (AnsiChar) (byte) c;
+					AnsiChar j = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
 					if (j == (AnsiChar) '+' || j == (AnsiChar) '-') b = true;
 					break;
 				}
 				case 9: {
-					AnsiChar l = (AnsiChar) (byte) c;
+					AnsiChar l = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
 					if ((uint) (int) l >= (uint) (int) '0' && (uint) (int) l < (uint) (int) '2')
 
 						b = true;
 					break;
 				}
 				case 10: {
-					AnsiChar r = (AnsiChar) (byte) c;
+					AnsiChar r = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
 					if (r == (AnsiChar) ' ') b = true;
 					else
 						if ((uint) (int) r >= (uint) (int) '0' && (uint) (int) r < (uint) (int) ':')
@@ -513,14 +518,14 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					break;
 				}
 				case 11: {
-					AnsiChar s = (AnsiChar) (byte) c;
+					AnsiChar s = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
 					if (s == (AnsiChar) '+' || s == (AnsiChar) '-' ||
 					    (uint) (int) s >= (uint) (int) '0' && (uint) (int) s < (uint) (int) ':')
 						b = true;
 					break;
 				}
 				case 12: {
-					AnsiChar w = (AnsiChar) (byte) c;
+					AnsiChar w = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
 					if (w == (AnsiChar) '+' || w == (AnsiChar) '-' ||
 					    (uint) (int) w >= (uint) (int) '1' && (uint) (int) w < (uint) (int) ':')
 						b = true;
@@ -877,6 +882,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 										if (dep_help == 1)
 											dep_help = Borland.Vcl.SysUtils.Unit.StrToInt(Borland.Vcl.SysUtils.Unit.IntToStr(dep_help) + aMask);
 										else dep_help = Borland.Vcl.SysUtils.Unit.StrToInt(aMask.ToString());
+										// A number outside 1-12 names no month and is ignored.
+										if (dep_help < 1 || dep_help > 12) break;
 										if (FDateSet.CurrentType(CurrentChar, FText) == 13)
 											s = Borland.Vcl.SysUtils.Unit.ShortMonthNames[dep_help - 1];
 										else s = Borland.Vcl.SysUtils.Unit.LongMonthNames[dep_help - 1];
@@ -2161,10 +2168,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					break;
 				}
 				case TLMDMaskType.meFloatFixed: {
-					// ffFixed always passes 1 as the last width argument, unlike the other float
-					// formats.
 					SetTextWithSuffix(Unit.ZALNETORFloatToStrF(aValue, TFloatFormat.ffFixed,
-						(byte) FNumberBase, Decimals, 1));
+						(byte) FNumberBase, Decimals, Decimals));
 					break;
 				}
 				case TLMDMaskType.meFloat: {
@@ -2370,13 +2375,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 			if (c >= f) {
 				c++;
 				do {
-					if (Traits.Pos(Traits.chr(Self.FText[f - 1]), h) > 0) b.CurPos = b.CurPos + 1;
+					if (f <= Self.FText?.Length && Traits.Pos(Traits.chr(Self.FText[f - 1]), h) > 0) b.CurPos = b.CurPos + 1;
 					f++;
 				}
 				while (f != c);
 			}
-			// Reads FText at FCurrentChar, so the caret must lie within the text here.
-			if (Traits.Pos(Traits.chr(Self.FText[Self.FCurrentChar - 1]), i) == 0)
+			// A caret after the last character sits on none.
+			if (Self.FCurrentChar <= Self.FText?.Length && Traits.Pos(Traits.chr(Self.FText[Self.FCurrentChar - 1]), i) == 0)
 
 				b.CurPos = 1;
 		}
