@@ -809,7 +809,7 @@ namespace ZALNETOR.Vcl
             int TextEnd;
             // Scrolling down only happens when text continues past the second-to-last drawn row,
             // or when the drawn rows exactly fill the text area.
-            if ((LA[FRowsDrawnCount - 1 - 1] < (Text?.Length ?? 0) ||
+            if (FRowsDrawnCount > 1 && (LA[FRowsDrawnCount - 1 - 1] < (Text?.Length ?? 0) ||
                 FRowsDrawnCount - 1 == (FTextRect.Bottom - FTextRect.Top) / RowHeight("")))
             {
                 // When the target row is already drawn, its start is read from LA. Otherwise it is
@@ -2169,7 +2169,7 @@ namespace ZALNETOR.Vcl
             }
             else if (Pos.Y >= FTextRect.Bottom - 3)
             {
-                r = LA[FRowsDrawnCount - 1] + 1;
+                r = FRowsDrawnCount > 0 ? LA[FRowsDrawnCount - 1] + 1 : LA[0];
                 ScrollDown(1);
                 SetCaret();
             }
@@ -2715,7 +2715,7 @@ namespace ZALNETOR.Vcl
                     Start = Start + 1;
                 }
                 Count = 0;
-                if (Start < len)
+                if (Start < len || (Start == len && FText[Start - 1] != '\n'))
                 {
                     while (i <= len)
                     {
@@ -2770,7 +2770,7 @@ namespace ZALNETOR.Vcl
             // are read again.
             if (FirstIndex > SecondIndex)
             {
-                GetLineParas(SecondIndex, ref firstStart, ref firstCount);
+                GetLineParas(FirstIndex, ref firstStart, ref firstCount);
             }
             Replace(firstStart, firstCount, secondLine);
         }
@@ -2809,9 +2809,9 @@ namespace ZALNETOR.Vcl
             Self.FHScroll.Max = 0;
             Self.FHScroll.Height = 16;
             Self.FHScroll.CtlXP = Self.CtlXP;
-            // The horizontal bar starts disabled unless the text is left-aligned and wraps, and in
-            // auto mode it starts hidden.
-            if (Self.Alignment != TAlignment.taLeftJustify || !Self.FWordWrap)
+            // The horizontal bar starts disabled unless the text is left-aligned and does not wrap,
+            // and in auto mode it starts hidden.
+            if (Self.Alignment != TAlignment.taLeftJustify || Self.FWordWrap)
             {
                 Self.FHScroll.Enabled = false;
                 if (Self.FScrollBars == TLMDMemoScrollBarKind.skAuto)

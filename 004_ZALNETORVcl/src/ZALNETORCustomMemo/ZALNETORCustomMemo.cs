@@ -577,7 +577,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			{
 				// Scrolls only while the last drawn row starts before the end of the text, or
 				// while the window is exactly full of rows.
-				if (LineStarts[FRowsDrawnCount - 1 - 1] < (Text==null?0:Text.Length) || (FRowsDrawnCount - 1 == (FTextRect.Bottom - FTextRect.Top) / RowHeight("")))
+				if (FRowsDrawnCount > 1 && (LineStarts[FRowsDrawnCount - 1 - 1] < (Text==null?0:Text.Length) || (FRowsDrawnCount - 1 == (FTextRect.Bottom - FTextRect.Top) / RowHeight(""))))
 				{
 					if (Rows < FRowsDrawnCount - 1)
 					{
@@ -1840,7 +1840,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			else
 				if (Pos.Y >= FTextRect.Bottom - 3)
 				{
-					lc = LineStarts[FRowsDrawnCount - 1] + 1;
+					lc = FRowsDrawnCount > 0 ? LineStarts[FRowsDrawnCount - 1] + 1 : LineStarts[0];
 					ScrollDown(1);
 					SetCaret();
 				}
@@ -2217,7 +2217,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			memo.FHScroll.Max = 0;
 			memo.FHScroll.Height = 16;
 			memo.FHScroll.CtlXP = memo.CtlXP;
-			if (memo.Alignment != TAlignment.taLeftJustify || !memo.FWordWrap)
+			if (memo.Alignment != TAlignment.taLeftJustify || memo.FWordWrap)
 			{
 				memo.FHScroll.Enabled = false;
 				if (memo.FScrollBars == TLMDMemoScrollBarKind.skAuto)
@@ -2554,7 +2554,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			// Once the second line was replaced, the first line's offsets can change, so they are
 			// found again.
 			if (FirstIndex > SecondIndex)
-				GetLineParas(SecondIndex, ref FStart, ref FCount);
+				GetLineParas(FirstIndex, ref FStart, ref FCount);
 			Replace(FStart, FCount, S2);
 		}
 		
