@@ -29,7 +29,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Clears the current Glyph only outside form loading, so a glyph read from the stream is
         /// kept when GlyphKind is read after it. Only gkCustom goes back to the image list; the
-        /// other kinds just repaint.
+        /// other kinds request their built-in glyph and repaint.
         /// </summary>
         internal void SetGlyphKind(TLMDGlyphKind aValue)
         {
@@ -48,6 +48,7 @@ namespace ZALNETOR.Vcl
                     }
                     else
                     {
+                        RequestDefaultGlyph();
                         Invalidate();
                     }
                 }
