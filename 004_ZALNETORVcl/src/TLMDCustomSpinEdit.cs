@@ -131,7 +131,7 @@ namespace ZALNETOR.Vcl
 			return base.stored_About();
 		}
 		[System.ComponentModel.Browsable(true)]
-		[System.ComponentModel.DefaultValue((short)0)]
+		[System.ComponentModel.DefaultValue((short)(-1))]
 		public bool AutoSelect {
 			get{
 				return base.AutoSelect;
