@@ -2278,7 +2278,7 @@ namespace ZALNETOR.Vcl
       if (FDownButton != TLMDTabButtonKind.tbkNone) {
         if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0) {
           TLMDTabButtonKind ButtonAtPress = KindOfButtonAt(X, Y);
-          if (ButtonAtPress == TLMDTabButtonKind.tbkClose && GetTabIndex() != -1) {
+          if (FDownButton == TLMDTabButtonKind.tbkClose && ButtonAtPress == TLMDTabButtonKind.tbkClose && GetTabIndex() != -1) {
             DoPageClose(GetTabIndex()); 
             
           }

@@ -2006,8 +2006,8 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
         }
 
         /// <summary>
-        /// The page is closed only if the press started on a button and the release is over the
-        /// close button with a tab active. Dragging off the button cancels it. The down state and
+        /// The page is closed only if the press started on the close button and the release is over
+        /// it with a tab active. Dragging off the button cancels it. The down state and
         /// the repeat timer are always cleared, even when no button was pressed.
         /// </summary>
         protected internal override void MouseUp(Borland.Vcl.Controls.TMouseButton Button, Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
@@ -2017,7 +2017,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             {
                 if ((((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState((System.ComponentModel.Component)this) & 16) == 0))
                 {
-                    if (KindOfButtonAt(X, Y) == TLMDTabButtonKind.tbkClose && GetTabIndex() != -1)
+                    if (FDownButton == TLMDTabButtonKind.tbkClose && KindOfButtonAt(X, Y) == TLMDTabButtonKind.tbkClose && GetTabIndex() != -1)
                     {
                         DoPageClose(GetTabIndex());
                     }
