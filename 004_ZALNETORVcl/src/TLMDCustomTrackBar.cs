@@ -925,10 +925,9 @@ const int VK_UP = 38;
             // 0..10 with gap 3 ticks 0, 3, 6 and 9.
             while (LValue <= FMax)
             {
-                // Vertical ticks are counted from the top, while the thumb counts from the bottom.
-                // The tick for a value sits mirrored about the track centre relative to that
-                // value's thumb.
-                x = (int)(Math.Truncate(LStep * (LValue - FMin)) + FCRect.Top);
+                // Vertical ticks are counted from the bottom, like the thumb, so the tick for a
+                // value lines up with that value's thumb.
+                x = (int)(FCRect.Top + (fmyh - FThumbWidth) - Math.Truncate(LStep * (LValue - FMin)));
                 if (FTickStyle == TLMDTickStyle.tsLines)
                 {
                     switch (FTickMarks)
@@ -1221,7 +1220,7 @@ const int VK_HOME = 36;
                 LStep = (double)(fmyh - FThumbWidth) / (double)(FMax - FMin);
                 // This is the vertical thumb offset measured from the top as a track coordinate. y
                 // above it means page toward Max. FDirection 2 means up, 1 means down.
-                LPos = (int)Math.Truncate(LStep * (FMax - FPosition - FMin));
+                LPos = (int)Math.Truncate(LStep * (FMax - FPosition));
                 FDirection = (byte)((y < LPos ? 1 : 0) + 1);
                 if (FDirection == 2)
                 {
@@ -1592,7 +1591,7 @@ const int VK_HOME = 36;
                 if (FOrientation == TLMDOrientation.Vertical)
                 {
                     LStep = (double)(fmyh - FThumbWidth) / (double)(FMax - FMin);
-                    int x = (int)Math.Truncate(LStep * (FMax - FPosition - FMin));
+                    int x = (int)Math.Truncate(LStep * (FMax - FPosition));
                     if (FMousePos.Y < x)
                     {
                         if (FDirection == 2)
@@ -1689,10 +1688,10 @@ const int VK_HOME = 36;
 
 
     /// <summary>
-    /// The attribute's default differs from the constructor, which sets tbFocus. Setting the style
+    /// The attribute's default matches the constructor, which sets tbFocus. Setting the style
     /// does not repaint or change TabStop until the next Loaded.
     /// </summary>
-    [DefaultValue(TLMDTrackBarFocusStyle.tbNoFocus)]
+    [DefaultValue(TLMDTrackBarFocusStyle.tbFocus)]
     [Browsable(true)]
     public TLMDTrackBarFocusStyle FocusStyle
     {

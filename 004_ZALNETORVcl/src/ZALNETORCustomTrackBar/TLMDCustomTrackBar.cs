@@ -454,7 +454,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	throw new OverflowException();
 	{
 	// The thumb offset is measured from the top here, to match the direction test in MouseDown.
-	int thumbPos = (int)Math.Truncate(ratio * (FMax - FPosition - FMin));
+	int thumbPos = (int)Math.Truncate(ratio * (FMax - FPosition));
 	if (FMousePos.Y < thumbPos)
 	if (FDirection == 2) this.Position = FPosition + FPageSize; else FTimerId.Enabled = false;
 	if (FMousePos.Y >= thumbPos)
@@ -849,7 +849,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	i = FMin;
 	while (i <= FMax)
 	{
-	py = (int)Math.Truncate(px * (i - FMin)) + FCRect.Top;
+	// Vertical ticks count from the bottom, as the thumb does, so each tick lines up with its
+	// value's thumb.
+	py = FCRect.Top + (FTrackAreaHeight - FThumbWidth) - (int)Math.Truncate(px * (i - FMin));
 	if (FTickStyle == TLMDTickStyle.tsAuto)
 	{
 	if (FTickMarks == TLMDTickMarks.tmBoth || FTickMarks == TLMDTickMarks.tmTopLeft)
@@ -1093,9 +1095,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	int newValue;
 	{
 	double ratio = verticalRatio;
-	// Vertical offset uses FMax - FPosition - FMin. This matches the upward growth only when FMin
-	// is 0.
-	thumbPos = (int)Math.Truncate(ratio * (FMax - FPosition - FMin));
+	// Vertical offset from the top: FMax - FPosition, as the thumb grows upwards from FMin.
+	thumbPos = (int)Math.Truncate(ratio * (FMax - FPosition));
 	// FDirection is 1 when the click is before the thumb offset and 2 when after. TimerExpired
 	// keeps stepping only the same way.
 	FDirection = (byte)((y < thumbPos ? 1 : 0) + 1);
