@@ -582,9 +582,9 @@ public
             // Public full rebuild, used for example after printers change. It takes the same steps
             // as the font-change handler: capture the name, rebuild, resize, reselect.
             vFN = SelectedFont;
-            // This clear runs even in FastMode or at design time. In those modes CreateFontList
-            // then adds nothing, so the list stays empty.
-            Items.Clear();
+            // In FastMode the existing list is kept. At design time the clear still runs and
+            // CreateFontList then adds nothing, so the list stays empty.
+            if (!FFastMode) Items.Clear();
             CreateFontList();
             InitFontHeight();
             SetSelectedFont(vFN);
