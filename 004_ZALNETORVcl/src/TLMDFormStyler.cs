@@ -375,6 +375,7 @@ namespace ZALNETOR.Vcl
                     }
                     else
                     {
+                        canvas.Font.Assign(this.FFont);
                         ncm.cbSize = (uint) Marshal.SizeOf(typeof(tagNONCLIENTMETRICS));
                         // Fills ncm with the system non-client metrics, from which the caption
                         // fonts are taken.
@@ -387,8 +388,8 @@ namespace ZALNETOR.Vcl
                         {
                             canvas.Font.Handle = Windows.CreateFontIndirect(ref ncm.lfCaptionFont);
                         }
-                        // Assign then copies FFont over the system caption font just created.
-                        canvas.Font.Assign(this.FFont);
+                        // The bold style is then applied to the system caption font just created.
+                        canvas.Font.Style = TFontStyles.fsBold;
                     }
                 }
                 else

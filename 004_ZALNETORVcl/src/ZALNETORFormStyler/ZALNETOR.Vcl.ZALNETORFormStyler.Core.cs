@@ -212,7 +212,9 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
                                             TmpCanv.Font.Handle = Borland.Vcl.Windows.Unit.CreateFontIndirect(ref NonClientMetrics.lfCaptionFont);
                                         }
 
-                                        TmpCanv.Font.Assign(FFont);
+                                        // The bold style goes on the system caption font just
+                                        // created, not the component's own font.
+                                        TmpCanv.Font.Style = TFontStyles.fsBold;
                                     }
                                     else
                                     {
