@@ -451,6 +451,10 @@ namespace ZALNETOR.Vcl
                 // Tabs and FList.
                 this.Tabs.Delete(i);
                 this.FList.Remove(aValue);
+                if (i < this.FActiveIndex)
+                {
+                    this.FActiveIndex = this.FActiveIndex - 1;
+                }
                 // The neighbour that slides into the removed slot is selected. When the last entry
                 // was removed, the new last one is selected. Example: removing index 2 of 3
                 // selects index 1. When the list becomes empty, i becomes -1 and nothing is shown.
