@@ -852,6 +852,7 @@ public class TLMDPrinterComboBox : TLMDCustomComboBox
 		FBuffer = new TBitmap();
 		FBuffer.LoadFromResourceName("LMDBMPFONT", "LMDBMPCore", Assembly.GetExecutingAssembly(), (CultureInfo)null);
 		Sorted = true;
+		FOptions = (TLMDPrinterCBOptions)1;
 		Style = TComboBoxStyle.csOwnerDrawFixed;
 		ItemHeight = 15;
 	}
