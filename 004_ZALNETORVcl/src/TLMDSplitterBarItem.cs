@@ -323,6 +323,14 @@ namespace ZALNETOR.Vcl
 			{
 				set_OnChange(value);
 			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			remove
+			{
+				if (FOnChange == value)
+				{
+					set_OnChange(null);
+				}
+			}
 		}
 
 		internal void SetBorderStyle(TLMDBorderStyle aValue)
