@@ -2203,6 +2203,9 @@ public void set_OnUnDock(TUnDockEvent Value)
             // from freeing it.
             newPanes = null;
           }
+          catch (Exception)
+          {
+          }
           finally
           {
             newPanes.Free();

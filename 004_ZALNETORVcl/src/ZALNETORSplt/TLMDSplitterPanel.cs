@@ -1642,7 +1642,8 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 						TList order = new TList();
 						// Saved order holds the list position each pane came from. The new list is
 						// built first, and the old one is replaced only after every index has been
-						// read. A bad index throws, and the finally frees the half-built list.
+						// read. A bad index ends the reorder, the old order is kept and the finally
+						// frees the half-built list.
 						if (list.Count == Self.FPanes.Count)
 						{
 							try
@@ -1654,6 +1655,9 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 								Self.FPanes.Free();
 								Self.FPanes = order;
 								order = null;
+							}
+							catch (Exception)
+							{
 							}
 							finally
 							{
