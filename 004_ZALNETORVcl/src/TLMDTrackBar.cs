@@ -8,7 +8,7 @@ namespace ZALNETOR.Vcl
     /// Trackbar that republishes Position, so it shows as browsable in the designer.
     /// </summary>
     [TUnitNameAttribute("ZALNETOR.Vcl.ZALNETORTrackBar")]
-    public class TLMDTrackBar : TLMDCustomTrackBar
+    public partial class TLMDTrackBar : TLMDCustomTrackBar
     {
         [System.ComponentModel.Browsable(true)]
         public int Position
