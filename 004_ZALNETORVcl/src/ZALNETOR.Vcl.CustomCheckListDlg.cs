@@ -335,7 +335,8 @@ namespace ZALNETOR.Vcl
         finally {
           // The form owns the list and buttons, so freeing it releases them even when an exception
           // occurs.
-          ZALNETORCustomCheckListDlg.cbHashTable.Remove(cb);
+          if (ZALNETORCustomCheckListDlg.cbHashTable != null)
+            ZALNETORCustomCheckListDlg.cbHashTable.Remove(cb.GetHashCode());
           frm.Free();
         }
       return result;

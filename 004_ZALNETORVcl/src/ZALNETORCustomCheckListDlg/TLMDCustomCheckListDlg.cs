@@ -330,7 +330,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg {
 				// Removing the entry in the finally block keeps the shared table from holding on
 				// to a list box whose form is about to be freed, even when the dialog throws. The
 				// key must match the one stored under the form's Tag.
-				Unit.cbHashTable.Remove(VariantHelper.op_Implicit(LLCheckListBox.GetHashCode()));
+				if (Unit.cbHashTable != null) {
+					Unit.cbHashTable.Remove(VariantHelper.op_Implicit(LLCheckListBox.GetHashCode()));
+				}
 				LLDlg.Free();
 			}
 			return result;
