@@ -176,6 +176,7 @@ namespace ZALNETOR.Vcl
                 return;
             }
             TBitmap ABitmap;
+            TBitmap ATmp = null;
             TColor AsColor;
             // S1 is the client area left inside the bevel, and the picture is clipped to it.
             TRect S1 = Bevel.PaintBevel(Canvas, GetClientRect(), Transparent);
@@ -185,8 +186,8 @@ namespace ZALNETOR.Vcl
                 // otherwise the shared bitmap is used and must not be freed.
                 if ((ControlState & TControlState.csPaintCopy) != 0 && (TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0)
                 {
-                    ABitmap = new TBitmap();
-                    ABitmap = GetBitmap(ABitmap);
+                    ATmp = new TBitmap();
+                    ABitmap = GetBitmap(ATmp);
                 }
                 else
                 {
@@ -252,7 +253,10 @@ namespace ZALNETOR.Vcl
                 {
                     if ((ControlState & TControlState.csPaintCopy) != 0 && (TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0)
                     {
-                        ABitmap.Free();
+                        if (ATmp != null)
+                        {
+                            ATmp.Free();
+                        }
                     }
                 }
             }
