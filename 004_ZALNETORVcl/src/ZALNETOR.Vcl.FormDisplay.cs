@@ -392,6 +392,7 @@ ZALNETOR.Vcl.Units.ZALNETORFormDisplay.InvokeMethod(aValue,  "OnHide",  new obje
     if ( Index > -1) {
       if ( FActiveIndex == Index ) { HideForm(aValue); }
       FList.Remove(aValue);
+      if ( Index < FActiveIndex ) { FActiveIndex--; }
       if ( FList.Count == 0 ) { FActiveIndex = -1; }
       else
       if ( FActiveIndex > FList.Count - 1) { FActiveIndex--; }
