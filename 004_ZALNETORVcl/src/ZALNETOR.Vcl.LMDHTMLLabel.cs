@@ -533,6 +533,11 @@ namespace ZALNETOR.Vcl
             {
                 this.set_OnImageNeeded(value);
             }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.set_OnImageNeeded((TLMDHTMLImageNeededEvent)Delegate.Remove(this.get_OnImageNeeded(), value));
+            }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public TLMDHTMLLinkClickEvent get_OnLinkClick()
@@ -551,6 +556,11 @@ namespace ZALNETOR.Vcl
             add
             {
                 this.set_OnLinkClick(value);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.set_OnLinkClick((TLMDHTMLLinkClickEvent)Delegate.Remove(this.get_OnLinkClick(), value));
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
