@@ -117,12 +117,16 @@ namespace ZALNETOR.Vcl
         public Int32 GetBarExtend(TLMDMeterDirection Direction, Int32 w, Int32 h)
         {
             Int32 Result = 0;
+            if (FBarCount == 0)
+            {
+                return Result;
+            }
             switch (Direction)
             {
                 case TLMDMeterDirection.mdRTL:
                 case TLMDMeterDirection.mdLTR:
                     // The division is integral and done before the Double conversion, so the
-                    // result is truncated. A BarCount of 0 divides by zero, and a negative
+                    // result is truncated. A BarCount of 0 returns 0 above, and a negative
                     // difference is mixed with a UInt32 divisor, so it does not give a small
                     // negative result.
                     Result = (Int32)Convert.ChangeType((Double)((w - FBarCount * FHSpace) / (UInt32)FBarCount), typeof(Int32));
