@@ -332,14 +332,14 @@ public class TLMDDateFormat : TLMDObject {
     D = 1;
     fmt = Borland.Vcl.SysUtils.Unit.UpperCase(this.GetFormatStr());
     i = 1;
-    // The loop stops before the last format character, and fmt is indexed from 1 as i minus one.
-    while (i < (fmt == null ? 0 : fmt.Length))
+    // The loop runs through the last format character, and fmt is indexed from 1 as i minus one.
+    while (i <= (fmt == null ? 0 : fmt.Length))
       {
       //Skip characters of the format string that are no day, month or year pattern
       finished = false;
       // Each literal in the format consumes one input character, whatever that character is, and
       // parsing ends once the input runs out.
-      while (fmt[i - 1] != 'D' && fmt[i - 1] != 'M' && fmt[i - 1] != 'Y') {
+      while (i <= fmt.Length && fmt[i - 1] != 'D' && fmt[i - 1] != 'M' && fmt[i - 1] != 'Y') {
         ++i;
         if (!string.IsNullOrEmpty(str))
           str = str.Remove(0, 1);
@@ -348,7 +348,7 @@ public class TLMDDateFormat : TLMDObject {
           break;
         }
       }
-      if (finished)
+      if (finished || i > fmt.Length)
         break;
       //Skip spaces in the input string
       SkipSpaces(ref str);

@@ -253,9 +253,9 @@ namespace ZALNETOR.Vcl.ZALNETORDateFormat
                 D = 1;
                 string F = SysUtils.UpperCase(this.GetFormatStr());
                 pr = 1;
-                while ((pr < F.Length))
+                while ((pr <= F.Length))
                 {
-                    while (((F[(pr - 1)] != 'D') 
+                    while ((pr <= F.Length) && ((F[(pr - 1)] != 'D') 
                                 && ((F[(pr - 1)] != 'M') 
                                 && (F[(pr - 1)] != 'Y'))))
                     {
@@ -265,6 +265,10 @@ namespace ZALNETOR.Vcl.ZALNETORDateFormat
                         {
                             return;
                         }
+                    }
+                    if ((pr > F.Length))
+                    {
+                        return;
                     }
                     SkipSpaces(ref Parts);
                     i = pr;
