@@ -19,7 +19,7 @@ namespace ZALNETOR.Vcl
 	/// the blink time set here is system state that is put back on disable and dispose.
 	/// </summary>
 	[TUnitName("ZALNETOR.Vcl.ZALNETORCaret")]
-	public class TLMDCaret: TLMDObject, IDisposable
+	public partial class TLMDCaret: TLMDObject, IDisposable
 	{
 		internal TPoint FPos;
 
