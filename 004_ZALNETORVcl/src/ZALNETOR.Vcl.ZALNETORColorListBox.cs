@@ -12,7 +12,7 @@ namespace ZALNETOR.Vcl {
 	/// and item logic.
 	/// </summary>
 	[TUnitName("ZALNETOR.Vcl.ZALNETORColorListBox")]
-	public class TLMDColorListBox : TLMDCustomColorListBox {
+	public partial class TLMDColorListBox : TLMDCustomColorListBox {
 
 		/// <summary>
 		/// Runs the unit class's static constructor first, so its initialization is done before any
@@ -30,7 +30,7 @@ namespace ZALNETOR.Vcl {
 	#region TLMDLabeledColorListBox
 
 	[TUnitName("ZALNETOR.Vcl.ZALNETORColorListBox")]
-	public class TLMDLabeledColorListBox : TLMDCustomColorListBox {
+	public partial class TLMDLabeledColorListBox : TLMDCustomColorListBox {
 
 		/// <summary>
 		/// HasBoundLabel is set right after the base constructor, so the label properties below
