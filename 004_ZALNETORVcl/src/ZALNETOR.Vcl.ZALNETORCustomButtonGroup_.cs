@@ -62,6 +62,12 @@ namespace ZALNETOR.Vcl
 			{
 				set_OnChange(value);
 			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			remove
+			{
+				if (FOnChange == value)
+					set_OnChange(null);
+			}
 		}
 
 		protected internal int Columns
