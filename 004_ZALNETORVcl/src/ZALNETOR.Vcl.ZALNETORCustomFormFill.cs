@@ -184,7 +184,7 @@ namespace ZALNETOR.Vcl {
 							b = WndOwner;
 							// Fill with the form's own colour first, so the handler paints on a
 							// cleared background.
-							b.Brush.Color = b.Color;
+							c.Brush.Color = b.Color;
 							c.FillRect(b.ClientRect);
 						}
 						// The rectangle always starts at 0,0 and covers the whole client area of
