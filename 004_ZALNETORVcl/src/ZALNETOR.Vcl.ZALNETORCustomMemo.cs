@@ -190,10 +190,9 @@ namespace ZALNETOR.Vcl
     public int Add( [In()] string S )
     {
     int result = default;
-    	Insert(FOwnerMemo.Rows, S);
-    	// Returns the row count after the insert. For a 3-row memo that gains one row, this is 4,
-    	// while the new line sits at index 3.
+    	// Returns the index the new line is inserted at, which is the row count before the insert.
     	result = FOwnerMemo.Rows;
+    	Insert(result, S);
 
     	return result;
     }

@@ -118,11 +118,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo {
         public void Insert(int Index, [In] string S) { FOwnerMemo.InsertAtLine(Index, S); }
         public void Append([In] string S) { Insert(FOwnerMemo.Rows, S); }
         /// <summary>
-        /// Returns the row count after the insert, not the index of the new line.
+        /// Returns the index of the new line, the row count before the insert.
         /// </summary>
         public int Add([In] string S) {
-            Insert(FOwnerMemo.Rows, S);
-            return FOwnerMemo.Rows;
+            int result = FOwnerMemo.Rows;
+            Insert(result, S);
+            return result;
         }
         /// <summary>
         /// All source lines go in as one Add call, passing the joined Text rather than adding line
