@@ -434,7 +434,7 @@ public partial class TLMDCustomScrollBox : TScrollBox, ILMDBackground
 			Count++;
 			do
 			{
-				if ( get_Controls( I ) is TWinControl )
+				if ( get_Controls( I ) is TLMDResWinControl )
 				{
 					TRect R;
 					if ( Borland.Vcl.Types.Unit.IntersectRect(out R, get_Controls( I ).BoundsRect, ClientRect) )
