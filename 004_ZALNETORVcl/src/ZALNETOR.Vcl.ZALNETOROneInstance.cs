@@ -69,6 +69,8 @@ namespace ZALNETOR.Vcl
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add { this.set_OnCustom(value); }
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove { if (this.FCustomEvent == value) this.set_OnCustom(null); }
         }
 
         [return: global::ZALNETOR.Vcl.TLMDAboutVarAttribute()]
