@@ -1159,7 +1159,10 @@ namespace ZALNETOR.Vcl
         [TIdentifier("CreateSize")]
         public TLMDImageListVCLConnector(int AWidth, int AHeight, [In] TCustomImageList.__nd949bbf04837c28ed2eea5b7 aImageType = default(TCustomImageList.__nd949bbf04837c28ed2eea5b7))
             : base(AWidth, AHeight, aImageType)
-        {}
+        {
+            FChangeLink = new TChangeLink();
+            FChangeLink.OnChange = ImageListChange;
+        }
     }
     #endregion ZALNETOR.Vcl.ZALNETORImageListVCLConnector
 }
