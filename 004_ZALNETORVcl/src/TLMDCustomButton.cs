@@ -1014,7 +1014,7 @@ public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILM
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		add {set_OnDropDown(value);}
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		remove {if ((object)get_OnDropDown() == (object)value) set_OnDropDown(null);}
+		remove {if (get_OnDropDown() == value) set_OnDropDown(null);}
 	}
 
 	[Browsable(false)]
@@ -1306,7 +1306,7 @@ public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILM
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		add {set_OnMouseEnter(value);}
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		remove {if ((object)get_OnMouseEnter() == (object)value) set_OnMouseEnter(null);}
+		remove {if (get_OnMouseEnter() == value) set_OnMouseEnter(null);}
 	}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1324,7 +1324,7 @@ public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILM
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		add {set_OnMouseExit(value);}
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		remove {if ((object)get_OnMouseExit() == (object)value) set_OnMouseExit(null);}
+		remove {if (get_OnMouseExit() == value) set_OnMouseExit(null);}
 	}
 
 }

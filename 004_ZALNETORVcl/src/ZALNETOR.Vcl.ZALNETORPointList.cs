@@ -165,7 +165,7 @@ public class TLMDPointList : TList
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		remove
 		{
-			if ((object)get_OnChange() == (object)value) set_OnChange(null);
+			if (get_OnChange() == value) set_OnChange(null);
 		}
 	}
 	static TLMDPointList()

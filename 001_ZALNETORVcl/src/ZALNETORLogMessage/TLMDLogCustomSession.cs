@@ -183,7 +183,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage {
                 set_OnFilterMessage(value);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] remove {
-                if ((object)get_OnFilterMessage() == (object)value) set_OnFilterMessage(null);
+                if (get_OnFilterMessage() == value) set_OnFilterMessage(null);
             }
         }
         protected internal virtual void AssignTo(System.MarshalByRefObject Dest) => Borland.Vcl.Classes.TPersistentHelper.AssignTo((System.MarshalByRefObject)this, Dest);

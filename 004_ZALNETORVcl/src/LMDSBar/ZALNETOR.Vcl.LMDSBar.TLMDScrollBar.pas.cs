@@ -1773,7 +1773,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)this.get_OnScroll() == (object)value)
+				if (this.get_OnScroll() == value)
 				{
 					this.set_OnScroll(null);
 				}

@@ -343,9 +343,9 @@ namespace ZALNETOR.Vcl.ZALNETORBaseDialog
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				// Only one handler is held. Add replaces it, and remove clears it only when the
-				// same delegate is passed.
-				if ((object)get_OnCustomize() == (object)value) set_OnCustomize(null);
+				// Only one handler is held. Add replaces it, and remove clears it only when an
+				// equal delegate is passed.
+				if (get_OnCustomize() == value) set_OnCustomize(null);
 			}
 		}
 		
@@ -374,7 +374,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseDialog
 			remove
 			{
 				// Same single-handler rule as OnCustomize.
-				if ((object)get_OnCustomClick() == (object)value) set_OnCustomClick(null);
+				if (get_OnCustomClick() == value) set_OnCustomClick(null);
 			}
 		}
 		

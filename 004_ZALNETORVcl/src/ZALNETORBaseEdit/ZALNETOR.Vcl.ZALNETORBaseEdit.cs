@@ -3925,7 +3925,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object) get_OnCursorPosChanged() == (object) value)
+				if (get_OnCursorPosChanged() == value)
 					set_OnCursorPosChanged(null);
 			}
 		}
@@ -3952,7 +3952,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object) get_OnTextChangedAt() == (object) value)
+				if (get_OnTextChangedAt() == value)
 					set_OnTextChangedAt(null);
 			}
 		}
@@ -3979,7 +3979,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object) get_OnChange() == (object) value)
+				if (get_OnChange() == value)
 					set_OnChange(null);
 			}
 		}
@@ -4006,7 +4006,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object) get_OnModified() == (object) value)
+				if (get_OnModified() == value)
 					set_OnModified(null);
 			}
 		}
@@ -4449,7 +4449,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object) get_OnValidationError() == (object) value)
+				if (get_OnValidationError() == value)
 					set_OnValidationError(null);
 			}
 		}

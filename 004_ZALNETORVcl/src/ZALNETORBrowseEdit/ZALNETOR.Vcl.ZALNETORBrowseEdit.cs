@@ -282,7 +282,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                if ((object.ReferenceEquals(get_OnExecute(), value)))
+                if ((object.Equals(get_OnExecute(), value)))
                     this.set_OnExecute(null);
             }
 

@@ -891,7 +891,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonControl
 			}
 			remove
 			{
-				if ((object)get_OnChange() == (object)(value))
+				if (get_OnChange() == value)
 					set_OnChange(null);
 			}
 		}

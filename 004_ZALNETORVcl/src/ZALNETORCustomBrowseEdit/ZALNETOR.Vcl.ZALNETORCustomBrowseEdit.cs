@@ -139,7 +139,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomBrowseEdit
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                if ((object.ReferenceEquals(get_OnDlgChange(), value)))
+                if ((object.Equals(get_OnDlgChange(), value)))
                     this.set_OnDlgChange(null);
             }
 
@@ -168,7 +168,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomBrowseEdit
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                if ((object.ReferenceEquals(get_OnBeforeBrowse(), value)))
+                if ((object.Equals(get_OnBeforeBrowse(), value)))
                     this.set_OnBeforeBrowse(null);
             }
 
@@ -201,7 +201,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomBrowseEdit
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                if ((object.ReferenceEquals(get_OnBrowse(), value)))
+                if ((object.Equals(get_OnBrowse(), value)))
                     this.set_OnBrowse(null);
             }
 

@@ -1087,7 +1087,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
       remove {
         // Removing clears the handler only if it is the one currently stored. Any other handler is
         // left in place.
-        if (((object)get_OnChange() == (object)value)) {
+        if ((get_OnChange() == value)) {
           set_OnChange(null);
         }
       }

@@ -525,7 +525,7 @@ public class TLMDCustomColorComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDC
 		{
 			// Each of these events holds a single handler. Adding a handler replaces the previous
 			// one, and removing clears it only if it is the current handler.
-			if((object)get_OnBeforeDialogShow() == (object)value)
+			if(get_OnBeforeDialogShow() == value)
 				set_OnBeforeDialogShow(null);
 		}
 	}
@@ -549,7 +549,7 @@ public class TLMDCustomColorComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDC
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		remove
 		{
-			if((object)get_OnAfterDialogShow() == (object)value)
+			if(get_OnAfterDialogShow() == value)
 				set_OnAfterDialogShow(null);
 		}
 	}

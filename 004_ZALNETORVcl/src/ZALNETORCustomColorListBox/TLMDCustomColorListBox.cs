@@ -737,7 +737,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomColorListBox {
             remove {
                 // Removal clears the handler only if the handler passed in is the one currently
                 // held.
-                if ((object)get_OnBeforeDialogShow() == (object)value)
+                if (get_OnBeforeDialogShow() == value)
                     set_OnBeforeDialogShow(null);
             }
         }
@@ -753,7 +753,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomColorListBox {
             add { set_OnAfterDialogShow(value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove {
-                if ((object)get_OnAfterDialogShow() == (object)value)
+                if (get_OnAfterDialogShow() == value)
                     set_OnAfterDialogShow(null);
             }
         }

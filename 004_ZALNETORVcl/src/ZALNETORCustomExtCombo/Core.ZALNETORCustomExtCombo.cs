@@ -78,7 +78,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove {
-                if ((object)this.get_OnDropDown() == (object)value) {
+                if (this.get_OnDropDown() == value) {
                     this.set_OnDropDown(null);
                 }
             }
@@ -101,7 +101,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove {
-                if ((object)this.get_OnAllowDropDown() == (object)value) {
+                if (this.get_OnAllowDropDown() == value) {
                     this.set_OnAllowDropDown(null);
                 }
             }
@@ -124,7 +124,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove {
-                if ((object)this.get_OnBeforeDropDown() == (object)value) {
+                if (this.get_OnBeforeDropDown() == value) {
                     this.set_OnBeforeDropDown(null);
                 }
             }
@@ -147,7 +147,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove {
-                if ((object)this.get_OnDropDownAccept() == (object)value) {
+                if (this.get_OnDropDownAccept() == value) {
                     this.set_OnDropDownAccept(null);
                 }
             }
@@ -170,7 +170,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove {
-                if ((object)this.get_OnDropDownCancel() == (object)value) {
+                if (this.get_OnDropDownCancel() == value) {
                     this.set_OnDropDownCancel(null);
                 }
             }

@@ -289,7 +289,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                if ((object) get_OnEditShow() == (object) value)
+                if (get_OnEditShow() == value)
                     set_OnEditShow(null);
             }
         }
@@ -320,7 +320,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                if ((object) get_OnEditMeasure() == (object) value)
+                if (get_OnEditMeasure() == value)
                     set_OnEditMeasure(null);
             }
         }
@@ -351,7 +351,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                if ((object) get_OnEditChange() == (object) value)
+                if (get_OnEditChange() == value)
                     set_OnEditChange(null);
             }
         }
@@ -382,7 +382,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                if ((object) get_OnEditHide() == (object) value)
+                if (get_OnEditHide() == value)
                     set_OnEditHide(null);
             }
         }
@@ -2796,7 +2796,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                if ((object) get_OnSelect() == (object) value)
+                if (get_OnSelect() == value)
                     set_OnSelect(null);
             }
         }

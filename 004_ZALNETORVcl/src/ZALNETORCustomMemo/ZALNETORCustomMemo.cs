@@ -2683,7 +2683,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			[MethodImpl(MethodImplOptions.Synchronized)]
             add { set_OnMarginRowPaint(value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-            remove { if ((object) get_OnMarginRowPaint() == (object) value) set_OnMarginRowPaint(null); }
+            remove { if (get_OnMarginRowPaint() == value) set_OnMarginRowPaint(null); }
 		}
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -2696,7 +2696,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			[MethodImpl(MethodImplOptions.Synchronized)]
             add { set_OnCurrentRowChanged(value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-            remove { if ((object) get_OnCurrentRowChanged() == (object) value) set_OnCurrentRowChanged(null); }
+            remove { if (get_OnCurrentRowChanged() == value) set_OnCurrentRowChanged(null); }
 		}
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -2709,7 +2709,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			[MethodImpl(MethodImplOptions.Synchronized)]
             add { set_OnRowCountChanged(value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-            remove { if ((object) get_OnRowCountChanged() == (object) value) set_OnRowCountChanged(null); }
+            remove { if (get_OnRowCountChanged() == value) set_OnRowCountChanged(null); }
 		}
 		#endregion
 	}

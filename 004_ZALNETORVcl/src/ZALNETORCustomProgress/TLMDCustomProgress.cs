@@ -532,14 +532,14 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgress {
 
         /// <summary>
         /// Holds only one handler. Adding replaces any previous one, and removing clears it only
-        /// when the same delegate instance is passed.
+        /// when an equal delegate is passed.
         /// </summary>
         public event TLMDProgressColorEvent OnGetColor {
             add {
                 set_OnGetColor(value);
             }
             remove {
-                if (ReferenceEquals(get_OnGetColor(), value)) {
+                if (object.Equals(get_OnGetColor(), value)) {
                     set_OnGetColor(null);
                 }
             }
@@ -562,7 +562,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgress {
                 set_OnPaint(value);
             }
             remove {
-                if (ReferenceEquals(get_OnPaint(), value)) {
+                if (object.Equals(get_OnPaint(), value)) {
                     set_OnPaint(null);
                 }
             }

@@ -895,7 +895,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             {
                 // Removing a handler clears it only if it is the one currently set. Adding
                 // replaces any earlier handler, because just one is held.
-                if (object.ReferenceEquals(this.get_OnPaint(), value))
+                if (object.Equals(this.get_OnPaint(), value))
                 {
                     this.set_OnPaint(null);
                 }
@@ -985,7 +985,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                if (object.ReferenceEquals(this.get_OnScroll(), value))
+                if (object.Equals(this.get_OnScroll(), value))
                 {
                     this.set_OnScroll(null);
                 }

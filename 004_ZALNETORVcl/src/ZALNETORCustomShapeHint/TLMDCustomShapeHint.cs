@@ -140,7 +140,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomShapeHint
             }
             remove
             {
-                if (ReferenceEquals(get_OnCloseHintWindow(), value))
+                if (object.Equals(get_OnCloseHintWindow(), value))
                     set_OnCloseHintWindow(null);
             }
         }

@@ -166,7 +166,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSheetControl
             [MethodImpl(MethodImplOptions.Synchronized)]
             add { set_OnBeforeShowPage(value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { if (ReferenceEquals(get_OnBeforeShowPage(), value)) set_OnBeforeShowPage(null); }
+            remove { if (object.Equals(get_OnBeforeShowPage(), value)) set_OnBeforeShowPage(null); }
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnAfterShowPage() { return FOnAfterShowPage; }
@@ -177,7 +177,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSheetControl
             [MethodImpl(MethodImplOptions.Synchronized)]
             add { set_OnAfterShowPage(value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { if (ReferenceEquals(get_OnAfterShowPage(), value)) set_OnAfterShowPage(null); }
+            remove { if (object.Equals(get_OnAfterShowPage(), value)) set_OnAfterShowPage(null); }
         }
 
         public TColor Color { get { return base.Color; } set { base.Color = value; } }

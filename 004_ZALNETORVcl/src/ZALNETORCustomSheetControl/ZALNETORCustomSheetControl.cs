@@ -824,7 +824,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSheetControl
 			remove
 			{
 				// A handler is removed only when it is the one that is stored now.
-				if (ReferenceEquals(get_OnChange(), value))
+				if (object.Equals(get_OnChange(), value))
 				{
 					set_OnChange(null);
 				}

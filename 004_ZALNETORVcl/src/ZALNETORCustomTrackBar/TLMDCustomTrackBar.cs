@@ -1348,7 +1348,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 
 	[MethodImpl(MethodImplOptions.Synchronized)]remove
 	{
-	if ((object)get_OnDrawFrame() == (object)value)
+	if (get_OnDrawFrame() == value)
 	set_OnDrawFrame(null);
 	}
 
@@ -1926,7 +1926,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 
 	[MethodImpl(MethodImplOptions.Synchronized)]remove
 	{
-	if ((object)get_OnChange() == (object)value)
+	if (get_OnChange() == value)
 	set_OnChange(null);
 	}
 
@@ -1955,7 +1955,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 
 	[MethodImpl(MethodImplOptions.Synchronized)]remove
 	{
-	if ((object)get_OnDrawTick() == (object)value)
+	if (get_OnDrawTick() == value)
 	set_OnDrawTick(null);
 	}
 
@@ -1984,7 +1984,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 
 	[MethodImpl(MethodImplOptions.Synchronized)]remove
 	{
-	if ((object)get_OnTrack() == (object)value)
+	if (get_OnTrack() == value)
 	set_OnTrack(null);
 	}
 

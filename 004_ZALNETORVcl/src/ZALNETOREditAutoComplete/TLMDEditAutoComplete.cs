@@ -417,7 +417,7 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
     public int StringListIndex
     { get { return FStrListIndex; } set { SetStrListIndex(value); } }
 
-    public event TLMDAutoCompleteAddEvent OnAdd { add { set_OnAdd(value); } remove { if (object.ReferenceEquals(get_OnAdd(), value)) set_OnAdd(null); } }
+    public event TLMDAutoCompleteAddEvent OnAdd { add { set_OnAdd(value); } remove { if (object.Equals(get_OnAdd(), value)) set_OnAdd(null); } }
 
     public TLMDAutoCompleteAddEvent get_OnAdd()
     { return FOnAdd; }

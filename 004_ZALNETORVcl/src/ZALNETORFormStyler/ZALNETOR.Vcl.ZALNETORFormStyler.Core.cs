@@ -808,7 +808,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
             remove
             {
                 // Remove clears only when the same delegate is currently assigned.
-                if ((object)get_OnPaint() == (object)value)
+                if (get_OnPaint() == value)
                 {
                     set_OnPaint(null);
                 }
@@ -829,7 +829,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                if ((object)get_OnCaptionPaint() == (object)value)
+                if (get_OnCaptionPaint() == value)
                 {
                     set_OnCaptionPaint(null);
                 }

@@ -598,7 +598,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             {
                 // Removal only clears the handler when it is the same delegate that was last
                 // added.
-                if (ReferenceEquals(FOnPageChanging, value))
+                if (object.Equals(FOnPageChanging, value))
                     FOnPageChanging = null;
             }
         }
@@ -615,7 +615,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                if (ReferenceEquals(FOnPageClose, value))
+                if (object.Equals(FOnPageClose, value))
                     FOnPageClose = null;
             }
         }

@@ -198,7 +198,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       [MethodImpl(MethodImplOptions.Synchronized)] add => this.set_OnBottomClick(value);
       [MethodImpl(MethodImplOptions.Synchronized)] remove
       {
-        if (!((object) this.get_OnBottomClick() == (object) value))
+        if (!(this.get_OnBottomClick() == value))
           return;
         this.set_OnBottomClick((TNotifyEvent) null);
       }
@@ -216,7 +216,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       [MethodImpl(MethodImplOptions.Synchronized)] add => this.set_OnTopClick(value);
       [MethodImpl(MethodImplOptions.Synchronized)] remove
       {
-        if (!((object) this.get_OnTopClick() == (object) value))
+        if (!(this.get_OnTopClick() == value))
           return;
         this.set_OnTopClick((TNotifyEvent) null);
       }
@@ -234,7 +234,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       [MethodImpl(MethodImplOptions.Synchronized)] add => this.set_OnLeftClick(value);
       [MethodImpl(MethodImplOptions.Synchronized)] remove
       {
-        if (!((object) this.get_OnLeftClick() == (object) value))
+        if (!(this.get_OnLeftClick() == value))
           return;
         this.set_OnLeftClick((TNotifyEvent) null);
       }
@@ -255,7 +255,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       }
       [MethodImpl(MethodImplOptions.Synchronized)] remove
       {
-        if (!((object) this.get_OnRightClick() == (object) value))
+        if (!(this.get_OnRightClick() == value))
           return;
         this.set_OnRightClick((TNotifyEvent) null);
       }

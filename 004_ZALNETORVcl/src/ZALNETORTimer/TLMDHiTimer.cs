@@ -269,7 +269,7 @@ namespace ZALNETOR.Vcl.ZALNETORTimer {
 			remove {
 				// Holds one handler only: adding replaces it, and removing clears it only if the
 				// same delegate is given.
-				if (ReferenceEquals(this.get_OnTimer(), value)) {
+				if (object.Equals(this.get_OnTimer(), value)) {
 					this.set_OnTimer(null);
 				}
 			}

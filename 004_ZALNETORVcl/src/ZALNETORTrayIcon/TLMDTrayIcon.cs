@@ -842,56 +842,56 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnAnimate(Borland.Vcl.Classes.TNotifyEvent Value) { FOnAnimate = Value; }
         [Browsable(true)]       public event Borland.Vcl.Classes.TNotifyEvent OnAnimate
-        { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnAnimate(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if (ReferenceEquals(get_OnAnimate(), value)) set_OnAnimate(null); } }
+        { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnAnimate(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if (object.Equals(get_OnAnimate(), value)) set_OnAnimate(null); } }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public Borland.Vcl.Classes.TNotifyEvent get_OnClick() { return FOnClick; }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnClick(Borland.Vcl.Classes.TNotifyEvent Value) { FOnClick = Value; }
         [Browsable(true)]       public event Borland.Vcl.Classes.TNotifyEvent OnClick
-        { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnClick(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if (ReferenceEquals(get_OnClick(), value)) set_OnClick(null); } }
+        { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnClick(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if (object.Equals(get_OnClick(), value)) set_OnClick(null); } }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public Borland.Vcl.Classes.TNotifyEvent get_OnDblClick() { return FOnDblClick; }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnDblClick(Borland.Vcl.Classes.TNotifyEvent Value) { FOnDblClick = Value; }
         [Browsable(true)]       public event Borland.Vcl.Classes.TNotifyEvent OnDblClick
-        { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnDblClick(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if (ReferenceEquals(get_OnDblClick(), value)) set_OnDblClick(null); } }
+        { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnDblClick(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if (object.Equals(get_OnDblClick(), value)) set_OnDblClick(null); } }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TMouseEvent get_OnMouseDown() { return FOnMouseDown; }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnMouseDown(TMouseEvent Value) { FOnMouseDown = Value; }
         [Browsable(true)]       public event TMouseEvent OnMouseDown
-        { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnMouseDown(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if (ReferenceEquals(get_OnMouseDown(), value)) set_OnMouseDown(null); } }
+        { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnMouseDown(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if (object.Equals(get_OnMouseDown(), value)) set_OnMouseDown(null); } }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TMouseMoveEvent get_OnMouseMove() { return FOnMouseMove; }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnMouseMove(TMouseMoveEvent Value) { FOnMouseMove = Value; }
         [Browsable(true)]       public event TMouseMoveEvent OnMouseMove
-        { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnMouseMove(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if (ReferenceEquals(get_OnMouseMove(), value)) set_OnMouseMove(null); } }
+        { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnMouseMove(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if (object.Equals(get_OnMouseMove(), value)) set_OnMouseMove(null); } }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TMouseEvent get_OnMouseUp() { return FOnMouseUp; }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnMouseUp(TMouseEvent Value) { FOnMouseUp = Value; }
         [Browsable(true)]       public event TMouseEvent OnMouseUp
-        { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnMouseUp(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if (ReferenceEquals(get_OnMouseUp(), value)) set_OnMouseUp(null); } }
+        { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnMouseUp(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if (object.Equals(get_OnMouseUp(), value)) set_OnMouseUp(null); } }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public Borland.Vcl.Classes.TNotifyEvent get_OnPopUp() { return FOnPopUp; }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnPopUp(Borland.Vcl.Classes.TNotifyEvent Value) { FOnPopUp = Value; }
         [Browsable(true)]       public event Borland.Vcl.Classes.TNotifyEvent OnPopUp
-        { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnPopUp(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if (ReferenceEquals(get_OnPopUp(), value)) set_OnPopUp(null); } }
+        { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnPopUp(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if (object.Equals(get_OnPopUp(), value)) set_OnPopUp(null); } }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public Borland.Vcl.Classes.TNotifyEvent get_OnNoClose() { return FOnNoClose; }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnNoClose(Borland.Vcl.Classes.TNotifyEvent Value) { FOnNoClose = Value; }
         [Browsable(true)]       public event Borland.Vcl.Classes.TNotifyEvent OnNoClose
-        { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnNoClose(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if (ReferenceEquals(get_OnNoClose(), value)) set_OnNoClose(null); } }
+        { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnNoClose(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if (object.Equals(get_OnNoClose(), value)) set_OnNoClose(null); } }
 
         #endregion //Published properties
     }

@@ -297,7 +297,7 @@ namespace ZALNETOR.Vcl.ZALNETORTripleClick
       {
         // Only one handler is held. Removing a handler clears it only if it is the handler
         // currently set.
-        if ((object)get_OnTripleClick() == (object)value)
+        if (get_OnTripleClick() == value)
           set_OnTripleClick(null);
       }
     }

@@ -33,7 +33,7 @@ namespace ZALNETOR.Vcl.pZALNETORImageBox {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add { this.set_OnSelect(value); }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { if ((object)get_OnSelect() == (object)value) this.set_OnSelect(null); }
+            remove { if (get_OnSelect() == value) this.set_OnSelect(null); }
         }
         internal TNotifyEvent FOnSelect;
         internal TCustomImageList FImageList;

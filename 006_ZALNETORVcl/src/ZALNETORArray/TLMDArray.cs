@@ -526,7 +526,7 @@ namespace ZALNETOR.Vcl.ZALNETORArray
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			remove
 			{
-				if (object.ReferenceEquals(this.get_OnDelete(), value))
+				if (object.Equals(this.get_OnDelete(), value))
 					this.set_OnDelete(null);
 			}
 

@@ -212,7 +212,7 @@ namespace ZALNETOR.Vcl.ZALNETORBuffer
       }
       [MethodImpl(MethodImplOptions.Synchronized)]
       remove {
-      if (ReferenceEquals(get_OnDestroyItem(), value))
+      if (object.Equals(get_OnDestroyItem(), value))
         set_OnDestroyItem(null);
       }
     }
@@ -249,7 +249,7 @@ namespace ZALNETOR.Vcl.ZALNETORBuffer
       }
       [MethodImpl(MethodImplOptions.Synchronized)]
       remove {
-      if (ReferenceEquals(get_OnGetItemSize(), value))
+      if (object.Equals(get_OnGetItemSize(), value))
         set_OnGetItemSize(null);
       }
     }

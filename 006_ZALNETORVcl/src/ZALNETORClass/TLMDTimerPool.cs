@@ -355,7 +355,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
       }
       [MethodImpl(MethodImplOptions.Synchronized)]
       remove {
-      if (ReferenceEquals(get_OnTimer(), value))
+      if (object.Equals(get_OnTimer(), value))
         set_OnTimer(null);
       }
     }

@@ -303,7 +303,7 @@ namespace ZALNETOR.Vcl.ZALNETORHookComponent
 			[MethodImpl(MethodImplOptions.Synchronized)]
             		remove
 			{
-				if (((object)get_OnBeforeProcess() == (object)value)) set_OnBeforeProcess(null);
+				if ((get_OnBeforeProcess() == value)) set_OnBeforeProcess(null);
 			}
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -327,7 +327,7 @@ namespace ZALNETOR.Vcl.ZALNETORHookComponent
 			[MethodImpl(MethodImplOptions.Synchronized)]
             		remove
 			{
-				if (((object)get_OnAfterProcess() == (object)value)) set_OnAfterProcess(null);
+				if ((get_OnAfterProcess() == value)) set_OnAfterProcess(null);
 			}
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]

@@ -64,7 +64,7 @@ namespace ZALNETOR.Vcl.ZALNETORHookComponent
             remove {
                 // Clears only when the handler passed in is the one stored; removing any other
                 // delegate does nothing.
-                if (object.ReferenceEquals(get_OnMessage(), value)) set_OnMessage(null);
+                if (object.Equals(get_OnMessage(), value)) set_OnMessage(null);
             }
         }
     }

@@ -854,7 +854,7 @@ namespace ZALNETOR.Vcl.ZALNETORObjectList
 			[MethodImpl(MethodImplOptions.Synchronized)]
             		remove
 			{
-				if (((object)get_OnDelete() == (object)value)) set_OnDelete(null);
+				if ((get_OnDelete() == value)) set_OnDelete(null);
 			}
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]

@@ -331,12 +331,12 @@ public partial class TLMDRegExpr : TLMDCustomComponent, IDisposable
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
-            // Removal clears the handler only when it is the same instance that was stored, and
+            // Removal clears the handler only when it equals the one that was stored, and
             // otherwise leaves it unchanged.
             TLMDCalloutEvent evt;
 
             evt = this.get_OnCallout();
-            if (ReferenceEquals(evt, value))
+            if (object.Equals(evt, value))
             {
                 this.set_OnCallout(null);
             }

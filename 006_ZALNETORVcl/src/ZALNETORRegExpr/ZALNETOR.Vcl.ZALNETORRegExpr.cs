@@ -2339,7 +2339,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
       }
       [MethodImpl(MethodImplOptions.Synchronized)] remove
       {
-        if ((object) this.get_CodesResolver() != (object) value)
+        if (this.get_CodesResolver() != value)
           return;
         this.set_CodesResolver((TLMDIntCodeResolveFunction) null);
       }
@@ -2363,7 +2363,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
       }
       [MethodImpl(MethodImplOptions.Synchronized)] remove
       {
-        if ((object) this.get_VariablesGetter() != (object) value)
+        if (this.get_VariablesGetter() != value)
           return;
         this.set_VariablesGetter((TLMDRegExprVariableGetter) null);
       }
@@ -2795,7 +2795,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
       }
       [MethodImpl(MethodImplOptions.Synchronized)] remove
       {
-        if ((object) this.get_InvertCaseFn() != (object) value)
+        if (this.get_InvertCaseFn() != value)
           return;
         this.set_InvertCaseFn((TLMDInvertCaseFunction) null);
       }

@@ -822,7 +822,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)get_OnChange() == (object)value)
+				if (get_OnChange() == value)
 				{
 					set_OnChange(null);
 				}

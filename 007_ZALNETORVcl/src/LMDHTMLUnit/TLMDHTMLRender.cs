@@ -735,7 +735,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)get_OnImageNeeded() == (object)value)
+				if (get_OnImageNeeded() == value)
 				{
 					set_OnImageNeeded(null);
 				}
@@ -765,7 +765,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)get_OnImageNeededEx() == (object)value)
+				if (get_OnImageNeededEx() == value)
 				{
 					set_OnImageNeededEx(null);
 				}

@@ -512,7 +512,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseDlg
 			[MethodImplAttribute(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)this.get_OnInit() == (object)value)
+				if (this.get_OnInit() == value)
 					this.set_OnInit(null);
 			}
 		}
@@ -541,7 +541,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseDlg
 			[MethodImplAttribute(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)this.get_OnSelectionChanged() == (object)value)
+				if (this.get_OnSelectionChanged() == value)
 					this.set_OnSelectionChanged(null);
 			}
 		}
@@ -570,7 +570,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseDlg
 			[MethodImplAttribute(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)this.get_OnValidate() == (object)value)
+				if (this.get_OnValidate() == value)
 					this.set_OnValidate(null);
 			}
 		}

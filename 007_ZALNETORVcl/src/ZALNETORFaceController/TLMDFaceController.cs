@@ -25,7 +25,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 			{
 				// Remove clears the single handler only when the passed delegate is the one
 				// stored; any other value is ignored.
-				if ((object)get_OnSetFaceController() == (object)value)
+				if (get_OnSetFaceController() == value)
 				{
 					set_OnSetFaceController(null);
 				}

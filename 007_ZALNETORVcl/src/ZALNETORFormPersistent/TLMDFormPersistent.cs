@@ -292,7 +292,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)get_OnNoRestoreData() == (object)value)
+				if (get_OnNoRestoreData() == value)
 					set_OnNoRestoreData(null);
 			} 
 		}
@@ -320,7 +320,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)get_OnDisplayChange() == (object)value)
+				if (get_OnDisplayChange() == value)
 					set_OnDisplayChange(null);
 			} 
 		}
@@ -348,7 +348,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)get_OnFontChange() == (object)value)
+				if (get_OnFontChange() == value)
 					set_OnFontChange(null);
 			} 
 		}
@@ -376,7 +376,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)get_OnSysColorChange() == (object)value)
+				if (get_OnSysColorChange() == value)
 					set_OnSysColorChange(null);
 			} 
 		}
@@ -404,7 +404,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)get_OnMaximizeInfo() == (object)value)
+				if (get_OnMaximizeInfo() == value)
 					set_OnMaximizeInfo(null);
 			} 
 		}
@@ -432,7 +432,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)get_OnMove() == (object)value)
+				if (get_OnMove() == value)
 					set_OnMove(null);
 			} 
 		}
@@ -460,7 +460,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)get_OnMoving() == (object)value)
+				if (get_OnMoving() == value)
 					set_OnMoving(null);
 			} 
 		}
@@ -488,7 +488,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)get_OnSize() == (object)value)
+				if (get_OnSize() == value)
 					set_OnSize(null);
 			} 
 		}
@@ -516,7 +516,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)get_OnTrackInfo() == (object)value)
+				if (get_OnTrackInfo() == value)
 					set_OnTrackInfo(null);
 			} 
 		}

@@ -275,7 +275,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 			{
 				// Removing clears the handler only if it is the one now held. Any other delegate
 				// is ignored.
-				if ((object)get_OnClick() == (object)value)
+				if (get_OnClick() == value)
 					set_OnClick(null);
 			}
 		}
@@ -394,7 +394,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)get_OnClick() == (object)value)
+				if (get_OnClick() == value)
 					set_OnClick(null);
 			}
 		}
