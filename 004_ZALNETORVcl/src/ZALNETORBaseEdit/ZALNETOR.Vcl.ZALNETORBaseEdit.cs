@@ -1205,7 +1205,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		{
 			if ((int)Message.LParam != 0)
 			{
-				Marshal.Copy(Borland.Delphi.System.Unit.BytesOf(FText), 1, (IntPtr) Message.LParam, Borland.Delphi.System.Unit.get_Length(FText));
+				Marshal.Copy(Borland.Delphi.System.Unit.BytesOf(FText), 0, (IntPtr) Message.LParam, Borland.Delphi.System.Unit.get_Length(FText));
 				Message.Result = (IntPtr)(Borland.Delphi.System.Unit.get_Length(FText));
 			}
 			else
@@ -2928,7 +2928,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			if ((FirstI >= 1 && FirstI <= TempL) ? Borland.Delphi.System.Unit.op_In((int) (byte) Text[FirstI - 1], FDelimiters) : false)
 				FirstI++;
 			LastI = CurrentChar;
-			while (((LastI < TempL) && !Borland.Delphi.System.Unit.op_In((int) (byte) Text[LastI - 1], FDelimiters)))
+			while (((LastI <= TempL) && !Borland.Delphi.System.Unit.op_In((int) (byte) Text[LastI - 1], FDelimiters)))
 			{
 				LastI++;
 			}
