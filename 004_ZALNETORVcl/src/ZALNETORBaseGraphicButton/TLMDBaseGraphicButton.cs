@@ -1331,8 +1331,12 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                     // Auto-repeat stops on release whether or not the release is inside the
                     // button.
                     if(RepeatedClick) DeActivateTimer(1);
-                    if (FAllowTransparency) Hit.InRect = VerifyTransparency(X, Y);
-                    if(FAllowShadow && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown && !Hit.InRect) Hit.InRect = VerifyTransparency(X + (int)FShadowDepth - 1, Y + (int)FShadowDepth - 1); else Hit.InRect = (!(X < 0 || X >= ClientWidth || Y < 0 || Y > ClientHeight));
+                    if (FAllowTransparency)
+                    {
+                        Hit.InRect = VerifyTransparency(X, Y);
+                        if(FAllowShadow && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown && !Hit.InRect) Hit.InRect = VerifyTransparency(X + (int)FShadowDepth - 1, Y + (int)FShadowDepth - 1);
+                    }
+                    else Hit.InRect = (!(X < 0 || X >= ClientWidth || Y < 0 || Y > ClientHeight));
                     if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabledDown || FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabledUp) Hit.NewState = FState; else Hit.NewState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp;
                     if(FGroupIndex != 0)
                     {
