@@ -46,7 +46,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
                 if (FEllipse)
                     Text = ((string)(FFullText));
                 FEllipse = ((bool)(Value));
-                if (FEllipse)
+                if (FEllipse && !this.Focused())
                     UpdateText();
             }
         }
