@@ -200,6 +200,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonControl
 		{
 			base.CMTextChanged(ref Message);
 			DoTxtChange(this);
+			CorrectBounds();
 			Invalidate();
 		}
 		/// <summary>
