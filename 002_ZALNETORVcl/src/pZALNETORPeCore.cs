@@ -258,7 +258,11 @@ namespace ZALNETOR.Vcl.pZALNETORPeCore
 				uint ClipRgn = Borland.Vcl.Windows.Unit.CreateRectRgn(0, 0, 1, 1);
 				try
 				{ 
-					Borland.Vcl.Windows.Unit.GetClipRgn(ACanvas.Handle, ClipRgn);
+					if (Borland.Vcl.Windows.Unit.GetClipRgn(ACanvas.Handle, ClipRgn) != 1)
+					{
+						Borland.Vcl.Windows.Unit.DeleteObject(ClipRgn);
+						ClipRgn = 0u;
+					}
 					// Limits painting to the 24-pixel swatch so the gradient cannot spill over the
 					// caption text. The saved region is selected back afterwards.
 					Borland.Vcl.Windows.Unit.IntersectClipRect(ACanvas.Handle, VRect.Left, VRect.Top, VRect.Right, VRect.Bottom);

@@ -115,7 +115,11 @@ namespace ZALNETOR.Vcl.ZALNETORButtonListData
 							// The canvas clip region is saved into h so it can be restored once
 							// the clipped glyph is drawn.
 							h = Borland.Vcl.Windows.Unit.CreateRectRgn(0, 0, 0, 0);
-							Borland.Vcl.Windows.Unit.GetClipRgn(Canvas.Handle, h);
+							if (Borland.Vcl.Windows.Unit.GetClipRgn(Canvas.Handle, h) != 1)
+							{
+								Borland.Vcl.Windows.Unit.DeleteObject(h);
+								h = 0u;
+							}
 							// Clipping 2 pixels in on every side leaves out the glyph's 3D border.
 							// The region is deleted once selected, because SelectClipRgn keeps its
 							// own copy.
