@@ -281,7 +281,7 @@ namespace ZALNETOR.Vcl.ZALNETORCurrencySettings
         /// <summary>
         /// Parses a formatted amount. It removes the first copy of the symbol, keeps only digits
         /// and the fraction delimiter (turned into DecimalSeparator), and takes the sign from the
-        /// number of '-' characters.
+        /// number of '-' characters, or negative where an opening parenthesis stands.
         /// </summary>
         public Currency toCur(String s)
         {
@@ -312,6 +312,7 @@ namespace ZALNETOR.Vcl.ZALNETORCurrencySettings
             }
 
             j = 0;
+            Boolean paren = Borland.Delphi.System.Unit.Pos("(", s) != 0;
             // i does not move forward after a removal, because the next character has moved down
             // into position i.
             while (i <= s.Length)
@@ -344,8 +345,9 @@ namespace ZALNETOR.Vcl.ZALNETORCurrencySettings
                 {
                     result = (Currency) Borland.Vcl.SysUtils.Unit.StrToFloat(s);
                     // An odd minus count gives -1 and an even one gives +1; for example "--5"
-                    // gives 5. Parentheses do not change the sign.
+                    // gives 5. An opening parenthesis makes the amount negative.
                     sign = -2 * (j % 2) + 1;
+                    if (paren) sign = -1;
                     result = (Currency) (Math.Abs((double) result) * sign);
                 }
                 else
