@@ -34,7 +34,13 @@ namespace ZALNETOR.Vcl.ZALNETORCurrencySettings
 				delimPos = separatorPos;
 				while (text.Length - delimPos > Decimals)
 					text = text.Remove(text.Length - 1, 1);
-				text = text.Substring(0, delimPos - 1) + FloatDelim + text.Substring(delimPos);
+				if (Decimals > 0)
+					text = text.Substring(0, delimPos - 1) + FloatDelim + text.Substring(delimPos);
+				else
+				{
+					text = text.Substring(0, delimPos - 1);
+					delimPos = text.Length;
+				}
 			}
 
 			if (Decimals > text.Length - delimPos)
