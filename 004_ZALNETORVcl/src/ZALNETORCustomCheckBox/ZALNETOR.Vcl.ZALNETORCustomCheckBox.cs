@@ -304,7 +304,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckBox
 		{
 			unchecked
 			{
-				if (aValue != Checked)
+				if (aValue != Checked || State == TCheckBoxState.cbGrayed)
 				{
 					if (aValue) State = TCheckBoxState.cbChecked;
 					else State = TCheckBoxState.cbUnchecked;
