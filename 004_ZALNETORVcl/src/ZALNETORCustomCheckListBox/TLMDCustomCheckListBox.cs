@@ -330,8 +330,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 			for (int loop_to = Items.Count - 1, loop_Ctr = 0; loop_Ctr <= loop_to; loop_Ctr++)
 			{
 				i = loop_Ctr;
-				// Assumes every item has button data; an item without it gives null here.
-				CheckButtonData(i).Free();
+				// Items without button data have nothing to free.
+				if (ButtonDataAvailable(i))
+					CheckButtonData(i).Free();
 			}
 			base.WMDestroy(ref Msg);
 		}
