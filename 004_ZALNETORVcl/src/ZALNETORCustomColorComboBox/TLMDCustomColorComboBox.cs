@@ -971,15 +971,16 @@ public class TLMDCustomColorComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDC
 						do
 						{
 							var St = aValue.get_Values(Borland.Vcl.Consts.Unit.SColorPrefix + Borland.Vcl.Consts.Unit.SColorTags[index]);
-							if(!string.IsNullOrEmpty(St))
+							if(!string.IsNullOrEmpty(St) && St != "FFFFFFFF")
 							{
 								try
 								{
 									// Only the first six characters of each slot are kept. A slot
-									// is stored only if those six characters parse as an integer,
-									// and slots that fail are dropped silently.
+									// is stored only if those six characters parse as a hex integer,
+									// and slots that fail are dropped silently; "FFFFFFFF" marks an
+									// unused slot and is not taken.
 									St = Borland.Delphi.System.Unit.Copy(St, 1, 6);
-									Borland.Vcl.SysUtils.Unit.StrToInt(St);
+									Borland.Vcl.SysUtils.Unit.StrToInt("$" + St);
 									FCustomColors.set_Values(Borland.Vcl.Consts.Unit.SColorPrefix + Borland.Vcl.Consts.Unit.SColorTags[index], St);
 								}
 								catch(System.Exception)
