@@ -145,8 +145,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomColorListBox {
         }
         /// <summary>
         /// In custom mode the list is copied verbatim, and its OnChange triggers the rebuild.
-        /// Otherwise only the 16 prefixed slots are taken over, each one only if it parses as an
-        /// integer.
+        /// Otherwise only the 16 prefixed slots are taken over, each one only if it parses as a
+        /// hex integer.
         /// </summary>
         internal void SetCustomColors(Borland.Vcl.Classes.TStrings aValue) {
             if (FCustomMode)
@@ -164,12 +164,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomColorListBox {
                     i = 0;
                     do {
                         string R = aValue.get_Values(S + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(T[i]));
-                        if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(R, "") != 0) {
+                        if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(R, "") != 0 && Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(R, "FFFFFFFF") != 0) {
                             try {
                                 // The value is cut down before validation. A value that fails
-                                // StrToInt is silently dropped, and the slot stays cleared.
+                                // StrToInt as hex is silently dropped, and the slot stays cleared;
+                                // so does an unused slot ("FFFFFFFF").
                                 R = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(R, 1, 6);
-                                Borland.Vcl.SysUtils.Unit.StrToInt(R);
+                                Borland.Vcl.SysUtils.Unit.StrToInt("$" + R);
                                 FCustomColors.set_Values(S + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(T[i]), R);
                             } catch (System.Exception E) {
                                 Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 = E;
