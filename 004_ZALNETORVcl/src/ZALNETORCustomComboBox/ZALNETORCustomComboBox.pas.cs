@@ -761,7 +761,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 
 		[Browsable( false)]
 		public TWinControl FocusControl
-		{ get{return FFocusCtrl;} set{FFocusCtrl = value;} }
+		{ get{return FFocusCtrl;} set{FFocusCtrl = value; if (FFocusCtrl != null) FFocusCtrl.FreeNotification(this);} }
 
 
 		[Browsable(false)]
