@@ -112,12 +112,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
             {
                 RestoreWndProc();
                 FControl = aValue;
-                if (GetControl() != null && GetControl().HandleAllocated())
+                if (GetControl() != null)
                 {
                     // Ask the control whether another dock label already subclasses it. A label's
                     // own window procedure answers this private message with a non-zero value, so
                     // zero means the control is free to dock.
-                    int Wnd = Borland.Vcl.Windows.Unit.SendMessage(FControl.Handle, ZALNETOR_TEST_DOCKING, 0, 0);
+                    int Wnd = GetControl().HandleAllocated() ? Borland.Vcl.Windows.Unit.SendMessage(FControl.Handle, ZALNETOR_TEST_DOCKING, 0, 0) : 0;
                     // The control is already claimed. FControl is cleared before raising so this
                     // label never holds a control it could not subclass.
                     if (Wnd != 0)
