@@ -113,6 +113,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 		internal void SetAutoComplete(TLMDEditAutoComplete aValue)
 		{
 			FAutoComplete = aValue;
+			if (aValue != null)
+			{
+				aValue.FreeNotification(this);
+			}
 		}
 
 		internal void ReadOldBtnStyle(TReader Reader)
@@ -653,7 +657,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 				// The resize message is not sent during loading or an update, so the layout is not
 				// recalculated repeatedly.
 				if (
-					((int)TComponentHelper.get_ComponentState(this) & StateLoading) == 0
+					base.Parent != null
+					&& ((int)TComponentHelper.get_ComponentState(this) & StateLoading) == 0
 					&& !IsUpdating())
 				{
 					Borland.Vcl.Windows.Unit.SendMessage(Handle, WM_SIZE, 0, 0);
