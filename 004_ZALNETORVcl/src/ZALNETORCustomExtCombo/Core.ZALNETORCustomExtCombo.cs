@@ -249,7 +249,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
         
         [MessageMethod(257)]
         public virtual void WMKEYUP(ref TWMKey Msg) {
-            if (!DroppedDown
+            if (DroppedDown
                && FControl != null) {
                 FControl.Perform(Msg.Msg, Msg.OriginalMessage.WParam, Msg.OriginalMessage.LParam);
             }
