@@ -33,6 +33,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFileEdit {
     internal void SetFilenameOnly(bool aValue) {
       if (aValue != FFilenameOnly) {
         FFilenameOnly = aValue;
+        if (!Focused() && !(FFullText == null || FFullText == "")) {
+          Text = FFullText;
+        }
         UpdateText();
       }
     }
@@ -66,7 +69,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFileEdit {
       base.DoEnter();
       // The full path is restored on entry so the user edits the real value, not the shortened
       // one.
-      if (FEllipse) {
+      if (FEllipse || FFilenameOnly) {
         Text = FFullText;
       }
     }
