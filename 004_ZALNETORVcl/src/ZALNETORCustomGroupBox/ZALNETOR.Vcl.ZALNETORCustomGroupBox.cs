@@ -245,7 +245,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 			}
 			else
 			{
-				if (Sender == FCaptionFont) FCaptionParentFont = false;
+				if (Sender == FCaptionFont)
+				{
+					FCaptionParentFont = false;
+					SetCaptionHeight();
+					Realign();
+				}
 				base.GetChange(Sender);
 			}
 		}
