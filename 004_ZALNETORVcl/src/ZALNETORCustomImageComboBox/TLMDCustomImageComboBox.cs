@@ -483,8 +483,7 @@ public partial class TLMDCustomImageComboBox : ZALNETOR.Vcl.ZALNETORCustomComboB
 
 	/// <summary>
 	/// Grows the row height only when the image or the wrapped text needs more room, and it never
-	/// shrinks it. The current ItemIndex and the edit part, index -1, keep the height the caller
-	/// passed in.
+	/// shrinks it. The edit part, index -1, keeps the height the caller passed in.
 	/// </summary>
 	protected internal override void MeasureItem( int Index, ref int Height )
   {
@@ -492,8 +491,8 @@ public partial class TLMDCustomImageComboBox : ZALNETOR.Vcl.ZALNETORCustomComboB
     int V;
     string S;
     TRect R = new TRect();
-    // The edit part and the current selection are skipped here.
-    if ( Index != -1 && Index != ItemIndex )
+    // The edit part is skipped here.
+    if ( Index != -1 )
     {
       if ( ( ControlState & TControlState.csPaintCopy ) != 0 ) S = GetItemString( GetFieldValue() );
       else S = GetItemString( Index );
