@@ -565,13 +565,15 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 						b++;
 					}
 					if (FMask[b - 1] == '\\') {
-						b = b + 2;
+						b++;
 						c = false;
+						break;
 					}
 					i = (AnsiChar) (byte) FMask[b - 1];
 				}
 				if (c && !RealCharAllowedAt(f, FText[f - 1])) h = f;
 				f++;
+				b++;
 			}
 			return h;
 		}
@@ -1709,9 +1711,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 						b = AsFloat();
 						break;
 					}
-					case TLMDMaskType.meInteger:
-					case TLMDMaskType.meWord: {
+					case TLMDMaskType.meInteger: {
 						b = AsInteger();
+						break;
+					}
+					case TLMDMaskType.meWord: {
+						b = AsCardinal();
 						break;
 					}
 					case TLMDMaskType.meCurrency: {
@@ -1786,10 +1791,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 				b = 1;
 				c = 1;
 				for ( ;
-				      b <= f?.Length &&
-				      c <= aValue?.Length; b++)
+				      b <= f?.Length; b++)
 
-					if (f[b - 1] == BlankChar) {
+					if (f[b - 1] == BlankChar && c <= aValue?.Length) {
 						h = h + Traits.chr(aValue[c - 1]);
 						c++;
 					}
