@@ -198,7 +198,9 @@ public partial class TLMDCustomNImage : TLMDBaseImage
             if (((int)ControlState & 128) != 0)
             {
                 TmpControl = new TBitmap();
-                TmpControl = GetBitmap(TmpControl);
+                TBitmap TmpSource = GetBitmap(TmpControl);
+                if (!object.Equals(TmpSource, TmpControl))
+                    TmpControl.Assign(TmpSource);
             }
             else
                 TmpControl = GetBitmap(null);
