@@ -57,7 +57,7 @@ namespace ZALNETOR.Vcl
             // window that just gave up focus. Without that second case, Shift+Tab out of the
             // button would bounce straight back into it.
             if (CanFocus() && ItemIndex != -1) { ((TWMNoParams)Message).Result = THandleHelper.op_Implicit((byte)1); if ((System.IntPtr)Message.FocusedWnd == (Buttons.get_Items(ItemIndex) as TWinControl).Handle) SelectNextInParent(this); else if ((Buttons.get_Items(ItemIndex) as TWinControl).CanFocus()) (Buttons.get_Items(ItemIndex) as TWinControl).SetFocus(); }
-            else if (Parent != null && Parent.HandleAllocated()) Borland.Vcl.Units.Windows.SendMessage(Parent.Handle, 40, THandleHelper.op_Implicit(Borland.Vcl.Units.Windows.GetKeyState(16) & 32768), System.IntPtr.Zero);
+            else if (ItemIndex != -1 && Parent != null && Parent.HandleAllocated()) Borland.Vcl.Units.Windows.SendMessage(Parent.Handle, 40, THandleHelper.op_Implicit(Borland.Vcl.Units.Windows.GetKeyState(16) & 32768), System.IntPtr.Zero);
             else base.WMSETFOCUS(ref Message);
         }
         /// <summary>
