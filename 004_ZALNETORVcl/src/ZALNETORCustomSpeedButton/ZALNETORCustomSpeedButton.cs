@@ -55,12 +55,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomSpeedButton {
 					Glyph = null;
 				}
 				FGlyphKind = aValue;
-				// The default kind reloads the image list glyph; every other kind only repaints.
+				// The default kind reloads the image list glyph; every other kind loads its stock glyph.
 				if ((TComponentHelper.get_ComponentState(this) & TComponentState.csLoading) == 0) {
 					if (FGlyphKind == TLMDGlyphKind.gkCustom) {
 						GetIMLChange(null);
 					}
 					else {
+						RequestDefaultGlyph();
 						Invalidate();
 					}
 				}
