@@ -829,6 +829,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateFormat
                         AdvancePosition(ref pat_end, ref Token.text, 1, 1);
                     }
                     pat_start = pat_end;
+                    pat_type = 0;
                     switch (DelphiSystem.UpCase(F[0]))
                     {
                         case 'D':
