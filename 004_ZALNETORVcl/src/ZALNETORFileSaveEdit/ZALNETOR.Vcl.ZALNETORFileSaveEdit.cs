@@ -96,7 +96,7 @@ namespace ZALNETOR.Vcl.ZALNETORFileSaveEdit
             // Enter commits whatever was typed, so FPath and Filename match the text just as they
             // do after the dialog.
             if (KeyCode == Windows.Unit.VK_RETURN)
-                SetFile(Text);
+                SetFile(FilenameOnly && string.IsNullOrEmpty(SysUtils.Unit.ExtractFilePath(Text)) ? FPath + Text : Text);
         }
         
         /// <summary>
