@@ -485,7 +485,10 @@ namespace ZALNETOR.Vcl.ZALNETORFontComboBox
     {
       string fOldSelFont = SelectedFont;
       Items.Clear();
-      CreateFontList();
+      if (FFastMode)
+        Items.Assign(Borland.Vcl.Forms.Unit.Screen.Fonts);
+      else
+        CreateFontList();
       InitFontHeight();
       SetSelectedFont(fOldSelFont);
     }
