@@ -312,6 +312,7 @@ namespace ZALNETOR.Vcl.ZALNETORFontListBox
 		{
 			int I;
 			
+			base.WMMouseMove(ref Msg);
 			FMousePos = Borland.Vcl.Types.Unit.Point(Msg.XPos, Msg.YPos);
 			// Passing true means only a position over an existing item counts; empty space below
 			// the last item gives -1 and closes the popup.
