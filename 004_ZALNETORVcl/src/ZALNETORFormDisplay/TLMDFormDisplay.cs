@@ -1131,13 +1131,15 @@ namespace ZALNETOR.Vcl.ZALNETORFormDisplay
 			if(i != -1)
 			{
 			  // The index is saved before HideForm, because HideForm sets FActiveIndex to -1.
-			  // SetActiveFormIndex then sees a change and shows the form that now sits at the
-			  // saved position; after the move that may be a different form than before.
+			  // After the move the index is looked up again, so the same form is shown again.
 			  aIdx = FActiveIndex;
+			  TCustomForm aF = this.ActiveForm;
 			  if(FActiveIndex != -1)
 			    HideForm(this.ActiveForm);
 			
 			  FList.Move(i, NewIndex);
+			  if(aIdx != -1)
+			    aIdx = FList.IndexOf(aF);
 			  SetActiveFormIndex(aIdx);
 			}
 		}//MoveForm
@@ -1157,13 +1159,12 @@ namespace ZALNETOR.Vcl.ZALNETORFormDisplay
 			  // while the form is in the list and FActiveIndex still matches it.
 			  FList.Remove(aValue);
 			  // If the removed form was active, FActiveIndex is already -1 here. The decrement
-			  // only applies when the active index now points past the end of the list; a removal
-			  // below the active form leaves the index unchanged even though the entries have
+			  // applies when the removed form was below the active form, since the entries have
 			  // shifted.
 			  if(FList.Count == 0)
 			    FActiveIndex = (int)-1;
 			  else
-			    if(FActiveIndex > FList.Count - (int)1)
+			    if(FActiveIndex > i)
 			      FActiveIndex--;
 			
 			  if(FreeForm)

@@ -301,9 +301,9 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
         }
 
         /// <summary>
-        /// The shown page is hidden and its old index reapplied after the move, so the page now at
-        /// that index is shown, not the moved one. Example: three pages, page 0 shown, page 0 moved
-        /// to 2: page 1 is then at index 0 and becomes shown.
+        /// The shown page is hidden and shown again at its new index after the move, so the same
+        /// page stays shown. Example: three pages, page 0 shown, page 0 moved to 2: page 0 is then
+        /// at index 2 and is shown there.
         /// </summary>
         public void MoveForm(TCustomForm aValue, int NewIndex)
         {
@@ -312,10 +312,13 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
             if (b != -1)
             {
                 c = FActiveIndex;
+                TCustomForm f = ActiveForm;
                 if (FActiveIndex != -1)
                     HideForm(ActiveForm);
                 FList.Move(b, NewIndex);
                 Tabs.Move(b, NewIndex);
+                if (c != -1)
+                    c = FList.IndexOf(f);
                 // FActiveIndex is -1 after HideForm, so this call always differs and raises
                 // OnChanging, which may veto and leave no page shown.
                 this.SetActiveFormIndex(c);
