@@ -339,6 +339,8 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
             {
                 if (FActiveIndex == b)
                     HideForm(aValue);
+                else if (b < FActiveIndex)
+                    FActiveIndex = FActiveIndex - 1;
                 Tabs.Delete(b);
                 FList.Remove(aValue);
                 if (b >= FList.Count)
