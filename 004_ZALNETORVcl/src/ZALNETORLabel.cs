@@ -563,7 +563,8 @@ namespace ZALNETOR.Vcl
         Sections[Index].Width = aValue;
         // OnSectionResize is called directly, so assigning a width through the indexer behaves
         // like a user resize.
-        OnSectionResize(this, Sections[Index]);
+        if (OnSectionResize != null)
+          OnSectionResize(this, Sections[Index]);
       }
     } // procedure SetSectionWidth
 
