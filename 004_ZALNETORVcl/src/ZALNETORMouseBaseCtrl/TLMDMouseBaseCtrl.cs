@@ -99,10 +99,10 @@ public class TLMDMouseBaseCtrl : TLMDWndProcComponent
 				}
 				break;
 			case TLMDMousePosStyle.mpDefaultButton:
-				if (TComponentHelper.get_Owner(this) != null)
+				if (TComponentHelper.get_Owner(this) is TForm)
 				{
-					// The owner is cast with "as", so an owner that is not a TForm gives null
-					// here.
+					// The owner is checked to be a TForm above, so the "as" cast does not give
+					// null here.
 					ownerForm = TComponentHelper.get_Owner(this) as TForm;
 					// Loops over every component of the owner form; num is raised by one so the
 					// do-while stops after the last index, and nothing runs when the form has no
@@ -134,7 +134,7 @@ public class TLMDMouseBaseCtrl : TLMDWndProcComponent
 				}
 				break;
 			case TLMDMousePosStyle.mpClientArea:
-				if (TComponentHelper.get_Owner(this) != null)
+				if (TComponentHelper.get_Owner(this) is TForm)
 				{
 					ownerForm = TComponentHelper.get_Owner(this) as TForm;
 					// Both corners go through ClientToScreen so the rectangle is in screen
