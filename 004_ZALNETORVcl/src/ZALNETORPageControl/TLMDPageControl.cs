@@ -238,10 +238,11 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                 }
                 Visible = Control.Visible;
                 FNewDockSheet.TabVisible = Visible;
-                // This overwrites the form caption set before docking with the control's Name.
+                // A control that is not a form has no caption, so its Name is shown instead.
                 // Later WM_SETTEXT notifications update the caption again through
                 // CMDockNotification.
-                FNewDockSheet.Caption = Control.Name;
+                if (!(Control is TCustomForm))
+                    FNewDockSheet.Caption = Control.Name;
                 // A hidden form gets a hidden tab and does not take the focus. Only a visible one
                 // is activated.
                 if (Visible)
