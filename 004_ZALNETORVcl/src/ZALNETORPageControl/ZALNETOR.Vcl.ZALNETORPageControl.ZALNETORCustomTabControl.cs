@@ -2681,7 +2681,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                     Self.Canvas.Draw(info.aRect.Left + 2, info.aRect.Top + 2, (Borland.Vcl.Graphics.TGraphic)Self.FCloseBtnBitmap);
                     break;
                 case TLMDTabButtonKind.tbkScrollRight:
-                    if (vertical)
+                    if (!vertical)
                     {
                         ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawArrow(Self.Canvas, ZALNETOR.Vcl.ZALNETORGraphUtils.TLMDArrowDir.eadRight, info.aRect, (Borland.Vcl.Graphics.TColor)0, Self.FEnabledButton[(int)info.Kind]);
                     }
@@ -2691,7 +2691,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
                     }
                     break;
                 case TLMDTabButtonKind.tbkScrollLeft:
-                    if (vertical)
+                    if (!vertical)
                     {
                         ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawArrow(Self.Canvas, ZALNETOR.Vcl.ZALNETORGraphUtils.TLMDArrowDir.eadLeft, info.aRect, (Borland.Vcl.Graphics.TColor)0, Self.FEnabledButton[(int)info.Kind]);
                     }
