@@ -202,6 +202,8 @@ namespace ZALNETOR.Vcl.ZALNETORPrinterComboBox {
 		Style = Borland.Vcl.StdCtrls.TComboBoxStyle.csOwnerDrawFixed;
 		
 		ItemHeight = 15;
+		
+		FOptions = (ZALNETOR.Vcl.ZALNETORPrinterComboBox.TLMDPrinterCBOptions)1;
 	}
 	
 	/// <summary>
@@ -228,8 +230,10 @@ namespace ZALNETOR.Vcl.ZALNETORPrinterComboBox {
 		// Replaces every item, so the current selection is not kept. With poStartWithActive it
 		// becomes the active printer's index.
 		Items.Assign(Borland.Vcl.Printers.Unit.Printer().Printers);
-		if ((FOptions & TLMDPrinterCBOptions.poStartWithActive) != 0)
-			ItemIndex = Borland.Vcl.Printers.Unit.Printer().PrinterIndex;
+		if ((FOptions & TLMDPrinterCBOptions.poStartWithActive) != 0) {
+			int active_ = Borland.Vcl.Printers.Unit.Printer().PrinterIndex;
+			ItemIndex = active_ < 0 ? -1 : Items.IndexOf(Borland.Vcl.Printers.Unit.Printer().Printers[active_]);
+		}
 	}
 	
 	/// <summary>
