@@ -90,7 +90,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinEdit {
 		}
 
 		[Browsable(true)]
-		[DefaultValue(false)]
+		[DefaultValue(true)]
 		 new public bool AutoSelect {
 			get { return base.AutoSelect; }
 			set { base.AutoSelect = value; }
