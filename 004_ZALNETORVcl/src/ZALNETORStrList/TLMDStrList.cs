@@ -226,10 +226,10 @@ namespace ZALNETOR.Vcl.ZALNETORStrList
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				// The remove accessor clears the handler only when the reference being removed is
-				// the one currently set; removing any other delegate leaves the current handler in
+				// The remove accessor clears the handler only when the delegate being removed is
+				// equal to the one currently set; removing any other delegate leaves the current handler in
 				// place.
-				if (ReferenceEquals(get_OnChange(), value))
+				if (object.Equals(get_OnChange(), value))
 				set_OnChange(null);
 			}
 		}
@@ -266,7 +266,7 @@ namespace ZALNETOR.Vcl.ZALNETORStrList
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if (ReferenceEquals(get_OnChanging(), value))
+				if (object.Equals(get_OnChanging(), value))
 				set_OnChanging(null);
 			}
 		}
