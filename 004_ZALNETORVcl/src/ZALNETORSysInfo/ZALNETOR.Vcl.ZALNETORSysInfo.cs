@@ -1154,9 +1154,8 @@ namespace ZALNETOR.Vcl.ZALNETORSysInfo
       Buffer = new StringBuilder(1024);
       GetLocaleInfo(locale, (uint)(LocalIndex), Buffer, Buffer.Capacity);
       string Result = Buffer.ToString();
-      // A locale value that comes back empty is never passed on as empty; callers always get a
-      // non-empty string here.
-      if (Result == "") Result = "Hallo";
+      // A locale value that comes back empty is passed on as empty; callers get the value exactly
+      // as the system reports it.
       return Result;
     }
     
