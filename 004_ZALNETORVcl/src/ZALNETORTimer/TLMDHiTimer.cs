@@ -193,6 +193,7 @@ namespace ZALNETOR.Vcl.ZALNETORTimer {
 					Msg.Result = IntPtr.Zero;
 				}
 				catch {
+					FInternalFlag = false;
 					Borland.Vcl.Forms.Unit.Application.HandleException(this);
 				}
 			}
@@ -241,7 +242,7 @@ namespace ZALNETOR.Vcl.ZALNETORTimer {
 			FOnTimer = null;
 			// Restarts the update with no handler, so the thread is terminated and no new source
 			// is started.
-			if (FThread != null) UpdateTimer();
+			if (FThread != null || FTimerID != 0u) UpdateTimer();
 			Borland.Vcl.MMSystem.Unit.timeEndPeriod(FTimerCaps.wPeriodMin);
 			FEnabled = false;
 			if (FWindowHandle != 0u) Borland.Vcl.WinUtils.Unit.DeallocateHWnd((int) FWindowHandle);
