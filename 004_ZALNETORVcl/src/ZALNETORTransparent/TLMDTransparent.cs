@@ -56,7 +56,7 @@ public class TLMDTransparent : TLMDObject
 
     // Constructors & Destructors
     // ==========================
-    public TLMDTransparent(MarshalByRefObject Owner = null): base(null)
+    public TLMDTransparent(MarshalByRefObject Owner = null): base(Owner)
     {
         // Defaults must match the DefaultValue attributes on Color and Mode so the designer stores
         // only real changes.
