@@ -479,8 +479,8 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
 
         /// <summary>
         /// Runs on the application window's messages before normal handling. Returning true marks
-        /// the message handled. Only a close that becomes a hide returns true. Minimize returns
-        /// false so the normal minimize still happens before the taskbar button is hidden.
+        /// the message handled. Only a close that becomes a hide, or a minimize that hides the
+        /// taskbar button, returns true. That minimize is done here before the button is hidden.
         /// </summary>
         protected internal override bool AppWndProc(ref Borland.Vcl.Messages.TMessage Message)
         {
@@ -495,7 +495,9 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
                             case SC_MINIMIZE:
                                 if ((FOptions & TLMDTrayIconOptions.tioShowMinimizedIcon) == 0)
                                 {
+                                    Borland.Vcl.Forms.Unit.Application.Minimize();
                                     TaskBarShow(false);
+                                    b = true;
                                 }
                                 break;
                             case SC_CLOSE:
