@@ -157,6 +157,7 @@ namespace ZALNETOR.Vcl.ZALNETORTripleClick
     {
       FLastClickTime = 0U;
       FClickCount = (byte)0;
+      MouseSensitivity = TLMDMouseSensitivity.ctoWindows;
     }
 
     public virtual void Dispose()
