@@ -70,6 +70,7 @@ namespace ZALNETOR.Vcl.pLMDURLLabel
         protected internal override void Click()
         {
             string uri;
+            base.Click();
             // A blank or all-space Jump is ignored and the caption is used instead.
             if (!string.IsNullOrEmpty(Borland.Vcl.SysUtils.Unit.Trim(this.FJump)))
                 uri = this.FJump;
