@@ -268,9 +268,9 @@ namespace ZALNETOR.Vcl.pZALNETORImageBox
         {
             if (aValue != FImageIndex)
             {
-                // Values outside 0 to Items.Count - 1 become -1. While the items are empty, every
-                // value is stored as -1.
-                if ((aValue < Items.Count) && (aValue > -1))
+                // Negative values become -1. With a handle, values above Items.Count - 1 also
+                // become -1; without one the value is kept for Loaded to apply.
+                if ((!HandleAllocated() || (aValue < Items.Count)) && (aValue > -1))
                     FImageIndex = aValue;
                 else
                     FImageIndex = -1;

@@ -74,14 +74,14 @@ namespace ZALNETOR.Vcl.pZALNETORImageBox {
             GetChange(FImageList);
         }
         /// <summary>
-        /// Any index outside the current row count, including one set before the rows exist, is
-        /// stored as -1 (no selection).
+        /// A negative index, or with a handle one outside the current row count, is stored as -1
+        /// (no selection).
         /// </summary>
         internal void SetImageIndex(int aValue) {
             if (aValue != FImageIndex) {
-                // Rows are only added when a handle exists, so an index set earlier against an
-                // empty list falls back to -1.
-                if (aValue < Items.Count && aValue > -1) FImageIndex = aValue;
+                // Rows are only added when a handle exists, so without one the index is kept for
+                // Loaded to apply.
+                if ((!HandleAllocated() || aValue < Items.Count) && aValue > -1) FImageIndex = aValue;
                 else FImageIndex = -1;
                 if (HandleAllocated()) ItemIndex = FImageIndex;
             }
