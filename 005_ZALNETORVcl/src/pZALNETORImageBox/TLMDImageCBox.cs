@@ -266,7 +266,7 @@ namespace ZALNETOR.Vcl.pZALNETORImageBox
 
         void SetImageIndex (Int32 aValue)
         {
-            if (aValue != FImageIndex)
+            if (aValue != GetImageIndex())
             {
                 // Negative values become -1. With a handle, values above Items.Count - 1 also
                 // become -1; without one the value is kept for Loaded to apply.

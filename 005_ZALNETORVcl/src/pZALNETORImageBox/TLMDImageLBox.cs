@@ -78,7 +78,7 @@ namespace ZALNETOR.Vcl.pZALNETORImageBox {
         /// (no selection).
         /// </summary>
         internal void SetImageIndex(int aValue) {
-            if (aValue != FImageIndex) {
+            if (aValue != GetImageIndex()) {
                 // Rows are only added when a handle exists, so without one the index is kept for
                 // Loaded to apply.
                 if ((!HandleAllocated() || aValue < Items.Count) && aValue > -1) FImageIndex = aValue;
