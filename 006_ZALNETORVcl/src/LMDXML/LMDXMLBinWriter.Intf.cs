@@ -288,9 +288,8 @@ namespace ZALNETOR.Vcl.LMDXML {
                     this.WriteDateTime(Borland.Vcl.Variants.VariantHelper.op_Implicit(AVar));
                     break;
                 case 8:
-                    // This branch builds its string from a null byte array rather than from AVar,
-                    // so what gets written does not depend on the variant's own text.
-                    this.WriteAnsiString(Borland.Vcl.Variants.VariantHelper.op_Implicit(((object)(Borland.Vcl.Variants.VariantHelper.op_Implicit(((byte[])(null)))))));
+                    // This branch converts the variant's own text to an AnsiString and writes it.
+                    this.WriteAnsiString(Borland.Vcl.Variants.VariantHelper.op_Implicit(AVar));
                     break;
                 case 11:
                     this.WriteBoolean(Borland.Vcl.Variants.VariantHelper.op_Implicit(AVar));
