@@ -518,6 +518,8 @@ namespace ZALNETOR.Vcl.LMDXML
 				// other document that uses it.
 				if (ACaseSensitive != DefaulCaseSensitive)
 					Names.CaseSensitive = ACaseSensitive;
+				else
+					Names.CaseSensitive = DefaulCaseSensitive;
 			} // else
 
 			string encoding;
