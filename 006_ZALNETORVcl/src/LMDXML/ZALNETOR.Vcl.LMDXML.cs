@@ -394,11 +394,10 @@ namespace ZALNETOR.Vcl.LMDXML {
             if (LengthA == 0) return "";
             if (LengthA < 0) throw new ArgumentOutOfRangeException("LengthA");
             System.Text.StringBuilder Builder = new System.Text.StringBuilder();
-            for (int J = 1; J < LengthA; J++) {
+            for (int J = 0; J < LengthA; J++) {
                 if (Read(ref C) == 0) throw new System.IO.EndOfStreamException();
                 Builder.Append(C);
             }
-            Builder.Append(' ');
             A = Builder.ToString().ToCharArray();
             return new string(A);
         }
