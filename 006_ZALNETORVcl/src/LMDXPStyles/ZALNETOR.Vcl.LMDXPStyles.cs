@@ -357,7 +357,7 @@ namespace ZALNETOR.Vcl.LMDXPStyles
 
         [System.Runtime.InteropServices.DllImport("UxTheme.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true, EntryPoint = "IsThemeDialogTextureEnabled")]
         [System.Security.SuppressUnmanagedCodeSecurity]
-        public static extern LongBool IsThemeDialogTextureEnabled_();
+        public static extern LongBool IsThemeDialogTextureEnabled_([HWND] uint hwnd);
         #endregion
 
         #region SetThemeAppProperties_
@@ -1084,12 +1084,12 @@ namespace ZALNETOR.Vcl.LMDXPStyles
 
         #region IsThemeDialogTextureEnabled
 
-        public static LongBool IsThemeDialogTextureEnabled()
+        public static LongBool IsThemeDialogTextureEnabled([HWND] uint hwnd)
         {
             if (ZALNETORThemeEngineEnabled && (_IsThemeDialogTextureEnabled != null))
-                return _IsThemeDialogTextureEnabled();
+                return _IsThemeDialogTextureEnabled(hwnd);
             else
-                return IsThemeDialogTextureEnabled_();
+                return IsThemeDialogTextureEnabled_(hwnd);
         }
         #endregion
 
@@ -2199,7 +2199,7 @@ namespace ZALNETOR.Vcl.LMDXPStyles
         public static IsAppThemedProc _IsAppThemed = null; //(): BOOL;
         public static GetWindowThemeProc _GetWindowTheme = null; //(hwnd: HWND) : HTHEME;
         public static EnableThemeDialogTextureProc _EnableThemeDialogTexture = null; //(hwnd: HWND; fEnable: DWORD) : HRESULT;
-        public static IsThemeDialogTextureEnabledProc _IsThemeDialogTextureEnabled = null; //(): BOOL;
+        public static IsThemeDialogTextureEnabledProc _IsThemeDialogTextureEnabled = null; //(hwnd: HWND): BOOL;
         public static GetThemeAppPropertiesProc _GetThemeAppProperties = null; //(): DWORD;
         public static SetThemeAppPropertiesProc _SetThemeAppProperties = null; //(dwFlags: DWORD);
         public static GetCurrentThemeNameProc _GetCurrentThemeName = null; //(pszThemeFileName: System.String; cchMaxNameChars: Integer; pszColorBuff: System.String; cchMaxColorChars: Integer; pszSizeBuff: System.String; cchMaxSizeChars: Integer) : HRESULT;
