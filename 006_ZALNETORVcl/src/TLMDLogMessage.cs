@@ -179,7 +179,10 @@ namespace ZALNETOR.Vcl
 				AStream.Read(ref ALSize);
 				// The count comes from the stream itself, so the storage gets exactly the bytes
 				// that were written for this message.
-				FStorage.CopyFrom(AStream, ALSize);
+				if (ALSize > 0)
+				{
+					FStorage.CopyFrom(AStream, ALSize);
+				}
 				// The storage is rewound so the caller can read the custom data from its start.
 				FStorage.Position = 0;
 			}
