@@ -235,6 +235,7 @@ internal bool NewWndProc()
 					case WM_DESTROY:
 						if (FMDIForm == 1) 
 						 {
+							CallPrevWndProc(ref Message);
 							RestoreWndProc();
 						}
 						else CallPrevWndProc(ref Message);
