@@ -1536,11 +1536,11 @@ namespace ZALNETOR.Vcl.LMDXPStyles
         #region HEADERITEMRIGHTSTATES
 
         /// <summary>
-        /// HIRS_PRESSED is 4 rather than following HIRS_HOT at 3.
+        /// HIRS_PRESSED follows HIRS_HOT at 3.
         /// </summary>
         public const byte HIRS_NORMAL = 1;
         public const byte HIRS_HOT = 2;
-        public const byte HIRS_PRESSED = 4;
+        public const byte HIRS_PRESSED = 3;
         #endregion
 
         #region HEADERSORTARROWSTATES

@@ -254,10 +254,10 @@ public sealed partial class LMDXPStyles
   public const byte HIRS_NORMAL = 1;
   public const byte HIRS_HOT = 2;
   /// <summary>
-  /// This right-edge header item state jumps from 2 to 4. Anything that maps HIRS_ states to others
-  /// should use the constants, not count up from HIS_.
+  /// This right-edge header item state follows on from 2 as 3. Anything that maps HIRS_ states to
+  /// others should use the constants, not count up from HIS_.
   /// </summary>
-  public const byte HIRS_PRESSED = 4;
+  public const byte HIRS_PRESSED = 3;
   public const byte HSAS_SORTEDUP = 1;
   public const byte HSAS_SORTEDDOWN = 2;
   public const byte PP_BAR = 1;
