@@ -128,9 +128,10 @@ namespace ZALNETOR.Vcl.Units
 		{
 			System.String Result = null;
 			System.IntPtr R = new System.IntPtr();
-			// 260 bytes is the buffer handed to SHGetPathFromIDList; PtrToStringAuto reads it back
-			// with the platform character size.
-			System.IntPtr buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(260);
+			// 260 characters of the platform size make the buffer handed to SHGetPathFromIDList;
+			// PtrToStringAuto reads it back with the platform character size.
+			System.IntPtr buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(260 * System.Runtime.InteropServices.Marshal.SystemDefaultCharSize);
+			System.Runtime.InteropServices.Marshal.WriteInt16(buffer, 0);
 			Borland.Vcl.ShlObj.IMalloc alloc = null;
 			// SYSFOLDERS is indexed by the enum ordinal, so it must keep exactly one entry per
 			// TLMDSystemFolder value, in enum order; reordering either side maps a folder to the
@@ -142,8 +143,8 @@ namespace ZALNETOR.Vcl.Units
 				alloc.Free(R);
 				alloc = null;
 			}
-			// The buffer is read whether or not the lookup succeeded, so a failed lookup returns
-			// whatever the unmanaged allocation held rather than an empty string.
+			// The buffer is read whether or not the lookup succeeded; it starts empty, so a failed
+			// lookup returns an empty string.
 			Result = System.Runtime.InteropServices.Marshal.PtrToStringAuto(buffer);
 			System.Runtime.InteropServices.Marshal.FreeHGlobal(buffer);
 			return Result;

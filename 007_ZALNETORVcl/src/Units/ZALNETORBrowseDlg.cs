@@ -41,14 +41,14 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseDlg {
 
         /// <summary>
         /// Returns the file system path for the item list at aValue. The native call's result is
-        /// not checked, so on failure the string reflects whatever is in the buffer, which is not
-        /// cleared.
+        /// not checked; the buffer starts empty, so on failure the string is empty.
         /// </summary>
         internal static string LMDSHGetPathFromIDList(nint aValue) {
             string str;
             // Room for 260 characters, which is MAX_PATH, at the platform character size; on a
             // Unicode system that is 520 bytes.
             nint num = Marshal.AllocHGlobal(260 * Marshal.SystemDefaultCharSize);
+            Marshal.WriteInt16(num, 0);
             try {
                 global::Borland.Vcl.ShlObj.Unit.SHGetPathFromIDList(aValue, num);
                 // PtrToStringAuto reads with the same character size that was used to size the
