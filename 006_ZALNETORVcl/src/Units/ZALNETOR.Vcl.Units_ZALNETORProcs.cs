@@ -85,9 +85,8 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         internal static void AlignRectsCenter(ref RectListFrame A_Ref, TList l)
         {
             int W = MaxWidth(l);
-            // The offset is half the space left over, measured from zero rather than from
-            // inRect.Left.
-            W = (A_Ref.inRect.Right - A_Ref.inRect.Left - W) / 2;
+            // The offset is half the space left over, measured from inRect.Left.
+            W = A_Ref.inRect.Left + (A_Ref.inRect.Right - A_Ref.inRect.Left - W) / 2;
             PlaceVert(W, l);
         }
 
@@ -1178,12 +1177,12 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
             if (ToPos < FromPos)
             {
                 if (FromPos - ToPos + 1 > Count)
-                    Array.Clear(SysArray, ToPos + Count, FromPos - ToPos + Count);
+                    Array.Clear(SysArray, FromPos, Count);
             }
             else if (ToPos > FromPos)
             {
                 if (ToPos - FromPos + 1 > Count)
-                    Array.Clear(SysArray, FromPos, ToPos - Count - FromPos);
+                    Array.Clear(SysArray, FromPos, Count);
             }
         }
 
@@ -1792,6 +1791,8 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                     // The chunk size comes from the actual read count, so a short read still
                     // compresses exactly what was read.
                     Len2 = src.Read(ref source, MaxBufferIndex);
+                    if (Len2 == 0)
+                        break;
                     Len1 = (ushort)Unit.LMDLZRWCompress(ref source, ref Dest, (TBufferSize)(ushort)Len2);
                     target.Write(Len1, 4);
                     target.WriteBuffer(Dest, Len1);
