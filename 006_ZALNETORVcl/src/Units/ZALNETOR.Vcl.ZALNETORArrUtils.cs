@@ -386,7 +386,7 @@ namespace ZALNETOR.Vcl.Units
 			}
 			else
 			{
-				Arr[AIdx + 1] = AIns;
+				Arr[AIdx] = AIns;
 			}
 		}
 
