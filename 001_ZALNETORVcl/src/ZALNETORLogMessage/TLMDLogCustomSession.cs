@@ -68,9 +68,9 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage {
             // The transport is activated as soon as the session owns it; a null transport fails
             // here.
             FTransport.Active = true;
-            // By default the allow level is LogFatal and messages without an explicit level are
+            // By default the allow level is LogAll and messages without an explicit level are
             // sent at LogTrace.
-            FAllowLogLevel = Unit.LogFatal;
+            FAllowLogLevel = Unit.LogAll;
             FDefaultLogLevel = Unit.LogTrace;
         }
         /// <summary>

@@ -129,9 +129,9 @@ namespace ZALNETOR.Vcl.Units
 			ZALNETORLogMessage.LogAll = new TLMDLogLevel(0, "All");
 			ZALNETORLogMessage.LogOff = new TLMDLogLevel(System.UInt32.MaxValue, "Off");
 
-			// The session allows the Fatal level, and messages with no level given are logged as
+			// The session allows all levels, and messages with no level given are logged as
 			// Trace.
-			ZALNETORLogMessage.ZALNETORLog.AllowLogLevel = ZALNETORLogMessage.LogFatal;
+			ZALNETORLogMessage.ZALNETORLog.AllowLogLevel = ZALNETORLogMessage.LogAll;
 			ZALNETORLogMessage.ZALNETORLog.DefaultLogLevel = ZALNETORLogMessage.LogTrace;
 		}
 
