@@ -624,7 +624,7 @@ namespace ZALNETOR.Vcl.Units
       char[] result = new char[length];
       for (int i = 1; i <= length; ++i)
       {
-        result[i - 1] = (char)((byte)aValue[i - 1] ^ Key >> 8);
+        result[i - 1] = (char)(byte)((byte)aValue[i - 1] ^ Key >> 8);
         // The key moves forward from the encoded byte. ZALNETORAnsiDecode moves it forward from its
         // input, which is the same encoded byte, so both directions follow the same key sequence.
         Key = ((byte)result[i - 1] + Key) * 52845U + 22719U;
@@ -638,7 +638,7 @@ namespace ZALNETOR.Vcl.Units
       char[] result = new char[length];
       for (int i = 1; i <= length; ++i)
       {
-        result[i - 1] = (char)((byte)aValue[i - 1] ^ Key >> 8);
+        result[i - 1] = (char)(byte)((byte)aValue[i - 1] ^ Key >> 8);
         // Here the input byte is the encoded byte, which keeps this key sequence in step with the
         // one ZALNETORAnsiEncode produced.
         Key = ((byte)aValue[i - 1] + Key) * 52845U + 22719U;
@@ -995,7 +995,7 @@ namespace ZALNETOR.Vcl.Units
     }
 
     /// <summary>
-    /// Writes a 4-byte character count followed by the ANSI bytes. Any exception becomes false, so
+    /// Writes a 4-byte byte count followed by the ANSI bytes. Any exception becomes false, so
     /// a partial write can leave the stream holding only the header.
     /// </summary>
     public static bool ZALNETORAnsiWriteStringToStream(TStream S, [In] string Str)
@@ -1004,11 +1004,12 @@ namespace ZALNETOR.Vcl.Units
       int i = Str == null ? 0 : Str.Length;
       try
       {
+        byte[] buff = i > 0 ? DelphiSystem.AnsiEncoding.GetBytes(Str) : null;
+        i = buff != null ? buff.Length : 0;
         S.WriteBuffer(i, 4);
         if (i > 0)
         {
-          byte[] buff = DelphiSystem.AnsiEncoding.GetBytes(Str);
-          S.Write(buff, buff != null ? buff.Length : 0);
+          S.Write(buff, buff.Length);
         }
         result = true;
       }
@@ -1021,7 +1022,7 @@ namespace ZALNETOR.Vcl.Units
 
     /// <summary>
     /// Reads the layout written by ZALNETORAnsiWriteStringToStream: a 4-byte count, then that many
-    /// bytes decoded as ASCII. A negative count or a short read gives false.
+    /// bytes decoded with the ANSI code page. A negative count or a short read gives false.
     /// </summary>
     public static bool ZALNETORAnsiReadStringFromStream(TStream S, ref string Str)
     {
@@ -1039,7 +1040,7 @@ namespace ZALNETOR.Vcl.Units
         {
           buff = new byte[i];
           S.ReadBuffer(buff, buff.Length);
-          Str = System.Text.Encoding.ASCII.GetString(buff);
+          Str = DelphiSystem.AnsiEncoding.GetString(buff);
         }
         result = true;
       }
