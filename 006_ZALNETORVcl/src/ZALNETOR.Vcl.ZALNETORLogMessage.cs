@@ -229,9 +229,11 @@ namespace ZALNETOR.Vcl
        {
         do
          {
-          FMessageList.Add(new TLMDLogMessage());
-          (FMessageList.Last() as TLMDLogMessage).LoadFromStream(_comp0);
-          DispatchMessage( FMessageList.Last() as TLMDLogMessage);
+          TLMDLogMessage _msg0 = new TLMDLogMessage();
+          _msg0.LoadFromStream(_comp0);
+          if (!FLogged)
+            FMessageList.Add(_msg0);
+          DispatchMessage(_msg0);
           TriggerLoadingProgress(c, I);
           I++;
          } while (I != c);
