@@ -355,9 +355,10 @@ namespace ZALNETOR.Vcl
 			// stream is left just past the header and no error is raised.
 			if (header.Id == RegExpHeaderId)
 			{
-				// Flags are written to the field directly, so OnChange does not fire and the
-				// engine modifiers are not updated from the loaded flags.
+				// Flags are written to the field directly, so OnChange does not fire; the
+				// engine modifiers are updated from the loaded flags here instead.
 				Options.FFlags = header.Flags;
+				DoChange(Options);
 				ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORReadStringFromStream(AStream, ref text);
 				FRegExprEngine.Expression = text;
 				ZALNETOR.Vcl.Units.ZALNETORStrings.ZALNETORReadStringFromStream(AStream, ref text);

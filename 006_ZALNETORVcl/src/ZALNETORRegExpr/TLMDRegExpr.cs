@@ -141,9 +141,10 @@ public partial class TLMDRegExpr : TLMDCustomComponent, IDisposable
         // expression and input text stay as they were.
         if (header.Id == 1163021381)
         {
-            // Assigns the flags field directly instead of going through a setter, so it is not
-            // shown here whether DoChange runs for loaded flags.
+            // Assigns the flags field directly instead of going through a setter, so OnChange
+            // does not fire; the engine modifiers are updated from the loaded flags here instead.
             Options.FFlags = header.Flags;
+            DoChange(Options);
 
             ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORReadStringFromStream(AStream, ref S);
             FRegExprEngine.Expression = S;
