@@ -143,10 +143,11 @@ namespace ZALNETOR.Vcl
 			// text.
 			if (string.CompareOrdinal(aValue ?? "", FSuffix ?? "") != 0)
 			{
+				int aNumber = Value;
 				FSuffix = aValue;
 				// Rewrites the text with the current number and the new suffix. Value is parsed
 				// before FSuffix changes, so the old suffix is still stripped correctly.
-				SetValue(Value);
+				SetValue(aNumber);
 			}
 		}
 
