@@ -360,8 +360,8 @@ namespace ZALNETOR.Vcl
 			for (I = 0; I <= this.Validators.Count - 1; I++)
 				Validators.Add(this.Validators[I]);
 
-			// Sorting the copy has no effect on the loop below, which still reads this.Validators
-			// in collection order, so validators run in the order they were added.
+			// The loop below reads the validators in the order of this sorted copy, not in the
+			// order they were added.
 			Validators.Sort(new TListSortCompare(ZALNETOR.Vcl.Units.ZALNETORVldBase.ValidatorItemsCompare));
 
 			Comments = new TStringList();
@@ -376,14 +376,14 @@ namespace ZALNETOR.Vcl
 				Msg = "";
 				// Each validator is called with doIndication false, so it never shows its own
 				// message; the group routes messages to its own providers instead.
-				result = this.Validators[I].Validator.Validate(Sender, false);
+				result = this.Validators[(Validators.get_Items(I) as TCollectionItem).Index].Validator.Validate(Sender, false);
 				// ResLevel keeps the highest level seen. For results 2, 0 and 5 the group returns
 				// 5, while result only holds the last value.
 				if (result > ResLevel)
 					ResLevel = result;
 				if (result > 0)
 				{ // error
-					Msg = this.Validators[I].Validator.GetMessage(Sender, result);
+					Msg = this.Validators[(Validators.get_Items(I) as TCollectionItem).Index].Validator.GetMessage(Sender, result);
 					for (J = 0; J <= FErrorProviders.Count - 1; J++)
 					{
 						Provider = FErrorProviders[J].ErrorProvider;

@@ -292,8 +292,8 @@ internal void SetErrorProviders([In] TLMDErrorProviders Value){FErrorProviders.A
                     I++;
                 } while (I != K + 1);
             }
-            // L is sorted but not read afterwards; the loop below walks Validators in collection
-            // order.
+            // The loop below walks the validators in the order of the sorted L, lowest error level
+            // first.
             L.Sort(new TListSortCompare(Unit.ValidatorItemsCompare));
             ErrorLists = new TStringList();
             I = 0;
@@ -304,7 +304,7 @@ internal void SetErrorProviders([In] TLMDErrorProviders Value){FErrorProviders.A
             while ((I < Validators.Count) && !(FirstErrorOnly && Done))
             {
                 Msg = "";
-                Validator = Validators[I].Validator;
+                Validator = (L[I] as TLMDValidatorItem).Validator;
                 J = Validator.Validate(Sender, false);
                 if (J > j) j = J;
                 if (J > 0)
