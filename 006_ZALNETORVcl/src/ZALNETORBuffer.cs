@@ -75,6 +75,7 @@ namespace ZALNETOR.Vcl
         Clear();
         while (Stream.Position < Stream.Size)
         {
+          ASize = 0;
           Stream.ReadBuffer(ref ASize, 2);
           CheckReadSize(Stream, ASize);
           byte[] ObjectClassName = new byte[ASize > 0 ? ASize : 0];
