@@ -62,6 +62,7 @@ public partial class TLMDTimer : IDisposable
 	{
 	if (FGlobalTimer != Value)
 	{
+	RemoveTimer();
 	FGlobalTimer = Value;
 	// Rebuilds the timer for the new mode. The enabled state and interval carry over from the
 	// fields.
