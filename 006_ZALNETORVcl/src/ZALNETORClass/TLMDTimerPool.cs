@@ -130,6 +130,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
          SystemUnit.__n27183e02080b4dd4d85181a9 = ExceptObj;
          Forms.Application.HandleException(this);
          SystemUnit.__n27183e02080b4dd4d85181a9 = null;
+         FFLag = false;
        }
      break;
        default:
