@@ -108,9 +108,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomIniComponent {
         /// </summary>
         protected internal override void ReadState(Borland.Vcl.Classes.TReader Reader) {
             base.ReadState(Reader);
-            if ((Borland.Vcl.Classes.TComponentState)(((int)(Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this)) & 16)) == 0) {
-                // The owner is cast to TForm with no check, so a data-module owner makes this call
-                // fail while streaming.
+            if ((Borland.Vcl.Classes.TComponentState)(((int)(Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this)) & 16)) == 0 && (object) Borland.Vcl.Classes.TComponentHelper.get_Owner(this) is Borland.Vcl.Forms.TForm) {
+                // Only a TForm owner is hooked; a data-module owner has no create or destroy
+                // events to chain here.
                 FOwnerFormCreate = ((object) Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm).OnCreate;
                 ((object) Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm).OnCreate = OwnerFormCreate;
                 FOwnerFormDestroy = ((object) Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm).OnDestroy;
