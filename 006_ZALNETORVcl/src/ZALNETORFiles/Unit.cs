@@ -80,8 +80,8 @@ public class Unit
         int FBOMSize = 4;
         if ((object)AStream != null)
         {
-            // Later matches overwrite earlier ones, so the order of the checks below decides the
-            // result when marks share leading bytes.
+            // Later matches overwrite earlier ones, except that the UTF-16 LE check keeps a UTF-32
+            // LE match, whose mark starts with the same two bytes.
             AStream.Read(ref FBOM, 4);
             if (ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORCompareBuffer(FBOM, CUTF32BE, 4))
             {
@@ -98,7 +98,7 @@ public class Unit
                 ZALNETORReadBOMRv = TLMDBOM.bomUTF16BE;
                 FBOMSize = 2;
             }
-            if (ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORCompareBuffer(FBOM, CUTF16LE, 2))
+            if (ZALNETORReadBOMRv != TLMDBOM.bomUTF32LE && ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORCompareBuffer(FBOM, CUTF16LE, 2))
             {
                 ZALNETORReadBOMRv = TLMDBOM.bomUTF16LE;
                 FBOMSize = 2;
