@@ -70,7 +70,7 @@ public partial class TLMDIniCtrl : TLMDCustomComponent, System.IDisposable
 		// Save writes to the new name. The false argument passed to Rename keeps the cached
 		// contents instead of reloading them.
 		if ((FTarget == TLMDIniTarget.itMemIniFile) && (FMemIniFile != null))
-			FMemIniFile.Rename(FIniFile, false);
+			FMemIniFile.Rename(GetIniName(), false);
 	}
 	
 	/// <summary>
