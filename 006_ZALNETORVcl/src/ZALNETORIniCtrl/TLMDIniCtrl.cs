@@ -31,7 +31,7 @@ namespace ZALNETOR.Vcl.ZALNETORIniCtrl {
       // A name without an extension gets ".INI". An in-memory file is renamed so that Save writes
       // to the new name.
       if (ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiEmpty (Borland.Vcl.SysUtils.Unit.ExtractFileExt (aValue))) FIniFile = Borland.Vcl.SysUtils.Unit.ChangeFileExt (aValue, ".INI"); else FIniFile = aValue;
-      if (FTarget == TLMDIniTarget.itMemIniFile && FMemIniFile != null) FMemIniFile.Rename (FIniFile, false);
+      if (FTarget == TLMDIniTarget.itMemIniFile && FMemIniFile != null) FMemIniFile.Rename (GetIniName (), false);
     }
     internal void SetNetUser (bool aValue)
     {
