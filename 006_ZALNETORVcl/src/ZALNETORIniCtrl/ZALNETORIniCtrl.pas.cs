@@ -91,12 +91,12 @@ namespace ZALNETOR.Vcl.ZALNETORIniCtrl
 		}
 		
 		/// <summary>
-		/// Floats carry no declared default here; only exact zero counts as default, so 0.0 is
-		/// never written.
+		/// Floats carry no declared default here, so no value counts as default and every value,
+		/// 0.0 included, is written.
 		/// </summary>
 		private static bool ZALNETORIsDefault([System.Runtime.InteropServices.In] ref FloatValue a)
 		{
-			return a.Value == 0.0f;
+			return false;
 		}
 		
 		private static void DoFloat([System.Runtime.InteropServices.In] ref SaveContext a, [System.Runtime.InteropServices.In] ref SavePropInfo b)
@@ -222,8 +222,8 @@ namespace ZALNETOR.Vcl.ZALNETORIniCtrl
 		private static void DoFloat([System.Runtime.InteropServices.In] ref LoadContext a, [System.Runtime.InteropServices.In] ref LoadPropInfo b)
 		{
 			double lResult = Borland.Vcl.TypInfo.Unit.GetFloatProp(b.ALInstance, b.APropInfo);
-			// ReadFloat falls back to the current value, so a float skipped on save because it was
-			// zero keeps whatever it holds at load time.
+			// ReadFloat falls back to the current value, so a float with no saved key keeps
+			// whatever it holds at load time.
 			lResult = a.IniFile.ReadFloat(a.szSection, b.APropInfo.Name, lResult);
 			Borland.Vcl.TypInfo.Unit.SetFloatProp(b.ALInstance, b.APropInfo, lResult);
 		}
