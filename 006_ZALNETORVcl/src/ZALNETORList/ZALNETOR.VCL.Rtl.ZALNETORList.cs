@@ -420,7 +420,7 @@ namespace ZALNETOR.Vcl.ZALNETORList
           }
           [MethodImpl(MethodImplOptions.Synchronized)]
           remove {
-            if (object.ReferenceEquals(get_OnCompareItem(), value)) set_OnCompareItem(null);
+            if (object.Equals(get_OnCompareItem(), value)) set_OnCompareItem(null);
           }
         }
     }
