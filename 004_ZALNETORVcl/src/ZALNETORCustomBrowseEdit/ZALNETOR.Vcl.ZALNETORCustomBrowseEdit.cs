@@ -126,7 +126,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomBrowseEdit
 
         /// <summary>
         /// Each of these events holds a single handler: add replaces the current handler, and
-        /// remove clears it only if the same delegate is passed.
+        /// remove clears it only if an equal delegate is passed.
         /// </summary>
         public event Borland.Vcl.Classes.TNotifyEvent OnDlgChange
         {

@@ -532,7 +532,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomProgress {
 
         /// <summary>
         /// Holds only one handler. Adding replaces any previous one, and removing clears it only
-        /// when an equal delegate is passed.
+        /// when an equal delegate (same method and target) is passed.
         /// </summary>
         public event TLMDProgressColorEvent OnGetColor {
             add {

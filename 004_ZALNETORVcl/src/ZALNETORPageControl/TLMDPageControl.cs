@@ -597,8 +597,8 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                // Removal only clears the handler when it is the same delegate that was last
-                // added.
+                // Removal only clears the handler when it equals the one that was last added
+                // (the same method on the same object).
                 if (object.Equals(FOnPageChanging, value))
                     FOnPageChanging = null;
             }

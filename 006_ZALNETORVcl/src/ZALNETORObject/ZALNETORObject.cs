@@ -131,7 +131,7 @@ namespace ZALNETOR.Vcl.ZALNETORObject
       }
       [MethodImpl(MethodImplOptions.Synchronized)]
       remove {
-      if (ReferenceEquals(get_OnChange(), value))
+      if (object.Equals(get_OnChange(), value))
         set_OnChange(null);
       }
     }
