@@ -339,7 +339,7 @@ public partial class TLMDObjectList : System.MarshalByRefObject, System.IDisposa
         // The tail after EndIndex moves down to StartIndex. When the range reaches the last item,
         // only Count changes.
         if (FCount > (EndIndex + 1))
-            ZALNETOR.Vcl.Units.ZALNETORProcs.SysArrayMove(FList, EndIndex + 1, StartIndex, FCount - (EndIndex - StartIndex + 1));
+            ZALNETOR.Vcl.Units.ZALNETORProcs.SysArrayMove(FList, EndIndex + 1, StartIndex, FCount - (EndIndex + 1));
         FCount = (FCount - (EndIndex - StartIndex + 1));
         if (FCount < (FCapacity >> 1))
         {
