@@ -444,8 +444,8 @@ namespace ZALNETOR.Vcl.ZALNETORObjectList
 			// if FCount > (EndIndex + 1) then
 			if ((FCount > (EndIndex + 1)))
 			{
-				// SysArrayMove (FList, EndIndex + 1, StartIndex, FCount - (EndIndex - StartIndex + 1));
-				ZALNETOR.Vcl.ZALNETORProcs.Unit.SysArrayMove(FList, EndIndex + 1, StartIndex, FCount - (EndIndex - StartIndex + 1));
+				// SysArrayMove (FList, EndIndex + 1, StartIndex, FCount - (EndIndex + 1));
+				ZALNETOR.Vcl.ZALNETORProcs.Unit.SysArrayMove(FList, EndIndex + 1, StartIndex, FCount - (EndIndex + 1));
 			}
 			;
 			// FCount := FCount - (EndIndex - StartIndex + 1);
