@@ -110,13 +110,13 @@ namespace ZALNETOR.Vcl
 
       if (ACount == -1)
       {
-        ACount = AInput.Count - AOffset;
+        ACount = AInput.BaseIndex + AInput.Count - AOffset;
       }
 
       // Last is the final absolute index that may be read. It is capped at the end of the input
       // whatever ACount says. For example, BaseIndex 0, Count 10, AOffset 2 and ACount 5 give Last
       // = 6.
-      Last = Math.Min( AInput.Count, AOffset + ACount ) - 1 + AInput.BaseIndex;
+      Last = Math.Min( AInput.BaseIndex + AInput.Count, AOffset + ACount ) - 1;
 
       Pos = -1;
       // The pattern must fit entirely within AOffset..Last. An empty pattern gives PatLen 0, so
@@ -240,6 +240,7 @@ namespace ZALNETOR.Vcl
             Self.FSuffix[K] = K - I;
           }
           K = F[ K ];
+          KPrev = K - 1;
 
         };
         K--;
