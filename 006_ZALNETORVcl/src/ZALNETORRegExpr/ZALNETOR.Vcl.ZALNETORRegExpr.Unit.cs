@@ -77,10 +77,10 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 				throw new Borland.Vcl.Math.EInvalidArgument(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), ZALNETOR.Vcl.LMDRTLConst.Unit.SLMDIndexOutOfBounds), new object[] { AOffset }));
 			patLen = ((FPattern == null) ? 0 : (FPattern.Length));
 			if (ACount == -1)
-				ACount = AInput.Count - AOffset;
+				ACount = AInput.BaseIndex + AInput.Count - AOffset;
 			// With the defaults, the bound is the last valid input index. For BaseIndex 0, Count
 			// 10 and AOffset 3, it is 9.
-			lastIndex = Math.Min(AInput.Count, AOffset + ACount) - 1 + AInput.BaseIndex;
+			lastIndex = Math.Min(AInput.BaseIndex + AInput.Count, AOffset + ACount) - 1;
 			l = -1;
 			while (AOffset + patLen - 1 <= lastIndex)
 			{
@@ -169,7 +169,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 				k = skip - 1;
 				// The loop walks the border chain and records the shift for each suffix.
 				// Case-folded codes count as equal so that shifts stay valid when case is ignored.
-				for (; skip <= patLen && (Self.FPattern[i] != Self.FPattern[k] && !(Self.FIgnoreCase && Self.FPatternInv[i] == Self.FPattern[k])); skip = borders[skip])
+				for (; skip <= patLen && (Self.FPattern[i] != Self.FPattern[k] && !(Self.FIgnoreCase && Self.FPatternInv[i] == Self.FPattern[k])); skip = borders[skip], k = skip - 1)
 					if (Self.FSuffix[skip] == 0)
 						Self.FSuffix[skip] = skip - j;
 				skip --;
