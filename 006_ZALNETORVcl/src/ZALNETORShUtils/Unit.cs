@@ -119,13 +119,14 @@ namespace ZALNETOR.Vcl.ZALNETORShUtils
 
     /// <summary>
     /// Returns the file system path of a special folder; virtual folders with no path give an empty
-    /// or unset string.
+    /// string.
     /// </summary>
     public static string ZALNETORGetSpecialFolderPath([In] TLMDSystemFolder Folder)
     {
       IntPtr pidl = IntPtr.Zero;
-      // 260 bytes is the buffer size handed to SHGetPathFromIDList.
-      IntPtr pathBuffer = Marshal.AllocHGlobal(260);
+      // 260 characters is the buffer size handed to SHGetPathFromIDList.
+      IntPtr pathBuffer = Marshal.AllocHGlobal(260 * Marshal.SystemDefaultCharSize);
+      Marshal.WriteInt16(pathBuffer, (short) 0);
       IMalloc pmalloc = (IMalloc) null;
       // The short-circuit order means the PIDL is freed only if both lookups and SHGetMalloc
       // succeed; if the path lookup fails, the PIDL is not released here.
@@ -249,7 +250,7 @@ namespace ZALNETOR.Vcl.ZALNETORShUtils
       Borland.Vcl.ShlObj.Unit.SHGetSpecialFolderLocation(lpbi.hwndOwner, 17, ref pidlRoot);
       // 208 is the base flag set before the caller's adjustments.
       lpbi.ulFlags = 208U;
-      lpbi.pszDisplayName = Marshal.AllocHGlobal(260);
+      lpbi.pszDisplayName = Marshal.AllocHGlobal(260 * Marshal.SystemDefaultCharSize);
       lpbi.lpszTitle = Caption;
       // The delegate must stay alive while SHBrowseForFolder runs; it is held in lpbi for the
       // whole call.
@@ -258,7 +259,7 @@ namespace ZALNETOR.Vcl.ZALNETORShUtils
       lpbi.ulFlags = lpbi.ulFlags | AddFlags;
       lpbi.ulFlags = lpbi.ulFlags & ~RemoveFlags;
       IntPtr pidl = Borland.Vcl.ShlObj.Unit.SHBrowseForFolder(ref lpbi);
-      IntPtr pathBuffer = Marshal.AllocHGlobal(260);
+      IntPtr pathBuffer = Marshal.AllocHGlobal(260 * Marshal.SystemDefaultCharSize);
       // Cancel gives a null PIDL, so strFolder is left unchanged and the result is false.
       if (!(pidl == IntPtr.Zero) && Borland.Vcl.ShlObj.Unit.SHGetPathFromIDList(pidl, pathBuffer) != (LongBool) 0)
       {
