@@ -124,8 +124,7 @@ namespace ZALNETOR.Vcl.ZALNETORSysIn
 					Size = LMDNCBITMAPWIDTH();
 					if(Temp)
 						Size = LMDNCSMALLBITMAPWIDTH();
-					else
-						Result = aRect;
+					Result = aRect;
 					if((524288 & Style) == 524288)
 					{
 						if(!Borland.Vcl.Controls.Unit.NewStyleControls)
