@@ -422,7 +422,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeStrings
             StoreData = Flag != 0;
             WasSorted = Sorted;
             // Sorted is turned off while loading so AddStringEntry appends in stream order.
-            // FSorted is restored directly afterwards, without a re-sort.
+            // Sorted is restored afterwards, which re-sorts the list when it was sorted.
             Sorted = false;
 
             for (I = 0; I < Count; I++)
@@ -439,7 +439,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeStrings
                 AddStringEntry(S, AObject);
             }
 
-            FSorted = WasSorted;
+            Sorted = WasSorted;
             Changed();
         }
 
