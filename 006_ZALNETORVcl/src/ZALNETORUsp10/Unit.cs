@@ -142,12 +142,12 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public const byte SCRIPT_DIGITSUBSTITUTE_TRADITIONAL = 3;
 
     /// <summary>
-    /// The handle is passed by value; the ScriptPlace, ScriptGetCMap and ScriptGetGlyphABCWidth
-    /// imports pass the same cache by ref, so callers must match each signature.
+    /// The cache is passed by ref, as in the ScriptPlace, ScriptGetCMap and ScriptGetGlyphABCWidth
+    /// imports, so callers pass the same cache variable to each.
     /// </summary>
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [return: Borland.Vcl.Windows.HRESULT]
-    public static extern int ScriptFreeCache(IntPtr psc);
+    public static extern int ScriptFreeCache(ref IntPtr psc);
 
     /// <summary>
     /// cMaxItems bounds the item array the caller supplies; the count actually produced comes back
@@ -162,7 +162,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       int cMaxItems,
       ref SCRIPT_CONTROL psControl,
       [SCRIPT_STATE] ref ushort psState,
-      ref SCRIPT_ITEM[] pItems,
+      [Out] SCRIPT_ITEM[] pItems,
       out int pcItems
     );
 
@@ -192,9 +192,9 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       int cChars,
       int cMaxGlyphs,
       ref SCRIPT_ANALYSIS psa,
-      ref ushort[] pwOutGlyphs,
-      ref ushort[] pwLogClust,
-      ref SCRIPT_VISATTR[] psva,
+      [Out] ushort[] pwOutGlyphs,
+      [Out] ushort[] pwLogClust,
+      [Out] SCRIPT_VISATTR[] psva,
       ref int pcGlyphs
     );
 
@@ -226,7 +226,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       [In] SCRIPT_ANALYSIS psa,
       [MarshalAs(UnmanagedType.LPWStr)] string pwcReserved,
       int iReserved,
-      [In] ushort pwGlyphs,
+      [In] ushort[] pwGlyphs,
       int cGlyphs,
       [In] int[] piAdvance,
       [In] int[] piJustify,
@@ -281,8 +281,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     );
 
     /// <summary>
-    /// pwLogClust is a single ushort passed by value here, unlike the array form used by
-    /// ScriptXtoCP.
+    /// pwLogClust is passed as an array of cluster indices, cChars entries long.
     /// </summary>
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [return: Borland.Vcl.Windows.HRESULT]
@@ -292,7 +291,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       Borland.Delphi.System.LongBool fTrailing,
       int cChars,
       int cGlyphs,
-      ushort pwLogClust,
+      [In] ushort[] pwLogClust,
       ref SCRIPT_VISATTR[] psva,
       ref int[] piAdvance,
       ref SCRIPT_ANALYSIS psa,
@@ -318,7 +317,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     [return: Borland.Vcl.Windows.HRESULT]
     public static extern int ScriptGetLogicalWidths
     (
-      SCRIPT_ANALYSIS psa,
+      ref SCRIPT_ANALYSIS psa,
       int cChars,
       int cGlyphs,
       ref int[] piGlyphWidth,
@@ -403,7 +402,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       int cString,
       int cGlyphs,
       int iCharset,
-      ushort dwFlags,
+      uint dwFlags,
       int iReqWidth,
       [In] SCRIPT_CONTROL psControl,
       [In][SCRIPT_STATE] ushort psState,
@@ -422,15 +421,15 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public static extern int ScriptStringFree(IntPtr pssa);
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [return: MarshalAs(UnmanagedType.Struct)]
-    public static extern Borland.Vcl.Types.TSize ScriptString_pSize(IntPtr ssa);
+    [return: MarshalAs(UnmanagedType.SysInt)]
+    public static extern IntPtr ScriptString_pSize(IntPtr ssa);
 
     /// <summary>
-    /// The return is marshalled as a 16-bit value, so counts above 32767 do not fit in it.
+    /// The return is a pointer to the output character count; read the count through it.
     /// </summary>
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [return: MarshalAs(UnmanagedType.I2)]
-    public static extern int ScriptString_pcOutChars(IntPtr ssa);
+    [return: MarshalAs(UnmanagedType.SysInt)]
+    public static extern IntPtr ScriptString_pcOutChars(IntPtr ssa);
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [return: MarshalAs(UnmanagedType.Struct)]
@@ -479,7 +478,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     [return: Borland.Vcl.Windows.HRESULT]
     public static extern int ScriptStringOut
     (
-      ref IntPtr ssa,
+      IntPtr ssa,
       int iX,
       int iY,
       uint uOptions,
