@@ -251,13 +251,13 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 		}
 		
 		/// <summary>
-		/// Walks up the Parent chain from Parent looking for Child, so a control counts as its own
-		/// child. A null Parent gives false.
+		/// Walks up the Parent chain from Child looking for Parent, so a control counts as its own
+		/// child. A null Parent or Child gives false.
 		/// </summary>
 		public static bool ZALNETORIsChild(TControl Parent, TControl Child)
 		{
 			bool result = false;
-			if (Parent != null)
+			if (Parent != null && Child != null)
 			{
 				while (true)
 				{
@@ -266,8 +266,8 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 						result = true;
 						break;
 					}
-					Parent = Parent.Parent;
-					if (Parent == null)
+					Child = Child.Parent;
+					if (Child == null)
 					{
 						break;
 					}
@@ -893,7 +893,7 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 			while (!(Component is TForm) && !(Component is TFrame) && TComponentHelper.get_Owner(Component) != null)
 			{
 				Component = TComponentHelper.get_Owner(Component);
-				result = (TWinControl)(object)Component;
+				result = Component as TWinControl;
 			}
 			return result;
 		}
