@@ -219,8 +219,8 @@ public override int Validate(ILMDValidatedControl Sender, bool doIndication)
 				for (i = 0; i <= stop_; i++) 
 					{ViList.Add(Validators[i]);}
 			
-			// ViList is sorted but the loop below reads Validators in collection order, so the
-			// sort does not change which validator runs first.
+			// ViList is sorted and the loop below reads validators in that sorted order, so the
+			// sort decides which validator runs first.
 			ViList.Sort(new TListSortCompare(ZALNETOR.Vcl.Units.ZALNETORVldBase.ValidatorItemsCompare));
 			MsgList = new TStringList();
 			i = 0;
@@ -231,7 +231,7 @@ public override int Validate(ILMDValidatedControl Sender, bool doIndication)
 			while (i < Validators.Count && !(FFirstErrorOnly & b)) 
 			 {
 				s = "";
-				vtr = Validators[i].Validator;
+				vtr = SortedValidator(ViList, i);
 				// Each validator is run with doIndication false; only this group decides what the
 				// providers display.
 				v = vtr.Validate(Sender, false);
@@ -283,6 +283,14 @@ public override int Validate(ILMDValidatedControl Sender, bool doIndication)
 			
 			result = max;
 			return result;
+		}
+
+		private TLMDValidationEntity SortedValidator(TList list, int index)
+		{
+			object item = list.get_Items(index);
+			for (int k = 0; k < Validators.Count; k++)
+				if ((object)Validators[k] == item) return Validators[k].Validator;
+			return null;
 		}
 
 		/* ILMDValidator */
