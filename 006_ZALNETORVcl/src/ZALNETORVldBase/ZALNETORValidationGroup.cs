@@ -483,12 +483,13 @@ namespace ZALNETOR.Vcl.ZALNETORWndProcComponent
 			}
 			switch (Message.Msg)
 			{
-				// Message 2 is WM_DESTROY. On an MDI child (FMDIForm 1) the hook is removed and
-				// the message is not passed on. On any other window it falls through to
+				// Message 2 is WM_DESTROY. On an MDI child (FMDIForm 1) the message is passed on
+				// and then the hook is removed. On any other window it falls through to
 				// CallPrevWndProc.
 				case 2:
 					if (this.FMDIForm == 1)
 					{
+						this.CallPrevWndProc(ref Message);
 						this.RestoreWndProc();
 						return;
 					}
