@@ -93,6 +93,7 @@ namespace ZALNETOR.Vcl.LMDFMDrop
             List.Free(  );
           }
         }
+        Borland.Vcl.Units.ShellAPI.DragFinish( i );
       }
     }
     protected internal override void  Init(  )

@@ -33,6 +33,12 @@ namespace Borland.Vcl.Units
 		[DllImport("shell32.dll", CharSet=CharSet.Ansi, EntryPoint="DragQueryPoint", SetLastError=true), SuppressUnmanagedCodeSecurity]
 		internal static extern LongBool DragQueryPoint([THandle] IntPtr Drop, out TPoint Point);
 
+		/// <summary>
+		/// Releases the memory that the system allocated for a drop handle.
+		/// </summary>
+		[DllImport("shell32.dll", CharSet=CharSet.Ansi, EntryPoint="DragFinish", SetLastError=true), SuppressUnmanagedCodeSecurity]
+		internal static extern void DragFinish([THandle] IntPtr Drop);
+
 		static ShellAPI()
 		{
 			// Runs the static constructors of this unit and its dependencies before any use.
