@@ -547,7 +547,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 							}
 							else
 							{
-								canvas.StretchDraw(Borland.Vcl.Types.Unit.Rect(x - ASrcPoint.X, top + lineItem.FHeight - item.FHeight - ASrcPoint.Y + FData.LineGap, x - ASrcPoint.X + item.FWidth, top - ASrcPoint.Y + item.FHeight), picture.Graphic);
+								canvas.StretchDraw(Borland.Vcl.Types.Unit.Rect(offsetX + x - ASrcPoint.X, offsetY + top + lineItem.FHeight - item.FHeight - ASrcPoint.Y + FData.LineGap, offsetX + x - ASrcPoint.X + item.FWidth, offsetY + top - ASrcPoint.Y + item.FHeight), picture.Graphic);
 							}
 						}
 					}
@@ -616,8 +616,10 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 		{
 			if (DC != 0)
 			{
+				uint oldDC = FCanvas.Handle;
 				Borland.Vcl.Windows.Unit.SelectObject(FCanvas.Handle, FSaveObj);
 				FCanvas.Handle = Borland.Vcl.Windows.Unit.CreateCompatibleDC(DC);
+				Borland.Vcl.Windows.Unit.DeleteDC(oldDC);
 				FBitmap.Handle = Borland.Vcl.Windows.Unit.CreateCompatibleBitmap(DC, 1, 1);
 				FSaveObj = Borland.Vcl.Windows.Unit.SelectObject(FCanvas.Handle, FBitmap.Handle);
 			}
@@ -1244,9 +1246,9 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 						if (c.S == "p" && ((TLMDBuffer)b.CurData.FArray).Count > 0)
 						{
 							TLMDHTMLItem lastItem = b.CurData.FArray.LastItem() as TLMDHTMLItem;
-							// A break made by </p> carries the top bit. A following <p> clears the
-							// bit and reuses that break instead of adding a second one.
-							if (lastItem.ItemType == TLMDHTMLItemType.hitBreak && (lastItem.FBoolState & int.MinValue) == int.MinValue)
+							// The paragraph item made by </p> carries the top bit. A following <p> clears the
+							// bit and reuses that item instead of adding a second one.
+							if (lastItem.ItemType == TLMDHTMLItemType.hitPara && (lastItem.FBoolState & int.MinValue) == int.MinValue)
 							{
 								lastItem.FBoolState &= int.MaxValue;
 								return;
@@ -1256,7 +1258,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 						{
 							TLMDHTMLItem lastItem = b.CurData.FArray.LastItem() as TLMDHTMLItem;
 							// </p> right after another </p> adds nothing.
-							if (lastItem.ItemType == TLMDHTMLItemType.hitBreak && (lastItem.FBoolState & int.MinValue) == int.MinValue)
+							if (lastItem.ItemType == TLMDHTMLItemType.hitPara && (lastItem.FBoolState & int.MinValue) == int.MinValue)
 							{
 								return;
 							}
