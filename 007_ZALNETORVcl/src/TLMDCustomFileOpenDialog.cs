@@ -32,7 +32,7 @@ namespace ZALNETOR.Vcl
             uint i = default(uint);
             int LHResult = 0;
             // The enumerator is created anew for every call. Each call appends to FFiles; only
-            // GetResults clears it first.
+            // GetResults and SelectionChange clear it first.
             LShellItems.EnumItems(ref LShellEnum);
             // The first Next call decides the return value. Errors from later Next calls only end
             // the loop.
@@ -180,8 +180,8 @@ namespace ZALNETOR.Vcl
                 Result = ((IFileOpenDialog)this.FDialog).GetSelectedItems(out FShellItems);
                 if (Borland.Vcl.Units.ActiveX.Succeeded(Result))
                 {
-                    // Appends to Files without clearing it, so Files grows with every selection
-                    // change.
+                    // Files is cleared first, so it holds only the current selection.
+                    this.FFiles.Clear();
                     Result = this.EnumShellItems(this.FShellItems);
                     if (Borland.Vcl.Units.ActiveX.Succeeded(Result))
                     {

@@ -238,6 +238,8 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
                 Result = (FDialog as IFileOpenDialog).GetSelectedItems(out FShellItems);
                 if (Borland.Vcl.Windows.Unit.Succeeded(Result))
                 {
+                    // Files is cleared first, so it holds only the current selection.
+                    FFiles.Clear();
                     Result = EnumShellItems(FShellItems);
                     if (Borland.Vcl.Windows.Unit.Succeeded(Result))
                     {
