@@ -56,6 +56,9 @@ namespace ZALNETOR.Vcl
                     this.BeginUpdate();
                     this.FBrush.Assign(@Other.Brush);
                     this.FOptions = @Other.Options;
+                    this.FAlignment = @Other.Alignment;
+                    this.FOffsetX = @Other.OffsetX;
+                    this.FOffsetY = @Other.OffsetY;
                     this.Bitmap.Assign(@Other.Bitmap);
                     this.FListBitmap.Assign(@Other.ListBitmap);
                     this.Gradient.Assign(@Other.Gradient);

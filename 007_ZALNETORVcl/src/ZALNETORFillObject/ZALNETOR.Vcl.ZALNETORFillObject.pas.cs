@@ -196,6 +196,9 @@ namespace ZALNETOR.Vcl.ZALNETORFillObject
 				BeginUpdate();
 				FBrush.Assign( aFillObject.Brush );
 				FOptions = aFillObject.Options;
+				FAlignment = aFillObject.Alignment;
+				FOffsetX = aFillObject.OffsetX;
+				FOffsetY = aFillObject.OffsetY;
 				// Style and TileMode go through their setters, but BeginUpdate holds notifications
 				// until EndUpdate.
 				Bitmap.Assign( aFillObject.Bitmap );
