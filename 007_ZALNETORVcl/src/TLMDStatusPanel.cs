@@ -107,15 +107,28 @@ namespace ZALNETOR.Vcl
         {
           FControl = new TLMDStatusCustomPanel(TComponentHelper.get_Owner((object)((object)GetOwner() as TLMDStatusPanels).GetOwner() as TLMDCustomStatusBar));
           FControl.Parent = (object)((object)GetOwner() as TLMDStatusPanels).GetOwner() as TLMDCustomStatusBar;
-          // The id is the owner's control count plus one, e.g. 4 existing controls give id 5. The
-          // same id is stored on this item so the two can be matched later.
-          FControl.BarPanelId = ((object)((object)GetOwner() as TLMDStatusPanels).GetOwner() as TLMDCustomStatusBar).ControlCount + 1;
+          // The id is the owner's control count plus one, e.g. 4 existing controls give id 5, raised
+          // above any id a panel already holds. The same id is stored on this item so the two can
+          // be matched later.
+          FControl.BarPanelId = NextBarPanelId(((object)((object)GetOwner() as TLMDStatusPanels).GetOwner() as TLMDCustomStatusBar).ControlCount + 1);
           set_BarPanelId(FControl.BarPanelId);
           // Starts hidden; the status bar decides when to show it.
           FControl.Visible = false;
         }
         Changed(false);
       }
+    }
+
+    private Int32 NextBarPanelId(Int32 aStart)
+    {
+      Int32 result = aStart;
+      for (Int32 i = 0; i < Collection.Count; i++)
+      {
+        TLMDStatusPanel panel = Collection.get_Items(i) as TLMDStatusPanel;
+        if (panel != null && panel.FBarPanelId >= result)
+          result = panel.FBarPanelId + 1;
+      }
+      return result;
     }
 
     internal void ReadIdent(TReader Reader) 

@@ -139,15 +139,28 @@ namespace ZALNETOR.Vcl.ZALNETORCustomStatusBar
           // starts hidden until the bar lays it out.
           FControl = new TLMDStatusCustomPanel(TComponentHelper.get_Owner((GetOwner() as TLMDStatusPanels).GetOwner() as TLMDCustomStatusBar));
           FControl.Parent = (GetOwner() as TLMDStatusPanels).GetOwner() as TLMDCustomStatusBar;
-          // The id is one more than the bar's current child count, e.g. 3 children give id 4, and
-          // the item records the same id to find its control.
-          FControl.BarPanelId = ((GetOwner() as TLMDStatusPanels).GetOwner() as TLMDCustomStatusBar).ControlCount + 1;
+          // The id is one more than the bar's current child count, e.g. 3 children give id 4,
+          // raised above any id a panel already holds, and the item records the same id to find
+          // its control.
+          FControl.BarPanelId = NextBarPanelId(((GetOwner() as TLMDStatusPanels).GetOwner() as TLMDCustomStatusBar).ControlCount + 1);
           BarPanelId = FControl.BarPanelId;
           FControl.Visible = false;
         }
         
         Changed(false);
       }
+    }
+    
+    private int NextBarPanelId(int aStart)
+    {
+      int result = aStart;
+      for (int i = 0; i < Collection.Count; i++)
+      {
+        TLMDStatusPanel panel = Collection.get_Items(i) as TLMDStatusPanel;
+        if (panel != null && panel.FBarPanelId >= result)
+          result = panel.FBarPanelId + 1;
+      }
+      return result;
     }
     
     internal void ReadIdent(TReader Reader)
