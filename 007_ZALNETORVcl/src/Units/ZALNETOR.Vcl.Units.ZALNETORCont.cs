@@ -155,7 +155,7 @@ namespace ZALNETOR.Vcl.Units
 		TColor result = default(TColor);
 		//#UC START# *4427A49301D7*
 		result = Borland.Vcl.Graphics.Unit.clNone;
-		// For null and for standard lists the result stays clNone.
+		// For null the result stays clNone; standard lists give their BkColor.
 		if (aList != null)
 			if (aList is TLMDCustomImageList)
 			{
@@ -163,7 +163,7 @@ namespace ZALNETOR.Vcl.Units
 			}
 			else
 			{
-				_ = aList.BkColor;
+				result = aList.BkColor;
 			}
 		//#UC END# *4427A49301D7*
 		return result;

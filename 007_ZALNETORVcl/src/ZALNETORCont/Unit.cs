@@ -129,7 +129,8 @@ namespace ZALNETOR.Vcl.ZALNETORCont
 		}
 
 		/// <summary>
-		/// Only vendor lists report a transparent color; every other case returns clNone.
+		/// Vendor lists report their transparent color, standard lists their BkColor; a null list
+		/// returns clNone.
 		/// </summary>
 		public static  Borland.Vcl.Graphics.TColor LMDIMLTransparentColor(Borland.Vcl.ImgList.TCustomImageList aList, int ListIndex, [System.Runtime.InteropServices.DefaultParameterValue(0)] int ImageIndex)
 		{
@@ -142,9 +143,7 @@ namespace ZALNETOR.Vcl.ZALNETORCont
 				}
 				else
 				{
-					// The local BkColor never reaches the result, so standard lists still return
-					// clNone.
-					Borland.Vcl.Graphics.TColor BkColor = aList.BkColor;
+					result = aList.BkColor;
 				}
 			}
 			return result;
