@@ -176,7 +176,7 @@ namespace ZALNETOR.Vcl.Units {
                     TLMDStepRGB WorkRgb = (TLMDStepRGB) Marshal.PtrToStructure(sPtr, typeof(TLMDStepRGB));
 
                     // calculate gray from rgb
-                    Tmp = RArr[WorkRgb.r] + BArr[WorkRgb.g] + GArr[WorkRgb.b];
+                    Tmp = RArr[WorkRgb.r] + GArr[WorkRgb.g] + BArr[WorkRgb.b];
 
                     // copy result to buffer
                     WorkRgb.r = (byte) Tmp;
@@ -295,8 +295,8 @@ namespace ZALNETOR.Vcl.Units {
                     (targetPt.X + (bmpRect.Right - bmpRect.Left) - 1) * HGap);
 
                 // Walks in from both ends to the middle. With an odd width the middle pixel is
-                // never touched, so in a separate target it keeps whatever it held before.
-                for (int j = 0; j < (bmpRect.Right - bmpRect.Left) / 2; j++) {
+                // swapped with itself, so it is copied as well.
+                for (int j = 0; j < (bmpRect.Right - bmpRect.Left + 1) / 2; j++) {
                     PtrToBuf(srcPtrL, ref LeftPart, HGap);
                     PtrToBuf(srcPtrR, ref RightPart, HGap);
                     BufToPtr(LeftPart, dstPtrR, HGap);
@@ -355,7 +355,7 @@ namespace ZALNETOR.Vcl.Units {
                 // one byte per pixel.
                 switch (ASource.PixelFormat) {
                 case TPixelFormat.pfDevice:
-                    tmp = GetDeviceCaps(ASource.Canvas.Handle, BITSPIXEL) + 1;
+                    tmp = GetDeviceCaps(ASource.Canvas.Handle, BITSPIXEL);
                     if (tmp > 0 && tmp % 8 != 0) {
                         return;
                     }
@@ -385,7 +385,7 @@ namespace ZALNETOR.Vcl.Units {
                 case TPixelFormat.pfCustom:
                     GetObject(ASource.Handle, 
                         Marshal.SizeOf(dibProps.GetType()), out dibProps);
-                    tmp = (int) dibProps.dsBmih.biSizeImage;
+                    tmp = (int) dibProps.dsBmih.biBitCount;
                     if (tmp > 0 && tmp % 8 != 0) {
                         return;
                     }
@@ -494,7 +494,7 @@ namespace ZALNETOR.Vcl.Units {
                                             RawPtr1.set_Byte(hglp, ScanLnPtr.get_Byte(sX));
                                             break;
                                         case 2:
-                                            RawPtr2.set_Byte(hglp, ( byte ) ScanLnPtr.get_Word(sX));
+                                            RawPtr2.set_Word(hglp, ScanLnPtr.get_Word(sX));
                                             break;
                                         case 3:
                                             // In 24 bit the pixel index is turned into a byte
@@ -555,13 +555,13 @@ namespace ZALNETOR.Vcl.Units {
                     dirX = ox / px;
                 }
 
-                // The offset is rotated and then added to the destination centre; Y is subtracted
-                // because bitmap rows grow downwards. For example, at angle 0 an offset of (10, 0)
+                // The offset is rotated and then added to the destination centre, both measured
+                // with rows growing downwards. For example, at angle 0 an offset of (10, 0)
                 // on a 100x50 source gives (60, 25).
                 ANewCenter.X = ( int ) (BWidth / 2
-                    + Math.Round(px * (cos * dirX - sin * Denom)));
+                    + Math.Round(px * (cos * dirX + sin * Denom)));
                 ANewCenter.Y = ( int ) (BHeight / 2
-                    - Math.Round(px * (sin * dirX + cos * Denom)));
+                    + Math.Round(px * (cos * Denom - sin * dirX)));
 
             } finally {
                 // free raw memory accessors
@@ -592,6 +592,7 @@ namespace ZALNETOR.Vcl.Units {
             int[] BlendArr = new int[511];
 
             int bg = default(int);
+            int bg2 = default(int);
             // All three bitmaps must be 24 or 32 bit; a wrong format throws before anything is
             // written.
             if (!checkPF(bmp1, "Source 1") ||
@@ -605,6 +606,7 @@ namespace ZALNETOR.Vcl.Units {
                 return;
             }
             ty = typeof(TLMDStepRGB);
+            int_GetGap(bmp2, ref bg2);
             if (target.PixelFormat != bmp1.PixelFormat) {
                 target.PixelFormat = bmp1.PixelFormat;
             }
@@ -620,7 +622,7 @@ namespace ZALNETOR.Vcl.Units {
 
             for (i = 0; i < bmpRect.Bottom - bmpRect.Top; i++) {
                 p1Ptr = IncAddr(bmp1.get_ScanLine(bmpRect.Top + i), bmpRect.Left * bg);
-                p2Ptr = IncAddr(bmp2.get_ScanLine(bmp2Pt.Y + i), bmp2Pt.X * bg);
+                p2Ptr = IncAddr(bmp2.get_ScanLine(bmp2Pt.Y + i), bmp2Pt.X * bg2);
                 dPtr = IncAddr(target.get_ScanLine(targetPt.Y + i), targetPt.X * bg);
 
                 for (j = 0; j < bmpRect.Right - bmpRect.Left; j++) {
@@ -636,7 +638,7 @@ namespace ZALNETOR.Vcl.Units {
                     Marshal.StructureToPtr(dRGB, dPtr, false);
 
                     p1Ptr = IncAddr(p1Ptr, bg);
-                    p2Ptr = IncAddr(p2Ptr, bg);
+                    p2Ptr = IncAddr(p2Ptr, bg2);
                     dPtr = IncAddr(dPtr, bg);
                 }
             }

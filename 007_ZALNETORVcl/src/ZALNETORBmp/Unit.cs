@@ -256,7 +256,7 @@ public class Unit
 				// not whole bytes make the routine return with ADest untouched.
 				case Borland.Vcl.Graphics.TPixelFormat.pfDevice:
 					// BITSPIXEL
-					Bits = Borland.Vcl.Windows.Unit.GetDeviceCaps(ASource.Canvas.Handle, 12) + 1;
+					Bits = Borland.Vcl.Windows.Unit.GetDeviceCaps(ASource.Canvas.Handle, 12);
 					if (Bits > 0 && Bits % 8 != 0)
 					{
 						return;
@@ -286,7 +286,7 @@ public class Unit
 					break;
 				case Borland.Vcl.Graphics.TPixelFormat.pfCustom:
 					Borland.Vcl.Windows.Unit.GetObject(ASource.Handle, global::System.Runtime.InteropServices.Marshal.SizeOf(DS.GetType()), out DS);
-					Bits = (int)DS.dsBmih.biSizeImage;
+					Bits = (int)DS.dsBmih.biBitCount;
 					if (Bits > 0 && Bits % 8 != 0)
 					{
 						return;
@@ -436,8 +436,8 @@ public class Unit
 				YM = YM / D;
 				XM = XM / D;
 			}
-			ANewCenter.X = (int)(sW / 2 + System.Math.Round(D * (Co * XM - Si * YM)));
-			ANewCenter.Y = (int)(sH / 2 - System.Math.Round(D * (Si * XM + Co * YM)));
+			ANewCenter.X = (int)(sW / 2 + System.Math.Round(D * (Co * XM + Si * YM)));
+			ANewCenter.Y = (int)(sH / 2 + System.Math.Round(D * (Co * YM - Si * XM)));
 		} finally {
 			// The memory wrappers are freed even when a pixel format makes the routine return
 			// early.
@@ -463,6 +463,7 @@ public class Unit
 		// Indexed by channel difference + 255, covering differences -255..255 in 511 entries.
 		int[] SelM = new int[511];
 		int Gap = default(int);
+		int Gap2 = default(int);
 		if (!(checkPF(bmp1, "Source 1") && checkPF(bmp2, "Source 2") && checkPF(target, "Target"))) {
 			return;
 		}
@@ -471,6 +472,7 @@ public class Unit
 			return;
 		}
 		Ptr = typeof(ZALNETOR.Vcl.ZALNETORBmp.TLMDStepRGB);
+		int_GetGap(bmp2, ref Gap2);
 		if (target.PixelFormat != bmp1.PixelFormat) {
 			target.PixelFormat = bmp1.PixelFormat;
 		}
@@ -480,7 +482,7 @@ public class Unit
 		} while (I++ != 255);
 		for (K = 0; K <= bmpRect.Bottom - bmpRect.Top - 1; K++) {
 			SFp = IncAddr(bmp1.get_ScanLine(bmpRect.Top + K), bmpRect.Left * Gap);
-			SBp = IncAddr(bmp2.get_ScanLine(bmp2Pt.Y + K), bmp2Pt.X * Gap);
+			SBp = IncAddr(bmp2.get_ScanLine(bmp2Pt.Y + K), bmp2Pt.X * Gap2);
 			DFp = IncAddr(target.get_ScanLine(targetPt.Y + K), targetPt.X * Gap);
 			for (R = 0; R <= bmpRect.Right - bmpRect.Left - 1; R++) {
 				Sp = (ZALNETOR.Vcl.ZALNETORBmp.TLMDStepRGB)System.Runtime.InteropServices.Marshal.PtrToStructure(SFp, Ptr);
@@ -491,7 +493,7 @@ public class Unit
 				Rp.b = (byte)(SelM[Sp.b - Bp.b + 255] + Bp.b);
 				System.Runtime.InteropServices.Marshal.StructureToPtr(Rp, DFp, false);
 				SFp = IncAddr(SFp, Gap);
-				SBp = IncAddr(SBp, Gap);
+				SBp = IncAddr(SBp, Gap2);
 				DFp = IncAddr(DFp, Gap);
 			}
 		}
