@@ -52,6 +52,20 @@ namespace ZALNETOR.Tests
             Assert.Equal(1, changed);
         }
 
+        int executed;
+        void CountExecute(object Sender, TLMDBrowseDlg Dlg) { executed++; }
+
+        /// <summary>A handler the program took off (-= with the method, a new but equal delegate) no longer runs when the user browses.</summary>
+        [Fact]
+        public void BrowseEditRunsNoExecuteHandlerTakenOff()
+        {
+            var edit = OnForm(f => new TLMDBrowseEdit(f));
+            edit.OnExecute += CountExecute;
+            edit.OnExecute -= CountExecute;
+            ClickButton(edit);
+            Assert.Equal(0, executed);
+        }
+
         [Fact]
         public void FileOpenEditTakesTheFileChosenInItsDialog()
         {
