@@ -1,5 +1,6 @@
 using Borland.Delphi.System;
 using Xunit;
+using ZALNETOR.Vcl.ZALNETORCurrencySettings;
 using CurrencyUnit = ZALNETOR.Vcl.ZALNETORCurrencySettings.Unit;
 
 namespace ZALNETOR.Tests
@@ -25,6 +26,16 @@ namespace ZALNETOR.Tests
         {
             Assert.Equal("$0.00", CurrencyUnit.ZALNETORCurrToStr((Currency)0, "$", "\u00A41.1", "(\u00A41.1)", '.', ',', 2, 3, false));
             Assert.Equal("($0.00)", CurrencyUnit.ZALNETORCurrToStr((Currency)0, "$", "\u00A41.1", "(\u00A41.1)", '.', ',', 2, 3, true));
+        }
+
+        /// <summary>A negative amount shown in parentheses reads back negative.</summary>
+        [Fact]
+        public void AmountInParenthesesReadsBackNegative()
+        {
+            var settings = new TLMDCurrencySettings(null) { SystemDefaults = TLMDCurrencyMode.cmUser, Symbol = "$", FractionDelim = '.', GroupDelim = ',', Digits = 2, PositiveFormatStr = "\u00A41,1", NegativeFormatStr = "(\u00A41,1)" };
+            string text = settings.toStr((Currency)(-1234.5m));
+            Assert.Equal("($1,234.50)", text);
+            Assert.Equal((Currency)(-1234.5m), settings.toCur(text));
         }
     }
 }
