@@ -101,6 +101,22 @@ namespace ZALNETOR.Tests
             Assert.Equal(100, edit.Top);
         }
 
+        /// <summary>A dock label set to a control whose window is not made yet docks beside it, and forgets it when it is freed.</summary>
+        [Fact]
+        public void DockLabelDocksToAControlWithoutAWindowAndForgetsItWhenFreed()
+        {
+            TWinControl window = Window();
+            var edit = new TWinControl(null) { Parent = window };
+            edit.SetBounds(100, 50, 120, 21);
+            var label = new TLMDDockLabel(null) { Parent = window };
+            label.Caption = "Name:";
+            label.FocusControl = edit;
+            Assert.Equal(100 - label.Width - label.Margin, label.Left);
+            Assert.Equal(50, label.Top);
+            edit.Free();
+            Assert.Null(label.FocusControl);
+        }
+
         private class InfoLabel : TLMDInformationLabel
         {
             public InfoLabel() : base(null) { }
