@@ -149,6 +149,22 @@ namespace ZALNETOR.Tests
             Assert.Equal("$00123456", combo.SelectedColorName);
         }
 
+        /// <summary>The colour dialog's custom colours (hex values) are listed after the named colours; an unused slot is not.</summary>
+        [Fact]
+        public void ColorComboBoxListsTheDialogsCustomColours()
+        {
+            var form = new TForm(null);
+            var combo = new TLMDColorComboBox(form) { Parent = form };
+            combo.Options = combo.Options | ZALNETOR.Vcl.ZALNETORCustomColorComboBox.TLMDColorCBOptions.coCustomColors;
+            combo.Init();
+            var colors = new Borland.Vcl.Classes.TStringList();
+            colors.Add("ColorA=FF8000");
+            colors.Add("ColorB=FFFFFFFF");
+            combo.CustomColors = colors;
+            Assert.Equal(17, combo.Items.Count);
+            Assert.Equal("$00FF8000", combo.Items[16]);
+        }
+
         [Fact]
         public void ColorComboBoxInCustomModeListsNamedValuesAndSelectsByTheValue()
         {
