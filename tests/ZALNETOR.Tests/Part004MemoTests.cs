@@ -47,6 +47,17 @@ namespace ZALNETOR.Tests
             Assert.Equal("b", memo.get_Lines()[1]);
         }
 
+        /// <summary>Add answers the index of the line it added, where the line reads back.</summary>
+        [Fact]
+        public void AddAnswersTheIndexOfTheNewLine()
+        {
+            var memo = LaidOutMemo();
+            memo.get_Lines().Text = "a\r\nb";
+            int at = memo.get_Lines().Add("c");
+            Assert.Equal(2, at);
+            Assert.Equal("c", memo.get_Lines()[at]);
+        }
+
         /// <summary>Insert puts a line before the given one: before a sole line of one character, and before the empty row after a last line break.</summary>
         [Fact]
         public void InsertPutsTheLineBeforeTheGivenOne()
