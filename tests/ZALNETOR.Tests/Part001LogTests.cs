@@ -122,7 +122,7 @@ namespace ZALNETOR.Tests
                 var got = Collect(log => db.SendDataSet("People", data), 1);
                 Assert.Single(got);
                 Assert.Equal("People", got[0].MessageName);
-                Assert.Equal("ID,Name\r\n1,Alice\r\n2,Say \"\"hi\"\"\r\n", got[0].MessageValue);
+                Assert.Equal("\"ID\",\"Name\"\r\n\"1\",\"Alice\"\r\n\"2\",\"Say \"\"hi\"\"\"\r\n", got[0].MessageValue);
                 Assert.Equal(LogUnit.mstTable, got[0].MessageSubType);
                 Assert.Equal(1, data.RecNo);
             }
