@@ -35,9 +35,10 @@ namespace ZALNETOR.Tests
             Assert.Equal("Set maximized values", editor.GetVerb(1));
             Assert.Equal("Reset", editor.GetVerb(4));
 
-            bool was = form.Enabled;
+            bool was = keeper.Enabled;
             editor.ExecuteVerb(0);
-            Assert.Equal(!was, form.Enabled);
+            Assert.Equal(!was, keeper.Enabled);
+            Assert.True(form.Enabled);
             Assert.Equal(1, designer.ModifiedCount);
         }
     }
