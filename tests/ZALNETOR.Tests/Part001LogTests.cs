@@ -245,6 +245,29 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void CollectorThatKeepsMessagesLoadsEachSavedMessageOnce()
+        {
+            var saved = new ZALNETOR.Vcl.ZALNETORLogServer.TLMDLogCollector();
+            var first = new TLMDLogMessage();
+            first.Title = "First";
+            var second = new TLMDLogMessage();
+            second.Title = "Second";
+            saved.InsertAfterLogMessage(first, first);
+            saved.InsertAfterLogMessage(first, second);
+            var stream = new TMemoryStream();
+            saved.SaveToStream(stream);
+            stream.Position = 0;
+
+            var loaded = new ZALNETOR.Vcl.ZALNETORLogServer.TLMDLogCollector();
+            loaded.Logged = true;
+            loaded.LoadFromStream(stream);
+            var again = new TMemoryStream();
+            loaded.SaveToStream(again);
+            // The message count follows the 6-byte marker.
+            Assert.Equal(2, BitConverter.ToInt32(again.Memory, 6));
+        }
+
+        [Fact]
         public void LevelIsAllowedAtOrAboveTheSessionsLevel()
         {
             Assert.True(LogUnit.LogWarning.IsAllow(LogUnit.LogWarning));
