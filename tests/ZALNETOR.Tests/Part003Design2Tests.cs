@@ -279,6 +279,27 @@ namespace ZALNETOR.Tests
             Assert.Equal(2, dlg.ItemTreeView.Items.Count);
         }
 
+        /// <summary>Job: in the graphic list editor the user adds two pictures, selects all and deletes: the list is empty.</summary>
+        [Fact]
+        public void GraphicListEditorSelectAllDeletesEveryPicture()
+        {
+            var bmp = new Borland.Vcl.Graphics.TBitmap();
+            bmp.Width = 4;
+            bmp.Height = 4;
+            string a = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pdsgn2-all.bmp");
+            bmp.SaveToFile(a);
+            var list = new ZALNETOR.Vcl.ZALNETORGraphicList.TLMDGraphicList(new TForm(null));
+            new TLMDGraphicListEditor(list, new CountingDesigner()).ExecuteVerb(0);
+            var dlg = ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg.Unit.ZALNETORGraphicListEditorDlg;
+            dlg.OpenPictureDialog.OnShow = delegate (object Sender) { ((Borland.Vcl.Dialogs.TOpenDialog)Sender).FileName = a; };
+            Assert.True(dlg.actAddItem.Execute());
+            Assert.True(dlg.actAddItem.Execute());
+            Assert.True(dlg.actSelectAll.Execute());
+            Assert.True(dlg.actDelete.Execute());
+            dlg.actOK.Execute();
+            Assert.Equal(0, list.Graphics.Count);
+        }
+
         /// <summary>Job: the dialog editor's verb tries the dialog component out (the user picks a file in it) and marks the form modified.</summary>
         [Fact]
         public void DialogEditorTriesTheDialogOut()
