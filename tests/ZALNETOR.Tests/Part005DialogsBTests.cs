@@ -162,6 +162,30 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void ImageBoxesKeepTheIndexReadFromTheFormUntilLoaded()
+        {
+            Borland.Vcl.Forms.TForm form = new Borland.Vcl.Forms.TForm(null);
+            Borland.Vcl.Controls.TImageList images = ThreeImages();
+            try
+            {
+                // As the form stream sets them: before the window and its rows exist.
+                TLMDImageCBox cbox = new TLMDImageCBox(form);
+                cbox.Parent = form;
+                cbox.ImageList = images;
+                cbox.ImageIndex = 2;
+                // Loaded selects the row through ItemIndex, which needs the window.
+                cbox.HandleNeeded();
+                TComponentHelper.CallLoaded(cbox);
+                Assert.Equal(2, cbox.ImageIndex);
+            }
+            finally
+            {
+                images.Free();
+                form.Free();
+            }
+        }
+
+        [Fact]
         public void ColorBoxListsItsOwnColourKindsOnceLoadedAndReportsTheChoice()
         {
             TLMDColorBox box = new TLMDColorBox(null);
