@@ -236,6 +236,22 @@ namespace ZALNETOR.Tests
             form.Free();
         }
 
+        /// <summary>A click on a vertical track above the thumb pages toward Max, also when the range does not start at 0.</summary>
+        [Fact]
+        public void VerticalTrackBarPagesTowardTheClickWithARangeAboveZero()
+        {
+            var form = new TForm(null);
+            var track = new TLMDTrackBar(form) { Parent = form, Orientation = ZALNETOR.Vcl.ZALNETORGraph.TLMDOrientation.toVertical };
+            track.SetBounds(0, 0, 40, 200);
+            track.SetRange(10, 20);
+            track.Position = 15;
+            PaintOf(track);
+            track.Perform(M.WM_LBUTTONDOWN, 1, (20 << 16) | 10);
+            track.Perform(M.WM_LBUTTONUP, 0, (20 << 16) | 10);
+            Assert.Equal(17, track.Position);
+            form.Free();
+        }
+
         [Fact]
         public void TrackBarKeepsItsRangeAndLetsOnTrackChangeAStep()
         {
