@@ -102,6 +102,29 @@ namespace ZALNETOR.Tests
             Assert.Equal(left.Left + left.Width + splitter.Bars[0].Width, right.Left);
         }
 
+        /// <summary>A stored pane order with an entry that is no pane index is left aside: reading the settings keeps the panes' order.</summary>
+        [Fact]
+        public void SplitterPanelKeepsItsPaneOrderWhenTheStoredOrderIsNoIndex()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p4panel-split-" + System.IO.Path.GetRandomFileName() + ".ini");
+            try
+            {
+                var form = new TForm(null);
+                var ini = new ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl(form) { IniPrefix = ZALNETOR.Vcl.ZALNETORProcs.TLMDPathPrefix.ppFixed, IniFile = file, Target = ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniTarget.itIniFile };
+                var splitter = new TLMDSplitterPanel(form) { Parent = form, IniUse = ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniUse.ioUseLink, IniLink = ini };
+                var left = new TLMDSplitterPane(form) { ParentControl = splitter };
+                var right = new TLMDSplitterPane(form) { ParentControl = splitter };
+                ini.WriteString(splitter.get_Section(), splitter.get_IniKey() + "PaneO", "1,x");
+                splitter.ReadData();
+                Assert.Same(left, splitter.get_Panes(0));
+                Assert.Same(right, splitter.get_Panes(1));
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
         [Fact]
         public void FormDisplayShowsTheActiveFormFillingItsClientArea()
         {
