@@ -122,6 +122,23 @@ namespace ZALNETOR.Tests
             Assert.Equal("/tmp/p4dlg/", edit.GetFilePath());
         }
 
+        /// <summary>A name-only file edit shows the whole path while the user edits it and keeps its folder afterwards.</summary>
+        [Fact]
+        public void FilenameOnlyEditKeepsTheFolderWhenTheUserEntersAndLeavesIt()
+        {
+            var edit = OnForm(f => new TLMDFileOpenEdit(f));
+            var next = new TLMDFileOpenEdit(edit.Parent) { Parent = edit.Parent };
+            edit.Text = "/tmp/p4dlg/notes.txt";
+            edit.FilenameOnly = true;
+            Assert.Equal("notes.txt", edit.Text);
+            edit.SetFocus();
+            Assert.Equal("/tmp/p4dlg/notes.txt", edit.Text);
+            next.SetFocus();
+            Assert.Equal("notes.txt", edit.Text);
+            edit.FilenameOnly = false;
+            Assert.Equal("/tmp/p4dlg/notes.txt", edit.Text);
+        }
+
         [Fact]
         public void ColorEditTakesTheColourChosenInItsDialog()
         {
