@@ -94,6 +94,27 @@ namespace ZALNETOR.Tests
             }
         }
 
+        /// <summary>Return with a mask check selects the first empty required ('!') place, not an empty optional one.</summary>
+        [Fact]
+        public void MaskCheckSelectsTheFirstEmptyRequiredPlace()
+        {
+            var app = ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication;
+            var mode = app.EditMode;
+            var mask = OnForm(f => new TLMDMaskEdit(f) { MaskType = TLMDMaskType.meMask, Mask = "!A0!0", ForceMaskCheck = true });
+            try
+            {
+                mask.Perform(EM_SETSEL, IntPtr.Zero, IntPtr.Zero);
+                Type(mask, "Q\r");
+                Assert.Equal(3, mask.SelStart);
+                Assert.Equal(1, mask.SelLength);
+            }
+            finally
+            {
+                mask.Free();
+                app.EditMode = mode;
+            }
+        }
+
         /// <summary>A currency mask edit on the system's settings shows the locale's currency symbol where its pattern puts it.</summary>
         [Fact]
         public void CurrencyMaskShowsTheSystemsSymbol()
