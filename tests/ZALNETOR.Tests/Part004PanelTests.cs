@@ -150,6 +150,27 @@ namespace ZALNETOR.Tests
             Assert.Equal(2, changes);
         }
 
+        /// <summary>Removing or moving another form keeps the shown form the active one.</summary>
+        [Fact]
+        public void FormDisplayKeepsTheShownFormActiveWhenAnotherIsRemovedOrMoved()
+        {
+            var owner = new TForm(null);
+            var display = new TLMDFormDisplay(owner) { Parent = owner };
+            display.HandleNeeded();
+            var first = new TForm(null);
+            var second = new TForm(null);
+            var third = new TForm(null);
+            display.AddForm(first, false);
+            display.AddForm(second, true);
+            display.AddForm(third, false);
+
+            display.RemoveForm(first, false);
+            Assert.Same(second, display.ActiveForm);
+            display.MoveForm(third, 0);
+            Assert.Same(second, display.ActiveForm);
+            Assert.True(second.Visible && !third.Visible);
+        }
+
         [Fact]
         public void FormTabControlSwitchesFormsByTabClickUnlessOnChangingVetoes()
         {
@@ -177,6 +198,28 @@ namespace ZALNETOR.Tests
             tabs.OnChanging += (object s, TCustomForm next, ref bool cancel) => cancel = true;
             var first_tab = tabs.TabRect(0);
             tabs.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, 1, (first_tab.Top + 5) << 16 | (first_tab.Left + 5));
+            Assert.Same(second, tabs.ActiveForm);
+            Assert.Equal(1, tabs.TabIndex);
+        }
+
+        /// <summary>Removing a form before the shown one hides the shown one as the next is selected; moving the shown one keeps it shown.</summary>
+        [Fact]
+        public void FormTabControlHidesTheShownFormWhenAnEarlierOneIsRemoved()
+        {
+            var owner = new TForm(null);
+            var tabs = new TLMDFormTabControl(owner) { Parent = owner };
+            tabs.HandleNeeded();
+            var first = new TForm(null) { Caption = "First" };
+            var second = new TForm(null) { Caption = "Second" };
+            var third = new TForm(null) { Caption = "Third" };
+            tabs.AddForm(first, false);
+            tabs.AddForm(second, false);
+            tabs.AddForm(third, true);
+
+            tabs.RemoveForm(first, false);
+            Assert.Same(second, tabs.ActiveForm);
+            Assert.True(second.Visible && !third.Visible);
+            tabs.MoveForm(second, 1);
             Assert.Same(second, tabs.ActiveForm);
             Assert.Equal(1, tabs.TabIndex);
         }
