@@ -92,6 +92,16 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void Array_DeletesTheItemBeforeTheLastOfAFullArray()
+        {
+            var a = new TLMDArray();
+            a.Add("a"); a.Add("b"); a.Add("c"); a.Add("d");
+            a.Delete(2);
+            Assert.Equal(3, a.Count);
+            Assert.Equal("d", a[2]);
+        }
+
+        [Fact]
         public void ObjectList_HoldsFindsRemovesAndRejectsABadIndex()
         {
             var l = new TLMDObjectList();
