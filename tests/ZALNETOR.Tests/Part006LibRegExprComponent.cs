@@ -26,6 +26,7 @@ namespace ZALNETOR.Tests
             Assert.Equal("b(\\d+)", back.Expression);
             Assert.Equal("xx B42 yy", back.InputText);
             Assert.True(back.Options.eroCaseLess);
+            Assert.True(back.Exec("xx B42 yy"));
             re.Dispose();
             back.Dispose();
         }
