@@ -258,6 +258,16 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void PooledTimerTicksOnAfterAHandlerAborts()
+        {
+            int ticks = 0;
+            var timer = new ZALNETOR.Vcl.ZALNETORClass.TLMDTimer(50, s => { if (++ticks == 1) throw new Borland.Vcl.SysUtils.EAbort(""); }, true, true);
+            RunMessageLoop(400);
+            timer.Dispose();
+            Assert.InRange(ticks, 2, 20);
+        }
+
+        [Fact]
         public void ASecondCopyOfTheProgramFindsTheFirstRunning()
         {
             // The runtime example's job runs a second copy of itself while it runs (the application's named mapping).
