@@ -30,5 +30,16 @@ namespace ZALNETOR.Tests
             re.Dispose();
             back.Dispose();
         }
+
+        /// <summary>A literal expression is found where a part of it repeats inside the text before the match.</summary>
+        [Fact]
+        public void Component_FindsALiteralAfterAPartialRepeat()
+        {
+            var re = new TLMDRegExpr(null);
+            re.Expression = "aaba";
+            Assert.True(re.Exec("abbaabaa"));
+            Assert.Equal(4, re.get_MatchPos(0));
+            re.Dispose();
+        }
     }
 }
