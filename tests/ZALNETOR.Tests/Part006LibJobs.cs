@@ -113,6 +113,18 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void ObjectList_DeletesARangeInTheMiddleOfAFullList()
+        {
+            var l = new TLMDObjectList();
+            l.Capacity = 4;
+            l.Add("a"); l.Add("b"); l.Add("c"); l.Add("d");
+            l.DeleteRange(1, 2);
+            Assert.Equal(2, l.Count);
+            Assert.Equal("a", l[0]);
+            Assert.Equal("d", l[1]);
+        }
+
+        [Fact]
         public void StringHashTable_HoldsFindsAndRemoves()
         {
             var h = new TLMDStringHashTable(false);
