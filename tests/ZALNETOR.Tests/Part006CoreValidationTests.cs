@@ -113,5 +113,19 @@ namespace ZALNETOR.Tests
             Assert.Equal("", warnings.Shown);
             Assert.Equal("", errors.Shown);
         }
+
+        /// <summary>The group runs its validators by error level, lowest first, whatever their order in the collection.</summary>
+        [Fact]
+        public void GroupRunsItsValidatorsByErrorLevel()
+        {
+            var warnings = new RecordingErrorProvider(null) { Name = "Warnings", MinErrorLevel = 1, MaxErrorLevel = 1 };
+            var group = new TLMDValidationGroup(null) { FirstErrorOnly = true };
+            group.Validators.Add().Validator = new NumberRangeValidator(null) { Min = 0, Max = 100, ErrorLevel = 3, ErrorMessage = "%F is out of range" };
+            group.Validators.Add().Validator = new NumberRangeValidator(null) { Min = 1, Max = 10, ErrorLevel = 1, ErrorMessage = "%F looks large" };
+            group.ErrorProviders.Add().ErrorProvider = warnings;
+
+            Assert.Equal(1, group.Validate(new ValueControl { Value = "500", ValidationMsgString = "Quantity" }));
+            Assert.Equal("Quantity looks large", warnings.Shown);
+        }
     }
 }
