@@ -56,5 +56,16 @@ namespace ZALNETOR.Tests
             Assert.Equal(TLMDBOM.bomNone, Files.ZALNETORReadBOM(plain, false));
             Assert.Equal(0L, (long)plain.Position);
         }
+
+        [Fact]
+        public void Utf32LittleEndianMarkIsNotTakenForUtf16()
+        {
+            var stream = new TMemoryStream();
+            Files.ZALNETORWriteBOM(stream, TLMDBOM.bomUTF32LE);
+            stream.Write(new byte[] { (byte)'a', 0, 0, 0 }, 4);
+            stream.Position = 0;
+            Assert.Equal(TLMDBOM.bomUTF32LE, Files.ZALNETORReadBOM(stream, false));
+            Assert.Equal(4L, (long)stream.Position);
+        }
     }
 }
