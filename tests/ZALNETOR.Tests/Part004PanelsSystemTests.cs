@@ -47,6 +47,26 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void HiTimerWithoutThreadKeepsTickingAfterItsHandlerRaised()
+        {
+            var timer = new TLMDHiTimer(null);
+            int ticks = 0;
+            var fired = new ManualResetEventSlim();
+            timer.UseThread = false;
+            timer.Interval = 10;
+            timer.OnTimer += s =>
+            {
+                int n = Interlocked.Increment(ref ticks);
+                if (n == 1) throw new InvalidOperationException("first tick fails");
+                if (n >= 3) fired.Set();
+            };
+            timer.Enabled = true;
+            Assert.True(fired.Wait(5000));
+            timer.Enabled = false;
+            timer.Dispose();
+        }
+
+        [Fact]
         public void TimerPoolFiresEachTimerAtItsMultipleOfTheBaseInterval()
         {
             var pool = new ZALNETOR.Vcl.ZALNETORClass.TLMDTimerPool(null, (ZALNETOR.Vcl.ZALNETORClass.TLMDTimerInterval)10);
@@ -110,6 +130,22 @@ namespace ZALNETOR.Tests
             control.Perform(0x0201, 0, at);
             control.Perform(0x0201, 0, (20 << 16) | 60);
             control.Perform(0x0201, 0, (20 << 16) | 60);
+            Assert.Equal(1, fired);
+        }
+
+        [Fact]
+        public void TripleClickWithItsDefaultsFiresForClicksSomeMillisecondsApart()
+        {
+            var control = new TWinControl(null);
+            var triple = new TLMDTripleClick(null);
+            triple.Control = control;
+            int fired = 0;
+            triple.OnTripleClick += s => fired++;
+            for (int i = 0; i < 3; i++)
+            {
+                control.Perform(0x0201, 0, (20 << 16) | 10);
+                Thread.Sleep(30);
+            }
             Assert.Equal(1, fired);
         }
 

@@ -50,6 +50,27 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void Rotate_ABitmapInTheScreensFormat_TurnsIt_AndReportsWhereAPointLands()
+        {
+            var b = new TBitmap(40, 20);
+            Assert.Equal(TPixelFormat.pfDevice, b.PixelFormat);
+            b.Canvas.Brush.Color = TColor.clWhite;
+            b.Canvas.FillRect(new TRect(0, 0, 40, 20));
+            b.Canvas.set_Pixels(30, 5, TColor.clRed);
+            var rotated = new TBitmap();
+            TPoint landed = default(TPoint);
+            Bmp.ZALNETORBmpRotate(b, ref rotated, System.Math.PI / 6, new TPoint(30, 5), ref landed);
+            // 30 degrees: the bounding box of 40x20 is 45x37; the red pixel is found within a pixel of the reported point.
+            Assert.Equal(45, rotated.Width);
+            Assert.Equal(37, rotated.Height);
+            bool near = false;
+            for (int y = landed.Y - 1; y <= landed.Y + 1; y++)
+                for (int x = landed.X - 1; x <= landed.X + 1; x++)
+                    near |= rotated.Canvas.get_Pixels(x, y) == TColor.clRed;
+            Assert.True(near);
+        }
+
+        [Fact]
         public void Effects_OnABitmapOfAnotherPixelFormat_CopyItUnchanged_AndBlendingRefusesIt()
         {
             var b = new TBitmap(2, 2);

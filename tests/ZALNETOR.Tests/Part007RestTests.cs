@@ -84,6 +84,19 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void HtmlRender_AParagraphClosedAndTheNextOpened_AddsOneParagraphBreak()
+        {
+            var render = new TLMDHTMLRender();
+            render.PrepareText("one<p>two", 0, false);
+            string opened = render.AsText();
+            int openedLines = render.Data.LineCount();
+            render.PrepareText("one</p><p>two", 0, false);
+            Assert.Equal(opened, render.AsText());
+            Assert.Equal(openedLines, render.Data.LineCount());
+            render.Free();
+        }
+
+        [Fact]
         public void HtmlRender_WithAutoWrap_MovesWholeWordsPastMaxWidthOntoNewLines()
         {
             var render = new TLMDHTMLRender();
