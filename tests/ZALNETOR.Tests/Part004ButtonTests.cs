@@ -215,5 +215,24 @@ namespace ZALNETOR.Tests
             Assert.False(((TLMDRadioGroupButton)radios.Buttons[1]).Checked);
             Assert.True(((TLMDRadioGroupButton)radios.Buttons[0]).Checked);
         }
+
+        /// <summary>A button with a stock glyph, given an image list and then the custom glyph kind, shows the list's glyph.</summary>
+        [Fact]
+        public void ButtonsGlyphKindSetToCustomTakesTheImageListsGlyph()
+        {
+            var form = new TForm(null);
+            var images = new Borland.Vcl.Controls.TImageList(null) { Width = 16, Height = 16 };
+            images.Add(new Borland.Vcl.Graphics.TBitmap { Width = 16, Height = 16 }, null);
+            var button = new TLMDButton(form) { Parent = form };
+            var speed = new TLMDSpeedButton(form) { Parent = form };
+            button.GlyphKind = speed.GlyphKind = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDGlyphKind.gkEllipsis;
+            button.set_ImageList(images);
+            speed.set_ImageList(images);
+            button.GlyphKind = speed.GlyphKind = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDGlyphKind.gkCustom;
+            Assert.Same(images, button.get_ImageList());
+            Assert.False(button.get_Glyph().Empty);
+            Assert.Same(images, speed.get_ImageList());
+            Assert.False(speed.Glyph.Empty);
+        }
     }
 }
