@@ -177,6 +177,19 @@ namespace ZALNETOR.Tests
             Assert.Equal("abcd", edit.Text);
         }
 
+        /// <summary>Undo after a key that MaxLength kept out takes away no character that was there.</summary>
+        [Fact]
+        public void UndoAfterAKeyMaxLengthKeptOutLeavesTheText()
+        {
+            var edit = OnForm(f => new TLMDEdit(f));
+            edit.MaxLength = 4;
+            Type(edit, "abcd");
+            edit.Perform(EM_SETSEL, new IntPtr(1), new IntPtr(1));
+            Type(edit, "x");
+            edit.Perform(EM_UNDO, IntPtr.Zero, IntPtr.Zero);
+            Assert.Equal("abcd", edit.Text);
+        }
+
         [Fact]
         public void SpinEditClampsAValueOutsideItsBounds()
         {
