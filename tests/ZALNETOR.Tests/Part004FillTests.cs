@@ -82,6 +82,27 @@ namespace ZALNETOR.Tests
             form.Free();
         }
 
+        /// <summary>A progress fill with a large Delta paints itself whole again on every paint, not only on the first.</summary>
+        [Fact]
+        public void ProgressFillWithALargeDeltaPaintsAgain()
+        {
+            var form = new TForm(null);
+            var bar = new TLMDProgressFill(form) { Parent = form };
+            bar.SetBounds(0, 0, 104, 20);
+            bar.Delta = 50;
+            bar.UserValue = 25;
+            bar.FillObject.Style = TLMDFillStyle.sfBrush;
+            bar.FillObject.Brush.Color = TColor.clRed;
+            bar.Color = TColor.clYellow;
+            bar.OptionsText = TLMDMeterTextOptions.toNoText;
+            PaintOf(bar);
+
+            TBitmap bmp = PaintOf(bar);
+            Assert.Equal(TColor.clRed, bmp.Canvas.get_Pixels(10, 10));
+            Assert.Equal(TColor.clYellow, bmp.Canvas.get_Pixels(80, 10));
+            form.Free();
+        }
+
         [Fact]
         public void MeterKeepsItsValueInsideTheRangeAndReordersCrossedBounds()
         {
