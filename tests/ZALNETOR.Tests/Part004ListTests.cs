@@ -304,6 +304,22 @@ namespace ZALNETOR.Tests
             Assert.Equal(5, box.Value);
         }
 
+        /// <summary>A check list box of forty items checks by its value only the items whose bits are set, the ones past 31 too.</summary>
+        [Fact]
+        public void CheckListBoxValueChecksItemsPastTheThirtyFirst()
+        {
+            var form = new TForm(null);
+            var box = new TLMDCheckListBox(form) { Parent = form };
+            for (int i = 0; i < 40; i++) box.Items.Add("Item" + i);
+            box.Value = 1L | (1L << 31) | (1L << 33);
+            Assert.True(box[0]);
+            Assert.True(box[31]);
+            Assert.False(box[32]);
+            Assert.True(box[33]);
+            Assert.False(box[39]);
+            Assert.Equal(1L | (1L << 31) | (1L << 33), box.Value);
+        }
+
         [Fact]
         public void CheckListBoxRadioAndThreeStateModesCycleTheirStates()
         {
