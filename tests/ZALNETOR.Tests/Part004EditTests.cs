@@ -190,6 +190,17 @@ namespace ZALNETOR.Tests
             Assert.Equal("abcd", edit.Text);
         }
 
+        /// <summary>A minus typed after the last character of a currency edit makes its amount negative.</summary>
+        [Fact]
+        public void CurrencyEditTakesAMinusTypedAfterItsLastCharacter()
+        {
+            var edit = OnForm(f => new TLMDMaskEdit(f) { MaskType = TLMDMaskType.meCurrency });
+            edit.SetValue(5);
+            edit.CurrentChar = edit.Text.Length + 1;
+            Type(edit, "-");
+            Assert.Equal(-5.0, (double)edit.AsCurrency());
+        }
+
         [Fact]
         public void SpinEditClampsAValueOutsideItsBounds()
         {
