@@ -122,7 +122,7 @@ namespace ZALNETOR.Tests
                 var got = Collect(log => db.SendDataSet("People", data), 1);
                 Assert.Single(got);
                 Assert.Equal("People", got[0].MessageName);
-                Assert.Equal("ID,Name\r\n1,Alice\r\n2,Say \"\"hi\"\"\r\n", got[0].MessageValue);
+                Assert.Equal("\"ID\",\"Name\"\r\n\"1\",\"Alice\"\r\n\"2\",\"Say \"\"hi\"\"\"\r\n", got[0].MessageValue);
                 Assert.Equal(LogUnit.mstTable, got[0].MessageSubType);
                 Assert.Equal(1, data.RecNo);
             }
@@ -242,6 +242,29 @@ namespace ZALNETOR.Tests
                 collector.Dispose();
             }
             Assert.Equal(new[] { "control:ClearLog", "data:Answer", "flow:EnterMethod", "watch:Counter" }, kinds.ToArray());
+        }
+
+        [Fact]
+        public void CollectorThatKeepsMessagesLoadsEachSavedMessageOnce()
+        {
+            var saved = new ZALNETOR.Vcl.ZALNETORLogServer.TLMDLogCollector();
+            var first = new TLMDLogMessage();
+            first.Title = "First";
+            var second = new TLMDLogMessage();
+            second.Title = "Second";
+            saved.InsertAfterLogMessage(first, first);
+            saved.InsertAfterLogMessage(first, second);
+            var stream = new TMemoryStream();
+            saved.SaveToStream(stream);
+            stream.Position = 0;
+
+            var loaded = new ZALNETOR.Vcl.ZALNETORLogServer.TLMDLogCollector();
+            loaded.Logged = true;
+            loaded.LoadFromStream(stream);
+            var again = new TMemoryStream();
+            loaded.SaveToStream(again);
+            // The message count follows the 6-byte marker.
+            Assert.Equal(2, BitConverter.ToInt32(again.Memory, 6));
         }
 
         [Fact]

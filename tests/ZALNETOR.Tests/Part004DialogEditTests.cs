@@ -52,6 +52,20 @@ namespace ZALNETOR.Tests
             Assert.Equal(1, changed);
         }
 
+        int executed;
+        void CountExecute(object Sender, TLMDBrowseDlg Dlg) { executed++; }
+
+        /// <summary>A handler the program took off (-= with the method, a new but equal delegate) no longer runs when the user browses.</summary>
+        [Fact]
+        public void BrowseEditRunsNoExecuteHandlerTakenOff()
+        {
+            var edit = OnForm(f => new TLMDBrowseEdit(f));
+            edit.OnExecute += CountExecute;
+            edit.OnExecute -= CountExecute;
+            ClickButton(edit);
+            Assert.Equal(0, executed);
+        }
+
         [Fact]
         public void FileOpenEditTakesTheFileChosenInItsDialog()
         {
@@ -106,6 +120,23 @@ namespace ZALNETOR.Tests
             edit.Perform(WM.WM_KEYDOWN, new IntPtr(0x0D), IntPtr.Zero);
             Assert.Equal("typed.log", edit.Text);
             Assert.Equal("/tmp/p4dlg/", edit.GetFilePath());
+        }
+
+        /// <summary>A name-only file edit shows the whole path while the user edits it and keeps its folder afterwards.</summary>
+        [Fact]
+        public void FilenameOnlyEditKeepsTheFolderWhenTheUserEntersAndLeavesIt()
+        {
+            var edit = OnForm(f => new TLMDFileOpenEdit(f));
+            var next = new TLMDFileOpenEdit(edit.Parent) { Parent = edit.Parent };
+            edit.Text = "/tmp/p4dlg/notes.txt";
+            edit.FilenameOnly = true;
+            Assert.Equal("notes.txt", edit.Text);
+            edit.SetFocus();
+            Assert.Equal("/tmp/p4dlg/notes.txt", edit.Text);
+            next.SetFocus();
+            Assert.Equal("notes.txt", edit.Text);
+            edit.FilenameOnly = false;
+            Assert.Equal("/tmp/p4dlg/notes.txt", edit.Text);
         }
 
         [Fact]

@@ -177,6 +177,30 @@ namespace ZALNETOR.Tests
             Assert.Equal("abcd", edit.Text);
         }
 
+        /// <summary>Undo after a key that MaxLength kept out takes away no character that was there.</summary>
+        [Fact]
+        public void UndoAfterAKeyMaxLengthKeptOutLeavesTheText()
+        {
+            var edit = OnForm(f => new TLMDEdit(f));
+            edit.MaxLength = 4;
+            Type(edit, "abcd");
+            edit.Perform(EM_SETSEL, new IntPtr(1), new IntPtr(1));
+            Type(edit, "x");
+            edit.Perform(EM_UNDO, IntPtr.Zero, IntPtr.Zero);
+            Assert.Equal("abcd", edit.Text);
+        }
+
+        /// <summary>A minus typed after the last character of a currency edit makes its amount negative.</summary>
+        [Fact]
+        public void CurrencyEditTakesAMinusTypedAfterItsLastCharacter()
+        {
+            var edit = OnForm(f => new TLMDMaskEdit(f) { MaskType = TLMDMaskType.meCurrency });
+            edit.SetValue(5);
+            edit.CurrentChar = edit.Text.Length + 1;
+            Type(edit, "-");
+            Assert.Equal(-5.0, (double)edit.AsCurrency());
+        }
+
         [Fact]
         public void SpinEditClampsAValueOutsideItsBounds()
         {

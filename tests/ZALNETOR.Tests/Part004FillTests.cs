@@ -82,6 +82,27 @@ namespace ZALNETOR.Tests
             form.Free();
         }
 
+        /// <summary>A progress fill with a large Delta paints itself whole again on every paint, not only on the first.</summary>
+        [Fact]
+        public void ProgressFillWithALargeDeltaPaintsAgain()
+        {
+            var form = new TForm(null);
+            var bar = new TLMDProgressFill(form) { Parent = form };
+            bar.SetBounds(0, 0, 104, 20);
+            bar.Delta = 50;
+            bar.UserValue = 25;
+            bar.FillObject.Style = TLMDFillStyle.sfBrush;
+            bar.FillObject.Brush.Color = TColor.clRed;
+            bar.Color = TColor.clYellow;
+            bar.OptionsText = TLMDMeterTextOptions.toNoText;
+            PaintOf(bar);
+
+            TBitmap bmp = PaintOf(bar);
+            Assert.Equal(TColor.clRed, bmp.Canvas.get_Pixels(10, 10));
+            Assert.Equal(TColor.clYellow, bmp.Canvas.get_Pixels(80, 10));
+            form.Free();
+        }
+
         [Fact]
         public void MeterKeepsItsValueInsideTheRangeAndReordersCrossedBounds()
         {
@@ -233,6 +254,22 @@ namespace ZALNETOR.Tests
             track.Perform(M.WM_LBUTTONDOWN, 1, (12 << 16) | 20);
             track.Perform(M.WM_LBUTTONUP, 0, (12 << 16) | 20);
             Assert.Equal(8, track.Position);
+            form.Free();
+        }
+
+        /// <summary>A click on a vertical track above the thumb pages toward Max, also when the range does not start at 0.</summary>
+        [Fact]
+        public void VerticalTrackBarPagesTowardTheClickWithARangeAboveZero()
+        {
+            var form = new TForm(null);
+            var track = new TLMDTrackBar(form) { Parent = form, Orientation = ZALNETOR.Vcl.ZALNETORGraph.TLMDOrientation.toVertical };
+            track.SetBounds(0, 0, 40, 200);
+            track.SetRange(10, 20);
+            track.Position = 15;
+            PaintOf(track);
+            track.Perform(M.WM_LBUTTONDOWN, 1, (20 << 16) | 10);
+            track.Perform(M.WM_LBUTTONUP, 0, (20 << 16) | 10);
+            Assert.Equal(17, track.Position);
             form.Free();
         }
 

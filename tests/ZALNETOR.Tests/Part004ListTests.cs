@@ -149,6 +149,22 @@ namespace ZALNETOR.Tests
             Assert.Equal("$00123456", combo.SelectedColorName);
         }
 
+        /// <summary>The colour dialog's custom colours (hex values) are listed after the named colours; an unused slot is not.</summary>
+        [Fact]
+        public void ColorComboBoxListsTheDialogsCustomColours()
+        {
+            var form = new TForm(null);
+            var combo = new TLMDColorComboBox(form) { Parent = form };
+            combo.Options = combo.Options | ZALNETOR.Vcl.ZALNETORCustomColorComboBox.TLMDColorCBOptions.coCustomColors;
+            combo.Init();
+            var colors = new Borland.Vcl.Classes.TStringList();
+            colors.Add("ColorA=FF8000");
+            colors.Add("ColorB=FFFFFFFF");
+            combo.CustomColors = colors;
+            Assert.Equal(17, combo.Items.Count);
+            Assert.Equal("$00FF8000", combo.Items[16]);
+        }
+
         [Fact]
         public void ColorComboBoxInCustomModeListsNamedValuesAndSelectsByTheValue()
         {
@@ -286,6 +302,22 @@ namespace ZALNETOR.Tests
             box.Value = 5;
             Assert.Equal(new[] { true, false, true }, new[] { box[0], box[1], box[2] });
             Assert.Equal(5, box.Value);
+        }
+
+        /// <summary>A check list box of forty items checks by its value only the items whose bits are set, the ones past 31 too.</summary>
+        [Fact]
+        public void CheckListBoxValueChecksItemsPastTheThirtyFirst()
+        {
+            var form = new TForm(null);
+            var box = new TLMDCheckListBox(form) { Parent = form };
+            for (int i = 0; i < 40; i++) box.Items.Add("Item" + i);
+            box.Value = 1L | (1L << 31) | (1L << 33);
+            Assert.True(box[0]);
+            Assert.True(box[31]);
+            Assert.False(box[32]);
+            Assert.True(box[33]);
+            Assert.False(box[39]);
+            Assert.Equal(1L | (1L << 31) | (1L << 33), box.Value);
         }
 
         [Fact]

@@ -92,6 +92,16 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void Array_DeletesTheItemBeforeTheLastOfAFullArray()
+        {
+            var a = new TLMDArray();
+            a.Add("a"); a.Add("b"); a.Add("c"); a.Add("d");
+            a.Delete(2);
+            Assert.Equal(3, a.Count);
+            Assert.Equal("d", a[2]);
+        }
+
+        [Fact]
         public void ObjectList_HoldsFindsRemovesAndRejectsABadIndex()
         {
             var l = new TLMDObjectList();
@@ -100,6 +110,18 @@ namespace ZALNETOR.Tests
             l.Delete(0);
             Assert.Equal("b", l[0]);
             Assert.ThrowsAny<Exception>(() => { var x = l[3]; });
+        }
+
+        [Fact]
+        public void ObjectList_DeletesARangeInTheMiddleOfAFullList()
+        {
+            var l = new TLMDObjectList();
+            l.Capacity = 4;
+            l.Add("a"); l.Add("b"); l.Add("c"); l.Add("d");
+            l.DeleteRange(1, 2);
+            Assert.Equal(2, l.Count);
+            Assert.Equal("a", l[0]);
+            Assert.Equal("d", l[1]);
         }
 
         [Fact]

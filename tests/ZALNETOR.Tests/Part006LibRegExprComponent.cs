@@ -26,8 +26,20 @@ namespace ZALNETOR.Tests
             Assert.Equal("b(\\d+)", back.Expression);
             Assert.Equal("xx B42 yy", back.InputText);
             Assert.True(back.Options.eroCaseLess);
+            Assert.True(back.Exec("xx B42 yy"));
             re.Dispose();
             back.Dispose();
+        }
+
+        /// <summary>A literal expression is found where a part of it repeats inside the text before the match.</summary>
+        [Fact]
+        public void Component_FindsALiteralAfterAPartialRepeat()
+        {
+            var re = new TLMDRegExpr(null);
+            re.Expression = "aaba";
+            Assert.True(re.Exec("abbaabaa"));
+            Assert.Equal(4, re.get_MatchPos(0));
+            re.Dispose();
         }
     }
 }

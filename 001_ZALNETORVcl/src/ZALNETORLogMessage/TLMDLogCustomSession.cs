@@ -68,9 +68,9 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage {
             // The transport is activated as soon as the session owns it; a null transport fails
             // here.
             FTransport.Active = true;
-            // By default the allow level is LogFatal and messages without an explicit level are
+            // By default the allow level is LogAll and messages without an explicit level are
             // sent at LogTrace.
-            FAllowLogLevel = Unit.LogFatal;
+            FAllowLogLevel = Unit.LogAll;
             FDefaultLogLevel = Unit.LogTrace;
         }
         /// <summary>
@@ -183,7 +183,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage {
                 set_OnFilterMessage(value);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] remove {
-                if ((object)get_OnFilterMessage() == (object)value) set_OnFilterMessage(null);
+                if (get_OnFilterMessage() == value) set_OnFilterMessage(null);
             }
         }
         protected internal virtual void AssignTo(System.MarshalByRefObject Dest) => Borland.Vcl.Classes.TPersistentHelper.AssignTo((System.MarshalByRefObject)this, Dest);

@@ -188,7 +188,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
         {
             // Assigning a bitmap directly detaches the image list, so the two glyph sources do not
             // fight. During loading both are kept as streamed.
-            if((TComponentHelper.get_ComponentState(this) & TComponentState.csLoading) == 0 && ImageList != null) ImageList = null;
+            if((TComponentHelper.get_ComponentState(this) & TComponentState.csLoading) == 0 && ImageList != null && aValue != null) ImageList = null;
             (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).Glyph = aValue;
             Invalidate();
         }
@@ -1331,8 +1331,12 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                     // Auto-repeat stops on release whether or not the release is inside the
                     // button.
                     if(RepeatedClick) DeActivateTimer(1);
-                    if (FAllowTransparency) Hit.InRect = VerifyTransparency(X, Y);
-                    if(FAllowShadow && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown && !Hit.InRect) Hit.InRect = VerifyTransparency(X + (int)FShadowDepth - 1, Y + (int)FShadowDepth - 1); else Hit.InRect = (!(X < 0 || X >= ClientWidth || Y < 0 || Y > ClientHeight));
+                    if (FAllowTransparency)
+                    {
+                        Hit.InRect = VerifyTransparency(X, Y);
+                        if(FAllowShadow && FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown && !Hit.InRect) Hit.InRect = VerifyTransparency(X + (int)FShadowDepth - 1, Y + (int)FShadowDepth - 1);
+                    }
+                    else Hit.InRect = (!(X < 0 || X >= ClientWidth || Y < 0 || Y > ClientHeight));
                     if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabledDown || FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDisabledUp) Hit.NewState = FState; else Hit.NewState = ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsUp;
                     if(FGroupIndex != 0)
                     {

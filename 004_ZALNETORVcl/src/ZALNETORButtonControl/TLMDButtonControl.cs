@@ -200,6 +200,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonControl
 		{
 			base.CMTextChanged(ref Message);
 			DoTxtChange(this);
+			CorrectBounds();
 			Invalidate();
 		}
 		/// <summary>
@@ -891,7 +892,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonControl
 			}
 			remove
 			{
-				if ((object)get_OnChange() == (object)(value))
+				if (get_OnChange() == value)
 					set_OnChange(null);
 			}
 		}

@@ -525,7 +525,7 @@ public class TLMDCustomColorComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDC
 		{
 			// Each of these events holds a single handler. Adding a handler replaces the previous
 			// one, and removing clears it only if it is the current handler.
-			if((object)get_OnBeforeDialogShow() == (object)value)
+			if(get_OnBeforeDialogShow() == value)
 				set_OnBeforeDialogShow(null);
 		}
 	}
@@ -549,7 +549,7 @@ public class TLMDCustomColorComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDC
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		remove
 		{
-			if((object)get_OnAfterDialogShow() == (object)value)
+			if(get_OnAfterDialogShow() == value)
 				set_OnAfterDialogShow(null);
 		}
 	}
@@ -971,15 +971,16 @@ public class TLMDCustomColorComboBox : ZALNETOR.Vcl.ZALNETORCustomComboBox.TLMDC
 						do
 						{
 							var St = aValue.get_Values(Borland.Vcl.Consts.Unit.SColorPrefix + Borland.Vcl.Consts.Unit.SColorTags[index]);
-							if(!string.IsNullOrEmpty(St))
+							if(!string.IsNullOrEmpty(St) && St != "FFFFFFFF")
 							{
 								try
 								{
 									// Only the first six characters of each slot are kept. A slot
-									// is stored only if those six characters parse as an integer,
-									// and slots that fail are dropped silently.
+									// is stored only if those six characters parse as a hex integer,
+									// and slots that fail are dropped silently; "FFFFFFFF" marks an
+									// unused slot and is not taken.
 									St = Borland.Delphi.System.Unit.Copy(St, 1, 6);
-									Borland.Vcl.SysUtils.Unit.StrToInt(St);
+									Borland.Vcl.SysUtils.Unit.StrToInt("$" + St);
 									FCustomColors.set_Values(Borland.Vcl.Consts.Unit.SColorPrefix + Borland.Vcl.Consts.Unit.SColorTags[index], St);
 								}
 								catch(System.Exception)

@@ -253,9 +253,9 @@ namespace ZALNETOR.Vcl.ZALNETORDateFormat
                 D = 1;
                 string F = SysUtils.UpperCase(this.GetFormatStr());
                 pr = 1;
-                while ((pr < F.Length))
+                while ((pr <= F.Length))
                 {
-                    while (((F[(pr - 1)] != 'D') 
+                    while ((pr <= F.Length) && ((F[(pr - 1)] != 'D') 
                                 && ((F[(pr - 1)] != 'M') 
                                 && (F[(pr - 1)] != 'Y'))))
                     {
@@ -265,6 +265,10 @@ namespace ZALNETOR.Vcl.ZALNETORDateFormat
                         {
                             return;
                         }
+                    }
+                    if ((pr > F.Length))
+                    {
+                        return;
                     }
                     SkipSpaces(ref Parts);
                     i = pr;
@@ -825,6 +829,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateFormat
                         AdvancePosition(ref pat_end, ref Token.text, 1, 1);
                     }
                     pat_start = pat_end;
+                    pat_type = 0;
                     switch (DelphiSystem.UpCase(F[0]))
                     {
                         case 'D':

@@ -212,7 +212,9 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
                                             TmpCanv.Font.Handle = Borland.Vcl.Windows.Unit.CreateFontIndirect(ref NonClientMetrics.lfCaptionFont);
                                         }
 
-                                        TmpCanv.Font.Assign(FFont);
+                                        // The bold style goes on the system caption font just
+                                        // created, not the component's own font.
+                                        TmpCanv.Font.Style = TFontStyles.fsBold;
                                     }
                                     else
                                     {
@@ -806,7 +808,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
             remove
             {
                 // Remove clears only when the same delegate is currently assigned.
-                if ((object)get_OnPaint() == (object)value)
+                if (get_OnPaint() == value)
                 {
                     set_OnPaint(null);
                 }
@@ -827,7 +829,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                if ((object)get_OnCaptionPaint() == (object)value)
+                if (get_OnCaptionPaint() == value)
                 {
                     set_OnCaptionPaint(null);
                 }

@@ -157,6 +157,7 @@ namespace ZALNETOR.Vcl.ZALNETORTripleClick
     {
       FLastClickTime = 0U;
       FClickCount = (byte)0;
+      MouseSensitivity = TLMDMouseSensitivity.ctoWindows;
     }
 
     public virtual void Dispose()
@@ -297,7 +298,7 @@ namespace ZALNETOR.Vcl.ZALNETORTripleClick
       {
         // Only one handler is held. Removing a handler clears it only if it is the handler
         // currently set.
-        if ((object)get_OnTripleClick() == (object)value)
+        if (get_OnTripleClick() == value)
           set_OnTripleClick(null);
       }
     }

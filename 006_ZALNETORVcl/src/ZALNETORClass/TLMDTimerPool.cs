@@ -130,6 +130,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
          SystemUnit.__n27183e02080b4dd4d85181a9 = ExceptObj;
          Forms.Application.HandleException(this);
          SystemUnit.__n27183e02080b4dd4d85181a9 = null;
+         FFLag = false;
        }
      break;
        default:
@@ -355,7 +356,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
       }
       [MethodImpl(MethodImplOptions.Synchronized)]
       remove {
-      if (ReferenceEquals(get_OnTimer(), value))
+      if (object.Equals(get_OnTimer(), value))
         set_OnTimer(null);
       }
     }

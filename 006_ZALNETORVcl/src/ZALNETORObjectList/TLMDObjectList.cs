@@ -444,8 +444,8 @@ namespace ZALNETOR.Vcl.ZALNETORObjectList
 			// if FCount > (EndIndex + 1) then
 			if ((FCount > (EndIndex + 1)))
 			{
-				// SysArrayMove (FList, EndIndex + 1, StartIndex, FCount - (EndIndex - StartIndex + 1));
-				ZALNETOR.Vcl.ZALNETORProcs.Unit.SysArrayMove(FList, EndIndex + 1, StartIndex, FCount - (EndIndex - StartIndex + 1));
+				// SysArrayMove (FList, EndIndex + 1, StartIndex, FCount - (EndIndex + 1));
+				ZALNETOR.Vcl.ZALNETORProcs.Unit.SysArrayMove(FList, EndIndex + 1, StartIndex, FCount - (EndIndex + 1));
 			}
 			;
 			// FCount := FCount - (EndIndex - StartIndex + 1);
@@ -854,7 +854,7 @@ namespace ZALNETOR.Vcl.ZALNETORObjectList
 			[MethodImpl(MethodImplOptions.Synchronized)]
             		remove
 			{
-				if (((object)get_OnDelete() == (object)value)) set_OnDelete(null);
+				if ((get_OnDelete() == value)) set_OnDelete(null);
 			}
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
