@@ -231,7 +231,7 @@ public override int Validate(ILMDValidatedControl Sender, bool doIndication)
 			while (i < Validators.Count && !(FFirstErrorOnly & b)) 
 			 {
 				s = "";
-				vtr = SortedValidator(ViList, i);
+				vtr = Validators[(ViList.get_Items(i) as TCollectionItem).Index].Validator;
 				// Each validator is run with doIndication false; only this group decides what the
 				// providers display.
 				v = vtr.Validate(Sender, false);
@@ -283,14 +283,6 @@ public override int Validate(ILMDValidatedControl Sender, bool doIndication)
 			
 			result = max;
 			return result;
-		}
-
-		private TLMDValidationEntity SortedValidator(TList list, int index)
-		{
-			object item = list.get_Items(index);
-			for (int k = 0; k < Validators.Count; k++)
-				if ((object)Validators[k] == item) return Validators[k].Validator;
-			return null;
 		}
 
 		/* ILMDValidator */
