@@ -420,8 +420,8 @@ namespace ZALNETOR.Vcl
 							// "TButton". The count X+Len overshoots but Copy clamps it to the end
 							// of the string.
 							X = (Name != null ? Name.Length : 0) - Len;
-							if (X < 1)
-								X = 1;
+							if (X < 0)
+								X = 0;
 							Sub = Copy(Name, X + 1, X + Len);
 							// Names containing "|" are state variants and are never chosen as the
 							// base class style here.

@@ -275,10 +275,10 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
             for (Index_2 = FStyleNames.Count - 1; Index_2 >= 0; Index_2--) {
               // Index_1 is the 0-based start of the last Len characters. For "Main.TButton" (12)
               // and "TButton" (7) it is 5, and Copy's 1-based start of 6 yields "TButton". It is
-              // clamped to 1, so names not longer than the class name never match.
+              // clamped to 0, so a name equal to the class name matches too.
               Index_1 = (FStyleNames[Index_2] != null ? FStyleNames[Index_2].Length : 0) - Len;
-              if (Index_1 < 1)
-                Index_1 = 1;
+              if (Index_1 < 0)
+                Index_1 = 0;
               Temp = Borland.Delphi.System.Unit.Copy(FStyleNames[Index_2], Index_1 + 1, Index_1 + Len);
               // Names containing "|" are state variants and are never taken as the class match.
               if (Borland.Delphi.System.Unit.Pos("|", Temp) <= 0 && Temp == Borland.Delphi.System.TObjectHelper.ClassName(CompClass)) {
