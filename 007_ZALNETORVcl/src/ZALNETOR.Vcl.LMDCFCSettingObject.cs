@@ -107,7 +107,11 @@ namespace ZALNETOR.Vcl
         // The object is added before its properties are read. A null object is not added.
         Add(locCmp, locObjName);
         locReader.ReadListBegin();
-        while (!locReader.EndOfList()) ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORInvokeMethod(locReader, "ReadProperty", new object[] { locCmp });
+        while (!locReader.EndOfList())
+          if (locCmp != null)
+            ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORInvokeMethod(locReader, "ReadProperty", new object[] { locCmp });
+          else
+            ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORInvokeMethod(locReader, "SkipProperty", new object[] { });
         locReader.ReadListEnd();
       }
       locReader.ReadListEnd();

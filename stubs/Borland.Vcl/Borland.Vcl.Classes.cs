@@ -1656,6 +1656,8 @@ namespace Borland.Vcl.Classes
                 default: ReadVariant(); break;
             }
         }
+        /// <summary>Passes over one property: its name, then its value.</summary>
+        public void SkipProperty() { ReadStr(); SkipValue(); }
     }
 
     /// <summary>Writes values in Delphi's tagged format.</summary>

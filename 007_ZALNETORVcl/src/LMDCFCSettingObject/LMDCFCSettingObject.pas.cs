@@ -62,7 +62,7 @@ namespace ZALNETOR.Vcl.LMDCFCSettingObject
 					string ClassName = Unknown.ReadString();
 					// GetClass resolves only classes registered with the VCL streaming system;
 					// CreateCFCObject leaves Obj null for any class it does not list, and Add then
-					// drops it, so the properties that follow are read onto a null target.
+					// drops it, so the properties that follow are skipped.
 					CreateCFCObject(Borland.Delphi.System.Unit.Meta(this) as TLMDCFCSettingObjects.MetaClass, Borland.Vcl.Classes.Unit.GetClass(ClassName), ref Obj);
 					// The name is read straight after the class name inside the same header list;
 					// the order must match WriteData, which writes class name then entry name.
@@ -76,7 +76,10 @@ namespace ZALNETOR.Vcl.LMDCFCSettingObject
 					// list nesting.
 					Unknown.ReadListBegin();
 					while (!Unknown.EndOfList())
-						ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInvokeMethod(Unknown, "ReadProperty", new object[] { Obj });
+						if (Obj != null)
+							ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInvokeMethod(Unknown, "ReadProperty", new object[] { Obj });
+						else
+							ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInvokeMethod(Unknown, "SkipProperty", new object[] { });
 					Unknown.ReadListEnd();
 				}
 			}
