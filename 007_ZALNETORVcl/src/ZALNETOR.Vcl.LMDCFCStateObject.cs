@@ -22,7 +22,7 @@ public class TLMDCFCStateObject : Borland.Vcl.Classes.TCollectionItem
 }
 
 [TUnitName("ZALNETOR.Vcl.LMDCFCStateObject")]
-public class TLMDCFCStateObjects : TLMDCollection
+public partial class TLMDCFCStateObjects : TLMDCollection
 {
 	/// <summary>
 	/// The state collection is owned by any TLMDCustomComponent.
