@@ -222,8 +222,8 @@ namespace ZALNETOR.Vcl {
 			i = AArray.Count - 1;
 			if (i >= 0)
 				do {
-					if (!((AArray.get_Items(i)) as TLMDHTMLItem).IsLink) {
-						Result = (AArray.get_Items(i)) as TLMDHTMLItem;
+					if (!((AArray.get_Items(i + 1)) as TLMDHTMLItem).IsLink) {
+						Result = (AArray.get_Items(i + 1)) as TLMDHTMLItem;
 						break;
 					};
 					i--;
@@ -238,8 +238,8 @@ namespace ZALNETOR.Vcl {
 			i = AArray.Count - 1;
 			if (i >= 0)
 				do {
-					if ((AArray.get_Items(i)) is TLMDHTMLBreakItem) {
-						Result = (AArray.get_Items(i)) as TLMDHTMLBreakItem;
+					if ((AArray.get_Items(i + 1)) is TLMDHTMLBreakItem) {
+						Result = (AArray.get_Items(i + 1)) as TLMDHTMLBreakItem;
 						break;
 					};
 					i--;
