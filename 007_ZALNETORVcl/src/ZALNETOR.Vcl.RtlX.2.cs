@@ -49,14 +49,17 @@ namespace ZALNETOR.Vcl
 	}
 
 	/// <summary>
-	/// Methods are listed in vtable order after the inherited IModalWindow slot; COM calls by
-	/// position, so reordering or inserting a member breaks every call after it.
+	/// Methods are listed in vtable order, starting with the IModalWindow slot repeated here; COM
+	/// calls by position, so reordering or inserting a member breaks every call after it.
 	/// </summary>
 	[ComImport, Guid("42f85136-db7e-439c-85f1-e4075d135fc8")]
 	[TUnitNameAttribute("ZALNETOR.Vcl.intfZALNETORFileDialog")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IFileDialog : IModalWindow
 	{
+		[PreserveSig]
+		[return: HRESULT]
+		new int Show(IntPtr hwndOwner);
 		/// <summary>
 		/// rgFilterSpec points to cFileTypes consecutive native filter entries that the caller
 		/// marshals and keeps alive during the call.
@@ -109,7 +112,7 @@ namespace ZALNETOR.Vcl
 		[return: HRESULT]
 		int Close([HRESULT] int hr);
 		[return: HRESULT]
-		int SetClientGuid([In] Guid guid);
+		int SetClientGuid([In, MarshalAs(UnmanagedType.LPStruct)] Guid guid);
 		[return: HRESULT]
 		int ClearClientData();
 		[return: HRESULT]

@@ -77,6 +77,7 @@ namespace ZALNETOR.Vcl.intfZALNETORFileDialog {
 	/// Dialog members used by both open and save dialogs.
 	/// </summary>
 	[System.Runtime.InteropServices.ComImport()][System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)][System.Runtime.InteropServices.GuidAttribute("42f85136-db7e-439c-85f1-e4075d135fc8")]public interface IFileDialog : IModalWindow {
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)][return: Borland.Vcl.Windows.HRESULT]new int Show([Borland.Vcl.Windows.HWND]uint hwndParent);
 		/// <summary>
 		/// rgFilterSpec points to unmanaged memory holding cFileTypes filter entries. That memory
 		/// must stay valid while the dialog uses it.
@@ -120,7 +121,7 @@ namespace ZALNETOR.Vcl.intfZALNETORFileDialog {
 		/// The client GUID keys the state the dialog keeps between runs; ClearClientData drops that
 		/// state.
 		/// </summary>
-		[return: Borland.Vcl.Windows.HRESULT]int SetClientGuid([System.Runtime.InteropServices.In]System.Guid guid);
+		[return: Borland.Vcl.Windows.HRESULT]int SetClientGuid([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPStruct)]System.Guid guid);
 		[return: Borland.Vcl.Windows.HRESULT]int ClearClientData();
 		/// <summary>
 		/// The filter decides which items are listed.
