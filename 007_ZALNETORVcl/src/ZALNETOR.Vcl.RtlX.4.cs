@@ -494,11 +494,10 @@ namespace ZALNETOR.Vcl {
 		{
 			if (FState != Value)
 			{
-				// The stored state is the incoming value shifted up by one, and that shifted value
-				// is both kept in FState and sent to the dialog, so State reads back one step
-				// above what was assigned.
-				FState = (TLMDTaskDlgProgressState) ((byte) (Value + 1));
-				FOwner.SendMessageToDialog(TDM_SET_PROGRESS_BAR_STATE, (System.IntPtr) (int) (byte) FState, System.IntPtr.Zero);
+				// The incoming value is kept in FState as given, so State reads back what was
+				// assigned; the dialog is sent it one up (PBST_NORMAL, PBST_ERROR, PBST_PAUSED).
+				FState = Value;
+				FOwner.SendMessageToDialog(TDM_SET_PROGRESS_BAR_STATE, (System.IntPtr) ((int) (byte) FState + 1), System.IntPtr.Zero);
 			}
 		}
 		
@@ -532,7 +531,7 @@ namespace ZALNETOR.Vcl {
 			FOwner.SendMessageToDialog(TDM_SET_PROGRESS_BAR_MARQUEE, (System.IntPtr) (FMarquee ? 1 : 0), (System.IntPtr) FMarqueeSpeed);
 			FOwner.SendMessageToDialog(TDM_SET_PROGRESS_BAR_RANGE, System.IntPtr.Zero, Borland.Vcl.Units.Windows.MakeLParam((ushort) FMin, (ushort) FMax));
 			FOwner.SendMessageToDialog(TDM_SET_PROGRESS_BAR_POS, (System.IntPtr) FPosition, System.IntPtr.Zero);
-			FOwner.SendMessageToDialog(TDM_SET_PROGRESS_BAR_STATE, (System.IntPtr) (int) (byte) FState, System.IntPtr.Zero);
+			FOwner.SendMessageToDialog(TDM_SET_PROGRESS_BAR_STATE, (System.IntPtr) ((int) (byte) FState + 1), System.IntPtr.Zero);
 		}
 		
 		/// <summary>
@@ -609,7 +608,7 @@ namespace ZALNETOR.Vcl {
 		
 		/// <summary>
 		/// The declared default is a short zero. The constructor sets tdpsNormal, and the setter
-		/// stores a shifted value.
+		/// stores the value as given.
 		/// </summary>
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.DefaultValue((short)0)]
