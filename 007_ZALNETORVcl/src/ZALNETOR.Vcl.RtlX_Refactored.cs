@@ -1111,7 +1111,8 @@ namespace ZALNETOR.Vcl
                             try
                             {
                                 ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpCreateFromRect(bmp, Borland.Vcl.Types.Unit.Rect(0, 0, FWidth, FHeight), FBKColor);
-                                DrawMasked(this, ref local, bmp.Canvas, null);
+                                var origin = new DrawFrame { Info = local.Info };
+                                DrawMasked(this, ref origin, bmp.Canvas, null);
                                 Canvas.CopyRect(Borland.Vcl.Types.Unit.Bounds(local.X, local.Y, FWidth, FHeight),
                                     bmp.Canvas,
                                     Borland.Vcl.Types.Unit.Rect(0, 0, FWidth, FHeight));
@@ -1131,7 +1132,8 @@ namespace ZALNETOR.Vcl
                             // Selected and focused styles compose on a BKColor background, then
                             // lay the blend pattern over it before copying to the target.
                             ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpCreateFromRect(bmpDSF, Borland.Vcl.Types.Unit.Rect(0, 0, FWidth, FHeight), FBKColor);
-                            DrawMasked(this, ref local, bmpDSF.Canvas, null);
+                            var originDSF = new DrawFrame { Info = local.Info };
+                            DrawMasked(this, ref originDSF, bmpDSF.Canvas, null);
                             if (FDrawingStyle == TLMDDrawingStyle.dsSelected)
                                 CreatePattern(bmpDSF, 1);
                             else
