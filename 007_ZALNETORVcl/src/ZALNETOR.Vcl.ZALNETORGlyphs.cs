@@ -219,6 +219,7 @@ public class TLMDGlyphList : TImageList
 
 	public TLMDGlyphList(Component AOwner): base(AOwner)
 	{
+		Used = new TBits();
 	} //Create
 
 	public override void Destroy()
