@@ -795,6 +795,7 @@ namespace ZALNETOR.Vcl {
                 for (var I = 0; I <= LTo; I++) {
                     var LItem = lstvButtons.Items.Add();
                     LItem.Caption = TaskDialog.Buttons[I].Caption;
+                    LItem.Checked = TaskDialog.Buttons[I].Enabled;
                     LItem.SubItems.Add(Borland.Vcl.SysUtils.Unit.Format("%d", new object[] { TaskDialog.Buttons[I].ButtonId }));
                     LItem.Data = TaskDialog.Buttons[I];
                     // Combo entries are added in the same order as list rows so that their indexes
@@ -812,6 +813,7 @@ namespace ZALNETOR.Vcl {
                 for (var I = 0; I <= LTo; I++) {
                     var LItem = lstvRadionButton.Items.Add();
                     LItem.Caption = TaskDialog.RadioButtons[I].Caption;
+                    LItem.Checked = TaskDialog.RadioButtons[I].Enabled;
                     LItem.SubItems.Add(Borland.Vcl.SysUtils.Unit.Format("%d", new object[] { TaskDialog.RadioButtons[I].ButtonId }));
                     LItem.Data = TaskDialog.RadioButtons[I];
                     cmbDefaultRadioBtn.Items.AddObject(TaskDialog.RadioButtons[I].Caption, TaskDialog.RadioButtons[I]);

@@ -188,7 +188,7 @@ namespace Borland.Vcl.ComCtrls
     public partial class TCustomListView
     {
         private TListItem FSelected;
-        /// <summary>The selected item, or null (the host's view selects one item at a time); a change tells OnSelectItem (the old item unselected, then the new one selected).</summary>
+        /// <summary>The selected item, or null (the host's view selects one item at a time); a change is a state change of each item (OnChange with ctState, as LVN_ITEMCHANGED), then tells OnSelectItem (the old item unselected, then the new one selected).</summary>
         public TListItem Selected
         {
             get { return FSelected; }
@@ -197,8 +197,8 @@ namespace Borland.Vcl.ComCtrls
                 if (FSelected == value) return;
                 TListItem old = FSelected;
                 FSelected = value;
-                if (old != null) DoSelectItem(old, false);
-                if (value != null) DoSelectItem(value, true);
+                if (old != null) { DoChange(old, TItemChange.ctState); DoSelectItem(old, false); }
+                if (value != null) { DoChange(value, TItemChange.ctState); DoSelectItem(value, true); }
             }
         }
         /// <summary>The number of selected items.</summary>

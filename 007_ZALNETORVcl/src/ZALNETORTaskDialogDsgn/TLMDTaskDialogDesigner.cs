@@ -936,6 +936,7 @@ public partial class TLMDTaskDialogDesigner : Borland.Vcl.Forms.TForm
     {
       li = lstvButtons.Items.Add();
       li.Caption = TaskDialog.Buttons[i].Caption;
+      li.Checked = TaskDialog.Buttons[i].Enabled;
       li.SubItems.Add(Borland.Vcl.SysUtils.Unit.Format("%d", new System.Object[]{TaskDialog.Buttons[i].ButtonId}));
       li.Data = TaskDialog.Buttons[i];
       cmbDefaultButton.Items.AddObject(TaskDialog.Buttons[i].Caption, TaskDialog.Buttons[i]);
@@ -952,6 +953,7 @@ public partial class TLMDTaskDialogDesigner : Borland.Vcl.Forms.TForm
     {
       li = lstvRadionButton.Items.Add();
       li.Caption = TaskDialog.RadioButtons[i].Caption;
+      li.Checked = TaskDialog.RadioButtons[i].Enabled;
       li.SubItems.Add(Borland.Vcl.SysUtils.Unit.Format("%d", new System.Object[]{TaskDialog.RadioButtons[i].ButtonId}));
       li.Data = TaskDialog.RadioButtons[i];
       cmbDefaultRadioBtn.Items.AddObject(TaskDialog.RadioButtons[i].Caption, TaskDialog.RadioButtons[i]);
