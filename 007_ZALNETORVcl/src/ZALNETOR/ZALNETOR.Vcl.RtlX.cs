@@ -411,13 +411,13 @@ namespace ZALNETOR
         base.WndProc(ref Message);
       }
       /// <summary>
-      /// Each bound is multiplied by FDesignPPI and divided by actualPPI using MulDiv, which
-      /// rounds. With design 96 and actual 120, Left 120 becomes 96. The method recurses through
+      /// Each bound is multiplied by actualPPI and divided by FDesignPPI using MulDiv, which
+      /// rounds. With design 96 and actual 120, Left 96 becomes 120. The method recurses through
       /// all child controls of windowed controls.
       /// </summary>
       private static void ScaleControl(TLMDFormPersistent Self, int actualPPI, TControl aControl)
       {
-        aControl.SetBounds(Windows.MulDiv(aControl.Left, Self.FDesignPPI, actualPPI), Windows.MulDiv(aControl.Top, Self.FDesignPPI, actualPPI), Windows.MulDiv(aControl.Width, Self.FDesignPPI, actualPPI), Windows.MulDiv(aControl.Height, Self.FDesignPPI, actualPPI));
+        aControl.SetBounds(Windows.MulDiv(aControl.Left, actualPPI, Self.FDesignPPI), Windows.MulDiv(aControl.Top, actualPPI, Self.FDesignPPI), Windows.MulDiv(aControl.Width, actualPPI, Self.FDesignPPI), Windows.MulDiv(aControl.Height, actualPPI, Self.FDesignPPI));
         if (aControl is TWinControl)
         {
           TWinControl control = aControl as TWinControl;

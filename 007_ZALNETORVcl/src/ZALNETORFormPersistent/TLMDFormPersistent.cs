@@ -912,8 +912,8 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 		}
 		/// <summary>
 		/// `FInternal` makes this run only once per instance, and only for scaled forms. Controls
-		/// are scaled by design PPI over actual PPI. At 120 PPI with a design of 96, a left of 100
-		/// becomes 80. Nothing changes when the screen PPI equals `DesignPPI`.
+		/// are scaled by actual PPI over design PPI. At 120 PPI with a design of 96, a left of 80
+		/// becomes 100. Nothing changes when the screen PPI equals `DesignPPI`.
 		/// </summary>
 		public void AdaptResolution()
 		{
@@ -970,7 +970,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 		/// </summary>
 		private static void ScaleControl(TLMDFormPersistent Self, int aActualPPI, TControl aControl)
 		{
-			aControl.SetBounds(Borland.Vcl.Windows.Unit.MulDiv(aControl.Left, Self.FDesignPPI, aActualPPI), Borland.Vcl.Windows.Unit.MulDiv(aControl.Top, Self.FDesignPPI, aActualPPI), Borland.Vcl.Windows.Unit.MulDiv(aControl.Width, Self.FDesignPPI, aActualPPI), Borland.Vcl.Windows.Unit.MulDiv(aControl.Height, Self.FDesignPPI, aActualPPI));
+			aControl.SetBounds(Borland.Vcl.Windows.Unit.MulDiv(aControl.Left, aActualPPI, Self.FDesignPPI), Borland.Vcl.Windows.Unit.MulDiv(aControl.Top, aActualPPI, Self.FDesignPPI), Borland.Vcl.Windows.Unit.MulDiv(aControl.Width, aActualPPI, Self.FDesignPPI), Borland.Vcl.Windows.Unit.MulDiv(aControl.Height, aActualPPI, Self.FDesignPPI));
 			if (aControl is TWinControl)
 			{
 				TWinControl aWinControl = (TWinControl)aControl;
