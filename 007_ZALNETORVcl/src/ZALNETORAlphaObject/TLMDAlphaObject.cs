@@ -188,8 +188,9 @@ namespace ZALNETOR.Vcl.ZALNETORAlphaObject
             }
         }
         /// <summary>
-        /// Fields are copied directly rather than through the setters, so no change event fires for
-        /// them. Only the fill object's Assign may notify.
+        /// Fields other than the image list are copied directly rather than through the setters, so
+        /// no change event fires for them. Only the fill object's Assign and the image list setter
+        /// may notify.
         /// </summary>
         public override void Assign(MarshalByRefObject Source)
         {
@@ -203,7 +204,7 @@ namespace ZALNETOR.Vcl.ZALNETORAlphaObject
                     FStrength = SourceObject.Strength;
                     FImageIndex = SourceObject.ImageIndex;
                     FListIndex = SourceObject.ListIndex;
-                    FImageList = SourceObject.ImageList;
+                    SetImageList(SourceObject.ImageList);
                 }
                 else
                     base.Assign(Source);
