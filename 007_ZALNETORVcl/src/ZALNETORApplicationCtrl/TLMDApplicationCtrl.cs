@@ -665,11 +665,11 @@ internal void SetCheckBitmap(TBitmap aValue)
 			  // An empty icon leaves the application's existing icon unchanged.
 			  if(!FPicture.Icon.Empty)
 			   Application.Icon.Assign(FPicture.Icon);
-			  // The picture is freed after its icon has been copied to Application.Icon. From here
-			  // on FPicture is null, so reading or writing Icon after loading at run time
-			  // dereferences null, and Dispose passes a null to FreeAndNil.
+			  // The picture is freed after its icon has been copied to Application.Icon. An empty
+			  // picture then takes its place, so Icon stays usable after loading and Dispose frees
+			  // it.
 			  FPicture.Destroy();
-			  FPicture = null;
+			  FPicture = new TPicture();
 			  Application.ShowHint = FShowHint;
 			  // An empty or null title leaves the application's current title in place instead of
 			  // clearing it.
