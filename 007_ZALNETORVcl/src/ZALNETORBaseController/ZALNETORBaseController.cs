@@ -160,12 +160,15 @@ namespace ZALNETOR.Vcl.ZALNETORBaseController
 			if (!IsUpdating() && ((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 1) == 0)
 			{
 				base.Change();
-				// This bound is fixed before the loop starts. A client that registers or
-				// unregisters from inside its own Change shifts the list while the loop is still
-				// reading it.
-				int last = FClients.Count - 1;
-				for (int i = 0; i <= last; i++)
-					((TLMDChangeLink)FClients[i]).Change();
+				// The clients are copied before the loop starts, so a client that registers or
+				// unregisters from inside its own Change does not shift what the loop reads.
+				// A link unregistered meanwhile is no longer told.
+				object[] clients = new object[FClients.Count];
+				for (int i = 0; i < clients.Length; i++)
+					clients[i] = FClients[i];
+				for (int i = 0; i < clients.Length; i++)
+					if (FClients.IndexOf(clients[i]) >= 0)
+						((TLMDChangeLink)clients[i]).Change();
 			}
 		}
 		
