@@ -364,6 +364,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMRUList
 								target.pos = 0;
 								if (FItems.Count > 0)
 								{
+									target.Main.Enabled = true;
 									InsertItems(ref target, this, true);
 								}
 								else if ((FOptions & TLMDMRUListOptions.moSubIfEmpty) != 0)
