@@ -242,6 +242,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseDlg
 
 		internal void SetSelected(IntPtr aValue)
 		{
+			FSelected = aValue;
 			// A wParam of 0 tells the shell that lParam is an item ID list rather than a path.
 			Borland.Vcl.Windows.Unit.SendMessage(FHandle, Borland.Vcl.ShlObj.Unit.BFFM_SETSELECTIONW, 0, (int)aValue);
 		}
