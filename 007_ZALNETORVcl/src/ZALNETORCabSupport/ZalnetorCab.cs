@@ -727,9 +727,10 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
       {
         // The path is used only if it fits the buffer FCI provided, including room for its
         // terminator.
-        if (Pathname.Length < cbTempName)
+        byte[] NameBytes = System.Text.Encoding.Default.GetBytes(Pathname + "\0");
+        if (NameBytes.Length <= cbTempName)
         {
-          TempName = Marshal.StringToHGlobalAnsi(Pathname);
+          Marshal.Copy(NameBytes, 0, TempName, NameBytes.Length);
           // The temporary name is reserved, then deleted, so FCI can create the file under that
           // name itself.
           Windows.DeleteFile(Pathname);
