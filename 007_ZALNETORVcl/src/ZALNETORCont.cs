@@ -543,7 +543,7 @@ namespace ZALNETOR.Vcl
 					FStrength = V.Strength;
 					FImageIndex = V.ImageIndex;
 					FListIndex = V.ListIndex;
-					FImageList = V.ImageList;
+					SetImageList(V.ImageList);
 				}
 				else
 				{
