@@ -523,10 +523,11 @@ namespace ZALNETOR.Vcl
          */
         public override void Assign(MarshalByRefObject Source)
         {
-            // Accepts a source of this exact class, or a source of a class this class inherits
-            // from. Any other source is passed to the ancestor.
-            if (ClassType().InstanceType().IsInstanceOfType(Source) ||
-                TObjectHelper.InheritsFrom(ClassType(), TObjectHelper.ClassType(Source)))
+            // Accepts a TLMDCustomImageList source of this exact class, or of a class this class
+            // inherits from. Any other source is passed to the ancestor.
+            if (Source is TLMDCustomImageList &&
+                (ClassType().InstanceType().IsInstanceOfType(Source) ||
+                TObjectHelper.InheritsFrom(ClassType(), TObjectHelper.ClassType(Source))))
             {
                 // Clear, the flag copy and AddList together raise a single Change when EndUpdate
                 // runs.

@@ -89,12 +89,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomImageList
 		}
 
 		/// <summary>
-		/// Assign accepts a source of this class or of an ancestor class. Items are copied rather
-		/// than shared, and the default compression flag is taken over. Running inside an update
-		/// raises only one Change.
+		/// Assign accepts a TLMDCustomImageList source of this class or of an ancestor class; any
+		/// other source goes to the ancestor's Assign. Items are copied rather than shared, and
+		/// the default compression flag is taken over. Running inside an update raises only one
+		/// Change.
 		/// </summary>
 		public override void Assign(MarshalByRefObject Source) {
-			if ((Borland.Delphi.System.TObjectHelper.ClassType(this)).InstanceType.IsInstanceOfType(Source) || Borland.Delphi.System.TObjectHelper.InheritsFrom(Borland.Delphi.System.TObjectHelper.ClassType(this), Borland.Delphi.System.TObjectHelper.ClassType(Source))) {
+			if (Source is TLMDCustomImageList && ((Borland.Delphi.System.TObjectHelper.ClassType(this)).InstanceType.IsInstanceOfType(Source) || Borland.Delphi.System.TObjectHelper.InheritsFrom(Borland.Delphi.System.TObjectHelper.ClassType(this), Borland.Delphi.System.TObjectHelper.ClassType(Source)))) {
 				BeginUpdate();
 				try {
 					Clear();
