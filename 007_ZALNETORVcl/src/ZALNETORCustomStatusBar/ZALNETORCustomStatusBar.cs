@@ -274,9 +274,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomStatusBar
                                     break;
                                 case TLMDStatusPanelStyle.spPanel:
 
-                                    // Unlike Paint, this does not check whether Control is null.
-                                    Panel.Control.SetBounds(ARect.Left, ARect.Top, ARect.Right - ARect.Left, ARect.Bottom - ARect.Top);
-                                    Panel.Control.Visible = true;
+                                    // Like Paint, this skips a panel with no Control assigned.
+                                    if (Panel.Control != null)
+                                    {
+                                        Panel.Control.SetBounds(ARect.Left, ARect.Top, ARect.Right - ARect.Left, ARect.Bottom - ARect.Top);
+                                        Panel.Control.Visible = true;
+                                    }
                                     break;
                             }
                         }
