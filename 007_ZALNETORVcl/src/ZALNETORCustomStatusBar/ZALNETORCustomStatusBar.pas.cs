@@ -126,10 +126,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomStatusBar
     {
       if (FStyle != aValue)
       {
-        // The hosted control is freed here but FControl is not cleared, so a later switch back to
-        // panel style creates no new control.
+        // The hosted control is freed here and FControl is cleared, so a later switch back to
+        // panel style creates a new control.
         if (aValue != TLMDStatusPanelStyle.spPanel && FStyle == TLMDStatusPanelStyle.spPanel && FControl != null)
+        {
           FControl.Free();
+          FControl = null;
+        }
         FStyle = aValue;
         // During loading no control is created here, because the panel's link to its control is
         // restored from the streamed BarPanelId instead.
