@@ -162,9 +162,11 @@ public class TLMDCustomStatusBar : TLMDCustomBevelPanel, ILMDValidatingMsgContro
             if (this.FOnOwnerDrawPanel != null) this.FOnOwnerDrawPanel(this, Nr, panelRect, Canvas);
           break;
           case TLMDStatusPanelStyle.spPanel : 
-            // Unlike Paint, Control is not checked for null here.
-            panel.Control.SetBounds(panelRect.Left, panelRect.Top, panelRect.Right - panelRect.Left, panelRect.Bottom - panelRect.Top);
-            panel.Control.Visible = true;
+            // As in Paint, Control is checked for null here.
+            if (panel.Control != null) {
+              panel.Control.SetBounds(panelRect.Left, panelRect.Top, panelRect.Right - panelRect.Left, panelRect.Bottom - panelRect.Top);
+              panel.Control.Visible = true;
+            }
           break;
         }
       }
