@@ -343,8 +343,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		protected internal bool Disposed_;
 
 		/// <summary>
-		/// Frees the owned collections, the control list and the change link, and also frees the
-		/// assigned StyleManager itself.
+		/// Frees the owned collections, the control list and the change link, and detaches from the
+		/// assigned StyleManager without freeing it.
 		/// </summary>
 		public virtual void Dispose()
 		{
@@ -353,7 +353,7 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 				object _temp_Dispose_1 = FDefinedStates as object;Borland.Vcl.SysUtils.Unit.FreeAndNil(ref _temp_Dispose_1); FDefinedStates = _temp_Dispose_1 as ZALNETOR.Vcl.LMDCFCStateObject.TLMDCFCStateObjects;
 				object _temp_Dispose_2 = FSettingObjects as object;Borland.Vcl.SysUtils.Unit.FreeAndNil(ref _temp_Dispose_2); FSettingObjects = _temp_Dispose_2 as ZALNETOR.Vcl.LMDCFCSettingObject.TLMDCFCSettingObjects;
 				object _temp_Dispose_3 = FControls as object;Borland.Vcl.SysUtils.Unit.FreeAndNil(ref _temp_Dispose_3); FControls = _temp_Dispose_3 as Borland.Vcl.Classes.TList;
-				object _temp_Dispose_4 = FStyleManager as object;Borland.Vcl.SysUtils.Unit.FreeAndNil(ref _temp_Dispose_4); FStyleManager = _temp_Dispose_4 as ZALNETOR.Vcl.ZALNETORStyleMan.TLMDStyleManager;
+				StyleManager = null;
 				object _temp_Dispose_5 = FStyleMgrLink as object;Borland.Vcl.SysUtils.Unit.FreeAndNil(ref _temp_Dispose_5); FStyleMgrLink = _temp_Dispose_5 as ZALNETOR.Vcl.ZALNETORBaseController.TLMDChangeLink;
 				base.Dispose();
 				Disposed_ = true;
@@ -521,9 +521,9 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 
 		public bool Paint(Borland.Vcl.Controls.TControl aControl)
 		{
-			// findState can return null when no defined state matches, and this call does not
-			// check for it.
-			return findState(aControl).Paint(aControl);
+			// findState can return null when no defined state matches; nothing is painted then.
+			var State = findState(aControl);
+			return (State != null) && State.Paint(aControl);
 		}
 
 		public void RegisterControl(Borland.Vcl.Controls.TControl aControl)
