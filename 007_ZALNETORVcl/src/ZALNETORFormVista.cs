@@ -83,7 +83,7 @@ namespace ZALNETOR.Vcl
 
 		protected internal void Install()
 		{
-			if (ZALNETORSysIn.LMDSIWindowsVista)
+			if (ZALNETORSysIn.LMDSIWindowsVista && ZALNETORFormVista.ZALNETORMainFormHelper == null)
 			{
 				// This global flag gates ShowModalChildForm and FixFonts.
 				ZALNETORFormVista.ZALNETORVistaSupportEnable = true;
@@ -114,12 +114,12 @@ namespace ZALNETOR.Vcl
 		}
 
 		/// <summary>
-		/// This restores the styles and title saved by Install. If Install never ran, the saved
-		/// fields still hold their initial values.
+		/// This restores the styles and title saved by Install. If Install never ran, nothing is
+		/// done.
 		/// </summary>
 		protected internal void UnInstall()
 		{
-			if (ZALNETORSysIn.LMDSIWindowsVista)
+			if (ZALNETORSysIn.LMDSIWindowsVista && ZALNETORFormVista.ZALNETORMainFormHelper != null)
 			{
 				Windows.ShowWindow(Application.Handle, 0);
 				Windows.SetWindowLong(Application.Handle, -20, (IntPtr) FAppStyle);
@@ -133,9 +133,9 @@ namespace ZALNETOR.Vcl
 				}
 				// The hook is removed before the helper is freed, so the main window no longer
 				// calls into a freed object.
-				Application.UnhookMainWindow(ZALNETORFormVista.ZALNETORMainFormHelper.HookedWndProc);
 				if (ZALNETORFormVista.ZALNETORMainFormHelper != null)
 				{
+					Application.UnhookMainWindow(ZALNETORFormVista.ZALNETORMainFormHelper.HookedWndProc);
 					object o = ZALNETORFormVista.ZALNETORMainFormHelper;
 					Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o);
 					ZALNETORFormVista.ZALNETORMainFormHelper = o as ZALNETORMainFormHooker;
