@@ -309,7 +309,7 @@ namespace ZALNETOR.Vcl
 			int msg = Message.Msg;
 			// The fill runs after the base has handled WM_PAINT (15), so it draws over the normal
 			// painting.
-			if (msg == 15)
+			if (msg == 15 && Enabled && ZALNETORDwmApi.ZALNETORDwmEnabled != 0)
 			{
 				GlassPaint();
 			}

@@ -46,7 +46,7 @@ namespace RuntimeExample
             Console.WriteLine("written back: title \"" + task.Title + "\", buttons " + task.CommonButtons + ", custom button \"" + task.Buttons[0].Caption + "\" ID " + task.Buttons[0].ButtonId);
         }
 
-        /// <summary>Part 007 (glass forms): a glass component with top and left margins paints the form's glass band black when the form paints.</summary>
+        /// <summary>Part 007 (glass forms): a glass component with top and left margins paints the form's glass band black when the form paints, if desktop composition is on; here it is off, so no band is painted.</summary>
         public static void FormGlass()
         {
             TForm form = new TForm(null);

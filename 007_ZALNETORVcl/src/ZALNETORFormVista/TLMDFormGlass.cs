@@ -98,7 +98,8 @@ namespace ZALNETOR.Vcl.ZALNETORFormVista
       switch (Message.Msg){
         case Borland.Vcl.Messages.Unit.WM_PAINT  :
           {
-            GlassPaint(  );
+            if( Enabled && ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled )
+              GlassPaint(  );
             break;
           }
       }
