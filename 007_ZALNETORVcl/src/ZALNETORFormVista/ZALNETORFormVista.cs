@@ -100,12 +100,12 @@ namespace ZALNETOR.Vcl.ZALNETORFormVista
       }
     }
     /// <summary>
-    /// Restores styles and title saved by Install; it relies on Install having run first, since
+    /// Restores styles and title saved by Install; does nothing until Install has run, since
     /// FAppStyle and FMainFrmStyle are only set there.
     /// </summary>
     protected internal void  UnInstall(  )
     {
-      if( ZALNETOR.Vcl.ZALNETORSysIn.Unit.LMDSIWindowsVista ){
+      if( ZALNETOR.Vcl.ZALNETORSysIn.Unit.LMDSIWindowsVista && ( Unit.ZALNETORMainFormHelper != null ) ){
         Borland.Vcl.Windows.Unit.ShowWindow( Borland.Vcl.Forms.Unit.Application.Handle, 0 );
         Borland.Vcl.Windows.Unit.SetWindowLong( Borland.Vcl.Forms.Unit.Application.Handle, -20, FAppStyle );
         Borland.Vcl.Forms.Unit.Application.Title = FOldTitle;
@@ -130,7 +130,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormVista
     {
       if( FOwnerFormShow != null ) FOwnerFormShow.Invoke( Sender );
       if( ( ( (int)TComponentHelper.get_ComponentState(this) & StateDesigning ) == 0 ) &&
-        ( Enabled ) ) Install(  );
+        ( Enabled ) && ( Unit.ZALNETORMainFormHelper == null ) ) Install(  );
     }
     public TLMDFormVistaExtension(System.ComponentModel.Component AOwner)
       : base(AOwner)
