@@ -202,7 +202,8 @@ namespace ZALNETOR.Vcl.ZALNETORGlyphs
                     FGlyphList.Delete(FIndexs[I]);
                 FIndexs[I] = -1;
             }
-            ZALNETOR.Vcl.ZALNETORGlyphs.Unit.GlyphCache.ReturnList(FGlyphList);
+            if (ZALNETOR.Vcl.ZALNETORGlyphs.Unit.GlyphCache != null)
+                ZALNETOR.Vcl.ZALNETORGlyphs.Unit.GlyphCache.ReturnList(FGlyphList);
             FGlyphList = null;
         }
 
@@ -845,7 +846,7 @@ namespace ZALNETOR.Vcl.ZALNETORGlyphs
             TRect Result;
             _ICONINFO II;
             tagBITMAP BI = default;
-            if (FUseImageList)
+            if (FUseImageList && FImageList != null)
                 Result = Borland.Vcl.Types.Unit.Rect(0, 0, FImageList.Width, FImageList.Height);
             else if (UseIcon)
             {
