@@ -154,9 +154,10 @@ namespace ZALNETOR.Vcl.ZALNETORGradient
 		/// </summary>
 		internal void SetColors( TList aValue )
 		{
-			// Copies the entries into the owned list rather than keeping the caller's list, and
-			// raises no Change.
+			// Copies the entries into the owned list rather than keeping the caller's list, then
+			// raises Change.
 			Unit.ZALNETORCopyList( aValue, FColors );
+			Change();
 		}
 
 		/// <summary>
