@@ -84,7 +84,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 			TempBitmap.Canvas.CopyRect(Borland.Vcl.Types.Unit.Rect(0, 0, FOriginal.Width, FOriginal.Height),
 			   FOriginal.Canvas, Borland.Vcl.Types.Unit.Rect(0, 0, FOriginal.Width, FOriginal.Height));
 			// Everything the mask leaves untouched keeps this fill colour.
-			FOriginal.Canvas.Brush.Color = cl3DDkShadow;
+			FOriginal.Canvas.Brush.Color = clBtnFace;
 			FOriginal.Canvas.FillRect(Borland.Vcl.Types.Unit.Rect(0, 0, FOriginal.Width, FOriginal.Height));
 			FOriginal.Canvas.Brush.Color = clBtnHighlight;
 
