@@ -215,8 +215,8 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
                     r = 0;
                     break;
                 case global::ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.lsSingle:
-                case global::ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.lsRaisedspb:
-                case global::ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.lsLoweredspb:
+                case global::ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.lsSingleRaised:
+                case global::ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.lsSingleLowered:
                     r = 1;
                     break;
                 default:
@@ -239,7 +239,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
                     // Every DrawEdge call takes aRect by ref, so each later call in the same style
                     // works inside the rectangle the previous one left.
                     global::Borland.Vcl.Windows.Unit.DrawEdge(DC, ref aRect, 2, (uint)(4099 | flags));
-                    global::Borland.Vcl.Windows.Unit.DrawEdge(DC, ref aRect, 1, 12);
+                    global::Borland.Vcl.Windows.Unit.DrawEdge(DC, ref aRect, 1, 8204);
                     break;
                 case global::ZALNETOR.Vcl.ZALNETORGraph.TLMDBorderStyle.lsLowered:
                     global::Borland.Vcl.Windows.Unit.DrawEdge(DC, ref aRect, 10, (uint)(4111 | flags));
