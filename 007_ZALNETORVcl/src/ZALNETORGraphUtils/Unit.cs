@@ -177,12 +177,12 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
         r = GetRValue((System.UInt32)Rgb);
         g = GetGValue((System.UInt32)Rgb);
         b = GetBValue((System.UInt32)Rgb);
-        // This moves each channel by Percent% of its distance to 255, not of its own value, then
-        // clamps at 0. Example: r 200 at 50% gives 200 - 28 = 172.
+        // This moves each channel by Percent% of its own value, then
+        // clamps at 0. Example: r 200 at 50% gives 200 - 100 = 100.
         System.Single percent = (float)((System.UInt32)Percent / (double)100);
-        r -= (System.Int32)System.Math.Round((System.Int32)(255 - r) * percent);
-        g -= (System.Int32)System.Math.Round((System.Int32)(255 - g) * percent);
-        b -= (System.Int32)System.Math.Round((System.Int32)(255 - b) * percent);
+        r -= (System.Int32)System.Math.Round(r * percent);
+        g -= (System.Int32)System.Math.Round(g * percent);
+        b -= (System.Int32)System.Math.Round(b * percent);
         if (r < 0)
           r = 0;
         if (g < 0)
@@ -249,6 +249,8 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
             case TLMDBackgroundType.bgtTileBitmap:
               int bw = SourceBitmap.Width;
               int bh = SourceBitmap.Height;
+              if ((bw <= 0) || (bh <= 0))
+                break;
               int y1 = 0, y2 = 0;
               // Skips whole tiles that lie before the target, so the loop starts at the tile
               // holding r.Top and r.Left. The tile size must be non-zero, or these loops never
@@ -322,7 +324,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
               try
               {
                 ExcludeClipRect(DC, Copy.Left - Origin.X, Copy.Top - Origin.Y, Copy.Right - Origin.X, Copy.Bottom - Origin.Y);
-                ZALNETORFillSolidRect(DC, r, (TColor)ColorToRGB(FillColor));
+                ZALNETORFillSolidRect(DC, R, (TColor)ColorToRGB(FillColor));
               }
               finally
               {
