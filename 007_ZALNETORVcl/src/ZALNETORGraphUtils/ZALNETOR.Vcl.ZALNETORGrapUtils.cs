@@ -320,9 +320,9 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
 
 		public static void ZALNETORCopyBmpSize(TBitmap DestBmp, TBitmap SrcBmp)
 		{
-			// The source bitmap is resized to match the destination. DestBmp is not changed.
-			SrcBmp.Width = DestBmp.Width;
-			SrcBmp.Height = DestBmp.Height;
+			// The destination bitmap is resized to match the source. SrcBmp is not changed.
+			DestBmp.Width = SrcBmp.Width;
+			DestBmp.Height = SrcBmp.Height;
 		}
 
 		public static void ZALNETORMaskBmpDraw(TCanvas aCanvas, [In] Borland.Vcl.Types.TRect aRect, TBitmap aMask,
