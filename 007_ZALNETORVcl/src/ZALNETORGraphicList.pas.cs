@@ -297,9 +297,9 @@ namespace ZALNETOR.Vcl
         }
         public override bool IsValidItem(int index, int item)
         {
-			// True only when index is below the count and the picture holds a graphic. item is not
+			// True only when index is within the count and the picture holds a graphic. item is not
 			// examined.
-			bool ret = (index < FImageList.Count) && (FImageList[index].Picture.Graphic != null);
+			bool ret = (index >= 0) && (index < FImageList.Count) && (FImageList[index].Picture.Graphic != null);
             return ret;
         }
         public override int ItemCount(int index)

@@ -781,11 +781,11 @@ namespace ZALNETOR.Vcl.ZALNETORGraphicList
 		}
 
 		/// <summary>
-		/// An item is valid only if its index is below Count and its picture holds a graphic.
+		/// An item is valid only if its index is within Count and its picture holds a graphic.
 		/// </summary>
 		public override bool IsValidItem(int index, int item) {
 			bool tmpResult;
-			if (index >= FImageList.Count || FImageList[index].Picture.Graphic == null)
+			if (index < 0 || index >= FImageList.Count || FImageList[index].Picture.Graphic == null)
 				tmpResult = false;
 			else
 				tmpResult = true;
