@@ -1234,7 +1234,10 @@ namespace ZALNETOR.Vcl.ZALNETORImageList
                             try
                             {
                                 ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORBmpCreateFromRect(Bmp, new TRect(0, 0, FWidth, FHeight), FBKColor);
-                                DrawMasked(this, ref Frame, Bmp.Canvas, null);
+                                DrawInfo Cell = Frame;
+                                Cell.X = 0;
+                                Cell.Y = 0;
+                                DrawMasked(this, ref Cell, Bmp.Canvas, null);
                                 if (FDrawingStyle == TLMDDrawingStyle.dsSelected)
                                 {
                                     CreatePattern(Bmp, 1);
@@ -1266,7 +1269,10 @@ namespace ZALNETOR.Vcl.ZALNETORImageList
                                 try
                                 {
                                     ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORBmpCreateFromRect(Bmp, new TRect(0, 0, FWidth, FHeight), FBKColor);
-                                    DrawMasked(this, ref Frame, Bmp.Canvas, null);
+                                    DrawInfo Cell = Frame;
+                                    Cell.X = 0;
+                                    Cell.Y = 0;
+                                    DrawMasked(this, ref Cell, Bmp.Canvas, null);
                                     Canvas.CopyRect(new TRect(Frame.X, Frame.Y, Frame.X + FWidth, Frame.Y + FHeight), Bmp.Canvas, new TRect(0, 0, FWidth, FHeight));
                                 }
                                 finally
