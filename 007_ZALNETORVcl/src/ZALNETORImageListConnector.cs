@@ -296,7 +296,7 @@ namespace ZALNETOR.Vcl
 		public override int Dimensions(int index, byte tp)
 		{
 			int result = 0;
-			if (index < FImageLists.Count)
+			if ((index < FImageLists.Count) && (FImageLists[index].ImageList != null))
 			{
 				switch (tp)
 				{
@@ -320,7 +320,7 @@ namespace ZALNETOR.Vcl
 
 		public override void GetBitmapItem(int index, int item, Borland.Vcl.Graphics.TBitmap tb)
 		{
-			if (tb != null)
+			if ((tb != null) && (FImageLists[index].ImageList != null))
 			{
 				FImageLists[index].ImageList.GetBitmap(item, tb);
 			}
@@ -339,7 +339,7 @@ namespace ZALNETOR.Vcl
 			int result;
 			if (index < FImageLists.Count)
 			{
-				result = FImageLists[index].ImageList.Count;
+				result = (FImageLists[index].ImageList != null) ? FImageLists[index].ImageList.Count : 0;
 			}
 			else
 			{

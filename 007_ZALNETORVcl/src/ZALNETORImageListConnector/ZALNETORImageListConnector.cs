@@ -210,12 +210,12 @@ namespace ZALNETOR.Vcl.ZALNETORImageListConnector {
         }
 
         /// <summary>
-        /// tp 0 yields width and tp 1 yields height; other values, or an index at or past Count,
-        /// yield 0.
+        /// tp 0 yields width and tp 1 yields height; other values, an index at or past Count, or
+        /// an entry with no image list yield 0.
         /// </summary>
         public override int Dimensions(int index, byte tp) {
             int iResult = 0;
-            if (index < FImageLists.Count) {
+            if (index < FImageLists.Count && (Object)FImageLists[index].ImageList != null) {
                 switch (tp) {
                     case 0:
                         iResult = FImageLists[index].ImageList.Width;
@@ -229,7 +229,7 @@ namespace ZALNETOR.Vcl.ZALNETORImageListConnector {
         }
 
         public override void GetBitmapItem(int index, int item, TBitmap tb) {
-            if (tb != null) FImageLists[index].ImageList.GetBitmap(item, tb);
+            if (tb != null && (Object)FImageLists[index].ImageList != null) FImageLists[index].ImageList.GetBitmap(item, tb);
         }
 
         /// <summary>
@@ -242,7 +242,7 @@ namespace ZALNETOR.Vcl.ZALNETORImageListConnector {
 
         public override int ItemCount(int index) {
             if (index < FImageLists.Count) {
-                return FImageLists[index].ImageList.Count;
+                return (Object)FImageLists[index].ImageList != null ? FImageLists[index].ImageList.Count : 0;
             }
             return -1;
         }
