@@ -234,7 +234,8 @@ namespace ZALNETOR.Vcl.Units
               {
             // Reads the 4-byte length written by the uncompressed stWriteStringList branch.
             Stream.Read(ref size,4);
-            TempStream.CopyFrom(Stream,size);
+            if (size>0)
+              TempStream.CopyFrom(Stream,size);
            }
 
             // Rewinds the temporary copy so the list loads from its start.

@@ -369,7 +369,8 @@ namespace ZALNETOR.Vcl.ZALNETORStreamUtils
         else
         {
           Stream.Read(ref lSize, 4);
-          lMem.CopyFrom(Stream, lSize);
+          if (lSize > 0)
+            lMem.CopyFrom(Stream, lSize);
         }
         lMem.Position = 0L;
         aValue.LoadFromStream(lMem);
