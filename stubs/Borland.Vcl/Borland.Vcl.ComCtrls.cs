@@ -481,6 +481,8 @@ namespace Borland.Vcl.ComCtrls
     public delegate void TLVChangeEvent(object Sender, TListItem Item, TItemChange Change);
     public delegate void TLVSelectItemEvent(object Sender, TListItem Item, bool Selected);
     public delegate void TUDChangingEvent(object Sender, ref bool AllowChange);
+    public enum TUDBtnType { btNext, btPrev }
+    public delegate void TUDClickEvent(object Sender, TUDBtnType Button);
     public partial class TListItem
     {
         internal TListItems FOwner;
@@ -568,5 +570,18 @@ namespace Borland.Vcl.ComCtrls
         public global::Borland.Vcl.Controls.TWinControl Associate { get { return FAssociate; } set { FAssociate = value; if (value != null) value.Text = FPosition.ToString(); } }
         /// <summary>Asked before an arrow click changes the position.</summary>
         public TUDChangingEvent OnChanging { get; set; }
+        /// <summary>Told after an arrow click has changed the position.</summary>
+        public TUDClickEvent OnClick { get; set; }
+        /// <summary>A left press is an arrow click (upper half: the up arrow, btNext; lower half: the down arrow, btPrev): OnChanging is asked while the position is still the old one; allowed, the position steps by one (the edit shows it), then OnClick is told.</summary>
+        public override void WMLButtonDown(ref global::Borland.Vcl.Messages.TWMMouse Message)
+        {
+            base.WMLButtonDown(ref Message);
+            TUDBtnType button = Message.YPos < Height / 2 ? TUDBtnType.btNext : TUDBtnType.btPrev;
+            bool allow = true;
+            if (OnChanging != null) OnChanging(this, ref allow);
+            if (!allow) return;
+            Position = (short)(Position + (button == TUDBtnType.btNext ? 1 : -1));
+            if (OnClick != null) OnClick(this, button);
+        }
     }
 }

@@ -271,6 +271,10 @@ public partial class TLMDTaskDialogDesigner : Borland.Vcl.Forms.TForm
 
   {
     pgTaskDialogSetup.ActivePageIndex = 0;
+    udMin.OnClick = UpDownClick;
+    udMax.OnClick = UpDownClick;
+    udPosition.OnClick = UpDownClick;
+    udMarqueSpeed.OnClick = UpDownClick;
     // A value of 0 is passed where no system icon is wanted.
     AddIconToMainIcons("tdiBlank", 0);
     AddIconToMainIcons("tdiWarning", Borland.Vcl.Windows.Unit.IDI_WARNING);
@@ -389,6 +393,20 @@ public partial class TLMDTaskDialogDesigner : Borland.Vcl.Forms.TForm
   {
     AllowChange = true;
     TaskDialog.ProgressBar.MarqueSpeed = udMarqueSpeed.Position;
+  }
+
+  private void UpDownClick(System.Object Sender, Borland.Vcl.ComCtrls.TUDBtnType Button)
+
+  {
+    // OnClick fires after Position has been updated.
+    if (Sender == udMin)
+      TaskDialog.ProgressBar.Min = udMin.Position;
+    else if (Sender == udMax)
+      TaskDialog.ProgressBar.Max = udMax.Position;
+    else if (Sender == udPosition)
+      TaskDialog.ProgressBar.Position = udPosition.Position;
+    else if (Sender == udMarqueSpeed)
+      TaskDialog.ProgressBar.MarqueSpeed = udMarqueSpeed.Position;
   }
 
   public void cmbDefaultButtonChange(System.Object Sender)
