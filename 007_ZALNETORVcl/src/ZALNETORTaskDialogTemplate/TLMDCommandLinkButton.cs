@@ -250,8 +250,12 @@ public class TLMDCommandLinkButton : TCustomControl
   [MessageMethod(Borland.Vcl.Controls.Unit.CM_DIALOGCHAR)]
   public virtual void CMDialogChar(ref TWMKey Message)
   {
-    // Any dialog character reaches Click, whatever key it carries.
-    Click();
+    // Only a dialog character that is the accelerator of the caption reaches Click.
+    if (Borland.Vcl.Forms.Unit.IsAccel(Message.CharCode, FCaption))
+    {
+      Click();
+      Message.Result = (System.IntPtr)1;
+    }
   }
 
   protected internal override void MouseDown(TMouseButton Button, TShiftState Shift, int X, int Y)
