@@ -63,8 +63,8 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 		{
 			if (FState != Value)
 			{
-				FState = (TLMDTaskDlgProgressState)(byte)((byte)Value + 1);
-				FOwner.SendMessageToDialog(TDM_SET_PROGRESS_BAR_STATE, (byte)FState, 0);
+				FState = Value;
+				FOwner.SendMessageToDialog(TDM_SET_PROGRESS_BAR_STATE, (byte)FState + 1, 0);
 			}
 		}
 
@@ -97,7 +97,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 			FOwner.SendMessageToDialog(TDM_SET_PROGRESS_BAR_MARQUEE, FMarquee ? 1 : 0, FMarqueeSpeed);
 			FOwner.SendMessageToDialog(TDM_SET_PROGRESS_BAR_RANGE, 0, Borland.Vcl.Windows.Unit.MakeLParam((ushort)FMin, (ushort)FMax));
 			FOwner.SendMessageToDialog(TDM_SET_PROGRESS_BAR_POS, FPosition, 0);
-			FOwner.SendMessageToDialog(TDM_SET_PROGRESS_BAR_STATE, (byte)FState, 0);
+			FOwner.SendMessageToDialog(TDM_SET_PROGRESS_BAR_STATE, (byte)FState + 1, 0);
 		}
 
 		/// <summary>
