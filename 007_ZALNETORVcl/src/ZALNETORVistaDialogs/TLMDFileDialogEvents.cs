@@ -72,7 +72,7 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
 				if (Allow)
 					return 0;
 				else
-					return 1;
+					return unchecked((int)0x80004005);
 			}else
 				return unchecked((int)0x80004001);
 		}
