@@ -45,6 +45,30 @@ namespace ZALNETOR.Vcl.intfZALNETORFileDialog {
 	/// Adds GetResults and GetSelectedItems for multi-select open dialogs.
 	/// </summary>
 	[System.Runtime.InteropServices.ComImport()][System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)][System.Runtime.InteropServices.GuidAttribute("d57c7288-d4ad-4768-be02-9d969532d960")]public interface IFileOpenDialog : IFileDialog, IModalWindow {
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)][return: Borland.Vcl.Windows.HRESULT]new int Show([Borland.Vcl.Windows.HWND]uint hwndParent);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetFileTypes(uint cFileTypes, [System.Runtime.InteropServices.In]System.IntPtr rgFilterSpec);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetFileTypeIndex(uint iFileType);
+		[return: Borland.Vcl.Windows.HRESULT]new int GetFileTypeIndex(ref uint piFileType);
+		[return: Borland.Vcl.Windows.HRESULT]new int Advise([System.Runtime.InteropServices.In]IFileDialogEvents pfde, ref uint pdwCookie);
+		[return: Borland.Vcl.Windows.HRESULT]new int Unadvise(uint dwCookie);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetOptions(uint fos);
+		[return: Borland.Vcl.Windows.HRESULT]new int GetOptions(ref uint pfos);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetDefaultFolder([System.Runtime.InteropServices.In]IShellItem psi);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetFolder([System.Runtime.InteropServices.In]IShellItem psi);
+		[return: Borland.Vcl.Windows.HRESULT]new int GetFolder(ref IShellItem ppsi);
+		[return: Borland.Vcl.Windows.HRESULT]new int GetCurrentSelection(ref IShellItem ppsi);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetFileName([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string pszName);
+		[return: Borland.Vcl.Windows.HRESULT]new int GetFileName([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] ref string pszName);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetTitle([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string pszTitle);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetOkButtonLabel([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string pszText);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetFileNameLabel([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string pszLabel);
+		[return: Borland.Vcl.Windows.HRESULT]new int GetResult(ref IShellItem ppsi);
+		[return: Borland.Vcl.Windows.HRESULT]new int AddPlace([System.Runtime.InteropServices.In]IShellItem psi, uint fdap);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetDefaultExtension([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string pszDefaultExtension);
+		[return: Borland.Vcl.Windows.HRESULT]new int Close([Borland.Vcl.Windows.HRESULT]int hr);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetClientGuid([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPStruct)]System.Guid guid);
+		[return: Borland.Vcl.Windows.HRESULT]new int ClearClientData();
+		[return: Borland.Vcl.Windows.HRESULT]new int SetFilter([System.Runtime.InteropServices.In]IShellItemFilter pFilter);
 		[return: Borland.Vcl.Windows.HRESULT]int GetResults(out IShellItemArray ppenum);
 		[return: Borland.Vcl.Windows.HRESULT]int GetSelectedItems(out IShellItemArray ppsai);
 	}
@@ -129,13 +153,13 @@ namespace ZALNETOR.Vcl.intfZALNETORFileDialog {
 		[return: Borland.Vcl.Windows.HRESULT]int SetFilter([System.Runtime.InteropServices.In]IShellItemFilter pFilter);
 	}
 	[System.Runtime.InteropServices.ComImport()][System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)][System.Runtime.InteropServices.GuidAttribute("2659B475-EEB8-48b7-8F07-B378810F48CF")]public interface IShellItemFilter {
-		[return: Borland.Vcl.Windows.HRESULT]int GetEnumFlagsForItem(IShellItem psi, ref uint pgrfFlags);
 		[return: Borland.Vcl.Windows.HRESULT]int IncludeItem(IShellItem psi);
+		[return: Borland.Vcl.Windows.HRESULT]int GetEnumFlagsForItem(IShellItem psi, ref uint pgrfFlags);
 	}
 	/// <summary>
 	/// How a file that is in use is being used, as reported by GetUsage.
 	/// </summary>
-	public enum tagFILE_USAGE_TYPE : byte {
+	public enum tagFILE_USAGE_TYPE : int {
 		FUT_PLAYING = 0,
 		FUT_EDITING = 1,
 		FUT_GENERIC = 2,
@@ -166,13 +190,13 @@ namespace ZALNETOR.Vcl.intfZALNETORFileDialog {
 		/// </summary>
 		[return: Borland.Vcl.Windows.HRESULT]int AddCheckButton(uint dwIDCtl, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string pszLabel, Borland.Delphi.System.LongBool bChecked);
 		[return: Borland.Vcl.Windows.HRESULT]int AddEditBox(uint dwIDCtl, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string pszText);
-		[return: Borland.Vcl.Windows.HRESULT]int AddText(uint dwIDCtl, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string pszText);
 		[return: Borland.Vcl.Windows.HRESULT]int AddSeparator(uint dwIDCtl);
-		[return: Borland.Vcl.Windows.HRESULT]int GetEditBoxText(uint dwIDCtl, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]out string ppszText);
-		[return: Borland.Vcl.Windows.HRESULT]int SetEditBoxText(uint dwIDCtl, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string pszText);
+		[return: Borland.Vcl.Windows.HRESULT]int AddText(uint dwIDCtl, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string pszText);
 		[return: Borland.Vcl.Windows.HRESULT]int SetControlLabel(uint dwIDCtl, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string pszLabel);
 		[return: Borland.Vcl.Windows.HRESULT]int GetControlState(uint dwIDCtl, out uint pdwState);
 		[return: Borland.Vcl.Windows.HRESULT]int SetControlState(uint dwIDCtl, uint dwState);
+		[return: Borland.Vcl.Windows.HRESULT]int GetEditBoxText(uint dwIDCtl, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]out string ppszText);
+		[return: Borland.Vcl.Windows.HRESULT]int SetEditBoxText(uint dwIDCtl, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string pszText);
 		[return: Borland.Vcl.Windows.HRESULT]int GetCheckButtonState(uint dwIDCtl, out Borland.Delphi.System.LongBool pbChecked);
 		[return: Borland.Vcl.Windows.HRESULT]int SetCheckButtonState(uint dwIDCtl, Borland.Delphi.System.LongBool bChecked);
 		/// <summary>
@@ -212,7 +236,31 @@ namespace ZALNETOR.Vcl.intfZALNETORFileDialog {
 	/// <summary>
 	/// Save dialog members. Property stores are passed as plain IUnknown objects.
 	/// </summary>
-	[System.Runtime.InteropServices.ComImport()][System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)][System.Runtime.InteropServices.GuidAttribute("84bccd23-5fde-4cdb-aea4-af64b83d78ab")]public interface IFileSaveDialog : IModalWindow {
+	[System.Runtime.InteropServices.ComImport()][System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)][System.Runtime.InteropServices.GuidAttribute("84bccd23-5fde-4cdb-aea4-af64b83d78ab")]public interface IFileSaveDialog : IFileDialog, IModalWindow {
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)][return: Borland.Vcl.Windows.HRESULT]new int Show([Borland.Vcl.Windows.HWND]uint hwndParent);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetFileTypes(uint cFileTypes, [System.Runtime.InteropServices.In]System.IntPtr rgFilterSpec);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetFileTypeIndex(uint iFileType);
+		[return: Borland.Vcl.Windows.HRESULT]new int GetFileTypeIndex(ref uint piFileType);
+		[return: Borland.Vcl.Windows.HRESULT]new int Advise([System.Runtime.InteropServices.In]IFileDialogEvents pfde, ref uint pdwCookie);
+		[return: Borland.Vcl.Windows.HRESULT]new int Unadvise(uint dwCookie);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetOptions(uint fos);
+		[return: Borland.Vcl.Windows.HRESULT]new int GetOptions(ref uint pfos);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetDefaultFolder([System.Runtime.InteropServices.In]IShellItem psi);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetFolder([System.Runtime.InteropServices.In]IShellItem psi);
+		[return: Borland.Vcl.Windows.HRESULT]new int GetFolder(ref IShellItem ppsi);
+		[return: Borland.Vcl.Windows.HRESULT]new int GetCurrentSelection(ref IShellItem ppsi);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetFileName([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string pszName);
+		[return: Borland.Vcl.Windows.HRESULT]new int GetFileName([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] ref string pszName);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetTitle([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string pszTitle);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetOkButtonLabel([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string pszText);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetFileNameLabel([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string pszLabel);
+		[return: Borland.Vcl.Windows.HRESULT]new int GetResult(ref IShellItem ppsi);
+		[return: Borland.Vcl.Windows.HRESULT]new int AddPlace([System.Runtime.InteropServices.In]IShellItem psi, uint fdap);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetDefaultExtension([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)]string pszDefaultExtension);
+		[return: Borland.Vcl.Windows.HRESULT]new int Close([Borland.Vcl.Windows.HRESULT]int hr);
+		[return: Borland.Vcl.Windows.HRESULT]new int SetClientGuid([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPStruct)]System.Guid guid);
+		[return: Borland.Vcl.Windows.HRESULT]new int ClearClientData();
+		[return: Borland.Vcl.Windows.HRESULT]new int SetFilter([System.Runtime.InteropServices.In]IShellItemFilter pFilter);
 		[return: Borland.Vcl.Windows.HRESULT]int SetSaveAsItem(IShellItem psi);
 		[return: Borland.Vcl.Windows.HRESULT]int SetProperties([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pStore);
 		[return: Borland.Vcl.Windows.HRESULT]int SetCollectedProperties([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pList, Borland.Delphi.System.LongBool fAppendDefault);
