@@ -117,9 +117,9 @@ namespace ZALNETOR.DesignPack
         {
           lip = this.listView1.Items.Add(info.Name);
           lip.SubItems.Add(info.PropertyType.Name);
-          // Properties are requested with non-public flags too, yet every property row is labelled
-          // public regardless of its accessors.
-          lip.SubItems.Add("public");
+          // Properties are requested with non-public flags too; a property is labelled public
+          // when it has at least one public accessor.
+          lip.SubItems.Add(info.GetAccessors(false).Length > 0 ? "public" : "non-public");
           lip.SubItems.Add("property");
         }
 
