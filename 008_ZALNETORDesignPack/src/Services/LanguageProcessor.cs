@@ -22,6 +22,19 @@ namespace ZALNETOR.DesignPack.Services
 		    }
 		    return rtnIndex;
 		} 
+		internal static int IndexOfWord(string source, string word)
+		{
+			int i = source.IndexOf(word);
+			while (i >= 0)
+			{
+				int after = i + word.Length;
+				bool startOk = i == 0 || !(char.IsLetterOrDigit(source[i - 1]) || source[i - 1] == '_');
+				bool endOk = after >= source.Length || !(char.IsLetterOrDigit(source[after]) || source[after] == '_');
+				if (startOk && endOk) return i;
+				i = source.IndexOf(word, i + 1);
+			}
+			return -1;
+		}
 		public const string DefaultCSharpScript= "using System; \n " +
 			"\n " +
 			"namespace EventHandlersSpace \n " +
@@ -111,7 +124,7 @@ namespace ZALNETOR.DesignPack.Services
 
 			if (IsField)
 			{
-				int memberDeclPos = source.IndexOf(memberName);
+				int memberDeclPos = LanguageConstants.IndexOfWord(source, memberName);
 
 				if (memberDeclPos >= 0)
 				{
@@ -179,10 +192,10 @@ namespace ZALNETOR.DesignPack.Services
 			else
 			{
 				// The first "sub" at or after startPos is skipped by its three letters, so the
-				// next "sub", normally the one in "End Sub", marks the end, and the result is the
+				// next "end sub" marks the end, and the result is the
 				// start of the following line.
 				int startBody = source.ToLower().IndexOf("sub", startPos) + 3;
-				int endOfBody = source.ToLower().IndexOf("sub", startBody);
+				int endOfBody = source.ToLower().IndexOf("end sub", startBody);
 
 
 				pos = source.IndexOf("\n", endOfBody);
@@ -197,7 +210,7 @@ namespace ZALNETOR.DesignPack.Services
 
 			if (IsField)
 			{
-				int memberDeclPos = source.IndexOf(memberName);
+				int memberDeclPos = LanguageConstants.IndexOfWord(source, memberName);
 
 				if (memberDeclPos >= 0)
 				{
