@@ -57,9 +57,30 @@ namespace ZALNETOR.DesignPack.Services
 			// Let all who are interested know we're about to change.
 			OnSelectionChanging();
 			// Copying means later changes to the caller's collection do not alter the selection.
-			// Duplicates and order are kept, and a null collection throws after SelectionChanging
-			// has already fired.
-			m_selectedComponents = new ArrayList(components);
+			// On a replace, duplicates and order are kept, and a null collection throws after
+			// SelectionChanging has already fired.
+			if ((selectionType & (SelectionTypes.Add | SelectionTypes.Remove | SelectionTypes.Toggle)) != 0)
+			{
+				ArrayList result = new ArrayList(m_selectedComponents);
+				foreach (object component in components)
+				{
+					bool selected = result.Contains(component);
+					if ((selectionType & SelectionTypes.Add) != 0 && !selected)
+						result.Add(component);
+					else if ((selectionType & SelectionTypes.Remove) != 0 && selected)
+						result.Remove(component);
+					else if ((selectionType & SelectionTypes.Toggle) != 0)
+					{
+						if (selected)
+							result.Remove(component);
+						else
+							result.Add(component);
+					}
+				}
+				m_selectedComponents = result;
+			}
+			else
+				m_selectedComponents = new ArrayList(components);
 			// Let everyone know that the selection has changed.
 			OnSelectionChanged();
 		}
