@@ -330,7 +330,7 @@ namespace ZALNETOR.DesignPack
             Control loaded = (Control)xmlSerializer.Deserialize(fileName, out _EventHandlersSource, out _ScriptReferencedAssemblies, out _ScriptPassedVariables);
             DesignedControl = loaded;
             // Set after DesignedControl because InitializeCurrentMode clears the flag; it is later
-            // read by FinalizeCurrentMode to build a new instance of the loaded type.
+            // read by FinalizeCurrentMode to keep the loaded control as the write-back target.
             IsLoadedFromExternalSource = true;
             return loaded;
         }
@@ -422,10 +422,10 @@ namespace ZALNETOR.DesignPack
         {
             if (IsInDesignMode && DesignedControl != null && ctrlRealDesignTarget != null)
             {
-                // A control loaded from XML has no live original, so a fresh instance of the
-                // designer copy's type becomes the target for the write-back.
+                // A control loaded from XML is the original mapped to the designer copy's root,
+                // so it stays the target for the write-back.
                 if (IsLoadedFromExternalSource)
-                    _DesignedControl = (Control)Activator.CreateInstance(ctrlRealDesignTarget.GetType());
+                    _DesignedControl = (Control)htReverseComponentMap[ctrlRealDesignTarget];
 
                 // Added controls must be created before removals are checked; otherwise their
                 // originals, not yet in the component map, would be treated as removed.
@@ -440,8 +440,9 @@ namespace ZALNETOR.DesignPack
                 {
                     ICodeProcessingService codeSvc = (ICodeProcessingService)GetService(typeof(ICodeProcessingService));
                     IDictionaryService dictSvc = (IDictionaryService)GetService(typeof(IDictionaryService));
-                    // Throws if the handler source was never written to the dictionary.
-                    string source = dictSvc.GetValue("ZALNETOREventHandlersSource").ToString();
+                    // Falls back to the stored handler source if it was never written to the dictionary.
+                    object sourceValue = dictSvc.GetValue("ZALNETOREventHandlersSource");
+                    string source = sourceValue != null ? sourceValue.ToString() : _EventHandlersSource;
                     string references = "";
                     if (dictSvc.GetValue("ZALNETORReferencedAssemblies") != null)
                         references = dictSvc.GetValue("ZALNETORReferencedAssemblies").ToString();
@@ -527,11 +528,11 @@ namespace ZALNETOR.DesignPack
                     // The original is marked "removed" so RemoveRemovedControlsFromOriginal drops
                     // it when design mode ends.
                     object sourceObj = htReverseComponentMap[cmp];
-                    if (sourceObj != null)
+                    if (sourceObj is Component)
                     {
                         htComponentMap[sourceObj] = "removed";
-                        htReverseComponentMap.Remove(sourceObj);
                     }
+                    htReverseComponentMap.Remove(cmp);
 
 				    host.DestroyComponent(cmp);
                     // After the delete, the root stays selected so the grid never keeps a
@@ -574,9 +575,10 @@ namespace ZALNETOR.DesignPack
             // New controls are found by their "added" mark and by a parent that maps back to ctrl;
             // this is why children of a new control can only be built once the parent's mapping is
             // set.
-            foreach (Control control in htReverseComponentMap.Keys)
+            foreach (object key in htReverseComponentMap.Keys)
             {
-                if (htReverseComponentMap[control].ToString() == "added" && htReverseComponentMap[control.Parent] == ctrl)
+                Control control = key as Control;
+                if (control != null && control.Parent != null && htReverseComponentMap[control].ToString() == "added" && htReverseComponentMap[control.Parent] == ctrl)
                 {
                     // We have a new control
                     Control newControl = (Control)Activator.CreateInstance(control.GetType());
@@ -774,7 +776,8 @@ namespace ZALNETOR.DesignPack
                     if (source is Control && destination is Control)
                     {
                         (destination as Control).Name = (source as Control).Name;
-                        (destination as Control).Visible = true;
+                        if (!htComponentMap.ContainsKey(destination))
+                            (destination as Control).Visible = true;
                     }
                 }
             }
