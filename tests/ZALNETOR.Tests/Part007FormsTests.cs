@@ -117,6 +117,16 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void CascadedStyleNamedExactlyAsTheClassIsApplied()
+        {
+            TLMDStyleManager styles = new TLMDStyleManager(null);
+            styles.WritePropValue("TLabel", "Caption", "String", "Label look");
+            Borland.Vcl.StdCtrls.TLabel label = new Borland.Vcl.StdCtrls.TLabel(null);
+            styles.ApplyStyle(label, "", true);
+            Assert.Equal("Label look", label.Caption);
+        }
+
+        [Fact]
         public void StyleValueOfAnotherTypeThanThePropertyIsNotApplied()
         {
             TLMDStyleManager styles = new TLMDStyleManager(null);

@@ -119,6 +119,21 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void StreamUtils_AnEmptyStringListSavedUncompressed_ReadsBackEmpty_AndLeavesTheStreamAtTheNextValue()
+        {
+            var stream = new TMemoryStream();
+            ZALNETOR.Vcl.ZALNETORStreamUtils.Unit.stWriteInteger(stream, 7);
+            ZALNETOR.Vcl.ZALNETORStreamUtils.Unit.stWriteStringList(stream, new TStringList(), false);
+            ZALNETOR.Vcl.ZALNETORStreamUtils.Unit.stWriteInteger(stream, 42);
+            stream.Position = 0;
+            Assert.Equal(7, ZALNETOR.Vcl.ZALNETORStreamUtils.Unit.stReadInteger(stream));
+            var list = new TStringList();
+            ZALNETOR.Vcl.ZALNETORStreamUtils.Unit.stReadStringList(stream, list, false);
+            Assert.Equal(0, list.Count);
+            Assert.Equal(42, ZALNETOR.Vcl.ZALNETORStreamUtils.Unit.stReadInteger(stream));
+        }
+
+        [Fact]
         public void BrowseDialog_IsBuiltFromItsSettings_AndReturnsTheFolderTheUserChose()
         {
             string start = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "p7rest-start")).FullName;
