@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using Borland.Vcl.Classes;
 using Xunit;
 using ZALNETOR.Vcl.ZALNETORCabSupport;
@@ -56,6 +57,26 @@ namespace ZALNETOR.Tests
             Assert.True(Cab.LMDCABExtractFile(cab, dest, "b.txt"));
             Assert.Equal(new[] { "b.txt" }, Directory.GetFiles(dest).Select(Path.GetFileName).ToArray());
             Assert.False(Cab.LMDCABExtractFile(cab, dest, "c.txt"));
+        }
+
+        [Fact]
+        public void GetTempFileCallback_WritesTheTemporaryNameIntoFcisBuffer()
+        {
+            // The callback as FCICreate is handed it; FCI reads the name from its own buffer.
+            Type helper = typeof(TLMDCabCompress).Assembly.GetType("ZALNETOR.Vcl.ZALNETORCabSupport.TLMDFCIHelper");
+            MulticastDelegate getTempFile = ZALNETOR.Vcl.ZALNETORInteropServices.DelegateGenerator.CreateDelegate(helper, "ZALNETORGetTempFile");
+            IntPtr buffer = Marshal.AllocHGlobal(256);
+            try
+            {
+                Marshal.WriteByte(buffer, 0);
+                Assert.True((Borland.Delphi.System.LongBool)getTempFile.DynamicInvoke(buffer, 256, IntPtr.Zero));
+                string name = Marshal.PtrToStringAnsi(buffer);
+                Assert.True(Path.IsPathRooted(name), "FCI's buffer holds '" + name + "'");
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(buffer);
+            }
         }
 
         [Fact]

@@ -96,6 +96,16 @@ namespace ZALNETOR.Tests
             Assert.Equal(0, dialog.Files.Count);
         }
         [Fact]
+        public void VistaFileDialogsFolderChangingHandlerThatRefusesAnswersTheShellWithAFailure()
+        {
+            TLMDFileOpenDialog dialog = new TLMDFileOpenDialog(null);
+            dialog.OnFolderChanging += delegate(object Sender, ref bool CanChange) { CanChange = false; };
+            TLMDFileDialogEvents events = new TLMDFileDialogEvents(dialog);
+            // The shell keeps the folder only on a failure code; S_FALSE (1) is a success and lets it change.
+            Assert.True(events.OnFolderChanging(null, null) < 0);
+        }
+
+        [Fact]
         public void StyleManagerSwitchesAComponentsStyleAndNotifiesItsClients()
         {
             TLMDStyleManager styles = new TLMDStyleManager(null);
