@@ -263,6 +263,32 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void FaceController_DisposedLeavesItsSharedStyleManagerWorking()
+        {
+            var form = new Borland.Vcl.Forms.TForm(null);
+            var styles = new ZALNETOR.Vcl.ZALNETORStyleMan.TLMDStyleManager(form);
+            var controller = new TLMDFaceController(form);
+            controller.StyleManager = styles;
+            var other = new ZALNETOR.Vcl.ZALNETORBaseController.TLMDChangeLink();
+            int told = 0;
+            other.OnChange += delegate(object Sender) { told++; };
+            styles.RegisterChanges(other);
+            controller.Dispose();
+            styles.WritePropValue("Blue", "Caption", "String", "Blue look");
+            Assert.Equal(1, told);
+            Assert.Same(styles, other.Sender);
+        }
+
+        [Fact]
+        public void FaceController_PaintsNothingForAControlInNoDefinedState()
+        {
+            var form = new Borland.Vcl.Forms.TForm(null);
+            var controller = new TLMDFaceController(form);
+            var panel = new ZALNETOR.Vcl.ZALNETORSimplePanel.TLMDSimplePanel(form) { Parent = form };
+            Assert.False(controller.Paint(panel));
+        }
+
+        [Fact]
         public void FormVistaExtension_ShowsAModalChildAboveItsForm()
         {
             var owner = new Borland.Vcl.Forms.TForm(null);

@@ -33,5 +33,22 @@ namespace ZALNETOR.Tests
             controller.EndUpdate(true);
             Assert.Equal(new[] { "first from True" }, told);
         }
+
+        [Fact]
+        public void Controller_StillTellsTheNextLink_WhenALinksHandlerUnregistersItself()
+        {
+            var controller = new TLMDBaseController(null);
+            var told = new List<string>();
+            var first = new TLMDChangeLink();
+            first.set_OnChange(s => { told.Add("first"); controller.UnRegisterChanges(first); });
+            var second = new TLMDChangeLink();
+            second.set_OnChange(s => told.Add("second"));
+            controller.RegisterChanges(first);
+            controller.RegisterChanges(second);
+
+            controller.BeginUpdate();
+            controller.EndUpdate(true);
+            Assert.Equal(new[] { "first", "second" }, told);
+        }
     }
 }

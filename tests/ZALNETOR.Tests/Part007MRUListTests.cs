@@ -48,5 +48,22 @@ namespace ZALNETOR.Tests
             Assert.Equal(new[] { "c", "a" }, new[] { list.Items[0], list.Items[1] });
             Assert.Equal(2, list.Items.Count);
         }
+
+        /// <summary>Submenu style without moSubIfEmpty: the submenu disabled while the list was empty is enabled again once entries come.</summary>
+        [Fact]
+        public void SubmenuDisabledWhileEmptyIsEnabledWhenEntriesAreAdded()
+        {
+            var file = new TMenuItem(null);
+            var recent = new TMenuItem(null) { Caption = "Recent" };
+            file.Add(recent);
+            var list = new TLMDBaseMRUList(new Borland.Vcl.Forms.TForm(null));
+            list.Options = TLMDMRUListOptions.moShowAccel;
+            list.Style = TLMDMRUListStyle.msCreateSubMenu;
+            list.MenuItem = recent;
+            Assert.False(recent.Enabled);
+            list.Add("/docs/a.txt");
+            Assert.True(recent.Enabled);
+            Assert.Equal(new[] { "&1 /docs/a.txt" }, Captions(recent));
+        }
     }
 }

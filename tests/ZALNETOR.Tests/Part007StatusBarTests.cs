@@ -32,5 +32,33 @@ namespace ZALNETOR.Tests
             Assert.Equal("Value required", bar.GetLastErrorMessage());
             bar.Destroy();
         }
+
+        [Fact]
+        public void ChangingAnEmbeddedControlPanelWithoutItsControlRedrawsIt()
+        {
+            var form = new Borland.Vcl.Forms.TForm(null);
+            var bar = new ZALNETOR.Vcl.ZALNETORStatusBar.TLMDStatusBar(form) { Parent = form, OldStyle = false };
+            bar.Panels.Add();
+            bar.Panels.Add();
+            bar.Panels[0].Style = TLMDStatusPanelStyle.spPanel;
+            bar.Panels[0].Control = null;
+            bar.Panels[0].Text = "Busy";
+            Assert.Equal("Busy", bar.Panels[0].Text);
+        }
+
+        [Fact]
+        public void PanelSwitchedAwayFromPanelStyleAndBackGetsANewControl()
+        {
+            var bar = new ZALNETOR.Vcl.ZALNETORStatusBar.TLMDStatusBar(null);
+            bar.Panels.Add();
+            bar.Panels.Add();
+            bar.Panels[0].Style = TLMDStatusPanelStyle.spPanel;
+            TLMDStatusCustomPanel first = bar.Panels[0].Control;
+            bar.Panels[0].Style = TLMDStatusPanelStyle.spText;
+            bar.Panels[0].Style = TLMDStatusPanelStyle.spPanel;
+            Assert.NotNull(bar.Panels[0].Control);
+            Assert.NotSame(first, bar.Panels[0].Control);
+            Assert.Same(bar, bar.Panels[0].Control.Parent);
+        }
     }
 }
