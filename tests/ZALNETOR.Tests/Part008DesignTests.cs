@@ -220,5 +220,119 @@ namespace ZALNETOR.Tests
         {
             Assert.Equal(-1, new CSharpLanguageProcessor().GetMemberDeclarationStart("using System;\nclass EventHandlers\n{\n}", "Sys", true));
         }
+
+        /// <summary>
+        /// The surface's constructor refuses outside the IDE (its licence check); the test builds the
+        /// control behind it: the field initializers, the UserControl base and the constructor's steps.
+        /// </summary>
+        internal static ZALNETORDesignSurface SurfaceBehindLicence()
+        {
+            var type = typeof(ZALNETORDesignSurface);
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            var surface = (ZALNETORDesignSurface)FormatterServices.GetUninitializedObject(type);
+            surface.dhDesignerHost = new DesignerHost();
+            foreach (var name in new[] { "alPropertyExceptions", "alUserScriptInstances" })
+                type.GetField(name, flags).SetValue(surface, new ArrayList());
+            foreach (var name in new[] { "htComponentMap", "htReverseComponentMap" })
+                type.GetField(name, flags).SetValue(surface, new Hashtable());
+            type.GetField("xmlSerializer", flags).SetValue(surface, new XMLSerializer());
+            type.GetField("_EventHandlersSource", flags).SetValue(surface,
+                type.GetField("CSharpEventHandlersTemplate", BindingFlags.Static | BindingFlags.NonPublic).GetRawConstantValue());
+            typeof(UserControl).GetConstructor(Type.EmptyTypes).Invoke(surface, null);
+            type.GetMethod("InitializeComponent", flags).Invoke(surface, null);
+            surface.UseExistingMethodsForEventHandlers = true;
+            surface.UseScriptForEventHandlers = true;
+            return surface;
+        }
+
+        /// <summary>
+        /// Mono's root designer offers no WindowsForms view, so entering design mode stops at the
+        /// view, after the designer copy and its maps are built; the surface is then in design mode.
+        /// </summary>
+        internal static Form DesignAForm(ZALNETORDesignSurface surface, params Control[] children)
+        {
+            var form = new Form { Name = "OrderForm", Text = "Order" };
+            form.Controls.AddRange(children);
+            surface.DesignedControl = form;
+            try { surface.IsInDesignMode = true; }
+            catch (ArgumentException) { }
+            Assert.True(surface.IsInDesignMode);
+            return form;
+        }
+
+        [Fact]
+        public void DesignSurfaceLeavesDesignModeWhenNoHandlerSourceWasEverSet()
+        {
+            var surface = SurfaceBehindLicence();
+            var form = DesignAForm(surface, new Button { Name = "okButton", Text = "OK" });
+            surface.IsInDesignMode = false;
+            Assert.Equal("okButton", form.Controls[0].Name);
+        }
+
+        [Fact]
+        public void DesignSurfaceLeavesDesignModeAfterANewControlWasDeleted()
+        {
+            var surface = SurfaceBehindLicence();
+            surface.UseScriptForEventHandlers = false;
+            var form = DesignAForm(surface, new Button { Name = "okButton", Text = "OK" });
+            var host = (IDesignerHost)surface.dhDesignerHost;
+            var added = (Button)host.CreateComponent(typeof(Button));
+            ((Control)host.RootComponent).Controls.Add(added);
+            ((ISelectionService)host.GetService(typeof(ISelectionService))).SetSelectedComponents(new object[] { added });
+            typeof(ZALNETORDesignSurface).GetMethod("OnDelComponent", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(surface, new object[] { null, new KeyEventArgs(Keys.Delete) });
+
+            surface.IsInDesignMode = false;
+            Assert.Equal(new[] { "okButton" }, form.Controls.Cast<Control>().Select(c => c.Name).ToArray());
+        }
+
+        [Fact]
+        public void DesignSurfaceLeavesDesignModeWithANonVisualComponentDropped()
+        {
+            var surface = SurfaceBehindLicence();
+            surface.UseScriptForEventHandlers = false;
+            var form = DesignAForm(surface, new Button { Name = "okButton", Text = "OK" });
+            var host = (IDesignerHost)surface.dhDesignerHost;
+            ((Control)host.RootComponent).Text = "Edited";
+            host.CreateComponent(typeof(System.Windows.Forms.Timer));
+
+            surface.IsInDesignMode = false;
+            Assert.Equal("Edited", form.Text);
+        }
+
+        [Fact]
+        public void DesignSurfaceKeepsAHiddenControlHiddenWhenDesignModeEnds()
+        {
+            var surface = SurfaceBehindLicence();
+            surface.UseScriptForEventHandlers = false;
+            var hidden = new Button { Name = "hiddenButton", Text = "Later", Visible = false };
+            DesignAForm(surface, hidden, new Button { Name = "okButton", Text = "OK" });
+            surface.IsInDesignMode = false;
+            Assert.False(hidden.Visible);
+        }
+
+        [Fact]
+        public void SelectionServiceAddsAndTogglesInsteadOfReplacing()
+        {
+            var host = new DesignerHost();
+            host.CreateComponent(typeof(Form));
+            var first = host.CreateComponent(typeof(Button));
+            var second = host.CreateComponent(typeof(Button));
+            var selection = (ISelectionService)host.GetService(typeof(ISelectionService));
+            selection.SetSelectedComponents(new object[] { first });
+            selection.SetSelectedComponents(new object[] { second }, SelectionTypes.Add);
+            Assert.Equal(new object[] { first, second }, selection.GetSelectedComponents().Cast<object>().ToArray());
+            selection.SetSelectedComponents(new object[] { first }, SelectionTypes.Toggle);
+            Assert.Equal(new object[] { second }, selection.GetSelectedComponents().Cast<object>().ToArray());
+        }
+
+        [Fact]
+        public void LanguageProcessorsFindAFieldByItsWholeName()
+        {
+            string cs = "class EventHandlers\n{\n\tpublic int counter;\n\tpublic int count;\n}";
+            Assert.Equal(cs.IndexOf("\n\tpublic int count;"), new CSharpLanguageProcessor().GetMemberDeclarationStart(cs, "count", true));
+            string vb = "Public Class EventHandlers\nPublic counter As Integer\nPublic count As Integer\nEnd Class";
+            Assert.Equal(vb.IndexOf("Public count "), new VBLanguageProcessor().GetMemberDeclarationStart(vb, "count", true));
+        }
     }
 }
