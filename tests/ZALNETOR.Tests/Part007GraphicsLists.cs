@@ -1,9 +1,12 @@
 using Borland.Vcl.Classes;
 using Borland.Vcl.Graphics;
+using Borland.Vcl.Types;
 using Xunit;
 using ZALNETOR.Vcl.ZALNETORBitmapList;
 using Cont = ZALNETOR.Vcl.ZALNETORCont.Unit;
 using ZALNETOR.Vcl.ZALNETORImageListConnector;
+using ZALNETOR.Vcl.ZALNETORImageList;
+using ZALNETOR.Vcl.ZALNETORGraphicList;
 
 namespace ZALNETOR.Tests
 {
@@ -61,6 +64,67 @@ namespace ZALNETOR.Tests
             Assert.Same(Cont.ZALNETORContainer.ImageList, Cont.ZALNETORReadGlobalIdent(reader));
             Assert.Same(Cont.ZALNETORContainer.BitmapList, Cont.ZALNETORReadGlobalIdent(reader));
             Assert.Equal(stream.Size, stream.Position);
+        }
+
+        static TBitmap Filled(int w, int h, TColor c)
+        {
+            var b = new TBitmap(w, h);
+            b.Canvas.Brush.Color = c;
+            b.Canvas.FillRect(new TRect(0, 0, w, h));
+            return b;
+        }
+
+        [Fact]
+        public void MaskedImageList_DrawnOnItsBackgroundAtAnOffset_ShowsThePicture()
+        {
+            var images = new TLMDImageList(null);
+            images.Add(null);
+            TLMDImageListItem item = images[0];
+            item.Width = 4;
+            item.Height = 4;
+            item.Masked = true;
+            TBitmap picture = Filled(4, 4, TColor.clRed);
+            picture.Canvas.set_Pixels(0, 0, TColor.clWhite);
+            item.AddMasked(picture, TColor.clWhite);
+            item.DrawingStyle = TLMDDrawingStyle.dsNormal;
+            item.BKColor = TColor.clYellow;
+
+            TBitmap target = Filled(12, 12, TColor.clBlue);
+            item.Draw(target.Canvas, 6, 5, 0);
+            Assert.Equal(TColor.clRed, target.Canvas.get_Pixels(8, 7));
+            Assert.Equal(TColor.clYellow, target.Canvas.get_Pixels(6, 5));
+            Assert.Equal(TColor.clBlue, target.Canvas.get_Pixels(2, 2));
+        }
+
+        [Fact]
+        public void Connector_AnEntryWithoutAList_CountsNoImages_AndDrawsNothing()
+        {
+            var connector = new TLMDImageListConnector(null);
+            connector.ImageLists.Add();
+            Assert.Equal(0, connector.ItemCount(0));
+            TBitmap target = Filled(4, 4, TColor.clBlue);
+            connector.DrawExt(target.Canvas, new TRect(0, 0, 4, 4), 0, 0, 0);
+            Assert.Equal(TColor.clBlue, target.Canvas.get_Pixels(1, 1));
+        }
+
+        [Fact]
+        public void GraphicList_IndexMinusOne_IsNoImage()
+        {
+            var graphics = new TLMDGraphicList(null);
+            graphics.Graphics.Add().Picture.Graphic = Filled(3, 3, TColor.clRed);
+            Assert.False(graphics.IsValidItem(-1, 0));
+            Assert.Equal(new TRect(0, 0, 0, 0), graphics.ItemRect(-1, 0));
+        }
+
+        [Fact]
+        public void ImageList_AssignedFromAnAncestorClassImageList_KeepsItsItems()
+        {
+            var images = new TLMDImageList(null);
+            images.Add(null);
+            var plain = new Borland.Vcl.ImgList.TCustomImageList((System.ComponentModel.Component)null);
+            // The stand-in's TCustomImageList has no Assign of its own, so the ancestor's refuses the copy.
+            try { images.Assign(plain); } catch (Borland.Delphi.System.EConvertError) { }
+            Assert.Equal(1, images.Count);
         }
     }
 }

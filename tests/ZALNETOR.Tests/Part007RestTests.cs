@@ -66,6 +66,25 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void ButtonGlyphs_TwoUnpaintedOnesAreDisposedOneAfterTheOther()
+        {
+            var first = new ZALNETOR.Vcl.ZALNETORGlyphs.TLMDButtonGlyph();
+            var second = new ZALNETOR.Vcl.ZALNETORGlyphs.TLMDButtonGlyph();
+            first.Dispose();
+            second.Dispose();
+        }
+
+        [Fact]
+        public void GlyphList_MadeByItsOwnerConstructor_TakesAndFreesAGlyph()
+        {
+            var list = new ZALNETOR.Vcl.ZALNETORGlyphs.TLMDGlyphList((System.ComponentModel.Component)null) { Width = 4, Height = 4 };
+            int index = list.AddMasked(new TBitmap(4, 4), TColor.clWhite);
+            Assert.Equal(1, list.Count);
+            list.Delete(index);
+            Assert.Equal(0, list.Count);
+        }
+
+        [Fact]
         public void HtmlRender_ParsesTagsEntitiesAndLinks_IntoLinesOfItems()
         {
             var render = new TLMDHTMLRender();
