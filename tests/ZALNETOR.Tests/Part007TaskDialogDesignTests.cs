@@ -86,7 +86,8 @@ namespace ZALNETOR.Tests
 
         /// <summary>
         /// Job: a glass component on a form paints the band of its margins black (what the window manager
-        /// shows as glass) when the form paints (the stand-in keeps no cut-out clip, so the inside is not checked).
+        /// shows as glass) when the form paints with desktop composition on (the stand-in keeps no cut-out clip,
+        /// so the inside is not checked).
         /// </summary>
         [Fact]
         public void FormGlassPaintsItsMarginsBlack()
@@ -94,16 +95,22 @@ namespace ZALNETOR.Tests
             var form = new TForm(null);
             form.SetBounds(0, 0, 200, 150);
             form.HandleNeeded();
-            var glass = new ZALNETOR.Vcl.ZALNETORFormVista.TLMDFormGlass(form);
-            glass.TopMargin = 20;
-            glass.LeftMargin = 10;
-            var bmp = new Borland.Vcl.Graphics.TBitmap();
-            bmp.Width = 200;
-            bmp.Height = 150;
-            form.Canvas.Handle = bmp.Canvas.Handle;
-            form.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, IntPtr.Zero, IntPtr.Zero);
-            Assert.Equal(0, (int)bmp.Canvas.get_Pixels(50, 5));
-            Assert.Equal(0, (int)bmp.Canvas.get_Pixels(5, 100));
+            bool composition = ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled;
+            ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled = true;
+            try
+            {
+                var glass = new ZALNETOR.Vcl.ZALNETORFormVista.TLMDFormGlass(form);
+                glass.TopMargin = 20;
+                glass.LeftMargin = 10;
+                var bmp = new Borland.Vcl.Graphics.TBitmap();
+                bmp.Width = 200;
+                bmp.Height = 150;
+                form.Canvas.Handle = bmp.Canvas.Handle;
+                form.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, IntPtr.Zero, IntPtr.Zero);
+                Assert.Equal(0, (int)bmp.Canvas.get_Pixels(50, 5));
+                Assert.Equal(0, (int)bmp.Canvas.get_Pixels(5, 100));
+            }
+            finally { ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled = composition; }
         }
 
         /// <summary>
