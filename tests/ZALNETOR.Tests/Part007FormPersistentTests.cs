@@ -107,5 +107,19 @@ namespace ZALNETOR.Tests
             }
             finally { File.Delete(file); }
         }
+
+        /// <summary>A form designed at 72 PPI, adapted on the 96 PPI screen, has its controls enlarged by 96/72.</summary>
+        [Fact]
+        public void AdaptResolutionEnlargesControlsOnADenserScreen()
+        {
+            var form = new TForm(null);
+            var panel = new Borland.Vcl.ExtCtrls.TPanel(form);
+            panel.Parent = form;
+            panel.SetBounds(72, 36, 144, 72);
+            var keeper = new TLMDFormPersistent(form);
+            keeper.DesignPPI = 72;
+            keeper.AdaptResolution();
+            Assert.Equal(new[] { 96, 48, 192, 96 }, new[] { panel.Left, panel.Top, panel.Width, panel.Height });
+        }
     }
 }
