@@ -113,6 +113,31 @@ namespace ZALNETOR.Tests
             finally { ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled = composition; }
         }
 
+        /// <summary>With desktop composition off no glass is extended, so the form paints no black band.</summary>
+        [Fact]
+        public void FormGlassPaintsNoBandWithoutComposition()
+        {
+            var form = new TForm(null);
+            form.SetBounds(0, 0, 200, 150);
+            form.HandleNeeded();
+            bool composition = ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled;
+            ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled = false;
+            try
+            {
+                var glass = new ZALNETOR.Vcl.ZALNETORFormVista.TLMDFormGlass(form);
+                glass.TopMargin = 20;
+                var bmp = new Borland.Vcl.Graphics.TBitmap();
+                bmp.Width = 200;
+                bmp.Height = 150;
+                bmp.Canvas.Brush.Color = Borland.Vcl.Graphics.TColor.clWhite;
+                bmp.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 0, 200, 150));
+                form.Canvas.Handle = bmp.Canvas.Handle;
+                form.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, IntPtr.Zero, IntPtr.Zero);
+                Assert.NotEqual(0, (int)bmp.Canvas.get_Pixels(50, 5));
+            }
+            finally { ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled = composition; }
+        }
+
         /// <summary>
         /// The button list's rules: with command links on, editing splits a caption at its first line break into
         /// caption and note and joins them back (the row shows the break as #$D); an add the user cancels leaves
