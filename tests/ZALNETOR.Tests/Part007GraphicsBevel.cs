@@ -37,5 +37,25 @@ namespace ZALNETOR.Tests
             Assert.Equal(TColor.clYellow, b.Canvas.get_Pixels(8, 5));
             Assert.Equal(TColor.clWhite, b.Canvas.get_Pixels(5, 5));
         }
+
+        /// <summary>A tiled background whose bitmap is still empty, drawn below and right of the origin, returns.</summary>
+        [Fact]
+        public void TiledBackgroundWithAnEmptyBitmapDoesNotHang()
+        {
+            var b = new TBitmap(40, 40);
+            var empty = new TBitmap();
+            var paint = System.Threading.Tasks.Task.Run(() =>
+                ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORExtDrawBkgnd2(b.Canvas.Handle, new TRect(0, 0, 40, 40),
+                    new TRect(0, 0, 100, 100), new TPoint(10, 10), TColor.clWhite, empty, TLMDBackgroundType.bgtTileBitmap));
+            Assert.True(paint.Wait(10000));
+        }
+
+        /// <summary>Darkening by 50 percent halves each channel, light ones too.</summary>
+        [Fact]
+        public void ColorDarkerTakesThePercentOffEachChannel()
+        {
+            TColor dark = ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORColorDarker((TColor)(int)Borland.Vcl.Windows.Unit.RGB(200, 100, 40), 50);
+            Assert.Equal((int)Borland.Vcl.Windows.Unit.RGB(100, 50, 20), (int)dark);
+        }
     }
 }
