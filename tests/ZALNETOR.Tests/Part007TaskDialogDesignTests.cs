@@ -178,6 +178,53 @@ namespace ZALNETOR.Tests
         }
 
         /// <summary>
+        /// Job: the designer is given a dialog with an enabled radio button; its row shows checked (enabled) and,
+        /// when the user selects the row, the designer's copy keeps the radio button enabled.
+        /// </summary>
+        [Fact]
+        public void DesignerKeepsAnEnabledRadioButtonEnabledWhenItsRowIsSelected()
+        {
+            var source = new TLMDTaskDialog(new TForm(null));
+            ((TLMDTaskDlgRadioButton)source.RadioButtons.Add()).Caption = "Fast";
+            var designer = new TLMDTaskDialogDesigner(Borland.Vcl.Forms.Unit.Application);
+            designer.TaskDialog = source;
+            designer.lstvRadionButton.Selected = designer.lstvRadionButton.Items[0];
+            Assert.True(designer.lstvRadionButton.Items[0].Checked);
+            Assert.True(designer.TaskDialog.RadioButtons[0].Enabled);
+        }
+
+        /// <summary>
+        /// Job: the designer is given a dialog whose progress bar is in the error state: the state combo shows
+        /// Error and the designer's copy is in the error state too.
+        /// </summary>
+        [Fact]
+        public void DesignerShowsAndKeepsTheProgressBarsErrorState()
+        {
+            var source = new TLMDTaskDialog(new TForm(null));
+            source.ProgressBar.State = TLMDTaskDlgProgressState.tdpsError;
+            var designer = new TLMDTaskDialogDesigner(Borland.Vcl.Forms.Unit.Application);
+            designer.TaskDialog = source;
+            Assert.Equal(1, designer.cmbState.ItemIndex);
+            Assert.Equal(TLMDTaskDlgProgressState.tdpsError, designer.TaskDialog.ProgressBar.State);
+        }
+
+        /// <summary>
+        /// Job: on the progress bar page the user clicks the down arrow beside Max (100): the edit shows 99 and the
+        /// designer's copy of the dialog has Max 99.
+        /// </summary>
+        [Fact]
+        public void DesignerTakesTheValueAnUpDownArrowClickShows()
+        {
+            var designer = new TLMDTaskDialogDesigner(Borland.Vcl.Forms.Unit.Application);
+            designer.TaskDialog = new TLMDTaskDialog(new TForm(null));
+            IntPtr lowerHalf = new IntPtr((designer.udMax.Height * 3 / 4) << 16);
+            designer.udMax.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, IntPtr.Zero, lowerHalf);
+            designer.udMax.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONUP, IntPtr.Zero, lowerHalf);
+            Assert.Equal("99", designer.edtMax.Text);
+            Assert.Equal(99, designer.TaskDialog.ProgressBar.Max);
+        }
+
+        /// <summary>
         /// Job: the IDE loads part 003's Register and asks for the task dialog's component editor; its first verb
         /// opens the designer on the dialog, the user changes the main instruction and presses OK: the dialog on the
         /// form takes the edit and the form is marked modified. Pressed Cancel, the edits are dropped.
