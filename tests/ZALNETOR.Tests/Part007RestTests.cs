@@ -429,5 +429,46 @@ namespace ZALNETOR.Tests
             Assert.Equal(100, dlg.ResultButtonId);
             Assert.True(dlg.ResultVerificationState);
         }
+
+        /// <summary>
+        /// Job: the built-in form shows two command links, "&amp;Save" and "&amp;Discard"; the user presses Alt+X (no
+        /// link's accelerator), then Alt+D: only Discard is clicked, and the dialog answers its id.
+        /// </summary>
+        [Fact]
+        public void TaskDialog_BuiltInForm_CommandLinkTakesOnlyItsOwnAccelerator()
+        {
+            var dlg = new TLMDTaskDialog(null);
+            dlg.MainInstruction = "Close the file?";
+            dlg.Flags = TLMDTaskDialogFlags.tdfUseCommandLinks;
+            var clicked = new System.Collections.Generic.List<string>();
+            foreach (var text in new[] { "&Save", "&Discard" })
+            {
+                var b = (TLMDTaskDlgButton)dlg.Buttons.Add();
+                b.Caption = text;
+                b.ButtonId = text == "&Save" ? 100 : 101;
+                b.OnClick += (object Sender, ref bool ANoCloseDialog) => clicked.Add(text);
+            }
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = delegate (object Sender)
+            {
+                var form = Borland.Vcl.Forms.Unit.Screen.ActiveForm;
+                if (form == null || clicked.Count > 0) return;
+                form.Perform(Borland.Vcl.Messages.Unit.WM_SYSCHAR, new System.IntPtr('x'), System.IntPtr.Zero);
+                form.Perform(Borland.Vcl.Messages.Unit.WM_SYSCHAR, new System.IntPtr('d'), System.IntPtr.Zero);
+            };
+            try { dlg.Execute(0); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+            Assert.Equal(new[] { "&Discard" }, clicked.ToArray());
+            Assert.Equal(101, dlg.ResultButtonId);
+        }
+
+        /// <summary>Job: code at run time sets an icon on the loaded component and reads it back.</summary>
+        [Fact]
+        public void ApplicationCtrl_IconCanBeReadAndAssignedAfterLoading()
+        {
+            var ctrl = new TLMDApplicationCtrl(null);
+            TComponentHelper.CallLoaded(ctrl);
+            ctrl.Icon = new TIcon();
+            Assert.True(ctrl.Icon.Empty);
+        }
     }
 }
