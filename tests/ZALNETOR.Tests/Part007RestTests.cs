@@ -66,6 +66,25 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void ButtonGlyphs_TwoUnpaintedOnesAreDisposedOneAfterTheOther()
+        {
+            var first = new ZALNETOR.Vcl.ZALNETORGlyphs.TLMDButtonGlyph();
+            var second = new ZALNETOR.Vcl.ZALNETORGlyphs.TLMDButtonGlyph();
+            first.Dispose();
+            second.Dispose();
+        }
+
+        [Fact]
+        public void GlyphList_MadeByItsOwnerConstructor_TakesAndFreesAGlyph()
+        {
+            var list = new ZALNETOR.Vcl.ZALNETORGlyphs.TLMDGlyphList((System.ComponentModel.Component)null) { Width = 4, Height = 4 };
+            int index = list.AddMasked(new TBitmap(4, 4), TColor.clWhite);
+            Assert.Equal(1, list.Count);
+            list.Delete(index);
+            Assert.Equal(0, list.Count);
+        }
+
+        [Fact]
         public void HtmlRender_ParsesTagsEntitiesAndLinks_IntoLinesOfItems()
         {
             var render = new TLMDHTMLRender();
@@ -116,6 +135,21 @@ namespace ZALNETOR.Tests
                     foreach (string w in render.Data[i].Text.Trim().Split(' '))
                         Assert.Contains(w, words);
             render.Free();
+        }
+
+        [Fact]
+        public void StreamUtils_AnEmptyStringListSavedUncompressed_ReadsBackEmpty_AndLeavesTheStreamAtTheNextValue()
+        {
+            var stream = new TMemoryStream();
+            ZALNETOR.Vcl.ZALNETORStreamUtils.Unit.stWriteInteger(stream, 7);
+            ZALNETOR.Vcl.ZALNETORStreamUtils.Unit.stWriteStringList(stream, new TStringList(), false);
+            ZALNETOR.Vcl.ZALNETORStreamUtils.Unit.stWriteInteger(stream, 42);
+            stream.Position = 0;
+            Assert.Equal(7, ZALNETOR.Vcl.ZALNETORStreamUtils.Unit.stReadInteger(stream));
+            var list = new TStringList();
+            ZALNETOR.Vcl.ZALNETORStreamUtils.Unit.stReadStringList(stream, list, false);
+            Assert.Equal(0, list.Count);
+            Assert.Equal(42, ZALNETOR.Vcl.ZALNETORStreamUtils.Unit.stReadInteger(stream));
         }
 
         [Fact]
@@ -394,6 +428,47 @@ namespace ZALNETOR.Tests
             Assert.True(ok);
             Assert.Equal(100, dlg.ResultButtonId);
             Assert.True(dlg.ResultVerificationState);
+        }
+
+        /// <summary>
+        /// Job: the built-in form shows two command links, "&amp;Save" and "&amp;Discard"; the user presses Alt+X (no
+        /// link's accelerator), then Alt+D: only Discard is clicked, and the dialog answers its id.
+        /// </summary>
+        [Fact]
+        public void TaskDialog_BuiltInForm_CommandLinkTakesOnlyItsOwnAccelerator()
+        {
+            var dlg = new TLMDTaskDialog(null);
+            dlg.MainInstruction = "Close the file?";
+            dlg.Flags = TLMDTaskDialogFlags.tdfUseCommandLinks;
+            var clicked = new System.Collections.Generic.List<string>();
+            foreach (var text in new[] { "&Save", "&Discard" })
+            {
+                var b = (TLMDTaskDlgButton)dlg.Buttons.Add();
+                b.Caption = text;
+                b.ButtonId = text == "&Save" ? 100 : 101;
+                b.OnClick += (object Sender, ref bool ANoCloseDialog) => clicked.Add(text);
+            }
+            Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = delegate (object Sender)
+            {
+                var form = Borland.Vcl.Forms.Unit.Screen.ActiveForm;
+                if (form == null || clicked.Count > 0) return;
+                form.Perform(Borland.Vcl.Messages.Unit.WM_SYSCHAR, new System.IntPtr('x'), System.IntPtr.Zero);
+                form.Perform(Borland.Vcl.Messages.Unit.WM_SYSCHAR, new System.IntPtr('d'), System.IntPtr.Zero);
+            };
+            try { dlg.Execute(0); }
+            finally { Borland.Vcl.Forms.Unit.Screen.OnActiveFormChange = null; }
+            Assert.Equal(new[] { "&Discard" }, clicked.ToArray());
+            Assert.Equal(101, dlg.ResultButtonId);
+        }
+
+        /// <summary>Job: code at run time sets an icon on the loaded component and reads it back.</summary>
+        [Fact]
+        public void ApplicationCtrl_IconCanBeReadAndAssignedAfterLoading()
+        {
+            var ctrl = new TLMDApplicationCtrl(null);
+            TComponentHelper.CallLoaded(ctrl);
+            ctrl.Icon = new TIcon();
+            Assert.True(ctrl.Icon.Empty);
         }
     }
 }

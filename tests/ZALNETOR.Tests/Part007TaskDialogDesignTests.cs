@@ -86,7 +86,8 @@ namespace ZALNETOR.Tests
 
         /// <summary>
         /// Job: a glass component on a form paints the band of its margins black (what the window manager
-        /// shows as glass) when the form paints (the stand-in keeps no cut-out clip, so the inside is not checked).
+        /// shows as glass) when the form paints with desktop composition on (the stand-in keeps no cut-out clip,
+        /// so the inside is not checked).
         /// </summary>
         [Fact]
         public void FormGlassPaintsItsMarginsBlack()
@@ -94,16 +95,47 @@ namespace ZALNETOR.Tests
             var form = new TForm(null);
             form.SetBounds(0, 0, 200, 150);
             form.HandleNeeded();
-            var glass = new ZALNETOR.Vcl.ZALNETORFormVista.TLMDFormGlass(form);
-            glass.TopMargin = 20;
-            glass.LeftMargin = 10;
-            var bmp = new Borland.Vcl.Graphics.TBitmap();
-            bmp.Width = 200;
-            bmp.Height = 150;
-            form.Canvas.Handle = bmp.Canvas.Handle;
-            form.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, IntPtr.Zero, IntPtr.Zero);
-            Assert.Equal(0, (int)bmp.Canvas.get_Pixels(50, 5));
-            Assert.Equal(0, (int)bmp.Canvas.get_Pixels(5, 100));
+            bool composition = ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled;
+            ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled = true;
+            try
+            {
+                var glass = new ZALNETOR.Vcl.ZALNETORFormVista.TLMDFormGlass(form);
+                glass.TopMargin = 20;
+                glass.LeftMargin = 10;
+                var bmp = new Borland.Vcl.Graphics.TBitmap();
+                bmp.Width = 200;
+                bmp.Height = 150;
+                form.Canvas.Handle = bmp.Canvas.Handle;
+                form.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, IntPtr.Zero, IntPtr.Zero);
+                Assert.Equal(0, (int)bmp.Canvas.get_Pixels(50, 5));
+                Assert.Equal(0, (int)bmp.Canvas.get_Pixels(5, 100));
+            }
+            finally { ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled = composition; }
+        }
+
+        /// <summary>With desktop composition off no glass is extended, so the form paints no black band.</summary>
+        [Fact]
+        public void FormGlassPaintsNoBandWithoutComposition()
+        {
+            var form = new TForm(null);
+            form.SetBounds(0, 0, 200, 150);
+            form.HandleNeeded();
+            bool composition = ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled;
+            ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled = false;
+            try
+            {
+                var glass = new ZALNETOR.Vcl.ZALNETORFormVista.TLMDFormGlass(form);
+                glass.TopMargin = 20;
+                var bmp = new Borland.Vcl.Graphics.TBitmap();
+                bmp.Width = 200;
+                bmp.Height = 150;
+                bmp.Canvas.Brush.Color = Borland.Vcl.Graphics.TColor.clWhite;
+                bmp.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 0, 200, 150));
+                form.Canvas.Handle = bmp.Canvas.Handle;
+                form.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, IntPtr.Zero, IntPtr.Zero);
+                Assert.NotEqual(0, (int)bmp.Canvas.get_Pixels(50, 5));
+            }
+            finally { ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled = composition; }
         }
 
         /// <summary>
@@ -143,6 +175,53 @@ namespace ZALNETOR.Tests
             Assert.Equal(0, designer.lstvButtons.Items.Count);
             Assert.Equal(0, designer.cmbDefaultButton.Items.Count);
             Assert.Equal(0, designer.TaskDialog.Buttons.Count);
+        }
+
+        /// <summary>
+        /// Job: the designer is given a dialog with an enabled radio button; its row shows checked (enabled) and,
+        /// when the user selects the row, the designer's copy keeps the radio button enabled.
+        /// </summary>
+        [Fact]
+        public void DesignerKeepsAnEnabledRadioButtonEnabledWhenItsRowIsSelected()
+        {
+            var source = new TLMDTaskDialog(new TForm(null));
+            ((TLMDTaskDlgRadioButton)source.RadioButtons.Add()).Caption = "Fast";
+            var designer = new TLMDTaskDialogDesigner(Borland.Vcl.Forms.Unit.Application);
+            designer.TaskDialog = source;
+            designer.lstvRadionButton.Selected = designer.lstvRadionButton.Items[0];
+            Assert.True(designer.lstvRadionButton.Items[0].Checked);
+            Assert.True(designer.TaskDialog.RadioButtons[0].Enabled);
+        }
+
+        /// <summary>
+        /// Job: the designer is given a dialog whose progress bar is in the error state: the state combo shows
+        /// Error and the designer's copy is in the error state too.
+        /// </summary>
+        [Fact]
+        public void DesignerShowsAndKeepsTheProgressBarsErrorState()
+        {
+            var source = new TLMDTaskDialog(new TForm(null));
+            source.ProgressBar.State = TLMDTaskDlgProgressState.tdpsError;
+            var designer = new TLMDTaskDialogDesigner(Borland.Vcl.Forms.Unit.Application);
+            designer.TaskDialog = source;
+            Assert.Equal(1, designer.cmbState.ItemIndex);
+            Assert.Equal(TLMDTaskDlgProgressState.tdpsError, designer.TaskDialog.ProgressBar.State);
+        }
+
+        /// <summary>
+        /// Job: on the progress bar page the user clicks the down arrow beside Max (100): the edit shows 99 and the
+        /// designer's copy of the dialog has Max 99.
+        /// </summary>
+        [Fact]
+        public void DesignerTakesTheValueAnUpDownArrowClickShows()
+        {
+            var designer = new TLMDTaskDialogDesigner(Borland.Vcl.Forms.Unit.Application);
+            designer.TaskDialog = new TLMDTaskDialog(new TForm(null));
+            IntPtr lowerHalf = new IntPtr((designer.udMax.Height * 3 / 4) << 16);
+            designer.udMax.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN, IntPtr.Zero, lowerHalf);
+            designer.udMax.Perform(Borland.Vcl.Messages.Unit.WM_LBUTTONUP, IntPtr.Zero, lowerHalf);
+            Assert.Equal("99", designer.edtMax.Text);
+            Assert.Equal(99, designer.TaskDialog.ProgressBar.Max);
         }
 
         /// <summary>
