@@ -85,18 +85,16 @@ namespace ZALNETOR.Tests
         }
 
         /// <summary>
-        /// Job: a glass component on a form paints the band of its margins black (what the window manager
-        /// shows as glass) when the form paints with desktop composition on (the stand-in keeps no cut-out clip,
-        /// so the inside is not checked).
+        /// A 200x150 form on a white bitmap, with a glass component of top margin 20 and left margin 10, painted
+        /// with desktop composition on or off (restored afterwards).
         /// </summary>
-        [Fact]
-        public void FormGlassPaintsItsMarginsBlack()
+        static Borland.Vcl.Graphics.TBitmap PaintedGlassForm(bool composition)
         {
             var form = new TForm(null);
             form.SetBounds(0, 0, 200, 150);
             form.HandleNeeded();
-            bool composition = ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled;
-            ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled = true;
+            bool saved = ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled;
+            ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled = composition;
             try
             {
                 var glass = new ZALNETOR.Vcl.ZALNETORFormVista.TLMDFormGlass(form);
@@ -105,37 +103,34 @@ namespace ZALNETOR.Tests
                 var bmp = new Borland.Vcl.Graphics.TBitmap();
                 bmp.Width = 200;
                 bmp.Height = 150;
+                bmp.Canvas.Brush.Color = Borland.Vcl.Graphics.TColor.clWhite;
+                bmp.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 0, 200, 150));
                 form.Canvas.Handle = bmp.Canvas.Handle;
                 form.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, IntPtr.Zero, IntPtr.Zero);
-                Assert.Equal(0, (int)bmp.Canvas.get_Pixels(50, 5));
-                Assert.Equal(0, (int)bmp.Canvas.get_Pixels(5, 100));
+                return bmp;
             }
-            finally { ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled = composition; }
+            finally { ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled = saved; }
+        }
+
+        /// <summary>
+        /// Job: a glass component on a form paints the band of its margins black (what the window manager
+        /// shows as glass) when the form paints with desktop composition on (the stand-in keeps no cut-out clip,
+        /// so the inside is not checked).
+        /// </summary>
+        [Fact]
+        public void FormGlassPaintsItsMarginsBlack()
+        {
+            var bmp = PaintedGlassForm(true);
+            Assert.Equal(0, (int)bmp.Canvas.get_Pixels(50, 5));
+            Assert.Equal(0, (int)bmp.Canvas.get_Pixels(5, 100));
         }
 
         /// <summary>With desktop composition off no glass is extended, so the form paints no black band.</summary>
         [Fact]
         public void FormGlassPaintsNoBandWithoutComposition()
         {
-            var form = new TForm(null);
-            form.SetBounds(0, 0, 200, 150);
-            form.HandleNeeded();
-            bool composition = ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled;
-            ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled = false;
-            try
-            {
-                var glass = new ZALNETOR.Vcl.ZALNETORFormVista.TLMDFormGlass(form);
-                glass.TopMargin = 20;
-                var bmp = new Borland.Vcl.Graphics.TBitmap();
-                bmp.Width = 200;
-                bmp.Height = 150;
-                bmp.Canvas.Brush.Color = Borland.Vcl.Graphics.TColor.clWhite;
-                bmp.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 0, 200, 150));
-                form.Canvas.Handle = bmp.Canvas.Handle;
-                form.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, IntPtr.Zero, IntPtr.Zero);
-                Assert.NotEqual(0, (int)bmp.Canvas.get_Pixels(50, 5));
-            }
-            finally { ZALNETOR.Vcl.ZALNETORDwmApi.Unit.ZALNETORDwmEnabled = composition; }
+            var bmp = PaintedGlassForm(false);
+            Assert.NotEqual(0, (int)bmp.Canvas.get_Pixels(50, 5));
         }
 
         /// <summary>
