@@ -5,7 +5,7 @@ using Borland.Vcl.Messages;
 
 namespace ZALNETOR.Vcl.ZALNETORHookComponent
 {
-    // No copy has TCtlHook's body (only its class reference, in ZALNETORHookComponent.2.cs); written from
+    // No copy has TCtlHook's body (only its class reference, in ZALNETORHookComponent.ClassRefs.cs); written from
     // its callers: TLMDCustomHookComponent.SetActive (Create, FControl, AddHook, RemoveHook) and
     // TLMDHookList (FControl, FHooks.Count, RecreateHook, freed when deleted from the list).
 

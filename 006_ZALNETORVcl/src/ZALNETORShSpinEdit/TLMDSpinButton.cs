@@ -7,7 +7,7 @@ using Borland.Vcl.Types;
 
 namespace ZALNETOR.Vcl.ZALNETORShSpinEdit
 {
-    // No copy has the spin button's body (only its class reference, in ZALNETOR.Vcl.ZALNETORShSpinEdit.2.cs);
+    // No copy has the spin button's body (only its class reference, in ZALNETOR.Vcl.ZALNETORShSpinEdit.ClassRefs.cs);
     // written from what TLMDShSpinEdit uses: FInterval, FTSize, CreateStates, OnTopClick/OnBottomClick,
     // and the states of ZALNETORShSpinEdit.pas.cs (sbUp, sbTopDown, sbBottomDown, sbDisabled).
 

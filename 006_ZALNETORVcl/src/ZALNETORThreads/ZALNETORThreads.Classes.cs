@@ -5,7 +5,7 @@ using Win = Borland.Vcl.Windows.Unit;
 namespace ZALNETOR.Vcl.ZALNETORThreads
 {
     // No copy has the bodies of these classes (only their class references, in
-    // ZALNETOR.Vcl.ZALNETORThreads.2.cs); they are written from the class references' constructors and
+    // ZALNETOR.Vcl.ZALNETORThreads.ClassRefs.cs); they are written from the class references' constructors and
     // from the callers (part 001's log collector: Create, Enter, Leave, Free).
 
     /// <summary>A kernel object held by its handle; the handle is closed when the object is freed.</summary>
