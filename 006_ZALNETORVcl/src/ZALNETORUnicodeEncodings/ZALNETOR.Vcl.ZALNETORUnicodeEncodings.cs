@@ -129,7 +129,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
             // MaxSrcIdx = 2, so three chars are read and the seventh byte is ignored. SkipSize is
             // zero for any code page outside the four UCS pages, so callers must only reach here
             // after IsUCS is true.
-            MaxSrcIdx = (int)(ASrcCount / SkipSize) - 1;
+            MaxSrcIdx = ASrcCount / SkipSize - 1;
             for (SrcIdx = Counter; SrcIdx <= MaxSrcIdx; SrcIdx++) {
                 Counter = ASrcStart + SrcIdx * SkipSize;
                 if (BigEndian) {
@@ -146,7 +146,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
                 }
             }
             // The count returned is whole units only, matching the loop above, not ASrcCount.
-            Result = (int)(ASrcCount / SkipSize);
+            Result = ASrcCount / SkipSize;
             return Result;
         }
         
@@ -222,10 +222,10 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
             switch (FCodePage) {
                 case 1200: case 1201:
                     // Like ReadUCS, an odd trailing byte is not counted: 5 bytes give 2 chars.
-                    Result = (int)(ASrcCount / 2);
+                    Result = ASrcCount / 2;
                     break;
                 case 12000: case 12001:
-                    Result = (int)(ASrcCount / 4);
+                    Result = ASrcCount / 4;
                     break;
                 default:
                     // A result of -1 marks a code page that is not one of the four UCS pages.
@@ -377,7 +377,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
             // Walks the named encodings in enum order and returns the first whose code equals
             // ACodePage, or neUndefined when none does.
             for (N = TLMDNamedEncoding.neACP; N <= TLMDNamedEncoding.neUTF32BE; N = (TLMDNamedEncoding)(byte)((byte)N + 1)) {
-                if (Unit.NamedEncodingCodes[(int)((int)(byte)N)] == ACodePage) {
+                if (Unit.NamedEncodingCodes[(int)(byte)N] == ACodePage) {
                     Result = N;
                     break;
                 }
@@ -460,7 +460,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
         
         public static TLMDEncoding GetEncoding(dn Self, TLMDNamedEncoding ANamed) {
             TLMDEncoding Result = default(TLMDEncoding);
-            Result = GetEncoding(Self, Unit.NamedEncodingCodes[(int)((int)(byte)ANamed)]);
+            Result = GetEncoding(Self, Unit.NamedEncodingCodes[(int)(byte)ANamed]);
             return Result;
         }
         
@@ -487,12 +487,12 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
             int I = 0;
             I = 0;
             do {
-                Result = ACodePage == Unit.NamedEncodingCodes[(int)((int)(byte)UnicodeEncodingData.UnicodePages[I])];
+                Result = ACodePage == Unit.NamedEncodingCodes[(int)(byte)UnicodeEncodingData.UnicodePages[I]];
                 if (Result) {
                     break;
                 }
                 I += 1;
-            } while (!(I == ((int)6)));
+            } while (!(I == 6));
             return Result;
         }
         
@@ -521,7 +521,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
             int Idx = 0;
             bool Cont = false;
             for (En = TLMDNamedEncoding.neACP; En <= TLMDNamedEncoding.neUTF32BE; En = (TLMDNamedEncoding)(byte)((byte)En + 1)) {
-                SrchPreamble[(int)((int)(byte)En)] = false;
+                SrchPreamble[(int)(byte)En] = false;
             }
             SrchPreamble[((int)(byte)TLMDNamedEncoding.neUTF8)] = true;
             Preambles[((int)(byte)TLMDNamedEncoding.neUTF8)] = Unit.Preamble_UTF8;
@@ -539,16 +539,16 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
             for (Idx = AStart; Idx <= (AStart + ACount) - 1; Idx++) {
                 Cont = false;
                 for (En = TLMDNamedEncoding.neACP; En <= TLMDNamedEncoding.neUTF32BE; En = (TLMDNamedEncoding)(byte)((byte)En + 1)) {
-                    if (SrchPreamble[(int)((int)(byte)En)]) {
+                    if (SrchPreamble[(int)(byte)En]) {
                         // A candidate whose whole preamble matched is taken and leaves the running,
                         // so it is never read past its end; a longer preamble that begins with it
                         // (UTF-32 LE's FF FE 00 00 after UTF-16 LE's FF FE) still matching wins.
-                        if (ABfr[Idx] != Preambles[(int)((int)(byte)En)][Idx - AStart]) {
-                            SrchPreamble[(int)((int)(byte)En)] = false;
+                        if (ABfr[Idx] != Preambles[(int)(byte)En][Idx - AStart]) {
+                            SrchPreamble[(int)(byte)En] = false;
                         }
-                        else if (Idx - AStart == (Preambles[(int)((int)(byte)En)] != null? Preambles[(int)((int)(byte)En)].Length : 0) - 1) {
+                        else if (Idx - AStart == (Preambles[(int)(byte)En] != null? Preambles[(int)(byte)En].Length : 0) - 1) {
                             UT = En;
-                            SrchPreamble[(int)((int)(byte)En)] = false;
+                            SrchPreamble[(int)(byte)En] = false;
                         }
                         else {
                             Cont = true;
@@ -564,7 +564,7 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
             // defaults.
             Result.Detected = !(UT == TLMDNamedEncoding.neUndefined);
             if (Result.Detected) {
-                Result.CodePage = Unit.NamedEncodingCodes[(int)((int)(byte)UT)];
+                Result.CodePage = Unit.NamedEncodingCodes[(int)(byte)UT];
                 Result.PreambleUsed = true;
             }
             return Result;
@@ -796,12 +796,12 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
         }
         
         public void Free() {
-            Borland.Delphi.System.TObjectHelper.Free((object)this);
+            Borland.Delphi.System.TObjectHelper.Free(this);
         }
         
         [return: Borland.Delphi.System.TAliasType(typeof(Borland.Delphi.System.TClass))]
         public Borland.Delphi.System.TClass ClassType() {
-            return Borland.Delphi.System.TObjectHelper.ClassType((object)this);
+            return Borland.Delphi.System.TObjectHelper.ClassType(this);
         }
         
         public static string ClassName(dn Self) {
@@ -834,11 +834,11 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
         }
         
         public object FieldAddress([In]string AName) {
-            return Borland.Delphi.System.TObjectHelper.FieldAddress((object)this, AName);
+            return Borland.Delphi.System.TObjectHelper.FieldAddress(this, AName);
         }
         
         public void Dispatch(ref object Message) {
-            Borland.Delphi.System.TObjectHelper.Dispatch((object)this, ref Message);
+            Borland.Delphi.System.TObjectHelper.Dispatch(this, ref Message);
         }
         
         static TLMDEncoding() {
