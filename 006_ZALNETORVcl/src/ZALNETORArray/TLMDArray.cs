@@ -559,13 +559,13 @@ namespace ZALNETOR.Vcl.ZALNETORArray
 	{
 		public void Free()
 		{
-			Borland.Delphi.System.TObjectHelper.Free((object)this);
+			Borland.Delphi.System.TObjectHelper.Free(this);
 		}
 
 		[return: Borland.Delphi.System.TAliasTypeAttribute(typeof(Borland.Delphi.System.TClass))]
 		public Borland.Delphi.System.TClass ClassType()
 		{
-			return Borland.Delphi.System.TObjectHelper.ClassType((object)this);
+			return Borland.Delphi.System.TObjectHelper.ClassType(this);
 		}
 	}
 
@@ -609,12 +609,12 @@ namespace ZALNETOR.Vcl.ZALNETORArray
 
 		public object FieldAddress([In] string AName)
 		{
-			return Borland.Delphi.System.TObjectHelper.FieldAddress((object)this, AName);
+			return Borland.Delphi.System.TObjectHelper.FieldAddress(this, AName);
 		}
 
 		public void Dispatch(ref object Message)
 		{
-			Borland.Delphi.System.TObjectHelper.Dispatch((object)this, ref Message);
+			Borland.Delphi.System.TObjectHelper.Dispatch(this, ref Message);
 		}
 	}
 }
