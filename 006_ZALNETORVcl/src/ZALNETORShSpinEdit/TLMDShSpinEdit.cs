@@ -43,7 +43,7 @@ internal unsafe void SetEditRect()
 
 			// The rect excludes the button width plus two pixels so typed text never runs under
 			// the arrows; the extra pixel of height keeps the last text row from being clipped.
-			R = Borland.Vcl.Types.Unit.Rect(0, 0, (int)ClientWidth - (int)FButton.Width - 2, (int)ClientHeight + 1);
+			R = Borland.Vcl.Types.Unit.Rect(0, 0, ClientWidth - FButton.Width - 2, ClientHeight + 1);
 				// EM_SETRECTNP expects a pointer to a native RECT, so the managed struct is copied
 				// into unmanaged memory for the duration of both messages.
 				p = Marshal.AllocHGlobal(sizeof(TRect));
@@ -295,7 +295,7 @@ internal void AdjustSizeZALNETOR()
 			// before the size was streamed in.
 			FButton.FTSize = FSize;
 
-			if ((int)this.Height < d)
+			if (this.Height < d)
 				this.Height = d; // change size of control and thus repaint it
 			else
 			{
@@ -304,12 +304,12 @@ internal void AdjustSizeZALNETOR()
 					// With a 3D single border the button is shrunk by four border widths so it
 					// fits inside the sunken frame.
 					d = Borland.Vcl.Windows.Unit.GetSystemMetrics(Borland.Vcl.Windows.Unit.SM_CYBORDER) << 2;
-					FButtonWin.SetBounds((int)this.Width - (int)this.Height, 0, (int)this.Height - d, (int)this.Height - d);
+					FButtonWin.SetBounds(this.Width - this.Height, 0, this.Height - d, this.Height - d);
 				}
 				else
-					FButtonWin.SetBounds((int)this.Width - (int)this.Height, 0, (int)this.Height, (int)this.Height);
+					FButtonWin.SetBounds(this.Width - this.Height, 0, this.Height, this.Height);
 				
-				FButton.SetBounds(0, 0, (int)FButtonWin.Height, (int)FButtonWin.Height);
+				FButton.SetBounds(0, 0, FButtonWin.Height, FButtonWin.Height);
 				// The edit rect depends on the new button width, so it is set after the button is
 				// placed.
 				SetEditRect();
