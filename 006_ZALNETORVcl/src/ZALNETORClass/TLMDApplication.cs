@@ -407,18 +407,18 @@ namespace ZALNETOR.Vcl.ZALNETORClass
             if (Disposed_ == false)
             {
                 FIniCtrl.Free();
-                object obj = FMonoPattern as object;
-                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj);
-                FMonoPattern = obj as Borland.Vcl.Graphics.TBitmap;
-                object obj2 = FPatternBitmap as object;
-                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj2);
-                FPatternBitmap = obj2 as Borland.Vcl.Graphics.TBitmap;
-                object obj3 = FTimerPool as object;
-                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj3);
-                FTimerPool = obj3 as TLMDTimerPool;
-                object obj4 = FCheckBitmap as object;
-                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj4);
-                FCheckBitmap = obj4 as Borland.Vcl.Graphics.TBitmap;
+                object monoPattern = FMonoPattern;
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref monoPattern);
+                FMonoPattern = monoPattern as Borland.Vcl.Graphics.TBitmap;
+                object patternBitmap = FPatternBitmap;
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref patternBitmap);
+                FPatternBitmap = patternBitmap as Borland.Vcl.Graphics.TBitmap;
+                object timerPool = FTimerPool;
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref timerPool);
+                FTimerPool = timerPool as TLMDTimerPool;
+                object checkBitmap = FCheckBitmap;
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref checkBitmap);
+                FCheckBitmap = checkBitmap as Borland.Vcl.Graphics.TBitmap;
                 if (Borland.Delphi.System.Unit.IsLibrary == false) Borland.Vcl.Windows.Unit.CloseHandle(FMHandle);
                 base.Dispose();
                 Disposed_ = true;
