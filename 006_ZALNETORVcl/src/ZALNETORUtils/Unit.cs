@@ -40,10 +40,10 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 		internal static string[] ClipboardFormatNames;
 		
 		[DllImport("msimg32.dll", EntryPoint = "AlphaBlend", CharSet = CharSet.Ansi, SetLastError = true)]
-		internal static extern LongBool AlphaBlendFunc([HDC] uint DC, int p2, int p3, int p4, int p5, [HDC] uint DC6, int p7, int p8, int p9, int p10, _BLENDFUNCTION p11);
+		internal static extern LongBool AlphaBlendFunc([HDC] uint DestDC, int X, int Y, int W, int H, [HDC] uint SrcDC, int SrcX, int SrcY, int SrcW, int SrcH, _BLENDFUNCTION BlendFunction);
 		
 		[DllImport("msimg32.dll", EntryPoint = "TransparentBlt", CharSet = CharSet.Ansi, SetLastError = true)]
-		internal static extern LongBool TransparentBltFunc([HDC] uint DC, int p2, int p3, int p4, int p5, [HDC] uint DC6, int p7, int p8, int p9, int p10, uint p11);
+		internal static extern LongBool TransparentBltFunc([HDC] uint DestDC, int X, int Y, int W, int H, [HDC] uint SrcDC, int SrcX, int SrcY, int SrcW, int SrcH, uint TransparentColor);
 		
 		/// <summary>
 		/// Fallback for TransparentBlt built from masked BitBlt passes. SrcW and SrcH are used as
@@ -72,7 +72,7 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 				maskBitmap = Borland.Vcl.Windows.Unit.SelectObject(maskDC, maskBitmap);
 				// Copies the source into the mask with SRCCOPY; the background colour set on SrcDC
 				// decides which pixels turn white in the monochrome mask.
-				Borland.Vcl.Windows.Unit.BitBlt(maskDC, 0, 0, SrcW, SrcH, SrcDC, SrcX, SrcY, 13369376u);
+				Borland.Vcl.Windows.Unit.BitBlt(maskDC, 0, 0, SrcW, SrcH, SrcDC, SrcX, SrcY, Borland.Vcl.Windows.Unit.SRCCOPY);
 				// The two SRCINVERT passes around the SRCAND pass cancel out where the mask is
 				// white, leaving the destination untouched there and the source pixel elsewhere.
 				Borland.Vcl.Windows.Unit.BitBlt(DestDC, X, Y, SrcW, SrcH, SrcDC, SrcX, SrcY, 6684742u);
@@ -107,28 +107,28 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 		/// Alpha blends through msimg32 when Initialization found the export, otherwise it falls
 		/// back to a plain copy.
 		/// </summary>
-		public static LongBool ZALNETORAlphaBlend([HDC] uint DC, int p2, int p3, int p4, int p5, [HDC] uint DC6, int p7, int p8, int p9, int p10, _BLENDFUNCTION p11)
+		public static LongBool ZALNETORAlphaBlend([HDC] uint DestDC, int X, int Y, int W, int H, [HDC] uint SrcDC, int SrcX, int SrcY, int SrcW, int SrcH, _BLENDFUNCTION BlendFunction)
 		{
 			if (CanAlphaBlend)
 			{
-				return AlphaBlendFunc(DC, p2, p3, p4, p5, DC6, p7, p8, p9, p10, p11);
+				return AlphaBlendFunc(DestDC, X, Y, W, H, SrcDC, SrcX, SrcY, SrcW, SrcH, BlendFunction);
 			}
 			// Without AlphaBlend the source is copied opaque with SRCCOPY at its own size; the
 			// blend settings and source extent are ignored.
-			return Borland.Vcl.Windows.Unit.BitBlt(DC, p2, p3, p4, p5, DC6, p7, p8, 13369376u);
+			return Borland.Vcl.Windows.Unit.BitBlt(DestDC, X, Y, W, H, SrcDC, SrcX, SrcY, Borland.Vcl.Windows.Unit.SRCCOPY);
 		}
 		
 		/// <summary>
 		/// Uses the native TransparentBlt when available, otherwise the masked BitBlt routine in
 		/// this class.
 		/// </summary>
-		public static LongBool ZALNETORTransparentBlt([HDC] uint DC, int p2, int p3, int p4, int p5, [HDC] uint DC6, int p7, int p8, int p9, int p10, uint p11)
+		public static LongBool ZALNETORTransparentBlt([HDC] uint DestDC, int X, int Y, int W, int H, [HDC] uint SrcDC, int SrcX, int SrcY, int SrcW, int SrcH, uint TransparentColor)
 		{
 			if (CanTransparentBlt)
 			{
-				return TransparentBltFunc(DC, p2, p3, p4, p5, DC6, p7, p8, p9, p10, p11);
+				return TransparentBltFunc(DestDC, X, Y, W, H, SrcDC, SrcX, SrcY, SrcW, SrcH, TransparentColor);
 			}
-			return ZALNETORReplaceTransparentBlt(DC, p2, p3, p4, p5, DC6, p7, p8, p9, p10, p11);
+			return ZALNETORReplaceTransparentBlt(DestDC, X, Y, W, H, SrcDC, SrcX, SrcY, SrcW, SrcH, TransparentColor);
 		}
 		
 		/// <summary>
