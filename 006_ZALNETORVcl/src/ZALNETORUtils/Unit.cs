@@ -75,11 +75,11 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 				Borland.Vcl.Windows.Unit.BitBlt(maskDC, 0, 0, SrcW, SrcH, SrcDC, SrcX, SrcY, Borland.Vcl.Windows.Unit.SRCCOPY);
 				// The two SRCINVERT passes around the SRCAND pass cancel out where the mask is
 				// white, leaving the destination untouched there and the source pixel elsewhere.
-				Borland.Vcl.Windows.Unit.BitBlt(DestDC, X, Y, SrcW, SrcH, SrcDC, SrcX, SrcY, 6684742u);
-				Borland.Vcl.Windows.Unit.BitBlt(DestDC, X, Y, SrcW, SrcH, maskDC, 0, 0, 8913094u);
+				Borland.Vcl.Windows.Unit.BitBlt(DestDC, X, Y, SrcW, SrcH, SrcDC, SrcX, SrcY, Borland.Vcl.Windows.Unit.SRCINVERT);
+				Borland.Vcl.Windows.Unit.BitBlt(DestDC, X, Y, SrcW, SrcH, maskDC, 0, 0, Borland.Vcl.Windows.Unit.SRCAND);
 				// The second SRCINVERT must follow the mask pass; dropping it leaves inverted
 				// garbage in the opaque area.
-				Borland.Vcl.Windows.Unit.BitBlt(DestDC, X, Y, SrcW, SrcH, SrcDC, SrcX, SrcY, 6684742u);
+				Borland.Vcl.Windows.Unit.BitBlt(DestDC, X, Y, SrcW, SrcH, SrcDC, SrcX, SrcY, Borland.Vcl.Windows.Unit.SRCINVERT);
 				// Swaps the mask bitmap out again so it is no longer selected into a DC when
 				// DeleteObject runs.
 				maskBitmap = Borland.Vcl.Windows.Unit.SelectObject(maskDC, maskBitmap);
