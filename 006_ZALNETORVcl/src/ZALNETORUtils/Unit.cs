@@ -520,10 +520,10 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 		
 		/// <summary>
 		/// Centres frmchild over frmParent and keeps it within the width and height of the active
-		/// monitor, then shows it modally when flag is set. It returns 0 when not shown or when
+		/// monitor, then shows it modally when showModal is set. It returns 0 when not shown or when
 		/// either form is null.
 		/// </summary>
-		public static TModalResult ZALNETORCenterChild(TCustomForm frmParent, TCustomForm frmchild, [Optional, DefaultParameterValue(true)] bool flag)
+		public static TModalResult ZALNETORCenterChild(TCustomForm frmParent, TCustomForm frmchild, [Optional, DefaultParameterValue(true)] bool showModal)
 		{
 			TMonitor monitor = (TMonitor)null;
 			TModalResult result = (TModalResult)0;
@@ -563,7 +563,7 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 					top = 0;
 				}
 				((TWinControl)frmchild).SetBounds(left, top, ((TControl)frmchild).Width, ((TControl)frmchild).Height);
-				if (flag)
+				if (showModal)
 				{
 					result = (TModalResult)frmchild.ShowModal();
 				}
@@ -936,7 +936,7 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 			}
 		}
 		
-		public static void ZALNETORExplodeFormExt2(TCustomForm aForm, int X, int Y, int Steps, int smWidth, int smHeight, int Delay, bool flag)
+		public static void ZALNETORExplodeFormExt2(TCustomForm aForm, int X, int Y, int Steps, int smWidth, int smHeight, int Delay, bool drawPath)
 		{
 			ResizeRectLocals a = default(ResizeRectLocals);
 			a.Delay = Delay;
@@ -978,7 +978,7 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 						a.vy = (double)(bottom - Y) / (double)a.Steps;
 						a.vw = 0.0;
 						a.vh = 0.0;
-						if (flag)
+						if (drawPath)
 						{
 							DrawExplodeSteps2(ref a, X, Y);
 						}
