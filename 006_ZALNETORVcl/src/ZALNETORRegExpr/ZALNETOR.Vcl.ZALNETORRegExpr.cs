@@ -121,10 +121,10 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
         ch = (char) (ch - 32);
       if (!this.FHexDigCharSet.Contains(ch))
         this.Error(108);
-      int num = (int) ch - 48;
+      int digitValue = (int) ch - 48;
       if (ch >= 'A')
-        num -= 7;
-      return num;
+        digitValue -= 7;
+      return digitValue;
     }
 
     /// <summary>Converts the char following a backslash to a single char. Handles \xXX, \x{XXXX} and \uXXXX hexadecimal codes</summary>
@@ -208,8 +208,8 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
       ++index;
       // A category without braces returns false without consuming input, so the caller treats \p
       // as an ordinary escape.
-      bool flag = index < this.FParseEnd && info.AStr[index - 1] == '{';
-      if (flag)
+      bool hasCategory = index < this.FParseEnd && info.AStr[index - 1] == '{';
+      if (hasCategory)
       {
         this.AdvanceParseEx(ref index);
         info.IdentBegin = index;
@@ -228,12 +228,12 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
         this.AdvanceParseEx(ref index);
         // The category needs a closing '}' and a name of one or two chars; anything else is error
         // 132.
-        flag = index < this.FParseEnd && info.IdentBegin < info.IdentEnd && info.AStr[index - 1] == '}' && TLMDRegExp.TryGetUnicodeCategory(ref ACats, ref info);
-        if (!flag)
+        hasCategory = index < this.FParseEnd && info.IdentBegin < info.IdentEnd && info.AStr[index - 1] == '}' && TLMDRegExp.TryGetUnicodeCategory(ref ACats, ref info);
+        if (!hasCategory)
           this.Error(132);
         AIdx = index;
       }
-      return flag;
+      return hasCategory;
     }
 
     /// <summary>Locates an int code like {200} or {:Ok}, or one ended by an ignored char, and resolves it with FCodesResolver.</summary>
@@ -242,8 +242,8 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     {
       int index = AIdx;
       int code = -1;
-      bool flag = index < this.FParseEnd;
-      if (flag)
+      bool isValid = index < this.FParseEnd;
+      if (isValid)
       {
         bool braced = AStr[index - 1] == '{';
         if (braced)
@@ -264,10 +264,10 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
           }
         }
         if (braced)
-          flag = index < this.FParseEnd && start < cur && AStr[index - 1] == '}';
+          isValid = index < this.FParseEnd && start < cur && AStr[index - 1] == '}';
         else
-          flag = start < cur;
-        if (!flag)
+          isValid = start < cur;
+        if (!isValid)
           this.Error(132);
         if (this.FCodesResolver == null)
           this.Error(135);
@@ -278,8 +278,8 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
         AIdx = cur - 1;
       }
       // The resolver returns -1 for an unknown name, which gives error 137.
-      flag = code != -1;
-      if (!flag)
+      isValid = code != -1;
+      if (!isValid)
         this.Error(137);
       return code;
     }
@@ -302,14 +302,14 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     /// </summary>
     protected internal bool IsProgrammOk()
     {
-      bool flag = false;
+      bool isOk = false;
       if (this.FModifiers != this.FProgModifiers)
         this.InvalidateProgramm();
       if (this.FProgrammFirst == null)
         this.Compile();
       if (this.FProgrammFirst != null)
-        flag = true;
-      return flag;
+        isOk = true;
+      return isOk;
     }
 
     [return: TLMDString]
@@ -368,9 +368,9 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     /// </summary>
     protected internal bool ParseModifiersStr([In] [TLMDString] string AStr, int AStart, int AEnd, ref int AModifiersInt)
     {
-      bool flag = true;
+      bool isKnown = true;
       bool Set = true;
-      int num = 0;
+      int modifierBit = 0;
       for (int index = AStart; index <= AEnd; ++index)
       {
         char ch = AStr[index - 1];
@@ -382,36 +382,36 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
         if ("iI".IndexOf(ch) >= 0)
         {
           this.CheckNotInCodesMode("Modifier: i or I");
-          num = 1;
+          modifierBit = 1;
         }
         else if ("sS".IndexOf(ch) >= 0)
         {
           this.CheckNotInCodesMode("Modifier: s or S");
-          num = 4;
+          modifierBit = 4;
         }
         else if ("gG".IndexOf(ch) >= 0)
         {
           this.CheckNotInCodesMode("Modifier: g or G");
-          num = 8;
+          modifierBit = 8;
         }
         else if ("mM".IndexOf(ch) >= 0)
         {
           this.CheckNotInCodesMode("Modifier: m or M");
-          num = 16;
+          modifierBit = 16;
         }
         else if ("xX".IndexOf(ch) >= 0)
-          num = 32;
+          modifierBit = 32;
         else
         {
-          flag = false;
+          isKnown = false;
           break;
         }
         if (Set)
-          AModifiersInt |= num;
+          AModifiersInt |= modifierBit;
         else
-          AModifiersInt &= ~num;
+          AModifiersInt &= ~modifierBit;
       }
-      return flag;
+      return isKnown;
     }
 
     protected internal void SetModifierStr([In] [TLMDString] string AModifiers)
@@ -426,63 +426,63 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 
     protected internal bool GetModifier(int AIndex)
     {
-      int num = 0;
+      int modifierBit = 0;
       switch (AIndex)
       {
         case 1:
-          num = 1;
+          modifierBit = 1;
           break;
         case 3:
-          num = 4;
+          modifierBit = 4;
           break;
         case 4:
-          num = 8;
+          modifierBit = 8;
           break;
         case 5:
-          num = 16;
+          modifierBit = 16;
           break;
         case 6:
-          num = 32;
+          modifierBit = 32;
           break;
         case 7:
-          num = 64;
+          modifierBit = 64;
           break;
         case 8:
-          num = 128;
+          modifierBit = 128;
           break;
         default:
           this.Error(1013);
           break;
       }
-      return (this.FModifiers & num) != 0;
+      return (this.FModifiers & modifierBit) != 0;
     }
 
     protected internal void SetModifier(int AIndex, bool ASet)
     {
-      int num = 0;
+      int modifierBit = 0;
       this.InvalidateProgramm();
       switch (AIndex)
       {
         case 1:
-          num = 1;
+          modifierBit = 1;
           break;
         case 3:
-          num = 4;
+          modifierBit = 4;
           break;
         case 4:
-          num = 8;
+          modifierBit = 8;
           break;
         case 5:
-          num = 16;
+          modifierBit = 16;
           break;
         case 6:
-          num = 32;
+          modifierBit = 32;
           break;
         case 7:
-          num = 64;
+          modifierBit = 64;
           break;
         case 8:
-          num = 128;
+          modifierBit = 128;
           break;
         default:
           this.Error(1013);
@@ -490,17 +490,17 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
       }
       // Codes mode (128) may be combined only with bits 32 and 16 and the bits above 128 (mask
       // ~232). Other modifiers may not be changed while codes mode is on, except X.
-      if (num == 128)
+      if (modifierBit == 128)
       {
         if ((this.FModifiers & -233) != 0)
           this.Error(140);
       }
-      else if (num != 32 && this.ModifierC)
+      else if (modifierBit != 32 && this.ModifierC)
         this.Error(140);
       if (ASet)
-        this.FModifiers |= num;
+        this.FModifiers |= modifierBit;
       else
-        this.FModifiers &= ~num;
+        this.FModifiers &= ~modifierBit;
       this.InvalidateProgramm();
     }
 
@@ -545,7 +545,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     {
       // FParse is -1 while nothing has been parsed, so an error raised before parsing starts
       // reports position -1.
-      bool flag = false;
+      bool isCompiled = false;
       this.FParse = -1;
       try
       {
@@ -562,7 +562,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
         if (this.ParseReg(-1, ref this.FCompiledFlags) == null)
         {
           this.InvalidateProgramm();
-          return flag;
+          return isCompiled;
         }
         TLMDRegExp.RemoveCommentNodes(this);
         // The capture arrays are sized to the groups actually used, with group 0 being the whole
@@ -571,17 +571,17 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
         Array.Resize(ref this.FEndp, this.FSubexpCount);
         if (!this.HasVariables())
           this.PrepareVarsOpts();
-        flag = true;
+        isCompiled = true;
       }
       finally
       {
         // Any exception or failure leaves no program and marks the expression uncompiled, so
         // IsProgrammOk compiles again on next use.
-        if (!flag)
+        if (!isCompiled)
           this.InvalidateProgramm();
-        this.FExprIsCompiled = flag;
+        this.FExprIsCompiled = isCompiled;
       }
-      return flag;
+      return isCompiled;
     }
 
     /// <summary>
@@ -642,7 +642,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 
     protected internal int ParseNumExpr(int AStart, int AEnd)
     {
-      int num = 0;
+      int value = 0;
       // More than 8 digits, or a value above 2147483646, raises error 122, so the number cannot
       // overflow an int.
       if ((AEnd - AStart + 1) > 8)
@@ -651,14 +651,14 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
       {
         do
         {
-          num = num * 10 + ((int) this.FExpr[AStart - 1] - 48);
+          value = value * 10 + ((int) this.FExpr[AStart - 1] - 48);
           ++AStart;
         }
         while (AStart <= AEnd);
       }
-      if (num > 2147483646 || num < 0)
+      if (value > 2147483646 || value < 0)
         this.Error(122);
-      return num;
+      return value;
     }
 
     /// <summary>
@@ -1349,12 +1349,12 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     /// </summary>
     protected internal int NextParseEx(int ParseIdx)
     {
-      int num = ParseIdx + 1;
+      int index = ParseIdx + 1;
       if (!this.CompModifier(32) && !this.CompModifier(128))
-        return num;
-      while (num < this.FParseEnd && this.FIgnoredChars.Contains(this.FExpr[num - 1]))
-        ++num;
-      return num;
+        return index;
+      while (index < this.FParseEnd && this.FIgnoredChars.Contains(this.FExpr[index - 1]))
+        ++index;
+      return index;
     }
 
     /// <summary>Returns current char index inside of expression string on compiling</summary>
@@ -1987,13 +1987,13 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 
     protected internal int GetSubExprMatchCount()
     {
-      int num = 0;
+      int matchCount = 0;
       for (int index = 1; index < this.FSubexpCount; ++index)
       {
         if (this.FStartp[index] != -1 && this.FEndp[index] != -1)
-          ++num;
+          ++matchCount;
       }
-      return num;
+      return matchCount;
     }
 
     protected internal int GetMatchPos(int Idx)
@@ -2010,15 +2010,15 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     protected internal string GetMatch(int Idx)
     {
       this.CheckNotInCodesMode("TLMDRegExp.GetMatch");
-      string str1 = string.Empty;
+      string match = string.Empty;
       if (Idx >= 0 && Idx < this.FSubexpCount && (this.FStartp[Idx] != -1 && this.FEndp[Idx] != -1))
       {
         char[] chars = new char[this.GetMatchLen(Idx)];
         for (int index = this.FStartp[Idx]; index < this.FEndp[Idx]; ++index)
           chars[index - this.FStartp[Idx]] = (char) this.FInput[index];
-        str1 = ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORCharArrayToString(chars, 0, chars.Length);
+        match = ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORCharArrayToString(chars, 0, chars.Length);
       }
-      return str1;
+      return match;
     }
 
     protected internal void SetWordChars([In] [TLMDString] string AStr)
@@ -2409,9 +2409,9 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     public bool Exec(int AOffset, int ACount, ref bool ANeedMoreSource)
     {
       ANeedMoreSource = false;
-      bool flag = this.Exec(AOffset, ACount);
+      bool found = this.Exec(AOffset, ACount);
       ANeedMoreSource = this.FNeedMore;
-      return flag;
+      return found;
     }
 
     /// <summary>Finds the next match after the previous one</summary>
@@ -2434,7 +2434,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     {
       TTemplateInfo info = default(TTemplateInfo);
       info.ATemplate = ATemplate;
-      string str1 = null;
+      string result = null;
       // The template is read twice: once to compute the output length and once to copy, so both
       // reads must treat $, \ and quoting the same way.
       if (this.IsProgrammOk())
@@ -2443,7 +2443,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
           this.Error(1016);
         int length = info.ATemplate == null ? 0 : info.ATemplate.Length;
         if (length == 0)
-          str1 = "";
+          result = "";
         else
         {
           info.TemplateEnd = 1 + length;
@@ -2471,7 +2471,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
             }
           }
           if (resultLen == 0)
-            str1 = "";
+            result = "";
           else
           {
             char[] chars = new char[resultLen];
@@ -2504,11 +2504,11 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
                 ++outIdx;
               }
             }
-            str1 = ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORCharArrayToString(chars, 0, chars.Length);
+            result = ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORCharArrayToString(chars, 0, chars.Length);
           }
         }
       }
-      return str1;
+      return result;
     }
 
     /// <summary>Splits the input text into pieces, using the expression as delimiter</summary>
@@ -2517,23 +2517,23 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
       if (this.ModifierC)
         this.Error(1016);
       this.CheckInputSourceIsString();
-      int num = 1;
+      int pieceStart = 1;
       if (this.Exec())
       {
         do
         {
           // Pieces use 1-based string positions: the text between the end of the previous match
           // and the start of this one.
-          APieces.Add(TLMDRegExp.CopyStr((this.FInput as TLMDRegexStringSource).FStr, num, this[0] - num));
-          num = this[0] + this.get_MatchLen(0);
+          APieces.Add(TLMDRegExp.CopyStr((this.FInput as TLMDRegexStringSource).FStr, pieceStart, this[0] - pieceStart));
+          pieceStart = this[0] + this.get_MatchLen(0);
         }
         while (this.ExecNext());
       }
       // Text after the last match is added only when some remains, so input that ends with a match
       // gives no empty final piece.
-      if (this.FInput.Count < num)
+      if (this.FInput.Count < pieceStart)
         return;
-      APieces.Add(TLMDRegExp.CopyStr((this.FInput as TLMDRegexStringSource).FStr, num, this.FInput.Count - num + 1));
+      APieces.Add(TLMDRegExp.CopyStr((this.FInput as TLMDRegexStringSource).FStr, pieceStart, this.FInput.Count - pieceStart + 1));
     }
 
     /// <summary>Replaces every match with AReplaceStr.</summary>
@@ -2545,21 +2545,21 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
         this.Error(1016);
       this.CheckInputSourceIsString();
       string str = "";
-      int index1 = 1;
+      int copyFrom = 1;
       if (this.Exec())
       {
         do
         {
-          str += TLMDRegExp.CopyStr((this.FInput as TLMDRegexStringSource).FStr, index1, this[0] - index1);
+          str += TLMDRegExp.CopyStr((this.FInput as TLMDRegexStringSource).FStr, copyFrom, this[0] - copyFrom);
           if (AUseSubstitution)
             str += this.Substitute(AReplaceStr);
           else
             str += AReplaceStr;
-          index1 = this[0] + this.get_MatchLen(0);
+          copyFrom = this[0] + this.get_MatchLen(0);
         }
         while (this.ExecNext());
       }
-      str += TLMDRegExp.CopyStr((this.FInput as TLMDRegexStringSource).FStr, index1, int.MaxValue);
+      str += TLMDRegExp.CopyStr((this.FInput as TLMDRegexStringSource).FStr, copyFrom, int.MaxValue);
       return str;
     }
 
@@ -2570,19 +2570,19 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
       if (this.ModifierC)
         this.Error(1016);
       this.CheckInputSourceIsString();
-      string str1 = "";
-      int index1 = 1;
+      string result = "";
+      int copyFrom = 1;
       if (this.Exec())
       {
         do
         {
-          str1 = str1 + TLMDRegExp.CopyStr((this.FInput as TLMDRegexStringSource).FStr, index1, this[0] - index1) + AReplaceFunc(this);
-          index1 = this[0] + this.get_MatchLen(0);
+          result = result + TLMDRegExp.CopyStr((this.FInput as TLMDRegexStringSource).FStr, copyFrom, this[0] - copyFrom) + AReplaceFunc(this);
+          copyFrom = this[0] + this.get_MatchLen(0);
         }
         while (this.ExecNext());
       }
-      str1 += TLMDRegExp.CopyStr((this.FInput as TLMDRegexStringSource).FStr, index1, int.MaxValue);
-      return str1;
+      result += TLMDRegExp.CopyStr((this.FInput as TLMDRegexStringSource).FStr, copyFrom, int.MaxValue);
+      return result;
     }
 
     /// <summary>Number of matched subexpressions; the whole match is not counted</summary>
@@ -2769,12 +2769,12 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 
     public static int InvertCaseFunction(TLMDRegExp.fo Self, [In] int Ch)
     {
-      int num;
+      int invertedCh;
       char chr = (char) Ch;
-      num = ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORLowerCaseChar(chr);
-      if (num == Ch)
-        num = ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORUpperCaseChar(chr);
-      return num;
+      invertedCh = ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORLowerCaseChar(chr);
+      if (invertedCh == Ch)
+        invertedCh = ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORUpperCaseChar(chr);
+      return invertedCh;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -2813,42 +2813,42 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     [return: TLMDString]
     public string Dump()
     {
-      string str2 = null;
+      string dump = null;
       if (!this.IsProgrammOk())
-        return str2;
+        return dump;
       char c = '\b';
-      str2 = "";
+      dump = "";
       TLMDRegexNode tlmdRegexNode = this.FProgrammFirst;
       do
       {
         c = tlmdRegexNode.Op;
-        str2 += Borland.Vcl.SysUtils.Unit.Format("%2d%s", new object[2]
+        dump += Borland.Vcl.SysUtils.Unit.Format("%2d%s", new object[2]
         {
           (object) TLMDRegExp.NodeIndex(this, tlmdRegexNode),
           (object) TLMDRegExp.DumpOp(this, tlmdRegexNode.Op)
         });
         TLMDRegexNode nextOp = tlmdRegexNode.NextOp;
         if (nextOp == null)
-          str2 += " (0) ";
+          dump += " (0) ";
         else
-          str2 += Borland.Vcl.SysUtils.Unit.Format(" (%d) ", new object[1]
+          dump += Borland.Vcl.SysUtils.Unit.Format(" (%d) ", new object[1]
           {
             (object) TLMDRegExp.NodeIndex(this, nextOp)
           });
-        str2 += TLMDRegExp.DumpNodeArgs(this, tlmdRegexNode);
-        str2 += "\r\n";
+        dump += TLMDRegExp.DumpNodeArgs(this, tlmdRegexNode);
+        dump += "\r\n";
         tlmdRegexNode = tlmdRegexNode.NextNode;
       }
       while (c != '\0');
       if (this.FRegStart != null)
-        str2 = str2 + "\r\n" + "start" + TLMDRegExp.DumpOp(this, this.FRegStart.Op) + "\r\n" + TLMDRegExp.DumpNodeArgs(this, this.FRegStart);
+        dump = dump + "\r\n" + "start" + TLMDRegExp.DumpOp(this, this.FRegStart.Op) + "\r\n" + TLMDRegExp.DumpNodeArgs(this, this.FRegStart);
       if (this.FRegAnch)
-        str2 += "anchored ";
+        dump += "anchored ";
       if (this.FRegmustExact != null)
-        str2 = str2 + "\r\n" + "must have " + TLMDRegExp.IntArrayToString(this.FRegmustExact.ExactStr);
-      str2 += TLMDRegExp.DumpFirstCharSet();
-      str2 += "\r\n";
-      return str2;
+        dump = dump + "\r\n" + "must have " + TLMDRegExp.IntArrayToString(this.FRegmustExact.ExactStr);
+      dump += TLMDRegExp.DumpFirstCharSet();
+      dump += "\r\n";
+      return dump;
     }
 
     /// <summary>Returns the set of chars a match can start with.</summary>
@@ -2857,11 +2857,11 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     {
       // Variables are fetched and start info computed before the first-char set is read.
       this.PrepareVarsOpts();
-      byte[] p0 = new byte[32];
+      byte[] charSet = new byte[32];
       if (this.FFirstCharSet != null)
-        Array.Copy(this.FFirstCharSet, p0, Math.Min(32, this.FFirstCharSet.Length));
+        Array.Copy(this.FFirstCharSet, charSet, Math.Min(32, this.FFirstCharSet.Length));
       HasUnicode = this.FFirstCharSetHasUnicode;
-      return p0;
+      return charSet;
     }
 
     /// <summary>Marks variable values invalid, so they are fetched again from the variable getter before the next search</summary>
@@ -2984,8 +2984,8 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
       // A name is one or two chars: IdentEnd is one past the end, so "Lu" gives IdentBegin..last
       // two apart by one. A single letter selects the whole major category.
       int last = a.IdentEnd - 1;
-      bool flag = last == a.IdentBegin || last == a.IdentBegin + 1;
-      if (flag)
+      bool found = last == a.IdentBegin || last == a.IdentBegin + 1;
+      if (found)
       {
         switch (a.AStr[a.IdentBegin - 1])
         {
@@ -3151,9 +3151,9 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
             break;
         }
         // An unknown second letter leaves ACats empty, and that counts as failure.
-        flag = ACats != default(TLMDUnicodeCategories);
+        found = ACats != default(TLMDUnicodeCategories);
       }
-      return flag;
+      return found;
     }
 
     /// <summary>Removes comment nodes from the program and relinks the references to them</summary>
@@ -3420,19 +3420,19 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     }
 
     /// <summary>
-    /// Counts the chars of s1 from the 1-based position s1Start up to the first char that appears
-    /// in s2.
+    /// Counts the chars of AStr from the 1-based position AStart up to the first char that appears
+    /// in AMetaChars.
     /// </summary>
-    private static int CountNonMetaChars([In] [TLMDString] string s1, int s1Start, [In] [TLMDString] string s2)
+    private static int CountNonMetaChars([In] [TLMDString] string AStr, int AStart, [In] [TLMDString] string AMetaChars)
     {
       int count = 0;
-      int length2 = s2 == null ? 0 : s2.Length;
-      int length1 = s1 == null ? 0 : s1.Length;
-      for (int index1 = s1Start; index1 <= length1; ++index1)
+      int length2 = AMetaChars == null ? 0 : AMetaChars.Length;
+      int length1 = AStr == null ? 0 : AStr.Length;
+      for (int index1 = AStart; index1 <= length1; ++index1)
       {
         for (int index2 = 1; index2 <= length2; ++index2)
         {
-          if (s1[index1 - 1] == s2[index2 - 1])
+          if (AStr[index1 - 1] == AMetaChars[index2 - 1])
             return count;
         }
         ++count;
@@ -3599,7 +3599,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     /// </summary>
     private static int ParseVarName([In] TLMDRegExp Self, [In] ref TTemplateInfo a, ref int APtr)
     {
-      int num = 0;
+      int varNo = 0;
       int index = APtr;
       bool braced = index < a.TemplateEnd && a.ATemplate[index - 1] == '{';
       if (braced)
@@ -3612,7 +3612,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
       {
         while (index < a.TemplateEnd && a.ATemplate[index - 1] >= '0' && a.ATemplate[index - 1] <= '9')
         {
-          num = num * 10 + ((int) a.ATemplate[index - 1] - 48);
+          varNo = varNo * 10 + ((int) a.ATemplate[index - 1] - 48);
           ++index;
         }
       }
@@ -3627,9 +3627,9 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
         }
       }
       if (index == APtr)
-        num = -1;
+        varNo = -1;
       APtr = index;
-      return num;
+      return varNo;
     }
 
     /// <summary>
@@ -3640,14 +3640,14 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     {
       Self.FSavedReginput = -1;
       Self.FReginput = AStart;
-      bool flag = Self.MatchPrim(Self.FProgrammFirst);
-      if (flag)
+      bool matched = Self.MatchPrim(Self.FProgrammFirst);
+      if (matched)
       {
         Self.FStartp[0] = AStart;
         Self.FEndp[0] = Self.FReginput;
       }
       Self.FNeedMore = Self.FNeedMore || Self.FReginput == Self.FInputEnd;
-      return flag;
+      return matched;
     }
 
     /// <summary>
@@ -3678,13 +3678,13 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     private static int NodeIndex([In] TLMDRegExp Self, TLMDRegexNode ANode)
     {
       TLMDRegexNode node = Self.FProgrammFirst;
-      int num = 0;
-      while (!object.Equals((object) node, (object) ANode))
+      int index = 0;
+      while (!object.Equals(node, ANode))
       {
         node = node.NextNode;
-        ++num;
+        ++index;
       }
-      return num;
+      return index;
     }
 
     [return: TLMDString]
@@ -3699,20 +3699,20 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     [return: TLMDString]
     private static string DumpNodeArgs([In] TLMDRegExp Self, TLMDRegexNode ANode)
     {
-      string str2 = null;
+      string args = null;
       switch (ANode.Op)
       {
         case '\b':
         case '\x0014':
-          str2 = TLMDRegExp.IntArrayToString(ANode.ExactStr);
+          args = TLMDRegExp.IntArrayToString(ANode.ExactStr);
           break;
         case '\x0019':
         case '\x001A':
-          str2 = TLMDRegExp.IntArrayToString(ANode.TinySet);
+          args = TLMDRegExp.IntArrayToString(ANode.TinySet);
           break;
         case '\x001C':
         case '\x001D':
-          str2 = " \\" + Borland.Vcl.SysUtils.Unit.IntToStr(ANode.BackRef);
+          args = " \\" + Borland.Vcl.SysUtils.Unit.IntToStr(ANode.BackRef);
           break;
         case '\x001B':
           // Dumps only the members 0..255. Char codes below 32 are printed as #n.
@@ -3722,9 +3722,9 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
             if (ANode.SetHash.Contains(ch) && ch <= 255)
             {
               if (ch < 32)
-                str2 = str2 + "#" + Borland.Vcl.SysUtils.Unit.IntToStr((int) ch);
+                args = args + "#" + Borland.Vcl.SysUtils.Unit.IntToStr((int) ch);
               else
-                str2 += ch.ToString();
+                args += ch.ToString();
             }
             ++ch;
           }
@@ -3732,7 +3732,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
           break;
         case '\x0012':
         case ' ':
-          str2 = Borland.Vcl.SysUtils.Unit.Format("{%d,%d}", new object[2]
+          args = Borland.Vcl.SysUtils.Unit.Format("{%d,%d}", new object[2]
           {
             (object) ANode.MinBrace,
             (object) ANode.MaxBrace
@@ -3740,7 +3740,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
           break;
         case '\x0018':
         case '!':
-          str2 = Borland.Vcl.SysUtils.Unit.Format(" -> (%d) {%d,%d}", new object[3]
+          args = Borland.Vcl.SysUtils.Unit.Format(" -> (%d) {%d,%d}", new object[3]
           {
             (object) TLMDRegExp.NodeIndex(Self, ANode.LoopTo),
             (object) ANode.MinBrace,
@@ -3748,10 +3748,10 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
           });
           break;
         default:
-          str2 = "";
+          args = "";
           break;
       }
-      return str2;
+      return args;
     }
 
     [return: TLMDString]
