@@ -208,12 +208,12 @@ namespace ZALNETOR.Vcl.ZALNETORSysIn
 		/// </summary>
 		public static void LMDNCCalcDrawingArea(uint Handle, ref Borland.Vcl.Types.TRect dRecT, ref Borland.Vcl.Types.TRect rText, ref ushort sflag)
 		{
-			byte flag = 0;
+			byte adjusted = 0;
 			int Style = 0;
 			int ExStyle = 0;
 			Style = Borland.Vcl.Windows.Unit.GetWindowLong(Handle, Borland.Vcl.Windows.Unit.GWL_STYLE);
 			ExStyle = Borland.Vcl.Windows.Unit.GetWindowLong(Handle, Borland.Vcl.Windows.Unit.GWL_EXSTYLE);
-			flag = 0;
+			adjusted = 0;
 			Borland.Vcl.Windows.Unit.GetWindowRect(Handle, out dRecT);
 			// The rectangle starts at origin 0,0, as wide as the window and one caption high. For
 			// example, a window spanning 100..500 gives a width of 400.
@@ -226,35 +226,35 @@ namespace ZALNETOR.Vcl.ZALNETORSysIn
 			}
 			// With old-style controls, an NC_SINGLEBORDER request from the caller takes priority
 			// over the sizing, dialog and fixed frame checks.
-			if(flag == 0)
+			if(adjusted == 0)
 				if(!Borland.Vcl.Controls.Unit.NewStyleControls && (32 & sflag) == 32)
 				{
 					ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORAdjustRectExt(ref dRecT, LMDNCFIXBORDERWIDTH(), LMDNCFIXBORDERHEIGHT(), -LMDNCFIXBORDERWIDTH(), -LMDNCFIXBORDERWIDTH());
-					flag = 1;
+					adjusted = 1;
 				}
-			if(flag == 0)
+			if(adjusted == 0)
 				if((Style & 262144) == 262144)
 				{
 					ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORAdjustRectExt(ref dRecT, LMDNCSIZEBORDERWIDTH(), LMDNCSIZEBORDERHEIGHT(), -LMDNCSIZEBORDERWIDTH(), LMDNCSIZEBORDERHEIGHT() - LMDNCFIXBORDERHEIGHT());
 					if(!Borland.Vcl.Controls.Unit.NewStyleControls)
 						dRecT.Bottom = dRecT.Bottom - LMDNCFIXBORDERWIDTH();
-					flag = 1;
+					adjusted = 1;
 				}
-			if(flag == 0)
+			if(adjusted == 0)
 				if((ExStyle & 1) == 1)
 				{
 					ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORAdjustRectExt(ref dRecT, LMDNCDLGBORDERWIDTH(), LMDNCDLGBORDERHEIGHT(), -LMDNCDLGBORDERWIDTH(), LMDNCDLGBORDERHEIGHT() - LMDNCFIXBORDERHEIGHT());
-					flag = 1;
+					adjusted = 1;
 				}
-			if(flag == 0)
+			if(adjusted == 0)
 				if(!Borland.Vcl.Controls.Unit.NewStyleControls && (ExStyle & 128) == 128)
 				{
 					ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORAdjustRectExt(ref dRecT, LMDNCFIXBORDERWIDTH(), LMDNCFIXBORDERHEIGHT(), -LMDNCFIXBORDERWIDTH(), -LMDNCFIXBORDERWIDTH());
-					flag = 1;
+					adjusted = 1;
 				}
 			// This is the fallback when no frame check matched. It insets the rectangle by three
 			// fixed border widths on the left, top and right.
-			if(flag == 0)
+			if(adjusted == 0)
 				ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORAdjustRectExt(ref dRecT, LMDNCFIXBORDERWIDTH() * 3, LMDNCFIXBORDERHEIGHT() * 3, -LMDNCFIXBORDERWIDTH() * 3, LMDNCFIXBORDERHEIGHT() * 2);
 			// sflag is passed by ref, so the NC_HASICON and NC_ISICONIC bits set inside are
 			// visible to the steps below.
