@@ -47,7 +47,7 @@ namespace ZALNETOR.Vcl.LMDXML
         {
             string s = null;
             // This is the result for documents not marked UTF-8, which skip the branch below.
-            string text2 = Unit.ZALNETORVarToXSTR(this.FData);
+            string text = Unit.ZALNETORVarToXSTR(this.FData);
             if (this.GetOwnerDocument().FBOM == TLMDBOM.bomUTF8)
             {
                 var bs = new AnsiString(Unit.ZALNETORVarToXSTR(this.FData));
@@ -55,14 +55,14 @@ namespace ZALNETOR.Vcl.LMDXML
                 // result keeps the undecoded string, so a failed decode never loses the text.
                 if (ZALNETOR.Vcl.ZALNETORUnicode.Unit.ZALNETORConvertUTF8toUTF16(bs, ref s, ConversionFlags.strictConversion, false) == 0)
                 {
-                    text2 = s;
+                    text = s;
                 }
                 else
                 {
-                    text2 = Unit.ZALNETORVarToXSTR(this.FData);
+                    text = Unit.ZALNETORVarToXSTR(this.FData);
                 }
             }
-            return text2;
+            return text;
         }
 
         /// <summary>
