@@ -110,8 +110,8 @@ namespace ZALNETOR.Vcl.ZALNETORIniCtrl {
     /// </summary>
     private void FreeMemIniFile ()
     {
-      object obj = FMemIniFile;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil (ref obj);
+      object memIniFile = FMemIniFile;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil (ref memIniFile);
       FMemIniFile = null;
     }
     protected internal virtual string GetNetUserName ()

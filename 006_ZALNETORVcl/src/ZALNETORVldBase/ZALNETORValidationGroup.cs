@@ -309,9 +309,9 @@ namespace ZALNETOR.Vcl.ZALNETORWndProcComponent
 				RestoreWndProc();
 				if (FClientInstance != null)
 				{
-					object obj = FClientInstance;
-					Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj);
-					FClientInstance = obj as THwndWrapper;
+					object clientInstance = FClientInstance;
+					Borland.Vcl.SysUtils.Unit.FreeAndNil(ref clientInstance);
+					FClientInstance = clientInstance as THwndWrapper;
 				}
 				base.Dispose();
 				Disposed_ = true;
