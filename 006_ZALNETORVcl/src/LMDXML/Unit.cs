@@ -104,11 +104,11 @@ namespace ZALNETOR.Vcl.LMDXML
 
 			// '&' must be escaped first; doing it later would re-escape the ampersands of the
 			// entities added below (e.g. "<" would end as "&amp;lt;").
-			result = (string) (Borland.Vcl.SysUtils.Unit.StringReplace((string) aText, "&", "&amp;", Borland.Vcl.SysUtils.TReplaceFlags.rfReplaceAll | Borland.Vcl.SysUtils.TReplaceFlags.rfIgnoreCase));
-			result = Borland.Vcl.SysUtils.Unit.StringReplace((string) result, "<", "&lt;", Borland.Vcl.SysUtils.TReplaceFlags.rfReplaceAll | Borland.Vcl.SysUtils.TReplaceFlags.rfIgnoreCase);
-			result = (string) (Borland.Vcl.SysUtils.Unit.StringReplace((string) result, ">", "&gt;", Borland.Vcl.SysUtils.TReplaceFlags.rfReplaceAll | Borland.Vcl.SysUtils.TReplaceFlags.rfIgnoreCase));
-			result = (string) (Borland.Vcl.SysUtils.Unit.StringReplace((string) result, "\"", "&quot;", Borland.Vcl.SysUtils.TReplaceFlags.rfReplaceAll | Borland.Vcl.SysUtils.TReplaceFlags.rfIgnoreCase));
-			return (string) result;
+			result = Borland.Vcl.SysUtils.Unit.StringReplace(aText, "&", "&amp;", Borland.Vcl.SysUtils.TReplaceFlags.rfReplaceAll | Borland.Vcl.SysUtils.TReplaceFlags.rfIgnoreCase);
+			result = Borland.Vcl.SysUtils.Unit.StringReplace(result, "<", "&lt;", Borland.Vcl.SysUtils.TReplaceFlags.rfReplaceAll | Borland.Vcl.SysUtils.TReplaceFlags.rfIgnoreCase);
+			result = Borland.Vcl.SysUtils.Unit.StringReplace(result, ">", "&gt;", Borland.Vcl.SysUtils.TReplaceFlags.rfReplaceAll | Borland.Vcl.SysUtils.TReplaceFlags.rfIgnoreCase);
+			result = Borland.Vcl.SysUtils.Unit.StringReplace(result, "\"", "&quot;", Borland.Vcl.SysUtils.TReplaceFlags.rfReplaceAll | Borland.Vcl.SysUtils.TReplaceFlags.rfIgnoreCase);
+			return result;
 		} // ZALNETORTextToXML
 
 		/// <summary>
@@ -136,9 +136,9 @@ namespace ZALNETOR.Vcl.LMDXML
 
 			// Pos is 1-based, so Position - 1 is the 0-based index of the character overwritten.
 			if (Position != 0)
-                Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, (int) (Position - 1), Borland.Vcl.SysUtils.Unit.DecimalSeparator);
+                Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, Position - 1, Borland.Vcl.SysUtils.Unit.DecimalSeparator);
 
-			return (double) Borland.Vcl.SysUtils.Unit.StrToFloat((string) s);
+			return Borland.Vcl.SysUtils.Unit.StrToFloat(s);
 		} // LMDXSTRToFloat
 
 		/// <summary>
@@ -154,9 +154,9 @@ namespace ZALNETOR.Vcl.LMDXML
 			string result = Borland.Vcl.SysUtils.Unit.FloatToStr(v);
 			Pos = Borland.Delphi.System.Unit.Pos(AnsiOf(Borland.Vcl.SysUtils.Unit.DecimalSeparator.ToString()), AnsiOf(result));
 			if (Pos != 0)
-                Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref result, (int) (Pos - 1), '.');
+                Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref result, Pos - 1, '.');
 
-			return (string) result;
+			return result;
 		} // ZALNETORFloatToXSTR
 
 		/// <summary>
@@ -175,7 +175,7 @@ namespace ZALNETOR.Vcl.LMDXML
 
 			int result;
 			if (b > a.aPos)
-				result = Borland.Vcl.SysUtils.Unit.StrToInt(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(a.s, (int) a.aPos, (int) (b - a.aPos)));
+				result = Borland.Vcl.SysUtils.Unit.StrToInt(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(a.s, a.aPos, b - a.aPos));
 			else
 				result = 0;
 
@@ -183,7 +183,7 @@ namespace ZALNETOR.Vcl.LMDXML
 				a.aPos = b + 1;
 			else
 				a.aPos = (a.s != null ? a.s.Length : 0) + 1;
-			return (int) result;
+			return result;
 		} // ReadNumber
 
 		/// <summary>
@@ -196,7 +196,7 @@ namespace ZALNETOR.Vcl.LMDXML
 		{
 			ZALNETORStrIterator Str;
 
-			Str.s = (string) s;
+			Str.s = s;
 			Str.aPos = 1;
 			int Yr = ReadNumber(ref Str, '-');
 			int Mn = ReadNumber(ref Str, '-');
@@ -224,7 +224,7 @@ namespace ZALNETOR.Vcl.LMDXML
 
 			// Produces e.g. "2001-02-03T04-05-06"; milliseconds are dropped, so a round trip loses
 			// them.
-			return (string) (Borland.Vcl.SysUtils.Unit.Format("%.4d-%.2d-%.2dT%.2d-%.2d-%.2d", new object[] {Yr, Mn, Dy, Hh, Mm, Ss}));
+			return Borland.Vcl.SysUtils.Unit.Format("%.4d-%.2d-%.2dT%.2d-%.2d-%.2d", new object[] {Yr, Mn, Dy, Hh, Mm, Ss});
 		} // ZALNETORDateTimeToXSTR
 
 		static public void ZALNETORPrepareToSaveXml(
@@ -261,12 +261,12 @@ namespace ZALNETOR.Vcl.LMDXML
 		{
 			bool LoadXMLResource = false;
 
-			int H = Borland.Vcl.Windows.Unit.FindResource((int) aModule, (string) aName, (string) aType);
+			int H = Borland.Vcl.Windows.Unit.FindResource(aModule, aName, aType);
 			if (H != 0) {
-				int mh = Borland.Vcl.Windows.Unit.LoadResource((int) aModule, (int) H);
-				uint Sz = Borland.Vcl.Windows.Unit.SizeofResource((int) aModule, (int) H);
+				int mh = Borland.Vcl.Windows.Unit.LoadResource(aModule, H);
+				uint Sz = Borland.Vcl.Windows.Unit.SizeofResource(aModule, H);
 				if (mh != 0 && Sz != 0) {
-					System.IntPtr P = Borland.Vcl.Windows.Unit.LockResource((int) mh);
+					System.IntPtr P = Borland.Vcl.Windows.Unit.LockResource(mh);
 					if (P != System.IntPtr.Zero) {
 						TStringStream st = new Borland.Vcl.Classes.TStringStream("");
 						try {
@@ -284,7 +284,7 @@ namespace ZALNETOR.Vcl.LMDXML
 				} // if
 			} // if
 
-			return (bool) LoadXMLResource;
+			return LoadXMLResource;
 		} // LoadXMLResource
 
 		/// <summary>
@@ -304,16 +304,16 @@ namespace ZALNETOR.Vcl.LMDXML
                     (aData[Pos - 1] == '\n' || aData[Pos - 1] == '\r' ||
                     aData[Pos - 1] == '\t' || aData[Pos - 1] == ' '))
 					Pos = Pos + 1;
-				result = Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aData, (int) Pos, 6), "<?xml ") == 0;
+				result = Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aData, Pos, 6), "<?xml ") == 0;
 			} // if
 
-			return (bool) result;
+			return result;
 		} // ZALNETORIsXmlDataString
 
 		static public bool ZALNETORXmlIsInBinaryFormat(
 			[In] string aData)
 		{
-			return (bool) (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aData, 1, ZALNETORBinXmlSignatureSize), ZALNETORBinXmlSignature) == 0);
+			return Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aData, 1, ZALNETORBinXmlSignatureSize), ZALNETORBinXmlSignature) == 0;
 		} // ZALNETORXmlIsInBinaryFormat
 
 		/// <summary>
@@ -382,7 +382,7 @@ namespace ZALNETOR.Vcl.LMDXML
                 result = false;
             else
                 result = true;
-			return (bool) result;
+			return result;
 		} // NameCanBeginWith
 
 		/// <summary>
@@ -406,7 +406,7 @@ namespace ZALNETOR.Vcl.LMDXML
                     break;
             } // switch
 
-			return (bool) result;
+			return result;
 		} // NameCanContain
 
 		internal static bool IsName(
@@ -439,7 +439,7 @@ namespace ZALNETOR.Vcl.LMDXML
 			for (ind = FGetXMLIntend - 1; ind >= 0; ind--)
 				result = result + DefaultIndentText;
 
-			return (string) result;
+			return result;
 		} // GetIndentStr
 
 		internal static bool HasCRLF(
@@ -452,7 +452,7 @@ namespace ZALNETOR.Vcl.LMDXML
 					return true;
 			} // for i
 
-			return (bool) false;
+			return false;
 		} // HasCRLF
 
 		internal static bool EndWithCRLF(
@@ -481,9 +481,9 @@ namespace ZALNETOR.Vcl.LMDXML
 				result = string.Concat("<![CDATA[",
                     Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, Pos),
                     "]]>",
-                    GenCDATAXML(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (int) (Pos + 1), (aValue != null ? aValue.Length : 0) - Pos)));
+                    GenCDATAXML(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, Pos + 1, (aValue != null ? aValue.Length : 0) - Pos)));
 
-			return (string) result;
+			return result;
 		} // GenCDATAXML
 
 		static public ILMDXmlElement ZALNETORCreateXmlElement(
