@@ -108,7 +108,7 @@ namespace ZALNETOR.Vcl.ZALNETORObjectList
 			// Growing the count exposes slots that used to sit past the end, and they are cleared
 			// so they hold null instead of stale references. No delete event fires when the count
 			// shrinks.
-			if ((NewCount < (int)0)) Unit.RaiseOutOfBoundsError(NewCount);
+			if ((NewCount < 0)) Unit.RaiseOutOfBoundsError(NewCount);
 			// if NewCount > FCapacity then
 			if ((NewCount > FCapacity))
 			{
@@ -216,9 +216,9 @@ namespace ZALNETOR.Vcl.ZALNETORObjectList
 		{
 			TPersistentHelper.Create(this);
 			FList = null;
-			FCount = (int)0;
-			FCapacity = (int)0;
-			FAutoClearObjects = (bool)false;
+			FCount = 0;
+			FCapacity = 0;
+			FAutoClearObjects = false;
 			FOnDelete = null;
 		}
 		public virtual void Dispose()
@@ -287,7 +287,7 @@ namespace ZALNETOR.Vcl.ZALNETORObjectList
 				// SetCount (TLMDObjectList(Source).Count);
 				SetCount(((TLMDObjectList)Source).Count);
 				// System.Move(TLMDObjectList (Source).FList[0], FList[0], 4 * FCount);
-				if ((FCount > (int)0)) { System.Array.Copy(((TLMDObjectList)Source).FList, FList, FCount); }
+				if ((FCount > 0)) { System.Array.Copy(((TLMDObjectList)Source).FList, FList, FCount); }
 			}
 			// else Inherited;
 			else TPersistentHelper.Assign(this, Source);
@@ -300,7 +300,7 @@ namespace ZALNETOR.Vcl.ZALNETORObjectList
 		public virtual void Clear() 
 		{
 			// if FCount > 0 then begin
-			if ((FCount > (int)0)  &&  (FList != null))
+			if ((FCount > 0)  &&  (FList != null))
 			{
 				// for idx := Count-1 downto 0 do
 				for (int idx = Count - 1; idx >= 0; idx--)
@@ -358,7 +358,7 @@ namespace ZALNETOR.Vcl.ZALNETORObjectList
 			// FCount := 0;
 			FCount = 0;
 			// FCapacity := 0;
-			FCapacity = (int)0;
+			FCapacity = 0;
 			// if Assigned (FList) then
 			if ((FList != null))
 			{
@@ -584,7 +584,7 @@ namespace ZALNETOR.Vcl.ZALNETORObjectList
 		/// </summary>
 		public void Insert(int Index, [In] Object Item) 
 		{
-			if (((Index < (int)0)  ||  (Index > FCount))) Unit.RaiseOutOfBoundsError(Index);
+			if (((Index < 0)  ||  (Index > FCount))) Unit.RaiseOutOfBoundsError(Index);
 			// if FCount = FCapacity then
 			if ((FCount == FCapacity))
 			{
@@ -750,12 +750,12 @@ namespace ZALNETOR.Vcl.ZALNETORObjectList
 		public void Sort(TLMDListSortCompare Compare, [In] Object Cargo) 
 		{
 			// Sorts in place over 0..Count-1 only, so the spare capacity is left alone.
-			if ((Count > (int)0)) Unit.QuickSort(FList, 0, Count - 1, Compare, Cargo);
+			if ((Count > 0)) Unit.QuickSort(FList, 0, Count - 1, Compare, Cargo);
 			// end;
 		}
 		public void SortC(TLMDListSortCompareEx Compare, [In] Object Cargo) 
 		{
-			if ((Count > (int)0)) Unit.QuickSortC(FList, 0, Count - 1, Compare, Cargo);
+			if ((Count > 0)) Unit.QuickSortC(FList, 0, Count - 1, Compare, Cargo);
 			// end;
 		}
 		[Browsable(false)]
@@ -769,7 +769,7 @@ namespace ZALNETOR.Vcl.ZALNETORObjectList
 			set
 			// property AutoClearObjects: boolean read FAutoClearObjects write FAutoClearObjects default false;
 			{
-				FAutoClearObjects = (bool)value;
+				FAutoClearObjects = value;
 			}
 		}
 		/// <summary> property Capacity: Integer read FCapacity write SetCapacity;
