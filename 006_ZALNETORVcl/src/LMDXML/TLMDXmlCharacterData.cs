@@ -367,13 +367,13 @@ namespace ZALNETOR.Vcl.LMDXML {
 		/// <summary>
 		/// A missing attribute reads as false by default.
 		/// </summary>
-		protected internal bool GetBoolAttr(int aNameID, [Optional, DefaultParameterValue((bool)(false))] bool aDefault) { return base.GetBoolAttr(aNameID,aDefault);  }
+		protected internal bool GetBoolAttr(int aNameID, [Optional, DefaultParameterValue(false)] bool aDefault) { return base.GetBoolAttr(aNameID,aDefault);  }
 		bool ILMDXmlNode.GetBoolAttr(int aNameID, bool aDefault) {
 			return GetBoolAttr(aNameID,aDefault);
 		}
 
 
-		protected internal bool GetBoolAttr([In] [TLMDString] string aName, [Optional, DefaultParameterValue((bool)(false))] bool aDefault) { return base.GetBoolAttr(aName,aDefault);  }
+		protected internal bool GetBoolAttr([In] [TLMDString] string aName, [Optional, DefaultParameterValue(false)] bool aDefault) { return base.GetBoolAttr(aName,aDefault);  }
 		bool ILMDXmlNode.GetBoolAttr(string aName, bool aDefault) {
 			return GetBoolAttr(aName,aDefault);
 		}
@@ -382,7 +382,7 @@ namespace ZALNETOR.Vcl.LMDXML {
 		/// <summary>
 		/// The value parameter defaults to false, so calling with only an ID writes false.
 		/// </summary>
-		protected internal void SetBoolAttr(int aNameID, [Optional, DefaultParameterValue((bool)(false))] bool aValue) { base.SetBoolAttr(aNameID,aValue);  }
+		protected internal void SetBoolAttr(int aNameID, [Optional, DefaultParameterValue(false)] bool aValue) { base.SetBoolAttr(aNameID,aValue);  }
 		void ILMDXmlNode.SetBoolAttr(int aNameID, bool aValue) {
 			SetBoolAttr(aNameID,aValue);
 		}
@@ -397,13 +397,13 @@ namespace ZALNETOR.Vcl.LMDXML {
 		/// <summary>
 		/// A missing attribute reads as 0 by default.
 		/// </summary>
-		protected internal int GetIntAttr(int aNameID, [Optional, DefaultParameterValue((int)(0))] int aDefault) { return base.GetIntAttr(aNameID,aDefault);  }
+		protected internal int GetIntAttr(int aNameID, [Optional, DefaultParameterValue(0)] int aDefault) { return base.GetIntAttr(aNameID,aDefault);  }
 		int ILMDXmlNode.GetIntAttr(int aNameID, int aDefault) {
 			return GetIntAttr(aNameID,aDefault);
 		}
 
 
-		protected internal int GetIntAttr([In] [TLMDString] string aName, [Optional, DefaultParameterValue((int)(0))] int aDefault) { return base.GetIntAttr(aName,aDefault);  }
+		protected internal int GetIntAttr([In] [TLMDString] string aName, [Optional, DefaultParameterValue(0)] int aDefault) { return base.GetIntAttr(aName,aDefault);  }
 		int ILMDXmlNode.GetIntAttr(string aName, int aDefault) {
 			return GetIntAttr(aName,aDefault);
 		}
@@ -475,13 +475,13 @@ namespace ZALNETOR.Vcl.LMDXML {
 		}
 
 
-		protected internal int GetHexAttr([In] [TLMDString] string aName, [Optional, DefaultParameterValue((int)(0))] int aDefault) { return base.GetHexAttr(aName,aDefault);  }
+		protected internal int GetHexAttr([In] [TLMDString] string aName, [Optional, DefaultParameterValue(0)] int aDefault) { return base.GetHexAttr(aName,aDefault);  }
 		int ILMDXmlNode.GetHexAttr(string aName, int aDefault) {
 			return GetHexAttr(aName,aDefault);
 		}
 
 
-		protected internal int GetHexAttr(int aNameID, [Optional, DefaultParameterValue((int)(0))] int aDefault) { return base.GetHexAttr(aNameID,aDefault);  }
+		protected internal int GetHexAttr(int aNameID, [Optional, DefaultParameterValue(0)] int aDefault) { return base.GetHexAttr(aNameID,aDefault);  }
 		int ILMDXmlNode.GetHexAttr(int aNameID, int aDefault) {
 			return GetHexAttr(aNameID,aDefault);
 		}
@@ -491,7 +491,7 @@ namespace ZALNETOR.Vcl.LMDXML {
 		/// Eight digits is the default width. Because the value is a 32-bit int, eight hex digits
 		/// cover its full range.
 		/// </summary>
-		protected internal void SetHexAttr([In] [TLMDString] string aName, int aValue, [Optional, DefaultParameterValue((int)(8))] int aDigits) { base.SetHexAttr(aName,aValue,aDigits);  }
+		protected internal void SetHexAttr([In] [TLMDString] string aName, int aValue, [Optional, DefaultParameterValue(8)] int aDigits) { base.SetHexAttr(aName,aValue,aDigits);  }
 		void ILMDXmlNode.SetHexAttr(string aName, int aValue, int aDigits) {
 			SetHexAttr(aName,aValue,aDigits);
 		}
@@ -500,7 +500,7 @@ namespace ZALNETOR.Vcl.LMDXML {
 		/// <summary>
 		/// Same default width of eight digits as the name-based overload.
 		/// </summary>
-		protected internal void SetHexAttr(int aNameID, int aValue, [Optional, DefaultParameterValue((int)(8))] int aDigits) { base.SetHexAttr(aNameID,aValue,aDigits);  }
+		protected internal void SetHexAttr(int aNameID, int aValue, [Optional, DefaultParameterValue(8)] int aDigits) { base.SetHexAttr(aNameID,aValue,aDigits);  }
 		void ILMDXmlNode.SetHexAttr(int aNameID, int aValue, int aDigits) {
 			SetHexAttr(aNameID,aValue,aDigits);
 		}
@@ -509,12 +509,12 @@ namespace ZALNETOR.Vcl.LMDXML {
 		/// <summary>
 		/// aDefault is an index into aValues and defaults to 0, which is the first entry.
 		/// </summary>
-		protected internal int GetEnumAttr([In] [TLMDString] string aName, [In] string[] aValues, [Optional, DefaultParameterValue((int)(0))] int aDefault) { return base.GetEnumAttr(aName,aValues,aDefault);  }
+		protected internal int GetEnumAttr([In] [TLMDString] string aName, [In] string[] aValues, [Optional, DefaultParameterValue(0)] int aDefault) { return base.GetEnumAttr(aName,aValues,aDefault);  }
 		int ILMDXmlNode.GetEnumAttr(string aName, string[] aValues, int aDefault) {
 			return GetEnumAttr(aName,aValues,aDefault);
 		}
 
-		protected internal int GetEnumAttr(int aNameID, [In] string[] aValues, [Optional, DefaultParameterValue((int)(0))] int aDefault) { return base.GetEnumAttr(aNameID,aValues,aDefault);  }
+		protected internal int GetEnumAttr(int aNameID, [In] string[] aValues, [Optional, DefaultParameterValue(0)] int aDefault) { return base.GetEnumAttr(aNameID,aValues,aDefault);  }
 		int ILMDXmlNode.GetEnumAttr(int aNameID, string[] aValues, int aDefault) {
 			return GetEnumAttr(aNameID,aValues,aDefault);
 		}
