@@ -212,18 +212,18 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         {
             System.UInt16 idx;
 
-            System.UInt16 result2 = 0;
+            System.UInt16 slot = 0;
             idx = 1;
             do
             {
                 if (Unit.TimerField[(idx) - 1] == false)
                 {
-                    result2 = idx;
+                    slot = idx;
                     break;
                 }
                 idx++;
             } while (!(idx == 251));
-            return result2;
+            return slot;
         }
 
         [return: Borland.Delphi.System.Extended]
