@@ -160,7 +160,7 @@ internal void SetItem(int Index, [In] TLMDValidatedControlItem Value) { base.Set
         public TLMDValidatedControlItem Add()
         {
             object pd;
-            pd = base.Add() as object;
+            pd = base.Add();
             if (!(pd is TLMDValidatedControlItem)) pd = null;
             if (pd != null) return pd as TLMDValidatedControlItem;
             else return null;
@@ -256,13 +256,13 @@ internal void SetErrorProviders([In] TLMDErrorProviders Value){FErrorProviders.A
             if (!Disposed_)
             {
                 if (FValidators != null) FValidators.Clear();
-                object moved_0 = FValidators as object;
-                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref moved_0);
-                FValidators = moved_0 as TLMDValidators;
+                object validators = FValidators;
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref validators);
+                FValidators = validators as TLMDValidators;
                 if (FErrorProviders != null) FErrorProviders.Clear();
-                object moved_1 = FErrorProviders as object;
-                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref moved_1);
-                FErrorProviders = moved_1 as TLMDErrorProviders;
+                object errorProviders = FErrorProviders;
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref errorProviders);
+                FErrorProviders = errorProviders as TLMDErrorProviders;
                 base.Dispose();
                 Disposed_ = true;
             }
