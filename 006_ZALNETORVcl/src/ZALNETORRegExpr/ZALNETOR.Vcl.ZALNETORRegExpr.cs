@@ -769,7 +769,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
         AFlagp |= flags & 1;
         if (chain == null)
           AFlagp |= flags & 4;
-        else if (!object.Equals((object) chain, (object) latest))
+        else if (!object.Equals(chain, latest))
           this.Tail(chain, latest);
         chain = latest;
       }
@@ -2181,7 +2181,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     {
       // A source assigned this way is never owned, so the caller keeps responsibility for freeing
       // it.
-      if (object.Equals((object) this.FInput, (object) ASrc))
+      if (object.Equals(this.FInput, ASrc))
         return;
       this.SetInput(ASrc, false);
     }
@@ -2889,12 +2889,12 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 
     public void Free()
     {
-      Borland.Delphi.System.TObjectHelper.Free((object) this);
+      Borland.Delphi.System.TObjectHelper.Free(this);
     }
 
     /// <summary>Returns ClassType info about Self object</summary>
     [return: Borland.Delphi.System.TAliasType(typeof (Borland.Delphi.System.TClass))]
-    public Borland.Delphi.System.TClass ClassType() => Borland.Delphi.System.TObjectHelper.ClassType((object) this);
+    public Borland.Delphi.System.TClass ClassType() => Borland.Delphi.System.TObjectHelper.ClassType(this);
 
     public static string ClassName(TLMDRegExp.fo Self)
     {
@@ -2926,11 +2926,11 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
       return Borland.Delphi.System.TObjectHelper.MethodName((Borland.Delphi.System.TClass)Self, ACode);
     }
 
-    public object FieldAddress([In] string AName) => Borland.Delphi.System.TObjectHelper.FieldAddress((object) this, AName);
+    public object FieldAddress([In] string AName) => Borland.Delphi.System.TObjectHelper.FieldAddress(this, AName);
 
     public void Dispatch(ref object Message)
     {
-      Borland.Delphi.System.TObjectHelper.Dispatch((object) this, ref Message);
+      Borland.Delphi.System.TObjectHelper.Dispatch(this, ref Message);
     }
 
     private static void AssertionFailure([In] string AMessage)
@@ -3183,11 +3183,11 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
       TLMDRegexNode following = a.Next.NextNode;
       for (TLMDRegexNode node = Self.FProgrammFirst; node != null; node = node.NextNode)
       {
-        if (!object.Equals((object) node, (object) a.Next))
+        if (!object.Equals(node, a.Next))
         {
-          if (object.Equals((object) node.NextOp, (object) a.Next))
+          if (object.Equals(node.NextOp, a.Next))
             node.NextOp = a.Next.NextOp;
-          if (object.Equals((object) node.LoopTo, (object) a.Next))
+          if (object.Equals(node.LoopTo, a.Next))
             node.LoopTo = a.Next.NextOp;
         }
       }

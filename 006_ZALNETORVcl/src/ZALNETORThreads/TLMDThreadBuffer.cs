@@ -167,13 +167,13 @@ namespace ZALNETOR.Vcl.ZALNETORThreads
 		
 		public void Free()
 		{
-			global::Borland.Delphi.System.TObjectHelper.Free((object) this);
+			global::Borland.Delphi.System.TObjectHelper.Free(this);
 		}
 		
 		[return: global::Borland.Delphi.System.TAliasTypeAttribute(typeof(global::Borland.Delphi.System.TClass))]
 		public global::Borland.Delphi.System.TClass ClassType()
 		{
-			return global::Borland.Delphi.System.TObjectHelper.ClassType((object) this);
+			return global::Borland.Delphi.System.TObjectHelper.ClassType(this);
 		}
 		
 		[global::Borland.Delphi.System.TMethodAttribute((ushort) 4)]
@@ -221,12 +221,12 @@ namespace ZALNETOR.Vcl.ZALNETORThreads
 		
 		public object FieldAddress([global::System.Runtime.InteropServices.In] string AName)
 		{
-			return global::Borland.Delphi.System.TObjectHelper.FieldAddress((object) this, AName);
+			return global::Borland.Delphi.System.TObjectHelper.FieldAddress(this, AName);
 		}
 		
 		public void Dispatch(ref object Message)
 		{
-			global::Borland.Delphi.System.TObjectHelper.Dispatch((object) this, ref Message);
+			global::Borland.Delphi.System.TObjectHelper.Dispatch(this, ref Message);
 		}
 		
 		/// <summary>
