@@ -71,25 +71,25 @@ namespace ZALNETOR.Vcl.ZALNETORCustomIniComponent {
         /// later, but only if no link exists yet.
         /// </summary>
         protected internal void NotificationStandard(System.ComponentModel.Component aComponent) {
-            if ((byte) FIniUse == 0 && (object) aComponent is ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl && (object) FIniLink == null)
-                IniLink = (object) aComponent as ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl;
+            if ((byte) FIniUse == 0 && aComponent is ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl && (object) FIniLink == null)
+                IniLink = aComponent as ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl;
             // When this component itself is inserted on a form, it links automatically only if
             // exactly one ini control exists on that form. With none, or with two or more, the
             // link is left unset.
-            if ((object) Borland.Vcl.Classes.TComponentHelper.get_Owner(this) is Borland.Vcl.Forms.TForm && object.Equals(aComponent, this)) {
+            if (Borland.Vcl.Classes.TComponentHelper.get_Owner(this) is Borland.Vcl.Forms.TForm && object.Equals(aComponent, this)) {
                 int a, b;
                 int c = 0;
                 if ((byte) FIniUse == 0) {
                     int d = 0;
                     int f = 0;
-                    b = Borland.Vcl.Classes.TComponentHelper.get_ComponentCount((Borland.Vcl.Forms.TForm)((object) Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm)) - 1;
+                    b = Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm) - 1;
                     a = f;
                     if (b >= a) {
                         // The end bound is raised by one so that the do-while visits indices 0
                         // through ComponentCount-1.
                         b++;
                         do {
-                            if ((object) Borland.Vcl.Classes.TComponentHelper.get_Components((System.ComponentModel.Component)((object) Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm), a) is ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl) {
+                            if (Borland.Vcl.Classes.TComponentHelper.get_Components((System.ComponentModel.Component)(Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm), a) is ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl) {
                                 c = a;
                                 d++;
                             }
@@ -97,7 +97,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomIniComponent {
                         } while (a != b);
                     }
                     if (d == 1)
-                        FIniLink = (object) Borland.Vcl.Classes.TComponentHelper.get_Components((System.ComponentModel.Component)((object) Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm), c) as ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl;
+                        FIniLink = Borland.Vcl.Classes.TComponentHelper.get_Components((System.ComponentModel.Component)(Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm), c) as ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl;
                 }
             }
         }
@@ -108,13 +108,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomIniComponent {
         /// </summary>
         protected internal override void ReadState(Borland.Vcl.Classes.TReader Reader) {
             base.ReadState(Reader);
-            if ((Borland.Vcl.Classes.TComponentState)(((int)(Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this)) & 16)) == 0 && (object) Borland.Vcl.Classes.TComponentHelper.get_Owner(this) is Borland.Vcl.Forms.TForm) {
+            if ((Borland.Vcl.Classes.TComponentState)(((int)(Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this)) & 16)) == 0 && Borland.Vcl.Classes.TComponentHelper.get_Owner(this) is Borland.Vcl.Forms.TForm) {
                 // Only a TForm owner is hooked; a data-module owner has no create or destroy
                 // events to chain here.
-                FOwnerFormCreate = ((object) Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm).OnCreate;
-                ((object) Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm).OnCreate = OwnerFormCreate;
-                FOwnerFormDestroy = ((object) Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm).OnDestroy;
-                ((object) Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm).OnDestroy = OwnerFormDestroy;
+                FOwnerFormCreate = (Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm).OnCreate;
+                (Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm).OnCreate = OwnerFormCreate;
+                FOwnerFormDestroy = (Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm).OnDestroy;
+                (Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm).OnDestroy = OwnerFormDestroy;
             }
         }
 
@@ -122,7 +122,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomIniComponent {
         : base(aOwner) {
             // Only a form or data-module owner is accepted; any other owner makes the constructor
             // throw, with the class name in the message.
-            if (!((object) Borland.Vcl.Classes.TComponentHelper.get_Owner(this) is Borland.Vcl.Forms.TForm) && !((object) Borland.Vcl.Classes.TComponentHelper.get_Owner(this) is Borland.Vcl.Classes.TDataModule))
+            if (!(Borland.Vcl.Classes.TComponentHelper.get_Owner(this) is Borland.Vcl.Forms.TForm) && !(Borland.Vcl.Classes.TComponentHelper.get_Owner(this) is Borland.Vcl.Classes.TDataModule))
                 throw new System.Exception(string.Concat(ZALNETOR.Vcl.ZALNETORCustomComponent.TLMDCustomComponent.ClassName(Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc((object) this)), "\rInvalid Owner (<>TForm and <>TDataModule)"));
             FIniUse = ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniUse.ioUseGlobal;
         }

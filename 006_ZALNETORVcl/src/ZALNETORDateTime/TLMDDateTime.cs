@@ -199,8 +199,8 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
         /// passed on to the base Assign.
         /// </summary>
         public override void Assign(System.MarshalByRefObject Source) {
-            if ((object) Source is TLMDDateTime)
-                FDateTime = ((object) Source as TLMDDateTime).DateTimeValue;
+            if (Source is TLMDDateTime)
+                FDateTime = (Source as TLMDDateTime).DateTimeValue;
             else
                 base.Assign(Source);
         }
