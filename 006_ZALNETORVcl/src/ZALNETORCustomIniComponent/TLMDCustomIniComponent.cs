@@ -77,27 +77,27 @@ namespace ZALNETOR.Vcl.ZALNETORCustomIniComponent {
             // exactly one ini control exists on that form. With none, or with two or more, the
             // link is left unset.
             if (Borland.Vcl.Classes.TComponentHelper.get_Owner(this) is Borland.Vcl.Forms.TForm && object.Equals(aComponent, this)) {
-                int a, b;
-                int c = 0;
+                int index, stop;
+                int iniIndex = 0;
                 if ((byte) FIniUse == 0) {
-                    int d = 0;
-                    int f = 0;
-                    b = Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm) - 1;
-                    a = f;
-                    if (b >= a) {
+                    int iniCount = 0;
+                    int first = 0;
+                    stop = Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm) - 1;
+                    index = first;
+                    if (stop >= index) {
                         // The end bound is raised by one so that the do-while visits indices 0
                         // through ComponentCount-1.
-                        b++;
+                        stop++;
                         do {
-                            if (Borland.Vcl.Classes.TComponentHelper.get_Components((System.ComponentModel.Component)(Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm), a) is ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl) {
-                                c = a;
-                                d++;
+                            if (Borland.Vcl.Classes.TComponentHelper.get_Components((System.ComponentModel.Component)(Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm), index) is ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl) {
+                                iniIndex = index;
+                                iniCount++;
                             }
-                            a++;
-                        } while (a != b);
+                            index++;
+                        } while (index != stop);
                     }
-                    if (d == 1)
-                        FIniLink = Borland.Vcl.Classes.TComponentHelper.get_Components((System.ComponentModel.Component)(Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm), c) as ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl;
+                    if (iniCount == 1)
+                        FIniLink = Borland.Vcl.Classes.TComponentHelper.get_Components((System.ComponentModel.Component)(Borland.Vcl.Classes.TComponentHelper.get_Owner(this) as Borland.Vcl.Forms.TForm), iniIndex) as ZALNETOR.Vcl.ZALNETORIniCtrl.TLMDIniCtrl;
                 }
             }
         }
