@@ -13,15 +13,15 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
         /// 31 on 1990-02-10 10:00 makes EncodeDate reject the date, and nothing is changed.
         /// </summary>
         internal void SetDay(byte aValue) {
-            ushort a = default, b = default, c = default;
-            Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref a, ref b, ref c);
-            double d = default;
+            ushort year = default, month = default, day = default;
+            Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref year, ref month, ref day);
+            double newValue = default;
             // The assignment is skipped when the day is unchanged, so milliseconds survive only in
             // that case.
-            if (aValue != c)
-                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(d = Borland.Delphi.System.Unit.Int(
+            if (aValue != day)
+                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(newValue = Borland.Delphi.System.Unit.Int(
                                                                                       Borland.Vcl.SysUtils.Unit.
-                                                                                          EncodeDate(a, b,
+                                                                                          EncodeDate(year, month,
                                                                                               (ushort) aValue))
                                                                                   +
                                                                                   Borland.Delphi.System.Unit.Frac(
@@ -30,7 +30,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
                                                                                               (ushort) Hour,
                                                                                               (ushort) Minute,
                                                                                               (ushort) Second,
-                                                                                              (ushort) 0))) ? d : throw new System.OverflowException());
+                                                                                              (ushort) 0))) ? newValue : throw new System.OverflowException());
         }
 
         /// <summary>
@@ -38,15 +38,15 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
         /// inside EncodeDate rather than being clamped.
         /// </summary>
         internal void SetMonth(byte aValue) {
-            ushort a = default, b = default, c = default;
-            Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref a, ref b, ref c);
-            double d = default;
-            if (aValue != b)
-                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(d = Borland.Delphi.System.Unit.Int(
+            ushort year = default, month = default, day = default;
+            Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref year, ref month, ref day);
+            double newValue = default;
+            if (aValue != month)
+                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(newValue = Borland.Delphi.System.Unit.Int(
                                                                                       Borland.Vcl.SysUtils.Unit.
-                                                                                          EncodeDate(a,
+                                                                                          EncodeDate(year,
                                                                                               (ushort) aValue,
-                                                                                              c))
+                                                                                              day))
                                                                                   +
                                                                                   Borland.Delphi.System.Unit.Frac(
                                                                                       Borland.Vcl.SysUtils.Unit.
@@ -54,7 +54,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
                                                                                               (ushort) Hour,
                                                                                               (ushort) Minute,
                                                                                               (ushort) Second,
-                                                                                              (ushort) 0))) ? d : throw new System.OverflowException());
+                                                                                              (ushort) 0))) ? newValue : throw new System.OverflowException());
         }
 
         /// <summary>
@@ -62,15 +62,15 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
         /// them. Changing Feb 29 to a non-leap year fails in EncodeDate.
         /// </summary>
         internal void SetYear(int aValue) {
-            ushort a = default, b = default, c = default;
-            Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref a, ref b, ref c);
-            double d = default;
-            if (aValue != a)
-                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(d = Borland.Delphi.System.Unit.Int(
+            ushort year = default, month = default, day = default;
+            Borland.Vcl.SysUtils.Unit.DecodeDate(FDateTime, ref year, ref month, ref day);
+            double newValue = default;
+            if (aValue != year)
+                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(newValue = Borland.Delphi.System.Unit.Int(
                                                                                       Borland.Vcl.SysUtils.Unit.
                                                                                           EncodeDate(
-                                                                                              (ushort) aValue, b,
-                                                                                              c))
+                                                                                              (ushort) aValue, month,
+                                                                                              day))
                                                                                   +
                                                                                   Borland.Delphi.System.Unit.Frac(
                                                                                       Borland.Vcl.SysUtils.Unit.
@@ -78,7 +78,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
                                                                                               (ushort) Hour,
                                                                                               (ushort) Minute,
                                                                                               (ushort) Second,
-                                                                                              (ushort) 0))) ? d : throw new System.OverflowException());
+                                                                                              (ushort) 0))) ? newValue : throw new System.OverflowException());
         }
 
         /// <summary>
@@ -86,18 +86,18 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
         /// value, so the date never changes. Seconds and milliseconds are kept as they are.
         /// </summary>
         internal void SetMinute(byte aValue) {
-            ushort a = default, b = default, c = default, d = default;
-            Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref a, ref b, ref c, ref d);
-            double f = default;
-            if (aValue != b)
-                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(f =
+            ushort hour = default, minute = default, second = default, msec = default;
+            Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref hour, ref minute, ref second, ref msec);
+            double newValue = default;
+            if (aValue != minute)
+                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(newValue =
                                                                                     Borland.Delphi.System.Unit.Int(
                                                                                         FDateTime) +
                                                                                     Borland.Delphi.System.Unit.Frac(
                                                                                         Borland.Vcl.SysUtils.Unit.
-                                                                                            EncodeTime(a,
-                                                                                                (ushort) aValue, c,
-                                                                                                d))) ? f : throw new System.OverflowException());
+                                                                                            EncodeTime(hour,
+                                                                                                (ushort) aValue, second,
+                                                                                                msec))) ? newValue : throw new System.OverflowException());
         }
 
         /// <summary>
@@ -105,18 +105,18 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
         /// the day part is not carried over into the next day.
         /// </summary>
         internal void SetHour(byte aValue) {
-            ushort a = default, b = default, c = default, d = default;
-            Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref a, ref b, ref c, ref d);
-            double f = default;
-            if (aValue != a)
-                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(f =
+            ushort hour = default, minute = default, second = default, msec = default;
+            Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref hour, ref minute, ref second, ref msec);
+            double newValue = default;
+            if (aValue != hour)
+                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(newValue =
                                                                                     Borland.Delphi.System.Unit.Int(
                                                                                         FDateTime) +
                                                                                     Borland.Delphi.System.Unit.Frac(
                                                                                         Borland.Vcl.SysUtils.Unit.
                                                                                             EncodeTime(
-                                                                                                (ushort) aValue, b,
-                                                                                                c, d))) ? f : throw new System.OverflowException());
+                                                                                                (ushort) aValue, minute,
+                                                                                                second, msec))) ? newValue : throw new System.OverflowException());
         }
 
         /// <summary>
@@ -124,18 +124,18 @@ namespace ZALNETOR.Vcl.ZALNETORDateTime {
         /// decoded from the current value first.
         /// </summary>
         internal void SetSecond(byte aValue) {
-            ushort a = default, b = default, c = default, d = default;
-            Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref a, ref b, ref c, ref d);
-            double f = default;
-            if (aValue != c)
-                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(f =
+            ushort hour = default, minute = default, second = default, msec = default;
+            Borland.Vcl.SysUtils.Unit.DecodeTime(FDateTime, ref hour, ref minute, ref second, ref msec);
+            double newValue = default;
+            if (aValue != second)
+                FDateTime = (Borland.Delphi.System.TDateTime) (IsFinite(newValue =
                                                                                     Borland.Delphi.System.Unit.Int(
                                                                                         FDateTime) +
                                                                                     Borland.Delphi.System.Unit.Frac(
                                                                                         Borland.Vcl.SysUtils.Unit.
-                                                                                            EncodeTime(a, b,
+                                                                                            EncodeTime(hour, minute,
                                                                                                 (ushort) aValue,
-                                                                                                d))) ? f : throw new System.OverflowException());
+                                                                                                msec))) ? newValue : throw new System.OverflowException());
         }
 
         internal void SetDateTime(Borland.Delphi.System.TDateTime aValue) {
