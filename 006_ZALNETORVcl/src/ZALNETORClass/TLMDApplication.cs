@@ -588,9 +588,9 @@ namespace ZALNETOR.Vcl.ZALNETORClass
                 // it fails, the method returns false before trying.
                 if (ZALNETOR.Vcl.ZALNETORSysIn.Unit.LMDSIWindowsNT)
                 {
-                    System.UInt32 d;
-                    int b;
-                    if (Unit.OpenProcessToken(Borland.Vcl.Windows.Unit.GetCurrentProcess(), Borland.Vcl.Windows.Unit.TOKEN_ADJUST_PRIVILEGES + Borland.Vcl.Windows.Unit.TOKEN_QUERY, out b) == false)
+                    System.UInt32 returnLength;
+                    int tokenHandle;
+                    if (Unit.OpenProcessToken(Borland.Vcl.Windows.Unit.GetCurrentProcess(), Borland.Vcl.Windows.Unit.TOKEN_ADJUST_PRIVILEGES + Borland.Vcl.Windows.Unit.TOKEN_QUERY, out tokenHandle) == false)
                     {
                         return false;
                     }
@@ -600,7 +600,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
                     // AdjustTokenPrivileges can return true even when the privilege was not
                     // granted. In that case the problem only shows up later, as a failure of
                     // ExitWindowsEx.
-                    if (!Unit.AdjustTokenPrivileges(b, false, ref NewState, (uint)Marshal.SizeOf(typeof(Borland.Vcl.Windows._TOKEN_PRIVILEGES)), out PrevState, out d))
+                    if (!Unit.AdjustTokenPrivileges(tokenHandle, false, ref NewState, (uint)Marshal.SizeOf(typeof(Borland.Vcl.Windows._TOKEN_PRIVILEGES)), out PrevState, out returnLength))
                     {
                         return false;
                     }
