@@ -135,7 +135,7 @@ namespace ZALNETOR.Vcl.ZALNETORDwmApi
             uint DWMNCRP_DISABLED = 1u;
             // The attribute value has to live in unmanaged memory for the call; the finally block
             // frees it on every path, including when the call throws.
-            IntPtr loc = Marshal.AllocHGlobal((int)(4));
+            IntPtr loc = Marshal.AllocHGlobal(4);
             try
             {
                 Marshal.WriteInt32(loc, (int)DWMNCRP_DISABLED);
@@ -152,7 +152,7 @@ namespace ZALNETOR.Vcl.ZALNETORDwmApi
         public static bool ZALNETORWndDwmEnable(int Handle)
         {
             uint DWMNCRP_ENABLED = 2u;
-            IntPtr loc = Marshal.AllocHGlobal((int)(4));
+            IntPtr loc = Marshal.AllocHGlobal(4);
             try
             {
                 Marshal.WriteInt32(loc, (int)DWMNCRP_ENABLED);
@@ -175,7 +175,7 @@ namespace ZALNETOR.Vcl.ZALNETORDwmApi
             uint dwAttributeValue;
             bool result = false;
             dwAttributeValue = 0x0;
-            IntPtr loc1 = Marshal.AllocHGlobal((int)(4));
+            IntPtr loc1 = Marshal.AllocHGlobal(4);
             // The buffer is zeroed first so a call that fails without writing still leaves a
             // defined value.
             Marshal.WriteInt32(loc1, (int)dwAttributeValue);

@@ -59,8 +59,8 @@ namespace ZALNETOR.Vcl.ZALNETORThreads
 				// Releases one unit on each semaphore so at most one blocked PutItem and one
 				// blocked GetItem wake up, see FBufInit false and return. Other waiters fall back
 				// to their 1000 ms poll.
-				global::Borland.Vcl.Windows.Unit.ReleaseSemaphore(this.FEntriesUsed, (int) 1, (global::System.IntPtr) 0);
-				global::Borland.Vcl.Windows.Unit.ReleaseSemaphore(this.FEntriesFree, (int) 1, (global::System.IntPtr) 0);
+				global::Borland.Vcl.Windows.Unit.ReleaseSemaphore(this.FEntriesUsed, 1, (global::System.IntPtr) 0);
+				global::Borland.Vcl.Windows.Unit.ReleaseSemaphore(this.FEntriesFree, 1, (global::System.IntPtr) 0);
 				// The semaphore handles are closed while the mutex is still held, and the mutex is
 				// closed last, after its own release.
 				global::Borland.Vcl.Windows.Unit.CloseHandle(this.FEntriesFree);
@@ -101,7 +101,7 @@ namespace ZALNETOR.Vcl.ZALNETORThreads
 					global::Borland.Vcl.Windows.Unit.ReleaseMutex(this.FCriticalMutex);
 					// The mutex is released before signalling FEntriesUsed, so a woken reader can
 					// take the mutex at once.
-					global::Borland.Vcl.Windows.Unit.ReleaseSemaphore(this.FEntriesUsed, (int) 1, (global::System.IntPtr) 0);
+					global::Borland.Vcl.Windows.Unit.ReleaseSemaphore(this.FEntriesUsed, 1, (global::System.IntPtr) 0);
 					Result = true;
 				}
 			}
@@ -127,7 +127,7 @@ namespace ZALNETOR.Vcl.ZALNETORThreads
 					global::Borland.Vcl.Windows.Unit.ReleaseMutex(this.FCriticalMutex);
 					// Signals one free slot only after the slot has been read and the mutex
 					// released.
-					global::Borland.Vcl.Windows.Unit.ReleaseSemaphore(this.FEntriesFree, (int) 1, (global::System.IntPtr) 0);
+					global::Borland.Vcl.Windows.Unit.ReleaseSemaphore(this.FEntriesFree, 1, (global::System.IntPtr) 0);
 				}
 			}
 			return Result;
