@@ -330,10 +330,10 @@ namespace ZALNETOR.Vcl.ZALNETORShUtils
     /// </summary>
     public static bool ZALNETORChangeWindowMessageFilter(ushort AMessage, bool AAddMessage)
     {
-      bool flag = false;
+      bool changed = false;
       if (ZALNETORSysIn.Unit.LMDSIWindowsVistaUp && Unit.ChangeWindowMessageFilterAvail)
-        flag = AAddMessage ? Unit.ChangeWindowMessageFilter((uint) AMessage, 1U) : Unit.ChangeWindowMessageFilter((uint) AMessage, 2U);
-      return flag;
+        changed = AAddMessage ? Unit.ChangeWindowMessageFilter((uint) AMessage, 1U) : Unit.ChangeWindowMessageFilter((uint) AMessage, 2U);
+      return changed;
     }
 
     /// <summary>
