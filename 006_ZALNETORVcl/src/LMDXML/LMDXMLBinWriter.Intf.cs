@@ -190,8 +190,8 @@ namespace ZALNETOR.Vcl.LMDXML {
         public void WriteDateTime(
                     [In()] TDateTime Value) {
             float A;
-            System.Double local_1 = ((System.Double)(Value));
-            if ((local_1 >= Single.MinValue && local_1 <= Single.MaxValue)) A = (System.Single)local_1;
+            System.Double dateValue = ((System.Double)(Value));
+            if ((dateValue >= Single.MinValue && dateValue <= Single.MaxValue)) A = (System.Single)dateValue;
             else throw new System.OverflowException();;
             this.Write(A);
         }
