@@ -212,18 +212,18 @@ namespace ZALNETOR.Vcl.ZALNETORClass
         {
             System.UInt16 idx;
 
-            System.UInt16 result2 = 0;
+            System.UInt16 slot = 0;
             idx = 1;
             do
             {
                 if (Unit.TimerField[(idx) - 1] == false)
                 {
-                    result2 = idx;
+                    slot = idx;
                     break;
                 }
                 idx++;
             } while (!(idx == 251));
-            return result2;
+            return slot;
         }
 
         [return: Borland.Delphi.System.Extended]
@@ -407,18 +407,18 @@ namespace ZALNETOR.Vcl.ZALNETORClass
             if (Disposed_ == false)
             {
                 FIniCtrl.Free();
-                object obj = FMonoPattern as object;
-                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj);
-                FMonoPattern = obj as Borland.Vcl.Graphics.TBitmap;
-                object obj2 = FPatternBitmap as object;
-                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj2);
-                FPatternBitmap = obj2 as Borland.Vcl.Graphics.TBitmap;
-                object obj3 = FTimerPool as object;
-                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj3);
-                FTimerPool = obj3 as TLMDTimerPool;
-                object obj4 = FCheckBitmap as object;
-                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj4);
-                FCheckBitmap = obj4 as Borland.Vcl.Graphics.TBitmap;
+                object monoPattern = FMonoPattern;
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref monoPattern);
+                FMonoPattern = monoPattern as Borland.Vcl.Graphics.TBitmap;
+                object patternBitmap = FPatternBitmap;
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref patternBitmap);
+                FPatternBitmap = patternBitmap as Borland.Vcl.Graphics.TBitmap;
+                object timerPool = FTimerPool;
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref timerPool);
+                FTimerPool = timerPool as TLMDTimerPool;
+                object checkBitmap = FCheckBitmap;
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref checkBitmap);
+                FCheckBitmap = checkBitmap as Borland.Vcl.Graphics.TBitmap;
                 if (Borland.Delphi.System.Unit.IsLibrary == false) Borland.Vcl.Windows.Unit.CloseHandle(FMHandle);
                 base.Dispose();
                 Disposed_ = true;
@@ -588,9 +588,9 @@ namespace ZALNETOR.Vcl.ZALNETORClass
                 // it fails, the method returns false before trying.
                 if (ZALNETOR.Vcl.ZALNETORSysIn.Unit.LMDSIWindowsNT)
                 {
-                    System.UInt32 d;
-                    int b;
-                    if (Unit.OpenProcessToken(Borland.Vcl.Windows.Unit.GetCurrentProcess(), Borland.Vcl.Windows.Unit.TOKEN_ADJUST_PRIVILEGES + Borland.Vcl.Windows.Unit.TOKEN_QUERY, out b) == false)
+                    System.UInt32 returnLength;
+                    int tokenHandle;
+                    if (Unit.OpenProcessToken(Borland.Vcl.Windows.Unit.GetCurrentProcess(), Borland.Vcl.Windows.Unit.TOKEN_ADJUST_PRIVILEGES + Borland.Vcl.Windows.Unit.TOKEN_QUERY, out tokenHandle) == false)
                     {
                         return false;
                     }
@@ -600,7 +600,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
                     // AdjustTokenPrivileges can return true even when the privilege was not
                     // granted. In that case the problem only shows up later, as a failure of
                     // ExitWindowsEx.
-                    if (!Unit.AdjustTokenPrivileges(b, false, ref NewState, (uint)Marshal.SizeOf(typeof(Borland.Vcl.Windows._TOKEN_PRIVILEGES)), out PrevState, out d))
+                    if (!Unit.AdjustTokenPrivileges(tokenHandle, false, ref NewState, (uint)Marshal.SizeOf(typeof(Borland.Vcl.Windows._TOKEN_PRIVILEGES)), out PrevState, out returnLength))
                     {
                         return false;
                     }

@@ -40,10 +40,10 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 		internal static string[] ClipboardFormatNames;
 		
 		[DllImport("msimg32.dll", EntryPoint = "AlphaBlend", CharSet = CharSet.Ansi, SetLastError = true)]
-		internal static extern LongBool AlphaBlendFunc([HDC] uint DC, int p2, int p3, int p4, int p5, [HDC] uint DC6, int p7, int p8, int p9, int p10, _BLENDFUNCTION p11);
+		internal static extern LongBool AlphaBlendFunc([HDC] uint DestDC, int X, int Y, int W, int H, [HDC] uint SrcDC, int SrcX, int SrcY, int SrcW, int SrcH, _BLENDFUNCTION BlendFunction);
 		
 		[DllImport("msimg32.dll", EntryPoint = "TransparentBlt", CharSet = CharSet.Ansi, SetLastError = true)]
-		internal static extern LongBool TransparentBltFunc([HDC] uint DC, int p2, int p3, int p4, int p5, [HDC] uint DC6, int p7, int p8, int p9, int p10, uint p11);
+		internal static extern LongBool TransparentBltFunc([HDC] uint DestDC, int X, int Y, int W, int H, [HDC] uint SrcDC, int SrcX, int SrcY, int SrcW, int SrcH, uint TransparentColor);
 		
 		/// <summary>
 		/// Fallback for TransparentBlt built from masked BitBlt passes. SrcW and SrcH are used as
@@ -72,14 +72,14 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 				maskBitmap = Borland.Vcl.Windows.Unit.SelectObject(maskDC, maskBitmap);
 				// Copies the source into the mask with SRCCOPY; the background colour set on SrcDC
 				// decides which pixels turn white in the monochrome mask.
-				Borland.Vcl.Windows.Unit.BitBlt(maskDC, 0, 0, SrcW, SrcH, SrcDC, SrcX, SrcY, 13369376u);
+				Borland.Vcl.Windows.Unit.BitBlt(maskDC, 0, 0, SrcW, SrcH, SrcDC, SrcX, SrcY, Borland.Vcl.Windows.Unit.SRCCOPY);
 				// The two SRCINVERT passes around the SRCAND pass cancel out where the mask is
 				// white, leaving the destination untouched there and the source pixel elsewhere.
-				Borland.Vcl.Windows.Unit.BitBlt(DestDC, X, Y, SrcW, SrcH, SrcDC, SrcX, SrcY, 6684742u);
-				Borland.Vcl.Windows.Unit.BitBlt(DestDC, X, Y, SrcW, SrcH, maskDC, 0, 0, 8913094u);
+				Borland.Vcl.Windows.Unit.BitBlt(DestDC, X, Y, SrcW, SrcH, SrcDC, SrcX, SrcY, Borland.Vcl.Windows.Unit.SRCINVERT);
+				Borland.Vcl.Windows.Unit.BitBlt(DestDC, X, Y, SrcW, SrcH, maskDC, 0, 0, Borland.Vcl.Windows.Unit.SRCAND);
 				// The second SRCINVERT must follow the mask pass; dropping it leaves inverted
 				// garbage in the opaque area.
-				Borland.Vcl.Windows.Unit.BitBlt(DestDC, X, Y, SrcW, SrcH, SrcDC, SrcX, SrcY, 6684742u);
+				Borland.Vcl.Windows.Unit.BitBlt(DestDC, X, Y, SrcW, SrcH, SrcDC, SrcX, SrcY, Borland.Vcl.Windows.Unit.SRCINVERT);
 				// Swaps the mask bitmap out again so it is no longer selected into a DC when
 				// DeleteObject runs.
 				maskBitmap = Borland.Vcl.Windows.Unit.SelectObject(maskDC, maskBitmap);
@@ -107,28 +107,28 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 		/// Alpha blends through msimg32 when Initialization found the export, otherwise it falls
 		/// back to a plain copy.
 		/// </summary>
-		public static LongBool ZALNETORAlphaBlend([HDC] uint DC, int p2, int p3, int p4, int p5, [HDC] uint DC6, int p7, int p8, int p9, int p10, _BLENDFUNCTION p11)
+		public static LongBool ZALNETORAlphaBlend([HDC] uint DestDC, int X, int Y, int W, int H, [HDC] uint SrcDC, int SrcX, int SrcY, int SrcW, int SrcH, _BLENDFUNCTION BlendFunction)
 		{
 			if (CanAlphaBlend)
 			{
-				return AlphaBlendFunc(DC, p2, p3, p4, p5, DC6, p7, p8, p9, p10, p11);
+				return AlphaBlendFunc(DestDC, X, Y, W, H, SrcDC, SrcX, SrcY, SrcW, SrcH, BlendFunction);
 			}
 			// Without AlphaBlend the source is copied opaque with SRCCOPY at its own size; the
 			// blend settings and source extent are ignored.
-			return Borland.Vcl.Windows.Unit.BitBlt(DC, p2, p3, p4, p5, DC6, p7, p8, 13369376u);
+			return Borland.Vcl.Windows.Unit.BitBlt(DestDC, X, Y, W, H, SrcDC, SrcX, SrcY, Borland.Vcl.Windows.Unit.SRCCOPY);
 		}
 		
 		/// <summary>
 		/// Uses the native TransparentBlt when available, otherwise the masked BitBlt routine in
 		/// this class.
 		/// </summary>
-		public static LongBool ZALNETORTransparentBlt([HDC] uint DC, int p2, int p3, int p4, int p5, [HDC] uint DC6, int p7, int p8, int p9, int p10, uint p11)
+		public static LongBool ZALNETORTransparentBlt([HDC] uint DestDC, int X, int Y, int W, int H, [HDC] uint SrcDC, int SrcX, int SrcY, int SrcW, int SrcH, uint TransparentColor)
 		{
 			if (CanTransparentBlt)
 			{
-				return TransparentBltFunc(DC, p2, p3, p4, p5, DC6, p7, p8, p9, p10, p11);
+				return TransparentBltFunc(DestDC, X, Y, W, H, SrcDC, SrcX, SrcY, SrcW, SrcH, TransparentColor);
 			}
-			return ZALNETORReplaceTransparentBlt(DC, p2, p3, p4, p5, DC6, p7, p8, p9, p10, p11);
+			return ZALNETORReplaceTransparentBlt(DestDC, X, Y, W, H, SrcDC, SrcX, SrcY, SrcW, SrcH, TransparentColor);
 		}
 		
 		/// <summary>
@@ -520,10 +520,10 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 		
 		/// <summary>
 		/// Centres frmchild over frmParent and keeps it within the width and height of the active
-		/// monitor, then shows it modally when flag is set. It returns 0 when not shown or when
+		/// monitor, then shows it modally when showModal is set. It returns 0 when not shown or when
 		/// either form is null.
 		/// </summary>
-		public static TModalResult ZALNETORCenterChild(TCustomForm frmParent, TCustomForm frmchild, [Optional, DefaultParameterValue(true)] bool flag)
+		public static TModalResult ZALNETORCenterChild(TCustomForm frmParent, TCustomForm frmchild, [Optional, DefaultParameterValue(true)] bool showModal)
 		{
 			TMonitor monitor = (TMonitor)null;
 			TModalResult result = (TModalResult)0;
@@ -563,7 +563,7 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 					top = 0;
 				}
 				((TWinControl)frmchild).SetBounds(left, top, ((TControl)frmchild).Width, ((TControl)frmchild).Height);
-				if (flag)
+				if (showModal)
 				{
 					result = (TModalResult)frmchild.ShowModal();
 				}
@@ -936,7 +936,7 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 			}
 		}
 		
-		public static void ZALNETORExplodeFormExt2(TCustomForm aForm, int X, int Y, int Steps, int smWidth, int smHeight, int Delay, bool flag)
+		public static void ZALNETORExplodeFormExt2(TCustomForm aForm, int X, int Y, int Steps, int smWidth, int smHeight, int Delay, bool drawPath)
 		{
 			ResizeRectLocals a = default(ResizeRectLocals);
 			a.Delay = Delay;
@@ -978,7 +978,7 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 						a.vy = (double)(bottom - Y) / (double)a.Steps;
 						a.vw = 0.0;
 						a.vh = 0.0;
-						if (flag)
+						if (drawPath)
 						{
 							DrawExplodeSteps2(ref a, X, Y);
 						}
