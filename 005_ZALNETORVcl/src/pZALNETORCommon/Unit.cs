@@ -38,21 +38,21 @@ namespace ZALNETOR.Vcl.pZALNETORCommon
 		{
 			TLMDDsgnGlobalEditorOptions result;
 			result = (TLMDDsgnGlobalEditorOptions)0;
-			int num = 0;
+			int bit = 0;
 			do
 			{
-				if ((aValue & 1 << num) == 1 << num)
+				if ((aValue & 1 << bit) == 1 << bit)
 				{
-					TLMDDsgnGlobalEditorOption tZALNETORDsgnGlobalEditorOption = (TLMDDsgnGlobalEditorOption)(byte)num;
-					// Always true here because num stays below 8.
-					if ((int)tZALNETORDsgnGlobalEditorOption < 8)
+					TLMDDsgnGlobalEditorOption option = (TLMDDsgnGlobalEditorOption)(byte)bit;
+					// Always true here because bit stays below 8.
+					if ((int)option < 8)
 					{
-						result = (TLMDDsgnGlobalEditorOptions)((int)result | 1 << (int)tZALNETORDsgnGlobalEditorOption);
+						result = (TLMDDsgnGlobalEditorOptions)((int)result | 1 << (int)option);
 					}
 				}
-				num++;
+				bit++;
 			}
-			while (num != 8);
+			while (bit != 8);
 
 			return result;
 		}
@@ -84,20 +84,20 @@ namespace ZALNETOR.Vcl.pZALNETORCommon
 		internal static TLMDToolsEditorOptions ZALNETORToolsIntToOptions(int aValue)
 		{
 			TLMDToolsEditorOptions result = (TLMDToolsEditorOptions)0;
-			int num = 0;
+			int bit = 0;
 			do
 			{
-				if ((aValue & 1 << num) == 1 << num)
+				if ((aValue & 1 << bit) == 1 << bit)
 				{
-					TLMDToolsEditorOption tZALNETORToolsEditorOption = (TLMDToolsEditorOption)(byte)num;
-					if ((int)tZALNETORToolsEditorOption < 8)
+					TLMDToolsEditorOption option = (TLMDToolsEditorOption)(byte)bit;
+					if ((int)option < 8)
 					{
-						result = (TLMDToolsEditorOptions)((int)result | 1 << (int)tZALNETORToolsEditorOption);
+						result = (TLMDToolsEditorOptions)((int)result | 1 << (int)option);
 					}
 				}
-				num++;
+				bit++;
 			}
-			while (num != 2);
+			while (bit != 2);
 
 			return result;
 		}
