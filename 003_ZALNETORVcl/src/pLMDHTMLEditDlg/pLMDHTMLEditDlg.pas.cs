@@ -77,14 +77,14 @@ namespace ZALNETOR.Vcl.pLMDHTMLEditDlg
 		/// </summary>
 		public void MainAction(object Sender)
 		{
-			System.ComponentModel.Component fComponent01 = Sender as System.ComponentModel.Component;
-			string fStr01 = null;
+			System.ComponentModel.Component senderComponent = Sender as System.ComponentModel.Component;
+			string selText = null;
 			// Read before any edit so the tag cases can wrap the current selection; with no
 			// selection the tags are inserted empty.
-			fStr01 = this.htmledit.SelText;
+			selText = this.htmledit.SelText;
 			// The Tag numbers must match those set on the components, so renumbering one side
 			// alone silently disables that command.
-			switch (Convert.ToInt32(Borland.Vcl.Classes.TComponentHelper.get_Tag(fComponent01)))
+			switch (Convert.ToInt32(Borland.Vcl.Classes.TComponentHelper.get_Tag(senderComponent)))
 			{
 				case 20:
                     base.ModalResult = (int)Borland.Vcl.Controls.TModalResult.mrCancel;
@@ -110,28 +110,28 @@ namespace ZALNETOR.Vcl.pLMDHTMLEditDlg
 				case 200:
                     // Going back 7 places the caret just inside the closing tag, as the text ends
                     // with "</FONT>", which is 7 characters.
-                    InsertText(this, "<FONT FACE=\"\" SIZE=\"\">" + fStr01 + "</FONT>", 7);
+                    InsertText(this, "<FONT FACE=\"\" SIZE=\"\">" + selText + "</FONT>", 7);
 					break;
 				case 210:
                     // Zero leaves the caret after the inserted break.
                     InsertText(this, "<BR>", 0);
 					break;
 				case 215:
-                    InsertText(this, "<p>" + fStr01 + "</p>", 0);
+                    InsertText(this, "<p>" + selText + "</p>", 0);
 					break;
 				case 280:
 					// Going back 4 places the caret before "</B>", so typing continues inside the
 					// tag; the same holds for the I, U and S cases.
-					InsertText(this, "<B>" + fStr01 + "</B>", 4);
+					InsertText(this, "<B>" + selText + "</B>", 4);
 					break;
 				case 285:
-					InsertText(this, "<I>" + fStr01 + "</I>", 4);
+					InsertText(this, "<I>" + selText + "</I>", 4);
 					break;
 				case 290:
-					InsertText(this, "<U>" + fStr01 + "</U>", 4);
+					InsertText(this, "<U>" + selText + "</U>", 4);
 					break;
 				case 295:
-					InsertText(this, "<S>" + fStr01 + "</S>", 4);
+					InsertText(this, "<S>" + selText + "</S>", 4);
 					break;
 				case 505:
 					// Only a confirmed colour is inserted; cancelling the dialog leaves the memo
