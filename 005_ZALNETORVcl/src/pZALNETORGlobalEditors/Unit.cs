@@ -132,15 +132,15 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
 			{
 				// FreeAndNil takes its argument by ref as object, so the bitmap passes through a
 				// local and is assigned back afterwards, leaving the field null.
-				object @object = LMDCLBitmap;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref @object);
-				LMDCLBitmap = (TBitmap)@object;
+				object bitmap = LMDCLBitmap;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref bitmap);
+				LMDCLBitmap = (TBitmap)bitmap;
 			}
 			if (ZALNETORToolBitmap != null)
 			{
-				object object2 = ZALNETORToolBitmap;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref object2);
-				ZALNETORToolBitmap = (TBitmap)object2;
+				object bitmap = ZALNETORToolBitmap;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref bitmap);
+				ZALNETORToolBitmap = (TBitmap)bitmap;
 			}
 		}
 	}
