@@ -246,9 +246,9 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 				if (FSendThread != null) {
 					FBuffer.PutItem(null);
 					FSendThread.WaitFor();
-                    System.Object tmpVar_1 = FSendThread;
-					Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tmpVar_1);
-					FSendThread = tmpVar_1 as Borland.Vcl.Classes.TThread;
+                    System.Object sendThread = FSendThread;
+					Borland.Vcl.SysUtils.Unit.FreeAndNil(ref sendThread);
+					FSendThread = sendThread as Borland.Vcl.Classes.TThread;
 				}
 				FBuffer.Free();
 				this.Disposed_ = true;
