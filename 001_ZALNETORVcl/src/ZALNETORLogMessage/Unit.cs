@@ -140,34 +140,34 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
 
     internal static void FinalizeLevels()
     {
-      object o = LogTrace as object;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o);
-      LogTrace = o as TLMDLogLevel;
-      object o1 = LogDebug as object;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o1);
-      LogDebug = o1 as TLMDLogLevel;
-      object o2 = LogInformation as object;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o2);
-      LogInformation = o2 as TLMDLogLevel;
-      object o3 = LogWarning as object;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o3);
-      LogWarning = o3 as TLMDLogLevel;
-      object o4 = LogError as object;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o4);
-      LogError = o4 as TLMDLogLevel;
-      object o5 = LogFatal as object;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o5);
-      LogFatal = o5 as TLMDLogLevel;
-      object o6 = LogAll as object;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o6);
-      LogAll = o6 as TLMDLogLevel;
-      object o7 = LogOff as object;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o7);
-      LogOff = o7 as TLMDLogLevel;
+      object traceLevel = LogTrace;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref traceLevel);
+      LogTrace = traceLevel as TLMDLogLevel;
+      object debugLevel = LogDebug;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref debugLevel);
+      LogDebug = debugLevel as TLMDLogLevel;
+      object informationLevel = LogInformation;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref informationLevel);
+      LogInformation = informationLevel as TLMDLogLevel;
+      object warningLevel = LogWarning;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref warningLevel);
+      LogWarning = warningLevel as TLMDLogLevel;
+      object errorLevel = LogError;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref errorLevel);
+      LogError = errorLevel as TLMDLogLevel;
+      object fatalLevel = LogFatal;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref fatalLevel);
+      LogFatal = fatalLevel as TLMDLogLevel;
+      object allLevel = LogAll;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref allLevel);
+      LogAll = allLevel as TLMDLogLevel;
+      object offLevel = LogOff;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref offLevel);
+      LogOff = offLevel as TLMDLogLevel;
       ZALNETORLog = null;
-      object o8 = ZALNETORLogManager as object;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o8);
-      ZALNETORLogManager = o8 as TLMDLogManager;
+      object logManager = ZALNETORLogManager;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref logManager);
+      ZALNETORLogManager = logManager as TLMDLogManager;
     }
 
     public static void Finalization()
