@@ -39,7 +39,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             // be found here. Returns null when the list is empty or nothing matches.
             int _i;
             TLMDLogCustomSession Result = null;
-            for (_i = (int)0; _i <= FSessionList.Count - 1; _i++)
+            for (_i = 0; _i <= FSessionList.Count - 1; _i++)
             {
                 // Every list entry is assumed to be a session; the "as" cast yields null for
                 // anything else and the Name access would then throw.
@@ -65,7 +65,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             // -1 is the "not found" value that DeleteSession tests for; an empty list returns it
             // without looping.
             int Result = -1;
-            for (_i = (int)0; _i <= FSessionList.Count - 1; _i++)
+            for (_i = 0; _i <= FSessionList.Count - 1; _i++)
             {
                 if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747((FSessionList[_i] as TLMDLogCustomSession).Name, AName) == 0)
                 {
@@ -89,13 +89,13 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             // Lookup is by the registered GetName() string, not by the .NET type name, so two
             // classes reporting the same name cannot both be found.
             TLMDLogCustomSession.MetaClass Result = null;
-            for (_i = (int)0; _i <= FSessionClasses.Count - 1; _i++)
+            for (_i = 0; _i <= FSessionClasses.Count - 1; _i++)
             {
                 // Each class entry's ClassRef must be a session class reference; otherwise the
                 // cast gives null and GetName() throws.
-                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(((object)(FSessionClasses[_i] as TLMDClassEntry).ClassRef as TLMDLogCustomSession.MetaClass).GetName(), ASessionClassType) == 0)
+                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(((FSessionClasses[_i] as TLMDClassEntry).ClassRef as TLMDLogCustomSession.MetaClass).GetName(), ASessionClassType) == 0)
                 {
-                    Result = (object)(FSessionClasses[_i] as TLMDClassEntry).ClassRef as TLMDLogCustomSession.MetaClass;
+                    Result = (FSessionClasses[_i] as TLMDClassEntry).ClassRef as TLMDLogCustomSession.MetaClass;
                     break;
                 }
             }
@@ -116,11 +116,11 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             // Same scheme as GetSessionClass: matched by the GetName() string, and the first match
             // wins.
             TLMDLogCustomTransport.MetaClass Result = null;
-            for (_i = (int)0; _i <= FTransportClasses.Count - 1; _i++)
+            for (_i = 0; _i <= FTransportClasses.Count - 1; _i++)
             {
-                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(((object)(FTransportClasses[_i] as TLMDClassEntry).ClassRef as TLMDLogCustomTransport.MetaClass).GetName(), ATransportName) == 0)
+                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(((FTransportClasses[_i] as TLMDClassEntry).ClassRef as TLMDLogCustomTransport.MetaClass).GetName(), ATransportName) == 0)
                 {
-                    Result = (object)(FTransportClasses[_i] as TLMDClassEntry).ClassRef as TLMDLogCustomTransport.MetaClass;
+                    Result = (FTransportClasses[_i] as TLMDClassEntry).ClassRef as TLMDLogCustomTransport.MetaClass;
                     break;
                 }
             }
@@ -152,14 +152,14 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
                     // alternation. Example:
                     // "S|zalnetor_txt_session|zalnetor_txt_transport|Path=log.txt" gives four parts.
                     ZALNETOR.Vcl.ZALNETORRegExpr.Unit.ZALNETORSplitRegExpr(ZALNETOR.Vcl.ZALNETORRegExpr.Unit.ZALNETORQuoteRegExprMetaChars("|"), ASessionConnectString, LConnectString);
-                    ASessionName = LConnectString.get_Strings((int)0);
-                    ASessionType = LConnectString.get_Strings((int)1);
-                    ATransportType = LConnectString.get_Strings((int)2);
+                    ASessionName = LConnectString.get_Strings(0);
+                    ASessionType = LConnectString.get_Strings(1);
+                    ATransportType = LConnectString.get_Strings(2);
                     // Splitting into LConnectString replaces the "|" parts already read.
                     // Everything after the fourth "|" is dropped, so a fifth part has no effect. A
                     // ";" inside a value, such as inside a nested ConnectString, also splits that
                     // value.
-                    ZALNETOR.Vcl.ZALNETORRegExpr.Unit.ZALNETORSplitRegExpr(ZALNETOR.Vcl.ZALNETORRegExpr.Unit.ZALNETORQuoteRegExprMetaChars(";"), LConnectString.get_Strings((int)3), LConnectString);
+                    ZALNETOR.Vcl.ZALNETORRegExpr.Unit.ZALNETORSplitRegExpr(ZALNETOR.Vcl.ZALNETORRegExpr.Unit.ZALNETORQuoteRegExprMetaChars(";"), LConnectString.get_Strings(3), LConnectString);
                     // Copies the name=value lines into the caller's list, so the caller keeps
                     // ownership of that list.
                     ATransportParams.Assign(LConnectString);
@@ -262,14 +262,14 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             // Context of local exception block
             try
             {
-                for (_i = (int)0; _i <= FSessionList.Count - 1; _i++)
+                for (_i = 0; _i <= FSessionList.Count - 1; _i++)
                 {
                     ILMDXmlElement LSessionNode = LDocument.DocumentElement.AppendElement("session");
                     LSessionNode.SetAttr("name", (FSessionList[_i] as TLMDLogCustomSession).Name);
                     // The type attribute is the registered session class name taken from the
                     // instance's class reference. This is the same name GetSessionClass later
                     // matches on.
-                    LSessionNode.SetAttr("type", (((object)Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc((object)(FSessionList[_i] as TLMDLogCustomSession)) as object) as TLMDLogCustomSession.MetaClass).GetName());
+                    LSessionNode.SetAttr("type", (Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc((object)(FSessionList[_i] as TLMDLogCustomSession)) as TLMDLogCustomSession.MetaClass).GetName());
                     ILMDXmlElement LTransportNode = LSessionNode.AppendElement("transport");
                     LTransportNode.SetAttr("type", (FSessionList[_i] as TLMDLogCustomSession).FTransport.GetType());
                     LParams = new TStringList();
@@ -277,7 +277,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
                     try
                     {
                         LParams.Text = ((FSessionList[_i] as TLMDLogCustomSession).FTransport as TLMDLogCustomTransport).Parameters;
-                        for (_j = (int)0; _j <= LParams.Count - 1; _j++)
+                        for (_j = 0; _j <= LParams.Count - 1; _j++)
                         {
                             ILMDXmlElement LParamNode = LTransportNode.AppendElement("parameter");
                             LParamNode.SetAttr("name", LParams.get_Names(_j));
@@ -351,7 +351,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
                 LDocument = ZALNETOR.Vcl.LMDXML.Unit.ZALNETORCreateXmlDocument("", "1.0", "", null, true);
                 LDocument.Load(AFileName);
                 ILMDXmlNodeList LSessions = LDocument.DocumentElement.SelectNodes("session");
-                for (_i = (int)0; _i <= LSessions.Count - 1; _i++)
+                for (_i = 0; _i <= LSessions.Count - 1; _i++)
                 {
                     // Each <session> element is rebuilt into the connect-string form
                     // "name|type|transport|p=v;p=v" and passed through AddSession.
@@ -363,7 +363,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
                     LConnectString = LConnectString + ("|" + LTransportNode.GetAttr("type", ""));
                     LParamsNode = LTransportNode.SelectNodes("parameter");
                     LParams = "";
-                    for (_j = (int)0; _j <= LParamsNode.Count - 1; _j++)
+                    for (_j = 0; _j <= LParamsNode.Count - 1; _j++)
                     {
                         // Example: WindowClass=A and WindowName=B become
                         // "WindowClass=A;WindowName=B". A ";" is only written between pairs, never
@@ -469,7 +469,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             int _i;
             // Returns "" when no level has this value; the first registered match wins.
             string Result = "";
-            for (_i = (int)0; _i <= FLogLevelList.Count - 1; _i++)
+            for (_i = 0; _i <= FLogLevelList.Count - 1; _i++)
                 if ((FLogLevelList[_i] as TLMDLogLevel).Value == AValue)
                 {
                     Result = (FLogLevelList[_i] as TLMDLogLevel).Name;
@@ -488,7 +488,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             // Returns 0 when the name is unknown, so an unknown name cannot be told apart from a
             // level whose value is 0.
             uint Result = 0;
-            for (_i = (int)0; _i <= FLogLevelList.Count - 1; _i++)
+            for (_i = 0; _i <= FLogLevelList.Count - 1; _i++)
             {
                 if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747((FLogLevelList[_i] as TLMDLogLevel).Name, AName) == 0)
                 {
@@ -551,12 +551,12 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
                 }
                 // The transport is added to FTransportList before the session is built. If the
                 // session constructor throws, the transport remains in the list.
-                FTransportList.Add((LTransEntry.__n44d8890f883820620ec58307() as object) as TLMDLogCustomTransport);
-                LTransArg = (FTransportList.Last() as object) as TLMDLogCustomTransport;
+                FTransportList.Add(LTransEntry.__n44d8890f883820620ec58307() as TLMDLogCustomTransport);
+                LTransArg = FTransportList.Last() as TLMDLogCustomTransport;
                 LTransArg.Parameters = LTransportParams.Text;
                 // The session receives the transport as ILMDLogTransport. Nothing checks the name
                 // for uniqueness, so a duplicate is added but hidden from name lookups.
-                Result = (((object)LSessionClass.__n44d8890f883820620ec58307(this, LSessionName, ((object)LTransArg as object) as ILMDLogTransport)) as object) as TLMDLogCustomSession;
+                Result = LSessionClass.__n44d8890f883820620ec58307(this, LSessionName, LTransArg as ILMDLogTransport) as TLMDLogCustomSession;
                 FSessionList.Add(Result);
             }
             finally
