@@ -69,8 +69,8 @@ namespace ZALNETOR.Vcl.ZALNETORLogDBSession
                 // The header row holds the display names, wrapped in quotes like the values. The
                 // first column is written without a leading comma, and each later column adds
                 // ",value".
-                LString = "\"" + DoubleQuotes(ADataSet.Fields.get_Fields((int)0).DisplayName) + "\"";
-                for (_i = (int)1; _i <= ADataSet.FieldCount - 1; _i++)
+                LString = "\"" + DoubleQuotes(ADataSet.Fields.get_Fields(0).DisplayName) + "\"";
+                for (_i = 1; _i <= ADataSet.FieldCount - 1; _i++)
                 {
                     LString = LString + ("," + "\"" + DoubleQuotes(ADataSet.Fields.get_Fields(_i).DisplayName) + "\"");
                 }
@@ -80,8 +80,8 @@ namespace ZALNETOR.Vcl.ZALNETORLogDBSession
                 {
                     // Each row is written as AsString values with embedded quotes doubled. Values
                     // are wrapped in quotes, so a comma inside a value stays in its column.
-                    LString = "\"" + DoubleQuotes(ADataSet.Fields.get_Fields((int)0).AsString) + "\"";
-                    for (_j = (int)1; _j <= ADataSet.FieldCount - 1; _j++)
+                    LString = "\"" + DoubleQuotes(ADataSet.Fields.get_Fields(0).AsString) + "\"";
+                    for (_j = 1; _j <= ADataSet.FieldCount - 1; _j++)
                     {
                         LString = LString + ("," + "\"" + DoubleQuotes(ADataSet.Fields.get_Fields(_j).AsString) + "\"");
                     }
@@ -120,7 +120,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogDBSession
                     LMemIniFile.WriteString("Main", "Filter", ADataSet.Filter);
                     LMemIniFile.WriteString("Main", "Filtered", ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORIfThen(ADataSet.Filtered, "Yes", "No"));
                     LMemIniFile.WriteString("Main", "Is UniDirectional", ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORIfThen(ADataSet.IsUniDirectional, "Yes", "No"));
-                    for (_j = (int)0; _j <= ADataSet.Fields.Count - 1; _j++)
+                    for (_j = 0; _j <= ADataSet.Fields.Count - 1; _j++)
                     {
                         // Example: the data field ID gives the section "Fields\\fkData\\ID". If
                         // two fields share a kind and name, they write to the same section.
