@@ -38,7 +38,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage {
         /// cleared.
         /// </summary>
         protected internal virtual void DestroyMessage(ref TLMDLogMessage LLogMsg) {
-            object msgObject = (object)LLogMsg as object;
+            object msgObject = LLogMsg;
             Borland.Vcl.SysUtils.Unit.FreeAndNil(ref msgObject);
             LLogMsg = msgObject as TLMDLogMessage;
         }
