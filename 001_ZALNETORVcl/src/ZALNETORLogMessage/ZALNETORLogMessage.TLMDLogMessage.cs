@@ -103,7 +103,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             {
                 var MsgType = MessageType;
                 // The format version is written but LoadFromStream reads it without checking it.
-                byte Version = (byte)1;
+                byte Version = 1;
                 var SubType = MessageSubType;
                 AStream.Write(Unit.ZALNETORLogMarker);
                 AStream.Write(Version);
