@@ -98,14 +98,14 @@ namespace ZALNETOR.Vcl.pZALNETORComAboutDlg
         public void FormClose (Object Sender, ref TCloseAction Action)
         {
             int I = 0, Far_I = 0;
-            Int32 I2 = 0, Far_I2 = 0;
-            Int32 I3 = 0;
+            Int32 GlobalMask = 0, Far_I2 = 0;
+            Int32 ToolsMask = 0;
             // Builds the mask back from the check boxes using the same rule as FormCreate, item
             // index = bit number. For example, items 0 and 2 checked give 1 | 4 = 5.
             for (Far_I = (globalbox.Items.Count - 1), I = 0; I <= Far_I; I++)
             {
                 if (globalbox.get_Checked(I) == true)
-                    I2 = 1 << (int) I | I2;
+                    GlobalMask = 1 << I | GlobalMask;
             }
 
             // When the box is hidden its value is not written, so the registry keeps what it
@@ -115,7 +115,7 @@ namespace ZALNETOR.Vcl.pZALNETORComAboutDlg
                 for (Far_I2 = (ZALNETORBox.Items.Count - 1), I = 0; I <= Far_I2; I++)
                 {
                     if (ZALNETORBox.get_Checked(I) == true)
-                        I3 = 1 << (int) I | I3;
+                        ToolsMask = 1 << I | ToolsMask;
                 }
 
             }
@@ -125,8 +125,8 @@ namespace ZALNETOR.Vcl.pZALNETORComAboutDlg
             TRegIniFile reg = new TRegIniFile("SOFTWARE\\" + "ZALNETOR Innovative" + "\\" + "ZALNETOR-Tools 2007");
             try
             {
-                reg.WriteInteger("Shared", "EditorOptions", I2);
-                if (ZALNETORBox.Visible) reg.WriteInteger("Shared", "ZALNETOROptions", I3);
+                reg.WriteInteger("Shared", "EditorOptions", GlobalMask);
+                if (ZALNETORBox.Visible) reg.WriteInteger("Shared", "ZALNETOROptions", ToolsMask);
             }
             finally
             {
