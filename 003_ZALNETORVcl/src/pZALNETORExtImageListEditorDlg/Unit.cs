@@ -84,17 +84,17 @@ try {
     {
     // FreeAndNil takes a ref object, so the typed field goes through an object local. The cast
     // back writes the nulled value into the field, so a second Finalization call skips the free.
-    object TempSys2 = ZALNETORGraphicListEditorDlg as object;
-    Borland.Vcl.SysUtils.Unit.FreeAndNil(ref TempSys2);
-    ZALNETORGraphicListEditorDlg = TempSys2 as TLMDExtImageListEditorDlg;
+    object dialog = ZALNETORGraphicListEditorDlg;
+    Borland.Vcl.SysUtils.Unit.FreeAndNil(ref dialog);
+    ZALNETORGraphicListEditorDlg = dialog as TLMDExtImageListEditorDlg;
     }
   // Handled independently of the graphic list dialog, so one dialog being null never stops the
   // other from being freed.
   if (LMDPNGImageListEditorDlg != null)
     {
-    object TempSys2 = LMDPNGImageListEditorDlg as object;
-    Borland.Vcl.SysUtils.Unit.FreeAndNil(ref TempSys2);
-    LMDPNGImageListEditorDlg = TempSys2 as TLMDExtImageListEditorDlg;
+    object dialog = LMDPNGImageListEditorDlg;
+    Borland.Vcl.SysUtils.Unit.FreeAndNil(ref dialog);
+    LMDPNGImageListEditorDlg = dialog as TLMDExtImageListEditorDlg;
     }
   // Unregistered only after both dialogs are freed, so neither dialog outlives the registration of
   // the list classes.
