@@ -433,13 +433,13 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                 object t;
                 if (cWave != null)
                 {
-                    t = cWave as object;
+                    t = cWave;
                     Borland.Vcl.SysUtils.Unit.FreeAndNil(ref t);
                     cWave = t as ZALNETOR.Vcl.ZALNETORWave.TLMDWave;
                 };
                 if (ImageListItem != null)
                 {
-                    t = ImageListItem as object;
+                    t = ImageListItem;
                     Borland.Vcl.SysUtils.Unit.FreeAndNil(ref t);
                     ImageListItem = t as ZALNETOR.Vcl.ZALNETORImageList.TLMDImageListItem;
                 };
