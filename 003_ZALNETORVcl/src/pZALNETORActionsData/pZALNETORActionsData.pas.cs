@@ -47,9 +47,9 @@ namespace ZALNETOR.Vcl.pZALNETORActionsData
 			{
 				// FreeAndNil needs an object reference, so the field is copied into a temporary
 				// and then assigned back, leaving the field null.
-				object fTemp_0003 = ZALNETORActionsData;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref fTemp_0003);
-				ZALNETORActionsData = fTemp_0003 as TLMDActionsData;
+				object actionsData = ZALNETORActionsData;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref actionsData);
+				ZALNETORActionsData = actionsData as TLMDActionsData;
 			}
 			finally
 			{
