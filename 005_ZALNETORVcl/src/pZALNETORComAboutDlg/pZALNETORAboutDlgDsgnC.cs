@@ -167,7 +167,7 @@ namespace ZALNETOR.Vcl.pZALNETORComAboutDlg
             Result = TempSysDir.ToString();
             // Add the separator only when the directory does not already end with one, so the path
             // never gets a doubled backslash.
-            if (Result[Result.Length - 1] != ((char) '\\')) Result = Result + "\\";
+            if (Result[Result.Length - 1] != '\\') Result = Result + "\\";
             Result = Result + "zalnetor07util" + ".exe";
             return Result;
         }
