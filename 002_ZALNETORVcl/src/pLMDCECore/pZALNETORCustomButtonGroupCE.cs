@@ -766,7 +766,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 		
 		public override int GetVerbCount()
 		{
-			int _LI;
+			int lastBar;
 			ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel _LPComponent;
 			
 			int TLMDSplitterPanelEditor_GetVerbCount = 6;
@@ -778,13 +778,13 @@ namespace ZALNETOR.Vcl.pLMDCECore
 				TLMDSplitterPanelEditor_GetVerbCount += 3;
 			else
 			{
-				int _L1 = 0;
-				_LI = _LPComponent.Bars.Count - 1;
-				for (int _L2 = _L1; _L2 <= _LI; _L2++)
+				int firstBar = 0;
+				lastBar = _LPComponent.Bars.Count - 1;
+				for (int barIndex = firstBar; barIndex <= lastBar; barIndex++)
 				{
-					if (_LPComponent.Bars[_L2].Selected)
+					if (_LPComponent.Bars[barIndex].Selected)
 					{
-						FSelected = _L2;
+						FSelected = barIndex;
 						++TLMDSplitterPanelEditor_GetVerbCount;
 						break;
 					}
