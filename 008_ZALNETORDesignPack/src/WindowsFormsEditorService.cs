@@ -67,16 +67,16 @@ namespace ZALNETOR.DesignPack
 			// drop-down.
 			if (ds.GetValue("ZALNETORPropertyGrid") == null) return;
 
-			PropertyGrid x = (PropertyGrid)ds.GetValue("ZALNETORPropertyGrid");
+			PropertyGrid propertyGrid = (PropertyGrid)ds.GetValue("ZALNETORPropertyGrid");
 
 			// For example, a grid 400 pixels wide gives a drop-down 190 wide and 200 high,
 			// starting 100 pixels right of the context-menu point.
-			int m_iWidth = (x.ClientRectangle.Width / 2) - 10;
-			int m_iHeight = 200;
-			int m_iLeft = x.ContextMenuDefaultLocation.X + (x.ClientRectangle.Width / 4);
-			int m_iTop = x.ContextMenuDefaultLocation.Y;
+			int width = (propertyGrid.ClientRectangle.Width / 2) - 10;
+			int height = 200;
+			int left = propertyGrid.ContextMenuDefaultLocation.X + (propertyGrid.ClientRectangle.Width / 4);
+			int top = propertyGrid.ContextMenuDefaultLocation.Y;
 
-			dropDownForm.SetBounds(m_iLeft,m_iTop,m_iWidth,m_iHeight);
+			dropDownForm.SetBounds(left,top,width,height);
 			dropDownForm.Visible = true;
 			ctl.Focus();
 			// This blocks the caller while pumping messages until the drop-down is hidden. Each
