@@ -43,13 +43,13 @@ public partial class TLMDBaseGraphicButtonComponentEditor : TDefaultEditor
                     return;
                 break;
             case 2:
-                ushort z = (ushort)vB.ListIndex;
+                ushort vListIdx = (ushort)vB.ListIndex;
                 ushort vImgIdx = (ushort)vB.ImageIndex;
                 TCustomImageList vIml = vB.get_ImageList();
-                if (!LMDCPGetIMLExt(Designer, ref vIml, ref z, ref vImgIdx))
+                if (!LMDCPGetIMLExt(Designer, ref vIml, ref vListIdx, ref vImgIdx))
                     return;
                 vB.set_ImageList(vIml);
-                vB.ListIndex = z;
+                vB.ListIndex = vListIdx;
                 vB.ImageIndex = vImgIdx;
                 break;
             case 3:
@@ -333,18 +333,18 @@ public partial class TLMDButtonPanelEditor : TDefaultEditor
                 // The list index is narrowed to ushort for the image-list dialog and written back
                 // only when the dialog confirms; the image index starts at 0 and its result is not
                 // stored.
-                ushort z;
+                ushort vListIdx;
                 ushort vImgIdx;
                 TCustomImageList vIml;
-                z = (ushort)vS.ListIndex;
+                vListIdx = (ushort)vS.ListIndex;
                 vIml = vS.get_ImageList();
                 vImgIdx = 0;
-                if (!LMDCPGetIMLExt(Designer, ref vIml, ref z, ref vImgIdx))
+                if (!LMDCPGetIMLExt(Designer, ref vIml, ref vListIdx, ref vImgIdx))
                     return;
                 // Image list and index are assigned together so the index always refers to the
                 // list that was picked.
                 vS.set_ImageList(vIml);
-                vS.ListIndex = z;
+                vS.ListIndex = vListIdx;
                 break;
             case 6:
                 if (!LMDCPGetFillObject(vS.FillObject))
@@ -413,13 +413,13 @@ public partial class TLMDCustomButtonComponentEditor : TDefaultEditor
                     return;
                 break;
             case 2:
-                ushort z = (ushort)vB.ListIndex;
+                ushort vListIdx = (ushort)vB.ListIndex;
                 ushort vImgIdx = (ushort)vB.ImageIndex;
                 TCustomImageList vIml = vB.get_ImageList();
-                if (!LMDCPGetIMLExt(Designer, ref vIml, ref z, ref vImgIdx))
+                if (!LMDCPGetIMLExt(Designer, ref vIml, ref vListIdx, ref vImgIdx))
                     return;
                 vB.set_ImageList(vIml);
-                vB.ListIndex = z;
+                vB.ListIndex = vListIdx;
                 vB.ImageIndex = vImgIdx;
                 break;
             case 3:
@@ -510,13 +510,13 @@ public partial class TLMDCustomLImageComponentEditor : TComponentEditor
         TLMDCustomLImage vI = (Component as TLMDCustomLImage);
         switch (Index) {
             case 0:
-                ushort z = (ushort)vI.ListIndex;
+                ushort vListIdx = (ushort)vI.ListIndex;
                 ushort vImgIdx = (ushort)vI.ImageIndex;
                 TCustomImageList vIml = vI.ImageList;
-                if (!LMDCPGetIMLExt(Designer, ref vIml, ref z, ref vImgIdx))
+                if (!LMDCPGetIMLExt(Designer, ref vIml, ref vListIdx, ref vImgIdx))
                     return;
                 vI.ImageList = vIml;
-                vI.ListIndex = z;
+                vI.ListIndex = vListIdx;
                 vI.ImageIndex = vImgIdx;
                 break;
             case 1:
@@ -771,13 +771,13 @@ public partial class TLMDLabelComponentEditor : TComponentEditor
             case 7:
                 if (Component is TLMDGlyphLabel) {
                     TLMDGlyphLabel vG = (Component as TLMDGlyphLabel);
-                    ushort z = (ushort)vG.ListIndex;
+                    ushort vListIdx = (ushort)vG.ListIndex;
                     ushort vImgIdx = (ushort)vG.ImageIndex;
                     TCustomImageList vIml = vG.get_ImageList();
-                    if (!LMDCPGetIMLExt(Designer, ref vIml, ref z, ref vImgIdx))
+                    if (!LMDCPGetIMLExt(Designer, ref vIml, ref vListIdx, ref vImgIdx))
                         return;
                     vG.set_ImageList(vIml);
-                    vG.ListIndex = z;
+                    vG.ListIndex = vListIdx;
                     vG.ImageIndex = vImgIdx;
                 } else if (!LMDCPGetBevel(Component is TLMDCustomGlyphLabel ? (Component as TLMDCustomGlyphLabel).Bevel : (Component as TLMDCustomLabel).Bevel))
                     return;
