@@ -31,12 +31,12 @@ namespace ZALNETOR.Vcl.pLMDCPGetBase
 		{
 			TMemo memo;
 			string text = aValue;
-			TLMDStrEditorDlg tZALNETORStrEditorDlg = new TLMDStrEditorDlg(null);
-			memo = tZALNETORStrEditorDlg.str;
+			TLMDStrEditorDlg dialog = new TLMDStrEditorDlg(null);
+			memo = dialog.str;
 
 			try
 			{
-				tZALNETORStrEditorDlg.Caption = "String-Editor";
+				dialog.Caption = "String-Editor";
 				memo.ScrollBars = TScrollStyle.ssBoth;
 				memo.Text = aValue;
 				// This tests the memo's existing MaxLength, not aMaxLength, so aMaxLength is
@@ -53,14 +53,14 @@ namespace ZALNETOR.Vcl.pLMDCPGetBase
 				// Selects the whole initial text. A null aValue gives a selection length of 0
 				// instead of throwing.
 				memo.SelLength = (aValue == null) ? 0 : aValue.Length;
-				if (tZALNETORStrEditorDlg.ShowModal() == 1)
+				if (dialog.ShowModal() == 1)
 				{
 					text = memo.Text;
 				}
 			}
 			finally
 			{
-				tZALNETORStrEditorDlg.Free();
+				dialog.Free();
 			}
 
 			return text;
@@ -72,23 +72,23 @@ namespace ZALNETOR.Vcl.pLMDCPGetBase
 		/// </summary>
 		public static bool LMDCPGetBrush(TBrush aBrush)
 		{
-			TLMDComBrushEditorDlg tZALNETORComBrushEditorDlg;
+			TLMDComBrushEditorDlg dialog;
 			bool result = false;
-			tZALNETORComBrushEditorDlg = new TLMDComBrushEditorDlg(Borland.Vcl.Forms.Unit.Application);
+			dialog = new TLMDComBrushEditorDlg(Borland.Vcl.Forms.Unit.Application);
 
 			try
 			{
-				tZALNETORComBrushEditorDlg.test.Brush.Assign(aBrush);
-				tZALNETORComBrushEditorDlg.SetLabels();
-				if (tZALNETORComBrushEditorDlg.ShowModal() == 1)
+				dialog.test.Brush.Assign(aBrush);
+				dialog.SetLabels();
+				if (dialog.ShowModal() == 1)
 				{
-					aBrush.Assign(tZALNETORComBrushEditorDlg.test.Brush);
+					aBrush.Assign(dialog.test.Brush);
 					result = true;
 				}
 			}
 			finally
 			{
-				tZALNETORComBrushEditorDlg.Free();
+				dialog.Free();
 			}
 
 			return result;
@@ -100,32 +100,32 @@ namespace ZALNETOR.Vcl.pLMDCPGetBase
 		/// </summary>
 		public static bool LMDCPGetDateTime(TLMDDateTime aDateTime)
 		{
-			TLMDFrmDateTimeEditor unit;
+			TLMDFrmDateTimeEditor dialog;
 			bool result = false;
-			unit = new ZALNETOR.Vcl.pZALNETORDateTimeEditorDlg.TLMDFrmDateTimeEditor(Borland.Vcl.Forms.Unit.Application);
+			dialog = new ZALNETOR.Vcl.pZALNETORDateTimeEditorDlg.TLMDFrmDateTimeEditor(Borland.Vcl.Forms.Unit.Application);
 
 			try
 			{
-				unit.DayEdit.Value = aDateTime.Day;
-				unit.MonthEdit.Value = aDateTime.Month;
-				unit.YearEdit.Value = aDateTime.Year;
-				unit.HourEdit.Value = aDateTime.Hour;
-				unit.MinuteEdit.Value = aDateTime.Minute;
-				unit.SecondEdit.Value = aDateTime.Second;
-				if (unit.ShowModal() == 1)
+				dialog.DayEdit.Value = aDateTime.Day;
+				dialog.MonthEdit.Value = aDateTime.Month;
+				dialog.YearEdit.Value = aDateTime.Year;
+				dialog.HourEdit.Value = aDateTime.Hour;
+				dialog.MinuteEdit.Value = aDateTime.Minute;
+				dialog.SecondEdit.Value = aDateTime.Second;
+				if (dialog.ShowModal() == 1)
 				{
-					aDateTime.Day = (byte)unit.DayEdit.Value;
-					aDateTime.Month = (byte)unit.MonthEdit.Value;
-					aDateTime.Year = unit.YearEdit.Value;
-					aDateTime.Hour = (byte)unit.HourEdit.Value;
-					aDateTime.Minute = (byte)unit.MinuteEdit.Value;
-					aDateTime.Second = (byte)unit.SecondEdit.Value;
+					aDateTime.Day = (byte)dialog.DayEdit.Value;
+					aDateTime.Month = (byte)dialog.MonthEdit.Value;
+					aDateTime.Year = dialog.YearEdit.Value;
+					aDateTime.Hour = (byte)dialog.HourEdit.Value;
+					aDateTime.Minute = (byte)dialog.MinuteEdit.Value;
+					aDateTime.Second = (byte)dialog.SecondEdit.Value;
 					result = true;
 				}
 			}
 			finally
 			{
-				unit.Free();
+				dialog.Free();
 			}
 
 			return result;
@@ -190,22 +190,22 @@ namespace ZALNETOR.Vcl.pLMDCPGetBase
 		/// </summary>
 		public static bool LMDCPGetShortCut(ref TShortCut Value)
 		{
-			TLMDfrmHotkeyEditor tLMDfrmHotkeyEditor;
+			TLMDfrmHotkeyEditor dialog;
 			bool result = false;
-			tLMDfrmHotkeyEditor = new TLMDfrmHotkeyEditor(null);
+			dialog = new TLMDfrmHotkeyEditor(null);
 
 			try
 			{
-				tLMDfrmHotkeyEditor.edHotkey.HotKey = Value;
-				if (tLMDfrmHotkeyEditor.ShowModal() == 1)
+				dialog.edHotkey.HotKey = Value;
+				if (dialog.ShowModal() == 1)
 				{
-					Value = tLMDfrmHotkeyEditor.edHotkey.HotKey;
+					Value = dialog.edHotkey.HotKey;
 					result = true;
 				}
 			}
 			finally
 			{
-				tLMDfrmHotkeyEditor.Release();
+				dialog.Release();
 			}
 
 			return result;
