@@ -73,7 +73,7 @@ bool Result = false;
     Form.SetLabels(-1, true);
     // Only a modal result of exactly 1 counts as confirmation. Cancel, close and every other value
     // leave Result false.
-    if (Form.ShowModal() == 1)
+    if (Form.ShowModal() == Borland.Vcl.Controls.Unit.mrOk)
       {
       // Assign copies the dialog's item state into the caller's object rather than replacing the
       // reference the caller holds.

@@ -53,7 +53,7 @@ namespace ZALNETOR.Vcl.pLMDCPGetBase
 				// Selects the whole initial text. A null aValue gives a selection length of 0
 				// instead of throwing.
 				memo.SelLength = (aValue == null) ? 0 : aValue.Length;
-				if (dialog.ShowModal() == 1)
+				if (dialog.ShowModal() == Borland.Vcl.Controls.Unit.mrOk)
 				{
 					text = memo.Text;
 				}
@@ -80,7 +80,7 @@ namespace ZALNETOR.Vcl.pLMDCPGetBase
 			{
 				dialog.test.Brush.Assign(aBrush);
 				dialog.SetLabels();
-				if (dialog.ShowModal() == 1)
+				if (dialog.ShowModal() == Borland.Vcl.Controls.Unit.mrOk)
 				{
 					aBrush.Assign(dialog.test.Brush);
 					result = true;
@@ -112,7 +112,7 @@ namespace ZALNETOR.Vcl.pLMDCPGetBase
 				dialog.HourEdit.Value = aDateTime.Hour;
 				dialog.MinuteEdit.Value = aDateTime.Minute;
 				dialog.SecondEdit.Value = aDateTime.Second;
-				if (dialog.ShowModal() == 1)
+				if (dialog.ShowModal() == Borland.Vcl.Controls.Unit.mrOk)
 				{
 					aDateTime.Day = (byte)dialog.DayEdit.Value;
 					aDateTime.Month = (byte)dialog.MonthEdit.Value;
@@ -197,7 +197,7 @@ namespace ZALNETOR.Vcl.pLMDCPGetBase
 			try
 			{
 				dialog.edHotkey.HotKey = Value;
-				if (dialog.ShowModal() == 1)
+				if (dialog.ShowModal() == Borland.Vcl.Controls.Unit.mrOk)
 				{
 					Value = dialog.edHotkey.HotKey;
 					result = true;

@@ -35,7 +35,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
                 instance.str.SelLength = instance.str.Text?.Length ?? 0;
                 // Only a result of 1 stores anything; any other close leaves the property as it
                 // was.
-                if (instance.ShowModal() != 1)
+                if (instance.ShowModal() != Borland.Vcl.Controls.Unit.mrOk)
                     return;
                 // An all-blank long hint drops the "|" so the stored value stays a plain short
                 // hint; e.g. "Save" and "  " give "Save", while "Save" and "Writes file" give

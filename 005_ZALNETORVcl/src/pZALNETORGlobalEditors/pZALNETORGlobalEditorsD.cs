@@ -44,7 +44,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
 				// dialog returns OK (1).
 				dialog.test.Brush.Assign(base.GetObjValue() as TBrush);
 				dialog.SetLabels();
-				if (dialog.ShowModal() == 1)
+				if (dialog.ShowModal() == Borland.Vcl.Controls.Unit.mrOk)
 				{
 					base.SetObjValue(dialog.test.Brush);
 				}

@@ -79,7 +79,7 @@ namespace ZALNETOR.Vcl.pZALNETORWideStringsEditDlg
 			// CopyToMemo. Assigning the lines then fires OnChange, which refreshes the count.
 			lbLineCount.Caption = Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SLMDWideStringsEditorLineCount"), new object[] { ((TMemo)FMemo).Lines.Count });
 			CopyToMemo();
-			bool result = ((TForm)this).ShowModal() == 1;
+			bool result = ((TForm)this).ShowModal() == Borland.Vcl.Controls.Unit.mrOk;
 			// Copies the memo back even when the dialog is cancelled, so Lines reflects the edits
 			// whatever the result. Only the return value tells OK from Cancel.
 			CopyFromMemo();
