@@ -66,11 +66,11 @@ namespace ZALNETOR.Vcl.pZALNETORBitmapEffectEditorDlg
     {
       // A new object created with a null owner holds the default settings; Assign copies them onto
       // BackFX.
-      TLMDBitmapEffectObject localt = new TLMDBitmapEffectObject(null);
-      test.BackFX.Assign(localt);
+      TLMDBitmapEffectObject defaults = new TLMDBitmapEffectObject(null);
+      test.BackFX.Assign(defaults);
       // The temporary can be freed because Assign copied its values rather than keeping the
       // instance.
-      localt.Free();
+      defaults.Free();
      
       SetLabels();
     }

@@ -50,12 +50,12 @@ namespace ZALNETOR.Vcl.pZALNETORFillObjectEditorDlg
 
     public void resetClick(object Sender)
     {
-      TLMDFillObject localt = new TLMDFillObject(null);
+      TLMDFillObject defaults = new TLMDFillObject(null);
       // Copies the default settings of a new object; the temporary is then destroyed, so it must
       // not be kept past this call.
-      test.FillObject.Assign(localt);
+      test.FillObject.Assign(defaults);
       
-      localt.Free();
+      defaults.Free();
       
       SetLabels();
     }

@@ -102,14 +102,14 @@ namespace ZALNETOR.Vcl.pZALNETORFontFXEditorDlg
         {
             // A fresh effect object supplies the default values. Setting FontFX is expected to
             // copy from it, because it is freed right after, even if the assignment throws.
-            ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption o = new ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption(((System.MarshalByRefObject)null));
+            ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption defaults = new ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption(((System.MarshalByRefObject)null));
             try
             {
-                test.FontFX = o;
+                test.FontFX = defaults;
             }
             finally
             {
-                ((ZALNETOR.Vcl.ZALNETORObject.TLMDObject)(o)).Free();
+                ((ZALNETOR.Vcl.ZALNETORObject.TLMDObject)(defaults)).Free();
             }
 
             // This runs whether or not FShow is set, so the controls always show the defaults

@@ -92,11 +92,11 @@ namespace ZALNETOR.Vcl.pZALNETORGradientEditorDlg
 
     public void resetClick(object Sender)
     {
-      TLMDGradient localt = new TLMDGradient(null);
+      TLMDGradient defaults = new TLMDGradient(null);
       // The gradient property is given the new defaults and the temporary is freed, so the setter
       // must copy the values.
-      test.FillObject.Gradient = localt;
-      localt.Free();
+      test.FillObject.Gradient = defaults;
+      defaults.Free();
       // Reset also puts the preview bevel back to lowered.
       test.Bevel.StyleOuter = TLMDBevelStyle.bvLowered;
       SetLabels();
