@@ -127,16 +127,16 @@ namespace ZALNETOR.Vcl.pZALNETORCommon
 		/// </summary>
 		public static void ZALNETORDsgnGetJPEGResource(int Instance, string aName, TPicture aPicture)
 		{
-			TLMDBitmap tZALNETORBitmap = new TLMDBitmap();
-			tZALNETORBitmap.ImageFormat = System.Drawing.Imaging.ImageFormat.Jpeg;
+			TLMDBitmap bitmap = new TLMDBitmap();
+			bitmap.ImageFormat = System.Drawing.Imaging.ImageFormat.Jpeg;
 			try
 			{
-				tZALNETORBitmap.LoadFromResourceName(aName, "ZALNETORSplash", Assembly.GetExecutingAssembly());
-				aPicture.Assign(tZALNETORBitmap);
+				bitmap.LoadFromResourceName(aName, "ZALNETORSplash", Assembly.GetExecutingAssembly());
+				aPicture.Assign(bitmap);
 			}
 			finally
 			{
-				tZALNETORBitmap.Free();
+				bitmap.Free();
 			}
 		}
 
