@@ -133,7 +133,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage {
         public void SendCustomFile(TLMDLogLevel ALogLevel, [ZALNETOR.Vcl.ZALNETORTypes.TLMDString] string AName, [ZALNETOR.Vcl.ZALNETORTypes.TLMDString] string AValue, [System.Runtime.InteropServices.In][ZALNETOR.Vcl.ZALNETORTypes.TLMDString] string AFileName, TLMDLogMessageType AType, System.Guid ASubType) {
             // The file is opened with mode 32 and always freed in the finally block, even when
             // sending throws.
-            Borland.Vcl.Classes.TFileStream fileStream = new Borland.Vcl.Classes.TFileStream(AFileName, (ushort)32);
+            Borland.Vcl.Classes.TFileStream fileStream = new Borland.Vcl.Classes.TFileStream(AFileName, (ushort)(Borland.Vcl.SysUtils.Unit.fmOpenRead | Borland.Vcl.SysUtils.Unit.fmShareDenyWrite));
             try {
                 SendCustomStream(ALogLevel, AName, AValue, (Borland.Vcl.Classes.TStream)fileStream, AType, ASubType);
             } finally {
@@ -142,7 +142,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage {
         }
         public void SendCustomFile([ZALNETOR.Vcl.ZALNETORTypes.TLMDString] string AName, [ZALNETOR.Vcl.ZALNETORTypes.TLMDString] string AValue, [System.Runtime.InteropServices.In][ZALNETOR.Vcl.ZALNETORTypes.TLMDString] string AFileName, TLMDLogMessageType AType, System.Guid ASubType) {
             // Same as the overload above, but the message goes out at the session's default level.
-            Borland.Vcl.Classes.TFileStream fileStream = new Borland.Vcl.Classes.TFileStream(AFileName, (ushort)32);
+            Borland.Vcl.Classes.TFileStream fileStream = new Borland.Vcl.Classes.TFileStream(AFileName, (ushort)(Borland.Vcl.SysUtils.Unit.fmOpenRead | Borland.Vcl.SysUtils.Unit.fmShareDenyWrite));
             try {
                 SendCustomStream(FDefaultLogLevel, AName, AValue, (Borland.Vcl.Classes.TStream)fileStream, AType, ASubType);
             } finally {

@@ -170,7 +170,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogServer
 		{
 			// Mode 0 opens the existing file for reading; a missing file throws before any state
 			// changes.
-			Borland.Vcl.Classes.TFileStream fileStream = new Borland.Vcl.Classes.TFileStream(AFileName, 0);
+			Borland.Vcl.Classes.TFileStream fileStream = new Borland.Vcl.Classes.TFileStream(AFileName, Borland.Vcl.SysUtils.Unit.fmOpenRead);
 			try
 			{
 				LoadFromStream(fileStream);
