@@ -69,9 +69,9 @@ namespace ZALNETOR.Vcl.ZALNETORLogWMCopyServer
 		}
 		
 		/// <summary>
-		/// 74 is the WM_COPYDATA message number.
+		/// Handles WM_COPYDATA (message number 74).
 		/// </summary>
-		[Borland.Delphi.System.MessageMethodAttribute(74)]
+		[Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_COPYDATA)]
 		public virtual void WMCopyData(ref Borland.Vcl.Messages.TWMCopyData Message)
 		{
 			Borland.Vcl.Classes.TMemoryStream stream = new Borland.Vcl.Classes.TMemoryStream();
