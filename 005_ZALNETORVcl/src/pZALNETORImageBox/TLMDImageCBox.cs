@@ -25,11 +25,11 @@ namespace ZALNETOR.Vcl.pZALNETORImageBox
         /// The selection branch runs only for notify code 1, CBN_SELCHANGE. Text is synced first so
         /// that Click and OnSelect handlers see the new value.
         /// </summary>
-        [MessageMethodAttribute(0xBD11)]
+        [MessageMethodAttribute(Borland.Vcl.Controls.Unit.CN_COMMAND)]
         public virtual void CNCommand (ref TWMCommand Message)
         {
             base.CNCommand(ref Message);
-            if (Message.NotifyCode == 1)
+            if (Message.NotifyCode == Borland.Vcl.Windows.Unit.CBN_SELCHANGE)
             {
                 // ItemIndex -1 means nothing is selected. Text is cleared so it never shows a
                 // stale entry.
