@@ -147,84 +147,84 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
         /// </summary>
         public void btnWchangeClick(object Sender)
         {
-            Borland.Vcl.Dialogs.TOpenDialog w;
+            Borland.Vcl.Dialogs.TOpenDialog aviDialog;
             if (object.Equals(Sender, aviLoad))
             {
                 {
-                    w = new Borland.Vcl.Dialogs.TOpenDialog(null);
+                    aviDialog = new Borland.Vcl.Dialogs.TOpenDialog(null);
                     try
                     {
                         {
-                            w.Title = "Load AVI";
-                            w.FileName = "*.avi";
-                            w.DefaultExt = "avi";
+                            aviDialog.Title = "Load AVI";
+                            aviDialog.FileName = "*.avi";
+                            aviDialog.DefaultExt = "avi";
                             // Opens in the folder last used for AVI files. It is saved again only
                             // after a file has actually been chosen, so cancelling the dialog
                             // leaves the stored folder as it was.
-                            w.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piAVI);
-                            w.Filter = "AVI Files (*.avi)|*.avi";
-                            w.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
-                            if (w.Execute())
+                            aviDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piAVI);
+                            aviDialog.Filter = "AVI Files (*.avi)|*.avi";
+                            aviDialog.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
+                            if (aviDialog.Execute())
                             {
-                                Ani.FileName = w.FileName;
-                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piAVI, Borland.Vcl.SysUtils.Unit.ExtractFilePath(w.FileName));
+                                Ani.FileName = aviDialog.FileName;
+                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piAVI, Borland.Vcl.SysUtils.Unit.ExtractFilePath(aviDialog.FileName));
                             };
                         };
                     }
                     finally
                     {
-                        w.Free();
+                        aviDialog.Free();
                     };
                 };
             };
             // Playing needs a clip to be loaded, so a blank FileName is skipped.
             if (object.Equals(Sender, aviPlay) && !string.IsNullOrEmpty(Ani.FileName))
                 Ani.Active = true;
-            Borland.Vcl.Dialogs.TOpenDialog x;
+            Borland.Vcl.Dialogs.TOpenDialog genericDialog;
             if (object.Equals(Sender, btngChange))
             {
                 {
-                    x = new Borland.Vcl.Dialogs.TOpenDialog(null);
+                    genericDialog = new Borland.Vcl.Dialogs.TOpenDialog(null);
                     try
                     {
                         {
                             // The default extension "*" makes the initial file name "*.*", so
                             // files of any kind are listed.
-                            x.DefaultExt = "*";
-                            x.FileName = "*." + x.DefaultExt;
-                            x.Filter = Borland.Vcl.Consts.Unit.SDefaultFilter;
-                            x.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piGeneric);
-                            x.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
-                            if (x.Execute())
+                            genericDialog.DefaultExt = "*";
+                            genericDialog.FileName = "*." + genericDialog.DefaultExt;
+                            genericDialog.Filter = Borland.Vcl.Consts.Unit.SDefaultFilter;
+                            genericDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piGeneric);
+                            genericDialog.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
+                            if (genericDialog.Execute())
                             {
-                                dimlabelg.Caption = x.FileName;
-                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piGeneric, Borland.Vcl.SysUtils.Unit.ExtractFilePath(x.FileName));
+                                dimlabelg.Caption = genericDialog.FileName;
+                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piGeneric, Borland.Vcl.SysUtils.Unit.ExtractFilePath(genericDialog.FileName));
                             };
                         };
                     }
                     finally
                     {
-                        x.Free();
+                        genericDialog.Free();
                     };
                 };
             };
-            Borland.Vcl.ExtDlgs.TOpenPictureDialog y;
+            Borland.Vcl.ExtDlgs.TOpenPictureDialog bitmapDialog;
             if (object.Equals(Sender, btnbChange))
             {
                 {
-                    y = new Borland.Vcl.ExtDlgs.TOpenPictureDialog(null);
+                    bitmapDialog = new Borland.Vcl.ExtDlgs.TOpenPictureDialog(null);
                     try
                     {
                         {
-                            y.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
-                            y.FileName = "*." + y.DefaultExt;
-                            y.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
-                            y.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
-                            y.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap);
-                            if (y.Execute())
+                            bitmapDialog.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+                            bitmapDialog.FileName = "*." + bitmapDialog.DefaultExt;
+                            bitmapDialog.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+                            bitmapDialog.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
+                            bitmapDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap);
+                            if (bitmapDialog.Execute())
                             {
-                                img.Picture.Bitmap.LoadFromFile(y.FileName);
-                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(y.FileName));
+                                img.Picture.Bitmap.LoadFromFile(bitmapDialog.FileName);
+                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(bitmapDialog.FileName));
                             };
                             // This caption is set whether or not the user picked a file, so
                             // cancelling still shows the size of the bitmap already held, for
@@ -234,27 +234,27 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                     }
                     finally
                     {
-                        y.Free();
+                        bitmapDialog.Free();
                     };
                 };
             };
-            Borland.Vcl.Dialogs.TOpenDialog z;
-            Borland.Vcl.Graphics.TBitmap bj;
+            Borland.Vcl.Dialogs.TOpenDialog textOpenDialog;
+            Borland.Vcl.Graphics.TBitmap bitmap;
             if (object.Equals(Sender, btnWchange) || object.Equals(Sender, Load))
             {
                 {
-                    ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDOpenWaveDialog bk = new ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDOpenWaveDialog(null);
+                    ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDOpenWaveDialog waveOpenDialog = new ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDOpenWaveDialog(null);
                     try
                     {
                         {
-                            bk.FileName = "*.wav";
-                            bk.DefaultExt = "wav";
-                            bk.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
-                            bk.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piWave);
-                            if (bk.Execute())
+                            waveOpenDialog.FileName = "*.wav";
+                            waveOpenDialog.DefaultExt = "wav";
+                            waveOpenDialog.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
+                            waveOpenDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piWave);
+                            if (waveOpenDialog.Execute())
                             {
-                                cWave.LoadFromFile(bk.FileName);
-                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piWave, Borland.Vcl.SysUtils.Unit.ExtractFilePath(bk.FileName));
+                                cWave.LoadFromFile(waveOpenDialog.FileName);
+                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piWave, Borland.Vcl.SysUtils.Unit.ExtractFilePath(waveOpenDialog.FileName));
                             };
                             // Refreshes the captions even when the dialog is cancelled, so they
                             // always match the current state of cWave.
@@ -263,33 +263,33 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                     }
                     finally
                     {
-                        bk.Free();
+                        waveOpenDialog.Free();
                     };
                 };
             };
             if (object.Equals(Sender, Save))
             {
                 {
-                    ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDSaveWaveDialog bl = new ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDSaveWaveDialog(null);
+                    ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDSaveWaveDialog waveSaveDialog = new ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDSaveWaveDialog(null);
                     try
                     {
                         {
-                            bl.DefaultExt = "wav";
+                            waveSaveDialog.DefaultExt = "wav";
                             // ofOverwritePrompt asks the user before replacing a file that already
                             // exists.
-                            bl.Options = Borland.Vcl.Dialogs.TOpenOptions.ofOverwritePrompt | Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly;
-                            bl.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piWave);
-                            if (bl.Execute())
+                            waveSaveDialog.Options = Borland.Vcl.Dialogs.TOpenOptions.ofOverwritePrompt | Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly;
+                            waveSaveDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piWave);
+                            if (waveSaveDialog.Execute())
                             {
-                                cWave.SaveToFile(bl.FileName);
-                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piWave, Borland.Vcl.SysUtils.Unit.ExtractFilePath(bl.FileName));
+                                cWave.SaveToFile(waveSaveDialog.FileName);
+                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piWave, Borland.Vcl.SysUtils.Unit.ExtractFilePath(waveSaveDialog.FileName));
                             };
                             SetLabels();
                         };
                     }
                     finally
                     {
-                        bl.Free();
+                        waveSaveDialog.Free();
                     };
                 };
             };
@@ -309,90 +309,90 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
             if (object.Equals(Sender, mnuOpen))
             {
                 {
-                    z = new Borland.Vcl.Dialogs.TOpenDialog(null);
+                    textOpenDialog = new Borland.Vcl.Dialogs.TOpenDialog(null);
                     try
                     {
                         {
-                            z.FileName = "*.txt";
-                            z.DefaultExt = "txt";
-                            z.Filter = "Text files (*.txt)|*.txt|All files|*.*";
-                            z.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
-                            z.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piText);
-                            if (z.Execute())
+                            textOpenDialog.FileName = "*.txt";
+                            textOpenDialog.DefaultExt = "txt";
+                            textOpenDialog.Filter = "Text files (*.txt)|*.txt|All files|*.*";
+                            textOpenDialog.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
+                            textOpenDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piText);
+                            if (textOpenDialog.Execute())
                             {
-                                Editor.Lines.LoadFromFile(z.FileName);
-                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piText, Borland.Vcl.SysUtils.Unit.ExtractFilePath(z.FileName));
+                                Editor.Lines.LoadFromFile(textOpenDialog.FileName);
+                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piText, Borland.Vcl.SysUtils.Unit.ExtractFilePath(textOpenDialog.FileName));
                             };
                             SetLabels();
                         };
                     }
                     finally
                     {
-                        z.Free();
+                        textOpenDialog.Free();
                     };
                 };
             };
             if (object.Equals(Sender, mnuSave))
             {
                 {
-                    Borland.Vcl.Dialogs.TSaveDialog bm = new Borland.Vcl.Dialogs.TSaveDialog(null);
+                    Borland.Vcl.Dialogs.TSaveDialog textSaveDialog = new Borland.Vcl.Dialogs.TSaveDialog(null);
                     try
                     {
                         {
-                            bm.FileName = "*.txt";
-                            bm.DefaultExt = "txt";
-                            bm.Filter = "Text files (*.txt)|*.txt|All files|*.*";
-                            bm.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofNoReadOnlyReturn;
-                            bm.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piText);
-                            if (bm.Execute())
+                            textSaveDialog.FileName = "*.txt";
+                            textSaveDialog.DefaultExt = "txt";
+                            textSaveDialog.Filter = "Text files (*.txt)|*.txt|All files|*.*";
+                            textSaveDialog.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofNoReadOnlyReturn;
+                            textSaveDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piText);
+                            if (textSaveDialog.Execute())
                             {
-                                Editor.Lines.SaveToFile(bm.FileName);
-                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piText, Borland.Vcl.SysUtils.Unit.ExtractFilePath(bm.FileName));
+                                Editor.Lines.SaveToFile(textSaveDialog.FileName);
+                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piText, Borland.Vcl.SysUtils.Unit.ExtractFilePath(textSaveDialog.FileName));
                             };
                             SetLabels();
                         };
                     }
                     finally
                     {
-                        bm.Free();
+                        textSaveDialog.Free();
                     };
                 };
             };
             if (object.Equals(Sender, ZALNETORButton1))
             {
                 {
-                    Borland.Vcl.ExtDlgs.TOpenPictureDialog bn = new Borland.Vcl.ExtDlgs.TOpenPictureDialog(null);
+                    Borland.Vcl.ExtDlgs.TOpenPictureDialog pictureDialog = new Borland.Vcl.ExtDlgs.TOpenPictureDialog(null);
                     try
                     {
                         {
-                            bn.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
-                            bn.FileName = "*." + bn.DefaultExt;
-                            bn.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
-                            bn.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap);
-                            if (bn.Execute())
+                            pictureDialog.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+                            pictureDialog.FileName = "*." + pictureDialog.DefaultExt;
+                            pictureDialog.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+                            pictureDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap);
+                            if (pictureDialog.Execute())
                             {
                                 // The bitmap is loaded only to read its size. Width goes to ed2
                                 // and Height to ed1, and the bitmap is freed right after.
-                                bj = new Borland.Vcl.Graphics.TBitmap();
+                                bitmap = new Borland.Vcl.Graphics.TBitmap();
                                 try
                                 {
                                     {
-                                        bj.LoadFromFile(bn.FileName);
-                                        ed2.Value = bj.Width;
-                                        ed1.Value = bj.Height;
-                                        ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(bn.FileName));
+                                        bitmap.LoadFromFile(pictureDialog.FileName);
+                                        ed2.Value = bitmap.Width;
+                                        ed1.Value = bitmap.Height;
+                                        ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(pictureDialog.FileName));
                                     };
                                 }
                                 finally
                                 {
-                                    bj.Free();
+                                    bitmap.Free();
                                 };
                             };
                         };
                     }
                     finally
                     {
-                        bn.Free();
+                        pictureDialog.Free();
                     };
                 };
             };
