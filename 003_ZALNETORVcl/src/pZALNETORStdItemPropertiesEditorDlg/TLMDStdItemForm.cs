@@ -472,16 +472,16 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
 
         public void editmenuPopup(object Sender)
         {
-            bool b;
+            bool hasSelection;
             // Paste is enabled only if the clipboard holds format 1, the standard Windows text
             // format.
             Paste1.Enabled = Borland.Vcl.Clipbrd.Unit.Clipboard().HasFormat(1);
             // Cut, Copy and Delete need selected text, so they are disabled when nothing is
             // selected.
-            b = Editor.SelLength > 0;
-            Cut1.Enabled = b;
-            Copy1.Enabled = b;
-            Delete1.Enabled = b;
+            hasSelection = Editor.SelLength > 0;
+            Cut1.Enabled = hasSelection;
+            Copy1.Enabled = hasSelection;
+            Delete1.Enabled = hasSelection;
         }
 
         /// <summary>
@@ -509,8 +509,8 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
         /// </summary>
         public void btnConvertClick(object Sender)
         {
-            Borland.Vcl.ComCtrls.TAnimate a;
-            Borland.Vcl.Graphics.TBitmap b;
+            Borland.Vcl.ComCtrls.TAnimate animate;
+            Borland.Vcl.Graphics.TBitmap frameBitmap;
             int i;
             int stop;
             int step;
@@ -520,12 +520,12 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                 ImageListItem.Clear();
             if (!string.IsNullOrEmpty(Ani.FileName) && Ani.FrameCount > 0)
             {
-                a = Ani;
-                b = new Borland.Vcl.Graphics.TBitmap();
+                animate = Ani;
+                frameBitmap = new Borland.Vcl.Graphics.TBitmap();
                 try
                 {
-                    ImageListItem.Height = a.FrameHeight;
-                    ImageListItem.Width = a.FrameWidth;
+                    ImageListItem.Height = animate.FrameHeight;
+                    ImageListItem.Width = animate.FrameWidth;
                     ImageListItem.Masked = false;
                     // Frames are numbered from 1, so the loop runs StartFrame through
                     // 1..FrameCount inclusive. For FrameCount = 3, stop becomes 4 and the body
@@ -549,21 +549,21 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                             // The capture rectangle is built from the control's client origin in
                             // screen coordinates and is one frame in size, so each image matches
                             // the ImageListItem Width and Height set above.
-                            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORBmpFromDesktop(b, Borland.Vcl.Types.Unit.Bounds(a.ClientOrigin.X, a.ClientOrigin.Y, a.FrameWidth, a.FrameHeight));
+                            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORBmpFromDesktop(frameBitmap, Borland.Vcl.Types.Unit.Bounds(animate.ClientOrigin.X, animate.ClientOrigin.Y, animate.FrameWidth, animate.FrameHeight));
                             // Lets pending paint messages run so the captured screen area shows
                             // the frame just selected and not the previous one.
                             Borland.Vcl.Forms.Unit.Application.ProcessMessages();
                             // The same bitmap object is reused for every frame, so Add must take
                             // its contents while the loop is running. It is freed only once, after
                             // the loop ends.
-                            ImageListItem.Add(b, null);
+                            ImageListItem.Add(frameBitmap, null);
                             step++;
                         } while (step != stop);
                     };
                 }
                 finally
                 {
-                    b.Free();
+                    frameBitmap.Free();
                 };
             };
             lblframes.Caption = Borland.Vcl.SysUtils.Unit.Format("%d frame(s)", new object[]{ImageListItem.Count});
@@ -575,8 +575,8 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
         /// </summary>
         public void SetLabels()
         {
-            ZALNETOR.Vcl.ZALNETORWave.TLMDWave a;
-            ZALNETOR.Vcl.ZALNETORWave.TLMDWaveFormat b;
+            ZALNETOR.Vcl.ZALNETORWave.TLMDWave wave;
+            ZALNETOR.Vcl.ZALNETORWave.TLMDWaveFormat waveFormat;
             // Save, Play and Clear make no sense without loaded sound data, so on the standalone
             // page they are enabled only when cWave is not empty.
             if (nb.ActivePage == "WaveStandAlone")
@@ -587,8 +587,8 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
             };
             if (nb.ActivePage == "Wave" || nb.ActivePage == "WaveStandAlone")
             {
-                a = cWave;
-                if (a.Empty)
+                wave = cWave;
+                if (wave.Empty)
                 {
                     format.Caption = Borland.Delphi.System.Unit.LoadResString(typeof(ZALNETOR.Vcl.pZALNETORPeCst.Unit), ZALNETOR.Vcl.pZALNETORPeCst.Unit.IDS_NOWAVESELECTED);
                     samplerate.Caption = "---";
@@ -598,14 +598,14 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                 }
                 else
                 {
-                    b = a.Format;
-                    if (b == ZALNETOR.Vcl.ZALNETORWave.TLMDWaveFormat.wfPCM)
+                    waveFormat = wave.Format;
+                    if (waveFormat == ZALNETOR.Vcl.ZALNETORWave.TLMDWaveFormat.wfPCM)
                         format.Caption = "PCM-Wave";
                     else
                         format.Caption = Borland.Vcl.Consts.Unit.srUnknown;
                     // A channel mode other than mono or stereo writes the unknown text into the
                     // format caption, and Channels keeps whatever it showed before.
-                    switch (a.ChannelMode)
+                    switch (wave.ChannelMode)
                     {
                         case ZALNETOR.Vcl.ZALNETORWave.TLMDChannelMode.cmMono:
                             Channels.Caption = "Mono";
@@ -617,12 +617,12 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                             format.Caption = Borland.Vcl.Consts.Unit.srUnknown;
                             break;
                     };
-                    samplerate.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(a.SampleRate) + " Hz";
-                    size.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(a.Size) + " Bytes";
+                    samplerate.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(wave.SampleRate) + " Hz";
+                    size.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(wave.Size) + " Bytes";
                     // The caption text is built from three values: the sample rate gives e.g.
                     // "44100 Hz", the size is given in bytes, and Bits is cast to int before being
                     // turned into text.
-                    bits.Caption = Borland.Vcl.SysUtils.Unit.IntToStr((int)a.Bits) + " Bit";
+                    bits.Caption = Borland.Vcl.SysUtils.Unit.IntToStr((int)wave.Bits) + " Bit";
                 };
             };
             if (nb.ActivePage == "StringList")
