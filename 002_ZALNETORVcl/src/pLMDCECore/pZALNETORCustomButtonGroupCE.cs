@@ -769,13 +769,13 @@ namespace ZALNETOR.Vcl.pLMDCECore
 			int lastBar;
 			ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel _LPComponent;
 			
-			int TLMDSplitterPanelEditor_GetVerbCount = 6;
+			int verbCount = 6;
 			FSelected = -1;
 			
 			_LPComponent = this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel;
 			
 			if (_LPComponent.PaneCount == 0)
-				TLMDSplitterPanelEditor_GetVerbCount += 3;
+				verbCount += 3;
 			else
 			{
 				int firstBar = 0;
@@ -785,13 +785,13 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					if (_LPComponent.Bars[barIndex].Selected)
 					{
 						FSelected = barIndex;
-						++TLMDSplitterPanelEditor_GetVerbCount;
+						++verbCount;
 						break;
 					}
 				}
 			}
 			
-			return TLMDSplitterPanelEditor_GetVerbCount;
+			return verbCount;
 		}
 		
 		public override string GetVerb(int Index)
