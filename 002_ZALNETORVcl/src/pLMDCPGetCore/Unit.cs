@@ -559,11 +559,11 @@ namespace ZALNETOR.Vcl.pLMDCPGetCore {
                         if ((aObject as TLMDCtlSettings).CtlXP)
                             ACheckListDlg.DefaultValue = ACheckListDlg.DefaultValue + 2;
                         if (ACheckListDlg.Execute()) {
-                            TLMDCtlSettings oObject = aObject as TLMDCtlSettings;
+                            TLMDCtlSettings ctlSettings = aObject as TLMDCtlSettings;
                             // Checked indexes follow the same item order: 0 is Transparent, 1 is
                             // CtlXP.
-                            oObject.Transparent = ACheckListDlg[0];
-                            oObject.CtlXP = ACheckListDlg[1];
+                            ctlSettings.Transparent = ACheckListDlg[0];
+                            ctlSettings.CtlXP = ACheckListDlg[1];
                             result = true;
                         }
                     } finally {
