@@ -259,7 +259,7 @@ namespace ZALNETOR.Vcl.pZALNETORTaskDialogEditor
 
             if (Index == 1)
             {
-                ((TLMDTaskDialog) ((object) this.Component)).Execute();
+                ((TLMDTaskDialog) this.Component).Execute();
             }
         }
 
