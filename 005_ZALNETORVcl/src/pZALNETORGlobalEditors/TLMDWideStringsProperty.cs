@@ -24,7 +24,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
                 if (!instance.Execute())
                     return;
                 // Only written back when Execute reports success.
-                this.SetObjValue((object) instance.Lines);
+                this.SetObjValue(instance.Lines);
             }
             finally
             {
