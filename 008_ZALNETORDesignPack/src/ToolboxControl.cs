@@ -251,10 +251,10 @@ namespace ZALNETOR.DesignPack
     /// <returns>ToolboxItem collection</returns>
 		public System.Drawing.Design.ToolboxItemCollection GetToolboxItems() {
 			 // Items come back in list order.
-			 ToolboxItem[] m_items = new ToolboxItem[this.lvComponents.Items.Count];
+			 ToolboxItem[] items = new ToolboxItem[this.lvComponents.Items.Count];
 			 for(int i=0; i < this.lvComponents.Items.Count; i++)
-			   m_items[i] = this.lvComponents.Items[i].Tag as ToolboxItem;
-			return new ToolboxItemCollection(m_items);
+			   items[i] = this.lvComponents.Items[i].Tag as ToolboxItem;
+			return new ToolboxItemCollection(items);
 		}
 
 		/// <summary>
