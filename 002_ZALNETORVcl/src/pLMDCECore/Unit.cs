@@ -214,18 +214,18 @@ namespace ZALNETOR.Vcl.pLMDCECore
 		}
 		public static TColor LMDCPGetColorCP(TColor aColor)
 		{
-			TStringList a;
+			TStringList customColors;
 			TColor Result;
-			a = new TStringList();
+			customColors = new TStringList();
 			try
 			{
-				ZALNETOR.Vcl.pZALNETORCommon.Unit.ZALNETORComLoadDelphiCustomColor(a);
-				Result = ZALNETOR.Vcl.pLMDCPGetCore.Unit.LMDCPGetColor(aColor, a);
-				if (Result != aColor) ZALNETOR.Vcl.pZALNETORCommon.Unit.ZALNETORComSaveDelphiCustomColor(a);
+				ZALNETOR.Vcl.pZALNETORCommon.Unit.ZALNETORComLoadDelphiCustomColor(customColors);
+				Result = ZALNETOR.Vcl.pLMDCPGetCore.Unit.LMDCPGetColor(aColor, customColors);
+				if (Result != aColor) ZALNETOR.Vcl.pZALNETORCommon.Unit.ZALNETORComSaveDelphiCustomColor(customColors);
 			}
 			finally
 			{
-				a.Free();
+				customColors.Free();
 			}
 			return Result;
 		}
