@@ -13,12 +13,12 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
     {
         public override void Edit()
         {
-            TShortCut tshortCut = (TShortCut) GetOrdValue();
+            TShortCut shortCut = (TShortCut) GetOrdValue();
             // The helper gets the current value by reference; a false result means nothing is
             // written back.
-            if (!ZALNETOR.Vcl.pLMDCPGetBase.Unit.LMDCPGetShortCut(ref tshortCut))
+            if (!ZALNETOR.Vcl.pLMDCPGetBase.Unit.LMDCPGetShortCut(ref shortCut))
                 return;
-            SetOrdValue((int) tshortCut);
+            SetOrdValue((int) shortCut);
         }
 
         /// <summary>
