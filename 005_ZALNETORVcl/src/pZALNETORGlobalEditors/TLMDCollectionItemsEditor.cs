@@ -39,9 +39,7 @@ namespace ZALNETOR.Vcl.pZALNETORGlobalEditors
                 this.ImageList1.AddMasked(bitmap, bitmap.TransparentColor);
             // Owned by the form, so it is freed together with the editor.
             this.FItemButton = new TToolButton((Component) this);
-            TToolButton fitemButton = this.FItemButton;
-            TWinControl toolBar1 = this.ToolBar1;
-            fitemButton.Parent = toolBar1;
+            this.FItemButton.Parent = this.ToolBar1;
             this.FItemButton.ImageIndex = 4;
             this.FItemButton.Hint = "Items Editor";
             this.FItemButton.OnClick = new TNotifyEvent(this.OpenEditor);
