@@ -766,32 +766,32 @@ namespace ZALNETOR.Vcl.pLMDCECore
 		
 		public override int GetVerbCount()
 		{
-			int _LI;
+			int lastBar;
 			ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel _LPComponent;
 			
-			int TLMDSplitterPanelEditor_GetVerbCount = 6;
+			int verbCount = 6;
 			FSelected = -1;
 			
 			_LPComponent = this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel;
 			
 			if (_LPComponent.PaneCount == 0)
-				TLMDSplitterPanelEditor_GetVerbCount += 3;
+				verbCount += 3;
 			else
 			{
-				int _L1 = 0;
-				_LI = _LPComponent.Bars.Count - 1;
-				for (int _L2 = _L1; _L2 <= _LI; _L2++)
+				int firstBar = 0;
+				lastBar = _LPComponent.Bars.Count - 1;
+				for (int barIndex = firstBar; barIndex <= lastBar; barIndex++)
 				{
-					if (_LPComponent.Bars[_L2].Selected)
+					if (_LPComponent.Bars[barIndex].Selected)
 					{
-						FSelected = _L2;
-						++TLMDSplitterPanelEditor_GetVerbCount;
+						FSelected = barIndex;
+						++verbCount;
 						break;
 					}
 				}
 			}
 			
-			return TLMDSplitterPanelEditor_GetVerbCount;
+			return verbCount;
 		}
 		
 		public override string GetVerb(int Index)

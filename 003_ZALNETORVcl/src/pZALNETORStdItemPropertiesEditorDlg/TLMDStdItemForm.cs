@@ -147,84 +147,84 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
         /// </summary>
         public void btnWchangeClick(object Sender)
         {
-            Borland.Vcl.Dialogs.TOpenDialog w;
+            Borland.Vcl.Dialogs.TOpenDialog aviDialog;
             if (object.Equals(Sender, aviLoad))
             {
                 {
-                    w = new Borland.Vcl.Dialogs.TOpenDialog(null);
+                    aviDialog = new Borland.Vcl.Dialogs.TOpenDialog(null);
                     try
                     {
                         {
-                            w.Title = "Load AVI";
-                            w.FileName = "*.avi";
-                            w.DefaultExt = "avi";
+                            aviDialog.Title = "Load AVI";
+                            aviDialog.FileName = "*.avi";
+                            aviDialog.DefaultExt = "avi";
                             // Opens in the folder last used for AVI files. It is saved again only
                             // after a file has actually been chosen, so cancelling the dialog
                             // leaves the stored folder as it was.
-                            w.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piAVI);
-                            w.Filter = "AVI Files (*.avi)|*.avi";
-                            w.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
-                            if (w.Execute())
+                            aviDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piAVI);
+                            aviDialog.Filter = "AVI Files (*.avi)|*.avi";
+                            aviDialog.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
+                            if (aviDialog.Execute())
                             {
-                                Ani.FileName = w.FileName;
-                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piAVI, Borland.Vcl.SysUtils.Unit.ExtractFilePath(w.FileName));
+                                Ani.FileName = aviDialog.FileName;
+                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piAVI, Borland.Vcl.SysUtils.Unit.ExtractFilePath(aviDialog.FileName));
                             };
                         };
                     }
                     finally
                     {
-                        w.Free();
+                        aviDialog.Free();
                     };
                 };
             };
             // Playing needs a clip to be loaded, so a blank FileName is skipped.
             if (object.Equals(Sender, aviPlay) && !string.IsNullOrEmpty(Ani.FileName))
                 Ani.Active = true;
-            Borland.Vcl.Dialogs.TOpenDialog x;
+            Borland.Vcl.Dialogs.TOpenDialog genericDialog;
             if (object.Equals(Sender, btngChange))
             {
                 {
-                    x = new Borland.Vcl.Dialogs.TOpenDialog(null);
+                    genericDialog = new Borland.Vcl.Dialogs.TOpenDialog(null);
                     try
                     {
                         {
                             // The default extension "*" makes the initial file name "*.*", so
                             // files of any kind are listed.
-                            x.DefaultExt = "*";
-                            x.FileName = "*." + x.DefaultExt;
-                            x.Filter = Borland.Vcl.Consts.Unit.SDefaultFilter;
-                            x.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piGeneric);
-                            x.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
-                            if (x.Execute())
+                            genericDialog.DefaultExt = "*";
+                            genericDialog.FileName = "*." + genericDialog.DefaultExt;
+                            genericDialog.Filter = Borland.Vcl.Consts.Unit.SDefaultFilter;
+                            genericDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piGeneric);
+                            genericDialog.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
+                            if (genericDialog.Execute())
                             {
-                                dimlabelg.Caption = x.FileName;
-                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piGeneric, Borland.Vcl.SysUtils.Unit.ExtractFilePath(x.FileName));
+                                dimlabelg.Caption = genericDialog.FileName;
+                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piGeneric, Borland.Vcl.SysUtils.Unit.ExtractFilePath(genericDialog.FileName));
                             };
                         };
                     }
                     finally
                     {
-                        x.Free();
+                        genericDialog.Free();
                     };
                 };
             };
-            Borland.Vcl.ExtDlgs.TOpenPictureDialog y;
+            Borland.Vcl.ExtDlgs.TOpenPictureDialog bitmapDialog;
             if (object.Equals(Sender, btnbChange))
             {
                 {
-                    y = new Borland.Vcl.ExtDlgs.TOpenPictureDialog(null);
+                    bitmapDialog = new Borland.Vcl.ExtDlgs.TOpenPictureDialog(null);
                     try
                     {
                         {
-                            y.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
-                            y.FileName = "*." + y.DefaultExt;
-                            y.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
-                            y.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
-                            y.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap);
-                            if (y.Execute())
+                            bitmapDialog.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+                            bitmapDialog.FileName = "*." + bitmapDialog.DefaultExt;
+                            bitmapDialog.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+                            bitmapDialog.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
+                            bitmapDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap);
+                            if (bitmapDialog.Execute())
                             {
-                                img.Picture.Bitmap.LoadFromFile(y.FileName);
-                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(y.FileName));
+                                img.Picture.Bitmap.LoadFromFile(bitmapDialog.FileName);
+                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(bitmapDialog.FileName));
                             };
                             // This caption is set whether or not the user picked a file, so
                             // cancelling still shows the size of the bitmap already held, for
@@ -234,27 +234,27 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                     }
                     finally
                     {
-                        y.Free();
+                        bitmapDialog.Free();
                     };
                 };
             };
-            Borland.Vcl.Dialogs.TOpenDialog z;
-            Borland.Vcl.Graphics.TBitmap bj;
+            Borland.Vcl.Dialogs.TOpenDialog textOpenDialog;
+            Borland.Vcl.Graphics.TBitmap bitmap;
             if (object.Equals(Sender, btnWchange) || object.Equals(Sender, Load))
             {
                 {
-                    ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDOpenWaveDialog bk = new ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDOpenWaveDialog(null);
+                    ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDOpenWaveDialog waveOpenDialog = new ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDOpenWaveDialog(null);
                     try
                     {
                         {
-                            bk.FileName = "*.wav";
-                            bk.DefaultExt = "wav";
-                            bk.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
-                            bk.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piWave);
-                            if (bk.Execute())
+                            waveOpenDialog.FileName = "*.wav";
+                            waveOpenDialog.DefaultExt = "wav";
+                            waveOpenDialog.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
+                            waveOpenDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piWave);
+                            if (waveOpenDialog.Execute())
                             {
-                                cWave.LoadFromFile(bk.FileName);
-                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piWave, Borland.Vcl.SysUtils.Unit.ExtractFilePath(bk.FileName));
+                                cWave.LoadFromFile(waveOpenDialog.FileName);
+                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piWave, Borland.Vcl.SysUtils.Unit.ExtractFilePath(waveOpenDialog.FileName));
                             };
                             // Refreshes the captions even when the dialog is cancelled, so they
                             // always match the current state of cWave.
@@ -263,33 +263,33 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                     }
                     finally
                     {
-                        bk.Free();
+                        waveOpenDialog.Free();
                     };
                 };
             };
             if (object.Equals(Sender, Save))
             {
                 {
-                    ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDSaveWaveDialog bl = new ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDSaveWaveDialog(null);
+                    ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDSaveWaveDialog waveSaveDialog = new ZALNETOR.Vcl.ZALNETORExtDialogs.TLMDSaveWaveDialog(null);
                     try
                     {
                         {
-                            bl.DefaultExt = "wav";
+                            waveSaveDialog.DefaultExt = "wav";
                             // ofOverwritePrompt asks the user before replacing a file that already
                             // exists.
-                            bl.Options = Borland.Vcl.Dialogs.TOpenOptions.ofOverwritePrompt | Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly;
-                            bl.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piWave);
-                            if (bl.Execute())
+                            waveSaveDialog.Options = Borland.Vcl.Dialogs.TOpenOptions.ofOverwritePrompt | Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly;
+                            waveSaveDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piWave);
+                            if (waveSaveDialog.Execute())
                             {
-                                cWave.SaveToFile(bl.FileName);
-                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piWave, Borland.Vcl.SysUtils.Unit.ExtractFilePath(bl.FileName));
+                                cWave.SaveToFile(waveSaveDialog.FileName);
+                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piWave, Borland.Vcl.SysUtils.Unit.ExtractFilePath(waveSaveDialog.FileName));
                             };
                             SetLabels();
                         };
                     }
                     finally
                     {
-                        bl.Free();
+                        waveSaveDialog.Free();
                     };
                 };
             };
@@ -309,90 +309,90 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
             if (object.Equals(Sender, mnuOpen))
             {
                 {
-                    z = new Borland.Vcl.Dialogs.TOpenDialog(null);
+                    textOpenDialog = new Borland.Vcl.Dialogs.TOpenDialog(null);
                     try
                     {
                         {
-                            z.FileName = "*.txt";
-                            z.DefaultExt = "txt";
-                            z.Filter = "Text files (*.txt)|*.txt|All files|*.*";
-                            z.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
-                            z.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piText);
-                            if (z.Execute())
+                            textOpenDialog.FileName = "*.txt";
+                            textOpenDialog.DefaultExt = "txt";
+                            textOpenDialog.Filter = "Text files (*.txt)|*.txt|All files|*.*";
+                            textOpenDialog.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofFileMustExist;
+                            textOpenDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piText);
+                            if (textOpenDialog.Execute())
                             {
-                                Editor.Lines.LoadFromFile(z.FileName);
-                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piText, Borland.Vcl.SysUtils.Unit.ExtractFilePath(z.FileName));
+                                Editor.Lines.LoadFromFile(textOpenDialog.FileName);
+                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piText, Borland.Vcl.SysUtils.Unit.ExtractFilePath(textOpenDialog.FileName));
                             };
                             SetLabels();
                         };
                     }
                     finally
                     {
-                        z.Free();
+                        textOpenDialog.Free();
                     };
                 };
             };
             if (object.Equals(Sender, mnuSave))
             {
                 {
-                    Borland.Vcl.Dialogs.TSaveDialog bm = new Borland.Vcl.Dialogs.TSaveDialog(null);
+                    Borland.Vcl.Dialogs.TSaveDialog textSaveDialog = new Borland.Vcl.Dialogs.TSaveDialog(null);
                     try
                     {
                         {
-                            bm.FileName = "*.txt";
-                            bm.DefaultExt = "txt";
-                            bm.Filter = "Text files (*.txt)|*.txt|All files|*.*";
-                            bm.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofNoReadOnlyReturn;
-                            bm.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piText);
-                            if (bm.Execute())
+                            textSaveDialog.FileName = "*.txt";
+                            textSaveDialog.DefaultExt = "txt";
+                            textSaveDialog.Filter = "Text files (*.txt)|*.txt|All files|*.*";
+                            textSaveDialog.Options = Borland.Vcl.Dialogs.TOpenOptions.ofHideReadOnly | Borland.Vcl.Dialogs.TOpenOptions.ofNoReadOnlyReturn;
+                            textSaveDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piText);
+                            if (textSaveDialog.Execute())
                             {
-                                Editor.Lines.SaveToFile(bm.FileName);
-                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piText, Borland.Vcl.SysUtils.Unit.ExtractFilePath(bm.FileName));
+                                Editor.Lines.SaveToFile(textSaveDialog.FileName);
+                                ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piText, Borland.Vcl.SysUtils.Unit.ExtractFilePath(textSaveDialog.FileName));
                             };
                             SetLabels();
                         };
                     }
                     finally
                     {
-                        bm.Free();
+                        textSaveDialog.Free();
                     };
                 };
             };
             if (object.Equals(Sender, ZALNETORButton1))
             {
                 {
-                    Borland.Vcl.ExtDlgs.TOpenPictureDialog bn = new Borland.Vcl.ExtDlgs.TOpenPictureDialog(null);
+                    Borland.Vcl.ExtDlgs.TOpenPictureDialog pictureDialog = new Borland.Vcl.ExtDlgs.TOpenPictureDialog(null);
                     try
                     {
                         {
-                            bn.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
-                            bn.FileName = "*." + bn.DefaultExt;
-                            bn.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
-                            bn.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap);
-                            if (bn.Execute())
+                            pictureDialog.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+                            pictureDialog.FileName = "*." + pictureDialog.DefaultExt;
+                            pictureDialog.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+                            pictureDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap);
+                            if (pictureDialog.Execute())
                             {
                                 // The bitmap is loaded only to read its size. Width goes to ed2
                                 // and Height to ed1, and the bitmap is freed right after.
-                                bj = new Borland.Vcl.Graphics.TBitmap();
+                                bitmap = new Borland.Vcl.Graphics.TBitmap();
                                 try
                                 {
                                     {
-                                        bj.LoadFromFile(bn.FileName);
-                                        ed2.Value = bj.Width;
-                                        ed1.Value = bj.Height;
-                                        ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(bn.FileName));
+                                        bitmap.LoadFromFile(pictureDialog.FileName);
+                                        ed2.Value = bitmap.Width;
+                                        ed1.Value = bitmap.Height;
+                                        ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(ZALNETOR.Vcl.pZALNETORDsgnCPGetX.TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(pictureDialog.FileName));
                                     };
                                 }
                                 finally
                                 {
-                                    bj.Free();
+                                    bitmap.Free();
                                 };
                             };
                         };
                     }
                     finally
                     {
-                        bn.Free();
+                        pictureDialog.Free();
                     };
                 };
             };
@@ -433,13 +433,13 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                 object t;
                 if (cWave != null)
                 {
-                    t = cWave as object;
+                    t = cWave;
                     Borland.Vcl.SysUtils.Unit.FreeAndNil(ref t);
                     cWave = t as ZALNETOR.Vcl.ZALNETORWave.TLMDWave;
                 };
                 if (ImageListItem != null)
                 {
-                    t = ImageListItem as object;
+                    t = ImageListItem;
                     Borland.Vcl.SysUtils.Unit.FreeAndNil(ref t);
                     ImageListItem = t as ZALNETOR.Vcl.ZALNETORImageList.TLMDImageListItem;
                 };
@@ -472,16 +472,16 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
 
         public void editmenuPopup(object Sender)
         {
-            bool b;
+            bool hasSelection;
             // Paste is enabled only if the clipboard holds format 1, the standard Windows text
             // format.
             Paste1.Enabled = Borland.Vcl.Clipbrd.Unit.Clipboard().HasFormat(1);
             // Cut, Copy and Delete need selected text, so they are disabled when nothing is
             // selected.
-            b = Editor.SelLength > 0;
-            Cut1.Enabled = b;
-            Copy1.Enabled = b;
-            Delete1.Enabled = b;
+            hasSelection = Editor.SelLength > 0;
+            Cut1.Enabled = hasSelection;
+            Copy1.Enabled = hasSelection;
+            Delete1.Enabled = hasSelection;
         }
 
         /// <summary>
@@ -509,8 +509,8 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
         /// </summary>
         public void btnConvertClick(object Sender)
         {
-            Borland.Vcl.ComCtrls.TAnimate a;
-            Borland.Vcl.Graphics.TBitmap b;
+            Borland.Vcl.ComCtrls.TAnimate animate;
+            Borland.Vcl.Graphics.TBitmap frameBitmap;
             int i;
             int stop;
             int step;
@@ -520,12 +520,12 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                 ImageListItem.Clear();
             if (!string.IsNullOrEmpty(Ani.FileName) && Ani.FrameCount > 0)
             {
-                a = Ani;
-                b = new Borland.Vcl.Graphics.TBitmap();
+                animate = Ani;
+                frameBitmap = new Borland.Vcl.Graphics.TBitmap();
                 try
                 {
-                    ImageListItem.Height = a.FrameHeight;
-                    ImageListItem.Width = a.FrameWidth;
+                    ImageListItem.Height = animate.FrameHeight;
+                    ImageListItem.Width = animate.FrameWidth;
                     ImageListItem.Masked = false;
                     // Frames are numbered from 1, so the loop runs StartFrame through
                     // 1..FrameCount inclusive. For FrameCount = 3, stop becomes 4 and the body
@@ -549,21 +549,21 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                             // The capture rectangle is built from the control's client origin in
                             // screen coordinates and is one frame in size, so each image matches
                             // the ImageListItem Width and Height set above.
-                            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORBmpFromDesktop(b, Borland.Vcl.Types.Unit.Bounds(a.ClientOrigin.X, a.ClientOrigin.Y, a.FrameWidth, a.FrameHeight));
+                            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORBmpFromDesktop(frameBitmap, Borland.Vcl.Types.Unit.Bounds(animate.ClientOrigin.X, animate.ClientOrigin.Y, animate.FrameWidth, animate.FrameHeight));
                             // Lets pending paint messages run so the captured screen area shows
                             // the frame just selected and not the previous one.
                             Borland.Vcl.Forms.Unit.Application.ProcessMessages();
                             // The same bitmap object is reused for every frame, so Add must take
                             // its contents while the loop is running. It is freed only once, after
                             // the loop ends.
-                            ImageListItem.Add(b, null);
+                            ImageListItem.Add(frameBitmap, null);
                             step++;
                         } while (step != stop);
                     };
                 }
                 finally
                 {
-                    b.Free();
+                    frameBitmap.Free();
                 };
             };
             lblframes.Caption = Borland.Vcl.SysUtils.Unit.Format("%d frame(s)", new object[]{ImageListItem.Count});
@@ -575,8 +575,8 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
         /// </summary>
         public void SetLabels()
         {
-            ZALNETOR.Vcl.ZALNETORWave.TLMDWave a;
-            ZALNETOR.Vcl.ZALNETORWave.TLMDWaveFormat b;
+            ZALNETOR.Vcl.ZALNETORWave.TLMDWave wave;
+            ZALNETOR.Vcl.ZALNETORWave.TLMDWaveFormat waveFormat;
             // Save, Play and Clear make no sense without loaded sound data, so on the standalone
             // page they are enabled only when cWave is not empty.
             if (nb.ActivePage == "WaveStandAlone")
@@ -587,8 +587,8 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
             };
             if (nb.ActivePage == "Wave" || nb.ActivePage == "WaveStandAlone")
             {
-                a = cWave;
-                if (a.Empty)
+                wave = cWave;
+                if (wave.Empty)
                 {
                     format.Caption = Borland.Delphi.System.Unit.LoadResString(typeof(ZALNETOR.Vcl.pZALNETORPeCst.Unit), ZALNETOR.Vcl.pZALNETORPeCst.Unit.IDS_NOWAVESELECTED);
                     samplerate.Caption = "---";
@@ -598,14 +598,14 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                 }
                 else
                 {
-                    b = a.Format;
-                    if (b == ZALNETOR.Vcl.ZALNETORWave.TLMDWaveFormat.wfPCM)
+                    waveFormat = wave.Format;
+                    if (waveFormat == ZALNETOR.Vcl.ZALNETORWave.TLMDWaveFormat.wfPCM)
                         format.Caption = "PCM-Wave";
                     else
                         format.Caption = Borland.Vcl.Consts.Unit.srUnknown;
                     // A channel mode other than mono or stereo writes the unknown text into the
                     // format caption, and Channels keeps whatever it showed before.
-                    switch (a.ChannelMode)
+                    switch (wave.ChannelMode)
                     {
                         case ZALNETOR.Vcl.ZALNETORWave.TLMDChannelMode.cmMono:
                             Channels.Caption = "Mono";
@@ -617,12 +617,12 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                             format.Caption = Borland.Vcl.Consts.Unit.srUnknown;
                             break;
                     };
-                    samplerate.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(a.SampleRate) + " Hz";
-                    size.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(a.Size) + " Bytes";
+                    samplerate.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(wave.SampleRate) + " Hz";
+                    size.Caption = Borland.Vcl.SysUtils.Unit.IntToStr(wave.Size) + " Bytes";
                     // The caption text is built from three values: the sample rate gives e.g.
                     // "44100 Hz", the size is given in bytes, and Bits is cast to int before being
                     // turned into text.
-                    bits.Caption = Borland.Vcl.SysUtils.Unit.IntToStr((int)a.Bits) + " Bit";
+                    bits.Caption = Borland.Vcl.SysUtils.Unit.IntToStr((int)wave.Bits) + " Bit";
                 };
             };
             if (nb.ActivePage == "StringList")
