@@ -86,7 +86,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
     internal void SetCustomFooterIcon([In] TIcon Value)
     {
       // object.Equals compares references here, so assigning the same TIcon instance does nothing.
-      if (object.Equals((object) this.FCustomFooterIcon, (object) Value))
+      if (object.Equals(this.FCustomFooterIcon, Value))
         return;
       this.FCustomFooterIcon.Assign((MarshalByRefObject) Value);
       // The picture is always copied into FCustomFooterIcon, but the handle reaches FConfig and
@@ -100,7 +100,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 
     internal void SetCustomMainIcon([In] TIcon Value)
     {
-      if (object.Equals((object) this.FCustomMainIcon, (object) Value))
+      if (object.Equals(this.FCustomMainIcon, Value))
         return;
       this.FCustomMainIcon.Assign((MarshalByRefObject) Value);
       // The same rule applies as for the footer: the handle is used only under the custom main
@@ -144,7 +144,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
       if (this.FFooterIcon == Value || (this.Flags & TLMDTaskDialogFlags.tdfUseHiconFooter) != 0)
         return;
       this.FFooterIcon = Value;
-      int b;
+      int icon;
       // Symbolic icon values are used only when both the OS check and the native-dialog check
       // pass. Otherwise the enum ordinal plus 100 is stored, so ordinal 2 becomes 102.
       if (ZALNETOR.Vcl.ZALNETORSysIn.Unit.LMDSIWindowsVista && ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.CIsNativeTaskDialog)
@@ -153,37 +153,37 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
         {
           case TLMDTaskDlgIcon.tdiWarning:
             this.FConfig.hFooterIcon.pszIcon = 65535;
-            b = (int) this.FConfig.hFooterIcon.pszIcon;
+            icon = this.FConfig.hFooterIcon.pszIcon;
             break;
           case TLMDTaskDlgIcon.tdiError:
             this.FConfig.hFooterIcon.pszIcon = 65534;
-            b = (int) this.FConfig.hFooterIcon.pszIcon;
+            icon = this.FConfig.hFooterIcon.pszIcon;
             break;
           case TLMDTaskDlgIcon.tdiInformation:
             this.FConfig.hFooterIcon.pszIcon = 65533;
-            b = (int) this.FConfig.hFooterIcon.pszIcon;
+            icon = this.FConfig.hFooterIcon.pszIcon;
             break;
           case TLMDTaskDlgIcon.tdiShield:
             this.FConfig.hFooterIcon.pszIcon = 65532;
-            b = (int) this.FConfig.hFooterIcon.pszIcon;
+            icon = this.FConfig.hFooterIcon.pszIcon;
             break;
           case TLMDTaskDlgIcon.tdiQuestion:
             this.FConfig.hFooterIcon.pszIcon = 32514;
-            b = (int) this.FConfig.hFooterIcon.pszIcon;
+            icon = this.FConfig.hFooterIcon.pszIcon;
             break;
           default:
             this.FConfig.hFooterIcon.pszIcon = 0;
-            b = (int) this.FConfig.hFooterIcon.pszIcon;
+            icon = this.FConfig.hFooterIcon.pszIcon;
             break;
         }
       }
       else
       {
         this.FConfig.hFooterIcon.pszIcon = (int) Value + 100;
-        b = (int) this.FConfig.hFooterIcon.pszIcon;
+        icon = this.FConfig.hFooterIcon.pszIcon;
       }
       // The footer is element 1 in this message and the main icon is element 0.
-      this.SendMessageToDialog(1140U, 1, b);
+      this.SendMessageToDialog(1140U, 1, icon);
     }
 
     internal void SetMainIcon([In] TLMDTaskDlgIcon Value)
@@ -192,43 +192,43 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
       if (this.FMainIcon == Value || (this.Flags & TLMDTaskDialogFlags.tdfUseHiconMain) != 0)
         return;
       this.FMainIcon = Value;
-      int b;
+      int icon;
       if (ZALNETOR.Vcl.ZALNETORSysIn.Unit.LMDSIWindowsVista && ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.CIsNativeTaskDialog)
       {
         switch (this.FMainIcon)
         {
           case TLMDTaskDlgIcon.tdiWarning:
             this.FConfig.hMainIcon.pszIcon = 65535;
-            b = (int) this.FConfig.hMainIcon.pszIcon;
+            icon = this.FConfig.hMainIcon.pszIcon;
             break;
           case TLMDTaskDlgIcon.tdiError:
             this.FConfig.hMainIcon.pszIcon = 65534;
-            b = (int) this.FConfig.hMainIcon.pszIcon;
+            icon = this.FConfig.hMainIcon.pszIcon;
             break;
           case TLMDTaskDlgIcon.tdiInformation:
             this.FConfig.hMainIcon.pszIcon = 65533;
-            b = (int) this.FConfig.hMainIcon.pszIcon;
+            icon = this.FConfig.hMainIcon.pszIcon;
             break;
           case TLMDTaskDlgIcon.tdiShield:
             this.FConfig.hMainIcon.pszIcon = 65532;
-            b = (int) this.FConfig.hMainIcon.pszIcon;
+            icon = this.FConfig.hMainIcon.pszIcon;
             break;
           case TLMDTaskDlgIcon.tdiQuestion:
             this.FConfig.hMainIcon.pszIcon = 32514;
-            b = (int) this.FConfig.hMainIcon.pszIcon;
+            icon = this.FConfig.hMainIcon.pszIcon;
             break;
           default:
             this.FConfig.hMainIcon.pszIcon = 0;
-            b = (int) this.FConfig.hMainIcon.pszIcon;
+            icon = this.FConfig.hMainIcon.pszIcon;
             break;
         }
       }
       else
       {
         this.FConfig.hMainIcon.pszIcon = (int) Value + 100;
-        b = (int) this.FConfig.hMainIcon.pszIcon;
+        icon = this.FConfig.hMainIcon.pszIcon;
       }
-      this.SendMessageToDialog(1140U, 0, b);
+      this.SendMessageToDialog(1140U, 0, icon);
     }
 
     internal void SetMainInstruction([In] string Value)
@@ -304,15 +304,15 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
       // button with an ordinal of 6 or more never reaches dwCommonButtons. Ok at ordinal 0 plus
       // Cancel at ordinal 1 gives 0x3.
       this.FConfig.dwCommonButtons = 0U;
-      int b = 0;
+      int ordinal = 0;
       do
       {
-        TLMDTaskDialogCommonButton c = (TLMDTaskDialogCommonButton) (byte) b;
-        if ((byte) c < (byte) 8 && ((int) this.FCommonButtons & 1 << (int) c) != 0)
-          this.FConfig.dwCommonButtons |= 1U << b;
-        ++b;
+        TLMDTaskDialogCommonButton button = (TLMDTaskDialogCommonButton) (byte) ordinal;
+        if ((byte) button < 8 && ((int) this.FCommonButtons & 1 << (int) button) != 0)
+          this.FConfig.dwCommonButtons |= 1U << ordinal;
+        ++ordinal;
       }
-      while (b != 6);
+      while (ordinal != 6);
     }
 
     internal void UpdateFlags()
@@ -321,15 +321,15 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
       // bit. Each enum ordinal below 16 maps to the bit of the same position. For example,
       // ordinals 0 and 3 set in Flags give dwFlags 0x9.
       this.FConfig.dwFlags = 0U;
-      uint b = 0;
+      uint ordinal = 0;
       do
       {
-        TLMDTaskDialogFlag c = (TLMDTaskDialogFlag) (byte) b;
-        if ((byte) c < (byte) 16 && ((int) this.Flags & 1 << (int) c) != 0)
-          this.FConfig.dwFlags |= 1U << (int) b;
-        ++b;
+        TLMDTaskDialogFlag flag = (TLMDTaskDialogFlag) (byte) ordinal;
+        if ((byte) flag < 16 && ((int) this.Flags & 1 << (int) flag) != 0)
+          this.FConfig.dwFlags |= 1U << (int) ordinal;
+        ++ordinal;
       }
-      while (b != 16U);
+      while (ordinal != 16U);
       // Flags are pushed to the live dialog only when navigation is pending. Otherwise the new
       // dwFlags is read the next time FConfig is passed to the native code.
       if (!this.FIsNavigate)
@@ -350,13 +350,13 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 
     protected internal int SendMessageToDialog(uint Msg, int wParam, int lParam)
     {
-      int num = -1;
+      int result = -1;
       // Nothing is sent between BeginNavigate and Navigate, or before a handle is assigned. In
       // both cases callers get -1, and the change lives only in FConfig until the next Execute or
       // Navigate.
       if (!this.FIsNavigate && this.HandleAllocated())
-        num = Borland.Vcl.Windows.Unit.SendMessage((uint) this.Handle, Msg, wParam, lParam);
-      return num;
+        result = Borland.Vcl.Windows.Unit.SendMessage((uint) this.Handle, Msg, wParam, lParam);
+      return result;
     }
 
     protected internal virtual bool TriggerButtonClicked(int AButtonId)
@@ -372,7 +372,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
         TLMDTaskDialogCommonButton commonButton = (TLMDTaskDialogCommonButton) (byte) ordinal;
         if (((int) this.FCommonButtons & 1 << (int) commonButton) != 0)
         {
-          this.TriggerCommonButtonClick((object) this, commonButton, ref ANoCloseDialog);
+          this.TriggerCommonButtonClick(this, commonButton, ref ANoCloseDialog);
           return ANoCloseDialog;
         }
       }
@@ -398,7 +398,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
       this.InitTaskDialog();
       if (this.FOnCreated == null)
         return;
-      this.FOnCreated((object) this);
+      this.FOnCreated(this);
     }
 
     protected internal virtual void TriggerRadionButtonClicked(int AButtonId)
@@ -415,56 +415,56 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
     {
       if (this.FOnHyperlink == null)
         return;
-      this.FOnHyperlink((object) this, AHref);
+      this.FOnHyperlink(this, AHref);
     }
 
     protected internal virtual void TriggerNavigated()
     {
       if (this.FOnNavigated == null)
         return;
-      this.FOnNavigated((object) this);
+      this.FOnNavigated(this);
     }
 
     protected internal virtual void TriggerTimer(uint ATickCount)
     {
       if (this.FOnTimer == null)
         return;
-      this.FOnTimer((object) this, ATickCount);
+      this.FOnTimer(this, ATickCount);
     }
 
     protected internal virtual void TriggerDestroyed()
     {
       if (this.FOnDestroyed == null)
         return;
-      this.FOnDestroyed((object) this);
+      this.FOnDestroyed(this);
     }
 
     protected internal virtual void TriggerDialogConstructed()
     {
       if (this.FOnDialogConstructed == null)
         return;
-      this.FOnDialogConstructed((object) this);
+      this.FOnDialogConstructed(this);
     }
 
     protected internal virtual void TriggerVerificationClicked(bool AChecked)
     {
       if (this.FOnVerificationClicked == null)
         return;
-      this.FOnVerificationClicked((object) this, AChecked);
+      this.FOnVerificationClicked(this, AChecked);
     }
 
     protected internal virtual void TriggerHelp()
     {
       if (this.FOnHelp == null)
         return;
-      this.FOnHelp((object) this);
+      this.FOnHelp(this);
     }
 
     protected internal virtual void TriggerExpandoButtonCliked(bool AExpanded)
     {
       if (this.FOnExpandoButtonClicked == null)
         return;
-      this.FOnExpandoButtonClicked((object) this, AExpanded);
+      this.FOnExpandoButtonClicked(this, AExpanded);
     }
 
     protected internal virtual void TriggerCommonButtonClick(object Sender, TLMDTaskDialogCommonButton AButtonId, ref bool ANoCloseDialog)
@@ -481,7 +481,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
       this.FConfig.pfCallback = new TLMDTaskDialogCallBack(Unit.ZALNETORTaskDialogProc);
       // Registration happens before any other setup, so the list holds this object even if a later
       // line in the constructor throws.
-      Unit.LTaskDialogList.Add((object) this);
+      Unit.LTaskDialogList.Add(this);
       // The callback data is this component's index in the shared list, not a pointer.
       // Unit.ZALNETORTaskDialogProc uses it to find the instance, so the index must stay valid
       // while the dialog is shown. With two earlier components the list count becomes 3 and this
@@ -506,21 +506,21 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
     {
       if (this.Disposed_)
         return;
-      object obj1 = (object) this.FButtons;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj1);
-      this.FButtons = obj1 as TLMDTaskDlgButtons;
-      object obj2 = (object) this.FRadioButtons;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj2);
-      this.FRadioButtons = obj2 as TLMDTaskDlgButtons;
-      object obj3 = (object) this.FCustomFooterIcon;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj3);
-      this.FCustomFooterIcon = obj3 as TIcon;
-      object obj4 = (object) this.FCustomMainIcon;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj4);
-      this.FCustomMainIcon = obj4 as TIcon;
-      object obj5 = (object) this.FProgressBar;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref obj5);
-      this.FProgressBar = obj5 as TLMDTaskProgressBar;
+      object buttons = this.FButtons;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref buttons);
+      this.FButtons = buttons as TLMDTaskDlgButtons;
+      object radioButtons = this.FRadioButtons;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref radioButtons);
+      this.FRadioButtons = radioButtons as TLMDTaskDlgButtons;
+      object footerIcon = this.FCustomFooterIcon;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref footerIcon);
+      this.FCustomFooterIcon = footerIcon as TIcon;
+      object mainIcon = this.FCustomMainIcon;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref mainIcon);
+      this.FCustomMainIcon = mainIcon as TIcon;
+      object progressBar = this.FProgressBar;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref progressBar);
+      this.FProgressBar = progressBar as TLMDTaskProgressBar;
       base.Dispose();
       this.Disposed_ = true;
     }
@@ -610,8 +610,8 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
       // ResultRadioButtonId and ResultVerificationState describe the last run only after this
       // returns. Execute returns true only when the call reports zero and the chosen button id is
       // not 2, so that one id counts as a refusal even if a custom button uses it.
-      int num = ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TaskDialogIndirect(this.FConfig, ref this.FResultButtonId, ref this.FResultRadioButtonId, ref this.FResultVerificationState);
-      return num == 0 && this.FResultButtonId != 2;
+      int hResult = ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TaskDialogIndirect(this.FConfig, ref this.FResultButtonId, ref this.FResultRadioButtonId, ref this.FResultVerificationState);
+      return hResult == 0 && this.FResultButtonId != 2;
     }
 
     public override void Assign(MarshalByRefObject Source)
