@@ -80,7 +80,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
       this.FConfig.pszContent = ZALNETOR.Vcl.ZALNETORProcs.Unit.int_RefW(this.FContent);
       // The live dialog is updated as well as FConfig. The element index in wParam picks the text:
       // 0 content, 1 expanded information, 2 footer, 3 main instruction.
-      this.SendMessageToDialog(1132U, 0, (int) Marshal.StringToHGlobalUni(this.FConfig.pszContent));
+      this.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_SET_ELEMENT_TEXT, ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDE_CONTENT, (int) Marshal.StringToHGlobalUni(this.FConfig.pszContent));
     }
 
     internal void SetCustomFooterIcon([In] TIcon Value)
@@ -95,7 +95,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
       if ((this.Flags & TLMDTaskDialogFlags.tdfUseHiconFooter) == 0)
         return;
       this.FConfig.hFooterIcon.hIcon = Value.Handle;
-      this.SendMessageToDialog(1140U, 1, (int) Value.Handle);
+      this.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_UPDATE_ICON, ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDIE_ICON_FOOTER, (int) Value.Handle);
     }
 
     internal void SetCustomMainIcon([In] TIcon Value)
@@ -108,7 +108,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
       if ((this.Flags & TLMDTaskDialogFlags.tdfUseHiconMain) == 0)
         return;
       this.FConfig.hMainIcon.hIcon = Value.Handle;
-      this.SendMessageToDialog(1140U, 0, (int) Value.Handle);
+      this.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_UPDATE_ICON, ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDIE_ICON_MAIN, (int) Value.Handle);
     }
 
     internal void SetExpandedControlText([In] string Value)
@@ -125,7 +125,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
         return;
       this.FExpandedInformation = Value;
       this.FConfig.pszExpandedInformation = ZALNETOR.Vcl.ZALNETORProcs.Unit.int_RefW(this.FExpandedInformation);
-      this.SendMessageToDialog(1132U, 1, (int) Marshal.StringToHGlobalUni(this.FConfig.pszExpandedInformation));
+      this.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_SET_ELEMENT_TEXT, ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDE_EXPANDED_INFORMATION, (int) Marshal.StringToHGlobalUni(this.FConfig.pszExpandedInformation));
     }
 
     internal void SetFooterText([In] string Value)
@@ -134,7 +134,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
         return;
       this.FFooterText = Value;
       this.FConfig.pszFooter = ZALNETOR.Vcl.ZALNETORProcs.Unit.int_RefW(this.FFooterText);
-      this.SendMessageToDialog(1132U, 2, (int) Marshal.StringToHGlobalUni(this.FConfig.pszFooter));
+      this.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_SET_ELEMENT_TEXT, ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDE_FOOTER, (int) Marshal.StringToHGlobalUni(this.FConfig.pszFooter));
     }
 
     internal void SetFooterIcon([In] TLMDTaskDlgIcon Value)
@@ -152,23 +152,23 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
         switch (this.FFooterIcon)
         {
           case TLMDTaskDlgIcon.tdiWarning:
-            this.FConfig.hFooterIcon.pszIcon = 65535;
+            this.FConfig.hFooterIcon.pszIcon = ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TD_WARNING_ICON;
             icon = this.FConfig.hFooterIcon.pszIcon;
             break;
           case TLMDTaskDlgIcon.tdiError:
-            this.FConfig.hFooterIcon.pszIcon = 65534;
+            this.FConfig.hFooterIcon.pszIcon = ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TD_ERROR_ICON;
             icon = this.FConfig.hFooterIcon.pszIcon;
             break;
           case TLMDTaskDlgIcon.tdiInformation:
-            this.FConfig.hFooterIcon.pszIcon = 65533;
+            this.FConfig.hFooterIcon.pszIcon = ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TD_INFORMATION_ICON;
             icon = this.FConfig.hFooterIcon.pszIcon;
             break;
           case TLMDTaskDlgIcon.tdiShield:
-            this.FConfig.hFooterIcon.pszIcon = 65532;
+            this.FConfig.hFooterIcon.pszIcon = ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TD_SHIELD_ICON;
             icon = this.FConfig.hFooterIcon.pszIcon;
             break;
           case TLMDTaskDlgIcon.tdiQuestion:
-            this.FConfig.hFooterIcon.pszIcon = 32514;
+            this.FConfig.hFooterIcon.pszIcon = Borland.Vcl.Windows.Unit.IDI_QUESTION;
             icon = this.FConfig.hFooterIcon.pszIcon;
             break;
           default:
@@ -183,7 +183,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
         icon = this.FConfig.hFooterIcon.pszIcon;
       }
       // The footer is element 1 in this message and the main icon is element 0.
-      this.SendMessageToDialog(1140U, 1, icon);
+      this.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_UPDATE_ICON, ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDIE_ICON_FOOTER, icon);
     }
 
     internal void SetMainIcon([In] TLMDTaskDlgIcon Value)
@@ -198,23 +198,23 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
         switch (this.FMainIcon)
         {
           case TLMDTaskDlgIcon.tdiWarning:
-            this.FConfig.hMainIcon.pszIcon = 65535;
+            this.FConfig.hMainIcon.pszIcon = ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TD_WARNING_ICON;
             icon = this.FConfig.hMainIcon.pszIcon;
             break;
           case TLMDTaskDlgIcon.tdiError:
-            this.FConfig.hMainIcon.pszIcon = 65534;
+            this.FConfig.hMainIcon.pszIcon = ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TD_ERROR_ICON;
             icon = this.FConfig.hMainIcon.pszIcon;
             break;
           case TLMDTaskDlgIcon.tdiInformation:
-            this.FConfig.hMainIcon.pszIcon = 65533;
+            this.FConfig.hMainIcon.pszIcon = ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TD_INFORMATION_ICON;
             icon = this.FConfig.hMainIcon.pszIcon;
             break;
           case TLMDTaskDlgIcon.tdiShield:
-            this.FConfig.hMainIcon.pszIcon = 65532;
+            this.FConfig.hMainIcon.pszIcon = ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TD_SHIELD_ICON;
             icon = this.FConfig.hMainIcon.pszIcon;
             break;
           case TLMDTaskDlgIcon.tdiQuestion:
-            this.FConfig.hMainIcon.pszIcon = 32514;
+            this.FConfig.hMainIcon.pszIcon = Borland.Vcl.Windows.Unit.IDI_QUESTION;
             icon = this.FConfig.hMainIcon.pszIcon;
             break;
           default:
@@ -228,7 +228,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
         this.FConfig.hMainIcon.pszIcon = (int) Value + 100;
         icon = this.FConfig.hMainIcon.pszIcon;
       }
-      this.SendMessageToDialog(1140U, 0, icon);
+      this.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_UPDATE_ICON, ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDIE_ICON_MAIN, icon);
     }
 
     internal void SetMainInstruction([In] string Value)
@@ -237,7 +237,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
         return;
       this.FMainInstruction = Value;
       this.FConfig.pszMainInstruction = ZALNETOR.Vcl.ZALNETORProcs.Unit.int_RefW(this.FMainInstruction);
-      this.SendMessageToDialog(1132U, 3, (int) Marshal.StringToHGlobalUni(this.FConfig.pszMainInstruction));
+      this.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_SET_ELEMENT_TEXT, ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDE_MAIN_INSTRUCTION, (int) Marshal.StringToHGlobalUni(this.FConfig.pszMainInstruction));
     }
 
     internal void SetTitle([In] string Value)
@@ -334,7 +334,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
       // dwFlags is read the next time FConfig is passed to the native code.
       if (!this.FIsNavigate)
         return;
-      this.SendMessageToDialog(1154U, 0, (int) this.FConfig.dwFlags);
+      this.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_UPDATE_FLAGS, 0, (int) this.FConfig.dwFlags);
     }
 
     /// <summary>
@@ -567,7 +567,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
       try
       {
         Marshal.StructureToPtr((object) this.FConfig, hglobal, false);
-        this.SendMessageToDialog(1125U, 0, (int) hglobal);
+        this.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_NAVIGATE_PAGE, 0, (int) hglobal);
       }
       finally
       {
@@ -584,7 +584,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 
     public void VerificationClick(bool ACheckBoxState, bool ASetFocusToVerificationCheckBox)
     {
-      this.SendMessageToDialog(1137U, ACheckBoxState ? 1 : 0, ASetFocusToVerificationCheckBox ? 1 : 0);
+      this.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_CLICK_VERIFICATION, ACheckBoxState ? 1 : 0, ASetFocusToVerificationCheckBox ? 1 : 0);
     }
 
     public bool Execute()
