@@ -140,7 +140,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 			if (this.FIsElevationButton != Value)
 			{
 				this.FIsElevationButton = Value;
-				TaskDialog.SendMessageToDialog(0x473, FButtonId, (Value ? 1 : 0));
+				TaskDialog.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_SET_BUTTON_ELEVATION_REQUIRED_STATE, FButtonId, (Value ? 1 : 0));
 			}
 		}
 				
@@ -161,7 +161,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 			if (FEnabled != Value)
 			{
 				this.FEnabled = Value;
-				TaskDialog.SendMessageToDialog(0x46F, FButtonId, (Value ? 1 : 0));
+				TaskDialog.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_ENABLE_BUTTON, FButtonId, (Value ? 1 : 0));
 			}
 		}
 		
@@ -187,8 +187,8 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 		/// </summary>
 		protected internal override void InitButton()
 		{
-			TaskDialog.SendMessageToDialog(0x46F, FButtonId, (FEnabled ? 1 : 0));
-			TaskDialog.SendMessageToDialog(0x473, FButtonId, (FIsElevationButton ? 1 : 0));
+			TaskDialog.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_ENABLE_BUTTON, FButtonId, (FEnabled ? 1 : 0));
+			TaskDialog.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_SET_BUTTON_ELEVATION_REQUIRED_STATE, FButtonId, (FIsElevationButton ? 1 : 0));
 		}
 
 		protected internal override bool GetIsDefault()
@@ -201,7 +201,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 		/// </summary>
 		public override void Click()
 		{
-			this.TaskDialog.SendMessageToDialog(0x466, this.FButtonId, 0);
+			this.TaskDialog.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_CLICK_BUTTON, this.FButtonId, 0);
 		}
 
 		public TLMDTaskDlgButton(TCollection Collection) : base(Collection)
@@ -317,7 +317,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 			if (FEnabled != Value)
 			{
 				FEnabled = Value;
-				TaskDialog.SendMessageToDialog(0x470, FButtonId, (Value ? 1 : 0));
+				TaskDialog.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_ENABLE_RADIO_BUTTON, FButtonId, (Value ? 1 : 0));
 			}
 		}
 		
@@ -337,7 +337,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 		
 		protected internal override void InitButton()
 		{
-			TaskDialog.SendMessageToDialog(0x470, FButtonId, (FEnabled ? 1 : 0));
+			TaskDialog.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_ENABLE_RADIO_BUTTON, FButtonId, (FEnabled ? 1 : 0));
 		}
 		
 		/// <summary>
@@ -345,7 +345,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 		/// </summary>
 		public override void Click()
 		{
-			this.TaskDialog.SendMessageToDialog(0x46E, FButtonId, 0);
+			this.TaskDialog.SendMessageToDialog(ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_CLICK_RADIO_BUTTON, FButtonId, 0);
 		}
 		public TLMDTaskDlgRadioButton(TCollection Collection) : base(Collection)
 		{
