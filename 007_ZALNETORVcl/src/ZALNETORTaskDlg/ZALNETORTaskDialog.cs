@@ -97,7 +97,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 		{
 			// The owning collection must be a TLMDTaskDlgButtons, because every button reaches its
 			// dialog through it.
-			return ((object)GetOwner() as TLMDTaskDlgButtons).TaskDialog;
+			return (GetOwner() as TLMDTaskDlgButtons).TaskDialog;
 		}
 
 		
@@ -169,7 +169,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 		{
 			// The default is kept in the dialog config, not in the item, so it applies the next
 			// time the config is used.
-			TLMDTaskDialog TaskDialog = ((object)GetOwner() as TLMDTaskDlgButtons).TaskDialog;
+			TLMDTaskDialog TaskDialog = (GetOwner() as TLMDTaskDlgButtons).TaskDialog;
 			if (Value)
 				TaskDialog.FConfig.nDefaultButton = this.FButtonId;
 			else
@@ -215,9 +215,9 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 		
 		public override void Assign(System.MarshalByRefObject Source)
 		{
-			if ((object)Source is TLMDTaskDlgButton)
+			if (Source is TLMDTaskDlgButton)
 			{
-				TLMDTaskDlgButton trueButton = (TLMDTaskDlgButton)(object)Source;
+				TLMDTaskDlgButton trueButton = (TLMDTaskDlgButton)Source;
 				this.Caption = trueButton.Caption;
 				this.Enabled = trueButton.Enabled;
 				this.ButtonId = trueButton.ButtonId;
@@ -323,7 +323,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 		
 		protected internal override void SetIsDefault([In] bool Value)
 		{
-			TLMDTaskDialog TaskDialog = ((object)GetOwner() as TLMDTaskDlgButtons).TaskDialog;
+			TLMDTaskDialog TaskDialog = (GetOwner() as TLMDTaskDlgButtons).TaskDialog;
 			if (Value)
 				TaskDialog.FConfig.nDefaultRadioButton = this.FButtonId;
 			else
@@ -355,9 +355,9 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 		}
 		public override void Assign(System.MarshalByRefObject Source)
 		{
-			if ((object)Source is TLMDTaskDlgRadioButton)
+			if (Source is TLMDTaskDlgRadioButton)
 			{
-				TLMDTaskDlgRadioButton trueButton = (TLMDTaskDlgRadioButton)(object)Source;
+				TLMDTaskDlgRadioButton trueButton = (TLMDTaskDlgRadioButton)Source;
 				this.Caption = trueButton.Caption;
 				this.Enabled = trueButton.Enabled;
 				this.ButtonId = trueButton.ButtonId;
