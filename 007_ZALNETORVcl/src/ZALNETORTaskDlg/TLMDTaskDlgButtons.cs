@@ -34,21 +34,21 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 		protected internal IntPtr GetNativeArray()
 		{
 			int i;
-			int num;
+			int loopEnd;
 			ZALNETOR.Vcl.ZALNETORTaskDialog.TASKDIALOG_BUTTON[] array = default;
 			array = new ZALNETOR.Vcl.ZALNETORTaskDialog.TASKDIALOG_BUTTON[((base.Count >= 0) ? base.Count : 0)];
-			num = base.Count - 1;
+			loopEnd = base.Count - 1;
 			i = 0;
-			if (num >= i)
+			if (loopEnd >= i)
 			{
-				num++;
+				loopEnd++;
 				do
 				{
 					array[i].nButtonId = (base[i] as TLMDTaskDlgBaseButton).ButtonId;
 					array[i].pszButtonText = Marshal.StringToHGlobalUni((base[i] as TLMDTaskDlgBaseButton).Caption);
 					i++;
 				}
-				while (i != num);
+				while (i != loopEnd);
 			}
 			return Borland.Vcl.WinUtils.Unit.ArrayToNativeBuf(array, IntPtr.Zero);
 		}

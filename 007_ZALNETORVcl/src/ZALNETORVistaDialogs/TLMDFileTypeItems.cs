@@ -34,7 +34,7 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
 		public IntPtr GetNativeBuffer()
 		{
 			int i;
-			int num;
+			int loopEnd;
 			IntPtr result;
 			intfZALNETORFileDialog._COMDLG_FILTERSPEC[] array = default;
 			array = new intfZALNETORFileDialog._COMDLG_FILTERSPEC[((base.Count >= 0) ? base.Count : 0)];
@@ -42,18 +42,18 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
 			// cleared, and IntPtr.Zero is returned, so callers must check for zero.
 			try
 			{
-				num = base.Count - 1;
+				loopEnd = base.Count - 1;
 				i = 0;
-				if (num >= i)
+				if (loopEnd >= i)
 				{
-					num++;
+					loopEnd++;
 					do
 					{
 						array[i].pszName = this[i].FDisplayName;
 						array[i].pszSpec = this[i].FFileMask;
 						i++;
 					}
-					while (i != num);
+					while (i != loopEnd);
 				}
 				result = Borland.Vcl.WinUtils.Unit.ArrayToNativeBuf(array, IntPtr.Zero);
 			}
@@ -75,10 +75,10 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
 		{
 			string text = "";
 			int i = 0;
-			int num = base.Count - 1;
-			if (num >= i)
+			int loopEnd = base.Count - 1;
+			if (loopEnd >= i)
 			{
-				num++;
+				loopEnd++;
 				do
 				{
 					// The separator goes only between pairs, so there is no leading or trailing
@@ -90,7 +90,7 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
 					text = text + this[i].DisplayName + "|" + this[i].FileMask;
 					i++;
 				}
-				while (i != num);
+				while (i != loopEnd);
 			}
 			return text;
 		}
