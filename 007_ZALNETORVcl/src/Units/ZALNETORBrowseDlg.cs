@@ -44,24 +44,24 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseDlg {
         /// not checked; the buffer starts empty, so on failure the string is empty.
         /// </summary>
         internal static string LMDSHGetPathFromIDList(nint aValue) {
-            string str;
+            string path;
             // Room for 260 characters, which is MAX_PATH, at the platform character size; on a
             // Unicode system that is 520 bytes.
-            nint num = Marshal.AllocHGlobal(260 * Marshal.SystemDefaultCharSize);
-            Marshal.WriteInt16(num, 0);
+            nint buffer = Marshal.AllocHGlobal(260 * Marshal.SystemDefaultCharSize);
+            Marshal.WriteInt16(buffer, 0);
             try {
-                global::Borland.Vcl.ShlObj.Unit.SHGetPathFromIDList(aValue, num);
+                global::Borland.Vcl.ShlObj.Unit.SHGetPathFromIDList(aValue, buffer);
                 // PtrToStringAuto reads with the same character size that was used to size the
                 // buffer, so the width the buffer was allocated with matches the width it is
                 // decoded with.
-                str = Marshal.PtrToStringAuto(num);
+                path = Marshal.PtrToStringAuto(buffer);
             }
             finally {
                 // The buffer is freed even if the native call or the string read throws, so
                 // unmanaged memory is not leaked.
-                Marshal.FreeHGlobal(num);
+                Marshal.FreeHGlobal(buffer);
             }
-            return str;
+            return path;
         }
 
         public static void ua() {
