@@ -338,7 +338,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 			{
 				((TGraphic)FBitmap).Height = AR.Bottom - AR.Top + 1;
 				((TGraphic)FBitmap).Width = AR.Right - AR.Left + 1;
-				Borland.Vcl.Windows.Unit.BitBlt(FBitmap.Canvas.Handle, 0, 0, ((TGraphic)FBitmap).Width, ((TGraphic)FBitmap).Height, ACanvas.Handle, AR.Left, AR.Top, 13369376u);
+				Borland.Vcl.Windows.Unit.BitBlt(FBitmap.Canvas.Handle, 0, 0, ((TGraphic)FBitmap).Width, ((TGraphic)FBitmap).Height, ACanvas.Handle, AR.Left, AR.Top, Borland.Vcl.Windows.Unit.SRCCOPY);
 				offsetX = 0;
 				offsetY = 0;
 				canvas = FBitmap.Canvas;
@@ -575,7 +575,7 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 			}
 			if (DoubleBuffered)
 			{
-				Borland.Vcl.Windows.Unit.BitBlt(ACanvas.Handle, AR.Left, AR.Top, ((TGraphic)FBitmap).Width, ((TGraphic)FBitmap).Height, canvas.Handle, 0, 0, 13369376u);
+				Borland.Vcl.Windows.Unit.BitBlt(ACanvas.Handle, AR.Left, AR.Top, ((TGraphic)FBitmap).Width, ((TGraphic)FBitmap).Height, canvas.Handle, 0, 0, Borland.Vcl.Windows.Unit.SRCCOPY);
 			}
 			Borland.Vcl.Windows.Unit.SetTextAlign(canvas.Handle, textAlign);
 		}

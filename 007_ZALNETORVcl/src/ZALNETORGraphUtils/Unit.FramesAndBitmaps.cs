@@ -469,7 +469,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
                 NewImage.Width = w;
                 NewImage.Height = h;
                 global::Borland.Vcl.Windows.Unit.BitBlt(
-                    NewImage.Canvas.Handle, 0, 0, w, h, srcCanvas.Handle, srcRect.Left, srcRect.Top, 13369376);
+                    NewImage.Canvas.Handle, 0, 0, w, h, srcCanvas.Handle, srcRect.Left, srcRect.Top, global::Borland.Vcl.Windows.Unit.SRCCOPY);
                 aMask.Width = w;
                 aMask.Height = h;
                 aMask.Canvas.CopyRect(global::Borland.Vcl.Types.Unit.Rect(0, 0, w, h), srcCanvas, srcRect);
@@ -481,7 +481,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
                 global::Borland.Vcl.Windows.Unit.SetTextColor(
                     NewImage.Canvas.Handle, 16777215);
                 global::Borland.Vcl.Windows.Unit.BitBlt(
-                    NewImage.Canvas.Handle, 0, 0, w, h, aMask.Canvas.Handle, 0, 0, 8913094);
+                    NewImage.Canvas.Handle, 0, 0, w, h, aMask.Canvas.Handle, 0, 0, global::Borland.Vcl.Windows.Unit.SRCAND);
             }
         }
 
@@ -554,30 +554,30 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
                 // black in bmMask; the old colour is restored right after so ABitmap's canvas
                 // state is left as it was.
                 oldBkColor = (int)global::Borland.Vcl.Windows.Unit.SetBkColor(ABitmap.Canvas.Handle, (uint)global::Borland.Vcl.Graphics.Unit.ColorToRGB(AClTransparent));
-                global::Borland.Vcl.Windows.Unit.BitBlt(bmMask.Canvas.Handle, 0, 0, ABitmap.Width, ABitmap.Height, ABitmap.Canvas.Handle, 0, 0, 13369376);
+                global::Borland.Vcl.Windows.Unit.BitBlt(bmMask.Canvas.Handle, 0, 0, ABitmap.Width, ABitmap.Height, ABitmap.Canvas.Handle, 0, 0, global::Borland.Vcl.Windows.Unit.SRCCOPY);
                 global::Borland.Vcl.Windows.Unit.SetBkColor(ABitmap.Canvas.Handle, (uint)oldBkColor);
                 bmMask1.Width = ABitmap.Width;
                 bmMask1.Height = ABitmap.Height;
                 bmMask1.Monochrome = true;
                 global::Borland.Vcl.Windows.Unit.BitBlt(
-                    bmMask1.Canvas.Handle, 0, 0, ABitmap.Width, ABitmap.Height, bmMask.Canvas.Handle, 0, 0, 3342344);
+                    bmMask1.Canvas.Handle, 0, 0, ABitmap.Width, ABitmap.Height, bmMask.Canvas.Handle, 0, 0, global::Borland.Vcl.Windows.Unit.NOTSRCCOPY);
                 bmMask2.Width = ABitmap.Width;
                 bmMask2.Height = ABitmap.Height;
                 global::Borland.Vcl.Windows.Unit.BitBlt(
-                    bmMask2.Canvas.Handle, 0, 0, ABitmap.Width, ABitmap.Height, ABitmap.Canvas.Handle, 0, 0, 13369376);
+                    bmMask2.Canvas.Handle, 0, 0, ABitmap.Width, ABitmap.Height, ABitmap.Canvas.Handle, 0, 0, global::Borland.Vcl.Windows.Unit.SRCCOPY);
                 global::Borland.Vcl.Windows.Unit.BitBlt(
-                    bmMask2.Canvas.Handle, 0, 0, ABitmap.Width, ABitmap.Height, bmMask1.Canvas.Handle, 0, 0, 8913094);
+                    bmMask2.Canvas.Handle, 0, 0, ABitmap.Width, ABitmap.Height, bmMask1.Canvas.Handle, 0, 0, global::Borland.Vcl.Windows.Unit.SRCAND);
                 bmMask0.Width = ABitmap.Width;
                 bmMask0.Height = ABitmap.Height;
                 global::Borland.Vcl.Windows.Unit.BitBlt(
-                    bmMask0.Canvas.Handle, 0, 0, ABitmap.Width, ABitmap.Height, ACanvas.Handle, X, Y, 13369376);
+                    bmMask0.Canvas.Handle, 0, 0, ABitmap.Width, ABitmap.Height, ACanvas.Handle, X, Y, global::Borland.Vcl.Windows.Unit.SRCCOPY);
                 global::Borland.Vcl.Windows.Unit.BitBlt(
-                    bmMask0.Canvas.Handle, 0, 0, ABitmap.Width, ABitmap.Height, bmMask.Canvas.Handle, 0, 0, 8913094);
+                    bmMask0.Canvas.Handle, 0, 0, ABitmap.Width, ABitmap.Height, bmMask.Canvas.Handle, 0, 0, global::Borland.Vcl.Windows.Unit.SRCAND);
                 global::Borland.Vcl.Windows.Unit.BitBlt(
-                    bmMask0.Canvas.Handle, 0, 0, ABitmap.Width, ABitmap.Height, bmMask2.Canvas.Handle, 0, 0, 6684742);
+                    bmMask0.Canvas.Handle, 0, 0, ABitmap.Width, ABitmap.Height, bmMask2.Canvas.Handle, 0, 0, global::Borland.Vcl.Windows.Unit.SRCINVERT);
                 // The finished composite is copied back at X, Y in one step, which avoids the
                 // flicker of drawing mask and image directly on the target.
-                global::Borland.Vcl.Windows.Unit.BitBlt(ACanvas.Handle, X, Y, ABitmap.Width, ABitmap.Height, bmMask0.Canvas.Handle, 0, 0, 13369376);
+                global::Borland.Vcl.Windows.Unit.BitBlt(ACanvas.Handle, X, Y, ABitmap.Width, ABitmap.Height, bmMask0.Canvas.Handle, 0, 0, global::Borland.Vcl.Windows.Unit.SRCCOPY);
             } finally {
                 bmMask2.Free();
 

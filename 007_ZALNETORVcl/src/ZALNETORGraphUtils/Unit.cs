@@ -82,12 +82,12 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
           SetBkColor(SrcDC, TransparentColor);
           Bitmap = CreateBitmap(SrcW, SrcH, 1, 1, System.IntPtr.Zero);
           Bitmap = SelectObject(MaskDC, Bitmap);
-          BitBlt(MaskDC, 0, 0, SrcW, SrcH, SrcDC, SrcX, SrcY, 0xCC0020);
+          BitBlt(MaskDC, 0, 0, SrcW, SrcH, SrcDC, SrcX, SrcY, SRCCOPY);
           // XOR, then AND with the mask, then XOR again. Pixels in the transparent colour keep the
           // destination, and all others take the source. The order must not change.
-          BitBlt(DestDC, X, Y, SrcW, SrcH, SrcDC, SrcX, SrcY, 0x660046);
-          BitBlt(DestDC, X, Y, SrcW, SrcH, MaskDC, 0, 0, 0x8800C6);
-          BitBlt(DestDC, X, Y, SrcW, SrcH, SrcDC, SrcX, SrcY, 0x660046);
+          BitBlt(DestDC, X, Y, SrcW, SrcH, SrcDC, SrcX, SrcY, SRCINVERT);
+          BitBlt(DestDC, X, Y, SrcW, SrcH, MaskDC, 0, 0, SRCAND);
+          BitBlt(DestDC, X, Y, SrcW, SrcH, SrcDC, SrcX, SrcY, SRCINVERT);
           // The original bitmap is selected back in before DeleteDC, so the mask bitmap is
           // returned here and can then be deleted.
           Bitmap = SelectObject(MaskDC, Bitmap);
@@ -114,7 +114,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
       if (CanAlphaBlend)
         return AlphaBlendFunc(DC, p2, p3, p4, p5, DC6, p7, p8, p9, p10, p11);
       else
-        return BitBlt(DC, p2, p3, p4, p5, DC6, p7, p8, 0xCC0020);
+        return BitBlt(DC, p2, p3, p4, p5, DC6, p7, p8, SRCCOPY);
     }
     public static LongBool ZALNETORTransparentBlt(
       [Borland.Vcl.Windows.HDC] System.UInt32 DC,System.Int32 p2,System.Int32 p3,System.Int32 p4,System.Int32 p5,
@@ -272,7 +272,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
                   yCopy = Copy.Top % bh;
                   // r is in document coordinates, and subtracting Origin maps it back to DC
                   // coordinates.
-                  BitBlt(DC, Copy.Left - Origin.X, Copy.Top - Origin.Y, Copy.Right - Copy.Left, Copy.Bottom - Copy.Top, SourceBitmap.Canvas.Handle, xCopy, yCopy, 0xCC0020);
+                  BitBlt(DC, Copy.Left - Origin.X, Copy.Top - Origin.Y, Copy.Right - Copy.Left, Copy.Bottom - Copy.Top, SourceBitmap.Canvas.Handle, xCopy, yCopy, SRCCOPY);
                   y2 += bw;
                 }
                 y2 = x;
@@ -287,7 +287,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
                 StretchedBitmap.Height = DocRect.Bottom - DocRect.Top;
                 // Mode 3 is COLORONCOLOR, which drops pixels instead of blending while stretching.
                 SetStretchBltMode(StretchedBitmap.Canvas.Handle, 3);
-                StretchBlt(StretchedBitmap.Canvas.Handle, 0, 0, StretchedBitmap.Width, StretchedBitmap.Height, SourceBitmap.Canvas.Handle, 0, 0, SourceBitmap.Width, SourceBitmap.Height, 0xCC0020);
+                StretchBlt(StretchedBitmap.Canvas.Handle, 0, 0, StretchedBitmap.Width, StretchedBitmap.Height, SourceBitmap.Canvas.Handle, 0, 0, SourceBitmap.Width, SourceBitmap.Height, SRCCOPY);
                 Copy = r;
                 TRect DocRectWindow = Rect(0, 0, StretchedBitmap.Width, StretchedBitmap.Height);
                 OffsetRect(ref DocRectWindow, DocRect.Left, DocRect.Top);
@@ -296,7 +296,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
                 OffsetRect(ref CopyDoc, -DocRectWindow.Left, -DocRectWindow.Top);
                 xCopy = CopyDoc.Left;
                 yCopy = CopyDoc.Top;
-                BitBlt(DC, Copy.Left - Origin.X, Copy.Top - Origin.Y, Copy.Right - Copy.Left, Copy.Bottom - Copy.Top, StretchedBitmap.Canvas.Handle, xCopy, yCopy, 0xCC0020);
+                BitBlt(DC, Copy.Left - Origin.X, Copy.Top - Origin.Y, Copy.Right - Copy.Left, Copy.Bottom - Copy.Top, StretchedBitmap.Canvas.Handle, xCopy, yCopy, SRCCOPY);
               }
               finally
               {
@@ -318,7 +318,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
               xCopy = CopyDoc.Left;
               yCopy = CopyDoc.Top;
               //Copy
-              BitBlt(DC, Copy.Left - Origin.X, Copy.Top - Origin.Y, Copy.Right - Copy.Left, Copy.Bottom - Copy.Top, SourceBitmap.Canvas.Handle, xCopy, yCopy, 0xCC0020);
+              BitBlt(DC, Copy.Left - Origin.X, Copy.Top - Origin.Y, Copy.Right - Copy.Left, Copy.Bottom - Copy.Top, SourceBitmap.Canvas.Handle, xCopy, yCopy, SRCCOPY);
               //exclude the rect from cliping
               int saveDC = SaveDC(DC);
               try
@@ -350,7 +350,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
       System.Int32 bw;
       System.Int32 bh;
       TRect Fill;
-      System.UInt32 x2;
+      System.UInt32 rop;
       TRect Copy2;
       {
         TRect r = RectOnDC;
@@ -391,12 +391,12 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
                     OffsetRect(ref Copy, -RectDC.Left, -RectDC.Top);
                     // The inverted mode XORs the bitmap onto the DC instead of copying it.
                     if (InvertedMode)
-                      x2 = 0x660046;
+                      rop = SRCINVERT;
                     else
-                      x2 = 0xCC0020;
+                      rop = SRCCOPY;
 //CC0020 SRCCOPY;
 //660046 SRCINVERT;
-                    BitBlt(DC, Copy.Left, Copy.Top, Copy.Right - Copy.Left, Copy.Bottom - Copy.Top, SourceBitmap.Canvas.Handle, Fill.Left, Fill.Top, x2);
+                    BitBlt(DC, Copy.Left, Copy.Top, Copy.Right - Copy.Left, Copy.Bottom - Copy.Top, SourceBitmap.Canvas.Handle, Fill.Left, Fill.Top, rop);
                   }
                   x1 += SourceBitmap.Width;
                 }
@@ -414,7 +414,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
                   StretchedBitmap.Width = RectWindow.Right - RectWindow.Left;
                   StretchedBitmap.Height = RectWindow.Bottom - RectWindow.Top;
                   SetStretchBltMode(StretchedBitmap.Canvas.Handle, 3);
-                  StretchBlt(StretchedBitmap.Canvas.Handle, 0, 0, StretchedBitmap.Width, StretchedBitmap.Height, SourceBitmap.Canvas.Handle, 0, 0, SourceBitmap.Width, SourceBitmap.Height, 0xCC0020);
+                  StretchBlt(StretchedBitmap.Canvas.Handle, 0, 0, StretchedBitmap.Width, StretchedBitmap.Height, SourceBitmap.Canvas.Handle, 0, 0, SourceBitmap.Width, SourceBitmap.Height, SRCCOPY);
                   Fill = RectWindow;
                   //get what part of the stretched bitmap is visible
                   IntersectRect(out Copy, r, Fill);
@@ -425,10 +425,10 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
                     OffsetRect(ref Fill, -RectWindow.Left, -RectWindow.Top);
                     OffsetRect(ref Copy, -RectDC.Left, -RectDC.Top);
                     if (InvertedMode)
-                      x2 = 0x660046;
+                      rop = SRCINVERT;
                     else
-                      x2 = 0xCC0020;
-                    BitBlt(DC, Copy.Left, Copy.Top, Copy.Right - Copy.Left, Copy.Bottom - Copy.Top, StretchedBitmap.Canvas.Handle, Fill.Left, Fill.Top, x2);
+                      rop = SRCCOPY;
+                    BitBlt(DC, Copy.Left, Copy.Top, Copy.Right - Copy.Left, Copy.Bottom - Copy.Top, StretchedBitmap.Canvas.Handle, Fill.Left, Fill.Top, rop);
                   }
                 }
                 finally
@@ -463,11 +463,11 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
               Copy2 = r;
               OffsetRect(ref Copy2, -RectDC.Left, -RectDC.Top);
               if (InvertedMode)
-                x2 = 0x660046;
+                rop = SRCINVERT;
               else
-                x2 = 0xCC0020;
+                rop = SRCCOPY;
               BitBlt(DC, Copy2.Left, Copy2.Top, Copy2.Right - Copy2.Left,
-                Copy2.Bottom - Copy2.Top, SourceBitmap.Canvas.Handle, Copy.Left, Copy.Top, x2);
+                Copy2.Bottom - Copy2.Top, SourceBitmap.Canvas.Handle, Copy.Left, Copy.Top, rop);
               break;
           }
       }

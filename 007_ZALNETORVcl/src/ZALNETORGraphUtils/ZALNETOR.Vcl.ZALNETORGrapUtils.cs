@@ -404,29 +404,29 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
 						X = (bm.Width - bmOffset.X);
 						if (X > a.Width) X = a.Width;
 						Borland.Vcl.Windows.Unit.BitBlt(a.Canvas.Handle, 0, 0, X, a.Height,
-							bm.Canvas.Handle, bmOffset.X, 0, 0x00CC0020);
+							bm.Canvas.Handle, bmOffset.X, 0, Borland.Vcl.Windows.Unit.SRCCOPY);
 						while (X + bm.Width < a.Width) {
 							Borland.Vcl.Windows.Unit.BitBlt(a.Canvas.Handle, X, 0, bm.Width, a.Height,
-								bm.Canvas.Handle, 0, 0, 0x00CC0020);
+								bm.Canvas.Handle, 0, 0, Borland.Vcl.Windows.Unit.SRCCOPY);
 							X = X + bm.Width;
 						}
 						if (X < a.Width) 
 							Borland.Vcl.Windows.Unit.BitBlt(a.Canvas.Handle, X, 0, a.Width - X, a.Height,
-								bm.Canvas.Handle, 0, 0, 0x00CC0020);
+								bm.Canvas.Handle, 0, 0, Borland.Vcl.Windows.Unit.SRCCOPY);
 						// The row strip built above is then tiled vertically the same way. The
 						// first band starts at bmOffset.Y.
 						Y = R.Bottom - R.Top;
 						X = (bm.Height - bmOffset.Y);
 						if (X > Y) X = Y;
 						Borland.Vcl.Windows.Unit.BitBlt(hdc, R.Left, R.Top, a.Width, X, a.Canvas.Handle, 0,
-							bmOffset.Y, 0x00CC0020);
+							bmOffset.Y, Borland.Vcl.Windows.Unit.SRCCOPY);
 						while (X + bm.Height < Y) {
 							Borland.Vcl.Windows.Unit.BitBlt(hdc, R.Left, R.Top + X, a.Width, a.Height,
-								a.Canvas.Handle, 0, 0, 0x00CC0020);
+								a.Canvas.Handle, 0, 0, Borland.Vcl.Windows.Unit.SRCCOPY);
 							X += a.Height;
 						}
 						if (X < Y) Borland.Vcl.Windows.Unit.BitBlt(hdc, R.Left, R.Top + X, a.Width, Y - X,
-							a.Canvas.Handle, 0, 0, 0x00CC0020);
+							a.Canvas.Handle, 0, 0, Borland.Vcl.Windows.Unit.SRCCOPY);
 					}
 					finally {a.Free(); }
 				}
@@ -469,7 +469,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
 				// The screen DC is always released in finally, even if the blit fails.
 				DC = Borland.Vcl.Windows.Unit.GetDC(0);
 				try { Borland.Vcl.Windows.Unit.BitBlt(aBitmap.Canvas.Handle, 0, 0,
-					aBitmap.Width, aBitmap.Height, DC, aRect.Left, aRect.Top, 0x00CC0020); }
+					aBitmap.Width, aBitmap.Height, DC, aRect.Left, aRect.Top, Borland.Vcl.Windows.Unit.SRCCOPY); }
 				finally { Borland.Vcl.Windows.Unit.ReleaseDC(0, DC); }
 			}
 		}
