@@ -35,7 +35,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 		
 		public static void ZALNETORGradientPaintExt(TCanvas aCanvas, TRect aRect, TLMDGradientStyle gStyle, TList ColorList, [HPALETTE] uint Palette, ushort flags, int pos)
 		{
-			int i, CXWidth, CYHeight, i1;
+			int i, CXWidth, CYHeight, colorCount;
 			int rx, ry;
 			TRect fTempRect = new TRect();
 			uint pColor = 0;
@@ -49,7 +49,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 			{
 				if(!Borland.Vcl.Types.Unit.IsRectEmpty(aRect))
 				{
-					i1 = ColorList.Count;
+					colorCount = ColorList.Count;
 					CXWidth = aRect.Right - aRect.Left;
 					CYHeight = aRect.Bottom - aRect.Top;
 					UseTemp = ((flags & BitmapFlag) == BitmapFlag);
@@ -142,7 +142,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 						switch(gStyle)
 						{
 							case TLMDGradientStyle.gstHorizontal:
-								for(i = 0; i < (i1); i++)
+								for(i = 0; i < (colorCount); i++)
 								{
 									fTempRect = Rect;
 									pColor = (uint)ColorList[i];
@@ -155,7 +155,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 									// neighbouring bands share an edge and the last one ends
 									// exactly at W. Example: W=100, n=3 gives 0-33, 33-66 and
 									// 66-100, with no gap or overlap.
-									fTempRect = Borland.Vcl.Types.Unit.Rect((fTempRect.Left + Borland.Vcl.Windows.Unit.MulDiv(i, CXWidth, i1)), fTempRect.Top, (fTempRect.Left + Borland.Vcl.Windows.Unit.MulDiv((i + 1), CXWidth, i1)), fTempRect.Bottom);
+									fTempRect = Borland.Vcl.Types.Unit.Rect((fTempRect.Left + Borland.Vcl.Windows.Unit.MulDiv(i, CXWidth, colorCount)), fTempRect.Top, (fTempRect.Left + Borland.Vcl.Windows.Unit.MulDiv((i + 1), CXWidth, colorCount)), fTempRect.Bottom);
 									Borland.Vcl.Windows.Unit.FillRect(dctCanvas.Handle, ref fTempRect, dctCanvas.Brush.Handle);
 								}
 								break;
@@ -165,7 +165,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 								// down before the smaller ones painted over it. Colour 0 ends up
 								// in the centre or corner. Vertical bands do not overlap, so for
 								// them the order does not matter.
-								for(i = i1 - 1; i >= 0; i--)
+								for(i = colorCount - 1; i >= 0; i--)
 								{
                                     fTempRect = Rect;
 									pColor = (uint)ColorList[i];
@@ -176,13 +176,13 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 									switch(gStyle)
 									{
 										case TLMDGradientStyle.gstVertical:
-											fTempRect = Borland.Vcl.Types.Unit.Rect(fTempRect.Left, (fTempRect.Top + Borland.Vcl.Windows.Unit.MulDiv(i, CYHeight, i1)), fTempRect.Right, (fTempRect.Top + Borland.Vcl.Windows.Unit.MulDiv((i + 1), CYHeight, i1)));
+											fTempRect = Borland.Vcl.Types.Unit.Rect(fTempRect.Left, (fTempRect.Top + Borland.Vcl.Windows.Unit.MulDiv(i, CYHeight, colorCount)), fTempRect.Right, (fTempRect.Top + Borland.Vcl.Windows.Unit.MulDiv((i + 1), CYHeight, colorCount)));
 											Borland.Vcl.Windows.Unit.FillRect(dctCanvas.Handle, ref fTempRect, dctCanvas.Brush.Handle);
 											break;
 
                                         case TLMDGradientStyle.gstSquare:
-                                            rx = Borland.Vcl.Windows.Unit.MulDiv((i + 1), CXWidth, i1) / 2;
-                                            ry = Borland.Vcl.Windows.Unit.MulDiv((i + 1), CYHeight, i1) / 2;
+                                            rx = Borland.Vcl.Windows.Unit.MulDiv((i + 1), CXWidth, colorCount) / 2;
+                                            ry = Borland.Vcl.Windows.Unit.MulDiv((i + 1), CYHeight, colorCount) / 2;
                                             Borland.Vcl.Windows.Unit.Rectangle(dctCanvas.Handle, fTempRect.Left - rx, fTempRect.Top - ry, fTempRect.Left + rx + 2, fTempRect.Top + ry + 2);
                                             break;
 										
@@ -193,15 +193,15 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 											// corners, so the whole area is covered. Example:
 											// W=100 gives rx=71, and 50/71 squared is about 0.5
 											// per axis.
-											rx = (int)Math.Round(Borland.Vcl.Windows.Unit.MulDiv((i + 1), CXWidth, i1) / 1.4);
-                                            ry = (int)Math.Round(Borland.Vcl.Windows.Unit.MulDiv((i + 1), CYHeight, i1) / 1.4);
+											rx = (int)Math.Round(Borland.Vcl.Windows.Unit.MulDiv((i + 1), CXWidth, colorCount) / 1.4);
+                                            ry = (int)Math.Round(Borland.Vcl.Windows.Unit.MulDiv((i + 1), CYHeight, colorCount) / 1.4);
 											Borland.Vcl.Windows.Unit.Ellipse(dctCanvas.Handle, fTempRect.Left - rx, fTempRect.Top - ry, fTempRect.Left + rx, fTempRect.Top + ry);
 											break;
 
                                         case TLMDGradientStyle.gstTopLeft:case TLMDGradientStyle.gstTopRight:
 										case TLMDGradientStyle.gstBottomLeft:case TLMDGradientStyle.gstBottomRight:
-											rx = Borland.Vcl.Windows.Unit.MulDiv((i + 1), CXWidth, i1);
-											ry = Borland.Vcl.Windows.Unit.MulDiv((i + 1), CYHeight, i1);
+											rx = Borland.Vcl.Windows.Unit.MulDiv((i + 1), CXWidth, colorCount);
+											ry = Borland.Vcl.Windows.Unit.MulDiv((i + 1), CYHeight, colorCount);
 											switch(gStyle)
 											{
 												case TLMDGradientStyle.gstTopLeft:
@@ -228,8 +228,8 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 											// The extents are doubled so the slanted parallelogram
 											// of the last colour still reaches the far corner of
 											// the area.
-											rx = Borland.Vcl.Windows.Unit.MulDiv((i + 1), CXWidth, i1) << 1;
-											ry = Borland.Vcl.Windows.Unit.MulDiv((i + 1), CYHeight, i1) << 1;
+											rx = Borland.Vcl.Windows.Unit.MulDiv((i + 1), CXWidth, colorCount) << 1;
+											ry = Borland.Vcl.Windows.Unit.MulDiv((i + 1), CYHeight, colorCount) << 1;
 											{
 												switch(gStyle)
 												{
@@ -306,7 +306,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 		
 		public static void ZALNETORSuperGradientPaint(TCanvas aCanvas, TRect aRect, TColor[] Color, TLMDColorCount ColorCount, TLMDGradientStyle gStyle, ushort flags, int pos)
 		{
-            int i1;
+            int i;
             TList ColorList = new TList();
 			try
 			{
@@ -314,8 +314,8 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 				// gets ColorCount/(Length-1) entries; for example, 64 colours over 3 stops gives
 				// 32 per segment. With a null array or a single colour nothing is added, and
 				// painting then does nothing because the list is empty.
-				for(i1 = 0; i1 <  ((Color != null ? Color.Length : 0) - 2 + 1); i1++)
-					ZALNETORGradientCreateColorList(Color[i1], Color[i1 + 1], (TLMDColorCount)((ushort)ColorCount / ((Color != null ? Color.Length : 0) - 1)), ColorList, false);
+				for(i = 0; i <  ((Color != null ? Color.Length : 0) - 2 + 1); i++)
+					ZALNETORGradientCreateColorList(Color[i], Color[i + 1], (TLMDColorCount)((ushort)ColorCount / ((Color != null ? Color.Length : 0) - 1)), ColorList, false);
 				ZALNETORGradientPaintExt(aCanvas, aRect, gStyle, ColorList, 0, flags, pos);
 			}
 			finally
