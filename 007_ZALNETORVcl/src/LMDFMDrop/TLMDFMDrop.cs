@@ -35,7 +35,7 @@ namespace ZALNETOR.Vcl.LMDFMDrop
     protected internal void  HandleMessage( ref TMessage Message )
     {
       // 563 is WM_DROPFILES, whose WParam carries the drop handle that the DragQuery* calls read.
-      if (Message.Msg == 563) {
+      if (Message.Msg == Borland.Vcl.Messages.Unit.WM_DROPFILES) {
         System.IntPtr i;
         int N;
         int Files;
@@ -119,15 +119,15 @@ namespace ZALNETOR.Vcl.LMDFMDrop
     protected internal override void  TriggerBeforeProcessEvent(ref TMessage Msg,
       ref bool Handled)
     {
-      if( ( Msg.Msg == 563 ) && ( FOnDragDrop != null ) ) HandleMessage( ref Msg );
+      if( ( Msg.Msg == Borland.Vcl.Messages.Unit.WM_DROPFILES ) && ( FOnDragDrop != null ) ) HandleMessage( ref Msg );
       base.TriggerBeforeProcessEvent(ref Msg, ref Handled);
     }
     protected internal override void  TriggerAfterProcessEvent(ref TMessage Msg,
       ref bool Handled)
     {
-      // 45107 is a component-specific message after which drop registration is applied again, e.g.
-      // after the control's window is recreated.
-      if( Msg.Msg == 45107 ) Init(  );
+      // After CM_RECREATEWND, drop registration is applied again to the control's recreated
+      // window.
+      if( Msg.Msg == Borland.Vcl.Controls.Unit.CM_RECREATEWND ) Init(  );
       base.TriggerAfterProcessEvent(ref Msg, ref Handled);
     }
     public TLMDFMDrop(System.ComponentModel.Component AOwner)

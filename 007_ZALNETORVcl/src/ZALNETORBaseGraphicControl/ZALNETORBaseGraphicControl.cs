@@ -60,7 +60,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicControl
                 this.FTransparent = aValue;
                 // The transparency change is sent as a message, so the repaint goes through
                 // CMTRANSPARENTCHANGED and descendants can handle it there.
-                base.Perform(45261, 0, 0);
+                base.Perform(CM_TRANSPARENTCHANGED, 0, 0);
             }
         }
 
@@ -142,20 +142,20 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicControl
 
         // OMV
 
-        [MessageMethod(45261)]
+        [MessageMethod(CM_TRANSPARENTCHANGED)]
         public virtual void CMTRANSPARENTCHANGED(ref TMessage Message)
         {
             if (base.Visible)
                 this.InvalidateControl();
         }
 
-        [MessageMethod(45270)]
+        [MessageMethod(CM_LMDTHEMECHANGED)]
         public virtual void CMLMDThemeChanged(ref TMessage Message)
         {
             this.DoThemeChanged();
         }
 
-        [MessageMethod(794)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_THEMECHANGED)]
         public virtual void WMThemeChanged(ref TMessage Message)
         {
             this.DoThemeChanged();

@@ -181,7 +181,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseLabel
             }
         }
 
-        [MessageMethod(45062)]
+        [MessageMethod(Borland.Vcl.Controls.Unit.CM_DIALOGCHAR)]
         public virtual void CMDialogChar(ref TWMKey Message)
         {
             // The shortcut moves focus to FocusControl only when the caption's accelerator matches
@@ -193,7 +193,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseLabel
             }
         }
 
-        [MessageMethod(45070)]
+        [MessageMethod(Borland.Vcl.Controls.Unit.CM_FONTCHANGED)]
         public virtual void CMFontChanged(ref TMessage Message)
         {
             // Smoothing is applied again before the inherited handler, because a new font arrives
@@ -205,7 +205,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseLabel
                 this.FontChange(this.Font);
         }
 
-        [MessageMethod(45074)]
+        [MessageMethod(Borland.Vcl.Controls.Unit.CM_TEXTCHANGED)]
         public virtual void CMTextChanged(ref TMessage Message)
         {
             this.CorrectBounds();

@@ -32,7 +32,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomBevelPanel {
 		}
 
 		/// <exclude />
-		[Borland.Delphi.System.MessageMethodAttribute(45072)]
+		[Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_CTL3DCHANGED)]
 		public virtual void CMCtl3DChanged(ref TMessage Message) {
 			if (Borland.Vcl.Controls.Unit.NewStyleControls) {
 				// In Windows bevel mode the border comes from window styles set in CreateParams,
@@ -42,7 +42,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomBevelPanel {
 			base.CMCtl3DChanged(ref Message);
 		}
 
-		[Borland.Delphi.System.MessageMethodAttribute(45265)]
+		[Borland.Delphi.System.MessageMethodAttribute(ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDBEVELCHANGED)]
 		public virtual void CMLMDBevelChanged(ref TMessage Message) {
 			// Only bevels that support Windows mode change window styles, so only they force a new
 			// window.

@@ -87,7 +87,7 @@ public partial class TLMDCustomControl : ZALNETORControl.TLMDBaseCustomControl, 
             FTransparent = aValue;
             // Message 45261 recreates the window, which is needed only when the opaque flag really
             // flipped.
-            if (CheckOpaqueState()) Perform(45261,0,0);
+            if (CheckOpaqueState()) Perform(ZALNETORClass.Unit.CM_TRANSPARENTCHANGED,0,0);
             }
         }
     internal void SetFlat(bool aValue) {
@@ -142,16 +142,16 @@ internal bool HasControl() {
     return !((FImageList == null) || object.Equals(Classes.TComponentHelper.get_Owner(FImageList), 
         ZALNETORCont.Unit.ZALNETORContainer));
     }
-[MessageMethod(45263)]
+[MessageMethod(ZALNETORClass.Unit.CM_LMDAFTERENTER)]
 public virtual void CMLMDAfterEnter(ref Messages.TMessage Message) {
     if (FOnAfterEnter != null) FOnAfterEnter((object)this);
     }
-[MessageMethod(45264)]
+[MessageMethod(ZALNETORClass.Unit.CM_LMDAFTEREXIT)]
 public virtual void CMLMDAfterExit(ref Messages.TMessage Message) {
     if (FOnAfterExit != null) FOnAfterExit((object)this);
     }
 ///     CMLMDThemeChanged message handler
-[MessageMethod(45270)]
+[MessageMethod(ZALNETORClass.Unit.CM_LMDTHEMECHANGED)]
 public virtual void CMLMDThemeChanged(ref Messages.TMessage Message) {
     DoThemeChanged();
     }
@@ -229,15 +229,15 @@ internal void SetFaceController(ZALNETORFaceController.TLMDFaceController aValue
            csReading | csLoading)) == 0)
         Invalidate();
     }
-[MessageMethod(45261)]
+[MessageMethod(ZALNETORClass.Unit.CM_TRANSPARENTCHANGED)]
 public virtual void CMTRANSPARENTCHANGED(ref Messages.TMessage Message) {
     // Recreating a hidden or unallocated window would be wasted work; it picks up the style when
     // next created.
     if (Visible && HandleAllocated()) RecreateWnd();
     }
-[MessageMethod(45268)]
+[MessageMethod(ZALNETORClass.Unit.CM_LMDSCROLLBOXSCROLLEVENT)]
 public virtual void CMLMDSCROLLBOXSCROLLEVENT(ref Messages.TMessage Message) {
-    if (CheckOptimized())  NotifyControls(45262);
+    if (CheckOptimized())  NotifyControls(ZALNETORClass.Unit.CM_LMDBACKCHANGED);
     }
 [MessageMethod(Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED)]
 public virtual void CMEnabledChanged(ref Messages.TMessage Message) {
@@ -274,7 +274,7 @@ public virtual void WMKILLFOCUS(ref Messages.TWMKillFocus Message) {
     base.WMKillFocus(ref Message);
     // The after-exit notice is posted, not sent, so OnAfterExit runs only after focus handling has
     // finished and the message queue is reached.
-    Windows.Unit.PostMessage((uint)Handle, 45264, 0, 0);
+    Windows.Unit.PostMessage((uint)Handle, ZALNETORClass.Unit.CM_LMDAFTEREXIT, 0, 0);
     if (FFaceController != null) {
     FFaceController.StateChanged(this);GetChange(null);
     }
@@ -302,7 +302,7 @@ public virtual void WMSETFOCUS(ref Messages.TWMSetFocus Message) {
     base.WMSetFocus(ref Message);
     // Posted for the same reason as in WMKILLFOCUS: OnAfterEnter fires after focus change
     // processing completes.
-    Windows.Unit.PostMessage((uint)Handle,45263,0,0);
+    Windows.Unit.PostMessage((uint)Handle,ZALNETORClass.Unit.CM_LMDAFTERENTER,0,0);
     if (FFaceController != null) {
     FFaceController.StateChanged(this);
     GetChange(null);
@@ -337,7 +337,7 @@ internal protected override void SetParentBackground(bool Value) {
     else ControlStyle = (Controls.TControlStyle)((int)ControlStyle & ~csParentBackground);
     // The window is not recreated during an update block; the new style takes effect when it next
     // is.
-    if (CheckOpaqueState() && !IsUpdating()) Perform(45261, 0, 0);
+    if (CheckOpaqueState() && !IsUpdating()) Perform(ZALNETORClass.Unit.CM_TRANSPARENTCHANGED, 0, 0);
     }
     }
 /// <summary>
@@ -386,7 +386,7 @@ bool intfZALNETORControlPosSize.ILMDControlPosSize.ControlLocked { get { return 
 internal protected virtual void DoThemeChanged() {
     CheckOpaqueState();
     Invalidate();
-    NotifyControls(45270);
+    NotifyControls(ZALNETORClass.Unit.CM_LMDTHEMECHANGED);
     }
     internal protected bool UseXP  { get {
         return GetUseXP(); 

@@ -216,7 +216,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormVista
       if( ZALNETOR.Vcl.ZALNETORFormVista.Unit.ZALNETORVistaSupportEnable ) {
         // 274 is WM_SYSCOMMAND; the low four bits of WParam are masked off because the system uses
         // them internally.
-        if( Message.Msg == 274 ) {
+        if( Message.Msg == Borland.Vcl.Messages.Unit.WM_SYSCOMMAND ) {
           int Command = ((int)Message.WParam & ((int)0xFFF0));
           switch (Command){
             // SC_MINIMIZE, SC_MAXIMIZE and SC_RESTORE run against the main form instead of the

@@ -21,7 +21,7 @@ namespace ZALNETOR.Vcl.ZALNETORNativeHint
     public partial class TLMDNativeHintWindow : THintWindow	{
 		internal int FHintWindow;
      
-     [MessageMethod(24)]
+     [MessageMethod(Borland.Vcl.Messages.Unit.WM_SHOWWINDOW)]
       public virtual unsafe void WMShowWindow(ref TWMShowWindow Message)
       {
          // When the hint is hidden, the tooltip window is destroyed too, so it never outlives the
