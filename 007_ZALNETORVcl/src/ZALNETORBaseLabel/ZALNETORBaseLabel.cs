@@ -129,19 +129,19 @@ namespace ZALNETOR.Vcl.ZALNETORBaseLabel
                     {
                         if (this.FTwinkleTimerId != null)
                         {
-                            object obj;
-                            obj = FTwinkleTimerId as object;
-                            FreeAndNil(ref obj);
-                            FTwinkleTimerId = obj as ZALNETOR.Vcl.ZALNETORClass.TLMDTimer;
+                            object timer;
+                            timer = FTwinkleTimerId;
+                            FreeAndNil(ref timer);
+                            FTwinkleTimerId = timer as ZALNETOR.Vcl.ZALNETORClass.TLMDTimer;
                         }
                         FTwinkleTimerId = new TLMDTimer((UInt16)(FTwinkleVisible), OnTwinkleTimer, this.Enabled, FUseGlobalTimer);
                     }
                     else
                     {
-                        object obj;
-                        obj = FTwinkleTimerId as object;
-                        FreeAndNil(ref obj);
-                        FTwinkleTimerId = obj as ZALNETOR.Vcl.ZALNETORClass.TLMDTimer;
+                        object timer;
+                        timer = FTwinkleTimerId;
+                        FreeAndNil(ref timer);
+                        FTwinkleTimerId = timer as ZALNETOR.Vcl.ZALNETORClass.TLMDTimer;
                         // When blinking stops, the flag is set so the text is left in a fixed
                         // state and then repainted.
                         FTwinkleFlag = true;
@@ -342,10 +342,10 @@ namespace ZALNETOR.Vcl.ZALNETORBaseLabel
             {
                 if (this.FTwinkleTimerId != null)
                 {
-                    object obj;
-                    obj = FTwinkleTimerId as object;
-                    FreeAndNil(ref obj);
-                    FTwinkleTimerId = obj as ZALNETOR.Vcl.ZALNETORClass.TLMDTimer;
+                    object timer;
+                    timer = FTwinkleTimerId;
+                    FreeAndNil(ref timer);
+                    FTwinkleTimerId = timer as ZALNETOR.Vcl.ZALNETORClass.TLMDTimer;
                 }
                 base.Destroy();
                 Disposed_ = true;
