@@ -144,11 +144,11 @@ internal bool HasControl() {
     }
 [MessageMethod(ZALNETORClass.Unit.CM_LMDAFTERENTER)]
 public virtual void CMLMDAfterEnter(ref Messages.TMessage Message) {
-    if (FOnAfterEnter != null) FOnAfterEnter((object)this);
+    if (FOnAfterEnter != null) FOnAfterEnter(this);
     }
 [MessageMethod(ZALNETORClass.Unit.CM_LMDAFTEREXIT)]
 public virtual void CMLMDAfterExit(ref Messages.TMessage Message) {
-    if (FOnAfterExit != null) FOnAfterExit((object)this);
+    if (FOnAfterExit != null) FOnAfterExit(this);
     }
 ///     CMLMDThemeChanged message handler
 [MessageMethod(ZALNETORClass.Unit.CM_LMDTHEMECHANGED)]
@@ -403,7 +403,7 @@ internal protected virtual void DoThemeChanged() {
         }}
         /// OnMove event
     internal protected virtual void DoMove() {
-    if (FOnMove != null) FOnMove((object)this);
+    if (FOnMove != null) FOnMove(this);
     }
 /// GetMoveRect
     internal protected virtual Types.TRect GetMoveRect() {
