@@ -134,9 +134,9 @@ namespace ZALNETOR.Vcl.LMDCFCStateObject {
         /// owning collection's FObjects no longer holds.
         /// </summary>
         public override void Assign(MarshalByRefObject Source) {
-            if((object)Source is TLMDCFCStateObject) {
-                FSettings.Assign(((TLMDCFCStateObject)((object)Source)).Settings);
-                Array.Copy(((TLMDCFCStateObject)((object)Source)).getKind(), FKind, 7);
+            if(Source is TLMDCFCStateObject) {
+                FSettings.Assign(((TLMDCFCStateObject)Source).Settings);
+                Array.Copy(((TLMDCFCStateObject)Source).getKind(), FKind, 7);
                 Synchronize();
             } else base.Assign(Source);
         }

@@ -175,7 +175,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
                 // The counter only sets how many offsets are read; they are appended in file
                 // order.
                 for (int sh = aCount - 1; sh >= 0; sh--)
-                    aList.Add((object)ZALNETOR.Vcl.ZALNETORStreamUtils.Unit.stReadInteger(Stream));
+                    aList.Add(ZALNETOR.Vcl.ZALNETORStreamUtils.Unit.stReadInteger(Stream));
             }
             finally
             {

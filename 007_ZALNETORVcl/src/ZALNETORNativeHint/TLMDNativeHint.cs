@@ -28,7 +28,7 @@ namespace ZALNETOR.Vcl.ZALNETORNativeHint
 		// Clear the global only if it still points at this instance, so disabling one component
 		// never unregisters another that has taken over.
 		if (aValue) Unit.GNativeHintControl = this;  else 
-		   if (object.Equals((object)Unit.GNativeHintControl,(object)this))          
+		   if (object.Equals(Unit.GNativeHintControl,this))          
 		     Unit.GNativeHintControl = null; 
 		}
 		
@@ -45,7 +45,7 @@ namespace ZALNETOR.Vcl.ZALNETORNativeHint
 			{
 				// Drop the global reference on disposal so hint windows never read settings from a
 				// disposed component.
-				if (object.Equals((object)Unit.GNativeHintControl,(object)this))
+				if (object.Equals(Unit.GNativeHintControl,this))
 					Unit.GNativeHintControl = null;
 				base.Dispose();
 				Disposed_ = true;

@@ -863,11 +863,11 @@ public partial class TLMDTaskDialogDesigner : Borland.Vcl.Forms.TForm
   {
     // A ctState change comes from toggling the row's checkbox, and it is mirrored into the
     // button's Enabled. Rows without Data are skipped.
-    if ((Change == Borland.Vcl.ComCtrls.TItemChange.ctState) && ((object)Item.Data != null))
+    if ((Change == Borland.Vcl.ComCtrls.TItemChange.ctState) && (Item.Data != null))
       ((ZALNETOR.Vcl.ZALNETORTaskDlg.TLMDTaskDlgRadioButton)(Item.Data)).Enabled = Item.Checked;
     // A ctText change comes from editing the caption in place, and it is copied back to the radio
     // button.
-    if ((Change == Borland.Vcl.ComCtrls.TItemChange.ctText) && ((object)Item.Data != null))
+    if ((Change == Borland.Vcl.ComCtrls.TItemChange.ctText) && (Item.Data != null))
       ((ZALNETOR.Vcl.ZALNETORTaskDlg.TLMDTaskDlgRadioButton)(Item.Data)).Caption = Item.Caption;
   }
 
@@ -876,11 +876,11 @@ public partial class TLMDTaskDialogDesigner : Borland.Vcl.Forms.TForm
   {
     // This keeps the checkbox and the button's Enabled in step, including when
     // btnEnableButtonClick or btnDisableButtonClick set Checked.
-    if ((Change == Borland.Vcl.ComCtrls.TItemChange.ctState) && ((object)Item.Data != null))
+    if ((Change == Borland.Vcl.ComCtrls.TItemChange.ctState) && (Item.Data != null))
       ((ZALNETOR.Vcl.ZALNETORTaskDlg.TLMDTaskDlgButton)(Item.Data)).Enabled = Item.Checked;
     // Captions edited in place are written straight back to the button, so the list text and the
     // caption stay equal.
-    if ((Change == Borland.Vcl.ComCtrls.TItemChange.ctText) && ((object)Item.Data != null))
+    if ((Change == Borland.Vcl.ComCtrls.TItemChange.ctText) && (Item.Data != null))
       ((ZALNETOR.Vcl.ZALNETORTaskDlg.TLMDTaskDlgButton)(Item.Data)).Caption = Item.Caption;
   }
 

@@ -44,7 +44,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogDsgn
                 Result.Font.Charset = (Borland.Vcl.Graphics.TFontCharset)Borland.Vcl.Windows.Unit.DEFAULT_CHARSET;
                 Result.Font.Color = Borland.Vcl.Graphics.Unit.clWindowText;
                 Result.Font.Height = -11;
-                Result.Font.Name = (string)("Tahoma");
+                Result.Font.Name = "Tahoma";
                 Result.Font.Style = new Borland.Vcl.Graphics.TFontStyles();
                 Result.PixelsPerInch = 96;
                 Result.BorderStyle = Borland.Vcl.Forms.TFormBorderStyle.bsDialog;
@@ -68,7 +68,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogDsgn
                 OKButton.Top = 207;
                 OKButton.Width = 75;
                 OKButton.Height = 25;
-                OKButton.Caption = (string)("OK");
+                OKButton.Caption = "OK";
                 // Default makes Enter close the form as OK, so a plain Enter cannot add a new line
                 // to the memo.
                 OKButton.Default = true;
@@ -80,7 +80,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogDsgn
                 CancelButton.Top = 207;
                 CancelButton.Width = 75;
                 CancelButton.Height = 25;
-                CancelButton.Caption = (string)("&Cancel");
+                CancelButton.Caption = "&Cancel";
                 CancelButton.ModalResult = (int)(Borland.Vcl.Controls.TModalResult)Borland.Vcl.Controls.Unit.mrCancel;
                 CancelButton.TabOrder = (Borland.Vcl.Controls.TTabOrder)2;
                 // Anything other than OK, including closing with the title bar button, returns

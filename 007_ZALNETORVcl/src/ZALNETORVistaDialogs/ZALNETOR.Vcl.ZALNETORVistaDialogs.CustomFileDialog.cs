@@ -185,7 +185,7 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
             IFileDialogCustomize Result = null;
             // The cast is a COM QueryInterface; it yields null when the native dialog does not
             // support customization.
-            if (FDialog != null) Result = ((object)FDialog) as IFileDialogCustomize;
+            if (FDialog != null) Result = FDialog as IFileDialogCustomize;
             return Result;
         }
 
