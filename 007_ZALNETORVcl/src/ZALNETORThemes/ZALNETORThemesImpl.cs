@@ -566,9 +566,8 @@ namespace ZALNETOR.Vcl.intfZALNETORControlPosSize
             {
                 if (aParent != null)
                 {
-                    int _ = (int)(0);
                     i = TComponentHelper.get_ComponentCount(aParent) - 1;
-                    j = _;
+                    j = 0;
                     // With no components, i is -1 and j is 0, so the do-while is skipped.
                     // Otherwise i becomes the count, and j runs from 0 to count-1.
                     if (i >= j)
@@ -605,9 +604,8 @@ namespace ZALNETOR.Vcl.intfZALNETORControlPosSize
             if (aParent != null)
             {
                 {
-                    int _ = (int)(0);
                     i = aParent.ControlCount - 1;
-                    j = _;
+                    j = 0;
                     if (i >= j)
                     {
                         i = i + 1;
