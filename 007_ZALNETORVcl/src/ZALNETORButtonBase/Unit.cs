@@ -61,7 +61,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonBase
 		public static void ZALNETORButtonReadExtStyle(TReader Reader, ref TLMDUserButtonStyle aExtStyle, ref bool aXP)
 		{
 			string vS = Reader.ReadIdent();
-			if (string.CompareOrdinal(vS, "ubsWinXP") == (int)(0))
+			if (string.CompareOrdinal(vS, "ubsWinXP") == 0)
 			{
 				aExtStyle = TLMDUserButtonStyle.ubsWin40;
 				aXP = true;
@@ -69,7 +69,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonBase
 			
 			else
 			{
-				if (string.CompareOrdinal(vS, "ubsWinXPCombo") == (int)(0))
+				if (string.CompareOrdinal(vS, "ubsWinXPCombo") == 0)
 				{
 					aExtStyle = TLMDUserButtonStyle.ubsCombo;
 					aXP = true;
@@ -77,7 +77,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonBase
 				
 				else
 				{
-					if (string.CompareOrdinal(vS, "ubsWinXPTool") == (int)(0))
+					if (string.CompareOrdinal(vS, "ubsWinXPTool") == 0)
 					{
 						aExtStyle = TLMDUserButtonStyle.ubsExplorer;
 						aXP = true;

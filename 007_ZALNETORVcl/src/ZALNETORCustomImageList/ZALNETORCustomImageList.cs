@@ -241,7 +241,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomImageList
 			{
 				tmpChunkID = Borland.Delphi.System.Unit.BytesOf(Borland.Delphi.System.Unit.ShortStringToString(ZALNETOR.Vcl.ZALNETORCustomContainer.Unit.ZALNETOR_ICInfo[(int)((byte)FListType)]));
 				// The length is stored as a single byte, matching stReadByte in LoadFromFile.
-				Writer.Write((tmpChunkID ?? new byte[0]).Length, (int)1);
+				Writer.Write((tmpChunkID ?? new byte[0]).Length, 1);
 				Writer.Write(tmpChunkID, (tmpChunkID ?? new byte[0]).Length);
 				WriteStream(Writer, true);
 			}
@@ -589,7 +589,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomImageList
 			int count;
 			TList StreamPosition;
 			count = FList.Count;
-			Stream.Write(count, (int)4);
+			Stream.Write(count, 4);
 			if (flag) {
 				if (count > 0) {
 					StreamPosition = new TList();

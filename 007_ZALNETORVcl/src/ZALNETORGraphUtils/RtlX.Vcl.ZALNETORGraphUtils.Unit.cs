@@ -602,7 +602,7 @@ public static  Borland.Vcl.Types.TPoint ZALNETORGetAveCharSize (Borland.Vcl.Grap
     I = I + 1;
   } while(I != 26);
   Borland.Vcl.Types.TSize TextMetric = new Borland.Vcl.Types.TSize();
-  Borland.Vcl.Windows.Unit.GetTextExtentPoint( Canvas.Handle, Borland.Delphi.System.Unit.StaticStrLPWSTR(Buffer, (int) 0, (int) 52 ), 52, out TextMetric );
+  Borland.Vcl.Windows.Unit.GetTextExtentPoint( Canvas.Handle, Borland.Delphi.System.Unit.StaticStrLPWSTR(Buffer, 0, 52 ), 52, out TextMetric );
   Result.X =  TextMetric.cx / 52;
   Result.Y =  TextMetric.cy;
 
