@@ -411,20 +411,20 @@ namespace ZALNETOR.Vcl.ZALNETORBevel
 					break;
 				
 				case ZALNETOR.Vcl.ZALNETORGraph.TLMDBevelMode.bmEdge: 
-					int flag = 0;
+					uint edge = 0;
 					Data.flags = 0;
 					if (FBorderSides != 0)
 					{
 						switch (FEdgeStyle)
 						{
-							case ZALNETOR.Vcl.ZALNETORGraph.TLMDEdgeStyle.etRaisedInner: flag = 0x0004; break;
-							case ZALNETOR.Vcl.ZALNETORGraph.TLMDEdgeStyle.etRaisedOuter: flag = 0x0001; break;
-							case ZALNETOR.Vcl.ZALNETORGraph.TLMDEdgeStyle.etSunkenInner: flag = 0x0008; break;
-							case ZALNETOR.Vcl.ZALNETORGraph.TLMDEdgeStyle.etSunkenOuter: flag = 0x0002; break;
-							case ZALNETOR.Vcl.ZALNETORGraph.TLMDEdgeStyle.etBump: flag = 0x0009; break;
-							case ZALNETOR.Vcl.ZALNETORGraph.TLMDEdgeStyle.etEtched: flag = 0x0006; break;
-							case ZALNETOR.Vcl.ZALNETORGraph.TLMDEdgeStyle.etRaised: flag = 0x0005; break;
-							case ZALNETOR.Vcl.ZALNETORGraph.TLMDEdgeStyle.etSunken: flag = 0x000a; break;
+							case ZALNETOR.Vcl.ZALNETORGraph.TLMDEdgeStyle.etRaisedInner: edge = Borland.Vcl.Windows.Unit.BDR_RAISEDINNER; break;
+							case ZALNETOR.Vcl.ZALNETORGraph.TLMDEdgeStyle.etRaisedOuter: edge = Borland.Vcl.Windows.Unit.BDR_RAISEDOUTER; break;
+							case ZALNETOR.Vcl.ZALNETORGraph.TLMDEdgeStyle.etSunkenInner: edge = Borland.Vcl.Windows.Unit.BDR_SUNKENINNER; break;
+							case ZALNETOR.Vcl.ZALNETORGraph.TLMDEdgeStyle.etSunkenOuter: edge = Borland.Vcl.Windows.Unit.BDR_SUNKENOUTER; break;
+							case ZALNETOR.Vcl.ZALNETORGraph.TLMDEdgeStyle.etBump: edge = Borland.Vcl.Windows.Unit.EDGE_BUMP; break;
+							case ZALNETOR.Vcl.ZALNETORGraph.TLMDEdgeStyle.etEtched: edge = Borland.Vcl.Windows.Unit.EDGE_ETCHED; break;
+							case ZALNETOR.Vcl.ZALNETORGraph.TLMDEdgeStyle.etRaised: edge = Borland.Vcl.Windows.Unit.EDGE_RAISED; break;
+							case ZALNETOR.Vcl.ZALNETORGraph.TLMDEdgeStyle.etSunken: edge = Borland.Vcl.Windows.Unit.EDGE_SUNKEN; break;
 						}
 						uint RRgn = 0;
 						uint R = 0;
@@ -441,7 +441,7 @@ namespace ZALNETOR.Vcl.ZALNETORBevel
 							ExtendSide(ref Data, 0x0004, ref iRect.Right, ref oRect.Right, 0x0002);
 						if ((FBorderSides & TLMDFrameSides.fsLeft) != 0)
 							ExtendSide(ref Data, 0x0001, ref iRect.Left, ref oRect.Left, -0x0002);
-						Borland.Vcl.Windows.Unit.DrawEdge(Data.aCanvas.Handle, ref Data.aRect, (uint)flag, (uint)Data.flags);
+						Borland.Vcl.Windows.Unit.DrawEdge(Data.aCanvas.Handle, ref Data.aRect, edge, (uint)Data.flags);
 						// When the frame is not transparent, only the band between the edge
 						// rectangle and the inner rectangle is filled with the brush. The clip is
 						// reset to none in the finally block.
