@@ -742,11 +742,11 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 					if (FIniUse == ZALNETORIniCtrl.TLMDIniUse.ioUseLink)
 					{
 						aOwner = TComponentHelper.get_Owner(this) as TForm;
-						for (int tmp = 0; tmp <= TComponentHelper.get_ComponentCount(aOwner) - 1; tmp++)
+						for (int componentIndex = 0; componentIndex <= TComponentHelper.get_ComponentCount(aOwner) - 1; componentIndex++)
 						{
-							if (TComponentHelper.get_Components(aOwner, tmp) is ZALNETORIniCtrl.TLMDIniCtrl)
+							if (TComponentHelper.get_Components(aOwner, componentIndex) is ZALNETORIniCtrl.TLMDIniCtrl)
 							{
-								Index = tmp;
+								Index = componentIndex;
 								i = i + 1;
 							}
 						}
@@ -807,15 +807,15 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 				base.WndProc(ref Message);
 			else
 			{
-				int tmp = Message.Msg;
-				if (tmp < 36)
+				int msg = Message.Msg;
+				if (msg < Borland.Vcl.Messages.Unit.WM_GETMINMAXINFO)
 				{
-					if (tmp == 3)
+					if (msg == Borland.Vcl.Messages.Unit.WM_MOVE)
 					{
 						if (FOnMove!=null)
 							FOnMove(this);
 					}
-					else if (tmp == 5)
+					else if (msg == Borland.Vcl.Messages.Unit.WM_SIZE)
 					{
 						if (FOnSize!=null)
 						{
@@ -823,25 +823,25 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 							FOnSize(this, WMMessage.Width, WMMessage.Height, (ushort)WMMessage.SizeType);
 						}
 					}
-					else if (tmp == 21)
+					else if (msg == Borland.Vcl.Messages.Unit.WM_SYSCOLORCHANGE)
 					{
 						if (FOnSysColorChange!=null)
 							FOnSysColorChange(this);
 					}
-					else if (tmp == 29)
+					else if (msg == Borland.Vcl.Messages.Unit.WM_FONTCHANGE)
 					{
 						if (FOnFontChange!=null)
 							FOnFontChange(this);
 					}
 				}
-				else if (tmp != 70)
+				else if (msg != Borland.Vcl.Messages.Unit.WM_WINDOWPOSCHANGING)
 				{
-					switch (tmp)
+					switch (msg)
 					{
-					case 36: 
+					case Borland.Vcl.Messages.Unit.WM_GETMINMAXINFO: 
 						HandleMessage(ref Message);
 						break;
-					case 126: 
+					case Borland.Vcl.Messages.Unit.WM_DISPLAYCHANGE: 
 						HandleMessage(ref Message);
 						break;
 					}
