@@ -45,7 +45,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 			IntPtr p = Message.LParam;
 			switch (Message.Msg)
 			{
-			case 36:
+			case Borland.Vcl.Messages.Unit.WM_GETMINMAXINFO:
 				{
 					int xpos = FMaximized.Left, ypos = FMaximized.Top, maxWidth = FMaximized.Right, maxHeight = FMaximized.Bottom;
 					if (FOnMaximize!=null)
@@ -69,7 +69,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 					if (maxTrackHeight != 0) Marshal.WriteInt32(p, 36, maxTrackHeight);
 					break;
 				}
-			case 70:
+			case Borland.Vcl.Messages.Unit.WM_WINDOWPOSCHANGING:
 				{
 					if ((FOnMoving == null) || (p == IntPtr.Zero))
 						break;
@@ -84,7 +84,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 						Marshal.WriteInt32(p, offset + 16, flags | 2);
 					break;
 				}
-			case 126:
+			case Borland.Vcl.Messages.Unit.WM_DISPLAYCHANGE:
 				SetRunTimeValues();
 				if (FOnDisplayChange!=null)
 					FOnDisplayChange(this, Message.LParamLo, Message.LParamHi, (ushort)Message.WParam.ToInt64());
