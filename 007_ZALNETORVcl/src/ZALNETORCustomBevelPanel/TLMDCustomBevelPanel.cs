@@ -234,11 +234,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomBevelPanel {
     {
 			if (!Disposed_)
 			{
-				object tmp = FBevel as object;
+				object bevel = FBevel;
 				// FreeAndNil takes an object reference, so the bevel goes through a temporary and
 				// the field is left null.
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tmp);
-				FBevel = tmp as TLMDBevel;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref bevel);
+				FBevel = bevel as TLMDBevel;
 				base.Destroy();
 				Disposed_ = true;
 			}
