@@ -46,9 +46,9 @@ namespace ZALNETOR.Vcl.LMDCFCStateObject {
         public override void Destroy() {
             if(!Disposed_) {
                 {
-                    object TempObj = FSettings as object;
-                    Borland.Vcl.SysUtils.Unit.FreeAndNil(ref TempObj);
-                    FSettings = TempObj as TStringList;
+                    object settings = FSettings;
+                    Borland.Vcl.SysUtils.Unit.FreeAndNil(ref settings);
+                    FSettings = settings as TStringList;
                 }
                 base.Destroy();
                 Disposed_ = true;

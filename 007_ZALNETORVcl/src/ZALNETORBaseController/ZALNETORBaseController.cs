@@ -187,9 +187,9 @@ namespace ZALNETOR.Vcl.ZALNETORBaseController
 				// Sender, so a link disposed later does not call back into this controller.
 				while (FClients.Count > 0)
 					UnRegisterChanges(FClients.Last() as TLMDChangeLink);
-				object o__ = FClients as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o__);
-				FClients = o__ as Borland.Vcl.Classes.TList;
+				object clients = FClients;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref clients);
+				FClients = clients as Borland.Vcl.Classes.TList;
 				// Setting FClients to null after it is freed makes UnRegisterChanges do nothing
 				// from this point on.
 				FClients = null;

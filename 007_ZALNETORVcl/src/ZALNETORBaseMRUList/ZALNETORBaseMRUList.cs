@@ -524,7 +524,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMRUList
 				while (FPopUpMenu.Items.Count > 0) FPopUpMenu.Items[FPopUpMenu.Items.Count - 1].Free();
 				if (!InternalPopupRequired())
 				{
-					object popup = FPopUpMenu as object;
+					object popup = FPopUpMenu;
 					Borland.Vcl.SysUtils.Unit.FreeAndNil(ref popup);
 					FPopUpMenu = popup as TPopupMenu;
 				}

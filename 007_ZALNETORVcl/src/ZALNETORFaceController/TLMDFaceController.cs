@@ -350,11 +350,11 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		{
 			if (!Disposed_)
 			{
-				object _temp_Dispose_1 = FDefinedStates as object;Borland.Vcl.SysUtils.Unit.FreeAndNil(ref _temp_Dispose_1); FDefinedStates = _temp_Dispose_1 as ZALNETOR.Vcl.LMDCFCStateObject.TLMDCFCStateObjects;
-				object _temp_Dispose_2 = FSettingObjects as object;Borland.Vcl.SysUtils.Unit.FreeAndNil(ref _temp_Dispose_2); FSettingObjects = _temp_Dispose_2 as ZALNETOR.Vcl.LMDCFCSettingObject.TLMDCFCSettingObjects;
-				object _temp_Dispose_3 = FControls as object;Borland.Vcl.SysUtils.Unit.FreeAndNil(ref _temp_Dispose_3); FControls = _temp_Dispose_3 as Borland.Vcl.Classes.TList;
+				object definedStates = FDefinedStates;Borland.Vcl.SysUtils.Unit.FreeAndNil(ref definedStates); FDefinedStates = definedStates as ZALNETOR.Vcl.LMDCFCStateObject.TLMDCFCStateObjects;
+				object settingObjects = FSettingObjects;Borland.Vcl.SysUtils.Unit.FreeAndNil(ref settingObjects); FSettingObjects = settingObjects as ZALNETOR.Vcl.LMDCFCSettingObject.TLMDCFCSettingObjects;
+				object controls = FControls;Borland.Vcl.SysUtils.Unit.FreeAndNil(ref controls); FControls = controls as Borland.Vcl.Classes.TList;
 				StyleManager = null;
-				object _temp_Dispose_5 = FStyleMgrLink as object;Borland.Vcl.SysUtils.Unit.FreeAndNil(ref _temp_Dispose_5); FStyleMgrLink = _temp_Dispose_5 as ZALNETOR.Vcl.ZALNETORBaseController.TLMDChangeLink;
+				object styleMgrLink = FStyleMgrLink;Borland.Vcl.SysUtils.Unit.FreeAndNil(ref styleMgrLink); FStyleMgrLink = styleMgrLink as ZALNETOR.Vcl.ZALNETORBaseController.TLMDChangeLink;
 				base.Dispose();
 				Disposed_ = true;
 			}

@@ -120,7 +120,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormVista
         // it.
         Borland.Vcl.Forms.Unit.Application.UnhookMainWindow( new TWindowHook( Unit.ZALNETORMainFormHelper.HookedWndProc ) );
         if( Unit.ZALNETORMainFormHelper != null ) {
-          object helper = Unit.ZALNETORMainFormHelper as object;
+          object helper = Unit.ZALNETORMainFormHelper;
           Borland.Vcl.SysUtils.Unit.FreeAndNil( ref helper );
           Unit.ZALNETORMainFormHelper = helper as TLMDMainFormHelper;
         }

@@ -107,9 +107,9 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
             try
             {
                 {
-                    object o = LTaskDialogList as object;
-                    Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o);
-                    LTaskDialogList = o as TList;
+                    object list = LTaskDialogList;
+                    Borland.Vcl.SysUtils.Unit.FreeAndNil(ref list);
+                    LTaskDialogList = list as TList;
                 }
             }
             finally
