@@ -1529,11 +1529,11 @@ namespace ZALNETOR.Vcl.LMDHTMLUnit
 						{
 							// Closing a font tag lowers FFntCnt if the restored colours differ.
 							// With an empty stack the current font stays in place.
-							if (((ap)(object)b.FStack.Top()).Color != b.FCurFont.Color || ((ap)(object)b.FStack.Top()).BgColor != b.FCurFont.BgColor)
+							if (((ap)b.FStack.Top()).Color != b.FCurFont.Color || ((ap)b.FStack.Top()).BgColor != b.FCurFont.BgColor)
 							{
 								c.APrp.FFntCnt--;
 							}
-							b.FCurFont = (ap)(object)b.FStack.ExtractTop();
+							b.FCurFont = (ap)b.FStack.ExtractTop();
 						}
 						AssignFontToItem(c.APrp, b.FCurFont);
 						if (!c.b)

@@ -130,7 +130,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseController
 		
 		public object FieldAddress(string AName)
 		{
-			return (object)TObjectHelper.FieldAddress(this, AName);
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 		
 		public void Dispatch(ref object Message)

@@ -232,14 +232,14 @@ namespace ZALNETOR.Vcl.ZALNETORCustomStatusBar
     public override void Assign(MarshalByRefObject Source)
     {
       if (Source is TLMDStatusPanel) {
-        FBevel.Assign(((TLMDStatusPanel)(object)Source).Bevel);
-        FSize = ((TLMDStatusPanel)(object)Source).Size;
-        FLeft = ((TLMDStatusPanel)(object)Source).Left;
-        FStyle = ((TLMDStatusPanel)(object)Source).Style;
-        FText = ((TLMDStatusPanel)(object)Source).Text;
-        FAlignment = ((TLMDStatusPanel)(object)Source).Alignment;
-        FFont.Assign(((TLMDStatusPanel)(object)Source).Font);
-        FFont3D.Assign(((TLMDStatusPanel)(object)Source).Font3D);
+        FBevel.Assign(((TLMDStatusPanel)Source).Bevel);
+        FSize = ((TLMDStatusPanel)Source).Size;
+        FLeft = ((TLMDStatusPanel)Source).Left;
+        FStyle = ((TLMDStatusPanel)Source).Style;
+        FText = ((TLMDStatusPanel)Source).Text;
+        FAlignment = ((TLMDStatusPanel)Source).Alignment;
+        FFont.Assign(((TLMDStatusPanel)Source).Font);
+        FFont3D.Assign(((TLMDStatusPanel)Source).Font3D);
         Changed(true);
       }
        else

@@ -535,7 +535,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
 				a.palNumEntries = (ushort)Count;
 
 				for (b = 0, c = Count - 1; b <= c; b++)
-					a.palPalEntry[b] = (uint)(object)(ColorList.get_Items(b));
+					a.palPalEntry[b] = (uint)(ColorList.get_Items(b));
 
 				Result = Borland.Vcl.Windows.Unit.CreatePalette(ref a);
 			}

@@ -83,7 +83,7 @@ namespace ZALNETOR.Vcl.ZALNETORThemesGeneral
         /// </summary>
         public object FieldAddress([In] string AName)
         {
-            return (object)TObjectHelper.FieldAddress(this, AName);
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace ZALNETOR.Vcl.ZALNETORThemesGeneral
 
         public object FieldAddress([In] string AName)
         {
-            return (object)TObjectHelper.FieldAddress(this, AName);
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref object Message)
@@ -207,7 +207,7 @@ namespace ZALNETOR.Vcl.ZALNETORThemesGeneral
 
         public object FieldAddress([In] string AName)
         {
-            return (object)TObjectHelper.FieldAddress(this, AName);
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref object Message)
