@@ -120,13 +120,13 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 		{
 			if (Source is TLMDTaskProgressBar)
 			{
-				TLMDTaskProgressBar tZALNETORTaskProgressBar = (TLMDTaskProgressBar)(object)Source;
-				Min = tZALNETORTaskProgressBar.Min;
-				Max = tZALNETORTaskProgressBar.Max;
-				Position = tZALNETORTaskProgressBar.Position;
-				State = tZALNETORTaskProgressBar.State;
-				Marquee = tZALNETORTaskProgressBar.Marquee;
-				MarqueSpeed = tZALNETORTaskProgressBar.MarqueSpeed;
+				TLMDTaskProgressBar sourceBar = (TLMDTaskProgressBar)Source;
+				Min = sourceBar.Min;
+				Max = sourceBar.Max;
+				Position = sourceBar.Position;
+				State = sourceBar.State;
+				Marquee = sourceBar.Marquee;
+				MarqueSpeed = sourceBar.MarqueSpeed;
 			}
 			else
 			{
