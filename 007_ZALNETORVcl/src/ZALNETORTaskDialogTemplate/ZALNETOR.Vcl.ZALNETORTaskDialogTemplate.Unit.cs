@@ -324,33 +324,33 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
       {
         switch (FConfig.hMainIcon.pszIcon)
         {
-          case 100:
-          case 105:
+          case TaskDialog_Flags.TD_ICON_BLANK:
+          case TaskDialog_Flags.TD_ICON_BLANK_AGAIN:
 		  {
             FMainIcon.Visible = false;
             return;
 		  }
-          case 101:
+          case TaskDialog_Flags.TD_ICON_WARNING:
 		  {
             FMainIcon.Picture.Icon.Handle = (UInt32)Borland.Vcl.Windows.Unit.CopyImage((int)Borland.Vcl.Windows.Unit.LoadIcon(0, Borland.Vcl.Windows.Unit.IDI_WARNING), Borland.Vcl.Windows.Unit.IMAGE_ICON, 32, 32, Borland.Vcl.Windows.Unit.LR_COPYDELETEORG);
             break;
 		  }
-          case 102:
+          case TaskDialog_Flags.TD_ICON_QUESTION:
 		  {
             FMainIcon.Picture.Icon.Handle = (UInt32)Borland.Vcl.Windows.Unit.CopyImage((int)Borland.Vcl.Windows.Unit.LoadIcon(0, Borland.Vcl.Windows.Unit.IDI_QUESTION), Borland.Vcl.Windows.Unit.IMAGE_ICON, 32, 32, Borland.Vcl.Windows.Unit.LR_COPYDELETEORG);
             break;
 		  }
-          case 103:
+          case TaskDialog_Flags.TD_ICON_ERROR:
 		  {
             FMainIcon.Picture.Icon.Handle = (UInt32)Borland.Vcl.Windows.Unit.CopyImage((int)Borland.Vcl.Windows.Unit.LoadIcon(0, Borland.Vcl.Windows.Unit.IDI_ERROR), Borland.Vcl.Windows.Unit.IMAGE_ICON, 32, 32, Borland.Vcl.Windows.Unit.LR_COPYDELETEORG);
             break;
 		  }
-          case 104:
+          case TaskDialog_Flags.TD_ICON_INFORMATION:
 		  {
             FMainIcon.Picture.Icon.Handle = (UInt32)Borland.Vcl.Windows.Unit.CopyImage((int)Borland.Vcl.Windows.Unit.LoadIcon(0, Borland.Vcl.Windows.Unit.IDI_INFORMATION), Borland.Vcl.Windows.Unit.IMAGE_ICON, 32, 32, Borland.Vcl.Windows.Unit.LR_COPYDELETEORG);
             break;
 		  }
-          case 106:
+          case TaskDialog_Flags.TD_ICON_SHIELD:
 		  {
             FMainIcon.Picture.Bitmap = FShieldBmp;
             FMainIcon.Transparent = true;
@@ -381,33 +381,33 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
       {
         switch (FConfig.hFooterIcon.pszIcon)
         {
-          case 100:
-          case 105:
+          case TaskDialog_Flags.TD_ICON_BLANK:
+          case TaskDialog_Flags.TD_ICON_BLANK_AGAIN:
 		  {
             FFooterIcon.Visible = false;
             return;
 		  }
-          case 101:
+          case TaskDialog_Flags.TD_ICON_WARNING:
 		  {
             FFooterIcon.Picture.Icon.Handle = (UInt32)Borland.Vcl.Windows.Unit.CopyImage((int)Borland.Vcl.Windows.Unit.LoadIcon(0, Borland.Vcl.Windows.Unit.IDI_WARNING), Borland.Vcl.Windows.Unit.IMAGE_ICON, 16, 16, Borland.Vcl.Windows.Unit.LR_COPYDELETEORG);
             break;
 		  }
-          case 102:
+          case TaskDialog_Flags.TD_ICON_QUESTION:
 		  {
             FFooterIcon.Picture.Icon.Handle = (UInt32)Borland.Vcl.Windows.Unit.CopyImage((int)Borland.Vcl.Windows.Unit.LoadIcon(0, Borland.Vcl.Windows.Unit.IDI_QUESTION), Borland.Vcl.Windows.Unit.IMAGE_ICON, 16, 16, Borland.Vcl.Windows.Unit.LR_COPYDELETEORG);
             break;
 		  }
-          case 103:
+          case TaskDialog_Flags.TD_ICON_ERROR:
 		  {
             FFooterIcon.Picture.Icon.Handle = (UInt32)Borland.Vcl.Windows.Unit.CopyImage((int)Borland.Vcl.Windows.Unit.LoadIcon(0, Borland.Vcl.Windows.Unit.IDI_ERROR), Borland.Vcl.Windows.Unit.IMAGE_ICON, 16, 16, Borland.Vcl.Windows.Unit.LR_COPYDELETEORG);
             break;
 		  }
-          case 104:
+          case TaskDialog_Flags.TD_ICON_INFORMATION:
 		  {
             FFooterIcon.Picture.Icon.Handle = (UInt32)Borland.Vcl.Windows.Unit.CopyImage((int)Borland.Vcl.Windows.Unit.LoadIcon(0, Borland.Vcl.Windows.Unit.IDI_INFORMATION), Borland.Vcl.Windows.Unit.IMAGE_ICON, 16, 16, Borland.Vcl.Windows.Unit.LR_COPYDELETEORG);
             break;
 		  }
-          case 106:
+          case TaskDialog_Flags.TD_ICON_SHIELD:
 		  {
             FFooterIcon.Picture.Bitmap = FSmallShield;
             FFooterIcon.Transparent = true;
@@ -869,7 +869,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
       base.WndProc(ref Message);
       switch (Message.Msg)
       {
-        case 1129:
+        case TaskDialog_Flags.TDM_SET_PROGRESS_BAR_RANGE:
         {
           // The range is packed into LParam, with the minimum in the low word and the maximum in
           // the high word.
@@ -877,17 +877,17 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
           FProgressBar.Max = Message.LParamHi;
           break;
         }
-        case 1130:
+        case TaskDialog_Flags.TDM_SET_PROGRESS_BAR_POS:
         {
           FProgressBar.Position = (int)Message.WParam;
           break;
         }
-        case 1134:
+        case TaskDialog_Flags.TDM_CLICK_RADIO_BUTTON:
         {
           ClickButton(FRadioButtons, (int)Message.WParam);
           break;
         }
-        case 1126:
+        case TaskDialog_Flags.TDM_CLICK_BUTTON:
         {
           // Custom buttons are tried first. When the id is not among them, the common buttons are
           // tried.
@@ -895,28 +895,28 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
             ClickButton(FCommonButtons, (int)Message.WParam);
           break;
         }
-        case 1132:
+        case TaskDialog_Flags.TDM_SET_ELEMENT_TEXT:
         {
           // WParam selects which text element to replace, and LParam points to the new Unicode
           // string. Both layouts are redone because the text height may change.
           switch ((int)Message.WParam)
           {
-            case 0x0000:
+            case TaskDialog_Flags.TDE_CONTENT:
             {
               FContent.Caption = Marshal.PtrToStringUni((IntPtr)Message.LParam);
               break;
             }
-            case 0x0003:
+            case TaskDialog_Flags.TDE_MAIN_INSTRUCTION:
             {
               FMainInstruction.Caption = Marshal.PtrToStringUni((IntPtr)Message.LParam);
               break;
             }
-            case 0x0002:
+            case TaskDialog_Flags.TDE_FOOTER:
             {
               FFooterText.Caption = Marshal.PtrToStringUni((IntPtr)Message.LParam);
               break;
             }
-            case 0x0001:
+            case TaskDialog_Flags.TDE_EXPANDED_INFORMATION:
             {
               FExpandText.Caption = Marshal.PtrToStringUni((IntPtr)Message.LParam);
               break;
@@ -926,11 +926,11 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
           VerticalRealignControls();
           break;
         }
-        case 1140:
+        case TaskDialog_Flags.TDM_UPDATE_ICON:
         {
           switch ((int)Message.WParam)
           {
-            case 0x0000:
+            case TaskDialog_Flags.TDIE_ICON_MAIN:
             {
               // The new icon is read the same way the current config reads it: as a handle when
               // the handle flag is set, and as an identifier otherwise.
@@ -941,7 +941,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
               SetupMainIcon();
               break;
             }
-            case 0x0001:
+            case TaskDialog_Flags.TDIE_ICON_FOOTER:
             {
               if (IsSetFlag(TaskDialog_Flags.TDF_USE_HICON_FOOTER))
                 FConfig.hFooterIcon.hIcon = (UInt32)Message.LParam;
@@ -954,18 +954,18 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
           HorizontalRealignControls();
           break;
         }
-        case 1136:
+        case TaskDialog_Flags.TDM_ENABLE_RADIO_BUTTON:
         {
           EnableButton(FRadioButtons, (int)Message.WParam, (int)Message.LParam != 0);
           break;
         }
-        case 1135:
+        case TaskDialog_Flags.TDM_ENABLE_BUTTON:
         {
           if (!EnableButton(FButtons, (int)Message.WParam, (int)Message.LParam != 0))
             EnableButton(FCommonButtons, (int)Message.WParam, (int)Message.LParam != 0);
           break;
         }
-        case 1137:
+        case TaskDialog_Flags.TDM_CLICK_VERIFICATION:
         {
           FVerification.Checked = (int)Message.WParam != 0;
           break;
@@ -973,7 +973,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
         // Navigation replaces the whole configuration. Controls freed at the last navigation are
         // released first. The current controls are then parked in FGarbageList rather than freed,
         // before the dialog is rebuilt and the callback is told.
-        case 1125:
+        case TaskDialog_Flags.TDM_NAVIGATE_PAGE:
         {
           FConfig = (TASKDIALOGCONFIG)Marshal.PtrToStructure((IntPtr)Message.LParam, typeof(TASKDIALOGCONFIG));
           FreeListObjects(FGarbageList);
@@ -984,7 +984,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
           TriggerNavigated();
           break;
         }
-        case 1139:
+        case TaskDialog_Flags.TDM_SET_BUTTON_ELEVATION_REQUIRED_STATE:
         {
           TempControl = GetButtonById(FButtons, (int)Message.WParam);
           // The elevation marker applies only to command links. For push buttons, the message is
@@ -993,7 +993,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
             (TempControl as ZALNETOR.Vcl.ZALNETORTaskDialogTemplate.TLMDCommandLinkButton).IsElevationButton = (int)Message.LParam != 0;
           break;
         }
-        case 1154:
+        case TaskDialog_Flags.TDM_UPDATE_FLAGS:
         {
           // Replaces all flags at once without relaying out. The new flags take effect at the next
           // setup or layout pass.
