@@ -34,19 +34,19 @@ namespace ZALNETOR.Vcl.ZALNETORBase
     /// <summary>
     /// Always throws. A null component shows as an empty name in the message.
     /// </summary>
-    public static void ZALNETORRaiseDockError(Component tmp, Component tmp1)
+    public static void ZALNETORRaiseDockError(Component dockComponent, Component control)
     {
-      string str;
-      string component;
-      if (tmp != null)
-        str = TComponentHelper.get_Name(tmp);
+      string dockComponentName;
+      string controlName;
+      if (dockComponent != null)
+        dockComponentName = TComponentHelper.get_Name(dockComponent);
       else
-        str = "";
-      if (tmp1 != null)
-        component = TComponentHelper.get_Name(tmp1);
+        dockComponentName = "";
+      if (control != null)
+        controlName = TComponentHelper.get_Name(control);
       else
-        component = "";
-      throw new System.Exception("Component " + str + ":" + "\r" + "A TLMDDockLabel- or" + " Button component was already attached to the component: " + component + "\r" + "Only one ZALNETORDockXXXX per control is allowed.");
+        controlName = "";
+      throw new System.Exception("Component " + dockComponentName + ":" + "\r" + "A TLMDDockLabel- or" + " Button component was already attached to the component: " + controlName + "\r" + "Only one ZALNETORDockXXXX per control is allowed.");
     }
 
     public static void ZALNETORCreateHandle(TWinControl aControl)
