@@ -314,7 +314,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			Stream.ReadComponent(FEditLabel);
 		}
 		
-		[MessageMethod(45273)]
+		[MessageMethod(ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDBOUNDLABELCHANGE)]
 		public virtual void CMLMDBOUNDLABELCHANGE(ref TMessage Message)
 		{
 			SetLabelPosition(FLabelPosition);
@@ -1576,7 +1576,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 						// TabOnEnter is set and Ctrl is not held.
 						if ((FTabEnter) && ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emCtrl) == 0))
 						{
-							Borland.Vcl.Windows.Unit.SendMessage(GetTopParentHandle(), 40u, 0, 0);
+							Borland.Vcl.Windows.Unit.SendMessage(GetTopParentHandle(), Borland.Vcl.Messages.Unit.WM_NEXTDLGCTL, 0, 0);
 						}
 						break;
 					case 36: // #36

@@ -40,7 +40,7 @@ namespace ZALNETOR.Vcl.ZALNETORBoundLabel
 			// auto-sized tells the owner to re-lay itself out. The owner is cast without a check,
 			// so it must be a TWinControl.
 			if (!this.AutoSize && (3 & (int)TComponentHelper.get_ComponentState(this)) == 0)
-				Borland.Vcl.Windows.Unit.SendMessage((TComponentHelper.get_Owner(this) as TWinControl).Handle, 45273, (int)0, (int)0);
+				Borland.Vcl.Windows.Unit.SendMessage((TComponentHelper.get_Owner(this) as TWinControl).Handle, ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDBOUNDLABELCHANGE, 0, 0);
 		}
 		
 		internal void SetHeight([In] int Value)
@@ -49,7 +49,7 @@ namespace ZALNETOR.Vcl.ZALNETORBoundLabel
 			// Same rule as SetWidth: during loading or design mode the owner is not told, which
 			// leaves re-layout to CorrectBounds.
 			if (!this.AutoSize && (3 & (int)TComponentHelper.get_ComponentState(this)) == 0)
-				Borland.Vcl.Windows.Unit.SendMessage((TComponentHelper.get_Owner(this) as TWinControl).Handle, 45273, (int)0, (int)0);
+				Borland.Vcl.Windows.Unit.SendMessage((TComponentHelper.get_Owner(this) as TWinControl).Handle, ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDBOUNDLABELCHANGE, 0, 0);
 		}
 		
 		internal bool IsNotParent()
@@ -148,7 +148,7 @@ namespace ZALNETOR.Vcl.ZALNETORBoundLabel
 			  TComponentHelper.get_Owner(this) is TWinControl &&
 			  (TComponentHelper.get_Owner(this) as TWinControl).HandleAllocated()
 			)
-				Borland.Vcl.Windows.Unit.SendMessage((TComponentHelper.get_Owner(this) as TWinControl).Handle, 45273, (int)0, (int)0);
+				Borland.Vcl.Windows.Unit.SendMessage((TComponentHelper.get_Owner(this) as TWinControl).Handle, ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDBOUNDLABELCHANGE, 0, 0);
 		}
 		
 		public TLMDBoundLabel(Component AOwner)

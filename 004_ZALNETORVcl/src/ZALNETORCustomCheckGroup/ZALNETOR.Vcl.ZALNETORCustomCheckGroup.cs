@@ -85,11 +85,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckGroup
 			// With no boxes, or when the tested key's high state bit is set, the group does not
 			// keep focus. The message is passed to the parent together with that key state, so the
 			// parent can move focus on from there.
-			if ((Buttons.Count == 0) || (Borland.Vcl.Windows.Unit.GetKeyState(16) & 32768) != 0)
+			if ((Buttons.Count == 0) || (Borland.Vcl.Windows.Unit.GetKeyState(Borland.Vcl.Windows.Unit.VK_SHIFT) & 32768) != 0)
 			{
 				Message.Result = System.IntPtr.Zero;
 				if (Parent != null && (Parent.HandleAllocated()))
-					Borland.Vcl.Windows.Unit.SendMessage(Parent.Handle, 40, (int) (Borland.Vcl.Windows.Unit.GetKeyState(16) & 32768), 0);
+					Borland.Vcl.Windows.Unit.SendMessage(Parent.Handle, Borland.Vcl.Messages.Unit.WM_NEXTDLGCTL, (int) (Borland.Vcl.Windows.Unit.GetKeyState(Borland.Vcl.Windows.Unit.VK_SHIFT) & 32768), 0);
 			}
 			else
 			{

@@ -1013,7 +1013,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                 RecreateWnd();
         }
 
-        [MessageMethod(/*ZALNETOR*/ 0xB0D9)]
+        [MessageMethod(AppClass.CM_LMDBOUNDLABELCHANGE)]
         public virtual void CMLMDBOUNDLABELCHANGE(ref TMessage Message)
         {
             LabelPosition = LabelPosition;
@@ -2199,7 +2199,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
         /// </summary>
         public void MoveHorz(ushort flag)
         {
-            Perform(0x114, (int) flag, 0);
+            Perform(VclMessages.WM_HSCROLL, (int) flag, 0);
         }
 
         /// <summary>
