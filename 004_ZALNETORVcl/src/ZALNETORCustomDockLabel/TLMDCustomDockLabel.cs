@@ -396,17 +396,17 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
         /// </summary>
         internal bool HasControl()
         {
-            bool tmp;
+            bool hasControl;
             if (FDocked)
             {
-                tmp = FControl != null; 
+                hasControl = FControl != null; 
             }
             else
             {
-                tmp = false; 
+                hasControl = false; 
             }
                         
-            return tmp;
+            return hasControl;
         }
 
         internal void ReadIdent(Borland.Vcl.Classes.TReader Reader)

@@ -1630,7 +1630,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			int start, pos;
 			byte ch;
 			int w;
-			AnsiString s2;
+			AnsiString rowText;
 			uint r = 0;
 			AnsiString tmpstr;
 			tmpstr.Data = AnsiBytes(FText);
@@ -1730,16 +1730,16 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 									if (ch == 10)
 										start++;
 								}
-							s2.Data = null;
+							rowText.Data = null;
 							j = pos;
 							if (j < start)
 								do
 								{
 									if (tmpstr.Data[j - 1] > 31)
-										s2.Data = ConcatAnsi(s2.Data, new byte[] { tmpstr.Data[j - 1] });
+										rowText.Data = ConcatAnsi(rowText.Data, new byte[] { tmpstr.Data[j - 1] });
 									else
 										if (tmpstr.Data[j - 1] == 9)
-											s2.Data = ConcatAnsi(s2.Data, new byte[] { 9 });
+											rowText.Data = ConcatAnsi(rowText.Data, new byte[] { 9 });
 									j++;
 								} while (!(j >= start));
 							// The next row start is this row start plus the raw byte span. For
@@ -1747,7 +1747,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 							// starts at 5.
 							LineStarts[(row.count + 1) - 1] = start - pos + LineStarts[row.count - 1];
 							if (wrap)
-								PaintRowText(ref row, this, s2);
+								PaintRowText(ref row, this, rowText);
 							row.y += RowHeight("");
 							row.count++;
 							// After the last text row, two extra slots are filled, each 2 past the
@@ -2060,22 +2060,22 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 		/// </summary>
 		protected internal override void HandleInsertText(int at, ref string aValue)
 		{
-			int p1, p2;
+			int lineStart, lineEnd;
 			string intext;
-			p1 = at;
-			p2 = at;
+			lineStart = at;
+			lineEnd = at;
 			if (!string.IsNullOrEmpty(FText))
 			{
-				while (p1 > 0)
+				while (lineStart > 0)
 				{
-					if (p1 <= FText.Length && FText[p1 - 1] == '\n')
+					if (lineStart <= FText.Length && FText[lineStart - 1] == '\n')
 						break;
-					p1--;
+					lineStart--;
 				}
-				while (p2 < FText.Length && FText[p2 - 1] != '\r')
-					p2++;
+				while (lineEnd < FText.Length && FText[lineEnd - 1] != '\r')
+					lineEnd++;
 			}
-			intext = CopyText(FText, p1, at - p1) + aValue + CopyText(FText, at, p2 - at);
+			intext = CopyText(FText, lineStart, at - lineStart) + aValue + CopyText(FText, at, lineEnd - at);
 			RowCounter = FWorkRowCount + CountRows(ref intext);
 		}
 		
