@@ -14,7 +14,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
         internal string FFullText;
         internal void SetPath([System.Runtime.InteropServices.In()] string aValue)
         {
-            Text = ((string)(aValue));
+            Text = aValue;
             if ((!this.Focused()))
                 UpdateText();
         }
@@ -44,8 +44,8 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
             if ((FEllipse != Value))
             {
                 if (FEllipse)
-                    Text = ((string)(FFullText));
-                FEllipse = ((bool)(Value));
+                    Text = FFullText;
+                FEllipse = Value;
                 if (FEllipse && !this.Focused())
                     UpdateText();
             }
@@ -74,7 +74,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
                     get_OnBeforeBrowse()(aDlg);
                 if (aDlg.Execute())
                 {
-                    Text = ((string)(aDlg.SelectedFolder));
+                    Text = aDlg.SelectedFolder;
                     if ((get_OnDlgChange() != null))
                         get_OnDlgChange()(this);
                 }
@@ -93,7 +93,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
             {
                 base.DoEnter();
                 if (FEllipse)
-                    Text = ((string)(FFullText));
+                    Text = FFullText;
             }
         }
 
@@ -115,9 +115,9 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
         /// </summary>
         protected internal void UpdateText()
         {
-            FFullText = ((string)(Text));
+            FFullText = Text;
             if (FEllipse)
-                Text = ((string)(Borland.Vcl.FileCtrl.Unit.MinimizeName(Text, this.Canvas, (FTextRect.Right - FTextRect.Left))));
+                Text = Borland.Vcl.FileCtrl.Unit.MinimizeName(Text, this.Canvas, (FTextRect.Right - FTextRect.Left));
         }
 
         protected internal override void SetNewText()
@@ -128,7 +128,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
                 // stored full path nor its shortened form. This keeps the shortened display from
                 // overwriting FFullText.
                 if ((string.IsNullOrEmpty(FFullText) || ((FFullText != Text) && (Text != Borland.Vcl.FileCtrl.Unit.MinimizeName(FullText, this.Canvas, (FTextRect.Right - FTextRect.Left))))))
-                    FFullText = ((string)(Text));
+                    FFullText = Text;
             }
 
             base.SetNewText();
@@ -149,7 +149,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
             // StartFolder's DefaultValue is 1, so bfoDesktopExpanded must keep ordinal 1 or the designer
             // will stream this default as a change.
             FStartFolder = ZALNETOR.Vcl.ZALNETORBrowseDlg.TLMDSystemFolders.bfoDesktopExpanded;
-            FStartWithLast = ((bool)(false));
+            FStartWithLast = false;
         }
 
         [System.ComponentModel.BrowsableAttribute(false)]
@@ -221,7 +221,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
 
             set
             {
-                FStartWithLast = ((bool)(value));
+                FStartWithLast = value;
             }
 
         }
@@ -254,7 +254,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
 
             set
             {
-                base.ReadOnly = ((bool)(value));
+                base.ReadOnly = value;
             }
 
         }
@@ -298,7 +298,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
         public TLMDLabeledBrowseEdit(System.ComponentModel.Component AOwner) : 
                 base(AOwner)
         {
-            HasBoundLabel = ((bool)(true));
+            HasBoundLabel = true;
         }
 
         [System.ComponentModel.BrowsableAttribute(true)]
@@ -330,7 +330,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
             [param: System.Runtime.InteropServices.In]
             set
             {
-                base.LabelSpacing = ((int)(value));
+                base.LabelSpacing = value;
             }
 
         }
@@ -347,7 +347,7 @@ namespace ZALNETOR.Vcl.ZALNETORBrowseEdit
             [param: System.Runtime.InteropServices.In]
             set
             {
-                base.LabelSync = ((bool)(value));
+                base.LabelSync = value;
             }
 
         }

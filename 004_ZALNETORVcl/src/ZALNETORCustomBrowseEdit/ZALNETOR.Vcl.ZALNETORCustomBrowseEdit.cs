@@ -26,9 +26,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomBrowseEdit
             CustomButtons.Add();
             // Set to 18 here, even though the attribute below says 16, so the streamed default and
             // the real starting width differ.
-            CustomButtonWidth = ((int)(18));
+            CustomButtonWidth = 18;
             CustomButtons[0].set_OnClick(new ZALNETOR.Vcl.LMDSBtn.TLMDOnCustomBtnClick(DoOnBrowseClick));
-            CustomButtons[0].CtlXP = ((bool)(false));
+            CustomButtons[0].CtlXP = false;
         }
 
         [System.ComponentModel.BrowsableAttribute(true)]
@@ -75,7 +75,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomBrowseEdit
             [param: System.Runtime.InteropServices.In]
             set
             {
-                base.CustomButtonParentCtlXP = ((bool)(value));
+                base.CustomButtonParentCtlXP = value;
             }
 
         }
