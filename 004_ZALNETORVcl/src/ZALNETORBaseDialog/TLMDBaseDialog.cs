@@ -425,12 +425,12 @@ namespace ZALNETOR.Vcl.ZALNETORBaseDialog
 			// FreeAndNil takes an object by reference.
 			if (!Disposed_)
 			{
-				object temp_temp_temp__Object__ = FFont as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref temp_temp_temp__Object__);
-				FFont = temp_temp_temp__Object__ as TFont;
-				object temp_temp_temp__Object__1 = FHints as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref temp_temp_temp__Object__1);
-				FHints = temp_temp_temp__Object__1 as TStringList;
+				object fontObj = FFont;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref fontObj);
+				FFont = fontObj as TFont;
+				object hintsObj = FHints;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref hintsObj);
+				FHints = hintsObj as TStringList;
 	
 				base.Dispose();
 				Disposed_ = true;
@@ -452,7 +452,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseDialog
 		{
 			// The base dialog shows nothing and returns false. Descendants provide the real
 			// dialog.
-			return (bool)(false);
+			return false;
 		}
 
 		public Borland.Vcl.ImgList.TCustomImageList get_ImageList()
