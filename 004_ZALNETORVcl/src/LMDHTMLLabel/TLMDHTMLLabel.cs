@@ -474,7 +474,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
             {
                 // FreeAndNil takes an object ref, so the renderer goes through a temporary and the
                 // result is written back, leaving FRender null for later DoUpdate calls.
-                object o = (object)FRender as object;
+                object o = FRender;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o);
                 FRender = o as TLMDHTMLRender;
                 base.Destroy();

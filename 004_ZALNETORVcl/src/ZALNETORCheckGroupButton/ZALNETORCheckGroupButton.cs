@@ -94,8 +94,8 @@ namespace ZALNETOR.Vcl.ZALNETORCheckGroupButton
 			ParentShowHint = false;
 			Transparent = true;
 			Group.RegisterButton(this);
-			this.Enabled = (bool)Group.Enabled;
-			Parent = (TWinControl)(object)Group;
+			this.Enabled = Group.Enabled;
+			Parent = Group;
 		}
 
 		public TLMDCheckGroupButton(System.ComponentModel.Component aOwner) : base(aOwner)

@@ -98,7 +98,7 @@ namespace ZALNETOR.Vcl.ZALNETORColorEdit
       };
     }
 
-    internal void SetColor(TColor aValue)    { Text = (string)Borland.Vcl.Graphics.Unit.ColorToString(aValue); }
+    internal void SetColor(TColor aValue)    { Text = Borland.Vcl.Graphics.Unit.ColorToString(aValue); }
 
     #endregion Property Internal Declarations
 
@@ -129,7 +129,7 @@ namespace ZALNETOR.Vcl.ZALNETORColorEdit
         { 
           // Text changes only when the dialog is confirmed; OnDlgChange fires only in that case,
           // while OnBrowse fires either way.
-          Text = (string)Borland.Vcl.Graphics.Unit.ColorToString(ColorDialog.Color);
+          Text = Borland.Vcl.Graphics.Unit.ColorToString(ColorDialog.Color);
           if (get_OnDlgChange() != null)
             get_OnDlgChange()(this);
         };

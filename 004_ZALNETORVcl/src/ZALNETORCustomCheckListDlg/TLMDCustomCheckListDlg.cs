@@ -364,7 +364,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg {
 			// The guard makes a repeated Destroy free the item list and the base only once.
 			if (!Disposed_) {
 				// FreeAndNil leaves FItems null, so Items must not be used after Destroy.
-				object LLItemsObj = (object)FItems as object; Borland.Vcl.SysUtils.Unit.FreeAndNil(ref LLItemsObj); FItems = LLItemsObj as TStrings;
+				object LLItemsObj = FItems; Borland.Vcl.SysUtils.Unit.FreeAndNil(ref LLItemsObj); FItems = LLItemsObj as TStrings;
 				base.Dispose();
 				Disposed_ = true;
 			}
