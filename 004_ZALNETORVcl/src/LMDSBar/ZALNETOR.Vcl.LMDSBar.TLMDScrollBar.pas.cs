@@ -332,10 +332,10 @@ namespace ZALNETOR.Vcl.LMDSBar
 		[Borland.Delphi.System.MessageMethodAttribute(WM_GETDLGCODE)]
 		public virtual void WMGetDlgCode(ref Borland.Vcl.Messages.TWMNoParams Msg)
 		{
-			object Arg0;
-			Arg0 = Msg as object;
-			this.DefaultHandler(ref Arg0);
-			Msg = Arg0 as Borland.Vcl.Messages.TWMNoParams;
+			object msgObj;
+			msgObj = Msg;
+			this.DefaultHandler(ref msgObj);
+			Msg = msgObj as Borland.Vcl.Messages.TWMNoParams;
 			// Arrow keys and characters are requested so the dialog manager passes them here
 			// instead of using them for navigation.
 			Msg.Result = (System.IntPtr)((int)Msg.Result | DLGC_WANTCHARS | DLGC_WANTARROWS);
@@ -719,10 +719,10 @@ namespace ZALNETOR.Vcl.LMDSBar
 			{
 				// The timer is disabled before it is freed, so no tick arrives during teardown.
 				this.FTimerId.Enabled = false;
-				object Arg0;
-				Arg0 = this.FTimerId as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Arg0);
-				this.FTimerId = Arg0 as ZALNETOR.Vcl.ZALNETORClass.TLMDTimer;
+				object timerObj;
+				timerObj = this.FTimerId;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref timerObj);
+				this.FTimerId = timerObj as ZALNETOR.Vcl.ZALNETORClass.TLMDTimer;
 			}
 		}
 
@@ -883,34 +883,34 @@ namespace ZALNETOR.Vcl.LMDSBar
 			if ( !this.Disposed_)
 			{
 				this.RemoveTimer();
-				object Arg0;
-				Arg0 = this.FThumbBevel as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Arg0);
-				this.FThumbBevel = Arg0 as ZALNETOR.Vcl.ZALNETORBevel.TLMDBevel;
-				object Arg01;
-				Arg01 = this.FCaret as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Arg01);
-				this.FCaret = Arg01 as ZALNETOR.Vcl.ZALNETORCaret.TLMDCaret;
-				object Arg02;
-				Arg02 = this.FBtnS as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Arg02);
-				this.FBtnS = Arg02 as ZALNETOR.Vcl.LMDSBar.TLMDScrollBarThumb;
-				object Arg03;
-				Arg03 = this.FB as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Arg03);
-				this.FB = Arg03 as Borland.Vcl.Graphics.TBitmap;
-				object Arg04;
-				Arg04 = this.FBtn2 as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Arg04);
-				this.FBtn2 = Arg04 as ZALNETOR.Vcl.ZALNETORSpinButton.TLMDSpinButton;
-				object Arg05;
-				Arg05 = this.FBtn1 as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Arg05);
-				this.FBtn1 = Arg05 as ZALNETOR.Vcl.ZALNETORSpinButton.TLMDSpinButton;
-				object Arg06;
-				Arg06 = this.FBack as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Arg06);
-				this.FBack = Arg06 as ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject;
+				object thumbBevelObj;
+				thumbBevelObj = this.FThumbBevel;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref thumbBevelObj);
+				this.FThumbBevel = thumbBevelObj as ZALNETOR.Vcl.ZALNETORBevel.TLMDBevel;
+				object caretObj;
+				caretObj = this.FCaret;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref caretObj);
+				this.FCaret = caretObj as ZALNETOR.Vcl.ZALNETORCaret.TLMDCaret;
+				object thumbObj;
+				thumbObj = this.FBtnS;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref thumbObj);
+				this.FBtnS = thumbObj as ZALNETOR.Vcl.LMDSBar.TLMDScrollBarThumb;
+				object bitmapObj;
+				bitmapObj = this.FB;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref bitmapObj);
+				this.FB = bitmapObj as Borland.Vcl.Graphics.TBitmap;
+				object button2Obj;
+				button2Obj = this.FBtn2;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref button2Obj);
+				this.FBtn2 = button2Obj as ZALNETOR.Vcl.ZALNETORSpinButton.TLMDSpinButton;
+				object button1Obj;
+				button1Obj = this.FBtn1;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref button1Obj);
+				this.FBtn1 = button1Obj as ZALNETOR.Vcl.ZALNETORSpinButton.TLMDSpinButton;
+				object backObj;
+				backObj = this.FBack;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref backObj);
+				this.FBack = backObj as ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject;
 				base.Destroy();
 				this.Disposed_ = true;
 			}
