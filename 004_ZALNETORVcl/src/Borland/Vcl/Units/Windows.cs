@@ -188,7 +188,7 @@ namespace Borland.Vcl.Units
         [DllImport("gdi32.dll", EntryPoint="CreateFontIndirect", SetLastError=true, CharSet=CharSet.Auto)]
         [System.Security.SuppressUnmanagedCodeSecurity()]
         [return: THandle()]
-        internal static extern IntPtr CreateFontIndirect([In()] ref tagLOGFONT p1) ;
+        internal static extern IntPtr CreateFontIndirect([In()] ref tagLOGFONT LogFont) ;
 
         #endregion method CreateFontIndirect
 
@@ -211,7 +211,7 @@ namespace Borland.Vcl.Units
         [DllImport("gdi32.dll", EntryPoint="CreateRectRgn", SetLastError=true, CharSet=CharSet.Ansi)]
         [System.Security.SuppressUnmanagedCodeSecurity()]
         [return: THandle()]
-        internal static extern IntPtr CreateRectRgn(int p1, int p2, int p3, int p4) ;
+        internal static extern IntPtr CreateRectRgn(int Left, int Top, int Right, int Bottom) ;
 
         #endregion method CreateRectRgn
 
@@ -221,7 +221,7 @@ namespace Borland.Vcl.Units
         [DllImport("gdi32.dll", EntryPoint="CreateRectRgnIndirect", SetLastError=true, CharSet=CharSet.Ansi)]
         [System.Security.SuppressUnmanagedCodeSecurity()]
         [return: THandle()]
-        internal static extern IntPtr CreateRectRgnIndirect([In()] ref TRect p1) ;
+        internal static extern IntPtr CreateRectRgnIndirect([In()] ref TRect Rect) ;
 
         #endregion method CreateRectRgnIndirect
 
@@ -231,7 +231,7 @@ namespace Borland.Vcl.Units
         [DllImport("gdi32.dll", EntryPoint="CreateSolidBrush", SetLastError=true, CharSet=CharSet.Ansi)]
         [System.Security.SuppressUnmanagedCodeSecurity()]
         [return: THandle()]
-        internal static extern IntPtr CreateSolidBrush(uint p1) ;
+        internal static extern IntPtr CreateSolidBrush(uint Color) ;
 
         #endregion method CreateSolidBrush
 
@@ -253,7 +253,7 @@ namespace Borland.Vcl.Units
         /// </summary>
         [DllImport("gdi32.dll", EntryPoint="DeleteObject", SetLastError=true, CharSet=CharSet.Ansi)]
         [System.Security.SuppressUnmanagedCodeSecurity()]
-        internal static extern LongBool DeleteObject([THandle()] IntPtr p1) ;
+        internal static extern LongBool DeleteObject([THandle()] IntPtr GdiObject) ;
 
         #endregion method DeleteObject
 
@@ -261,16 +261,16 @@ namespace Borland.Vcl.Units
         #region method EnumFontFamilies (External)
 
         /// <summary>
-        /// The delegate passed as p3 must stay referenced for the whole call, or the collector may
+        /// The delegate passed as EnumProc must stay referenced for the whole call, or the collector may
         /// free it while native code calls back.
         /// </summary>
         [DllImport("gdi32.dll", EntryPoint="EnumFontFamilies", SetLastError=true, CharSet=CharSet.Auto)]
         [System.Security.SuppressUnmanagedCodeSecurity()]
         internal static extern LongBool EnumFontFamilies(
             [THandle()] IntPtr DC, 
-            string p2, 
-            TFNOldFontEnumProc p3, 
-            [THandle()] IntPtr p4) ;
+            string FaceName, 
+            TFNOldFontEnumProc EnumProc, 
+            [THandle()] IntPtr Data) ;
 
         #endregion method EnumFontFamilies
 
@@ -346,7 +346,7 @@ namespace Borland.Vcl.Units
         [System.Security.SuppressUnmanagedCodeSecurity()]
         internal static extern int GetRgnBox(
             [THandle()] IntPtr RGN, 
-            out TRect p2) ;
+            out TRect Rect) ;
 
         #endregion method GetRgnBox
 
@@ -429,7 +429,7 @@ namespace Borland.Vcl.Units
         [return: THandle()]
         internal static extern IntPtr SelectObject(
             [THandle()] IntPtr DC, 
-            [THandle()] IntPtr p2) ;
+            [THandle()] IntPtr GdiObject) ;
 
         #endregion method SelectObject
 
