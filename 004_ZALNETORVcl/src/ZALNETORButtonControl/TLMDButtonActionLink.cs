@@ -24,12 +24,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonControl
 		/// </summary>
 		protected internal override bool IsCheckedLinked()
 		{
-			int _;
-			if ((!base.IsCheckedLinked()) || (FClient.Checked != ((Borland.Vcl.ActnList.TCustomAction)base.Action).Checked))
-				_ = 0;
-			else
-				_ = 1;
-			return _ != 0;
+			return !((!base.IsCheckedLinked()) || (FClient.Checked != ((Borland.Vcl.ActnList.TCustomAction)base.Action).Checked));
 		}
 		/// <summary>
 		/// Sets Checked with clicks disabled, so a click message raised by the change does not fire

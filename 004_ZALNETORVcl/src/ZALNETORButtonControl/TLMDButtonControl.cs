@@ -45,12 +45,7 @@ namespace ZALNETOR.Vcl.ZALNETORButtonControl
 		/// </summary>
 		internal bool IsCheckedStored()
 		{
-			int _;
-			if (((object)base.ActionLink != (object)null) && (((TLMDButtonActionLink)base.ActionLink).IsCheckedLinked()))
-				_ = 0;
-			else
-				_ = 1;
-			return _ != 0;
+			return !(((object)base.ActionLink != (object)null) && (((TLMDButtonActionLink)base.ActionLink).IsCheckedLinked()));
 		}
 		internal void SetAlignment(ZALNETOR.Vcl.ZALNETORGlyphTextLayout.TLMDGlyphTextLayout aValue)
 		{

@@ -1458,12 +1458,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
         /// </summary>
         protected internal bool CheckOptimized()
         {
-            int i;
-            if (BackBitmapCheck() && Transparent)
-                i = 1;
-            else
-                i = 0;
-            return i != 0;
+            return BackBitmapCheck() && Transparent;
         }
 
         protected internal void RestoreBack([In] TRect tmp)
@@ -1536,12 +1531,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
 
         protected internal bool IsHintWindowActive()
         {
-            int b;
-            if ((FHintWindow == null) || (!FHintWindow.HandleAllocated()))
-                b = 0;
-            else
-                b = 1;
-            return b != 0;
+            return !((FHintWindow == null) || (!FHintWindow.HandleAllocated()));
         }
 
         protected internal virtual bool CanEdit()
