@@ -1461,10 +1461,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             return BackBitmapCheck() && Transparent;
         }
 
-        protected internal void RestoreBack([In] TRect tmp)
+        protected internal void RestoreBack([In] TRect area)
         {
             if (CheckOptimized())
-                BackDrawArea(Canvas, tmp, tmp.TopLeft, 0);
+                BackDrawArea(Canvas, area, area.TopLeft, 0);
         }
 
         protected internal virtual void GetChange(object Sender)
