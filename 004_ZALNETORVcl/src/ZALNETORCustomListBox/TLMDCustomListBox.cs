@@ -1272,7 +1272,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             // reflects focus or hover without redrawing twice.
             if (CheckOptimized())
             {
-                Perform(398, 0, 0);
+                Perform(VclMessages.LB_GETTOPINDEX, 0, 0);
                 base.WMPaint(ref Message);
                 if (Items.Count == 0)
                 {
@@ -1404,7 +1404,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             if (((int) TComponentHelper.get_ComponentState(this) & 0x10) != 0)
             {
                 FLast = -20;
-                Perform(398, 0, 0);
+                Perform(VclMessages.LB_GETTOPINDEX, 0, 0);
             }
         }
 
