@@ -370,13 +370,13 @@ public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILM
 		if (FMouseOver) DoRepeatedClick();
 	}
 
-	[MessageMethod(45270)]
+	[MessageMethod(ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDTHEMECHANGED)]
 	public virtual void CMLMDThemeChanged(ref TMessage Message)
 	{
 		DoThemeChanged();
 	}
 
-	[MessageMethod(45075)]
+	[MessageMethod(Borland.Vcl.Controls.Unit.CM_MOUSEENTER)]
 	public virtual void CMMouseEnter(ref TMessage Message)
 	{
 		const bool PrBo = true;
@@ -393,7 +393,7 @@ public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILM
 		}
 	}
 
-	[MessageMethod(45076)]
+	[MessageMethod(Borland.Vcl.Controls.Unit.CM_MOUSELEAVE)]
 	public virtual void CMMouseLeave(ref TMessage Message)
 	{
 		base.CMMouseLeave(ref Message);
@@ -409,7 +409,7 @@ public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILM
 		}
 	}
 
-	[MessageMethod(48171)]
+	[MessageMethod(Borland.Vcl.Controls.Unit.CN_DRAWITEM)]
 	public virtual void CNDrawItem(ref TWMDrawItem Message)
 	{
 		// For a built-in glyph kind with no glyph yet, this paint only loads the default glyph.
@@ -418,7 +418,7 @@ public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILM
 			else DrawItem(Message.DrawItemStruct);
 	}
 
-	[MessageMethod(48172)]
+	[MessageMethod(Borland.Vcl.Controls.Unit.CN_MEASUREITEM)]
 	public virtual void CNMeasureItem(ref TWMMeasureItem Message)
 	{
 		// Items are measured as the whole control.
@@ -428,20 +428,20 @@ public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILM
 		Message.MeasureItemStruct = measureStruct;
 	}
 
-	[MessageMethod(45068)]
+	[MessageMethod(Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED)]
 	public virtual void CMEnabledChanged(ref TMessage Message)
 	{
 		base.CMEnabledChanged(ref Message);
 		Invalidate();
 	}
 
-	[MessageMethod(45070)]
+	[MessageMethod(Borland.Vcl.Controls.Unit.CM_FONTCHANGED)]
 	public virtual void CMFontChanged(ref TMessage Message)
 	{
 		     GetChange(Font);
 	}
 
-	[MessageMethod(515)]
+	[MessageMethod(Borland.Vcl.Messages.Unit.WM_LBUTTONDBLCLK)]
 	public virtual void WMLButtonDblClk(ref TWMMouse Message)
 	{
 		     // A double-click is re-sent as a plain button down, so a fast second click still
@@ -450,7 +450,7 @@ public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILM
 		     Perform((uint)WM_LBUTTONDOWN, Message.Keys, (Message.Pos.X & 65535) | (Message.Pos.Y << 16));
 	}
 
-	[MessageMethod(513)]
+	[MessageMethod(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN)]
 	public virtual void WMLButtonDown(ref TWMMouse Message)
 	{
 		base.WMLButtonDown(ref Message);
@@ -461,7 +461,7 @@ public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILM
 			FTimerID = new TLMDTimer(FRepeatingDelay, ExecuteRepeatedClick, true, FUseGlobalTimer);
 	}
 
-	[MessageMethod(514)]
+	[MessageMethod(Borland.Vcl.Messages.Unit.WM_LBUTTONUP)]
 	public virtual void WMLButtonUp(ref TWMMouse Message)
 	{
 		base.WMLButtonUp(ref Message);
@@ -469,7 +469,7 @@ public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILM
 		if (FRepeatedClick) FreeTimer();
 	}
 
-	[MessageMethod(20)]
+	[MessageMethod(Borland.Vcl.Messages.Unit.WM_ERASEBKGND)]
 	public virtual void WMEraseBackground(ref TWMEraseBkgnd Message)
 	{
 		// Returning 1 reports the background as erased, so Windows does not paint over the area a
@@ -478,7 +478,7 @@ public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILM
 			else base.WMEraseBkgnd(ref Message);
 	}
 
-	[MessageMethod(794)]
+	[MessageMethod(Borland.Vcl.Messages.Unit.WM_THEMECHANGED)]
 	public virtual void WMThemeChanged(ref TMessage Message)
 	{
 		object msg = Message;

@@ -203,7 +203,7 @@ namespace ZALNETOR.Vcl
 			/// When the user can type, the typed text is made valid on leaving the control: it is
 			/// cleared without a font, and an empty text becomes the default size.
 			/// </summary>
-			[Borland.Delphi.System.MessageMethod(0xb01b)]
+			[Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_EXIT)]
 			public virtual void CMExit([System.Runtime.InteropServices.In] ref Borland.Vcl.Messages.TWMNoParams Message)
 			{
 				base.CMExit(ref Message);
@@ -217,7 +217,7 @@ namespace ZALNETOR.Vcl
 					else this.SetSelected(Borland.Vcl.SysUtils.Unit.StrToInt(this.Text));
 				}
 			}
-			[Borland.Delphi.System.MessageMethod(0xb00e)]
+			[Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_FONTCHANGED)]
 			public virtual void CMFontChanged([System.Runtime.InteropServices.In] ref Borland.Vcl.Messages.TMessage Message)
 			{
 				base.CMFontChanged(ref Message);
@@ -227,7 +227,7 @@ namespace ZALNETOR.Vcl
 			/// The font name is captured before the base handler runs and is applied again
 			/// afterwards, so the size list is rebuilt for the current font.
 			/// </summary>
-			[Borland.Delphi.System.MessageMethod(0xb026)]
+			[Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_FONTCHANGE)]
 			public virtual void CMFontChange([System.Runtime.InteropServices.In] ref Borland.Vcl.Messages.TMessage Message)
 			{
 				string Name;

@@ -66,7 +66,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
         /// Font changes alter the measured text size, so the caption has to be laid out again
         /// rather than only repainted.
         /// </summary>
-        [MessageMethod(45070)]
+        [MessageMethod(Borland.Vcl.Controls.Unit.CM_FONTCHANGED)]
         public virtual void CMFontChanged(ref TMessage Message)
         {
             DoUpdate();

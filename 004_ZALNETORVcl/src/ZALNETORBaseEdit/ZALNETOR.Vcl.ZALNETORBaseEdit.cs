@@ -320,7 +320,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			SetLabelPosition(FLabelPosition);
 		}
 		
-		[MessageMethod(45067)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_VISIBLECHANGED)]
 		public virtual new void CMVisibleChanged(ref TMessage Message)
 		{
 			base.CMVisibleChanged(ref Message);
@@ -328,7 +328,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 				FEditLabel.Visible = Visible;
 		}
 		
-		[MessageMethod(45068)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED)]
 		public virtual new void CMEnabledChanged(ref TMessage Message)
 		{
 			base.CMEnabledChanged(ref Message);
@@ -337,7 +337,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			DrawEditText(-1);
 		}
 		
-		[MessageMethod(45116)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_BIDIMODECHANGED)]
 		public virtual void CMBiDiModeChanged(ref TMessage Message)
 		{
 			base.CMBiDiModeChanged(ref Message);
@@ -345,7 +345,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 				FEditLabel.BiDiMode = BiDiMode;
 		}
 		
-		[MessageMethod(45074)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_TEXTCHANGED)]
 		public virtual new void CMTextChanged(ref TMessage Msg)
 		{
 			base.CMTextChanged(ref Msg);
@@ -726,7 +726,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 				DrawEditText(FCurrentChar);
 		}
 		
-		[MessageMethod(45075)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_MOUSEENTER)]
 		public virtual new void CMMouseEnter(ref TMessage Message)
 		{
 			base.CMMouseEnter(ref Message);
@@ -739,7 +739,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			}
 		}
 		
-		[MessageMethod(45076)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_MOUSELEAVE)]
 		public virtual new void CMMouseLeave(ref TMessage Message)
 		{
 			base.CMMouseLeave(ref Message);
@@ -756,7 +756,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			FCaret.BuildCaret();
 		}
 		
-		[MessageMethod(45070)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_FONTCHANGED)]
 		public virtual new void CMFontChanged(ref TMessage Msg)
 		{
 			base.CMFontChanged(ref Msg);
@@ -769,7 +769,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		/// the key-down handling. FInsert keeps SetSelection from changing the selection during the
 		/// insert.
 		/// </summary>
-		[MessageMethod(258)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_CHAR)]
 		public virtual void WMChar(ref TWMKey Msg)
 		{
 			if (FEnableKeyInput)
@@ -795,32 +795,32 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			}
 		}
 		
-		[MessageMethod(771)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_CLEAR)]
 		public virtual void WMClear(ref TWMNoParams Msg)
 		{
 			SelText = "";
 		}
 		
-		[MessageMethod(769)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_COPY)]
 		public virtual void WMCopy(ref TWMNoParams Msg)
 		{
 			CopyToClipboard();
 		}
 		
-		[MessageMethod(768)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_CUT)]
 		public virtual void WMCut(ref TWMNoParams Msg)
 		{
 			CutToClipboard();
 		}
 		
-		[MessageMethod(770)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_PASTE)]
 		public virtual void WMPaste(ref TWMNoParams Msg)
 		{
 			if (FEnableKeyInput)
 				PasteFromClipboard();
 		}
 		
-		[MessageMethod(5)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_SIZE)]
 		public virtual void WMSize(ref TWMSize Msg)
 		{
 			base.WMSize(ref Msg);
@@ -834,13 +834,13 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		/// Reports the background as erased so Windows does not clear it; painting covers it, which
 		/// avoids flicker.
 		/// </summary>
-		[MessageMethod(20)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_ERASEBKGND)]
 		public virtual void WMEraseBkGnd(ref TWMEraseBkgnd Msg)
 		{
 			Msg.Result = (IntPtr)1;
 		}
 		
-		[MessageMethod(515)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_LBUTTONDBLCLK)]
 		public virtual new void WMLButtonDblClk(ref TWMMouse Msg)
 		{
 			base.WMLButtonDblClk(ref Msg);
@@ -857,7 +857,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		/// Holding the button starts a repeating timer that keeps tracking the mouse. The timer is
 		/// created only once for each press.
 		/// </summary>
-		[MessageMethod(513)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN)]
 		public virtual new void WMLButtonDown(ref TWMMouse Msg)
 		{
 			base.WMLButtonDown(ref Msg);
@@ -876,7 +876,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		/// Ends a press. If a drag was running, the selection is moved to the drop position, or the
 		/// drag is cancelled when the drop falls inside the selection itself.
 		/// </summary>
-		[MessageMethod(514)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_LBUTTONUP)]
 		public virtual new void WMLButtonUp(ref TWMMouse Msg)
 		{
 			base.WMLButtonUp(ref Msg);
@@ -928,7 +928,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		/// eoSuppressDefaultMenu is set, or an assigned PopupMenu takes precedence. The temporary
 		/// menu is freed after Popup returns.
 		/// </summary>
-		[MessageMethod(517)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_RBUTTONUP)]
 		public virtual void WMRButtonUp(ref TWMMouse Msg)
 		{
 			TPopupMenu PopupMenu = default(TPopupMenu);
@@ -1002,7 +1002,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			}
 		}
 		
-		[MessageMethod(33)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_MOUSEACTIVATE)]
 		public virtual void WMMouseActivate(ref TWMMouseActivate Msg)
 		{
 			object TempObj = Msg as object;
@@ -1014,7 +1014,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		/// Button held (Keys 1) while moving: the selection follows the mouse when user selection
 		/// is allowed.
 		/// </summary>
-		[MessageMethod(512)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_MOUSEMOVE)]
 		public virtual new void WMMouseMove(ref TWMMouse Msg)
 		{
 			base.WMMOUSEMOVE(ref Msg);
@@ -1038,7 +1038,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		/// Result bits 128 and 1 in the dialog code ask the dialog to pass all character and arrow
 		/// keys to this control.
 		/// </summary>
-		[MessageMethod(135)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_GETDLGCODE)]
 		public virtual void WMGetDlgCode(ref TWMNoParams Msg)
 		{
 			object TempObj = Msg as object;
@@ -1052,7 +1052,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		/// AutoSelect is skipped while the left button is down, so clicking to focus keeps the
 		/// click position.
 		/// </summary>
-		[MessageMethod(7)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_SETFOCUS)]
 		public virtual void WMSetFocus(ref TWMSetFocus Msg)
 		{
 			base.WMSETFOCUS(ref Msg);
@@ -1090,7 +1090,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		/// Hides the selection before the base handler runs, so the repaint happens with the
 		/// selection already hidden. With FSaveRes the back buffer is freed until the next focus.
 		/// </summary>
-		[MessageMethod(8)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_KILLFOCUS)]
 		public virtual void WMKillFocus(ref TWMKillFocus Msg)
 		{
 			if (FHideSelection && SelLength > 0 && !GetListMode())
@@ -1116,7 +1116,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		/// Text set through a window message is mirrored into the descendant's storage unless the
 		/// component is already setting text itself.
 		/// </summary>
-		[MessageMethod(12)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_SETTEXT)]
 		public virtual void WMSetText(ref TWMSetText Msg)
 		{
 			object TempObj = Msg as object;
@@ -1127,7 +1127,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			GetChange(null);
 		}
 		
-		[MessageMethod(13)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_GETTEXT)]
 		public virtual void WMGetText(ref TWMGetText Msg)
 		{
 			object TempObj = Msg as object;
@@ -1137,13 +1137,13 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 				GetNewText();
 		}
 		
-		[MessageMethod(14)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_GETTEXTLENGTH)]
 		public virtual void WMGetTextLength(ref TMessage Message)
 		{
 			Message.Result = (IntPtr)(Borland.Delphi.System.Unit.get_Length(FText));
 		}
 		
-		[MessageMethod(18)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_QUIT)]
 		public virtual void WMQuit(ref TWMQuit Msg)
 		{
 			object TempObj = Msg as object;
@@ -1239,7 +1239,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			Message.Result = (IntPtr)0;
 		}
 		
-		[MessageMethod(178)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.EM_GETRECT)]
 		public virtual void EMGETRECT(ref TMessage Message)
 		{
 			if ((int)Message.LParam != 0)
@@ -1377,12 +1377,12 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			Message.Result = (IntPtr)1;
 		}
 		
-		[MessageMethod(179)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.EM_SETRECT)]
 		public virtual void EMSETRECT(ref TMessage Message)
 		{
 		}
 		
-		[MessageMethod(180)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.EM_SETRECTNP)]
 		public virtual void EMSETRECTNP(ref TMessage Message)
 		{
 		}

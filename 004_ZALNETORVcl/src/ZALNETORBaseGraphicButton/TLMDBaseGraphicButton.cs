@@ -311,7 +311,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             if(FState == ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsDown) DoRepeatedClick();
         }
         
-        [Borland.Delphi.System.MessageMethodAttribute(45080)]
+        [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_BUTTONPRESSED)]
         public virtual void CMButtonPressed(ref TMessage Message)
         {
             // Only buttons with the same group index react. The sender is also a receiver, which
@@ -345,7 +345,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             }
         }
         
-        [Borland.Delphi.System.MessageMethodAttribute(45062)]
+        [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_DIALOGCHAR)]
         public virtual void CMDialogChar(ref TWMKey Message)
         {
             if(Borland.Vcl.Forms.Unit.IsAccel(Message.CharCode, Caption) && Enabled && Visible && Parent != null && (Parent).Enabled && Parent.Showing)
@@ -374,7 +374,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             }
         }
         
-        [Borland.Delphi.System.MessageMethodAttribute(45068)]
+        [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED)]
         public virtual void CMEnabledChanged(ref TMessage Message)
         {
            base.CMEnabledChanged(ref Message);
@@ -387,13 +387,13 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
            Invalidate();
         }
         
-        [Borland.Delphi.System.MessageMethodAttribute(45070)]
+        [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_FONTCHANGED)]
         public virtual void CMFontChanged(ref TMessage Message)
         {
             FontChange(Font);
         }
         
-        [Borland.Delphi.System.MessageMethodAttribute(45074)]
+        [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_TEXTCHANGED)]
         public virtual void CMTextChanged(ref TMessage Message)
         {
             // When the button is not transparent and the back bitmap can be used, it repaints at
@@ -402,7 +402,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
             if (Transparent || !CheckOptimized()) Invalidate(); else if (Visible || ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0 && (ControlStyle & TControlStyle.csNoDesignVisible) == 0)) if(Parent != null && Parent.HandleAllocated()) ((ZALNETOR.Vcl.ZALNETORBaseControl.TLMDBaseControl)this).Paint();
         }
         
-        [Borland.Delphi.System.MessageMethodAttribute(515)]
+        [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_LBUTTONDBLCLK)]
         public virtual void WMLButtonDblClk(ref TWMMouse Message)
         {
             base.WMLButtonDblClk(ref Message);

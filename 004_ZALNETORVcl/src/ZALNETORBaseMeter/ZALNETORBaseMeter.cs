@@ -126,7 +126,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMeter
 				FPercentValue = GetPercentValue(FUserValue);
 			}
 		}
-		[MessageMethod(0xB012 /* CM_TEXTCHANGED */)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_TEXTCHANGED)]
 		public virtual void CMTextChanged(ref TMessage Message) {
 			InvalidateControl();
 		}

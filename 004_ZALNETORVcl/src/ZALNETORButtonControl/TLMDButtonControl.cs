@@ -178,19 +178,19 @@ namespace ZALNETOR.Vcl.ZALNETORButtonControl
 			base.WMKILLFOCUS(ref Message);
 			Invalidate();
 		}
-		[Borland.Delphi.System.MessageMethod(0xB00C)]
+		[Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED)]
 		public virtual void CMEnabledChanged(ref Borland.Vcl.Messages.TMessage Message)
 		{
 			base.CMEnabledChanged(ref Message);
 			Invalidate();
 		}
-		[Borland.Delphi.System.MessageMethod(0xB00E)]
+		[Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_FONTCHANGED)]
 		public virtual void CMFontChanged(ref Borland.Vcl.Messages.TMessage Message)
 		{
 			base.CMFontChanged(ref Message);
 			GetChange(null);
 		}
-		[Borland.Delphi.System.MessageMethod(0xB012)]
+		[Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_TEXTCHANGED)]
 		public virtual void CMTextChanged(ref Borland.Vcl.Messages.TMessage Message)
 		{
 			base.CMTextChanged(ref Message);

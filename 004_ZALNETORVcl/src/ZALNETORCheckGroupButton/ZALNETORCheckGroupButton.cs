@@ -27,7 +27,7 @@ namespace ZALNETOR.Vcl.ZALNETORCheckGroupButton
 	/// </summary>
 	public class TLMDCheckGroupButton : ZALNETOR.Vcl.ZALNETORCheckBox.TLMDCheckBox
 	{
-		[MessageMethod(256)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_KEYDOWN)]
 		public virtual void WMKeyDown(ref TWMKey Msg)
 		{
 			base.WMKeyDown(ref Msg);
@@ -42,7 +42,7 @@ namespace ZALNETOR.Vcl.ZALNETORCheckGroupButton
 			);
 		}
 		
-		[MessageMethod(258)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_CHAR)]
 		public virtual void WMKey(ref TWMKey Msg)
 		{
 			base.WMChar(ref Msg);

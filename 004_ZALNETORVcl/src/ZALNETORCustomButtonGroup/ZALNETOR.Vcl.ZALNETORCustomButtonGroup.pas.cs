@@ -430,7 +430,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
       }
     }
     
-    [Borland.Delphi.System.MessageMethodAttribute(45068)]
+    [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED)]
     public virtual void CMEnabledChanged(ref Messages.TMessage Message) {
       int I;
       base.CMEnabledChanged(ref Message);
@@ -448,13 +448,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
       }
     }
     
-    [Borland.Delphi.System.MessageMethodAttribute(45070)]
+    [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_FONTCHANGED)]
     public virtual void CMFontChanged(ref Messages.TMessage Message) {
       base.CMFontChanged(ref Message);
       ArrangeButtons();
     }
     
-    [Borland.Delphi.System.MessageMethodAttribute(5)]
+    [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_SIZE)]
     public virtual void WMSize(ref Messages.TWMSize Message) {
       base.WMSIZE(ref Message);
       ArrangeButtons();

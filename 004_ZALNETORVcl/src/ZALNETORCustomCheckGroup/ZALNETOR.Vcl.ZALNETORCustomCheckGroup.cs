@@ -79,7 +79,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckGroup
 		/// <summary>
 		/// Focus handler for the group itself.
 		/// </summary>
-		[Borland.Delphi.System.MessageMethodAttribute(7)]
+		[Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_SETFOCUS)]
 		public virtual void WMSetFocus(ref Borland.Vcl.Messages.TWMSetFocus Message)
 		{
 			// With no boxes, or when the tested key's high state bit is set, the group does not

@@ -305,7 +305,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 			}
 		}
 		
-		[MessageMethod(48171)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CN_DRAWITEM)]
 		public virtual void CNDrawItem(ref TWMDrawItem Message)
 		{
 			tagDRAWITEMSTRUCT R = Message.DrawItemStruct;
@@ -323,7 +323,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 			base.CNDrawItem(ref Message);
 		}
 
-		[MessageMethod(2)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_DESTROY)]
 		public virtual void WMDestroy(ref TWMNoParams Msg)
 		{
 			int i;

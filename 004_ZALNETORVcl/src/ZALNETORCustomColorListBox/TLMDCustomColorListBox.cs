@@ -238,7 +238,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomColorListBox {
                 }
             }
         }
-        [Borland.Delphi.System.MessageMethodAttribute(45070)]
+        [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_FONTCHANGED)]
         public virtual void CMFontChanged(ref Borland.Vcl.Messages.TMessage Message) {
             base.CMFontChanged(ref Message);
             GetChange(null);

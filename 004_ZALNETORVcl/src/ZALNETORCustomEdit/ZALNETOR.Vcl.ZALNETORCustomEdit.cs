@@ -130,14 +130,14 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 			}
 		}
 
-		[MessageMethod(45070)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_FONTCHANGED)]
 		public virtual void CMFontChanged(ref TMessage Message)
 		{
 			base.CMFontChanged(ref Message);
 			CorrectBounds();
 		}
 
-		[MessageMethod(45265)]
+		[MessageMethod(ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDBEVELCHANGED)]
 		public virtual void CMLMDBevelChanged(ref TMessage Message)
 		{
 			base.CMLMDBevelChanged(ref Message);

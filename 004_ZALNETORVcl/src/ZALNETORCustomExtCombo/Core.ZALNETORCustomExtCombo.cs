@@ -203,14 +203,14 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
             }
         }
         
-        [MessageMethod(135)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_GETDLGCODE)]
         public virtual void WMGetDlgCode(ref TWMNoParams Msg) {
             base.WMGetDlgCode(ref Msg);
             // Adds DLGC_WANTALLKEYS, so the dialog hands Enter, Escape and arrows to this edit.
             Msg.Result = (IntPtr)((int)Msg.Result | 4);
         }
 
-        [MessageMethod(256)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_KEYDOWN)]
         public virtual void WMKEYDown(ref TWMKey Msg) {
             // Down opens the drop-down unless AllowDownKey hands it to DoDownKey; F4 always opens
             // it. These keys are ignored while open.
@@ -242,12 +242,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
             base.WMKeyDown(ref Msg);
         }
         
-        [MessageMethod(260)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_SYSKEYDOWN)]
         public virtual void WMSYSKEYDOWN(ref TWMKey Msg) {
             base.WMSysKeyDown(ref Msg);
         }
         
-        [MessageMethod(257)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_KEYUP)]
         public virtual void WMKEYUP(ref TWMKey Msg) {
             if (DroppedDown
                && FControl != null) {
@@ -257,7 +257,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
             base.WMKeyUp(ref Msg);
         }
         
-        [MessageMethod(258)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_CHAR)]
         public virtual void WMCHAR(ref TWMKey Msg) {
             // The character goes to the control before Enter or Escape closes it, so the control
             // sees the key while still shown.
@@ -283,7 +283,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
             base.WMChar(ref Msg);
         }
         
-        [MessageMethod(8)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_KILLFOCUS)]
         public virtual void WMKillFocus(ref TWMKillFocus Msg) {
             // Losing focus always cancels an open drop-down.
             if (DroppedDown) {
@@ -311,7 +311,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
             }
         }
         
-        [MessageMethod(31)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_CANCELMODE)]
         public virtual void WMCancelMode(ref TWMNoParams Msg) {
             // A system cancel mode closes the drop-down as a cancel, not an accept.
             if (DroppedDown) {

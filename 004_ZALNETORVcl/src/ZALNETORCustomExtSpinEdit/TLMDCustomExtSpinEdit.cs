@@ -210,7 +210,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtSpinEdit {
     /// The spin buttons are a separate child control, so they must follow the edit's enabled state
     /// or they would keep stepping a disabled box.
     /// </summary>
-    [Borland.Delphi.System.MessageMethodAttribute(45068)]
+    [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED)]
     public virtual void CMEnabledChanged(ref Borland.Vcl.Messages.TMessage Message) {
       base.CMEnabledChanged(ref Message);
       FSpinBtn.Enabled = Enabled;
@@ -219,7 +219,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtSpinEdit {
     /// <summary>
     /// Called after the edit lost the focus.
     /// </summary>
-    [Borland.Delphi.System.MessageMethodAttribute(8)]
+    [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_KILLFOCUS)]
     public virtual void WMKILLFOCUS(ref Borland.Vcl.Messages.TWMKillFocus Message) {
       base.WMKILLFOCUS(ref Message);
       // On leaving the field, the text is parsed back into Value, and that applies the limits.

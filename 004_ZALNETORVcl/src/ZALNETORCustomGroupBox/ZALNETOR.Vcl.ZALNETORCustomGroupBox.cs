@@ -147,7 +147,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 			return FCaptionHeight;
 		}
 
-		[MessageMethod(45062)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_DIALOGCHAR)]
 		public virtual void CMDialogChar(ref TWMKey Message)
 		{
 			if (IsAccel(Message.CharCode, Caption) && CanFocus())
@@ -159,7 +159,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 				base.CMDialogChar(ref Message);
 		}
 
-		[MessageMethod(45068)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED)]
 		public virtual void CMEnabledChanged(ref TMessage Message)
 		{
 			base.CMEnabledChanged(ref Message);
@@ -180,7 +180,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 			}
 		}
 
-		[MessageMethod(45074)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_TEXTCHANGED)]
 		public virtual void CMTextChanged(ref TMessage Message)
 		{
 			Invalidate();

@@ -605,7 +605,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomLabel
             }
         }
 
-		[Borland.Delphi.System.MessageMethod(0xB00E)]
+		[Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_FONTCHANGED)]
 		virtual new public void CMFontChanged(ref TMessage Message)
 		{
 			base.CMFontChanged(ref Message);

@@ -971,7 +971,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
 
         #region Messages
 
-        [MessageMethod(/*ZALNETOR*/ 0xB0D6)]
+        [MessageMethod(AppClass.CM_LMDTHEMECHANGED)]
         public virtual void CMLMDThemeChanged(ref TMessage Message)
         {
             DoThemeChanged();
@@ -1050,7 +1050,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                 FEditLabel.BiDiMode = BiDiMode;
         }
 
-        [MessageMethod(/*ZALNETOR*/ 0xB0D4)]
+        [MessageMethod(AppClass.CM_LMDSCROLLBOXSCROLLEVENT)]
         public virtual void CMLMDSCROLLBOXSCROLLEVENT(ref TMessage Message)
         {
             if (CheckOptimized())
