@@ -354,7 +354,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		internal void SetFont3D(ZALNETOR.Vcl.ZALNETOR3DCaption.TLMD3DCaption aValue)
 		{
 			FFont3D.Assign(aValue);
-			Perform(45070u, 0, 0);
+			Perform(Borland.Vcl.Controls.Unit.CM_FONTCHANGED, 0, 0);
 		}
 		
 		/// <summary>

@@ -552,7 +552,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                 } while (Borland.Vcl.Windows.Unit.PeekMessage(out AMsg, 0, 512, 522, 1) != (Borland.Delphi.System.LongBool)0);
                 // Whichever window still holds the mouse capture after the popup returns gets this
                 // message before the state goes back to mouseover.
-                if (Borland.Vcl.Windows.Unit.GetCapture() != 0) Borland.Vcl.Windows.Unit.SendMessage(Borland.Vcl.Windows.Unit.GetCapture(), 31, 0, 0);
+                if (Borland.Vcl.Windows.Unit.GetCapture() != 0) Borland.Vcl.Windows.Unit.SendMessage(Borland.Vcl.Windows.Unit.GetCapture(), Borland.Vcl.Messages.Unit.WM_CANCELMODE, 0, 0);
                 StateChange(ZALNETOR.Vcl.ZALNETORButtonBase.TLMDButtonState.bsMouseOver, false);
             }
         }

@@ -192,8 +192,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 					if (GetTopParentHandle() != GetTopParentHandleFocusCtrl())
 					{
 						FFocused = false;
-						PostMessage(FFocusCtrl.ParentWindow, 0x07, 0, 0);
-						PostMessage((uint)FFocusCtrl.Handle, 0x07, 0, 0);
+						PostMessage(FFocusCtrl.ParentWindow, WM_SETFOCUS, 0, 0);
+						PostMessage((uint)FFocusCtrl.Handle, WM_SETFOCUS, 0, 0);
 					}
 					else
 						FFocusCtrl.SetFocus();
@@ -639,7 +639,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 				if (GetTopParentHandle() != GetTopParentHandleFocusCtrl())
 				{
 					FFocused = false;
-					PostMessage((uint)FFocusCtrl.Handle, 0x07, 0, 0);
+					PostMessage((uint)FFocusCtrl.Handle, WM_SETFOCUS, 0, 0);
 				}
 				else
 					FFocusCtrl.SetFocus();

@@ -1925,8 +1925,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		public void ForceMaskValidation() {
 			// Sends a kill-focus message (8) and then a set-focus message (7), which runs the
 			// validation normally done when focus is lost.
-			base.Perform(8u, 0, 0);
-			base.Perform(7u, 0, 0);
+			base.Perform(Borland.Vcl.Messages.Unit.WM_KILLFOCUS, 0, 0);
+			base.Perform(Borland.Vcl.Messages.Unit.WM_SETFOCUS, 0, 0);
 		}
 
 		public override void CutToClipboard() {
