@@ -153,7 +153,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMeter
 		TRect dest, 
 		TRect notdest, 
 		TRect aRect, 
-		bool flag, 
+		bool useSecond, 
 		TColor second) {
 			if( FTextOptions != TLMDMeterTextOptions.toNoText) {
 				aCanvas.Font = Font;
@@ -180,7 +180,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseMeter
 					aCanvas.Font.Color = Color;
 					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(aCanvas, s, F3DCaption, aRect, (int)(Borland.Vcl.Windows.Unit.DT_SINGLELINE | AlignmentTable.Alignments[(int)FAlignment] | Borland.Vcl.Windows.Unit.DT_VCENTER | Borland.Vcl.Windows.Unit.DT_NOPREFIX), 
 						TLMDDrawTextStyles.dtClip | (TLMDDrawTextStyles)(1 << (Enabled ? 1 : 0)), ref dest);
-					if(flag) {
+					if(useSecond) {
 						aCanvas.Font.Color = second;
 					}
 					else
