@@ -376,7 +376,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 				for (int loop_to = Items.Count - 1, loop_Ctr = 0; loop_Ctr <= loop_to; loop_Ctr++)
 				{
 					i = loop_Ctr;
-					FSaveStates.Add(ZALNETOR.Vcl.ZALNETORButtonListData.Unit.ZALNETORBtnMakeSaveState(get_State(i), !(bool)get_ItemEnabled(i)));
+					FSaveStates.Add(ZALNETOR.Vcl.ZALNETORButtonListData.Unit.ZALNETORBtnMakeSaveState(get_State(i), !get_ItemEnabled(i)));
 				}
 			}
 			base.DestroyWnd();
@@ -411,7 +411,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 						RR.Bottom = ClientHeight;
 					RestoreBack(RR);
 				}
-				if ((!(bool)Enabled) || (!(bool)get_ItemEnabled(Index)))
+				if ((!Enabled) || (!get_ItemEnabled(Index)))
 					Enabled_Renamed = false;
 				else
 					Enabled_Renamed = true;
