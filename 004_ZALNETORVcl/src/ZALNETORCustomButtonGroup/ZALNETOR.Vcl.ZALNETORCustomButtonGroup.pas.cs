@@ -173,17 +173,17 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
             return;
           }
           {
-            int _LMDTEMP1 = (FButtons.Count - 1);
+            int loopEnd = (FButtons.Count - 1);
             I = 0;
-            if ((_LMDTEMP1 >= I)) {
-              ++_LMDTEMP1;
+            if ((loopEnd >= I)) {
+              ++loopEnd;
               do {
                 if (((FButtons.get_Items(I) as ZALNETORCustomCheckBox.TLMDCustomCheckBox).Checked)) {
                   FResult += (int)ZALNETORProcs.Unit.ZALNETORExp(2, I);
                 }
                 ++I;
               }
-              while (!(I == _LMDTEMP1));
+              while (!(I == loopEnd));
             }
           }
         }
@@ -254,10 +254,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
       if ((aValue != FID)) {
         FID = aValue;
         {
-          int _LMDTEMP2 = (FButtons.Count - 1);
+          int loopEnd = (FButtons.Count - 1);
           I = 0;
-          if ((_LMDTEMP2 >= I)) {
-            ++_LMDTEMP2;
+          if ((loopEnd >= I)) {
+            ++loopEnd;
             do {
               switch (FID) {
                 case TLMDChildHelpContextID.ciDefault:
@@ -272,7 +272,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
               }
               ++I;
             }
-            while (!(I == _LMDTEMP2));
+            while (!(I == loopEnd));
           }
         }
       }
@@ -306,15 +306,15 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
         if (((((int)Classes.TComponentHelper.get_ComponentState(this) & csLoadingFlag) == 0)) 
                     && IMLEmpty()) {
           {
-            int _LMDTEMP3 = (FButtons.Count - 1);
+            int loopEnd = (FButtons.Count - 1);
             I = 0;
-            if ((_LMDTEMP3 >= I)) {
-              ++_LMDTEMP3;
+            if ((loopEnd >= I)) {
+              ++loopEnd;
               do {
                 (FButtons.get_Items(I) as ZALNETORButtonControl.TLMDButtonControl).GlyphFlat = FGlyphFlat;
                 ++I;
               }
-              while (!(I == _LMDTEMP3));
+              while (!(I == loopEnd));
             }
           }
         }
@@ -339,15 +339,15 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
         if (((((int)Classes.TComponentHelper.get_ComponentState(this) & csLoadingFlag) == 0) 
                     && IMLEmpty())) {
           {
-            int _LMDTEMP4 = (FButtons.Count - 1);
+            int loopEnd = (FButtons.Count - 1);
             I = 0;
-            if ((_LMDTEMP4 >= I)) {
-              ++_LMDTEMP4;
+            if ((loopEnd >= I)) {
+              ++loopEnd;
               do {
                 (FButtons.get_Items(I) as ZALNETORButtonControl.TLMDButtonControl).GlyphSize = FGlyphSize;
                 ++I;
               }
-              while (!(I == _LMDTEMP4));
+              while (!(I == loopEnd));
             }
           }
           // Glyph size affects the button size, so the layout is redone.
@@ -362,15 +362,15 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
         FFlatGlyphs = aValue;
         if ((((int)Classes.TComponentHelper.get_ComponentState(this) & csLoadingFlag) == 0)) {
           {
-            int _LMDTEMP5 = (FButtons.Count - 1);
+            int loopEnd = (FButtons.Count - 1);
             I = 0;
-            if ((_LMDTEMP5 >= I)) {
-              ++_LMDTEMP5;
+            if ((loopEnd >= I)) {
+              ++loopEnd;
               do {
                 (FButtons.get_Items(I) as ZALNETORButtonControl.TLMDButtonControl).Flat = FFlatGlyphs;
                 ++I;
               }
-              while (!(I == _LMDTEMP5));
+              while (!(I == loopEnd));
             }
           }
           ArrangeButtons();
@@ -382,15 +382,15 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
       int I;
       FBtnAlignment.Assign(aValue);
       {
-        int _LMDTEMP6 = (FButtons.Count - 1);
+        int loopEnd = (FButtons.Count - 1);
         I = 0;
-        if ((_LMDTEMP6 >= I)) {
-          ++_LMDTEMP6;
+        if ((loopEnd >= I)) {
+          ++loopEnd;
           do {
             (FButtons.get_Items(I) as ZALNETORButtonControl.TLMDButtonControl).Alignment.Assign(FBtnAlignment);
             ++I;
           }
-          while (!(I == _LMDTEMP6));
+          while (!(I == loopEnd));
         }
       }
       ArrangeButtons();
@@ -435,15 +435,15 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
       int I;
       base.CMEnabledChanged(ref Message);
       {
-        int _LMDTEMP7 = (FButtons.Count - 1);
+        int loopEnd = (FButtons.Count - 1);
         I = 0;
-        if ((_LMDTEMP7 >= I)) {
-          ++_LMDTEMP7;
+        if ((loopEnd >= I)) {
+          ++loopEnd;
           do {
             (FButtons.get_Items(I) as ZALNETORButtonControl.TLMDButtonControl).Enabled = Enabled;
             ++I;
           }
-          while (!(I == _LMDTEMP7));
+          while (!(I == loopEnd));
         }
       }
     }
@@ -465,15 +465,15 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
       Invalidate();
       UpdateButtons();
       {
-        int _LMDTEMP8 = (Classes.TComponentHelper.get_ComponentCount(this) - 1);
+        int loopEnd = (Classes.TComponentHelper.get_ComponentCount(this) - 1);
         I = 0;
-        if ((_LMDTEMP8 >= I)) {
-          ++_LMDTEMP8;
+        if ((loopEnd >= I)) {
+          ++loopEnd;
           do {
             (Classes.TComponentHelper.get_Components(this, I) as ZALNETORButtonControl.TLMDButtonControl).Invalidate();
             ++I;
           }
-          while (!(I == _LMDTEMP8));
+          while (!(I == loopEnd));
         }
       }
     }
@@ -545,10 +545,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
         // = 2.
         r.Top += (1 + I % rowsCount / 2);
         {
-          int _LMDTEMP9 = (FButtons.Count - 1);
+          int loopEnd = (FButtons.Count - 1);
           j = 0;
-          if ((_LMDTEMP9 >= j)) {
-            ++_LMDTEMP9;
+          if ((loopEnd >= j)) {
+            ++loopEnd;
             do {
               BB = (FButtons.get_Items(j) as ZALNETORButtonControl.TLMDButtonControl);
               // Buttons are placed column by column. j / rowsCount selects the column and j %
@@ -560,7 +560,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
               BB.Visible = true;
               ++j;
             }
-            while (!(j == _LMDTEMP9));
+            while (!(j == loopEnd));
           }
         }
       }
@@ -637,15 +637,15 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
         // GetChange also reruns ArrangeButtons after the base class handles the change.
         GetChange(Sender);
         {
-          int _LMDTEMP10 = (Classes.TComponentHelper.get_ComponentCount(this) - 1);
+          int loopEnd = (Classes.TComponentHelper.get_ComponentCount(this) - 1);
           I = 0;
-          if ((_LMDTEMP10 >= I)) {
-            ++_LMDTEMP10;
+          if ((loopEnd >= I)) {
+            ++loopEnd;
             do {
               (Classes.TComponentHelper.get_Components(this, I) as ZALNETORButtonControl.TLMDButtonControl).Invalidate();
               ++I;
             }
-            while (!(I == _LMDTEMP10));
+            while (!(I == loopEnd));
           }
         }
       }
