@@ -136,9 +136,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 					}
 					break;
 				case TLMDButtonListMode.blCheckBox:
-					for (int loop_to2 = Items.Count - 1, loop_Ctr2 = 0; loop_Ctr2 <= loop_to2; loop_Ctr2++)
+					for (int lastIndex = Items.Count - 1, index = 0; index <= lastIndex; index++)
 					{
-						i = loop_Ctr2;
+						i = index;
 						// Mask is held in a long, as GetValue builds it, so the low 64 items map
 						// to a bit; the mask of an item past them wraps to 0 and leaves it unchecked.
 						iMask = ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORExp(2, i);
@@ -146,9 +146,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 					}
 					break;
 				case TLMDButtonListMode.blRadioButton:
-					for (int loop_to3 = Items.Count - 1, loop_Ctr3 = 0; loop_Ctr3 <= loop_to3; loop_Ctr3++)
+					for (int lastIndex = Items.Count - 1, index = 0; index <= lastIndex; index++)
 					{
-						i = loop_Ctr3;
+						i = index;
 						this[i] = (i == aValue);
 					}
 					break;
@@ -235,9 +235,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 					}
 					break;
 				case TLMDButtonListMode.blRadioButton:
-					for (int loop_to2 = Items.Count - 1, loop_Ctr2 = 0; loop_Ctr2 <= loop_to2; loop_Ctr2++)
+					for (int lastIndex = Items.Count - 1, index = 0; index <= lastIndex; index++)
 					{
-						i = loop_Ctr2;
+						i = index;
 						if (this[i])
 						{
 							result = i;
