@@ -1887,12 +1887,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		protected internal virtual bool RedrawOnExit()
 		{
 			bool Result = false;
-			int Temp0 = 0;
-			if ((!UseXP || !Flat))
-				Temp0 = 0;
-			else
-				Temp0 = 1;
-			Result = Temp0 != 0;
+			Result = UseXP && Flat;
 			return Result;
 		}
 		
