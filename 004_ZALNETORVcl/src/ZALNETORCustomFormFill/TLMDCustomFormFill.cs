@@ -72,9 +72,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFormFill
 				FChangeLink.OnChange = null;
 
 				{
-					object TempObject1 = FChangeLink as object;
-					SysUtils.Unit.FreeAndNil(ref TempObject1);
-					FChangeLink = TempObject1 as TChangeLink;
+					object changeLinkObj = FChangeLink;
+					SysUtils.Unit.FreeAndNil(ref changeLinkObj);
+					FChangeLink = changeLinkObj as TChangeLink;
 				}
 
 				DestroyBuffer();
@@ -215,9 +215,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFormFill
 		{
 			if (FBack != null)
 			{
-				object TempObject2 = FBack as object;
-				SysUtils.Unit.FreeAndNil(ref TempObject2);
-				FBack = TempObject2 as TBitmap;
+				object backObj = FBack;
+				SysUtils.Unit.FreeAndNil(ref backObj);
+				FBack = backObj as TBitmap;
 			}
 		}
 

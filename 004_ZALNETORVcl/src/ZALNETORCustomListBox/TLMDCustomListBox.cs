@@ -117,7 +117,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             if (!Disposed_)
             {
                 FreeHintWindow();
-                object ref0 = FFont3D; VclSysUtils.FreeAndNil(ref ref0); FFont3D = ref0 as TLMD3DCaption;
+                object font3DObj = FFont3D; VclSysUtils.FreeAndNil(ref font3DObj); FFont3D = font3DObj as TLMD3DCaption;
                 base.Destroy();
                 Disposed_ = true;
             }
@@ -496,7 +496,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                     SetupEditLabel();
                 else
                 {
-                    object ref0 = FEditLabel; VclSysUtils.FreeAndNil(ref ref0); FEditLabel = ref0 as TLMDBoundLabel;
+                    object editLabelObj = FEditLabel; VclSysUtils.FreeAndNil(ref editLabelObj); FEditLabel = editLabelObj as TLMDBoundLabel;
                     FHasBoundLabel = false;
                 }
         }
@@ -545,7 +545,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             if (FHintWindow != null)
             {
                 FHintWindow.ReleaseHandle();
-                object ref0 = FHintWindow; VclSysUtils.FreeAndNil(ref ref0); FHintWindow = ref0 as THintWindow;
+                object hintWindowObj = FHintWindow; VclSysUtils.FreeAndNil(ref hintWindowObj); FHintWindow = hintWindowObj as THintWindow;
             }
         }
 
@@ -1956,7 +1956,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             {
                 FEdit.OnExit = null;
                 FEdit.OnKeyDown = null;
-                object ref0 = FEdit; VclSysUtils.FreeAndNil(ref ref0); FEdit = ref0 as TLMDCustomListBoxEdit;
+                object editObj = FEdit; VclSysUtils.FreeAndNil(ref editObj); FEdit = editObj as TLMDCustomListBoxEdit;
                 if (FOnEditHide != null) FOnEditHide(this);
                 if (FEditIndex != -1)
                     if (MultiSelect)
