@@ -138,9 +138,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg
                 // Every ordinal from MinValue to MaxValue becomes one list item, so item index
                 // equals ordinal value when MinValue is 0.
                 TipInfo = Borland.Vcl.TypInfo.Unit.GetTypeData(MayBeType);
-                int a1 = (int)TipInfo.MinValue();
+                int minOrdinal = (int)TipInfo.MinValue();
                 e = (int)TipInfo.MaxValue();
-                c = a1;
+                c = minOrdinal;
                 // When the range is empty (max below min) the list gets no items.
                 if (e >= c)
                 {
@@ -172,9 +172,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListDlg
                     }
                     else
                     {
-                        int a2 = (int)TipInfo.MinValue();
+                        int minMember = (int)TipInfo.MinValue();
                         MemberValue = (int)TipInfo.MaxValue();
-                        c = a2;
+                        c = minMember;
                         if (MemberValue >= c)
                         {
                             MemberValue = MemberValue + 1;

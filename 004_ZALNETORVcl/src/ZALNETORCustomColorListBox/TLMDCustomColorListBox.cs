@@ -211,14 +211,14 @@ namespace ZALNETOR.Vcl.ZALNETORCustomColorListBox {
         internal void SetSelectedColor(Borland.Vcl.Graphics.TColor aValue) {
             if (FCustomMode) {
                 if (aValue != SelectedColor) {
-                    int n3 = 0;
+                    int first = 0;
                     int i;
                     // Bounds come from FCustomColors.Count but index Items. These agree because
                     // custom mode fills Items straight from FCustomColors.
-                    int n2 = FCustomColors.Count - 1;
-                    i = n3;
-                    if (n2 >= i) {
-                        n2++;
+                    int loopEnd = FCustomColors.Count - 1;
+                    i = first;
+                    if (loopEnd >= i) {
+                        loopEnd++;
                         do {
                             if (aValue == this[i]) {
                                 ItemIndex = i;
@@ -226,7 +226,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomColorListBox {
                             }
                             i++;
                         }
-                        while (i != n2);
+                        while (i != loopEnd);
                     }
                 }
             } else {
