@@ -525,11 +525,11 @@ namespace ZALNETOR.Vcl.LMDSBar
 			this.MY = Y;
 			// Min and Max are converted to double so the pixel-to-value scaling below is not
 			// truncated by integer division.
-			double b = System.Convert.ToDouble(this.FMax);
-			double c = System.Convert.ToDouble(this.FMin);
+			double maxValue = System.Convert.ToDouble(this.FMax);
+			double minValue = System.Convert.ToDouble(this.FMin);
 			if (((int)Shift & ShiftLeftButton)  !=  0 & this.FMoveThumb)
 			{
-				int f;
+				int delta;
 				switch (this.FKind)
 				{
 					case ZALNETOR.Vcl.LMDSBar.TLMDScrollBarKind.skVertical:
@@ -539,24 +539,24 @@ namespace ZALNETOR.Vcl.LMDSBar
 							// The pixel delta is scaled to a value delta by (Max - Min) /
 							// (FTrackLength - FThumbLength). For example, a range of 0..100 and a
 							// track of 100 with a 16-pixel thumb gives 10 px * 100/84 ≈ 12 units.
-							f = System.Math.Abs(this.FMousePos.Y - Y);
+							delta = System.Math.Abs(this.FMousePos.Y - Y);
 							if ((double)(this.FTrackLength - this.FThumbLength)  !=  0f)
 							{
-								f = System.Convert.ToInt32(System.Math.Round(System.Convert.ToDouble(f * ((b - c) / (double)(this.FTrackLength - this.FThumbLength)))));
+								delta = System.Convert.ToInt32(System.Math.Round(System.Convert.ToDouble(delta * ((maxValue - minValue) / (double)(this.FTrackLength - this.FThumbLength)))));
 							}
 							else
 							{
 								// If the track and thumb have equal length, the divisor would be
 								// zero, so each move steps by one unit instead.
-								f = 1;
+								delta = 1;
 							}
 							if (Y < this.FMousePos.Y)
 							{
-								this.Position = this.FPosition - f;
+								this.Position = this.FPosition - delta;
 							}
 							else
 							{
-								this.Position = this.FPosition + f;
+								this.Position = this.FPosition + delta;
 							}
 						}
 						break;
@@ -565,22 +565,22 @@ namespace ZALNETOR.Vcl.LMDSBar
 					{
 						if (X  !=  this.FMousePos.X)
 						{
-							f = System.Math.Abs(this.FMousePos.X - X);
+							delta = System.Math.Abs(this.FMousePos.X - X);
 							if ((double)(this.FTrackLength - this.FThumbLength)  !=  0f)
 							{
-								f = System.Convert.ToInt32(System.Math.Round(System.Convert.ToDouble(f * ((b - c) / (double)(this.FTrackLength - this.FThumbLength)))));
+								delta = System.Convert.ToInt32(System.Math.Round(System.Convert.ToDouble(delta * ((maxValue - minValue) / (double)(this.FTrackLength - this.FThumbLength)))));
 							}
 							else
 							{
-								f = 1;
+								delta = 1;
 							}
 							if (X < this.FMousePos.X)
 							{
-								this.Position = this.FPosition - f;
+								this.Position = this.FPosition - delta;
 							}
 							else
 							{
-								this.Position = this.FPosition + f;
+								this.Position = this.FPosition + delta;
 							}
 						}
 						break;
