@@ -631,17 +631,17 @@ namespace ZALNETOR.Vcl.LMDSBar
 			{
 				this.FB.Width = this.Width;
 				this.FB.Height = this.Height;
-				int b;
-				Borland.Vcl.Types.TRect c = Borland.Vcl.Types.Unit.Rect(0, 0, this.FB.Width, this.FB.Height);
+				int part;
+				Borland.Vcl.Types.TRect trackRect = Borland.Vcl.Types.Unit.Rect(0, 0, this.FB.Width, this.FB.Height);
 				if (this.FKind == ZALNETOR.Vcl.LMDSBar.TLMDScrollBarKind.skVertical)
 				{
-					b = SBP_LOWERTRACKVERT;
+					part = SBP_LOWERTRACKVERT;
 				}
 				else
 				{
-					b = SBP_LOWERTRACKHORZ;
+					part = SBP_LOWERTRACKHORZ;
 				}
-				ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiScrollBar], this.FB.Canvas.Handle, b, 0, c, System.IntPtr.Zero);
+				ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiScrollBar], this.FB.Canvas.Handle, part, 0, trackRect, System.IntPtr.Zero);
 			}
 		}
 
@@ -807,41 +807,41 @@ namespace ZALNETOR.Vcl.LMDSBar
 			this.FB = new Borland.Vcl.Graphics.TBitmap();
 			this.FB.Width = 8;
 			this.FB.Height = 8;
-			int b;
-			int c = 0;
+			int x;
+			int y = 0;
 			do
 			{
-				if (c % 2  !=  0)
+				if (y % 2  !=  0)
 				{
-					b = 0;
+					x = 0;
 					do
 					{
-						if (b % 2  !=  0)
+						if (x % 2  !=  0)
 						{
-							this.FB.Canvas.set_Pixels(b, c, Borland.Vcl.Graphics.TColor.clWhite);
+							this.FB.Canvas.set_Pixels(x, y, Borland.Vcl.Graphics.TColor.clWhite);
 						}
 						else
 						{
-							this.FB.Canvas.set_Pixels(b, c, this.Color);
+							this.FB.Canvas.set_Pixels(x, y, this.Color);
 						}
-					} while(b++  !=  8 - 1);
+					} while(x++  !=  8 - 1);
 				}
 				else
 				{
-					b = 0;
+					x = 0;
 					do
 					{
-						if (b % 2  !=  0)
+						if (x % 2  !=  0)
 						{
-							this.FB.Canvas.set_Pixels(b, c, this.Color);
+							this.FB.Canvas.set_Pixels(x, y, this.Color);
 						}
 						else
 						{
-							this.FB.Canvas.set_Pixels(b, c, Borland.Vcl.Graphics.TColor.clWhite);
+							this.FB.Canvas.set_Pixels(x, y, Borland.Vcl.Graphics.TColor.clWhite);
 						}
-					} while(b++  !=  8 - 1);
+					} while(x++  !=  8 - 1);
 				}
-			} while(c++  !=  8 - 1);
+			} while(y++  !=  8 - 1);
 			this.FBtn1 = new ZALNETOR.Vcl.ZALNETORSpinButton.TLMDSpinButton(this);
 			this.FBtn1.Parent = this;
 			this.FBtn1.CtlXP = this.CtlXP;
