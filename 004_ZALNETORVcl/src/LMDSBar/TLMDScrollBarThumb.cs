@@ -97,24 +97,24 @@ namespace ZALNETOR.Vcl.LMDSBar
                     int ThemedState;
                     Borland.Vcl.Types.TRect R = Borland.Vcl.Types.Unit.Rect(0, 0, Width, Height);
                     if ((TComponentHelper.get_Owner(this) as TLMDScrollBar).Kind == TLMDScrollBarKind.skVertical)
-                        ThemedPart = 3;
+                        ThemedPart = LMDXPStyles.Unit.SBP_THUMBBTNVERT;
                     else
-                        ThemedPart = 2;
+                        ThemedPart = LMDXPStyles.Unit.SBP_THUMBBTNHORZ;
                     // Later checks override earlier ones, giving this priority: disabled, then
                     // pressed, then hot, then normal.
                     if (MouseAbove)
-                        ThemedState = 2;
+                        ThemedState = LMDXPStyles.Unit.SCRBS_HOT;
                     else
-                        ThemedState = 1;
+                        ThemedState = LMDXPStyles.Unit.SCRBS_NORMAL;
                     if (FMousePressed)
-                        ThemedState = 3;
+                        ThemedState = LMDXPStyles.Unit.SCRBS_PRESSED;
                     if (!Enabled)
-                        ThemedState = 4;
+                        ThemedState = LMDXPStyles.Unit.SCRBS_DISABLED;
                     LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiScrollBar], Canvas.Handle, ThemedPart, ThemedState, R, IntPtr.Zero);
                     if ((TComponentHelper.get_Owner(this) as TLMDScrollBar).Kind == TLMDScrollBarKind.skVertical)
-                        ThemedPart = 9;
+                        ThemedPart = LMDXPStyles.Unit.SBP_GRIPPERVERT;
                     else
-                        ThemedPart = 8;
+                        ThemedPart = LMDXPStyles.Unit.SBP_GRIPPERHORZ;
                     // Starts with a 4x4 box centred on the control. On a 20x30 thumb this gives
                     // (8,13)-(12,17).
                     R = Borland.Vcl.Types.Unit.Rect(R.Left + (R.Right - R.Left) / 2 - 2, R.Top + (R.Bottom - R.Top) / 2 - 2, R.Left + (R.Right - R.Left) / 2 + 2, R.Top + (R.Bottom - R.Top) / 2 + 2);
@@ -153,10 +153,10 @@ namespace ZALNETOR.Vcl.LMDSBar
                     int part;
                     Borland.Vcl.Types.TRect R = Borland.Vcl.Types.Unit.Rect(0, 0, ABitmap.Width, ABitmap.Height);
                     if (vertical)
-                        part = 3;
+                        part = LMDXPStyles.Unit.SBP_THUMBBTNVERT;
                     else
-                        part = 2;
-                    level = 2;
+                        part = LMDXPStyles.Unit.SBP_THUMBBTNHORZ;
+                    level = LMDXPStyles.Unit.SCRBS_HOT;
                     LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiScrollBar], ABitmap.Canvas.Handle, part, level, R, IntPtr.Zero);
                 }
                 else if (vertical)
