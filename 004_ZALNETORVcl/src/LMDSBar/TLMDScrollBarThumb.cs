@@ -143,7 +143,7 @@ namespace ZALNETOR.Vcl.LMDSBar
                 ABitmap.Canvas.Brush.Style = TBrushStyle.bsSolid;
                 ABitmap.Canvas.Brush.Color = Color;
                 int i;
-                int i_;
+                int loopEnd;
                 int vSize = 5;
                 ABitmap.Width = Width;
                 ABitmap.Height = Height;
@@ -167,18 +167,18 @@ namespace ZALNETOR.Vcl.LMDSBar
                     ABitmap.Canvas.FillRect(Borland.Vcl.Types.Unit.Rect(0, 0, Width - 2, vSize + 1 << 1));
                     ABitmap.Canvas.Pen.Color = (TColor)0x808080;
                     i = 0;
-                    i_ = vSize - 1;
-                    if (i_ >= i)
+                    loopEnd = vSize - 1;
+                    if (loopEnd >= i)
                     {
                         // The loop's end index is made exclusive, so i runs from 0 to vSize-1 and
                         // draws vSize lines spaced 2 pixels apart.
-                        i_++;
+                        loopEnd++;
                         do
                         {
                             ABitmap.Canvas.MoveTo(1, 1 + (i << 1));
                             ABitmap.Canvas.LineTo(Width - 1, 1 + (i << 1));
                             i = i + 1;
-                        } while (i != i_);
+                        } while (i != loopEnd);
                     }
                 }
                 else
@@ -188,16 +188,16 @@ namespace ZALNETOR.Vcl.LMDSBar
                     ABitmap.Canvas.FillRect(Borland.Vcl.Types.Unit.Rect(0, 0, vSize + 1 << 1, Height - 2));
                     ABitmap.Canvas.Pen.Color = (TColor)0x808080;
                     i = 0;
-                    i_ = vSize - 1;
-                    if (i_ >= i)
+                    loopEnd = vSize - 1;
+                    if (loopEnd >= i)
                     {
-                        i_++;
+                        loopEnd++;
                         do
                         {
                             ABitmap.Canvas.MoveTo(1 + (i << 1), 1);
                             ABitmap.Canvas.LineTo(1 + (i << 1), Height - 1);
                             i = i + 1;
-                        } while (i != i_);
+                        } while (i != loopEnd);
                     }
                 }
                 ((TLMDShapeFill)FillObject).Bitmap.Assign(ABitmap);
