@@ -855,7 +855,7 @@ public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILM
 				SetFocus();
 			// BM_SETSTATE 1 keeps the button drawn pressed while the menu is shown. FDropped stops
 			// DropDown and Click from re-entering until the menu returns.
-			SendMessage(Handle, (uint)(BM_SETSTATE), 1, 0);
+			SendMessage(Handle, BM_SETSTATE, 1, 0);
 			Refresh();
 			FDropped = true;
 			if (FOnDropDown != null)
@@ -869,7 +869,7 @@ public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILM
 				FDropDown.Popup(aPoint.X + FDropDownIndent, aPoint.Y);
 			}
 			tagMSG aMsg;
-			while (PeekMessage( out aMsg, Handle, (uint)(WM_MOUSEFIRST), (uint)(WM_MOUSELAST), (uint)(PM_REMOVE)) == true) ;
+			while (PeekMessage( out aMsg, Handle, (uint)(WM_MOUSEFIRST), (uint)(WM_MOUSELAST), PM_REMOVE) == true) ;
 			// Any window still holding mouse capture after the menu is sent WM_CANCELMODE, which
 			// ends its capture and tracking.
 			if (GetCapture() != 0)
@@ -877,7 +877,7 @@ public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILM
 			// The pressed look is cleared only here, after the menu has closed.
 			FDropped = false;
 			FState = TLMDButtonState.bsUp;
-			SendMessage(Handle, (uint)(BM_SETSTATE), 0, 0);
+			SendMessage(Handle, BM_SETSTATE, 0, 0);
 		}
 	}
 
