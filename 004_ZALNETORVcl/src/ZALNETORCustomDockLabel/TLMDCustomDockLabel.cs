@@ -117,10 +117,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
                     // Ask the control whether another dock label already subclasses it. A label's
                     // own window procedure answers this private message with a non-zero value, so
                     // zero means the control is free to dock.
-                    int Wnd = GetControl().HandleAllocated() ? Borland.Vcl.Windows.Unit.SendMessage(FControl.Handle, ZALNETOR_TEST_DOCKING, 0, 0) : 0;
+                    int dockedReply = GetControl().HandleAllocated() ? Borland.Vcl.Windows.Unit.SendMessage(FControl.Handle, ZALNETOR_TEST_DOCKING, 0, 0) : 0;
                     // The control is already claimed. FControl is cleared before raising so this
                     // label never holds a control it could not subclass.
-                    if (Wnd != 0)
+                    if (dockedReply != 0)
                     {
                         ComponentType Temp = null;
                         ComponentType tempFCtrl = FControl;
