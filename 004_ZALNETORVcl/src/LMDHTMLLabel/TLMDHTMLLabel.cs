@@ -66,7 +66,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
         /// Font changes alter the measured text size, so the caption has to be laid out again
         /// rather than only repainted.
         /// </summary>
-        [MessageMethod(45070)]
+        [MessageMethod(Borland.Vcl.Controls.Unit.CM_FONTCHANGED)]
         public virtual void CMFontChanged(ref TMessage Message)
         {
             DoUpdate();
@@ -474,7 +474,7 @@ namespace ZALNETOR.Vcl.LMDHTMLLabel
             {
                 // FreeAndNil takes an object ref, so the renderer goes through a temporary and the
                 // result is written back, leaving FRender null for later DoUpdate calls.
-                object o = (object)FRender as object;
+                object o = FRender;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref o);
                 FRender = o as TLMDHTMLRender;
                 base.Destroy();

@@ -97,24 +97,24 @@ namespace ZALNETOR.Vcl.LMDSBar
                     int ThemedState;
                     Borland.Vcl.Types.TRect R = Borland.Vcl.Types.Unit.Rect(0, 0, Width, Height);
                     if ((TComponentHelper.get_Owner(this) as TLMDScrollBar).Kind == TLMDScrollBarKind.skVertical)
-                        ThemedPart = 3;
+                        ThemedPart = LMDXPStyles.Unit.SBP_THUMBBTNVERT;
                     else
-                        ThemedPart = 2;
+                        ThemedPart = LMDXPStyles.Unit.SBP_THUMBBTNHORZ;
                     // Later checks override earlier ones, giving this priority: disabled, then
                     // pressed, then hot, then normal.
                     if (MouseAbove)
-                        ThemedState = 2;
+                        ThemedState = LMDXPStyles.Unit.SCRBS_HOT;
                     else
-                        ThemedState = 1;
+                        ThemedState = LMDXPStyles.Unit.SCRBS_NORMAL;
                     if (FMousePressed)
-                        ThemedState = 3;
+                        ThemedState = LMDXPStyles.Unit.SCRBS_PRESSED;
                     if (!Enabled)
-                        ThemedState = 4;
+                        ThemedState = LMDXPStyles.Unit.SCRBS_DISABLED;
                     LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiScrollBar], Canvas.Handle, ThemedPart, ThemedState, R, IntPtr.Zero);
                     if ((TComponentHelper.get_Owner(this) as TLMDScrollBar).Kind == TLMDScrollBarKind.skVertical)
-                        ThemedPart = 9;
+                        ThemedPart = LMDXPStyles.Unit.SBP_GRIPPERVERT;
                     else
-                        ThemedPart = 8;
+                        ThemedPart = LMDXPStyles.Unit.SBP_GRIPPERHORZ;
                     // Starts with a 4x4 box centred on the control. On a 20x30 thumb this gives
                     // (8,13)-(12,17).
                     R = Borland.Vcl.Types.Unit.Rect(R.Left + (R.Right - R.Left) / 2 - 2, R.Top + (R.Bottom - R.Top) / 2 - 2, R.Left + (R.Right - R.Left) / 2 + 2, R.Top + (R.Bottom - R.Top) / 2 + 2);
@@ -143,7 +143,7 @@ namespace ZALNETOR.Vcl.LMDSBar
                 ABitmap.Canvas.Brush.Style = TBrushStyle.bsSolid;
                 ABitmap.Canvas.Brush.Color = Color;
                 int i;
-                int i_;
+                int loopEnd;
                 int vSize = 5;
                 ABitmap.Width = Width;
                 ABitmap.Height = Height;
@@ -153,10 +153,10 @@ namespace ZALNETOR.Vcl.LMDSBar
                     int part;
                     Borland.Vcl.Types.TRect R = Borland.Vcl.Types.Unit.Rect(0, 0, ABitmap.Width, ABitmap.Height);
                     if (vertical)
-                        part = 3;
+                        part = LMDXPStyles.Unit.SBP_THUMBBTNVERT;
                     else
-                        part = 2;
-                    level = 2;
+                        part = LMDXPStyles.Unit.SBP_THUMBBTNHORZ;
+                    level = LMDXPStyles.Unit.SCRBS_HOT;
                     LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiScrollBar], ABitmap.Canvas.Handle, part, level, R, IntPtr.Zero);
                 }
                 else if (vertical)
@@ -167,18 +167,18 @@ namespace ZALNETOR.Vcl.LMDSBar
                     ABitmap.Canvas.FillRect(Borland.Vcl.Types.Unit.Rect(0, 0, Width - 2, vSize + 1 << 1));
                     ABitmap.Canvas.Pen.Color = (TColor)0x808080;
                     i = 0;
-                    i_ = vSize - 1;
-                    if (i_ >= i)
+                    loopEnd = vSize - 1;
+                    if (loopEnd >= i)
                     {
                         // The loop's end index is made exclusive, so i runs from 0 to vSize-1 and
                         // draws vSize lines spaced 2 pixels apart.
-                        i_++;
+                        loopEnd++;
                         do
                         {
                             ABitmap.Canvas.MoveTo(1, 1 + (i << 1));
                             ABitmap.Canvas.LineTo(Width - 1, 1 + (i << 1));
                             i = i + 1;
-                        } while (i != i_);
+                        } while (i != loopEnd);
                     }
                 }
                 else
@@ -188,16 +188,16 @@ namespace ZALNETOR.Vcl.LMDSBar
                     ABitmap.Canvas.FillRect(Borland.Vcl.Types.Unit.Rect(0, 0, vSize + 1 << 1, Height - 2));
                     ABitmap.Canvas.Pen.Color = (TColor)0x808080;
                     i = 0;
-                    i_ = vSize - 1;
-                    if (i_ >= i)
+                    loopEnd = vSize - 1;
+                    if (loopEnd >= i)
                     {
-                        i_++;
+                        loopEnd++;
                         do
                         {
                             ABitmap.Canvas.MoveTo(1 + (i << 1), 1);
                             ABitmap.Canvas.LineTo(1 + (i << 1), Height - 1);
                             i = i + 1;
-                        } while (i != i_);
+                        } while (i != loopEnd);
                     }
                 }
                 ((TLMDShapeFill)FillObject).Bitmap.Assign(ABitmap);

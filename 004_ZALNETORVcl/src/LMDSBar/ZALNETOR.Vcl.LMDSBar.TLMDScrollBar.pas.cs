@@ -332,10 +332,10 @@ namespace ZALNETOR.Vcl.LMDSBar
 		[Borland.Delphi.System.MessageMethodAttribute(WM_GETDLGCODE)]
 		public virtual void WMGetDlgCode(ref Borland.Vcl.Messages.TWMNoParams Msg)
 		{
-			object Arg0;
-			Arg0 = Msg as object;
-			this.DefaultHandler(ref Arg0);
-			Msg = Arg0 as Borland.Vcl.Messages.TWMNoParams;
+			object msgObj;
+			msgObj = Msg;
+			this.DefaultHandler(ref msgObj);
+			Msg = msgObj as Borland.Vcl.Messages.TWMNoParams;
 			// Arrow keys and characters are requested so the dialog manager passes them here
 			// instead of using them for navigation.
 			Msg.Result = (System.IntPtr)((int)Msg.Result | DLGC_WANTCHARS | DLGC_WANTARROWS);
@@ -525,11 +525,11 @@ namespace ZALNETOR.Vcl.LMDSBar
 			this.MY = Y;
 			// Min and Max are converted to double so the pixel-to-value scaling below is not
 			// truncated by integer division.
-			double b = System.Convert.ToDouble(this.FMax);
-			double c = System.Convert.ToDouble(this.FMin);
+			double maxValue = System.Convert.ToDouble(this.FMax);
+			double minValue = System.Convert.ToDouble(this.FMin);
 			if (((int)Shift & ShiftLeftButton)  !=  0 & this.FMoveThumb)
 			{
-				int f;
+				int delta;
 				switch (this.FKind)
 				{
 					case ZALNETOR.Vcl.LMDSBar.TLMDScrollBarKind.skVertical:
@@ -539,24 +539,24 @@ namespace ZALNETOR.Vcl.LMDSBar
 							// The pixel delta is scaled to a value delta by (Max - Min) /
 							// (FTrackLength - FThumbLength). For example, a range of 0..100 and a
 							// track of 100 with a 16-pixel thumb gives 10 px * 100/84 ≈ 12 units.
-							f = System.Math.Abs(this.FMousePos.Y - Y);
+							delta = System.Math.Abs(this.FMousePos.Y - Y);
 							if ((double)(this.FTrackLength - this.FThumbLength)  !=  0f)
 							{
-								f = System.Convert.ToInt32(System.Math.Round(System.Convert.ToDouble(f * ((b - c) / (double)(this.FTrackLength - this.FThumbLength)))));
+								delta = System.Convert.ToInt32(System.Math.Round(System.Convert.ToDouble(delta * ((maxValue - minValue) / (double)(this.FTrackLength - this.FThumbLength)))));
 							}
 							else
 							{
 								// If the track and thumb have equal length, the divisor would be
 								// zero, so each move steps by one unit instead.
-								f = 1;
+								delta = 1;
 							}
 							if (Y < this.FMousePos.Y)
 							{
-								this.Position = this.FPosition - f;
+								this.Position = this.FPosition - delta;
 							}
 							else
 							{
-								this.Position = this.FPosition + f;
+								this.Position = this.FPosition + delta;
 							}
 						}
 						break;
@@ -565,22 +565,22 @@ namespace ZALNETOR.Vcl.LMDSBar
 					{
 						if (X  !=  this.FMousePos.X)
 						{
-							f = System.Math.Abs(this.FMousePos.X - X);
+							delta = System.Math.Abs(this.FMousePos.X - X);
 							if ((double)(this.FTrackLength - this.FThumbLength)  !=  0f)
 							{
-								f = System.Convert.ToInt32(System.Math.Round(System.Convert.ToDouble(f * ((b - c) / (double)(this.FTrackLength - this.FThumbLength)))));
+								delta = System.Convert.ToInt32(System.Math.Round(System.Convert.ToDouble(delta * ((maxValue - minValue) / (double)(this.FTrackLength - this.FThumbLength)))));
 							}
 							else
 							{
-								f = 1;
+								delta = 1;
 							}
 							if (X < this.FMousePos.X)
 							{
-								this.Position = this.FPosition - f;
+								this.Position = this.FPosition - delta;
 							}
 							else
 							{
-								this.Position = this.FPosition + f;
+								this.Position = this.FPosition + delta;
 							}
 						}
 						break;
@@ -631,17 +631,17 @@ namespace ZALNETOR.Vcl.LMDSBar
 			{
 				this.FB.Width = this.Width;
 				this.FB.Height = this.Height;
-				int b;
-				Borland.Vcl.Types.TRect c = Borland.Vcl.Types.Unit.Rect(0, 0, this.FB.Width, this.FB.Height);
+				int part;
+				Borland.Vcl.Types.TRect trackRect = Borland.Vcl.Types.Unit.Rect(0, 0, this.FB.Width, this.FB.Height);
 				if (this.FKind == ZALNETOR.Vcl.LMDSBar.TLMDScrollBarKind.skVertical)
 				{
-					b = SBP_LOWERTRACKVERT;
+					part = SBP_LOWERTRACKVERT;
 				}
 				else
 				{
-					b = SBP_LOWERTRACKHORZ;
+					part = SBP_LOWERTRACKHORZ;
 				}
-				ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiScrollBar], this.FB.Canvas.Handle, b, 0, c, System.IntPtr.Zero);
+				ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiScrollBar], this.FB.Canvas.Handle, part, 0, trackRect, System.IntPtr.Zero);
 			}
 		}
 
@@ -719,10 +719,10 @@ namespace ZALNETOR.Vcl.LMDSBar
 			{
 				// The timer is disabled before it is freed, so no tick arrives during teardown.
 				this.FTimerId.Enabled = false;
-				object Arg0;
-				Arg0 = this.FTimerId as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Arg0);
-				this.FTimerId = Arg0 as ZALNETOR.Vcl.ZALNETORClass.TLMDTimer;
+				object timerObj;
+				timerObj = this.FTimerId;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref timerObj);
+				this.FTimerId = timerObj as ZALNETOR.Vcl.ZALNETORClass.TLMDTimer;
 			}
 		}
 
@@ -807,41 +807,41 @@ namespace ZALNETOR.Vcl.LMDSBar
 			this.FB = new Borland.Vcl.Graphics.TBitmap();
 			this.FB.Width = 8;
 			this.FB.Height = 8;
-			int b;
-			int c = 0;
+			int x;
+			int y = 0;
 			do
 			{
-				if (c % 2  !=  0)
+				if (y % 2  !=  0)
 				{
-					b = 0;
+					x = 0;
 					do
 					{
-						if (b % 2  !=  0)
+						if (x % 2  !=  0)
 						{
-							this.FB.Canvas.set_Pixels(b, c, Borland.Vcl.Graphics.TColor.clWhite);
+							this.FB.Canvas.set_Pixels(x, y, Borland.Vcl.Graphics.TColor.clWhite);
 						}
 						else
 						{
-							this.FB.Canvas.set_Pixels(b, c, this.Color);
+							this.FB.Canvas.set_Pixels(x, y, this.Color);
 						}
-					} while(b++  !=  8 - 1);
+					} while(x++  !=  8 - 1);
 				}
 				else
 				{
-					b = 0;
+					x = 0;
 					do
 					{
-						if (b % 2  !=  0)
+						if (x % 2  !=  0)
 						{
-							this.FB.Canvas.set_Pixels(b, c, this.Color);
+							this.FB.Canvas.set_Pixels(x, y, this.Color);
 						}
 						else
 						{
-							this.FB.Canvas.set_Pixels(b, c, Borland.Vcl.Graphics.TColor.clWhite);
+							this.FB.Canvas.set_Pixels(x, y, Borland.Vcl.Graphics.TColor.clWhite);
 						}
-					} while(b++  !=  8 - 1);
+					} while(x++  !=  8 - 1);
 				}
-			} while(c++  !=  8 - 1);
+			} while(y++  !=  8 - 1);
 			this.FBtn1 = new ZALNETOR.Vcl.ZALNETORSpinButton.TLMDSpinButton(this);
 			this.FBtn1.Parent = this;
 			this.FBtn1.CtlXP = this.CtlXP;
@@ -883,34 +883,34 @@ namespace ZALNETOR.Vcl.LMDSBar
 			if ( !this.Disposed_)
 			{
 				this.RemoveTimer();
-				object Arg0;
-				Arg0 = this.FThumbBevel as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Arg0);
-				this.FThumbBevel = Arg0 as ZALNETOR.Vcl.ZALNETORBevel.TLMDBevel;
-				object Arg01;
-				Arg01 = this.FCaret as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Arg01);
-				this.FCaret = Arg01 as ZALNETOR.Vcl.ZALNETORCaret.TLMDCaret;
-				object Arg02;
-				Arg02 = this.FBtnS as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Arg02);
-				this.FBtnS = Arg02 as ZALNETOR.Vcl.LMDSBar.TLMDScrollBarThumb;
-				object Arg03;
-				Arg03 = this.FB as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Arg03);
-				this.FB = Arg03 as Borland.Vcl.Graphics.TBitmap;
-				object Arg04;
-				Arg04 = this.FBtn2 as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Arg04);
-				this.FBtn2 = Arg04 as ZALNETOR.Vcl.ZALNETORSpinButton.TLMDSpinButton;
-				object Arg05;
-				Arg05 = this.FBtn1 as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Arg05);
-				this.FBtn1 = Arg05 as ZALNETOR.Vcl.ZALNETORSpinButton.TLMDSpinButton;
-				object Arg06;
-				Arg06 = this.FBack as object;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Arg06);
-				this.FBack = Arg06 as ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject;
+				object thumbBevelObj;
+				thumbBevelObj = this.FThumbBevel;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref thumbBevelObj);
+				this.FThumbBevel = thumbBevelObj as ZALNETOR.Vcl.ZALNETORBevel.TLMDBevel;
+				object caretObj;
+				caretObj = this.FCaret;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref caretObj);
+				this.FCaret = caretObj as ZALNETOR.Vcl.ZALNETORCaret.TLMDCaret;
+				object thumbObj;
+				thumbObj = this.FBtnS;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref thumbObj);
+				this.FBtnS = thumbObj as ZALNETOR.Vcl.LMDSBar.TLMDScrollBarThumb;
+				object bitmapObj;
+				bitmapObj = this.FB;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref bitmapObj);
+				this.FB = bitmapObj as Borland.Vcl.Graphics.TBitmap;
+				object button2Obj;
+				button2Obj = this.FBtn2;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref button2Obj);
+				this.FBtn2 = button2Obj as ZALNETOR.Vcl.ZALNETORSpinButton.TLMDSpinButton;
+				object button1Obj;
+				button1Obj = this.FBtn1;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref button1Obj);
+				this.FBtn1 = button1Obj as ZALNETOR.Vcl.ZALNETORSpinButton.TLMDSpinButton;
+				object backObj;
+				backObj = this.FBack;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref backObj);
+				this.FBack = backObj as ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject;
 				base.Destroy();
 				this.Disposed_ = true;
 			}

@@ -136,9 +136,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 					}
 					break;
 				case TLMDButtonListMode.blCheckBox:
-					for (int loop_to2 = Items.Count - 1, loop_Ctr2 = 0; loop_Ctr2 <= loop_to2; loop_Ctr2++)
+					for (int lastIndex = Items.Count - 1, index = 0; index <= lastIndex; index++)
 					{
-						i = loop_Ctr2;
+						i = index;
 						// Mask is held in a long, as GetValue builds it, so the low 64 items map
 						// to a bit; the mask of an item past them wraps to 0 and leaves it unchecked.
 						iMask = ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORExp(2, i);
@@ -146,9 +146,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 					}
 					break;
 				case TLMDButtonListMode.blRadioButton:
-					for (int loop_to3 = Items.Count - 1, loop_Ctr3 = 0; loop_Ctr3 <= loop_to3; loop_Ctr3++)
+					for (int lastIndex = Items.Count - 1, index = 0; index <= lastIndex; index++)
 					{
-						i = loop_Ctr3;
+						i = index;
 						this[i] = (i == aValue);
 					}
 					break;
@@ -235,9 +235,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 					}
 					break;
 				case TLMDButtonListMode.blRadioButton:
-					for (int loop_to2 = Items.Count - 1, loop_Ctr2 = 0; loop_Ctr2 <= loop_to2; loop_Ctr2++)
+					for (int lastIndex = Items.Count - 1, index = 0; index <= lastIndex; index++)
 					{
-						i = loop_Ctr2;
+						i = index;
 						if (this[i])
 						{
 							result = i;
@@ -305,7 +305,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 			}
 		}
 		
-		[MessageMethod(48171)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CN_DRAWITEM)]
 		public virtual void CNDrawItem(ref TWMDrawItem Message)
 		{
 			tagDRAWITEMSTRUCT R = Message.DrawItemStruct;
@@ -323,7 +323,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 			base.CNDrawItem(ref Message);
 		}
 
-		[MessageMethod(2)]
+		[MessageMethod(Borland.Vcl.Messages.Unit.WM_DESTROY)]
 		public virtual void WMDestroy(ref TWMNoParams Msg)
 		{
 			int i;
@@ -376,7 +376,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 				for (int loop_to = Items.Count - 1, loop_Ctr = 0; loop_Ctr <= loop_to; loop_Ctr++)
 				{
 					i = loop_Ctr;
-					FSaveStates.Add(ZALNETOR.Vcl.ZALNETORButtonListData.Unit.ZALNETORBtnMakeSaveState(get_State(i), !(bool)get_ItemEnabled(i)));
+					FSaveStates.Add(ZALNETOR.Vcl.ZALNETORButtonListData.Unit.ZALNETORBtnMakeSaveState(get_State(i), !get_ItemEnabled(i)));
 				}
 			}
 			base.DestroyWnd();
@@ -411,7 +411,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 						RR.Bottom = ClientHeight;
 					RestoreBack(RR);
 				}
-				if ((!(bool)Enabled) || (!(bool)get_ItemEnabled(Index)))
+				if ((!Enabled) || (!get_ItemEnabled(Index)))
 					Enabled_Renamed = false;
 				else
 					Enabled_Renamed = true;

@@ -117,7 +117,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             if (!Disposed_)
             {
                 FreeHintWindow();
-                object ref0 = FFont3D; VclSysUtils.FreeAndNil(ref ref0); FFont3D = ref0 as TLMD3DCaption;
+                object font3DObj = FFont3D; VclSysUtils.FreeAndNil(ref font3DObj); FFont3D = font3DObj as TLMD3DCaption;
                 base.Destroy();
                 Disposed_ = true;
             }
@@ -496,7 +496,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                     SetupEditLabel();
                 else
                 {
-                    object ref0 = FEditLabel; VclSysUtils.FreeAndNil(ref ref0); FEditLabel = ref0 as TLMDBoundLabel;
+                    object editLabelObj = FEditLabel; VclSysUtils.FreeAndNil(ref editLabelObj); FEditLabel = editLabelObj as TLMDBoundLabel;
                     FHasBoundLabel = false;
                 }
         }
@@ -545,7 +545,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             if (FHintWindow != null)
             {
                 FHintWindow.ReleaseHandle();
-                object ref0 = FHintWindow; VclSysUtils.FreeAndNil(ref ref0); FHintWindow = ref0 as THintWindow;
+                object hintWindowObj = FHintWindow; VclSysUtils.FreeAndNil(ref hintWindowObj); FHintWindow = hintWindowObj as THintWindow;
             }
         }
 
@@ -971,7 +971,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
 
         #region Messages
 
-        [MessageMethod(/*ZALNETOR*/ 0xB0D6)]
+        [MessageMethod(AppClass.CM_LMDTHEMECHANGED)]
         public virtual void CMLMDThemeChanged(ref TMessage Message)
         {
             DoThemeChanged();
@@ -1013,7 +1013,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                 RecreateWnd();
         }
 
-        [MessageMethod(/*ZALNETOR*/ 0xB0D9)]
+        [MessageMethod(AppClass.CM_LMDBOUNDLABELCHANGE)]
         public virtual void CMLMDBOUNDLABELCHANGE(ref TMessage Message)
         {
             LabelPosition = LabelPosition;
@@ -1050,7 +1050,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                 FEditLabel.BiDiMode = BiDiMode;
         }
 
-        [MessageMethod(/*ZALNETOR*/ 0xB0D4)]
+        [MessageMethod(AppClass.CM_LMDSCROLLBOXSCROLLEVENT)]
         public virtual void CMLMDSCROLLBOXSCROLLEVENT(ref TMessage Message)
         {
             if (CheckOptimized())
@@ -1272,7 +1272,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             // reflects focus or hover without redrawing twice.
             if (CheckOptimized())
             {
-                Perform(398, 0, 0);
+                Perform(VclMessages.LB_GETTOPINDEX, 0, 0);
                 base.WMPaint(ref Message);
                 if (Items.Count == 0)
                 {
@@ -1404,7 +1404,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             if (((int) TComponentHelper.get_ComponentState(this) & 0x10) != 0)
             {
                 FLast = -20;
-                Perform(398, 0, 0);
+                Perform(VclMessages.LB_GETTOPINDEX, 0, 0);
             }
         }
 
@@ -1458,18 +1458,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
         /// </summary>
         protected internal bool CheckOptimized()
         {
-            int i;
-            if (BackBitmapCheck() && Transparent)
-                i = 1;
-            else
-                i = 0;
-            return i != 0;
+            return BackBitmapCheck() && Transparent;
         }
 
-        protected internal void RestoreBack([In] TRect tmp)
+        protected internal void RestoreBack([In] TRect area)
         {
             if (CheckOptimized())
-                BackDrawArea(Canvas, tmp, tmp.TopLeft, 0);
+                BackDrawArea(Canvas, area, area.TopLeft, 0);
         }
 
         protected internal virtual void GetChange(object Sender)
@@ -1536,12 +1531,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
 
         protected internal bool IsHintWindowActive()
         {
-            int b;
-            if ((FHintWindow == null) || (!FHintWindow.HandleAllocated()))
-                b = 0;
-            else
-                b = 1;
-            return b != 0;
+            return !((FHintWindow == null) || (!FHintWindow.HandleAllocated()));
         }
 
         protected internal virtual bool CanEdit()
@@ -1966,7 +1956,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
             {
                 FEdit.OnExit = null;
                 FEdit.OnKeyDown = null;
-                object ref0 = FEdit; VclSysUtils.FreeAndNil(ref ref0); FEdit = ref0 as TLMDCustomListBoxEdit;
+                object editObj = FEdit; VclSysUtils.FreeAndNil(ref editObj); FEdit = editObj as TLMDCustomListBoxEdit;
                 if (FOnEditHide != null) FOnEditHide(this);
                 if (FEditIndex != -1)
                     if (MultiSelect)
@@ -2199,7 +2189,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
         /// </summary>
         public void MoveHorz(ushort flag)
         {
-            Perform(0x114, (int) flag, 0);
+            Perform(VclMessages.WM_HSCROLL, (int) flag, 0);
         }
 
         /// <summary>
