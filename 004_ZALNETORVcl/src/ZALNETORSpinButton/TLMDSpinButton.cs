@@ -491,25 +491,25 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
             ZALNETORGraphUtils.Unit.ZALNETORDrawStdFrame(tbitmap.Canvas, ref aRect, this.FBorderStyle, (ushort) 0);
           else
             ZALNETORGraphUtils.Unit.ZALNETORDrawStdFrame(tbitmap.Canvas, ref aRect, (TLMDBorderStyle) 2, (ushort) 0);
-          int num1 = aRect.Bottom - aRect.Top;
-          int num2 = aRect.Right - aRect.Left;
+          int height = aRect.Bottom - aRect.Top;
+          int width = aRect.Right - aRect.Left;
           // The single-arrow cases compare the whole button set with ==. They draw only when
           // exactly that one button is shown.
           if (this.FSpinButtons == TLMDSpinButtons.sbUp)
-            ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) num2 / 2.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round(num1 / 2.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), false, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
+            ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 2.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round(height / 2.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), false, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
           if (this.FSpinButtons == TLMDSpinButtons.sbDown)
-            ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) num2 / 2.0 - 3.0))), (int) ((long) (aRect.Top + Math.Round(num1 / 2.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), true, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
+            ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 2.0 - 3.0))), (int) ((long) (aRect.Top + Math.Round(height / 2.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), true, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
           if (this.FSpinButtons == TLMDSpinButtons.sbLeft)
-            TLMDSpinButton.DrawLeftArrow(ref b, this, tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) num2 / 2.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) num1 / 2.0 - 1.0))), 2);
+            TLMDSpinButton.DrawLeftArrow(ref b, this, tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 2.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) height / 2.0 - 1.0))), 2);
           if (this.FSpinButtons == TLMDSpinButtons.sbRight)
-            TLMDSpinButton.DrawRightArrow(ref b, this, tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) num2 / 2.0))), (int) ((long) (aRect.Top + Math.Round((double) num1 / 2.0 - 1.0))), 2);
+            TLMDSpinButton.DrawRightArrow(ref b, this, tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 2.0))), (int) ((long) (aRect.Top + Math.Round((double) height / 2.0 - 1.0))), 2);
           // Only the skewed up/down pair draws a diagonal divider. Its line colours swap when
           // pressed to give a raised or sunken edge.
           if (this.FSpinButtons == (TLMDSpinButtons.sbUp | TLMDSpinButtons.sbDown) && this.FSkew)
           {
             if (btn == TLMDSingleSpinButton.sbUp)
             {
-              ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) num2 / 4.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) num1 / 4.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), false, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
+              ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 4.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) height / 4.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), false, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
               if (b.ButtonPartState == TLMDButtonPartState.bpsPressed)
               {
                 tbitmap.Canvas.Pen.Color = (TColor) 8421504U;
@@ -525,7 +525,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
             }
             else
             {
-              ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) (3 * num2) / 4.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) (3 * num1) / 4.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), true, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
+              ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) (3 * width) / 4.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) (3 * height) / 4.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), true, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
               if (b.ButtonPartState == TLMDButtonPartState.bpsPressed)
                 tbitmap.Canvas.Pen.Color = (TColor) 16777215U;
               else
@@ -561,12 +561,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
     /// </summary>
     internal bool SimpleMode()
     {
-      int num;
-      if (this.FSpinButtons != (TLMDSpinButtons.sbUp | TLMDSpinButtons.sbDown) || !this.UseXP() && (this.FExtStyle != TLMDExtSpinBtnStyle.seSpinEdit || this.FSkew))
-        num = 0;
-      else
-        num = 1;
-      return num != 0;
+      return !(this.FSpinButtons != (TLMDSpinButtons.sbUp | TLMDSpinButtons.sbDown) || !this.UseXP() && (this.FExtStyle != TLMDExtSpinBtnStyle.seSpinEdit || this.FSkew));
     }
 
     /// <summary>
@@ -584,14 +579,14 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       try
       {
         if (this.FUpBtnState == TLMDButtonPartState.bpsPressed && this.FOnTopClick != null)
-          this.FOnTopClick((object) this);
+          this.FOnTopClick(this);
         if (this.FDnBtnState == TLMDButtonPartState.bpsPressed && this.FOnBottomClick != null)
-          this.FOnBottomClick((object) this);
+          this.FOnBottomClick(this);
         if (this.FRBtnState == TLMDButtonPartState.bpsPressed && this.FOnRightClick != null)
-          this.FOnRightClick((object) this);
+          this.FOnRightClick(this);
         if (this.FLBtnState != TLMDButtonPartState.bpsPressed || this.FOnLeftClick == null)
           return;
-        this.FOnLeftClick((object) this);
+        this.FOnLeftClick(this);
       }
       catch (System.Exception ex)
       {
@@ -659,7 +654,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
     /// </summary>
     protected internal bool checkRgn([HRGN] uint aRgn, ref TLMDButtonPartState bsVar, int X, int Y, TShiftState Shift)
     {
-      TLMDButtonPartState tlmdButtonPartState = bsVar;
+      TLMDButtonPartState oldState = bsVar;
       if (!this.Enabled)
         bsVar = TLMDButtonPartState.bpsDisabled;
       else if (aRgn != 0U)
@@ -676,7 +671,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
         else
           bsVar = TLMDButtonPartState.bpsNormal;
       }
-      return tlmdButtonPartState != bsVar;
+      return oldState != bsVar;
     }
 
     protected internal override void DoThemeChanged()
@@ -711,13 +706,13 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       // A top/bottom/left/right click fires only when the state changed, which normally means the
       // button just became pressed.
       if (this.checkRgn(this.FUpRgn, ref this.FUpBtnState, X, Y, Shift) && this.FOnTopClick != null)
-        this.FOnTopClick((object) this);
+        this.FOnTopClick(this);
       if (this.checkRgn(this.FDnRgn, ref this.FDnBtnState, X, Y, Shift) && this.FOnBottomClick != null)
-        this.FOnBottomClick((object) this);
+        this.FOnBottomClick(this);
       if (this.checkRgn(this.FLeftRgn, ref this.FLBtnState, X, Y, Shift) && this.FOnLeftClick != null)
-        this.FOnLeftClick((object) this);
+        this.FOnLeftClick(this);
       if (this.checkRgn(this.FRightRgn, ref this.FRBtnState, X, Y, Shift) && this.FOnRightClick != null)
-        this.FOnRightClick((object) this);
+        this.FOnRightClick(this);
       // The timer is armed on every left press, even one outside all buttons. The longer first
       // interval is reapplied each time.
       this.AddTimer();
@@ -732,31 +727,24 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
     protected internal override void MouseMove(TShiftState Shift, int X, int Y)
     {
       base.MouseMove(Shift, X, Y);
-      int num1 = 0;
-      int num2;
-      if (num1 == 0 && !this.checkRgn(this.FUpRgn, ref this.FUpBtnState, X, Y, Shift))
-        num2 = 0;
+      int changed = 0;
+      if (changed == 0 && !this.checkRgn(this.FUpRgn, ref this.FUpBtnState, X, Y, Shift))
+        changed = 0;
       else
-        num2 = 1;
-      int num3 = num2;
-      int num4;
-      if (num3 == 0 && !this.checkRgn(this.FDnRgn, ref this.FDnBtnState, X, Y, Shift))
-        num4 = 0;
+        changed = 1;
+      if (changed == 0 && !this.checkRgn(this.FDnRgn, ref this.FDnBtnState, X, Y, Shift))
+        changed = 0;
       else
-        num4 = 1;
-      int num5 = num4;
-      int num6;
-      if (num5 == 0 && !this.checkRgn(this.FLeftRgn, ref this.FLBtnState, X, Y, Shift))
-        num6 = 0;
+        changed = 1;
+      if (changed == 0 && !this.checkRgn(this.FLeftRgn, ref this.FLBtnState, X, Y, Shift))
+        changed = 0;
       else
-        num6 = 1;
-      int num7 = num6;
-      int num8;
-      if (num7 == 0 && !this.checkRgn(this.FRightRgn, ref this.FRBtnState, X, Y, Shift))
-        num8 = 0;
+        changed = 1;
+      if (changed == 0 && !this.checkRgn(this.FRightRgn, ref this.FRBtnState, X, Y, Shift))
+        changed = 0;
       else
-        num8 = 1;
-      if (num8 == 0)
+        changed = 1;
+      if (changed == 0)
         return;
       this.Paint();
     }
@@ -872,9 +860,9 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       if (this.FTimerId == null)
         return;
       this.FTimerId.Enabled = false;
-      object tobject = (object) this.FTimerId;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tobject);
-      this.FTimerId = tobject as TLMDTimer;
+      object instance = this.FTimerId;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref instance);
+      this.FTimerId = instance as TLMDTimer;
     }
 
     /// <summary>
@@ -886,9 +874,9 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
         return;
       this.FreeRegions();
       this.RemoveTimer();
-      object tobject = (object) this.FCache;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tobject);
-      this.FCache = tobject as TBitmap;
+      object instance = this.FCache;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref instance);
+      this.FCache = instance as TBitmap;
       base.Destroy();
       this.Disposed_ = true;
     }
@@ -905,24 +893,24 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
     /// </summary>
     private static bool MatchesButtons([In] TLMDSpinButton Self, TLMDSpinButtons val)
     {
-      bool flag = true;
+      bool matches = true;
       if ((val & TLMDSpinButtons.sbUp) != 0 && (byte) (Self.FSpinButtons & TLMDSpinButtons.sbUp) == 0)
-        flag = false;
+        matches = false;
       if ((val & TLMDSpinButtons.sbDown) != 0 && (byte) (Self.FSpinButtons & TLMDSpinButtons.sbDown) == 0)
-        flag = false;
+        matches = false;
       if ((val & TLMDSpinButtons.sbLeft) != 0 && (byte) (Self.FSpinButtons & TLMDSpinButtons.sbLeft) == 0)
-        flag = false;
+        matches = false;
       if ((val & TLMDSpinButtons.sbRight) != 0 && (byte) (Self.FSpinButtons & TLMDSpinButtons.sbRight) == 0)
-        flag = false;
+        matches = false;
       if ((val & TLMDSpinButtons.sbUp) == 0 && (byte) (Self.FSpinButtons & TLMDSpinButtons.sbUp) != 0)
-        flag = false;
+        matches = false;
       if ((val & TLMDSpinButtons.sbDown) == 0 && (byte) (Self.FSpinButtons & TLMDSpinButtons.sbDown) != 0)
-        flag = false;
+        matches = false;
       if ((val & TLMDSpinButtons.sbLeft) == 0 && (byte) (Self.FSpinButtons & TLMDSpinButtons.sbLeft) != 0)
-        flag = false;
+        matches = false;
       if ((val & TLMDSpinButtons.sbRight) == 0 && (byte) (Self.FSpinButtons & TLMDSpinButtons.sbRight) != 0)
-        flag = false;
-      return flag;
+        matches = false;
+      return matches;
     }
 
     /// <summary>
@@ -934,20 +922,20 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       TLMDSingleSpinButton aVal)
     {
       TLMDSingleSpinButton tlmdSingleSpinButton = TLMDSingleSpinButton.sbUp;
-      int num = 0;
+      int count = 0;
       do
       {
         if (tlmdSingleSpinButton != aVal)
         {
           if (((byte) tlmdSingleSpinButton < (byte) 8 ? (int) Self.FSpinButtons & (int) (byte) (1 << (byte) tlmdSingleSpinButton) : 0) != 0)
-            ++num;
+            ++count;
           tlmdSingleSpinButton = (TLMDSingleSpinButton) ((byte) tlmdSingleSpinButton + 1);
         }
         else
           break;
       }
       while (tlmdSingleSpinButton <= TLMDSingleSpinButton.sbRight);
-      return num;
+      return count;
     }
 
     /// <summary>
@@ -962,15 +950,15 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
     private static int CountButtons([In] TLMDSpinButton Self)
     {
       TLMDSingleSpinButton tlmdSingleSpinButton = TLMDSingleSpinButton.sbUp;
-      int num = 0;
+      int count = 0;
       do
       {
         if (((byte) tlmdSingleSpinButton < (byte) 8 ? (int) Self.FSpinButtons & (int) (byte) (1 << (byte) tlmdSingleSpinButton) : 0) != 0)
-          ++num;
+          ++count;
         tlmdSingleSpinButton = (TLMDSingleSpinButton) ((byte) tlmdSingleSpinButton + 1);
       }
       while (tlmdSingleSpinButton <= TLMDSingleSpinButton.sbRight);
-      return num;
+      return count;
     }
 
     /// <summary>
@@ -982,19 +970,18 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       TRect aRect,
       int stateIdBase)
     {
-      int index1 = stateIdBase;
-      int index2 = stateIdBase + 3;
-      int num = index1;
-      if (index2 < num)
+      int lastStateId = stateIdBase + 3;
+      int stateId = stateIdBase;
+      if (lastStateId < stateId)
         return;
-      int index3 = index2 + 1;
+      int endStateId = lastStateId + 1;
       do
       {
-        TRect aRect1 = Borland.Vcl.Types.Unit.Bounds(aRect.Left + (num - stateIdBase) * aRect.Right, aRect.Top, aRect.Right, aRect.Bottom);
-        LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiScrollBar], Self.FCache.Canvas.Handle, 1, num, aRect1, IntPtr.Zero);
-        ++num;
+        TRect stateRect = Borland.Vcl.Types.Unit.Bounds(aRect.Left + (stateId - stateIdBase) * aRect.Right, aRect.Top, aRect.Right, aRect.Bottom);
+        LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiScrollBar], Self.FCache.Canvas.Handle, 1, stateId, stateRect, IntPtr.Zero);
+        ++stateId;
       }
-      while (num != index3);
+      while (stateId != endStateId);
     }
 
     /// <summary>
@@ -1002,14 +989,14 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
     /// </summary>
     private static void DrawXPButtons([In] TLMDSpinButton Self, TRect aRect, int partId)
     {
-      int num = 1;
+      int stateId = 1;
       do
       {
-        TRect aRect1 = Borland.Vcl.Types.Unit.Bounds(aRect.Left + (num - 1) * Self.Width, aRect.Top, Self.Width, aRect.Bottom);
-        LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiSpin], Self.FCache.Canvas.Handle, partId, num, aRect1, IntPtr.Zero);
-        ++num;
+        TRect stateRect = Borland.Vcl.Types.Unit.Bounds(aRect.Left + (stateId - 1) * Self.Width, aRect.Top, Self.Width, aRect.Bottom);
+        LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiSpin], Self.FCache.Canvas.Handle, partId, stateId, stateRect, IntPtr.Zero);
+        ++stateId;
       }
-      while (num != 5);
+      while (stateId != 5);
     }
 
     private static void DrawEdgeFrame([In] TLMDSpinButton Self, TRect aRect, bool Pressed) {
