@@ -80,23 +80,23 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
         }
         else
         {
-            var num = Borland.Vcl.Windows.Unit.GetDC(0);
+            var dc = Borland.Vcl.Windows.Unit.GetDC(0);
             // The bitmap is sized to the client area and made compatible with the screen DC, which
             // is released once the bitmap exists.
-            var num2 = Borland.Vcl.Windows.Unit.CreateCompatibleBitmap(num, this.ClientRect.Right, this.ClientRect.Bottom);
-            Borland.Vcl.Windows.Unit.ReleaseDC(0, num);
-            var num3 = Borland.Vcl.Windows.Unit.CreateCompatibleDC(0);
-            var num4 = Borland.Vcl.Windows.Unit.SelectObject(num3, num2);
+            var bitmap = Borland.Vcl.Windows.Unit.CreateCompatibleBitmap(dc, this.ClientRect.Right, this.ClientRect.Bottom);
+            Borland.Vcl.Windows.Unit.ReleaseDC(0, dc);
+            var memDC = Borland.Vcl.Windows.Unit.CreateCompatibleDC(0);
+            var oldBitmap = Borland.Vcl.Windows.Unit.SelectObject(memDC, bitmap);
             try
             {
-                num = Borland.Vcl.Windows.Unit.BeginPaint(Handle, out paintstruct);
+                dc = Borland.Vcl.Windows.Unit.BeginPaint(Handle, out paintstruct);
                 // Erase and default painting both target the memory DC, so the window never shows
                 // the unthemed frame or button.
-                this.Perform(Borland.Vcl.Messages.Unit.WM_ERASEBKGND, (int)num3, (int)num3);
-                Msg.DC = (System.IntPtr)num3;
+                this.Perform(Borland.Vcl.Messages.Unit.WM_ERASEBKGND, (int)memDC, (int)memDC);
+                Msg.DC = (System.IntPtr)memDC;
                 base.WMPaint(ref Msg);
                 Msg.DC = System.IntPtr.Zero;
-                this.Paint(num);
+                this.Paint(dc);
                 // The copied area is the client shrunk by 2 on each side, less the button width
                 // plus 1. For a 120x21 client with a 16-pixel button this gives left 2, top 2,
                 // right 101, bottom 19, so 99x17 pixels are copied. The theme's frame and button
@@ -104,8 +104,8 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
                 var clientRect = this.ClientRect;
                 Borland.Vcl.Windows.Unit.InflateRect(ref clientRect, -2, -2);
                 clientRect.Right = (clientRect.Right - (this.FBtnWidth + 1));
-                Borland.Vcl.Windows.Unit.BitBlt(num, clientRect.Left, clientRect.Top, (clientRect.Right - clientRect.Left),
-                    (clientRect.Bottom - clientRect.Top), num3, clientRect.Left, clientRect.Top,
+                Borland.Vcl.Windows.Unit.BitBlt(dc, clientRect.Left, clientRect.Top, (clientRect.Right - clientRect.Left),
+                    (clientRect.Bottom - clientRect.Top), memDC, clientRect.Left, clientRect.Top,
                     Borland.Vcl.Windows.Unit.SRCCOPY);
                 Borland.Vcl.Windows.Unit.EndPaint(Handle, ref paintstruct);
                 // The finally block still runs after this return.
@@ -115,9 +115,9 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
             {
                 // The original bitmap must be selected back before the DC and bitmap are deleted.
                 // A bitmap still selected into a DC cannot be freed.
-                Borland.Vcl.Windows.Unit.SelectObject(num3, num4);
-                Borland.Vcl.Windows.Unit.DeleteDC(num3);
-                Borland.Vcl.Windows.Unit.DeleteObject(num2);
+                Borland.Vcl.Windows.Unit.SelectObject(memDC, oldBitmap);
+                Borland.Vcl.Windows.Unit.DeleteDC(memDC);
+                Borland.Vcl.Windows.Unit.DeleteObject(bitmap);
             }
         }
     }
@@ -203,17 +203,17 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
             {
                 Canvas.Brush.Style = Borland.Vcl.Graphics.TBrushStyle.bsSolid;
                 Canvas.Brush.Color = Color;
-                uint num = 0;
+                uint dc = 0;
                 var wmprint = default(Borland.Vcl.Messages.TWMPrint);
                 Borland.Vcl.Types.TRect rect;
                 switch (Message.Msg)
                 {
                     case Borland.Vcl.Messages.Unit.WM_PRINTCLIENT:
                         wmprint = new Borland.Vcl.Messages.TWMPrint(Message);
-                        num = (uint)wmprint.DC;
+                        dc = (uint)wmprint.DC;
                         break;
                     case Borland.Vcl.Messages.Unit.WM_PAINT:
-                        num = Borland.Vcl.Windows.Unit.GetWindowDC((uint)this.FListBoxHandle);
+                        dc = Borland.Vcl.Windows.Unit.GetWindowDC((uint)this.FListBoxHandle);
                         Borland.Vcl.Windows.Unit.GetClientRect((uint)this.FListBoxHandle, out rect);
                         rect.Top = (rect.Top + 1);
                         rect.Left = (rect.Left + 1);
@@ -224,12 +224,12 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
 
                 // The fill rectangle is always the list's own client rectangle, read again here.
                 Borland.Vcl.Windows.Unit.GetClientRect((uint)this.FListBoxHandle, out rect);
-                Borland.Vcl.Windows.Unit.FillRect(num, ref rect, Canvas.Brush.Handle);
+                Borland.Vcl.Windows.Unit.FillRect(dc, ref rect, Canvas.Brush.Handle);
                 // Only the DC obtained by GetWindowDC is released. A DC that arrives with
                 // WM_PRINTCLIENT belongs to the sender.
                 if ((Message.Msg == Borland.Vcl.Messages.Unit.WM_PAINT))
                 {
-                    Borland.Vcl.Windows.Unit.ReleaseDC((uint)this.FListBoxHandle, num);
+                    Borland.Vcl.Windows.Unit.ReleaseDC((uint)this.FListBoxHandle, dc);
                 }
 
                 // The fill happens once per theme change, not on every paint.
@@ -347,14 +347,13 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
             Borland.Vcl.Types.TRect rect;
             Borland.Vcl.Windows.Unit.GetWindowRect(Handle, out rect);
             var clientRect = this.ClientRect;
-            var num = DestDC;
-            var num2 = 1;
-            var num3 = 1;
+            var frameState = 1;
+            var buttonState = 1;
             uint color = 0;
             if ((!Enabled))
             {
-                num2 = 4;
-                num3 = 4;
+                frameState = 4;
+                buttonState = 4;
                 if ((ZALNETOR.Vcl.ZALNETORThemes.Unit.ZALNETORThemeEngine.Enabled &&
                      (ZALNETOR.Vcl.ZALNETORThemes.Unit.ZALNETORThemeEngine.DisabledColorMode ==
                       ZALNETOR.Vcl.ZALNETORThemes.TLMDStateColorMode.scmCustom)))
@@ -366,7 +365,7 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
                     if ((ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemeColor(
                              ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager
                                  .TLMDThemedItem.tiComboBox], 0,
-                             num2, 3802, ref color) == 0))
+                             frameState, 3802, ref color) == 0))
                     {
                         Color = ((Borland.Vcl.Graphics.TColor)(color));
                     }
@@ -376,13 +375,13 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
             {
                 if ((this.FMouseAbove))
                 {
-                    num2 = 2;
+                    frameState = 2;
                 }
 
                 if ((ZALNETOR.Vcl.LMDXPStyles.Unit.GetThemeColor(
                          ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem
                              .tiComboBox],
-                         0, num2, 3802, ref color) == 0))
+                         0, frameState, 3802, ref color) == 0))
                 {
                     Color = ((Borland.Vcl.Graphics.TColor)(color));
                 }
@@ -390,20 +389,20 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
 
             if ((this.FMouseAboveBtn))
             {
-                num3 = 2;
+                buttonState = 2;
             }
 
             if ((this.FPressed))
             {
-                num3 = 3;
+                buttonState = 3;
             }
 
             ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(
-                ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiComboBox], num
-                , 0, num2, clientRect, System.IntPtr.Zero);
+                ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiComboBox], DestDC
+                , 0, frameState, clientRect, System.IntPtr.Zero);
             ZALNETOR.Vcl.LMDXPStyles.Unit.DrawThemeBackground(
-                ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiComboBox], num
-                , 1, num3, GetBtnRect(), System.IntPtr.Zero);
+                ZALNETOR.Vcl.LMDXPThemeManager.Unit.ZALNETORThemeService()[ZALNETOR.Vcl.LMDXPThemeManager.TLMDThemedItem.tiComboBox], DestDC
+                , 1, buttonState, GetBtnRect(), System.IntPtr.Zero);
             this.FPainting = false;
         }
     }
