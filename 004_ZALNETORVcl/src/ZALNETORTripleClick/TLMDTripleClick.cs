@@ -40,13 +40,13 @@ namespace ZALNETOR.Vcl.ZALNETORTripleClick
     {
       // Reassigning the same control is a no-op, so the saved original handler is never
       // overwritten with our own hook.
-      if (!object.Equals((object)AControl, (object)FControl))
+      if (!object.Equals(AControl, FControl))
       {
         // Restore the previous control's original handler before switching. At design time no hook
         // was installed, so there is nothing to restore.
-        if (((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0) && (object)FControl != null)
+        if (((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0) && FControl != null)
           FControl.WindowProc = FNativeWinProc;
-        if ((object)AControl != null)
+        if (AControl != null)
         {
           FControl = AControl;
           if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0)
@@ -114,8 +114,7 @@ namespace ZALNETOR.Vcl.ZALNETORTripleClick
       }
       else
       {
-        int num = (int)FClickCount;
-        switch (num)
+        switch ((int)FClickCount)
         {
           // A count of 0 only occurs right after a triple click, inside the timeout window. The
           // click then counts as a second click, without the first position being stored again.
@@ -128,7 +127,7 @@ namespace ZALNETOR.Vcl.ZALNETORTripleClick
             // The third click fires the event with the control as sender. The count and time are
             // then cleared, so a fourth click cannot fire the event again.
             if (FOnTripleClick != null)
-              FOnTripleClick((object)FControl);
+              FOnTripleClick(FControl);
             FClickCount = (byte)0;
             FLastClickTime = 0U;
             break;
@@ -147,9 +146,9 @@ namespace ZALNETOR.Vcl.ZALNETORTripleClick
       base.Notification(AComponent, Operation);
       // Only the removal of the watched control matters. SetControl(null) then clears it without
       // touching the handler of a control that is being destroyed.
-      if (Operation != TOperation.opRemove || !Object.Equals((object)AComponent, (object)FControl))
+      if (Operation != TOperation.opRemove || !Object.Equals(AComponent, FControl))
         return;
-      SetControl((TControl)null);
+      SetControl(null);
     }
 
     public TLMDTripleClick(Component AOwner)
