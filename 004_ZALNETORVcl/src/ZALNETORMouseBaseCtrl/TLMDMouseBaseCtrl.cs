@@ -79,11 +79,9 @@ public class TLMDMouseBaseCtrl : TLMDWndProcComponent
 	/// </summary>
 	protected internal bool GetTargetRect(ref TRect aRect)
 	{
-		bool GetTargetRect_result;
-
 		TForm ownerForm = null;
 		int idx = 0;
-		int num = 0;
+		int endIdx = 0;
 		TButton button = null;
 		bool Result = false;
 		bool findDefault = true;
@@ -104,14 +102,14 @@ public class TLMDMouseBaseCtrl : TLMDWndProcComponent
 					// The owner is checked to be a TForm above, so the "as" cast does not give
 					// null here.
 					ownerForm = TComponentHelper.get_Owner(this) as TForm;
-					// Loops over every component of the owner form; num is raised by one so the
+					// Loops over every component of the owner form; endIdx is raised by one so the
 					// do-while stops after the last index, and nothing runs when the form has no
 					// components.
-					num = TComponentHelper.get_ComponentCount(ownerForm) - 1;
+					endIdx = TComponentHelper.get_ComponentCount(ownerForm) - 1;
 					idx = 0;
-					if (idx <= num)
+					if (idx <= endIdx)
 					{
-					  num++;
+					  endIdx++;
 							do
 							{
 								if (TComponentHelper.get_Components(ownerForm, idx) is TButton)
@@ -129,7 +127,7 @@ public class TLMDMouseBaseCtrl : TLMDWndProcComponent
 									}
 								}
 			          idx++;
-							} while (idx != num);
+							} while (idx != endIdx);
 					}
 				}
 				break;
@@ -145,8 +143,7 @@ public class TLMDMouseBaseCtrl : TLMDWndProcComponent
 				}
 				break;
 		}
-		GetTargetRect_result = Result;
-		return GetTargetRect_result;
+		return Result;
 	} // GetTargetRect
 
 	protected internal bool HasControl()
