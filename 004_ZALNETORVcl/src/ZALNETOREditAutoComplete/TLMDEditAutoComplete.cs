@@ -81,7 +81,7 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
           FControlWndProc = null;
           if (FPopupWindow != null)
           {
-             object popup = FPopupWindow as object;
+             object popup = FPopupWindow;
              SysUtils.FreeAndNil(ref popup);
              FPopupWindow = popup as TWinControl;
           }
@@ -213,17 +213,17 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
       {
         if (Enabled)
         {
-          string text0 = CompleteText(anEditControl, aText);
+          string completed = CompleteText(anEditControl, aText);
           // The comparison goes through getS. In case-insensitive mode, a match that differs only
           // in case does not overwrite what the user typed.
-          if (string.CompareOrdinal(getS(text0), getS(aText)) != 0)
+          if (string.CompareOrdinal(getS(completed), getS(aText)) != 0)
           {
-            anEditControl.Text = text0;
+            anEditControl.Text = completed;
             // CurrentChar is 1-based. For example, typing "ab" that completes to "abcd" puts the
             // caret at 3 and selects the 2 added characters, so further typing replaces the
             // suggestion.
             anEditControl.CurrentChar = ((aText != null) ? aText.Length : 0) +1;
-            anEditControl.SelLength = ((text0 != null) ? text0.Length : 0) - ((aText != null) ? aText.Length : 0);
+            anEditControl.SelLength = ((completed != null) ? completed.Length : 0) - ((aText != null) ? aText.Length : 0);
           }
         }
       }
