@@ -55,9 +55,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomShapeHint
             {
                 // FreeAndNil takes an object by ref, so the field goes through a local and the
                 // nulled result is written back, leaving FShadow null before base.Destroy runs.
-                var b = (object)FShadow as object;
-                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref b);
-                FShadow = b as ZALNETOR.Vcl.ZALNETORShadow.TLMDShadow;
+                object shadow = FShadow;
+                Borland.Vcl.SysUtils.Unit.FreeAndNil(ref shadow);
+                FShadow = shadow as ZALNETOR.Vcl.ZALNETORShadow.TLMDShadow;
                 base.Dispose();
                 Disposed_ = true;
             }
