@@ -148,9 +148,7 @@ public class TLMDMouseBaseCtrl : TLMDWndProcComponent
 
 	protected internal bool HasControl()
 	{
-		bool HasControl_result;
-		HasControl_result = FControl != null;
-		return HasControl_result;
+		return FControl != null;
 	} // HasControl
 
 	/// <summary>
