@@ -12,7 +12,7 @@ namespace ZALNETOR.Vcl.ZALNETORMouseFencer
 {
 /// <summary>
 /// Confines the mouse cursor to the target rectangle with ClipCursor until Stop, destruction or
-/// message 31.
+/// WM_CANCELMODE.
 /// </summary>
 public partial class TLMDMouseFencer : TLMDMouseBaseCtrl
 {
@@ -24,17 +24,17 @@ public partial class TLMDMouseFencer : TLMDMouseBaseCtrl
 		{
 			switch (Message.Msg)
 			{
-		  	// With AutoActive, the first message 6 fences the cursor once; Performed stops any
+		  	// With AutoActive, the first WM_ACTIVATE fences the cursor once; Performed stops any
 		  	// repeat.
-		  	case 6:
+		  	case Borland.Vcl.Messages.Unit.WM_ACTIVATE:
 					if (AutoActive && !Performed)
 					{
 						Execute();
 						Performed = true;
 					}
 					break;
-				case 31:
-					// Message 31 lifts the clip so the cursor is not left confined.
+				case Borland.Vcl.Messages.Unit.WM_CANCELMODE:
+					// WM_CANCELMODE lifts the clip so the cursor is not left confined.
 					Borland.Vcl.Windows.Unit.ClipCursor(IntPtr.Zero);
 					break;
 			}
@@ -56,16 +56,12 @@ public partial class TLMDMouseFencer : TLMDMouseBaseCtrl
 
 	public bool Execute()
 	{
-		bool Execute_result;
 		// Left of -1 makes ExecuteEnh ignore this rectangle and use GetTargetRect.
-		Execute_result = ExecuteEnh(Borland.Vcl.Types.Unit.Rect( - 1,  - 50, 0, 0));
-		return Execute_result;
+		return ExecuteEnh(Borland.Vcl.Types.Unit.Rect( - 1,  - 50, 0, 0));
 	} // Execute
 
 	public bool ExecuteEnh(TRect aRect)
 	{
-		bool ExecuteEnh_result;
-
 		TRect aRect_ = default(TRect);
 		TPoint choosenPoint;
 		bool Result = false;
@@ -84,8 +80,7 @@ public partial class TLMDMouseFencer : TLMDMouseBaseCtrl
 			Result = true;
 		}
 
-		ExecuteEnh_result = Result;
-		return ExecuteEnh_result;
+		return Result;
 	} // ExecuteEnh
 
 	public void Stop()
