@@ -27,8 +27,6 @@ public partial class TLMDMousePositioner : TLMDMouseBaseCtrl
 	/// </summary>
 	internal TPoint GetAutoPosition(TRect aRect)
 	{
-		TPoint GetAutoPosition_result;
-
 		TPoint outPoint = default(TPoint);
 		if (FPosition == TLMDAlignment.agTopLeft)
 			outPoint = aRect.TopLeft;
@@ -48,8 +46,7 @@ public partial class TLMDMousePositioner : TLMDMouseBaseCtrl
 			outPoint = Borland.Vcl.Types.Unit.Point(aRect.Left + Math.Abs(aRect.Right - aRect.Left) / 2, aRect.Bottom);
 		else if (FPosition == TLMDAlignment.agBottomRight)
 			outPoint = aRect.BottomRight;
-		GetAutoPosition_result = outPoint;
-		return GetAutoPosition_result;
+		return outPoint;
 	} // GetAutoPosition
 
 	internal void SetPosition(TLMDAlignment aValue)
@@ -65,9 +62,9 @@ public partial class TLMDMousePositioner : TLMDMouseBaseCtrl
 		{
 			switch (Message.Msg)
 			{
-				// With AutoActive, the first message 6 moves the cursor once; Performed stops any
+				// With AutoActive, the first WM_ACTIVATE moves the cursor once; Performed stops any
 				// repeat.
-				case 6:
+				case Borland.Vcl.Messages.Unit.WM_ACTIVATE:
 					if (AutoActive && !Performed)
 					{
 						Execute();
@@ -86,9 +83,7 @@ public partial class TLMDMousePositioner : TLMDMouseBaseCtrl
 
 	public bool Execute()
 	{
-		bool Execute_result;
-		Execute_result = ExecuteEnh( - 1,  - 1);
-		return Execute_result;
+		return ExecuteEnh( - 1,  - 1);
 	} // Execute
 
 	/// <summary>
@@ -97,8 +92,6 @@ public partial class TLMDMousePositioner : TLMDMouseBaseCtrl
 	/// </summary>
 	public bool ExecuteEnh(int X, int Y)
 	{
-		bool ExecuteEnh_result;
-
 		bool Result = false;
 		TRect targetRect = default(TRect);
 		if (GetTargetRect(ref targetRect))
@@ -117,8 +110,7 @@ public partial class TLMDMousePositioner : TLMDMouseBaseCtrl
 			Borland.Vcl.Windows.Unit.SetCursorPos(choosenPoint.X, choosenPoint.Y);
 			Result = true;
 		}
-		ExecuteEnh_result = Result;
-		return ExecuteEnh_result;
+		return Result;
 	} // ExecuteEnh
 
 	[Browsable(true)]
