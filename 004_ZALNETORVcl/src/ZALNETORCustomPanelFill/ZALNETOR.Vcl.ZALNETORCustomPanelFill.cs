@@ -54,7 +54,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
         /// Enabled state alters how DrawCaption draws the text, so the whole panel is rebuilt and
         /// repainted.
         /// </summary>
-        [Borland.Delphi.System.MessageMethodAttribute(45068)]
+        [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED)]
         public virtual void CMEnabledChanged(ref Borland.Vcl.Messages.TMessage Message)
         {
             base.CMEnabledChanged(ref Message);
@@ -66,7 +66,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
         /// is then handled like a caption FX change, so the TrueType check for angled text runs
         /// again.
         /// </summary>
-        [Borland.Delphi.System.MessageMethodAttribute(45070)]
+        [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_FONTCHANGED)]
         public virtual void CMFontChanged(ref Borland.Vcl.Messages.TMessage Message)
         {
             base.CMFontChanged(ref Message);
@@ -74,7 +74,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
             GetChange(FontFX);
         }
 
-        [Borland.Delphi.System.MessageMethodAttribute(45074)]
+        [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_TEXTCHANGED)]
         public virtual void CMTextChanged(ref Borland.Vcl.Messages.TMessage Message)
         {
             base.CMTextChanged(ref Message);
@@ -209,8 +209,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
                     // and to the children instead of a plain invalidate.
                     if (object.Equals(Sender, this.Bevel))
                     {
-                        this.Perform(45265u, 0, 0);
-                        this.NotifyControls(45069);
+                        this.Perform(ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDBEVELCHANGED, 0, 0);
+                        this.NotifyControls(Borland.Vcl.Controls.Unit.CM_COLORCHANGED);
                     }
                     else
                     {
@@ -313,7 +313,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
             // gradient's look changes with the panel's size.
             if ((FillObject.Style == ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfGradient))
             {
-                this.NotifyControls(45069);
+                this.NotifyControls(Borland.Vcl.Controls.Unit.CM_COLORCHANGED);
             }
         }
 

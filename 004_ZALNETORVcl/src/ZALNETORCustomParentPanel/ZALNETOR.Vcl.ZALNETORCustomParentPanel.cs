@@ -57,7 +57,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomParentPanel
             base.WMSize(ref Message);
         }
 
-        [MessageMethod(45262)]
+        [MessageMethod(ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDBACKCHANGED)]
         public virtual void CMLMDBackChanged(ref TMessage Message)
         {
             // The background is only refreshed once loading, reading and destruction are all over,
@@ -198,10 +198,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomParentPanel
             if (((csLoadingFlag | csReadingFlag | csDestroyingFlag) & (int)TComponentHelper.get_ComponentState(this)) == 0)
             {
                 CreateBack(true);
-                // A bevel change also sends message 45265 so that other controls can react to the
+                // A bevel change also sends CM_LMDBEVELCHANGED so other controls can react to the
                 // new border.
                 if (object.ReferenceEquals(Sender, Bevel))
-                    base.Perform(45265u, 0, 0);
+                    base.Perform(ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDBEVELCHANGED, 0, 0);
                 // Invalidate the control because of the changes
                 this.Invalidate();
             }

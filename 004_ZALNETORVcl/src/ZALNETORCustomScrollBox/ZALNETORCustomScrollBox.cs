@@ -78,7 +78,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
         internal void SetBevel(TLMDScrollBoxBevel aValue)
         {
             this.FBevel.Assign(aValue);
-            base.Perform(45265, 0, 0);
+            base.Perform(ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDBEVELCHANGED, 0, 0);
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
                     base.ControlStyle |= TControlStyle.csOpaque;
                 }
                 base.RecreateWnd();
-                base.Perform(45261, 0, 0);
+                base.Perform(ZALNETOR.Vcl.ZALNETORClass.Unit.CM_TRANSPARENTCHANGED, 0, 0);
             }
         }
 
@@ -154,7 +154,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             return visible;
         }
 
-        [MessageMethod(0xb00d)]
+        [MessageMethod(Borland.Vcl.Controls.Unit.CM_COLORCHANGED)]
         public virtual void CMColorChanged(ref TMessage Message)
         {
             base.CMColorChanged(ref Message);
@@ -167,12 +167,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
                 {
                     // Sends WM_NCPAINT (0x85) so the bevel and the corner between the scroll bars
                     // are drawn again in the new colour.
-                    base.Perform(0x85, 0, 0);
+                    base.Perform(Borland.Vcl.Messages.Unit.WM_NCPAINT, 0, 0);
                 }
             }
         }
 
-        [MessageMethod(0xb009)]
+        [MessageMethod(Borland.Vcl.Controls.Unit.CM_PARENTCOLORCHANGED)]
         public virtual void CMParentColorChanged(ref TMessage Message)
         {
             base.CMParentColorChanged(ref Message);
@@ -181,12 +181,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
                 this.Invalidate();
                 if (this.ScrollBarsVisible())
                 {
-                    base.Perform(0x85, 0, 0);
+                    base.Perform(Borland.Vcl.Messages.Unit.WM_NCPAINT, 0, 0);
                 }
             }
         }
 
-        [MessageMethod(0xb01c)]
+        [MessageMethod(Borland.Vcl.Controls.Unit.CM_DESIGNHITTEST)]
         public virtual void CMDesignHitTest(ref TWMMouse Message)
         {
             tagTCHITTESTINFO wparam = new tagTCHITTESTINFO {
@@ -197,7 +197,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             Borland.Vcl.Messages.Unit.SendStructMessage((uint)this.Handle, 0x131d, 0, wparam);
         }
 
-        [MessageMethod(0x31a)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_THEMECHANGED)]
         public virtual void WMThemeChanged(ref TMessage Msg)
         {
             // The message is boxed for DefaultHandler and unboxed afterwards, so any result it
@@ -208,7 +208,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             this.DoThemeChanged();
         }
 
-        [MessageMethod(0xb010)]
+        [MessageMethod(Borland.Vcl.Controls.Unit.CM_CTL3DCHANGED)]
         public virtual void CMCtl3DChanged(ref TMessage Message)
         {
             // A Raised bevel relies on window styles chosen in CreateParams, so the window has to
@@ -220,7 +220,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             base.CMCtl3DChanged(ref Message);
         }
 
-        [MessageMethod(0x83)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_NCCALCSIZE)]
         public virtual void WMNCCalcSize(ref TWMNCCalcSize Message)
         {
             base.WMNCCalcSize(ref Message);
@@ -240,7 +240,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             Message.CalcSize_Params = calcSizeParams;
         }
 
-        [MessageMethod(0x84)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_NCHITTEST)]
         public virtual void WMNCHitTest(ref TWMPosition Message)
         {
             base.WMNCHitTest(ref Message);
@@ -256,7 +256,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             }
         }
 
-        [MessageMethod(0x14)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_ERASEBKGND)]
         public virtual void WMEraseBkGnd(ref TWMEraseBkgnd Message)
         {
             // When the parent background is being copied, the default erase is skipped so it does
@@ -276,7 +276,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             }
         }
 
-        [MessageMethod(0x85)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_NCPAINT)]
         public virtual void WMNCPaint(ref TWMNCPaint Msg)
         {
             base.WMNCPaint(ref Msg);
@@ -321,7 +321,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             }
         }
 
-        [MessageMethod(3)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_MOVE)]
         public virtual void WMMove(ref TWMPosition Message)
         {
             base.WMMove(ref Message);
@@ -332,7 +332,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             }
         }
 
-        [MessageMethod(15)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_PAINT)]
         public virtual void WMPaint(ref TWMPaint Message)
         {
             base.WMPaint(ref Message);
@@ -348,7 +348,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             }
         }
 
-        [MessageMethod(5)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_SIZE)]
         public virtual void WMSIZE(ref TWMSize Message)
         {
             base.WMSize(ref Message);
@@ -360,11 +360,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             }
             else
             {
-                base.Perform(0x85, 0, 0);
+                base.Perform(Borland.Vcl.Messages.Unit.WM_NCPAINT, 0, 0);
             }
         }
 
-        [MessageMethod(0x114)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_HSCROLL)]
         public virtual void WMHScroll(ref TWMScroll Message)
         {
             // The position is read before the base handler, so OnScroll can fire only when the
@@ -407,7 +407,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             }
         }
 
-        [MessageMethod(0x115)]
+        [MessageMethod(Borland.Vcl.Messages.Unit.WM_VSCROLL)]
         public virtual void WMVScroll(ref TWMScroll Message)
         {
             // Same throttling and OnScroll rules as the horizontal handler.
@@ -560,7 +560,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomScrollBox
             }
             else
             {
-                base.Perform(0x85, 0, 0);
+                base.Perform(Borland.Vcl.Messages.Unit.WM_NCPAINT, 0, 0);
                 this.Invalidate();
             }
         }

@@ -495,7 +495,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	/// Result 1 asks the dialog manager to pass arrow keys to this control, so KeyDown sees them
 	/// instead of focus moving.
 	/// </summary>
-	[MessageMethod(135)]
+	[MessageMethod(Borland.Vcl.Messages.Unit.WM_GETDLGCODE)]
 	public virtual void WMGetDlgCode(ref TWMNoParams Msg)
 	{
 	// The record is boxed for DefaultHandler and read back so default processing runs before
@@ -507,7 +507,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	}
 
 	/// <summary>Processes a change in the enabled state of the control.</summary>
-	[MessageMethod(45068)]
+	[MessageMethod(Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED)]
 	public virtual void CMEnabledChanged(ref TMessage Msg)
 	{
 	base.CMEnabledChanged(ref Msg);
@@ -517,7 +517,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	/// <summary>Processes the WM_SETFOCUS windows message.</summary>
 	/// <param name="Message">A WM_SETFOCUS windows message.</param>
 	/// <remarks>The control is redrawn in this method using the Repaint method.</remarks>
-	[MessageMethod(7)]
+	[MessageMethod(Borland.Vcl.Messages.Unit.WM_SETFOCUS)]
 	public virtual void WMSetFocus(ref TWMSetFocus Message)
 	{
 	base.WMSETFOCUS(ref Message);
@@ -527,7 +527,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomTrackBar
 	/// <summary>Processes the WM_KILLFOCUS windows message.</summary>
 	/// <param name="Message">A WM_KILLFOCUS windows message.</param>
 	/// <remarks>The control is redrawn in this method using the Repaint method.</remarks>
-	[MessageMethod(8)]
+	[MessageMethod(Borland.Vcl.Messages.Unit.WM_KILLFOCUS)]
 	public virtual void WMKillFocus(ref TWMKillFocus Message)
 	{
 	base.WMKILLFOCUS(ref Message);

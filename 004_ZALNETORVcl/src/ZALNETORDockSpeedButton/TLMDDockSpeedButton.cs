@@ -77,7 +77,7 @@ namespace ZALNETOR.Vcl.ZALNETORDockSpeedButton
                 FControl = aValue;
                 if (FControl != null)
                 {
-                    Int32 i = Borland.Vcl.Windows.Unit.SendMessage(FControl.Handle, 45266u, 0, 0);
+                    Int32 i = Borland.Vcl.Windows.Unit.SendMessage(FControl.Handle, ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDDOCKED, 0, 0);
                     if (i != 0)
                     {
                         Component OnZALNETORError = null;
@@ -379,7 +379,7 @@ namespace ZALNETOR.Vcl.ZALNETORDockSpeedButton
                 {
                     // Answer to the probe sent in SetControl; a nonzero result marks the control
                     // as already docked.
-                    case 45266:
+                    case ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDDOCKED:
                         Message.Result = (IntPtr)9999;
                         break;
                     case Borland.Vcl.Messages.Unit.WM_ENABLE:

@@ -539,8 +539,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
 
                 switch (Message.Msg)
                 {
-                    case 133:
-                        // WM_NCPAINT
+                    case Borland.Vcl.Messages.Unit.WM_NCPAINT:
                         CallPreviousWndProc(ref Message, this);
                         if (FWNDActive || (FOptions & TLMDFormStyleOptions.fsInactiveGradient) != 0)
                         {
@@ -549,8 +548,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
 
                         Message.Result = (IntPtr)0;
                         break;
-                    case 134:
-                        // WM_NCACTIVATE
+                    case Borland.Vcl.Messages.Unit.WM_NCACTIVATE:
                         WM_NCMessage = new TWMNCActivate(Message);
                         FWNDActive = WM_NCMessage.Active;
                         CallPreviousWndProc(ref Message, this);
@@ -562,8 +560,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
                         // Result 1 lets the activation change go ahead.
                         Message.Result = (IntPtr)1;
                         break;
-                    case 13:
-                        // WM_GETTEXT
+                    case Borland.Vcl.Messages.Unit.WM_GETTEXT:
                         if ((FOptions & TLMDFormStyleOptions.fsUseFormCaption) != 0)
                         {
                             Message.Result = (IntPtr)0;
@@ -578,8 +575,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
                         }
 
                         break;
-                    case 14:
-                        // WM_GETTEXTLENGTH
+                    case Borland.Vcl.Messages.Unit.WM_GETTEXTLENGTH:
                         if ((FOptions & TLMDFormStyleOptions.fsUseFormCaption) != 0)
                         {
                             CallPreviousWndProc(ref Message, this);
@@ -684,7 +680,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
             {
                 // Sends WM_NCACTIVATE with wParam 1, reporting the window as active. When the
                 // component handles it, FWNDActive becomes true.
-                WndOwner.Perform(134, 1, 0);
+                WndOwner.Perform(Borland.Vcl.Messages.Unit.WM_NCACTIVATE, 1, 0);
             }
 
         }

@@ -20,7 +20,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphicControl
 			FBevel.Assign(aValue);
 			// A custom control message is sent after copying so the control reacts to the new
 			// bevel settings.
-			base.Perform(0xB0D1, 0, 0);
+			base.Perform(ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDBEVELCHANGED, 0, 0);
 		}
 		protected internal int BevelExt() => FBevel.BevelExtend;
 		protected internal int DblBevelExt() => 2*BevelExt();

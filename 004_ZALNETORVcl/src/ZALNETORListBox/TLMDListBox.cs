@@ -827,7 +827,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
       return FHeader.Sections;
     }
 
-    [MessageMethod(45261)]
+    [MessageMethod(ZALNETOR.Vcl.ZALNETORClass.Unit.CM_TRANSPARENTCHANGED)]
     public virtual void CMTRANSPARENTCHANGED(ref TMessage Message)
     {
       // The message is boxed to pass it to DefaultHandler, then unboxed back, so changes made by
@@ -838,7 +838,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
       FListBox.Transparent = Transparent;
     }
 
-    [MessageMethod(20)]
+    [MessageMethod(Borland.Vcl.Messages.Unit.WM_ERASEBKGND)]
     public virtual void WMEraseBkgnd(ref TWMEraseBkgnd Message)
     {
       // Returning 1 tells Windows the background is already erased. This avoids flicker, because

@@ -60,7 +60,7 @@ public partial class TLMDTabSheet : TLMDCustomSheet
 		}
 	}
 
-	[Borland.Delphi.System.MessageMethod(45069)]
+	[Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_COLORCHANGED)]
 	public virtual void CMColorChanged(ref TMessage Message)
 	{
 	  base.CMColorChanged(ref Message);
@@ -76,7 +76,7 @@ public partial class TLMDTabSheet : TLMDCustomSheet
 		}
 	}
 
-	[Borland.Delphi.System.MessageMethod(45074)]
+	[Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_TEXTCHANGED)]
 	public virtual void CMTextChanged(ref TMessage Message)
 	{
 		// Hidden sheets do not refresh a tab.

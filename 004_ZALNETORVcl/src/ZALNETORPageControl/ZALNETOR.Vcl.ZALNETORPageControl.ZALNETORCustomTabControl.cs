@@ -909,7 +909,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             }
         }
 
-        [Borland.Delphi.System.MessageMethod(45084)]
+        [Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_DESIGNHITTEST)]
         public virtual void CMDesignHitTest(ref Borland.Vcl.Messages.TWMMouse Message)
         {
             if (IndexOfTabAt(((Borland.Vcl.Messages.TWMPosition)Message).XPos, ((Borland.Vcl.Messages.TWMPosition)Message).YPos) != -1 || KindOfButtonAt(((Borland.Vcl.Messages.TWMPosition)Message).XPos, ((Borland.Vcl.Messages.TWMPosition)Message).YPos) != TLMDTabButtonKind.tbkNone)
@@ -926,7 +926,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
         /// Only tabs other than the current one that are visible and enabled can be picked by their
         /// accelerator. The first match wins.
         /// </summary>
-        [Borland.Delphi.System.MessageMethod(45062)]
+        [Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_DIALOGCHAR)]
         public virtual void CMDialogChar(ref Borland.Vcl.Messages.TWMKey Message)
         {
             base.CMDialogChar(ref Message);
@@ -945,7 +945,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             }
         }
 
-        [Borland.Delphi.System.MessageMethod(135)]
+        [Borland.Delphi.System.MessageMethod(Borland.Vcl.Messages.Unit.WM_GETDLGCODE)]
         public virtual void WMGetDlgCode(ref Borland.Vcl.Messages.TWMNoParams Msg)
         {
             object message = (object)Msg;
@@ -954,7 +954,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             Msg.Result = (IntPtr)((long)Msg.Result | 1);
         }
 
-        [Borland.Delphi.System.MessageMethod(256)]
+        [Borland.Delphi.System.MessageMethod(Borland.Vcl.Messages.Unit.WM_KEYDOWN)]
         public virtual void WMKeyDown(ref Borland.Vcl.Messages.TWMKey Msg)
         {
             base.WMKeyDown(ref Msg);
@@ -971,7 +971,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             }
         }
 
-        [Borland.Delphi.System.MessageMethod(8)]
+        [Borland.Delphi.System.MessageMethod(Borland.Vcl.Messages.Unit.WM_KILLFOCUS)]
         public virtual void WMKillFocus(ref Borland.Vcl.Messages.TWMKillFocus Msg)
         {
             base.WMKILLFOCUS(ref Msg);
@@ -985,7 +985,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
         /// With AutoFocus, focus passes to the active sheet. The tab strip is repainted so the
         /// focus rectangle follows.
         /// </summary>
-        [Borland.Delphi.System.MessageMethod(7)]
+        [Borland.Delphi.System.MessageMethod(Borland.Vcl.Messages.Unit.WM_SETFOCUS)]
         public virtual void WMSetFocus(ref Borland.Vcl.Messages.TWMSetFocus Message)
         {
             base.WMSETFOCUS(ref Message);

@@ -88,14 +88,14 @@ namespace ZALNETOR.Vcl.ZALNETORPrinterComboBox {
 		#endregion
 		
 		
-		[Borland.Delphi.System.MessageMethod(45070)]
+		[Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_FONTCHANGED)]
 		public virtual void CMFontChanged(ref Borland.Vcl.Messages.TMessage Message) {
 	   		base.CMFontChanged(ref Message);
 	    	// Item height follows the font, and InitHeight recreates the window handle.
 	    	InitHeight();
 		}
 
-		[Borland.Delphi.System.MessageMethod(45094)]
+		[Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_FONTCHANGE)]
 		public virtual void CMFontChange(ref Borland.Vcl.Messages.TMessage Message) {
 			string hold_;
 			// Save the selection first, because the window recreation in InitHeight can lose it;
@@ -106,7 +106,7 @@ namespace ZALNETOR.Vcl.ZALNETORPrinterComboBox {
 			SetSelectedPrinter(hold_);
 		}
  		
-		[Borland.Delphi.System.MessageMethod(48401)]
+		[Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CN_COMMAND)]
 		public virtual void CNCommand(ref Borland.Vcl.Messages.TWMCommand Message) {
 			ushort hold_;
 			base.CNCommand(ref Message);

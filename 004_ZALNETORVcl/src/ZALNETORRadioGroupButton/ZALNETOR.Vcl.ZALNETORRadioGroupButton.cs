@@ -1,16 +1,16 @@
 namespace ZALNETOR.Vcl.ZALNETORRadioGroupButton {
 public class TLMDRadioGroupButton : ZALNETOR.Vcl.ZALNETORRadioButton.TLMDRadioButton {
-	[Borland.Delphi.System.MessageMethodAttribute(256)]
+	[Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_KEYDOWN)]
 	public virtual void WMKeyDown(ref Borland.Vcl.Messages.TWMKey Msg) {
 		base.WMKeyDown(ref Msg);
 		Borland.Vcl.Windows.Unit.SendMessage(((Borland.Vcl.Controls.TWinControl)(((System.ComponentModel.Component)Parent) as ZALNETOR.Vcl.ZALNETORCustomRadioGroup.TLMDCustomRadioGroup)).Handle, ((Borland.Vcl.Messages.TWMNoParams)Msg).Msg, (int)Msg.CharCode, Msg.KeyData);
 	}
-	[Borland.Delphi.System.MessageMethodAttribute(257)]
+	[Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_KEYUP)]
 	public virtual void WMKeyUp(ref Borland.Vcl.Messages.TWMKey Msg) {
 		base.WMKeyUp(ref Msg);
 		Borland.Vcl.Windows.Unit.SendMessage(((Borland.Vcl.Controls.TWinControl)(((System.ComponentModel.Component)Parent) as ZALNETOR.Vcl.ZALNETORCustomRadioGroup.TLMDCustomRadioGroup)).Handle, ((Borland.Vcl.Messages.TWMNoParams)Msg).Msg, (int)Msg.CharCode, Msg.KeyData);
 	}
-	[Borland.Delphi.System.MessageMethodAttribute(258)]
+	[Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_CHAR)]
 	public virtual void WMKey(ref Borland.Vcl.Messages.TWMKey Msg) {
 		// Default character handling runs before the group sees the character and before the
 		// read-only check.
@@ -24,14 +24,14 @@ public class TLMDRadioGroupButton : ZALNETOR.Vcl.ZALNETORRadioButton.TLMDRadioBu
 				((Borland.Vcl.Messages.TWMNoParams)Msg).Result = System.IntPtr.Zero;
 			}
 	}
-	[Borland.Delphi.System.MessageMethodAttribute(513)]
+	[Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN)]
 	public virtual void WMLMouseDown(ref Borland.Vcl.Messages.TWMMouse Msg) {
 		// The group gets the mouse message with its original WParam and LParam before the button's
 		// own handling, so group handlers see the press first.
 		Borland.Vcl.Windows.Unit.SendMessage(((Borland.Vcl.Controls.TWinControl)(((System.ComponentModel.Component)Parent) as ZALNETOR.Vcl.ZALNETORCustomRadioGroup.TLMDCustomRadioGroup)).Handle, ((Borland.Vcl.Messages.TWMNoParams)Msg).Msg, ((Borland.Vcl.Messages.TMessageCracker)Msg).OriginalMessage.WParam, ((Borland.Vcl.Messages.TMessageCracker)Msg).OriginalMessage.LParam);
 		base.WMLButtonDown(ref Msg);
 	}
-	[Borland.Delphi.System.MessageMethodAttribute(514)]
+	[Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_LBUTTONUP)]
 	public virtual void WMLMouseUp(ref Borland.Vcl.Messages.TWMMouse Msg) {
 		// Forwarded before the base handler, which may change Checked; the check below reads
 		// Checked after it.
@@ -46,17 +46,17 @@ public class TLMDRadioGroupButton : ZALNETOR.Vcl.ZALNETORRadioButton.TLMDRadioBu
 				((Borland.Vcl.Controls.TControl)b).Click();
 		}
 	}
-	[Borland.Delphi.System.MessageMethodAttribute(516)]
+	[Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_RBUTTONDOWN)]
 	public virtual void WMRMouseDown(ref Borland.Vcl.Messages.TWMMouse Msg) {
 		Borland.Vcl.Windows.Unit.SendMessage(((Borland.Vcl.Controls.TWinControl)(((System.ComponentModel.Component)Parent) as ZALNETOR.Vcl.ZALNETORCustomRadioGroup.TLMDCustomRadioGroup)).Handle, ((Borland.Vcl.Messages.TWMNoParams)Msg).Msg, ((Borland.Vcl.Messages.TMessageCracker)Msg).OriginalMessage.WParam, ((Borland.Vcl.Messages.TMessageCracker)Msg).OriginalMessage.LParam);
 		base.WMRButtonDown(ref Msg);
 	}
-	[Borland.Delphi.System.MessageMethodAttribute(517)]
+	[Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_RBUTTONUP)]
 	public virtual void WMRMouseUp(ref Borland.Vcl.Messages.TWMMouse Msg) {
 		Borland.Vcl.Windows.Unit.SendMessage(((Borland.Vcl.Controls.TWinControl)(((System.ComponentModel.Component)Parent) as ZALNETOR.Vcl.ZALNETORCustomRadioGroup.TLMDCustomRadioGroup)).Handle, ((Borland.Vcl.Messages.TWMNoParams)Msg).Msg, ((Borland.Vcl.Messages.TMessageCracker)Msg).OriginalMessage.WParam, ((Borland.Vcl.Messages.TMessageCracker)Msg).OriginalMessage.LParam);
 		base.WMRButtonUp(ref Msg);
 	}
-	[Borland.Delphi.System.MessageMethodAttribute(512)]
+	[Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_MOUSEMOVE)]
 	public virtual void WMMouseMove(ref Borland.Vcl.Messages.TWMMouse Msg) {
 		Borland.Vcl.Windows.Unit.SendMessage(((Borland.Vcl.Controls.TWinControl)(((System.ComponentModel.Component)Parent) as ZALNETOR.Vcl.ZALNETORCustomRadioGroup.TLMDCustomRadioGroup)).Handle, ((Borland.Vcl.Messages.TWMNoParams)Msg).Msg, ((Borland.Vcl.Messages.TMessageCracker)Msg).OriginalMessage.WParam, ((Borland.Vcl.Messages.TMessageCracker)Msg).OriginalMessage.LParam);
 		base.WMMOUSEMOVE(ref Msg);

@@ -283,11 +283,11 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
                 // command messages ends the hint: capture is dropped, the handle is released and
                 // the message never reaches base.WndProc.
                 if ((FCaller as TLMDMessageHint).SetCapture &&
-                    ((Message.Msg >= (int)Borland.Vcl.Messages.Unit.WM_KEYFIRST && Message.Msg <= 0x108) ||
-                     (Message.Msg == 0xB000) ||
-                     (Message.Msg == 0xB001) ||
-                     (Message.Msg == 0xB016) ||
-                     (Message.Msg == 0xB017) ||
+                    ((Message.Msg >= (int)Borland.Vcl.Messages.Unit.WM_KEYFIRST && Message.Msg <= Borland.Vcl.Messages.Unit.WM_KEYLAST) ||
+                     (Message.Msg == Borland.Vcl.Controls.Unit.CM_ACTIVATE) ||
+                     (Message.Msg == Borland.Vcl.Controls.Unit.CM_DEACTIVATE) ||
+                     (Message.Msg == Borland.Vcl.Controls.Unit.CM_APPKEYDOWN) ||
+                     (Message.Msg == Borland.Vcl.Controls.Unit.CM_APPSYSCOMMAND) ||
                      (Message.Msg == (int)Borland.Vcl.Messages.Unit.WM_KEYDOWN) ||
                      (Message.Msg == (int)Borland.Vcl.Messages.Unit.WM_ACTIVATE) ||
                      (Message.Msg == (int)Borland.Vcl.Messages.Unit.WM_COMMAND) ||

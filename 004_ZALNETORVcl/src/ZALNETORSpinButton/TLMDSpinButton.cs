@@ -610,7 +610,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       this.Repaint();
     }
 
-    [MessageMethod(45068)]
+    [MessageMethod(Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED)]
     public virtual void CMEnabledChanged(ref TMessage Msg)
     {
       base.CMEnabledChanged(ref Msg);
@@ -633,7 +633,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       this.Paint();
     }
 
-    [MessageMethod(71)]
+    [MessageMethod(Borland.Vcl.Messages.Unit.WM_WINDOWPOSCHANGED)]
     public virtual void WMWINDOWPOSCHANGED(ref TWMWindowPosMsg Msg) => base.WMWindowPosChanged(ref Msg);
 
     /// <summary>

@@ -635,7 +635,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// Design-time hit test. Result 1 makes the designer pass the mouse to the control, so bars
 		/// can be dragged in the form designer. Result 0 keeps the designer's own handling.
 		/// </summary>
-		[Borland.Delphi.System.MessageMethod(45084)]
+		[Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_DESIGNHITTEST)]
 		public virtual void  CMDesignHitTest(ref TWMMouse Message)
 		{
 			Int32 a;
@@ -679,7 +679,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 			}
 		}
 		
-		[Borland.Delphi.System.MessageMethod(132)]
+		[Borland.Delphi.System.MessageMethod(Borland.Vcl.Messages.Unit.WM_NCHITTEST)]
 		public virtual void  WMNCHitTest(ref TWMPosition Message)
 		{
 			base.WMNCHitTest(ref Message);
@@ -688,7 +688,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 			FHitTest = ScreenToClient(Borland.Vcl.Windows.Unit.SmallPointToPoint(Message.Pos));
 		}
 		
-		[Borland.Delphi.System.MessageMethod(5)]
+		[Borland.Delphi.System.MessageMethod(Borland.Vcl.Messages.Unit.WM_SIZE)]
 		public virtual void  WMSize(ref TWMSize Message)
 		{
 			base.WMSize(ref Message);
@@ -696,7 +696,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 				Paint();
 		}
 		
-		[Borland.Delphi.System.MessageMethod(32)]
+		[Borland.Delphi.System.MessageMethod(Borland.Vcl.Messages.Unit.WM_SETCURSOR)]
 		public virtual void  WMSetCursor(ref TWMSetCursor Message)
 		{
 			Int32 a;

@@ -141,7 +141,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
             {
                 FParentCtlXP = aValue;
                 if (FParentControl != null)
-                    Perform(45272, 0, 0);
+                    Perform(ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDPARENTCTLXPCHANGED, 0, 0);
             }
         }
 
@@ -156,7 +156,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
         /// Showing or hiding a pane changes the layout, so the panel's bars are rebuilt; a cross
         /// layout falls back to a vertical one.
         /// </summary>
-        [MessageMethod(45067)]
+        [MessageMethod(Borland.Vcl.Controls.Unit.CM_VISIBLECHANGED)]
         public virtual void CMVisibleChanged(ref TMessage Message)
         {
             base.CMVisibleChanged(ref Message);
@@ -176,7 +176,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
         /// Copies the panel's XP look only while ParentCtlXP is true; otherwise the pane keeps its
         /// own CtlXP.
         /// </summary>
-        [MessageMethod(45272)]
+        [MessageMethod(ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDPARENTCTLXPCHANGED)]
         public virtual void CMLMDParentCtlXPChanged(ref TMessage Message)
         {
             if (((int)TComponentHelper.get_ComponentState(this) & 1) == 0)

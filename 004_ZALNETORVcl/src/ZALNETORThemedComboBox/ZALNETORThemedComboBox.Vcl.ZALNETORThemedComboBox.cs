@@ -459,7 +459,7 @@ public class TLMDThemedComboBox : Borland.Vcl.StdCtrls.TCustomComboBox, ZALNETOR
     protected internal override void WndProc(ref Borland.Vcl.Messages.TMessage Message)
     {
         if (((this.FListBoxHandle == 0) &&
-             (Message.Msg == 308) && UseXP()))
+             (Message.Msg == Borland.Vcl.Messages.Unit.WM_CTLCOLORLISTBOX) && UseXP()))
         {
             this.FListBoxHandle = (int)Message.LParam;
             SetNewListBoxWndProc();

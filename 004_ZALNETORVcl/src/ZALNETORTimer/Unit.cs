@@ -41,8 +41,7 @@ namespace ZALNETOR.Vcl.ZALNETORTimer
 		/// </summary>
 		internal static void TimeCallBack(uint uTimerID, uint uMessage, uint dwUser, uint dw1, uint dw2)
 		{
-			// 0x0113 is WM_TIMER
-			Borland.Vcl.Windows.Unit.PostMessage(dwUser, 0x0113u, (int)uTimerID, 0);
+			Borland.Vcl.Windows.Unit.PostMessage(dwUser, Borland.Vcl.Messages.Unit.WM_TIMER, (int)uTimerID, 0);
 		}
 
 		/// <summary>
