@@ -44,7 +44,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
             {
                 if ((aValue != FTransparentBorder))
                 {
-                    FTransparentBorder = ((bool)(aValue));
+                    FTransparentBorder = aValue;
                     this.Invalidate();
                 }
             }
@@ -386,7 +386,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
                 base(AOwner)
         {
             this.ControlStyle |= Borland.Vcl.Controls.TControlStyle.csSetCaption;
-            FTransparentBorder = ((bool)(false));
+            FTransparentBorder = false;
             FFillObject = new ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject(null);
             FFillObject.set_OnChange(GetChange);
             FAlignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agCenter;
@@ -407,7 +407,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref OldFillObject);
                 FFillObject = OldFillObject as ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject;
                 base.Destroy();
-                Disposed_ = ((bool)(true));
+                Disposed_ = true;
             }
         }
 

@@ -70,19 +70,19 @@ namespace ZALNETOR.Vcl.ZALNETORFileSaveEdit
                 // Runs after all settings are copied, so a handler can override any of them before
                 // the dialog is shown.
                 if (this.get_OnBeforeBrowse() != null)
-                    this.get_OnBeforeBrowse()((object)Fd);
+                    this.get_OnBeforeBrowse()(Fd);
                 // SetFile and OnDlgChange run only when the user confirms. Cancelling leaves the
                 // text unchanged.
                 if (Fd.Execute())
                 {
                     this.SetFile(Fd.FileName);
                     if (this.get_OnDlgChange() != null)
-                        this.get_OnDlgChange()((object)this);
+                        this.get_OnDlgChange()(this);
                 }
                 // OnBrowse fires whether the dialog was confirmed or cancelled, and the dialog is
                 // still alive for the handler to inspect.
                 if (this.get_OnBrowse() != null)
-                    this.get_OnBrowse()((object)Fd);
+                    this.get_OnBrowse()(Fd);
             }
 
             finally {

@@ -1624,7 +1624,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
     public bool stored_VertScrollBar() { return false; }
 
     [Browsable(true)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int VirtualWidth { get { return FVirtualWidth; } set { SetVirtualWidth(value); } }
 
     #region Inifile
@@ -1760,7 +1760,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
     public TColor AltFontColor { get { return FAltFontColor; } set { SetColor(6, value); } }
 
     [Browsable(true)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public bool BeveledFocus { get { return GetBool(15); } set { SetBool(15, value); } }
 
     [Browsable(true)]
@@ -1772,7 +1772,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
     public TColor BevelFocusLightColor { get { return GetColor(8); } set { SetColor(8, value); } }
 
     [Browsable(true)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public bool VirtualAutoWidth { get { return FVirtualAutoWidth; } set { SetBool(16, value); } }
 
     public TLMDLBGetLineSettingsEvent get_OnGetLineSettings()
@@ -2219,7 +2219,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
     public new TSizeConstraints Constraints { get { return base.Constraints; } [param: In]set { base.Constraints = value; } }
 
     [Browsable(true)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public new TDragKind DragKind { get { return base.DragKind; } set { base.DragKind = value; } }
 
     public TBiDiMode get_BiDiMode()

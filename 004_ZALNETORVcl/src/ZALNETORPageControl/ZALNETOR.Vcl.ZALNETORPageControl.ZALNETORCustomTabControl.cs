@@ -856,7 +856,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
         {
             if (FTimer != null)
             {
-                object timer = FTimer as object;
+                object timer = FTimer;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref timer);
                 FTimer = timer as Borland.Vcl.ExtCtrls.TTimer;
             }
@@ -948,7 +948,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
         [Borland.Delphi.System.MessageMethod(Borland.Vcl.Messages.Unit.WM_GETDLGCODE)]
         public virtual void WMGetDlgCode(ref Borland.Vcl.Messages.TWMNoParams Msg)
         {
-            object message = (object)Msg;
+            object message = Msg;
             this.DefaultHandler(ref message);
             Msg = message as Borland.Vcl.Messages.TWMNoParams;
             Msg.Result = (IntPtr)((long)Msg.Result | 1);
@@ -2120,13 +2120,13 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             {
                 RemoveTimer();
                 ((ZALNETOR.Vcl.ZALNETORObject.TLMDObject)FFont3D).set_OnChange(null);
-                object font3D = FFont3D as object;
+                object font3D = FFont3D;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref font3D);
                 FFont3D = font3D as ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption;
-                object tabList = FTabList as object;
+                object tabList = FTabList;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tabList);
                 FTabList = tabList as Borland.Vcl.Contnrs.TObjectList;
-                object closeBtnBitmap = FCloseBtnBitmap as object;
+                object closeBtnBitmap = FCloseBtnBitmap;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref closeBtnBitmap);
                 FCloseBtnBitmap = closeBtnBitmap as Borland.Vcl.Graphics.TBitmap;
                 base.Destroy();
@@ -2279,7 +2279,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             }
         }
 
-        [System.ComponentModel.DefaultValue((int)0)]
+        [System.ComponentModel.DefaultValue(0)]
         [System.ComponentModel.Browsable(true)]
         public Borland.Vcl.Controls.TBorderWidth BorderWidth
         {
@@ -2355,7 +2355,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
 
         public new bool stored_ImageList() => base.stored_ImageList();
 
-        [System.ComponentModel.DefaultValue((int)0)]
+        [System.ComponentModel.DefaultValue(0)]
         [System.ComponentModel.Browsable(true)]
         public new int ListIndex
         {

@@ -49,7 +49,7 @@ namespace ZALNETOR.Vcl.ZALNETORRadioButton {
         /// </summary>
         protected internal virtual bool isSibling(TControl aControl) {
             int Result;
-            if (object.Equals((object)(aControl), (object)(this)) || !(aControl is TLMDRadioButton)) Result = 0; else Result = 1;
+            if (object.Equals(aControl, this) || !(aControl is TLMDRadioButton)) Result = 0; else Result = 1;
             return Result != 0;
         }
 
@@ -183,8 +183,8 @@ namespace ZALNETOR.Vcl.ZALNETORRadioButton {
         /// </summary>
         protected internal int GetGlyphNumber(UInt16 flag) {
             int Result;
-            if (flag == 0) Result = ((int)(Checked ? 1 : 0) << 1) + (int)(!Enabled ? 1 : 0);
-            else Result = (flag - 1 << 1) + (int)(!Enabled ? 1 : 0);
+            if (flag == 0) Result = ((Checked ? 1 : 0) << 1) + (!Enabled ? 1 : 0);
+            else Result = (flag - 1 << 1) + (!Enabled ? 1 : 0);
             // The pressed offset applies only when a pressed frame exists: themed drawing with no
             // image list, or an image list for which HasDown reports true.
             if (Down && ((this.IMLEmpty() && UseXP) || (!this.IMLEmpty() && HasDown()))) {
