@@ -777,36 +777,36 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
         if (!this.Enabled && ((int) TComponentHelper.get_ComponentState(this) & 16) == 0)
           this.FDragging = false;
         this.CreateStates();
-        TLMDSingleSpinButton tlmdSingleSpinButton = TLMDSingleSpinButton.sbUp;
+        TLMDSingleSpinButton button = TLMDSingleSpinButton.sbUp;
         do
         {
           // The button ordinal is used as a bit index into FSpinButtons, so the enum order of
           // TLMDSingleSpinButton must match the flag bits.
-          if (((byte) tlmdSingleSpinButton < 8 ? (byte) this.FSpinButtons & 1 << (byte) tlmdSingleSpinButton : 0) != 0)
+          if (((byte) button < 8 ? (byte) this.FSpinButtons & 1 << (byte) button : 0) != 0)
           {
             uint hrgn;
-            TLMDButtonPartState tlmdButtonPartState;
-            switch (tlmdSingleSpinButton)
+            TLMDButtonPartState state;
+            switch (button)
             {
               case TLMDSingleSpinButton.sbUp:
                 hrgn = this.FUpRgn;
-                tlmdButtonPartState = this.FUpBtnState;
+                state = this.FUpBtnState;
                 break;
               case TLMDSingleSpinButton.sbDown:
                 hrgn = this.FDnRgn;
-                tlmdButtonPartState = this.FDnBtnState;
+                state = this.FDnBtnState;
                 break;
               case TLMDSingleSpinButton.sbRight:
                 hrgn = this.FRightRgn;
-                tlmdButtonPartState = this.FRBtnState;
+                state = this.FRBtnState;
                 break;
               case TLMDSingleSpinButton.sbLeft:
                 hrgn = this.FLeftRgn;
-                tlmdButtonPartState = this.FLBtnState;
+                state = this.FLBtnState;
                 break;
               default:
                 hrgn = 0U;
-                tlmdButtonPartState = this.FUpBtnState;
+                state = this.FUpBtnState;
                 break;
             }
             TRect prc;
@@ -817,7 +817,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
             {
               // The source slot uses the same layout as the cache: 4 × Width per preceding button
               // plus Width × state ordinal.
-              TRect sourceRect = Borland.Vcl.Types.Unit.Rect((TLMDSpinButton.CountButtonsBefore(this, tlmdSingleSpinButton) * this.Width << 2) + this.Width * (int) (sbyte) (byte) tlmdButtonPartState, 0, (TLMDSpinButton.CountButtonsBefore(this, tlmdSingleSpinButton) * this.Width << 2) + this.Width * ((int) (sbyte) (byte) tlmdButtonPartState + 1), this.Height / 2);
+              TRect sourceRect = Borland.Vcl.Types.Unit.Rect((TLMDSpinButton.CountButtonsBefore(this, button) * this.Width << 2) + this.Width * (int) (sbyte) (byte) state, 0, (TLMDSpinButton.CountButtonsBefore(this, button) * this.Width << 2) + this.Width * ((int) (sbyte) (byte) state + 1), this.Height / 2);
               Borland.Vcl.Types.Unit.OffsetRect(ref prc, -this.Left, -this.Top);
               this.Canvas.CopyRect(prc, this.FCache.Canvas, sourceRect);
             }
@@ -831,7 +831,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
                   tbitmap.Height = this.Height / 2;
                 else
                   tbitmap.Height = this.Height;
-                TRect sourceRect = Borland.Vcl.Types.Unit.Rect((TLMDSpinButton.CountButtonsBefore(this, tlmdSingleSpinButton) * this.Width << 2) + this.Width * (int) (sbyte) (byte) tlmdButtonPartState, 0, (TLMDSpinButton.CountButtonsBefore(this, tlmdSingleSpinButton) * this.Width << 2) + this.Width * ((int) (sbyte) (byte) tlmdButtonPartState + 1), this.Height);
+                TRect sourceRect = Borland.Vcl.Types.Unit.Rect((TLMDSpinButton.CountButtonsBefore(this, button) * this.Width << 2) + this.Width * (int) (sbyte) (byte) state, 0, (TLMDSpinButton.CountButtonsBefore(this, button) * this.Width << 2) + this.Width * ((int) (sbyte) (byte) state + 1), this.Height);
                 tbitmap.Canvas.CopyRect(Borland.Vcl.Types.Unit.Rect(0, 0, this.Width, this.Height), this.FCache.Canvas, sourceRect);
                 Borland.Vcl.Types.Unit.OffsetRect(ref prc, -this.Left, -this.Top);
                 // The clip region keeps stretched images inside the triangle or half region. It is
@@ -842,9 +842,9 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
               }
             }
           }
-          tlmdSingleSpinButton = (TLMDSingleSpinButton) ((byte) tlmdSingleSpinButton + 1);
+          button = (TLMDSingleSpinButton) ((byte) button + 1);
         }
-        while (tlmdSingleSpinButton <= TLMDSingleSpinButton.sbRight);
+        while (button <= TLMDSingleSpinButton.sbRight);
       }
       finally
       {
@@ -921,20 +921,20 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       [In] TLMDSpinButton Self,
       TLMDSingleSpinButton aVal)
     {
-      TLMDSingleSpinButton tlmdSingleSpinButton = TLMDSingleSpinButton.sbUp;
+      TLMDSingleSpinButton button = TLMDSingleSpinButton.sbUp;
       int count = 0;
       do
       {
-        if (tlmdSingleSpinButton != aVal)
+        if (button != aVal)
         {
-          if (((byte) tlmdSingleSpinButton < (byte) 8 ? (int) Self.FSpinButtons & (int) (byte) (1 << (byte) tlmdSingleSpinButton) : 0) != 0)
+          if (((byte) button < (byte) 8 ? (int) Self.FSpinButtons & (int) (byte) (1 << (byte) button) : 0) != 0)
             ++count;
-          tlmdSingleSpinButton = (TLMDSingleSpinButton) ((byte) tlmdSingleSpinButton + 1);
+          button = (TLMDSingleSpinButton) ((byte) button + 1);
         }
         else
           break;
       }
-      while (tlmdSingleSpinButton <= TLMDSingleSpinButton.sbRight);
+      while (button <= TLMDSingleSpinButton.sbRight);
       return count;
     }
 
@@ -949,15 +949,15 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
 
     private static int CountButtons([In] TLMDSpinButton Self)
     {
-      TLMDSingleSpinButton tlmdSingleSpinButton = TLMDSingleSpinButton.sbUp;
+      TLMDSingleSpinButton button = TLMDSingleSpinButton.sbUp;
       int count = 0;
       do
       {
-        if (((byte) tlmdSingleSpinButton < (byte) 8 ? (int) Self.FSpinButtons & (int) (byte) (1 << (byte) tlmdSingleSpinButton) : 0) != 0)
+        if (((byte) button < (byte) 8 ? (int) Self.FSpinButtons & (int) (byte) (1 << (byte) button) : 0) != 0)
           ++count;
-        tlmdSingleSpinButton = (TLMDSingleSpinButton) ((byte) tlmdSingleSpinButton + 1);
+        button = (TLMDSingleSpinButton) ((byte) button + 1);
       }
-      while (tlmdSingleSpinButton <= TLMDSingleSpinButton.sbRight);
+      while (button <= TLMDSingleSpinButton.sbRight);
       return count;
     }
 
@@ -1021,20 +1021,20 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       TLMDSingleSpinButton Mode,
       TRect aRect)
     {
-      TLMDButtonPartState tlmdButtonPartState = TLMDButtonPartState.bpsNormal;
+      TLMDButtonPartState state = TLMDButtonPartState.bpsNormal;
       do
       {
-        TRect aRect1 = Borland.Vcl.Types.Unit.Rect(aRect.Left + ((int) (sbyte) (byte) tlmdButtonPartState * Self.FCacheDim.X), 0, aRect.Left + (((int) (sbyte) (byte) tlmdButtonPartState + 1) * Self.FCacheDim.X), aRect.Bottom);
-        TLMDSpinButton.DrawEdgeFrame(Self, aRect1, tlmdButtonPartState == TLMDButtonPartState.bpsPressed);
+        TRect stateRect = Borland.Vcl.Types.Unit.Rect(aRect.Left + ((int) (sbyte) (byte) state * Self.FCacheDim.X), 0, aRect.Left + (((int) (sbyte) (byte) state + 1) * Self.FCacheDim.X), aRect.Bottom);
+        TLMDSpinButton.DrawEdgeFrame(Self, stateRect, state == TLMDButtonPartState.bpsPressed);
         TColor APenColor;
-        if (tlmdButtonPartState == TLMDButtonPartState.bpsHot)
+        if (state == TLMDButtonPartState.bpsHot)
           APenColor = Self.FHotColor;
         else
           APenColor = (TColor) 0U;
-        ZALNETORUtils.Unit.ZALNETORDrawTriangle(Self.FCache.Canvas, aRect1.Left + Self.Width / 2 - 1 - (int) (sbyte) (byte) Mode, aRect.Bottom / 2 - 2, 3, APenColor, Mode == TLMDSingleSpinButton.sbDown, tlmdButtonPartState != TLMDButtonPartState.bpsDisabled);
-        tlmdButtonPartState = (TLMDButtonPartState) ((byte) tlmdButtonPartState + 1);
+        ZALNETORUtils.Unit.ZALNETORDrawTriangle(Self.FCache.Canvas, stateRect.Left + Self.Width / 2 - 1 - (int) (sbyte) (byte) Mode, aRect.Bottom / 2 - 2, 3, APenColor, Mode == TLMDSingleSpinButton.sbDown, state != TLMDButtonPartState.bpsDisabled);
+        state = (TLMDButtonPartState) ((byte) state + 1);
       }
-      while (tlmdButtonPartState <= TLMDButtonPartState.bpsDisabled);
+      while (state <= TLMDButtonPartState.bpsDisabled);
     }
 
     /// <summary>
