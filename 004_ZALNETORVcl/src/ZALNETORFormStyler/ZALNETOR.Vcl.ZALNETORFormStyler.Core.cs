@@ -336,7 +336,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormStyler
         internal void SetCaption(
             [In()] string aValue)
         {
-            if (!string.Equals((string)aValue, (string)FCaption))
+            if (!string.Equals(aValue, FCaption))
             {
                 FCaption = aValue;
                 if (FPaintMode != Vcl.ZALNETORCustomFormFill.TLMDPaintMode.pcNone)
