@@ -81,15 +81,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomParentPanel
 
         protected internal override bool CheckOptimized()
         {
-            int Result;
             // The optimized fill is used when a cached picture exists or when some other
             // background source reports a bitmap.
             bool BackEmpty = (FBack == null);
-            if ((BackEmpty) && (!BackBitmapCheck()))
-                Result = 0;
-            else
-                Result = 1;
-            return Result != 0;
+            return !((BackEmpty) && (!BackBitmapCheck()));
         }
 
         protected internal virtual void CreateBack(bool aValue)
@@ -183,14 +178,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomParentPanel
 
         protected internal bool FormDispSupport()
         {
-            int Result;
             // Form-display support needs the flag, transparency and a grandparent that is a
             // TLMDFormDisplay; the grandparent, not the parent, supplies the picture.
-            if ((FFDSupport == false) || (Transparent == false) || (Parent == null) || (Parent.Parent == null) || !((Parent.Parent is TLMDFormDisplay)))
-                Result = 0;
-            else
-                Result = 1;
-            return Result != 0;
+            return !((FFDSupport == false) || (Transparent == false) || (Parent == null) || (Parent.Parent == null) || !((Parent.Parent is TLMDFormDisplay)));
         }
 
         protected internal override void GetChange(Object Sender)
@@ -209,14 +199,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomParentPanel
 
         protected internal override bool GetEmpty()
         {
-            int Result;
             // The panel counts as empty only when the base reports empty and no image list entry
             // is assigned.
-            if (!(base.GetEmpty()) || !(IMLEmpty()))
-                Result = 0;
-            else
-                Result = 1;
-            return Result != 0;
+            return base.GetEmpty() && IMLEmpty();
         }
 
         protected internal override void GetIMLChange(Object Sender)

@@ -92,12 +92,7 @@ namespace ZALNETOR.Vcl.ZALNETORFill
         /// </summary>
         protected internal override bool GetEmpty()
         {
-            int result;
-            if (FFillObject.Empty && BevelExt() == 0 && string.IsNullOrEmpty(FCaption.Caption))
-                result = 1;
-            else 
-                result = 0;
-            return result != 0;
+            return FFillObject.Empty && BevelExt() == 0 && string.IsNullOrEmpty(FCaption.Caption);
         }
 
         /// <summary>

@@ -48,9 +48,7 @@ namespace ZALNETOR.Vcl.ZALNETORRadioButton {
         /// applied by the caller.
         /// </summary>
         protected internal virtual bool isSibling(TControl aControl) {
-            int Result;
-            if (object.Equals(aControl, this) || !(aControl is TLMDRadioButton)) Result = 0; else Result = 1;
-            return Result != 0;
+            return !(object.Equals(aControl, this) || !(aControl is TLMDRadioButton));
         }
 
         protected internal override void DoFlatChanged() {

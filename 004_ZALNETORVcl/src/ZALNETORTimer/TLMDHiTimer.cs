@@ -59,12 +59,9 @@ namespace ZALNETOR.Vcl.ZALNETORTimer {
 			this.FreeOnTerminate = true;
 		}
 		private static bool IsTerminating ([In] TLMDThreadedTimer Self) {
-			int ReturnValue;
 			// Stops the loop when this thread is terminated, the application is closing, or the
 			// owner link is gone.
-			if (! Self.Terminated && ! Borland.Vcl.Forms.Unit.Application.Terminated && Self.FTimer != null) ReturnValue = 0;
-			else ReturnValue = 1;
-			return ReturnValue != 0;
+			return !(! Self.Terminated && ! Borland.Vcl.Forms.Unit.Application.Terminated && Self.FTimer != null);
 		}
 	}
 

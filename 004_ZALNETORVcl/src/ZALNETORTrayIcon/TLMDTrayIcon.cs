@@ -636,15 +636,8 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
         /// </summary>
         public bool IsMinimized()
         {
-            int aResult;
-
-            if (Borland.Vcl.Windows.Unit.IsIconic(TaskBarHandle()) == false
-                && Borland.Vcl.Windows.Unit.IsWindowVisible(TaskBarHandle()) != false)
-                aResult = 0;
-            else
-                aResult = 1;
-            
-            return aResult != 0;
+            return !(Borland.Vcl.Windows.Unit.IsIconic(TaskBarHandle()) == false
+                && Borland.Vcl.Windows.Unit.IsWindowVisible(TaskBarHandle()) != false);
         }
 
         public bool CanShowBallonHint()
