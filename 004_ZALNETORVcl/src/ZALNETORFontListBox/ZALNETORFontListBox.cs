@@ -129,16 +129,16 @@ namespace ZALNETOR.Vcl.ZALNETORFontListBox
 			if (Borland.Vcl.Graphics.Unit.CompareFontName(SelectedFont, aValue) != 0)
 			{
 				int i;
-				int __stop__0;
+				int endIdx;
 				bool found;
 				found = false;
-				__stop__0 = Items.Count - 1;
+				endIdx = Items.Count - 1;
 				i = 0;
-				if (i <= __stop__0)
+				if (i <= endIdx)
                 {
 					// The stop value is raised by one so the do-while runs for indexes 0 through
 					// Count-1; the outer check skips the loop entirely when the list is empty.
-					__stop__0++;
+					endIdx++;
 					do
 					{
 						if (Borland.Vcl.SysUtils.Unit.CompareText(aValue, Items.get_Strings(i)) == 0)
@@ -150,7 +150,7 @@ namespace ZALNETOR.Vcl.ZALNETORFontListBox
 
 						++i;
 					}
-					while (!(i == __stop__0));
+					while (!(i == endIdx));
                 }
 				if (!found) ItemIndex = -1;
 				if (FSizeChange != null) FSizeChange.Invoke(this);

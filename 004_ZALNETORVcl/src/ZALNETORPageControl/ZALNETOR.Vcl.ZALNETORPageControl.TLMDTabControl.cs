@@ -76,12 +76,12 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
 	  /// </summary>
 	  protected internal override Borland.Vcl.Graphics.TColor GetTabColor(int Index)
 	  {
-      var __result = default(Borland.Vcl.Graphics.TColor);
+      var tabColor = default(Borland.Vcl.Graphics.TColor);
       
-		    __result = this.Color;
+		    tabColor = this.Color;
 		    if (FOnTabGetColor != null)
-          FOnTabGetColor(this, Index, ref __result);
-      return __result;
+          FOnTabGetColor(this, Index, ref tabColor);
+      return tabColor;
 	  }
 
 	  /// <summary>
