@@ -94,9 +94,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
         /// </summary>
         protected internal override void CreateBack(bool aValue)
         {
-            bool Tmp;
-            Tmp = this.GetTransparent();
-            if (((ZALNETOR.Vcl.ZALNETORShapeFill.TLMDShapeFill)GetFillObject()).Empty && !Tmp || (Tmp && (!this.GetBackFX().Enabled() || !this.BackFXPass)))
+            bool transparent;
+            transparent = this.GetTransparent();
+            if (((ZALNETOR.Vcl.ZALNETORShapeFill.TLMDShapeFill)GetFillObject()).Empty && !transparent || (transparent && (!this.GetBackFX().Enabled() || !this.BackFXPass)))
             {
                 if (!(object.ReferenceEquals(FBack, null)))
                 {
@@ -120,7 +120,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
                     // Transparent with back FX: the bitmap is made from what lies behind the
                     // control, not from the fill. If there is no back bitmap, FBack stays nil and
                     // the method returns without running the effect.
-                    if ((Tmp && this.BackFXPass))
+                    if ((transparent && this.BackFXPass))
                     {
                         object OldBack = FBack;
                         Borland.Vcl.SysUtils.Unit.FreeAndNil(ref OldBack);
@@ -170,16 +170,16 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
             this.Canvas.Brush.Style = Borland.Vcl.Graphics.TBrushStyle.bsClear;
             this.Canvas.Brush.Color = this.Color;
             this.Canvas.Font = this.GetFont();
-            int Tmp;
-            Tmp = 0;
-            Tmp = this.DrawTextBiDiModeFlags(Tmp);
+            int flags;
+            flags = 0;
+            flags = this.DrawTextBiDiModeFlags(flags);
             if (this.GetFont3D() is ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption && ((ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption)this.GetFont3D()).Angle != (ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle)0 && FAlignment != default(ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment))
             {
-                aRect = ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(FAlignment, this.Caption, this.GetFont3D(), aRect, this.GetFont(), false, false, Tmp);
+                aRect = ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(FAlignment, this.Caption, this.GetFont3D(), aRect, this.GetFont(), false, false, flags);
             }
 
-            Tmp = (((Tmp | 64) | ZALNETOR.Vcl.ZALNETORGraph.Unit.TLMDALIGNFLAGS[((int)(aAlignment))]) | 32 | 2048);
-            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.Canvas, this.Caption, this.GetFont3D(), aRect, Tmp, (ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles)(8 | (1 << (this.Enabled ? 1 : 0))), System.IntPtr.Zero);
+            flags = (((flags | 64) | ZALNETOR.Vcl.ZALNETORGraph.Unit.TLMDALIGNFLAGS[((int)(aAlignment))]) | 32 | 2048);
+            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.Canvas, this.Caption, this.GetFont3D(), aRect, flags, (ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles)(8 | (1 << (this.Enabled ? 1 : 0))), System.IntPtr.Zero);
         }
 
         /// <summary>
