@@ -89,12 +89,12 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
 	  /// </summary>
 	  protected internal override bool GetTabEnabled(int Index)
 	  {
-      bool __result = false;
+      bool tabEnabled = false;
       
-		    __result = true;
+		    tabEnabled = true;
 		    if (FOnTabGetEnabled != null)
-          FOnTabGetEnabled(this, Index, ref __result);
-      return __result;
+          FOnTabGetEnabled(this, Index, ref tabEnabled);
+      return tabEnabled;
     }
 
 	  protected internal override string GetTabText(int Index)
@@ -195,7 +195,6 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
 	  
 	  public override bool NextTab()
 	  {
-      var __result = default(bool);
       var mNext = default(int);
       
 		    mNext = this.TabIndex;
@@ -203,20 +202,17 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
 		    // the result is false.
 		    if ((mNext < FTabs.Count) && (FTabs.Count > 0))
         this.TabIndex = mNext + 1;
-		    __result = (this.TabIndex != mNext);
-      return __result;
+		    return (this.TabIndex != mNext);
     }
 	  
     public override bool PrevTab()
     {
-      var __result = default(bool);
       var mNext = default(int);
       
       mNext = this.TabIndex;
       if (mNext > 0)
         this.TabIndex = mNext - 1;
-      __result = (this.TabIndex != mNext);
-      return __result;
+      return (this.TabIndex != mNext);
 	  }
 
 	  [return: Borland.Delphi.System.TAliasType(typeof(ZALNETOR.Vcl.ZALNETORCustomSheetControl.TLMDSheetClass))]
