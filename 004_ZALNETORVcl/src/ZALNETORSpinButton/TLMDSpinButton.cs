@@ -472,9 +472,8 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       b.ButtonPartState = TLMDButtonPartState.bpsNormal;
       do
       {
-        using (TBitmap tbitmap1 = new TBitmap())
+        using (TBitmap tbitmap = new TBitmap())
         {
-          TBitmap tbitmap = tbitmap1;
           tbitmap.Height = this.Height;
           tbitmap.Width = this.Width;
           tbitmap.Canvas.Brush.Color = this.Color;
@@ -823,9 +822,8 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
             }
             else
             {
-              using (TBitmap tbitmap1 = new TBitmap())
+              using (TBitmap tbitmap = new TBitmap())
               {
-                TBitmap tbitmap = tbitmap1;
                 tbitmap.Width = this.Width;
                 if (this.SimpleMode())
                   tbitmap.Height = this.Height / 2;
