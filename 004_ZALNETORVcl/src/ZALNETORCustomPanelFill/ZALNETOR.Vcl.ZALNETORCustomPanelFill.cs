@@ -44,7 +44,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
             {
                 if ((aValue != FTransparentBorder))
                 {
-                    FTransparentBorder = ((bool)(aValue));
+                    FTransparentBorder = aValue;
                     this.Invalidate();
                 }
             }
@@ -54,7 +54,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
         /// Enabled state alters how DrawCaption draws the text, so the whole panel is rebuilt and
         /// repainted.
         /// </summary>
-        [Borland.Delphi.System.MessageMethodAttribute(45068)]
+        [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED)]
         public virtual void CMEnabledChanged(ref Borland.Vcl.Messages.TMessage Message)
         {
             base.CMEnabledChanged(ref Message);
@@ -66,7 +66,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
         /// is then handled like a caption FX change, so the TrueType check for angled text runs
         /// again.
         /// </summary>
-        [Borland.Delphi.System.MessageMethodAttribute(45070)]
+        [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_FONTCHANGED)]
         public virtual void CMFontChanged(ref Borland.Vcl.Messages.TMessage Message)
         {
             base.CMFontChanged(ref Message);
@@ -74,7 +74,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
             GetChange(FontFX);
         }
 
-        [Borland.Delphi.System.MessageMethodAttribute(45074)]
+        [Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Controls.Unit.CM_TEXTCHANGED)]
         public virtual void CMTextChanged(ref Borland.Vcl.Messages.TMessage Message)
         {
             base.CMTextChanged(ref Message);
@@ -94,9 +94,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
         /// </summary>
         protected internal override void CreateBack(bool aValue)
         {
-            bool Tmp;
-            Tmp = this.GetTransparent();
-            if (((ZALNETOR.Vcl.ZALNETORShapeFill.TLMDShapeFill)GetFillObject()).Empty && !Tmp || (Tmp && (!this.GetBackFX().Enabled() || !this.BackFXPass)))
+            bool transparent;
+            transparent = this.GetTransparent();
+            if (((ZALNETOR.Vcl.ZALNETORShapeFill.TLMDShapeFill)GetFillObject()).Empty && !transparent || (transparent && (!this.GetBackFX().Enabled() || !this.BackFXPass)))
             {
                 if (!(object.ReferenceEquals(FBack, null)))
                 {
@@ -120,7 +120,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
                     // Transparent with back FX: the bitmap is made from what lies behind the
                     // control, not from the fill. If there is no back bitmap, FBack stays nil and
                     // the method returns without running the effect.
-                    if ((Tmp && this.BackFXPass))
+                    if ((transparent && this.BackFXPass))
                     {
                         object OldBack = FBack;
                         Borland.Vcl.SysUtils.Unit.FreeAndNil(ref OldBack);
@@ -170,16 +170,16 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
             this.Canvas.Brush.Style = Borland.Vcl.Graphics.TBrushStyle.bsClear;
             this.Canvas.Brush.Color = this.Color;
             this.Canvas.Font = this.GetFont();
-            int Tmp;
-            Tmp = 0;
-            Tmp = this.DrawTextBiDiModeFlags(Tmp);
+            int flags;
+            flags = 0;
+            flags = this.DrawTextBiDiModeFlags(flags);
             if (this.GetFont3D() is ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption && ((ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption)this.GetFont3D()).Angle != (ZALNETOR.Vcl.ZALNETORGraph.TLMDAngle)0 && FAlignment != default(ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment))
             {
-                aRect = ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(FAlignment, this.Caption, this.GetFont3D(), aRect, this.GetFont(), false, false, Tmp);
+                aRect = ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORAlignTextRect(FAlignment, this.Caption, this.GetFont3D(), aRect, this.GetFont(), false, false, flags);
             }
 
-            Tmp = (((Tmp | 64) | ZALNETOR.Vcl.ZALNETORGraph.Unit.TLMDALIGNFLAGS[((int)(aAlignment))]) | 32 | 2048);
-            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.Canvas, this.Caption, this.GetFont3D(), aRect, Tmp, (ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles)(8 | (1 << (this.Enabled ? 1 : 0))), System.IntPtr.Zero);
+            flags = (((flags | 64) | ZALNETOR.Vcl.ZALNETORGraph.Unit.TLMDALIGNFLAGS[((int)(aAlignment))]) | 32 | 2048);
+            ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.Canvas, this.Caption, this.GetFont3D(), aRect, flags, (ZALNETOR.Vcl.ZALNETORGraph.TLMDDrawTextStyles)(8 | (1 << (this.Enabled ? 1 : 0))), System.IntPtr.Zero);
         }
 
         /// <summary>
@@ -209,8 +209,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
                     // and to the children instead of a plain invalidate.
                     if (object.Equals(Sender, this.Bevel))
                     {
-                        this.Perform(45265u, 0, 0);
-                        this.NotifyControls(45069);
+                        this.Perform(ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDBEVELCHANGED, 0, 0);
+                        this.NotifyControls(Borland.Vcl.Controls.Unit.CM_COLORCHANGED);
                     }
                     else
                     {
@@ -313,7 +313,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
             // gradient's look changes with the panel's size.
             if ((FillObject.Style == ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfGradient))
             {
-                this.NotifyControls(45069);
+                this.NotifyControls(Borland.Vcl.Controls.Unit.CM_COLORCHANGED);
             }
         }
 
@@ -386,7 +386,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
                 base(AOwner)
         {
             this.ControlStyle |= Borland.Vcl.Controls.TControlStyle.csSetCaption;
-            FTransparentBorder = ((bool)(false));
+            FTransparentBorder = false;
             FFillObject = new ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject(null);
             FFillObject.set_OnChange(GetChange);
             FAlignment = ZALNETOR.Vcl.ZALNETORGraph.TLMDAlignment.agCenter;
@@ -407,7 +407,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomPanelFill
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref OldFillObject);
                 FFillObject = OldFillObject as ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject;
                 base.Destroy();
-                Disposed_ = ((bool)(true));
+                Disposed_ = true;
             }
         }
 

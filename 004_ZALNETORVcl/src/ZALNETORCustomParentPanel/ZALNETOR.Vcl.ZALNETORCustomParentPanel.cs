@@ -57,7 +57,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomParentPanel
             base.WMSize(ref Message);
         }
 
-        [MessageMethod(45262)]
+        [MessageMethod(ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDBACKCHANGED)]
         public virtual void CMLMDBackChanged(ref TMessage Message)
         {
             // The background is only refreshed once loading, reading and destruction are all over,
@@ -81,15 +81,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomParentPanel
 
         protected internal override bool CheckOptimized()
         {
-            int Result;
             // The optimized fill is used when a cached picture exists or when some other
             // background source reports a bitmap.
             bool BackEmpty = (FBack == null);
-            if ((BackEmpty) && (!BackBitmapCheck()))
-                Result = 0;
-            else
-                Result = 1;
-            return Result != 0;
+            return !((BackEmpty) && (!BackBitmapCheck()));
         }
 
         protected internal virtual void CreateBack(bool aValue)
@@ -183,14 +178,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomParentPanel
 
         protected internal bool FormDispSupport()
         {
-            int Result;
             // Form-display support needs the flag, transparency and a grandparent that is a
             // TLMDFormDisplay; the grandparent, not the parent, supplies the picture.
-            if ((FFDSupport == false) || (Transparent == false) || (Parent == null) || (Parent.Parent == null) || !((Parent.Parent is TLMDFormDisplay)))
-                Result = 0;
-            else
-                Result = 1;
-            return Result != 0;
+            return !((FFDSupport == false) || (Transparent == false) || (Parent == null) || (Parent.Parent == null) || !((Parent.Parent is TLMDFormDisplay)));
         }
 
         protected internal override void GetChange(Object Sender)
@@ -198,10 +188,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomParentPanel
             if (((csLoadingFlag | csReadingFlag | csDestroyingFlag) & (int)TComponentHelper.get_ComponentState(this)) == 0)
             {
                 CreateBack(true);
-                // A bevel change also sends message 45265 so that other controls can react to the
+                // A bevel change also sends CM_LMDBEVELCHANGED so other controls can react to the
                 // new border.
                 if (object.ReferenceEquals(Sender, Bevel))
-                    base.Perform(45265u, 0, 0);
+                    base.Perform(ZALNETOR.Vcl.ZALNETORClass.Unit.CM_LMDBEVELCHANGED, 0, 0);
                 // Invalidate the control because of the changes
                 this.Invalidate();
             }
@@ -209,14 +199,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomParentPanel
 
         protected internal override bool GetEmpty()
         {
-            int Result;
             // The panel counts as empty only when the base reports empty and no image list entry
             // is assigned.
-            if (!(base.GetEmpty()) || !(IMLEmpty()))
-                Result = 0;
-            else
-                Result = 1;
-            return Result != 0;
+            return base.GetEmpty() && IMLEmpty();
         }
 
         protected internal override void GetIMLChange(Object Sender)

@@ -827,7 +827,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
       return FHeader.Sections;
     }
 
-    [MessageMethod(45261)]
+    [MessageMethod(ZALNETOR.Vcl.ZALNETORClass.Unit.CM_TRANSPARENTCHANGED)]
     public virtual void CMTRANSPARENTCHANGED(ref TMessage Message)
     {
       // The message is boxed to pass it to DefaultHandler, then unboxed back, so changes made by
@@ -838,7 +838,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
       FListBox.Transparent = Transparent;
     }
 
-    [MessageMethod(20)]
+    [MessageMethod(Borland.Vcl.Messages.Unit.WM_ERASEBKGND)]
     public virtual void WMEraseBkgnd(ref TWMEraseBkgnd Message)
     {
       // Returning 1 tells Windows the background is already erased. This avoids flicker, because
@@ -1624,7 +1624,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
     public bool stored_VertScrollBar() { return false; }
 
     [Browsable(true)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int VirtualWidth { get { return FVirtualWidth; } set { SetVirtualWidth(value); } }
 
     #region Inifile
@@ -1760,7 +1760,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
     public TColor AltFontColor { get { return FAltFontColor; } set { SetColor(6, value); } }
 
     [Browsable(true)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public bool BeveledFocus { get { return GetBool(15); } set { SetBool(15, value); } }
 
     [Browsable(true)]
@@ -1772,7 +1772,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
     public TColor BevelFocusLightColor { get { return GetColor(8); } set { SetColor(8, value); } }
 
     [Browsable(true)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public bool VirtualAutoWidth { get { return FVirtualAutoWidth; } set { SetBool(16, value); } }
 
     public TLMDLBGetLineSettingsEvent get_OnGetLineSettings()
@@ -2219,7 +2219,7 @@ namespace ZALNETOR.Vcl.ZALNETORListBox
     public new TSizeConstraints Constraints { get { return base.Constraints; } [param: In]set { base.Constraints = value; } }
 
     [Browsable(true)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public new TDragKind DragKind { get { return base.DragKind; } set { base.DragKind = value; } }
 
     public TBiDiMode get_BiDiMode()

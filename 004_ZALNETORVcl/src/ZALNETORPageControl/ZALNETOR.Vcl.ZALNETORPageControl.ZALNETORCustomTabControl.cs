@@ -856,7 +856,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
         {
             if (FTimer != null)
             {
-                object timer = FTimer as object;
+                object timer = FTimer;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref timer);
                 FTimer = timer as Borland.Vcl.ExtCtrls.TTimer;
             }
@@ -909,7 +909,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             }
         }
 
-        [Borland.Delphi.System.MessageMethod(45084)]
+        [Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_DESIGNHITTEST)]
         public virtual void CMDesignHitTest(ref Borland.Vcl.Messages.TWMMouse Message)
         {
             if (IndexOfTabAt(((Borland.Vcl.Messages.TWMPosition)Message).XPos, ((Borland.Vcl.Messages.TWMPosition)Message).YPos) != -1 || KindOfButtonAt(((Borland.Vcl.Messages.TWMPosition)Message).XPos, ((Borland.Vcl.Messages.TWMPosition)Message).YPos) != TLMDTabButtonKind.tbkNone)
@@ -926,7 +926,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
         /// Only tabs other than the current one that are visible and enabled can be picked by their
         /// accelerator. The first match wins.
         /// </summary>
-        [Borland.Delphi.System.MessageMethod(45062)]
+        [Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_DIALOGCHAR)]
         public virtual void CMDialogChar(ref Borland.Vcl.Messages.TWMKey Message)
         {
             base.CMDialogChar(ref Message);
@@ -945,16 +945,16 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             }
         }
 
-        [Borland.Delphi.System.MessageMethod(135)]
+        [Borland.Delphi.System.MessageMethod(Borland.Vcl.Messages.Unit.WM_GETDLGCODE)]
         public virtual void WMGetDlgCode(ref Borland.Vcl.Messages.TWMNoParams Msg)
         {
-            object message = (object)Msg;
+            object message = Msg;
             this.DefaultHandler(ref message);
             Msg = message as Borland.Vcl.Messages.TWMNoParams;
             Msg.Result = (IntPtr)((long)Msg.Result | 1);
         }
 
-        [Borland.Delphi.System.MessageMethod(256)]
+        [Borland.Delphi.System.MessageMethod(Borland.Vcl.Messages.Unit.WM_KEYDOWN)]
         public virtual void WMKeyDown(ref Borland.Vcl.Messages.TWMKey Msg)
         {
             base.WMKeyDown(ref Msg);
@@ -971,7 +971,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             }
         }
 
-        [Borland.Delphi.System.MessageMethod(8)]
+        [Borland.Delphi.System.MessageMethod(Borland.Vcl.Messages.Unit.WM_KILLFOCUS)]
         public virtual void WMKillFocus(ref Borland.Vcl.Messages.TWMKillFocus Msg)
         {
             base.WMKILLFOCUS(ref Msg);
@@ -985,7 +985,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
         /// With AutoFocus, focus passes to the active sheet. The tab strip is repainted so the
         /// focus rectangle follows.
         /// </summary>
-        [Borland.Delphi.System.MessageMethod(7)]
+        [Borland.Delphi.System.MessageMethod(Borland.Vcl.Messages.Unit.WM_SETFOCUS)]
         public virtual void WMSetFocus(ref Borland.Vcl.Messages.TWMSetFocus Message)
         {
             base.WMSETFOCUS(ref Message);
@@ -2120,13 +2120,13 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             {
                 RemoveTimer();
                 ((ZALNETOR.Vcl.ZALNETORObject.TLMDObject)FFont3D).set_OnChange(null);
-                object font3D = FFont3D as object;
+                object font3D = FFont3D;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref font3D);
                 FFont3D = font3D as ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption;
-                object tabList = FTabList as object;
+                object tabList = FTabList;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tabList);
                 FTabList = tabList as Borland.Vcl.Contnrs.TObjectList;
-                object closeBtnBitmap = FCloseBtnBitmap as object;
+                object closeBtnBitmap = FCloseBtnBitmap;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref closeBtnBitmap);
                 FCloseBtnBitmap = closeBtnBitmap as Borland.Vcl.Graphics.TBitmap;
                 base.Destroy();
@@ -2279,7 +2279,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
             }
         }
 
-        [System.ComponentModel.DefaultValue((int)0)]
+        [System.ComponentModel.DefaultValue(0)]
         [System.ComponentModel.Browsable(true)]
         public Borland.Vcl.Controls.TBorderWidth BorderWidth
         {
@@ -2355,7 +2355,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
 
         public new bool stored_ImageList() => base.stored_ImageList();
 
-        [System.ComponentModel.DefaultValue((int)0)]
+        [System.ComponentModel.DefaultValue(0)]
         [System.ComponentModel.Browsable(true)]
         public new int ListIndex
         {

@@ -472,9 +472,8 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       b.ButtonPartState = TLMDButtonPartState.bpsNormal;
       do
       {
-        using (TBitmap tbitmap1 = new TBitmap())
+        using (TBitmap tbitmap = new TBitmap())
         {
-          TBitmap tbitmap = tbitmap1;
           tbitmap.Height = this.Height;
           tbitmap.Width = this.Width;
           tbitmap.Canvas.Brush.Color = this.Color;
@@ -491,25 +490,25 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
             ZALNETORGraphUtils.Unit.ZALNETORDrawStdFrame(tbitmap.Canvas, ref aRect, this.FBorderStyle, (ushort) 0);
           else
             ZALNETORGraphUtils.Unit.ZALNETORDrawStdFrame(tbitmap.Canvas, ref aRect, (TLMDBorderStyle) 2, (ushort) 0);
-          int num1 = aRect.Bottom - aRect.Top;
-          int num2 = aRect.Right - aRect.Left;
+          int height = aRect.Bottom - aRect.Top;
+          int width = aRect.Right - aRect.Left;
           // The single-arrow cases compare the whole button set with ==. They draw only when
           // exactly that one button is shown.
           if (this.FSpinButtons == TLMDSpinButtons.sbUp)
-            ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) num2 / 2.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round(num1 / 2.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), false, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
+            ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 2.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round(height / 2.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), false, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
           if (this.FSpinButtons == TLMDSpinButtons.sbDown)
-            ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) num2 / 2.0 - 3.0))), (int) ((long) (aRect.Top + Math.Round(num1 / 2.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), true, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
+            ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 2.0 - 3.0))), (int) ((long) (aRect.Top + Math.Round(height / 2.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), true, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
           if (this.FSpinButtons == TLMDSpinButtons.sbLeft)
-            TLMDSpinButton.DrawLeftArrow(ref b, this, tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) num2 / 2.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) num1 / 2.0 - 1.0))), 2);
+            TLMDSpinButton.DrawLeftArrow(ref b, this, tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 2.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) height / 2.0 - 1.0))), 2);
           if (this.FSpinButtons == TLMDSpinButtons.sbRight)
-            TLMDSpinButton.DrawRightArrow(ref b, this, tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) num2 / 2.0))), (int) ((long) (aRect.Top + Math.Round((double) num1 / 2.0 - 1.0))), 2);
+            TLMDSpinButton.DrawRightArrow(ref b, this, tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 2.0))), (int) ((long) (aRect.Top + Math.Round((double) height / 2.0 - 1.0))), 2);
           // Only the skewed up/down pair draws a diagonal divider. Its line colours swap when
           // pressed to give a raised or sunken edge.
           if (this.FSpinButtons == (TLMDSpinButtons.sbUp | TLMDSpinButtons.sbDown) && this.FSkew)
           {
             if (btn == TLMDSingleSpinButton.sbUp)
             {
-              ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) num2 / 4.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) num1 / 4.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), false, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
+              ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 4.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) height / 4.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), false, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
               if (b.ButtonPartState == TLMDButtonPartState.bpsPressed)
               {
                 tbitmap.Canvas.Pen.Color = (TColor) 8421504U;
@@ -525,7 +524,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
             }
             else
             {
-              ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) (3 * num2) / 4.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) (3 * num1) / 4.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), true, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
+              ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) (3 * width) / 4.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) (3 * height) / 4.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), true, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
               if (b.ButtonPartState == TLMDButtonPartState.bpsPressed)
                 tbitmap.Canvas.Pen.Color = (TColor) 16777215U;
               else
@@ -561,12 +560,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
     /// </summary>
     internal bool SimpleMode()
     {
-      int num;
-      if (this.FSpinButtons != (TLMDSpinButtons.sbUp | TLMDSpinButtons.sbDown) || !this.UseXP() && (this.FExtStyle != TLMDExtSpinBtnStyle.seSpinEdit || this.FSkew))
-        num = 0;
-      else
-        num = 1;
-      return num != 0;
+      return !(this.FSpinButtons != (TLMDSpinButtons.sbUp | TLMDSpinButtons.sbDown) || !this.UseXP() && (this.FExtStyle != TLMDExtSpinBtnStyle.seSpinEdit || this.FSkew));
     }
 
     /// <summary>
@@ -584,14 +578,14 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       try
       {
         if (this.FUpBtnState == TLMDButtonPartState.bpsPressed && this.FOnTopClick != null)
-          this.FOnTopClick((object) this);
+          this.FOnTopClick(this);
         if (this.FDnBtnState == TLMDButtonPartState.bpsPressed && this.FOnBottomClick != null)
-          this.FOnBottomClick((object) this);
+          this.FOnBottomClick(this);
         if (this.FRBtnState == TLMDButtonPartState.bpsPressed && this.FOnRightClick != null)
-          this.FOnRightClick((object) this);
+          this.FOnRightClick(this);
         if (this.FLBtnState != TLMDButtonPartState.bpsPressed || this.FOnLeftClick == null)
           return;
-        this.FOnLeftClick((object) this);
+        this.FOnLeftClick(this);
       }
       catch (System.Exception ex)
       {
@@ -615,7 +609,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       this.Repaint();
     }
 
-    [MessageMethod(45068)]
+    [MessageMethod(Borland.Vcl.Controls.Unit.CM_ENABLEDCHANGED)]
     public virtual void CMEnabledChanged(ref TMessage Msg)
     {
       base.CMEnabledChanged(ref Msg);
@@ -638,7 +632,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       this.Paint();
     }
 
-    [MessageMethod(71)]
+    [MessageMethod(Borland.Vcl.Messages.Unit.WM_WINDOWPOSCHANGED)]
     public virtual void WMWINDOWPOSCHANGED(ref TWMWindowPosMsg Msg) => base.WMWindowPosChanged(ref Msg);
 
     /// <summary>
@@ -659,7 +653,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
     /// </summary>
     protected internal bool checkRgn([HRGN] uint aRgn, ref TLMDButtonPartState bsVar, int X, int Y, TShiftState Shift)
     {
-      TLMDButtonPartState tlmdButtonPartState = bsVar;
+      TLMDButtonPartState oldState = bsVar;
       if (!this.Enabled)
         bsVar = TLMDButtonPartState.bpsDisabled;
       else if (aRgn != 0U)
@@ -676,7 +670,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
         else
           bsVar = TLMDButtonPartState.bpsNormal;
       }
-      return tlmdButtonPartState != bsVar;
+      return oldState != bsVar;
     }
 
     protected internal override void DoThemeChanged()
@@ -711,13 +705,13 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       // A top/bottom/left/right click fires only when the state changed, which normally means the
       // button just became pressed.
       if (this.checkRgn(this.FUpRgn, ref this.FUpBtnState, X, Y, Shift) && this.FOnTopClick != null)
-        this.FOnTopClick((object) this);
+        this.FOnTopClick(this);
       if (this.checkRgn(this.FDnRgn, ref this.FDnBtnState, X, Y, Shift) && this.FOnBottomClick != null)
-        this.FOnBottomClick((object) this);
+        this.FOnBottomClick(this);
       if (this.checkRgn(this.FLeftRgn, ref this.FLBtnState, X, Y, Shift) && this.FOnLeftClick != null)
-        this.FOnLeftClick((object) this);
+        this.FOnLeftClick(this);
       if (this.checkRgn(this.FRightRgn, ref this.FRBtnState, X, Y, Shift) && this.FOnRightClick != null)
-        this.FOnRightClick((object) this);
+        this.FOnRightClick(this);
       // The timer is armed on every left press, even one outside all buttons. The longer first
       // interval is reapplied each time.
       this.AddTimer();
@@ -732,31 +726,24 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
     protected internal override void MouseMove(TShiftState Shift, int X, int Y)
     {
       base.MouseMove(Shift, X, Y);
-      int num1 = 0;
-      int num2;
-      if (num1 == 0 && !this.checkRgn(this.FUpRgn, ref this.FUpBtnState, X, Y, Shift))
-        num2 = 0;
+      int changed = 0;
+      if (changed == 0 && !this.checkRgn(this.FUpRgn, ref this.FUpBtnState, X, Y, Shift))
+        changed = 0;
       else
-        num2 = 1;
-      int num3 = num2;
-      int num4;
-      if (num3 == 0 && !this.checkRgn(this.FDnRgn, ref this.FDnBtnState, X, Y, Shift))
-        num4 = 0;
+        changed = 1;
+      if (changed == 0 && !this.checkRgn(this.FDnRgn, ref this.FDnBtnState, X, Y, Shift))
+        changed = 0;
       else
-        num4 = 1;
-      int num5 = num4;
-      int num6;
-      if (num5 == 0 && !this.checkRgn(this.FLeftRgn, ref this.FLBtnState, X, Y, Shift))
-        num6 = 0;
+        changed = 1;
+      if (changed == 0 && !this.checkRgn(this.FLeftRgn, ref this.FLBtnState, X, Y, Shift))
+        changed = 0;
       else
-        num6 = 1;
-      int num7 = num6;
-      int num8;
-      if (num7 == 0 && !this.checkRgn(this.FRightRgn, ref this.FRBtnState, X, Y, Shift))
-        num8 = 0;
+        changed = 1;
+      if (changed == 0 && !this.checkRgn(this.FRightRgn, ref this.FRBtnState, X, Y, Shift))
+        changed = 0;
       else
-        num8 = 1;
-      if (num8 == 0)
+        changed = 1;
+      if (changed == 0)
         return;
       this.Paint();
     }
@@ -789,36 +776,36 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
         if (!this.Enabled && ((int) TComponentHelper.get_ComponentState(this) & 16) == 0)
           this.FDragging = false;
         this.CreateStates();
-        TLMDSingleSpinButton tlmdSingleSpinButton = TLMDSingleSpinButton.sbUp;
+        TLMDSingleSpinButton button = TLMDSingleSpinButton.sbUp;
         do
         {
           // The button ordinal is used as a bit index into FSpinButtons, so the enum order of
           // TLMDSingleSpinButton must match the flag bits.
-          if (((byte) tlmdSingleSpinButton < 8 ? (byte) this.FSpinButtons & 1 << (byte) tlmdSingleSpinButton : 0) != 0)
+          if (((byte) button < 8 ? (byte) this.FSpinButtons & 1 << (byte) button : 0) != 0)
           {
             uint hrgn;
-            TLMDButtonPartState tlmdButtonPartState;
-            switch (tlmdSingleSpinButton)
+            TLMDButtonPartState state;
+            switch (button)
             {
               case TLMDSingleSpinButton.sbUp:
                 hrgn = this.FUpRgn;
-                tlmdButtonPartState = this.FUpBtnState;
+                state = this.FUpBtnState;
                 break;
               case TLMDSingleSpinButton.sbDown:
                 hrgn = this.FDnRgn;
-                tlmdButtonPartState = this.FDnBtnState;
+                state = this.FDnBtnState;
                 break;
               case TLMDSingleSpinButton.sbRight:
                 hrgn = this.FRightRgn;
-                tlmdButtonPartState = this.FRBtnState;
+                state = this.FRBtnState;
                 break;
               case TLMDSingleSpinButton.sbLeft:
                 hrgn = this.FLeftRgn;
-                tlmdButtonPartState = this.FLBtnState;
+                state = this.FLBtnState;
                 break;
               default:
                 hrgn = 0U;
-                tlmdButtonPartState = this.FUpBtnState;
+                state = this.FUpBtnState;
                 break;
             }
             TRect prc;
@@ -829,21 +816,20 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
             {
               // The source slot uses the same layout as the cache: 4 × Width per preceding button
               // plus Width × state ordinal.
-              TRect sourceRect = Borland.Vcl.Types.Unit.Rect((TLMDSpinButton.CountButtonsBefore(this, tlmdSingleSpinButton) * this.Width << 2) + this.Width * (int) (sbyte) (byte) tlmdButtonPartState, 0, (TLMDSpinButton.CountButtonsBefore(this, tlmdSingleSpinButton) * this.Width << 2) + this.Width * ((int) (sbyte) (byte) tlmdButtonPartState + 1), this.Height / 2);
+              TRect sourceRect = Borland.Vcl.Types.Unit.Rect((TLMDSpinButton.CountButtonsBefore(this, button) * this.Width << 2) + this.Width * (int) (sbyte) (byte) state, 0, (TLMDSpinButton.CountButtonsBefore(this, button) * this.Width << 2) + this.Width * ((int) (sbyte) (byte) state + 1), this.Height / 2);
               Borland.Vcl.Types.Unit.OffsetRect(ref prc, -this.Left, -this.Top);
               this.Canvas.CopyRect(prc, this.FCache.Canvas, sourceRect);
             }
             else
             {
-              using (TBitmap tbitmap1 = new TBitmap())
+              using (TBitmap tbitmap = new TBitmap())
               {
-                TBitmap tbitmap = tbitmap1;
                 tbitmap.Width = this.Width;
                 if (this.SimpleMode())
                   tbitmap.Height = this.Height / 2;
                 else
                   tbitmap.Height = this.Height;
-                TRect sourceRect = Borland.Vcl.Types.Unit.Rect((TLMDSpinButton.CountButtonsBefore(this, tlmdSingleSpinButton) * this.Width << 2) + this.Width * (int) (sbyte) (byte) tlmdButtonPartState, 0, (TLMDSpinButton.CountButtonsBefore(this, tlmdSingleSpinButton) * this.Width << 2) + this.Width * ((int) (sbyte) (byte) tlmdButtonPartState + 1), this.Height);
+                TRect sourceRect = Borland.Vcl.Types.Unit.Rect((TLMDSpinButton.CountButtonsBefore(this, button) * this.Width << 2) + this.Width * (int) (sbyte) (byte) state, 0, (TLMDSpinButton.CountButtonsBefore(this, button) * this.Width << 2) + this.Width * ((int) (sbyte) (byte) state + 1), this.Height);
                 tbitmap.Canvas.CopyRect(Borland.Vcl.Types.Unit.Rect(0, 0, this.Width, this.Height), this.FCache.Canvas, sourceRect);
                 Borland.Vcl.Types.Unit.OffsetRect(ref prc, -this.Left, -this.Top);
                 // The clip region keeps stretched images inside the triangle or half region. It is
@@ -854,9 +840,9 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
               }
             }
           }
-          tlmdSingleSpinButton = (TLMDSingleSpinButton) ((byte) tlmdSingleSpinButton + 1);
+          button = (TLMDSingleSpinButton) ((byte) button + 1);
         }
-        while (tlmdSingleSpinButton <= TLMDSingleSpinButton.sbRight);
+        while (button <= TLMDSingleSpinButton.sbRight);
       }
       finally
       {
@@ -872,9 +858,9 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       if (this.FTimerId == null)
         return;
       this.FTimerId.Enabled = false;
-      object tobject = (object) this.FTimerId;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tobject);
-      this.FTimerId = tobject as TLMDTimer;
+      object instance = this.FTimerId;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref instance);
+      this.FTimerId = instance as TLMDTimer;
     }
 
     /// <summary>
@@ -886,9 +872,9 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
         return;
       this.FreeRegions();
       this.RemoveTimer();
-      object tobject = (object) this.FCache;
-      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tobject);
-      this.FCache = tobject as TBitmap;
+      object instance = this.FCache;
+      Borland.Vcl.SysUtils.Unit.FreeAndNil(ref instance);
+      this.FCache = instance as TBitmap;
       base.Destroy();
       this.Disposed_ = true;
     }
@@ -905,24 +891,24 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
     /// </summary>
     private static bool MatchesButtons([In] TLMDSpinButton Self, TLMDSpinButtons val)
     {
-      bool flag = true;
+      bool matches = true;
       if ((val & TLMDSpinButtons.sbUp) != 0 && (byte) (Self.FSpinButtons & TLMDSpinButtons.sbUp) == 0)
-        flag = false;
+        matches = false;
       if ((val & TLMDSpinButtons.sbDown) != 0 && (byte) (Self.FSpinButtons & TLMDSpinButtons.sbDown) == 0)
-        flag = false;
+        matches = false;
       if ((val & TLMDSpinButtons.sbLeft) != 0 && (byte) (Self.FSpinButtons & TLMDSpinButtons.sbLeft) == 0)
-        flag = false;
+        matches = false;
       if ((val & TLMDSpinButtons.sbRight) != 0 && (byte) (Self.FSpinButtons & TLMDSpinButtons.sbRight) == 0)
-        flag = false;
+        matches = false;
       if ((val & TLMDSpinButtons.sbUp) == 0 && (byte) (Self.FSpinButtons & TLMDSpinButtons.sbUp) != 0)
-        flag = false;
+        matches = false;
       if ((val & TLMDSpinButtons.sbDown) == 0 && (byte) (Self.FSpinButtons & TLMDSpinButtons.sbDown) != 0)
-        flag = false;
+        matches = false;
       if ((val & TLMDSpinButtons.sbLeft) == 0 && (byte) (Self.FSpinButtons & TLMDSpinButtons.sbLeft) != 0)
-        flag = false;
+        matches = false;
       if ((val & TLMDSpinButtons.sbRight) == 0 && (byte) (Self.FSpinButtons & TLMDSpinButtons.sbRight) != 0)
-        flag = false;
-      return flag;
+        matches = false;
+      return matches;
     }
 
     /// <summary>
@@ -933,21 +919,21 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       [In] TLMDSpinButton Self,
       TLMDSingleSpinButton aVal)
     {
-      TLMDSingleSpinButton tlmdSingleSpinButton = TLMDSingleSpinButton.sbUp;
-      int num = 0;
+      TLMDSingleSpinButton button = TLMDSingleSpinButton.sbUp;
+      int count = 0;
       do
       {
-        if (tlmdSingleSpinButton != aVal)
+        if (button != aVal)
         {
-          if (((byte) tlmdSingleSpinButton < (byte) 8 ? (int) Self.FSpinButtons & (int) (byte) (1 << (byte) tlmdSingleSpinButton) : 0) != 0)
-            ++num;
-          tlmdSingleSpinButton = (TLMDSingleSpinButton) ((byte) tlmdSingleSpinButton + 1);
+          if (((byte) button < (byte) 8 ? (int) Self.FSpinButtons & (int) (byte) (1 << (byte) button) : 0) != 0)
+            ++count;
+          button = (TLMDSingleSpinButton) ((byte) button + 1);
         }
         else
           break;
       }
-      while (tlmdSingleSpinButton <= TLMDSingleSpinButton.sbRight);
-      return num;
+      while (button <= TLMDSingleSpinButton.sbRight);
+      return count;
     }
 
     /// <summary>
@@ -961,16 +947,16 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
 
     private static int CountButtons([In] TLMDSpinButton Self)
     {
-      TLMDSingleSpinButton tlmdSingleSpinButton = TLMDSingleSpinButton.sbUp;
-      int num = 0;
+      TLMDSingleSpinButton button = TLMDSingleSpinButton.sbUp;
+      int count = 0;
       do
       {
-        if (((byte) tlmdSingleSpinButton < (byte) 8 ? (int) Self.FSpinButtons & (int) (byte) (1 << (byte) tlmdSingleSpinButton) : 0) != 0)
-          ++num;
-        tlmdSingleSpinButton = (TLMDSingleSpinButton) ((byte) tlmdSingleSpinButton + 1);
+        if (((byte) button < (byte) 8 ? (int) Self.FSpinButtons & (int) (byte) (1 << (byte) button) : 0) != 0)
+          ++count;
+        button = (TLMDSingleSpinButton) ((byte) button + 1);
       }
-      while (tlmdSingleSpinButton <= TLMDSingleSpinButton.sbRight);
-      return num;
+      while (button <= TLMDSingleSpinButton.sbRight);
+      return count;
     }
 
     /// <summary>
@@ -982,19 +968,18 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       TRect aRect,
       int stateIdBase)
     {
-      int index1 = stateIdBase;
-      int index2 = stateIdBase + 3;
-      int num = index1;
-      if (index2 < num)
+      int lastStateId = stateIdBase + 3;
+      int stateId = stateIdBase;
+      if (lastStateId < stateId)
         return;
-      int index3 = index2 + 1;
+      int endStateId = lastStateId + 1;
       do
       {
-        TRect aRect1 = Borland.Vcl.Types.Unit.Bounds(aRect.Left + (num - stateIdBase) * aRect.Right, aRect.Top, aRect.Right, aRect.Bottom);
-        LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiScrollBar], Self.FCache.Canvas.Handle, 1, num, aRect1, IntPtr.Zero);
-        ++num;
+        TRect stateRect = Borland.Vcl.Types.Unit.Bounds(aRect.Left + (stateId - stateIdBase) * aRect.Right, aRect.Top, aRect.Right, aRect.Bottom);
+        LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiScrollBar], Self.FCache.Canvas.Handle, 1, stateId, stateRect, IntPtr.Zero);
+        ++stateId;
       }
-      while (num != index3);
+      while (stateId != endStateId);
     }
 
     /// <summary>
@@ -1002,14 +987,14 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
     /// </summary>
     private static void DrawXPButtons([In] TLMDSpinButton Self, TRect aRect, int partId)
     {
-      int num = 1;
+      int stateId = 1;
       do
       {
-        TRect aRect1 = Borland.Vcl.Types.Unit.Bounds(aRect.Left + (num - 1) * Self.Width, aRect.Top, Self.Width, aRect.Bottom);
-        LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiSpin], Self.FCache.Canvas.Handle, partId, num, aRect1, IntPtr.Zero);
-        ++num;
+        TRect stateRect = Borland.Vcl.Types.Unit.Bounds(aRect.Left + (stateId - 1) * Self.Width, aRect.Top, Self.Width, aRect.Bottom);
+        LMDXPStyles.Unit.DrawThemeBackground(LMDXPThemeManager.Unit.ZALNETORThemeService()[TLMDThemedItem.tiSpin], Self.FCache.Canvas.Handle, partId, stateId, stateRect, IntPtr.Zero);
+        ++stateId;
       }
-      while (num != 5);
+      while (stateId != 5);
     }
 
     private static void DrawEdgeFrame([In] TLMDSpinButton Self, TRect aRect, bool Pressed) {
@@ -1034,20 +1019,20 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       TLMDSingleSpinButton Mode,
       TRect aRect)
     {
-      TLMDButtonPartState tlmdButtonPartState = TLMDButtonPartState.bpsNormal;
+      TLMDButtonPartState state = TLMDButtonPartState.bpsNormal;
       do
       {
-        TRect aRect1 = Borland.Vcl.Types.Unit.Rect(aRect.Left + ((int) (sbyte) (byte) tlmdButtonPartState * Self.FCacheDim.X), 0, aRect.Left + (((int) (sbyte) (byte) tlmdButtonPartState + 1) * Self.FCacheDim.X), aRect.Bottom);
-        TLMDSpinButton.DrawEdgeFrame(Self, aRect1, tlmdButtonPartState == TLMDButtonPartState.bpsPressed);
+        TRect stateRect = Borland.Vcl.Types.Unit.Rect(aRect.Left + ((int) (sbyte) (byte) state * Self.FCacheDim.X), 0, aRect.Left + (((int) (sbyte) (byte) state + 1) * Self.FCacheDim.X), aRect.Bottom);
+        TLMDSpinButton.DrawEdgeFrame(Self, stateRect, state == TLMDButtonPartState.bpsPressed);
         TColor APenColor;
-        if (tlmdButtonPartState == TLMDButtonPartState.bpsHot)
+        if (state == TLMDButtonPartState.bpsHot)
           APenColor = Self.FHotColor;
         else
           APenColor = (TColor) 0U;
-        ZALNETORUtils.Unit.ZALNETORDrawTriangle(Self.FCache.Canvas, aRect1.Left + Self.Width / 2 - 1 - (int) (sbyte) (byte) Mode, aRect.Bottom / 2 - 2, 3, APenColor, Mode == TLMDSingleSpinButton.sbDown, tlmdButtonPartState != TLMDButtonPartState.bpsDisabled);
-        tlmdButtonPartState = (TLMDButtonPartState) ((byte) tlmdButtonPartState + 1);
+        ZALNETORUtils.Unit.ZALNETORDrawTriangle(Self.FCache.Canvas, stateRect.Left + Self.Width / 2 - 1 - (int) (sbyte) (byte) Mode, aRect.Bottom / 2 - 2, 3, APenColor, Mode == TLMDSingleSpinButton.sbDown, state != TLMDButtonPartState.bpsDisabled);
+        state = (TLMDButtonPartState) ((byte) state + 1);
       }
-      while (tlmdButtonPartState <= TLMDButtonPartState.bpsDisabled);
+      while (state <= TLMDButtonPartState.bpsDisabled);
     }
 
     /// <summary>
