@@ -339,19 +339,19 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 											l_picDialog.Options = (TOpenOptions)((1 << (int)TOpenOption.ofHideReadOnly) | (1 << (int)TOpenOption.ofFileMustExist));
 											if (l_picDialog.Execute())
 											{
-												Borland.Vcl.Graphics.TBitmap Localbmp = new Borland.Vcl.Graphics.TBitmap();
+												Borland.Vcl.Graphics.TBitmap bitmap = new Borland.Vcl.Graphics.TBitmap();
 												try
 												{
-													Localbmp.LoadFromFile(l_picDialog.FileName);
+													bitmap.LoadFromFile(l_picDialog.FileName);
 													// The bitmap's own transparent color is used as the
 													// mask color.
-													this.FImageListItem.AddMasked(Localbmp, Localbmp.TransparentColor);
+													this.FImageListItem.AddMasked(bitmap, bitmap.TransparentColor);
 													ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(l_picDialog.FileName));
 													this.SetLabels((this.FImageListItem.Count - 1), true);
 												}
 												finally
 												{
-													Localbmp.Free();
+													bitmap.Free();
 												}
 											}
 										}
@@ -732,88 +732,88 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.icBitmap:
-						TLMDBitmapList Localbf = new TLMDBitmapList(null);
+						TLMDBitmapList bitmaps = new TLMDBitmapList(null);
 						try
 						{
 							for (l_index = 0; l_index <= (this.lb.Items.Count - 1); l_index++)
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									Localbf[Localbf.Add(null)].Assign(this.FBitmapList[l_index]);
+									bitmaps[bitmaps.Add(null)].Assign(this.FBitmapList[l_index]);
 									// Stops scanning once every selected item has been copied.
-									if (Localbf.Count == this.lb.SelCount)
+									if (bitmaps.Count == this.lb.SelCount)
 									{
 										break;
 									}
 								}
 							}
-							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(Localbf);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(bitmaps);
 						}
 						finally
 						{
-							Localbf.Free();
+							bitmaps.Free();
 						}
 						break;
 					case TLMDListItemClassType.icWave:
-						TLMDWaveList Localwv = new TLMDWaveList(null);
+						TLMDWaveList waves = new TLMDWaveList(null);
 						try
 						{
 							for (l_index = 0; l_index <= (this.lb.Items.Count - 1); l_index++)
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									Localwv[Localwv.Add(null)].Assign(this.FWaveList[l_index]);
-									if (Localwv.Count == this.lb.SelCount)
+									waves[waves.Add(null)].Assign(this.FWaveList[l_index]);
+									if (waves.Count == this.lb.SelCount)
 									{
 										break;
 									}
 								}
 							}
-							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(Localwv);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(waves);
 						}
 						finally
 						{
-							Localwv.Free();
+							waves.Free();
 						}
 						break;
 					case TLMDListItemClassType.icStringList:
-						TLMDStringList Localst = new TLMDStringList(null);
+						TLMDStringList stringLists = new TLMDStringList(null);
 						try
 						{
 							for (l_index = 0; l_index <= (this.lb.Items.Count - 1); l_index++)
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									Localst[Localst.Add(null)].Assign(this.FStringList[l_index]);
-									if (Localst.Count == this.lb.SelCount)
+									stringLists[stringLists.Add(null)].Assign(this.FStringList[l_index]);
+									if (stringLists.Count == this.lb.SelCount)
 									{
 										break;
 									}
 								}
 							}
-							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(Localst);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(stringLists);
 						}
 						finally
 						{
-							Localst.Free();
+							stringLists.Free();
 						}
 						break;
 					case TLMDListItemClassType.icImageListItem:
-						TLMDImageListItem LocalIMageItem = new TLMDImageListItem(null);
+						TLMDImageListItem images = new TLMDImageListItem(null);
 						Borland.Vcl.Graphics.TBitmap l_mask = null;
-						Borland.Vcl.Graphics.TBitmap Localbmp = null;
+						Borland.Vcl.Graphics.TBitmap bitmap = null;
 						try
 						{
 							// Image strips need matching Masked and dimensions before images can
 							// be added to the copy.
-							LocalIMageItem.Masked = this.FImageListItem.Masked;
-							LocalIMageItem.Width = this.FImageListItem.Width;
-							LocalIMageItem.Height = this.FImageListItem.Height;
+							images.Masked = this.FImageListItem.Masked;
+							images.Width = this.FImageListItem.Width;
+							images.Height = this.FImageListItem.Height;
 							for (l_index = 0; l_index <= (this.lb.Items.Count - 1); l_index++)
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									Localbmp = new Borland.Vcl.Graphics.TBitmap();
+									bitmap = new Borland.Vcl.Graphics.TBitmap();
 									// The mask is taken only for masked strips; otherwise null is
 									// passed and no mask is used.
 									if (this.FImageListItem.Masked)
@@ -821,70 +821,70 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 										l_mask = new Borland.Vcl.Graphics.TBitmap();
 										this.FImageListItem.GetMaskBitmap(l_index, l_mask);
 									}
-									this.FImageListItem.GetBitmap(l_index, Localbmp);
-									LocalIMageItem.Add(Localbmp, l_mask);
-									Localbmp.Free();
-									Localbmp = null;
+									this.FImageListItem.GetBitmap(l_index, bitmap);
+									images.Add(bitmap, l_mask);
+									bitmap.Free();
+									bitmap = null;
 									if (l_mask != null) l_mask.Free();
 									l_mask = null;
-									if (LocalIMageItem.Count == this.lb.SelCount)
+									if (images.Count == this.lb.SelCount)
 									{
 										break;
 									}
 								}
 							}
-							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(LocalIMageItem);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(images);
 							this.SetLabels(this.lb.ItemIndex, true);
 						}
 						finally
 						{
 							if (l_mask != null) l_mask.Free();
-							if (Localbmp != null) Localbmp.Free();
-							LocalIMageItem.Free();
+							if (bitmap != null) bitmap.Free();
+							images.Free();
 						}
 						break;
 					case TLMDListItemClassType.icImageList:
-						TLMDImageList LocalIL = new TLMDImageList(null);
+						TLMDImageList imageLists = new TLMDImageList(null);
 						try
 						{
 							for (l_index = 0; l_index <= (this.lb.Items.Count - 1); l_index++)
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									LocalIL[LocalIL.Add(null)].Assign(this.FImageList[l_index]);
-									if (LocalIL.Count == this.lb.SelCount)
+									imageLists[imageLists.Add(null)].Assign(this.FImageList[l_index]);
+									if (imageLists.Count == this.lb.SelCount)
 									{
 										break;
 									}
 								}
 							}
-							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(LocalIL);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(imageLists);
 						}
 						finally
 						{
-							LocalIL.Free();
+							imageLists.Free();
 						}
 						break;
 					case TLMDListItemClassType.icGeneric:
-						TLMDGenericList LocalGL = new TLMDGenericList(null);
+						TLMDGenericList genericItems = new TLMDGenericList(null);
 						try
 						{
 							for (l_index = 0; l_index <= (this.lb.Items.Count - 1); l_index++)
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									LocalGL[LocalGL.Add(null)].Assign(this.FGenericList[l_index]);
-									if (LocalGL.Count == this.lb.SelCount)
+									genericItems[genericItems.Add(null)].Assign(this.FGenericList[l_index]);
+									if (genericItems.Count == this.lb.SelCount)
 									{
 										break;
 									}
 								}
 							}
-							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(LocalGL);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(genericItems);
 						}
 						finally
 						{
-							LocalGL.Free();
+							genericItems.Free();
 						}
 						break;
 				}
@@ -895,7 +895,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.icBitmap:
-						TLMDBitmapList Localbf = new TLMDBitmapList(null);
+						TLMDBitmapList bitmaps = new TLMDBitmapList(null);
 						try
 						{
 							// Cut walks backwards so that deletions do not shift the indices still
@@ -905,82 +905,82 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									Localbf.Insert(0, null);
-									Localbf[0].Assign(this.FBitmapList[l_index]);
+									bitmaps.Insert(0, null);
+									bitmaps[0].Assign(this.FBitmapList[l_index]);
 									this.FBitmapList.Delete(l_index);
-									if (Localbf.Count == this.lb.SelCount)
+									if (bitmaps.Count == this.lb.SelCount)
 									{
 										break;
 									}
 								}
 							}
-							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(Localbf);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(bitmaps);
 							this.SetLabels(this.lb.ItemIndex, true);
 						}
 						finally
 						{
-							Localbf.Free();
+							bitmaps.Free();
 						}
 						break;
 					case TLMDListItemClassType.icWave:
-						TLMDWaveList Localwv = new TLMDWaveList(null);
+						TLMDWaveList waves = new TLMDWaveList(null);
 						try
 						{
 							for (l_index = (this.lb.Items.Count - 1); (l_index >= 0); l_index--)
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									Localwv.Insert(0, null);
-									Localwv[0].Assign(this.FWaveList[l_index]);
+									waves.Insert(0, null);
+									waves[0].Assign(this.FWaveList[l_index]);
 									this.FWaveList.Delete(l_index);
-									if (Localwv.Count == this.lb.SelCount)
+									if (waves.Count == this.lb.SelCount)
 									{
 										break;
 									}
 								}
 							}
-							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(Localwv);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(waves);
 							this.SetLabels(this.lb.ItemIndex, true);
 						}
 						finally
 						{
-							Localwv.Free();
+							waves.Free();
 						}
 						break;
 					case TLMDListItemClassType.icImageList:
-						TLMDImageList LocalIL = new TLMDImageList(null);
+						TLMDImageList imageLists = new TLMDImageList(null);
 						try
 						{
 							for (l_index = (this.lb.Items.Count - 1); (l_index >= 0); l_index--)
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									LocalIL.Insert(0, null);
-									LocalIL[0].Assign(this.FImageList[l_index]);
+									imageLists.Insert(0, null);
+									imageLists[0].Assign(this.FImageList[l_index]);
 									this.FImageList.Delete(l_index);
-									if (LocalIL.Count == this.lb.SelCount)
+									if (imageLists.Count == this.lb.SelCount)
 									{
 										break;
 									}
 								}
 							}
-							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(LocalIL);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(imageLists);
 							this.SetLabels(this.lb.ItemIndex, true);
 						}
 						finally
 						{
-							LocalIL.Free();
+							imageLists.Free();
 						}
 						break;
 					case TLMDListItemClassType.icImageListItem:
-						TLMDImageListItem LocalIMageItem = new TLMDImageListItem(null);
+						TLMDImageListItem images = new TLMDImageListItem(null);
 						Borland.Vcl.Graphics.TBitmap l_mask = null;
-						Borland.Vcl.Graphics.TBitmap Localbmp = null;
+						Borland.Vcl.Graphics.TBitmap bitmap = null;
 						try
 						{
-							LocalIMageItem.Masked = this.FImageListItem.Masked;
-							LocalIMageItem.Width = this.FImageListItem.Width;
-							LocalIMageItem.Height = this.FImageListItem.Height;
+							images.Masked = this.FImageListItem.Masked;
+							images.Width = this.FImageListItem.Width;
+							images.Height = this.FImageListItem.Height;
 							if (this.FImageListItem.Masked)
 							{
 								l_mask = new Borland.Vcl.Graphics.TBitmap();
@@ -989,84 +989,84 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									Localbmp = new Borland.Vcl.Graphics.TBitmap();
+									bitmap = new Borland.Vcl.Graphics.TBitmap();
 									if (this.FImageListItem.Masked)
 									{
 										l_mask = new Borland.Vcl.Graphics.TBitmap();
 										this.FImageListItem.GetMaskBitmap(l_index, l_mask);
 									}
-									this.FImageListItem.GetBitmap(l_index, Localbmp);
-									LocalIMageItem.Add(Localbmp, l_mask);
-									LocalIMageItem.Move(LocalIMageItem.Count - 1, 0);
+									this.FImageListItem.GetBitmap(l_index, bitmap);
+									images.Add(bitmap, l_mask);
+									images.Move(images.Count - 1, 0);
 									this.FImageListItem.Delete(l_index);
-									Localbmp.Free();
-									Localbmp = null;
+									bitmap.Free();
+									bitmap = null;
 									if (l_mask != null) l_mask.Free();
 									l_mask = null;
-									if (LocalIMageItem.Count == this.lb.SelCount)
+									if (images.Count == this.lb.SelCount)
 									{
 										break;
 									}
 								}
 							}
-							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(LocalIMageItem);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(images);
 							this.SetLabels(this.lb.ItemIndex, true);
 						}
 						finally
 						{
-							LocalIMageItem.Free();
+							images.Free();
 							if (l_mask != null) l_mask.Free();
-							if (Localbmp != null) Localbmp.Free();
+							if (bitmap != null) bitmap.Free();
 						}
 						break;
 					case TLMDListItemClassType.icStringList:
-						TLMDStringList Localst = new TLMDStringList(null);
+						TLMDStringList stringLists = new TLMDStringList(null);
 						try
 						{
 							for (l_index = (this.lb.Items.Count - 1); (l_index >= 0); l_index--)
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									Localst.Insert(0, null);
-									Localst[0].Assign(this.FStringList[l_index]);
+									stringLists.Insert(0, null);
+									stringLists[0].Assign(this.FStringList[l_index]);
 									this.FStringList.Delete(l_index);
-									if (Localst.Count == this.lb.SelCount)
+									if (stringLists.Count == this.lb.SelCount)
 									{
 										break;
 									}
 								}
 							}
-							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(Localst);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(stringLists);
 							this.SetLabels(this.lb.ItemIndex, true);
 						}
 						finally
 						{
-							Localst.Free();
+							stringLists.Free();
 						}
 						break;
 					case TLMDListItemClassType.icGeneric:
-						TLMDGenericList LocalGL = new TLMDGenericList(null);
+						TLMDGenericList genericItems = new TLMDGenericList(null);
 						try
 						{
 							for (l_index = (this.lb.Items.Count - 1); (l_index >= 0); l_index--)
 							{
 								if (this.lb.get_Selected(l_index))
 								{
-									LocalGL.Insert(0, null);
-									LocalGL[0].Assign(this.FGenericList[l_index]);
+									genericItems.Insert(0, null);
+									genericItems[0].Assign(this.FGenericList[l_index]);
 									this.FGenericList.Delete(l_index);
-									if (LocalGL.Count == this.lb.SelCount)
+									if (genericItems.Count == this.lb.SelCount)
 									{
 										break;
 									}
 								}
 							}
-							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(LocalGL);
+							Borland.Vcl.Clipbrd.Unit.Clipboard().SetComponent(genericItems);
 							this.SetLabels(this.lb.ItemIndex, true);
 						}
 						finally
 						{
-							LocalGL.Free();
+							genericItems.Free();
 						}
 						break;
 				}
@@ -1082,7 +1082,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
 							if (localComponent is TLMDBitmapList)
 							{
-								TLMDBitmapList LocalTempBM = localComponent as TLMDBitmapList;
+								TLMDBitmapList pasted = localComponent as TLMDBitmapList;
 								// With no selection or the last item selected, pasted items are
 								// appended. Otherwise they are inserted at the selected index, so
 								// the selected item ends up after them.
@@ -1097,7 +1097,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 									// Inserting in reverse at the same index keeps the clipboard
 									// order. For example, pasting A, B at 2 inserts B, then A,
 									// giving A, B at 2 and 3.
-									for (l_index = (LocalTempBM.Count - 1); (l_index >= 0); l_index--)
+									for (l_index = (pasted.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FBitmapList.Insert(l_count, null);
 										this.FBitmapList[l_count].Assign((localComponent as TLMDBitmapList)[l_index]);
@@ -1110,7 +1110,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
 							if (localComponent is TLMDWaveList)
 							{
-								TLMDWaveList LocalTempWVL = localComponent as TLMDWaveList;
+								TLMDWaveList pasted = localComponent as TLMDWaveList;
 								if (this.lb.ItemIndex == -1 || this.lb.ItemIndex == (this.FWaveList.Count - 1))
 								{
 									this.FWaveList.AddList(localComponent as TLMDWaveList);
@@ -1119,7 +1119,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								else
 								{
 									l_count = this.lb.ItemIndex;
-									for (l_index = (LocalTempWVL.Count - 1); (l_index >= 0); l_index--)
+									for (l_index = (pasted.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FWaveList.Insert(l_count, null);
 										this.FWaveList[l_count].Assign((localComponent as TLMDWaveList)[l_index]);
@@ -1146,7 +1146,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
 							if (localComponent is TLMDImageList)
 							{
-								TLMDImageList LocalIL = localComponent as TLMDImageList;
+								TLMDImageList pasted = localComponent as TLMDImageList;
 								if (this.lb.ItemIndex == -1 || this.lb.ItemIndex == (this.FImageList.Count - 1))
 								{
 									this.FImageList.AddList(localComponent as TLMDImageList);
@@ -1155,7 +1155,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								else
 								{
 									l_count = this.lb.ItemIndex;
-									for (l_index = (LocalIL.Count - 1); (l_index >= 0); l_index--)
+									for (l_index = (pasted.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FImageList.Insert(l_count, null);
 										this.FImageList[l_count].Assign((localComponent as TLMDImageList)[l_index]);
@@ -1168,7 +1168,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
 							if (localComponent is TLMDStringList)
 							{
-								TLMDStringList LocaltempStr = localComponent as TLMDStringList;
+								TLMDStringList pasted = localComponent as TLMDStringList;
 								if (this.lb.ItemIndex == -1 || this.lb.ItemIndex == (this.FStringList.Count - 1))
 								{
 									this.FStringList.AddList(localComponent as TLMDStringList);
@@ -1177,7 +1177,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								else
 								{
 									l_count = this.lb.ItemIndex;
-									for (l_index = (LocaltempStr.Count - 1); (l_index >= 0); l_index--)
+									for (l_index = (pasted.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FStringList.Insert(l_count, null);
 										this.FStringList[l_count].Assign((localComponent as TLMDStringList)[l_index]);
@@ -1190,7 +1190,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
 							if (localComponent is TLMDGenericList)
 							{
-								TLMDGenericList LocalGL = localComponent as TLMDGenericList;
+								TLMDGenericList pasted = localComponent as TLMDGenericList;
 								if (this.lb.ItemIndex == -1 || this.lb.ItemIndex == (this.FGenericList.Count - 1))
 								{
 									this.FGenericList.AddList(localComponent as TLMDGenericList);
@@ -1199,7 +1199,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								else
 								{
 									l_count = this.lb.ItemIndex;
-									for (l_index = (LocalGL.Count - 1); (l_index >= 0); l_index--)
+									for (l_index = (pasted.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FGenericList.Insert(l_count, null);
 										this.FGenericList[l_count].Assign((localComponent as TLMDGenericList)[l_index]);
@@ -1219,7 +1219,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 		/// </summary>
 		public void fileactionClick(object Sender)
 		{
-			Borland.Vcl.Dialogs.TOpenDialog Localdg;
+			Borland.Vcl.Dialogs.TOpenDialog openDialog;
 			if (Object.Equals(Sender, this.quit1))
 			{
 				this.ModalResult = (int)TModalResult.mrOk;
@@ -1230,25 +1230,25 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			}
 			if (Object.Equals(Sender, this.mnuAddFromFile))
 			{
-				Localdg = this.FileDialog;
-				Localdg.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreListPath(this.FType);
-				Localdg.FileName = ("*." + this.FDefaultExt);
-				if (Localdg.Execute())
+				openDialog = this.FileDialog;
+				openDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreListPath(this.FType);
+				openDialog.FileName = ("*." + this.FDefaultExt);
+				if (openDialog.Execute())
 				{
 					switch (this.FType)
 					{
 						case TLMDListItemClassType.icBitmap:
-							if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPIMLAddItemsFromFile(Localdg.FileName, this.FBitmapList, 0))
+							if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPIMLAddItemsFromFile(openDialog.FileName, this.FBitmapList, 0))
 							{
 								this.SetLabels((this.FBitmapList.Count - 1), true);
-								ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(TLMDListItemClassType.icBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(Localdg.FileName));
+								ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(TLMDListItemClassType.icBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(openDialog.FileName));
 							}
 							break;
 						case TLMDListItemClassType.icImageListItem:
-							if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPIMLAddItemsFromFile(Localdg.FileName, this.FImageListItem))
+							if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPIMLAddItemsFromFile(openDialog.FileName, this.FImageListItem))
 							{
 								this.SetLabels((this.FImageListItem.Count - 1), true);
-								ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, Borland.Vcl.SysUtils.Unit.ExtractFilePath(Localdg.FileName));
+								ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, Borland.Vcl.SysUtils.Unit.ExtractFilePath(openDialog.FileName));
 							}
 							break;
 					}
@@ -1256,13 +1256,13 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			}
 			if (Object.Equals(Sender, this.btnLoad) || Object.Equals(Sender, this.mnuLoad))
 			{
-				Localdg = this.FileDialog;
-				Localdg.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreListPath(this.FType);
-				Localdg.FileName = ("*." + this.FDefaultExt);
+				openDialog = this.FileDialog;
+				openDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreListPath(this.FType);
+				openDialog.FileName = ("*." + this.FDefaultExt);
 				if (this.FileDialog.Execute())
 				{
 					this.LoadFromFile(this.FileDialog.FileName);
-					ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, Borland.Vcl.SysUtils.Unit.ExtractFilePath(Localdg.FileName));
+					ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, Borland.Vcl.SysUtils.Unit.ExtractFilePath(openDialog.FileName));
 					// Only loaded or saved container files go into the recent-files list; files
 					// added as items do not.
 					this.mru.Add(this.FileDialog.FileName);
@@ -1271,14 +1271,14 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			}
 			if (Object.Equals(Sender, this.btnSave) || Object.Equals(Sender, this.mnuSave))
 			{
-				Borland.Vcl.Dialogs.TSaveDialog Localsv = this.SaveDialog;
-				Localsv.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreListPath(this.FType);
-				Localsv.FileName = ("*." + this.FDefaultExt);
-				if (Localsv.Execute())
+				Borland.Vcl.Dialogs.TSaveDialog dialog = this.SaveDialog;
+				dialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreListPath(this.FType);
+				dialog.FileName = ("*." + this.FDefaultExt);
+				if (dialog.Execute())
 				{
-					this.SaveToFile(Localsv.FileName);
-					this.mru.Add(Localsv.FileName);
-					ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, Borland.Vcl.SysUtils.Unit.ExtractFilePath(Localsv.FileName));
+					this.SaveToFile(dialog.FileName);
+					this.mru.Add(dialog.FileName);
+					ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveListPath(this.FType, Borland.Vcl.SysUtils.Unit.ExtractFilePath(dialog.FileName));
 				}
 			}
 			else
@@ -1307,14 +1307,14 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 									{
 										// With nothing selected, an empty bitmap is written to the
 										// chosen file.
-										Borland.Vcl.Graphics.TBitmap LocalbmT = new Borland.Vcl.Graphics.TBitmap();
+										Borland.Vcl.Graphics.TBitmap emptyBitmap = new Borland.Vcl.Graphics.TBitmap();
 										try
 										{
-											LocalbmT.SaveToFile(iSaveDialog.FileName);
+											emptyBitmap.SaveToFile(iSaveDialog.FileName);
 										}
 										finally
 										{
-											LocalbmT.Free();
+											emptyBitmap.Free();
 										}
 									}
 									ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(iSaveDialog.FileName));
@@ -1349,53 +1349,53 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 					{
 						if (Object.Equals(Sender, this.bmp2iml))
 						{
-							Localdg = this.FileDialog;
-							Localdg.FileName = "*.bmp";
-							Localdg.DefaultExt = "bmp";
-							Localdg.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
-							Localdg.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
-							Borland.Vcl.Graphics.TBitmap Localbmp = new Borland.Vcl.Graphics.TBitmap();
+							openDialog = this.FileDialog;
+							openDialog.FileName = "*.bmp";
+							openDialog.DefaultExt = "bmp";
+							openDialog.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(Borland.Vcl.Graphics.TBitmap.__n9f8f9c3004f0a7bd20f55826.__nb235c1e93c71e7796b98d39c);
+							openDialog.InitialDir = ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORRestoreItemPath(TLMDPathItemType.piBitmap);
+							Borland.Vcl.Graphics.TBitmap bitmap = new Borland.Vcl.Graphics.TBitmap();
 							try
 							{
-								if (Localdg.Execute())
+								if (openDialog.Execute())
 								{
-									Localbmp.LoadFromFile(Localdg.FileName);
-									if (!Localbmp.Empty)
+									bitmap.LoadFromFile(openDialog.FileName);
+									if (!bitmap.Empty)
 									{
-										TLMDStdItemForm Localfrm = new TLMDStdItemForm(null);
+										TLMDStdItemForm form = new TLMDStdItemForm(null);
 										try
 										{
-											Localfrm.Caption = "BMP2IML, Import Options";
-											Localfrm.nb.ActivePage = "BMP2IML";
-											Localfrm.lblsize.Caption = Borland.Vcl.SysUtils.Unit.Format("%d x %d pixels", new System.Object[] {Localbmp.Width, Localbmp.Height});
-											Borland.Vcl.Classes.TStringList Localtl = new Borland.Vcl.Classes.TStringList();
+											form.Caption = "BMP2IML, Import Options";
+											form.nb.ActivePage = "BMP2IML";
+											form.lblsize.Caption = Borland.Vcl.SysUtils.Unit.Format("%d x %d pixels", new System.Object[] {bitmap.Width, bitmap.Height});
+											Borland.Vcl.Classes.TStringList dividers = new Borland.Vcl.Classes.TStringList();
 											// The combo box is filled from the helper with
 											// candidate divisors of the bitmap width; the chosen
 											// value is passed to LoadFromBitmap.
-											ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiGetDivider(Localtl, Localbmp.Width);
-											Localfrm.rows.Items = Localtl;
-											Localfrm.rows.ItemIndex = 0;
-											Localfrm.ActiveControl = Localfrm.rows;
-											if (Localfrm.ShowModal() == (int)TModalResult.mrOk)
+											ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiGetDivider(dividers, bitmap.Width);
+											form.rows.Items = dividers;
+											form.rows.ItemIndex = 0;
+											form.ActiveControl = form.rows;
+											if (form.ShowModal() == (int)TModalResult.mrOk)
 											{
-												this.FImageListItem.LoadFromBitmap(Localdg.FileName, Borland.Vcl.SysUtils.Unit.StrToInt(Localfrm.rows.Items.get_Strings(Localfrm.rows.ItemIndex)), Localfrm.mk.Checked);
-												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(Localdg.FileName));
+												this.FImageListItem.LoadFromBitmap(openDialog.FileName, Borland.Vcl.SysUtils.Unit.StrToInt(form.rows.Items.get_Strings(form.rows.ItemIndex)), form.mk.Checked);
+												ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.ZALNETORSaveItemPath(TLMDPathItemType.piBitmap, Borland.Vcl.SysUtils.Unit.ExtractFilePath(openDialog.FileName));
 												// Uses the source bitmap's full height plus 4 pixels
 												// of padding, with no 100-pixel cap.
-												this.SetItemHeight(Localbmp.Height + 4);
+												this.SetItemHeight(bitmap.Height + 4);
 												this.SetLabels(-1, true);
 											}
 										}
 										finally
 										{
-											Localfrm.Free();
+											form.Free();
 										}
 									}
 								}
 							}
 							finally
 							{
-								Localbmp.Free();
+								bitmap.Free();
 							}
 						}
 						if (Object.Equals(Sender, this.avi2iml))
@@ -1452,56 +1452,56 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 						case TLMDListItemClassType.icImageList:
 							if (l_ext == ".iml")
 							{
-								TLMDImageList Localiml = new TLMDImageList(null);
+								TLMDImageList imageList = new TLMDImageList(null);
 								try
 								{
-									Localiml.LoadFromFile(l_file);
-									this.FImageList.AddList(Localiml);
+									imageList.LoadFromFile(l_file);
+									this.FImageList.AddList(imageList);
 								}
 								finally
 								{
-									Localiml.Free();
+									imageList.Free();
 								}
 							}
 							break;
 						case TLMDListItemClassType.icStringList:
 							if (l_ext == ".txt")
 							{
-								Borland.Vcl.Classes.TStringList Localtl = new Borland.Vcl.Classes.TStringList();
+								Borland.Vcl.Classes.TStringList lines = new Borland.Vcl.Classes.TStringList();
 								try
 								{
-									Localtl.LoadFromFile(l_file);
+									lines.LoadFromFile(l_file);
 									TLMDStringListItem localSL = this.FStringList[this.FStringList.Add(null)];
-									localSL.Assign(Localtl);
+									localSL.Assign(lines);
 									localSL.Compressed = this.FStringList.DefaultCompressed;
 								}
 								finally
 								{
-									l_obj = Localtl;
+									l_obj = lines;
 									Borland.Vcl.SysUtils.Unit.FreeAndNil(ref l_obj);
-									Localtl = l_obj as Borland.Vcl.Classes.TStringList;
+									lines = l_obj as Borland.Vcl.Classes.TStringList;
 								}
 							}
 							break;
 						case TLMDListItemClassType.icWave:
 							if (l_ext == ".wav")
 							{
-								TLMDWave Localwv = new TLMDWave(null);
+								TLMDWave wave = new TLMDWave(null);
 								try
 								{
-									Localwv.LoadFromFile(l_file);
+									wave.LoadFromFile(l_file);
 									TLMDWaveListItem SLW = this.FWaveList[this.FWaveList.Add(null)];
 									// The wave is freed in the finally block right after this
 									// assignment, so the item must keep its own copy for this to
 									// stay valid.
-									SLW.set_Wave(Localwv);
+									SLW.set_Wave(wave);
 									SLW.Compressed = this.FWaveList.DefaultCompressed;
 								}
 								finally
 								{
-									l_obj = Localwv;
+									l_obj = wave;
 									Borland.Vcl.SysUtils.Unit.FreeAndNil(ref l_obj);
-									Localwv = l_obj as TLMDWave;
+									wave = l_obj as TLMDWave;
 								}
 							}
 							break;
@@ -1522,26 +1522,26 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 						case TLMDListItemClassType.icImageListItem:
 							if (l_ext == ".bmp")
 							{
-								Borland.Vcl.Graphics.TBitmap Localbmp = new Borland.Vcl.Graphics.TBitmap();
+								Borland.Vcl.Graphics.TBitmap bitmap = new Borland.Vcl.Graphics.TBitmap();
 								try
 								{
-									Localbmp.LoadFromFile(l_file);
+									bitmap.LoadFromFile(l_file);
 									if (this.FType == TLMDListItemClassType.icBitmap)
 									{
-										this.FBitmapList[this.FBitmapList.Add(null)].Bitmap.Assign(Localbmp);
+										this.FBitmapList[this.FBitmapList.Add(null)].Bitmap.Assign(bitmap);
 										this.FBitmapList[this.FBitmapList.Count - 1].Compressed = this.FBitmapList.DefaultCompressed;
 										this.FBitmapList[this.FBitmapList.Count - 1].PixelFormat = this.FBitmapList.DefaultPixelFormat;
 									}
 									else
 									{
-										FImageListItem.AddMasked(Localbmp, Localbmp.TransparentColor);
+										FImageListItem.AddMasked(bitmap, bitmap.TransparentColor);
 									}
 								}
 								finally
 								{
-									l_obj = Localbmp;
+									l_obj = bitmap;
 									Borland.Vcl.SysUtils.Unit.FreeAndNil(ref l_obj);
-									Localbmp = l_obj as Borland.Vcl.Graphics.TBitmap;
+									bitmap = l_obj as Borland.Vcl.Graphics.TBitmap;
 								}
 							}
 							break;
@@ -1607,7 +1607,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			Borland.Vcl.Types.TRect l_r;
 			Borland.Vcl.Graphics.TCanvas sc = this.lb.Canvas;
 			Borland.Vcl.Graphics.TColor cFont;
-			string Localrf;
+			string cellText;
 			if ((TOwnerDrawState.odSelected & State) != 0)
 			{
 				sc.Brush.Color = TColor.clHighlight;
@@ -1629,7 +1629,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Borland.Vcl.SysUtils.Unit.IntToStr(l_i), null, l_r, (ushort)37);
 			l_r.Left = l_r.Right + 2;
 			l_r.Right = (l_r.Left + this.header.Sections.get_Items(1).Width) - 4;
-			Localrf = "";
+			cellText = "";
 			// For image strips the row shows the whole strip image at Index. When it is taller
 			// than 100 pixels or wider than the column, it is stretched into the clipped
 			// rectangle; raster op 16 is passed only in those cases.
@@ -1664,87 +1664,87 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.icBitmap:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FBitmapList[l_i].Ident);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FBitmapList[l_i].Ident);
 						break;
 					case TLMDListItemClassType.icStringList:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FStringList[l_i].get_Items().Count);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FStringList[l_i].get_Items().Count);
 						break;
 					case TLMDListItemClassType.icWave:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FWaveList[l_i].get_Wave().Size);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FWaveList[l_i].get_Wave().Size);
 						break;
 					case TLMDListItemClassType.icGeneric:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FGenericList[l_i].Data.Size);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FGenericList[l_i].Data.Size);
 						break;
 					case TLMDListItemClassType.icImageList:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Count);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Count);
 						break;
 				}
-				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, cellText, null, l_r, (ushort)36);
 				l_r.Left = l_r.Right + 2;
 				l_r.Right = (l_r.Left + this.header.Sections.get_Items(2).Width) - 2;
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.icBitmap:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FBitmapList[l_i].Compressed ? 1 : 0);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FBitmapList[l_i].Compressed ? 1 : 0);
 						break;
 					case TLMDListItemClassType.icStringList:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FStringList[l_i].Ident);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FStringList[l_i].Ident);
 						break;
 					case TLMDListItemClassType.icWave:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FWaveList[l_i].Ident);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FWaveList[l_i].Ident);
 						break;
 					case TLMDListItemClassType.icGeneric:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FGenericList[l_i].Ident);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FGenericList[l_i].Ident);
 						break;
 					case TLMDListItemClassType.icImageList:
 						// Pixel formats are shown as a color count looked up in this table,
 						// indexed by the enum's ordinal.
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FImageList[l_i].PixelFormat]);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FImageList[l_i].PixelFormat]);
 						break;
 				}
-				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, cellText, null, l_r, (ushort)36);
 				l_r.Left = l_r.Right + 2;
 				l_r.Right = (l_r.Left + this.header.Sections.get_Items(3).Width) - 2;
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.icBitmap:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FBitmapList[l_i].PixelFormat]);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FBitmapList[l_i].PixelFormat]);
 						break;
 					case TLMDListItemClassType.icStringList:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FStringList[l_i].Compressed ? 1 : 0);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FStringList[l_i].Compressed ? 1 : 0);
 						break;
 					case TLMDListItemClassType.icWave:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FWaveList[l_i].Compressed ? 1 : 0);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FWaveList[l_i].Compressed ? 1 : 0);
 						break;
 					case TLMDListItemClassType.icGeneric:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FGenericList[l_i].Compressed ? 1 : 0);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FGenericList[l_i].Compressed ? 1 : 0);
 						break;
 					case TLMDListItemClassType.icImageList:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Width) + "x" + Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Height);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Width) + "x" + Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Height);
 						break;
 				}
-				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, cellText, null, l_r, (ushort)36);
 				l_r.Left = l_r.Right + 2;
 				l_r.Right = (l_r.Left + this.header.Sections.get_Items(4).Width) - 2;
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.icBitmap:
-						Localrf = this.FBitmapList[l_i].Description;
+						cellText = this.FBitmapList[l_i].Description;
 						break;
 					case TLMDListItemClassType.icStringList:
-						Localrf = this.FStringList[l_i].Description;
+						cellText = this.FStringList[l_i].Description;
 						break;
 					case TLMDListItemClassType.icWave:
-						Localrf = this.FWaveList[l_i].Description;
+						cellText = this.FWaveList[l_i].Description;
 						break;
 					case TLMDListItemClassType.icGeneric:
-						Localrf = this.FGenericList[l_i].Description;
+						cellText = this.FGenericList[l_i].Description;
 						break;
 					case TLMDListItemClassType.icImageList:
-						Localrf = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Masked ? 1 : 0);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Masked ? 1 : 0);
 						break;
 				}
-				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Localrf, null, l_r, (ushort)36);
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, cellText, null, l_r, (ushort)36);
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.icImageList:
@@ -2125,7 +2125,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 					this.lb.Clear();
 					if (!GetEmpty())
 					{
-						for (int localID = 0; localID <= (GetCount() - 1); localID++)
+						for (int i = 0; i <= (GetCount() - 1); i++)
 						{
 							// The strings only set the row count; lbDrawItem reads all displayed
 							// values from the container by index.
