@@ -94,54 +94,54 @@ public partial class TLMDBaseGraphicButtonComponentEditor : TDefaultEditor
     }
 
     public override string GetVerb(int Index) {
-        string __result = default;
+        string verb = default;
         switch (Index) {
             case 0:
-                __result = "OnClick..."; break;
+                verb = "OnClick..."; break;
             case 1:
-                __result = "Glyph"; break;
+                verb = "Glyph"; break;
             case 2:
-                __result = "Select Glyph"; break;
+                verb = "Select Glyph"; break;
             case 3:
-                __result = "Caption"; break;
+                verb = "Caption"; break;
             case 4:
-                __result = "ButtonLayout"; break;
+                verb = "ButtonLayout"; break;
             case 5:
-                __result = "Color"; break;
+                verb = "Color"; break;
             case 6:
                 // The suffix comes from BoolStr indexed 0 for false and 1 for true, so the menu
                 // text reflects the current state of the property.
-                __result = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDBaseGraphicButton).Enabled ? 1 : 0]); break;
+                verb = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDBaseGraphicButton).Enabled ? 1 : 0]); break;
             case 7:
-                __result = "EnterColor"; break;
+                verb = "EnterColor"; break;
             case 8:
-                __result = "EnterColorChange" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDBaseGraphicButton).EnterColorChange ? 1 : 0]); break;
+                verb = "EnterColorChange" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDBaseGraphicButton).EnterColorChange ? 1 : 0]); break;
             case 9:
-                __result = "Font"; break;
+                verb = "Font"; break;
             case 10:
-                __result = "FontFX"; break;
+                verb = "FontFX"; break;
             case 11:
-                __result = "ButtonStyle"; break;
+                verb = "ButtonStyle"; break;
             case 12:
                 // Indices 11 to 14 are cast to the speed-button type; they are reachable only
                 // because GetVerbCount adds them for speed buttons alone.
-                __result = "CtlXP" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDCustomSpeedButton).CtlXP ? 1 : 0]); break;
+                verb = "CtlXP" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDCustomSpeedButton).CtlXP ? 1 : 0]); break;
             case 13:
-                __result = "-"; break;
+                verb = "-"; break;
             case 14:
-                __result = "Form: Update CtlXP property"; break;
+                verb = "Form: Update CtlXP property"; break;
 
         }
-        return __result;
+        return verb;
     }
 
     public override int GetVerbCount() {
         // Base buttons get verbs 0 to 10; a speed button gets four more (11 to 14), giving 15,
         // which must match the cases in GetVerb.
-        int __result = 11;
+        int count = 11;
         if ((Component is TLMDCustomSpeedButton))
-            __result += 4;
-        return __result;
+            count += 4;
+        return count;
     }
 }
 
@@ -180,17 +180,17 @@ public partial class TLMDColorComboBoxComponentEditor : TComponentEditor
     /// Verb order and text here must match the indices handled in ExecuteVerb.
     /// </summary>
     public override string GetVerb(int Index) {
-        string __result = default;
+        string verb = default;
         switch (Index) {
             case 0:
-                __result = "Color"; break;
+                verb = "Color"; break;
             case 1:
-                __result = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDColorComboBox).Enabled ? 1 : 0]); break;
+                verb = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDColorComboBox).Enabled ? 1 : 0]); break;
             case 2:
-                __result = "Font"; break;
+                verb = "Font"; break;
 
         }
-        return __result;
+        return verb;
     }
 
     public override int GetVerbCount() {
@@ -226,17 +226,17 @@ public partial class TLMDFontComboBoxComponentEditor : TComponentEditor
     }
 
     public override string GetVerb(int Index) {
-        string __result = default;
+        string verb = default;
         switch (Index) {
             case 0:
-                __result = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFontComboBox).Enabled ? 1 : 0]); break;
+                verb = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFontComboBox).Enabled ? 1 : 0]); break;
             case 1:
-                __result = "Font"; break;
+                verb = "Font"; break;
             case 2:
-                __result = "Options"; break;
+                verb = "Options"; break;
 
         }
-        return __result;
+        return verb;
     }
 
     public override int GetVerbCount() {
@@ -272,17 +272,17 @@ public partial class TLMDFontSizeComboBoxComponentEditor : TComponentEditor
     }
 
     public override string GetVerb(int Index) {
-        string __result = default;
+        string verb = default;
         switch (Index) {
             case 0:
-                __result = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFontSizeComboBox).Enabled ? 1 : 0]); break;
+                verb = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFontSizeComboBox).Enabled ? 1 : 0]); break;
             case 1:
-                __result = "Font"; break;
+                verb = "Font"; break;
             case 2:
-                __result = "UseNearestSize" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFontSizeComboBox).UseNearestSize ? 1 : 0]); break;
+                verb = "UseNearestSize" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFontSizeComboBox).UseNearestSize ? 1 : 0]); break;
 
         }
-        return __result;
+        return verb;
     }
 
     public override int GetVerbCount() {
@@ -358,29 +358,29 @@ public partial class TLMDButtonPanelEditor : TDefaultEditor
     }
 
     public override string GetVerb(int Index) {
-        string __result = default;
+        string verb = default;
         switch (Index) {
             case 0:
-                __result = "Buttons"; break;
+                verb = "Buttons"; break;
             case 1:
-                __result = "ButtonStyle"; break;
+                verb = "ButtonStyle"; break;
             case 2:
                 // Unlike most editors here, this caption puts a space before the state suffix.
-                __result = "CtlXP " + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDButtonPanel).CtlXP ? 1 : 0]); break;
+                verb = "CtlXP " + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDButtonPanel).CtlXP ? 1 : 0]); break;
 
             case 3:
-                __result = "Bevel"; break;
+                verb = "Bevel"; break;
             case 4:
-                __result = "Color"; break;
+                verb = "Color"; break;
             case 5:
-                __result = "ImageList"; break;
+                verb = "ImageList"; break;
             case 6:
-                __result = "FillObject"; break;
+                verb = "FillObject"; break;
             case 7:
-                __result = "Transparent " + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDButtonPanel).Transparent ? 1 : 0]); break;
+                verb = "Transparent " + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDButtonPanel).Transparent ? 1 : 0]); break;
 
         }
-        return __result;
+        return verb;
     }
 
     /// <summary>
@@ -457,38 +457,38 @@ public partial class TLMDCustomButtonComponentEditor : TDefaultEditor
     }
 
     public override string GetVerb(int Index) {
-        string __result = default;
+        string verb = default;
         switch (Index) {
             case 0:
-                __result = "OnClick..."; break;
+                verb = "OnClick..."; break;
             case 1:
-                __result = "Glyph"; break;
+                verb = "Glyph"; break;
             case 2:
-                __result = "SelectImage"; break;
+                verb = "SelectImage"; break;
             case 3:
-                __result = "ButtonStyle"; break;
+                verb = "ButtonStyle"; break;
             case 4:
-                __result = "Caption"; break;
+                verb = "Caption"; break;
             case 5:
-                __result = "ButtonLayout"; break;
+                verb = "ButtonLayout"; break;
             case 6:
-                __result = "Color"; break;
+                verb = "Color"; break;
             case 7:
-                __result = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDCustomButton).Enabled ? 1 : 0]); break;
+                verb = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDCustomButton).Enabled ? 1 : 0]); break;
             case 8:
-                __result = "Font"; break;
+                verb = "Font"; break;
             case 9:
-                __result = "FontFX"; break;
+                verb = "FontFX"; break;
             case 10:
-                __result = "CtlXP" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDCustomButton).CtlXP ? 1 : 0]); break;
+                verb = "CtlXP" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDCustomButton).CtlXP ? 1 : 0]); break;
 
             case 11:
-                __result = "-"; break;
+                verb = "-"; break;
             case 12:
-                __result = "Form: Update CtlXP property"; break;
+                verb = "Form: Update CtlXP property"; break;
 
         }
-        return __result;
+        return verb;
     }
 
     /// <summary>
@@ -537,21 +537,21 @@ public partial class TLMDCustomLImageComponentEditor : TComponentEditor
     }
 
     public override string GetVerb(int Index) {
-        string __result = default;
+        string verb = default;
         switch (Index) {
             case 0:
-                __result = "ImageList"; break;
+                verb = "ImageList"; break;
             case 1:
-                __result = "Bevel"; break;
+                verb = "Bevel"; break;
             case 2:
-                __result = "Color"; break;
+                verb = "Color"; break;
             case 3:
-                __result = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDCustomLImage).Transparent ? 1 : 0]); break;
+                verb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDCustomLImage).Transparent ? 1 : 0]); break;
             case 4:
-                __result = "Style"; break;
+                verb = "Style"; break;
 
         }
-        return __result;
+        return verb;
     }
 
     public override int GetVerbCount() {
@@ -596,17 +596,17 @@ public partial class TLMDDrawEdgeComponentEditor : TComponentEditor
     }
 
     public override string GetVerb(int Index) {
-        string __result = default;
+        string verb = default;
         switch (Index) {
             case 0:
-                __result = "Filled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDDrawEdge).Filled ? 1 : 0]); break;
+                verb = "Filled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDDrawEdge).Filled ? 1 : 0]); break;
             case 1:
-                __result = "Horizontal Line"; break;
+                verb = "Horizontal Line"; break;
             case 2:
-                __result = "Vertical Line"; break;
+                verb = "Vertical Line"; break;
 
         }
-        return __result;
+        return verb;
     }
 
     public override int GetVerbCount() {
@@ -646,23 +646,23 @@ public partial class TLMDFormDisplayComponentEditor : TComponentEditor
     }
 
     public override string GetVerb(int Index) {
-        string __result = default;
+        string verb = default;
         switch (Index) {
             case 0:
-                __result = "Bevel"; break;
+                verb = "Bevel"; break;
             case 1:
-                __result = "Color"; break;
+                verb = "Color"; break;
             case 2:
-                __result = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFormDisplay).Enabled ? 1 : 0]); break;
+                verb = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFormDisplay).Enabled ? 1 : 0]); break;
 
             case 3:
-                __result = "SaveResources" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFormDisplay).SaveResources ? 1 : 0]); break;
+                verb = "SaveResources" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFormDisplay).SaveResources ? 1 : 0]); break;
 
             case 4:
-                __result = "UseResForms" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFormDisplay).UseResForms ? 1 : 0]); break;
+                verb = "UseResForms" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDFormDisplay).UseResForms ? 1 : 0]); break;
 
         }
-        return __result;
+        return verb;
     }
 
     public override int GetVerbCount() {
@@ -704,22 +704,22 @@ public partial class TLMDHintComponentEditor : TComponentEditor
     }
 
     public override string GetVerb(int Index) {
-        string __result = default;
+        string verb = default;
         switch (Index) {
             case 0:
-                __result = "Bevel"; break;
+                verb = "Bevel"; break;
             case 1:
-                __result = "Color"; break;
+                verb = "Color"; break;
             case 2:
-                __result = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDHint).Enabled ? 1 : 0]); break;
+                verb = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDHint).Enabled ? 1 : 0]); break;
 
             case 3:
-                __result = "Font"; break;
+                verb = "Font"; break;
             case 4:
-                __result = "Font3D"; break;
+                verb = "Font3D"; break;
 
         }
-        return __result;
+        return verb;
     }
 
     public override int GetVerbCount() {
@@ -791,58 +791,58 @@ public partial class TLMDLabelComponentEditor : TComponentEditor
     }
 
     public override string GetVerb(int Index) {
-        string __result = default;
+        string verb = default;
         switch (Index) {
             case 0:
                 // Data-aware labels have no editable caption, so the first verb shows a notice
                 // instead.
                 if (Unit.LMDCPIsDBControl(Component))
-                    __result = "[DB] No caption available";
+                    verb = "[DB] No caption available";
                 else
-                    __result = "Caption";
+                    verb = "Caption";
                 break;
             case 1:
-                __result = "AutoSize" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDBaseLabel).AutoSize ? 1 : 0]); break;
+                verb = "AutoSize" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDBaseLabel).AutoSize ? 1 : 0]); break;
             case 2:
-                __result = "Color"; break;
+                verb = "Color"; break;
             case 3:
-                __result = "Font"; break;
+                verb = "Font"; break;
             case 4:
                 // Simple and glyph labels offer Font3D at index 4; every other label offers FontFX
                 // there.
                 if ((Component is TLMDCustomSimpleLabel) || (Component is TLMDGlyphLabel))
-                    __result = "Font3D";
+                    verb = "Font3D";
                 else
-                    __result = "FontFX";
+                    verb = "FontFX";
                 break;
             case 5:
-                __result = "MultiLine" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDBaseLabel).MultiLine ? 1 : 0]); break;
+                verb = "MultiLine" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDBaseLabel).MultiLine ? 1 : 0]); break;
             case 6:
-                __result = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDBaseLabel).Transparent ? 1 : 0]); break;
+                verb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[(Component as TLMDBaseLabel).Transparent ? 1 : 0]); break;
             case 7:
                 // Glyph labels show ImageList at index 7, other custom labels show Bevel.
                 if ((Component is TLMDGlyphLabel))
-                    __result = "ImageList";
+                    verb = "ImageList";
                 else
-                    __result = "Bevel";
+                    verb = "Bevel";
                 break;
             case 8:
-                __result = "Alignment"; break;
+                verb = "Alignment"; break;
 
         }
-        return __result;
+        return verb;
     }
 
     public override int GetVerbCount() {
         // Every label gets verbs 0 to 6; custom labels add Bevel or ImageList (8 in total) and
         // custom glyph labels add two more so Alignment at index 8 appears. A glyph label that is
         // also a custom label would get 10, one past the last caption.
-        int __result = 7;
+        int count = 7;
         if ((Component is TLMDCustomLabel))
-            __result++;
+            count++;
         if ((Component is TLMDCustomGlyphLabel))
-            __result += 2;
-        return __result;
+            count += 2;
+        return count;
     }
 }
 }
