@@ -41,24 +41,24 @@ namespace ZALNETOR.Vcl.pLMDCECore
 	{
 		public override void ExecuteVerb(int Index)
 		{
-			ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup _LPComponent;
-			ushort _LIndex, _LImageIndex;
-			TCustomImageList _LPImageList;
-			ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup _LPhelper;
+			ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup group;
+			ushort listIndex, imageIndex;
+			TCustomImageList imageList;
+			ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup captionGroup;
 			
 			switch (Index)
 			{
 				case 0 : // ImageList
-					_LPComponent = (ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup)this.Component;
-					_LIndex = (ushort)_LPComponent.ListIndex;
-					_LImageIndex = (ushort)_LPComponent.ImageIndex;
-					_LPImageList = _LPComponent.get_ImageList();
-					if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref _LPImageList, ref _LIndex, ref _LImageIndex))
+					group = (ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup)this.Component;
+					listIndex = (ushort)group.ListIndex;
+					imageIndex = (ushort)group.ImageIndex;
+					imageList = group.get_ImageList();
+					if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref imageList, ref listIndex, ref imageIndex))
 					{
 						// Values OK -> assign
-						_LPComponent.set_ImageList(_LPImageList);
-						_LPComponent.ListIndex = _LIndex;
-						_LPComponent.ImageIndex = _LImageIndex;
+						group.set_ImageList(imageList);
+						group.ListIndex = listIndex;
+						group.ImageIndex = imageIndex;
 					}
 					else
 					{
@@ -67,16 +67,16 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					break;
 				
 				case 1 : // GlyphImageList
-					_LPComponent = (ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup)this.Component;
-					_LIndex = (ushort)_LPComponent.GlyphListIndex;
-					_LImageIndex = (ushort)_LPComponent.GlyphImageIndex;
-					_LPImageList = _LPComponent.get_GlyphImageList();
-					if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref _LPImageList, ref _LIndex, ref _LImageIndex))
+					group = (ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup)this.Component;
+					listIndex = (ushort)group.GlyphListIndex;
+					imageIndex = (ushort)group.GlyphImageIndex;
+					imageList = group.get_GlyphImageList();
+					if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref imageList, ref listIndex, ref imageIndex))
 					{
 						// Values OK -> assign
-						_LPComponent.set_GlyphImageList(_LPImageList);
-						_LPComponent.GlyphListIndex = _LIndex;
-						_LPComponent.GlyphImageIndex = _LImageIndex;
+						group.set_GlyphImageList(imageList);
+						group.GlyphListIndex = listIndex;
+						group.GlyphImageIndex = imageIndex;
 					}
 					else
 					{
@@ -95,8 +95,8 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					break;
 					
 				case 4 : // Caption
-					_LPhelper = (ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup)this.Component;
-					_LPhelper.Caption = ZALNETOR.Vcl.pLMDCPGetBase.Unit.LMDCPGetCaption(_LPhelper.Caption, -1);
+					captionGroup = (ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup)this.Component;
+					captionGroup.Caption = ZALNETOR.Vcl.pLMDCPGetBase.Unit.LMDCPGetCaption(captionGroup.Caption, -1);
 					break;
 					
 				case 5 : // CaptionFont
@@ -115,16 +115,16 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					
 				case 8 : // Items
 				{
-					string _LName = TComponentHelper.get_Name(((IDesigner60)this.Designer).GetRoot()) + "."
+					string moduleName = TComponentHelper.get_Name(((IDesigner60)this.Designer).GetRoot()) + "."
 						+ TComponentHelper.get_Name(this.Component) + ".Items";
 					
 					if (
-						(BorlandIDE.GetService(typeof(IOTAModuleServices)) as IOTAModuleServices).FindModule(_LName)
-						is IOTAModule _LOTAModule
-						&& _LOTAModule.ModuleFileCount > 0)
-						_LOTAModule.ModuleFileEditors(0).Show();
+						(BorlandIDE.GetService(typeof(IOTAModuleServices)) as IOTAModuleServices).FindModule(moduleName)
+						is IOTAModule module
+						&& module.ModuleFileCount > 0)
+						module.ModuleFileEditors(0).Show();
 					else if (!ZALNETOR.Vcl.pZALNETORPeCore.Unit.LMDCPGetStrings(((ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup)this.Component).Items,
-						_LName))
+						moduleName))
 						return;
 					break;
 				}
@@ -149,66 +149,66 @@ namespace ZALNETOR.Vcl.pLMDCECore
 		
 		public override string GetVerb(int Index)
 		{
-			string GetVerb = default;
+			string verb = default;
 			switch (Index)
 			{
 				case 0 : // ImageList
-					GetVerb = "ImageList";
+					verb = "ImageList";
 					break;
 					
 				case 1 : // GlyphImageList
-					GetVerb = "GlyphImageList";
+					verb = "GlyphImageList";
 					break;
 					
 				case 2 : // Font
-					GetVerb = "Font";
+					verb = "Font";
 					break;
 					
 				case 3 : // Font3D
-					GetVerb = "Font3D";
+					verb = "Font3D";
 					break;
 					
 				case 4 : // Caption
-					GetVerb = "Caption";
+					verb = "Caption";
 					break;
 					
 				case 5 : // CaptionFont
-					GetVerb = "CaptionFont";
+					verb = "CaptionFont";
 					break;
 					
 				case 6 : // CaptionFont3D
-					GetVerb = "CaptionFont3D";
+					verb = "CaptionFont3D";
 					break;
 					
 				case 7 : // Transparent
-					GetVerb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup).Transparent ? 1 : 0)]);
+					verb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup).Transparent ? 1 : 0)]);
 					break;
 					
 				case 8 : // Items
-					GetVerb = "Items";
+					verb = "Items";
 					break;
 					
 				case 9 : // -
-					GetVerb = "-";
+					verb = "-";
 					break;
 					
 				case 10 : // Bevel+
-					GetVerb = "Make Bevel CtlXP compatible";
+					verb = "Make Bevel CtlXP compatible";
 					break;
 					
 				case 11 : // CtlXP
-					GetVerb = "CtlXP" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup) as ZALNETOR.Vcl.ZALNETORCustomGroupBox.TLMDCustomGroupBox).CtlXP ? 1 : 0]);
+					verb = "CtlXP" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDCustomButtonGroup) as ZALNETOR.Vcl.ZALNETORCustomGroupBox.TLMDCustomGroupBox).CtlXP ? 1 : 0]);
 					break;
 					
 				case 12 : // -
-					GetVerb = "-";
+					verb = "-";
 					break;
 					
 				case 13 : // Update CtlXP
-					GetVerb = "Form: Update CtlXP property";
+					verb = "Form: Update CtlXP property";
 					break;
 			}
-			return GetVerb;
+			return verb;
 		}
 		
 		public override int GetVerbCount()
@@ -229,23 +229,23 @@ namespace ZALNETOR.Vcl.pLMDCECore
 	{
 		public override void ExecuteVerb(int Index)
 		{
-			ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox _LPComponent;
-			ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox _LPhelper;
+			ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox groupBox;
+			ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox captionBox;
 			
 			switch (Index)
 			{
 				case 0 : // ImageList
-					_LPComponent = (ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox)this.Component;
-					ushort _LIndex = (ushort)_LPComponent.ListIndex;
-					ushort _LImageIndex = (ushort)_LPComponent.ImageIndex;
-					TCustomImageList _LPImageList = _LPComponent.get_ImageList();
+					groupBox = (ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox)this.Component;
+					ushort listIndex = (ushort)groupBox.ListIndex;
+					ushort imageIndex = (ushort)groupBox.ImageIndex;
+					TCustomImageList imageList = groupBox.get_ImageList();
 					
-					if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref _LPImageList, ref _LIndex, ref _LImageIndex))
+					if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref imageList, ref listIndex, ref imageIndex))
 					{
 						// Values OK -> assign
-						_LPComponent.set_ImageList(_LPImageList);
-						_LPComponent.ListIndex = _LIndex;
-						_LPComponent.ImageIndex = _LImageIndex;
+						groupBox.set_ImageList(imageList);
+						groupBox.ListIndex = listIndex;
+						groupBox.ImageIndex = imageIndex;
 					}
 					else
 					{
@@ -259,8 +259,8 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					break;
 					
 				case 2 : // Caption
-					_LPhelper = (ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox)this.Component;
-					_LPhelper.Caption = ZALNETOR.Vcl.pLMDCPGetBase.Unit.LMDCPGetCaption(_LPhelper.Caption, -1);
+					captionBox = (ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox)this.Component;
+					captionBox.Caption = ZALNETOR.Vcl.pLMDCPGetBase.Unit.LMDCPGetCaption(captionBox.Caption, -1);
 					break;
 					
 				case 3 : // CaptionFont
@@ -301,58 +301,58 @@ namespace ZALNETOR.Vcl.pLMDCECore
 		
 		public override string GetVerb(int Index)
 		{
-			string GetVerb = default;
+			string verb = default;
 			switch (Index)
 			{
 				case 0 : // ImageList
-					GetVerb = "ImageList";
+					verb = "ImageList";
 					break;
 					
 				case 1 : // Font
-					GetVerb = "Font";
+					verb = "Font";
 					break;
 					
 				case 2 : // Caption
-					GetVerb = "Caption";
+					verb = "Caption";
 					break;
 					
 				case 3 : // CaptionFont
-					GetVerb = "CaptionFont";
+					verb = "CaptionFont";
 					break;
 					
 				case 4 : // CaptionFont3D
-					GetVerb = "CaptionFont3D";
+					verb = "CaptionFont3D";
 					break;
 					
 				case 5 : // Transparent
-					GetVerb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox) as ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox).Transparent ? 1 : 0]);
+					verb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox) as ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox).Transparent ? 1 : 0]);
 					break;
 					
 				case 6 : // Bevel
-					GetVerb = "Bevel";
+					verb = "Bevel";
 					break;
 					
 				case 7 : // -
-					GetVerb = "-";
+					verb = "-";
 					break;
 					
 				case 8 : // Bevel+
-					GetVerb = "Make Bevel CtlXP compatible";
+					verb = "Make Bevel CtlXP compatible";
 					break;
 					
 				case 9 : // CtlXP
-					GetVerb = "CtlXP" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox) as ZALNETOR.Vcl.ZALNETORCustomGroupBox.TLMDCustomGroupBox).CtlXP ? 1 : 0]);
+					verb = "CtlXP" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORGroupBox.TLMDGroupBox) as ZALNETOR.Vcl.ZALNETORCustomGroupBox.TLMDCustomGroupBox).CtlXP ? 1 : 0]);
 					break;
 					
 				case 10 : // -
-					GetVerb = "-";
+					verb = "-";
 					break;
 					
 				case 11 : // Update CtlXP
-					GetVerb = "Form: Update CtlXP property";
+					verb = "Form: Update CtlXP property";
 					break;
 			}
-			return GetVerb;
+			return verb;
 		}
 		
 		public override int GetVerbCount()
@@ -377,17 +377,17 @@ namespace ZALNETOR.Vcl.pLMDCECore
 			switch (Index)
 			{
 				case 0 : // ImageList
-					ZALNETOR.Vcl.ZALNETORBackPanel.TLMDBackPanel _LPComponent =
+					ZALNETOR.Vcl.ZALNETORBackPanel.TLMDBackPanel panel =
 						(ZALNETOR.Vcl.ZALNETORBackPanel.TLMDBackPanel)this.Component;
-					ushort _LIndex = (ushort)_LPComponent.ListIndex;
-					ushort _LImageIndex = (ushort)_LPComponent.ImageIndex;
-					TCustomImageList _LPImageList = _LPComponent.get_ImageList();
-					if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref _LPImageList, ref _LIndex, ref _LImageIndex))
+					ushort listIndex = (ushort)panel.ListIndex;
+					ushort imageIndex = (ushort)panel.ImageIndex;
+					TCustomImageList imageList = panel.get_ImageList();
+					if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref imageList, ref listIndex, ref imageIndex))
 					{
 						// Values OK -> assign
-						_LPComponent.set_ImageList(_LPImageList);
-						_LPComponent.ListIndex = _LIndex;
-						_LPComponent.ImageIndex = _LImageIndex;
+						panel.set_ImageList(imageList);
+						panel.ListIndex = listIndex;
+						panel.ImageIndex = imageIndex;
 					}
 					else
 					{
@@ -414,26 +414,26 @@ namespace ZALNETOR.Vcl.pLMDCECore
 		
 		public override string GetVerb(int Index)
 		{
-			string GetVerb = default;
+			string verb = default;
 			switch (Index)
 			{
 				case 0 : // ImageList
-					GetVerb = "ImageList";
+					verb = "ImageList";
 					break;
 				
 				case 1 : // Font
-					GetVerb = "Font";
+					verb = "Font";
 					break;
 				
 				case 2 : // Bevel
-					GetVerb = "Bevel";
+					verb = "Bevel";
 					break;
 				
 				case 3 : // Transparent
-					GetVerb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORBackPanel.TLMDBackPanel)).Transparent ? 1 : 0]);
+					verb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORBackPanel.TLMDBackPanel)).Transparent ? 1 : 0]);
 					break;
 			}
-			return GetVerb;
+			return verb;
 		}
 		
 		public override int GetVerbCount()
@@ -458,17 +458,17 @@ namespace ZALNETOR.Vcl.pLMDCECore
 			switch (Index)
 			{
 				case 0 : // ImageList
-					ZALNETOR.Vcl.ZALNETORCustomTrackBar.TLMDCustomTrackBar _LPComponent =
+					ZALNETOR.Vcl.ZALNETORCustomTrackBar.TLMDCustomTrackBar trackBar =
 						(ZALNETOR.Vcl.ZALNETORCustomTrackBar.TLMDCustomTrackBar)this.Component;
-					ushort _LIndex = (ushort)_LPComponent.ListIndex;
-					ushort _LImageIndex = (ushort)_LPComponent.ImageIndex;
-					TCustomImageList _LPImageList = _LPComponent.get_ImageList();
-					if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref _LPImageList, ref _LIndex, ref _LImageIndex))
+					ushort listIndex = (ushort)trackBar.ListIndex;
+					ushort imageIndex = (ushort)trackBar.ImageIndex;
+					TCustomImageList imageList = trackBar.get_ImageList();
+					if (ZALNETOR.Vcl.pZALNETORDsgnCPGetX.Unit.LMDCPGetIMLExt(Designer, ref imageList, ref listIndex, ref imageIndex))
 					{
 						// Values OK -> assign
-						_LPComponent.set_ImageList(_LPImageList);
-						_LPComponent.ListIndex = _LIndex;
-						_LPComponent.ImageIndex = _LImageIndex;
+						trackBar.set_ImageList(imageList);
+						trackBar.ListIndex = listIndex;
+						trackBar.ImageIndex = imageIndex;
 					}
 					else
 					{
@@ -490,35 +490,35 @@ namespace ZALNETOR.Vcl.pLMDCECore
 		
 		public override string GetVerb(int Index)
 		{
-			string GetVerb = default;
+			string verb = default;
 			switch (Index)
 			{
 				case 0 : // ImageList
-					GetVerb = "ImageList";
+					verb = "ImageList";
 					break;
 				
 				case 1 : // Font
-					GetVerb = "Font";
+					verb = "Font";
 					break;
 				
 				case 2 : // Transparent
-					GetVerb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[
+					verb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[
 						((this.Component as ZALNETOR.Vcl.ZALNETORCustomTrackBar.TLMDCustomTrackBar)).Transparent ? 1 : 0]);
 					break;
 				
 				case 3 : // -
-					GetVerb = "-";
+					verb = "-";
 					break;
 				
 				case 4 : // Save component
-					GetVerb = "Save component";
+					verb = "Save component";
 					break;
 					
 				case 5 : // Select template
-					GetVerb = "Select template";
+					verb = "Select template";
 					break;
 			}
-			return GetVerb;
+			return verb;
 		}
 		
 		public override int GetVerbCount()
@@ -540,16 +540,16 @@ namespace ZALNETOR.Vcl.pLMDCECore
 	{
 		public override void ExecuteVerb(int Index)
 		{
-			ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel _LPComponent = this.Component as ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel;
+			ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel infoLabel = this.Component as ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel;
 			
 			switch (Index)
 			{
 				case 0 : // Transparent
-					_LPComponent.Transparent = !_LPComponent.Transparent;
+					infoLabel.Transparent = !infoLabel.Transparent;
 					break;
 					
 				case 1 : // AutoSize
-					_LPComponent.AutoSize = !_LPComponent.AutoSize;
+					infoLabel.AutoSize = !infoLabel.AutoSize;
 					break;
 					
 				case 2 : // Font3D
@@ -558,7 +558,7 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					break;
 					
 				case 3 : // Font
-					if (!ZALNETOR.Vcl.pLMDCPGetCore.Unit.LMDCPGetFont(_LPComponent.Font))
+					if (!ZALNETOR.Vcl.pLMDCPGetCore.Unit.LMDCPGetFont(infoLabel.Font))
 						return;
 					break;
 					
@@ -568,26 +568,26 @@ namespace ZALNETOR.Vcl.pLMDCECore
 					break;
 					
 				case 5 : // DateTimeFormat
-					string _LString = (this.Component as ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel).DateTimeFormat;
-					if (!ZALNETOR.Vcl.pLMDCPGetCore.Unit.LMDCPGetDateTimeFormat(ref _LString))
+					string dateTimeFormat = (this.Component as ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel).DateTimeFormat;
+					if (!ZALNETOR.Vcl.pLMDCPGetCore.Unit.LMDCPGetDateTimeFormat(ref dateTimeFormat))
 						return;
-					(this.Component as ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel).DateTimeFormat = _LString;
+					(this.Component as ZALNETOR.Vcl.ZALNETORInformationLabel.TLMDInformationLabel).DateTimeFormat = dateTimeFormat;
 					break;
 					
 				case 7 : // DateTime
-					_LPComponent.Info = TLMDInfoType.itCurrentDateTime;
+					infoLabel.Info = TLMDInfoType.itCurrentDateTime;
 					break;
 					
 				case 8 : // Caps
-					_LPComponent.Info = TLMDInfoType.itCapsLock;
+					infoLabel.Info = TLMDInfoType.itCapsLock;
 					break;
 					
 				case 9 : // Num
-					_LPComponent.Info = TLMDInfoType.itNumLock;
+					infoLabel.Info = TLMDInfoType.itNumLock;
 					break;
 					
 				case 10 : // Scroll
-					_LPComponent.Info = TLMDInfoType.itScroll;
+					infoLabel.Info = TLMDInfoType.itScroll;
 					break;
 			}
 			
@@ -596,56 +596,56 @@ namespace ZALNETOR.Vcl.pLMDCECore
 		
 		public override string GetVerb(int Index)
 		{
-			string GetVerb = default;
+			string verb = default;
 			switch (Index)
 			{
 				case 0 : // Transparent
-					GetVerb = "Transparent"
+					verb = "Transparent"
 						+ Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORBaseLabel.TLMDBaseLabel).Transparent ? 1 : 0)]);
 					break;
 					
 				case 1 : // AutoSize
-					GetVerb = "AutoSize"
+					verb = "AutoSize"
 						+ Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORBaseLabel.TLMDBaseLabel).AutoSize ? 1 : 0)]);
 					break;
 					
 				case 2 : // Font3D
-					GetVerb = "Font3D";
+					verb = "Font3D";
 					break;
 					
 				case 3 : // Font
-					GetVerb = "Font";
+					verb = "Font";
 					break;
 					
 				case 4 : // Bevel
-					GetVerb = "Bevel";
+					verb = "Bevel";
 					break;
 					
 				case 5 : // DateTimeFormat
-					GetVerb = "DateTime Format";
+					verb = "DateTime Format";
 					break;
 					
 				case 6 : // -
-					GetVerb = "-";
+					verb = "-";
 					break;
 					
 				case 7 : // DateTime
-					GetVerb = "show DateTime";
+					verb = "show DateTime";
 					break;
 					
 				case 8 : // Caps
-					GetVerb = "show Caps";
+					verb = "show Caps";
 					break;
 					
 				case 9 : // Num
-					GetVerb = "show Num";
+					verb = "show Num";
 					break;
 					
 				case 10 : // Scroll
-					GetVerb = "show Scroll";
+					verb = "show Scroll";
 					break;
 			}
-			return GetVerb;
+			return verb;
 		}
 		
 		public override int GetVerbCount()
@@ -673,64 +673,64 @@ namespace ZALNETOR.Vcl.pLMDCECore
 		
 		public override string GetVerb(int Index)
 		{
-			string GetVerb = default;
+			string verb = default;
 			
 			switch (Index)
 			{
 				case 0 : // Add / Edit
 					if ((this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane).ParentControl.PaneCount < 4)
-						GetVerb = "Add Pane";
+						verb = "Add Pane";
 					else
-						GetVerb = "Edit Splitter";
+						verb = "Edit Splitter";
 					break;
 						
 				case 1 : // Rotate
-					GetVerb = "Rotate Panes";
+					verb = "Rotate Panes";
 					break;
 						
 				case 2 : // -
-					GetVerb = "-";
+					verb = "-";
 					break;
 						
 				case 3 : // Bevel
-					GetVerb = "Bevel";
+					verb = "Bevel";
 					break;
 						
 				case 4 : // Transparent
-					GetVerb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane) as ZALNETOR.Vcl.ZALNETORScrollBox.TLMDScrollBox).Transparent ? 1 : 0]);
+					verb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane) as ZALNETOR.Vcl.ZALNETORScrollBox.TLMDScrollBox).Transparent ? 1 : 0]);
 					break;
 			}
 			
-			return GetVerb;
+			return verb;
 		}
 		
 		public override void ExecuteVerb(int Index)
 		{
-			ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel _LPParentControl;
-			ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane _LPPane, _LPhelper;
+			ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel splitter;
+			ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane addedPane, pane;
 			IDesigner Designer = this.Designer;
-			_LPParentControl = (this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane).ParentControl;
+			splitter = (this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane).ParentControl;
 			
 			switch (Index)
 			{
 				case 0 : // Add
-					if (_LPParentControl.PaneCount < 4)
+					if (splitter.PaneCount < 4)
 					{
-						_LPhelper = (this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane);
-						if (_LPParentControl == null)
+						pane = (this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane);
+						if (splitter == null)
 							return;
 						
-						_LPPane = new ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane(TComponentHelper.get_Owner(_LPhelper));
-						_LPPane.Name = ((IDesigner60)Designer).UniqueName(TControl.ClassName(Borland.Delphi.System.TClass.Of(typeof(ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane))));
-						_LPPane.ParentControl = _LPParentControl;
-						((IDesigner60)Designer).SelectComponent(_LPPane);
+						addedPane = new ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane(TComponentHelper.get_Owner(pane));
+						addedPane.Name = ((IDesigner60)Designer).UniqueName(TControl.ClassName(Borland.Delphi.System.TClass.Of(typeof(ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane))));
+						addedPane.ParentControl = splitter;
+						((IDesigner60)Designer).SelectComponent(addedPane);
 					}
 					else
-						ZALNETOR.Vcl.pZALNETORPeCore.Unit.LMDCPShowBarItemDlg(_LPParentControl, Designer);
+						ZALNETOR.Vcl.pZALNETORPeCore.Unit.LMDCPShowBarItemDlg(splitter, Designer);
 					break;
 						
 				case 1 : // Rotate Panes
-					_LPParentControl.RotatePanes();
+					splitter.RotatePanes();
 					break;
 						
 				case 2 : // -
@@ -767,22 +767,22 @@ namespace ZALNETOR.Vcl.pLMDCECore
 		public override int GetVerbCount()
 		{
 			int lastBar;
-			ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel _LPComponent;
+			ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel splitter;
 			
 			int verbCount = 6;
 			FSelected = -1;
 			
-			_LPComponent = this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel;
+			splitter = this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel;
 			
-			if (_LPComponent.PaneCount == 0)
+			if (splitter.PaneCount == 0)
 				verbCount += 3;
 			else
 			{
 				int firstBar = 0;
-				lastBar = _LPComponent.Bars.Count - 1;
+				lastBar = splitter.Bars.Count - 1;
 				for (int barIndex = firstBar; barIndex <= lastBar; barIndex++)
 				{
-					if (_LPComponent.Bars[barIndex].Selected)
+					if (splitter.Bars[barIndex].Selected)
 					{
 						FSelected = barIndex;
 						++verbCount;
@@ -799,54 +799,54 @@ namespace ZALNETOR.Vcl.pLMDCECore
 			if (FSelected > -1)
 				--Index;
 			
-			string GetVerb = default;
+			string verb = default;
 			switch (Index)
 			{
 				case -1 : // Edit Splitter
-					GetVerb = "Edit Splitter";
+					verb = "Edit Splitter";
 					break;
 					
 				case 0 : // Movable
-					GetVerb = "Bars movable" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel) as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel).Movable ? 1 : 0]);
+					verb = "Bars movable" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel) as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel).Movable ? 1 : 0]);
 					break;
 					
 				case 1 : // Add
 					if ((this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel).PaneCount < 4)
-						GetVerb = "Add Pane";
+						verb = "Add Pane";
 					else
-						GetVerb = "-";
+						verb = "-";
 					break;
 						
 				case 2 : // Rotate
-					GetVerb = "RotatePanes";
+					verb = "RotatePanes";
 					break;
 						
 				case 3 : // -
-					GetVerb = "-";
+					verb = "-";
 					break;
 						
 				case 4 : // Bevel
-					GetVerb = "Bevel";
+					verb = "Bevel";
 					break;
 						
 				case 5 : // Transparent
-					GetVerb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel) as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel).Transparent ? 1 : 0]);
+					verb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel) as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel).Transparent ? 1 : 0]);
 					break;
 					
 				case 6 : // -
-					GetVerb = "-";
+					verb = "-";
 					break;
 						
 				case 7 : // 2 x Pane (vertical)
-					GetVerb = "Add 2 Panes (Vertical)";
+					verb = "Add 2 Panes (Vertical)";
 					break;
 					
 				case 8 : // 2 x Pane (horizontal)
-					GetVerb = "Add 2 Panes (Horizontal)";
+					verb = "Add 2 Panes (Horizontal)";
 					break;
 			}
 			
-			return GetVerb;
+			return verb;
 		}
 		
 		public override void ExecuteVerb(int Index)
@@ -856,34 +856,34 @@ namespace ZALNETOR.Vcl.pLMDCECore
 			if (FSelected > -1)
 				--Index;
 			
-			ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel _LPComponent =
+			ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel splitter =
 				(this.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel);
 			
 			switch (Index)
 			{
 				case -1 : // Edit Splitter
-					((IDesigner60)LPDesigner).SelectComponent(_LPComponent.Bars[FSelected]);
+					((IDesigner60)LPDesigner).SelectComponent(splitter.Bars[FSelected]);
 					break;
 					
 				case 0 : // Movable
-					_LPComponent.Movable = !_LPComponent.Movable;
+					splitter.Movable = !splitter.Movable;
 					break;
 					
 				case 1 : // Add
-					if (_LPComponent.PaneCount >= 4)
+					if (splitter.PaneCount >= 4)
 						return;
 					((IDesigner60)LPDesigner).SelectComponent(NewPane(LPDesigner, this));
 					break;
 
 				case 2 : // Rotate Panes
-					_LPComponent.RotatePanes();
+					splitter.RotatePanes();
 					break;
 						
 				case 3 : // -
 					break;
 						
 				case 4 : // Bevel
-					if (!ZALNETOR.Vcl.pLMDCPGetCore.Unit.LMDCPGetBevel(_LPComponent.Bevel))
+					if (!ZALNETOR.Vcl.pLMDCPGetCore.Unit.LMDCPGetBevel(splitter.Bevel))
 						return;
 					break;
 					
@@ -898,9 +898,9 @@ namespace ZALNETOR.Vcl.pLMDCECore
 				case 7 : // 2 x Pane (vertical)
 				case 8 : // 2 x Pane (horizontal)
 					if (Index == 7)
-						_LPComponent.Orientation = TLMDSplitterOrientation.spVertRight;
+						splitter.Orientation = TLMDSplitterOrientation.spVertRight;
 					else
-						_LPComponent.Orientation = TLMDSplitterOrientation.spHorzDown;
+						splitter.Orientation = TLMDSplitterOrientation.spHorzDown;
 						
 					NewPane(LPDesigner, this);
 					((IDesigner60)LPDesigner).SelectComponent(NewPane(LPDesigner, this));
@@ -913,10 +913,10 @@ namespace ZALNETOR.Vcl.pLMDCECore
 		private static ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane NewPane(
 			IDesigner Designer, TLMDSplitterPanelEditor Self)
 		{
-			ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane NewPane = new ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane(TComponentHelper.get_Owner(Self.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel));
-			NewPane.Name = ((IDesigner60)Designer).UniqueName(TControl.ClassName(Borland.Delphi.System.TClass.Of(typeof(ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane))));
-			NewPane.ParentControl = (Self.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel);
-			return NewPane;
+			ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane pane = new ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane(TComponentHelper.get_Owner(Self.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel));
+			pane.Name = ((IDesigner60)Designer).UniqueName(TControl.ClassName(Borland.Delphi.System.TClass.Of(typeof(ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPane))));
+			pane.ParentControl = (Self.Component as ZALNETOR.Vcl.ZALNETORSplt.TLMDSplitterPanel);
+			return pane;
 		}
 		
 		public TLMDSplitterPanelEditor(
