@@ -133,58 +133,58 @@ namespace ZALNETOR.Vcl.pLMDCECore
       // Same shift as in ExecuteVerb, so each label matches the action it runs.
       if (((this.Component as TLMDListBox).Header.Sections).Count > 1)
         Index--;
-      string ResultString = null;
+      string verb = null;
 
       switch (Index) {
         case -1:
-          ResultString = "Resize Sections...";
+          verb = "Resize Sections...";
           break;
 
         case 0:
-          ResultString = "Items";
+          verb = "Items";
           break;
 
         case 1:
-          ResultString = "HeaderSections";
+          verb = "HeaderSections";
           break;
 
         case 2:
-          ResultString = "Bevel";
+          verb = "Bevel";
           break;
 
         case 3:
-          ResultString = "Color";
+          verb = "Color";
           break;
 
         case 4:
           // BoolStr is indexed 0 for false and 1 for true, so the label shows the current state of
           // the option that this verb toggles.
-          ResultString = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDListBox).Enabled ? 1 : 0)]);
+          verb = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDListBox).Enabled ? 1 : 0)]);
           break;
 
         case 5:
-          ResultString = "Font";
+          verb = "Font";
           break;
 
         case 6:
-          ResultString = "HeaderFont";
+          verb = "HeaderFont";
           break;
 
         default:
           break;
       }
-      return ResultString;
+      return verb;
     }
 
     public override int GetVerbCount() {
-      int ResultCount = 0;
+      int count = 0;
 
-      ResultCount = 7;
+      count = 7;
       // The count grows by one only when the resize verb is shown, matching the shift in
       // ExecuteVerb and GetVerb.
       if (((this.Component as TLMDListBox).Header.Sections).Count > 1)
-        ResultCount++;
-      return ResultCount;
+        count++;
+      return count;
     }
 
     /// <summary>
@@ -306,40 +306,40 @@ namespace ZALNETOR.Vcl.pLMDCECore
 
     public override string GetVerb(
         int Index) {
-      string ResultString = null;
+      string verb = null;
 
       switch (Index) {
         case 0:
           if (Unit.LMDCPIsDBControl(this.Component))
-            ResultString = "[DB] No bitmap";
+            verb = "[DB] No bitmap";
           else
-            ResultString = "Bitmap";
+            verb = "Bitmap";
           break;
 
         case 1:
-          ResultString = "Bevel";
+          verb = "Bevel";
           break;
 
         case 2:
-          ResultString = "Color";
+          verb = "Color";
           break;
 
         case 3:
-          ResultString = "Style";
+          verb = "Style";
           break;
 
         case 4:
-          ResultString = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDNImage).Transparent ? 1 : 0)]);
+          verb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDNImage).Transparent ? 1 : 0)]);
           break;
 
         case 5:
-          ResultString = "TransparentStyle";
+          verb = "TransparentStyle";
           break;
 
         default:
           break;
       }
-      return ResultString;
+      return verb;
     }
 
     public override int GetVerbCount() {
@@ -363,16 +363,16 @@ namespace ZALNETOR.Vcl.pLMDCECore
     /// </summary>
     protected internal TLMDPageControl GetPageControl() {
       System.ComponentModel.Component comp;
-      TLMDPageControl ResultTLMDPageControl = null;
+      TLMDPageControl pageControl = null;
 
       comp = this.Component;
       if (comp != null)
         if (comp is TLMDPageControl)
-          ResultTLMDPageControl = this.Component as TLMDPageControl;
+          pageControl = this.Component as TLMDPageControl;
         else
           if (comp is TLMDTabSheet)
-          ResultTLMDPageControl = (this.Component as TLMDTabSheet).PageControl;
-      return ResultTLMDPageControl;
+          pageControl = (this.Component as TLMDTabSheet).PageControl;
+      return pageControl;
     }
 
     public override void ExecuteVerb(
@@ -417,15 +417,15 @@ namespace ZALNETOR.Vcl.pLMDCECore
 
     public override int GetVerbCount() {
       TLMDPageControl PageControl;
-      int ResultCount = 0;
+      int count = 0;
 
-      ResultCount = 2;
+      count = 2;
       PageControl = GetPageControl();
       // Pages are listed only when there are at least two. Example: 3 pages give 2 + 3 = 5 verbs,
       // and verbs 2, 3 and 4 display pages 0, 1 and 2.
       if (PageControl?.Count > 1)
-        ResultCount += PageControl.Count;
-      return ResultCount;
+        count += PageControl.Count;
+      return count;
     }
 
     static TLMDPageControlEditor() {
@@ -491,42 +491,42 @@ namespace ZALNETOR.Vcl.pLMDCECore
 
     public override string GetVerb(
         int Index) {
-      string ResultString = null;
+      string verb = null;
 
       switch (Index) {
         case 0:
-          ResultString = "ImageList";
+          verb = "ImageList";
           break;
 
         case 1:
-          ResultString = "FillObject";
+          verb = "FillObject";
           break;
 
         case 2:
-          ResultString = "Bevel";
+          verb = "Bevel";
           break;
 
         case 3:
-          ResultString = "Caption";
+          verb = "Caption";
           break;
 
         case 4:
-          ResultString = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDPanelFill).Enabled ? 1 : 0)]);
+          verb = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDPanelFill).Enabled ? 1 : 0)]);
           break;
 
         case 5:
-          ResultString = "Font";
+          verb = "Font";
           break;
 
         case 6:
-          ResultString = "FontFX";
+          verb = "FontFX";
           break;
 
         default:
           break;
       }
 
-      return ResultString;
+      return verb;
     }
 
     public override int GetVerbCount() {
@@ -581,37 +581,37 @@ namespace ZALNETOR.Vcl.pLMDCECore
 
     public override string GetVerb(
         int Index) {
-      string ResultString = null;
+      string verb = null;
 
       switch (Index) {
         case 0:
-          ResultString = "SmallBar";
+          verb = "SmallBar";
           break;
 
         case 1:
-          ResultString = "Bevel";
+          verb = "Bevel";
           break;
 
         case 2:
-          ResultString = "Caption";
+          verb = "Caption";
           break;
 
         case 3:
-          ResultString = "Font";
+          verb = "Font";
           break;
 
         case 4:
-          ResultString = "Font3D";
+          verb = "Font3D";
           break;
 
         case 5:
-          ResultString = "UseFontColor" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDBaseMeter).UseFontColor ? 1 : 0)]);
+          verb = "UseFontColor" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDBaseMeter).UseFontColor ? 1 : 0)]);
           break;
 
         default:
           break;
       }
-      return ResultString;
+      return verb;
     }
 
     public override int GetVerbCount() {
@@ -667,27 +667,27 @@ namespace ZALNETOR.Vcl.pLMDCECore
     /// </summary>
     public override string GetVerb(
         int Index) {
-      string ResultString = null;
+      string verb = null;
 
       switch (Index) {
         case 1:
-          ResultString = "FillObject";
+          verb = "FillObject";
           break;
         case 0:
-          ResultString = "ImageList";
+          verb = "ImageList";
           break;
         case 2: 
         case 3: 
         case 4: 
         case 5: 
         case 6:
-          ResultString = base.GetVerb(Index - 1);
+          verb = base.GetVerb(Index - 1);
           break;
         default:
           break;
       }
 
-      return ResultString;
+      return verb;
     }
 
     /// <summary>
@@ -777,21 +777,21 @@ namespace ZALNETOR.Vcl.pLMDCECore
 
     public override string GetVerb(
         int Index) {
-      string ResultString = null;
+      string verb = null;
 
       switch (Index) {
         case 0:
-          ResultString = "ShadowColor";
+          verb = "ShadowColor";
           break;
 
         case 1:
-          ResultString = "Bevel";
+          verb = "Bevel";
           break;
 
         default:
           break;
       }
-      return ResultString;
+      return verb;
     }
 
     public override int GetVerbCount() {
@@ -861,48 +861,48 @@ namespace ZALNETOR.Vcl.pLMDCECore
         int Index) {
       if (this.Component is TLMDBackPanel)
         Index--;
-      string ResultString = null;
+      string verb = null;
 
       switch (Index) {
         case -1:
-          ResultString = "ImageList";
+          verb = "ImageList";
           break;
 
         case 0:
-          ResultString = "Bevel";
+          verb = "Bevel";
           break;
 
         case 1:
-          ResultString = "Color";
+          verb = "Color";
           break;
 
         case 2:
-          ResultString = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDSimplePanel).Enabled ? 1 : 0)]);
+          verb = "Enabled" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDSimplePanel).Enabled ? 1 : 0)]);
           break;
 
         case 3:
-          ResultString = "Font";
+          verb = "Font";
           break;
 
         case 4:
-          ResultString = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDSimplePanel).Transparent ? 1 : 0)]);
+          verb = "Transparent" + Borland.Delphi.System.Unit.systemS(Unit.BoolStr[((this.Component as TLMDSimplePanel).Transparent ? 1 : 0)]);
           break;
 
         default:
           break;
       }
 
-      return ResultString;
+      return verb;
     }
 
     public override int GetVerbCount() {
-      int ResultCount = 0;
+      int count = 0;
 
-      ResultCount = 5;
+      count = 5;
       // Six verbs for a back panel and five for other simple panels, matching the index shift.
       if (this.Component is TLMDBackPanel)
-        ResultCount++;
-      return ResultCount;
+        count++;
+      return count;
     }
 
     static TLMDSimplePanelComponentEditor() {
