@@ -31,12 +31,12 @@ namespace ZALNETOR.DesignPack
         {
             get 
 			{   
-				object  tmpInt = this.m_hashObj[obj];
+				object  index = this.m_hashObj[obj];
 			  
 				// Hashtable gives null for a missing key, so -1 means the object was never added.
-				if  (tmpInt == null ) return  -1;
+				if  (index == null ) return  -1;
         
-				return (int) tmpInt; 
+				return (int) index; 
 			}
 
             // Changes only the object-to-index map.
