@@ -42,19 +42,19 @@ namespace ZALNETOR.Vcl.pZALNETORExDsgnOIEnh
 		public void ListDrawValue([System.Runtime.InteropServices.In] string Value, TCanvas ACanvas, [System.Runtime.InteropServices.In] TRect ARect, bool ASelected)
 		{
 			int Left = ARect.Left + 20;
-			TBitmap TempBmp = new TBitmap();
+			TBitmap glyph = new TBitmap();
 			try
 			{
 				ACanvas.FillRect(ARect);
-				ZALNETOR.Vcl.ZALNETORBase.Unit.ZALNETORGetGlyphKind(TempBmp, (TLMDGlyphKind)(byte)Borland.Vcl.TypInfo.Unit.GetEnumValue(typeof(TLMDGlyphKind), Value));
-				TempBmp.Transparent = true;
-				ACanvas.Draw(ARect.Left + 2, ARect.Top + 2, TempBmp);
+				ZALNETOR.Vcl.ZALNETORBase.Unit.ZALNETORGetGlyphKind(glyph, (TLMDGlyphKind)(byte)Borland.Vcl.TypInfo.Unit.GetEnumValue(typeof(TLMDGlyphKind), Value));
+				glyph.Transparent = true;
+				ACanvas.Draw(ARect.Left + 2, ARect.Top + 2, glyph);
 			}
 			finally
 			{
 				// The name is drawn in finally so the text still shows if loading the glyph fails.
 				Borland.Vcl.Design.VCLEditors.Unit.DefaultPropertyListDrawValue(Value, ACanvas, Borland.Vcl.Types.Unit.Rect(Left, ARect.Top, ARect.Right, ARect.Bottom), ASelected);
-				TempBmp.Free();
+				glyph.Free();
 			}
 		}
 		public TLMDGlyphKindProperty([System.Runtime.InteropServices.In] IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount)
