@@ -159,12 +159,12 @@ namespace ZALNETOR.Vcl.pZALNETORComAboutDlg
         static String GetUtilityPath ()
         {
             string Result = "";
-            StringBuilder TempSysDir = new StringBuilder();
+            StringBuilder systemDir = new StringBuilder();
             // Called with a zero size, GetSystemDirectoryW copies nothing and returns the buffer
             // length it needs, so the builder is sized first and filled by the second call.
-            TempSysDir.Length = (int) Borland.Vcl.Windows.Unit.GetSystemDirectoryW(TempSysDir, 0);
-            Borland.Vcl.Windows.Unit.GetSystemDirectoryW(TempSysDir, (uint) TempSysDir.Length);
-            Result = TempSysDir.ToString();
+            systemDir.Length = (int) Borland.Vcl.Windows.Unit.GetSystemDirectoryW(systemDir, 0);
+            Borland.Vcl.Windows.Unit.GetSystemDirectoryW(systemDir, (uint) systemDir.Length);
+            Result = systemDir.ToString();
             // Add the separator only when the directory does not already end with one, so the path
             // never gets a doubled backslash.
             if (Result[Result.Length - 1] != '\\') Result = Result + "\\";
