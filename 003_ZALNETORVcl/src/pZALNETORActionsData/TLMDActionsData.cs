@@ -14,7 +14,7 @@ namespace ZALNETOR.Vcl.pZALNETORActionsData {
     /// <summary>
     /// Constructor used by the framework when it creates the module from its resource.
     /// </summary>
-    public  TLMDActionsData( System.ComponentModel.Component AOwner , [DefaultParameterValue((int)0)] int Dummy  , [In] [DefaultParameterValue((Borland.Vcl.Classes.DataModuleCreateOptions)0)] Borland.Vcl.Classes.DataModuleCreateOptions l ) 
+    public  TLMDActionsData( System.ComponentModel.Component AOwner , [DefaultParameterValue(0)] int Dummy  , [In] [DefaultParameterValue((Borland.Vcl.Classes.DataModuleCreateOptions)0)] Borland.Vcl.Classes.DataModuleCreateOptions l ) 
           : base (AOwner,Dummy,l) 
     {}
     }

@@ -279,7 +279,7 @@ namespace ZALNETOR.Vcl.pZALNETORCustomImageListSelectDlg {
       /// <summary>
       /// Constructor used by the framework when it creates the form from its resource.
       /// </summary>
-      public TLMDCustImgListSelectDlg(System.ComponentModel.Component AOwner, [DefaultParameterValue((int)0)] int Dummy, [In] [DefaultParameterValue((Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d)0)] Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d l):
+      public TLMDCustImgListSelectDlg(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue((Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d)0)] Borland.Vcl.Forms.__n5282dcb73b7e25acd120ba7d l):
       base(AOwner,Dummy,l)
       {CreateFormControls();}
 
