@@ -57,8 +57,8 @@ namespace ZALNETOR.Vcl.ZALNETORLogDBSession
             if (ADataSet.FieldCount > 0)
             {
                 TStringList LStrings;
-                int _j;
-                int _i;
+                int j;
+                int i;
                 int _RecNo;
                 // The cursor position is saved so it can be restored after the full scan. Moving
                 // the cursor fires dataset events and can post pending edits.
@@ -70,9 +70,9 @@ namespace ZALNETOR.Vcl.ZALNETORLogDBSession
                 // first column is written without a leading comma, and each later column adds
                 // ",value".
                 LString = "\"" + DoubleQuotes(ADataSet.Fields.get_Fields(0).DisplayName) + "\"";
-                for (_i = 1; _i <= ADataSet.FieldCount - 1; _i++)
+                for (i = 1; i <= ADataSet.FieldCount - 1; i++)
                 {
-                    LString = LString + ("," + "\"" + DoubleQuotes(ADataSet.Fields.get_Fields(_i).DisplayName) + "\"");
+                    LString = LString + ("," + "\"" + DoubleQuotes(ADataSet.Fields.get_Fields(i).DisplayName) + "\"");
                 }
                 LStrings.Add(LString);
                 ADataSet.First();
@@ -81,9 +81,9 @@ namespace ZALNETOR.Vcl.ZALNETORLogDBSession
                     // Each row is written as AsString values with embedded quotes doubled. Values
                     // are wrapped in quotes, so a comma inside a value stays in its column.
                     LString = "\"" + DoubleQuotes(ADataSet.Fields.get_Fields(0).AsString) + "\"";
-                    for (_j = 1; _j <= ADataSet.FieldCount - 1; _j++)
+                    for (j = 1; j <= ADataSet.FieldCount - 1; j++)
                     {
-                        LString = LString + ("," + "\"" + DoubleQuotes(ADataSet.Fields.get_Fields(_j).AsString) + "\"");
+                        LString = LString + ("," + "\"" + DoubleQuotes(ADataSet.Fields.get_Fields(j).AsString) + "\"");
                     }
                     LStrings.Add(LString);
                     ADataSet.Next();
@@ -107,7 +107,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogDBSession
             if (ADataSet != null)
             {
                 TLMDMemIniFile LMemIniFile;
-                int _j;
+                int j;
                 TLMDIniCtrl LIniCtrl = new TLMDIniCtrl(null);
                 // Context of local exception block
                 try
@@ -120,14 +120,14 @@ namespace ZALNETOR.Vcl.ZALNETORLogDBSession
                     LMemIniFile.WriteString("Main", "Filter", ADataSet.Filter);
                     LMemIniFile.WriteString("Main", "Filtered", ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORIfThen(ADataSet.Filtered, "Yes", "No"));
                     LMemIniFile.WriteString("Main", "Is UniDirectional", ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORIfThen(ADataSet.IsUniDirectional, "Yes", "No"));
-                    for (_j = 0; _j <= ADataSet.Fields.Count - 1; _j++)
+                    for (j = 0; j <= ADataSet.Fields.Count - 1; j++)
                     {
                         // Example: the data field ID gives the section "Fields\\fkData\\ID". If
                         // two fields share a kind and name, they write to the same section.
-                        string LSection = "Fields\\" + FieldKindToStr(ADataSet.Fields.get_Fields(_j).FieldKind) + "\\" + ADataSet.Fields.get_Fields(_j).FieldName;
-                        LMemIniFile.WriteString(LSection, "DateType", FieldTypeToStr(ADataSet.Fields.get_Fields(_j).DataType));
-                        LMemIniFile.WriteString(LSection, "Size", Borland.Vcl.SysUtils.Unit.IntToStr(ADataSet.Fields.get_Fields(_j).DataSize));
-                        LMemIniFile.WriteString(LSection, "required", ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORIfThen(ADataSet.Fields.get_Fields(_j).Required, "Yes", "No"));
+                        string LSection = "Fields\\" + FieldKindToStr(ADataSet.Fields.get_Fields(j).FieldKind) + "\\" + ADataSet.Fields.get_Fields(j).FieldName;
+                        LMemIniFile.WriteString(LSection, "DateType", FieldTypeToStr(ADataSet.Fields.get_Fields(j).DataType));
+                        LMemIniFile.WriteString(LSection, "Size", Borland.Vcl.SysUtils.Unit.IntToStr(ADataSet.Fields.get_Fields(j).DataSize));
+                        LMemIniFile.WriteString(LSection, "required", ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORIfThen(ADataSet.Fields.get_Fields(j).Required, "Yes", "No"));
                     }
                     TStringList LStr;
                     TMemoryStream LStream;

@@ -37,15 +37,15 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
         {
             // The first session whose name matches wins, so a duplicate name added later can never
             // be found here. Returns null when the list is empty or nothing matches.
-            int _i;
+            int i;
             TLMDLogCustomSession Result = null;
-            for (_i = 0; _i <= FSessionList.Count - 1; _i++)
+            for (i = 0; i <= FSessionList.Count - 1; i++)
             {
                 // Every list entry is assumed to be a session; the "as" cast yields null for
                 // anything else and the Name access would then throw.
-                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747((FSessionList[_i] as TLMDLogCustomSession).Name, AName) == 0)
+                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747((FSessionList[i] as TLMDLogCustomSession).Name, AName) == 0)
                 {
-                    Result = FSessionList[_i] as TLMDLogCustomSession;
+                    Result = FSessionList[i] as TLMDLogCustomSession;
                     break;
                 }
             }
@@ -61,15 +61,15 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
         /// </summary>
         internal int GetSessionIndex([In] [TLMDString] string AName)
         {
-            int _i;
+            int i;
             // -1 is the "not found" value that DeleteSession tests for; an empty list returns it
             // without looping.
             int Result = -1;
-            for (_i = 0; _i <= FSessionList.Count - 1; _i++)
+            for (i = 0; i <= FSessionList.Count - 1; i++)
             {
-                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747((FSessionList[_i] as TLMDLogCustomSession).Name, AName) == 0)
+                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747((FSessionList[i] as TLMDLogCustomSession).Name, AName) == 0)
                 {
-                    Result = _i;
+                    Result = i;
                     break;
                 }
             }
@@ -85,17 +85,17 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
         [return: TAliasTypeAttribute(typeof(TLMDLogSessionClass))]
         internal TLMDLogCustomSession.MetaClass GetSessionClass([In] [TLMDString] string ASessionClassType)
         {
-            int _i;
+            int i;
             // Lookup is by the registered GetName() string, not by the .NET type name, so two
             // classes reporting the same name cannot both be found.
             TLMDLogCustomSession.MetaClass Result = null;
-            for (_i = 0; _i <= FSessionClasses.Count - 1; _i++)
+            for (i = 0; i <= FSessionClasses.Count - 1; i++)
             {
                 // Each class entry's ClassRef must be a session class reference; otherwise the
                 // cast gives null and GetName() throws.
-                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(((FSessionClasses[_i] as TLMDClassEntry).ClassRef as TLMDLogCustomSession.MetaClass).GetName(), ASessionClassType) == 0)
+                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(((FSessionClasses[i] as TLMDClassEntry).ClassRef as TLMDLogCustomSession.MetaClass).GetName(), ASessionClassType) == 0)
                 {
-                    Result = (FSessionClasses[_i] as TLMDClassEntry).ClassRef as TLMDLogCustomSession.MetaClass;
+                    Result = (FSessionClasses[i] as TLMDClassEntry).ClassRef as TLMDLogCustomSession.MetaClass;
                     break;
                 }
             }
@@ -112,15 +112,15 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
         [return: TAliasTypeAttribute(typeof(TLMDLogTransportClass))]
         internal TLMDLogCustomTransport.MetaClass GetTransportClass([In] [TLMDString] string ATransportName)
         {
-            int _i;
+            int i;
             // Same scheme as GetSessionClass: matched by the GetName() string, and the first match
             // wins.
             TLMDLogCustomTransport.MetaClass Result = null;
-            for (_i = 0; _i <= FTransportClasses.Count - 1; _i++)
+            for (i = 0; i <= FTransportClasses.Count - 1; i++)
             {
-                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(((FTransportClasses[_i] as TLMDClassEntry).ClassRef as TLMDLogCustomTransport.MetaClass).GetName(), ATransportName) == 0)
+                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(((FTransportClasses[i] as TLMDClassEntry).ClassRef as TLMDLogCustomTransport.MetaClass).GetName(), ATransportName) == 0)
                 {
-                    Result = (FTransportClasses[_i] as TLMDClassEntry).ClassRef as TLMDLogCustomTransport.MetaClass;
+                    Result = (FTransportClasses[i] as TLMDClassEntry).ClassRef as TLMDLogCustomTransport.MetaClass;
                     break;
                 }
             }
@@ -253,8 +253,8 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
         public bool SaveConfig([TLMDString] string AFileName)
         {
             TStringList LParams;
-            int _i;
-            int _j;
+            int i;
+            int j;
             bool Result = true;
             // Builds the document in memory; the file is written only after all sessions have been
             // appended.
@@ -262,28 +262,28 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
             // Context of local exception block
             try
             {
-                for (_i = 0; _i <= FSessionList.Count - 1; _i++)
+                for (i = 0; i <= FSessionList.Count - 1; i++)
                 {
                     ILMDXmlElement LSessionNode = LDocument.DocumentElement.AppendElement("session");
-                    LSessionNode.SetAttr("name", (FSessionList[_i] as TLMDLogCustomSession).Name);
+                    LSessionNode.SetAttr("name", (FSessionList[i] as TLMDLogCustomSession).Name);
                     // The type attribute is the registered session class name taken from the
                     // instance's class reference. This is the same name GetSessionClass later
                     // matches on.
-                    LSessionNode.SetAttr("type", (Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc((object)(FSessionList[_i] as TLMDLogCustomSession)) as TLMDLogCustomSession.MetaClass).GetName());
+                    LSessionNode.SetAttr("type", (Borland.Delphi.System.Unit.__nef0726f7190bd53527b35cfc((object)(FSessionList[i] as TLMDLogCustomSession)) as TLMDLogCustomSession.MetaClass).GetName());
                     ILMDXmlElement LTransportNode = LSessionNode.AppendElement("transport");
-                    LTransportNode.SetAttr("type", (FSessionList[_i] as TLMDLogCustomSession).FTransport.GetType());
+                    LTransportNode.SetAttr("type", (FSessionList[i] as TLMDLogCustomSession).FTransport.GetType());
                     LParams = new TStringList();
                     // Context of local exception block
                     try
                     {
-                        LParams.Text = ((FSessionList[_i] as TLMDLogCustomSession).FTransport as TLMDLogCustomTransport).Parameters;
-                        for (_j = 0; _j <= LParams.Count - 1; _j++)
+                        LParams.Text = ((FSessionList[i] as TLMDLogCustomSession).FTransport as TLMDLogCustomTransport).Parameters;
+                        for (j = 0; j <= LParams.Count - 1; j++)
                         {
                             ILMDXmlElement LParamNode = LTransportNode.AppendElement("parameter");
-                            LParamNode.SetAttr("name", LParams.get_Names(_j));
+                            LParamNode.SetAttr("name", LParams.get_Names(j));
                             // When a name occurs twice, get_Values returns the first value for
                             // both elements.
-                            LParamNode.AppendText(LParams.get_Values(LParams.get_Names(_j)));
+                            LParamNode.AppendText(LParams.get_Values(LParams.get_Names(j)));
                         }
                     }
                     finally
@@ -331,8 +331,8 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
         /// </remarks>
         public bool LoadConfig([TLMDString] string AFileName)
         {
-            int _i;
-            int _j;
+            int i;
+            int j;
             string LConnectString;
             string LParams;
             ILMDXmlNodeList LParamsNode;
@@ -351,25 +351,25 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
                 LDocument = ZALNETOR.Vcl.LMDXML.Unit.ZALNETORCreateXmlDocument("", "1.0", "", null, true);
                 LDocument.Load(AFileName);
                 ILMDXmlNodeList LSessions = LDocument.DocumentElement.SelectNodes("session");
-                for (_i = 0; _i <= LSessions.Count - 1; _i++)
+                for (i = 0; i <= LSessions.Count - 1; i++)
                 {
                     // Each <session> element is rebuilt into the connect-string form
                     // "name|type|transport|p=v;p=v" and passed through AddSession.
-                    LConnectString = LSessions[_i].GetAttr("name", "");
-                    LConnectString = LConnectString + ("|" + LSessions[_i].GetAttr("type", ""));
-                    ILMDXmlNode LTransportNode = LSessions[_i].SelectSingleNode("transport");
+                    LConnectString = LSessions[i].GetAttr("name", "");
+                    LConnectString = LConnectString + ("|" + LSessions[i].GetAttr("type", ""));
+                    ILMDXmlNode LTransportNode = LSessions[i].SelectSingleNode("transport");
                     // A session without a <transport> child makes LTransportNode null, and the
                     // exception aborts every session that comes after it.
                     LConnectString = LConnectString + ("|" + LTransportNode.GetAttr("type", ""));
                     LParamsNode = LTransportNode.SelectNodes("parameter");
                     LParams = "";
-                    for (_j = 0; _j <= LParamsNode.Count - 1; _j++)
+                    for (j = 0; j <= LParamsNode.Count - 1; j++)
                     {
                         // Example: WindowClass=A and WindowName=B become
                         // "WindowClass=A;WindowName=B". A ";" is only written between pairs, never
                         // after the last one.
-                        LParams = LParams + (LParamsNode[_j].GetAttr("name", "") + ("=" + LParamsNode[_j].Text));
-                        if (_j < LParamsNode.Count - 1)
+                        LParams = LParams + (LParamsNode[j].GetAttr("name", "") + ("=" + LParamsNode[j].Text));
+                        if (j < LParamsNode.Count - 1)
                             LParams = LParams + ";";
                     }
                     LConnectString = LConnectString + ("|" + LParams);
@@ -466,13 +466,13 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
         [return: TLMDString]
         public string GetLogLevelNameByValue([In] uint AValue)
         {
-            int _i;
+            int i;
             // Returns "" when no level has this value; the first registered match wins.
             string Result = "";
-            for (_i = 0; _i <= FLogLevelList.Count - 1; _i++)
-                if ((FLogLevelList[_i] as TLMDLogLevel).Value == AValue)
+            for (i = 0; i <= FLogLevelList.Count - 1; i++)
+                if ((FLogLevelList[i] as TLMDLogLevel).Value == AValue)
                 {
-                    Result = (FLogLevelList[_i] as TLMDLogLevel).Name;
+                    Result = (FLogLevelList[i] as TLMDLogLevel).Name;
                     break;
                 }
             return Result;
@@ -484,15 +484,15 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
         //------------------------------------------------------------------------------
         public uint GetLogLevelValueByName([In] [TLMDString] string AName)
         {
-            int _i;
+            int i;
             // Returns 0 when the name is unknown, so an unknown name cannot be told apart from a
             // level whose value is 0.
             uint Result = 0;
-            for (_i = 0; _i <= FLogLevelList.Count - 1; _i++)
+            for (i = 0; i <= FLogLevelList.Count - 1; i++)
             {
-                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747((FLogLevelList[_i] as TLMDLogLevel).Name, AName) == 0)
+                if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747((FLogLevelList[i] as TLMDLogLevel).Name, AName) == 0)
                 {
-                    Result = (FLogLevelList[_i] as TLMDLogLevel).Value;
+                    Result = (FLogLevelList[i] as TLMDLogLevel).Value;
                     break;
                 }
             }
@@ -581,11 +581,11 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
         /// </remarks>
         public void DeleteSession([In] [TLMDString] string AName)
         {
-            int _i = GetSessionIndex(AName);
+            int i = GetSessionIndex(AName);
             // An unknown name is a no-op. The transport created for the session stays in
             // FTransportList.
-            if (_i > -1)
-                FSessionList.Delete(_i);
+            if (i > -1)
+                FSessionList.Delete(i);
         }
 
         //==============================================================================
