@@ -38,15 +38,15 @@ public override void ExecuteVerb(int Index)
             case 0:
                 // The preset dialog is owned by Application and is freed in the finally block even
                 // when ShowModal raises.
-                ZALNETOR.Vcl.pZALNETORStatusBarEditorDlg.TLMDStatusBarEditorDlg ZALNETORStatusBarEditorDlg = null;
-                ZALNETORStatusBarEditorDlg = new ZALNETOR.Vcl.pZALNETORStatusBarEditorDlg.TLMDStatusBarEditorDlg(Borland.Vcl.Forms.Unit.Application);
+                ZALNETOR.Vcl.pZALNETORStatusBarEditorDlg.TLMDStatusBarEditorDlg dialog = null;
+                dialog = new ZALNETOR.Vcl.pZALNETORStatusBarEditorDlg.TLMDStatusBarEditorDlg(Borland.Vcl.Forms.Unit.Application);
                 try
                 {
-                    if (ZALNETORStatusBarEditorDlg.ShowModal() == Borland.Vcl.Controls.Unit.mrOk)
+                    if (dialog.ShowModal() == Borland.Vcl.Controls.Unit.mrOk)
                     {
                         // ListBox.ItemIndex selects a preset layout; -1 or any index past 5 adds
                         // nothing but still reaches Designer.Modified.
-                        switch (ZALNETORStatusBarEditorDlg.ListBox.ItemIndex)
+                        switch (dialog.ListBox.ItemIndex)
                         {
                             case 0:
                                 // Right-aligned panels are added in order time, Num, Scroll, Caps,
@@ -91,7 +91,7 @@ public override void ExecuteVerb(int Index)
 
                 finally
                 {
-                    ZALNETORStatusBarEditorDlg.Free();
+                    dialog.Free();
                 }
                 break;
             case 2:
