@@ -1075,20 +1075,20 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			{
 				if (Borland.Vcl.Clipbrd.Unit.Clipboard().HasFormat(Borland.Vcl.Clipbrd.Unit.CF_COMPONENT))
 				{
-					System.ComponentModel.Component localComponent;
+					System.ComponentModel.Component clipboardComponent;
 					switch (this.FType)
 					{
 						case TLMDListItemClassType.icBitmap:
-							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
-							if (localComponent is TLMDBitmapList)
+							clipboardComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
+							if (clipboardComponent is TLMDBitmapList)
 							{
-								TLMDBitmapList pasted = localComponent as TLMDBitmapList;
+								TLMDBitmapList pasted = clipboardComponent as TLMDBitmapList;
 								// With no selection or the last item selected, pasted items are
 								// appended. Otherwise they are inserted at the selected index, so
 								// the selected item ends up after them.
 								if (this.lb.ItemIndex == -1 || this.lb.ItemIndex == (this.FBitmapList.Count - 1))
 								{
-									this.FBitmapList.AddList(localComponent as TLMDBitmapList);
+									this.FBitmapList.AddList(clipboardComponent as TLMDBitmapList);
 									this.SetLabels((this.FBitmapList.Count - 1), true);
 								}
 								else
@@ -1100,20 +1100,20 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 									for (l_index = (pasted.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FBitmapList.Insert(l_count, null);
-										this.FBitmapList[l_count].Assign((localComponent as TLMDBitmapList)[l_index]);
+										this.FBitmapList[l_count].Assign((clipboardComponent as TLMDBitmapList)[l_index]);
 									}
 									this.SetLabels(l_count, true);
 								}
 							}
 							break;
 						case TLMDListItemClassType.icWave:
-							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
-							if (localComponent is TLMDWaveList)
+							clipboardComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
+							if (clipboardComponent is TLMDWaveList)
 							{
-								TLMDWaveList pasted = localComponent as TLMDWaveList;
+								TLMDWaveList pasted = clipboardComponent as TLMDWaveList;
 								if (this.lb.ItemIndex == -1 || this.lb.ItemIndex == (this.FWaveList.Count - 1))
 								{
-									this.FWaveList.AddList(localComponent as TLMDWaveList);
+									this.FWaveList.AddList(clipboardComponent as TLMDWaveList);
 									this.SetLabels((this.FWaveList.Count - 1), true);
 								}
 								else
@@ -1122,15 +1122,15 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 									for (l_index = (pasted.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FWaveList.Insert(l_count, null);
-										this.FWaveList[l_count].Assign((localComponent as TLMDWaveList)[l_index]);
+										this.FWaveList[l_count].Assign((clipboardComponent as TLMDWaveList)[l_index]);
 									}
 									this.SetLabels(l_count, true);
 								}
 							}
 							break;
 						case TLMDListItemClassType.icImageListItem:
-							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
-							if (localComponent is TLMDImageListItem)
+							clipboardComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
+							if (clipboardComponent is TLMDImageListItem)
 							{
 								l_count = this.lb.ItemIndex;
 								// An empty selection inserts the strip images at the front.
@@ -1138,18 +1138,18 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								{
 									l_count = 0;
 								}
-								this.FImageListItem.InsertImages(l_count, localComponent as TLMDImageListItem);
+								this.FImageListItem.InsertImages(l_count, clipboardComponent as TLMDImageListItem);
 								this.SetLabels(l_count, true);
 							}
 							break;
 						case TLMDListItemClassType.icImageList:
-							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
-							if (localComponent is TLMDImageList)
+							clipboardComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
+							if (clipboardComponent is TLMDImageList)
 							{
-								TLMDImageList pasted = localComponent as TLMDImageList;
+								TLMDImageList pasted = clipboardComponent as TLMDImageList;
 								if (this.lb.ItemIndex == -1 || this.lb.ItemIndex == (this.FImageList.Count - 1))
 								{
-									this.FImageList.AddList(localComponent as TLMDImageList);
+									this.FImageList.AddList(clipboardComponent as TLMDImageList);
 									this.SetLabels((this.FImageList.Count - 1), true);
 								}
 								else
@@ -1158,20 +1158,20 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 									for (l_index = (pasted.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FImageList.Insert(l_count, null);
-										this.FImageList[l_count].Assign((localComponent as TLMDImageList)[l_index]);
+										this.FImageList[l_count].Assign((clipboardComponent as TLMDImageList)[l_index]);
 									}
 									this.SetLabels(l_count, true);
 								}
 							}
 							break;
 						case TLMDListItemClassType.icStringList:
-							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
-							if (localComponent is TLMDStringList)
+							clipboardComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
+							if (clipboardComponent is TLMDStringList)
 							{
-								TLMDStringList pasted = localComponent as TLMDStringList;
+								TLMDStringList pasted = clipboardComponent as TLMDStringList;
 								if (this.lb.ItemIndex == -1 || this.lb.ItemIndex == (this.FStringList.Count - 1))
 								{
-									this.FStringList.AddList(localComponent as TLMDStringList);
+									this.FStringList.AddList(clipboardComponent as TLMDStringList);
 									this.SetLabels((this.FStringList.Count - 1), true);
 								}
 								else
@@ -1180,20 +1180,20 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 									for (l_index = (pasted.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FStringList.Insert(l_count, null);
-										this.FStringList[l_count].Assign((localComponent as TLMDStringList)[l_index]);
+										this.FStringList[l_count].Assign((clipboardComponent as TLMDStringList)[l_index]);
 									}
 									this.SetLabels(l_count, true);
 								}
 							}
 							break;
 						case TLMDListItemClassType.icGeneric:
-							localComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
-							if (localComponent is TLMDGenericList)
+							clipboardComponent = Borland.Vcl.Clipbrd.Unit.Clipboard().GetComponent(this, null);
+							if (clipboardComponent is TLMDGenericList)
 							{
-								TLMDGenericList pasted = localComponent as TLMDGenericList;
+								TLMDGenericList pasted = clipboardComponent as TLMDGenericList;
 								if (this.lb.ItemIndex == -1 || this.lb.ItemIndex == (this.FGenericList.Count - 1))
 								{
-									this.FGenericList.AddList(localComponent as TLMDGenericList);
+									this.FGenericList.AddList(clipboardComponent as TLMDGenericList);
 									this.SetLabels((this.FGenericList.Count - 1), true);
 								}
 								else
@@ -1202,7 +1202,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 									for (l_index = (pasted.Count - 1); (l_index >= 0); l_index--)
 									{
 										this.FGenericList.Insert(l_count, null);
-										this.FGenericList[l_count].Assign((localComponent as TLMDGenericList)[l_index]);
+										this.FGenericList[l_count].Assign((clipboardComponent as TLMDGenericList)[l_index]);
 									}
 									this.SetLabels(l_count, true);
 								}
@@ -1471,9 +1471,9 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								try
 								{
 									lines.LoadFromFile(l_file);
-									TLMDStringListItem localSL = this.FStringList[this.FStringList.Add(null)];
-									localSL.Assign(lines);
-									localSL.Compressed = this.FStringList.DefaultCompressed;
+									TLMDStringListItem item = this.FStringList[this.FStringList.Add(null)];
+									item.Assign(lines);
+									item.Compressed = this.FStringList.DefaultCompressed;
 								}
 								finally
 								{
@@ -2035,15 +2035,15 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 					this.FImageList.LoadFromFile(FileName);
 					break;
 				case TLMDListItemClassType.icImageListItem:
-					TLMDImageList localIml = new TLMDImageList(null);
+					TLMDImageList imageList = new TLMDImageList(null);
 					try
 					{
-						localIml.LoadFromFile(FileName);
-						if (!localIml.Empty)
+						imageList.LoadFromFile(FileName);
+						if (!imageList.Empty)
 						{
 							// Goes through the property setter so the row height is updated along
 							// with the contents.
-							this.ImageListItem = localIml[0];
+							this.ImageListItem = imageList[0];
 						}
 						else
 						{
@@ -2052,7 +2052,7 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 					}
 					finally
 					{
-						localIml.Free();
+						imageList.Free();
 					}
 					break;
 			}
