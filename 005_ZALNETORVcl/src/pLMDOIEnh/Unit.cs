@@ -27,16 +27,16 @@ namespace ZALNETOR.Vcl.pLMDOIEnh
 		/// </summary>
 		internal static void ZALNETORDrawCheckBox(TCanvas ACanvas, TRect ARect, string AValue)
 		{
-			TRect tRect = Borland.Vcl.Types.Unit.Rect(ARect.Left + 1, ARect.Top + 1, ARect.Left + FCheckDefWidth + 1, ARect.Top + FCheckDefHeight + 1);
+			TRect checkRect = Borland.Vcl.Types.Unit.Rect(ARect.Left + 1, ARect.Top + 1, ARect.Left + FCheckDefWidth + 1, ARect.Top + FCheckDefHeight + 1);
 			ACanvas.FillRect(ARect);
-			ACanvas.TextRect(ARect, tRect.Right + 2, ARect.Top + 1, AValue);
+			ACanvas.TextRect(ARect, checkRect.Right + 2, ARect.Top + 1, AValue);
 			if (string.CompareOrdinal(AValue, Borland.Vcl.TypInfo.Unit.BooleanIdents[0]) == 0)
 			{
-				Borland.Vcl.Windows.Unit.DrawFrameControl(ACanvas.Handle, ref tRect, 4u, 0u);
+				Borland.Vcl.Windows.Unit.DrawFrameControl(ACanvas.Handle, ref checkRect, Borland.Vcl.Windows.Unit.DFC_BUTTON, Borland.Vcl.Windows.Unit.DFCS_BUTTONCHECK);
 			}
 			else
 			{
-				Borland.Vcl.Windows.Unit.DrawFrameControl(ACanvas.Handle, ref tRect, 4u, 1024u);
+				Borland.Vcl.Windows.Unit.DrawFrameControl(ACanvas.Handle, ref checkRect, Borland.Vcl.Windows.Unit.DFC_BUTTON, Borland.Vcl.Windows.Unit.DFCS_CHECKED);
 			}
 		}
 
@@ -46,16 +46,16 @@ namespace ZALNETOR.Vcl.pLMDOIEnh
 		/// </summary>
 		static Unit()
 		{
-			TBitmap tBitmap = new TBitmap();
+			TBitmap checkBitmap = new TBitmap();
 			try
 			{
-				tBitmap.Handle = Borland.Vcl.Windows.Unit.LoadBitmap(0, 32759);
-				FCheckDefWidth = tBitmap.Width / 4;
-				FCheckDefHeight = tBitmap.Height / 3;
+				checkBitmap.Handle = Borland.Vcl.Windows.Unit.LoadBitmap(0, Borland.Vcl.Windows.Unit.OBM_CHECKBOXES);
+				FCheckDefWidth = checkBitmap.Width / 4;
+				FCheckDefHeight = checkBitmap.Height / 3;
 			}
 			finally
 			{
-				tBitmap.Free();
+				checkBitmap.Free();
 			}
 		}
 	}
