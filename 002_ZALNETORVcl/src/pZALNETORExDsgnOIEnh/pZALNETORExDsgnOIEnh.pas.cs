@@ -89,16 +89,16 @@ namespace ZALNETOR.Vcl.pZALNETORExDsgnOIEnh
 			TLMDCustomCheckListDlg Dlg = new TLMDCustomCheckListDlg(null);
 			try
 			{
-				TLMDSet V1, V2, Si1;
-				TTypeData l;
-				l = Borland.Vcl.TypInfo.Unit.GetTypeData(FEnumInfo);
-				V1 = (TLMDSet)(byte)l.MinValue();
-				V2 = (TLMDSet)(byte)l.MaxValue();
+				TLMDSet first, last, ordinal;
+				TTypeData typeData;
+				typeData = Borland.Vcl.TypInfo.Unit.GetTypeData(FEnumInfo);
+				first = (TLMDSet)(byte)typeData.MinValue();
+				last = (TLMDSet)(byte)typeData.MaxValue();
 				// One checklist item per enum ordinal from the minimum to the maximum, in order,
 				// so item index equals ordinal.
-				for (Si1 = V1; Si1 <= V2; Si1++)
+				for (ordinal = first; ordinal <= last; ordinal++)
 				{
-					Dlg.Items.Add(Borland.Vcl.TypInfo.Unit.GetEnumName(FEnumInfo, (int)Si1));
+					Dlg.Items.Add(Borland.Vcl.TypInfo.Unit.GetEnumName(FEnumInfo, (int)ordinal));
 				}
 				Dlg.DefaultValue = base.GetOrdValue();
 				FDefault = Dlg.DefaultValue;
@@ -109,17 +109,17 @@ namespace ZALNETOR.Vcl.pZALNETORExDsgnOIEnh
 				Dlg.OnCustomClick += GetCustomClick;
 				if (Dlg.Execute())
 				{
-					int Temp = 0;
-					V1 = (TLMDSet)(byte)l.MinValue();
-					V2 = (TLMDSet)(byte)l.MaxValue();
-					for (Si1 = V1; Si1 <= V2; Si1++)
+					int mask = 0;
+					first = (TLMDSet)(byte)typeData.MinValue();
+					last = (TLMDSet)(byte)typeData.MaxValue();
+					for (ordinal = first; ordinal <= last; ordinal++)
 					{
 						// Builds the bit mask: ordinal n adds 2^n, so checking ordinals 0 and 2
 						// gives 1 + 4 = 5.
-						if (Dlg[(int)Si1] == true)
-							Temp = (int)(Temp + ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORExp(2, (int)Si1));
+						if (Dlg[(int)ordinal] == true)
+							mask = (int)(mask + ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORExp(2, (int)ordinal));
 					}
-					SetOrdValue(Temp);
+					SetOrdValue(mask);
 				}
 			}
 			finally
