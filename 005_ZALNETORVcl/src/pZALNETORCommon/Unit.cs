@@ -62,17 +62,17 @@ namespace ZALNETOR.Vcl.pZALNETORCommon
 		/// </summary>
 		internal static TLMDDsgnGlobalEditorOptions ZALNETORDsgnGetOptions()
 		{
-			TRegIniFile tRegIniFile;
+			TRegIniFile registry;
 			TLMDDsgnGlobalEditorOptions result = (TLMDDsgnGlobalEditorOptions)0;
-			tRegIniFile = new TRegIniFile("SOFTWARE\\ZALNETOR Innovative\\ZALNETOR-Tools 2007");
+			registry = new TRegIniFile("SOFTWARE\\ZALNETOR Innovative\\ZALNETOR-Tools 2007");
 
 			try
 			{
-				result = ZALNETORDsgnIntToOptions(tRegIniFile.ReadInteger("Shared", "EditorOptions", 255));
+				result = ZALNETORDsgnIntToOptions(registry.ReadInteger("Shared", "EditorOptions", 255));
 			}
 			finally
 			{
-				tRegIniFile.Free();
+				registry.Free();
 			}
 
 			return result;
@@ -104,18 +104,18 @@ namespace ZALNETOR.Vcl.pZALNETORCommon
 
 		internal static TLMDToolsEditorOptions ZALNETORToolsGetOptions()
 		{
-			TRegIniFile tRegIniFile;
+			TRegIniFile registry;
 			TLMDToolsEditorOptions result = (TLMDToolsEditorOptions)0;
-			tRegIniFile = new TRegIniFile("SOFTWARE\\ZALNETOR Innovative\\ZALNETOR-Tools 2007");
+			registry = new TRegIniFile("SOFTWARE\\ZALNETOR Innovative\\ZALNETOR-Tools 2007");
 
 			try
 			{
 				// The default 1 enables only option 0.
-				result = ZALNETORToolsIntToOptions(tRegIniFile.ReadInteger("Shared", "ZALNETOROptions", 1));
+				result = ZALNETORToolsIntToOptions(registry.ReadInteger("Shared", "ZALNETOROptions", 1));
 			}
 			finally
 			{
-				tRegIniFile.Free();
+				registry.Free();
 			}
 
 			return result;
@@ -145,15 +145,15 @@ namespace ZALNETOR.Vcl.pZALNETORCommon
 		/// </summary>
 		public static void ZALNETORComLoadDelphiCustomColor(TStrings aList)
 		{
-			TRegIniFile tRegIniFile = new TRegIniFile("SOFTWARE\\ZALNETOR Innovative\\ZALNETOR-Tools 2007\\Shared");
+			TRegIniFile registry = new TRegIniFile("SOFTWARE\\ZALNETOR Innovative\\ZALNETOR-Tools 2007\\Shared");
 
 			try
 			{
-				ZALNETOR.Vcl.pLMDCPGetBase.Unit.ZALNETORComLoadCustomColorList(tRegIniFile, Borland.Vcl.Consts.Unit.SCustomColors, aList);
+				ZALNETOR.Vcl.pLMDCPGetBase.Unit.ZALNETORComLoadCustomColorList(registry, Borland.Vcl.Consts.Unit.SCustomColors, aList);
 			}
 			finally
 			{
-				tRegIniFile.Free();
+				registry.Free();
 			}
 		}
 
@@ -163,15 +163,15 @@ namespace ZALNETOR.Vcl.pZALNETORCommon
 		/// </summary>
 		public static void ZALNETORComSaveDelphiCustomColor(TStrings aList)
 		{
-			TRegIniFile tRegIniFile = new TRegIniFile("SOFTWARE\\ZALNETOR Innovative\\ZALNETOR-Tools 2007\\Shared");
+			TRegIniFile registry = new TRegIniFile("SOFTWARE\\ZALNETOR Innovative\\ZALNETOR-Tools 2007\\Shared");
 
 			try
 			{
-				ZALNETOR.Vcl.pLMDCPGetBase.Unit.ZALNETORComSaveCustomColorList(tRegIniFile, Borland.Vcl.Consts.Unit.SCustomColors, aList);
+				ZALNETOR.Vcl.pLMDCPGetBase.Unit.ZALNETORComSaveCustomColorList(registry, Borland.Vcl.Consts.Unit.SCustomColors, aList);
 			}
 			finally
 			{
-				tRegIniFile.Free();
+				registry.Free();
 			}
 		}
 	}
