@@ -69,24 +69,24 @@ namespace ZALNETOR.Vcl.pZALNETORComAboutDlg
 
         public void FormCreate (Object Sender)
         {
-            TLMDDsgnGlobalEditorOption I = default(TLMDDsgnGlobalEditorOption);
-            TLMDToolsEditorOption I2 = default(TLMDToolsEditorOption);
-            TLMDDsgnGlobalEditorOptions Opts = default(TLMDDsgnGlobalEditorOptions);
-            TLMDToolsEditorOptions Opts2 = default(TLMDToolsEditorOptions);
+            TLMDDsgnGlobalEditorOption globalOption = default(TLMDDsgnGlobalEditorOption);
+            TLMDToolsEditorOption toolOption = default(TLMDToolsEditorOption);
+            TLMDDsgnGlobalEditorOptions globalOptions = default(TLMDDsgnGlobalEditorOptions);
+            TLMDToolsEditorOptions toolOptions = default(TLMDToolsEditorOptions);
             FPackageID = TLMDPackageID.pi_ZALNETOR_TOOLS;
-            Opts = ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS;
-            Opts2 = ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDTOOLSEDITOROPTIONS;
-            for (I = TLMDDsgnGlobalEditorOption.geoBrushEditor; I <= TLMDDsgnGlobalEditorOption.geoSetOI; I++)
+            globalOptions = ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDGLOBALEDITOROPTIONS;
+            toolOptions = ZALNETOR.Vcl.pZALNETORCommon.Unit.LMDTOOLSEDITOROPTIONS;
+            for (globalOption = TLMDDsgnGlobalEditorOption.geoBrushEditor; globalOption <= TLMDDsgnGlobalEditorOption.geoSetOI; globalOption++)
             {
-                if (((int) Opts & (1 << (int) I)) != 0)
-                    globalbox.set_Checked((int) I, true);
+                if (((int) globalOptions & (1 << (int) globalOption)) != 0)
+                    globalbox.set_Checked((int) globalOption, true);
             }
 
             // Only the first two tool options, bits 0 and 1, have entries in ZALNETORBox.
-            for (I2 = TLMDToolsEditorOption.leoInstallLabeledControls; (int) I2 <= 1; I2++)
+            for (toolOption = TLMDToolsEditorOption.leoInstallLabeledControls; (int) toolOption <= 1; toolOption++)
             {
-                if (((int) Opts2 & (1 << (int) I2)) != 0)
-                    ZALNETORBox.set_Checked((int) I2, true);
+                if (((int) toolOptions & (1 << (int) toolOption)) != 0)
+                    ZALNETORBox.set_Checked((int) toolOption, true);
             }
 
             FApp = GetUtilityPath();
@@ -97,25 +97,25 @@ namespace ZALNETOR.Vcl.pZALNETORComAboutDlg
 
         public void FormClose (Object Sender, ref TCloseAction Action)
         {
-            int I = 0, Far_I = 0;
-            Int32 GlobalMask = 0, Far_I2 = 0;
+            int i = 0, lastIndex = 0;
+            Int32 GlobalMask = 0, lastToolIndex = 0;
             Int32 ToolsMask = 0;
             // Builds the mask back from the check boxes using the same rule as FormCreate, item
             // index = bit number. For example, items 0 and 2 checked give 1 | 4 = 5.
-            for (Far_I = (globalbox.Items.Count - 1), I = 0; I <= Far_I; I++)
+            for (lastIndex = (globalbox.Items.Count - 1), i = 0; i <= lastIndex; i++)
             {
-                if (globalbox.get_Checked(I) == true)
-                    GlobalMask = 1 << I | GlobalMask;
+                if (globalbox.get_Checked(i) == true)
+                    GlobalMask = 1 << i | GlobalMask;
             }
 
             // When the box is hidden its value is not written, so the registry keeps what it
             // already held.
             if (ZALNETORBox.Visible)
             {
-                for (Far_I2 = (ZALNETORBox.Items.Count - 1), I = 0; I <= Far_I2; I++)
+                for (lastToolIndex = (ZALNETORBox.Items.Count - 1), i = 0; i <= lastToolIndex; i++)
                 {
-                    if (ZALNETORBox.get_Checked(I) == true)
-                        ToolsMask = 1 << I | ToolsMask;
+                    if (ZALNETORBox.get_Checked(i) == true)
+                        ToolsMask = 1 << i | ToolsMask;
                 }
 
             }
