@@ -157,17 +157,17 @@ public partial class TLMDColorComboBoxComponentEditor : TComponentEditor
     /// a dialog is cancelled, which returns early and leaves the form unmodified.
     /// </summary>
     public override void ExecuteVerb(int Index) {
-        TLMDColorComboBox _C;
-        _C = (Component as TLMDColorComboBox);
+        TLMDColorComboBox comboBox;
+        comboBox = (Component as TLMDColorComboBox);
         switch (Index) {
             case 0:
                 // The picker receives the current colour and its result is always assigned, so the
                 // form is marked modified even if the same colour comes back.
-                _C.Color = Unit.LMDCPGetColorCP(_C.Color); break;
+                comboBox.Color = Unit.LMDCPGetColorCP(comboBox.Color); break;
             case 1:
-                _C.Enabled = !_C.Enabled; break;
+                comboBox.Enabled = !comboBox.Enabled; break;
             case 2:
-                if (!LMDCPGetFont(_C.get_Font()))
+                if (!LMDCPGetFont(comboBox.get_Font()))
                     return;
 
                 break;
@@ -206,14 +206,14 @@ public partial class TLMDFontComboBoxComponentEditor : TComponentEditor
     public TLMDFontComboBoxComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
     : base(AComponent, ADesigner) { }
     public override void ExecuteVerb(int Index) {
-        TLMDFontComboBox _C;
-        _C = (Component as TLMDFontComboBox);
+        TLMDFontComboBox comboBox;
+        comboBox = (Component as TLMDFontComboBox);
         switch (Index) {
             case 0:
-                _C.Enabled = !_C.Enabled;
+                comboBox.Enabled = !comboBox.Enabled;
                 break;
             case 1:
-                if (!LMDCPGetFont(_C.get_Font()))
+                if (!LMDCPGetFont(comboBox.get_Font()))
                     return;
                 break;
             case 2:
@@ -252,20 +252,20 @@ public partial class TLMDFontSizeComboBoxComponentEditor : TComponentEditor
     public TLMDFontSizeComboBoxComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
     : base(AComponent, ADesigner) { }
     public override void ExecuteVerb(int Index) {
-        TLMDFontSizeComboBox _C;
-        _C = (Component as TLMDFontSizeComboBox);
+        TLMDFontSizeComboBox comboBox;
+        comboBox = (Component as TLMDFontSizeComboBox);
         switch (Index) {
             case 0:
-                _C.Enabled = !_C.Enabled;
+                comboBox.Enabled = !comboBox.Enabled;
                 break;
             case 1:
-                if (!LMDCPGetFont(_C.Font))
+                if (!LMDCPGetFont(comboBox.Font))
                     return;
                 break;
             case 2:
                 // Toggling flips the flag directly; the menu caption built in GetVerb shows the
                 // new state next time the menu opens.
-                _C.UseNearestSize = !_C.UseNearestSize;
+                comboBox.UseNearestSize = !comboBox.UseNearestSize;
                 break;
         }
         ((IDesigner60)Designer).Modified();
@@ -567,27 +567,27 @@ public partial class TLMDDrawEdgeComponentEditor : TComponentEditor
     public TLMDDrawEdgeComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
     : base(AComponent, ADesigner) { }
     public override void ExecuteVerb(int Index) {
-        TLMDDrawEdge _C;
-        _C = (Component as TLMDDrawEdge);
+        TLMDDrawEdge drawEdge;
+        drawEdge = (Component as TLMDDrawEdge);
         switch (Index) {
             case 0:
-                _C.Filled = !_C.Filled; break;
+                drawEdge.Filled = !drawEdge.Filled; break;
 
             case 1:
             case 2:
                 // Both line verbs first switch to a plain etched edge, then differ
                 // only in which side is drawn and which dimension is fixed.
-                _C.Style = TLMDDrawEdgeStyle.esEdge;
-                _C.EdgeStyle = TLMDEdgeStyle.etEtched;
+                drawEdge.Style = TLMDDrawEdgeStyle.esEdge;
+                drawEdge.EdgeStyle = TLMDEdgeStyle.etEtched;
                 if (Index == 1) {
-                    _C.FrameSides = TLMDFrameSides.fsTop;
+                    drawEdge.FrameSides = TLMDFrameSides.fsTop;
                     // A horizontal line draws its top side and is set to 3 pixels high; the
                     // vertical case draws the left side and is 3 pixels wide.
-                    _C.Height = 3;
+                    drawEdge.Height = 3;
                 }
                 else {
-                    _C.FrameSides = TLMDFrameSides.fsLeft;
-                    _C.Width = 3;
+                    drawEdge.FrameSides = TLMDFrameSides.fsLeft;
+                    drawEdge.Width = 3;
                 }
                 break;
 
@@ -622,24 +622,24 @@ public partial class TLMDFormDisplayComponentEditor : TComponentEditor
     public TLMDFormDisplayComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
     : base(AComponent, ADesigner) { }
     public override void ExecuteVerb(int Index) {
-        TLMDFormDisplay _C;
-        _C = (Component as TLMDFormDisplay);
+        TLMDFormDisplay formDisplay;
+        formDisplay = (Component as TLMDFormDisplay);
         switch (Index) {
             case 0:
-                if (!LMDCPGetBevel(_C.Bevel))
+                if (!LMDCPGetBevel(formDisplay.Bevel))
                     return;
                 break;
             case 1:
-                _C.Color = Unit.LMDCPGetColorCP(_C.Color);
+                formDisplay.Color = Unit.LMDCPGetColorCP(formDisplay.Color);
                 break;
             case 2:
-                _C.Enabled = !_C.Enabled;
+                formDisplay.Enabled = !formDisplay.Enabled;
                 break;
             case 3:
-                _C.SaveResources = !_C.SaveResources;
+                formDisplay.SaveResources = !formDisplay.SaveResources;
                 break;
             case 4:
-                _C.UseResForms = !_C.UseResForms;
+                formDisplay.UseResForms = !formDisplay.UseResForms;
                 break;
         }
         ((IDesigner60)Designer).Modified();
@@ -678,25 +678,25 @@ public partial class TLMDHintComponentEditor : TComponentEditor
     public TLMDHintComponentEditor(System.ComponentModel.Component AComponent, IDesigner ADesigner)
     : base(AComponent, ADesigner) { }
     public override void ExecuteVerb(int Index) {
-        TLMDHint _C;
-        _C = (Component as TLMDHint);
+        TLMDHint hint;
+        hint = (Component as TLMDHint);
         switch (Index) {
             case 0:
-                if (!LMDCPGetBevel(_C.Bevel))
+                if (!LMDCPGetBevel(hint.Bevel))
                     return;
                 break;
             case 1:
-                _C.Color = Unit.LMDCPGetColorCP(_C.Color);
+                hint.Color = Unit.LMDCPGetColorCP(hint.Color);
                 break;
             case 2:
-                _C.Enabled = !_C.Enabled;
+                hint.Enabled = !hint.Enabled;
                 break;
             case 3:
-                if (!LMDCPGetFont(_C.get_Font()))
+                if (!LMDCPGetFont(hint.get_Font()))
                     return;
                 break;
             case 4:
-                if (!LMDCPGetFont3D(_C.Font3D))
+                if (!LMDCPGetFont3D(hint.Font3D))
                     return;
                 break;
         }
