@@ -153,21 +153,21 @@ namespace ZALNETOR.Vcl.pLMDCPGetCore {
         /// propagates, but the dialog is still freed.
         /// </summary>
         public static bool LMDCPGetBitmap(TBitmap aBitmap) {
-            TOpenPictureDialog PD = null;
+            TOpenPictureDialog dialog = null;
             bool result = false;
-            PD = new TOpenPictureDialog(null);
+            dialog = new TOpenPictureDialog(null);
             try {
-                PD.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(TBitmap.MetaTBitmap.Instance);
+                dialog.DefaultExt = Borland.Vcl.Graphics.Unit.GraphicExtension(TBitmap.MetaTBitmap.Instance);
                 // The wildcard file name makes the dialog list only files with the bitmap
                 // extension when it first opens.
-                PD.FileName = "*." + PD.DefaultExt;
-                PD.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(TBitmap.MetaTBitmap.Instance);
-                if (PD.Execute()) {
-                    aBitmap.LoadFromFile(PD.FileName);
+                dialog.FileName = "*." + dialog.DefaultExt;
+                dialog.Filter = Borland.Vcl.Graphics.Unit.GraphicFilter(TBitmap.MetaTBitmap.Instance);
+                if (dialog.Execute()) {
+                    aBitmap.LoadFromFile(dialog.FileName);
                     result = true;
                 }
             } finally {
-                PD.Free();
+                dialog.Free();
             }
             return result;
         }
@@ -518,7 +518,7 @@ namespace ZALNETOR.Vcl.pLMDCPGetCore {
         /// </summary>
         public static bool LMDCPGetSettingEditor(System.MarshalByRefObject aObject) {
             bool result = false;
-            TStringList Memo1 = null;
+            TStringList lines = null;
             switch (ZALNETOR.Vcl.LMDCFCSettingObject.Unit.LMDCFCGetSettingsKindObject(aObject)) {
                 case TLMDCFCSettingObjectKind.cfcFont:
                     result = LMDCPGetFont(aObject as TFont);
@@ -574,16 +574,16 @@ namespace ZALNETOR.Vcl.pLMDCPGetCore {
                 // holds the original text, so the name is written back unchanged.
                 case TLMDCFCSettingObjectKind.cfcStyle:
                     try {
-                        Memo1 = new TStringList();
-                        Memo1.Text = (aObject as TLMDStyleObject).StyleName;
-                        LMDCPGetStrings(Memo1);
-                        (aObject as TLMDStyleObject).StyleName = Borland.Vcl.SysUtils.Unit.Trim(Memo1.Text);
+                        lines = new TStringList();
+                        lines.Text = (aObject as TLMDStyleObject).StyleName;
+                        LMDCPGetStrings(lines);
+                        (aObject as TLMDStyleObject).StyleName = Borland.Vcl.SysUtils.Unit.Trim(lines.Text);
                         result = true;
                     } finally {
                         // The finally block runs only after the TStringList has been created
-                        // inside the try; if construction failed, Memo1 would still be null here.
-                        Memo1.Clear();
-                        Memo1.Free();
+                        // inside the try; if construction failed, lines would still be null here.
+                        lines.Clear();
+                        lines.Free();
                     }
                     break;
                 case TLMDCFCSettingObjectKind.cfcUnknown:
