@@ -1228,9 +1228,9 @@ namespace ZALNETOR.Vcl.ZALNETORLogMessage
         /// </summary>
         public void SendWindowInfo(TLMDLogLevel ALogLevel, [ZALNETOR.Vcl.ZALNETORTypes.TLMDString] string AName, int AHandle)
         {
-            Borland.Vcl.Types.TRect tag_Window_Rect;
+            Borland.Vcl.Types.TRect LWindowRect;
 
-            Borland.Vcl.Windows.Unit.GetWindowRect((uint)AHandle, out tag_Window_Rect);
+            Borland.Vcl.Windows.Unit.GetWindowRect((uint)AHandle, out LWindowRect);
 
             Borland.Vcl.Windows.tagWINDOWINFO LWinInfo = default(Borland.Vcl.Windows.tagWINDOWINFO);
             Borland.Vcl.Windows.Unit.GetWindowInfo((uint)AHandle, ref LWinInfo);
