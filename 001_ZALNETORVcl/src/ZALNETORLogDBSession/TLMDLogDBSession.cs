@@ -59,10 +59,10 @@ namespace ZALNETOR.Vcl.ZALNETORLogDBSession
                 TStringList LStrings;
                 int j;
                 int i;
-                int _RecNo;
+                int LRecNo;
                 // The cursor position is saved so it can be restored after the full scan. Moving
                 // the cursor fires dataset events and can post pending edits.
-                _RecNo = ADataSet.RecNo;
+                LRecNo = ADataSet.RecNo;
                 LStrings = new TStringList();
                 LStrings.Clear();
                 string LString = "";
@@ -90,7 +90,7 @@ namespace ZALNETOR.Vcl.ZALNETORLogDBSession
                 }
                 // Restores the cursor position. For a unidirectional dataset, moving back may fail
                 // after the scan.
-                ADataSet.RecNo = _RecNo;
+                ADataSet.RecNo = LRecNo;
                 SendCustomString(ALogLevel, AName, LStrings.Text, TLMDLogMessageType.lmsCommaText, ZALNETOR.Vcl.ZALNETORLogMessage.Unit.mstTable);
                 // Freed only on success; if sending throws, LStrings is not released.
                 LStrings.Free();
