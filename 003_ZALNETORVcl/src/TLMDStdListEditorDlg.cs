@@ -1490,12 +1490,12 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 								try
 								{
 									wave.LoadFromFile(l_file);
-									TLMDWaveListItem SLW = this.FWaveList[this.FWaveList.Add(null)];
+									TLMDWaveListItem item = this.FWaveList[this.FWaveList.Add(null)];
 									// The wave is freed in the finally block right after this
 									// assignment, so the item must keep its own copy for this to
 									// stay valid.
-									SLW.set_Wave(wave);
-									SLW.Compressed = this.FWaveList.DefaultCompressed;
+									item.set_Wave(wave);
+									item.Compressed = this.FWaveList.DefaultCompressed;
 								}
 								finally
 								{
