@@ -1603,8 +1603,8 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 		/// </summary>
 		public void lbDrawItem(Borland.Vcl.Controls.TWinControl Control, int Index, Borland.Vcl.Types.TRect Rect, Borland.Vcl.Windows.TOwnerDrawState State)
 		{
-			int l_i;
-			Borland.Vcl.Types.TRect l_r;
+			int row;
+			Borland.Vcl.Types.TRect cellRect;
 			Borland.Vcl.Graphics.TCanvas sc = this.lb.Canvas;
 			Borland.Vcl.Graphics.TColor cFont;
 			string cellText;
@@ -1622,13 +1622,13 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			sc.Brush.Style = TBrushStyle.bsSolid;
 			sc.FillRect(Rect);
 			sc.Brush.Style = TBrushStyle.bsClear;
-			l_i = Index;
-			l_r = Rect;
+			row = Index;
+			cellRect = Rect;
 			// Column 0 is the row index, which is also the position in the container.
-			l_r.Right = (l_r.Left + this.header.Sections.get_Items(0).Width) - 2;
-			ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Borland.Vcl.SysUtils.Unit.IntToStr(l_i), null, l_r, (ushort)37);
-			l_r.Left = l_r.Right + 2;
-			l_r.Right = (l_r.Left + this.header.Sections.get_Items(1).Width) - 4;
+			cellRect.Right = (cellRect.Left + this.header.Sections.get_Items(0).Width) - 2;
+			ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Borland.Vcl.SysUtils.Unit.IntToStr(row), null, cellRect, (ushort)37);
+			cellRect.Left = cellRect.Right + 2;
+			cellRect.Right = (cellRect.Left + this.header.Sections.get_Items(1).Width) - 4;
 			cellText = "";
 			// For image strips the row shows the whole strip image at Index. When it is taller
 			// than 100 pixels or wider than the column, it is stretched into the clipped
@@ -1636,154 +1636,154 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 			if (this.FType == TLMDListItemClassType.icImageListItem)
 			{
 				ushort RasterOp = 0;
-				l_r.Top = l_r.Top + 2;
+				cellRect.Top = cellRect.Top + 2;
 				// 100 matches the cap SetImageListItem applies to the row height (104 = 100 + 4
 				// padding).
 				if (this.FImageListItem.Height > 100)
 				{
-					l_r.Bottom = l_r.Top + 100;
+					cellRect.Bottom = cellRect.Top + 100;
 					RasterOp = 16;
 				}
 				else
 				{
-					l_r.Bottom = l_r.Bottom - 2;
+					cellRect.Bottom = cellRect.Bottom - 2;
 				}
 				if (this.FImageListItem.Width > (this.header.Sections.get_Items(1).Width - 4))
 				{
-					l_r.Right = Rect.Right - 2;
+					cellRect.Right = Rect.Right - 2;
 					RasterOp = 16;
 				}
 				else
 				{
-					l_r.Right = l_r.Left + this.FImageListItem.Width;
+					cellRect.Right = cellRect.Left + this.FImageListItem.Width;
 				}
-				this.FImageListItem.DrawExt(this.lb.Canvas, l_r, RasterOp, Index);
+				this.FImageListItem.DrawExt(this.lb.Canvas, cellRect, RasterOp, Index);
 			}
 			else
 			{
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.icBitmap:
-						cellText = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FBitmapList[l_i].Ident);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FBitmapList[row].Ident);
 						break;
 					case TLMDListItemClassType.icStringList:
-						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FStringList[l_i].get_Items().Count);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FStringList[row].get_Items().Count);
 						break;
 					case TLMDListItemClassType.icWave:
-						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FWaveList[l_i].get_Wave().Size);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FWaveList[row].get_Wave().Size);
 						break;
 					case TLMDListItemClassType.icGeneric:
-						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FGenericList[l_i].Data.Size);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FGenericList[row].Data.Size);
 						break;
 					case TLMDListItemClassType.icImageList:
-						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Count);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[row].Count);
 						break;
 				}
-				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, cellText, null, l_r, (ushort)36);
-				l_r.Left = l_r.Right + 2;
-				l_r.Right = (l_r.Left + this.header.Sections.get_Items(2).Width) - 2;
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, cellText, null, cellRect, (ushort)36);
+				cellRect.Left = cellRect.Right + 2;
+				cellRect.Right = (cellRect.Left + this.header.Sections.get_Items(2).Width) - 2;
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.icBitmap:
-						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FBitmapList[l_i].Compressed ? 1 : 0);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FBitmapList[row].Compressed ? 1 : 0);
 						break;
 					case TLMDListItemClassType.icStringList:
-						cellText = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FStringList[l_i].Ident);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FStringList[row].Ident);
 						break;
 					case TLMDListItemClassType.icWave:
-						cellText = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FWaveList[l_i].Ident);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FWaveList[row].Ident);
 						break;
 					case TLMDListItemClassType.icGeneric:
-						cellText = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FGenericList[l_i].Ident);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr((int) this.FGenericList[row].Ident);
 						break;
 					case TLMDListItemClassType.icImageList:
 						// Pixel formats are shown as a color count looked up in this table,
 						// indexed by the enum's ordinal.
-						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FImageList[l_i].PixelFormat]);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FImageList[row].PixelFormat]);
 						break;
 				}
-				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, cellText, null, l_r, (ushort)36);
-				l_r.Left = l_r.Right + 2;
-				l_r.Right = (l_r.Left + this.header.Sections.get_Items(3).Width) - 2;
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, cellText, null, cellRect, (ushort)36);
+				cellRect.Left = cellRect.Right + 2;
+				cellRect.Right = (cellRect.Left + this.header.Sections.get_Items(3).Width) - 2;
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.icBitmap:
-						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FBitmapList[l_i].PixelFormat]);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(ZALNETOR.Vcl.ZALNETORCustomImageList.Unit.ZALNETORPixelFormatColors[(int)this.FBitmapList[row].PixelFormat]);
 						break;
 					case TLMDListItemClassType.icStringList:
-						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FStringList[l_i].Compressed ? 1 : 0);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FStringList[row].Compressed ? 1 : 0);
 						break;
 					case TLMDListItemClassType.icWave:
-						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FWaveList[l_i].Compressed ? 1 : 0);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FWaveList[row].Compressed ? 1 : 0);
 						break;
 					case TLMDListItemClassType.icGeneric:
-						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FGenericList[l_i].Compressed ? 1 : 0);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FGenericList[row].Compressed ? 1 : 0);
 						break;
 					case TLMDListItemClassType.icImageList:
-						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Width) + "x" + Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Height);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[row].Width) + "x" + Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[row].Height);
 						break;
 				}
-				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, cellText, null, l_r, (ushort)36);
-				l_r.Left = l_r.Right + 2;
-				l_r.Right = (l_r.Left + this.header.Sections.get_Items(4).Width) - 2;
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, cellText, null, cellRect, (ushort)36);
+				cellRect.Left = cellRect.Right + 2;
+				cellRect.Right = (cellRect.Left + this.header.Sections.get_Items(4).Width) - 2;
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.icBitmap:
-						cellText = this.FBitmapList[l_i].Description;
+						cellText = this.FBitmapList[row].Description;
 						break;
 					case TLMDListItemClassType.icStringList:
-						cellText = this.FStringList[l_i].Description;
+						cellText = this.FStringList[row].Description;
 						break;
 					case TLMDListItemClassType.icWave:
-						cellText = this.FWaveList[l_i].Description;
+						cellText = this.FWaveList[row].Description;
 						break;
 					case TLMDListItemClassType.icGeneric:
-						cellText = this.FGenericList[l_i].Description;
+						cellText = this.FGenericList[row].Description;
 						break;
 					case TLMDListItemClassType.icImageList:
-						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Masked ? 1 : 0);
+						cellText = Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[row].Masked ? 1 : 0);
 						break;
 				}
-				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, cellText, null, l_r, (ushort)36);
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, cellText, null, cellRect, (ushort)36);
 				switch (this.FType)
 				{
 					case TLMDListItemClassType.icImageList:
-						l_r.Left = l_r.Right + 2;
-						l_r.Right = (l_r.Left + this.header.Sections.get_Items(5).Width) - 2;
-						ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[l_i].Compressed ? 1 : 0), null, l_r, (ushort)36);
+						cellRect.Left = cellRect.Right + 2;
+						cellRect.Right = (cellRect.Left + this.header.Sections.get_Items(5).Width) - 2;
+						ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Borland.Vcl.SysUtils.Unit.IntToStr(this.FImageList[row].Compressed ? 1 : 0), null, cellRect, (ushort)36);
 						break;
 					case TLMDListItemClassType.icBitmap:
-						l_r.Left = l_r.Right + 2;
+						cellRect.Left = cellRect.Right + 2;
 						// Empty bitmap entries show the localized "none" text instead of a
 						// preview.
-						if (this.FBitmapList[l_i].Empty)
+						if (this.FBitmapList[row].Empty)
 						{
-							l_r.Right = (l_r.Left + this.header.Sections.get_Items(5).Width) - 4;
-							ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srNone"), null, l_r, (ushort)36);
+							cellRect.Right = (cellRect.Left + this.header.Sections.get_Items(5).Width) - 4;
+							ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Consts.Unit), "Borland.Vcl.Consts:srNone"), null, cellRect, (ushort)36);
 						}
 						else
 						{
-							l_r.Top = l_r.Top + 2;
+							cellRect.Top = cellRect.Top + 2;
 							// The preview is drawn at natural size while it fits inside the row
 							// and the remaining width; otherwise it is clipped to the row. The 4
 							// pixels match the padding added to ItemHeight.
-							if (this.FBitmapList[l_i].Bitmap.Width < (Rect.Right - l_r.Left))
+							if (this.FBitmapList[row].Bitmap.Width < (Rect.Right - cellRect.Left))
 							{
-								l_r.Right = l_r.Left + this.FBitmapList[l_i].Bitmap.Width;
+								cellRect.Right = cellRect.Left + this.FBitmapList[row].Bitmap.Width;
 							}
 							else
 							{
-								l_r.Right = Rect.Right;
+								cellRect.Right = Rect.Right;
 							}
-							if (this.FBitmapList[l_i].Bitmap.Height < (this.lb.ItemHeight - 4))
+							if (this.FBitmapList[row].Bitmap.Height < (this.lb.ItemHeight - 4))
 							{
-								l_r.Bottom = l_r.Top + this.FBitmapList[l_i].Bitmap.Height;
+								cellRect.Bottom = cellRect.Top + this.FBitmapList[row].Bitmap.Height;
 							}
 							else
 							{
-								l_r.Bottom = Rect.Bottom - 2;
+								cellRect.Bottom = Rect.Bottom - 2;
 							}
-							this.FBitmapList.DrawExt(this.lb.Canvas, l_r, (ushort)1552, l_i, 0);
+							this.FBitmapList.DrawExt(this.lb.Canvas, cellRect, (ushort)1552, row, 0);
 						}
 						break;
 				}
@@ -1791,9 +1791,9 @@ namespace ZALNETOR.Vcl.pZALNETORStdListEditorDlg
 				// types draw their description in column 4.
 				if (this.FType == TLMDListItemClassType.icImageList)
 				{
-					l_r.Left = l_r.Right + 2;
-					l_r.Right = (l_r.Left + this.header.Sections.get_Items(6).Width) - 2;
-					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, this.FImageList[l_i].Description, null, l_r, (ushort)36);
+					cellRect.Left = cellRect.Right + 2;
+					cellRect.Right = (cellRect.Left + this.header.Sections.get_Items(6).Width) - 2;
+					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(this.lb.Canvas, this.FImageList[row].Description, null, cellRect, (ushort)36);
 				}
 			}
 		}
