@@ -42,19 +42,19 @@ namespace ZALNETOR.Vcl.pZALNETORExDsgnOIEnh
 		public void ListDrawValue([System.Runtime.InteropServices.In] string Value, TCanvas ACanvas, [System.Runtime.InteropServices.In] TRect ARect, bool ASelected)
 		{
 			int Left = ARect.Left + 20;
-			TBitmap TempBmp = new TBitmap();
+			TBitmap glyph = new TBitmap();
 			try
 			{
 				ACanvas.FillRect(ARect);
-				ZALNETOR.Vcl.ZALNETORBase.Unit.ZALNETORGetGlyphKind(TempBmp, (TLMDGlyphKind)(byte)Borland.Vcl.TypInfo.Unit.GetEnumValue(typeof(TLMDGlyphKind), Value));
-				TempBmp.Transparent = true;
-				ACanvas.Draw(ARect.Left + 2, ARect.Top + 2, TempBmp);
+				ZALNETOR.Vcl.ZALNETORBase.Unit.ZALNETORGetGlyphKind(glyph, (TLMDGlyphKind)(byte)Borland.Vcl.TypInfo.Unit.GetEnumValue(typeof(TLMDGlyphKind), Value));
+				glyph.Transparent = true;
+				ACanvas.Draw(ARect.Left + 2, ARect.Top + 2, glyph);
 			}
 			finally
 			{
 				// The name is drawn in finally so the text still shows if loading the glyph fails.
 				Borland.Vcl.Design.VCLEditors.Unit.DefaultPropertyListDrawValue(Value, ACanvas, Borland.Vcl.Types.Unit.Rect(Left, ARect.Top, ARect.Right, ARect.Bottom), ASelected);
-				TempBmp.Free();
+				glyph.Free();
 			}
 		}
 		public TLMDGlyphKindProperty([System.Runtime.InteropServices.In] IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount)
@@ -89,16 +89,16 @@ namespace ZALNETOR.Vcl.pZALNETORExDsgnOIEnh
 			TLMDCustomCheckListDlg Dlg = new TLMDCustomCheckListDlg(null);
 			try
 			{
-				TLMDSet V1, V2, Si1;
-				TTypeData l;
-				l = Borland.Vcl.TypInfo.Unit.GetTypeData(FEnumInfo);
-				V1 = (TLMDSet)(byte)l.MinValue();
-				V2 = (TLMDSet)(byte)l.MaxValue();
+				TLMDSet first, last, ordinal;
+				TTypeData typeData;
+				typeData = Borland.Vcl.TypInfo.Unit.GetTypeData(FEnumInfo);
+				first = (TLMDSet)(byte)typeData.MinValue();
+				last = (TLMDSet)(byte)typeData.MaxValue();
 				// One checklist item per enum ordinal from the minimum to the maximum, in order,
 				// so item index equals ordinal.
-				for (Si1 = V1; Si1 <= V2; Si1++)
+				for (ordinal = first; ordinal <= last; ordinal++)
 				{
-					Dlg.Items.Add(Borland.Vcl.TypInfo.Unit.GetEnumName(FEnumInfo, (int)Si1));
+					Dlg.Items.Add(Borland.Vcl.TypInfo.Unit.GetEnumName(FEnumInfo, (int)ordinal));
 				}
 				Dlg.DefaultValue = base.GetOrdValue();
 				FDefault = Dlg.DefaultValue;
@@ -109,17 +109,17 @@ namespace ZALNETOR.Vcl.pZALNETORExDsgnOIEnh
 				Dlg.OnCustomClick += GetCustomClick;
 				if (Dlg.Execute())
 				{
-					int Temp = 0;
-					V1 = (TLMDSet)(byte)l.MinValue();
-					V2 = (TLMDSet)(byte)l.MaxValue();
-					for (Si1 = V1; Si1 <= V2; Si1++)
+					int mask = 0;
+					first = (TLMDSet)(byte)typeData.MinValue();
+					last = (TLMDSet)(byte)typeData.MaxValue();
+					for (ordinal = first; ordinal <= last; ordinal++)
 					{
 						// Builds the bit mask: ordinal n adds 2^n, so checking ordinals 0 and 2
 						// gives 1 + 4 = 5.
-						if (Dlg[(int)Si1] == true)
-							Temp = (int)(Temp + ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORExp(2, (int)Si1));
+						if (Dlg[(int)ordinal] == true)
+							mask = (int)(mask + ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORExp(2, (int)ordinal));
 					}
-					SetOrdValue(Temp);
+					SetOrdValue(mask);
 				}
 			}
 			finally
