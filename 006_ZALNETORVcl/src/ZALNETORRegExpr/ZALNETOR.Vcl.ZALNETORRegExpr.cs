@@ -248,7 +248,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
         bool braced = AStr[index - 1] == '{';
         if (braced)
           this.AdvanceParseEx(ref index);
-        string str = "";
+        string name = "";
         int start = index;
         int cur = index;
         // Unbraced codes end at the first ignored char. A backslash takes the next char literally,
@@ -259,7 +259,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
             ++cur;
           if (cur < this.FParseEnd)
           {
-            str += AStr[cur - 1].ToString();
+            name += AStr[cur - 1].ToString();
             ++cur;
           }
         }
@@ -271,9 +271,9 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
           this.Error(132);
         if (this.FCodesResolver == null)
           this.Error(135);
-        if ((str == null ? 0 : str.Length) <= 0)
+        if ((name == null ? 0 : name.Length) <= 0)
           TLMDRegExp.AssertionFailure("Assertion failure");
-        code = this.FCodesResolver(str);
+        code = this.FCodesResolver(name);
         // AIdx is left on the last char of the code because the caller then calls AdvanceParse.
         AIdx = cur - 1;
       }
@@ -529,8 +529,8 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
       if (AErrorID < 1000)
         zalnetorRegExprError = new ELMDRegExprError(Borland.Vcl.SysUtils.Unit.Format("%s (pos: %d)", new object[2]
         {
-          (object) this.ErrorMsg(AErrorID),
-          (object) AErrPos
+          this.ErrorMsg(AErrorID),
+          AErrPos
         }));
       else
         zalnetorRegExprError = new ELMDRegExprError(this.ErrorMsg(AErrorID));
@@ -615,15 +615,15 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
 
     protected internal TLMDRegexNode EmitNode(char AOp)
     {
-      TLMDRegexNode tlmdRegexNode = new TLMDRegexNode(AOp);
+      TLMDRegexNode node = new TLMDRegexNode(AOp);
       if (this.FProgrammFirst == null)
-        this.FProgrammFirst = tlmdRegexNode;
+        this.FProgrammFirst = node;
       if (this.FProgrammLast != null)
-        this.FProgrammLast.NextNode = tlmdRegexNode;
-      tlmdRegexNode.PrevNode = this.FProgrammLast;
-      tlmdRegexNode.NextNode = (TLMDRegexNode) null;
-      this.FProgrammLast = tlmdRegexNode;
-      return tlmdRegexNode;
+        this.FProgrammLast.NextNode = node;
+      node.PrevNode = this.FProgrammLast;
+      node.NextNode = null;
+      this.FProgrammLast = node;
+      return node;
     }
 
     /// <summary>
@@ -632,12 +632,12 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     /// </summary>
     protected internal void InsertOperator(char AOp, ref TLMDRegexNode AOpnd)
     {
-      TLMDRegexNode tlmdRegexNode = new TLMDRegexNode(AOp);
-      tlmdRegexNode.PrevNode = AOpnd.PrevNode;
-      tlmdRegexNode.NextNode = AOpnd;
-      tlmdRegexNode.PrevNode.NextNode = tlmdRegexNode;
-      tlmdRegexNode.NextNode.PrevNode = tlmdRegexNode;
-      AOpnd = tlmdRegexNode;
+      TLMDRegexNode node = new TLMDRegexNode(AOp);
+      node.PrevNode = AOpnd.PrevNode;
+      node.NextNode = AOpnd;
+      node.PrevNode.NextNode = node;
+      node.NextNode.PrevNode = node;
+      AOpnd = node;
     }
 
     protected internal int ParseNumExpr(int AStart, int AEnd)
@@ -2086,15 +2086,15 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     [return: TLMDString]
     protected internal string GetLinePairedSeparator()
     {
-      string str;
+      string separator;
       if (this.FLinePairedSeparatorAssigned)
       {
-        str = this.FLinePairedSeparatorHead.ToString();
-        str += this.FLinePairedSeparatorTail.ToString();
+        separator = this.FLinePairedSeparatorHead.ToString();
+        separator += this.FLinePairedSeparatorTail.ToString();
       }
       else
-        str = "";
-      return str;
+        separator = "";
+      return separator;
     }
 
     protected internal void AddWordSet(TLMDCharSet ASet)
@@ -2544,23 +2544,23 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
       if (this.ModifierC)
         this.Error(1016);
       this.CheckInputSourceIsString();
-      string str = "";
+      string output = "";
       int copyFrom = 1;
       if (this.Exec())
       {
         do
         {
-          str += TLMDRegExp.CopyStr((this.FInput as TLMDRegexStringSource).FStr, copyFrom, this[0] - copyFrom);
+          output += TLMDRegExp.CopyStr((this.FInput as TLMDRegexStringSource).FStr, copyFrom, this[0] - copyFrom);
           if (AUseSubstitution)
-            str += this.Substitute(AReplaceStr);
+            output += this.Substitute(AReplaceStr);
           else
-            str += AReplaceStr;
+            output += AReplaceStr;
           copyFrom = this[0] + this.get_MatchLen(0);
         }
         while (this.ExecNext());
       }
-      str += TLMDRegExp.CopyStr((this.FInput as TLMDRegexStringSource).FStr, copyFrom, int.MaxValue);
-      return str;
+      output += TLMDRegExp.CopyStr((this.FInput as TLMDRegexStringSource).FStr, copyFrom, int.MaxValue);
+      return output;
     }
 
     /// <summary>Like Replace, but takes the replacement string from AReplaceFunc for each match</summary>
@@ -2818,26 +2818,26 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
         return dump;
       char c = '\b';
       dump = "";
-      TLMDRegexNode tlmdRegexNode = this.FProgrammFirst;
+      TLMDRegexNode node = this.FProgrammFirst;
       do
       {
-        c = tlmdRegexNode.Op;
+        c = node.Op;
         dump += Borland.Vcl.SysUtils.Unit.Format("%2d%s", new object[2]
         {
-          (object) TLMDRegExp.NodeIndex(this, tlmdRegexNode),
-          (object) TLMDRegExp.DumpOp(this, tlmdRegexNode.Op)
+          TLMDRegExp.NodeIndex(this, node),
+          TLMDRegExp.DumpOp(this, node.Op)
         });
-        TLMDRegexNode nextOp = tlmdRegexNode.NextOp;
+        TLMDRegexNode nextOp = node.NextOp;
         if (nextOp == null)
           dump += " (0) ";
         else
           dump += Borland.Vcl.SysUtils.Unit.Format(" (%d) ", new object[1]
           {
-            (object) TLMDRegExp.NodeIndex(this, nextOp)
+            TLMDRegExp.NodeIndex(this, nextOp)
           });
-        dump += TLMDRegExp.DumpNodeArgs(this, tlmdRegexNode);
+        dump += TLMDRegExp.DumpNodeArgs(this, node);
         dump += "\r\n";
-        tlmdRegexNode = tlmdRegexNode.NextNode;
+        node = node.NextNode;
       }
       while (c != '\0');
       if (this.FRegStart != null)
@@ -3281,9 +3281,9 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
       [In] ref int AFlagp,
       [In] int AChar)
     {
-      int[] str = new int[1];
-      str[0] = AChar;
-      return TLMDRegExp.EmitExactly(ref AFlagp, ref a, Self, str);
+      int[] chars = new int[1];
+      chars[0] = AChar;
+      return TLMDRegExp.EmitExactly(ref AFlagp, ref a, Self, chars);
     }
 
     private static TLMDRegexNode OpenRange(
@@ -3291,20 +3291,20 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
       [In] TLMDRegExp Self,
       char AOpCode)
     {
-      TLMDRegexNode tlmdRegexNode;
+      TLMDRegexNode node;
       // Plain and case-insensitive negated classes start as negated tiny-set nodes; EmitRangeC may
       // later turn them into a set node.
       if (AOpCode == '\x0005' || AOpCode == '\x0016')
-        tlmdRegexNode = Self.EmitNode('\x001A');
+        node = Self.EmitNode('\x001A');
       else
-        tlmdRegexNode = Self.EmitNode('\x0019');
+        node = Self.EmitNode('\x0019');
       a.RangeIsCI = AOpCode == '\x0015' || AOpCode == '\x0016';
       a.RangeBeg = -1;
       a.RangeEnd = -1;
       a.RangeLen = 0;
       Self.FRangeSet.Clear();
       a.RangeTinySet = new int[0];
-      return tlmdRegexNode;
+      return node;
     }
 
     /// <summary>
@@ -3426,13 +3426,13 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
     private static int CountNonMetaChars([In] [TLMDString] string AStr, int AStart, [In] [TLMDString] string AMetaChars)
     {
       int count = 0;
-      int length2 = AMetaChars == null ? 0 : AMetaChars.Length;
-      int length1 = AStr == null ? 0 : AStr.Length;
-      for (int index1 = AStart; index1 <= length1; ++index1)
+      int metaLen = AMetaChars == null ? 0 : AMetaChars.Length;
+      int strLen = AStr == null ? 0 : AStr.Length;
+      for (int i = AStart; i <= strLen; ++i)
       {
-        for (int index2 = 1; index2 <= length2; ++index2)
+        for (int j = 1; j <= metaLen; ++j)
         {
-          if (AStr[index1 - 1] == AMetaChars[index2 - 1])
+          if (AStr[i - 1] == AMetaChars[j - 1])
             return count;
         }
         ++count;
@@ -3734,17 +3734,17 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
         case ' ':
           args = Borland.Vcl.SysUtils.Unit.Format("{%d,%d}", new object[2]
           {
-            (object) ANode.MinBrace,
-            (object) ANode.MaxBrace
+            ANode.MinBrace,
+            ANode.MaxBrace
           });
           break;
         case '\x0018':
         case '!':
           args = Borland.Vcl.SysUtils.Unit.Format(" -> (%d) {%d,%d}", new object[3]
           {
-            (object) TLMDRegExp.NodeIndex(Self, ANode.LoopTo),
-            (object) ANode.MinBrace,
-            (object) ANode.MaxBrace
+            TLMDRegExp.NodeIndex(Self, ANode.LoopTo),
+            ANode.MinBrace,
+            ANode.MaxBrace
           });
           break;
         default:
