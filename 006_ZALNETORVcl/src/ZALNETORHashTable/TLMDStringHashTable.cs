@@ -28,8 +28,7 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 			if (AOldLength == 0)
 			{
 				{
-					var with1 = this;
-					LItems = with1.FItems;
+					LItems = FItems;
 					LNewItems = new TLMDStringHashNode[4];
 					if (LItems != null)
 					{
@@ -38,12 +37,11 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 						if ((LCopyLen = LItems.Length) > 4) LCopyLen = 4;
 						if (LCopyLen > 0) System.Array.Copy(LItems, LNewItems, LCopyLen);
 					}
-					with1.FItems = LNewItems;
+					FItems = LNewItems;
 				}
 			}
 			else
 			{
-				var with2 = this;
 				LItemsI = FItems;
 				LLen = AOldLength << 1;
 				LItemsJ = LItemsI;
@@ -56,15 +54,14 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 					if ((LCopyLen = LItemsJ.Length) > LLen) LCopyLen = LLen;
 					if (LCopyLen > 0) System.Array.Copy(LItemsJ, LNewItems, LCopyLen);
 				}
-				with2.FItems = LNewItems;
+				FItems = LNewItems;
 			}
-			var with3 = this;
 			{
 				TLMDStringHashNode[] localLItems;
 				localLItems = FItems;
 				// The mask is derived from the new length, e.g. 8 slots -> mask 7. An empty array
 				// gives -1 here.
-				with3.FIndexMask = ((localLItems != null) ? (int)localLItems.Length : 0) - 1;
+				FIndexMask = ((localLItems != null) ? localLItems.Length : 0) - 1;
 			}
 		}
 
@@ -144,7 +141,7 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 			TLMDStringHashNode LCur, LNext;
 			TLMDStringHashNode[] localFItems;
 			localFItems = FItems;
-			for (i = ((localFItems != null) ? (int)localFItems.Length : 0) - 1; i >= 0; i--)
+			for (i = ((localFItems != null) ? localFItems.Length : 0) - 1; i >= 0; i--)
 			{
 				LCur = FItems[i];
 				FItems[i] = null;
@@ -161,17 +158,16 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 					} while (LCur != null);
 				}
 			}
-			var with1 = this;
 			TLMDStringHashNode[] LItems;
 			TLMDStringHashNode[] LEmpty = new TLMDStringHashNode[0];
 			LItems = LEmpty;
-			if (with1.FItems != null)
+			if (FItems != null)
 			{
 				int LityLen;
-				if ((LityLen = with1.FItems.Length) > 0) LityLen = 0;
-				if (LityLen > 0) System.Array.Copy(with1.FItems, LItems, LityLen);
+				if ((LityLen = FItems.Length) > 0) LityLen = 0;
+				if (LityLen > 0) System.Array.Copy(FItems, LItems, LityLen);
 			}
-			with1.FItems = LItems;
+			FItems = LItems;
 			// A mask of 0 is how Find and Remove recognise an empty table.
 			FIndexMask = 0;
 			FCount = 0;
@@ -183,7 +179,7 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 			int LOldLen;
 			TLMDStringHashNode[] localFItems;
 			localFItems = FItems;
-			LOldLen = localFItems != null ? (int)localFItems.Length : 0;
+			LOldLen = localFItems != null ? localFItems.Length : 0;
 			// The table grows once the entry count reaches the slot count, so the load never
 			// exceeds one entry per slot. The first Add creates 4 slots.
 			if (FCount == LOldLen)
@@ -193,11 +189,10 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 			}
 			LItem = new TLMDStringHashNode();
 			{
-				var with2 = LItem;
-				with2.FValue = AValue;
-				with2.FKey = AKey;
-				with2.FData = AObj;
-				with2.FNext = null;
+				LItem.FValue = AValue;
+				LItem.FKey = AKey;
+				LItem.FData = AObj;
+				LItem.FNext = null;
 			}
 			InsertItem(LItem);
 			// Duplicate keys are not checked here. The newer entry sits ahead in the chain, so
@@ -341,7 +336,7 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 			// the next non-empty slot.
 			if (Iter.CurrentNode == null || Iter.CurrentNode.FNext == null)
 			{
-				LLen = localFItems != null ? (int)localFItems.Length : 0;
+				LLen = localFItems != null ? localFItems.Length : 0;
 				if (Iter.InternalIndex < LLen)
 				{
 					do
@@ -397,12 +392,11 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 					else LItemNew = new TLMDStringHashNode();
 					LItemCur = srcIter.CurrentNode;
 					{
-						var with1 = LItemNew;
-						with1.FKey = LItemCur.FKey;
-						with1.FValue = LItemCur.FValue;
-						with1.FData = LItemCur.FData;
-						with1.FNext = null;
-						if (LItems[srcIter.InternalIndex] != null) with1.FNext = LItems[srcIter.InternalIndex];
+						LItemNew.FKey = LItemCur.FKey;
+						LItemNew.FValue = LItemCur.FValue;
+						LItemNew.FData = LItemCur.FData;
+						LItemNew.FNext = null;
+						if (LItems[srcIter.InternalIndex] != null) LItemNew.FNext = LItems[srcIter.InternalIndex];
 						LItems[srcIter.InternalIndex] = LItemNew;
 					}
 				} while (AValue.IteratorMoveNext(ref srcIter));
