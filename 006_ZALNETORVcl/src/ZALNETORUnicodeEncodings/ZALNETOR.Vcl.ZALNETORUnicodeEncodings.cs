@@ -317,9 +317,9 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
                 }
                 try {
                     Result = FEncoding.GetChars(ASrc, ASrcStart, ASrcCount, ADest, ADestStart);
-                } catch (Exception TempException1) {
-                    Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 = TempException1;
-                    Exception E = ((TempException1 as Exception));
+                } catch (Exception ex) {
+                    Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 = ex;
+                    Exception E = ex;
                     {
                         // Conversion errors from the framework encoding are rethrown as
                         // ELMDEncodingError carrying the original message.
@@ -355,9 +355,9 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
                 }
                 try {
                     Result = FEncoding.GetBytes(ASrc, ASrcStart, ASrcCount, ADest, ADestStart);
-                } catch (Exception TempException1) {
-                    Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 = TempException1;
-                    Exception E = ((TempException1 as Exception));
+                } catch (Exception ex) {
+                    Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 = ex;
+                    Exception E = ex;
                     {
                         throw ELMDEncodingError.CreateFmt(ELMDEncodingError.dm.kq, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SLMDRtlEncodingConversionError"), new object[] {E.Message});
                     }
@@ -473,8 +473,8 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
                 try {
                     System.Text.Encoding.GetEncoding(ACodePage);
                     Result = true;
-                } catch (Exception TempException1) {
-                    Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 = TempException1;
+                } catch (Exception ex) {
+                    Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 = ex;
                     Result = false;
                     Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 = null;
                 }
@@ -594,9 +594,9 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
                 ASrcCount -= (ASrcStart - Temp);
                 try {
                     Result = FEncoding.GetCharCount(ASrc, ASrcStart, ASrcCount);
-                } catch (Exception TempException1) {
-                    Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 = TempException1;
-                    Exception E = ((TempException1 as Exception));
+                } catch (Exception ex) {
+                    Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 = ex;
+                    Exception E = ex;
                     {
                         throw ELMDEncodingError.CreateFmt(ELMDEncodingError.dm.kq, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SLMDRtlEncodingConversionError"), new object[] {E.Message});
                     }
@@ -616,9 +616,9 @@ namespace ZALNETOR.Vcl.ZALNETORUnicodeEncodings {
                 CheckCharRange(ASrc, ASrcStart, ASrcCount);
                 try {
                     Result = FEncoding.GetByteCount(ASrc, ASrcStart, ASrcCount);
-                } catch (Exception TempException1) {
-                    Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 = TempException1;
-                    Exception E = ((TempException1 as Exception));
+                } catch (Exception ex) {
+                    Borland.Delphi.System.Unit.__n27183e02080b4dd4d85181a9 = ex;
+                    Exception E = ex;
                     {
                         throw ELMDEncodingError.CreateFmt(ELMDEncodingError.dm.kq, Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SLMDRtlEncodingConversionError"), new object[] {E.Message});
                     }
