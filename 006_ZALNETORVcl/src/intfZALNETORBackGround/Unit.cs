@@ -25,17 +25,17 @@ namespace ZALNETOR.Vcl.intfZALNETORBackGround
 		}
 		/// <summary>
 		/// Looks only at the form's owned components that are not controls, and returns the first
-		/// one that supports ILMDBackground through itmp. It returns false, with itmp null, when
+		/// one that supports ILMDBackground through intf. It returns false, with intf null, when
 		/// the form is null or has none.
 		/// </summary>
-		internal static bool ZALNETORCheckForFormBackgroundComponent(Borland.Vcl.Forms.TCustomForm aParent, out object itmp)
+		internal static bool ZALNETORCheckForFormBackgroundComponent(Borland.Vcl.Forms.TCustomForm aParent, out object intf)
 		{
 			int i = 0;
 			bool Result = false;
-			itmp = null;
+			intf = null;
 			if ((aParent != null) && (aParent != null))
 				for (i = 0; i <= TComponentHelper.get_ComponentCount(aParent)-1; i++)
-					if (( !((TComponentHelper.get_Components(aParent, i)) is Borland.Vcl.Controls.TControl)) && (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports((TComponentHelper.get_Components(aParent, i)), typeof(ILMDBackground).TypeHandle, out itmp)))
+					if (( !((TComponentHelper.get_Components(aParent, i)) is Borland.Vcl.Controls.TControl)) && (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports((TComponentHelper.get_Components(aParent, i)), typeof(ILMDBackground).TypeHandle, out intf)))
 					{
 						Result = true;
 						break;
@@ -51,23 +51,23 @@ namespace ZALNETOR.Vcl.intfZALNETORBackGround
 		public static Borland.Vcl.Graphics.TBitmap ZALNETORBackBitmap(Borland.Vcl.Controls.TControl aControl)
 		{
 			Borland.Vcl.Graphics.TBitmap Result = null;
-			bool _i_result;
-			ILMDBackground _i_obj1;
+			bool found;
+			ILMDBackground provider;
 			if (aControl.Parent is Borland.Vcl.Forms.TCustomForm)
 			{
-				object itmp;
-				_i_result = ZALNETORCheckForFormBackgroundComponent((aControl.Parent as Borland.Vcl.Forms.TCustomForm), out itmp);
-				_i_obj1 = (itmp as ILMDBackground);
-				if (_i_result)
-					Result = _i_obj1.BackBitmap();
+				object intf;
+				found = ZALNETORCheckForFormBackgroundComponent((aControl.Parent as Borland.Vcl.Forms.TCustomForm), out intf);
+				provider = (intf as ILMDBackground);
+				if (found)
+					Result = provider.BackBitmap();
 			}
 			else
 			{
-				object itmp;
-				_i_result = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl.Parent, typeof(ILMDBackground).TypeHandle, out itmp);
-				_i_obj1 = (itmp as ILMDBackground);
-				if (_i_result)
-					Result = _i_obj1.BackBitmap();
+				object intf;
+				found = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl.Parent, typeof(ILMDBackground).TypeHandle, out intf);
+				provider = (intf as ILMDBackground);
+				if (found)
+					Result = provider.BackBitmap();
 			}
 			return Result;
 		}
@@ -79,29 +79,29 @@ namespace ZALNETOR.Vcl.intfZALNETORBackGround
 		public static bool ZALNETORBackBitmapCheck(Borland.Vcl.Controls.TControl aControl)
 		{
 			bool Result = false;
-			bool _i_result;
-			ILMDBackground _i_obj1, _i_obj2;
-			object itmp;
-			_i_result = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ILMDBackground).TypeHandle, out itmp);
-			_i_obj2 = (itmp as ILMDBackground);
-			if (_i_result)
+			bool found;
+			ILMDBackground provider, controlBackground;
+			object intf;
+			found = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ILMDBackground).TypeHandle, out intf);
+			controlBackground = (intf as ILMDBackground);
+			if (found)
 				if (aControl.Parent is Borland.Vcl.Forms.TCustomForm)
 				{
-					bool _i_result1;
-					object itmp1;
-					_i_result1 = ZALNETORCheckForFormBackgroundComponent((aControl.Parent as Borland.Vcl.Forms.TCustomForm), out itmp1);
-					_i_obj1 = (itmp1 as ILMDBackground);
-					if (_i_result1)
-						Result = _i_obj1.BackBitmapCheck();
+					bool providerFound;
+					object providerIntf;
+					providerFound = ZALNETORCheckForFormBackgroundComponent((aControl.Parent as Borland.Vcl.Forms.TCustomForm), out providerIntf);
+					provider = (providerIntf as ILMDBackground);
+					if (providerFound)
+						Result = provider.BackBitmapCheck();
 				}
 				else
 				{
-					bool _i_result1;
-					object itmp1;
-					_i_result1 = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl.Parent, typeof(ILMDBackground).TypeHandle, out itmp1);
-					_i_obj1 = (itmp1 as ILMDBackground);
-					if (_i_result1)
-						Result = ((_i_obj2.isTransparentSet() && _i_obj1.BackBitmapCheck()) ? 1 : 0) != 0;
+					bool providerFound;
+					object providerIntf;
+					providerFound = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl.Parent, typeof(ILMDBackground).TypeHandle, out providerIntf);
+					provider = (providerIntf as ILMDBackground);
+					if (providerFound)
+						Result = controlBackground.isTransparentSet() && provider.BackBitmapCheck();
 				}
 			return Result;
 		}
@@ -119,24 +119,24 @@ namespace ZALNETOR.Vcl.intfZALNETORBackGround
 		{
 			Borland.Vcl.Types.TPoint Result;
 			Result = aValue;
-			bool _i_result;
-			ILMDBackground _i_obj1;
+			bool found;
+			ILMDBackground provider;
 			if (aControl.Parent is Borland.Vcl.Forms.TCustomForm)
 			{
-				object itmp;
-				_i_result = ZALNETORCheckForFormBackgroundComponent((aControl.Parent as Borland.Vcl.Forms.TCustomForm), out itmp);
-				_i_obj1 = (itmp as ILMDBackground);
-				if (_i_result)
+				object intf;
+				found = ZALNETORCheckForFormBackgroundComponent((aControl.Parent as Borland.Vcl.Forms.TCustomForm), out intf);
+				provider = (intf as ILMDBackground);
+				if (found)
 					Result = Borland.Vcl.Types.Unit.Point((aControl.Left + aValue.X), (aControl.Top + aValue.Y));
 			}
 			else
 			{
-				object itmp;
-				_i_result = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl.Parent, typeof(ILMDBackground).TypeHandle, out itmp);
-				_i_obj1 = (itmp as ILMDBackground);
-				if (_i_result)
+				object intf;
+				found = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl.Parent, typeof(ILMDBackground).TypeHandle, out intf);
+				provider = (intf as ILMDBackground);
+				if (found)
 				{
-					Borland.Vcl.Types.TPoint src = _i_obj1.BackMapPoint(Borland.Vcl.Types.Unit.Point(aControl.Left, aControl.Top));
+					Borland.Vcl.Types.TPoint src = provider.BackMapPoint(Borland.Vcl.Types.Unit.Point(aControl.Left, aControl.Top));
 					Result = Borland.Vcl.Types.Unit.Point((src.X + aValue.X), (src.Y + aValue.Y));
 				}
 			}
@@ -160,24 +160,24 @@ namespace ZALNETOR.Vcl.intfZALNETORBackGround
 		public static void ZALNETORBackUpdate(System.ComponentModel.Component notComponent, Borland.Vcl.Controls.TControl aControl)
 		{
 			int i = 0;
-			bool _i_result;
-			ILMDBackground _i_obj1, _i_obj2;
-			object itmp;
-			_i_result = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ILMDBackground).TypeHandle, out itmp);
-			_i_obj1 = (itmp as ILMDBackground);
-			if ( !_i_result)
+			bool found;
+			ILMDBackground background, item;
+			object intf;
+			found = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ILMDBackground).TypeHandle, out intf);
+			background = (intf as ILMDBackground);
+			if ( !found)
 			{
-				_i_result = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(notComponent, typeof(ILMDBackground).TypeHandle, out itmp);
-				_i_obj1 = (itmp as ILMDBackground);
-				if ( !_i_result)
+				found = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(notComponent, typeof(ILMDBackground).TypeHandle, out intf);
+				background = (intf as ILMDBackground);
+				if ( !found)
 					return;
 			}
-			for (i = 0; i <= _i_obj1.BackControlCount()-1; i++)
+			for (i = 0; i <= background.BackControlCount()-1; i++)
 			{
-				_i_result = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(_i_obj1.BackControl(i), typeof(ILMDBackground).TypeHandle, out itmp);
-				_i_obj2 = (itmp as ILMDBackground);
-				if (_i_result && ( !object.Equals(_i_obj1.BackControl(i), notComponent)))
-					_i_obj2.BackUpdate();
+				found = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(background.BackControl(i), typeof(ILMDBackground).TypeHandle, out intf);
+				item = (intf as ILMDBackground);
+				if (found && ( !object.Equals(background.BackControl(i), notComponent)))
+					item.BackUpdate();
 			}
 		}
 		/// <summary>

@@ -29,16 +29,16 @@ namespace ZALNETOR.Vcl.intfZALNETORThemes
 		public static void ZALNETORSetCtlXP(Borland.Vcl.Forms.TCustomForm aParent, bool Value)
 		{
 			int i = 0;
-			bool _i_result;
-			ILMDThemes _i_obj1;
+			bool supported;
+			ILMDThemes themes;
 			if ((aParent != null) && (aParent != null))
 				for (i = 0; i <= TComponentHelper.get_ComponentCount(aParent)-1; i++)
 				{
-					object itmp;
-					_i_result = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(TComponentHelper.get_Components(aParent, i), typeof(ILMDThemes).TypeHandle, out itmp);
-					_i_obj1 = (itmp as ILMDThemes);
-					if (_i_result)
-						_i_obj1.CtlXP = Value;
+					object intf;
+					supported = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(TComponentHelper.get_Components(aParent, i), typeof(ILMDThemes).TypeHandle, out intf);
+					themes = (intf as ILMDThemes);
+					if (supported)
+						themes.CtlXP = Value;
 				}
 		}
 		/// <summary>
@@ -48,16 +48,16 @@ namespace ZALNETOR.Vcl.intfZALNETORThemes
 		public static void ZALNETORSetCtlXP(Borland.Vcl.Controls.TWinControl aParent, bool Value)
 		{
 			int i = 0;
-			bool _i_result;
-			ILMDThemes _i_obj1;
+			bool supported;
+			ILMDThemes themes;
 			if (aParent != null)
 				for (i = 0; i <= aParent.ControlCount-1; i++)
 				{
-					object itmp;
-					_i_result = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aParent.get_Controls(i), typeof(ILMDThemes).TypeHandle, out itmp);
-					_i_obj1 = (itmp as ILMDThemes);
-					if (_i_result)
-						_i_obj1.CtlXP = Value;
+					object intf;
+					supported = ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aParent.get_Controls(i), typeof(ILMDThemes).TypeHandle, out intf);
+					themes = (intf as ILMDThemes);
+					if (supported)
+						themes.CtlXP = Value;
 				}
 		}
 		public static void Initialize()
