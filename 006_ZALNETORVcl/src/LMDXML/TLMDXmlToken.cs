@@ -52,8 +52,7 @@ namespace ZALNETOR.Vcl.LMDXML
         /// </summary>
         public int Length()
         {
-            int num = this.FValuePtr - this.FValueStart;
-            return num;
+            return this.FValuePtr - this.FValueStart;
         }
 
 

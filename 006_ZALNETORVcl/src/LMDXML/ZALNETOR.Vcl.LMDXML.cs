@@ -26,9 +26,9 @@ namespace ZALNETOR.Vcl.LMDXML {
             string SearchName;
             if (FCaseSensitive) SearchName = anName; else SearchName = ZALNETOR.Vcl.ZALNETORUnicode.Unit.ZALNETORUnicodeUpper(anName);
             if (string.IsNullOrEmpty(SearchName)) Result = -1; else {
-                uint TempLong = HashName(SearchName);
+                uint hash = HashName(SearchName);
                 string TmpStr;
-                HashCode = (int)(TempLong % (uint)((FHashTable != null) ? FHashTable.Length : 0));
+                HashCode = (int)(hash % (uint)((FHashTable != null) ? FHashTable.Length : 0));
                 Bucket = FHashTable[HashCode];
                 if (Bucket != null) {
                     for (int Id = 0; Id < Bucket.Length; Id++) {

@@ -175,21 +175,21 @@ namespace ZALNETOR.Vcl.ZALNETORDwmApi
             uint dwAttributeValue;
             bool result = false;
             dwAttributeValue = 0x0;
-            IntPtr loc1 = Marshal.AllocHGlobal(4);
+            IntPtr buffer = Marshal.AllocHGlobal(4);
             // The buffer is zeroed first so a call that fails without writing still leaves a
             // defined value.
-            Marshal.WriteInt32(loc1, (int)dwAttributeValue);
+            Marshal.WriteInt32(buffer, (int)dwAttributeValue);
             try
             {
-                if (DwmGetWindowAttribute(Handle, 1u, loc1, 4u) == 0)
+                if (DwmGetWindowAttribute(Handle, 1u, buffer, 4u) == 0)
                 {
-                    dwAttributeValue = (uint)Marshal.ReadInt32(loc1);
+                    dwAttributeValue = (uint)Marshal.ReadInt32(buffer);
                     result = dwAttributeValue != 0;
                 }
             }
             finally
             {
-                Marshal.FreeHGlobal(loc1);
+                Marshal.FreeHGlobal(buffer);
             }
 
             return result;

@@ -1171,14 +1171,14 @@ namespace ZALNETOR.Vcl.ZALNETORSysIn
 		/// </summary>
 		public static string GetSystemInfoString(TLMDInfoType inf, int DevideBy, string DateTimeFormat)
 		{
-			uint TempInt = 0;
+			uint divisor = 0;
 			string Result = null;
 			// Zero becomes 1 so that no case divides by zero. The value is cast to uint first, so
 			// a negative value turns into a very large divisor.
-			TempInt = (uint)(DevideBy);
-			if(TempInt == 0)
+			divisor = (uint)(DevideBy);
+			if(divisor == 0)
 			{
-				TempInt = 1;
+				divisor = 1;
 			}
 			switch(inf)
 			{
@@ -1206,7 +1206,7 @@ namespace ZALNETOR.Vcl.ZALNETORSysIn
 					// The drive is taken from the first three characters of the current directory,
 					// such as "C:\".
 					DriveInfo = LMDSIDriveInfo(Borland.Delphi.System.Unit.Copy(Borland.Vcl.SysUtils.Unit.GetCurrentDir(), 1, 3));
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr(DriveInfo.diFreeSpace / TempInt);
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr(DriveInfo.diFreeSpace / divisor);
 					break;
 				}
 
@@ -1214,7 +1214,7 @@ namespace ZALNETOR.Vcl.ZALNETORSysIn
 				{
 					TLMDDriveInfo DriveInfo = default(TLMDDriveInfo);
 					DriveInfo = LMDSIDriveInfo(Borland.Delphi.System.Unit.Copy(Borland.Vcl.SysUtils.Unit.GetCurrentDir(), 1, 3));
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr(DriveInfo.diTotalSpace / TempInt);
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr(DriveInfo.diTotalSpace / divisor);
 					break;
 				}
 
@@ -1244,37 +1244,37 @@ namespace ZALNETOR.Vcl.ZALNETORSysIn
 
 				case TLMDInfoType.itColorDepth :
 				{
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIColorDepth() / TempInt);
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIColorDepth() / divisor);
 					break;
 				}
 
 				case TLMDInfoType.itScreenSaverDelay :
 				{
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr((uint)LMDSIScreenSaverDelay() / TempInt);
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr((uint)LMDSIScreenSaverDelay() / divisor);
 					break;
 				}
 
 				case TLMDInfoType.itMemSize :
 				{
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemTotal() / TempInt);
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemTotal() / divisor);
 					break;
 				}
 
 				case TLMDInfoType.itFreeSysRes :
 				{
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIFreeSysRes() / TempInt);
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIFreeSysRes() / divisor);
 					break;
 				}
 
 				case TLMDInfoType.itFreeGDIRes :
 				{
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIFreeGDIRes() / TempInt);
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIFreeGDIRes() / divisor);
 					break;
 				}
 
 				case TLMDInfoType.itFreeUserRes :
 				{
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIFreeUserRes() / TempInt);
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIFreeUserRes() / divisor);
 					break;
 				}
 
@@ -1286,55 +1286,55 @@ namespace ZALNETOR.Vcl.ZALNETORSysIn
 
 				case TLMDInfoType.itMajorVerNr32 :
 				{
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr((ushort)(Borland.Vcl.SysUtils.Unit.Win32MajorVersion) / TempInt);
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr((ushort)(Borland.Vcl.SysUtils.Unit.Win32MajorVersion) / divisor);
 					break;
 				}
 
 				case TLMDInfoType.itBuildNr32 :
 				{
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr((ushort)(Borland.Vcl.SysUtils.Unit.Win32BuildNumber) / TempInt);
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr((ushort)(Borland.Vcl.SysUtils.Unit.Win32BuildNumber) / divisor);
 					break;
 				}
 
 				case TLMDInfoType.itMemLoaded32 :
 				{
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemLoaded() / TempInt);
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemLoaded() / divisor);
 					break;
 				}
 
 				case TLMDInfoType.itMemFree32 :
 				{
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemFree() / TempInt);
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemFree() / divisor);
 					break;
 				}
 
 				case TLMDInfoType.itMemPageFree32 :
 				{
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemPageFree() / TempInt);
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemPageFree() / divisor);
 					break;
 				}
 
 				case TLMDInfoType.itMemPageTotal32 :
 				{
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemPageTotal() / TempInt);
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemPageTotal() / divisor);
 					break;
 				}
 
 				case TLMDInfoType.itMemVirtFree32 :
 				{
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemVirtFree() / TempInt);
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemVirtFree() / divisor);
 					break;
 				}
 
 				case TLMDInfoType.itMemVirtTotal32 :
 				{
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemVirtTotal() / TempInt);
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIMemVirtTotal() / divisor);
 					break;
 				}
 
 				case TLMDInfoType.itPlatformID32 :
 				{
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr((long)(LMDSIPlatformID() / TempInt));
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr((long)(LMDSIPlatformID() / divisor));
 					break;
 				}
 
@@ -1346,7 +1346,7 @@ namespace ZALNETOR.Vcl.ZALNETORSysIn
 
 				case TLMDInfoType.itProcessorCont32 :
 				{
-					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIProcessorCount() / TempInt);
+					Result = Borland.Vcl.SysUtils.Unit.IntToStr(LMDSIProcessorCount() / divisor);
 					break;
 				}
 
@@ -1463,7 +1463,7 @@ namespace ZALNETOR.Vcl.ZALNETORSysIn
 
 				case TLMDInfoType.itCPUSpeed :
 				{
-					Result = Borland.Vcl.SysUtils.Unit.Trim(Borland.Vcl.SysUtils.Unit.FloatToStr((LMDSIGetCPUSpeed() / TempInt)));
+					Result = Borland.Vcl.SysUtils.Unit.Trim(Borland.Vcl.SysUtils.Unit.FloatToStr((LMDSIGetCPUSpeed() / divisor)));
 					break;
 				}
 
