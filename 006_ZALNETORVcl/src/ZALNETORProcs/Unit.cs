@@ -52,9 +52,9 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         internal static int MaxWidth(TList l)
         {
             int W = 0;
-            for (int i_ = 0; i_ < l.Count; i_++)
+            for (int i = 0; i < l.Count; i++)
             {
-                TLMDAlignRect r = ((AlignItem)l[i_]).alignRect;
+                TLMDAlignRect r = ((AlignItem)l[i]).alignRect;
                 if (r.rect.Right - r.rect.Left > W)
                     W = r.rect.Right - r.rect.Left;
             }
@@ -67,12 +67,12 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         /// </summary>
         internal static void PlaceVert(int x, TList l)
         {
-            for (int i_ = 0; i_ < l.Count; i_++)
+            for (int i = 0; i < l.Count; i++)
             {
-                AlignItem I = (AlignItem)l[i_];
-                int W = I.alignRect.rect.Right - I.alignRect.rect.Left;
-                I.alignRect.rect.Left = x;
-                I.alignRect.rect.Right = x + W;
+                AlignItem item = (AlignItem)l[i];
+                int W = item.alignRect.rect.Right - item.alignRect.rect.Left;
+                item.alignRect.rect.Left = x;
+                item.alignRect.rect.Right = x + W;
             }
         }
 
@@ -92,38 +92,38 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
 
         internal static void WriteBackAlignRects(ref TLMDAlignRect[] a, TList l)
         {
-            int c = default;
-            int i_ = default;
-            i_ = 0;
-            c = l.Count - 1;
-            if (c >= i_)
+            int last = default;
+            int i = default;
+            i = 0;
+            last = l.Count - 1;
+            if (last >= i)
             {
-                c++;
+                last++;
                 do
                 {
-                    a[((AlignItem)l[i_]).index] = ((AlignItem)l[i_]).alignRect;
-                    i_ = i_ + 1;
+                    a[((AlignItem)l[i]).index] = ((AlignItem)l[i]).alignRect;
+                    i = i + 1;
                 }
-                while (i_ != c);
+                while (i != last);
             }
         }
 
         internal static void FreeAlignList(ref RectListFrame A_Ref, int ri)
         {
-            int c = default;
-            int i_ = default;
+            int last = default;
+            int i = default;
             TList l = A_Ref.list[ri] as TList;
-            i_ = 0;
-            c = l.Count - 1;
-            if (c >= i_)
+            i = 0;
+            last = l.Count - 1;
+            if (last >= i)
             {
-                c++;
+                last++;
                 do
                 {
-                    TObjectHelper.Free(l[i_]);
-                    i_ = i_ + 1;
+                    TObjectHelper.Free(l[i]);
+                    i = i + 1;
                 }
-                while (i_ != c);
+                while (i != last);
             }
             l.Free();
         }
@@ -164,7 +164,7 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
             RectListFrame A__ref = new RectListFrame();
             TLMDRectAlignment align = default;
             int i = default;
-            int c = default;
+            int last = default;
             A__ref.inRect = inRect;
             A__ref.list = new TList();
             try
@@ -174,10 +174,10 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                 for (align = TLMDRectAlignment.raLeft; align <= TLMDRectAlignment.raRight; align++)
                     A__ref.list.Add(new TList());
                 i = 0;
-                c = (a != null ? a.Length : 0) - 1;
-                if (c >= i)
+                last = (a != null ? a.Length : 0) - 1;
+                if (last >= i)
                 {
-                    c++;
+                    last++;
                     do
                     {
                         // The original array index is stored with each item so WriteBackAlignRects
@@ -185,7 +185,7 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                         AddAlignRectItem(ref A__ref, (int)a[i].align, a[i], i);
                         i = i + 1;
                     }
-                    while (i != c);
+                    while (i != last);
                 }
                 // Sorting keys on the index carried inside alignRect, not the array position.
                 for (align = TLMDRectAlignment.raLeft; align <= TLMDRectAlignment.raRight; align++)
@@ -216,19 +216,19 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         public static void ZALNETORCheckRects(ref TLMDAlignRect[] a)
         {
             int i = default;
-            int c = default;
+            int last = default;
             i = 0;
-            c = (a != null ? a.Length : 0) - 1;
-            if (c >= i)
+            last = (a != null ? a.Length : 0) - 1;
+            if (last >= i)
             {
-                c++;
+                last++;
                 do
                 {
                     if (Borland.Vcl.Types.Unit.IsRectEmpty(a[i].rect))
                         a[i].rect = Borland.Vcl.Types.Unit.Rect(0, 0, 1, 1);
                     i = i + 1;
                 }
-                while (i != c);
+                while (i != last);
             }
         }
 
@@ -438,7 +438,7 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
             int i = default;
             int x1 = default;
             int x2 = default;
-            int c = default;
+            int last = default;
             // The divisor is Length - 1, and the loop skips the last point, so the last point is
             // treated as a closing point equal to the first. An empty array divides by zero; a
             // single point leaves Mid unchanged.
@@ -447,17 +447,17 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                 x1 = 0;
                 x2 = 0;
                 i = 0;
-                c = (X != null ? X.Length : 0) - 1 - 1;
-                if (c >= i)
+                last = (X != null ? X.Length : 0) - 1 - 1;
+                if (last >= i)
                 {
-                    c++;
+                    last++;
                     do
                     {
                         x1 = x1 + X[i].X;
                         x2 = x2 + X[i].Y;
                         i = i + 1;
                     }
-                    while (i != c);
+                    while (i != last);
                 }
                 Mid.X = x1 / ((X != null ? X.Length : 0) - 1);
                 Mid.Y = x2 / ((X != null ? X.Length : 0) - 1);
@@ -467,38 +467,38 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         public static void ZALNETOROffsetPoints(ref TPoint[] X, int dx, int dy)
         {
             int a = default;
-            int c = default;
+            int last = default;
             a = 0;
-            c = (X != null ? X.Length : 0) - 1;
-            if (c >= a)
+            last = (X != null ? X.Length : 0) - 1;
+            if (last >= a)
             {
-                c++;
+                last++;
                 do
                 {
                     X[a].X = X[a].X + dx;
                     X[a].Y = X[a].Y + dy;
                     a = a + 1;
                 }
-                while (a != c);
+                while (a != last);
             }
         }
 
         public static void ZALNETORNullPoints(ref TPoint[] X)
         {
             int i = default;
-            int c = default;
+            int last = default;
             i = 0;
-            c = (X != null ? X.Length : 0) - 1;
-            if (c >= i)
+            last = (X != null ? X.Length : 0) - 1;
+            if (last >= i)
             {
-                c++;
+                last++;
                 do
                 {
                     X[i].X = 0;
                     X[i].Y = 0;
                     i = i + 1;
                 }
-                while (i != c);
+                while (i != last);
             }
         }
 
@@ -510,22 +510,22 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         {
             int __fn__ = default;
             int i = default;
-            int c = default;
+            int last = default;
             __fn__ = X[0];
             if (IntPtr.Size > 1)
             {
                 i = 1;
-                c = X.GetLength(0) - 1;
-                if (c >= i)
+                last = X.GetLength(0) - 1;
+                if (last >= i)
                 {
-                    c++;
+                    last++;
                     do
                     {
                         if (X[i] > __fn__)
                             __fn__ = X[i];
                         i = i + 1;
                     }
-                    while (i != c);
+                    while (i != last);
                 }
             }
             return __fn__;
@@ -535,22 +535,22 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         {
             int __fn__ = default;
             int i = default;
-            int c = default;
+            int last = default;
             __fn__ = X[0];
             if (IntPtr.Size > 1)
             {
                 i = 1;
-                c = X.GetLength(0) - 1;
-                if (c >= i)
+                last = X.GetLength(0) - 1;
+                if (last >= i)
                 {
-                    c++;
+                    last++;
                     do
                     {
                         if (X[i] < __fn__)
                             __fn__ = X[i];
                         i = i + 1;
                     }
-                    while (i != c);
+                    while (i != last);
                 }
             }
             return __fn__;
@@ -568,22 +568,22 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         {
             double __fn__ = default;
             int i = default;
-            int c = default;
+            int last = default;
             __fn__ = X[0];
             if (IntPtr.Size > 1)
             {
                 i = 1;
-                c = X.GetLength(0) - 1;
-                if (c >= i)
+                last = X.GetLength(0) - 1;
+                if (last >= i)
                 {
-                    c++;
+                    last++;
                     do
                     {
                         if (X[i] > __fn__)
                             __fn__ = X[i];
                         i = i + 1;
                     }
-                    while (i != c);
+                    while (i != last);
                 }
             }
             return __fn__;
@@ -594,22 +594,22 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         {
             double __fn__ = default;
             int i = default;
-            int c = default;
+            int last = default;
             __fn__ = X[0];
             if (IntPtr.Size > 1)
             {
                 i = 1;
-                c = X.GetLength(0) - 1;
-                if (c >= i)
+                last = X.GetLength(0) - 1;
+                if (last >= i)
                 {
-                    c++;
+                    last++;
                     do
                     {
                         if (X[i] < __fn__)
                             __fn__ = X[i];
                         i = i + 1;
                     }
-                    while (i != c);
+                    while (i != last);
                 }
             }
             return __fn__;
@@ -800,19 +800,19 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         public static void int_Free(params IntPtr[] Lst)
         {
             int i = default;
-            int c = default;
+            int last = default;
             i = 0;
-            c = (Lst != null ? Lst.Length : 0) - 1;
-            if (c >= i)
+            last = (Lst != null ? Lst.Length : 0) - 1;
+            if (last >= i)
             {
-                c++;
+                last++;
                 do
                 {
                     if (Lst[i] != IntPtr.Zero)
                         Marshal.FreeHGlobal(Lst[i]);
                     i = i + 1;
                 }
-                while (i != c);
+                while (i != last);
             }
         }
 
@@ -852,22 +852,22 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         {
             int i = default;
             byte[] B = default;
-            int c = default;
+            int last = default;
             if (Ptr != 0)
             {
                 B = Borland.Vcl.WinUtils.Unit.StructureToBytes(Struct);
                 IntPtr P = (IntPtr)Ptr;
                 i = 0;
-                c = (B != null ? B.Length : 0) - 1;
-                if (c >= i)
+                last = (B != null ? B.Length : 0) - 1;
+                if (last >= i)
                 {
-                    c++;
+                    last++;
                     do
                     {
                         Marshal.WriteByte(P, i, B[i]);
                         i = i + 1;
                     }
-                    while (i != c);
+                    while (i != last);
                 }
             }
         }
@@ -880,13 +880,13 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         {
             bool __fn__ = default;
             int i = default;
-            int c = default;
+            int last = default;
             __fn__ = false;
             i = 0;
-            c = size - 1;
-            if (c >= i)
+            last = size - 1;
+            if (last >= i)
             {
-                c++;
+                last++;
                 do
                 {
                     __fn__ = p1[i] == p2[i];
@@ -894,7 +894,7 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                         break;
                     i = i + 1;
                 }
-                while (i != c);
+                while (i != last);
             }
             return __fn__;
         }
@@ -903,13 +903,13 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         {
             bool __fn__ = default;
             int i = default;
-            int c = default;
+            int last = default;
             __fn__ = false;
             i = 0;
-            c = size - 1;
-            if (c >= i)
+            last = size - 1;
+            if (last >= i)
             {
-                c++;
+                last++;
                 do
                 {
                     __fn__ = Marshal.ReadByte(p1, i) == Marshal.ReadByte(p2, i);
@@ -917,7 +917,7 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                         break;
                     i = i + 1;
                 }
-                while (i != c);
+                while (i != last);
             }
             return __fn__;
         }
@@ -2052,21 +2052,21 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         {
             string __fn__ = default;
             int i = default;
-            int c = default;
+            int last = default;
             // Output format: the "454C" tag, the length in hex, then each byte as two hex digits,
             // separated by spaces. Two bytes 0x0A 0xFF give "454C 2 0A FF ".
             __fn__ = "454C " + Borland.Vcl.SysUtils.Unit.IntToHex(BufLen, 1) + " ";
             i = 0;
-            c = BufLen - 1;
-            if (c >= i)
+            last = BufLen - 1;
+            if (last >= i)
             {
-                c++;
+                last++;
                 do
                 {
                     __fn__ = __fn__ + Borland.Vcl.SysUtils.Unit.IntToHex(Buffer[i], 2) + " ";
                     i = i + 1;
                 }
-                while (i != c);
+                while (i != last);
             }
             return __fn__;
         }
