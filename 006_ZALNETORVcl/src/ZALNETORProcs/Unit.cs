@@ -27,11 +27,9 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
 
         internal static int CompareAlignRects(object Item1, object Item2)
         {
-            int __fn__ = default;
             // Comparer for TList.Sort that orders by alignRect.index ascending. The subtraction
             // can overflow for extreme index values.
-            __fn__ = ((AlignItem)Item1).alignRect.index - ((AlignItem)Item2).alignRect.index;
-            return __fn__;
+            return ((AlignItem)Item1).alignRect.index - ((AlignItem)Item2).alignRect.index;
         }
         internal static void AddAlignRectItem(ref RectListFrame A_Ref, int ARef_, TLMDAlignRect anItem, int index)
         {
@@ -234,10 +232,10 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
 
         public static TRect ZALNETORExpandRect(TRect aRect, int aValue)
         {
-            TRect __fn__ = aRect;
+            TRect rect = aRect;
             // Grows the rectangle by aValue on every side; a negative value shrinks it.
-            Unit.ZALNETORAdjustRectExt(ref __fn__, -aValue, -aValue, aValue, aValue);
-            return __fn__;
+            Unit.ZALNETORAdjustRectExt(ref rect, -aValue, -aValue, aValue, aValue);
+            return rect;
         }
 
         public static void ZALNETORAdjustRect(ref TRect aRect, int dx, int dy)
@@ -275,15 +273,15 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
 
         public static bool ZALNETORRectinRect(TRect first, TRect second)
         {
-            bool __fn__ = default;
-            __fn__ = false;
+            bool isInside = default;
+            isInside = false;
             // Only the two corners are tested. PtInRect excludes the right and bottom edges, so a
             // rectangle equal to second does not count as inside.
             if ((Borland.Vcl.Types.Unit.PtInRect(second, first.TopLeft)) && Borland.Vcl.Types.Unit.PtInRect(second, first.BottomRight))
             {
-                __fn__ = true;
+                isInside = true;
             }
-            return __fn__;
+            return isInside;
         }
 
         /// <summary>
@@ -300,16 +298,12 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
 
         public static int ZALNETORRectWidth(TRect ARect)
         {
-            int __fn__ = default;
-            __fn__ = ARect.Right - ARect.Left;
-            return __fn__;
+            return ARect.Right - ARect.Left;
         }
 
         public static int ZALNETORRectHeight(TRect ARect)
         {
-            int __fn__ = default;
-            __fn__ = ARect.Bottom - ARect.Top;
-            return __fn__;
+            return ARect.Bottom - ARect.Top;
         }
 
         public static void ZALNETORGetRectWH(TRect srcRect, ref int w, ref int h)
@@ -320,16 +314,7 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
 
         public static bool ZALNETORRectEquals(TRect R1, TRect R2)
         {
-            bool __fn__ = default;
-            int booleanToInt = default;
-            if ((R1.Left != R2.Left) || R1.Right != R2.Right || R1.Top != R2.Top || R1.Bottom != R2.Bottom)
-                booleanToInt = 0;
-            else
-            {
-                booleanToInt = 1;
-            }
-            __fn__ = booleanToInt != 0;
-            return __fn__;
+            return !((R1.Left != R2.Left) || R1.Right != R2.Right || R1.Top != R2.Top || R1.Bottom != R2.Bottom);
         }
 
         /// <summary>
@@ -389,46 +374,46 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         /// </summary>
         public static int ZALNETORRotatedXPos(int Anangle, int AWidth, int AHeight)
         {
-            int __fn__ = default;
+            int xPos = default;
             double angle = default;
-            __fn__ = 0;
+            xPos = 0;
             angle = Borland.Delphi.System.Unit.Sin(Anangle * System.Math.PI / 180.00);
             switch (Anangle)
             {
                 case int case0 when 91 <= case0 && case0 <= 180:
-                    __fn__ = (int)checked((long)System.Math.Round(AWidth * Borland.Delphi.System.Unit.Sin((Anangle - 90) * System.Math.PI / 180.00)));
+                    xPos = (int)checked((long)System.Math.Round(AWidth * Borland.Delphi.System.Unit.Sin((Anangle - 90) * System.Math.PI / 180.00)));
                     break;
                 case int case1 when 181 <= case1 && case1 <= 270:
-                    __fn__ = AWidth;
+                    xPos = AWidth;
                     break;
                 case int case2 when 271 <= case2 && case2 <= 359:
-                    __fn__ = (int)(AWidth + checked((long)System.Math.Round(AWidth * Borland.Delphi.System.Unit.Sin((Anangle - 90) * System.Math.PI / 180.00))));
+                    xPos = (int)(AWidth + checked((long)System.Math.Round(AWidth * Borland.Delphi.System.Unit.Sin((Anangle - 90) * System.Math.PI / 180.00))));
                     break;
             }
-            __fn__ = (int)checked((long)System.Math.Round(__fn__ + AHeight * angle));
-            return __fn__;
+            xPos = (int)checked((long)System.Math.Round(xPos + AHeight * angle));
+            return xPos;
         }
 
         public static int ZALNETORRotatedYPos(int Anangle, int AWidth, int AHeight)
         {
-            int __fn__ = default;
+            int yPos = default;
             double angle = default;
-            __fn__ = 0;
+            yPos = 0;
             angle = Borland.Delphi.System.Unit.Cos(Anangle * System.Math.PI / 180.00);
             switch (Anangle)
             {
                 case int case3 when 0 <= case3 && case3 <= 90:
-                    __fn__ = (int)checked((long)System.Math.Round(AHeight * Borland.Delphi.System.Unit.Sin(Anangle * System.Math.PI / 180.00)));
+                    yPos = (int)checked((long)System.Math.Round(AHeight * Borland.Delphi.System.Unit.Sin(Anangle * System.Math.PI / 180.00)));
                     break;
                 case int case4 when 91 <= case4 && case4 <= 180:
-                    __fn__ = AHeight;
+                    yPos = AHeight;
                     break;
                 case int case5 when 181 <= case5 && case5 <= 270:
-                    __fn__ = (int)(AHeight + checked((long)System.Math.Round(AHeight * Borland.Delphi.System.Unit.Sin(Anangle * System.Math.PI / 180.00))));
+                    yPos = (int)(AHeight + checked((long)System.Math.Round(AHeight * Borland.Delphi.System.Unit.Sin(Anangle * System.Math.PI / 180.00))));
                     break;
             }
-            __fn__ = (int)checked((long)System.Math.Round(__fn__ + AHeight * angle));
-            return __fn__;
+            yPos = (int)checked((long)System.Math.Round(yPos + AHeight * angle));
+            return yPos;
         }
 
         #endregion Alignment procedures
@@ -508,10 +493,10 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         /// </summary>
         public static int ZALNETORMax(params int[] X)
         {
-            int __fn__ = default;
+            int max = default;
             int i = default;
             int last = default;
-            __fn__ = X[0];
+            max = X[0];
             if (IntPtr.Size > 1)
             {
                 i = 1;
@@ -521,22 +506,22 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                     last++;
                     do
                     {
-                        if (X[i] > __fn__)
-                            __fn__ = X[i];
+                        if (X[i] > max)
+                            max = X[i];
                         i = i + 1;
                     }
                     while (i != last);
                 }
             }
-            return __fn__;
+            return max;
         }
 
         public static int ZALNETORMin(params int[] X)
         {
-            int __fn__ = default;
+            int min = default;
             int i = default;
             int last = default;
-            __fn__ = X[0];
+            min = X[0];
             if (IntPtr.Size > 1)
             {
                 i = 1;
@@ -546,30 +531,28 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                     last++;
                     do
                     {
-                        if (X[i] < __fn__)
-                            __fn__ = X[i];
+                        if (X[i] < min)
+                            min = X[i];
                         i = i + 1;
                     }
                     while (i != last);
                 }
             }
-            return __fn__;
+            return min;
         }
 
         public static int ZALNETORMidI(int x, int y)
         {
-            int __fn__ = default;
-            __fn__ = (x + y) / 2;
-            return __fn__;
+            return (x + y) / 2;
         }
 
         [return: Extended()]
         public static double ZALNETORMaxR(params double[] X)
         {
-            double __fn__ = default;
+            double max = default;
             int i = default;
             int last = default;
-            __fn__ = X[0];
+            max = X[0];
             if (IntPtr.Size > 1)
             {
                 i = 1;
@@ -579,23 +562,23 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                     last++;
                     do
                     {
-                        if (X[i] > __fn__)
-                            __fn__ = X[i];
+                        if (X[i] > max)
+                            max = X[i];
                         i = i + 1;
                     }
                     while (i != last);
                 }
             }
-            return __fn__;
+            return max;
         }
 
         [return: Extended()]
         public static double ZALNETORMinR(params double[] X)
         {
-            double __fn__ = default;
+            double min = default;
             int i = default;
             int last = default;
-            __fn__ = X[0];
+            min = X[0];
             if (IntPtr.Size > 1)
             {
                 i = 1;
@@ -605,14 +588,14 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                     last++;
                     do
                     {
-                        if (X[i] < __fn__)
-                            __fn__ = X[i];
+                        if (X[i] < min)
+                            min = X[i];
                         i = i + 1;
                     }
                     while (i != last);
                 }
             }
-            return __fn__;
+            return min;
         }
 
         public static void ZALNETORSwapInt(ref int x, ref int y)
@@ -634,46 +617,42 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         public static TLMDPercent ZALNETORGetPercentValue(long aPosition, long aMaxValue,
                                                      long aMinValue = 0)
         {
-            long __fn__ = default;
+            long percent = default;
             // Maps aPosition into 0..100 relative to the min..max range and clamps the result.
             // Equal min and max divide by zero, and the rounding then fails.
-            __fn__ = checked((long)System.Math.Round(((double)(aPosition - aMinValue) / (double)(aMaxValue - aMinValue)) * 100.00));
-            if (__fn__ < 0)
-                __fn__ = 0;
-            if (__fn__ > 100)
-                __fn__ = 100;
-            return (TLMDPercent)(byte)__fn__;
+            percent = checked((long)System.Math.Round(((double)(aPosition - aMinValue) / (double)(aMaxValue - aMinValue)) * 100.00));
+            if (percent < 0)
+                percent = 0;
+            if (percent > 100)
+                percent = 100;
+            return (TLMDPercent)(byte)percent;
         }
 
         public static ushort ZALNETORSwapInt16(ushort w)
         {
-            ushort __fn__ = default;
             // Swaps the two bytes, so 0x1234 becomes 0x3412.
-            __fn__ = (ushort)(w << 8 | w >> 8);
-            return __fn__;
+            return (ushort)(w << 8 | w >> 8);
         }
 
         public static int ZALNETORSwapInt32(int i)
         {
-            int __fn__ = default;
             int v = Convert.ToInt32(i);
             // Reverses the byte order; the first term uses an unsigned shift so the sign bit is
             // not spread. 0x11223344 becomes 0x44332211.
-            __fn__ = (int)((uint)v >> 24) | (v & 16711680) >> 16 << 8 | (v & 65280) >> 8 << 16 | (v & 255) << 24;
-            return __fn__;
+            return (int)((uint)v >> 24) | (v & 16711680) >> 16 << 8 | (v & 65280) >> 8 << 16 | (v & 255) << 24;
         }
 
         public static int ZALNETORSign(int a)
         {
-            int __fn__ = default;
+            int sign = default;
             if (a < 0)
-                __fn__ = -1;
+                sign = -1;
             else
                 if (a > 0)
-                    __fn__ = 1;
+                    sign = 1;
                 else
-                    __fn__ = 0;
-            return __fn__;
+                    sign = 0;
+            return sign;
         }
 
         public static void ZALNETORSetBit(ref byte holder, byte bit, bool aValue)
@@ -707,9 +686,7 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
 
         public static bool ZALNETORGetBit(byte holder, byte bit)
         {
-            bool __fn__ = default;
-            __fn__ = (1 << bit & holder) == 1 << bit;
-            return __fn__;
+            return (1 << bit & holder) == 1 << bit;
         }
 
         /// <summary>
@@ -718,10 +695,10 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         /// </summary>
         public static long ZALNETORExp(int ABase, int AExp)
         {
-            long __fn__ = default;
+            long power = default;
             int i = default;
             int j = default;
-            __fn__ = 1;
+            power = 1;
             i = 1;
             j = AExp;
             if (j >= i)
@@ -729,26 +706,22 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                 j = j - i + 1;
                 do
                 {
-                    __fn__ = __fn__ * ABase;
+                    power = power * ABase;
                     j = j - 1;
                 }
                 while (0 != j);
             }
-            return __fn__;
+            return power;
         }
 
         public static string int_Ref(string Str)
         {
-            string __fn__ = default;
-            __fn__ = Str;
-            return __fn__;
+            return Str;
         }
 
         public static IntPtr int_Ref(int V)
         {
-            IntPtr __fn__ = default;
-            __fn__ = (IntPtr)V;
-            return __fn__;
+            return (IntPtr)V;
         }
 
         /// <summary>
@@ -757,27 +730,25 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         /// </summary>
         public static IntPtr int_RefA(string Str, ref IntPtr APtr)
         {
-            IntPtr __fn__ = default;
+            IntPtr ptr = default;
             if (string.IsNullOrEmpty(Str))
-                __fn__ = IntPtr.Zero;
+                ptr = IntPtr.Zero;
             else
-                __fn__ = Marshal.StringToHGlobalAnsi(Str);
-            APtr = __fn__;
-            return __fn__;
+                ptr = Marshal.StringToHGlobalAnsi(Str);
+            APtr = ptr;
+            return ptr;
         }
 
         public static IntPtr int_RefA(string Str)
         {
-            IntPtr __fn__ = default;
-            Unit.int_RefA(Str, ref __fn__);
-            return __fn__;
+            IntPtr ptr = default;
+            Unit.int_RefA(Str, ref ptr);
+            return ptr;
         }
 
         public static string int_RefW(string Str)
         {
-            string __fn__ = default;
-            __fn__ = Str;
-            return __fn__;
+            return Str;
         }
 
         /// <summary>
@@ -785,12 +756,12 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         /// </summary>
         public static IntPtr int_RefWI(string Str)
         {
-            IntPtr __fn__ = default;
+            IntPtr ptr = default;
             if (!string.IsNullOrEmpty(Str))
-                __fn__ = Marshal.StringToHGlobalUni(Str);
+                ptr = Marshal.StringToHGlobalUni(Str);
             else
-                __fn__ = IntPtr.Zero;
-            return __fn__;
+                ptr = IntPtr.Zero;
+            return ptr;
         }
 
         /// <summary>
@@ -818,30 +789,30 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
 
         public static object ZALNETORBytesToStructure(byte[] Bytes, Type AType)
         {
-            object __fn__ = default;
+            object structure = default;
             int Size = Marshal.SizeOf(AType);
             IntPtr P = Marshal.AllocHGlobal(Size);
             try
             {
                 // Bytes must hold at least Marshal.SizeOf(AType) bytes, or the copy throws.
                 Marshal.Copy(Bytes, 0, P, Size);
-                __fn__ = Marshal.PtrToStructure(P, AType);
+                structure = Marshal.PtrToStructure(P, AType);
             }
             finally
             {
                 Marshal.FreeHGlobal(P);
             }
-            return __fn__;
+            return structure;
         }
 
         public static string ZALNETORPtrToText(IntPtr APtr)
         {
-            string __fn__ = default;
+            string text = default;
             if (APtr == IntPtr.Zero)
-                __fn__ = "";
+                text = "";
             else
-                __fn__ = Borland.Vcl.SysUtils.Unit.Trim(Marshal.PtrToStringAuto(APtr));
-            return __fn__;
+                text = Borland.Vcl.SysUtils.Unit.Trim(Marshal.PtrToStringAuto(APtr));
+            return text;
         }
 
         /// <summary>
@@ -878,10 +849,10 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         /// </summary>
         public static bool ZALNETORCompareBuffer(byte[] p1, byte[] p2, int size)
         {
-            bool __fn__ = default;
+            bool isEqual = default;
             int i = default;
             int last = default;
-            __fn__ = false;
+            isEqual = false;
             i = 0;
             last = size - 1;
             if (last >= i)
@@ -889,22 +860,22 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                 last++;
                 do
                 {
-                    __fn__ = p1[i] == p2[i];
-                    if (!__fn__)
+                    isEqual = p1[i] == p2[i];
+                    if (!isEqual)
                         break;
                     i = i + 1;
                 }
                 while (i != last);
             }
-            return __fn__;
+            return isEqual;
         }
 
         public static bool ZALNETORCompareBuffer(IntPtr p1, IntPtr p2, int size)
         {
-            bool __fn__ = default;
+            bool isEqual = default;
             int i = default;
             int last = default;
-            __fn__ = false;
+            isEqual = false;
             i = 0;
             last = size - 1;
             if (last >= i)
@@ -912,55 +883,52 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                 last++;
                 do
                 {
-                    __fn__ = Marshal.ReadByte(p1, i) == Marshal.ReadByte(p2, i);
-                    if (!__fn__)
+                    isEqual = Marshal.ReadByte(p1, i) == Marshal.ReadByte(p2, i);
+                    if (!isEqual)
                         break;
                     i = i + 1;
                 }
                 while (i != last);
             }
-            return __fn__;
+            return isEqual;
         }
 
         public static string ZALNETORWebBufToStr(string Buf, int iLength, int iOffset = 0)
         {
-            string __fn__ = default;
             // iOffset is zero-based and is converted to the one-based index that Copy expects.
-            __fn__ = Copy(Buf, iOffset + 1, iLength);
-            return __fn__;
+            return Copy(Buf, iOffset + 1, iLength);
         }
 
         public static Guid LMDGUIDFromString(string psz)
         {
-            Guid __fn__ = default;
+            Guid guid = default;
             if (string.IsNullOrEmpty(psz))
-                __fn__ = Borland.Vcl.SysUtils.Unit.StringToGUID("00000000-0000-0000-0000-000000000000");
+                guid = Borland.Vcl.SysUtils.Unit.StringToGUID("00000000-0000-0000-0000-000000000000");
             else
                 if (psz[0] == '{')
-                __fn__ = Borland.Vcl.SysUtils.Unit.StringToGUID(Copy(psz, 2, psz.Length - 2));
+                guid = Borland.Vcl.SysUtils.Unit.StringToGUID(Copy(psz, 2, psz.Length - 2));
             else
-                __fn__ = Borland.Vcl.SysUtils.Unit.StringToGUID(psz);
-            return __fn__;
+                guid = Borland.Vcl.SysUtils.Unit.StringToGUID(psz);
+            return guid;
         }
 
         public static int ZALNETORWriteStructToStream(TStream Stream, object Struct)
         {
-            int __fn__ = default;
+            int written = default;
             if (Stream != null)
             {
 
                 byte[] B = Borland.Vcl.WinUtils.Unit.StructureToBytes(Struct);
 
-                __fn__ = Stream.Write(B, B != null ? B.Length : 0);
+                written = Stream.Write(B, B != null ? B.Length : 0);
             }
             else
-                __fn__ = 0;
-            return __fn__;
+                written = 0;
+            return written;
         }
 
         public static object ZALNETORReadStructFromStream(TStream Stream, Type AType)
         {
-            object __fn__ = default;
 
             byte[] B = default;
             int Size = Marshal.SizeOf(AType);
@@ -968,45 +936,36 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
             // The read count is ignored; a short stream leaves trailing zero bytes in the
             // structure.
             Stream.Read(ref B, B.Length);
-            __fn__ = Unit.ZALNETORBytesToStructure(B, AType);
-            return __fn__;
+            return Unit.ZALNETORBytesToStructure(B, AType);
         }
 
         public static int ZALNETORSizeOfStruct(object Struct)
         {
-            int __fn__ = default;
-            __fn__ = Marshal.SizeOf(Struct.GetType());
-            return __fn__;
+            return Marshal.SizeOf(Struct.GetType());
         }
 
         public static int ZALNETORSizeOfStruct(Type AType)
         {
-            int __fn__ = default;
-            __fn__ = Marshal.SizeOf(AType);
-            return __fn__;
+            return Marshal.SizeOf(AType);
         }
 
         public static object ZALNETORGetProperty(object AInstance, string PropName)
         {
             Type MyType = default;
             PropertyInfo myPropInfo = default;
-            object __fn__ = default;
             MyType = AInstance.GetType();
             myPropInfo = MyType.GetProperty(PropName,
                                             BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-            __fn__ = myPropInfo.GetValue(AInstance, null);
-            return __fn__;
+            return myPropInfo.GetValue(AInstance, null);
         }
 
         public static object ZALNETORGetPropertyEx(object AInstance, [TAliasType(typeof(ClassReference))] ClassReference APropClass, string PropName)
         {
             PropertyInfo myPropInfo = default;
-            object __fn__ = default;
             myPropInfo = TObjectHelper.ClassInfo(APropClass).GetProperty(PropName,
                                                                          BindingFlags.Public | BindingFlags.NonPublic |
                                                                          BindingFlags.Instance | BindingFlags.DeclaredOnly);
-            __fn__ = myPropInfo.GetValue(AInstance, null);
-            return __fn__;
+            return myPropInfo.GetValue(AInstance, null);
         }
 
         public static void ZALNETORSetProperty(object AInstance, string PropName, object aValue)
@@ -1030,23 +989,19 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         {
             Type MyType = default;
             FieldInfo myFieldInfo = default;
-            object __fn__ = default;
             MyType = AInstance.GetType();
             myFieldInfo = MyType.GetField(FieldName,
                                           BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-            __fn__ = myFieldInfo.GetValue(AInstance);
-            return __fn__;
+            return myFieldInfo.GetValue(AInstance);
         }
 
         public static object ZALNETORGetFieldEx(object AInstance, [TAliasType(typeof(ClassReference))] ClassReference APropClass, string FieldName)
         {
             FieldInfo myFieldInfo = default;
-            object __fn__ = default;
             myFieldInfo = TObjectHelper.ClassInfo(APropClass).GetField(FieldName,
                                                                        BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance |
                                                                        BindingFlags.DeclaredOnly);
-            __fn__ = myFieldInfo.GetValue(AInstance);
-            return __fn__;
+            return myFieldInfo.GetValue(AInstance);
         }
 
         public static void ZALNETORSetField(object aInstance, string FieldName, object aValue)
@@ -1096,12 +1051,10 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         {
             Type MyType = default;
             MethodInfo myMethodInfo = default;
-            object __fn__ = default;
             MyType = AInstance.GetType();
             myMethodInfo = MyType.GetMethod(AMethodName,
                                             BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-            __fn__ = myMethodInfo.Invoke(AInstance, AParams);
-            return __fn__;
+            return myMethodInfo.Invoke(AInstance, AParams);
         }
 
         public static object ZALNETORInvokeMethod(object AInstance, string AMethodName, object[] AParams,
@@ -1109,60 +1062,58 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         {
             Type MyType = default;
             MethodInfo myMethodInfo = default;
-            object __fn__ = default;
+            object methodResult = default;
             MyType = AInstance.GetType();
             myMethodInfo = MyType.GetMethod(AMethodName,
                                             BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-            __fn__ = myMethodInfo.Invoke(AInstance, AParams);
+            methodResult = myMethodInfo.Invoke(AInstance, AParams);
             AResults = AParams;
-            return __fn__;
+            return methodResult;
         }
 
         public static object ZALNETORInvokeMethodEx(object AInstance, [TAliasType(typeof(ClassReference))] TClass AMethodClass, string AMethodName,
                                                params object[] AParams)
         {
             MethodInfo myMethodInfo = default;
-            object __fn__ = default;
             myMethodInfo = TObjectHelper.ClassInfo(AMethodClass).GetMethod(AMethodName,
                                                                            BindingFlags.Public | BindingFlags.NonPublic |
                                                                            BindingFlags.Instance | BindingFlags.DeclaredOnly);
-            __fn__ = myMethodInfo.Invoke(AInstance, AParams);
-            return __fn__;
+            return myMethodInfo.Invoke(AInstance, AParams);
         }
 
         public static byte[] ZALNETORObjectToBytes(object AObject)
         {
-            byte[] __fn__ = default;
+            byte[] bytes = default;
             int AObjSize = Marshal.SizeOf(AObject.GetType());
             IntPtr PObj = Marshal.AllocHGlobal(AObjSize);
             try
             {
                 Marshal.StructureToPtr(AObject, PObj, false);
-                __fn__ = new byte[AObjSize];
-                Marshal.Copy(PObj, __fn__, 0, __fn__.Length);
+                bytes = new byte[AObjSize];
+                Marshal.Copy(PObj, bytes, 0, bytes.Length);
             }
             finally
             {
                 Marshal.FreeHGlobal(PObj);
             }
-            return __fn__;
+            return bytes;
         }
 
         public static object ZALNETORBytesToObject(byte[] ABytes, Type AType)
         {
-            object __fn__ = default;
+            object structure = default;
             int Size = Marshal.SizeOf(AType);
             IntPtr P = Marshal.AllocHGlobal(Size);
             try
             {
                 Marshal.Copy(ABytes, 0, P, Size);
-                __fn__ = Marshal.PtrToStructure(P, AType);
+                structure = Marshal.PtrToStructure(P, AType);
             }
             finally
             {
                 Marshal.FreeHGlobal(P);
             }
-            return __fn__;
+            return structure;
         }
 
         /// <summary>
@@ -1195,10 +1146,10 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
 
         public static byte[] ZALNETORArrayCopy(byte[] Src, int Offset, int Count)
         {
-            byte[] __fn__ = default;
-            __fn__ = new byte[Count < 0 ? 0 : Count];
-            Unit.ZALNETORMove(Src, Offset, __fn__, 0, Count);
-            return __fn__;
+            byte[] bytes = default;
+            bytes = new byte[Count < 0 ? 0 : Count];
+            Unit.ZALNETORMove(Src, Offset, bytes, 0, Count);
+            return bytes;
         }
 
         public static void ZALNETORMoveMemory(IntPtr Dst, IntPtr Src, uint Size)
@@ -1211,53 +1162,47 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
 
         public static object BoxingInteger(int Value)
         {
-            object __fn__ = default;
-            __fn__ = Value;
-            return __fn__;
+            return Value;
         }
 
         public static object BoxingWString(string Value)
         {
-            object __fn__ = default;
-            __fn__ = Value;
-            return __fn__;
+            return Value;
         }
 
         public static object BoxingPointer(IntPtr Value)
         {
-            object __fn__ = default;
-            __fn__ = Value;
-            return __fn__;
+            return Value;
         }
 
         public static int UnboxingInteger(object O)
         {
-            int __fn__ = default;
+            int value = default;
             if (O != null)
-                __fn__ = (int)O;
+                value = (int)O;
             else
-                __fn__ = 0;
-            return __fn__;
+                value = 0;
+            return value;
         }
 
         public static string UnBoxingWString(object O)
         {
-            string __fn__ = default;
+            string value = default;
             if (O != null)
-                __fn__ = O as string;
+                value = O as string;
             else
-                __fn__ = "";
-            return __fn__;
+                value = "";
+            return value;
         }
 
         public static IntPtr UnBoxingPointer(object O)
         {
-            IntPtr __fn__ = default;
+            IntPtr value = default;
             if (O != null)
-                __fn__ = (IntPtr)O;
+                value = (IntPtr)O;
             else
-                __fn__ = IntPtr.Zero;
-            return __fn__;
+                value = IntPtr.Zero;
+            return value;
         }
 
         /// <summary>
@@ -1266,57 +1211,47 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         /// </summary>
         public static int ZALNETORPackObject(object Value)
         {
-            int __fn__ = default;
             GCHandle P = GCHandle.Alloc(Value);
-            __fn__ = ((IntPtr)P).ToInt32();
-            return __fn__;
+            return ((IntPtr)P).ToInt32();
         }
 
         public static object ZALNETORUnPackObject(int Value)
         {
-            object __fn__ = default;
             // Value must come from ZALNETORPackObject; any other number is not a valid handle.
             GCHandle P = (GCHandle)(IntPtr)Value;
-            __fn__ = P.Target;
-            return __fn__;
+            return P.Target;
         }
 
         public static string ZALNETORAppPath()
         {
-            string __fn__ = default;
-            __fn__ = Borland.Vcl.SysUtils.Unit.ExtractFilePath(Borland.Delphi.System.Unit.ParamStr(0));
-            return __fn__;
+            return Borland.Vcl.SysUtils.Unit.ExtractFilePath(Borland.Delphi.System.Unit.ParamStr(0));
         }
 
         public static string ZALNETORAppIniName()
         {
-            string __fn__ = default;
             // Builds a registry key name of the form "SOFTWARE\<exe name without extension>".
-            __fn__ = "SOFTWARE\\" + Borland.Vcl.SysUtils.Unit.ChangeFileExt(Borland.Vcl.SysUtils.Unit.ExtractFileName(Borland.Delphi.System.Unit.ParamStr(0)), "");
-            return __fn__;
+            return "SOFTWARE\\" + Borland.Vcl.SysUtils.Unit.ChangeFileExt(Borland.Vcl.SysUtils.Unit.ExtractFileName(Borland.Delphi.System.Unit.ParamStr(0)), "");
         }
 
         public static string ZALNETORExtractFileName(string FileName)
         {
-            string __fn__ = default;
-            __fn__ = Borland.Vcl.SysUtils.Unit.ChangeFileExt(Borland.Vcl.SysUtils.Unit.ExtractFileName(FileName), "");
-            return __fn__;
+            return Borland.Vcl.SysUtils.Unit.ChangeFileExt(Borland.Vcl.SysUtils.Unit.ExtractFileName(FileName), "");
         }
 
         public static string ZALNETORCreatePathPrefix(TLMDPathPrefix aValue, bool Slash)
         {
-            string __fn__ = default;
-            __fn__ = "";
+            string path = default;
+            path = "";
             switch (aValue)
             {
                 case TLMDPathPrefix.ppWindows:
-                    __fn__ = Unit.ZALNETORWindowsDirectory();
+                    path = Unit.ZALNETORWindowsDirectory();
                     break;
                 case TLMDPathPrefix.ppSystem:
-                    __fn__ = Unit.ZALNETORSystemDirectory();
+                    path = Unit.ZALNETORSystemDirectory();
                     break;
                 case TLMDPathPrefix.ppProgram:
-                    __fn__ = Unit.ZALNETORAppPath();
+                    path = Unit.ZALNETORAppPath();
                     break;
             }
             // Only the three known prefixes get the trailing slash adjusted; any other value
@@ -1324,32 +1259,28 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
             if (aValue == TLMDPathPrefix.ppWindows || aValue == TLMDPathPrefix.ppSystem || aValue == TLMDPathPrefix.ppProgram)
             {
                 if (Slash)
-                    __fn__ = ZALNETORStrings.Unit.ZALNETORAnsiSlashAdd(__fn__);
+                    path = ZALNETORStrings.Unit.ZALNETORAnsiSlashAdd(path);
                 else
-                    __fn__ = ZALNETORStrings.Unit.ZALNETORAnsiSlashRemove(__fn__);
+                    path = ZALNETORStrings.Unit.ZALNETORAnsiSlashRemove(path);
             }
-            return __fn__;
+            return path;
         }
 
         public static string ZALNETORSystemDirectory()
         {
-            string __fn__ = default;
             StringBuilder Buf = default;
             // The buffer holds 260 characters, the classic Windows MAX_PATH.
             Buf = new StringBuilder(260);
             Windows.GetSystemDirectory(Buf, 260);
-            __fn__ = Buf.ToString();
-            return __fn__;
+            return Buf.ToString();
         }
 
         public static string ZALNETORWindowsDirectory()
         {
-            string __fn__ = default;
             StringBuilder Buf = default;
             Buf = new StringBuilder(260);
             Windows.GetWindowsDirectory(Buf, 260);
-            __fn__ = Buf.ToString();
-            return __fn__;
+            return Buf.ToString();
         }
 
         /// <summary>
@@ -1395,13 +1326,13 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         /// </summary>
         public static string ZALNETORShrunkFileName(string Filename, int MaxLen)
         {
-            string __fn__ = default;
+            string shortName = default;
             string FDrive = default;
             string FPath = default;
             string FFileName = default;
-            __fn__ = Filename;
-            FPath = Borland.Vcl.SysUtils.Unit.ExtractFilePath(__fn__);
-            FFileName = Borland.Vcl.SysUtils.Unit.ExtractFileName(__fn__);
+            shortName = Filename;
+            FPath = Borland.Vcl.SysUtils.Unit.ExtractFilePath(shortName);
+            FFileName = Borland.Vcl.SysUtils.Unit.ExtractFileName(shortName);
             // Splits off a drive letter such as "C:" so it can be kept until the path part is
             // exhausted.
             if ((FPath?.Length ?? 0) >= 2 && FPath[1] == ':')
@@ -1411,7 +1342,7 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
             }
             else
                 FDrive = "";
-            while ((!string.IsNullOrEmpty(FPath) || !string.IsNullOrEmpty(FDrive)) && (__fn__?.Length ?? 0) > MaxLen)
+            while ((!string.IsNullOrEmpty(FPath) || !string.IsNullOrEmpty(FDrive)) && (shortName?.Length ?? 0) > MaxLen)
             {
                 // Once the path has shrunk to just "\...\", dropping the drive is the only
                 // remaining step, leaving "...\" before the file name.
@@ -1425,9 +1356,9 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                     FDrive = "";
                 else
                     Unit.ShortenPathPart(ref FPath);
-                __fn__ = FDrive + FPath + FFileName;
+                shortName = FDrive + FPath + FFileName;
             }
-            return __fn__;
+            return shortName;
         }
 
         /// <summary>
@@ -1452,26 +1383,26 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                                      ref short[] AHash, ref ushort iSize,
                                      ref TBufferIndex Pos)
         {
-            bool __fn__ = default;
-            short pos2 = default;
+            bool found = default;
+            short prevPos = default;
             ushort hash = default;
             // Fewer than three bytes remain, so there is nothing to hash; the hash table is left
             // untouched.
             if ((ushort)X + 2 > (ushort)SourceSize)
-                __fn__ = false;
+                found = false;
             else
             {
                 // Hashes the three bytes at X into a 12-bit slot (mask 4095), so the hash table
                 // must hold exactly 4096 entries.
                 hash = (ushort)(40543 * ((ASource[(ushort)X] << 4 ^ ASource[(ushort)X + 1]) << 4 ^ ASource[(ushort)X + 2]) >> 4 & 4095);
-                __fn__ = false;
-                pos2 = AHash[hash];
+                found = false;
+                prevPos = AHash[hash];
                 // A slot value of -1 means the slot is empty. A match is only tried when the
                 // earlier position is less than 4096 bytes back, because the distance is stored in
                 // 12 bits of the copy token.
-                if (pos2 != -1 && (ushort)X - pos2 < 4096)
+                if (prevPos != -1 && (ushort)X - prevPos < 4096)
                 {
-                    Pos = (TBufferIndex)(ushort)pos2;
+                    Pos = (TBufferIndex)(ushort)prevPos;
                     iSize = 0;
                     // A match is capped at 18 bytes because the token stores length minus 3 in 4
                     // bits (3 + 15 = 18). Each byte compare reads the source before the bounds
@@ -1480,13 +1411,13 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                         iSize = (ushort)(iSize + 1);
                     // Matches shorter than 3 bytes are rejected, since a 2-byte copy token would
                     // save nothing over literals.
-                    __fn__ = iSize >= 3;
+                    found = iSize >= 3;
                 }
                 // The current position is always recorded in the slot, whether or not a match was
                 // found, so later searches find the most recent occurrence.
                 AHash[hash] = (short)(ushort)X;
             }
-            return __fn__;
+            return found;
         }
 
         /// <summary>
@@ -1496,7 +1427,7 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         /// </summary>
         public static TBufferSize LMDLZRWCompress(ref byte[] Source, ref byte[] Dest, TBufferSize SourceSize)
         {
-            TBufferSize __fn__ = default;
+            TBufferSize compressedSize = default;
             short[] hash = default;
             TBufferIndex source_ptr = default;
             TBufferIndex dest_ptr = default;
@@ -1611,13 +1542,13 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                     Dest[0] = 128;
                     dest_ptr = (TBufferIndex)(ushort)((ushort)SourceSize + 1);
                 }
-                __fn__ = (TBufferSize)dest_ptr;
+                compressedSize = (TBufferSize)dest_ptr;
             }
             finally
             {
                 lZRWHelperClass.Free();
             }
-            return __fn__;
+            return compressedSize;
         }
 
         /// <summary>
@@ -1627,7 +1558,6 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         /// </summary>
         public static TBufferSize LMDLZRWDecompress(ref byte[] Source, ref byte[] Dest, TBufferSize Size)
         {
-            TBufferSize __fn__ = default;
             TBufferIndex source_ptr = default;
             TBufferIndex dest_ptr = default;
             ushort p = default;
@@ -1724,8 +1654,7 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                     } while ((ushort)dest_ptr < (ushort)Size);
                 }
             }
-            __fn__ = (TBufferSize)source_ptr;
-            return __fn__;
+            return (TBufferSize)source_ptr;
         }
 
         /// <summary>
@@ -1832,18 +1761,14 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
 
         public static int ZALNETORInc(ref int i)
         {
-            int __fn__ = default;
             i = i + 1;
-            __fn__ = i;
-            return __fn__;
+            return i;
         }
 
         public static int ZALNETORDec(ref int i)
         {
-            int __fn__ = default;
             i = i - 1;
-            __fn__ = i;
-            return __fn__;
+            return i;
         }
 
         public static void ZALNETORMailTo(string aAddress, string aSubject = "")
@@ -1864,9 +1789,9 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
 	               [TLMDString()] string URL,
 	               bool ALocal = false)
         {
-            bool __fn__ = default;
-            _SHELLEXECUTEINFOW lExec1 = default;
-            _SHELLEXECUTEINFO lExec2 = default;
+            bool launched = default;
+            _SHELLEXECUTEINFOW execInfoW = default;
+            _SHELLEXECUTEINFO execInfo = default;
             string l = URL;
             // A URL without a scheme is given one from its start: "www" becomes http unless
             // ALocal, "ftp" becomes ftp, and text with an "@" after the first character becomes
@@ -1887,175 +1812,155 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
             }
             if (ZALNETORSysIn.Unit.LMDSIWindowsNT)
             {
-                lExec1.cbSize = (uint)Marshal.SizeOf(typeof(_SHELLEXECUTEINFOW));
-                lExec1.fMask = ShellAPI.SEE_MASK_NOCLOSEPROCESS | ShellAPI.SEE_MASK_FLAG_DDEWAIT;
-                lExec1.Wnd = 0;
-                lExec1.lpVerb = "Open";
-                lExec1.lpFile = l;
-                lExec1.lpParameters = null;
-                lExec1.lpDirectory = null;
-                __fn__ = Convert.ToBoolean(ShellAPI.ShellExecuteExW(ref lExec1));
+                execInfoW.cbSize = (uint)Marshal.SizeOf(typeof(_SHELLEXECUTEINFOW));
+                execInfoW.fMask = ShellAPI.SEE_MASK_NOCLOSEPROCESS | ShellAPI.SEE_MASK_FLAG_DDEWAIT;
+                execInfoW.Wnd = 0;
+                execInfoW.lpVerb = "Open";
+                execInfoW.lpFile = l;
+                execInfoW.lpParameters = null;
+                execInfoW.lpDirectory = null;
+                launched = Convert.ToBoolean(ShellAPI.ShellExecuteExW(ref execInfoW));
                 // NOCLOSEPROCESS returns a process handle that must be closed here. On failure no
                 // handle is returned, so nothing is closed.
-                if (__fn__)
-                    Windows.CloseHandle(lExec1.hProcess);
+                if (launched)
+                    Windows.CloseHandle(execInfoW.hProcess);
             }
             else
             {
-                lExec2.cbSize = (uint)Marshal.SizeOf(typeof(_SHELLEXECUTEINFO));
-                lExec2.fMask = ShellAPI.SEE_MASK_NOCLOSEPROCESS | ShellAPI.SEE_MASK_FLAG_DDEWAIT;
-                lExec2.Wnd = 0;
-                lExec2.lpVerb = int_Ref("Open");
-                lExec2.lpFile = int_Ref(l);
-                lExec2.lpParameters = null;
-                lExec2.lpDirectory = null;
-                __fn__ = Convert.ToBoolean(ShellAPI.ShellExecuteEx(ref lExec2));
-                if (__fn__)
-                    Windows.CloseHandle(lExec2.hProcess);
+                execInfo.cbSize = (uint)Marshal.SizeOf(typeof(_SHELLEXECUTEINFO));
+                execInfo.fMask = ShellAPI.SEE_MASK_NOCLOSEPROCESS | ShellAPI.SEE_MASK_FLAG_DDEWAIT;
+                execInfo.Wnd = 0;
+                execInfo.lpVerb = int_Ref("Open");
+                execInfo.lpFile = int_Ref(l);
+                execInfo.lpParameters = null;
+                execInfo.lpDirectory = null;
+                launched = Convert.ToBoolean(ShellAPI.ShellExecuteEx(ref execInfo));
+                if (launched)
+                    Windows.CloseHandle(execInfo.hProcess);
             }
-            return __fn__;
+            return launched;
         }
 
         public static TShiftState ZALNETORGetShiftState()
         {
-            TShiftState __fn__ = default;
-            __fn__ = 0;
+            TShiftState state = default;
+            state = 0;
             // GetKeyState returns a negative value while the key is held down.
             if (Windows.GetKeyState(Windows.VK_MENU) < 0)
-                __fn__ = __fn__ | TShiftState.ssAlt;
+                state = state | TShiftState.ssAlt;
             if (Windows.GetKeyState(Windows.VK_CONTROL) < 0)
-                __fn__ = __fn__ | TShiftState.ssCtrl;
+                state = state | TShiftState.ssCtrl;
             if (Windows.GetKeyState(Windows.VK_SHIFT) < 0)
-                __fn__ = __fn__ | TShiftState.ssShift;
-            return __fn__;
+                state = state | TShiftState.ssShift;
+            return state;
         }
 
         [return: TLMDString()]
         public static string ZALNETORShiftStateToString(TShiftState AState)
         {
-            string __fn__ = default;
+            string text = default;
             TShiftState S = default;
-            __fn__ = "[";
+            text = "[";
             S = 0;
             // Bit values follow the TShiftState flag order: 1 Shift, 2 Alt, 4 Ctrl, 8 Left, 16
             // Right, 32 Middle, 64 Double. A comma is added while flags remain unprinted.
             if (((int)AState & 1) != 0)
             {
-                __fn__ = __fn__ + "ssShift";
+                text = text + "ssShift";
                 S = S | TShiftState.ssShift;
                 if (S != AState)
-                    __fn__ = __fn__ + ", ";
+                    text = text + ", ";
             }
             if (((int)AState & 2) != 0)
             {
-                __fn__ = __fn__ + "ssAlt";
+                text = text + "ssAlt";
                 S = S | TShiftState.ssAlt;
                 if (S != AState)
-                    __fn__ = __fn__ + ", ";
+                    text = text + ", ";
             }
             if (((int)AState & 4) != 0)
             {
-                __fn__ = __fn__ + "ssCtrl";
+                text = text + "ssCtrl";
                 S = S | TShiftState.ssCtrl;
                 if (S != AState)
-                    __fn__ = __fn__ + ", ";
+                    text = text + ", ";
             }
             if (((int)AState & 8) != 0)
             {
-                __fn__ = __fn__ + "ssLeft";
+                text = text + "ssLeft";
                 S = S | TShiftState.ssLeft;
                 if (S != AState)
-                    __fn__ = __fn__ + ", ";
+                    text = text + ", ";
             }
             if (((int)AState & 16) != 0)
             {
-                __fn__ = __fn__ + "ssRight";
+                text = text + "ssRight";
                 S = S | TShiftState.ssRight;
                 if (S != AState)
-                    __fn__ = __fn__ + ", ";
+                    text = text + ", ";
             }
             if (((int)AState & 32) != 0)
             {
-                __fn__ = __fn__ + "ssMiddle";
+                text = text + "ssMiddle";
                 S = S | TShiftState.ssMiddle;
                 if (S != AState)
-                    __fn__ = __fn__ + ", ";
+                    text = text + ", ";
             }
             if (((int)AState & 64) != 0)
-                __fn__ = __fn__ + "ssDouble";
-            __fn__ = __fn__ + "]";
-            return __fn__;
+                text = text + "ssDouble";
+            text = text + "]";
+            return text;
         }
 
         public static bool ZALNETORInRange(int AVal, int ALower, int AUpper)
         {
-            bool __fn__ = default;
-            int booleanToInt = default;
-            if (AVal < ALower || AVal > AUpper)
-                booleanToInt = 0;
-            else
-            {
-                booleanToInt = 1;
-            }
-            __fn__ = booleanToInt != 0;
-            return __fn__;
+            return !(AVal < ALower || AVal > AUpper);
         }
 
         public static int ZALNETORMinMax(int Val, int AMin, int AMax)
         {
-            int __fn__ = default;
             // When AMin is greater than AMax, AMin wins.
             Val = System.Math.Min(Val, AMax);
-            __fn__ = System.Math.Max(Val, AMin);
-            return __fn__;
+            return System.Math.Max(Val, AMin);
         }
 
         public static bool ZALNETORInRangeF(double AVal, double ALower, double AUpper)
         {
-            bool __fn__ = default;
-            int booleanToInt = default;
-            if (AVal < ALower || AVal > AUpper)
-                booleanToInt = 0;
-            else
-            {
-                booleanToInt = 1;
-            }
-            __fn__ = booleanToInt != 0;
-            return __fn__;
+            return !(AVal < ALower || AVal > AUpper);
         }
 
         public static TRect ZALNETORGetWorkSpaceRect()
         {
-            TRect __fn__ = default;
+            TRect rect = default;
             // Uses the virtual screen spanning all monitors, whose origin can be negative, where
             // the system supports it. Otherwise it uses the primary screen.
             if (ZALNETORSysIn.Unit.LMDSIWindows98 || ZALNETORSysIn.Unit.LMDSIWindows2000Up)
             {
-                __fn__.Left = 0;
-                __fn__.Top = 0;
-                __fn__.Right = Windows.GetSystemMetrics(Windows.SM_CXVIRTUALSCREEN);
-                __fn__.Bottom = Windows.GetSystemMetrics(Windows.SM_CYVIRTUALSCREEN);
-                Borland.Vcl.Types.Unit.OffsetRect(ref __fn__, Windows.GetSystemMetrics(Windows.SM_XVIRTUALSCREEN), Windows.GetSystemMetrics(Windows.SM_YVIRTUALSCREEN));
+                rect.Left = 0;
+                rect.Top = 0;
+                rect.Right = Windows.GetSystemMetrics(Windows.SM_CXVIRTUALSCREEN);
+                rect.Bottom = Windows.GetSystemMetrics(Windows.SM_CYVIRTUALSCREEN);
+                Borland.Vcl.Types.Unit.OffsetRect(ref rect, Windows.GetSystemMetrics(Windows.SM_XVIRTUALSCREEN), Windows.GetSystemMetrics(Windows.SM_YVIRTUALSCREEN));
             }
             else
             {
-                __fn__.Left = 0;
-                __fn__.Top = 0;
-                __fn__.Right = Windows.GetSystemMetrics(Windows.SM_CXSCREEN);
-                __fn__.Bottom = Windows.GetSystemMetrics(Windows.SM_CYSCREEN);
+                rect.Left = 0;
+                rect.Top = 0;
+                rect.Right = Windows.GetSystemMetrics(Windows.SM_CXSCREEN);
+                rect.Bottom = Windows.GetSystemMetrics(Windows.SM_CYSCREEN);
             }
-            return __fn__;
+            return rect;
         }
 
         [return: TLMDString()]
         public static string ZALNETORDataToStr(byte[] Buffer, int BufLen)
         {
-            string __fn__ = default;
+            string text = default;
             int i = default;
             int last = default;
             // Output format: the "454C" tag, the length in hex, then each byte as two hex digits,
             // separated by spaces. Two bytes 0x0A 0xFF give "454C 2 0A FF ".
-            __fn__ = "454C " + Borland.Vcl.SysUtils.Unit.IntToHex(BufLen, 1) + " ";
+            text = "454C " + Borland.Vcl.SysUtils.Unit.IntToHex(BufLen, 1) + " ";
             i = 0;
             last = BufLen - 1;
             if (last >= i)
@@ -2063,12 +1968,12 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                 last++;
                 do
                 {
-                    __fn__ = __fn__ + Borland.Vcl.SysUtils.Unit.IntToHex(Buffer[i], 2) + " ";
+                    text = text + Borland.Vcl.SysUtils.Unit.IntToHex(Buffer[i], 2) + " ";
                     i = i + 1;
                 }
                 while (i != last);
             }
-            return __fn__;
+            return text;
         }
 
         /// <summary>
@@ -2079,13 +1984,13 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
 	                ref byte[] Buffer,
 	                ref int BufLen)
         {
-            bool __fn__ = default;
+            bool success = default;
             int i = default;
             int c = default;
             int last = default;
             bool lastIter = default;
             string lItem = default;
-            __fn__ = false;
+            success = false;
             BufLen = -1;
             Buffer = null;
             if (Borland.Delphi.System.Unit.Pos("454C", S) == 1)
@@ -2102,7 +2007,7 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                     }
                     catch (Exception)
                     {
-                        return __fn__;
+                        return success;
                     }
                     Buffer = new byte[c < 0 ? 0 : c];
                     BufLen = c;
@@ -2135,15 +2040,15 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                             }
                             while (i != last);
                         }
-                        __fn__ = i >= c;
+                        success = i >= c;
                     }
                     catch (Exception)
                     {
-                        __fn__ = false;
+                        success = false;
                     }
                 }
             }
-            return __fn__;
+            return success;
         }
 
         public static void InitUnits()
