@@ -114,9 +114,7 @@ namespace ZALNETOR.Vcl
 			
 			public static b ZALNETORAnsiIsAlphaNumeric(c c)
 			{
-				b ZALNETORAnsiIsAlphaNumeric_result = default(b);
-				ZALNETORAnsiIsAlphaNumeric_result = c.IsLetterOrDigit(c);
-				return ZALNETORAnsiIsAlphaNumeric_result;
+				return c.IsLetterOrDigit(c);
 			}
 			
 			public static b ZALNETORAnsiIsAlpha(c c)
@@ -160,9 +158,7 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static ss ZALNETORAnsiAddCharL([In] ss aValue, i i, c c)
 			{
-				ss ZALNETORAnsiAddCharL_result = default(ss);
-				ZALNETORAnsiAddCharL_result = Unit.ZALNETORAnsiFillString(i - (aValue == null ? (i)0 : aValue.Length), c) + aValue;
-				return ZALNETORAnsiAddCharL_result;
+				return Unit.ZALNETORAnsiFillString(i - (aValue == null ? (i)0 : aValue.Length), c) + aValue;
 			}
 			
 			/// <summary>
@@ -171,37 +167,27 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static ss ZALNETORAnsiAddCharR([In] ss aValue, i i, c c)
 			{
-				ss ZALNETORAnsiAddCharR_result = default(ss);
-				ZALNETORAnsiAddCharR_result = aValue + Unit.ZALNETORAnsiFillString(i - (aValue == null ? (i)0 : aValue.Length), c);
-				return ZALNETORAnsiAddCharR_result;
+				return aValue + Unit.ZALNETORAnsiFillString(i - (aValue == null ? (i)0 : aValue.Length), c);
 			}
 			
 			public static ss ZALNETORAnsiAddSpaceL([In] ss aValue, i i)
 			{
-				ss ZALNETORAnsiAddSpaceL_result = default(ss);
-				ZALNETORAnsiAddSpaceL_result = Unit.ZALNETORAnsiAddCharL(aValue, i, '\x20');
-				return ZALNETORAnsiAddSpaceL_result;
+				return Unit.ZALNETORAnsiAddCharL(aValue, i, '\x20');
 			}
 			
 			public static ss ZALNETORAnsiAddSpaceR([In] ss aValue, i i)
 			{
-				ss ZALNETORAnsiAddSpaceR_result = default(ss);
-				ZALNETORAnsiAddSpaceR_result = Unit.ZALNETORAnsiAddCharR(aValue, i, '\x20');
-				return ZALNETORAnsiAddSpaceR_result;
+				return Unit.ZALNETORAnsiAddCharR(aValue, i, '\x20');
 			}
 			
 			public static ss ZALNETORAnsiAddZeroL([In] ss aValue, i i)
 			{
-				ss ZALNETORAnsiAddZeroL_result = default(ss);
-				ZALNETORAnsiAddZeroL_result = Unit.ZALNETORAnsiAddCharL(aValue, i, '\x30');
-				return ZALNETORAnsiAddZeroL_result;
+				return Unit.ZALNETORAnsiAddCharL(aValue, i, '\x30');
 			}
 			
 			public static ss ZALNETORAnsiAddZeroR([In] ss aValue, i i)
 			{
-				ss ZALNETORAnsiAddZeroR_result = default(ss);
-				ZALNETORAnsiAddZeroR_result = Unit.ZALNETORAnsiAddCharR(aValue, i, '\x30');
-				return ZALNETORAnsiAddZeroR_result;
+				return Unit.ZALNETORAnsiAddCharR(aValue, i, '\x30');
 			}
 			
 			/// <summary>
@@ -211,15 +197,13 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static ss ZALNETORAnsiCodeString([In] ss[] X, c delimiter)
 			{
-				ss ZALNETORAnsiCodeString_result = default(ss);
 				ss it = X[0];
 				if (!(System.IntPtr.Size == (i)1))
 					for (i i = 1; i <= (X == null ? (i)0 : X.Length) - 1; i++)
 					{
 						it += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter) + X[i];
 					}
-				ZALNETORAnsiCodeString_result = it;
-				return ZALNETORAnsiCodeString_result;
+				return it;
 			}
 			
 			/// <summary>
@@ -228,15 +212,13 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static ss ZALNETORAnsiCodeInt([In] i[] X, c delimiter)
 			{
-				ss ZALNETORAnsiCodeInt_result = default(ss);
 				ss it = Borland.Vcl.SysUtils.Unit.IntToStr(X[0]);
 				if (!(System.IntPtr.Size == (i)1))
 					for (i i = 1; i <= (X == null ? (i)0 : X.Length) - 1; i++)
 					{
 						it += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter) + Borland.Vcl.SysUtils.Unit.IntToStr(X[i]);
 					}
-				ZALNETORAnsiCodeInt_result = it;
-				return ZALNETORAnsiCodeInt_result;
+				return it;
 			}
 			
 			/// <summary>
@@ -514,23 +496,17 @@ namespace ZALNETOR.Vcl
 			
 			public static ss ZALNETORAnsiTrimL([In] ss aValue)
 			{
-				ss ZALNETORAnsiTrimL_result = default(ss);
-				ZALNETORAnsiTrimL_result = Borland.Vcl.SysUtils.Unit.TrimLeft(aValue);
-				return ZALNETORAnsiTrimL_result;
+				return Borland.Vcl.SysUtils.Unit.TrimLeft(aValue);
 			}
 			
 			public static ss ZALNETORAnsiTrimR([In] ss aValue)
 			{
-				ss ZALNETORAnsiTrimR_result = default(ss);
-				ZALNETORAnsiTrimR_result = Borland.Vcl.SysUtils.Unit.TrimRight(aValue);
-				return ZALNETORAnsiTrimR_result;
+				return Borland.Vcl.SysUtils.Unit.TrimRight(aValue);
 			}
 			
 			public static ss ZALNETORAnsiTrim([In] ss aValue)
 			{
-				ss ZALNETORAnsiTrim_result = default(ss);
-				ZALNETORAnsiTrim_result = Borland.Vcl.SysUtils.Unit.Trim(aValue);
-				return ZALNETORAnsiTrim_result;
+				return Borland.Vcl.SysUtils.Unit.Trim(aValue);
 			}
 			
 			/// <summary>
@@ -609,22 +585,18 @@ namespace ZALNETOR.Vcl
 			{
 				i i = 0;
 				ss s = default(ss);
-				ss ZALNETORAnsiReplaceChar_result = default(ss);
 				s = aValue;
 				for (i = (i)1; i <= (s == null ? (i)0 : s.Length); i++)
 				{
 					if (s[i - 1] == toReplace)
 						Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, i - 1, Replace);
 				}
-				ZALNETORAnsiReplaceChar_result = s;
-				return ZALNETORAnsiReplaceChar_result;
+				return s;
 			}
 			
 			public static ss ZALNETORAnsiMakeSpace(i i)
 			{
-				ss ZALNETORAnsiMakeSpace_result = default(ss);
-				ZALNETORAnsiMakeSpace_result = Unit.ZALNETORAnsiFillString(i, '\x20');
-				return ZALNETORAnsiMakeSpace_result;
+				return Unit.ZALNETORAnsiFillString(i, '\x20');
 			}
 			
 			/// <summary>
@@ -633,13 +605,11 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static ss ZALNETORAnsiSlashAdd([In] ss aValue)
 			{
-				ss ZALNETORAnsiSlashAdd_result = default(ss);
 				ss s;
 				s = aValue;
 				if ((Unit.ZALNETORAnsiEmpty(s)) || (s[(s == null ? (i)0 : s.Length) - (i)1 + (i)1 - 1] != '\\'))
 					s = s + "\\";
-				ZALNETORAnsiSlashAdd_result = s;
-				return ZALNETORAnsiSlashAdd_result;
+				return s;
 			}
 			
 			/// <summary>
@@ -648,13 +618,11 @@ namespace ZALNETOR.Vcl
 			public static ss ZALNETORAnsiSlashRemove([In] ss aValue)
 			{
 				ss s = default(ss);
-				ss ZALNETORAnsiSlashRemove_result = default(ss);
 				s = aValue;
 				if (!(Unit.ZALNETORAnsiEmpty(aValue)))
 					if (s[(s == null ? (i)0 : s.Length) - (i)1 + (i)1 - 1] == '\\')
 						s = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(s, (i)1, (s == null ? (i)0 : s.Length) - 1);
-				ZALNETORAnsiSlashRemove_result = s;
-				return ZALNETORAnsiSlashRemove_result;
+				return s;
 			}
 			
 			/// <summary>
@@ -663,7 +631,6 @@ namespace ZALNETOR.Vcl
 			public static i ZALNETORAnsiScanToNumber([In] ss aValue)
 			{
 				i i = 0;
-				i ZALNETORAnsiScanToNumber_result = default(i);
 				i = (i)1;
 				while ((i <= (aValue == null ? (i)0 : aValue.Length)) && !(((ui)aValue[i - 1] >= (ui)48) && ((ui)aValue[i - 1] < (ui)58)))
 				{
@@ -676,8 +643,7 @@ namespace ZALNETOR.Vcl
 				}
 				if (i > (aValue == null ? (i)0 : aValue.Length))
 					i = (i)0;
-				ZALNETORAnsiScanToNumber_result = i;
-				return ZALNETORAnsiScanToNumber_result;
+				return i;
 			}
 			
 			/// <summary>
@@ -689,7 +655,6 @@ namespace ZALNETOR.Vcl
 			{
 				i i = 0;
 				ss Result = default(ss);
-				ss ZALNETORAnsiEncode_result = default(ss);
 				// Sizes Result to the input length, so characters can be written by position.
 				Result = ((aValue == null ? (i)0 : aValue.Length) > (((Result) == null) ? (i)0 : Result.Length))?((((Result) == null) ? "" : Result).PadRight((aValue == null ? (i)0 : aValue.Length))):((((Result) == null) ? "" : Result).Substring(0, (aValue == null ? (i)0 : aValue.Length)));
 				for (i = (i)1; i <= (aValue == null ? (i)0 : aValue.Length); i++)
@@ -699,8 +664,7 @@ namespace ZALNETOR.Vcl
 					// wraps around, so the key always stays within 32 bits.
 					Key = ((u)(Result[i - 1]) + Key) * (s)52845 + (s)22719;
 				}
-				ZALNETORAnsiEncode_result = Result;
-				return ZALNETORAnsiEncode_result;
+				return Result;
 			}
 			
 			/// <summary>
@@ -710,7 +674,6 @@ namespace ZALNETOR.Vcl
 			{
 				i i = 0;
 				ss Result = default(ss);
-				ss ZALNETORAnsiDecode_result = default(ss);
 				Result = ((aValue == null ? (i)0 : aValue.Length) > (((Result) == null) ? (i)0 : Result.Length))?((((Result) == null) ? "" : Result).PadRight((aValue == null ? (i)0 : aValue.Length))):((((Result) == null) ? "" : Result).Substring(0, (aValue == null ? (i)0 : aValue.Length)));
 				for (i = (i)1; i <= (aValue == null ? (i)0 : aValue.Length); i++)
 				{
@@ -720,8 +683,7 @@ namespace ZALNETOR.Vcl
 					// the key identically.
 					Key = ((u)(aValue[i - 1]) + Key) * (s)52845 + (s)22719;
 				}
-				ZALNETORAnsiDecode_result = Result;
-				return ZALNETORAnsiDecode_result;
+				return Result;
 			}
 			
 			/// <summary>
@@ -735,7 +697,6 @@ namespace ZALNETOR.Vcl
 				i d = default(i);
 				ss t = default(ss);
 				ss dynStr = default(ss);
-				ss ZALNETORAnsiEncode64_result = default(ss);
 				t = Borland.Vcl.SysUtils.Unit.IntToStr(aValue == null ? (i)0 : aValue.Length) + ": ";
 				// Pads with spaces to a multiple of 3. Example: length 4 gives (4−1)%3 = 0, so 2
 				// spaces are added and 6 characters are encoded. Length 3 gives 2, so nothing is
@@ -752,8 +713,7 @@ namespace ZALNETOR.Vcl
 							+ Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)48 + (((s)j >> (i)6) & (s)63)))
 							+ Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)48 + ((s)j & (s)63)));
 					}
-				ZALNETORAnsiEncode64_result = t;
-				return ZALNETORAnsiEncode64_result;
+				return t;
 			}
 			
 			/// <summary>
@@ -766,7 +726,6 @@ namespace ZALNETOR.Vcl
 				i j = default(i);
 				ss decoded = default(ss);
 				ss t = default(ss);
-				ss ZALNETORAnsiDecode64_result = default(ss);
 				t = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, Borland.Delphi.System.Unit.Pos(": ", aValue) + (i)2, (aValue == null ? (i)0 : aValue.Length));
 				decoded = "";
 				if ((t == null ? (i)0 : t.Length) > (i)0)
@@ -780,8 +739,7 @@ namespace ZALNETOR.Vcl
 							+ Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)j & (s)255));
 					}
 				decoded = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(decoded, (i)1, Borland.Vcl.SysUtils.Unit.StrToInt(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, Borland.Delphi.System.Unit.Pos(": ", aValue) - (i)1)));
-				ZALNETORAnsiDecode64_result = decoded;
-				return ZALNETORAnsiDecode64_result;
+				return decoded;
 			}
 			
 			/// <summary>
@@ -881,7 +839,6 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static ss ZALNETORAnsiFontToString(TFont aFont)
 			{
-				ss ZALNETORAnsiFontToString_result = default(ss);
 				ss[] vf = new ss[7];
 				vf[0] = aFont.Name;
 				vf[1] = Borland.Vcl.SysUtils.Unit.IntToStr(aFont.Size);
@@ -890,25 +847,20 @@ namespace ZALNETOR.Vcl
 				vf[4] = FlagToStr(((int)aFont.Style & (1 << (int)Borland.Vcl.Graphics.TFontStyle.fsItalic)) != 0);
 				vf[5] = FlagToStr(((int)aFont.Style & (1 << (int)Borland.Vcl.Graphics.TFontStyle.fsUnderline)) != 0);
 				vf[6] = FlagToStr(((int)aFont.Style & (1 << (int)Borland.Vcl.Graphics.TFontStyle.fsStrikeOut)) != 0);
-				ZALNETORAnsiFontToString_result = Unit.ZALNETORAnsiCodeString(vf, ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER);
-				return ZALNETORAnsiFontToString_result;
+				return Unit.ZALNETORAnsiCodeString(vf, ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER);
 			}
 			
 			public static ss ZALNETORAnsiPointToString([In] TPoint aValue)
 			{
-				ss ZALNETORAnsiPointToString_result = default(ss);
 				// Writes the same "X<delimiter>Y" layout that the string-to-point routine reads
 				// back.
-				ZALNETORAnsiPointToString_result = Borland.Vcl.SysUtils.Unit.Format("%d" + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER) + "%d", new object[] {aValue.X, aValue.Y});
-				return ZALNETORAnsiPointToString_result;
+				return Borland.Vcl.SysUtils.Unit.Format("%d" + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER) + "%d", new object[] {aValue.X, aValue.Y});
 			}
 			
 			public static ss ZALNETORAnsiRectToString([In] TRect aValue)
 			{
-				ss ZALNETORAnsiRectToString_result = default(ss);
 				// Field order Left, Top, Right, Bottom matches the string-to-rect routine.
-				ZALNETORAnsiRectToString_result = Unit.ZALNETORAnsiCodeInt(new i[] {aValue.Left, aValue.Top, aValue.Right, aValue.Bottom}, ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER);
-				return ZALNETORAnsiRectToString_result;
+				return Unit.ZALNETORAnsiCodeInt(new i[] {aValue.Left, aValue.Top, aValue.Right, aValue.Bottom}, ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER);
 			}
 			
 			/// <summary>
@@ -1036,9 +988,7 @@ namespace ZALNETOR.Vcl
 			
 			public static i ZALNETORAnsiPosEx([In] ss substr, [In] ss s, i Index)
 			{
-				i ZALNETORAnsiPosEx_result = default(i);
-				ZALNETORAnsiPosEx_result = Borland.Vcl.StrUtils.Unit.PosEx(substr, s, Index);
-				return ZALNETORAnsiPosEx_result;
+				return Borland.Vcl.StrUtils.Unit.PosEx(substr, s, Index);
 			}
 			
 			/// <summary>
@@ -1052,7 +1002,6 @@ namespace ZALNETOR.Vcl
 				i l = default(i);
 				ss Result = default(ss);
 				ss su = default(ss);
-				ss ZALNETORAnsiReplaceStr_result = default(ss);
 				Result = "";
 				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(S, "") != (i)0)
 				{
@@ -1071,8 +1020,7 @@ namespace ZALNETOR.Vcl
 						f = p + l;
 					}while (p > (i)0);
 				}
-				ZALNETORAnsiReplaceStr_result = Result;
-				return ZALNETORAnsiReplaceStr_result;
+				return Result;
 			}
 			
 			/// <summary>
@@ -1080,10 +1028,8 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static i ZALNETORAnsiStringToStream([In] ss Str, TStream Stream)
 			{
-				i ZALNETORAnsiStringToStream_result = default(i);
 				byte[] vf = Borland.Delphi.System.Unit.BytesOf(Str);
-				ZALNETORAnsiStringToStream_result = Stream.Write(vf, vf != null ? vf.Length : (i)0);
-				return ZALNETORAnsiStringToStream_result;
+				return Stream.Write(vf, vf != null ? vf.Length : (i)0);
 			}
 			
 			/// <summary>
@@ -1093,15 +1039,13 @@ namespace ZALNETOR.Vcl
 			{
 				byte[] v;
 				i LA = default(i);
-				ss ZALNETORAnsiStreamToString_result = default(ss);
 				if (Size < (i)0)
 					LA = (i)0;
 				else
 					LA = Size;
 				v = new byte[LA];
 				Stream.Read(ref v, Size);
-				ZALNETORAnsiStreamToString_result = Borland.Delphi.System.Unit.StringOf(v);
-				return ZALNETORAnsiStreamToString_result;
+				return Borland.Delphi.System.Unit.StringOf(v);
 			}
 			
 			/// <summary>
@@ -1167,7 +1111,6 @@ namespace ZALNETOR.Vcl
 				i j = 0;
 				b edgly = default(b);
 				ss m = default(ss);
-				i ZALNETORAnsiH2D_result = default(i);
 				result = (i)0;
 				m = S;
 				// The "$" is stripped before trimming, so it must be the very first character.
@@ -1199,8 +1142,7 @@ namespace ZALNETOR.Vcl
 					}}
 				if (edgly)
 					result = -result;
-				ZALNETORAnsiH2D_result = result;
-				return ZALNETORAnsiH2D_result;
+				return result;
 			}
 			
 			/// <summary>
@@ -1251,13 +1193,11 @@ namespace ZALNETOR.Vcl
 			public static b ZALNETORAnsiContainsAt([In] ss Source, i Index, [In] ss Seq)
 			{
 				i v = default(i);
-				b ZALNETORAnsiContainsAt_result = default(b);
 				if ((Index <= (i)0) || ((Index > (Source == null ? (i)0 : Source.Length)) || (!(Unit.ZALNETORAnsiStrStartsWith(Source, Seq, Index)))))
 					v = (i)0;
 				else
 					v = (i)1;
-				ZALNETORAnsiContainsAt_result = v != (i)0;
-				return ZALNETORAnsiContainsAt_result;
+				return v != (i)0;
 			}
 			
 			/// <summary>
@@ -1306,84 +1246,64 @@ namespace ZALNETOR.Vcl
 			
 			public static ss ZALNETORAnsiUpperCase([In] ss Str)
 			{
-				ss ZALNETORAnsiUpperCase_result = default(ss);
-				ZALNETORAnsiUpperCase_result = Borland.Vcl.SysUtils.Unit.UpperCase(Str);
-				return ZALNETORAnsiUpperCase_result;
+				return Borland.Vcl.SysUtils.Unit.UpperCase(Str);
 			}
 			
 			public static ss ZALNETORAnsiLowerCase([In] ss Str)
 			{
-				ss ZALNETORAnsiLowerCase_result = default(ss);
-				ZALNETORAnsiLowerCase_result = Borland.Vcl.SysUtils.Unit.LowerCase(Str);
-				return ZALNETORAnsiLowerCase_result;
+				return Borland.Vcl.SysUtils.Unit.LowerCase(Str);
 			}
 			
 			public static ss ZALNETORWideAddCharL([In] ss aValue, i i, c c)
 			{
-				ss ZALNETORWideAddCharL_result = default(ss);
-				ZALNETORWideAddCharL_result = Unit.ZALNETORWideFillString(i - (aValue == null ? (i)0 : aValue.Length), c) + aValue;
-				return ZALNETORWideAddCharL_result;
+				return Unit.ZALNETORWideFillString(i - (aValue == null ? (i)0 : aValue.Length), c) + aValue;
 			}
 			
 			public static ss ZALNETORWideAddCharR([In] ss aValue, i i, c c)
 			{
-				ss ZALNETORWideAddCharR_result = default(ss);
-				ZALNETORWideAddCharR_result = aValue + Unit.ZALNETORWideFillString(i - (aValue == null ? (i)0 : aValue.Length), c);
-				return ZALNETORWideAddCharR_result;
+				return aValue + Unit.ZALNETORWideFillString(i - (aValue == null ? (i)0 : aValue.Length), c);
 			}
 			
 			public static ss ZALNETORWideAddSpaceL([In] ss aValue, i i)
 			{
-				ss ZALNETORWideAddSpaceL_result = default(ss);
-				ZALNETORWideAddSpaceL_result = Unit.ZALNETORWideAddCharL(aValue, i, '\x20');
-				return ZALNETORWideAddSpaceL_result;
+				return Unit.ZALNETORWideAddCharL(aValue, i, '\x20');
 			}
 			
 			public static ss ZALNETORWideAddSpaceR([In] ss aValue, i i)
 			{
-				ss ZALNETORWideAddSpaceR_result = default(ss);
-				ZALNETORWideAddSpaceR_result = Unit.ZALNETORWideAddCharR(aValue, i, '\x20');
-				return ZALNETORWideAddSpaceR_result;
+				return Unit.ZALNETORWideAddCharR(aValue, i, '\x20');
 			}
 			
 			public static ss ZALNETORWideAddZeroL([In] ss aValue, i i)
 			{
-				ss ZALNETORWideAddZeroL_result = default(ss);
-				ZALNETORWideAddZeroL_result = Unit.ZALNETORWideAddCharL(aValue, i, '\x30');
-				return ZALNETORWideAddZeroL_result;
+				return Unit.ZALNETORWideAddCharL(aValue, i, '\x30');
 			}
 			
 			public static ss ZALNETORWideAddZeroR([In] ss aValue, i i)
 			{
-				ss ZALNETORWideAddZeroR_result = default(ss);
-				ZALNETORWideAddZeroR_result = Unit.ZALNETORWideAddCharR(aValue, i, '\x30');
-				return ZALNETORWideAddZeroR_result;
+				return Unit.ZALNETORWideAddCharR(aValue, i, '\x30');
 			}
 			
 			public static ss ZALNETORWideCodeInt([In] i[] X, c delimiter)
 			{
-				ss ZALNETORWideCodeInt_result = default(ss);
 				ss it = Borland.Vcl.SysUtils.Unit.IntToStr(X[0]);
 				if (!(System.IntPtr.Size == (i)1))
 					for (i i = 1; i <= (X == null ? (i)0 : X.Length) - 1; i++)
 					{
 						it += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter) + Borland.Vcl.SysUtils.Unit.IntToStr(X[i]);
 					}
-				ZALNETORWideCodeInt_result = it;
-				return ZALNETORWideCodeInt_result;
+				return it;
 			}
 			
 			public static ss ZALNETORWideCodeString([In] ss[] X, c delimiter)
 			{
-				ss ZALNETORWideCodeString_result = default(ss);
 				ss it = X[0];
 				if (!(System.IntPtr.Size == (i)1))
 					for (i i = 1; i <= (X == null ? (i)0 : X.Length) - 1; i++)
 					{
 						it += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter) + X[i];
 					}
-				ZALNETORWideCodeString_result = it;
-				return ZALNETORWideCodeString_result;
+				return it;
 			}
 			
 			public static i ZALNETORWideGetCodedCount([In] ss aValue, c delimiter)
@@ -1496,30 +1416,22 @@ namespace ZALNETOR.Vcl
 			
 			public static i ZALNETORWideCount([In] ss aValue, [In] c search)
 			{
-				i ZALNETORWideCount_result = default(i);
-				ZALNETORWideCount_result = Unit.ZALNETORAnsiCount(aValue, search);
-				return ZALNETORWideCount_result;
+				return Unit.ZALNETORAnsiCount(aValue, search);
 			}
 			
 			public static i ZALNETORWideBackPos(c c, [In] ss s)
 			{
-				i ZALNETORWideBackPos_result = default(i);
-				ZALNETORWideBackPos_result = Unit.ZALNETORAnsiBackPos(c, s);
-				return ZALNETORWideBackPos_result;
+				return Unit.ZALNETORAnsiBackPos(c, s);
 			}
 			
 			public static b ZALNETORWideEmpty([In] ss aValue)
 			{
-				b ZALNETORWideEmpty_result = default(b);
-				ZALNETORWideEmpty_result = Unit.ZALNETORAnsiEmpty(aValue);
-				return ZALNETORWideEmpty_result;
+				return Unit.ZALNETORAnsiEmpty(aValue);
 			}
 			
 			public static ss ZALNETORWideFillString(i i, c w)
 			{
-				ss ZALNETORWideFillString_result = default(ss);
-				ZALNETORWideFillString_result = Unit.ZALNETORAnsiFillString(i, w);
-				return ZALNETORWideFillString_result;
+				return Unit.ZALNETORAnsiFillString(i, w);
 			}
 			
 			public static ss ZALNETORWideCenterString([In] ss S, i Len)
@@ -1537,54 +1449,45 @@ namespace ZALNETOR.Vcl
 			
 			public static ss ZALNETORWideMakeSpace(i i)
 			{
-				ss ZALNETORWideMakeSpace_result = default(ss);
-				ZALNETORWideMakeSpace_result = Unit.ZALNETORWideFillString(i, '\x20');
-				return ZALNETORWideMakeSpace_result;
+				return Unit.ZALNETORWideFillString(i, '\x20');
 			}
 			
 			public static ss ZALNETORWideSlashRemove([In] ss aValue)
 			{
 				ss s = default(ss);
-				ss ZALNETORWideSlashRemove_result = default(ss);
 				s = aValue;
 				if (!(Unit.ZALNETORWideEmpty(aValue)))
 					if (s[(s == null ? (i)0 : s.Length) - (i)1 + (i)1 - 1] == '\\')
 						s = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(s, (i)1, (s == null ? (i)0 : s.Length) - 1);
-				ZALNETORWideSlashRemove_result = s;
-				return ZALNETORWideSlashRemove_result;
+				return s;
 			}
 			
 			public static ss ZALNETORWideSlashAdd([In] ss aValue)
 			{
-				ss ZALNETORWideSlashAdd_result = default(ss);
 				ss s;
 				s = aValue;
 				if ((Unit.ZALNETORWideEmpty(s)) || (s[(s == null ? (i)0 : s.Length) - (i)1 + (i)1 - 1] != '\\'))
 					s = s + "\\";
-				ZALNETORWideSlashAdd_result = s;
-				return ZALNETORWideSlashAdd_result;
+				return s;
 			}
 			
 			public static ss ZALNETORWideReplaceChar([In] ss aValue, c toReplace, c Replace)
 			{
 				i i = 0;
 				ss s = default(ss);
-				ss ZALNETORWideReplaceChar_result = default(ss);
 				s = aValue;
 				for (i = (i)1; i <= (s == null ? (i)0 : s.Length); i++)
 				{
 					if (s[i - 1] == toReplace)
 						Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, i - 1, Replace);
 				}
-				ZALNETORWideReplaceChar_result = s;
-				return ZALNETORWideReplaceChar_result;
+				return s;
 			}
 			
 			public static ss ZALNETORWideTrimL([In] ss aValue)
 			{
 				i i = 0;
 				i length = default(i);
-				ss ZALNETORWideTrimL_result = default(ss);
 				length = aValue == null ? (i)0 : aValue.Length;
 				i = (i)1;
 				// Codes at or below 32 count as whitespace here, as in the emptiness check.
@@ -1592,28 +1495,24 @@ namespace ZALNETOR.Vcl
 				{
 					i++;
 				}
-				ZALNETORWideTrimL_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, i, length - i + (i)1);
-				return ZALNETORWideTrimL_result;
+				return Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, i, length - i + (i)1);
 			}
 			
 			public static ss ZALNETORWideTrimR([In] ss aValue)
 			{
 				i length = default(i);
-				ss ZALNETORWideTrimR_result = default(ss);
 				length = aValue == null ? (i)0 : aValue.Length;
 				while ((length > (i)0) && (aValue[length - 1] <= '\x20'))
 				{
 					length--;
 				}
-				ZALNETORWideTrimR_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, length);
-				return ZALNETORWideTrimR_result;
+				return Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, length);
 			}
 			
 			public static ss ZALNETORWideTrim([In] ss aValue)
 			{
 				i i = 0;
 				i length = default(i);
-				ss ZALNETORWideTrim_result = default(ss);
 				length = aValue == null ? (i)0 : aValue.Length;
 				i = (i)1;
 				while ((i <= length) && (aValue[i - 1] <= '\x20'))
@@ -1628,8 +1527,7 @@ namespace ZALNETOR.Vcl
 				{
 					length--;
 				}
-				ZALNETORWideTrim_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, i, length - i + (i)1);
-				return ZALNETORWideTrim_result;
+				return Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, i, length - i + (i)1);
 			}
 			
 			public static ss ZALNETORWideGetFirstString([In] ss aValue, c delimiter)
@@ -1689,7 +1587,6 @@ namespace ZALNETOR.Vcl
 			public static i ZALNETORWideScanToNumber([In] ss aValue)
 			{
 				i i = 0;
-				i ZALNETORWideScanToNumber_result = default(i);
 				i = (i)1;
 				while ((i <= (aValue == null ? (i)0 : aValue.Length)) && !(((ui)aValue[i - 1] >= (ui)48) && ((ui)aValue[i - 1] < (ui)58)))
 				{
@@ -1699,8 +1596,7 @@ namespace ZALNETOR.Vcl
 				}
 				if (i > (aValue == null ? (i)0 : aValue.Length))
 					i = (i)0;
-				ZALNETORWideScanToNumber_result = i;
-				return ZALNETORWideScanToNumber_result;
+				return i;
 			}
 			
 			public static b ZALNETORWideRemoveEmptyLines(TStrings list)
@@ -1814,7 +1710,6 @@ namespace ZALNETOR.Vcl
 				i l = default(i);
 				ss Result = default(ss);
 				ss su = default(ss);
-				ss ZALNETORWideReplaceStr_result = default(ss);
 				Result = "";
 				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(S, "") != (i)0)
 				{
@@ -1831,8 +1726,7 @@ namespace ZALNETOR.Vcl
 						f = p + l;
 					}while (p > (i)0);
 				}
-				ZALNETORWideReplaceStr_result = Result;
-				return ZALNETORWideReplaceStr_result;
+				return Result;
 			}
 			
 			/// <summary>
@@ -1899,9 +1793,7 @@ namespace ZALNETOR.Vcl
 			
 			public static i ZALNETORWideH2D([In] ss S)
 			{
-				i ZALNETORWideH2D_result = default(i);
-				ZALNETORWideH2D_result = Unit.ZALNETORAnsiH2D(S);
-				return ZALNETORWideH2D_result;
+				return Unit.ZALNETORAnsiH2D(S);
 			}
 			
 			public static i ZALNETORWideH2DDef([In] ss S, i Def)
@@ -1918,24 +1810,18 @@ namespace ZALNETOR.Vcl
 			
 			public static b ZALNETORWideStrStartsWith([In] ss Source, [In] ss Seq, [DefaultParameterValue((i)1)] i SourceIndex)
 			{
-				b ZALNETORWideStrStartsWith_result = default(b);
-				ZALNETORWideStrStartsWith_result = Unit.ZALNETORAnsiStrStartsWith(Source, Seq, SourceIndex);
-				return ZALNETORWideStrStartsWith_result;
+				return Unit.ZALNETORAnsiStrStartsWith(Source, Seq, SourceIndex);
 			}
 			
 			public static b ZALNETORWideContainsAt([In] ss Source, i Index, [In] ss Seq)
 			{
-				b ZALNETORWideContainsAt_result = default(b);
-				ZALNETORWideContainsAt_result = Unit.ZALNETORAnsiContainsAt(Source, Index, Seq);
-				return ZALNETORWideContainsAt_result;
+				return Unit.ZALNETORAnsiContainsAt(Source, Index, Seq);
 			}
 			
 			public static i ZALNETORWideLastPos([In] ss SubStr, [In] ss Strn)
 			{
-				i ZALNETORWideLastPos_result = default(i);
 				// Searches backwards from the end of Strn and returns SearchBuf's result.
-				ZALNETORWideLastPos_result = Borland.Vcl.StrUtils.Unit.SearchBuf(Strn, (Strn == null ? (i)0 : Strn.Length), Strn == null ? (i)0 : Strn.Length, SubStr, default(TStringSearchOptions));
-				return ZALNETORWideLastPos_result;
+				return Borland.Vcl.StrUtils.Unit.SearchBuf(Strn, (Strn == null ? (i)0 : Strn.Length), Strn == null ? (i)0 : Strn.Length, SubStr, default(TStringSearchOptions));
 			}
 			
 			public static ss ZALNETORWideExtractStr(ref ss S, i SPos, i SLen)
@@ -1948,95 +1834,73 @@ namespace ZALNETOR.Vcl
 			
 			public static ss ZALNETORWideUpperCase([In] ss Str)
 			{
-				ss ZALNETORWideUpperCase_result = default(ss);
-				ZALNETORWideUpperCase_result = Unit.ZALNETORAnsiUpperCase(Str);
-				return ZALNETORWideUpperCase_result;
+				return Unit.ZALNETORAnsiUpperCase(Str);
 			}
 			
 			public static ss ZALNETORWideLowerCase([In] ss Str)
 			{
-				ss ZALNETORWideLowerCase_result = default(ss);
-				ZALNETORWideLowerCase_result = Unit.ZALNETORAnsiLowerCase(Str);
-				return ZALNETORWideLowerCase_result;
+				return Unit.ZALNETORAnsiLowerCase(Str);
 			}
 			
 			public static i ZALNETORWideStringToStream([In] ss Str, TStream Stream)
 			{
-				i ZALNETORWideStringToStream_result = default(i);
 				byte[] vf = Borland.Delphi.System.Unit.WideBytesOf(Str);
-				ZALNETORWideStringToStream_result = Stream.Write(vf, vf != null ? vf.Length : (i)0);
-				return ZALNETORWideStringToStream_result;
+				return Stream.Write(vf, vf != null ? vf.Length : (i)0);
 			}
 			
 			public static ss ZALNETORWideStreamToString(TStream Stream, i Size)
 			{
 				byte[] v;
 				i LA = default(i);
-				ss ZALNETORWideStreamToString_result = default(ss);
 				if (Size < (i)0)
 					LA = (i)0;
 				else
 					LA = Size;
 				v = new byte[LA];
 				Stream.Read(ref v, Size);
-				ZALNETORWideStreamToString_result = Borland.Delphi.System.Unit.WideStringOf(v);
-				return ZALNETORWideStreamToString_result;
+				return Borland.Delphi.System.Unit.WideStringOf(v);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORAddCharL([In] [TLMDString] ss aValue, i i, c c)
 			{
-				ss ZALNETORAddCharL_result = default(ss);
-				ZALNETORAddCharL_result = Unit.ZALNETORWideAddCharL(aValue, i, c);
-				return ZALNETORAddCharL_result;
+				return Unit.ZALNETORWideAddCharL(aValue, i, c);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORAddCharR([In] [TLMDString] ss aValue, i i, c c)
 			{
-				ss ZALNETORAddCharR_result = default(ss);
-				ZALNETORAddCharR_result = Unit.ZALNETORWideAddCharR(aValue, i, c);
-				return ZALNETORAddCharR_result;
+				return Unit.ZALNETORWideAddCharR(aValue, i, c);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORAddSpaceL([In] [TLMDString] ss aValue, i i)
 			{
-				ss ZALNETORAddSpaceL_result = default(ss);
-				ZALNETORAddSpaceL_result = Unit.ZALNETORWideAddSpaceL(aValue, i);
-				return ZALNETORAddSpaceL_result;
+				return Unit.ZALNETORWideAddSpaceL(aValue, i);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORAddSpaceR([In] [TLMDString] ss aValue, i i)
 			{
-				ss ZALNETORAddSpaceR_result = default(ss);
-				ZALNETORAddSpaceR_result = Unit.ZALNETORWideAddSpaceR(aValue, i);
-				return ZALNETORAddSpaceR_result;
+				return Unit.ZALNETORWideAddSpaceR(aValue, i);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORAddZeroL([In] [TLMDString] ss aValue, i i)
 			{
-				ss ZALNETORAddZeroL_result = default(ss);
-				ZALNETORAddZeroL_result = Unit.ZALNETORWideAddZeroL(aValue, i);
-				return ZALNETORAddZeroL_result;
+				return Unit.ZALNETORWideAddZeroL(aValue, i);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORAddZeroR([In] [TLMDString] ss aValue, i i)
 			{
-				ss ZALNETORAddZeroR_result = default(ss);
-				ZALNETORAddZeroR_result = Unit.ZALNETORWideAddZeroR(aValue, i);
-				return ZALNETORAddZeroR_result;
+				return Unit.ZALNETORWideAddZeroR(aValue, i);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORCodeInt([In] i[] X, c delimiter)
 			{
-				ss ZALNETORCodeInt_result = default(ss);
-				ZALNETORCodeInt_result = Unit.ZALNETORWideCodeInt(X, delimiter);
-				return ZALNETORCodeInt_result;
+				return Unit.ZALNETORWideCodeInt(X, delimiter);
 			}
 			
 			[return: TLMDString]
@@ -2044,22 +1908,18 @@ namespace ZALNETOR.Vcl
 			{
 				i i = 0;
 				ss[] Xw = default(ss[]);
-				ss ZALNETORCodeString_result = default(ss);
 				// Copies the items into a new array before joining. X must not be empty.
 				Xw = new ss[X == null ? (i)0 : X.Length];
 				for (i = (i)0; i <= (X == null ? (i)0 : X.Length) - 1; i++)
 				{
 					Xw[i] = X[i];
 				}
-				ZALNETORCodeString_result = Unit.ZALNETORWideCodeString(Xw, delimiter);
-				return ZALNETORCodeString_result;
+				return Unit.ZALNETORWideCodeString(Xw, delimiter);
 			}
 			
 			public static i ZALNETORGetCodedCount([In] [TLMDString] ss aValue, c delimiter)
 			{
-				i ZALNETORGetCodedCount_result = default(i);
-				ZALNETORGetCodedCount_result = Unit.ZALNETORWideGetCodedCount(aValue, delimiter);
-				return ZALNETORGetCodedCount_result;
+				return Unit.ZALNETORWideGetCodedCount(aValue, delimiter);
 			}
 			
 			public static void ZALNETORSetCodedString([TLMDString] ref ss aValue, [In] [TLMDString] ss partStr, c delimiter, i index)
@@ -2072,157 +1932,117 @@ namespace ZALNETOR.Vcl
 			
 			public static i ZALNETORGetCodedInt([In] [TLMDString] ss aValue, c delimiter, i index)
 			{
-				i ZALNETORGetCodedInt_result = default(i);
-				ZALNETORGetCodedInt_result = Unit.ZALNETORWideGetCodedInt(aValue, delimiter, index);
-				return ZALNETORGetCodedInt_result;
+				return Unit.ZALNETORWideGetCodedInt(aValue, delimiter, index);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORGetCodedString([In] [TLMDString] ss aValue, c delimiter, i index)
 			{
-				ss ZALNETORGetCodedString_result = default(ss);
-				ZALNETORGetCodedString_result = Unit.ZALNETORWideGetCodedString(aValue, delimiter, index);
-				return ZALNETORGetCodedString_result;
+				return Unit.ZALNETORWideGetCodedString(aValue, delimiter, index);
 			}
 			
 			public static i ZALNETORCount([In] [TLMDString] ss aValue, [In] c search)
 			{
-				i ZALNETORCount_result = default(i);
-				ZALNETORCount_result = Unit.ZALNETORWideCount(aValue, search);
-				return ZALNETORCount_result;
+				return Unit.ZALNETORWideCount(aValue, search);
 			}
 			
 			public static i ZALNETORBackPos(c c, [In] [TLMDString] ss s)
 			{
-				i ZALNETORBackPos_result = default(i);
-				ZALNETORBackPos_result = Unit.ZALNETORWideBackPos(c, s);
-				return ZALNETORBackPos_result;
+				return Unit.ZALNETORWideBackPos(c, s);
 			}
 			
 			public static b ZALNETOREmpty([In] [TLMDString] ss aValue)
 			{
-				b ZALNETOREmpty_result = default(b);
-				ZALNETOREmpty_result = Unit.ZALNETORWideEmpty(aValue);
-				return ZALNETOREmpty_result;
+				return Unit.ZALNETORWideEmpty(aValue);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORFillString(i i, c w)
 			{
-				ss ZALNETORFillString_result = default(ss);
-				ZALNETORFillString_result = Unit.ZALNETORWideFillString(i, w);
-				return ZALNETORFillString_result;
+				return Unit.ZALNETORWideFillString(i, w);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORCenterString([In] [TLMDString] ss S, i Len)
 			{
-				ss ZALNETORCenterString_result = default(ss);
-				ZALNETORCenterString_result = Unit.ZALNETORWideCenterString(S, Len);
-				return ZALNETORCenterString_result;
+				return Unit.ZALNETORWideCenterString(S, Len);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORMakeSpace(i i)
 			{
-				ss ZALNETORMakeSpace_result = default(ss);
-				ZALNETORMakeSpace_result = Unit.ZALNETORWideMakeSpace(i);
-				return ZALNETORMakeSpace_result;
+				return Unit.ZALNETORWideMakeSpace(i);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORSlashRemove([In] [TLMDString] ss aValue)
 			{
-				ss ZALNETORSlashRemove_result = default(ss);
-				ZALNETORSlashRemove_result = Unit.ZALNETORWideSlashRemove(aValue);
-				return ZALNETORSlashRemove_result;
+				return Unit.ZALNETORWideSlashRemove(aValue);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORSlashAdd([In] [TLMDString] ss aValue)
 			{
-				ss ZALNETORSlashAdd_result = default(ss);
-				ZALNETORSlashAdd_result = Unit.ZALNETORWideSlashAdd(aValue);
-				return ZALNETORSlashAdd_result;
+				return Unit.ZALNETORWideSlashAdd(aValue);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORReplaceChar([In] [TLMDString] ss aValue, c toReplace, c Replace)
 			{
-				ss ZALNETORReplaceChar_result = default(ss);
-				ZALNETORReplaceChar_result = Unit.ZALNETORWideReplaceChar(aValue, toReplace, Replace);
-				return ZALNETORReplaceChar_result;
+				return Unit.ZALNETORWideReplaceChar(aValue, toReplace, Replace);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORTrimL([In] [TLMDString] ss aValue)
 			{
-				ss ZALNETORTrimL_result = default(ss);
-				ZALNETORTrimL_result = Unit.ZALNETORWideTrimL(aValue);
-				return ZALNETORTrimL_result;
+				return Unit.ZALNETORWideTrimL(aValue);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORTrimR([In] [TLMDString] ss aValue)
 			{
-				ss ZALNETORTrimR_result = default(ss);
-				ZALNETORTrimR_result = Unit.ZALNETORWideTrimR(aValue);
-				return ZALNETORTrimR_result;
+				return Unit.ZALNETORWideTrimR(aValue);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORTrim([In] [TLMDString] ss aValue)
 			{
-				ss ZALNETORTrim_result = default(ss);
-				ZALNETORTrim_result = Unit.ZALNETORWideTrim(aValue);
-				return ZALNETORTrim_result;
+				return Unit.ZALNETORWideTrim(aValue);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORGetFirstString([In] [TLMDString] ss aValue, c delimiter)
 			{
-				ss ZALNETORGetFirstString_result = default(ss);
-				ZALNETORGetFirstString_result = Unit.ZALNETORWideGetFirstString(aValue, delimiter);
-				return ZALNETORGetFirstString_result;
+				return Unit.ZALNETORWideGetFirstString(aValue, delimiter);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORGetLastString([In] [TLMDString] ss aValue, c delimiter)
 			{
-				ss ZALNETORGetLastString_result = default(ss);
-				ZALNETORGetLastString_result = Unit.ZALNETORWideGetLastString(aValue, delimiter);
-				return ZALNETORGetLastString_result;
+				return Unit.ZALNETORWideGetLastString(aValue, delimiter);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORGetSecondString([In] [TLMDString] ss aValue, c delimiter)
 			{
-				ss ZALNETORGetSecondString_result = default(ss);
-				ZALNETORGetSecondString_result = Unit.ZALNETORWideGetSecondString(aValue, delimiter);
-				return ZALNETORGetSecondString_result;
+				return Unit.ZALNETORWideGetSecondString(aValue, delimiter);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORGetRightTrimmedString([In] [TLMDString] ss aValue, c delimiter)
 			{
-				ss ZALNETORGetRightTrimmedString_result = default(ss);
-				ZALNETORGetRightTrimmedString_result = Unit.ZALNETORWideGetRightTrimmedString(aValue, delimiter);
-				return ZALNETORGetRightTrimmedString_result;
+				return Unit.ZALNETORWideGetRightTrimmedString(aValue, delimiter);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORAddDelimiter([TLMDString] ss s, c delimiter)
 			{
-				ss ZALNETORAddDelimiter_result = default(ss);
-				ZALNETORAddDelimiter_result = Unit.ZALNETORWideAddDelimiter(s, delimiter);
-				return ZALNETORAddDelimiter_result;
+				return Unit.ZALNETORWideAddDelimiter(s, delimiter);
 			}
 			
 			public static i ZALNETORScanToNumber([In] [TLMDString] ss aValue)
 			{
-				i ZALNETORScanToNumber_result = default(i);
-				ZALNETORScanToNumber_result = Unit.ZALNETORWideScanToNumber(aValue);
-				return ZALNETORScanToNumber_result;
+				return Unit.ZALNETORWideScanToNumber(aValue);
 			}
 			
 			[return: TLMDString]
@@ -2239,9 +2059,7 @@ namespace ZALNETOR.Vcl
 			
 			public static b ZALNETORRemoveEmptyLines(TStrings list)
 			{
-				b ZALNETORRemoveEmptyLines_result = default(b);
-				ZALNETORRemoveEmptyLines_result = Unit.ZALNETORWideRemoveEmptyLines(list);
-				return ZALNETORRemoveEmptyLines_result;
+				return Unit.ZALNETORWideRemoveEmptyLines(list);
 			}
 			
 			public static void ZALNETORParseToStrList([In] [TLMDString] ss w, [In] c delimiter, TStrings list)
@@ -2258,24 +2076,18 @@ namespace ZALNETOR.Vcl
 			
 			public static i ZALNETORPosEx([In] [TLMDString] ss substr, [In] [TLMDString] ss s, i Index)
 			{
-				i ZALNETORPosEx_result = default(i);
-				ZALNETORPosEx_result = Unit.ZALNETORWidePosEx(substr, s, Index);
-				return ZALNETORPosEx_result;
+				return Unit.ZALNETORWidePosEx(substr, s, Index);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORReplaceStr([In] [TLMDString] ss S, [In] [TLMDString] ss Srch, [In] [TLMDString] ss Replace)
 			{
-				ss ZALNETORReplaceStr_result = default(ss);
-				ZALNETORReplaceStr_result = Unit.ZALNETORWideReplaceStr(S, Srch, Replace);
-				return ZALNETORReplaceStr_result;
+				return Unit.ZALNETORWideReplaceStr(S, Srch, Replace);
 			}
 			
 			public static b ZALNETORWriteStringToStream(TStream S, [In] [TLMDString] ss Str)
 			{
-				b ZALNETORWriteStringToStream_result = default(b);
-				ZALNETORWriteStringToStream_result = Unit.ZALNETORWideWriteStringToStream(S, Str);
-				return ZALNETORWriteStringToStream_result;
+				return Unit.ZALNETORWideWriteStringToStream(S, Str);
 			}
 			
 			public static b ZALNETORReadStringFromStream(TStream S, [TLMDString] ref ss Str)
@@ -2289,37 +2101,27 @@ namespace ZALNETOR.Vcl
 			
 			public static i LMDH2D([In] [TLMDString] ss S)
 			{
-				i LMDH2D_result = default(i);
-				LMDH2D_result = Unit.ZALNETORWideH2D(S);
-				return LMDH2D_result;
+				return Unit.ZALNETORWideH2D(S);
 			}
 			
 			public static i LMDH2DDef([In] [TLMDString] ss S, i Def)
 			{
-				i LMDH2DDef_result = default(i);
-				LMDH2DDef_result = Unit.ZALNETORWideH2DDef(S, Def);
-				return LMDH2DDef_result;
+				return Unit.ZALNETORWideH2DDef(S, Def);
 			}
 			
 			public static b ZALNETORStrStartsWith([In] [TLMDString] ss Source, [In] [TLMDString] ss Seq, [DefaultParameterValue((i)1)] i SourceIndex)
 			{
-				b ZALNETORStrStartsWith_result = default(b);
-				ZALNETORStrStartsWith_result = Unit.ZALNETORWideStrStartsWith(Source, Seq, SourceIndex);
-				return ZALNETORStrStartsWith_result;
+				return Unit.ZALNETORWideStrStartsWith(Source, Seq, SourceIndex);
 			}
 			
 			public static b ZALNETORContainsAt([In] [TLMDString] ss Source, i Index, [In] [TLMDString] ss Seq)
 			{
-				b ZALNETORContainsAt_result = default(b);
-				ZALNETORContainsAt_result = Unit.ZALNETORWideContainsAt(Source, Index, Seq);
-				return ZALNETORContainsAt_result;
+				return Unit.ZALNETORWideContainsAt(Source, Index, Seq);
 			}
 			
 			public static i ZALNETORLastPos([In] [TLMDString] ss SubStr, [In] [TLMDString] ss Strn)
 			{
-				i ZALNETORLastPos_result = default(i);
-				ZALNETORLastPos_result = Unit.ZALNETORWideLastPos(SubStr, Strn);
-				return ZALNETORLastPos_result;
+				return Unit.ZALNETORWideLastPos(SubStr, Strn);
 			}
 			
 			[return: TLMDString]
@@ -2336,109 +2138,79 @@ namespace ZALNETOR.Vcl
 			[return: TLMDString]
 			public static ss ZALNETORUpperCase([In] [TLMDString] ss Str)
 			{
-				ss ZALNETORUpperCase_result = default(ss);
-				ZALNETORUpperCase_result = Unit.ZALNETORWideUpperCase(Str);
-				return ZALNETORUpperCase_result;
+				return Unit.ZALNETORWideUpperCase(Str);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORLowerCase([In] [TLMDString] ss Str)
 			{
-				ss ZALNETORLowerCase_result = default(ss);
-				ZALNETORLowerCase_result = Unit.ZALNETORWideLowerCase(Str);
-				return ZALNETORLowerCase_result;
+				return Unit.ZALNETORWideLowerCase(Str);
 			}
 			
 			public static c ZALNETORAnsiUpperCaseChar(c C)
 			{
-				c ZALNETORAnsiUpperCaseChar_result = default(c);
-				ZALNETORAnsiUpperCaseChar_result = c.ToUpper(C);
-				return ZALNETORAnsiUpperCaseChar_result;
+				return c.ToUpper(C);
 			}
 			
 			public static c ZALNETORAnsiLowerCaseChar(c C)
 			{
-				c ZALNETORAnsiLowerCaseChar_result = default(c);
-				ZALNETORAnsiLowerCaseChar_result = c.ToLower(C);
-				return ZALNETORAnsiLowerCaseChar_result;
+				return c.ToLower(C);
 			}
 			
 			public static c ZALNETORWideUpperCaseChar(c C)
 			{
-				c ZALNETORWideUpperCaseChar_result = default(c);
-				ZALNETORWideUpperCaseChar_result = Unit.ZALNETORAnsiUpperCaseChar(C);
-				return ZALNETORWideUpperCaseChar_result;
+				return Unit.ZALNETORAnsiUpperCaseChar(C);
 			}
 			
 			public static c ZALNETORWideLowerCaseChar(c C)
 			{
-				c ZALNETORWideLowerCaseChar_result = default(c);
-				ZALNETORWideLowerCaseChar_result = Unit.ZALNETORAnsiLowerCaseChar(C);
-				return ZALNETORWideLowerCaseChar_result;
+				return Unit.ZALNETORAnsiLowerCaseChar(C);
 			}
 			
 			public static c ZALNETORUpperCaseChar(c C)
 			{
-				c ZALNETORUpperCaseChar_result = default(c);
-				ZALNETORUpperCaseChar_result = Unit.ZALNETORWideUpperCaseChar(C);
-				return ZALNETORUpperCaseChar_result;
+				return Unit.ZALNETORWideUpperCaseChar(C);
 			}
 			
 			public static c ZALNETORLowerCaseChar(c C)
 			{
-				c ZALNETORLowerCaseChar_result = default(c);
-				ZALNETORLowerCaseChar_result = Unit.ZALNETORWideLowerCaseChar(C);
-				return ZALNETORLowerCaseChar_result;
+				return Unit.ZALNETORWideLowerCaseChar(C);
 			}
 			
 			public static i ZALNETORStringToStream([In] [TLMDString] ss Str, TStream Stream)
 			{
-				i ZALNETORStringToStream_result = default(i);
-				ZALNETORStringToStream_result = Unit.ZALNETORWideStringToStream(Str, Stream);
-				return ZALNETORStringToStream_result;
+				return Unit.ZALNETORWideStringToStream(Str, Stream);
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORStreamToString(TStream Stream, i Size)
 			{
-				ss ZALNETORStreamToString_result = default(ss);
-				ZALNETORStreamToString_result = Unit.ZALNETORWideStreamToString(Stream, Size);
-				return ZALNETORStreamToString_result;
+				return Unit.ZALNETORWideStreamToString(Stream, Size);
 			}
 			
 			public static b ZALNETORSameText([In] [TLMDString] ss S1, [In] [TLMDString] ss S2)
 			{
-				b ZALNETORSameText_result = default(b);
-				ZALNETORSameText_result = ZALNETOR.Vcl.ZALNETORUnicode.Unit.ZALNETORWideSameText(S1, S2);
-				return ZALNETORSameText_result;
+				return ZALNETOR.Vcl.ZALNETORUnicode.Unit.ZALNETORWideSameText(S1, S2);
 			}
 			
 			public static b ZALNETORAnsiSameText([In] ss Str1, [In] ss Str2)
 			{
-				b ZALNETORAnsiSameText_result = default(b);
-				ZALNETORAnsiSameText_result = Borland.Vcl.SysUtils.Unit.SameText(Str1, Str2);
-				return ZALNETORAnsiSameText_result;
+				return Borland.Vcl.SysUtils.Unit.SameText(Str1, Str2);
 			}
 			
 			public static i ZALNETORCompareStr([In] [TLMDString] ss S1, [In] [TLMDString] ss S2)
 			{
-				i ZALNETORCompareStr_result = default(i);
-				ZALNETORCompareStr_result = Unit.ZALNETORWideCompareStr(S1, S2);
-				return ZALNETORCompareStr_result;
+				return Unit.ZALNETORWideCompareStr(S1, S2);
 			}
 			
 			public static i ZALNETORAnsiCompareStr([In] ss S1, [In] ss S2)
 			{
-				i ZALNETORAnsiCompareStr_result = default(i);
-				ZALNETORAnsiCompareStr_result = Borland.Vcl.SysUtils.Unit.AnsiCompareStr(S1, S2);
-				return ZALNETORAnsiCompareStr_result;
+				return Borland.Vcl.SysUtils.Unit.AnsiCompareStr(S1, S2);
 			}
 			
 			public static i ZALNETORWideCompareStr([In] ss S1, [In] ss S2)
 			{
-				i ZALNETORWideCompareStr_result = default(i);
-				ZALNETORWideCompareStr_result = ZALNETOR.Vcl.ZALNETORUnicode.Unit.ZALNETORWideCompareStr(S1, S2);
-				return ZALNETORWideCompareStr_result;
+				return ZALNETOR.Vcl.ZALNETORUnicode.Unit.ZALNETORWideCompareStr(S1, S2);
 			}
 			
 			/// <summary>
