@@ -27,13 +27,13 @@ namespace ZALNETOR.Vcl.LMDXML {
             if (FCaseSensitive) SearchName = anName; else SearchName = ZALNETOR.Vcl.ZALNETORUnicode.Unit.ZALNETORUnicodeUpper(anName);
             if (string.IsNullOrEmpty(SearchName)) Result = -1; else {
                 uint hash = HashName(SearchName);
-                string TmpStr;
+                string storedName;
                 HashCode = (int)(hash % (uint)((FHashTable != null) ? FHashTable.Length : 0));
                 Bucket = FHashTable[HashCode];
                 if (Bucket != null) {
                     for (int Id = 0; Id < Bucket.Length; Id++) {
-                        if (FCaseSensitive) TmpStr = FNames[Bucket[Id]]; else TmpStr = ZALNETOR.Vcl.ZALNETORUnicode.Unit.ZALNETORUnicodeUpper(FNames[Bucket[Id]]);
-                        if (string.CompareOrdinal(TmpStr, SearchName) == 0) return Bucket[Id];
+                        if (FCaseSensitive) storedName = FNames[Bucket[Id]]; else storedName = ZALNETOR.Vcl.ZALNETORUnicode.Unit.ZALNETORUnicodeUpper(FNames[Bucket[Id]]);
+                        if (string.CompareOrdinal(storedName, SearchName) == 0) return Bucket[Id];
                     }
                 }
                 Result = ((FNames != null) ? FNames.Length : 0);

@@ -87,31 +87,31 @@ namespace ZALNETOR.Vcl.ZALNETORDwmApi
         [return: HRESULT]
         internal static int DwmIsCompositionEnabled(ref bool pfEnabled)
         {
-            int tempResult = -1;
+            int hr = -1;
             if (DwmIsCompositionEnabledFunc_Available)
-                tempResult = DwmIsCompositionEnabledFunc(ref pfEnabled);
+                hr = DwmIsCompositionEnabledFunc(ref pfEnabled);
 
-            return tempResult;
+            return hr;
         }
 
         [return: HRESULT]
         internal static int DwmSetWindowAttribute(int HWnd, uint dwAttribute, IntPtr pvAttribute, uint cbAttribute)
         {
-            int tempResult = -1;
+            int hr = -1;
             if (DwmSetWindowAttributeFunc_Available)
-                tempResult = DwmSetWindowAttributeFunc(HWnd, dwAttribute, pvAttribute, cbAttribute);
+                hr = DwmSetWindowAttributeFunc(HWnd, dwAttribute, pvAttribute, cbAttribute);
 
-            return tempResult;
+            return hr;
         }
 
         [return: HRESULT]
         internal static int DwmGetWindowAttribute(int HWnd, uint dwAttribute, IntPtr pvAttribute, uint cbAttribute)
         {
-            int tempResult = -1;
+            int hr = -1;
             if (DwmGetWindowAttributeFunc_Available)
-                tempResult = DwmGetWindowAttributeFunc(HWnd, dwAttribute, pvAttribute, cbAttribute);
+                hr = DwmGetWindowAttributeFunc(HWnd, dwAttribute, pvAttribute, cbAttribute);
 
-            return tempResult;
+            return hr;
         }
 
         [return: HRESULT]
@@ -119,11 +119,11 @@ namespace ZALNETOR.Vcl.ZALNETORDwmApi
         {
             // Unlike the other wrappers, a missing export here yields this fixed failure code,
             // which callers see in place of -1.
-            int tempResult = -2147467263;
+            int hr = -2147467263;
             if (DwmExtendFrameIntoClientAreaFunc_Available)
-                tempResult = DwmExtendFrameIntoClientAreaFunc(AHandle, ref AMargins);
+                hr = DwmExtendFrameIntoClientAreaFunc(AHandle, ref AMargins);
 
-            return tempResult;
+            return hr;
         }
 
         /// <summary>
@@ -211,11 +211,11 @@ namespace ZALNETOR.Vcl.ZALNETORDwmApi
         [return: HRESULT]
         public static int ZALNETORDwmExtendFrameIntoClientArea(int AHandle, [In] ZALNETOR.Vcl.LMDXPStyles.TMargins AMargins)
         {
-            int tempResult = -2147467263;
+            int hr = -2147467263;
             if (DwmExtendFrameIntoClientAreaFunc_Available)
-                tempResult = DwmExtendFrameIntoClientArea(AHandle, AMargins);
+                hr = DwmExtendFrameIntoClientArea(AHandle, AMargins);
 
-            return tempResult;
+            return hr;
         }
 
         /// <summary>

@@ -57,11 +57,11 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 				FItems = LNewItems;
 			}
 			{
-				TLMDStringHashNode[] localLItems;
-				localLItems = FItems;
+				TLMDStringHashNode[] items;
+				items = FItems;
 				// The mask is derived from the new length, e.g. 8 slots -> mask 7. An empty array
 				// gives -1 here.
-				FIndexMask = ((localLItems != null) ? localLItems.Length : 0) - 1;
+				FIndexMask = ((items != null) ? items.Length : 0) - 1;
 			}
 		}
 
@@ -139,9 +139,9 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 		{
 			int i;
 			TLMDStringHashNode LCur, LNext;
-			TLMDStringHashNode[] localFItems;
-			localFItems = FItems;
-			for (i = ((localFItems != null) ? localFItems.Length : 0) - 1; i >= 0; i--)
+			TLMDStringHashNode[] items;
+			items = FItems;
+			for (i = ((items != null) ? items.Length : 0) - 1; i >= 0; i--)
 			{
 				LCur = FItems[i];
 				FItems[i] = null;
@@ -177,9 +177,9 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 		{
 			TLMDStringHashNode LItem;
 			int LOldLen;
-			TLMDStringHashNode[] localFItems;
-			localFItems = FItems;
-			LOldLen = localFItems != null ? localFItems.Length : 0;
+			TLMDStringHashNode[] items;
+			items = FItems;
+			LOldLen = items != null ? items.Length : 0;
 			// The table grows once the entry count reaches the slot count, so the load never
 			// exceeds one entry per slot. The first Add creates 4 slots.
 			if (FCount == LOldLen)
@@ -330,13 +330,13 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 		{
 			int LLen;
 			bool IteratorMoveNext;
-			TLMDStringHashNode[] localFItems;
-			localFItems = FItems;
+			TLMDStringHashNode[] items;
+			items = FItems;
 			// Within a chain, MoveNext follows FNext. At the end of a chain, it scans forward to
 			// the next non-empty slot.
 			if (Iter.CurrentNode == null || Iter.CurrentNode.FNext == null)
 			{
-				LLen = localFItems != null ? localFItems.Length : 0;
+				LLen = items != null ? items.Length : 0;
 				if (Iter.InternalIndex < LLen)
 				{
 					do
@@ -421,15 +421,15 @@ namespace ZALNETOR.Vcl.ZALNETORHashTable
 		public void Merge(TLMDStringHashTable AValue)
 		{
 			TLMDStringHashNode LItem;
-			TLMDStringHashIterator localIter = default(TLMDStringHashIterator);
+			TLMDStringHashIterator iterator = default(TLMDStringHashIterator);
 			if (AValue.FOwnItems) throw new Borland.Vcl.Math.EInvalidArgument(Borland.Delphi.System.Unit.LoadResourceString(typeof(LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SLMDRtlHashTableArgShouldNotOwnData"));
-			if (AValue.IteratorMoveFirst(ref localIter))
+			if (AValue.IteratorMoveFirst(ref iterator))
 			{
 				do
 				{
-					LItem = localIter.CurrentNode;
+					LItem = iterator.CurrentNode;
 					SetOrAdd(LItem.Key, LItem.Value, LItem.Data);
-				} while (AValue.IteratorMoveNext(ref localIter));
+				} while (AValue.IteratorMoveNext(ref iterator));
 			}
 		}
 
