@@ -31,13 +31,13 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
             // can overflow for extreme index values.
             return ((AlignItem)Item1).alignRect.index - ((AlignItem)Item2).alignRect.index;
         }
-        internal static void AddAlignRectItem(ref RectListFrame A_Ref, int ARef_, TLMDAlignRect anItem, int index)
+        internal static void AddAlignRectItem(ref RectListFrame frame, int alignIndex, TLMDAlignRect anItem, int index)
         {
-            TList L = A_Ref.list[ARef_] as TList;
-            AlignItem I = new AlignItem();
-            I.alignRect = anItem;
-            I.index = index;
-            L.Add(I);
+            TList list = frame.list[alignIndex] as TList;
+            AlignItem item = new AlignItem();
+            item.alignRect = anItem;
+            item.index = index;
+            list.Add(item);
         }
         internal static void SortAlignRects(TList l)
         {
@@ -74,17 +74,17 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
             }
         }
 
-        internal static void AlignRectsRight(ref RectListFrame A_Ref, TList l)
+        internal static void AlignRectsRight(ref RectListFrame frame, TList l)
         {
             int W = MaxWidth(l);
-            PlaceVert(A_Ref.inRect.Right - W, l);
+            PlaceVert(frame.inRect.Right - W, l);
         }
 
-        internal static void AlignRectsCenter(ref RectListFrame A_Ref, TList l)
+        internal static void AlignRectsCenter(ref RectListFrame frame, TList l)
         {
             int W = MaxWidth(l);
             // The offset is half the space left over, measured from inRect.Left.
-            W = A_Ref.inRect.Left + (A_Ref.inRect.Right - A_Ref.inRect.Left - W) / 2;
+            W = frame.inRect.Left + (frame.inRect.Right - frame.inRect.Left - W) / 2;
             PlaceVert(W, l);
         }
 
@@ -106,11 +106,11 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
             }
         }
 
-        internal static void FreeAlignList(ref RectListFrame A_Ref, int ri)
+        internal static void FreeAlignList(ref RectListFrame frame, int alignIndex)
         {
             int last = default;
             int i = default;
-            TList l = A_Ref.list[ri] as TList;
+            TList l = frame.list[alignIndex] as TList;
             i = 0;
             last = l.Count - 1;
             if (last >= i)
@@ -159,18 +159,18 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         /// </summary>
         public static void ZALNETORAlignRects(TRect inRect, ref TLMDAlignRect[] a)
         {
-            RectListFrame A__ref = new RectListFrame();
+            RectListFrame frame = new RectListFrame();
             TLMDRectAlignment align = default;
             int i = default;
             int last = default;
-            A__ref.inRect = inRect;
-            A__ref.list = new TList();
+            frame.inRect = inRect;
+            frame.list = new TList();
             try
             {
                 // One list is created per alignment value from raLeft to raRight. Each list's
                 // position matches the enum value used to index it later.
                 for (align = TLMDRectAlignment.raLeft; align <= TLMDRectAlignment.raRight; align++)
-                    A__ref.list.Add(new TList());
+                    frame.list.Add(new TList());
                 i = 0;
                 last = (a != null ? a.Length : 0) - 1;
                 if (last >= i)
@@ -180,30 +180,30 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                     {
                         // The original array index is stored with each item so WriteBackAlignRects
                         // can return it to its slot.
-                        AddAlignRectItem(ref A__ref, (int)a[i].align, a[i], i);
+                        AddAlignRectItem(ref frame, (int)a[i].align, a[i], i);
                         i = i + 1;
                     }
                     while (i != last);
                 }
                 // Sorting keys on the index carried inside alignRect, not the array position.
                 for (align = TLMDRectAlignment.raLeft; align <= TLMDRectAlignment.raRight; align++)
-                    SortAlignRects(A__ref.list[(int)align] as TList);
-                PlaceVert(A__ref.inRect.Left, A__ref.list[(int)TLMDRectAlignment.raLeft] as TList);
-                AlignRectsRight(ref A__ref, A__ref.list[(int)TLMDRectAlignment.raRight] as TList);
-                AlignRectsCenter(ref A__ref, A__ref.list[(int)TLMDRectAlignment.raCenter] as TList);
+                    SortAlignRects(frame.list[(int)align] as TList);
+                PlaceVert(frame.inRect.Left, frame.list[(int)TLMDRectAlignment.raLeft] as TList);
+                AlignRectsRight(ref frame, frame.list[(int)TLMDRectAlignment.raRight] as TList);
+                AlignRectsCenter(ref frame, frame.list[(int)TLMDRectAlignment.raCenter] as TList);
                 for (align = TLMDRectAlignment.raLeft; align <= TLMDRectAlignment.raRight; align++)
                 {
                     // Every item is written back before the list is freed, because freeing
                     // releases the wrappers.
-                    WriteBackAlignRects(ref a, A__ref.list[(int)align] as TList);
-                    FreeAlignList(ref A__ref, (int)align);
+                    WriteBackAlignRects(ref a, frame.list[(int)align] as TList);
+                    FreeAlignList(ref frame, (int)align);
                 }
             }
             finally
             {
                 // Only the outer list is freed here; the inner lists are freed inside the loop
                 // above.
-                A__ref.list.Free();
+                frame.list.Free();
             }
         }
 
