@@ -19,11 +19,11 @@ namespace ZALNETOR.Vcl.ZALNETORDynFIFOBuffer {
         /// Enumeration runs from FRoot, the oldest entry, along the next links to the newest one.
         /// </summary>
         protected internal override void FirstNode(ref object node) {
-            node = FRoot as object;
+            node = FRoot;
         }
 
         protected internal override void NextNode(ref object node) {
-            node = (node as ZALNETOR.Vcl.ZALNETORBuffer.TLMDDynNode).next as object;
+            node = (node as ZALNETOR.Vcl.ZALNETORBuffer.TLMDDynNode).next;
         }
 
         protected internal override bool EOFBuffer(object node) => node == null;

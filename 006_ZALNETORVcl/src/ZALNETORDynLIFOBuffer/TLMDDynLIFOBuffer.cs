@@ -14,7 +14,7 @@ namespace ZALNETOR.Vcl.ZALNETORDynLIFOBuffer {
         protected internal override void FirstNode(ref object node) {
             ZALNETOR.Vcl.ZALNETORBuffer.TLMDDynNode a = FTop;
             for (; a != null && a.next != null; a = a.next) { }
-            node = a as object;
+            node = a;
         }
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace ZALNETOR.Vcl.ZALNETORDynLIFOBuffer {
         protected internal override void NextNode(ref object node) {
             ZALNETOR.Vcl.ZALNETORBuffer.TLMDDynNode a = FTop;
             for (; a != null && !object.Equals(a.next, node as ZALNETOR.Vcl.ZALNETORBuffer.TLMDDynNode); a = a.next) { }
-            node = a as object;
+            node = a;
         }
 
         protected internal override object GetItem(object node) => (node as ZALNETOR.Vcl.ZALNETORBuffer.TLMDDynNode).item;

@@ -30,12 +30,12 @@ namespace ZALNETOR.Vcl.ZALNETORList
 
         protected internal override void FirstNode(ref object node)
         {
-            node = FRoot as object;
+            node = FRoot;
         }
 
         protected internal override void NextNode(ref object node)
         {
-            if (node != null) node = (node as TLMDBiDynNode).next as object;
+            if (node != null) node = (node as TLMDBiDynNode).next;
         }
 
         protected internal override object GetItem(object node)
@@ -85,7 +85,7 @@ namespace ZALNETOR.Vcl.ZALNETORList
         {
             object pd = null;
             FirstNode(ref pd);
-            FCurrent = (pd is TLMDBiDynNode ? (TLMDBiDynNode)(pd as TLMDBiDynNode) : null);
+            FCurrent = (pd is TLMDBiDynNode ? (pd as TLMDBiDynNode) : null);
         }
 
         /// <summary>
@@ -100,9 +100,9 @@ namespace ZALNETOR.Vcl.ZALNETORList
             {
                 if (FCurrent.next != null)
                 {
-                    pd = FCurrent as object;
+                    pd = FCurrent;
                     NextNode(ref pd);
-                    FCurrent = (pd is TLMDBiDynNode ? (TLMDBiDynNode)(pd as TLMDBiDynNode) : null);
+                    FCurrent = (pd is TLMDBiDynNode ? (pd as TLMDBiDynNode) : null);
                 }
             }
         }
@@ -292,7 +292,7 @@ namespace ZALNETOR.Vcl.ZALNETORList
         public object GetItemByNr(int index)
         {
             Seek(index);
-            if ((FCurrent != null) && (index <= FCount) && (index >= 1)) return GetItem(FCurrent as object);
+            if ((FCurrent != null) && (index <= FCount) && (index >= 1)) return GetItem(FCurrent);
             else return null;
         }
 
