@@ -422,9 +422,9 @@ namespace ZALNETOR.Vcl.ZALNETORUtils
 				}
 				// The thunk is stored keyed by handle, which keeps it alive while the window uses
 				// it as its window procedure.
-				Instances[result] = wndProc as object;
-				// GWL_WNDPROC (-4) subclasses the window so messages reach WndMethod.
-				Borland.Vcl.Windows.Unit.SetWindowLong(result, -4, wndProc);
+				Instances[result] = wndProc;
+				// GWL_WNDPROC subclasses the window so messages reach WndMethod.
+				Borland.Vcl.Windows.Unit.SetWindowLong(result, Borland.Vcl.Windows.Unit.GWL_WNDPROC, wndProc);
 			}
 			return result;
 		}

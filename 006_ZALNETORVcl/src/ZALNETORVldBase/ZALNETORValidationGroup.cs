@@ -209,13 +209,13 @@ namespace ZALNETOR.Vcl.ZALNETORWndProcComponent
 								FClientInstance = new THwndWrapper();
 							}
 							FClientInstance.Handle = GetOwnerHandle();
-							// -4 is GWL_WNDPROC. The old procedure is saved before it is replaced
+							// GWL_WNDPROC: the old procedure is saved before it is replaced
 							// so RestoreWndProc and CallPrevWndProc can use it.
-							FClientWndProcOld = (IntPtr)GetWindowLong(FClientInstance.Handle, -4);
+							FClientWndProcOld = (IntPtr)GetWindowLong(FClientInstance.Handle, GWL_WNDPROC);
 							// The object instance must stay alive while it is installed.
 							// RestoreWndProc frees it only after the old procedure is put back.
 							FClientInstance.FObjInstance = MakeObjectInstance(WndProc);
-							SetWindowLong(FClientInstance.Handle, -4, FClientInstance.FObjInstance);
+							SetWindowLong(FClientInstance.Handle, GWL_WNDPROC, FClientInstance.FObjInstance);
 						}
 						else
 						{
@@ -390,7 +390,7 @@ namespace ZALNETOR.Vcl.ZALNETORWndProcComponent
 				{
 					// The original procedure goes back before the object instance is freed. In the
 					// reverse order the window would briefly point at freed code.
-					SetWindowLong(FClientInstance.Handle, -4, (int)FClientWndProcOld);
+					SetWindowLong(FClientInstance.Handle, GWL_WNDPROC, (int)FClientWndProcOld);
 					FClientInstance.Handle = 0u;
 					if (FClientInstance.FObjInstance != null)
 					{
