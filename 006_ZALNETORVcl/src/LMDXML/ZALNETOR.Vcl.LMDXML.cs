@@ -271,63 +271,63 @@ namespace ZALNETOR.Vcl.LMDXML {
         public abstract int Read(ref float Buffer);
         public abstract int Read(ref double Buffer);
         public int ReadLongint() {
-            int ReadLongintTmp0 = default(int);
-            Read(ref ReadLongintTmp0);
-            return ReadLongintTmp0;
+            int value = default(int);
+            Read(ref value);
+            return value;
         }
         
         public byte ReadByte() {
-            byte ReadByteTmp0 = default(byte);
-            Read(ref ReadByteTmp0);
-            return ReadByteTmp0;
+            byte value = default(byte);
+            Read(ref value);
+            return value;
         }
         
         public bool ReadBoolean() {
-            bool ReadBooleanTmp0 = default(bool);
-            Read(ref ReadBooleanTmp0);
-            return ReadBooleanTmp0;
+            bool value = default(bool);
+            Read(ref value);
+            return value;
         }
         
         public char ReadChar() {
-            char ReadCharTmp0 = default(char);
-            Read(ref ReadCharTmp0);
-            return ReadCharTmp0;
+            char value = default(char);
+            Read(ref value);
+            return value;
         }
         
         public AnsiChar ReadAnsiChar() {
-            AnsiChar ReadAnsiCharTmp0 = default(AnsiChar);
-            Read(ref ReadAnsiCharTmp0);
-            return ReadAnsiCharTmp0;
+            AnsiChar value = default(AnsiChar);
+            Read(ref value);
+            return value;
         }
         
         public sbyte ReadShortInt() {
-            sbyte ReadShortIntTmp0 = default(sbyte);
-            Read(ref ReadShortIntTmp0);
-            return ReadShortIntTmp0;
+            sbyte value = default(sbyte);
+            Read(ref value);
+            return value;
         }
         
         public short ReadSmallInt() {
-            short ReadSmallIntTmp0 = default(short);
-            Read(ref ReadSmallIntTmp0);
-            return ReadSmallIntTmp0;
+            short value = default(short);
+            Read(ref value);
+            return value;
         }
         
         public ushort ReadWord() {
-            ushort ReadWordTmp0 = default(ushort);
-            Read(ref ReadWordTmp0);
-            return ReadWordTmp0;
+            ushort value = default(ushort);
+            Read(ref value);
+            return value;
         }
         
         public int ReadInteger() {
-            int ReadIntegerTmp0 = default(int);
-            Read(ref ReadIntegerTmp0);
-            return ReadIntegerTmp0;
+            int value = default(int);
+            Read(ref value);
+            return value;
         }
         
         public uint ReadCardinal() {
-            uint ReadCardinalTmp0 = default(uint);
-            Read(ref ReadCardinalTmp0);
-            return ReadCardinalTmp0;
+            uint value = default(uint);
+            Read(ref value);
+            return value;
         }
         
         public long ReadInt64() {
@@ -343,34 +343,34 @@ namespace ZALNETOR.Vcl.LMDXML {
         }
         
         public float ReadSingle() {
-            float ReadSingleTmp0 = default(float);
-            Read(ref ReadSingleTmp0);
-            return ReadSingleTmp0;
+            float value = default(float);
+            Read(ref value);
+            return value;
         }
         
         public double ReadDouble() {
-            double ReadDoubleTmp0 = default(double);
-            Read(ref ReadDoubleTmp0);
-            return ReadDoubleTmp0;
+            double value = default(double);
+            Read(ref value);
+            return value;
         }
         
         [return: Borland.Delphi.System.Extended()]
         public double ReadExtended() {
-            double ReadExtendedTmp0 = default(double);
-            Read(ref ReadExtendedTmp0);
-            return ReadExtendedTmp0;
+            double value = default(double);
+            Read(ref value);
+            return value;
         }
         
         public Currency ReadCurrency() {
-            long ReadCurrencyTmp0 = default(long);
-            Read(ref ReadCurrencyTmp0);
-            return Currency.FromOACurrency(ReadCurrencyTmp0);
+            long value = default(long);
+            Read(ref value);
+            return Currency.FromOACurrency(value);
         }
         
         public TDateTime ReadDateTime() {
-            double ReadDateTimeTmp0 = default(double);
-            Read(ref ReadDateTimeTmp0);
-            return TDateTime.FromOADate(ReadDateTimeTmp0);
+            double value = default(double);
+            Read(ref value);
+            return TDateTime.FromOADate(value);
         }
         
         /// <summary>
