@@ -52,7 +52,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
         public static bool ZALNETORExecMatchesRegExpr([ZALNETORTypes.TLMDString][In] string ARegExpr, [ZALNETORTypes.TLMDString][In] string AInputStr, TStrings AMatches)
         {
             TLMDRegExp a;
-            int i, to1;
+            int i, last;
             bool Result;
 
             a = new TLMDRegExp();
@@ -69,22 +69,21 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
                     // Entry 0 goes first, then entries 1 through MatchCount, so AMatches ends with
                     // MatchCount + 1 lines.
                     AMatches.Add(a.get_Match(0));
-                    to1 = a.MatchCount;
-                    int fip1 = 1;
-                    i = fip1;
+                    last = a.MatchCount;
+                    i = 1;
                     // Skips the loop when MatchCount is below 1, leaving only entry 0.
-                    if (to1 >= i)
+                    if (last >= i)
                     {
                         {
                             // Incremented so the do-while stops after adding index MatchCount
                             // itself; for example, a MatchCount of 2 adds indices 1 and 2.
-                            to1++;
+                            last++;
                             do
                             {
                                 AMatches.Add(a.get_Match(i));
                                 i++;
                             }
-                            while (!(i == to1));
+                            while (!(i == last));
                         }
                     }
                 }
@@ -257,9 +256,9 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
                 case '7':
                     {
                         string d = "OPEN[%d]";
-                        object[] _params1 = new object[1];
-                        _params1[0] = AOp - 40;
-                        return Borland.Vcl.SysUtils.Unit.Format(d, _params1);
+                        object[] args = new object[1];
+                        args[0] = AOp - 40;
+                        return Borland.Vcl.SysUtils.Unit.Format(d, args);
                     }
                 // CLOSE opcodes run from '8' (56) to 'G' (71), so subtracting 56 gives the group
                 // index: '8' gives CLOSE[0] and 'G' gives CLOSE[15].
@@ -281,9 +280,9 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
                 case 'G':
                     {
                         string d = "CLOSE[%d]";
-                        object[] _params1 = new object[1];
-                        _params1[0] = AOp - 56;
-                        return Borland.Vcl.SysUtils.Unit.Format(d, _params1);
+                        object[] args = new object[1];
+                        args[0] = AOp - 56;
+                        return Borland.Vcl.SysUtils.Unit.Format(d, args);
                     }
                 case '\n':
                     return "STAR";
