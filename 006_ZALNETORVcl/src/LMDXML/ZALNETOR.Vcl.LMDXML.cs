@@ -331,15 +331,15 @@ namespace ZALNETOR.Vcl.LMDXML {
         }
         
         public long ReadInt64() {
-            long ReadInt64Tmp0 = default(long);
-            Read(ref ReadInt64Tmp0);
-            return ReadInt64Tmp0;
+            long value = default(long);
+            Read(ref value);
+            return value;
         }
         
         public ulong ReadUInt64() {
-            ulong ReadUInt64Tmp0 = default(ulong);
-            Read(ref ReadUInt64Tmp0);
-            return ReadUInt64Tmp0;
+            ulong value = default(ulong);
+            Read(ref value);
+            return value;
         }
         
         public float ReadSingle() {
