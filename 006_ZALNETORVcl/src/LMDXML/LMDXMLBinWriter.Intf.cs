@@ -79,9 +79,8 @@ namespace ZALNETOR.Vcl.LMDXML {
             // The loop runs i from 1 through Count. L is moved one past the end so the do-while
             // stops after element Count.
             if ((0 < Count)) {
-                int i_1 = 1;
                 L = Count;
-                i = i_1;
+                i = 1;
                 if ((L >= i)) {
                     L = (L + 1);
                     do {
@@ -223,9 +222,8 @@ namespace ZALNETOR.Vcl.LMDXML {
             Count = L;
             this.WriteLongint(Count);
             if ((0 < Count)) {
-                int i_1 = 1;
                 L = Count;
-                i = i_1;
+                i = 1;
                 if ((L >= i)) {
                     L = (L + 1);
                     do {
