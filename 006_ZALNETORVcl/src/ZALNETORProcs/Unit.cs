@@ -265,10 +265,10 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
             int destW = destRect.Right - destRect.Left;
             int destH = destRect.Bottom - destRect.Top;
             ratio = ZALNETORMinR((double)destW / (double)srcW, (double)destH / (double)srcH);
-            TRect rect0 = default;
-            Windows.SetRect(out rect0, 0, 0, checked((int)System.Math.Round(srcW * ratio)), checked((int)System.Math.Round(srcH * ratio)));
-            Borland.Vcl.Types.Unit.OffsetRect(ref rect0, destRect.Left, destRect.Top);
-            return rect0;
+            TRect rect = default;
+            Windows.SetRect(out rect, 0, 0, checked((int)System.Math.Round(srcW * ratio)), checked((int)System.Math.Round(srcH * ratio)));
+            Borland.Vcl.Types.Unit.OffsetRect(ref rect, destRect.Left, destRect.Top);
+            return rect;
         }
 
         public static bool ZALNETORRectinRect(TRect first, TRect second)
@@ -1665,7 +1665,7 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         {
             int Size = default;
             int L = default;
-            int len2 = default;
+            int blockLen = default;
             byte[] source = default;
             byte[] Dest = default;
             // Buffers hold MaxBufferIndex + 1 bytes, which leaves slack past a full block for the
@@ -1682,8 +1682,8 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                     if (Size < 0 || Size > source.Length)
                         throw new FormatException("Invalid compressed block size");
                     src.ReadBuffer(source, Size);
-                    len2 = (ushort)Unit.LMDLZRWDecompress(ref source, ref Dest, (TBufferSize)(ushort)Size);
-                    target.WriteBuffer(Dest, len2);
+                    blockLen = (ushort)Unit.LMDLZRWDecompress(ref source, ref Dest, (TBufferSize)(ushort)Size);
+                    target.WriteBuffer(Dest, blockLen);
                     // The total length counts each block's 4-byte size header, so the header is
                     // subtracted along with the block.
                     L = L - (Size + 4);
@@ -1699,10 +1699,10 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
         /// </summary>
         public static void ZALNETORSaveCompressedStream(TStream src, TStream target, int size)
         {
-            int Len1 = default;
-            int Len2 = default;
+            int packedLen = default;
+            int chunkLen = default;
             int ResultLen = default;
-            int len2 = default;
+            int endPos = default;
             long P = default;
             byte[] source = default;
             byte[] Dest = default;
@@ -1719,23 +1719,23 @@ namespace ZALNETOR.Vcl.ZALNETORProcs
                 {
                     // The chunk size comes from the actual read count, so a short read still
                     // compresses exactly what was read.
-                    Len2 = src.Read(ref source, MaxBufferIndex);
-                    if (Len2 == 0)
+                    chunkLen = src.Read(ref source, MaxBufferIndex);
+                    if (chunkLen == 0)
                         break;
-                    Len1 = (ushort)Unit.LMDLZRWCompress(ref source, ref Dest, (TBufferSize)(ushort)Len2);
-                    target.Write(Len1, 4);
-                    target.WriteBuffer(Dest, Len1);
-                    ResultLen = ResultLen + Len1 + 4;
-                    size = size - Len2;
+                    packedLen = (ushort)Unit.LMDLZRWCompress(ref source, ref Dest, (TBufferSize)(ushort)chunkLen);
+                    target.Write(packedLen, 4);
+                    target.WriteBuffer(Dest, packedLen);
+                    ResultLen = ResultLen + packedLen + 4;
+                    size = size - chunkLen;
                 }
                 while (size > 0);
             }
             // Goes back to fill in the total length, then returns to the end so later writes
             // append after the blocks.
-            len2 = (int)target.Position;
+            endPos = (int)target.Position;
             target.Position = P;
             target.Write(ResultLen, 4);
-            target.Position = len2;
+            target.Position = endPos;
         }
 
         /// <summary>
