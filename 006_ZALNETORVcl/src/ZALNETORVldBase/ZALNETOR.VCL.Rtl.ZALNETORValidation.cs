@@ -276,9 +276,9 @@ internal void SetErrorProviders([In] TLMDErrorProviders Value){FErrorProviders.A
         public override int Validate(ILMDValidatedControl Sender, bool doIndication)
         {
             TLMDCustomErrorProvider ErrPv;
-            int Cnt, I, J = 0, J1 = 0, K;
+            int Cnt, I, J = 0, K;
             string Msg;
-            int j;
+            int maxLevel;
             TList L = new TList();
             TStringList ErrorLists;
             TLMDValidationEntity Validator;
@@ -298,7 +298,7 @@ internal void SetErrorProviders([In] TLMDErrorProviders Value){FErrorProviders.A
             ErrorLists = new TStringList();
             I = 0;
             var Done = false;
-            j = 0;
+            maxLevel = 0;
             // With FirstErrorOnly set, the loop stops after the first validator that reports a
             // level above 0.
             while ((I < Validators.Count) && !(FirstErrorOnly && Done))
@@ -306,13 +306,12 @@ internal void SetErrorProviders([In] TLMDErrorProviders Value){FErrorProviders.A
                 Msg = "";
                 Validator = (L[I] as TLMDValidatorItem).Validator;
                 J = Validator.Validate(Sender, false);
-                if (J > j) j = J;
+                if (J > maxLevel) maxLevel = J;
                 if (J > 0)
                 {
                     Msg = Validator.GetMessage(Sender, J);
-                    J1 = 0;
                     Cnt = FErrorProviders.Count - 1;
-                    K = J1;
+                    K = 0;
                     if (Cnt >= K)
                     {
                         Cnt++;
@@ -335,9 +334,8 @@ internal void SetErrorProviders([In] TLMDErrorProviders Value){FErrorProviders.A
             }
             if (doIndication)
             {
-                J1 = 0;
                 Cnt = ErrorProviders.Count - 1;
-                I = J1;
+                I = 0;
                 if (Cnt >= I)
                 {
                     Cnt++;
@@ -355,7 +353,7 @@ internal void SetErrorProviders([In] TLMDErrorProviders Value){FErrorProviders.A
             }
             ErrorLists.Free();
             L.Free();
-            return j;
+            return maxLevel;
         }
 
         /// <summary>
