@@ -132,10 +132,10 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		protected internal bool controlFocused(Borland.Vcl.Controls.TControl aControl)
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController o;
-			var _o_default = default(object);
+			object intf;
 			// A control that doesn't support the interface counts as false for every flag query
 			// below, so it always falls into whichever state has all flags off.
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out intf))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)intf;
 			else o = null;
 			if (o != null)return o.fcGetFocused();
 			else return false;
@@ -144,8 +144,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		protected internal bool controlMouseAbove(Borland.Vcl.Controls.TControl aControl)
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController o;
-			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+			object intf;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out intf))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)intf;
 			else o = null;
 			if (o != null)return o.fcGetMouseAbove();
 			else return false;
@@ -154,8 +154,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		protected internal bool controlTransparent(Borland.Vcl.Controls.TControl aControl)
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController o;
-			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+			object intf;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out intf))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)intf;
 			else o = null;
 			if (o != null)return o.fcGetTransparent();
 			else return false;
@@ -164,8 +164,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		protected internal bool controlBackCtlXP(Borland.Vcl.Controls.TControl aControl)
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController o;
-			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+			object intf;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out intf))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)intf;
 			else o = null;
 			if (o != null)return o.fcGetCtlXP();
 			else return false;
@@ -174,8 +174,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		protected internal Borland.Vcl.Graphics.TColor controlBackColor(Borland.Vcl.Controls.TControl aControl)
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController o;
-			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+			object intf;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out intf))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)intf;
 			else o = null;
 			// A control without the interface gets the fixed fallback colour value -16777215.
 			if (o != null)return o.fcGetBackColor();
@@ -185,8 +185,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		protected internal bool controlBorderCtlXP(Borland.Vcl.Controls.TControl aControl)
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController o;
-			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+			object intf;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out intf))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)intf;
 			else o = null;
 			if (o != null)return o.fcGetCtlXP();
 			else return false;
@@ -195,8 +195,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		protected internal bool controlBorderCtl3D(Borland.Vcl.Controls.TControl aControl)
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController o;
-			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+			object intf;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out intf))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)intf;
 			else o = null;
 			if (o != null)return o.fcGetBorderCtl3D();
 			else return false;
@@ -205,8 +205,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		protected internal bool controlPressed(Borland.Vcl.Controls.TControl aControl)
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceControllerPressable.ILMDFaceControllerPressable o;
-			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceControllerPressable.ILMDFaceControllerPressable).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceControllerPressable.ILMDFaceControllerPressable)_o_default;
+			object intf;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceControllerPressable.ILMDFaceControllerPressable).TypeHandle, out intf))o = (ZALNETOR.Vcl.intfZALNETORFaceControllerPressable.ILMDFaceControllerPressable)intf;
 			else o = null;
 			if (o != null)return o.fcGetPressed();
 			else return false;
@@ -215,8 +215,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		protected internal bool controlModified(Borland.Vcl.Controls.TControl aControl)
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable o;
-			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable)_o_default;
+			object intf;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable).TypeHandle, out intf))o = (ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable)intf;
 			else o = null;
 			if (o != null)return o.fcGetModified();
 			else return false;
@@ -225,8 +225,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		protected internal bool controlReadOnly(Borland.Vcl.Controls.TControl aControl)
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable o;
-			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable)_o_default;
+			object intf;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable).TypeHandle, out intf))o = (ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable)intf;
 			else o = null;
 			if (o != null)return o.fcGetReadOnly();
 			else return false;
@@ -235,8 +235,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		protected internal bool controlWrongData(Borland.Vcl.Controls.TControl aControl)
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable o;
-			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable)_o_default;
+			object intf;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable).TypeHandle, out intf))o = (ZALNETOR.Vcl.intfZALNETORFaceControllerEditable.ILMDFaceControllerEditable)intf;
 			else o = null;
 			if (o != null)return o.fcGetInvalidData();
 			else return false;
@@ -245,8 +245,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		protected internal bool controlDisabled(Borland.Vcl.Controls.TControl aControl)
 		{
 			ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController o;
-			var _o_default = default(object);
-			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+			object intf;
+			if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(aControl, typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out intf))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)intf;
 			else o = null;
 			// The interface reports Enabled, so the result is negated; a control without the
 			// interface counts as enabled.
@@ -397,8 +397,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 				if (Borland.Delphi.System.TObjectHelper.InheritsFrom(Borland.Delphi.System.Unit.GetMetaFromObject(Borland.Vcl.Classes.TComponentHelper.get_Components(C, i)), Borland.Vcl.Controls.TControl.MetaTControl.Instance))
 				{
 					ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController o;
-					var _o_default = default(object);
-					if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(Borland.Vcl.Classes.TComponentHelper.get_Components(C, i), typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out _o_default))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)_o_default;
+					object intf;
+					if (ZALNETOR.Vcl.intfZALNETORBase.Unit.ZALNETORSupports(Borland.Vcl.Classes.TComponentHelper.get_Components(C, i), typeof(ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController).TypeHandle, out intf))o = (ZALNETOR.Vcl.intfZALNETORFaceController.ILMDFaceController)intf;
 					else o = null;
 					if (o != null)
 					{
