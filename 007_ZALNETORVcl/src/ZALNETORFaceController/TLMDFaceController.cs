@@ -259,8 +259,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 			if ((FStyleManager != null) && (FControls.Count > 0))
 			{
 				int j;
-				var _for_to = FControls.Count - 1;
-				for (j = 0; j <= _for_to; j++)
+				var lastIndex = FControls.Count - 1;
+				for (j = 0; j <= lastIndex; j++)
 				{
 					// Mask 3 covers csLoading and csReading: controls still being streamed in are
 					// skipped and picked up by a later change.
@@ -305,8 +305,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 			State = findState(aControl);
 			if (State != null)
 			{
-				var _for_to = State.Settings.Count - 1;
-				for (j = 0; j <= _for_to; j++)
+				var lastIndex = State.Settings.Count - 1;
+				for (j = 0; j <= lastIndex; j++)
 				{
 					if (objectClass.InstanceType.IsInstanceOfType(State.Settings.get_Objects(j) as System.MarshalByRefObject))
 					{
@@ -391,8 +391,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 			C = Borland.Vcl.Classes.TComponentHelper.get_Owner(this);
 			// Walks the components of this controller's Owner, so an ownerless controller can't
 			// use this. Only TControl descendants that support the interface are considered.
-			var _for_to = Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(C) - 1;
-			for (i = 0; i <= _for_to; i++)
+			var lastIndex = Borland.Vcl.Classes.TComponentHelper.get_ComponentCount(C) - 1;
+			for (i = 0; i <= lastIndex; i++)
 			{
 				if (Borland.Delphi.System.TObjectHelper.InheritsFrom(Borland.Delphi.System.Unit.GetMetaFromObject(Borland.Vcl.Classes.TComponentHelper.get_Components(C, i)), Borland.Vcl.Controls.TControl.MetaTControl.Instance))
 				{
@@ -507,8 +507,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 			byte[] State = new byte[7];
 			result = null;
 			Array.Copy(Unit.LMDCFCfindState(controlDisabled(aControl), controlWrongData(aControl), controlFocused(aControl), controlReadOnly(aControl), controlMouseAbove(aControl), controlPressed(aControl), controlModified(aControl)), State, 7);
-			var _for_to = FDefinedStates.Count - 1;
-			for (j = 0; j <= _for_to; j++)
+			var lastIndex = FDefinedStates.Count - 1;
+			for (j = 0; j <= lastIndex; j++)
 			{
 				if (ZALNETOR.Vcl.LMDCFCStateObject.Unit.LMDCFCCompareStates(FDefinedStates[j].getKind(), State))
 				{
@@ -601,8 +601,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 		public void UpdateControls()
 		{
 			int j;
-			var _for_to = FControls.Count - 1;
-			for (j = 0; j <= _for_to; j++)
+			var lastIndex = FControls.Count - 1;
+			for (j = 0; j <= lastIndex; j++)
 			{
 				((Borland.Vcl.Controls.TControl)FControls[j]).Invalidate();
 			}
@@ -618,8 +618,8 @@ namespace ZALNETOR.Vcl.ZALNETORFaceController
 				FUpdatingStyle = true;
 				if (FStyleManager != null)
 				{
-					var _for_to = FControls.Count - 1;
-					for (j = 0; j <= _for_to; j++)
+					var lastIndex = FControls.Count - 1;
+					for (j = 0; j <= lastIndex; j++)
 					{
 						// Same loading filter as StyleMgrChange, but without suspending redraw.
 						if (FControls[j] is System.ComponentModel.Component && ((((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState((System.ComponentModel.Component)FControls[j])) & 3) == 0))FStyleManager.ApplyStyle((System.ComponentModel.Component)FControls[j], StyleName, true, "");
