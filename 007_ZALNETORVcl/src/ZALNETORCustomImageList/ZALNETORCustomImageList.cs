@@ -317,15 +317,15 @@ namespace ZALNETOR.Vcl.ZALNETORCustomImageList
 		/// </summary>
 		internal ZALNETOR.Vcl.ZALNETORCustomContainer.TLMDListItem GetItemByName(string index) {
 			int idx;
-			TLMDListItem tmpResult;
-			tmpResult = null;
+			TLMDListItem item;
+			item = null;
 			for (idx = 0; idx < FList.Count; idx ++) {
 				if (string.CompareOrdinal(((TLMDListItem)FList.get_Items(idx)).Description ?? string.Empty, index ?? string.Empty) == 0) {
-					tmpResult = ((TLMDListItem)FList.get_Items(idx));
+					item = ((TLMDListItem)FList.get_Items(idx));
 					break;
 				}
 			}
-			return tmpResult;
+			return item;
 		}
 
 		[System.ComponentModel.Browsable(false)]
@@ -738,11 +738,11 @@ namespace ZALNETOR.Vcl.ZALNETORGraphicList
 		public override Borland.Vcl.Graphics.TCanvas BmpCanvas(int index) => null;
 
 		public override Borland.Vcl.Types.TRect ItemRect(int index, int item) {
-			Borland.Vcl.Types.TRect tmpResult;
-			Borland.Vcl.Windows.Unit.SetRectEmpty(out tmpResult);
+			Borland.Vcl.Types.TRect rect;
+			Borland.Vcl.Windows.Unit.SetRectEmpty(out rect);
 			if (IsValidItem(index, 0))
-				tmpResult = Borland.Vcl.Types.Unit.Rect(0, 0, FImageList[index].Picture.Graphic.Width, FImageList[index].Picture.Graphic.Height);
-			return tmpResult;
+				rect = Borland.Vcl.Types.Unit.Rect(0, 0, FImageList[index].Picture.Graphic.Width, FImageList[index].Picture.Graphic.Height);
+			return rect;
 		}
 
 		/// <summary>
@@ -750,19 +750,19 @@ namespace ZALNETOR.Vcl.ZALNETORGraphicList
 		/// gives 0.
 		/// </summary>
 		public override int Dimensions(int index, byte tp) {
-			int tmpResult;
-			tmpResult = 0;
+			int size;
+			size = 0;
 			if (index < FImageList.Count && IsValidItem(index, 0)) {
 				switch (tp) {
 				case 0:
-					tmpResult = FImageList[index].Picture.Width;
+					size = FImageList[index].Picture.Width;
 					break;
 				case 1:
-					tmpResult = FImageList[index].Picture.Height;
+					size = FImageList[index].Picture.Height;
 					break;
 				}
 			}
-			return tmpResult;
+			return size;
 		}
 
 		/// <summary>
@@ -784,34 +784,34 @@ namespace ZALNETOR.Vcl.ZALNETORGraphicList
 		/// An item is valid only if its index is within Count and its picture holds a graphic.
 		/// </summary>
 		public override bool IsValidItem(int index, int item) {
-			bool tmpResult;
+			bool isValid;
 			if (index < 0 || index >= FImageList.Count || FImageList[index].Picture.Graphic == null)
-				tmpResult = false;
+				isValid = false;
 			else
-				tmpResult = true;
-			return tmpResult;
+				isValid = true;
+			return isValid;
 		}
 
 		/// <summary>
 		/// Each graphic counts as one item, so the result is always 0 or 1.
 		/// </summary>
 		public override int ItemCount(int index) {
-			int tmpResult;
-			tmpResult = 0;
+			int graphicCount;
+			graphicCount = 0;
 			if (IsValidItem(index, 0))
-				tmpResult = 1;
-			return tmpResult;
+				graphicCount = 1;
+			return graphicCount;
 		}
 
 		public override bool Masked(int index) => false;
 
 		[return: Borland.Vcl.Windows.HPALETTE]
 		public override uint Palette(int index) {
-			uint tmpResult;
-			tmpResult = 0;
+			uint paletteHandle;
+			paletteHandle = 0;
 			if (IsValidItem(index, 0) && FImageList[index].Picture.Graphic is Borland.Vcl.Graphics.TBitmap)
-				tmpResult = FImageList[index].Picture.Bitmap.Palette;
-			return tmpResult;
+				paletteHandle = FImageList[index].Picture.Bitmap.Palette;
+			return paletteHandle;
 		}
 
 		/// <summary>
@@ -819,24 +819,24 @@ namespace ZALNETOR.Vcl.ZALNETORGraphicList
 		/// color is taken from a temporary bitmap conversion.
 		/// </summary>
 		public override Borland.Vcl.Graphics.TColor TransparentColor(int index, int item) {
-			Borland.Vcl.Graphics.TColor tmpResult;
+			Borland.Vcl.Graphics.TColor color;
 			Borland.Vcl.Graphics.TBitmap tmpBitmap;
-			tmpResult = unchecked((Borland.Vcl.Graphics.TColor)(536870911));
+			color = unchecked((Borland.Vcl.Graphics.TColor)(536870911));
 			if (IsValidItem(index, 0)) {
 				if (FImageList[index].Picture.Graphic is Borland.Vcl.Graphics.TBitmap)
-					tmpResult = FImageList[index].Picture.Bitmap.TransparentColor;
+					color = FImageList[index].Picture.Bitmap.TransparentColor;
 				else {
 					tmpBitmap = new Borland.Vcl.Graphics.TBitmap();
 					try {
 						GetBitmapItem(index, item, tmpBitmap);
-						tmpResult = tmpBitmap.TransparentColor;
+						color = tmpBitmap.TransparentColor;
 					}
 					finally {
 						tmpBitmap.Free();
 					}
 				}
 			}
-			return tmpResult;
+			return color;
 		}
 
 		public override Borland.Vcl.Graphics.TColor GetColorAtPoint(Borland.Vcl.Types.TPoint aPoint, int index, int item) => unchecked((Borland.Vcl.Graphics.TColor)(16777215));
