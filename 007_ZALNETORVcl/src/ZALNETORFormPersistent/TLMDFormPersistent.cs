@@ -561,13 +561,13 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 		/// </summary>
 		internal int GetRealValue(int aValue, bool vertical)
 		{
-			int _result = aValue;
+			int realValue = aValue;
 			if (aValue < 0)
 				if (vertical)
-					_result = (int)(System.Math.Round((double)(Borland.Vcl.Forms.Unit.Screen.DesktopHeight / System.Math.Abs(aValue))));
+					realValue = (int)(System.Math.Round((double)(Borland.Vcl.Forms.Unit.Screen.DesktopHeight / System.Math.Abs(aValue))));
 				else if (!vertical)
-					_result = (int)(System.Math.Round((double)(Borland.Vcl.Forms.Unit.Screen.DesktopWidth / System.Math.Abs(aValue))));
-			return _result;
+					realValue = (int)(System.Math.Round((double)(Borland.Vcl.Forms.Unit.Screen.DesktopWidth / System.Math.Abs(aValue))));
+			return realValue;
 		}
 		/// <summary>
 		/// Index 0-3 sets the track limits and 4-7 sets the maximized rectangle. Values below -100
@@ -670,21 +670,21 @@ namespace ZALNETOR.Vcl.ZALNETORFormPersistent
 		}
 		internal bool SaveKey()
 		{
-			bool _result;
+			bool isCustomKey;
 			if ((FKey == null) || (FKey == "") || (FKey == Unit.IDS_FORMSAVE))
-				_result = false;
+				isCustomKey = false;
 			else
-				_result = true;
-			return _result;
+				isCustomKey = true;
+			return isCustomKey;
 		}
 		internal bool SaveSection()
 		{
-			bool _result;
+			bool isCustomSection;
 			if ((FSection == null) || (FSection == "") || (FSection == ZALNETORIniCtrl.Unit.IDS_COMMON))
-				_result = false;
+				isCustomSection = false;
 			else
-				_result = true;
-			return _result;
+				isCustomSection = true;
+			return isCustomSection;
 		}
 		/// <summary>
 		/// Returns whatever rectangle `SystemParametersInfo` fills for action 48. If the call
