@@ -864,17 +864,17 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
     {
       int result=default(int);
       System.IO.FileStream f;
-      byte[] tempvar;
+      byte[] buffer;
       int I;
       f = GetTOpenedFile(fd, fd);
       try
       {
         // A negative byte count is clamped to an empty buffer so the allocation cannot throw.
-        tempvar = new byte[ABytes >= 0 ? ABytes : 0];
-        result = SysUtils.FileRead(f, ref tempvar, (uint)ABytes);
+        buffer = new byte[ABytes >= 0 ? ABytes : 0];
+        result = SysUtils.FileRead(f, ref buffer, (uint)ABytes);
         // Copies ABytes bytes into the unmanaged buffer no matter how many were actually read.
         for (I = 0; I <= ABytes - 1; I++)
-          Marshal.WriteByte(ABuf, I, tempvar[I]);
+          Marshal.WriteByte(ABuf, I, buffer[I]);
       }
       catch (Exception)
       {
@@ -887,15 +887,15 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
     {
       int result=default(int);
       System.IO.FileStream f;
-      byte[] tempvar;
+      byte[] buffer;
       int I;
       f = GetTOpenedFile(fd, fd);
       try
       {
-        tempvar = new byte[ABytes >= 0 ? ABytes : 0];
+        buffer = new byte[ABytes >= 0 ? ABytes : 0];
         for (I = 0; I <= ABytes - 1; I++)
-          tempvar[I] = Marshal.ReadByte(ABuf, I);
-        result = SysUtils.FileWrite(f, tempvar, (uint)ABytes);
+          buffer[I] = Marshal.ReadByte(ABuf, I);
+        result = SysUtils.FileWrite(f, buffer, (uint)ABytes);
       }
       catch (Exception)
       {
