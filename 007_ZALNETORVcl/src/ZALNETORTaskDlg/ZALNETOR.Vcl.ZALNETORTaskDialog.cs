@@ -621,25 +621,25 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
       // custom icon flag is set.
       if (Source is TLMDTaskDialog)
       {
-        TLMDTaskDialog tlmdTaskDialog = (TLMDTaskDialog) Source;
-        this.MainInstruction = tlmdTaskDialog.MainInstruction;
-        this.Content = tlmdTaskDialog.Content;
-        this.ProgressBar.Assign((MarshalByRefObject) tlmdTaskDialog.ProgressBar);
-        ((TCollection) this.RadioButtons).Assign((MarshalByRefObject) tlmdTaskDialog.RadioButtons);
-        ((TCollection) this.Buttons).Assign((MarshalByRefObject) tlmdTaskDialog.Buttons);
-        this.VerificationText = tlmdTaskDialog.VerificationText;
-        this.CollapsedControlText = tlmdTaskDialog.CollapsedControlText;
-        this.ExpandedControlText = tlmdTaskDialog.ExpandedControlText;
-        this.Flags = tlmdTaskDialog.Flags;
-        this.CommonButtons = tlmdTaskDialog.CommonButtons;
-        this.Title = tlmdTaskDialog.Title;
-        this.ExpandedInformation = tlmdTaskDialog.ExpandedInformation;
-        this.FooterText = tlmdTaskDialog.FooterText;
-        this.MainIcon = tlmdTaskDialog.MainIcon;
-        this.CustomMainIcon = tlmdTaskDialog.CustomMainIcon;
-        this.FooterIcon = tlmdTaskDialog.FooterIcon;
-        this.CustomFooterIcon = tlmdTaskDialog.CustomFooterIcon;
-        this.Width = tlmdTaskDialog.Width;
+        TLMDTaskDialog sourceDialog = (TLMDTaskDialog) Source;
+        this.MainInstruction = sourceDialog.MainInstruction;
+        this.Content = sourceDialog.Content;
+        this.ProgressBar.Assign((MarshalByRefObject) sourceDialog.ProgressBar);
+        ((TCollection) this.RadioButtons).Assign((MarshalByRefObject) sourceDialog.RadioButtons);
+        ((TCollection) this.Buttons).Assign((MarshalByRefObject) sourceDialog.Buttons);
+        this.VerificationText = sourceDialog.VerificationText;
+        this.CollapsedControlText = sourceDialog.CollapsedControlText;
+        this.ExpandedControlText = sourceDialog.ExpandedControlText;
+        this.Flags = sourceDialog.Flags;
+        this.CommonButtons = sourceDialog.CommonButtons;
+        this.Title = sourceDialog.Title;
+        this.ExpandedInformation = sourceDialog.ExpandedInformation;
+        this.FooterText = sourceDialog.FooterText;
+        this.MainIcon = sourceDialog.MainIcon;
+        this.CustomMainIcon = sourceDialog.CustomMainIcon;
+        this.FooterIcon = sourceDialog.FooterIcon;
+        this.CustomFooterIcon = sourceDialog.CustomFooterIcon;
+        this.Width = sourceDialog.Width;
       }
       else
         base.Assign(Source);
