@@ -217,15 +217,15 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 		{
 			if (Source is TLMDTaskDlgButton)
 			{
-				TLMDTaskDlgButton trueButton = (TLMDTaskDlgButton)Source;
-				this.Caption = trueButton.Caption;
-				this.Enabled = trueButton.Enabled;
-				this.ButtonId = trueButton.ButtonId;
+				TLMDTaskDlgButton sourceButton = (TLMDTaskDlgButton)Source;
+				this.Caption = sourceButton.Caption;
+				this.Enabled = sourceButton.Enabled;
+				this.ButtonId = sourceButton.ButtonId;
 				// ButtonId is copied before IsDefault so that the default is recorded under the id
 				// just taken from the source.
-				this.IsDefault = trueButton.IsDefault;
-				this.IsElevationButton = trueButton.IsElevationButton;
-				this.set_OnClick(trueButton.get_OnClick());
+				this.IsDefault = sourceButton.IsDefault;
+				this.IsElevationButton = sourceButton.IsElevationButton;
+				this.set_OnClick(sourceButton.get_OnClick());
 			}
 			else
 			{
@@ -357,14 +357,14 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDlg
 		{
 			if (Source is TLMDTaskDlgRadioButton)
 			{
-				TLMDTaskDlgRadioButton trueButton = (TLMDTaskDlgRadioButton)Source;
-				this.Caption = trueButton.Caption;
-				this.Enabled = trueButton.Enabled;
-				this.ButtonId = trueButton.ButtonId;
+				TLMDTaskDlgRadioButton sourceButton = (TLMDTaskDlgRadioButton)Source;
+				this.Caption = sourceButton.Caption;
+				this.Enabled = sourceButton.Enabled;
+				this.ButtonId = sourceButton.ButtonId;
 				// ButtonId comes first here too, so the default radio button is stored under the
 				// copied id.
-				this.IsDefault = trueButton.IsDefault;
-				this.set_OnClick(trueButton.get_OnClick());
+				this.IsDefault = sourceButton.IsDefault;
+				this.set_OnClick(sourceButton.get_OnClick());
 			}
 			else
 			{
