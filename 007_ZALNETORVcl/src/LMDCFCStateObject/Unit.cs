@@ -139,9 +139,7 @@ namespace ZALNETOR.Vcl.LMDCFCStateObject
 		/// <returns>available states count</returns>
 		public static int LMDCFCGetAvailableStatesCount()
 		{
-			int res;
-			res = AvailableStates.Count;
-			return res;
+			return AvailableStates.Count;
 		}
 
         /// <summary> outputs an available state value </summary>
