@@ -203,7 +203,7 @@ namespace ZALNETOR.Vcl.ZALNETORGradient
 			BeginUpdate();
 			Reader.ReadListBegin();
 			while( Reader.EndOfList() == false )
-				FColors.Add( (object)(int)Reader.ReadInteger() );
+				FColors.Add( Reader.ReadInteger() );
 			Reader.ReadListEnd();
 			// EndUpdate(true) raises one Change after all entries are read, which rebuilds the
 			// palette.
