@@ -215,18 +215,18 @@ namespace ZALNETOR.Vcl.ZALNETORImageList {
         /// yields 0.
         /// </summary>
         public override int Dimensions(int index, byte tp) {
-            int iResult = 0;
+            int size = 0;
             if (index < FList.Count) {
                 switch (tp) {
                     case 0:
-                        iResult = this[index].Width;
+                        size = this[index].Width;
                         break;
                     case 1:
-                        iResult = this[index].Height;
+                        size = this[index].Height;
                         break;
                 }
             }
-            return iResult;
+            return size;
         }
 
         public override void GetBitmapItem(int index, int item, TBitmap tb) {
@@ -261,23 +261,23 @@ namespace ZALNETOR.Vcl.ZALNETORImageList {
             // The palette handle is a raw unsigned value; unchecked keeps the conversion from
             // raising on large handles.
             unchecked {
-                uint iResult = ((uint)0);
-                if (index < FList.Count) iResult = this[index].GetImageBitmap().Palette;
-                return iResult;
+                uint paletteHandle = 0;
+                if (index < FList.Count) paletteHandle = this[index].GetImageBitmap().Palette;
+                return paletteHandle;
             }
         }
 
         public override TColor TransparentColor(int index, int item) {
             // Falls back to white (16777215, 0xFFFFFF) when the list index is past the end.
-            TColor iResult = ((TColor)16777215);
-            if (index < FList.Count) iResult = this[index].TransparentColor(item);
-            return iResult;
+            TColor color = ((TColor)16777215);
+            if (index < FList.Count) color = this[index].TransparentColor(item);
+            return color;
         }
 
         public override TColor GetColorAtPoint(Borland.Vcl.Types.TPoint aPoint, int index, int item) {
-            TColor iResult = ((TColor)16777215);
-            if (index < FList.Count) iResult = this[index].GetColorAtPoint(aPoint, item);
-            return iResult;
+            TColor color = ((TColor)16777215);
+            if (index < FList.Count) color = this[index].GetColorAtPoint(aPoint, item);
+            return color;
         }
 
         /// <summary>

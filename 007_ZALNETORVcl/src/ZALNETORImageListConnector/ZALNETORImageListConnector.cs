@@ -214,18 +214,18 @@ namespace ZALNETOR.Vcl.ZALNETORImageListConnector {
         /// an entry with no image list yield 0.
         /// </summary>
         public override int Dimensions(int index, byte tp) {
-            int iResult = 0;
+            int size = 0;
             if (index < FImageLists.Count && (Object)FImageLists[index].ImageList != null) {
                 switch (tp) {
                     case 0:
-                        iResult = FImageLists[index].ImageList.Width;
+                        size = FImageLists[index].ImageList.Width;
                         break;
                     case 1:
-                        iResult = FImageLists[index].ImageList.Height;
+                        size = FImageLists[index].ImageList.Height;
                         break;
                 }
             }
-            return iResult;
+            return size;
         }
 
         public override void GetBitmapItem(int index, int item, TBitmap tb) {
@@ -257,7 +257,7 @@ namespace ZALNETOR.Vcl.ZALNETORImageListConnector {
         [return: Borland.Vcl.Windows.HPALETTE]
         public override uint Palette(int index) {
             unchecked {
-                return ((uint)0);
+                return 0;
             }
         }
 
@@ -266,11 +266,11 @@ namespace ZALNETOR.Vcl.ZALNETORImageListConnector {
         /// is freed on every path.
         /// </summary>
         public override TColor TransparentColor(int index, int item) {
-            TBitmap iResult = new TBitmap();
+            TBitmap bmp = new TBitmap();
             try {
-                GetBitmapItem(index, item, iResult);
-                return iResult.TransparentColor;
-            } finally { iResult.Free(); }
+                GetBitmapItem(index, item, bmp);
+                return bmp.TransparentColor;
+            } finally { bmp.Free(); }
         }
 
         /// <summary>
