@@ -134,12 +134,12 @@ namespace ZALNETOR.Vcl.ZALNETORButtonBase
 
 		public static TLMDButtonFaceIndex LMDMMReturnFaceIndex(int ListIndex, int ImageIndex)
 		{
-			TLMDButtonFaceIndex vResult;
+			TLMDButtonFaceIndex faceIndex;
 			// Both values are cut to 16 bits. For example, 65537 is stored as 1, and -1 is stored
 			// as 65535.
-			vResult.ListIndex = (ushort)(ListIndex);
-			vResult.ImageIndex = (ushort)(ImageIndex);
-			return vResult;
+			faceIndex.ListIndex = (ushort)(ListIndex);
+			faceIndex.ImageIndex = (ushort)(ImageIndex);
+			return faceIndex;
 		}
 
 		/// <summary>

@@ -105,9 +105,9 @@ namespace ZALNETOR.Vcl.ZALNETORStringList {
         }
 
         protected internal override byte WriteFlag() {
-            byte iResult = base.WriteFlag();
-            if (!Empty) iResult = (byte)(iResult | 8);
-            return iResult;
+            byte flags = base.WriteFlag();
+            if (!Empty) flags = (byte)(flags | 8);
+            return flags;
         }
 
         public TLMDStringListItem(Component AOwner)

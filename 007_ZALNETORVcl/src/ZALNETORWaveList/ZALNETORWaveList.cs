@@ -108,9 +108,9 @@ namespace ZALNETOR.Vcl.ZALNETORWaveList {
         /// Sets bit 8 exactly when a wave is present, matching the test in ReadData.
         /// </summary>
         protected internal override byte WriteFlag() {
-            byte iResult = base.WriteFlag();
-            if (!FWave.Empty) iResult = (byte)(iResult | 8);
-            return iResult;
+            byte flags = base.WriteFlag();
+            if (!FWave.Empty) flags = (byte)(flags | 8);
+            return flags;
         }
 
         public TLMDWaveListItem(Component AOwner)
