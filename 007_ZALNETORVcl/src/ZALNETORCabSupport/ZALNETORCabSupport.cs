@@ -122,7 +122,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
     {
       int h, 
         fd;
-      bool result_0 = false;
+      bool isValid = false;
       if (Borland.Vcl.SysUtils.Unit.FileExists(FileName))
       {
         TLMDERF erf;
@@ -146,7 +146,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
                 {
                   // FDIIsCabinet fills info only for a valid cabinet; any nonzero result counts as
                   // true.
-                  result_0 = (uint)(int) FDIIsCabinet.Invoke(h, (IntPtr) fd, out info) != 0;
+                  isValid = (uint)(int) FDIIsCabinet.Invoke(h, (IntPtr) fd, out info) != 0;
                 }
                 finally
                 {
@@ -163,7 +163,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
           }
         }
       }
-      return result_0;
+      return isValid;
     }
 
     public static bool LMDCABIsMultiPart([In] string FileName)
@@ -179,11 +179,11 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
     /// </summary>
     public static int LMDCABGetFileCount([In] string FileName)
     {
-      int result_0 = 0;
+      int fileCount = 0;
       TLMDFDICabinetInfo info = new TLMDFDICabinetInfo();
       if (LMDCABIsValidFile(FileName, ref info))
-        result_0 = info.cFiles;
-      return result_0;
+        fileCount = info.cFiles;
+      return fileCount;
     }
 
     /// <summary>
@@ -205,7 +205,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
     public static bool ZALNETORCabCompressFile([In] string CABFileName, [In] string SourceFileName, [DefaultParameterValue(TLMDCabCompressionType.cctMSZIP)] TLMDCabCompressionType compType)
     {
       TLMDCabCompress Cabinet;
-      bool result_0 = false;
+      bool compressed = false;
       if (Borland.Vcl.SysUtils.Unit.FileExists(SourceFileName))
       {
         Cabinet = new TLMDCabCompress(null);
@@ -214,14 +214,14 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
           Cabinet.FileName = CABFileName;
           Cabinet.CompressionType = compType;
           Cabinet.AddFile(SourceFileName, "");
-          result_0 = Cabinet.Compress();
+          compressed = Cabinet.Compress();
         }
         finally
         {
           Cabinet.Free();
         }
       }
-      return result_0;
+      return compressed;
     }
 
     /// <summary>
@@ -231,7 +231,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
     public static bool ZALNETORCabCompressFolder([In] string CABFileName, [In] string FolderName, [DefaultParameterValue(true)] bool subDirs, [DefaultParameterValue(TLMDCabCompressionType.cctMSZIP)] TLMDCabCompressionType compType)
     {
       TLMDCabCompress Cabinet;
-      bool result_0 = false;
+      bool compressed = false;
       string sTmp = "";
       if (Borland.Vcl.FileCtrl.Unit.DirectoryExists(Borland.Vcl.SysUtils.Unit.ExtractFileDir(FolderName)))
       {
@@ -242,14 +242,14 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
           Cabinet.FileName = CABFileName;
           Cabinet.CompressionType = compType;
           Cabinet.AddFolder(sTmp, "", subDirs);
-          result_0 = Cabinet.Compress();
+          compressed = Cabinet.Compress();
         }
         finally
         {
           Cabinet.Free();
         }
       }
-      return result_0;
+      return compressed;
     }
 
     /// <summary>
@@ -259,7 +259,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
     public static bool ZALNETORCabGetFileList([In] string CABFileName, TStrings filelist)
     {
       TLMDCabDeCompress Cabinet;
-      bool result_0 = false;
+      bool listRead = false;
       if (Borland.Vcl.SysUtils.Unit.FileExists(CABFileName) && filelist != null)
       {
         Cabinet = new TLMDCabDeCompress(null);
@@ -267,14 +267,14 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
         {
           Cabinet.FileName = CABFileName;
           Cabinet.GetFileList(filelist);
-          result_0 = true;
+          listRead = true;
         }
         finally
         {
           Cabinet.Free();
         }
       }
-      return result_0;
+      return listRead;
     }
 
     /// <summary>
@@ -284,7 +284,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
     public static bool LMDCABExtractFile([In] string CABFileName, [In] string DestPath, [In] string SourceFileName)
     {
       TLMDCabDeCompress Cabinet;
-      bool result_0 = false;
+      bool extracted = false;
       if (Borland.Vcl.SysUtils.Unit.FileExists(CABFileName))
       {
         Cabinet = new TLMDCabDeCompress(null);
@@ -292,14 +292,14 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
         {
           Cabinet.FileName = CABFileName;
           Cabinet.DestinationPath = DestPath;
-          result_0 = Cabinet.Extract(SourceFileName);
+          extracted = Cabinet.Extract(SourceFileName);
         }
         finally
         {
           Cabinet.Free();
         }
       }
-      return result_0;
+      return extracted;
     }
 
     /// <summary>
@@ -308,7 +308,7 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
     public static bool LMDCABExtractAll([In] string CABFileName, [In] string DestPath)
     {
       TLMDCabDeCompress Cabinet;
-      bool result_0 = false;
+      bool extracted = false;
       if (Borland.Vcl.SysUtils.Unit.FileExists(CABFileName))
       {
         Cabinet = new TLMDCabDeCompress(null);
@@ -316,14 +316,14 @@ namespace ZALNETOR.Vcl.ZALNETORCabSupport
         {
           Cabinet.FileName = CABFileName;
           Cabinet.DestinationPath = DestPath;
-          result_0 = Cabinet.Extract(false);
+          extracted = Cabinet.Extract(false);
         }
         finally
         {
           Cabinet.Free();
         }
       }
-      return result_0;
+      return extracted;
     }
 
     internal static void LoadCabDll()
