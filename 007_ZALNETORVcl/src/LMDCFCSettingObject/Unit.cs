@@ -61,10 +61,10 @@ namespace ZALNETOR.Vcl.LMDCFCSettingObject
     /// </summary>
     internal static bool CheckAssExp(TClass aObject, TClass cClass, TLMDCFCSettingObjectKind ctype, ref TLMDCFCSettingObjectKind rtype)
     {
-      bool result_0 = object.Equals(aObject, cClass);
-      if (result_0)
+      bool matches = object.Equals(aObject, cClass);
+      if (matches)
         rtype = ctype;
-      return result_0;
+      return matches;
     }
 
     /// <summary>
@@ -73,13 +73,13 @@ namespace ZALNETOR.Vcl.LMDCFCSettingObject
     /// </summary>
     public static TLMDCFCSettingObjectKind LMDCFCGetSettingsKindClass([TAliasType(typeof(TPersistentClass))] TClass aObject)
     {
-      TLMDCFCSettingObjectKind result_0 = TLMDCFCSettingObjectKind.cfcUnknown;
+      TLMDCFCSettingObjectKind kind = TLMDCFCSettingObjectKind.cfcUnknown;
       // The empty body is intentional: CheckAssExp records the kind as a side effect and the
       // short-circuit chain stops at the first hit.
-      if ((CheckAssExp(aObject, TFont.__nb539674dc4bf9c96fa2d5bf7.__nb235c1e93c71e7796b98d39c, TLMDCFCSettingObjectKind.cfcFont, ref result_0) || CheckAssExp(aObject, TLMD3DCaption.ay.ih, TLMDCFCSettingObjectKind.cfcFont3D, ref result_0) || CheckAssExp(aObject, TLMDFxCaption.az.ii, TLMDCFCSettingObjectKind.cfcFontFX, ref result_0) || CheckAssExp(aObject, TLMDBevel.bg.iq, TLMDCFCSettingObjectKind.cfcBevel, ref result_0) || CheckAssExp(aObject, TLMDBitmapEffectObject.co.jt, TLMDCFCSettingObjectKind.cfcBitmapEffect, ref result_0) || CheckAssExp(aObject, TLMDFillObject.bf.ip, TLMDCFCSettingObjectKind.cfcFillObject, ref result_0) || CheckAssExp(aObject, TLMDColorObject.di.kl, TLMDCFCSettingObjectKind.cfcColor, ref result_0) || CheckAssExp(aObject, TLMDCtlSettings.dj.km, TLMDCFCSettingObjectKind.cfcCtlSettings, ref result_0) || CheckAssExp(aObject, TLMDStyleObject.dk.kn, TLMDCFCSettingObjectKind.cfcStyle, ref result_0)))
+      if ((CheckAssExp(aObject, TFont.__nb539674dc4bf9c96fa2d5bf7.__nb235c1e93c71e7796b98d39c, TLMDCFCSettingObjectKind.cfcFont, ref kind) || CheckAssExp(aObject, TLMD3DCaption.ay.ih, TLMDCFCSettingObjectKind.cfcFont3D, ref kind) || CheckAssExp(aObject, TLMDFxCaption.az.ii, TLMDCFCSettingObjectKind.cfcFontFX, ref kind) || CheckAssExp(aObject, TLMDBevel.bg.iq, TLMDCFCSettingObjectKind.cfcBevel, ref kind) || CheckAssExp(aObject, TLMDBitmapEffectObject.co.jt, TLMDCFCSettingObjectKind.cfcBitmapEffect, ref kind) || CheckAssExp(aObject, TLMDFillObject.bf.ip, TLMDCFCSettingObjectKind.cfcFillObject, ref kind) || CheckAssExp(aObject, TLMDColorObject.di.kl, TLMDCFCSettingObjectKind.cfcColor, ref kind) || CheckAssExp(aObject, TLMDCtlSettings.dj.km, TLMDCFCSettingObjectKind.cfcCtlSettings, ref kind) || CheckAssExp(aObject, TLMDStyleObject.dk.kn, TLMDCFCSettingObjectKind.cfcStyle, ref kind)))
       {
       }
-      return result_0;
+      return kind;
     }
 
     /// <summary>
