@@ -26,48 +26,48 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
       int Pos;
       System.Reflection.MemberInfo PropInfo;
       bool ErrorFlag;
-      string S1;
+      string PropPath;
       double DoubleValue;
       string StrValue;
       object ObjectValue;
       Borland.Vcl.Classes.TStream Stream = null;
       object StreamObj;
-      string PropName_1;
-      string Qualifier_1, PropName_2;
+      string Key;
+      string TypeName, PropName;
       // Each key is "Prop.Sub:Type". The part after ":" must equal the target property's type
       // name, or the value is ignored.
       FValues.Clear();
       FStyles.ReadSectionValues(StyleName, FValues);
       for (Index = 0; Index < FValues.Count; Index++) {
-        PropName_1 = FValues.get_Names(Index);
+        Key = FValues.get_Names(Index);
         // This key is reserved and is never applied as a property.
-        if (PropName_1 != "_StyleKind:integer") {
+        if (Key != "_StyleKind:integer") {
           Obj = AComponent;
-          Pos = Borland.Delphi.System.Unit.Pos(":", PropName_1);
+          Pos = Borland.Delphi.System.Unit.Pos(":", Key);
           if (Pos == 0) {
-            PropName_2 = PropName_1;
-            Qualifier_1 = PropName_1;
+            PropName = Key;
+            TypeName = Key;
           } // if
           else {
-            PropName_2 = Borland.Delphi.System.Unit.Copy(PropName_1, 1, Pos - 1);
-            Qualifier_1 = Borland.Delphi.System.Unit.Copy(PropName_1, Pos + 1, PropName_1 != null ? PropName_1.Length : 0);
+            PropName = Borland.Delphi.System.Unit.Copy(Key, 1, Pos - 1);
+            TypeName = Borland.Delphi.System.Unit.Copy(Key, Pos + 1, Key != null ? Key.Length : 0);
           } // if
-          S1 = PropName_2;
+          PropPath = PropName;
           ErrorFlag = false;
           // A dotted path walks nested object properties, for example "Font.Color". Each step must
           // be a class property, and not a component, so that the write goes to an owned
           // sub-object.
-          if (Borland.Delphi.System.Unit.Pos(".", S1) != 0)
+          if (Borland.Delphi.System.Unit.Pos(".", PropPath) != 0)
             do
             {
-              Pos = Borland.Delphi.System.Unit.Pos(".", S1);
+              Pos = Borland.Delphi.System.Unit.Pos(".", PropPath);
               if (Pos == 0)
-                PropName_2 = S1;
+                PropName = PropPath;
               else {
-                PropName_2 = Borland.Delphi.System.Unit.Copy(S1, 1, Pos - 1);
-                S1 = Borland.Delphi.System.Unit.Copy(S1, Pos + 1, S1 != null ? S1.Length : 0);
+                PropName = Borland.Delphi.System.Unit.Copy(PropPath, 1, Pos - 1);
+                PropPath = Borland.Delphi.System.Unit.Copy(PropPath, Pos + 1, PropPath != null ? PropPath.Length : 0);
               } // if
-              PropInfo = Borland.Vcl.TypInfo.Unit.GetPropInfo(Borland.Delphi.System.TObjectHelper.ClassInfo(Borland.Delphi.System.TObjectHelper.ClassType(Obj)), PropName_2);
+              PropInfo = Borland.Vcl.TypInfo.Unit.GetPropInfo(Borland.Delphi.System.TObjectHelper.ClassInfo(Borland.Delphi.System.TObjectHelper.ClassType(Obj)), PropName);
               if (PropInfo == null) {
                 ErrorFlag = true;
                 break;
@@ -78,14 +78,14 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
                 ErrorFlag = true;
                 break;
               } // if
-              PropName_2 = S1;
+              PropName = PropPath;
               Obj = Borland.Vcl.TypInfo.Unit.GetObjectProp(Obj, PropInfo, null);
-            } while (Borland.Delphi.System.Unit.Pos(".", S1) != 0);
+            } while (Borland.Delphi.System.Unit.Pos(".", PropPath) != 0);
           if (!ErrorFlag) {
-            PropInfo = Borland.Vcl.TypInfo.Unit.GetPropInfo(Borland.Delphi.System.TObjectHelper.ClassInfo(Borland.Delphi.System.TObjectHelper.ClassType(Obj)), PropName_2);
+            PropInfo = Borland.Vcl.TypInfo.Unit.GetPropInfo(Borland.Delphi.System.TObjectHelper.ClassInfo(Borland.Delphi.System.TObjectHelper.ClassType(Obj)), PropName);
             if (PropInfo != null)
-              if (string.IsNullOrEmpty(Qualifier_1) || Borland.Vcl.SysUtils.Unit.UpperCase(TPropInfoHelper.PropType(PropInfo).Name) == Borland.Vcl.SysUtils.Unit.UpperCase(Qualifier_1)) {
-                StrValue = FStyles.ReadString(StyleName, PropName_1, "");
+              if (string.IsNullOrEmpty(TypeName) || Borland.Vcl.SysUtils.Unit.UpperCase(TPropInfoHelper.PropType(PropInfo).Name) == Borland.Vcl.SysUtils.Unit.UpperCase(TypeName)) {
+                StrValue = FStyles.ReadString(StyleName, Key, "");
                 switch (TTypeInfoHelper.Kind(TPropInfoHelper.PropType(PropInfo))) {
                   case TTypeKind.tkInteger:
                   case TTypeKind.tkEnumeration: {
@@ -94,12 +94,12 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
                       if (TPropInfoHelper.PropType(PropInfo).Name == "TColor")
                         Pos = (int)Borland.Vcl.Graphics.Unit.StringToColor(StrValue);
                       else
-                        Pos = FStyles.ReadInteger(StyleName, PropName_1, 0);
+                        Pos = FStyles.ReadInteger(StyleName, Key, 0);
                       Borland.Vcl.TypInfo.Unit.SetOrdProp(Obj, PropInfo, Pos);
                       break;
                     }
                   case TTypeKind.tkFloat: {
-                      DoubleValue = FStyles.ReadFloat(StyleName, PropName_1, 0);
+                      DoubleValue = FStyles.ReadFloat(StyleName, Key, 0);
                       Borland.Vcl.TypInfo.Unit.SetFloatProp(Obj, PropInfo, DoubleValue);
                       break;
                     }
@@ -124,7 +124,7 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
                       if (IsDescendantByClassType(TPropInfoHelper.PropType(PropInfo))) {
                         try {
                           Stream = new Borland.Vcl.Classes.TMemoryStream();
-                          FStyles.MemIniFile.ReadBinaryStream(StyleName, PropName_1, Stream);
+                          FStyles.MemIniFile.ReadBinaryStream(StyleName, Key, Stream);
                           // The stream is rewound because ReadBinaryStream leaves the position at
                           // its end.
                           Stream.Seek(0, Borland.Vcl.Classes.TSeekOrigin.soBeginning);
