@@ -212,12 +212,12 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
     public void ApplyStyle(System.ComponentModel.Component AComponent, string AStyleNameQualifier, bool ACascadeStyles = true, string AStateStyleName = "") {
       Borland.Delphi.System.TClass CompClass;
       int Index;
-      int Index_1, Index_2;
+      int Index_1, NameIndex;
       int Len;
       int QualifierLen;
       string Temp;
-      string Qualifier_1;
-      int Pos_1;
+      string ResolvedName;
+      int DotCount;
       bool Ok;
       if (!ACascadeStyles) {
         DoApplyStyle(AComponent, AStyleNameQualifier);
@@ -226,8 +226,8 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
         // The scratch section is cleared first so that no values left over from an earlier call
         // can mix into this result.
         FStyles.EraseSection("...Temp");
-        Qualifier_1 = AStyleNameQualifier;
-        Pos_1 = ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiCount(Qualifier_1, '.');
+        ResolvedName = AStyleNameQualifier;
+        DotCount = ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiCount(ResolvedName, '.');
         QualifierLen = AStyleNameQualifier != null ? AStyleNameQualifier.Length : 0;
         Index = FStyleNames.IndexOf(AStyleNameQualifier);
         if (Index >= 0) {
@@ -261,7 +261,7 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
           } // while
           // If no child matched, Index_1 still holds the qualifier's own position, so the
           // qualifier style itself is used.
-          Qualifier_1 = FStyleNames[Index_1];
+          ResolvedName = FStyleNames[Index_1];
         } // if
         else {
           // With no style of exactly this name, the search goes by class instead: it looks for a
@@ -272,17 +272,17 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
             Temp = Borland.Delphi.System.TObjectHelper.ClassName(CompClass);
             Len = Temp != null ? Temp.Length : 0;
             Index = -1;
-            for (Index_2 = FStyleNames.Count - 1; Index_2 >= 0; Index_2--) {
+            for (NameIndex = FStyleNames.Count - 1; NameIndex >= 0; NameIndex--) {
               // Index_1 is the 0-based start of the last Len characters. For "Main.TButton" (12)
               // and "TButton" (7) it is 5, and Copy's 1-based start of 6 yields "TButton". It is
               // clamped to 0, so a name equal to the class name matches too.
-              Index_1 = (FStyleNames[Index_2] != null ? FStyleNames[Index_2].Length : 0) - Len;
+              Index_1 = (FStyleNames[NameIndex] != null ? FStyleNames[NameIndex].Length : 0) - Len;
               if (Index_1 < 0)
                 Index_1 = 0;
-              Temp = Borland.Delphi.System.Unit.Copy(FStyleNames[Index_2], Index_1 + 1, Index_1 + Len);
+              Temp = Borland.Delphi.System.Unit.Copy(FStyleNames[NameIndex], Index_1 + 1, Index_1 + Len);
               // Names containing "|" are state variants and are never taken as the class match.
               if (Borland.Delphi.System.Unit.Pos("|", Temp) <= 0 && Temp == Borland.Delphi.System.TObjectHelper.ClassName(CompClass)) {
-                Index = Index_2;
+                Index = NameIndex;
                 break;
               } // if
             } // for
@@ -291,8 +291,8 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
             else {
               // With no qualifier, the first class match found (scanning from the end of the
               // sorted list) is the result.
-              if (string.IsNullOrEmpty(Qualifier_1)) {
-                Qualifier_1 = FStyleNames[Index];
+              if (string.IsNullOrEmpty(ResolvedName)) {
+                ResolvedName = FStyleNames[Index];
                 break;
               } // if
               Ok = false;
@@ -301,8 +301,8 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
               // Starting at the class match, the names sharing it as a prefix are scanned for one
               // that ends with the qualifier and has the same number of dots as the qualifier.
               for (; Index < FStyleNames.Count && Borland.Delphi.System.Unit.Copy(FStyleNames[Index], 1, Len) == Temp; Index++) {
-                if (Borland.Delphi.System.Unit.Copy(FStyleNames[Index], (FStyleNames[Index] != null ? FStyleNames[Index].Length : 0) - QualifierLen + 1, QualifierLen) == Qualifier_1 && ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiCount(FStyleNames[Index], '.') == Pos_1) {
-                  Qualifier_1 = FStyleNames[Index];
+                if (Borland.Delphi.System.Unit.Copy(FStyleNames[Index], (FStyleNames[Index] != null ? FStyleNames[Index].Length : 0) - QualifierLen + 1, QualifierLen) == ResolvedName && ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiCount(FStyleNames[Index], '.') == DotCount) {
+                  ResolvedName = FStyleNames[Index];
                   Ok = true;
                   break;
                 } // if
@@ -319,10 +319,10 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
         // resolution.
         FUsesList.Clear();
         if (!string.IsNullOrEmpty(AStateStyleName))
-          Qualifier_1 = Qualifier_1 + "|" + AStateStyleName;
+          ResolvedName = ResolvedName + "|" + AStateStyleName;
         // CopyStyle writes base styles first, so each derived layer overwrites the keys it shares
         // with them.
-        CopyStyle(this, Qualifier_1, "...Temp");
+        CopyStyle(this, ResolvedName, "...Temp");
         DoApplyStyle(AComponent, "...Temp");
         FStyles.EraseSection("...Temp");
       } // if
