@@ -50,18 +50,18 @@ namespace ZALNETOR.Vcl.LMDFMDrop
           TStringList List = new TStringList(  );
           try{
             int stop = Files - 1;
-            int index_1 = 0;
-            if (stop >= index_1) {
+            int fileIndex = 0;
+            if (stop >= fileIndex) {
               stop++;
               do {
                 // With a null buffer the call returns the name length without the terminator, so
                 // it can be checked against the 260-char buffer first.
-                N = (int)Borland.Vcl.Units.ShellAPI.DragQueryFile(i, (uint)index_1, (StringBuilder)null, 0);
+                N = (int)Borland.Vcl.Units.ShellAPI.DragQueryFile(i, (uint)fileIndex, (StringBuilder)null, 0);
                 // Names of 260 chars or more are skipped, so the list can be shorter than Files;
                 // handlers must not assume Files equals List.Count.
                 if (N < 260){
                   // The size passed includes room for the terminating null, hence N + 1.
-                  Borland.Vcl.Units.ShellAPI.DragQueryFile(i, (uint)index_1, buff, (uint)(N + 1));
+                  Borland.Vcl.Units.ShellAPI.DragQueryFile(i, (uint)fileIndex, buff, (uint)(N + 1));
                   string TempCaseFile = buff.ToString();
                   // A CharCase value outside these three cases adds nothing for that file.
                   switch (FCharCase){
@@ -82,8 +82,8 @@ namespace ZALNETOR.Vcl.LMDFMDrop
                       }
                   }
                 }
-                index_1++;
-              } while (index_1 != stop);
+                fileIndex++;
+              } while (fileIndex != stop);
             }
             // Only reached through TriggerBeforeProcessEvent, which checks FOnDragDrop for null
             // first; the list is freed right after, so handlers must copy what they keep.
