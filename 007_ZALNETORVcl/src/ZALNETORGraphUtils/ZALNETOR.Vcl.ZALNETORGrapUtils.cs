@@ -66,7 +66,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
 			TDrawArrowVars b = new TDrawArrowVars();
 			Borland.Vcl.Types.TRect bs = default(Borland.Vcl.Types.TRect), r; uint x;
 			int y;
-			TBitmap @as, bh; int c, g, h, w;
+			TBitmap maskBmp, bh; int c, g, h, w;
 			byte bm = 0;
 
 			b.srcRect = srcRect;
@@ -187,14 +187,14 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
 				else if ((flags & 64) == 64)
 				{
 					bh = new TBitmap();
-					@as = new TBitmap();
+					maskBmp = new TBitmap();
 
 					try
 					{
 						if (pal != 0) bh.Palette = pal;
 						// Builds a mask and image pair from srcCanvas keyed on TransColor. Both
 						// are temporary and freed in finally, even if drawing fails.
-						ZALNETORBmpCreateMasksExt(srcCanvas, b.srcRect, @as, bh, TransColor);
+						ZALNETORBmpCreateMasksExt(srcCanvas, b.srcRect, maskBmp, bh, TransColor);
 						x = Borland.Vcl.Windows.Unit.SetBkColor(b.aCanvas.Handle, (uint)0xffffff);
 						y = (int)Borland.Vcl.Windows.Unit.SetTextColor(b.aCanvas.Handle, (uint)0x000000);
 
@@ -203,13 +203,13 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
 							case 0:
 							case 1:
 							case 2:
-								nx(ref b, bs.Left, bs.Top, bs.Right, bs.Bottom, bh.Canvas, @as.Canvas);
+								nx(ref b, bs.Left, bs.Top, bs.Right, bs.Bottom, bh.Canvas, maskBmp.Canvas);
 								break;
 							case 3:
 								for (g = 0; g <= h; g++)
 									for (c = 0; c <= w; c++)
 										nx(ref b, aRect.Left + c * b.bw, aRect.Top + g * b.bh, b.bw, b.bh,
-											bh.Canvas, @as.Canvas);
+											bh.Canvas, maskBmp.Canvas);
 								break;
 						}
 
@@ -219,7 +219,7 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils {
 					finally
 					{
 						bh.Free();
-						@as.Free();
+						maskBmp.Free();
 					}
 				}
 				else
