@@ -299,18 +299,18 @@ namespace ZALNETOR.Vcl.ZALNETORAlphaObject
         /// </summary>
         public void ControlBlend(TBitmap OriginalBack, TRect ControlsRect, TRect DestinationRect, TCanvas Target, TRect Src)
         {
-            TBitmap _Buffer = new TBitmap();
+            TBitmap Buffer = new TBitmap();
             try
             {
-                _Buffer.Width = ControlsRect.Right - ControlsRect.Left;
-                _Buffer.Height = ControlsRect.Bottom - ControlsRect.Top;
-                _Buffer.Canvas.CopyRect(_Buffer.Canvas.ClipRect, OriginalBack.Canvas, ControlsRect);
-                AlphaBlend(_Buffer);
-                Target.CopyRect(DestinationRect, _Buffer.Canvas, Src);
+                Buffer.Width = ControlsRect.Right - ControlsRect.Left;
+                Buffer.Height = ControlsRect.Bottom - ControlsRect.Top;
+                Buffer.Canvas.CopyRect(Buffer.Canvas.ClipRect, OriginalBack.Canvas, ControlsRect);
+                AlphaBlend(Buffer);
+                Target.CopyRect(DestinationRect, Buffer.Canvas, Src);
             }
             finally
             {
-                _Buffer.Free();
+                Buffer.Free();
             }
         }
         public TCustomImageList ImageList
