@@ -395,11 +395,11 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 
 		public static void ZALNETORDrawTextExt(TCanvas aCanvas, [In] string aString, TLMD3DCaption Effects, TRect aRect, int flags, TLMDDrawTextStyles Extflags, ref TRect NRect)
 		{
-			TDrawExtTextVars temp = default(TDrawExtTextVars);
-			temp.flags = (int)flags;
-			temp.aRect = aRect;
-			temp.aString = aString;
-			temp.aCanvas = aCanvas;
+			TDrawExtTextVars vars = default(TDrawExtTextVars);
+			vars.flags = (int)flags;
+			vars.aRect = aRect;
+			vars.aString = aString;
+			vars.aCanvas = aCanvas;
 			int ax = 0;
             int ay = 0;
 			uint SaveRegion;
@@ -407,12 +407,12 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
             TLMDThreeDStyle style;
             int n;
             int ammount = 0;
-            if(!string.IsNullOrEmpty(temp.aString) && !Borland.Vcl.Types.Unit.IsRectEmpty(temp.aRect))
+            if(!string.IsNullOrEmpty(vars.aString) && !Borland.Vcl.Types.Unit.IsRectEmpty(vars.aRect))
 			{
-				temp.flag = 0;
+				vars.flag = 0;
 				SaveRegion = 0;
 				if(Effects == null)
-                    Borland.Vcl.Windows.Unit.DrawTextEx(temp.aCanvas.Handle, ZALNETORProcs.Unit.int_Ref(temp.aString), (temp.aString != null ? temp.aString.Length : 0), ref temp.aRect, (uint)temp.flags, IntPtr.Zero);
+                    Borland.Vcl.Windows.Unit.DrawTextEx(vars.aCanvas.Handle, ZALNETORProcs.Unit.int_Ref(vars.aString), (vars.aString != null ? vars.aString.Length : 0), ref vars.aRect, (uint)vars.flags, IntPtr.Zero);
 				else
 				{
 					// flag 0 means plain effects and 1 means an FX caption with no angle; both
@@ -420,27 +420,27 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 					// DrawTextOffset draws with ExtTextOut at a point.
 					if(Effects is TLMDFxCaption)
                         if((ushort)(Effects as TLMDFxCaption).Angle == 0)
-                            temp.flag = 1;
+                            vars.flag = 1;
                         else
-                            temp.flag = 2;
+                            vars.flag = 2;
                     if((Extflags & TLMDDrawTextStyles.dtClip) != 0)
                         if(!Borland.Vcl.Types.Unit.IsRectEmpty(NRect))
                             SaveRegion = Borland.Vcl.Windows.Unit.CreateRectRgnIndirect(ref NRect);
                         else
-                            SaveRegion = Borland.Vcl.Windows.Unit.CreateRectRgnIndirect(ref temp.aRect);
+                            SaveRegion = Borland.Vcl.Windows.Unit.CreateRectRgnIndirect(ref vars.aRect);
 					try
 					{
 						if(SaveRegion != 0)
-							Borland.Vcl.Windows.Unit.SelectClipRgn(temp.aCanvas.Handle, SaveRegion);
+							Borland.Vcl.Windows.Unit.SelectClipRgn(vars.aCanvas.Handle, SaveRegion);
 
                         style = Effects.Style;
                         // Disabled text falls back to the system grey-text colour; dsAuto gives
                         // the sunken look only when dt3DDisabled is set.
                         if((Extflags & TLMDDrawTextStyles.dtEnabled) != 0 || Effects.DisabledStyle == TLMDDisabledStyle.dsNone)
 							if(Effects.Style == TLMDThreeDStyle.tdPColorRaised || Effects.Style == TLMDThreeDStyle.tdPColorSunken)
-								TextClr = temp.aCanvas.Brush.Color;
+								TextClr = vars.aCanvas.Brush.Color;
 							else
-								TextClr = temp.aCanvas.Font.Color;
+								TextClr = vars.aCanvas.Font.Color;
 						else
 						{
 							TextClr = TColor.clGrayText;
@@ -457,20 +457,20 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 									
 							}
 						}
-						if(temp.flag > 0)
+						if(vars.flag > 0)
 						{
-                            if(temp.flag == 2 && (Effects is TLMDFxCaption && (Effects as TLMDFxCaption).Angle != 0))
-                                temp.aCanvas.Font.Orientation = ((ushort)(Effects as TLMDFxCaption).Angle) * 10;
+                            if(vars.flag == 2 && (Effects is TLMDFxCaption && (Effects as TLMDFxCaption).Angle != 0))
+                                vars.aCanvas.Font.Orientation = ((ushort)(Effects as TLMDFxCaption).Angle) * 10;
 							if(Effects is TLMDFxCaption)
 							{
                                 TLMDFxCaption txt = Effects as TLMDFxCaption;
-								temp.temp = Borland.Vcl.Types.Unit.Rect((temp.aRect.Left + txt.PosX), (temp.aRect.Top + txt.PosY), temp.aRect.Right, temp.aRect.Bottom);
+								vars.temp = Borland.Vcl.Types.Unit.Rect((vars.aRect.Left + txt.PosX), (vars.aRect.Top + txt.PosY), vars.aRect.Right, vars.aRect.Bottom);
 							}
 						}
 						else
-							temp.temp = temp.aRect;
+							vars.temp = vars.aRect;
 						if(Effects.Tracing != 0)
-							Borland.Vcl.Windows.Unit.SetTextCharacterExtra(temp.aCanvas.Handle, Effects.Tracing);
+							Borland.Vcl.Windows.Unit.SetTextCharacterExtra(vars.aCanvas.Handle, Effects.Tracing);
 
                         if(style == TLMDThreeDStyle.tdExtrude || style == TLMDThreeDStyle.tdExtrudeEnh)
 						{
@@ -488,19 +488,19 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 									// Extrusion moves the text toward the negative side, so the
 									// start rectangle is first pushed the other way by
 									// ShadowDepth+1 to keep the layers inside.
-									Borland.Vcl.Types.Unit.OffsetRect(ref temp.temp, (Effects.ShadowDepth + 1), 0);
+									Borland.Vcl.Types.Unit.OffsetRect(ref vars.temp, (Effects.ShadowDepth + 1), 0);
 									break;
 									
 								case TLMDThreeDOrientation.toBottomLeft:
 									ax = Effects.ShadowDepth;
                                     ay = -Effects.ShadowDepth;
-									Borland.Vcl.Types.Unit.OffsetRect(ref temp.temp, 0, (Effects.ShadowDepth + 1));
+									Borland.Vcl.Types.Unit.OffsetRect(ref vars.temp, 0, (Effects.ShadowDepth + 1));
 									break;
 									
 								case TLMDThreeDOrientation.toBottomRight:
 									ax = -Effects.ShadowDepth;
                                     ay = -Effects.ShadowDepth;
-									Borland.Vcl.Types.Unit.OffsetRect(ref temp.temp, (Effects.ShadowDepth + 1), (Effects.ShadowDepth + 1));
+									Borland.Vcl.Types.Unit.OffsetRect(ref vars.temp, (Effects.ShadowDepth + 1), (Effects.ShadowDepth + 1));
 									break;
 							}
 							// ammount is the number of one-pixel layers: the larger of the two
@@ -510,20 +510,20 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 							else
 								ammount = Math.Abs(ay);
 						}
-						temp.aCanvas.Brush.Style = TBrushStyle.bsClear;
+						vars.aCanvas.Brush.Style = TBrushStyle.bsClear;
 
                         switch(style)
 						{
                             case TLMDThreeDStyle.tdOutline:
-                                temp.aCanvas.Pen.Style = TPenStyle.psSolid;
-                                Borland.Vcl.Windows.Unit.BeginPath(temp.aCanvas.Handle);
+                                vars.aCanvas.Pen.Style = TPenStyle.psSolid;
+                                Borland.Vcl.Windows.Unit.BeginPath(vars.aCanvas.Handle);
                                 // The text is captured as a path rather than painted, then stroked
                                 // with a pen ShadowDepth wide in the text colour.
-                                DrawTextOffset(ref temp, Effects.ShadowDepth >> 1, Effects.ShadowDepth >> 1, TextClr);
-                                Borland.Vcl.Windows.Unit.EndPath(temp.aCanvas.Handle);
-                                temp.aCanvas.Pen.Color = TextClr;
-                                temp.aCanvas.Pen.Width = (int)Effects.ShadowDepth;
-                                Borland.Vcl.Windows.Unit.StrokePath(temp.aCanvas.Handle);
+                                DrawTextOffset(ref vars, Effects.ShadowDepth >> 1, Effects.ShadowDepth >> 1, TextClr);
+                                Borland.Vcl.Windows.Unit.EndPath(vars.aCanvas.Handle);
+                                vars.aCanvas.Pen.Color = TextClr;
+                                vars.aCanvas.Pen.Width = (int)Effects.ShadowDepth;
+                                Borland.Vcl.Windows.Unit.StrokePath(vars.aCanvas.Handle);
                                 break;
 							case TLMDThreeDStyle.tdExtrude:
                                 n = ammount;
@@ -539,11 +539,11 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
                                             ay = 1;
                                         else
                                             ay = -1;
-                                        DrawTextOffset(ref temp, ax, ay, Effects.ShadowColor);
+                                        DrawTextOffset(ref vars, ax, ay, Effects.ShadowColor);
                                         n--;
                                     } while(n != 0);
                                 }
-                                DrawTextOffset(ref temp, 0, 0, TextClr);
+                                DrawTextOffset(ref vars, 0, 0, TextClr);
 								break;
 
 							case TLMDThreeDStyle.tdExtrudeEnh:
@@ -562,58 +562,58 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
                                             ay = -1;
                                         // Layer colours run from ShadowColor toward LightColor as
                                         // n counts down, step n-1 of ammount.
-                                        DrawTextOffset(ref temp, ax, ay, ZALNETORGradientGetColor(Effects.ShadowColor, Effects.LightColor, n - 1, ammount));
+                                        DrawTextOffset(ref vars, ax, ay, ZALNETORGradientGetColor(Effects.ShadowColor, Effects.LightColor, n - 1, ammount));
                                         n--;
                                     } while(n != 0);
                                 }
-                                DrawTextOffset(ref temp, 0, 0, TextClr);
+                                DrawTextOffset(ref vars, 0, 0, TextClr);
 								break;
 							
 							case TLMDThreeDStyle.tdSunken:
 								// Right is pulled in by the offset first, so the shifted copies
 								// still wrap and align within the original width.
-								temp.temp.Right -= Effects.LightDepth;
-								DrawTextOffset(ref temp, Effects.LightDepth, Effects.LightDepth, Effects.LightColor);
+								vars.temp.Right -= Effects.LightDepth;
+								DrawTextOffset(ref vars, Effects.LightDepth, Effects.LightDepth, Effects.LightColor);
 								// Offsets add up, so -LightDepth brings the text back to the
 								// starting spot after the highlight was drawn at +LightDepth.
-								DrawTextOffset(ref temp, -Effects.LightDepth, -Effects.LightDepth, TextClr);
+								DrawTextOffset(ref vars, -Effects.LightDepth, -Effects.LightDepth, TextClr);
 								break;
 							
 							case TLMDThreeDStyle.tdRaised:
-								temp.temp.Right -= Effects.LightDepth;
-								DrawTextOffset(ref temp, 0, 0, Effects.LightColor);
+								vars.temp.Right -= Effects.LightDepth;
+								DrawTextOffset(ref vars, 0, 0, Effects.LightColor);
 								// Highlight at the base position, then text moved down-right by
 								// LightDepth.
-								DrawTextOffset(ref temp, Effects.LightDepth, Effects.LightDepth, TextClr);
+								DrawTextOffset(ref vars, Effects.LightDepth, Effects.LightDepth, TextClr);
 								break;
 
 							case TLMDThreeDStyle.tdShadow:
-								temp.temp.Right -= Effects.ShadowDepth;
-								DrawTextOffset(ref temp, Effects.ShadowDepth, Effects.ShadowDepth, Effects.ShadowColor);
-								DrawTextOffset(ref temp, (int)(-Effects.ShadowDepth), (int)(-Effects.ShadowDepth), TextClr);
+								vars.temp.Right -= Effects.ShadowDepth;
+								DrawTextOffset(ref vars, Effects.ShadowDepth, Effects.ShadowDepth, Effects.ShadowColor);
+								DrawTextOffset(ref vars, (int)(-Effects.ShadowDepth), (int)(-Effects.ShadowDepth), TextClr);
 								break;
 							
 							case TLMDThreeDStyle.tdSunkenShadow:
                             case TLMDThreeDStyle.tdPColorSunken:
-								temp.temp.Right -= (Effects.LightDepth + Effects.ShadowDepth);
-								DrawTextOffset(ref temp, 0, 0, Effects.ShadowColor);
+								vars.temp.Right -= (Effects.LightDepth + Effects.ShadowDepth);
+								DrawTextOffset(ref vars, 0, 0, Effects.ShadowColor);
 								// Shadow at the base, highlight at L+S, then text moved back by L
 								// to end up at S.
-								DrawTextOffset(ref temp, (int)(Effects.LightDepth + Effects.ShadowDepth), (int)(Effects.LightDepth + Effects.ShadowDepth), Effects.LightColor);
-								DrawTextOffset(ref temp, (int)(-Effects.LightDepth), (int)(-Effects.LightDepth), TextClr);
+								DrawTextOffset(ref vars, (int)(Effects.LightDepth + Effects.ShadowDepth), (int)(Effects.LightDepth + Effects.ShadowDepth), Effects.LightColor);
+								DrawTextOffset(ref vars, (int)(-Effects.LightDepth), (int)(-Effects.LightDepth), TextClr);
 								break;
 							
 							case TLMDThreeDStyle.tdRaisedShadow:
                             case TLMDThreeDStyle.tdPColorRaised:
-								temp.temp.Right -= (Effects.LightDepth + Effects.ShadowDepth);
+								vars.temp.Right -= (Effects.LightDepth + Effects.ShadowDepth);
 								// Shadow at L+S, highlight back at the base, then text at L.
-								DrawTextOffset(ref temp, (int)(Effects.LightDepth + Effects.ShadowDepth), (int)(Effects.LightDepth + Effects.ShadowDepth), Effects.ShadowColor);
-                                DrawTextOffset(ref temp, -(int)(Effects.LightDepth + Effects.ShadowDepth), -(int)(Effects.LightDepth + Effects.ShadowDepth), Effects.LightColor);
-								DrawTextOffset(ref temp, (int)Effects.LightDepth, (int)Effects.LightDepth, TextClr);
+								DrawTextOffset(ref vars, (int)(Effects.LightDepth + Effects.ShadowDepth), (int)(Effects.LightDepth + Effects.ShadowDepth), Effects.ShadowColor);
+                                DrawTextOffset(ref vars, -(int)(Effects.LightDepth + Effects.ShadowDepth), -(int)(Effects.LightDepth + Effects.ShadowDepth), Effects.LightColor);
+								DrawTextOffset(ref vars, (int)Effects.LightDepth, (int)Effects.LightDepth, TextClr);
 								break;
 							
 							default:
-								DrawTextOffset(ref temp, 0, 0, TextClr);
+								DrawTextOffset(ref vars, 0, 0, TextClr);
 								break;
 						}
 					}
@@ -623,9 +623,9 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 						// canvas is handed back without them.
 						if(SaveRegion != 0)
 							if(Borland.Vcl.Windows.Unit.DeleteObject(SaveRegion))
-								Borland.Vcl.Windows.Unit.SelectClipRgn(temp.aCanvas.Handle, 0);
+								Borland.Vcl.Windows.Unit.SelectClipRgn(vars.aCanvas.Handle, 0);
 						if(Effects.Tracing != 0)
-							Borland.Vcl.Windows.Unit.SetTextCharacterExtra(temp.aCanvas.Handle, 0);
+							Borland.Vcl.Windows.Unit.SetTextCharacterExtra(vars.aCanvas.Handle, 0);
 					}
 				}
 			}
