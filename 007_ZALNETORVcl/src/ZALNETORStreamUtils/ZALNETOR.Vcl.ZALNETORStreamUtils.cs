@@ -346,12 +346,10 @@ namespace ZALNETOR.Vcl.ZALNETORStreamUtils
     public static string stReadString(TStream Stream)
     {
       byte b = 0;
-      string str;
       Stream.Read(ref b, 1);
       byte[] lBytes = new byte[(int)b];
       Stream.Read(ref lBytes, (int)b);
-      str = Borland.Delphi.System.Unit.StringOf(lBytes);
-      return str;
+      return Borland.Delphi.System.Unit.StringOf(lBytes);
     }
     
     /// <summary>
