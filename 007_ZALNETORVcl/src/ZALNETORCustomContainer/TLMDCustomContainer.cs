@@ -372,12 +372,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
       TStream Stream = new TFileStream(Filename, Borland.Vcl.Classes.Unit.fmCreate);
       try
       {
-        byte[] tmp = Borland.Delphi.System.Unit.BytesOf(Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(Unit.ZALNETOR_ICInfo[
+        byte[] header = Borland.Delphi.System.Unit.BytesOf(Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(Unit.ZALNETOR_ICInfo[
           (int)FListType]));
         // Only one byte of the length is written, so the header text must stay under 256 bytes for
         // LoadFromFile to read it back.
-        Stream.Write(tmp == null ? 0 : tmp.Length, 1);
-        Stream.Write(tmp, tmp == null ? 0 : tmp.Length);
+        Stream.Write(header == null ? 0 : header.Length, 1);
+        Stream.Write(header, header == null ? 0 : header.Length);
         WriteData(Stream, true);
       }
       finally
