@@ -196,23 +196,23 @@ public class TLMDCommandLinkButton : TCustomControl
   {
     // Image index in the arrow strip. 3 is the elevation image and wins over all states, 1 is
     // hover without press, 0 is normal, 2 is disabled.
-    int is_;
+    int arrowIndex;
     if (FIsElevationButton)
-      is_ = 3;
+      arrowIndex = 3;
     else
       if (FMouseInControl && !FButtonDown)
-      is_ = 1;
+      arrowIndex = 1;
     else
         if (Enabled)
-      is_ = 0;
+      arrowIndex = 0;
     else
-          is_ = 2;
+          arrowIndex = 2;
     if (FIsDefault)
       DrawDefaultBorder();
     if (FMouseInControl)
       DrawHotBorder();
     if (FShowIcon)
-      FImages.Draw(FCanvas, 5, FMarginVertical + (FTextRect.Bottom - FImages.Height) / 2, is_, true);
+      FImages.Draw(FCanvas, 5, FMarginVertical + (FTextRect.Bottom - FImages.Height) / 2, arrowIndex, true);
     DrawCaption();
     DrawNote();
   }
