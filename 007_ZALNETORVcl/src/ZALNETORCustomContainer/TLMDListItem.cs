@@ -56,8 +56,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
     }
 
     protected internal virtual bool GetEmpty() {
-      bool result = false;
-      return result;
+      return false;
     }
 
     protected internal virtual void ReadData(TStream Stream) {
@@ -133,28 +132,24 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
     [Browsable(false)]
     public int ListIndex {
       get {
-        int result = GetIndex();
-        return result;
+        return GetIndex();
       }
     }
 
     public static Component get_Owner(TLMDListItem Self) {
-      Component result = TComponentHelper.get_Owner(Self);
-      return result;
+      return TComponentHelper.get_Owner(Self);
     }
     [Browsable(false)]
     public bool Empty {
       get {
-        bool result = GetEmpty();
-        return result;
+        return GetEmpty();
       }
     }
 
     [Browsable(false)]
     public bool Compressed {
       get {
-        bool result = FCompressed;
-        return result;
+        return FCompressed;
       }
       set {
         FCompressed = value;
@@ -164,8 +159,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
     [Browsable(false)]
     public string Description {
       get {
-        string result = FDescription;
-        return result;
+        return FDescription;
       }
       set {
         FDescription = value;
@@ -175,8 +169,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
     [Browsable(false)]
     public ushort Ident {
       get {
-        ushort result = FIdent;
-        return result;
+        return FIdent;
       }
       set {
         FIdent = value;
