@@ -50,8 +50,7 @@ public partial class TLMDHTMLData : IDisposable
 
 	protected internal int GetItemCount()
 	{
-		int Result = FArray.Count;
-		return Result;
+		return FArray.Count;
 	} //GetItemCount
 
 	protected internal TLMDHTMLItem GetItem(int Index)

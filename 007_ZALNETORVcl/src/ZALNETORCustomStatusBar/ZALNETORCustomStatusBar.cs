@@ -323,8 +323,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomStatusBar
 
         protected internal override bool ControlSupportsXP()
         {
-            bool ControlSupportsXP = true;
-            return ControlSupportsXP;
+            return true;
         }
 
         protected internal override void Resize()
@@ -706,8 +705,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomStatusBar
 
         protected internal override System.MarshalByRefObject GetOwner()
         {
-            System.MarshalByRefObject GetOwner = FStatusBar;
-            return GetOwner;
+            return FStatusBar;
         }
 
         protected internal override void Update(Borland.Vcl.Classes.TCollectionItem Item)

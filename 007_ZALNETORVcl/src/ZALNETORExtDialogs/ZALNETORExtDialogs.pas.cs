@@ -38,9 +38,7 @@ namespace ZALNETOR.Vcl.ZALNETORExtDialogs
 
     protected internal ZALNETORTypes.TLMDPackageID getZALNETORPackage()
     {
-      ZALNETORTypes.TLMDPackageID Result;
-      Result = ZALNETORTypes.TLMDPackageID.pi_ZALNETOR_RTLX;
-      return Result;
+      return ZALNETORTypes.TLMDPackageID.pi_ZALNETOR_RTLX;
     } // getZALNETORPackage
     
     ZALNETORTypes.TLMDPackageID intfZALNETORBase.ILMDComponent.getZALNETORPackage()
@@ -336,9 +334,7 @@ namespace ZALNETOR.Vcl.ZALNETORExtDialogs
   {		
     protected internal override Borland.Delphi.System.LongBool LaunchDialog(System.IntPtr DialogData)
     {
-      Borland.Delphi.System.LongBool Result;
-      Result = Borland.Vcl.CommDlg.Unit.GetSaveFileName(DialogData);
-      return Result;
+      return Borland.Vcl.CommDlg.Unit.GetSaveFileName(DialogData);
     } // LaunchDialog
     static TLMDSaveWaveDialog()
     {
