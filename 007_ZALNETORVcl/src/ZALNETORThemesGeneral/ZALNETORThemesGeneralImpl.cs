@@ -29,7 +29,7 @@ namespace ZALNETOR.Vcl.ZALNETORThemesGeneral
 
         public TClass ClassType()
         {
-            return (TClass)TObjectHelper.ClassType(this);
+            return TObjectHelper.ClassType(this);
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace ZALNETOR.Vcl.ZALNETORThemesGeneral
         /// </summary>
         public static string ClassName(TClass Self)
         {
-            return (string)TObjectHelper.ClassName((TClass)Self);
+            return TObjectHelper.ClassName(Self);
         }
 
         /// <summary>
@@ -45,22 +45,22 @@ namespace ZALNETOR.Vcl.ZALNETORThemesGeneral
         /// </summary>
         public static bool ClassNameIs(TClass Self, [MarshalAs(UnmanagedType.LPWStr)] string Name)
         {
-            return (bool)TObjectHelper.ClassNameIs((TClass)Self, Name);
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         public static TClass ClassParent(TClass Self)
         {
-            return (TClass)TObjectHelper.ClassParent((TClass)Self);
+            return TObjectHelper.ClassParent(Self);
         }
 
         public static Type ClassInfo(TClass Self)
         {
-            return (Type)TObjectHelper.ClassInfo((TClass)Self);
+            return TObjectHelper.ClassInfo(Self);
         }
 
         public static bool InheritsFrom(TClass Self, TClass AClass)
         {
-            return (bool)TObjectHelper.InheritsFrom((TClass)Self, (TClass)AClass);
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         /// <summary>
@@ -69,12 +69,12 @@ namespace ZALNETOR.Vcl.ZALNETORThemesGeneral
         /// </summary>
         public static MemberInfo MethodAddress(TClass Self, [MarshalAs(UnmanagedType.LPWStr)] string AName)
         {
-            return (MemberInfo)TObjectHelper.MethodAddress((TClass)Self, (string)AName);
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         public static string MethodName(TClass Self, MemberInfo ACode)
         {
-            return (string)TObjectHelper.MethodName((TClass)Self, (MemberInfo)ACode);
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         /// <summary>
@@ -107,42 +107,42 @@ namespace ZALNETOR.Vcl.ZALNETORThemesGeneral
 
         public TClass ClassType()
         {
-            return (TClass)TObjectHelper.ClassType(this);
+            return TObjectHelper.ClassType(this);
         }
 
         public static string ClassName(TClass Self)
         {
-            return (string)TObjectHelper.ClassName((TClass)Self);
+            return TObjectHelper.ClassName(Self);
         }
 
         public static bool ClassNameIs(TClass Self, [MarshalAs(UnmanagedType.LPWStr)] string Name)
         {
-            return (bool)TObjectHelper.ClassNameIs((TClass)Self, Name);
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         public static TClass ClassParent(TClass Self)
         {
-            return (TClass)TObjectHelper.ClassParent((TClass)Self);
+            return TObjectHelper.ClassParent(Self);
         }
 
         public static Type ClassInfo(TClass Self)
         {
-            return (Type)TObjectHelper.ClassInfo((TClass)Self);
+            return TObjectHelper.ClassInfo(Self);
         }
 
         public static bool InheritsFrom(TClass Self, TClass AClass)
         {
-            return (bool)TObjectHelper.InheritsFrom((TClass)Self, (TClass)AClass);
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         public static MemberInfo MethodAddress(TClass Self, [MarshalAs(UnmanagedType.LPWStr)] string AName)
         {
-            return (MemberInfo)TObjectHelper.MethodAddress((TClass)Self, (string)AName);
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         public static string MethodName(TClass Self, MemberInfo ACode)
         {
-            return (string)TObjectHelper.MethodName((TClass)Self, (MemberInfo)ACode);
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([In] string AName)
@@ -167,42 +167,42 @@ namespace ZALNETOR.Vcl.ZALNETORThemesGeneral
 
         public TClass ClassType()
         {
-            return (TClass)TObjectHelper.ClassType(this);
+            return TObjectHelper.ClassType(this);
         }
 
         public static string ClassName(TClass Self)
         {
-            return (string)TObjectHelper.ClassName((TClass)Self);
+            return TObjectHelper.ClassName(Self);
         }
 
         public static bool ClassNameIs(TClass Self, [MarshalAs(UnmanagedType.LPWStr)] string Name)
         {
-            return (bool)TObjectHelper.ClassNameIs((TClass)Self, Name);
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         public static TClass ClassParent(TClass Self)
         {
-            return (TClass)TObjectHelper.ClassParent((TClass)Self);
+            return TObjectHelper.ClassParent(Self);
         }
 
         public static Type ClassInfo(TClass Self)
         {
-            return (Type)TObjectHelper.ClassInfo((TClass)Self);
+            return TObjectHelper.ClassInfo(Self);
         }
 
         public static bool InheritsFrom(TClass Self, TClass AClass)
         {
-            return (bool)TObjectHelper.InheritsFrom((TClass)Self, (TClass)AClass);
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         public static MemberInfo MethodAddress(TClass Self, [MarshalAs(UnmanagedType.LPWStr)] string AName)
         {
-            return (MemberInfo)TObjectHelper.MethodAddress((TClass)Self, (string)AName);
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         public static string MethodName(TClass Self, MemberInfo ACode)
         {
-            return (string)TObjectHelper.MethodName((TClass)Self, (MemberInfo)ACode);
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([In] string AName)
