@@ -90,7 +90,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseController
 		
 		public Borland.Delphi.System.TClass ClassType()
 		{
-			return (Borland.Delphi.System.TClass)TObjectHelper.ClassType(this);
+			return TObjectHelper.ClassType(this);
 		}
 		
 		public static string ClassName(TClass Self)
@@ -100,12 +100,12 @@ namespace ZALNETOR.Vcl.ZALNETORBaseController
 		
 		public static bool ClassNameIs(TClass Self, string Name)
 		{
-			return (bool)TObjectHelper.ClassNameIs(Self, Name);
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		
 		public static Borland.Delphi.System.TClass ClassParent(TClass Self)
 		{
-			return (Borland.Delphi.System.TClass)TObjectHelper.ClassParent(Self);
+			return TObjectHelper.ClassParent(Self);
 		}
 		
 		public static Type ClassInfo(TClass Self)
@@ -115,12 +115,12 @@ namespace ZALNETOR.Vcl.ZALNETORBaseController
 		
 		public static bool InheritsFrom(TClass Self, Borland.Delphi.System.TClass AClass)
 		{
-			return (bool)TObjectHelper.InheritsFrom(Self, AClass);
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		
 		public static System.Reflection.MemberInfo MethodAddress(TClass Self, string AName)
 		{
-			return (System.Reflection.MemberInfo)TObjectHelper.MethodAddress(Self, AName);
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 		
 		public static string MethodName(TClass Self, System.Reflection.MemberInfo ACode)
