@@ -99,7 +99,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
       return FList.get_Items(index) as TLMDListItem;
     }
 
-    protected internal virtual void ReadData(TStream Stream, bool flag)
+    protected internal virtual void ReadData(TStream Stream, bool offsetTable)
     {
       BeginUpdate();
       try
@@ -110,10 +110,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
         // Reading replaces the whole list; existing items are freed first.
         Clear();
         Stream.Read(ref Count, 4);
-        // With flag set, the stream carries a table of Count 4-byte offsets after the count;
+        // With offsetTable set, the stream carries a table of Count 4-byte offsets after the count;
         // skipping Count << 2 bytes lands on the first item, e.g. 5 items skip 20 bytes. The
         // offsets are not used, since items are read in sequence.
-        if (flag && Count > 0)
+        if (offsetTable && Count > 0)
           {
               //быстрей будет сразу выставить нужную позицию в потоке
               Stream.Position = Stream.Position + (Count << 2);
@@ -130,13 +130,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
       };
     }
 
-    protected internal virtual void WriteData(TStream Stream, bool flag)
+    protected internal virtual void WriteData(TStream Stream, bool offsetTable)
     {
       int I;
       int Count = FList.Count;
       Stream.Write(Count, 4);
 
-      if ( flag )
+      if ( offsetTable )
       {
         if (Count > 0)
         {

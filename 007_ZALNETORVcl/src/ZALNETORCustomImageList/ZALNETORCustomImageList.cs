@@ -553,9 +553,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomImageList
 		/// Reads a TLMDImageList from the Stream.
 		/// </summary>
 		/// <param name="Stream">Stream with encoded image data</param>
-		/// <param name="flag">Make relative to stream position</param>
-		protected internal virtual void ReadStream(TStream Stream,bool flag) {
-			// The offset table written by WriteStream with flag true is skipped here, and the
+		/// <param name="offsetTable">Make relative to stream position</param>
+		protected internal virtual void ReadStream(TStream Stream,bool offsetTable) {
+			// The offset table written by WriteStream with offsetTable true is skipped here, and the
 			// items are read one after another. Example: with l = 3 the position moves 12 bytes
 			// forward. The list is cleared first, and the whole load runs inside one update, so
 			// listeners see a single Change at the end.
@@ -566,7 +566,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomImageList
 				// The first 4 bytes are the item count. For a count of zero or less, no item is
 				// read and the list stays empty.
 				Stream.Read(ref l, 4);
-				if (flag && l > 0)
+				if (offsetTable && l > 0)
 					Stream.Position = Stream.Position + (l << 2);
 				var last = l - 1;
 				for (i = 0; i <= last; i ++)
@@ -577,12 +577,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomImageList
 			}
 		}
 		/// <summary>
-		/// With flag true the layout is: the count, then a table of count 4-byte stream positions
+		/// With offsetTable true the layout is: the count, then a table of count 4-byte stream positions
 		/// (one per item), then the items. The table is filled in after the items are written,
-		/// because their positions are only known then. With flag false the layout is the count
-		/// followed directly by the items. ReadStream must be called with the same flag value.
+		/// because their positions are only known then. With offsetTable false the layout is the count
+		/// followed directly by the items. ReadStream must be called with the same offsetTable value.
 		/// </summary>
-		protected internal virtual void WriteStream(TStream Stream,bool flag) {
+		protected internal virtual void WriteStream(TStream Stream,bool offsetTable) {
 			int idx;
 			int pos;
 			int i;
@@ -590,7 +590,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomImageList
 			TList StreamPosition;
 			count = FList.Count;
 			Stream.Write(count, 4);
-			if (flag) {
+			if (offsetTable) {
 				if (count > 0) {
 					StreamPosition = new TList();
 					try {
