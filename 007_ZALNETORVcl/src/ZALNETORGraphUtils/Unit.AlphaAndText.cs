@@ -483,9 +483,9 @@ namespace ZALNETOR.Vcl.ZALNETORGraphUtils
 				x = ARect.Left;
 				while (x < ARect.Right)
 				{
-					Borland.Vcl.Types.TRect trect = Borland.Vcl.Types.Unit.Rect(x, y, Borland.Vcl.Math.Unit.Min(x + Bitmap.Width, ARect.Right),
+					Borland.Vcl.Types.TRect tile = Borland.Vcl.Types.Unit.Rect(x, y, Borland.Vcl.Math.Unit.Min(x + Bitmap.Width, ARect.Right),
 						Borland.Vcl.Math.Unit.Min(y + Bitmap.Height, ARect.Bottom));
-					Windows.Unit.BitBlt(ADC, x, y, trect.Right - trect.Left, trect.Bottom - trect.Top,
+					Windows.Unit.BitBlt(ADC, x, y, tile.Right - tile.Left, tile.Bottom - tile.Top,
 						Bitmap.Canvas.Handle, 0, 0, Windows.Unit.SRCCOPY);
 					x += Bitmap.Width;
 				}
