@@ -99,7 +99,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
       return FList.get_Items(index) as TLMDListItem;
     }
 
-    protected internal virtual void ReadData(TStream Stream, bool flag)
+    protected internal virtual void ReadData(TStream Stream, bool offsetTable)
     {
       BeginUpdate();
       try
@@ -110,10 +110,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
         // Reading replaces the whole list; existing items are freed first.
         Clear();
         Stream.Read(ref Count, 4);
-        // With flag set, the stream carries a table of Count 4-byte offsets after the count;
+        // With offsetTable set, the stream carries a table of Count 4-byte offsets after the count;
         // skipping Count << 2 bytes lands on the first item, e.g. 5 items skip 20 bytes. The
         // offsets are not used, since items are read in sequence.
-        if (flag && Count > 0)
+        if (offsetTable && Count > 0)
           {
               //быстрей будет сразу выставить нужную позицию в потоке
               Stream.Position = Stream.Position + (Count << 2);
@@ -130,13 +130,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
       };
     }
 
-    protected internal virtual void WriteData(TStream Stream, bool flag)
+    protected internal virtual void WriteData(TStream Stream, bool offsetTable)
     {
       int I;
       int Count = FList.Count;
       Stream.Write(Count, 4);
 
-      if ( flag )
+      if ( offsetTable )
       {
         if (Count > 0)
         {
@@ -372,12 +372,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomContainer
       TStream Stream = new TFileStream(Filename, Borland.Vcl.Classes.Unit.fmCreate);
       try
       {
-        byte[] tmp = Borland.Delphi.System.Unit.BytesOf(Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(Unit.ZALNETOR_ICInfo[
+        byte[] header = Borland.Delphi.System.Unit.BytesOf(Borland.Delphi.System.Unit.__n433a4fb8f6cf7cb9320e9275(Unit.ZALNETOR_ICInfo[
           (int)FListType]));
         // Only one byte of the length is written, so the header text must stay under 256 bytes for
         // LoadFromFile to read it back.
-        Stream.Write(tmp == null ? 0 : tmp.Length, 1);
-        Stream.Write(tmp, tmp == null ? 0 : tmp.Length);
+        Stream.Write(header == null ? 0 : header.Length, 1);
+        Stream.Write(header, header == null ? 0 : header.Length);
         WriteData(Stream, true);
       }
       finally

@@ -26,48 +26,48 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
       int Pos;
       System.Reflection.MemberInfo PropInfo;
       bool ErrorFlag;
-      string S1;
+      string PropPath;
       double DoubleValue;
       string StrValue;
       object ObjectValue;
       Borland.Vcl.Classes.TStream Stream = null;
       object StreamObj;
-      string PropName_1;
-      string Qualifier_1, PropName_2;
+      string Key;
+      string TypeName, PropName;
       // Each key is "Prop.Sub:Type". The part after ":" must equal the target property's type
       // name, or the value is ignored.
       FValues.Clear();
       FStyles.ReadSectionValues(StyleName, FValues);
       for (Index = 0; Index < FValues.Count; Index++) {
-        PropName_1 = FValues.get_Names(Index);
+        Key = FValues.get_Names(Index);
         // This key is reserved and is never applied as a property.
-        if (PropName_1 != "_StyleKind:integer") {
+        if (Key != "_StyleKind:integer") {
           Obj = AComponent;
-          Pos = Borland.Delphi.System.Unit.Pos(":", PropName_1);
+          Pos = Borland.Delphi.System.Unit.Pos(":", Key);
           if (Pos == 0) {
-            PropName_2 = PropName_1;
-            Qualifier_1 = PropName_1;
+            PropName = Key;
+            TypeName = Key;
           } // if
           else {
-            PropName_2 = Borland.Delphi.System.Unit.Copy(PropName_1, 1, Pos - 1);
-            Qualifier_1 = Borland.Delphi.System.Unit.Copy(PropName_1, Pos + 1, PropName_1 != null ? PropName_1.Length : 0);
+            PropName = Borland.Delphi.System.Unit.Copy(Key, 1, Pos - 1);
+            TypeName = Borland.Delphi.System.Unit.Copy(Key, Pos + 1, Key != null ? Key.Length : 0);
           } // if
-          S1 = PropName_2;
+          PropPath = PropName;
           ErrorFlag = false;
           // A dotted path walks nested object properties, for example "Font.Color". Each step must
           // be a class property, and not a component, so that the write goes to an owned
           // sub-object.
-          if (Borland.Delphi.System.Unit.Pos(".", S1) != 0)
+          if (Borland.Delphi.System.Unit.Pos(".", PropPath) != 0)
             do
             {
-              Pos = Borland.Delphi.System.Unit.Pos(".", S1);
+              Pos = Borland.Delphi.System.Unit.Pos(".", PropPath);
               if (Pos == 0)
-                PropName_2 = S1;
+                PropName = PropPath;
               else {
-                PropName_2 = Borland.Delphi.System.Unit.Copy(S1, 1, Pos - 1);
-                S1 = Borland.Delphi.System.Unit.Copy(S1, Pos + 1, S1 != null ? S1.Length : 0);
+                PropName = Borland.Delphi.System.Unit.Copy(PropPath, 1, Pos - 1);
+                PropPath = Borland.Delphi.System.Unit.Copy(PropPath, Pos + 1, PropPath != null ? PropPath.Length : 0);
               } // if
-              PropInfo = Borland.Vcl.TypInfo.Unit.GetPropInfo(Borland.Delphi.System.TObjectHelper.ClassInfo(Borland.Delphi.System.TObjectHelper.ClassType(Obj)), PropName_2);
+              PropInfo = Borland.Vcl.TypInfo.Unit.GetPropInfo(Borland.Delphi.System.TObjectHelper.ClassInfo(Borland.Delphi.System.TObjectHelper.ClassType(Obj)), PropName);
               if (PropInfo == null) {
                 ErrorFlag = true;
                 break;
@@ -78,14 +78,14 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
                 ErrorFlag = true;
                 break;
               } // if
-              PropName_2 = S1;
+              PropName = PropPath;
               Obj = Borland.Vcl.TypInfo.Unit.GetObjectProp(Obj, PropInfo, null);
-            } while (Borland.Delphi.System.Unit.Pos(".", S1) != 0);
+            } while (Borland.Delphi.System.Unit.Pos(".", PropPath) != 0);
           if (!ErrorFlag) {
-            PropInfo = Borland.Vcl.TypInfo.Unit.GetPropInfo(Borland.Delphi.System.TObjectHelper.ClassInfo(Borland.Delphi.System.TObjectHelper.ClassType(Obj)), PropName_2);
+            PropInfo = Borland.Vcl.TypInfo.Unit.GetPropInfo(Borland.Delphi.System.TObjectHelper.ClassInfo(Borland.Delphi.System.TObjectHelper.ClassType(Obj)), PropName);
             if (PropInfo != null)
-              if (string.IsNullOrEmpty(Qualifier_1) || Borland.Vcl.SysUtils.Unit.UpperCase(TPropInfoHelper.PropType(PropInfo).Name) == Borland.Vcl.SysUtils.Unit.UpperCase(Qualifier_1)) {
-                StrValue = FStyles.ReadString(StyleName, PropName_1, "");
+              if (string.IsNullOrEmpty(TypeName) || Borland.Vcl.SysUtils.Unit.UpperCase(TPropInfoHelper.PropType(PropInfo).Name) == Borland.Vcl.SysUtils.Unit.UpperCase(TypeName)) {
+                StrValue = FStyles.ReadString(StyleName, Key, "");
                 switch (TTypeInfoHelper.Kind(TPropInfoHelper.PropType(PropInfo))) {
                   case TTypeKind.tkInteger:
                   case TTypeKind.tkEnumeration: {
@@ -94,12 +94,12 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
                       if (TPropInfoHelper.PropType(PropInfo).Name == "TColor")
                         Pos = (int)Borland.Vcl.Graphics.Unit.StringToColor(StrValue);
                       else
-                        Pos = FStyles.ReadInteger(StyleName, PropName_1, 0);
+                        Pos = FStyles.ReadInteger(StyleName, Key, 0);
                       Borland.Vcl.TypInfo.Unit.SetOrdProp(Obj, PropInfo, Pos);
                       break;
                     }
                   case TTypeKind.tkFloat: {
-                      DoubleValue = FStyles.ReadFloat(StyleName, PropName_1, 0);
+                      DoubleValue = FStyles.ReadFloat(StyleName, Key, 0);
                       Borland.Vcl.TypInfo.Unit.SetFloatProp(Obj, PropInfo, DoubleValue);
                       break;
                     }
@@ -124,7 +124,7 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
                       if (IsDescendantByClassType(TPropInfoHelper.PropType(PropInfo))) {
                         try {
                           Stream = new Borland.Vcl.Classes.TMemoryStream();
-                          FStyles.MemIniFile.ReadBinaryStream(StyleName, PropName_1, Stream);
+                          FStyles.MemIniFile.ReadBinaryStream(StyleName, Key, Stream);
                           // The stream is rewound because ReadBinaryStream leaves the position at
                           // its end.
                           Stream.Seek(0, Borland.Vcl.Classes.TSeekOrigin.soBeginning);
@@ -212,12 +212,12 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
     public void ApplyStyle(System.ComponentModel.Component AComponent, string AStyleNameQualifier, bool ACascadeStyles = true, string AStateStyleName = "") {
       Borland.Delphi.System.TClass CompClass;
       int Index;
-      int Index_1, Index_2;
+      int Index_1, NameIndex;
       int Len;
       int QualifierLen;
       string Temp;
-      string Qualifier_1;
-      int Pos_1;
+      string ResolvedName;
+      int DotCount;
       bool Ok;
       if (!ACascadeStyles) {
         DoApplyStyle(AComponent, AStyleNameQualifier);
@@ -226,8 +226,8 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
         // The scratch section is cleared first so that no values left over from an earlier call
         // can mix into this result.
         FStyles.EraseSection("...Temp");
-        Qualifier_1 = AStyleNameQualifier;
-        Pos_1 = ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiCount(Qualifier_1, '.');
+        ResolvedName = AStyleNameQualifier;
+        DotCount = ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiCount(ResolvedName, '.');
         QualifierLen = AStyleNameQualifier != null ? AStyleNameQualifier.Length : 0;
         Index = FStyleNames.IndexOf(AStyleNameQualifier);
         if (Index >= 0) {
@@ -261,7 +261,7 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
           } // while
           // If no child matched, Index_1 still holds the qualifier's own position, so the
           // qualifier style itself is used.
-          Qualifier_1 = FStyleNames[Index_1];
+          ResolvedName = FStyleNames[Index_1];
         } // if
         else {
           // With no style of exactly this name, the search goes by class instead: it looks for a
@@ -272,17 +272,17 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
             Temp = Borland.Delphi.System.TObjectHelper.ClassName(CompClass);
             Len = Temp != null ? Temp.Length : 0;
             Index = -1;
-            for (Index_2 = FStyleNames.Count - 1; Index_2 >= 0; Index_2--) {
+            for (NameIndex = FStyleNames.Count - 1; NameIndex >= 0; NameIndex--) {
               // Index_1 is the 0-based start of the last Len characters. For "Main.TButton" (12)
               // and "TButton" (7) it is 5, and Copy's 1-based start of 6 yields "TButton". It is
               // clamped to 0, so a name equal to the class name matches too.
-              Index_1 = (FStyleNames[Index_2] != null ? FStyleNames[Index_2].Length : 0) - Len;
+              Index_1 = (FStyleNames[NameIndex] != null ? FStyleNames[NameIndex].Length : 0) - Len;
               if (Index_1 < 0)
                 Index_1 = 0;
-              Temp = Borland.Delphi.System.Unit.Copy(FStyleNames[Index_2], Index_1 + 1, Index_1 + Len);
+              Temp = Borland.Delphi.System.Unit.Copy(FStyleNames[NameIndex], Index_1 + 1, Index_1 + Len);
               // Names containing "|" are state variants and are never taken as the class match.
               if (Borland.Delphi.System.Unit.Pos("|", Temp) <= 0 && Temp == Borland.Delphi.System.TObjectHelper.ClassName(CompClass)) {
-                Index = Index_2;
+                Index = NameIndex;
                 break;
               } // if
             } // for
@@ -291,8 +291,8 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
             else {
               // With no qualifier, the first class match found (scanning from the end of the
               // sorted list) is the result.
-              if (string.IsNullOrEmpty(Qualifier_1)) {
-                Qualifier_1 = FStyleNames[Index];
+              if (string.IsNullOrEmpty(ResolvedName)) {
+                ResolvedName = FStyleNames[Index];
                 break;
               } // if
               Ok = false;
@@ -301,8 +301,8 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
               // Starting at the class match, the names sharing it as a prefix are scanned for one
               // that ends with the qualifier and has the same number of dots as the qualifier.
               for (; Index < FStyleNames.Count && Borland.Delphi.System.Unit.Copy(FStyleNames[Index], 1, Len) == Temp; Index++) {
-                if (Borland.Delphi.System.Unit.Copy(FStyleNames[Index], (FStyleNames[Index] != null ? FStyleNames[Index].Length : 0) - QualifierLen + 1, QualifierLen) == Qualifier_1 && ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiCount(FStyleNames[Index], '.') == Pos_1) {
-                  Qualifier_1 = FStyleNames[Index];
+                if (Borland.Delphi.System.Unit.Copy(FStyleNames[Index], (FStyleNames[Index] != null ? FStyleNames[Index].Length : 0) - QualifierLen + 1, QualifierLen) == ResolvedName && ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiCount(FStyleNames[Index], '.') == DotCount) {
+                  ResolvedName = FStyleNames[Index];
                   Ok = true;
                   break;
                 } // if
@@ -319,10 +319,10 @@ namespace ZALNETOR.Vcl.ZALNETORStyleMan {
         // resolution.
         FUsesList.Clear();
         if (!string.IsNullOrEmpty(AStateStyleName))
-          Qualifier_1 = Qualifier_1 + "|" + AStateStyleName;
+          ResolvedName = ResolvedName + "|" + AStateStyleName;
         // CopyStyle writes base styles first, so each derived layer overwrites the keys it shares
         // with them.
-        CopyStyle(this, Qualifier_1, "...Temp");
+        CopyStyle(this, ResolvedName, "...Temp");
         DoApplyStyle(AComponent, "...Temp");
         FStyles.EraseSection("...Temp");
       } // if
