@@ -64,36 +64,35 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 
 		/// <summary>
 		/// Mask types below 6 hold numeric values. The current value is read while the old type is
-		/// still active, then reapplied in the new format. A failed read leaves c at 0.
+		/// still active, then reapplied in the new format. A failed read leaves the value at 0.
 		/// </summary>
 		internal void SetMaskType(TLMDMaskType aValue) {
 			if (aValue != FMaskType) {
-				bool b;
-				double c;
-				TDateTime f;
-				TLMDMaskType h = FMaskType;
+				bool isNumeric;
+				double number;
+				TDateTime date;
 				// The numeric value must be read before FMaskType changes, because each As*
 				// accessor throws when called in the wrong mode.
-				b = ((byte) h < 6u ? 1 : 0) != 0;
-				c = 0;
-				if (b) {
+				isNumeric = (byte) FMaskType < 6u;
+				number = 0;
+				if (isNumeric) {
 					switch (FMaskType) {
 						case TLMDMaskType.meWord: {
-							c = AsCardinal();
+							number = AsCardinal();
 							break;
 						}
 						case TLMDMaskType.meInteger: {
-							c = AsInteger();
+							number = AsInteger();
 							break;
 						}
 						case TLMDMaskType.meFloat:
 						case TLMDMaskType.meFloatFixed:
 						case TLMDMaskType.meFloatNumber: {
-							c = AsFloat();
+							number = AsFloat();
 							break;
 						}
 						case TLMDMaskType.meCurrency: {
-							c = AsCurrency();
+							number = AsCurrency();
 							break;
 						}
 						default:
@@ -107,9 +106,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 							FUserSelect = false;
 							// An empty text starts from today's date. Unparseable text raises a
 							// validation error and is then replaced with today's date.
-							if (Traits.CompareStr(Text, "") != 0) f = FDateSet.StrToDate(Text);
-							else f = Borland.Vcl.SysUtils.Unit.Date();
-							Text = FDateSet.DateToStr(f);
+							if (Traits.CompareStr(Text, "") != 0) date = FDateSet.StrToDate(Text);
+							else date = Borland.Vcl.SysUtils.Unit.Date();
+							Text = FDateSet.DateToStr(date);
 						}
 						catch(Exception E) {
 							Traits.oAcquireException = E;
@@ -154,7 +153,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					default: {
 						if ((byte) FMaskType < 6u) {
 							try {
-								SetValue(c);
+								SetValue(number);
 							}
 							catch(Exception E) {
 								Traits.oAcquireException = E;
@@ -178,21 +177,21 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// base entirely. Example: 255 in base 10 becomes "FF" in base 16.
 		/// </summary>
 		internal void SetNumberBase(TLMDNumberBase aValue) {
-			double b;
+			double number;
 			if (aValue != FNumberBase && FMaskType != TLMDMaskType.meCurrency) {
 				switch (FMaskType) {
 					case TLMDMaskType.meWord: {
-						b = AsCardinal();
+						number = AsCardinal();
 						break;
 					}
 					case TLMDMaskType.meInteger: {
-						b = AsInteger();
+						number = AsInteger();
 						break;
 					}
 					case TLMDMaskType.meFloat:
 					case TLMDMaskType.meFloatFixed:
 					case TLMDMaskType.meFloatNumber: {
-						b = AsFloat();
+						number = AsFloat();
 						break;
 					}
 					// Date, time and mask text holds no number to render in the new base.
@@ -201,7 +200,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 						return;
 				}
 				FNumberBase = aValue;
-				SetValue(b);
+				SetValue(number);
 			}
 		}
 
@@ -267,9 +266,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// stripped correctly and the new one appended.
 		/// </summary>
 		internal void SetSuffix(string aValue) {
-			string b = GetPureText();
+			string pureText = GetPureText();
 			FSuffix = aValue;
-			SetTextWithSuffix(b);
+			SetTextWithSuffix(pureText);
 		}
 
 		internal void SetForceMaskCheck([In] bool Value) {
@@ -317,15 +316,15 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// accept the stored number. "DateTime" data is read and then discarded.
 		/// </summary>
 		internal void ReadData(TReader Reader) {
-			double b = Reader.ReadFloat();
-			string c =
+			double storedValue = Reader.ReadFloat();
+			string propName =
 				ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORGetPropertyEx(Reader, TReader.MetaTReader.Instance, "PropName") as string;
-			if (Traits.CompareStr(c, "Value") != 0) {
-				if (Traits.CompareStr(c, "DateTime") != 0) return;
-				TLMDMaskType f = FMaskType;
-				if ((byte) f < 6u || (byte) f >= 8u) return;
+			if (Traits.CompareStr(propName, "Value") != 0) {
+				if (Traits.CompareStr(propName, "DateTime") != 0) return;
+				TLMDMaskType currentType = FMaskType;
+				if ((byte) currentType < 6u || (byte) currentType >= 8u) return;
 			}
-			SetValue(b);
+			SetValue(storedValue);
 		}
 
 		/// <summary>
@@ -334,21 +333,21 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// Example: mask "!00\-00" gives "__-__".
 		/// </summary>
 		internal string literalChars() {
-			int b;
-			char c;
-			string f = "";
-			b = 1;
-			while (b <= FMask?.Length) {
-				c = FBlankChar;
-				if (FMask[b - 1] == '!') b++;
-				if (FMask[b - 1] == '\\') {
-					b++;
-					c = FMask[b - 1];
+			int maskPos;
+			char ch;
+			string template = "";
+			maskPos = 1;
+			while (maskPos <= FMask?.Length) {
+				ch = FBlankChar;
+				if (FMask[maskPos - 1] == '!') maskPos++;
+				if (FMask[maskPos - 1] == '\\') {
+					maskPos++;
+					ch = FMask[maskPos - 1];
 				}
-				f = f + Traits.chr(c);
-				b++;
+				template = template + Traits.chr(ch);
+				maskPos++;
 			}
-			return f;
+			return template;
 		}
 
 		/// <summary>
@@ -357,72 +356,72 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// skipped, so positions count displayed characters, not mask characters.
 		/// </summary>
 		internal int inputCharsAllowedAt(int at) {
-			int b = 1;
-			int c = 0;
-			int f = -1;
-			while (b <= FMask?.Length && c < at) {
-				if (FMask[b - 1] == '!') b++;
-				if (FMask[b - 1] == '\\') {
-					b++;
-					f = 0;
+			int maskPos = 1;
+			int displayPos = 0;
+			int charClass = -1;
+			while (maskPos <= FMask?.Length && displayPos < at) {
+				if (FMask[maskPos - 1] == '!') maskPos++;
+				if (FMask[maskPos - 1] == '\\') {
+					maskPos++;
+					charClass = 0;
 				}
 				else {
-					switch (FMask[b - 1]) {
+					switch (FMask[maskPos - 1]) {
 						case 'a': {
-							f = 1;
+							charClass = 1;
 							break;
 						}
 						case 'A': {
-							f = 2;
+							charClass = 2;
 							break;
 						}
 						case 'b': {
-							f = 3;
+							charClass = 3;
 							break;
 						}
 						case '0': {
-							f = 4;
+							charClass = 4;
 							break;
 						}
 						case '9': {
-							f = 5;
+							charClass = 5;
 							break;
 						}
 						case 'c': {
-							f = 6;
+							charClass = 6;
 							break;
 						}
 						case 'r': {
-							f = 7;
+							charClass = 7;
 							break;
 						}
 						case 'v': {
-							f = 8;
+							charClass = 8;
 							break;
 						}
 						case '1': {
-							f = 9;
+							charClass = 9;
 							break;
 						}
 						case '8': {
-							f = 10;
+							charClass = 10;
 							break;
 						}
 						case '#': {
-							f = 11;
+							charClass = 11;
 							break;
 						}
 						case '*': {
-							f = 12;
+							charClass = 12;
 							break;
 						}
 					}
 				}
-				b++;
-				c++;
+				maskPos++;
+				displayPos++;
 			}
-			if (at > literalChars()?.Length) f = -1;
-			return f;
+			if (at > literalChars()?.Length) charClass = -1;
+			return charClass;
 		}
 
 		/// <summary>
@@ -430,118 +429,118 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// Position 1 is never reported as a literal.
 		/// </summary>
 		internal bool isLiteral(int charPos) {
-			int b, c;
-			bool f = false;
-			b = 1;
-			c = 1;
-			while (c < charPos) {
-				c++;
-				b++;
-				if (FMask[b - 1] == '!') b++;
-				if (FMask[b - 1] == '\\') {
-					b++;
-					if (c == charPos) f = true;
+			int maskPos, displayPos;
+			bool literal = false;
+			maskPos = 1;
+			displayPos = 1;
+			while (displayPos < charPos) {
+				displayPos++;
+				maskPos++;
+				if (FMask[maskPos - 1] == '!') maskPos++;
+				if (FMask[maskPos - 1] == '\\') {
+					maskPos++;
+					if (displayPos == charPos) literal = true;
 				}
 			}
-			return f;
+			return literal;
 		}
 
 		/// <summary>
 		/// Checks c against the rule for its position. A literal position accepts only the literal
-		/// itself, and a user rule ('r') defaults to rejection unless OnUserRule sets b. Digit
+		/// itself, and a user rule ('r') defaults to rejection unless OnUserRule sets allowed. Digit
 		/// and sign checks narrow c to a single byte first; a wider character passes none of them.
 		/// </summary>
 		internal bool RealCharAllowedAt(int at, char c) {
-			bool b = false;
+			bool allowed = false;
 			switch (inputCharsAllowedAt(at)) {
 				case 0: {
-					if (getCharAt(at) == c) b = true;
+					if (getCharAt(at) == c) allowed = true;
 					break;
 				}
 				case 1: {
 					if (((Borland.Vcl.Windows.Unit.IsCharAlpha(c) != (LongBool) 0)) &&
 					    ((Borland.Vcl.Windows.Unit.IsCharLower(c) != (LongBool) 0)))
-						b = true;
+						allowed = true;
 					break;
 				}
 				case 2: {
 					if (((Borland.Vcl.Windows.Unit.IsCharAlpha(c) != (LongBool) 0)) &&
 					    ((Borland.Vcl.Windows.Unit.IsCharUpper(c) != (LongBool) 0)))
-						b = true;
+						allowed = true;
 					break;
 				}
 				case 3: {
-					if (Borland.Vcl.Windows.Unit.IsCharAlpha(c) != (LongBool) 0) b = true;
+					if (Borland.Vcl.Windows.Unit.IsCharAlpha(c) != (LongBool) 0) allowed = true;
 					break;
 				}
 				case 4: {
-					AnsiChar h = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
-					if ((uint) (int) h >= (uint) (int) '0' && (uint) (int) h < (uint) (int) ':')
+					AnsiChar ch = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
+					if ((uint) (int) ch >= (uint) (int) '0' && (uint) (int) ch < (uint) (int) ':')
 
-						b = true;
+						allowed = true;
 					break;
 				}
 				case 5: {
-					AnsiChar i = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
-					if ((uint) (int) i >= (uint) (int) '1' && (uint) (int) i < (uint) (int) ':')
+					AnsiChar ch = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
+					if ((uint) (int) ch >= (uint) (int) '1' && (uint) (int) ch < (uint) (int) ':')
 
-						b = true;
+						allowed = true;
 					break;
 				}
 				case 6: {
-					if (Borland.Vcl.Windows.Unit.IsCharAlphaNumeric(c) != (LongBool) 0) b = true;
+					if (Borland.Vcl.Windows.Unit.IsCharAlphaNumeric(c) != (LongBool) 0) allowed = true;
 					break;
 				}
 				case 7: {
-					if (FOnUserRule != null) FOnUserRule(this, ref b, c, at);
+					if (FOnUserRule != null) FOnUserRule(this, ref allowed, c, at);
 					break;
 				}
 				case 8: {
-					AnsiChar j = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
-					if (j == (AnsiChar) '+' || j == (AnsiChar) '-') b = true;
+					AnsiChar ch = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
+					if (ch == (AnsiChar) '+' || ch == (AnsiChar) '-') allowed = true;
 					break;
 				}
 				case 9: {
-					AnsiChar l = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
-					if ((uint) (int) l >= (uint) (int) '0' && (uint) (int) l < (uint) (int) '2')
+					AnsiChar ch = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
+					if ((uint) (int) ch >= (uint) (int) '0' && (uint) (int) ch < (uint) (int) '2')
 
-						b = true;
+						allowed = true;
 					break;
 				}
 				case 10: {
-					AnsiChar r = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
-					if (r == (AnsiChar) ' ') b = true;
+					AnsiChar ch = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
+					if (ch == (AnsiChar) ' ') allowed = true;
 					else
-						if ((uint) (int) r >= (uint) (int) '0' && (uint) (int) r < (uint) (int) ':')
+						if ((uint) (int) ch >= (uint) (int) '0' && (uint) (int) ch < (uint) (int) ':')
   
-							b = true;
+							allowed = true;
 					break;
 				}
 				case 11: {
-					AnsiChar s = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
-					if (s == (AnsiChar) '+' || s == (AnsiChar) '-' ||
-					    (uint) (int) s >= (uint) (int) '0' && (uint) (int) s < (uint) (int) ':')
-						b = true;
+					AnsiChar ch = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
+					if (ch == (AnsiChar) '+' || ch == (AnsiChar) '-' ||
+					    (uint) (int) ch >= (uint) (int) '0' && (uint) (int) ch < (uint) (int) ':')
+						allowed = true;
 					break;
 				}
 				case 12: {
-					AnsiChar w = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
-					if (w == (AnsiChar) '+' || w == (AnsiChar) '-' ||
-					    (uint) (int) w >= (uint) (int) '1' && (uint) (int) w < (uint) (int) ':')
-						b = true;
+					AnsiChar ch = c <= (char) 255 ? (AnsiChar) (byte) c : 0;
+					if (ch == (AnsiChar) '+' || ch == (AnsiChar) '-' ||
+					    (uint) (int) ch >= (uint) (int) '1' && (uint) (int) ch < (uint) (int) ':')
+						allowed = true;
 					break;
 				}
 			}
-			return b;
+			return allowed;
 		}
 
 		/// <summary>
 		/// The blank character is always accepted, so positions can be cleared with it.
 		/// </summary>
 		internal bool CharAllowedAt(int at, char c) {
-			bool b = RealCharAllowedAt(at, c);
-			if (c == BlankChar) b = true;
-			return b;
+			bool allowed = RealCharAllowedAt(at, c);
+			if (c == BlankChar) allowed = true;
+			return allowed;
 		}
 
 		/// <summary>
@@ -550,32 +549,32 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// required flag.
 		/// </summary>
 		internal int NeededEntered(string s) {
-			int b;
-			bool c;
-			int f;
-			int h = 0;
-			f = 1;
-			b = 1;
-			while (f <= s?.Length && h == 0) {
-				c = false;
-				AnsiChar i = (AnsiChar) (byte) FMask[b - 1];
-				while (i == (AnsiChar) '!' || i == (AnsiChar) '\\') {
-					if (FMask[b - 1] == '!') {
-						c = true;
-						b++;
+			int maskPos;
+			bool required;
+			int charPos;
+			int failedPos = 0;
+			charPos = 1;
+			maskPos = 1;
+			while (charPos <= s?.Length && failedPos == 0) {
+				required = false;
+				AnsiChar maskChar = (AnsiChar) (byte) FMask[maskPos - 1];
+				while (maskChar == (AnsiChar) '!' || maskChar == (AnsiChar) '\\') {
+					if (FMask[maskPos - 1] == '!') {
+						required = true;
+						maskPos++;
 					}
-					if (FMask[b - 1] == '\\') {
-						b++;
-						c = false;
+					if (FMask[maskPos - 1] == '\\') {
+						maskPos++;
+						required = false;
 						break;
 					}
-					i = (AnsiChar) (byte) FMask[b - 1];
+					maskChar = (AnsiChar) (byte) FMask[maskPos - 1];
 				}
-				if (c && !RealCharAllowedAt(f, FText[f - 1])) h = f;
-				f++;
-				b++;
+				if (required && !RealCharAllowedAt(charPos, FText[charPos - 1])) failedPos = charPos;
+				charPos++;
+				maskPos++;
 			}
-			return h;
+			return failedPos;
 		}
 
 		/// <summary>
@@ -584,17 +583,17 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// when the mask is empty.
 		/// </summary>
 		internal char getCharAt(int at) {
-			int b = 1;
-			int c = 0;
-			char f = ' ';
-			while (b <= FMask?.Length && c < at) {
-				if (FMask[b - 1] == '!') b++;
-				if (FMask[b - 1] == '\\') b++;
-				f = FMask[b - 1];
-				b++;
-				c++;
+			int maskPos = 1;
+			int displayPos = 0;
+			char maskChar = ' ';
+			while (maskPos <= FMask?.Length && displayPos < at) {
+				if (FMask[maskPos - 1] == '!') maskPos++;
+				if (FMask[maskPos - 1] == '\\') maskPos++;
+				maskChar = FMask[maskPos - 1];
+				maskPos++;
+				displayPos++;
 			}
-			return f;
+			return maskChar;
 		}
 
 		/// <summary>
@@ -602,20 +601,20 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// Text longer than the template is rejected at once.
 		/// </summary>
 		internal bool checkText(string s) {
-			int b;
-			bool c;
-			bool f = false;
+			int pos;
+			bool allowed;
+			bool accepted = false;
 			if (s?.Length != literalChars()?.Length && s?.Length > literalChars()?.Length)
-				return f;
-			c = true;
-			b = 1;
-			while (c && b <= s?.Length) {
-				if (b <= literalChars()?.Length) c = CharAllowedAt(b, s[b - 1]);
-				else c = false;
-				b++;
+				return accepted;
+			allowed = true;
+			pos = 1;
+			while (allowed && pos <= s?.Length) {
+				if (pos <= literalChars()?.Length) allowed = CharAllowedAt(pos, s[pos - 1]);
+				else allowed = false;
+				pos++;
 			}
-			f = c;
-			return f;
+			accepted = allowed;
+			return accepted;
 		}
 
 		[MessageMethod(Borland.Vcl.Messages.Unit.WM_KILLFOCUS)]
@@ -623,12 +622,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 			// The base handler runs first. On invalid date or time input, focus is taken back
 			// unless the control is being destroyed.
 			base.WMKillFocus(ref Message);
-			int b;
+			int missingPos;
 			switch (FMaskType) {
 				case TLMDMaskType.meDate: {
 					try {
-						TDateTime c = FDateSet.StrToDate(FText);
-						Text = FDateSet.DateToStr(c);
+						TDateTime date = FDateSet.StrToDate(FText);
+						Text = FDateSet.DateToStr(date);
 					}
 					catch(Exception E) {
 						Traits.oAcquireException = E;
@@ -663,10 +662,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 				case TLMDMaskType.meMask: {
 					// Stops focus from leaving while a required position is unfilled, and selects
 					// the offending character.
-					b = NeededEntered(FText);
-					if (b != 0) {
+					missingPos = NeededEntered(FText);
+					if (missingPos != 0) {
 						this.SetFocus();
-						SelStart = b;
+						SelStart = missingPos;
 						SelLength = 1;
 					}
 					// Restores the application-wide EditMode saved on WM_SETFOCUS, because mask
@@ -687,8 +686,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 				case TLMDMaskType.meDate: {
 					if (Traits.CompareStr(Text, "") != 0) {
 						try {
-							TDateTime b = FDateSet.StrToDate(Text);
-							Text = FDateSet.GetDTEditString(b);
+							TDateTime date = FDateSet.StrToDate(Text);
+							Text = FDateSet.GetDTEditString(date);
 						}
 						catch(EConvertError) {
 							// Text that is no date stays as it is for the user to correct; leaving
@@ -715,9 +714,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		[MessageMethod(Borland.Vcl.Messages.Unit.WM_CHAR)]
 		public virtual new void WMChar(ref TWMKey Msg) {
 			MaskEditCaretState frame = new MaskEditCaretState();
-			char c;
-			string s;
-			int i, selLen;
+			char caretChar;
+			string fieldText;
+			int oldSelStart, selLen;
 			bool validOp;
 			char aMask = (char) Msg.CharCode;
 			if (FMaskType == TLMDMaskType.meMask) {
@@ -739,10 +738,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 				return;
 			}
 			frame.InheritedFlag = false;
-			// FCurrentChar is 1-based. Past the end of the text, c is '\0' so the minus tests
+			// FCurrentChar is 1-based. Past the end of the text, caretChar is '\0' so the minus tests
 			// below do not match.
-			if (FCurrentChar <= (FText?.Length ?? 0)) c = FText[FCurrentChar - 1];
-			else c = '\0';
+			if (FCurrentChar <= (FText?.Length ?? 0)) caretChar = FText[FCurrentChar - 1];
+			else caretChar = '\0';
 			string digits = Traits.Copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1, (int) FNumberBase);
 			switch (FMaskType) {
 				case TLMDMaskType.meInteger: {
@@ -755,7 +754,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					// minus. A "-" is accepted only at position 1 when there is none yet, or over
 					// a selection starting at 1.
 					if (Traits.Pos(Traits.chr(Traits.UpCase(aMask)), digits) != 0 &&
-					    (Traits.CompareStr(FText, "") == 0 || c != '-') ||
+					    (Traits.CompareStr(FText, "") == 0 || caretChar != '-') ||
 					    aMask == '-' && (CurrentChar == 1 && Traits.Pos("-", FText) == 0 ||
 					                     FSelStart == 1 && SelLength > 0))
 						HandleCharMessage(ref Msg, this, ref frame);
@@ -776,7 +775,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 						return;
 					}
 					validOp = Traits.Pos(Traits.chr(Traits.UpCase(aMask)), digits) != 0 &&
-					          (Traits.CompareStr(FText, "") == 0 || c != '-' || SelStart == 1 && SelLength > 0);
+					          (Traits.CompareStr(FText, "") == 0 || caretChar != '-' || SelStart == 1 && SelLength > 0);
 					// A minus at position 1 when none exists, or a first decimal separator typed
 					// after any minus, also passes. A second separator only moves the caret behind
 					// the existing one.
@@ -816,11 +815,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					break;
 				}
 				case TLMDMaskType.meDate: {
-					i = SelStart;
+					oldSelStart = SelStart;
 					selLen = SelLength;
 					if (aMask >= '0' && aMask <= '9' || aMask == Borland.Vcl.SysUtils.Unit.DateSeparator) {
 						if (!ReadOnly) {
-							s = Borland.Vcl.SysUtils.Unit.Trim(Traits.Copy(FText,
+							fieldText = Borland.Vcl.SysUtils.Unit.Trim(Traits.Copy(FText,
 								FDateSet.CurrentStart(CurrentChar, FText),
 								FDateSet.CurrentLength(CurrentChar, FText)));
 							// DateEditDepth counts keystrokes in the current date field. NextEditChar
@@ -836,17 +835,17 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 										SelLength = FDateSet.CurrentLength(CurrentChar, FText);
 										return;
 									}
-									if (DateEditDepth == 1) s = "";
+									if (DateEditDepth == 1) fieldText = "";
 									// Builds a two-digit day that never goes above 31: "2" then "9"
 									// gives "29", "3" then "5" restarts with "5 ".
-									if (s.Length == 1 && (s[0] < '3' || s[0] == '3' && aMask < '2'))
-										SelText = s + aMask;
-									else if (s.Length == 2 && (s[1] < '3' || s[1] == '3' && aMask >= '0' && aMask < '2'))
-										SelText = s[1].ToString() + aMask;
+									if (fieldText.Length == 1 && (fieldText[0] < '3' || fieldText[0] == '3' && aMask < '2'))
+										SelText = fieldText + aMask;
+									else if (fieldText.Length == 2 && (fieldText[1] < '3' || fieldText[1] == '3' && aMask >= '0' && aMask < '2'))
+										SelText = fieldText[1].ToString() + aMask;
 									else SelText = aMask + " ";
 									// Moves the caret back by two so the day field stays selected.
-									s = "12";
-									CurrentChar = CurrentChar - s.Length;
+									fieldText = "12";
+									CurrentChar = CurrentChar - fieldText.Length;
 									break;
 								}
 								case 11:
@@ -857,15 +856,15 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 										SelLength = FDateSet.CurrentLength(CurrentChar, FText);
 										return;
 									}
-									if (DateEditDepth == 1) s = "";
+									if (DateEditDepth == 1) fieldText = "";
 									// The same scheme for a numeric month, limited to 12.
-									if (s.Length == 1 && (s[0] < '1' || s[0] == '1' && aMask < '3'))
-										SelText = s + aMask;
-									else if (s.Length == 2 && s[0] == '0' && aMask < '3' && s[1] < '2')
-										SelText = s[1].ToString() + aMask;
+									if (fieldText.Length == 1 && (fieldText[0] < '1' || fieldText[0] == '1' && aMask < '3'))
+										SelText = fieldText + aMask;
+									else if (fieldText.Length == 2 && fieldText[0] == '0' && aMask < '3' && fieldText[1] < '2')
+										SelText = fieldText[1].ToString() + aMask;
 									else SelText = aMask + " ";
-									s = "12";
-									CurrentChar = CurrentChar - s.Length;
+									fieldText = "12";
+									CurrentChar = CurrentChar - fieldText.Length;
 									break;
 								}
 								case 13:
@@ -887,13 +886,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 										// A number outside 1-12 names no month and is ignored.
 										if (dep_help < 1 || dep_help > 12) break;
 										if (FDateSet.CurrentType(CurrentChar, FText) == 13)
-											s = Borland.Vcl.SysUtils.Unit.ShortMonthNames[dep_help - 1];
-										else s = Borland.Vcl.SysUtils.Unit.LongMonthNames[dep_help - 1];
+											fieldText = Borland.Vcl.SysUtils.Unit.ShortMonthNames[dep_help - 1];
+										else fieldText = Borland.Vcl.SysUtils.Unit.LongMonthNames[dep_help - 1];
 										// Padded to the old selection width so the following fields
 										// do not move.
-										while (s.Length < selLen) s += " ";
-										SelText = s;
-										CurrentChar -= CurrentChar - i;
+										while (fieldText.Length < selLen) fieldText += " ";
+										SelText = fieldText;
+										CurrentChar -= CurrentChar - oldSelStart;
 									}
 									break;
 								}
@@ -904,10 +903,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 									if (aMask == Borland.Vcl.SysUtils.Unit.DateSeparator) return;
 									// A year takes up to four digits; the fourth moves the caret
 									// back to its start, a fifth starts a new year.
-									if (s.Length < 4) {
-										selLen = s.Length + 1;
-										SelText = s + aMask;
-										if (s.Length == 3) {
+									if (fieldText.Length < 4) {
+										selLen = fieldText.Length + 1;
+										SelText = fieldText + aMask;
+										if (fieldText.Length == 3) {
 											selLen = FDateSet.CurrentLength(CurrentChar, FText);
 											CurrentChar -= selLen;
 										}
@@ -926,7 +925,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 						}
 					}
 					// The selection is restored to what it was before the key.
-					SelStart = i;
+					SelStart = oldSelStart;
 					SelLength = selLen;
 					break;
 				}
@@ -959,29 +958,24 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// </summary>
 		protected internal override void Loaded() {
 			base.Loaded();
-			int b;
-			bool c;
-			Currency f;
-			TLMDMaskType h = FMaskType;
-			int j;
-			if ((byte) h >= 2u && (byte) h < 5u) j = 1;
-			else j = 0;
-			c = j != 0;
-			if (c && Traits.CompareStr(FText, "") != 0) {
-				string i = FText;
-				b = i?.Length ?? 0;
+			int pos;
+			bool isFloat;
+			Currency amount;
+			isFloat = (byte) FMaskType >= 2u && (byte) FMaskType < 5u;
+			if (isFloat && Traits.CompareStr(FText, "") != 0) {
+				pos = FText?.Length ?? 0;
 				for ( ;
-				      Traits.Pos(Traits.chr(FText[b - 1]),
+				      Traits.Pos(Traits.chr(FText[pos - 1]),
 
-					      Traits.Copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1, (int) FNumberBase)) != 0 && b > 1;
-				      b--)
+					      Traits.Copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1, (int) FNumberBase)) != 0 && pos > 1;
+				      pos--)
 					;
-				if (Traits.Pos(Traits.chr(FText[b - 1]),
+				if (Traits.Pos(Traits.chr(FText[pos - 1]),
 
 					    Traits.Copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1, (int) FNumberBase)) ==
 
-				    0 && b > 1)
-					Traits.Insert(FDecimalDelim.ToString(), ref FText, b - 1);
+				    0 && pos > 1)
+					Traits.Insert(FDecimalDelim.ToString(), ref FText, pos - 1);
 			}
 			if (FMaskType == TLMDMaskType.meMask) Text = literalChars();
 			if (FMaskType == TLMDMaskType.meDate) FUserSelect = false;
@@ -990,10 +984,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 			// failure here is swallowed silently.
 			if ((byte) FCurSet.SystemDefaults == 0) {
 				try {
-					f = 0;
-					if (FMaskType == TLMDMaskType.meCurrency) f = FCurSet.toCur(Text);
+					amount = 0;
+					if (FMaskType == TLMDMaskType.meCurrency) amount = FCurSet.toCur(Text);
 					FCurSet.LoadDefaults();
-					if (FMaskType == TLMDMaskType.meCurrency) Text = FCurSet.toStr(f);
+					if (FMaskType == TLMDMaskType.meCurrency) Text = FCurSet.toStr(amount);
 				}
 				catch(Exception E) {
 					Traits.oAcquireException = E;
@@ -1012,49 +1006,49 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		protected internal override void HandleInsertText(int at, ref string aValue) {
 			base.HandleInsertText(at, ref aValue);
 			if (Traits.CompareStr(aValue, "") != 0) {
-				string b = aValue;
+				string candidate = aValue;
 				switch (FMaskType) {
 					case TLMDMaskType.meInteger: {
 						// A second minus sign is rejected while the text already starts with '-',
 						// unless the selection covers that sign.
-						if (b[0] == '-') {
-							Traits.Delete(ref b, 1, 1);
+						if (candidate[0] == '-') {
+							Traits.Delete(ref candidate, 1, 1);
 							if (Traits.CompareStr(FText, "") != 0 && FText[0] == '-' &&
 							    (FSelStart != 1 || SelLength == 0))
 								aValue = "";
 						}
 						// Strips valid digits for the base from the front. Anything left over
 						// means the insert contained an invalid character.
-						while (Traits.CompareStr(b, "") != 0 && Traits.Pos(Traits.chr(Traits.UpCase(b[0])),
+						while (Traits.CompareStr(candidate, "") != 0 && Traits.Pos(Traits.chr(Traits.UpCase(candidate[0])),
 
 							       Traits.Copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1,
 								       (int) FNumberBase)) != 0)
-							Traits.Delete(ref b, 1, 1);
-						if (Traits.CompareStr(b, "") != 0) aValue = "";
+							Traits.Delete(ref candidate, 1, 1);
+						if (Traits.CompareStr(candidate, "") != 0) aValue = "";
 						break;
 					}
 					case TLMDMaskType.meWord: {
-						while (Traits.CompareStr(b, "") != 0 && Traits.Pos(Traits.chr(Traits.UpCase(b[0])),
+						while (Traits.CompareStr(candidate, "") != 0 && Traits.Pos(Traits.chr(Traits.UpCase(candidate[0])),
 
 							       Traits.Copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1,
 								       (int) FNumberBase)) != 0)
-							Traits.Delete(ref b, 1, 1);
-						if (Traits.CompareStr(b, "") != 0) aValue = "";
+							Traits.Delete(ref candidate, 1, 1);
+						if (Traits.CompareStr(candidate, "") != 0) aValue = "";
 						break;
 					}
 					case TLMDMaskType.meFloat: {
-						while (Traits.CompareStr(b, "") != 0) {
-							AnsiChar f = (AnsiChar) (byte) b[0];
-							if (f == (AnsiChar) '-' || (b[0] == FDecimalDelim ||
+						while (Traits.CompareStr(candidate, "") != 0) {
+							AnsiChar ch = (AnsiChar) (byte) candidate[0];
+							if (ch == (AnsiChar) '-' || (candidate[0] == FDecimalDelim ||
 
-								    Traits.Pos(Traits.chr(Traits.UpCase(b[0])),
+								    Traits.Pos(Traits.chr(Traits.UpCase(candidate[0])),
 
 									    Traits.Copy("0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ", 1,
 										    (int) FNumberBase)) != 0))
-								Traits.Delete(ref b, 1, 1);
+								Traits.Delete(ref candidate, 1, 1);
 							else break;
 						}
-						if (Traits.CompareStr(b, "") != 0) aValue = "";
+						if (Traits.CompareStr(candidate, "") != 0) aValue = "";
 						// A '-' is allowed only as the first inserted character and only at the
 						// start of the text.
 						if (Traits.Pos("-", aValue) != 0 && Traits.Pos("-", aValue) != 1) aValue = "";
@@ -1077,9 +1071,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					case TLMDMaskType.meMask: {
 						// Checks the whole text or, past position 0, the text before the insertion
 						// point with the inserted fragment, so the fragment meets its own places.
-						b = FText;
-						if (SelStart >= 1) b = Traits.Copy(FText, 1, at - 1) + aValue;
-						if (!checkText(b)) aValue = "";
+						candidate = FText;
+						if (SelStart >= 1) candidate = Traits.Copy(FText, 1, at - 1) + aValue;
+						if (!checkText(candidate)) aValue = "";
 						break;
 					}
 					default:
@@ -1112,21 +1106,21 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 
 		protected internal override void FinishedSetSelText() {
 			base.FinishedSetSelText();
-			int b;
+			int pos;
 			if (FMaskType == TLMDMaskType.meCurrency) {
-				b = FCurSet.firstDigitPos((Currency) AsCurrency());
-				if (b >= CurrentChar && !FIsDeleting) {
-					CurrentChar = b + (FCurSet.Symbol?.Length ?? 0);
-					SelStart = b + (FCurSet.Symbol?.Length ?? 0);
+				pos = FCurSet.firstDigitPos((Currency) AsCurrency());
+				if (pos >= CurrentChar && !FIsDeleting) {
+					CurrentChar = pos + (FCurSet.Symbol?.Length ?? 0);
+					SelStart = pos + (FCurSet.Symbol?.Length ?? 0);
 				}
 			}
-			TLMDMaskType h = FMaskType;
+			TLMDMaskType type = FMaskType;
 			// Applies to mask types 4 and 5. The caret moves by the change in separator count.
 			// Example: "999" to "1,000" adds one separator and moves the caret one position right.
-			if ((byte) h >= 4u && (byte) h < 6u) {
-				b = Unit.ZALNETORNumberOfTSUpTo(Text, CurrentChar);
-				if (FIsDeleting || b > FTDelims) {
-					SelStart = SelStart + b - FTDelims;
+			if ((byte) type >= 4u && (byte) type < 6u) {
+				int delimCount = Unit.ZALNETORNumberOfTSUpTo(Text, CurrentChar);
+				if (FIsDeleting || delimCount > FTDelims) {
+					SelStart = SelStart + delimCount - FTDelims;
 					CurrentChar = SelStart;
 				}
 			}
@@ -1137,11 +1131,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// class.
 		/// </summary>
 		protected internal override void ChangedText(int At) {
-			double b;
-			TFloatFormat c;
-			int f;
-			ushort h = default(ushort), i = default(ushort), j = default(ushort);
-			string l, r;
+			double number;
+			TFloatFormat format;
+			int caret;
+			ushort year = default(ushort), month = default(ushort), day = default(ushort);
+			string firstChar, newText;
 			switch (FMaskType) {
 				case TLMDMaskType.meDate: {
 					try {
@@ -1155,20 +1149,20 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 						// Within the year parts (types 21–24) and below depth 4, partial input is
 						// left unformatted so multi-digit years can be typed.
 						if (DateEditDepth < 4) {
-							int w = FDateSet.CurrentType(CurrentChar, FText);
-							if (w >= 21 && w < 25) {
+							int partType = FDateSet.CurrentType(CurrentChar, FText);
+							if (partType >= 21 && partType < 25) {
 								base.ChangedText(At);
 								Traits.oAcquireException = null;
 								return;
 							}
 						}
-						f = CurrentChar;
-						FDateSet.StrToYMD(Text, ref h, ref i, ref j);
+						caret = CurrentChar;
+						FDateSet.StrToYMD(Text, ref year, ref month, ref day);
 						// Reformats only when the pieces form a plausible date (month 1–12, day
 						// 1–31, year from 1899). The caret is restored afterwards.
-						if (i >= 1u && i < 13u && j >= 1u && j < 32u && h >= 1899u)
+						if (month >= 1u && month < 13u && day >= 1u && day < 32u && year >= 1899u)
 							Text = FDateSet.GetDTEditString(AsDate());
-						CurrentChar = f;
+						CurrentChar = caret;
 						SelStart = FDateSet.CurrentStart(CurrentChar, FText);
 						SelLength = FDateSet.CurrentLength(CurrentChar, FText);
 					}
@@ -1185,14 +1179,14 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					break;
 				}
 				case TLMDMaskType.meCurrency: {
-					b = AsCurrency();
+					number = AsCurrency();
 					// Rewrites the text only when the canonical form differs, which avoids
 					// recursion through the Text setter. FMinus keeps a lone '-' while the amount
 					// is still zero.
-					if (Traits.CompareStr(FText, LimitToMaxLength(this, this.FCurSet.toStr((Currency) b, FMinus))) != 0) {
-						b = AsCurrency();
+					if (Traits.CompareStr(FText, LimitToMaxLength(this, this.FCurSet.toStr((Currency) number, FMinus))) != 0) {
+						number = AsCurrency();
 						try {
-							FText = FCurSet.toStr((Currency) b, FMinus);
+							FText = FCurSet.toStr((Currency) number, FMinus);
 							FMinus = false;
 						}
 						catch(Exception E) {
@@ -1213,33 +1207,31 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					// the value is zero, so the next digits come out negative.
 					if (Traits.CompareStr(GetPureText(), "") == 0) SetTextWithSuffix("0");
 					else {
-						string x = FText;
-						if (x?.Length >= 1) l = Traits.chr(FText[0]);
-						else l = " ";
-						r = Unit.ZALNETORGetBaseString
+						if (FText?.Length >= 1) firstChar = Traits.chr(FText[0]);
+						else firstChar = " ";
+						newText = Unit.ZALNETORGetBaseString
 							((byte) FNumberBase,
 								(int) AsInteger());
-						if (r?.Length > 0 && l[0] == '-' && r[0] != '-') r = "-" + r;
-						SetTextWithSuffix(r);
+						if (newText?.Length > 0 && firstChar[0] == '-' && newText[0] != '-') newText = "-" + newText;
+						SetTextWithSuffix(newText);
 					}
 					break;
 				}
 				case TLMDMaskType.meFloatFixed:
 				case TLMDMaskType.meFloatNumber: {
-					b = AsFloat();
+					number = AsFloat();
 					if (FMaskType == TLMDMaskType.meFloatNumber)
 
-						c = TFloatFormat.ffNumber;
-					else c = TFloatFormat.ffFixed;
-					r = Unit.ZALNETORFloatToStrF(b, c, (byte) FNumberBase, Decimals,
+						format = TFloatFormat.ffNumber;
+					else format = TFloatFormat.ffFixed;
+					newText = Unit.ZALNETORFloatToStrF(number, format, (byte) FNumberBase, Decimals,
 						Decimals);
-					if (Traits.CompareStr(FText, LimitToMaxLength(this, r)) != 0) {
+					if (Traits.CompareStr(FText, LimitToMaxLength(this, newText)) != 0) {
 						try {
-							string y = FText;
-							if (y?.Length >= 1) l = Traits.chr(FText[0]);
-							else l = " ";
-							if (r?.Length > 1 && l[0] == '-' && r[0] != '-') r = "-" + r;
-							SetTextWithSuffix(r);
+							if (FText?.Length >= 1) firstChar = Traits.chr(FText[0]);
+							else firstChar = " ";
+							if (newText?.Length > 1 && firstChar[0] == '-' && newText[0] != '-') newText = "-" + newText;
+							SetTextWithSuffix(newText);
 						}
 						catch(Exception E) {
 							Traits.oAcquireException = E;
@@ -1290,24 +1282,17 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 
 		protected internal override void GetCommandKey(ref ushort KeyCode, TShiftState Shift) {
 			FCommandKey = KeyCode;
-			int b, c, f, h;
-			string i;
+			int pos, stop, caret;
+			string blanks;
 			switch (KeyCode) {
 				case (ushort) Borland.Vcl.Windows.Unit.VK_DELETE: {
 					if (Traits.CompareStr(GetSuffix(), "") != 0) {
 						// Keeps deletions out of the suffix. A selection reaching into it is
 						// trimmed back to the end of the value, and a bare caret inside it does
 						// nothing.
-						int ep = SelStart + SelLength;
-						string l = FText;
-						int fh = l?.Length ?? 0;
-						string r = GetSuffix();
-						if (ep > fh - r?.Length) {
+						if (SelStart + SelLength > (FText?.Length ?? 0) - GetSuffix()?.Length) {
 							if (SelLength > 0) {
-								string s = FText;
-								int @in = s?.Length ?? 0;
-								string w = GetSuffix();
-								SelLength = @in - (w?.Length ?? 0) - SelStart + 1;
+								SelLength = (FText?.Length ?? 0) - (GetSuffix()?.Length ?? 0) - SelStart + 1;
 							}
 							if (SelLength == 0)
 								break;
@@ -1315,39 +1300,34 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					}
 					switch (FMaskType) {
 						case TLMDMaskType.meMask: {
-							int ms = SelStart;
-							string y = literalChars();
 							// Delete in mask mode replaces input positions with the blank
 							// character and keeps literals, so the template stays intact and the
 							// caret stays put.
-							if (ms <= y?.Length) {
+							if (SelStart <= literalChars()?.Length) {
 								if (SelLength == 0) SelLength = 1;
-								i = "";
-								h = CurrentChar;
-								int on = SelStart;
-								c = SelStart + SelLength - 1;
-								b = on;
-								if (c >= b) {
-									c++;
+								blanks = "";
+								caret = CurrentChar;
+								stop = SelStart + SelLength - 1;
+								pos = SelStart;
+								if (stop >= pos) {
+									stop++;
 									do {
-										if (inputCharsAllowedAt(b) != 0) i = i + Traits.chr(FBlankChar);
-										else i = i + Traits.chr(getCharAt(b));
-										b++;
+										if (inputCharsAllowedAt(pos) != 0) blanks = blanks + Traits.chr(FBlankChar);
+										else blanks = blanks + Traits.chr(getCharAt(pos));
+										pos++;
 									}
-									while (b != c);
+									while (pos != stop);
 								}
-								SelText = i;
-								CurrentChar = h;
+								SelText = blanks;
+								CurrentChar = caret;
 							}
 							break;
 						}
 						case TLMDMaskType.meFloatNumber:
 						case TLMDMaskType.meCurrency: {
-							int @or = CurrentChar;
-							string @as = FText;
 							// Deleting at a thousands separator steps over it first, so the next
 							// digit is removed instead.
-							if (@or < @as?.Length && FText[CurrentChar - 1] == FThousandDelim)
+							if (CurrentChar < FText?.Length && FText[CurrentChar - 1] == FThousandDelim)
 								CurrentChar += 1;
 							base.GetCommandKey(ref KeyCode, Shift);
 							break;
@@ -1368,15 +1348,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 				}
 				case (ushort) Borland.Vcl.Windows.Unit.VK_BACK: {
 					if (Traits.CompareStr(GetSuffix(), "") != 0) {
-						int rc = SelStart + SelLength;
-						string at = FText;
-						int tb = at?.Length ?? 0;
-						string by = GetSuffix();
-						if (rc > tb - by?.Length) {
-							string ch = FText;
-							int xp = ch?.Length ?? 0;
-							string @do = GetSuffix();
-							SelLength = xp - (@do?.Length ?? 0) - SelStart + 1;
+						if (SelStart + SelLength > (FText?.Length ?? 0) - GetSuffix()?.Length) {
+							SelLength = (FText?.Length ?? 0) - (GetSuffix()?.Length ?? 0) - SelStart + 1;
 						}
 					}
 					switch (FMaskType) {
@@ -1396,30 +1369,29 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 						}
 						case TLMDMaskType.meMask: {
 							if (Traits.CompareStr(Text, "") != 0) {
-								b = SelLength;
+								pos = SelLength;
 								// With no selection, Backspace clears the position before the
 								// caret.
-								if (b == 0) {
-									b = 1;
+								if (pos == 0) {
+									pos = 1;
 									SelStart -= 1;
 								}
-								SelLength = b;
-								h = SelStart;
-								i = "";
-								int aac = SelStart;
-								f = SelStart + SelLength - 1;
-								b = aac;
-								if (f >= b) {
-									f++;
+								SelLength = pos;
+								caret = SelStart;
+								blanks = "";
+								stop = SelStart + SelLength - 1;
+								pos = SelStart;
+								if (stop >= pos) {
+									stop++;
 									do {
-										if (inputCharsAllowedAt(b) != 0) i = i + Traits.chr(FBlankChar);
-										else i = i + Traits.chr(getCharAt(b));
-										b++;
+										if (inputCharsAllowedAt(pos) != 0) blanks = blanks + Traits.chr(FBlankChar);
+										else blanks = blanks + Traits.chr(getCharAt(pos));
+										pos++;
 									}
-									while (b != f);
+									while (pos != stop);
 								}
-								SelText = i;
-								CurrentChar = h;
+								SelText = blanks;
+								CurrentChar = caret;
 							}
 							break;
 						}
@@ -1469,9 +1441,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 
 		protected internal override bool DoMouseWheel(TShiftState Shift, int WheelDelta,
 			TPoint MousePos) {
-			bool b = base.DoMouseWheel(Shift, WheelDelta, MousePos);
+			bool handled = base.DoMouseWheel(Shift, WheelDelta, MousePos);
 			if (FMaskType == TLMDMaskType.meDate && !ReadOnly) ToDate(SignOf(WheelDelta));
-			return b;
+			return handled;
 		}
 
 		/// <summary>
@@ -1480,10 +1452,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// raises a validation error and leaves the text unchanged.
 		/// </summary>
 		protected internal void ToDate(int step) {
-			ushort c = default(ushort), f = default(ushort), h = default(ushort);
-			int b = CurrentChar;
-			int i = FDateSet.CurrentType(CurrentChar, FText);
-			switch (i) {
+			ushort year = default(ushort), month = default(ushort), day = default(ushort);
+			int caret = CurrentChar;
+			switch (FDateSet.CurrentType(CurrentChar, FText)) {
 				case 1:
 				case 2: {
 					Text = FDateSet.GetDTEditString(AsDate() + (double) step);
@@ -1493,15 +1464,15 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 				case 12:
 				case 13:
 				case 14: {
-					Borland.Vcl.SysUtils.Unit.DecodeDate(AsDate(), ref c, ref f,
-						ref h);
-					f = (ushort) (f + step);
-					if (f == 13) f = 1;
-					if (f == 0) f = 12;
+					Borland.Vcl.SysUtils.Unit.DecodeDate(AsDate(), ref year, ref month,
+						ref day);
+					month = (ushort) (month + step);
+					if (month == 13) month = 1;
+					if (month == 0) month = 12;
 					try {
 						Text =
 							FDateSet.GetDTEditString(Borland.Vcl.SysUtils.Unit.EncodeDate
-								(c, f, h));
+								(year, month, day));
 					}
 					catch(Exception E) {
 						Traits.oAcquireException = E;
@@ -1519,12 +1490,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 				case 22:
 				case 23:
 				case 24: {
-					Borland.Vcl.SysUtils.Unit.DecodeDate(AsDate(), ref c, ref f,
-						ref h);
+					Borland.Vcl.SysUtils.Unit.DecodeDate(AsDate(), ref year, ref month,
+						ref day);
 					try {
 						Text =
 							FDateSet.GetDTEditString
-								(Borland.Vcl.SysUtils.Unit.EncodeDate((ushort) (c + step), f, h));
+								(Borland.Vcl.SysUtils.Unit.EncodeDate((ushort) (year + step), month, day));
 					}
 					catch(Exception E) {
 						Traits.oAcquireException = E;
@@ -1539,7 +1510,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					break;
 				}
 			}
-			CurrentChar = b;
+			CurrentChar = caret;
 			SelStart = CurrentChar;
 			SelLength = FDateSet.CurrentLength(CurrentChar, FText);
 		}
@@ -1549,23 +1520,21 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// separators and symbols in numeric modes. Returning false suppresses the base insertion.
 		/// </summary>
 		protected internal override bool AllowedOperation(string textToInsert) {
-			bool b = base.AllowedOperation(textToInsert);
-			byte c;
-			string f, h;
-			if (b) {
-				TLMDMaskType i = FMaskType;
-				if ((byte) i >= 3u && (byte) i < 6u && CurrentChar >= 1 &&
+			bool allowed = base.AllowedOperation(textToInsert);
+			byte limit;
+			string numberChars, pureText;
+			if (allowed) {
+				TLMDMaskType type = FMaskType;
+				if ((byte) type >= 3u && (byte) type < 6u && CurrentChar >= 1 &&
 				    CurrentChar <= FText?.Length) {
-					f = Traits.chr(FDecimalDelim) + "-" +
+					numberChars = Traits.chr(FDecimalDelim) + "-" +
 
 					    "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ";
 					// Deleting a single digit before the decimal delimiter when no significant
 					// digit precedes it writes "0" instead, so the integer part never becomes
 					// empty.
 					if (Traits.CompareStr(textToInsert, "") == 0 && SelLength == 1) {
-						int by = SelStart + SelLength;
-						string l = FText;
-						if (by <= l?.Length && Traits.CompareStr(Traits.chr(FText[SelStart + SelLength - 1]),
+						if (SelStart + SelLength <= FText?.Length && Traits.CompareStr(Traits.chr(FText[SelStart + SelLength - 1]),
 
 							    Borland.Vcl.SysUtils.Unit.DecimalSeparator.ToString()) == 0)
 							if (SelStart == 1 ||
@@ -1580,8 +1549,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 								SelLength = 0;
 								MoveCaretByKey(this);
 								SelStart = CurrentChar;
-								b = false;
-								return b;
+								allowed = false;
+								return allowed;
 							}
 					}
 					if (Traits.CompareStr(Traits.chr(FText[CurrentChar - 1]),
@@ -1595,9 +1564,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 							CurrentChar = Traits.Pos(FCurSet.Symbol, FText);
 						else {
 							MoveCaretByKey(this);
-							int @do = CurrentChar;
-							string r = FText;
-							if (@do >= r?.Length) b = false;
+							if (CurrentChar >= FText?.Length) allowed = false;
 						}
 						SelStart = CurrentChar;
 						SelLength = 0;
@@ -1608,17 +1575,17 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 							SelLength = 0;
 							MoveCaretByKey(this);
 							SelStart = CurrentChar;
-							b = false;
+							allowed = false;
 						}
 						else
-							if (Traits.Pos(Traits.chr(FText[CurrentChar - 1]), f) == 0 &&
+							if (Traits.Pos(Traits.chr(FText[CurrentChar - 1]), numberChars) == 0 &&
 							    ((int) ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & 1) == 0 &&
 							    FMaskType == TLMDMaskType.meCurrency && CurrentChar <
 							    Traits.Pos(Borland.Vcl.SysUtils.Unit.DecimalSeparator, FText)) {
 								SelLength = 0;
 								MoveCaretByKey(this);
 								SelStart = CurrentChar;
-								b = false;
+								allowed = false;
 							}
 							else
 								if (Traits.CompareStr(textToInsert, "-") == 0 &&
@@ -1631,26 +1598,20 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 			}
 			// Blocks typing inside the suffix. In EditMode bit 1 the limit is one position
 			// further.
-			if (b && Traits.CompareStr(textToInsert, "") != 0) {
-				TLMDMaskType s = FMaskType;
-				if (s == TLMDMaskType.meInteger || (byte) s >= 2u && (byte) s < 5u) {
-					h = GetPureText();
-					c = 1;
-					if (((int) ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & 1) != 0) c = 2;
-					if (Traits.CompareStr(h, "") != 0) {
-						int ep = SelLength;
-						string w = FText;
-						if (ep != w?.Length && Traits.CompareStr(GetSuffix(), "") != 0) {
-							int fs = CurrentChar;
-							string x = FText;
-							int @if = x?.Length ?? 0;
-							string y = GetSuffix();
-							if (fs >= @if - y?.Length + c) b = false;
+			if (allowed && Traits.CompareStr(textToInsert, "") != 0) {
+				TLMDMaskType type = FMaskType;
+				if (type == TLMDMaskType.meInteger || (byte) type >= 2u && (byte) type < 5u) {
+					pureText = GetPureText();
+					limit = 1;
+					if (((int) ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & 1) != 0) limit = 2;
+					if (Traits.CompareStr(pureText, "") != 0) {
+						if (SelLength != FText?.Length && Traits.CompareStr(GetSuffix(), "") != 0) {
+							if (CurrentChar >= (FText?.Length ?? 0) - GetSuffix()?.Length + limit) allowed = false;
 						}
 					}
 				}
 			}
-			return b;
+			return allowed;
 		}
 
 		protected internal override void GetChange(object Sender) {
@@ -1662,10 +1623,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// "Value".
 		/// </summary>
 		protected internal bool IsTextStored() {
-			bool b = true;
-			TLMDMaskType c = FMaskType;
-			if ((byte) c < 8u) b = false;
-			return b;
+			bool stored = true;
+			if ((byte) FMaskType < 8u) stored = false;
+			return stored;
 		}
 
 		/// <summary>
@@ -1673,22 +1633,21 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// pointer.
 		/// </summary>
 		protected internal override int CalcMousePos(TSmallPoint Pos) {
-			int b = base.CalcMousePos(Pos);
-			int c = default(int), f = default(int), h = default(int);
-			TLMDMaskType i = FMaskType;
-			switch (i) {
+			int pos = base.CalcMousePos(Pos);
+			int patStart = default(int), patEnd = default(int), patType = default(int);
+			switch (FMaskType) {
 				case TLMDMaskType.meDate: {
 					FDateSet.GetPatInfo(FDateSet.GetPattern(CurrentChar, FText), FText,
-						ref c, ref f, ref h);
-					FDateSet.GetPatInfo(FDateSet.GetPattern(b, FText), FText, ref c,
-						ref f, ref h);
-					b = c;
+						ref patStart, ref patEnd, ref patType);
+					FDateSet.GetPatInfo(FDateSet.GetPattern(pos, FText), FText, ref patStart,
+						ref patEnd, ref patType);
+					pos = patStart;
 					break;
 				}
 				default:
 					break;
 			}
-			return b;
+			return pos;
 		}
 
 		protected internal void DateFormatChange(object Sender) { }
@@ -1703,46 +1662,46 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		protected internal void CheckNumberRange() {
 			if (Traits.CompareStr(GetPureText(), "-") == 0) Text = "";
 			if (RangeCheck) {
-				double b = FMinValue;
+				double number = FMinValue;
 				switch (FMaskType) {
 					case TLMDMaskType.meFloat:
 					case TLMDMaskType.meFloatFixed:
 					case TLMDMaskType.meFloatNumber: {
-						b = AsFloat();
+						number = AsFloat();
 						break;
 					}
 					case TLMDMaskType.meInteger: {
-						b = AsInteger();
+						number = AsInteger();
 						break;
 					}
 					case TLMDMaskType.meWord: {
-						b = AsCardinal();
+						number = AsCardinal();
 						break;
 					}
 					case TLMDMaskType.meCurrency: {
-						b = AsCurrency();
+						number = AsCurrency();
 						break;
 					}
 					case TLMDMaskType.meDate: {
-						b = (double) AsDate();
+						number = (double) AsDate();
 						break;
 					}
 					case TLMDMaskType.meTime: {
-						b = (double) AsTime();
+						number = (double) AsTime();
 						break;
 					}
 					default:
 						break;
 				}
-				if (b > FMaxValue) {
-					if (FOnRangeError != null) FOnRangeError(this, FMinValue, FMaxValue, ref b);
-					if (b > FMaxValue) b = FMaxValue;
-					SetValue(b);
+				if (number > FMaxValue) {
+					if (FOnRangeError != null) FOnRangeError(this, FMinValue, FMaxValue, ref number);
+					if (number > FMaxValue) number = FMaxValue;
+					SetValue(number);
 				}
-				if (b < FMinValue) {
-					if (FOnRangeError != null) FOnRangeError(this, FMinValue, FMaxValue, ref b);
-					if (b < FMinValue) b = FMinValue;
-					SetValue(b);
+				if (number < FMinValue) {
+					if (FOnRangeError != null) FOnRangeError(this, FMinValue, FMaxValue, ref number);
+					if (number < FMinValue) number = FMinValue;
+					SetValue(number);
 				}
 			}
 		}
@@ -1751,10 +1710,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// Mask types 5–8 never show the suffix.
 		/// </summary>
 		protected internal string GetSuffix() {
-			string b = FSuffix;
-			TLMDMaskType c = FMaskType;
-			if ((byte) c >= 5u && (byte) c < 9u) b = "";
-			return b;
+			string suffix = FSuffix;
+			TLMDMaskType type = FMaskType;
+			if ((byte) type >= 5u && (byte) type < 9u) suffix = "";
+			return suffix;
 		}
 
 		/// <summary>
@@ -1762,20 +1721,20 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// untouched blanks are dropped. Example: "12-__" with template "__-__" gives "12".
 		/// </summary>
 		protected internal string GetUnMaskedText() {
-			int b;
-			string c, f;
-			string h = GetPureText();
-			if (MaskType != TLMDMaskType.meMask) c = h;
+			int pos;
+			string unmasked, template;
+			string pureText = GetPureText();
+			if (MaskType != TLMDMaskType.meMask) unmasked = pureText;
 			else {
-				c = "";
-				f = literalChars();
-				b = h?.Length ?? 0;
-				if (b >= 1) do {
-						if (h[b - 1] != f[b - 1]) c = Traits.chr(h[b - 1]) + c;
-						b--;
-					} while (b >= 1);
+				unmasked = "";
+				template = literalChars();
+				pos = pureText?.Length ?? 0;
+				if (pos >= 1) do {
+						if (pureText[pos - 1] != template[pos - 1]) unmasked = Traits.chr(pureText[pos - 1]) + unmasked;
+						pos--;
+					} while (pos >= 1);
 			}
-			return c;
+			return unmasked;
 		}
 
 		/// <summary>
@@ -1784,21 +1743,21 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// </summary>
 		protected internal void SetUnMaskedText(string aValue) {
 			if (MaskType == TLMDMaskType.meMask) {
-				int b, c;
-				string f;
-				string h = "";
-				f = literalChars();
-				b = 1;
-				c = 1;
+				int pos, valuePos;
+				string template;
+				string newText = "";
+				template = literalChars();
+				pos = 1;
+				valuePos = 1;
 				for ( ;
-				      b <= f?.Length; b++)
+				      pos <= template?.Length; pos++)
 
-					if (f[b - 1] == BlankChar && c <= aValue?.Length) {
-						h = h + Traits.chr(aValue[c - 1]);
-						c++;
+					if (template[pos - 1] == BlankChar && valuePos <= aValue?.Length) {
+						newText = newText + Traits.chr(aValue[valuePos - 1]);
+						valuePos++;
 					}
-					else h = h + Traits.chr(f[b - 1]);
-				Text = h;
+					else newText = newText + Traits.chr(template[pos - 1]);
+				Text = newText;
 			}
 		}
 
@@ -1881,45 +1840,45 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		}
 
 		public int NextEditChar() {
-			int c = default(int), f = default(int), h = default(int);
-			int b = 1;
-			TLMDMaskType i = FMaskType;
-			if (i != TLMDMaskType.meDate) {
-				if (i == TLMDMaskType.meMask) {
-					h = CurrentChar;
-					while (isLiteral(h) && h < literalChars()?.Length) h++;
-					b = h;
+			int patType = default(int), patEnd = default(int), pos = default(int);
+			int result = 1;
+			TLMDMaskType type = FMaskType;
+			if (type != TLMDMaskType.meDate) {
+				if (type == TLMDMaskType.meMask) {
+					pos = CurrentChar;
+					while (isLiteral(pos) && pos < literalChars()?.Length) pos++;
+					result = pos;
 				}
 			}
 			else {
 				FDateSet.GetPatInfo(FDateSet.GetPattern(CurrentChar, FText), FText,
-					ref h, ref f, ref c);
-				b = FDateSet.NextEditPos(CurrentChar, FText);
+					ref pos, ref patEnd, ref patType);
+				result = FDateSet.NextEditPos(CurrentChar, FText);
 				DateEditDepth = 0;
 			}
-			return b;
+			return result;
 		}
 
 		public int PrevEditChar() {
-			int b = 1;
-			int c = default(int), f = default(int), h = default(int);
-			TLMDMaskType i = FMaskType;
-			if (i != TLMDMaskType.meDate) {
-				if (i == TLMDMaskType.meMask) {
-					h = CurrentChar;
+			int result = 1;
+			int patType = default(int), patEnd = default(int), pos = default(int);
+			TLMDMaskType type = FMaskType;
+			if (type != TLMDMaskType.meDate) {
+				if (type == TLMDMaskType.meMask) {
+					pos = CurrentChar;
 					for ( ;
-					      isLiteral(h) && h > 1; h--)
+					      isLiteral(pos) && pos > 1; pos--)
 						;
-					b = h;
+					result = pos;
 				}
 			}
 			else {
 				FDateSet.GetPatInfo(FDateSet.GetPattern(CurrentChar, FText), FText,
-					ref h, ref f, ref c);
-				b = FDateSet.PrevEditPos(CurrentChar, FText);
+					ref pos, ref patEnd, ref patType);
+				result = FDateSet.PrevEditPos(CurrentChar, FText);
 				DateEditDepth = 0;
 			}
-			return b;
+			return result;
 		}
 
 		public void ForceMaskValidation() {
@@ -1931,13 +1890,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 
 		public override void CutToClipboard() {
 			if (Traits.CompareStr(GetSuffix(), "") != 0) {
-				int f = SelStart + SelLength;
-				string b = FText;
-				int h = b?.Length ?? 0;
-				string c = GetSuffix();
 				// Cut and paste are refused when the selection reaches past the first suffix
 				// character.
-				if (f > h - c?.Length + 1) {
+				if (SelStart + SelLength > (FText?.Length ?? 0) - GetSuffix()?.Length + 1) {
 					return;
 				}
 			}
@@ -1946,11 +1901,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 
 		public override void PasteFromClipboard() {
 			if (Traits.CompareStr(GetSuffix(), "") != 0) {
-				int f = SelStart + SelLength;
-				string b = FText;
-				int h = b?.Length ?? 0;
-				string c = GetSuffix();
-				if (f > h - c?.Length + 1) {
+				if (SelStart + SelLength > (FText?.Length ?? 0) - GetSuffix()?.Length + 1) {
 					return;
 				}
 			}
@@ -1958,15 +1909,15 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		}
 
 		public string GetPureText() {
-			int b;
-			string c = FText;
-			string f = GetSuffix();
+			int suffixPos;
+			string pureText = FText;
+			string suffix = GetSuffix();
 			// Removes the first occurrence of the suffix, even if that occurrence lies inside the
 			// value.
-			b = Borland.Vcl.SysUtils.Unit.AnsiPos(f, FText);
-			if (Traits.CompareStr(f, "") != 0 && b > 0)
-				Traits.Delete(ref c, b, f?.Length ?? 0);
-			return c;
+			suffixPos = Borland.Vcl.SysUtils.Unit.AnsiPos(suffix, FText);
+			if (Traits.CompareStr(suffix, "") != 0 && suffixPos > 0)
+				Traits.Delete(ref pureText, suffixPos, suffix?.Length ?? 0);
+			return pureText;
 		}
 
 		public void SetTextWithSuffix(string aValue) {
@@ -1974,15 +1925,15 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		}
 
 		public int AsInteger() {
-			int b = 0;
+			int result = 0;
 			// Each As* accessor throws ELMDWrongDataType outside its mask type. Empty text gives
 			// 0, and a parse failure raises a validation error and returns 0.
 			if (FMaskType != TLMDMaskType.meInteger) throw new ELMDWrongDataType("No integer entered");
-			string c = GetPureText();
-			if (Traits.CompareStr(c, "") != 0) {
+			string pureText = GetPureText();
+			if (Traits.CompareStr(pureText, "") != 0) {
 				try {
-					b = (int) Unit.ZALNETORGetDecimalValue
-						((byte) FNumberBase, c);
+					result = (int) Unit.ZALNETORGetDecimalValue
+						((byte) FNumberBase, pureText);
 				}
 				catch(Exception E) {
 					Traits.oAcquireException = E;
@@ -1995,20 +1946,20 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 				}
 
 			}
-			return b;
+			return result;
 		}
 
 		public uint AsCardinal() {
-			uint b = 0u;
+			uint result = 0u;
 			if (FMaskType != TLMDMaskType.meWord)
 				throw new
 
 					ELMDWrongDataType("No word entered");
-			string c = GetPureText();
-			if (Traits.CompareStr(c, "") != 0) {
+			string pureText = GetPureText();
+			if (Traits.CompareStr(pureText, "") != 0) {
 				try {
-					b = (uint) Unit.ZALNETORGetDecimalValue
-						((byte) FNumberBase, c);
+					result = (uint) Unit.ZALNETORGetDecimalValue
+						((byte) FNumberBase, pureText);
 				}
 				catch(Exception E) {
 					Traits.oAcquireException = E;
@@ -2021,17 +1972,17 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 				}
 
 			}
-			return b;
+			return result;
 		}
 
 		public long AsInt64() {
-			long b = 0;
+			long result = 0;
 			if (FMaskType != TLMDMaskType.meInteger) throw new ELMDWrongDataType("No integer entered");
-			string c = GetPureText();
-			if (Traits.CompareStr(c, "") != 0) {
+			string pureText = GetPureText();
+			if (Traits.CompareStr(pureText, "") != 0) {
 				try {
-					b = Unit.ZALNETORGetDecimalValue
-						((byte) FNumberBase, c);
+					result = Unit.ZALNETORGetDecimalValue
+						((byte) FNumberBase, pureText);
 				}
 				catch(Exception E) {
 					Traits.oAcquireException = E;
@@ -2044,32 +1995,32 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 				}
 
 			}
-			return b;
+			return result;
 		}
 
 		public double AsFloat() {
-			int b;
-			double c = 0;
-			int f;
-			string h;
-			TLMDMaskType i = FMaskType;
-			if ((byte) i < 2u || (byte) i >= 6u)
+			int delimPos;
+			double result = 0;
+			int fractionDigits;
+			string numberText;
+			TLMDMaskType type = FMaskType;
+			if ((byte) type < 2u || (byte) type >= 6u)
 				throw new
 
 					ELMDWrongDataType("No float entered");
-			h = Unit.ZALNETORClearTS(GetPureText());
-			if (Traits.CompareStr(h, "") != 0) {
+			numberText = Unit.ZALNETORClearTS(GetPureText());
+			if (Traits.CompareStr(numberText, "") != 0) {
 				try {
-					f = 0;
-					b = Borland.Vcl.SysUtils.Unit.AnsiPos(Borland.Vcl.SysUtils.Unit.DecimalSeparator.ToString(),
-						h);
+					fractionDigits = 0;
+					delimPos = Borland.Vcl.SysUtils.Unit.AnsiPos(Borland.Vcl.SysUtils.Unit.DecimalSeparator.ToString(),
+						numberText);
 					// Extra fractional digits beyond Decimals are cut (not rounded) for fixed and
 					// number formats. Example: "1.239" with Decimals 2 gives 1.23.
-					if (b > 0) f = h?.Length - b ?? 0;
-					if (MaskType != TLMDMaskType.meFloat && Decimals < f && b > 0)
+					if (delimPos > 0) fractionDigits = numberText?.Length - delimPos ?? 0;
+					if (MaskType != TLMDMaskType.meFloat && Decimals < fractionDigits && delimPos > 0)
 
-						h = Traits.Copy(h, 1, b + Decimals);
-					c = Unit.ZALNETORGetDecimalFloatValue((byte) FNumberBase, h);
+						numberText = Traits.Copy(numberText, 1, delimPos + Decimals);
+					result = Unit.ZALNETORGetDecimalFloatValue((byte) FNumberBase, numberText);
 				}
 				catch(Exception E) {
 					Traits.oAcquireException = E;
@@ -2082,19 +2033,19 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 				}
 
 			}
-			return c;
+			return result;
 		}
 
 		public TDateTime AsDate() {
-			TDateTime b = 0;
+			TDateTime result = 0;
 			if (FMaskType != TLMDMaskType.meDate)
 				throw new
 
 					ELMDWrongDataType("No date entered");
-			string c = GetPureText();
-			if (Traits.CompareStr(c, "") != 0) {
+			string pureText = GetPureText();
+			if (Traits.CompareStr(pureText, "") != 0) {
 				try {
-					b = FDateSet.StrToDate(c);
+					result = FDateSet.StrToDate(pureText);
 				}
 				catch(Exception E) {
 					Traits.oAcquireException = E;
@@ -2107,17 +2058,17 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 				}
 
 			}
-			return b;
+			return result;
 		}
 
 		public TDateTime AsTime() {
-			TDateTime b = 0;
+			TDateTime result = 0;
 			if (FMaskType != TLMDMaskType.meTime)
 				throw new
 
 					ELMDWrongDataType("No time entered");
 			try {
-				b = Borland.Vcl.SysUtils.Unit.StrToTime(GetPureText());
+				result = Borland.Vcl.SysUtils.Unit.StrToTime(GetPureText());
 			}
 			catch(Exception E) {
 				Traits.oAcquireException = E;
@@ -2129,18 +2080,18 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 				}
 			}
 
-			return b;
+			return result;
 		}
 
 		/// <summary>
 		/// Has no mask-type check and parses with the currency settings in any mode.
 		/// </summary>
 		public double AsCurrency() {
-			double b = 0;
-			string c = GetPureText();
-			if (Traits.CompareStr(c, "") != 0) {
+			double result = 0;
+			string pureText = GetPureText();
+			if (Traits.CompareStr(pureText, "") != 0) {
 				try {
-					b = (double) FCurSet.toCur(c);
+					result = (double) FCurSet.toCur(pureText);
 				}
 				catch(Exception E) {
 					Traits.oAcquireException = E;
@@ -2153,7 +2104,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 				}
 
 			}
-			return b;
+			return result;
 		}
 
 		public string AsString() {
@@ -2299,8 +2250,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// Sets InheritedFlag before forwarding, so the caller can tell the character was already
 		/// handed to the base edit's WMChar.
 		/// </summary>
-		private static void HandleCharMessage([In] ref TWMKey Msg, [In] TLMDCustomMaskEdit Self, [In] ref MaskEditCaretState b) {
-			b.InheritedFlag = true;
+		private static void HandleCharMessage([In] ref TWMKey Msg, [In] TLMDCustomMaskEdit Self, [In] ref MaskEditCaretState frame) {
+			frame.InheritedFlag = true;
 			((ZALNETOR.Vcl.ZALNETORBaseEdit.TLMDBaseEdit) Self).WMChar(ref Msg);
 		}
 
@@ -2309,29 +2260,29 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// no selection removes that zero. It acts only when EditMode bit 1 is set, and never for
 		/// control characters or the decimal delimiter.
 		/// </summary>
-		private static void RemoveZeroBeforeDecimal([In] ref TWMKey Msg, [In] ref MaskEditCaretState b,
+		private static void RemoveZeroBeforeDecimal([In] ref TWMKey Msg, [In] ref MaskEditCaretState frame,
 			[In] TLMDCustomMaskEdit Self, double aValue) {
 			if (Traits.CompareStr(Self.FText, "") != 0) {
-				b.Left =
+				frame.Left =
 					Traits.Pos(Traits.chr(Self.FDecimalDelim), Self.FText);
-				if (aValue == 0 && b.Left < 1 || ((long) (aValue) == 0 && b.Left > 1
+				if (aValue == 0 && frame.Left < 1 || ((long) (aValue) == 0 && frame.Left > 1
 
-					    && Self.CurrentChar <= b.Left))
+					    && Self.CurrentChar <= frame.Left))
 
 					if (Self.SelLength == 0 && Msg.CharCode > 31u && Msg.CharCode !=
 
 					    Self.FDecimalDelim && ((int) ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & 1) !=
 
 					    0) {
-						// With no decimal delimiter, b.Left becomes 2, so after the decrement the
+						// With no decimal delimiter, frame.Left becomes 2, so after the decrement the
 						// first character is removed. A leading '-' moves the deletion one
 						// character to the right.
-						if (b.Left == 0) b.Left = 2;
-						b.Left = b.Left - 1;
-						if (Self.FText[b.Left - 1] == '-') b.Left = b.Left + 1;
-						Self.CurrentChar = b.Left;
-						Self.SelStart = b.Left;
-						Traits.Delete(ref Self.FText, b.Left, 1);
+						if (frame.Left == 0) frame.Left = 2;
+						frame.Left = frame.Left - 1;
+						if (Self.FText[frame.Left - 1] == '-') frame.Left = frame.Left + 1;
+						Self.CurrentChar = frame.Left;
+						Self.SelStart = frame.Left;
+						Traits.Delete(ref Self.FText, frame.Left, 1);
 					}
 			}
 		}
@@ -2345,76 +2296,73 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 					Self.SelLength = 1;
 				}
 				else {
-					int b;
-					int c = Self.CurrentChar;
-					b = Traits.Pos("-", Self.FText);
-					if (b == 0) {
+					int minusPos;
+					int caret = Self.CurrentChar;
+					minusPos = Traits.Pos("-", Self.FText);
+					if (minusPos == 0) {
 						Self.Text = "-" + Self.FText;
-						Self.CurrentChar = c + 1;
+						Self.CurrentChar = caret + 1;
 					}
 					else {
-						string f = Self.FText;
-						Traits.Delete(ref f, b, 1);
-						Self.Text = f;
-						Self.CurrentChar = c - 1;
+						string newText = Self.FText;
+						Traits.Delete(ref newText, minusPos, 1);
+						Self.Text = newText;
+						Self.CurrentChar = caret - 1;
 					}
 				}
 		}
 
 		/// <summary>
 		/// Counts the digits and decimal delimiters from position 1 through the caret into
-		/// b.CurPos. If the caret sits on a character that is not a digit, delimiter or '-', the
+		/// frame.CurPos. If the caret sits on a character that is not a digit, delimiter or '-', the
 		/// count is reset to 1. RestoreCaretFromDigits uses this count to find the caret again
 		/// after the text is reformatted.
 		/// </summary>
-		private static void MeasureDigitsToCaret([In] ref MaskEditCaretState b, [In] TLMDCustomMaskEdit Self) {
-			int c, f;
-			string h = Traits.chr(Self.FDecimalDelim) +
+		private static void MeasureDigitsToCaret([In] ref MaskEditCaretState frame, [In] TLMDCustomMaskEdit Self) {
+			int stop, pos;
+			string digitChars = Traits.chr(Self.FDecimalDelim) +
 
 			           "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ";
-			string i = "-" + h;
-			int j = 1;
-			c = Self.FCurrentChar;
-			f = j;
-			if (c >= f) {
-				c++;
+			string signedDigitChars = "-" + digitChars;
+			stop = Self.FCurrentChar;
+			pos = 1;
+			if (stop >= pos) {
+				stop++;
 				do {
-					if (f <= Self.FText?.Length && Traits.Pos(Traits.chr(Self.FText[f - 1]), h) > 0) b.CurPos = b.CurPos + 1;
-					f++;
+					if (pos <= Self.FText?.Length && Traits.Pos(Traits.chr(Self.FText[pos - 1]), digitChars) > 0) frame.CurPos = frame.CurPos + 1;
+					pos++;
 				}
-				while (f != c);
+				while (pos != stop);
 			}
 			// A caret after the last character sits on none.
-			if (Self.FCurrentChar <= Self.FText?.Length && Traits.Pos(Traits.chr(Self.FText[Self.FCurrentChar - 1]), i) == 0)
+			if (Self.FCurrentChar <= Self.FText?.Length && Traits.Pos(Traits.chr(Self.FText[Self.FCurrentChar - 1]), signedDigitChars) == 0)
 
-				b.CurPos = 1;
+				frame.CurPos = 1;
 		}
 
 		/// <summary>
-		/// Walks FText and counts down b.CurPos at each digit or delimiter. The caret is placed
+		/// Walks FText and counts down frame.CurPos at each digit or delimiter. The caret is placed
 		/// where the count reaches zero, which keeps it on the same digit after separators are
 		/// inserted or removed. Example: CurPos 3 on "1,234" stops at position 4.
 		/// </summary>
-		private static void RestoreCaretFromDigits([In] ref MaskEditCaretState b, [In] TLMDCustomMaskEdit Self) {
-			int c, f;
-			string h = Traits.chr(Self.FDecimalDelim) +
+		private static void RestoreCaretFromDigits([In] ref MaskEditCaretState frame, [In] TLMDCustomMaskEdit Self) {
+			int pos, stop;
+			string digitChars = Traits.chr(Self.FDecimalDelim) +
 
 			           "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ";
-			int j = 1;
-			string i = Self.FText;
-			f = i?.Length ?? 0;
-			c = j;
-			if (f >= c) {
-				f++;
+			stop = Self.FText?.Length ?? 0;
+			pos = 1;
+			if (stop >= pos) {
+				stop++;
 				do {
-					if (Traits.Pos(Traits.chr(Self.FText[c - 1]), h) > 0) b.CurPos = b.CurPos - 1;
-					if (b.CurPos == 0) {
-						Self.CurrentChar = c;
+					if (Traits.Pos(Traits.chr(Self.FText[pos - 1]), digitChars) > 0) frame.CurPos = frame.CurPos - 1;
+					if (frame.CurPos == 0) {
+						Self.CurrentChar = pos;
 						break;
 					}
-					c++;
+					pos++;
 				}
-				while (c != f);
+				while (pos != stop);
 			}
 		}
 
@@ -2422,11 +2370,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// A MaxLength of 0 means no limit. Otherwise the string is cut to MaxLength characters.
 		/// </summary>
 		private static string LimitToMaxLength([In] TLMDCustomMaskEdit Self, string s) {
-			string b = s;
+			string result = s;
 			if (Self.MaxLength != 0)
 
-				b = Traits.Copy(s, 1, Self.MaxLength);
-			return b;
+				result = Traits.Copy(s, 1, Self.MaxLength);
+			return result;
 		}
 
 		/// <summary>
@@ -2434,9 +2382,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 		/// back by one step.
 		/// </summary>
 		private static sbyte SignOf(int aVal) {
-			sbyte b = -1;
-			if (aVal > 0) b = 1;
-			return b;
+			sbyte sign = -1;
+			if (aVal > 0) sign = 1;
+			return sign;
 		}
 
 		/// <summary>
@@ -2449,12 +2397,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMaskEdit {
 				Self.CurrentChar = Self.CurrentChar - 1;
 			else Self.CurrentChar = Self.CurrentChar + 1;
 			if (Self.CurrentChar < 1) Self.CurrentChar = 1;
-			int f = Self.CurrentChar;
-			string b = Self.FText;
-			if (f >= b?.Length) {
-				TLMDCustomMaskEdit i = Self;
-				string c = Self.FText;
-				i.CurrentChar = c?.Length ?? 0;
+			if (Self.CurrentChar >= Self.FText?.Length) {
+				Self.CurrentChar = Self.FText?.Length ?? 0;
 			}
 		}
 
