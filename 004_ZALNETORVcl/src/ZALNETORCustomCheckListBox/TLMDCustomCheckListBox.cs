@@ -129,9 +129,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 			switch (FBtnMode)
 			{
 				case TLMDButtonListMode.blCheckBox3State:
-					for (int loop_to = Items.Count - 1, loop_Ctr = 0; loop_Ctr <= loop_to; loop_Ctr++)
+					for (int lastIndex = Items.Count - 1, index = 0; index <= lastIndex; index++)
 					{
-						i = loop_Ctr;
+						i = index;
 						set_State(i, TCheckBoxState.cbUnchecked);
 					}
 					break;
@@ -228,9 +228,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 				case TLMDButtonListMode.blCheckBox3State:
 					return -1;
 				case TLMDButtonListMode.blCheckBox:
-					for (int loop_to = Items.Count - 1, loop_Ctr = 0; loop_Ctr <= loop_to; loop_Ctr++)
+					for (int lastIndex = Items.Count - 1, index = 0; index <= lastIndex; index++)
 					{
-						i = loop_Ctr;
+						i = index;
 						if (this[i]) result += (long)ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORExp(2, i);
 					}
 					break;
@@ -275,9 +275,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 				// clicked item is checked.
 				if (FBtnMode == TLMDButtonListMode.blRadioButton)
 				{
-					for (int loop_to = Items.Count - 1, loop_Ctr = 0; loop_Ctr <= loop_to; loop_Ctr++)
+					for (int lastIndex = Items.Count - 1, index = 0; index <= lastIndex; index++)
 					{
-						i = loop_Ctr;
+						i = index;
 						set_State(i, TCheckBoxState.cbUnchecked);
 					}
 				}
@@ -327,9 +327,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 		public virtual void WMDestroy(ref TWMNoParams Msg)
 		{
 			int i;
-			for (int loop_to = Items.Count - 1, loop_Ctr = 0; loop_Ctr <= loop_to; loop_Ctr++)
+			for (int lastIndex = Items.Count - 1, index = 0; index <= lastIndex; index++)
 			{
-				i = loop_Ctr;
+				i = index;
 				// Items without button data have nothing to free.
 				if (ButtonDataAvailable(i))
 					CheckButtonData(i).Free();
@@ -373,9 +373,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 			if (Items.Count > 0)
 			{
 				FSaveStates = new TList();
-				for (int loop_to = Items.Count - 1, loop_Ctr = 0; loop_Ctr <= loop_to; loop_Ctr++)
+				for (int lastIndex = Items.Count - 1, index = 0; index <= lastIndex; index++)
 				{
-					i = loop_Ctr;
+					i = index;
 					FSaveStates.Add(ZALNETOR.Vcl.ZALNETORButtonListData.Unit.ZALNETORBtnMakeSaveState(get_State(i), !get_ItemEnabled(i)));
 				}
 			}
@@ -541,9 +541,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 
 		protected internal override void ResetContent()
 		{
-			int i, loop_to;
-			loop_to = Items.Count - 1;
-			for (i = 0; i <= loop_to; i++)
+			int i, lastIndex;
+			lastIndex = Items.Count - 1;
+			for (i = 0; i <= lastIndex; i++)
 			{
 				if (ButtonDataAvailable(i))
 					GetButtonData(i).Free();
@@ -582,9 +582,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 		{
 			if (FBtnMode != TLMDButtonListMode.blRadioButton)
 			{
-				for (int loop_to = Items.Count - 1, loop_Ctr = 0; loop_Ctr <= loop_to; loop_Ctr++)
+				for (int lastIndex = Items.Count - 1, index = 0; index <= lastIndex; index++)
 				{
-					int i = loop_Ctr;
+					int i = index;
 					this[i] = !UnCheck;
 				}
 			}
