@@ -20,8 +20,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
 		/// </summary>
 		public int AddForm(TCustomForm aValue, bool Display)
 		{
-			var _tmp_result_ = this.AddFormExt(aValue, Display);
-			return _tmp_result_;
+			return this.AddFormExt(aValue, Display);
 		}
 		/// <summary>
 		/// Forces the ZALNETORFormTabControl type initializer to run before this class's, so its

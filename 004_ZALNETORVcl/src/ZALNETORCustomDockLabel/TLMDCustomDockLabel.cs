@@ -559,13 +559,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
         {
             get
             {
-                bool tmpAdjustDockedSize = FAdjustSize;
-                return tmpAdjustDockedSize;
+                return FAdjustSize;
             }
             set
             {
-                bool TempValue = value;
-                SetBoolean(0, TempValue);
+                SetBoolean(0, value);
             }
         }
 
@@ -573,13 +571,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
         {
             get
             {
-                bool tmpDocked = FDocked;
-                return tmpDocked;
+                return FDocked;
             }
             set
             {
-                bool TempValue = value;
-                SetBoolean(1, TempValue);
+                SetBoolean(1, value);
             }
         }
 
@@ -587,13 +583,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
         {
             get
             {
-                TWinControl tmpFocusControl = GetControl();
-                return tmpFocusControl;
+                return GetControl();
             }
             set
             {
-                TWinControl TempValue = value;
-                SetControl(TempValue);
+                SetControl(value);
             }
         }
 
@@ -601,13 +595,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
         {
             get
             {
-                int tmpMargin = FMargin;
-                return tmpMargin;
+                return FMargin;
             }
             set
             {
-                int TempValue = value;
-                SetMargin(TempValue);
+                SetMargin(value);
             }
         }
 
@@ -615,13 +607,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
         {
             get
             {
-                ZALNETOR.Vcl.ZALNETORClass.TLMDDockPosition tmpPosition = FPosition;
-                return tmpPosition;
+                return FPosition;
             }
             set
             {
-                ZALNETOR.Vcl.ZALNETORClass.TLMDDockPosition TempValue = value;
-                SetPosition(TempValue);
+                SetPosition(value);
             }
         }
 
@@ -629,13 +619,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
         {
             get
             {
-                bool tmpReflectOwnChanges = FReflect;
-                return tmpReflectOwnChanges;
+                return FReflect;
             }
             set
             {
-                bool TempValue = value;
-                SetBoolean(2, TempValue);
+                SetBoolean(2, value);
             }
         }
 
@@ -723,8 +711,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
         [return: TLMDAboutVar()]
         public new string get_About()
         {
-            string tmpGet_About = base.About;
-            return tmpGet_About;
+            return base.About;
         }
 
         public new void set_About([TLMDAboutVar()] string Value)
@@ -734,8 +721,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
 
         public bool stored_About()
         {
-            bool tmpStored_About = base.stored_About();
-            return tmpStored_About;
+            return base.stored_About();
         }
 
         [System.ComponentModel.Browsable(true)]
@@ -743,13 +729,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
         {
             get
             {
-                TBasicAction tmpAction = base.Action;
-                return tmpAction;
+                return base.Action;
             }
             set
             {
-                TBasicAction TempValue = value;
-                base.Action = TempValue;
+                base.Action = value;
             }
         }
 
@@ -759,13 +743,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
         {
             get
             {
-                TAlign tmpAlign = base.Align;
-                return tmpAlign;
+                return base.Align;
             }
             set
             {
-                TAlign TempValue = value;
-                base.Align = TempValue;
+                base.Align = value;
             }
         }
     }
