@@ -283,7 +283,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 					SetupEditLabel();
 				else
 				{
-					object TempObj = FEditLabel as object;
+					object TempObj = FEditLabel;
 					Borland.Vcl.SysUtils.Unit.FreeAndNil(ref TempObj);
 					FEditLabel = TempObj as TLMDBoundLabel;
 					FHasBoundLabel = false;
@@ -1005,7 +1005,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		[MessageMethod(Borland.Vcl.Messages.Unit.WM_MOUSEACTIVATE)]
 		public virtual void WMMouseActivate(ref TWMMouseActivate Msg)
 		{
-			object TempObj = Msg as object;
+			object TempObj = Msg;
 			DefaultHandler(ref TempObj);
 			Msg = TempObj as TWMMouseActivate;
 		}
@@ -1041,7 +1041,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		[MessageMethod(Borland.Vcl.Messages.Unit.WM_GETDLGCODE)]
 		public virtual void WMGetDlgCode(ref TWMNoParams Msg)
 		{
-			object TempObj = Msg as object;
+			object TempObj = Msg;
 			DefaultHandler(ref TempObj);
 			Msg = TempObj as TWMNoParams;
 			Msg.Result = (IntPtr)((int)Msg.Result | 128 | 1);
@@ -1119,7 +1119,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		[MessageMethod(Borland.Vcl.Messages.Unit.WM_SETTEXT)]
 		public virtual void WMSetText(ref TWMSetText Msg)
 		{
-			object TempObj = Msg as object;
+			object TempObj = Msg;
 			DefaultHandler(ref TempObj);
 			Msg = TempObj as TWMSetText;
 			if (!FSettingText)
@@ -1130,7 +1130,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		[MessageMethod(Borland.Vcl.Messages.Unit.WM_GETTEXT)]
 		public virtual void WMGetText(ref TWMGetText Msg)
 		{
-			object TempObj = Msg as object;
+			object TempObj = Msg;
 			DefaultHandler(ref TempObj);
 			Msg = TempObj as TWMGetText;
 			if (!FSettingText)
@@ -1146,7 +1146,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		[MessageMethod(Borland.Vcl.Messages.Unit.WM_QUIT)]
 		public virtual void WMQuit(ref TWMQuit Msg)
 		{
-			object TempObj = Msg as object;
+			object TempObj = Msg;
 			DefaultHandler(ref TempObj);
 			Msg = TempObj as TWMQuit;
 		}
@@ -2170,7 +2170,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			{
 				FTimerID.Enabled = false;
 				FTimerID.set_OnTimer(null);
-				TempObj = FTimerID as object;
+				TempObj = FTimerID;
 				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref TempObj);
 				FTimerID = TempObj as TLMDTimer;
 			}

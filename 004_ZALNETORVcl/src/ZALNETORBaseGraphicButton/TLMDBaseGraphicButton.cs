@@ -293,7 +293,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                 Msg.WParam = (System.IntPtr)FGroupIndex;
                 Msg.Result = System.IntPtr.Zero;
 
-                object Tmp = Msg as object;
+                object Tmp = Msg;
                 // The broadcast goes only to the siblings under the same parent. Buttons with the
                 // same group index under another parent are not reached.
                 Parent.Broadcast(ref Tmp);
@@ -492,11 +492,11 @@ namespace ZALNETOR.Vcl.ZALNETORBaseGraphicButton
                 FButtonLayout.set_OnChange(null);
                 (FGlyph as ZALNETOR.Vcl.ZALNETORGlyph.TLMDGlyph).set_OnChange(null);
                 FFontFx.set_OnChange(null);
-                object Tmp = FButtonLayout as object;
+                object Tmp = FButtonLayout;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Tmp);
                 FButtonLayout = Tmp as ZALNETOR.Vcl.ZALNETORButtonLayout.TLMDButtonLayout;
 
-                Tmp = FFontFx as object;
+                Tmp = FFontFx;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref Tmp);
                 FFontFx = Tmp as ZALNETOR.Vcl.LMDFXCaption.TLMDFxCaption;
 

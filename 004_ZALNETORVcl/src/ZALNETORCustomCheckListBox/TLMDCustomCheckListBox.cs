@@ -350,7 +350,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 			base.CreateWnd();
 			if (FSaveStates != null)
 			{
-				object temp = FSaveStates as object;
+				object temp = FSaveStates;
 				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref temp);
 				FSaveStates = temp as TList;
 			}
@@ -565,7 +565,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckListBox
 			{
 				if (FSaveStates != null)
 				{
-					object temp = FSaveStates as object;
+					object temp = FSaveStates;
 					Borland.Vcl.SysUtils.Unit.FreeAndNil(ref temp);
 					FSaveStates = temp as TList;
 				}

@@ -382,7 +382,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 		{
 			if (FTimerId != null)
 			{
-				object TempObj = FTimerId as object;
+				object TempObj = FTimerId;
 				FreeAndNil(ref TempObj);
 				FTimerId = TempObj as TLMDTimer;
 			}

@@ -724,7 +724,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 			{
 				// FreeAndNil works on an object reference, so the field is routed through a local
 				// variable and the nil result is written back.
-				object b = FCustomButtons as object;
+				object b = FCustomButtons;
 				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref b);
 				FCustomButtons = b as TLMDSpecialButtons;
 				base.Destroy();

@@ -581,7 +581,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
             // Disposed_ makes a second call do nothing. FControl goes through an object temporary
             // because FreeAndNil takes an object by ref.
             if (!Disposed_) {
-                object tmpFControl = FControl as object;
+                object tmpFControl = FControl;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tmpFControl);
                 FControl = tmpFControl as TWinControl;
                 base.Destroy();

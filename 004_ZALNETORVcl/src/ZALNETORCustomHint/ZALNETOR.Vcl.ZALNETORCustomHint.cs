@@ -139,13 +139,13 @@ public class TLMDCustomHint : TLMDBaseHint
             object TempObj = FBevel;
             Borland.Vcl.SysUtils.Unit.FreeAndNil(ref TempObj);
             // FreeAndNil sets the reference to nil, so each field ends up null after destroy.
-            FBevel = (object)TempObj is TLMDHintBevel ? (TLMDHintBevel)TempObj : null;
+            FBevel = TempObj is TLMDHintBevel ? (TLMDHintBevel)TempObj : null;
             TempObj = FFont;
             Borland.Vcl.SysUtils.Unit.FreeAndNil(ref TempObj);
-            FFont = (object)TempObj is TFont ? (TFont)TempObj : null;
+            FFont = TempObj is TFont ? (TFont)TempObj : null;
             TempObj = FFont3D;
             Borland.Vcl.SysUtils.Unit.FreeAndNil(ref TempObj);
-            FFont3D = (object)TempObj is TLMD3DCaption ? (TLMD3DCaption)TempObj : null;
+            FFont3D = TempObj is TLMD3DCaption ? (TLMD3DCaption)TempObj : null;
             base.Dispose();
             Disposed_ = true;
         }
