@@ -897,18 +897,18 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 				else
 				{
 					int CurPos = FCurrentChar;
-					string d = SelText;
+					string movedText = SelText;
 					// A trailing CR is left behind, so a CR/LF pair is not split by the move.
-					if ((d[Borland.Delphi.System.Unit.get_Length(d) - 1] == '\r'))
+					if ((movedText[Borland.Delphi.System.Unit.get_Length(movedText) - 1] == '\r'))
 					{
 						FSelLength--;
-						d = SelText;
+						movedText = SelText;
 					}
 					// Removing the text first shifts every position after it. The drop position is
 					// corrected by the length of the removed text when it lay to the right.
 					SelText = "";
 					if (CurPos > SelStart)
-						CurPos -= Borland.Delphi.System.Unit.get_Length(d);
+						CurPos -= Borland.Delphi.System.Unit.get_Length(movedText);
 					// A drop position landing on an LF is moved back to its CR, so the insert does
 					// not go between CR and LF.
 					if ((Borland.Delphi.System.Unit.get_Length(FText) >= CurPos) && (FText[CurPos - 1] == '\n'))
@@ -916,7 +916,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 					CurrentChar = CurPos;
 					// Deleting and inserting as two SelText calls records two undo entries for one
 					// move.
-					SelText = d;
+					SelText = movedText;
 					DrawEditText(CurPos);
 					CurrentChar = CurPos;
 				}
@@ -1571,7 +1571,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 							}
 						}
 						break;
-					case 13: // #13
+					case (ushort) Borland.Vcl.Windows.Unit.VK_RETURN:
 						// Enter is turned into a message sent to the top-level parent only when
 						// TabOnEnter is set and Ctrl is not held.
 						if ((FTabEnter) && ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emCtrl) == 0))
@@ -1579,7 +1579,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 							Borland.Vcl.Windows.Unit.SendMessage(GetTopParentHandle(), Borland.Vcl.Messages.Unit.WM_NEXTDLGCTL, 0, 0);
 						}
 						break;
-					case 36: // #36
+					case (ushort) Borland.Vcl.Windows.Unit.VK_HOME:
 						if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emCtrl) != 0)
 						{
 							CurrentChar = 1;
@@ -1589,19 +1589,19 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 							GotoParaStart();
 						}
 						break;
-					case 35: // #35
+					case (ushort) Borland.Vcl.Windows.Unit.VK_END:
 						GotoParaEnd();
 						break;
-					case 37: // #37
+					case (ushort) Borland.Vcl.Windows.Unit.VK_LEFT:
 						// Left arrow: stepping onto an LF moves one further, so the caret never
 						// lands between CR and LF. With Ctrl it then jumps back a word.
 						if (FCurrentChar > 1)
 						{
-							int CC = FCurrentChar - 1;
-							if (Text[CC - 1] == '\n')
-								CurrentChar = CC - 1;
+							int prevPos = FCurrentChar - 1;
+							if (Text[prevPos - 1] == '\n')
+								CurrentChar = prevPos - 1;
 							else
-								CurrentChar = CC;
+								CurrentChar = prevPos;
 							if ((ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.EditMode & TLMDEditModes.emCtrl) != 0)
 							{
 								GotoPrevWord();
@@ -1612,7 +1612,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 							SelLength = 0;
 						}
 						break;
-					case 39: // #39
+					case (ushort) Borland.Vcl.Windows.Unit.VK_RIGHT:
 						// Right arrow skips the LF of a CR/LF pair in the same way.
 						if ((FCurrentChar < (Borland.Delphi.System.Unit.get_Length(Text) + 1)) && (Borland.Delphi.System.Unit.get_Length(Text) != 0))
 						{
@@ -1629,7 +1629,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 							SelLength = 0;
 						}
 						break;
-					case 46: // #46
+					case (ushort) Borland.Vcl.Windows.Unit.VK_DELETE:
 						// Delete with Shift cuts to the clipboard. Otherwise an empty selection is
 						// widened to the one character under the caret before it is removed.
 						if (!FEnableKeyInput)
@@ -1645,10 +1645,10 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 							SelText = "";
 						}
 						break;
-					case 27: // #27
+					case (ushort) Borland.Vcl.Windows.Unit.VK_ESCAPE:
 						SelLength = 0;
 						break;
-					case 8: // #08
+					case (ushort) Borland.Vcl.Windows.Unit.VK_BACK:
 						// Backspace at the very start with nothing selected does nothing. The
 						// early return also skips the redraw check at the end.
 						if (FEnableKeyInput && !ReadOnly && FSelStart >= 1)
@@ -1824,16 +1824,16 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		/// </summary>
 		protected internal virtual void RepaintBack(Borland.Vcl.Types.TRect aRect)
 		{
-			Borland.Vcl.Graphics.TCanvas C = default(Borland.Vcl.Graphics.TCanvas);
+			Borland.Vcl.Graphics.TCanvas target = default(Borland.Vcl.Graphics.TCanvas);
 			uint Rgn = 0;
 			if ((FOutBuffered) && (FBack != null))
-				C = FBack.Canvas;
+				target = FBack.Canvas;
 			else
-				C = base.Canvas;
+				target = base.Canvas;
 			try
 			{
 				if (CheckOptimized())
-					if (BackDrawArea(C, aRect, Borland.Vcl.Types.Unit.Point(0, 0), (ushort) 0))
+					if (BackDrawArea(target, aRect, Borland.Vcl.Types.Unit.Point(0, 0), (ushort) 0))
 					{
 						return;
 					}
@@ -1844,9 +1844,9 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 						// Clipping limits the themed border paint to aRect. The region is released
 						// right after use.
 						Rgn = Borland.Vcl.Windows.Unit.CreateRectRgn(aRect.Left, aRect.Top, aRect.Right, aRect.Bottom);
-						Borland.Vcl.Windows.Unit.SelectClipRgn(C.Handle, Rgn);
-						BevelXP(C, ClientRect);
-						Borland.Vcl.Windows.Unit.SelectClipRgn(C.Handle, 0u);
+						Borland.Vcl.Windows.Unit.SelectClipRgn(target.Handle, Rgn);
+						BevelXP(target, ClientRect);
+						Borland.Vcl.Windows.Unit.SelectClipRgn(target.Handle, 0u);
 						Borland.Vcl.Windows.Unit.DeleteObject(Rgn);
 					}
 					finally
@@ -1857,9 +1857,9 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 						return;
 					}
 				}
-				C.Brush.Color = GetBackColor();
-				C.Brush.Style = TBrushStyle.bsSolid;
-				C.FillRect(aRect);
+				target.Brush.Color = GetBackColor();
+				target.Brush.Style = TBrushStyle.bsSolid;
+				target.FillRect(aRect);
 			}
 			finally
 			{
@@ -2204,18 +2204,18 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		/// </summary>
 		protected internal override void WndProc(ref TMessage Msg)
 		{
-			uint ct = 0;
+			uint now = 0;
 			base.WndProc(ref Msg);
-			if (Msg.Msg == 513 || Msg.Msg == 515)
+			if (Msg.Msg == Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN || Msg.Msg == Borland.Vcl.Messages.Unit.WM_LBUTTONDBLCLK)
 			{
 				// Tick counts are unsigned, so the subtraction stays correct when GetTickCount
 				// wraps around.
-				ct = Borland.Vcl.Windows.Unit.GetTickCount();
+				now = Borland.Vcl.Windows.Unit.GetTickCount();
 				// Reset state in case of timeout.
-				if ((ct - FLastClickTime > FDoubleClickTimeout) || (Math.Abs(Msg.LParamLo - FFirstClickX) > FDoubleClickCX) || (Math.Abs(Msg.LParamHi - FFirstClickY) > FDoubleClickCY))
+				if ((now - FLastClickTime > FDoubleClickTimeout) || (Math.Abs(Msg.LParamLo - FFirstClickX) > FDoubleClickCX) || (Math.Abs(Msg.LParamHi - FFirstClickY) > FDoubleClickCY))
 				{
 					FClickCount = 1;
-					FLastClickTime = ct;
+					FLastClickTime = now;
 				}
 				else
 				{
@@ -2224,7 +2224,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 						case 0: 
 						case 1: 
 							FClickCount++;
-							FLastClickTime = ct;
+							FLastClickTime = now;
 							break;
 						case 2: 
 							TriggerTripleClick();
@@ -2529,16 +2529,16 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		public virtual void SelectCurrentWord()
 		{
 			int FoundEnd = 0;
-			int TempL = 0;
+			int textLength = 0;
 			if (Borland.Delphi.System.Unit.op_NotEquals(Text, ""))
 			{
 				FoundEnd = FCurrentChar;
-				TempL = Borland.Delphi.System.Unit.get_Length(Text);
-				if (FoundEnd > TempL)
-					FoundEnd = TempL;
-				if ((FoundEnd > 1) && (FoundEnd <= TempL) ? Borland.Delphi.System.Unit.op_In((int) (byte) FText[FoundEnd - 1], FDelimiters) : false)
+				textLength = Borland.Delphi.System.Unit.get_Length(Text);
+				if (FoundEnd > textLength)
+					FoundEnd = textLength;
+				if ((FoundEnd > 1) && (FoundEnd <= textLength) ? Borland.Delphi.System.Unit.op_In((int) (byte) FText[FoundEnd - 1], FDelimiters) : false)
 					FoundEnd--;
-				if (FoundEnd <= TempL)
+				if (FoundEnd <= textLength)
 					while (((FoundEnd > 1) && !Borland.Delphi.System.Unit.op_In((int) (byte) Text[FoundEnd - 1], FDelimiters)))
 					{
 						FoundEnd--;
@@ -2549,7 +2549,7 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 					FoundEnd++;
 				FSelStart = FoundEnd;
 				FoundEnd = FCurrentChar;
-				while (((FoundEnd <= TempL) && !Borland.Delphi.System.Unit.op_In((int) (byte) Text[FoundEnd - 1], FDelimiters)))
+				while (((FoundEnd <= textLength) && !Borland.Delphi.System.Unit.op_In((int) (byte) Text[FoundEnd - 1], FDelimiters)))
 				{
 					FoundEnd++;
 				}
@@ -2565,15 +2565,15 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		public void SelectRightWord()
 		{
 			int FoundEnd = 0;
-			int TempL = 0;
+			int textLength = 0;
 			FoundEnd = FCurrentChar;
-			TempL = Borland.Delphi.System.Unit.get_Length(Text);
+			textLength = Borland.Delphi.System.Unit.get_Length(Text);
 			SelLength = 0;
-			while (((FoundEnd < TempL) && !Borland.Delphi.System.Unit.op_In((int) (byte) Text[FoundEnd - 1], FDelimiters)))
+			while (((FoundEnd < textLength) && !Borland.Delphi.System.Unit.op_In((int) (byte) Text[FoundEnd - 1], FDelimiters)))
 			{
 				FoundEnd++;
 			}
-			if ((FoundEnd <= TempL) && Borland.Delphi.System.Unit.op_In((int) (byte) Text[FoundEnd - 1], FDelimiters))
+			if ((FoundEnd <= textLength) && Borland.Delphi.System.Unit.op_In((int) (byte) Text[FoundEnd - 1], FDelimiters))
 				FoundEnd--;
 			SelStart = FCurrentChar;
 			SelLength = FoundEnd - FSelStart + 1;
@@ -2585,16 +2585,16 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		public void SelectLeftWord()
 		{
 			int FoundEnd = 0;
-			int TempL = 0;
+			int textLength = 0;
 			FoundEnd = FCurrentChar;
-			TempL = Borland.Delphi.System.Unit.get_Length(Text);
+			textLength = Borland.Delphi.System.Unit.get_Length(Text);
 			SelLength = 0;
-			if (FoundEnd <= TempL)
+			if (FoundEnd <= textLength)
 				while (((FoundEnd > 1) && !Borland.Delphi.System.Unit.op_In((int) (byte) Text[FoundEnd - 1], FDelimiters)))
 				{
 					FoundEnd--;
 				}
-			if ((FoundEnd <= TempL) && Borland.Delphi.System.Unit.op_In((int) (byte) Text[FoundEnd - 1], FDelimiters))
+			if ((FoundEnd <= textLength) && Borland.Delphi.System.Unit.op_In((int) (byte) Text[FoundEnd - 1], FDelimiters))
 				FoundEnd++;
 			SelStart = FoundEnd;
 			SelLength = FCurrentChar - FoundEnd;
@@ -2837,12 +2837,12 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		/// </summary>
 		public void GotoParaStart()
 		{
-			int PP = 0;
-			PP = FCurrentChar;
-			for (; (PP > 1 && !(Text[PP - 1 - 1] == '\n')); PP--)
+			int pos = 0;
+			pos = FCurrentChar;
+			for (; (pos > 1 && !(Text[pos - 1 - 1] == '\n')); pos--)
 			{
 			}
-			CurrentChar = PP;
+			CurrentChar = pos;
 		}
 		
 		/// <summary>
@@ -2850,15 +2850,15 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		/// </summary>
 		public void GotoParaEnd()
 		{
-			int PP = 0;
-			int TempL = 0;
-			TempL = Borland.Delphi.System.Unit.get_Length(Text) + 1;
-			PP = FCurrentChar;
-			if (PP > 0)
-				for (; (PP < TempL && !(Text[PP - 1] == '\r')); PP++)
+			int pos = 0;
+			int endPos = 0;
+			endPos = Borland.Delphi.System.Unit.get_Length(Text) + 1;
+			pos = FCurrentChar;
+			if (pos > 0)
+				for (; (pos < endPos && !(Text[pos - 1] == '\r')); pos++)
 				{
 				}
-			CurrentChar = PP;
+			CurrentChar = pos;
 		}
 		
 		/// <summary>
@@ -2882,14 +2882,14 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 		public void GotoPrevWord()
 		{
 			int StartPos = 0;
-			int TempL = 0;
+			int textLength = 0;
 			StartPos = CurrentChar;
-			TempL = Borland.Delphi.System.Unit.get_Length(Text);
-			if (StartPos > TempL)
-				StartPos = TempL;
-			if ((StartPos > 1 && StartPos <= TempL) ? Borland.Delphi.System.Unit.op_In((int) (byte) Text[StartPos - 1], Delimiters) : false)
+			textLength = Borland.Delphi.System.Unit.get_Length(Text);
+			if (StartPos > textLength)
+				StartPos = textLength;
+			if ((StartPos > 1 && StartPos <= textLength) ? Borland.Delphi.System.Unit.op_In((int) (byte) Text[StartPos - 1], Delimiters) : false)
 				StartPos--;
-			if (StartPos <= TempL)
+			if (StartPos <= textLength)
 				while (((StartPos > 1) && !Borland.Delphi.System.Unit.op_In((int) (byte) Text[StartPos - 1], FDelimiters)))
 				{
 					StartPos--;
@@ -2908,22 +2908,22 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			string Result = default(string);
 			int FirstI = 0;
 			int LastI = 0;
-			int TempL = 0;
+			int textLength = 0;
 			FirstI = CurrentChar;
-			TempL = Borland.Delphi.System.Unit.get_Length(Text);
-			if (FirstI > TempL)
-				FirstI = TempL;
-			if ((FirstI > 1 && FirstI <= TempL) ? Borland.Delphi.System.Unit.op_In((int) (byte) Text[FirstI - 1], FDelimiters) : false)
+			textLength = Borland.Delphi.System.Unit.get_Length(Text);
+			if (FirstI > textLength)
+				FirstI = textLength;
+			if ((FirstI > 1 && FirstI <= textLength) ? Borland.Delphi.System.Unit.op_In((int) (byte) Text[FirstI - 1], FDelimiters) : false)
 				FirstI--;
-			if (FirstI <= TempL)
+			if (FirstI <= textLength)
 				while (((FirstI > 1) && !Borland.Delphi.System.Unit.op_In((int) (byte) Text[FirstI - 1], FDelimiters)))
 				{
 					FirstI--;
 				}
-			if ((FirstI >= 1 && FirstI <= TempL) ? Borland.Delphi.System.Unit.op_In((int) (byte) Text[FirstI - 1], FDelimiters) : false)
+			if ((FirstI >= 1 && FirstI <= textLength) ? Borland.Delphi.System.Unit.op_In((int) (byte) Text[FirstI - 1], FDelimiters) : false)
 				FirstI++;
 			LastI = CurrentChar;
-			while (((LastI <= TempL) && !Borland.Delphi.System.Unit.op_In((int) (byte) Text[LastI - 1], FDelimiters)))
+			while (((LastI <= textLength) && !Borland.Delphi.System.Unit.op_In((int) (byte) Text[LastI - 1], FDelimiters)))
 			{
 				LastI++;
 			}
@@ -3088,21 +3088,21 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			if (FCanUndo && (FUndoBuffer.Count != 0))
 			{
 				FUndoing = true;
-				TLMDUndoRecord upr = default(TLMDUndoRecord);
-				upr = (TLMDUndoRecord) FUndoBuffer.Get();
-				SelStart = upr.selstart;
-				SelLength = upr.newlength;
+				TLMDUndoRecord undoRecord = default(TLMDUndoRecord);
+				undoRecord = (TLMDUndoRecord) FUndoBuffer.Get();
+				SelStart = undoRecord.selstart;
+				SelLength = undoRecord.newlength;
 				// The copy is limited to the original selection length, so an extra CR or LF
 				// pulled in at edit time is not restored twice.
-				SelText = Borland.Delphi.System.Unit.Copy(upr.oldText, 1, upr.sellength);
+				SelText = Borland.Delphi.System.Unit.Copy(undoRecord.oldText, 1, undoRecord.sellength);
 				FUndoing = false;
 				if (FUndoBuffer.Count == 0)
 					FCanUndo = false;
 				// The caret and selection are restored after the text, because SetSelText moves
 				// them.
-				CurrentChar = upr.current;
-				FSelStart = upr.selstart;
-				SelLength = upr.sellength;
+				CurrentChar = undoRecord.current;
+				FSelStart = undoRecord.selstart;
+				SelLength = undoRecord.sellength;
 			}
 		}
 		
@@ -3121,15 +3121,15 @@ namespace ZALNETOR.Vcl.ZALNETORBaseEdit
 			if (FCanRedo)
 			{
 				FRedoing = true;
-				TLMDUndoRecord upr = default(TLMDUndoRecord);
-				upr = (TLMDUndoRecord) FRedoBuffer.Get();
-				SelStart = upr.selstart;
-				SelLength = upr.newlength;
-				SelText = Borland.Delphi.System.Unit.Copy(upr.oldText, 1, upr.sellength);
+				TLMDUndoRecord redoRecord = default(TLMDUndoRecord);
+				redoRecord = (TLMDUndoRecord) FRedoBuffer.Get();
+				SelStart = redoRecord.selstart;
+				SelLength = redoRecord.newlength;
+				SelText = Borland.Delphi.System.Unit.Copy(redoRecord.oldText, 1, redoRecord.sellength);
 				FRedoing = false;
-				CurrentChar = upr.current;
-				FSelStart = upr.selstart;
-				SelLength = upr.sellength;
+				CurrentChar = redoRecord.current;
+				FSelStart = redoRecord.selstart;
+				SelLength = redoRecord.sellength;
 				if (FRedoBuffer.Count == 0)
 					FCanRedo = false;
 			}
