@@ -92,7 +92,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 			if (FCaptionParentFont != aValue)
 			{
 				FCaptionParentFont = aValue;
-				if (Parent != null) Perform(45320, 0, 0);
+				if (Parent != null) Perform(Borland.Vcl.Controls.Unit.CM_PARENTFONTCHANGED, 0, 0);
 			}
 		}
 
@@ -166,7 +166,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 			Repaint();
 		}
 
-		[MessageMethod(45320)]
+		[MessageMethod(Borland.Vcl.Controls.Unit.CM_PARENTFONTCHANGED)]
 		public virtual void CMParentFontChanged(ref TCMParentFontChanged Message)
 		{
 			base.CMParentFontChanged(ref Message);

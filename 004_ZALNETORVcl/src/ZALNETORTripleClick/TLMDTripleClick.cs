@@ -97,9 +97,9 @@ namespace ZALNETOR.Vcl.ZALNETORTripleClick
     {
       // Every message is forwarded except the double-click message when HideDoubleClickEvent is
       // set. That one message is swallowed but still counted as a click below.
-      if ((int)Msg.Msg != 515 || !HideDoubleClickEvent)
+      if ((int)Msg.Msg != Borland.Vcl.Messages.Unit.WM_LBUTTONDBLCLK || !HideDoubleClickEvent)
         FNativeWinProc(ref Msg);
-      if ((int)Msg.Msg != 513 && (int)Msg.Msg != 515)
+      if ((int)Msg.Msg != Borland.Vcl.Messages.Unit.WM_LBUTTONDOWN && (int)Msg.Msg != Borland.Vcl.Messages.Unit.WM_LBUTTONDBLCLK)
         return;
       // The subtraction is unsigned, so it stays correct when the tick counter wraps. After a
       // triple click FLastClickTime is 0, so the next click is usually too late and starts a new
