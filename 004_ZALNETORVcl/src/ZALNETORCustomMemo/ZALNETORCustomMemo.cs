@@ -1132,30 +1132,30 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 
 		/// <summary>
 		/// LParam scrolls the view by rows. WParam moves the caret by columns within the row, one
-		/// fewer than the value given, since cc starts at 1.
+		/// fewer than the value given, since steps starts at 1.
 		/// </summary>
 		[MessageMethod(0xB6)]
 		public virtual void EMLINESCROLL(ref TMessage Message)
 		{
-			int cc;
+			int steps;
 			if ((int)Message.LParam > 0)
 				ScrollDown((int)Message.LParam);
 			else
 				ScrollUp(System.Math.Abs((int)Message.LParam));
-			cc = 1;
+			steps = 1;
 			if ((int)Message.WParam > 0)
 			{
-				while (Column < RowLength && cc < (int)Message.WParam)
+				while (Column < RowLength && steps < (int)Message.WParam)
 				{
-					cc++;
+					steps++;
 					this.CurrentChar += 1;
 				}
 			}
 			else
 			{
-				while (Column > 1 && cc < System.Math.Abs((int)Message.WParam))
+				while (Column > 1 && steps < System.Math.Abs((int)Message.WParam))
 				{
-					cc++;
+					steps++;
 					this.CurrentChar -= 1;
 				}
 			}
@@ -1423,9 +1423,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			bool cut;
 			int tend;
 			int j;
-			bool v;
-			int p;
-			int os;
+			bool atLineFeed;
+			int rowCount;
+			int rowStart;
 			AnsiString tmpstr;
 			tmpstr.Data = AnsiBytes(ctext);
 			Result = 0;
@@ -1439,14 +1439,14 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 					if (maxwidth > 0)
 					{
 						cut = !FWordWrap && Alignment == TAlignment.taLeftJustify;
-						p = 0;
+						rowCount = 0;
 						if (tstart <= tend)
 						{
 							do
 							{
 								cwidth = 0;
-								os = tstart;
-								v = false;
+								rowStart = tstart;
+								atLineFeed = false;
 								do
 								{
 									if (tmpstr.Data[tstart - 1] != 9)
@@ -1459,7 +1459,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 									break;
 								if (tmpstr.Data[tstart - 1] == 10)
 								{
-									v = true;
+									atLineFeed = true;
 									tstart--;
 								}
 								// A bare LF without a preceding CR gets a CR inserted into the
@@ -1468,7 +1468,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 								// reassigned.
 								if (tmpstr.Data[tstart - 1] != 13)
 								{
-									if (v)
+									if (atLineFeed)
 									{
 										j = 1;
 										i = tstart - j + 2;
@@ -1484,12 +1484,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 								{
 									tstart--;
 									j = tstart;
-									for (;j > os && !IsDelimiter(tmpstr.Data[j - 1]); j--){}
+									for (;j > rowStart && !IsDelimiter(tmpstr.Data[j - 1]); j--){}
 									if (IsDelimiter(tmpstr.Data[j - 1]))
 										j++;
-									if (j > os)
+									if (j > rowStart)
 										tstart = j;
-									p++;
+									rowCount++;
 									if (tmpstr.Data[tstart - 1] == 10)
 										tstart++;
 								}
@@ -1501,11 +1501,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 									if (cwidth - maxwidth > FLongRow)
 										RowLength = cwidth - maxwidth;
 									tstart += 2;
-									p++;
+									rowCount++;
 								}
 							} while (tstart <= tend);
 						}
-						Result = p;
+						Result = rowCount;
 					}
 				}
 			}
@@ -2085,7 +2085,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 		/// </summary>
 		protected internal override void HandleReplaceText(int at, string aValue)
 		{
-			int tmppos2;
+			int replacedRows;
 			int startpos;
 			int endpos;
 			if (at != 1)
@@ -2106,8 +2106,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			while (endpos < (FText==null?0:FText.Length) && FText[endpos - 1] != '\r')
 				endpos++;
 			aValue = CopyText(FText, startpos, endpos - startpos);
-			tmppos2 = CountRows(ref aValue);
-			FWorkRowCount = FRows - tmppos2;
+			replacedRows = CountRows(ref aValue);
+			FWorkRowCount = FRows - replacedRows;
 		}
 		
 		protected internal override void DoThemeChanged()
@@ -2415,21 +2415,21 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 		public void InsertAtLine(int Index, string S)
 		{
 			int i;
-			int slength, lendx, Tmp;
+			int slength, lendx, lineNo;
 			i = 1;
 			slength = (FText==null?0:FText.Length);
-			Tmp = 0;
+			lineNo = 0;
 			lendx = 1;
 			// Walks to the Index-th LF and inserts at that point. Index 0 puts the new line before
 			// the current first line.
-			while (Tmp < Index && i < slength)
+			while (lineNo < Index && i < slength)
 			{
 				i++;
 				lendx++;
 				if (FText[i - 1] == '\n')
-					Tmp++;
+					lineNo++;
 			}
-			if (Tmp < Index)
+			if (lineNo < Index)
 				lendx++;
 			this.SelStart = lendx;
 			this.SelLength = 0;
@@ -2445,28 +2445,28 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 		public void DeleteLine(int Index)
 		{
 			int i;
-			int slength, lendx, Tmp;
+			int slength, lendx, lineNo;
 			i = 1;
 			slength = (FText==null?0:FText.Length);
-			Tmp = 0;
+			lineNo = 0;
 			lendx = 1;
-			while (Tmp < Index && i < slength)
+			while (lineNo < Index && i < slength)
 			{
 				i++;
 				lendx++;
 				if (FText[i - 1] == '\n')
-					Tmp++;
+					lineNo++;
 			}
 			if (FText[lendx - 1] == '\n')
 				lendx++;
 			SelStart = lendx;
 			lendx = Index == 0 ? 1 : 0;
-			while (Tmp < Index + 1 && i < slength)
+			while (lineNo < Index + 1 && i < slength)
 			{
 				i++;
 				lendx++;
 				if (FText[i - 1] == '\n')
-					Tmp++;
+					lineNo++;
 			}
 			SelLength = lendx;
 			SelText = "";
@@ -2542,20 +2542,20 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 		
 		public void ExchangeLines(int FirstIndex, int SecondIndex)
 		{
-			int FStart = 0, FCount = 0;
-			int LStart = 0, LCount = 0;
-			string S1;
-			string S2;
-			GetLineParas(FirstIndex, ref FStart, ref FCount);
-			S1 = Copy(FStart, FCount);
-			GetLineParas(SecondIndex, ref LStart, ref LCount);
-			S2 = Copy(LStart, LCount);
-			Replace(LStart, LCount, S1);
+			int firstStart = 0, firstCount = 0;
+			int secondStart = 0, secondCount = 0;
+			string firstLine;
+			string secondLine;
+			GetLineParas(FirstIndex, ref firstStart, ref firstCount);
+			firstLine = Copy(firstStart, firstCount);
+			GetLineParas(SecondIndex, ref secondStart, ref secondCount);
+			secondLine = Copy(secondStart, secondCount);
+			Replace(secondStart, secondCount, firstLine);
 			// Once the second line was replaced, the first line's offsets can change, so they are
 			// found again.
 			if (FirstIndex > SecondIndex)
-				GetLineParas(FirstIndex, ref FStart, ref FCount);
-			Replace(FStart, FCount, S2);
+				GetLineParas(FirstIndex, ref firstStart, ref firstCount);
+			Replace(firstStart, firstCount, secondLine);
 		}
 		
 		public void SetLine(int Index, string S)
