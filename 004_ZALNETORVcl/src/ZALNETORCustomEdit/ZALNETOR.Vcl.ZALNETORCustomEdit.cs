@@ -121,12 +121,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 
 		internal void ReadOldBtnStyle(TReader Reader)
 		{
-			bool b = default(bool);
-			ZALNETOR.Vcl.ZALNETORButtonBase.Unit.ZALNETORButtonReadExtStyle(Reader, ref FCustomButtonStyle, ref b);
+			bool isXP = default(bool);
+			ZALNETOR.Vcl.ZALNETORButtonBase.Unit.ZALNETORButtonReadExtStyle(Reader, ref FCustomButtonStyle, ref isXP);
 			// The stored XP flag is applied only to the first button.
-			if (b != FCustomButtons[0].Btn.CtlXP)
+			if (isXP != FCustomButtons[0].Btn.CtlXP)
 			{
-				FCustomButtons[0].Btn.CtlXP = b;
+				FCustomButtons[0].Btn.CtlXP = isXP;
 			}
 		}
 
@@ -177,46 +177,41 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 
 		protected internal override bool BackOneMore()
 		{
-			int b;
-			if (FAutoComplete == null || !FAutoComplete.Enabled || (FAutoComplete.Mode & TLMDAutoCompleteModes.amText) == 0)
-				b = 0;
-			else 
-				b = 1;
-			return b != 0;
+			return !(FAutoComplete == null || !FAutoComplete.Enabled || (FAutoComplete.Mode & TLMDAutoCompleteModes.amText) == 0);
 		}
 
 		protected internal override int CalcMousePos(TSmallPoint Pos)
 		{
 			// The position is computed on FSpecialText, the masked string, because that is the
 			// text actually drawn.
-			int b = 1;
-			int c = 0;
+			int pos = 1;
+			int textLeft = 0;
 			// Character spacing must match the drawing in DrawEditText, otherwise TextWidth would
 			// not agree with the pixels shown.
 			Borland.Vcl.Windows.Unit.SetTextCharacterExtra(Canvas.Handle, Font3D.Tracing);
 			switch (Alignment)
 			{
 				case TAlignment.taLeftJustify:
-					c = FTextRect.Left;
+					textLeft = FTextRect.Left;
 					break;
 				case TAlignment.taRightJustify:
-					c = FTextRect.Right - Canvas.TextWidth(FSpecialText);
+					textLeft = FTextRect.Right - Canvas.TextWidth(FSpecialText);
 					break;
 				case TAlignment.taCenter:
-					c = FTextRect.Left + (FTextRect.Right - FTextRect.Left - Canvas.TextWidth(FSpecialText)) / 2;
+					textLeft = FTextRect.Left + (FTextRect.Right - FTextRect.Left - Canvas.TextWidth(FSpecialText)) / 2;
 					break;
 			}
-			// Advances b while the pixel offset of character b's midpoint, after subtracting the
+			// Advances pos while the pixel offset of character pos's midpoint, after subtracting the
 			// scrolled-off width FHiddenLeft, lies left of the click. The click therefore snaps to
 			// the nearer character boundary. The result is a 1-based caret position in the range
 			// 1..Length+1.
-			while (c + (Canvas.TextWidth(SubText(FSpecialText, 1, b)) - FHiddenLeft - Canvas.TextWidth(SubText(FSpecialText, b, 1)) / 2) < Pos.X
-			       && b < (FSpecialText == null ? 0 : FSpecialText.Length) + 1)
+			while (textLeft + (Canvas.TextWidth(SubText(FSpecialText, 1, pos)) - FHiddenLeft - Canvas.TextWidth(SubText(FSpecialText, pos, 1)) / 2) < Pos.X
+			       && pos < (FSpecialText == null ? 0 : FSpecialText.Length) + 1)
 			{
-				b++;
+				pos++;
 			}
 
-			return b;
+			return pos;
 		}
 
 		protected internal override int CalcMouseCol(int XPos)
@@ -250,20 +245,20 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 		{
 			// Up and Down are remapped to Left and Right (38→37, 40→39), because a single-line
 			// edit has no rows to move between.
-			if (KeyCode == 38)
+			if (KeyCode == Borland.Vcl.Windows.Unit.VK_UP)
 			{
-				KeyCode = 37;
+				KeyCode = Borland.Vcl.Windows.Unit.VK_LEFT;
 			}
 
-			if (KeyCode == 40)
+			if (KeyCode == Borland.Vcl.Windows.Unit.VK_DOWN)
 			{
-				KeyCode = 39;
+				KeyCode = Borland.Vcl.Windows.Unit.VK_RIGHT;
 			}
 
 			base.GetCommandKey(ref KeyCode, Shift);
 			// The check runs after the base handler, so Enter records the text only once the base
 			// class has processed the key.
-			if (KeyCode == 13 && FAutoComplete != null && (FAutoComplete.AddUnknownOn & TLMDAutoCompleteAddOns.aaControlReturn) != 0)
+			if (KeyCode == Borland.Vcl.Windows.Unit.VK_RETURN && FAutoComplete != null && (FAutoComplete.AddUnknownOn & TLMDAutoCompleteAddOns.aaControlReturn) != 0)
 			{
 				FAutoComplete.Add(this, Text);
 			}
@@ -281,22 +276,20 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 				s = FText;
 			else
 			{
-				int h = 1;
-				int b, c;
-				b = FText == null ? 0 : FText.Length;
-				c = h;
+				int remaining, first;
+				remaining = FText == null ? 0 : FText.Length;
+				first = 1;
 
-				int j = b;
-				int l = c;
-				b = b - c + 1;
-				if (j >= l)
+				int last = remaining;
+				remaining = remaining - first + 1;
+				if (last >= first)
 				{
 					do
 					{
 						s = string.Concat(s, FPasswordChar.ToString());
-						b--;
+						remaining--;
 					}
-					while (b != 0);
+					while (remaining != 0);
 				}
 			}
 		}
@@ -350,145 +343,144 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 
 		protected internal void DrawEditText(int from, [In] string aTxt)
 		{
-			TCanvas b;
-			int c, f, h;
-			uint i;
-			int j, l, r, s;
-			TRect w, x;
-			bool y = Caret.Enabled;
-			h = 0;
-			s = 0;
-			i = 0;
+			TCanvas target;
+			int charPos, stop, selRight;
+			uint clipRgn;
+			int firstDepth, secondDepth, selBottom, selLeft;
+			TRect drawRect, charRect;
+			bool caretWasEnabled = Caret.Enabled;
+			selRight = 0;
+			selLeft = 0;
+			clipRgn = 0;
 			// The caret is hidden while painting and restored in the finally block only if it was
 			// enabled before, so drawing never changes caret visibility.
 			Caret.Disable();
 			if (FOutBuffered && FBack != null)
-				b = FBack.Canvas;
+				target = FBack.Canvas;
 			else 
-				b = Canvas;
+				target = Canvas;
 			try
 			{
-				b.Font = GetFont();
-				b.Font.Color = GetFont().Color;
-				w = FPaintRect;
-				RepaintBack(w);
-				DrawSpecialTextBackground(b, w);
-				w = FTextRect;
+				target.Font = GetFont();
+				target.Font.Color = GetFont().Color;
+				drawRect = FPaintRect;
+				RepaintBack(drawRect);
+				DrawSpecialTextBackground(target, drawRect);
+				drawRect = FTextRect;
 				// When text is scrolled, drawing is clipped to FTextRect and the text origin is
 				// shifted left by FHiddenLeft. The region is deleted again after drawing.
 				if (FHiddenLeft != 0)
 				{
-					i = Borland.Vcl.Windows.Unit.CreateRectRgn(w.Left, w.Top, w.Right, w.Bottom);
-					Borland.Vcl.Windows.Unit.SelectObject(b.Handle, i);
-					w.Left = w.Left - FHiddenLeft;
+					clipRgn = Borland.Vcl.Windows.Unit.CreateRectRgn(drawRect.Left, drawRect.Top, drawRect.Right, drawRect.Bottom);
+					Borland.Vcl.Windows.Unit.SelectObject(target.Handle, clipRgn);
+					drawRect.Left = drawRect.Left - FHiddenLeft;
 				}
 
-				Borland.Vcl.Windows.Unit.SetTextCharacterExtra(b.Handle, Font3D.Tracing);
+				Borland.Vcl.Windows.Unit.SetTextCharacterExtra(target.Handle, Font3D.Tracing);
 				switch (Alignment)
 				{
 					case TAlignment.taRightJustify:
-						w.Left = w.Right - b.TextWidth(aTxt);
+						drawRect.Left = drawRect.Right - target.TextWidth(aTxt);
 						break;
 					case TAlignment.taCenter:
-						w.Left = w.Left + (w.Right - w.Left - b.TextWidth(aTxt)) / 2;
+						drawRect.Left = drawRect.Left + (drawRect.Right - drawRect.Left - target.TextWidth(aTxt)) / 2;
 						break;
 				}
 
-				x = w;
-				j = 0;
-				l = 0;
+				charRect = drawRect;
+				firstDepth = 0;
+				secondDepth = 0;
 				if (SelLength != 0 && !FNoSelection)
 				{
-					int ch = 1;
-					f = aTxt == null ? 0 : aTxt.Length;
-					c = ch;
+					stop = aTxt == null ? 0 : aTxt.Length;
+					charPos = 1;
 
-					// Walks the characters to find s, the x position of the selection start, and
-					// h, the x position where the last selected character ends. SelStart is
+					// Walks the characters to find selLeft, the x position of the selection start, and
+					// selRight, the x position where the last selected character ends. SelStart is
 					// 1-based here.
-					if (f >= c)
+					if (stop >= charPos)
 					{
-						f++;
+						stop++;
 						do
 						{
-							if (c == SelStart)
+							if (charPos == SelStart)
 							{
-								s = x.Left;
-								h = s;
+								selLeft = charRect.Left;
+								selRight = selLeft;
 							}
 
-							x.Left = w.Left + b.TextWidth(SubText(aTxt, 1, c));
-							if (c == SelStart + SelLength - 1) h = x.Left;
-							c++;
+							charRect.Left = drawRect.Left + target.TextWidth(SubText(aTxt, 1, charPos));
+							if (charPos == SelStart + SelLength - 1) selRight = charRect.Left;
+							charPos++;
 						}
-						while (c != f);
+						while (charPos != stop);
 					}
 
-					if (h > w.Right) h = w.Right;
-					// The 3D depth offsets j and l widen the highlight so that it covers the
-					// shadow and light layers of the text.
+					if (selRight > drawRect.Right) selRight = drawRect.Right;
+					// The 3D depth offsets firstDepth and secondDepth widen the highlight so that it
+					// covers the shadow and light layers of the text.
 					switch (Font3D.Style)
 					{
 						case TLMDThreeDStyle.tdShadow:
-							j = Font3D.ShadowDepth;
+							firstDepth = Font3D.ShadowDepth;
 							break;
 						case TLMDThreeDStyle.tdSunken:
-							j = Font3D.LightDepth;
+							firstDepth = Font3D.LightDepth;
 							break;
 						case TLMDThreeDStyle.tdSunkenShadow:
 						case TLMDThreeDStyle.tdRaisedShadow:
-							j = Font3D.LightDepth;
-							l = Font3D.ShadowDepth;
+							firstDepth = Font3D.LightDepth;
+							secondDepth = Font3D.ShadowDepth;
 							break;
 						case TLMDThreeDStyle.tdRaised:
-							l = Font3D.LightDepth;
+							secondDepth = Font3D.LightDepth;
 							break;
 						case TLMDThreeDStyle.tdPColorSunken:
-							j = Font3D.ShadowDepth;
-							l = Font3D.LightDepth;
+							firstDepth = Font3D.ShadowDepth;
+							secondDepth = Font3D.LightDepth;
 							break;
 						case TLMDThreeDStyle.tdNone:
 							break;
 					}
 
-					b.Brush.Style = TBrushStyle.bsClear;
-					b.Brush.Color = HighlightBack;
-					b.Pen.Color = HighlightBack;
+					target.Brush.Style = TBrushStyle.bsClear;
+					target.Brush.Color = HighlightBack;
+					target.Pen.Color = HighlightBack;
 					// The highlight height is the row height plus the 3D offsets, clipped to the
 					// bottom of the text area.
-					r = x.Top + RowHeight(FSpecialText) + j + l;
-					if (r > FTextRect.Bottom) r = FTextRect.Bottom;
+					selBottom = charRect.Top + RowHeight(FSpecialText) + firstDepth + secondDepth;
+					if (selBottom > FTextRect.Bottom) selBottom = FTextRect.Bottom;
 					bool shiftRect = false;
 					if (Font3D.Style == TLMDThreeDStyle.tdRaisedShadow)
 					{
-						TLMDThreeDOrientation by = Font3D.Orientation;
-						shiftRect = by != TLMDThreeDOrientation.toTopRight && by != TLMDThreeDOrientation.toBottomRight;
+						TLMDThreeDOrientation orientation = Font3D.Orientation;
+						shiftRect = orientation != TLMDThreeDOrientation.toTopRight && orientation != TLMDThreeDOrientation.toBottomRight;
 					}
 
 					if (shiftRect)
-						b.Rectangle(s + j + l, x.Top, h + j + l, r);
+						target.Rectangle(selLeft + firstDepth + secondDepth, charRect.Top, selRight + firstDepth + secondDepth, selBottom);
 					else
-						b.Rectangle(s + j, x.Top, h + j, r);
+						target.Rectangle(selLeft + firstDepth, charRect.Top, selRight + firstDepth, selBottom);
 				}
 
-				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(b, aTxt, Font3D, w, 
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(target, aTxt, Font3D, drawRect, 
 				                    DT_SINGLELINE | DT_NOPREFIX, Enabled ? TLMDDrawTextStyles.dtEnabled : TLMDDrawTextStyles.dtDisabled, IntPtr.Zero);
 				// The selected part is drawn a second time in HighlightText color over the
 				// highlight box, using the same 1-based SubText range.
 				if (SelLength != 0 && !FNoSelection)
 				{
-					b.Font.Color = HighlightText;
-					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(b, SubText(aTxt, SelStart, SelLength), Font3D, Borland.Vcl.Types.Unit.Rect(s, w.Top, h + j + l, w.Bottom), DT_SINGLELINE | DT_NOPREFIX, Enabled ? TLMDDrawTextStyles.dtEnabled : TLMDDrawTextStyles.dtDisabled, IntPtr.Zero);
+					target.Font.Color = HighlightText;
+					ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawTextExt(target, SubText(aTxt, SelStart, SelLength), Font3D, Borland.Vcl.Types.Unit.Rect(selLeft, drawRect.Top, selRight + firstDepth + secondDepth, drawRect.Bottom), DT_SINGLELINE | DT_NOPREFIX, Enabled ? TLMDDrawTextStyles.dtEnabled : TLMDDrawTextStyles.dtDisabled, IntPtr.Zero);
 				}
 
-				if (FHiddenLeft != 0) Borland.Vcl.Windows.Unit.DeleteObject(i);
+				if (FHiddenLeft != 0) Borland.Vcl.Windows.Unit.DeleteObject(clipRgn);
 				// With buffered output, the text is drawn off-screen first and then copied to the
 				// screen in one step.
-				if (FOutBuffered) Canvas.CopyRect(FPaintRect, b, FPaintRect);
+				if (FOutBuffered) Canvas.CopyRect(FPaintRect, target, FPaintRect);
 			}
 			finally
 			{
-				if (y) Caret.Enable();
+				if (caretWasEnabled) Caret.Enable();
 			}
 		}
 
@@ -504,17 +496,17 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 			Canvas.Font.Assign(GetFont());
 			if (FAutoSize)
 			{
-				int b;
+				int newHeight;
 				if (Bevel.Mode == TLMDBevelMode.bmWindows)
-					b = 5 + 5 * RowHeight("Qp") / 4;
+					newHeight = 5 + 5 * RowHeight("Qp") / 4;
 				else 
-					b = (Bevel.BevelExtend << 1) + 5 * RowHeight("Qp") / 4;
-				int c;
+					newHeight = (Bevel.BevelExtend << 1) + 5 * RowHeight("Qp") / 4;
+				int newWidth;
 				if (Width < FCustomButtons.Count * FCustomButtonWidth + 30)
-					c = FCustomButtons.Count * FCustomButtonWidth + 30;
+					newWidth = FCustomButtons.Count * FCustomButtonWidth + 30;
 				else 
-					c = Width;
-				SetBounds(Left, Top, c, b);
+					newWidth = Width;
+				SetBounds(Left, Top, newWidth, newHeight);
 			}
 		}
 
@@ -536,18 +528,17 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 
 		protected internal void SetCustomButtonsXPMode(bool Value)
 		{
-			int f = 0;
-			int b = FCustomButtons.Count - 1;
-			int c = f;
-			if (b >= c)
+			int stop = FCustomButtons.Count - 1;
+			int index = 0;
+			if (stop >= index)
 			{
-				b++;
+				stop++;
 				do
 				{
-					FCustomButtons[c].Btn.CtlXP = Value;
-					c++;
+					FCustomButtons[index].Btn.CtlXP = Value;
+					index++;
 				}
-				while (c != b);
+				while (index != stop);
 			}
 		}
 
@@ -556,20 +547,20 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 			if (Focused() && Caret.Enabled)
 			{
 				Borland.Vcl.Windows.Unit.SetTextCharacterExtra(Canvas.Handle, Font3D.Tracing);
-				int b = FTextRect.Left;
-				int c = 0;
+				int caretX = FTextRect.Left;
+				int textLeft = 0;
 				switch (Alignment)
 				{
 					case TAlignment.taLeftJustify:
-						c = FTextRect.Left;
+						textLeft = FTextRect.Left;
 						break;
 					case TAlignment.taRightJustify:
-						c = FTextRect.Right - Canvas.TextWidth(FSpecialText);
-						b = FTextRect.Right;
+						textLeft = FTextRect.Right - Canvas.TextWidth(FSpecialText);
+						caretX = FTextRect.Right;
 						break;
 					case TAlignment.taCenter:
-						c = FTextRect.Left + (FTextRect.Right - FTextRect.Left - Canvas.TextWidth(FSpecialText)) / 2;
-						b = FTextRect.Left + (FTextRect.Right - FTextRect.Left) / 2;
+						textLeft = FTextRect.Left + (FTextRect.Right - FTextRect.Left - Canvas.TextWidth(FSpecialText)) / 2;
+						caretX = FTextRect.Left + (FTextRect.Right - FTextRect.Left) / 2;
 						break;
 				}
 
@@ -577,21 +568,21 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 				{
 					case TLMDThreeDStyle.tdRaised:
 					case TLMDThreeDStyle.tdPColorSunken:
-						c += Font3D.ShadowDepth;
+						textLeft += Font3D.ShadowDepth;
 						break;
 					case TLMDThreeDStyle.tdSunken:
 					case TLMDThreeDStyle.tdSunkenShadow:
-						c += Font3D.LightDepth;
+						textLeft += Font3D.LightDepth;
 						break;
 				}
 
 				// The caret's base x is taken one pixel left. SetZALNETORCaretPos adds the pixel
 				// back later.
-				c--;
+				textLeft--;
 				if (FSpecialText != null
 				    && FSpecialText.Length > 0)
 				{
-					b = Canvas.TextWidth(SubText(FSpecialText, 1, FCurrentChar - 1)) - FHiddenLeft + c;
+					caretX = Canvas.TextWidth(SubText(FSpecialText, 1, FCurrentChar - 1)) - FHiddenLeft + textLeft;
 				}
 
 				switch (Font3D.Style)
@@ -599,38 +590,38 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 					case TLMDThreeDStyle.tdShadow:
 					case TLMDThreeDStyle.tdRaisedShadow:
 					{
-						TLMDThreeDOrientation l = Font3D.Orientation;
-						if (l == TLMDThreeDOrientation.toTopLeft || l == TLMDThreeDOrientation.toBottomLeft)
-							b += Font3D.ShadowDepth;
+						TLMDThreeDOrientation orientation = Font3D.Orientation;
+						if (orientation == TLMDThreeDOrientation.toTopLeft || orientation == TLMDThreeDOrientation.toBottomLeft)
+							caretX += Font3D.ShadowDepth;
 						break;
 					}
 				}
 
 				// If the caret would fall right of the text area, the text scrolls left by the
 				// overflow plus 2 pixels of margin and is redrawn.
-				if (b > FTextRect.Right)
+				if (caretX > FTextRect.Right)
 				{
-					b = b - FTextRect.Right + FTextRect.Left;
-					FHiddenLeft = FHiddenLeft + b + 2;
+					caretX = caretX - FTextRect.Right + FTextRect.Left;
+					FHiddenLeft = FHiddenLeft + caretX + 2;
 					DrawEditText(-1);
 				}
 
 				// If the caret would fall left of the text area while text is scrolled, the text
 				// scrolls back, never past 0. The caret x is then recomputed with the new
 				// FHiddenLeft.
-				if (b < FTextRect.Left && FHiddenLeft != 0)
+				if (caretX < FTextRect.Left && FHiddenLeft != 0)
 				{
-					b = Math.Abs(b) + FTextRect.Left;
-					FHiddenLeft = FHiddenLeft - b - 2;
+					caretX = Math.Abs(caretX) + FTextRect.Left;
+					FHiddenLeft = FHiddenLeft - caretX - 2;
 					if (FHiddenLeft < 0) FHiddenLeft = 0;
 					DrawEditText(-1);
 				}
 
-				b = c;
+				caretX = textLeft;
 				if (FSpecialText != null
 				    && FSpecialText.Length > 0)
 				{
-					b = Canvas.TextWidth(SubText(FSpecialText, 1, FCurrentChar - 1)) - FHiddenLeft + c;
+					caretX = Canvas.TextWidth(SubText(FSpecialText, 1, FCurrentChar - 1)) - FHiddenLeft + textLeft;
 				}
 
 				switch (Font3D.Style)
@@ -638,14 +629,14 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 					case TLMDThreeDStyle.tdShadow:
 					case TLMDThreeDStyle.tdRaisedShadow:
 					{
-						TLMDThreeDOrientation w = Font3D.Orientation;
-						if (w == TLMDThreeDOrientation.toTopLeft || w == TLMDThreeDOrientation.toBottomLeft)
-							b += Font3D.ShadowDepth;
+						TLMDThreeDOrientation orientation = Font3D.Orientation;
+						if (orientation == TLMDThreeDOrientation.toTopLeft || orientation == TLMDThreeDOrientation.toBottomLeft)
+							caretX += Font3D.ShadowDepth;
 						break;
 					}
 				}
 
-				SetZALNETORCaretPos(b + 1, FTextRect.Top);
+				SetZALNETORCaretPos(caretX + 1, FTextRect.Top);
 			}
 		}
 
@@ -700,8 +691,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 			// SetBorders then places the buttons in that freed strip.
 			if (FCustomButtons.Count > 0)
 			{
-				ref TRect b = ref FPaintRect;
-				b.Right = b.Right - FCustomButtons.Count * FCustomButtonWidth;
+				FPaintRect.Right = FPaintRect.Right - FCustomButtons.Count * FCustomButtonWidth;
 			}
 
 			SetBorders();
@@ -724,9 +714,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 			{
 				// FreeAndNil works on an object reference, so the field is routed through a local
 				// variable and the nil result is written back.
-				object b = FCustomButtons;
-				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref b);
-				FCustomButtons = b as TLMDSpecialButtons;
+				object buttons = FCustomButtons;
+				Borland.Vcl.SysUtils.Unit.FreeAndNil(ref buttons);
+				FCustomButtons = buttons as TLMDSpecialButtons;
 				base.Destroy();
 				Disposed_ = true;
 			}
@@ -743,30 +733,29 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 
 		public void SetBorders()
 		{
-			int f = 0;
-			int b;
-			int c = FCustomButtons.Count - 1;
-			b = f;
-			if (c >= b)
+			int index;
+			int stop = FCustomButtons.Count - 1;
+			index = 0;
+			if (stop >= index)
 			{
-				c++;
+				stop++;
 				do
 				{
-					FCustomButtons[b].Btn.Style = FCustomButtonStyle;
+					FCustomButtons[index].Btn.Style = FCustomButtonStyle;
 					// With a flat bevel and no XP styling, buttons start at y 0. Otherwise they
 					// start at the top of the paint rect, so they sit inside the border.
 					if (Bevel.Mode != TLMDBevelMode.bmWindows || UseXP)
-						FCustomButtons[b].Btn.Top = FPaintRect.Top;
+						FCustomButtons[index].Btn.Top = FPaintRect.Top;
 					else 
-						FCustomButtons[b].Btn.Top = 0;
-					FCustomButtons[b].Btn.Width = FCustomButtonWidth;
-					FCustomButtons[b].Btn.Height = FPaintRect.Bottom - FPaintRect.Top;
+						FCustomButtons[index].Btn.Top = 0;
+					FCustomButtons[index].Btn.Width = FCustomButtonWidth;
+					FCustomButtons[index].Btn.Height = FPaintRect.Bottom - FPaintRect.Top;
 					// Buttons are laid out left to right, starting where the shrunken paint rect
 					// ends.
-					FCustomButtons[b].Btn.Left = FPaintRect.Right + b * FCustomButtonWidth;
-					b++;
+					FCustomButtons[index].Btn.Left = FPaintRect.Right + index * FCustomButtonWidth;
+					index++;
 				}
-				while (b != c);
+				while (index != stop);
 			}
 		}
 
