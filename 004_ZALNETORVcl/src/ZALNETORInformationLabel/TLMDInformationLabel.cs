@@ -244,9 +244,9 @@ namespace ZALNETOR.Vcl.ZALNETORInformationLabel
         protected internal Boolean ReturnCaption(ref string s)
         {
             byte j;
-            Boolean f;
+            Boolean changed;
             string infoText;
-            f = true;
+            changed = true;
             s = "";
             if (!FStandartCaption)
                 s = Caption;
@@ -283,7 +283,7 @@ namespace ZALNETOR.Vcl.ZALNETORInformationLabel
                         if (string.CompareOrdinal(infoText ?? "", FKeySet ?? "") != 0)
                             FKeySet = infoText;
                         else
-                            f = false;
+                            changed = false;
                     break;
             }
             switch (FInfo)
@@ -320,7 +320,7 @@ namespace ZALNETOR.Vcl.ZALNETORInformationLabel
             // Cleared here so that a later Paint or CorrectBounds call is not treated as a timer
             // tick.
             timerinv = false;
-            return f;
+            return changed;
         }
         /// <summary>
         /// Skipped while the form is loading, because properties may only be partly read.

@@ -117,12 +117,12 @@ namespace ZALNETOR.Vcl.ZALNETORStopWatch
         [return: Extended]
         public double Stop()
         {
-            double b;
-            double c;
-            double f;
-            double h;
+            double elapsed;
+            double tickSeconds;
+            double ticks;
+            double counterSeconds;
 
-            b = 0;
+            elapsed = 0;
 
             if (FRunning)
             {
@@ -133,22 +133,22 @@ namespace ZALNETOR.Vcl.ZALNETORStopWatch
                     // Unchecked subtraction keeps the interval correct across a tick count wrap,
                     // e.g. 500 - 3000 ms gives -2.5 s only when FStartTime is later; a wrapped int
                     // still differs by the true span.
-                    c = unchecked(FStopTime - FStartTime) / 1000.0;
-                    if (Double.IsInfinity(c) || Double.IsNaN(c))
+                    tickSeconds = unchecked(FStopTime - FStartTime) / 1000.0;
+                    if (Double.IsInfinity(tickSeconds) || Double.IsNaN(tickSeconds))
                         throw new OverflowException();
-                    FResult = c;
+                    FResult = tickSeconds;
                 }
                 else
                 {
-                    f = (double)(FStop - FStart);
-                    if (Double.IsInfinity(f) || Double.IsNaN(f))
+                    ticks = (double)(FStop - FStart);
+                    if (Double.IsInfinity(ticks) || Double.IsNaN(ticks))
                         throw new OverflowException();
                     // Counter ticks divided by the timer frequency give seconds, e.g. 5,000,000
                     // ticks at 10,000,000 per second gives 0.5.
-                    h = f / ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.TimerFrequency;
-                    if (Double.IsInfinity(h) || Double.IsNaN(h))
+                    counterSeconds = ticks / ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.TimerFrequency;
+                    if (Double.IsInfinity(counterSeconds) || Double.IsNaN(counterSeconds))
                         throw new OverflowException();
-                    FResult = h;
+                    FResult = counterSeconds;
                 }
 
                 // Cleared before the cursor and control are restored so the display reads a
@@ -164,10 +164,10 @@ namespace ZALNETOR.Vcl.ZALNETORStopWatch
                     FControl.Enabled = true;
                 }
 
-                b = FResult;
+                elapsed = FResult;
             }
 
-            return b;
+            return elapsed;
         }
 
         #endregion Methods
