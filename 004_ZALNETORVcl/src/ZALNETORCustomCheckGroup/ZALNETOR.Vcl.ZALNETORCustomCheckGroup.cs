@@ -44,12 +44,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckGroup
 			// An index outside the button list is ignored and nothing changes.
 			if ((Index > -1) & Index < FButtons.Count)
 			{
-				ZALNETOR.Vcl.ZALNETORCheckGroupButton.TLMDCheckGroupButton f = (ZALNETOR.Vcl.ZALNETORCheckGroupButton.TLMDCheckGroupButton)FButtons[Index];
+				ZALNETOR.Vcl.ZALNETORCheckGroupButton.TLMDCheckGroupButton box = (ZALNETOR.Vcl.ZALNETORCheckGroupButton.TLMDCheckGroupButton)FButtons[Index];
 				// If the box already has the wanted state, FResult is left untouched and nothing
 				// is recomputed.
-				if (f.Checked != aValue)
+				if (box.Checked != aValue)
 				{
-					f.Checked = aValue;
+					box.Checked = aValue;
 					// FResult is rebuilt from every box rather than by adding or removing one bit,
 					// so it always matches the boxes as they now stand. Example: boxes 0 and 2
 					// checked, box 1 unchecked gives 1 + 4 = 5.
@@ -57,10 +57,10 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckGroup
 					// Under IgnoreValue the sum is skipped and FResult stays 0.
 					if (!IgnoreValue)
 					{
-						for(int h=0, stop_h = FButtons.Count - 1; h <= stop_h; h++)
+						for(int i=0, lastIndex = FButtons.Count - 1; i <= lastIndex; i++)
 						{
-							if (((ZALNETOR.Vcl.ZALNETORCustomCheckBox.TLMDCustomCheckBox)FButtons[h]).Checked)
-								FResult += (int) ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORExp(2, h);
+							if (((ZALNETOR.Vcl.ZALNETORCustomCheckBox.TLMDCustomCheckBox)FButtons[i]).Checked)
+								FResult += (int) ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORExp(2, i);
 						}
 					}
 				}
@@ -69,11 +69,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckGroup
 
 		internal new bool GetItemCheck(int Index)
 		{
-			bool b = false;
+			bool isChecked = false;
 			// An index outside the button list reads as unchecked.
 			if ((Index > -1) && (Index < FButtons.Count))
-				b = ((ZALNETOR.Vcl.ZALNETORCheckGroupButton.TLMDCheckGroupButton)FButtons[Index]).Checked;
-			return b;
+				isChecked = ((ZALNETOR.Vcl.ZALNETORCheckGroupButton.TLMDCheckGroupButton)FButtons[Index]).Checked;
+			return isChecked;
 		}
 
 		/// <summary>
@@ -111,53 +111,53 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckGroup
 			SetButtonCount(((Borland.Vcl.Classes.TStrings)FItems).Count);
 			for(int i=0, stop_i = FButtons.Count - 1; i <= stop_i; i++)
 			{
-				ZALNETOR.Vcl.ZALNETORCheckGroupButton.TLMDCheckGroupButton b = (ZALNETOR.Vcl.ZALNETORCheckGroupButton.TLMDCheckGroupButton)FButtons[i];
+				ZALNETOR.Vcl.ZALNETORCheckGroupButton.TLMDCheckGroupButton box = (ZALNETOR.Vcl.ZALNETORCheckGroupButton.TLMDCheckGroupButton)FButtons[i];
 				// Each box's own redraws are held back while many properties are set, and the
 				// finally block always releases them, even if one assignment throws.
-				b.UpDateNow(true);
+				box.UpDateNow(true);
 				try
 				{
-					b.Caption = ((Borland.Vcl.Classes.TStrings)FItems)[i];
-					b.Alignment.Assign(BtnAlignment);
-					b.GlyphTransparent = FGlyphTransparent;
-					b.GlyphTransparentColor = GlyphTransparentColor;
-					b.GlyphSize = GlyphSize;
-					b.GlyphFlat = GlyphFlat;
-					b.ImageList = get_GlyphImageList();
+					box.Caption = ((Borland.Vcl.Classes.TStrings)FItems)[i];
+					box.Alignment.Assign(BtnAlignment);
+					box.GlyphTransparent = FGlyphTransparent;
+					box.GlyphTransparentColor = GlyphTransparentColor;
+					box.GlyphSize = GlyphSize;
+					box.GlyphFlat = GlyphFlat;
+					box.ImageList = get_GlyphImageList();
 					// The boxes always take the group's colour.
-					b.ParentColor = true;
-					b.GlyphNumber = FNumGlyphs;
-					b.ListIndex = GlyphListIndex;
-					b.ImageIndex = FGlyphIndex;
-					b.FocusStyle = FocusStyle;
-					b.FocusColor = FocusColor;
-					b.UseFocusColor = UseFocusColor;
-					b.Font3D.Assign(Font3D);
-					b.UseBitmap = UseBitmap;
-					b.MultiLine = MultiLine;
-					b.Flat = FlatGlyphs;
-					b.ParentBackground = ParentBackground;
-					b.CtlXP = CtlXP;
-					b.TabStop = TabStop;
+					box.ParentColor = true;
+					box.GlyphNumber = FNumGlyphs;
+					box.ListIndex = GlyphListIndex;
+					box.ImageIndex = FGlyphIndex;
+					box.FocusStyle = FocusStyle;
+					box.FocusColor = FocusColor;
+					box.UseFocusColor = UseFocusColor;
+					box.Font3D.Assign(Font3D);
+					box.UseBitmap = UseBitmap;
+					box.MultiLine = MultiLine;
+					box.Flat = FlatGlyphs;
+					box.ParentBackground = ParentBackground;
+					box.CtlXP = CtlXP;
+					box.TabStop = TabStop;
 					// Help context for each box. ciDefault gives 0, and ciSameAsParent copies the
 					// group's value. ciAutoNumbered counts up from the group's value: with
 					// HelpContext 100, box 0 gets 101 and box 1 gets 102.
 					switch (FID)
 					{
 						case ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDChildHelpContextID.ciDefault:
-							b.HelpContext = 0;
+							box.HelpContext = 0;
 							break;
 						case ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDChildHelpContextID.ciSameAsParent:
-							b.HelpContext = (Borland.Vcl.Classes.THelpContext)HelpContext;
+							box.HelpContext = (Borland.Vcl.Classes.THelpContext)HelpContext;
 							break;
 						case ZALNETOR.Vcl.ZALNETORCustomButtonGroup.TLMDChildHelpContextID.ciAutoNumbered:
-							b.HelpContext = (Borland.Vcl.Classes.THelpContext) ((int) HelpContext + i + 1);
+							box.HelpContext = (Borland.Vcl.Classes.THelpContext) ((int) HelpContext + i + 1);
 							break;
 					}
 				}
 				finally
 				{
-					b.UpDateNow(false);
+					box.UpDateNow(false);
 				}
 			}
 			// The check states are set only after the box count is final, so every bit of the
@@ -174,30 +174,30 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckGroup
 			// FUpdating is raised while the boxes are being set from the value, and lowered at the
 			// end.
 			FUpdating = true;
-			ZALNETOR.Vcl.ZALNETORCheckGroupButton.TLMDCheckGroupButton b;
-			int f;
-			int i;
+			ZALNETOR.Vcl.ZALNETORCheckGroupButton.TLMDCheckGroupButton box;
+			int bit;
+			int bits;
 			// When the control is painted as a copy, the value comes from GetFieldValue instead of
 			// FResult.
 			if ((ControlState & Borland.Vcl.Controls.TControlState.csPaintCopy) != 0)
-				i = GetFieldValue();
+				bits = GetFieldValue();
 			else
-				i = FResult;
+				bits = FResult;
 			// A negative value is treated as 0, so every box ends up unchecked.
-			if (i < 0)
-				i = 0;
+			if (bits < 0)
+				bits = 0;
 			// Under IgnoreValue the boxes keep whatever state they have.
 			if (!IgnoreValue)
 			{
 				for(int j=0, stop_j = FButtons.Count - 1; j <= stop_j; j++)
 				{
-					b = (ZALNETOR.Vcl.ZALNETORCheckGroupButton.TLMDCheckGroupButton)FButtons[j];
-					b.UpDateNow(true);
-					// f is the bit for box j. Example: with i = 5, box 0 (f = 1) and box 2 (f = 4)
-					// are checked, and box 1 (f = 2) is unchecked.
-					f = (int) ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORExp(2, j);
-					b.Checked = ((f & i) == f);
-					b.UpDateNow(false);
+					box = (ZALNETOR.Vcl.ZALNETORCheckGroupButton.TLMDCheckGroupButton)FButtons[j];
+					box.UpDateNow(true);
+					// bit is the bit for box j. Example: with bits = 5, box 0 (bit = 1) and box 2
+					// (bit = 4) are checked, and box 1 (bit = 2) is unchecked.
+					bit = (int) ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORExp(2, j);
+					box.Checked = ((bit & bits) == bit);
+					box.UpDateNow(false);
 				}
 			}
 			FUpdating = false;

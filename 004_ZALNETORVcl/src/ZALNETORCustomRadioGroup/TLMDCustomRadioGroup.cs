@@ -137,7 +137,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomRadioGroup {
     }
 
     protected internal override void UpdateButtons() {
-      lmdradiogroupbutton.TLMDRadioGroupButton LocalButton;
+      lmdradiogroupbutton.TLMDRadioGroupButton button;
       int i;
 
       // The button count is synced to the item count first, so FItems[i] below is valid for every
@@ -145,45 +145,45 @@ namespace ZALNETOR.Vcl.ZALNETORCustomRadioGroup {
       SetButtonCount(FItems.Count);
       FUpdating = true;
       for (i = 0; i <= FButtons.Count - 1; i += 1) {
-        LocalButton = FButtons[i] as lmdradiogroupbutton.TLMDRadioGroupButton;
+        button = FButtons[i] as lmdradiogroupbutton.TLMDRadioGroupButton;
         // Each button is put into update mode, and the finally block always ends it, so the batch
         // of property changes repaints once and an exception cannot leave the button stuck.
-        LocalButton.UpDateNow(true);
+        button.UpDateNow(true);
         try {
-          LocalButton.Caption = FItems[i];
-          LocalButton.Alignment.Assign(BtnAlignment);
-          LocalButton.ImageIndex = FGlyphIndex;
-          LocalButton.ListIndex = GlyphListIndex;
-          LocalButton.ParentColor = true;
-          LocalButton.ImageList = get_GlyphImageList();
-          LocalButton.GlyphTransparent = GlyphTransparent;
-          LocalButton.GlyphTransparentColor = FTransparentColor;
-          LocalButton.GlyphSize = GlyphSize;
-          LocalButton.GlyphFlat = GlyphFlat;
-          LocalButton.FocusStyle = FocusStyle;
-          LocalButton.FocusColor = FocusColor;
-          LocalButton.UseFocusColor = UseFocusColor;
-          LocalButton.Font3D.Assign(Font3D);
-          LocalButton.UseBitmap = UseBitmap;
-          LocalButton.Flat = FlatGlyphs;
-          LocalButton.MultiLine = MultiLine;
-          LocalButton.ParentBackground = ParentBackground;
-          LocalButton.CtlXP = CtlXP;
+          button.Caption = FItems[i];
+          button.Alignment.Assign(BtnAlignment);
+          button.ImageIndex = FGlyphIndex;
+          button.ListIndex = GlyphListIndex;
+          button.ParentColor = true;
+          button.ImageList = get_GlyphImageList();
+          button.GlyphTransparent = GlyphTransparent;
+          button.GlyphTransparentColor = FTransparentColor;
+          button.GlyphSize = GlyphSize;
+          button.GlyphFlat = GlyphFlat;
+          button.FocusStyle = FocusStyle;
+          button.FocusColor = FocusColor;
+          button.UseFocusColor = UseFocusColor;
+          button.Font3D.Assign(Font3D);
+          button.UseBitmap = UseBitmap;
+          button.Flat = FlatGlyphs;
+          button.MultiLine = MultiLine;
+          button.ParentBackground = ParentBackground;
+          button.CtlXP = CtlXP;
           switch (FID) {
             case lmdcustombuttongroup.TLMDChildHelpContextID.ciDefault:
-              LocalButton.HelpContext = 0;
+              button.HelpContext = 0;
               break;
             case lmdcustombuttongroup.TLMDChildHelpContextID.ciSameAsParent:
-              LocalButton.HelpContext = HelpContext;
+              button.HelpContext = HelpContext;
               break;
             case lmdcustombuttongroup.TLMDChildHelpContextID.ciAutoNumbered:
               // Numbering starts one past the group's own context. Example: group HelpContext 100
               // gives the buttons 101, 102, 103.
-              LocalButton.HelpContext = (int)HelpContext + i + 1;
+              button.HelpContext = (int)HelpContext + i + 1;
               break;
           }
         } finally {
-          LocalButton.UpDateNow(false);
+          button.UpDateNow(false);
         }
       }
       // The check mark is set again after all buttons are refreshed, because FResult may have been

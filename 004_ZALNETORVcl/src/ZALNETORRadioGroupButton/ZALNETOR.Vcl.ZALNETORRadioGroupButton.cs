@@ -41,9 +41,9 @@ public class TLMDRadioGroupButton : ZALNETOR.Vcl.ZALNETORRadioButton.TLMDRadioBu
 		// this button is checked but not yet the group's ItemIndex item, so a click on the
 		// already-selected button does not click the group again.
 		if (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState((System.ComponentModel.Component)this) & 16) == 0 && Checked) {
-			ZALNETOR.Vcl.ZALNETORCustomRadioGroup.TLMDCustomRadioGroup b = ((System.ComponentModel.Component)Parent) as ZALNETOR.Vcl.ZALNETORCustomRadioGroup.TLMDCustomRadioGroup;
-			if (b.ItemIndex == -1 || !object.Equals(b.Buttons.get_Items(b.ItemIndex) as TLMDRadioGroupButton, this))
-				((Borland.Vcl.Controls.TControl)b).Click();
+			ZALNETOR.Vcl.ZALNETORCustomRadioGroup.TLMDCustomRadioGroup group = ((System.ComponentModel.Component)Parent) as ZALNETOR.Vcl.ZALNETORCustomRadioGroup.TLMDCustomRadioGroup;
+			if (group.ItemIndex == -1 || !object.Equals(group.Buttons.get_Items(group.ItemIndex) as TLMDRadioGroupButton, this))
+				((Borland.Vcl.Controls.TControl)group).Click();
 		}
 	}
 	[Borland.Delphi.System.MessageMethodAttribute(Borland.Vcl.Messages.Unit.WM_RBUTTONDOWN)]
