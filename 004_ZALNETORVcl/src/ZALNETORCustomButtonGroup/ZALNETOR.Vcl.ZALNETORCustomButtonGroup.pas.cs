@@ -140,12 +140,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
       return result;
     }
     
-    private static void FireChange(ref ButtonGroupState b, TLMDCustomButtonGroup Self) {
+    private static void FireChange(ref ButtonGroupState frame, TLMDCustomButtonGroup Self) {
       if (!Self.IsUpdating()) {
         if (Self.FOnChange != null) {
           // Reports the position of the sender in FButtons, or -1 if the sender is not registered.
           // Nothing is raised while the group is updating.
-          Self.FOnChange(Self, Self.FButtons.IndexOf(b.Sender));
+          Self.FOnChange(Self, Self.FButtons.IndexOf(frame.Sender));
         }
       }
     }
@@ -153,8 +153,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
     internal void ButtonClick(object Sender) {
       int OldResult;
       int I;
-      ButtonGroupState b;
-      b.Sender = Sender;
+      ButtonGroupState frame;
+      frame.Sender = Sender;
       if (!FUpdating) {
         OldResult = FResult;
         // A radio group stores the clicked button's index. A check group recomputes the whole
@@ -162,14 +162,14 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
         if ((this is ZALNETORCustomRadioGroup.TLMDCustomRadioGroup)) {
           // A read-only group keeps its selection, as its buttons keep their state.
           if (!CanModify()) return;
-          FResult = FButtons.IndexOf(b.Sender);
+          FResult = FButtons.IndexOf(frame.Sender);
         }
         else {
           FResult = 0;
           // With IgnoreValue set, the result stays 0 and OnChange fires on every button change,
           // without Click and without the old-versus-new comparison below.
           if (FIgnoreItemCount) {
-            FireChange(ref b, this);
+            FireChange(ref frame, this);
             return;
           }
           {
@@ -191,7 +191,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomButtonGroup {
         // that is already selected raises nothing.
         if (OldResult != FResult) {
           Click();
-          FireChange(ref b, this);
+          FireChange(ref frame, this);
         }
       }
     }

@@ -468,8 +468,8 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
     /// </summary>
     internal void DrawState(TLMDSingleSpinButton btn, int index)
     {
-      SpinButtonPartHolder b;
-      b.ButtonPartState = TLMDButtonPartState.bpsNormal;
+      SpinButtonPartHolder frame;
+      frame.ButtonPartState = TLMDButtonPartState.bpsNormal;
       do
       {
         using (TBitmap tbitmap = new TBitmap())
@@ -486,7 +486,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
             aRect = Borland.Vcl.Types.Unit.Rect(0, 0, this.Width, this.Height - 1);
           else
             aRect = Borland.Vcl.Types.Unit.Rect(0, 0, this.Width - 1, this.Height - 1);
-          if (b.ButtonPartState != TLMDButtonPartState.bpsPressed)
+          if (frame.ButtonPartState != TLMDButtonPartState.bpsPressed)
             ZALNETORGraphUtils.Unit.ZALNETORDrawStdFrame(tbitmap.Canvas, ref aRect, this.FBorderStyle, (ushort) 0);
           else
             ZALNETORGraphUtils.Unit.ZALNETORDrawStdFrame(tbitmap.Canvas, ref aRect, (TLMDBorderStyle) 2, (ushort) 0);
@@ -495,28 +495,28 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
           // The single-arrow cases compare the whole button set with ==. They draw only when
           // exactly that one button is shown.
           if (this.FSpinButtons == TLMDSpinButtons.sbUp)
-            ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 2.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round(height / 2.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), false, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
+            ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 2.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round(height / 2.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref frame), false, frame.ButtonPartState != TLMDButtonPartState.bpsDisabled);
           if (this.FSpinButtons == TLMDSpinButtons.sbDown)
-            ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 2.0 - 3.0))), (int) ((long) (aRect.Top + Math.Round(height / 2.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), true, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
+            ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 2.0 - 3.0))), (int) ((long) (aRect.Top + Math.Round(height / 2.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref frame), true, frame.ButtonPartState != TLMDButtonPartState.bpsDisabled);
           if (this.FSpinButtons == TLMDSpinButtons.sbLeft)
-            TLMDSpinButton.DrawLeftArrow(ref b, this, tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 2.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) height / 2.0 - 1.0))), 2);
+            TLMDSpinButton.DrawLeftArrow(ref frame, this, tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 2.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) height / 2.0 - 1.0))), 2);
           if (this.FSpinButtons == TLMDSpinButtons.sbRight)
-            TLMDSpinButton.DrawRightArrow(ref b, this, tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 2.0))), (int) ((long) (aRect.Top + Math.Round((double) height / 2.0 - 1.0))), 2);
+            TLMDSpinButton.DrawRightArrow(ref frame, this, tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 2.0))), (int) ((long) (aRect.Top + Math.Round((double) height / 2.0 - 1.0))), 2);
           // Only the skewed up/down pair draws a diagonal divider. Its line colours swap when
           // pressed to give a raised or sunken edge.
           if (this.FSpinButtons == (TLMDSpinButtons.sbUp | TLMDSpinButtons.sbDown) && this.FSkew)
           {
             if (btn == TLMDSingleSpinButton.sbUp)
             {
-              ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 4.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) height / 4.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), false, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
-              if (b.ButtonPartState == TLMDButtonPartState.bpsPressed)
+              ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) width / 4.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) height / 4.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref frame), false, frame.ButtonPartState != TLMDButtonPartState.bpsDisabled);
+              if (frame.ButtonPartState == TLMDButtonPartState.bpsPressed)
               {
                 tbitmap.Canvas.Pen.Color = (TColor) 8421504U;
                 tbitmap.Canvas.MoveTo(aRect.Right - 1, aRect.Top);
                 tbitmap.Canvas.LineTo(aRect.Left, aRect.Bottom - 1);
               }
               tbitmap.Canvas.MoveTo(aRect.Right - 1, aRect.Top);
-              if (b.ButtonPartState == TLMDButtonPartState.bpsPressed)
+              if (frame.ButtonPartState == TLMDButtonPartState.bpsPressed)
                 tbitmap.Canvas.Pen.Color = (TColor) 16777215U;
               else
                 tbitmap.Canvas.Pen.Color = (TColor) 12632256U;
@@ -524,18 +524,18 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
             }
             else
             {
-              ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) (3 * width) / 4.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) (3 * height) / 4.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref b), true, b.ButtonPartState != TLMDButtonPartState.bpsDisabled);
-              if (b.ButtonPartState == TLMDButtonPartState.bpsPressed)
+              ZALNETORUtils.Unit.ZALNETORDrawTriangle(tbitmap.Canvas, (int) ((long) (aRect.Left + Math.Round((double) (3 * width) / 4.0 - 2.0))), (int) ((long) (aRect.Top + Math.Round((double) (3 * height) / 4.0 - 2.0))), 3, TLMDSpinButton.GetArrowColor(this, ref frame), true, frame.ButtonPartState != TLMDButtonPartState.bpsDisabled);
+              if (frame.ButtonPartState == TLMDButtonPartState.bpsPressed)
                 tbitmap.Canvas.Pen.Color = (TColor) 16777215U;
               else
                 tbitmap.Canvas.Pen.Color = (TColor) 8421504U;
-              if (b.ButtonPartState == TLMDButtonPartState.bpsPressed)
+              if (frame.ButtonPartState == TLMDButtonPartState.bpsPressed)
                 tbitmap.Canvas.Pen.Color = (TColor) 8421504U;
               else
                 tbitmap.Canvas.Pen.Color = (TColor) 16777215U;
               tbitmap.Canvas.MoveTo(aRect.Right, aRect.Top - 1);
               tbitmap.Canvas.LineTo(aRect.Left - 1, aRect.Bottom);
-              if (b.ButtonPartState == TLMDButtonPartState.bpsPressed)
+              if (frame.ButtonPartState == TLMDButtonPartState.bpsPressed)
               {
                 tbitmap.Canvas.Pen.Color = (TColor) 12632256U;
                 tbitmap.Canvas.MoveTo(aRect.Right, aRect.Top);
@@ -545,13 +545,13 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
           }
           // Target x = state × Width + index × 4 × Width. With Width 20, index 1 and state ordinal
           // 2, the image lands at 120–140.
-          this.FCache.Canvas.CopyRect(Borland.Vcl.Types.Unit.Rect((int) (sbyte) (byte) b.ButtonPartState * tbitmap.Width + (index * tbitmap.Width << 2), 0, ((int) (sbyte) (byte) b.ButtonPartState + 1) * tbitmap.Width + (index * tbitmap.Width << 2), this.FCache.Height), tbitmap.Canvas, Borland.Vcl.Types.Unit.Rect(0, 0, tbitmap.Width, tbitmap.Height));
+          this.FCache.Canvas.CopyRect(Borland.Vcl.Types.Unit.Rect((int) (sbyte) (byte) frame.ButtonPartState * tbitmap.Width + (index * tbitmap.Width << 2), 0, ((int) (sbyte) (byte) frame.ButtonPartState + 1) * tbitmap.Width + (index * tbitmap.Width << 2), this.FCache.Height), tbitmap.Canvas, Borland.Vcl.Types.Unit.Rect(0, 0, tbitmap.Width, tbitmap.Height));
         }
         // The loop steps through the enum ordinals, so it depends on bpsDisabled being the last
         // state.
-        b.ButtonPartState = (TLMDButtonPartState) ((byte) b.ButtonPartState + 1);
+        frame.ButtonPartState = (TLMDButtonPartState) ((byte) frame.ButtonPartState + 1);
       }
-      while (b.ButtonPartState <= TLMDButtonPartState.bpsDisabled);
+      while (frame.ButtonPartState <= TLMDButtonPartState.bpsDisabled);
     }
 
     /// <summary>
@@ -1039,9 +1039,9 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
     /// Hot uses FHotColor, disabled uses a fixed colour, and every other state uses a fixed
     /// default.
     /// </summary>
-    private static TColor GetArrowColor([In] TLMDSpinButton Self, [In] ref SpinButtonPartHolder b)
+    private static TColor GetArrowColor([In] TLMDSpinButton Self, [In] ref SpinButtonPartHolder frame)
     {
-      switch (b.ButtonPartState)
+      switch (frame.ButtonPartState)
       {
         case TLMDButtonPartState.bpsHot:
           return Self.FHotColor;
@@ -1052,7 +1052,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
       }
     }
 
-    private static void DrawLeftArrow([In] ref SpinButtonPartHolder b,
+    private static void DrawLeftArrow([In] ref SpinButtonPartHolder frame,
        [In] TLMDSpinButton Self,
        TCanvas Canvas,
        int x,
@@ -1060,8 +1060,8 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
        int s)
     {
       Canvas.Brush.Style = TBrushStyle.bsSolid;
-      Canvas.Brush.Color = TLMDSpinButton.GetArrowColor(Self, ref b);
-      Canvas.Pen.Color = TLMDSpinButton.GetArrowColor(Self, ref b);
+      Canvas.Brush.Color = TLMDSpinButton.GetArrowColor(Self, ref frame);
+      Canvas.Pen.Color = TLMDSpinButton.GetArrowColor(Self, ref frame);
       // The closed outline is drawn in the arrow colour first. FloodFill then fills the interior
       // from one pixel inside the tip, stopping at that same colour.
       Canvas.Polyline(new TPoint[4]
@@ -1071,14 +1071,14 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
         Borland.Vcl.Types.Unit.Point(x + s, y + s),
         Borland.Vcl.Types.Unit.Point(x, y)
       });
-      Canvas.FloodFill(x + 1, y, TLMDSpinButton.GetArrowColor(Self, ref b), TFillStyle.fsBorder);
+      Canvas.FloodFill(x + 1, y, TLMDSpinButton.GetArrowColor(Self, ref frame), TFillStyle.fsBorder);
     }
 
-    private static void DrawRightArrow([In] ref SpinButtonPartHolder b, [In] TLMDSpinButton Self, TCanvas Canvas, int x, int y, int s)
+    private static void DrawRightArrow([In] ref SpinButtonPartHolder frame, [In] TLMDSpinButton Self, TCanvas Canvas, int x, int y, int s)
     {
       Canvas.Brush.Style = TBrushStyle.bsSolid;
-      Canvas.Brush.Color = TLMDSpinButton.GetArrowColor(Self, ref b);
-      Canvas.Pen.Color = TLMDSpinButton.GetArrowColor(Self, ref b);
+      Canvas.Brush.Color = TLMDSpinButton.GetArrowColor(Self, ref frame);
+      Canvas.Pen.Color = TLMDSpinButton.GetArrowColor(Self, ref frame);
       Canvas.Polyline(new TPoint[4]
       {
         Borland.Vcl.Types.Unit.Point(x, y),
@@ -1086,7 +1086,7 @@ namespace ZALNETOR.Vcl.ZALNETORSpinButton
         Borland.Vcl.Types.Unit.Point(x - s, y + s),
         Borland.Vcl.Types.Unit.Point(x, y)
       });
-      Canvas.FloodFill(x - 1, y, TLMDSpinButton.GetArrowColor(Self, ref b), TFillStyle.fsBorder);
+      Canvas.FloodFill(x - 1, y, TLMDSpinButton.GetArrowColor(Self, ref frame), TFillStyle.fsBorder);
     }
   }
 }
