@@ -97,23 +97,23 @@ namespace ZALNETOR.Vcl.ZALNETORPrinterComboBox {
 
 		[Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_FONTCHANGE)]
 		public virtual void CMFontChange(ref Borland.Vcl.Messages.TMessage Message) {
-			string hold_;
+			string printer;
 			// Save the selection first, because the window recreation in InitHeight can lose it;
 			// it is restored by name afterwards.
-			hold_ = SelectedPrinter;
+			printer = SelectedPrinter;
 			base.CMFontChange(ref Message);
 			InitHeight();
-			SetSelectedPrinter(hold_);
+			SetSelectedPrinter(printer);
 		}
  		
 		[Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CN_COMMAND)]
 		public virtual void CNCommand(ref Borland.Vcl.Messages.TWMCommand Message) {
-			ushort hold_;
+			ushort notifyCode;
 			base.CNCommand(ref Message);
-			hold_ = Message.NotifyCode;
-			// Notify code 1 is treated as the selection changing. Only with poActivatePrinter set
-			// does the choice become the active printer.
-			if (hold_ == 1)
+			notifyCode = Message.NotifyCode;
+			// A selection change makes the choice the active printer, but only with
+			// poActivatePrinter set.
+			if (notifyCode == Borland.Vcl.Windows.Unit.CBN_SELCHANGE)
 				if ((FOptions & TLMDPrinterCBOptions.poActivatePrinter) != 0)
 					Borland.Vcl.Printers.Unit.Printer().PrinterIndex = Borland.Vcl.Printers.Unit.Printer().Printers.IndexOf(Text);
 		}
@@ -124,12 +124,12 @@ namespace ZALNETOR.Vcl.ZALNETORPrinterComboBox {
 		}
 		
 		protected internal override void CreateWnd() {
-			string hold_;
+			string printer;
 			// The selection is saved by name and restored after the new handle exists, since
 			// creating the window can reset the item index.
-			hold_ = SelectedPrinter;
+			printer = SelectedPrinter;
 			base.CreateWnd();
-			SetSelectedPrinter(hold_);
+			SetSelectedPrinter(printer);
 		}
 		
 		/// <summary>
