@@ -841,7 +841,6 @@ public partial class TLMDCustomButton : TButton, ILMDBackground, ILMDThemes, ILM
 		// With a drop-down menu, only OnClick runs and then the menu opens; base.Click is skipped
 		// in this branch.
 		if (FDropDown != null && !FDropped) {
-			TNotifyEvent Tmp = OnClick;
 			if (OnClick != null) OnClick(this); // do user click action
 			DropDown(); // then show menu
 		} else

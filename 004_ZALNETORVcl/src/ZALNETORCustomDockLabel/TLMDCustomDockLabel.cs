@@ -122,11 +122,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomDockLabel
                     // label never holds a control it could not subclass.
                     if (dockedReply != 0)
                     {
-                        ComponentType Temp = null;
-                        ComponentType tempFCtrl = FControl;
+                        ComponentType dockComponent = null;
+                        ComponentType claimedControl = FControl;
                         FControl = null;
 
-                        ZALNETOR.Vcl.ZALNETORBase.Unit.ZALNETORRaiseDockError(Temp, tempFCtrl);
+                        ZALNETOR.Vcl.ZALNETORBase.Unit.ZALNETORRaiseDockError(dockComponent, claimedControl);
                     }
                     else
                     {

@@ -100,7 +100,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomParentPanel
             {
                 if (FBack != null)
                 {
-                    Object tempVar = FBack as Object;
+                    Object tempVar = FBack;
                     FreeAndNil(ref tempVar);
                     FBack = tempVar as TBitmap;
                 }
