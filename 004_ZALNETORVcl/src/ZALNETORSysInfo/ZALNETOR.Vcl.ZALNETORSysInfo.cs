@@ -1113,46 +1113,46 @@ namespace ZALNETOR.Vcl.ZALNETORSysInfo
     {
       uint locale;
       StringBuilder Buffer;
-      int LocalIndex;
+      int lcType;
       locale = GetThreadLocale();
-      // LocalIndex stays 0 for an index outside 0..27, and that 0 is then passed straight to
+      // lcType stays 0 for an index outside 0..27, and that 0 is then passed straight to
       // GetLocaleInfo or SetLocaleInfo.
-      LocalIndex = 0;
+      lcType = 0;
       switch (index)
       {
-        case 0: LocalIndex = LOCALE_ICALENDARTYPE; break;
-        case 1: LocalIndex = LOCALE_ICURRDIGITS; break;
-        case 2: LocalIndex = LOCALE_ICURRENCY; break;
-        case 3: LocalIndex = LOCALE_IDIGITS; break;
-        case 4: LocalIndex = LOCALE_IFIRSTDAYOFWEEK; break;
-        case 5: LocalIndex = LOCALE_IFIRSTWEEKOFYEAR; break;
-        case 6: LocalIndex = LOCALE_ILZERO; break;
-        case 7: LocalIndex = LOCALE_IMEASURE; break;
-        case 8: LocalIndex = LOCALE_INEGCURR; break;
-        case 9: LocalIndex = LOCALE_INEGNUMBER; break;
-        case 10: LocalIndex = LOCALE_ITIME; break;
-        case 11: LocalIndex = LOCALE_S1159; break;
-        case 12: LocalIndex = LOCALE_S2359; break;
-        case 13: LocalIndex = LOCALE_SCURRENCY; break;
-        case 14: LocalIndex = LOCALE_SDATE; break;
-        case 15: LocalIndex = LOCALE_SDECIMAL; break;
-        case 16: LocalIndex = LOCALE_SGROUPING; break;
-        case 17: LocalIndex = LOCALE_SLIST; break;
-        case 18: LocalIndex = LOCALE_SLONGDATE; break;
-        case 19: LocalIndex = LOCALE_SMONDECIMALSEP; break;
-        case 20: LocalIndex = LOCALE_SMONGROUPING; break;
-        case 21: LocalIndex = LOCALE_SMONTHOUSANDSEP; break;
-        case 22: LocalIndex = LOCALE_SNEGATIVESIGN; break;
-        case 23: LocalIndex = LOCALE_SPOSITIVESIGN; break;
-        case 24: LocalIndex = LOCALE_SSHORTDATE; break;
-        case 25: LocalIndex = LOCALE_STHOUSAND; break;
-        case 26: LocalIndex = LOCALE_STIME; break;
-        case 27: LocalIndex = LOCALE_STIMEFORMAT; break;
+        case 0: lcType = LOCALE_ICALENDARTYPE; break;
+        case 1: lcType = LOCALE_ICURRDIGITS; break;
+        case 2: lcType = LOCALE_ICURRENCY; break;
+        case 3: lcType = LOCALE_IDIGITS; break;
+        case 4: lcType = LOCALE_IFIRSTDAYOFWEEK; break;
+        case 5: lcType = LOCALE_IFIRSTWEEKOFYEAR; break;
+        case 6: lcType = LOCALE_ILZERO; break;
+        case 7: lcType = LOCALE_IMEASURE; break;
+        case 8: lcType = LOCALE_INEGCURR; break;
+        case 9: lcType = LOCALE_INEGNUMBER; break;
+        case 10: lcType = LOCALE_ITIME; break;
+        case 11: lcType = LOCALE_S1159; break;
+        case 12: lcType = LOCALE_S2359; break;
+        case 13: lcType = LOCALE_SCURRENCY; break;
+        case 14: lcType = LOCALE_SDATE; break;
+        case 15: lcType = LOCALE_SDECIMAL; break;
+        case 16: lcType = LOCALE_SGROUPING; break;
+        case 17: lcType = LOCALE_SLIST; break;
+        case 18: lcType = LOCALE_SLONGDATE; break;
+        case 19: lcType = LOCALE_SMONDECIMALSEP; break;
+        case 20: lcType = LOCALE_SMONGROUPING; break;
+        case 21: lcType = LOCALE_SMONTHOUSANDSEP; break;
+        case 22: lcType = LOCALE_SNEGATIVESIGN; break;
+        case 23: lcType = LOCALE_SPOSITIVESIGN; break;
+        case 24: lcType = LOCALE_SSHORTDATE; break;
+        case 25: lcType = LOCALE_STHOUSAND; break;
+        case 26: lcType = LOCALE_STIME; break;
+        case 27: lcType = LOCALE_STIMEFORMAT; break;
       }
       // The locale is looked up for the calling thread, not the user default. The buffer size is
       // passed from Capacity, so the two cannot drift apart.
       Buffer = new StringBuilder(1024);
-      GetLocaleInfo(locale, (uint)(LocalIndex), Buffer, Buffer.Capacity);
+      GetLocaleInfo(locale, (uint)(lcType), Buffer, Buffer.Capacity);
       string Result = Buffer.ToString();
       // A locale value that comes back empty is passed on as empty; callers get the value exactly
       // as the system reports it.
@@ -1162,45 +1162,45 @@ namespace ZALNETOR.Vcl.ZALNETORSysInfo
     internal void SetLocalInfo(int index, string aValue)
     {
       uint locale;
-      int LocalIndex;
+      int lcType;
       locale = GetThreadLocale();
-      LocalIndex = 0;
+      lcType = 0;
       // This mapping must match the one in GetLocalInfo case for case, so that each Locale
       // property reads and writes the same LOCALE_ constant.
       switch (index)
       {
-        case 0: LocalIndex = LOCALE_ICALENDARTYPE; break;
-        case 1: LocalIndex = LOCALE_ICURRDIGITS; break;
-        case 2: LocalIndex = LOCALE_ICURRENCY; break;
-        case 3: LocalIndex = LOCALE_IDIGITS; break;
-        case 4: LocalIndex = LOCALE_IFIRSTDAYOFWEEK; break;
-        case 5: LocalIndex = LOCALE_IFIRSTWEEKOFYEAR; break;
-        case 6: LocalIndex = LOCALE_ILZERO; break;
-        case 7: LocalIndex = LOCALE_IMEASURE; break;
-        case 8: LocalIndex = LOCALE_INEGCURR; break;
-        case 9: LocalIndex = LOCALE_INEGNUMBER; break;
-        case 10: LocalIndex = LOCALE_ITIME; break;
-        case 11: LocalIndex = LOCALE_S1159; break;
-        case 12: LocalIndex = LOCALE_S2359; break;
-        case 13: LocalIndex = LOCALE_SCURRENCY; break;
-        case 14: LocalIndex = LOCALE_SDATE; break;
-        case 15: LocalIndex = LOCALE_SDECIMAL; break;
-        case 16: LocalIndex = LOCALE_SGROUPING; break;
-        case 17: LocalIndex = LOCALE_SLIST; break;
-        case 18: LocalIndex = LOCALE_SLONGDATE; break;
-        case 19: LocalIndex = LOCALE_SMONDECIMALSEP; break;
-        case 20: LocalIndex = LOCALE_SMONGROUPING; break;
-        case 21: LocalIndex = LOCALE_SMONTHOUSANDSEP; break;
-        case 22: LocalIndex = LOCALE_SNEGATIVESIGN; break;
-        case 23: LocalIndex = LOCALE_SPOSITIVESIGN; break;
-        case 24: LocalIndex = LOCALE_SSHORTDATE; break;
-        case 25: LocalIndex = LOCALE_STHOUSAND; break;
-        case 26: LocalIndex = LOCALE_STIME; break;
-        case 27: LocalIndex = LOCALE_STIMEFORMAT; break;
+        case 0: lcType = LOCALE_ICALENDARTYPE; break;
+        case 1: lcType = LOCALE_ICURRDIGITS; break;
+        case 2: lcType = LOCALE_ICURRENCY; break;
+        case 3: lcType = LOCALE_IDIGITS; break;
+        case 4: lcType = LOCALE_IFIRSTDAYOFWEEK; break;
+        case 5: lcType = LOCALE_IFIRSTWEEKOFYEAR; break;
+        case 6: lcType = LOCALE_ILZERO; break;
+        case 7: lcType = LOCALE_IMEASURE; break;
+        case 8: lcType = LOCALE_INEGCURR; break;
+        case 9: lcType = LOCALE_INEGNUMBER; break;
+        case 10: lcType = LOCALE_ITIME; break;
+        case 11: lcType = LOCALE_S1159; break;
+        case 12: lcType = LOCALE_S2359; break;
+        case 13: lcType = LOCALE_SCURRENCY; break;
+        case 14: lcType = LOCALE_SDATE; break;
+        case 15: lcType = LOCALE_SDECIMAL; break;
+        case 16: lcType = LOCALE_SGROUPING; break;
+        case 17: lcType = LOCALE_SLIST; break;
+        case 18: lcType = LOCALE_SLONGDATE; break;
+        case 19: lcType = LOCALE_SMONDECIMALSEP; break;
+        case 20: lcType = LOCALE_SMONGROUPING; break;
+        case 21: lcType = LOCALE_SMONTHOUSANDSEP; break;
+        case 22: lcType = LOCALE_SNEGATIVESIGN; break;
+        case 23: lcType = LOCALE_SPOSITIVESIGN; break;
+        case 24: lcType = LOCALE_SSHORTDATE; break;
+        case 25: lcType = LOCALE_STHOUSAND; break;
+        case 26: lcType = LOCALE_STIME; break;
+        case 27: lcType = LOCALE_STIMEFORMAT; break;
       }
       // The value is written to the current thread's locale. Windows then applies it as the user's
       // locale setting, not just for this process.
-      SetLocaleInfo(locale, (uint)(LocalIndex), aValue);
+      SetLocaleInfo(locale, (uint)(lcType), aValue);
     }
 
     public TLMDPercent FreeSys()
