@@ -40,8 +40,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
 	[return: TLMDAboutVarAttribute()]
         public string get_About()
         {
-            string Result = base.About;
-            return Result;
+            return base.About;
         }
         public void set_About([TLMDAboutVarAttribute()] string Value)
         {
@@ -49,8 +48,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         }
         public bool stored_About()
         {
-            bool Result = base.stored_About();
-            return Result;
+            return base.stored_About();
         }
         /// <summary>
         /// DefaultValue only decides whether the designer treats the value as changed and writes it
@@ -63,8 +61,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                TAlignment Result = base.Alignment;
-                return Result;
+                return base.Alignment;
             }
             set
             {
@@ -77,8 +74,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                bool Result = base.AutoSelect;
-                return Result;
+                return base.AutoSelect;
             }
             set
             {
@@ -90,8 +86,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                TLMDBevel Result = base.Bevel;
-                return Result;
+                return base.Bevel;
             }
             set
             {
@@ -108,8 +103,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                char Result = base.BlankChar;
-                return Result;
+                return base.BlankChar;
             }
             set
             {
@@ -121,8 +115,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                TLMDCaret Result = base.Caret;
-                return Result;
+                return base.Caret;
             }
             set
             {
@@ -135,8 +128,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                TEditCharCase Result = base.CharCase;
-                return Result;
+                return base.CharCase;
             }
             set
             {
@@ -148,8 +140,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                TLMDCurrencySettings Result = base.CurrencySettings;
-                return Result;
+                return base.CurrencySettings;
             }
             set
             {
@@ -161,8 +152,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                TLMDSpecialButtons Result = base.CustomButtons;
-                return Result;
+                return base.CustomButtons;
             }
             set
             {
@@ -179,8 +169,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                TLMDUserButtonStyle Result = base.CustomButtonsStyle;
-                return Result;
+                return base.CustomButtonsStyle;
             }
             set
             {
@@ -196,8 +185,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                int Result = base.CustomButtonWidth;
-                return Result;
+                return base.CustomButtonWidth;
             }
             set
             {
@@ -210,8 +198,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                bool Result = base.CustomButtonParentCtlXP;
-                return Result;
+                return base.CustomButtonParentCtlXP;
             }
             // The [In] on the value parameter of this setter and of the others marked the same way
             // only adds metadata. It does not change the value that is passed.
@@ -226,8 +213,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                TLMDDateFormat Result = base.DateSettings;
-                return Result;
+                return base.DateSettings;
             }
             set
             {
@@ -244,8 +230,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                int Result = base.Decimals;
-                return Result;
+                return base.Decimals;
             }
             set
             {
@@ -258,8 +243,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                bool Result = base.Flat;
-                return Result;
+                return base.Flat;
             }
             set
             {
@@ -272,8 +256,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                bool Result = base.FocusOnMouseAbove;
-                return Result;
+                return base.FocusOnMouseAbove;
             }
             set
             {
@@ -282,8 +265,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         }
         public TFont get_Font()
         {
-            TFont Result = base.Font;
-            return Result;
+            return base.Font;
         }
         public void set_Font(TFont Value)
         {
@@ -295,16 +277,14 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         /// </summary>
         public bool stored_Font()
         {
-            bool Result = base.stored_Font();
-            return Result;
+            return base.stored_Font();
         }
         [System.ComponentModel.Browsable(true)]
         public new TLMD3DCaption Font3D
         {
             get
             {
-                TLMD3DCaption Result = base.Font3D;
-                return Result;
+                return base.Font3D;
             }
             set
             {
@@ -317,8 +297,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                bool Result = base.ForceMaskCheck;
-                return Result;
+                return base.ForceMaskCheck;
             }
             [param: In]
             set
@@ -332,8 +311,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                int Result = base.ImageIndex;
-                return Result;
+                return base.ImageIndex;
             }
             set
             {
@@ -342,8 +320,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         }
         public TCustomImageList get_ImageList()
         {
-            TCustomImageList Result = base.ImageList;
-            return Result;
+            return base.ImageList;
         }
         public void set_ImageList(TCustomImageList aValue)
         {
@@ -351,8 +328,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         }
         public bool stored_ImageList()
         {
-            bool Result = base.stored_ImageList();
-            return Result;
+            return base.stored_ImageList();
         }
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.DefaultValue(0)]
@@ -360,8 +336,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                int Result = base.ListIndex;
-                return Result;
+                return base.ListIndex;
             }
             set
             {
@@ -373,8 +348,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                string Result = base.Mask;
-                return Result;
+                return base.Mask;
             }
             set
             {
@@ -391,8 +365,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                TLMDMaskType Result = base.MaskType;
-                return Result;
+                return base.MaskType;
             }
             set
             {
@@ -408,8 +381,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                int Result = base.MaxLength;
-                return Result;
+                return base.MaxLength;
             }
             set
             {
@@ -426,8 +398,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                TLMDNumberBase Result = base.NumberBase;
-                return Result;
+                return base.NumberBase;
             }
             set
             {
@@ -440,8 +411,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                bool Result = base.OEMConvert;
-                return Result;
+                return base.OEMConvert;
             }
             set
             {
@@ -454,8 +424,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                TLMDEditOptions Result = base.Options;
-                return Result;
+                return base.Options;
             }
             set
             {
@@ -468,8 +437,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                bool Result = base.ReadOnly;
-                return Result;
+                return base.ReadOnly;
             }
             set
             {
@@ -481,8 +449,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                string Result = base.Suffix;
-                return Result;
+                return base.Suffix;
             }
             set
             {
@@ -495,8 +462,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                bool Result = base.TabOnEnter;
-                return Result;
+                return base.TabOnEnter;
             }
             set
             {
@@ -505,8 +471,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         }
         public string get_Text()
         {
-            string Result = base.Text;
-            return Result;
+            return base.Text;
         }
         public void set_Text([In] string aValue)
         {
@@ -518,8 +483,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         /// </summary>
         public bool stored_Text()
         {
-            bool Result = base.stored_Text();
-            return Result;
+            return base.stored_Text();
         }
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.DefaultValue((short)0)]
@@ -527,8 +491,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         {
             get
             {
-                bool Result = base.Transparent;
-                return Result;
+                return base.Transparent;
             }
             set
             {
@@ -542,8 +505,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TLMDOnBtnClick get_OnBtnClick()
         {
-            TLMDOnBtnClick Result = base.get_OnBtnClick();
-            return Result;
+            return base.get_OnBtnClick();
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnBtnClick(TLMDOnBtnClick Value)
@@ -570,8 +532,7 @@ public partial class TLMDMaskEdit : TLMDCustomMaskEdit
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TLMDOnUserRule get_OnUserRule()
         {
-            TLMDOnUserRule Result = base.get_OnUserRule();
-            return Result;
+            return base.get_OnUserRule();
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnUserRule(TLMDOnUserRule Value)
@@ -623,8 +584,7 @@ public partial class TLMDLabeledMaskEdit : TLMDMaskEdit
     {
         get
         {
-            TLabelPosition Result = base.LabelPosition;
-            return Result;
+            return base.LabelPosition;
         }
         [param: In]
         set
@@ -642,8 +602,7 @@ public partial class TLMDLabeledMaskEdit : TLMDMaskEdit
     {
         get
         {
-            int Result = base.LabelSpacing;
-            return Result;
+            return base.LabelSpacing;
         }
         [param: In]
         set
@@ -660,8 +619,7 @@ public partial class TLMDLabeledMaskEdit : TLMDMaskEdit
     {
         get
         {
-            bool Result = base.LabelSync;
-            return Result;
+            return base.LabelSync;
         }
         [param: In]
         set
@@ -678,8 +636,7 @@ public partial class TLMDLabeledMaskEdit : TLMDMaskEdit
     {
         get
         {
-            TLMDBoundLabel Result = base.EditLabel;
-            return Result;
+            return base.EditLabel;
         }
     }
     static TLMDLabeledMaskEdit()

@@ -699,8 +699,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomComboBox
 
 		public bool SupportsDefaultIndication()
 		{
-			bool result = false;
-			return result;
+			return false;
 		}
 
 		[Browsable(false)]

@@ -429,8 +429,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFormFill
 
 		public bool isTransparentSet()
 		{
-			bool res = false;
-			return res;
+			return false;
 		}
 
 		/// <summary>

@@ -150,8 +150,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomLImage
         /// </summary>
         public override bool isTransparentSet()
         {
-            bool result = base.isTransparentSet() || SilentMove;
-            return result;
+            return base.isTransparentSet() || SilentMove;
         }
 
         #region Properties

@@ -875,8 +875,7 @@ namespace ZALNETOR.Vcl.ZALNETORSysInfo
     {
       // A new temporary file name with a "tmp" extension is produced on every read of
       // TempFileName.
-      string Result = LMDSITempFile("tmp");
-      return Result;
+      return LMDSITempFile("tmp");
     }
     
     internal TStringList GetFonts()
