@@ -771,9 +771,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 
 		public bool stored_Text()
 		{
-			bool r;
-			r = base.stored_Text();
-			return r;
+			return base.stored_Text();
 		}
 
 		#region Properties/published
@@ -871,9 +869,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomEdit
 
 		public bool stored_Font()
 		{
-			bool r;
-			r = base.stored_Font();
-			return r;
+			return base.stored_Font();
 		}
 
 		[BrowsableAttribute(true)]

@@ -1855,16 +1855,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 		
 		protected internal override int CalcMouseCol(int XPos)
 		{
-			int Result;
-			Result = 0;
-			return Result;
+			return 0;
 		}
 		
 		protected internal override int CalcMouseRow(int YPos)
 		{
-			int Result;
-			Result = 0;
-			return Result;
+			return 0;
 		}
 		
 		/// <summary>

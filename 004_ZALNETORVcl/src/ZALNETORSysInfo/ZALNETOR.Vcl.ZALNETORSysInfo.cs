@@ -900,16 +900,12 @@ namespace ZALNETOR.Vcl.ZALNETORSysInfo
     
     internal byte GetProcessorNumber()
     {
-      byte Result;
-      Result = LMDSIProcessorCount();
-      return Result;
+      return LMDSIProcessorCount();
     }
     
     internal byte GetColorDepth()
     {
-      byte Result;
-      Result = LMDSIColorDepth();
-      return Result;
+      return LMDSIColorDepth();
     }
     
     /// <summary>
