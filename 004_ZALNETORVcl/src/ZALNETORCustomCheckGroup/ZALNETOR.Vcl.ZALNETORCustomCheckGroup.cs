@@ -109,7 +109,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckGroup
 		{
 			// Boxes are created or freed until there is exactly one per item.
 			SetButtonCount(((Borland.Vcl.Classes.TStrings)FItems).Count);
-			for(int i=0, stop_i = FButtons.Count - 1; i <= stop_i; i++)
+			for(int i=0, lastIndex = FButtons.Count - 1; i <= lastIndex; i++)
 			{
 				ZALNETOR.Vcl.ZALNETORCheckGroupButton.TLMDCheckGroupButton box = (ZALNETOR.Vcl.ZALNETORCheckGroupButton.TLMDCheckGroupButton)FButtons[i];
 				// Each box's own redraws are held back while many properties are set, and the
@@ -189,7 +189,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomCheckGroup
 			// Under IgnoreValue the boxes keep whatever state they have.
 			if (!IgnoreValue)
 			{
-				for(int j=0, stop_j = FButtons.Count - 1; j <= stop_j; j++)
+				for(int j=0, lastIndex = FButtons.Count - 1; j <= lastIndex; j++)
 				{
 					box = (ZALNETOR.Vcl.ZALNETORCheckGroupButton.TLMDCheckGroupButton)FButtons[j];
 					box.UpDateNow(true);
