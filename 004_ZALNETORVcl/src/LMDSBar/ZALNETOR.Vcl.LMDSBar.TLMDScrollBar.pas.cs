@@ -448,8 +448,8 @@ namespace ZALNETOR.Vcl.LMDSBar
 		protected internal override void MouseDown(Borland.Vcl.Controls.TMouseButton Button, Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
 		{
 			// FBlackSpace is false, so SaveAndFillRect does nothing here.
-			ZALNETOR.Vcl.LMDSBar.ScrollBarBackState ab = default(ZALNETOR.Vcl.LMDSBar.ScrollBarBackState);
-			ab.FBlackSpace = false;
+			ZALNETOR.Vcl.LMDSBar.ScrollBarBackState backState = default(ZALNETOR.Vcl.LMDSBar.ScrollBarBackState);
+			backState.FBlackSpace = false;
 			if ( !this.Focused()  &  this.CanBeFocused)
 			{
 				this.SetFocus();
@@ -468,7 +468,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 						// it pages forward. A press on the thumb itself does not page.
 						if (Y < this.FBtnS.Top)
 						{
-							ZALNETOR.Vcl.LMDSBar.TLMDScrollBar.SaveAndFillRect(this, ref ab, this.FPaintRect.Left, this.FPaintRect.Top + this.FButtonWidth, this.FPaintRect.Right, this.FBtnS.Top);
+							ZALNETOR.Vcl.LMDSBar.TLMDScrollBar.SaveAndFillRect(this, ref backState, this.FPaintRect.Left, this.FPaintRect.Top + this.FButtonWidth, this.FPaintRect.Right, this.FBtnS.Top);
 							this.Position = this.FPosition - this.FLarge;
 							this.ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scPageUp);
 						}
@@ -476,7 +476,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 						{
 							if (Y > this.FBtnS.Top + this.FBtnS.Height)
 							{
-								ZALNETOR.Vcl.LMDSBar.TLMDScrollBar.SaveAndFillRect(this, ref ab, this.FPaintRect.Left, this.FBtnS.Top + this.FBtnS.Height, this.FPaintRect.Right, this.FPaintRect.Bottom - this.FButtonWidth);
+								ZALNETOR.Vcl.LMDSBar.TLMDScrollBar.SaveAndFillRect(this, ref backState, this.FPaintRect.Left, this.FBtnS.Top + this.FBtnS.Height, this.FPaintRect.Right, this.FPaintRect.Bottom - this.FButtonWidth);
 								this.Position = this.FPosition + this.FLarge;
 								this.ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scPageDown);
 							}
@@ -487,7 +487,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 					{
 						if (X < this.FBtnS.Left)
 						{
-							ZALNETOR.Vcl.LMDSBar.TLMDScrollBar.SaveAndFillRect(this, ref ab, this.FPaintRect.Left + this.FButtonWidth, this.FPaintRect.Top, this.FBtnS.Left, this.FPaintRect.Bottom);
+							ZALNETOR.Vcl.LMDSBar.TLMDScrollBar.SaveAndFillRect(this, ref backState, this.FPaintRect.Left + this.FButtonWidth, this.FPaintRect.Top, this.FBtnS.Left, this.FPaintRect.Bottom);
 							this.Position = this.FPosition - this.FLarge;
 							this.ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scPageUp);
 						}
@@ -495,7 +495,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 						{
 							if (X > this.FBtnS.Left + this.FBtnS.Width)
 							{
-								ZALNETOR.Vcl.LMDSBar.TLMDScrollBar.SaveAndFillRect(this, ref ab, this.FBtnS.Left + this.FBtnS.Width, this.FPaintRect.Top, this.FPaintRect.Right - this.FButtonWidth, this.FPaintRect.Bottom);
+								ZALNETOR.Vcl.LMDSBar.TLMDScrollBar.SaveAndFillRect(this, ref backState, this.FBtnS.Left + this.FBtnS.Width, this.FPaintRect.Top, this.FPaintRect.Right - this.FButtonWidth, this.FPaintRect.Bottom);
 								this.Position = this.FPosition + this.FLarge;
 								this.ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scPageDown);
 							}
