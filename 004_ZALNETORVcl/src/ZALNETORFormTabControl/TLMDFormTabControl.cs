@@ -69,10 +69,10 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
 
         internal void SetActiveForm(TCustomForm aValue)
         {
-            int b;
-            b = FList.IndexOf(aValue);
-            if (b != -1)
-                this.SetActiveFormIndex(b);
+            int index;
+            index = FList.IndexOf(aValue);
+            if (index != -1)
+                this.SetActiveFormIndex(index);
         }
 
         /// <summary>
@@ -81,19 +81,19 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
         /// </summary>
         internal void SetActiveFormIndex(int aValue)
         {
-            TCustomForm b;
-            bool c;
+            TCustomForm form;
+            bool cancel;
 
             if (aValue != FActiveIndex)
             {
-                // c starts false; the OnChanging handler sets it true to veto the switch, leaving
+                // cancel starts false; the OnChanging handler sets it true to veto the switch, leaving
                 // the current page and TabIndex untouched.
-                c = false;
+                cancel = false;
 
                 if (FOnChanging != null)
-                    FOnChanging(this, this[aValue], ref c);
+                    FOnChanging(this, this[aValue], ref cancel);
 
-                if (!c)
+                if (!cancel)
                 {
                     // The old page is hidden first, so HideForm sees FActiveIndex still pointing
                     // at it and can release its resources when SaveResources is set.
@@ -106,22 +106,22 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
 
                     if (FActiveIndex != -1)
                     {
-                        b = this[FActiveIndex];
+                        form = this[FActiveIndex];
                         // A page whose resources were released by HideForm has no handle; it is
                         // recreated here before the window calls below use it.
-                        if (!b.HandleAllocated())
-                            b.HandleNeeded();
+                        if (!form.HandleAllocated())
+                            form.HandleNeeded();
 
                         try
                         {
                             // The style value packs child and visible window bits so the window
                             // can be reparented into this control; style and extended style are
                             // set before SetParent so it arrives with no border or caption.
-                            Borland.Vcl.Windows.Unit.SetWindowLong(b.Handle, -16, 1174405120);
-                            Borland.Vcl.Windows.Unit.SetWindowLong(b.Handle, -20, 0);
-                            Borland.Vcl.Windows.Unit.SetParent(b.Handle, this.Handle);
-                            b.Align = Borland.Vcl.Controls.TAlign.alClient;
-                            b.BringToFront();
+                            Borland.Vcl.Windows.Unit.SetWindowLong(form.Handle, Borland.Vcl.Windows.Unit.GWL_STYLE, 1174405120);
+                            Borland.Vcl.Windows.Unit.SetWindowLong(form.Handle, Borland.Vcl.Windows.Unit.GWL_EXSTYLE, 0);
+                            Borland.Vcl.Windows.Unit.SetParent(form.Handle, this.Handle);
+                            form.Align = Borland.Vcl.Controls.TAlign.alClient;
+                            form.BringToFront();
                         }
                         finally
                         {
@@ -129,13 +129,13 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
                             // reparenting throws. Focus is only moved when this control has a
                             // visible handle and is not loading, since focusing a hidden window
                             // raises an error.
-                            b.Visible = true;
+                            form.Visible = true;
                             if ((this.HandleAllocated()) && (Borland.Vcl.Windows.Unit.IsWindowVisible((uint)this.Handle)) && 
                                 ((((int)TComponentHelper.get_ComponentState(this)) & csLoading) == 0))
-                                if (b.ActiveControl != null)
-                                    b.ActiveControl.SetFocus();
+                                if (form.ActiveControl != null)
+                                    form.ActiveControl.SetFocus();
                                 else
-                                    b.SetFocus();
+                                    form.SetFocus();
                         }
 
                         // OnChange is raised only after a page is actually shown, never on a veto
@@ -164,7 +164,7 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
             // the base control.
             if ((Message.CharCode == 9) && (Borland.Vcl.Windows.Unit.GetKeyState(VK_CONTROL) < 0))
             {
-                this.SelectNextForm(Borland.Vcl.Windows.Unit.GetKeyState(16) >= 0);
+                this.SelectNextForm(Borland.Vcl.Windows.Unit.GetKeyState(Borland.Vcl.Windows.Unit.VK_SHIFT) >= 0);
                 Message.Result = (IntPtr)1;
             }
             else
@@ -178,13 +178,13 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
 
         public override int AddFormExt(Borland.Vcl.Forms.TCustomForm aValue, bool Display)
         {
-            int b;
-            TForm c;
+            int index;
+            TForm form;
 
             // The window list and Tabs must stay in step, so a window's index in FList is also its
             // tab index. Adding the same window twice gives it two entries.
-            b = FList.Add(aValue);
-            if (b != -1)
+            index = FList.Add(aValue);
+            if (index != -1)
             {
 
                 // With UseResForms the window is not parented to this control here; it is sized to
@@ -193,27 +193,27 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
                     aValue.Parent = this;
 
                 aValue.Visible = false;
-                // The cast assumes aValue is a TForm; any other TCustomForm makes c null and the
+                // The cast assumes aValue is a TForm; any other TCustomForm makes form null and the
                 // next line throws.
-                c = aValue as TForm;
-                Tabs.Add(c.Caption);
-                c.BorderStyle = TFormBorderStyle.bsNone;
-                c.BorderIcons = default(TBorderIcons);
+                form = aValue as TForm;
+                Tabs.Add(form.Caption);
+                form.BorderStyle = TFormBorderStyle.bsNone;
+                form.BorderIcons = default(TBorderIcons);
 
                 if (FUseRes)
-                    c.BoundsRect = this.DisplayRect;
+                    form.BoundsRect = this.DisplayRect;
                 else
-                    c.Position = TPosition.poDefault;
+                    form.Position = TPosition.poDefault;
 
                 // A window added without Display is never shown here, so with SaveResources its
                 // resources are released at once.
                 if (Display)
-                    ActiveFormIndex = b;
+                    ActiveFormIndex = index;
                 else
                     if (FSaveResources)
                         ZALNETOR.Vcl.ZALNETORResWinControl.Unit.ZALNETORFreeResources(aValue);
             }
-            return b;
+            return index;
         }
 
         public int AddFormClass([Borland.Delphi.System.TAliasType(typeof(TFormClass))] TForm.FormClassRef aValue, bool Display)
@@ -223,15 +223,15 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
 
         public int AddFormClassExt([Borland.Delphi.System.TAliasType(typeof(TFormClass))] TForm.FormClassRef aValue, bool Display, string Caption)
         {
-            TCustomForm b;
+            TCustomForm form;
             // An empty caption keeps whatever caption the created window already has.
             if (String.CompareOrdinal(Caption, "") == 0)
                 return AddFormExt((aValue.CreateInstance(this) as TForm), Display);
             else
             {
-                b = (aValue.CreateInstance(this) as TForm);
-                b.Caption = Caption;
-                return AddFormExt(b, Display);
+                form = (aValue.CreateInstance(this) as TForm);
+                form.Caption = Caption;
+                return AddFormExt(form, Display);
             }
         }
 
@@ -242,42 +242,42 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
         /// </summary>
         public TCustomForm FindNextForm(TCustomForm CurForm, bool GoForward)
         {
-            int b;
-            TCustomForm c;
-            c = null;
-            b = FList.IndexOf(CurForm);
+            int index;
+            TCustomForm form;
+            form = null;
+            index = FList.IndexOf(CurForm);
 
-            if (((CurForm != null) && (b != -1)))
+            if (((CurForm != null) && (index != -1)))
                 if (GoForward)
                 {
-                    b = b + 1;
-                    while (b < FList.Count)
+                    index = index + 1;
+                    while (index < FList.Count)
                     {
-                        if (FList.get_Items(b) != null)
+                        if (FList.get_Items(index) != null)
                         {
-                            c = (FList.get_Items(b) as TCustomForm);
+                            form = (FList.get_Items(index) as TCustomForm);
                             break;
                         }
-                        b = b + 1;
+                        index = index + 1;
                     }
                 }
                 else
                 {
-                    b = b - 1;
-                    if (b >= 0)
+                    index = index - 1;
+                    if (index >= 0)
                         while (true)
                         {
-                            if (FList.get_Items(b) != null)
+                            if (FList.get_Items(index) != null)
                             {
-                                c = (FList.get_Items(b) as TCustomForm);
+                                form = (FList.get_Items(index) as TCustomForm);
                                 break;
                             }
-                            b = b - 1;
-                            if (b < 0)
+                            index = index - 1;
+                            if (index < 0)
                                 break;
                         }
                 }
-            return c;
+            return form;
         }
 
         /// <summary>
@@ -286,9 +286,9 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
         /// </summary>
         public void HideForm(TCustomForm aValue)
         {
-            int b;
-            b = FList.IndexOf(aValue);
-            if (FActiveIndex == b)
+            int index;
+            index = FList.IndexOf(aValue);
+            if (FActiveIndex == index)
             {
                 // Align is cleared so the hidden window no longer takes part in this control's
                 // layout.
@@ -307,21 +307,21 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
         /// </summary>
         public void MoveForm(TCustomForm aValue, int NewIndex)
         {
-            int b, c;
-            b = FList.IndexOf(aValue);
-            if (b != -1)
+            int oldIndex, activeIndex;
+            oldIndex = FList.IndexOf(aValue);
+            if (oldIndex != -1)
             {
-                c = FActiveIndex;
-                TCustomForm f = ActiveForm;
+                activeIndex = FActiveIndex;
+                TCustomForm shownForm = ActiveForm;
                 if (FActiveIndex != -1)
                     HideForm(ActiveForm);
-                FList.Move(b, NewIndex);
-                Tabs.Move(b, NewIndex);
-                if (c != -1)
-                    c = FList.IndexOf(f);
+                FList.Move(oldIndex, NewIndex);
+                Tabs.Move(oldIndex, NewIndex);
+                if (activeIndex != -1)
+                    activeIndex = FList.IndexOf(shownForm);
                 // FActiveIndex is -1 after HideForm, so this call always differs and raises
                 // OnChanging, which may veto and leave no page shown.
-                this.SetActiveFormIndex(c);
+                this.SetActiveFormIndex(activeIndex);
                 this.TabIndex = FActiveIndex;
             }
         }
@@ -333,19 +333,19 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
         /// </summary>
         public void RemoveForm(TCustomForm aValue, bool FreeForm)
         {
-            int b;
-            b = FList.IndexOf(aValue);
-            if (b != -1)
+            int index;
+            index = FList.IndexOf(aValue);
+            if (index != -1)
             {
-                if (FActiveIndex == b)
+                if (FActiveIndex == index)
                     HideForm(aValue);
-                else if (b < FActiveIndex)
+                else if (index < FActiveIndex)
                     FActiveIndex = FActiveIndex - 1;
-                Tabs.Delete(b);
+                Tabs.Delete(index);
                 FList.Remove(aValue);
-                if (b >= FList.Count)
-                    b = FList.Count - 1;
-                SetActiveFormIndex(b);
+                if (index >= FList.Count)
+                    index = FList.Count - 1;
+                SetActiveFormIndex(index);
                 this.TabIndex = FActiveIndex;
                 // The window is freed only after it has been taken out of both lists, so no entry
                 // refers to a freed window.
@@ -367,20 +367,20 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
         /// </summary>
         public bool SetActiveFormByName(string aValue)
         {
-            int c;
-            bool f;
-            f = false;
+            int index;
+            bool found;
+            found = false;
 
-            for (c = 0; c <= FList.Count - 1; c++)
+            for (index = 0; index <= FList.Count - 1; index++)
             {
-                if (String.CompareOrdinal((FList.get_Items(c) as TCustomForm).Caption, aValue) == 0)
+                if (String.CompareOrdinal((FList.get_Items(index) as TCustomForm).Caption, aValue) == 0)
                 {
-                    ActiveFormIndex = c;
-                    f = true;
+                    ActiveFormIndex = index;
+                    found = true;
                     break;
                 }
             }
-            return f;
+            return found;
         }
 
         [Borland.Delphi.System.MessageMethod(WM_THEMECHANGED)]
@@ -388,9 +388,9 @@ namespace ZALNETOR.Vcl.ZALNETORFormTabControl
         {
             // The message is boxed for DefaultHandler and unboxed back so changes made by default
             // handling are kept before the theme is passed on.
-            object b = Message;
-            this.DefaultHandler(ref b);
-            Message = b as TWMKey;
+            object msgObject = Message;
+            this.DefaultHandler(ref msgObject);
+            Message = msgObject as TWMKey;
             DoThemeChanged();
             Message.Result = (IntPtr)1;
         }
