@@ -234,18 +234,18 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
         /// </summary>
         internal bool GetBoolean([In] int Index)
         {
-            bool b = false;
+            bool result = false;
 
             switch (Index)
             {
                 case 0:
-                    b = (FOptions & TLMDTrayIconOptions.tioDisableCloseButton) != 0;
+                    result = (FOptions & TLMDTrayIconOptions.tioDisableCloseButton) != 0;
                     break;
                 case 1:
-                    b = (FOptions & TLMDTrayIconOptions.tioShowMinimizedIcon) != 0;
+                    result = (FOptions & TLMDTrayIconOptions.tioShowMinimizedIcon) != 0;
                     break;
             }
-            return b;
+            return result;
         }
 
         /// <summary>
@@ -298,14 +298,14 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
         /// </summary>
         internal bool NotifyIcon(ushort aValue)
         {
-            bool b = false;
+            bool succeeded = false;
 
             if (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & csDesigning) == 0)
             {
-                b = (int)ZALNETOR.Vcl.ZALNETORShUtils.Unit.ZALNETORShell_NotifyIcon(aValue, ref FIconData) != 0;
+                succeeded = (int)ZALNETOR.Vcl.ZALNETORShUtils.Unit.ZALNETORShell_NotifyIcon(aValue, ref FIconData) != 0;
             }
 
-            return b;
+            return succeeded;
         }
 
         /// <summary>
@@ -484,7 +484,7 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
         /// </summary>
         protected internal override bool AppWndProc(ref Borland.Vcl.Messages.TMessage Message)
         {
-            bool b = false;
+            bool handled = false;
             if (FActive)
             {
                 switch (Message.Msg)
@@ -497,7 +497,7 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
                                 {
                                     Borland.Vcl.Forms.Unit.Application.Minimize();
                                     TaskBarShow(false);
-                                    b = true;
+                                    handled = true;
                                 }
                                 break;
                             case SC_CLOSE:
@@ -506,14 +506,14 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
                                     this.HideApplication();
                                     if (FOnNoClose != null)
                                         FOnNoClose(WndOwner);
-                                    b = true;
+                                    handled = true;
                                 }
                                 break;
                         }
                         break;
                 }
             }
-            return b;
+            return handled;
         }
 
         /// <summary>
@@ -584,8 +584,7 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
             if (!Disposed_)
             {
                 DeActivateTimer(FTimerMode);
-                // 2 is NIM_DELETE.
-                NotifyIcon(2);
+                NotifyIcon(NIM_DELETE);
                 Enabled = false;
                 Borland.Vcl.WinUtils.Unit.DeallocateHWnd(FIconData.Wnd);
                 object icon = FIcon;
@@ -642,8 +641,7 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
 
         public bool CanShowBallonHint()
         {
-            bool b = true;
-            return Unit.AllowBallonHints == b;
+            return Unit.AllowBallonHints;
         }
 
         /// <summary>
@@ -705,7 +703,7 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
         /// </summary>
         public bool ShowBalloonHint([In] string aTitle, [In] string aHint, TLMDBalloonFlags aFlags = default(TLMDBalloonFlags), int aTimeOut = 10000)
         {
-            bool b = false;
+            bool shown = false;
             if (Unit.AllowBallonHints)
             {
                 FIconData.uFlags |= NIF_INFO;
@@ -713,9 +711,9 @@ namespace ZALNETOR.Vcl.ZALNETORTrayIcon
                 FIconData.uTimeout = (uint)aTimeOut;
                 FIconData.szInfoTitle = aTitle;
                 FIconData.szInfo = aHint;
-                b = NotifyIcon(1);
+                shown = NotifyIcon(1);
             }
-            return b;
+            return shown;
         }
 
         /// <summary>
