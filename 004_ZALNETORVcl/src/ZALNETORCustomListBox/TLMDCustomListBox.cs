@@ -789,13 +789,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                     if (xprt)
                     {
                         // The clip is the one-pixel ring between the outer rectangle and the inset
-                        // one (RGN_XOR), so the theme paints only the frame and leaves the client
+                        // one (RGN_DIFF), so the theme paints only the frame and leaves the client
                         // area alone.
                         rgn = VclWindows.CreateRectRgn(0, 0, Width, Height);
                         VclWindows.SelectClipRgn(dc, rgn);
 
                         wrgn = VclWindows.CreateRectRgn(1, 1, Width - 1, Height - 1);
-                        VclWindows.ExtSelectClipRgn(dc, wrgn, 4); /* RGN_XOR */
+                        VclWindows.ExtSelectClipRgn(dc, wrgn, VclWindows.RGN_DIFF);
                         try
                         {
                             // The state passed to the theme starts at 1. Focus ORs in 5, hover 2,
@@ -831,7 +831,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                         rgn = VclWindows.CreateRectRgn(0, 0, Width, Height);
                         VclWindows.SelectClipRgn(Canvas.Handle, rgn);
                         wrgn = VclWindows.CreateRectRgn(bw, bw, Width - bw, Height - bw);
-                        VclWindows.ExtSelectClipRgn(Canvas.Handle, wrgn, 4); /* RGN_XOR */
+                        VclWindows.ExtSelectClipRgn(Canvas.Handle, wrgn, VclWindows.RGN_DIFF);
                         TPoint Point = BackMapPoint(VclTypes.Point(-bw, -bw));
                         Canvas.CopyRect(VclTypes.Rect(0, 0, Width, Height),
                           BackBitmap().Canvas, VclTypes.Bounds(Point.X, Point.Y, Width, Height));

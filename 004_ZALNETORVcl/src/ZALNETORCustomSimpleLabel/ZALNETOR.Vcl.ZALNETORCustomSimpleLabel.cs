@@ -161,13 +161,13 @@ FillControl();
 Flags=0;
 Flags=(ushort)DrawTextBiDiModeFlags(Flags);
 if(!MultiLine)
-Flags=(ushort)(Flags|32/*DT_SINGLELINE*/);
+Flags=(ushort)(Flags|Borland.Vcl.Windows.Unit.DT_SINGLELINE);
 else
 if(Alignment>=TLMDAlignment.agCenterLeft)
 RcCaption=ZALNETORGraphUtilsUnit.ZALNETORAlignTextRect(Alignment,aCaption,FFont3D,RcCaption,Font,MultiLine,ShowAccelChar,Flags);
-Flags=(ushort)(Flags|64/*DT_EXPANDTABS*/|16/*DT_WORDBREAK*/|ZALNETORGraphUnit.TLMDALIGNFLAGS[(int)Alignment]|GetOptionsFlag());
+Flags=(ushort)(Flags|Borland.Vcl.Windows.Unit.DT_EXPANDTABS|Borland.Vcl.Windows.Unit.DT_WORDBREAK|ZALNETORGraphUnit.TLMDALIGNFLAGS[(int)Alignment]|GetOptionsFlag());
 if(!ShowAccelChar)
-Flags=(ushort)(Flags|2048/*DT_NOPREFIX*/);
+Flags=(ushort)(Flags|Borland.Vcl.Windows.Unit.DT_NOPREFIX);
 Canvas.Brush.Color=Color;
 Canvas.Font.Color=Font.Color;
 // While the blink flag is set the caption is drawn with the font colour. Otherwise it is drawn
