@@ -839,28 +839,28 @@ namespace ZALNETOR.Vcl
 			/// ascending numeric order. Equal values go after the existing ones. Every item must
 			/// parse as an integer, or StrToInt throws.
 			/// </summary>
-			private static void InsertSortedItem([System.Runtime.InteropServices.In] ref FontSizeComboHolder b, [System.Runtime.InteropServices.In] string aValue) {
+			private static void InsertSortedItem([System.Runtime.InteropServices.In] ref FontSizeComboHolder frame, [System.Runtime.InteropServices.In] string aValue) {
 				int i;
-				bool f;
+				bool found;
 				i = 0;
-				f = false;
+				found = false;
 				// The loop ends at the first larger item. When there is none, i equals Count and
 				// the value is appended.
-				while (i < b.FontSizeComboBox.Items.Count && !f) {
-					if (Borland.Vcl.SysUtils.Unit.StrToInt(aValue) >= Borland.Vcl.SysUtils.Unit.StrToInt(b.FontSizeComboBox.Items.get_Strings(i))) i++; else f = true;
+				while (i < frame.FontSizeComboBox.Items.Count && !found) {
+					if (Borland.Vcl.SysUtils.Unit.StrToInt(aValue) >= Borland.Vcl.SysUtils.Unit.StrToInt(frame.FontSizeComboBox.Items.get_Strings(i))) i++; else found = true;
 				}
-				b.FontSizeComboBox.Items.Insert(i, aValue);
+				frame.FontSizeComboBox.Items.Insert(i, aValue);
 			}
 
 			/// <summary>
 			/// Puts the size closest to aValue into aValue. VRES, CHECK and FSIZE are shared with
 			/// EnumNearestSizeProc, so they must be set before the enumeration starts.
 			/// </summary>
-			private static void FindNearestSize([System.Runtime.InteropServices.In] ref int aValue, [System.Runtime.InteropServices.In] ref FontSizeMeasureContext b, [System.Runtime.InteropServices.In] TLMDFontSizeComboBox Self) {
-				Self.VRES = Borland.Vcl.Windows.Unit.GetDeviceCaps(b.DC, 90);
+			private static void FindNearestSize([System.Runtime.InteropServices.In] ref int aValue, [System.Runtime.InteropServices.In] ref FontSizeMeasureContext frame, [System.Runtime.InteropServices.In] TLMDFontSizeComboBox Self) {
+				Self.VRES = Borland.Vcl.Windows.Unit.GetDeviceCaps(frame.DC, Borland.Vcl.Windows.Unit.LOGPIXELSY);
 				Self.CHECK = aValue;
 				Self.FSIZE = 0;
-				Borland.Vcl.Windows.Unit.EnumFontFamilies(b.DC, Self.FFontName, new Borland.Vcl.Windows.TFNOldFontEnumProc(Self.EnumNearestSizeProc), 0);
+				Borland.Vcl.Windows.Unit.EnumFontFamilies(frame.DC, Self.FFontName, new Borland.Vcl.Windows.TFNOldFontEnumProc(Self.EnumNearestSizeProc), 0);
 				// FSIZE still 0 means the screen enumeration found nothing, so the same search is
 				// repeated against the printer with its own VRES.
 				if (Self.FSIZE == 0) {
@@ -875,9 +875,9 @@ namespace ZALNETOR.Vcl
 			/// Fills Items for FFontName. VRES must be set before enumerating because
 			/// EnumFontFamiliesProc reads it for each measured size.
 			/// </summary>
-			private static void PopulateFontSizes([System.Runtime.InteropServices.In] ref FontSizeDeviceContext b, [System.Runtime.InteropServices.In] TLMDFontSizeComboBox Self) {
-				Self.VRES = Borland.Vcl.Windows.Unit.GetDeviceCaps(b.DC, 90);
-				Borland.Vcl.Windows.Unit.EnumFontFamilies(b.DC, Self.FFontName, new Borland.Vcl.Windows.TFNOldFontEnumProc(Self.EnumFontFamiliesProc), 0);
+			private static void PopulateFontSizes([System.Runtime.InteropServices.In] ref FontSizeDeviceContext frame, [System.Runtime.InteropServices.In] TLMDFontSizeComboBox Self) {
+				Self.VRES = Borland.Vcl.Windows.Unit.GetDeviceCaps(frame.DC, Borland.Vcl.Windows.Unit.LOGPIXELSY);
+				Borland.Vcl.Windows.Unit.EnumFontFamilies(frame.DC, Self.FFontName, new Borland.Vcl.Windows.TFNOldFontEnumProc(Self.EnumFontFamiliesProc), 0);
 				// An empty list after the screen pass means the family was not found there, so the
 				// printer is tried. Failures from the printer are swallowed and the list stays
 				// empty.
