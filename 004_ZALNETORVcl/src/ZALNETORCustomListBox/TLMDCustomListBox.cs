@@ -614,10 +614,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
         /// </summary>
         internal void SetHideSelection([In] bool aValue)
         {
-            bool b = FHideSelection;
-            int c;
-            if (!aValue || MultiSelect) c = 0; else c = 1;
-            if ((b ? 1 : 0) != c)
+            if (FHideSelection != (aValue && !MultiSelect))
             {
                 FHideSelection = aValue;
                 Invalidate();
@@ -1559,11 +1556,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
 
         protected internal bool UseXP()
         {
-            bool b;
-            b = false;
+            bool result;
+            result = false;
             if ((XPStyles.XPThemesAvailable && AppClass.ZALNETORApplication.XPThemesSupported) && AppClass.ZALNETORApplication.UseXPThemes)
-                b = FCtlXP;
-            return b;
+                result = FCtlXP;
+            return result;
         }
 
         /// <summary>
