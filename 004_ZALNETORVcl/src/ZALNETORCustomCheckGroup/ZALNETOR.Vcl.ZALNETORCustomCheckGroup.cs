@@ -1,7 +1,7 @@
 namespace ZALNETOR.Vcl.ZALNETORCustomCheckGroup
 {
 	/// <summary>
-	/// A group box whose child check boxes each stand for one bit of Value: box h adds 2^h when
+	/// A group box whose child check boxes each stand for one bit of Value: box i adds 2^i when
 	/// checked. Value is recomputed from the boxes when one changes, and the boxes are reset from
 	/// Value after it is set or the items are rebuilt.
 	/// </summary>
