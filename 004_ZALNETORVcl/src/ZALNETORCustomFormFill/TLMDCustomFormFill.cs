@@ -240,40 +240,38 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFormFill
 		/// </summary>
 		protected internal virtual bool PaintClientArea([Windows.HDC] uint DC)
 		{
-			TCanvas c;
+			TCanvas ownerCanvas;
 			{
-				TForm f;
-				TLMDPaintMode t;
+				TForm owner;
 				bool result = false;
 				if ((Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & (TComponentState.csLoading | TComponentState.csDestroying)) == 0)
 				{
-					t = FPaintMode;
-					switch (t)
+					switch (FPaintMode)
 					{
 						case TLMDPaintMode.pcOwnerDraw:
 							if (FOnPaint != null)
 							{
-								c = new TCanvas();
-								c.Handle = DC;
+								ownerCanvas = new TCanvas();
+								ownerCanvas.Handle = DC;
 								try
 								{
 									// With DefaultFill on, the owner's client area is filled with
 									// the owner's colour before the handler draws.
 									if (FDefaultFill)
 									{
-										f = WndOwner;
-										c.Brush.Color = f.Color;
-										c.FillRect(f.ClientRect);
+										owner = WndOwner;
+										ownerCanvas.Brush.Color = owner.Color;
+										ownerCanvas.FillRect(owner.ClientRect);
 									}
-									FOnPaint(this, c, Types.Unit.Rect(0, 0, WndOwner.ClientWidth, WndOwner.ClientHeight));
+									FOnPaint(this, ownerCanvas, Types.Unit.Rect(0, 0, WndOwner.ClientWidth, WndOwner.ClientHeight));
 									result = true;
 								}
 								finally
 								{
 									// The canvas only borrows the DC passed in with the message,
 									// so its handle is detached before the canvas is freed.
-									c.Handle = 0;
-									c.Free();
+									ownerCanvas.Handle = 0;
+									ownerCanvas.Free();
 								}
 							}
 							break;
@@ -417,14 +415,14 @@ namespace ZALNETOR.Vcl.ZALNETORCustomFormFill
 		/// </summary>
 		public bool BackDrawArea(TCanvas Canvas, [In] TRect dest, [In] TPoint src, ushort flags)
 		{
-			bool b = false;
+			bool drawn = false;
 			if (BackBitmapCheck())
 			{
-				b = true;
+				drawn = true;
 				TPoint p = BackMapPoint(src);
 				Canvas.CopyRect(dest, FBack.Canvas, Types.Unit.Bounds(p.X, p.Y, dest.Right - dest.Left, dest.Bottom - dest.Top));
 			}
-			return b;
+			return drawn;
 		}
 
 		public bool isTransparentSet()
