@@ -40,9 +40,9 @@ internal void SetJumpUnderLine(bool aValue){if(aValue!=FJumpUnderline)
 // the change on the next ResetCounter.
 if(FUseAsJump)
 if(FJumpUnderline)
-Font.Style= (TFontStyles)(Font.Style|(TFontStyles) 4/*fsUnderline*/);
+Font.Style= (TFontStyles)(Font.Style|TFontStyles.fsUnderline);
 else
-Font.Style= (TFontStyles)(Font.Style&~(TFontStyles) 4/*fsUnderline*/);}
+Font.Style= (TFontStyles)(Font.Style&~TFontStyles.fsUnderline);}
 }
 internal void ReadBoolean(TReader Reader){FUseAsJump=Reader.ReadBoolean();}
 internal void SetJumpMode(TLMDJumpModes aValue){if(aValue!=FJumpMode)
@@ -50,19 +50,19 @@ internal void SetJumpMode(TLMDJumpModes aValue){if(aValue!=FJumpMode)
 bool IsJump=FJumpMode==TLMDJumpModes.jmInternet||FJumpMode==TLMDJumpModes.jmApplication||FJumpMode==TLMDJumpModes.jmCustom;
 // While loading, a non-jump mode only stores the value, so the font colour and cursor read from
 // the form are kept. Jump modes reset the counter even while loading.
-if((TComponentState)(TComponentHelper.get_ComponentState(this)&(TComponentState) 1/*csLoading*/)==0||IsJump)
+if((TComponentState)(TComponentHelper.get_ComponentState(this)&TComponentState.csLoading)==0||IsJump)
 {if(IsJump)
 {ResetCounter();
-if((TComponentState)(TComponentHelper.get_ComponentState(this)&(TComponentState) 16/*csDesigning*/)==0)
+if((TComponentState)(TComponentHelper.get_ComponentState(this)&TComponentState.csDesigning)==0)
 Cursor=TCursor.crHandPoint;}
 else
-{if((TComponentState)(TComponentHelper.get_ComponentState(this)&(TComponentState) 16/*csDesigning*/)==0)
+{if((TComponentState)(TComponentHelper.get_ComponentState(this)&TComponentState.csDesigning)==0)
 Cursor=TCursor.crDefault;
 // Leaving jump mode always forces the font back to black, whatever colour it had before jump mode
 // was set.
 Font.Color=TColor.clBlack;
 if(FJumpUnderline)
-Font.Style= (TFontStyles)(Font.Style&~(TFontStyles) 4/*fsUnderline*/);}
+Font.Style= (TFontStyles)(Font.Style&~TFontStyles.fsUnderline);}
 }}}
 /// <summary>
 /// Click and CopyURL are run before the menu is freed. The menu freed is a fresh one returned by
@@ -111,7 +111,7 @@ Filer.DefineProperty("UseAsJump",new TReaderProc(ReadBoolean), (TWriterProc)(nul
 /// </summary>
 protected internal override TPopupMenu GetPopupMenu(){LabelJumpMenuHolder b=new LabelJumpMenuHolder();
 b.Result=base.GetPopupMenu();
-if(FShowURLMenu&&FJumpMode==TLMDJumpModes.jmInternet&&b.Result==null&&(TComponentState)(TComponentHelper.get_ComponentState(this)&(TComponentState) 16/*csDesigning*/)==0)
+if(FShowURLMenu&&FJumpMode==TLMDJumpModes.jmInternet&&b.Result==null&&(TComponentState)(TComponentHelper.get_ComponentState(this)&TComponentState.csDesigning)==0)
 {b.Result=new TPopupMenu(this);
 AddMenuItem(ref b,this, Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConstUnit), ZALNETORConstUnit.IDS_OPENURL),new TNotifyEvent(OnOpen));
 AddMenuItem(ref b,this, Borland.Delphi.System.Unit.GetResourceString(typeof(ZALNETORConstUnit), ZALNETORConstUnit.IDS_COPYURL),new TNotifyEvent(OnCopy));
@@ -145,9 +145,9 @@ base.MouseUp(Button,Shift, X, Y);
 protected internal override void Paint(){ushort Flags;
 string aCaption;
 TRect RcCaption;
-if(!Painting&&(TComponentState)(TComponentHelper.get_ComponentState(this)&(TComponentState) 1/*csLoading*/)==0)
+if(!Painting&&(TComponentState)(TComponentHelper.get_ComponentState(this)&TComponentState.csLoading)==0)
 if(GetEmpty())
-{if((TComponentState)(TComponentHelper.get_ComponentState(this)&(TComponentState) 16/*csDesigning*/)!=0)
+{if((TComponentState)(TComponentHelper.get_ComponentState(this)&TComponentState.csDesigning)!=0)
 DrawDashedFrame();}
 else
 {aCaption=GetLabelText();
@@ -251,7 +251,7 @@ SetBounds(Left,Top,Rc.Right,Rc.Bottom);
 public void ResetCounter(){FCounter=0;
 Font.Color=FInActiveColor;
 if(FJumpUnderline)
-Font.Style= (TFontStyles)(Font.Style|(TFontStyles) 4/*fsUnderline*/);
+Font.Style= (TFontStyles)(Font.Style|TFontStyles.fsUnderline);
 }
 /// <summary>
 /// Counts like a left mouse press and then runs Click. The colour is not restored afterwards.
