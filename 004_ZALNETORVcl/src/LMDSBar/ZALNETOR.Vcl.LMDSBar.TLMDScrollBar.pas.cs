@@ -111,9 +111,9 @@ namespace ZALNETOR.Vcl.LMDSBar
 				this.FKind = aValue;
 				if (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & ComponentDesigning)  !=  0 & ((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & ComponentLoading)  ==  0)
 				{
-					int b = this.Width;
+					int oldWidth = this.Width;
 					this.Width = this.Height;
-					this.Height = b;
+					this.Height = oldWidth;
 				}
 				if ((!this.IsUpdating()))
 				{
@@ -613,14 +613,14 @@ namespace ZALNETOR.Vcl.LMDSBar
 
 		protected internal override ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject GetFillObject()
 		{
-			ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject b;
-			b = base.GetFillObject();
+			ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject fillObject;
+			fillObject = base.GetFillObject();
 			// The base fill object takes priority. FBack is only used when the base returns null.
-			if (b == null)
+			if (fillObject == null)
 			{
-				b = this.FBack;
+				fillObject = this.FBack;
 			}
-			return b;
+			return fillObject;
 		}
 
 		protected internal void RefreshBackground()
@@ -760,10 +760,10 @@ namespace ZALNETOR.Vcl.LMDSBar
 					{
 						this.FBack.set_OnChange(null);
 						this.FBack.Bitmap = this.FB;
-						ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle b = this.FBack.Style;
+						ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle oldStyle = this.FBack.Style;
 						this.FBack.Style = ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfBrush;
 						this.FBack.FillCanvas(this.Canvas, this.FPaintRect, this.Color);
-						this.FBack.Style = b;
+						this.FBack.Style = oldStyle;
 						this.FBack.Bitmap = null;
 						this.FBack.set_OnChange(this.GetChange);
 					}
