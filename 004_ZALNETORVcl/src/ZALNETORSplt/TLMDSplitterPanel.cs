@@ -1295,60 +1295,60 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// </summary>
 		protected internal void  UpdateBar(Int32 Index)
 		{
-			SplitterHitInfo b = new SplitterHitInfo();
+			SplitterHitInfo frame = new SplitterHitInfo();
 			TCanvas aCanvas;
 			
-			b.Index = Index;
+			frame.Index = Index;
 			if (!FInternal && ((Int32) TComponentHelper.get_ComponentState(this) & (Int32) TComponentState.csLoading) == 0)
 			{
 				aCanvas = Canvas;
-				b.aRect = this[b.Index];
-				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawStdFrame(Canvas, ref b.aRect, FBars[b.Index].BorderStyle, 0);
-				b.bRect = b.aRect;
-				aCanvas.Brush.Color = FBars[b.Index].Color;
+				frame.aRect = this[frame.Index];
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORDrawStdFrame(Canvas, ref frame.aRect, FBars[frame.Index].BorderStyle, 0);
+				frame.bRect = frame.aRect;
+				aCanvas.Brush.Color = FBars[frame.Index].Color;
 				// Single and 3D borders leave an edge on one side, so the fill is widened by one
 				// pixel on that side.
-				if (FBars[b.Index].BorderStyle == TLMDBorderStyle.lsSingle)
+				if (FBars[frame.Index].BorderStyle == TLMDBorderStyle.lsSingle)
 				{
-					b.aRect.Right += 1;
-					b.aRect.Bottom += 1;
+					frame.aRect.Right += 1;
+					frame.aRect.Bottom += 1;
 				}
-				if (FBars[b.Index].BorderStyle == TLMDBorderStyle.lsRaisedExt)
+				if (FBars[frame.Index].BorderStyle == TLMDBorderStyle.lsRaisedExt)
 				{
-					b.aRect.Left -= 1;
-					b.aRect.Top -= 1;
+					frame.aRect.Left -= 1;
+					frame.aRect.Top -= 1;
 				}
 				// The transparent fill is used only when the bar is transparent and optimized
 				// painting is on. Otherwise the bar colour is used.
-				if (!FBars[b.Index].Transparent || !CheckOptimized())
-					aCanvas.FillRect(b.aRect);
+				if (!FBars[frame.Index].Transparent || !CheckOptimized())
+					aCanvas.FillRect(frame.aRect);
 				else
-					this.BackDrawArea(Canvas, b.aRect, Borland.Vcl.Types.Unit.Point(0, 0), 0);
+					this.BackDrawArea(Canvas, frame.aRect, Borland.Vcl.Types.Unit.Point(0, 0), 0);
 				// No grip is drawn when the framed rectangle has collapsed to nothing.
-				if (FBars[b.Index].ResizeButtonStyle != TLMDResizeButtonStyle.rbsNoButton && b.aRect.Right - b.aRect.Left > 0 && b.aRect.Bottom - b.aRect.Top > 0)
+				if (FBars[frame.Index].ResizeButtonStyle != TLMDResizeButtonStyle.rbsNoButton && frame.aRect.Right - frame.aRect.Left > 0 && frame.aRect.Bottom - frame.aRect.Top > 0)
 				{
-					b.w = 50;
-					if (FBars[b.Index].Horizontal)
+					frame.w = 50;
+					if (FBars[frame.Index].Horizontal)
 					{
-						b.aRect.Left = b.aRect.Left + (b.aRect.Right - b.aRect.Left) / 2 - b.w / 2;
-						b.aRect.Right = b.aRect.Left + b.w;
+						frame.aRect.Left = frame.aRect.Left + (frame.aRect.Right - frame.aRect.Left) / 2 - frame.w / 2;
+						frame.aRect.Right = frame.aRect.Left + frame.w;
 					}
 					else 
 					{
-						b.aRect.Top = b.aRect.Top + (b.aRect.Bottom - b.aRect.Top) / 2 - b.w / 2;
-						b.aRect.Bottom = b.aRect.Top + b.w;
+						frame.aRect.Top = frame.aRect.Top + (frame.aRect.Bottom - frame.aRect.Top) / 2 - frame.w / 2;
+						frame.aRect.Bottom = frame.aRect.Top + frame.w;
 					}
-					if (b.aRect.Right > this[b.Index].Right)
-						b.aRect.Right = this[b.Index].Right;
-					if (b.aRect.Bottom > this[b.Index].Bottom)
-						b.aRect.Bottom = this[b.Index].Bottom;
-					if (b.aRect.Left < this[b.Index].Left)
-						b.aRect.Left = this[b.Index].Left;
-					if (b.aRect.Top < this[b.Index].Top)
-						b.aRect.Top = this[b.Index].Top;
-					FBars[b.Index].FInvResizeBtn = false;
-					FBars[b.Index].FBtnRect = b.aRect;
-					DrawResizeGrip(ref b, this, false);
+					if (frame.aRect.Right > this[frame.Index].Right)
+						frame.aRect.Right = this[frame.Index].Right;
+					if (frame.aRect.Bottom > this[frame.Index].Bottom)
+						frame.aRect.Bottom = this[frame.Index].Bottom;
+					if (frame.aRect.Left < this[frame.Index].Left)
+						frame.aRect.Left = this[frame.Index].Left;
+					if (frame.aRect.Top < this[frame.Index].Top)
+						frame.aRect.Top = this[frame.Index].Top;
+					FBars[frame.Index].FInvResizeBtn = false;
+					FBars[frame.Index].FBtnRect = frame.aRect;
+					DrawResizeGrip(ref frame, this, false);
 				}
 			}
 		}
@@ -1841,75 +1841,75 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		}
 		
 		/// <summary>
-		/// Draws the grip button into b.aRect. Dots are spaced b.w apart, normally 4. On narrow
+		/// Draws the grip button into frame.aRect. Dots are spaced frame.w apart, normally 4. On narrow
 		/// bars the spacing shrinks to the bar width minus 2, with a floor of 1. Example: a bar 5
 		/// wide gives spacing 3. The rectangle is inset by 3 when the bar is at least 6 thick.
 		/// </summary>
-		private static void  DrawResizeGrip(ref SplitterHitInfo b, TLMDSplitterPanel Self, Boolean invDir)
+		private static void  DrawResizeGrip(ref SplitterHitInfo frame, TLMDSplitterPanel Self, Boolean invDir)
 		{
-			TCanvas c = Self.Canvas;
-			TLMDSplitterBarItem bar = Self.FBars[b.Index];
-			Int32 f;
+			TCanvas target = Self.Canvas;
+			TLMDSplitterBarItem bar = Self.FBars[frame.Index];
+			Int32 barSize;
 			
 			Self.Canvas.Brush.Color = bar.ResizeColor;
-			c.FillRect(b.aRect);
+			target.FillRect(frame.aRect);
 			Self.Canvas.Brush.Style = TBrushStyle.bsClear;
-			c.Pen.Color = Borland.Vcl.Graphics.Unit.clGray;
+			target.Pen.Color = Borland.Vcl.Graphics.Unit.clGray;
 			Boolean raised = bar.FResizeBtn == TLMDResizeButtonStyle.rbsGripOnly || bar.FResizeBtn == TLMDResizeButtonStyle.rbsGripWithArrows;
 			// The raised frame is drawn for grip styles, and for flat styles only while the mouse
 			// is over the button.
 			if (raised || bar.FMouseBtn)
 			{
-				c.Rectangle(b.aRect.Left, b.aRect.Top, b.aRect.Right, b.aRect.Bottom);
-				c.Pen.Color = Borland.Vcl.Graphics.Unit.clWhite;
-				c.MoveTo(b.aRect.Left + 1, b.aRect.Bottom - 2);
-				c.LineTo(b.aRect.Left + 1, b.aRect.Top + 1);
-				c.LineTo(b.aRect.Right - 1, b.aRect.Top + 1);
-				c.Pen.Color = Borland.Vcl.Graphics.Unit.clBlack;
+				target.Rectangle(frame.aRect.Left, frame.aRect.Top, frame.aRect.Right, frame.aRect.Bottom);
+				target.Pen.Color = Borland.Vcl.Graphics.Unit.clWhite;
+				target.MoveTo(frame.aRect.Left + 1, frame.aRect.Bottom - 2);
+				target.LineTo(frame.aRect.Left + 1, frame.aRect.Top + 1);
+				target.LineTo(frame.aRect.Right - 1, frame.aRect.Top + 1);
+				target.Pen.Color = Borland.Vcl.Graphics.Unit.clBlack;
 			}
 			if (raised && bar.FMouseBtn)
 			{
-				c.Brush.Color = Borland.Vcl.Graphics.Unit.clBlue;
-				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORFillPattern(Self.Canvas.Handle, b.aRect, 
+				target.Brush.Color = Borland.Vcl.Graphics.Unit.clBlue;
+				ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORFillPattern(Self.Canvas.Handle, frame.aRect, 
 					ZALNETOR.Vcl.ZALNETORClass.Unit.ZALNETORApplication.GetBrushBitmap((TColor) Borland.Vcl.Windows.Unit.GetWindowLong(Self.Handle, 4)));
 			}
-			b.w = 4;
-			f = b.bRect.Right - b.bRect.Left;
-			if (f - 4 < b.w)
+			frame.w = 4;
+			barSize = frame.bRect.Right - frame.bRect.Left;
+			if (barSize - 4 < frame.w)
 			{
-				if (f > 2)
-					b.w = f - 2;
+				if (barSize > 2)
+					frame.w = barSize - 2;
 				else
-					b.w = 1;
+					frame.w = 1;
 			}
-			if ((bar.Horizontal && b.aRect.Bottom - b.aRect.Top >= 6) || (!bar.Horizontal && b.aRect.Right - b.aRect.Left >= 6))
-				Borland.Vcl.Windows.Unit.InflateRect(ref b.aRect, -3, -3);
+			if ((bar.Horizontal && frame.aRect.Bottom - frame.aRect.Top >= 6) || (!bar.Horizontal && frame.aRect.Right - frame.aRect.Left >= 6))
+				Borland.Vcl.Windows.Unit.InflateRect(ref frame.aRect, -3, -3);
 			if (bar.Horizontal)
 			{
-				b.y = b.aRect.Top + (b.aRect.Bottom - b.aRect.Top) / 2;
-				b.x = b.aRect.Left + b.w * 2;
-				c.Pen.Color = Borland.Vcl.Graphics.Unit.clBtnShadow;
-				while (b.x < b.aRect.Right - b.w)
+				frame.y = frame.aRect.Top + (frame.aRect.Bottom - frame.aRect.Top) / 2;
+				frame.x = frame.aRect.Left + frame.w * 2;
+				target.Pen.Color = Borland.Vcl.Graphics.Unit.clBtnShadow;
+				while (frame.x < frame.aRect.Right - frame.w)
 				{
-					c.Rectangle(b.x, b.y, b.x + 2, b.y + 2);
-					c.set_Pixels(b.x, b.y, Borland.Vcl.Graphics.Unit.clWhite);
-					b.x += b.w;
+					target.Rectangle(frame.x, frame.y, frame.x + 2, frame.y + 2);
+					target.set_Pixels(frame.x, frame.y, Borland.Vcl.Graphics.Unit.clWhite);
+					frame.x += frame.w;
 				}
 			}
 			else
 			{
-				b.y = b.aRect.Top + b.w * 2;
-				b.x = b.aRect.Left + (b.aRect.Right - b.aRect.Left) / 2 - 1;
-				c.Pen.Color = Borland.Vcl.Graphics.Unit.clBtnShadow;
-				while (b.y < b.aRect.Bottom - b.w)
+				frame.y = frame.aRect.Top + frame.w * 2;
+				frame.x = frame.aRect.Left + (frame.aRect.Right - frame.aRect.Left) / 2 - 1;
+				target.Pen.Color = Borland.Vcl.Graphics.Unit.clBtnShadow;
+				while (frame.y < frame.aRect.Bottom - frame.w)
 				{
-					c.Rectangle(b.x, b.y, b.x + 2, b.y + 2);
-					c.set_Pixels(b.x, b.y, Borland.Vcl.Graphics.Unit.clWhite);
-					b.y += b.w;
+					target.Rectangle(frame.x, frame.y, frame.x + 2, frame.y + 2);
+					target.set_Pixels(frame.x, frame.y, Borland.Vcl.Graphics.Unit.clWhite);
+					frame.y += frame.w;
 				}
 			}
-			c.Pen.Color = Borland.Vcl.Graphics.Unit.clBlack;
-			c.Brush.Color = Borland.Vcl.Graphics.Unit.clBlack;
+			target.Pen.Color = Borland.Vcl.Graphics.Unit.clBlack;
+			target.Brush.Color = Borland.Vcl.Graphics.Unit.clBlack;
 			if (bar.FResizeBtn == TLMDResizeButtonStyle.rbsGripWithArrows || bar.FResizeBtn == TLMDResizeButtonStyle.rbsFlatGripWithArrows)
 			{
 				// Arrow direction flips once the bar has a saved old position, and a non-default
@@ -1918,54 +1918,54 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 					(bar.ResizeDirection == default(TLMDSplitterJump) && bar.FOldPos == -1) || 
 					(bar.ResizeDirection != default(TLMDSplitterJump) && bar.FOldPos != -1);
 				// Arrows are drawn only when the grip is at least as long as one dot step.
-				if (bar.Horizontal && b.aRect.Right - b.aRect.Left >= b.w)
+				if (bar.Horizontal && frame.aRect.Right - frame.aRect.Left >= frame.w)
 				{
 					if (defaultDirection && !invDir)
 					{
-						c.Polygon(new TPoint[] {
-							Borland.Vcl.Types.Unit.Point(b.aRect.Left + b.w / 2, b.y - b.w / 2 + 1),
-							Borland.Vcl.Types.Unit.Point(b.aRect.Left, b.y + 1),
-							Borland.Vcl.Types.Unit.Point(b.aRect.Left + b.w, b.y + 1) });
-						c.Polygon(new TPoint[] {
-							Borland.Vcl.Types.Unit.Point(b.aRect.Right - b.w / 2, b.y - b.w / 2 + 1),
-							Borland.Vcl.Types.Unit.Point(b.aRect.Right, b.y + 1),
-							Borland.Vcl.Types.Unit.Point(b.aRect.Right - b.w, b.y + 1) });
+						target.Polygon(new TPoint[] {
+							Borland.Vcl.Types.Unit.Point(frame.aRect.Left + frame.w / 2, frame.y - frame.w / 2 + 1),
+							Borland.Vcl.Types.Unit.Point(frame.aRect.Left, frame.y + 1),
+							Borland.Vcl.Types.Unit.Point(frame.aRect.Left + frame.w, frame.y + 1) });
+						target.Polygon(new TPoint[] {
+							Borland.Vcl.Types.Unit.Point(frame.aRect.Right - frame.w / 2, frame.y - frame.w / 2 + 1),
+							Borland.Vcl.Types.Unit.Point(frame.aRect.Right, frame.y + 1),
+							Borland.Vcl.Types.Unit.Point(frame.aRect.Right - frame.w, frame.y + 1) });
 					}
 					else
 					{
-						c.Polygon(new TPoint[] {
-							Borland.Vcl.Types.Unit.Point(b.aRect.Left + b.w / 2, b.y + b.w / 2),
-							Borland.Vcl.Types.Unit.Point(b.aRect.Left, b.y),
-							Borland.Vcl.Types.Unit.Point(b.aRect.Left + b.w, b.y) });
-						c.Polygon(new TPoint[] {
-							Borland.Vcl.Types.Unit.Point(b.aRect.Right - b.w / 2, b.y + b.w / 2),
-							Borland.Vcl.Types.Unit.Point(b.aRect.Right, b.y),
-							Borland.Vcl.Types.Unit.Point(b.aRect.Right - b.w, b.y) });
+						target.Polygon(new TPoint[] {
+							Borland.Vcl.Types.Unit.Point(frame.aRect.Left + frame.w / 2, frame.y + frame.w / 2),
+							Borland.Vcl.Types.Unit.Point(frame.aRect.Left, frame.y),
+							Borland.Vcl.Types.Unit.Point(frame.aRect.Left + frame.w, frame.y) });
+						target.Polygon(new TPoint[] {
+							Borland.Vcl.Types.Unit.Point(frame.aRect.Right - frame.w / 2, frame.y + frame.w / 2),
+							Borland.Vcl.Types.Unit.Point(frame.aRect.Right, frame.y),
+							Borland.Vcl.Types.Unit.Point(frame.aRect.Right - frame.w, frame.y) });
 					}
 				}
-				else if (b.aRect.Bottom - b.aRect.Top >= b.w)
+				else if (frame.aRect.Bottom - frame.aRect.Top >= frame.w)
 				{
 					if (defaultDirection && !invDir)
 					{
-						c.Polygon(new TPoint[] {
-							Borland.Vcl.Types.Unit.Point(b.x, b.aRect.Top + b.w / 2),
-							Borland.Vcl.Types.Unit.Point(b.x + b.w / 2, b.aRect.Top),
-							Borland.Vcl.Types.Unit.Point(b.x + b.w / 2, b.aRect.Top + b.w) });
-						c.Polygon(new TPoint[] {
-							Borland.Vcl.Types.Unit.Point(b.x, b.aRect.Bottom - b.w / 2),
-							Borland.Vcl.Types.Unit.Point(b.x + b.w / 2, b.aRect.Bottom),
-							Borland.Vcl.Types.Unit.Point(b.x + b.w / 2, b.aRect.Bottom - b.w) });
+						target.Polygon(new TPoint[] {
+							Borland.Vcl.Types.Unit.Point(frame.x, frame.aRect.Top + frame.w / 2),
+							Borland.Vcl.Types.Unit.Point(frame.x + frame.w / 2, frame.aRect.Top),
+							Borland.Vcl.Types.Unit.Point(frame.x + frame.w / 2, frame.aRect.Top + frame.w) });
+						target.Polygon(new TPoint[] {
+							Borland.Vcl.Types.Unit.Point(frame.x, frame.aRect.Bottom - frame.w / 2),
+							Borland.Vcl.Types.Unit.Point(frame.x + frame.w / 2, frame.aRect.Bottom),
+							Borland.Vcl.Types.Unit.Point(frame.x + frame.w / 2, frame.aRect.Bottom - frame.w) });
 					}
 					else
 					{
-						c.Polygon(new TPoint[] {
-							Borland.Vcl.Types.Unit.Point(b.x, b.aRect.Top + b.w / 2),
-							Borland.Vcl.Types.Unit.Point(b.x - b.w / 2, b.aRect.Top),
-							Borland.Vcl.Types.Unit.Point(b.x - b.w / 2, b.aRect.Top + b.w) });
-						c.Polygon(new TPoint[] {
-							Borland.Vcl.Types.Unit.Point(b.x, b.aRect.Bottom - b.w / 2),
-							Borland.Vcl.Types.Unit.Point(b.x - b.w / 2, b.aRect.Bottom),
-							Borland.Vcl.Types.Unit.Point(b.x - b.w / 2, b.aRect.Bottom - b.w) });
+						target.Polygon(new TPoint[] {
+							Borland.Vcl.Types.Unit.Point(frame.x, frame.aRect.Top + frame.w / 2),
+							Borland.Vcl.Types.Unit.Point(frame.x - frame.w / 2, frame.aRect.Top),
+							Borland.Vcl.Types.Unit.Point(frame.x - frame.w / 2, frame.aRect.Top + frame.w) });
+						target.Polygon(new TPoint[] {
+							Borland.Vcl.Types.Unit.Point(frame.x, frame.aRect.Bottom - frame.w / 2),
+							Borland.Vcl.Types.Unit.Point(frame.x - frame.w / 2, frame.aRect.Bottom),
+							Borland.Vcl.Types.Unit.Point(frame.x - frame.w / 2, frame.aRect.Bottom - frame.w) });
 					}
 				}
 			}
