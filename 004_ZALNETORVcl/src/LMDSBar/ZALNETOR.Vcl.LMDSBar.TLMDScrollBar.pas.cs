@@ -111,9 +111,9 @@ namespace ZALNETOR.Vcl.LMDSBar
 				this.FKind = aValue;
 				if (((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & ComponentDesigning)  !=  0 & ((int)Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & ComponentLoading)  ==  0)
 				{
-					int b = this.Width;
+					int oldWidth = this.Width;
 					this.Width = this.Height;
-					this.Height = b;
+					this.Height = oldWidth;
 				}
 				if ((!this.IsUpdating()))
 				{
@@ -448,8 +448,8 @@ namespace ZALNETOR.Vcl.LMDSBar
 		protected internal override void MouseDown(Borland.Vcl.Controls.TMouseButton Button, Borland.Vcl.Classes.TShiftState Shift, int X, int Y)
 		{
 			// FBlackSpace is false, so SaveAndFillRect does nothing here.
-			ZALNETOR.Vcl.LMDSBar.ScrollBarBackState ab = default(ZALNETOR.Vcl.LMDSBar.ScrollBarBackState);
-			ab.FBlackSpace = false;
+			ZALNETOR.Vcl.LMDSBar.ScrollBarBackState backState = default(ZALNETOR.Vcl.LMDSBar.ScrollBarBackState);
+			backState.FBlackSpace = false;
 			if ( !this.Focused()  &  this.CanBeFocused)
 			{
 				this.SetFocus();
@@ -468,7 +468,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 						// it pages forward. A press on the thumb itself does not page.
 						if (Y < this.FBtnS.Top)
 						{
-							ZALNETOR.Vcl.LMDSBar.TLMDScrollBar.SaveAndFillRect(this, ref ab, this.FPaintRect.Left, this.FPaintRect.Top + this.FButtonWidth, this.FPaintRect.Right, this.FBtnS.Top);
+							ZALNETOR.Vcl.LMDSBar.TLMDScrollBar.SaveAndFillRect(this, ref backState, this.FPaintRect.Left, this.FPaintRect.Top + this.FButtonWidth, this.FPaintRect.Right, this.FBtnS.Top);
 							this.Position = this.FPosition - this.FLarge;
 							this.ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scPageUp);
 						}
@@ -476,7 +476,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 						{
 							if (Y > this.FBtnS.Top + this.FBtnS.Height)
 							{
-								ZALNETOR.Vcl.LMDSBar.TLMDScrollBar.SaveAndFillRect(this, ref ab, this.FPaintRect.Left, this.FBtnS.Top + this.FBtnS.Height, this.FPaintRect.Right, this.FPaintRect.Bottom - this.FButtonWidth);
+								ZALNETOR.Vcl.LMDSBar.TLMDScrollBar.SaveAndFillRect(this, ref backState, this.FPaintRect.Left, this.FBtnS.Top + this.FBtnS.Height, this.FPaintRect.Right, this.FPaintRect.Bottom - this.FButtonWidth);
 								this.Position = this.FPosition + this.FLarge;
 								this.ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scPageDown);
 							}
@@ -487,7 +487,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 					{
 						if (X < this.FBtnS.Left)
 						{
-							ZALNETOR.Vcl.LMDSBar.TLMDScrollBar.SaveAndFillRect(this, ref ab, this.FPaintRect.Left + this.FButtonWidth, this.FPaintRect.Top, this.FBtnS.Left, this.FPaintRect.Bottom);
+							ZALNETOR.Vcl.LMDSBar.TLMDScrollBar.SaveAndFillRect(this, ref backState, this.FPaintRect.Left + this.FButtonWidth, this.FPaintRect.Top, this.FBtnS.Left, this.FPaintRect.Bottom);
 							this.Position = this.FPosition - this.FLarge;
 							this.ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scPageUp);
 						}
@@ -495,7 +495,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 						{
 							if (X > this.FBtnS.Left + this.FBtnS.Width)
 							{
-								ZALNETOR.Vcl.LMDSBar.TLMDScrollBar.SaveAndFillRect(this, ref ab, this.FBtnS.Left + this.FBtnS.Width, this.FPaintRect.Top, this.FPaintRect.Right - this.FButtonWidth, this.FPaintRect.Bottom);
+								ZALNETOR.Vcl.LMDSBar.TLMDScrollBar.SaveAndFillRect(this, ref backState, this.FBtnS.Left + this.FBtnS.Width, this.FPaintRect.Top, this.FPaintRect.Right - this.FButtonWidth, this.FPaintRect.Bottom);
 								this.Position = this.FPosition + this.FLarge;
 								this.ExecuteEvent(Borland.Vcl.StdCtrls.TScrollCode.scPageDown);
 							}
@@ -613,14 +613,14 @@ namespace ZALNETOR.Vcl.LMDSBar
 
 		protected internal override ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject GetFillObject()
 		{
-			ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject b;
-			b = base.GetFillObject();
+			ZALNETOR.Vcl.ZALNETORFillObject.TLMDFillObject fillObject;
+			fillObject = base.GetFillObject();
 			// The base fill object takes priority. FBack is only used when the base returns null.
-			if (b == null)
+			if (fillObject == null)
 			{
-				b = this.FBack;
+				fillObject = this.FBack;
 			}
-			return b;
+			return fillObject;
 		}
 
 		protected internal void RefreshBackground()
@@ -760,10 +760,10 @@ namespace ZALNETOR.Vcl.LMDSBar
 					{
 						this.FBack.set_OnChange(null);
 						this.FBack.Bitmap = this.FB;
-						ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle b = this.FBack.Style;
+						ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle oldStyle = this.FBack.Style;
 						this.FBack.Style = ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfBrush;
 						this.FBack.FillCanvas(this.Canvas, this.FPaintRect, this.Color);
-						this.FBack.Style = b;
+						this.FBack.Style = oldStyle;
 						this.FBack.Bitmap = null;
 						this.FBack.set_OnChange(this.GetChange);
 					}

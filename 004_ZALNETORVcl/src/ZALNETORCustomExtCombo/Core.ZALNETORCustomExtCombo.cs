@@ -295,7 +295,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
             base.WMKILLFOCUS(ref Msg);
         }
         
-        [MessageMethod(45316)]
+        [MessageMethod(Borland.Vcl.Controls.Unit.CM_CANCELMODE)]
         public virtual void CMCancelMode(ref TCMCancelMode Message) {
             // Clicks on this edit, on the control, on a direct child of the control or on the
             // drop-down button do not close the drop-down; the button's own click handles
@@ -581,7 +581,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
             // Disposed_ makes a second call do nothing. FControl goes through an object temporary
             // because FreeAndNil takes an object by ref.
             if (!Disposed_) {
-                object tmpFControl = FControl as object;
+                object tmpFControl = FControl;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref tmpFControl);
                 FControl = tmpFControl as TWinControl;
                 base.Destroy();

@@ -614,10 +614,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
         /// </summary>
         internal void SetHideSelection([In] bool aValue)
         {
-            bool b = FHideSelection;
-            int c;
-            if (!aValue || MultiSelect) c = 0; else c = 1;
-            if ((b ? 1 : 0) != c)
+            if (FHideSelection != (aValue && !MultiSelect))
             {
                 FHideSelection = aValue;
                 Invalidate();
@@ -789,13 +786,13 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                     if (xprt)
                     {
                         // The clip is the one-pixel ring between the outer rectangle and the inset
-                        // one (RGN_XOR), so the theme paints only the frame and leaves the client
+                        // one (RGN_DIFF), so the theme paints only the frame and leaves the client
                         // area alone.
                         rgn = VclWindows.CreateRectRgn(0, 0, Width, Height);
                         VclWindows.SelectClipRgn(dc, rgn);
 
                         wrgn = VclWindows.CreateRectRgn(1, 1, Width - 1, Height - 1);
-                        VclWindows.ExtSelectClipRgn(dc, wrgn, 4); /* RGN_XOR */
+                        VclWindows.ExtSelectClipRgn(dc, wrgn, VclWindows.RGN_DIFF);
                         try
                         {
                             // The state passed to the theme starts at 1. Focus ORs in 5, hover 2,
@@ -831,7 +828,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
                         rgn = VclWindows.CreateRectRgn(0, 0, Width, Height);
                         VclWindows.SelectClipRgn(Canvas.Handle, rgn);
                         wrgn = VclWindows.CreateRectRgn(bw, bw, Width - bw, Height - bw);
-                        VclWindows.ExtSelectClipRgn(Canvas.Handle, wrgn, 4); /* RGN_XOR */
+                        VclWindows.ExtSelectClipRgn(Canvas.Handle, wrgn, VclWindows.RGN_DIFF);
                         TPoint Point = BackMapPoint(VclTypes.Point(-bw, -bw));
                         Canvas.CopyRect(VclTypes.Rect(0, 0, Width, Height),
                           BackBitmap().Canvas, VclTypes.Bounds(Point.X, Point.Y, Width, Height));
@@ -1559,11 +1556,11 @@ namespace ZALNETOR.Vcl.ZALNETORCustomListBox
 
         protected internal bool UseXP()
         {
-            bool b;
-            b = false;
+            bool result;
+            result = false;
             if ((XPStyles.XPThemesAvailable && AppClass.ZALNETORApplication.XPThemesSupported) && AppClass.ZALNETORApplication.UseXPThemes)
-                b = FCtlXP;
-            return b;
+                result = FCtlXP;
+            return result;
         }
 
         /// <summary>
