@@ -295,7 +295,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomExtCombo {
             base.WMKILLFOCUS(ref Msg);
         }
         
-        [MessageMethod(Borland.Vcl.Controls.Unit.CM_CANCELMODE)]
+        [MessageMethod(45316)]
         public virtual void CMCancelMode(ref TCMCancelMode Message) {
             // Clicks on this edit, on the control, on a direct child of the control or on the
             // drop-down button do not close the drop-down; the button's own click handles

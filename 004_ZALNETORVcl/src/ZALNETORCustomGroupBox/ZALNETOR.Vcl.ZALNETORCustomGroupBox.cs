@@ -92,7 +92,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 			if (FCaptionParentFont != aValue)
 			{
 				FCaptionParentFont = aValue;
-				if (Parent != null) Perform(Borland.Vcl.Controls.Unit.CM_PARENTFONTCHANGED, 0, 0);
+				if (Parent != null) Perform(45320, 0, 0);
 			}
 		}
 
@@ -166,7 +166,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomGroupBox
 			Repaint();
 		}
 
-		[MessageMethod(Borland.Vcl.Controls.Unit.CM_PARENTFONTCHANGED)]
+		[MessageMethod(45320)]
 		public virtual void CMParentFontChanged(ref TCMParentFontChanged Message)
 		{
 			base.CMParentFontChanged(ref Message);

@@ -153,7 +153,7 @@ namespace ZALNETOR.Vcl.ZALNETORPageControl
         /// to the TabVisible property of the container page.
         /// </summary>
         /// <param name="Message"></param>
-        [Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_DOCKNOTIFICATION)]
+        [Borland.Delphi.System.MessageMethod(45378)]
         public virtual void CMDockNotification(ref TCMDockNotification Message)
         {
             TLMDTabSheet Page;
