@@ -141,8 +141,8 @@ namespace ZALNETOR.Vcl
 				i cnt = 0;
 				b ZALNETORAnsiIsNumericStr_result = default(b);
 				ZALNETORAnsiIsNumericStr_result = false;
-				cnt = (s == null ? (i)0 : s.Length);
-				for (i = (i)1; i <= cnt; i++)
+				cnt = (s == null ? 0 : s.Length);
+				for (i = 1; i <= cnt; i++)
 				{
 					if (!(c.IsDigit(s[i - 1])))
 						return ZALNETORAnsiIsNumericStr_result;
@@ -158,7 +158,7 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static ss ZALNETORAnsiAddCharL([In] ss aValue, i i, c c)
 			{
-				return Unit.ZALNETORAnsiFillString(i - (aValue == null ? (i)0 : aValue.Length), c) + aValue;
+				return Unit.ZALNETORAnsiFillString(i - (aValue == null ? 0 : aValue.Length), c) + aValue;
 			}
 			
 			/// <summary>
@@ -167,7 +167,7 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static ss ZALNETORAnsiAddCharR([In] ss aValue, i i, c c)
 			{
-				return aValue + Unit.ZALNETORAnsiFillString(i - (aValue == null ? (i)0 : aValue.Length), c);
+				return aValue + Unit.ZALNETORAnsiFillString(i - (aValue == null ? 0 : aValue.Length), c);
 			}
 			
 			public static ss ZALNETORAnsiAddSpaceL([In] ss aValue, i i)
@@ -198,8 +198,8 @@ namespace ZALNETOR.Vcl
 			public static ss ZALNETORAnsiCodeString([In] ss[] X, c delimiter)
 			{
 				ss it = X[0];
-				if (!(System.IntPtr.Size == (i)1))
-					for (i i = 1; i <= (X == null ? (i)0 : X.Length) - 1; i++)
+				if (!(System.IntPtr.Size == 1))
+					for (i i = 1; i <= (X == null ? 0 : X.Length) - 1; i++)
 					{
 						it += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter) + X[i];
 					}
@@ -213,8 +213,8 @@ namespace ZALNETOR.Vcl
 			public static ss ZALNETORAnsiCodeInt([In] i[] X, c delimiter)
 			{
 				ss it = Borland.Vcl.SysUtils.Unit.IntToStr(X[0]);
-				if (!(System.IntPtr.Size == (i)1))
-					for (i i = 1; i <= (X == null ? (i)0 : X.Length) - 1; i++)
+				if (!(System.IntPtr.Size == 1))
+					for (i i = 1; i <= (X == null ? 0 : X.Length) - 1; i++)
 					{
 						it += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter) + Borland.Vcl.SysUtils.Unit.IntToStr(X[i]);
 					}
@@ -229,23 +229,23 @@ namespace ZALNETOR.Vcl
 			{
 				i p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
 				i ZALNETORAnsiGetCodedCount_result = default(i);
-				ZALNETORAnsiGetCodedCount_result = (i)0;
-				if (p == (i)0)
+				ZALNETORAnsiGetCodedCount_result = 0;
+				if (p == 0)
 				{
-					if ((aValue == null ? (i)0 : aValue.Length) > (i)0)
-						ZALNETORAnsiGetCodedCount_result = (i)1;
+					if ((aValue == null ? 0 : aValue.Length) > 0)
+						ZALNETORAnsiGetCodedCount_result = 1;
 				}
 				else
 				{
-					ZALNETORAnsiGetCodedCount_result = (i)1;
+					ZALNETORAnsiGetCodedCount_result = 1;
 					ss s = aValue;
 					// The delimiter just found is overwritten in a private copy with '\x0', so the
 					// next Pos finds the following delimiter and the loop ends once none is left.
-					while (p != (i)0)
+					while (p != 0)
 					{
 						Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, p - 1, '\x0');
 						p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), s);
-						ZALNETORAnsiGetCodedCount_result += (i)1;
+						ZALNETORAnsiGetCodedCount_result += 1;
 					}
 				}
 				return ZALNETORAnsiGetCodedCount_result;
@@ -260,8 +260,8 @@ namespace ZALNETOR.Vcl
 			{
 				ss t = Unit.ZALNETORAnsiGetCodedString(aValue, delimiter, index);
 				i ZALNETORAnsiGetCodedInt_result = default(i);
-				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(t, "") == (i)0)
-					ZALNETORAnsiGetCodedInt_result = (i)( - 1);
+				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(t, "") == 0)
+					ZALNETORAnsiGetCodedInt_result = -1;
 				else
 					ZALNETORAnsiGetCodedInt_result = Borland.Vcl.SysUtils.Unit.StrToInt(t);
 				return ZALNETORAnsiGetCodedInt_result;
@@ -274,20 +274,20 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static ss ZALNETORAnsiGetCodedString([In] ss aValue, c delimiter, i index)
 			{
-				i posdelim1 = (i)0;
-				i p = (i)0;
-				i ps = (i)0;
+				i posdelim1 = 0;
+				i p = 0;
+				i ps = 0;
 				ss ZALNETORAnsiGetCodedString_result = default(ss);
 				ZALNETORAnsiGetCodedString_result = "";
 				posdelim1 = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
-				if (index == (i)0)
-					if (posdelim1 == (i)0)
+				if (index == 0)
+					if (posdelim1 == 0)
 						ZALNETORAnsiGetCodedString_result = aValue;
 					else
-						ZALNETORAnsiGetCodedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, posdelim1 - 1);
-				else if (posdelim1 != (i)0)
+						ZALNETORAnsiGetCodedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, posdelim1 - 1);
+				else if (posdelim1 != 0)
 				{
-					p = (i)0;
+					p = 0;
 					ss s = aValue;
 					// Each pass blanks the delimiter found last and moves ps to the first
 					// character after it. Field p therefore runs from ps up to the next delimiter,
@@ -297,14 +297,14 @@ namespace ZALNETOR.Vcl
 						Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, posdelim1 - 1, '\x0');
 						ps = posdelim1 + 1;
 						posdelim1 = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), s);
-						p += (i)1;
+						p += 1;
 						if (p == index)
 						{
-							if (posdelim1 == (i)0)
-								posdelim1 = (aValue == null ? (i)0 : aValue.Length) + (i)1;
+							if (posdelim1 == 0)
+								posdelim1 = (aValue == null ? 0 : aValue.Length) + 1;
 							ZALNETORAnsiGetCodedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, ps, posdelim1 - ps);
 							break;
-						}if (posdelim1 == (i)0)
+						}if (posdelim1 == 0)
 							break;
 					}
 				}
@@ -353,31 +353,31 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static void ZALNETORAnsiSetCodedString(ref ss aValue, [In] ss partStr, c delimiter, i index)
 			{
-				i ps = (i)0;
-				i p = (i)0;
-				i cnt = (i)0;
-				i Len = (i)0;
-				ps = (i)1;
+				i ps = 0;
+				i p = 0;
+				i cnt = 0;
+				i Len = 0;
+				ps = 1;
 				// Moves ps to the 1-based start of field index by counting delimiters.
-				while ((cnt < index) && (ps <= (aValue == null ? (i)0 : aValue.Length)))
+				while ((cnt < index) && (ps <= (aValue == null ? 0 : aValue.Length)))
 				{
 					if (aValue[ps - 1] == delimiter)
-						cnt += (i)1;
-					ps += (i)1;
+						cnt += 1;
+					ps += 1;
 				}
 				p = ps;
 				// Moves p past the end of that field. The scan can stop one character beyond the
 				// closing delimiter.
-				while ((cnt < index + (i)1) && (p <= (aValue == null ? (i)0 : aValue.Length)))
+				while ((cnt < index + 1) && (p <= (aValue == null ? 0 : aValue.Length)))
 				{
 					if (aValue[p - 1] == delimiter)
-						cnt += (i)1;
-					p += (i)1;
+						cnt += 1;
+					p += 1;
 				}
 				// Steps back so the closing delimiter stays in place and is not deleted along with
 				// the field.
 				if ((p != ps) && (aValue[p - 1 - 1] == delimiter))
-					p = p - (i)1;
+					p = p - 1;
 				// The string has fewer fields than index. Appending delimiters shifts both bounds
 				// so they point at the new, empty trailing field.
 				if (index > cnt)
@@ -405,14 +405,14 @@ namespace ZALNETOR.Vcl
 				i i = 0;
 				System.Text.StringBuilder s = default(System.Text.StringBuilder);
 				i ZALNETORAnsiCount_result = default(i);
-				ZALNETORAnsiCount_result = (i)0;
-				if ((aValue == null ? (i)0 : aValue.Length) > (i)0)
+				ZALNETORAnsiCount_result = 0;
+				if ((aValue == null ? 0 : aValue.Length) > 0)
 				{
 					s = new System.Text.StringBuilder(aValue);
-					for (i = (i)0; i <= s.Length - 1; i++)
+					for (i = 0; i <= s.Length - 1; i++)
 					{
 						if (s[i] == search)
-							ZALNETORAnsiCount_result += (i)1;
+							ZALNETORAnsiCount_result += 1;
 					}
 				}
 				return ZALNETORAnsiCount_result;
@@ -425,8 +425,8 @@ namespace ZALNETOR.Vcl
 			public static i ZALNETORAnsiBackPos(c c, [In] ss s)
 			{
 				i result = default(i);
-				result = (i)0;
-				for (i i = (s == null ? (i)0 : s.Length) - (i)1 + (i)1; i >= (i)1; i--)
+				result = 0;
+				for (i i = (s == null ? 0 : s.Length) - 1 + 1; i >= 1; i--)
 				{
 					if (s[i - 1] == c)
 					{
@@ -447,12 +447,12 @@ namespace ZALNETOR.Vcl
 				System.Text.StringBuilder s = default(System.Text.StringBuilder);
 				b ZALNETORAnsiEmpty_result = default(b);
 				ZALNETORAnsiEmpty_result = true;
-				if ((aValue == null ? (i)0 : aValue.Length) != (i)0)
+				if ((aValue == null ? 0 : aValue.Length) != 0)
 				{
 					s = new System.Text.StringBuilder(aValue);
-					for (i = (i)0; i <= s.Length - 1; i++)
+					for (i = 0; i <= s.Length - 1; i++)
 					{
-						if (s[i] > (i)32)
+						if (s[i] > 32)
 						{
 							ZALNETORAnsiEmpty_result = false;
 							break;
@@ -468,7 +468,7 @@ namespace ZALNETOR.Vcl
 			public static ss ZALNETORAnsiFillString(i i, c w)
 			{
 				ss ZALNETORAnsiFillString_result = default(ss);
-				if (i > (i)0)
+				if (i > 0)
 					ZALNETORAnsiFillString_result = new System.String(w,i);
 				else
 					ZALNETORAnsiFillString_result = "";
@@ -484,10 +484,10 @@ namespace ZALNETOR.Vcl
 			public static ss ZALNETORAnsiCenterString([In] ss S, i Len)
 			{
 				ss ZALNETORAnsiCenterString_result = default(ss);
-				if ((S == null ? (i)0 : S.Length) < Len)
+				if ((S == null ? 0 : S.Length) < Len)
 				{
-					ZALNETORAnsiCenterString_result = (Unit.ZALNETORAnsiFillString(Len / (i)2 - (S == null ? (i)0 : S.Length) / (i)2, '\x20')) + S;
-					ZALNETORAnsiCenterString_result += Unit.ZALNETORAnsiFillString(Len - (ZALNETORAnsiCenterString_result == null ? (i)0 : ZALNETORAnsiCenterString_result.Length), '\x20');
+					ZALNETORAnsiCenterString_result = (Unit.ZALNETORAnsiFillString(Len / 2 - (S == null ? 0 : S.Length) / 2, '\x20')) + S;
+					ZALNETORAnsiCenterString_result += Unit.ZALNETORAnsiFillString(Len - (ZALNETORAnsiCenterString_result == null ? 0 : ZALNETORAnsiCenterString_result.Length), '\x20');
 				}
 				else
 					ZALNETORAnsiCenterString_result = S;
@@ -517,10 +517,10 @@ namespace ZALNETOR.Vcl
 			{
 				i p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
 				ss ZALNETORAnsiGetFirstString_result = default(ss);
-				if (p == (i)0)
+				if (p == 0)
 					ZALNETORAnsiGetFirstString_result = aValue;
 				else
-					ZALNETORAnsiGetFirstString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, p - 1);
+					ZALNETORAnsiGetFirstString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, p - 1);
 				return ZALNETORAnsiGetFirstString_result;
 			}
 			
@@ -531,10 +531,10 @@ namespace ZALNETOR.Vcl
 			{
 				i p = Borland.Vcl.SysUtils.Unit.LastDelimiter(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
 				ss ZALNETORAnsiGetLastString_result = default(ss);
-				if (p == (i)0)
+				if (p == 0)
 					ZALNETORAnsiGetLastString_result = aValue;
 				else
-					ZALNETORAnsiGetLastString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, p + (i)1, (aValue == null ? (i)0 : aValue.Length));
+					ZALNETORAnsiGetLastString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, p + 1, (aValue == null ? 0 : aValue.Length));
 				return ZALNETORAnsiGetLastString_result;
 			}
 			
@@ -545,10 +545,10 @@ namespace ZALNETOR.Vcl
 			{
 				i p = Borland.Vcl.SysUtils.Unit.LastDelimiter(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
 				ss ZALNETORAnsiGetRightTrimmedString_result = default(ss);
-				if (p == (i)0)
+				if (p == 0)
 					ZALNETORAnsiGetRightTrimmedString_result = aValue;
 				else
-					ZALNETORAnsiGetRightTrimmedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, p - 1);
+					ZALNETORAnsiGetRightTrimmedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, p - 1);
 				return ZALNETORAnsiGetRightTrimmedString_result;
 			}
 			
@@ -559,7 +559,7 @@ namespace ZALNETOR.Vcl
 			public static ss ZALNETORAnsiAddDelimiter(ss s, c delimiter)
 			{
 				ss ZALNETORAnsiAddDelimiter_result = default(ss);
-				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(s, "") != (i)0)
+				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(s, "") != 0)
 					ZALNETORAnsiAddDelimiter_result = s + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter);
 				else
 					ZALNETORAnsiAddDelimiter_result = s;
@@ -574,10 +574,10 @@ namespace ZALNETOR.Vcl
 			{
 				i fp = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
 				ss ZALNETORAnsiGetSecondString_result = default(ss);
-				if (fp == (i)0)
+				if (fp == 0)
 					ZALNETORAnsiGetSecondString_result = aValue;
 				else
-					ZALNETORAnsiGetSecondString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, fp + (i)1, (aValue == null ? (i)0 : aValue.Length));
+					ZALNETORAnsiGetSecondString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, fp + 1, (aValue == null ? 0 : aValue.Length));
 				return ZALNETORAnsiGetSecondString_result;
 			}
 			
@@ -586,7 +586,7 @@ namespace ZALNETOR.Vcl
 				i i = 0;
 				ss s = default(ss);
 				s = aValue;
-				for (i = (i)1; i <= (s == null ? (i)0 : s.Length); i++)
+				for (i = 1; i <= (s == null ? 0 : s.Length); i++)
 				{
 					if (s[i - 1] == toReplace)
 						Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, i - 1, Replace);
@@ -607,7 +607,7 @@ namespace ZALNETOR.Vcl
 			{
 				ss s;
 				s = aValue;
-				if ((Unit.ZALNETORAnsiEmpty(s)) || (s[(s == null ? (i)0 : s.Length) - (i)1 + (i)1 - 1] != '\\'))
+				if ((Unit.ZALNETORAnsiEmpty(s)) || (s[(s == null ? 0 : s.Length) - 1 + 1 - 1] != '\\'))
 					s = s + "\\";
 				return s;
 			}
@@ -620,8 +620,8 @@ namespace ZALNETOR.Vcl
 				ss s = default(ss);
 				s = aValue;
 				if (!(Unit.ZALNETORAnsiEmpty(aValue)))
-					if (s[(s == null ? (i)0 : s.Length) - (i)1 + (i)1 - 1] == '\\')
-						s = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(s, (i)1, (s == null ? (i)0 : s.Length) - 1);
+					if (s[(s == null ? 0 : s.Length) - 1 + 1 - 1] == '\\')
+						s = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(s, 1, (s == null ? 0 : s.Length) - 1);
 				return s;
 			}
 			
@@ -631,18 +631,18 @@ namespace ZALNETOR.Vcl
 			public static i ZALNETORAnsiScanToNumber([In] ss aValue)
 			{
 				i i = 0;
-				i = (i)1;
-				while ((i <= (aValue == null ? (i)0 : aValue.Length)) && !(((ui)aValue[i - 1] >= (ui)48) && ((ui)aValue[i - 1] < (ui)58)))
+				i = 1;
+				while ((i <= (aValue == null ? 0 : aValue.Length)) && !(((ui)aValue[i - 1] >= (ui)48) && ((ui)aValue[i - 1] < (ui)58)))
 				{
 					// A code listed in LeadBytes starts a two-position sequence, so its trailing
 					// position is skipped as well. That position can then never be reported as a
 					// digit.
-					if ((((i)aValue[i - 1] <= (i)256) && (Borland.Delphi.System.Unit.__n46ad78fe9814556cf167f535(Borland.Vcl.SysUtils.Unit.LeadBytes, (i)(u)aValue[i - 1], (i)32))))
+					if ((((i)aValue[i - 1] <= 256) && (Borland.Delphi.System.Unit.__n46ad78fe9814556cf167f535(Borland.Vcl.SysUtils.Unit.LeadBytes, (i)(u)aValue[i - 1], 32))))
 						i++;
 					i++;
 				}
-				if (i > (aValue == null ? (i)0 : aValue.Length))
-					i = (i)0;
+				if (i > (aValue == null ? 0 : aValue.Length))
+					i = 0;
 				return i;
 			}
 			
@@ -656,10 +656,10 @@ namespace ZALNETOR.Vcl
 				i i = 0;
 				ss Result = default(ss);
 				// Sizes Result to the input length, so characters can be written by position.
-				Result = ((aValue == null ? (i)0 : aValue.Length) > (((Result) == null) ? (i)0 : Result.Length))?((((Result) == null) ? "" : Result).PadRight((aValue == null ? (i)0 : aValue.Length))):((((Result) == null) ? "" : Result).Substring(0, (aValue == null ? (i)0 : aValue.Length)));
-				for (i = (i)1; i <= (aValue == null ? (i)0 : aValue.Length); i++)
+				Result = ((aValue == null ? 0 : aValue.Length) > (((Result) == null) ? 0 : Result.Length))?((((Result) == null) ? "" : Result).PadRight((aValue == null ? 0 : aValue.Length))):((((Result) == null) ? "" : Result).Substring(0, (aValue == null ? 0 : aValue.Length)));
+				for (i = 1; i <= (aValue == null ? 0 : aValue.Length); i++)
 				{
-					Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref Result, i - 1, (c)(u)((u)(aValue[i - 1]) ^ ((Key) >> (i)8)));
+					Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref Result, i - 1, (c)(u)((u)(aValue[i - 1]) ^ ((Key) >> 8)));
 					// The rolling key is advanced from the output character. Unsigned arithmetic
 					// wraps around, so the key always stays within 32 bits.
 					Key = ((u)(Result[i - 1]) + Key) * (s)52845 + (s)22719;
@@ -674,10 +674,10 @@ namespace ZALNETOR.Vcl
 			{
 				i i = 0;
 				ss Result = default(ss);
-				Result = ((aValue == null ? (i)0 : aValue.Length) > (((Result) == null) ? (i)0 : Result.Length))?((((Result) == null) ? "" : Result).PadRight((aValue == null ? (i)0 : aValue.Length))):((((Result) == null) ? "" : Result).Substring(0, (aValue == null ? (i)0 : aValue.Length)));
-				for (i = (i)1; i <= (aValue == null ? (i)0 : aValue.Length); i++)
+				Result = ((aValue == null ? 0 : aValue.Length) > (((Result) == null) ? 0 : Result.Length))?((((Result) == null) ? "" : Result).PadRight((aValue == null ? 0 : aValue.Length))):((((Result) == null) ? "" : Result).Substring(0, (aValue == null ? 0 : aValue.Length)));
+				for (i = 1; i <= (aValue == null ? 0 : aValue.Length); i++)
 				{
-					Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref Result, i - 1, (c)(u)((u)(aValue[i - 1]) ^ ((Key) >> (i)8)));
+					Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref Result, i - 1, (c)(u)((u)(aValue[i - 1]) ^ ((Key) >> 8)));
 					// The key advances from the input character here, which is the scrambled text.
 					// Encode advanced it from that same scrambled character, so both sides evolve
 					// the key identically.
@@ -697,20 +697,20 @@ namespace ZALNETOR.Vcl
 				i d = default(i);
 				ss t = default(ss);
 				ss dynStr = default(ss);
-				t = Borland.Vcl.SysUtils.Unit.IntToStr(aValue == null ? (i)0 : aValue.Length) + ": ";
+				t = Borland.Vcl.SysUtils.Unit.IntToStr(aValue == null ? 0 : aValue.Length) + ": ";
 				// Pads with spaces to a multiple of 3. Example: length 4 gives (4−1)%3 = 0, so 2
 				// spaces are added and 6 characters are encoded. Length 3 gives 2, so nothing is
 				// added.
-				dynStr = aValue + Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45("  ", (i)1, (i)2 - ((aValue == null ? (i)0 : aValue.Length) - (i)1) % (i)3);
-				if ((aValue == null ? (i)0 : aValue.Length) > (i)0)
-					for (d = (i)0; d <= ((((dynStr) == null) ? (i)0 : dynStr.Length) - 1) / (i)3; d++)
+				dynStr = aValue + Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45("  ", 1, 2 - ((aValue == null ? 0 : aValue.Length) - 1) % 3);
+				if ((aValue == null ? 0 : aValue.Length) > 0)
+					for (d = 0; d <= ((((dynStr) == null) ? 0 : dynStr.Length) - 1) / 3; d++)
 					{
 						// Packs three 8-bit characters into 24 bits. Characters above 255 would
 						// spill into higher bits.
-						j = (dynStr[d * (i)3] << (i)16) + (dynStr[d * (i)3 + (i)1] << (i)8) + dynStr[d * (i)3 + (i)2];
-						t += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)48 + ((s)j >> (i)18)))
-							+ Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)48 + (((s)j >> (i)12) & (s)63)))
-							+ Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)48 + (((s)j >> (i)6) & (s)63)))
+						j = (dynStr[d * 3] << 16) + (dynStr[d * 3 + 1] << 8) + dynStr[d * 3 + 2];
+						t += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)48 + ((s)j >> 18)))
+							+ Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)48 + (((s)j >> 12) & (s)63)))
+							+ Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)48 + (((s)j >> 6) & (s)63)))
 							+ Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)48 + ((s)j & (s)63)));
 					}
 				return t;
@@ -726,19 +726,19 @@ namespace ZALNETOR.Vcl
 				i j = default(i);
 				ss decoded = default(ss);
 				ss t = default(ss);
-				t = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, Borland.Delphi.System.Unit.Pos(": ", aValue) + (i)2, (aValue == null ? (i)0 : aValue.Length));
+				t = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, Borland.Delphi.System.Unit.Pos(": ", aValue) + 2, (aValue == null ? 0 : aValue.Length));
 				decoded = "";
-				if ((t == null ? (i)0 : t.Length) > (i)0)
-					for (i = (i)0; i <= ((t == null ? (i)0 : t.Length) - 1) / (i)4; i++)
+				if ((t == null ? 0 : t.Length) > 0)
+					for (i = 0; i <= ((t == null ? 0 : t.Length) - 1) / 4; i++)
 					{
 						// Each group of 4 characters, minus '0', rebuilds 24 bits. The text after
 						// the prefix must come in complete groups of 4.
-						j = ((t[i * (i)4] - (i)48) << (i)18) + ((t[i * (i)4 + (i)1] - (i)48) << (i)12) + ((t[i * (i)4 + (i)2] - (i)48) << (i)6) + (t[i * (i)4 + (i)3] - (i)48);
-						decoded += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)j >> (i)16))
-							+ Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)(((s)j >> (i)8) & (s)255))
+						j = ((t[i * 4] - 48) << 18) + ((t[i * 4 + 1] - 48) << 12) + ((t[i * 4 + 2] - 48) << 6) + (t[i * 4 + 3] - 48);
+						decoded += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)j >> 16))
+							+ Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)(((s)j >> 8) & (s)255))
 							+ Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b((c)((s)j & (s)255));
 					}
-				decoded = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(decoded, (i)1, Borland.Vcl.SysUtils.Unit.StrToInt(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, Borland.Delphi.System.Unit.Pos(": ", aValue) - (i)1)));
+				decoded = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(decoded, 1, Borland.Vcl.SysUtils.Unit.StrToInt(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, Borland.Delphi.System.Unit.Pos(": ", aValue) - 1)));
 				return decoded;
 			}
 			
@@ -750,15 +750,15 @@ namespace ZALNETOR.Vcl
 			{
 				TStrings list = default(TStrings);
 				TRect ZALNETORAnsiStringToRect_result = default(TRect);
-				ZALNETORAnsiStringToRect_result = Borland.Vcl.Types.Unit.Rect((i)0, (i)0, (i)0, (i)0);
+				ZALNETORAnsiStringToRect_result = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
 				list = new TStringList();
 				try
 				{
 					Unit.ZALNETORAnsiParseToStrList(aValue, ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER, list);
 					// The list is freed in finally, so it is also released on this early return.
-					if (list.Count != (i)4)
+					if (list.Count != 4)
 						return ZALNETORAnsiStringToRect_result;
-					ZALNETORAnsiStringToRect_result = Borland.Vcl.Types.Unit.Rect(Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings((i)0), (i)0), Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings((i)1), (i)0), Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings((i)2), (i)0), Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings((i)3), (i)0));
+					ZALNETORAnsiStringToRect_result = Borland.Vcl.Types.Unit.Rect(Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings(0), 0), Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings(1), 0), Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings(2), 0), Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings(3), 0));
 				}finally
 				{
 					list.Free();
@@ -773,16 +773,16 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static TPoint ZALNETORAnsiStringToPoint([In] ss aValue)
 			{
-				i spos = (i)0;
-				i slen = (i)0;
+				i spos = 0;
+				i slen = 0;
 				TPoint ZALNETORAnsiStringToPoint_result = default(TPoint);
-				ZALNETORAnsiStringToPoint_result = Borland.Vcl.Types.Unit.Point((i)0, (i)0);
+				ZALNETORAnsiStringToPoint_result = Borland.Vcl.Types.Unit.Point(0, 0);
 				spos = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER), aValue);
-				slen = aValue == null ? (i)0 : aValue.Length;
-				if ((spos > (i)0) && (slen > spos))
+				slen = aValue == null ? 0 : aValue.Length;
+				if ((spos > 0) && (slen > spos))
 				{
-					ZALNETORAnsiStringToPoint_result.X = Borland.Vcl.SysUtils.Unit.StrToIntDef(Unit.ZALNETORAnsiTrim(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, spos - 1)), (i)0);
-					ZALNETORAnsiStringToPoint_result.Y = Borland.Vcl.SysUtils.Unit.StrToIntDef(Unit.ZALNETORAnsiTrim(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, spos + (i)1, slen - spos)), (i)0);
+					ZALNETORAnsiStringToPoint_result.X = Borland.Vcl.SysUtils.Unit.StrToIntDef(Unit.ZALNETORAnsiTrim(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, spos - 1)), 0);
+					ZALNETORAnsiStringToPoint_result.Y = Borland.Vcl.SysUtils.Unit.StrToIntDef(Unit.ZALNETORAnsiTrim(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, spos + 1, slen - spos)), 0);
 				}
 				return ZALNETORAnsiStringToPoint_result;
 			}
@@ -793,7 +793,7 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			internal static b IsStyleFlagSet(TStrings aList, i i)
 			{
-				return Borland.Vcl.SysUtils.Unit.StrToInt(aList.get_Strings(i)) != (i)0;
+				return Borland.Vcl.SysUtils.Unit.StrToInt(aList.get_Strings(i)) != 0;
 			}
 			
 			/// <summary>
@@ -807,20 +807,20 @@ namespace ZALNETOR.Vcl
 				try
 				{
 					Unit.ZALNETORAnsiParseToStrList(aValue, ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER, aList);
-					if (aList.Count != (i)7)
+					if (aList.Count != 7)
 						return;
-					aFont.Name = aList.get_Strings((i)0);
+					aFont.Name = aList.get_Strings(0);
 					// A size that does not parse falls back to 10.
-					aFont.Size = Borland.Vcl.SysUtils.Unit.StrToIntDef(aList.get_Strings((i)1), (i)10);
-					aFont.Color = Borland.Vcl.Graphics.Unit.StringToColor(aList.get_Strings((i)2));
+					aFont.Size = Borland.Vcl.SysUtils.Unit.StrToIntDef(aList.get_Strings(1), 10);
+					aFont.Color = Borland.Vcl.Graphics.Unit.StringToColor(aList.get_Strings(2));
 					aFont.Style = 0;
-					if (Unit.IsStyleFlagSet(aList, (i)3))
+					if (Unit.IsStyleFlagSet(aList, 3))
 						aFont.Style |= (TFontStyles)(1 << (i)TFontStyle.fsBold);
-					if (Unit.IsStyleFlagSet(aList, (i)4))
+					if (Unit.IsStyleFlagSet(aList, 4))
 						aFont.Style |= (TFontStyles)(1 << (i)TFontStyle.fsItalic);
-					if (Unit.IsStyleFlagSet(aList, (i)5))
+					if (Unit.IsStyleFlagSet(aList, 5))
 						aFont.Style |= (TFontStyles)(1 << (i)TFontStyle.fsUnderline);
-					if (Unit.IsStyleFlagSet(aList, (i)6))
+					if (Unit.IsStyleFlagSet(aList, 6))
 						aFont.Style |= (TFontStyles)(1 << (i)TFontStyle.fsStrikeOut);
 				}finally
 				{
@@ -878,9 +878,9 @@ namespace ZALNETOR.Vcl
 					{
 						// Walks backwards so deleting an item does not shift the items not yet
 						// visited. BeginUpdate/EndUpdate group the changes into one update.
-						for (i = list.Count - 1; i >= (i)0; i--)
+						for (i = list.Count - 1; i >= 0; i--)
 						{
-							if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Unit.ZALNETORAnsiTrim(list.get_Strings(i)), "") == (i)0)
+							if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Unit.ZALNETORAnsiTrim(list.get_Strings(i)), "") == 0)
 								list.Delete(i);
 						}
 					}finally
@@ -899,13 +899,13 @@ namespace ZALNETOR.Vcl
 			public static void ZALNETORAnsiParseToStrList([In] ss w, [In] c delimiter, TStrings list)
 			{
 				i i = 0;
-				i firstdelimiter = (i)0;
-				if ((list != null) && (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(w, "") != (i)0))
+				i firstdelimiter = 0;
+				if ((list != null) && (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(w, "") != 0))
 				{
 					list.Clear();
-					i = (i)1;
+					i = 1;
 					firstdelimiter = i;
-					while (i <= (w == null ? (i)0 : w.Length))
+					while (i <= (w == null ? 0 : w.Length))
 					{
 						if (w[i - 1] == delimiter)
 						{
@@ -917,10 +917,10 @@ namespace ZALNETOR.Vcl
 						// The last character is handled here, one step early. It either ends the
 						// final field or is a trailing delimiter, and i is then pushed past the
 						// end.
-						if (i == (w == null ? (i)0 : w.Length))
+						if (i == (w == null ? 0 : w.Length))
 						{
 							if (w[i - 1] != delimiter)
-								list.Add(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(w, firstdelimiter, i - firstdelimiter + (i)1));
+								list.Add(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(w, firstdelimiter, i - firstdelimiter + 1));
 							else
 								list.Add(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(w, firstdelimiter, i - firstdelimiter));
 							i++;
@@ -928,7 +928,7 @@ namespace ZALNETOR.Vcl
 					}
 					// A one-character value never reaches the end-of-string branch inside the
 					// loop, so it is added here unless it is the delimiter.
-					if (((w == null ? (i)0 : w.Length) == (i)1) && (w[0] != delimiter))
+					if (((w == null ? 0 : w.Length) == 1) && (w[0] != delimiter))
 						list.Add(w);
 				}
 				return;
@@ -941,8 +941,8 @@ namespace ZALNETOR.Vcl
 			public static void ZALNETORAnsiGetDivider(TStrings dest, [In] i aValue)
 			{
 				i i = 0;
-				i Half = (i)0;
-				i Cofactor = (i)0;
+				i Half = 0;
+				i Cofactor = 0;
 				TStringList temp = default(TStringList);
 				ss tstr = default(ss);
 				if (dest != null)
@@ -955,19 +955,19 @@ namespace ZALNETOR.Vcl
 						// The sorted list drops duplicates, so a square root such as 4 for 16 is
 						// listed once.
 						temp.Duplicates = TDuplicates.dupIgnore;
-						Half = aValue / (i)2;
-						for (i = (i)1; i <= Half; i++)
+						Half = aValue / 2;
+						for (i = 1; i <= Half; i++)
 						{
-							if (aValue % i == (i)0)
+							if (aValue % i == 0)
 							{
 								Cofactor = aValue / i;
 								tstr = Borland.Vcl.SysUtils.Unit.IntToStr(i);
 								// Entries are left-padded to width 6 so the list's text sort
 								// matches numeric order for values of up to 6 digits. The padding
 								// is trimmed off again when the entries are copied to dest.
-								temp.Add(Unit.ZALNETORAnsiMakeSpace((i)6 - (tstr == null ? (i)0 : tstr.Length)) + tstr);
+								temp.Add(Unit.ZALNETORAnsiMakeSpace(6 - (tstr == null ? 0 : tstr.Length)) + tstr);
 								tstr = Borland.Vcl.SysUtils.Unit.IntToStr(Cofactor);
-								temp.Add(Unit.ZALNETORAnsiMakeSpace((i)6 - (tstr == null ? (i)0 : tstr.Length)) + tstr);
+								temp.Add(Unit.ZALNETORAnsiMakeSpace(6 - (tstr == null ? 0 : tstr.Length)) + tstr);
 								// Once the divisor reaches its cofactor, every larger pair has
 								// already been added.
 								if (i >= Cofactor)
@@ -976,7 +976,7 @@ namespace ZALNETOR.Vcl
 								}
 							}
 						}
-						for (i = (i)0; i <= temp.Count - 1; i++)
+						for (i = 0; i <= temp.Count - 1; i++)
 						{
 							dest.Add(Unit.ZALNETORAnsiTrimL(temp.get_Strings(i)));
 						}
@@ -1003,22 +1003,22 @@ namespace ZALNETOR.Vcl
 				ss Result = default(ss);
 				ss su = default(ss);
 				Result = "";
-				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(S, "") != (i)0)
+				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(S, "") != 0)
 				{
 					su = Borland.Vcl.SysUtils.Unit.UpperCase(S);
-					f = (i)1;
-					l = Srch == null ? (i)0 : Srch.Length;
+					f = 1;
+					l = Srch == null ? 0 : Srch.Length;
 					do
 					{
 						p = Unit.ZALNETORAnsiPosEx(Borland.Vcl.SysUtils.Unit.UpperCase(Srch), su, f);
-						if (p > (i)0)
+						if (p > 0)
 							Result += (Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(S, f, p - f) + Replace);
 						else
-							Result += Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(S, f, (S == null ? (i)0 : S.Length) - f + (i)1);
+							Result += Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(S, f, (S == null ? 0 : S.Length) - f + 1);
 						// Searching resumes just after the match, so replacement text is never
 						// searched again.
 						f = p + l;
-					}while (p > (i)0);
+					}while (p > 0);
 				}
 				return Result;
 			}
@@ -1029,7 +1029,7 @@ namespace ZALNETOR.Vcl
 			public static i ZALNETORAnsiStringToStream([In] ss Str, TStream Stream)
 			{
 				byte[] vf = Borland.Delphi.System.Unit.BytesOf(Str);
-				return Stream.Write(vf, vf != null ? vf.Length : (i)0);
+				return Stream.Write(vf, vf != null ? vf.Length : 0);
 			}
 			
 			/// <summary>
@@ -1039,8 +1039,8 @@ namespace ZALNETOR.Vcl
 			{
 				byte[] v;
 				i LA = default(i);
-				if (Size < (i)0)
-					LA = (i)0;
+				if (Size < 0)
+					LA = 0;
 				else
 					LA = Size;
 				v = new byte[LA];
@@ -1054,15 +1054,15 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static b ZALNETORAnsiWriteStringToStream(TStream S, [In] ss Str)
 			{
-				i l = Str == null ? (i)0 : Borland.Delphi.System.Unit.AnsiEncoding.GetByteCount(Str);
+				i l = Str == null ? 0 : Borland.Delphi.System.Unit.AnsiEncoding.GetByteCount(Str);
 				b ZALNETORAnsiWriteStringToStream_result = default(b);
 				try
 				{
 					S.WriteBuffer(l, 4);
-					if (l > (i)0)
+					if (l > 0)
 					{
 						byte[] flags = Borland.Delphi.System.Unit.AnsiEncoding.GetBytes(Str);
-						S.Write(flags, flags != null ? flags.Length : (i)0);
+						S.Write(flags, flags != null ? flags.Length : 0);
 					}
 					ZALNETORAnsiWriteStringToStream_result = true;
 				}catch (System.Exception)
@@ -1078,13 +1078,13 @@ namespace ZALNETOR.Vcl
 			public static b ZALNETORAnsiReadStringFromStream(TStream S, ref AnsiString Str)
 			{
 				b ZALNETORAnsiReadStringFromStream_result = default(b);
-				i l = Str.Data != null ? Str.Data.Length : (i)0;
+				i l = Str.Data != null ? Str.Data.Length : 0;
 				try
 				{
-					S.ReadBuffer(ref l, (i)4);
-					if (l < (i)0)
+					S.ReadBuffer(ref l, 4);
+					if (l < 0)
 						throw new System.Exception("Invalid string header read from the stream");
-					if (l == (i)0)
+					if (l == 0)
 						Str.Data = null;
 					else
 					{
@@ -1111,32 +1111,32 @@ namespace ZALNETOR.Vcl
 				i j = 0;
 				b edgly = default(b);
 				ss m = default(ss);
-				result = (i)0;
+				result = 0;
 				m = S;
 				// The "$" is stripped before trimming, so it must be the very first character.
-				if (Borland.Delphi.System.Unit.Pos("$", m) == (i)1)
-					Borland.Delphi.System.Unit.__n69a0037439630d3c9fbaef53(ref m, (i)1, (i)1);
+				if (Borland.Delphi.System.Unit.Pos("$", m) == 1)
+					Borland.Delphi.System.Unit.__n69a0037439630d3c9fbaef53(ref m, 1, 1);
 				m = Borland.Vcl.SysUtils.Unit.Trim(m);
-				if ((m == null ? (i)0 : m.Length) == (i)0)
+				if ((m == null ? 0 : m.Length) == 0)
 					throw new Borland.Delphi.System.EConvertError(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SLMDInvalidInteger"), new object[] {S}));
 				edgly = false;
-				if (m[(i)0] == '-')
+				if (m[0] == '-')
 					edgly = true;
-				if ((m[(i)0] == '-') || (m[(i)0] == '+'))
-					Borland.Delphi.System.Unit.__n69a0037439630d3c9fbaef53(ref m, (i)1, (i)1);
+				if ((m[0] == '-') || (m[0] == '+'))
+					Borland.Delphi.System.Unit.__n69a0037439630d3c9fbaef53(ref m, 1, 1);
 				// A sign on its own is rejected.
-				if ((m == null ? (i)0 : m.Length) == (i)0)
+				if ((m == null ? 0 : m.Length) == 0)
 					throw new Borland.Delphi.System.EConvertError(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SLMDInvalidInteger"), new object[] {S}));
-				for (j = (i)1; j <= (m == null ? (i)0 : m.Length); j++)
+				for (j = 1; j <= (m == null ? 0 : m.Length); j++)
 				{
 					ch = (m[j - 1]);
 					if (((ui)ch >= (ui)48) && ((ui)ch < (ui)58))
-						result = (result << (i)4) + ch - (i)48;
+						result = (result << 4) + ch - 48;
 					else
 					{
 						ch = Borland.Delphi.System.Unit.UpCase(ch);
 						if (((ui)ch >= (ui)65) && ((ui)ch < (ui)71))
-							result = (result << (i)4) + ch - (i)65 + (i)10;
+							result = (result << 4) + ch - 65 + 10;
 						else
 							throw new Borland.Delphi.System.EConvertError(Borland.Vcl.SysUtils.Unit.Format(Borland.Delphi.System.Unit.__n1ed976cf218efd4876055e6d(typeof(ZALNETOR.Vcl.LMDRTLConst.Unit), "ZALNETOR.Vcl.LMDRTLConst:SLMDInvalidInteger"), new object[] {S}));
 					}}
@@ -1164,20 +1164,20 @@ namespace ZALNETOR.Vcl
 			/// Checks whether Seq occurs in Source starting at the 1-based SourceIndex. An empty
 			/// Seq always matches.
 			/// </summary>
-			public static b ZALNETORAnsiStrStartsWith([In] ss Source, [In] ss Seq, [DefaultParameterValue((i)1)] i SourceIndex)
+			public static b ZALNETORAnsiStrStartsWith([In] ss Source, [In] ss Seq, [DefaultParameterValue(1)] i SourceIndex)
 			{
 				i Count = default(i);
 				i i = 0;
 				b ZALNETORAnsiStrStartsWith_result = default(b);
-				if ((Seq == null ? (i)0 : Seq.Length) > (i)0)
+				if ((Seq == null ? 0 : Seq.Length) > 0)
 				{
 					ZALNETORAnsiStrStartsWith_result = false;
-					Count = (Source == null ? (i)0 : Source.Length) - SourceIndex + (i)1;
-					if ((Count == (i)0) || (Count < (Seq == null ? (i)0 : Seq.Length)))
+					Count = (Source == null ? 0 : Source.Length) - SourceIndex + 1;
+					if ((Count == 0) || (Count < (Seq == null ? 0 : Seq.Length)))
 						return ZALNETORAnsiStrStartsWith_result;
-					for (i = (i)1; i <= (Seq == null ? (i)0 : Seq.Length); i++)
+					for (i = 1; i <= (Seq == null ? 0 : Seq.Length); i++)
 					{
-						if (Source[SourceIndex + i - 1 - (i)1] != Seq[i - 1])
+						if (Source[SourceIndex + i - 1 - 1] != Seq[i - 1])
 						{
 							return ZALNETORAnsiStrStartsWith_result;
 						}
@@ -1193,11 +1193,11 @@ namespace ZALNETOR.Vcl
 			public static b ZALNETORAnsiContainsAt([In] ss Source, i Index, [In] ss Seq)
 			{
 				i v = default(i);
-				if ((Index <= (i)0) || ((Index > (Source == null ? (i)0 : Source.Length)) || (!(Unit.ZALNETORAnsiStrStartsWith(Source, Seq, Index)))))
-					v = (i)0;
+				if ((Index <= 0) || ((Index > (Source == null ? 0 : Source.Length)) || (!(Unit.ZALNETORAnsiStrStartsWith(Source, Seq, Index)))))
+					v = 0;
 				else
-					v = (i)1;
-				return v != (i)0;
+					v = 1;
+				return v != 0;
 			}
 			
 			/// <summary>
@@ -1207,27 +1207,27 @@ namespace ZALNETOR.Vcl
 			public static i ZALNETORAnsiLastPos([In] ss SubStr, [In] ss Strn)
 			{
 				i i = 0;
-				i l = (i)0;
-				i SubLen = SubStr == null ? (i)0 : SubStr.Length;
-				i n = Strn == null ? (i)0 : Strn.Length;
+				i l = 0;
+				i SubLen = SubStr == null ? 0 : SubStr.Length;
+				i n = Strn == null ? 0 : Strn.Length;
 				i ZALNETORAnsiLastPos_result = default(i);
-				ZALNETORAnsiLastPos_result = (i)0;
-				if ((SubLen <= n) && (SubLen != (i)0) && (n != (i)0))
+				ZALNETORAnsiLastPos_result = 0;
+				if ((SubLen <= n) && (SubLen != 0) && (n != 0))
 					for (l = n; l >= SubLen; l--)
 					{
 						i = SubLen;
-						if (i >= (i)1)
+						if (i >= 1)
 							do
 							{
-								if (Strn[(l - SubLen) + i - (i)1] != SubStr[i - 1])
+								if (Strn[(l - SubLen) + i - 1] != SubStr[i - 1])
 								{
 									break;
 								}
 								i--;
-							}while (i >= (i)1);
-						if (i == (i)0)
+							}while (i >= 1);
+						if (i == 0)
 						{
-							ZALNETORAnsiLastPos_result = (l - SubLen) + (i)1;
+							ZALNETORAnsiLastPos_result = (l - SubLen) + 1;
 							break;
 						}}
 				return ZALNETORAnsiLastPos_result;
@@ -1256,12 +1256,12 @@ namespace ZALNETOR.Vcl
 			
 			public static ss ZALNETORWideAddCharL([In] ss aValue, i i, c c)
 			{
-				return Unit.ZALNETORWideFillString(i - (aValue == null ? (i)0 : aValue.Length), c) + aValue;
+				return Unit.ZALNETORWideFillString(i - (aValue == null ? 0 : aValue.Length), c) + aValue;
 			}
 			
 			public static ss ZALNETORWideAddCharR([In] ss aValue, i i, c c)
 			{
-				return aValue + Unit.ZALNETORWideFillString(i - (aValue == null ? (i)0 : aValue.Length), c);
+				return aValue + Unit.ZALNETORWideFillString(i - (aValue == null ? 0 : aValue.Length), c);
 			}
 			
 			public static ss ZALNETORWideAddSpaceL([In] ss aValue, i i)
@@ -1287,8 +1287,8 @@ namespace ZALNETOR.Vcl
 			public static ss ZALNETORWideCodeInt([In] i[] X, c delimiter)
 			{
 				ss it = Borland.Vcl.SysUtils.Unit.IntToStr(X[0]);
-				if (!(System.IntPtr.Size == (i)1))
-					for (i i = 1; i <= (X == null ? (i)0 : X.Length) - 1; i++)
+				if (!(System.IntPtr.Size == 1))
+					for (i i = 1; i <= (X == null ? 0 : X.Length) - 1; i++)
 					{
 						it += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter) + Borland.Vcl.SysUtils.Unit.IntToStr(X[i]);
 					}
@@ -1298,8 +1298,8 @@ namespace ZALNETOR.Vcl
 			public static ss ZALNETORWideCodeString([In] ss[] X, c delimiter)
 			{
 				ss it = X[0];
-				if (!(System.IntPtr.Size == (i)1))
-					for (i i = 1; i <= (X == null ? (i)0 : X.Length) - 1; i++)
+				if (!(System.IntPtr.Size == 1))
+					for (i i = 1; i <= (X == null ? 0 : X.Length) - 1; i++)
 					{
 						it += Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter) + X[i];
 					}
@@ -1310,21 +1310,21 @@ namespace ZALNETOR.Vcl
 			{
 				i p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
 				i ZALNETORWideGetCodedCount_result = default(i);
-				ZALNETORWideGetCodedCount_result = (i)0;
-				if (p == (i)0)
+				ZALNETORWideGetCodedCount_result = 0;
+				if (p == 0)
 				{
-					if ((aValue == null ? (i)0 : aValue.Length) > (i)0)
-						ZALNETORWideGetCodedCount_result = (i)1;
+					if ((aValue == null ? 0 : aValue.Length) > 0)
+						ZALNETORWideGetCodedCount_result = 1;
 				}
 				else
 				{
-					ZALNETORWideGetCodedCount_result = (i)1;
+					ZALNETORWideGetCodedCount_result = 1;
 					ss s = aValue;
-					while (p != (i)0)
+					while (p != 0)
 					{
 						Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, p - 1, '\x0');
 						p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), s);
-						ZALNETORWideGetCodedCount_result += (i)1;
+						ZALNETORWideGetCodedCount_result += 1;
 					}
 				}
 				return ZALNETORWideGetCodedCount_result;
@@ -1332,26 +1332,26 @@ namespace ZALNETOR.Vcl
 			
 			public static void ZALNETORWideSetCodedString(ref ss aValue, [In] ss partStr, c delimiter, i index)
 			{
-				i ps = (i)0;
-				i p = (i)0;
-				i cnt = (i)0;
-				i Len = (i)0;
-				ps = (i)1;
-				while ((cnt < index) && (ps <= (aValue == null ? (i)0 : aValue.Length)))
+				i ps = 0;
+				i p = 0;
+				i cnt = 0;
+				i Len = 0;
+				ps = 1;
+				while ((cnt < index) && (ps <= (aValue == null ? 0 : aValue.Length)))
 				{
 					if (aValue[ps - 1] == delimiter)
-						cnt += (i)1;
-					ps += (i)1;
+						cnt += 1;
+					ps += 1;
 				}
 				p = ps;
-				while ((cnt < index + (i)1) && (p <= (aValue == null ? (i)0 : aValue.Length)))
+				while ((cnt < index + 1) && (p <= (aValue == null ? 0 : aValue.Length)))
 				{
 					if (aValue[p - 1] == delimiter)
-						cnt += (i)1;
-					p += (i)1;
+						cnt += 1;
+					p += 1;
 				}
 				if ((p != ps) && (aValue[p - 1 - 1] == delimiter))
-					p = p - (i)1;
+					p = p - 1;
 				if (index > cnt)
 				{
 					for (i i = cnt; i <= index - 1; i++)
@@ -1371,8 +1371,8 @@ namespace ZALNETOR.Vcl
 			{
 				ss t = Unit.ZALNETORWideGetCodedString(aValue, delimiter, index);
 				i ZALNETORWideGetCodedInt_result = default(i);
-				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(t, "") == (i)0)
-					ZALNETORWideGetCodedInt_result = (i)( - 1);
+				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(t, "") == 0)
+					ZALNETORWideGetCodedInt_result = -1;
 				else
 					ZALNETORWideGetCodedInt_result = Borland.Vcl.SysUtils.Unit.StrToInt(t);
 				return ZALNETORWideGetCodedInt_result;
@@ -1380,34 +1380,34 @@ namespace ZALNETOR.Vcl
 			
 			public static ss ZALNETORWideGetCodedString([In] ss aValue, c delimiter, i index)
 			{
-				i posdelim1 = (i)0;
-				i p = (i)0;
-				i ps = (i)0;
+				i posdelim1 = 0;
+				i p = 0;
+				i ps = 0;
 				ss ZALNETORWideGetCodedString_result = default(ss);
 				ZALNETORWideGetCodedString_result = "";
 				posdelim1 = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
-				if (index == (i)0)
-					if (posdelim1 == (i)0)
+				if (index == 0)
+					if (posdelim1 == 0)
 						ZALNETORWideGetCodedString_result = aValue;
 					else
-						ZALNETORWideGetCodedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, posdelim1 - 1);
-				else if (posdelim1 != (i)0)
+						ZALNETORWideGetCodedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, posdelim1 - 1);
+				else if (posdelim1 != 0)
 				{
-					p = (i)0;
+					p = 0;
 					ss s = aValue;
 					while (true)
 					{
 						Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, posdelim1 - 1, '\x0');
 						ps = posdelim1 + 1;
 						posdelim1 = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), s);
-						p += (i)1;
+						p += 1;
 						if (p == index)
 						{
-							if (posdelim1 == (i)0)
-								posdelim1 = (aValue == null ? (i)0 : aValue.Length) + (i)1;
+							if (posdelim1 == 0)
+								posdelim1 = (aValue == null ? 0 : aValue.Length) + 1;
 							ZALNETORWideGetCodedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, ps, posdelim1 - ps);
 							break;
-						}if (posdelim1 == (i)0)
+						}if (posdelim1 == 0)
 							break;
 					}
 				}
@@ -1437,10 +1437,10 @@ namespace ZALNETOR.Vcl
 			public static ss ZALNETORWideCenterString([In] ss S, i Len)
 			{
 				ss ZALNETORWideCenterString_result = default(ss);
-				if ((S == null ? (i)0 : S.Length) < Len)
+				if ((S == null ? 0 : S.Length) < Len)
 				{
-					ZALNETORWideCenterString_result = (Unit.ZALNETORWideFillString(Len / (i)2 - (S == null ? (i)0 : S.Length) / (i)2, '\x20')) + S;
-					ZALNETORWideCenterString_result += Unit.ZALNETORWideFillString(Len - (ZALNETORWideCenterString_result == null ? (i)0 : ZALNETORWideCenterString_result.Length), '\x20');
+					ZALNETORWideCenterString_result = (Unit.ZALNETORWideFillString(Len / 2 - (S == null ? 0 : S.Length) / 2, '\x20')) + S;
+					ZALNETORWideCenterString_result += Unit.ZALNETORWideFillString(Len - (ZALNETORWideCenterString_result == null ? 0 : ZALNETORWideCenterString_result.Length), '\x20');
 				}
 				else
 					ZALNETORWideCenterString_result = S;
@@ -1457,8 +1457,8 @@ namespace ZALNETOR.Vcl
 				ss s = default(ss);
 				s = aValue;
 				if (!(Unit.ZALNETORWideEmpty(aValue)))
-					if (s[(s == null ? (i)0 : s.Length) - (i)1 + (i)1 - 1] == '\\')
-						s = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(s, (i)1, (s == null ? (i)0 : s.Length) - 1);
+					if (s[(s == null ? 0 : s.Length) - 1 + 1 - 1] == '\\')
+						s = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(s, 1, (s == null ? 0 : s.Length) - 1);
 				return s;
 			}
 			
@@ -1466,7 +1466,7 @@ namespace ZALNETOR.Vcl
 			{
 				ss s;
 				s = aValue;
-				if ((Unit.ZALNETORWideEmpty(s)) || (s[(s == null ? (i)0 : s.Length) - (i)1 + (i)1 - 1] != '\\'))
+				if ((Unit.ZALNETORWideEmpty(s)) || (s[(s == null ? 0 : s.Length) - 1 + 1 - 1] != '\\'))
 					s = s + "\\";
 				return s;
 			}
@@ -1476,7 +1476,7 @@ namespace ZALNETOR.Vcl
 				i i = 0;
 				ss s = default(ss);
 				s = aValue;
-				for (i = (i)1; i <= (s == null ? (i)0 : s.Length); i++)
+				for (i = 1; i <= (s == null ? 0 : s.Length); i++)
 				{
 					if (s[i - 1] == toReplace)
 						Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, i - 1, Replace);
@@ -1488,33 +1488,33 @@ namespace ZALNETOR.Vcl
 			{
 				i i = 0;
 				i length = default(i);
-				length = aValue == null ? (i)0 : aValue.Length;
-				i = (i)1;
+				length = aValue == null ? 0 : aValue.Length;
+				i = 1;
 				// Codes at or below 32 count as whitespace here, as in the emptiness check.
 				while ((i <= length) && (aValue[i - 1] <= '\x20'))
 				{
 					i++;
 				}
-				return Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, i, length - i + (i)1);
+				return Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, i, length - i + 1);
 			}
 			
 			public static ss ZALNETORWideTrimR([In] ss aValue)
 			{
 				i length = default(i);
-				length = aValue == null ? (i)0 : aValue.Length;
-				while ((length > (i)0) && (aValue[length - 1] <= '\x20'))
+				length = aValue == null ? 0 : aValue.Length;
+				while ((length > 0) && (aValue[length - 1] <= '\x20'))
 				{
 					length--;
 				}
-				return Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, length);
+				return Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, length);
 			}
 			
 			public static ss ZALNETORWideTrim([In] ss aValue)
 			{
 				i i = 0;
 				i length = default(i);
-				length = aValue == null ? (i)0 : aValue.Length;
-				i = (i)1;
+				length = aValue == null ? 0 : aValue.Length;
+				i = 1;
 				while ((i <= length) && (aValue[i - 1] <= '\x20'))
 				{
 					i++;
@@ -1527,17 +1527,17 @@ namespace ZALNETOR.Vcl
 				{
 					length--;
 				}
-				return Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, i, length - i + (i)1);
+				return Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, i, length - i + 1);
 			}
 			
 			public static ss ZALNETORWideGetFirstString([In] ss aValue, c delimiter)
 			{
 				i p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
 				ss ZALNETORWideGetFirstString_result = default(ss);
-				if (p == (i)0)
+				if (p == 0)
 					ZALNETORWideGetFirstString_result = aValue;
 				else
-					ZALNETORWideGetFirstString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, p - 1);
+					ZALNETORWideGetFirstString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, p - 1);
 				return ZALNETORWideGetFirstString_result;
 			}
 			
@@ -1545,10 +1545,10 @@ namespace ZALNETOR.Vcl
 			{
 				i p = Unit.ZALNETORWideBackPos(delimiter, aValue);
 				ss ZALNETORWideGetLastString_result = default(ss);
-				if (p == (i)0)
+				if (p == 0)
 					ZALNETORWideGetLastString_result = aValue;
 				else
-					ZALNETORWideGetLastString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, p + (i)1, (aValue == null ? (i)0 : aValue.Length));
+					ZALNETORWideGetLastString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, p + 1, (aValue == null ? 0 : aValue.Length));
 				return ZALNETORWideGetLastString_result;
 			}
 			
@@ -1556,10 +1556,10 @@ namespace ZALNETOR.Vcl
 			{
 				i fp = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
 				ss ZALNETORWideGetSecondString_result = default(ss);
-				if (fp == (i)0)
+				if (fp == 0)
 					ZALNETORWideGetSecondString_result = aValue;
 				else
-					ZALNETORWideGetSecondString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, fp + (i)1, (aValue == null ? (i)0 : aValue.Length));
+					ZALNETORWideGetSecondString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, fp + 1, (aValue == null ? 0 : aValue.Length));
 				return ZALNETORWideGetSecondString_result;
 			}
 			
@@ -1567,17 +1567,17 @@ namespace ZALNETOR.Vcl
 			{
 				i p = Unit.ZALNETORWideBackPos(delimiter, aValue);
 				ss ZALNETORWideGetRightTrimmedString_result = default(ss);
-				if (p == (i)0)
+				if (p == 0)
 					ZALNETORWideGetRightTrimmedString_result = aValue;
 				else
-					ZALNETORWideGetRightTrimmedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, (i)1, p - 1);
+					ZALNETORWideGetRightTrimmedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, p - 1);
 				return ZALNETORWideGetRightTrimmedString_result;
 			}
 			
 			public static ss ZALNETORWideAddDelimiter(ss s, c delimiter)
 			{
 				ss ZALNETORWideAddDelimiter_result = default(ss);
-				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(s, "") != (i)0)
+				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(s, "") != 0)
 					ZALNETORWideAddDelimiter_result = s + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter);
 				else
 					ZALNETORWideAddDelimiter_result = s;
@@ -1587,15 +1587,15 @@ namespace ZALNETOR.Vcl
 			public static i ZALNETORWideScanToNumber([In] ss aValue)
 			{
 				i i = 0;
-				i = (i)1;
-				while ((i <= (aValue == null ? (i)0 : aValue.Length)) && !(((ui)aValue[i - 1] >= (ui)48) && ((ui)aValue[i - 1] < (ui)58)))
+				i = 1;
+				while ((i <= (aValue == null ? 0 : aValue.Length)) && !(((ui)aValue[i - 1] >= (ui)48) && ((ui)aValue[i - 1] < (ui)58)))
 				{
-					if ((((i)aValue[i - 1] <= (i)256) && (Borland.Delphi.System.Unit.__n46ad78fe9814556cf167f535(Borland.Vcl.SysUtils.Unit.LeadBytes, (i)(u)aValue[i - 1], (i)32))))
+					if ((((i)aValue[i - 1] <= 256) && (Borland.Delphi.System.Unit.__n46ad78fe9814556cf167f535(Borland.Vcl.SysUtils.Unit.LeadBytes, (i)(u)aValue[i - 1], 32))))
 						i++;
 					i++;
 				}
-				if (i > (aValue == null ? (i)0 : aValue.Length))
-					i = (i)0;
+				if (i > (aValue == null ? 0 : aValue.Length))
+					i = 0;
 				return i;
 			}
 			
@@ -1609,9 +1609,9 @@ namespace ZALNETOR.Vcl
 					list.BeginUpdate();
 					try
 					{
-						for (i = list.Count - 1; i >= (i)0; i--)
+						for (i = list.Count - 1; i >= 0; i--)
 						{
-							if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Unit.ZALNETORWideTrim(list.get_Strings(i)), "") == (i)0)
+							if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Unit.ZALNETORWideTrim(list.get_Strings(i)), "") == 0)
 								list.Delete(i);
 						}
 					}finally
@@ -1631,8 +1631,8 @@ namespace ZALNETOR.Vcl
 			public static void ZALNETORWideGetDivider(TStrings dest, [In] i aValue)
 			{
 				i i = 0;
-				i Half = (i)0;
-				i Cofactor = (i)0;
+				i Half = 0;
+				i Cofactor = 0;
 				TStringList temp = default(TStringList);
 				ss tstr = default(ss);
 				if (dest != null)
@@ -1643,23 +1643,23 @@ namespace ZALNETOR.Vcl
 					{
 						temp.Sorted = true;
 						temp.Duplicates = TDuplicates.dupIgnore;
-						Half = aValue / (i)2;
-						for (i = (i)1; i <= Half; i++)
+						Half = aValue / 2;
+						for (i = 1; i <= Half; i++)
 						{
-							if (aValue % i == (i)0)
+							if (aValue % i == 0)
 							{
 								Cofactor = aValue / i;
 								tstr = Borland.Vcl.SysUtils.Unit.IntToStr(i);
-								temp.Add(Unit.ZALNETORWideMakeSpace((i)6 - (tstr == null ? (i)0 : tstr.Length)) + tstr);
+								temp.Add(Unit.ZALNETORWideMakeSpace(6 - (tstr == null ? 0 : tstr.Length)) + tstr);
 								tstr = Borland.Vcl.SysUtils.Unit.IntToStr(Cofactor);
-								temp.Add(Unit.ZALNETORWideMakeSpace((i)6 - (tstr == null ? (i)0 : tstr.Length)) + tstr);
+								temp.Add(Unit.ZALNETORWideMakeSpace(6 - (tstr == null ? 0 : tstr.Length)) + tstr);
 								if (i >= Cofactor)
 								{
 									break;
 								}
 							}
 						}
-						for (i = (i)0; i <= temp.Count - 1; i++)
+						for (i = 0; i <= temp.Count - 1; i++)
 						{
 							dest.Add(Unit.ZALNETORWideTrimL(temp.get_Strings(i)));
 						}
@@ -1678,19 +1678,19 @@ namespace ZALNETOR.Vcl
 				i ZALNETORWidePosEx_result = default(i);
 				// Index 1 is a plain Pos. Otherwise the search starts at the 1-based Index, and
 				// the first character is matched before the rest.
-				if (Index == (i)1)
+				if (Index == 1)
 					ZALNETORWidePosEx_result = Borland.Delphi.System.Unit.Pos(substr, s);
 				else
 				{
 					i = Index;
-					L = substr == null ? (i)0 : substr.Length;
-					l1 = ((s == null ? (i)0 : s.Length) - L) + (i)1;
-					ZALNETORWidePosEx_result = (i)0;
+					L = substr == null ? 0 : substr.Length;
+					l1 = ((s == null ? 0 : s.Length) - L) + 1;
+					ZALNETORWidePosEx_result = 0;
 					while (i <= l1)
 					{
-						if (s[i - 1] == substr[(i)1 - 1])
+						if (s[i - 1] == substr[1 - 1])
 						{
-							for (j = (i)1; (j < L) && (s[i + j - 1] == substr[j + (i)1 - 1]); j++)
+							for (j = 1; (j < L) && (s[i + j - 1] == substr[j + 1 - 1]); j++)
 							{
 							}
 							if (j == L)
@@ -1711,20 +1711,20 @@ namespace ZALNETOR.Vcl
 				ss Result = default(ss);
 				ss su = default(ss);
 				Result = "";
-				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(S, "") != (i)0)
+				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(S, "") != 0)
 				{
 					su = Unit.ZALNETORWideUpperCase(S);
-					f = (i)1;
-					l = Srch == null ? (i)0 : Srch.Length;
+					f = 1;
+					l = Srch == null ? 0 : Srch.Length;
 					do
 					{
 						p = Unit.ZALNETORWidePosEx(Unit.ZALNETORWideUpperCase(Srch), su, f);
-						if (p > (i)0)
+						if (p > 0)
 							Result += (Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(S, f, p - f) + Replace);
 						else
-							Result += Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(S, f, (S == null ? (i)0 : S.Length) - f + (i)1);
+							Result += Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(S, f, (S == null ? 0 : S.Length) - f + 1);
 						f = p + l;
-					}while (p > (i)0);
+					}while (p > 0);
 				}
 				return Result;
 			}
@@ -1739,16 +1739,16 @@ namespace ZALNETOR.Vcl
 				b ZALNETORWideWriteStringToStream_result = default(b);
 				try
 				{
-					if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Str, "") != (i)0)
+					if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Str, "") != 0)
 					{
-						l = Str == null ? (i)0 : Str.Length;
+						l = Str == null ? 0 : Str.Length;
 						byte[] flags = System.Text.Encoding.Unicode.GetBytes(Str);
 						S.WriteBuffer(l, 4);
-						S.WriteBuffer(flags, flags != null ? flags.Length : (i)0);
+						S.WriteBuffer(flags, flags != null ? flags.Length : 0);
 					}
 					else
 					{
-						l = (i)0;
+						l = 0;
 						S.WriteBuffer(l, 4);
 					}
 					ZALNETORWideWriteStringToStream_result = true;
@@ -1773,15 +1773,15 @@ namespace ZALNETOR.Vcl
 				{
 					Str = "";
 					S.ReadBuffer(ref l, 4);
-					if (l > (i)0)
+					if (l > 0)
 					{
-						G = l << (i)1;
-						if (G < (i)0)
-							LE = (i)0;
+						G = l << 1;
+						if (G < 0)
+							LE = 0;
 						else
 							LE = G;
 						v = new byte[LE];
-						S.ReadBuffer(v, l << (i)1);
+						S.ReadBuffer(v, l << 1);
 						Str = System.Text.Encoding.Unicode.GetString((v));
 					}
 					ZALNETORWideReadStringFromStream_result = true;
@@ -1808,7 +1808,7 @@ namespace ZALNETOR.Vcl
 				}  return ZALNETORWideH2DDef_result;
 			}
 			
-			public static b ZALNETORWideStrStartsWith([In] ss Source, [In] ss Seq, [DefaultParameterValue((i)1)] i SourceIndex)
+			public static b ZALNETORWideStrStartsWith([In] ss Source, [In] ss Seq, [DefaultParameterValue(1)] i SourceIndex)
 			{
 				return Unit.ZALNETORAnsiStrStartsWith(Source, Seq, SourceIndex);
 			}
@@ -1821,7 +1821,7 @@ namespace ZALNETOR.Vcl
 			public static i ZALNETORWideLastPos([In] ss SubStr, [In] ss Strn)
 			{
 				// Searches backwards from the end of Strn and returns SearchBuf's result.
-				return Borland.Vcl.StrUtils.Unit.SearchBuf(Strn, (Strn == null ? (i)0 : Strn.Length), Strn == null ? (i)0 : Strn.Length, SubStr, default(TStringSearchOptions));
+				return Borland.Vcl.StrUtils.Unit.SearchBuf(Strn, (Strn == null ? 0 : Strn.Length), Strn == null ? 0 : Strn.Length, SubStr, default(TStringSearchOptions));
 			}
 			
 			public static ss ZALNETORWideExtractStr(ref ss S, i SPos, i SLen)
@@ -1845,15 +1845,15 @@ namespace ZALNETOR.Vcl
 			public static i ZALNETORWideStringToStream([In] ss Str, TStream Stream)
 			{
 				byte[] vf = Borland.Delphi.System.Unit.WideBytesOf(Str);
-				return Stream.Write(vf, vf != null ? vf.Length : (i)0);
+				return Stream.Write(vf, vf != null ? vf.Length : 0);
 			}
 			
 			public static ss ZALNETORWideStreamToString(TStream Stream, i Size)
 			{
 				byte[] v;
 				i LA = default(i);
-				if (Size < (i)0)
-					LA = (i)0;
+				if (Size < 0)
+					LA = 0;
 				else
 					LA = Size;
 				v = new byte[LA];
@@ -1909,8 +1909,8 @@ namespace ZALNETOR.Vcl
 				i i = 0;
 				ss[] Xw = default(ss[]);
 				// Copies the items into a new array before joining. X must not be empty.
-				Xw = new ss[X == null ? (i)0 : X.Length];
-				for (i = (i)0; i <= (X == null ? (i)0 : X.Length) - 1; i++)
+				Xw = new ss[X == null ? 0 : X.Length];
+				for (i = 0; i <= (X == null ? 0 : X.Length) - 1; i++)
 				{
 					Xw[i] = X[i];
 				}
@@ -2050,7 +2050,7 @@ namespace ZALNETOR.Vcl
 			{
 				ss ZALNETORCharArrayToString_result = default(ss);
 				// An ACount of 0 returns "" without touching Arr or AStart.
-				if (ACount != (i)0)
+				if (ACount != 0)
 					ZALNETORCharArrayToString_result = new System.String(Arr, AStart, ACount);
 				else
 					ZALNETORCharArrayToString_result = "";
@@ -2109,7 +2109,7 @@ namespace ZALNETOR.Vcl
 				return Unit.ZALNETORWideH2DDef(S, Def);
 			}
 			
-			public static b ZALNETORStrStartsWith([In] [TLMDString] ss Source, [In] [TLMDString] ss Seq, [DefaultParameterValue((i)1)] i SourceIndex)
+			public static b ZALNETORStrStartsWith([In] [TLMDString] ss Source, [In] [TLMDString] ss Seq, [DefaultParameterValue(1)] i SourceIndex)
 			{
 				return Unit.ZALNETORWideStrStartsWith(Source, Seq, SourceIndex);
 			}
@@ -2221,13 +2221,13 @@ namespace ZALNETOR.Vcl
 			{
 				System.Text.StringBuilder sb = default(System.Text.StringBuilder);
 				ss ZALNETORAnsiMakeString_result = default(ss);
-				if ((Seq == null ? (i)0 : Seq.Length) == (i)1)
+				if ((Seq == null ? 0 : Seq.Length) == 1)
 					ZALNETORAnsiMakeString_result = Borland.Delphi.System.Unit.StringOfChar(Seq[0], FLen);
 				else
 				{
 					sb = new System.Text.StringBuilder();
-					sb.Capacity = FLen * (Seq == null ? (i)0 : Seq.Length);
-					for (FLen = FLen - 1; FLen >= (i)0; FLen--)
+					sb.Capacity = FLen * (Seq == null ? 0 : Seq.Length);
+					for (FLen = FLen - 1; FLen >= 0; FLen--)
 					{
 						sb.Append(Seq);
 					}
