@@ -96,20 +96,20 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static c ZALNETORAnsiUpperChar(c c)
 			{
-				c ZALNETORAnsiUpperChar_result = default(c);
-				ZALNETORAnsiUpperChar_result = c;
+				c result = default(c);
+				result = c;
 				if (!(ZALNETORAnsiIsSpace(c)))
-					ZALNETORAnsiUpperChar_result = Borland.Delphi.System.Unit.UpCase(c);
-				return ZALNETORAnsiUpperChar_result;
+					result = Borland.Delphi.System.Unit.UpCase(c);
+				return result;
 			}
 			
 			public static AnsiChar ZALNETORAnsiUpperChar(AnsiChar c)
 			{
-				AnsiChar ZALNETORAnsiUpperChar_result = default(AnsiChar);
-				ZALNETORAnsiUpperChar_result = c;
+				AnsiChar result = default(AnsiChar);
+				result = c;
 				if (!(ZALNETORAnsiIsSpace(c)))
-					ZALNETORAnsiUpperChar_result = Borland.Delphi.System.Unit.UpCase(c);
-				return ZALNETORAnsiUpperChar_result;
+					result = Borland.Delphi.System.Unit.UpCase(c);
+				return result;
 			}
 			
 			public static b ZALNETORAnsiIsAlphaNumeric(c c)
@@ -139,16 +139,16 @@ namespace ZALNETOR.Vcl
 			{
 				i i = 0;
 				i cnt = 0;
-				b ZALNETORAnsiIsNumericStr_result = default(b);
-				ZALNETORAnsiIsNumericStr_result = false;
+				b isNumeric = default(b);
+				isNumeric = false;
 				cnt = (s == null ? 0 : s.Length);
 				for (i = 1; i <= cnt; i++)
 				{
 					if (!(c.IsDigit(s[i - 1])))
-						return ZALNETORAnsiIsNumericStr_result;
+						return isNumeric;
 				}
-				ZALNETORAnsiIsNumericStr_result = true;
-				return ZALNETORAnsiIsNumericStr_result;
+				isNumeric = true;
+				return isNumeric;
 			}
 			
 			/// <summary>
@@ -228,16 +228,16 @@ namespace ZALNETOR.Vcl
 			public static i ZALNETORAnsiGetCodedCount([In] ss aValue, c delimiter)
 			{
 				i p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
-				i ZALNETORAnsiGetCodedCount_result = default(i);
-				ZALNETORAnsiGetCodedCount_result = 0;
+				i count = default(i);
+				count = 0;
 				if (p == 0)
 				{
 					if ((aValue == null ? 0 : aValue.Length) > 0)
-						ZALNETORAnsiGetCodedCount_result = 1;
+						count = 1;
 				}
 				else
 				{
-					ZALNETORAnsiGetCodedCount_result = 1;
+					count = 1;
 					ss s = aValue;
 					// The delimiter just found is overwritten in a private copy with '\x0', so the
 					// next Pos finds the following delimiter and the loop ends once none is left.
@@ -245,10 +245,10 @@ namespace ZALNETOR.Vcl
 					{
 						Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, p - 1, '\x0');
 						p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), s);
-						ZALNETORAnsiGetCodedCount_result += 1;
+						count += 1;
 					}
 				}
-				return ZALNETORAnsiGetCodedCount_result;
+				return count;
 			}
 			
 			/// <summary>
@@ -259,12 +259,12 @@ namespace ZALNETOR.Vcl
 			public static i ZALNETORAnsiGetCodedInt([In] ss aValue, c delimiter, i index)
 			{
 				ss t = Unit.ZALNETORAnsiGetCodedString(aValue, delimiter, index);
-				i ZALNETORAnsiGetCodedInt_result = default(i);
+				i value = default(i);
 				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(t, "") == 0)
-					ZALNETORAnsiGetCodedInt_result = -1;
+					value = -1;
 				else
-					ZALNETORAnsiGetCodedInt_result = Borland.Vcl.SysUtils.Unit.StrToInt(t);
-				return ZALNETORAnsiGetCodedInt_result;
+					value = Borland.Vcl.SysUtils.Unit.StrToInt(t);
+				return value;
 			}
 			
 			/// <summary>
@@ -277,14 +277,14 @@ namespace ZALNETOR.Vcl
 				i posdelim1 = 0;
 				i p = 0;
 				i ps = 0;
-				ss ZALNETORAnsiGetCodedString_result = default(ss);
-				ZALNETORAnsiGetCodedString_result = "";
+				ss field = default(ss);
+				field = "";
 				posdelim1 = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
 				if (index == 0)
 					if (posdelim1 == 0)
-						ZALNETORAnsiGetCodedString_result = aValue;
+						field = aValue;
 					else
-						ZALNETORAnsiGetCodedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, posdelim1 - 1);
+						field = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, posdelim1 - 1);
 				else if (posdelim1 != 0)
 				{
 					p = 0;
@@ -302,13 +302,13 @@ namespace ZALNETOR.Vcl
 						{
 							if (posdelim1 == 0)
 								posdelim1 = (aValue == null ? 0 : aValue.Length) + 1;
-							ZALNETORAnsiGetCodedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, ps, posdelim1 - ps);
+							field = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, ps, posdelim1 - ps);
 							break;
 						}if (posdelim1 == 0)
 							break;
 					}
 				}
-				return ZALNETORAnsiGetCodedString_result;
+				return field;
 			}
 			
 			/// <summary>
@@ -317,33 +317,33 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static AnsiString ZALNETORAnsiIfThen([In] b AExpression, [In] AnsiString ATrue, [In] AnsiString AFalse)
 			{
-				AnsiString ZALNETORAnsiIfThen_result = default(AnsiString);
+				AnsiString result = default(AnsiString);
 				if (AExpression)
-					ZALNETORAnsiIfThen_result = ATrue;
+					result = ATrue;
 				else
-					ZALNETORAnsiIfThen_result = AFalse;
-				return ZALNETORAnsiIfThen_result;
+					result = AFalse;
+				return result;
 			}
 			
 			public static ss ZALNETORWideIfThen([In] b AExpression, [In] ss ATrue, [In] ss AFalse)
 			{
-				ss ZALNETORWideIfThen_result = default(ss);
+				ss result = default(ss);
 				if (AExpression)
-					ZALNETORWideIfThen_result = ATrue;
+					result = ATrue;
 				else
-					ZALNETORWideIfThen_result = AFalse;
-				return ZALNETORWideIfThen_result;
+					result = AFalse;
+				return result;
 			}
 			
 			[return: TLMDString]
 			public static ss ZALNETORIfThen([In] b AExpression, [In] [TLMDString] ss ATrue, [In] [TLMDString] ss AFalse)
 			{
-				ss ZALNETORIfThen_result = default(ss);
+				ss result = default(ss);
 				if (AExpression)
-					ZALNETORIfThen_result = ATrue;
+					result = ATrue;
 				else
-					ZALNETORIfThen_result = AFalse;
-				return ZALNETORIfThen_result;
+					result = AFalse;
+				return result;
 			}
 			
 			/// <summary>
@@ -404,18 +404,18 @@ namespace ZALNETOR.Vcl
 			{
 				i i = 0;
 				System.Text.StringBuilder s = default(System.Text.StringBuilder);
-				i ZALNETORAnsiCount_result = default(i);
-				ZALNETORAnsiCount_result = 0;
+				i count = default(i);
+				count = 0;
 				if ((aValue == null ? 0 : aValue.Length) > 0)
 				{
 					s = new System.Text.StringBuilder(aValue);
 					for (i = 0; i <= s.Length - 1; i++)
 					{
 						if (s[i] == search)
-							ZALNETORAnsiCount_result += 1;
+							count += 1;
 					}
 				}
-				return ZALNETORAnsiCount_result;
+				return count;
 			}
 			
 			/// <summary>
@@ -445,8 +445,8 @@ namespace ZALNETOR.Vcl
 			{
 				i i = 0;
 				System.Text.StringBuilder s = default(System.Text.StringBuilder);
-				b ZALNETORAnsiEmpty_result = default(b);
-				ZALNETORAnsiEmpty_result = true;
+				b isEmpty = default(b);
+				isEmpty = true;
 				if ((aValue == null ? 0 : aValue.Length) != 0)
 				{
 					s = new System.Text.StringBuilder(aValue);
@@ -454,11 +454,11 @@ namespace ZALNETOR.Vcl
 					{
 						if (s[i] > 32)
 						{
-							ZALNETORAnsiEmpty_result = false;
+							isEmpty = false;
 							break;
 						}}
 				}
-				return ZALNETORAnsiEmpty_result;
+				return isEmpty;
 			}
 			
 			/// <summary>
@@ -467,12 +467,12 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static ss ZALNETORAnsiFillString(i i, c w)
 			{
-				ss ZALNETORAnsiFillString_result = default(ss);
+				ss filled = default(ss);
 				if (i > 0)
-					ZALNETORAnsiFillString_result = new System.String(w,i);
+					filled = new System.String(w,i);
 				else
-					ZALNETORAnsiFillString_result = "";
-				return ZALNETORAnsiFillString_result;
+					filled = "";
+				return filled;
 			}
 			
 			/// <summary>
@@ -483,15 +483,15 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static ss ZALNETORAnsiCenterString([In] ss S, i Len)
 			{
-				ss ZALNETORAnsiCenterString_result = default(ss);
+				ss centered = default(ss);
 				if ((S == null ? 0 : S.Length) < Len)
 				{
-					ZALNETORAnsiCenterString_result = (Unit.ZALNETORAnsiFillString(Len / 2 - (S == null ? 0 : S.Length) / 2, '\x20')) + S;
-					ZALNETORAnsiCenterString_result += Unit.ZALNETORAnsiFillString(Len - (ZALNETORAnsiCenterString_result == null ? 0 : ZALNETORAnsiCenterString_result.Length), '\x20');
+					centered = (Unit.ZALNETORAnsiFillString(Len / 2 - (S == null ? 0 : S.Length) / 2, '\x20')) + S;
+					centered += Unit.ZALNETORAnsiFillString(Len - (centered == null ? 0 : centered.Length), '\x20');
 				}
 				else
-					ZALNETORAnsiCenterString_result = S;
-				return ZALNETORAnsiCenterString_result;
+					centered = S;
+				return centered;
 			}
 			
 			public static ss ZALNETORAnsiTrimL([In] ss aValue)
@@ -516,12 +516,12 @@ namespace ZALNETOR.Vcl
 			public static ss ZALNETORAnsiGetFirstString([In] ss aValue, c delimiter)
 			{
 				i p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
-				ss ZALNETORAnsiGetFirstString_result = default(ss);
+				ss first = default(ss);
 				if (p == 0)
-					ZALNETORAnsiGetFirstString_result = aValue;
+					first = aValue;
 				else
-					ZALNETORAnsiGetFirstString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, p - 1);
-				return ZALNETORAnsiGetFirstString_result;
+					first = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, p - 1);
+				return first;
 			}
 			
 			/// <summary>
@@ -530,12 +530,12 @@ namespace ZALNETOR.Vcl
 			public static ss ZALNETORAnsiGetLastString([In] ss aValue, c delimiter)
 			{
 				i p = Borland.Vcl.SysUtils.Unit.LastDelimiter(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
-				ss ZALNETORAnsiGetLastString_result = default(ss);
+				ss last = default(ss);
 				if (p == 0)
-					ZALNETORAnsiGetLastString_result = aValue;
+					last = aValue;
 				else
-					ZALNETORAnsiGetLastString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, p + 1, (aValue == null ? 0 : aValue.Length));
-				return ZALNETORAnsiGetLastString_result;
+					last = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, p + 1, (aValue == null ? 0 : aValue.Length));
+				return last;
 			}
 			
 			/// <summary>
@@ -544,12 +544,12 @@ namespace ZALNETOR.Vcl
 			public static ss ZALNETORAnsiGetRightTrimmedString([In] ss aValue, c delimiter)
 			{
 				i p = Borland.Vcl.SysUtils.Unit.LastDelimiter(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
-				ss ZALNETORAnsiGetRightTrimmedString_result = default(ss);
+				ss trimmed = default(ss);
 				if (p == 0)
-					ZALNETORAnsiGetRightTrimmedString_result = aValue;
+					trimmed = aValue;
 				else
-					ZALNETORAnsiGetRightTrimmedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, p - 1);
-				return ZALNETORAnsiGetRightTrimmedString_result;
+					trimmed = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, p - 1);
+				return trimmed;
 			}
 			
 			/// <summary>
@@ -558,12 +558,12 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static ss ZALNETORAnsiAddDelimiter(ss s, c delimiter)
 			{
-				ss ZALNETORAnsiAddDelimiter_result = default(ss);
+				ss delimited = default(ss);
 				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(s, "") != 0)
-					ZALNETORAnsiAddDelimiter_result = s + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter);
+					delimited = s + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter);
 				else
-					ZALNETORAnsiAddDelimiter_result = s;
-				return ZALNETORAnsiAddDelimiter_result;
+					delimited = s;
+				return delimited;
 			}
 			
 			/// <summary>
@@ -573,12 +573,12 @@ namespace ZALNETOR.Vcl
 			public static ss ZALNETORAnsiGetSecondString([In] ss aValue, c delimiter)
 			{
 				i fp = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
-				ss ZALNETORAnsiGetSecondString_result = default(ss);
+				ss rest = default(ss);
 				if (fp == 0)
-					ZALNETORAnsiGetSecondString_result = aValue;
+					rest = aValue;
 				else
-					ZALNETORAnsiGetSecondString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, fp + 1, (aValue == null ? 0 : aValue.Length));
-				return ZALNETORAnsiGetSecondString_result;
+					rest = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, fp + 1, (aValue == null ? 0 : aValue.Length));
+				return rest;
 			}
 			
 			public static ss ZALNETORAnsiReplaceChar([In] ss aValue, c toReplace, c Replace)
@@ -749,21 +749,21 @@ namespace ZALNETOR.Vcl
 			public static TRect ZALNETORAnsiStringToRect([In] ss aValue)
 			{
 				TStrings list = default(TStrings);
-				TRect ZALNETORAnsiStringToRect_result = default(TRect);
-				ZALNETORAnsiStringToRect_result = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
+				TRect rect = default(TRect);
+				rect = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
 				list = new TStringList();
 				try
 				{
 					Unit.ZALNETORAnsiParseToStrList(aValue, ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER, list);
 					// The list is freed in finally, so it is also released on this early return.
 					if (list.Count != 4)
-						return ZALNETORAnsiStringToRect_result;
-					ZALNETORAnsiStringToRect_result = Borland.Vcl.Types.Unit.Rect(Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings(0), 0), Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings(1), 0), Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings(2), 0), Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings(3), 0));
+						return rect;
+					rect = Borland.Vcl.Types.Unit.Rect(Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings(0), 0), Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings(1), 0), Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings(2), 0), Borland.Vcl.SysUtils.Unit.StrToIntDef(list.get_Strings(3), 0));
 				}finally
 				{
 					list.Free();
 				}
-				return ZALNETORAnsiStringToRect_result;
+				return rect;
 			}
 			
 			/// <summary>
@@ -775,16 +775,16 @@ namespace ZALNETOR.Vcl
 			{
 				i spos = 0;
 				i slen = 0;
-				TPoint ZALNETORAnsiStringToPoint_result = default(TPoint);
-				ZALNETORAnsiStringToPoint_result = Borland.Vcl.Types.Unit.Point(0, 0);
+				TPoint point = default(TPoint);
+				point = Borland.Vcl.Types.Unit.Point(0, 0);
 				spos = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER), aValue);
 				slen = aValue == null ? 0 : aValue.Length;
 				if ((spos > 0) && (slen > spos))
 				{
-					ZALNETORAnsiStringToPoint_result.X = Borland.Vcl.SysUtils.Unit.StrToIntDef(Unit.ZALNETORAnsiTrim(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, spos - 1)), 0);
-					ZALNETORAnsiStringToPoint_result.Y = Borland.Vcl.SysUtils.Unit.StrToIntDef(Unit.ZALNETORAnsiTrim(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, spos + 1, slen - spos)), 0);
+					point.X = Borland.Vcl.SysUtils.Unit.StrToIntDef(Unit.ZALNETORAnsiTrim(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, spos - 1)), 0);
+					point.Y = Borland.Vcl.SysUtils.Unit.StrToIntDef(Unit.ZALNETORAnsiTrim(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, spos + 1, slen - spos)), 0);
 				}
-				return ZALNETORAnsiStringToPoint_result;
+				return point;
 			}
 			
 			/// <summary>
@@ -869,8 +869,8 @@ namespace ZALNETOR.Vcl
 			public static b ZALNETORAnsiRemoveEmptyLines(TStrings list)
 			{
 				i i = 0;
-				b ZALNETORAnsiRemoveEmptyLines_result = default(b);
-				ZALNETORAnsiRemoveEmptyLines_result = false;
+				b done = default(b);
+				done = false;
 				if (list != null)
 				{
 					list.BeginUpdate();
@@ -886,9 +886,9 @@ namespace ZALNETOR.Vcl
 					}finally
 					{
 						list.EndUpdate();
-					}  ZALNETORAnsiRemoveEmptyLines_result = true;
+					}  done = true;
 				}
-				return ZALNETORAnsiRemoveEmptyLines_result;
+				return done;
 			}
 			
 			/// <summary>
@@ -1055,7 +1055,7 @@ namespace ZALNETOR.Vcl
 			public static b ZALNETORAnsiWriteStringToStream(TStream S, [In] ss Str)
 			{
 				i l = Str == null ? 0 : Borland.Delphi.System.Unit.AnsiEncoding.GetByteCount(Str);
-				b ZALNETORAnsiWriteStringToStream_result = default(b);
+				b written = default(b);
 				try
 				{
 					S.WriteBuffer(l, 4);
@@ -1064,11 +1064,11 @@ namespace ZALNETOR.Vcl
 						byte[] flags = Borland.Delphi.System.Unit.AnsiEncoding.GetBytes(Str);
 						S.Write(flags, flags != null ? flags.Length : 0);
 					}
-					ZALNETORAnsiWriteStringToStream_result = true;
+					written = true;
 				}catch (System.Exception)
 				{
-					ZALNETORAnsiWriteStringToStream_result = false;
-				}  return ZALNETORAnsiWriteStringToStream_result;
+					written = false;
+				}  return written;
 			}
 			
 			/// <summary>
@@ -1077,7 +1077,7 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static b ZALNETORAnsiReadStringFromStream(TStream S, ref AnsiString Str)
 			{
-				b ZALNETORAnsiReadStringFromStream_result = default(b);
+				b readOk = default(b);
 				i l = Str.Data != null ? Str.Data.Length : 0;
 				try
 				{
@@ -1092,11 +1092,11 @@ namespace ZALNETOR.Vcl
 						S.ReadBuffer(v, v.Length);
 						Str.Data = Borland.Delphi.System.Unit.__nb13b4484d67b9c3774c37499(Borland.Delphi.System.Unit.AnsiEncoding.GetString(v));
 					}
-					ZALNETORAnsiReadStringFromStream_result = true;
+					readOk = true;
 				}catch (System.Exception)
 				{
-					ZALNETORAnsiReadStringFromStream_result = false;
-				}  return ZALNETORAnsiReadStringFromStream_result;
+					readOk = false;
+				}  return readOk;
 			}
 			
 			/// <summary>
@@ -1150,14 +1150,14 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static i ZALNETORAnsiH2DDef([In] ss S, i Def)
 			{
-				i ZALNETORAnsiH2DDef_result = default(i);
+				i value = default(i);
 				try
 				{
-					ZALNETORAnsiH2DDef_result = Unit.ZALNETORAnsiH2D(S);
+					value = Unit.ZALNETORAnsiH2D(S);
 				}catch (System.Exception)
 				{
-					ZALNETORAnsiH2DDef_result = Def;
-				}  return ZALNETORAnsiH2DDef_result;
+					value = Def;
+				}  return value;
 			}
 			
 			/// <summary>
@@ -1168,23 +1168,23 @@ namespace ZALNETOR.Vcl
 			{
 				i Count = default(i);
 				i i = 0;
-				b ZALNETORAnsiStrStartsWith_result = default(b);
+				b matches = default(b);
 				if ((Seq == null ? 0 : Seq.Length) > 0)
 				{
-					ZALNETORAnsiStrStartsWith_result = false;
+					matches = false;
 					Count = (Source == null ? 0 : Source.Length) - SourceIndex + 1;
 					if ((Count == 0) || (Count < (Seq == null ? 0 : Seq.Length)))
-						return ZALNETORAnsiStrStartsWith_result;
+						return matches;
 					for (i = 1; i <= (Seq == null ? 0 : Seq.Length); i++)
 					{
 						if (Source[SourceIndex + i - 1 - 1] != Seq[i - 1])
 						{
-							return ZALNETORAnsiStrStartsWith_result;
+							return matches;
 						}
 					}
 				}
-				ZALNETORAnsiStrStartsWith_result = true;
-				return ZALNETORAnsiStrStartsWith_result;
+				matches = true;
+				return matches;
 			}
 			
 			/// <summary>
@@ -1210,8 +1210,8 @@ namespace ZALNETOR.Vcl
 				i l = 0;
 				i SubLen = SubStr == null ? 0 : SubStr.Length;
 				i n = Strn == null ? 0 : Strn.Length;
-				i ZALNETORAnsiLastPos_result = default(i);
-				ZALNETORAnsiLastPos_result = 0;
+				i pos = default(i);
+				pos = 0;
 				if ((SubLen <= n) && (SubLen != 0) && (n != 0))
 					for (l = n; l >= SubLen; l--)
 					{
@@ -1227,10 +1227,10 @@ namespace ZALNETOR.Vcl
 							}while (i >= 1);
 						if (i == 0)
 						{
-							ZALNETORAnsiLastPos_result = (l - SubLen) + 1;
+							pos = (l - SubLen) + 1;
 							break;
 						}}
-				return ZALNETORAnsiLastPos_result;
+				return pos;
 			}
 			
 			/// <summary>
@@ -1238,10 +1238,10 @@ namespace ZALNETOR.Vcl
 			/// </summary>
 			public static ss ZALNETORAnsiExtractStr(ref ss S, i SPos, i SLen)
 			{
-				ss ZALNETORAnsiExtractStr_result = default(ss);
-				ZALNETORAnsiExtractStr_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(S, SPos, SLen);
+				ss extracted = default(ss);
+				extracted = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(S, SPos, SLen);
 				Borland.Delphi.System.Unit.__n69a0037439630d3c9fbaef53(ref S, SPos, SLen);
-				return ZALNETORAnsiExtractStr_result;
+				return extracted;
 			}
 			
 			public static ss ZALNETORAnsiUpperCase([In] ss Str)
@@ -1309,25 +1309,25 @@ namespace ZALNETOR.Vcl
 			public static i ZALNETORWideGetCodedCount([In] ss aValue, c delimiter)
 			{
 				i p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
-				i ZALNETORWideGetCodedCount_result = default(i);
-				ZALNETORWideGetCodedCount_result = 0;
+				i count = default(i);
+				count = 0;
 				if (p == 0)
 				{
 					if ((aValue == null ? 0 : aValue.Length) > 0)
-						ZALNETORWideGetCodedCount_result = 1;
+						count = 1;
 				}
 				else
 				{
-					ZALNETORWideGetCodedCount_result = 1;
+					count = 1;
 					ss s = aValue;
 					while (p != 0)
 					{
 						Borland.Delphi.System.Unit.__ncafe2d68e7e29d260da0ace1(ref s, p - 1, '\x0');
 						p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), s);
-						ZALNETORWideGetCodedCount_result += 1;
+						count += 1;
 					}
 				}
-				return ZALNETORWideGetCodedCount_result;
+				return count;
 			}
 			
 			public static void ZALNETORWideSetCodedString(ref ss aValue, [In] ss partStr, c delimiter, i index)
@@ -1370,12 +1370,12 @@ namespace ZALNETOR.Vcl
 			public static i ZALNETORWideGetCodedInt([In] ss aValue, c delimiter, i index)
 			{
 				ss t = Unit.ZALNETORWideGetCodedString(aValue, delimiter, index);
-				i ZALNETORWideGetCodedInt_result = default(i);
+				i value = default(i);
 				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(t, "") == 0)
-					ZALNETORWideGetCodedInt_result = -1;
+					value = -1;
 				else
-					ZALNETORWideGetCodedInt_result = Borland.Vcl.SysUtils.Unit.StrToInt(t);
-				return ZALNETORWideGetCodedInt_result;
+					value = Borland.Vcl.SysUtils.Unit.StrToInt(t);
+				return value;
 			}
 			
 			public static ss ZALNETORWideGetCodedString([In] ss aValue, c delimiter, i index)
@@ -1383,14 +1383,14 @@ namespace ZALNETOR.Vcl
 				i posdelim1 = 0;
 				i p = 0;
 				i ps = 0;
-				ss ZALNETORWideGetCodedString_result = default(ss);
-				ZALNETORWideGetCodedString_result = "";
+				ss field = default(ss);
+				field = "";
 				posdelim1 = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
 				if (index == 0)
 					if (posdelim1 == 0)
-						ZALNETORWideGetCodedString_result = aValue;
+						field = aValue;
 					else
-						ZALNETORWideGetCodedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, posdelim1 - 1);
+						field = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, posdelim1 - 1);
 				else if (posdelim1 != 0)
 				{
 					p = 0;
@@ -1405,13 +1405,13 @@ namespace ZALNETOR.Vcl
 						{
 							if (posdelim1 == 0)
 								posdelim1 = (aValue == null ? 0 : aValue.Length) + 1;
-							ZALNETORWideGetCodedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, ps, posdelim1 - ps);
+							field = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, ps, posdelim1 - ps);
 							break;
 						}if (posdelim1 == 0)
 							break;
 					}
 				}
-				return ZALNETORWideGetCodedString_result;
+				return field;
 			}
 			
 			public static i ZALNETORWideCount([In] ss aValue, [In] c search)
@@ -1436,15 +1436,15 @@ namespace ZALNETOR.Vcl
 			
 			public static ss ZALNETORWideCenterString([In] ss S, i Len)
 			{
-				ss ZALNETORWideCenterString_result = default(ss);
+				ss centered = default(ss);
 				if ((S == null ? 0 : S.Length) < Len)
 				{
-					ZALNETORWideCenterString_result = (Unit.ZALNETORWideFillString(Len / 2 - (S == null ? 0 : S.Length) / 2, '\x20')) + S;
-					ZALNETORWideCenterString_result += Unit.ZALNETORWideFillString(Len - (ZALNETORWideCenterString_result == null ? 0 : ZALNETORWideCenterString_result.Length), '\x20');
+					centered = (Unit.ZALNETORWideFillString(Len / 2 - (S == null ? 0 : S.Length) / 2, '\x20')) + S;
+					centered += Unit.ZALNETORWideFillString(Len - (centered == null ? 0 : centered.Length), '\x20');
 				}
 				else
-					ZALNETORWideCenterString_result = S;
-				return ZALNETORWideCenterString_result;
+					centered = S;
+				return centered;
 			}
 			
 			public static ss ZALNETORWideMakeSpace(i i)
@@ -1533,55 +1533,55 @@ namespace ZALNETOR.Vcl
 			public static ss ZALNETORWideGetFirstString([In] ss aValue, c delimiter)
 			{
 				i p = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
-				ss ZALNETORWideGetFirstString_result = default(ss);
+				ss first = default(ss);
 				if (p == 0)
-					ZALNETORWideGetFirstString_result = aValue;
+					first = aValue;
 				else
-					ZALNETORWideGetFirstString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, p - 1);
-				return ZALNETORWideGetFirstString_result;
+					first = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, p - 1);
+				return first;
 			}
 			
 			public static ss ZALNETORWideGetLastString([In] ss aValue, c delimiter)
 			{
 				i p = Unit.ZALNETORWideBackPos(delimiter, aValue);
-				ss ZALNETORWideGetLastString_result = default(ss);
+				ss last = default(ss);
 				if (p == 0)
-					ZALNETORWideGetLastString_result = aValue;
+					last = aValue;
 				else
-					ZALNETORWideGetLastString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, p + 1, (aValue == null ? 0 : aValue.Length));
-				return ZALNETORWideGetLastString_result;
+					last = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, p + 1, (aValue == null ? 0 : aValue.Length));
+				return last;
 			}
 			
 			public static ss ZALNETORWideGetSecondString([In] ss aValue, c delimiter)
 			{
 				i fp = Borland.Delphi.System.Unit.Pos(Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter), aValue);
-				ss ZALNETORWideGetSecondString_result = default(ss);
+				ss rest = default(ss);
 				if (fp == 0)
-					ZALNETORWideGetSecondString_result = aValue;
+					rest = aValue;
 				else
-					ZALNETORWideGetSecondString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, fp + 1, (aValue == null ? 0 : aValue.Length));
-				return ZALNETORWideGetSecondString_result;
+					rest = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, fp + 1, (aValue == null ? 0 : aValue.Length));
+				return rest;
 			}
 			
 			public static ss ZALNETORWideGetRightTrimmedString([In] ss aValue, c delimiter)
 			{
 				i p = Unit.ZALNETORWideBackPos(delimiter, aValue);
-				ss ZALNETORWideGetRightTrimmedString_result = default(ss);
+				ss trimmed = default(ss);
 				if (p == 0)
-					ZALNETORWideGetRightTrimmedString_result = aValue;
+					trimmed = aValue;
 				else
-					ZALNETORWideGetRightTrimmedString_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, p - 1);
-				return ZALNETORWideGetRightTrimmedString_result;
+					trimmed = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(aValue, 1, p - 1);
+				return trimmed;
 			}
 			
 			public static ss ZALNETORWideAddDelimiter(ss s, c delimiter)
 			{
-				ss ZALNETORWideAddDelimiter_result = default(ss);
+				ss delimited = default(ss);
 				if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(s, "") != 0)
-					ZALNETORWideAddDelimiter_result = s + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter);
+					delimited = s + Borland.Delphi.System.Unit.__n52585a4b315c98648166f32b(delimiter);
 				else
-					ZALNETORWideAddDelimiter_result = s;
-				return ZALNETORWideAddDelimiter_result;
+					delimited = s;
+				return delimited;
 			}
 			
 			public static i ZALNETORWideScanToNumber([In] ss aValue)
@@ -1602,8 +1602,8 @@ namespace ZALNETOR.Vcl
 			public static b ZALNETORWideRemoveEmptyLines(TStrings list)
 			{
 				i i = 0;
-				b ZALNETORWideRemoveEmptyLines_result = default(b);
-				ZALNETORWideRemoveEmptyLines_result = false;
+				b done = default(b);
+				done = false;
 				if (list != null)
 				{
 					list.BeginUpdate();
@@ -1617,9 +1617,9 @@ namespace ZALNETOR.Vcl
 					}finally
 					{
 						list.EndUpdate();
-					}  ZALNETORWideRemoveEmptyLines_result = true;
+					}  done = true;
 				}
-				return ZALNETORWideRemoveEmptyLines_result;
+				return done;
 			}
 			
 			public static void ZALNETORWideParseToStrList([In] ss w, [In] c delimiter, TStrings list)
@@ -1675,17 +1675,17 @@ namespace ZALNETOR.Vcl
 				i j = 0;
 				i L = default(i);
 				i l1 = default(i);
-				i ZALNETORWidePosEx_result = default(i);
+				i pos = default(i);
 				// Index 1 is a plain Pos. Otherwise the search starts at the 1-based Index, and
 				// the first character is matched before the rest.
 				if (Index == 1)
-					ZALNETORWidePosEx_result = Borland.Delphi.System.Unit.Pos(substr, s);
+					pos = Borland.Delphi.System.Unit.Pos(substr, s);
 				else
 				{
 					i = Index;
 					L = substr == null ? 0 : substr.Length;
 					l1 = ((s == null ? 0 : s.Length) - L) + 1;
-					ZALNETORWidePosEx_result = 0;
+					pos = 0;
 					while (i <= l1)
 					{
 						if (s[i - 1] == substr[1 - 1])
@@ -1695,12 +1695,12 @@ namespace ZALNETOR.Vcl
 							}
 							if (j == L)
 							{
-								ZALNETORWidePosEx_result = i;
+								pos = i;
 								break;
 							}}
 						i++;
 					}}
-				return ZALNETORWidePosEx_result;
+				return pos;
 			}
 			
 			public static ss ZALNETORWideReplaceStr([In] ss S, [In] ss Srch, [In] ss Replace)
@@ -1736,7 +1736,7 @@ namespace ZALNETOR.Vcl
 			public static b ZALNETORWideWriteStringToStream(TStream S, [In] ss Str)
 			{
 				i l = default(i);
-				b ZALNETORWideWriteStringToStream_result = default(b);
+				b written = default(b);
 				try
 				{
 					if (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Str, "") != 0)
@@ -1751,11 +1751,11 @@ namespace ZALNETOR.Vcl
 						l = 0;
 						S.WriteBuffer(l, 4);
 					}
-					ZALNETORWideWriteStringToStream_result = true;
+					written = true;
 				}catch (System.Exception)
 				{
-					ZALNETORWideWriteStringToStream_result = false;
-				}  return ZALNETORWideWriteStringToStream_result;
+					written = false;
+				}  return written;
 			}
 			
 			/// <summary>
@@ -1768,7 +1768,7 @@ namespace ZALNETOR.Vcl
 				byte[] v;
 				i LE = default(i);
 				i G = default(i);
-				b ZALNETORWideReadStringFromStream_result = default(b);
+				b readOk = default(b);
 				try
 				{
 					Str = "";
@@ -1784,11 +1784,11 @@ namespace ZALNETOR.Vcl
 						S.ReadBuffer(v, l << 1);
 						Str = System.Text.Encoding.Unicode.GetString((v));
 					}
-					ZALNETORWideReadStringFromStream_result = true;
+					readOk = true;
 				}catch (System.Exception)
 				{
-					ZALNETORWideReadStringFromStream_result = false;
-				}  return ZALNETORWideReadStringFromStream_result;
+					readOk = false;
+				}  return readOk;
 			}
 			
 			public static i ZALNETORWideH2D([In] ss S)
@@ -1798,14 +1798,14 @@ namespace ZALNETOR.Vcl
 			
 			public static i ZALNETORWideH2DDef([In] ss S, i Def)
 			{
-				i ZALNETORWideH2DDef_result = default(i);
+				i value = default(i);
 				try
 				{
-					ZALNETORWideH2DDef_result = Unit.ZALNETORWideH2D(S);
+					value = Unit.ZALNETORWideH2D(S);
 				}catch (System.Exception)
 				{
-					ZALNETORWideH2DDef_result = Def;
-				}  return ZALNETORWideH2DDef_result;
+					value = Def;
+				}  return value;
 			}
 			
 			public static b ZALNETORWideStrStartsWith([In] ss Source, [In] ss Seq, [DefaultParameterValue(1)] i SourceIndex)
@@ -1826,10 +1826,10 @@ namespace ZALNETOR.Vcl
 			
 			public static ss ZALNETORWideExtractStr(ref ss S, i SPos, i SLen)
 			{
-				ss ZALNETORWideExtractStr_result = default(ss);
-				ZALNETORWideExtractStr_result = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(S, SPos, SLen);
+				ss extracted = default(ss);
+				extracted = Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(S, SPos, SLen);
 				Borland.Delphi.System.Unit.__n69a0037439630d3c9fbaef53(ref S, SPos, SLen);
-				return ZALNETORWideExtractStr_result;
+				return extracted;
 			}
 			
 			public static ss ZALNETORWideUpperCase([In] ss Str)
@@ -2048,13 +2048,13 @@ namespace ZALNETOR.Vcl
 			[return: TLMDString]
 			public static ss ZALNETORCharArrayToString([In] c[] Arr, i AStart, i ACount)
 			{
-				ss ZALNETORCharArrayToString_result = default(ss);
+				ss text = default(ss);
 				// An ACount of 0 returns "" without touching Arr or AStart.
 				if (ACount != 0)
-					ZALNETORCharArrayToString_result = new System.String(Arr, AStart, ACount);
+					text = new System.String(Arr, AStart, ACount);
 				else
-					ZALNETORCharArrayToString_result = "";
-				return ZALNETORCharArrayToString_result;
+					text = "";
+				return text;
 			}
 			
 			public static b ZALNETORRemoveEmptyLines(TStrings list)
@@ -2092,11 +2092,11 @@ namespace ZALNETOR.Vcl
 			
 			public static b ZALNETORReadStringFromStream(TStream S, [TLMDString] ref ss Str)
 			{
-				b ZALNETORReadStringFromStream_result = default(b);
+				b readOk = default(b);
 				ss ws = default(ss);
-				ZALNETORReadStringFromStream_result = Unit.ZALNETORWideReadStringFromStream(S, ref ws);
+				readOk = Unit.ZALNETORWideReadStringFromStream(S, ref ws);
 				Str = ws;
-				return ZALNETORReadStringFromStream_result;
+				return readOk;
 			}
 			
 			public static i LMDH2D([In] [TLMDString] ss S)
@@ -2127,12 +2127,12 @@ namespace ZALNETOR.Vcl
 			[return: TLMDString]
 			public static ss ZALNETORExtractStr([TLMDString] ref ss S, i SPos, i SLen)
 			{
-				ss ZALNETORExtractStr_result = default(ss);
+				ss extracted = default(ss);
 				ss SWS = default(ss);
 				SWS = S;
-				ZALNETORExtractStr_result = Unit.ZALNETORWideExtractStr(ref SWS, SPos, SLen);
+				extracted = Unit.ZALNETORWideExtractStr(ref SWS, SPos, SLen);
 				S = (SWS);
-				return ZALNETORExtractStr_result;
+				return extracted;
 			}
 			
 			[return: TLMDString]
@@ -2220,9 +2220,9 @@ namespace ZALNETOR.Vcl
 			public static ss ZALNETORAnsiMakeString(i FLen, ss Seq)
 			{
 				System.Text.StringBuilder sb = default(System.Text.StringBuilder);
-				ss ZALNETORAnsiMakeString_result = default(ss);
+				ss repeated = default(ss);
 				if ((Seq == null ? 0 : Seq.Length) == 1)
-					ZALNETORAnsiMakeString_result = Borland.Delphi.System.Unit.StringOfChar(Seq[0], FLen);
+					repeated = Borland.Delphi.System.Unit.StringOfChar(Seq[0], FLen);
 				else
 				{
 					sb = new System.Text.StringBuilder();
@@ -2231,9 +2231,9 @@ namespace ZALNETOR.Vcl
 					{
 						sb.Append(Seq);
 					}
-					ZALNETORAnsiMakeString_result = sb.ToString();
+					repeated = sb.ToString();
 				}
-				return ZALNETORAnsiMakeString_result;
+				return repeated;
 			}
 			
 			public static void os()
