@@ -444,17 +444,17 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// </summary>
 		internal Int32 GetVisiblePaneCount()
 		{
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
 			Int32 Result = 0;
 			if (((Int32) TComponentHelper.get_ComponentState(this) & (Int32) TComponentState.csDesigning) != 0)
 				Result = PaneCount;
 			else
 			{
-				for (a = 0,b = PaneCount - 1; b >= a; a++)
+				for (i = 0,lastIndex = PaneCount - 1; lastIndex >= i; i++)
 				{
-					if (get_Panes(a).Visible)
+					if (get_Panes(i).Visible)
 						Result++;
 				}
 			}
@@ -467,8 +467,8 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// </summary>
 		internal TLMDSplitterPane GetVisiblePanes(Int32 index)
 		{
-			Int32 a;
-			Int32 b;
+			Int32 paneIndex;
+			Int32 lastIndex;
 			
 			TLMDSplitterPane Result = null;
 			if (((Int32) TComponentHelper.get_ComponentState(this) & (Int32) TComponentState.csDesigning) != 0)
@@ -477,14 +477,14 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 			{
 				Int32 i = - 1;
 				
-				for (a = 0,b = PaneCount - 1; b >= a; a++)
+				for (paneIndex = 0,lastIndex = PaneCount - 1; lastIndex >= paneIndex; paneIndex++)
 				{
-					if (get_Panes(a).Visible)
+					if (get_Panes(paneIndex).Visible)
 					{
 						i++;
 						if (i == index)
 						{
-							Result = get_Panes(a);
+							Result = get_Panes(paneIndex);
 							break;
 							
 						}
@@ -1460,12 +1460,12 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// </summary>
 		protected internal override void  GetChildren(TGetChildProc Proc, Component Root)
 		{
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
-			for (a = 0,b = PaneCount - 1; b >= a; a++)
+			for (i = 0,lastIndex = PaneCount - 1; lastIndex >= i; i++)
 			{
-				Proc(FPanes.get_Items(a) as TLMDSplitterPane);
+				Proc(FPanes.get_Items(i) as TLMDSplitterPane);
 			}
 		}
 		
@@ -1524,15 +1524,15 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// </summary>
 		public void  ExChangePanes(Int32 first, Int32 second)
 		{
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
 			if (PaneCount >= 2)
 			{
 				FPanes.Exchange(first, second);
-				for (a = 0,b = PaneCount - 1; b >= a; a++)
+				for (i = 0,lastIndex = PaneCount - 1; lastIndex >= i; i++)
 				{
-					(FPanes.get_Items(a) as TLMDSplitterPane).TabOrder = (TTabOrder) a;
+					(FPanes.get_Items(i) as TLMDSplitterPane).TabOrder = (TTabOrder) i;
 				}
 				if (!IsUpdating())
 					Realign();
@@ -1541,15 +1541,15 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		
 		public void  MovePane(Int32 oldindex, Int32 newindex)
 		{
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
 			if (PaneCount >= 2)
 			{
 				FPanes.Move(oldindex, newindex);
-				for (a = 0,b = PaneCount - 1; b >= a; a++)
+				for (i = 0,lastIndex = PaneCount - 1; lastIndex >= i; i++)
 				{
-					(FPanes.get_Items(a) as TLMDSplitterPane).TabOrder = (TTabOrder) a;
+					(FPanes.get_Items(i) as TLMDSplitterPane).TabOrder = (TTabOrder) i;
 				}
 				if (!IsUpdating())
 					Realign();
@@ -1562,14 +1562,14 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// </summary>
 		public void  RemovePane(TLMDSplitterPane aPane)
 		{
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
 			aPane.FParentControl = null;
 			FPanes.Remove(aPane);
-			for (a = 0,b = FPanes.Count - 1; b >= a; a++)
+			for (i = 0,lastIndex = FPanes.Count - 1; lastIndex >= i; i++)
 			{
-				(FPanes.get_Items(a) as TLMDSplitterPane).PaneIndex = a;
+				(FPanes.get_Items(i) as TLMDSplitterPane).PaneIndex = i;
 			}
 			if (FOrientation == TLMDSplitterOrientation.spCross)
 				FOrientation = TLMDSplitterOrientation.spVertRight;
@@ -1585,15 +1585,15 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// </summary>
 		public void  RotatePanes()
 		{
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
 			if (PaneCount >= 2)
 			{
 				FPanes.Move(PaneCount - 1, 0);
-				for (a = 0,b = PaneCount - 1; b >= a; a++)
+				for (i = 0,lastIndex = PaneCount - 1; lastIndex >= i; i++)
 				{
-					(FPanes.get_Items(a) as TLMDSplitterPane).TabOrder = (TTabOrder) a;
+					(FPanes.get_Items(i) as TLMDSplitterPane).TabOrder = (TTabOrder) i;
 				}
 				if (!IsUpdating())
 					Realign();
