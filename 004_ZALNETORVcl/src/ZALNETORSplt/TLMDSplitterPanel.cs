@@ -502,8 +502,8 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// </summary>
 		internal void  ChangeSplitterBounds(Boolean aResize = true)
 		{
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
 			if (!(FInternal || ((Int32) TComponentHelper.get_ComponentState(this) & (Int32) TComponentState.csLoading) != 0))
 			{
@@ -592,9 +592,9 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 					
 				}
 				// Clamp each bar to its new limit only after every FMaxAbs has been set.
-				for (a = 0,b = VisibleBarCount - 1; b >= a; a++)
+				for (i = 0,lastIndex = VisibleBarCount - 1; lastIndex >= i; i++)
 				{
-					FBars[a].TrimValues(aResize);
+					FBars[i].TrimValues(aResize);
 				}
 			}
 		}
@@ -638,25 +638,25 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		[Borland.Delphi.System.MessageMethod(Borland.Vcl.Controls.Unit.CM_DESIGNHITTEST)]
 		public virtual void  CMDesignHitTest(ref TWMMouse Message)
 		{
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
 			Message.Result = IntPtr.Zero;
 			// When the panel is not movable, bars are only marked as selected, and the base
 			// decides the hit test.
 			if (!FMovable)
 			{
-				for (a = 0,b = VisibleBarCount - 1; b >= a; a++)
+				for (i = 0,lastIndex = VisibleBarCount - 1; lastIndex >= i; i++)
 				{
-					FBars[a].Selected = Borland.Vcl.Types.Unit.PtInRect(this[a], FHitTest);
+					FBars[i].Selected = Borland.Vcl.Types.Unit.PtInRect(this[i], FHitTest);
 				}
 				base.CMDesignHitTest(ref Message);
 			}
 			else if ((Message.Keys & 2) == 2)
 			{
-				for (a = 0,b = VisibleBarCount - 1; b >= a; a++)
+				for (i = 0,lastIndex = VisibleBarCount - 1; lastIndex >= i; i++)
 				{
-					FBars[a].Selected = Borland.Vcl.Types.Unit.PtInRect(this[a], FHitTest);
+					FBars[i].Selected = Borland.Vcl.Types.Unit.PtInRect(this[i], FHitTest);
 				}
 			}
 			else 
@@ -665,9 +665,9 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 				// the control.
 				if ((Message.Keys & 1) == 1)
 				{
-					for (a = 0,b = VisibleBarCount - 1; b >= a; a++)
+					for (i = 0,lastIndex = VisibleBarCount - 1; lastIndex >= i; i++)
 					{
-						if (Borland.Vcl.Types.Unit.PtInRect(this[a], FHitTest))
+						if (Borland.Vcl.Types.Unit.PtInRect(this[i], FHitTest))
 						{
 							Message.Result = (IntPtr)1;
 							return ;
@@ -699,18 +699,18 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		[Borland.Delphi.System.MessageMethod(Borland.Vcl.Messages.Unit.WM_SETCURSOR)]
 		public virtual void  WMSetCursor(ref TWMSetCursor Message)
 		{
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
 			Boolean setCursor = false;
 			// Only client-area hits are handled. Other hit codes fall through to the base handler.
 			if (Message.HitTest == 1)
 			{
 				Int32 cnt = 0;
-				for (a = 0,b = VisibleBarCount - 1; b >= a; a++)
+				for (i = 0,lastIndex = VisibleBarCount - 1; lastIndex >= i; i++)
 				{
-					if (!FBars[a].Locked)
-						if (Borland.Vcl.Types.Unit.PtInRect(this[a], FHitTest))
+					if (!FBars[i].Locked)
+						if (Borland.Vcl.Types.Unit.PtInRect(this[i], FHitTest))
 							cnt++;
 				}
 				// Two unlocked bars under the point means the crossing of a cross layout, so both
@@ -723,17 +723,17 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 					}
 					else 
 					{
-						for (a = 0,b = VisibleBarCount - 1; b >= a; a++)
+						for (i = 0,lastIndex = VisibleBarCount - 1; lastIndex >= i; i++)
 						{
-							if (!FBars[a].Locked)
-								if (Borland.Vcl.Types.Unit.PtInRect(this[a], FHitTest))
+							if (!FBars[i].Locked)
+								if (Borland.Vcl.Types.Unit.PtInRect(this[i], FHitTest))
 								{
 									setCursor = true;
-									if (FBars[a].Horizontal)
+									if (FBars[i].Horizontal)
 									{
 										// Over a grip button the arrow cursor is shown, because a
 										// press there can mean a click, not a drag.
-										if (FBars[a].ResizeButtonStyle != TLMDResizeButtonStyle.rbsNoButton && Borland.Vcl.Types.Unit.PtInRect(FBars[a].FBtnRect, FHitTest))
+										if (FBars[i].ResizeButtonStyle != TLMDResizeButtonStyle.rbsNoButton && Borland.Vcl.Types.Unit.PtInRect(FBars[i].FBtnRect, FHitTest))
 										{
 											Borland.Vcl.Windows.Unit.SetCursor(Borland.Vcl.Forms.Unit.Screen.get_Cursors(Borland.Vcl.Controls.Unit.crArrow));
 										}
@@ -744,7 +744,7 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 									}
 									else
 									{
-										if (FBars[a].ResizeButtonStyle != TLMDResizeButtonStyle.rbsNoButton && Borland.Vcl.Types.Unit.PtInRect(FBars[a].FBtnRect, FHitTest))
+										if (FBars[i].ResizeButtonStyle != TLMDResizeButtonStyle.rbsNoButton && Borland.Vcl.Types.Unit.PtInRect(FBars[i].FBtnRect, FHitTest))
 										{
 											Borland.Vcl.Windows.Unit.SetCursor(Borland.Vcl.Forms.Unit.Screen.get_Cursors(Borland.Vcl.Controls.Unit.crArrow));
 										}
@@ -1021,26 +1021,26 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// </summary>
 		protected internal override void  MouseDown(TMouseButton Button, TShiftState Shift, Int32 X, Int32 Y)
 		{
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
 			if (Button == TMouseButton.mbLeft)
 			{
 				MouseCapture = true;
 				FActPt = Borland.Vcl.Types.Unit.Point(X, Y);
 				FMouseDownPt = FActPt;
-				for (a = 0,b = VisibleBarCount - 1; b >= a; a++)
+				for (i = 0,lastIndex = VisibleBarCount - 1; lastIndex >= i; i++)
 				{
-					if (!FBars[a].Locked && Borland.Vcl.Types.Unit.PtInRect(this[a], FActPt))
+					if (!FBars[i].Locked && Borland.Vcl.Types.Unit.PtInRect(this[i], FActPt))
 					{
 						FMoving = true;
-						FMovingBar = a;
-						FBars[a].FMoving = true;
+						FMovingBar = i;
+						FBars[i].FMoving = true;
 						if (!FInstantUpdate)
-							FBars[a].FGhostPosition = FBars[a].Position;
+							FBars[i].FGhostPosition = FBars[i].Position;
 					}
 					else 
-						FBars[a].Selected = false;
+						FBars[i].Selected = false;
 				}
 				// Draw the inverted ghost once. MouseUp's matching call removes it.
 				if (FMoving)
@@ -1051,8 +1051,8 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		
 		protected internal override void  MouseUp(TMouseButton Button, TShiftState Shift, Int32 X, Int32 Y)
 		{
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
 			// The first PaintSplitter after clearing FMoving erases the ghost left on screen by
 			// the last inverting draw.
@@ -1060,17 +1060,17 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 			{
 				FMoving = false;
 				PaintSplitter();
-				for (a = 0,b = VisibleBarCount - 1; b >= a; a++)
+				for (i = 0,lastIndex = VisibleBarCount - 1; lastIndex >= i; i++)
 				{
 					// A release on the grip button, with the ghost moved at most 5 pixels, counts
 					// as a button click. The bar is not repositioned and OnSplitChange is not
 					// raised.
-					if (FBars[a].FMoving)
-						if (!FInstantUpdate && Math.Abs(Bars[a].Position - Bars[a].FGhostPosition) <= 5 && Borland.Vcl.Types.Unit.PtInRect(Bars[a].FBtnRect, Borland.Vcl.Types.Unit.Point(X, Y)))
+					if (FBars[i].FMoving)
+						if (!FInstantUpdate && Math.Abs(Bars[i].Position - Bars[i].FGhostPosition) <= 5 && Borland.Vcl.Types.Unit.PtInRect(Bars[i].FBtnRect, Borland.Vcl.Types.Unit.Point(X, Y)))
 						{
-							Bars[a].FMoving = false;
-							Bars[a].Selected = false;
-							Bars[a].DoClick(this);
+							Bars[i].FMoving = false;
+							Bars[i].Selected = false;
+							Bars[i].DoClick(this);
 						}
 						else 
 						{
@@ -1078,14 +1078,14 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 							// the button with no mouse move between them still clicks after the
 							// commit.
 							if (!FInstantUpdate)
-								Bars[a].Position = Bars[a].FGhostPosition;
-							Bars[a].FMoving = false;
-							Bars[a].Selected = false;
-							if (Borland.Vcl.Types.Unit.PtInRect(Bars[a].FBtnRect, Borland.Vcl.Types.Unit.Point(X, Y)) && !Bars[a].FMoved)
-								Bars[a].DoClick(this);
+								Bars[i].Position = Bars[i].FGhostPosition;
+							Bars[i].FMoving = false;
+							Bars[i].Selected = false;
+							if (Borland.Vcl.Types.Unit.PtInRect(Bars[i].FBtnRect, Borland.Vcl.Types.Unit.Point(X, Y)) && !Bars[i].FMoved)
+								Bars[i].DoClick(this);
 							if (get_OnSplitChange() != null)
-								FOnSplitChange(this, a);
-							Bars[a].FMoved = false;
+								FOnSplitChange(this, i);
+							Bars[i].FMoved = false;
 						}
 				}
 				Realign();
@@ -1101,44 +1101,44 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// </summary>
 		protected internal override void  MouseMove(TShiftState Shift, Int32 X, Int32 Y)
 		{
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
 			if ((Shift & TShiftState.ssLeft) != 0 && FMoving)
 			{
 				TPoint OldPt = FActPt;
 				FActPt = Borland.Vcl.Types.Unit.Point(X, Y);
 				ValidatePoint(ref FActPt, OldPt);
-				for (a = 0,b = VisibleBarCount - 1; b >= a; a++)
+				for (i = 0,lastIndex = VisibleBarCount - 1; lastIndex >= i; i++)
 				{
-					if (FInstantUpdate && Bars[a].FMoving)
-						if (Bars[a].Horizontal)
-							Bars[a].Position = Bars[a].Position + (FActPt.Y - OldPt.Y);
+					if (FInstantUpdate && Bars[i].FMoving)
+						if (Bars[i].Horizontal)
+							Bars[i].Position = Bars[i].Position + (FActPt.Y - OldPt.Y);
 						else 
-							Bars[a].Position = Bars[a].Position + (FActPt.X - OldPt.X);
+							Bars[i].Position = Bars[i].Position + (FActPt.X - OldPt.X);
 					else 
 					{
 						// PaintSplitter inverts, so calling it before and after the move erases
 						// the old ghost and draws the new one. The two calls must stay paired.
 						PaintSplitter();
-						if (Bars[a].Horizontal)
-							Bars[a].FGhostPosition += FActPt.Y - OldPt.Y;
+						if (Bars[i].Horizontal)
+							Bars[i].FGhostPosition += FActPt.Y - OldPt.Y;
 						else 
-							Bars[a].FGhostPosition += FActPt.X - OldPt.X;
+							Bars[i].FGhostPosition += FActPt.X - OldPt.X;
 						PaintSplitter();
 					}
 					// FMoved tells MouseUp that the mouse moved during the press, so the release
 					// is not taken as a click.
-					if (Bars[a].FMoving)
-						Bars[a].FMoved = true;
+					if (Bars[i].FMoving)
+						Bars[i].FMoved = true;
 				}
 			}
 			else if (((Int32) TComponentHelper.get_ComponentState(this) & (Int32) TComponentState.csDesigning) == 0)
 			{
 				// Outside a drag, track hover over each grip button for the highlighted look.
-				for (a = 0,b = VisibleBarCount - 1; b >= a; a++)
+				for (i = 0,lastIndex = VisibleBarCount - 1; lastIndex >= i; i++)
 				{
-					Bars[a].MouseAboveBtn = Borland.Vcl.Types.Unit.PtInRect(Bars[a].FBtnRect, Borland.Vcl.Types.Unit.Point(X, Y));
+					Bars[i].MouseAboveBtn = Borland.Vcl.Types.Unit.PtInRect(Bars[i].FBtnRect, Borland.Vcl.Types.Unit.Point(X, Y));
 				}
 			}
 			base.MouseMove(Shift, X, Y);
@@ -1146,12 +1146,12 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		
 		protected internal override void  MouseExit()
 		{
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
-			for (a = 0,b = VisibleBarCount - 1; b >= a; a++)
+			for (i = 0,lastIndex = VisibleBarCount - 1; lastIndex >= i; i++)
 			{
-				Bars[a].MouseAboveBtn = false;
+				Bars[i].MouseAboveBtn = false;
 			}
 		}
 		
@@ -1162,31 +1162,31 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// </summary>
 		protected internal void  ValidatePoint(ref TPoint aPt, TPoint OldPt)
 		{
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
-			for (a = 0,b = VisibleBarCount - 1; b >= a; a++)
+			for (i = 0,lastIndex = VisibleBarCount - 1; lastIndex >= i; i++)
 			{
-				if (FBars[a].FMoving)
+				if (FBars[i].FMoving)
 				{
 					Int32 pos;
 					if (FInstantUpdate)
-						pos = FBars[a].FPosition;
+						pos = FBars[i].FPosition;
 					else 
-						pos = FBars[a].FGhostPosition;
-					if (FBars[a].Horizontal)
+						pos = FBars[i].FGhostPosition;
+					if (FBars[i].Horizontal)
 					{
-						if ((OldPt.Y - aPt.Y > (pos - FBars[a].Min)))
-							aPt.Y = OldPt.Y - (pos - FBars[a].Min);
-						if ((aPt.Y - OldPt.Y > (FBars[a].FMaxAbs - FBars[a].Max - pos)))
-							aPt.Y = OldPt.Y + (FBars[a].FMaxAbs - FBars[a].Max - pos);
+						if ((OldPt.Y - aPt.Y > (pos - FBars[i].Min)))
+							aPt.Y = OldPt.Y - (pos - FBars[i].Min);
+						if ((aPt.Y - OldPt.Y > (FBars[i].FMaxAbs - FBars[i].Max - pos)))
+							aPt.Y = OldPt.Y + (FBars[i].FMaxAbs - FBars[i].Max - pos);
 					}
 					else 
 					{
-						if ((OldPt.X - aPt.X > (pos - FBars[a].Min)))
-							aPt.X = OldPt.X - (pos - FBars[a].Min);
-						if ((aPt.X - OldPt.X > (FBars[a].FMaxAbs - FBars[a].Max - pos)))
-							aPt.X = OldPt.X + (FBars[a].FMaxAbs - FBars[a].Max - pos);
+						if ((OldPt.X - aPt.X > (pos - FBars[i].Min)))
+							aPt.X = OldPt.X - (pos - FBars[i].Min);
+						if ((aPt.X - OldPt.X > (FBars[i].FMaxAbs - FBars[i].Max - pos)))
+							aPt.X = OldPt.X + (FBars[i].FMaxAbs - FBars[i].Max - pos);
 					}
 				}
 			}
@@ -1211,8 +1211,8 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// </summary>
 		protected internal override void  Paint()
 		{
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
 			if (VisiblePaneCount == 0 && GetEmpty())
 			{
@@ -1223,9 +1223,9 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 			else 
 			{
 				Bevel.PaintBevel(Canvas, ClientRect, false);
-				for (a = 0,b = VisibleBarCount - 1; b >= a; a++)
+				for (i = 0,lastIndex = VisibleBarCount - 1; lastIndex >= i; i++)
 				{
-					UpdateBar(a);
+					UpdateBar(i);
 				}
 			}
 		}
@@ -1248,14 +1248,14 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		protected internal void  PaintSplitter()
 		{
 			TLMDSplitterBarItem aBar;
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
 			if (!FInstantUpdate)
 			{
-				for (a = 0,b = VisibleBarCount - 1; b >= a; a++)
+				for (i = 0,lastIndex = VisibleBarCount - 1; lastIndex >= i; i++)
 				{
-					aBar = Bars[a];
+					aBar = Bars[i];
 					if (aBar.FMoving)
 					{
 						// The screen DC is used so the ghost is visible over the child panes. It
@@ -1267,14 +1267,14 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 							TPoint P2;
 							if (aBar.Horizontal)
 							{
-								P1 = ClientToScreen(Borland.Vcl.Types.Unit.Point(this[a].Left, FBevelExtend + aBar.FGhostPosition));
-								P2 = ClientToScreen(Borland.Vcl.Types.Unit.Point(this[a].Right, FBevelExtend + aBar.FGhostPosition + Bars[a].Width));
+								P1 = ClientToScreen(Borland.Vcl.Types.Unit.Point(this[i].Left, FBevelExtend + aBar.FGhostPosition));
+								P2 = ClientToScreen(Borland.Vcl.Types.Unit.Point(this[i].Right, FBevelExtend + aBar.FGhostPosition + Bars[i].Width));
 								Borland.Vcl.Windows.Unit.BitBlt(aDC, P1.X, P1.Y, P2.X - P1.X, P2.Y - P1.Y, 0, 0, 0, Borland.Vcl.Windows.Unit.DSTINVERT);
 							}
 							else 
 							{
-								P1 = ClientToScreen(Borland.Vcl.Types.Unit.Point(FBevelExtend + aBar.FGhostPosition, this[a].Top));
-								P2 = ClientToScreen(Borland.Vcl.Types.Unit.Point(FBevelExtend + aBar.FGhostPosition + Bars[a].Width, this[a].Bottom));
+								P1 = ClientToScreen(Borland.Vcl.Types.Unit.Point(FBevelExtend + aBar.FGhostPosition, this[i].Top));
+								P2 = ClientToScreen(Borland.Vcl.Types.Unit.Point(FBevelExtend + aBar.FGhostPosition + Bars[i].Width, this[i].Bottom));
 								Borland.Vcl.Windows.Unit.BitBlt(aDC, P1.X, P1.Y, P2.X - P1.X, P2.Y - P1.Y, 0, 0, 0, Borland.Vcl.Windows.Unit.DSTINVERT);
 							}
 						}
