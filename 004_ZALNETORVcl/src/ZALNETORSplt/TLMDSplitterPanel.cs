@@ -1626,8 +1626,8 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// </summary>
 		private static void  LoadIniState(TLMDSplitterPanel Self, TLMDIniCtrl aLink)
 		{
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
 			TStringList list = new TStringList();
 			try
@@ -1648,9 +1648,9 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 						{
 							try
 							{
-								for (a = 0,b = list.Count - 1; b >= a; a++)
+								for (i = 0,lastIndex = list.Count - 1; lastIndex >= i; i++)
 								{
-									order.Add(Self.FPanes.get_Items(Borland.Vcl.SysUtils.Unit.StrToInt(list.get_Strings(a))));
+									order.Add(Self.FPanes.get_Items(Borland.Vcl.SysUtils.Unit.StrToInt(list.get_Strings(i))));
 								}
 								Self.FPanes.Free();
 								Self.FPanes = order;
@@ -1672,10 +1672,10 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 						ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiParseToStrList(s, ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER, list);
 						if (list.Count == Self.FPanes.Count)
 						{
-							for (a = 0,b = list.Count - 1; b >= a; a++)
+							for (i = 0,lastIndex = list.Count - 1; lastIndex >= i; i++)
 							{
 								// Only "1" means visible. Any other entry hides the pane.
-								Self.get_Panes(a).Visible = list.get_Strings(a) == "1";
+								Self.get_Panes(i).Visible = list.get_Strings(i) == "1";
 							}
 						}
 					}
@@ -1688,11 +1688,11 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 						ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiParseToStrList(s, ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER, list);
 						if (list.Count == Self.FBars.Count)
 						{
-							for (a = 0,b = list.Count - 1; b >= a; a++)
+							for (i = 0,lastIndex = list.Count - 1; lastIndex >= i; i++)
 							{
 								// Bar positions are restored as percentages, so they scale to the
 								// current size.
-								Self.FBars[a].PosPercent = (TLMDPercent) Borland.Vcl.SysUtils.Unit.StrToInt(list.get_Strings(a));
+								Self.FBars[i].PosPercent = (TLMDPercent) Borland.Vcl.SysUtils.Unit.StrToInt(list.get_Strings(i));
 							}
 						}
 					}
@@ -1702,9 +1702,9 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 						ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiParseToStrList(s, ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER, list);
 						if (list.Count == Self.FBars.Count)
 						{
-							for (a = 0,b = list.Count - 1; b >= a; a++)
+							for (i = 0,lastIndex = list.Count - 1; lastIndex >= i; i++)
 							{
-								Self.FBars[a].OldPosition = Borland.Vcl.SysUtils.Unit.StrToInt(list.get_Strings(a));
+								Self.FBars[i].OldPosition = Borland.Vcl.SysUtils.Unit.StrToInt(list.get_Strings(i));
 							}
 						}
 					}
@@ -1717,9 +1717,9 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 						ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiParseToStrList(s, ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER, list);
 						if (list.Count == Self.FPanes.Count)
 						{
-							for (a = 0,b = list.Count - 1; b >= a; a++)
+							for (i = 0,lastIndex = list.Count - 1; lastIndex >= i; i++)
 							{
-								Self.get_Panes(a).Color = Borland.Vcl.Graphics.Unit.StringToColor(list.get_Strings(a));
+								Self.get_Panes(i).Color = Borland.Vcl.Graphics.Unit.StringToColor(list.get_Strings(i));
 							}
 						}
 					}
@@ -1734,9 +1734,9 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 						ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiParseToStrList(s, '|', list);
 						if (list.Count == Self.FPanes.Count)
 						{
-							for (a = 0,b = list.Count - 1; b >= a; a++)
+							for (i = 0,lastIndex = list.Count - 1; lastIndex >= i; i++)
 							{
-								ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiStringToFont(list.get_Strings(a), Self.get_Panes(a).Font);
+								ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiStringToFont(list.get_Strings(i), Self.get_Panes(i).Font);
 							}
 						}
 					}
@@ -1757,21 +1757,21 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// </summary>
 		private static void  SaveIniState(TLMDSplitterPanel Self, TLMDIniCtrl aLink)
 		{
-			Int32 a;
-			Int32 b;
+			Int32 i;
+			Int32 lastIndex;
 			
 			String s1 = "";
 			String s2 = "";
 			if ((Self.FIniOptions & TLMDSplitterIniSaveOptions.ssOrderVisible) != 0)
 			{
-				for (a = 0,b = Self.FPanes.Count - 1; b >= a; a++)
+				for (i = 0,lastIndex = Self.FPanes.Count - 1; lastIndex >= i; i++)
 				{
 					// PaneIndex is the pane's index from when it was added or last renumbered.
 					// After a reorder it differs from the list position, and that is what records
 					// the order.
-					s1 += Borland.Vcl.SysUtils.Unit.IntToStr(Self.get_Panes(a).PaneIndex);
-					s2 += Borland.Vcl.SysUtils.Unit.IntToStr(Self.get_Panes(a).Visible ? 1 : 0);
-					if (a < Self.FPanes.Count - 1)
+					s1 += Borland.Vcl.SysUtils.Unit.IntToStr(Self.get_Panes(i).PaneIndex);
+					s2 += Borland.Vcl.SysUtils.Unit.IntToStr(Self.get_Panes(i).Visible ? 1 : 0);
+					if (i < Self.FPanes.Count - 1)
 					{
 						s1 += ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER;
 						s2 += ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER;
@@ -1788,18 +1788,18 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 			s1 = "";
 			if ((Self.FIniOptions & TLMDSplitterIniSaveOptions.ssPosition) != 0)
 			{
-				for (a = 0,b = Self.VisibleBarCount - 1; b >= a; a++)
+				for (i = 0,lastIndex = Self.VisibleBarCount - 1; lastIndex >= i; i++)
 				{
-					s1 += Borland.Vcl.SysUtils.Unit.IntToStr((Int32) Self.FBars[a].PosPercent);
-					if (a < Self.VisibleBarCount - 1)
+					s1 += Borland.Vcl.SysUtils.Unit.IntToStr((Int32) Self.FBars[i].PosPercent);
+					if (i < Self.VisibleBarCount - 1)
 						s1 += ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER;
 				}
 				aLink.WriteString(Self.FSection, Self.FKey + "Bars", s1);
 				s1 = "";
-				for (a = 0,b = Self.VisibleBarCount - 1; b >= a; a++)
+				for (i = 0,lastIndex = Self.VisibleBarCount - 1; lastIndex >= i; i++)
 				{
-					s1 += Borland.Vcl.SysUtils.Unit.IntToStr(Self.FBars[a].OldPosition);
-					if (a < Self.VisibleBarCount - 1)
+					s1 += Borland.Vcl.SysUtils.Unit.IntToStr(Self.FBars[i].OldPosition);
+					if (i < Self.VisibleBarCount - 1)
 						s1 += ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER;
 				}
 				aLink.WriteString(Self.FSection, Self.FKey + "BarsOld", s1);
@@ -1810,13 +1810,13 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 			s2 = "";
 			if ((Self.FIniOptions & TLMDSplitterIniSaveOptions.soColor) != 0 || (Self.FIniOptions & TLMDSplitterIniSaveOptions.soFont) != 0)
 			{
-				for (a = 0,b = Self.FPanes.Count - 1; b >= a; a++)
+				for (i = 0,lastIndex = Self.FPanes.Count - 1; lastIndex >= i; i++)
 				{
 					if ((Self.FIniOptions & TLMDSplitterIniSaveOptions.soColor) != 0)
-						s1 += Borland.Vcl.Graphics.Unit.ColorToString(Self.get_Panes(a).Color);
+						s1 += Borland.Vcl.Graphics.Unit.ColorToString(Self.get_Panes(i).Color);
 					if ((Self.FIniOptions & TLMDSplitterIniSaveOptions.soFont) != 0)
-						s2 += ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiFontToString(Self.get_Panes(a).Font);
-					if (a < Self.FPanes.Count - 1)
+						s2 += ZALNETOR.Vcl.ZALNETORStrings.Unit.ZALNETORAnsiFontToString(Self.get_Panes(i).Font);
+					if (i < Self.FPanes.Count - 1)
 					{
 						s1 += ZALNETOR.Vcl.ZALNETORClass.Unit.IDS_DEFAULTDELIMITER;
 						s2 += "|";
