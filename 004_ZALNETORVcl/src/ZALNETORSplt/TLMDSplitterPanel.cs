@@ -432,11 +432,11 @@ namespace ZALNETOR.Vcl.ZALNETORSplt
 		/// </summary>
 		internal Int32 GetVisibleBarCount()
 		{
-			Int32 result = VisiblePaneCount;
-			if (result == 0)
+			Int32 visibleCount = VisiblePaneCount;
+			if (visibleCount == 0)
 				return 0;
 			else
-				return result - 1;
+				return visibleCount - 1;
 		}
 		
 		/// <summary>
