@@ -41,7 +41,7 @@ namespace ZALNETOR.Vcl
 
 	[TUnitNameAttribute("ZALNETOR.Vcl.LMDXPStyles")]
 	[return:HRESULT]
-	public delegate int GetThemeMarginsProc([THandle] IntPtr Theme, [THandle] IntPtr DC, Int32 iPartId, Int32 iStateId, Int32 iPropId, ref TMargins Margins);
+	public delegate int GetThemeMarginsProc([THandle] IntPtr Theme, [THandle] IntPtr DC, Int32 iPartId, Int32 iStateId, Int32 iPropId, IntPtr prc, ref TMargins Margins);
 
 	[TUnitNameAttribute("ZALNETOR.Vcl.LMDXPStyles")]
 	[return:HRESULT]

@@ -7,5 +7,5 @@ namespace ZALNETOR.Vcl.LMDXPStyles
 	/// Margins receives the four margin values.
 	/// </summary>
 	[return: HRESULT]
-	public delegate int GetThemeMarginsProc(int Theme, [HDC] uint DC, int iPartId, int iStateId, int iPropId, ref TMargins Margins);
+	public delegate int GetThemeMarginsProc(int Theme, [HDC] uint DC, int iPartId, int iStateId, int iPropId, System.IntPtr prc, ref TMargins Margins);
 }

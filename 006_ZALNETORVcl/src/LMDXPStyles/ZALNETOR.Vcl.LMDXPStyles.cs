@@ -156,7 +156,7 @@ namespace ZALNETOR.Vcl.LMDXPStyles
         [System.Runtime.InteropServices.DllImport("UxTheme.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true, EntryPoint = "GetThemeMargins")]
         [System.Security.SuppressUnmanagedCodeSecurity]
         [return: HRESULT]
-        public static extern int GetThemeMargins_(int Theme, [HDC] uint DC, int iPartId, int iStateId, int iPropId, ref TMargins Margins);
+        public static extern int GetThemeMargins_(int Theme, [HDC] uint DC, int iPartId, int iStateId, int iPropId, IntPtr prc, ref TMargins Margins);
         #endregion
 
         #region GetThemeMetric_
@@ -889,12 +889,12 @@ namespace ZALNETOR.Vcl.LMDXPStyles
         #region GetThemeMargins
 
         [return: HRESULT]
-        public static int GetThemeMargins(int Theme, [HDC] uint DC, int iPartId, int iStateId, int iPropId, ref TMargins Margins)
+        public static int GetThemeMargins(int Theme, [HDC] uint DC, int iPartId, int iStateId, int iPropId, IntPtr prc, ref TMargins Margins)
         {
             if (ZALNETORThemeEngineEnabled && (_GetThemeMargins != null))
-                return _GetThemeMargins(Theme, DC, iPartId, iStateId, iPropId, ref Margins);
+                return _GetThemeMargins(Theme, DC, iPartId, iStateId, iPropId, prc, ref Margins);
             else
-                return GetThemeMargins_(Theme, DC, iPartId, iStateId, iPropId, ref Margins);
+                return GetThemeMargins_(Theme, DC, iPartId, iStateId, iPropId, prc, ref Margins);
         }
         #endregion
 
@@ -2184,7 +2184,7 @@ namespace ZALNETOR.Vcl.LMDXPStyles
         public static GetThemePositionProc _GetThemePosition = null; //(Theme: Integer; iPartId: Integer; iStateId: Integer; iPropId: Integer; var pPoint: TPoint) : HRESULT;
         public static GetThemeFontProc _GetThemeFont = null; //(Theme: Integer; DC: HDC; iPartId: Integer; iStateId: Integer; iPropId: Integer; pFont: tagLOGFONT) : HRESULT;
         public static GetThemeRectProc _GetThemeRect = null; //(Theme: Integer; iPartId: Integer; iStateId: Integer; iPropId: Integer; Rect: TRect) : HRESULT;
-        public static GetThemeMarginsProc _GetThemeMargins = null; //(Theme: Integer; DC: HDC; iPartId: Integer; iStateId: Integer; iPropId: Integer; Margins: TMargins) : HRESULT;
+        public static GetThemeMarginsProc _GetThemeMargins = null; //(Theme: Integer; DC: HDC; iPartId: Integer; iStateId: Integer; iPropId: Integer; prc: System.IntPtr; Margins: TMargins) : HRESULT;
         public static GetThemeIntListProc _GetThemeIntList = null; //(Theme: Integer; iPartId: Integer; iStateId: Integer; iPropId: Integer; pIntList: Pointer) : HRESULT;
         public static GetThemePropertyOriginProc _GetThemePropertyOrigin = null; //(Theme: Integer; iPartId: Integer; iStateId: Integer; iPropId: Integer; pOrigin: Integer) : HRESULT;
         public static SetWindowThemeProc _SetWindowTheme = null; //(hwnd: HWND; pszSubAppName: System.String; pszSubIdList: System.String) : HRESULT;

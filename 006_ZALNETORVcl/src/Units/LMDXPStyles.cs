@@ -742,7 +742,7 @@ public sealed partial class LMDXPStyles
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
   [DllImport("Borland.Vcl.UxTheme.Unit.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetThemeMargins", CharSet = CharSet.Auto, SetLastError = true)]
-  public static extern int GetThemeMargins_([THandle] IntPtr Theme, [THandle] IntPtr DC, int iPartId, int iStateId, int iPropId, ref TMargins Margins);
+  public static extern int GetThemeMargins_([THandle] IntPtr Theme, [THandle] IntPtr DC, int iPartId, int iStateId, int iPropId, IntPtr prc, ref TMargins Margins);
 
   [SuppressUnmanagedCodeSecurity]
   [return: HRESULT]
@@ -1424,13 +1424,13 @@ public sealed partial class LMDXPStyles
   }
 
   [return: HRESULT]
-  public static int GetThemeMargins([THandle] IntPtr Theme, [THandle] IntPtr DC, int iPartId, int iStateId, int iPropId, ref TMargins Margins)
+  public static int GetThemeMargins([THandle] IntPtr Theme, [THandle] IntPtr DC, int iPartId, int iStateId, int iPropId, IntPtr prc, ref TMargins Margins)
   {
     int num;
     if (ZALNETORThemeEngineEnabled && _GetThemeMargins != null)
-      num = _GetThemeMargins(Theme, DC, iPartId, iStateId, iPropId, ref Margins);
+      num = _GetThemeMargins(Theme, DC, iPartId, iStateId, iPropId, prc, ref Margins);
     else
-      num = GetThemeMargins_(Theme, DC, iPartId, iStateId, iPropId, ref Margins);
+      num = GetThemeMargins_(Theme, DC, iPartId, iStateId, iPropId, prc, ref Margins);
     return num;
   }
 
