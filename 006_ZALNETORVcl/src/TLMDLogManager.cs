@@ -73,14 +73,15 @@ namespace ZALNETOR.Vcl
             }
         }
         /// <summary>
-        /// The returned session points back to this manager but gets no sender link, unlike the
-        /// root session.
+        /// The returned session points back to this manager and, like the root session, gets a
+        /// sender link from the transport.
         /// </summary>
         public TLMDLogSession AddSession(string AName)
         {
             TLMDLogSession result =
               new TLMDLogSession();
             result.FLogManager = this;
+            result.FSenderLink = FCollector.GetLink();
             return result;
         }
         [Browsable(false)]
