@@ -37,6 +37,28 @@ namespace ZALNETOR.Tests
             Assert.Equal("2020-03-15 00:00", Text(DateUtils.ZALNETORJulianToDate(DateUtils.ZALNETORDateToJulian(SysUtils.EncodeDate(2020, 3, 15)))));
         }
 
+        /// <summary>Yearly daylight rules: the 2nd Sunday of March 2024 is the 10th, the last Sunday is the 31st.</summary>
+        [Fact]
+        public void YearlyDaylightRulesFallOnTheirWeekday()
+        {
+            var tz = new Borland.Vcl.Windows._TIME_ZONE_INFORMATION { Bias = 300, DaylightBias = -60 };
+            tz.StandardDate = new Borland.Vcl.Windows._SYSTEMTIME { wMonth = 11, wDayOfWeek = 0, wDay = 1, wHour = 2 };
+            tz.DaylightDate = new Borland.Vcl.Windows._SYSTEMTIME { wMonth = 3, wDayOfWeek = 0, wDay = 2, wHour = 2 };
+            var utc = new Borland.Vcl.Windows._SYSTEMTIME { wYear = 2024, wMonth = 3, wDay = 9, wHour = 12 };
+            var local = new Borland.Vcl.Windows._SYSTEMTIME();
+            DateUtils.LMDUTCToZoneLocal(tz, utc, ref local);
+            Assert.Equal("2024-03-09 07:00", Text(SysUtils.SystemTimeToDateTime(local)));
+            tz = new Borland.Vcl.Windows._TIME_ZONE_INFORMATION { Bias = -60, DaylightBias = -60 };
+            tz.StandardDate = new Borland.Vcl.Windows._SYSTEMTIME { wMonth = 10, wDayOfWeek = 0, wDay = 5, wHour = 3 };
+            tz.DaylightDate = new Borland.Vcl.Windows._SYSTEMTIME { wMonth = 3, wDayOfWeek = 0, wDay = 5, wHour = 2 };
+            utc.wDay = 30;
+            DateUtils.LMDUTCToZoneLocal(tz, utc, ref local);
+            Assert.Equal("2024-03-30 13:00", Text(SysUtils.SystemTimeToDateTime(local)));
+            utc.wDay = 31;
+            DateUtils.LMDUTCToZoneLocal(tz, utc, ref local);
+            Assert.Equal("2024-03-31 14:00", Text(SysUtils.SystemTimeToDateTime(local)));
+        }
+
         /// <summary>Weeks start on Monday; the days around New Year belong to the week holding the year's first Thursday.</summary>
         [Fact]
         public void WeekNumbersAtYearEnds()

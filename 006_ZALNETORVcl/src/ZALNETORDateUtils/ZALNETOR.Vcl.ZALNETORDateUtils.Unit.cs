@@ -117,14 +117,14 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
     {
       ATime.wYear = (ushort)aYear;
       // Values 1 to 4 in wDay mean the nth wDayOfWeek of the month. Example: the 2nd Sunday when
-      // the 1st falls on a Wednesday gives 1 - 3 + 1 = -1, +7 = 6 for the first Sunday, then +7 =
-      // 13.
+      // the 1st falls on a Wednesday (3) gives 0 - 3 + 1 = -2, +7 = 5 for the first Sunday, then
+      // +7 = 12.
       if (ATime.wDay >= 1 && ATime.wDay <= 4)
       {
         int day = Borland.Vcl.SysUtils.Unit.DayOfWeek
-        (Borland.Vcl.SysUtils.Unit.EncodeDate(ATime.wYear, ATime.wMonth, (ushort)1));
+        (Borland.Vcl.SysUtils.Unit.EncodeDate(ATime.wYear, ATime.wMonth, (ushort)1)) - 1;
         // The DayOfWeek result is 1-based with Sunday = 1, while wDayOfWeek is 0-based with Sunday
-        // = 0, so the +1 lines the two up.
+        // = 0, so the -1 above lines the two up.
         day = ATime.wDayOfWeek - day + 1;
         if (day <= 0)
           day += 7;
@@ -136,7 +136,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
         {
           int day, lastDay = ZALNETORDaysPerMonth(ATime.wYear, ATime.wMonth);
           day = Borland.Vcl.SysUtils.Unit.DayOfWeek
-          (Borland.Vcl.SysUtils.Unit.EncodeDate(ATime.wYear, ATime.wMonth, (ushort)lastDay));
+          (Borland.Vcl.SysUtils.Unit.EncodeDate(ATime.wYear, ATime.wMonth, (ushort)lastDay)) - 1;
           day = lastDay + (ATime.wDayOfWeek - day);
           if (day > lastDay)
             day -= 7;
