@@ -203,10 +203,12 @@ namespace ZALNETOR.Vcl
 			switch (Message.Msg)
 			{
 				case WM_DESTROY:
-					// An MDI child (1) unhooks itself on WM_DESTROY, and in that case the message
-					// is not passed on.
+					// An MDI child (1) passes WM_DESTROY on and then unhooks itself.
 					if (FMDIForm == 1)
+					{
+						CallPrevWndProc(ref Message);
 						RestoreWndProc();
+					}
 					else
 						CallPrevWndProc(ref Message);
 					break;
