@@ -125,8 +125,7 @@ namespace ZALNETOR.Vcl.Units
 
             if (bSmall)
                 nRef = LMDNCSMALLBITMAPWIDTH();
-            else
-                result = aRect;
+            result = aRect;
 
             // Windows with a system menu reserve room on the right for the close button, and on
             // the left for an icon. Windows without one only get a left inset.
