@@ -304,18 +304,18 @@ namespace ZALNETOR.Vcl.Units {
 		}
 
 		public static uint ZALNETORDateTimeToSeconds(int ADay, int AMonth, int AYear, int AHours, int AMinute, int ASecond) {
-			// Seconds are counted from Julian day 15020, and the result wraps through uint when
-			// the multiplication overflows. It is not range checked, so dates before that day or
-			// far after it wrap around.
-			uint num = unchecked((uint)((ZALNETORDateUtils.ZALNETORDateToJulianDays(ADay, AMonth, AYear) - 15020) * 86400));
+			// Seconds are counted from 1 January 1900, Julian day 2415021, and the result wraps
+			// through uint when the multiplication overflows. It is not range checked, so dates
+			// before that day or about 136 years after it wrap around.
+			uint num = unchecked((uint)((ZALNETORDateUtils.ZALNETORDateToJulianDays(ADay, AMonth, AYear) - 2415021) * 86400));
 			num = num + unchecked((uint)(AHours * 3600 + AMinute * 60 + ASecond));
 			return num;
 		}
 
 		public static void ZALNETORSecondsToDateTime(uint Seconds, ref int ADay, ref int AMonth, ref int AYear, ref int AHours, ref int AMinute, ref int ASecond) {
 			int num;
-			// This is the inverse of ZALNETORDateTimeToSeconds and uses the same base of 15020.
-			int num1 = (int)(Seconds / 86400) + 15020;
+			// This is the inverse of ZALNETORDateTimeToSeconds and uses the same base of 2415021.
+			int num1 = (int)(Seconds / 86400) + 2415021;
 			num = (int)(Seconds % 86400);
 			ZALNETORDateUtils.ZALNETORJulianDaysToDate(ref ADay, ref AMonth, ref AYear, num1);
 			AHours = num / 3600;
@@ -855,9 +855,6 @@ namespace ZALNETOR.Vcl.Units {
 			// 2299161 is the Julian day of 15 October 1582. From that day on, the Gregorian
 			// century correction is undone before the Julian-calendar decomposition.
 			double num2 = 2299161;
-			// This is paired with LMDYMDToJulian, whose day numbering ends up one below what this
-			// inverse expects, so a round trip returns the same date.
-			jul = jul + 1;
 			if (jul >= num2) {
 				double num3 = Borland.Delphi.System.Unit.Int((jul - 1867216.25) / 36524.25);
 				jul = jul + 1 + num3 - Borland.Delphi.System.Unit.Int(num3 / 4);
@@ -866,7 +863,7 @@ namespace ZALNETOR.Vcl.Units {
 			double num5 = Borland.Delphi.System.Unit.Int((num4 - 122.1) / 365.25);
 			double num6 = Borland.Delphi.System.Unit.Int(1461 * num5 / 4);
 			double num7 = Borland.Delphi.System.Unit.Int((num4 - num6) / 30.6001);
-			double num8 = num4 - num6 - Borland.Delphi.System.Unit.Int(30.6001 * num7) - 1;
+			double num8 = num4 - num6 - Borland.Delphi.System.Unit.Int(30.6001 * num7);
 			if (num7 < 13.5) {
 				num1 = num7 - 1;
 			}
