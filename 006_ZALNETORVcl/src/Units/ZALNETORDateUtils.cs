@@ -814,9 +814,10 @@ namespace ZALNETOR.Vcl.Units {
 
 		public static double LMDYMDToJulian(int y, int m, int d) {
 			double num;
-			// 588829 is 15 + 31 × (10 + 12 × 1582), the code value for 15 October 1582. Dates
-			// after it get the Gregorian correction.
+			// 588829 is 15 + 31 × (10 + 12 × 1582), the code value for 15 October 1582. That day
+			// and later dates get the Gregorian correction.
 			double num1 = 588829;
+			double num3 = d + 31 * (m + 12 * y);
 			// There is no year 0, so negative years move up by one to make the arithmetic
 			// continuous.
 			if (y < 0) {
@@ -830,8 +831,7 @@ namespace ZALNETOR.Vcl.Units {
 				m = m + 1;
 			}
 			double num2 = Borland.Delphi.System.Unit.Int(1461 * y / 4.0) + Borland.Delphi.System.Unit.Int(153 * m / 5.0) + d + 1720995;
-			double num3 = d + 31 * (m + 12 * y);
-			if (num3 > num1) {
+			if (num3 >= num1) {
 				double num4 = Borland.Delphi.System.Unit.Int(y / 100.0);
 				num2 = num2 + 2 - num4 + Borland.Delphi.System.Unit.Int(num4 / 4);
 			}
