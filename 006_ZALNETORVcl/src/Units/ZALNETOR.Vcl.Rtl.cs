@@ -279,7 +279,7 @@ namespace ZALNETOR.Vcl.Units {
         IntPtr hdc, IntPtr psc, int x, int y, uint fuOptions, TRect lprc, [In()]
         SCRIPT_ANALYSIS psa, [MarshalAs(UnmanagedType.LPWStr)]
         string pwcReserved, int iReserved, [In()]
-        ushort pwGlyphs, int cGlyphs, [In()]
+        ushort[] pwGlyphs, int cGlyphs, [In()]
         int[] piAdvance, [In()]
         int[] piJustify, ref GOFFSET pGoffset);
 
