@@ -241,7 +241,7 @@ namespace ZALNETOR.Vcl.Units {
         /// </summary>
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptFreeCache", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptFreeCache(IntPtr psc);
+        public static extern int ScriptFreeCache(ref IntPtr psc);
 
         /// <summary>
         /// cMaxItems bounds how many items the engine may write, so it must not be larger than the
@@ -250,7 +250,7 @@ namespace ZALNETOR.Vcl.Units {
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptItemize", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
         public static extern int ScriptItemize([MarshalAs(UnmanagedType.LPWStr)]
-        string pwcInChars, int cInChars, int cMaxItems, ref SCRIPT_CONTROL psControl, [SCRIPT_STATE()] ref ushort psState, ref SCRIPT_ITEM[] pItems, out int pcItems);
+        string pwcInChars, int cInChars, int cMaxItems, ref SCRIPT_CONTROL psControl, [SCRIPT_STATE()] ref ushort psState, [Out()] SCRIPT_ITEM[] pItems, out int pcItems);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptLayout", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -265,7 +265,7 @@ namespace ZALNETOR.Vcl.Units {
         [return: HRESULT()]
         public static extern int ScriptShape([THandle()]
         IntPtr hdc, IntPtr psc, [MarshalAs(UnmanagedType.LPTStr)] [In()]
-        string pwcChars, int cChars, int cMaxGlyphs, ref SCRIPT_ANALYSIS psa, ref ushort[] pwOutGlyphs, ref ushort[] pwLogClust, ref SCRIPT_VISATTR[] psva, ref int pcGlyphs);
+        string pwcChars, int cChars, int cMaxGlyphs, ref SCRIPT_ANALYSIS psa, [Out()] ushort[] pwOutGlyphs, [Out()] ushort[] pwLogClust, [Out()] SCRIPT_VISATTR[] psva, ref int pcGlyphs);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptPlace", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -295,7 +295,7 @@ namespace ZALNETOR.Vcl.Units {
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptCPtoX", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptCPtoX(int iCP, Borland.Delphi.System.LongBool fTrailing, int cChars, int cGlyphs, ushort pwLogClust, ref SCRIPT_VISATTR[] psva, ref int[] piAdvance, ref SCRIPT_ANALYSIS psa, ref int piX);
+        public static extern int ScriptCPtoX(int iCP, Borland.Delphi.System.LongBool fTrailing, int cChars, int cGlyphs, [In()] ushort[] pwLogClust, ref SCRIPT_VISATTR[] psva, ref int[] piAdvance, ref SCRIPT_ANALYSIS psa, ref int piX);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptXtoCP", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -303,7 +303,7 @@ namespace ZALNETOR.Vcl.Units {
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptGetLogicalWidths", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptGetLogicalWidths(SCRIPT_ANALYSIS psa, int cChars, int cGlyphs, ref int[] piGlyphWidth, ref ushort[] pwLogClust, ref SCRIPT_VISATTR psva, ref int[] piDx);
+        public static extern int ScriptGetLogicalWidths(ref SCRIPT_ANALYSIS psa, int cChars, int cGlyphs, ref int[] piGlyphWidth, ref ushort[] pwLogClust, ref SCRIPT_VISATTR psva, ref int[] piDx);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptApplyLogicalWidth", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -349,7 +349,7 @@ namespace ZALNETOR.Vcl.Units {
         [return: HRESULT()]
         public static extern int ScriptStringAnalyse([THandle()]
         IntPtr hdc, [MarshalAs(UnmanagedType.LPWStr)]
-        string pString, int cString, int cGlyphs, int iCharset, ushort dwFlags, int iReqWidth, [In()]
+        string pString, int cString, int cGlyphs, int iCharset, uint dwFlags, int iReqWidth, [In()]
         SCRIPT_CONTROL psControl, [In()]
         [SCRIPT_STATE()]
         ushort psState, int piDx, [In()]
@@ -364,16 +364,16 @@ namespace ZALNETOR.Vcl.Units {
         public static extern int ScriptStringFree(IntPtr pssa);
 
         /// <summary>
-        /// These accessors return values read from an existing analysis handle, so the handle must
-        /// still be live when they are called.
+        /// These accessors return pointers into an existing analysis, so the handle must still be
+        /// live when they are called and while what they point at is read.
         /// </summary>
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptString_pSize", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
-        [return: MarshalAs(UnmanagedType.Struct)]
-        public static extern TSize ScriptString_pSize(IntPtr ssa);
+        [return: MarshalAs(UnmanagedType.SysInt)]
+        public static extern IntPtr ScriptString_pSize(IntPtr ssa);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptString_pcOutChars", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
-        [return: MarshalAs(UnmanagedType.I2)]
-        public static extern int ScriptString_pcOutChars(IntPtr ssa);
+        [return: MarshalAs(UnmanagedType.SysInt)]
+        public static extern IntPtr ScriptString_pcOutChars(IntPtr ssa);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptString_pLogAttr", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: MarshalAs(UnmanagedType.Struct)]
@@ -401,7 +401,7 @@ namespace ZALNETOR.Vcl.Units {
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptStringOut", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptStringOut(ref IntPtr ssa, int iX, int iY, uint uOptions, ref TRect prc, int iMinSel, int iMaxSel, Borland.Delphi.System.LongBool fDisabled);
+        public static extern int ScriptStringOut(IntPtr ssa, int iX, int iY, uint uOptions, ref TRect prc, int iMinSel, int iMaxSel, Borland.Delphi.System.LongBool fDisabled);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptIsComplex", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
