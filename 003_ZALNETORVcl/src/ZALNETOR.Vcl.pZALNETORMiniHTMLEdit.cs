@@ -179,11 +179,12 @@ namespace ZALNETOR.Vcl{
 				// Nothing is inserted if the colour dialog is cancelled.
 				if (colordlg.Execute())
 				{
-					// Only the opening FONT COLOR tag is built here. It goes in through the
-					// clipboard like InsertTag, but with no caret adjustment, so the caret ends
-					// after the tag.
-					global::Borland.Vcl.Clipbrd.Unit.Clipboard().AsText = "<FONT COLOR=\"#" + ZALNETOR.Vcl.Units.pLMDHTMLEditDlg.ZALNETORColorToRGB(colordlg.Color) + "\">";
+					// The FONT COLOR tag pair wraps the selection. It goes in through the
+					// clipboard like InsertTag, and the caret goes back 7, the length of
+					// "</FONT>", so typing continues inside the font element.
+					global::Borland.Vcl.Clipbrd.Unit.Clipboard().AsText = "<FONT COLOR=\"#" + ZALNETOR.Vcl.Units.pLMDHTMLEditDlg.ZALNETORColorToRGB(colordlg.Color) + "\">" + V + "</FONT>";
 					htmledit.PasteFromClipboard();
+					htmledit.SelStart = htmledit.SelStart - 7;
 					htmledit.SetFocus();
 				}
 				break;

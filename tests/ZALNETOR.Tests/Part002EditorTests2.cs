@@ -73,6 +73,27 @@ namespace ZALNETOR.Tests
         }
 
         /// <summary>
+        /// Job: in the mini HTML editor the user selects the caption's text and picks a font colour from the colour
+        /// dialog: the text is wrapped in the colour's FONT tag pair.
+        /// </summary>
+        [Fact]
+        public void HtmlStringEditorWrapsTheSelectionInTheChosenFontColour()
+        {
+            DesignIntf.RegisterPropertyEditor(typeof(ZALNETOR.Vcl.ZALNETORClass.TLMDHTMLStringAttribute), null, "", TClass.Of(typeof(TLMDHTMLStringProperty)));
+            var label = new ZALNETOR.Vcl.LMDHTMLLabel.TLMDHTMLLabel(new TForm(null));
+            label.Caption = "Hello";
+            TPropertyEditor editor = DesignIntf.GetPropertyEditor(label, "Caption", null);
+            Answer<ZALNETOR.Vcl.pLMDHTMLEditDlg.TfrmZALNETORMiniHTMLEditor>(dlg =>
+            {
+                dlg.htmledit.SelectAll();
+                dlg.colordlg.OnShow = delegate (object Sender) { dlg.colordlg.Color = Borland.Vcl.Graphics.TColor.clRed; };
+                dlg.MainAction(dlg.FontColor1);
+                Click(dlg.ZALNETORButton1);
+            }, editor.Edit);
+            Assert.Equal("<FONT COLOR=\"#FF0000\">Hello</FONT>", label.Caption);
+        }
+
+        /// <summary>
         /// Job: the string list editor on a list box's Items (registered as the Register registers it). The string
         /// dialog opens on a copy of the items; the lines edited there go to the list box on OK.
         /// </summary>

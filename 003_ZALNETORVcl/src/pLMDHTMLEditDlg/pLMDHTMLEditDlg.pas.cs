@@ -138,10 +138,11 @@ namespace ZALNETOR.Vcl.pLMDHTMLEditDlg
 					// unchanged.
 					if (this.colordlg.Execute())
 					{
-                        // Only an opening tag is pasted, so the closing tag is left to the user,
-                        // and the caret is not moved back.
-                        Borland.Vcl.Clipbrd.Unit.Clipboard().AsText = "<FONT COLOR=\"#" + Unit.ZALNETORColorToRGB(this.colordlg.Color) + "\">";
+                        // The selection is wrapped in the tag pair, and going back 7 places the
+                        // caret before "</FONT>", as for the font tag.
+                        Borland.Vcl.Clipbrd.Unit.Clipboard().AsText = "<FONT COLOR=\"#" + Unit.ZALNETORColorToRGB(this.colordlg.Color) + "\">" + selText + "</FONT>";
                         this.htmledit.PasteFromClipboard();
+                        this.htmledit.SelStart = this.htmledit.SelStart - 7;
                         this.htmledit.SetFocus();
 					}
 					break;
