@@ -405,13 +405,13 @@ namespace ZALNETOR.Vcl {
                         ++tempint;
                         do {
                             this.Ani.StartFrame = ((short) (i));
+                            // Lets the animation repaint after StartFrame changes, so the screen
+                            // grab below captures the new frame and not the one shown before.
+                            Borland.Vcl.Forms.Unit.Application.ProcessMessages();
                             // Each frame is grabbed from the screen at the control's client
                             // origin, so the animation must be visible and uncovered while
                             // converting; anything drawn over it ends up in the image list.
                             ZALNETOR.Vcl.Units.ZALNETORGraphUtils.ZALNETORBmpFromDesktop(Bmp, Borland.Vcl.Types.Unit.Bounds(animate.ClientOrigin.X, animate.ClientOrigin.Y, animate.FrameWidth, animate.FrameHeight));
-                            // Lets the animation repaint after StartFrame changes, so the screen
-                            // grab below captures the new frame and not the one shown before.
-                            Borland.Vcl.Forms.Unit.Application.ProcessMessages();
                             this.ImageListItem.Add(Bmp, (TBitmap) null);
                             ++i;
                         } while ((i != tempint));
