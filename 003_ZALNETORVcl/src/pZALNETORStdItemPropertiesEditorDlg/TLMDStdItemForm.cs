@@ -546,13 +546,13 @@ namespace ZALNETOR.Vcl.pZALNETORStdItemPropertiesEditorDlg
                             // the control has to be visible and not hidden by anything while this
                             // runs.
                             Ani.StartFrame = (short)step;
+                            // Lets pending paint messages run so the captured screen area shows
+                            // the frame just selected and not the previous one.
+                            Borland.Vcl.Forms.Unit.Application.ProcessMessages();
                             // The capture rectangle is built from the control's client origin in
                             // screen coordinates and is one frame in size, so each image matches
                             // the ImageListItem Width and Height set above.
                             ZALNETOR.Vcl.ZALNETORGraphUtils.Unit.ZALNETORBmpFromDesktop(frameBitmap, Borland.Vcl.Types.Unit.Bounds(animate.ClientOrigin.X, animate.ClientOrigin.Y, animate.FrameWidth, animate.FrameHeight));
-                            // Lets pending paint messages run so the captured screen area shows
-                            // the frame just selected and not the previous one.
-                            Borland.Vcl.Forms.Unit.Application.ProcessMessages();
                             // The same bitmap object is reused for every frame, so Add must take
                             // its contents while the loop is running. It is freed only once, after
                             // the loop ends.
