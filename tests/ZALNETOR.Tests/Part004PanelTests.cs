@@ -374,6 +374,24 @@ namespace ZALNETOR.Tests
             Assert.Equal(19, bar.Position);
         }
 
+        /// <summary>With the default back style the track is tiled with the scroll bar's checkerboard of white and Color.</summary>
+        [Fact]
+        public void ScrollBarTrackShowsTheCheckerboardByDefault()
+        {
+            var form = new TForm(null);
+            var bar = new TLMDScrollBar(form) { Parent = form };
+            bar.SetBounds(0, 0, 200, 17);
+            bar.HandleNeeded();
+            var bmp = new Borland.Vcl.Graphics.TBitmap(200, 17);
+            bar.Perform(Borland.Vcl.Messages.Unit.WM_PAINT, new System.IntPtr(bmp.Canvas.Handle), System.IntPtr.Zero);
+            var row = new System.Collections.Generic.HashSet<Borland.Vcl.Graphics.TColor>();
+            for (int x = 120; x < 140; x++) row.Add(bmp.Canvas.get_Pixels(x, 8));
+            Assert.Equal(2, row.Count);
+            Assert.Contains(Borland.Vcl.Graphics.TColor.clWhite, row);
+            Assert.Contains((Borland.Vcl.Graphics.TColor)Borland.Vcl.Graphics.Unit.ColorToRGB(bar.Color), row);
+            form.Free();
+        }
+
         [Fact]
         public void TrayIconKeepsItsHintAndOptionsAndTurnsACloseIntoOnNoClose()
         {

@@ -753,7 +753,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 				Borland.Vcl.Windows.Unit.InflateRect(ref this.FPaintRect, -this.GetBevel().BevelExtend, -this.GetBevel().BevelExtend);
 				if (this.GetFillObject().Style  !=  ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfNone & this.Transparent == false)
 				{
-					// The default style tiles FB as a solid-style bitmap fill. OnChange is
+					// The default style tiles FB as the brush's pattern bitmap. OnChange is
 					// detached meanwhile so the temporary Bitmap and Style changes do not trigger
 					// a repaint, and both values are restored afterwards.
 					if (this.FBackStyle == ZALNETOR.Vcl.LMDSBar.TLMDBackStyle.bsDefault)
@@ -761,7 +761,7 @@ namespace ZALNETOR.Vcl.LMDSBar
 						this.FBack.set_OnChange(null);
 						this.FBack.Bitmap = this.FB;
 						ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle oldStyle = this.FBack.Style;
-						this.FBack.Style = ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfBrush;
+						this.FBack.Style = ZALNETOR.Vcl.ZALNETORGraph.TLMDFillStyle.sfBrushBitmap;
 						this.FBack.FillCanvas(this.Canvas, this.FPaintRect, this.Color);
 						this.FBack.Style = oldStyle;
 						this.FBack.Bitmap = null;
