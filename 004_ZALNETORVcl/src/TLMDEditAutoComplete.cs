@@ -179,10 +179,13 @@ namespace ZALNETOR.Vcl
 								if (LBox.ItemIndex > 0)
 								{
 									// Stops at the first row instead of wrapping; with ItemIndex
-									// -1 the Items lookup below gets -1.
+									// -1 no row is selected and the text is left as it is.
 									LBox.ItemIndex = LBox.ItemIndex - 1;
 								}
-								FEdit.Text = LBox.Items.get_Strings(LBox.ItemIndex);
+								if (LBox.ItemIndex != -1)
+								{
+									FEdit.Text = LBox.Items.get_Strings(LBox.ItemIndex);
+								}
 								TLMDEditAutoComplete.SelectEditText(this);
 							}
 							break;
