@@ -37,9 +37,9 @@ namespace ZALNETOR.Vcl.Units
             double tmp7;
             C = Borland.Vcl.Types.Unit.Point(ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORMidI(aRect.Left, aRect.Right), ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORMidI(aRect.Top, aRect.Bottom));
             tmp1 = C.X;
-            // 0.017453292519943295 is pi/180, which turns degrees into radians. Taking the
-            // absolute value keeps X at or left of C.X for every angle.
-            tmp3 = CheckFinite(global::System.Math.Abs(Borland.Delphi.System.Unit.Sin(CheckFinite((uint)((int)Angle) * 0.017453292519943295))));
+            // 0.017453292519943295 is pi/180, which turns degrees into radians. The sine is
+            // negative past 180 degrees, so X falls right of C.X there.
+            tmp3 = CheckFinite(Borland.Delphi.System.Unit.Sin(CheckFinite((uint)((int)Angle) * 0.017453292519943295)));
             Result.X = (int)(tmp1 - Borland.Delphi.System.Unit.__nc995c433d07adee8dfab3c3e(tmp3 * (C.X - ZALNETOR.Vcl.Units.ZALNETORProcs.ZALNETORMin(new int[] { aRect.Left, aRect.Right }))));
             tmp5 = C.Y;
             // Adding 90 degrees turns this sine into a cosine. It has no absolute value, so Y may
