@@ -40,7 +40,7 @@ namespace ZALNETOR.Vcl
 	public delegate void TLMDCommandHandler(object Sender, string ACommand);
 
 	[TUnitName("ZALNETOR.Vcl.ZALNETORList")]
-	public delegate void TLMDCompareItemEvent(object Sender, int item1, int item2, int result);
+	public delegate void TLMDCompareItemEvent(object Sender, int item1, int item2, ref int result);
 
 	[TUnitName("ZALNETOR.Vcl.LMDZLib")]
 	public enum TLMDCompressionLevel : byte

@@ -6,7 +6,7 @@ using Borland.Vcl.Classes;
 namespace ZALNETOR.Vcl.ZALNETORList
 {
   /// <summary>
-  /// result is passed by value, so a handler cannot return a comparison through it.
+  /// result is passed by reference, so a handler returns its comparison through it.
   /// </summary>
-  public delegate void TLMDCompareItemEvent(object Sender,int item1,int item2,int result);
+  public delegate void TLMDCompareItemEvent(object Sender,int item1,int item2,ref int result);
 }
