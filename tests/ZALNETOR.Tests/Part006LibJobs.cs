@@ -80,6 +80,20 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void RegExpr_CodesModeReadsBracedCodes()
+        {
+            var re = new TLMDRegExp();
+            re.ModifierS = false;
+            re.ModifierC = true;
+            re.CodesResolver += name => name == "a" ? 'x' : name == "b" ? 'y' : -1;
+            re.Expression = "{a}+ b";
+            re.InputText = "zxxy";
+            Assert.True(re.Exec());
+            Assert.Equal(2, re[0]);
+            Assert.Equal(3, re.get_MatchLen(0));
+        }
+
+        [Fact]
         public void Array_HoldsFindsRemovesAndRejectsABadIndex()
         {
             var a = new TLMDArray();

@@ -264,7 +264,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
           }
         }
         if (braced)
-          isValid = index < this.FParseEnd && start < cur && AStr[index - 1] == '}';
+          isValid = cur < this.FParseEnd && start < cur && AStr[cur - 1] == '}';
         else
           isValid = start < cur;
         if (!isValid)
@@ -275,7 +275,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
           TLMDRegExp.AssertionFailure("Assertion failure");
         code = this.FCodesResolver(name);
         // AIdx is left on the last char of the code because the caller then calls AdvanceParse.
-        AIdx = cur - 1;
+        AIdx = braced ? cur : cur - 1;
       }
       // The resolver returns -1 for an unknown name, which gives error 137.
       isValid = code != -1;
