@@ -145,11 +145,12 @@ namespace ZALNETOR.Vcl
           locWriter.WriteListEnd();
           locInfo = Borland.Delphi.System.TObjectHelper.ClassInfo(Borland.Delphi.System.TObjectHelper.ClassType(locCmp));
           locData = Borland.Vcl.TypInfo.Unit.GetTypeData(locInfo);
-          // The property list is written only when the class has published properties.
+          // The property list is always written, and left empty when the class has no published
+          // properties, as ReadData always reads one.
+          locWriter.WriteListBegin();
           if (locData.PropCount() > 0)
           {
             locProps = Borland.Vcl.TypInfo.Unit.GetPropInfos(locInfo);
-            locWriter.WriteListBegin();
             int Result1 = locData.PropCount() - 1;
             int LocRec_TypeInfo1 = 0;
             if (Result1 >= LocRec_TypeInfo1)
@@ -164,8 +165,8 @@ namespace ZALNETOR.Vcl
                 LocRec_TypeInfo1++;
               } while (LocRec_TypeInfo1 != Result1);
             }
-            locWriter.WriteListEnd();
           }
+          locWriter.WriteListEnd();
           i++;
         } while (i != Result);
       }

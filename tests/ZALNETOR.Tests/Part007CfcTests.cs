@@ -1,3 +1,4 @@
+using Borland.Vcl.Classes;
 using Borland.Vcl.Graphics;
 using Xunit;
 using ZALNETOR.Vcl.LMDCFCSettingObject;
@@ -25,6 +26,24 @@ namespace ZALNETOR.Tests
             Assert.Equal("TLMDColorObject1", copy.get_Names(1));
             Assert.NotSame(list[1], copy[1]);
             Assert.Equal(TColor.clRed, ((TLMDColorObject)copy[1]).Color);
+        }
+
+        /// <summary>A list ending in an object with no published properties saves and loads back its other entries.</summary>
+        [Fact]
+        public void SettingObjects_SaveAndLoadPastAnObjectWithNoProperties()
+        {
+            var list = new TLMDCFCSettingObjects(null);
+            list.Add(TLMDCFCSettingObjectKind.cfcColor);
+            ((TLMDColorObject)list[0]).Color = TColor.clRed;
+            list.Add(new TPersistent(), "plain");
+            var s = new TMemoryStream();
+            s.WriteComponent(list);
+            s.Position = 0;
+            var back = new TLMDCFCSettingObjects(null);
+            s.ReadComponent(back);
+            Assert.Equal(1, back.Count);
+            Assert.Equal("TLMDColorObject0", back.get_Names(0));
+            Assert.Equal(TColor.clRed, ((TLMDColorObject)back[0]).Color);
         }
     }
 }

@@ -71,9 +71,8 @@ namespace ZALNETOR.Vcl.LMDCFCSettingObject
 					// Add is given the stored name as is, so a loaded name is not made unique
 					// here; an empty name gets a generated one.
 					Add(Obj, Name);
-					// The property list is read even when no list was written for an object with
-					// no published properties, so such an object in the stream breaks the reader's
-					// list nesting.
+					// The property list follows every header, empty for an object with no
+					// published properties.
 					Unknown.ReadListBegin();
 					while (!Unknown.EndOfList())
 						if (Obj != null)
@@ -102,12 +101,12 @@ namespace ZALNETOR.Vcl.LMDCFCSettingObject
 				{
 					Type TI = TObjectHelper.ClassInfo(Borland.Delphi.System.Unit.Meta(Obj));
 					TTypeData TD = Borland.Vcl.TypInfo.Unit.GetTypeData(TI);
-					// The property list is written only when the class has published properties,
-					// so the reader must see an empty list or none accordingly.
+					// The property list is always written, and left empty when the class has no
+					// published properties, as ReadData always reads one.
+					Unknown.WriteListBegin();
 					if (TD.PropCount() > 0)
 					{
 						MemberInfo[] List = Borland.Vcl.TypInfo.Unit.GetPropInfos(TI);
-						Unknown.WriteListBegin();
 						for (int J = 0, J__ = TD.PropCount() - 1; J <= J__; ++J)
 						{
 							MemberInfo PI = List[J];
@@ -116,8 +115,8 @@ namespace ZALNETOR.Vcl.LMDCFCSettingObject
 							if (Borland.Vcl.TypInfo.Unit.IsStoredProp(Obj, PI))
 								ZALNETOR.Vcl.ZALNETORProcs.Unit.ZALNETORInvokeMethod(Unknown, "WriteProperty", new object[] { Obj, PI });
 						}
-						Unknown.WriteListEnd();
 					}
+					Unknown.WriteListEnd();
 				}
 			}
 			Unknown.WriteListEnd();
