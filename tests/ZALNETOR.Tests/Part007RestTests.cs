@@ -103,6 +103,15 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void HtmlRender_NamedEntitiesAfterTheDiaeresisGiveTheirOwnChars()
+        {
+            var render = new TLMDHTMLRender();
+            render.PrepareText("&uml;&middot;&times;&uacute;&trade;&euro;", 0, false);
+            Assert.Equal("\u00A8\u00B7\u00D7\u00FA\u2122\u20AC", render.AsText());
+            render.Free();
+        }
+
+        [Fact]
         public void HtmlRender_AParagraphClosedAndTheNextOpened_AddsOneParagraphBreak()
         {
             var render = new TLMDHTMLRender();
