@@ -591,7 +591,7 @@ namespace ZALNETOR.Vcl
 			
 			// Theme drawing needs the parent's window handle, so nothing is redrawn before the
 			// parent exists. FB then keeps its previous content.
-			if ( (UseXP) && (Parent.HandleAllocated()) )
+			if ( (UseXP) && (Parent != null) && (Parent.HandleAllocated()) )
 			{
 				FB.Width = Width;
 				FB.Height = Height;
