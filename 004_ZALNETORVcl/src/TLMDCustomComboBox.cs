@@ -718,7 +718,7 @@ namespace ZALNETOR.Vcl
         [BrowsableAttribute(false)]
         public TWinControl FocusControl{
             get { return FFocusCtrl; }
-            set { FFocusCtrl = value; }
+            set { FFocusCtrl = value; if (FFocusCtrl != null) FFocusCtrl.FreeNotification(this); }
         }        
         [BrowsableAttribute(false)]
         public int Interval{
