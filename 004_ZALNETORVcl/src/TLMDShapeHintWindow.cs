@@ -262,7 +262,7 @@ public class TLMDShapeHintWindow : Borland.Vcl.Controls.THintWindow
         int I;
         Borland.Vcl.Types.TRect R;
         Borland.Vcl.Types.TRect DesktopBounds;
-        DesktopBounds = Borland.Vcl.Types.Unit.Rect(Borland.Vcl.Forms.Unit.Screen.DesktopLeft, Borland.Vcl.Forms.Unit.Screen.DesktopTop, Borland.Vcl.Forms.Unit.Screen.DesktopWidth, Borland.Vcl.Forms.Unit.Screen.DesktopHeight);
+        DesktopBounds = Borland.Vcl.Types.Unit.Bounds(Borland.Vcl.Forms.Unit.Screen.DesktopLeft, Borland.Vcl.Forms.Unit.Screen.DesktopTop, Borland.Vcl.Forms.Unit.Screen.DesktopWidth, Borland.Vcl.Forms.Unit.Screen.DesktopHeight);
         I = 0;
         do
         {
