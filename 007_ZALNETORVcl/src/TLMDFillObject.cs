@@ -75,15 +75,14 @@ namespace ZALNETOR.Vcl
         
         /// <summary>
         /// Fills aRect clipped to that rectangle, or to it shifted by pos. Gradients drawn through
-        /// a bitmap skip clipping and fill directly. Returns what FillCanvas returns; on the
-        /// gradient-with-bitmap path the result is always false, whatever FillCanvas reported.
+        /// a bitmap skip clipping and fill directly. Returns what FillCanvas returns.
         /// </summary>
         public bool @ClipFill(Borland.Vcl.Graphics.TCanvas aCanvas, Borland.Vcl.Types.TRect aRect, Borland.Vcl.Graphics.TColor @orgC, System.Int32 @pos)
         {
             bool @Result = false;
             if (this.Style == TLMDFillStyle.sfGradient && (this.FOptions & TLMDFillOptions.foGrUseBitmap) != ((TLMDFillOptions)0))
             {
-                this.@FillCanvas(aCanvas, aRect, @orgC);
+                @Result = this.@FillCanvas(aCanvas, aRect, @orgC);
             }
             else
             {

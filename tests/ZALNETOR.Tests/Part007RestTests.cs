@@ -237,6 +237,19 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void FillObject_ClipFillOfAGradientThroughABitmap_ReportsThePaint()
+        {
+            // The default options draw a gradient through a bitmap, which ClipFill paints unclipped.
+            var f = new TLMDFillObject(null);
+            f.Style = TLMDFillStyle.sfGradient;
+            f.Gradient.Color = TColor.clLime;
+            f.Gradient.Style = TLMDGradientStyle.gstHorizontal;
+            var b = new TBitmap(100, 10);
+            Assert.True(f.ClipFill(b.Canvas, new TRect(0, 0, 100, 10), TColor.clWhite, 0));
+            Assert.Equal(TColor.clLime, b.Canvas.get_Pixels(0, 5));
+        }
+
+        [Fact]
         public void ShapeFillBitmap_IsTiledOrCentred_AndAnEmptyOneOnlyFillsTheBackground()
         {
             var tile = new TBitmap(4, 4);

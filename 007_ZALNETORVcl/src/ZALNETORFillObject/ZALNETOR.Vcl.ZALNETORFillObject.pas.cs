@@ -233,7 +233,7 @@ namespace ZALNETOR.Vcl.ZALNETORFillObject
 			bool Result = false;
 			// Gradients drawn through a bitmap are painted directly with no clip region.
 			if( Style == TLMDFillStyle.sfGradient && (FOptions & TLMDFillOptions.foGrUseBitmap) != 0 )
-				FillCanvas( aCanvas, aRect, orgC );
+				Result = FillCanvas( aCanvas, aRect, orgC );
 			else
 			{
 				// pos packs an offset: low word is X, high word is Y; zero means the rectangle is
