@@ -333,6 +333,9 @@ namespace ZALNETOR.Vcl {
             if ((FCaption ?? string.Empty) != (Value ?? string.Empty)) {
                 FCaption = Value;
                 base.Caption = Value;
+                // CMTextChanged finds FCaption already set and so skips PrepareText; the new text is
+                // prepared here.
+                PrepareText();
                 // Sends the text-changed message so that auto-sizing and repainting go through the
                 // usual message path.
                 Perform((uint)(CM_TEXTCHANGED), global::System.IntPtr.Zero, global::System.IntPtr.Zero);

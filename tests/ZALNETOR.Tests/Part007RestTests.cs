@@ -146,6 +146,21 @@ namespace ZALNETOR.Tests
             render.Free();
         }
 
+        /// <summary>An auto-sized HTML wide label (as the task dialog's texts are) sizes itself to each new caption.</summary>
+        [Fact]
+        public void WideLabel_Html_SizesToEachNewCaption()
+        {
+            var window = new Borland.Vcl.Controls.TWinControl(null);
+            window.SetBounds(0, 0, 400, 300);
+            var label = new ZALNETOR.Vcl.TLMDWideLabel(null) { Parent = window };
+            label.AutoSize = true;
+            label.IsHTML = true;
+            label.Caption = "Hi";
+            int shortWidth = label.Width;
+            label.Caption = "Back up <b>all</b> files now?";
+            Assert.True(label.Width > shortWidth, "width " + label.Width + " after " + shortWidth);
+        }
+
         [Fact]
         public void StreamUtils_AnEmptyStringListSavedUncompressed_ReadsBackEmpty_AndLeavesTheStreamAtTheNextValue()
         {
