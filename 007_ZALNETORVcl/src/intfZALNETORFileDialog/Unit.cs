@@ -99,7 +99,7 @@ namespace ZALNETOR.Vcl.intfZALNETORFileDialog
 
 		public const System.Byte SIGDN_DESKTOPABSOLUTEEDITING = 0;
 
-		public const System.Byte SIGDN_FILESYSPATH = 0;
+		public const uint SIGDN_FILESYSPATH = 0x80058000;
 
 		public const System.Byte SIGDN_URL = 0;
 
