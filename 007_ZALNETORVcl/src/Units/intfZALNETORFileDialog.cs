@@ -57,7 +57,7 @@ namespace ZALNETOR.Vcl.Units {
         /// reason.
         /// </summary>
         public const uint SIGDN_PARENTRELATIVEPARSING = 0x80018001u;
-        public const uint SIGDN_PARENTRELATIVEFORADDRESSBAR = 0x8001c001u;
+        public const uint SIGDN_PARENTRELATIVEFORADDRESSBAR = 0x8007c001u;
         public const uint SIGDN_DESKTOPABSOLUTEPARSING = 0x80028000u;
         public const uint SIGDN_PARENTRELATIVEEDITING = 0x80031001u;
         public const uint SIGDN_DESKTOPABSOLUTEEDITING = 0x8004c000u;

@@ -89,23 +89,23 @@ namespace ZALNETOR.Vcl.intfZALNETORFileDialog
 
 		public const System.Byte SIGDN_NORMALDISPLAY = 0;
 
-		public const System.Byte SIGDN_PARENTRELATIVEPARSING = 1;
+		public const uint SIGDN_PARENTRELATIVEPARSING = 0x80018001;
 
-		public const System.Byte SIGDN_PARENTRELATIVEFORADDRESSBAR = 1;
+		public const uint SIGDN_PARENTRELATIVEFORADDRESSBAR = 0x8007c001;
 
-		public const System.Byte SIGDN_DESKTOPABSOLUTEPARSING = 0;
+		public const uint SIGDN_DESKTOPABSOLUTEPARSING = 0x80028000;
 
-		public const System.Byte SIGDN_PARENTRELATIVEEDITING = 1;
+		public const uint SIGDN_PARENTRELATIVEEDITING = 0x80031001;
 
-		public const System.Byte SIGDN_DESKTOPABSOLUTEEDITING = 0;
+		public const uint SIGDN_DESKTOPABSOLUTEEDITING = 0x8004c000;
 
 		public const uint SIGDN_FILESYSPATH = 0x80058000;
 
-		public const System.Byte SIGDN_URL = 0;
+		public const uint SIGDN_URL = 0x80068000;
 
 		public const System.Byte SICHINT_DISPLAY = 0;
 
-		public const System.Byte SICHINT_ALLFIELDS = 0;
+		public const uint SICHINT_ALLFIELDS = 0x80000000;
 
 		/// <summary>
 		/// Equals 0x10000000.
