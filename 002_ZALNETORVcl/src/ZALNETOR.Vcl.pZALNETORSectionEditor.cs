@@ -51,6 +51,7 @@ namespace ZALNETOR.Vcl
                     {
                         ((Borland.Vcl.ComCtrls.THeaderControl)(pList.Header)).Sections[i].Width = ((Borland.Vcl.ComCtrls.THeaderControl)(TSectionEditor.lb.Header)).Sections[i].Width;
                     }
+                    Designer.Modified();
                 }
                 
                 ((Borland.Vcl.Controls.TControl)(pList)).Refresh();

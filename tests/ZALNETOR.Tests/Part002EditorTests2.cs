@@ -393,7 +393,7 @@ namespace ZALNETOR.Tests
 
         /// <summary>
         /// Job: the list box's section editor. Its dialog lists the header's sections with their widths; a section the
-        /// user resizes there takes its new width on the list box on OK.
+        /// user resizes there takes its new width on the list box on OK, and the designer is told of the change.
         /// </summary>
         [Fact]
         public void SectionEditorResizesTheListBoxsSections()
@@ -404,7 +404,8 @@ namespace ZALNETOR.Tests
             list.Header.Sections.Clear();
             list.Header.Sections.Add().Width = 50;
             list.Header.Sections.Add().Width = 60;
-            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDSectionEditor(list, new CountingDesigner { Root = form });
+            var designer = new CountingDesigner { Root = form };
+            var editor = new ZALNETOR.Vcl.pLMDCECore.TLMDSectionEditor(list, designer);
 
             int listed = -1;
             Answer<TForm>(dlg =>
@@ -417,6 +418,7 @@ namespace ZALNETOR.Tests
             Assert.Equal(2, listed);
             Assert.Equal(80, list.Header.Sections.get_Items(0).Width);
             Assert.Equal(60, list.Header.Sections.get_Items(1).Width);
+            Assert.Equal(1, designer.ModifiedCount);
         }
 
         /// <summary>

@@ -727,11 +727,13 @@ namespace ZALNETOR.Vcl.pLMDCECore
         for (i = 0; i <= lb.Header.Sections.Count - 1; i++)
           SectionEditor.lb.Header.Sections.get_Items(i).Width = lb.Header.Sections.get_Items(i).Width;
         SectionEditor.sized(SectionEditor.lb, 0, 0);
-        // On OK, widths are copied back by index. The section count in the dialog matches the
-        // component because of the Assign above.
-        if (SectionEditor.ShowModal() == Borland.Vcl.Controls.Unit.mrOk)
+        // On OK, widths are copied back by index and the designer is told. The section count in
+        // the dialog matches the component because of the Assign above.
+        if (SectionEditor.ShowModal() == Borland.Vcl.Controls.Unit.mrOk) {
           for (i = 0; i <= lb.Header.Sections.Count - 1; i++)
             lb.Header.Sections.get_Items(i).Width = SectionEditor.lb.Header.Sections.get_Items(i).Width;
+          this.Designer.Modified();
+        }
         // The list is refreshed whether or not the dialog was confirmed.
         lb.Refresh();
       } finally {
