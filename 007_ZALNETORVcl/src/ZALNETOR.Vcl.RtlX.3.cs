@@ -26,8 +26,8 @@ namespace ZALNETOR.Vcl
         [return: HRESULT] int AddRadioButtonList(uint dwIDCtl);
         [return: HRESULT] int AddCheckButton(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] string pszLabel, Borland.Delphi.System.LongBool bChecked);
         [return: HRESULT] int AddEditBox(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] string pszText);
-        [return: HRESULT] int AddText(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] string pszText);
         [return: HRESULT] int AddSeparator(uint dwIDCtl);
+        [return: HRESULT] int AddText(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] string pszText);
         [return: HRESULT] int GetEditBoxText(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] out string ppszText);
         [return: HRESULT] int SetEditBoxText(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] string pszText);
         [return: HRESULT] int SetControlLabel(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] string pszLabel);
