@@ -28,11 +28,11 @@ namespace ZALNETOR.Vcl
         [return: HRESULT] int AddEditBox(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] string pszText);
         [return: HRESULT] int AddSeparator(uint dwIDCtl);
         [return: HRESULT] int AddText(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] string pszText);
-        [return: HRESULT] int GetEditBoxText(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] out string ppszText);
-        [return: HRESULT] int SetEditBoxText(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] string pszText);
         [return: HRESULT] int SetControlLabel(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] string pszLabel);
         [return: HRESULT] int GetControlState(uint dwIDCtl, out uint pdwState);
         [return: HRESULT] int SetControlState(uint dwIDCtl, uint dwState);
+        [return: HRESULT] int GetEditBoxText(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] out string ppszText);
+        [return: HRESULT] int SetEditBoxText(uint dwIDCtl, [MarshalAs(UnmanagedType.LPWStr)] string pszText);
         [return: HRESULT] int GetCheckButtonState(uint dwIDCtl, out Borland.Delphi.System.LongBool pbChecked);
         [return: HRESULT] int SetCheckButtonState(uint dwIDCtl, Borland.Delphi.System.LongBool bChecked);
         [return: HRESULT] int AddControlItem(uint dwIDCtl, uint dwIDItem, [MarshalAs(UnmanagedType.LPWStr)] string pszLabel);
