@@ -381,9 +381,9 @@ namespace ZALNETOR.Vcl
             FHintHidePause = Borland.Vcl.Forms.Unit.Application.HintHidePause;
             FUpdateFormatSettings = Borland.Vcl.Forms.Unit.Application.UpdateFormatSettings;
             FUpdateMetricSettings = Borland.Vcl.Forms.Unit.Application.UpdateMetricSettings;
-            FIconFont.Assign(IconFont);
-            FMenuFont.Assign(MenuFont);
-            FHintFont.Assign(IconFont);
+            FIconFont.Assign(Borland.Vcl.Forms.Unit.Screen.IconFont);
+            FMenuFont.Assign(Borland.Vcl.Forms.Unit.Screen.MenuFont);
+            FHintFont.Assign(Borland.Vcl.Forms.Unit.Screen.HintFont);
             // In design mode a second instance of this class on the same owner is refused with
             // ELMDOneInstError.
             if (((int)TComponentHelper.get_ComponentState(this) & DesigningState) != 0 && ZALNETORClass.ZALNETORCheckForSameClass(AOwner, base.ClassType(), true))

@@ -342,6 +342,31 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void ApplicationCtrl_StartsWithTheScreensFonts_SoAnUntouchedHintFontGoesBackUnchanged()
+        {
+            TScreen screen = Borland.Vcl.Forms.Unit.Screen;
+            string hint = screen.HintFont.Name, icon = screen.IconFont.Name, menu = screen.MenuFont.Name;
+            try
+            {
+                screen.HintFont.Name = "Courier New";
+                screen.IconFont.Name = "Arial";
+                screen.MenuFont.Name = "Verdana";
+                var ctrl = new TLMDApplicationCtrl(null);
+                Assert.Equal("Arial", ctrl.IconFont.Name);
+                Assert.Equal("Verdana", ctrl.MenuFont.Name);
+                ctrl.SystemOptions = TLMDSystemOptions.soSetHintFont;
+                TComponentHelper.CallLoaded(ctrl);
+                Assert.Equal("Courier New", screen.HintFont.Name);
+            }
+            finally
+            {
+                screen.HintFont.Name = hint;
+                screen.IconFont.Name = icon;
+                screen.MenuFont.Name = menu;
+            }
+        }
+
+        [Fact]
         public void NativeHint_PutsItsHintWindowClassInTheApplicationsPlaceWhileEnabled()
         {
             Borland.Delphi.System.TClass before = Borland.Vcl.Forms.Unit.HintWindowClass;

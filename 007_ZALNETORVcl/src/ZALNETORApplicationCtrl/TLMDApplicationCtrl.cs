@@ -104,11 +104,10 @@ namespace ZALNETOR.Vcl.ZALNETORApplicationCtrl
 			HintHidePause = Application.HintHidePause;
 			UpdateFormatSettings = Application.UpdateFormatSettings;
 			UpdateMetricSettings = Application.UpdateMetricSettings;
-			// The local fonts start as copies of the property values; the hint font is seeded from
-			// the icon font, not from a hint font.
-			FIconFont.Assign(IconFont);
-			FMenuFont.Assign(MenuFont);
-			FHintFont.Assign(IconFont);
+			// The local fonts start as copies of the screen's icon, menu and hint fonts.
+			FIconFont.Assign(Screen.IconFont);
+			FMenuFont.Assign(Screen.MenuFont);
+			FHintFont.Assign(Screen.HintFont);
 			// Only one instance per owner is allowed, and that is checked only while designing. At
 			// run time a second instance is not rejected, and the last one loaded wins for every
 			// global setting it pushes.
