@@ -223,10 +223,11 @@ namespace ZALNETOR.Vcl
                 }
 
                 // The picture exists only to carry the icon to the application. It is released
-                // once the icon is copied, and FPicture is null from this point on.
+                // once the icon is copied, and an empty picture takes its place, so Icon stays
+                // usable after loading.
                 object picture = FPicture;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref picture);
-                FPicture = picture as TPicture;
+                FPicture = new TPicture();
                 Borland.Vcl.Forms.Unit.Application.ShowHint = FShowHint;
                 // An empty or null title leaves the application's existing title unchanged.
                 if (!string.IsNullOrEmpty(FTitle))
