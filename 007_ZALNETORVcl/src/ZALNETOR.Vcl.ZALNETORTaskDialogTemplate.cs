@@ -387,7 +387,7 @@ namespace ZALNETOR.Vcl
 		{
 			if (base.HandleAllocated() && FConfig.pfCallback != null)
 			{
-				FConfig.pfCallback.Invoke(base.Handle, 1125u, System.IntPtr.Zero, System.IntPtr.Zero, FConfig.lpCallbackData);
+				FConfig.pfCallback.Invoke(base.Handle, 1u, System.IntPtr.Zero, System.IntPtr.Zero, FConfig.lpCallbackData);
 			}
 		}
 
@@ -702,8 +702,8 @@ namespace ZALNETOR.Vcl
 		{
 			base.WndProc(ref Message);
 			Borland.Vcl.Controls.TControl button;
-			// The message code is taken as an offset from 1125, the same value TriggerNavigated
-			// passes to the callback. So case 0 is 1125, case 1 is 1126, and so on. The base
+			// The message code is taken as an offset from 1125, the navigate-page message. So
+			// case 0 is 1125, case 1 is 1126, and so on. The base
 			// handler runs first, so the form has already processed the message before these cases
 			// read it.
 			switch (Message.Msg - 1125)

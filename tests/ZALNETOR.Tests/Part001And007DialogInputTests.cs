@@ -164,6 +164,33 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void TaskDialogForm_TellsTheCallbackItNavigated_WhenSentANewPage()
+        {
+            var dlg = new TLMDTaskDialog(null);
+            dlg.MainInstruction = "Step 1";
+            var codes = new List<uint>();
+            Assert.True(ExecuteAs(dlg, form =>
+            {
+                var page = new ZALNETOR.Vcl.ZALNETORTaskDialog.TASKDIALOGCONFIG();
+                page.cbSize = (uint)System.Runtime.InteropServices.Marshal.SizeOf(page);
+                page.pszMainInstruction = "Step 2";
+                page.dwCommonButtons = ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDCBF_OK_BUTTON;
+                page.pfCallback = (hwndDlg, Msg, wp, lp, dwRefData) => { codes.Add(Msg); return 0; };
+                IntPtr config = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(page));
+                try
+                {
+                    System.Runtime.InteropServices.Marshal.StructureToPtr(page, config, false);
+                    Borland.Vcl.Windows.Unit.SendMessage((uint)form.Handle.ToInt64(), ZALNETOR.Vcl.ZALNETORTaskDialog.Unit.TDM_NAVIGATE_PAGE, 0, config);
+                }
+                finally { System.Runtime.InteropServices.Marshal.FreeHGlobal(config); }
+                Click(form, "OK");
+            }));
+            // The new page's callback hears TDN_NAVIGATED (1), not the navigate-page message (1125) it was sent.
+            Assert.Contains(1u, codes);
+            Assert.DoesNotContain(1125u, codes);
+        }
+
+        [Fact]
         public void BrowseDialog_HandsBackTheItemIdListOfAPath()
         {
             string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "browse-convert")).FullName;

@@ -542,7 +542,7 @@ namespace ZALNETOR.Vcl.ZALNETORTaskDialogTemplate
     protected internal virtual void TriggerNavigated()
     {
       if (HandleAllocated() && FConfig.pfCallback != null)
-        FConfig.pfCallback((uint)Handle, 1125, 0, 0, FConfig.lpCallbackData);
+        FConfig.pfCallback((uint)Handle, 0x0001, 0, 0, FConfig.lpCallbackData);
     }
     
     protected internal virtual void TriggerDialogConstructed()
