@@ -358,16 +358,15 @@ namespace ZALNETOR.Vcl
 
 		protected internal int GetResultRadioButtonId()
 		{
-			// This returns the index of the first checked radio button, not its id. It returns 0
-			// when none is checked, which cannot be told apart from the first button being
-			// checked.
+			// This returns the button id (Tag) of the first checked radio button, or 0 when none
+			// is checked.
 			int result = 0;
 			int count = FRadioButtons.Count;
 			for (int index = 0; index < count; index++)
 			{
 				if ((FRadioButtons.get_Items(index) as Borland.Vcl.StdCtrls.TRadioButton).Checked)
 				{
-					result = index;
+					result = System.Convert.ToInt32((FRadioButtons.get_Items(index) as Borland.Vcl.StdCtrls.TRadioButton).Tag);
 					break;
 				}
 			}
