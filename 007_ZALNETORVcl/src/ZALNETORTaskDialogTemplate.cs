@@ -322,9 +322,12 @@ namespace ZALNETOR.Vcl
 
 		[MessageMethod(Borland.Vcl.Controls.Unit.CM_DIALOGCHAR)]public virtual void CMDialogChar(ref TWMKey Message)
 		{
-			// Every dialog character reaches this handler and clicks the button; the key is not
-			// checked against an accelerator.
-			Click();
+			// Only a dialog character that is the accelerator of the caption reaches Click.
+			if (Borland.Vcl.Forms.Unit.IsAccel(Message.CharCode, FCaption))
+			{
+				Click();
+				Message.Result = (IntPtr)1;
+			}
 		}
 
 		protected internal override void MouseDown(TMouseButton Button, TShiftState Shift, int X, int Y)
