@@ -770,13 +770,13 @@ namespace ZALNETOR.Vcl {
         protected internal void OnTwinkleTimer(object Sender) {
             if (FTwinkleTimerId != null) {
                 // The flag flips on each tick and the next interval follows the new phase: when
-                // the flag turns true the timer uses TwinkleInVisible, otherwise TwinkleVisible.
-                // Both are cast to ushort, so values above 65535 wrap around.
+                // the flag turns true (text shown) the timer uses TwinkleVisible, otherwise
+                // TwinkleInVisible. Both are cast to ushort, so values above 65535 wrap around.
                 FTwinkleFlag = !FTwinkleFlag;
                 if (FTwinkleFlag) {
-                    FTwinkleTimerId.Interval = (ushort)FTwinkleInVisible;
-                } else {
                     FTwinkleTimerId.Interval = (ushort)FTwinkleVisible;
+                } else {
+                    FTwinkleTimerId.Interval = (ushort)FTwinkleInVisible;
                 }
                 if (Visible) {
                     InvalidateControl();

@@ -83,6 +83,33 @@ namespace ZALNETOR.Tests
         }
 
         [Fact]
+        public void TwinklingLabelIsHiddenForTwinkleInVisibleAndShownForTwinkleVisible()
+        {
+            var label = new TLMDLabel(null) { Parent = Window() };
+            label.Transparent = true;
+            label.Caption = "Blink";
+            label.TwinkleVisible = 100;
+            label.TwinkleInVisible = 2000;
+            label.Twinkle = true;
+            try
+            {
+                System.Func<bool> shown = () => FirstInkColumn(PaintOf(label, label.Width, label.Height)) >= 0;
+                Assert.True(shown());
+                for (var until = System.DateTime.Now.AddSeconds(5); shown() && System.DateTime.Now < until; System.Threading.Thread.Sleep(10))
+                    Borland.Vcl.Forms.Unit.Application.ProcessMessages();
+                Assert.False(shown());
+                // Hidden after the 0.1 s shown; it stays hidden for the 2 s of TwinkleInVisible.
+                for (var until = System.DateTime.Now.AddSeconds(0.6); System.DateTime.Now < until; System.Threading.Thread.Sleep(20))
+                    Borland.Vcl.Forms.Unit.Application.ProcessMessages();
+                Assert.False(shown());
+            }
+            finally
+            {
+                label.Twinkle = false;
+            }
+        }
+
+        [Fact]
         public void DockLabelSitsBesideItsControlAndDragsItAlong()
         {
             TWinControl window = Window();

@@ -235,13 +235,13 @@ namespace ZALNETOR.Vcl.ZALNETORBaseLabel
         {
             if (this.FTwinkleTimerId != null)
             {
-                // Each tick flips the phase and sets the length of the next phase: the invisible
-                // time after turning on, the visible time after turning off.
+                // Each tick flips the phase and sets the length of the next phase: the visible
+                // time after turning on, the invisible time after turning off.
                 this.FTwinkleFlag = !this.FTwinkleFlag;
                 if (this.FTwinkleFlag == true)
-                    this.FTwinkleTimerId.Interval = (UInt16)(this.FTwinkleInVisible);
-                else
                     this.FTwinkleTimerId.Interval = (UInt16)(this.FTwinkleVisible);
+                else
+                    this.FTwinkleTimerId.Interval = (UInt16)(this.FTwinkleInVisible);
                 if (this.Visible)
                     this.InvalidateControl();
             }
