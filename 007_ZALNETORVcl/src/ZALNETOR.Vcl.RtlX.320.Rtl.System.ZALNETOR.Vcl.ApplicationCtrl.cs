@@ -223,10 +223,11 @@ namespace ZALNETOR.Vcl
                 }
 
                 // The picture exists only to carry the icon to the application. It is released
-                // once the icon is copied, and FPicture is null from this point on.
+                // once the icon is copied, and an empty picture takes its place, so Icon stays
+                // usable after loading.
                 object picture = FPicture;
                 Borland.Vcl.SysUtils.Unit.FreeAndNil(ref picture);
-                FPicture = picture as TPicture;
+                FPicture = new TPicture();
                 Borland.Vcl.Forms.Unit.Application.ShowHint = FShowHint;
                 // An empty or null title leaves the application's existing title unchanged.
                 if (!string.IsNullOrEmpty(FTitle))
@@ -381,9 +382,9 @@ namespace ZALNETOR.Vcl
             FHintHidePause = Borland.Vcl.Forms.Unit.Application.HintHidePause;
             FUpdateFormatSettings = Borland.Vcl.Forms.Unit.Application.UpdateFormatSettings;
             FUpdateMetricSettings = Borland.Vcl.Forms.Unit.Application.UpdateMetricSettings;
-            FIconFont.Assign(IconFont);
-            FMenuFont.Assign(MenuFont);
-            FHintFont.Assign(IconFont);
+            FIconFont.Assign(Borland.Vcl.Forms.Unit.Screen.IconFont);
+            FMenuFont.Assign(Borland.Vcl.Forms.Unit.Screen.MenuFont);
+            FHintFont.Assign(Borland.Vcl.Forms.Unit.Screen.HintFont);
             // In design mode a second instance of this class on the same owner is refused with
             // ELMDOneInstError.
             if (((int)TComponentHelper.get_ComponentState(this) & DesigningState) != 0 && ZALNETORClass.ZALNETORCheckForSameClass(AOwner, base.ClassType(), true))

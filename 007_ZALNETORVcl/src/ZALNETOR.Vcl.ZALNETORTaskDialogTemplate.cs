@@ -358,16 +358,15 @@ namespace ZALNETOR.Vcl
 
 		protected internal int GetResultRadioButtonId()
 		{
-			// This returns the index of the first checked radio button, not its id. It returns 0
-			// when none is checked, which cannot be told apart from the first button being
-			// checked.
+			// This returns the button id (Tag) of the first checked radio button, or 0 when none
+			// is checked.
 			int result = 0;
 			int count = FRadioButtons.Count;
 			for (int index = 0; index < count; index++)
 			{
 				if ((FRadioButtons.get_Items(index) as Borland.Vcl.StdCtrls.TRadioButton).Checked)
 				{
-					result = index;
+					result = System.Convert.ToInt32((FRadioButtons.get_Items(index) as Borland.Vcl.StdCtrls.TRadioButton).Tag);
 					break;
 				}
 			}
@@ -387,7 +386,7 @@ namespace ZALNETOR.Vcl
 		{
 			if (base.HandleAllocated() && FConfig.pfCallback != null)
 			{
-				FConfig.pfCallback.Invoke(base.Handle, 1125u, System.IntPtr.Zero, System.IntPtr.Zero, FConfig.lpCallbackData);
+				FConfig.pfCallback.Invoke(base.Handle, 1u, System.IntPtr.Zero, System.IntPtr.Zero, FConfig.lpCallbackData);
 			}
 		}
 
@@ -702,8 +701,8 @@ namespace ZALNETOR.Vcl
 		{
 			base.WndProc(ref Message);
 			Borland.Vcl.Controls.TControl button;
-			// The message code is taken as an offset from 1125, the same value TriggerNavigated
-			// passes to the callback. So case 0 is 1125, case 1 is 1126, and so on. The base
+			// The message code is taken as an offset from 1125, the navigate-page message. So
+			// case 0 is 1125, case 1 is 1126, and so on. The base
 			// handler runs first, so the form has already processed the message before these cases
 			// read it.
 			switch (Message.Msg - 1125)
