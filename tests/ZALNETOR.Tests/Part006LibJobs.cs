@@ -53,6 +53,26 @@ namespace ZALNETOR.Tests
             Assert.Equal(7, back.DocumentElement.SelectSingleNode("added").GetIntAttr("n", 0));
         }
 
+        /// <summary>The binary writer's double, currency and date variants read back whole, and the value after them too.</summary>
+        [Fact]
+        public void Xml_BinaryVariantsOfEightByteTypesReadBackWhole()
+        {
+            var asm = typeof(XmlUnit).Assembly;
+            var stream = new TMemoryStream();
+            object writer = Activator.CreateInstance(asm.GetType("ZALNETOR.Vcl.LMDXML.TLMDStmXmlWriter"), stream, 0u, 65536);
+            object[] values = { 0.1, 1e300, (Borland.Delphi.System.Currency)12.3456m, new Borland.Delphi.System.TDateTime(45000.75), 7 };
+            foreach (object v in values)
+                writer.GetType().GetMethod("WriteVariant").Invoke(writer, new[] { v });
+            stream.Position = 14; // past the signature, at the options word the reader starts from
+            object reader = Activator.CreateInstance(asm.GetType("ZALNETOR.Vcl.LMDXML.TLMDStmXmlReader"), stream, 65536);
+            foreach (object v in values)
+            {
+                var args = new object[1];
+                reader.GetType().GetMethod("ReadVariant").Invoke(reader, args);
+                Assert.Equal(v, args[0]);
+            }
+        }
+
         [Fact]
         public void RegExpr_MatchesReplacesAndSplits()
         {

@@ -153,44 +153,43 @@ namespace ZALNETOR.Vcl.LMDXML {
         }
         
         /// <summary>
-        /// The value is narrowed to a 32-bit float, so precision beyond single precision is lost.
-        /// Values outside the single range are not checked here.
+        /// The value is written whole as an 8-byte double, as ReadDouble reads it.
         /// </summary>
         public void WriteDouble(
                     [In()] double Value) {
-            this.Write(((float)(Value)));
+            this.Write(Value);
         }
         
         /// <summary>
-        /// This is narrowed to float like WriteDouble, with the same loss of precision.
+        /// Written as an 8-byte double like WriteDouble, as ReadExtended reads it.
         /// </summary>
         public void WriteExtended(
                     [In()] [Extended()] double Value) {
-            this.Write(((float)(Value)));
+            this.Write(Value);
         }
         
         /// <summary>
-        /// The value is narrowed to float with an explicit range check. Values outside the single
-        /// range throw OverflowException and nothing is written.
+        /// The value is written as the 8-byte integer of ten-thousandths that ReadCurrency reads.
+        /// Values outside the single range throw OverflowException and nothing is written.
         /// </summary>
         public void WriteCurrency(
                     [In()] Currency Value) {
-            float A;
+            long A;
             System.Double local = ((System.Double)(Value));
-            if ((local >= Single.MinValue && local <= Single.MaxValue)) A = (System.Single)local;
+            if ((local >= Single.MinValue && local <= Single.MaxValue)) A = Value.ToOACurrency();
             else throw new System.OverflowException();;
             this.Write(A);
         }
         
         /// <summary>
-        /// A TDateTime is stored as a float, so the fractional part that holds the time of day
-        /// loses precision. Values outside the single range throw OverflowException.
+        /// A TDateTime is stored whole as an 8-byte double, as ReadDateTime reads it, so the time
+        /// of day keeps its precision. Values outside the single range throw OverflowException.
         /// </summary>
         public void WriteDateTime(
                     [In()] TDateTime Value) {
-            float A;
+            double A;
             System.Double dateValue = ((System.Double)(Value));
-            if ((dateValue >= Single.MinValue && dateValue <= Single.MaxValue)) A = (System.Single)dateValue;
+            if ((dateValue >= Single.MinValue && dateValue <= Single.MaxValue)) A = dateValue;
             else throw new System.OverflowException();;
             this.Write(A);
         }
