@@ -412,7 +412,7 @@ namespace ZALNETOR.Vcl.Units
 
         public static bool LMDSIScrollLock() { return (byte)Windows.GetKeyState(VK_SCROLL) == 1; }
 
-        public static bool ZALNETORGetOSVersionInfoEx(TOSVERSIONINFOEX AVerInfo)
+        public static bool ZALNETORGetOSVersionInfoEx(ref TOSVERSIONINFOEX AVerInfo)
         {
             bool result = true;
             // GetVersionEx only accepts the extended structure when dwOSVersionInfoSize is set to

@@ -466,7 +466,7 @@ namespace ZALNETOR.Vcl.ZALNETORSysIn
 			Result = (byte)Borland.Vcl.Windows.Unit.GetKeyState(145) == 1;
 			return Result;
 		}
-		public static bool ZALNETORGetOSVersionInfoEx(TOSVERSIONINFOEX AVerInfo)
+		public static bool ZALNETORGetOSVersionInfoEx(ref TOSVERSIONINFOEX AVerInfo)
 		{
 			bool Result = false;
 			Result = true;
