@@ -74,6 +74,19 @@ namespace ZALNETOR.Tests
             finally { File.Delete(file); }
         }
 
+        /// <summary>At design time a keeper on a data module is taken, with the fixed key; a second one on a form is refused.</summary>
+        [Fact]
+        public void DesignTimeKeeperOnADataModuleIsTakenASecondOnAFormRefused()
+        {
+            var module = new Borland.Vcl.Classes.TDataModule(null);
+            Borland.Vcl.Classes.TComponentHelper.SetDesigning(module, true);
+            Assert.Equal("Form", new TLMDFormPersistent(module).IniKey);
+            var form = new TForm(null);
+            Borland.Vcl.Classes.TComponentHelper.SetDesigning(form, true);
+            new TLMDFormPersistent(form);
+            Assert.Throws<ZALNETOR.Vcl.ZALNETORClass.ELMDOneInstError>(() => new TLMDFormPersistent(form));
+        }
+
         /// <summary>Track limits: a maximum below the minimum, a minimum above the maximum and values below -100 are refused.</summary>
         [Fact]
         public void TrackLimitsRefuseCrossedAndOutOfRangeValues()

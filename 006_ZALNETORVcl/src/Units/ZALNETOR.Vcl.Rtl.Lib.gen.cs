@@ -53,12 +53,12 @@ namespace ZALNETOR.Vcl.Units
 			System.Boolean Result = false;
 			cnt = 0;
 			// Only forms, and data modules when AllowDataModule is set, are checked; any other
-			// owner, including null, is reported as a duplicate.
+			// owner, including null, skips the check and is never reported as a duplicate.
 			if ((aOwner == null) || !(aOwner is TForm))
 			{
 				if (!AllowDataModule || !(aOwner is TDataModule))
 				{					
-					Result = true;
+					Result = false;
 					return Result;
 				}
 			}

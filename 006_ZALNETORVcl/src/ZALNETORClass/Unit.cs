@@ -83,7 +83,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
     }
 
     /// <summary>
-    /// Returns true when the owner is null or is not a form, or is not a data module when
+    /// Returns false when the owner is null or is not a form, or is not a data module when
     /// AllowDataModule is set, so such owners skip the check. Otherwise returns true as soon as a
     /// second instance of aClass, including subclasses, is found among the owner's components. A
     /// null aClass gives false.
@@ -93,7 +93,7 @@ namespace ZALNETOR.Vcl.ZALNETORClass
       bool found = false;
       int count = 0;
       if (aOwner == null || !(aOwner is TForm) && !(AllowDataModule && aOwner is TDataModule))
-        return true;
+        return false;
       if (aClass != null)
       {
         int last = TComponentHelper.get_ComponentCount(aOwner) - 1;
