@@ -66,6 +66,8 @@ namespace ZALNETOR.Tests
             Assert.Equal(53, DateUtils.ZALNETORWeekNumber(2021, 1, 1));
             Assert.Equal(1, DateUtils.ZALNETORWeekNumber(2021, 1, 4));
             Assert.Equal(1, DateUtils.ZALNETORWeekNumber(2024, 12, 31));
+            Assert.Equal(52, DateUtils.ZALNETORWeekNumber(2029, 12, 30));
+            Assert.Equal(52, DateUtils.ZALNETORWeekNumber(2028, 12, 31));
             Assert.Equal(1, DateUtils.ZALNETORDayOfWeek(13, 12, 2026));
             Assert.Equal(29, DateUtils.ZALNETORDaysPerMonth(2024, 2));
             Assert.Equal(28, DateUtils.ZALNETORDaysPerMonth(2100, 2));

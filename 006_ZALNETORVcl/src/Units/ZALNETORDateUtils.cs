@@ -429,7 +429,7 @@ namespace ZALNETOR.Vcl.Units {
 					num2 = ZALNETORDateUtils.ZALNETORWeekNumber(AYear - 1, 12, 31);
 				}
 			}
-			else if (AMonth != 12 || 30 - (ADay - 1) >= num || num > 4) {
+			else if (AMonth != 12 || 31 - (ADay - 1) >= num || num > 4) {
 				num2 = (num2 - num1) / 7 + 1;
 				if (aYear <= 4 && aYear > 1) {
 					num2 = num2 + 1;

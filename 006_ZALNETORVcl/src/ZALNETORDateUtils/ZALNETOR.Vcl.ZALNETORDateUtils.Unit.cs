@@ -425,7 +425,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
           week = ZALNETORWeekNumber(AYear - 1, 12, 31);
       }
       else
-          if ((AMonth == 12) && 30 - (ADay - 1) < nextYearFirstDay && nextYearFirstDay <= 4)
+          if ((AMonth == 12) && 31 - (ADay - 1) < nextYearFirstDay && nextYearFirstDay <= 4)
           week = 1;
       else
       {
