@@ -1814,14 +1814,15 @@ namespace ZALNETOR.Vcl.Units
 
                 LMDSIWindows2000Up = Borland.Vcl.SysUtils.Unit.Win32MajorVersion >= 5;
                 LMDSIWindowsNTUp = LMDSIWindowsNT || LMDSIWindows2000Up;
-                // Vista is added explicitly because its minor version 0 fails the minor >= 2 test
-                // on its own.
-                LMDSIWindows2003Up = ((Borland.Vcl.SysUtils.Unit.Win32MajorVersion >= 5) && (Borland.Vcl.SysUtils.Unit.Win32MinorVersion >= 2)) || LMDSIWindowsVista;
+                // Major 6 and later is added explicitly because Vista's minor version 0 fails the
+                // minor >= 2 test on its own.
+                LMDSIWindows2003Up = ((Borland.Vcl.SysUtils.Unit.Win32MajorVersion >= 5) && (Borland.Vcl.SysUtils.Unit.Win32MinorVersion >= 2)) || Borland.Vcl.SysUtils.Unit.Win32MajorVersion >= 6;
                 LMDSIWindowsXPSP2 = LMDSIWindowsXP && (Borland.Delphi.System.Unit.__n5c13c701d68c16d38d30a747(Borland.Vcl.SysUtils.Unit.Win32CSDVersion, "Service Pack 2") == 0);
                 // The SP2-or-later flag is true for XP SP2 itself and for anything at 2003 level
                 // or above. Plain XP with an earlier service pack stays false.
                 LMDSIWindowsXPSP2Up = LMDSIWindowsXPSP2 || LMDSIWindows2003Up;
                 LMDSIWindowsVistaUp = Borland.Vcl.SysUtils.Unit.Win32MajorVersion >= 6;
+                LMDSIWindowsXPUp = LMDSIWindowsXP || LMDSIWindowsVistaUp;
             }
         }
 
