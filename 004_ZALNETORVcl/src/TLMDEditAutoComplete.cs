@@ -64,6 +64,10 @@ namespace ZALNETOR.Vcl
 		{
 			{
 				FStringList = aValue;
+				if (aValue != null)
+				{
+					aValue.FreeNotification(this);
+				}
 			}
 		}
 		
@@ -244,6 +248,10 @@ namespace ZALNETOR.Vcl
 		protected internal override void Notification(System.ComponentModel.Component AComponent, TOperation Operation)
 		{
 			base.Notification(AComponent, Operation);
+			if (Operation == TOperation.opRemove && AComponent == FStringList)
+			{
+				FStringList = null;
+			}
 		}
 		[System.ComponentModel.Browsable(true)]
 		public TLMDStringList StringList

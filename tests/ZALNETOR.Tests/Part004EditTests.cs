@@ -163,6 +163,23 @@ namespace ZALNETOR.Tests
             Assert.Equal("apple", edit.Text);
         }
 
+        /// <summary>A freed string list (of another owner) is dropped by the auto completion, which then offers nothing.</summary>
+        [Fact]
+        public void AutoCompleteDropsAFreedStringList()
+        {
+            var form = new TForm(null);
+            var list = new TLMDStringList(null);
+            list.Add(null);
+            list[0].get_Items().Add("apple");
+            var complete = new TLMDEditAutoComplete(form) { StringList = list, Mode = TLMDAutoCompleteModes.amText };
+            var edit = new TLMDEdit(form) { Parent = form, AutoComplete = complete };
+            edit.HandleNeeded();
+            list.Free();
+            Assert.Null(complete.StringList);
+            Type(edit, "ap");
+            Assert.Equal("ap", edit.Text);
+        }
+
         [Fact]
         public void ReadOnlyEditRefusesTypingAndPastingAndMaxLengthCutsTypedText()
         {

@@ -39,11 +39,13 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
       internal TLMDAutoCompleteAddEvent FOnAdd;
 
       /// <summary>
-      /// This only defers to the base class. FEdit is not cleared here when the edit is removed.
+      /// Drops the string list when it is freed. FEdit is not cleared here when the edit is removed.
       /// </summary>
       protected internal override void Notification(Component AComponent, TOperation Operation)
       {
         base.Notification(AComponent, Operation);
+        if (Operation == TOperation.opRemove && AComponent == FStringList)
+          FStringList = null;
       }
       internal ZALNETOR.Vcl.ZALNETORBaseEdit.TLMDBaseEdit FEdit;
 
@@ -181,7 +183,11 @@ namespace ZALNETOR.Vcl.ZALNETOREditAutoComplete
       { CancelPopup(); }
 
       internal void SetStringList(TLMDStringList aValue)
-      { FStringList = aValue; }
+      {
+        FStringList = aValue;
+        if (aValue != null)
+          aValue.FreeNotification(this);
+      }
 
       public string CompleteText(TLMDBaseEdit anEditControl, string aText)
       {
