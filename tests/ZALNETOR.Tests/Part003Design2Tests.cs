@@ -300,6 +300,27 @@ namespace ZALNETOR.Tests
             Assert.Equal(0, list.Graphics.Count);
         }
 
+        /// <summary>Job: in the graphic list editor the user cuts a picture (it leaves the list) and pastes it back.</summary>
+        [Fact]
+        public void GraphicListEditorCutTakesThePictureOutAndPasteBringsItBack()
+        {
+            var bmp = new Borland.Vcl.Graphics.TBitmap();
+            bmp.Width = 4;
+            bmp.Height = 4;
+            string a = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pdsgn2-cut.bmp");
+            bmp.SaveToFile(a);
+            var list = new ZALNETOR.Vcl.ZALNETORGraphicList.TLMDGraphicList(new TForm(null));
+            new TLMDGraphicListEditor(list, new CountingDesigner()).ExecuteVerb(0);
+            var dlg = ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg.Unit.ZALNETORGraphicListEditorDlg;
+            dlg.OpenPictureDialog.OnShow = delegate (object Sender) { ((Borland.Vcl.Dialogs.TOpenDialog)Sender).FileName = a; };
+            Assert.True(dlg.actAddItem.Execute());
+            dlg.ItemTreeView.Selected = dlg.ItemTreeView.Items[1];
+            Assert.True(dlg.actCut.Execute());
+            Assert.Equal(0, list.Graphics.Count);
+            Assert.True(dlg.actPaste.Execute());
+            Assert.Equal("pdsgn2-cut.bmp", list.Graphics[0].Name);
+        }
+
         /// <summary>Job: the dialog editor's verb tries the dialog component out (the user picks a file in it) and marks the form modified.</summary>
         [Fact]
         public void DialogEditorTriesTheDialogOut()

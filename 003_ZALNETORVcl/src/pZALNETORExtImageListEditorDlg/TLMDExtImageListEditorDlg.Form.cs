@@ -46,9 +46,10 @@ namespace ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg
             ActionList = Named(new TActionList(this), "ActionList");
             actLoad = Action("actLoad", actLoadExecute); actSave = Action("actSave", actSaveExecute); actOK = Action("actOK", actOKExecute);
             actPaste = Action("actPaste", actPasteExecute, actPasteUpdate);
-            actCut = Action("actCut", actCutCopyExecute, actCutCopyUpdate); actCopy = Action("actCopy", actCutCopyExecute, actCutCopyUpdate);
+            // The shared handlers tell the actions apart by Tag: 11 is Cut, 21 Up and 22 Down.
+            actCut = Action("actCut", actCutCopyExecute, actCutCopyUpdate); actCut.Tag = 11; actCopy = Action("actCopy", actCutCopyExecute, actCutCopyUpdate);
             actDelete = Action("actDelete", actDeleteExecute, actDeleteUpdate);
-            actUp = Action("actUp", actUpExecute, actUpDownUpdate); actDown = Action("actDown", actDownExecute, actUpDownUpdate);
+            actUp = Action("actUp", actUpExecute, actUpDownUpdate); actUp.Tag = 21; actDown = Action("actDown", actDownExecute, actUpDownUpdate); actDown.Tag = 22;
             actSelectAll = Action("actSelectAll", actSelectAllExecute); actClearAll = Action("actClearAll", actClearAllExecute);
             actSaveSelection = Action("actSaveSelection", actSaveSelectionExecute, actSaveSelectionUpdate);
             actMultiline = Action("actMultiline", actMultilineExecute, actMultilineUpdate);
