@@ -376,6 +376,7 @@ namespace ZALNETOR.Vcl
 			int i,iCount;
 			Object SrcItem, DstItem;
 			int AIndex;
+			TBitmap Bmp;
 			
 			// The temporary list has no owner. The finally block frees it after SetComponent has
 			// streamed it to the clipboard.
@@ -387,6 +388,9 @@ namespace ZALNETOR.Vcl
 					break;
 				case TLMDExtImageListClassType.icPNGImageList :
 					Dummy = new TLMDPNGImageList(null);
+					// Sized as the edited list, so each copied image is added as one image.
+					Dummy.Width = PNGImageList.Width;
+					Dummy.Height = PNGImageList.Height;
 					break;
 			}
 			try
@@ -403,6 +407,13 @@ namespace ZALNETOR.Vcl
 								SrcItem = Node.Data as TLMDGraphicListItem;
 								DstItem = (Dummy as TLMDGraphicList).Graphics.Add();
 								(DstItem as TLMDGraphicListItem).Assign((SrcItem as TLMDGraphicListItem));
+								break;
+							case TLMDExtImageListClassType.icPNGImageList :
+								// PNG nodes stand at their image's index, as in the delete below.
+								Bmp = new TBitmap();
+								PNGImageList.GetBitmap(Node.Index, Bmp);
+								Dummy.Add(Bmp, null);
+								Bmp.Free();
 								break;
 						}
 					}

@@ -402,13 +402,15 @@ public partial class TLMDExtImageListEditorDlg : TDesignWindow
         TLMDGraphicListItem selItem;
         TLMDGraphicListItem newItem;
         int itemIdx;
+        TBitmap bmp;
         switch (this.FListType)
         {
             case TLMDExtImageListClassType.icGraphicList:
                 el = new TLMDGraphicList(null);
                 break;
             case TLMDExtImageListClassType.icPNGImageList:
-                el = new TLMDPNGImageList(null);
+                // Sized as the edited list, so each copied image is added as one image.
+                el = new TLMDPNGImageList(this.PNGImageList.Width, this.PNGImageList.Height);
                 break;
         }
 
@@ -424,6 +426,14 @@ public partial class TLMDExtImageListEditorDlg : TDesignWindow
                         selItem = (TLMDGraphicListItem)node.Data;
                         newItem = ((TLMDGraphicList)el).Graphics.Add();
                         newItem.Assign(selItem);
+                    }
+                    else if (this.FListType == TLMDExtImageListClassType.icPNGImageList)
+                    {
+                        // PNG nodes stand at their image's index, as in the delete below.
+                        bmp = new TBitmap();
+                        this.PNGImageList.GetBitmap(node.Index, bmp);
+                        el.Add(bmp, null);
+                        bmp.Free();
                     }
                 }
             }
