@@ -532,5 +532,23 @@ namespace ZALNETOR.Tests
             ctrl.Icon = new TIcon();
             Assert.True(ctrl.Icon.Empty);
         }
+
+        private class MarqueeBar : ZALNETOR.Vcl.ZALNETORTaskDialogTemplate.TLMDProgressBar
+        {
+            public int Style;
+            public MarqueeBar() : base(null) { }
+            protected override void CreateParams(ref Borland.Vcl.Controls.TCreateParams Params) { base.CreateParams(ref Params); Style = Params.Style; }
+        }
+
+        /// <summary>Job: code turns marquee on for a progress bar with no parent yet; no window is made then, and the window made later is a marquee (PBS_MARQUEE).</summary>
+        [Fact]
+        public void TaskDialogProgressBar_MarqueeSetBeforeTheWindow_WaitsForIt_AndTheWindowIsAMarquee()
+        {
+            var bar = new MarqueeBar();
+            bar.Marquee = true;
+            Assert.False(bar.HandleAllocated());
+            bar.HandleNeeded();
+            Assert.Equal(8, bar.Style & 8);
+        }
     }
 }

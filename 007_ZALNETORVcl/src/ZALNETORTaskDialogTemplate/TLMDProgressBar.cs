@@ -24,10 +24,12 @@ public class TLMDProgressBar : TProgressBar
     if (FMarquee != Value)
     {
       FMarquee = Value;
-      if (Value)
-        SetWindowLong(Handle, GWL_STYLE, GetWindowLong(Handle, GWL_STYLE) | 0x8);
-      else
-        SetWindowLong(Handle, GWL_STYLE, GetWindowLong(Handle, GWL_STYLE) & ~0x8);
+      // With no window yet, CreateParams gives the style when the window is made.
+      if (HandleAllocated())
+        if (Value)
+          SetWindowLong(Handle, GWL_STYLE, GetWindowLong(Handle, GWL_STYLE) | 0x8);
+        else
+          SetWindowLong(Handle, GWL_STYLE, GetWindowLong(Handle, GWL_STYLE) & ~0x8);
       UpdateProgressBar();
     }
   }
@@ -45,6 +47,14 @@ public class TLMDProgressBar : TProgressBar
   protected internal override void CreateParams(ref TCreateParams Params)
   {
     base.CreateParams(ref Params);
+    if (FMarquee)
+      Params.Style |= 0x8;
+  }
+
+  protected internal override void CreateWnd()
+  {
+    base.CreateWnd();
+    UpdateProgressBar();
   }
 
   /// <summary>
@@ -62,9 +72,9 @@ public class TLMDProgressBar : TProgressBar
 
   public void UpdateProgressBar()
   {
-    // With no window yet, nothing is sent. wParam starts or stops the animation, and lParam is the
-    // interval from MarqueeSpeed.
-    if (Handle != System.IntPtr.Zero)
+    // With no window yet, nothing is sent; CreateWnd sends it once the window is made. wParam starts
+    // or stops the animation, and lParam is the interval from MarqueeSpeed.
+    if (HandleAllocated())
       SendMessage(Handle, PBM_SETMARQUEE, FMarquee ? 1 : 0, (int)FMarqueeSpeed);
   }
 
