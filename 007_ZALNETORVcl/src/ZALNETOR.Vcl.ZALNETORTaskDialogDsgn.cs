@@ -269,6 +269,10 @@ namespace ZALNETOR.Vcl {
         /// </summary>
         public void FormCreate(object Sender) {
             pgTaskDialogSetup.ActivePageIndex = 0;
+            udMin.OnClick = UpDownClick;
+            udMax.OnClick = UpDownClick;
+            udPosition.OnClick = UpDownClick;
+            udMarqueSpeed.OnClick = UpDownClick;
             // The two blank entries use 0 as the icon id. They still take a row so that the
             // following indexes stay aligned with the enum.
             AddIconToMainIcons("tdiBlank", 0);
@@ -342,8 +346,8 @@ namespace ZALNETOR.Vcl {
             }
         }
         /// <summary>
-        /// The up-down change is always allowed. The current Position is pushed to the progress bar
-        /// settings on each change.
+        /// The up-down change is always allowed. Position here is still the old value; UpDownClick
+        /// pushes the new one to the progress bar settings once the arrow has moved it.
         /// </summary>
         public void udMinChanging(object Sender, ref bool AllowChange) {
             AllowChange = true;
@@ -360,6 +364,18 @@ namespace ZALNETOR.Vcl {
         public void udMarqueSpeedChanging(object Sender, ref bool AllowChange) {
             AllowChange = true;
             TaskDialog.ProgressBar.MarqueSpeed = udMarqueSpeed.Position;
+        }
+        private void UpDownClick(object Sender, TUDBtnType Button) {
+            // OnClick fires after Position has been updated.
+            if (Sender == udMin) {
+                TaskDialog.ProgressBar.Min = udMin.Position;
+            } else if (Sender == udMax) {
+                TaskDialog.ProgressBar.Max = udMax.Position;
+            } else if (Sender == udPosition) {
+                TaskDialog.ProgressBar.Position = udPosition.Position;
+            } else if (Sender == udMarqueSpeed) {
+                TaskDialog.ProgressBar.MarqueSpeed = udMarqueSpeed.Position;
+            }
         }
         /// <summary>
         /// Marks the button stored with the chosen combo entry as default. Nothing happens when no
