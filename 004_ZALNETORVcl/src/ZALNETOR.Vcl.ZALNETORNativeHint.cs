@@ -39,6 +39,9 @@ namespace ZALNETOR.Vcl
         {
             this.FIsBaloon = false;
             this.FHintClass = global::ZALNETOR.Vcl.TLMDNativeHintWindow.hf.yc;
+            // Made in code (no owner being loaded): Loaded will not run, so the enabled state applies now.
+            if (AOwner == null || ((int)global::Borland.Vcl.Classes.TComponentHelper.get_ComponentState(AOwner) & 1) == 0)
+                this.SetEnabled(this.FEnabled);
 
             // At design time only one component of this class may sit on the same owner.
             if (((int)global::Borland.Vcl.Classes.TComponentHelper.get_ComponentState(this) & 16) != 0)

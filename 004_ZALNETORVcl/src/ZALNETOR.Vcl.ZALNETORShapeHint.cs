@@ -37,6 +37,9 @@ namespace ZALNETOR.Vcl
         {
             // Hint windows created for this component use the shape hint window class.
             this.FHintClass = global::ZALNETOR.Vcl.TLMDShapeHintWindow.gy.xv;
+            // Made in code (no owner being loaded): Loaded will not run, so the enabled state applies now.
+            if (AOwner == null || ((int)global::Borland.Vcl.Classes.TComponentHelper.get_ComponentState(AOwner) & 1) == 0)
+                this.SetEnabled(this.FEnabled);
 
             // At design time only one component of this class may sit on the same owner; a second
             // one raises ELMDOneInstError.

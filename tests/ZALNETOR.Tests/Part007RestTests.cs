@@ -417,6 +417,23 @@ namespace ZALNETOR.Tests
             }
         }
 
+        /// <summary>Job: code makes a native hint at run time (no form stream, so no Loaded): it is enabled, so the
+        /// application's hints use its window class at once; enabling it again and then disabling gives the old class back.</summary>
+        [Fact]
+        public void NativeHint_MadeInCode_TakesTheHintsAtOnce_AndGivesThemBackWhenDisabled()
+        {
+            Borland.Delphi.System.TClass before = Borland.Vcl.Forms.Unit.HintWindowClass;
+            var hint = new TLMDNativeHint(null);
+            try
+            {
+                Assert.Equal(typeof(TLMDNativeHintWindow), Borland.Vcl.Forms.Unit.HintWindowClass.InstanceType);
+                hint.Enabled = true;
+                hint.Enabled = false;
+                Assert.Same(before, Borland.Vcl.Forms.Unit.HintWindowClass);
+            }
+            finally { Borland.Vcl.Forms.Unit.HintWindowClass = before; }
+        }
+
         [Fact]
         public void TaskDialog_WithoutANativeTaskDialog_ShowsTheBuiltInForm_AndReturnsTheButtonTheUserClicked()
         {

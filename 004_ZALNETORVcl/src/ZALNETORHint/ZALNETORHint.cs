@@ -49,6 +49,9 @@ public partial class TLMDHint : TLMDCustomHint {
         // Sets the hint window class to the TLMDCustomHintWindow factory, so hint windows are
         // drawn by this library.
         this.FHintClass = TLMDCustomHintWindow.CustomHintWindowFactory.Instance;
+        // Made in code (no owner being loaded): Loaded will not run, so the enabled state applies now.
+        if (AOwner == null || !TComponentHelper.InState(AOwner, TComponentState.csLoading))
+            SetEnabled(FEnabled);
     }
 
     public override void Dispose() {

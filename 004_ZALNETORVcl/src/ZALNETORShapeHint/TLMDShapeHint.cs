@@ -33,6 +33,9 @@ namespace ZALNETOR.Vcl.ZALNETORShapeHint
 		{
 			// Selects the window class used to draw the popup hints before any property is set.
 			FHintClass = TLMDShapeHintWindow.ShapeHintWindowClass.so;
+			// Made in code (no owner being loaded): Loaded will not run, so the enabled state applies now.
+			if (AOwner == null || !TComponentHelper.InState(AOwner, TComponentState.csLoading))
+				SetEnabled(FEnabled);
 		}
 
 		public override void Dispose()

@@ -35,7 +35,9 @@ namespace ZALNETOR.Vcl.ZALNETORNativeHint
 					bool vShowHint = Borland.Vcl.Forms.Unit.Application.ShowHint;
 					if (FEnabled)
 					{
-						FPrevHintClass = Borland.Vcl.Forms.Unit.HintWindowClass;
+						// Enabled again while its class is in place: the class it replaced stays saved.
+						if (Borland.Vcl.Forms.Unit.HintWindowClass != FHintClass)
+							FPrevHintClass = Borland.Vcl.Forms.Unit.HintWindowClass;
 						Borland.Vcl.Forms.Unit.HintWindowClass = FHintClass;
 					}
 					else

@@ -38,6 +38,9 @@ namespace ZALNETOR.Vcl.ZALNETORNativeHint
 	  // Set before any SetEnabled call, so the application's hint window class becomes the native
 	  // tooltip window.
 	  FHintClass = TLMDNativeHintWindow.MetaClass.Instance;
+	  // Made in code (no owner being loaded): Loaded will not run, so the enabled state applies now.
+	  if (AOwner == null || !Borland.Vcl.Classes.TComponentHelper.InState(AOwner, Borland.Vcl.Classes.TComponentState.csLoading))
+	    SetEnabled(FEnabled);
 		}
 		public override void Dispose()
 		{
