@@ -417,6 +417,23 @@ namespace ZALNETOR.Tests
             }
         }
 
+        /// <summary>Job: code makes a native hint at run time (no form stream, so no Loaded): it is enabled, so the
+        /// application's hints use its window class at once; enabling it again and then disabling gives the old class back.</summary>
+        [Fact]
+        public void NativeHint_MadeInCode_TakesTheHintsAtOnce_AndGivesThemBackWhenDisabled()
+        {
+            Borland.Delphi.System.TClass before = Borland.Vcl.Forms.Unit.HintWindowClass;
+            var hint = new TLMDNativeHint(null);
+            try
+            {
+                Assert.Equal(typeof(TLMDNativeHintWindow), Borland.Vcl.Forms.Unit.HintWindowClass.InstanceType);
+                hint.Enabled = true;
+                hint.Enabled = false;
+                Assert.Same(before, Borland.Vcl.Forms.Unit.HintWindowClass);
+            }
+            finally { Borland.Vcl.Forms.Unit.HintWindowClass = before; }
+        }
+
         [Fact]
         public void TaskDialog_WithoutANativeTaskDialog_ShowsTheBuiltInForm_AndReturnsTheButtonTheUserClicked()
         {
@@ -531,6 +548,24 @@ namespace ZALNETOR.Tests
             TComponentHelper.CallLoaded(ctrl);
             ctrl.Icon = new TIcon();
             Assert.True(ctrl.Icon.Empty);
+        }
+
+        private class MarqueeBar : ZALNETOR.Vcl.ZALNETORTaskDialogTemplate.TLMDProgressBar
+        {
+            public int Style;
+            public MarqueeBar() : base(null) { }
+            protected override void CreateParams(ref Borland.Vcl.Controls.TCreateParams Params) { base.CreateParams(ref Params); Style = Params.Style; }
+        }
+
+        /// <summary>Job: code turns marquee on for a progress bar with no parent yet; no window is made then, and the window made later is a marquee (PBS_MARQUEE).</summary>
+        [Fact]
+        public void TaskDialogProgressBar_MarqueeSetBeforeTheWindow_WaitsForIt_AndTheWindowIsAMarquee()
+        {
+            var bar = new MarqueeBar();
+            bar.Marquee = true;
+            Assert.False(bar.HandleAllocated());
+            bar.HandleNeeded();
+            Assert.Equal(8, bar.Style & 8);
         }
     }
 }
