@@ -350,10 +350,10 @@ namespace ZALNETOR.Vcl.Units {
         public static extern int ScriptStringAnalyse([THandle()]
         IntPtr hdc, [MarshalAs(UnmanagedType.LPWStr)]
         string pString, int cString, int cGlyphs, int iCharset, uint dwFlags, int iReqWidth, [In()]
-        SCRIPT_CONTROL psControl, [In()]
+        ref SCRIPT_CONTROL psControl, [In()]
         [SCRIPT_STATE()]
-        ushort psState, int piDx, [In()]
-        ref SCRIPT_TABDEF pTabdef, byte pbInClass, ref IntPtr pssa);
+        ref ushort psState, [In()] int[] piDx, [In()]
+        ref SCRIPT_TABDEF pTabdef, [In()] byte[] pbInClass, ref IntPtr pssa);
 
         /// <summary>
         /// Pair this with ScriptStringAnalyse for each handle it returned. Do not use the handle

@@ -404,11 +404,11 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       int iCharset,
       uint dwFlags,
       int iReqWidth,
-      [In] SCRIPT_CONTROL psControl,
-      [In][SCRIPT_STATE] ushort psState,
-      int piDx,
+      [In] ref SCRIPT_CONTROL psControl,
+      [In][SCRIPT_STATE] ref ushort psState,
+      [In] int[] piDx,
       [In] ref SCRIPT_TABDEF pTabdef,
-      byte pbInClass,
+      [In] byte[] pbInClass,
       ref IntPtr pssa
     );
 
