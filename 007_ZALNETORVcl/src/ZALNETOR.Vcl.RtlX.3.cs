@@ -288,8 +288,8 @@ namespace ZALNETOR.Vcl
     [Guid("2659B475-EEB8-48b7-8F07-B378810F48CF")]
     public interface IShellItemFilter
     {
-        [return: HRESULT] int GetEnumFlagsForItem(IShellItem psi, ref /*SHCONTF*/ uint pgrfFlags);
         [return: HRESULT] int IncludeItem(IShellItem psi);
+        [return: HRESULT] int GetEnumFlagsForItem(IShellItem psi, ref /*SHCONTF*/ uint pgrfFlags);
     }
 
     [TUnitNameAttribute("ZALNETOR.Vcl.LMDHTMLUnit")]
