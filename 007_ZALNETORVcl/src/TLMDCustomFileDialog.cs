@@ -512,12 +512,11 @@ namespace ZALNETOR.Vcl
 
                     if (this.FFileTypes.Count > 0)
                     {
-                        // The index is sent before the types themselves. Its meaning, whether
-                        // 0-based or 1-based, is passed through as stored. The classic dialog adds
-                        // 1 to it.
-                        this.FDialog.SetFileTypeIndex(((uint)this.FFileTypeIndex));
-                        // Runs only when types exist. With no types, FileTypeIndex is never sent.
                         this.FDialog.SetFileTypes(((uint)this.FFileTypes.Count), this.FFileTypes.GetNativeBuffer());
+                        // Sent after the types, as it selects among them. FileTypeIndex is 0-based
+                        // and the native index 1-based, so 1 is added, as the classic dialog does.
+                        // Runs only when types exist. With no types, FileTypeIndex is never sent.
+                        this.FDialog.SetFileTypeIndex(((uint)this.FFileTypeIndex + 1));
                     }
 
                     // Created before Show so the dialog's callbacks reach this component while the

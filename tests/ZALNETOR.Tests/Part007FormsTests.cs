@@ -105,6 +105,51 @@ namespace ZALNETOR.Tests
             Assert.True(events.OnFolderChanging(null, null) < 0);
         }
 
+        /// <summary>A shell dialog stand-in: a new type list selects its first type, an index is one-based among the types set.</summary>
+        private class ShellDialog : System.Runtime.Remoting.Proxies.RealProxy
+        {
+            public uint Types, Index, Shown;
+            public ShellDialog(Type t) : base(t) { }
+            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
+            {
+                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
+                if (call.MethodName == "SetFileTypes") { Types = (uint)call.Args[0]; Index = 1; }
+                if (call.MethodName == "SetFileTypeIndex" && (uint)call.Args[0] >= 1 && (uint)call.Args[0] <= Types) Index = (uint)call.Args[0];
+                if (call.MethodName == "Show") Shown = Index;
+                return new System.Runtime.Remoting.Messaging.ReturnMessage(call.MethodName == "Show" ? unchecked((int)0x800704C7) : 0, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        private class ShellOpenDialog : TLMDFileOpenDialog
+        {
+            public ShellDialog Shell;
+            public ShellOpenDialog() : base(null) { }
+            protected override void CreateNativeDialog()
+            {
+                System.Reflection.FieldInfo f = typeof(TLMDCustomFileDialog).GetField("FDialog", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                Shell = new ShellDialog(f.FieldType);
+                f.SetValue(this, Shell.GetTransparentProxy());
+            }
+        }
+
+        [Fact]
+        public void VistaFileDialogPreselectsTheChosenFileType()
+        {
+            bool vista = ZALNETOR.Vcl.ZALNETORSysIn.Unit.LMDSIWindowsVistaUp;
+            ZALNETOR.Vcl.ZALNETORSysIn.Unit.LMDSIWindowsVistaUp = true;
+            try
+            {
+                ShellOpenDialog dialog = new ShellOpenDialog();
+                dialog.FileTypes.Add().FileMask = "*.txt";
+                dialog.FileTypes.Add().FileMask = "*.*";
+                dialog.FileTypeIndex = 1;
+                Assert.False(dialog.Execute());
+                // Zero-based FileTypeIndex 1 is the second type, as the classic dialog's FilterIndex 2.
+                Assert.Equal(2u, dialog.Shell.Shown);
+            }
+            finally { ZALNETOR.Vcl.ZALNETORSysIn.Unit.LMDSIWindowsVistaUp = vista; }
+        }
+
         [Fact]
         public void StyleManagerSwitchesAComponentsStyleAndNotifiesItsClients()
         {

@@ -38,7 +38,8 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
         internal TLMDFavoritePlaces FFavoriteLinks;
         internal TLMDFileTypeItems FFileTypes;
         /// <summary>
-        /// Passed unchanged to SetFileTypeIndex, and only when at least one file type exists.
+        /// Zero-based; passed plus one to the one-based SetFileTypeIndex, and only when at least one
+        /// file type exists.
         /// </summary>
         internal int FFileTypeIndex;
         /// <summary>
@@ -426,10 +427,10 @@ namespace ZALNETOR.Vcl.ZALNETORVistaDialogs
                     }
                     if (FFileTypes.Count > 0)
                     {
-                        // The index is set before the file types; both calls are skipped when the
-                        // list is empty.
-                        FDialog.SetFileTypeIndex((uint)FFileTypeIndex);
+                        // The index is set after the file types, as it selects among them, and is
+                        // one-based there; both calls are skipped when the list is empty.
                         FDialog.SetFileTypes((uint)FFileTypes.Count, FFileTypes.GetNativeBuffer());
+                        FDialog.SetFileTypeIndex((uint)FFileTypeIndex + 1);
                     }
                     // The sink receives the dialog events for this component while Show runs.
                     TLMDFileDialogEvents Sink = new TLMDFileDialogEvents(this);
