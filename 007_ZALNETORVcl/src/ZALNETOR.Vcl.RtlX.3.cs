@@ -103,13 +103,38 @@ namespace ZALNETOR.Vcl
     }
 
     /// <summary>
-    /// Declared interfaces are laid out in order, so the two members here come after everything
-    /// inherited and must stay in this order.
+    /// Inherited members take no slots here, so Show and IFileDialog's members are declared again
+    /// in native order, and the two members of this interface come after them in this order.
     /// </summary>
     [ComImport(), InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIUnknown), TUnitNameAttribute("ZALNETOR.Vcl.intfZALNETORFileDialog")]
     [Guid("d57c7288-d4ad-4768-be02-9d969532d960")]
     public interface IFileOpenDialog : IFileDialog, IModalWindow
     {
+        [PreserveSig]
+        [return: HRESULT] new int Show([THandle] nint hwndParent);
+        [return: HRESULT] new int SetFileTypes(uint cFileTypes, [In] IntPtr rgFilterSpec);
+        [return: HRESULT] new int SetFileTypeIndex(uint iFileType);
+        [return: HRESULT] new int GetFileTypeIndex(ref uint piFileType);
+        [return: HRESULT] new int Advise([In] IFileDialogEvents pfde, ref uint pdwCookie);
+        [return: HRESULT] new int Unadvise(uint dwCookie);
+        [return: HRESULT] new int SetOptions(uint fos);
+        [return: HRESULT] new int GetOptions(ref uint pfos);
+        [return: HRESULT] new int SetDefaultFolder([In] IShellItem psi);
+        [return: HRESULT] new int SetFolder([In] IShellItem psi);
+        [return: HRESULT] new int GetFolder(ref IShellItem ppsi);
+        [return: HRESULT] new int GetCurrentSelection(ref IShellItem ppsi);
+        [return: HRESULT] new int SetFileName([MarshalAs(UnmanagedType.LPWStr)] string pszName);
+        [return: HRESULT] new int GetFileName([MarshalAs(UnmanagedType.LPWStr)] ref string pszName);
+        [return: HRESULT] new int SetTitle([MarshalAs(UnmanagedType.LPWStr)] string pszTitle);
+        [return: HRESULT] new int SetOkButtonLabel([MarshalAs(UnmanagedType.LPWStr)] string pszText);
+        [return: HRESULT] new int SetFileNameLabel([MarshalAs(UnmanagedType.LPWStr)] string pszLabel);
+        [return: HRESULT] new int GetResult(ref IShellItem ppsi);
+        [return: HRESULT] new int AddPlace([In] IShellItem psi, uint fdap);
+        [return: HRESULT] new int SetDefaultExtension([MarshalAs(UnmanagedType.LPWStr)] string pszDefaultExtension);
+        [return: HRESULT] new int Close([HRESULT] int hr);
+        [return: HRESULT] new int SetClientGuid([In, MarshalAs(UnmanagedType.LPStruct)] Guid guid);
+        [return: HRESULT] new int ClearClientData();
+        [return: HRESULT] new int SetFilter([In] IShellItemFilter pFilter);
         /// <summary>
         /// Both results come back as item arrays even when only one item was picked; use GetCount
         /// before GetItemAt.
@@ -119,12 +144,39 @@ namespace ZALNETOR.Vcl
     }
 
     /// <summary>
-    /// Members keep their declared order after the inherited Show, since calls are bound by slot.
+    /// Inherited members take no slots here, so Show and IFileDialog's members are declared again
+    /// in native order; the members of this interface keep their declared order after them, since
+    /// calls are bound by slot.
     /// </summary>
     [ComImport(), InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIUnknown), TUnitNameAttribute("ZALNETOR.Vcl.intfZALNETORFileDialog")]
     [Guid("84bccd23-5fde-4cdb-aea4-af64b83d78ab")]
     public interface IFileSaveDialog : IModalWindow
     {
+        [PreserveSig]
+        [return: HRESULT] new int Show([THandle] nint hwndParent);
+        [return: HRESULT] int SetFileTypes(uint cFileTypes, [In] IntPtr rgFilterSpec);
+        [return: HRESULT] int SetFileTypeIndex(uint iFileType);
+        [return: HRESULT] int GetFileTypeIndex(ref uint piFileType);
+        [return: HRESULT] int Advise([In] IFileDialogEvents pfde, ref uint pdwCookie);
+        [return: HRESULT] int Unadvise(uint dwCookie);
+        [return: HRESULT] int SetOptions(uint fos);
+        [return: HRESULT] int GetOptions(ref uint pfos);
+        [return: HRESULT] int SetDefaultFolder([In] IShellItem psi);
+        [return: HRESULT] int SetFolder([In] IShellItem psi);
+        [return: HRESULT] int GetFolder(ref IShellItem ppsi);
+        [return: HRESULT] int GetCurrentSelection(ref IShellItem ppsi);
+        [return: HRESULT] int SetFileName([MarshalAs(UnmanagedType.LPWStr)] string pszName);
+        [return: HRESULT] int GetFileName([MarshalAs(UnmanagedType.LPWStr)] ref string pszName);
+        [return: HRESULT] int SetTitle([MarshalAs(UnmanagedType.LPWStr)] string pszTitle);
+        [return: HRESULT] int SetOkButtonLabel([MarshalAs(UnmanagedType.LPWStr)] string pszText);
+        [return: HRESULT] int SetFileNameLabel([MarshalAs(UnmanagedType.LPWStr)] string pszLabel);
+        [return: HRESULT] int GetResult(ref IShellItem ppsi);
+        [return: HRESULT] int AddPlace([In] IShellItem psi, uint fdap);
+        [return: HRESULT] int SetDefaultExtension([MarshalAs(UnmanagedType.LPWStr)] string pszDefaultExtension);
+        [return: HRESULT] int Close([HRESULT] int hr);
+        [return: HRESULT] int SetClientGuid([In, MarshalAs(UnmanagedType.LPStruct)] Guid guid);
+        [return: HRESULT] int ClearClientData();
+        [return: HRESULT] int SetFilter([In] IShellItemFilter pFilter);
         [return: HRESULT] int SetSaveAsItem(IShellItem psi);
 
         [return: HRESULT]
