@@ -88,9 +88,9 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public const uint sp1PrivateUseArea = 536870912u;
     public const uint sp1NeedsCharacterJustify = 1073741824u;
     /// <summary>
-    /// Value 0 is a field, not a flag, so it cannot be tested with a bitwise AND.
+    /// Bit 31, so it is a uint like the other high masks.
     /// </summary>
-    public const byte sp1InvalidGlyph = 0;
+    public const uint sp1InvalidGlyph = 2147483648u;
     public const byte sp2InvalidLogAttr = 1;
     public const byte sp2CDM = 2;
     public const byte sp2AmbiguousCharSet = 4;
@@ -120,9 +120,9 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public const uint SSA_LAYOUTRTL = 536870912u;
     public const uint SSA_DONTGLYPH = 1073741824u;
     /// <summary>
-    /// Zero, so OR-ing it into the flags has no effect.
+    /// Bit 31 (0x80000000), the highest of the SSA flags.
     /// </summary>
-    public const byte SSA_NOKASHIDA = 0;
+    public const uint SSA_NOKASHIDA = 2147483648u;
     public const byte SIC_COMPLEX = 1;
     public const byte SIC_ASCIIDIGIT = 2;
     public const byte SIC_NEUTRAL = 4;
@@ -130,7 +130,10 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     /// Mask for the low 16 bits of the digit substitution word, 0 to 65535.
     /// </summary>
     public const ushort sdNationalDigitLanguage = 65535;
-    public const byte sdTraditionalDigitLanguage = 0;
+    /// <summary>
+    /// Mask for the high 16 bits (0xFFFF0000); shift right by 16 after masking to read it.
+    /// </summary>
+    public const uint sdTraditionalDigitLanguage = 4294901760u;
     /// <summary>
     /// Mask for the low eight bits; the sd names share bit positions with other fields, so read
     /// each through its own mask.
