@@ -264,7 +264,7 @@ namespace ZALNETOR.Vcl.Units {
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptShape", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
         public static extern int ScriptShape([THandle()]
-        IntPtr hdc, IntPtr psc, [MarshalAs(UnmanagedType.LPTStr)] [In()]
+        IntPtr hdc, ref IntPtr psc, [MarshalAs(UnmanagedType.LPTStr)] [In()]
         string pwcChars, int cChars, int cMaxGlyphs, ref SCRIPT_ANALYSIS psa, [Out()] ushort[] pwOutGlyphs, [Out()] ushort[] pwLogClust, [Out()] SCRIPT_VISATTR[] psva, ref int pcGlyphs);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptPlace", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
@@ -276,7 +276,7 @@ namespace ZALNETOR.Vcl.Units {
         [return: HRESULT()]
         public static extern int ScriptTextOut([THandle()]
         [In()]
-        IntPtr hdc, IntPtr psc, int x, int y, uint fuOptions, ref TRect lprc, [In()]
+        IntPtr hdc, ref IntPtr psc, int x, int y, uint fuOptions, ref TRect lprc, [In()]
         ref SCRIPT_ANALYSIS psa, [MarshalAs(UnmanagedType.LPWStr)]
         string pwcReserved, int iReserved, [In()]
         ushort[] pwGlyphs, int cGlyphs, [In()]
@@ -332,14 +332,14 @@ namespace ZALNETOR.Vcl.Units {
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptGetFontProperties", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
         public static extern int ScriptGetFontProperties([THandle()]
-        IntPtr hdc, [In()]
-        IntPtr psc, ref SCRIPT_FONTPROPERTIES sfp);
+        IntPtr hdc,
+        ref IntPtr psc, ref SCRIPT_FONTPROPERTIES sfp);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptCacheGetHeight", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
         public static extern int ScriptCacheGetHeight([THandle()]
-        IntPtr hdc, [In()]
-        IntPtr psc, ref int tmHeight);
+        IntPtr hdc,
+        ref IntPtr psc, ref int tmHeight);
 
         /// <summary>
         /// The returned pssa is an analysis handle. Release it with ScriptStringFree once drawing

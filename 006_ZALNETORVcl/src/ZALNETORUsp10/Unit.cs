@@ -190,7 +190,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public static extern int ScriptShape
     (
       [Borland.Vcl.Windows.HDC]uint hdc,
-      IntPtr psc,
+      ref IntPtr psc,
       [In][MarshalAs(UnmanagedType.LPTStr)]string pwcChars,
       int cChars,
       int cMaxGlyphs,
@@ -221,7 +221,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public static extern int ScriptTextOut
     (
       [In][Borland.Vcl.Windows.HDC]uint hdc,
-      IntPtr psc,
+      ref IntPtr psc,
       int x,
       int y,
       uint fuOptions,
@@ -379,7 +379,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public static extern int ScriptGetFontProperties
     (
       [Borland.Vcl.Windows.HDC]uint hdc,
-      [In]IntPtr psc,
+      ref IntPtr psc,
       ref SCRIPT_FONTPROPERTIES sfp
     );
 
@@ -388,7 +388,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public static extern int ScriptCacheGetHeight
     (
       [Borland.Vcl.Windows.HDC]uint hdc,
-      [In]IntPtr psc,
+      ref IntPtr psc,
       ref int tmHeight
     );
 
