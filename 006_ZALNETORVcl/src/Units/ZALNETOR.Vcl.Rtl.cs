@@ -254,7 +254,7 @@ namespace ZALNETOR.Vcl.Units {
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptLayout", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptLayout(int cRuns, ref byte[] pbLevel, ref int[] piVisualToLogical, [Out()]
+        public static extern int ScriptLayout(int cRuns, [In()] byte[] pbLevel, [Out()] int[] piVisualToLogical, [Out()]
         int[] piLogicalToVisual);
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace ZALNETOR.Vcl.Units {
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptPlace", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
         public static extern int ScriptPlace([THandle()]
-        IntPtr hdc, ref IntPtr psc, ref ushort[] pwGlyphs, int cGlyphs, ref SCRIPT_VISATTR[] psva, ref SCRIPT_ANALYSIS[] psa, ref int[] piAdvance, ref GOFFSET pGoffset, ref _ABC pABC);
+        IntPtr hdc, ref IntPtr psc, [In()] ushort[] pwGlyphs, int cGlyphs, [In()] SCRIPT_VISATTR[] psva, ref SCRIPT_ANALYSIS psa, [Out()] int[] piAdvance, ref GOFFSET pGoffset, ref _ABC pABC);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptTextOut", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -285,8 +285,8 @@ namespace ZALNETOR.Vcl.Units {
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptJustify", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptJustify(ref SCRIPT_VISATTR[] psva, [In()]
-        int[] piAdvance, int cGlyphs, int iDx, int iMinKashida, ref int[] piJustify);
+        public static extern int ScriptJustify([In()] SCRIPT_VISATTR[] psva, [In()]
+        int[] piAdvance, int cGlyphs, int iDx, int iMinKashida, [Out()] int[] piJustify);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptBreak", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -295,15 +295,15 @@ namespace ZALNETOR.Vcl.Units {
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptCPtoX", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptCPtoX(int iCP, Borland.Delphi.System.LongBool fTrailing, int cChars, int cGlyphs, [In()] ushort[] pwLogClust, ref SCRIPT_VISATTR[] psva, ref int[] piAdvance, ref SCRIPT_ANALYSIS psa, ref int piX);
+        public static extern int ScriptCPtoX(int iCP, Borland.Delphi.System.LongBool fTrailing, int cChars, int cGlyphs, [In()] ushort[] pwLogClust, [In()] SCRIPT_VISATTR[] psva, [In()] int[] piAdvance, ref SCRIPT_ANALYSIS psa, ref int piX);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptXtoCP", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptXtoCP(int iX, int cChars, int cGlyphs, ref ushort[] pwLogClust, ref SCRIPT_VISATTR[] psva, ref int[] piAdvance, ref SCRIPT_ANALYSIS psa, ref int piCP, ref int piTrailing);
+        public static extern int ScriptXtoCP(int iX, int cChars, int cGlyphs, [In()] ushort[] pwLogClust, [In()] SCRIPT_VISATTR[] psva, [In()] int[] piAdvance, ref SCRIPT_ANALYSIS psa, ref int piCP, ref int piTrailing);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptGetLogicalWidths", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptGetLogicalWidths(ref SCRIPT_ANALYSIS psa, int cChars, int cGlyphs, ref int[] piGlyphWidth, ref ushort[] pwLogClust, ref SCRIPT_VISATTR psva, ref int[] piDx);
+        public static extern int ScriptGetLogicalWidths(ref SCRIPT_ANALYSIS psa, int cChars, int cGlyphs, [In()] int[] piGlyphWidth, [In()] ushort[] pwLogClust, ref SCRIPT_VISATTR psva, [Out()] int[] piDx);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptApplyLogicalWidth", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -312,13 +312,13 @@ namespace ZALNETOR.Vcl.Units {
         ushort[] pwLogClust, [In()]
         SCRIPT_VISATTR psva, [In()]
         int[] piAdvance, [In()]
-        SCRIPT_ANALYSIS psa, ref _ABC pABC, ref int[] piJustify);
+        SCRIPT_ANALYSIS psa, ref _ABC pABC, [Out()] int[] piJustify);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptGetCMap", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
         public static extern int ScriptGetCMap([THandle()]
         IntPtr hdc, ref IntPtr psc, [MarshalAs(UnmanagedType.LPWStr)]
-        string pwcInChars, int cChars, ushort dwFlags, ref ushort[] pwOutGlyphs);
+        string pwcInChars, int cChars, ushort dwFlags, [Out()] ushort[] pwOutGlyphs);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptGetGlyphABCWidth", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -327,7 +327,7 @@ namespace ZALNETOR.Vcl.Units {
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptGetProperties", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptGetProperties(ref SCRIPT_PROPERTIES[] ppSp, ref int piNumScripts);
+        public static extern int ScriptGetProperties(out IntPtr ppSp, ref int piNumScripts);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptGetFontProperties", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -381,7 +381,7 @@ namespace ZALNETOR.Vcl.Units {
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptStringGetOrder", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptStringGetOrder(IntPtr ssa, ref ushort[] puOrder);
+        public static extern int ScriptStringGetOrder(IntPtr ssa, [Out()] uint[] puOrder);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptStringCPtoX", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]

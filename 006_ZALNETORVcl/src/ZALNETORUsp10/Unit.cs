@@ -177,8 +177,8 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public static extern int ScriptLayout
     (
       int cRuns,
-      ref byte[] pbLevel,
-      ref int[] piVisualToLogical,
+      [In] byte[] pbLevel,
+      [Out] int[] piVisualToLogical,
       [Out]int[] piLogicalToVisual
     );
 
@@ -207,11 +207,11 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     (
       [Borland.Vcl.Windows.HDC]uint hdc,
       ref IntPtr psc,
-      ref ushort[] pwGlyphs,
+      [In] ushort[] pwGlyphs,
       int cGlyphs,
-      ref SCRIPT_VISATTR[] psva,
-      ref SCRIPT_ANALYSIS[] psa,
-      ref int[] piAdvance,
+      [In] SCRIPT_VISATTR[] psva,
+      ref SCRIPT_ANALYSIS psa,
+      [Out] int[] piAdvance,
       ref GOFFSET pGoffset,
       ref Borland.Vcl.Windows._ABC pABC
     );
@@ -261,12 +261,12 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     [return: Borland.Vcl.Windows.HRESULT]
     public static extern int ScriptJustify
     (
-      ref SCRIPT_VISATTR[] psva,
+      [In] SCRIPT_VISATTR[] psva,
       [In] int[] piAdvance,
       int cGlyphs,
       int iDx,
       int iMinKashida,
-      ref int[] piJustify
+      [Out] int[] piJustify
     );
 
     /// <summary>
@@ -295,8 +295,8 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       int cChars,
       int cGlyphs,
       [In] ushort[] pwLogClust,
-      ref SCRIPT_VISATTR[] psva,
-      ref int[] piAdvance,
+      [In] SCRIPT_VISATTR[] psva,
+      [In] int[] piAdvance,
       ref SCRIPT_ANALYSIS psa,
       ref int piX
     );
@@ -308,9 +308,9 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       int iX,
       int cChars,
       int cGlyphs,
-      ref ushort[] pwLogClust,
-      ref SCRIPT_VISATTR[] psva,
-      ref int[] piAdvance,
+      [In] ushort[] pwLogClust,
+      [In] SCRIPT_VISATTR[] psva,
+      [In] int[] piAdvance,
       ref SCRIPT_ANALYSIS psa,
       ref int piCP,
       ref int piTrailing
@@ -323,10 +323,10 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       ref SCRIPT_ANALYSIS psa,
       int cChars,
       int cGlyphs,
-      ref int[] piGlyphWidth,
-      ref ushort[] pwLogClust,
+      [In] int[] piGlyphWidth,
+      [In] ushort[] pwLogClust,
       ref SCRIPT_VISATTR psva,
-      ref int[] piDx
+      [Out] int[] piDx
     );
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
@@ -341,7 +341,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       [In] int[] piAdvance,
       [In] SCRIPT_ANALYSIS psa,
       ref Borland.Vcl.Windows._ABC pABC,
-      ref int[] piJustify
+      [Out] int[] piJustify
     );
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
@@ -353,7 +353,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       [MarshalAs(UnmanagedType.LPWStr)] string pwcInChars,
       int cChars,
       ushort dwFlags,
-      ref ushort[] pwOutGlyphs
+      [Out] ushort[] pwOutGlyphs
     );
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
@@ -370,7 +370,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     [return: Borland.Vcl.Windows.HRESULT]
     public static extern int ScriptGetProperties
     (
-      ref SCRIPT_PROPERTIES[] ppSp,
+      out IntPtr ppSp,
       ref int piNumScripts
     );
 
@@ -443,7 +443,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public static extern int ScriptStringGetOrder
     (
       IntPtr ssa,
-      ref ushort[] puOrder
+      [Out] uint[] puOrder
     );
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
