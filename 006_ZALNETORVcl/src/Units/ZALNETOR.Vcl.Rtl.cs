@@ -270,7 +270,7 @@ namespace ZALNETOR.Vcl.Units {
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptPlace", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
         public static extern int ScriptPlace([THandle()]
-        IntPtr hdc, ref IntPtr psc, [In()] ushort[] pwGlyphs, int cGlyphs, [In()] SCRIPT_VISATTR[] psva, ref SCRIPT_ANALYSIS psa, [Out()] int[] piAdvance, ref GOFFSET pGoffset, ref _ABC pABC);
+        IntPtr hdc, ref IntPtr psc, [In()] ushort[] pwGlyphs, int cGlyphs, [In()] SCRIPT_VISATTR[] psva, ref SCRIPT_ANALYSIS psa, [Out()] int[] piAdvance, [Out()] GOFFSET[] pGoffset, ref _ABC pABC);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptTextOut", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -281,7 +281,7 @@ namespace ZALNETOR.Vcl.Units {
         string pwcReserved, int iReserved, [In()]
         ushort[] pwGlyphs, int cGlyphs, [In()]
         int[] piAdvance, [In()]
-        int[] piJustify, ref GOFFSET pGoffset);
+        int[] piJustify, [In()] GOFFSET[] pGoffset);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptJustify", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -291,7 +291,7 @@ namespace ZALNETOR.Vcl.Units {
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptBreak", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
         public static extern int ScriptBreak([MarshalAs(UnmanagedType.LPWStr)]
-        string pwcChars, int cChars, ref SCRIPT_ANALYSIS psa, ref SCRIPT_LOGATTR psla);
+        string pwcChars, int cChars, ref SCRIPT_ANALYSIS psa, [Out()] SCRIPT_LOGATTR[] psla);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptCPtoX", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -303,16 +303,16 @@ namespace ZALNETOR.Vcl.Units {
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptGetLogicalWidths", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptGetLogicalWidths(ref SCRIPT_ANALYSIS psa, int cChars, int cGlyphs, [In()] int[] piGlyphWidth, [In()] ushort[] pwLogClust, ref SCRIPT_VISATTR psva, [Out()] int[] piDx);
+        public static extern int ScriptGetLogicalWidths(ref SCRIPT_ANALYSIS psa, int cChars, int cGlyphs, [In()] int[] piGlyphWidth, [In()] ushort[] pwLogClust, [In()] SCRIPT_VISATTR[] psva, [Out()] int[] piDx);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptApplyLogicalWidth", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
         public static extern int ScriptApplyLogicalWidth([In()]
         int[] piDx, int cChars, int cGlyphs, [In()]
         ushort[] pwLogClust, [In()]
-        SCRIPT_VISATTR psva, [In()]
+        SCRIPT_VISATTR[] psva, [In()]
         int[] piAdvance, [In()]
-        SCRIPT_ANALYSIS psa, ref _ABC pABC, [Out()] int[] piJustify);
+        ref SCRIPT_ANALYSIS psa, ref _ABC pABC, [Out()] int[] piJustify);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptGetCMap", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -376,8 +376,8 @@ namespace ZALNETOR.Vcl.Units {
         public static extern IntPtr ScriptString_pcOutChars(IntPtr ssa);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptString_pLogAttr", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
-        [return: MarshalAs(UnmanagedType.Struct)]
-        public static extern SCRIPT_LOGATTR ScriptString_pLogAttr(IntPtr ssa);
+        [return: MarshalAs(UnmanagedType.SysInt)]
+        public static extern IntPtr ScriptString_pLogAttr(IntPtr ssa);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptStringGetOrder", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -393,7 +393,7 @@ namespace ZALNETOR.Vcl.Units {
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptStringGetLogicalWidths", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptStringGetLogicalWidths(IntPtr ssa, ref int piDx);
+        public static extern int ScriptStringGetLogicalWidths(IntPtr ssa, [Out()] int[] piDx);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptStringValidate", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]

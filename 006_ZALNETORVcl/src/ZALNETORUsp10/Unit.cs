@@ -212,7 +212,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       [In] SCRIPT_VISATTR[] psva,
       ref SCRIPT_ANALYSIS psa,
       [Out] int[] piAdvance,
-      ref GOFFSET pGoffset,
+      [Out] GOFFSET[] pGoffset,
       ref Borland.Vcl.Windows._ABC pABC
     );
 
@@ -233,7 +233,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       int cGlyphs,
       [In] int[] piAdvance,
       [In] int[] piJustify,
-      ref GOFFSET pGoffset
+      [In] GOFFSET[] pGoffset
     );
 
     /// <summary>
@@ -270,8 +270,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     );
 
     /// <summary>
-    /// psla is a single ref struct, so only one SCRIPT_LOGATTR slot is marshalled even though
-    /// cChars may be larger.
+    /// psla is an array of cChars SCRIPT_LOGATTR entries, one for each character.
     /// </summary>
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [return: Borland.Vcl.Windows.HRESULT]
@@ -280,7 +279,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       [MarshalAs(UnmanagedType.LPWStr)] string pwcChars,
       int cChars,
       ref SCRIPT_ANALYSIS psa,
-      ref SCRIPT_LOGATTR psla
+      [Out] SCRIPT_LOGATTR[] psla
     );
 
     /// <summary>
@@ -325,7 +324,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       int cGlyphs,
       [In] int[] piGlyphWidth,
       [In] ushort[] pwLogClust,
-      ref SCRIPT_VISATTR psva,
+      [In] SCRIPT_VISATTR[] psva,
       [Out] int[] piDx
     );
 
@@ -337,9 +336,9 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       int cChars,
       int cGlyphs,
       [In] ushort[] pwLogClust,
-      [In] SCRIPT_VISATTR psva,
+      [In] SCRIPT_VISATTR[] psva,
       [In] int[] piAdvance,
-      [In] SCRIPT_ANALYSIS psa,
+      [In] ref SCRIPT_ANALYSIS psa,
       ref Borland.Vcl.Windows._ABC pABC,
       [Out] int[] piJustify
     );
@@ -435,8 +434,8 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public static extern IntPtr ScriptString_pcOutChars(IntPtr ssa);
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [return: MarshalAs(UnmanagedType.Struct)]
-    public static extern SCRIPT_LOGATTR ScriptString_pLogAttr(IntPtr ssa);
+    [return: MarshalAs(UnmanagedType.SysInt)]
+    public static extern IntPtr ScriptString_pLogAttr(IntPtr ssa);
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [return: Borland.Vcl.Windows.HRESULT]
@@ -468,7 +467,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [return: Borland.Vcl.Windows.HRESULT]
-    public static extern int ScriptStringGetLogicalWidths(IntPtr ssa, ref int piDx);
+    public static extern int ScriptStringGetLogicalWidths(IntPtr ssa, [Out] int[] piDx);
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [return: Borland.Vcl.Windows.HRESULT]
