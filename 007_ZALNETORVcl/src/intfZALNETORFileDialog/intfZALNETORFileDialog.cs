@@ -19,9 +19,9 @@ namespace ZALNETOR.Vcl.intfZALNETORFileDialog {
 	/// names differ.
 	/// </summary>
 	[System.Runtime.InteropServices.ComImport()][System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)][System.Runtime.InteropServices.GuidAttribute("b63ea76d-1f85-456f-a19c-48159efa858b")]public interface IShellItemArray {
-		[return: Borland.Vcl.Windows.HRESULT]int BindToHandler(System.Runtime.InteropServices.UCOMIBindCtx pbc, [System.Runtime.InteropServices.In]System.Guid rbhid, [System.Runtime.InteropServices.In]System.Guid riid, out object ppvOut);
-		[return: Borland.Vcl.Windows.HRESULT]int GetPropertyStore(uint flags, [System.Runtime.InteropServices.In]System.Guid riid, out object ppv);
-		[return: Borland.Vcl.Windows.HRESULT]int GetPropertyDescriptionList([System.Runtime.InteropServices.In]_tagpropertykey keyType, [System.Runtime.InteropServices.In]System.Guid riid, out object ppv);
+		[return: Borland.Vcl.Windows.HRESULT]int BindToHandler(System.Runtime.InteropServices.UCOMIBindCtx pbc, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPStruct)]System.Guid rbhid, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPStruct)]System.Guid riid, out object ppvOut);
+		[return: Borland.Vcl.Windows.HRESULT]int GetPropertyStore(uint flags, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPStruct)]System.Guid riid, out object ppv);
+		[return: Borland.Vcl.Windows.HRESULT]int GetPropertyDescriptionList([System.Runtime.InteropServices.In]ref _tagpropertykey keyType, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPStruct)]System.Guid riid, out object ppv);
 		[return: Borland.Vcl.Windows.HRESULT]int GetAttrributes(int nEnum, uint dwRequested, out uint pdwResult);
 		/// <summary>
 		/// Read the count first; GetItemAt takes indexes from 0 to count minus 1.
@@ -35,7 +35,7 @@ namespace ZALNETOR.Vcl.intfZALNETORFileDialog {
 	/// wide-character pointer.
 	/// </summary>
 	[System.Runtime.InteropServices.ComImport()][System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)][System.Runtime.InteropServices.GuidAttribute("43826d1e-e718-42ee-bc55-a1e261c37bfe")]public interface IShellItem {
-		[return: Borland.Vcl.Windows.HRESULT]int BindToHandler([System.Runtime.InteropServices.In]System.Runtime.InteropServices.UCOMIBindCtx pbc, [System.Runtime.InteropServices.In]System.Guid bhid, [System.Runtime.InteropServices.In]System.Guid riid, out object ppv);
+		[return: Borland.Vcl.Windows.HRESULT]int BindToHandler([System.Runtime.InteropServices.In]System.Runtime.InteropServices.UCOMIBindCtx pbc, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPStruct)]System.Guid bhid, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPStruct)]System.Guid riid, out object ppv);
 		[return: Borland.Vcl.Windows.HRESULT]int GetParent(ref IShellItem ppsi);
 		[return: Borland.Vcl.Windows.HRESULT]int GetDisplayName(uint sigdnName, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] ref string ppszName);
 		[return: Borland.Vcl.Windows.HRESULT]int GetAttributes(uint sfgaoMask, ref uint psfgaoAttribs);
