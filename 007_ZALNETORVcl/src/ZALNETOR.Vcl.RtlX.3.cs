@@ -312,7 +312,7 @@ namespace ZALNETOR.Vcl
         /// <summary>
         /// Guids are passed as pointers to them, as the shell takes them, marked In.
         /// </summary>
-        [return: HRESULT] int BindToHandler([In] IBindCtx pbc, [In, MarshalAs(UnmanagedType.LPStruct)] Guid bhid, [In, MarshalAs(UnmanagedType.LPStruct)] Guid riid, out object ppv);
+        [return: HRESULT] int BindToHandler([In] IBindCtx pbc, [In, MarshalAs(UnmanagedType.LPStruct)] Guid bhid, [In, MarshalAs(UnmanagedType.LPStruct)] Guid riid, [MarshalAs(UnmanagedType.Interface)] out object ppv);
         [return: HRESULT] int GetParent(ref IShellItem ppsi);
         [return: HRESULT] int GetDisplayName(uint sigdnName, [MarshalAs(UnmanagedType.LPWStr)] ref string ppszName);
         [return: HRESULT] int GetAttributes(uint sfgaoMask, ref uint psfgaoAttribs);
@@ -323,9 +323,9 @@ namespace ZALNETOR.Vcl
     [Guid("b63ea76d-1f85-456f-a19c-48159efa858b")]
     public interface IShellItemArray
     {
-        [return: HRESULT] int BindToHandler(IBindCtx pbc, [In, MarshalAs(UnmanagedType.LPStruct)] Guid rbhid, [In, MarshalAs(UnmanagedType.LPStruct)] Guid riid, out object ppvOut);
-        [return: HRESULT] int GetPropertyStore(uint flags, [In, MarshalAs(UnmanagedType.LPStruct)] Guid riid, out object ppv);
-        [return: HRESULT] int GetPropertyDescriptionList([In] ref _tagpropertykey keyType, [In, MarshalAs(UnmanagedType.LPStruct)] Guid riid, out object ppv);
+        [return: HRESULT] int BindToHandler(IBindCtx pbc, [In, MarshalAs(UnmanagedType.LPStruct)] Guid rbhid, [In, MarshalAs(UnmanagedType.LPStruct)] Guid riid, [MarshalAs(UnmanagedType.Interface)] out object ppvOut);
+        [return: HRESULT] int GetPropertyStore(uint flags, [In, MarshalAs(UnmanagedType.LPStruct)] Guid riid, [MarshalAs(UnmanagedType.Interface)] out object ppv);
+        [return: HRESULT] int GetPropertyDescriptionList([In] ref _tagpropertykey keyType, [In, MarshalAs(UnmanagedType.LPStruct)] Guid riid, [MarshalAs(UnmanagedType.Interface)] out object ppv);
         [return: HRESULT] int GetAttrributes(int nEnum, uint dwRequested, out uint pdwResult);
         /// <summary>
         /// The count is a ref value, so initialise it before the call; valid indexes for GetItemAt
