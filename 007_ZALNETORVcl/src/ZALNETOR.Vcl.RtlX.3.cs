@@ -103,13 +103,38 @@ namespace ZALNETOR.Vcl
     }
 
     /// <summary>
-    /// Declared interfaces are laid out in order, so the two members here come after everything
-    /// inherited and must stay in this order.
+    /// Inherited members take no slots here, so Show and IFileDialog's members are declared again
+    /// in native order, and the two members of this interface come after them in this order.
     /// </summary>
     [ComImport(), InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIUnknown), TUnitNameAttribute("ZALNETOR.Vcl.intfZALNETORFileDialog")]
     [Guid("d57c7288-d4ad-4768-be02-9d969532d960")]
     public interface IFileOpenDialog : IFileDialog, IModalWindow
     {
+        [PreserveSig]
+        [return: HRESULT] new int Show([THandle] nint hwndParent);
+        [return: HRESULT] new int SetFileTypes(uint cFileTypes, [In] IntPtr rgFilterSpec);
+        [return: HRESULT] new int SetFileTypeIndex(uint iFileType);
+        [return: HRESULT] new int GetFileTypeIndex(ref uint piFileType);
+        [return: HRESULT] new int Advise([In] IFileDialogEvents pfde, ref uint pdwCookie);
+        [return: HRESULT] new int Unadvise(uint dwCookie);
+        [return: HRESULT] new int SetOptions(uint fos);
+        [return: HRESULT] new int GetOptions(ref uint pfos);
+        [return: HRESULT] new int SetDefaultFolder([In] IShellItem psi);
+        [return: HRESULT] new int SetFolder([In] IShellItem psi);
+        [return: HRESULT] new int GetFolder(ref IShellItem ppsi);
+        [return: HRESULT] new int GetCurrentSelection(ref IShellItem ppsi);
+        [return: HRESULT] new int SetFileName([MarshalAs(UnmanagedType.LPWStr)] string pszName);
+        [return: HRESULT] new int GetFileName([MarshalAs(UnmanagedType.LPWStr)] ref string pszName);
+        [return: HRESULT] new int SetTitle([MarshalAs(UnmanagedType.LPWStr)] string pszTitle);
+        [return: HRESULT] new int SetOkButtonLabel([MarshalAs(UnmanagedType.LPWStr)] string pszText);
+        [return: HRESULT] new int SetFileNameLabel([MarshalAs(UnmanagedType.LPWStr)] string pszLabel);
+        [return: HRESULT] new int GetResult(ref IShellItem ppsi);
+        [return: HRESULT] new int AddPlace([In] IShellItem psi, uint fdap);
+        [return: HRESULT] new int SetDefaultExtension([MarshalAs(UnmanagedType.LPWStr)] string pszDefaultExtension);
+        [return: HRESULT] new int Close([HRESULT] int hr);
+        [return: HRESULT] new int SetClientGuid([In, MarshalAs(UnmanagedType.LPStruct)] Guid guid);
+        [return: HRESULT] new int ClearClientData();
+        [return: HRESULT] new int SetFilter([In] IShellItemFilter pFilter);
         /// <summary>
         /// Both results come back as item arrays even when only one item was picked; use GetCount
         /// before GetItemAt.
@@ -119,12 +144,39 @@ namespace ZALNETOR.Vcl
     }
 
     /// <summary>
-    /// Members keep their declared order after the inherited Show, since calls are bound by slot.
+    /// Inherited members take no slots here, so Show and IFileDialog's members are declared again
+    /// in native order; the members of this interface keep their declared order after them, since
+    /// calls are bound by slot.
     /// </summary>
     [ComImport(), InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIUnknown), TUnitNameAttribute("ZALNETOR.Vcl.intfZALNETORFileDialog")]
     [Guid("84bccd23-5fde-4cdb-aea4-af64b83d78ab")]
     public interface IFileSaveDialog : IModalWindow
     {
+        [PreserveSig]
+        [return: HRESULT] new int Show([THandle] nint hwndParent);
+        [return: HRESULT] int SetFileTypes(uint cFileTypes, [In] IntPtr rgFilterSpec);
+        [return: HRESULT] int SetFileTypeIndex(uint iFileType);
+        [return: HRESULT] int GetFileTypeIndex(ref uint piFileType);
+        [return: HRESULT] int Advise([In] IFileDialogEvents pfde, ref uint pdwCookie);
+        [return: HRESULT] int Unadvise(uint dwCookie);
+        [return: HRESULT] int SetOptions(uint fos);
+        [return: HRESULT] int GetOptions(ref uint pfos);
+        [return: HRESULT] int SetDefaultFolder([In] IShellItem psi);
+        [return: HRESULT] int SetFolder([In] IShellItem psi);
+        [return: HRESULT] int GetFolder(ref IShellItem ppsi);
+        [return: HRESULT] int GetCurrentSelection(ref IShellItem ppsi);
+        [return: HRESULT] int SetFileName([MarshalAs(UnmanagedType.LPWStr)] string pszName);
+        [return: HRESULT] int GetFileName([MarshalAs(UnmanagedType.LPWStr)] ref string pszName);
+        [return: HRESULT] int SetTitle([MarshalAs(UnmanagedType.LPWStr)] string pszTitle);
+        [return: HRESULT] int SetOkButtonLabel([MarshalAs(UnmanagedType.LPWStr)] string pszText);
+        [return: HRESULT] int SetFileNameLabel([MarshalAs(UnmanagedType.LPWStr)] string pszLabel);
+        [return: HRESULT] int GetResult(ref IShellItem ppsi);
+        [return: HRESULT] int AddPlace([In] IShellItem psi, uint fdap);
+        [return: HRESULT] int SetDefaultExtension([MarshalAs(UnmanagedType.LPWStr)] string pszDefaultExtension);
+        [return: HRESULT] int Close([HRESULT] int hr);
+        [return: HRESULT] int SetClientGuid([In, MarshalAs(UnmanagedType.LPStruct)] Guid guid);
+        [return: HRESULT] int ClearClientData();
+        [return: HRESULT] int SetFilter([In] IShellItemFilter pFilter);
         [return: HRESULT] int SetSaveAsItem(IShellItem psi);
 
         [return: HRESULT]
@@ -258,9 +310,9 @@ namespace ZALNETOR.Vcl
     public interface IShellItem
     {
         /// <summary>
-        /// Guids are passed by value, marked In.
+        /// Guids are passed as pointers to them, as the shell takes them, marked In.
         /// </summary>
-        [return: HRESULT] int BindToHandler([In] IBindCtx pbc, [In] Guid bhid, [In] Guid riid, out object ppv);
+        [return: HRESULT] int BindToHandler([In] IBindCtx pbc, [In, MarshalAs(UnmanagedType.LPStruct)] Guid bhid, [In, MarshalAs(UnmanagedType.LPStruct)] Guid riid, [MarshalAs(UnmanagedType.Interface)] out object ppv);
         [return: HRESULT] int GetParent(ref IShellItem ppsi);
         [return: HRESULT] int GetDisplayName(uint sigdnName, [MarshalAs(UnmanagedType.LPWStr)] ref string ppszName);
         [return: HRESULT] int GetAttributes(uint sfgaoMask, ref uint psfgaoAttribs);
@@ -271,9 +323,9 @@ namespace ZALNETOR.Vcl
     [Guid("b63ea76d-1f85-456f-a19c-48159efa858b")]
     public interface IShellItemArray
     {
-        [return: HRESULT] int BindToHandler(IBindCtx pbc, [In] Guid rbhid, [In] Guid riid, out object ppvOut);
-        [return: HRESULT] int GetPropertyStore(uint flags, [In] Guid riid, out object ppv);
-        [return: HRESULT] int GetPropertyDescriptionList([In] _tagpropertykey keyType, [In] Guid riid, out object ppv);
+        [return: HRESULT] int BindToHandler(IBindCtx pbc, [In, MarshalAs(UnmanagedType.LPStruct)] Guid rbhid, [In, MarshalAs(UnmanagedType.LPStruct)] Guid riid, [MarshalAs(UnmanagedType.Interface)] out object ppvOut);
+        [return: HRESULT] int GetPropertyStore(uint flags, [In, MarshalAs(UnmanagedType.LPStruct)] Guid riid, [MarshalAs(UnmanagedType.Interface)] out object ppv);
+        [return: HRESULT] int GetPropertyDescriptionList([In] ref _tagpropertykey keyType, [In, MarshalAs(UnmanagedType.LPStruct)] Guid riid, [MarshalAs(UnmanagedType.Interface)] out object ppv);
         [return: HRESULT] int GetAttrributes(int nEnum, uint dwRequested, out uint pdwResult);
         /// <summary>
         /// The count is a ref value, so initialise it before the call; valid indexes for GetItemAt
@@ -288,8 +340,8 @@ namespace ZALNETOR.Vcl
     [Guid("2659B475-EEB8-48b7-8F07-B378810F48CF")]
     public interface IShellItemFilter
     {
-        [return: HRESULT] int GetEnumFlagsForItem(IShellItem psi, ref /*SHCONTF*/ uint pgrfFlags);
         [return: HRESULT] int IncludeItem(IShellItem psi);
+        [return: HRESULT] int GetEnumFlagsForItem(IShellItem psi, ref /*SHCONTF*/ uint pgrfFlags);
     }
 
     [TUnitNameAttribute("ZALNETOR.Vcl.LMDHTMLUnit")]

@@ -254,7 +254,7 @@ namespace ZALNETOR.Vcl.Units {
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptLayout", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptLayout(int cRuns, ref byte[] pbLevel, ref int[] piVisualToLogical, [Out()]
+        public static extern int ScriptLayout(int cRuns, [In()] byte[] pbLevel, [Out()] int[] piVisualToLogical, [Out()]
         int[] piLogicalToVisual);
 
         /// <summary>
@@ -264,61 +264,61 @@ namespace ZALNETOR.Vcl.Units {
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptShape", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
         public static extern int ScriptShape([THandle()]
-        IntPtr hdc, IntPtr psc, [MarshalAs(UnmanagedType.LPTStr)] [In()]
+        IntPtr hdc, ref IntPtr psc, [MarshalAs(UnmanagedType.LPTStr)] [In()]
         string pwcChars, int cChars, int cMaxGlyphs, ref SCRIPT_ANALYSIS psa, [Out()] ushort[] pwOutGlyphs, [Out()] ushort[] pwLogClust, [Out()] SCRIPT_VISATTR[] psva, ref int pcGlyphs);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptPlace", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
         public static extern int ScriptPlace([THandle()]
-        IntPtr hdc, ref IntPtr psc, ref ushort[] pwGlyphs, int cGlyphs, ref SCRIPT_VISATTR[] psva, ref SCRIPT_ANALYSIS[] psa, ref int[] piAdvance, ref GOFFSET pGoffset, ref _ABC pABC);
+        IntPtr hdc, ref IntPtr psc, [In()] ushort[] pwGlyphs, int cGlyphs, [In()] SCRIPT_VISATTR[] psva, ref SCRIPT_ANALYSIS psa, [Out()] int[] piAdvance, [Out()] GOFFSET[] pGoffset, ref _ABC pABC);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptTextOut", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
         public static extern int ScriptTextOut([THandle()]
         [In()]
-        IntPtr hdc, IntPtr psc, int x, int y, uint fuOptions, ref TRect lprc, [In()]
+        IntPtr hdc, ref IntPtr psc, int x, int y, uint fuOptions, ref TRect lprc, [In()]
         ref SCRIPT_ANALYSIS psa, [MarshalAs(UnmanagedType.LPWStr)]
         string pwcReserved, int iReserved, [In()]
         ushort[] pwGlyphs, int cGlyphs, [In()]
         int[] piAdvance, [In()]
-        int[] piJustify, ref GOFFSET pGoffset);
+        int[] piJustify, [In()] GOFFSET[] pGoffset);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptJustify", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptJustify(ref SCRIPT_VISATTR[] psva, [In()]
-        int[] piAdvance, int cGlyphs, int iDx, int iMinKashida, ref int[] piJustify);
+        public static extern int ScriptJustify([In()] SCRIPT_VISATTR[] psva, [In()]
+        int[] piAdvance, int cGlyphs, int iDx, int iMinKashida, [Out()] int[] piJustify);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptBreak", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
         public static extern int ScriptBreak([MarshalAs(UnmanagedType.LPWStr)]
-        string pwcChars, int cChars, ref SCRIPT_ANALYSIS psa, ref SCRIPT_LOGATTR psla);
+        string pwcChars, int cChars, ref SCRIPT_ANALYSIS psa, [Out()] SCRIPT_LOGATTR[] psla);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptCPtoX", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptCPtoX(int iCP, Borland.Delphi.System.LongBool fTrailing, int cChars, int cGlyphs, [In()] ushort[] pwLogClust, ref SCRIPT_VISATTR[] psva, ref int[] piAdvance, ref SCRIPT_ANALYSIS psa, ref int piX);
+        public static extern int ScriptCPtoX(int iCP, Borland.Delphi.System.LongBool fTrailing, int cChars, int cGlyphs, [In()] ushort[] pwLogClust, [In()] SCRIPT_VISATTR[] psva, [In()] int[] piAdvance, ref SCRIPT_ANALYSIS psa, ref int piX);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptXtoCP", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptXtoCP(int iX, int cChars, int cGlyphs, ref ushort[] pwLogClust, ref SCRIPT_VISATTR[] psva, ref int[] piAdvance, ref SCRIPT_ANALYSIS psa, ref int piCP, ref int piTrailing);
+        public static extern int ScriptXtoCP(int iX, int cChars, int cGlyphs, [In()] ushort[] pwLogClust, [In()] SCRIPT_VISATTR[] psva, [In()] int[] piAdvance, ref SCRIPT_ANALYSIS psa, ref int piCP, ref int piTrailing);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptGetLogicalWidths", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptGetLogicalWidths(ref SCRIPT_ANALYSIS psa, int cChars, int cGlyphs, ref int[] piGlyphWidth, ref ushort[] pwLogClust, ref SCRIPT_VISATTR psva, ref int[] piDx);
+        public static extern int ScriptGetLogicalWidths(ref SCRIPT_ANALYSIS psa, int cChars, int cGlyphs, [In()] int[] piGlyphWidth, [In()] ushort[] pwLogClust, [In()] SCRIPT_VISATTR[] psva, [Out()] int[] piDx);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptApplyLogicalWidth", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
         public static extern int ScriptApplyLogicalWidth([In()]
         int[] piDx, int cChars, int cGlyphs, [In()]
         ushort[] pwLogClust, [In()]
-        SCRIPT_VISATTR psva, [In()]
+        SCRIPT_VISATTR[] psva, [In()]
         int[] piAdvance, [In()]
-        SCRIPT_ANALYSIS psa, ref _ABC pABC, ref int[] piJustify);
+        ref SCRIPT_ANALYSIS psa, ref _ABC pABC, [Out()] int[] piJustify);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptGetCMap", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
         public static extern int ScriptGetCMap([THandle()]
         IntPtr hdc, ref IntPtr psc, [MarshalAs(UnmanagedType.LPWStr)]
-        string pwcInChars, int cChars, ushort dwFlags, ref ushort[] pwOutGlyphs);
+        string pwcInChars, int cChars, ushort dwFlags, [Out()] ushort[] pwOutGlyphs);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptGetGlyphABCWidth", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -327,19 +327,19 @@ namespace ZALNETOR.Vcl.Units {
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptGetProperties", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptGetProperties(ref SCRIPT_PROPERTIES[] ppSp, ref int piNumScripts);
+        public static extern int ScriptGetProperties(out IntPtr ppSp, ref int piNumScripts);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptGetFontProperties", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
         public static extern int ScriptGetFontProperties([THandle()]
-        IntPtr hdc, [In()]
-        IntPtr psc, ref SCRIPT_FONTPROPERTIES sfp);
+        IntPtr hdc,
+        ref IntPtr psc, ref SCRIPT_FONTPROPERTIES sfp);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptCacheGetHeight", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
         public static extern int ScriptCacheGetHeight([THandle()]
-        IntPtr hdc, [In()]
-        IntPtr psc, ref int tmHeight);
+        IntPtr hdc,
+        ref IntPtr psc, ref int tmHeight);
 
         /// <summary>
         /// The returned pssa is an analysis handle. Release it with ScriptStringFree once drawing
@@ -350,10 +350,10 @@ namespace ZALNETOR.Vcl.Units {
         public static extern int ScriptStringAnalyse([THandle()]
         IntPtr hdc, [MarshalAs(UnmanagedType.LPWStr)]
         string pString, int cString, int cGlyphs, int iCharset, uint dwFlags, int iReqWidth, [In()]
-        SCRIPT_CONTROL psControl, [In()]
+        ref SCRIPT_CONTROL psControl, [In()]
         [SCRIPT_STATE()]
-        ushort psState, int piDx, [In()]
-        ref SCRIPT_TABDEF pTabdef, byte pbInClass, ref IntPtr pssa);
+        ref ushort psState, [In()] int[] piDx, [In()]
+        ref SCRIPT_TABDEF pTabdef, [In()] byte[] pbInClass, ref IntPtr pssa);
 
         /// <summary>
         /// Pair this with ScriptStringAnalyse for each handle it returned. Do not use the handle
@@ -376,12 +376,12 @@ namespace ZALNETOR.Vcl.Units {
         public static extern IntPtr ScriptString_pcOutChars(IntPtr ssa);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptString_pLogAttr", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
-        [return: MarshalAs(UnmanagedType.Struct)]
-        public static extern SCRIPT_LOGATTR ScriptString_pLogAttr(IntPtr ssa);
+        [return: MarshalAs(UnmanagedType.SysInt)]
+        public static extern IntPtr ScriptString_pLogAttr(IntPtr ssa);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptStringGetOrder", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptStringGetOrder(IntPtr ssa, ref ushort[] puOrder);
+        public static extern int ScriptStringGetOrder(IntPtr ssa, [Out()] uint[] puOrder);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptStringCPtoX", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
@@ -393,7 +393,7 @@ namespace ZALNETOR.Vcl.Units {
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptStringGetLogicalWidths", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]
-        public static extern int ScriptStringGetLogicalWidths(IntPtr ssa, ref int piDx);
+        public static extern int ScriptStringGetLogicalWidths(IntPtr ssa, [Out()] int[] piDx);
 
         [DllImportAttribute("usp10.dll", EntryPoint="ScriptStringValidate", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, SetLastError=true)]
         [return: HRESULT()]

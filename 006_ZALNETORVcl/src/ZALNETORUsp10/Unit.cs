@@ -88,9 +88,9 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public const uint sp1PrivateUseArea = 536870912u;
     public const uint sp1NeedsCharacterJustify = 1073741824u;
     /// <summary>
-    /// Value 0 is a field, not a flag, so it cannot be tested with a bitwise AND.
+    /// Bit 31, so it is a uint like the other high masks.
     /// </summary>
-    public const byte sp1InvalidGlyph = 0;
+    public const uint sp1InvalidGlyph = 2147483648u;
     public const byte sp2InvalidLogAttr = 1;
     public const byte sp2CDM = 2;
     public const byte sp2AmbiguousCharSet = 4;
@@ -120,9 +120,9 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public const uint SSA_LAYOUTRTL = 536870912u;
     public const uint SSA_DONTGLYPH = 1073741824u;
     /// <summary>
-    /// Zero, so OR-ing it into the flags has no effect.
+    /// Bit 31 (0x80000000), the highest of the SSA flags.
     /// </summary>
-    public const byte SSA_NOKASHIDA = 0;
+    public const uint SSA_NOKASHIDA = 2147483648u;
     public const byte SIC_COMPLEX = 1;
     public const byte SIC_ASCIIDIGIT = 2;
     public const byte SIC_NEUTRAL = 4;
@@ -130,7 +130,10 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     /// Mask for the low 16 bits of the digit substitution word, 0 to 65535.
     /// </summary>
     public const ushort sdNationalDigitLanguage = 65535;
-    public const byte sdTraditionalDigitLanguage = 0;
+    /// <summary>
+    /// Mask for the high 16 bits (0xFFFF0000); shift right by 16 after masking to read it.
+    /// </summary>
+    public const uint sdTraditionalDigitLanguage = 4294901760u;
     /// <summary>
     /// Mask for the low eight bits; the sd names share bit positions with other fields, so read
     /// each through its own mask.
@@ -174,8 +177,8 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public static extern int ScriptLayout
     (
       int cRuns,
-      ref byte[] pbLevel,
-      ref int[] piVisualToLogical,
+      [In] byte[] pbLevel,
+      [Out] int[] piVisualToLogical,
       [Out]int[] piLogicalToVisual
     );
 
@@ -187,7 +190,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public static extern int ScriptShape
     (
       [Borland.Vcl.Windows.HDC]uint hdc,
-      IntPtr psc,
+      ref IntPtr psc,
       [In][MarshalAs(UnmanagedType.LPTStr)]string pwcChars,
       int cChars,
       int cMaxGlyphs,
@@ -204,12 +207,12 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     (
       [Borland.Vcl.Windows.HDC]uint hdc,
       ref IntPtr psc,
-      ref ushort[] pwGlyphs,
+      [In] ushort[] pwGlyphs,
       int cGlyphs,
-      ref SCRIPT_VISATTR[] psva,
-      ref SCRIPT_ANALYSIS[] psa,
-      ref int[] piAdvance,
-      ref GOFFSET pGoffset,
+      [In] SCRIPT_VISATTR[] psva,
+      ref SCRIPT_ANALYSIS psa,
+      [Out] int[] piAdvance,
+      [Out] GOFFSET[] pGoffset,
       ref Borland.Vcl.Windows._ABC pABC
     );
 
@@ -218,7 +221,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public static extern int ScriptTextOut
     (
       [In][Borland.Vcl.Windows.HDC]uint hdc,
-      IntPtr psc,
+      ref IntPtr psc,
       int x,
       int y,
       uint fuOptions,
@@ -230,7 +233,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       int cGlyphs,
       [In] int[] piAdvance,
       [In] int[] piJustify,
-      ref GOFFSET pGoffset
+      [In] GOFFSET[] pGoffset
     );
 
     /// <summary>
@@ -258,17 +261,16 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     [return: Borland.Vcl.Windows.HRESULT]
     public static extern int ScriptJustify
     (
-      ref SCRIPT_VISATTR[] psva,
+      [In] SCRIPT_VISATTR[] psva,
       [In] int[] piAdvance,
       int cGlyphs,
       int iDx,
       int iMinKashida,
-      ref int[] piJustify
+      [Out] int[] piJustify
     );
 
     /// <summary>
-    /// psla is a single ref struct, so only one SCRIPT_LOGATTR slot is marshalled even though
-    /// cChars may be larger.
+    /// psla is an array of cChars SCRIPT_LOGATTR entries, one for each character.
     /// </summary>
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [return: Borland.Vcl.Windows.HRESULT]
@@ -277,7 +279,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       [MarshalAs(UnmanagedType.LPWStr)] string pwcChars,
       int cChars,
       ref SCRIPT_ANALYSIS psa,
-      ref SCRIPT_LOGATTR psla
+      [Out] SCRIPT_LOGATTR[] psla
     );
 
     /// <summary>
@@ -292,8 +294,8 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       int cChars,
       int cGlyphs,
       [In] ushort[] pwLogClust,
-      ref SCRIPT_VISATTR[] psva,
-      ref int[] piAdvance,
+      [In] SCRIPT_VISATTR[] psva,
+      [In] int[] piAdvance,
       ref SCRIPT_ANALYSIS psa,
       ref int piX
     );
@@ -305,9 +307,9 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       int iX,
       int cChars,
       int cGlyphs,
-      ref ushort[] pwLogClust,
-      ref SCRIPT_VISATTR[] psva,
-      ref int[] piAdvance,
+      [In] ushort[] pwLogClust,
+      [In] SCRIPT_VISATTR[] psva,
+      [In] int[] piAdvance,
       ref SCRIPT_ANALYSIS psa,
       ref int piCP,
       ref int piTrailing
@@ -320,10 +322,10 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       ref SCRIPT_ANALYSIS psa,
       int cChars,
       int cGlyphs,
-      ref int[] piGlyphWidth,
-      ref ushort[] pwLogClust,
-      ref SCRIPT_VISATTR psva,
-      ref int[] piDx
+      [In] int[] piGlyphWidth,
+      [In] ushort[] pwLogClust,
+      [In] SCRIPT_VISATTR[] psva,
+      [Out] int[] piDx
     );
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
@@ -334,11 +336,11 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       int cChars,
       int cGlyphs,
       [In] ushort[] pwLogClust,
-      [In] SCRIPT_VISATTR psva,
+      [In] SCRIPT_VISATTR[] psva,
       [In] int[] piAdvance,
-      [In] SCRIPT_ANALYSIS psa,
+      [In] ref SCRIPT_ANALYSIS psa,
       ref Borland.Vcl.Windows._ABC pABC,
-      ref int[] piJustify
+      [Out] int[] piJustify
     );
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
@@ -350,7 +352,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       [MarshalAs(UnmanagedType.LPWStr)] string pwcInChars,
       int cChars,
       ushort dwFlags,
-      ref ushort[] pwOutGlyphs
+      [Out] ushort[] pwOutGlyphs
     );
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
@@ -367,7 +369,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     [return: Borland.Vcl.Windows.HRESULT]
     public static extern int ScriptGetProperties
     (
-      ref SCRIPT_PROPERTIES[] ppSp,
+      out IntPtr ppSp,
       ref int piNumScripts
     );
 
@@ -376,7 +378,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public static extern int ScriptGetFontProperties
     (
       [Borland.Vcl.Windows.HDC]uint hdc,
-      [In]IntPtr psc,
+      ref IntPtr psc,
       ref SCRIPT_FONTPROPERTIES sfp
     );
 
@@ -385,7 +387,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public static extern int ScriptCacheGetHeight
     (
       [Borland.Vcl.Windows.HDC]uint hdc,
-      [In]IntPtr psc,
+      ref IntPtr psc,
       ref int tmHeight
     );
 
@@ -404,11 +406,11 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
       int iCharset,
       uint dwFlags,
       int iReqWidth,
-      [In] SCRIPT_CONTROL psControl,
-      [In][SCRIPT_STATE] ushort psState,
-      int piDx,
+      [In] ref SCRIPT_CONTROL psControl,
+      [In][SCRIPT_STATE] ref ushort psState,
+      [In] int[] piDx,
       [In] ref SCRIPT_TABDEF pTabdef,
-      byte pbInClass,
+      [In] byte[] pbInClass,
       ref IntPtr pssa
     );
 
@@ -432,15 +434,15 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
     public static extern IntPtr ScriptString_pcOutChars(IntPtr ssa);
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [return: MarshalAs(UnmanagedType.Struct)]
-    public static extern SCRIPT_LOGATTR ScriptString_pLogAttr(IntPtr ssa);
+    [return: MarshalAs(UnmanagedType.SysInt)]
+    public static extern IntPtr ScriptString_pLogAttr(IntPtr ssa);
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [return: Borland.Vcl.Windows.HRESULT]
     public static extern int ScriptStringGetOrder
     (
       IntPtr ssa,
-      ref ushort[] puOrder
+      [Out] uint[] puOrder
     );
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
@@ -465,7 +467,7 @@ namespace ZALNETOR.Vcl.ZALNETORUsp10
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [return: Borland.Vcl.Windows.HRESULT]
-    public static extern int ScriptStringGetLogicalWidths(IntPtr ssa, ref int piDx);
+    public static extern int ScriptStringGetLogicalWidths(IntPtr ssa, [Out] int[] piDx);
 
     [DllImport(usp10, CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [return: Borland.Vcl.Windows.HRESULT]
