@@ -204,6 +204,22 @@ namespace ZALNETOR.Tests
             Assert.Equal("22", re.get_Match(0));
         }
 
+        /// <summary>A back-reference to a group the pattern lacks matches as one to a group that has not matched, with no exception.</summary>
+        [Fact]
+        public void RegExpr_BackReferenceToAMissingGroupActsAsUnmatched()
+        {
+            var re = new TLMDRegExp();
+            re.Expression = "(a)\\2";
+            re.InputText = "aa";
+            Assert.False(re.Exec());
+            re.ModifierI = true;
+            re.Expression = "(a)\\2";
+            Assert.False(re.Exec());
+            re.Expression = "(a)\\2*b";
+            re.InputText = "ab";
+            Assert.True(re.Exec());
+        }
+
         [Fact]
         public void Xml_MissingAttributeOrChildRaisesAndReferencesDecode()
         {

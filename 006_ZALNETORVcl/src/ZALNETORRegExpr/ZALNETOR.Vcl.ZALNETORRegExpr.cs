@@ -1397,10 +1397,10 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
           break;
         case '\x001C':
         case '\x001D':
-          // A backreference to a group that has not matched, or is still open, repeats zero times.
-          // Each repetition must match the whole captured text, and FReginput is advanced only
-          // after a complete copy.
-          int start = this.FStartp[ANode.BackRef];
+          // A backreference to a group that has not matched, is still open or is not in the
+          // pattern repeats zero times. Each repetition must match the whole captured text, and
+          // FReginput is advanced only after a complete copy.
+          int start = ANode.BackRef < this.FSubexpCount ? this.FStartp[ANode.BackRef] : -1;
           if (start == -1)
             return count;
           int end = this.FEndp[ANode.BackRef];
@@ -1678,8 +1678,8 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
             break;
           case '\x001C':
             no = scan.BackRef;
-            start = this.FStartp[no];
-            end = this.FEndp[no];
+            start = no < this.FSubexpCount ? this.FStartp[no] : -1;
+            end = no < this.FSubexpCount ? this.FEndp[no] : -1;
             if (start == -1 || end == -1)
               return false;
             // If the captured text would run past the end of input, the match may still succeed
@@ -1700,8 +1700,8 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
             break;
           case '\x001D':
             no = scan.BackRef;
-            start = this.FStartp[no];
-            end = this.FEndp[no];
+            start = no < this.FSubexpCount ? this.FStartp[no] : -1;
+            end = no < this.FSubexpCount ? this.FEndp[no] : -1;
             if (start == -1 || end == -1 || this.FReginput + (end - start) > this.FInputEnd)
               return false;
             pos = this.FReginput;
