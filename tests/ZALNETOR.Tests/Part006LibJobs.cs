@@ -204,6 +204,17 @@ namespace ZALNETOR.Tests
             Assert.Equal("22", re.get_Match(0));
         }
 
+        /// <summary>A back-reference of two digits names that group; its second digit is not read again as a char.</summary>
+        [Fact]
+        public void RegExpr_TwoDigitBackReferenceTakesBothDigits()
+        {
+            var re = new TLMDRegExp();
+            re.Expression = "(a)(b)(c)(d)(e)(f)(g)(h)(i)(j)\\10";
+            re.InputText = "abcdefghijj";
+            Assert.True(re.Exec());
+            Assert.Equal(11, re.get_MatchLen(0));
+        }
+
         /// <summary>A back-reference to a group the pattern lacks matches as one to a group that has not matched, with no exception.</summary>
         [Fact]
         public void RegExpr_BackReferenceToAMissingGroupActsAsUnmatched()

@@ -1257,6 +1257,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
                 while (digitEnd < this.FParseEnd && this.FExpr[digitEnd - 1] >= '0' && this.FExpr[digitEnd - 1] <= '9')
                   ++digitEnd;
                 int backRef = this.ParseNumExpr(this.FParse, digitEnd - 1);
+                this.FParse = digitEnd - 1;
                 info.Result = this.CompModifier(1) ? this.EmitNode('\x001D') : this.EmitNode('\x001C');
                 info.Result.BackRef = backRef;
                 AFlagp = AFlagp | 1 | 2;
