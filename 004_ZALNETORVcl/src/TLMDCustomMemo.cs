@@ -1047,7 +1047,7 @@ namespace ZALNETOR.Vcl
                     {
                         GetNextLine(ref LineStart, len);
                         Row++;
-                    } while (LineStart < len);
+                    } while (LineStart < len && FTextRect.Right > FTextRect.Left);
                 }
                 result = Row - 1;
             }

@@ -80,5 +80,19 @@ namespace ZALNETOR.Tests
             memo.get_Lines().Delete(0);
             Assert.Equal("", memo.Text);
         }
+
+        /// <summary>EM_LINEFROMCHAR answers row 0 on a memo with no width for text, in place of looping for ever.</summary>
+        [Fact]
+        public void LineFromCharAnswersOnAMemoWithNoTextWidth()
+        {
+            var memo = LaidOutMemo();
+            memo.SetBounds(10, 10, 0, 100);
+            memo.Text = "ab\r\ncd";
+            IntPtr row = new IntPtr(-1);
+            var t = new System.Threading.Thread(() => row = memo.Perform(0xC9, 4, 0)) { IsBackground = true };
+            t.Start();
+            Assert.True(t.Join(5000));
+            Assert.Equal(0, row.ToInt32());
+        }
     }
 }

@@ -817,7 +817,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 					{
 						GetNextLine(ref tstart, tend);
 						crow++;
-					} while (!(tstart >= tend));
+					} while (!(tstart >= tend || FTextRect.Right <= FTextRect.Left));
 				}
 				Result = crow - 1;
 			}
