@@ -1045,7 +1045,7 @@ namespace ZALNETOR.Vcl
                 {
                     do
                     {
-                        GetNextLine(ref LineStart, len);
+                        GetNextLine(ref LineStart, FText?.Length ?? 0);
                         Row++;
                     } while (LineStart < len && FTextRect.Right > FTextRect.Left);
                 }

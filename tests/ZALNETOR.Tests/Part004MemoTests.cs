@@ -94,5 +94,15 @@ namespace ZALNETOR.Tests
             Assert.True(t.Join(5000));
             Assert.Equal(0, row.ToInt32());
         }
+
+        /// <summary>EM_LINEFROMCHAR at the end of the text answers the last row, and on an empty memo row 0, with no read past the text.</summary>
+        [Fact]
+        public void LineFromCharAtTheEndOfTheTextAnswersTheLastRow()
+        {
+            var memo = LaidOutMemo();
+            Assert.Equal(0, memo.Perform(0xC9, 0, 0).ToInt32());
+            memo.Text = "ab\r\ncd";
+            Assert.Equal(1, memo.Perform(0xC9, 6, 0).ToInt32());
+        }
     }
 }

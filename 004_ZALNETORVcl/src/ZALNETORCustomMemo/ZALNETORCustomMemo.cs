@@ -815,7 +815,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 				{
 					do
 					{
-						GetNextLine(ref tstart, tend);
+						GetNextLine(ref tstart, (FText==null?0:FText.Length));
 						crow++;
 					} while (!(tstart >= tend || FTextRect.Right <= FTextRect.Left));
 				}
