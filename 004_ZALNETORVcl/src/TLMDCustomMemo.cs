@@ -1097,8 +1097,7 @@ namespace ZALNETOR.Vcl
                             {
                                 if (Justified)
                                 {
-                                    len--;
-                                    w = len;
+                                    w = len > Start + 1 ? --len : Start;
                                     for (; w > Start && !IsDelimiter(FText[w - 1]); w--)
                                     {
                                     }
@@ -1198,8 +1197,7 @@ namespace ZALNETOR.Vcl
                     {
                         if (Justified)
                         {
-                            LineStart = LineStart - 1;
-                            p = LineStart;
+                            p = LineStart > st + 1 ? --LineStart : st;
                             for (; p > st && !IsDelimiter(FText[p - 1]); p--)
                             {
                             }
@@ -1700,8 +1698,7 @@ namespace ZALNETOR.Vcl
                             // overflow point.
                             if (Justified && w >= lw)
                             {
-                                i--;
-                                k = i;
+                                k = i > c + 1 ? --i : c;
                                 for (; k > c && !IsDelimiter(ctext[k - 1]); k--)
                                 {
                                 }
@@ -1981,7 +1978,7 @@ namespace ZALNETOR.Vcl
                             LineStart--;
                         }
 
-                        if ((len >= state.aRect.Right - state.aRect.Left))
+                        if ((len >= state.aRect.Right - state.aRect.Left) && LineStart > i + 1)
                         {
                             if (FWordWrap || Alignment != TAlignment.taLeftJustify)
                             {

@@ -104,5 +104,20 @@ namespace ZALNETOR.Tests
             memo.Text = "ab\r\ncd";
             Assert.Equal(1, memo.Perform(0xC9, 6, 0).ToInt32());
         }
+
+        /// <summary>A memo narrower than one char lays its text out a char a row, in place of looping for ever on the first char.</summary>
+        [Fact]
+        public void AMemoNarrowerThanACharTakesACharARow()
+        {
+            var memo = LaidOutMemo();
+            memo.WordWrap = false;
+            memo.SetBounds(10, 10, 21, 100);
+            int rows = 0, row = 0;
+            var t = new System.Threading.Thread(() => { memo.Text = "abc"; rows = memo.Perform(0xBA, 0, 0).ToInt32(); row = memo.Perform(0xC9, 2, 0).ToInt32(); }) { IsBackground = true };
+            t.Start();
+            Assert.True(t.Join(5000));
+            Assert.Equal(3, rows);
+            Assert.Equal(1, row);
+        }
     }
 }

@@ -863,8 +863,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 							{
 								if (cut)
 								{
-									tstart--;
-									ptr = tstart;
+									ptr = tstart > startpos + 1 ? --tstart : startpos;
 									for (;ptr > startpos && !IsDelimiter((byte) FText[ptr - 1]); ptr--){}
 									if (ptr > startpos)
 										tstart = ptr;
@@ -950,8 +949,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 					{
 						if (cut)
 						{
-							LineStart--;
-							i = LineStart;
+							i = LineStart > startpos + 1 ? --LineStart : startpos;
 							for (;i > startpos && !IsDelimiter((byte) FText[i - 1]); i--){}
 							if (i <= startpos)
 								break;
@@ -1482,8 +1480,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 								// does, so both give the same row count.
 								if (cut && cwidth >= maxwidth)
 								{
-									tstart--;
-									j = tstart;
+									j = tstart > rowStart + 1 ? --tstart : rowStart;
 									for (;j > rowStart && !IsDelimiter(tmpstr.Data[j - 1]); j--){}
 									if (IsDelimiter(tmpstr.Data[j - 1]))
 										j++;
@@ -1712,7 +1709,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 							// Backs up to the last delimiter so the wrap falls on a word boundary.
 							// If the row holds no delimiter after pos, it breaks at the width
 							// limit instead.
-							if (w >= row.aRect.Right - row.aRect.Left)
+							if (w >= row.aRect.Right - row.aRect.Left && start > pos + 1)
 								if (FWordWrap || Alignment != TAlignment.taLeftJustify)
 								{
 									start--;
