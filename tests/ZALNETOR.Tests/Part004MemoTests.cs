@@ -110,7 +110,6 @@ namespace ZALNETOR.Tests
         public void AMemoNarrowerThanACharTakesACharARow()
         {
             var memo = LaidOutMemo();
-            memo.WordWrap = false;
             memo.SetBounds(10, 10, 21, 100);
             int rows = 0, row = 0;
             var t = new System.Threading.Thread(() => { memo.Text = "abc"; rows = memo.Perform(0xBA, 0, 0).ToInt32(); row = memo.Perform(0xC9, 2, 0).ToInt32(); }) { IsBackground = true };
@@ -118,6 +117,19 @@ namespace ZALNETOR.Tests
             Assert.True(t.Join(5000));
             Assert.Equal(3, rows);
             Assert.Equal(1, row);
+        }
+
+        /// <summary>Rows wrap at the width with WordWrap on, as drawn, and not with it off: the line count and the row of the last char follow.</summary>
+        [Fact]
+        public void RowsWrapOnlyWithWordWrap()
+        {
+            var memo = LaidOutMemo();
+            memo.Text = string.Concat(System.Linq.Enumerable.Repeat("word ", 40));
+            Assert.True(memo.Perform(0xBA, 0, 0).ToInt32() > 1);
+            Assert.True(memo.Perform(0xC9, 199, 0).ToInt32() > 0);
+            memo.WordWrap = false;
+            Assert.Equal(1, memo.Perform(0xBA, 0, 0).ToInt32());
+            Assert.Equal(0, memo.Perform(0xC9, 199, 0).ToInt32());
         }
     }
 }

@@ -851,7 +851,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 				maxwidth = FTextRect.Right - FTextRect.Left;
 				if (maxwidth > 0)
 				{
-					cut = !FWordWrap && Alignment == TAlignment.taLeftJustify;
+					cut = FWordWrap || Alignment != TAlignment.taLeftJustify;
 					copos = 0;
 					cwidth = 0;
 					tend = tstart + pos;
@@ -937,7 +937,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			maxwidth = FTextRect.Right - FTextRect.Left;
 			if (maxwidth > 0)
 			{
-				cut = !FWordWrap && Alignment == TAlignment.taLeftJustify;
+				cut = FWordWrap || Alignment != TAlignment.taLeftJustify;
 				result = 0;
 				pos = 0;
 				if (LineStart == 0)
@@ -1436,7 +1436,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 					maxwidth = FTextRect.Right - FTextRect.Left;
 					if (maxwidth > 0)
 					{
-						cut = !FWordWrap && Alignment == TAlignment.taLeftJustify;
+						cut = FWordWrap || Alignment != TAlignment.taLeftJustify;
 						rowCount = 0;
 						if (tstart <= tend)
 						{
