@@ -813,7 +813,7 @@ namespace ZALNETOR.Vcl
                 FRowsDrawnCount - 1 == (FTextRect.Bottom - FTextRect.Top) / RowHeight("")))
             {
                 // When the target row is already drawn, its start is read from LA. Otherwise it is
-                // reached by stepping forward with GetNextLine from the last drawn row.
+                // reached by stepping forward with GetNextLine from the row after the last drawn one.
                 if (Rows < FRowsDrawnCount - 1)
                 {
                     FFirstCharOut = LA[Rows + 1 - 1];
@@ -823,14 +823,14 @@ namespace ZALNETOR.Vcl
                 {
                     int TextStart = 1;
                     TextEnd = TextStart + (FText?.Length ?? 0);
-                    LineStart = TextStart + LA[FRowsDrawnCount - 1 - 1];
-                    RowFirst = FFirstRowOut + Rows - 1;
+                    LineStart = LA[FRowsDrawnCount - 1];
+                    RowFirst = FFirstRowOut + Rows;
                     Rows = Rows - (FRowsDrawnCount - 1);
                     for (; Rows > 0 && LineStart < TextEnd; Rows--)
                     {
-                        GetNextLine(ref LineStart, TextEnd);
+                        GetNextLine(ref LineStart, FText?.Length ?? 0);
                     }
-                    FFirstCharOut = LineStart + 1;
+                    FFirstCharOut = LineStart;
                 }
                 DrawEditText(-1);
             }

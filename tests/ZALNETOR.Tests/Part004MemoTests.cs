@@ -1,7 +1,10 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using Borland.Vcl.Classes;
 using Borland.Vcl.Forms;
 using Xunit;
+using ZALNETOR.Vcl.ZALNETORCustomMemo;
 using ZALNETOR.Vcl.ZALNETORMemo;
 
 namespace ZALNETOR.Tests
@@ -130,6 +133,17 @@ namespace ZALNETOR.Tests
             memo.WordWrap = false;
             Assert.Equal(1, memo.Perform(0xBA, 0, 0).ToInt32());
             Assert.Equal(0, memo.Perform(0xC9, 199, 0).ToInt32());
+        }
+
+        /// <summary>A page down past the drawn rows (EM_SCROLL, five rows) starts the view at the start of the sixth line, and a scroll past the end of the text does not throw.</summary>
+        [Fact]
+        public void ScrollingPastTheDrawnRowsStartsTheViewAtARow()
+        {
+            var memo = LaidOutMemo();
+            memo.Text = string.Join("\r\n", Enumerable.Range(10, 20).Select(n => "li" + n));
+            memo.Perform(0xB5, 3, 0);
+            Assert.Equal(31, typeof(TLMDCustomMemo).GetField("FFirstCharOut", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(memo));
+            memo.Perform(0xB6, 0, 100);
         }
     }
 }

@@ -588,12 +588,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 					{
 						tstart = 1;
 						tend = tstart + (FText==null?0:FText.Length);
-						crow = tstart + LineStarts[FRowsDrawnCount - 1 - 1];
-						this.RowFirst = FFirstRowOut + Rows - 1;
+						crow = LineStarts[FRowsDrawnCount - 1];
+						this.RowFirst = FFirstRowOut + Rows;
 						Rows -= FRowsDrawnCount - 1;
 						for (;Rows > 0 && crow < tend; Rows--)
-							GetNextLine(ref crow, tend);
-						FFirstCharOut = crow + 1;
+							GetNextLine(ref crow, (FText==null?0:FText.Length));
+						FFirstCharOut = crow;
 					}
 					if (FWordWrap && (ScrollBars == TLMDMemoScrollBarKind.skAuto))
 					{
