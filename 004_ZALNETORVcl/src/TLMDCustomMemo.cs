@@ -813,7 +813,7 @@ namespace ZALNETOR.Vcl
                 FRowsDrawnCount - 1 == (FTextRect.Bottom - FTextRect.Top) / RowHeight("")))
             {
                 // When the target row is already drawn, its start is read from LA. Otherwise it is
-                // reached by stepping forward with GetNextLine from the last drawn row.
+                // reached by stepping forward with GetNextLine from the row after the last drawn one.
                 if (Rows < FRowsDrawnCount - 1)
                 {
                     FFirstCharOut = LA[Rows + 1 - 1];
@@ -823,14 +823,14 @@ namespace ZALNETOR.Vcl
                 {
                     int TextStart = 1;
                     TextEnd = TextStart + (FText?.Length ?? 0);
-                    LineStart = TextStart + LA[FRowsDrawnCount - 1 - 1];
-                    RowFirst = FFirstRowOut + Rows - 1;
+                    LineStart = LA[FRowsDrawnCount - 1];
+                    RowFirst = FFirstRowOut + Rows;
                     Rows = Rows - (FRowsDrawnCount - 1);
                     for (; Rows > 0 && LineStart < TextEnd; Rows--)
                     {
-                        GetNextLine(ref LineStart, TextEnd);
+                        GetNextLine(ref LineStart, FText?.Length ?? 0);
                     }
-                    FFirstCharOut = LineStart + 1;
+                    FFirstCharOut = LineStart;
                 }
                 DrawEditText(-1);
             }
@@ -1045,9 +1045,9 @@ namespace ZALNETOR.Vcl
                 {
                     do
                     {
-                        GetNextLine(ref LineStart, len);
+                        GetNextLine(ref LineStart, FText?.Length ?? 0);
                         Row++;
-                    } while (LineStart < len);
+                    } while (LineStart < len && FTextRect.Right > FTextRect.Left);
                 }
                 result = Row - 1;
             }
@@ -1097,8 +1097,7 @@ namespace ZALNETOR.Vcl
                             {
                                 if (Justified)
                                 {
-                                    len--;
-                                    w = len;
+                                    w = len > Start + 1 ? --len : Start;
                                     for (; w > Start && !IsDelimiter(FText[w - 1]); w--)
                                     {
                                     }
@@ -1198,8 +1197,7 @@ namespace ZALNETOR.Vcl
                     {
                         if (Justified)
                         {
-                            LineStart = LineStart - 1;
-                            p = LineStart;
+                            p = LineStart > st + 1 ? --LineStart : st;
                             for (; p > st && !IsDelimiter(FText[p - 1]); p--)
                             {
                             }
@@ -1700,8 +1698,7 @@ namespace ZALNETOR.Vcl
                             // overflow point.
                             if (Justified && w >= lw)
                             {
-                                i--;
-                                k = i;
+                                k = i > c + 1 ? --i : c;
                                 for (; k > c && !IsDelimiter(ctext[k - 1]); k--)
                                 {
                                 }
@@ -1981,7 +1978,7 @@ namespace ZALNETOR.Vcl
                             LineStart--;
                         }
 
-                        if ((len >= state.aRect.Right - state.aRect.Left))
+                        if ((len >= state.aRect.Right - state.aRect.Left) && LineStart > i + 1)
                         {
                             if (FWordWrap || Alignment != TAlignment.taLeftJustify)
                             {

@@ -588,12 +588,12 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 					{
 						tstart = 1;
 						tend = tstart + (FText==null?0:FText.Length);
-						crow = tstart + LineStarts[FRowsDrawnCount - 1 - 1];
-						this.RowFirst = FFirstRowOut + Rows - 1;
+						crow = LineStarts[FRowsDrawnCount - 1];
+						this.RowFirst = FFirstRowOut + Rows;
 						Rows -= FRowsDrawnCount - 1;
 						for (;Rows > 0 && crow < tend; Rows--)
-							GetNextLine(ref crow, tend);
-						FFirstCharOut = crow + 1;
+							GetNextLine(ref crow, (FText==null?0:FText.Length));
+						FFirstCharOut = crow;
 					}
 					if (FWordWrap && (ScrollBars == TLMDMemoScrollBarKind.skAuto))
 					{
@@ -815,9 +815,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 				{
 					do
 					{
-						GetNextLine(ref tstart, tend);
+						GetNextLine(ref tstart, (FText==null?0:FText.Length));
 						crow++;
-					} while (!(tstart >= tend));
+					} while (!(tstart >= tend || FTextRect.Right <= FTextRect.Left));
 				}
 				Result = crow - 1;
 			}
@@ -851,7 +851,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 				maxwidth = FTextRect.Right - FTextRect.Left;
 				if (maxwidth > 0)
 				{
-					cut = !FWordWrap && Alignment == TAlignment.taLeftJustify;
+					cut = FWordWrap || Alignment != TAlignment.taLeftJustify;
 					copos = 0;
 					cwidth = 0;
 					tend = tstart + pos;
@@ -863,8 +863,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 							{
 								if (cut)
 								{
-									tstart--;
-									ptr = tstart;
+									ptr = tstart > startpos + 1 ? --tstart : startpos;
 									for (;ptr > startpos && !IsDelimiter((byte) FText[ptr - 1]); ptr--){}
 									if (ptr > startpos)
 										tstart = ptr;
@@ -938,7 +937,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			maxwidth = FTextRect.Right - FTextRect.Left;
 			if (maxwidth > 0)
 			{
-				cut = !FWordWrap && Alignment == TAlignment.taLeftJustify;
+				cut = FWordWrap || Alignment != TAlignment.taLeftJustify;
 				result = 0;
 				pos = 0;
 				if (LineStart == 0)
@@ -950,8 +949,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 					{
 						if (cut)
 						{
-							LineStart--;
-							i = LineStart;
+							i = LineStart > startpos + 1 ? --LineStart : startpos;
 							for (;i > startpos && !IsDelimiter((byte) FText[i - 1]); i--){}
 							if (i <= startpos)
 								break;
@@ -1438,7 +1436,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 					maxwidth = FTextRect.Right - FTextRect.Left;
 					if (maxwidth > 0)
 					{
-						cut = !FWordWrap && Alignment == TAlignment.taLeftJustify;
+						cut = FWordWrap || Alignment != TAlignment.taLeftJustify;
 						rowCount = 0;
 						if (tstart <= tend)
 						{
@@ -1482,8 +1480,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 								// does, so both give the same row count.
 								if (cut && cwidth >= maxwidth)
 								{
-									tstart--;
-									j = tstart;
+									j = tstart > rowStart + 1 ? --tstart : rowStart;
 									for (;j > rowStart && !IsDelimiter(tmpstr.Data[j - 1]); j--){}
 									if (IsDelimiter(tmpstr.Data[j - 1]))
 										j++;
@@ -1712,7 +1709,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 							// Backs up to the last delimiter so the wrap falls on a word boundary.
 							// If the row holds no delimiter after pos, it breaks at the width
 							// limit instead.
-							if (w >= row.aRect.Right - row.aRect.Left)
+							if (w >= row.aRect.Right - row.aRect.Left && start > pos + 1)
 								if (FWordWrap || Alignment != TAlignment.taLeftJustify)
 								{
 									start--;

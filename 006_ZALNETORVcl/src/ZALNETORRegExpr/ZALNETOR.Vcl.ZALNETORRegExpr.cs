@@ -1257,6 +1257,7 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
                 while (digitEnd < this.FParseEnd && this.FExpr[digitEnd - 1] >= '0' && this.FExpr[digitEnd - 1] <= '9')
                   ++digitEnd;
                 int backRef = this.ParseNumExpr(this.FParse, digitEnd - 1);
+                this.FParse = digitEnd - 1;
                 info.Result = this.CompModifier(1) ? this.EmitNode('\x001D') : this.EmitNode('\x001C');
                 info.Result.BackRef = backRef;
                 AFlagp = AFlagp | 1 | 2;
@@ -1397,10 +1398,10 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
           break;
         case '\x001C':
         case '\x001D':
-          // A backreference to a group that has not matched, or is still open, repeats zero times.
-          // Each repetition must match the whole captured text, and FReginput is advanced only
-          // after a complete copy.
-          int start = this.FStartp[ANode.BackRef];
+          // A backreference to a group that has not matched, is still open or is not in the
+          // pattern repeats zero times. Each repetition must match the whole captured text, and
+          // FReginput is advanced only after a complete copy.
+          int start = ANode.BackRef < this.FSubexpCount ? this.FStartp[ANode.BackRef] : -1;
           if (start == -1)
             return count;
           int end = this.FEndp[ANode.BackRef];
@@ -1678,8 +1679,8 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
             break;
           case '\x001C':
             no = scan.BackRef;
-            start = this.FStartp[no];
-            end = this.FEndp[no];
+            start = no < this.FSubexpCount ? this.FStartp[no] : -1;
+            end = no < this.FSubexpCount ? this.FEndp[no] : -1;
             if (start == -1 || end == -1)
               return false;
             // If the captured text would run past the end of input, the match may still succeed
@@ -1700,8 +1701,8 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
             break;
           case '\x001D':
             no = scan.BackRef;
-            start = this.FStartp[no];
-            end = this.FEndp[no];
+            start = no < this.FSubexpCount ? this.FStartp[no] : -1;
+            end = no < this.FSubexpCount ? this.FEndp[no] : -1;
             if (start == -1 || end == -1 || this.FReginput + (end - start) > this.FInputEnd)
               return false;
             pos = this.FReginput;
