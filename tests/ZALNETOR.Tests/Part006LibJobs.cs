@@ -231,6 +231,17 @@ namespace ZALNETOR.Tests
             Assert.True(re.Exec());
         }
 
+        /// <summary>A plain group after a non-capturing group at the same level still captures.</summary>
+        [Fact]
+        public void RegExpr_GroupAfterANonCapturingGroupCaptures()
+        {
+            var re = new TLMDRegExp();
+            re.Expression = "(?:a)(b)";
+            re.InputText = "ab";
+            Assert.True(re.Exec());
+            Assert.Equal("b", re.get_Match(1));
+        }
+
         [Fact]
         public void Xml_MissingAttributeOrChildRaisesAndReferencesDecode()
         {

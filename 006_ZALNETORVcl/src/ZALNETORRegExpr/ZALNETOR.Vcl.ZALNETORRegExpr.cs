@@ -1014,15 +1014,18 @@ namespace ZALNETOR.Vcl.ZALNETORRegExpr
           break;
         case '(':
           // Once a (?: or (?= group is seen, modifier 256 stays set in FCompModifiers until this
-          // group ends, so every plain group inside it is compiled as non-capturing.
+          // group ends, so every plain group inside it is compiled as non-capturing; the enclosing
+          // group's modifiers are given back after it.
           if (this.FParse < this.FParseEnd - 1 && this.FExpr[this.FParse - 1] == '?' && (this.FExpr[this.FParse + 1 - 1] == ':' || this.FExpr[this.FParse + 1 - 1] == '=') || this.CompModifier(256))
           {
+            int outerModifiers = this.FCompModifiers;
             this.FCompModifiers |= 256;
             bool lookAhead = this.FParse < this.FParseEnd - 1 && this.FExpr[this.FParse + 1 - 1] == '=';
             bool nonCapturing = this.FParse < this.FParseEnd - 1 && this.FExpr[this.FParse + 1 - 1] == ':';
             if (lookAhead || nonCapturing)
               this.FParse += 2;
             info.Result = this.ParseReg(0, ref subFlags);
+            this.FCompModifiers = outerModifiers;
             if (info.Result == null)
               return (TLMDRegexNode) null;
             if (lookAhead)
