@@ -85,7 +85,7 @@ namespace ZALNETOR.Vcl
 		{
 			if (ZALNETORSysIn.LMDSIWindowsVista && ZALNETORFormVista.ZALNETORMainFormHelper == null)
 			{
-				// This global flag gates ShowModalChildForm and FixFonts.
+				// This global flag gates ShowModalChildForm's popup parent and FixFonts.
 				ZALNETORFormVista.ZALNETORVistaSupportEnable = true;
 				// The application window is hidden while its extended style changes and shown
 				// again afterwards, so the new style takes effect.
@@ -166,14 +166,14 @@ namespace ZALNETOR.Vcl
 
 		public void ShowModalChildForm([In] TCustomForm AForm)
 		{
-			// When Vista support is off, nothing is shown at all.
+			// Only the popup parent waits for Vista support; the form is shown modally either way.
 			if (ZALNETORFormVista.ZALNETORVistaSupportEnable)
 			{
 				TCustomForm aOFrm = ZALNETORUtils.ZALNETORGetOwnerForm(this);
 				// The popup parent is set to the owner form so the modal window stays above it.
 				AForm.PopupParent = aOFrm;
-				AForm.ShowModal();
 			}
+			AForm.ShowModal();
 		}
 
 		public void FixFonts([In] TCustomForm AForm)

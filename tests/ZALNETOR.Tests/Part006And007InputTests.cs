@@ -308,5 +308,26 @@ namespace ZALNETOR.Tests
             }
             Assert.Same(owner, parentWhenShown);
         }
+
+        /// <summary>Without Vista support the child is still shown modally, only with no popup parent.</summary>
+        [Fact]
+        public void FormVistaExtension_ShowsAModalChildWithoutVistaSupport()
+        {
+            var owner = new Borland.Vcl.Forms.TForm(null);
+            var vista = new ZALNETOR.Vcl.ZALNETORFormVista.TLMDFormVistaExtension(owner);
+            var child = new Borland.Vcl.Forms.TForm(null);
+            bool shown = false;
+            child.OnShow = s => shown = true;
+            try
+            {
+                vista.ShowModalChildForm(child);
+            }
+            finally
+            {
+                vista.Dispose();
+            }
+            Assert.True(shown);
+            Assert.Null(child.PopupParent);
+        }
     }
 }

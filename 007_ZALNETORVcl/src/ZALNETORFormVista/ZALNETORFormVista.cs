@@ -152,14 +152,14 @@ namespace ZALNETOR.Vcl.ZALNETORFormVista
     }
     public void ShowModalChildForm([In] TCustomForm AForm)
     {
-      // When Vista support is off, nothing is shown at all.
+      // Only the popup parent waits for Vista support; the form is shown modally either way.
       if (ZALNETOR.Vcl.ZALNETORFormVista.Unit.ZALNETORVistaSupportEnable)
       {
         TCustomForm aOFrm = ZALNETOR.Vcl.ZALNETORUtils.Unit.ZALNETORGetOwnerForm(this);
         // The popup parent is set to the owner form so the modal window stays above it.
         AForm.PopupParent = aOFrm;
-        AForm.ShowModal();
       }
+      AForm.ShowModal();
     }
     /// <summary>
     /// Switches the form to Segoe UI one point larger, only while Vista support is on and the font
