@@ -2650,6 +2650,10 @@ namespace ZALNETOR.Vcl
         {
             int i = 1;
             int pos, lines, len;
+            if (string.IsNullOrEmpty(FText))
+            {
+                return;
+            }
             len = FText?.Length ?? 0;
             lines = 0;
             pos = 1;

@@ -74,12 +74,14 @@ namespace ZALNETOR.Tests
             Assert.Equal("a\r\nb\r\nc\r\n", memo.Text);
         }
 
-        /// <summary>Deleting the first line takes all of it, a sole line too.</summary>
+        /// <summary>Deleting the first line takes all of it, a sole line too; on the memo left empty it does nothing.</summary>
         [Fact]
         public void DeleteOfTheFirstLineTakesAllOfIt()
         {
             var memo = LaidOutMemo();
             memo.get_Lines().Text = "abc";
+            memo.get_Lines().Delete(0);
+            Assert.Equal("", memo.Text);
             memo.get_Lines().Delete(0);
             Assert.Equal("", memo.Text);
         }

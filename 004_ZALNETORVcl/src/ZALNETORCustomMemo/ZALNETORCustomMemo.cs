@@ -2439,6 +2439,8 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 		{
 			int i;
 			int slength, lendx, lineNo;
+			if (string.IsNullOrEmpty(FText))
+				return;
 			i = 1;
 			slength = (FText==null?0:FText.Length);
 			lineNo = 0;
