@@ -684,9 +684,9 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 		/// <summary>
 		/// Measures each ANSI byte 32 to 255 on the canvas and takes the tallest as the row height,
 		/// plus 2 pixels. Codes below 32 get width 0, except tab. The tab width is taken from
-		/// DrawText with tab expansion off, and tab handling elsewhere rounds positions up to
-		/// multiples of it. For example, with CharWidth[9] = 32 and the pen at x = 40, the next
-		/// position is 64.
+		/// DrawText with tab expansion on, as the rows are drawn, and tab handling elsewhere
+		/// rounds positions up to multiples of it. For example, with CharWidth[9] = 32 and the pen
+		/// at x = 40, the next position is 64.
 		/// </summary>
 		internal void DoFontChanged()
 		{
@@ -716,7 +716,7 @@ namespace ZALNETOR.Vcl.ZALNETORCustomMemo
 			} while (i != 256);
 			chars = new byte[] { 9 };
 			cr = Borland.Vcl.Types.Unit.Rect(0, 0, 0, 0);
-			Borland.Vcl.Windows.Unit.DrawText(Canvas.Handle, ZALNETOR.Vcl.ZALNETORProcs.Unit.int_Ref(AnsiText(chars)), 1, ref cr, DT_CALCRECT | DT_NOPREFIX);
+			Borland.Vcl.Windows.Unit.DrawText(Canvas.Handle, ZALNETOR.Vcl.ZALNETORProcs.Unit.int_Ref(AnsiText(chars)), 1, ref cr, DT_CALCRECT | DT_NOPREFIX | DT_EXPANDTABS);
 			CharWidth[9] = cr.Right;
 			FRowHeight += 2;
 		}
