@@ -2611,8 +2611,8 @@ namespace ZALNETOR.Vcl
             len = FText?.Length ?? 0;
             lines = 0;
             pos = 1;
-            // This scans for Index line feeds to find the insert position. If the scan reaches the
-            // end of the text, the position moves past the last character.
+            // This scans for Index line feeds to find the insert position. If the text holds fewer
+            // than Index line feeds, the position moves past the last character.
             while (lines < Index && i < len)
             {
                 i++;
@@ -2622,7 +2622,7 @@ namespace ZALNETOR.Vcl
                     lines++;
                 }
             }
-            if (i == len)
+            if (lines < Index)
             {
                 pos++;
             }
@@ -2673,7 +2673,7 @@ namespace ZALNETOR.Vcl
                 pos++;
             }
             SelStart = pos;
-            pos = 0;
+            pos = Index == 0 ? 1 : 0;
             while (lines < Index + 1 && i < len)
             {
                 i++;
