@@ -321,6 +321,19 @@ namespace ZALNETOR.Tests
             // The effects work on Width-1 x Height-1: columns 0..2 (blue, blue, red) come out mirrored.
             Assert.Equal(TColor.clRed, dst.Canvas.get_Pixels(0, 1));
             Assert.Equal(TColor.clBlue, dst.Canvas.get_Pixels(2, 1));
+
+            // DrawCopyRect to (4,0): each effect works on the copied region, after the one before it.
+            effect.GrayScale = true;
+            dst = new TBitmap(8, 4);
+            dst.PixelFormat = TPixelFormat.pf24bit;
+            effect.DrawCopyRect(src, new TRect(0, 0, 4, 4), dst, new TPoint(4, 0));
+            Assert.Equal((TColor)0x4C4C4C, dst.Canvas.get_Pixels(4, 1));
+            effect = new TLMDBitmapEffectObject(null);
+            effect.Brightness = (ZALNETOR.Vcl.ZALNETORBmp.TLMDBrightness)100;
+            dst = new TBitmap(8, 4);
+            dst.PixelFormat = TPixelFormat.pf24bit;
+            effect.DrawCopyRect(src, new TRect(0, 0, 4, 4), dst, new TPoint(4, 0));
+            Assert.Equal((TColor)0xFF6464, dst.Canvas.get_Pixels(4, 1));
         }
 
         [Fact]

@@ -281,19 +281,21 @@ namespace ZALNETOR.Vcl.ZALNETORBitmapEffectObject {
 			    target.Canvas.Draw( 0, 0, FBitmap );
 			else {
 				
-				// The region is copied first, then each effect reads the source region and writes
-				// at targetPt. This method applies no alpha blend.
-				target.Canvas.CopyRect( Borland.Vcl.Types.Unit.Rect( targetPt.X, targetPt.Y, targetPt.X+sourceRect.Right-sourceRect.Left, targetPt.Y+sourceRect.Bottom-sourceRect.Top ), source.Canvas, sourceRect );
+				TRect targetRect= Borland.Vcl.Types.Unit.Rect( targetPt.X, targetPt.Y, targetPt.X+sourceRect.Right-sourceRect.Left, targetPt.Y+sourceRect.Bottom-sourceRect.Top );
+				// The region is copied first, then each effect works on the copied region at
+				// targetPt in place, seeing the output of the one before. This method applies no
+				// alpha blend.
+				target.Canvas.CopyRect( targetRect, source.Canvas, sourceRect );
 				if ( FFlipVert )
-				    unchecked { ZALNETORBmpFlipVertical( source, sourceRect, target, targetPt ); }
+				    unchecked { ZALNETORBmpFlipVertical( target, targetRect, target, targetPt ); }
 				if ( FFlipHoriz )
-				    unchecked { ZALNETORBmpFlipHorizontal( source, sourceRect, target, targetPt ); }
+				    unchecked { ZALNETORBmpFlipHorizontal( target, targetRect, target, targetPt ); }
 				if ( FGrayScale )
-				    unchecked { ZALNETORBmpGrayScale( source, sourceRect, target, targetPt ); }
+				    unchecked { ZALNETORBmpGrayScale( target, targetRect, target, targetPt ); }
 				if ( FInvert )
-				    unchecked { ZALNETORBmpInvert( source, sourceRect, target, targetPt ); }
+				    unchecked { ZALNETORBmpInvert( target, targetRect, target, targetPt ); }
 				if ( (short)(FBrightness)!=0 )
-				    unchecked { LMDBMPBrightness( target, sourceRect, target, targetPt, FBrightness ); }
+				    unchecked { LMDBMPBrightness( target, targetRect, target, targetPt, FBrightness ); }
 				if ( FBuffered && !FBufferValid ) {
 				    FBitmap.Width= target.Width;
 				    FBitmap.Height= target.Height;
