@@ -354,6 +354,17 @@ namespace ZALNETOR.Tests
             Assert.True((bool)Borland.Vcl.Windows.Unit.PtInRegion(region, 1, 1));
             Assert.True((bool)Borland.Vcl.Windows.Unit.PtInRegion(region, 8, 8));
             Assert.False((bool)Borland.Vcl.Windows.Unit.PtInRegion(region, 7, 2));
+
+            // Another pixel format, on another transparent colour: the same L shape.
+            bmp = new TBitmap(10, 10);
+            bmp.Canvas.Brush.Color = TColor.clFuchsia;
+            bmp.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 0, 10, 10));
+            bmp.Canvas.Brush.Color = TColor.clBlue;
+            bmp.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 0, 3, 10));
+            bmp.Canvas.FillRect(new Borland.Vcl.Types.TRect(0, 7, 10, 10));
+            region = ZALNETOR.Vcl.ZALNETORBmp.Unit.ZALNETORBmpCreateRgn(bmp, TColor.clFuchsia);
+            Assert.True((bool)Borland.Vcl.Windows.Unit.PtInRegion(region, 1, 1));
+            Assert.False((bool)Borland.Vcl.Windows.Unit.PtInRegion(region, 7, 2));
         }
 
         /// <summary>Job: in a check list box a click on an item's check box (as wide as the system's check box) checks it;

@@ -647,7 +647,7 @@ public class Unit
 				C.rgbtRed = Borland.Vcl.Windows.Unit.GetRValue((uint) aTransparentColor);
 				break;
 			// Other formats are reduced to a monochrome mask and then copied to 24 bits. In that
-			// copy the transparent colour is white when clWhite was given and black otherwise.
+			// copy the transparent colour is white, whatever colour was given.
 			default:
 				S = new Borland.Vcl.Graphics.TBitmap();
 				S2 = new Borland.Vcl.Graphics.TBitmap();
@@ -659,15 +659,9 @@ public class Unit
 				} finally {
 					S2.Free();
 				}
-				if (aTransparentColor == Borland.Vcl.Graphics.TColor.clWhite) {
-					C.rgbtBlue = 255;
-					C.rgbtGreen = 255;
-					C.rgbtRed = 255;
-				} else {
-					C.rgbtBlue = 0;
-					C.rgbtGreen = 0;
-					C.rgbtRed = 0;
-				}
+				C.rgbtBlue = 255;
+				C.rgbtGreen = 255;
+				C.rgbtRed = 255;
 				break;
 		}
 		try {
