@@ -365,6 +365,13 @@ namespace ZALNETOR.Tests
             region = ZALNETOR.Vcl.ZALNETORBmp.Unit.ZALNETORBmpCreateRgn(bmp, TColor.clFuchsia);
             Assert.True((bool)Borland.Vcl.Windows.Unit.PtInRegion(region, 1, 1));
             Assert.False((bool)Borland.Vcl.Windows.Unit.PtInRegion(region, 7, 2));
+            // A system colour as the transparent colour, on 24 bits.
+            bmp.PixelFormat = TPixelFormat.pf24bit;
+            bmp.Canvas.Brush.Color = TColor.clBtnFace;
+            bmp.Canvas.FillRect(new Borland.Vcl.Types.TRect(3, 0, 10, 7));
+            region = ZALNETOR.Vcl.ZALNETORBmp.Unit.ZALNETORBmpCreateRgn(bmp, TColor.clBtnFace);
+            Assert.True((bool)Borland.Vcl.Windows.Unit.PtInRegion(region, 1, 1));
+            Assert.False((bool)Borland.Vcl.Windows.Unit.PtInRegion(region, 7, 2));
         }
 
         /// <summary>Job: in a check list box a click on an item's check box (as wide as the system's check box) checks it;
