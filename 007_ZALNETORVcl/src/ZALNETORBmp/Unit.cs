@@ -642,12 +642,12 @@ public class Unit
 			case Borland.Vcl.Graphics.TPixelFormat.pf24bit:
 			case Borland.Vcl.Graphics.TPixelFormat.pf32bit:
 				S = aSourceBitmap;
-				C.rgbtBlue = Borland.Vcl.Windows.Unit.GetBValue((uint) aTransparentColor);
-				C.rgbtGreen = Borland.Vcl.Windows.Unit.GetGValue((uint) aTransparentColor);
-				C.rgbtRed = Borland.Vcl.Windows.Unit.GetRValue((uint) aTransparentColor);
+				C.rgbtBlue = Borland.Vcl.Windows.Unit.GetBValue((uint) Borland.Vcl.Graphics.Unit.ColorToRGB(aTransparentColor));
+				C.rgbtGreen = Borland.Vcl.Windows.Unit.GetGValue((uint) Borland.Vcl.Graphics.Unit.ColorToRGB(aTransparentColor));
+				C.rgbtRed = Borland.Vcl.Windows.Unit.GetRValue((uint) Borland.Vcl.Graphics.Unit.ColorToRGB(aTransparentColor));
 				break;
 			// Other formats are reduced to a monochrome mask and then copied to 24 bits. In that
-			// copy the transparent colour is white when clWhite was given and black otherwise.
+			// copy the transparent colour is white, whatever colour was given.
 			default:
 				S = new Borland.Vcl.Graphics.TBitmap();
 				S2 = new Borland.Vcl.Graphics.TBitmap();
@@ -659,15 +659,9 @@ public class Unit
 				} finally {
 					S2.Free();
 				}
-				if (aTransparentColor == Borland.Vcl.Graphics.TColor.clWhite) {
-					C.rgbtBlue = 255;
-					C.rgbtGreen = 255;
-					C.rgbtRed = 255;
-				} else {
-					C.rgbtBlue = 0;
-					C.rgbtGreen = 0;
-					C.rgbtRed = 0;
-				}
+				C.rgbtBlue = 255;
+				C.rgbtGreen = 255;
+				C.rgbtRed = 255;
 				break;
 		}
 		try {
