@@ -666,6 +666,7 @@ namespace ZALNETOR.Vcl
 		{
 			Object Obj = null;
 			TTreeNode Node;
+			TLMDPNGObject Png;
 			string Name = Borland.Vcl.SysUtils.Unit.ExtractFileName(FileName);
 			switch(FListType)
 			{
@@ -673,6 +674,13 @@ namespace ZALNETOR.Vcl
 					Obj = this.GraphicList.Graphics.Add();
 					(Obj as TLMDGraphicListItem).Picture.LoadFromFile(FileName);
 					(Obj as TLMDGraphicListItem).Name = Name;
+					break;
+				case TLMDExtImageListClassType.icPNGImageList:
+					// Appended to the list, as its node is to the tree below.
+					Png = new TLMDPNGObject();
+					Png.LoadFromFile(FileName);
+					this.PNGImageList.Add(Png, null);
+					Png.Free();
 					break;
 			}
 			Node = this.ItemTreeView.Items.AddChildObject(this.FRoot,Name,Obj);

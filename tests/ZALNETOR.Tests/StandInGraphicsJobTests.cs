@@ -97,6 +97,39 @@ namespace ZALNETOR.Tests
             finally { File.Delete(saved); foreach (string f in files) if (f != null) File.Delete(f); }
         }
 
+        /// <summary>Job: in a PNG image list's editor the user adds a PNG file: the list holds its picture, at the index of
+        /// the node the tree shows for it.</summary>
+        [Fact]
+        public void PngListEditorAddsTheFilesPicture()
+        {
+            string file = Temp(".png");
+            try
+            {
+                using (var picture = new System.Drawing.Bitmap(16, 16))
+                {
+                    using (var g = System.Drawing.Graphics.FromImage(picture))
+                    {
+                        g.Clear(System.Drawing.Color.White);
+                        g.FillRectangle(System.Drawing.Brushes.Blue, 0, 8, 8, 8);
+                    }
+                    picture.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+                }
+                var list = new TLMDPNGImageList(new TForm(null));
+                var dlg = new ZALNETOR.Vcl.pZALNETORExtImageListEditorDlg.TLMDExtImageListEditorDlg(Borland.Vcl.Forms.Unit.Application);
+                dlg.ImageList = list;
+                dlg.OpenPictureDialog.OnShow = delegate (object Sender) { ((Borland.Vcl.Dialogs.TOpenDialog)Sender).FileName = file; };
+                dlg.actAddItem.Execute();
+                Assert.Equal(1, list.Count);
+                Assert.Equal(0, dlg.ItemTreeView.Items[1].Index);
+                var back = new TBitmap();
+                Assert.True(list.GetBitmap(0, back));
+                Assert.Equal(TColor.clBlue, back.Canvas.get_Pixels(2, 12));
+                Assert.Equal(TColor.clWhite, back.Canvas.get_Pixels(12, 2));
+                dlg.Free();
+            }
+            finally { File.Delete(file); }
+        }
+
         /// <summary>The user clicks the control (mouse down and up inside it).</summary>
         private static void Click(TControl Control)
         {

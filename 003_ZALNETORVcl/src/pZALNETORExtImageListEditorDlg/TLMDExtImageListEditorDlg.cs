@@ -19,6 +19,7 @@ using ZALNETOR.Vcl.LMDFMDrop;
 using ZALNETOR.Vcl.ZALNETORFormPersistent;
 using ZALNETOR.Vcl.ZALNETORGraphicList;
 using ZALNETOR.Vcl.ZALNETORIniCtrl;
+using ZALNETOR.Vcl.LMDPNGImage;
 using ZALNETOR.Vcl.LMDPNGImageList;
 using System.Runtime.CompilerServices;
 
@@ -692,6 +693,7 @@ public partial class TLMDExtImageListEditorDlg : TDesignWindow
         object newitem;
         TTreeNode node;
         string filename;
+        TLMDPNGObject png;
         newitem = null;
         filename = Borland.Vcl.SysUtils.Unit.ExtractFileName(FileName);
         switch (this.FListType)
@@ -700,6 +702,13 @@ public partial class TLMDExtImageListEditorDlg : TDesignWindow
                 newitem = this.GraphicList.Graphics.Add();
                 ((TLMDGraphicListItem)newitem).Picture.LoadFromFile(FileName);
                 ((TLMDGraphicListItem)newitem).Name = filename;
+                break;
+            case TLMDExtImageListClassType.icPNGImageList:
+                // Appended to the list, as its node is to the tree below.
+                png = new TLMDPNGObject();
+                png.LoadFromFile(FileName);
+                this.PNGImageList.Add(png, null);
+                png.Free();
                 break;
         }
 
