@@ -1791,7 +1791,7 @@ namespace ZALNETOR.Vcl.Units
                             // Suite and system metrics are checked in a fixed order. Home wins
                             // over Media Center, Media Center over Tablet, and Professional is the
                             // fallback.
-                            if (LMDSISuiteMask() == 3)
+                            if ((LMDSISuiteMask() & VER_SUITE_PERSONAL) != 0)
                                 LMDSIWindowsXPHome = true;
                             else if (Windows.GetSystemMetrics(SM_MEDIACENTER) != 0)
                                 LMDSIWindowXPMediaCenterEdition = true;

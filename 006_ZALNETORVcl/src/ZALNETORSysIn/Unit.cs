@@ -2063,7 +2063,8 @@ namespace ZALNETOR.Vcl.ZALNETORSysIn
 									ZALNETORSysPlatform = TLMDSysPlatform.pfWinNetServer;
 								}
 								else
-									if(LMDSISuiteMask() == 3)
+									// Home carries the personal suite bit (VER_SUITE_PERSONAL) among others.
+									if((LMDSISuiteMask() & 0x200) != 0)
 										LMDSIWindowsXPHome = true;
 									else
 										if((Borland.Vcl.Windows.Unit.GetSystemMetrics(Borland.Vcl.Windows.Unit.SM_MEDIACENTER) != 0))
