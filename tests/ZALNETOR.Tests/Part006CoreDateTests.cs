@@ -59,6 +59,14 @@ namespace ZALNETOR.Tests
             Assert.Equal("2024-03-31 14:00", Text(SysUtils.SystemTimeToDateTime(local)));
         }
 
+        /// <summary>A zone's bias is in minutes, as the named zones' (EST 300): "0530" is 5 hours 30 minutes.</summary>
+        [Fact]
+        public void ZoneOffsetsGiveBiasInMinutes()
+        {
+            Assert.Equal(330, DateUtils.ZALNETORZoneIDtoBias("0530"));
+            Assert.Equal(-330, DateUtils.ZALNETORZoneIDtoBias("-0530"));
+        }
+
         /// <summary>Weeks start on Monday; the days around New Year belong to the week holding the year's first Thursday.</summary>
         [Fact]
         public void WeekNumbersAtYearEnds()

@@ -204,8 +204,8 @@ namespace ZALNETOR.Vcl.Units {
 		/// <summary>
 		/// Converts a zone token to minutes. Single letters are military zones, which return hour
 		/// counts rather than minutes. Names in the table return UTC-minus-local minutes. Numeric
-		/// forms return the hour digits plus the minute digits as a bare sum, so "+0530" gives 5 +
-		/// 30 = 35. An empty or unknown ID gives 0.
+		/// forms return the hour digits times 60 plus the minute digits, so "+0530" gives 330. An
+		/// empty or unknown ID gives 0.
 		/// </summary>
 		public static int ZALNETORZoneIDtoBias(string ZoneID) {
 			int num;
@@ -259,11 +259,11 @@ namespace ZALNETOR.Vcl.Units {
 			else if (ZoneID[0] >= '0' && ZoneID[0] <= '9') {
 				// This reads Delphi-style 1-based substrings, taking characters 1-2 and then 3-4.
 				// Digits that do not parse count as 0.
-				num1 = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 1, 2), 0) + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 3, 2), 0);
+				num1 = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 1, 2), 0) * 60 + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 3, 2), 0);
 			}
 			else if (ZoneID[0] == '+' || ZoneID[0] == '-') {
 				// With a sign character present, the digits start one position later.
-				num1 = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 2, 2), 0) + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 4, 2), 0);
+				num1 = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 2, 2), 0) * 60 + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 4, 2), 0);
 				if (ZoneID[0] == '-') {
 					num1 = -num1;
 				}

@@ -261,7 +261,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
       {
           AnsiChar first = (AnsiChar)(byte)ZoneID[0];
         if (((int)first >= '0') && ((int)first <= '9'))
-            bias = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 1, 2), 0) 
+            bias = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 1, 2), 0) * 60 
             + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 3, 2), 0);
         else
         {
@@ -270,7 +270,7 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
           // A signed form "+hhmm" or "-hhmm" reads its digits from position 2; Copy is 1-based.
           if (((int)sign == '+') || ((int)sign == '-'))
           {
-              bias = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 2, 2), 0) + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 4, 2), 0);
+              bias = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 2, 2), 0) * 60 + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 4, 2), 0);
             if (ZoneID[0] == '-')
               bias = -bias;
           }
