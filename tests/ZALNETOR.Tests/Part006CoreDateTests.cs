@@ -59,12 +59,13 @@ namespace ZALNETOR.Tests
             Assert.Equal("2024-03-31 14:00", Text(SysUtils.SystemTimeToDateTime(local)));
         }
 
-        /// <summary>A zone's bias is in minutes, as the named zones' (EST 300): "0530" is 5 hours 30 minutes.</summary>
+        /// <summary>A zone's bias is UTC minus local in minutes, as the named zones' (EST 300): "-0500" is EST.</summary>
         [Fact]
         public void ZoneOffsetsGiveBiasInMinutes()
         {
             Assert.Equal(330, DateUtils.ZALNETORZoneIDtoBias("0530"));
-            Assert.Equal(-330, DateUtils.ZALNETORZoneIDtoBias("-0530"));
+            Assert.Equal(-330, DateUtils.ZALNETORZoneIDtoBias("+0530"));
+            Assert.Equal(DateUtils.ZALNETORZoneIDtoBias("EST"), DateUtils.ZALNETORZoneIDtoBias("-0500"));
         }
 
         /// <summary>Weeks start on Monday; the days around New Year belong to the week holding the year's first Thursday.</summary>

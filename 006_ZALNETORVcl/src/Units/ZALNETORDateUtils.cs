@@ -204,8 +204,8 @@ namespace ZALNETOR.Vcl.Units {
 		/// <summary>
 		/// Converts a zone token to minutes. Single letters are military zones, which return hour
 		/// counts rather than minutes. Names in the table return UTC-minus-local minutes. Numeric
-		/// forms return the hour digits times 60 plus the minute digits, so "+0530" gives 330. An
-		/// empty or unknown ID gives 0.
+		/// forms return the hour digits times 60 plus the minute digits, negative after a "+", so
+		/// "+0530" gives -330 and "-0500" gives 300, as "EST". An empty or unknown ID gives 0.
 		/// </summary>
 		public static int ZALNETORZoneIDtoBias(string ZoneID) {
 			int num;
@@ -262,9 +262,10 @@ namespace ZALNETOR.Vcl.Units {
 				num1 = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 1, 2), 0) * 60 + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 3, 2), 0);
 			}
 			else if (ZoneID[0] == '+' || ZoneID[0] == '-') {
-				// With a sign character present, the digits start one position later.
+				// With a sign character present, the digits start one position later. "+" is east
+				// of UTC, so its bias (UTC minus local) is negative.
 				num1 = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 2, 2), 0) * 60 + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 4, 2), 0);
-				if (ZoneID[0] == '-') {
+				if (ZoneID[0] == '+') {
 					num1 = -num1;
 				}
 			}

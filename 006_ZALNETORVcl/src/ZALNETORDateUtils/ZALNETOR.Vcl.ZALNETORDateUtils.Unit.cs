@@ -268,10 +268,11 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
           int index;
             AnsiChar sign = (AnsiChar)(byte)ZoneID[0];
           // A signed form "+hhmm" or "-hhmm" reads its digits from position 2; Copy is 1-based.
+          // "+" is east of UTC, so its bias (UTC minus local) is negative, as A to M's below.
           if (((int)sign == '+') || ((int)sign == '-'))
           {
               bias = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 2, 2), 0) * 60 + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 4, 2), 0);
-            if (ZoneID[0] == '-')
+            if (ZoneID[0] == '+')
               bias = -bias;
           }
           else {
