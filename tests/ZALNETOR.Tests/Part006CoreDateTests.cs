@@ -66,6 +66,8 @@ namespace ZALNETOR.Tests
             Assert.Equal(330, DateUtils.ZALNETORZoneIDtoBias("0530"));
             Assert.Equal(-330, DateUtils.ZALNETORZoneIDtoBias("+0530"));
             Assert.Equal(DateUtils.ZALNETORZoneIDtoBias("EST"), DateUtils.ZALNETORZoneIDtoBias("-0500"));
+            Assert.Equal(DateUtils.ZALNETORZoneIDtoBias("EST"), DateUtils.ZALNETORZoneIDtoBias("R"));
+            Assert.Equal(-600, DateUtils.ZALNETORZoneIDtoBias("K"));
         }
 
         /// <summary>Weeks start on Monday; the days around New Year belong to the week holding the year's first Thursday.</summary>

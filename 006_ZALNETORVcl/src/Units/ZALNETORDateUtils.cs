@@ -202,10 +202,10 @@ namespace ZALNETOR.Vcl.Units {
 		}
 
 		/// <summary>
-		/// Converts a zone token to minutes. Single letters are military zones, which return hour
-		/// counts rather than minutes. Names in the table return UTC-minus-local minutes. Numeric
-		/// forms return the hour digits times 60 plus the minute digits, negative after a "+", so
-		/// "+0530" gives -330 and "-0500" gives 300, as "EST". An empty or unknown ID gives 0.
+		/// Converts a zone token to UTC-minus-local minutes. Single letters are military zones,
+		/// whole hours. Names come from the table. Numeric forms return the hour digits times 60
+		/// plus the minute digits, negative after a "+", so "+0530" gives -330 and "-0500" gives
+		/// 300, as "EST". An empty or unknown ID gives 0.
 		/// </summary>
 		public static int ZALNETORZoneIDtoBias(string ZoneID) {
 			int num;
@@ -233,9 +233,9 @@ namespace ZALNETOR.Vcl.Units {
 					case 'K':
 					case 'L':
 					case 'M': {
-						// The letters A to M map to -(letter - 'A' + 1). A gives -1 and M gives
-						// -12, and J is skipped above because it is handled as 0.
-						num1 = -(ZoneID[0] - 64);
+						// The letters A to M map to -(letter - 'A' + 1) hours, one less from K on,
+						// as J is skipped. A gives -60 and M gives -720.
+						num1 = -(ZoneID[0] - (ZoneID[0] > 'J' ? 65 : 64)) * 60;
 						break;
 					}
 					case 'N':
@@ -250,8 +250,8 @@ namespace ZALNETOR.Vcl.Units {
 					case 'W':
 					case 'X':
 					case 'Y': {
-						// The letters N to Y map to letter - 'M'. N gives 1 and Y gives 12.
-						num1 = ZoneID[0] - 77;
+						// The letters N to Y map to letter - 'M' hours. N gives 60 and Y gives 720.
+						num1 = (ZoneID[0] - 77) * 60;
 						break;
 					}
 				}

@@ -232,10 +232,9 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
           case 'L':
           case 'M':
           {
-            // Military zone letters A to M, skipping J, are east of UTC. 'A' (65) gives -1 and 'M'
-            // gives -13 as bias in hours; because J is skipped, K, L and M come out one hour
-            // larger than their usual zones.
-            bias = -(ZoneID[0] - 64);
+            // Military zone letters A to M, skipping J, are east of UTC. 'A' (65) gives -1 hour and
+            // 'M' -12 as bias in minutes; J is skipped, so K, L and M take one off.
+            bias = -(ZoneID[0] - (ZoneID[0] > 'J' ? 65 : 64)) * 60;
             break;
           }
           case 'N':
@@ -251,9 +250,9 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
           case 'X':
           case 'Y':
           {
-            // N to Y are west of UTC: 'N' (78) gives 1 and 'Y' gives 12, in hours. The letter
-            // codes yield hours, while the named zones below yield minutes.
-            bias = ZoneID[0] - 77;
+            // N to Y are west of UTC: 'N' (78) gives 1 hour and 'Y' 12, in minutes as the named
+            // zones below.
+            bias = (ZoneID[0] - 77) * 60;
             break;
           }
         }
