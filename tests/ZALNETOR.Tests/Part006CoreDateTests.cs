@@ -70,6 +70,15 @@ namespace ZALNETOR.Tests
             Assert.Equal(-600, DateUtils.ZALNETORZoneIDtoBias("K"));
         }
 
+        /// <summary>Subtracting times gives the span itself: 90 minutes, and 4 years (1461 days) across a leap day.</summary>
+        [Fact]
+        public void SubtractingTimesGivesTheSpan()
+        {
+            TDateTime start = SysUtils.EncodeDate(2020, 3, 15) + SysUtils.EncodeTime(10, 30, 0, 0);
+            Assert.Equal(90, DateUtils.ZALNETORSubtractTimes(start + SysUtils.EncodeTime(1, 30, 0, 0), start) * 1440, 6);
+            Assert.Equal(1461, DateUtils.ZALNETORSubtractTimes(SysUtils.EncodeDate(2024, 3, 15), SysUtils.EncodeDate(2020, 3, 15)), 6);
+        }
+
         /// <summary>Weeks start on Monday; the days around New Year belong to the week holding the year's first Thursday.</summary>
         [Fact]
         public void WeekNumbersAtYearEnds()

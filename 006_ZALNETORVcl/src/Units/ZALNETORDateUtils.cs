@@ -916,11 +916,11 @@ namespace ZALNETOR.Vcl.Units {
 				}
 				difference.dwLowDateTime = unchecked(dwLowDateTime - num1);
 				Windows.FileTimeToSystemTime(ref difference, out systemTime);
-				// The difference counts from the FILETIME epoch of 1601-01-01. Adding 299 moves
-				// that year to 1900, near the TDateTime zero of 1899-12-30, so a small difference
-				// becomes a small value about 2 days above 0.
-				systemTime.wYear = (ushort)(299 + systemTime.wYear);
-				tDateTime = Borland.Vcl.SysUtils.Unit.SystemTimeToDateTime(systemTime);
+				// The difference counts from the FILETIME epoch of 1601-01-01. Adding 400 moves
+				// that year to 2001 with the leap years in step, and taking off 2001-01-01 leaves
+				// the span, counted from the TDateTime zero.
+				systemTime.wYear = (ushort)(400 + systemTime.wYear);
+				tDateTime = Borland.Vcl.SysUtils.Unit.SystemTimeToDateTime(systemTime) - Borland.Vcl.SysUtils.Unit.EncodeDate(2001, 1, 1);
 			}
 			return tDateTime;
 		}

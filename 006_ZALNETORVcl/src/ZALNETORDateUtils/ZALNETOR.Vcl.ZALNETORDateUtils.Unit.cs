@@ -946,11 +946,11 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
         else
           difference.dwHighDateTime = high1 - high2;
         Borland.Vcl.Windows.Unit.FileTimeToSystemTime(ref difference, out st);
-        // FILETIME counts from year 1601, so a small difference decodes as a date in 1601; adding
-        // 299 moves it to 1900, the year the TDateTime epoch falls in, so that the returned value
-        // carries the span.
-        st.wYear = (ushort)(299 + st.wYear);
-        return Borland.Vcl.SysUtils.Unit.SystemTimeToDateTime(st);
+        // FILETIME counts from year 1601, so the difference decodes as a date from 1 January 1601;
+        // adding 400 moves it past the TDateTime epoch with the leap years in step, and taking
+        // off 1 January 2001 leaves the span.
+        st.wYear = (ushort)(400 + st.wYear);
+        return Borland.Vcl.SysUtils.Unit.SystemTimeToDateTime(st) - Borland.Vcl.SysUtils.Unit.EncodeDate(2001, 1, 1);
       }
     }
     public 
