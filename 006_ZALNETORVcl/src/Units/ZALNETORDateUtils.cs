@@ -202,10 +202,10 @@ namespace ZALNETOR.Vcl.Units {
 		}
 
 		/// <summary>
-		/// Converts a zone token to minutes. Single letters are military zones, which return hour
-		/// counts rather than minutes. Names in the table return UTC-minus-local minutes. Numeric
-		/// forms return the hour digits plus the minute digits as a bare sum, so "+0530" gives 5 +
-		/// 30 = 35. An empty or unknown ID gives 0.
+		/// Converts a zone token to UTC-minus-local minutes. Single letters are military zones,
+		/// whole hours. Names come from the table. Numeric forms return the hour digits times 60
+		/// plus the minute digits, negative after a "+", so "+0530" gives -330 and "-0500" gives
+		/// 300, as "EST". An empty or unknown ID gives 0.
 		/// </summary>
 		public static int ZALNETORZoneIDtoBias(string ZoneID) {
 			int num;
@@ -233,9 +233,9 @@ namespace ZALNETOR.Vcl.Units {
 					case 'K':
 					case 'L':
 					case 'M': {
-						// The letters A to M map to -(letter - 'A' + 1). A gives -1 and M gives
-						// -12, and J is skipped above because it is handled as 0.
-						num1 = -(ZoneID[0] - 64);
+						// The letters A to M map to -(letter - 'A' + 1) hours, one less from K on,
+						// as J is skipped. A gives -60 and M gives -720.
+						num1 = -(ZoneID[0] - (ZoneID[0] > 'J' ? 65 : 64)) * 60;
 						break;
 					}
 					case 'N':
@@ -250,8 +250,8 @@ namespace ZALNETOR.Vcl.Units {
 					case 'W':
 					case 'X':
 					case 'Y': {
-						// The letters N to Y map to letter - 'M'. N gives 1 and Y gives 12.
-						num1 = ZoneID[0] - 77;
+						// The letters N to Y map to letter - 'M' hours. N gives 60 and Y gives 720.
+						num1 = (ZoneID[0] - 77) * 60;
 						break;
 					}
 				}
@@ -259,12 +259,13 @@ namespace ZALNETOR.Vcl.Units {
 			else if (ZoneID[0] >= '0' && ZoneID[0] <= '9') {
 				// This reads Delphi-style 1-based substrings, taking characters 1-2 and then 3-4.
 				// Digits that do not parse count as 0.
-				num1 = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 1, 2), 0) + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 3, 2), 0);
+				num1 = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 1, 2), 0) * 60 + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 3, 2), 0);
 			}
 			else if (ZoneID[0] == '+' || ZoneID[0] == '-') {
-				// With a sign character present, the digits start one position later.
-				num1 = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 2, 2), 0) + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 4, 2), 0);
-				if (ZoneID[0] == '-') {
+				// With a sign character present, the digits start one position later. "+" is east
+				// of UTC, so its bias (UTC minus local) is negative.
+				num1 = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 2, 2), 0) * 60 + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 4, 2), 0);
+				if (ZoneID[0] == '+') {
 					num1 = -num1;
 				}
 			}
@@ -915,11 +916,11 @@ namespace ZALNETOR.Vcl.Units {
 				}
 				difference.dwLowDateTime = unchecked(dwLowDateTime - num1);
 				Windows.FileTimeToSystemTime(ref difference, out systemTime);
-				// The difference counts from the FILETIME epoch of 1601-01-01. Adding 299 moves
-				// that year to 1900, near the TDateTime zero of 1899-12-30, so a small difference
-				// becomes a small value about 2 days above 0.
-				systemTime.wYear = (ushort)(299 + systemTime.wYear);
-				tDateTime = Borland.Vcl.SysUtils.Unit.SystemTimeToDateTime(systemTime);
+				// The difference counts from the FILETIME epoch of 1601-01-01. Adding 400 moves
+				// that year to 2001 with the leap years in step, and taking off 2001-01-01 leaves
+				// the span, counted from the TDateTime zero.
+				systemTime.wYear = (ushort)(400 + systemTime.wYear);
+				tDateTime = Borland.Vcl.SysUtils.Unit.SystemTimeToDateTime(systemTime) - Borland.Vcl.SysUtils.Unit.EncodeDate(2001, 1, 1);
 			}
 			return tDateTime;
 		}

@@ -232,10 +232,9 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
           case 'L':
           case 'M':
           {
-            // Military zone letters A to M, skipping J, are east of UTC. 'A' (65) gives -1 and 'M'
-            // gives -13 as bias in hours; because J is skipped, K, L and M come out one hour
-            // larger than their usual zones.
-            bias = -(ZoneID[0] - 64);
+            // Military zone letters A to M, skipping J, are east of UTC. 'A' (65) gives -1 hour and
+            // 'M' -12 as bias in minutes; J is skipped, so K, L and M take one off.
+            bias = -(ZoneID[0] - (ZoneID[0] > 'J' ? 65 : 64)) * 60;
             break;
           }
           case 'N':
@@ -251,9 +250,9 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
           case 'X':
           case 'Y':
           {
-            // N to Y are west of UTC: 'N' (78) gives 1 and 'Y' gives 12, in hours. The letter
-            // codes yield hours, while the named zones below yield minutes.
-            bias = ZoneID[0] - 77;
+            // N to Y are west of UTC: 'N' (78) gives 1 hour and 'Y' 12, in minutes as the named
+            // zones below.
+            bias = (ZoneID[0] - 77) * 60;
             break;
           }
         }
@@ -261,17 +260,18 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
       {
           AnsiChar first = (AnsiChar)(byte)ZoneID[0];
         if (((int)first >= '0') && ((int)first <= '9'))
-            bias = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 1, 2), 0) 
+            bias = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 1, 2), 0) * 60 
             + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 3, 2), 0);
         else
         {
           int index;
             AnsiChar sign = (AnsiChar)(byte)ZoneID[0];
           // A signed form "+hhmm" or "-hhmm" reads its digits from position 2; Copy is 1-based.
+          // "+" is east of UTC, so its bias (UTC minus local) is negative, as A to M's below.
           if (((int)sign == '+') || ((int)sign == '-'))
           {
-              bias = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 2, 2), 0) + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 4, 2), 0);
-            if (ZoneID[0] == '-')
+              bias = Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 2, 2), 0) * 60 + Borland.Vcl.SysUtils.Unit.StrToIntDef(Borland.Delphi.System.Unit.__n96faef23f3f411bd0cf79c45(ZoneID, 4, 2), 0);
+            if (ZoneID[0] == '+')
               bias = -bias;
           }
           else {
@@ -946,11 +946,11 @@ namespace ZALNETOR.Vcl.ZALNETORDateUtils
         else
           difference.dwHighDateTime = high1 - high2;
         Borland.Vcl.Windows.Unit.FileTimeToSystemTime(ref difference, out st);
-        // FILETIME counts from year 1601, so a small difference decodes as a date in 1601; adding
-        // 299 moves it to 1900, the year the TDateTime epoch falls in, so that the returned value
-        // carries the span.
-        st.wYear = (ushort)(299 + st.wYear);
-        return Borland.Vcl.SysUtils.Unit.SystemTimeToDateTime(st);
+        // FILETIME counts from year 1601, so the difference decodes as a date from 1 January 1601;
+        // adding 400 moves it past the TDateTime epoch with the leap years in step, and taking
+        // off 1 January 2001 leaves the span.
+        st.wYear = (ushort)(400 + st.wYear);
+        return Borland.Vcl.SysUtils.Unit.SystemTimeToDateTime(st) - Borland.Vcl.SysUtils.Unit.EncodeDate(2001, 1, 1);
       }
     }
     public 
