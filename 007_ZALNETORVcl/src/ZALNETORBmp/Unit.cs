@@ -642,9 +642,10 @@ public class Unit
 			case Borland.Vcl.Graphics.TPixelFormat.pf24bit:
 			case Borland.Vcl.Graphics.TPixelFormat.pf32bit:
 				S = aSourceBitmap;
-				C.rgbtBlue = Borland.Vcl.Windows.Unit.GetBValue((uint) Borland.Vcl.Graphics.Unit.ColorToRGB(aTransparentColor));
-				C.rgbtGreen = Borland.Vcl.Windows.Unit.GetGValue((uint) Borland.Vcl.Graphics.Unit.ColorToRGB(aTransparentColor));
-				C.rgbtRed = Borland.Vcl.Windows.Unit.GetRValue((uint) Borland.Vcl.Graphics.Unit.ColorToRGB(aTransparentColor));
+				uint rgb = (uint) Borland.Vcl.Graphics.Unit.ColorToRGB(aTransparentColor);
+				C.rgbtBlue = Borland.Vcl.Windows.Unit.GetBValue(rgb);
+				C.rgbtGreen = Borland.Vcl.Windows.Unit.GetGValue(rgb);
+				C.rgbtRed = Borland.Vcl.Windows.Unit.GetRValue(rgb);
 				break;
 			// Other formats are reduced to a monochrome mask and then copied to 24 bits. In that
 			// copy the transparent colour is white, whatever colour was given.
